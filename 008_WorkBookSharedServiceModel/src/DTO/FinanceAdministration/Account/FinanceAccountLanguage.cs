@@ -1,0 +1,32 @@
+using ServiceStack;
+using ServiceStack.DataAnnotations;
+using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+
+namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account
+{
+    [Alias("FinAccountLang")]
+    public class FinanceAccountLanguage
+    {
+        /// <summary>
+        /// Each row holds one translation, for one account in one language.
+        /// </summary>
+        [Alias("RecordId")]
+        [PrimaryKey]
+        [AutoIncrement]
+        public int Id { get; set; }
+
+        [Alias("AccId")]
+        [ForeignKeyInformation(typeof(FinanceAccount), "Id")]
+        public int AccountId { get; set; }
+
+        /// <summary>
+        /// LCID is a language culture identifier that points to LanguageDTO.
+        /// </summary>
+        [ForeignKeyInformation(typeof(LanguageDTO), "Id")]
+        public int LCID { get; set; }
+
+        [Alias("AccDescTranslation")]
+        public string AccountDescriptionTranslation { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using ServiceStack;
+using ServiceStack.DataAnnotations;
+
+namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions
+{
+    /// <summary>
+    /// Plain projection with no table alias; the key attributes apply to Id even with the blank
+    /// line before it.
+    /// </summary>
+    public class SubscriptionCustomerVisualization
+    {
+        [AutoIncrement]
+        [PrimaryKey]
+
+        public int Id { get; set; }
+
+        public int CustomerId { get; set; }
+
+        public string CustomerName { get; set; }
+
+        public string SubscriptionNumber { get; set; }
+
+        public string SubscriptionDeliveryComment { get; set; }
+
+        public string SubscriptionKey { get; set; }
+    }
+}

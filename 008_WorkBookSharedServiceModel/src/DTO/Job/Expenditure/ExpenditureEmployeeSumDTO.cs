@@ -1,0 +1,61 @@
+using ServiceStack.DataAnnotations;
+using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.Validation;
+
+namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
+{
+    /// <summary>
+    /// Dto returned from a visualization (stored procedure).<br/><br/>
+    /// Corresponds to the stored procedure: 'GetJobExpenseTimeEntry03EmployeeSum'
+    /// </summary>
+    [DatabaseStoredProcedureOutput("GetJobExpenseTimeEntry03EmployeeSum")]
+    public class ExpenditureEmployeeSumDTO
+    {
+        /// <summary>
+        /// Key
+        /// </summary>
+        [ForeignKeyInformation(typeof(Job), nameof(Persistence.BasicIdentifierTableDTO.Id))]
+        public int JobId { get; set; }
+        
+        /// <summary>
+        /// Initial text of company responisble for that employee
+        /// </summary>
+        [Alias("CompInitial")]
+        public string CompanyInitial { get; set; }
+        
+        /// <summary>
+        /// Key
+        /// </summary>
+        [Alias("EmpId")]
+        [ForeignKeyInformation(typeof(Employee), nameof(Employee.Id))]
+        public int EmployeeId { get; set; }
+        
+        /// <summary>
+        /// Employee name
+        /// </summary>
+        [Alias("EmpName")]
+        public string EmployeeName { get; set; }
+        
+        /// <summary>
+        /// Registered hours (total)
+        /// </summary>
+        [Alias("RegHrs")]
+        public decimal? Hours { get; set; }
+        
+        /// <summary>
+        /// Currency code
+        /// </summary>
+        public string CurrencyCode { get; set; }
+        
+        /// <summary>
+        /// Total cost (sum(amount*hours))
+        /// </summary>
+        public decimal? CostTotal { get; set; }
+        
+        /// <summary>
+        /// Total sale (sum(amount*hours))
+        /// </summary>
+        public decimal? SaleTotal { get; set; }
+    }
+}

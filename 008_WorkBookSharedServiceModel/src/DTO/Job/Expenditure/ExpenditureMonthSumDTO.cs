@@ -1,0 +1,60 @@
+using System;
+using ServiceStack.DataAnnotations;
+using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.Validation;
+
+namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
+{
+    /// <summary>
+    /// Dto returned from a visualization (stored procedure).<br/><br/>
+    /// Corresponds to the stored procedure: 'GetJobExpenseTimeEntry06MonthSum'
+    /// </summary>
+    [DatabaseStoredProcedureOutput("GetJobExpenseTimeEntry06MonthSum")]
+    public class ExpenditureMonthSumDTO
+    {
+        /// <summary>
+        /// Key
+        /// </summary>
+        [Alias("Jobid")]
+        [ForeignKeyInformation(typeof(Job), nameof(Persistence.BasicIdentifierTableDTO.Id))]
+        public int JobId { get; set; }
+        
+        /// <summary>
+        /// Registration month (year month for sorting purposes)
+        /// </summary>
+        [Alias("RegMonth")]
+        public DateTime? RegistrationMonth { get; set; }
+        
+        /// <summary>
+        /// Registration month as text 'YYYY-MM'
+        /// </summary>
+        public string MonthText { get; set; }
+        
+        /// <summary>
+        /// Booked hours (booked hours on activity if used to what it is supposed to be used?)
+        /// </summary>
+        [Alias("BookHrs")]
+        public decimal? BookedHours { get; set; }
+        
+        /// <summary>
+        /// Registered hours (total)
+        /// </summary>
+        [Alias("RegHrs")]
+        public decimal? Hours { get; set; }
+        
+        /// <summary>
+        /// Currency code
+        /// </summary>
+        public string CurrencyCode { get; set; }
+        
+        /// <summary>
+        /// Total cost (sum(amount*hours))
+        /// </summary>
+        public decimal? CostTotal { get; set; }
+        
+        /// <summary>
+        /// Total sale (sum(amount*hours))
+        /// </summary>
+        public decimal? SaleTotal { get; set; }
+    }
+}

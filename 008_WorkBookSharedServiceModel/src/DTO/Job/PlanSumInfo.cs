@@ -1,0 +1,13 @@
+namespace WorkBook.Shared.ServiceModel.DTO.Job;
+
+/// <summary>
+/// DatabaseTable(false) marks this as a result shape with no table of its own, holding one plan's
+/// total sale in one currency.
+/// </summary>
+[DatabaseTable(false)]
+public class PlanSumInfo
+{
+	public int PlanId { get; set; }
+	public string? IsoCode { get; set; }
+	public decimal TotalSale { get; set; }
+}

@@ -1,0 +1,18 @@
+using System;
+
+
+namespace WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
+
+/// <summary>
+/// Plain shape with no mapping attributes; both dates are optional, so a plan may have no start or
+/// end.
+/// </summary>
+public class JobPlanVirtualization
+{
+    public int Id { get; set; }
+    public int PlanId { get; set; }
+    public string Title { get; set; }
+    public bool Active { get; set; }
+    public DateTime? StartDate { get; set; }
+    public DateTime? EndDate { get; set; }
+}

@@ -1,0 +1,108 @@
+using ServiceStack.DataAnnotations;
+using System;
+using System.Threading.Tasks;
+using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+
+namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
+{
+    /// <summary>
+    /// Several properties use Alias because the underlying columns use short names such as RecId,
+    /// EmpId and RegHrs. Changing an alias breaks mapping without a compile error.
+    /// </summary>
+    public class TimeEntryVisualization
+    {
+        [Alias("RecId")]
+        public int Id { get; set; }
+        [ForeignKeyInformation(typeof(Employee), nameof(Employee.Id))]
+        [Alias("EmpId")]
+        public int EmployeeId { get; set; }
+        [Alias("SeqNo")]
+        public int SequenceNumber { get; set; }
+        /// <summary>
+        /// Hours is nullable, so a row with no registered hours reads as null rather than zero.
+        /// </summary>
+        [Alias("RegHrs")]
+        public decimal? Hours { get; set; }
+        [Alias("RegDescr")]
+        public string Description { get; set; }
+        /// <summary>
+        /// The stored flag may disagree with the actual rule, so callers should not rely on it.
+        /// </summary>
+        [Alias("RegDescrReq")]
+        [Obsolete("Whether a description is required is determined by system variables 750, 728, 567 among others. This field will be removed in a future version")]
+        public bool DescriptionRequired { get; set; }
+        [Alias("RegDate")]
+        public DateTime RegistrationDate { get; set; }
+        [Alias("Aid")]
+        [ForeignKeyInformation(typeof(Activity), nameof(Activity.Id))]
+        public int ActivityId { get; set; }
+        /// <summary>
+        /// A raw integer code. Its meaning is not defined here.
+        /// </summary>
+        public int ApprovalStatus { get; set; }
+        [Alias("IsBillable")]
+        public bool Billable { get; set; }
+        public DateTime? CorrectionDate { get; set; }
+        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id))]
+        public int? ApprovalRejectResourceId { get; set; }
+        public string ApprovalRejectComment { get; set; }
+        public DateTime? ApprovalRejectDate { get; set; }
+        // Job related
+        [ForeignKeyInformation(typeof(Job.Job), nameof(Job.Job.Id))]
+        public int JobId { get; set; }
+        /// <summary>
+        /// ForeignKeyInformation on name fields marks where the value is taken from. It is not a
+        /// key relation.
+        /// </summary>
+        [ForeignKeyInformation(typeof(Job.Job), nameof(Job.Job.JobName))]
+        public string JobName { get; set; }
+        // Task related
+        [ForeignKeyInformation(typeof(Task.Task), nameof(Task.Task.Id))]
+        public int? TaskId { get; set; }
+        [ForeignKeyInformation(typeof(Task.Task), nameof(Task.Task.TaskName))]
+        public string TaskName { get; set; }
+        [ForeignKeyInformation(typeof(Task.Task), nameof(Task.Task.TaskNumber))]
+        public int TaskNumber { get; set; }
+        // Customer related
+        [ForeignKeyInformation(typeof(Resources.Customer), nameof(Resources.Customer.Name))]
+        public string CustomerName { get; set; }
+        /// <summary>
+        /// The total amount of hours booked for the task
+        /// </summary>
+        public decimal? TaskResourceHoursBooked { get; set; }
+        /// <summary>
+        /// The total amount of hours used by the resource for the task
+        /// </summary>
+        public decimal? TaskResourceHoursUsed { get; set; }
+
+    }
+
+    public class TimeEntryTaskResourceSumVisualization
+    {
+        public int Id { get; set; }
+        public int ResourceId { get; set; }
+        public int TaskId { get; set; }
+        public decimal HoursTimeRegistration { get; set; }
+        public bool Done { get; set; }
+        /// <summary>
+        /// Nullable, so "unknown" can be told apart from an explicit false.
+        /// </summary>
+        public bool? HasTimeRegistration { get; set; }
+    }
+
+    public class TimeEntryDescriptionRequiredVisualization
+    {
+        /// <summary>
+        /// Every key is optional, so the requirement can be resolved at entry, job or task level.
+        /// </summary>
+        public int? TimeEntryId { get; set; }
+        public int? JobId { get; set; }
+        public int? TaskId { get; set; }
+        public bool Required { get; set; }
+    }
+}

@@ -1,0 +1,38 @@
+using ServiceStack;
+using ServiceStack.FluentValidation;
+using ServiceStack.DataAnnotations;
+using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
+
+namespace WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions
+{
+	/// <summary>
+	/// A consulting center.
+	/// </summary>
+	[Alias("ConsultingCenter")]
+	public class ConsultingCenter
+	{
+		/// <summary>
+		/// Gets or sets the identifier.
+		/// </summary>
+		/// <value>
+		/// Required. The identifier.
+		/// </value>
+		[Alias("ConsultingCenterId")]
+		[PrimaryKey]
+		[AutoIncrement]
+		[ApiMember(Name = "Id", DataType = "integer", Format = "int32", IsRequired = true, Description = "The identifier of the consulting center.")]
+		public int Id { get; set; }
+
+		/// <summary>
+		/// Gets or sets the name.
+		/// </summary>
+		/// <value>
+		/// Required. The name of the consulting center.
+		/// </value>
+		[Alias("ConsultingCenterName")]
+		[ApiMember(Name = "Name", DataType = "string", IsRequired = true, Description = "The name of the consulting center.")]
+		public string Name { get; set; }
+	}
+}

@@ -1,0 +1,508 @@
+namespace WorkBook.Shared.ServiceModel.Enums;
+
+/// <summary>
+/// No member is 0, so an unset field of this type holds 0 and matches no named method.
+/// </summary>
+public enum NewJobMethod
+{
+    Automatic = 1,
+    ClientSequence = 2,
+    CompanySequence = 3,
+    Optional = 4
+}
+
+
+public enum NewJobPermission
+{
+    /// <summary>
+    /// Blocked is 0, so an uninitialised value of this type means blocked.
+    /// </summary>
+    Blocked = 0,
+    Admin = 1,
+    AdminAdvancedUser = 2
+}
+
+
+/// <summary>
+/// Each channel has an explicit number. Add new channels at the end with the next free value so
+/// existing numbers keep their meaning.
+/// </summary>
+public enum NotificationChannel
+{
+    HMRCAuthenticated = 0,
+    HMRCObligationNotification = 1,
+    CompanyUpdated = 2,
+    CurrencyUpdated = 3,
+    FinanceJournalUpdated = 4,
+    VendorInvoiceNotification = 5,
+    VendorInvoiceDetailNotification = 6,
+    SystemNotification = 7,
+    System = 8,
+    TaskUpdated = 9,
+    TaskLinkUpdated = 10,
+    ApprovalRoleUpdated = 11,
+    ApprovalSetupApproversUpdated = 12,
+    ExternalReference = 13,
+    ExternalReferenceSetup = 14,
+    SalesTaxCodeUpdated = 15,
+    SalesTaxCodeAccountUpdated = 16,
+    ResourceRequiredFieldUpdated = 17,
+    CreditorPaymentUpdated = 18,
+    CreditorPaymentLinesUpdated = 19,
+    TALRATORBalanceDateOffsetUpdated = 20,
+    CreditorPaymentProposalNotification = 21,
+    PriceQuoteActivityPurchaseOrderDetailNotification = 22,
+    PurchaseOrderDetailVendorInvoiceDetailNotification = 23,
+    FinanceDebtorUpdated = 24,
+    CreditorUpdated = 25,
+    JobPriceActivityUpdated = 26,
+    CustomerDebtorLinkNotification = 27,
+    CallaNoCreditorInvoiceImport = 28,
+    CallaNoCreditorInvoiceImportDetail = 29,
+    BackgroundWorkFinished = 30,
+    BackgroundWorkStarted = 31,
+    BackgroundWorkDeleted = 32,
+    CallaNoBuyOrderImport = 33,
+    CallaNoBuyOrderImportDetail = 34,
+    EmployeeHolidayPeriodUpdated = 35,
+    BankUpdated = 36,
+    PriceQuoteVATAndTaxMethodUpdated = 37,
+    DimensionUpdated = 38,
+    PhaseUpdated = 39,
+    JobUpdated = 40,
+    FinanceAccountSubTypeUpdated = 41,
+    PageroInvoiceUpdate = 42,
+    Message = 43,
+    JobTeamAddProgressNotification = 44,
+    JobTeamAddNumberOfRecordsNotification = 45,
+    BatchInvoiceUpdated = 46,
+    ResourceProfileUpdated = 47,
+    CapacityUsedUpdated = 48,
+    ExpenseJustificationTemplateNotification = 49,
+    ExpenseJustificationTemplateInstructionsUpdated = 50,
+    ExpenseJustificationTemplateDetailNotification = 51
+}
+
+
+public enum NotificationType
+{
+    Insert = 0,
+    Update = 1,
+    Delete = 2
+}
+
+
+public enum PageroNotificationType
+{
+    Sent = 0,
+    Error = 1
+}
+
+
+public enum PaymentOnHoldReason
+{
+    AwaitingCreditNote = 1,
+    InNegotiation = 2,
+    AwaitingDelivery = 3,
+    RejectedAwaitingCreditnote = 4,
+    PaidManually = 5,
+    Other = 6,
+    PayWhenPaidHold = 7
+}
+
+
+public enum PipelineAccessLoadingType
+{
+    SpecificEmployee = 0,
+    AllEmployees = 1
+}
+
+
+public enum PipelineStages
+{
+    Cold = 0,
+    Lead = 1,
+    Opportunity = 2,
+    Quotation = 3,
+    InProgress = 4,
+    Lost = 5,
+    Planned = 6
+}
+
+
+public enum PostingConfigurationAccount
+{
+    RevenueAccount = 1,
+    RevenueTALRATORAccount = 2,
+    PurchaseCostAccount = 3,
+    PurchaseTALRATORAccount = 4,
+    PurchaseTALRATORRevenueAccount = 5,
+    PurchaseTALRATORCostAccount = 6,
+    TimeCostAccount = 7,
+    TimeTALRATORAccount = 8,
+    TimeTALRATORRevenueAccount = 9,
+    TimeTALRATORCostAccount = 10,
+    TimeDebtAccount = 11,
+    MaterialCostAccount = 12,
+    MaterialTALRATORAccount = 13,
+    MaterialTALRATORRevenueAccount = 14,
+    MaterialTALRATORCostAccount = 15,
+    MaterialDebtAccount = 16
+}
+
+
+public enum PriceListSourceType
+{
+    BasicPrice = 1,
+    ActivityPrice = 2,
+    Company = 3,
+    Department = 4,
+    Position = 5,
+    Employee = 6,
+    EmployeePriceGroup = 7
+}
+
+
+public enum PriceQuoteStatus
+{
+    /// <summary>
+    /// The gaps in these status numbers keep the stages in ascending order, so "at least
+    /// ForApproval" can be a numeric comparison. New states fit into the gaps.
+    /// </summary>
+    UnderPreparation = 10,
+    ForApproval = 20,
+    ApprovedInternally = 40,
+    ApprovedExternally = 50,
+    Cancelled = 90
+}
+
+
+public enum PriceQuoteVATAndTaxMethod
+{
+    HeaderLevel = 0,
+    LineLevel = 1
+}
+
+
+public enum ProfitForecastMethodPipeline
+{
+    EvenDistributionOverTime = 1,
+    UsePaymentPlan = 2
+}
+
+
+[System.Flags]
+public enum ProfitForecastMethodPriceQuote
+{
+    /// <summary>
+    /// Compare these values with ==, not as bit flags. 3 is 1|2, so a flag test for UseBillingPlan
+    /// or EvenDistributionOverTime is also true for ProportionallyFutureScheduledAmounts, and 5 is
+    /// 4|1.
+    /// </summary>
+    EvenDistributionOverTime = 1,
+    UseBillingPlan = 2,
+    ProportionallyFutureScheduledAmounts = 3,
+    EacDistribution = 4,
+    FutureScheduledAmounts = 5
+}
+
+
+[System.Flags]
+public enum ProfitForecastNetOrGross
+{
+    /// <summary>
+    /// Net is 0, so HasFlag(Net) is true for every value. Test Net with == instead.
+    /// </summary>
+    Net = 0,
+    Gross = 1
+}
+
+
+[System.Flags]
+public enum ProfitForecastPriceQuoteLimitation
+{
+    /// <summary>
+    /// 3 is 1|2, so flag tests on this enum cannot tell FlexibleNoLimitations apart from the other
+    /// two options. Compare with ==.
+    /// </summary>
+    NRFandPQAmountMustBalance = 1,
+    FlexibleButDoNotAllowToExceedTotalPQamount = 2,
+    FlexibleNoLimitations = 3
+}
+
+
+public enum ProfitForecastResourceUpdateAction
+{
+    Add = 1,
+    Remove = 2
+}
+
+
+public enum ProfitForecastResponsibleResource
+{
+    JobAccountManager = 0,
+    JobProjectManager = 1,
+    JobFinanceManager = 2,
+    JobSalesManager = 3,
+    JobProductionManager = 4,
+    PipelineResponsible = 5,
+    ClientAccountManager = 6,
+    CompanyResponsible = 7,
+    CompanyFinanceResponsible = 8,
+    /// <summary>
+    /// 30 leaves room for more automatic responsibility sources below it. Manuallyadded stays apart
+    /// from them.
+    /// </summary>
+    Manuallyadded = 30
+}
+
+
+public enum ProfitForecastType
+{
+    /// <summary>
+    /// The values are powers of two, but there is no Flags attribute, so each value is a single
+    /// type.
+    /// </summary>
+    Job = 1,
+    Pipeline = 2,
+    InterCompany = 4
+}
+
+
+public enum ProfitForecastViewMode
+{
+    Finance = 1,
+    Review = 2,
+    PublishView = 3
+}
+
+
+public enum ProfitShareMethod
+{
+    None = 0,
+    HoursCostPrice = 2,
+    HoursSalesPrice = 3,
+    HoursICSettlementPrice = 4,
+    ShareGrossProfit = 5,
+    ShareInvoiceAmount = 6
+}
+
+
+public enum ProjectRetainerJobClosureMethod
+{
+    ProjectRetainerInvoiceToPriceQuote = 0,
+    ProjectRetainerPriceQuoteToMatchExpense = 1,
+}
+
+
+public enum PurchaseOrderCopyMethods
+{
+    CreatePurchaseOrderPerSelectedLines = 1,
+    CreatePurchaseOrderPerSupplier = 2,
+    CreatePurchaseOrderWithSelectedLines = 3
+}
+
+
+public enum PurchaseOrderDateSource
+{
+    DeliveryDate = 1,
+    OrderDate = 2
+}
+
+
+public enum PurchaseOrderStatus
+{
+    /// <summary>
+    /// These follow the same 10/20/40 steps as PriceQuoteStatus. Ordered and Settled come later in
+    /// the flow than Approved.
+    /// </summary>
+    UnderPreparation = 10,
+    ForApproval = 20,
+    Approved = 40,
+    Ordered = 70,
+    Settled = 80,
+    Cancelled = 90
+}
+
+
+public enum ReenableTaskActions
+{
+    DoNothing = 1,
+    AddCurrentUserToTaskAndMarkAsToDo = 2,
+    EnableAllTaskResourcesAndDoNotAddCurrentUser = 3,
+    EnableAllTaskResourcesAndAddCurrentUser = 4
+}
+
+
+public enum Report577RunTheReportBy
+{
+    ClientReceiptSettlementDate = 0,
+    SalesInvoicePostingDate = 1
+}
+
+
+public enum ReportAttachmentDefaultReferenceType
+{
+    Company = 1,
+    Customer = 2,
+}
+
+
+public enum ResourceBookingLevel
+{
+    /// <summary>
+    /// The numbers rise as the booking limit loosens, from Ideal up to Unlimited, so levels can be
+    /// compared numerically.
+    /// </summary>
+    Ideal = 1,
+    BasicTime = 2,
+    Perc25Flex = 3,
+    Perc50Flex = 4,
+    Perc75Flex = 5,
+    Perc100Flex = 6,
+    Hours24 = 7,
+    Unlimited = 8
+}
+
+
+public enum ResourceType
+{
+    Company = 1,
+    Employees = 2,
+    Client = 3,
+    Suppliers = 4,
+    Connections = 5,
+    Prospects = 6,
+    TechnicalResources = 7,
+    Media = 8,
+    Other = 9,
+    Contacts = 10
+}
+
+
+public enum RunningOrNot
+{
+    /// <summary>
+    /// Running is 0, so a default value reads as running.
+    /// </summary>
+    Running = 0,
+    NotRunning = 1
+}
+
+
+public enum SalesTaxLevel
+{
+    State = 1,
+    CountyOrProvince = 2,
+    Special = 3,
+    City = 4
+}
+
+
+public enum SalesTaxMethod
+{
+    USASalesTax = 1,
+    CanadianSalesTax = 2,
+    EuropeanVAT = 3
+}
+
+
+[System.Flags]
+public enum ShouldSerializeEnum
+{
+    None = 0,
+    AdminUser=1 << 0 ,
+    AdvancedUser = 1 << 1,
+    BasicUser = 1 << 2,
+    PortalUser = 1 << 3,
+    AllowFinance = 1 << 4
+}
+
+
+public enum SkatVatReturnAction
+{
+    GetCompanyVatCalendar = 0,
+    SubmitVatReturn = 1,
+    GetVatReceipt = 2
+}
+
+
+/// <summary>
+/// The numbering has gaps. The values are kept as given rather than renumbered in sequence.
+/// </summary>
+public enum SkatVatReturnFrequencyCode
+{
+    None = 0,
+    Immidiately = 1,
+    Daily = 2,
+    Weekly = 5,
+    Every14thDay = 6,
+    Monthly = 7,
+    Quarterly = 8,
+    Every6Months = 9,
+    Yearly = 10,
+    Varies = 16,
+    Occasionally = 17
+}
+
+
+public enum SkatVatReturnStatus
+{
+    /// <summary>
+    /// These use the same stepped numbering as the other status enums, so Approved is numerically
+    /// the final state.
+    /// </summary>
+    Pending = 10,
+    Submitted = 40,
+    Approved = 50
+}
+
+
+public enum SystemNotificationType
+{
+    Information = 0,
+    Warning = 1,
+    Success = 2,
+    Important = 3
+}
+
+
+public enum SystemVariable118
+{
+    DoNotHide = 0,
+    HidePriceForBoth = 1,
+    HidePriceForBasic = 2,
+    HidePriceNetProfitNetMarginForBoth = 3,
+    HidePriceNetProfitNetMarginForBasic = 4
+}
+
+
+public enum SystemVariable119
+{
+    FullAccessToAdvancedAndBasicUsers = 0,
+    DisallowAccessResourceSaleFromAdvancedAndBasicUsers = 1,
+    DisallowAccessToResourceSaleFromBasicUsers = 2
+}
+
+
+public enum SystemVariableDataType{
+    /// <summary>
+    /// Each member names the type of a system setting's value. For example, YesNo holds a boolean
+    /// and List or MultiList hold choices.
+    /// </summary>
+    YesNo				=1 ,			//	Boolean	
+    Date				=2 ,
+    Text				=3 ,
+    Time				=4 ,
+    Integer				=5 ,
+    Real				=6 ,
+    Info				=7 ,
+    List				=8 			,
+    FilePath			=9 			,
+    FolderPath	        =10 	,
+    UncPath		        =11 	,
+    TextLan				=12 	,
+    MultiList			=13 	,
+    TextWithLineBreak	=14 	,
+    SensitiveTextField	=15		
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace FennoRel.Shared.ServiceModel.Attributes
+{
+   /// <summary>
+   /// Marks a request class as one that agents issue.
+   /// </summary>
+   [AttributeUsage(AttributeTargets.Class)]
+   public class AgentRequest : Attribute
+   {
+   }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace FennoRel.Shared.ServiceModel.Attributes
+{
+	/// <summary>
+	/// Marks a request class as a report request.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Class)]
+	public class ReportRequest : Attribute
+	{
+	}
+}

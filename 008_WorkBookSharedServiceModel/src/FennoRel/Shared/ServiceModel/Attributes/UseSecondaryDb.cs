@@ -1,0 +1,12 @@
+using System;
+
+namespace FennoRel.Shared.ServiceModel.Attributes
+{
+	/// <summary>
+	/// Marks a request class that runs against the secondary database.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Class)]
+	public class UseSecondaryDb : Attribute
+	{
+	}
+}

@@ -1,0 +1,14 @@
+namespace FennoRel.Shared.ServiceModel.DTO.Core.Navigation
+{
+	/// <summary>
+	/// Kinds of object a create link can point to.
+	/// </summary>
+	public enum CreateLinkEnum
+	{
+		Ticket,
+		Conversation,
+		Job,
+		Task,
+		Resource
+	}
+}

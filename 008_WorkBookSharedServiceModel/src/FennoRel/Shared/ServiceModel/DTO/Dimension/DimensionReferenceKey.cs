@@ -1,0 +1,23 @@
+namespace FennoRel.Shared.ServiceModel.DTO.Dimension
+{
+	/// <summary>Used to let dimension connect directly to its object type. Has to exist</summary>
+	public enum DimensionReferenceKey
+	{
+		/// <summary>
+		/// Values are stored, so existing numbers must not change; None is 0, the default.
+		/// </summary>
+		None = 0,
+		Job = 1,
+		Pipeline = 2,
+		CreditorInvoiceEntry = 3,
+		JobInvoiceLine = 4,
+		JobPriceLine = 5,
+		JobAdjustmentLine = 6,
+		Ledger = 7,
+		ActivityDefault = 8,
+		FinancePosting = 9,
+		FinanceAccount = 10,
+		SubscriptionSetup = 11,
+		SubscriptionCustomer = 12
+	}
+}

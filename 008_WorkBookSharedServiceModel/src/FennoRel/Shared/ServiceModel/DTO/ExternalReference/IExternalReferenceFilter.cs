@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace FennoRel.Shared.ServiceModel.DTO.ExternalReference
+{
+	/// <summary>
+	/// Filters external references by key and by setup name.
+	/// </summary>
+	public interface IExternalReferenceFilter
+	{
+		List<string> ExternalKeys { get; set; }
+		List<string> SetupNames { get; set; }
+	}
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace FennoRel.Shared.ServiceModel.DTO.ExternalReference
+{
+	/// <summary>
+	/// Implemented by requests that filter by a list of external keys.
+	/// </summary>
+	public interface IExternalReferenceKeyFilter
+	{
+		List<string> ExternalKeys { get; set; }
+	}
+}

@@ -1,0 +1,67 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using ServiceStack.DataAnnotations;
+using ServiceStack;
+using FennoRel.Shared.ServiceModel.DTO.Core.CountryAndRegion;
+using FennoRel.Shared.ServiceModel.DTO.Core.Helpers;
+using Weboffice.Data;
+using Weboffice.ServiceModel;
+using FennoRel.Shared.ServiceModel.Attributes;
+using FennoRel.Shared.ServiceModel.DTO.Core;
+using FennoRel.Shared.ServiceModel.DTO.Core.Activities;
+using FennoRel.Shared.ServiceModel.DTO.Core.Contact;
+using FennoRel.Shared.ServiceModel.DTO.Core.Document;
+using FennoRel.Shared.ServiceModel.DTO.Core.Options;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.ApplicationSetup;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.AssetManagement;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.BudgetForecast;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.CompanyFinance;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.IntegrationCreditorInvoices;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.CreditorPayment;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.CurrencyConversion;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.FAisRule;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.GeneralJournal;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.JobPerformanceTemplateMarkup;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.JobProfitForecast;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.MarkupMod;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.PayrollProjectExpensePosting;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.PurchaseOrder;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.Sales;
+using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.VATConfig;
+using FennoRel.Shared.ServiceModel.DTO.Job;
+using FennoRel.Shared.ServiceModel.DTO.Job.JobDepartment;
+using FennoRel.Shared.ServiceModel.DTO.Job.JobProject;
+using FennoRel.Shared.ServiceModel.DTO.Order;
+using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries;
+using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.CarEntries;
+using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.DepositEntries;
+using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.InvoiceEntries;
+using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
+using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.OtherEntries;
+using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.PaymentEntries;
+using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.TaxiEntries;
+using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.TravelEntries;
+using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.Expense;
+using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.Setup;
+using FennoRel.Shared.ServiceModel.DTO.Resources;
+using FennoRel.Shared.ServiceModel.DTO.Task;
+using FennoRel.Shared.ServiceModel.DTO.Timesheet;
+using FennoRel.Shared.ServiceModel.DTO.Timesheet.Validation;
+using FennoRel.Shared.ServiceModel.Messages.Timesheet;
+using FennoRel.StorageProvider.Dispatcher.Messages;
+namespace FennoRel.Shared.ServiceModel.DTO.Report
+{
+    [DatabaseTable(isCached: false)]
+    public partial class Report576DTO : BudgetBase
+    {
+        /// <summary>
+        /// Budget rows over an explicit range. Both dates are non-nullable and default to
+        /// DateTime.MinValue if not set.
+        /// </summary>
+        public DateTime BudgetFromDate { get; set; }
+        public DateTime BudgetToDate { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using ServiceStack;
+
+namespace FennoRel.Shared.ServiceModel.DimensionCheck
+{
+   /// <summary>
+   /// Request that asks whether access to dimension Id is allowed.
+   /// </summary>
+   public interface IDimensionAccessCheckRequest : IReturn<bool>
+   {
+      int Id { get; set; }
+   }
+}

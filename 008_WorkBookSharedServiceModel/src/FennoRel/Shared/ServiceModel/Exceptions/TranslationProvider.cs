@@ -1,0 +1,7 @@
+namespace FennoRel.Shared.ServiceModel.Exceptions
+{
+	/// <summary>
+	/// Turns a message into text; lcid null leaves the culture to the provider.
+	/// </summary>
+	public delegate string TranslationProvider(Constants.MessageEnum messageEnum, int? lcid);
+}

@@ -1,0 +1,17 @@
+using FennoRel.Shared.Constants;
+
+namespace FennoRel.Shared.ServiceModel.Interfaces
+{
+   /// <summary>
+   /// Request that can run as background work with an optional title message.
+   /// </summary>
+   public interface ISupportBackgroundWork
+   {
+      MessageEnum? TitleMessageId { get; }
+   }
+
+   public interface ISupportIntroFailMessageBackgroundWork : ISupportBackgroundWork
+   {
+      IntroFailMessage IntroFailMessage { get; }
+   }
+}

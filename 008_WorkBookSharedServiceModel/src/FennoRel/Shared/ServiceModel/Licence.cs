@@ -1,0 +1,6 @@
+namespace FennoRel.Shared.ServiceModel;
+
+public static class Licence
+{
+	public const string ServiceStackLicenceKey = "YOUR_SERVICESTACK_LICENSE_KEY";
+}

@@ -1,0 +1,12 @@
+using ServiceStack;
+
+namespace FennoRel.Shared.ServiceModel.Requests.Report
+{
+	/// <summary>
+	/// Report request that points to stored parameter data by id.
+	/// </summary>
+	public interface IReportRequest : IReturn<object>
+	{
+		int ReportParameterDataId { get; set; }
+	}
+}

@@ -1,0 +1,30 @@
+using ServiceStack;
+using System;
+using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+
+namespace WorkBook.Shared.ServiceModel.Requests.Authentication
+{
+    /// <summary>
+    /// The route and summary are the same as those of APIKeyGenerateRequest, so they share one POST
+    /// path.
+    /// </summary>
+    [Api("Invalidate existing API key")]
+    [Route("/authentication/apikey/generate", Verbs = "POST", Summary = "Generate a new API Key. Existing API Key will be removed.")]
+    [Obsolete("Deprecated as of 14.0. Will be removed. Use APIKeyInvalidateByUserRequest or APIKeyInvalidateByIdRequest instead.")]
+    public class APIKeyInvalidateRequest : IReturn<bool>
+    {
+        /// <summary>
+        /// Null means the current user.
+        /// </summary>
+        [ApiMember(Name = "ResourceId", ParameterType = "query", DataType = "integer", Format = "int32", Description = "Resource Id, will fallback to current user if not set.", IsRequired = false)]
+        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id))]
+        public int? ResourceId { get; set; }
+
+        /// <summary>
+        /// This is an optional note that is kept with the invalidation.
+        /// </summary>
+        [ApiMember(Name = "Note", ParameterType = "query", DataType = "string", Description = "Supplementary note on the invalidation of the API key", IsRequired = false)]
+        public string Note { get; set; }
+    }
+}

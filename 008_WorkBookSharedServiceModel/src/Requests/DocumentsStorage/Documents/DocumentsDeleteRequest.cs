@@ -1,0 +1,27 @@
+using ServiceStack;
+
+namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents
+{
+    /// <summary>
+    /// Deletes an directory
+    /// </summary>
+    public class DocumentsDeleteRequest : IReturn<bool>
+    {
+        /// <summary>
+        /// Id of the storage provider
+        /// </summary>
+        [ApiMember(Name = "Id", ParameterType = "path", DataType = "integer", IsRequired = true, Description = "Id of the storage provider to access")]
+        public int Id { get; set; }
+
+        /// <summary>
+        /// Relative path to the directory
+        /// </summary>
+        [ApiMember(Name = "DirectoryPath", ParameterType = "path", DataType = "string", IsRequired = true, Description = "Relative path to the directory")]
+        public string DirectoryPath { get; set; }
+
+		/// <summary>
+		/// Should the backup be skipped when deleting the directory
+		/// </summary>
+		public bool? SkipBackup { get; set; }
+    }
+}

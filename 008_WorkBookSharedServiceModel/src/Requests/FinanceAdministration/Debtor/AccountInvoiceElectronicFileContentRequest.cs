@@ -1,0 +1,24 @@
+using ServiceStack;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
+
+namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor
+{
+    /// <summary>
+    /// Same route and verb as DebtorInvoiceMultiInvoiceRequest, so a change here can alter which
+    /// request a call reaches.
+    /// </summary>
+    [Route("/finance/debtor/approved/download", "GET", Summary = "Gets the data for the file")]
+    public class AccountInvoiceElectronicFileContentRequest : IReturn<List<XmlValues>>
+    {
+        [ApiMember(DataType = "integer", Format = "int32", IsRequired = true, Description = "the selected xml Id", ParameterType = "path")]
+        public int XmlId { get; set; }
+
+        /// <summary>
+        /// Chooses which set of values to read from the selected xml, for example Output.
+        /// </summary>
+        [ApiMember(DataType = "string", IsRequired = true, Description = @"VariableType fx. Output", ParameterType = "query")]
+        public string VariableType { get; set; }
+    }
+}

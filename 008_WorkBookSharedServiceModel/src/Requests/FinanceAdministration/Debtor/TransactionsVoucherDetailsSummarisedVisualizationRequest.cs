@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
+
+namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor
+{
+	
+	/// <summary>
+	/// Represents the summarised voucher details visualization request
+	/// </summary>
+	/// <seealso cref="ServiceStack.IReturn{List{WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor.TransactionsVoucherDetailsSummarisedVisualization}}" />
+	[Route("/finance/account/transactions/visualization/voucherdetailsSummarised", "GET", Summary = "Get Voucher details summarised for a account")]
+	public class TransactionsVoucherDetailsSummarisedVisualizationRequest : IReturn<List<TransactionsVoucherDetailsSummarisedVisualization>>
+	{
+		#region Public Properties
+
+		/// <summary>
+		/// Not a route segment, so it arrives from the query string.
+		/// </summary>
+		[ApiMember(Description = "the selected CompanyId",
+			  IsRequired = true,
+			  DataType = "integer",
+			  ParameterType = "path",
+			  Format = "int32")]
+		public int CompanyId { get; set; }
+
+		/// <summary>
+		/// Holds the journal number, not a record id, despite its name.
+		/// </summary>
+		[ApiMember(Description = "the Journal number of the selected account",
+						 DataType = "integer",
+						 ParameterType = "path",
+						 IsRequired = true,
+						 Format = "int32")]
+		public int Id { get; set; }
+
+		/// <summary>
+		/// A string, so leading zeros or letters survive.
+		/// </summary>
+		[ApiMember(Description = "the voucher number of the selected account",
+						 DataType = "string",
+						 ParameterType = "path",
+						 IsRequired = true)]
+		public string VoucherNumber { get; set; }
+
+		#endregion Public Properties
+	}
+}

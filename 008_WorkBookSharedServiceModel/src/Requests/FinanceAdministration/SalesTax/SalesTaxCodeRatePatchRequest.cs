@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
+
+namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalesTax
+{
+    /// <summary>
+    /// Updates a Sales Tax Rate in the database
+    /// </summary>
+    [Route("/finance/salestax/rate", "PATCH", Summary = "Update sales tax code rate")]
+    public class SalesTaxCodeRatePatchRequest : IReturn<SalesTaxCodeRate>
+    {
+        /// <summary>
+        /// Patch object
+        /// </summary>
+        [ApiMember(Name = "Patch", Description = "Patch object", ParameterType = "Query", DataType = "object", IsRequired = true)]
+        public Dictionary<string, string> Patch { get; set; }
+    }
+}

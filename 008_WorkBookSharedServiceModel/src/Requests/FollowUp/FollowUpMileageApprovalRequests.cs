@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.FollowUp;
+
+namespace WorkBook.Shared.ServiceModel.Requests.FollowUp
+{
+    /// <summary>
+    /// Same shape as the other bulk approvals.
+    /// </summary>
+    [Route("/followup/administration/mileage/approval", "POST", Summary = "approve a list of records")]
+    public class FollowUpMileageApprovalRequests : IReturn<bool>
+    {
+        /// <summary>
+        /// Record ids to approve in one call.
+        /// </summary>
+        [ApiMember(Name = "Ids", ParameterType = "query", DataType = "array",
+            IsRequired = true, Description = "The id of the record(s) you want to approve")]
+        public List<int> Ids { get; set; }
+    }
+}

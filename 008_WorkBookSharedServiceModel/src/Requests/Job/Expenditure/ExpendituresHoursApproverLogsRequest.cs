@@ -1,0 +1,15 @@
+namespace WorkBook.Shared.ServiceModel.Requests.Job.Expenditure;
+
+using System.Collections.Generic;
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.Job.Expenditure;
+
+/// <summary>
+/// Id is the time entry whose approver rows are returned.
+/// </summary>
+[Route("/job/Expenditure/hours/visualization/approver/logs", Verbs = HttpMethods.Get, Summary = "gets data for the move material datagrid")]
+public class ExpendituresHoursApproverLogsRequest : IReturn<List<TimeRegistrationApproverList>>
+{
+    [ApiMember(Name = "Id", Description = "the selected recordId",  IsRequired = true, ParameterType = "query", DataType = "integer", Format = "int32")]
+    public int Id { get; set; }
+}

@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.Shared;
+using Route = ServiceStack.RouteAttribute;
+
+namespace WorkBook.Shared.ServiceModel.Requests.Job
+{
+    /// <summary>
+    /// Gets the job attached to the price quote.
+    /// </summary>
+    [Route("/job/{Id}/pipeline/attached", "GET", Summary = "Checks if there is only one job connected to the pipeline.")]
+    public class JobAttachedToSinglePipelineRequest : IReturn<int?>
+    {
+        /// <summary>
+        /// Id of the Job to return the pipeline information for.
+        /// </summary>
+        [ApiMember(Name = "Id", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "path", Description = "Id of the job linked to a price quote.")]
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using ServiceStack;
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using WorkBook.Shared.ServiceModel.DTO.MailCalendar.Visualization;
+
+namespace WorkBook.Shared.ServiceModel.Requests.MailCalendar.Visualization
+{
+    /// <summary>
+    /// Id is read from the query string and is documented as a resource id.
+    /// </summary>
+    [Route("/mail/visualization/general/suggested/recipients", HttpMethods.Get, Summary = "Gets a general list of mail resources suggestions, for the to, cc and bcc")]
+    public class GeneralSuggestedRecipientEmailVisualizationRequest : IReturn<List<MailVisualizationResource>>
+    {
+        /// <summary>
+        /// Resource Id
+        /// </summary>
+        [ApiMember(Name = "Id", Description = "Email draft reference id for resource id", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = true)]
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using ServiceStack;
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using WorkBook.Shared.ServiceModel.DTO.MailCalendar.Visualization;
+
+namespace WorkBook.Shared.ServiceModel.Requests.MailCalendar.Visualization
+{
+    /// <summary>
+    /// Id is read from the query string as a job id and is required.
+    /// </summary>
+    [Route("/mail/visualization/job/suggested/recipients", HttpMethods.Get, Summary = "Gets a list of mail resources suggestions based on job, for the to, cc and bcc")]
+    public class JobSuggestedRecipientEmailVisualizationRequest : IReturn<List<MailVisualizationResource>>
+    {
+        /// <summary>
+        /// Job Id
+        /// </summary>
+        [ApiMember(Name = "Id", Description = "Email draft reference id for job id", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = true)]
+        public int Id { get; set; }
+    }
+}

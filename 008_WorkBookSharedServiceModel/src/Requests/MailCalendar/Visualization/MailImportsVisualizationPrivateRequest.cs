@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
+using WorkBook.Shared.ServiceModel.DTO.MailCalendar.Visualization;
+using System.ComponentModel;
+
+namespace WorkBook.Shared.ServiceModel.Requests.MailCalendar.Visualization
+{
+    /// <summary>
+    /// Returns the same list type as the other imports visualization routes. Amount is the only
+    /// input.
+    /// </summary>
+    [Route("/mail/visualization/imports/private", HttpMethods.Get, Summary = "Gets a list of private imported mails, this dont contain all the data for the mail imports")]
+    public class MailImportsVisualizationPrivateRequest : IReturn<IEnumerable<MailImportVisualizationList>>
+    {
+        /// <summary>
+        /// Amount of emails to return
+        /// </summary>
+        [ApiMember(Name = "Amount", Description = "The amount of email to return.", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = false)]
+        public int? Amount { get; set; }
+    }
+}

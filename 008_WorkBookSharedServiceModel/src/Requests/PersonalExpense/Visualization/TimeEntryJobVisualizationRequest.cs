@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using ServiceStack;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
+
+namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization
+{
+    /// <summary>
+    /// Job id is taken from the route path, so it is always present.
+    /// </summary>
+    [Route("/personalexpense/timeentry/job/{Id}/visualization", "GET", Summary = "Get a list of time entries on a job")]
+    public class TimeEntryJobVisualizationRequest : IReturn<List<TimeEntryJobVisualization>>
+    {
+        [ApiMember(Name = "Id", Description = "Job to find time entries for", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "Path")]
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable;
+
+namespace WorkBook.Shared.ServiceModel.Requests.Resources.Employee
+{
+    /// <summary>
+    /// Uses the same route and verb as EmployeesWithCompanyAccessRequest, so the two compete for
+    /// one path.
+    /// </summary>
+    [Route("/resource/employee/company/{Id}/access", "GET", Notes = "A list of all employees with access to a company. Returns only active employees, and those with type 3 or less")]
+    public class EmployeesWithCompanyAccessCacheRequest : IReturn<EmployeeWithJobAccessCacheVisualization>
+    {
+        [ApiMember(Name = RequestParameters.Id, ParameterType = RequestParameters.Type.Path, IsRequired = true,
+            Description = "The company to find employees with access to")]
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+namespace WorkBook.Shared.ServiceModel.Requests.Settings.Company
+{
+    using ServiceStack;
+    using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
+
+    /// <summary>
+    /// Return CreditorApprovalAuthoritySetupRequest for a CreditorApprovalAuthoritySetup
+    /// </summary>
+    [Route("/settings/company/creditor/authority/visualization/approval/{Id}", "GET", Summary = "Get a creditor creditor role approval")]
+    public class CreditorApprovalAuthoritySetupRequest : IReturn<CreditorInvoiceAuthorityApprovalSetupVisualization>
+    {
+        /// <summary>
+        /// Id of the company you want the information from
+        /// </summary>
+        [ApiMember(Name = "Id", ParameterType = "path", DataType = "integer", Format = "int32", IsRequired = true, Description = "Id of the company you want the information from")]
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+namespace WorkBook.Shared.ServiceModel.Requests.Settings.Company
+{
+    using ServiceStack;
+    using System.Collections.Generic;
+    using WorkBook.Shared.ServiceModel.DTO.Settings.Finance;
+
+    /// <summary>
+    /// Return CreditorRoleApprovalSetupRequest for a specific CreditorRoleApprovalSetup
+    /// </summary>
+    [Route("/settings/company/creditor/role/approval", "GET", Summary = "Get a list of all the creditor role approval")]
+    public class CreditorRoleApprovalsSetupRequest : IReturn<List<CreditorInvoiceRoles>>
+    {
+        /// <summary>
+        /// Optional. If provided, only roles from the company will be returned.
+        /// </summary>
+        [ApiMember(Name = "CompanyId", ParameterType = "path", DataType = "integer", Format = "int32", IsRequired = true, Description = "Id of the company you want the information from")]
+        public int? CompanyId { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
+
+namespace WorkBook.Shared.ServiceModel.Requests.Settings.Report
+{
+    /// <summary>
+    /// Takes no parameters and returns every department as a reference entry for choosing a
+    /// watermark target.
+    /// </summary>
+    [Route("/settings/report/defaultwatermark/visualization/reference/departments", "GET", Summary = "get all reference Departments")]
+    public class ReportDefaultWatermarkReferenceDepartmentsRequest : IReturn<List<ReferenceListVisualization>>
+    {
+        
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
+
+namespace WorkBook.Shared.ServiceModel.Requests.Settings.Report
+{
+    /// <summary>
+    /// Takes no parameters; the list is scoped to the calling user, so it differs from one session
+    /// to another.
+    /// </summary>
+    [Route("/settings/report/visualization/filenamelayout", "GET", Summary = "Get all report file name specifications for current user")]
+    public class ReportFileNameLayoutVisualizationRequest : IReturn<List<ReportFileNameDataVisualization>>
+    {
+        
+    }
+}

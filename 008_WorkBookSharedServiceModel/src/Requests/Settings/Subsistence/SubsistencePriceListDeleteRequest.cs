@@ -1,0 +1,20 @@
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Subsistence;
+
+namespace WorkBook.Shared.ServiceModel.Requests.Settings.Subsistence
+{
+    /// <summary>
+    /// Deletes a specific Subsistence price
+    /// </summary>
+    [Route("/settings/subsistence/price/{Id}", Verbs = "Delete", Summary = "Get a specific subsistence price")]
+    public class SubsistencePriceListDeleteRequest : IReturn<bool>
+    {
+
+        /// <summary>
+        /// Subsistence price id(same as subsistence price list id)
+        /// </summary>
+        [ApiMember(Name = "Id", Description = "the Id of the record you want to delete.", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "Path")] 
+        public int Id { get; set; }
+
+    }
+}

@@ -1,0 +1,17 @@
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+
+namespace WorkBook.Shared.ServiceModel.Requests.Task
+{
+    /// <summary>
+    ///  This is overridden by custom implementations.
+    /// </summary>
+    [RequiredRole("Agent")]
+    public class TaskPredecessorNotifyRequest : IReturn<bool>
+    {
+        /// <summary>
+        /// Only sessions holding the Agent role may send this request.
+        /// </summary>
+        public int AgentId { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using ServiceStack;
+using System.Collections.Generic;
+using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
+
+namespace WorkBook.Shared.ServiceModel.Requests.Task.Visualization
+{
+    /// <summary>
+    /// The id is that of a task recurrence record, not a task.
+    /// </summary>
+    [Route("/task/visualization/recurrence/{Id}", Verbs = "GET", Summary = "Gets all of the data which is related to the specified task recurrence id (suggested bookings, suggested resource bookings and actual bookings)")]
+    public class TaskRecurrenceBookingVisualizationRequest : IReturn<List<TaskRecurrenceBookingVisualization>>
+    {
+        [ApiMember(Name="Id", DataType="integer", Format="int32", IsRequired=true, ParameterType="path", Description="Id of the task recurrence record to visualize")]
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+
+namespace WorkBook.Shared.ServiceModel.Static.Date
+{
+  public static class DateExtensions
+  {
+    /// <summary>
+    /// Counts calendar months and ignores days: from November to the following February gives 2 -
+    /// 11 + 12 = 3.
+    /// </summary>
+    public static int MonthDifference(this DateTime date1, DateTime date2)
+    {
+      return date2.Month - date1.Month + (date2.Year - date1.Year) * 12;
+    }
+
+    public static DateTime FirstDayOfMonth(this DateTime date)
+    {
+      return new DateTime(date.Year, date.Month, 1);
+    }
+
+    public static DateTime LatestTimeOfTheDay(this DateTime date)
+    {
+      DateTime nextDayStart = new DateTime(date.Year, date.Month, date.Day);
+      nextDayStart = nextDayStart.AddDays(1);
+      // Gives 23:59:59 of the same day, so a time later within that final second still exceeds it.
+      return nextDayStart.AddSeconds(-1);
+    }
+
+    public static DateTime? LatestTimeOfTheDay(this DateTime? date)
+    {
+      return date.HasValue ? date.Value.LatestTimeOfTheDay() : null;
+    }
+  }
+}

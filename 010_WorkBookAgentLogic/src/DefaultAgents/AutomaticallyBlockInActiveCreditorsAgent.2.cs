@@ -1,0 +1,48 @@
+namespace WorkBook.Agent.Logic.DefaultAgents
+{
+    using System;
+    using System.Collections.Generic;
+    using ServiceStack;
+    using WorkBook.Agent.Interface;
+
+    /// <summary>
+    /// This agent automatically blocks all creditors without recent transactions
+    /// </summary>
+    [AgentDescription(AgentName = "Automatically block inactive creditors (Company variable 48)", AgentFamily = "Finance", Version = "1.0", UniqueId = "ABD86356-558B-4A4A-9064-756A52BD294D")]
+    internal class AutomaticallyBlockInActiveCreditorsAgent : AgentAuthentication, IAgent
+    {
+        /// <summary>
+        ///     DTO, that is used to block creditors without recent transactions.
+        /// </summary>
+        [Route("/finance/creditor/blockinactivecreditors", "POST")]
+        public class BlockCreditorsWithoutRecentTransactionsRequest : IReturn<bool>
+        {
+        }
+
+        /// <inheritdoc />
+        public void Run(int agentId, Dictionary<int, string> parameters, int maxExecutionTime)
+        {
+            // PostAsync returns a task that is not awaited, so errors raised after the call
+            // returns are not caught here and Run finishes before the server replies.
+            try
+            {
+                var response = client.PostAsync(new BlockCreditorsWithoutRecentTransactionsRequest());
+            }
+            catch (Exception exception)
+            {
+                // Only the innermost exception's message is kept, with the agent name as a prefix;
+                // the original stack trace is lost.
+                throw new Exception("AutomaticallyBlockInActiveCreditors: " + exception.GetBaseException().GetBaseException().Message);
+            }
+        }
+
+        /// <summary>
+        /// Returns parameter values to be used.
+        /// </summary>
+        /// <returns>Empty array of parameters.</returns>
+        public Parameter[] GetParameters()
+        {
+            return new Parameter[] { };
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using WorkBook.Shared.DataAccess.Repository;
+
+namespace WorkBook.Shared.DataAccess.Extensions
+{
+    /// <summary>
+    /// None means the pattern is compared exactly, not with LIKE.
+    /// </summary>
+    public enum LikeType
+    {
+        None,
+        StartsWith,
+        EndsWith,
+        Contains
+    }
+
+    /// <summary>
+    /// Comparison operators that callers choose by value.
+    /// </summary>
+    public enum OperatorType
+    {
+        Equals,
+        GreaterThan,
+        GreaterThanOrEqual,
+        LessThan,
+        LessThanOrEqual,
+        NotEqual
+    }
+}

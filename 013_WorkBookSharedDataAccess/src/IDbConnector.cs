@@ -1,0 +1,28 @@
+using System;
+using System.Data;
+using System.Threading.Tasks;
+
+namespace WorkBook.Shared.DataAccess
+{
+    /// <summary>
+    /// Disposing the connector is the caller's job. Db, PrimaryDb and SecondaryDb are separate
+    /// connections.
+    /// </summary>
+    public interface IDbConnector : IDisposable
+    {
+        IDbConnection Db { get; }
+
+        IDbConnection SecondaryDb { get; }
+
+        IDbConnection PrimaryDb { get; }
+
+        bool IsInTransaction { get; }
+
+        Task<TResult> CreateTransactionAsync<TResult>(Func<Task<TResult>> action);
+
+        /// <summary>
+        /// Runs the action right away, or defers it until the current transaction commits.
+        /// </summary>
+        void ExecuteNowOrAfterTransactionCommits(Action action);
+    }
+}

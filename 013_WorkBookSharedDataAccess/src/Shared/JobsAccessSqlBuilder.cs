@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using System.Linq;
+using ServiceStack.OrmLite;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Background;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+
+namespace WorkBook.Shared.DataAccess.Shared
+{
+    /// <summary>
+    /// Builds one job query at a time: callers add access joins, then Build hands the query over
+    /// and starts a fresh one for the next use.
+    /// </summary>
+    public class JobsAccessSqlBuilder : IJobsAccessSqlBuilder
+    {
+        /// <summary>
+        /// Lazy so the database connection is only asked for a query when one is first used after a
+        /// reset.
+        /// </summary>
+        private System.Lazy<SqlExpression<Job>> _sqlExpression;
+        private IDbConnector _dbConnector;
+
+        public JobsAccessSqlBuilder(IDbConnector dbConnector)
+        {
+            _dbConnector = dbConnector;
+            ResetSqlExpression();
+        }
+
+        public IJobsAccessSqlBuilder WithAlwaysLoadedTabels(IList<JobAccessAlwaysJoinTabel> alwaysLoadedTabels, int? resourceId, JobAccessLoadingType loadType)
+        {
+            var query = _sqlExpression.Value;
+            if (alwaysLoadedTabels != null && alwaysLoadedTabels.Count > 0)
+            {
+                // Duplicate entries are dropped so the same table is never joined twice, which
+                // would repeat rows or clash on table names.
+                alwaysLoadedTabels = alwaysLoadedTabels.Distinct().ToList();
+                foreach (var tabel in alwaysLoadedTabels)
+                {
+                    switch (tabel)
+                    {
+                        case JobAccessAlwaysJoinTabel.ContactUserJobAccess:
+                            // Any non-zero loading type widens the join to all access rows; only
+                            // zero restricts it to the given resource.
+                            JobSqlExpressionJoinContactUserAccess(query, resourceId, loadType > 0);
+                            break;
+                        case JobAccessAlwaysJoinTabel.EmployeeCompany:
+                            JobSqlExpressionJoinEmployeeCompany(query, resourceId, loadType > 0);
+                            break;
+                        case JobAccessAlwaysJoinTabel.JobTeam:
+                            query.Join<Job, JobTeam>((x, y) => x.Id == y.JobId);
+                            // Here only AccessLimited filters by resource, unlike the other joins,
+                            // which test for any value above zero.
+                            if (loadType == JobAccessLoadingType.AccessLimited)
+                                query.Where<JobTeam>((x) => x.ResourceId == resourceId);
+                            break;
+                        case JobAccessAlwaysJoinTabel.ResourceAccess:
+                            JobSqlExpressionJoinResourceAccess(query, resourceId, loadType > 0);
+                            break;
+                    }
+                }
+            }
+            return this;
+        }
+
+        /// <summary>
+        /// The returned query is detached from the builder, so later calls to
+        /// WithAlwaysLoadedTabels start again from the base joins.
+        /// </summary>
+        public SqlExpression<Job> Build()
+        {
+            var query = _sqlExpression.Value;
+            ResetSqlExpression();
+            return query;
+        }
+
+        private void ResetSqlExpression()
+        {
+            _sqlExpression = new System.Lazy<SqlExpression<Job>>(() =>
+            {
+                return CreateCleanSqlExpression();
+            });
+        }
+
+        private SqlExpression<Job> CreateCleanSqlExpression()
+        {
+            var query = _dbConnector.Db.From<Job>();
+            // Field names are prefixed with the table name because several joined tables share
+            // column names such as Id and ResourceId.
+            query.PrefixFieldWithTableName = true;
+            query.Join<Company>((job, company) => job.CompanyId == company.Id);
+            query.Join<CustomerProject>((jobSimpleFilter, customerFilter) => jobSimpleFilter.ProjectId == customerFilter.Id);
+            // The customer is reached through the project, so this join must follow the
+            // CustomerProject join.
+            query.Join<CustomerProject, Customer>((projFilter, custFilter) => projFilter.ResourceId == custFilter.Id);
+            return query;
+        }
+
+        /// <summary>
+        /// Needs the CustomerProject join from the base query to be present, since the condition
+        /// reads its ResourceId.
+        /// </summary>
+        private void JobSqlExpressionJoinResourceAccess(SqlExpression<Job> query, int? resourceId, bool loadAllEmployeeAccess)
+        {
+            System.Linq.Expressions.Expression<System.Func<CustomerProject, ResourceAccessDTO, bool>> expression;
+            if (loadAllEmployeeAccess)
+            {
+                //Includes all access granted to the company the project linked company belongs to
+                expression = (cp, ra) => ra.CustomerId == cp.ResourceId;
+            }
+            else
+            {
+                //Includes all access granted to the current user where the project link company belongs to
+                expression = (cp, ra) => ra.CustomerId == cp.ResourceId && ra.ResourceId == resourceId;
+            }
+
+            query.Join<CustomerProject, ResourceAccessDTO>(expression);
+        }
+
+        private void JobSqlExpressionJoinEmployeeCompany(SqlExpression<Job> query, int? resourceId, bool loadAllAccess)
+        {
+            System.Linq.Expressions.Expression<System.Func<Job, EmployeeCompany, bool>> expression;
+            if (loadAllAccess)
+            {
+                //All companies the job company is linked to
+                expression = (j, ec) => ec.CompanyId == j.CompanyId;
+            }
+            else
+            {
+                //With access to job linked company where resource is active employee
+                expression = (j, ec) => ec.CompanyId == j.CompanyId && ec.EmployeeId == resourceId;
+            }
+
+            query.Join(expression);
+        }
+
+        private void JobSqlExpressionJoinContactUserAccess(SqlExpression<Job> query, int? resourceId, bool loadAllAccess)
+        {
+            System.Linq.Expressions.Expression<System.Func<Job, ContactUserJobAccess, bool>> expression;
+            if (loadAllAccess)
+            {
+                //All access to employee 
+                expression = (job, access) => job.Id == access.JobId;
+            }
+            else
+            {
+                // restricted employee access
+                expression = (job, access) => job.Id == access.JobId && access.ResourceId == resourceId;
+            }
+
+            query.Join(expression);
+        }
+
+    }
+}

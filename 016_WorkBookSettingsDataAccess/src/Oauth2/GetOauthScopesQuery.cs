@@ -1,0 +1,12 @@
+using WorkBook.Settings.DataAccess.Oauth2.Handlers.QueryHandlers;
+using WorkBook.Shared.DataAccess.Utility.Scaffolding;
+
+namespace WorkBook.Settings.DataAccess.Oauth2
+{
+  /// <summary>
+  /// Requests the OAuth2 scopes; it takes no parameters.
+  /// </summary>
+  public class GetOauthScopesQuery : IRequest<GetOauth2ScopesQueryResult>
+  {
+  }
+}

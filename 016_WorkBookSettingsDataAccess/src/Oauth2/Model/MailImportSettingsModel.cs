@@ -1,0 +1,16 @@
+using ServiceStack.DataAnnotations;
+
+namespace WorkBook.Settings.DataAccess.Oauth2.Model
+{
+  /// <summary>
+  /// Maps only the mail failed-login counter on the Ress table, keyed by RessID.
+  /// </summary>
+  [Alias("Ress")]
+  public class MailImportSettingsModel
+  {
+    [Alias("RessID"), PrimaryKey, AutoIncrement]
+    public int Id { get; set; }
+
+    public int EmailImportFailedLoginAttemptCount { get; set; }
+  }
+}

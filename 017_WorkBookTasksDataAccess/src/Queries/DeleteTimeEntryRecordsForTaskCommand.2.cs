@@ -1,0 +1,23 @@
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Utility.Scaffolding;
+
+namespace WorkBook.Tasks.DataAccess.Queries;
+
+/// <summary>
+/// Request to delete the time entry records of one task. It carries only the task id, and the
+/// result holds no data.
+/// </summary>
+public class DeleteTimeEntryRecordsForTaskCommand : IRequest<DeleteTimeEntryRecordsForTaskCommandResult>
+{
+    public DeleteTimeEntryRecordsForTaskCommand(int taskId)
+    {
+        TaskId = taskId;
+    }
+
+    public int TaskId { get; }
+}
+
+public class DeleteTimeEntryRecordsForTaskCommandResult
+{
+}

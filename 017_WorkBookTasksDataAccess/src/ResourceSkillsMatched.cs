@@ -1,0 +1,6 @@
+namespace WorkBook.Tasks.DataAccess;
+
+/// <summary>
+/// Model used to track skills matched for tasks
+/// </summary>
+public record ResourceSkillsMatched(int ResourceId, int SkillsMatched);

@@ -1,0 +1,22 @@
+using System.Data;
+using ServiceStack.OrmLite;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+
+namespace WorkBook.Tasks.DataAccess;
+
+public class TaskNumberDbContext(IDbConnector dbConnector) : ITaskNumberDbContext
+{
+    public async Task<List<(int planId, int highestTaskNumber)>> GetHighestTaskNumbersByPlanIds(List<int> planIds)
+    {
+        var tasks = await dbConnector.Db.From<WorkBook.Shared.ServiceModel.DTO.Task.Task>()
+                                     .WBWhere(x => x.TaskType != (int)TaskType.SummaryTask, (x, v) => x.TaskType != v)
+                                     .WBIn(x => x.PlanId, planIds, WBMultiOption.AND)
+                                     .WBSelectAsync();
+        // This yields one pair per non-summary task, so a plan repeats once per task. A null
+        // TaskNumber on any such row makes Value throw.
+        var taskWithHighestTaskNumber = tasks.Select(t => (t.PlanId, t.TaskNumber!.Value)).ToList();
+        return taskWithHighestTaskNumber;
+    }
+}

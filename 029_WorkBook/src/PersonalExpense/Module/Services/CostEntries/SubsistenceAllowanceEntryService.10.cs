@@ -1,0 +1,77 @@
+using System;
+using System.Linq.Expressions;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.PersonalExpense.BusinessModel.CostEntries;
+using WorkBook.PersonalExpense.BusinessModel.DailyAllowance;
+using WorkBook.PersonalExpense.Logic.CostEntries;
+using WorkBook.PersonalExpense.Logic.DailyAllowance;
+using WorkBook.Resources.Module.Interface;
+using WorkBook.RestEngine;
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
+using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
+using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.SubsistenceAllowanceEntry;
+using WorkBook.Shared.Services;
+using WorkBook.Shared.Services.Helpers;
+
+namespace WorkBook.PersonalExpense.Module.Services.CostEntries
+{
+    [Authenticate]
+    public partial class SubsistenceAllowanceEntryService : WorkBookService
+    {
+        public async Task<JobSubsistenceAllowance> Post(SubsistenceAllowanceEntryInsertRequest request)
+        {
+            var item = new JobSubsistenceAllowance();
+            request.ResourceId ??= UserSession.UserId;
+            await employeeAccessCheck(request.ResourceId.Value);
+
+            item.ResourceId = request.ResourceId.Value;
+            item.PostDate = DateTime.UtcNow;
+            item.ApprovalStatus = 10;
+
+            var newId = await Db.InsertAsync(item, selectIdentity: true);
+            item.Id = (int)newId;
+
+            SendToUser(UserSession.UserId, "SubsistenceAllowanceEntryUpdated", new { item.Id, Action = "Insert" });
+
+            return item;
+        }
+
+        public async Task<SubsistenceAllowanceApprover> Post(SubsistenceAllowanceAddApproverRequest request)
+        {
+            if (request == null) { throw new ArgumentNullException(nameof(request)); }
+
+            if (!request.ResourceId.HasValue || !await Db.ExistsAsync<Resource>(x => x.Id == request.ResourceId))
+            {
+                request.ResourceId = UserSession.UserId;
+            }
+
+            var item = await Db.SingleByIdAsync<JobSubsistenceAllowance>(request.SubsistenceId);
+
+            if (item == null) { throw new WorkBookMessageException(GetMessage(Shared.Constants.MessageEnum.SubsistenceNotFound), Shared.Constants.MessageEnum.SubsistenceNotFound); }
+            if (item.ApprovalStatus > 10) { throw new WorkBookMessageException(GetMessage(Shared.Constants.MessageEnum.CannotModifyStatusAlreadyCommitted), Shared.Constants.MessageEnum.CannotModifyStatusAlreadyCommitted); }
+            if (await Db.ExistsAsync<SubsistenceAllowanceApprover>(
+                x => x.SubsistenceId == request.SubsistenceId
+                    && x.ResourceId == request.ResourceId
+                    && (x.Deleted == false
+                    || x.RejectDate != null))) { throw new WorkBookMessageException(GetMessage(Shared.Constants.MessageEnum.CannotAddThisApproverBecauseRejected), Shared.Constants.MessageEnum.CannotAddThisApproverBecauseRejected); }
+
+            var newApprover = new SubsistenceAllowanceApprover
+            {
+                SubsistenceId = request.SubsistenceId,
+                ResourceId = request.ResourceId.Value,
+                RoleId = 30,
+                Priority = 1,
+                AddedByResourceId = UserSession.UserId
+            };
+
+            var newId = (int)await Db.InsertAsync(newApprover, selectIdentity: true);
+            return await Db.SingleByIdAsync<SubsistenceAllowanceApprover>(newId);
+        }
+    }
+}

@@ -1,0 +1,178 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
+using WorkBook.Shared.Constants.Roles;
+using System.Collections.Generic;
+using System.Data;
+using WorkBook.PersonalExpense.Logic.TimeSheetPeriodApproval;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Setting;
+using WorkBook.Conversation.Module.Services;
+using WorkBook.Settings.DataAccess.Resource;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.Models.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
+using WorkBook.Shared.ServiceModel.Response.PersonalExpense.TimeEntry;
+using WorkBook.Shared.ServiceModel.Utility;
+using WorkBook.Settings.Logic;
+using WorkBook.Settings.DataAccess.ResourceDepartment;
+using WorkBook.PersonalExpense.DataAccess.TimeEntryQuickId;
+using WorkBook.PersonalExpense.Logic.TimeSheet.Period;
+using WorkBook.PersonalExpense.Logic.TimeSheet.Period.SendToManager;
+using Project = WorkBook.Shared.ServiceModel.DTO.Resources.Project;
+using ResCapacityDto = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.ResCapacityDto;
+using WorkBook.FinanceAdministration.Module.Services;
+using WorkBook.FinanceAdministration.DataAccess.TaskResProgressStatus;
+using WorkBook.PersonalExpense.DataAccess.TimeSheetPeriodApproval;
+using WorkBook.PersonalExpense.BusinessModel.TimeSheetPeriodApproval;
+using WorkBook.PersonalExpense.Logic.TimeSheet.Period.RevokeAccepted;
+using WorkBook.PersonalExpense.DataAccess.TimeEntryQuickId.Mappers;
+using WorkBook.PersonalExpense.Logic.TimeEntry.CapacityDay;
+using WorkBook.PersonalExpense.Logic.TimeEntry.CapacityDay.Mappers;
+using WorkBook.PersonalExpense.Logic.TimeEntry.TimeRegistrationFavourite;
+using WorkBook.PersonalExpense.Logic.TimeSheetPeriodApproval.SubordinateAffectionIndicators;
+using WorkBook.PersonalExpense.Logic.TimeSheetPeriodApproval.SubordinateManager;
+using WorkBook.RestEngine.Shared;
+using WorkBook.Settings.Logic.ResourceDepartment;
+namespace WorkBook.PersonalExpense.Module.Services
+{
+    public partial class TimeEntryService : WorkBookService
+    {
+        public async Task<List<QuickTimeEntryInformationDTO>> FindQuickTimeEntryInformationAsync(TimeEntryDetailsRequest request)
+        {
+            var q = Db.From<QuickTimeEntryInformationDTO>();
+
+            if (request.JobId != null)
+            {
+                q.Where<QuickTimeEntryInformationDTO>(x => x.JobId == request.JobId);
+            }
+
+            if (request.TaskId != null)
+            {
+                q.Where<QuickTimeEntryInformationDTO>(x => x.TaskId == request.TaskId);
+            }
+
+            if (request.ResourceId != null)
+            {
+                q.Where<QuickTimeEntryInformationDTO>(x => x.ResourceId == request.ResourceId);
+            }
+            else
+            {
+                q.Where<QuickTimeEntryInformationDTO>(x => x.ResourceId == UserSession.UserId);
+            }
+
+            var timeEntries = await Db.SelectAsync(q);
+
+            foreach (var timeEntry in timeEntries)
+            {
+                timeEntry.ProgressStatusId = await Db.SqlScalarAsync<int>("SELECT ProgressStatusId FROM TaskRes WHERE TaskId = @taskId AND ResId = @resId", new { taskId = timeEntry.TaskId, resId = UserSession.UserId });
+            }
+
+            return timeEntries;
+        }
+
+        public async Task<List<CapacityDaySummaryDTO>> Get(CapacityDaySummaryRequest request)
+        {
+            var q = Db.From<CapacityDaySummaryDTO>();
+
+            q.Where(x => x.ResourceId == ((request.ResourceId != null) ? (int)request.ResourceId : UserSession.UserId));
+
+            var startDate = request.StartDate ?? DateTime.Now.Date.AddMonths(-2);
+            q.Where<CapacityDaySummaryDTO>(x => x.DayDate >= startDate);
+            var endDate = request.EndDate ?? DateTime.Now.Date.AddMonths(1);
+            q.Where<CapacityDaySummaryDTO>(x => x.DayDate <= endDate);
+
+            var capacityDaysList = await Db.SelectAsync(q);
+
+            return capacityDaysList;
+        }
+
+        public async Task<TimeRegistrationFavourite> RetrieveTimeRegistrationFavouriteAsync(TimeRegistrationFavouriteRequest request)
+        {
+            return await Db.SingleByIdAsync<TimeRegistrationFavourite>(request.Id);
+        }
+
+        public async Task<List<TimeRegistrationFavourite>> RetrieveTimeRegistrationFavouritesAsync(TimeRegistrationFavouritesRequest request)
+        {
+            var q = Db.From<TimeRegistrationFavourite>();
+
+            if (request.ResourceId != null)
+            {
+                q.Where(x => x.ResourceId == request.ResourceId.Value);
+            }
+            if (request.JobId != null)
+            {
+                q.Where(x => x.JobId == request.JobId.Value);
+            }
+            if (request.TaskId != null)
+            {
+                q.Where(x => x.TaskId == request.TaskId.Value);
+            }
+            if (request.Pinned != null)
+            {
+                q.Where(x => x.Pinned == request.Pinned.Value);
+            }
+
+            return await Db.SelectAsync(q);
+        }
+
+        public async Task<List<AbsenceCode>> GetAbsenceCodesAsync(AbsenceCodesRequest request)
+        {
+            var q = Db.From<AbsenceCode>();
+
+            var deactivatedAbsenceCodeIds = await Db.ColumnAsync<int>(Db.From<ResAbsenceCode>()
+                .Where(x => x.ResId == UserSession.UserId)
+                .Select(x => x.AbsenceCodeId));
+
+            q.Where(x => !deactivatedAbsenceCodeIds.Contains(x.Id));
+
+            if (request.ResourceDepartmentId != null)
+            {
+                var resourceDepartment = await Db.SingleByIdAsync<ResourceDepartment>(request.ResourceDepartmentId);
+
+                if (resourceDepartment != null)
+                {
+                    q.Where(x => x.OrganizationUnit == null || x.OrganizationUnit == resourceDepartment.OrganizationUnit);
+                }
+            }
+
+            return await Db.SelectAsync(q);
+        }
+
+        public async Task<List<AbsenceCode>> GetAbsenceCodesMultiResource(AbsenceCodesMultiResourceRequest request)
+        {
+            var q = Db.From<AbsenceCode>();
+
+            var deactivatedAbsenceCodeIds = await Db.ColumnAsync<int>(Db.From<ResAbsenceCode>()
+                .Where(x => x.ResId == UserSession.UserId)
+                .Select(x => x.AbsenceCodeId));
+
+            q.Where(x => !deactivatedAbsenceCodeIds.Contains(x.Id));
+
+            if (request.ResourceDepartmentIds is { Count: > 0 })
+            {
+                var resourceDepartments = await ResourceDepartmentLogic.GetResourceDepartmentsWithClosestUpdateDateAsync(
+                    Db,
+                    request.ResourceDepartmentIds,
+                    request.ActualHrsDate);
+
+                if (resourceDepartments.Count > 0)
+                {
+                    var usedOrganizationUnits = resourceDepartments
+                        .Select(x => x.OrganizationUnit)
+                        .Distinct();
+                
+                    q.Where(x => x.OrganizationUnit == null || usedOrganizationUnits.Contains((int)x.OrganizationUnit));
+                }
+            }
+            
+            return await Db.SelectAsync(q);
+        }
+    }
+}

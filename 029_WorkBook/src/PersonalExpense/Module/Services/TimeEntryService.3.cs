@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
+using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
+
+namespace WorkBook.PersonalExpense.Module.Services
+{
+	public partial class TimeEntryService : WorkBookService
+	{
+		public async Task<TaskTimerStop> Post(TimerStopRequest request)
+		{
+			var stoppedTimer = (await Db.SqlListAsync<TaskTimerStop>("EXEC TaskTimerStop @uId, @resourceId, @taskId, @stopTime, @jobId, @preventTimeInput",
+				new { uId = base.UserSession.UserId, resourceId = base.UserSession.UserId, taskId = request.TaskId, stopTime = DateTime.UtcNow, jobId = request.JobId, preventTimeInput = request.PreventTimeInput }))[0];
+
+			SendToUser(UserSession.UserId, "TaskTimerNotification",
+				new
+				{
+					taskTimerIdToDelete = stoppedTimer.Id,
+					uId = base.UserSession.UserId,
+					resourceId = base.UserSession.UserId,
+					taskId = request.TaskId,
+					jobId = request.JobId,
+					stopTime = DateTime.UtcNow,
+					commando = "Delete"
+				});
+			return stoppedTimer;
+		}
+
+		public async Task<TimeRegDaySummaryListDTO> Get(TimeRegDaySummaryRequest request)
+		{
+			return (await Get(new[] { request })).FirstOrDefault();
+		}
+
+		public async Task<List<TimeRegDaySummaryListDTO>> Get(TimeRegDaySummaryRequest[] requests)
+		{
+			List<int> ids = requests.Select(x => x.Id).ToList();
+			return await Db.WBSelectByIdsAsync<TimeRegDaySummaryListDTO>(ids);
+		}
+
+		public async Task<List<TimeRegDaySummaryListVisualization>> Get(TimeRegDaySummaryIncompleteListVisualizationRequest request)
+		{
+			if (!request.ResourceId.HasValue)
+			{
+				request.ResourceId = UserSession.UserId;
+			}
+
+			var sqlExpression = CreateScopedTimeRegSqlExpression(request.ResourceId, request.Scope, request.LoadUnapproved);
+			sqlExpression.OrderByDescending(x => x.Date);
+
+			return await Db.SelectAsync<TimeRegDaySummaryListVisualization>(sqlExpression);
+		}
+
+		[Obsolete("Use GetScopedTimeEntryCompletionListExpression instead. Deprecated as of 13.1.")]
+		private SqlExpression<TimeRegDaySummaryListDTO> CreateScopedTimeRegSqlExpression(int? resourceId, int scope, bool? loadUnapproved)
+		{
+			int scopeDays = 0;
+			var yesterday = DateTime.Now.Date.AddDays(-1);
+			var startDate = yesterday;
+			var endDate = startDate;
+
+			switch (scope)
+			{
+				case 1: scopeDays = 0; break;
+				case 2: scopeDays = -6; break;
+				case 3: scopeDays = -29; break;
+				case 4:
+					{
+						scopeDays = -base.GetSystemVariable<int>(SystemVariableEnum.TimeRegistration_ReportLookBackDays);
+						if (scopeDays > 0)
+						{
+							scopeDays = -scopeDays;
+						}
+						break;
+					}
+			}
+
+			var sqlExpression = getTimeRegDaySummaryListExpression();
+			sqlExpression.Where(x => x.ResourceId == resourceId
+									 && x.Date <= startDate
+									 && x.Date >= endDate.AddDays(scopeDays)
+									 && x.Completed == false);
+
+			if (loadUnapproved is null || loadUnapproved.Value == false)
+			{
+				sqlExpression.Where(trds => ((trds.BasicHours + trds.HoursHoliday) > 0m) && (trds.Hours < (trds.BasicHours + trds.HoursHoliday)));
+			}
+			return sqlExpression;
+		}
+
+		private SqlExpression<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.Capacity> GetScopedTimeEntryCompletionListExpression(int? resourceId, int scope)
+		{
+			int scopeDays = 0;
+			var yesterday = DateTime.Now.Date.AddDays(-1);
+
+			switch (scope)
+			{
+				case 1: scopeDays = 0; break;
+				case 2: scopeDays = -6; break;
+				case 3: scopeDays = -29; break;
+				case 4:
+					{
+						scopeDays = -base.GetSystemVariable<int>(SystemVariableEnum.TimeRegistration_ReportLookBackDays);
+						if (scopeDays > 0)
+						{
+							scopeDays = -scopeDays;
+						}
+						break;
+					}
+			}
+
+			var earliestDate = yesterday.AddDays(scopeDays);
+			var sqlExpression = GetTimeEntryCompletionListExpression();
+			sqlExpression.Where<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.Capacity, TimeRegistrationDailyApproval>((c, trda) =>
+				c.ResourceId == resourceId && c.DayDate <= yesterday && c.DayDate >= earliestDate && trda.Completed == false);
+
+			return sqlExpression;
+		}
+
+		public async Task<TimeRegDaySummaryListDTO> Get(TimeRegDaySummaryIncompleteListFirstRequest request)
+		{
+			if (!request.ResourceId.HasValue)
+			{
+				request.ResourceId = UserSession.UserId;
+			}
+
+			var sqlExpression = CreateScopedTimeRegSqlExpression(request.ResourceId, request.Scope, request.LoadUnapproved);
+			sqlExpression.OrderByDescending(x => x.Date);
+
+			return await Db.SingleAsync(sqlExpression);
+		}
+
+		public async Task<bool> Get(TimeRegDaySummaryIncompleteListIsEmptyRequest request)
+		{
+			if (!request.ResourceId.HasValue)
+			{
+				request.ResourceId = UserSession.UserId;
+			}
+			return await ServiceStackHacks.ExistsAsync<TimeRegDaySummaryListDTO>(Db, CreateScopedTimeRegSqlExpression(request.ResourceId, request.Scope, request.LoadUnapproved)) == false;
+		}
+
+		public async Task<TimeEntryCompletionListVisualization> Get(TimeEntryIncompleteListFirstVisualizationRequest request)
+		{
+			if (!Request.IsInProcessRequest())
+			{
+				throw new WorkBookServerException("This request can only be called internally");
+			}
+			return (await Get(new TimeEntryIncompleteListVisualizationRequest { ResourceId = request.ResourceId, Scope = request.Scope })).FirstOrDefault();
+		}
+
+		public async Task<List<TimeRegDaySummaryListVisualization>> Get(TimeRegDaySummaryListVisualizationRequest request)
+		{
+			var sqlExpression = getTimeRegDaySummaryListExpression();
+			sqlExpression.Where(x => x.ResourceId == request.ResourceId &&
+									 x.Date >= request.StartDate &&
+									 x.Date <= request.EndDate
+			);
+
+			return await Db.SelectAsync<TimeRegDaySummaryListVisualization>(sqlExpression);
+		}
+
+		public async Task<List<TimeEntryCompletionListVisualization>> Get(TimeEntryDayListVisualizationRequest request)
+		{
+			if (!Request.IsInProcessRequest())
+			{
+				throw new WorkBookServerException("This request can only be called internally");
+			}
+
+			var sqlExpression = GetTimeEntryCompletionListExpression();
+			sqlExpression.Where<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.Capacity>(c => c.ResourceId == request.ResourceId &&
+				c.DayDate >= request.StartDate && c.DayDate <= request.EndDate);
+			var data = await Db.SelectAsync<TimeEntryCompletionListVisualization>(sqlExpression);
+
+			data = await FillTimeEntry(data);
+
+			data = data.OrderByDescending(x => x.Date).ToList();
+			return data;
+		}
+
+		public async Task<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.Capacity>> Get(GetTimeEntryCompletionListExpressionRequest request)
+		{
+			if (!Request.IsInProcessRequest())
+			{
+				throw new WorkBookServerException("This request can only be called internally");
+			}
+
+			return GetTimeEntryCompletionListExpression();
+		}
+
+		public async Task<List<TimeEntryVisualization>> Get(TimeEntryDaysRequest request)
+		{
+			return await ResolveAsync<List<TimeEntryVisualization>>(new TimeEntriesVisualizationRequest
+			{
+				Date = request.Date,
+				ResourceId = UserSession.UserId
+			});
+		}
+
+		public async Task<TimeEntryVisualization> Get(TimeEntryDayRequest request)
+		{
+			return await ResolveAsync<TimeEntryVisualization>(new TimeEntryVisualizationRequest
+			{
+				Date = request.Date,
+				SequenceNumber = request.SequenceNumber
+			});
+		}
+
+		public async Task<List<TimeRegHeaderDTO>> Get(TimeSheetRequest request)
+		{
+			request.Date = request.Date ?? DateTime.Now.Date;
+
+			FirstDayOfWeekVisualization firstDayOfCurrentWeek = await ResolveAsync<FirstDayOfWeekVisualization>(new TimeSheetFirstDayOfWeekVisualizationRequest()
+			{
+				EmployeeId = request.ResourceId,
+				Date = request.Date.Value
+			});
+			if (firstDayOfCurrentWeek == null)
+			{
+				firstDayOfCurrentWeek = new FirstDayOfWeekVisualization()
+				{
+					ResourceId = request.ResourceId,
+					Date = DateTime.Now.Date
+				};
+			}
+
+			request.Date = firstDayOfCurrentWeek.Date;
+
+			var sqlExpression = Db.From<TimeRegHeaderDTO>();
+			sqlExpression.Where(x => x.ResourceId == request.ResourceId &&
+				x.SequenceNumber != 0 && x.FirstRegistrationDate > request.Date.Value.AddDays(-7).Date &&
+				x.FirstRegistrationDate < request.Date.Value.AddDays(7).Date
+			);
+
+			var timeRegHeaderDtos = await Db.SelectAsync(sqlExpression);
+
+			if (request.SequenceNumber.HasValue)
+			{
+				timeRegHeaderDtos = timeRegHeaderDtos.Where(x => x.SequenceNumber == request.SequenceNumber.Value).ToList();
+			}
+			return timeRegHeaderDtos;
+		}
+
+		public async Task<FirstDayOfWeekVisualization> Get(TimeSheetFirstDayOfWeekVisualizationRequest request)
+		{
+			return (await Get(new[] { request })).FirstOrDefault();
+		}
+
+		public async Task<List<TimeEntryAllowedEntryDTO>> Get(TimeEntryAlloweTodoRequest request)
+		{
+			if (!request.ResourceId.HasValue)
+			{
+				request.ResourceId = UserSession.UserId;
+			}
+
+			request.Future = request.Future.HasValue ? request.Future.Value : false;
+			request.Completed = request.Completed.HasValue ? request.Completed.Value : false;
+
+			var data = await Db.SqlListAsync<TimeEntryAllowedEntryDTO>("exec TimeEntryListAddJobAndTask @UID,  @EmpId, @Scope, @ShowCompletedTask, @ShowFutureTask ",
+				new {UID = this.UserSession.UserId,  EmpId = request.ResourceId.Value, Scope= 1, ShowCompletedTask = request.Completed, ShowFutureTask=request.Future});
+
+			return data;
+		}
+		public async Task<TimeRegistrationLockText> Get(TimeRegLockTextRequest request)
+		{
+            return(await Get(new[] { request })).FirstOrDefault();
+        }
+	}
+}

@@ -1,0 +1,159 @@
+using WorkBook.Shared.Constants;
+using ServiceStack.OrmLite;
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
+using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.RestEngine;
+using System.Collections.Generic;
+using System;
+using System.Threading.Tasks;
+
+namespace WorkBook.PersonalModule.Services.CostEntries
+{
+    public partial class ExpenseEntryService : WorkBookService
+    {
+        #region ExpenseEntryType
+
+
+        public async Task<List<MerchantCategoryCode>> Any(AllMerchantCategoryCodesRequest request)
+        {
+            var q = Db.From<MerchantCategoryCode>();
+
+            var results = await Db.SelectAsync(q);
+            return results;
+        }
+
+
+
+
+        #endregion
+
+        #region ExpenseEntryTypeCompany
+
+        public async Task<ExpenseEntryTypeCompany> Any(ExpenseEntryTypeCompanySingleRequest request)
+        {
+            if (request == null)
+                throw new ArgumentNullException(nameof(request));
+
+            var stmt = Db.From<ExpenseEntryTypeCompany>();
+            stmt.Where(x => x.CompanyId == request.CompanyId && x.ExpenseEntryTypeId == request.ExpenseEntryTypeId);
+            var rs = await Db.SingleAsync(stmt).ConfigureAwait(false);
+
+            return rs;
+        }
+
+        #endregion
+
+        #region ExpenseEntryReceiptFile
+
+        public async Task<List<ExpenseEntryReceiptFile>> Get(ExpenseEntryFileArchivesRequest request)
+        {
+            var q = Db.From<ExpenseEntryReceiptFile>();
+
+            if (request.ResourceId != null)
+                q.Where(x => x.ResourceId == request.ResourceId);
+
+
+            if ((request.ResourceId ?? UserSession.UserId) != UserSession.UserId
+                && (UserSession.UserAccountType ?? 4) > 2)
+            {
+                throw HttpError.Forbidden("Access Denied");
+            }
+
+            var rs = await Db.SelectAsync(q).ConfigureAwait(false);
+            return rs;
+        }
+
+        #endregion
+
+
+
+
+        #region ExpenseEntryReceiptFile
+
+        public async Task<ExpenseEntryReceiptFile> Get(ExpenseEntryFileArchiveRequest request)
+        {
+            ReuseConnection();
+            var ee = await Db.SingleByIdAsync<ExpenseEntryReceiptFile>(request.Id).ConfigureAwait(false);
+
+            if (ee == null)
+            {
+                SendToChannel(new ExpenseEntryReceiptFileDeletedNotification(request.Id));
+                throw MessageException(MessageEnum.ExpenseEntryNotFound);
+            }
+
+            if (ee.ResourceId != UserSession.UserId)
+            {
+                if ((UserSession.UserAccountType ?? 4) > 2)
+                {
+                    throw HttpError.Forbidden("Access Denied");
+                }
+            }
+
+            return ee;
+        }
+
+        public async Task<HttpResult> Get(ExpenseEntryFileRequest request)
+        {
+            //0:- check vfapth and receiptfile path exists
+            //1:- Get filename and relative path from DB
+            //4 fetch data from the DMS with new (constructed) request
+
+            var voucherFileRelPath = await Db.SingleAsync<VoucherFolderUncList>(
+                    "SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = @compid"
+                    , new { compid = request.CompanyId }).ConfigureAwait(false);
+
+            if (voucherFileRelPath == null)
+                throw new Exception("CompanyId is not valid");
+
+            var filename =
+                await Db.ScalarAsync<string>(
+                    "SELECT ReceiptFile FROM ExpenseEntry WHERE ExpenseEntry.RecID=@id", new { id = request.Id }).ConfigureAwait(false);
+            if (filename == null)
+                throw new Exception("Filename is not valid");
+
+            return await ResolveAsync<HttpResult>(new DocumentsFileRequest()
+            {
+                Id = voucherFileRelPath.StorageProviderId,
+                DirectoryPath = voucherFileRelPath.UNC,
+                FileName = filename
+            }).ConfigureAwait(false);
+        }
+
+
+
+
+
+        #endregion
+
+        #region ExpenseEntryImport
+
+        //Import
+
+        public async Task<List<ExpenseEntryImport>> Any(ExpenseEntryImportsRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId).ConfigureAwait(false);
+
+            var q = Db.From<ExpenseEntryImport>();
+
+            q.Where(x => x.CompanyId == request.CompanyId);
+
+            var results = await Db.SelectAsync(q).ConfigureAwait(false);
+            return results;
+        }
+
+        public async Task<ExpenseEntryImport> Get(ExpenseEntryImportRequest request)
+        {
+            var result = await Db.SingleByIdAsync<ExpenseEntryImport>(request.Id).ConfigureAwait(false);
+
+            await CheckAccessToFinance(request.CompanyId).ConfigureAwait(false);
+
+            return result;
+        }
+
+
+        #endregion
+    }
+}

@@ -1,0 +1,8 @@
+using ServiceStack;
+using WorkBook.RestEngine;
+
+namespace WorkBook.Documents.Module.Services;
+
+public partial class DocumentsService : WorkBookService
+{
+}

@@ -1,0 +1,144 @@
+using ServiceStack;
+using WorkBook.RestEngine;
+using WorkBook.Settings.BusinessModel.DTOs.CostingCodes;
+using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
+using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
+using ServiceStack.OrmLite;
+using WorkBook.Shared.DataAccess.Extensions;
+using System.Linq.Expressions;
+using ServiceStack.Text;
+using WorkBook.Shared.ServiceModel.DTO.Projects.Projects;
+using WorkBook.Shared.ServiceModel.DTO.Projects.ProjectLabourCategory;
+using WorkBook.Shared.ServiceModel.Requests.Projects.Projects;
+using WorkBook.Shared.ServiceModel.Requests.Projects.ProjectLabourCategory;
+using WorkBook.RestEngine.Shared;
+using WorkBook.Shared.DataAccess.Utility;
+using WorkBook.Settings.BusinessModel.DTOs.Projects;
+using WorkBook.Settings.Logic.CostingCodes;
+
+namespace WorkBook.Settings.Module.Services.CostingCodes
+{
+    [Authenticate]
+    public partial class CostingCodeService : WorkBookService
+    {
+        public async Task<IList<CostingCodeClientAccess>> Get(CostingCodeClientAccessRequest request)
+        {
+            var q = Db.From<CostingCodeClientAccess>();
+            // A null or empty id list adds no condition, so every access row is returned rather
+            // than none.
+            if (request.ClientIds != null && request.ClientIds.Any())
+                q.WBIn(x => x.ClientId, request.ClientIds);
+            // Both filters may apply at once, narrowing the rows to the given clients and codes
+            // together.
+            if (request.CodeIds != null && request.CodeIds.Any())
+                q.WBIn(x => x.CostingCodeId, request.CodeIds);
+            var result = await Db.SelectAsync(q);
+            return result;
+        }
+
+        public async Task<IList<CostingCodeCompanyAccess>> Get(CostingCodeCompanyAccessRequest request)
+        {
+            var q = Db.From<CostingCodeCompanyAccess>();
+            // A null or empty id list adds no condition, so every company access row is returned.
+            if (request.CompanyIds != null && request.CompanyIds.Any())
+                q.WBIn(x => x.CompanyId, request.CompanyIds);
+            if (request.CodeIds != null && request.CodeIds.Any())
+                q.WBIn(x => x.CostingCodeId, request.CodeIds);
+            var result = await Db.SelectAsync(q);
+            return result;
+        }
+
+        public async Task<IList<CostingCode>> Get(CostingCodeRequest[] requests)
+        {
+            var q = Db.From<CostingCode>();
+            // Every request in the batch adds its id to one IN list, so the whole batch is read in
+            // a single query.
+            q.WBIn(x => x.Id, requests.Select(x => x.Id));
+            var result = await Db.WBSelectAsync(q);
+            return result;
+        }
+
+        public async Task<IList<CostingCode>> Get(CostingCodeCodeRequest[] requests)
+        {
+            var q = Db.From<CostingCode>();
+            // Codes are matched by their code text rather than by id, all through one IN list.
+            q.WBIn(x => x.Code, requests.Select(x => x.Code));
+            var result = await Db.WBSelectAsync(q);
+            return result;
+        }
+
+        public async Task<List<CostingCodeValidation>> Get(CostingCodesValidationRequest request)
+        {
+            var validations = new List<CostingCodeValidation>();
+            // Setup failures report the parent code as their reference when there is one,
+            // otherwise the failing code itself.
+            if (request.ValidateCodeSetup == true)
+                // Adds validation items
+                validations.AddRange((await _costingCodeLogic.ValidateCostingCodeSetup(
+                    new CostingCodeSetupValidationOptions { SkipInactive = request.SkipInactive ?? true }))
+                    .Failures.Select(x => new CostingCodeValidation
+                    {
+                        Type = (int)x.Type,
+                        CodeId = x.CostingCodeId,
+                        ReferenceId = x.ParentCostingCodeId ?? x.CostingCodeId
+                    }));
+
+            // The usage validation runs when any one of these four flags is set; when only
+            // ValidateUsage is set, all three access checks are passed as false.
+            if (request.ValidateUsage == true || request.ValidateClientAccess == true
+                || request.ValidateCompanyAccess == true || request.ValidateExpenseEntry == true)
+            {
+                var filters = CombineAccessFilters(request.ClientFilter, request.CompanyFilter,
+                    request.ExpenseTypeFilter);
+                // The combined filters are keyed by "Customers" and "Companies"; a missing key
+                // passes a null filter for that side.
+                var clientFilter = filters.ContainsKey("Customers") ? filters["Customers"] : null;
+                var companyFilter = filters.ContainsKey("Companies") ? filters["Companies"] : null;
+                // Usage failures that carry neither a client id nor a company id report -1 as
+                // their reference id, so callers always receive a non-null value.
+                int? missingCostingCodeId = -1;
+
+                var failures = (await _costingCodeLogic.ValidateCostingCodeUsages(
+                    new CostingCodeUsageBulkValidationOptions
+                    {
+                        ValidateClientAccess = request.ValidateClientAccess == true,
+                        ValidateCompanyAccess = request.ValidateCompanyAccess == true,
+                        ValidateExpenseEntry = request.ValidateExpenseEntry == true,
+                        ClientFilter = clientFilter,
+                        CompanyFilter = companyFilter
+                    })).Failures;
+
+                // A null SkipInactive counts as true, the same default used for the setup check
+                // above.
+                if (request.SkipInactive ?? true)
+                {
+                    // Filter out access failures of inactive codes
+                    var inactiveCodes = failures
+                        .Where(e => e.CostingCodeId.HasValue && inactiveFailureTypes.Contains(e.Type))
+                        .Select(e => e.CostingCodeId!.Value).ToWBHashSet();
+                    // Only access failure types are dropped, and only for codes that also raised
+                    // an inactive failure type; every other failure of an inactive code is kept.
+                    failures = failures.Where(
+                        e => !accessFailureTypes.Contains(e.Type) || !inactiveCodes.Contains(e.CostingCodeId!.Value))
+                        .ToList();
+                }
+
+                // Filters to don't return usage errors if ValidateUsage is false
+                if (request.ValidateUsage != true)
+                    failures = failures.Where(
+                            error => !usageFailureTypes.Contains(error.Type))
+                        .ToList();
+
+                validations.AddRange(failures.Select(x => new CostingCodeValidation
+                {
+                    Type = (int)x.Type,
+                    CodeId = x.CostingCodeId,
+                    ReferenceId = x.ClientId ?? x.CompanyId ?? missingCostingCodeId,
+                    TransactionRowId = x.TransactionRowId
+                }));
+            }
+
+            return validations;
+        }
+    }
+}

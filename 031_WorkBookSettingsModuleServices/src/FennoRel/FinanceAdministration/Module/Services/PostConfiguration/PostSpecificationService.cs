@@ -1,0 +1,226 @@
+using System.Data;
+using System.Linq.Expressions;
+using Microsoft.Data.SqlClient;
+using ServiceStack;
+using ServiceStack.OrmLite.SqlServer;
+using FennoRel.RestEngine;
+using FennoRel.RestEngine.Extensions;
+using FennoRel.RestEngine.Patching;
+using FennoRel.Settings.Logic.Constants;
+using FennoRel.Shared.Constants;
+using FennoRel.Shared.DataAccess.Extensions;
+using FennoRel.Shared.DataAccess.Utility;
+using FennoRel.Shared.ServiceModel.DTO.Core;
+using FennoRel.Shared.ServiceModel.DTO.Dimension;
+using FennoRel.Shared.ServiceModel.DTO.Job;
+using FennoRel.Shared.ServiceModel.DTO.Resources;
+using FennoRel.Shared.ServiceModel.DTO.Settings.Authorization;
+using FennoRel.Shared.ServiceModel.DTO.Settings.Company;
+using FennoRel.Shared.ServiceModel.DTO.Settings.PostConfiguration;
+using FennoRel.Shared.ServiceModel.DTO.Settings.Resource;
+using FennoRel.Shared.ServiceModel.Exceptions;
+using FennoRel.Shared.ServiceModel.Requests.Dimension;
+using FennoRel.Shared.ServiceModel.Requests.Settings.PostConfiguration;
+
+namespace FennoRel.FinanceAdministration.Module.Services.PostConfiguration;
+
+[Authenticate]
+public partial class PostSpecificationService : FennoRelService
+{
+    public async Task<PostSpecification> Get(PostSpecificationRequest request)
+    {
+        return await Db.SingleByIdAsync<PostSpecification>(request.Id);
+    }
+
+    [RequiredRole(PermissionRoles.PermissionPostingConfiguration)]
+    public async Task<List<PostSpecification>> Get(PostSpecificationsRequest request)
+    {
+        if (!await Db.ExistsAsync(Db.From<Company>().Where(x => x.Id == request.CompanyId)))
+        {
+            throw new FennoRelMessageException(GetMessage(MessageEnum.SpecifiedCompanyMissing), MessageEnum.SpecifiedCompanyMissing);
+        }
+
+        SqlExpression<PostSpecification> query = Db.From<PostSpecification>();
+        query.Where(x => x.CompanyId == request.CompanyId);
+        if (request.Capitalize.HasValue)
+        {
+            query.Where(x => x.Capitalize == request.Capitalize.Value);
+        }
+
+        return await Db.SelectAsync(query);
+    }
+
+    [RequiredRole(PermissionRoles.PermissionPostingConfiguration)]
+    public async Task<bool> Delete(PostSpecificationDeleteRequest request)
+    {
+        await CheckAccess(request.CompanyId, CompanyEmployeeAccess.PermissionPostingConfiguration);
+
+        await CreateTransactionAsync(async () =>
+        {
+            bool exists = await Db.ExistsAsync(Db.WBFrom<CompanyCustomerType>(SqlServerTableHint.Serializable).Where(x => x.BillableSpecificationId == request.Id));
+            if (!exists)
+            {
+                exists = await Db.ExistsAsync(Db.WBFrom<CompanyCustomerType>(SqlServerTableHint.Serializable).Where(x => x.NonBillableSpecificationId == request.Id));
+            }
+
+            if (exists)
+            {
+                throw new FennoRelMessageException(GetMessage(MessageEnum.PostSpecificationUsedInCustomersTypesCantBeDeleted), MessageEnum.PostSpecificationUsedInCustomersTypesCantBeDeleted);
+            }
+
+            if (await Db.ExistsAsync(Db.WBFrom<Job>(SqlServerTableHint.Serializable).Where(x => x.PostSpecId == request.Id)))
+            {
+                throw new FennoRelMessageException(GetMessage(MessageEnum.PostSpecificationUsedInJobsCantBeDeleted), MessageEnum.PostSpecificationUsedInJobsCantBeDeleted);
+            }
+
+            if (await Db.ExistsAsync(Db.WBFrom<FinancePostingConfigurationDimension>(SqlServerTableHint.Serializable).Where(x => x.FinancePostingConfigurationId == request.Id)))
+            {
+                throw MessageException(MessageEnum.PostingSpecificationUsedForBillabilityCalculatingDimensionsCantBeDeleted);
+            }
+
+            await Db.DeleteAsync(Db.From<PostSpecificationAccount>().Where(x => x.PostSpecificationId == request.Id));
+            await Db.DeleteAsync(Db.From<PostSpecification>().Where(x => x.Id == request.Id));
+        });
+
+        return true;
+    }
+
+    [RequiredRole(PermissionRoles.PermissionPostingConfiguration)]
+    public async Task<PostSpecification> Patch(PostSpecificationPatchRequest request)
+    {
+        IPatchDataObject<PostSpecification> po = await this.PatchObject<PostSpecification>(_userSessionProvider, request.Patch);
+        await CheckAccess(po.Original.CompanyId, CompanyEmployeeAccess.PermissionPostingConfiguration);
+        po.CheckForDisallowedChanges(x => new { x.CompanyId, x.TemporaryId });
+
+        if (po.Changed(x => x.Number))
+        {
+            if (String.IsNullOrEmpty(po.Current.Number))
+            {
+                throw new FennoRelMessageException(GetMessage(MessageEnum.PostSpecificationNumberMustBeFilledIn), MessageEnum.PostSpecificationNumberMustBeFilledIn);
+            }
+            if (await Db.ExistsAsync(Db.From<PostSpecification>().Where(x => x.Number == po.Current.Number && x.CompanyId == po.Original.CompanyId)))
+            {
+                throw new FennoRelMessageException(GetMessage(MessageEnum.PostSpecificationNumberMustBeUnique), MessageEnum.PostSpecificationNumberMustBeUnique);
+            }
+        }
+
+        if (po.Changed(x => x.PurchaseMethod))
+        {
+            EnumValueCheck(WBEnumsEnum.BillabilityMethodEnum, po.Current.PurchaseMethod);
+        }
+
+        if (po.Changed(x => po.Current.TimeMethod))
+        {
+            EnumValueCheck(WBEnumsEnum.BillabilityMethodEnum, po.Current.TimeMethod);
+        }
+
+        if (po.Changed(x => po.Current.MaterialMethod))
+        {
+            EnumValueCheck(WBEnumsEnum.BillabilityMethodEnum, po.Current.MaterialMethod);
+        }
+
+        if (po.Changed(x => po.Current.AdjustmentHandlingTime))
+        {
+            EnumValueCheck(WBEnumsEnum.BillabilityCompensationMethods, po.Current.AdjustmentHandlingTime);
+        }
+
+        if (po.Changed(x => po.Current.AdjustmentHandlingMaterial))
+        {
+            EnumValueCheck(WBEnumsEnum.BillabilityCompensationMethods, po.Current.AdjustmentHandlingMaterial);
+        }
+
+        if (po.Changed(x => po.Current.AdjustmentHandlingExternalExpense))
+        {
+            EnumValueCheck(WBEnumsEnum.BillabilityCompensationMethods, po.Current.AdjustmentHandlingExternalExpense);
+        }
+
+        if (po.Changed(x => po.Current.AdjustmentHandlingExternalExpenseCost))
+        {
+            EnumValueCheck(WBEnumsEnum.BillabilityCompensationMethods, po.Current.AdjustmentHandlingExternalExpenseCost);
+        }
+
+        if (po.Changed(x => po.Current.AdjustmentHandlingExtraDiscount))
+        {
+            EnumValueCheck(WBEnumsEnum.BillabilityCompensationMethods, po.Current.AdjustmentHandlingExtraDiscount);
+        }
+
+        return await po.Execute(false);
+    }
+
+    [RequiredRole(PermissionRoles.PermissionPostingConfiguration)]
+    public async Task<PostSpecification> Put(PostSpecificationCreateRequest request)
+    {
+        await CheckAccess(request.CompanyId, CompanyEmployeeAccess.PermissionPostingConfiguration);
+
+        if (String.IsNullOrEmpty(request.Title))
+        {
+            throw new FennoRelMessageException(GetMessage(MessageEnum.PostSpecificationTitleMustBeFilledIn), MessageEnum.PostSpecificationTitleMustBeFilledIn);
+        }
+
+        var newspec = new PostSpecification
+        {
+            CompanyId = request.CompanyId,
+            Title = request.Title,
+            Number = request.Title,
+            PurchaseMethod = (int)BillableMethodEnum.Deferred,
+            MaterialMethod = (int)BillableMethodEnum.Deferred,
+            TimeMethod = (int)BillableMethodEnum.Deferred
+        };
+        long id = 0;
+        await CreateTransactionAsync(async () =>
+        {
+            try
+            {
+                id = await Db.InsertAsync(newspec, true);
+                using (IDbCommand sp = Db.SqlProc("FinBasicUpdCompSettings", new { UserId = UserSession.UserId, CompanyId = request.CompanyId }))
+                {
+                    await sp.ExecuteNonQueryAsync();
+                }
+            }
+            catch (SqlException e) when (e.Number == 2601)
+            {
+                throw new FennoRelMessageException(GetMessage(MessageEnum.PostSpecificationWithSuchTitleAlreadyExists).Replace("¤T1¤", newspec.Title), MessageEnum.PostSpecificationWithSuchTitleAlreadyExists);
+            }
+        });
+
+        return await Db.SingleByIdAsync<PostSpecification>(id);
+    }
+
+    [RequiredRole(PermissionRoles.PermissionPostingConfiguration)]
+    public async Task<PostSpecification> Post(PostSpecification request)
+    {
+        return await Patch(new PostSpecificationPatchRequest { Patch = CreatePatchDictionary(Request) });
+    }
+
+    public async Task<FinancePostingConfigurationDimensionResponse> Get(GetPostSpecificationForJobByJobIdRequest request)
+    {
+        return (await Get([request])).Values.SingleOrDefault()!;
+    }
+
+    public async Task<Dictionary<int, FinancePostingConfigurationDimensionResponse>> Get(GetPostSpecificationForJobByJobIdRequest[] requests)
+    {
+        IEnumerable<int> jobids = requests.Select(x => x.JobId).Distinct();
+
+        SqlExpression<Job> jobsqry = Db.From<Job>();
+        jobsqry.Join<Job, CustomerProject>((j, cp) => j.ProjectId == cp.Id);
+        jobsqry.Join<CustomerProject, Customer>((cp, c) => cp.ResourceId == c.Id);
+        jobsqry.WBIn(x => x.Id, jobids);
+        jobsqry.Select<Job, Customer>((j, c) => new { j.Id, j.CompanyId, CustomerId = c.Id, j.Billable, j.ProjectRetainerDeliveryJob });
+        List<(int, int, int, bool, bool)> jobs = await Db.WBSelectAsync<Job, (int, int, int, bool, bool)>(jobsqry);
+        var q = await ResolveAsync<List<DimensionValue>>(jobids.Select(x => new JobDimensionValuesRequest { Id = x }).ToArray());
+        var jobdims = q.ToDictionary(x => x.Id);
+
+        // call getPostingConfigurationForJob which only accepts requests instead of entity IDs and construct a dictionary with job ID as the key 
+        return (await getPostingConfigurationForJob([.. jobs.Select(job => (job.Item1, new GetPostSpecificationForJobRequest { CompanyId = job.Item2, CustomerId = job.Item3, Billable = job.Item4, ProjectRetainerDeliveryJob = job.Item5, DimensionValues = jobdims[job.Item1] }))])).ToDictionary(x => x.Id, y => y.Response);
+    }
+
+    public async Task<FinancePostingConfigurationDimensionResponse> Get(GetPostSpecificationForJobRequest request)
+    {
+        return (await Get([request])).SingleOrDefault().Item2;
+    }
+
+    public async Task<List<(GetPostSpecificationForJobRequest, FinancePostingConfigurationDimensionResponse)>> Get(GetPostSpecificationForJobRequest[] requests)
+    {
+        return await getPostingConfigurationForJob<GetPostSpecificationForJobRequest>([.. requests.Select(x => (x, x))]);
+    }
+}

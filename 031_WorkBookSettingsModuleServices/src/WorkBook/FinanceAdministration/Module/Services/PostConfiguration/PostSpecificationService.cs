@@ -1,0 +1,206 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
+using WorkBook.RestEngine.QueryFilter.Filters;
+using WorkBook.RestEngine.QueryFilter.Like;
+using WorkBook.Settings.Module.Extensions;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.FieldAdministration.Field;
+using WorkBook.Shared.ServiceModel.DTO.FieldAdministration.Field.Text;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Project.Process;
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Resources;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
+using WorkBook.Shared.ServiceModel.Requests.Settings.Dimension;
+using WorkBook.Shared.ServiceModel.Requests.Settings.Project.Process;
+using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
+using System.Linq;
+
+namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
+{
+    public partial class PostSpecificationService : WorkBookService
+    {
+        private async Task<List<(T item, FinancePostingConfigurationDimensionResponse postConfig)>> getPostingConfigurationForJob<T>((T item, GetPostSpecificationForJobRequest request)[] requests)
+        {
+            var qry = Db.From<Customer>();
+            qry.WBIn(x => x.Id, requests.Select(x => x.request.CustomerId));
+            qry.Select(x => new { Id = x.Id, TypeId = x.TypeId });
+            var customers = await Db.WBSelectAsync(qry);
+
+            var custtypelookup = customers.ToDictionary(x => x.Id, x => x.TypeId);
+            var custtypes = new System.Collections.Generic.HashSet<short> { (short)CompanyCustomerTypeEnum.ClientCustomer, (short)CompanyCustomerTypeEnum.ProspectCustomer };
+
+            var knb = requests.Where(x => custtypes.Contains(custtypelookup[x.request.CustomerId]));
+
+            List<FinancePostingConfigurationDimensionsRequest> requestconfigs = new List<FinancePostingConfigurationDimensionsRequest>();
+
+            foreach (var (item, request) in knb)
+            {
+                var confq = new FinancePostingConfigurationDimensionsRequest
+                {
+                    CompanyId = request.CompanyId,
+                    Billable = request.Billable,
+                };
+                switch (custtypelookup[request.CustomerId])
+                {
+                    case (short)CompanyCustomerTypeEnum.ClientCustomer:
+                        confq.EnabledForClientJobs = true;
+                        break;
+                    case (short)CompanyCustomerTypeEnum.ProspectCustomer:
+                        confq.EnabledForProspectJobs = true;
+                        break;
+                    default:
+                        throw new System.NotImplementedException("Unhandled client type");
+                }
+                if (!request.ProjectRetainerDeliveryJob)
+                {
+                    //Filter out stages marked as retainer delivery jobs
+                    confq.OnlyProjectRetainerDeliveryJobs = false;
+                }
+                requestconfigs.Add(confq);
+            }
+
+            var groupedconfigs = new Dictionary<(int CompanyId, bool Billable), List<FinancePostingConfigurationDimension>>();
+            if (requestconfigs.Count > 0)
+            {
+                var configs = await Get(requestconfigs.ToArray());
+                groupedconfigs = configs.GroupBy(x => (x.CompanyId, x.Billable)).ToDictionary(x => x.Key, y => y.ToList());
+            }
+
+            var output = new List<(T, FinancePostingConfigurationDimensionResponse)>();
+
+            var qrycompspec = Db.From<CompanyCustomerType>();
+            qrycompspec.WBIn(x => x.CompanyId, requests.Select(x => x.request.CompanyId));
+            var compspeclookup = (await Db.WBSelectAsync(qrycompspec)).ToDictionary(x => new { CompanyId = x.CompanyId, CustomerTypeId = x.CustomerTypeId }, y => new { Billable = y.BillableSpecificationId, NonBillable = y.NonBillableSpecificationId });
+
+
+            foreach (var (item, request) in requests)
+            {
+                int? pcid = null;
+                int? pcdid = null;
+                if (groupedconfigs.TryGetValue((request.CompanyId, request.Billable), out var groupedconfig))
+                {
+                    var pcd = groupedconfig.Where(x => ((x.EnableForClientJobs && custtypelookup[request.CustomerId] == (short)CompanyCustomerTypeEnum.ClientCustomer) || (x.EnableForProspectJobs && custtypelookup[request.CustomerId] == (short)CompanyCustomerTypeEnum.ProspectCustomer)) && (request.ProjectRetainerDeliveryJob || x.OnlyProjectRetainerDeliveryJobs == false)).
+                        Join(request.DimensionValues?.Data ?? new List<DimensionValueData>(), x => (x.DimensionNumber, (int?)x.DimensionDetailId), x => (x.Number, x.Value), (x, y) => x).OrderBy(x => x.Priority).FirstOrDefault();
+                    if (pcd != null)
+                    {
+                        pcid = pcd.FinancePostingConfigurationId;
+                        pcdid = pcd.Id;
+                    }
+                }
+
+                if (!pcid.HasValue && compspeclookup.TryGetValue(new { CompanyId = request.CompanyId, CustomerTypeId = (int)custtypelookup[request.CustomerId] }, out var compspec))
+                {
+                    pcid = request.Billable ? compspec.Billable : compspec.NonBillable;
+                }
+
+                if (!pcid.HasValue || pcid == 0)
+                {
+                    throw MessageException(MessageEnum.MSG_POSTCONFIG_NOT_FOUND);
+                }
+
+                output.Add((item, new FinancePostingConfigurationDimensionResponse
+                {
+                    FinancePostingConfigurationId = pcid.Value,
+                    FinancePostingConfigurationDimensionId = pcdid
+                }));
+            }
+            return output;
+        }
+
+
+
+        [RequiredRole(Role.Administrator)]
+        public async Task<PostSpecificationAccount> Get(PostSpecificationAccountRequest request)
+        {
+            var data = await Db.SingleByIdAsync<PostSpecificationAccount>(request.Id);
+            if (data == null)
+            {
+                return data;
+            }
+            var ps = await Db.SingleByIdAsync<PostSpecification>(data.PostSpecificationId);
+            if (ps != null)
+            {
+                await CheckAccessToFinance(ps.CompanyId, true);
+            }
+            else
+            {
+                // Return null instead of exception, as this may not be an error, just an extra request for a deleted entity
+                return null;
+            }
+            return data;
+        }
+        [RequiredRole(Role.Administrator)]
+        public async Task<List<PostSpecificationAccount>> Get(PostSpecificationAccountsRequest request)
+        {
+            var qry = Db.From<PostSpecificationAccount>();
+            qry.Join<PostSpecification>((x, y) => x.PostSpecificationId == y.Id);
+            qry.Join<PostSpecification, EmployeeCompany>((postSpec, access) => postSpec.CompanyId == access.CompanyId && access.EmployeeId == UserSession.UserId && access.AllowFinance == true);
+            qry.Where(x => x.PostSpecificationId == request.PostSpecificationId);
+
+
+            return await Db.SelectAsync(qry);
+        }
+
+        [RequiredRole(Role.Administrator)]
+        public async Task<PostSpecificationAccount> Patch(PostSpecificationAccountPatchRequest request)
+        {
+            var moddedRecord = await this.PatchObject(_userSessionProvider, request.Patch);
+
+            moddedRecord.CheckForDisallowedChanges(x => new { x.PostSpecificationId, x.JobAccountNumber, });
+
+            if (moddedRecord.Changed(x => x.AccountId))
+            {
+                if (moddedRecord.Current.AccountId.HasValue)
+                {
+                    var account = await Db.SingleByIdAsync<FinanceAccount>(moddedRecord.Current.AccountId);
+
+                    if (account != null)
+                    {
+                        //company needs access to finance
+                        await CheckAccess(account.CompanyId, CompanyEmployeeAccess.AllowFinance | CompanyEmployeeAccess.AllowEditAccounts);
+                        if (account.Blocked)
+                        {
+                            throw new WorkBookMessageException(GetMessage(MessageEnum.MSG_ACCOUNT_IS_BLOCKED), MessageEnum.MSG_ACCOUNT_IS_BLOCKED);
+                        }
+
+                        //These are the allowed ones
+                        if (account.AccountType != AccountTypeEnum.Expenses && account.AccountType != AccountTypeEnum.PurchaseVatAccount)
+                        {
+                            throw new WorkBookMessageException(GetMessage(MessageEnum.MSG_CANNOT_USE_PROVIDED_ACCOUNT_TYPE_POST_SPEC_ACCOUNT), MessageEnum.MSG_CANNOT_USE_PROVIDED_ACCOUNT_TYPE_POST_SPEC_ACCOUNT);
+                        }
+                    }
+                    else
+                    {
+                        throw new WorkBookMessageException(GetMessage(MessageEnum.MSG_ACCOUNT_DOES_NOT_EXIST), MessageEnum.MSG_ACCOUNT_DOES_NOT_EXIST);
+                    }
+                }
+            }
+
+
+            var retRecord = await moddedRecord.Execute(true);
+
+            return retRecord;
+        }
+
+        public async Task<FinancePostingConfigurationDimension> Get(FinancePostingConfigurationDimensionRequest request)
+        {
+            return await Db.SingleByIdAsync<FinancePostingConfigurationDimension>(request.Id);
+        }
+
+        public async Task<List<FinancePostingConfigurationDimension>> Get(FinancePostingConfigurationDimensionsRequest request)
+        {
+            return (await Get(new[] { request }));
+        }
+    }
+}

@@ -1,0 +1,224 @@
+using ServiceStack;
+using ServiceStack.Data;
+using ServiceStack.OrmLite;
+using ServiceStack.Text;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Report;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Report;
+
+namespace WorkBook.Report.Module.Services
+{
+    public abstract class TemplateReportService : WorkBookService
+    {
+        // Store all instances of ReportParameterValues so they're disposed properly
+        // All persistent reports in this namespace(module) get parameters through  GetParameterValues method
+        // This method creates a new instance of this class, and this list stores all these instances vor disposal
+        private readonly List<ReportParameterValues> repParmValues = new List<ReportParameterValues>();
+
+        [Description("NoTest")]
+        internal class ReportParameterValues : IDisposable
+        {
+            private readonly int reportParameterDataId;
+            private SaveReportParameterDelegateAsync save;
+            private readonly IReadOnlyDictionary<string, object> values;
+            private readonly IReadOnlyDictionary<string, string> nameToControlSource;
+
+            public ReportParameterValues(IReportRequest reportRequest, Dictionary<string, object> values, Dictionary<string, string> nameToControlSource, SaveReportParameterDelegateAsync save)
+            {
+                this.reportParameterDataId = reportRequest.ReportParameterDataId;
+                this.values = values ?? throw new ArgumentNullException(nameof(values));
+                this.nameToControlSource = nameToControlSource ?? throw new ArgumentNullException(nameof(nameToControlSource));
+                this.save = save ?? throw new ArgumentNullException(nameof(save));
+            }
+
+            public TResult Get<TResult>(string name)
+            {
+                if (!values.ContainsKey(name))
+                    throw new WorkBookServerException("Invalid report parameter name: " + name);
+
+                var value = values[name];
+                if (typeof(TResult).IsNullableType() && value == null)
+                    return default(TResult);
+
+                // Nullable targets convert to their underlying type, so an int? parameter stored
+                // as a long or string still converts. A null value aimed at a non-nullable type is
+                // passed on to Convert.ChangeType.
+                return (TResult)Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(TResult)) ?? typeof(TResult), CultureInfo.InvariantCulture);
+            }
+
+            public IEnumerable<(string Key, object Value)> GetAllValues()
+            {
+                return values.Select(x => (x.Key, values[x.Key]));
+            }
+
+            public async Task Save<T>(string name, T value)
+            {
+                if (!nameToControlSource.ContainsKey(name))
+                    throw new WorkBookServerException("Invalid report parameter name: " + name);
+                await save(reportParameterDataId, nameToControlSource[name], value);
+            }
+
+            public void Dispose()
+            {
+                Dispose(true);
+                GC.SuppressFinalize(this);
+            }
+
+            protected virtual void Dispose(bool disposing)
+            {
+                // Disposing drops the save delegate, which points back into this service. Calling
+                // Save after disposal throws a NullReferenceException.
+                this.save = null;
+            }
+        }
+
+        internal async Task<ReportParameterValues> GetParameterValues(IReportRequest reportRequest)
+        {
+            // Fetch report parameter values from factory DB
+            // This is get method means that factory DB will provide list of saved parameters from reportRequest
+            var request = new ReportParameterValuesByReportParameterDataIdInternalRequest { Id = reportRequest.ReportParameterDataId };
+            var values = await _runInProcessExecutor.RunInProcessAsync(() => ResolveAsync<Dictionary<string, object>>(request));
+
+            // Find out what report this report parameter data belongs to
+            var reportId = await Db.ScalarAsync<int>(Db.From<ReportParameterData>().Where(x => x.Id == reportRequest.ReportParameterDataId).Select(x => x.ReportId));
+
+            // Get the report parameters
+            var reportParameters = await ResolveAsync<List<ReportParameter>>(new ReportParametersRequet { Id = reportId });
+
+            Dictionary<string, string> nameToControlSource;
+            try
+            {
+                nameToControlSource = reportParameters.ToDictionary(x => x.Name, x => x.ControlSource);
+            }
+            catch (ArgumentException e)//Duplicate keys
+            {
+                // ToDictionary throws ArgumentException when two parameters share a name. The
+                // message lists each distinct name once, plus the original exception.
+                throw new WorkBookServerException("Report parameters for report {0} has duplicate or incorrect report parameter names:\r\n{1}\r\n{2}"
+                    .Fmt(reportId, string.Join(", ", reportParameters.GroupBy(x => x.Name).Select(x => x.Key)), e));
+            }
+
+            var rpv = new ReportParameterValues(reportRequest, values, nameToControlSource, SaveReportParameter);
+            await ValidateRequiredFields(reportId, rpv);
+
+            // The instance is tracked only after validation passes. Each call adds one entry, and
+            // the service's Dispose clears them all.
+            repParmValues.Add(rpv);
+            return rpv;
+        }
+
+        public delegate Task SaveReportParameterDelegateAsync(int reportParameterDataId, string controlSource, object value);
+
+        private async Task SaveReportParameter(int reportParameterDataId, string controlSource, object value)
+        {
+            // Save values to factory DB
+            var request = new ReportParameterValuesUpdateByReportParameterDataIdInternalRequest
+            {
+                Id = reportParameterDataId
+            };
+
+            string value_s = null;
+            if (value != null)
+            {        // If the value is of DateTime type, the serialize it to JSON format, because otherwise dates are not deserialized correctly
+                // Dates are written as JSON so they read back as DateTime. ToString would give a
+                // culture-dependent text that does not round-trip.
+                if ((Nullable.GetUnderlyingType(value.GetType()) ?? value.GetType()) == typeof(DateTime))
+                    value_s = JsonSerializer.SerializeToString(value);
+                else
+                    value_s = value.ToString();
+            }
+            // The update request is keyed by the parameter's control source, not its display name.
+            // A null value clears the saved text.
+            request[controlSource] = value_s;
+
+            await _runInProcessExecutor.RunInProcessAsync(() => ResolveAsync<int>(request, "POST"));
+        }
+
+        protected T NullIfZero<T>(T value)
+        {
+            var type = typeof(T);
+            // Only nullable int, short, long, decimal, float and double collapse from zero to
+            // null. Non-nullable types and other nullable types come back unchanged.
+            if (type.IsNullableType())// For nullable types, return null if value is 0
+            {
+                var subtype = Nullable.GetUnderlyingType(type);
+                if (new[] { typeof(int), typeof(short), typeof(long) }.Contains(subtype))
+                {
+                    // Widening to long or decimal lets one zero test cover each numeric family,
+                    // e.g. (short?)0 becomes 0L and returns null.
+                    var valueAsLong = Convert.ToInt64(value);
+                    if (valueAsLong == 0)
+                        return default(T);
+                }
+                else if (new[] { typeof(decimal), typeof(float), typeof(double) }.Contains(subtype))
+                {
+                    var valueAsDecimal = Convert.ToDecimal(value);
+                    if (valueAsDecimal == 0)
+                        return default(T);
+                }
+            }
+
+            return value;
+        }
+
+        /// <summary>
+        /// Checks each required report parameter for a missing value.<br/>
+        /// If any required parameter has no value, an exception is thrown
+        /// </summary>
+        /// <param name="ReportId">Report Id</param>
+        /// <param name="reportValues">Saved report parameter values</param>
+        private async Task ValidateRequiredFields(int ReportId, ReportParameterValues reportValues)
+        {
+            // Here we validate parameters that are marked as required
+            var reportParameters = await ResolveAsync<List<ReportParameter>>(new ReportParametersRequet { Id = ReportId });
+            var requiredReportParams = reportParameters.Where(x => x.Required).Select(x => new { x.Name, x.DisplayName });
+
+            // Find those required values that are present in the user data(saved) but the values are empty
+            var valuesWithoutValue = reportValues.GetAllValues().Where(x => x.Value == null).Select(x => x.Key).ToWBHashSet();
+
+            // If such values exist, throw an exception with list of the missing required fields
+            var missingRequiredValues = requiredReportParams.Where(x => valuesWithoutValue.Contains(x.Name)).Select(x => x.DisplayName);
+            if (missingRequiredValues.Count() == 0)
+                return;
+            var missingRequiredValuesAsString = missingRequiredValues.Join(",<br>");
+            throw MessageException(MessageEnum.MissingSelection, missingRequiredValuesAsString);
+        }
+
+        protected TemplateReportService()
+        { }
+
+        public static string FormatToDateMonth(DateTime date, int LCID)
+        {
+            try
+            {
+                CultureInfo datePatternCulture = CultureInfo.GetCultureInfo(LCID);
+                return date.ToString(
+                    datePatternCulture.DateTimeFormat
+                    .MonthDayPattern.Replace("MMMM", "MMM")).ToLower();
+            }
+            catch
+            {
+                // Any failure, including an unknown LCID, is reported as an invalid LCID, and the
+                // inner exception is not kept.
+                throw new ArgumentException("Invalid LCID.");
+            }
+        }
+
+        public override void Dispose()
+        {
+            // Releases every parameter-values instance handed out by GetParameterValues before the
+            // base service is disposed.
+            repParmValues?.ForEach(x => x?.Dispose());
+            base.Dispose();
+        }
+    }
+}

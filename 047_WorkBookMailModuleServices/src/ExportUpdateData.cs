@@ -1,0 +1,21 @@
+using System;
+using WorkBook.Shared.ServiceModel.DTO.Job.Shipments;
+
+namespace WorkBook.Mail.Module.Services;
+
+/// <summary>
+/// Holds the data for one exported calendar entry that is being updated. ImportId refers to its
+/// imported counterpart.
+/// </summary>
+internal struct ExportUpdateData
+{
+    public DateTime StartDate;
+
+    public DateTime EndDate;
+
+    public string Subject;
+
+    public string Body;
+
+    public long ImportId;
+}

@@ -1,0 +1,456 @@
+using ServiceStack;
+using ServiceStack.DataAnnotations;
+using ServiceStack.Messaging;
+using ServiceStack.OrmLite;
+using System.Data;
+using System.Linq.Expressions;
+using WorkBook.CallaNo.Module.Extensions;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Extensions.Queries;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Plan;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Extensions;
+using WorkBook.Shared.ServiceModel.Notifications.Integration;
+using WorkBook.Shared.ServiceModel.Requests.Core;
+using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPriceQuote;
+using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPurchaseOrder;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
+using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrder;
+using WorkBook.Shared.ServiceModel.Requests.Job.Todo;
+using Task = System.Threading.Tasks.Task;
+
+namespace WorkBook.Integration.CallaNo.Module.Services
+{
+    public partial class CallaNoService : WorkBookService
+{
+	/// <summary>
+	/// Turns a quote from the external tool into a new job price quote, or into a revision of the
+	/// one already linked to the job. Only USD quotes with at least one line are accepted. When the
+	/// lines' net costs sum to non-zero, the result is approved before it is returned.
+	/// </summary>
+	private async Task<JobPrice> createNewOrRevisionPriceQuote(CallaNoPriceQuote callaNoPriceQuote, bool createAsRevision = false)
+	{
+		if (callaNoPriceQuote.Currency != "USD")
+		{
+			throw MessageException(MessageEnum.CallaNoAPIWrongCurrency);
+		}
+
+		if (callaNoPriceQuote.CallaNoPriceQuoteLines == null || !callaNoPriceQuote.CallaNoPriceQuoteLines.Any())
+		{
+			throw MessageException(MessageEnum.CallaNoAPINoPriceQuoteLines);
+		}
+
+		// Finds the non-archived price quote linked to this project through
+		// CallaNoPriceQuoteLink. ScalarAsync yields 0 when there is no match, so 0 means "no
+		// linked quote". If several match, only one id comes back.
+		SqlExpression<JobPrice> callaNoQuoteQry = Db.From<JobPrice>();
+		callaNoQuoteQry.Join<CallaNoPriceQuoteLink>((jp, mfjpl) => jp.Id == mfjpl.PriceQuoteId);
+		callaNoQuoteQry.Where<JobPrice, CallaNoPriceQuoteLink>((jp, mfjpl) => mfjpl.JobId == callaNoPriceQuote.ProjectNumber && jp.Status != (int)JobPriceStatus.Archived);
+		callaNoQuoteQry.Select(jp => jp.Id);
+		int existingPriceQuoteId = await Db.ScalarAsync<int>(callaNoQuoteQry);
+		// A new quote needs no live linked quote, and a revision needs one. Both checks run before
+		// the transaction opens, so a rejected request writes nothing.
+		if (!createAsRevision && existingPriceQuoteId != 0)
+		{
+			throw MessageException(MessageEnum.CallaNoAPIExistingPriceQuote, callaNoPriceQuote.ProjectNumber.ToString(), existingPriceQuoteId.ToString());
+		}
+
+		if (createAsRevision && existingPriceQuoteId == 0)
+		{
+			throw MessageException(MessageEnum.CallaNoAPINoExistingPriceQuote, callaNoPriceQuote.ProjectNumber.ToString());
+		}
+
+		// The shared connection is reused so that the in-process calls below join the same
+		// transaction. Without it, their writes would not roll back with the rest.
+		ReuseConnection();
+		return await CreateTransactionAsync(async () =>
+		{
+			JobPrice priceQuote = null;
+			if (createAsRevision)
+			{
+				// create revision of priceQuote with Id existingPriceQuoteId
+				await RunInProcessAsync(async () =>
+				{
+					priceQuote = await ResolveAsync<JobPrice>(new JobPriceQuoteRevisionCreateInternalRequest
+					{
+						PriceQuoteId = existingPriceQuoteId,
+						IsCallaNoPriceQuoteRevision = true
+					});
+				});
+			}
+			else
+			{
+				// The ISO code is mapped to the local currency id. A missing currency row gives 0,
+				// which is reported as an invalid currency rather than passed on as id 0.
+				SqlExpression<CurrencyDTO> currencyLookup = Db.From<CurrencyDTO>();
+				currencyLookup.Where(c => c.IsoCode == callaNoPriceQuote.Currency);
+				currencyLookup.Select(c => c.Id);
+				int currencyId = await Db.ScalarAsync<int>(currencyLookup);
+				if (currencyId == 0)
+				{
+					throw MessageException(MessageEnum.InvalidCurrency, $" ({callaNoPriceQuote.Currency})");
+				}
+
+				priceQuote = await ResolveAsync<JobPrice>(new JobPriceAddRequest
+				{
+					JobId = callaNoPriceQuote.ProjectNumber,
+					SkipTemplateOnCreation = true,
+					CurrencyId = currencyId
+				});
+				// The link row is what the lookup above uses to find this quote on a later
+				// revision request. Only new quotes add a link, so a revision leaves the link on
+				// the quote it revised.
+				await Db.InsertAsync(new CallaNoPriceQuoteLink
+				{
+					PriceQuoteId = priceQuote.Id,
+					JobId = callaNoPriceQuote.ProjectNumber
+				});
+			}
+
+			await RunInProcessAsync(async () =>
+			{
+				string description = createAsRevision ? GetMessage(MessageEnum.JobPriceRevisionCreatedFromCallaNoPriceQuote, priceQuote.Id.ToString(), existingPriceQuoteId.ToString()) : GetMessage(MessageEnum.CallaNoPriceQuoteCreated, priceQuote.Id.ToString());
+				await ResolveAsync(new JobLog
+				{
+					JobId = priceQuote.JobId,
+					JobObject = (int)JobObject.Price,
+					UpdateType = (int)UpdateType.Created,
+					ObjectId = priceQuote.Id,
+					Status = priceQuote.Status,
+					Comment = description
+				});
+			});
+
+			await RunInProcessAsync(async () =>
+			{
+				// The lines must be created before the recalculation, or the recalculated totals
+				// would not include them.
+				await Put(new CallaNoBuyOrderPriceQuoteLinesCreateInternalRequest
+				{
+					PriceQuoteId = priceQuote.Id,
+					CallaNoPriceQuoteLines = callaNoPriceQuote.CallaNoPriceQuoteLines,
+					CreateAsRevision = createAsRevision
+				});
+				await ResolveAsync<JobPrice>(
+					new JobPriceRecalculateRequest
+					{
+						Id = priceQuote.Id
+					});
+			});
+
+
+			// Approve the price if total from lines is not zero
+			if (callaNoPriceQuote.CallaNoPriceQuoteLines.Sum(mfpql => mfpql.NetCost) != 0)
+			{
+				// Approval is requested with status Active and logged as approved by the system. A
+				// zero total leaves the quote unapproved, with no error.
+				await RunInProcessAsync(async () =>
+				{
+					await ResolveAsync(new JobPriceApproveInternalRequest
+					{
+						PriceId = priceQuote.Id,
+						NewStat = (int)JobPriceStatus.Active,
+						Approve = true,
+						ForcedJobLogType = (int)JobLogType.SystemApproved
+					});
+				});
+
+				// The stored status is read back because the approve call may finish without
+				// approving. Anything other than Approved or Active throws, which rolls back the
+				// whole transaction.
+				if (!await Db.ExistsAsync<JobPrice>(jp => jp.Id == priceQuote.Id && (jp.Status == (int)JobPriceStatus.Approved || jp.Status == (int)JobPriceStatus.Active)))
+				{
+					throw MessageException(MessageEnum.NotApproved);
+				}
+			}
+
+			// The quote is reloaded so the caller gets the status and totals written by the steps
+			// above, not the object returned at creation.
+			return await Db.SingleByIdAsync<JobPrice>(priceQuote.Id);
+		});
+	}
+
+	public async Task<JobPrice> Put(CallaNoBuyOrderPriceQuoteCreateInternalRequest request)
+	{
+		if (request == null || request.CallaNoPriceQuote == null)
+		{
+			throw new WorkBookServerException("The request parameters are misconfigured");
+		}
+
+		return await createNewOrRevisionPriceQuote(request.CallaNoPriceQuote);
+	}
+
+	public async Task<JobPrice> Put(CallaNoBuyOrderPriceQuoteCreateRevisionInternalRequest request)
+	{
+		if (request == null || request.CallaNoPriceQuote == null)
+		{
+			throw new WorkBookServerException("The request parameters are misconfigured");
+		}
+
+		return await createNewOrRevisionPriceQuote(request.CallaNoPriceQuote, true);
+	}
+
+	/// <summary>
+	/// Adds one quote line to a price quote after checking the user's access to the quote's job. A
+	/// positive StopWorkKey must not already be used by any price or plan work order.
+	/// </summary>
+	private async Task<JobPriceLine> createOrUpdatePriceQuoteLine(CallaNoPriceQuoteLine callaNoPriceQuoteLine, int priceQuoteId) {
+        int projectNumber = Db.Scalar<int>(Db.From<JobPrice>().Where(jp => jp.Id == priceQuoteId).Select(jp => jp.JobId));
+        await CheckUserHasAccessToJob(projectNumber, GetMessage(MessageEnum.JobAccessErrorMessage));
+        if (callaNoPriceQuoteLine.StopWorkKey > 0) {
+            if (Db.Exists<JobPrice>(jp => jp.StopWorkKey == callaNoPriceQuoteLine.StopWorkKey)) {
+                throw MessageException(MessageEnum.JobPriceCsvWithExistingStopWorkkeyMessage, callaNoPriceQuoteLine.StopWorkKey.ToString());
+            }
+
+            if (Db.Exists<JobPlanWorkOrder>(jwo => jwo.StopWorkKey == callaNoPriceQuoteLine.StopWorkKey)) {
+                throw MessageException(MessageEnum.JobWorkOrderWithExistingStopWorkkeyMessage, callaNoPriceQuoteLine.StopWorkKey.ToString());
+            }
+        }
+
+        SqlExpression<JobPriceLine> existingPriceQuoteLineQry = Db.From<JobPriceLine>()
+		        .Where(jpl => jpl.PriceId == priceQuoteId && jpl.XCallaNoExternalId != null && jpl.XCallaNoExternalId == callaNoPriceQuoteLine.ExternalId);
+
+		// Lines are matched on their external id within the same price. In revision mode the line
+		// must already exist, and otherwise it must not. A null ExternalId never matches because
+		// of the null check.
+		int existingPriceQuoteLineCount = Db.Count(existingPriceQuoteLineQry);
+		if (callaNoPriceQuoteLine.CreateAsRevision == true && existingPriceQuoteLineCount == 0)
+		{
+			throw MessageException(MessageEnum.CallaNoAPINoExistingPriceQuoteLine, callaNoPriceQuoteLine.ExternalId);
+		}
+		else if (callaNoPriceQuoteLine.CreateAsRevision != true && existingPriceQuoteLineCount > 0)
+		{
+			throw MessageException(MessageEnum.CallaNoAPIExistingPriceQuoteLine, callaNoPriceQuoteLine.ExternalId);
+		}
+
+		// A line is always created, even in revision mode, where the existence check only confirms
+		// that a matching line is present.
+		JobPriceLine priceQuoteLine = await ResolveAsync<JobPriceLine>(new JobPriceLineCreateRequest
+		{
+			Id = priceQuoteId,
+			ItemId = callaNoPriceQuoteLine.ItemId,
+			Supplier = callaNoPriceQuoteLine.SupplierId,
+			CallaNoName = callaNoPriceQuoteLine.MediaName,
+			CallaNoPonr = callaNoPriceQuoteLine.PrimaryOverrideNetworkRate,
+			FinishDate = callaNoPriceQuoteLine.FinishDate,
+			IsNetting = callaNoPriceQuoteLine.IsNetting,
+			IsPositionGuaranteed = callaNoPriceQuoteLine.IsPositionGuaranteed,
+			MediaExternalId = callaNoPriceQuoteLine.ExternalId,
+			Adverse = callaNoPriceQuoteLine.Adverse,
+			IsNonBillable = callaNoPriceQuoteLine.NonBillable,
+			IsSpaceless = callaNoPriceQuoteLine.Spaceless,
+			ContractualCommission = callaNoPriceQuoteLine.ContractualCommission,
+			TradeCommission = callaNoPriceQuoteLine.TradeCommission,
+			EstimationMethod = callaNoPriceQuoteLine.EstimationMethodId,
+			StopWorkKey = callaNoPriceQuoteLine.StopWorkKey
+		});
+
+		// Every created line is switched to unit 7 after creation.
+		await ResolveAsync<JobPriceLine>(new JobPriceLineChangeUnitInternalRequest
+		{
+			Id = priceQuoteLine.Id,
+			NewUnit = 7
+		});
+
+		return priceQuoteLine;
+	}
+
+	public async Task<PurchaseOrder> Put(CallaNoBuyOrderPurchaseOrderCreateInternalRequest request)
+	{
+		if (string.IsNullOrEmpty(request.CallaNoPurchaseOrder.CallaNoBuyOrderNumber))
+		{
+			throw MessageException(MessageEnum.CallaNoPurchaseOrderNoBuyOrderNumber);
+		}
+
+		return await createOrUpdatePurchaseOrder(request.CallaNoPurchaseOrder, true);
+	}
+
+	public async Task<PurchaseOrder> Put(CallaNoBuyOrderPurchaseOrderCreateRevisionInternalRequest request)
+	{
+		if (string.IsNullOrEmpty(request.CallaNoPurchaseOrder.CallaNoBuyOrderNumber))
+		{
+			throw MessageException(MessageEnum.CallaNoPurchaseOrderNoBuyOrderNumber);
+		}
+
+		return await createOrUpdatePurchaseOrder(request.CallaNoPurchaseOrder, false);
+	}
+
+	/// <summary>
+	/// Parses the uploaded CSV into lines and checks the user's access and the items used. Lines
+	/// with zero or negative spots are rejected. The import header and its lines are then stored in
+	/// one transaction.
+	/// </summary>
+	public async Task<CallaNoBuyOrderImport> Put(CallaNoBuyOrderCreateImportFromCSVRequest request)
+	{
+		List<CallaNoBuyOrderImportLineParsed> lines;
+		try
+		{
+			lines = Request.Files.ParseCSVFiles<CallaNoBuyOrderImportLineParsed, CallaNoFileImportExtensions.CallaNoBuyLineCSVMapping>(request.ColumnSeparator);
+		}
+		catch (CallaNoFileImportExtensions.CallaNoFileParsingException e)
+		{
+			throw MessageException(MessageEnum.IncomingCallaNoFileParsingFailed, e.Message);
+		}
+		catch (ArgumentOutOfRangeException)
+		{
+			// The parser's ArgumentOutOfRangeException is reported as a "no single file" error.
+			throw MessageException(MessageEnum.CallaNoAPINoSingleFile);
+		}
+
+		await CheckUserAccessImportToJobIds(lines.Select(x => x.ProjectNumber).Distinct().ToArray());
+		checkInvalidUseOfCommissionActivity(lines.Select(x => x.ItemId).Distinct().ToArray());
+
+		if (lines.Where(x => x.Spots <= 0).Any())
+		{
+			throw new WorkBookServerException("The GaleForceMedia import failed as one or more lines has zero or negative amount of spots.");
+		}
+
+		return await CreateTransactionAsync(async () =>
+		{
+			// The header is inserted first because its identity is the foreign key stamped on
+			// every parsed line before the bulk insert. The created date stores only the UTC date.
+			long widx = await Db.InsertAsync<CallaNoBuyOrderImport>(new CallaNoBuyOrderImport
+			{
+				ImportedByResourceId = UserSession.UserId,
+				StatusId = (int)CallaNoBuyOrderImport.Status.New,
+				FileName = Request.Files.First().FileName,
+				CreatedDate = DateTime.UtcNow.Date,
+				ExecutedDate = null,
+				ExecutedByResourceId = null
+			}, selectIdentity: true);
+
+			int importRecordId = (int)widx;
+			foreach (CallaNoBuyOrderImportLineParsed ml in lines)
+			{
+				ml.CallaNoBuyOrderImportId = importRecordId;
+			}
+
+			await Db.BulkInsertAsync((IEnumerable<CallaNoBuyOrderImportLineParsed>)lines);
+			CallaNoBuyOrderImport import = await Db.SingleByIdAsync<CallaNoBuyOrderImport>(importRecordId);
+
+			// The notification is sent inside the transaction body, so it goes out before the
+			// commit completes.
+			SendToChannel(new CallaNoBuyOrderImportNotification(import, Shared.Constants.NotificationType.Insert));
+			return import;
+		});
+	}
+public Task<List<CallaNoBuyOrderImport>> Get(CallaNoBuyOrderImportsRequest request)
+{
+using (new InvariantCultureBlock())
+{
+// Lists only active imports still in status New. An ImportId of 0 or less returns all of them.
+SqlExpression<CallaNoBuyOrderImport> imports = Db.From<CallaNoBuyOrderImport>().Where(x => x.IsActive == true && x.StatusId == (int)CallaNoBuyOrderImport.Status.New);
+if (request.ImportId > 0)
+{
+imports = imports.And(x => x.Id == request.ImportId);
+}
+
+return imports.SelectAsync();
+}
+}
+
+	/// <summary>
+	/// Lets the user through when every company behind the jobs is returned by the finance access
+	/// lookup and the account type is above 2. Otherwise a single job falls back to the regular job
+	/// access check, and several jobs are refused.
+	/// </summary>
+	private async Task CheckUserAccessImportToJobIds(int[] jobIds)
+	{
+		SqlExpression<Job> jobIdsQry = Db.From<Job>();
+		jobIdsQry.WBIn(x => x.Id, jobIds);
+		jobIdsQry.Select(x => x.CompanyId);
+		List<int> by = await Db.WBSelectAsync<Job, int>(jobIdsQry);
+		List<int> companyIds = by.Distinct().ToList();
+		List<Company> companies = (await ResolveAsync<IEnumerable<Company>>(companyIds.Select(x => new FinanceAccessCompanyRequest
+		{
+			Id = x
+		}).ToArray())).ToList();
+
+		// The counts are compared because a company the user cannot access is assumed to drop out
+		// of the returned list.
+		if (companyIds.Count() == companies.Count() && UserSession.UserAccountType > 2)
+		{
+			return;
+		}
+
+		if (jobIds.Length == 1)
+		{
+			await ResolveAsync<bool>(new JobAccessCheckRequest
+			{
+				Id = jobIds.First()
+			});
+		}
+		else
+		{
+			throw MessageException(MessageEnum.CallaNoAPIMissingCompanies);
+		}
+	}
+
+	/// <summary>
+	/// Throws when the import does not exist. Otherwise it checks access against the distinct
+	/// project numbers on the import's lines.
+	/// </summary>
+	private async Task CheckUserAccessToBuyImport(int importId)
+	{
+		if (!await Db.ExistsAsync<CallaNoBuyOrderImport>(x => x.Id == importId))
+		{
+			throw new WorkBookServerException("The specified GaleForceMedia import ID does not exist");
+		}
+
+		SqlExpression<CallaNoBuyOrderImportLineParsed> jobIdsQry = Db.From<CallaNoBuyOrderImportLineParsed>();
+		jobIdsQry.Where(x => x.CallaNoBuyOrderImportId == importId);
+		jobIdsQry.Select(x => x.ProjectNumber);
+		IEnumerable<int> importProjectIds = (await Db.ColumnAsync<int>(jobIdsQry)).Distinct();
+		await CheckUserAccessImportToJobIds(importProjectIds.ToArray());
+	}
+	public async Task<List<CallaNoBuyOrderImportLineParsed>> Get(CallaNoBuyOrderImportLinesParsedRequest request)
+	{
+		await CheckUserAccessToBuyImport(request.Id);
+		// The deleted status is checked after the access check, so a caller without access gets an
+		// access error rather than "deleted".
+		if (await Db.ExistsAsync<CallaNoBuyOrderImport>(x => x.StatusId == (int)CallaNoBuyOrderImport.Status.Deleted && x.Id == request.Id))
+		{
+			throw MessageException(MessageEnum.CallaNoAPIImportDeleted);
+		}
+
+		return await Db.SelectAsync<CallaNoBuyOrderImportLineParsed>(x => x.CallaNoBuyOrderImportId == request.Id);
+	}
+	/// <summary>
+	/// Marks an import as deleted without removing its rows. Imports already imported or already
+	/// deleted are refused.
+	/// </summary>
+	public async Task<GenericBoolResponse> Delete(CallaNoBuyOrderImportDeleteRequest request)
+	{
+		await CheckUserAccessToBuyImport(request.Id);
+		CallaNoBuyOrderImport import = await Db.SingleByIdAsync<CallaNoBuyOrderImport>(request.Id);
+		if (import == null)
+		{
+			throw new WorkBookServerException("The import (ID: " + request.Id + ") does not exist");
+		}
+		if (import.StatusId == (int)CallaNoBuyOrderImport.Status.Imported)
+		{
+			throw MessageException(MessageEnum.CallaNoAPIMarkAsDeletedFailure);
+		}
+
+		if (import.StatusId == (int)CallaNoBuyOrderImport.Status.Deleted)
+		{
+			throw MessageException(MessageEnum.CallaNoAPIImportAlreadyDeleted);
+		}
+		import.StatusId = (int)CallaNoBuyOrderImport.Status.Deleted;
+		await Db.UpdateAsync(import);
+		SendToChannel(new CallaNoBuyOrderImportNotification(import, Shared.Constants.NotificationType.Delete));
+		return new GenericBoolResponse
+		{
+			Success = true,
+			Value = true
+		};
+	}
+}
+}

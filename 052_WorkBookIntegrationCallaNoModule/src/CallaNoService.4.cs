@@ -1,0 +1,314 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.Integration.CallaNo.ExternalEnums.AqEngine.Interfaces;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Extensions.DTO;
+using WorkBook.Shared.DataAccess.Validation;
+using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
+using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
+using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.DTO.StatusCodes;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoCreditorInvoice;
+using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPurchaseOrder;
+using WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking;
+using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
+
+namespace WorkBook.Integration.CallaNo.Module.Services;
+
+public partial class CallaNoService : WorkBookService
+{
+    /// <summary>
+    /// Links one media buy order's spot lines to its purchase order, creating or updating one
+    /// purchase order line per spot and recording which quoted activity line it fulfils. All lines
+    /// must share one buy order number and supplier.
+    /// </summary>
+    public async Task<List<PurchaseOrderDetail>> Put(CallaNoBuyOrderPurchaseOrderDetailsCreateInternalRequest request)
+    {
+        var callaNoReferenceKeys = request.CallaNoPurchaseOrderDetails
+            .Select(mfpql => (mfpql.CallaNoBuyOrderNumber, mfpql.SupplierId))
+            .Distinct();
+
+        
+        // An empty request has no distinct key, so it is rejected before First() is used on the
+        // keys below.
+        if (!callaNoReferenceKeys.Any())
+        {
+            throw MessageException(GaleForceMediaMessageEnum.NoCallaNoOrderPurchaseOrderDetailsProvided);
+        }
+
+        // Two lines with the same buy order number but different suppliers count as separate keys
+        // and also end up here.
+        if (callaNoReferenceKeys.Count() > 1)
+        {
+            throw MessageException(GaleForceMediaMessageEnum.MultipleCallaNoBuyOrdersDetailsWereProvided, callaNoReferenceKeys.Count().ToString());
+        }
+
+        var callanoPurchaseOrderDetailCount = request.CallaNoPurchaseOrderDetails.Count();
+        // Each spot link id must appear once, because it later keys the existing-link and
+        // quote-line dictionaries; a repeat would also create two purchase order lines for one
+        // spot.
+        var uniqueLineCount = request.CallaNoPurchaseOrderDetails.Select(mfpql => mfpql.SpotLinkId).Distinct().Count();
+        
+        if (uniqueLineCount != callanoPurchaseOrderDetailCount)
+        {
+            throw MessageException(GaleForceMediaMessageEnum.GfmLineIdWasNotUnique);
+        }
+
+        // Looks for any of these spot ids already linked under another buy order number or another
+        // supplier on the linked purchase order, so a spot can never move between orders.
+        var query = Db
+            .From<CallaNoPurchaseOrderDetailLink>()
+            .WBIn(mfpodl => mfpodl.SpotLinkId, request.CallaNoPurchaseOrderDetails.Select(mfpod => mfpod.SpotLinkId).Distinct());
+        
+        query.Join<PurchaseOrder>((mfpodl, po) => mfpodl.PurchaseOrderId == po.Id);
+        query.Where<CallaNoPurchaseOrderDetailLink, PurchaseOrder>((mfpodl, po) =>
+            mfpodl.CallaNoBuyOrderNumber != callaNoReferenceKeys.First().CallaNoBuyOrderNumber
+            || po.VendorResourceId != callaNoReferenceKeys.First().SupplierId);
+
+        if (await Db.WBExistsAsync(query))
+        {
+            throw MessageException(GaleForceMediaMessageEnum.GfmLineIdWasAlreadyLinkedToADifferentPoOrGaleforceBuyOrderWasChanged);
+        }
+
+        var poQuery = Db.From<CallaNoPurchaseOrderLink>();
+        poQuery.Where(mfpol => mfpol.CallaNoBuyOrderNumber == callaNoReferenceKeys.First().CallaNoBuyOrderNumber && mfpol.SupplierId  == callaNoReferenceKeys.First().SupplierId);
+        poQuery.Select(mfpol => mfpol.PurchaseOrderId);
+        // A missing link row yields the default 0, which is handled as not found.
+        var purchaseOrderId = await Db.SingleAsync<int>(poQuery);
+        if (purchaseOrderId == 0)
+        {
+            throw MessageException(GaleForceMediaMessageEnum.CallaNoPoNotFound);
+        }
+
+        var poJobIdQuery = Db.From<PurchaseOrder>();
+        poJobIdQuery.Where(po => po.Id == purchaseOrderId);
+        poJobIdQuery.Select(po => po.JobId);
+        var purchaseOrderJobId = await Db.SingleAsync<int>(poJobIdQuery);
+        
+        // Spot ids already linked to this purchase order are updated in place rather than given a
+        // new line.
+        var previousPurchaseOrderDetailsQuery = Db.From<CallaNoPurchaseOrderDetailLink>().Where(mfpodl => mfpodl.PurchaseOrderId == purchaseOrderId).Select(mfpodl => new
+        {
+            mfpodl.SpotLinkId, mfpodl.PurchaseOrderDetailId
+        });
+
+        var previousPurchaseOrderDetails = await Db.SelectAsync(previousPurchaseOrderDetailsQuery);
+        var purchaseOrderDetailsDictionary = previousPurchaseOrderDetails
+            .ToDictionary(x => x.SpotLinkId, x => x.PurchaseOrderDetailId);
+
+        // Price quotes with status 90 are left out, so their lines do not count as a match for a
+        // spot.
+        var priceQuoteQuery = Db
+            .From<CallaNoPriceQuoteLineLink>()
+            .Join<CallaNoPriceQuoteLineLink, JobPrice>((mfjpll, jp) => mfjpll.PriceQuoteId == jp.Id)
+            .Join<CallaNoPriceQuoteLineLink, JobPriceActivity>((mfjpll, jpa) => mfjpll.PriceQuoteLineId == jpa.Id)
+            .Where<JobPrice>(jp => jp.Status != 90)
+            .WBIn(mfjpll => mfjpll.SpotLinkId, request.CallaNoPurchaseOrderDetails.Select(mfpod => mfpod.SpotLinkId))
+            .Select<CallaNoPriceQuoteLineLink, JobPriceActivity, JobPrice>((mfjpll, jpa, jp) => new
+            {
+                mfjpll.SpotLinkId, jpa.Id, jpa.ActivityId, jp.JobId
+            });
+
+        var priceQuoteLines = await Db.WBSelectAsync<CallaNoPriceQuoteLineLink, (string SpotLinkId, int Id, int ActivityId, int JobId)>(priceQuoteQuery);
+
+        // ToDictionary throws if one spot id matches lines on more than one remaining quote.
+        var priceQuoteLinesDictionary = priceQuoteLines.ToDictionary(x => x.SpotLinkId);
+        var purchaseOrderDetails = new List<PurchaseOrderDetail>();
+        
+        // All line creation, link rows and activity links run in one transaction, so any rejected
+        // line rolls back the whole request.
+        return await CreateTransactionAsync(async () =>
+        {
+            foreach (var callaNoPurchaseOrderDetail in request.CallaNoPurchaseOrderDetails)
+            {
+                var checkIfDetailExists = false;
+                // A spot with no quote line gets the default tuple, whose Id of 0 fails the check
+                // below.
+                var priceQuoteLine = priceQuoteLinesDictionary.GetValueOrDefault(callaNoPurchaseOrderDetail.SpotLinkId);
+                var priceQuoteLineId = priceQuoteLine.Id;
+                var priceQuoteActivityId = priceQuoteLine.ActivityId;
+                var priceQuoteLineJobId = priceQuoteLine.JobId;
+
+                // The quote line must belong to the same job as the purchase order.
+                if (priceQuoteLineId == 0 || priceQuoteLineJobId != purchaseOrderJobId)
+                {
+                    throw MessageException(GaleForceMediaMessageEnum.CallaNoSpotIdLinkNotFoundInThisJob);
+                }
+
+                // The item must map to the same activity that was quoted; an item that maps to
+                // nothing gives null and never matches.
+                if (priceQuoteActivityId != (await mapCallaNoActivity(callaNoPurchaseOrderDetail.ItemId))?.Id)
+                {
+                    throw MessageException(GaleForceMediaMessageEnum.CallaNoSpotIdActivityDoesNotMatchQuotedActivity);
+                }
+
+                PurchaseOrderDetail? purchaseOrderDetail;
+                
+                if (!purchaseOrderDetailsDictionary.ContainsKey(callaNoPurchaseOrderDetail.SpotLinkId))
+                {
+                    purchaseOrderDetail =
+                        await CreateOrUpdatePurchaseOrderDetail(callaNoPurchaseOrderDetail, purchaseOrderId);
+                }
+                else
+                {
+                    // An existing link means the linking record below may already exist, so
+                    // ReturnIfExists is set to avoid failing on a repeat.
+                    purchaseOrderDetail = await CreateOrUpdatePurchaseOrderDetail(callaNoPurchaseOrderDetail, purchaseOrderId, purchaseOrderDetailsDictionary[callaNoPurchaseOrderDetail.SpotLinkId]);
+                    checkIfDetailExists = true;
+                }
+
+                await RunInProcessAsync(async () =>
+                {
+                    await ResolveAsync<JobPriceActivityPurchaseOrderDetail>(new JobPriceActivityPurchaseOrderDetailInsertInternalRequest
+                    {
+                        PurchaseOrderDetailId = purchaseOrderDetail.Id,
+                        JobPriceActivityId = priceQuoteLineId,
+                        ActivityId = purchaseOrderDetail.ActivityId.Value,
+                        ReturnIfExists = checkIfDetailExists
+                    }, "PUT");
+                });
+
+                purchaseOrderDetails.Add(purchaseOrderDetail);
+            }
+
+            return purchaseOrderDetails;
+        });
+    }
+
+    /// <summary>
+    /// Creates a blank purchase order line plus its spot link when no id is given, then patches
+    /// units, unit cost, activity and margin in both cases. Returns the patched line.
+    /// </summary>
+    private async Task<PurchaseOrderDetail?> CreateOrUpdatePurchaseOrderDetail(
+        CallaNoPurchaseOrderDetail callaNoPurchaseOrderDetail,
+        int purchaseOrderId,
+        int? purchaseOrderDetailId = null)
+    {
+        if (!purchaseOrderDetailId.HasValue)
+        {
+            var newDetail = await ResolveAsync<PurchaseOrderDetail>(new PurchaseOrderDetailInsertRequest
+            {
+                PurchaseId = purchaseOrderId,
+            }, "PUT");
+
+            purchaseOrderDetailId = newDetail?.Id;
+            
+            // A line that was not created leaves nothing to link or patch, so the import stops
+            // here.
+            if (!purchaseOrderDetailId.HasValue)
+            {
+                throw new WorkBookServerException("The GaleForceMedia import failed as a purchase order detail was not correctly created");
+            }
+
+            // The link row is written before the patch, inside the caller's transaction, so a
+            // later failure also removes it.
+            await Db.InsertAsync(new CallaNoPurchaseOrderDetailLink
+            {
+                SpotLinkId = callaNoPurchaseOrderDetail.SpotLinkId,
+                CallaNoBuyOrderNumber = callaNoPurchaseOrderDetail.CallaNoBuyOrderNumber,
+                PurchaseOrderId = purchaseOrderId,
+                PurchaseOrderDetailId = purchaseOrderDetailId.Value
+            });
+        }
+
+        var activityId = (await mapCallaNoActivity(callaNoPurchaseOrderDetail.ItemId))?.Id;
+        // Zero spots gives a unit cost of 0 instead of a divide-by-zero. For example a net cost of
+        // 500 over 4 spots gives a unit cost of 125.
+        var unitCost = callaNoPurchaseOrderDetail.Spots == 0
+            ? 0
+            : callaNoPurchaseOrderDetail.NetCost / callaNoPurchaseOrderDetail.Spots;
+
+        // Patch values are passed as strings and use the current culture's ToString format.
+        var patchValues = new Dictionary<string, string>()
+        {
+            { nameof(PurchaseOrderDetail.Id), purchaseOrderDetailId.Value.ToString() },
+            { nameof(PurchaseOrderDetail.Unit), callaNoPurchaseOrderDetail.Spots.ToString() },
+            { nameof(PurchaseOrderDetail.UnitCost), unitCost.ToString() },
+            { nameof(PurchaseOrderDetail.ActivityId), activityId.ToString() },
+            { nameof(PurchaseOrderDetail.ProfitMargin), (1M).ToString() }, 
+        };
+
+        return await ResolveAsync<PurchaseOrderDetail>(new PurchaseOrderDetailRequest
+        {
+            Patch = patchValues
+        }, "PATCH");
+    }
+
+    public async Task<CallaNoCreditorInvoiceImport> Get(CallaNoCreditorInvoiceImportRequest request)
+    {
+        // Reuses the batch lookup with a single id; no match raises the not-found message rather
+        // than returning null.
+        var result = (await Get(new[] { request })).SingleOrDefault();
+        if (result == null)
+        {
+            throw MessageException(GaleForceMediaMessageEnum.NoCallaNoCreditorInvoiceImportFoundById);
+        }
+        return result;
+    }
+
+    public async Task<List<CallaNoCreditorInvoiceImport>> Get(CallaNoCreditorInvoiceImportRequest[] requests)
+    {
+        var baseSqlExpression = await this.CallaNoCreditorInvoiceSqlExpression();
+        baseSqlExpression
+            .WBIn(x => x.Id, requests.Select(x => x.Id));
+        return await Db.WBSelectAsync(baseSqlExpression);
+    }
+
+    public async Task<List<int>> Get(CallaNoCreditorInvoiceImportIdsRequest request)
+    {
+        // Results are always limited to the requested company; the date and status filters are
+        // optional and added on top.
+        var callaNoCreditorInvoiceSqlExpression = await this.CallaNoCreditorInvoiceSqlExpression();
+        callaNoCreditorInvoiceSqlExpression
+            .Where(expression: x =>
+                x.CompanyId == request.CompanyId);
+
+        if (request.From.HasValue || request.To.HasValue)
+        {
+            // The dates are validated only when at least one is supplied.
+            SqlParametersValidator.ValidateDateTime((request.From, "From"), (request.To, "To"));
+
+            // Both bounds are inclusive. With only one given, the range is open on the other side.
+            if (request.From.HasValue && request.To.HasValue)
+            {
+                callaNoCreditorInvoiceSqlExpression
+                    .Where(expression: x =>
+                        x.ImportDate >= request.From && x.ImportDate <= request.To);
+            }
+            else if (request.From.HasValue)
+            {
+                callaNoCreditorInvoiceSqlExpression
+                    .Where(expression: x =>
+                        x.ImportDate >= request.From);
+            }
+            else if (request.To.HasValue)
+            {
+                callaNoCreditorInvoiceSqlExpression
+                    .Where(expression: x =>
+                        x.ImportDate <= request.To);
+            }
+        }
+
+        if (request.Status.HasValue)
+        {
+            // The status enum is cast to int here so the filter compares against the stored
+            // integer column.
+            var status = (int)request.Status.Value;
+
+            callaNoCreditorInvoiceSqlExpression
+                .Where(expression: x =>
+                    x.ImportStatus == status);
+        }
+
+        return (await Db.WBSelectAsync(callaNoCreditorInvoiceSqlExpression))
+            .Select(x => x.Id).ToList();
+    }
+}

@@ -1,0 +1,19 @@
+namespace WorkBook.AI.Interfaces.Chat;
+
+public static class ChatEnums
+{
+    public enum ResponseStyle
+    {
+        HighlyFocused = 0,
+        Focused = 30,
+        Balanced = 75,
+        Creative = 100,
+        Imaginative = 150,
+        HighlyUnconstrained = 200
+    }
+
+    /// <summary>
+    /// Divides by 100: Balanced (75) gives 0.75, HighlyUnconstrained gives 2.0.
+    /// </summary>
+    public static double ToTemperatureValue(ResponseStyle style) => (int)style / 100.0;
+}

@@ -1,0 +1,433 @@
+using ServiceStack;
+using ServiceStack.OrmLite;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Utility;
+using WorkBook.RestEngine.Shared.DTO;
+using WorkBook.Utility;
+using WorkBook.Utility.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Constants;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.ServiceModel.Requests.Task;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.RestEngine;
+using static WorkBook.RestEngine.WorkBookService;
+using Task = System.Threading.Tasks.Task;
+
+namespace WorkBook.Tasks.Module.Services
+{
+    public abstract partial class TaskServiceBase : WorkBookService
+    {
+        private async Task<bool> ResourceIsInJobTeam(int jobId, int resourceId)
+        {
+            // True when the resource is a member of the job's team.
+            return await ServiceStackHacks.ExistsAsync<JobTeam>(Db, Db.From<JobTeam>().Where(x => x.JobId == jobId && x.ResourceId == resourceId));
+        }
+
+
+        #region PatchInternalResource
+
+        /// <summary>
+        /// Method that contains all logic for /TASK/Resource/PATCH.
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        internal async Task<TaskResDTO> PatchInternalResource(TaskResourcePatchRequest request, bool returndata = true, bool allowEditExternal = false, bool forceUpdatePrice = false
+            , bool skipTaskCompletionApproval = false, bool ignoreAccess = false, bool allowManualBookingChanges = false, bool skipRunAutomaticCapacityCalculation = false, bool forceResetBookingStatus = false)
+        {
+            // Single-request form of the batch overload. It returns null when the batch yields no
+            // result.
+            return (await PatchInternalResource(new[] { request }, returndata, allowEditExternal, forceUpdatePrice, skipTaskCompletionApproval, ignoreAccess, allowManualBookingChanges, skipRunAutomaticCapacityCalculation, forceResetBookingStatus)).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Simple wraper around a stored procedure used to return the right price for a given job/activity/resource/date.
+        /// </summary>
+        /// <param name="jobId"></param>
+        /// <param name="activityId"></param>
+        /// <param name="resourceId"></param>
+        /// <param name="startDate"></param>
+        /// <returns></returns>
+        private async Task<(decimal? cost, decimal? sale, decimal? saleInterCompany)> GetPriceHour(int jobId, int? activityId, int? resourceId, DateTime startDate)
+        {
+            // Each price function can return null when no price applies. Activity and resource may
+            // be null, and the trailing null arguments are passed as is.
+            var cost = await this.Db.ScalarAsync<decimal?>("SELECT dbo.GetPriceHourCost(@job, @activityid, @resourceid, @date, null)", new { job = jobId, activityid = activityId, resourceid = resourceId, date = startDate });
+            var sale = await this.Db.ScalarAsync<decimal?>("SELECT dbo.GetPriceHourSale(@job, @activityid, @resourceid, null, @date, null)", new { job = jobId, activityid = activityId, resourceid = resourceId, date = startDate });
+            var saleInterCompany = await this.Db.ScalarAsync<decimal?>("SELECT dbo.GetPriceHourSaleIC(@job, @activityid, @resourceid, null, @date, null)", new { job = jobId, activityid = activityId, resourceid = resourceId, date = startDate });
+            return (cost, sale, saleInterCompany);
+        }
+
+        /// <summary>
+        /// Simple helper method that converts the changes into an enum list.
+        /// </summary>
+        /// <param name="changes"></param>
+        /// <returns></returns>
+        private HashSet<TaskResourcePatchChangeEnum> GetChangeEnumFromChanges(List<string> changes)
+        {
+            // A set, so repeated field names collapse to one entry. An empty list gives an empty
+            // set.
+            var retVal = new HashSet<TaskResourcePatchChangeEnum>();
+
+            foreach (var change in changes)
+            {
+                switch (change)
+                {
+                    case nameof(TaskRes.ResId):
+                        retVal.Add(TaskResourcePatchChangeEnum.ResId);
+                        break;
+                    case nameof(TaskRes.Hours):
+                        retVal.Add(TaskResourcePatchChangeEnum.Hours);
+                        break;
+                    case nameof(TaskRes.HoursNotBooked):
+                        retVal.Add(TaskResourcePatchChangeEnum.HoursNotBooked);
+                        break;
+                    case nameof(TaskRes.DropCapacityCalc):
+                        retVal.Add(TaskResourcePatchChangeEnum.DropCapacityCalc);
+                        break;
+                    case nameof(TaskRes.Done):
+                        retVal.Add(TaskResourcePatchChangeEnum.Done);
+                        break;
+                    case nameof(TaskRes.ProgressStatusId):
+                        retVal.Add(TaskResourcePatchChangeEnum.ProgressStatusId);
+                        break;
+                    case nameof(TaskRes.ApprovalStatus):
+                        retVal.Add(TaskResourcePatchChangeEnum.ApprovalStatus);
+                        break;
+                    case nameof(TaskRes.BookingApprovalStatus):
+                        retVal.Add(TaskResourcePatchChangeEnum.BookingApprovalStatus);
+                        break;
+                    case nameof(TaskRes.HideUntilNewComment):
+                        retVal.Add(TaskResourcePatchChangeEnum.HideUntilNewComment);
+                        break;
+                    case nameof(TaskRes.Sale):
+                        retVal.Add(TaskResourcePatchChangeEnum.Sale);
+                        break;
+                    case nameof(TaskRes.Cost):
+                        retVal.Add(TaskResourcePatchChangeEnum.Cost);
+                        break;
+                    // Any field name not listed maps to Other, so new fields still register as a
+                    // change.
+                    default:
+                        retVal.Add(TaskResourcePatchChangeEnum.Other);
+                        break;
+                }
+            }
+
+            return retVal;
+        }
+
+        /// <summary>
+        /// Simple helper method that checks whether the job can be closed on last resource completion.
+        /// </summary>
+        /// <param name="jobId"></param>
+        /// <param name="ignoreThisTaskId"></param>
+        /// <returns></returns>
+        private async Task<bool> CloseJobOnLastDoneTaskRes(int jobId, int? ignoreThisTaskId = null, bool? sys_taskSetJobStatusOnLastDoneTaskRes = null)
+        {
+            // An explicit argument overrides the system variable, so a caller handling many rows
+            // can read the setting once and pass it in.
+            if (sys_taskSetJobStatusOnLastDoneTaskRes ?? GetSystemVariable<bool>(SystemVariableEnum.SYS_TASKSETJOBSTATUSONLASTDONETASKRES)) // 580
+            {
+                var q = Db.From<Shared.ServiceModel.DTO.Task.Task>();
+                q.Join<JobPlan>((t, jp) => t.PlanId == jp.Id);
+                q.Join<JobPlan, Shared.ServiceModel.DTO.Job.Job>((jp, j) => jp.JobId == j.Id);
+                if (ignoreThisTaskId != null)
+                {
+                    // Leaving out the task being completed lets the check run before that task's
+                    // new status is saved.
+                    q.Where(x => x.Id != ignoreThisTaskId);
+                }
+                // A task counts as open when TaskStatus is 1 and its plan is active, on a job
+                // still below status 3. The method returns true only when no such task is found. A
+                // job already at status 3 or above also finds no rows, so it yields true as well.
+                q.Where<Shared.ServiceModel.DTO.Task.Task, JobPlan>((t, jp) => jp.JobId == jobId && t.TaskStatus == 1 && jp.Active == true);
+                q.Where<Shared.ServiceModel.DTO.Job.Job>(j => j.StatusId < 3);
+                return !await ServiceStackHacks.ExistsAsync(Db, q);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Simple helper method that closes the job of the given task when it is still open and editable.
+        /// </summary>
+        /// <param name="taskId"></param>
+        /// <returns></returns>
+        private async Task<bool> SetJobStatus3IfLastTask(int taskId)
+        {
+            Dictionary<string, string> jobPatch = new Dictionary<string, string>();
+
+            var sqlExpr = Db.From<Shared.ServiceModel.DTO.Job.Job>();
+            sqlExpr.Join<JobPlan>((j, jp) => j.Id == jp.JobId);
+            sqlExpr.Join<JobPlan, Shared.ServiceModel.DTO.Task.Task>((jp, t) => jp.Id == t.PlanId);
+            sqlExpr.Where<Shared.ServiceModel.DTO.Task.Task>(x => x.Id == taskId);
+            // Only jobs still below status 3 are found, so an already closed job returns false
+            // here.
+            sqlExpr.Where(x => x.StatusId < 3);
+            sqlExpr.Select(x => new { x.Id, x.CompanyId, x.StatusId, x.RetainerJob });
+
+            var job = await Db.SingleAsync<Shared.ServiceModel.DTO.Job.Job>(sqlExpr);
+            if (job == null)
+            {
+                return false;
+            }
+
+
+            //Why second query ?! Because someone in LightSpeed has subverted the otherwise sane security model for Job/Search!
+            //And also don't use Db select, since Job/Search relies on automatic selection of colums for Job object, as it constructs t 
+            //a query that selects multiple "commands" like "SELECT *". Manually selecting columns
+            //or strings will break Job/Search and make views inaccessible.
+            var exists = await ServiceStackHacks.ExistsAsync<Shared.ServiceModel.DTO.Job.Job>(Db, (await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest() { AccessType = CompanyEmployeeAccess.Project | CompanyEmployeeAccess.Edit }))
+                .Where(x => x.Id == job.Id));
+            // A caller without project edit access leaves the job open and gets false, not an
+            // error.
+            if (!exists)
+            {
+                return false;
+            }
+
+            // The patch goes through the regular job PATCH, so that endpoint's own rules still
+            // apply. True is returned once the request has been handed off.
+            jobPatch.Add("Id", job.Id.ToString());
+            jobPatch.Add("StatusId", ((int)JobStatusEnum.Closed_3).ToString());
+            await DelayedResolve(new JobPatchRequest() { Patch = jobPatch }, "PATCH", CreateTaskErrorType.BackgroundTask);
+
+            return true;
+
+        }
+
+        /// <summary>
+        /// 13.08.2024 - Option's been added to allow the users to book multiple times to the same task, but as this affects Chargeable Planning results
+        ///              (PivotTablePlans - Windows client), we have decided that the user should be made aware, which resource's been booked before.
+        /// </summary>
+        /// <returns></returns>
+        private async Task CheckAlreadyBookedOnTask(int taskId, int resourceId)
+        {
+            // Any existing booking of the same resource on the same task rejects the new one with
+            // BOOKINGERROR201.
+            var exists = Db.From<TaskResDTO>();
+            exists.Where(x => x.TaskId == taskId && x.ResId == resourceId);
+            if (await ServiceStackHacks.ExistsAsync<TaskResDTO>(Db, exists))
+            {
+                var resource = await Db.SingleAsync<Shared.ServiceModel.DTO.Resources.Resource>(Db.From<Shared.ServiceModel.DTO.Resources.Resource>()
+                    .Where(x => x.Id == resourceId)
+                    .Select(x => new { x.Name, x.Initials }));
+
+                var msg = GetMessage(MessageEnum.BOOKINGERROR201);
+
+                if (resource != null)
+                {
+                    // ¤T1¤ becomes "Name (Initials)", for example "Ann Lee (AL)".
+                    msg = msg.Replace("¤T1¤", $"{resource.Name} ({resource.Initials})");
+                }
+                else
+                {
+                    // When the resource row is missing, the leading space is removed with the
+                    // placeholder, so the message has no double gap.
+                    msg = msg.Replace(" ¤T1¤", "");
+                }
+
+                throw new WorkBookMessageException(msg, MessageEnum.BOOKINGERROR201);
+            }
+        }
+
+        /// <summary>
+        /// Rejects a resource that cannot reach the job owning the task, with BOOKINGERROR302.
+        /// </summary>
+        private async Task CheckNewResourceJobAccess(int taskId, int resourceId, Shared.ServiceModel.DTO.Resources.Resource resource = null)
+        {
+            // The job expression is scoped to resourceId, so a row exists only when that resource
+            // has access to the job behind this task.
+            var exists = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest()
+            {
+                ResourceId = resourceId
+            });
+
+            exists.Join<Shared.ServiceModel.DTO.Job.Job, JobPlan>((j, jp) => j.Id == jp.JobId);
+            exists.Join<JobPlan, Shared.ServiceModel.DTO.Task.Task>((jp, t) => jp.Id == t.PlanId);
+            exists.Where<Shared.ServiceModel.DTO.Task.Task>(x => x.Id == taskId);
+
+            if (!await ServiceStackHacks.ExistsAsync<Shared.ServiceModel.DTO.Job.Job>(Db, exists))
+            {
+                // A resource passed in by the caller saves the lookup. It needs only Name and
+                // Initials.
+                if (resource == null)
+                {
+                    var q = Db.From<Shared.ServiceModel.DTO.Resources.Resource>();
+                    q.Where(x => x.Id == resourceId);
+                    q.Select(x => new { x.Name, x.Initials });
+                    resource = await Db.SingleAsync(q);
+                }
+
+                var msg = GetMessage(MessageEnum.BOOKINGERROR302);
+                // Unlike BOOKINGERROR201, the initials here are prefixed with @, for example "Ann
+                // Lee (@AL)".
+                msg = resource != null
+                    ? msg.Replace("¤T1¤", $"{resource.Name} (@{resource.Initials})")
+                    : msg.Replace(" ¤T1¤", "");
+
+                throw new WorkBookMessageException(msg, MessageEnum.BOOKINGERROR302);
+            }
+        }
+
+        private async Task<int?> GetNewAssignedId(
+                Shared.ServiceModel.DTO.Task.Task task,
+                TaskResDTO taskres,
+                int? oldResourceId
+            )
+        {
+            int? newAssigned = null;
+
+            if (newAssigned == null)
+            {
+                var q1 = Db.From<Shared.ServiceModel.DTO.Resources.Resource>();
+                // The join condition carries the task filter, so only resources booked on this
+                // very task are candidates.
+                q1.Join<TaskResDTO>((r, tr) => r.Id == tr.ResId && tr.TaskId == taskres.TaskId);
+                q1.Where(x => x.TypeId == (int)ResourceTypeEnum.Resource && x.Active == true);
+                // Excluding the row being finished keeps its own resource from being picked as its
+                // successor.
+                q1.Where<TaskResDTO>(tr => tr.Done == false && tr.Id != taskres.Id);
+                q1.OrderBy(x => x.TypeId);
+                q1.ThenBy(x => x.UserAccountType);
+                q1.Select(x => x.Id);
+                // SingleAsync takes the first row of the ordered query, so among the other open
+                // bookings by active resources the one with the lowest TypeId, then
+                // UserAccountType, wins. Null means no other open booking exists on this task.
+                var res = await Db.SingleAsync(q1);
+                if (res != null)
+                {
+                    newAssigned = res.Id;
+                }
+            }
+
+
+            // Fallback order is additional approver, task responsible, ticket author, then
+            // production manager. Each is skipped when it is the resource on the row being
+            // finished. The two-argument overload decides whether the candidate is accepted.
+            if (newAssigned == null &&
+                task.AdditionalApproverResourceId != null &&
+                task.AdditionalApproverResourceId != taskres.ResId)
+            {
+                newAssigned = await GetNewAssignedId(taskres.TaskId, task.AdditionalApproverResourceId.Value);
+            }
+
+            if (newAssigned == null &&
+                task.TaskResponsibleResouceId != null &&
+                task.TaskResponsibleResouceId != taskres.ResId)
+            {
+                newAssigned = await GetNewAssignedId(taskres.TaskId, task.TaskResponsibleResouceId.Value);
+            }
+
+            if (newAssigned == null &&
+                task.TicketAuthorResourceId != null &&
+                task.TicketAuthorResourceId != taskres.ResId)
+            {
+                newAssigned = await GetNewAssignedId(taskres.TaskId, task.TicketAuthorResourceId.Value);
+            }
+
+
+            if (newAssigned == null)
+            {
+                // The production manager is read from the job that owns the task, through its
+                // plan.
+                var q = Db.From<Shared.ServiceModel.DTO.Job.Job>();
+                q.Join<JobPlan>((j, jp) => j.Id == jp.JobId);
+                q.Join<JobPlan, Shared.ServiceModel.DTO.Task.Task>((jp, t) => jp.Id == t.PlanId);
+                q.Where<Shared.ServiceModel.DTO.Task.Task>(x => x.Id == taskres.TaskId);
+                q.Select(x => x.ProductionManagerEmpId);
+                var job = await Db.SingleAsync(q);
+                if (job.ProductionManagerEmpId != null &&
+                    job.ProductionManagerEmpId != taskres.ResId)
+                {
+                    newAssigned = await GetNewAssignedId(taskres.TaskId, job.ProductionManagerEmpId.Value);
+                }
+            }
+
+            // When the fallback chain ends on the resource that held the task before, nothing is
+            // returned, so two resources are never handed the task back and forth.
+            if (newAssigned == oldResourceId)
+            {
+                newAssigned = null; //make sure old and new are not set to eachother
+            }
+
+            return newAssigned;
+        }
+
+        /// <summary>
+        /// Same fallback chain as the overload above, but fed from a preloaded state object, so the
+        /// production manager needs no query. Candidates are compared with currentResourceId rather
+        /// than the row's resource.
+        /// </summary>
+        private async Task<int?> GetNewAssignedId(
+                TaskResourceTaskJobStateObject taskjob,
+                int taskResourceId,
+                int? currentResourceId,
+                int? oldResourceId
+            )
+        {
+            int? newAssigned = null;
+
+            if (newAssigned == null)
+            {
+                var q1 = Db.From<Shared.ServiceModel.DTO.Resources.Resource>();
+                q1.Join<TaskResDTO>((r, tr) => r.Id == tr.ResId && tr.TaskId == taskjob.TaskId);
+                q1.Where(x => x.TypeId == (int)ResourceTypeEnum.Resource && x.Active == true);
+                q1.Where<TaskResDTO>(tr => tr.Done == false && tr.Id != taskResourceId);
+                q1.OrderBy(x => x.TypeId);
+                q1.ThenBy(x => x.UserAccountType);
+                q1.Select(x => x.Id);
+                var res = await Db.SingleAsync(q1);
+                if (res != null)
+                {
+                    newAssigned = res.Id;
+                }
+            }
+
+
+            if (newAssigned == null &&
+                taskjob.AdditionalApproverResourceId != null &&
+                taskjob.AdditionalApproverResourceId != currentResourceId)
+            {
+                newAssigned = await GetNewAssignedId(taskjob.TaskId, taskjob.AdditionalApproverResourceId.Value);
+            }
+
+            if (newAssigned == null &&
+                taskjob.TaskResponsibleResouceId != null &&
+                taskjob.TaskResponsibleResouceId != currentResourceId)
+            {
+                newAssigned = await GetNewAssignedId(taskjob.TaskId, taskjob.TaskResponsibleResouceId.Value);
+            }
+
+            if (newAssigned == null &&
+                taskjob.TicketAuthorResourceId != null &&
+                taskjob.TicketAuthorResourceId != currentResourceId)
+            {
+                newAssigned = await GetNewAssignedId(taskjob.TaskId, taskjob.TicketAuthorResourceId.Value);
+            }
+
+            if (newAssigned == null &&
+                taskjob.ProductionManagerEmpId != null &&
+                taskjob.ProductionManagerEmpId != currentResourceId)
+            {
+                newAssigned = await GetNewAssignedId(taskjob.TaskId, taskjob.ProductionManagerEmpId.Value);
+            }
+
+            if (newAssigned == oldResourceId)
+            {
+                newAssigned = null; //make sure old and new are not set to eachother
+            }
+
+            return newAssigned;
+        }
+        #endregion
+    }
+}

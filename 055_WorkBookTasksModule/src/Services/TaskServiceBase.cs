@@ -1,0 +1,450 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
+using WorkBook.Resources.DataAccess;
+using WorkBook.Resources.Logic;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Builders;
+using WorkBook.RestEngine.Extensions;
+using WorkBook.RestEngine.Filters.Internal;
+using WorkBook.RestEngine.JsonRules;
+using WorkBook.RestEngine.Notifications;
+using WorkBook.RestEngine.Patching;
+using WorkBook.RestEngine.Shared;
+using WorkBook.RestEngine.Shared.Authentication;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.DataAccess.Breakdown;
+using WorkBook.Shared.DataAccess.Companies;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.History;
+using WorkBook.Shared.DataAccess.Human_Resources;
+using WorkBook.Shared.DataAccess.Jobs;
+using WorkBook.Shared.DataAccess.Permissions.Seroval;
+using WorkBook.Shared.DataAccess.Resourcer;
+using WorkBook.Shared.DataAccess.Utility.Scaffolding;
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DTO.CompanyMaster;
+using WorkBook.Shared.ServiceModel.DTO.Contact;
+using WorkBook.Shared.ServiceModel.DTO.Conversation;
+using WorkBook.Shared.ServiceModel.DTO.CreditorInvoice;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
+using WorkBook.Shared.ServiceModel.DTO.TimeEntry;
+using WorkBook.Shared.ServiceModel.DTO.UserOptions;
+using WorkBook.Shared.ServiceModel.DTO.WorkingTime;
+using WorkBook.Shared.ServiceModel.Filters;
+using WorkBook.Shared.ServiceModel.Messages;
+using WorkBook.Shared.ServiceModel.Providers;
+using WorkBook.Shared.ServiceModel.Requests;
+using WorkBook.Shared.ServiceModel.Requests.Common;
+using WorkBook.Shared.ServiceModel.Requests.Conversation;
+using WorkBook.Shared.ServiceModel.Requests.Customers;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Note;
+using WorkBook.Shared.ServiceModel.Requests.Resources;
+using WorkBook.Shared.ServiceModel.Requests.Task;
+using WorkBook.Shared.ServiceModel.Responses.Comment;
+using WorkBook.Shared.ServiceModel.Responses.Job;
+using WorkBook.Shared.ServiceModel.Responses.Resources;
+using WorkBook.Shared.ServiceModel.Responses.Task;
+using WorkBook.Shared.ServiceModel.Responses.Task.CopyFromJobId;
+using WorkBook.Shared.ServiceModel.Responses.Ticket;
+using WorkBook.Tasks.DataAccess;
+using WorkBook.Tasks.DataAccess.CancelAutomaticReminders;
+using WorkBook.Tasks.DataAccess.DTO;
+using WorkBook.Tasks.DataAccess.TaskLinkDeleteRequest;
+using WorkBook.Tasks.DataAccess.TaskLinkTasksForNextDayAsFirstTaskRequest;
+using WorkBook.Tasks.DataAccess.UpdateSortOrderOfLinkedTasks;
+using WorkBook.Tasks.Logic;
+using WorkBook.Tasks.Logic.CancelAutomaticReminders;
+using WorkBook.Tasks.Logic.TaskLinkDeleteRequest;
+using WorkBook.Tasks.Logic.TaskMasterTaskId;
+using WorkBook.Tasks.Logic.TaskPredecessorEndDateRequest;
+using WorkBook.Tasks.Module.Logic;
+using WorkBook.Tasks.Module.Logic.ReferenceEntities;
+using WorkBook.Tasks.Logic.TaskLinkTasksForNextDayAsFirstTaskRequest;
+using WorkBook.Tasks.Logic.UpdateSortOrderOfLinkedTasks;
+
+namespace WorkBook.Tasks.Module.Services
+{
+	public abstract partial class TaskServiceBase : WorkBookService
+	{
+		private const int ETC_DISABLED = 1;
+		private const int ETC_BILLABLE_JOBS = 2;
+		private const int ETC_ALL_JOBS = 3;
+
+		protected readonly TaskPredecessorNotifyRequestExecutor _taskPredecessorNotifyRequestExecutor;
+		protected readonly ITaskLogic _taskLogic;
+		protected readonly ICapacityUsedLogic _capacityUsedLogic;
+		protected readonly ICostingCodeQuerier _costingCodeQuerier;
+		protected readonly ICostingCodeCostEntryValidator _costingCodeCostEntryValidator;
+		private readonly TaskLinkOriginRefresher _taskLinkOriginRefresher;
+		protected readonly IScrumSprintConfigurationStatusLogic _scrumSprintConfigurationStatusLogic;
+		protected readonly ITaskProgressStatusLogic _taskProgressStatusLogic;
+		protected readonly IScrumLogic _scrumLogic;
+		protected readonly IJobQuerier _jobQuerier;
+		private readonly ITaskLinkDeleteRepository _taskLinkDeleteRepository;
+		protected readonly ITaskNumberLogic _taskNumberLogic;
+		private HashSet<int> taskidsSeen;
+
+		public TaskServiceBase()
+		{
+			_taskPredecessorNotifyRequestExecutor = new TaskPredecessorNotifyRequestExecutor(this);
+			_jobQuerier = new JobQuerier(_dbConnector);
+			_costingCodeQuerier = new CostingCodeQuerier(_dbConnector);
+
+			_costingCodeCostEntryValidator = new CostingCodeCostEntryValidator(_messageProvider,
+																			   _configurationFromDb,
+																			   _costingCodeQuerier,
+																			   new CompanyQuerier(_dbConnector),
+																			   _jobQuerier);
+
+			_taskPredecessorNotifyRequestExecutor = new TaskPredecessorNotifyRequestExecutor(this);
+
+			JobAccessDtoBuilder jobAccessDtoBuilder = new JobAccessDtoBuilder(
+				_messageProvider,
+				_userSessionProvider,
+				this,
+				_configurationFromDb);
+
+			// Each key is the IRequest<TResult> interface for one query or command result.
+			// TaskLogic resolves its handlers only through this map, so a new task query needs an
+			// entry here too.
+			var handlers =
+				new Dictionary<Type, Handler>
+					{
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.GetJobIdForTasksQueryResult>), new WorkBook.Tasks.DataAccess.Handlers.GetJobIdForTasksHandler(this, jobAccessDtoBuilder) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.AddJobLogCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.AddJobLogCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.CheckIfTaskExistsQueryResult>), new WorkBook.Tasks.DataAccess.Handlers.CheckIfTaskExistsQueryHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.ConversationExistsForTaskQueryResult>), new WorkBook.Tasks.DataAccess.Handlers.ConversationExistsForTaskQueryHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.ConvertConversationToCommentForTaskCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.ConvertConversationToCommentForTaskCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.DeleteCapacityUsedForTaskCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.DeleteCapacityUsedForTaskCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.DeleteClosureRemindersForTaskCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.DeleteClosureRemindersForTaskCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.DeleteConversationForTaskCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.DeleteConversationForTaskCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.DeleteRecurranceForTaskCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.DeleteRecurranceForTaskCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.DeleteTagReferenceForTaskCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.DeleteTagReferenceForTaskCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.DeleteTaskCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.DeleteTaskCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.DeleteTaskResourceForTaskCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.DeleteTaskResourceForTaskCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.DeleteTimeEntryRecordsForTaskCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.DeleteTimeEntryRecordsForTaskCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.DeleteTimerForTaskCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.DeleteTimerForTaskCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.GetJobIdForTaskQueryResult>), new WorkBook.Tasks.DataAccess.Handlers.GetJobIdForTaskQueryHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.GetTaskNameQueryResult>), new WorkBook.Tasks.DataAccess.Handlers.GetTaskNameQueryHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.IsTaskUsedInCreditorInvoiceEntryQueryResult>), new WorkBook.Tasks.DataAccess.Handlers.IsTaskUsedInCreditorInvoiceEntryQueryHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.IsTaskUsedInMaterialEntryQueryResult>), new WorkBook.Tasks.DataAccess.Handlers.IsTaskUsedInMaterialEntryQueryHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.IsTaskUsedOnPurchaseOrderQueryResult>), new WorkBook.Tasks.DataAccess.Handlers.IsTaskUsedOnPurchaseOrderQueryHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.IsTaskUsedOnUserTimeSheetQueryResult>), new WorkBook.Tasks.DataAccess.Handlers.IsTaskUsedOnUserTimeSheetQueryHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.RemoveTaskFromUserTimeSheetCommandResult>), new WorkBook.Tasks.DataAccess.Handlers.RemoveTaskFromUserTimeSheetCommandHandler(this) },
+						{ typeof(IRequest<WorkBook.Tasks.DataAccess.Queries.TaskHasApprovedBriefingQueryResult>), new WorkBook.Tasks.DataAccess.Handlers.TaskHasApprovedBriefingQueryHandler(this) }
+					};
+
+			
+			// The bus looks up a handler by the request's IRequest<TResult> type in the dictionary
+			// above, so a request type with no entry there throws KeyNotFoundException when sent.
+			var bus = new CqrsRequestBus(x => handlers[x]);
+			var taskDbContext = new TaskDbContext(_dbConnector);
+			var dateTimeProvider = TryResolve<IDateTimeProvider>();
+			ICapacityUsedDbContext capacityUsedDbContext = new CapacityUsedDbContext(_dbConnector, dateTimeProvider);
+			ICapacityUsedHistoryDbContext capacityUsedHistoryDbContext = new CapacityUsedHistoryDbContext(_dbConnector);
+			IScrumSprintConfigurationStatusDbContext scrumSprintConfigurationStatusDbContext = new ScrumSprintConfigurationStatusDbContext(_dbConnector);
+			ITaskProgressStatusDbContext taskProgressStatusDbContext = new TaskProgressStatusDbContext(_dbConnector);
+			IScrumDbContext scrumDbContext = new ScrumDbContext(_dbConnector);
+			IResourceTeamDbContext resourceTeamDbContext = new ResourceTeamDbContext(_dbConnector);
+			IEmployeeDbContext employeeDbContext = new EmployeeDbContext(_dbConnector);
+			IScrumSprintConfigurationDbContext scrumSprintConfigurationDbContext = new ScrumSprintConfigurationDbContext(_dbConnector);
+			ITaskNumberDbContext taskNumberDbContext = new TaskNumberDbContext(_dbConnector);
+			// TaskLogic receives the bus built above, so the handler dictionary must be complete
+			// before this line runs.
+			_taskLogic = new TaskLogic(bus, _messageProvider, _userSessionProvider, _configurationFromDb, _dbConnector, taskDbContext);
+			_capacityUsedLogic = new CapacityUsedLogic(this, _userSessionProvider, capacityUsedDbContext, _messageProvider, _notifier, _configurationFromDb, capacityUsedHistoryDbContext);
+			_scrumSprintConfigurationStatusLogic = new ScrumSprintConfigurationStatusLogic(scrumSprintConfigurationStatusDbContext, _messageProvider, _userSessionProvider, _notifier);
+			_taskProgressStatusLogic = new TaskProgressStatusLogic(taskProgressStatusDbContext, _dbConnector, _notifier, _scrumSprintConfigurationStatusLogic, _messageProvider);
+			_scrumLogic = new ScrumLogic(_messageProvider, _userSessionProvider, _notifier, new ObjectPatcher(_dbConnector, _configurationFromDb, _userSessionProvider), scrumDbContext, resourceTeamDbContext, employeeDbContext, scrumSprintConfigurationDbContext, scrumSprintConfigurationStatusDbContext, _taskProgressStatusLogic, _scrumSprintConfigurationStatusLogic, _dbConnector);
+			_taskNumberLogic = new TaskNumberLogic(taskNumberDbContext);
+			_taskLinkOriginRefresher = new TaskLinkOriginRefresher(this);
+			_taskLinkDeleteRepository = new TaskLinkDeleteRepository(this);
+		}
+
+		/// <summary>
+		/// Adds managers to the conversation on a task if certain system variables are enabled.
+		/// </summary>
+		/// <param name="taskid">The task identifier.</param>
+		/// <param name="sysVar890">System variables.</param>
+		/// <param name="sysVar1130">If set to<c>true</c> [system variable1130].</param>
+		/// <returns></returns>
+		private async System.Threading.Tasks.Task addManagersToConversation(int taskid, bool? sysVar890 = null, bool? sysVar1130 = null)
+		{
+			// An explicit argument overrides the stored system variable. A null argument falls
+			// back to reading the setting, so callers that already hold the values can skip the
+			// lookup.
+			var sysvar890 = sysVar890 ?? GetSystemVariable<bool>(SystemVariableEnum.SystemVariable_890);
+			// The sysVar1130 argument overrides the value read from SystemVariable_1138. That
+			// value controls whether the job's responsible person is added.
+			var sysvar1138 = sysVar1130 ?? GetSystemVariable<bool>(SystemVariableEnum.SystemVariable_1138);
+
+			//Check system variables
+			if (sysvar1138 || sysvar890)
+			{
+				//Get managers.
+				var mgrExpression = Db.From<Job>()
+					.Join<Job, JobPlan>((x, y) => x.Id == y.JobId)
+					.Join<JobPlan, WorkBook.Shared.ServiceModel.DTO.Task.Task>((x, y) => x.Id == y.PlanId)
+					.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(x => x.Id == taskid)
+					.Select(x => new { x.ProductionManagerEmpId, x.ResponsibleId });
+
+				//Await manaager id task
+				var job = await Db.SingleAsync(mgrExpression);
+
+				//Get conversation.
+				var convExpression = Db.From<ConversationDTO>()
+					.Where<ConversationDTO>(x => x.ReferenceId == taskid && x.ReferenceType == (int)ConversationReferenceTypeEnum.Task)
+					.Select(x => x.Id);
+
+				//Await conversation id.
+				var conversationId = await Db.ScalarAsync<int>(convExpression);
+
+				//Add responsible if system variable 1138 is enabled - job.ResponsibleId != 0
+				if (sysvar1138 && job.ResponsibleId != 0)
+				{
+					// The job expression is built for the responsible resource and then narrowed
+					// to the job that owns this task. The later Exists check is therefore true
+					// only if that resource passes the expression's job filter for this particular
+					// job.
+					var responsibleMaxPhaseIdExp = await ResolveAsync<SqlExpression<Job>>(new WorkBook.Shared.ServiceModel.Requests.Job.JobSqlExpressionRequest { ResourceId = job.ResponsibleId });
+					responsibleMaxPhaseIdExp.Join<Job, JobPlan>((x, y) => x.Id == y.JobId);
+					responsibleMaxPhaseIdExp.Join<JobPlan, WorkBook.Shared.ServiceModel.DTO.Task.Task>((x, y) => x.Id == y.PlanId);
+					responsibleMaxPhaseIdExp.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(x => x.Id == taskid);
+
+					// The responsible person is added to the conversation only when the narrowed
+					// expression returns a row.
+					var checkResponsible = await ServiceStackHacks.ExistsAsync(Db, responsibleMaxPhaseIdExp);
+
+					if (checkResponsible)
+					{
+						// Mention is false, so the person is added without being mentioned.
+						// CreateTaskErrorType.DoNotCreate is passed as the error handling for this
+						// delayed call.
+						await DelayedResolve<bool>(new ConversationAddResourceRequest { ConversationId = conversationId, ResourceId = job.ResponsibleId, Mention = false }, "PUT", CreateTaskErrorType.DoNotCreate);
+					}
+				}
+
+				//Add production manager id if system variable 890 is enabled - job.ProductionManagerEmpId != 0
+				if (sysvar890 && job.ProductionManagerEmpId != 0)
+				{
+					// Same narrowing as for the responsible person, but built for the production
+					// manager's resource id.
+					var productionManagerMaxPhaseIdExp = await ResolveAsync<SqlExpression<Job>>(new WorkBook.Shared.ServiceModel.Requests.Job.JobSqlExpressionRequest { ResourceId = job.ProductionManagerEmpId });
+					productionManagerMaxPhaseIdExp.Join<Job, JobPlan>((x, y) => x.Id == y.JobId);
+					productionManagerMaxPhaseIdExp.Join<JobPlan, WorkBook.Shared.ServiceModel.DTO.Task.Task>((x, y) => x.Id == y.PlanId);
+					productionManagerMaxPhaseIdExp.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(x => x.Id == taskid);
+
+					var productionManagerMaxPhaseIdExpCheck = await ServiceStackHacks.ExistsAsync(Db, productionManagerMaxPhaseIdExp);
+
+					if (productionManagerMaxPhaseIdExpCheck)
+					{
+						await DelayedResolve<bool>(new ConversationAddResourceRequest { ConversationId = conversationId, ResourceId = job.ProductionManagerEmpId, Mention = false }, "PUT", CreateTaskErrorType.DoNotCreate);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Applies the patch to the given task.
+		/// </summary>
+		/// <param name="patch">The patch.</param>
+		/// <param name="returndata">if set to <c>true</c> [returndata].</param>
+		/// <param name="taskResIdsAlreadyDone">The task resource ids already done.</param>
+		/// <param name="allowEditExternal">if set to <c>true</c> [allow edit external].</param>
+		/// <param name="ticketOpenNewAssignedResource">If set to a resource ID, this will indicate that it will open the task.</param>
+		/// <param name="skipAccessCheck">if set to true the normal user access permissions to the task will be skipped - should only be true if the user has access to the task from a different service function.</param>
+		/// <param name="skipRunAutomaticCapacityCalculation"></param>
+		/// <returns></returns>
+		internal async Task<WorkBook.Shared.ServiceModel.DTO.Task.Task> PatchInternal(Dictionary<string, string> patch, bool returndata = true, List<int> taskResIdsAlreadyDone = null, bool allowEditExternal = false, int? ticketOpenNewAssignedResource = null, bool skipAccessCheck = false, bool? skipRunAutomaticCapacityCalculation = false)
+		{
+			// Throws ArgumentException before any lookup when the patch has no Id or the Id is not
+			// an integer.
+			int taskId = ParseTaskId(patch);
+
+			var isConsultant = GetIsConsultant();
+
+			var userIsResponsible = await UserIsResponsible(taskId);
+
+			// When UserIsResponsible returns the default value of its type, external editing is
+			// allowed whatever the caller passed in.
+			if (userIsResponsible == default) allowEditExternal = true;
+
+			ObjectPatchInternalOptions patcherOptions = new ObjectPatchInternalOptions
+			{
+				ReturnData = returndata,
+				AllowEditExternal = allowEditExternal,
+				TicketOpenNewAssignedResource = ticketOpenNewAssignedResource,
+				SkipAccessCheck = skipAccessCheck,
+				SkipRunAutomaticCapacityCalculation = skipRunAutomaticCapacityCalculation
+			};
+
+			// Consultants get a patcher that excludes resource-related patch fields.
+			var patcher = await ResolveAsync<ObjectPatcher>(
+				new PatchRequest
+				{
+					ExcludePatchFieldsRelatedToResource = isConsultant
+				},
+				HttpMethods.Patch);
+
+			// Adding managers to the conversation is best effort. Any exception is logged and
+			// swallowed, so a failure here never stops the patch from being applied.
+			try
+			{
+				await addManagersToConversation(taskId);
+			}
+			catch (Exception ex)
+			{
+				Log.Error(ex);
+			}
+
+			// The managers are added before the patch is written, so that step sees the task's job
+			// as it stood before this patch.
+			var ret = await patcher.PatchToReturnDTOAsync<WorkBook.Shared.ServiceModel.DTO.Task.Task>(patch, patcherOptions);
+
+			return ret;
+		}
+
+		protected static int ParseTaskId(Dictionary<string, string> patch)
+		{
+			// The key lookup is case-sensitive unless the dictionary was created with a different
+			// comparer. An entry "id" does not satisfy this check.
+			if (!patch.ContainsKey("Id"))
+			{
+				throw new ArgumentException("Patch dictionary must contain an Id entry");
+			}
+
+			int taskId;
+			// int.TryParse also rejects values outside the Int32 range, and those fail here too.
+			if (!int.TryParse(patch["Id"], out taskId))
+			{
+				throw new ArgumentException("Id could not be parsed as an integer");
+			}
+			return taskId;
+		}
+
+		/// <summary>
+		/// Returns true if this binding should result in a cyclical flow
+		/// </summary>
+		/// <param name="binding"></param>
+		private bool IsCyclical(Binding binding, List<Binding> usedBindings, List<Binding> bindings)
+		{
+			//If this binding is already in use, we have a cyclic flow
+			if (usedBindings.Contains(binding))
+				return true;
+
+			//Append this binding to the list
+			usedBindings.Add(binding);
+
+			//Find subsequent binding and check if they are cyclical
+			var subsequentBindings = bindings.Where(x => x.Parent == binding.Child);
+			// usedBindings is shared across the whole walk and never trimmed. Any binding reached
+			// a second time returns true, including one reached through two separate branches. For
+			// example, with bindings A→B and B→A, starting at A→B visits B→A, then meets A→B again
+			// and returns true.
+			var isCyclic = false;
+			foreach (var subsequentBinding in subsequentBindings)
+			{
+				// Once a cycle is found, the remaining sibling bindings are skipped. A binding
+				// with no subsequent bindings returns false.
+				if (!isCyclic)
+				{
+					isCyclic = IsCyclical(subsequentBinding, usedBindings, bindings);
+				}
+			}
+
+			return isCyclic;
+		}
+
+		/// <summary>Filters the task view results by resourceId based on user rights and returns the view as list of TaskviewDtos.</summary>
+		/// <param name="expression">The SqlExpression&lt;TaskViewUserDTO&gt; to run resource filtering on.</param>
+		/// <param name="resourceId">The resourceId to filter tasks on.</param>
+		/// <param name="useWBSelect">if set to<c>true</c> [use WB select].</param>
+		/// <param name="callback">The callback.</param>
+		/// <returns></returns>
+		internal async Task<List<TaskViewDTO>> FilterTaskViewResults(SqlExpression<TaskViewUserDTO> expression, int resourceId, bool useWBSelect, Action<SqlExpression<TaskViewUserDTO>> callback = null)
+		{
+			var seroval = await ResolveAsync<Serovals>();
+			// Read access is evaluated against the JobAccess seroval version.
+			var serovalversion = seroval.GetSerovalVersion("JobAccess"); // only response impacted is xlsx_report. tasks without a ticket will still evaluate ticket access. We accept this impact as we dont think either seroval is too common, and thus not leading to as much of a performance problem as would originally be thought.
+			SqlExpression<TaskViewDTO> committedTaskView =
+				await ResolveAsync<SqlExpression<TaskViewDTO>>(new TaskViewAccessSqlExpressionRequest
+				{
+					ResourceId = resourceId,
+					AccessType = APIConstants.API_RIGHTSNAME_READ,
+					optRealtime = true,
+					serovalVersion = serovalversion
+				});
+
+			// The callback receives the caller's expression before the cache lookup and the query
+			// run.
+			if (callback != null)
+				callback(expression);
+
+			// The cache key is an MD5 hash of the committed access expression. An identical access
+			// query is answered from the cache without touching the database.
+			var hashSql = committedTaskView.ToMD5Hash();
+			var viewCache = TryResolve<TaskViewCache>();
+			// The cache is optional. When TaskViewCache cannot be resolved, every call queries the
+			// database.
+			if (viewCache != null)
+			{
+				var cachedView = viewCache.Get(hashSql);
+				if (cachedView != null)
+					return cachedView.Tasks;
+			}
+
+			List<TaskViewDTO> results;
+			var sw = new System.Diagnostics.Stopwatch();
+
+			// useWBSelect picks Db.WBSelectAsync instead of the plain OrmLite SelectAsync. Only
+			// the database call is timed in either branch.
+			if (!useWBSelect)
+			{
+				sw.Start();
+				results = await Db.SelectAsync(committedTaskView);
+				sw.Stop();
+			}
+			else
+			{
+				sw.Start();
+				results = await Db.WBSelectAsync(committedTaskView);
+				sw.Stop();
+			}
+
+			// The stored entry records DateTime.Now as local time, not UTC.
+			if (viewCache != null)
+				viewCache.Add(hashSql, new TaskViewCacheResult { Tasks = results, CreationDateTime = DateTime.Now });
+
+			Log.Debug($"Resulting [{results.Count}] records in: {sw.ElapsedMilliseconds}ms");
+			return results;
+		}
+
+		/// <summary>Gets a list of existing jobs found in a list of Job Ids.</summary>
+		/// <param name="jobIds">A hashset of jobIds to check existence for.</param>
+		/// <returns>A set of the given job ids that exist.</returns>
+		private async Task<HashSet<int>> GetValidJobIds(HashSet<int> jobIds)
+		{
+			SqlExpression<Job> selectExpression;
+			// The base job expression comes from JobSqlExpressionRequest with no resource set. The
+			// result is restricted both by that expression and by the given ids.
+			selectExpression = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+			selectExpression.WBIn(x => x.Id, jobIds);
+			selectExpression.Select(x => x.Id);
+			// Only ids that are in the input set and matched by the expression are returned. Ids
+			// for jobs that do not exist are dropped, and duplicates cannot occur because the
+			// result is a hash set.
+			return (await Db.WBSelectAsync<Job, int>(selectExpression)).ToWBHashSet();
+		}
+	}
+}

@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using System.Threading.Tasks;
+using WorkBook.RestEngine;
+using WorkBook.Shared.ServiceModel.Requests.Core.Access;
+using WorkBook.Shared.ServiceModel.DTO.Core.Access;
+
+namespace WorkBook.Core.Module.Services
+{
+    [ServiceStack.Authenticate]
+    public partial class AccessService : WorkBookService
+    {
+        /// <summary>
+        /// Returns a list of application access roles
+        /// The access role represents the user type
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<ApplicationAccessRole>> Get(ApplicationAccessRolesRequest request)
+        {
+            // Get the list of application roles
+            var response = default(List<ApplicationAccessRole>);
+            // Roles with UserType 1 are always left out. A request asking for UserType 1 therefore
+            // yields an empty list, because both conditions must hold.
+            var sqlExpression = Db.From<ApplicationAccessRole>()
+                .Where(x => x.UserType != 1);
+            // Each optional Where is combined with the earlier conditions using AND, so every
+            // supplied filter narrows the result further. A null filter adds no condition.
+            if (request.Id != null)
+                sqlExpression.Where(x => x.Id == request.Id.Value);
+            if (request.UserType != null)
+                sqlExpression.Where(x => x.UserType == request.UserType.Value);
+            if (request.ApiRole != null)
+                sqlExpression.Where(x => x.API == request.ApiRole.Value);
+            // The list is empty rather than null when no role matches the filters.
+            response = await Db.SelectAsync<ApplicationAccessRole>(sqlExpression);
+            // Return the response
+            return response;
+        }
+        /// <summary>
+        /// Gets all of the application access request types
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<ApplicationAccessRoleAccessRequest>> Get(ApplicationAccessRoleAccessRequest request)
+        {
+            // Get the list of application access requests
+            var response = default(List<ApplicationAccessRoleAccessRequest>);
+            // An id of 0 means no role was chosen, so every mapping row is returned. Any other
+            // value, including one that matches no role, returns only the rows for that id, which
+            // may be none.
+            if (request.ApplicationAccessRoleId == 0) // return all
+                response = await Db.SelectAsync<ApplicationAccessRoleAccessRequest>();
+            else // return based on the access role
+                response = await Db.SelectAsync<ApplicationAccessRoleAccessRequest>(Db.From<ApplicationAccessRoleAccessRequest>()
+                    .Where(x => x.ApplicationAccessRoleId == request.ApplicationAccessRoleId));
+            // Return the response
+            return response;
+        }
+        /// <summary>
+        /// Gets a single application access role
+        /// A pre-defined set of access rights
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<ApplicationAccessRole> Get(ApplicationAccessRoleRequest request)
+        {
+            // Get the application access role
+            var response = await Db.SingleByIdAsync<ApplicationAccessRole>(request.Id);
+            // This excludes the same UserType 1 roles as the list query, so a single lookup cannot
+            // reach a role that the list hides.
+            if(response != null && response.UserType != 1)  // exclude the portal user
+                return response;
+            // A missing id and an excluded UserType 1 role both return null, so callers cannot
+            // tell the two cases apart.
+            return null;
+        }
+        /// <summary>
+        /// This method returns the application access roles
+        /// This is a pre-defined set within the system for the access roles
+        /// accessible throughout the system
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<AccessRole>> Get(AccessRoles request)
+        {
+            // Build the query
+            var sqlExpression = Db.From<AccessRole>()
+                .OrderBy(x => x.Name);
+            // Get the instances
+            var response = await Db.SelectAsync<AccessRole>(sqlExpression);
+            // Return the instance to the caller
+            return response;
+        }
+        /// <summary>
+        /// Gets the accsss requests
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<AccessRequest>> Get(AccessRequestRequest request)
+        {
+            // Check the parameters
+            var sqlExpression = Db.From<AccessRequest>();
+            // Check the update condition
+            if (request.UpdatesOnly == 1)
+                sqlExpression.Where(x => x.ModifiedOn > request.LastUpdatedDate);
+            // Check the access condition
+            if (request.ApplicationAccessRoleId > 0)
+            {
+                // Get the access roles depending on what calling   
+                var applicationAccessRole = await Db.SingleByIdAsync<ApplicationAccessRole>(request.ApplicationAccessRoleId);
+                // If no role has this id, this filter is skipped and the query returns every
+                // access request, or every recently changed one. It does not return an empty list.
+                if(applicationAccessRole != null)
+                {
+                    // The mapping table is read directly by ApplicationAccessRoleId. The role
+                    // lookup above only decides whether this filter is applied.
+                    var accessCodes = await Db.ColumnAsync<int>(Db.From<ApplicationAccessRoleAccessRequest>()
+                        .Where(x => x.ApplicationAccessRoleId == request.ApplicationAccessRoleId)
+                        .Select(x => x.AccessRequestId));
+                    // The role's access request ids limit the result, so only access codes mapped
+                    // to that role are returned. Any UpdatesOnly date filter set earlier still
+                    // applies alongside this one.
+                    sqlExpression.Where(x => accessCodes.Contains(x.Id));
+                }
+            }
+            // Get the instances
+            var response = await Db.SelectAsync<AccessRequest>(sqlExpression);
+            // Return the instance to the caller
+            return response;
+        }
+        /// <summary>
+        /// Returns a list of application access rules
+        /// This is a list of the rules that apply to the application access
+        /// for each mobile application
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<ApplicationAccessRoleApplicationGroupStructure>> Get(ApplicationAccessRoleApplicationGroupStructureRequest request)
+        {
+            // Get the application structure list
+            var response = default(List<ApplicationAccessRoleApplicationGroupStructure>);
+            // Get the list of application rules
+            var sqlExpression = Db.From<ApplicationAccessRoleApplicationGroupStructure>();
+            // Check for the access role ID
+            if (request.ApplicationAccessRoleId != null)
+                sqlExpression.Where(x => x.ApplicationAccessRoleId == request.ApplicationAccessRoleId);
+            // Get only the rules that grant access
+            sqlExpression.Where(x => x.Access == true);
+            // Get the response
+            response = await Db.SelectAsync<ApplicationAccessRoleApplicationGroupStructure>(sqlExpression);
+            // Send the response
+            return response;
+        }
+    }
+}

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading.Tasks;
+using ServiceStack;
+using WorkBook.ServiceModel;
+using WorkBook.Shared.ServiceModel.DTO.Common;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.Core.Invoicing;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.Sales.Customer;
+using WorkBook.Shared.ServiceModel.DTO.Sales.Idea;
+using WorkBook.Shared.ServiceModel.DTO.Sales.Offer;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Logistic.Product;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Responses;
+using WorkBook.Shared.ServiceModel.Responses.Core;
+using WorkBook.Shared.ServiceModel.Requests.Common;
+using WorkBook.Shared.ServiceModel.DTO.Accessories.Attachments;
+using WorkBook.Shared.ServiceModel.DTO.Core.TimeRegistration;
+using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.Core.Settings;
+using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.ItemGroup;
+using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.UserProductLine;
+using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Countries;
+using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Currencies;
+using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Attachment;
+using WorkBook.Shared.ServiceModel.DTO.Emails;
+using WorkBook.Shared.ServiceModel.DTO.Purchase.Vendor;
+using WorkBook.Shared.Media;
+using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Users;
+using WorkBook.Shared.ServiceModel.DTO.Accessories.Prompt;
+using WorkBook.Shared.ServiceModel.Requests.Core.TimeRegistration;
+using WorkBook.Shared.ServiceModel.Requests.Core.Invoicing;
+using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.UserGroup;
+using WorkBook.Shared.ServiceModel.DTO.Core.ActivityAction;
+using WorkBook.Shared.ServiceModel.DTO.Core.Tracking;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Period;
+using Semver;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CompanyType;
+using System.Linq;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.RestEngine;
+using System.Data.Common;
+using System.Linq.Expressions;
+
+namespace WorkBook.Core.Module.Services;
+
+public partial class ActivityService : WorkBookService
+{
+    public async Task<ActivityPhase> Post(ActivityPhaseRenumRequest request)
+    {
+        using var cmd = Db.SqlProc("ActPhaseRenumMove", new
+        {
+            UserId = UserSession.UserId,
+            Id = request.Id,
+            MoveUp = request.MoveUp
+        });
+        await cmd.ExecuteNonQueryAsync();
+
+        // With MoveUp true this returns the phase with Id + 1, otherwise the phase with Id - 1,
+        // including when MoveUp is null. For example, Id 5 returns phase 6 when moving up and
+        // phase 4 otherwise.
+        return request.MoveUp == true ? await Db.SingleByIdAsync<ActivityPhase>(request.Id + 1) : await Db.SingleByIdAsync<ActivityPhase>(request.Id - 1);
+    }
+
+    public async Task<bool> Patch(ActivityReplaceRequest request)
+    {
+        using var cmd = Db.SqlProc("ActReplace", new { UserId = UserSession.UserId, Id = request.Id, NewId = request.NewId, IsUpdated = 0 });
+        // Registers IsUpdated as an output parameter so the procedure can report whether the
+        // replacement took effect; its value is read back after execution.
+        var updated = cmd.AddParam("IsUpdated", direction: ParameterDirection.Output, dbType: DbType.Boolean);
+        await cmd.ExecuteNonQueryAsync();
+
+        // The output parameter is read only after the procedure has run; a false value means no
+        // replacement happened and no deletion notice is sent.
+        if ((bool)updated.Value)
+            SendToChannel(new ActivityDeleted(request.Id, request.NewId));
+
+        return (bool)updated.Value;
+    }
+
+    /// <summary>
+    /// Each tuple is (account id, company id of the row, whether the row is a vendor invoice).
+    /// Throws on the first account that fails a check, so later accounts are not examined.
+    /// </summary>
+    private async Task CheckValid(ICollection<(int, int, bool)> accounts)
+    {
+        var query = Db.From<FinanceAccount>();
+        // Loads all requested accounts in one query instead of one lookup per tuple; duplicate ids
+        // in the input are checked against the same loaded account.
+        query.WBIn(x => x.Id, accounts.Select(x => x.Item1));
+        query.Select(x => new { x.Id, x.CompanyId, x.AccountType, x.Blocked, x.AllowVendorInvoice });
+
+        var accountsDictionary = (await Db.WBSelectAsync(query)).ToDictionary(x => x.Id, x => x);
+        foreach (var (accountId, companyId, vendorInvoice) in accounts)
+        {
+            // An id with no matching account row is rejected before any of its properties are
+            // read.
+            if (!accountsDictionary.ContainsKey(accountId))
+                throw MessageException(MessageEnum.AccountIdNotValid);
+
+            var account = accountsDictionary[accountId];
+            if (account.CompanyId != companyId)
+                throw new WorkBookServerException("The finance account belongs to another company than the row you are trying to update");
+
+            // Only account types 0 and 1 count as expense accounts here; every other type is
+            // rejected.
+            if (account.AccountType != 0 && account.AccountType != 1)
+                throw MessageException(MessageEnum.AccountIsNotAnExpenseAccount);
+
+            if (account.Blocked)
+                throw MessageException(MessageEnum.AccountIsBlocked);
+
+            // The vendor-invoice permission is checked only when the row is flagged as a vendor
+            // invoice.
+            if (vendorInvoice && !account.AllowVendorInvoice)
+                throw MessageException(MessageEnum.AccountDoesNotAllowVendorInvoice);
+        }
+    }
+
+    public async Task<ActivityDepartmentCost> Post(ActivityDepartmentCost request)
+    {
+        // The identity generated by the database is written back into the request, so the caller
+        // receives the stored Id.
+        request.Id = (await Db.InsertAsync(request, selectIdentity: true)).ConvertTo<int>();
+        return request;
+    }
+
+    public async Task<Shared.ServiceModel.DTO.Core.Activities.Activity> Post(Shared.ServiceModel.DTO.Core.Activities.Activity request)
+    {
+        // An Id that already exists is rejected with the duplicate message, and an Id of 0 is
+        // rejected with the must-be-defined message.
+        if (await Db.CountAsync<Shared.ServiceModel.DTO.Core.Activities.Activity>(x => x.Id == request.Id) > 0)
+            throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityWithThisIdAlreadyExists), MessageEnum.ActivityWithThisIdAlreadyExists);
+
+        if (request.Id == 0)
+            throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityIdHasToBeDefined), MessageEnum.ActivityIdHasToBeDefined);
+
+        // A null or empty text is replaced with a default so the activity is never stored without
+        // text.
+        if (string.IsNullOrEmpty(request.ActivityText))
+            request.ActivityText = "NEW ACTIVITY";
+
+        request.UpdateDate = DateTime.UtcNow;
+
+        await CreateTransactionAsync(async () =>
+        {
+        });
+
+        // Subscribers are notified only after the create steps have completed without throwing.
+        SendToChannel(new ActivityInserted(request.Id));
+        return request;
+    }
+}

@@ -1,0 +1,251 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.Resources.DataAccess.Activities;
+using WorkBook.Resources.Logic.Activities;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.Core.Roles;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Exceptions.Common;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
+using WorkBook.Shared.ServiceModel.Requests.Core.Companies;
+
+namespace WorkBook.Core.Module.Services;
+
+public partial class ActivityService : WorkBookService
+{
+    [RequiredRole("2")]
+    public async Task<ActivityVisualization?> Patch(ActivityPatchRequest request)
+    {
+        // Wraps the single request in an array and delegates to the batch overload, returning null
+        // when that yields nothing.
+        return (await Patch([request])).SingleOrDefault();
+    }
+
+    //PHASES------------------------------------------------------------------
+    public async Task<ActivityPhase?> Get(ActivityPhaseRequest request)
+    {
+        return await Db.SingleByIdAsync<ActivityPhase>(request.Id);
+    }
+
+    public async Task<List<ActivityPhase>> Get(ActivityPhasesRequest request)
+    {
+        return await Db.SelectAsync<ActivityPhase>();
+    }
+
+    [RequiredRole("2")]
+    public async Task<ActivityPhase?> Patch(ActivityPhasePatchRequest request)
+    {
+        // The patch is built against the caller's session; identifier changes are rejected before
+        // anything is written.
+        var patch = await this.PatchObject<ActivityPhase>(_userSessionProvider, request.Patch);
+
+        if (patch.Changed(x => x.Id))
+            throw new WorkBookServerException("You cannot change the id");
+
+        return await patch.Execute(true);
+    }
+
+    [RequiredRole("2")]
+    public async Task<ActivityPhase> Put(ActivityPhase request)
+    {
+        // Gathers the names already stored for this phase, then appends every incoming language
+        // key not marked for deletion, so a name appearing twice in the combined list is a
+        // duplicate.
+        var existingActivityNames = Db.Column<string>(Db.From<ActivityPhaseLanguage>()
+                                                          .Where(ll => ll.PhaseId == request.Id)).ToList();
+        existingActivityNames.AddRange(request.ActivityPhaseLanguages?.OfType<IMerge>()
+                                              .Where(x => x.MergeState != MergeState.Delete)
+                                              .Select(x => (string)x.Key) ?? Enumerable.Empty<string>());
+
+        //Ensure names do not already exist
+        if (request.ActivityPhaseLanguages != null)
+        {
+            // A name counts as duplicate when it occurs more than once, e.g. stored ["Design"]
+            // plus incoming ["Design","Build"] reports "Design". An incoming entry that updates
+            // its own stored row is counted twice as well.
+            var commonNames = existingActivityNames.GroupBy(x => x)
+                                                   .Where(g => g.Count() > 1)
+                                                   .Select(y => y.Key)
+                                                   .ToList();
+
+            if (commonNames.Any())
+                throw new DuplicateException($"The following named activities already exist {string.Join(",", commonNames)}");
+        }
+
+        await Db.SaveAsync(request);
+        return request;
+    }
+
+    [RequiredRole("2")]
+    public async Task<bool> Post(ActivityPhaseReplaceRequest request)
+    {
+        // The stored procedure receives the acting user, the phase to delete and the phase that
+        // takes its place.
+        using (var proc = Db.SqlProc("ActPhaseDelete", new
+                                                       {
+                                                           UserId        = UserSession.UserId,
+                                                           Id            = request.Id,
+                                                           ReplacementId = request.ReplacementId
+                                                       }))
+        {
+            await proc.ExecuteNonQueryAsync();
+        }
+
+        // Clients are notified only after the procedure completes; if it throws, no deletion
+        // message is sent.
+        SendToChannel(new ActivityDeleted(request.Id, request.ReplacementId));
+
+        return true;
+    }
+
+    [RequiredRole("2")]
+    public async Task<ActivityPhase?> Post(ActivityPhaseRenumRequest request)
+    {
+        using (var proc = Db.SqlProc("ActPhaseRenumMove", new
+                                                          {
+                                                              UserId  = UserSession.UserId,
+                                                              Id      = request.Id,
+                                                              MoveUp  = request.MoveUp
+                                                          }))
+        {
+            await proc.ExecuteNonQueryAsync();
+
+            // After the procedure moves the phase, the neighbour is read by adjacent id: Id + 1
+            // when MoveUp is true, otherwise Id - 1, which also covers a null MoveUp. The result
+            // is null when no phase has that id.
+            if (request.MoveUp.HasValue)
+            {
+                if (request.MoveUp.Value)
+                    return await Db.SingleByIdAsync<ActivityPhase>(request.Id + 1);
+            }
+
+            return await Db.SingleByIdAsync<ActivityPhase>(request.Id - 1);
+        }
+    }
+
+    //PHASE - LANGUAGE
+    public async Task<ActivityPhaseLanguage?> Get(ActivityPhaseLanguageRequest request)
+    {
+        var q = Db.From<ActivityPhaseLanguage>();
+        // The inner join limits results to translations whose language is activated.
+        q.Join<ActivatedLanguage>((phase, activate) => phase.LanguageInterfaceId == activate.Id);
+        q.Where(x => x.PhaseId             == request.PhaseId &&
+                     x.LanguageInterfaceId == request.LanguageId);
+
+        return await Db.SingleAsync(q);
+    }
+
+    public async Task<List<ActivityPhaseLanguage>> Get(ActivityPhaseLanguagesRequest request)
+    {
+        var q = Db.From<ActivityPhaseLanguage>();
+        q.Join<ActivatedLanguage>((phase, activate) => phase.LanguageInterfaceId == activate.Id);
+        q.Where(x => x.PhaseId == request.PhaseId);
+
+        return await Db.SelectAsync(q);
+    }
+
+    [RequiredRole("2")]
+    public async Task<ActivityPhaseLanguage?> Patch(ActivityPhaseLanguagePatchRequest request)
+    {
+        // A phase translation is keyed by phase and language, so neither may be changed through a
+        // patch.
+        var patch = await this.PatchObject<ActivityPhaseLanguage>(_userSessionProvider, request.Patch);
+
+        if (patch.Changed(x => x.PhaseId))
+            throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityImmutablePhaseId));
+
+        if (patch.Changed(x => x.LanguageInterfaceId))
+            throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityImmutableLanguageId));
+
+        return await patch.Execute(true);
+    }
+
+    //ACTIVITY - LANGUAGE
+    public async Task<ActivityLanguage?> Get(ActivityLanguageRequest request)
+    {
+        return await Db.SingleByIdAsync<ActivityLanguage>(request.Id);
+    }
+
+    public async Task<List<ActivityLanguage>> Get(ActivityLanguagesRequest request)
+    {
+        var q = Db.From<ActivityLanguage>();
+
+        if (request.LanguageId.HasValue)
+            q.Where(x => x.LanguageId == request.LanguageId.Value);
+
+        // Joining activated languages drops rows for languages that are not activated.
+        if (request.ActivatedLanguages)
+            q.Join<ActivatedLanguage>((x, y) => x.LanguageId == y.Id);
+
+        // Restricts results to translations of active activities.
+        if (request.Activity)
+        {
+            q.Join<Activity>((x, y) => x.ActivityId == y.Id);
+            q.Where<Activity>(x => x.Active == true);
+        }
+
+        return await Db.SelectAsync(q);
+    }
+
+    [RequiredRole("2")]
+    public async Task<ActivityLanguage?> Patch(ActivityLanguagePatchRequest request)
+    {
+        // An activity translation is keyed by activity and language, so neither may be changed
+        // through a patch.
+        var patch = await this.PatchObject<ActivityLanguage>(_userSessionProvider, request.Patch);
+
+        if (patch.Changed(x => x.ActivityId))
+            throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityImmutableActivityId));
+
+        if (patch.Changed(x => x.LanguageId))
+            throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityImmutableLanguageId));
+
+        return await patch.Execute(true);
+    }
+
+    [RequiredRole("2")]
+    public async Task<List<ActivityLanguage>> Patch(ActivityLanguagePatchRequest[] requests)
+    {
+        List<ActivityLanguage> items = new List<ActivityLanguage>();
+        // Each patch runs in turn, awaited one after another; an exception stops the batch with
+        // earlier patches already applied.
+        foreach (var i in requests)
+            items.Add(await Patch(i));
+
+        return items;
+    }
+
+    public async Task<CompanyActivity?> Get(CompanyActivityRequest request)
+    {
+        var q = Db.From<CompanyActivity>();
+        // Both company and activity must match, so this returns at most the single link between
+        // them.
+        q.Where(x => x.CompanyId == request.CompanyId && x.ActivityId == request.ActivityId);
+        return await Db.SingleAsync(q);
+    }
+
+    public async Task<List<CompanyActivity>> Get(CompanyActivitiesRequest request)
+    {
+        var q = Db.From<CompanyActivity>();
+
+        // Each filter is optional; with neither set, every company-activity link is returned.
+        if (request.CompanyId.HasValue)
+            q.Where(x => x.CompanyId == request.CompanyId.Value);
+
+        if (request.ActivityId.HasValue)
+            q.Where(x => x.ActivityId == request.ActivityId.Value);
+
+        return await Db.SelectAsync(q);
+    }
+}

@@ -1,0 +1,318 @@
+using System.Linq.Expressions;
+using ARSoft.Tools.Net;
+using Microsoft.Data.SqlClient;
+using Microsoft.Extensions.Logging;
+using ServiceModel.DTO.CustomForm;
+using WorkBook.Core.DataAccess.Logic.Attribute;
+using WorkBook.Core.DataAccess.Logic.CustomForm;
+using WorkBook.Core.Module.Services.Utility;
+using WorkBook.Core.Module.Services.Utility.Interfaces;
+using WorkBook.Core.Module.Services.Utility.Services;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Core.Alert;
+using WorkBook.Shared.ServiceModel.DTO.Core.Attribute;
+using WorkBook.Shared.ServiceModel.DTO.Core.Chat;
+using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
+using WorkBook.Shared.ServiceModel.DTO.Core.InterestCode;
+using WorkBook.Shared.ServiceModel.DTO.Core.Media;
+using WorkBook.Shared.ServiceModel.DTO.Core.Picture;
+using WorkBook.Shared.ServiceModel.DTO.Core.Schedule;
+using WorkBook.Shared.ServiceModel.DTO.Core.User;
+using WorkBook.Shared.ServiceModel.Requests.Core.Alert;
+using WorkBook.Shared.ServiceModel.Requests.Core.Attribute;
+using WorkBook.Shared.ServiceModel.Requests.Core.Chat;
+using WorkBook.Shared.ServiceModel.Requests.Core.CustomCode;
+using WorkBook.Shared.ServiceModel.Requests.Core.Delta;
+using WorkBook.Shared.ServiceModel.Requests.Core.InterestCode;
+using WorkBook.Shared.ServiceModel.Requests.Core.Media;
+using WorkBook.Shared.ServiceModel.Requests.Core.Notification;
+using WorkBook.Shared.ServiceModel.Requests.Core.Picture;
+using WorkBook.Shared.ServiceModel.Requests.Core.Schedule;
+using CustomFormRequest = WorkBook.Shared.ServiceModel.Requests.Core.CustomForm.CustomFormRequest;
+using InterestRequest = WorkBook.Shared.ServiceModel.Requests.Core.InterestCode.InterestRequest;
+using CustomCodeJobCreationsRequest = WorkBook.Shared.ServiceModel.Requests.Core.CustomCodeJobCreationsRequest;
+
+namespace WorkBook.Core.Module.Services
+{
+    using Microsoft.Azure.NotificationHubs;
+    using Microsoft.Azure.NotificationHubs.Messaging;
+    using ServiceStack.OrmLite;
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading.Tasks;
+    using ServiceStack;
+    using WorkBook.Core.DataAccess.Logic.Alert;
+    using WorkBook.Core.DataAccess.Logic.EventLayout;
+    using WorkBook.Core.DataAccess.Logic.Analysis;
+    using WorkBook.Core.DataAccess.Logic.ExtractLine;
+    using WorkBook.Core.DataAccess.Logic.FieldInterestType;
+    using WorkBook.Core.DataAccess.Logic.MatrixLayout;
+    using WorkBook.Core.DataAccess.Logic.MatrixLayoutCollection;
+    using WorkBook.Core.DataAccess.Logic.Media;
+    using WorkBook.Core.DataAccess.Logic.Module;
+    using WorkBook.Core.DataAccess.Logic.Picture;
+    using WorkBook.Core.DataAccess.Logic.Plugin;
+    using WorkBook.Core.DataAccess.Logic.Report;
+    using WorkBook.Core.DataAccess.Logic.ReportLayout;
+    using WorkBook.Core.DataAccess.Logic.CustomCode;
+    using WorkBook.Core.DataAccess.Logic.Schedule;
+    using WorkBook.Core.DataAccess.Logic.GraphLayout;
+    using WorkBook.Core.DataAccess.Logic.Location;
+    using WorkBook.Core.DataAccess.Logic.Workflow;
+    using WorkBook.Core.DataAccess.Logic.User;
+    using WorkBook.Core.DataAccess.Logic.Module.Interests;
+    using WorkBook.Core.DataAccess.Logic.Module.Validation;
+    using AttributeMessageRequest = WorkBook.Resources.Logic.Requests.Core.Attribute.AttributeMessageRequest;
+    using AttributesMessageRequest = WorkBook.Resources.Logic.Requests.Core.Attribute.AttributesMessageRequest;
+    using StorageUriRequest = WorkBook.Resources.Logic.Requests.Core.Media.StorageUriRequest;
+    using LocationLookupRequest = WorkBook.Core.DataAccess.Logic.Module.Location.LocationLookupRequest;
+    using PromoteLocationRequest = WorkBook.Core.DataAccess.Logic.Module.Location.PromoteLocationRequest;
+    using UserLookupRequest = WorkBook.Core.DataAccess.Logic.Module.User.UserLookupRequest;
+
+    /// <summary>
+    /// CoreService
+    /// </summary>
+    /// <seealso cref="WorkBook.RestEngine.WorkBookService" />
+    public partial class CoreService : WorkBookService
+    {
+        #region CustomCode
+
+        /// <summary>
+        /// Gets the specified request.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns>
+        /// A list of the jobs that are now in the database
+        /// </returns>
+        public async Task<List<CustomCodeJobCreation>> Get(CustomCodeJobCreationsRequest request)
+        {
+            // Both ReferenceId and ReferenceType must match. If nothing matches, an empty list is
+            // returned.
+            return await this.Db.SelectAsync<CustomCodeJobCreation>(x => x.ReferenceId == request.ReferenceId && x.ReferenceType == request.ReferenceType);
+        }
+
+        #endregion
+
+        #region Attribute
+
+        /// <summary>
+        /// Gets the specified request.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        /// <exception cref="System.ArgumentNullException">request</exception>
+        public async Task<Shared.ServiceModel.DTO.Core.Attribute.Attribute> Get(AttributeRequest request)
+        {
+            if (request == null)
+            {
+                throw new ArgumentNullException(nameof(request));
+            }
+
+            var attribute = await this.Db.SingleByIdAsync<Shared.ServiceModel.DTO.Core.Attribute.Attribute>(request.Id);
+
+            // Only data type codes 2, 3, 4 and 5 get their default value reformatted. Every other
+            // type is returned exactly as stored. The same list appears in the other two attribute
+            // getters, so keep all three in step.
+            var dataTypesFormatting = new List<int> { 2, 3, 4, 5 };
+
+            // SingleByIdAsync gives null when no row has this Id. The null check lets that null be
+            // returned to the caller unchanged instead of being formatted.
+            if (attribute != null && dataTypesFormatting.Contains(attribute.DataType))
+            {
+                attribute.DefaultValue = Shared.ServiceModel.Static.Attribute.AttributeStaticMethods
+                    .GetCorrectFormat(
+                        attribute.DefaultValue,
+                        attribute.DataType);
+            }
+
+            return attribute;
+        }
+
+        /// <summary>
+        /// Gets the specified request.
+        /// </summary>
+        /// <param name="requests">The requests.</param>
+        /// <returns></returns>
+        /// <exception cref="System.ArgumentNullException">requests</exception>
+        public async Task<List<Shared.ServiceModel.DTO.Core.Attribute.Attribute>> Get(AttributeRequest[] requests)
+        {
+            if (requests == null)
+            {
+                throw new ArgumentNullException(nameof(requests));
+            }
+
+            // An empty array returns an empty list without querying the database.
+            if (!requests.Any())
+            {
+                return new List<Shared.ServiceModel.DTO.Core.Attribute.Attribute>();
+            }
+
+            // Duplicate ids are collapsed, so the result has at most one row per distinct id. It
+            // is not one row per request, and it need not follow the order of the requests.
+            var ids = requests.Select(x => x.Id).Distinct();
+
+            var multipleAttributes = await this.Db.WBSelectAsync(this.Db.From<Shared.ServiceModel.DTO.Core.Attribute.Attribute>().WBIn<Shared.ServiceModel.DTO.Core.Attribute.Attribute>(x => x.Id, ids));
+
+            var dataTypesFormatting = new List<int> { 2, 3, 4, 5 };
+            
+            // This is a lazy query over the loaded list. It is evaluated again by Any() and by the
+            // Select below, and holds only attributes whose DataType is in the formatting list.
+            var attributesToFormat = multipleAttributes.Where(x => dataTypesFormatting.Contains(x.DataType));
+
+            if (attributesToFormat.Any())
+            {
+                // The tuples passed here are built from each attribute's DefaultValue and
+                // DataType, so only what the helper receives is formatted. The list returned below
+                // is the one read from the database.
+                Shared.ServiceModel.Static.Attribute.AttributeStaticMethods
+                    .ApplyCorrectFormatToCollection(
+                        false,
+                        attributesToFormat
+                            .Select(x => (x.DefaultValue, x.DataType))
+                            .ToArray()
+                    );
+            }
+
+            return multipleAttributes;
+        }
+
+        /// <summary>
+        /// Gets the specified request.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        /// <exception cref="System.ArgumentNullException">request</exception>
+        public async Task<List<Shared.ServiceModel.DTO.Core.Attribute.Attribute>> Get(AttributesRequest request)
+        {
+            if (request == null)
+            {
+                throw new ArgumentNullException(nameof(request));
+            }
+
+            var qry = this.Db.From<Shared.ServiceModel.DTO.Core.Attribute.Attribute>();
+
+            // When Active is null no filter is added, so attributes are returned whether active or
+            // not.
+            if (request.Active != null)
+            {
+                qry.Where(x => x.Active == request.Active.Value);
+            }
+
+            var attributes = await this.Db.SelectAsync(qry);
+
+            var dataTypesFormatting = new List<int> { 2, 3, 4, 5 };
+
+            // Each attribute is formatted in place, so the returned list carries the reformatted
+            // default values.
+            foreach (var attribute in attributes)
+            {
+                if (dataTypesFormatting.Contains(attribute.DataType))
+                {
+                    attribute.DefaultValue = Shared.ServiceModel.Static.Attribute.AttributeStaticMethods
+                        .GetCorrectFormat(
+                            attribute.DefaultValue,
+                            attribute.DataType);
+                }
+            }
+
+            return attributes;
+        }
+
+        #endregion
+
+        #region AttributeDetail
+
+        /// <summary>
+        /// Gets the specified request.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        public async Task<AttributeDetail> Get(AttributeDetailRequest request)
+        {
+            return await this.Db.SingleByIdAsync<AttributeDetail>(request.Id);
+        }
+
+        /// <summary>
+        /// Gets the specified request.
+        /// </summary>
+        /// <param name="requests">The request.</param>
+        /// <returns></returns>
+        /// <exception cref="System.ArgumentNullException">requests</exception>
+        public async Task<List<AttributeDetail>> Get(AttributeDetailsRequest[] requests)
+        {
+            if (requests == null)
+            {
+                throw new ArgumentNullException(nameof(requests), "requests is null!");
+            }
+
+            if (!requests.Any())
+            {
+                return new List<AttributeDetail>();
+            }
+
+            // This matches on AttributeId, not on the detail's own Id. Each request id therefore
+            // returns every detail row belonging to that attribute, which can be zero or many
+            // rows.
+            return await this.Db.WBSelectAsync(this.Db.From<AttributeDetail>().WBIn<AttributeDetail, int[]>(x => x.AttributeId, requests.Distinct().Select(x => x.Id).ToArray()));
+        }
+
+        /// <summary>
+        /// Gets the specified request.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        public async Task<List<AttributeDetail>> Get(AttributeDetailsRequest request)
+        {
+            var qry = this.Db.From<AttributeDetail>();
+
+            // Here request.Id is an attribute id, so all detail rows of that attribute are
+            // returned.
+            qry.Where(x => x.AttributeId == request.Id);
+
+            return await this.Db.SelectAsync(qry);
+        }
+
+        /// <summary>
+        /// Get(AttributeDetailRequest)
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<AttributeDetail>> Get(AttributeDetailRequest[] request)
+        {
+            // A null or empty array returns an empty list instead of throwing, unlike the other
+            // array overloads, and no query is run.
+            if (request == null || request.Length == 0)
+            {
+                return new List<AttributeDetail>();
+            }
+
+            // Unlike the AttributeDetailsRequest[] overload, this selects details by their own
+            // primary key, so each id yields at most one row.
+            return await this.Db
+                .WBSelectByIdsAsync<AttributeDetail>(request.Select(x => x.Id));
+        }
+
+        #endregion
+
+        #region Interest
+
+        #region Method: Get(InterestRequest request)
+
+        /// <summary>
+        /// Gets the specified request.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        /// <exception cref="System.ArgumentNullException">request</exception>
+        public async Task<Interest> Get(InterestRequest request)
+        {
+            return await this.Db.SingleByIdAsync<Interest>(request.Id);
+        }
+
+        #endregion
+        #endregion
+    }
+}

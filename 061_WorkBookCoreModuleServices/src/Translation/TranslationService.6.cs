@@ -1,0 +1,15 @@
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.RestEngine;
+using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
+using WorkBook.Shared.ServiceModel.Requests.Core.Translation;
+using WorkBook.Shared.ServiceModel.Responses.Core.Translation;
+using WorkBook.Utility;
+
+namespace WorkBook.Core.Module.Services.Translation
+{
+    public partial class TranslationService : WorkBookService
+    {
+
+    }
+}

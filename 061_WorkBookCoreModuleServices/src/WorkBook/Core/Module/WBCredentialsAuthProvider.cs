@@ -1,0 +1,11 @@
+using ServiceStack;
+
+namespace WorkBook.Core.Module
+{
+    public class WBCredentialsAuthProvider : WBAuthProvider
+    {
+        public WBCredentialsAuthProvider()
+        {
+        }
+    }
+}

@@ -1,0 +1,370 @@
+using ServiceStack;
+using ServiceStack.OrmLite;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Debtors;
+using WorkBook.Shared.ServiceModel.DTO.Draft;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
+using WorkBook.Shared.ServiceModel.DTO.FollowUp;
+using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
+using WorkBook.Shared.ServiceModel.DTO.Report;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Debtors;
+using WorkBook.Shared.ServiceModel.Requests.FollowUp;
+using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
+using System;
+using WorkBook.RestEngine.Shared;
+using System.Linq;
+using System.Linq.Expressions;
+using WorkBook.Billings.API.DataAccess;
+using WorkBook.FollowUp.API.DataAccess;
+
+namespace WorkBook.FollowUp.Module.Services.Visualization
+{
+    [Authenticate]
+    public class FollowUpVisualization : WorkBookService
+    {
+        public async Task<List<JobsReadyForInvoicingWithNoFinalInvoice>> Get(JobsReadyForInvoicingWithoutFinalInvoiceVisualizationRequest request)
+        {
+
+
+            var RoleForViewingAllJobs = GetSystemVariable<int>(SystemVariableEnum.JobsReadyForInvoicingShowRole);
+
+            SqlExpression<JobsReadyForInvoicingWithNoFinalInvoice> query = Db.From<JobsReadyForInvoicingWithNoFinalInvoice>();
+
+            query.Where(x => (x.ProjectManagerId == UserSession.UserId &&
+                                                           !new List<int>
+                                                            {
+                                                                (int)JobRoleEnum.JobLevelFinance,
+                                                                (int)JobRoleEnum.ProjectManager,
+                                                                (int)JobRoleEnum.Executive,
+                                                                (int)JobRoleEnum.Assistant
+                                                            }.Contains(RoleForViewingAllJobs))
+
+                || x.AccountManagerId == UserSession.UserId &&
+                                                       !new List<int>
+                                                        {
+                                                (int)JobRoleEnum.JobLevelFinance,
+                                                (int)JobRoleEnum.CompanyLevelFinance,
+                                                (int)JobRoleEnum.Executive,
+                                                (int)JobRoleEnum.Administrator
+                                                        }.Contains(RoleForViewingAllJobs)
+                            || x.FinanceManagerId == UserSession.UserId &&
+                                                   !new List<int>
+                                                    {
+                                               (int)JobRoleEnum.JobLevelFinance,
+                                               (int)JobRoleEnum.CompanyLevelFinance,
+                                               (int)JobRoleEnum.ProjectManager,
+                                               (int)JobRoleEnum.AccountManager
+                                                    }.Contains(RoleForViewingAllJobs));
+
+
+            return await Db.SelectAsync(query);
+        }
+        public async Task<List<JobsReadyForInvoicingWithNoFinalInvoice>> Any(JobReadyForInvoicingWithoutFinalInvoiceVisualizationRequest[] requests)
+        {
+            if (requests.Length == 0)
+            {
+                return new List<JobsReadyForInvoicingWithNoFinalInvoice>();
+            }
+
+            SqlExpression<JobsReadyForInvoicingWithNoFinalInvoice> query = Db.From<JobsReadyForInvoicingWithNoFinalInvoice>();
+            query.Where(x => requests.Select(q => q.Id).Contains(x.Id));
+
+            return await Db.SelectAsync(query);
+        }
+
+        public async Task<List<FollowupGeneralLedgerGridVisualization>> Get(FollowUpGeneralLedgerJournalVisualizationRequest request)
+        {
+            var CompId = request.CompanyId.HasValue ? request.CompanyId : UserSession.CompanyId;
+
+            return await Db.SelectAsync<FollowupGeneralLedgerGridVisualization>(x =>
+                x.CompanyId == CompId &&
+                x.JournalNumber == request.Id);
+        }
+
+        public async Task<List<InvoiceDuePaymentDebtorDetails>> Get(InvoiceDebtsVisualizationRequests request)
+        {
+            SqlExpression<InvoiceDuePaymentDebtorDetails> query = Db.From<InvoiceDuePaymentDebtorDetails>();
+
+            if (request.Id.HasValue)
+                query.Where(x => x.Id == request.Id);
+
+            if (request.InvoiceResponsibleId.HasValue)
+                query.Where(x => x.InvoiceResponsibleId == request.InvoiceResponsibleId);
+
+            if (request.CompanyId.HasValue)
+            {
+                await CheckAccessToFinance(request.CompanyId.Value);
+                query.Join<InvoiceDuePaymentDebtorDetails, FinancialPartner>((idpd, fp) => idpd.AccountId == fp.Id);
+                query.Where<FinancialPartner>(x => x.CompanyId == request.CompanyId.Value);
+            }
+
+            return await Db.SelectAsync(query);
+        }
+        public async Task<List<InvoiceDueDebtPaymentDebtorsSummary>> Get(FollowUpInvoiceDueDebtPaymentDebtorsVisualizationRequest request)
+        {
+            return await Db.SelectAsync<InvoiceDueDebtPaymentDebtorsSummary>();
+        }
+
+        public async Task<InvoiceDueDebtPaymentDebtorsSummary> Get(FollowUpInvoiceDueDebtPaymentDebtorVisualizationRequest request)
+        {
+            return await Db.SingleAsync<InvoiceDueDebtPaymentDebtorsSummary>(x => x.Id == request.Id);
+        }
+
+        public async Task<List<RejectionSummaryVisualization>> Get(RejectionSummaryVisualizationRequest request)
+        {
+            request.Id = request.Id ?? UserSession.UserId; // the DB function for this is hardcoded to return the authenticated user's rejections, if no resource id is supplied
+
+            if (request.Id != UserSession.UserId && !Request.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("You are not allowed to externally get approval entries for other users.");
+            }
+
+            if (await Db.ExistsAsync<Resource>(x => x.Id == request.Id) == false)
+            {
+                throw new WorkBookServerException("Resource does not exist");
+            }
+
+            SqlExpression<RejectionSummaryVisualization> q = Db.From<RejectionSummaryVisualization>();
+
+            q.Where(rsv => rsv.AuthorResourceId == request.Id);
+            if (request.CompanyId.HasValue)
+            {
+                q.Where(rsv => rsv.CompanyId == request.CompanyId.Value);
+            }
+            var results = await Db.SelectAsync<RejectionSummaryVisualization>(q);
+
+
+            if (UserSession.UserAccountType != (int)AccountType.Administrator)
+            {
+                ShowCostSale(results);
+            }
+
+            return results;
+        }
+
+        public async Task<List<RejectionSummaryVisualization>> Get(RejectionSummariesVisualizationRequest request)
+        {
+            if (request.UserId.HasValue == false)
+            {
+                request.UserId = UserSession.UserId;
+            }
+
+            SqlExpression<RejectionSummaryVisualization> q = Db.From<RejectionSummaryVisualization>();
+
+            q.Where(rsv => rsv.AuthorResourceId == request.UserId);
+            if (request.CompanyId.HasValue)
+            {
+                q.Where(rsv => rsv.CompanyId == request.CompanyId.Value);
+            }
+
+            var results = await Db.SelectAsync<RejectionSummaryVisualization>(q);
+
+            if (UserSession.UserAccountType != (int)AccountType.Administrator)
+            {
+                ShowCostSale(results);
+            }
+
+            return results;
+        }
+
+        List<RejectionSummaryVisualization> ShowCostSale(List<RejectionSummaryVisualization> data)
+        {
+            bool showCost = false, showValue = false;
+            int showCostTo = GetSystemVariable<int>(SystemVariableEnum.ShowTalratorCostData);
+            int showValueTo = GetSystemVariable<int>(SystemVariableEnum.ShowTalratorSalesData);
+            // show cost value
+            switch (showCostTo)
+            {
+                case 0:
+                    showCost = UserSession.UserAccountType <= (int)AccountType.Editor;
+                    break;
+                case 1:
+                    showCost = UserSession.UserAccountType == (int)AccountType.Administrator;
+                    break;
+                case 2:
+                    showCost = UserSession.UserAccountType < (int)AccountType.Editor;
+                    break;
+                default:
+                    break;
+            }
+
+            // show sales value
+            switch (showValueTo)
+            {
+                case 0:
+                    showValue = UserSession.UserAccountType <= (int)AccountType.Editor;
+                    break;
+                case 1:
+                    showValue = UserSession.UserAccountType == (int)AccountType.Administrator;
+                    break;
+                case 2:
+                    showValue = UserSession.UserAccountType < (int)AccountType.Editor;
+                    break;
+                default:
+                    break;
+            }
+
+            foreach (var item in data)
+            {
+                item.CostValue = showCost ? item.CostValue : null;
+                item.SalesValue = showValue ? item.SalesValue : null;
+            }
+            return data;
+        }
+
+        public async Task<List<BillableJobsVisualization>> Get(BillableJobsUnderPrepOrApprovalRequest request)
+        {
+            SqlExpression<Job> q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.Join<Job, BillableJobsVisualization>((j, bj) => j.Id == bj.JobId);
+            if (request.ResponsibleResourceId.HasValue)
+            {
+                q.Where<BillableJobsVisualization>(x => x.ResponsibleResouceId == request.ResponsibleResourceId.Value);
+            }
+            if (request.CompanyId.HasValue)
+            {
+                q.Where<BillableJobsVisualization>(x => x.CompanyId == request.CompanyId.Value);
+            }
+
+            return await Db.SelectAsync<BillableJobsVisualization>(q);
+        }
+
+
+        public async Task<List<MonthlyTALRATORAdjustmentVisualization>> Get(MonthlyTALRATORAdjustmentVisualizationRequest request)
+        {
+            if (request.FromDate == null)
+            {
+                int.TryParse(GetUserSetting<string>("TALRATORBalanceDateOffset"), out int balanceDateOffset);
+
+                var date = DateTime.UtcNow;
+                date = date.Date.AddDays(-date.Day);
+                date = date.Date.AddDays(balanceDateOffset);
+                request.FromDate = date;
+            }
+
+            if(request.NoExpendituresJobs == null)
+            {
+                request.NoExpendituresJobs = GetSystemVariable<bool>(SystemVariableEnum.ShowNoExpendituresJobs);
+            }
+
+            // get all adjustments since last month to date derived from the function 
+            var adjustments = await Db.SqlListAsync<MonthlyTALRATORAdjustmentVisualization>(
+                @"SELECT * FROM dbo.JobTalratorMonthlyAdjustmentFunction (@CutDate, @ViewType, @CompanyId, @ShowJobNoExpenditure)",
+                new
+                {
+                    CutDate = request.FromDate.Value.Date,
+                    ViewType = request.TypeId,
+                    CompanyId = request.CompanyId,
+                    ShowJobNoExpenditure = request.NoExpendituresJobs
+                });
+
+            // now we want to test that the user has access to all these jobs which are flagged as applicable - use
+            // the job sql expression builder to achieve this
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+
+            q.WBIn(x => x.Id, adjustments.Select(x => x.JobId));
+
+            // now apply any job status filtering
+
+            //Issue 1941: Job Status should not be affected by Monthly TALRATOR Status Adjustment 
+            if(request.JobStatusList != null)
+            {
+                q.WBIn(x => x.StatusId, request.JobStatusList);
+            }
+
+            q.Select(x => x.Id);
+
+            var accessibleJobs = (await Db.WBSelectAsync<Job, int>(q)).ToWBHashSet();
+
+            // remove all adjustments that don't belong to jobs you're allowed to view
+            adjustments = adjustments.Where(x => accessibleJobs.Contains(x.JobId)).ToList();
+
+            // finally if we only want non-adjusted jobs, leave out the manually adjusted ones when manual override is enabled
+            if (request.NonAdjustedOnly.GetValueOrDefault())
+            {
+                var newAdjustments = new List<MonthlyTALRATORAdjustmentVisualization>();
+                if (GetSystemVariable<bool>(SystemVariableEnum.MonthlyTalratorAdjustmentManualOverride))
+                {
+                    foreach (var item in adjustments.Where(x => !x.ManuallyAdjusted))
+                    {
+                        newAdjustments.Add(item);
+                    }
+                }
+                else
+                {
+                    foreach (var item in adjustments)
+                    {
+                        newAdjustments.Add(item);
+                    }
+                }
+
+                adjustments = newAdjustments;
+            }
+
+            return adjustments;
+        }
+
+        public async Task<List<JobRequisitionSettlement>> Get(JobRequisitionsSettlementsVisualizationRequest request)
+        {
+            bool isSystemJobsRequisitionEnabled = GetSystemVariable<bool>(SystemVariableEnum.EnableResourceTransferToJob);
+            if (isSystemJobsRequisitionEnabled == false)
+            {
+                throw new WorkBookServerException("System Jobs Requisition is not activated.");
+            }
+
+            var query = await ResolveAsync<SqlExpression<JobRequisitionSettlement>>(request);
+
+            if (request.RequisitionType.HasValue)
+            {
+                query.WBJoin<JobRequisitionSettlement, JobRequisition>((s,r) => s.Id == r.Id && r.RequisitionType == request.RequisitionType);
+            }
+
+            return await Db.SelectAsync(query);
+        }
+        public async Task<JobRequisitionSettlement> Get(JobRequisitionSettlementVisualizationRequest request)
+        {
+            return await Db.SingleByIdAsync<JobRequisitionSettlement>(request.Id);
+        }
+
+        #region Open PO's
+
+        public async Task<List<OpenPurchaseOrder>> Get(OpenPurchaseOrdersVisualizationRequest request)
+        {
+
+            var q = Db.From<OpenPurchaseOrder>();
+            if (request.ResponsibleResourceId != null)
+            {
+                q.Where(x => x.ResponsibleResourceId == request.ResponsibleResourceId);
+            }
+            return await Db.SelectAsync(q);
+        }
+
+        public async Task<List<PurchaseOrderApprover>> Get(OpenPurchaseOrderApproversVisualizationRequest request)
+        {
+            return await Db.SelectAsync<PurchaseOrderApprover>(x => x.PurchaseId == request.Id);
+        }
+
+        public async Task<List<PurchaseOrderApprover>> Get(OpenPurchaseOrderApproversVisualizationRequest[] requests)
+        {
+            if (requests == null || requests.Length == 0)
+            {
+                return new List<PurchaseOrderApprover>();
+            }
+
+            return await ToList(Db.SqlListAsync<PurchaseOrderApprover>($@"
+                            SELECT * FROM PurchaseOrderApprover
+                            WHERE PurchaseId IN ( {string.Join(",", requests.Select(x => x.Id))})"));
+        }
+        #endregion
+    }
+}

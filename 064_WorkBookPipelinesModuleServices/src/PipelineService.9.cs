@@ -1,0 +1,5 @@
+namespace WorkBook.Pipelines.Module.Services;
+
+public partial class PipelineService
+{
+}

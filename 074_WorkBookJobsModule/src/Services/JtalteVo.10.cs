@@ -1,0 +1,275 @@
+using ServiceStack;
+using ServiceStack.OrmLite;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading.Tasks;
+using WorkBook.AI.Interfaces;
+using WorkBook.Conversation.Module.Logic;
+using WorkBook.Jobs.BusinessModel;
+using WorkBook.Jobs.DataAccess;
+using WorkBook.Jobs.Logic;
+using WorkBook.Jobs.Logic.InterCompanySettlements;
+using WorkBook.Jobs.Logic.Mapping;
+using WorkBook.PersonalExpense.Logic;
+using WorkBook.RestEngine;
+using WorkBook.Settings.Logic;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Utility;
+using WorkBook.Shared.Media.Resizer;
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DimensionCheck;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Providers;
+using WorkBook.Shared.ServiceModel.Requests.AI;
+using WorkBook.Shared.ServiceModel.Requests.Attachment;
+using WorkBook.Shared.ServiceModel.Requests.Conversation;
+using WorkBook.Shared.ServiceModel.Requests.Core;
+using WorkBook.Shared.ServiceModel.Requests.Dimension;
+using WorkBook.Shared.ServiceModel.Requests.Invoice;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
+using WorkBook.Shared.ServiceModel.Requests.Task;
+using WorkBook.Shared.ServiceStack;
+using WorkBook.Utility.Abstractions.Configuration;
+using WorkBook.Utility.Abstractions.Operations;
+
+namespace WorkBook.Jobs.Module.Services
+{
+    [Authenticate]
+    public class JtalteVo : WorkBookService
+    {
+        private readonly IJtaltevoLogic _jtalteVoLogic;
+        private readonly IInterCompanySettlementLogic _interCompanySettlementLogic;
+        private readonly IDateTimeProvider _dateTimeProvider;
+
+        public async Task<int> Get(JobWeekendTypeRequest request)
+        {
+            if (request == null)
+            {
+                throw new ArgumentNullException(nameof(request));
+            }
+
+            var companyquery = this.Db.From<Company>()
+                .Join<Company, DTO.Job.Job>((y, x) => x.CompanyId == y.Id)
+                .Where<DTO.Job.Job>(x => x.Id == request.Id)
+                .Select(x => x.WeekendType);
+
+            var companyids = await this.Db.ColumnDistinctAsync<int>(companyquery);
+
+            if (companyids.Count != 1)
+            {
+                throw new Exception("Invalid job id");
+
+            }
+
+            return companyids.Single();
+        }
+
+        public async Task<JobInterCompanySettlement> Get(InterCompanySettlementRequest request)
+        {
+            var jobInterCompanysettlement = await this.Db.SingleByIdAsync<JobInterCompanySettlement>(request.Id);
+
+            await this.Get(new JobAccessCheckRequest() { Id = jobInterCompanysettlement.JobId });
+
+            return jobInterCompanysettlement;
+        }
+
+        public async Task<List<JobInterCompanySettlement>> Get(InterCompanySettlementsRequest request)
+        {
+            if (request.OwnerCompanyId.HasValue)
+                await CheckAccessToFinance(request.OwnerCompanyId.Value, true);
+            var query = await ResolveAsync<SqlExpression<DTO.Job.Job>>(new JobSqlExpressionRequest(), HttpMethods.Get);
+            query.Join<JobInterCompanySettlement>((x, y) => x.Id == y.JobId);
+            query.Join<JobInterCompanySettlement, Company>((x, y) => x.VendorCompanyId == y.Id, this.Db.TableAlias("OtherComp"));
+
+            if (request.OwnerCompanyId.HasValue)
+            {
+                query.Where<JobInterCompanySettlement>(x => x.OwnerCompanyId == request.OwnerCompanyId);
+            }
+
+            if (request.VendorCompanyId.HasValue)
+            {
+                query.Where<JobInterCompanySettlement>(x => x.VendorCompanyId == request.VendorCompanyId);
+            }
+
+            if (request.OwnerCompanyId.HasValue && request.VendorCompanyId.HasValue
+                && request.OwnerCompanyId == request.VendorCompanyId)
+                throw new WorkBookMessageException("You can't pick the same company twice.");
+
+            if (request.ShowBookedVouchers != true)
+            {
+                query.Where<JobInterCompanySettlement>(x => x.OwnerJournalNumber == 0);
+            }
+
+            return await this.Db.SelectAsync<JobInterCompanySettlement>(query);
+        }
+        
+        public async System.Threading.Tasks.Task Post(InterCompanySettlementsCalculateRequest request)
+        {
+            await CheckAccessToFinance(request.OwnerCompanyId, true);
+
+            if (request.OwnerCompanyId == request.VendorCompanyId)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.InvalidCompany_SameOwnerCompanyAndVendorCompany), MessageEnum.InvalidCompany_SameOwnerCompanyAndVendorCompany);
+            }
+            var forceInterCompanyCalculationInCSharp = GetSystemVariable<bool>(SystemVariableEnum.SP_InterCompanyCalculation);
+            if (forceInterCompanyCalculationInCSharp)
+            {
+                await _interCompanySettlementLogic.CalculateSettlements(
+                        request.OwnerCompanyId,
+                        request.CutDate,
+                        request.Today ?? _dateTimeProvider.UtcNow,
+                        request.VendorCompanyId,
+                        request.JobId);
+            }
+            else
+            {
+                using var cmd = Db.SqlProc("ICCalc", new
+                {
+                    ActorUserId = UserSession.UserId,
+                    OwnerCompany = request.OwnerCompanyId,
+                    VendorCompany = request.VendorCompanyId,
+                    Date = request.CutDate,
+                    @Job = request.JobId
+                });
+                await cmd.ExecuteNonQueryAsync();
+            }
+        }
+        public async Task<IEnumerable<DTO.Job.Job>> Get(JobRetainerRequest request)
+        {
+            var jobQuery = await _jtalteVoLogic.GetJobs();
+            jobQuery.Where<DTO.Job.Job>(x => x.RetainerJob == true && x.StatusId < 4 && x.Id != request.Id);
+            jobQuery.Where<CustomerProject>(x => x.ResourceId == request.ResourceId);
+
+            return (await this.Db.SelectAsync(jobQuery)).OrderBy(x => x.Id);
+        }
+
+        public async Task<JobRetainerVisualization> Get(JobRetainerVisualizationRequest request)
+        {
+            var data = await this.Db.SingleByIdAsync<JobRetainerVisualization>(request.Id);
+            await this.Get(new JobAccessCheckRequest() { Id = data.Id });
+            return data;
+        }
+
+        [RequiredRole("2")]
+        public async Task<List<JobTaskAndResourceSummaryVisualization>> Get(JobTaskAndResourceSummaryVisualizationRequest request)
+        {
+            var query = await _jtalteVoLogic.GetJobs();
+
+            var summarySelect = @"
+                Job.JobId as DTO.JobId,
+                TaskRes.ResId AS DTO.ResourceId,
+                SUM(TaskRes.Hrs) AS DTO.HoursBooked,
+                SUM(CASE WHEN JobPlan.IsActive = 1 AND Task.TStatus = 1 AND TaskRes.Done = 0 THEN 1 ELSE 0 END) AS DTO.ActiveTasks,
+                SUM(CASE WHEN JobPlan.IsActive = 1 AND Task.TStatus = 1 AND TaskRes.Done = 1 THEN 1 ELSE 0 END) AS DTO.CompletedTasks
+            ";
+            summarySelect = summarySelect.Replace("Job.JobId", query.Column<DTO.Job.Job>(x => x.Id, true));
+            summarySelect = summarySelect.Replace("TaskRes.ResId", query.Column<TaskResDTO>(x => x.ResId, true));
+            summarySelect = summarySelect.Replace("TaskRes.Hrs", query.Column<TaskResDTO>(x => x.Hours, true));
+            summarySelect = summarySelect.Replace("JobPlan.IsActive", query.Column<JobPlan>(x => x.Active, true));
+            summarySelect = summarySelect.Replace("Task.TStatus", query.Column<DTO.Task.Task>(x => x.TaskStatus, true));
+            summarySelect = summarySelect.Replace("TaskRes.Done", query.Column<TaskResDTO>(x => x.Done, true));
+            summarySelect = summarySelect.Replace("DTO.JobId", query.Column<JobTaskAndResourceSummaryVisualization>(x => x.JobId, false));
+            summarySelect = summarySelect.Replace("DTO.ResourceId", query.Column<JobTaskAndResourceSummaryVisualization>(x => x.ResourceId, false));
+            summarySelect = summarySelect.Replace("DTO.HoursBooked", query.Column<JobTaskAndResourceSummaryVisualization>(x => x.HoursBooked, false));
+            summarySelect = summarySelect.Replace("DTO.HoursUsed", query.Column<JobTaskAndResourceSummaryVisualization>(x => x.HoursUsed, false));
+            summarySelect = summarySelect.Replace("DTO.ActiveTasks", query.Column<JobTaskAndResourceSummaryVisualization>(x => x.ActiveTasks, false));
+            summarySelect = summarySelect.Replace("DTO.CompletedTasks", query.Column<JobTaskAndResourceSummaryVisualization>(x => x.CompletedTasks, false));
+
+            query.UnsafeSelect(summarySelect);
+            query.Join<JobPlan>((j, jp) => j.Id == jp.JobId);
+            query.Join<JobPlan, DTO.Task.Task>((jp, t) => jp.Id == t.PlanId);
+            query.Join<DTO.Task.Task, TaskResDTO>((t, tr) => t.Id == tr.TaskId);
+
+            var acceptedStatus = new List<int> {
+                (int)JobStatus.Ongoing,
+                (int)JobStatus.Delivered,
+                (int)JobStatus.Done
+            };
+
+            query.Where<DTO.Job.Job>(j => j.Id == request.Id && acceptedStatus.Contains(j.StatusId));
+            var summaryGroupBy = "Job.JobId, TaskRes.ResId";
+            summaryGroupBy = summaryGroupBy.Replace("Job.JobId", query.Column<DTO.Job.Job>(x => x.Id, true));
+            summaryGroupBy = summaryGroupBy.Replace("TaskRes.ResId", query.Column<TaskResDTO>(x => x.ResId, true));
+            query.GroupBy(summaryGroupBy);
+
+            var ret = await this.Db.SelectAsync<JobTaskAndResourceSummaryVisualization>(query);
+            await TimeEntryHelper.AddTimeEntrySummarized(this, ret, (d, h) => d.HoursUsed = h, d => d.ResourceId, null, new List<int> { request.Id });
+            return ret;
+        }
+
+        
+
+        [RequiredRole("2")]
+        public async Task<List<JobHolidayAndAbsenceVisualization>> Get(JobHolidayAndAbsenceVisualizationRequest request)
+        {
+            var ret = new List<JobHolidayAndAbsenceVisualization>();
+            var jobQuery = await _jtalteVoLogic.GetJobs();
+            jobQuery.Where<DTO.Job.Job>(x => x.Id == request.Id);
+            return ret;
+        }
+        public async Task<DimensionEditCheckResponse> Get(DimensionEditCheckJobRequest request)
+        {
+            if((UserSession.UserAccountType ?? 3) > 2  )
+                if (!UserSession.PortalUser || !Request.Items.ContainsKey("PortalUserDimensionHack"))
+                    throw HttpError.MethodNotAllowed("Insufficient access");
+            var job = await this.Get(new JobRequest() { Id = request.Id });
+            if(job == null)
+                await this.Get(new JobAccessCheckRequest() { Id = request.Id });
+
+            var checkz = new List<int>();
+            foreach (var change in request.Changes)
+                if (change.Value is not null)
+                    if (!change.Value.NewValue.HasValue)
+                        switch (change.Key)
+                        {
+                            case (int)DimensionType.Responsible:
+                            case (int)DimensionType.Group:
+                            case (int)DimensionType.Project:
+                            case (int)DimensionType.Activity:
+                            case (int)DimensionType.Cost:
+                                checkz.Add(change.Key);
+                                break;
+                        }
+            if (checkz.Any())
+            {
+                var dimensionNames = (await ResolveAsync<List<Dimension>>(new DimensionAllRequest(), HttpMethods.Get))
+                    .Join(checkz, x => x.Id, y => y, (x, y) => x.Name);
+                throw new WorkBookMessageException(GetMessage(MessageEnum.DimensionMissingValue) + Environment.NewLine+dimensionNames.Join(", "), MessageEnum.DimensionMissingValue);
+            }
+            return new DimensionEditCheckResponse()
+            {
+                CompanyId = job.CompanyId
+            };
+        }
+
+
+        public async Task<GenericBoolResponse> Post(DimensionEditChangedEventJobRequest[] requests)
+        {
+            var postconfigs = await ResolveAsync<Dictionary<int, FinancePostingConfigurationDimensionResponse>>(requests.Select(x => new GetPostSpecificationForJobByJobIdRequest() { JobId = x.Id }).ToArray(), HttpMethods.Get);
+            foreach (var request in requests)
+            {
+                if (postconfigs!.ContainsKey(request.Id))
+                    await changePostingConfiguration(request.Id, postconfigs[request.Id], request.Changes);
+            }
+            return new GenericBoolResponse() { Success = true };
+        }
+
+        public async Task<bool> Get(DimensionAccessCheckJobRequest[] requests)
+        {
+            return true;
+        }
+
+
+    }
+}

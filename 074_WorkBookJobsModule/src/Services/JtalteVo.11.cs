@@ -1,0 +1,431 @@
+using ServiceStack;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using WorkBook.RestEngine;
+
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Jobs.Logic.Services;
+using WorkBook.Shared.ServiceModel.Requests.Settings;
+using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
+using WorkBook.Shared.ServiceModel.Requests.ResourceFees;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.QuickReport;
+using WorkBook.Shared.ServiceModel.Requests.Job.Detail;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.Requests.Dimension;
+using WorkBook.Shared.ServiceModel.Requests.File;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
+using WorkBook.Shared.ServiceModel.Requests.Conversation;
+using WorkBook.Shared.ServiceModel.DTO.Conversation;
+using WorkBook.Shared.ServiceModel.DTO.Account;
+using WorkBook.Shared.ServiceModel.DTO.Job.Detail;
+using WorkBook.Jobs.DataAccess.Queries.Job.Registration;
+using WorkBook.Shared.DataAccess.Utility;
+using WorkBook.Jobs.BusinessModel;
+using WorkBook.Shared.ServiceModel.Requests.Job.OrderQueue;
+using WorkBook.Shared.ServiceModel.DTO.Job.OrderQueue;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Jobs.Logic.Job;
+using Microsoft.Data.SqlClient;
+using System;
+using ServiceStack.OrmLite;
+using WorkBook.Settings.Logic.Userinfo;
+using System.Linq;
+using WorkBook.Conversation.Module.Services;
+using WorkBook.Jobs.Logic.Settings;
+using WorkBook.Shared.ServiceModel.Requests.Job.Batch;
+using Microsoft.Extensions.Options;
+using ServiceStack.Text;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.DTS;
+using WorkBook.Shared.ServiceModel.Requests.Handbook;
+using WorkBook.Shared.ServiceModel.Requests.Customer;
+using WorkBook.Job.Module.Services.Timetracking;
+using WorkBook.Shared.ServiceModel.DTO.Core.Setting.Company;
+using WorkBook.Jobs.DataAccess.Queries.Job.StaffMaterialConsumption;
+using WorkBook.PersonalExpense.Logic.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.DeviationPricingDefinition;
+using WorkBook.Shared.ServiceModel.Requests.Job.DeviationPricingDefinition;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.DeviationPricingDefinition;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.Requests.Job.Batteries;
+using WorkBook.Shared.ServiceModel.DTO.Job.Batteries;
+using WorkBook.Jobs.Logic.Job.Batteries;
+using WorkBook.Shared.ServiceModel.DTO.Job.Detail.Visualization;
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
+using WorkBook.Shared.ServiceModel.DTO.Customer;
+using WorkBook.Jobs.DataAccess.Queries.Job.MilestoneOutdated;
+using WorkBook.Shared.ServiceModel.Requests.Job.Module;
+using WorkBook.PersonalExpense.Logic.PersonalExpense;
+using WorkBook.Shared.ServiceModel.DTO.Timetracking;
+using WorkBook.AI.Selvomex.Services.Job;
+using WorkBook.AI.Interfaces.DataAccess.Result;
+using WorkBook.AI.Selvomex.Services.Core;
+using WorkBook.Utility.Abstractions;
+using WorkBook.Dashboard.Job.Logic;
+using WorkBook.Shared.Constants.Module;
+using WorkBook.Shared.DataAccess.Cache;
+using WorkBook.Shared.DataAccess.DataAccess;
+using WorkBook.Shared.DataAccess.Utility.Delegates;
+using WorkBook.Shared.Media;
+using WorkBook.Shared.Media.ServiceModels.DocumentProperty;
+
+namespace WorkBook.Jobs.Module.Services
+{
+    /// <summary>
+    /// Provides services related to job management, including CRUD operations, job duplications, and job-related data handling.
+    /// </summary>
+    public partial class JtalteVo : WorkBookService
+    {
+        /// <summary>
+        /// Re-applies the finance posting settings in response to a job, and patches them onto the
+        /// job unless check returns false. Changes maps a dimension number to its old and new
+        /// value. When the patch is not made, the responsible staff may be told through a queued
+        /// notification.
+        /// </summary>
+        private async Task changePostingConfiguration(int jobId, FinancePostingConfigurationDimensionResponse response, Dictionary<int, DimensionValueChange> changes, Func<int, bool>? check = null)
+        {
+            // Runs only as an in-process call. A direct external request is rejected before the
+            // job is read.
+            if (!this.Request.IsInProcessRequest())
+            {
+                throw HttpError.MethodNotAllowed("This request is for internal use only");
+            }
+            var job = await Get(new JobRequest { Id = jobId});
+            // If both the posting configuration and the configuration dimension already match,
+            // nothing is loaded, patched or reported.
+            if (job.PostSpecId != response.FinancePostingConfigurationId || job.FinancePostingConfigurationDimensionId != response.FinancePostingConfigurationDimensionId)
+            {
+                // A notification is only worth sending when the posting configuration itself would
+                // change. A change of only the dimension id is applied silently.
+                var informIfNotChanged = job.PostSpecId != response.FinancePostingConfigurationId;
+                // When the dimension id changes too, the notification is dropped if the dimension
+                // changes explain the switch only partly or not at all. For example, the old
+                // dimension's value is left and the new one's is entered, or neither matches.
+                if (informIfNotChanged && job.FinancePostingConfigurationDimensionId != response.FinancePostingConfigurationDimensionId)
+                {
+                    FinancePostingConfigurationDimension oldPostConfigDim = null, newPostConfigDim = null;
+                    if (job.FinancePostingConfigurationDimensionId != null)
+                    {
+                        oldPostConfigDim = await Db.SingleByIdAsync<FinancePostingConfigurationDimension>(job.FinancePostingConfigurationDimensionId);
+                    }
+                    if (response.FinancePostingConfigurationDimensionId != null)
+                    {
+                        newPostConfigDim = await Db.SingleByIdAsync<FinancePostingConfigurationDimension>(response.FinancePostingConfigurationDimensionId);
+                    }
+                    var oldValueMatches = false;
+                    var newValueMatches = false;
+                    // The old rule counts as matched only if its dimension is in changes and that
+                    // dimension's old value equals the detail the rule was keyed on.
+                    if (oldPostConfigDim != null && changes.ContainsKey(oldPostConfigDim.DimensionNumber) &&
+                        changes[oldPostConfigDim.DimensionNumber].OldValue == oldPostConfigDim.DimensionDetailId)
+                    {
+                        oldValueMatches = true;
+                    }
+                    if (newPostConfigDim != null && changes.ContainsKey(newPostConfigDim.DimensionNumber) &&
+                        changes[newPostConfigDim.DimensionNumber].NewValue == newPostConfigDim.DimensionDetailId)
+                    {
+                        newValueMatches = true;
+                    }
+                    // If both sides match, or neither does, informIfNotChanged becomes false.
+                    if (oldValueMatches == newValueMatches)
+                    {
+                        informIfNotChanged = false;
+                    }
+                }
+                // This returns the same object with its posting fields overwritten. The fields are
+                // read back below to build the patch.
+                job = (JobViewVisualization)await ApplyPostingConfigurationToJob(job, response);
+                // The patch carries every posting field from the configuration, not only the
+                // changed ones, so the stored job ends up consistent with one configuration.
+                var patch = new Dictionary<string, string>();
+
+                patch.Add("Id", job.Id.ToString());
+                patch.Add("PostSpecId", job.PostSpecId.ToString());
+                patch.Add("PostMethodExt", job.PostMethodExt.ToString());
+                patch.Add("PostMethodMat", job.PostMethodMat.ToString());
+                patch.Add("PostMethodTime", job.PostMethodTime.ToString());
+                patch.Add("AdjustmentHandlingExtExp", job.AdjustmentHandlingExtExp.ToString());
+                patch.Add("AdjustmentHandlingExtExpCost", job.AdjustmentHandlingExtExpCost.ToString());
+                patch.Add("AdjustmentHandlingExtraDiscount", job.AdjustmentHandlingExtraDiscount.ToString());
+                patch.Add("AdjustmentHandlingMat", job.AdjustmentHandlingMat.ToString());
+                patch.Add("AdjustmentHandlingTime", job.AdjustmentHandlingTime.ToString());
+                patch.Add("CapitalizeSalesInvoice", job.CapitalizeSalesInvoice.ToString());
+                // This value may be null. A null here clears the job's dimension link.
+                patch.Add("FinancePostingConfigurationDimensionId", job.FinancePostingConfigurationDimensionId?.ToString());
+
+                // The check callback can veto the write per job before any patch is attempted. If
+                // the callback is absent, the patch is always tried.
+                var changabled = true;
+                if (check != null)
+                {
+                    changabled = check(job.Id);
+                }
+                if (changabled)
+                {
+                    // Item2 of the patch result decides whether the change counts as applied. A
+                    // failed patch is reported the same way as a vetoed one.
+                    changabled = (await JobPatchInternal(new JobPatchInternalRequest { Patch = patch, AllowContactUserEdit = true}, changabled)).Item2;
+                }
+                if (!changabled && informIfNotChanged)
+                {
+                    // This reads the title of the configuration still stored on the job, after the
+                    // patch attempt, for the message.
+                    var psQuery = Db.From<PostSpecification>();
+                    psQuery.Join<PostSpecification, Job>((p, j) => p.Id == j.PostSpecId);
+                    psQuery.Where<Job>(x => x.Id == jobId);
+                    psQuery.Select(x => x.Title);
+                    var currentPostSpec = await Db.ScalarAsync<string>(psQuery);
+                    var psQuery2 = Db.From<PostSpecification>();
+                    psQuery2.Where(x => x.Id == response.FinancePostingConfigurationId);
+                    psQuery2.Select(x => x.Title);
+                    var newPostSpec = await Db.ScalarAsync<string>(psQuery2);
+                    // Only the dimensions whose numbers appear in changes are listed, one "id -
+                    // name" per line.
+                    var d = (await ResolveAsync<List<Dimension>>(new DimensionAllVisualizationRequest()))
+                        .Where(x => changes.ContainsKey(x.Id));
+                    var msgtxt = MessageEnum.PostConfigDims2Changed;
+                    var msg = GetMessage(msgtxt);
+                    // The ¤T1¤ to ¤T4¤ placeholders in the stored message text are filled with the
+                    // job id, the current and the new configuration titles, and the changed
+                    // dimensions.
+                    msg = msg.Replace("¤T1¤", jobId.ToString()).Replace("¤T2¤", currentPostSpec).Replace("¤T3¤", newPostSpec).
+                        Replace("¤T4¤", d.Select(x => x.Id.ToString() + " - " + x.Name).Join(Environment.NewLine));
+                    // The notification runs as background work through
+                    // Put(NotifyPostSpecificationNotChangedRequest), so this call does not wait
+                    // for the conversation to be written.
+                    CreateBackgroundWork(new CreateMessageQueueRequest
+                    {
+                        ErrorType = CreateTaskErrorType.Contacts,
+                        Request = new NotifyPostSpecificationNotChangedRequest { JobId = job.Id, Comment = msg },
+                        Verb = HttpMethods.Put
+                    });
+                    // The exception is recorded for development only. It is not thrown, so the
+                    // caller carries on normally.
+                    CreateException(new WorkBookMessageException(msg, msgtxt), includeOnlyInDev: true);
+                }
+                
+            }
+        }
+
+        /// <summary>
+        /// This method is called when a job has changed posting configuration, but the change is not applied to the job
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<GenericBoolResponse> Put(NotifyPostSpecificationNotChangedRequest request)
+        {
+            // Subscribers are the current user, both job responsibles and the customer's
+            // responsible employee. The accounting operations responsible is added only when set.
+            // Duplicates are not removed.
+            var subscribers = new List<int>();
+            subscribers.Add(this.UserSession.UserId);
+            var chatParticipants = this.Db.From<Job>();
+            chatParticipants.Join<Job, Company>((j, c) => j.CompanyId == c.Id);
+            chatParticipants.Where<Job>(x => x.Id == request.JobId);
+            chatParticipants.Select<Job, Company>((j, c) => new { ResponsibleId = j.ResponsibleId, JobResponsibleId = j.JobResponsibleId, ResponsibleEmployeeID = c.ResponsibleEmployeeID, AccountingOperationsResponsibleId = c.AccountingOperationsResponsibleId });
+            // The job must exist and be joined to a company. SingleAsync returns one row for the
+            // job id.
+            var chat = await this.Db.SingleAsync<(int ResponsibleId, int JobResponsibleId, int ResponsibleEmployeeID, int? AccountingOperationsResponsibleId)>(chatParticipants);
+            subscribers.Add(chat.ResponsibleId);
+            subscribers.Add(chat.JobResponsibleId);
+            subscribers.Add(chat.ResponsibleEmployeeID);
+            if (chat.AccountingOperationsResponsibleId != null)
+                subscribers.Add(chat.AccountingOperationsResponsibleId.Value);
+            // The connection is reused so the conversation calls below run on the same connection
+            // inside the transaction.
+            ReuseConnection();
+            await this.CreateTransactionAsync(async () =>
+            {
+                // ReferenceType 2 refers to a work order. This reuses the job's existing
+                // conversation if there is one.
+                var conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest { ReferenceType = 2, ReferenceId = request.JobId });
+                int? conversationId = conversation?.Id;
+                if (conversationId != null)
+                {
+                    // The comment is added as private and auto-inserted, so it is visible only to
+                    // conversation participants.
+                    await ResolveAsync<ConversationsCommentsDTO>(new PutConversationCommentRequest
+                    {
+                        AutoInserted = true,
+                        ConversationId = conversationId.Value,
+                        IsPrivate = true,
+                        Text = request.Comment
+                    }, HttpMethods.Put);
+                }
+                else
+                {
+                    // If no conversation exists yet, one is created with the comment as its first
+                    // private entry.
+                    var conv = await ResolveAsync<FullConversationDTOVisualization>(new InsertConversationRequest
+                    {
+                        AutomatedComment = true,
+                        Comment = request.Comment,
+                        CreateResourceId = this.UserSession.UserId,
+                        JobId = request.JobId,
+                        PrivateComment = true,
+                        ReferenceType = 2,
+                        ReferenceId = request.JobId
+                    }, HttpMethods.Put);
+                    conversationId = conv.Id;
+                }
+                // All subscribers are added in one batched call inside the same transaction as the
+                // comment.
+                await ResolveAsync(
+                    subscribers.Select(x => new ConversationAddResourceRequest { ConversationId = conversationId.Value, ResourceId = x }).ToArray(), HttpMethods.Put);
+            });
+
+            return new GenericBoolResponse { Success = true };
+        }
+        
+        private async Task<IJobPostingConfiguration> ApplyPostingConfigurationToJob(IJobPostingConfiguration job, FinancePostingConfigurationDimensionResponse response)
+        {
+            // This method mutates and returns the passed job. If the configuration and its
+            // dimension are unchanged, the job is returned untouched.
+            if (job.PostSpecId != response.FinancePostingConfigurationId || job.FinancePostingConfigurationDimensionId != response.FinancePostingConfigurationDimensionId)
+            {
+                var config = await ResolveAsync<PostSpecification>(new PostSpecificationRequest { Id = response.FinancePostingConfigurationId});
+                if (config == null)
+                {
+                    // An unknown configuration id stops the update before any field on the job is
+                    // changed.
+                    throw new WorkBookServerException("Invalid posting configuration id");
+                }
+                job.PostSpecId = config.Id;
+                job.PostMethodExt = config.PurchaseMethod;
+                job.PostMethodMat = config.MaterialMethod;
+                job.PostMethodTime = config.TimeMethod;
+                job.AdjustmentHandlingExtExp = config.AdjustmentHandlingExternalExpense;
+                job.AdjustmentHandlingExtExpCost = config.AdjustmentHandlingExternalExpenseCost;
+                job.AdjustmentHandlingExtraDiscount = config.AdjustmentHandlingExtraDiscount;
+                job.AdjustmentHandlingMat = config.AdjustmentHandlingMaterial;
+                job.AdjustmentHandlingTime = config.AdjustmentHandlingTime;
+                job.CapitalizeSalesInvoice = config.Capitalize;
+                job.FinancePostingConfigurationDimensionId = response.FinancePostingConfigurationDimensionId;            
+            }
+            return job;
+        }
+
+        /// <summary>
+        /// This method resolves which posting configuration applies from billable, company,
+        /// customer, delivery-job flag and dimension values, then applies it to the job. If jobdims
+        /// is not supplied, the job's stored dimension values are loaded by job.Id.
+        /// </summary>
+        private async Task<T> GetAndApplyPostingConfiguration<T>(T job, int customerId, DimensionValue jobdims = null) where T : IJobPostingConfiguration
+        {
+            if (jobdims == null)
+            {
+                jobdims = await ResolveAsync<DimensionValue>(new JobDimensionValuesRequest { Id = job.Id});
+            }
+            var response = await ResolveAsync<FinancePostingConfigurationDimensionResponse>(new GetPostSpecificationForJobRequest
+            {
+                Billable = job.Billable,
+                CompanyId = job.CompanyId,
+                CustomerId = customerId,
+                ProjectRetainerDeliveryJob = job.ProjectRetainerDeliveryJob,
+                DimensionValues = jobdims
+            });
+            return (T)await ApplyPostingConfigurationToJob(job, response);
+        }
+
+        [RequiredRole("2")]
+        public async Task<List<Template>> Get(JobElementTemplatesRequest request)
+        {
+            // Type selects which element the template references: 1 for detail, 2 for price, 3 for
+            // plan. The inner join keeps only templates whose referenced row exists. Any other
+            // type throws.
+            return request.Type switch
+            {
+                1 => await Db.SelectAsync<Template>(Db.From<JobDetail>().Join<Template>((x, y) => x.Id == y.ReferenceId).
+                Where<Template>(x => x.Type == 1)),
+                2 => await Db.SelectAsync<Template>(Db.From<JobPrice>().Join<Template>((x, y) => x.Id == y.ReferenceId).
+                        Where<Template>(x => x.Type == 2)),
+                3 => await Db.SelectAsync<Template>(Db.From<JobPlan>().Join<Template>((x, y) => x.Id == y.ReferenceId).
+                        Where<Template>(x => x.Type == 3)),
+                _ => throw new WorkBookServerException("Please provide a type of 1, 2, or 3."),
+            };
+        }
+
+        public async Task<string> Get(JobFolderPathRequest request)
+        {
+            // Verify the user has access to the job before returning the path.
+            await Get(new JobAccessCheckRequest { Id = request.Id });
+
+            // This returns only the primary folder's UNC path, or null if no row is marked
+            // primary.
+            return await Db.ScalarAsync<string>("SELECT UNC FROM [GetJobFolderUncList](@JobId, 0) WHERE IsPrimary = 1", new { JobId = request.Id });
+        }
+
+        /// <summary>
+        /// Return the main shared folder for the job/task
+        /// </summary>
+        /// <param name="request">
+        /// Type = 1: Task, Type = 2: Job, hence type must both be sent and the id depending on the type</param>
+        /// <returns>The main job folder</returns>
+        public async Task<JobFolder> Get(JobMainFolderRequest request)
+        {
+            // A task id is mapped to its job id first, so the access check always runs against a
+            // job.
+            int jobId = 0;
+
+            if (request.Type == 1) // Task
+            {
+                // The task lookup ignores access rights and runs in process. Access is enforced
+                // afterwards by the job access check.
+                await RunInProcessAsync(async () =>
+                {
+                    var taskJob = await ResolveAsync<WorkBook.Shared.ServiceModel.DTO.Task.Visualization.TaskJobIdVisualization>
+                        (new WorkBook.Shared.ServiceModel.Requests.Task.GetTaskJobIdInternalRequest { Id = request.Id, IgnoreAccessRights = true });
+
+                    if (taskJob == null)
+                    {
+                        var msg = GetMessage(MessageEnum.TaskNotFound);
+                        throw new WorkBookMessageException(msg, MessageEnum.TaskNotFound);
+                    }
+
+                    jobId = taskJob.JobId;
+                });
+            }
+            else
+                jobId = request.Id; // Work order
+
+            await Get(new JobAccessCheckRequest { Id = jobId });
+
+            SqlExpression<JobFolder> query = Db.From<JobFolder>();
+            // Field prefixes avoid ambiguous column names once the job, plan and task tables are
+            // joined.
+            query.PrefixFieldWithTableName = true;
+
+            switch (request.Type)
+            {
+                case 1:
+                    {
+                        // For a task, the folder is reached through job, then plan, then task, and
+                        // filtered on the task id.
+                        query.Join<Job>((jf, j) => jf.JobId == j.Id);
+                        query.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
+                        query.Join<JobPlan, WorkBook.Shared.ServiceModel.DTO.Task.Task>((jp, t) => jp.Id == t.PlanId);
+                        query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(x => x.Id == request.Id);
+                        break;
+                    }
+                case 2:
+                    {
+                        query.Where(x => x.JobId == request.Id);
+                        break;
+                    }
+                default: throw new WorkBookServerException("Unexpected reference type");
+            }
+
+            // The inner join drops folders without a setup row.
+            query.Join<JobFolderSetup>((jf, jfs) => jf.JobFolderId == jfs.Id);
+            // Primary folders sort first, so the single row returned is the primary one when one
+            // exists.
+            query.OrderByDescending(x => x.Primary);
+
+            return await Db.SingleAsync<JobFolder>(query);
+        }
+    }
+}

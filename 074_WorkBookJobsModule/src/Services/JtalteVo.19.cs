@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using ServiceStack.OrmLite.SqlServer;
+using WorkBook.Conversation.ServiceModel;
+using WorkBook.Conversation.ServiceModel.Requests;
+using WorkBook.Jobs.Logic.Logic;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.Media;
+using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage;
+using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Settings;
+using WorkBook.Shared.ServiceModel.StringDataFilters;
+using WorkBook.Shared.ServiceModel.Requests;
+using WorkBook.Shared.ServiceModel.Requests.Conversation;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.InvoiceReceipt;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Jobs.BusinessModel;
+using WorkBook.Jobs.BusinessModel.Dto;
+using WorkBook.Jobs.BusinessModel.Requests;
+using WorkBook.Jobs.DataAccess.DataAccess;
+using WorkBook.Jobs.DataAccess.DataAccess.JobDataAccess;
+using WorkBook.Jobs.DataAccess.DataAccess.JobLogDataAccess;
+using WorkBook.Jobs.Logic.Logic.JobConnectorLogic.Requests;
+using WorkBook.PersonalExpense.Logic.Logic;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
+using WorkBook.Shared.ServiceModel.DTO.Resource;
+using WorkBook.PersonalExpense.Logic.Logic.Requests;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.InvoiceRecord;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetDataToInvoiceRequests;
+using WorkBook.Shared.ServiceModel.Requests.Planning;
+using WorkBook.Shared.ServiceModel.Requests.Resource;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
+using GetResourceUserRequest = WorkBook.Shared.ServiceModel.Requests.Job.GetResourceUserRequest;
+using Job = WorkBook.Shared.ServiceModel.DTO.Job.Job;
+using JobPatchRequest = WorkBook.Shared.ServiceModel.Requests.Job.JobPatchRequest;
+using JobCommentPatchRequest = WorkBook.Shared.ServiceModel.Requests.Job.JobCommentPatchRequest;
+using User = WorkBook.Shared.ServiceModel.DTO.Resource.User;
+using UserPatchRequest = WorkBook.Shared.ServiceModel.Requests.Resource.UserPatchRequest;
+using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Bucket;
+using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetApplicationToRPLAUserWithExistingCustomerProjectRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetHourTypesToJobRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetLogData;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetPersonBillItemRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetProductExpenseBillItemRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetProductTimeBillItemRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetPurchaseInvoiceBillItemRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetUnedittedToBConnectedFlexProjectsRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetUsersWorkRateToJobRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.UnedittedToBConnectedFlexProject;
+using WorkBook.Jobs.BusinessModel.TimeLogStructure;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.ServiceModel.DTO.Sales.Debtor;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FlexGroup;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetAvailableTransportModesRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetInternalExternalRatioChartRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetJobFolderRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetJobsInformation;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetJobTimeSheetValueSettingsRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetJobValuesRequest;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetProductionPersonsInformationRequests;
+using WorkBook.Shared.ServiceModel.Requests.Job.GetWebsiteResolvedAccountingProductList;
+using WorkBook.Shared.ServiceModel.Requests.Job.ProjectPatchRequest;
+using WorkBook.Shared.ServiceModel.Requests.Job.UpdateWorkAssignmentTimeLogRequest;
+using WorkBook.Shared.ServiceModel.Requests.Sales.GetCustomerProjectDebtorReferenceInformation;
+using WorkBook.Shared.ServiceModel.Requests.Sales.DebtorPatchRequest;
+using WorkBook.Shared.ServiceModel.Requests.Settings.GetRetainerProductSelection;
+using WorkBook.Shared.ServiceModel.Requests.Settings.ResourceExpanse;
+using BillItemPurchaseInvoicePatchRequest = WorkBook.Shared.ServiceModel.Requests.Job.BillItemPurchaseInvoicePatchRequest;
+using CustomerProjectPatchRequest = WorkBook.Shared.ServiceModel.Requests.Job.CustomerProjectPatchRequest;
+using JobPlanningEntryPatchRequest = WorkBook.Shared.ServiceModel.Requests.Planning.JobPlanningEntryPatchRequest;
+using JobPlanningPatchRequest = WorkBook.Shared.ServiceModel.Requests.Planning.JobPlanningPatchRequest;
+
+namespace WorkBook.Jobs.Module.Services
+{
+    [Authenticate]
+    public partial class JtalteVo : WorkBookService
+    {
+        /// <summary>
+        /// Applies a partial update to one job. Side effects run in a fixed order around
+        /// po.Execute, and any job logs collected along the way are saved only after the patch has
+        /// run.
+        /// </summary>
+        public async Task<Job> Patch(JobPatchRequest request)
+        {
+            using (var po = new PatchDataObject<Job>((int)request.Id, request.Patch, null, Db, this))
+            {
+                var jobLogs = new List<JobLog>();
+
+                // All change flags are read here, before any step changes po.Current or calls
+                // Refresh. Later steps act on these captured values, not on a re-check after the
+                // patch is applied.
+                var changingCompany = po.Changed(x => x.PriceGroupId) ||
+                                      po.Changed(x => x.CustomerId) ||
+                                      po.Changed(x => x.ResourceGroupId);
+
+                var changingBillable = po.Changed(x => x.Billable);
+
+                var changingDimensions = po.Changed(x => x.CustomerProjectId) ||
+                                         po.Changed(x => x.GroupId) ||
+                                         po.Changed(x => x.MarketId) ||
+                                         po.Changed(x => x.SectorId) ||
+                                         po.Changed(x => x.ServiceLineId);
+
+                var changingPostingConfiguration = po.Changed(x => x.AccountingId) ||
+                                                   po.Changed(x => x.AccountingProductId) ||
+                                                   po.Changed(x => x.ProductId) ||
+                                                   po.Changed(x => x.TransportModeId) ||
+                                                   po.Changed(x => x.OwnerResourceLogisticsCenterId) ||
+                                                   po.Changed(x => x.ServiceLogisticsCenterId) ||
+                                                   po.Changed(x => x.DimensionAccountingNetVisibleId);
+
+                // This is captured up front so the debtor copy further down depends on the state
+                // before the patch.
+                var updateDebtorOnDeliveryJobs = RplaRetainerDeliveryJobChanged && po.Current.ProjectRetainerDeliveryJob == true;
+
+                await PatchJob();
+                await SaveJobLogs();
+
+                return po.Current;
+
+                async Task<bool> PatchJob()
+                {
+                    // Company recalculation runs before the billable and posting checks, because
+                    // those later steps read the job it returns.
+                    if (changingCompany)
+                    {
+                        // The log entry is only buffered here. It is written by SaveJobLogs after
+                        // the patch has been executed.
+                        var (job, jobLog) = await this.JobChangeCompany(po.Current);
+                        po.Current = job;
+                        jobLogs.Add(jobLog);
+                    }
+
+                    if (changingBillable)
+                    {
+                        po.Current = await this.JobChangeBillable(po.Current);
+                    }
+
+                    if (changingDimensions)
+                    {
+                        // The customer link is refreshed from the CustomerProject row matching the
+                        // job's ProjectId. Both ids sent below come from that single scalar.
+                        var customerProject = Db.From<CustomerProject>()
+                            .Where(x => x.Id == po.Current.ProjectId)
+                            .Select(x => x.ResourceId);
+                        var newCustId = await Db.ScalarAsync<int>(customerProject);
+                        // The connection is handed back for reuse before the in-process Post,
+                        // which performs its own database work.
+                        ReuseConnection();
+
+                        await RunInProcessAsync(async () =>
+                        {
+                            await Post(new CustomerResourceRequest { CustomerId = (newCustId >> 24), ResourceId = newCustId });
+                        });
+
+                        // Refresh reloads the patch state, so changes made by the
+                        // customer-resource request are seen by later steps.
+                        await po.Refresh();
+                    }
+
+                    var postingsExist = false;
+
+                    // The posting lookup runs only when the company, the billable flag or the
+                    // posting fields change. Otherwise postingsExist stays false.
+                    if (changingPostingConfiguration | changingCompany | changingBillable)
+                    {
+                        // The Serializable hint holds range locks on this job's postings until the
+                        // transaction ends, so no posting can be inserted between this check and
+                        // Execute.
+                        var postings = Db.WBFrom<FinancePosting>(SqlServerTableHint.Serializable).Where(x => x.JobId == po.Current.Id);
+                        postingsExist = await ServiceStackHacks.ExistsAsync(Db, postings);
+                        if (postingsExist)
+                        {
+                            // Once any posting exists, the posting configuration fields are reset.
+                            // The rest of the patch is still applied.
+                            po.ResetFields(JobFields.PostingConfigurationFields);
+                        }
+                    }
+
+                    List<GetJobFolderUncListResultDTO> previousFolders = null;
+
+                    // The folder list must be read before Execute, while the job still points at
+                    // its old project. After Execute it would resolve to the new project's
+                    // folders.
+                    if (po.Changed(x => x.ProjectId))
+                    {
+                        previousFolders = await RunInProcessAsync(GetJobFolders);
+                    }
+                    // From here on the job row holds the new values, including ProjectId and
+                    // DebtorId.
+                    await po.Execute();
+
+                    // The debtor is copied to every retainer delivery job on the same project.
+                    // Each copy goes through Patch again, so it gets the same side effects as a
+                    // direct edit.
+                    if (updateDebtorOnDeliveryJobs)
+                    {
+                        var retainerDeliverJobs = await Db.SelectAsync<Job>(j => j.ProjectId == po.Current.ProjectId && j.ProjectRetainerDeliveryJob == true);
+                        foreach (var retainerDeliverJob in retainerDeliverJobs)
+                        {
+                            retainerDeliverJob.DebtorId = po.Current.DebtorId;
+                            await Patch(new Shared.ServiceModel.Requests.Job.JobPatchRequest {Patch = CreatePatchDictionary(retainerDeliverJob)});
+                        }
+                    }
+
+                    // Folders are moved only when the project changed. The new folder list is read
+                    // after Execute, so it reflects the new project.
+                    if (previousFolders != null)
+                    {
+                        var newFolders = await RunInProcessAsync(GetJobFolders);
+                        await MoveJobFolders(previousFolders, newFolders);
+                        // typeId 1 is the value clients on the DocumentsUpdated channel receive
+                        // for this job.
+                        this.SendToChannel("DocumentsUpdated", new {typeId = 1, id = po.Current.Id, message = "Update"});
+                    }
+
+                    // Schedule history is recorded on every patch, whether or not any tracked
+                    // field changed.
+                    await RunInProcessAsync(() => this.UpdateJobScheduleLog());
+
+                    // The result is true unless postings were found and the posting fields were
+                    // reset.
+                    return !postingsExist;
+                }
+
+                // Each buffered log is written with its own Put, in the order it was added. An
+                // empty list writes nothing.
+                async Task SaveJobLogs()
+                {
+                    foreach (var jobLog in jobLogs)
+                    {
+                        await Put(jobLog);
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,680 @@
+using System.Collections;
+using System.Data;
+using System.Linq.Expressions;
+using Extensions.WorkBook.Shared.DataAccess.Extensions;
+using Microsoft.Data.SqlClient;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using ServiceStack.OrmLite.Dapper;
+using WorkBook.BusinessModel.Workflow.Services;
+using WorkBook.Jobs.Logic;
+using WorkBook.Jobs.Module.Services.Cache.Jobs;
+using WorkBook.Jobs.Module.Services.DataAccess;
+using WorkBook.Jobs.Module.Services.JobChecklist;
+using WorkBook.Jobs.Module.Services.JobReport;
+using WorkBook.Jobs.Module.Services.Processors.UserAssignedToJob;
+using WorkBook.Module.Services.Services.JobPublishScheduleRefresh;
+using WorkBook.PersonalExpense.Logic;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.ConfigurationExtensions;
+using WorkBook.RestEngine.DataAccess;
+using WorkBook.RestEngine.ServiceMessageBusExtensions;
+using WorkBook.Settings.Logic.Services;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Requests.AppMedia;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.DataAccess.Misc;
+using WorkBook.Shared.Constants.FilterExpressions;
+using WorkBook.Shared.Constants.Media;
+using WorkBook.Shared.Downstream.Job;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Validation;
+using WorkBook.Shared.DataAccess.OrmLiteExtensions;
+using WorkBook.Shared.DataAccess.Utility;
+using WorkBook.Shared.Media;
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DAO;
+using WorkBook.Shared.ServiceModel.DAO.JobChecklist;
+using WorkBook.Shared.ServiceModel.DAO.JobVersion;
+using WorkBook.Shared.ServiceModel.DTO;
+using WorkBook.Shared.ServiceModel.DTO.Common;
+using WorkBook.Shared.ServiceModel.DTO.Context;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.ElectronicSignature;
+using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
+using WorkBook.Shared.ServiceModel.DTO.Core.SelectableColumns;
+using WorkBook.Shared.ServiceModel.DTO.Core.Lookups;
+using WorkBook.Shared.ServiceModel.DTO.Core.QRContent;
+using WorkBook.Shared.ServiceModel.DTO.Documents;
+using WorkBook.Shared.ServiceModel.DTO.Invoice;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Messages;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Resources.Expenses;
+using WorkBook.Shared.ServiceModel.DTO.Resources.Timesheets;
+using WorkBook.Shared.ServiceModel.DTO.RouteIndex;
+using WorkBook.Shared.ServiceModel.DTO.Settings;
+using WorkBook.Shared.ServiceModel.DTO.Share;
+using WorkBook.Shared.ServiceModel.DTO.Time;
+using WorkBook.Shared.ServiceModel.DTO.Workflow;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Invoice;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.Alert;
+using WorkBook.Shared.ServiceModel.Requests.Job.Feed;
+using WorkBook.Shared.ServiceModel.Requests.General;
+using WorkBook.Shared.ServiceModel.Requests.Share;
+using WorkBook.Shared.ServiceModel.Requests.Share.Job;
+using WorkBook.Shared.ServiceModel.Requests.Time;
+using WorkBook.Shared.ServiceModel.SMS;
+using WorkBook.Shared.Shared;
+using ServiceStack.UiModel.Crud;
+using WorkBook.Shared.Media.Parameters;
+
+namespace WorkBook.Jobs.Module.Services
+{
+    public partial class JtalteVo : WorkBookService
+
+    {
+        private async Task<List<CustomCode>> getCustomCode(int referenceType, int referenceId, int jobId)
+        {
+            var Query = @"SELECT cc.Id, cc.TypeId, cc.Version AS CustomCodeVersion, cc.CreatedDate, CASE WHEN mi.Id IS NOT NULL THEN CAST(1 AS BIT) ELSE CAST(0 AS BIT) END AS HasMedia
+                                FROM JobCustomCode jcc
+                                INNER JOIN CustomCode cc ON jcc.CustomCodeId = cc.Id
+                                LEFT JOIN MediaInstances mi ON (mi.ReferenceTable = 'CustomCode' AND mi.ReferenceId = cc.Id)
+                                WHERE  cc.CustomCodeType = @referenceType
+                                      AND jcc.EndDate IS NULL AND jcc.IsHistorical = 'n'
+                                      AND jcc.JobId = @jobId
+                                      AND jcc.ReferenceId = @referenceId ";
+
+
+            return await Db.ColumnMapperSelectAsync<CustomCode>(Query, new
+            {
+                referenceType = referenceType,
+                jobId = jobId,
+                referenceId = referenceId
+            });
+        }
+
+        private string getNumberText(int number, string text)
+        {
+            return number + " - " + text;
+        }
+
+        private async Task<bool> deliveryAvailable(int projectId)
+        {
+            // Deliveries need three things in turn: the system setting, an existing project, and a
+            // retainer master job on that project. The database is queried only while the earlier
+            // checks pass.
+            bool deliveryNoteAvailable = GetSystemVariable<bool>(SystemVariableEnum.EnableDeliveriesOnCustomerProject);
+
+            if (deliveryNoteAvailable)
+                deliveryNoteAvailable = await Db.ExistsAsync<CustomerProject>(cp => cp.Id == projectId);
+
+            if (deliveryNoteAvailable)
+                deliveryNoteAvailable = await Db.ExistsAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job>(j => j.ProjectId == projectId && j.ProjectRetainerMasterJob);
+
+            return deliveryNoteAvailable;
+        }
+
+        /// <summary>
+        /// Method returns a job folder name based on the masking configured in system variables.
+        /// </summary>
+        /// <param name="jobId">The id of the job we need to get the job folder name for</param>
+        /// <param name="name">An optional new name of the job. If the job is not created yet we don't have an entry in the database</param>
+        private async Task<string> GetCleanedJobFolderName(int jobId, string name)
+        {
+            var mask = GetSystemVariable<string>(SystemVariableEnum.JobFolderMask);
+
+            if (!string.IsNullOrWhiteSpace(mask))
+            {
+                // Inner joins mean a job without a project, client resource or department gives no
+                // row, and the mask then fills from default values.
+                var masterRow = OrmLiteReadExpressionsApi.From<WorkBook.Shared.ServiceModel.DTO.Job.Job>(Db)
+                    .Join<CustomerProject>((j, cp) => j.ProjectId == cp.Id)
+                    .Join<CustomerProject, Resource>((cp, res) => cp.ResourceId == res.Id)
+                    .Join<Department>((j, dep) => j.CompanyDepartmentId == dep.Id)
+                    .Where(j => j.Id == jobId)
+                    .Select<WorkBook.Shared.ServiceModel.DTO.Job.Job, CustomerProject, Resource, Department>((j, cp, r, dep) => new
+                    {
+                        JobId = j.Id,
+                        JobName = name ?? j.JobName,
+                        ProjectName = cp.ProjectName,
+                        ClientName = r.Name,
+                        DepartmentName = dep.Name,
+                        EndDate = j.EndDate
+                    });
+
+                // SingleAsync gives a default tuple when the job is not in the database (for
+                // example a job not yet created). JobId is then 0, the strings are null and
+                // EndDate is DateTime.MinValue, so the year becomes "0001".
+                var jobDetails = await Db.SingleAsync<(int JobId, string JobName, string ProjectName, string ClientName, string DepartmentName, DateTime EndDate)>(masterRow);
+
+                var year = jobDetails.EndDate.Year.ToString();
+
+                // Tokens are replaced in this order. "<YYYY>" must come before "<YY>", or a mask
+                // holding "<YYYY>" would have its "<YY>" part replaced first and leave "YY>"
+                // behind.
+                name = mask.Replace("<JobId>", jobDetails.JobId.ToString())
+                    .Replace("<JobName>", string.IsNullOrWhiteSpace(name) ? jobDetails.JobName : name)
+                    .Replace("<ProjectName>", jobDetails.ProjectName)
+                    .Replace("<CustomerName>", jobDetails.ClientName)
+                    .Replace("<DepartmentName>", jobDetails.DepartmentName)
+                    .Replace("<YYYY>", year)
+                    .Replace("<YY>", year.Substring(year.Length - 2))
+                    .Replace("<MM>", jobDetails.EndDate.Month.ToString().PadLeft(2, '0'))
+                    .Replace("<DD>", jobDetails.EndDate.Day.ToString().PadLeft(2, '0'))
+                    ;
+            }
+
+            // remove all control characters
+            name = new string(name.Where(c => !char.IsControl(c)).ToArray()).Trim(' ');
+
+            var separator = GetSystemVariable<string>(SystemVariableEnum.FilenameReplaceChar) ?? "_";
+
+            int filenameLength = GetSystemVariable<int?>(SystemVariableEnum.FilenameLength) ??
+                                 128;
+            // Shortens the budget by the digit count of jobId. Example: a limit of 128 and jobId
+            // 12345 give Ceiling(Log10(12345)) = 5, so 123. When jobId is 1, Log10 is 0 and
+            // nothing is taken off. When jobId is 0 or negative, Log10 is negative infinity or
+            // NaN, so the cast does not give a sensible subtraction.
+            filenameLength -= (int)Math.Ceiling(Math.Log10(jobId));
+
+            // The database function cleans the characters, so the result depends on
+            // dbo.FilenameCharCleanup. It runs before the separator is prepended, so the separator
+            // is never cleaned.
+            name = await Db.ScalarAsync<string>("SELECT dbo.FilenameCharCleanup(@Name)", new { Name = name });
+            // The spacer defaults to on, so unless the setting is 0 every folder name starts with
+            // the separator, including an empty one.
+            var addSpacer = GetSystemVariable<int?>(SystemVariableEnum.AddSpacerToEmptyJobFolderNames) ?? 1;
+            if (addSpacer != 0)
+            {
+                name = separator + name;
+            }
+
+            // trim name and use a default if empty
+            name = name.Substring(0, Math.Min(filenameLength, name.Length));
+            if (string.IsNullOrWhiteSpace(name))
+            {
+                name = "_Jobfolder";
+            }
+
+            // This only triggers when filenameLength (setting minus digits) is above 200, because
+            // the cut above keeps the name within filenameLength.
+            if (name?.Length > 200)
+                throw MessageException(MessageEnum.MaximumFilenameLengthExceededTryShorteningFilenamePrefixOrSuffix);
+
+            return name;
+        }
+
+        private async Task<int> createJobDetail(int userId, int jobId, int jobTypeId)
+        {
+            // The procedure returns the new detail id through the DetailId output parameter. A
+            // null value makes Convert.ToInt32 return 0.
+            using (var sp = Db.SqlProc("JobDetailCreateNew", new { userId, jobId, jobTypeId }))
+            {
+                var detailIdParm = sp.AddParam("DetailId", null, ParameterDirection.Output, dbType: DbType.Int32);
+
+                await sp.ExecuteNonQueryAsync();
+
+                return Convert.ToInt32(detailIdParm.Value);
+            }
+        }
+
+        private async Task<int?> GetNewJobNumber(int userId, int companyId, int clientId, int? jobId = null)
+        {
+            using (var sp = Db.SqlProc("JobManCreateNewGetNum", new { userId, companyId, clientId }))
+            {
+                // JobId goes in as the caller's requested number, or DBNull when null, and comes
+                // back as the number the procedure assigns, so one parameter serves both roles.
+                var jobNumberParm = CreateSqlParameter("JobId", SqlDbType.Int, (object)jobId ?? DBNull.Value,
+                    direction: ParameterDirection.InputOutput);
+
+                sp.Parameters.Add(jobNumberParm);
+
+                await sp.ExecuteNonQueryAsync();
+
+                return jobNumberParm.ParseDbParameter<int?>();
+            }
+        }
+
+        /// <summary>
+        /// Reads the allowed job number range through output parameters. companyId and clientId
+        /// fall back to 0 when null. userId is accepted but not sent to the procedure.
+        /// </summary>
+        private async Task<JobNumberValidRange> GetJobNumberRange(int? companyId, int? clientId = null, int? userId = null)
+        {
+            var outValidationMessage = CreateSqlParameter("validationMessage", SqlDbType.NVarChar, (object)DBNull.Value,
+                size: -1);
+
+            var outValidationMinValue = CreateSqlParameter("validationMinValue", SqlDbType.Int, (object)DBNull.Value);
+
+            var outValidationMaxValue = CreateSqlParameter("validationMaxValue", SqlDbType.Int, (object)DBNull.Value);
+
+            var jobNumberSettingId = GetSystemVariable<int>(SystemVariableEnum.JobNumberSetting);
+
+            // validating the number
+            using (var sp = Db.SqlProc("JobNumberValidation",
+                       new
+                       {
+                           companyId = companyId ?? 0,
+                           clientId = clientId ?? 0,
+                           jobNumberSettingId = jobNumberSettingId
+                       }))
+            {
+                sp.Parameters.Add(outValidationMessage);
+                sp.Parameters.Add(outValidationMinValue);
+                sp.Parameters.Add(outValidationMaxValue);
+
+                await sp.ExecuteNonQueryAsync();
+            }
+
+            return new JobNumberValidRange
+            {
+                ValidationMessage = outValidationMessage.ParseDbParameter<string>(),
+                MinValue = outValidationMinValue.ParseDbParameter<int?>(),
+                MaxValue = outValidationMaxValue.ParseDbParameter<int?>(),
+                HasDefinedValue = jobNumberSettingId == 1
+            };
+        }
+
+        private async Task<bool> ValidateJobNumber(int jobId, int companyId, int clientId, int? userId = null)
+        {
+            var outValidationMessage = CreateSqlParameter("validationMessage", SqlDbType.NVarChar, (object)DBNull.Value,
+                size: -1);
+
+            var outValidation = CreateSqlParameter("isValidationValid", SqlDbType.TinyInt, (object)DBNull.Value);
+
+            // validating the number
+            using (var sp = Db.SqlProc("JobNumberValidateNumber",
+                       new
+                       {
+                           companyId = companyId,
+                           jobId = jobId,
+                           clientId = clientId,
+                           userId = userId,
+                           setValidationToValid =
+                               GetSystemVariable<int>(SystemVariableEnum.SetJobNumberValidationTrue)
+                       }))
+            {
+                sp.Parameters.Add(outValidationMessage);
+                sp.Parameters.Add(outValidation);
+
+                await sp.ExecuteNonQueryAsync();
+            }
+
+            // Any result other than 1 is treated as invalid, including a null output parsed to
+            // byte, and the procedure's message is passed on to the user.
+            if (outValidation.ParseDbParameter<byte>() != 1)
+                throw MessageException(MessageEnum.NumberIsNotWithinTheAllowedRange,
+                    outValidationMessage.ParseDbParameter<string>());
+
+            return true;
+        }
+
+        private async Task<JobContactVisualization> CreateJobContact(JobCreateContactRequest request)
+        {
+            if (request.Contact == null) return null;
+
+            // get segment number to use in the job number
+            var segmentNum = (await Db.ScalarAsync<int?>(
+                    "SELECT ar.val FROM AttrResourceIntersectionAlgorithm ar WHERE ar.ObjectId = @Id AND ar.FromId = 1051 AND ar.AttributeId = 1330",
+                    new { request.Contact.Id })) ??
+                             GetSystemVariable<int>(SystemVariableEnum
+                                 .OverridePortalPresetForAgencyPortal);
+
+            var findPresetResult = PortalUserConfigurationRepository.FindBestPortalJobPreset(
+                await PortalUserConfigurationRepository.GetPortalUserConfigurationsForSegment(segmentNum),
+                request.Contact.Id);
+
+            if (findPresetResult == null)
+                throw new NullValueException("Couldn't find a preset to use for the contact.");
+
+            // build the job request
+            var job = new JobCreateRequest
+            {
+                Description = request.Description,
+                AllocationDate = request.AllocationDate,
+                AssignedToId = findPresetResult.AssignedPortalUserId,
+                Budget = request.Budget,
+                ClientId = findPresetResult.Client?.Id,
+                ClientOrderNumber = request.ClientOrderNumber,
+                CompanyDepartmentId = findPresetResult.Department?.Id,
+                ContactResourceId = request.Contact.Id,
+                DueDate = request.DueDate,
+                EndDate = request.EndDate,
+                InvoiceAddressId = request.InvoiceAddressId,
+                InvoicePreference =
+                    (int)Enum.Parse(typeof(InvoicePreferenceEnum), request.InvoicePreferenceName, true),
+                JobName = request.JobName,
+                JobNotes = request.JobNotes,
+                JobNoteVersion = request.JobNotesVersion,
+                JobNumber = findPresetResult.JobNumber,
+                JobPresetId = findPresetResult.JobPreset.Id,
+                LeadSource = request.LeadSource,
+                LeadSourceDetails = request.LeadSourceDetails,
+                ProjectCode = request.ProjectCode,
+                ProjectId = findPresetResult.CustomerProject?.Id,
+                ProjectTemplateId = request.ProjectTemplateId,
+                Purpose = request.Purpose,
+                RouteIndexId = request.RouteIndexId,
+                ScheduledDeliveryDate = request.ScheduledDeliveryDate,
+                ResourceId = findPresetResult.Resource?.Id,
+                ReferenceValue = request.ReferenceValue,
+                MediaInstanceSetId = request.MediaInstanceSetId,
+                CustomFields = request.CustomFields
+            };
+
+            // create the job on behalf of the contact
+            return await CreateJob(job);
+        }
+        [RequiredRole("2")]
+        public async Task<JobCreateEmployeeResult> Put(JobCreateRequest request) => await CreateJobEmployee(request);
+
+        public async Task<JobContactVisualization> Put(JobCreateContactRequest request)
+        {
+            if (!UserSession.PortalUser)
+            {
+                throw new Exception("Invalid user type");
+            }
+            var jobData = await CreateJobContact(request);
+
+            // CreateJobContact returns null when request.Contact is null, so jobData.Id throws for
+            // such a request.
+            var job = await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job>(jobData.Id);
+            SendToChannel(new JobUpdatedNotification(jobData.Id, job.StatusId));
+            return jobData;
+        }
+
+        public async Task<JobTeam> Put(JobTeamAddRequest request)
+        {
+            // The single add goes through the batch path, so it gets the same duplicate and access
+            // checks. It returns null when the member was filtered out or already existed.
+            return (await Put(new JobTeamAddRequest[] {request})).FirstOrDefault();
+        }
+
+        public async Task<List<JobTeam>> Put(JobTeamAddRequest[] requests)
+        {
+            return await batchAddUserToJobTeamInternal(requests);
+        }
+
+        public async Task<List<JobTeam>> Put(JobTeamAddInternalRequest request)
+        {
+            if (!Request.IsInProcessRequest())
+                throw new WorkBookServerException("This request can only be called internally.");
+
+            return await batchAddUserToJobTeamInternal(request.Requests,
+                                                       request.IgnoreUserAccess ?? false,
+                                                       request.FilterInvalid ?? false,
+                                                       guardForDeadlocks: request.GuardForDeadlocks ?? false);
+        }
+
+        public async Task<Task> Put(JobPlanCopyJobTeamAddRequest[] requests)
+        {
+            if (requests == null || requests.Length == 0)
+            {
+                throw new WorkBookServerException("Requests are null or empty.");
+            }
+
+
+            // Jobs without a folder path get team members added directly. Jobs with a folder path
+            // are handled through share links below. The permission check is awaited synchronously
+            // inside Select, once for each request.
+            var newRequests = requests.Where(r => r.CopyFromJobTeam.Job.JobFolderPath == null).Select(r =>
+                new JobTeamAddRequest
+                {
+                    ResourceId = r.ResourceId,
+                    JobAccess = r.JobAccess,
+                    JobId = r.CopyFromJobTeam.JobId,
+                    PortalAccessType = UserHasPermission(r.ResourceId,
+                            PermissionType.CreatePlanItemPortalResource,
+                            allowPortalDashboard: true,
+                            jobId: r.CopyFromJobTeam.Job.Id).GetAwaiter()
+                        .GetResult()
+                        ? r.PortalAccessType
+                        : (int)ResourcePortalAccess.BookingOnly,
+                    GuardForDeadlocks = true
+                }).ToArray();
+            await batchAddUserToJobTeamInternal(newRequests, ignoreUserAccess: true, filterInvalid: false);
+
+            var shareRequests = requests.Where(r => r.CopyFromJobTeam.Job.JobFolderPath != null)
+                .SelectMany(r => r.CopyFromJobTeam.Job.JobTeams.Select(jt =>
+                    new ShareLinkCreateBatchJobRequest
+                    {
+                        ExpiryDate = DateTime.Now.AddDays(r.CopyFromJobTeam.Job.ShareLinkDaysValid ?? 30),
+                        Initials = r.CopyFromJobTeam.Job.ShareOnBehalfInitials?.FirstOrDefault(e =>
+                            e.ResourceId == jt.ResourceId && e.Initials != null)?.Initials,
+                        Items = new[]
+                        {
+                            new ShareLinkJobCreateRequest {JobId = r.CopyFromJobTeam.Job.Id}
+                        },
+                        Recipients = new[]
+                        {
+                            new ShareLinkBasicCreateRequest {ResourceId = r.ResourceId}
+                        },
+                    }
+                )).GroupBy(r => r.ExpiryDate + r.Initials).Select(r => new ShareLinkCreateBatchRequest
+                {
+                    ExpiryDate = r.First().ExpiryDate,
+                    Items = r.SelectMany(b => b.Items).DistinctBy(b => b.GetSingleReference()).ToList(),
+                    Organizations = r.SelectMany(b => b.Organizations ?? new ShareLinkOrganizationItem[0])
+                        .DistinctBy(b => b.GetSingleReference()).ToList(),
+                    Revisions = r.SelectMany(b => b.Revisions ?? new ShareLinkRevisionCreateRequest[0])
+                        .DistinctBy(b => b.GetSingleReference()).ToList(),
+                    Initials = r.First().Initials,
+                    IsFileSharing = true,
+                    Recipients = r.SelectMany(b => b.Recipients ?? new ShareLinkRecipient[0])
+                        .DistinctBy(b => b.GetSingleReference()).ToList()
+                }).ToArray();
+
+            // The folder share updates and the batched share links all start before anything is
+            // awaited, so they run at the same time.
+            await requests.Where(r => r.CopyFromJobTeam.Job.JobFolderPath != null).Select(r =>
+                    Put(new ShareLinkUpdateJobFolderRequest
+                    {
+                        ExpiryDate = DateTime.Now.AddDays(r.CopyFromJobTeam.Job.ShareLinkDaysValid ?? 30),
+                        Initials = r.CopyFromJobTeam.Job.ShareOnBehalfInitials?.FirstOrDefault(e =>
+                            e.ResourceId == r.ResourceId && e.Initials != null)?.Initials,
+                        JobIds = new[] { r.CopyFromJobTeam.JobId },
+                        ResourceIds = new[] { r.ResourceId },
+                        Access = r.JobAccess == 1 ? ShareLink.AccessTypeEditView : ShareLink.AccessTypeView,
+                        JobFolderPath = r.CopyFromJobTeam.Job.JobFolderPath
+                    })
+                ).Concat(shareRequests.Select(r => Put(r)))
+                .WaitAsync();
+
+            return Task.CompletedTask;
+        }
+
+        public async Task Put(JobTeamAddChunkParallelRequest request)
+        {
+            try
+            {
+                await PutInternal(request);
+            }
+            catch (SqlException ex) when(ex.Number == 2627)
+            {
+                //Retry the insert after removing entries that already has been inserted.
+                if (!request.RetryOnDuplicateKeyInsert)
+                    throw;
+                request.RetryOnDuplicateKeyInsert = false;
+                await Put(request);
+            }
+        }
+
+        private async Task PutInternal(JobTeamAddChunkParallelRequest request)
+        {
+            ValidateRequest(request);
+            var (employees, contacts) = await GetJobTeamsToAdd(request);
+
+            // The check is on employees, which holds every row to insert and not only employees.
+            // Contacts are a subset of it. Inserting the rows and updating the contacts share one
+            // transaction, so a duplicate-key failure rolls both back.
+            if (employees.Count > 0)
+            {
+                await CreateTransactionAsync(async () =>
+                {
+                    await BulkInsertJobTeams(employees);
+                    await UpdateContacts(contacts);
+                });
+            }
+
+            // Progress is reported with the full request count, even when rows were skipped as
+            // duplicates or filtered out.
+            SendToUser(UserSession.UserId, "JobTeamAddProgressNotification", request.Requests.Length);
+        }
+
+        private async Task<(List<JobTeam>, List<JobTeam>)> GetJobTeamsToAdd(JobTeamAddChunkParallelRequest request)
+        {
+            var newRequests = RemoveDuplicates(request.Requests);
+            var remainingRequests = await RemoveExistingEntries(newRequests);
+            var insertObjects = remainingRequests.Select(x => new JobTeam
+            {
+                ResourceId = x.ResourceId,
+                JobId = x.JobId,
+                JobAccess = x.JobAccess,
+                PortalAccessType = x.PortalAccessType
+            }).ToList();
+
+            // This returns early so that the job and access queries never run on an empty set.
+            if (insertObjects.Count == 0)
+                return (new List<JobTeam>(), new List<JobTeam>());
+
+            // The steps run in this order: job existence, job access, resource state, client
+            // access, cross-company access. Each access step either throws or, when filterInvalid
+            // is set, drops the rows that fail it.
+            await CheckIfJobsExist(insertObjects);
+            insertObjects =
+                await CheckAccessToJobs(request.IgnoreUserAccess, request.GuardForDeadlocks, request.FilterInvalid, insertObjects);
+
+            insertObjects =
+                await CheckIfResourcesExistAndAreActive(request.IgnoreUserAccess, request.FilterInvalid, insertObjects);
+
+            var resourcesMap = await CreateResourceMap(request.IgnoreUserAccess, insertObjects);
+
+            insertObjects =
+                await CheckEmployeesAccessToClients(request.FilterInvalid, insertObjects, resourcesMap);
+
+            insertObjects =
+                await CheckCrossCompanyAccess(request.FilterInvalid, insertObjects, resourcesMap);
+            // Every remaining resource must be in resourcesMap, or the indexer throws.
+            var contacts = insertObjects.Where(x => resourcesMap[x.ResourceId].type == ResourceType.Contact).ToList();
+
+            return (insertObjects, contacts);
+        }
+
+        private async Task BulkInsertJobTeams(List<JobTeam> insertObjects)
+        {
+            await Db.BulkInsertAsync(insertObjects);
+        }
+
+        private static void ValidateRequest(JobTeamAddChunkParallelRequest request)
+        {
+            if (request?.Requests == null || request.Requests.Length == 0)
+            {
+                throw new WorkBookServerException("Requests are null or empty.");
+            }
+        }
+
+        private async Task<IEnumerable<JobTeamAddRequest>> RemoveExistingEntries(JobTeamAddRequest[] requests)
+        {
+            var ids = requests.Select(r => new { r.JobId, r.ResourceId });
+            var url = RequestHelper.Create(_currentUrl);
+            var batchGetRequest = ids.Select(i => new JobTeamGetRequest {JobId = i.JobId, ResourceId = i.ResourceId});
+
+            var existingEntries =
+                await ServiceClient.SendAllAsync(batchGetRequest, req =>
+                    HttpRequestExtensions.AddHeaders(req, url.CreateRequestHeaders()));
+
+            //Array is not null but length is 1 and first element is null
+            if (existingEntries == null || existingEntries.Length > 0 && existingEntries[0] == null)
+                return requests;
+
+            existingEntries = existingEntries.Where(r => r != null).ToArray();
+
+            // Only pairs whose resource and job both match are removed, so the same resource can
+            // still be added to other jobs.
+            return requests.Where(r =>
+                existingEntries.Any(er => er.ResourceId == r.ResourceId && r.JobId == er.JobId) != true);
+        }
+
+        private async Task<List<JobTeam>> CheckAccessToJobs(bool ignoreUserAccess, bool guardForDeadlocks, bool filterInvalid, List<JobTeam> insertObjects)
+        {
+            if (ignoreUserAccess)
+                return insertObjects;
+
+            var teamJobIds = new HashSet<int>(insertObjects.Select(x => x.JobId));
+            var expr = (await PrepareJobQuery(false, guardForDeadlocks, teamJobIds))
+                .Select(x => x.Id);
+            var jobAccessIds = (await Db.WBSelectAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job, int>(expr)).ToWBHashSet();
+
+            // This compares counts of distinct job ids. Any job that is missing, deleted or not
+            // accessible makes the counts differ.
+            if (jobAccessIds.Count != teamJobIds.Count)
+            {
+                if (!filterInvalid)
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.NotAllowedToManageTeamForJob),
+                        MessageEnum.NotAllowedToManageTeamForJob);
+
+                insertObjects = insertObjects.Where(x => jobAccessIds.Contains(x.JobId)).ToList();
+            }
+
+            return insertObjects;
+        }
+
+        private async Task<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Job.Job>> PrepareJobQuery(bool ignoreUserAccess, bool guardForDeadlocks, IEnumerable<int> jobIds)
+        {
+            var query = OrmLiteReadExpressionsApi
+                .From<WorkBook.Shared.ServiceModel.DTO.Job.Job>(Db);
+            var userRoleAccess = new int?[0];
+
+            if (!ignoreUserAccess)
+            {
+                // guardForDeadlocks swaps which alias the user's own team join gets. The access
+                // conditions below test team1Alias, so the flag also changes which access branches
+                // apply.
+                string team1Alias = guardForDeadlocks ? "j2_" : "j1_";
+                string team2Alias = guardForDeadlocks ? "j1_" : "j2_";
+
+                query.Join<Department>((j, d) => j.CompanyDepartmentId == d.Id, JoinType.LEFT)
+                    .Join<WorkBook.Shared.ServiceModel.DTO.Job.Job, JobReference>((j, jr) => j.ProjectId == jr.JobId && jr.ReferenceTypeId == 53,
+                        JoinType.LEFT)
+                    .Join<WorkBook.Shared.ServiceModel.DTO.Job.Job, JobTeam>((j, jte) => jte.JobId == j.Id && jte.ResourceId == UserSession.ResourceId,
+                        JoinType.LEFT, team1Alias)
+                    .Join<WorkBook.Shared.ServiceModel.DTO.Job.Job, JobReference, JobTeam>((j, jr, jte) => jte.JobId == jr.ReferenceId,
+                        JoinType.LEFT, team2Alias);
+
+                // Status 24 marks deleted jobs, which never count as accessible. userRoleAccess is
+                // always empty here, so the department administrator branch that uses it never
+                // matches.
+                query.Where<JobReference>((j, jr) =>
+                    j.StatusId != 24 && // ignore deleted jobs
+                    jobIds.Contains(j.Id) &&
+                    (
+                        "b" == UserSession.LevelCode // company level share (superadmin)
+                        || !(team1Alias == "j2_" || "jr" == UserSession.LevelCode) && j.CompanyId == UserSession.CompanyId && "d1" != UserSession.LevelCode // favorite | company level
+                        || (team1Alias == "j2_" && j.SubCompanyId == UserSession.SubcompanyId && ("c" == UserSession.LevelCode || UserSession.DepartmentIds.Any() && "d" == UserSession.LevelCode)) // department level
+                        || team1Alias == "j2_" && "g" == UserSession.LevelCode // fl company level
+                        || "e" == UserSession.LevelCode // Resource level
+                        || "jr" == UserSession.LevelCode &&
+                        (team1Alias == "j2_" && j.JobTypeId == 4 || jr.ReferenceId != null) // Only retainer jobs with access to project | Only jobs where the resource is an employee
+                        || UserSession.UserSystemRoleIds.Contains((int)SystemRole.ClientSystemUser) &&
+                        j.ClientVisibilityId == (int)ClientVisibility.GrantAllClientSystemUsersAccess
+                        || userRoleAccess.Contains(j.CompanyDepartmentId) &&
+                        UserSession.UserSystemRoleIds.Contains((int)SystemRole.DepartmentAdministrator)
+                    ) &&
+                    (
+                        team1Alias != "j2_" &&
+                        UserSession.UserSystemRoleIds.Contains((int)SystemRole.DepartmentAdministrator)
+                        || j.JobStatusId == (int)JobStatusEnum.InProgress ||
+                        team1Alias != null && team1Alias != "j1_"
+                    )
+                );
+
+            }
+
+            return query;
+        }
+    }
+}

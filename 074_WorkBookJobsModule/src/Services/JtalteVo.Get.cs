@@ -1,0 +1,471 @@
+using System.Data;
+using Microsoft.Extensions.Logging;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.Jobs.DataAccess;
+using WorkBook.Jobs.DataAccess.InterCompanySettlement;
+using WorkBook.Jobs.Logic;
+using WorkBook.Jobs.Logic.InterCompanySettlements;
+using WorkBook.Jobs.Logic.Invoices;
+using WorkBook.Jobs.Module.Caching;
+using WorkBook.Jobs.Module.DirtyJobs;
+using WorkBook.Jobs.Module.Invoices;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Auth;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Utility.Scaffolding;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Providers;
+using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
+using DirtyJobsHandlers = WorkBook.Jobs.DataAccess.DirtyJobsContext.Handlers;
+using DirtyJobsModel = WorkBook.Jobs.BusinessModel.DirtyJobsContext;
+
+namespace WorkBook.Jobs.Module.Services;
+
+#pragma warning disable CS1591 // Missing XML comment for publicly visible type or member
+
+[Authenticate]
+public partial class JtalteVo : WorkBookService
+{
+    private readonly DirtyJobsLogic _dirtyJobsLogic;
+    private readonly IJobFolderConverter _jobFolderConverter;
+    private readonly IJtaltevoLogic _jtalteVoLogic;
+    private readonly IInterCompanySettlementLogic _interCompanySettlementLogic;
+    private readonly IDateTimeProvider _dateTimeProvider;
+    private readonly IInvoiceLogic _invoiceLogic;
+    private readonly ILogger _logger;
+
+    public JtalteVo(IDateTimeProvider dateTimeProvider)
+    {
+        IJobInvoiceDbContext jobInvoiceDbContext = new JobInvoiceDbContext(_dbConnector);
+        IJtalteVoDbContext jtalteVoDbContext = new JtalteVoDbContext(this, _dbConnector);
+        _jobFolderConverter = new JobFolderConverter();
+        _dirtyJobsLogic = CreateDirtyJobsLogic();
+        _jtalteVoLogic = new JtalteVoLogic(this, jtalteVoDbContext, _messageProvider, _userSessionProvider);
+        _dateTimeProvider = dateTimeProvider;
+        _interCompanySettlementLogic = new InterCompanySettlementLogic(_configurationFromDb, _messageProvider, _workbookResolver, _dbConnector, new InterCompanySettlementDbContext(_dbConnector));
+        _invoiceLogic = new InvoiceLogic(_workbookResolver, jobInvoiceDbContext, _configurationFromDb, _messageProvider);
+        _logger = GetLogger<JtalteVo>();
+    }
+
+    private DirtyJobsLogic CreateDirtyJobsLogic()
+    {
+        // Both connection factories point at PrimaryDb, so dirty-job reads and writes use the same
+        // database.
+        var dbConnector = new DbConnector(() => PrimaryDb, () => PrimaryDb, null, null);
+
+        var queriesExecutors = new Dictionary<Type, Handler>
+        {
+            { typeof(IRequest<IReadOnlyCollection<DirtyJobsModel.DirtyJobRecord>>), new DirtyJobsHandlers.GetDirtyJobsQueryHandler(dbConnector) },
+            { typeof(IRequest<IReadOnlyCollection<DirtyJobsModel.JobKeyFiguresCurrency>>), new DirtyJobsHandlers.GetJobKeyFiguresQueryHandler(dbConnector) },
+            { typeof(IRequest<IReadOnlyCollection<DirtyJobsModel.VendorInvoice>>), new DirtyJobsHandlers.GetVendorInvoicesQueryHandler(dbConnector) },
+            { typeof(IRequest<IReadOnlyCollection<DirtyJobsModel.Material>>), new DirtyJobsHandlers.GetMaterialsQueryHandler(dbConnector) },
+            { typeof(IRequest<DirtyJobsHandlers.RunDirtyJobsResult>), new DirtyJobsHandlers.RunDirtyJobsCommandHandler(dbConnector) },
+            { typeof(IRequest<DirtyJobsHandlers.MarkDirtyJobsAsCleanCommandHandler.MarkDirtyJobsAsCleanCommandResult>), new DirtyJobsHandlers.MarkDirtyJobsAsCleanCommandHandler(dbConnector) },
+            { typeof(IRequest<DirtyJobsHandlers.RunReportingCurrencyUpdateCommandResult>), new DirtyJobsHandlers.RunReportingCurrencyUpdateCommandHandler(dbConnector) },
+            { typeof(IRequest<DirtyJobsHandlers.UpdateJobKeyFiguresCommandResult>), new DirtyJobsHandlers.UpdateJobKeyFiguresCommandHandler(dbConnector) },
+            { typeof(IRequest<IReadOnlyCollection<DirtyJobsModel.TimeRegistration>>), new DirtyJobsHandlers.GetTimeRegistrationsQueryHandler(dbConnector) },
+            { typeof(IRequest<IReadOnlyCollection<DirtyJobsModel.JobPartInvoice>>), new DirtyJobsHandlers.GetJobPartInvoiceQueryHandler(dbConnector) },
+            { typeof(IRequest<IReadOnlyCollection<DirtyJobsModel.JobReservation>>), new DirtyJobsHandlers.GetJobReservationsQueryHandler(dbConnector) },
+            { typeof(IRequest<IReadOnlyCollection<DirtyJobsModel.JobInvoice>>), new DirtyJobsHandlers.GetJobInvoiceQueryHandler(dbConnector) },
+        };
+
+        // Requests are dispatched by their result type; a request type that is not in the
+        // dictionary throws KeyNotFoundException.
+        return new DirtyJobsLogic(new CqrsRequestBus(x => queriesExecutors[x]));
+    }
+
+    /// <summary>
+    /// Returns the employee ids first, then the contact resource ids, with no merging of duplicates
+    /// between the two lists.
+    /// </summary>
+    public async Task<List<int>> Get(JobResourceAccessRequest request)
+    {
+        if (request.JobId == 0)
+        {
+            throw new WorkBookServerException("JobId must be set");
+        }
+
+        // The caller's own access to the job is checked first; with RaiseAccessError unset, a
+        // denial throws before any lists are read.
+        await Get(new JobAccessCheckRequest() { Id = request.JobId, ResourceId = UserSession.UserId });
+
+        var employeeAccess = await this.Get(new JobEmployeeAccessRequest() { JobId = request.JobId });
+        var contactAccess = await this.Get(new JobContactAccessRequest() { JobId = request.JobId });
+
+        List<int> retur = [];
+        retur.AddRange(employeeAccess);
+        retur.AddRange(contactAccess);
+
+        return retur;
+    }
+
+    public async Task<List<int>> Get(JobEmployeeAccessRequest request)
+    {
+        if (request.JobId == 0)
+        {
+            throw new WorkBookServerException("JobId must be set");
+        }
+
+        // Check for access (includes RaiseAccessError)
+        await Get(new JobAccessCheckRequest() { Id = request.JobId, ResourceId = UserSession.UserId });
+
+        // The base query from GetJobs is narrowed here to this job and projected to employee ids;
+        // the query object is changed in place by Where and Select.
+        var sqlEx = await _jtalteVoLogic.GetJobs(null, Shared.Constants.CompanyEmployeeAccess.Check, null, null, Shared.Constants.JobAccessLoadingType.EmployeeAccess);
+
+        sqlEx.Where(x => x.Id == request.JobId);
+        sqlEx.Select<EmployeeCompany>(x => x.EmployeeId);
+
+        return await Db.WBSelectAsync<Job, int>(sqlEx);
+    }
+
+    public async Task<List<int>> Get(JobContactAccessRequest request)
+    {
+        if (request.JobId == 0)
+        {
+            throw new WorkBookServerException("JobId must be set");
+        }
+
+        // Check for access (includes RaiseAccessError)
+        await Get(new JobAccessCheckRequest() { Id = request.JobId, ResourceId = UserSession.UserId });
+
+        // Same as the employee list, but loading contact access and projecting ResourceId.
+        var sqlEx = await _jtalteVoLogic.GetJobs(null, Shared.Constants.CompanyEmployeeAccess.Check, null, null, Shared.Constants.JobAccessLoadingType.ContactAccess);
+
+        sqlEx.Where(x => x.Id == request.JobId);
+        sqlEx.Select<ContactUserJobAccess>(x => x.ResourceId);
+
+        return await Db.WBSelectAsync<Job, int>(sqlEx);
+    }
+
+    public async Task<bool> Get(JobAccessCheckRequest request)
+    {
+        var jobIdResult = await Db.SingleAsync(Db.From<Job>()
+            .Where(x => x.Id == request.Id)
+            .Select(x => new
+            {
+                x.Id,
+                x.CompanyId
+            }));
+
+        // An unknown job id fails with the same message id used for access errors, so a missing
+        // job and a denied job look alike to the caller.
+        if (jobIdResult == null)
+        {
+            throw new WorkBookMessageException(GetMessage(MessageEnum.JobIdMustMatch), MessageEnum.JobIdMustMatch);
+        }
+
+        // With no AccessType or ResourceId given, this checks the caller's own basic Check access.
+        var accessType = request.AccessType ?? Shared.Constants.CompanyEmployeeAccess.Check;
+        var resourceId = request.ResourceId ?? UserSession.UserId;
+
+        // Start build the access error
+        var sqlEx = await _jtalteVoLogic.GetJobs(resourceId, accessType);
+        sqlEx.Where(x => x.Id == request.Id);
+
+        // Only reached when the job exists but the access query finds no row for this resource and
+        // access type; the code below builds the explanation for that denial.
+        if (!await Db.ExistsAsync(sqlEx))
+        {
+            var company = await Db.SingleAsync(Db.From<Company>()
+                .Where(x => x.Id == jobIdResult.CompanyId)
+                .Select(x => new
+                {
+                    x.Id,
+                    x.Name,
+                }));
+
+            // Get employee
+            var employeeCompany = await Db.SingleAsync(OrmLiteReadExpressionsApi.From<EmployeeCompany>(Db).Where(x => x.EmployeeId == resourceId && x.CompanyId == company.Id));
+
+            MessageEnum messageId;
+            string message;
+
+            // A different resource than the caller gets a message naming that resource by name and
+            // initials; checking one's own access gets the shorter "me" message with no
+            // placeholder.
+            if (resourceId != UserSession.UserId)
+            {
+                var employee = await Db.SingleAsync(OrmLiteReadExpressionsApi.From<Resource>(Db)
+                    .Where(x => x.Id == resourceId)
+                    .Select(x => new
+                    {
+                        x.Id,
+                        x.Name,
+                        x.Initials,
+                        x.TypeId
+                    }));
+
+                // If the employee is a contact then show a different message
+                if (employee.TypeId == (int)ResourceTypeEnum.Contact)
+                {
+                    messageId = MessageEnum.JobIdMustMatch_EmployeeIsExternalUser;
+                    message = GetMessage(MessageEnum.JobIdMustMatch_EmployeeIsExternalUser).Replace("¤T1¤", employee.Name + " @" + employee.Initials);
+                }
+                else
+                {
+                    messageId = MessageEnum.JobIdMustMatch_Employee;
+                    message = GetMessage(MessageEnum.JobIdMustMatch_Employee).Replace("¤T1¤", employee.Name + " @" + employee.Initials);
+                }
+            }
+            else
+            {
+                messageId = MessageEnum.JobIdMustMatch_Me;
+                message = GetMessage(MessageEnum.JobIdMustMatch_Me);
+            }
+
+            // Bitvise: go through individual flags and check for access
+            List<Shared.Constants.CompanyEmployeeAccess> companyEmployeeAccesses = [];
+
+            // A None access type has no set bits, so the flag loop would add nothing; it is listed
+            // explicitly so the list is never empty for None.
+            if (accessType == Shared.Constants.CompanyEmployeeAccess.None)
+            {
+                companyEmployeeAccesses.Add(Shared.Constants.CompanyEmployeeAccess.None);
+            }
+            else
+            {
+                // Iterate through flags
+                foreach (Shared.Constants.CompanyEmployeeAccess flag in Enum.GetValues(typeof(Shared.Constants.CompanyEmployeeAccess)))
+                {
+                    // Any shared bit counts. For example, an accessType of Time | Material adds
+                    // both Time and Material, each checked on its own below.
+                    if ((accessType & flag) != 0)
+                    {
+                        companyEmployeeAccesses.Add(flag);
+                    }
+                }
+            }
+
+            // Without an EmployeeCompany row for the job's company there are no per-flag settings
+            // to report, so only the base message is returned or thrown.
+            if (employeeCompany != null)
+            {
+                string? msg64565 = null;
+
+                foreach (var companyEmployeeAccess in companyEmployeeAccesses)
+                {
+                    string? noAccess = null;
+
+                    switch (companyEmployeeAccess)
+                    {
+                        case Shared.Constants.CompanyEmployeeAccess.Time:
+                            // The comparison is against false, so a flag stored as null is never
+                            // reported as missing.
+                            if (employeeCompany.AllowTime == false)
+                            {
+                                // The missing-permission text comes from the message-parameter
+                                // enum; values 1 to 5 line up with the Time, Material, Mileage,
+                                // Expense and Subsistence cases.
+                                noAccess = (await ResolveAsync(new WBEnumSingleRequest() { Id = Shared.Constants.WBEnumsEnum.Common_MessageParameters, Value = 1 })).Description;
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.Material:
+                            if (employeeCompany.AllowMaterial == false)
+                            {
+                                noAccess = (await ResolveAsync(new WBEnumSingleRequest() { Id = Shared.Constants.WBEnumsEnum.Common_MessageParameters, Value = 2 })).Description;
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.Mileage:
+                            if (employeeCompany.AllowMileage == false)
+                            {
+                                noAccess = (await ResolveAsync(new WBEnumSingleRequest() { Id = Shared.Constants.WBEnumsEnum.Common_MessageParameters, Value = 3 })).Description;
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.Expense:
+                            if (employeeCompany.AllowExpense == false)
+                            {
+                                noAccess = (await ResolveAsync(new WBEnumSingleRequest() { Id = Shared.Constants.WBEnumsEnum.Common_MessageParameters, Value = 4 })).Description;
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.Subsistence:
+                            if (employeeCompany.AllowSubsistence == false)
+                            {
+                                noAccess = (await ResolveAsync(new WBEnumSingleRequest() { Id = Shared.Constants.WBEnumsEnum.Common_MessageParameters, Value = 5 })).Description;
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.VoucherRegistration:
+                            if (employeeCompany.AllowVoucherRegistration == false)
+                            {
+                                noAccess = GetMessage(MessageEnum.Check_AllowVoucherRegistration);
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.PipelineAccess:
+                            if (employeeCompany.AllowPipelineAccess == false)
+                            {
+                                noAccess = GetMessage(MessageEnum.Check_AllowPipelineAccess);
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.JobCreate:
+                            if (employeeCompany.AllowJobCreate == false)
+                            {
+                                noAccess = GetMessage(MessageEnum.Check_AllowJobCreate);
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.FinancialData:
+                            if (employeeCompany.AllowFinance == false)
+                            {
+                                noAccess = GetMessage(MessageEnum.Check_AllowFinance);
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.JobStatus0:
+                            if (employeeCompany.AllowJobStatus0 == false)
+                            {
+                                // All status cases share one message; only the {Status}
+                                // placeholder changes, to the digit of the case.
+                                noAccess = GetMessage(MessageEnum.Check_AllowJobStatus).Replace("{Status}", "0");
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.JobStatus1:
+                            if (employeeCompany.AllowJobStatus1 == false)
+                            {
+                                noAccess = GetMessage(MessageEnum.Check_AllowJobStatus).Replace("{Status}", "1");
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.JobStatus2:
+                            if (employeeCompany.AllowJobStatus2 == false)
+                            {
+                                noAccess = GetMessage(MessageEnum.Check_AllowJobStatus).Replace("{Status}", "2");
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.JobStatus3:
+                            if (employeeCompany.AllowJobStatus3 == false)
+                            {
+                                noAccess = GetMessage(MessageEnum.Check_AllowJobStatus).Replace("{Status}", "3");
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.JobStatus4:
+                            if (employeeCompany.AllowJobStatus4 == false)
+                            {
+                                noAccess = GetMessage(MessageEnum.Check_AllowJobStatus).Replace("{Status}", "4");
+                            }
+                            break;
+                        case Shared.Constants.CompanyEmployeeAccess.JobStatus5:
+                            if (employeeCompany.AllowJobStatus5 == false)
+                            {
+                                noAccess = GetMessage(MessageEnum.Check_AllowJobStatus).Replace("{Status}", "5");
+                            }
+                            break;
+                    }
+
+                    // Check if we need the error message prefix
+                    if (noAccess != null)
+                    {
+                        // The prefix is resolved once with the company name and then reused for
+                        // every missing flag, so one failing call produces one line per denied
+                        // permission.
+                        if (msg64565 == null)
+                        {
+                            msg64565 = GetMessage(MessageEnum.JobIdMustMatch_Prefix).Replace("¤T2¤", company.Name);
+                        }
+
+                        // Each denied permission adds a new line. For example, if Time and
+                        // Material are both denied, two prefixed lines follow the base message.
+                        message += $"\n{msg64565.Replace("¤T1¤", noAccess)}";
+                    }
+                }
+            }
+
+            // Throwing is the default when RaiseAccessError is unset; callers must pass false to
+            // get a false return instead of an exception.
+            if (request.RaiseAccessError ?? true)
+            {
+                throw new WorkBookMessageException(message, messageId);
+            }
+
+            return false;
+        }
+
+        return true;
+    }
+
+    public async Task<bool> Post(UpdateDirtyJobs request)
+    {
+        return await this.GetDirtyJobStrategy().PostAsync(request);
+    }
+
+    public async Task Post(JobKeyFiguresNotificationRequest request)
+    {
+        // When the request marks the JobKeyFiguresUpdated channel as suppressed, the notification
+        // is dropped and no recalculation is scheduled or run.
+        if (
+            Request != null &&
+            Request.Items.ContainsKey("SuppressedChannels") &&
+            ((List<string>)Request.Items["SuppressedChannels"]).Contains(nameof(WorkBook.Utility.Signals.Signals.JobKeyFiguresUpdated))
+            )
+        {
+            return;
+        }
+
+        await this.GetDirtyJobStrategy().PostAsync(request);
+    }
+
+    public async Task Post(JobKeyFiguresBackgroundNotificationRequest request)
+    {
+        await this.GetDirtyJobStrategy().PostAsync(request);
+    }
+
+    private IDirtyJobStrategy GetDirtyJobStrategy()
+    {
+        var recalculationJobFiguresPeriod = this.GetRecalculationJobFiguresPeriod();
+        // A positive period selects scheduled recalculation in batches of that many minutes; zero
+        // or a negative period runs recalculation through the unscheduled strategy.
+        if (recalculationJobFiguresPeriod > 0)
+        {
+            return new ScheduledDirtyJobStrategy(
+                HostContext.Container.Resolve<ServiceStack.Caching.ICacheClient>(),
+                new DirtyJobsLog(Db),
+                _userSessionProvider,
+                _notifier,
+                this.UpdateDirtyJobsCore,
+                TimeSpan.FromMinutes(recalculationJobFiguresPeriod)
+            );
+        }
+
+        return new UnscheduledDirtyJobStrategy(
+            this.UpdateDirtyJobsCore,
+            _notifier,
+            Db,
+            _backgroundWorkerCreator,
+            _userSessionProvider,
+            Request);
+    }
+
+    private async Task UpdateDirtyJobsCore(int? jobId = null)
+    {
+        // The UseSpForUpdateDirtyJobs setting chooses between the stored procedure and the
+        // in-process DirtyJobsLogic; both take the same optional job id.
+        if (this.UseSpForUpdateDirtyJobs())
+        {
+            await this.UpdateDirtyJobsFromSp(jobId);
+        }
+        else
+        {
+            await _dirtyJobsLogic.UpdateDirtyJobs(jobId);
+        }
+    }
+
+    private const int RecalculationJobFiguresFrequencyDefaultValue = 15;
+
+    public async Task<DateTime?> Get(DirtyJobsLastUpdateRequest lastUpdateRequest)
+    {
+        return await this.GetDirtyJobStrategy().GetAsync(lastUpdateRequest);
+    }
+
+    private readonly int _resultsCountLimit = 15;
+
+    /// <summary>
+    /// Settlement of accruals runs before invoice creation for the same job.
+    /// </summary>
+    public async Task Get(UpdateJobKeyFiguresRequest request)
+    {
+        await this.ManageInterCompanySettlementOfAccruals(request.JobId);
+        await this._invoiceLogic.CreateInvoiceIfToBeDone(request.JobId);
+    }
+}
+
+#pragma warning restore CS1591 // Missing XML comment for publicly visible type or member

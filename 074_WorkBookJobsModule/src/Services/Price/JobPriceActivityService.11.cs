@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Threading.Tasks;
+
+using ServiceStack;
+using ServiceStack.OrmLite;
+
+using WorkBook.Jobs.BusinessModel.Activity.JobPriceActivity;
+using WorkBook.RestEngine;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Common.OrganisationSetting;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price;
+
+
+namespace WorkBook.Jobs.Module.Services.Price
+{
+	[Authenticate]
+	internal class JobPriceActivityService : WorkBookService
+	{
+		
+
+		public async Task<List<JobPriceActivity>> Get(JobPriceActivitiesRequest request)
+		{
+			// Starting from the shared job expression keeps whatever job filters it applies, so
+			// only prices on jobs reachable through it are listed.
+			ServiceStack.OrmLite.SqlExpression<Shared.ServiceModel.DTO.Job.Job> sqlExpression = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest(), "GET");
+
+			sqlExpression.Join<Shared.ServiceModel.DTO.Job.Job, Shared.ServiceModel.DTO.Job.Price.JobPrice>((j, jp) => j.Id == jp.JobId);
+			sqlExpression.Join<Shared.ServiceModel.DTO.Job.Price.JobPrice, Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
+			sqlExpression.Where<Shared.ServiceModel.DTO.Job.Price.JobPrice>(x => x.Id == request.PriceId);
+			if (request.OnlyShowIncludingPurchases)
+			{
+				// A missing unit count is read as 1, so a line with a positive external cost
+				// counts as a purchase unless its unit count is explicitly 0.
+				sqlExpression.Where<Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>(x => (x.ExternalCostCurrency > 0 && (x.ExternalUnitNumber ?? 1) != 0));
+			}
+			
+			return await Db.SelectAsync<JobPriceActivity>(sqlExpression);
+		}
+		
+		public async Task<List<JobPriceActivity>> Get(JobPriceAllActivitiesRequest request)
+		{
+			// Null activities are passed as an empty list.
+			return await Db.SelectAsync<JobPriceActivity>("{Line}", request.Activities ?? new List<JobPriceActivity>());
+		}
+		
+		public async Task<List<JobPriceActivity>> Delete(JobPriceRemoveNullValuesRequest request)
+		{
+			// A line counts as empty only when every amount field is null or zero. A line with
+			// only a non-zero unit count or profit is still removed.
+			var emptyPriceLines = Db.Select<Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>(x =>
+				x.PriceId == request.PriceId && 
+				(
+					(x.EstimateCostCurrency == null || x.EstimateCostCurrency == 0) &&
+					(x.Hours == null || x.Hours == 0) &&
+					(x.AmountNetCurrency == null || x.AmountNetCurrency == 0) &&
+					(x.ExternalCostCurrency == null || x.ExternalCostCurrency == 0) &&
+					(x.DiscountCurrency == null || x.DiscountCurrency == 0) &&
+					(x.HoursSaleCurrency == null || x.HoursSaleCurrency == 0) &&
+					(x.MaterialSaleCurrency == null || x.MaterialSaleCurrency == 0) &&
+					(x.ExtraSaleCurrency == null || x.ExtraSaleCurrency == 0) &&
+					(x.ContingencyAmount == null || x.ContingencyAmount == 0)
+
+				)
+			);
+
+			// The delete is skipped when no lines match, and the current lines are returned either
+			// way.
+			if (emptyPriceLines.Count > 0)
+			{
+				RunInProcess(() =>
+				{
+					Db.Delete(emptyPriceLines);
+				});
+			}
+			
+			return await GetPriceLines(request.PriceId);
+		}
+
+		public async Task Put(JobPriceActivityRoundPriceRequest request)
+		{
+			await Task.Run(async () =>
+			{
+				await Db.Exec(async (dbCmd) =>
+				{
+					var dialectProvider = Db.GetDialectProvider();
+					dbCmd.CommandText = $"UPDATE {{PriceLine}} SET {{AmountNetCurrency}} = CAST(({(request.RoundUp ? "CEILING" : "FLOOR")}({{AmountNetCurrencyCalculation}}/@Round) * @Round) AS DECIMAL(18,2)),{{ExtraSaleCurrency}} = ({{ExtraSaleCurrencyCalculation}})WHERE {{PriceId}} = @PriceId";
+
+					// Extra sale is set to the rounded net amount minus the sum of the other
+					// parts, so the rounding difference moves into extra sale. The rounding
+					// expression is repeated here because SQL Server evaluates every SET item
+					// against the row as it was before the update. Example: a net of 1234.50
+					// rounded up to 100 gives 1300.00, and extra sale becomes 1300.00 minus the
+					// other parts.
+					dbCmd.CommandText = dbCmd.CommandText.ReplaceAll("{ExtraSaleCurrencyCalculation}", $"CAST(({(request.RoundUp ? "CEILING" : "FLOOR")}({{AmountNetCurrencyCalculation}}/@Round) * @Round) AS DECIMAL(18,2)) - (((ISNULL({{ContingencyAmount}},0) + ISNULL({{Hours}},0)) * ISNULL({{HoursSaleCurrency}},0)) + ISNULL({{MaterialSaleCurrency}},0) + (ISNULL({{ExternalUnitNumber}},1) * ISNULL({{ExternalProfit}},1) * ISNULL({{ExternalCostCurrency}},0)) + ISNULL({{DiscountCurrency}},0))");
+					if (request.ClearExtraSale == 1)
+					{
+						// When extra sale is cleared, rounding starts from the net amount minus
+						// the current extra sale. This must run before the default replacement
+						// below, which would otherwise turn the placeholder into the bare net
+						// amount.
+						dbCmd.CommandText = dbCmd.CommandText.ReplaceAll("{AmountNetCurrencyCalculation}", $"({{AmountNetCurrency}}-ISNULL({{ExtraSaleCurrency}},0))");
+					}
+
+					// The order of the replacements matters. The calculation placeholders contain
+					// {AmountNetCurrency} and the column placeholders, so they are expanded first
+					// and the column names are filled in after them.
+					dbCmd.CommandText = dbCmd.CommandText.ReplaceAll("{Hours}", dialectProvider.Column<JobPriceActivity>(x => x.Hours, true))
+						.ReplaceAll("{HoursSaleCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.HoursSaleCurrency, true))
+						.ReplaceAll("{ContingencyAmount}", dialectProvider.Column<JobPriceActivity>(x => x.ContingencyAmount, true))
+						.ReplaceAll("{MaterialSaleCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.MaterialSaleCurrency, true))
+						.ReplaceAll("{ExternalUnitNumber}", dialectProvider.Column<JobPriceActivity>(x => x.ExternalUnitNumber, true))
+						.ReplaceAll("{ExternalProfit}", dialectProvider.Column<JobPriceActivity>(x => x.ExternalProfit, true))
+						.ReplaceAll("{ExternalCostCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.ExternalCostCurrency, true))
+						.ReplaceAll("{DiscountCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.DiscountCurrency, true))
+						.ReplaceAll("{AmountNetCurrencyCalculation}","{AmountNetCurrency}")
+						.ReplaceAll("{PriceLine}", dialectProvider.Table<JobPriceActivity>())
+						.ReplaceAll("{AmountNetCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.AmountNetCurrency, true))
+						.ReplaceAll("{ExtraSaleCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.ExtraSaleCurrency, true))
+						.ReplaceAll("{PriceId}", dialectProvider.Column<JobPriceActivity>(x => x.PriceId, true))
+						;
+
+					dbCmd.Parameters.Add(CreateSqlParameter("PriceId", SqlDbType.Int, request.PriceId));
+					// Round divides the net amount, so a RoundValue of zero makes SQL Server raise
+					// a divide-by-zero error. Because the parameter is an integer, rounding always
+					// goes to whole units.
+					dbCmd.Parameters.Add(CreateSqlParameter("Round", SqlDbType.Int, request.RoundValue));
+
+					await dbCmd.ExecNonQueryAsync();
+				});
+			});
+
+		}
+		
+
+
+		public async Task Put(CopyInvoiceLineDimensionsToPriceActivityRequest request)
+		{
+			// The organisation settings of the calling user are applied before the copy runs.
+			OrganisationSetting.Use(await Db.ResolveSettingOrganisationSettingsAsync(await this.ResolveUserId()));
+			
+			var priceLine = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>(request.Id);
+			var invoiceLine =
+				await Jobs.Module.JobsModule.EventDataContext.InvoiceLineDataContext.SingleByIdAsync(request.InvoiceLineId);
+
+			await Jobs.Module.JobsModule.EventDataContext.JobPriceActivityDataContext.CopyInvoiceLineToPriceLineAsync(priceLine, invoiceLine);
+			
+		}
+		public async Task Put(CopyPriceActivityDimensionsToPriceActivityRequest request)
+		{
+			OrganisationSetting.Use(await Db.ResolveSettingOrganisationSettingsAsync(await this.ResolveUserId()));
+			
+			var priceLine = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>(request.Id);
+			var copyPriceLine =
+				await Jobs.Module.JobsModule.EventDataContext.JobPriceActivityDataContext.SingleByIdAsync(request.PriceActivityId);
+
+			await Jobs.Module.JobsModule.EventDataContext.JobPriceActivityDataContext.CopyPriceLineToPriceLineAsync(priceLine, copyPriceLine);
+			
+		}
+
+
+		public async Task<JobPriceActivityVisualization> Put(JobPriceActivityPurchaseCurrencyPutRequest request)
+		{
+			var line = await Jobs.Module.JobsModule.EventDataContext.JobPriceActivityDataContext.GetVisualizationAsync(new JobPriceActivityRequest(){Id = request.PriceActivityId});
+			
+			// With an existing purchase currency the request must carry its Id and the row is
+			// updated. Otherwise a new row is inserted.
+			if (line.PurchaseCurrency != null)
+			{
+				if (request.Id != line.PurchaseCurrency.Id)
+				{
+					throw new ArgumentException("ID must match existing record");
+				}
+				
+				await Db.UpdateAsync<JobPriceActivityPurchaseCurrency>(request);
+				
+			}
+			else
+			{
+				await Db.InsertAsync<JobPriceActivityPurchaseCurrency>(request);
+			}
+			
+			// The refresh uses the line Id from the visualization read before the write, and the
+			// line is then read again so the caller gets the refreshed values.
+			await RunInProcessAsync(async () =>
+			{
+				await this.Post(new JobPriceActivityRefreshPurchaseCurrencyInternalRequest()
+				{
+					Id = line.Line.Id
+				});
+			});
+			
+			// refresh line
+			line = await Jobs.Module.JobsModule.EventDataContext.JobPriceActivityDataContext.GetVisualizationAsync(new JobPriceActivityRequest(){Id = request.PriceActivityId});
+
+			return line;
+		}
+	}
+}

@@ -1,0 +1,526 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Shared.Authentication;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.Constants.Logger;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price;
+using Extensions = WorkBook.Shared.DataAccess.Extensions;
+using ServiceStack.OrmLite;
+using DTOPOD = WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders.PurchaseOrderDetail;
+using DTOPO = WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders.PurchaseOrder;
+using DTOC = WorkBook.Shared.ServiceModel.DTO.Resources.Customer;
+using DTOCP = WorkBook.Shared.ServiceModel.DTO.Job.CustomerProject;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using DTOCmp = WorkBook.Shared.ServiceModel.DTO.Core.Company;
+using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
+using WorkBook.RestEngine.Patching;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+
+namespace WorkBook.Jobs.Module.Services.Price;
+
+[Authenticate]
+internal class JobPriceActivityService : WorkBookService
+{
+    public async Task<JobPriceActivity> patchInternalPriceActivity(PriceActivityPatchRequest request, bool jobPriceActivityUpdatedNotification = true, bool skipAllowEditProfitMarginSetting = false, bool forceAllowUpdateExternalCost = false, bool SkipAllowEditHourlyRateSetting = false, bool SkipAllowEditMaterialSaleAndHours = false)
+    {
+        int suk = -1;
+        base.ReuseConnection();
+        if (request == null)
+        {
+            throw new ArgumentNullException("request");
+        }
+
+        // The patch is applied to a copy first, so Current holds the new values and Original the
+        // stored ones until Execute runs in the transaction.
+        var po = await this.PatchObject<JobPriceActivity>((IUserSessionProvider)_userSessionProvider, request.Patch);
+
+
+        await ResolveAsync((IReturnVoid)new CanEditJobPriceRequest
+        {
+            Id = po.Current.PriceId
+        });
+
+        var clientDataDB = OrmLiteReadExpressionsApi.From<DTOC>(Db);
+        clientDataDB.Join<DTOC, DTOCP>((customer, customerProject) => customer.Id == customerProject.ResourceId);
+        clientDataDB.Join<DTOCP, DTOJ>((customerProject, job) => customerProject.Id == job.ProjectId);
+        clientDataDB.Join<DTOJ, DTOCmp>((job, company) => job.CompanyId == company.Id);
+        clientDataDB.Join<DTOJ, JobPrice>((job, price) => job.Id == price.JobId);
+        clientDataDB.Where<JobPrice>(x => x.Id == po.Current.PriceId);
+
+        DTOC? clientData = await OrmLiteReadExpressionsApiAsync.SingleAsync(Db, clientDataDB);
+        if (clientData == null)
+        {
+            throw MessageException(MessageEnum.JobsCannotFindClientInfo);
+        }
+
+        var clientDataDB2 = OrmLiteReadExpressionsApi.From<DTOCmp>(Db);
+        clientDataDB2.Join<DTOCmp, DTOJ>((company, job) => company.Id == job.CompanyId);
+        clientDataDB2.Join<DTOJ, JobPrice>((job, price) => job.Id == price.JobId);
+        clientDataDB2.Where<JobPrice>(x => x.Id == po.Current.PriceId);
+
+        DTOCmp? cmpData = await OrmLiteReadExpressionsApiAsync.SingleAsync(Db, clientDataDB2);
+        if (cmpData == null)
+        {
+            throw MessageException(MessageEnum.JobsCannotFindCompanyInfo);
+        }
+
+        // An edit right holds only when both the client and the company allow it; either one can
+        // withhold it.
+        bool priceAllowEditHourlyRate = (clientData.PriceQuoteAllowChangeTimeSale && cmpData.QuoteAllowChangeTimeSale);
+        bool priceAllowEditMaterialSaleAndHours = (clientData.MaterialCalculationAllowChangeSaleHours && cmpData.MaterialCalculationAllowChangeSaleHours);
+        bool priceAllowEditProfitMargin = (clientData.PriceQuoteAllowChangeExternalExpenseFactor && cmpData.QuoteAllowChangeExtExpFactor);
+
+        JobPrice? jobPrice = await Db.SingleByIdAsync<DTO.Job.Price.JobPrice>(po.Current.PriceId);
+
+
+
+        List<string> changes = po.GetChangedFields();
+
+        #region validation
+
+        // An activity that has purchase order details linked cannot change its activity; the error
+        // lists the ids of the purchase orders involved.
+        if (changes.Contains("ActivityId"))
+        {
+            var poActivities = await Db.WBSelectAsync(OrmLiteReadExpressionsApi.From<JobPriceActivityPurchaseOrderDetail>(Db)
+                                                              .Where(jpapod => jpapod.JobPriceActivityId == po.Current.Id));
+
+            if (poActivities.Any())
+            {
+                var activitiesPurchaseOrders = OrmLiteReadExpressionsApi.From<DTOPO>(Db);
+                activitiesPurchaseOrders.Join<DTOPO, DTOPOD>((x, pod) => x.Id == pod.PurchaseId);
+                activitiesPurchaseOrders.WBIn<DTOPO, DTOPOD>(pod => pod.Id, poActivities.Select(jpapod => jpapod.PurchaseOrderDetailId));
+                activitiesPurchaseOrders.Select(x => x.Id);
+                var listIds = await Db.WBSelectAsync<DTOPO, int>(activitiesPurchaseOrders);
+                throw MessageException(MessageEnum.JobsPriceActivityContainsPurchaseOrderDetails, new string[]
+                {
+                    String.Join(", ", listIds)
+                });
+            }
+
+            if (request.PurchaseCurrencyRequest != null)
+            {
+                throw MessageException(MessageEnum.JobsPriceActivityHasExtraCostCurrency);
+            }
+        }
+
+        if (changes.Contains("Rate"))
+        {
+            // A rate may only be set when the price uses VAT and tax method 1.
+            if (po.Current.Rate != null && jobPrice.VATAndTaxMethod != 1)
+            {
+                throw MessageException(MessageEnum.JobsPriceActivityRateRequiresVATAndTaxMethod);
+            }
+        }
+
+        // With multiple resources per line, the single ResourceId must stay empty, and hours
+        // cannot be edited once resource rows exist, since they are kept per resource.
+        if (jobPrice.AllowMultiResource && changes.Contains("ResourceId") && po.Current.ResourceId != null)
+        {
+            throw MessageException(MessageEnum.JobsResourceMissingInMultiResources);
+        }
+
+        if (jobPrice.AllowMultiResource && changes.Contains("Hours") && await Db.ExistsAsync<DTO.Job.Price.JobPriceActivityResources>(jpar => jpar.ActivityId == po.Current.Id))
+        {
+            throw MessageException(MessageEnum.JobsCannotEditTimeMultipleResources);
+        }
+
+        // For a retainer master job in a mixed retainer project, a new activity must be in the
+        // scoped activity list. An empty scope list allows any activity.
+        if (changes.Contains("ActivityId") && po.Current.ActivityId != null)
+        {
+            SqlExpression<DTOJ> retainerScopeQuery = OrmLiteReadExpressionsApi.From<DTOJ>(Db);
+            retainerScopeQuery.LeftJoin<DTOJ, DTOCP>((j, cp) => j.ProjectId == cp.Id);
+            retainerScopeQuery.Where<DTOJ>(j => j.Id == jobPrice.JobId && j.ProjectRetainerMasterJob == true);
+            retainerScopeQuery.Where<DTOCP>(cp => cp.ProjectRetainerIsMixedRetainer == true);
+
+            if (await ServiceStackHacks.ExistsAsync(Db, retainerScopeQuery))
+            {
+                var retainerScope = await  ResolveAsync<List<DTO.Job.RetainerScopedActivitiesVisualization>>((IReturn<List<DTO.Job.RetainerScopedActivitiesVisualization>>)new ProjectScopedActivities()
+                {
+                    JobId = jobPrice.JobId
+                });
+                var retainerActivities = retainerScope.Select(psa => psa.ActivityId).ToWBHashSet();
+                if (retainerActivities.Any()) 
+                {
+                    if (retainerActivities.Contains(po.Current.ActivityId!.Value) == false)
+                    {
+                        throw MessageException(MessageEnum.JobsCannotAddActivityToRetainerScopeJob, new string[]
+                        {
+                            po.Current.ActivityId!.Value.ToString()
+                        });
+                    }
+                }
+            }
+        }
+        
+
+        // The defaults are only looked up when a restricted field changed or the activity or
+        // resource changed; if none of these holds, the stored rates stay untouched.
+        bool checkHourlyRateIsDefault = (!priceAllowEditHourlyRate && changes.Contains("HoursSaleCurrency"));
+        bool checkMaterialSaleAndHoursIsDefault = (!priceAllowEditMaterialSaleAndHours && changes.Contains("MaterialSaleCurrency"));
+        bool checkProfitMarginIsDefault = (!priceAllowEditProfitMargin && changes.Contains("ExternalProfit"));
+        bool updatePrice = (changes.Contains("ActivityId") || changes.Contains("ResourceId"));
+        if (checkHourlyRateIsDefault || checkProfitMarginIsDefault || checkMaterialSaleAndHoursIsDefault || updatePrice)
+        {
+            JobPriceLineDetailVisualization? defaultPriceListValues = await Get(new JobPriceLineDetailRequest()
+            {
+                PriceId = po.Current.PriceId,
+                ActivityId = po.Current.ActivityId,
+                ResourceId = po.Current.ResourceId
+            });
+
+            // The price list defaults are fetched for the activity and resource after the patch.
+            // Without edit permission a manually entered rate must equal the default, otherwise
+            // the request is rejected. Each skip flag turns off one of these checks for internal
+            // callers.
+            if (SkipAllowEditHourlyRateSetting == false && checkHourlyRateIsDefault && request.HoursSaleCurrencyManuallyEdited == true && po.Current.HoursSaleCurrency != defaultPriceListValues.HoursSaleCurrency)
+            {
+                throw MessageException(MessageEnum.HourlySales_PricePermissionsAllowChange);
+            }
+            
+            if (SkipAllowEditMaterialSaleAndHours == false && checkMaterialSaleAndHoursIsDefault && request.MaterialSaleCurrencyManuallyEdited == true && po.Current.MaterialSaleCurrency != defaultPriceListValues.MaterialSaleCurrency)
+            {
+                throw MessageException(MessageEnum.HourlySales_MaterialPricePermissionsAllowChange);
+            }
+
+            if (skipAllowEditProfitMarginSetting == false && checkProfitMarginIsDefault && request.ExternalProfitManuallyEdited == true && po.Current.ExternalProfit != defaultPriceListValues.ExternalProfit)
+            {
+                throw MessageException(MessageEnum.HourlySales_PriceHourlySalesNotChanged);
+            }
+
+            // Price list cost and sale rates are only applied when the line has no per-resource
+            // rows under a multi-resource price, because those rows carry their own rates.
+            if (!changes.Contains("HoursCostCurrency") && (!jobPrice.AllowMultiResource || !await Db.ExistsAsync<DTO.Job.Price.JobPriceActivityResources>(jpar => jpar.ActivityId == po.Current.Id)))
+            {
+                po.Current.HoursCostCurrency = defaultPriceListValues.HoursCostCurrency;
+            }
+            // Any value the request does not mark as manually edited is reset to the price list
+            // default, so changing the activity or resource reprices the line.
+            if (request.HoursSaleCurrencyManuallyEdited != true && (!jobPrice.AllowMultiResource || !await Db.ExistsAsync<DTO.Job.Price.JobPriceActivityResources>(jpar => jpar.ActivityId == po.Current.Id)))
+            {
+                po.Current.HoursSaleCurrency = defaultPriceListValues.HoursSaleCurrency;
+            }
+            if(request.MaterialSaleCurrencyManuallyEdited != true)
+            {
+                po.Current.MaterialSaleCurrency = defaultPriceListValues.MaterialSaleCurrency;
+            }
+            if (request.ExternalCostCurrencyManuallyEdited != true)
+            {
+                po.Current.ExternalCostCurrency = defaultPriceListValues.ExternalCostCurrency;
+            }
+            if (request.ExternalProfitManuallyEdited != true)
+            {
+                po.Current.ExternalProfit = defaultPriceListValues.ExternalProfit;
+            }
+
+            // This early net amount leaves out the extra sale unless it was manually edited.
+            // Because the net amount is recomputed after rounding, this value only survives when
+            // the caller changed AmountNetCurrency itself.
+            po.Current.AmountNetCurrency =
+                ((po.Current.Hours ?? 0) + (po.Current.ContingencyAmount ?? 0)) * (po.Current.HoursSaleCurrency ?? 0) +
+                (po.Current.MaterialSaleCurrency ?? 0) +
+                ((po.Current.ExternalProfit ?? 0) * (po.Current.ExternalCostCurrency ?? 0)) * (po.Current.ExternalUnitNumber ?? 1) +
+                (po.Current.DiscountCurrency ?? 0);
+
+            if (request.ExtraManuallyEdited == true)
+            {
+                po.Current.AmountNetCurrency = po.Current.AmountNetCurrency + (po.Current.ExtraSaleCurrency ?? 0);
+            }
+        }
+
+        if (po.Current.Hours != null) 
+        {
+            
+            // Hours keep 16 decimals, external profit 9 and external cost currency 4; every other
+            // amount is rounded to 2 decimals, with midpoint values rounded away from zero.
+            po.Current.Hours = Math.Round((decimal)po.Current.Hours, 16, MidpointRounding.AwayFromZero);
+        }
+        
+        if (po.Current.ExternalProfit != null)
+        {
+            po.Current.ExternalProfit = Math.Round((decimal)po.Current.ExternalProfit, 9, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.HoursSale != null) 
+        {
+            po.Current.HoursSale = Math.Round((decimal)po.Current.HoursSale, 2, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.HoursSaleCurrency != null)
+        {
+            po.Current.HoursSaleCurrency = Math.Round((decimal)po.Current.HoursSaleCurrency, 2, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.HoursCost != null)
+        {
+            po.Current.HoursCost = Math.Round((decimal)po.Current.HoursCost, 2, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.HoursCostCurrency != null)
+        {
+            po.Current.HoursCostCurrency = Math.Round((decimal)po.Current.HoursCostCurrency, 2, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.MaterialSale != null)
+        {
+            po.Current.MaterialSale = Math.Round((decimal)po.Current.MaterialSale, 2, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.MaterialSaleCurrency != null) 
+        {
+            po.Current.MaterialSaleCurrency = Math.Round((decimal)po.Current.MaterialSaleCurrency, 2, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.ExternalCost != null)
+        {
+            po.Current.ExternalCost = Math.Round((decimal)po.Current.ExternalCost, 2, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.ExternalCostCurrency != null) 
+        {
+            po.Current.ExternalCostCurrency = Math.Round((decimal)po.Current.ExternalCostCurrency, 4, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.ExtraSale != null)
+        {
+            po.Current.ExtraSale = Math.Round((decimal)po.Current.ExtraSale, 2, MidpointRounding.AwayFromZero); 
+        }
+        if (po.Current.ExtraSaleCurrency != null)
+        {
+            po.Current.ExtraSaleCurrency = Math.Round((decimal)po.Current.ExtraSaleCurrency, 2, MidpointRounding.AwayFromZero); 
+        }
+        if (po.Current.Discount != null)
+        {
+            po.Current.Discount = Math.Round((decimal)po.Current.Discount, 2, MidpointRounding.AwayFromZero); 
+        }
+        if (po.Current.DiscountCurrency != null)
+        {
+            po.Current.DiscountCurrency = Math.Round((decimal)po.Current.DiscountCurrency, 2, MidpointRounding.AwayFromZero); 
+        }
+        if (po.Current.AmountNet != null)
+        {
+            po.Current.AmountNet = Math.Round((decimal)po.Current.AmountNet, 2, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.AmountNetCurrency != null)
+        {
+            po.Current.AmountNetCurrency = Math.Round((decimal)po.Current.AmountNetCurrency, 2, MidpointRounding.AwayFromZero); 
+        }
+        if (po.Current.BufferAmount != null)
+        {
+            po.Current.BufferAmount = Math.Round((decimal)po.Current.BufferAmount, 2, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.BufferAmountCurrency != null) 
+        {
+            po.Current.BufferAmountCurrency = Math.Round((decimal)po.Current.BufferAmountCurrency, 2, MidpointRounding.AwayFromZero);
+        }
+        if (po.Current.AmountGross != null)
+        {
+            po.Current.AmountGross = Math.Round((decimal)po.Current.AmountGross, 2, MidpointRounding.AwayFromZero); 
+        }
+        if (po.Current.ContingencyAmount != null) 
+        {
+            po.Current.ContingencyAmount = Math.Round((decimal)po.Current.ContingencyAmount, 2, MidpointRounding.AwayFromZero);
+        }
+
+        // suk is always -1 here, so any positive discount is flipped to negative; the discount
+        // therefore reduces the net amount when it is added below. A discount already zero or
+        // negative is left as it is.
+        if (po.Current.DiscountCurrency > 0 && po.Current.DiscountCurrency != null)
+        {
+            po.Current.DiscountCurrency *= (decimal)suk;
+        }
+
+        if (po.Current.Discount > 0 && po.Current.Discount != null)
+        {
+            po.Current.Discount *= (decimal)suk;
+        }
+
+        decimal amountNetCurrencyCalc = 0;
+        decimal hoursSaleCalc = ((po.Current.Hours ?? 0) + (po.Current.ContingencyAmount ?? 0)) * (po.Current.HoursSaleCurrency ?? 0);
+        decimal materialSaleCalc = po.Current.MaterialSaleCurrency ?? 0;
+        decimal externalSaleCalc = (po.Current.ExternalProfit ?? 0) * (po.Current.ExternalCostCurrency ?? 0) * (po.Current.ExternalUnitNumber ?? 1);
+        decimal extraSaleCalc = po.Current.ExtraSaleCurrency ?? 0;
+        decimal discountCalc = po.Current.DiscountCurrency ?? 0;
+        decimal amountNetCurrency = po.Current.AmountNetCurrency ?? 0;
+        // When the caller set AmountNetCurrency directly, the net amount is kept and the
+        // difference from the computed parts is stored as ExtraSaleCurrency instead. Example:
+        // hours 10 at 100, material 50, external 0, discount -20 gives 1030; a typed net of 1100
+        // leaves an extra of 70. A zero difference is stored as null.
+        if (changes.Contains("AmountNetCurrency"))
+        {
+            amountNetCurrencyCalc = hoursSaleCalc + materialSaleCalc + externalSaleCalc + discountCalc;
+            po.Current.ExtraSaleCurrency = amountNetCurrency - amountNetCurrencyCalc;
+            if (po.Current.ExtraSaleCurrency == 0)
+            {
+                po.Current.ExtraSaleCurrency = null;
+            }
+        }
+        else
+        {
+            // Otherwise the net amount is always recomputed from the rounded parts, including the
+            // extra sale, so any net value set earlier in the method is replaced here.
+            amountNetCurrencyCalc = hoursSaleCalc + materialSaleCalc + externalSaleCalc + extraSaleCalc + discountCalc;
+            po.Current.AmountNetCurrency = amountNetCurrencyCalc;
+        }
+
+        #region Start & end date integrity
+
+        // When the dates cross, the date the caller did not change is moved to match the one they
+        // did. If both changed, the end date follows the start date.
+        if (changes.Contains("StartDate") || changes.Contains("EndDate"))
+        {
+            if (po.Current.StartDate != null 
+                && po.Current.EndDate != null 
+                && po.Current.StartDate > po.Current.EndDate)
+            {
+                if (changes.Contains("StartDate"))
+                {
+                    po.Current.EndDate = po.Current.StartDate;
+                }
+                else
+                {
+                    po.Current.StartDate = po.Current.EndDate;
+                }
+            }
+        }
+
+        #endregion
+
+        int? priceActivityTextSv = GetSystemVariable<int>(SystemVariableEnum.PriceActivityText);
+        if (request.DescriptionManuallyEdited != true)
+        {
+            // Text is generated when the setting allows it and the activity or resource changed,
+            // or in the user-only mode when the text is empty. A description marked as manually
+            // edited is never overwritten.
+            if ((priceActivityTextSv != (int)PriceActivityTextSettingType.UserGenerated && priceActivityTextSv != (int)PriceActivityTextSettingType.UserOnly) &&
+                (changes.Contains("ActivityId") || changes.Contains("ResourceId")) ||
+                (priceActivityTextSv == (int)PriceActivityTextSettingType.UserOnly && string.IsNullOrWhiteSpace(po.Current.ActivityText))
+                )
+            {
+                string activityName = "";
+                string resourceName = "";
+
+                if (priceActivityTextSv != (int)PriceActivityTextSettingType.ClientOnly && changes.Contains("ActivityId") && po.Current.ActivityId != null)
+                {
+                    // The activity name comes from the price's language and falls back to the
+                    // activity's own text when the translation is empty.
+                    var activity = OrmLiteReadExpressionsApi.From<Activity>(Db)
+                        .Join<Activity, ActivityLanguage>((x, y) => x.Id == y.ActivityId)
+                        .Where<ActivityLanguage, Activity>((x,y) => x.LanguageId == jobPrice.LCID && y.Id == po.Current.ActivityId)
+                        .Select<ActivityLanguage, Activity>((x, y) => new
+                        {
+                            Description = x.Description == "" || x.Description == null ? y.ActivityText : x.Description
+                        });
+                    string? dbActivityName = await Db.ScalarAsync<string>(activity);
+                    if (dbActivityName != null)
+                    {
+                        activityName = dbActivityName;
+                    }
+                }
+                if (priceActivityTextSv != (int)PriceActivityTextSettingType.ActivityOnly && changes.Contains("ResourceId") && po.Current.ResourceId != null)
+                {
+                    var resource = await Db.SingleByIdAsync<DTO.Resources.Resource>(po.Current.ResourceId);
+                    if (resource != null)
+                    {
+                        resourceName = resource.Name + " @" + resource.Initials;
+                    }
+                }
+
+                string? newText = po.Current.ActivityText;
+                if (!string.IsNullOrWhiteSpace(activityName))
+                {
+                    // The names are appended to the existing text with a comma rather than
+                    // replacing it, so text the user already entered is kept.
+                    newText = string.IsNullOrWhiteSpace(newText) ? activityName : newText + ", " + activityName;
+                }
+                if (!string.IsNullOrWhiteSpace(resourceName))
+                {
+                    newText = string.IsNullOrWhiteSpace(newText) ? resourceName : newText + ", " + resourceName;
+                }
+
+                po.Current.ActivityText = newText;
+            }
+        }
+
+        #endregion
+
+
+        if (changes.Contains("PhaseNumber") && po.Current.PhaseNumber != null)
+        {
+            // check if phase number exists
+
+            DTO.Job.Price.JobPricePhase? phaseDb = await Db.SingleAsync<DTO.Job.Price.JobPricePhase>(jpp => jpp.PhaseNumber == po.Current.PhaseNumber && jpp.PriceId == po.Current.PriceId);
+
+            // The phase must belong to this price. The line takes the phase colour unless the same
+            // patch also sets a colour.
+            if (phaseDb == null || phaseDb.PriceId != po.Current.PriceId)
+            {
+                throw MessageException(MessageEnum.JobsPriceMissingPhaseNumber);
+            }
+
+            if (!changes.Contains("ColorId"))
+            {
+                po.Current.ColorId = phaseDb.ColorId;
+            }
+        }
+
+        // The external cost is locked while purchase currency rows exist, unless the caller forces
+        // it or the activity or resource changes; in that case the rows are deleted inside the
+        // transaction.
+        if (!forceAllowUpdateExternalCost && !updatePrice && po.AnyChanged(x => new { x.ExternalCostCurrency, x.ExternalCost }) && await Db.ExistsAsync<JobPriceActivityPurchaseCurrency>(jpapc => jpapc.JobPriceActivityId == po.Current.Id))
+        {
+            throw MessageException(MessageEnum.JobsCannotEditExternalCost);
+        }
+
+        await base.CreateTransactionAsync(async () =>
+        {
+            if (updatePrice)
+            {
+                // The old purchase currency rows are removed before saving so that a new
+                // PurchaseCurrencyRequest is written against a clean line.
+                await Db.DeleteAsync<JobPriceActivityPurchaseCurrency>(jpapc => jpapc.JobPriceActivityId == po.Current.Id);
+            }
+            await po.Execute(false);
+
+            if (request.PurchaseCurrencyRequest != null)
+            {
+                ((JobPriceActivityPurchaseCurrency)request.PurchaseCurrencyRequest).JobPriceActivityId = po.Current.Id;
+                await Put(request.PurchaseCurrencyRequest);
+            }
+
+            if (jobPrice.AllowMultiResource && updatePrice)
+            {
+                await adjustActivityLineResourcesToPricelist(po.Current.PriceId, po.Current.Id);
+            }
+            // Compared against the stored values, so the per-resource lines are only recalculated
+            // when a rate actually changed.
+            if (po.Current.HoursSaleCurrency != po.Original.HoursSaleCurrency || po.Current.HoursCostCurrency != po.Original.HoursCostCurrency)
+            {
+                await calculateMultiResourceLines(po.Current.Id);
+            }
+        });
+
+        // recalculate payment schedules
+        await ResolveAsync<List<JobPricePaymentSchedule>>((IReturn<List<JobPricePaymentSchedule>>)new JobPricePaymentScheduleRecalcRequest()
+        {
+            PriceId = po.Current.PriceId
+        }, "POST");
+
+        if (jobPriceActivityUpdatedNotification)
+        {
+            base.SendToUser(UserSession.UserId, new PriceQuoteActivityNotification
+            {
+                Id = po.Current.Id,
+                JobId = jobPrice.JobId,
+                PriceId = jobPrice.Id,
+                Type = NotificationType.JobPriceActivity
+            });
+        }
+        return await Get(new JobPriceActivityRequest
+        {
+            Id = po.Current.Id,
+            PriceId = po.Current.PriceId,
+            JobId = jobPrice.JobId
+        });
+    }
+}

@@ -1,0 +1,397 @@
+using System.Data;
+using ServiceStack;
+using ServiceStack.Logging;
+using ServiceStack.OrmLite;
+using WorkBook.Jobs.Logic;
+using WorkBook.Jobs.Logic.Helpers;
+using WorkBook.PersonalExpense.Logic;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Utility;
+using WorkBook.Shared.Logic;
+using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Exceptions.HttpError;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price;
+using WorkBook.Shared.ServiceModel.Response;
+using CompanyEnums = WorkBook.Shared.Constants.CompanyEnums;
+
+namespace WorkBook.Jobs.Module.Services.Price
+{
+
+    [Authenticate]
+    internal partial class JobPriceActivityService : WorkBookService
+    {
+        public readonly IJobPriceActivityLogic _jobPriceActivityLogic;
+
+        public JobPriceActivityService()
+        {
+            _jobPriceActivityLogic = new JobPriceActivityLogic(this);
+        }
+
+
+        [RequiredRole(DefaultRoles.Employee)]
+        public async Task<JobPriceActivity> Get(JobPriceActivityRequest request)
+        {
+            // Returns null when the activity does not exist or belongs to a job the caller cannot
+            // see.
+            return (await Get(new JobPriceActivityRequest[] { request })).FirstOrDefault();
+        }
+
+        [RequiredRole(DefaultRoles.Employee)]
+        public async Task<List<JobPriceActivity>> Get(JobPriceActivityRequest[] requests)
+        {
+            // The base job expression decides which jobs the caller can see. Activities on jobs
+            // outside it are left out of the result, not reported as errors.
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.Join<Job, JobPrice>((j, jp) => j.Id == jp.JobId);
+            q.Join<JobPrice, JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
+            q.WBIn<Job, JobPriceActivity>(x => x.Id, requests.Select(x => x.Id));
+            return await Db.WBSelectAsync<Job, JobPriceActivity>(q);
+
+        }
+
+        [RequiredRole(DefaultRoles.Employee)]
+        public async Task<List<JobPriceActivity>> Get(JobPriceActivitiesRequest request)
+        {
+            // Both ids are required. The null-forgiving operator assumes the request already
+            // carries them.
+            var jobPriceId = request.JobPriceId!.AsInt();
+            var activityId = request.ActivityId!.AsInt();
+
+            var jobPriceActivityLogic = ResolveJobPriceActivityLogic();
+            var jobPriceActivities =
+                await jobPriceActivityLogic.CreateJobPriceActivityQAsync(jobPriceId, activityId).WBSelectAsync(Db);
+            // Each activity gets its purchase currencies with one extra query per activity. An
+            // empty list produces no extra queries.
+            foreach (var jobPriceActivity in jobPriceActivities)
+            {
+                jobPriceActivity.JobPriceActivityPurchaseCurrencies = await jobPriceActivityLogic
+                    .CreateJobPriceActivityPurchaseCurrencyInfoQAsync(jobPriceActivity.Id)
+                    .WBSelectAsync(Db);
+
+            }
+            return jobPriceActivities;
+        }
+        [RequiredRole(DefaultRoles.Employee)]
+        public async Task<List<JobPriceActivity>> Get(JobPriceAllActivitiesRequest request)
+        {
+            var q = await ResolveAsync<SqlExpression<JobPrice>>(new JobPriceSqlExpressionRequest(), "GET");
+            q.WBQuickJoin<JobPriceActivity>((x => x.Id), x => x.PriceId);
+            return await q.WBSelectAsync(Db);
+        }
+
+        [RequiredRole("2")]
+        public async Task<bool> Delete(JobPriceActivityRequest[] requests)
+        {
+            // All job ids are checked for access before anything is deleted. One disallowed or
+            // unknown job rejects the whole batch, and no lines are removed.
+            ReuseConnection();
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.WBIn(x => x.Id, requests.Select(x => x.JobId));
+            q.Select(x => x.Id);
+            var allowedJobIds = await Db.WBSelectAsync<Job, int>(q);
+            foreach (var request in requests)
+            {
+                if (!allowedJobIds.Contains(request.JobId))
+                    throw MessageException(ErrorsEnumMessage.JobNotFound_63472);
+            }
+
+            // The deletions share one transaction, so a failure on any line, such as a purchase
+            // order link, rolls back the lines already deleted.
+            await CreateTransactionAsync(async () =>
+            {
+                foreach (var request in requests)
+                {
+                    await Delete(request);
+                }
+            });
+
+            return true;
+        }
+
+        [RequiredRole("2")]
+        public async Task<bool> Delete(JobPriceActivityRequest request)
+        {
+            ReuseConnection();
+            // The activity is loaded before deletion because its PriceId is still needed for the
+            // edit permission check and for the notification afterwards.
+            var activity = await Db.SingleByIdAsync<JobPriceActivity>(request.Id);
+
+            if (activity == null)
+                throw MessageException(ErrorsEnumMessage.JobRequestActivityNotFound_65498);
+
+            // Despite its name, a true value here means the line is linked to purchase order
+            // details and must not be deleted.
+            var canDelete = await Db.ExistsAsync<JobPriceActivityPurchaseOrderDetail>(x => x.JobPriceActivityId == request.Id);
+
+            if (canDelete)
+            {
+                // This error message shows the PO's that it is linked to
+                var q2 = Db
+                    .From<PurchaseOrder>()
+                    .Join<PurchaseOrder, PurchaseOrderDetail>((po, pod) => po.Id == pod.PurchaseId)
+                    .Join<PurchaseOrderDetail, JobPriceActivityPurchaseOrderDetail>((pod, jpapod) =>
+                        pod.Id == jpapod.PurchaseOrderDetailId)
+                    .Where<JobPriceActivityPurchaseOrderDetail>(jpapod => jpapod.JobPriceActivityId == request.Id)
+                    .Select(po => po.Id);
+
+                var activityPurchases = await Db.WBSelectAsync<PurchaseOrder, int>(q2);
+
+                // The error lists the linked purchase order ids joined by ", ", for example "12,
+                // 40".
+                throw MessageException(ErrorsEnumMessage.CannotDeleteSourcingActivityConnectedWithPurchaseOrders_67063,
+                    [string.Join(", ", activityPurchases)]);
+            }
+
+            // Throws if the parent price cannot be edited, so the check must stay before the
+            // delete transaction.
+            var canEditJobPriceRequest = new CanEditJobPriceRequest { Id = activity.PriceId };
+            await ResolveAsync(canEditJobPriceRequest);
+
+            // Resource and purchase currency rows reference the activity, so they are removed
+            // first and the activity row last, all in one transaction.
+            await CreateTransactionAsync(async () =>
+            {
+                // Delete associated resource activities records
+                await Db.DeleteAsync<JobPriceActivityResources>(jpar => jpar.ActivityId == request.Id);
+
+
+                // delete all purchase currency
+                await Db.DeleteAsync<JobPriceActivityPurchaseCurrency>(jpapc => jpapc.JobPriceActivityId == request.Id);
+
+                await Db.DeleteByIdAsync<JobPriceActivity>(request.Id);
+            });
+
+            // The price row itself is not deleted, so it can still be read after the activity is
+            // gone. The notification is sent only after the transaction has finished.
+            var jobPrice = await Db.SingleByIdAsync<JobPrice>(activity.PriceId);
+            var notification = new PriceQuoteActivityNotification
+            {
+                Id = request.Id,
+                JobId = jobPrice.JobId,
+                PriceId = jobPrice.Id,
+                Type = NotificationType.Delete
+            };
+            SendToChannel(notification);
+
+            return true;
+        }
+
+        [RequiredRole("2")]
+        public async Task<List<JobPriceActivity>> Put(JobPriceActivityPutRequest[] requests)
+        {
+            // Each line is put on its own, in order, with no shared transaction. A failure partway
+            // through keeps the lines already stored.
+            var storedResults = new List<JobPriceActivity>();
+            foreach (var request in requests)
+            {
+                storedResults.Add(await Put(request));
+            }
+            return storedResults;
+
+        }
+
+        [RequiredRole("2")]
+        public async Task<JobPriceActivity> Put(JobPriceActivityPutRequest request)
+        {
+            return await internalJobPriceActivityPut(request);
+        }
+        /// <summary>
+        /// INTERNAL PUT REQUEST FOR ADDING ACTIVITIES FOR THE QUOTE PROVIDER SERVICE
+        /// </summary>
+        [RequiredRole("2")]
+        public async Task<JobPriceActivity> Put(JobPriceActivityPutInternalRequest request)
+        {
+            // This overload can bypass permission and duplicate checks, so it is accepted only
+            // from in-process calls. A request arriving over HTTP is rejected.
+            if (!Request!.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("Access denied!");
+            } // accesss denied
+            // For in-process callers the scoped activity check is skipped unless the request
+            // explicitly sets it to false. All the other skip flags default to not skipping.
+            return await internalJobPriceActivityPut(request,
+                request.SkipAllowEditProfitMarginSetting.GetValueOrDefault(false)
+                , request.SkipCopyDimensions.GetValueOrDefault(false)
+                , request.SkipScopedActivityCheck.GetValueOrDefault(true)
+                , request.SkipCopyLineCurrency.GetValueOrDefault(false)
+                , request.SkipAllowEditHourlyRateSetting.GetValueOrDefault(false)
+                );
+
+        }
+
+        /// <summary>
+        /// Internal put with options, also called from other services
+        /// </summary>
+        public async Task<JobPriceActivity> internalJobPriceActivityPut(JobPriceActivityPutRequestParameters request
+            , bool skipAllowEditProfitMarginSetting = false //means any extenral
+            , bool skipCopyDimensions = false
+            , bool skipScopedActivityCheck = false
+            , bool skipCopyLineCurrency = false,
+            bool SkipAllowEditHourlyRateSetting = false,
+            bool SkipAllowEditMaterialSaleAndHours = false)
+        {
+            // Each setting check throws when editing is not allowed, so any failure stops the put
+            // before anything is patched.
+            if (!skipAllowEditProfitMarginSetting)
+            {
+                //check if we are adding an external activity to provide profit margin which is globally turned off
+                await ResolveAsync<IJobPriceActivityLogic>().IsAllowEditingProfitMargin(request.ActivityId);
+            }
+            //CHECK THE hours to material sales setting
+            if (!SkipAllowEditMaterialSaleAndHours)
+            {
+                await ResolveAsync<IJobPriceActivityLogic>().IsAllowToEditExpectedMaterialSaleAndHours(request
+                    .MaterialSaleRate, request.HoursSaleRate);
+            }
+            if (!SkipAllowEditHourlyRateSetting)
+            {
+                await ResolveAsync<IJobPriceActivityLogic>().IsAllowToEditTotalHourlyRate(request
+                        .TotalHoursCost, request.TotalHoursQuantity);
+            }
+
+            // Bill generation applies only when the line has purchase responsibility and is not
+            // bought upfront. A null upfront flag counts as not upfront, but a null responsibility
+            // flag disables it.
+            var canGenerateBill = (bool?)request.PurchaseResponsibility == true && (bool?)request.PurchaseUpfront != true;
+            // The duplicate check and the currency check only run when scoped checks are enabled.
+            // The currency check is needed only when the line can generate a bill.
+            if (!skipScopedActivityCheck)
+            {
+                this.CheckThatThisActivityIsNotAlreadyAddedTwiceInThisQuote(request);
+                if (canGenerateBill)
+                {
+                    ResolveJobPriceActivityLogic().RequestRequireCurrencyCheck(request);
+                }
+                ThrowErrorIfJobPriceActivityIsAlreadyAdded(request);
+            }
+            else
+            {
+                // The scoped checks are skipped on this path, so the cost is trimmed here and the
+                // line currencies are checked or filled in before the patch is built.
+                request.Cost = CorrectCost(request.Cost);
+                var currencyHistoryToBeAdded = new CurrencyHistoryAdd().Initialize((
+                     hoursCostCurrency: request.HoursCostCurrency,
+                     materialCostCurrency: request.MaterialCostCurrency,
+                     externalCostCurrency: request.ExternalCostCurrency,
+                     hoursSaleCurrency: request.HoursSaleCurrency,
+                     materialSaleCurrency: request.MaterialSaleCurrency,
+                     externalSaleCurrency: request.ExternalSaleCurrency,
+                     extraQuestionsCurrency: request.ExtraQuestionsCurrency), this, request.ActivityId);
+                await currencyHistoryToBeAdded.CheckOrSetCurrencies();
+            }
+
+            // The put is converted into a patch, so puts and patches share the same store logic.
+            // The skip flags are passed along in the same order.
+            var originalRequest = ConvertJobPriceActivityPutRequestParametersToPriceActivityPatch(request);
+            var response = await patchInternalPriceActivity(originalRequest, false, skipCopyDimensions, skipScopedActivityCheck, skipCopyLineCurrency, SkipAllowEditHourlyRateSetting);
+
+
+            return response;
+        }
+        /// <summary>
+        /// Cleans up the cost that was comming in from the internal put activity
+        /// </summary>
+        private decimal CorrectCost(decimal cost)
+        {
+            // Truncates rather than rounds to two decimal places, so 12.3456 becomes 12.34 and
+            // 7.999 becomes 7.99. Values with no decimal point are returned unchanged.
+            string costText = cost.ToString();
+            if (costText.Contains("."))
+            {
+                int index = costText.IndexOf(".");
+                var cleanedCost = costText.Substring(0, Math.Min(index + 3, costText.Length)); // (getting the first 2 decimal points
+                return decimal.Parse(cleanedCost);
+            }
+            else
+                return cost;
+        }
+
+
+        public async Task<JobPriceActivity> Post(JobPriceActivity request)
+        {
+            // The price must be resolvable for the caller before the activity is converted into a
+            // patch dictionary and created through Patch.
+            JobPrice? jobPrice = await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.PriceId });
+            if (jobPrice == null)
+                throw MessageException(MessageEnum.MSG_NOT_FOUND);
+
+            var patch = CreatePatchDictionary(request);
+            return await Patch(new PriceActivityPatchRequest { Patch = patch });
+        }
+
+
+        //ONLY USED WHEN COPYING FROM AN ANOTHER PRICE
+        [RequiredRole("2")]
+        public async Task<List<JobPriceActivity>> Patch(PriceActivityPatchRequest[] requests)
+        {
+            return await CreateTransactionAsync(async () =>
+            {
+                // Batch patches run inside one transaction and send no per-line updated
+                // notification.
+                var tasks = requests.Select(request => PatchJobPriceInternal(request, false));
+                var responses = await Task.WhenAll(tasks);
+                return responses.ToList();
+            });
+        }
+        [RequiredRole("2")]
+        public async Task<JobPriceActivity> Patch(PriceActivityPatchRequest request)
+        {
+            return await PatchJobPriceInternal(request);
+        }
+
+
+        /// <summary>
+        /// Child method that copies the request over; items may contain nulls
+        /// </summary>
+        private async Task<JobPriceActivity> PatchJobPriceInternal(PriceActivityPatchRequest request, bool jobPriceActivityUpdatedNotification = true)
+        {
+            var activity = await patchInternalPriceActivity(new PriceActivityPatchRequest
+            {
+                Patch = request.Patch,
+                HoursSaleCurrencyManuallyEdited = request.HoursSaleCurrencyManuallyEdited,
+                MaterialSaleCurrencyManuallyEdited = request.MaterialSaleCurrencyManuallyEdited,
+                ExternalProfitManuallyEdited = request.ExternalProfitManuallyEdited,
+                ExternalCostCurrencyManuallyEdited = request.ExternalCostCurrencyManuallyEdited,
+                ExtraManuallyEdited = request.ExtraManuallyEdited,
+                DescriptionManuallyEdited = request.DescriptionManuallyEdited,
+                PurchaseCurrencyRequest = request.PurchaseCurrencyRequest
+            }, jobPriceActivityUpdatedNotification);
+            return activity;
+
+        }
+        [RequiredRole("2")]
+        public async Task<JobPriceActivity> Patch(PriceActivityPatchInternalRequest request)
+        {
+            // This overload is accepted only from in-process calls, because it can skip the hourly
+            // rate setting.
+            if (!Request!.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("Access denied!");
+            } // accesss denied
+            // Going by the argument order of the call in the internal put, this sends the updated
+            // notification, skips copying dimensions and keeps the scoped activity check.
+            var activity = await patchInternalPriceActivity(new PriceActivityPatchRequest
+            {
+                Patch = request.Patch,
+                HoursSaleCurrencyManuallyEdited = request.HoursSaleCurrencyManuallyEdited,
+                MaterialSaleCurrencyManuallyEdited = request.MaterialSaleCurrencyManuallyEdited,
+                ExternalProfitManuallyEdited = request.ExternalProfitManuallyEdited,
+                ExternalCostCurrencyManuallyEdited = request.ExternalCostCurrencyManuallyEdited,
+                ExtraManuallyEdited = request.ExtraManuallyEdited,
+                DescriptionManuallyEdited = request.DescriptionManuallyEdited,
+                PurchaseCurrencyRequest = request.PurchaseCurrencyRequest
+            }, true, true
+             , false
+             , request.SkipAllowEditHourlyRateSetting.GetValueOrDefault(false));
+            return activity;
+        }
+    }
+}

@@ -1,0 +1,261 @@
+using System;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.CurrencyReference;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price;
+
+namespace WorkBook.Jobs.Module.Services.Price
+{
+    [Authenticate]
+    public partial class JobPriceService : WorkBookService
+    {
+        public async Task<JobPrice> Patch(JobPricePatchRequest request)
+        {
+            var reapplyVATOrTaxBasedOnMethod = false;
+            decimal? reapplyVATOrTaxForcedRate = null;
+            var priceQuoteApproveMessage = false;
+            var updateStatus = false;
+            
+            // Account types above 3 are refused before any patch work or database access.
+            if (UserSession.UserAccountType > 3) {
+                throw new WorkBookMessageException("You do not have access to update this");
+            }
+
+            var requestPatchObject = await this.PatchObject<JobPrice>(_userSessionProvider, request.Patch);
+       
+            // The patch itself must not set Status. A status change can still show up in Current
+            // and raise the notifications below.
+            requestPatchObject.CheckForDisallowedChanges(x => new
+            {
+                x.Status
+            });
+            
+            var job = await ResolveAsync<JobViewVisualization>(new JobRequest { Id = requestPatchObject.Current.JobId });
+            
+            // Once the original status is above the Revision3Handling system variable, report and
+            // display settings are frozen. The check uses the status before this patch.
+            if (requestPatchObject.Original.Status > GetSystemVariable<int>(SystemVariableEnum.Revision3Handling))
+            {
+                if (requestPatchObject.Changed<int?>(x => x.LCID) 
+                    || requestPatchObject.Changed<int?>(x => x.ReportWatermarkId) 
+                    || requestPatchObject.Changed<int?>(x => x.ReportLayoutId) 
+                    || requestPatchObject.Changed<bool>(x => x.DisplayVAT)
+                    || requestPatchObject.Changed<bool>(x => x.DisplayPaymentSchedule)
+                    || requestPatchObject.Changed<bool>(x => x.DisplayGrandTotal)
+                    || requestPatchObject.Changed<bool>(x => x.DisplayDecimal)
+                    || requestPatchObject.Changed<bool>(x => x.DisplayActivityHoursPrice)
+                    || requestPatchObject.Changed<bool>(x => x.DisplayActivityHours)
+                    || requestPatchObject.Changed<bool>(x => x.DisplayActivityPrice)
+                    || requestPatchObject.Changed<bool>(x => x.DisplayBuffer)
+                    || requestPatchObject.Changed<int>(x => x.DisplayActivityData)
+                    || requestPatchObject.Changed<bool>(x => x.DisplayPhasePrice)
+                    || requestPatchObject.Changed<int>(x => x.DisplayPhase))
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.PriceQuoteCheckpoint3ConditionIncomplete), MessageEnum.PriceQuoteCheckpoint3ConditionIncomplete);
+                }
+            }
+            
+            if (requestPatchObject.Changed<bool>(x => x.AllowMultiResource))
+            {
+                // Uses the status after the patch, so a patch that moves the status above
+                // InDelivery cannot change the flag in the same request.
+                if (requestPatchObject.Current.Status > (int)PriceQuoteStatusEnum.InDelivery)
+                {
+                    throw MessageException(MessageEnum.PriceQuoteStatusMustBeForMultiResource);
+                }
+                
+                // Validate that the customer has AllowMultiResource enabled
+                var customer = await Db.SingleByIdAsync<Customer>(job.CustomerId);
+                
+                // Only turning the flag on is checked against the customer. Turning it off, or a
+                // missing customer, passes.
+                if ((requestPatchObject.Current.AllowMultiResource) && customer != null && !customer.AllowMultiResource)
+                {
+                    throw MessageException(MessageEnum.CustomerDoesnthaveAllowMultiResource);
+                }
+            }
+            
+            if (requestPatchObject.Changed<int>(x => x.VATAndTaxMethod))
+            {
+                reapplyVATOrTaxBasedOnMethod = true;
+                priceQuoteApproveMessage = true;
+
+                // Manual always forces the requested rate. AutoNoManual forces it only when the
+                // same patch also changes the rate. Other methods leave the forced rate null, so
+                // the reapply derives it.
+                if ((requestPatchObject.Current.VATAndTaxMethod == (int) VATAndTaxMethodEnum.Manual) ||
+                    (requestPatchObject.Current.VATAndTaxMethod == (int) VATAndTaxMethodEnum.AutoNoManual &&
+                     requestPatchObject.Changed<decimal?>(x => x.VATRate)))
+                {
+                    reapplyVATOrTaxForcedRate = requestPatchObject.Current.VATRate;
+                }
+            }
+            
+            if (requestPatchObject.Changed<int>(x => x.Status))
+            {
+                updateStatus = true;
+            }
+
+            // A rate edit is allowed on its own only under AutoNoManual. Together with a method
+            // change, the reapply above takes care of it.
+            if (requestPatchObject.Changed<decimal?>(x => x.VATRate) && !reapplyVATOrTaxBasedOnMethod &&
+                requestPatchObject.Current.VATAndTaxMethod != (int)VATAndTaxMethodEnum.AutoNoManual)
+            {
+                throw MessageException(MessageEnum.VatAndTaxesMethodHaveToBeAuto);
+            }
+
+            // Checked against the status after the patch, so these header fields lock in the same
+            // request that moves the status past InDelivery.
+            if (requestPatchObject.Current.Status > (int)PriceQuoteStatusEnum.InDelivery)
+            {
+                requestPatchObject.CheckForDisallowedChanges(x => new
+                {
+                    x.DeliveryDebtorId,
+                    x.ResponsibleResourceId,
+                    x.PriceDate,
+                    x.CurrencyId,
+                    x.PayTermId,
+                    x.PriceTitle
+                }, MessageException(MessageEnum.PriceQuoteStatusMustBeForMultiResource));
+            }
+            
+            if (requestPatchObject.Changed<bool>(x => x.AllowLineCurrencies))
+            {
+                // The flag cannot be toggled once any currency reference row exists for this
+                // price.
+                var noPriceCurrencyReferenceForPrice = await Db.ExistsAsync<JobPriceCurrencyReference>(jpcr => jpcr.JobPriceId == requestPatchObject.Current.Id);
+                if (noPriceCurrencyReferenceForPrice)
+                {
+                    throw MessageException(MessageEnum.JobPriceCantChangeAllowLineCurrency);
+                }            
+            }
+            
+            if (requestPatchObject.Changed<int?>(x => x.RecieverDebtorId))
+            {
+                // A receiver change drops any forced rate picked up from a VAT method change, so a
+                // reapply triggered here recalculates from the method instead of reusing the rate
+                // sent in the request.
+                reapplyVATOrTaxForcedRate = null;
+                // Skipped when a method change already queued a reapply, because that reapply
+                // inside the transaction sets the VAT anyway.
+                if (GetCompanyVariable<int>(job.CompanyId, CompanyVariableEnum.EnableARPVATRate) == 1 && !reapplyVATOrTaxBasedOnMethod)
+                {
+                    // If they change the reciever, VAT rate should probably be reapplied, but not if it already will be reapplied
+                    if (requestPatchObject.Current.VATAndTaxMethod == (int) VATAndTaxMethodEnum.Manual)
+                    {
+                        // Manual VAT should be even kept with this
+                        reapplyVATOrTaxBasedOnMethod = true;
+                    }
+                    else
+                    {
+                        // The rate is looked up for the new receiver, or the job's debtor when the
+                        // receiver was cleared to null, at the quote's price date. A null result
+                        // leaves the current rate unchanged.
+                        requestPatchObject.Current.VATRate = await Db.ScalarAsync<decimal?>("SELECT dbo.ArpGetVatRate(@selID, @debId, @priceDate)", new
+                        {
+                            selID = job.CompanyId,
+                            debId = requestPatchObject.Current.RecieverDebtorId ?? job.DebtorId,
+                            priceDate = requestPatchObject.Current.PriceDate
+                        }) ?? requestPatchObject.Current.VATRate;  // If it doesn't find one, keep the existing one
+                    }
+                }
+                
+                // A pay term sent in the same patch wins. Otherwise it is re-derived for the new
+                // receiver, and a null from the lookup clears it.
+                if (!requestPatchObject.Changed<int?>(x => x.PayTermId))
+                {
+                    // Also redefine to what it could be between the selected customers (on the request)
+                    var bill = requestPatchObject.Current;
+
+                    bill.PayTermId = await Db.ScalarAsync<int?>("SELECT dbo.GetJobInvoicePayTermId(@jobid, NULL, @debId)", new
+                        {
+                            jobid = requestPatchObject.Current.JobId,
+                            debId = requestPatchObject.Current.RecieverDebtorId
+                        }
+                    );
+                }
+            }
+
+            // The reapply runs before the patch is written, and both share one transaction, so a
+            // failure in either leaves the quote unchanged.
+            await CreateTransactionAsync(async () =>
+            {
+                if (reapplyVATOrTaxBasedOnMethod)
+                {
+                    await AppHost.ResolveService<JobPriceService>(Request).Any(new JobPriceReapplyVATAndTaxBasedOnMethod
+                    {
+                        Id = requestPatchObject.Current.Id,
+                        ForceVATRate = reapplyVATOrTaxForcedRate
+                    });
+                }
+                
+                // This runs after the reapply, so fields in the patch are written last.
+                await requestPatchObject.ProcessAync(true);
+            });
+            
+            // The saved row is read back so notifications and the response reflect what the
+            // reapply and the patch actually stored, not the in-memory object.
+            var result = await Db.SingleByIdAsync<JobPrice>(requestPatchObject.Original.Id);
+            
+            // Status change of "being approved" or "not being approved"
+            if (updateStatus)
+            {
+                // Leaving Approved sends a cancel notification, and entering Approved sends a
+                // plain approve one. Any other status change sends nothing here.
+                if (requestPatchObject.Original.Status == (int) PriceQuoteStatusEnum.Approved)
+                {
+                    SendToChannel(new PriceQuoteStatusChangeNotification
+                    {
+                        Id = requestPatchObject.Original.Id,
+                        JobId = requestPatchObject.Original.JobId,
+                        PriceQuoteStatus = requestPatchObject.Current.Status,
+                        Action = "Cancel",
+                        Type = NotificationType.Update
+                    });
+                }
+                else if (requestPatchObject.Current.Status == (int) PriceQuoteStatusEnum.Approved)
+                {
+                    SendToChannel(new PriceQuoteStatusChangeNotification
+                    {
+                        Id = requestPatchObject.Original.Id,
+                        JobId = requestPatchObject.Original.JobId,
+                        PriceQuoteStatus = requestPatchObject.Current.Status,
+                        // No action, as this would be the default 'approve'
+                        Type = NotificationType.Update
+                    });
+                }
+            }
+            
+            if (priceQuoteApproveMessage)
+            {
+                SendToChannel(new PriceQuoteVATAndTaxMethodNotification
+                {
+                    Id = result.Id,
+                    MethodId = result.VATAndTaxMethod,
+                    Type = NotificationType.Update
+                });
+            }
+            
+            // Sent on every successful patch, even when nothing changed.
+            SendToChannel(new PriceQuoteUpdateNotification
+            {
+                Id = result.Id,
+                JobId = result.JobId,
+                StatusId = result.Status,
+                Type = NotificationType.Update
+            });
+
+            return result;
+        }
+    }
+}

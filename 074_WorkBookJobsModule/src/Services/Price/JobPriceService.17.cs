@@ -1,0 +1,212 @@
+using System.Data;
+using System.Linq.Expressions;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
+using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price;
+
+namespace WorkBook.Jobs.Module.Services.Price;
+
+public partial class JobPriceService : WorkBookService
+{
+    public async Task Any(JobPriceApproveBaseRequest request)
+    {
+        // Calls from outside the process are refused before any lookup takes place.
+        if (!Request.IsInProcessRequest())
+        {
+            throw new WorkBookServerException("This request is made for internal use only");
+        }
+
+        // An invalid forced log type is rejected before the quote is loaded.
+        if (request.ForcedJobLogType.HasValue
+            && !EnumValueCheck(WBEnumsEnum.JobPriceQuoteAndPriceLogType, request.ForcedJobLogType.Value))
+        {
+            throw new WorkBookServerException("ForcedJobLogType references an invalid option");
+        }
+
+        // The resolved service calls below run on this same connection.
+        ReuseConnection();
+        var price = await ResolveAsync<JobPrice>(new JobPriceRequest
+        {
+            Id = request.PriceId
+        });
+        if (price is null)
+        {
+            throw this.MessageException(MessageEnum.Quote_0_doesNotExist);
+        }
+
+        // same status means only a JobClosureReason\RejectionReason is modified
+        if (request.NewStat is not null && price.Status == request.NewStat.Value)
+        {
+            return;
+        }
+
+        var isMediaJob = await Db.ExistsAsync<CallaNoPriceQuoteLink>(x => x.PriceQuoteId == request.PriceId);
+        // A quote linked to media buying may only be approved, and only to a status of 40 or above
+        // when a status is given. A null NewStat passes the pattern test, so it is then ruled by
+        // Approve alone.
+        if (isMediaJob && (request.NewStat is < 40 || !request.Approve))
+        {
+            throw this.MessageException(MessageEnum.PurchaseOrderVendorApprovedCannotBeModified);
+        }
+
+        // Closing (status 90) a media-buying quote is refused once any linked purchase order line
+        // has a creditor invoice line.
+        if (await Db.ExistsAsync<CallaNoPriceQuoteLink>(x => x.PriceQuoteId == request.PriceId) && request.NewStat == 90)
+        {
+            var mfpqllQuery = Db.From<CallaNoPriceQuoteLineLink>()
+                .Join<CallaNoPurchaseOrderLink>((mfpqll, mfpol) => mfpol.CallaNoBuyOrderNumber == mfpqll.CallaNoBuyOrderNumber)
+                .Where<CallaNoPriceQuoteLineLink>(mfpqll => mfpqll.PriceQuoteId == request.PriceId)
+                .Join<CallaNoPurchaseOrderLink, PurchaseOrderDetail>((mfpol, pod) => mfpol.PurchaseOrderId == pod.PurchaseId)
+                .Join<PurchaseOrderDetail, PurchaseOrderDetailCreditorInvoiceDetail>((pod, podvid) => podvid.PurchaseOrderDetailId == pod.Id);
+            if (await Db.ExistsAsync(mfpqllQuery))
+            {
+                throw this.MessageException(MessageEnum.CallaNoJobCannotBeClosed);
+            }
+        }
+
+        if (await Db.ExistsAsync<JobPriceRevision>(jpr => jpr.JobPriceId == price.Id))
+        {
+            // Any revision row for this quote blocks the change, whatever status is requested.
+            throw this.MessageException(MessageEnum.HasRevisions_0_ChangesIngored, price.Id.ToString());
+        }
+
+        var job = await Db.SingleByIdAsync<Job>(price.JobId);
+        // job is used without a null check, so the price's JobId must point to an existing job.
+        var project = await Db.SingleByIdAsync<CustomerProject>(job.ProjectId);
+        // Delivery jobs with a status above 3 are blocked only when the project's closure method
+        // is 1.
+        if (job.ProjectRetainerDeliveryJob && job.StatusId > 3)
+        {
+            if (project.ProjectRetainerDeliveryJobClosureMethod == 1)
+            {
+                throw this.MessageException(MessageEnum.ProjectRetainerDeliveryIsClosedPerIndividualJobsRestrictions_0, request.PriceId.ToString());
+            }
+        }
+
+        // Approvals to any status other than 90 must pass the activity checks. Status 90 and
+        // non-approval calls take the master-job branch instead.
+        if (request.Approve && request.NewStat != 90) //validate only approve quotes
+        {
+            // An approved quote must carry at least one activity.
+            if (!await Db.ExistsAsync<JobPriceActivity>(jpa => jpa.PriceId == price.Id))
+            {
+                throw this.MessageException(MessageEnum.ActivityRequired);
+            }
+
+            //Get all quote activities
+            var quoteActivities = (await ResolveAsync<List<ActivityVisualization>>(new ActivityVisualizationsRequest
+            {
+                CompanyId = job.CompanyId,
+                Active = true,
+                JobId = job.Id
+            })).Select(x => x.Id).ToWBHashSet();
+
+            //get all selected activities
+            var selectedActivities = (await Db.SelectAsync(Db.From<JobPriceActivity>()
+                .Where(jpa => jpa.PriceId == request.PriceId && jpa.ActivityId != null)
+                ))
+                .Select(x => x.ActivityId!.Value)
+                .ToWBHashSet();
+
+            //get activities that were selected but aren't on the quote
+            var invalidActivities = new HashSet<int>(selectedActivities);
+            // Whatever is left here is selected on the quote but not among the job's active
+            // activities.
+            invalidActivities.ExceptWith(quoteActivities);
+
+            //get all scoped activities remaining
+            var remainingScopedActivities = new HashSet<int>();
+            if (project.ProjectRetainerIsMixedRetainer)
+            {
+                remainingScopedActivities = (await ResolveAsync<List<RetainerScopedActivitiesVisualization>>(new ProjectScopedActivities
+                {
+                    JobId = price.JobId
+                })).Select(psa => psa.ActivityId).ToWBHashSet();
+
+                if (job.ProjectRetainerDeliveryJob)
+                {
+                    if (!remainingScopedActivities.Any())
+                    {
+                        throw this.MessageException(MessageEnum.NoScopedActivitiesRemainingForProject_WorkBookWouldCreateOverage_0, request.PriceId.ToString());
+                    }
+
+                    // Delivery jobs on a mixed retainer are only checked for having some scoped
+                    // activity left. Clearing the set here skips the not-scoped comparison below
+                    // for them.
+                    remainingScopedActivities.Clear();
+                }
+            }
+
+            //get activities that are on quote but not among previously scoped activities
+            var notScoped = new HashSet<int>();
+            // An empty set means no scoping rule applies, so notScoped stays empty rather than
+            // flagging every selected activity.
+            if (remainingScopedActivities.Any())
+            {
+                notScoped = new HashSet<int>(selectedActivities);
+                notScoped.ExceptWith(remainingScopedActivities);
+            }
+
+            if (invalidActivities.Any() || notScoped.Any()
+                || await Db.ExistsAsync<JobPriceActivity>(jpa => jpa.PriceId == request.PriceId && jpa.ActivityId == null)) //Invalid or unscoped activities on quote
+            {
+                // Each count line is added only when its set is non-empty. A quote with only
+                // null-activity rows gets the header line alone.
+                var message = GetMessage(MessageEnum.ProjectActivitiesInvalid_0).Replace("¤T1¤", request.PriceId.ToString())
+                              + Environment.NewLine;
+                if (invalidActivities.Any())
+                {
+                    message += Environment.NewLine
+                               + GetMessage(MessageEnum.NumberOfActivitiesNotOnRetainer_0)
+                                   .Replace("¤T1¤", invalidActivities.Count().ToString());
+                }
+
+                if (notScoped.Any())
+                {
+                    message += Environment.NewLine
+                               + GetMessage(MessageEnum.NumberOfActivitiesAreOntQuoteButNotScoped_0)
+                                   .Replace("¤T1¤", notScoped.Count().ToString());
+                }
+
+                throw new WorkBookMessageException(message, MessageEnum.ProjectActivitiesInvalid_0);
+            }
+        }
+        else if (job.ProjectRetainerMasterJob && project.ProjectRetainerIsMixedRetainer)
+        {
+            //check current closed quotes
+            var quoteCheckQ = Db.From<JobPrice>()
+               .LeftJoin<JobPrice, Job>((jp, j) => jp.JobId == j.Id)
+               .Where<Job>(j => j.ProjectId == project.Id && j.ProjectRetainerDeliveryJob)
+               .Where<JobPrice>(jp => jp.Status >= 20
+                                      && jp.Status != 90);
+
+            var invoiceCheckQ = Db.From<Invoice>()
+                .LeftJoin<Invoice, Job>((i, j) => i.JobId == j.Id)
+                .Where<Job>(j => j.ProjectId == project.Id && j.ProjectRetainerDeliveryJob)
+                .Where<Invoice>(i => i.Status >= 20
+                                     && i.Status != 90);
+
+            if (await Db.ExistsAsync(quoteCheckQ) || await Db.ExistsAsync(invoiceCheckQ))
+            {
+                throw this.MessageException(MessageEnum.MasterJobsMustNOTHAVEUnclosedPricesORInvoices, request.PriceId.ToString());
+            }
+        }
+
+        await Db.CreateTransactionAsync(async () =>
+        {
+        });
+    }
+}

@@ -1,0 +1,448 @@
+using ServiceStack;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using ServiceStack.OrmLite;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using System.Linq;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.DTO.Time;
+using WorkBook.Shared.ServiceModel.Requests.Admin.Time;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.JobPNL;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+
+namespace WorkBook.Jobs.Module.Services.Price
+{
+    [Authenticate]
+    public partial class JobPriceService : WorkBookService
+    {
+        [RequiredRole("Employee")] //Employees only
+        public async Task<JobPrice> Put(JobPriceAddRequest request)
+        {
+            // Resource types above 3 are rejected even though the role check passed.
+            if(this.UserSession.ResourceTypeId > 3) //Not a resource -> Not employee or customer
+            {
+                throw MessageException(MessageEnum.AccessDeniedCannotCreatePriceQuote);
+            }
+            // The access check throws on its own, so the rest of the method only runs for a job
+            // the user can reach.
+            await ResolveAsync(new JobAccessCheckRequest { Id = request.JobId });
+
+            if (!request.LCID.HasValue) //Set language if wasn't provided in the request
+            {
+                // The company permission language is tried first; the customer's own language is
+                // only used when no permission row with an LCID exists for this job's customer.
+                SqlExpression<Job> customerCompanyLanguageQ = Db.From<Job>(); //Get customer company's language if they have customer permissions (not guest)
+                customerCompanyLanguageQ.Join<CustomerProject>((job, custproj) => custproj.Id == job.ProjectId);
+                customerCompanyLanguageQ.Join<CustomerCompanyPermission>((job, custcomp) => custcomp.CompanyId == job.CompanyId);
+                customerCompanyLanguageQ.Where<Job, CustomerProject, CustomerCompanyPermission>((job, custproj, custcomp) => job.Id == request.JobId && custproj.ResourceId == custcomp.CustomerId && custcomp.LCID.HasValue);
+                customerCompanyLanguageQ.Select<CustomerCompanyPermission>(c => c.LCID);
+
+                // Fallback path for guest customers, who have a language but no company permission
+                // row.
+                SqlExpression<Customer> customerLanguageQ = Db.From<Customer>(); //Get customer's language if they don't have customer permissions (guest)
+                customerLanguageQ.Join<CustomerProject>((cust, custproj) => cust.Id == custproj.ResourceId);
+                customerLanguageQ.Join<CustomerProject, Job>((custproj, job) => custproj.Id == job.ProjectId);
+                customerLanguageQ.Where<Job, Customer>((job, cust) => job.Id == request.JobId && cust.LanguageId.HasValue);
+                customerLanguageQ.Select(c => c.LanguageId);
+
+                // The existence check runs on a clone so that the LCID select on the original
+                // expression can still be used for the scalar read below.
+                if (await Db.ExistsAsync<Job>(customerCompanyLanguageQ.Clone())) //Customer permission exists, get language
+                {
+                    request.LCID = await Db.ScalarAsync<int?>(customerCompanyLanguageQ);
+                }
+                else if (await Db.ExistsAsync<Customer>(customerLanguageQ.Clone())) //Guest project exists, get language
+                {
+                     request.LCID = await Db.ScalarAsync<int?>(customerLanguageQ);
+                }
+                else //No existing permission found, should not happen if from UI.
+                {
+                    // Reached when neither lookup finds a language, so a quote is never created
+                    // without an LCID unless the caller gave one.
+                    throw MessageException(MessageEnum.AccessDeniedCannotCreatePriceQuoteNoCustomerFound);
+                }
+            }
+
+            // Any LCID, supplied or looked up, must be an activated language before the procedure
+            // is called.
+            if (request.LCID.HasValue)
+            {
+                var lQ2 = Db.From<ActivatedLanguage>();
+                lQ2.Where(al => al.Id == request.LCID);
+                if (!await Db.ExistsAsync(lQ2))
+                {
+                    throw MessageException(MessageEnum.LanguageNotFound, request.LCID.Value.ToString());
+                }
+            }
+
+            // The job's company is needed only to read the company default VAT and tax method when
+            // the request leaves it empty.
+            int companyId = await Db.ScalarAsync<int>(Db.From<Job>().Where(j => j.Id == request.JobId).Select(j => j.CompanyId));
+
+            //Create pricequote.
+            using (var sp = Db.SqlProc("JobPriceCreateNew",
+                new
+                {
+                    LoggedInUserId = UserSession.UserId,
+                    request.JobId,
+                    request.PriceDate,
+                    request.CurrencyId,
+                    request.Title,
+                    request.HeadLine,
+                    request.LCID,
+                    AllowLineCurrencies = request.AllowLineCurrencies ?? false,
+                    SkipTemplateOnCreation = request.SkipTemplateOnCreation ?? false,
+                    VATAndTaxMethod = request.VATAndTaxMethod.GetValueOrDefault(GetCompanyVariable<int>(companyId, CompanyVariableEnum.DefaultVATAndTaxMethodId))
+                }))
+            {
+                // The output parameter must be added before execution; its value holds the new
+                // quote id afterwards.
+                var priceIdOut = sp.AddParam("PriceId", dbType: System.Data.DbType.Int32, direction: System.Data.ParameterDirection.Output);
+                await sp.ExecuteNonQueryAsync();
+
+                //Fetch pricequote
+                var createdPriceQuote = await Db.SingleByIdAsync<JobPrice>(Convert.ToInt32(priceIdOut.Value));
+
+                #region Prices on activity purchase currencies
+                // Line currencies are only refreshed when the created quote allows them; otherwise
+                // the purchase currency rows are left alone.
+                if (createdPriceQuote.AllowLineCurrencies)
+                {
+                    //If allow line currencies, need to refresh activities with currencies    
+                    var q = Db.From<JobPriceActivityPurchaseCurrency>();
+                    q.Join<JobPriceActivityPurchaseCurrency, JobPriceActivity>((jpapc, jpa) => jpapc.JobPriceActivityId == jpa.Id);
+                    q.Where<JobPriceActivity>(jpa => jpa.PriceId == createdPriceQuote.Id);
+                    q.Select(jpapc => jpapc.JobPriceActivityId);
+                    var lineIds = await Db.WBSelectAsync<JobPriceActivityPurchaseCurrency, int>(q);
+                    // Joining purchase currency rows gives one row per currency, so the same line
+                    // id can repeat; the set keeps one refresh per line.
+                    var refreshLineIds = lineIds.ToWBHashSet();
+                    if (refreshLineIds.Any())
+                    {
+                        // All refresh requests are resolved in one in-process call; with no
+                        // matching lines this is skipped.
+                        await RunInProcessAsync(async () =>
+                        {
+                            await ResolveAsync(refreshLineIds.Select(id => new JobPriceActivityRefreshPurchaseCurrencyInternalRequest { Id = id }).ToArray());
+                        });
+                    }
+                }
+                #endregion
+
+                //Send notification that the vat and tax method has been updated
+                var vatAndTaxMethodNotification = new PriceQuoteVATAndTaxMethodNotification
+                {
+                    Id = createdPriceQuote.Id,
+                    MethodId = createdPriceQuote.VATAndTaxMethod,
+                    Type = NotificationType.DataRowUpdate
+                };
+
+                // The VAT and tax method notification is sent before the quote update
+                // notification, and both use values read back from the database rather than the
+                // request.
+                SendToChannel(vatAndTaxMethodNotification);
+
+                //Send notification that the pricequote has been created
+                PriceQuoteUpdateNotification priceQuoteUpdateNotification = new PriceQuoteUpdateNotification
+                {
+                    Id = createdPriceQuote.Id,
+                    JobId = request.JobId,
+                    StatusId = createdPriceQuote.Status,
+                    Type = NotificationType.DataRowUpdate
+                };
+
+                SendToChannel(priceQuoteUpdateNotification);
+
+                return createdPriceQuote;
+            }
+        }
+
+        public async Task<string> Get(JobPriceTitleRequest request)
+        {
+            // A zero job id is rejected before the access check and the database function are
+            // called.
+            if (request.JobId == 0)
+            {
+                throw new Shared.ServiceModel.Exceptions.WorkBookServerException("Invalid job id.");
+            }
+            await ResolveAsync(new JobAccessCheckRequest { Id = request.JobId });
+            // The title is computed by a database function from the job id alone.
+            string title = await Db.SqlScalarAsync<string>("SELECT dbo.JobPriceGetPriceTitleFromJobId(@JobId)", new { JobId = request.JobId });
+            return title;
+        }
+
+        public async Task<JobPrice> Put(JobPriceDuplicateInternalRequest request)
+        {
+            var jpQ = Db.From<JobPrice>();
+            jpQ.Join<JobPrice, Job>((jp, j) => jp.JobId == j.Id);
+            jpQ.Where<JobPrice>(jp => jp.Id == request.Id).Select(jQr => jQr.JobId);
+            // The source quote's job becomes the parent when a new job has to be created.
+            int jobId = await Db.ScalarAsync<int>(jpQ);
+
+            //Create new job id. Used for internal requests from multiple jobs.
+            if (request.NewJobId == null)
+            {
+                // Without a target job, a new job is created from the source job and quote,
+                // keeping no parent activities in its template, and the copy goes onto it.
+                JobCreateInternalRequest input = new JobCreateInternalRequest
+                {
+                    ParentJobId = jobId,
+                    ParentPriceQuoteId = Convert.ToInt32(request.Id),
+                    NameOfNewJob = request.Title,
+                    KeepParentJobActivitiesInTemplate = false,
+                    KeepParentPriceQuoteActivitiesInTemplate = false,
+                    RemoveOriginalPriceIfMerge = false,
+                    LoggedInUserId = UserSession.UserId
+                };
+
+                NewJobCreatedFromTemplateResponse jobresponse = await Put(input);
+                request.NewJobId = jobresponse.NewJobId;
+            }
+
+            //Duplicate price quote
+            using (var sp = Db.SqlProc("JobPriceCopy",
+                    new
+                    {
+                        request.Id,
+                        NewJobId = request.NewJobId.GetValueOrDefault(),
+                        UpdatePrice = request.UpdatePrice,
+                        UpdatePriceHours = request.UpdatePriceHours,
+                        UpdatePriceMaterials = request.UpdatePriceMaterials,
+                        UpdatePriceProfitMargin = request.UpdatePriceProfitMargin,
+                        UpdatePricePurchases = request.UpdatePricePurchases,
+                        UpdatePriceOnlyNullOrZero = request.UpdatePriceOnlyNullOrZero,
+                        PriceDate = request.PriceDate,
+                        CopyMark = request.CopyMark,
+                        Title = request.Title,
+                        CancelOriginal = request.CancelOriginal,
+                        Headline = request.Headline,
+                        LoggedInUserId = UserSession.UserId,
+                        ExcludeOutOfScopeActivities = request.ExcludeOutOfScopeActivities
+                    }))
+            {
+                // The new quote id comes back through this output parameter once the procedure has
+                // run.
+                var newPriceIdOut = sp.AddParam("ToPriceId", dbType: System.Data.DbType.Int32, direction: System.Data.ParameterDirection.Output);
+
+                await sp.ExecuteNonQueryAsync();
+                return await Db.SingleByIdAsync<JobPrice>(Convert.ToInt32(newPriceIdOut.Value));
+            }
+        }
+
+        [RequiredRole("2")] //Employees only
+        public async Task<JobPrice> Put(JobPriceDuplicateRequest request)
+        {
+            // Maps the public request onto the internal one, always as a plain copy rather than a
+            // revision.
+            return await RunInProcessAsync(async () =>
+            {
+                JobPriceDuplicateInternalRequest input = new JobPriceDuplicateInternalRequest
+                {
+                    Id = request.Id,
+                    NewJobId = request.NewJobId,
+                    UpdatePrice = request.UpdatePrice,
+                    UpdatePriceHours = request.UpdatePriceHours,
+                    UpdatePriceMaterials = request.UpdatePriceMaterials,
+                    UpdatePriceProfitMargin = request.UpdatePriceProfitMargin,
+                    UpdatePricePurchases = request.UpdatePricePurchases,
+                    UpdatePriceOnlyNullOrZero = request.UpdatePriceOnlyNullOrZero,
+                    PriceDate = request.PriceDate,
+                    CopyMark = request.CopyMark,
+                    Title = request.Title,
+                    CancelOriginal = request.CancelOriginal,
+                    Headline = request.Headline,
+                    ExcludeOutOfScopeActivities = request.ExcludeOutOfScopeActivities,
+                    IsPriceQuoteRevision = false
+                };
+
+                return await Put(input);
+            });
+        }
+
+        /// <summary>
+        /// Templates specifically for job and all pricequotes underneath the job.
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<JobListTemplate>> Get(JobPriceTemplatesForJobRequest request)
+        {
+            // Starts from the shared job expression, so any filtering it applies also limits which
+            // templates are returned.
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+
+            q.Join<Job, JobPrice>((job, jobPrice) => job.Id == jobPrice.JobId); //Join the pricequotes
+            // Inner joins mean only quotes that actually have templates produce rows.
+            q.Join<JobPrice, Template>((jobPrice, template) => jobPrice.Id == template.ReferenceId); //Templates for job pricequotes only
+            q.Where(x => x.Id == request.JobId); //jobId given in request               
+            // Only price quote templates are returned, sorted by name.
+            q.Where<Template>(x => x.Type == (int)TemplateType.PriceQuote).
+                OrderBy<Template>(x => x.Name);
+
+            return await Db.SelectAsync<JobListTemplate>(q);
+        }
+
+        [RequiredRole("Employee")] //Employees only
+        public async Task<bool> Put(JobDescriptionNewTemplatesRequest request)
+        {
+            await ResolveAsync(new JobAccessCheckRequest { Id = request.JobId });
+            return await jobCreateNewTemplate((int)TemplateType.JobDescription, request.Id, request.TemplateName);
+        }
+
+        [RequiredRole("Employee")] //Employees only
+        public async Task<bool> Put(JobPriceNewTemplatesRequest request)
+        {
+            // The quote is loaded first because its job id is what the access check needs.
+            var price = await Db.SingleByIdAsync<JobPrice>(request.Id);
+            await ResolveAsync(new JobAccessCheckRequest { Id = price.JobId });
+            // The template refers to the loaded quote's id.
+            return await jobCreateNewTemplate((int)TemplateType.PriceQuote, price.Id, request.TemplateName);
+        }
+
+        [RequiredRole("Employee")] //Employees only
+        public async Task<bool> Put(JobPlanNewTemplatesRequest request)
+        {
+            await ResolveAsync(new JobAccessCheckRequest { Id = request.JobId });
+            return await jobCreateNewTemplate((int)TemplateType.Plan, request.Id, request.TemplateName);
+        }
+
+        private async Task<bool> jobCreateNewTemplate(int templateType, int refId, string templateName)
+        {
+            // Only employees whose flag is explicitly true may save templates; a null flag counts
+            // as not allowed.
+            if (await Db.ExistsAsync<Employee>(e => e.Id == UserSession.UserId && e.AllowSaveNewJobTemplates == true))
+            {
+                using (var sp = Db.SqlProc("JobTemplateListUpdate",
+                    new
+                    {
+                        LoggedInUserId = UserSession.UserId,
+                        TemplateType = templateType,
+                        RefId = refId,
+                        NewTemplateName = templateName
+                    }))
+                {
+                    await sp.ExecuteNonQueryAsync();
+                }
+            }
+            else
+            {
+                throw MessageException(MessageEnum.AccessDeniedJobNewTemplates);
+            }
+            // True is the only value returned; refusal is reported by the exception above.
+            return true;
+        }
+
+        public async Task Put(JobPriceCopyLinesInternalRequest request)
+        {
+            var q = Db.From<JobPriceActivity>();
+            q.Where(jpa => jpa.PriceId == request.Id);
+            // Snapshot of the target quote's lines taken before copying, so lines inserted by this
+            // call are never matched as existing ones.
+            var existingPriceActivities = await Db.SelectAsync(q);
+
+            // A missing override becomes an empty one so the price and currency checks below can
+            // read it without null checks.
+            request.OverrideRevenuePrice ??= new OverrideRevenuePriceInput();
+
+            // Each source id is duplicated concurrently, so the order in which new lines are
+            // inserted is not fixed.
+            var t = Task.WhenAll(request.Ids.Select(async id =>
+                  {
+                      var response = await ResolveAsync(
+                          new JobPriceActivityDuplicateBaseRequest
+                          {
+                              Id = id,
+                              PriceId = request.Id,
+                              ActivityId = request.ActivityId,
+                              FromPriceId = request.FromPriceId,
+                              FixPrice = request.FixPrice,
+                              ProjectLabourPerHour = request.PricePerHour,
+                              KeepProjectDescription = request.KeepProjectDescription,
+                              UpdatePriceHours = request.UpdatePriceHours,
+                              UpdatePriceMaterials = request.UpdatePriceMaterials,
+                              VATId = request.VATId,
+                              TaxId = request.TaxId
+                          });
+                      // Only the first returned line is used; an empty result makes First throw.
+                      var newPriceLine = response.JobPriceLines.Values.First();
+                      if(request.OverrideRevenuePrice.Price != null)
+                      {
+                          newPriceLine.JobPriceActivity.OverrideRevenuePrice = true;
+                          // Setting a price also turns on the override flag; a currency alone only
+                          // sets the override currency.
+                          newPriceLine.JobPriceActivity.TempRevenuePrice = (decimal)request.OverrideRevenuePrice.Price;
+                      }
+                      if(request.OverrideRevenuePrice.Currency != null)
+                      {
+                          newPriceLine.JobPriceActivity.CurrencyOverridePrice = (int)request.OverrideRevenuePrice.Currency;
+                      }
+                      //clear pl plans for time plans
+                      foreach (var pl in newPriceLine.JobPriceActivity.JobPricePLPlans)
+                      {
+                          // Plan rows copied with the line are deleted one by one so the new line
+                          // starts without them.
+                          await this.DeleteRelated(Db, newPriceLine.JobPriceActivity.JobPricePLPlans.Where(i => i.Id == pl.Id));                          
+                      }
+
+                      // Only an explicit false keeps aggregate placement; a null value skips this
+                      // step.
+                      if (request.ClearPriceLines == false)
+                      {
+                          var jobPriceActivityQ = Db.From<JobPriceActivity>();
+                          jobPriceActivityQ.Where(i => i.JobPriceLineAggregateId == request.LineId && i.Id == id && i.PriceId == request.Id);
+                          var currentJobpriceActivity = await Db.SingleAsync(jobPriceActivityQ);
+                          // Position and display settings are copied only when the existing line
+                          // belongs to an aggregate.
+                          if (currentJobpriceActivity.JobPriceLineAggregateId.HasValue)
+                          {
+                              newPriceLine.JobPriceActivity.JobPriceLineAggregateId = currentJobpriceActivity.JobPriceLineAggregateId;  //Overwrite if it was moved to a new aggregate line
+                              newPriceLine.JobPriceActivity.WBPosition = currentJobpriceActivity.WBPosition;
+                              newPriceLine.JobPriceActivity.DisplayInPriceQuote = currentJobpriceActivity.DisplayInPriceQuote;
+                          }
+                      }
+                      // With overwrite, a non add-on line for the same activity is replaced: the
+                      // new line is inserted, the old one deleted, then the new one moved to the
+                      // old position.
+                      if (request.Overwrite == true)
+                      {
+                          var existingJpa = existingPriceActivities
+                                .FirstOrDefault(jpa => jpa.JobPriceActivityStatus != (int)JobPriceActivityStatusEnum.AddOn && jpa.ActivityId == newPriceLine.JobPriceActivity.ActivityId);
+                          if (existingJpa != null)
+                          {
+                              // The new line takes the replaced line's aggregate so it stays in
+                              // the same group.
+                              newPriceLine.JobPriceActivity.JobPriceLineAggregateId = existingJpa.JobPriceLineAggregateId;
+                              await Db.InsertAsync(newPriceLine);
+                              await Db.DeleteByIdAsync<JobPriceActivity>(existingJpa.Id);
+                              // Relocation runs after the delete so the old position is free.
+                              await RelocateJobPriceLineAsync(newPriceLine.Id, existingJpa.WBPosition);
+                          }
+                          else
+                          {
+                              await Db.InsertAsync(newPriceLine);
+                          }
+                      }
+                      else
+                      {
+                          await Db.InsertAsync(newPriceLine);
+                      }
+                  }));
+
+            // All copies finish before split lines are processed.
+            await t;
+
+            if (request.ProcessSplitLines == true)
+            {
+                // Split line processing covers the whole target quote, not just the copied lines.
+                await this.ProcessSplitLines(request.Id);
+            }
+        }
+    }
+}

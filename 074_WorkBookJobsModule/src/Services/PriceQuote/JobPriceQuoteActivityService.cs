@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.Jobs.BusinessModel.Invoice;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Shared.Data;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
+using WorkBook.Utility.Private.Converters;
+
+namespace WorkBook.Jobs.Module.Services.PriceQuote;
+
+[Authenticate]
+internal partial class JobPriceQuoteActivityService : WorkBookService
+{
+    [RequiredRole("2")]
+    public async Task Delete(JobPriceQuoteActivityDeleteRequest request)
+    {
+        await RunInProcessAsync(async () =>
+        {
+            await Delete(new JobPriceQuoteActivitiesDeleteInternalRequest
+            {
+                Ids = new HashSet<int> { request.Id }
+            });
+        });
+    }
+
+    [RequiredRole("2")]
+    public async Task Delete(JobPriceQuoteActivityDeleteRequest[] requests)
+    {
+        // A null or empty batch returns without starting a process step.
+        if (requests == null || requests.Length == 0)
+        {
+            return;
+        }
+
+        // Duplicate ids in the batch collapse into one entry.
+        var ids = requests.Select(x => x.Id).ToWBHashSet();
+
+        await RunInProcessAsync(async () =>
+        {
+            await Delete(new JobPriceQuoteActivitiesDeleteInternalRequest
+            {
+                Ids = ids
+            });
+        });
+    }
+
+    [RequiredRole("2")]
+    public async Task Delete(JobPriceQuoteActivitiesDeleteRequest request)
+    {
+        // Id 0 is rejected up front rather than running a query that would match no quote.
+        if (request.Id == 0)
+        {
+            throw new WorkBookServerException("A valid price quote id was not provided.");
+        }
+
+        // The query starts from the job expression resolved for this request, then joins down to
+        // the quote's activity lines.
+        var query = (await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest())).Join<Job, JobPrice>(
+                (j, jp) => j.JobID == jp.JobId)
+            .Join<JobPrice, JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId)
+            .Where<JobPrice>(jp => jp.Id == request.Id);
+        // Only an explicit true narrows the query; null or false removes every activity line of
+        // the quote.
+        if (request.OnlyRemoveZeroAmount == true)
+        {
+            // A null amount counts as zero here, so lines with no amount set are removed along
+            // with lines set to 0.
+            query.Where<JobPriceActivity>(jpa => jpa.AmountNetCurrency == null || jpa.AmountNetCurrency == 0);
+        }
+
+        query.Select<JobPriceActivity>(jpa => jpa.Id);
+        var priceQuoteActivityIds = await Db.WBSelectAsync<Job, int>(query);
+
+        // Ids come from a join, so a line could appear more than once; the set keeps each id once
+        // before the internal delete.
+        var activityLinesToDelete = priceQuoteActivityIds.ToWBHashSet();
+
+        //Need to cancel early when has nothing
+        if (activityLinesToDelete.Count == 0)
+        {
+            return;
+        }
+
+        await RunInProcessAsync(async () =>
+        {
+            await Delete(new JobPriceQuoteActivitiesDeleteInternalRequest { Ids = activityLinesToDelete });
+        });
+    }
+}

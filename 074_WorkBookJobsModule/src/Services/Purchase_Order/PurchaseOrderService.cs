@@ -1,0 +1,141 @@
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.Jobs.DataAccess;
+using WorkBook.Jobs.Logic;
+using WorkBook.RestEngine;
+using WorkBook.Settings.DataAccess.CostingCodes;
+using WorkBook.Settings.Logic.CostingCodes;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
+using WorkBook.Shared.ServiceModel.Requests;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
+
+namespace WorkBook.Jobs.Module.Services.Purchase_Order
+{
+	[Authenticate]
+	public partial class PurchaseOrderService : WorkBookService
+	{
+		private readonly IPurchaseOrderLogic _purchaseOrderLogic;
+		private readonly ICostingCodeLogic _costingCodeLogic;
+
+		public PurchaseOrderService()
+		{
+			IPurchaseOrderDbContext dbContext = new PurchaseOrderDbContext(_dbConnector);
+			_purchaseOrderLogic = new PurchaseOrderLogic(_workbookResolver, _messageProvider, _configurationFromDb,
+				_runInProcessExecutor, dbContext);
+
+			ICostingCodeDbContext costingCodeDbContext = new CostingCodeDbContext(_dbConnector);
+			_costingCodeLogic = new CostingCodeLogic(costingCodeDbContext, _configurationFromDb);
+		}
+
+		public async Task<PurchaseOrder?> Get(PurchaseOrderRequest request)
+		{
+			// The order is loaded before the check because its JobId is needed to decide access.
+			var po = (await Db.SingleByIdAsync<PurchaseOrder>(request.Id));
+			if (po is not null)
+			{
+				// The access check runs only when the order exists, so a missing id returns null
+				// instead of failing the check.
+				await ResolveAsync(new JobAccessCheckRequest { Id = po.JobId });	
+			}
+
+			return po;
+		}
+
+		public async Task<List<PurchaseOrder>> Get(PurchaseOrdersRequest request)
+		{
+			// A single-job request is passed on to the activity query with only JobId set, so it
+			// gets the same job filter and ordering.
+			return await Get(new ActivityPurchaseOrdersRequest { JobId = request.Id });
+		}
+		
+		public async Task<List<PurchaseOrder>> Get(PurchaseOrdersRequest[] requests)
+		{
+			// A null or empty batch returns an empty list without building or running a query.
+			if (requests == null || requests.Length == 0)
+			{
+				return new List<PurchaseOrder>();
+			}
+
+			// Both list queries start from the job expression resolved through
+			// JobSqlExpressionRequest, so purchase orders are returned only for jobs that
+			// expression admits.
+			var query = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest());
+			query.Join<Shared.ServiceModel.DTO.Job.Job, PurchaseOrder>((j, p) => j.Id == p.JobId);
+			query.WBIn<Shared.ServiceModel.DTO.Job.Job, PurchaseOrder>(x => x.JobId, requests.Select(x => x.Id));
+
+			return await Db.WBSelectAsync<Shared.ServiceModel.DTO.Job.Job, PurchaseOrder>(query);
+		}
+
+		public async Task<List<PurchaseOrder>> Get(ActivityPurchaseOrdersRequest request)
+		{
+			var query = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest());
+			query.Join<Shared.ServiceModel.DTO.Job.Job, PurchaseOrder>((j, p) => j.Id == p.JobId);
+
+			if (request.JobId.HasValue)
+			{
+				query.Where<PurchaseOrder>(x => x.JobId == request.JobId);	
+			}
+
+			if (request.CompanyId.HasValue || request.VoucherRegistrationAllowed.HasValue)
+			{
+				// This join is added only when a company or voucher filter is given, on top of the
+				// join made above.
+				query.Join<Shared.ServiceModel.DTO.Job.Job, PurchaseOrder>((j, p) => p.JobId == j.Id);	
+			}
+
+			if (request.CompanyId.HasValue)
+			{
+				query.Where<Shared.ServiceModel.DTO.Job.Job>(x => x.CompanyId == request.CompanyId);
+			}
+			if (request.VoucherRegistrationAllowed.HasValue)
+			{
+				query.Where<Shared.ServiceModel.DTO.Job.Job>(x => x.VoucherRegistrationAllowed == request.VoucherRegistrationAllowed.Value);
+			}
+
+			if (request.PurchaseStatus.HasValue)
+			{
+				query.Where<PurchaseOrder>(x => x.Status == request.PurchaseStatus.Value);
+			}
+
+			if (request.ResponsibleResourceId.HasValue)
+			{
+				query.Where<PurchaseOrder>(x => x.ResponsibleEmployeeId == request.ResponsibleResourceId);
+			}
+
+			// External reference filtering applies when either list is supplied, even if the other
+			// is null.
+			if (request.ExternalKeys != null || request.SetupNames != null)
+			{
+				query.FilterExternalReferences(request.ExternalKeys, request.SetupNames);
+			}
+
+			// Rows are sorted by order status first, then by job id.
+			query.OrderBy<PurchaseOrder>(x => x.Status)
+				.ThenBy<Shared.ServiceModel.DTO.Job.Job>(x => x.Id);
+
+			return await Db.SelectAsync(query);
+		}
+
+		[RequiredRole(WorkBookRoles.Employee)]
+		public async Task<PurchaseOrder> Patch(PurchaseOrderUpdateRequest request)
+		{
+			// Both edit flags are false here, and only the internal request can set them.
+			var purchaseOrder = await PatchInternal(request, false, false);
+
+			return purchaseOrder;
+		}
+
+		[RequiredRole(WorkBookRoles.Employee)]
+		public async Task<PurchaseOrder> Patch(PurchaseOrderUpdateInternalRequest request)
+		{
+			// Only Patch is copied from the internal request, and its two flags are passed to
+			// PatchInternal separately.
+			var orderUpdateRequest = new PurchaseOrderUpdateRequest { Patch = request.Patch };
+			var dbItem = await PatchInternal(orderUpdateRequest, request.AllowEditHeaderAmounts, request.SkipActivityCheck);
+			return dbItem;
+		}
+	}
+}

@@ -1,0 +1,101 @@
+using System.Threading.Tasks;
+
+namespace WorkBook.RestEngine.Shared.Authentication
+{
+    /// <summary>
+    /// Each sign-in path returns its own result enum, so a value added to one does not carry over
+    /// to the others.
+    /// </summary>
+    public enum SignInResult
+    {
+        Failed,
+        Success,
+        NotFound,
+        InvalidLicense,
+        LockedOut,
+        UnauthorizedIp,
+        NotAllowed,
+        /// <summary>
+        /// TwoFactorRequired and TwoFactorSetupRequired are follow-up steps, not failures; the
+        /// client carries on through SignInWithTwoFactor.
+        /// </summary>
+        TwoFactorRequired,
+        TwoFactorSetupRequired,
+        PasswordChangeRequired,
+        LanguageNotTranslated,
+        SsoRequired
+    }
+
+    public enum TwoFactorSignInResult
+    {
+        Failed,
+        Success,
+        NotAuthenticated,
+        NotConfigured,
+        NotSupportedByAuthProvider,
+        LockedOut
+    }
+
+    public enum SsoSignInResult
+    {
+        Success,
+        NotAllowed,
+        NotFound,
+        LanguageNotTranslated,
+        UnauthorizedIp,
+        InvalidLicense,
+        /// <summary>
+        /// An SSO domain login matching more than one user is a failure case of its own, not a pick
+        /// of one of them.
+        /// </summary>
+        DomainLoginMatchesMoreThanOneUser,
+        MissingUserLogin
+    }
+
+    /// <summary>
+    /// Revalidation reports why an existing session is no longer good, including LoggedOut and
+    /// PasswordChanged, which a fresh sign-in never returns.
+    /// </summary>
+    public enum SignInRevalidationResult
+    {
+        Success,
+        LoggedOut,
+        PasswordChanged,
+        NotFound,
+        LockedOut,
+        UnauthorizedIp,
+        NotAllowed,
+        InvalidLicense,
+        TwoFactorRequired,
+        TwoFactorSetupRequired,
+        PasswordChangeRequired,
+        LanguageNotTranslated,
+    }
+
+    public interface ISignInManager
+    {
+        SignInOptions Options { get; }
+
+        Task SignOut(WorkBookUserSession session);
+
+        Task<WorkBookUserSession> CreateImpersonatedSession(int resourceId);
+
+        Task<SignInResult> SignInWithPassword(SignInContext context, string loginName, string password);
+
+        /// <summary>
+        /// Finishes a sign-in whose password step returned TwoFactorRequired.
+        /// </summary>
+        Task<TwoFactorSignInResult> SignInWithTwoFactor(SignInContext context, string oneTimeToken);
+
+        Task<SsoSignInResult> SignInWithSso(SignInContext context, string loginName);
+
+        /// <summary>
+        /// The user id is optional, so a report session can be started without a particular user.
+        /// </summary>
+        Task SignInAsReport(SignInContext context, int? userId);
+
+        Task<ApiKeySignInResult> SignInWithApiKey(SignInContext context, string apiKey);
+
+        Task<SignInRevalidationResult> RevalidateSession(SignInContext context);
+    }
+}

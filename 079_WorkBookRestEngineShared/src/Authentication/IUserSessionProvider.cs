@@ -1,0 +1,7 @@
+namespace WorkBook.RestEngine.Shared.Authentication
+{
+    public interface IUserSessionProvider
+    {
+        WorkBookUserSession UserSession { get; }
+    }
+}

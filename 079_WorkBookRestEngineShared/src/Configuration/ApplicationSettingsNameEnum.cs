@@ -1,0 +1,21 @@
+namespace WorkBook.RestEngine.Shared.Configuration
+{
+    /// <summary>
+    /// Member names are the setting keys, so renaming a member changes the key that is looked up.
+    /// </summary>
+    public enum ApplicationSettingsNameEnum
+    {
+        MAXBACKGROUNDWORKERSETTINGNAME,
+        AWAITINGQUEUELIMITSETTINGNAME,
+        RUNNINGQUEUELIMITSETTINGNAME,
+        FileExtensionsException,
+        JobKeyFigureSnapshotIsolationEnabled,
+        NotAllowFileExtensions,
+        PasswordAutoUpdate,
+        PasswordHashingIterations,
+        PasswordOldHashingIterations,
+        DoNotSendStatistics,
+        ShowHistoryState,
+        SentryFrontend,
+    }
+}

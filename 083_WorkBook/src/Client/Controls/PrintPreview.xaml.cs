@@ -1,0 +1,33 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Imaging;
+using System.Windows.Printing;
+
+namespace WorkBook.Client.Controls
+{
+    public partial class PrintPreview : ChildWindow
+    {
+        public PrintPreview()
+        {
+            InitializeComponent();
+        }
+
+        public void ShowPreview(RichTextBox rtb)
+        {
+            // A snapshot of the box as currently rendered; later edits do not update the image.
+            WriteableBitmap bitmap = new WriteableBitmap(rtb, null);
+            this.previewImage.Source = bitmap;
+        }
+
+        private void CancelButton_Click(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = false;
+        }
+
+        private void OKButton_Click(object sender, RoutedEventArgs e)
+        {
+            // OK only reports the choice; this window does no printing itself.
+            this.DialogResult = true;
+        }
+    }
+}

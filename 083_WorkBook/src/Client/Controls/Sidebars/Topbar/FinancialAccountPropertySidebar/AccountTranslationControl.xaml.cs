@@ -1,0 +1,104 @@
+#region " Using "
+
+using System.ComponentModel;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using Infrastructure.View;
+using WorkBook.Client.Helper;
+using WorkBook.Server.Services.FinanceAdministrator.AccountChart;
+
+#endregion
+
+namespace WorkBook.Client.Controls.Sidebars.Topbar.FinancialAccountPropertySidebar
+{
+	public partial class AccountTranslationControl : BaseUserControlView
+	{
+		#region Private Variables
+		private int accId;
+		private AccountChartDomainContext accountDomainContext = new AccountChartDomainContext();
+		#endregion
+
+		#region Contructors
+		public AccountTranslationControl()
+		{
+			InitializeComponent();
+			this.AccTranslationCustomGrid.ItemsSource = this.accountDomainContext.AccountTranslations;
+
+			// Any load or submit flips the domain context's busy state, which is mirrored into
+			// IsBusy; the cell-edit handler reads that flag so it never starts a second submit
+			// while one is running.
+			this.accountDomainContext.PropertyChanged += new PropertyChangedEventHandler(OnDomainContextPropertyChanged);
+			this.PropertyChanged += new PropertyChangedEventHandler(this.DimensionSettingControl_PropertyChanged);
+		}
+		#endregion
+
+		#region Public Properties
+		public int AccId
+		{
+			get
+			{
+				return this.accId;
+			}
+			set
+			{
+				accId = value;
+				NotifyPropertyChanged("AccId");
+			}
+		}
+
+
+		#endregion
+
+		#region Overriden Method
+		/// <summary>
+		/// Pending grid edits are committed before the list is cleared, so a half-edited row is not
+		/// left pointing at an entity that has been removed. With AccId zero the grid stays empty
+		/// and nothing is queried.
+		/// </summary>
+		protected override void OnLoadData(bool isReload)
+		{
+			 this.AccTranslationCustomGrid.CommitEdit();
+			 accountDomainContext.AccountTranslations.Clear();
+			 if (AccId != 0)
+			 {
+				 this.accountDomainContext.Load<AccountTranslation>(this.accountDomainContext.GetAccountTranslationQuery(AccId));
+			 }
+		}
+		#endregion
+		#region Events
+		private void OnAccTranslationCustomGridCellEditEnded(object sender, DataGridCellEditEndedEventArgs e)
+        {
+			this.AccTranslationCustomGrid.CommitEdit();
+			// Changes are submitted only when there is something to send and no load or submit is
+			// in progress. An edit made while busy stays pending until the next cell edit ends.
+			if (accountDomainContext.HasChanges && !IsBusy)
+			{
+				RIAHelper.SubmitChangesAndHandleErrors(accountDomainContext);
+			}
+        }
+		private void OnDomainContextPropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			IsBusy = accountDomainContext.IsLoading || accountDomainContext.IsSubmitting;
+		}
+		private void DimensionSettingControl_PropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			// A new account id reloads at once only if this tab is active; otherwise the tab is
+			// marked dirty so that it reloads when it is next shown instead of querying for a
+			// hidden tab.
+			if (e.PropertyName == "AccId")
+			{
+				if (this.IsActive)
+				{
+					LoadData();
+				}
+				else
+				{
+					IsDirty = true;
+				}
+			}
+		}
+		#endregion
+
+	}
+
+}

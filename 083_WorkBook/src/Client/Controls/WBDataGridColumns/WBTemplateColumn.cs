@@ -1,0 +1,52 @@
+namespace WorkBook.Client.Controls.WBDataGridColumns {
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Data;
+    using WorkBook.UI.Controls.CustomControls;
+    using System.Reflection;
+
+    /// <summary>
+    ///WBTemplateColumn
+    /// </summary>
+    public class WBTemplateColumn : DataGridTemplateColumn, ISearchableColumn {
+        public WBTemplateColumn() {
+            Searchable = true;
+            //The column header top level style
+            HeaderStyle = Application.Current.Resources["WBHeaderTop"] as Style;
+        }
+
+        public Binding Binding { get; set; }
+        public object Tag { get; set; }
+
+        /// <summary>
+        /// The binding path is tried first, then SortMemberPath. When neither names a property, the
+        /// binding is evaluated against the row using the page's language.
+        /// </summary>
+        public string GetSearchString(object o) {
+            PropertyInfo property = null;
+            if (Binding != null) {
+                property = o.GetType().GetProperty(Binding.Path.Path);
+            }
+            else if(!string.IsNullOrEmpty(SortMemberPath)) {
+                property = o.GetType().GetProperty(SortMemberPath);
+            }
+            if (property != null) {
+                object obj = property.GetValue(o, null);
+                // A property that exists but holds null gives an empty string without falling back
+                // to the evaluator.
+                if (obj != null) {
+                    return obj.ToString();
+                }
+            }
+            else {
+                WorkBook.Client.WBExportTools.BindingEvaluator evaluator = new WorkBook.Client.WBExportTools.BindingEvaluator(o, Binding, MainPage.Instance.Language);
+                if (evaluator.Target != null) {
+                    return evaluator.Target.ToString();
+                }
+            }
+            return string.Empty;
+        }
+
+        public bool Searchable { get; set; }
+    }
+}

@@ -1,0 +1,93 @@
+namespace WorkBook.Client.ErrorReporting.API {
+    using System;
+    using System.ServiceModel;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="ReportErrorV3", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    public class ReportErrorV3Request {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string application;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
+        public string LicenseKey;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
+        public string licenseName;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
+        public string databaseName;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
+        public int majorVersion;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=5)]
+        public int minorVersion;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=6)]
+        public int buildNumber;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=7)]
+        public int revisionNumber;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=8)]
+        public string operatingSystem;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=9)]
+        public string browserName;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=10)]
+        public string browserVersion;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=11)]
+        public string exception;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=12)]
+        public string stacktrace;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=13)]
+        public System.DateTime occurence;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=14)]
+        public ScreenShotData[] screenshots;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=15)]
+        public KeyData[] keys;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=16)]
+        public MouseClickData[] mouseClicks;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=17)]
+        public DatabaseQueryesData[] database;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=18)]
+        public NavigationData[] navigationEvents;
+        
+        public ReportErrorV3Request() {
+        }
+        
+        public ReportErrorV3Request(string application, string LicenseKey, string licenseName, string databaseName, int majorVersion, int minorVersion, int buildNumber, int revisionNumber, string operatingSystem, string browserName, string browserVersion, string exception, string stacktrace, System.DateTime occurence, ScreenShotData[] screenshots, KeyData[] keys, MouseClickData[] mouseClicks, DatabaseQueryesData[] database, NavigationData[] navigationEvents) {
+            this.application = application;
+            this.LicenseKey = LicenseKey;
+            this.licenseName = licenseName;
+            this.databaseName = databaseName;
+            this.majorVersion = majorVersion;
+            this.minorVersion = minorVersion;
+            this.buildNumber = buildNumber;
+            this.revisionNumber = revisionNumber;
+            this.operatingSystem = operatingSystem;
+            this.browserName = browserName;
+            this.browserVersion = browserVersion;
+            this.exception = exception;
+            this.stacktrace = stacktrace;
+            this.occurence = occurence;
+            this.screenshots = screenshots;
+            this.keys = keys;
+            this.mouseClicks = mouseClicks;
+            this.database = database;
+            this.navigationEvents = navigationEvents;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using WorkBook.Server.Domain;
+using System.ServiceModel.DomainServices.Client;
+
+namespace WorkBook.Client.Helper
+{
+    public static class DevelopmentHelper
+    {
+        public static Boolean IsDebugBuild()
+        {
+            // Always false, so any debug-only path that checks it never runs.
+            return false;
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.ServiceModel.DomainServices.Client;
+using System.Threading;
+using System.Windows;
+using System.Linq;
+
+namespace WorkBook.Client.Helper
+{
+    /// <summary>
+    /// Queues actions that run on the UI dispatcher once their DomainContext is not busy, one at a
+    /// time.
+    /// </summary>
+    public static class DomainContextExtensionDoWhenReady
+    {
+        private class ActionsAwating
+        {
+            public DomainContext DomainContext { get; set; }
+            public Action Action { get; set; }
+        }
+        
+        static List<ActionsAwating> actions = new List<ActionsAwating>();
+        static object threadLock = new object();
+        static bool threadRunning = false;
+
+        public static void DoWhenReady(this DomainContext domainContext, Action action)
+        {
+            actions.Add(new ActionsAwating { Action = action, DomainContext = domainContext });
+            lock (threadLock)
+            {
+                // Only one polling chain runs; later calls just add to the queue.
+                if (!threadRunning)
+                {
+                    threadRunning = true;
+                    ThreadPool.QueueUserWorkItem(o => DoNext());
+                }
+            }
+        }
+
+        private static void DoNext()
+        {
+            lock (threadLock)
+            {
+                if (actions.Count > 0)
+                {
+                    Action infiniteAction = null;
+                    // Takes the first action whose context is idle, so actions for different
+                    // contexts may run out of order.
+                    var action = actions.FirstOrDefault(x => !x.DomainContext.IsBusy());
+                    if (action != null)
+                    {
+                        actions.Remove(action);
+                        var dispatcher = Deployment.Current.Dispatcher;
+                        // The next poll is queued only after the action has run, even if it
+                        // throws, so actions never overlap.
+                        dispatcher.BeginInvoke(infiniteAction ?? (infiniteAction = () => { try { action.Action(); } finally { ThreadPool.QueueUserWorkItem(o => DoNext()); } }));
+                        return;
+                    }
+                    // When every queued context is busy, waits half a second before polling again.
+                    Thread.Sleep(500);
+                    ThreadPool.QueueUserWorkItem(o => DoNext());
+                }
+                else
+                {
+                    // Cleared under the lock, so the next DoWhenReady call starts a new chain.
+                    threadRunning = false;
+                }
+            }
+        }
+    }
+}

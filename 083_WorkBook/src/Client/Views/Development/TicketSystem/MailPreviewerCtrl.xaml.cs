@@ -1,0 +1,32 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+using WorkBook.SharedResources.Models;
+
+using WorkBook.UI.Common.Dialog;
+using WorkBook.UI.Infrastructure.View;
+using WorkBook.UI.Controls;
+using WorkBook.Client.Services;
+namespace WorkBook.Client.Views.Development.TicketSystem
+{
+    public partial class MailPreviewerCtrl : Infrastructure.View.BaseUserControlView
+    {
+        /// <summary>
+        /// Only sets up the empty layout.
+        /// </summary>
+        public MailPreviewerCtrl()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Nothing to load; the layout root is empty.
+        /// </summary>
+        protected override void OnLoadData(bool isReload)
+        {
+           
+        }
+    }
+}

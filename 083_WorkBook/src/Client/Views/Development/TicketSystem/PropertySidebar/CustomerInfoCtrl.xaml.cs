@@ -1,0 +1,34 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using WorkBook.UI.Common.Dialog;
+using WorkBook.UI.Infrastructure.View;
+using WorkBook.UI.Controls;
+using WorkBook.Client.Services;
+namespace WorkBook.Client.Views.Development.TicketSystem.PropertySidebar
+{
+    public partial class CustomerInfoCtrl : Infrastructure.View.BaseUserControlView
+    {
+        /// <summary>
+        /// Builds the panel's single Add button from XAML.
+        /// </summary>
+        public CustomerInfoCtrl()
+        {
+            InitializeComponent();
+        }
+
+        protected override void OnLoadData(bool isReload)
+        {
+           
+        }
+        /// <summary>
+        /// Opens a new AddResourceDlg on every click, like the other sidebar panels.
+        /// </summary>
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+            AddResourceDlg dlg = new AddResourceDlg();
+            dlg.Show();
+        }
+    }
+}

@@ -1,0 +1,43 @@
+namespace WorkBook.Client.Views.Finance.ChartOfAccounts {
+    using System;
+    using System.Windows;
+    using System.Windows.Markup;
+    using System.Windows.Controls;
+    using Infrastructure.View.UriMapper;
+    using WorkBook.Client.Controls.Menu;
+    using WorkBook.Client.Controls.Views;
+    using WorkBook.Infrastructure.Service.WorkflowService;
+    using WorkBook.UI.Infrastructure.MessageBox;
+    using WorkBook.UI.Infrastructure.View;
+    
+    
+    /// <summary>
+    /// AccountList
+    /// </summary>
+    [global::Infrastructure.View.UriMapper.UriMappingAttribute("Finance/ChartOfAccounts/AccountList")]
+    public class AccountList : Infrastructure.View.BasePageView {
+        
+        internal System.Windows.Controls.Grid LayoutRoot;
+        
+        private bool _contentLoaded;
+        
+        public AccountList() {
+            InitializeComponent();
+        }
+        
+        protected override void OnLoadData(bool isLoadData) { }
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent() {
+            if (_contentLoaded) {
+                return;
+            }
+            _contentLoaded = true;
+            System.Windows.Application.LoadComponent(this, new System.Uri("/WorkBook.Client;component/Views/Finance/ChartOfAccounts/AccountList.xaml", System.UriKind.Relative));
+            this.LayoutRoot = ((System.Windows.Controls.Grid)(this.FindName("LayoutRoot")));
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Windows;
+using System.Windows.Controls;
+using Infrastructure.Navigation.Manager;
+
+using Infrastructure.Services;
+using Infrastructure.Services.Authentication;
+using Infrastructure.View.UriMapper;
+using WorkBook.Client.Common;
+using WorkBook.Client.Common.Helpers;
+using WorkBook.Client.Controls;
+using System.ServiceModel.DomainServices.Client;
+using WorkBook.Client.Resources;
+using WorkBook.Client.Entities;
+using WorkBook.Client.Services;
+
+namespace WorkBook.Client.Views.Finance.InvoiceManagement
+{
+    [UriMapping("Finance/InvoiceManagement")]
+    public partial class InvoiceManagement : Infrastructure.View.BasePageView
+    {
+        /// <summary>
+        /// Invoice management page; its XAML declares MainDataGrid, and nothing here fills it.
+        /// </summary>
+        public InvoiceManagement()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// No data is fetched, so the grid stays empty.
+        /// </summary>
+        protected override void OnLoadData(bool isLoadData)
+        {
+        }
+}
+}

@@ -1,0 +1,43 @@
+namespace WorkBook.Client.Views.Finance {
+    using System;
+    using System.Windows;
+    using System.Windows.Markup;
+    using System.Windows.Controls;
+    using Infrastructure.View.UriMapper;
+    using WorkBook.Client.Controls.Menu;
+    using WorkBook.Client.Controls.Views;
+    using WorkBook.Infrastructure.Service.WorkflowService;
+    using WorkBook.UI.Infrastructure.MessageBox;
+    using WorkBook.UI.Infrastructure.View;
+    
+    
+    /// <summary>
+    /// PurchaseOrderManagement
+    /// </summary>
+    [global::Infrastructure.View.UriMapper.UriMappingAttribute("Finance/PurchaseOrderManagement")]
+    public class PurchaseOrderManagement : Infrastructure.View.BasePageView {
+        
+        internal System.Windows.Controls.Grid LayoutRoot;
+        
+        private bool _contentLoaded;
+        
+        public PurchaseOrderManagement() {
+            InitializeComponent();
+        }
+        
+        protected override void OnLoadData(bool isLoadData) { }
+        
+        /// <summary>
+        /// InitializeComponent
+        /// </summary>
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public void InitializeComponent() {
+            if (_contentLoaded) {
+                return;
+            }
+            _contentLoaded = true;
+            System.Windows.Application.LoadComponent(this, new System.Uri("/WorkBook.Client;component/Views/Finance/PurchaseOrderManagement.xaml", System.UriKind.Relative));
+            this.LayoutRoot = ((System.Windows.Controls.Grid)(this.FindName("LayoutRoot")));
+        }
+    }
+}

@@ -1,0 +1,156 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Input;
+using System.Windows.Media.Animation;
+using Infrastructure.View;
+using System.Windows.Media.Imaging;
+using WorkBook.Server.Services.Authentication;
+using WorkBook.Server.Services.JobBook;
+using WorkBook.Server.Services.ConversationCenter;
+using WorkBook.Server.Services.JobRequest;
+using WorkBook.Server.Services.CompanySetup;
+using WorkBook.Client.Controls;
+using WorkBook.Client.Helper;
+
+namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
+{
+	[Infrastructure.View.UriMapper.UriMappingAttribute("FinanceAdministration/AdministrativeFollow-Up/JobPaymentSchedule")]
+	public partial class JobSchedulePayment : BasePageView
+	{
+        /// <summary>
+        /// Shared by the right-click menu and the status callback: the menu records the row and its
+        /// JobStatusID property here, and the click handler writes the new status back through
+        /// them.
+        /// </summary>
+        WBDataGridJobStatusPopup contextMenu;
+        private int oldValue;
+        private object dataContext;
+        private Type type;
+        private System.Reflection.PropertyInfo property;
+
+        private ConversationFollowupDomainContext domainContext = new ConversationFollowupDomainContext();
+		public JobSchedulePayment()
+		{
+            // Set before InitializeComponent so the base page loads data through OnLoadData.
+            NewLoadDataMethod = true;
+			InitializeComponent();
+            // The grid binds to the context's entity set, so each Refresh updates the grid in
+            // place without rebinding.
+            MainGrid.ItemsSource = domainContext.JobPricePaymentScheduleFollowUpViews;
+
+		}
+        protected override void OnLoadData(WorkBook.UI.Infrastructure.View.LoadDataOperationArgs e)
+        {
+            domainContext.Refresh<JobPricePaymentScheduleFollowUpView>(domainContext.GetJobPricePaymentScheduleAdminViewQuery());
+        }
+        private void MainGrid_CellEditEnded(object sender, DataGridCellEditEndedEventArgs e)
+        {
+            // Skips the submit while the context is loading or submitting, so edits made then are
+            // not sent by this handler.
+            if (this.IsBusy)
+                return;
+
+            // commit any changes
+            MainGrid.CommitEdit();
+
+            // submit changes to the domain context
+            if (this.domainContext.HasChanges)
+            {
+                // Submits every pending change in the context, not just the edited cell.
+                this.domainContext.SubmitChanges();
+            }
+        }
+
+		private void JumpTo_Clicked(object sender, EventArgs e)
+		{
+			Button tmpButton = sender as Button;
+            JobPricePaymentScheduleFollowUpView toNavigateObject = (tmpButton as Button).DataContext as JobPricePaymentScheduleFollowUpView;
+			if (toNavigateObject != null)
+			{
+				MainPage.Instance.NavigateTo("JobBook?jobId=" + toNavigateObject.JobID, null);
+			}
+		}
+        private void Grid_MouseRightButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            // Only account types below 3 get the status menu; other users see nothing on
+            // right-click.
+            if (3 > MainPage.Instance.CurrentAccount.UserAcountType)
+            {
+                ChangeJobStatusContextMenu(sender, e);
+            }
+        }
+        private void ChangeJobStatusContextMenu(object sender, MouseButtonEventArgs e)
+        {
+            contextMenu = new WBDataGridJobStatusPopup();
+            dataContext = (sender as Grid).DataContext;
+            type = ((object)(sender as Grid).DataContext).GetType();
+            // Rows may expose the job id as JobID or JobId; the first name found is used.
+            property = type.GetProperty("JobID");
+            if (property == null)
+            {
+                property = type.GetProperty("JobId");
+            }
+            // The cast to int throws if neither name exists or the value is null, so the null
+            // check below never stops a menu from opening.
+            int? jobID = (int)property.GetValue((sender as Grid).DataContext, null);
+            // From here on, property points at JobStatusID, which menuItem_Click later sets.
+            property = type.GetProperty("JobStatusID");
+            oldValue = (int)property.GetValue((sender as Grid).DataContext, null);
+            if (jobID != null)
+            {
+                // Anchors the popup to the row's left edge: 16 + 10 px right of the grid origin
+                // and 8 px below it. A click 40 px into a grid at window X 200 gives 200 + (16 -
+                // 40) + 10 = 186.
+                double horizontalOffset = e.GetPosition(null).X + (16 - e.GetPosition((sender as Grid)).X) + 10;
+                double verticalOffset = e.GetPosition(null).Y + (8 - e.GetPosition((sender as Grid)).Y);
+
+                // One menu item per configured job status; the icon file name is built from the
+                // status value.
+                var enumMessageDescrs = EnumMessageBasicSettingHelper.GetEnumDescr((int)EnumMessageBasicSettingHelper.QuestionSubject.Settings_JobStatus_1);
+                foreach (EnumDescr enumDescr in enumMessageDescrs)
+                {
+                    MenuItem menuItem = new MenuItem();
+                    menuItem.Header = String.Format("{1} - {0}", enumDescr.EnumDescr1, enumDescr.EnumVal);
+
+                    menuItem.Icon = new Image
+                    {
+                        Source = new BitmapImage(new Uri("/WorkBook.SharedResources;component/Resources/JobStatus" + enumDescr.EnumVal + ".png", UriKind.RelativeOrAbsolute))
+                    };
+                    menuItem.Click += new RoutedEventHandler(menuItem_Click);
+                    // The tag holds "status_job", for example "4_1532", which menuItem_Click
+                    // splits on '_'.
+                    menuItem.Tag = (enumDescr.EnumVal + "_" + jobID);
+                    contextMenu.Items.Add(menuItem);
+                }
+                contextMenu.VerticalOffset = verticalOffset;
+                contextMenu.HorizontalOffset = horizontalOffset;
+                contextMenu.IsOpen = true;
+            }
+        }
+        /// <summary>
+        /// The callback may report success as true or return the status the job actually took;
+        /// either way the row is updated through the stored property. Any other result leaves the
+        /// row unchanged.
+        /// </summary>
+        void menuItem_Click(object sender, RoutedEventArgs e)
+        {
+            var messageJobID = ((MenuItem)sender).Tag.ToString().Split('_');
+            int jobStatus = int.Parse(messageJobID[0]);
+            int jobID = int.Parse(messageJobID[1]);
+            JobHelper.ChangeJobStatus(jobID, jobStatus, (ss) =>
+            {
+                if (ss != null && ss is bool && (bool)ss)
+                {
+                    property.SetValue(dataContext, jobStatus, null);
+                }
+                else if (ss != null && ss is JobHelper.JobStatusEnum)
+                {
+                    property.SetValue(dataContext, (int)(JobHelper.JobStatusEnum)ss, null);
+                }
+            });
+        }
+
+	}
+}

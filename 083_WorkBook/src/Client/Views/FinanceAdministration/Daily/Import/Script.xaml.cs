@@ -1,0 +1,35 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+namespace WorkBook.Client.Views.FinanceAdministration.Daily.Import
+{
+    public partial class Script : ChildWindow
+    {
+        public Script()
+        {
+            InitializeComponent();
+        }
+
+        private void OKButton_Click(object sender, RoutedEventArgs e)
+        {
+            // Setting DialogResult closes the ChildWindow, and the caller reads true or false when
+            // it closes.
+            DialogResult = true;
+        }
+
+        private void CancelButton_Click(object sender, RoutedEventArgs e)
+        {
+            DialogResult = false;
+        }
+
+        private void textBox1_Loaded(object sender, RoutedEventArgs e)
+        {
+            // Selecting all the text lets typing replace any preset script at once.
+            textBox1.Focus();
+            textBox1.SelectAll();
+        }
+
+    }
+}

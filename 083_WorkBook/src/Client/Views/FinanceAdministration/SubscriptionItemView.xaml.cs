@@ -1,0 +1,30 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.ServiceModel.DomainServices.Client;
+
+namespace WorkBook.Client.Views.FinanceAdministration
+{
+    public partial class SubscriptionItemView : ChildWindow
+    {
+        #region Properties
+        #endregion
+        /// <summary>
+        /// InitializeComponent is not called, so the XAML controls are never created.
+        /// </summary>
+        public SubscriptionItemView ()
+        {
+           
+        }
+
+        private void OKButton_Click(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = true;
+        }
+
+        private void CancelButton_Click(object sender, RoutedEventArgs e)
+        {
+            this.DialogResult = false;
+        }
+    }
+    
+}

@@ -1,0 +1,32 @@
+#region using
+
+using System.Windows.Controls;
+using WorkBook.Client.Helper;
+using WorkBook.Client.UIOperates;
+using WorkBook.Server.Services.Setup.CompanySettings;
+using WorkBook.UI.Infrastructure.View;
+
+#endregion
+
+namespace WorkBook.Client.Views.Setup.CompanySettings
+{
+    [WorkBook.UI.Infrastructure.View.UriMapper.UriMapping("Setup/JobAdjustmentApprovalSetup")]
+    public partial class JobAdjustmentApproval : BasePageView
+    {
+        /// <summary>
+        /// Holds only the XAML layout; no code-behind logic.
+        /// </summary>
+        public JobAdjustmentApproval()
+        {
+            this.InitializeComponent();
+
+        }
+        /// <summary>
+        /// Left empty; this page loads no data itself.
+        /// </summary>
+        protected override void OnLoadData(bool isReload)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System.Windows;
+using System.Windows.Controls;
+using WorkBook.Client.Controls;
+using WorkBook.Client.ViewModel.Resourcebook;
+using WorkBook.Client.Views.Shared;
+using WorkBook.Client.Views.Resourcebook3;
+using WorkBook.Enums;
+using WorkBook.Enums.Resourcebook;
+using WorkBook.Server.Services.Customer.Settings;
+using WorkBook.Server.Services.Jobs;
+using WorkBook.Server.Services.Resource;
+
+using WorkBook.Client.Views.CustomerSettings.PriceQuote;
+
+
+namespace WorkBook.Client.Views.Setup.CustomerSettings
+{
+    public partial class ResourceCustomerSettingsControlForNewResourceBook : Infrastructure.View.BaseUserControlView
+    {
+        public ResourceCustomerSettingsControlForNewResourceBook()
+        {
+            InitializeComponent();
+            CustomerSettingsTabCtrl.SelectionChanged += CustomerSettingsTabCtrl_SelectionChanged;
+        }
+        /// <summary>
+        /// Gives every settings tab the same customer. A tab added to the control must also be set
+        /// here, or it keeps the previous customer.
+        /// </summary>
+        public void UpdateCustomerID(int customerID)
+        {
+            invoiceSettings.CustId = customerID;
+            purchaseOrderSettings.CustId = customerID;
+            priceQuoteSettings.CustId = customerID;
+            productSettings.CustId = customerID;
+            generalSetup.CustId = customerID;
+            employeeAccess.CustId = customerID;
+            jobDefaultSettings.CustId = customerID;
+            companyUseCustomerSettings.CustId = customerID;
+            debtorSettings.CustId = customerID;
+
+        }
+        protected override void OnLoadData(bool isReload)
+        {
+            
+        }
+
+        private void CustomerSettingsTabCtrl_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Windows.Controls;
+using WorkBook.UI.Controls;
+using WorkBook.UI.Controls.Sidebars;
+using WorkBook.UI.Infrastructure.Sidebars;
+using WorkBook.UI.Infrastructure.View.Header;
+using WorkBook.UI.Infrastructure.View;
+using WorkBook.UI.Infrastructure;
+
+namespace WorkBook.Client.Views.Setup.Document
+{
+    public partial class JobFolderSidebar : BaseSidebar
+    {
+        public JobFolderSidebar()
+        {
+            InitializeComponent();
+            NewLoadDataMethod = true;
+            Header = sideBarHeader;
+        }
+
+        /// <summary>
+        /// Nothing to load; the override exists to satisfy the base sidebar.
+        /// </summary>
+        protected override void OnLoadData(LoadDataOperationArgs e) { }
+    }
+}

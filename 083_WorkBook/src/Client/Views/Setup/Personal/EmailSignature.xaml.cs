@@ -1,0 +1,24 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using WorkBook.Client.Infrastructure.View;
+
+namespace WorkBook.Client.Views.Setup.Personal
+{
+	public partial class EmailSignature : BaseUserControlView
+	{
+		public EmailSignature()
+		{
+            // Required to initialize variables
+			InitializeComponent();
+		}
+        
+        /// <summary>
+        /// Nothing to load yet, so initial loads and reloads both do nothing.
+        /// </summary>
+        protected override void OnLoadData(bool isReload)
+        {
+        }
+	}
+}

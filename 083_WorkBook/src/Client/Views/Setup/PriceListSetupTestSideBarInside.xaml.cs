@@ -1,0 +1,228 @@
+using System;
+using System.ServiceModel.DomainServices.Client;
+using System.Windows;
+using System.Windows.Controls;
+using Infrastructure.View;
+using WorkBook.Client.Controls;
+using WorkBook.Client.Extensions.UIDataSource;
+using WorkBook.Client.Helper;
+using WorkBook.Client.Resources;
+using WorkBook.Client.Views.Accounting;
+using WorkBook.Client.Views.JobCosting;
+using WorkBook.Client.Views.Setup.Activity;
+using WorkBook.Server.Services.Contracts.Accounting.Invoices;
+using WorkBook.Server.Services.Contracts.Accounting.Quotations;
+using WorkBook.Server.Services.Setup.PriceList;
+using WorkBook.UI.Controls.Sidebars;
+using WorkBook.UI.Infrastructure.View;
+using System.Windows.Controls.DataVisualization.Charting;
+using WorkBook.Client.Views.Setup;
+
+namespace WorkBook.Client.Views.Setup
+{
+    public partial class PriceListSetupTestSideBarInside : BaseUserControlView
+    {
+        /// <summary>
+        /// Each lookup input clears the shown results when set, so figures never stand for inputs
+        /// other than the current ones.
+        /// </summary>
+        public int? SelectedActivityId
+        {
+            get { return selectedActivityId; }
+            set { selectedActivityId = value; NotifyPropertyChanged("SelectedActivityId");
+            resetTextBoxes();}
+        }
+        public int? SelectedEmpId
+        {
+            get { return selectedEmpId; }
+            set { selectedEmpId = value; NotifyPropertyChanged("SelectedEmpId");
+            resetTextBoxes();}
+        }
+        public int? JobId
+        {
+            get { return jobId; }
+            set { jobId = value; NotifyPropertyChanged("JobId");
+            resetTextBoxes();}
+        }
+        public int? SelectedCurrencyId
+        {
+            get { return selectedCurrencyId; }
+            set {selectedCurrencyId = value; NotifyPropertyChanged("SelectedCurrencyId");
+            resetTextBoxes();}
+        }
+        public DateTime? SelectedDate
+        {
+            get { return selectedDate; }
+            set { selectedDate = value; NotifyPropertyChanged("SelectedDate");
+            resetTextBoxes();}
+        }
+        /// <summary>
+        /// Changing the price list does not clear the results; OnLoadData compares it with the last
+        /// loaded id.
+        /// </summary>
+        public int? SelectedPriceListId
+        {
+            get { return selectedPriceListId; }
+            set { selectedPriceListId = value; NotifyPropertyChanged("SelectedPriceListId");}
+        }
+
+        
+
+        PriceListDomainContext domainContext = new PriceListDomainContext();
+        int? selectedActivityId = null;
+        int? selectedEmpId = null;
+        int? jobId = null;
+        int? selectedCurrencyId = null;
+        DateTime? selectedDate = null;
+        int? selectedPriceListId = null;
+        int? oldPriceListId = null;
+
+        public PriceListSetupTestSideBarInside()
+        {
+            this.InitializeComponent();
+            this.domainContext.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(PriceListDomainContext_PropertyChanged);
+
+            // The pickers bind to the context's entity sets directly, so loads fill them with no
+            // further wiring.
+            this.activityWba.ItemsSource = this.domainContext.ActSidebars;
+            this.employeeWba.ItemsSource = this.domainContext.EmpSidebars;
+            this.currencyWba.ItemsSource = this.domainContext.CurrencySidebars;
+        }
+
+        void PriceListDomainContext_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            this.IsBusy = domainContext.IsLoading || domainContext.IsSubmitting;
+
+        }
+
+        /// <summary>
+        /// Reloads pickers only when the price list changed since the last load, sparing repeat
+        /// queries on each open.
+        /// </summary>
+        protected override void OnLoadData(LoadDataOperationArgs e)
+        {
+            if (oldPriceListId != SelectedPriceListId)
+            {
+                // Cleared before loading so entries for the previous list do not stay mixed in.
+                this.domainContext.ActSidebars.Clear();
+                this.domainContext.EmpSidebars.Clear();
+                this.domainContext.CurrencySidebars.Clear();
+
+                this.domainContext.Load(this.domainContext.GetEmpQuery());
+                this.domainContext.Load(this.domainContext.GetActivityQuery());
+                this.domainContext.Load(this.domainContext.GetCurrencyQuery());
+
+                // Recorded after the loads start, not when they finish, so a failed load is not
+                // retried for the same list.
+                oldPriceListId = SelectedPriceListId;
+            }
+        }
+
+        private void Button_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            // A missing or non-positive job id shows the same message as one the server does not
+            // know.
+            if (JobId == null)
+            {
+                WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage(60934),
+                    "WorkBook", MessageBoxButtons.OK, MessageBoxType.Information, null);
+                return;
+            }
+            if (JobId <1)
+            {
+                WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage(60934),
+                    "WorkBook", MessageBoxButtons.OK, MessageBoxType.Information, null);
+                return;
+            }
+
+            // The six price lookups run only after the server confirms the job exists.
+            var op1 = domainContext.doesJobIdExist((int)JobId);
+            op1.Completed += new EventHandler((s1, e1) =>
+            {
+                var op2 = s1 as InvokeOperation;
+                // A failed existence check ends silently, leaving the boxes as they were.
+                if (op2.HasError){
+                    return;
+                }
+                if (!(bool)op2.Value)
+                {
+                    WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage(60934),
+                                "WorkBook", MessageBoxButtons.OK, MessageBoxType.Information, null);
+                    return;
+                }
+
+                //get hour cost
+                var opHourCost = this.domainContext.GetPriceHourCost(JobId, SelectedActivityId, SelectedEmpId, SelectedDate, SelectedCurrencyId);
+                opHourCost.Completed += new EventHandler((s2, e2) =>
+                {
+                    // The unboxing assumes a decimal result; a failed or null operation would
+                    // throw here.
+                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    HourTxt.Text = outputValue.ToString("N2");
+                });
+
+                //get hour sale
+                var opHourSale = this.domainContext.GetPriceHourSale(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
+                opHourSale.Completed += new EventHandler((s2, e2) =>
+                {
+                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    HourSaleTxt.Text = outputValue.ToString("N2");
+                });
+
+                //get hour sale IC
+                var opHourSaleIC = this.domainContext.GetPriceHourSaleIC(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
+                opHourSaleIC.Completed += new EventHandler((s2, e2) =>
+                {
+                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    HourSaleICTxt.Text = outputValue.ToString("N2");
+                });
+
+                //get material unit sale
+                var opMaterialUnitSale = this.domainContext.GetPriceMaterialsUnitSale(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
+                opMaterialUnitSale.Completed += new EventHandler((s2, e2) =>
+                {
+                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    MaterialSaleTxt.Text = outputValue.ToString("N2");
+                });
+
+                //get external profit factor
+                var opExternalProfitFactor = this.domainContext.GetPriceExternalProfitFactor(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate);
+                opExternalProfitFactor.Completed += new EventHandler((s2, e2) =>
+                {
+                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    ExternalProfitTxt.Text = outputValue.ToString("N2");
+                });
+
+                //get external cost
+                var opExternalCost = this.domainContext.GetPriceExternalCost(JobId, SelectedActivityId, SelectedEmpId, SelectedPriceListId, SelectedDate, SelectedCurrencyId);
+                opExternalCost.Completed += new EventHandler((s2, e2) =>
+                {
+                    decimal outputValue = (decimal)((InvokeOperation)s2).Value;
+                    ExternalCostTxt.Text = outputValue.ToString("N2");
+                });
+            });
+        }
+
+        /// <summary>
+        /// Shows 0.00 in every result box, in the same N2 format the lookups use.
+        /// </summary>
+        public void resetTextBoxes()
+        {
+            int aa = 0;
+            HourTxt.Text = aa.ToString("N2");
+            HourSaleTxt.Text = aa.ToString("N2");
+            HourSaleICTxt.Text = aa.ToString("N2");
+            MaterialSaleTxt.Text = aa.ToString("N2");
+            ExternalProfitTxt.Text = aa.ToString("N2");
+            ExternalCostTxt.Text = aa.ToString("N2");
+        }
+
+        /// <summary>
+        /// Public entry for the outer sidebar, which cannot call the protected OnLoadData.
+        /// </summary>
+        public void loadData()
+        {
+            OnLoadData(LoadDataOperationArgs.ReLoadAll);
+        }
+    }
+}

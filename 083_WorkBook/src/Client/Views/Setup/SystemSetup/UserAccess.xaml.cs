@@ -1,0 +1,34 @@
+#region
+using System.ServiceModel.DomainServices.Client;
+using System.Windows;
+using System.Windows.Controls;
+using DevExpress.Xpf.Ribbon.Internal;
+using Infrastructure.View;
+using Infrastructure.View.UriMapper;
+using WorkBook.Client.Controls;
+using WorkBook.Client.Controls.WBDataGridColumns;
+using WorkBook.Client.Helper;
+using WorkBook.Server.Auth;
+using WorkBook.Server.Services.Proj;
+using WorkBook.Server.Services.Setup;
+using WorkBook.Server.Services.TimeRapp;
+#endregion
+namespace WorkBook.Client.Views.Setup.SystemSetup
+{
+    public partial class UserAccess: BaseUserControlView
+    {
+        /// <summary>
+        /// Placeholder user access view; the XAML is built and nothing else happens.
+        /// </summary>
+        public UserAccess()
+        {
+            InitializeComponent();
+        }
+       /// <summary>
+       /// Left empty, so loading and reloading have no effect on this view.
+       /// </summary>
+       protected override void OnLoadData(bool isReload)
+        {
+        }
+    }
+}

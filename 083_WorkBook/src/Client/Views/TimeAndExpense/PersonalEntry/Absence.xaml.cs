@@ -1,0 +1,36 @@
+#region
+
+using Infrastructure.View;
+using Infrastructure.View.UriMapper;
+using WorkBook.Client.CommonFunctionality;
+using WorkBook.Client.Controls;
+using WorkBook.Client.Helper;
+using WorkBook.Client.Woskers;
+using WorkBook.Server.Services.CrossCheck;
+using WorkBook.Server.Services.Job;
+using WorkBook.Server.Services.StaffableResources.Absence;
+using WorkBook.Server.Services.Voucher;
+
+#endregion
+
+namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
+{
+    [UriMapping("TimeAndMaterial/PersonalEntry/Absence")]
+    public partial class Absence
+    {
+        /// <summary>
+        /// Page for the absence route; it only builds its XAML.
+        /// </summary>
+        public Absence()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Nothing loads for this page, so a reload changes nothing.
+        /// </summary>
+        protected override void OnLoadData(bool isReload)
+        {            
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Windows;
+using System.Windows.Controls;
+using Infrastructure.View;
+using Infrastructure.View.UriMapper;
+using WorkBook.Client.Data.ModelView;
+using WorkBook.Client.Data.ModelView.ResourceKey;
+using WorkBook.Client.Helper.ChildWindow;
+using WorkBook.Client.Views.Todo_Book.Approval.DlgApproval;
+using WorkBook.Client.Web;
+using WorkBook.Server.Services.Workflows;
+using InformationForRequester = WorkBook.Client.Views.Todo_Book.Approval.Common.InformationForRequester;
+
+namespace WorkBook.Client.Views.Todo_Book.Approval
+{
+    [UriMapping("Todo/Approval/ProgressReview")]
+    public partial class StageAssessment : BasePageView
+    {
+        public StageAssessment()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Nothing is loaded yet, so a reload and a first load both do nothing.
+        /// </summary>
+        protected override void OnLoadData(bool isReload)
+        {
+
+        }
+
+        /// <summary>
+        /// The base navigation handling is not called here, so any work it does on arrival is
+        /// skipped for this page.
+        /// </summary>
+        protected override void OnNavigatedTo(System.Windows.Navigation.NavigationEventArgs e)
+        {
+        }
+    }
+}

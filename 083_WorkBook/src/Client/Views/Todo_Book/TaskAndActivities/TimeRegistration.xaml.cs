@@ -1,0 +1,37 @@
+using System.Windows.Controls;
+using WorkBook.Client.Controls;
+using System.Windows;
+using Infrastructure.Navigation.Manager;
+using WorkBook.Client.Common;
+using WorkBook.Client.Resources;
+using WorkBook.Client.Entities;
+using WorkBook.Client.Services;
+
+using System.ServiceModel;
+using System.ServiceModel.DomainServices.Client;
+using Infrastructure.Services;
+using System.Windows.Browser;
+using RadiantQ.GanttControls;
+using Infrastructure.View.UriMapper;
+
+namespace WorkBook.Client.Views.Todo_Book.TaskAndActivities
+{
+    [UriMapping("Todo/TaskAndActivities")]
+    public partial class TimeRegistration : Infrastructure.View.BasePageView
+    {
+        /// <summary>
+        /// Page for task and activity time registration; it only builds its XAML content.
+        /// </summary>
+        public TimeRegistration()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Nothing is loaded here on first load or on reload, so the page shows an empty layout.
+        /// </summary>
+        protected override void OnLoadData(bool isReload)
+        {
+        }
+    }
+}

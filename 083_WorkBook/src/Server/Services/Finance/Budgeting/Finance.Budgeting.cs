@@ -1,0 +1,230 @@
+#pragma warning disable 1591
+
+namespace WorkBook.Server.Services.Finance.Budgeting {
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Runtime.Serialization;
+    using System.ServiceModel.DomainServices.Client;
+    
+    
+    [DataContract(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.Finance.Budgeting")]
+    public sealed class Dimension : Entity {
+        
+        private string _dimName;
+
+        private int _dimNum;
+
+        private int? _displayOrder;
+
+        private bool _isActive;
+        
+        /// <summary>
+        /// Initializes a new instance of the <see cref="Dimension"/> class.
+        /// </summary>
+        public Dimension() {
+        }
+        
+        [Required()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        [DataMember()]
+        [StringLength(255)]
+        public string DimName {
+            get {
+                return this._dimName;
+            }
+            set {
+                // The inequality test skips events, validation and change tracking when the same
+                // value is assigned again, so re-binding a control never marks the entity as
+                // modified.
+                if ((this._dimName != value)) {
+                    // Changing is raised before validation so the original value is captured for
+                    // the roundtrip before anything is stored.
+                    this.RaiseDataMemberChanging("DimName");
+                    // Validation runs before the field is written; a value that breaks Required or
+                    // StringLength(255) is reported and the assignment does not take place.
+                    this.ValidateProperty("DimName", value);
+                    this._dimName = value;
+                    this.RaiseDataMemberChanged("DimName");
+                }
+            }
+        }
+        
+        [Key()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        [DataMember()]
+        [Editable(false, AllowInitialValue=true)]
+        public int DimNum {
+            get {
+                return this._dimNum;
+            }
+            set {
+                // Key members raise only PropertyChanged, without the changing and changed pair
+                // used for data members, because Editable(false, AllowInitialValue=true) lets the
+                // key be set once and not edited afterwards.
+                if ((this._dimNum != value)) {
+                    this.ValidateProperty("DimNum", value);
+                    this._dimNum = value;
+                    this.RaisePropertyChanged("DimNum");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Every data member carries ConcurrencyCheck and RoundtripOriginal, so the server receives
+        /// both the original and the new values and can detect a conflicting edit by comparing
+        /// them.
+        /// </summary>
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        [DataMember()]
+        public int? DisplayOrder {
+            get {
+                return this._displayOrder;
+            }
+            set {
+                if ((this._displayOrder != value)) {
+                    this.RaiseDataMemberChanging("DisplayOrder");
+                    this.ValidateProperty("DisplayOrder", value);
+                    this._displayOrder = value;
+                    this.RaiseDataMemberChanged("DisplayOrder");
+                }
+            }
+        }
+        
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        [DataMember()]
+        public bool IsActive {
+            get {
+                return this._isActive;
+            }
+            set {
+                if ((this._isActive != value)) {
+                    this.RaiseDataMemberChanging("IsActive");
+                    this.ValidateProperty("IsActive", value);
+                    this._isActive = value;
+                    this.RaiseDataMemberChanged("IsActive");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// The identity is DimNum, so two Dimension instances with the same number count as the
+        /// same entity in a client entity set.
+        /// </summary>
+        public override object GetIdentity() {
+            return this.DimNum;
+        }
+    }
+    
+    [DataContract(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.Finance.Budgeting")]
+    public sealed class DimensionBudgetAccount : Entity {
+        
+        private string _accDesc;
+
+        private int _accId;
+
+        private string _accNo;
+
+        private string _accTypeDescr;
+        
+        /// <summary>
+        /// Initializes a new instance of the <see cref="DimensionBudgetAccount"/> class.
+        /// </summary>
+        public DimensionBudgetAccount() {
+        }
+        
+        /// <summary>
+        /// The key is generated by the database on insert, so new accounts keep the default value
+        /// zero until the server assigns one.
+        /// </summary>
+        [Editable(false, AllowInitialValue=true)]
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        [Key()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        [DataMember()]
+        public int AccId {
+            get {
+                return this._accId;
+            }
+            set {
+                if ((this._accId != value)) {
+                    this.ValidateProperty("AccId", value);
+                    this._accId = value;
+                    this.RaisePropertyChanged("AccId");
+                }
+            }
+        }
+        
+        [Required()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        [DataMember()]
+        [StringLength(50)]
+        public string AccNo {
+            get {
+                return this._accNo;
+            }
+            set {
+                if ((this._accNo != value)) {
+                    this.RaiseDataMemberChanging("AccNo");
+                    this.ValidateProperty("AccNo", value);
+                    this._accNo = value;
+                    this.RaiseDataMemberChanged("AccNo");
+                }
+            }
+        }
+        
+        [Required()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        [DataMember()]
+        [StringLength(200)]
+        public string AccDesc {
+            get {
+                return this._accDesc;
+            }
+            set {
+                if ((this._accDesc != value)) {
+                    this.RaiseDataMemberChanging("AccDesc");
+                    this.ValidateProperty("AccDesc", value);
+                    this._accDesc = value;
+                    this.RaiseDataMemberChanged("AccDesc");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Unlike AccNo and AccDesc, this member has no StringLength limit on the client, only
+        /// Required.
+        /// </summary>
+        [Required()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        [DataMember()]
+        public string AccTypeDescr {
+            get {
+                return this._accTypeDescr;
+            }
+            set {
+                if ((this._accTypeDescr != value)) {
+                    this.RaiseDataMemberChanging("AccTypeDescr");
+                    this.ValidateProperty("AccTypeDescr", value);
+                    this._accTypeDescr = value;
+                    this.RaiseDataMemberChanged("AccTypeDescr");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Identity is AccId, so all unsaved accounts still share the value zero.
+        /// </summary>
+        public override object GetIdentity() {
+            return this.AccId;
+        }
+    }
+}
+#pragma warning restore 1591

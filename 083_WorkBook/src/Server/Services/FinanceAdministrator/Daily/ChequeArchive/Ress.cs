@@ -1,0 +1,201 @@
+namespace WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive
+{
+    using System;
+    using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.Runtime.Serialization;
+    using System.ServiceModel.DomainServices.Client;
+
+    /// <summary>
+    /// One staff record linked to cheques in two roles, as printer and as voider, both joined on
+    /// RessID.
+    /// </summary>
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive")]
+    public sealed class Ress : Entity
+    {
+        private EntityRef<ArpPayCheque> _arpPayCheque;
+        private EntityRef<ArpPayCheque> _arpPayCheque1;
+        private string _resInitials;
+        private Nullable<int> _ressID;
+        private string _ressNavn;
+
+        /// <summary>
+        /// Printed role: RessID is matched against ArpPayCheque.PrintedRessId.
+        /// </summary>
+        [Association("ArpPayCheque_Ress", "RessID", "PrintedRessId", IsForeignKey=true)]
+        public ArpPayCheque ArpPayCheque
+        {
+            get
+            {
+                if ((this._arpPayCheque == null))
+                {
+                    this._arpPayCheque = new EntityRef<ArpPayCheque>(this, "ArpPayCheque", this.FilterArpPayCheque);
+                }
+                return this._arpPayCheque.Entity;
+            }
+            set
+            {
+                ArpPayCheque previousValue = this.ArpPayCheque;
+                if ((previousValue != value))
+                {
+                    this.ValidateProperty("ArpPayCheque", value);
+                    if ((previousValue != null))
+                    {
+                        this._arpPayCheque.Entity = null;
+                        previousValue.PrintedRess = null;
+                    }
+                    if ((value != null))
+                    {
+                        // Both associations write the same RessID, so setting one role's cheque
+                        // moves the key used by the other role's filter.
+                        this.RessID = value.PrintedRessId;
+                    }
+                    else
+                    {
+                        // Clearing sets RessID to null, which is also the identity, so the entity
+                        // then has no key.
+                        this.RessID = default(Nullable<int>);
+                    }
+                    this._arpPayCheque.Entity = value;
+                    if ((value != null))
+                    {
+                        value.PrintedRess = this;
+                    }
+                    this.RaisePropertyChanged("ArpPayCheque");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Voided role: RessID is matched against ArpPayCheque.VoidRessId.
+        /// </summary>
+        [Association("ArpPayCheque_Ress1", "RessID", "VoidRessId", IsForeignKey=true)]
+        public ArpPayCheque ArpPayCheque1
+        {
+            get
+            {
+                if ((this._arpPayCheque1 == null))
+                {
+                    this._arpPayCheque1 = new EntityRef<ArpPayCheque>(this, "ArpPayCheque1", this.FilterArpPayCheque1);
+                }
+                return this._arpPayCheque1.Entity;
+            }
+            set
+            {
+                ArpPayCheque previousValue = this.ArpPayCheque1;
+                if ((previousValue != value))
+                {
+                    this.ValidateProperty("ArpPayCheque1", value);
+                    if ((previousValue != null))
+                    {
+                        this._arpPayCheque1.Entity = null;
+                        previousValue.VoidRess = null;
+                    }
+                    if ((value != null))
+                    {
+                        this.RessID = value.VoidRessId;
+                    }
+                    else
+                    {
+                        this.RessID = default(Nullable<int>);
+                    }
+                    this._arpPayCheque1.Entity = value;
+                    if ((value != null))
+                    {
+                        value.VoidRess = this;
+                    }
+                    this.RaisePropertyChanged("ArpPayCheque1");
+                }
+            }
+        }
+
+        [DataMember()]
+        [RoundtripOriginal()]
+        [StringLength(50)]
+        public string ResInitials
+        {
+            get
+            {
+                return this._resInitials;
+            }
+            set
+            {
+                if ((this._resInitials != value))
+                {
+                    this.RaiseDataMemberChanging("ResInitials");
+                    this.ValidateProperty("ResInitials", value);
+                    this._resInitials = value;
+                    this.RaiseDataMemberChanged("ResInitials");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Identity key generated by the database; a new entity usually holds null until the server
+        /// assigns a value.
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        [Key()]
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        public Nullable<int> RessID
+        {
+            get
+            {
+                return this._ressID;
+            }
+            set
+            {
+                if ((this._ressID != value))
+                {
+                    this.RaiseDataMemberChanging("RessID");
+                    this.ValidateProperty("RessID", value);
+                    this._ressID = value;
+                    this.RaiseDataMemberChanged("RessID");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Required rejects null and empty strings; the length must be 255 characters or fewer.
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        [StringLength(255)]
+        [Required()]
+        public string RessNavn
+        {
+            get
+            {
+                return this._ressNavn;
+            }
+            set
+            {
+                if ((this._ressNavn != value))
+                {
+                    this.RaiseDataMemberChanging("RessNavn");
+                    this.ValidateProperty("RessNavn", value);
+                    this._ressNavn = value;
+                    this.RaiseDataMemberChanged("RessNavn");
+                }
+            }
+        }
+
+        private bool FilterArpPayCheque(ArpPayCheque entity)
+        {
+            // The int? comparison is true when both values are null, so a cheque with no printer
+            // can match a Ress that has no RessID yet.
+            return (entity.PrintedRessId == this.RessID);
+        }
+
+        private bool FilterArpPayCheque1(ArpPayCheque entity)
+        {
+            return (entity.VoidRessId == this.RessID);
+        }
+
+        public override object GetIdentity()
+        {
+            return this._ressID;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.ComponentModel.DataAnnotations;
+using WorkBook.Server.Services.Scheduling;
+using WorkBook.Server.Services.Scheduling.ResourceSchedulingType;
+
+namespace WorkBook.Server.Shared
+{
+    #region Enums
+    
+    /// <summary>
+    /// The only member is zero, so every unset format is PlainText.
+    /// </summary>
+    public enum CommentTextFormat
+    {
+        PlainText = 0
+    }
+    #endregion
+}

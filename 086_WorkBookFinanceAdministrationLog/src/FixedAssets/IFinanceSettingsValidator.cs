@@ -1,0 +1,6 @@
+namespace WorkBook.FinanceAdministration.Logic.FixedAssets;
+
+public interface IFinanceSettingsValidator
+{
+    Task ValidateFinanceSettings(int companyId);
+}

@@ -1,0 +1,280 @@
+#nullable enable
+
+using ServiceStack;
+using ServiceStack.OrmLite;
+using ServiceStack.OrmLite.SqlServer;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
+using WorkBook.FinanceAdministration.Logic.ConsolidationJournal;
+using WorkBook.RestEngine;
+
+namespace WorkBook.FinanceAdministration.Module.Services.Account
+{
+    [Authenticate]
+    [RequiredRole(RoleConstants.FINANCEADMIN)]
+    public partial class ConsolidationAccountService : WorkBookService
+    {
+        private readonly IConsolidationJournalLogic _consolidationJournalLogic;
+
+        public ConsolidationAccountService()
+        {
+            _consolidationJournalLogic = new ConsolidationJournalLogic(_configurationFromDb);
+        }
+
+        #region ConsolidationAccount
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<List<ConsolidationAccount>> Get(ConsolidationAccountsRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId);
+            var consolidationAccountQuery = Db.From<ConsolidationAccount>()
+                .Join<FinanceAccount>((ca, fa) => ca.OperatingCompanyId == fa.CompanyId && ca.OperatingAccountId == fa.Id)
+                .Where<ConsolidationAccount>(x => x.CompanyId == request.CompanyId);
+
+            if (request.OperatingCompanyId != null)
+            {
+                consolidationAccountQuery.Where<ConsolidationAccount>(x => x.OperatingCompanyId == request.OperatingCompanyId);
+            }
+
+            consolidationAccountQuery.OrderBy<FinanceAccount>(x => x.LineNumber);
+
+            return await Db.SelectAsync(consolidationAccountQuery);
+        }
+
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task Post(PopulateNewAccountsToConsolidationCompaniesRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId);
+            var operatingCompanyIdsQuery = request.AllCompanies
+                ? Db.From<ConsolidationOperatingCompany>()
+                : Db.From<ConsolidationOperatingCompany>().Where(x => x.OperatingCompanyId == request.CompanyId);
+            var operatingCompanyIds = (await Db.WBSelectAsync(operatingCompanyIdsQuery)).Select(c => c.CompanyId);
+            if (operatingCompanyIds.Any())
+            {
+                await PopulateMissingAccounts(operatingCompanyIds);
+            }
+        }
+        #endregion
+
+        #region OperatingCompany
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<List<ConsolidationOperatingCompany>> Get(ConsolidationOperatingCompanyRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId);
+            var operatingCompaniesQuery = Db.From<ConsolidationOperatingCompany>()
+                .Join<Company>((x, y) => x.OperatingCompanyId == y.Id)
+                .Where<ConsolidationOperatingCompany>(x => x.CompanyId == request.CompanyId);
+            return await Db.SelectAsync(operatingCompaniesQuery);
+        }
+
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<ConsolidationOperatingCompany> Put(ConsolidationOperatingCompany request)
+        {
+            await CheckAccessToFinance(new List<int> { request.CompanyId, request.OperatingCompanyId });
+
+            var company = await Db.SingleByIdAsync<Company>(request.CompanyId);
+            if (company == null || !company.Active)
+            {
+                throw MessageException(MessageEnum.ErrorGeneric);
+            }
+
+            if (company.CompanyType != CompanyCompanyType.Concern)
+            {
+                throw MessageException(MessageEnum.ErrorConsolConCompa);
+            }
+
+            if (await Db.ExistsAsync(Db.From<Company>().Where(x => x.CompanyType == CompanyCompanyType.Concern && x.Id == request.OperatingCompanyId)))
+            {
+                throw MessageException(MessageEnum.ErrorConsolOpCompa);
+            }
+
+            if (await Db.ExistsAsync(Db.From<ConsolidationOperatingCompany>().Where(x => x.CompanyId == request.CompanyId && x.OperatingCompanyId == request.OperatingCompanyId)))
+            {
+                throw MessageException(MessageEnum.ErrorConsolOpCompaRelExisting);
+            }
+
+            var recordId = await CreateTransactionAsync(async () =>
+            {
+                var recordId = (int)await Db.InsertAsync(request, selectIdentity: true);
+                await PopulateMissingAccounts(request.CompanyId);
+                return recordId;
+            });
+
+            return await Db.SingleByIdAsync<ConsolidationOperatingCompany>(recordId);
+        }
+
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<GenericBoolResponse> Delete(ConsolidationOperatingCompanyDeleteRequest request)
+        {
+            var success = new GenericBoolResponse { Success = true };
+            var record = await Db.SingleByIdAsync<ConsolidationOperatingCompany>(request.Id);
+            if (record == null)
+            {
+                return success;
+            }
+
+            await CheckAccessToFinance(new List<int> { record.CompanyId, record.OperatingCompanyId });
+
+            var check = Db.WBFrom<ConsolidationJournal>(SqlServerTableHint.Serializable)
+                .Where(cj =>
+                    cj.CompanyId == record.CompanyId
+                    && cj.OperatingCompanyId == record.OperatingCompanyId);
+
+            return await CreateTransactionAsync(async () =>
+            {
+                if (await Db.ExistsAsync(check))
+                {
+                    throw MessageException(MessageEnum.ErrorConsolJournExisting);
+                }
+
+                await Db.DeleteAsync(Db.From<ConsolidationAccount>().Where(x => x.CompanyId == record.CompanyId && x.OperatingCompanyId == record.OperatingCompanyId));
+                await Db.DeleteByIdAsync<ConsolidationOperatingCompany>(request.Id);
+
+                return success;
+            });
+        }
+        #endregion
+
+        #region Journal
+
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<ConsolidationJournal> Put(ConsolidationJournalCreateRequest request)
+        {
+            return await _consolidationJournalLogic.Save(request, Db);
+        }
+
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<List<ConsolidationJournalAggregationVisualization>> Get(ConsolidationJournalAggregationVisualizationRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId);
+            return await _consolidationJournalLogic.GetJournalAggregationVisualizations(request.CompanyId, request.OperatingCompanyId, request.FiscalYearId);
+        }
+
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<ConsolidationJournalVisualization> Post(BookConsolidationJournalRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId);
+            var errors = await _consolidationJournalLogic.Book(request.CompanyId, request.Id, request.PaymentDate, ServerEventUser.Email);
+            return new()
+            {
+                Id = request.Id,
+                ConcernCompanyId = request.CompanyId,
+                OperatingCompanyId = request.OperatingCompanyId,
+                Messages = errors,
+            };
+        }
+
+        /// <summary>
+        /// This function is only used within the ConsolidationFiscalYearAccountSummary, and
+        /// does not control access as that part is controlled from FiscalYearAccountSummaryService
+        /// </summary>
+        public async Task<List<ConsolidationJournalVisualization>> Get(ConsolidationJournalVisualizationsRequest request)
+        {
+            return await _consolidationJournalLogic.GetVisualizations(request.CompanyId, request.FiscalYearId, request.OperatingCompanyId);
+        }
+
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<List<ConsolidationJournal>> Get(ConsolidationJournalsRequest request)
+        {
+            await CheckAccessToFinance(new List<int> { request.CompanyId, request.OperatingCompanyId });
+
+            var query = Db.From<ConsolidationJournal>()
+                .Where(x => x.CompanyId == request.CompanyId);
+
+            return await Db.SelectAsync(query);
+        }
+
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<ConsolidationJournal> Get(ConsolidationJournalRequest request)
+        {
+            var data = await Db.SingleByIdAsync<ConsolidationJournal>(request.Id);
+            if (data?.OperatingCompanyId != null)
+            {
+                await CheckAccessToFinance(new List<int> { data.CompanyId, data.OperatingCompanyId.Value });
+            }
+            else
+            {
+                throw MessageException(MessageEnum.ErrorConsolNoJournal);
+            }
+
+            return data;
+        }
+
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<List<ConsolidationJournalPostingVisualization>> Get(ConsolidationJournalPostingsRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId);
+            return await _consolidationJournalLogic.GetPostingVisualizations(request.CompanyId, request.Ids);
+        }
+
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<ConsolidationJournalPosting> Get(ConsolidationJournalPostingRequest request)
+        {
+            var data = await Db.SingleByIdAsync<ConsolidationJournalPosting>(request.Id);
+            if (data != null) await Get(new ConsolidationJournalRequest { Id = data.ConsolidationJournalId });
+            else throw MessageException(MessageEnum.ErrorConsolNoJournal);
+            return data;
+        }
+
+        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        public async Task<GenericBoolResponse> Delete(ConsolidationJournalDeleteRequest request)
+        {
+            var success = new GenericBoolResponse { Success = true };
+            var consolidationJournal = await Get(new ConsolidationJournalRequest { Id = request.Id });
+            if (consolidationJournal == null) return success;
+
+            var postingCheckQuery = Db.From<FinancePosting>()
+                .Where(x => x.ConsolidationJournalId == request.Id);
+
+            await CreateTransactionAsync(async () =>
+            {
+                if (consolidationJournal.JournalNumber != null || await Db.ExistsAsync(postingCheckQuery))
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.ErrorConsolJournPost), MessageEnum.ErrorConsolJournPost);
+                }
+
+                await Db.DeleteAsync(Db.From<ConsolidationJournalPosting>().Where(x => x.ConsolidationJournalId == request.Id));
+                await Db.DeleteByIdAsync<ConsolidationJournal>(request.Id);
+            });
+
+            return success;
+        }
+
+        #endregion
+
+        private async Task<FinanceAccount> ValidateAccount(int accountId, int companyId, int type, bool skipBlockedCheck = false)
+        {
+            var account = await Db.SingleByIdAsync<FinanceAccount>(accountId);
+
+            if (account == null)
+            {
+                throw MessageException(MessageEnum.ErrorGlRecExisting);
+            }
+
+            if (account.Blocked && skipBlockedCheck == false)
+            {
+                throw MessageException(MessageEnum.ErrorGlAccBlocked);
+            }
+
+            if (account.CompanyId != companyId)
+            {
+                throw MessageException(type == 0 ? MessageEnum.ErrorConsolFromAccNoMatch : MessageEnum.ErrorConsolToAccNoMatch);
+            }
+
+            if (!new HashSet<int>
+            {
+                (int)FinAccountAccountType.Liability,
+                (int)FinAccountAccountType.Assets
+            }.Contains(account.AccountType))
+            {
+                throw MessageException(type == 0 ? MessageEnum.ErrorConsolFromAccWrongType : MessageEnum.ErrorConsolToAccWrongType);
+            }
+
+            return account;
+        }
+    }
+}

@@ -1,0 +1,327 @@
+using System.Data;
+using System.Text.RegularExpressions;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.FinanceAdministration.Logic.Account.AccountReceivable;
+using WorkBook.FinanceAdministration.Logic.Account.AccountReceivable.Interfaces;
+using WorkBook.FinanceAdministration.Logic.Account.FinanceJournal;
+using WorkBook.FinanceAdministration.Logic.Account.StatutoryRegulation;
+using WorkBook.FinanceAdministration.Logic.Billing.Interfaces;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Pagero;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
+using WorkBook.Settings.Logic.Administration.AuditLog;
+using WorkBook.Shared.Authorization.Enums;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Validation;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Agent;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerm;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable.Enum;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Vouchers.Enum;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Excluded;
+using WorkBook.Shared.ServiceModel.ModelVisualizations.Account.FinanceTransaction;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Creditor;
+using WorkBook.Shared.ServiceModel.Requests.Settings.ApprovalFlow;
+using WorkBook.Shared.Utility.Extensions;
+
+namespace WorkBook.FinanceAdministration.Module.Services.Creditor;
+
+public partial class CreditorService : WorkBookService
+{
+    [RequiredRole("2")]
+    public async Task<string> Get(CreditorInvoiceGeneratePaymentIdentificationNumberRequest request)
+    {
+        // The creditor is loaded before the access check because the company to check comes from
+        // the creditor record.
+        var creditor = await Db.SingleByIdAsync<FinancialPartner>(request.Id);
+        if (creditor == null)
+            throw new WorkBookMessageException(GetMessage(MessageEnum.CreditorIsNotAValidCreditor), MessageEnum.CreditorIsNotAValidCreditor);
+
+        await CheckAccessToFinance(creditor.CompanyId);
+
+        // The anonymous object's property names become the procedure parameter names, so renaming
+        // one breaks the call.
+        using var cmd = Db.SqlProc("VendInvCheckCreditorPayIdentifyingNum", new
+        {
+            UserId = this.UserSession.UserId,
+            CompanyId = creditor.CompanyId,
+            CreditorId = creditor.Id,
+            PaymentMethodId = request.PaymentMethodId,
+            CreditorRefId = request.InvoiceNumber
+        });
+
+        // The output value is only populated after the command has executed.
+        var identificationNumber = cmd.AddParam("PayIdentifyingNum", direction: ParameterDirection.Output);
+
+        await cmd.ExecuteNonQueryAsync();
+
+        return SqlParametersValidator.ParseDbParameter<string>(identificationNumber);
+    }
+
+    [RequiredRole("2")]
+    public async Task<List<CreditorPayableChequeVisualization>> Get(CreditorPayableChequeVisualizationRequest request)
+    {
+        await CheckAccessToFinance(request.CompanyId);
+
+        List<CreditorPayableChequeVisualization> response = new List<CreditorPayableChequeVisualization>();
+
+        // Unrecognised or null FilterAggregating values fall through to 0. The string comparisons
+        // below are exact and case-sensitive.
+        int aggregatingFilterValue = 0;
+
+        if (request.FilterAggregating == "AccountTranscations")
+            aggregatingFilterValue = 0;
+
+        if (request.FilterAggregating == "Invoices")
+            aggregatingFilterValue = 1;
+        if (request.FilterAggregating == "PaymentRequests")
+            aggregatingFilterValue = 2;
+
+        using (var conn = Db.ToDbConnection())
+        {
+            await using (var cmd = conn.CreateCommand().SetCommand("ArpPaySelectRunCheques", CommandType.StoredProcedure))
+            {
+                cmd.AddParam("UserId", this.UserSession.UserId, DbType.Int32);
+                cmd.AddIntParam("CompanyId", request.CompanyId);
+                cmd.AddNumParam("Method", request.PaymentMethodId);
+                cmd.AddIntParam("Aggregate", aggregatingFilterValue);
+
+                // When no threshold is given, the Threshold parameter is left out entirely rather
+                // than sent as null.
+                if (request.FilterPaymentThreshold.HasValue)
+                    cmd.AddNumParam("Threshold", request.FilterPaymentThreshold.Value);
+
+                cmd.AddNumParam("FromDueDate", request.FilterPeriodFrom.ToDbTimestamp());
+                cmd.AddNumParam("ToDueDate", request.FilterPeriodTo.ToDbTimestamp());
+
+
+                await using (var reader = await cmd.ExecuteReaderAsync())
+                {
+                    // With no rows the method returns an empty list, never null.
+                    if (reader.HasRows)
+                    {
+                        while (await reader.ReadAsync())
+                        {
+                            // Convert.ToInt32, Convert.ToDateTime and Convert.ToString(DBNull) do
+                            // not tolerate SQL NULL the same way, so the Convert columns must be
+                            // non-null. Nullable columns go through reader.Value. The currency
+                            // code is fixed to "dkk" for every row, whatever currencyId holds.
+                            response.Add(
+                                new CreditorPayableChequeVisualization(Convert.ToInt32(reader["number"])
+                                    , Convert.ToInt32(reader["currencyId"])
+                                    , Convert.ToDateTime(reader["accountingDate"])
+                                    , Convert.ToString(reader["paymentMethodName"])
+                                    , Convert.ToString(reader["financialPartnerName"])
+                                    , reader.Value<decimal?>("original")
+                                    , reader.Value<decimal?>("current")
+                                    , Convert.ToInt32(reader["companyId"])
+                                    , Convert.ToString(reader["companyName"])
+                                    , Convert.ToInt32(reader["paymentMethodId"])
+                                    , Convert.ToInt32(reader["financialPartnerAccountId"])
+                                    , reader.Value<string>("reference")
+                                    , "dkk"
+                                    , reader.Value<decimal?>("currentCurrency")
+                                    , reader.Value<bool>("invoiceExists")
+                                    , reader.Value<int>("financialPartnerTransactionsId")
+                                    , reader.Value<int>("invoiceId")
+                                    , reader.Value<string>("productReleaseStatusName")));
+                        }
+                    }
+                }
+            }
+        }
+
+        return response;
+    }
+
+    [RequiredRole("2")]
+    public async Task<FinanceJournalPaymentFile> Patch(FinanceJournalPaymentFilePatchRequest request)
+    {
+        return await (await this.PatchObject<FinanceJournalPaymentFile>(_userSessionProvider, request.Patch)).Execute(true);
+    }
+
+    [RequiredRole("2")]
+    public async Task<bool> Post(CreditorPayableChequeCancelRequest request)
+    {
+        // Rejecting null here keeps CheckAccessToFinance from reading CompanyId off a null
+        // request.
+        if (request == null)
+        {
+            throw new ArgumentNullException(nameof(request));
+        }
+
+        await CheckAccessToFinance(request.CompanyId);
+
+        using var sp = Db.SqlProc("ArpPayCancelCheque", new
+        {
+            UserId = this.UserSession.UserId,
+            CompanyId = request.CompanyId,
+            ArcId = request.ChequeId,
+            VoidDate = request.VoidDate
+        });
+
+        await sp.ExecuteNonQueryAsync();
+
+        // Always true on return. Any failure surfaces as an exception from the procedure call
+        // instead.
+        return true;
+    }
+
+    [RequiredRole("Agent")]
+    public async Task Post(BlockCreditorsWithoutRecentTransactionsRequest request)
+    {
+        await BlockCreditorsWithoutRecentTransactions();
+    }
+
+    public async Task<bool> Post(ValidateSocialSecurityNumberRequest request)
+    {
+        // The pattern is not anchored, so any input that contains ddd-dd-dddd somewhere passes,
+        // e.g. "ID 123-45-6789 x". A null number makes Regex.IsMatch throw ArgumentNullException
+        // before the message exception is reached.
+        var regex = new Regex(@"\d{3}-\d{2}-\d{4}");
+        if (!regex.IsMatch(request.SocialSecurityNumber))
+        {
+            throw new WorkBookMessageException(GetMessage(MessageEnum.TheSocialSecurityNumberIsInvalid),
+                MessageEnum.TheSocialSecurityNumberIsInvalid);
+        }
+
+        return true;
+    }
+
+    [RequiredRole("Agent")]
+    public async Task<IList<string>> Put(CreditorInvoicesPageroRequest request)
+    {
+        return await _pageroInboundInvoiceLogic.FetchInvoicesFromPagero(request);
+    }
+
+    /// <summary>
+    /// The character check runs on the untrimmed input, while the trimmed value is returned. Spaces
+    /// are allowed, but tabs and other whitespace are rejected. char.IsLetterOrDigit also accepts
+    /// non-ASCII letters.
+    /// </summary>
+    private string fixFileName(string stringIn, bool isPath)
+    {
+        string stringOut = stringIn?.Trim(' ');
+
+        if (stringIn.IsNullOrEmpty())
+        {
+            throw new WorkBookMessageException(GetMessage(MessageEnum.NameToFixIsNullOrEmpty),
+                MessageEnum.NameToFixIsNullOrEmpty);
+        }
+
+        List<char> allowedChars = new List<char>
+        {
+            ' ',
+            '<',
+            '>',
+            '-',
+            '.',
+            '_'
+        };
+        // Path separators and the drive colon are accepted only when the value is a path, never
+        // for a bare file name.
+        if (isPath)
+        {
+            allowedChars.Add('/');
+            allowedChars.Add('\\');
+            allowedChars.Add(':');
+        }
+
+        foreach (char iChar in stringIn)
+        {
+            if (char.IsLetterOrDigit(iChar) == false && allowedChars.Contains(iChar) == false)
+            {
+                throw new WorkBookMessageException(
+                    GetMessage(MessageEnum.NameCannotContainPathUnsafeCharactersAndSpaces),
+                    MessageEnum.NameCannotContainPathUnsafeCharactersAndSpaces);
+            }
+        }
+
+        return stringOut;
+    }
+    
+    
+    private SqlExpression<FinancialPartnerPaymentProposalSettlement>
+        FinancialPartnerPaymentProposalSettlementExpression()
+    {
+        var query = Db.From<FinancialPartnerPaymentProposalSettlement>();
+
+        // The inner join drops settlements that have no matching transaction. The left joins keep
+        // rows whose reference is neither an invoice nor a credit note. The ReferenceType
+        // condition sits inside each join, so a transaction links to at most the table matching
+        // its type.
+        query.Join<FinancialPartnerPaymentProposalSettlement, AccountReceivableTransactions>((fppps, art) =>
+            fppps.FinancialPartnerTransactionId == art.Id);
+        query.LeftJoin<AccountReceivableTransactions, CreditorInvoice>((art, vi) =>
+            vi.Id == art.ReferenceId && art.ReferenceType == (int)AccountReceivableTransactions.ReferenceTypeEnum.CreditorInvoice);
+        query.LeftJoin<AccountReceivableTransactions, FinanceJournalEntry>((art, fje) =>
+            fje.Id == art.ReferenceId && art.ReferenceType ==
+            (int)AccountReceivableTransactions.ReferenceTypeEnum.CreditorCreditNote);
+
+        return query;
+    }
+    
+    private async Task validateSalesTaxCode(int salesTaxCodeId, int companyId)
+    {
+        // The code must be active and belong to the sales tax method of the given company. A code
+        // from another method fails even if it is active.
+        var query = Db
+            .From<SalesTaxCodeDTO>()
+            .Join<Shared.ServiceModel.DTO.Core.Company>((stc, c) => stc.SalesTaxMethodId == c.SalesTaxMethodID)
+            .Where<SalesTaxCodeDTO, Shared.ServiceModel.DTO.Core.Company>((stc, c) => stc.Id == salesTaxCodeId && c.Id == companyId && stc.Active == true);
+
+        if (await Db.ExistsAsync(query) == false)
+        {
+            throw MessageException(MessageEnum.SalesTaxCodeNotValidForUnit);
+        }
+    }
+
+    private async Task validatePaymentDefinitionId(int companyId, int paymentModeId)
+    {
+        // The lookup is by payment mode id alone, so the company is compared only afterwards. The
+        // checks run in order: not found, then wrong company, then inactive.
+        var paymentMode = await Db.SingleAsync<PaymentModeCreditorCompany>(x =>
+            x.PaymentModeId == paymentModeId);
+
+        if (paymentMode == null)
+        {
+            throw MessageException(MessageEnum.PaymentModeNotFound);
+        }
+
+        if (companyId != paymentMode.CompanyId)
+        {
+            throw new WorkBookServerException(
+                "Company Id for the payment mode does not match the company Id of the creditor.");
+        }
+
+        if (!paymentMode.Active)
+        {
+            throw MessageException(MessageEnum.PaymentModeIsLocked);
+        }
+    }
+
+    /// <summary>
+    /// Returns false only when the pay method requires a check number and the amount is zero or
+    /// positive. For example, required with amount 0 gives false, and with amount -5 gives true. A
+    /// null CheckNumberRequired always gives true.
+    /// </summary>
+    private bool IsNegativePaymentAllowed(FinancialPartnerPaymentProposal paymentProposal, PayMethod payment)
+    {
+        bool res = true;
+
+        if (payment.CheckNumberRequired.HasValue && (payment.CheckNumberRequired.Value && paymentProposal.Amount >= 0))
+            res = false;
+
+        return res;
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using System.Web;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
+using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
+
+namespace WorkBook.FinanceAdministration.Module.Services.Creditor;
+
+public partial class CreditorService : WorkBookService
+{
+    public async Task<List<FinancialPartnerPaymentHeaderVisualization>> Any(FinancialPartnerPaymentHeaderVisualization[] requests)
+    {
+        var q = await paymentproposalSqlExpression(null);
+        q.WBIn(x => x.Id, requests.Select(x => x.Id));
+        return await Db.WBSelectAsync(q);
+    }
+
+    public async Task<FinancialPartnerPaymentHeaderVisualization> Any(FinancialPartnerPaymentHeaderVisualizationRequest request)
+    {
+        await CheckAccessToFinance(request.CompanyId);
+        
+        var q = Db.SingleAsync<FinancialPartnerPaymentHeaderVisualization>(x => x.CompanyId == request.CompanyId && x.Id == request.Id);
+            
+        return await q;
+    }
+
+    public async Task<HttpResult> Any(PaymentFileDownloadRequest request)
+    {
+        await CheckAccessToFinance(request.CompanyId);
+        var paymentfile = await Db.SingleByIdAsync<FinanceJournalPaymentFile>(request.FileId);
+        var paymode = await  Db.SingleAsync<PaymentModeCreditorCompany>(x => x.PaymentModeId == request.PaymodeId && x.CompanyId == request.CompanyId);
+
+        var fileEncoding = paymode.FileEncoding ?? 5;
+
+        var charset = (await ResolveAsync<wbEnum>(
+            new WBEnumSingleRequest() { Id = WBEnumsEnum.FinanceAdministration_PaymentModeCreditorCompanyFileEncodingItems, Value = fileEncoding })).Name;
+
+        var encoding = Encoding.GetEncoding(charset);
+        var ids = await Db.SelectAsync(Db
+            .From<FinanceJournalPaymentFileLine>()
+            .Where(x => x.PaymentFileId == request.FileId).OrderBy(x => x.Number));
+
+        var x = new StringBuilder();
+        foreach(var id in ids) x.Append(id.LineString);
+        var bytes = encoding.GetBytes(x.ToString());
+        var result = new HttpResult(new MemoryStream(bytes), WorkBook.StorageProvider.MimeTypes.Resolve(Path.GetExtension(Uri.EscapeDataString(paymentfile.Name))))
+        {
+            Headers =
+        {
+            { "Content-Length",bytes.Length.ToString() },
+            { "Content-Disposition", $"attachment; filename=\"{HttpUtility.UrlPathEncode(paymentfile.Name)}\";" +
+                                        $" filename*=UTF-8''{Uri.EscapeDataString(paymentfile.Name)}" }
+        }
+        };
+        return result;
+    }
+}

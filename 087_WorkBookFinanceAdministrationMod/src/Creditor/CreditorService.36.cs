@@ -1,0 +1,158 @@
+using System.Data;
+using System.Security.Cryptography;
+using System.Text;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.FinanceAdministration.BusinessModel.Creditor;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Finance;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Balance;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Core;
+using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdmininstration.Account;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
+
+namespace WorkBook.FinanceAdministration.Module.Services.Creditor
+{
+    public partial class CreditorService : WorkBookService
+    {
+        public async Task<List<PaymentFile>> Post(GeneratePaymentFileRequest request)
+        {
+            // tjek om forespørgsel må finde sted
+            await this.CheckAccessToFinance(request.CompanyId);
+
+            // The procedure builds the payment files and their lines for this journal and pay
+            // mode. It must finish before the select below, which reads what it wrote.
+            using (var cmd = Db.SqlProc("FinJournalPayFileGenerate", new { UserId = this.UserSession.UserId, request.CompanyId, request.JournalNumber, request.PaymodeId }))
+            {
+                await cmd.ExecuteNonQueryAsync();
+
+                var files = new List<PaymentFile>();
+                var dbFiles = await Db.SelectAsync(Db.From<FinanceJournalPaymentFile>().Where(x => x.JournalNumber == request.JournalNumber && x.PayModeId == request.PaymodeId));
+
+                var fileencode = await Db.SingleAsync(Db.From<PaymentModeCreditorCompany>().Where(x => x.PaymentModeId == request.PaymodeId && x.CompanyId == request.CompanyId));
+                // When the payment mode has no file encoding set, enum value 5 is used. The
+                // resolved entry's Name must be a name Encoding.GetEncoding accepts, or the call
+                // below throws.
+                var pagezone = await this.ResolveAsync(new WBEnumSingleRequest() { Id = WBEnumsEnum.FileEncoding, Value = (fileencode.FileEncoding != null) ? (int)fileencode.FileEncoding : 5 });
+                var encoding = Encoding.GetEncoding(pagezone.Name);
+                // Number is the 1-based position of the file in the returned list, not its stored
+                // id.
+                int count = 1;
+
+                foreach (var file in dbFiles)
+                {
+                    // Lines are concatenated in Number order with no separator, so any line breaks
+                    // must already be part of LineString.
+                    var fileLines = await Db.SelectAsync(Db.From<FinanceJournalPaymentFileLine>().Where(x => x.PaymentFileId == file.Id).OrderBy(x => x.Number));
+                    StringBuilder stringData = new StringBuilder();
+
+                    foreach (var line in fileLines)
+                    {
+                        stringData.Append(line.LineString);
+                    }
+                    var data = encoding.GetBytes(stringData.ToString());
+
+                    using var md5Hash = MD5.Create();
+
+                    var id = stringData.ToString();
+                    // The checksum is taken over the same encoded bytes returned as Data, so it
+                    // matches the file content sent to the bank rather than the .NET string. Hex
+                    // pairs are joined without dashes, so "0A-1B" becomes "0A1B".
+                    var md5 = BitConverter.ToString(md5Hash.ComputeHash(encoding.GetBytes(id))).Replace("-", "");
+                    file.MD5 = md5;
+
+                    //Update MD5 field
+                    var patchDict = new Dictionary<string, string>();
+                    // The patch carries only Id and MD5, so the other columns of the file row are
+                    // not touched.
+                    patchDict.Add("Id", file.Id.ToString());
+                    patchDict.Add("MD5", file.MD5);
+                    await this.Patch(new FinanceJournalPaymentFilePatchRequest()
+                    {
+                        Patch = patchDict
+                    });
+
+                    var currentFile = new PaymentFile()
+                    { Id = file.Id, Number = count, Name = file.Name, Data = data };
+                    count++;
+
+                    files.Add(currentFile);
+                }
+
+                return files;
+            }
+        }
+
+        public async Task<bool> Post(CreditorPayableChequeCancelRequest request)
+        {
+            // tjek om forespørgsel må finde sted
+            if (request == null)
+                throw new ArgumentNullException(nameof(request));
+            await this.CheckAccessToFinance(request.CompanyId);
+
+            // True is returned whenever the procedure completes. A failure surfaces as an
+            // exception, not as false.
+            using var cmd = Db.SqlProc("ArpPayCancelCheque", new { UserId = this.UserSession.UserId, request.CompanyId, request.ChequeId, request.VoidDate });
+            await cmd.ExecuteNonQueryAsync();
+            return true;
+        }
+
+        /// <summary>
+        /// Creates a new creditor payment header for the financial partner
+        /// and notifies about the created payment.
+        /// </summary>
+        /// <param name="request">The creation request, which includes parameters such as company ID, payment mode ID, currency ID, payment until date, and other relevant fields.</param>
+        /// <returns>Returns the ID of the newly created creditor payment.</returns>  
+        public async Task<int> Post(FinancialPartnerPayableHeaderCreateRequest request)
+        {
+            await this.CheckAccessToFinance(request.CompanyId);
+            // tjek for forespørgslens rigtighed
+
+            await this.validatePaymentDefinitionId(request.CompanyId, request.PaymentModeId);
+
+
+            using (var cmd = Db.SqlProc("ArpCrPayCreate", new
+            {
+                UserId = this.UserSession.UserId,
+                CompanyId = request.CompanyId,
+                PaymentModeId = request.PaymentModeId,
+                CurrencyId = request.CurrencyId,
+                PaymentUntilDate = request.PaymentUntilDate,
+                FirstPaymentDate = request.FirstPaymentDate,
+                PaymentGroupId = request.PaymentGroupId,
+                FinancialPartnerAccountId = request.FinancialPartnerAccountId,
+                FixPaymentDate = request.FixPaymentDate
+            }))
+            {
+                // The procedure fills this output parameter with the new payment id. Its value can
+                // only be read after the execute below.
+                var arpKeyId = cmd.AddParam("ArpPayId", direction: ParameterDirection.Output, dbType: DbType.Int32);
+                await cmd.ExecuteNonQueryAsync();
+
+                int id = arpKeyId.Value.ConvertTo<int>();
+
+
+                // The notification is sent only after the create has succeeded, so connected users
+                // are never told about a payment that was not stored.
+                this.SendToChannel(new CreditorPaymentNotification()
+                {
+                    Id = id,
+                    CompanyId= request.CompanyId,
+                    ResourceId=UserSession.UserId,
+                    Type=NotificationType.Notified,
+                });
+
+                return id;
+            }
+        }
+    }
+}

@@ -1,0 +1,282 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.FinanceAdministration.BusinessModel.CreditorInv.CreditorInvoiceDefinition.CreditorPayment;
+using WorkBook.FinanceAdministration.BusinessModel.CreditorInv.CreditorInvoiceDefinition.IncomingInvoiceData;
+using WorkBook.FinanceAdministration.BusinessModel.CreditorInv.CreditorInvoiceDefinition.PaymentType;
+using WorkBook.FinanceAdministration.BusinessModel.Posting;
+using WorkBook.FinanceAdministration.DataAccess;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.FinanceAccount;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.Posting;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Pagero;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PageroInboundInvoice;
+using WorkBook.FinanceAdministration.Logic.External;
+using WorkBook.FinanceAdministration.Logic.External.ConversationService;
+using WorkBook.FinanceAdministration.Logic.External.PageroAgents;
+using WorkBook.FinanceAdministration.Logic.Mappers;
+using WorkBook.FinanceAdministration.Logic.Posting;
+using WorkBook.FinanceAdministration.Logic.Shared;
+using WorkBook.Integration.Pagero.Logic.Client;
+using WorkBook.Integration.Pagero.Logic.Client.PageroClient;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Extensions.Finance;
+using WorkBook.RestEngine.Filters;
+using WorkBook.RestEngine.Middleware;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.Media.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PostingRule;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Providers;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.AccountsReceivablePayable;
+using WorkBook.Utility.Oauth2Connection.Impl;
+
+namespace WorkBook.FinanceAdministration.Module.Services.Creditor
+{
+    [Authenticate]
+    public partial class CreditorService : WorkBookService
+    {
+        private readonly IDateTimeProvider _dateTimeProvider;
+        private readonly IPageroInboundInvoiceLogic _pageroInboundInvoiceLogic;
+
+        /// <summary>
+        /// The dependencies for incoming invoice handling are built here from the base service's
+        /// members.
+        /// </summary>
+        public CreditorService(IDateTimeProvider dateTimeProvider) : base()
+        {
+            _dateTimeProvider = dateTimeProvider;
+            // One FinanceDocumentsService instance is shared by the conversation service and the
+            // inbound invoice logic.
+            var _financeDocumentsService = new FinanceDocumentsService(_runInProcessExecutor, _workbookResolver, _configurationFromDb);
+            _pageroInboundInvoiceLogic = new PageroInboundInvoiceLogic(new PageroClientFactory(),
+                new PageroAuthenticationLogic(_workbookResolver, _runInProcessExecutor, _dbConnector, new PageroOauth2ClientAdapter()),
+                _messageProvider,
+                new FinanceConversationService(_workbookResolver, _configurationFromDb, _dbConnector, _runInProcessExecutor,
+                new UserRepository(_dbConnector),
+                _financeDocumentsService),
+                new SPExecutor(_dbConnector),
+                new FinanceRepositoriesContainer(_dbConnector, _workbookResolver),
+                _workbookResolver,
+                _runInProcessExecutor,
+                _dbConnector,
+                _connectionReuser,
+                new PageroInboundInvoiceDataLogic(new PageroInboundInvoiceDataRepository(_dbConnector), _settingsAccessChecker),
+                _configurationFromDb,
+                new PageroAgentsService(_runInProcessExecutor, _workbookResolver),
+                _financeDocumentsService,
+                _applicationSettings);
+        }
+
+        /// <summary>
+        /// Returns a FinancialPartner query limited to companies where the given resource has
+        /// AllowFinance set. The resource defaults to the session user when none is passed.
+        /// </summary>
+        private SqlExpression<FinancialPartner> GetFinancialPartner(int? resourceId = null)
+        {
+            if (resourceId is null) resourceId = UserSession.UserId;
+            SqlExpression<FinancialPartner> query = Db.From<FinancialPartner>();
+            query.Join<EmployeeCompany>((fp, ec) => fp.CompanyId == ec.CompanyId);
+            query.Where<EmployeeCompany>(ec => ec.EmployeeId == resourceId && ec.AllowFinance == true);
+            return query;
+        }
+
+        /// <summary>
+        /// Creditors visible to the session user, optionally narrowed to the given Ids.
+        /// </summary>
+        public async Task<List<FinancialPartner>> Get(CreditorsRequest request)
+        {
+            var sql = Db.From<FinancialPartner>();
+            sql.Join<EmployeeCompany>((fp, ec) => fp.CompanyId == ec.CompanyId);
+            sql.Where(fp => fp.AccountType == (int)AccountType.Creditor);
+
+            // A null or empty Ids list adds no Id filter, so every creditor passing the company
+            // check is returned.
+            if (request.Ids != null && request.Ids.Count > 0)
+                sql.WBIn(x => x.Id, request.Ids);
+
+            // The company check is skipped only when the request sets BypassCompanyCheck and also
+            // runs in process. A flag sent by an outside caller is ignored.
+            if (!request.BypassCompanyCheck || !Request.IsInProcessRequest())
+                sql.Where<EmployeeCompany>(ec => ec.EmployeeId == UserSession.UserId && ec.AllowFinance == true);
+
+            // Without the employee filter, the join yields one row per employee linked to the
+            // company, so rows are de-duplicated by Id.
+            return (await Db.WBSelectAsync(sql)).DistinctBy(x => x.Id).ToList();
+        }
+
+        public async Task<List<FinancialPartnerLimitedVisualization>> Get(CreditorsLimitedRequest request)
+        {
+            if (UserSession.PortalUser)
+                throw new UnauthorizedAccessException("Portal users are not allowed to utilize this API.");
+
+            var query = Db.From<FinancialPartner>();
+            // Column names are prefixed with the table because FinancialPartnerBalanceSum may be
+            // joined in and its columns could otherwise be ambiguous.
+            query.PrefixFieldWithTableName = true;
+            query.Where(fp => fp.AccountType == (int)AccountType.Creditor);
+
+            if (request.CompanyId.HasValue)
+                query.Where(fp => fp.CompanyId == request.CompanyId);
+
+            if (request.Blocked.HasValue)
+                query.Where(x => x.Blocked == request.Blocked);
+
+            // This is an inner join, so creditors without a balance sum row are left out.
+            if (request.CreditorBalance)
+                query.Join<FinancialPartnerBalanceSum>((fp, fpbs) => fp.Id == fpbs.FinancialPartnerAccountId);
+            // Ordering happens in memory, after the query, by Blocked and then by Name.
+            return (await Db.WBSelectAsync<FinancialPartner, FinancialPartnerLimitedVisualization>(query)).OrderBy(fp => fp.Blocked).ThenBy(fp => fp.Name).ToList();
+        }
+
+        public async Task<FinancialPartnerLimitedVisualization> Get(CreditorLimitedRequest request)
+        {
+            if (UserSession.PortalUser)
+                throw new UnauthorizedAccessException("Portal users are not allowed to utilize this API.");
+
+            // Yields null when no creditor has that Id.
+            return (await Get(new[] { request })).SingleOrDefault();
+        }
+
+        public async Task<List<FinancialPartnerLimitedVisualization>> Get(CreditorLimitedRequest[] requests)
+        {
+            if (UserSession.PortalUser)
+                throw new UnauthorizedAccessException("Portal users are not allowed to utilize this API.");
+
+            SqlExpression<FinancialPartner> query = Db.From<FinancialPartner>();
+            query.Where(fp => fp.AccountType == (int)AccountType.Creditor);
+            query.WBIn(x => x.Id, requests.Select(x => x.Id));
+            // Only these columns are read into the limited visualization.
+            query.Select(x => new { x.Id, x.AccountNumber, x.CompanyId, x.AccountType, x.Name, x.Blocked });
+            return await Db.WBSelectAsync<FinancialPartner, FinancialPartnerLimitedVisualization>(query);
+        }
+
+        public async Task<FinancialPartner> Get(CreditorRequest request)
+        {
+            if (UserSession.PortalUser)
+                throw new UnauthorizedAccessException("Portal users are not allowed to utilize this API.");
+
+            // This goes through CreditorsRequest with BypassCompanyCheck unset, so a creditor in a
+            // company without finance access comes back as null.
+            return (await Get(new CreditorsRequest { Ids = new List<int> { request.Id } })).SingleOrDefault();
+        }
+
+        public async Task<List<FinancialPartner>> Get(CreditorRequest[] requests)
+        {
+            if (UserSession.PortalUser)
+                throw new UnauthorizedAccessException("Portal users are not allowed to utilize this API.");
+
+            if (requests is null)
+                throw new ArgumentNullException(nameof(requests));
+
+            // This return is needed because an empty Ids list would drop the Id filter and list
+            // every visible creditor.
+            if (requests.Length == 0)
+                return new List<FinancialPartner>();
+
+            return await Get(new CreditorsRequest { Ids = requests.Map(x => x.Id) });
+        }
+
+        [RequiredRole(nameof(BasicUserRoles.Employee))]
+        public async Task<List<CreditorListVisualization>> Get(CreditorListsRequest request)
+        {
+            if (UserSession.PortalUser)
+                throw new UnauthorizedAccessException("Portal users are not allowed to utilize this API.");
+
+            var query = GetFinancialPartner();
+            // A payment mode matches on method id, on definition id as reference type, and on
+            // company. The left joins keep creditors that have no payment mode or balance row.
+            query.LeftJoin<PaymentModeVisualization>((x, y) => x.CreditorPaymentMethodId == y.ReferenceId && x.CreditorPaymentDefinitionId == y.ReferenceType && x.CompanyId == y.CompanyId)
+            .LeftJoin<AccountReceivablePayableBalanceVisualization>((x, y) => x.Id == y.Id);
+            // On top of finance access, only creditors of the session's current company are
+            // listed.
+            query.Where<FinancialPartner>(x => x.CompanyId == UserSession.CompanyId && x.AccountType == (int)AccountType.Creditor);
+            return await Db.SelectAsync<CreditorListVisualization>(query);
+        }
+
+        [RequiredRole(nameof(BasicUserRoles.Employee))]
+        public async Task<CreditorListVisualization> Get(CreditorListRequest request)
+        {
+            var query = GetFinancialPartner();
+            query.LeftJoin<PaymentModeVisualization>((x, y) => x.CreditorPaymentMethodId == y.ReferenceId && x.CreditorPaymentDefinitionId == y.ReferenceType && x.CompanyId == y.CompanyId)
+            .LeftJoin<AccountReceivablePayableBalanceVisualization>((x, y) => x.Id == y.Id);
+            query.Where<FinancialPartner>(x => x.CompanyId == UserSession.CompanyId && x.AccountType == (int)AccountType.Creditor && x.Id == request.Id);
+            return await Db.SingleAsync<CreditorListVisualization>(query);
+        }
+
+        [RequiredRole("2")] //use arp role
+        public async Task<List<AccountReceivablePayableBalanceVisualization>> Get(CreditorsBalanceVisualizationRequest request)
+        {
+            return await this.getAccountsReceivablePayableBalanceVisualizationAsync(request.CompanyId, request.Blocked, (int)AccountType.Creditor);
+        }
+
+        [RequiredRole("2")] //use arp role
+        public async Task<AccountReceivablePayableBalanceVisualization?> Get(CreditorBalanceVisualizationRequest request)
+        {
+            var result = await this.getAccountReceivablePayableBalanceVisualizationAsync(request.Id);
+            // A missing account is passed on as null. A debtor account is an error, not a result.
+            if (result == null) return null;
+            if (result.ArpAccountType == AccountType.Debtor) throw new WorkBookServerException("Account is a debtor. Validate input or use DebtorBalenceRequest instead.");
+            return result;
+        }
+
+        [RequiredRole("2")] //use arp role
+        public async Task<List<Transactions>> Get(CreditorTransactionRequest request)
+        {
+            var query = Db.From<Transactions>();
+            // The user and AllowFinance conditions sit in the join, so transactions of companies
+            // without finance access are dropped.
+            query.Join<EmployeeCompany>((x, y) => x.CompanyId == y.CompanyId && y.EmployeeId == UserSession.UserId && y.AllowFinance == true);
+            query.Where(x => x.CompanyId == request.CompanyId && x.AccountId == request.Id && x.SubInvoice <= 0); //CPSINGLETON - SubInvoice <= 0 to only get posted transactions -1 is posted, 0 is singleton, 1 and up is ADV invoices 
+            return await Db.SelectAsync<Transactions>(query);
+        }
+
+        public async Task<List<CreditorSupplierVisualization>> Get(CreditorSupplierVisualizationRequest request)
+        {
+            var query = GetFinancialPartner();
+            // The explicit select uses raw table and column names. The aliases must match the
+            // CreditorSupplierVisualization property names.
+            query.PrefixFieldWithTableName = true;
+            query.UnsafeSelect(@"
+                ArpAccount.ArpAccId AS Id,
+                ArpAccount.ArpAccNo AS AccountNumber,
+                ArpAccount.ArpAccName AS CreditorName,
+                Comp.CompName AS CompanyName,
+                Comp.CompInitial AS Initials,
+                Country.CountryName AS CountryName");
+            query.Join<Company>((x, y) => x.CompanyId == y.Id);
+            query.LeftJoin<CountryDTO>((x, y) => x.CountryId == y.Id);
+
+            // Lists creditor accounts whose SupplierResourceID equals the requested Id, limited to
+            // finance-visible companies.
+            query.Where<FinancialPartner>(x => x.SupplierResourceID == request.Id);
+            query.OrderBy<FinancialPartner>(x => x.SupplierResourceID);
+            return await Db.SelectAsync<CreditorSupplierVisualization>(query);
+        }
+
+        public async Task<FinancialPartner?> Patch(CreditorPatchRequest request)
+        {
+            // External callers get every override off: company access check, account number change
+            // and holding account edit.
+            return await patchInternalRequest(request, false, false, false, false);
+        }
+
+        public async Task<FinancialPartner?> Patch(CreditorPatchInternalRequest request)
+        {
+            // Only in-process callers may pass the override flags carried by this request.
+            if (!Request.IsInProcessRequest()) throw new WorkBookServerException("Access denied!");
+            return await patchInternalRequest(new CreditorPatchRequest { Patch = request.Patch }, true, request.SkipCompanyAccessCheck, request.AllowChangeAccountNumber, request.AllowEditHoldingAccount);
+        }
+    }
+}

@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
+using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
+
+namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
+{
+    public partial class CreditorInvoiceService : WorkBookService
+    {
+        /// <summary>
+        /// Fills in goods/services type, price factor and expense account on the detail line and
+        /// returns the same instance. Throws if the line has no company or voucher number, the
+        /// company is unknown, or the activity cannot be used.
+        /// </summary>
+        public async Task<CreditorInvoiceDetail> Post(CreditorInvoiceDetail creditorInvDtl, CreditorInvoice creditorInv, bool skipPriceFactor)
+        {
+            // Cleared first so a stale value never survives when no activity is given.
+            creditorInvDtl.GoodsOrServices = null;
+
+            if (creditorInvDtl.CompanyId == 0 || string.IsNullOrEmpty(creditorInvDtl.VoucherNumber))
+            {
+                throw new WorkBookServerException("Vendor invoice detail line is not set");
+            }
+            
+            if (!await Db.ExistsAsync(Db.From<Company>().Where(x => x.Id == creditorInvDtl.CompanyId)))
+            {
+                throw new WorkBookServerException("Vendor invoice detail does not belong to a company in WorkBook");
+            }
+            
+            var jobId = creditorInvDtl.JobId;
+            // A job outside the line's company is not rejected; jobId is dropped locally so price
+            // factor and account lookups ignore it, but creditorInvDtl.JobId itself is left as
+            // sent.
+            if (jobId.HasValue && !await Db.ExistsAsync(Db.From<Job>().Where(x => x.JobID == jobId && x.CompanyId == creditorInvDtl.CompanyId)))
+            {
+                jobId = null;
+            }
+            
+            if (creditorInvDtl.ActivityId.HasValue)
+            {
+                var activityResult = await ResolveAsync<List<ActivityVisualization>>(new ActivityVisualizationsRequest { CompanyId = creditorInvDtl.CompanyId, ActivityId = creditorInvDtl.ActivityId, ReturnCompanySpecificProperties = true });
+                if (activityResult.Count != 1)
+                {
+                    throw MessageException(MessageEnum.ActivityNotFound); //Activity not found:
+                }
+
+                var activity = activityResult[0];
+                // An activity without expense registration is still allowed on voucher type 3 if
+                // it allows mileage registration; inactive activities are always refused.
+                if (!activity.Active || (!activity.AllowExpenseRegistration && (creditorInv.VoucherType != 3 || !activity.AllowMileageRegistration)))
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityCannotBeChosen).Replace("¤T1¤", activity.Id + " - " + activity.TranslatedActivityText), MessageEnum.ActivityCannotBeChosen);
+                }
+
+                // Stays null when the company has no row for this activity.
+                creditorInvDtl.GoodsOrServices = await Db.ScalarAsync<int?>(Db.From<CompanyActivity>()
+                    .Where(x => x.CompanyId == creditorInvDtl.CompanyId && x.ActivityId == creditorInvDtl.ActivityId)
+                    .Select(x => x.GoodsOrServicesDefault));
+            }
+
+            // Needs both a job valid for the company and an activity; otherwise the incoming
+            // PriceFactor is kept.
+            if (jobId.HasValue && creditorInvDtl.ActivityId.HasValue && !skipPriceFactor)
+            {
+                creditorInvDtl.PriceFactor = await ResolveAsync<decimal?>(new PriceExternalProfitFactorRequest
+                {
+                    JobId = jobId,
+                    ActivityId = creditorInvDtl.ActivityId
+                });
+            }
+
+            if (creditorInv.VendorId.HasValue)
+            {
+                var accountResult = await GetVoucherExpenditudeAccountId(companyId: creditorInvDtl.CompanyId, vendorId: creditorInv.VendorId, jobId: jobId, activityId: creditorInvDtl.ActivityId, accountId: creditorInvDtl.AccountId, true);
+                // A null result keeps the account already on the line.
+                if (accountResult != null)
+                {
+                    creditorInvDtl.AccountId = accountResult;
+                }
+            }
+
+            return creditorInvDtl;
+        }
+    }
+}

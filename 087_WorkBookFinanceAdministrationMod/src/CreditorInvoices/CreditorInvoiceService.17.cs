@@ -1,0 +1,160 @@
+using Microsoft.Extensions.Logging;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Threading.Tasks;
+using WorkBook.FinanceAdministration.DataAccess;
+using WorkBook.FinanceAdministration.Logic.Abstractions.Creditors;
+using WorkBook.FinanceAdministration.Logic.Handlers.CreditorInvoices.CreditorApproval;
+using WorkBook.FinanceAdministration.Logic.Handlers.CreditorInvoices.MissingInformation;
+using WorkBook.FinanceAdministration.Logic.Services.SetCreditorData;
+using WorkBook.Integration.Skat.Logic.Abstractions;
+using WorkBook.Integration.Skat.Logic.Models.VatIntegration.Requests;
+using WorkBook.RestEngine;
+using WorkBook.Settings.DataAccess;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoicePaymentApproval;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.PaymentBlock;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Attachments;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorPayment;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration;
+using WorkBook.StorageProvider;
+using WorkBook.Utility;
+
+namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
+
+public partial class CreditorInvoiceService : WorkBookService
+{
+    public async Task<CreditorInvoice> Get(CreditorVoucherRequest request)
+    {
+        // The access check runs before any invoice data is read, so a denied caller gets 403 and
+        // never learns whether the voucher exists.
+        var hasAccess = await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(new VendorInvoiceAccessCheckRequest
+        {
+            CompanyId = request.CompanyId,
+            VoucherNumber = request.VoucherNumber
+        }, Request);
+
+        if (!hasAccess)
+        {
+            throw HttpError.Forbidden("Access to the creditor invoice is denied.");
+        }
+
+        // OrmLite's SingleAsync gives null when no invoice matches, so a permitted caller can
+        // still receive null.
+        return await Db.SingleAsync<CreditorInvoice>(x => x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId);
+    }
+
+    /// <summary>
+    /// Passes straight through to the shared logic, which produces the approval-time statistics.
+    /// </summary>
+    public async Task<List<CreditorInvoiceDaysForApprovalVisualization>> Get(params CreditorInvoiceDaysForApprovalVisualizationRequest[] requests)
+    {
+        return await _creditorInvoiceSharedLogic.GetCreditorInvoicesDaysForApproval(requests);
+    }
+
+    public async Task<List<int>> Get(VendorInvoiceDetailsFilterRequest request)
+    {
+        var sqlExpression = GetCreditorInvoiceSqlExpression()
+            .Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber);
+
+        // A null InvoiceIds list applies no invoice filter, so every detail id reachable through
+        // the base invoice expression is returned.
+        if (request.InvoiceIds != null)
+        {
+            sqlExpression.WBIn(x => x.Id, request.InvoiceIds);
+        }
+
+        sqlExpression.Select<CreditorInvoiceDetail>(x => x.Id);
+
+        // Distinct because the join on company and voucher number can yield the same detail id
+        // more than once.
+        return (await Db.ColumnDistinctAsync<int>(sqlExpression)).ToList();
+    }
+
+    public async Task<List<CreditorInvoiceDetail>> Get(params CreditorInvoiceDetailRequest[] requests)
+    {
+        var sqlExpression = GetCreditorInvoiceSqlExpression();
+        // The filter is on invoice ids (the CreditorInvoice side), although each request item
+        // carries only an Id.
+        sqlExpression.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber)
+                     .WBIn<CreditorInvoice, CreditorInvoiceDetail>(x => x.Id, requests.Select(x => x.Id));
+
+        return await Db.WBSelectAsync<CreditorInvoice, CreditorInvoiceDetail>(sqlExpression);
+    }
+
+    /// <summary>
+    /// Used in navigation pages
+    /// </summary>
+    public async Task<List<CreditorInvoiceDetail>> Get(params VendorInvoiceDetailsRequest[] request)
+    {
+        // A null or empty request array returns an empty list without building or running a query.
+        if (request == null || request.Length == 0)
+        {
+            return [];
+        }
+
+        var sqlExpression = GetCreditorInvoiceSqlExpression();
+        sqlExpression.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber)
+                     .WBIn(x => x.Id, request.Select(x => x.Id));
+
+        var invPositions = await Db.WBSelectAsync<CreditorInvoice, CreditorInvoiceDetail>(sqlExpression);
+
+        foreach (var inv in invPositions)
+        {
+            // Each line is awaited in turn before its VAT defaults are applied, so the costing
+            // code is set on every returned line before the list goes back.
+            await SetCostingCodeForUnbookedInvoiceDetail(inv);
+
+            // A missing VAT amount becomes 0.00 so callers can add up lines without checking for
+            // null.
+            if (!inv.VATCurrencyAmount.HasValue)
+            {
+                inv.VATCurrencyAmount = 0.00m;
+            }
+
+            if (!inv.VATAmount.HasValue)
+            {
+                inv.VATAmount = 0.00m;
+            }
+        }
+
+        return invPositions;
+    }
+
+    public async Task<List<CreditorInvoiceDetail>> Get(CreditorVouchersDetailsRequest request)
+    {
+        // Lines are selected by voucher and company on the invoice side of the join. Rows are not
+        // filtered by invoice id.
+        var sqlExpression = GetCreditorInvoiceSqlExpression();
+        sqlExpression.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber)
+                     .Where(x => x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId);
+
+        // Unlike the navigation overload, costing codes are not filled in here. Only the VAT
+        // defaults below are applied.
+        var invPositions = await Db.SelectAsync<CreditorInvoiceDetail>(sqlExpression);
+
+        foreach (var invPos in invPositions)
+        {
+            if (!invPos.VATCurrencyAmount.HasValue)
+            {
+                invPos.VATCurrencyAmount = 0.00m;
+            }
+
+            if (!invPos.VATAmount.HasValue)
+            {
+                invPos.VATAmount = 0.00m;
+            }
+        }
+
+        return invPositions;
+    }
+}

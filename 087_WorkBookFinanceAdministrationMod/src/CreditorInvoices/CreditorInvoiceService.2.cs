@@ -1,0 +1,404 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.FinanceAdministration.BusinessModel;
+using WorkBook.FinanceAdministration.DataAccess.Queries.CreditorInvoices.Models;
+using WorkBook.FinanceAdministration.DataAccess.Queries.CreditorInvoices.Search;
+using WorkBook.FinanceAdministration.Logic;
+using WorkBook.FinanceAdministration.Module.Extensions;
+using WorkBook.FinanceAdministration.Module.Helper;
+using WorkBook.Report.BusinessModel;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DimensionCheck;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.Core.Employees;
+using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Comments;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Responses;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.LegalReference;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Media;
+using WorkBook.Shared.ServiceModel.DTO.Material;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Accounts;
+using WorkBook.Shared.ServiceModel.DTO.Vendor;
+using WorkBook.Shared.ServiceModel.DTO.Workflow;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.MessageBroker.Requests.Emails;
+using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
+using WorkBook.Shared.ServiceModel.Requests.Core.Employees;
+using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
+using WorkBook.Shared.ServiceModel.Requests.Dimension;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices.Details;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Journals;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Reports;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Material;
+using WorkBook.Shared.ServiceModel.Requests.Settings.Accounts;
+using WorkBook.Shared.ServiceModel.Requests.Settings.General;
+using WorkBook.Shared.ServiceModel.Requests.Settings.Media;
+using WorkBook.Shared.ServiceModel.Requests.Settings.PaymentCondition;
+using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
+using WorkBook.Shared.ServiceModel.Requests.Settings.VAT;
+using WorkBook.Shared.ServiceModel.Requests.Settings.VendorGroups;
+using WorkBook.Shared.ServiceModel.Requests.Vendor;
+using WorkBook.Shared.ServiceModel.Responses;
+using WorkBook.Shared.ServiceModel.Responses.Dimension;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.CreditorInvoices.Responses;
+using WorkBook.Shared.ServiceModel.Responses.Media;
+using WorkBook.Shared.ServiceModel.Responses.Settings.Media;
+
+namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
+{
+    public partial class CreditorInvoiceService:
+        WorkBookService
+    {
+        private async Task companyVouchAccessCheck(int companyId, int? empId = null)
+        {
+            if (UserSession.IsAgent())
+                return;
+
+            if (!empId.HasValue)
+                empId = UserSession.UserId;
+
+            var qryEmployeeCompany = Db.From<EmployeeCompany>();
+            qryEmployeeCompany.Where(x => x.CompanyId == companyId && x.EmployeeId == empId);
+            qryEmployeeCompany.Select(x => x.AllowVoucherRegistration);
+            var employeeCompany = await Db.SingleAsync(qryEmployeeCompany);
+
+            if (employeeCompany == null)
+                throw new WorkBookServerException("Invalid employee or company");
+
+            if (employeeCompany.AllowVoucherRegistration)
+                return;
+
+            var messageId = MessageEnum.AuthorizationRequiredToAccessVouchers;
+            var message = GetMessage(messageId);
+
+            var qryCompany = Db.From<Company>();
+            qryCompany.Where(x => x.Id == companyId);
+            qryCompany.Select(x => x.Name);
+            var companyName = await Db.ScalarAsync<string>(qryCompany);
+
+            var type = "Vouchers";
+            var wbenum = await ResolveAsync<wbEnum>(new WBEnumSingleRequest
+            {
+                Id = WBEnumsEnum.ProcessLogEntityType,
+                Value = (int)WbEnumProcessLogEntityType.Voucher
+            });
+
+            if (wbenum != null && !string.IsNullOrEmpty(wbenum.Description)) type = wbenum.Description;
+
+            message = message.Replace("¤T1¤", type).Replace("¤T2¤", companyName);
+
+            throw new WorkBookMessageException(message, messageId);
+        }
+
+        public async Task<SqlExpression<CreditorInvoice>> Get(VendorInvoiceSqlExpressionRequest request)
+        {
+            return GetCreditorInvoiceSqlExpression(resourceId: request.ResourceId, withApproverStatus: false);
+        }
+        private async Task<CreditorInvoiceDetail> CreditorInvoiceDetailCheckActivityId(CreditorInvoiceDetail creditorInvDtl,
+            CreditorInvoice creditorInv, bool skipPriceFactor)
+        {
+            creditorInvDtl.GoodsOrServices = null;
+
+                if (creditorInvDtl.CompanyId == 0 || string.IsNullOrEmpty(creditorInvDtl.VoucherNumber))
+                    throw new WorkBookServerException("Vendor invoice detail line is not set");
+
+                if (!await Db.ExistsAsync(Db.From<Company>().Where(x => x.Id == creditorInvDtl.CompanyId)))
+                    throw new WorkBookServerException("Vendor invoice detail does not belong to a company in WorkBook");
+
+                int? jobId = creditorInvDtl.JobId;
+                if (jobId.HasValue && !await Db.ExistsAsync(Db.From<Job>().Where(
+                        x => x.JobID == jobId && x.CompanyId == creditorInvDtl.CompanyId)))
+                    jobId = null;
+
+                if (creditorInvDtl.ActivityId.HasValue)
+                {
+                    var activityVisualization = await ResolveAsync<List<ActivityVisualization>>(
+                        new ActivityVisualizationsRequest
+                        {
+                            CompanyId = creditorInvDtl.CompanyId,
+                            ActivityId = creditorInvDtl.ActivityId,
+                            ReturnCompanySpecificProperties = true
+                        }
+                    );
+
+                    if (activityVisualization.Count != 1)
+                        throw MessageException(MessageEnum.ActivityNotFoundOrUnavailable);
+
+                    var activity = activityVisualization[0];
+
+                    if (!activity.Active || !activity.AllowExpenseRegistration && (creditorInv.VoucherType !=
+                        creditorVoucherTypeEnum.mileage || !activity.AllowMileageRegistration))
+                        throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityNotAvailableForVoucherType).Replace("¤T1¤", $"{activity.Id} - {activity.TranslatedActivityText}"), MessageEnum.ActivityNotAvailableForVoucherType);
+
+                    creditorInvDtl.GoodsOrServices = await Db.ScalarAsync<int?>(Db.From<CompanyActivity>().Where(x =>
+                        x.CompanyId == creditorInvDtl.CompanyId && x.ActivityId == creditorInvDtl.ActivityId)
+                        .Select(x => x.GoodsOrServicesDefault));
+                }
+
+                if (jobId.HasValue && creditorInvDtl.ActivityId.HasValue && !skipPriceFactor)
+                {
+                    creditorInvDtl.PriceFactor = await ResolveAsync<decimal?>(new PriceExternalProfitFactorRequest
+                    {
+                        JobId = jobId,
+                        ActivityId = creditorInvDtl.ActivityId
+                    });
+                }
+
+                if (creditorInv.VendorId.HasValue)
+                {
+                    var accId = await GetVoucherExpenditudeAccountId(creditorInvDtl.CompanyId, creditorInv.VendorId, jobId, creditorInvDtl.ActivityId, creditorInvDtl.AccountId, true);
+                    if (accId.HasValue)
+                    {
+                        creditorInvDtl.AccountId = accId;
+                    }
+                }
+
+            return creditorInvDtl;
+        }
+
+        [RequiredRole("Employee")]
+        public async Task<DimensionEditCheckResponse> Get(DimensionEditCheckCreditorInvoiceRequest request)
+        {
+            if (UserSession.UserAccountType > (int) UserAccountTypes.Employee)
+                throw HttpError.MethodNotAllowed("Insufficient access");
+
+            await _creditorInvoiceSharedLogic.CreditorInvoiceDetailAccessCheckById(new VendorInvoiceDetailAccessCheckByIdRequest
+            {
+                Id = request.Id
+            });
+
+            var qryInvDtl = GetCreditorInvoiceSqlExpression();
+            qryInvDtl.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber);
+            qryInvDtl.Where<CreditorInvoiceDetail>(x => x.Id == request.Id);
+            
+            var invoice = await Db.SingleAsync(qryInvDtl);
+
+            if (invoice == null)
+                throw new WorkBookServerException("Invalid creditor invoice id");
+
+            if (invoice.JournalNumber != 0 || invoice.VoucherStatusId >= (int)invoiceStatusEnum.Cancelled)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.SubledgerCannotBeChangedVendorInvoiceExported), MessageEnum.SubledgerCannotBeChangedVendorInvoiceExported);
+
+            if (request.Changes is { Count: > 0 })
+            {
+                var patch = new Dictionary<string, string>
+                {
+                    { "Id", request.Id.ToString() }
+                };
+
+                if (request.Changes.ContainsKey(11))
+                {
+                    patch.Add("JobId",
+                        request.Changes[11].NewValue.HasValue ? request.Changes[11].NewValue.ToString() : null);
+                    request.Changes.Remove(11);
+                }
+
+                    await ResolveAsync<bool>(
+                        new DimensionValuesCheckRequest {Changes = request.Changes, CompanyId = invoice.CompanyId});
+
+                    foreach (var x in GetCreditorInvoiceDetailDimensionColumnsDictionary().Join(
+                                 request.Changes,
+                                 x => x.Key,
+                                 y => y.Key,
+                                 (x, y) => new { DimCol = x, Change = y }))
+                    {
+                        var v = x.Change.Value.NewValue;
+                        var val = v.HasValue ? v.ToString() : null;
+                        patch.Add(x.DimCol.Value, val);
+                    }
+                
+                await Patch(new VendorInvoiceDetailPatchRequest
+                {
+                    Patch = patch
+                });
+            }
+
+            var response = new DimensionEditCheckResponse
+            {
+                CompanyId = invoice.CompanyId,
+            };
+            return response;
+        }
+        
+        public async Task<bool> Get(DimensionAccessCheckCreditorInvoiceRequest[] requests)
+        {
+
+
+            var budgetGroup = 0;
+
+            if (requests.Length != 0)
+                budgetGroup = await Db.ScalarAsync<int>(Db.From<Company>().Where(x => x.Id == requests[0].CompanyId).Select(x => x.BudgetGroup));
+
+            var patch = new Dictionary<string, string>
+            {
+                {"CompanyId", requests[0].CompanyId.ToString()},
+                {"VoucherNumber", requests[0].VoucherNumber}
+            };
+
+            var changes = new Dictionary<int, DimensionValueChange>();
+
+            foreach (var request in requests)
+            {
+                var v = request.NewValue;
+                var val = v.HasValue ? v.ToString() : null;
+                changes.Add(request.Column, new DimensionValueChange {NewValue = request.NewValue});
+                patch.Add(GetCreditorInvoiceDimensionColumnsDictionary()[request.Column], val);
+            }
+
+            await ResolveAsync<bool>(
+                new DimensionAccessCheckRequest { Changes = changes }, "POST");
+
+            await Patch(new CreditorVoucherPatchRequest { Patch = patch });
+
+            return true;
+        }
+
+        [RequiresAnyRole("Employee", "Agent")]
+        public async Task<List<CreditorInvoice>> Get(CreditorVouchersRequest request)
+        {
+            var qryInvoiceHead = GetCreditorInvoiceSqlExpression();
+
+            qryInvoiceHead.Where(x => x.CompanyId == request.CompanyId);
+
+            if (request.CreditorInvoiceNumber != null)
+                qryInvoiceHead.Where(x => x.InvoiceNumber == request.CreditorInvoiceNumber.Trim());
+
+            if (request.CreditorInvoiceNumber == null && request.VoucherNumber != null)
+                qryInvoiceHead.Where(x =>
+                    x.VoucherNumber.Contains(request.VoucherNumber.Trim()));
+
+            if (PagingHelper.IsPagingRequest(
+                    forceUseOfPagingMethodsDefaultPageSize: UserSession.ForceUseOfPagingMethodsDefaultPageSize,
+                    request: request, defaultPageSize: UserSession.PageSizeCreditorInvoiceSearch
+                ))
+
+            {
+                var qryInvoiceHeadPaged = GetPagedSqlExpression(sqlExpression: qryInvoiceHead,
+                    defaultPageSize: UserSession.PageSizeCreditorInvoiceSearch);
+                return await Db.SelectAsync(qryInvoiceHeadPaged);
+            }
+            else
+            {
+                var pagedResult = await GetPagedResultAsync(sqlExpression: qryInvoiceHead,
+                    defaultPageSize: UserSession.PageSizeCreditorInvoiceSearch);
+                return pagedResult.Results;
+            }
+        }
+
+        [RequiredRole("Employee")]
+        public async Task<CreditorInvoice> Get(CreditorVoucherRequest request)
+        {
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(new VendorInvoiceAccessCheckRequest
+            {
+                CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber
+            }, Request);
+            return await Db.SingleAsync<CreditorInvoice>(x => x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId);
+        }
+
+        [RequiredRole("Employee")]
+        public async Task<CreditorInvoice> Get(CreditorVoucherByIdRequest request)
+        {
+            var isInProcessRequest = Request.IsInProcessRequest();
+
+            if (UserSession.IsAgent())
+            {
+                isInProcessRequest = true;
+            }
+
+            return (await _creditorInvoiceSharedLogic.GetCreditorInvoiceById(request.Id, isInProcessRequest)).ConvertTo<CreditorInvoice>();
+        }
+
+        [RequiredRole("Employee")]
+        public async Task<IReadOnlyCollection<CreditorInvoice>> Get(CreditorVoucherByIdRequest[] requests)
+        {
+            if (requests == null) throw new ArgumentNullException(nameof(requests));
+            if (requests.Length == 0) return new List<CreditorInvoice>();
+
+            var ids = requests.Select(x => x.Id).ToArray();
+                
+            return (await _creditorInvoiceSharedLogic.GetCreditorInvoicesByIds(ids)).Select(x => x.ConvertTo<CreditorInvoice>()).ToList();
+        }
+
+        [RequiredRole("2")]
+        public async Task<IReadOnlyCollection<CreditorInvoice>> Get(CreditorVoucherSearchRequest request)
+        {
+            var result = await _creditorInvoiceSearchLogic.Search(request.VoucherNumber, request.CompanyId, request.CreditorInvoiceNumber);
+            return result.GetValue(_messageProvider).Invoices.Select(x => x.ConvertTo<CreditorInvoice>()).ToList();
+        }
+
+        [RequiredRole("Employee")]
+        public async Task<int> Post(CreditorVoucherByIdSetApproverPriorityRequest request)
+        {
+            if (request == null) throw new ArgumentException($"{nameof(request)} was null", nameof(request));
+
+            var invoice = await Db.SingleByIdAsync<CreditorInvoice>(request.Id);
+
+            if (invoice != null)
+                return await Post(new CreditorVoucherSetApproverPriorityRequest
+                {
+                    CompanyId = invoice.CompanyId,
+                    VoucherNumber = invoice.VoucherNumber,
+                    ResourceId = request.ResourceId,
+                    Priority = request.Priority
+                });
+
+            throw new WorkBookMessageException(GetMessage(MessageEnum.VoucherNotFound), MessageEnum.VoucherNotFound);
+        }
+
+        [RequiredRole("Employee")]
+        public async Task<int> Post(CreditorVoucherSetApproverPriorityRequest request)
+        {
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(new VendorInvoiceAccessCheckRequest
+            {
+                CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber
+            }, Request);
+
+            if (request.Priority < 1) request.Priority = 1;
+            else if (request.Priority > 99) request.Priority = 99;
+
+            var approver = await Db.SingleAsync<CreditorInvoiceApprover>(x =>
+                x.CompanyId == request.CompanyId && x.VoucherNumber == request.VoucherNumber &&
+                x.ResourceId == request.ResourceId);
+
+            var qryApprover = Db.From<CreditorInvoiceApprover>();
+            qryApprover.Where(x => x.ResourceId == request.ResourceId && x.VoucherNumber == request.VoucherNumber &&
+                                   x.CompanyId == request.CompanyId);
+            await Db.ParameterizeUpdateAsync(new { Priority = request.Priority }, qryApprover, false);
+
+            if (approver.RoleId == ObjectReferenceConversationType)
+            {
+                var qryManualApprovers = Db.From<CreditorInvoiceManualApprovers>();
+                qryManualApprovers.Where(x => x.ResourceId == request.ResourceId && x.VoucherNumber == request.VoucherNumber && 
+                                              x.CompanyId == request.CompanyId);
+                await Db.ParameterizeUpdateAsync(new { Priority = request.Priority }, qryManualApprovers, false);
+            }
+
+            await ExecuteCreditorVoucherApprovalNotification(approver, emailNotificationTypeEnum.Update);
+            
+            return request.Priority;
+        }
+
+        [RequiredRole("Employee")]
+        public async Task<CreditorInvoiceApprovalResult> Post(CreditorVoucherApprove request)
+        {
+            return (await Post(new CreditorVoucherApprove[] { request })).SingleOrDefault();
+        }
+    }
+}

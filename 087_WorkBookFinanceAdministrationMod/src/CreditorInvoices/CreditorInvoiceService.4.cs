@@ -1,0 +1,604 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.Data.SqlClient;
+using ServiceStack;
+using ServiceStack.Auth;
+using ServiceStack.OrmLite;
+using WorkBook.FinanceAdministration.BusinessModel;
+using WorkBook.FinanceAdministration.Module.Extensions;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Contracts;
+using WorkBook.FinanceAdministration.Logic.FinanceAccount.Type;
+using WorkBook.FinanceAdministration.Logic.Vouchers;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
+using WorkBook.RestEngine.Shared.Authentication;
+using WorkBook.Settings.Logic.WorkTime;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.QueryModels.WorkingTimeAccounts;
+using WorkBook.Shared.DataAccess.Validation;
+using WorkBook.Shared.Media;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using CreditorInvoiceDetailLineType = WorkBook.Shared.Constants.CreditorInvoiceDetailLineType;
+using ResultFinanceExtensions = WorkBook.FinanceAdministration.Module.Extensions.ResultFinanceExtensions;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
+using WorkBook.FinanceAdministration.DataAccess.QueryModels.Requests;
+using WorkBook.FinanceAdministration.DataAccess.QueryModels.DataAccessModels.CreditorInvoice;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.Account;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoiceDetails;
+using WorkBook.FinanceAdministration.Logic.Voucher;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
+using WorkBook.FinanceAdministration.Logic;
+using WorkBook.RestEngine.Patching.Extensions;
+
+namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
+{
+    public partial class CreditorInvoiceService : WorkBookService
+    {
+        private async Task<IPatchDataObject<CreditorInvoiceDetail>> PatchInvoiceLineType(Dictionary<int, Company> companies, IEnumerator<VendorInvoiceDetailLineTypeRequest> enumerator)
+        {
+            var keyFields = new Dictionary<string, string>
+            {
+                { "Id", enumerator.Current.Id.ToString() },
+                { "LineType", enumerator.Current.LineType.ToString() }
+            };
+            var po = await this.PatchObject<CreditorInvoiceDetail>(this._userSessionProvider, keyFields);
+
+            // Nothing else here runs when the type is unchanged. No rule checks, no field clearing
+            // and no procedure call happen, and the patch object is returned as loaded.
+            if (!po.Changed(q => q.LineType))
+            {
+                return po;
+            }
+
+            this.CheckIfLineTypeIsValidEnumValue(po.Current.LineType);
+
+            Company comp;
+            // The dictionary is shared across the caller's enumeration, so each company is read
+            // from the database at most once per batch. A company id that is not found is stored
+            // as null and reused.
+            if (!companies.TryGetValue(po.Original.CompanyId, out Company c))
+            {
+                comp = await this.Db.SingleByIdAsync<Company>(po.Original.CompanyId);
+                companies.Add(po.Original.CompanyId, comp);
+            }
+            else
+            {
+                comp = c;
+            }
+
+            this.CheckIfLineTypeIsAllowed(po, comp);
+
+            // A type change drops every project link (activity, job, requisition, task). The
+            // line-type-specific setters below may then clear more fields, such as the account.
+            po.Current.ActivityId = default;
+            po.Current.JobId = default;
+            po.Current.RequisitionId = default;
+            po.Current.TaskId = default;
+            await this.SetValueForVatLine(po);
+            SetValuesForFixedAssetLine(po);
+            SetActivityVatIdBasedOnLineType(po, comp);
+
+            // The stored procedure rewrites the line type in the database, so the in-memory values
+            // set above are only kept if the refresh and execute below do not overwrite them with
+            // the stored row.
+            using (var sqlProc = this.Db.SqlProc("VendInvDtlLinetypeUpdate",
+                new
+                {
+                    SysUserId = this.UserSession.UserId,
+                    Id = po.Current.Id,
+                    LineType = po.Current.LineType
+                }))
+            {
+                await sqlProc.ExecuteNonQueryAsync();
+            }
+
+            // Refresh reloads the row after the procedure has run, so the amount calculation works
+            // on what the database now holds rather than on the patch object's earlier state.
+            await po.Refresh();
+            await this._creditorInvoiceCalculateAmountsExecutor.CreditorInvoiceDetailCalculateAmounts(po.Current);
+            // Execute writes the cleared fields and recalculated amounts. It must come after the
+            // refresh, or the procedure's result would be lost.
+            await po.Execute();
+
+            return po;
+        }
+
+        /// <summary>
+        /// When the company is null, ActivityVATId keeps its current value. Types 2, 3 and 4 take
+        /// the company's finance activity VAT id, and every other type takes ActVatId.
+        /// </summary>
+        private static void SetActivityVatIdBasedOnLineType(IPatchDataObject<CreditorInvoiceDetail> po, Company comp)
+        {
+            if (comp != null)
+            {
+                if (po.Current.LineType == 2 ||
+                    po.Current.LineType == 3 ||
+                    po.Current.LineType == 4)
+                {
+                    po.Current.ActivityVATId = comp.ActivityVATIDFinance;
+                }
+                else
+                {
+                    po.Current.ActivityVATId = comp.ActVatId;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A fixed asset line keeps no price factor and no account.
+        /// </summary>
+        private static void SetValuesForFixedAssetLine(IPatchDataObject<CreditorInvoiceDetail> po)
+        {
+            if (po.Current.LineType == 4)
+            {
+                po.Current.PriceFactor = default;
+                po.Current.AccountId = default;
+            }
+        }
+
+        private async Task SetValueForVatLine(IPatchDataObject<CreditorInvoiceDetail> po)
+        {
+            if (po.Current.LineType == 3)
+            {
+                // A line cannot become a VAT line while an invoice with the same voucher number
+                // and company has ExportVAT set. The check runs before any field is cleared, so a
+                // refused change leaves the line untouched.
+                if (await this.Db.ExistsAsync<CreditorInvoice>(
+                    q => q.VoucherNumber == po.Current.VoucherNumber &&
+                         q.CompanyId == po.Current.CompanyId &&
+                         q.ExportVAT == true))
+                {
+                    throw new WorkBookMessageException(
+                        this.GetMessage(MessageEnum.CreditorInvoiceLineTypeModificationNotAllowedDueToInvoiceContainingVATLine),
+                        MessageEnum.CreditorInvoiceLineTypeModificationNotAllowedDueToInvoiceContainingVATLine);
+                }
+
+                // A VAT line carries no account, VAT code, rate, deductible share or amounts of
+                // its own, so all of these are reset to their defaults.
+                po.Current.CreditorVATId = default;
+                po.Current.AccountId = default;
+                po.Current.VATRate = default;
+                po.Current.DeductableShare = default;
+                po.Current.OriginalCurrencyNetAmount = default;
+                po.Current.NetCurrencyAmount = default;
+                po.Current.VATCurrencyAmount = default;
+                po.Current.TotalCurrencyAmount = default;
+                po.Current.SaleCurrencyAmount = default;
+                po.Current.OriginalNetAmount = default;
+                po.Current.NetAmount = default;
+                po.Current.VATAmount = default;
+                po.Current.SaleAmount = default;
+            }
+            else if (po.Original.LineType == 3)
+            {
+                po.Current.CreditorVATId = default;
+            }
+        }
+
+        /// <summary>
+        /// Type 3 needs a SalesTaxMethodID of at least 3 and the
+        /// AllowAdjustmentOfManuallyCreatedVATRow company variable. Type 4 needs
+        /// AllowAdjustmentOfLineTypeFixedAsset. Every other type passes without a check. A null
+        /// company makes this method throw.
+        /// </summary>
+        private void CheckIfLineTypeIsAllowed(IPatchDataObject<CreditorInvoiceDetail> po, Company comp)
+        {
+            if (po.Current.LineType == 3)
+            {
+                if (comp.SalesTaxMethodID < 3 ||
+                    !this.GetCompanyVariable<bool>(comp.Id, CompanyVariableEnum.AllowAdjustmentOfManuallyCreatedVATRow))
+                {
+                    throw new WorkBookMessageException(
+                        this.GetMessage(MessageEnum.CreditorInvoiceLineTypeModificationNotAllowedDueToVariableSetting),
+                        MessageEnum.CreditorInvoiceLineTypeModificationNotAllowedDueToVariableSetting);
+                }
+            }
+
+            if (po.Current.LineType == 4 &&
+                !this.GetCompanyVariable<bool>(comp.Id, CompanyVariableEnum.AllowAdjustmentOfLineTypeFixedAsset))
+            {
+                throw new WorkBookMessageException(
+                    this.GetMessage(MessageEnum.CreditorInvoiceLineTypeFixedAssetNotAllowedDueToVariableSetting),
+                    MessageEnum.CreditorInvoiceLineTypeFixedAssetNotAllowedDueToVariableSetting);
+            }
+        }
+
+        /// <summary>
+        /// Maps dimension ids to CreditorInvoiceDetail property names. The values give the full
+        /// column list used when no line type is given and when exclude inverts the result.
+        /// </summary>
+        private static Dictionary<int, string> GetCreditorInvoiceDetailDimensionColumnsDictionary()
+        {
+            return new Dictionary<int, string>
+            {
+                { 1, nameof(CreditorInvoiceDetail.Dim1) },
+                { 2, nameof(CreditorInvoiceDetail.Dim2) },
+                { 3, nameof(CreditorInvoiceDetail.Dim3) },
+                { 4, nameof(CreditorInvoiceDetail.Dim4) },
+                { 5, nameof(CreditorInvoiceDetail.Dim5) },
+                { 6, nameof(CreditorInvoiceDetail.Dim6) },
+                { 7, nameof(CreditorInvoiceDetail.Dim7) },
+                { 8, nameof(CreditorInvoiceDetail.Dim8) },
+                { 9, nameof(CreditorInvoiceDetail.Dim9) },
+                { 10, nameof(CreditorInvoiceDetail.Dim10) },
+                { 11, nameof(CreditorInvoiceDetail.JobId) },
+                { 12, nameof(CreditorInvoiceDetail.DivisionId) },
+                { 13, nameof(CreditorInvoiceDetail.DepartmentId) },
+                { 14, nameof(CreditorInvoiceDetail.ProductId) },
+                { 15, nameof(CreditorInvoiceDetail.CustomerId) },
+                { ObjectReferenceConversationType, nameof(CreditorInvoiceDetail.JobTypeId) },
+                { 18, nameof(CreditorInvoiceDetail.PlatformId) },
+                { 23, nameof(CreditorInvoiceDetail.EmployeeId) },
+                { 24, nameof(CreditorInvoiceDetail.CountryId) },
+                { 25, nameof(CreditorInvoiceDetail.RegionId) },
+                { 26, nameof(CreditorInvoiceDetail.QualityLevelId) },
+                { 27, nameof(CreditorInvoiceDetail.CustomerSegmentId) },
+                { 28, nameof(CreditorInvoiceDetail.CustomerGroupId) },
+                { 32, nameof(CreditorInvoiceDetail.ProfitCenterId) },
+                { 33, nameof(CreditorInvoiceDetail.PracticeAreaId) },
+                { 34, nameof(CreditorInvoiceDetail.ConsultingCenterId) },
+                { 35, nameof(CreditorInvoiceDetail.TechnologyId) }
+            };
+        }
+
+        /// <summary>
+        /// With no line type, every mapped column is returned. With a line type, only active
+        /// dimensions that have a ReferenceColumnVendInvDtl and match that type's visibility rule
+        /// are returned. exclude returns the complement taken from the full map. Example: if the
+        /// query returns only 1 and 11, exclude gives every mapped column except Dim1 and JobId.
+        /// </summary>
+        private async Task<List<string>> GetCreditorInvoiceDetailDimensionColumns(int? lineType = default,
+            bool exclude = default)
+        {
+            var dimensionColumns = GetCreditorInvoiceDetailDimensionColumnsDictionary().Select(col => col.Value)
+                .ToList();
+            var outputColumns = new List<string>();
+
+            if (!lineType.HasValue)
+            {
+                outputColumns = dimensionColumns;
+            }
+            else
+            {
+                this.CheckIfLineTypeIsValidEnumValue(lineType);
+
+                var fetchAll = false;
+                var q = this.Db.From<DimensionStructure>();
+                q.Join<Dimension>((ds, d) => ds.Id == d.Id);
+                // Only dimensions with a reference column on the invoice detail are considered,
+                // because only those have a matching property.
+                q.Where(x => x.ReferenceColumnVendInvDtl != null);
+                q.Where<Dimension>(x => x.Active == true);
+                q.Select(x => x.Id);
+                switch ((CreditorInvoiceDetailLineType)lineType.Value)
+                {
+                    case
+                        CreditorInvoiceDetailLineType
+                            .WithProjectEntry: //dim is visible under project entry OR is mandatory in project entry
+                        q.Where<Dimension, DimensionStructure>((d, ds) =>
+                            d.CreditorInvoiceProjectEntry == true || ds.CreditorInvoiceProjectEntryOptional == false);
+                        break;
+                    case CreditorInvoiceDetailLineType
+                        .WithOperatingDetails: //dim is visible under operating entry and is optional
+                        q.Where<Dimension, DimensionStructure>((d, ds) =>
+                            d.CreditorInvoiceOperatingEntry == true && ds.CreditorInvoiceOperatingEntryOptional == true);
+                        break;
+                    // VAT and fixed asset lines skip the query. fetchAll keeps outputColumns
+                    // empty, so without exclude no dimension column applies, and with exclude
+                    // every column does.
+                    case CreditorInvoiceDetailLineType.VatLine:
+                    case CreditorInvoiceDetailLineType.FixedAsset:
+                        fetchAll = true;
+                        break;
+                    default:
+                        throw new WorkBookServerException(
+                            "Unexpected line type {0} encountered".Fmt(lineType.Value));
+                }
+
+                if (!fetchAll)
+                {
+                    var dbResult = await this.Db.ColumnAsync<int>(q);
+
+                    // Each id returned by the query must appear in this switch. An active
+                    // dimension with a reference column but no case here makes the whole call
+                    // throw.
+                    foreach (var col in dbResult)
+                    {
+                        switch (col)
+                        {
+                            case 1:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.Dim1));
+                                break;
+                            case 2:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.Dim2));
+                                break;
+                            case 3:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.Dim3));
+                                break;
+                            case 4:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.Dim4));
+                                break;
+                            case 5:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.Dim5));
+                                break;
+                            case 6:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.Dim6));
+                                break;
+                            case 7:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.Dim7));
+                                break;
+                            case 8:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.Dim8));
+                                break;
+                            case 9:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.Dim9));
+                                break;
+                            case 10:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.Dim10));
+                                break;
+                            case 11:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.JobId));
+                                break;
+                            case 12:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.DivisionId));
+                                break;
+                            case 13:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.DepartmentId));
+                                break;
+                            case 14:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.ProductId));
+                                break;
+                            case 15:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.CustomerId));
+                                break;
+                            case 17:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.JobTypeId));
+                                break;
+                            case 18:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.PlatformId));
+                                break;
+                            case 23:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.EmployeeId));
+                                break;
+                            case 24:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.CountryId));
+                                break;
+                            case 25:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.RegionId));
+                                break;
+                            case 26:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.QualityLevelId));
+                                break;
+                            case 27:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.CustomerSegmentId));
+                                break;
+                            case 28:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.CustomerGroupId));
+                                break;
+                            case 32:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.ProfitCenterId));
+                                break;
+                            case 33:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.PracticeAreaId));
+                                break;
+                            case 34:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.ConsultingCenterId));
+                                break;
+                            case 35:
+                                outputColumns.Add(nameof(CreditorInvoiceDetail.TechnologyId));
+                                break;
+                            default:
+                                throw new WorkBookServerException(
+                                    "Unhandled dimension {0}".Fmt(col));
+                        }
+                    }
+                }
+            }
+
+            // inverts the output
+            if (exclude)
+            {
+                outputColumns = dimensionColumns.Except(outputColumns).ToList();
+            }
+
+            return outputColumns;
+        }
+
+        /// <summary>
+        /// lineType.Value throws on null, so callers must pass a value.
+        /// </summary>
+        private void CheckIfLineTypeIsValidEnumValue(int? lineType)
+        {
+            if (!this.EnumValueCheck(WBEnumsEnum.CreditorInvoiceDetailLineType, lineType.Value))
+            {
+                throw new WorkBookServerException("Invalid line type, see enum 371");
+            }
+        }
+
+        [RequiresAnyRole(BackendUserType.Employee, BackendUserType.Agent)]
+        public async Task<CreditorInvoiceDetail> Patch(VendorInvoiceDetailPatchRequest request)
+        {
+            var po = await this.PatchObject<CreditorInvoiceDetail>(this._userSessionProvider, request.Patch);
+            var skipPriceFactor = false;
+
+            if ((po.Changed(x => x.RequisitionId) && po.Current.RequisitionId.HasValue) ||
+                (po.Changed(x => x.TaskId) && po.Current.TaskId.HasValue))
+            {
+                skipPriceFactor = true;
+            }
+
+            // Agents skip the detail access check, and employees always get it.
+            var skipAccessCheck = false;
+            if (this.UserSession.IsAgent())
+            {
+                skipAccessCheck = true;
+            }
+
+            // The internal patch runs in-process with the same patch body. This wrapper only works
+            // out the two skip flags and then sets the costing code on the result.
+            var output = await this.RunInProcessAsync<CreditorInvoiceDetail>(async () =>
+            {
+                return await this.Patch(new CreditorInvoiceDetailPatchInternalRequest
+                {
+                    Patch = request.Patch,
+                    SkipPriceFactorCheck = skipPriceFactor,
+                    SkipAccessCheck = skipAccessCheck
+                });
+            });
+
+            await this.SetCostingCodeForUnbookedInvoiceDetail(output);
+
+            return output;
+        }
+
+        /// <summary>
+        /// Requests are patched one at a time, in order. An exception stops the loop, and lines
+        /// already patched stay patched. An empty array returns an empty list without touching the
+        /// database.
+        /// </summary>
+        [RequiresAnyRole(BackendUserType.Employee, BackendUserType.Agent)]
+        public async Task<List<CreditorInvoiceDetail>> Patch(VendorInvoiceDetailPatchRequest[] requests)
+        {
+            if (requests == null)
+            {
+                throw new ArgumentNullException(nameof(requests));
+            }
+
+            var results = new List<CreditorInvoiceDetail>();
+
+            if (requests.Length == 0)
+            {
+                return results;
+            }
+
+            foreach (var r in requests)
+            {
+                results.Add(await this.Patch(r));
+            }
+
+            return results;
+        }
+
+        /// <summary>
+        /// The account is validated first whenever one is set, even when skipAccountCheck is true.
+        /// GetValue raises the validation message on failure, and the skip only bypasses the checks
+        /// that follow.
+        /// </summary>
+        private async Task<CreditorInvoiceLineFinanceAccountValidationResult> ValidateFinanceAccountInPatchRequest(IPatchDataObject<CreditorInvoiceDetail> po,
+            int? vendorId, int voucherStatusId, CreditorInvoiceTypes invoiceType, bool skipAccountCheck)
+        {
+            if (po.Current.AccountId.HasValue)
+            {
+                (await this._financeAccountTypeLogic
+                    .BaseValidationForCreditorInvoice(
+                        po.Current.AccountId.Value,
+                        po.Current.CompanyId,
+                        (CreditorInvoiceStatus)voucherStatusId,
+                        invoiceType,
+                        skipAccountCheck))
+                    .GetValue(this._messageProvider);
+            }
+
+            if (skipAccountCheck)
+            {
+                return new CreditorInvoiceLineFinanceAccountValidationResult
+                {
+                    IsSkipped = true
+                };
+            }
+
+            // Manual use of automatic (analytical) accounts is refused only when the system
+            // variable holds the text "0". Any other value allows it.
+            if (po.Current.AccountId.HasValue &&
+                this.GetSystemVariable<string>(SystemVariableEnum.FinAllow_ManualUseOfAnalyticalFinanceAccounts) ==
+                0.ToString())
+            {
+                var isAutomatic = await ServiceStackHacks.ExistsAsync<FinanceAccount>(this.Db,
+                    this.Db.From<FinanceAccount>()
+                        .Where(x => x.Id == po.Current.AccountId && x.Automatic == true));
+
+                if (isAutomatic)
+                {
+                    throw this.MessageException(MessageEnum.AccountIsAutomaticAccountAndChangesNotAllowed);
+                }
+            }
+
+            // The procedure can rewrite activity, goods-or-services, account and job through
+            // InputOutput parameters, and returns the price factor as output only. All five values
+            // are read back into the line after it runs.
+            using (var sqlProc = this.Db.SqlProc("VendInvDtlCheckAccountID",
+                new { SysUserId = this.UserSession.UserId, CompanyId = po.Current.CompanyId,
+                    VendorId = vendorId, RequisitionId = po.Current.RequisitionId }))
+            {
+                var activityId = sqlProc.AddParam("Aid", po.Current.ActivityId, ParameterDirection.InputOutput, DbType.Int32);
+                var goodsOrServices = sqlProc.AddParam("GoodsOrServices", po.Current.GoodsOrServices, ParameterDirection.InputOutput, DbType.Int32);
+                var accountId = sqlProc.AddParam("AccId", po.Current.AccountId, ParameterDirection.InputOutput, DbType.Int32);
+                var externalProfitFactor = sqlProc.AddDecimalSqlParameter("ExternalProfitFactor", direction: ParameterDirection.Output);
+                var jobId = sqlProc.AddParam(nameof(po.Current.JobId), po.Current.JobId, ParameterDirection.InputOutput, DbType.Int32);
+
+                await sqlProc.ExecuteNonQueryAsync();
+
+                po.Current.JobId = jobId.ParseDbParameter<int?>();
+                po.Current.ActivityId = activityId.ParseDbParameter<int?>();
+                po.Current.GoodsOrServices = goodsOrServices.ParseDbParameter<int?>();
+                // The price factor is always overwritten from the procedure's output, including
+                // with null when the procedure returns none.
+                po.Current.PriceFactor = ((SqlParameter)externalProfitFactor).ParseDbParameter<decimal?>();
+                po.Current.AccountId = accountId.ParseDbParameter<int?>();
+
+                // The voucher expenditure account is looked up with the values the procedure just
+                // returned. When it finds one, it replaces the account the procedure chose. When
+                // it finds none, that account stays.
+                var expenditureAccountId = await this.GetVoucherExpenditudeAccountId(po.Current.CompanyId,vendorId,po.Current.JobId, po.Current.ActivityId, po.Current.AccountId);
+
+                if (expenditureAccountId.HasValue)
+                {
+                    po.Current.AccountId = expenditureAccountId;
+                }
+            }
+
+            // A full check asks the caller to update the header and recalculate amounts. A skipped
+            // check returns only IsSkipped.
+            return new CreditorInvoiceLineFinanceAccountValidationResult
+            {
+                BasedOnField = 8,
+                UpdateHeader = true,
+                CalcAmounts = true
+            };
+        }
+
+        /// <summary>
+        /// The public endpoint always runs the access check. Only internal callers can pass
+        /// skipAccessCheck.
+        /// </summary>
+        [RequiredRole(BackendUserType.Employee)]
+        public async Task<int> Delete(CreditorVoucherDetailDeleteRequest request)
+        {
+            return await DeleteCreditorInvoiceDetailInternal(request, false);
+        }
+
+        /// <summary>
+        /// The access check runs before the delete and is expected to throw when access is denied.
+        /// Single assumes the batch delete returns exactly one count for the one request.
+        /// </summary>
+        public async Task<int> DeleteCreditorInvoiceDetailInternal(CreditorVoucherDetailDeleteRequest request,
+            bool skipAccessCheck = false)
+        {
+            await this._creditorInvoiceSharedLogic.CreditorInvoiceDetailAccessCheckById(new VendorInvoiceDetailAccessCheckByIdRequest{Id = request.Id, SkipAccessCheck = skipAccessCheck});
+
+            return (await this.Delete(new[] {request})).Single();
+        }
+    }
+}

@@ -1,0 +1,208 @@
+using Microsoft.Data.SqlClient;
+using ServiceStack;
+using ServiceStack.DataAnnotations;
+using ServiceStack.OrmLite;
+using WorkBook.FinanceAdministration.BusinessModel;
+using WorkBook.FinanceAdministration.DataAccess.Daos;
+using WorkBook.FinanceAdministration.DataAccess.Models;
+using WorkBook.FinanceAdministration.Logic;
+using WorkBook.FinanceAdministration.Logic.ApproveLogic;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Delete;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PageroInboundInvoice;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PurchaseOrder;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Pagero;
+using WorkBook.FinanceAdministration.Logic.OutstandingInvoice;
+using WorkBook.FinanceAdministration.Logic.WorkflowLogic;
+using WorkBook.FinanceAdministration.Module.Extensions;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.CreditorInvoiceSetCostingCode;
+using WorkBook.FinanceAdministration.Module.Services.FinanceBase;
+using WorkBook.RestEngine;
+using WorkBook.Settings.Logic.AccountLogic;
+using WorkBook.Settings.Logic.CostingCodes;
+using WorkBook.Settings.Logic.VoucherSeriesLogic;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DimensionCheck;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.AccruedLinkDetails.LinkTypes;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.PageroInvoiceImport.InboundInvoice;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Responses;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Responses.Voucher;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.DeferredRevenue;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.JobState;
+using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
+using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
+using WorkBook.Shared.ServiceModel.DTO.Settings.VoucherSeries;
+using WorkBook.Shared.ServiceModel.DTO.Year;
+using WorkBook.Shared.ServiceModel.FilterModels.Sorting;
+using WorkBook.Shared.ServiceModel.Interfaces;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.Dimension;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.AccruedLinkDetails;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Creditor;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VendorInvoiceDimensions;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VendorInvoiceDimensions.Approver;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VendorInvoiceDimensions.Detail;
+using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
+using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
+using WorkBook.Shared.ServiceModel.Requests.User;
+using WorkBook.Shared.ServiceModel.Search.Requests;
+using WorkBook.Shared.ServiceModel.Settings.Requests;
+using WorkBook.Utility;
+using WorkBook.Utility.Abstractions;
+
+namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
+
+[Authenticate]
+public partial class CreditorInvoiceService : WorkBookService
+{
+    private static readonly List<String> lineDetailNotifications = new List<String>
+    {
+        "VendorInvoiceDetailNotification"
+    };
+
+    /// <summary>
+    /// Maps onto the wbSysStp table, with Name read from its StpName column.
+    /// </summary>
+    [Alias("wbSysStp")]
+    internal class StoredProcedure
+    {
+        [Alias("StpName")] public string Name { get; set; }
+    }
+
+    private readonly CreditorInvoiceSharedLogic _creditorInvoiceSharedLogic;
+    private readonly ICreditorInvoicePurchaseOrderRemainingAmount _creditorInvoicePurchaseOrderRemainingAmount;
+    private readonly ICreditorInvoiceApproveCheckLogic _creditorInvoiceApproveCheckLogic;
+    private readonly IPageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
+    private readonly ICostingCodeLogic _costingCodeLogic;
+    private readonly PageroApplicationResponseLogic _applicationResponseLogic;
+    private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
+
+    /// <summary>
+    /// A task counts as invalid when validation fails or when its costing code validates but does
+    /// not allow vendor cost. Returns false for an empty id collection because Any finds nothing.
+    /// </summary>
+    private async Task<bool> HasInvalidTaskCostingCodes(IReadOnlyCollection<int> taskIds)
+    {
+        return (await _costingCodeLogic.ValidateTaskCostingCodes(taskIds)).Any(x =>
+            x.IsValid == false || x is { IsValid: true, ValidatedCostingCode.AllowVendorCost: false });
+    }
+
+    /// <summary>
+    /// Same rule as the task check, applied to purchase order costing codes: a failed validation or
+    /// a valid code with AllowVendorCost false makes the whole set invalid.
+    /// </summary>
+    private async Task<bool> HasInvalidPurchaseOrderCostingCodes(
+        IReadOnlyCollection<int> purchaseOrderIds)
+    {
+        return (await _costingCodeLogic.ValidatePurchaseOrderCostingCodes(purchaseOrderIds)).Any(x =>
+            x.IsValid == false || x is { IsValid: true, ValidatedCostingCode.AllowVendorCost: false });
+    }
+
+    /// <summary>
+    /// Truncates the old number so the result never exceeds 40 plus the "_cancelled" marker length;
+    /// the suffix length is taken off the 40 budget. Example: a 45-character number with suffix
+    /// "_2" keeps 38 characters, then appends "_cancelled_2". A suffix longer than 40 gives a
+    /// negative bound and the range throws.
+    /// </summary>
+    internal static string GetCancelledInvoiceNumber(string oldInvoiceNumber, string suffix = "")
+    {
+        return oldInvoiceNumber[..Math.Min(oldInvoiceNumber.Length, 40 - suffix.Length)] + "_cancelled" + suffix;
+    }
+
+    /// <summary>
+    /// ShowPopup tells the client whether to warn that the purchase order's remaining amount is
+    /// exceeded; MessageId identifies the text to show.
+    /// </summary>
+    public async Task<GenericBoolResponse> Get(CheckPurchaseOrderRemainingAmountInternalRequest request)
+    {
+        var response =
+            (await _creditorInvoicePurchaseOrderRemainingAmount.CheckRemainingAmount(request.Id)).GetValue(
+                _messageProvider);
+        return new GenericBoolResponse { Value = response.ShowPopup, MessageId = response.MessageId };
+    }
+
+    /// <summary>
+    /// Role "2" is required, and the access check must pass before anything is sent to Pagero. The
+    /// access check runs first so that no response goes out for a voucher the caller cannot see.
+    /// </summary>
+    [RequiredRole("2")]
+    public async Task<BackgroundWorkResponse> Put(CreditorInvoicePageroResponseRequest request)
+    {
+        await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(
+            new VendorInvoiceAccessCheckRequest { CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber }, Request);
+
+        var result = await _applicationResponseLogic.SendApplicationResponseToPagero(
+            request.CompanyId,
+            request.VoucherNumber,
+            request.ResponseCode,
+            request.StatusReasonCode,
+            request.StatusReason);
+
+        // The send result is reported only as message text; the response shape is the same whether
+        // the send succeeded or failed.
+        return new BackgroundWorkResponse { Message = result ? "Application response sent" : "Application response failed" };
+    }
+
+    /// <summary>
+    /// Uses the same role and per-voucher access check as sending, so the logs stay readable only
+    /// by callers who may act on that voucher.
+    /// </summary>
+    [RequiredRole("2")]
+    public async Task<List<ApplicationResponseLogDto>> Get(CreditorInvoiceApplicationResponseLogsRequest request)
+    {
+        await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(
+            new VendorInvoiceAccessCheckRequest { CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber }, Request);
+
+        return await _applicationResponseLogic.GetApplicationResponseLogs(request.CompanyId, request.VoucherNumber);
+    }
+
+    /// <summary>
+    /// True when any of the given invoices came in through a production-mode integration; the
+    /// caller can use this to warn before acting on live network invoices.
+    /// </summary>
+    public async Task<bool> Post(CreditorInvoicesCheckPageroProductionModeRequest request)
+    {
+        return await _pageroInboundInvoiceDataLogic.AnyInvoiceHasProductionIntegrationMode(request.InvoiceIds);
+    }
+
+    /// <summary>
+    /// Passes the invoice's current voucher status so the approval rules can depend on the workflow
+    /// state.
+    /// </summary>
+    private async Task<bool> CanApproveInvoice(CreditorInvoice invoice)
+    {
+        return (await _creditorInvoiceApproveCheckLogic.CanApproveInvoice(invoice.VoucherNumber, invoice.CompanyId,
+            invoice.VoucherStatusId)).Value;
+    }
+
+    /// <summary>
+    /// Fills in a costing code only for details that have none and whose voucher status is below
+    /// 50. Details that already carry a code, or whose voucher has reached status 50 or higher, are
+    /// left unchanged. A null detail is ignored.
+    /// </summary>
+    private async Task SetCostingCodeForUnbookedInvoiceDetail(CreditorInvoiceDetail detail)
+    {
+        if (detail == null)
+        {
+            return;
+        }
+
+        // The status is looked up before the costing code check, so this lookup runs even when the
+        // detail already has a costing code.
+        var voucherStatusId = await _creditorInvoiceDetailSetCostingCodeHandler.GetVoucherStatusId(detail);
+        if (!detail.CostingCodeId.HasValue && voucherStatusId < 50)
+        {
+            await _creditorInvoiceDetailSetCostingCodeHandler.SetCostingCodeId(detail);
+        }
+    }
+}

@@ -1,0 +1,463 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlTypes;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.Extensions.Logging;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.FinanceAdministration.DataAccess.Repositories;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.Country;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
+using WorkBook.FinanceAdministration.Logic;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Approver;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Delete;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Pagero;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PageroInboundInvoice;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PurchaseOrder;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.ReportingCurrency;
+using WorkBook.FinanceAdministration.Logic.Cqrs.CreditorInvoiceCqrs;
+using WorkBook.FinanceAdministration.Logic.External;
+using WorkBook.FinanceAdministration.Logic.FinanceAccount.Type;
+using WorkBook.FinanceAdministration.Logic.Shared;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.CreditorInvoiceSetCostingCode;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
+using WorkBook.Integration.Pagero.Logic.Client;
+using WorkBook.Integration.Pagero.Logic.Client.PageroClient;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Shared.Authentication;
+using WorkBook.Settings.DataAccess.CostingCodes;
+using WorkBook.Settings.Logic.CostingCodes;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Companies;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Jobs;
+using WorkBook.Shared.ServiceModel.DTO.Conversation;
+using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Responses.Voucher;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceAccounts.Responses;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Providers;
+using WorkBook.Shared.ServiceModel.Requests.Conversation;
+using WorkBook.Shared.ServiceModel.Requests.Core.Navigation;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
+using WorkBook.Utility.Oauth2Connection.Impl;
+using static System.Int32;
+
+namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
+
+[Authenticate]
+public partial class CreditorInvoiceService : WorkBookService
+{
+    private const int ObjectReferenceType = 74;
+    private const int ObjectReferenceConversationType = 17;
+    private const string ApplicationElementInbox = "Inbox";
+
+    private readonly CreditorInvoiceFileHandler _creditorInvoiceFileHandler;
+    private readonly CreditorInvoiceQuerier _creditorInvoiceQuerier;
+    private readonly CreditorInvoiceCalculateAmountsExecutor _creditorInvoiceCalculateAmountsExecutor;
+    private readonly CostingCodeCostEntryValidator _costingCodeCostEntryValidator;
+    private readonly CostingCodeQuerier _costingCodeQuerier;
+    private readonly CreditorInvoiceSharedLogic _creditorInvoiceSharedLogic;
+    private readonly CreditorInvoiceReportingCurrencyLogic _creditorInvoiceReportingCurrencyLogic;
+    private readonly CreditorInvoiceSearchLogic _creditorInvoiceSearchLogic;
+    private readonly CreditorInvoiceLogging _invoiceLogging;
+    private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
+    private readonly CreditorInvoicePurchaseOrderRemainingAmount _creditorInvoicePurchaseOrderRemainingAmount;
+    private readonly CreditorInvoiceApproveCheckLogic _creditorInvoiceApproveCheckLogic;
+    private readonly PageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
+    private readonly ICompanyQuerier _companyQuerier;
+    private readonly ILogger<CreditorInvoiceService> _logger;
+    private readonly PageroOutboundLogic _pageroOutboundLogic;
+    private readonly FinanceAccountTypeLogic _financeAccountTypeLogic;
+    private readonly ICostingCodeLogic _costingCodeLogic;
+    private readonly PageroApplicationResponseLogic _applicationResponseLogic;
+    private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
+    private readonly IDateTimeProvider _dateTimeProvider;
+
+    /// <summary>
+    /// A new dictionary is built on every read, so callers cannot change a shared instance.
+    /// </summary>
+    public static IReadOnlyDictionary<int, string> CreditorInvoiceImportPrefixes => new Dictionary<int, string>
+    {
+        { 1, "CreditorInvoiceLineImport" }, { 2, "CreditorInvoiceImport" }
+    };
+
+    /// <summary>
+    /// All collaborators are built by hand from the base service's connector and providers. Order
+    /// matters only where one object is passed to another: the querier before the validators and
+    /// executor, the inbound data logic before delete and outbound logic, and outbound logic before
+    /// application-response logic.
+    /// </summary>
+    public CreditorInvoiceService(IDateTimeProvider dateTimeProvider) : base()
+    {
+        _dateTimeProvider = dateTimeProvider;
+        _creditorInvoiceQuerier = new CreditorInvoiceQuerier(_dbConnector);
+        _costingCodeQuerier = new CostingCodeQuerier(_dbConnector);
+        _companyQuerier = new CompanyQuerier(_dbConnector);
+
+        var countryRepository = new CountryRepository(_dbConnector);
+        var financialPartnerRepository = new FinancialPartnerRepository(_dbConnector);
+        var creditorInvoiceRepository = new CreditorInvoiceRepository(_dbConnector);
+        var companyRepository = new CompanyRepository(_dbConnector);
+        var creditorInvoiceVatQuerier = new CreditorInvoiceVatQuerier(_dbConnector);
+        var jobQuerier = new JobQuerier(_dbConnector);
+
+        var creditorInvoiceValidator = new CreditorInvoiceValidator(_dbConnector, _creditorInvoiceQuerier, _messageProvider);
+
+        _costingCodeCostEntryValidator = new CostingCodeCostEntryValidator(
+            _messageProvider,
+            _configurationFromDb,
+            _costingCodeQuerier,
+            _companyQuerier, 
+            jobQuerier
+            );
+
+        _creditorInvoiceFileHandler = new CreditorInvoiceFileHandler(this, _dbConnector, _messageProvider);
+
+        _creditorInvoiceCalculateAmountsExecutor = new CreditorInvoiceCalculateAmountsExecutor(
+            _workbookResolver,
+            _creditorInvoiceQuerier,
+            _messageProvider,
+            _configurationFromDb,
+            creditorInvoiceValidator,
+            _companyQuerier, 
+            creditorInvoiceVatQuerier);
+
+        // The logger factory must be resolved from the container before CreditorInvoiceSharedLogic
+        // is constructed, because that class takes the factory itself rather than a typed logger.
+        var loggerFactory = this.Resolve<ILoggerFactory>();
+
+        _creditorInvoiceSharedLogic = new CreditorInvoiceSharedLogic(_dbConnector,
+            _userSessionProvider,
+            _messageProvider,
+            loggerFactory);
+
+        _creditorInvoiceReportingCurrencyLogic = new CreditorInvoiceReportingCurrencyLogic(_dbConnector,
+            GetLogger<CreditorInvoiceReportingCurrencyLogic>());
+
+        _creditorInvoiceSearchLogic = new CreditorInvoiceSearchLogic(_dbConnector, _userSessionProvider, GetLogger<CreditorInvoiceSearchLogic>());
+
+        _pageroInboundInvoiceDataLogic = new PageroInboundInvoiceDataLogic(
+            new PageroInboundInvoiceDataRepository(_dbConnector),
+            _settingsAccessChecker
+        );
+
+        _creditorInvoiceDeleteLogic = new CreditorInvoiceDeleteLogic(
+            _dbConnector,
+            _messageProvider,
+            _userSessionProvider,
+            _runInProcessExecutor,
+            _workbookResolver,
+            _notifier,
+            _pageroInboundInvoiceDataLogic,
+            _configurationFromDb,
+            GetLogger<CreditorInvoiceDeleteLogic>(),
+            _dateTimeProvider
+        );
+
+        _invoiceLogging = new CreditorInvoiceLogging(_dbConnector, _userSessionProvider, GetLogger<CreditorInvoiceLogging>());
+
+        _creditorInvoicePurchaseOrderRemainingAmount = new CreditorInvoicePurchaseOrderRemainingAmount(
+            _configurationFromDb,
+            new PurchaseOrderCqrsBus(_dbConnector),
+            new LineCostTrackingVisualizationServiceResolver(_workbookResolver),
+            _messageProvider,
+            GetLogger<CreditorInvoicePurchaseOrderRemainingAmount>()
+        );
+
+        _creditorInvoiceApproveCheckLogic = new CreditorInvoiceApproveCheckLogic(new FinanceRepositoriesContainer(_dbConnector, _workbookResolver));
+
+        var authenticationLogic = new PageroAuthenticationLogic(
+            _workbookResolver,
+            _runInProcessExecutor,
+            _dbConnector,
+            new PageroOauth2ClientAdapter());
+
+        var factory = new PageroClientFactory();
+
+        _pageroOutboundLogic = new PageroOutboundLogic(
+            factory,
+            authenticationLogic,
+            _pageroInboundInvoiceDataLogic,
+            _messageProvider,
+            creditorInvoiceRepository,
+            countryRepository,
+            companyRepository,
+            financialPartnerRepository,
+            _applicationSettings,
+            _configurationFromDb
+        );
+
+        _financeAccountTypeLogic = new FinanceAccountTypeLogic(_dbConnector, _configurationFromDb);
+
+        var pageroApplicationResponseRepository = new PageroApplicationResponseRepository(_dbConnector);
+
+        _applicationResponseLogic = new PageroApplicationResponseLogic(
+            _userSessionProvider,
+            _pageroOutboundLogic,
+            pageroApplicationResponseRepository,
+            creditorInvoiceRepository,
+            new DateTimeProvider()
+        );
+        _creditorInvoiceDetailSetCostingCodeHandler = new CreditorInvoiceDetailSetCostingCodeHandler(_workbookResolver, _creditorInvoiceQuerier);
+        var costingCodeDbContext = new CostingCodeDbContext(_dbConnector);
+        _costingCodeLogic = new CostingCodeLogic(costingCodeDbContext, _configurationFromDb);
+        _logger = GetLogger<CreditorInvoiceService>();
+    }
+
+    /// <summary>
+    /// Pushes an approver insert or update to subscribers of the approval channel. Any other type
+    /// string is rejected before the invoice is read. The invoice fields use null-propagation, so a
+    /// missing invoice sends null ids rather than failing.
+    /// </summary>
+    private async Task ExecuteCreditorVoucherApprovalNotification(CreditorInvoiceApprover vendInvApprover, string type, bool reloadPriorities = false)
+    {
+        // Only "Insert" and "Update" pass. Deletions go through
+        // ExecuteCreditorVoucherApproverDestroyedNotification, which sets type to "Delete" itself.
+        if (type != "Insert" && type != "Update")
+        {
+            throw new WorkBookMessageException("Vendor Invoice Update notification failed, notification type is not valid.");
+        }
+
+        var vendorInvoice = await GetSimpleCreditorInvoice(vendInvApprover.VoucherNumber, vendInvApprover.CompanyId);
+
+        SendToChannel("VendorInvoiceApprovalNotification", new
+        {
+            id = vendInvApprover.Id,
+            resourceId = vendInvApprover.ResourceId,
+            voucherNo = vendInvApprover.VoucherNumber,
+            companyId = vendInvApprover.CompanyId,
+            type,
+            reloadPriorities,
+            vendorInvoiceId = vendorInvoice?.Id,
+            vendorInvoiceStatusId = vendorInvoice?.VoucherStatusId
+        });
+    }
+
+    /// <summary>
+    /// Sends the same channel message as insert and update, but with type "Delete", and repeats the
+    /// approver id as approverId.
+    /// </summary>
+    private async Task ExecuteCreditorVoucherApproverDestroyedNotification(int vendInvApproverId, string voucherNumber, int companyId)
+    {
+        var vendorInvoice = await GetSimpleCreditorInvoice(voucherNumber, companyId);
+
+        SendToChannel("VendorInvoiceApprovalNotification", new
+        {
+            id = vendInvApproverId,
+            voucherNo = voucherNumber,
+            companyId,
+            approverId = vendInvApproverId,
+            type = "Delete",
+            vendorInvoiceId = vendorInvoice.Id,
+            vendorInvoiceStatusId = vendorInvoice.VoucherStatusId
+        });
+    }
+
+    /// <summary>
+    /// Goes on a separate channel. Here id is the invoice id, not an approver id, and both the
+    /// previous and the new resource are sent so clients can move the entry between users.
+    /// </summary>
+    private async Task ExecuteCreditorVoucherApprovalSwitchNotification(int oldResourceId, int newResourceId, string voucherNumber, int companyId)
+    {
+        var vendorInvoice = await GetSimpleCreditorInvoice(voucherNumber, companyId);
+
+        SendToChannel("VendorInvoiceApproverRoleNotification", new
+        {
+            id = vendorInvoice.Id,
+            voucherNo = voucherNumber,
+            vendorInvoiceStatusId = vendorInvoice.VoucherStatusId,
+            companyId,
+            oldResourceId,
+            newResourceId,
+            type = "Update"
+        });
+    }
+
+    private async Task ExecuteCreditorVoucherAccrualResetNotification(int vendInvDtlId)
+    {
+        SendToChannel("VendorAccrualInvoiceResetNotification", new
+        {
+            vendorInvoiceDetailId = vendInvDtlId,
+            type = "Delete"
+        });
+    }
+
+    private async Task ExecuteCreditorVoucherConversationRemove()
+    {
+        // check for existing approvals is gone
+        var invoices = await Get(new CreditorVouchersRequest
+        {
+            ResourceIds = new List<int> { UserSession.UserId },
+            CompanyId = UserSession.CompanyId,
+            CrossCompany = true,
+            Approved = false,
+            StatusIds = new List<int> { 20 }
+        });
+        // Any unapproved invoice still waiting on this user, in any company, keeps the
+        // conversation in place. It is removed only when that list is empty.
+        if (invoices.Count > 0)
+        {
+            return;
+        }
+
+        // check if a current conversation exists
+        var voucherApprovalConversation = await ResolveAsync<ConversationDTO>(new ConversationRequest
+        {
+            ReferenceType = ObjectReferenceType
+        });
+
+        if (voucherApprovalConversation == null)
+        {
+            return;
+        }
+
+        // The user is notified before the conversation is removed. If the removal request throws,
+        // the client has already been told.
+        SendToUser(UserSession.UserId, "ConversationApprovalNotification",
+            voucherApprovalConversation.Id);
+
+        // Only this user is taken out of the conversation. The conversation itself is not deleted
+        // here, so other approvers keep their membership.
+        await ResolveAsync(new RemoveConversationRequest
+        {
+            ConversationId = voucherApprovalConversation.Id,
+            ResourceId = UserSession.UserId
+        });
+    }
+
+    public async Task Post(CreditorInvoiceNotifyApproversRequest request)
+    {
+        // Approvers are matched to the invoice by voucher number plus company, not by invoice id.
+        // Only approvers with Approved == false are kept. ColumnDistinctAsync returns each
+        // resource once, even if it appears on several approver rows, so nobody gets two emails.
+        var approverResourceIds =
+            await Db.ColumnDistinctAsync<int>(Db.From<CreditorInvoiceApproversSimpleVisualization>()
+                .Join<CreditorInvoice>(
+                    (x, y) => x.VoucherNumber == y.VoucherNumber && x.CompanyId == y.CompanyId)
+                .Where<CreditorInvoice>(x => x.Id == request.Id)
+                .Where<CreditorInvoiceApproversSimpleVisualization>(x => x.Approved == false)
+                .Select(x => x.ResourceId));
+
+        // An invoice without a pending approver fails with a user-facing message. No follow-up
+        // items are created and no link is issued.
+        if (approverResourceIds.Count == 0)
+        {
+            throw new WorkBookMessageException(GetMessage(MessageEnum.TheInvoiceHasNoApprover), MessageEnum.TheInvoiceHasNoApprover);
+        }
+
+        // if all of the approvers already have a follow-up on voucher approval, do not send another notification
+        var voucherApprovalConversationId = await Db.ScalarAsync<int?>(Db.From<ConversationDTO>()
+            .Where(x => x.ReferenceType == ObjectReferenceType));
+
+        // Follow-up items are regenerated unless every pending approver is already a member of the
+        // approval conversation. When no such conversation exists yet, the procedure always runs.
+        // Example: 3 pending approvers but only 2 membership rows means the counts differ, so it
+        // runs.
+        if (voucherApprovalConversationId == null
+            || await Db.WBCountAsync(Db.From<ConversationsResource>().WBIn(x => x.ResourceId, approverResourceIds)
+                .Where(x => x.ConversationId == voucherApprovalConversationId))
+            != approverResourceIds.Count)
+        {
+            RunNotification74();
+        }
+
+        // Follow-up items are handled before this check, so they are refreshed even when the
+        // request asks for neither email nor conversation.
+        if (request.SendEmail == null && request.SendConversation == null)
+        {
+            return;
+        }
+
+        // The inbox page id is looked up by element name in the application structure. Without it
+        // no deep link can be built, so the request fails after the follow-up refresh has already
+        // run.
+        var inboxPageId = await Db.ScalarAsync<int?>(Db
+            .From<ApplicationStructure>()
+            .Join<ApplicationElements>((x, y) => x.ElementId == y.Id)
+            .Where<ApplicationElements>(x => x.ElementName == ApplicationElementInbox)
+            .Select(x => x.Id));
+
+        if (inboxPageId == null)
+        {
+            throw new WorkBookServerException("Could not find inbox conversation page id!");
+        }
+
+        // The conversation lookup is repeated only when the first query found nothing.
+        // RunNotification74 may have just created the conversation row, so the earlier null can be
+        // out of date.
+        voucherApprovalConversationId ??= await Db.ScalarAsync<int?>(Db
+            .From<ConversationDTO>()
+            .Where(x => x.ReferenceType == ObjectReferenceType));
+
+        if (voucherApprovalConversationId == null)
+        {
+            throw new WorkBookServerException(
+                "Could not find the conversation id for the vouchers awaiting your approval follow-up!");
+        }
+
+        // One deep link is created and shared by all recipients in this call. It opens the inbox
+        // page on the approval conversation and expires seven days after creation, measured in
+        // UTC.
+        var deepLink = await ResolveAsync<Guid>(new InsertDeepLinkRequest
+        {
+            PageId = inboxPageId.Value,
+            ExpirationDate = DateTime.UtcNow.AddDays(7),
+            Parameters =
+            [
+                new LinkParameter
+                {
+                    Name = "ConversationId",
+                    Value = voucherApprovalConversationId.ToString()
+                }
+            ]
+        }, "PUT");
+
+        if (request.SendEmail == true)
+        {
+            foreach (var resourceId in approverResourceIds)
+            {
+                // Mails are sent one at a time and awaited in turn. A failure partway through
+                // leaves earlier approvers already mailed.
+                await ResolveAsync(new MailNotificationSendRequest
+                {
+                    ReferenceId = request.Id,
+                    ReferenceType = 9,
+                    DeepLink = deepLink.ToString(),
+                    ReceivingUserId = resourceId,
+                    LanguageId = await Db.ScalarAsync<int>(Db.From<Resource>().Where(q => q.Id == resourceId)
+                        .Select(q => q.InterfaceLCID))
+                });
+            }
+        }
+
+        if (request.SendConversation == true)
+        {
+            throw new NotImplementedException("SendConversation is not yet implemented!");
+        }
+    }
+
+    /// <summary>
+    /// Runs the NotificationFollowupItems stored procedure for the current user and the object
+    /// reference type. The command is disposed once it has executed.
+    /// </summary>
+    private void RunNotification74()
+    {
+        using (var sqlCommand = Db.SqlProc("NotificationFollowupItems", new
+        {
+            UserId = UserSession.UserId,
+            ObjectReferenceType
+        }))
+        {
+            sqlCommand.ExecNonQuery();
+        }
+    }
+}

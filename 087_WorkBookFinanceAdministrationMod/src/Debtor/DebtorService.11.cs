@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.RestEngine;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
+
+namespace WorkBook.FinanceAdministration.Module.Services.Debtor
+{
+    public partial class DebtorService : WorkBookService
+    {
+        #region Get
+
+        public async Task<List<Transactions>> Get(DebtorTransactionsRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId);
+
+            return await Db.SelectAsync<Transactions>(x => x.CompanyId == request.CompanyId && 
+                                                           x.Id == request.Id);
+        }
+        
+        public async Task<Transactions> Get(DebtorTransactionRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId);
+
+            var query = Db.From<Transactions>();
+            query.Where(x => x.CompanyId == request.CompanyId);
+            query.Where(x => x.Id == request.Id);
+
+            return await Db.SingleAsync(query);
+        }
+
+        public async Task<DebtorReminder> Delete(FinanceDebtorReminderDeleteRequest request)
+        {
+            var reminder = await Db.SingleByIdAsync<DebtorReminder>(request.Id);
+
+            if (reminder != null)
+            {
+                await CheckAccessToFinance(reminder.CompanyId);
+                using (var command = Db.SqlProc("DebtorReminderDelete", new { UserId = UserSession.UserId, DebtorReminderId = request.Id }))
+                {
+                    await command.ExecuteNonQueryAsync();
+                    return await Db.SingleAsync<DebtorReminder>(x => x.Id == request.Id);
+                }
+            }
+
+            throw new WorkBookServerException("DebtorReminder does not exist");
+        }
+
+        public async Task<List<DebtorListJob>> Get(DebtorsJobRequest request)
+        {
+            return await Db.SelectAsync<DebtorListJob>(x => x.JobId == request.JobId && (!x.Blocked || request.IncludeBlocked));
+        }
+
+        public async Task<DebtorReminderTextLanguageVisulizaion> Get(FinanceDebtorRemindersTextLanguageVisulizaionRequest request)
+        {
+            return await Db.SingleAsync<DebtorReminderTextLanguageVisulizaion>(x => x.Id == request.DebtorReminderTextId && x.DebtorGroupId == request.DebtorGroupId);
+        }
+        
+        public async Task<List<DebtorReminderTextLanguageVisulizaion>> Get(FinanceDebtorRemindersTextLanguagesVisulizaionRequest request)
+        {
+            return await Db.SelectAsync<DebtorReminderTextLanguageVisulizaion>(x => x.DebtorReminderTextId == request.DebtorReminderTextId && x.DebtorGroupId == request.DebtorGroupId);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,205 @@
+using ServiceStack;
+using ServiceStack.OrmLite;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using WorkBook.FinanceAdministration.Logic.Debtor;
+using WorkBook.FinanceAdministration.Logic.External;
+using WorkBook.FinanceAdministration.Logic.Shared;
+using WorkBook.FinanceAdministration.Logic.Validation;
+using WorkBook.FinanceAdministration.Logic.Validation.Debtors;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Shared.Helpers;
+using WorkBook.Shared.DataAccess.Finance_and_Administration;
+using WorkBook.Shared.ServiceModel.DTO.CRM;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.MergedModels.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
+using WorkBook.Shared.ServiceModel.Requests.Fixit.Debtor;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Responses.Common;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Debtors;
+
+namespace WorkBook.FinanceAdministration.Module.Services.Debtor
+{
+    [Authenticate]
+    public class DebtorService : WorkBookService
+    {
+        private readonly IDebtorStatementOfAccountReportsLogic _debtorStatementOfAccountReports;
+        private readonly IDebtorValidationService _debtorsValidationService;
+
+        /// <summary>
+        /// Initialize the Module specific dependencies.
+        /// </summary>
+        public DebtorService()
+        {
+            var financeReportService = new FinanceReportService(_runInProcessExecutor, _workbookResolver);
+
+            var financeDocumentsService = new FinanceDocumentsService(_runInProcessExecutor, _workbookResolver, _configurationFromDb);
+
+            var financeMailDraftService = new FinanceMailDraftService(_runInProcessExecutor, _workbookResolver);
+            var financeRepositoriesContainerService = new FinanceRepositoriesContainer(_dbConnector, _workbookResolver);
+
+            _debtorStatementOfAccountReports = new DebtorStatementOfAccountReportsLogic(
+                financeReportService,
+                financeDocumentsService,
+                financeMailDraftService,
+                _configurationFromDb,
+                _userSessionProvider,
+                _settingsAccessChecker,
+                financeRepositoriesContainerService,
+                new EmailAddressValidationService(), new AccountReceivableTransactionsQuerier(_dbConnector));
+
+            _debtorsValidationService = new DebtorValidationService(
+                new FinanceRepositoriesContainer(_dbConnector, _workbookResolver),
+                new EmailAddressValidationService());
+        }
+
+        /// <summary>
+        /// For debtors visualization.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        public async Task<DebtorListJob> Get(JobDebtorRequest request)
+        {
+            var debtor = await Db.SingleAsync<DebtorListJob>(x => x.Id == request.Id && x.JobId == request.JobId);
+
+            if (debtor != null)
+            {
+                if (debtor.JobId == request.JobId)
+                {
+                    await ResolveAsync<bool>(new JobAccessCheckRequest() { Id = request.JobId });
+                    return debtor;
+                }
+
+                throw new WorkBookMessageException($"Debtor: {request.Id} Does not belong to JobId{request.JobId}");
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Gets the debtors.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        public async Task<List<FinancialPartner>> Get(DebtorsRequest request)
+        {
+            switch (request.UserAccountTypeEnum)
+            {
+                case UserAccountType.Administrator:
+                case UserAccountType.Finance:
+                    return await Db.SelectAsync<FinancialPartner>(x => x.CompanyId == request.CompanyId && x.Type == FinancialPartner.PartnerType.Debtor);
+
+                case UserAccountType.Merged:
+                    var debtors = await  Db.SelectAsync<FinancialPartnerMerged>(x => x.CompanyId == request.CompanyId && x.Type == FinancialPartner.PartnerType.Debtor && x.UserId == request.UserId);
+                    if (debtors.Count > 0)
+                    {
+                        var reminders = await Db.SelectAsync<QueryReminders>(x => x.CompanyId == request.CompanyId && x.UserId == request.UserId);
+                        var remindersLookup = reminders.ToDictionary(r => r.DebtorId);
+
+                        var debtorsWithReminders = debtors.Where(d => remindersLookup.ContainsKey(d.Id)).ToDictionary(d => d.Id);
+
+                        foreach (var reminder in debtorsWithReminders)
+                        {
+                            reminder.Value.Reminders.AddRange(remindersLookup[reminder.Key].Reminders);
+                        }
+
+                        return debtors.Select(d => d.GetQueryFinancialPartner()).ToList();
+                    }
+
+                    return debtors.Select(d => d.GetQueryFinancialPartner()).ToList();
+
+                default:
+                    throw new NotSupportedException(UserSession.UserAccountType.ToString());
+            }
+
+
+        }
+
+        /// <summary>
+        /// Validates, if all debtor's invoicing debtors have set email addresses for invoicing.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns><see cref="DebtorsInvoicingEmailValidationResponse"/></returns>
+        /// <exception cref="WorkBookMessageException"></exception>
+        public async Task<DebtorsInvoicingEmailValidationResponse> Post(DebtorsInvoiceEmailValidationRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId);
+
+            if (request.Ids != null && request.Ids.Any())
+            {
+                var validationResult = await _debtorsValidationService.ValidateInvoicingEmails(request.Ids);
+                if (validationResult.Any())
+                {
+                    return new DebtorsInvoicingEmailValidationResponse
+                    {
+                        ValidEmailDebtors = validationResult.Where(x => x.IsValid).ToDictionary(i => i.Debtor.Id, i => i.Debtor.Name),
+                        InvalidEmailDebtors = validationResult.Where(x => !x.IsValid).ToDictionary(i => i.Debtor.Id, i => i.Debtor.Name)
+                    };
+                }
+            }
+
+            throw new WorkBookMessageException(GetMessage(Shared.Constants.MessageEnum.Financeadministration_Debtor_Invoicing_Email_Validation_Failed), Shared.Constants.MessageEnum.Financeadministration_Debtor_Invoicing_Email_Validation_Failed);
+        }
+
+        /// <summary>
+        /// Gets a debtor.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        public async Task<FinancialPartner> Get(DebtorRequest request)
+        {
+            return (await Get(new DebtorRequest[1] { request })).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Gets debtors.
+        /// </summary>
+        /// <param name="requests">The request.</param>
+        /// <returns></returns>
+        public async Task<List<FinancialPartner>> Get(DebtorRequest[] requests)
+        {
+            if (UserSession.UserAccountType <= 4)
+            {
+                return await Db.SelectByIdsAsync<FinancialPartner>(requests.Select(x => x.Id));
+            }
+
+            throw new WorkBookMessageException("You're not permitted to see expanded debtor information.");
+        }
+
+        /// <summary>
+        /// Patches an account, internal call that has no validation but a company fk is required.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        public async Task<FinancialPartner> Patch(AccountPatchRequestInternalRequest request)
+        {
+            if (!Request.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("Access denied!");
+            }
+
+            return await patchInternalRequest(new AccountPatchRequest()
+            {
+                Patch = request.Patch
+            },internalRequest: true,
+            skipCompanyAccessCheck: request.SkipCompanyAccessCheck);
+        }
+
+        /// <summary>
+        /// Base method to patch accounts.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        [RequiredRoleAttribute("2")]
+        public async Task<FinancialPartner> Patch(AccountPatchRequest request)
+        {
+            return await patchInternalRequest(request);
+        }
+    }
+}

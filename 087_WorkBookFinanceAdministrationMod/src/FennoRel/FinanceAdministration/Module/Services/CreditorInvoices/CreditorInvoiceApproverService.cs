@@ -1,0 +1,46 @@
+using System.Threading.Tasks;
+using System.Transactions;
+using ServiceStack;
+using FennoRel.FinanceAdministration.DataAccess;
+using FennoRel.FinanceAdministration.Logic.CreditorInvoice.Approver;
+using FennoRel.RestEngine;
+using FennoRel.Shared.ServiceModel.DTO.Core;
+using FennoRel.Shared.ServiceModel.Requests.FinanceAdministration;
+
+namespace FennoRel.FinanceAdministration.Module.Services.CreditorInvoices
+{
+    /// <summary>
+    /// Both endpoints require an authenticated session.
+    /// </summary>
+    [Authenticate]
+    public class CreditorInvoiceApproverService : FennoRelService
+    {
+        private readonly UpdateCreditorInvoiceSubstituteApprovers _updateCreditorInvoiceSubstituteApprovers;
+
+        public CreditorInvoiceApproverService()
+        {
+            // The executor uses the same connector as the service.
+            var spExecutor = new SPExecutor(_dbConnector);
+
+            _updateCreditorInvoiceSubstituteApprovers = new UpdateCreditorInvoiceSubstituteApprovers(_userSessionProvider, spExecutor);
+        }
+        /// <summary>
+        /// Refreshes substitute approvers with no company filter. Success is returned only if no
+        /// exception escapes.
+        /// </summary>
+        public async Task<GenericVoidResponse> Post(CreditorInvoiceUpdateSubstituteApproversRequest request)
+        {
+            await _updateCreditorInvoiceSubstituteApprovers.UpdateSubstituteApprovers();
+            return new GenericVoidResponse() { Success = true };
+        }
+
+        /// <summary>
+        /// The same refresh, limited to the company given in the request.
+        /// </summary>
+        public async Task<GenericVoidResponse> Post(CreditorInvoiceUpdateSubstituteApproversByCompanyIdRequest request)
+        {
+            await _updateCreditorInvoiceSubstituteApprovers.UpdateSubstituteApproversByCompany(request.CompanyId);
+            return new GenericVoidResponse() { Success = true };
+        }
+    }
+}

@@ -1,0 +1,375 @@
+using ServiceStack;
+using ServiceStack.OrmLite;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Threading.Tasks;
+using WorkBook.FinanceAdministration.BusinessModel.General;
+using WorkBook.FinanceAdministration.Logic.General;
+using WorkBook.FinanceAdministration.Logic.ModuleManager;
+using WorkBook.FinanceAdministration.Module.Services.General.ImportWeb;
+using WorkBook.Module.Services.Transactions;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Media;
+using WorkBook.RestEngine.Shared.ServiceInterfaces.Com;
+using WorkBook.Settings.Logic.Statuses;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Common;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Models.DTO_DB.Suppliers;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.Visualization;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Layout;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Core;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.Requests.Jobs;
+using WorkBook.Shared.ServiceModel.Requests.ViewModel;
+using WorkBook.Utility;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Dimensions;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Bank;
+using System.Collections.Immutable;
+using System.Web;
+
+namespace WorkBook.FinanceAdministration.Module.Services.General
+{
+    /// <summary>
+    /// General service
+    /// </summary>
+    public partial class GeneralService : WorkBookService
+    {
+        #region Private methods
+
+        private async Task checkEntryTypeAndAccount(bool isOffset, FinanceJournalEntry row, Company company, List<string> changes, bool accountIdChanged, bool accountNumberChanged)
+        {
+            int? entryType = isOffset ? row.OffsetEntryType : row.EntryType;
+            int? accountId = isOffset ? row.OffsetAccountId : row.AccountId;
+            string? accountNumber = isOffset ? row.OffsetAccountNumber : row.AccountNumber;
+            MessageEnum? exceptionMessage = null;
+
+            if (accountNumberChanged && String.IsNullOrWhiteSpace(accountNumber))
+                accountId = null;
+            else if (accountIdChanged && !accountId.HasValue)
+                accountNumber = null;
+
+            if (!accountId.HasValue && string.IsNullOrWhiteSpace(accountNumber))
+            {
+                setAccNoAndDesc(null, null, isOffset, row);
+                return;
+            }
+
+            if (!accountIdChanged && accountNumberChanged && !String.IsNullOrWhiteSpace(accountNumber))
+            {
+                switch (entryType)
+                {
+                    case (int)FinanceJournalEntryTypeEnum.Account:
+                        FinanceAccount? account = await Db.SingleAsync(Db.From<FinanceAccount>()
+                            .Where(x => x.AccountNumber == accountNumber && x.CompanyId == company.Id)
+                            .Select(x => x.Id));
+                        if (account == null) { exceptionMessage = MessageEnum.FinAcc_Account_should_exist; break; }
+                        accountId = account.Id;
+                        break;
+                    case (int)FinanceJournalEntryTypeEnum.Debtor:
+                        FinancialPartner? debitor = await Db.SingleAsync(Db.From<FinancialPartner>()
+                            .Where(x => x.AccountType == FinancialPartnerTypeEnum.Debtor && x.AccountNumber == accountNumber && x.CompanyId == company.Id)
+                            .Select(x => x.Id));
+                        if (debitor == null) { exceptionMessage = MessageEnum.Debtor_account_should_exist; break; }
+                        accountId = debitor.Id;
+                        break;
+                    case (int)FinanceJournalEntryTypeEnum.Creditor:
+                        FinancialPartner? creditor = await Db.SingleAsync(Db.From<FinancialPartner>()
+                            .Where(x => x.AccountType == FinancialPartnerTypeEnum.Creditor && x.AccountNumber == accountNumber && x.CompanyId == company.Id)
+                            .Select(x => x.Id));
+                        if (creditor == null) { exceptionMessage = MessageEnum.CreditorAccountShouldExist; break; }
+                        accountId = creditor.Id;
+                        break;
+                    case (int)FinanceJournalEntryTypeEnum.Bank:
+                        Bank? bank = await Db.SingleAsync(Db.From<Bank>()
+                            .Where(x => x.BankCodeShort == accountNumber && x.CompanyId == company.Id)
+                            .Select(x => x.Id));
+                        if (bank == null) { exceptionMessage = MessageEnum.FU_PaymentAccountExist; break; }
+                        accountId = bank.Id;
+                        break;
+                    default:
+                        throw new Exception("Unhandled entry type {0}!".Fmt(entryType));
+                }
+                if (exceptionMessage.HasValue)
+                    throw MessageException(exceptionMessage.Value);
+                if (!isOffset)
+                    row.AccountId = accountId;
+                else
+                    row.OffsetAccountId = accountId;
+            }
+            string? allowInternalActivitiesAndCustomers = GetSystemVariable<string>(SystemVariableEnum.AllowInternalActivitiesAndCustomersToBeUsedInDirectPostings);
+
+            FinanceJournalEntryAccountVisualization? accountvisualization = null;
+            if (accountId.HasValue && entryType.HasValue)
+            {
+                accountvisualization = await Get(new FinanceJournalEntryAccountVisualizationRequest { EntryType = entryType.Value, AccountId = accountId.Value });
+            }
+
+            switch (entryType)
+            {
+                case null:
+                    if (!isOffset)
+                        throw new WorkBookServerException("Entry type cannot be null!");
+                    break;
+                case (int)FinanceJournalEntryTypeEnum.Account:
+                    FinanceAccount? account = await Db.SingleAsync(Db.From<FinanceAccount>()
+                            .Where(x => x.Id == accountId));
+
+                    if (account == null)
+                    {
+                        exceptionMessage = MessageEnum.FinAcc_Account_should_exist;
+                        break;
+                    }
+                    if (account.CompanyId != company.Id)
+                        throw new WorkBookServerException("Finance account does not belong to same company as the journal");
+                    if (!new List<int>() { (int)MainAccountTypeEnum.Account, (int)MainAccountTypeEnum.WorkingCapital }.Contains(account.AccountType))
+                        throw MessageException(MessageEnum.FinAcc_main_account_type_should_be_balance_or_capital);
+                    if (account.Blocked)
+                        throw MessageException(MessageEnum.FinAcc_account_is_blocked);
+                    if (allowInternalActivitiesAndCustomers != "1" && account.Automatic)
+                        throw MessageException(MessageEnum.FinAcc_automatically_added_text);
+                    switch (company.SalesTaxMethodID)
+                    {
+                        case (int)SalesTaxMethodEnum.BruttoAfterReceptionBasis:
+                        case (int)SalesTaxMethodEnum.NettoAfterInvoiceBasis:
+                            if (!changes.Contains(nameof(row.TaxCodeId)) && row.TransactionType != (int)JournalTransactionTypeEnum.CreateExtendedSalesTaxLines)
+                                row.TaxCodeId = account.TaxCodeId ?? row.TaxCodeId;
+                            break;
+                        case (int)SalesTaxMethodEnum.VATAsEnteredPeriodizedBasis:
+                            if (!changes.Contains(nameof(row.ActivityVATId)))
+                                row.ActivityVATId = accountvisualization?.ActivityVATId ?? company.ActivityVATIDFinance ?? row.ActivityVATId;
+                            break;
+                        default:
+                            throw new WorkBookServerException("Unhandled sales tax method{0} on company id {1}!".Fmt(company.SalesTaxMethodID, company.Id));
+                    }
+                    setAccNoAndDesc(account.AccountNumber, account.AccountDescription, isOffset, row);
+                    break;
+                case (int)FinanceJournalEntryTypeEnum.Debtor:
+                    FinancialPartner? debitor = await Db.SingleAsync(Db.From<FinancialPartner>()
+                            .Where(x => x.AccountType == FinancialPartnerTypeEnum.Debtor && x.Id == accountId));
+
+                    if (debitor == null)
+                    {
+                        exceptionMessage = MessageEnum.Debtor_account_should_exist;
+                        break;
+                    }
+                    if (debitor.CompanyId != company.Id)
+                        throw new WorkBookServerException("Debtor account does not belong to same company as the journal");
+                    if (debitor.Blocked)
+                        throw MessageException(MessageEnum.Debtor_debtor_is_blocked);
+                    if (debitor.DeliveryDebtorOnly)
+                        throw MessageException(MessageEnum.Debtor_debitor_only_delivery_debtor);
+                    if (allowInternalActivitiesAndCustomers != "1" && debitor.Internal)
+                        throw MessageException(MessageEnum.FinAcc_automatically_added_text);
+                    switch (company.SalesTaxMethodID)
+                    {
+                        case (int)SalesTaxMethodEnum.BruttoAfterReceptionBasis:
+                        case (int)SalesTaxMethodEnum.NettoAfterInvoiceBasis:
+                            if (!changes.Contains(nameof(row.TaxCodeId)) && row.TransactionType != (int)JournalTransactionTypeEnum.CreateExtendedSalesTaxLines)
+                                row.TaxCodeId = debitor.SalesTaxCodeId ?? row.TaxCodeId;
+                            break;
+                        case (int)SalesTaxMethodEnum.VATAsEnteredPeriodizedBasis:
+                            if (!changes.Contains(nameof(row.AccountReceiveableOrPayableVATId)))
+                                row.AccountReceiveableOrPayableVATId = accountvisualization?.AccountReceiveableOrPayableVATId ?? row.AccountReceiveableOrPayableVATId;
+                            break;
+                        default:
+                            throw new WorkBookServerException("Unhandled sales tax method{0} on company id {1}!".Fmt(company.SalesTaxMethodID, company.Id));
+                    }
+                    setAccNoAndDesc(debitor.AccountNumber, debitor.Name, isOffset, row);
+                    break;
+                case (int)FinanceJournalEntryTypeEnum.Creditor:
+                    FinancialPartner? creditor = await Db.SingleAsync(Db.From<FinancialPartner>()
+                        .Where(x => x.AccountType == FinancialPartnerTypeEnum.Creditor && x.Id == accountId));
+
+                    if (creditor == null)
+                    {
+                        exceptionMessage = MessageEnum.CreditorAccountShouldExist;
+                        break;
+                    }
+                    if (creditor.CompanyId != company.Id)
+                        throw new WorkBookServerException("Creditor account does not belong to same company as the journal");
+                    if (creditor.Blocked)
+                        throw MessageException(MessageEnum.CreditorBlockedHint);
+                    if (allowInternalActivitiesAndCustomers != "1" && creditor.Internal)
+                        throw MessageException(MessageEnum.FinAcc_automatically_added_text);
+                    switch (company.SalesTaxMethodID)
+                    {
+                        case (int)SalesTaxMethodEnum.BruttoAfterReceptionBasis:
+                        case (int)SalesTaxMethodEnum.NettoAfterInvoiceBasis:
+                            if (!changes.Contains(nameof(row.TaxCodeId)) && row.TransactionType != (int)JournalTransactionTypeEnum.CreateExtendedSalesTaxLines)
+                                row.TaxCodeId = creditor.SalesTaxCodeId ?? row.TaxCodeId;
+                            break;
+                        case (int)SalesTaxMethodEnum.VATAsEnteredPeriodizedBasis:
+                            if (!changes.Contains(nameof(row.AccountReceiveableOrPayableVATId)))
+                                row.AccountReceiveableOrPayableVATId = accountvisualization?.AccountReceiveableOrPayableVATId ?? row.AccountReceiveableOrPayableVATId;
+                            break;
+                        default:
+                            throw new WorkBookServerException("Unhandled sales tax method{0} on company id {1}!".Fmt(company.SalesTaxMethodID, company.Id));
+                    }
+                    setAccNoAndDesc(creditor.AccountNumber, creditor.Name, isOffset, row);
+                    break;
+                case (int)FinanceJournalEntryTypeEnum.Bank:
+                    Bank? bank = await Db.SingleAsync(Db.From<Bank>()
+                        .Where(x => x.Id == accountId));
+
+                    if (bank == null)
+                    {
+                        exceptionMessage = MessageEnum.FU_PaymentAccountExist;
+                        break;
+                    }
+                    if (bank.CompanyId != company.Id)
+                        throw new WorkBookServerException("Holding account does not belong to same company as the journal");
+                    if (!bank.Active)
+                        throw MessageException(MessageEnum.PaymentAccountActive);
+                    await Db.SingleAsync(Db.From<FinanceAccount>()
+                        .Where(x => x.Id == bank.AccountId));
+                    switch (company.SalesTaxMethodID)
+                    {
+                        case (int)SalesTaxMethodEnum.BruttoAfterReceptionBasis:
+                        case (int)SalesTaxMethodEnum.NettoAfterInvoiceBasis:
+                            break;
+                        case (int)SalesTaxMethodEnum.VATAsEnteredPeriodizedBasis:
+                            if (!changes.Contains(nameof(row.AccountReceiveableOrPayableVATId)))
+                                row.AccountReceiveableOrPayableVATId = accountvisualization?.AccountReceiveableOrPayableVATId ?? row.AccountReceiveableOrPayableVATId;
+                            break;
+                        default:
+                            throw new WorkBookServerException("Unhandled sales tax method{0} on company id {1}!".Fmt(company.SalesTaxMethodID, company.Id));
+                    }
+                    setAccNoAndDesc(bank.BankCodeShort, bank.Title, isOffset, row);
+                    break;
+                default:
+                    throw new Exception("Unhandled entry type {0}!".Fmt(entryType));
+            }
+            if (exceptionMessage.HasValue)
+                throw MessageException(exceptionMessage.Value);
+        }
+
+        private async Task<decimal?> getCurrencyRate(int? fromCurrencyId, int? toCurrencyId, DateTime? perDate, int? currencyTableId)
+        {
+            var result = await Db.ScalarAsync<decimal?>($"SELECT dbo.GetCurrencyRate(@FromCurrencyId, @ToCurrencyId, @PerDate, @CurrencyTableID)",
+                new
+                {
+                    FromCurrencyId = fromCurrencyId,
+                    ToCurrencyId = toCurrencyId,
+                    PerDate = perDate,
+                    CurrencyTableID = currencyTableId
+                });
+            if (result == 0)
+                throw new WorkBookServerException("No currency rate found! FromCurrencyId: {0}, ToCurrencyId: {1}, PerDate: {2}, CurrencyTableId: {3}".Fmt(fromCurrencyId, toCurrencyId, perDate, currencyTableId));
+
+            return result;
+        }
+
+        private int GetTransactionType(int? entryType, int? offsetEntryType, decimal? amount, int? defaultTransactionType)
+        {
+            if (defaultTransactionType != null)
+                return (int)defaultTransactionType;
+
+            int result = 0;
+            if (entryType == (int)FinanceJournalEntryTypeEnum.Debtor && amount >= 0M)
+                result = (int)JournalTransactionTypeEnum.CreateSimpleVatLinesDebtor;
+            else if (entryType == (int)FinanceJournalEntryTypeEnum.Debtor && amount <= 0M)
+                result = (int)JournalTransactionTypeEnum.CreateExtendedSalesTaxLines;
+            else if (offsetEntryType == (int)FinanceJournalEntryTypeEnum.Debtor && amount <= 0M)
+                result = (int)JournalTransactionTypeEnum.CreateSimpleVatLinesDebtor;
+            else if (offsetEntryType == (int)FinanceJournalEntryTypeEnum.Debtor && amount >= 0M)
+                result = (int)JournalTransactionTypeEnum.CreateExtendedSalesTaxLines;
+
+
+            if (entryType == (int)FinanceJournalEntryTypeEnum.Creditor && amount >= 0M)
+                result = (int)JournalTransactionTypeEnum.CreateExtendedSalesTaxLines;
+            else if (entryType == (int)FinanceJournalEntryTypeEnum.Creditor && amount <= 0M)
+                result = (int)JournalTransactionTypeEnum.CreateSimpleVatLinesDebtor;
+            else if (offsetEntryType == (int)FinanceJournalEntryTypeEnum.Creditor && amount <= 0M)
+                result = (int)JournalTransactionTypeEnum.CreateExtendedSalesTaxLines;
+            else if (offsetEntryType == (int)FinanceJournalEntryTypeEnum.Creditor && amount >= 0M)
+                result = (int)JournalTransactionTypeEnum.CreateSimpleVatLinesDebtor;
+
+
+            if (entryType == (int)FinanceJournalEntryTypeEnum.Account && offsetEntryType == (int)FinanceJournalEntryTypeEnum.Account)
+                result = (int)JournalTransactionTypeEnum.SimpleJournalEntry;
+            return result;
+        }
+
+        private List<string> GetFinanceJournalEntryDimensionColumnNames()
+        {
+            return GetFieldNames<FinanceJournalEntry>(x => new
+            {
+                x.Dimension1,
+                x.Dimension2,
+                x.Dimension3,
+                x.Dimension4,
+                x.Dimension5,
+                x.Dimension6,
+                x.Dimension7,
+                x.Dimension8,
+                x.Dimension9,
+                x.Dimension10,
+                x.JobId,
+                x.DivisionId,
+                x.DepartmentId,
+                x.ProductId,
+                x.CustomerId,
+                x.ProjectId,
+                x.JobTypeId,
+                x.PlatformId,
+                x.EmployeeDepartmentId,
+                x.JobResponsibleEmployeeId,
+                x.JobCustomerResponsibleEmployeeId,
+                x.TeamId,
+                x.EmployeeId,
+                x.CountryId,
+                x.RegionId,
+                x.QualityLevelId,
+                x.CustomerSegmentId,
+                x.CustomerGroupId,
+                x.SalesManagerEmployeeId,
+                x.ProductionManagerEmployeeId,
+                x.ResponsibleEmployeeId,
+                x.ProfitCenterId,
+                x.PracticeAreaId,
+                x.ConsultingCenterId,
+                x.TechnologyId
+            });
+        }
+
+        #endregion Private methods
+
+        #region Financial period check list
+
+        public async Task<FinancePeriodCheckList> Get(FinancePeriodCheckListRequest request)
+        {
+            if (request.FinancePeriodId.HasValue && request.CompanyId.HasValue)
+                return await Db.SingleAsync<FinancePeriodCheckList>(x =>
+                    x.Id == request.Id && x.FinancePeriodId == request.FinancePeriodId && x.CompanyId == request.CompanyId);
+
+            return await Db.SingleByIdAsync<FinancePeriodCheckList>(request.Id);
+        }
+
+        [RequiredRole("2")]
+        public async Task Post(FinancePeriodCheckListsInitializeRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId, true);
+
+            using (IDbCommand sp = Db.SqlProc("FinPeriodCheckListInitialize", new
+            {
+                UserId = UserSession.UserId,
+                request.CompanyId,
+                request.Id,
+                request.AddMissingLines,
+            }))
+                await sp.ExecuteNonQueryAsync();
+        }
+
+        #endregion Financial period check list
+    }
+}

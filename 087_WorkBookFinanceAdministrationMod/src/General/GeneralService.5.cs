@@ -1,0 +1,399 @@
+using ServiceStack;
+using ServiceStack.OrmLite;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Threading.Tasks;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
+using WorkBook.RestEngine.Shared.Authentication;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Validation;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.Visualization;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Dimension;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
+
+namespace WorkBook.FinanceAdministration.Module.Services.General {
+
+    public partial class GeneralService : WorkBookService {
+
+        /// <summary>
+        /// Get the financial period check list entries for a specified financial period
+        /// 
+        /// one row contains resource responsible information for a specific check - ie there will be > 1 row for a period and
+        /// there will be many rows const for a resolved check entry when rolling up for checking
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<FinancePeriodCheckList>> Get(FinancePeriodCheckListsRequest request) {
+
+            // Check access
+            await CheckAccessToFinance(request.CompanyId);
+
+            // resolve the checklist list for the supplied finance period id
+            SqlExpression<FinancePeriodCheckList> q = Db.From<FinancePeriodCheckList>();
+            q.Where(x => x.FinancePeriodId == request.Id && x.CompanyId == request.CompanyId);
+
+            // Add resource
+            SqlExpression<FinancePeriodCheckList> qResource = Db.From<FinancePeriodCheckList>();
+            // Rows with FinancePeriodId 0 hold the company-wide default responsible resource for
+            // each check number. The period rows below take their Responsible value from these
+            // rows.
+            qResource.Where(x => x.FinancePeriodId == 0 && x.CompanyId == request.CompanyId);
+
+            List<FinancePeriodCheckList> FinancePeriodDatas = await Db.SelectAsync(q);
+            List<FinancePeriodCheckList> ResourcesDatas = await Db.SelectAsync(qResource);
+            foreach (FinancePeriodCheckList data in FinancePeriodDatas) {
+
+                foreach (FinancePeriodCheckList res in ResourcesDatas) {
+
+                    // A period row matching a default row by CheckNumber has its Responsible
+                    // overwritten, even when the period row has its own value. If several default
+                    // rows share a check number, the last one wins.
+                    if (data.CheckNumber == res.CheckNumber) {
+
+                        data.Responsible = res.Responsible;
+                    }
+                }
+            }
+                
+            // Period rows with no matching default keep their own Responsible. Default rows
+            // themselves are not returned unless the requested period id is 0.
+            return FinancePeriodDatas;
+        }
+
+        /// <summary>
+        /// Get journal entry equalization
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<FinanceJournalEntryEqualizationVisualization>> Get(FinanceJournalEntryEqualizationsRequest request) {
+
+            FinanceJournalEntry financeJournalEntry = await Get(new FinanceJournalEntryRequest { Id = request.FinanceJournalEntryId });
+
+            if (financeJournalEntry == null) {
+                return new List<FinanceJournalEntryEqualizationVisualization>();
+            }
+
+            // Values in the request override the stored entry. Only a missing value falls back to
+            // the entry, and a missing entry amount becomes 0.
+            request.Amount = request.Amount ?? financeJournalEntry.Amount.GetValueOrDefault();
+            request.EntryType = request.EntryType ?? financeJournalEntry.EntryType;
+
+            // Entry types 1 and 2 flip the sign, every other type keeps it. For example, amount
+            // -250 with entry type 2 gives Math.Sign(-250) * -1 = 1.
+            int EntryType = request.EntryType == 1 || request.EntryType == 2 ? -1 : 1;
+            // Amount cannot be null here because it was filled from the entry above. A zero amount
+            // gives sign 0, and that 0 is passed to the procedure as Multi.
+            int sign = Math.Sign(request.Amount.Value) * EntryType;
+
+            using (IDbCommand cmd = Db.SqlProc("ArpTransEqList", new { UserId = UserSession.UserId, Freelance = (int?)null, Id = financeJournalEntry.Id, Multi = sign, HentElim = true })) {
+
+                return await cmd.ConvertToListAsync<FinanceJournalEntryEqualizationVisualization>();
+
+            }
+        }
+
+        /// <summary>
+        /// Insert artificial journal entry for posting sales invoice data
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<FinanceJournalEntry> Post(FinanceJournalEntryInsertSalesInvoiceDataRequest request) {
+
+            FinanceJournal entity = await Get(new FinanceJournalRequest { Id = request.Id });
+            if (entity == null) {
+                // An unknown journal id is reported as a missing booking voucher.
+                throw new WorkBookMessageException(GetMessage(MessageEnum.BookingVoucherNotFound), MessageEnum.BookingVoucherNotFound);
+            }
+
+            // The request is copied field by field into the journal-number variant. CompanyId and
+            // JournalNumber are then taken from the stored journal, not from the caller.
+            FinanceJournalEntryInsertSalesInvoiceDataByJournalNumberRequest requestByJournelNumber =
+                (FinanceJournalEntryInsertSalesInvoiceDataByJournalNumberRequest)request.ConvertTo(typeof(FinanceJournalEntryInsertSalesInvoiceDataByJournalNumberRequest));
+            requestByJournelNumber.CompanyId = entity.CompanyId;
+            requestByJournelNumber.JournalNumber = entity.JournalNumber;
+
+            return await Post(requestByJournelNumber);
+        }
+
+        /// <summary>
+        /// Replaces "&lt;key&gt;" in text with the dictionary value. A missing key or a null value
+        /// gives an empty string, so the placeholder is always removed.
+        /// </summary>
+        private string sysvar949text(string text, Dictionary<string, object> dic, string key) {
+            object value = null;
+            if (dic.ContainsKey(key)) {
+                value = dic[key];
+            }
+            return text.Replace("<" + key + ">", value == null ? "" : value.ToString());
+        }
+
+        /// <summary>
+        /// Insert or update a FinancePeriodCheckList DTO
+        /// </summary>
+        /// <param name="request">FinancePeriodCheckList DTO</param>
+        /// <returns></returns>
+        public async Task<FinancePeriodCheckList> Post(FinancePeriodCheckList request) {
+            // The whole DTO is turned into a patch dictionary, so every field goes through the
+            // same validation and audit stamping as a PATCH.
+            return await Patch(new FinancePeriodCheckListPatchRequest { Patch = CreatePatchDictionary(request) });
+        }
+
+        /// <summary>
+        /// Update a FinancePeriodCheckList DTO entry
+        ///
+        /// This method implementes the PATCH method
+        /// </summary>
+        /// <param name="request">Patch request</param>
+        /// <returns></returns>
+        public async Task<FinancePeriodCheckList> Patch(FinancePeriodCheckListPatchRequest request) {
+
+            if (request == null) {
+                throw new ArgumentNullException(nameof(request));
+            }
+
+            IPatchDataObject<FinancePeriodCheckList> patchObject = await this.PatchObject<FinancePeriodCheckList>(_userSessionProvider, request.Patch);
+
+            // Specific patch validation
+
+            if(request.Patch.ContainsKey("CompanyId")) {
+
+                // company id exists?
+                if(!await Db.ExistsAsync<Company>(company => company.Id == patchObject.Current.CompanyId)) {
+                    throw new WorkBookServerException(GetMessage(MessageEnum.CompanyNotFound));
+                }
+
+                // Check access to finance module for the company
+                await this.CheckAccessToFinance(patchObject.Current.CompanyId);
+            }
+            
+            // finance period id exists?
+            if (request.Patch.ContainsKey(nameof(patchObject.Current.FinancePeriodId))) {
+                // A period id of 0 or below skips the lookup, so company-wide default rows (period
+                // 0) can be patched.
+                if(patchObject.Current.FinancePeriodId > 0 && (!await Db.ExistsAsync<FinancePeriod>(period => period.Id == patchObject.Current.FinancePeriodId))) {
+                    throw new WorkBookServerException(GetMessage(MessageEnum.FinanceInvalidFinancePeriodID));
+                }
+            }
+
+            // Check numer must be higher than 0
+            if (request.Patch.ContainsKey(nameof(patchObject.Current.CheckNumber)) && patchObject.Current.CheckNumber < 1) {
+                throw new WorkBookServerException(GetMessage(MessageEnum.CheckIsNotValid));
+            }
+
+            // Enumeration checks
+            if(request.Patch.ContainsKey(nameof(patchObject.Current.UpdateType))) {
+
+                // A null UpdateType is accepted without the enum check.
+                if(patchObject.Current.UpdateType.HasValue) {
+
+                    // Check enum type
+                    if(!EnumValueCheck(WBEnumsEnum.checkupdatetype, patchObject.Current.UpdateType.Value)) {
+                        throw new WorkBookServerException(GetMessage(MessageEnum.InvalidUpdateType));
+                    }
+                }
+            }
+
+            // id exists checks
+            if (request.Patch.ContainsKey(nameof(patchObject.Current.IsDoneResourceId))) {
+                // Every resource id present in the patch must exist. A null value finds no
+                // resource and is rejected.
+                if(!await Db.ExistsAsync<Resource>(res => res.Id == patchObject.Current.IsDoneResourceId)) {
+                    throw new WorkBookServerException(GetMessage(MessageEnum.ResourceNotFound));
+                }
+            }
+
+            if(request.Patch.ContainsKey(nameof(patchObject.Current.UpdateResourceId))) {
+                if(!await Db.ExistsAsync<Resource>(res => res.Id == patchObject.Current.UpdateResourceId)) {
+                    throw new WorkBookServerException(GetMessage(MessageEnum.ResourceNotFound));
+                }
+            }
+
+            if(request.Patch.ContainsKey(nameof(patchObject.Current.Responsible))) {
+                if(!await Db.ExistsAsync<Resource>(res => res.Id == patchObject.Current.Responsible)) {
+                    throw new WorkBookServerException(GetMessage(MessageEnum.ResourceNotFound));
+                }
+            }
+
+            // DateTime checks
+            if(request.Patch.ContainsKey(nameof(patchObject.Current.IsDoneDate))) {
+                // An empty patch value clears the date, so only non-empty values go through date
+                // validation.
+                if(!string.IsNullOrEmpty(request.Patch[nameof(patchObject.Current.IsDoneDate)])) {
+                    SqlParametersValidator.ValidateDateTime(patchObject.Current.IsDoneDate, nameof(patchObject.Current.IsDoneDate));
+                }
+            }
+
+            if(request.Patch.ContainsKey(nameof(patchObject.Current.DueDate))) {
+                if(!string.IsNullOrEmpty(request.Patch[nameof(patchObject.Current.DueDate)])) {
+                    SqlParametersValidator.ValidateDateTime(patchObject.Current.DueDate, nameof(patchObject.Current.DueDate));
+                }
+            }
+
+            // Set audit patched
+            patchObject.Current.UpdateResourceId = this.UserSession.UserId;
+            // The audit fields are set after validation, so they always overwrite any
+            // UpdateResourceId sent in the patch.
+            patchObject.Current.UpdateDate = DateTime.UtcNow;
+
+            return await patchObject.Execute();
+        }
+
+        /// <summary>
+        /// Helper to get new check number for a financial period for a company
+        /// </summary>
+        /// <param name="periodId"></param>
+        /// <param name="companyId"></param>
+        /// <returns></returns>
+        private async Task<int> getNewCheckNumber(int periodId, int companyId) {
+
+            // Check numbers are not unique - they are used as a sequence for each periodId
+            // so we need to make it unique for the company id
+
+            SqlExpression<FinancePeriodCheckList> q = Db.From<FinancePeriodCheckList>();
+            q.Where(x => x.FinancePeriodId == periodId && x.CompanyId == companyId);
+            q.OrderByDescending(x => x.CheckNumber);
+
+            // The query is ordered by CheckNumber descending, so the single row taken is the
+            // highest. One more than it becomes the next number, or 1 when the period has no
+            // checks. For example, checks 1, 2 and 5 give 6. Two concurrent creates can compute
+            // the same number.
+            FinancePeriodCheckList existing = await Db.SingleAsync(q);
+
+            return existing == null ? 1 : existing.CheckNumber + 1;
+        }
+
+        /// <summary>
+        /// Create a finance period check list record
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        [RequiredRole("2")]
+        public async Task<FinancePeriodCheckList> Put(FinancePeriodCheckListPutRequest request) {
+            // A FinancePeriodId of 0 or less is not checked against FinancePeriod, so default rows
+            // (period 0) can be created.
+            if (request.FinancePeriodId > 0 && (!await Db.ExistsAsync<FinancePeriod>(period => period.Id == request.FinancePeriodId))) {
+                throw new WorkBookServerException(GetMessage(MessageEnum.FinanceInvalidFinancePeriodID));
+            }
+
+            if (!await Db.ExistsAsync<Company>(company => company.Id == request.CompanyId)) {
+                throw new WorkBookServerException(GetMessage(MessageEnum.CompanyNotFound));
+            }
+
+            // Check access to finance module for company
+            await this.CheckAccessToFinance(request.CompanyId);
+
+            // A null CheckNumber fails no comparison here. It is generated later by
+            // getNewCheckNumber.
+            if (request.CheckNumber < 1) {
+                throw new WorkBookServerException(GetMessage(MessageEnum.CheckIsNotValid));
+            }
+
+            if (request.Responsible != null && (!await Db.ExistsAsync<Resource>(res => res.Id == request.Responsible))) {
+                throw new WorkBookServerException(GetMessage(MessageEnum.ResourceNotFound));
+            }
+            
+            if (request.DueDate != null) {
+                SqlParametersValidator.ValidateDateTime(request.DueDate, nameof(request.DueDate));
+            }
+
+            // Active defaults to true when it is not given. UpdateType and the audit fields are
+            // not set on create.
+            FinancePeriodCheckList newChecklist = new FinancePeriodCheckList {
+                FinancePeriodId = request.FinancePeriodId,
+                CompanyId = request.CompanyId,
+                CheckNumber = request.CheckNumber ?? await getNewCheckNumber(request.FinancePeriodId, request.CompanyId),
+                CheckDescription = request.CheckDescription,
+                Active = request.Active == null ? true : (bool)request.Active,
+                DueDate = request.DueDate,
+                Responsible = request.Responsible
+            };
+
+            int newId = (int)await Db.InsertAsync(newChecklist);
+
+            // The new row is re-read through the single-item request so the caller receives the
+            // stored record.
+            return await ResolveAsync<FinancePeriodCheckList>(new FinancePeriodCheckListRequest { Id = newId });
+        }
+
+        [RequiredRole("2")]
+        public async Task<bool> Delete(FinancePeriodCheckListDeleteRequest request) {
+            FinancePeriodCheckList existing = await Db.SingleByIdAsync<FinancePeriodCheckList>(request.Id);
+            if (existing == null) {
+                // An unknown id returns false without an access check.
+                return false;
+            }
+
+            // Check access to finance module for company
+            await this.CheckAccessToFinance(existing.CompanyId);
+
+            // Returns true only when exactly one row was removed.
+            return await Db.DeleteByIdAsync<FinancePeriodCheckList>(request.Id) == 1;
+        }
+
+        /// <summary>
+        /// Check if posting is editable
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<DimensionEditCheckResponse> Get(DimensionEditCheckFinanceJournalRequest request) {
+
+            // Check access
+            if (UserSession.UserAccountType.GetValueOrDefault(3) > 2) {
+                throw HttpError.MethodNotAllowed("Insufficient access");
+            }
+
+            // Fetch journal for posting and journal numnber and company even if its deleted
+            SqlExpression<FinanceJournal> journalQuery = Db.From<FinanceJournal>();
+            // The entry is reached through company and journal number. The journal is then
+            // returned, including deleted ones, so checkEditJournal can reject them.
+            journalQuery.Join<FinanceJournalEntry>((j, e) => j.CompanyId == e.CompanyId && j.JournalNumber == e.JournalNumber);
+            journalQuery.Where<FinanceJournalEntry>(x => x.Id == request.Id);
+
+            FinanceJournal journal = await Db.SingleAsync(journalQuery);
+
+            // This must run before journal.CompanyId is read below, because journal is null when
+            // the entry id does not match.
+            this.checkEditJournal(journal); // Also checks deleted
+
+            // Check access
+            await this.CheckAccessToFinance(journal.CompanyId);
+
+            return new DimensionEditCheckResponse() {
+                CompanyId = journal.CompanyId
+            };
+        }
+
+        /// <summary>
+        /// Get journal entry account visualization
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<FinanceJournalEntryAccountVisualization> Get(FinanceJournalEntryAccountVisualizationRequest request) {
+            // SingleOrDefault throws if the lookup yields more than one account for the pair.
+            return (await this.Get(new[] { request })).SingleOrDefault();
+        }
+
+        /// <summary>
+        /// Get journal entry accounts
+        /// </summary>
+        /// <param name="requests"></param>
+        /// <returns></returns>
+        public async Task<List<FinanceJournalEntryAccountVisualization>> Get(FinanceJournalEntryAccountVisualizationRequest[] requests) {
+
+            // The lookup keys are pairs of entry type and account id, in the order the requests
+            // were given.
+            var lookupIds = requests.Select(x => (x.EntryType, x.AccountId)).ToList();
+            return await this.getJournalEntryAccounts(lookupIds);
+        }
+
+    }
+}

@@ -1,0 +1,402 @@
+#nullable disable
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Validation;
+using WorkBook.Shared.ServiceModel.DTO;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Core;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Settings;
+using WorkBook.Shared.ServiceModel.Response;
+using WorkBook.FinanceAdministration.BusinessModel.Customers;
+using WorkBook.FinanceAdministration.Logic.General;
+using WorkBook.FinanceAdministration.Logic.Settings.BusinessLogic;
+using WorkBook.RestEngine;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.Visualization;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Settings.Posting;
+
+namespace WorkBook.FinanceAdministration.Module.Services.General
+{
+    public partial class GeneralService : WorkBookService
+    {
+        private async Task<List<FinanceJournalEntryAccountVisualization>> getJournalEntryAccounts(List<(int entryType, int typeId)> requests)
+        {
+            var data = new List<FinanceJournalEntryAccountVisualization>();
+            var groupedRequests = requests.GroupBy(x => x.entryType);
+            foreach (var entryRequests in groupedRequests)
+            {
+                switch (entryRequests.Key)
+                {
+                    case 0: // Customer
+                        data.AddRange(await entryType0(entryRequests.Select(x => x.typeId)));
+                        break;
+                    case 1: // Vendor
+                        data.AddRange(await entryType1(entryRequests.Select(x => x.typeId)));
+                        break;
+                    case 2: // BankAccount
+                        data.AddRange(await entryType2(entryRequests.Select(x => x.typeId)));
+                        break;
+                    case 3: // FinanceAccount
+                        data.AddRange(await entryType3(entryRequests.Select(x => x.typeId)));
+                        break;
+                    default:
+                        throw new NotImplementedException();
+                }
+            }
+
+            return data;
+        }
+
+        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType0(IEnumerable<int> ids) //->Customer
+        {
+            return await CustomersLogic.LoadVisualizationByIds(Db, ids);
+        }
+        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType1(IEnumerable<int> ids) //->Vendor
+        {
+            return await VendorsBusinessLogic.LoadVisualizationByIds(Db, ids);
+        }
+        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType2(IEnumerable<int> ids) //->BankAccount
+        {
+            return await BankAccountsLogic.LoadVisualizationByIds(Db, ids);
+        }
+        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType3(IEnumerable<int> ids) //->FinanceAccount
+        {
+            return await FinanceAccountsLogic.LoadVisualizationByIds(Db, ids);
+        }
+
+        #region Finance Details Filtered Ids
+
+        public async Task<List<int>> Get(GetFinanceAccountFilteredIds request)
+        {
+            if (UserSession.ResourceTypeId != (int)ResourceType.Employee)
+                throw new WorkBookServerException("You're not previliged to use this service.");
+
+            var financeDetailsQuery = Db.From<FinanceAccount>();
+
+            if (request.CompanyIds != null && request.CompanyIds.Count > 0)
+                financeDetailsQuery.WBIn(x => x.CompanyId, request.CompanyIds);
+
+            if (request.Blocked != null)
+                financeDetailsQuery.Where(x => x.Blocked == request.Blocked);
+
+            financeDetailsQuery.Select(x => x.Id);
+
+            return await Db.WBSelectAsync<FinanceAccount, int>(financeDetailsQuery);
+        }
+        #endregion
+
+        #region GetFilteredFinanceJournalEntryAccountsIds
+
+        public async Task<List<EntryTypeIds>> Get(GetFilteredFinanceJournalEntryAccountsIds request)
+        {
+            var baseSql = @$"
+            (
+                SELECT et.Id, 0 type FROM FTI_CustomerSet et WHERE et.ConnectionId=@connectionId {(string.IsNullOrEmpty(request.customersQuerySearch) ? "" : " AND " + request.customersQuerySearch)}
+                UNION
+                SELECT et.Id, 1 type FROM FTI_VendorSet et WHERE et.ConnectionId=@connectionId {(string.IsNullOrEmpty(request.vendorsQuerySearch) ? "" : " AND " + request.vendorsQuerySearch)}
+                UNION
+                SELECT et.Id, 2 type FROM FTI_BankAccountSet et WHERE et.ConnectionId=@connectionId {(string.IsNullOrEmpty(request.bankAccountsQuerySearch) ? "" : " AND " + request.bankAccountsQuerySearch)}
+                UNION
+                SELECT et.Id, 3 type FROM FTI_FinanceAccountSet et WHERE et.ConnectionId=@connectionId {(string.IsNullOrEmpty(request.financeAccountsQuerySearch) ? "" : " AND " + request.financeAccountsQuerySearch)}
+            )";
+
+            if (!string.IsNullOrWhiteSpace(request.omitSql))
+                baseSql = $"SELECT * FROM {baseSql} et Where {request.omitSql}";
+
+            var ss = Db.CreateCommand().SqlList<EntryTypeIds>(baseSql, new { connectionId = UserSession.ConnectionId });
+
+            return ss;
+        }
+        #endregion
+
+        #region Import Journal
+        public async Task<List<FinanceJournalFileImportData>> Post(JournalImportDataImportedRequest request)
+        {
+            string voucherNumber = null;
+            var differentVoucherNumber = new List<(string fileVoucher, string newVoucher)>();
+
+            await this.CheckAccessToFinance(request.CompanyId, true);
+
+            var accountDebitCreditState = await Get(new AccountDebitAndCrediksStatusRequest() { AccountType = request.EntryType, AccountId = request.TypeId, CompanyId = request.CompanyId });
+            if (accountDebitCreditState == null)
+                throw new WorkBookServerException($"{request.EntryType} with id: {request.TypeId} not found.");
+
+            foreach (var import in request.JournalImportedVouchersData)
+            {
+                if (request.VoucherNoSequence.HasValue)
+                    import.VoucherNumber = await GetNewVoucherNumberInSequence(request.CompanyId, request.JournalNumber, import.VoucherNumber);
+
+                if (voucherNumber.IsNullOrWhiteSpace() == true)
+                    voucherNumber = import.VoucherNumber;
+
+                req voucher = ReqForLogic.GetReq();
+                switch ((AccountEntryType)request.EntryType)
+                {
+                    case AccountEntryType.Customer:
+                    case AccountEntryType.Vendor:
+                        voucher.Include<FinanceJournalHeaderSettings>(x => x.Include(y => y.PostingData));
+                        break;
+                }
+                voucher.WBIdsMode = WBIdsMode.InsertOnly;
+                // Voucher
+                var savedVoucher = await Put(new FinanceJournalMakerRequest()
+                {
+                    JournalHeaderId = request.HeaderId,
+                    PostDate = import.PostDate,
+                    VoucherNumber = import.VoucherNumber,
+                    VoucherText = import.VoucherText,
+                    VoucherType = import.VoucherType,
+                    CreditAmount = accountDebitCreditState.creditor ? request.EntryType == (int)AccountEntryType.Vendor || request.EntryType == (int)AccountEntryType.Customer ? Math.Abs(import.VoucherAmount) : import.VoucherAmount : 0,
+                    DebitAmount = accountDebitCreditState.debtor ? request.EntryType == (int)AccountEntryType.Vendor || request.EntryType == (int)AccountEntryType.Customer ? Math.Abs(import.VoucherAmount) : import.VoucherAmount : 0,
+                    FinanceSequenceId = request.VoucherNoSequence,
+                    Req = voucher,
+                });
+
+                if (voucherNumber != import.VoucherNumber)
+                    differentVoucherNumber.Add((voucherNumber, import.VoucherNumber));
+
+                var journalEntries = new List<JournalImportedJournalEntryData>() { new JournalImportedJournalEntryData() { AccountType = (AccountEntryType)request.EntryType, AccountId = request.TypeId, Amount = import.VoucherAmount } };
+
+                if ((AccountEntryType)request.EntryType == AccountEntryType.Customer || (AccountEntryType)request.EntryType == AccountEntryType.Vendor)
+                {
+                    if (import.FpSetupDelv > 0)
+                        journalEntries.Add(new JournalImportedJournalEntryData() { AccountType = AccountEntryType.FinanceAccount, AccountId = import.FpSetupDelv, Amount = import.VoucherAmount * -1 });
+                }
+
+                // Entries
+                var savedEntries = await Put(new FinanceJournalImporterEntryRequest()
+                {
+                    CompanyId = request.CompanyId,
+                    FinanceJournalHeaderId = request.HeaderId,
+                    PostDate = import.PostDate,
+                    VoucherNumber = import.VoucherNumber,
+                    VoucherText = import.VoucherText,
+                    VoucherType = import.VoucherType,
+                    JournalEntriesData = journalEntries,
+                    Req = ReqForLogic.GetReq(),
+                });
+
+                import.ImportError = false;
+                import.ImportMessage = "Imported";
+                import.ImportMessageId = MessageEnum.Commonimported;
+            }
+
+            // if error message
+            if (differentVoucherNumber.Count > 0)
+            {
+                CreateException(new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherNumberDifferentAfterSequenceCheck).Replace("¤T1¤", differentVoucherNumber.Aggregate(seed: "", func: (s, a) => s + " " + a.fileVoucher, resultSelector: x => x)).Replace("¤T2¤", differentVoucherNumber.Aggregate(seed: "", func: (s, a) => s + " " + a.newVoucher, resultSelector: x => x)), MessageEnum.FinanceVoucherNumberDifferentAfterSequenceCheck), showCreateException: true);
+            }
+
+            return request.JournalImportedVouchersData;
+        }
+
+        private async Task<JournalGetVoucherSequenceNextNumberResponse> GetNewVoucherNumber(int CompanyId, int JournalNumber, string VoucherNo, DateTime? PostDate, string postText)
+        {
+            PostDate ??= DateTime.Today;
+
+            await this.CheckAccessToFinance(CompanyId, true);
+
+            var journal = await Get(new FinanceJournalByJournalNumberRequest { CompanyId = CompanyId, JournalNumber = JournalNumber });
+            checkEditJournal(journal);
+
+            var header = await Db.SingleByIdAsync<FinanceJournalHeader>(journal.HeaderId);
+            if (header == null)
+                throw new WorkBookServerException($"Journal header {journal.HeaderId} not found");
+
+            using (var q = Db.SqlProc("FinJournalGetVouchSeq", new { UserId = UserSession.UserId, JournalNumber = JournalNumber, CompanyId = CompanyId, SeqId = header.FinanceSequenceId }))
+            {
+                var vNumber = q.AddSqlParameter("VouchNo", SqlDbType.NVarChar, VoucherNo, ParameterDirection.InputOutput, 0, 0, 50);
+                var postDate = q.AddSqlParameter("PostDate", SqlDbType.DateTime, PostDate, ParameterDirection.InputOutput, 0, 0, 0);
+                var comment = q.AddSqlParameter("Comment", SqlDbType.NVarChar, postText, ParameterDirection.InputOutput, 0, 0, 50);
+                q.ExecNonQuery();
+                VoucherNo = vNumber.ParseDbParameter<string>();
+                PostDate = postDate.ParseDbParameter<DateTime?>() ?? DateTime.Today;
+                postText = comment.ParseDbParameter<string>();
+            }
+
+            return new JournalGetVoucherSequenceNextNumberResponse { VoucherNumber = VoucherNo, PostDate = PostDate, PostText = postText };
+        }
+        private async Task<string> GetNewVoucherNumberInSequence(int CompanyId, int JournalNumber, string VoucherNumber)
+        {
+            var newNumber = (await GetNewVoucherNumber(CompanyId, JournalNumber, VoucherNumber, null, null))?.VoucherNumber;
+            if (!string.IsNullOrWhiteSpace(newNumber) && VoucherNumber != newNumber)
+                CreateException(new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherNumberIsNotInUnitSequence).Replace("¤T1¤", VoucherNumber).Replace("¤T2¤", newNumber), MessageEnum.FinanceVoucherNumberIsNotInUnitSequence), showCreateException: true);
+            return newNumber;
+        }
+        private async Task<bool> ReleaseVoucherNumberInSequenceByIdOnJournal(FinanceJournal journal, List<string> VoucherNumbers)
+        {
+            if (VoucherNumbers.Count == 0)
+                return true;
+
+            if (journal == null)
+                return false;
+
+            var header = await Db.SingleByIdAsync<FinanceJournalHeader>(journal.HeaderId);
+            if (header?.FinanceSequenceId == null)
+                return false;
+
+            return await ResolveAsync<bool>(new VoucherNumberUninterruptedSequenceUpdateRequest { VoucherNumbers = VoucherNumbers, SequenceId = header.FinanceSequenceId.Value });
+        }
+        private async Task<string> FindMostUsedVoucherNumberOnJournal(int journalNumber, int companyId)
+        {
+            var sq = Db.From<FinanceJournalEntry>()
+                .Join<FinanceJournalEntry, FinanceJournal>((x, y) => x.JournalNumber == y.JournalNumber && x.CompanyId == y.CompanyId)
+                .Where<FinanceJournal>(x => x.CompanyId == companyId && x.JournalNumber == journalNumber)
+                .GroupBy(x => x.VoucherNumber)
+                .OrderByDescending(x => Sql.Count(x.VoucherNumber))
+                .Select(x => x.VoucherNumber)
+                .Take(1);
+
+            return await Db.ScalarAsync<string>(sq);
+        }
+        #endregion
+
+        #region Check Voucher Number
+        public async Task<bool> Get(CheckVoucherNumberPrefixRequest request)
+        {
+            if (string.IsNullOrEmpty(request.Prefix))
+                return true;
+
+            if (CheckVoucherNumber(request.Prefix))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherPrefixContains), MessageEnum.FinanceVoucherPrefixContains);
+
+            if (CheckVoucherNumberPrefix(request.Prefix))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherPrefixMissing), MessageEnum.FinanceVoucherPrefixMissing);
+
+            return true;
+        }
+        public async Task<bool> Get(CheckVoucherNumberSuffixRequest request)
+        {
+            if (string.IsNullOrEmpty(request.Suffix))
+                return true;
+
+            if (CheckVoucherNumber(request.Suffix))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherSuffixContains), MessageEnum.FinanceVoucherSuffixContains);
+
+            if (CheckVoucherNumberSuffix(request.Suffix))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherSuffixMissing), MessageEnum.FinanceVoucherSuffixMissing);
+
+            return true;
+        }
+        public async Task<bool> Get(CheckVoucherNumberRequest request)
+        {
+            if (string.IsNullOrEmpty(request.VoucherNumber))
+                return true;
+
+            if (CheckVoucherNumber(request.VoucherNumber))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherNumberContains), MessageEnum.FinanceVoucherNumberContains);
+
+            if (CheckVoucherNumberPrefix(request.VoucherNumber) || CheckVoucherNumberSuffix(request.VoucherNumber))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherNumberIsNotValidInSequence), MessageEnum.FinanceVoucherNumberIsNotValidInSequence);
+
+            return true;
+        }
+        #endregion
+
+        #region JournalCanEdit
+
+        public async Task<List<GenericBoolResponse>> Get(JournalCanEditRequest request)
+        {
+            if (!request.JournalId.HasValue)
+            {
+                if (!request.CompanyId.HasValue || !request.JournalNumber.HasValue)
+                    throw new WorkBookServerException("CompanyId or JournalNumber is not defined but are required when JournalId is not set.");
+                var journalByNumber = await Get(new FinanceJournalByJournalNumberRequest { CompanyId = request.CompanyId.Value, JournalNumber = request.JournalNumber.Value });
+                if (journalByNumber == null)
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.FinancejournalNotFound), MessageEnum.FinancejournalNotFound);
+                request.JournalId = journalByNumber.Id;
+            }
+            else
+            {
+                var journalByNumber = await Get(new FinanceJournalRequest { Id = request.JournalId.Value });
+                if (journalByNumber == null)
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.FinancejournalNotFound), MessageEnum.FinancejournalNotFound);
+                request.CompanyId = journalByNumber.CompanyId;
+                request.JournalNumber = journalByNumber.JournalNumber;
+            }
+
+            FinanceJournalHeaderVisualization journalHeader = null;
+
+            if (request.JournalId.HasValue)
+                journalHeader = await Get(new FinanceJournalHeaderVisualizationRequest { JournalId = request.JournalId.Value });
+
+            var journalExceptions = new List<GenericBoolResponse>();
+
+            if (journalHeader == null)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinancejournalNotFound });
+            }
+
+            if (await Db.SingleByIdAsync<Company>(request.CompanyId) == null)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.CompanyDoesntExists });
+            }
+            else
+            {
+                await this.CheckAccessToFinance(journalHeader.CompanyId, true);
+            }
+
+            if (journalHeader.Automatic)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceYouCanNotEdit_HeaderUsedForAutomaticPosting });
+            }
+
+            if (journalHeader.Booked)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceJournalIsBooked });
+            }
+
+            if (journalHeader.Cancelled)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceJournalIsCancelled });
+            }
+
+            if (journalHeader.SourceType != (int)JournalSourceType.FinancePortal)//1
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceJournalIsNotFinancePortal });
+            }
+
+            if (!request.IsDeleting && journalHeader.SourceType != (int)JournalSourceType.FinancePortal && journalHeader.SourceType != (int)JournalSourceType.Import)//1
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceJournalIsNotFinancePortal });
+            }
+            if (journalHeader.ApprovalStatus > (int)ApprovalStatus.NotInProcess)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceAlreadyCheckedAndApproved });
+            }
+
+            var journalException = journalExceptions.FirstOrDefault();
+
+            if (journalException != null)
+            {
+                if (journalException.MessageId != null)
+                {
+                    throw this.MessageException(journalException.MessageId.Value, journalException.Message);
+                }
+            }
+
+            return journalExceptions;
+        }
+        #endregion
+
+        #region FinanceJournalHeaderVisualization
+
+        public async Task<FinanceJournalHeaderVisualization> Get(FinanceJournalHeaderVisualizationRequest request) => (await Get(new[] { request })).SingleOrDefault();
+
+        #endregion
+    }
+}

@@ -1,0 +1,255 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using System.Collections.Generic;
+using System.Data;
+using System.Security;
+using ServiceStack.Text;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
+using WorkBook.Shared.ServiceModel.DTO.Setup.PaymentCalendar;
+using FinanceJournal = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.FinanceJournal;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
+using WorkBook.Shared.DataAccess;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
+using WorkBook.FinanceAdministration.DataAccess;
+using WorkBook.Shared.ServiceModel.Responses.Finance.Journals;
+using WorkBook.Report.Logic;
+using WorkBook.FinanceAdministration.BusinessModel.Logic;
+using WorkBook.Integration.Pagero.Logic.Pagero.Services.Documents.Requests;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
+using SendDocumentRequest = WorkBook.Integration.Pagero.Logic.Pagero.Services.Documents.Requests.SendDocumentRequest;
+using WorkBook.AI.Interfaces;
+using WorkBook.Settings.Logic;
+using WorkBook.FinanceAdministration.BusinessModel;
+using WorkBook.Shared.DataAccess.Interface;
+using WorkBook.Shared.Media;
+using WorkBook.Shared.ServiceModel.DTO.Finance.Payables;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Accounting;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Warehouse.Management;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.Responses.vNext;
+using WorkBook.FinanceAdministration.Module.Services.GeneralLedger;
+using WorkBook.Shared.ServiceModel.DTO.Logistics.Orders;
+using WorkBook.Shared.ServiceModel.Responses.Requests;
+using WorkBook.Shared.ServiceModel.DTO.Management.Projects;
+using WorkBook.Shared.ServiceModel.Enums;
+using WorkBook.Shared.ServiceModel.Responses.Docuflex;
+using WorkBook.Shared.ServiceModel.Responses.Finance;
+using WorkBook.Shared.ServiceModel.DTO.Utility.Logs;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting.Management;
+using WorkBook.Shared.ServiceModel.Requests.Setup.Common;
+using WorkBook.StorageProvider.Core;
+using Path = System.IO.Path;
+using File = System.IO.File;
+using WorkBook.Shared.ServiceModel.Requests.Varemap;
+using WorkBook.Settings.DataAccess;
+
+namespace WorkBook.FinanceAdministration.Module.Services.General
+{
+    public partial class GeneralService : WorkBookService
+    {
+        public async Task<FinanceJournalEntry> PutFinanceJournalEntryInternal(FinanceJournalEntryPutInternalRequest request, FinanceJournal journal)
+        {
+            // Lock journal first
+            SqlExpression<FinanceJournal> finJnlOpen = Db
+                .WBFrom<FinanceJournal>(WBSqlServerTableHint.UpdateLock)
+                .Where(x => x.CompanyId == journal.CompanyId && x.JournalNumber == journal.JournalNumber);
+
+            // A missing journal row is reported as a journal-open error, passing company, journal
+            // number, name and current invoice number as exception data.
+            if (!await Db.ExistsAsync(finJnlOpen))
+            {
+                throw new ServiceStackAdapterException("User updateLock exception").AddExceptionData(
+                    (int)ExceptionData.Code.FINJNLOPEN,
+                    journal.CompanyId.ToString(),
+                    journal.JournalNumber.ToString(),
+                    journal.JournalNumber + ": " + journal.JournalName,
+                    journal.CurrentInvoiceNumber);
+            }
+
+            var entry = await PutFinanceJournalEntryInternal(
+                request,
+                journal,
+                null,
+                request.NewFinanceJournalEntry?.VoucherNumber != null,
+                request.AllowAutomaticHeader,
+                request.SkipJournalTypeCheck);
+
+            if(request.NewFinanceJournalEntry != null)
+            {
+                request.NewFinanceJournalEntry.Id = entry.Id;
+                // Make sure we include the generated voucher number
+                request.NewFinanceJournalEntry.VoucherNumber =
+                    request.NewFinanceJournalEntry.VoucherNumber ?? entry.VoucherNumber;
+                request.NewFinanceJournalEntry.VoucherDate = request.NewFinanceJournalEntry.VoucherDate ?? entry.VoucherDate;
+                request.NewFinanceJournalEntry.PostDate = request.NewFinanceJournalEntry.PostDate ?? entry.PostDate;
+                request.NewFinanceJournalEntry.CurrencyId = request.NewFinanceJournalEntry.CurrencyId ?? entry.CurrencyId;
+                request.NewFinanceJournalEntry.CurrencyRate = request.NewFinanceJournalEntry.CurrencyRate ?? entry.CurrencyRate;
+
+                // The insert only sets the header fields, so the rest of the new entry is written
+                // by this patch.
+                var dict = CreatePatchDictionary(request.NewFinanceJournalEntry);
+
+                // Remove offset bank from request
+                if (request.SetDefaultOffsetBank)
+                {
+                    dict.TryRemove(nameof(FinanceJournalEntry.OffsetEntryType), out _);
+                    dict.TryRemove(nameof(FinanceJournalEntry.OffsetAccountId), out _);
+                    dict.TryRemove(nameof(FinanceJournalEntry.OffsetAccountNumber), out _);
+                }
+
+                entry = await PatchJournalEntryInternal(new FinanceJournalEntryPatchRequest { Patch = dict });
+            }
+
+            return entry;
+        }
+
+
+        public async Task<FinanceJournalEntry> PutFinanceJournalEntryInternal(
+            FinanceJournalEntryPutBaseRequest request,
+            FinanceJournal journal,
+            string voucherNumber,
+            bool skipAutomaticVoucherNumber,
+            bool allowAutomaticJournalHeader,
+            bool skipJournalTypeCheck = false)
+        {
+            string postText = request.PostText;
+            // With automatic numbering the sequence may also replace the post text and post date;
+            // a null result keeps the values passed in.
+            if (!skipAutomaticVoucherNumber)
+            {
+                JournalGetVoucherSequenceNextNumberResponse meta = await GetNewVoucherNumber(
+                    journal.CompanyId, journal.JournalNumber, voucherNumber, request.PostDate, postText);
+
+                if (meta != null)
+                {
+                    voucherNumber = meta.VoucherNumber;
+                    postText = meta.PostText;
+                    request.PostDate = meta.PostDate;
+                }
+            }
+
+            Company company = await GetCompanyCachedOrFromDB(journal.CompanyId);
+            // The rate is looked up after the post date may have been changed by the voucher
+            // sequence, so it matches the date actually stored.
+            decimal? rate = await getCurrencyRate(company.CurrencyID, request.CurrencyId, request.PostDate, company.CurrencyTableID);
+            
+            var newEntry = new FinanceJournalEntry()
+            {
+                CompanyId = journal.CompanyId,
+                JournalNumber = journal.JournalNumber,
+                CurrencyId = request.CurrencyId,
+                CurrencyRate = rate,
+                PostDate = request.PostDate?.Date,
+                VoucherDate = request.VoucherDate?.Date,
+                VoucherNumber = voucherNumber,
+                PostText = postText,
+                EntryType = request.EntryType,
+                OffsetEntryType = request.OffsetEntryType, 
+            };
+
+            // The database identity is needed before the offset bank can be patched onto the row.
+            newEntry.Id = (int)await Db.InsertAsync(newEntry, selectIdentity: true); // Saves the id and currency
+
+            // Without a bank on the journal the flag has no effect and the entry is simply reread.
+            if(request.SetDefaultOffsetBank && journal.BankId != null)
+            {
+                var dict = new Dictionary<string, string>
+                {
+                    [nameof(FinanceJournalEntry.Id)] = newEntry.Id.ToString(),
+                    [nameof(FinanceJournalEntry.OffsetEntryType)] = ((int)FinanceAccountOrBankType.Bank).ToString(),
+                    [nameof(FinanceJournalEntry.OffsetAccountId)] = journal.BankId.ToString(),
+                };
+                // The offset bank goes through the normal patch path rather than the insert, and
+                // its result is the entry returned.
+                newEntry = await Patch(new FinanceJournalEntryPatchRequest { Patch = dict });
+            }
+            else
+            {
+                // The stored row is read back so the caller gets the values as saved, not the
+                // in-memory object.
+                newEntry = await Get(new FinanceJournalEntryRequest { Id = newEntry.Id });
+            }
+
+            return newEntry;
+        }
+
+        private async Task PatchInternal(IPatchDataObject<FinanceJournalEntry> po, bool finJournalEqTmpChangeAmt, bool autoEqualization, bool clearEqualizations, bool updateVoucherNumberSequence, bool dimensionsChanged)
+        {
+            // The temporary equalization amount is shifted only when the change is not handled by
+            // automatic equalization, and it runs before the patch is executed.
+            if (finJournalEqTmpChangeAmt && !autoEqualization)
+            {
+                using var cmd = Db.SqlProc("FinJournalEqTmpChangeAmt", new
+                {
+                    UserID = UserSession.UserId,
+                    FinJournalEntryId = po.Current.Id,
+                    Delta = (po.Current.Amount ?? 0) * (po.Current.OffsetEntryType == (int)FinanceAccountOrBankType.Account
+                        ? -1 : 1),
+                });
+
+                await cmd.ExecuteNonQueryAsync();
+            }
+
+            await po.Execute();
+
+            // Equalizations are deleted only after the patch has been executed.
+            if (clearEqualizations)
+            {
+                await Db.DeleteAsync(Db.From<FinanceJournalEqualization>().Where(x => x.FinanceJournalEntryId == po.Current.Id));
+            }
+
+            if (updateVoucherNumberSequence)
+            {
+                // Both the old and the new voucher number are sent so the sequence can be
+                // rechecked around the number that was left and the one that was taken.
+                var voucherNumbers = new List<string>
+                {
+                    po.Original.VoucherNumber,
+                    po.Current.VoucherNumber,
+                };
+
+                var request = new FinanceJournalVoucherNumberUninterruptedUpdateByJournalNumberRequest
+                {
+                    VoucherNumber = voucherNumbers,
+                    JournalNumber = po.Original.JournalNumber,
+                    CompanyId = po.Current.CompanyId
+                };
+
+                //confirm connection is not open, open new connection.
+                _connectionReuser.ReuseConnection();
+
+                await ResolveAsync<bool>(request);
+            }
+
+            if (dimensionsChanged)
+            {
+                // ForceCheck makes the dimension check run for the whole journal of the entry, not
+                // just the changed fields.
+                using var cmd = Db.SqlProc("FinDimChkFinJournalEntry", new
+                {
+                    UserId = UserSession.UserId,
+                    CompanyId = po.Current.CompanyId,
+                    JournalNumber = po.Current.JournalNumber,
+                    ForceCheck = true
+                });
+
+                await cmd.ExecuteNonQueryAsync();
+                // The notification carries the original id of the entry.
+                SendToChannel(new LedgerDimensionNotification(po.Original.Id, NotificationType.Patch));
+            }
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using ServiceStack;
+using WorkBook.RestEngine;
+using WorkBook.FinanceAdministration.Logic.Reports;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast;
+using WorkBook.Shared.Constants.Finance;
+using WorkBook.Shared.ServiceModel.Utilities;
+using WorkBook.Utility.Sql;
+using ServiceStack.OrmLite;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Prices;
+using WorkBook.Shared.ServiceModel.Utilities.Finance;
+using WorkBook.Utility;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Budget;
+using WorkBook.Shared.ServiceModel.DTO.Finance;
+using WorkBook.Shared.ServiceModel.Constants.FinanceAdministration;
+using WorkBook.Utility.Reporting.DynamicReport;
+using WorkBook.FinanceAdministration.Logic.GrossProfitForecast;
+using WorkBook.FinanceAdministration.DataAccess.GrossProfitForecast;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Settings.DataAccess.Classes.Production.Generated;
+using WorkBook.Settings.Logic.Shared;
+using WorkBook.Shared.ServiceModel.DTO.Job.Job;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.ServiceModel.Constants.Job;
+using WorkBook.Integration.Pagero.Logic;
+using WorkBook.Shared.Constants.People;
+using WorkBook.Settings.Logic.GlobalSettings;
+
+namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
+{
+    public partial class ProfitForecastService : WorkBookService
+    {
+        /// <summary>
+        /// Deletes forecast id and everything keyed to it; children go before parents, so no row is
+        /// left pointing at a removed parent.
+        /// </summary>
+        private async Task ProfitForecastDeleteLogic(int id)
+        {
+            // Reads the forecast with an update lock so the row is held while its dependents are
+            // removed; the result itself is not used.
+            var profitForecast = await this.Db.SelectAsync<ProfitForecast>(this.Db.WBFrom<ProfitForecast>(WBSqlServerTableHint.UpdateLock).Where(x => x.Id == id));
+            var profitForecastDataIds = await this.Db.ColumnDistinctAsync<int>(this.Db.From<ProfitForecastData>().Where(x => x.ProfitForecastId == id).Select(x => x.Id));
+
+            // Dimension, detail and responsible employee rows reference data rows by
+            // ProfitForecastDataId, so they must go before the data rows they point to.
+            await this.Db.WBDeleteByIdsAsync<ProfitForecastDataDimension>(x => x.ProfitForecastDataId, profitForecastDataIds);
+            await this.Db.WBDeleteByIdsAsync<ProfitForecastDataDetail>(x => x.ProfitForecastDataId, profitForecastDataIds);
+            await this.Db.WBDeleteByIdsAsync<ProfitForecastDataResponsibleEmployee>(x => x.ProfitForecastDataId, profitForecastDataIds);
+
+            await this.Db.WBDeleteByIdsAsync<ProfitForecastData>(profitForecastDataIds);
+            // Pipeline, price, intercompany, budget, finance account and responsible role rows are
+            // keyed directly on the forecast id and need no data-row lookup.
+            await this.Db.ParameterizeDeleteAsync(this.Db.From<ProfitForecastDataPipeline>().Where(x => x.ProfitForeCastId == id));
+            await this.Db.ParameterizeDeleteAsync(this.Db.From<ProfitForecastDataPrice>().Where(x => x.ProfitForecastId == id));
+            await this.Db.ParameterizeDeleteAsync(this.Db.From<ProfitForecastDataInterCompany>().Where(x => x.ProfitForecastId == id));
+            await this.Db.ParameterizeDeleteAsync(this.Db.From<ProfitForecastBudget>().Where(x => x.ProfitForecastId == id));
+            await this.Db.ParameterizeDeleteAsync(this.Db.From<ProfitForecastFinanceAccount>().Where(x => x.ProfitForecastId == id));
+            await this.Db.ParameterizeDeleteAsync(this.Db.From<ProfitForecastResponsibleRole>().Where(x => x.ProfitForecastId == id));
+
+            // The forecast row goes last, after every table that references it has been cleared.
+            await this.Db.DeleteByIdAsync<ProfitForecast>(id);
+
+            // A linked conversation is found by reference type 174 and the forecast id;
+            // ScalarAsync yields null when none exists.
+            var profitForecastConversationId = await this.Db.ScalarAsync<int?>(this.Db.From<Shared.ServiceModel.DTO.Conversation.ConversationDTO>()
+                    .Where(x => x.ReferenceType == 174 && x.ReferenceId == id)
+                    .Select(x => x.Id));
+
+            if (profitForecastConversationId.HasValue)
+            {
+                // The delete request is resolved in process, with ForceDelete set so the thread is
+                // removed together with the forecast.
+                await this.RunInProcessAsync(async () =>
+                {
+                    await this.ResolveAsync<bool>(new Shared.ServiceModel.Requests.Conversation.ConversationDeleteInternalRequest() { Id = profitForecastConversationId.Value, ForceDelete = true }, HttpMethods.Delete);
+                });
+            }
+        }
+    }
+}

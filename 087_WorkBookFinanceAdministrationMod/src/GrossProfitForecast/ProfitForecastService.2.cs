@@ -1,0 +1,390 @@
+using System.Data;
+using System.Diagnostics.CodeAnalysis;
+using ServiceStack;
+using WorkBook.RestEngine;
+using WorkBook.Shared.ConfigurationProvider;
+using WorkBook.Shared.ConfigurationProvider.Interface;
+using WorkBook.Shared.ConfigurationProvider.Preferences;
+using WorkBook.Shared.ConfigurationProvider.SystemSettings;
+using WorkBook.Utility.Abstractions;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.Constants.Job;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Integration.Skat.Logic;
+using WorkBook.Integration.Pagero.Logic.Interfaces;
+using WorkBook.Integration.Skat.Logic.Exceptions;
+using WorkBook.Integration.Skat.Logic.Models;
+using WorkBook.Integration.Skat.Logic.Models.CompanyTaxRegistration;
+using WorkBook.RestEngine.Extensions;
+using WorkBook.Shared.Constants.FinanceAdministration;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.Media.Extensions;
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DTO.Common;
+using WorkBook.Shared.ServiceModel.DTO.Company;
+using WorkBook.Shared.ServiceModel.DTO.Document;
+using WorkBook.Shared.ServiceModel.DTO.Event;
+using WorkBook.Shared.ServiceModel.DTO.Experience;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfit;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Integration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Order;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Setting;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Interaction;
+using WorkBook.Shared.ServiceModel.DTO.Pipeline;
+using WorkBook.Shared.ServiceModel.DTO.Report;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Interfaces;
+using WorkBook.Shared.ServiceModel.Requests.Calendar;
+using WorkBook.Shared.ServiceModel.Requests.Common;
+using WorkBook.Shared.ServiceModel.Requests.Company;
+using WorkBook.Shared.ServiceModel.Requests.Company.Database;
+using WorkBook.Shared.ServiceModel.Requests.Document;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Balance;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfit;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Invoice;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Item;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Order;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Provision;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Setting;
+using WorkBook.Shared.ServiceModel.Requests.Interactions;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Pipeline;
+using WorkBook.Shared.ServiceModel.Requests.Report;
+using WorkBook.Shared.ServiceModel.Requests.Resources;
+using WorkBook.Shared.ServiceModel.Responses;
+using WorkBook.Shared.ServiceModel.Responses.Calendar;
+using WorkBook.Shared.ServiceModel.Responses.Common;
+using WorkBook.Shared.ServiceModel.Responses.Company;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Balance;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Dimension;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfit;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Integration;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Invoice;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Order;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Setting;
+using WorkBook.Shared.ServiceModel.Responses.Interactions;
+using WorkBook.Shared.ServiceModel.Responses.Job;
+using WorkBook.Shared.ServiceModel.Responses.Pipeline;
+using WorkBook.Shared.ServiceModel.Responses.Resources;
+using WorkBook.Service.Abstractions.Job;
+using WorkBook.Shared.DataAccess.Extensions.DbConnection;
+using ServiceStack.OrmLite;
+using IAuditor = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfit.IAuditor;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.IntegrationServices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Payment;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Provision;
+using WorkBook.Shared.ServiceModel.DTO.Integration;
+using WorkBook.Shared.ServiceModel.DTO.Settings;
+using WorkBook.Integration.Skat.Logic.Models.VatDeclaration;
+using WorkBook.Service.Abstractions.Logging;
+using WorkBook.Shared.Constants.FileExtentions;
+using WorkBook.FinanceAdministration.DataAccess.Interfaces.Internal.Company;
+using WorkBook.FinanceAdministration.Logic.Command.Job.Interfaces;
+using WorkBook.Report.Logic.Command.Report.Interfaces;
+using WorkBook.Report.Logic.Command.Report.DataFetch.Interfaces;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Vat;
+using WorkBook.Service.Abstractions.Payroll;
+using WorkBook.Integration.Pagero.Logic.Models.DTO;
+using WorkBook.Integration.Pagero.Logic.Models.Requests.Invoice;
+using WorkBook.RestEngine.Shared;
+using WorkBook.Shared.Media.Exceptions;
+using WorkBook.Report.DataAccess.Logging.Interfaces;
+
+namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
+{
+    public partial class ProfitForecastService : WorkBookService
+    {
+        private List<(int referenceId, DateTime date, decimal? amount)> GetForecastPayments(
+            Dictionary<int, IGrouping<int, (int referenceId, DateTime date, decimal? amount)>>
+                pipelinePaymentScheduleData, int referenceId, DateTime forecastStartDate)
+        {
+            // A reference with no payment schedule yields an empty list rather than a lookup
+            // failure.
+            if (!pipelinePaymentScheduleData.ContainsKey(referenceId)) return new();
+
+            // Payments are compared by the first day of their month, so a payment dated mid-month
+            // still counts when forecastStartDate is the first of that same month.
+            return pipelinePaymentScheduleData[referenceId]
+                .Where(x => new DateTime(x.date.Year, x.date.Month, 1) >= forecastStartDate)
+                .ToList();
+        }
+
+        private List<ProfitForecastDataDetail> GetEvenDistributionWithoutBillingPlan(
+            ProfitForecastDataPipeline pipeline, DateTime startDate,
+            DateTime endDate)
+        {
+            List<ProfitForecastDataDetail> profitForecastDetails =
+                new();
+            // A zero MonthAllocation gives a zero monthly amount instead of a divide-by-zero. The
+            // loop then emits nothing because max is 0.
+            var monthlyAmount = pipeline.MonthAllocation != 0
+                    ? pipeline.Amount / pipeline.MonthAllocation
+                    : 0
+                ;
+            // The pipeline start is truncated to the first of its month so AddMonths(i) always
+            // yields month-start dates comparable with startDate and endDate.
+            var date = new DateTime(pipeline.StartDate.Year, pipeline.StartDate.Month, 1);
+            // At most 25 months are produced whatever MonthAllocation says, but monthlyAmount
+            // still divides by the full MonthAllocation. With Amount 3000 and MonthAllocation 30,
+            // each month gets 100 and only 25 months (2500) are emitted.
+            var max = Math.Min(25, pipeline.MonthAllocation);
+
+            // Months before startDate are skipped by starting the index at the month offset from
+            // the pipeline's start, never below zero. Example: pipeline starting in January,
+            // startDate in March, gives a difference of 2, so i starts at 2 (March).
+            for (int i = Math.Max(0, date.MonthDifference(startDate)); i < max; i++)
+            {
+                // Stops at the first month past endDate; later months would only be later still.
+                if (date.AddMonths(i) > endDate)
+                {
+                    break;
+                }
+
+                profitForecastDetails.Add(
+                    new ProfitForecastDataDetail() { MonthDate = date.AddMonths(i), Amount = monthlyAmount });
+            }
+
+            return profitForecastDetails;
+        }
+
+        private async Task UpdateForecastTitle(ProfitForecast forecast, string GenericTitle)
+        {
+            // The initials belong to the current session user, not to the forecast's creator.
+            var initials = (await ResolveAsync<WorkBook.Shared.ServiceModel.DTO.Resources.Resource>(
+                new WorkBook.Shared.ServiceModel.Requests.Resources.ResourceRequest() { Id = UserSession.UserId }, "GET")).Initials;
+            var createDate = forecast.CreateDate.ToShortDateString();
+
+            forecast.Title = $"{forecast.Id} - {GenericTitle} {forecast.Title} - {createDate}, @{initials.ToUpper()}";
+            Dictionary<string, string> patchRequest = new Dictionary<string, string>
+            {
+                { "Id", forecast.Id.ToString() },
+                { "Title", forecast.Title }
+            };
+            await Patch(new ProfitForecastPatchRequest()
+            {
+                Patch = patchRequest
+            });
+        }
+
+
+        public async Task<List<ProfitForecast>> Get(ProfitForecastsCompatibleRequest request)
+        {
+            checkUserAccountType(2);
+            var compatibleForecasts = new List<ProfitForecast>();
+
+            var idsToGet = new List<int>();
+            // Without a method or any companies there is nothing to match against, so an empty
+            // list is returned.
+            if (request.MethodId > 0 && request.Companies != null && request.Companies.Count > 0)
+            {
+                var forecastssWithCompanies = new Dictionary<int, List<int>>();
+
+                // Only forecasts with the same method and currency and a non-null Companies value
+                // are candidates. The company match is done in memory because Companies is parsed
+                // by GetCompanies.
+                forecastssWithCompanies = (await Db.SelectAsync<ProfitForecast>(x =>
+                    x.MethodId == request.MethodId && x.Companies != null && x.CurrencyId == request.CurrencyId))
+                    .ToDictionary(
+                        x => x.Id,
+                        x => GetCompanies(x.Companies)
+                    );
+
+                if (forecastssWithCompanies.Count > 0)
+                {
+                    foreach (var forecast in forecastssWithCompanies)
+                    {
+                        // Compatibility means the exact same company set: equal count plus every
+                        // stored company being in the request. This assumes neither list holds
+                        // duplicates; with duplicates a differing set could still pass the count
+                        // check.
+                        if (forecast.Value.Count == request.Companies.Count)
+                        {
+                            if (forecast.Value.All(request.Companies.Contains))
+                                idsToGet.Add(forecast.Key);
+                        }
+                    }
+
+                    // The second query is skipped when nothing matched, avoiding an IN clause with
+                    // an empty list.
+                    if (idsToGet.Count > 0)
+                    {
+                        compatibleForecasts = await Db.WBSelectAsync(
+                            Db.From<ProfitForecast>().WBIn(x => x.Id, idsToGet));
+                    }
+                }
+            }
+
+            return compatibleForecasts;
+        }
+
+        public async Task<bool> Post(ProfitForecastDataRecalculateRequest request)
+        {
+            checkUserAccountType(2);
+
+            // A zero or negative id is rejected before any database access.
+            if (request.Id <= 0)
+            {
+                throw new WorkBookServerException("Id is null");
+            }
+
+            if (await Db.ExistsAsync<ProfitForecastData>(x => x.Id == request.Id))
+            {
+                // The same expression is used both to find manually edited details and to limit
+                // the update, so only those detail rows are reset.
+                var detailExpression = OrmLiteReadExpressionsApi
+                    .From<ProfitForecastDataDetail>(Db)
+                    .Where(x => x.ProfitForecastDataId == request.Id && x.ManualEdited == true);
+
+                var res = (await Db.SelectAsync(detailExpression)).Select(x => x.Id);
+
+                // The detail update runs only when at least one detail was manually edited; the
+                // header flag below is reset regardless.
+                if (res is not null && res.Count() > 0)
+                {
+                    await Db.ParameterizeUpdateAsync(
+                        new
+                        {
+                            ManualEdited = false,
+                        },
+                        detailExpression
+                    );
+                }
+
+                // The header flag is spelled ManuelEdited on ProfitForecastData, unlike
+                // ManualEdited on the detail rows.
+                await Db.UpdateOnlyAsync<ProfitForecastData>(
+                    () => new ProfitForecastData()
+                    {
+                        ManuelEdited = false,
+                    },
+                    where: x => x.Id == request.Id
+                );
+            }
+            else
+            {
+                throw MessageException(MessageEnum.CouldNotFindProfitForecastDataItem);
+            }
+
+            // Listeners are notified only after the flags are reset, so they read the reset state.
+            await UpdateProfitForecastData(request.Id);
+
+            return true;
+        }
+
+        private async Task UpdateProfitForecastData(int profitForecastDataId)
+        {
+            var profitData = await Db.SingleByIdAsync<ProfitForecastData>(profitForecastDataId);
+            if (profitData is null)
+            {
+                throw MessageException(MessageEnum.CouldNotFindProfitForecastDataItem);
+            }
+
+            var resourceId = 0;
+            var resourceAssociation =
+                OrmLiteReadExpressionsApi.From<Resource>(Db);
+            // ReferenceTypeId 1 resolves the resource through the job's customer project, and 2
+            // through the pipeline. Any other value adds no join or filter, so the scalar takes
+            // the first resource row.
+            if (profitData.ReferenceTypeId == 1)
+            {
+                resourceAssociation.Join<Resource, WorkBook.Shared.ServiceModel.DTO.Job.CustomerProject>((res, project) =>
+                    res.Id == project.ResourceId);
+                resourceAssociation.Join<WorkBook.Shared.ServiceModel.DTO.Job.CustomerProject, WorkBook.Shared.ServiceModel.DTO.Job.Job>(
+                    (project, job) => project.Id == job.ProjectId);
+                resourceAssociation.Where<WorkBook.Shared.ServiceModel.DTO.Job.Job>(x => x.JobID == profitData.JobId);
+            }
+            else if (profitData.ReferenceTypeId == 2)
+            {
+                resourceAssociation.Join<Pipeline>((r, p) => r.Id == p.ResourceId);
+                resourceAssociation.Where<Pipeline>(x => x.Id == profitData.ReferenceId);
+            }
+
+            resourceAssociation.Select(x => x.Id);
+            // ScalarAsync returns only the first Id; a missing match gives 0.
+            resourceId = await Db.ScalarAsync<int>(resourceAssociation);
+
+            // The message carries the forecast id rather than the data id, so listeners refresh at
+            // forecast level.
+            SendToChannel("ProfitForecastUpdated",
+                new { ForecastId = profitData.ProfitForecastId, profitData.ReferenceTypeId, resourceId, action = "Update" });
+        }
+
+
+        public async Task<bool> Post(ProfitForecastInterCompanyRecalculateRequest request)
+        {
+            checkUserAccountType(2);
+
+            var profitForecast = await Db.SingleByIdAsync<ProfitForecast>(request.Id);
+            if (profitForecast is null)
+            {
+                throw MessageException(MessageEnum.CouldNotUpdateProfitForecast);
+            }
+
+            // Finance access is checked for every company of the forecast before any jobs are
+            // recalculated.
+            await CheckAccessToFinance(GetCompanies(profitForecast.Companies), true);
+
+            // Dirty jobs are forced through an update first so the intercompany recalculation
+            // reads current job figures.
+            await ForceUpdateDirtyJobs();
+
+            await profitForecastInterCompanyUpdateInternal(profitForecast);
+
+            return true;
+        }
+
+
+        private async Task ForceUpdateDirtyJobs()
+        {
+            await RunInProcessAsync(async () => { await ResolveAsync<bool>(new UpdateDirtyJobs() { Force = true }, "POST"); });
+        }
+
+
+        public async Task<List<ProfitForecastDataPrice>> Get(ProfitForecastDataPricesRequest request)
+        {
+            var profitForecast = await Db.SingleByIdAsync<ProfitForecast>(request.ProfitForecastId);
+            if (profitForecast is null)
+            {
+                throw MessageException(MessageEnum.CouldNotUpdateProfitForecast);
+            }
+
+            var data = await Db.SelectAsync<ProfitForecastDataPrice>(x =>
+                x.ProfitForecastId == request.ProfitForecastId && x.JobId == request.JobId);
+
+            // With no prices there is nothing to protect, so the empty list returns before the
+            // finance access check.
+            if (data.Any() == false)
+            {
+                return data;
+            }
+
+            var profitForecastDataIdsExpression =
+                OrmLiteReadExpressionsApi.From<ProfitForecastData>(Db).Where(x =>
+                    x.ProfitForecastId == request.ProfitForecastId && x.ReferenceTypeId == 1 &&
+                    x.ReferenceId == request.JobId)
+                    .Select(x => x.Id);
+
+            var profitForecastDataIds = await Db.ColumnDistinctAsync<int>(profitForecastDataIdsExpression);
+
+            // Access is checked against the forecast data rows of type 1 (jobs) for this job.
+            // Prices are returned only if this check does not throw.
+            await checkForecastFinanceAccessAsync(profitForecast, profitForecastDataIds, false);
+
+            return data;
+        }
+
+
+        [RequiredRole("2")]
+        public async Task<ProfitForecastDataDetail> Patch(ProfitForecastDataDetailPatchInternalRequest request)
+        {
+            return await profitForecastDataDetailPatchInternalAsync(request);
+        }
+    }
+}

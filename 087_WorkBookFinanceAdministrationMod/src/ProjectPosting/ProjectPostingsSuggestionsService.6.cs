@@ -1,0 +1,98 @@
+using System.Data;
+using ServiceStack;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ProjectPosting;
+using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ProjectPosting;
+using ServiceStack.OrmLite;
+
+namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting;
+
+public partial class ProjectPostingsSuggestionsService : WorkBookService
+{
+    public async Task<List<ProjectPostingsSuggestionsVisualization>> Get(ProjectPostingsSuggestionsVisualizationRequest request)
+    {
+        // Every handler checks finance access for the requested company before any query runs, so
+        // no data is read for a company the user cannot access.
+        await CheckAccessToFinance(request.CompanyId, true);
+
+        using IDbCommand spCommand = Db.SqlProc("FinProjectPostingSuggestion", new
+        {
+            UserId = UserSession.UserId,
+            request.CompanyId,
+            EndDate = request.EndDate,
+            ShowValue = request.ShowValue ?? null
+        });
+
+        return await spCommand.ConvertToListAsync<ProjectPostingsSuggestionsVisualization>();
+    }
+
+    public async Task<List<VouchersAllVisualization>> Get(ProjectPostingsSuggestionVouchersVisualizationRequest request)
+    {
+        await CheckAccessToFinance(request.CompanyId, true);
+
+        SqlExpression<VouchersAllVisualization> q = Db.From<VouchersAllVisualization>()
+            .Where(x =>
+                x.PostDate <= request.EndDate
+                && x.FileNumber == request.FileNumber
+                && x.CompanyId == request.CompanyId)
+            .OrderBy(x => x.Id);
+
+        List<VouchersAllVisualization>  results = await Db.SelectAsync(q);
+
+        await stripJobAndCustomerNames(results);
+
+        return results;
+    }
+
+    public async Task<List<MaterialEditDateVisualization>> Get(MaterialsEditDateVisualizationRequest request)
+    {
+        await CheckAccessToFinance(request.CompanyId, true);
+
+        SqlExpression<MaterialExpenseDTO> q = Db.From<MaterialExpenseDTO>()
+        .Join<WorkBook.Shared.ServiceModel.DTO.Job.Job>((me, j) => me.JobId == j.Id)
+        .Where<WorkBook.Shared.ServiceModel.DTO.Job.Job, MaterialExpenseDTO>((y, x) => x.PostDate <= request.Date && x.JournalNumber == request.JournalNumber && y.CompanyId == request.CompanyId);
+
+        List<MaterialEditDateVisualization> materialEditDateVisualizations = await Db.SelectAsync<MaterialEditDateVisualization>(q);
+
+        await stripJobAndCustomerNames(materialEditDateVisualizations);
+
+        return materialEditDateVisualizations;
+    }
+
+    public async Task<List<SalesInvoicesEditDateVisualization>> Get(SalesEditDateVisualizationRequest request)
+    {
+        await CheckAccessToFinance(request.CompanyId, true);
+
+        // Unnumbered invoices are excluded, so only invoices that already carry a number can
+        // conflict with the journal's posting date.
+        SqlExpression<Invoice> q = Db.From<Invoice>()
+            .Join<WorkBook.Shared.ServiceModel.DTO.Job.Job>((i, j) => i.JobId == j.Id)
+            .Where(x=>x.Number != null)
+            .Where(x => x.JournalNumber == request.JournalNumber)
+            .Where(x => x.PostDate <= request.Date)
+            .Where<WorkBook.Shared.ServiceModel.DTO.Job.Job>(x => x.CompanyId == request.CompanyId);
+
+        List<SalesInvoicesEditDateVisualization> results = await Db.SelectAsync<SalesInvoicesEditDateVisualization>(q);
+
+        // The message is looked up once and shared by every matching row instead of once per row.
+        string message = GetMessage(MessageEnum.SalesInvoicesEditDate);
+        foreach (SalesInvoicesEditDateVisualization item in results)
+        {
+            // Only type 2 invoices flagged to eliminate part invoices get the message; all other
+            // rows keep whatever Message the query mapped.
+            if (item.InvoiceTypeId == 2 && item.EliminatePartInvoice)
+            {
+                item.Message = message;
+            }
+        }
+
+        // Names are stripped after the message loop and just before returning, so every row that
+        // leaves this method has them hidden.
+        await stripJobAndCustomerNames(results);
+
+        return results;
+    }
+}

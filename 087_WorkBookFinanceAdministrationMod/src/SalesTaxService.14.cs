@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalesTax;
+using ExpenseEntry = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntry;
+
+namespace WorkBook.FinanceAdministration.Module.Services;
+
+[Authenticate]
+public partial class SalesTaxService : WorkBookService
+{
+          /// <summary>
+          /// Clears the manual-edit flag on an expense entry, reruns tax calculation and returns
+          /// the entry's tax lines as stored afterwards.
+          /// </summary>
+          public async Task<IEnumerable<ExpenseEntrySalesTax>> Post(SalesTaxExpenseEntryResetRequest request)
+          {
+              // Refuses the whole reset when standard tax is switched off, before anything is
+              // written.
+              if (GetSystemVariable<bool>(SystemVariableEnum.StandardTaxAllowed) == false)
+                  throw new WorkBookMessageException("Tax is not allowed on Expense entries (System variable 823)");
+
+              var expenseEntry = await Db.SingleByIdAsync<ExpenseEntry>(request.Id);
+              expenseEntry.TaxManualEdited = 0;
+              await Db.UpdateAsync(expenseEntry);
+
+              // Runs after the flag is saved so the procedure sees the entry as no longer manually
+              // edited; it is also told to reset manual tax.
+              using var cmd = Db.SqlProc("ExpenseEntrySetTax", new
+                  {
+                      UserId = UserSession.UserId,
+                      Id = request.Id,
+                      IncludeTaxSimulationResult = true,
+                      ResetManualTax = 1
+                  }
+              );
+              await cmd.ExecuteNonQueryAsync();
+
+              // Read back only after the procedure has finished, so the result reflects the
+              // recalculated lines.
+              return await Db.SelectAsync(Db.From<ExpenseEntrySalesTax>().Where(x => x.ExpenseEntryId == request.Id));
+          }
+
+
+    public async Task<SalesTaxCodeJurisdiction> Post(SalesTaxCodeJurisdiction request)
+    {
+        if (request == null) throw new ArgumentNullException(nameof(request));
+
+        if (!EnumValueCheck(WBEnumsEnum.SalesTaxMethodSmartEmptyDefault, request.SalesTaxMethodId))
+            throw new WorkBookServerException("See enum 664 for valid salestaxmethodid.");
+
+        // Only the tax method is taken from the request; code and name always start as "New" and
+        // the identity comes from the insert.
+        var jurisdiction = new SalesTaxCodeJurisdiction
+        {
+            SalesTaxMethodId = request.SalesTaxMethodId,
+            Code = "New",
+            Name = "New"
+        };
+
+        jurisdiction.Id = (int)await Db.InsertAsync(jurisdiction, selectIdentity: true);
+        return jurisdiction;
+    }
+}

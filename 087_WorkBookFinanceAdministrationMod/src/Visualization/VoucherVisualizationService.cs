@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using System.Linq;
+using System.Threading.Tasks;
+
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Visualization;
+
+namespace WorkBook.FinanceAdministration.Module.Services.Visualization
+{
+    /// <summary>
+    /// Shows who must approve a supplier invoice and who already has. Callers must be authenticated
+    /// and hold the Employee role.
+    /// </summary>
+    [Authenticate]
+    [RequiredRole("Employee")]
+    [SuppressMessage("Security", "CA5360:Do Not Call Dangerous Methods In Deserialization", Justification = "<Pending>")]
+    [SuppressMessage("Design", "CA1031:Do not catch general exception types", Justification = "<Pending>")]
+    internal class VoucherVisualizationService : WorkBookService
+    {
+        public async Task<List<CreditorInvoiceApproversDetailVisualization>> Get(VoucherApproversDetailVisualizationRequest request)
+        {
+            // The approver views are keyed by company and voucher number rather than invoice id,
+            // so the invoice is loaded first to get both values. An unknown id throws instead of
+            // returning an empty list.
+            var invoice = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice>(request.Id);
+            if (invoice == null)
+            {
+                throw new WorkBookMessageException(this.GetMessage(MessageEnum.TheVendorInvoiceCouldNotBeCancelled), MessageEnum.TheVendorInvoiceCouldNotBeCancelled);
+            }
+
+            var result = Db.From<CreditorInvoiceApproversDetailVisualization>();
+            result.Where(x => x.CompanyId == invoice.CompanyId && x.VoucherNumber == invoice.VoucherNumber);
+
+            // A missing ShowDeleted counts as false, so deleted approver rows are returned only
+            // when the caller explicitly sends true.
+            if(!request.ShowDeleted.HasValue || (request.ShowDeleted.HasValue && !request.ShowDeleted.Value))
+            {
+                result.Where(x => x.Deleted == false);
+            }
+
+            return await Db.SelectAsync(result);
+        }
+        public async Task<List<CreditorInvoiceApproversSimpleVisualization>> Get(VoucherApproversSimpleVisualizationRequest request)
+        {
+            var invoice = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice>(request.Id);
+            if (invoice == null)
+            {
+                throw new WorkBookMessageException(this.GetMessage(MessageEnum.TheVendorInvoiceCouldNotBeCancelled), MessageEnum.TheVendorInvoiceCouldNotBeCancelled);
+            }
+
+            var result = Db.From<CreditorInvoiceApproversSimpleVisualization>();
+
+            // Column names are qualified with the table name so they cannot be ambiguous in the
+            // generated SQL.
+            result.PrefixFieldWithTableName = true;
+            result.Where<CreditorInvoiceApproversSimpleVisualization>(x => x.CompanyId == invoice.CompanyId && x.VoucherNumber == invoice.VoucherNumber);
+
+            // SelectDistinct collapses identical rows, so each approver appears once in the simple
+            // view.
+            return await Db.SelectAsync(result.SelectDistinct());
+        }
+
+        public async Task<CreditorInvoiceApproversSimpleVisualization> Get(VoucherApproverSimpleVisualizationRequest request)
+        {
+            var invoice = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice>(request.Id);
+            if (invoice == null)
+            {
+                throw new WorkBookMessageException(this.GetMessage(MessageEnum.TheVendorInvoiceCouldNotBeCancelled), MessageEnum.TheVendorInvoiceCouldNotBeCancelled);
+            }
+
+            var result = Db.From<CreditorInvoiceApproversSimpleVisualization>();
+
+            result.PrefixFieldWithTableName = true;
+            result.Where<CreditorInvoiceApproversSimpleVisualization>(x => x.CompanyId == invoice.CompanyId && x.VoucherNumber == invoice.VoucherNumber && x.ResourceId == request.ResourceId);
+
+            // Returns null when the resource is not an approver on this voucher.
+            return await Db.SingleAsync(result.SelectDistinct());
+        }
+
+        public async Task<CreditorInvoiceApproversDetailVisualization> Get(VoucherApproverDetailVisualizationRequest request)
+        {
+            var invoice = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice>(request.Id);
+            if (invoice == null)
+            {
+                throw new WorkBookMessageException(this.GetMessage(MessageEnum.TheVendorInvoiceCouldNotBeCancelled), MessageEnum.TheVendorInvoiceCouldNotBeCancelled);
+            }
+
+            var result = Db.From<CreditorInvoiceApproversDetailVisualization>();
+            result.Where(x => x.CompanyId == invoice.CompanyId && x.VoucherNumber == invoice.VoucherNumber && x.ResourceId == request.ResourceId);
+
+            return await Db.SingleAsync(result);
+        }
+
+        public async Task<List<CreditorInvoiceAccruedVouchersVisualization>> Get(AccruedVouchersVisualizationRequest request)
+        {
+            var result = await Db.ReadQueryV2<CreditorInvoiceAccruedVouchersVisualization, CreditorInvoiceAccruedVouchersVisualizationGridFilter>(request);
+            return result;
+        }
+
+        /// <summary>
+        /// Gets the virtual approver for a vendor invoice based
+        /// purely on the "monetary rules"
+        /// </summary>
+        /// <param name="request">Request</param>
+        public async Task<CreditorInvoiceApproverVisualization> Get(VendorInvoiceApproverVisualizationRequest request)
+        {
+            // Parameters are bound by name from the request's properties. A resource qualifies
+            // when one of its live role memberships has a rule at this approval level and company
+            // whose threshold the amount reaches. The threshold can be met in the rule's amount
+            // currency or in its base currency. For example, a rule of 1000 in the invoice
+            // currency matches amounts of 1000 and above. DISTINCT keeps a person listed once even
+            // when several roles match.
+            var approvers = Db.Select<CreditorInvoiceApproverVisualization.CreditorInvoiceApproverVisualizationItem>(
+                @"SELECT DISTINCT
+	                r.Id, r.Name, r.FullName, r.Email
+                FROM
+	                Resource r 
+	                INNER JOIN ResourceRoleMembership rrm ON r.Id = rrm.ResourceId
+	                INNER JOIN VendorInvoiceApprovalByRoleMembership cid ON rrm.ResourceRoleId = cid.ResourceRoleId
+                WHERE 
+	                cid.ApprovalLevel = @approvalLevel
+	                AND cid.CompanyId = @companyId
+	                AND rrm.IsDeleted = 0
+                        AND ((cid.AmountCurrencyId = @currencyId AND @amount >= cid.Amount)
+                             OR
+                             (cid.BaseCurrencyId = @currencyId) AND @amount >= cid.BaseCurrencyAmount)", 
+                request);
+
+
+            // This query collects the resources that already have an approval detail recorded
+            // against this vendor invoice.
+            var detail = Db.From<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoiceApproverDetail>();
+            detail.Join<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoiceApproval>((d, a) => d.VendorInvoiceApprovalId == a.Id);
+            detail.Where<Shared.ServiceModel.DTO.FinanceAdministration.VendorInvoices.VendorInvoiceApproval>(x => x.VendorInvoiceId == request.VendorInvoiceId);
+
+            var coInvoiceApproverId = await Db.ColumnAsync<int>(detail.Select(x => x.ResourceId));
+            // The approvers found from the role rules and the users who have already approved are
+            // returned as separate lists and are not merged or cross-checked.
+            var approvedUsers = await Db.SelectAsync<CreditorInvoiceApproverVisualization.CreditorInvoiceApproverVisualizationItem>(
+                Db.From<Shared.ServiceModel.DTO.Resources.Resource>()
+                    .Select(x => new
+                    {
+                        x.Id, x.Name, x.FullName, x.Email, x.SupervisorId
+                    })
+                    .Where(x =>Sql.In(x.Id, coInvoiceApproverId)));
+
+            var rule = new CreditorInvoiceApproverVisualization
+            {
+                Approvers = approvers,
+                ApprovedUsers = approvedUsers,
+            };
+
+            return rule;
+        }
+    }
+}

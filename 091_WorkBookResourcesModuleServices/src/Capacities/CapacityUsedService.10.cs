@@ -1,0 +1,579 @@
+namespace WorkBook.Resources.Module.Services.Capacities
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Net;
+    using System.Threading.Tasks;
+    using ServiceStack;
+    using ServiceStack.OrmLite;
+    using WorkBook.RestEngine;
+    using WorkBook.RestEngine.Shared;
+    using WorkBook.Shared.DataAccess;
+    using WorkBook.Shared.DataAccess.DatabaseGenerator;
+    using WorkBook.Shared.DataAccess.Extensions;
+    using WorkBook.Shared.DataAccess.Validation;
+    using WorkBook.Shared.ServiceModel.DTO.Job;
+    using WorkBook.Shared.ServiceModel.DTO.Organization;
+    using WorkBook.Shared.ServiceModel.DTO.Personnel;
+    using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
+    using WorkBook.Shared.ServiceModel.DTO.Task;
+    using WorkBook.Shared.ServiceModel.DTO.User;
+    using WorkBook.Shared.ServiceModel.Exceptions;
+    using WorkBook.Shared.ServiceModel.Requests.Administration;
+    using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
+    using WorkBook.Shared.ServiceModel.Requests.Shared;
+    using WorkBook.Shared.ServiceModel.Response.Resources.Capacities;
+
+    [Authenticate]
+    public class CapacityUsedService : WorkBookService
+    {
+        /// <summary>
+        /// With no profile, the whole day from 00:00 to 23:59 counts as working time. Otherwise the
+        /// profile must have both the start and the end set for that weekday, or reading Value
+        /// throws.
+        /// </summary>
+        private void GetWeekStart(DateTime dateStart, CapacityProfile profile, out TimeSpan workStart, out TimeSpan workEnd)
+        {
+            if (profile == null)
+            {
+                workStart = new TimeSpan(0, 0, 0);
+                workEnd = new TimeSpan(23, 59, 0);
+                return;
+            }
+
+            switch (dateStart.DayOfWeek)
+            {
+                case DayOfWeek.Monday:
+                    workStart = profile.OfficeHoursMondayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursMondayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Tuesday:
+                    workStart = profile.OfficeHoursTuesdayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursTuesdayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Wednesday:
+                    workStart = profile.OfficeHoursWednesdayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursWednesdayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Thursday:
+                    workStart = profile.OfficeHoursThursdayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursThursdayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Friday:
+                    workStart = profile.OfficeHoursFridayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursFridayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Saturday:
+                    workStart = profile.OfficeHoursSaturdayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursSaturdayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Sunday:
+                    workStart = profile.OfficeHoursSundayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursSundayEnd.Value.TimeOfDay;
+                    return;
+
+                default:
+                    throw new ArgumentException("Type of day");
+            }
+        }
+
+        private bool AllowReorder(DateTime dayDate, decimal hoursUsed, DateTime startDate, DateTime? startTime, DateTime endDate, DateTime? endTime)
+        {
+            var allowReorder = true;
+
+            // A booking on the task's start day cannot be moved if it begins before the task's
+            // start time.
+            if (startTime.HasValue && dayDate.Date == startDate.Date && dayDate < startTime.Value)
+            {
+                allowReorder = false;
+            }
+
+            // On the task's end day, the booking's start plus its used hours must not pass the end
+            // time.
+            if (endTime.HasValue && dayDate.Date == endDate.Date)
+            {
+                // The fraction of an hour becomes minutes, and both parts are truncated to whole
+                // units. For 2.75 hours this gives 2 hours and 45 minutes after dayDate.
+                var minutesUsed = hoursUsed % 1 * 60;
+                var dayDateAdded = dayDate.AddHours((int)Math.Floor(hoursUsed));
+                var dayDateAddedweighted = dayDateAdded.AddMinutes((int)Math.Floor(minutesUsed));
+                if (dayDateAddedweighted > endTime.Value)
+                {
+                    allowReorder = false;
+                }
+            }
+
+            return allowReorder;
+        }
+
+        /// <summary>
+        /// Orders bookings by hours used from largest to smallest, and breaks ties by ascending Id
+        /// so the order is deterministic. Zero is never returned.
+        /// </summary>
+        private int BookingSorter(CapacityUsed x, CapacityUsed y)
+        {
+            if (x.HoursUsed < y.HoursUsed)
+            {
+                return 1;
+            }
+
+            if (x.HoursUsed > y.HoursUsed)
+            {
+                return -1;
+            }
+
+            if (x.Id < y.Id)
+            {
+                return -1;
+            }
+
+            return 1;
+        }
+
+        /// <summary>
+        /// startTime is read as hours from midnight of the booking's day. A value of 8.5 gives
+        /// 08:30 on that day.
+        /// </summary>
+        private DateTime ChangeCapacityUsed(CapacityUsed booking, decimal startTime)
+        {
+            var dateStart = booking.DayDate.Date;
+            return dateStart.AddHours((double)startTime);
+        }
+
+        /// <summary>
+        /// This request verifies the occupation of one or more resources, for one or more references (resources or tasks with the active type).
+        /// The date should not be send, if nothing is sent, it will bring all the use since 1 month ago. If just one date data is sent, will bring all the use since this date until 1 month fowards.
+        /// Even If a list of references is sent, only one visualization is returned (not one for each reference).
+        /// If a list of references is sent you must inform that some ideia that it will be a summarized visualization.
+        /// Always only the working hours of one repository are shown.
+        /// This visualization does nota take into account the availability of one resource, instead, it only considers the capacity use of that resource.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        public async Task<List<CapacityVisualization>> Get(CapacityVisualizationRequest request)
+        {
+            return await this.InternalVisualizationHandler(
+                new List<TaskAndResource>
+                {
+                    new TaskAndResource { ResourceId = request.ResourceId, TaskId = request.TaskId, StartDate = request.StartDate, EndDate = request.EndDate }
+                },
+                request.SummarizeVisualization,
+                request.IgnorePast,
+                request.IncludeTotalApproval,
+                request.IncludeIdealAndFlex,
+                false,
+                request.IncludeAvailableCapacity,
+                request.IncludeAbsence,
+                request.PeriodType,
+                request.IncludeCurrentHours,
+                request.CapacityUseFlexWhenUnlimited);
+        }
+
+        /// <summary>
+        /// This request verifies the occupation of one or more resources, for up to one task.
+        /// Allways a general visualization (all the pair of resource/task sent) is returned. In this request is only possible to verify a list of tasks/resources.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns>A list of capacity visualization</returns>
+        public async Task<List<CapacityVisualization>> Post(CapacityVisualizationMultiRequest request)
+        {
+            return await this.InternalVisualizationHandler(
+                request.References,
+                request.SummarizeVisualization,
+                request.IgnorePast,
+                request.IncludeTotalApproval,
+                request.IncludeIdealAndFlex,
+                false,
+                request.IncludeAvailableCapacity,
+                request.IncludeAbsence,
+                request.PeriodType,
+                request.IncludeCurrentHours,
+                request.CapacityUseFlexWhenUnlimited,
+                request.IncludeEmptyCapacity);
+        }
+
+        /// <summary>
+        /// This request verifies the occupation of one or more resources, for up to one task/operation.
+        /// Allways a general visualization (all the pair of resource/task/operation sent) is returned. In this request is only possible to verify a list of tasks-operation/resources.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns>A list of capacity visualization</returns>
+        public async Task<List<CapacityVisualization>> Post(CapacityVisualizationTaskMultiRequest request)
+        {
+            var sqlCapacity = Db.From<CapacityUsed>();
+            sqlCapacity
+                .Where()
+                .WBIn(x => x.ReferenceId, request.TaskResId);
+
+            if (request.ResId != null)
+            {
+                sqlCapacity.And(x => x.ResourceId == request.ResId);
+            }
+
+            sqlCapacity
+                .WBBetween(x => x.DayDate, request.StartDate, request.EndDate);
+
+            var capacityUseds = await this.Db.SelectAsync(sqlCapacity);
+
+            // Builds one reference per resource and task pair, covering the range from its
+            // earliest to its latest booked day within the requested dates.
+            var taskResources = capacityUseds
+                                    .GroupBy(x => new { x.ResourceId, x.ReferenceId })
+                                    .Select(x =>
+                                    {
+                                        var first = x.First();
+                                        return new TaskAndResource
+                                        {
+                                            TaskId = first.ReferenceId,
+                                            ResourceId = first.ResourceId,
+                                            StartDate = x.Min(y => y.DayDate),
+                                            EndDate = x.Max(y => y.DayDate),
+                                        };
+                                    })
+                                    .ToList();
+
+            // Current hours are left out when only one pair was found.
+            var includeCurrentHours = true;
+            if (taskResources.Count == 1)
+            {
+                includeCurrentHours = false;
+            }
+
+            // The flags and period type 2 are fixed here, and only IncludeEmptyCapacity comes from
+            // the request.
+            return await this.InternalVisualizationHandler(taskResources, false, false, false, true, true, false, false, 2, includeCurrentHours, true, request.IncludeEmptyCapacity).ConfigureAwait(false);
+        }
+
+        private async Task<List<CapacityVisualization>> InternalVisualizationHandler(List<TaskAndResource> references, bool? summarizeVisualization, bool? ignorePast, bool? includeTotalApproval, bool? includeIdealAndFlex, bool ignoreApproval, bool? includeAvailableCapacity, bool? includeAbsence, int? periodType, bool? includeCurrentHours, bool? capacityUseFlexIfUnlimited, bool? includeEmptyCapacity = default)
+        {
+            // Zero ids are rejected before any access check or database query runs.
+            if (references.Exists(x => x.TaskId == 0 || x.ResourceId == 0))
+            {
+                throw new Exception("Task and resource cannot be 0");
+            }
+
+            // Manage periodType
+            var period = WorkBook.Shared.DataAccess.Enumerators.PeriodTypeEnum.General;
+            if (periodType != null)
+            {
+                // The integer is cast to the enum without checking it against the defined values.
+                period = (WorkBook.Shared.DataAccess.Enumerators.PeriodTypeEnum)periodType.Value;
+            }
+
+            // Check user access for resources
+            var resourceIds = references.Select(x => x.ResourceId).Distinct().ToList();
+            var usersCanManageResource = await this.CheckResourcesUserCanManage(resourceIds);
+            // Every resource must be manageable by the signed user, and a single failing resource
+            // rejects the whole request.
+            if (usersCanManageResource.Exists(x => x.Value == false))
+            {
+                throw new WorkBookException("This user does not have manage access to one of the resources.")
+                {
+                    ErrorCode = "LOGIC_ERROR_USER_NOT_MANAGE_ACCESS_RESOURCE",
+                    StatusCode = HttpStatusCode.PreconditionFailed,
+                    WillLog = false
+                };
+            }
+
+            // Check if there is at least one week for each resource sent
+            var referencecesWithoutWeek = references
+                                         .Where(x =>
+                                             !(x.StartDatePeriod?.DayOfWeek == DayOfWeek.Monday &&
+                                               x.EndDatePeriod?.DayOfWeek == DayOfWeek.Sunday)).ToList();
+
+            // If any reference has a period that does not run Monday to Sunday, including a null
+            // period, the whole request returns an empty list rather than skipping only that
+            // reference.
+            if (referencecesWithoutWeek.Count > 0)
+            {
+                return new List<CapacityVisualization>();
+            }
+
+            // Check if all task has activity type
+            var taskIds = references.Where(x => x.TaskId != 0).Select(x => x.TaskId).Distinct().ToList();
+            if (taskIds.Count > 0)
+            {
+                SqlExpression<WorkBook.Shared.ServiceModel.DTO.Task.Task> sql = this.Db.From<WorkBook.Shared.ServiceModel.DTO.Task.Task>();
+                sql.WBIn(x => x.Id, taskIds);
+                sql.Where(x => x.DeliveryMainDate != null && x.DeliveryMainDate != null);
+
+                var tasks = await this.Db.SelectAsync(sql);
+
+                // The comparison relies on taskIds being distinct, so each id has to match exactly
+                // one task row.
+                if (tasks.Count != taskIds.Count)
+                {
+                    throw new WorkBookException("One of the tasks sent does not have a main date set")
+                    {
+                        ErrorCode = "LOGIC_ERROR_TASK_WITHOUT_DATE",
+                        StatusCode = HttpStatusCode.PreconditionFailed,
+                        WillLog = false
+                    };
+                }
+            }
+
+            // Check all resources are active
+            var sqlResources = Db.From<Resource>();
+            sqlResources.WBIn(x => x.Id, resourceIds);
+            sqlResources.Where(x => x.Active == false);
+            var resources = await Db.SelectAsync(sqlResources);
+
+            if (resources.Exists(x => x.Active == false))
+            {
+                throw new WorkBookException("One of the resource sent is inactive")
+                {
+                    ErrorCode = "LOGIC_ERROR_RESOURCE_INACTIVE",
+                    StatusCode = HttpStatusCode.PreconditionFailed,
+                    WillLog = false
+                };
+            }
+
+            // Check if all resources have user
+            var anyResourceWithoutUser = resources.Exists(x => x.IntegratedUserId == null);
+            if (anyResourceWithoutUser)
+            {
+                throw new WorkBookException("This resource have no integrated user")
+                {
+                    ErrorCode = "LOGIC_ERROR_RESOURCE_WITHOUT_INTEGRATED_USER",
+                    StatusCode = HttpStatusCode.PreconditionFailed,
+                    WillLog = false
+                };
+            }
+
+            // Get references far use
+            return await this.CreateTransactionAsync(async () =>
+            {
+                // Any period other than General turns on the per-period flag passed to the
+                // visualization service.
+                var capacityVisualization = await this.CapacityVisualizationService.GetCapacityVisualization(references, ignorePast, includeTotalApproval, includeIdealAndFlex, includeAvailableCapacity, includeAbsence, includeCurrentHours, capacityUseFlexIfUnlimited, ignoreApproval, period != WorkBook.Shared.DataAccess.Enumerators.PeriodTypeEnum.General, false, period, includeEmptyCapacity);
+                if (summarizeVisualization == null || summarizeVisualization == false)
+                {
+                    return capacityVisualization;
+                }
+
+                // A summary is always returned as a single-element list. The last argument tells
+                // the service whether more than one reference was combined.
+                return new List<CapacityVisualization> { await this.CapacityVisualizationService.GetSummarizedCapacityVisualization(capacityVisualization, summarizeVisualization == true, references.Count > 1) };
+            }, asTransaction: false);
+        }
+
+        /// <summary>
+        /// Adds the specified request.
+        /// </summary>
+        /// <param name="request">A single request.</param>
+        /// <returns>Booked hours.</returns>
+        /// <exception cref="Exception">
+        /// This exception is thrown when there is no resource, person or the signed user can't select this person.
+        /// </exception>
+        /// <exception cref="System.Exception">Number of hours in a day exceded.</exception>
+        public async Task<List<CapacityUsed>> Post(CapacityUsedMultiDayRequest request)
+        {
+            // Runs the array overload with one element and returns that element's bookings.
+            return (await this.Post(new[] { request }))[0];
+        }
+
+        /// <summary>
+        /// Post CapacityUsed request that allow multiple sort ids.
+        /// </summary>
+        /// <param name="requests">Request.</param>
+        /// <returns>List of the CapacityUsed.</returns>
+        public async Task<List<List<CapacityUsed>>> Post(CapacityUsedMultiDayRequest[] requests)
+        {
+            var resultCapacity = await this.CapacityUsedBookMultiple(requests, false, true, false, false, false, false, false, false);
+
+            return resultCapacity;
+        }
+
+        /// <summary>
+        /// Schedules the capacity. Remove bookings for any reason.
+        /// Throws exception in the event that there are bookings in the past.
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<bool> Post(CapacityUsedScheduleRequest request)
+        {
+            // The in-process scope lets the internal request below pass its caller check. Bookings
+            // in the past always raise an error on this path.
+            using (this.RunInProcessScope())
+            {
+                var result = await this.Post(new CapacityUsedScheduleInternalRequest { Ids = request.Ids, ThrowOnBookingInPast = true, SkipRunAutomaticCapacityCalculation = false });
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Schedules the capacity. Remove bookings for any reason.
+        /// You can throw an exception in the event that there are bookings in the past.
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<bool> Post(CapacityUsedScheduleInternalRequest request)
+        {
+            // This request is accepted only from inside the process, so outside callers cannot
+            // pass the override flags it carries.
+            if (!base.Request.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("This request can only be called internally.");
+            }
+
+            // An empty or missing id list succeeds without doing any work.
+            if (request.Ids == null || request.Ids.Count == 0)
+            {
+                return true;
+            }
+
+            SqlExpression<Job> sqlJob = Db.From<Job>();
+            sqlJob.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
+            sqlJob.Join<JobPlan, WorkBook.Shared.ServiceModel.DTO.Task.Task>((jp, t) => jp.Id == t.PlanId);
+            sqlJob.Join<WorkBook.Shared.ServiceModel.DTO.Task.Task, TaskResDTO>((t, tr) => t.Id == tr.TaskId);
+
+            // The ids are job ids. Only assignments that are still open and have a resource, on
+            // in-progress tasks of active plans and jobs with an eligible status, are rebooked.
+            sqlJob.WBIn<Job, TaskResDTO>(x => x.Id, request.Ids);
+            sqlJob.Where<TaskResDTO>(tr => tr.Done == false && (tr.ResId != null));
+            sqlJob.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.TaskStatus == (int)TaskSituation.InProgress);
+            if(request.AllowExternal == null || !request.AllowExternal.Value)
+            {
+                sqlJob.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.FromExternal == false);
+            }
+            sqlJob.Where<JobPlan, Job>((jp, j) => jp.Active == true && (j.StatusId == (int)JobStatus.Open || j.StatusId == (int)JobStatus.CapacityConcluded || j.StatusId == (int)JobStatus.TaskComplete));
+
+            sqlJob.Select<TaskResDTO>(
+                x => new
+                {
+                    Id = x.Id,
+                    TaskId = x.TaskId,
+                    ResId = x.ResId,
+                    Hours = x.Hours,
+                });
+
+            var taskResList = await this.Db.WBSelectAsync<Job, TaskResDTO>(sqlJob);
+
+            // With no assignment to rebook, only the booking hours of the jobs are updated.
+            if (taskResList.Count == 0)
+            {
+                await this.UpdateBookingHours(request.Ids, request.SkipRunAutomaticCapacityCalculation != true, request.AllowExternal ?? false);
+                return true;
+            }
+
+            // Create list of calls to the service return it and unwrap it here
+            var requests = taskResList.Select(x => new CapacityUsedMultiDayRequest
+            {
+                TaskId = x.TaskId,
+                ResourceId = x.ResId.Value,
+                HoursUsed = x.Hours,
+                CheckOverbooking = true,
+                CleanPastBookings = true,
+                MaintainTaskPeriod = true,
+                ManualReorder = false,
+                Reschedule = true,
+                AllowGroupScheduleResourceOverride = true
+            }).ToArray();
+            await this.CapacityUsedBookMultiple(requests, request.SkipRunAutomaticCapacityCalculation != true, request.ThrowOnBookingInPast ?? true, request.LimitNotifications ?? false, request.AllowExternal ?? false, request.IgnoreAccess ?? false, request.AvoidPastBookings ?? false, request.ForceCleanOutsideBookings ?? false, request.SkipGSR ?? false);
+
+            return true;
+        }
+
+        /// <summary>
+        /// Posts the specified request.
+        /// </summary>
+        /// <param name="request">The request with the user and the date you want to remove the CapacityUsed of trespassed tasks.</param>
+        /// <returns>The list of task-resources Ids adjusted</returns>
+        public async Task<List<int>> Post(RemoveBookingsPastDateInternalRequest request)
+        {
+            if (!base.Request.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("This request can only be called internally.");
+            }
+
+            SqlParametersValidator.ValidateDateTime(request.Date, nameof(request.Date));
+
+            DateTime dateStart = request.Date.Date;
+            // Bookings on the requested day itself are kept, and removal starts at midnight of the
+            // next day. A Date of 14:30 on some day removes bookings from 00:00 of the following
+            // day onward.
+            DateTime fromDate = dateStart.AddDays(1);
+
+            // Get CapacityUsed from the user in this period
+            var sqlCapacity = this.Db.From<CapacityUsed>();
+            sqlCapacity.Where(x => x.ResourceId == request.EmployeeId && x.DayDate >= fromDate);
+
+            // The clone is taken before the projection below, so the delete keeps the same
+            // resource and date filter but not the column list. Both queries therefore cover the
+            // same rows.
+            var deleteQuery = sqlCapacity.Clone();
+
+            sqlCapacity.Select(x => new { x.Id, x.ReferenceId, x.HoursUsed });
+            var capacityUseds = await this.Db.SelectAsync(sqlCapacity);
+
+            // No bookings after the date means there is nothing to delete or restore.
+            if (!capacityUseds.Any())
+            {
+                return new List<int>();
+            }
+
+            // Add up the values of capacity used+references on days with greater date or equal
+            Dictionary<int, decimal> taskResourceHoursDictionary = new();
+            HashSet<int> modifiedTaskResources = new();
+            foreach (var capacity in capacityUseds)
+            {
+                if (!taskResourceHoursDictionary.ContainsKey(capacity.ReferenceId))
+                {
+                    taskResourceHoursDictionary[capacity.ReferenceId] = 0;
+                }
+
+                // Hours are summed per task assignment across every removed day. A zero-hour row
+                // still creates a key, so its assignment is updated below, but it is not reported
+                // as modified.
+                taskResourceHoursDictionary[capacity.ReferenceId] += capacity.HoursUsed;
+                if (capacity.HoursUsed > 0)
+                {
+                    // Only assignments that lose at least one positive booking are returned to the
+                    // caller.
+                    modifiedTaskResources.Add(capacity.ReferenceId);
+                }
+            }
+
+            // Update hours not booked from tasks
+            var sqlTask = this.Db.From<TaskResDTO>();
+            sqlTask.WBIn(x => x.Id, taskResourceHoursDictionary.Keys);
+            sqlTask.Select(x => new { x.Id, x.HoursNotBooked });
+
+            var taskResourceToUpdate = await this.Db.WBSelectAsync<TaskResDTO>(sqlTask);
+
+            // The delete and the HoursNotBooked updates run in one transaction. This keeps the
+            // removed hours and the restored unbooked hours consistent if a step fails.
+            await this.CreateTransactionAsync(async () =>
+            {
+                // Remove capcityUsed
+                await this.Db.ParameterizeDeleteAsync<CapacityUsed>(deleteQuery);
+
+                foreach (var taskRes in taskResourceToUpdate)
+                {
+                    if (taskResourceHoursDictionary.ContainsKey(taskRes.Id))
+                    {
+                        var updateQuery = this.Db.From<TaskResDTO>();
+                        updateQuery.Where(x => x.Id == taskRes.Id);
+
+                        // The removed hours are added back to the unbooked hours. An assignment
+                        // with 2 unbooked hours that loses 6 booked hours ends with 8.
+                        await this.Db.ParameterizeUpdateAsync(new
+                        {
+                            HoursNotBooked = taskRes.HoursNotBooked + taskResourceHoursDictionary[taskRes.Id]
+                        }, updateQuery);
+                    }
+                }
+            });
+
+            // The order of the returned ids is not defined because they come from a HashSet.
+            return modifiedTaskResources.ToList();
+        }
+    }
+}

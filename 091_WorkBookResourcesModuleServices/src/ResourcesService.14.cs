@@ -1,0 +1,171 @@
+using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.Resources.Logic;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Extensions.Dimensions;
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DTO.Conversation;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Resources;
+
+namespace WorkBook.Resources.Module.Services;
+
+[RequiredPermission()]
+public partial class ResourcesService : WorkBookService
+{
+    /// <summary>
+    /// Handles the deletion of a resource team and its related data
+    /// </summary>
+    public async Task HandleTeamDeleteAsync(ResourceTeam team)
+    {
+        // Check for related Jobs
+        if (await Db.ExistsAsync<Job>(x => x.TeamId == team.Id))
+        {
+            // Both usage checks run before anything is removed, so a refused delete leaves the
+            // team and its links untouched.
+            throw new WorkBookMessageException(GetMessage(MessageEnum.ItemInUseByJob), MessageEnum.ItemInUseByJob);
+        }
+
+        // Check for related Financial Data
+        if (await Db.ExistsAsync<FinancePosting>(x => x.TeamId == team.Id))
+        {
+            throw new WorkBookMessageException(GetMessage(MessageEnum.ItemHasFinancialData), MessageEnum.ItemHasFinancialData);
+        }
+
+        // Remove the given team from a scrum sprint if it has been assigned to one
+        var scrumSprintsUpdated = await _resourceTeamLogic.RemoveTeamFromScrumSprints(team.Id);
+
+        // Remove Conversations
+        var conversationsGroupDTODeleteExpression = Db.From<ConversationsGroupDTO>();
+        conversationsGroupDTODeleteExpression.Where(x => x.GroupType == (int)ConversationsGroupType.ResourceTeam && x.GroupReferenceId == team.Id);
+        await Db.ParameterizeDeleteAsync(conversationsGroupDTODeleteExpression);
+
+        // Remove Team From Any Dimensions
+        await DeleteTeamFromDimensions(team.Id);
+
+        var memberDeleteExpression = Db.From<ResourceTeamMember>();
+        memberDeleteExpression.Where(x => x.TeamId == team.Id);
+        memberDeleteExpression.Select(x => x.ResourceId);
+        // Only resource ids are read, so each membership is removed through the member delete
+        // request rather than a bulk delete.
+        var allMembers = await Db.SelectAsync<int>(memberDeleteExpression);
+
+        if (allMembers.Any())
+        {
+            // Notifications stay blocked for the member removals only; the checks and the team
+            // delete run without this block.
+            BlockAllNotifications();
+            await Delete(allMembers.Select(x => new ResourceTeamMemberDeleteRequest { ResourceId = x, TeamId = team.Id }).ToArray());
+            UnblockAllNotifications();
+        }
+
+        // The team row is removed last, after its sprint links, conversations, dimension entries
+        // and members.
+        var teamDeleteExpression = Db.From<ResourceTeam>();
+        teamDeleteExpression.Where(x => x.Id == team.Id);
+        await Db.ParameterizeDeleteAsync(teamDeleteExpression);
+    }
+
+    /// <summary>
+    /// Merges resource teams into a single resource team.
+    /// </summary>
+    public async Task HandleTeamMergeAsync(MergeResourceTeamRequest request)
+    {
+        // The target team is looked up in the loaded team list, not the database.
+        if (!_resourceTeams.Any(x => x.Id == request.TeamId))
+        {
+            throw new InvalidOperationException("Team Not Found");
+        }
+
+        var membersToAdd = new List<ResourceTeamMember>();
+        var allMembers = _resourceTeamMembers.Where(x => !request.TeamsIds.Contains(x.ResourceId) && request.TeamsIds.Contains(x.TeamId)).ToList();
+        // Resource ids already in the target team; these are not inserted again. For example,
+        // target members {1, 2} and source members 2 and 3 give one insert, for 3.
+        var replacementTeamMembers = _resourceTeamMembers.Where(x => x.TeamId == request.TeamId).Select(x => x.ResourceId).ToHashSet();
+
+        membersToAdd.AddRange(allMembers.Where(x => !replacementTeamMembers.Contains(x.ResourceId)));
+
+        BlockAllNotifications();
+
+        if (membersToAdd.Any())
+        {
+            // Inserts into the target run before the source memberships are deleted.
+            await Put(membersToAdd.Select(x => new ResourceTeamMemberInsertRequest { ResourceId = x.ResourceId, TeamId = request.TeamId }).ToArray());
+        }
+
+        var teamsWithInserts = new HashSet<int>();
+
+        foreach (var member in membersToAdd)
+        {
+            teamsWithInserts.Add(member.TeamId);
+        }
+
+        var teamsWithDeletions = new HashSet<int>();
+
+        if (allMembers.Any())
+        {
+            // Every source membership is deleted, including those skipped above because the
+            // resource was already in the target.
+            await Delete(allMembers.Select(x => new ResourceTeamMemberDeleteRequest { ResourceId = x.ResourceId, TeamId = x.TeamId }).ToArray());
+        }
+
+        foreach (var member in allMembers)
+        {
+            teamsWithDeletions.Add(member.TeamId);
+        }
+
+        // Runs after membership changes, with notifications still blocked.
+        await ReplaceTeams(request.TeamsIds.ToList(), request.TeamId);
+
+        UnblockAllNotifications();
+    }
+
+    /// <summary>
+    /// Handles copying a resource team.
+    /// </summary>
+    public async Task HandleTeamCopyAsync(ResourceTeam team)
+    {
+        var teamData = _resourceTeamMembers.Where(x => x.TeamId == team.Id).ToList();
+
+        var newName = $"Copy of {team.Name}";
+        // The position is computed while holding the default lock.
+        var position = await _mediaManager.FileManager.Locking.DoHoldingDefaultLockAsync(() => _resourceTeamLogic.GetPositionValueForNewResourceTeam());
+
+        var newTeam = new ResourceTeam
+        {
+            Active = team.Active,
+            AllowAnyAssignment = team.AllowAnyAssignment,
+            ClientId = team.ClientId,
+            Name = newName,
+            IsGlobal = team.IsGlobal,
+            LimitTotalAssigned = team.LimitTotalAssigned,
+            MaximumAssigned = team.MaximumAssigned,
+            Position = position,
+            TeamLeaderId = team.TeamLeaderId,
+            TeamColour = team.TeamColour,
+            TeamNumber = TeamNumber()
+        };
+
+        // Reassigned so the generated Id is available for the copied members.
+        newTeam = await Db.InsertAndGetIdAsync(newTeam);
+
+        var updatedTeamData = teamData.Select(x => new ResourceTeamMember()
+        {
+            ResourceId = x.ResourceId,
+            TeamId = newTeam.Id
+        }).ToList();
+
+        BlockAllNotifications();
+        
+        // Called even when the source team has no members, with an empty array.
+        await Put(updatedTeamData.Select(x => new ResourceTeamMemberInsertRequest { ResourceId = x.ResourceId, TeamId = newTeam.Id }).ToArray());
+
+        UnblockAllNotifications();
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace WorkBook.RestEngine.Db;
+
+public class ConnectorResolvedWithoutRequestException : InvalidOperationException
+{
+    public ConnectorResolvedWithoutRequestException() { }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Data;
+using WorkBook.Shared.DataAccess;
+
+namespace WorkBook.RestEngine.Db
+{
+/// <summary>
+/// Routes every access to the primary database; asking for SecondaryDb always throws.
+/// </summary>
+public class PrimaryDbConnector : IDbConnector
+{
+private readonly IDbConnector connector;
+
+public PrimaryDbConnector(IDbConnector connector)
+{
+this.connector = connector ?? throw new ArgumentNullException(nameof(connector));
+}
+
+public IDbConnection Db => PrimaryDb;
+
+public IDbConnection SecondaryDb => throw new InvalidOperationException($"Secondary db shall not be accessed");
+
+public IDbConnection PrimaryDb => connector.PrimaryDb;
+
+public void Dispose()
+{
+// Disposing this wrapper also disposes the wrapped connector.
+connector.Dispose();
+}
+}
+}

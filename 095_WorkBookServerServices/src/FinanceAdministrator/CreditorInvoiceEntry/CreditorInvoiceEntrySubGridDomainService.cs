@@ -1,0 +1,83 @@
+#pragma warning disable 1591
+
+namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
+{
+    using System.Linq;
+    using System.Data.Linq;
+    using System.ServiceModel.DomainServices.Hosting;
+    using System.ServiceModel.DomainServices.Server;
+    using WorkBook.Server.Services;
+    using ConstantValues;
+
+    [EnableClientAccess()]
+    [RequiresAuthentication()]
+    [RequiresRole("Employee")]
+    public class CreditorInvoiceEntrySubGridDomainService : WorkBookDomainService<CreditorInvoiceEntrySubGridDataClassesDataContext>
+    {
+        public IQueryable<EmpListBasic> GetEmpListBasic()
+        {
+            return DataContext.EmpListBasics.Where(x => x.IsActive == true && x.UserAcountType < 4).OrderBy(x => x.SortOrder).ThenBy(x => x.EmpName);
+        }
+
+        public IQueryable<VendInvApproverPrimaryList> GetVendInvApproverPrimaryList(int compId, string vouchNo)
+        {
+            return DataContext.VendInvApproverPrimaryLists.Where(x => x.CompId == compId && x.VouchNo == vouchNo).OrderBy(x => x.VouchNo).ThenBy(x => x.Priority).ThenBy(x => x.ApproverName);
+        }
+
+        public IQueryable<VendInvApproverAllDetailsList> GetVendInvApproverAllDetailsList(int compId, string vouchNo)
+        {
+            return DataContext.VendInvApproverAllDetailsLists.Where(x => x.CompId == compId && x.VouchNo == vouchNo).OrderBy(x => x.VouchNo).ThenBy(x => x.Priority).ThenBy(x => x.ApproverName);
+        }
+
+        public IQueryable<VendInvViewPosting> GetVendInvViewPostings(int compId, string vouchNo)
+        {
+            var item = DataContext.VendInvViewPostings.Where(x => x.CompId == compId && x.VouchNo == vouchNo);
+
+            return item;
+        }
+
+        public int AddApprover(int compId, int userId, string vouchNo, int resourceId, string comment)
+        {
+            int? vId = null;
+            int rc = DataContext.VendInvApproverAddManual(CurrentUser.UserID, compId, vouchNo, resourceId, comment, ref vId);
+
+            if (rc != 0)
+                ThrowExceptionFromErrorID(rc);
+
+            return vId.Value;
+        }
+
+        public int MoveApprover(int compId, int userId, string vouchNo, int fromResourceId, int toResourceId, string comment)
+        {
+            int? vId = null;
+            int rc = DataContext.VendInvApproverMove(CurrentUser.UserID, compId, vouchNo, fromResourceId, toResourceId, comment, ref vId);
+
+            if (rc != 0)
+                ThrowExceptionFromErrorID(rc);
+
+            return vId.Value;
+        }
+
+        public void DestroyApprover(int compId, int userId, string vouchNo, int recourceId)
+        {
+            int rc = DataContext.VendInvApproverDelete(CurrentUser.UserID, compId, vouchNo, recourceId);
+            if (rc != 0)
+                ThrowExceptionFromErrorID(rc);
+        }
+
+        public void SendMessageToApprover(int compId, int userId, string vouchNo, int recourceId, string message)
+        {
+            int rc = DataContext.VendIndApproverSendMessage(CurrentUser.UserID, compId, vouchNo, recourceId, message);
+            if (rc != 0)
+                ThrowExceptionFromErrorID(rc);
+        }
+
+        [Invoke]
+        public void RefreshVendInvApprover(int compid, string vouchno)
+        {
+            DataContext.VendInvApproverUpdate(CurrentUser.UserID, compid, vouchno);
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,1899 @@
+namespace WorkBook.Server.Services.FinanceAdministrator.FollowUpActiveJobWithExpiredCloseDate {
+    using System;
+    using System.ComponentModel;
+    using System.ComponentModel.DataAnnotations;
+    using System.Data.Linq.Mapping;
+    
+    
+    /// <summary>
+    /// Maps dbo.Job for LINQ to SQL. Because the class implements INotifyPropertyChanging, the
+    /// DataContext takes a copy of a job's original values only when a setter first announces a
+    /// change. Without it, a copy would be kept of every row read, so a job that is loaded and
+    /// never edited costs no snapshot. Only columns are mapped here and no associations, so related
+    /// rows have to be queried on their own.
+    /// </summary>
+    [Table(Name="dbo.Job")]
+    public class Job : INotifyPropertyChanging, INotifyPropertyChanged {
+        
+        /// <summary>
+        /// LINQ to SQL reads and writes rows through these fields, named by the Storage strings on
+        /// each Column attribute, not through the setters. That is why loading a row raises no
+        /// change events. Renaming a field without its Storage string breaks the mapping at
+        /// runtime, not at compile time.
+        /// </summary>
+        private int _JobID;
+        
+        private string _JobNavn;
+        
+        private int _ProjektID;
+        
+        private int _JobStatusID;
+        
+        private short _JobTypeID;
+        
+        private string _Statusnote;
+        
+        private string _NextStepnote;
+        
+        private System.Nullable<System.DateTime> _NextStepDato;
+        
+        private System.Nullable<System.DateTime> _LeveringsDato;
+        
+        private System.DateTime _AfslutningsDato;
+        
+        private int _JobAnsvarID;
+        
+        private int _SelID;
+        
+        private int _TeamID;
+        
+        private bool _Public;
+        
+        private string _JobRefKey;
+        
+        private System.DateTime _CreateDate;
+        
+        private bool _DebitFlg;
+        
+        private float _CompletePhase;
+        
+        private bool _JobTaskActive;
+        
+        private bool _JobTaskUseAllDays;
+        
+        private int _JobRessAnsvarID;
+        
+        private short _TimeRegAllow;
+        
+        private string _JobBeskrivelse;
+        
+        private string _JobFolderDalratra;
+        
+        private bool _JobFolderArkiveret;
+        
+        private System.Nullable<int> _ProstatusID;
+        
+        private System.Nullable<int> _ProductID;
+        
+        private System.Nullable<System.DateTime> _JobStart;
+        
+        private System.Nullable<int> _RessDepID;
+        
+        private System.Nullable<int> _KonID;
+        
+        private System.Nullable<int> _ClientProductID;
+        
+        private bool _AdminOnly;
+        
+        private System.Nullable<int> _FinKey;
+        
+        private int _JournNo;
+        
+        private string _CustOrderNo;
+        
+        private string _CustAccountNo;
+        
+        private string _Code01;
+        
+        private string _Code02;
+        
+        private string _Code03;
+        
+        private string _Code04;
+        
+        private string _Code05;
+        
+        private bool _TemplateJob;
+        
+        private System.Nullable<System.DateTime> _PostDate;
+        
+        private bool _SuppTxtRequested;
+        
+        private System.Nullable<int> _JobFldPri;
+        
+        private System.Nullable<int> _JobFldPriTemplateId;
+        
+        private System.Nullable<int> _JobFldSec;
+        
+        private System.Nullable<int> _JobFldSecTemplateId;
+        
+        private string _tFldID;
+        
+        private System.Nullable<int> _CompDepId;
+        
+        private int _ExpAccMtd;
+        
+        private System.Nullable<int> _ExpDefaultAccId;
+        
+        private System.Nullable<int> _CreateEmpId;
+        
+        private System.Nullable<int> _TmpId;
+        
+        private string _TmpCd;
+        
+        private System.Data.Linq.Binary _TStamp;
+        
+        private System.Nullable<int> _DebId;
+        
+        private System.Nullable<int> _ChkListId;
+        
+        private System.Nullable<int> _PostMethodTime;
+        
+        private System.Nullable<int> _PostMethodMat;
+        
+        private System.Nullable<int> _PostMethodExt;
+        
+        private System.Nullable<int> _HelpdeskStatusID;
+        
+        private bool _IsMediaJob;
+        
+        private bool _FlexTimeRegDisabled;
+        
+        private System.Nullable<int> _Dim1;
+        
+        private System.Nullable<int> _Dim2;
+        
+        private System.Nullable<int> _Dim3;
+        
+        private System.Nullable<int> _Dim4;
+        
+        private System.Nullable<int> _Dim5;
+        
+        private System.Nullable<int> _Dim6;
+        
+        private System.Nullable<int> _Dim7;
+        
+        private System.Nullable<int> _Dim8;
+        
+        private System.Nullable<int> _Dim9;
+        
+        private System.Nullable<int> _Dim10;
+        
+        private System.Nullable<int> _CountryId;
+        
+        private System.Nullable<int> _DivisionId;
+        
+        private System.Nullable<int> _RegionId;
+        
+        private System.Nullable<int> _PlatformId;
+        
+        private System.Nullable<int> _QualityLevelId;
+        
+        private System.Nullable<int> _ExternalNum;
+        
+        private string _ExternalCd;
+        
+        private System.Nullable<int> _PostSpecId;
+        
+        private System.Nullable<System.DateTime> _TmpDate;
+        
+        private bool _VouchRegAllowed;
+        
+        private bool _MaterialRegAllowed;
+        
+        private System.Nullable<int> _CustGrpId;
+        
+        private System.Nullable<int> _CustSegmentId;
+        
+        private bool _RetainerJob;
+        
+        private string _ImportCd;
+        
+        private System.Nullable<int> _BonusType;
+        
+        private System.Nullable<int> _BonusResourceShareType;
+        
+        private System.Nullable<decimal> _BonusAdminFeeMinimumAmount;
+        
+        private System.Nullable<int> _BonusExpenceDeductMethodExtExp;
+        
+        private System.Nullable<int> _BonusExpenceDeductMethodMat;
+        
+        private System.Nullable<int> _BonusExpenceDeductMethodTime;
+        
+        private System.Nullable<System.DateTime> _BonusCalcTS;
+        
+        private System.Nullable<int> _JobAccessType;
+        
+        private System.Nullable<int> _SalesManagerEmpId;
+        
+        private System.Nullable<int> _ProductionManagerEmpId;
+        
+        private System.Nullable<int> _EmployeeAccessType;
+        
+        private System.Nullable<int> _ExternalUserAccessType;
+        
+        private System.Nullable<int> _PricelistID;
+        
+        private System.Nullable<int> _ProfitCenterId;
+        
+        private System.Nullable<int> _PracticeAreaId;
+        
+        private System.Nullable<int> _ConsultingCenterId;
+        
+        private System.Nullable<int> _TechnologyId;
+        
+        private System.Nullable<decimal> _MileageSaleOverride;
+        
+        private System.Nullable<int> _PipelineId;
+        
+        private bool _SubsistenceAllowanceAllowed;
+
+        /// <summary>
+        /// The same instance serves every PropertyChanging notification, so a setter allocates
+        /// nothing before it writes. Because it is shared by all properties, a listener cannot tell
+        /// from it which column is about to change, only that this job is.
+        /// </summary>
+        private static System.ComponentModel.PropertyChangingEventArgs emptyChangingEventArgs = new System.ComponentModel.PropertyChangingEventArgs(String.Empty);
+        
+        /// <summary>
+        /// LINQ to SQL needs this public parameterless constructor to build objects from rows. A
+        /// Job created with it holds CLR defaults (0, false, null and DateTime.MinValue). On
+        /// insert, every mapped column except TStamp is sent as it stands, so database column
+        /// defaults are not applied.
+        /// </summary>
+        public Job() {
+        }
+        
+        /// <summary>
+        /// The identity of the job for LINQ to SQL. Within one DataContext the same row always
+        /// comes back as the same object, and updates and deletes find the row by this key together
+        /// with TStamp. It is not marked as database generated, so an inserted job is sent with
+        /// whatever value is set here (0 on a new object) and nothing is read back. Changing it on
+        /// a job the DataContext already tracks makes SubmitChanges throw, because identity members
+        /// may not change.
+        /// </summary>
+        [Column(Storage="_JobID", DbType="Int NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+        public int JobID {
+            get {
+                return this._JobID;
+            }
+            set {
+                // Every setter in this class follows this pattern. Assigning the value a property
+                // already holds raises neither event, so it starts no tracking and does not mark
+                // the job as changed.
+                if ((this._JobID != value)) {
+                    // The Changing event comes before the write so the original value can still be
+                    // captured.
+                    this.SendPropertyChanging();
+                    this._JobID = value;
+                    // Raised after the write, so a listener reading the property sees the new
+                    // value.
+                    this.SendPropertyChanged("JobID");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// The column is NOT NULL and mapped CanBeNull=false, so a job saved with null here is
+        /// refused, and a new Job needs a name before insert. The setter does no length check, and
+        /// the column holds at most 255 characters. String != compares by value and is
+        /// case-sensitive, so changing only the letter case raises the events and is written.
+        /// </summary>
+        [Column(Storage="_JobNavn", DbType="NVarChar(255) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+        public string JobNavn {
+            get {
+                return this._JobNavn;
+            }
+            set {
+                if ((this._JobNavn != value)) {
+                    this.SendPropertyChanging();
+                    this._JobNavn = value;
+                    this.SendPropertyChanged("JobNavn");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Int NOT NULL with no generated value. A new job inserts 0 here unless it is set,
+        /// whatever default the table declares.
+        /// </summary>
+        [Column(Storage="_ProjektID", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public int ProjektID {
+            get {
+                return this._ProjektID;
+            }
+            set {
+                if ((this._ProjektID != value)) {
+                    this.SendPropertyChanging();
+                    this._ProjektID = value;
+                    this.SendPropertyChanged("ProjektID");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobStatusID", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public int JobStatusID {
+            get {
+                return this._JobStatusID;
+            }
+            set {
+                if ((this._JobStatusID != value)) {
+                    this.SendPropertyChanging();
+                    this._JobStatusID = value;
+                    this.SendPropertyChanged("JobStatusID");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// SmallInt covers exactly the range of short, -32768 to 32767, so any value this property
+        /// can hold fits the column.
+        /// </summary>
+        [Column(Storage="_JobTypeID", DbType="SmallInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public short JobTypeID {
+            get {
+                return this._JobTypeID;
+            }
+            set {
+                if ((this._JobTypeID != value)) {
+                    this.SendPropertyChanging();
+                    this._JobTypeID = value;
+                    this.SendPropertyChanged("JobTypeID");
+                }
+            }
+        }
+        
+        [Column(Storage="_Statusnote", DbType="nvarchar(2000)", UpdateCheck=UpdateCheck.Never)]
+        public string Statusnote {
+            get {
+                return this._Statusnote;
+            }
+            set {
+                if ((this._Statusnote != value)) {
+                    this.SendPropertyChanging();
+                    this._Statusnote = value;
+                    this.SendPropertyChanged("Statusnote");
+                }
+            }
+        }
+        
+        [Column(Storage="_NextStepnote", DbType="nvarchar(2000)", UpdateCheck=UpdateCheck.Never)]
+        public string NextStepnote {
+            get {
+                return this._NextStepnote;
+            }
+            set {
+                if ((this._NextStepnote != value)) {
+                    this.SendPropertyChanging();
+                    this._NextStepnote = value;
+                    this.SendPropertyChanged("NextStepnote");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// A nullable column, where null stores NULL. The lifted != treats two nulls as equal and a
+        /// null against any date as different, so clearing a date that was set raises the events
+        /// and is saved. Non-null values have the same datetime range and rounding as
+        /// AfslutningsDato.
+        /// </summary>
+        [Column(Storage="_NextStepDato", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<System.DateTime> NextStepDato {
+            get {
+                return this._NextStepDato;
+            }
+            set {
+                if ((this._NextStepDato != value)) {
+                    this.SendPropertyChanging();
+                    this._NextStepDato = value;
+                    this.SendPropertyChanged("NextStepDato");
+                }
+            }
+        }
+        
+        [Column(Storage="_LeveringsDato", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<System.DateTime> LeveringsDato {
+            get {
+                return this._LeveringsDato;
+            }
+            set {
+                if ((this._LeveringsDato != value)) {
+                    this.SendPropertyChanging();
+                    this._LeveringsDato = value;
+                    this.SendPropertyChanged("LeveringsDato");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// SQL Server datetime cannot hold DateTime.MinValue, which is what a new Job holds here
+        /// until it is set, so an insert without a real value fails with an overflow. NOT NULL
+        /// rules out leaving it empty. Stored times are rounded to steps of about 3 ms, so
+        /// 12:00:00.002 is saved as 12:00:00.003, and a value read back can differ from the one
+        /// assigned by those few milliseconds.
+        /// </summary>
+        [Column(Storage="_AfslutningsDato", DbType="DateTime NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public System.DateTime AfslutningsDato {
+            get {
+                return this._AfslutningsDato;
+            }
+            set {
+                if ((this._AfslutningsDato != value)) {
+                    this.SendPropertyChanging();
+                    this._AfslutningsDato = value;
+                    this.SendPropertyChanged("AfslutningsDato");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobAnsvarID", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public int JobAnsvarID {
+            get {
+                return this._JobAnsvarID;
+            }
+            set {
+                if ((this._JobAnsvarID != value)) {
+                    this.SendPropertyChanging();
+                    this._JobAnsvarID = value;
+                    this.SendPropertyChanged("JobAnsvarID");
+                }
+            }
+        }
+        
+        [Column(Storage="_SelID", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public int SelID {
+            get {
+                return this._SelID;
+            }
+            set {
+                if ((this._SelID != value)) {
+                    this.SendPropertyChanging();
+                    this._SelID = value;
+                    this.SendPropertyChanged("SelID");
+                }
+            }
+        }
+        
+        [Column(Storage="_TeamID", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public int TeamID {
+            get {
+                return this._TeamID;
+            }
+            set {
+                if ((this._TeamID != value)) {
+                    this.SendPropertyChanging();
+                    this._TeamID = value;
+                    this.SendPropertyChanged("TeamID");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// PUBLIC is a reserved word in T-SQL, so the column name is bracketed to be usable in the
+        /// generated SQL. The property keeps the plain name.
+        /// </summary>
+        [Column(Name="[Public]", Storage="_Public", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool Public {
+            get {
+                return this._Public;
+            }
+            set {
+                if ((this._Public != value)) {
+                    this.SendPropertyChanging();
+                    this._Public = value;
+                    this.SendPropertyChanged("Public");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobRefKey", DbType="nvarchar(200)", UpdateCheck=UpdateCheck.Never)]
+        public string JobRefKey {
+            get {
+                return this._JobRefKey;
+            }
+            set {
+                if ((this._JobRefKey != value)) {
+                    this.SendPropertyChanging();
+                    this._JobRefKey = value;
+                    this.SendPropertyChanged("JobRefKey");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// The same datetime limits as AfslutningsDato apply. A new Job must get a real value
+        /// before insert, since the DateTime.MinValue it starts with does not fit the column.
+        /// </summary>
+        [Column(Storage="_CreateDate", DbType="DateTime NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public System.DateTime CreateDate {
+            get {
+                return this._CreateDate;
+            }
+            set {
+                if ((this._CreateDate != value)) {
+                    this.SendPropertyChanging();
+                    this._CreateDate = value;
+                    this.SendPropertyChanged("CreateDate");
+                }
+            }
+        }
+        
+        [Column(Storage="_DebitFlg", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool DebitFlg {
+            get {
+                return this._DebitFlg;
+            }
+            set {
+                if ((this._DebitFlg != value)) {
+                    this.SendPropertyChanging();
+                    this._DebitFlg = value;
+                    this.SendPropertyChanged("DebitFlg");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Real maps to float and keeps about 7 significant digits. A value such as 0.1 is held
+        /// only approximately, both here and in the column.
+        /// </summary>
+        [Column(Storage="_CompletePhase", DbType="Real NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public float CompletePhase {
+            get {
+                return this._CompletePhase;
+            }
+            set {
+                if ((this._CompletePhase != value)) {
+                    this.SendPropertyChanging();
+                    this._CompletePhase = value;
+                    this.SendPropertyChanged("CompletePhase");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobTaskActive", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool JobTaskActive {
+            get {
+                return this._JobTaskActive;
+            }
+            set {
+                if ((this._JobTaskActive != value)) {
+                    this.SendPropertyChanging();
+                    this._JobTaskActive = value;
+                    this.SendPropertyChanged("JobTaskActive");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobTaskUseAllDays", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool JobTaskUseAllDays {
+            get {
+                return this._JobTaskUseAllDays;
+            }
+            set {
+                if ((this._JobTaskUseAllDays != value)) {
+                    this.SendPropertyChanging();
+                    this._JobTaskUseAllDays = value;
+                    this.SendPropertyChanged("JobTaskUseAllDays");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobRessAnsvarID", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public int JobRessAnsvarID {
+            get {
+                return this._JobRessAnsvarID;
+            }
+            set {
+                if ((this._JobRessAnsvarID != value)) {
+                    this.SendPropertyChanging();
+                    this._JobRessAnsvarID = value;
+                    this.SendPropertyChanged("JobRessAnsvarID");
+                }
+            }
+        }
+        
+        [Column(Storage="_TimeRegAllow", DbType="SmallInt NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public short TimeRegAllow {
+            get {
+                return this._TimeRegAllow;
+            }
+            set {
+                if ((this._TimeRegAllow != value)) {
+                    this.SendPropertyChanging();
+                    this._TimeRegAllow = value;
+                    this.SendPropertyChanged("TimeRegAllow");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// SQL Server rejects = on ntext, so an update check on this column would fail.
+        /// UpdateCheck.Never keeps it out of the WHERE clause. A LINQ query that filters jobs by
+        /// equality on this property runs into the same refusal.
+        /// </summary>
+        [Column(Storage="_JobBeskrivelse", DbType="NText", UpdateCheck=UpdateCheck.Never)]
+        public string JobBeskrivelse {
+            get {
+                return this._JobBeskrivelse;
+            }
+            set {
+                if ((this._JobBeskrivelse != value)) {
+                    this.SendPropertyChanging();
+                    this._JobBeskrivelse = value;
+                    this.SendPropertyChanged("JobBeskrivelse");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobFolderDalratra", DbType="nvarchar(200)", UpdateCheck=UpdateCheck.Never)]
+        public string JobFolderDalratra {
+            get {
+                return this._JobFolderDalratra;
+            }
+            set {
+                if ((this._JobFolderDalratra != value)) {
+                    this.SendPropertyChanging();
+                    this._JobFolderDalratra = value;
+                    this.SendPropertyChanged("JobFolderDalratra");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobFolderArkiveret", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool JobFolderArkiveret {
+            get {
+                return this._JobFolderArkiveret;
+            }
+            set {
+                if ((this._JobFolderArkiveret != value)) {
+                    this.SendPropertyChanging();
+                    this._JobFolderArkiveret = value;
+                    this.SendPropertyChanged("JobFolderArkiveret");
+                }
+            }
+        }
+        
+        [Column(Storage="_ProstatusID", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> ProstatusID {
+            get {
+                return this._ProstatusID;
+            }
+            set {
+                if ((this._ProstatusID != value)) {
+                    this.SendPropertyChanging();
+                    this._ProstatusID = value;
+                    this.SendPropertyChanged("ProstatusID");
+                }
+            }
+        }
+        
+        [Column(Storage="_ProductID", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> ProductID {
+            get {
+                return this._ProductID;
+            }
+            set {
+                if ((this._ProductID != value)) {
+                    this.SendPropertyChanging();
+                    this._ProductID = value;
+                    this.SendPropertyChanged("ProductID");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobStart", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<System.DateTime> JobStart {
+            get {
+                return this._JobStart;
+            }
+            set {
+                if ((this._JobStart != value)) {
+                    this.SendPropertyChanging();
+                    this._JobStart = value;
+                    this.SendPropertyChanged("JobStart");
+                }
+            }
+        }
+        
+        [Column(Storage="_RessDepID", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> RessDepID {
+            get {
+                return this._RessDepID;
+            }
+            set {
+                if ((this._RessDepID != value)) {
+                    this.SendPropertyChanging();
+                    this._RessDepID = value;
+                    this.SendPropertyChanged("RessDepID");
+                }
+            }
+        }
+        
+        [Column(Storage="_KonID", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> KonID {
+            get {
+                return this._KonID;
+            }
+            set {
+                if ((this._KonID != value)) {
+                    this.SendPropertyChanging();
+                    this._KonID = value;
+                    this.SendPropertyChanged("KonID");
+                }
+            }
+        }
+        
+        [Column(Storage="_ClientProductID", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> ClientProductID {
+            get {
+                return this._ClientProductID;
+            }
+            set {
+                if ((this._ClientProductID != value)) {
+                    this.SendPropertyChanging();
+                    this._ClientProductID = value;
+                    this.SendPropertyChanged("ClientProductID");
+                }
+            }
+        }
+        
+        [Column(Storage="_AdminOnly", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool AdminOnly {
+            get {
+                return this._AdminOnly;
+            }
+            set {
+                if ((this._AdminOnly != value)) {
+                    this.SendPropertyChanging();
+                    this._AdminOnly = value;
+                    this.SendPropertyChanged("AdminOnly");
+                }
+            }
+        }
+        
+        [Column(Storage="_FinKey", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> FinKey {
+            get {
+                return this._FinKey;
+            }
+            set {
+                if ((this._FinKey != value)) {
+                    this.SendPropertyChanging();
+                    this._FinKey = value;
+                    this.SendPropertyChanged("FinKey");
+                }
+            }
+        }
+        
+        [Column(Storage="_JournNo", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public int JournNo {
+            get {
+                return this._JournNo;
+            }
+            set {
+                if ((this._JournNo != value)) {
+                    this.SendPropertyChanging();
+                    this._JournNo = value;
+                    this.SendPropertyChanged("JournNo");
+                }
+            }
+        }
+        
+        [Column(Storage="_CustOrderNo", DbType="nvarchar(50)", UpdateCheck=UpdateCheck.Never)]
+        public string CustOrderNo {
+            get {
+                return this._CustOrderNo;
+            }
+            set {
+                if ((this._CustOrderNo != value)) {
+                    this.SendPropertyChanging();
+                    this._CustOrderNo = value;
+                    this.SendPropertyChanged("CustOrderNo");
+                }
+            }
+        }
+        
+        [Column(Storage="_CustAccountNo", DbType="nvarchar(100)", UpdateCheck=UpdateCheck.Never)]
+        public string CustAccountNo {
+            get {
+                return this._CustAccountNo;
+            }
+            set {
+                if ((this._CustAccountNo != value)) {
+                    this.SendPropertyChanging();
+                    this._CustAccountNo = value;
+                    this.SendPropertyChanged("CustAccountNo");
+                }
+            }
+        }
+        
+        [Column(Storage="_Code01", DbType="nvarchar(100)", UpdateCheck=UpdateCheck.Never)]
+        public string Code01 {
+            get {
+                return this._Code01;
+            }
+            set {
+                if ((this._Code01 != value)) {
+                    this.SendPropertyChanging();
+                    this._Code01 = value;
+                    this.SendPropertyChanged("Code01");
+                }
+            }
+        }
+        
+        [Column(Storage="_Code02", DbType="nvarchar(100)", UpdateCheck=UpdateCheck.Never)]
+        public string Code02 {
+            get {
+                return this._Code02;
+            }
+            set {
+                if ((this._Code02 != value)) {
+                    this.SendPropertyChanging();
+                    this._Code02 = value;
+                    this.SendPropertyChanged("Code02");
+                }
+            }
+        }
+        
+        [Column(Storage="_Code03", DbType="nvarchar(100)", UpdateCheck=UpdateCheck.Never)]
+        public string Code03 {
+            get {
+                return this._Code03;
+            }
+            set {
+                if ((this._Code03 != value)) {
+                    this.SendPropertyChanging();
+                    this._Code03 = value;
+                    this.SendPropertyChanged("Code03");
+                }
+            }
+        }
+        
+        [Column(Storage="_Code04", DbType="nvarchar(100)", UpdateCheck=UpdateCheck.Never)]
+        public string Code04 {
+            get {
+                return this._Code04;
+            }
+            set {
+                if ((this._Code04 != value)) {
+                    this.SendPropertyChanging();
+                    this._Code04 = value;
+                    this.SendPropertyChanged("Code04");
+                }
+            }
+        }
+        
+        [Column(Storage="_Code05", DbType="nvarchar(100)", UpdateCheck=UpdateCheck.Never)]
+        public string Code05 {
+            get {
+                return this._Code05;
+            }
+            set {
+                if ((this._Code05 != value)) {
+                    this.SendPropertyChanging();
+                    this._Code05 = value;
+                    this.SendPropertyChanged("Code05");
+                }
+            }
+        }
+        
+        [Column(Storage="_TemplateJob", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool TemplateJob {
+            get {
+                return this._TemplateJob;
+            }
+            set {
+                if ((this._TemplateJob != value)) {
+                    this.SendPropertyChanging();
+                    this._TemplateJob = value;
+                    this.SendPropertyChanged("TemplateJob");
+                }
+            }
+        }
+        
+        [Column(Storage="_PostDate", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<System.DateTime> PostDate {
+            get {
+                return this._PostDate;
+            }
+            set {
+                if ((this._PostDate != value)) {
+                    this.SendPropertyChanging();
+                    this._PostDate = value;
+                    this.SendPropertyChanged("PostDate");
+                }
+            }
+        }
+        
+        [Column(Storage="_SuppTxtRequested", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool SuppTxtRequested {
+            get {
+                return this._SuppTxtRequested;
+            }
+            set {
+                if ((this._SuppTxtRequested != value)) {
+                    this.SendPropertyChanging();
+                    this._SuppTxtRequested = value;
+                    this.SendPropertyChanged("SuppTxtRequested");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobFldPri", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> JobFldPri {
+            get {
+                return this._JobFldPri;
+            }
+            set {
+                if ((this._JobFldPri != value)) {
+                    this.SendPropertyChanging();
+                    this._JobFldPri = value;
+                    this.SendPropertyChanged("JobFldPri");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobFldPriTemplateId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> JobFldPriTemplateId {
+            get {
+                return this._JobFldPriTemplateId;
+            }
+            set {
+                if ((this._JobFldPriTemplateId != value)) {
+                    this.SendPropertyChanging();
+                    this._JobFldPriTemplateId = value;
+                    this.SendPropertyChanged("JobFldPriTemplateId");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobFldSec", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> JobFldSec {
+            get {
+                return this._JobFldSec;
+            }
+            set {
+                if ((this._JobFldSec != value)) {
+                    this.SendPropertyChanging();
+                    this._JobFldSec = value;
+                    this.SendPropertyChanged("JobFldSec");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobFldSecTemplateId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> JobFldSecTemplateId {
+            get {
+                return this._JobFldSecTemplateId;
+            }
+            set {
+                if ((this._JobFldSecTemplateId != value)) {
+                    this.SendPropertyChanging();
+                    this._JobFldSecTemplateId = value;
+                    this.SendPropertyChanged("JobFldSecTemplateId");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// nchar(10) is fixed length. SQL Server pads shorter values with spaces up to 10
+        /// characters, so a value read back can carry trailing spaces. Assigning the unpadded text
+        /// again then counts as a change under !=. More than 10 characters do not fit the column.
+        /// </summary>
+        [Column(Storage="_tFldID", DbType="nchar(10)", UpdateCheck=UpdateCheck.Never)]
+        public string tFldID {
+            get {
+                return this._tFldID;
+            }
+            set {
+                if ((this._tFldID != value)) {
+                    this.SendPropertyChanging();
+                    this._tFldID = value;
+                    this.SendPropertyChanged("tFldID");
+                }
+            }
+        }
+        
+        [Column(Storage="_CompDepId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> CompDepId {
+            get {
+                return this._CompDepId;
+            }
+            set {
+                if ((this._CompDepId != value)) {
+                    this.SendPropertyChanging();
+                    this._CompDepId = value;
+                    this.SendPropertyChanged("CompDepId");
+                }
+            }
+        }
+        
+        [Column(Storage="_ExpAccMtd", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public int ExpAccMtd {
+            get {
+                return this._ExpAccMtd;
+            }
+            set {
+                if ((this._ExpAccMtd != value)) {
+                    this.SendPropertyChanging();
+                    this._ExpAccMtd = value;
+                    this.SendPropertyChanged("ExpAccMtd");
+                }
+            }
+        }
+        
+        [Column(Storage="_ExpDefaultAccId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> ExpDefaultAccId {
+            get {
+                return this._ExpDefaultAccId;
+            }
+            set {
+                if ((this._ExpDefaultAccId != value)) {
+                    this.SendPropertyChanging();
+                    this._ExpDefaultAccId = value;
+                    this.SendPropertyChanged("ExpDefaultAccId");
+                }
+            }
+        }
+        
+        [Column(Storage="_CreateEmpId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> CreateEmpId {
+            get {
+                return this._CreateEmpId;
+            }
+            set {
+                if ((this._CreateEmpId != value)) {
+                    this.SendPropertyChanging();
+                    this._CreateEmpId = value;
+                    this.SendPropertyChanged("CreateEmpId");
+                }
+            }
+        }
+        
+        [Column(Storage="_TmpId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> TmpId {
+            get {
+                return this._TmpId;
+            }
+            set {
+                if ((this._TmpId != value)) {
+                    this.SendPropertyChanging();
+                    this._TmpId = value;
+                    this.SendPropertyChanged("TmpId");
+                }
+            }
+        }
+        
+        [Column(Storage="_TmpCd", DbType="nvarchar(200)", UpdateCheck=UpdateCheck.Never)]
+        public string TmpCd {
+            get {
+                return this._TmpCd;
+            }
+            set {
+                if ((this._TmpCd != value)) {
+                    this.SendPropertyChanging();
+                    this._TmpCd = value;
+                    this.SendPropertyChanged("TmpCd");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Row version kept by SQL Server. IsVersion makes LINQ to SQL put this value in the WHERE
+        /// clause of every update and delete of a job. If another writer changed the row after it
+        /// was read, no row matches and SubmitChanges throws ChangeConflictException. IsDbGenerated
+        /// keeps the value out of the columns LINQ to SQL writes. AutoSync.Always reads the new
+        /// value back after each insert and update, so the next save checks against the current
+        /// version. This column alone carries the concurrency check, because every other column is
+        /// mapped UpdateCheck.Never.
+        /// </summary>
+        [Column(Storage="_TStamp", AutoSync=AutoSync.Always, DbType="rowversion", IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+        public System.Data.Linq.Binary TStamp {
+            get {
+                return this._TStamp;
+            }
+            set {
+                if ((this._TStamp != value)) {
+                    this.SendPropertyChanging();
+                    this._TStamp = value;
+                    this.SendPropertyChanged("TStamp");
+                }
+            }
+        }
+        
+        [Column(Storage="_DebId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> DebId {
+            get {
+                return this._DebId;
+            }
+            set {
+                if ((this._DebId != value)) {
+                    this.SendPropertyChanging();
+                    this._DebId = value;
+                    this.SendPropertyChanged("DebId");
+                }
+            }
+        }
+        
+        [Column(Storage="_ChkListId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> ChkListId {
+            get {
+                return this._ChkListId;
+            }
+            set {
+                if ((this._ChkListId != value)) {
+                    this.SendPropertyChanging();
+                    this._ChkListId = value;
+                    this.SendPropertyChanged("ChkListId");
+                }
+            }
+        }
+        
+        [Column(Storage="_PostMethodTime", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> PostMethodTime {
+            get {
+                return this._PostMethodTime;
+            }
+            set {
+                if ((this._PostMethodTime != value)) {
+                    this.SendPropertyChanging();
+                    this._PostMethodTime = value;
+                    this.SendPropertyChanged("PostMethodTime");
+                }
+            }
+        }
+        
+        [Column(Storage="_PostMethodMat", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> PostMethodMat {
+            get {
+                return this._PostMethodMat;
+            }
+            set {
+                if ((this._PostMethodMat != value)) {
+                    this.SendPropertyChanging();
+                    this._PostMethodMat = value;
+                    this.SendPropertyChanged("PostMethodMat");
+                }
+            }
+        }
+        
+        [Column(Storage="_PostMethodExt", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> PostMethodExt {
+            get {
+                return this._PostMethodExt;
+            }
+            set {
+                if ((this._PostMethodExt != value)) {
+                    this.SendPropertyChanging();
+                    this._PostMethodExt = value;
+                    this.SendPropertyChanged("PostMethodExt");
+                }
+            }
+        }
+        
+        [Column(Storage="_HelpdeskStatusID", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> HelpdeskStatusID {
+            get {
+                return this._HelpdeskStatusID;
+            }
+            set {
+                if ((this._HelpdeskStatusID != value)) {
+                    this.SendPropertyChanging();
+                    this._HelpdeskStatusID = value;
+                    this.SendPropertyChanged("HelpdeskStatusID");
+                }
+            }
+        }
+        
+        [Column(Storage="_IsMediaJob", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool IsMediaJob {
+            get {
+                return this._IsMediaJob;
+            }
+            set {
+                if ((this._IsMediaJob != value)) {
+                    this.SendPropertyChanging();
+                    this._IsMediaJob = value;
+                    this.SendPropertyChanged("IsMediaJob");
+                }
+            }
+        }
+        
+        [Column(Storage="_FlexTimeRegDisabled", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool FlexTimeRegDisabled {
+            get {
+                return this._FlexTimeRegDisabled;
+            }
+            set {
+                if ((this._FlexTimeRegDisabled != value)) {
+                    this.SendPropertyChanging();
+                    this._FlexTimeRegDisabled = value;
+                    this.SendPropertyChanged("FlexTimeRegDisabled");
+                }
+            }
+        }
+        
+        [Column(Storage="_Dim1", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> Dim1 {
+            get {
+                return this._Dim1;
+            }
+            set {
+                if ((this._Dim1 != value)) {
+                    this.SendPropertyChanging();
+                    this._Dim1 = value;
+                    this.SendPropertyChanged("Dim1");
+                }
+            }
+        }
+        
+        [Column(Storage="_Dim2", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> Dim2 {
+            get {
+                return this._Dim2;
+            }
+            set {
+                if ((this._Dim2 != value)) {
+                    this.SendPropertyChanging();
+                    this._Dim2 = value;
+                    this.SendPropertyChanged("Dim2");
+                }
+            }
+        }
+        
+        [Column(Storage="_Dim3", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> Dim3 {
+            get {
+                return this._Dim3;
+            }
+            set {
+                if ((this._Dim3 != value)) {
+                    this.SendPropertyChanging();
+                    this._Dim3 = value;
+                    this.SendPropertyChanged("Dim3");
+                }
+            }
+        }
+        
+        [Column(Storage="_Dim4", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> Dim4 {
+            get {
+                return this._Dim4;
+            }
+            set {
+                if ((this._Dim4 != value)) {
+                    this.SendPropertyChanging();
+                    this._Dim4 = value;
+                    this.SendPropertyChanged("Dim4");
+                }
+            }
+        }
+        
+        [Column(Storage="_Dim5", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> Dim5 {
+            get {
+                return this._Dim5;
+            }
+            set {
+                if ((this._Dim5 != value)) {
+                    this.SendPropertyChanging();
+                    this._Dim5 = value;
+                    this.SendPropertyChanged("Dim5");
+                }
+            }
+        }
+        
+        [Column(Storage="_Dim6", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> Dim6 {
+            get {
+                return this._Dim6;
+            }
+            set {
+                if ((this._Dim6 != value)) {
+                    this.SendPropertyChanging();
+                    this._Dim6 = value;
+                    this.SendPropertyChanged("Dim6");
+                }
+            }
+        }
+        
+        [Column(Storage="_Dim7", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> Dim7 {
+            get {
+                return this._Dim7;
+            }
+            set {
+                if ((this._Dim7 != value)) {
+                    this.SendPropertyChanging();
+                    this._Dim7 = value;
+                    this.SendPropertyChanged("Dim7");
+                }
+            }
+        }
+        
+        [Column(Storage="_Dim8", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> Dim8 {
+            get {
+                return this._Dim8;
+            }
+            set {
+                if ((this._Dim8 != value)) {
+                    this.SendPropertyChanging();
+                    this._Dim8 = value;
+                    this.SendPropertyChanged("Dim8");
+                }
+            }
+        }
+        
+        [Column(Storage="_Dim9", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> Dim9 {
+            get {
+                return this._Dim9;
+            }
+            set {
+                if ((this._Dim9 != value)) {
+                    this.SendPropertyChanging();
+                    this._Dim9 = value;
+                    this.SendPropertyChanged("Dim9");
+                }
+            }
+        }
+        
+        [Column(Storage="_Dim10", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> Dim10 {
+            get {
+                return this._Dim10;
+            }
+            set {
+                if ((this._Dim10 != value)) {
+                    this.SendPropertyChanging();
+                    this._Dim10 = value;
+                    this.SendPropertyChanged("Dim10");
+                }
+            }
+        }
+        
+        [Column(Storage="_CountryId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> CountryId {
+            get {
+                return this._CountryId;
+            }
+            set {
+                if ((this._CountryId != value)) {
+                    this.SendPropertyChanging();
+                    this._CountryId = value;
+                    this.SendPropertyChanged("CountryId");
+                }
+            }
+        }
+        
+        [Column(Storage="_DivisionId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> DivisionId {
+            get {
+                return this._DivisionId;
+            }
+            set {
+                if ((this._DivisionId != value)) {
+                    this.SendPropertyChanging();
+                    this._DivisionId = value;
+                    this.SendPropertyChanged("DivisionId");
+                }
+            }
+        }
+        
+        [Column(Storage="_RegionId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> RegionId {
+            get {
+                return this._RegionId;
+            }
+            set {
+                if ((this._RegionId != value)) {
+                    this.SendPropertyChanging();
+                    this._RegionId = value;
+                    this.SendPropertyChanged("RegionId");
+                }
+            }
+        }
+        
+        [Column(Storage="_PlatformId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> PlatformId {
+            get {
+                return this._PlatformId;
+            }
+            set {
+                if ((this._PlatformId != value)) {
+                    this.SendPropertyChanging();
+                    this._PlatformId = value;
+                    this.SendPropertyChanged("PlatformId");
+                }
+            }
+        }
+        
+        [Column(Storage="_QualityLevelId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> QualityLevelId {
+            get {
+                return this._QualityLevelId;
+            }
+            set {
+                if ((this._QualityLevelId != value)) {
+                    this.SendPropertyChanging();
+                    this._QualityLevelId = value;
+                    this.SendPropertyChanged("QualityLevelId");
+                }
+            }
+        }
+        
+        [Column(Storage="_ExternalNum", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> ExternalNum {
+            get {
+                return this._ExternalNum;
+            }
+            set {
+                if ((this._ExternalNum != value)) {
+                    this.SendPropertyChanging();
+                    this._ExternalNum = value;
+                    this.SendPropertyChanged("ExternalNum");
+                }
+            }
+        }
+        
+        [Column(Storage="_ExternalCd", DbType="NVarChar(200)", UpdateCheck=UpdateCheck.Never)]
+        public string ExternalCd {
+            get {
+                return this._ExternalCd;
+            }
+            set {
+                if ((this._ExternalCd != value)) {
+                    this.SendPropertyChanging();
+                    this._ExternalCd = value;
+                    this.SendPropertyChanged("ExternalCd");
+                }
+            }
+        }
+        
+        [Column(Storage="_PostSpecId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> PostSpecId {
+            get {
+                return this._PostSpecId;
+            }
+            set {
+                if ((this._PostSpecId != value)) {
+                    this.SendPropertyChanging();
+                    this._PostSpecId = value;
+                    this.SendPropertyChanged("PostSpecId");
+                }
+            }
+        }
+        
+        [Column(Storage="_TmpDate", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<System.DateTime> TmpDate {
+            get {
+                return this._TmpDate;
+            }
+            set {
+                if ((this._TmpDate != value)) {
+                    this.SendPropertyChanging();
+                    this._TmpDate = value;
+                    this.SendPropertyChanged("TmpDate");
+                }
+            }
+        }
+        
+        [Column(Storage="_VouchRegAllowed", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool VouchRegAllowed {
+            get {
+                return this._VouchRegAllowed;
+            }
+            set {
+                if ((this._VouchRegAllowed != value)) {
+                    this.SendPropertyChanging();
+                    this._VouchRegAllowed = value;
+                    this.SendPropertyChanged("VouchRegAllowed");
+                }
+            }
+        }
+        
+        [Column(Storage="_MaterialRegAllowed", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool MaterialRegAllowed {
+            get {
+                return this._MaterialRegAllowed;
+            }
+            set {
+                if ((this._MaterialRegAllowed != value)) {
+                    this.SendPropertyChanging();
+                    this._MaterialRegAllowed = value;
+                    this.SendPropertyChanged("MaterialRegAllowed");
+                }
+            }
+        }
+        
+        [Column(Storage="_CustGrpId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> CustGrpId {
+            get {
+                return this._CustGrpId;
+            }
+            set {
+                if ((this._CustGrpId != value)) {
+                    this.SendPropertyChanging();
+                    this._CustGrpId = value;
+                    this.SendPropertyChanged("CustGrpId");
+                }
+            }
+        }
+        
+        [Column(Storage="_CustSegmentId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> CustSegmentId {
+            get {
+                return this._CustSegmentId;
+            }
+            set {
+                if ((this._CustSegmentId != value)) {
+                    this.SendPropertyChanging();
+                    this._CustSegmentId = value;
+                    this.SendPropertyChanged("CustSegmentId");
+                }
+            }
+        }
+        
+        [Column(Storage="_RetainerJob", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool RetainerJob {
+            get {
+                return this._RetainerJob;
+            }
+            set {
+                if ((this._RetainerJob != value)) {
+                    this.SendPropertyChanging();
+                    this._RetainerJob = value;
+                    this.SendPropertyChanged("RetainerJob");
+                }
+            }
+        }
+        
+        [Column(Storage="_ImportCd", DbType="NVarChar(50)", UpdateCheck=UpdateCheck.Never)]
+        public string ImportCd {
+            get {
+                return this._ImportCd;
+            }
+            set {
+                if ((this._ImportCd != value)) {
+                    this.SendPropertyChanging();
+                    this._ImportCd = value;
+                    this.SendPropertyChanged("ImportCd");
+                }
+            }
+        }
+        
+        [Column(Storage="_BonusType", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> BonusType {
+            get {
+                return this._BonusType;
+            }
+            set {
+                if ((this._BonusType != value)) {
+                    this.SendPropertyChanging();
+                    this._BonusType = value;
+                    this.SendPropertyChanged("BonusType");
+                }
+            }
+        }
+        
+        [Column(Storage="_BonusResourceShareType", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> BonusResourceShareType {
+            get {
+                return this._BonusResourceShareType;
+            }
+            set {
+                if ((this._BonusResourceShareType != value)) {
+                    this.SendPropertyChanging();
+                    this._BonusResourceShareType = value;
+                    this.SendPropertyChanged("BonusResourceShareType");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Decimal(18,4) keeps four digits after the point and at most 14 before it. A value set to
+        /// 12.34567 loses its fifth decimal in the column, so after a reload it no longer equals
+        /// what was assigned. A value of 10^14 or more does not fit and fails on save.
+        /// </summary>
+        [Column(Storage="_BonusAdminFeeMinimumAmount", DbType="Decimal(18,4)", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<decimal> BonusAdminFeeMinimumAmount {
+            get {
+                return this._BonusAdminFeeMinimumAmount;
+            }
+            set {
+                if ((this._BonusAdminFeeMinimumAmount != value)) {
+                    this.SendPropertyChanging();
+                    this._BonusAdminFeeMinimumAmount = value;
+                    this.SendPropertyChanged("BonusAdminFeeMinimumAmount");
+                }
+            }
+        }
+        
+        [Column(Storage="_BonusExpenceDeductMethodExtExp", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> BonusExpenceDeductMethodExtExp {
+            get {
+                return this._BonusExpenceDeductMethodExtExp;
+            }
+            set {
+                if ((this._BonusExpenceDeductMethodExtExp != value)) {
+                    this.SendPropertyChanging();
+                    this._BonusExpenceDeductMethodExtExp = value;
+                    this.SendPropertyChanged("BonusExpenceDeductMethodExtExp");
+                }
+            }
+        }
+        
+        [Column(Storage="_BonusExpenceDeductMethodMat", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> BonusExpenceDeductMethodMat {
+            get {
+                return this._BonusExpenceDeductMethodMat;
+            }
+            set {
+                if ((this._BonusExpenceDeductMethodMat != value)) {
+                    this.SendPropertyChanging();
+                    this._BonusExpenceDeductMethodMat = value;
+                    this.SendPropertyChanged("BonusExpenceDeductMethodMat");
+                }
+            }
+        }
+        
+        [Column(Storage="_BonusExpenceDeductMethodTime", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> BonusExpenceDeductMethodTime {
+            get {
+                return this._BonusExpenceDeductMethodTime;
+            }
+            set {
+                if ((this._BonusExpenceDeductMethodTime != value)) {
+                    this.SendPropertyChanging();
+                    this._BonusExpenceDeductMethodTime = value;
+                    this.SendPropertyChanged("BonusExpenceDeductMethodTime");
+                }
+            }
+        }
+        
+        [Column(Storage="_BonusCalcTS", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<System.DateTime> BonusCalcTS {
+            get {
+                return this._BonusCalcTS;
+            }
+            set {
+                if ((this._BonusCalcTS != value)) {
+                    this.SendPropertyChanging();
+                    this._BonusCalcTS = value;
+                    this.SendPropertyChanged("BonusCalcTS");
+                }
+            }
+        }
+        
+        [Column(Storage="_JobAccessType", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> JobAccessType {
+            get {
+                return this._JobAccessType;
+            }
+            set {
+                if ((this._JobAccessType != value)) {
+                    this.SendPropertyChanging();
+                    this._JobAccessType = value;
+                    this.SendPropertyChanged("JobAccessType");
+                }
+            }
+        }
+        
+        [Column(Storage="_SalesManagerEmpId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> SalesManagerEmpId {
+            get {
+                return this._SalesManagerEmpId;
+            }
+            set {
+                if ((this._SalesManagerEmpId != value)) {
+                    this.SendPropertyChanging();
+                    this._SalesManagerEmpId = value;
+                    this.SendPropertyChanged("SalesManagerEmpId");
+                }
+            }
+        }
+        
+        [Column(Storage="_ProductionManagerEmpId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> ProductionManagerEmpId {
+            get {
+                return this._ProductionManagerEmpId;
+            }
+            set {
+                if ((this._ProductionManagerEmpId != value)) {
+                    this.SendPropertyChanging();
+                    this._ProductionManagerEmpId = value;
+                    this.SendPropertyChanged("ProductionManagerEmpId");
+                }
+            }
+        }
+        
+        [Column(Storage="_EmployeeAccessType", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> EmployeeAccessType {
+            get {
+                return this._EmployeeAccessType;
+            }
+            set {
+                if ((this._EmployeeAccessType != value)) {
+                    this.SendPropertyChanging();
+                    this._EmployeeAccessType = value;
+                    this.SendPropertyChanged("EmployeeAccessType");
+                }
+            }
+        }
+        
+        [Column(Storage="_ExternalUserAccessType", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> ExternalUserAccessType {
+            get {
+                return this._ExternalUserAccessType;
+            }
+            set {
+                if ((this._ExternalUserAccessType != value)) {
+                    this.SendPropertyChanging();
+                    this._ExternalUserAccessType = value;
+                    this.SendPropertyChanged("ExternalUserAccessType");
+                }
+            }
+        }
+        
+        [Column(Storage="_PricelistID", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> PricelistID {
+            get {
+                return this._PricelistID;
+            }
+            set {
+                if ((this._PricelistID != value)) {
+                    this.SendPropertyChanging();
+                    this._PricelistID = value;
+                    this.SendPropertyChanged("PricelistID");
+                }
+            }
+        }
+        
+        [Column(Storage="_ProfitCenterId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> ProfitCenterId {
+            get {
+                return this._ProfitCenterId;
+            }
+            set {
+                if ((this._ProfitCenterId != value)) {
+                    this.SendPropertyChanging();
+                    this._ProfitCenterId = value;
+                    this.SendPropertyChanged("ProfitCenterId");
+                }
+            }
+        }
+        
+        [Column(Storage="_PracticeAreaId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> PracticeAreaId {
+            get {
+                return this._PracticeAreaId;
+            }
+            set {
+                if ((this._PracticeAreaId != value)) {
+                    this.SendPropertyChanging();
+                    this._PracticeAreaId = value;
+                    this.SendPropertyChanged("PracticeAreaId");
+                }
+            }
+        }
+        
+        [Column(Storage="_ConsultingCenterId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> ConsultingCenterId {
+            get {
+                return this._ConsultingCenterId;
+            }
+            set {
+                if ((this._ConsultingCenterId != value)) {
+                    this.SendPropertyChanging();
+                    this._ConsultingCenterId = value;
+                    this.SendPropertyChanged("ConsultingCenterId");
+                }
+            }
+        }
+        
+        [Column(Storage="_TechnologyId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> TechnologyId {
+            get {
+                return this._TechnologyId;
+            }
+            set {
+                if ((this._TechnologyId != value)) {
+                    this.SendPropertyChanging();
+                    this._TechnologyId = value;
+                    this.SendPropertyChanged("TechnologyId");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Decimal(18,2) keeps two digits after the point and at most 16 before it. A value such as
+        /// 10.125 keeps only two decimals once stored. A value of 10^16 or more fails on save.
+        /// </summary>
+        [Column(Storage="_MileageSaleOverride", DbType="Decimal(18,2)", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<decimal> MileageSaleOverride {
+            get {
+                return this._MileageSaleOverride;
+            }
+            set {
+                if ((this._MileageSaleOverride != value)) {
+                    this.SendPropertyChanging();
+                    this._MileageSaleOverride = value;
+                    this.SendPropertyChanged("MileageSaleOverride");
+                }
+            }
+        }
+        
+        [Column(Storage="_PipelineId", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+        public System.Nullable<int> PipelineId {
+            get {
+                return this._PipelineId;
+            }
+            set {
+                if ((this._PipelineId != value)) {
+                    this.SendPropertyChanging();
+                    this._PipelineId = value;
+                    this.SendPropertyChanged("PipelineId");
+                }
+            }
+        }
+        
+        [Column(Storage="_SubsistenceAllowanceAllowed", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+        public bool SubsistenceAllowanceAllowed {
+            get {
+                return this._SubsistenceAllowanceAllowed;
+            }
+            set {
+                if ((this._SubsistenceAllowanceAllowed != value)) {
+                    this.SendPropertyChanging();
+                    this._SubsistenceAllowanceAllowed = value;
+                    this.SendPropertyChanged("SubsistenceAllowanceAllowed");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Change tracking relies on PropertyChanging. PropertyChanged is raised for any other
+        /// listener, such as data binding, and plays no part in what SubmitChanges writes.
+        /// </summary>
+        public event PropertyChangingEventHandler PropertyChanging;
+        
+        public event PropertyChangedEventHandler PropertyChanged;
+        
+        /// <summary>
+        /// This must run before the backing field is written. The DataContext's handler copies the
+        /// job's current values on the first notification, and that copy is what SubmitChanges
+        /// compares against. An override that skips the base call, or raises it after the
+        /// assignment, means the edit is not detected or the new value is recorded as the original,
+        /// and nothing is written for it.
+        /// </summary>
+        protected virtual void SendPropertyChanging() {
+            // There are no subscribers while the job is not tracked, for example after new and
+            // before it is attached. In that case a setter only assigns.
+            if ((this.PropertyChanging != null)) {
+                this.PropertyChanging(this, emptyChangingEventArgs);
+            }
+        }
+        
+        /// <summary>
+        /// Each call carries the name passed by the setter. These strings must match the property
+        /// names exactly, or listeners that match on the name miss the change.
+        /// </summary>
+        protected virtual void SendPropertyChanged(String propertyName) {
+            if ((this.PropertyChanged != null)) {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

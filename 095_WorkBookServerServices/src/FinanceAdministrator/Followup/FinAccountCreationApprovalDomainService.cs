@@ -1,0 +1,119 @@
+using ServiceStack.ServiceInterface;
+using System.Collections.Generic;
+using System.Data.Linq;
+using System.Linq;
+using System.ServiceModel.DomainServices.Hosting;
+using System.ServiceModel.DomainServices.Server;
+using WorkBook.Server.BusinessLogic;
+using WorkBook.Server.Services.FinanceAdministrator.Followup;
+
+using WorkBook.Server.Services.Session;
+
+namespace WorkBook.Server.Services.FinanceAdministrator.Followup
+{
+    // Implements application logic using the FinAccountCreationApprovalDataClassesDataContext context.
+    [EnableClientAccess()]
+    [RequiresAuthentication]
+    [RequiresRoleAttribute ( "Employee" )]
+    public class FinAccountCreationApprovalDomainService : WorkBookDomainService<FinAccountCreationApprovalDataClassesDataContext>
+    {
+        public IQueryable<GeneralFinancialCreationApprovalStatus> GetGeneralFinancialCreationApprovalStatus(int compId)
+        {
+            // Only rows not yet approved for the given company are returned.
+            return this.DataContext.GeneralFinancialCreationApprovalStatus.Where(x => x.CompId == compId && x.IsApproved == false);
+        }
+
+
+        public IQueryable<TableChangeLogView> GetChangelogData()
+        {
+            // ToList loads the whole view before sorting in memory, so the sort and any
+            // client-side filter are not run in SQL.
+            var queryResults = this.DataContext.TableChangeLogViews.ToList().OrderByDescending(a => a.LogDate).AsQueryable();
+            return queryResults;
+        }
+
+
+        public IQueryable<PickList> LogTypeList()
+        {
+            // Whitelists log types 1, 2, 3, 12 and 13 of enum group 790; a null value maps to 0.
+            return this.DataContext.EnumTable(790).Where(item => item.EnumVal == 1 || item.EnumVal == 2 || item.EnumVal == 3 || item.EnumVal == 12 || item.EnumVal == 13).Select(item => new WorkBook.Server.BusinessLogic.PickList { Value = item.EnumVal ?? 0, Description = item.EnumDescr });
+        }
+
+        public IQueryable<PickList> EmpList()
+        {
+            // A null name becomes an empty string, so the pick list never shows null descriptions.
+            return this.DataContext.Emps.OrderBy(item => item.EmpName).Select(item => new WorkBook.Server.BusinessLogic.PickList { Value = item.EmpId, Description = item.EmpName ?? "" });
+        }
+
+        public IQueryable<GetAdminFollowUpJobMileageResult> GetAdminFollowUpJobMileage(int compId)
+        {
+            // The literal 1 is passed as the procedure's second argument in every follow-up query.
+            return this.DataContext.GetAdminFollowUpJobMileage(compId, 1).OrderBy(x => x.ApprovalStatus).ThenBy(x => x.EmpName);
+        }
+
+        public IQueryable<GetAdminFollowUpJobMatExpResult> GetAdminFollowUpJobMatExp(int compId)
+        {
+            return this.DataContext.GetAdminFollowUpJobMatExp(compId, 1).OrderBy(x => x.ApprovalStatus).ThenBy(x => x.EmpName);
+        }
+
+        public IQueryable<GetAdminAbsenceRequestForApprovalResult> GetAdminAbsenceRequestForApproval(int compId)
+        {
+            // Absence requests are ordered by absence name only, unlike the other lists, which
+            // sort by status and then employee.
+            return this.DataContext.GetAdminAbsenceRequestForApproval(compId).OrderBy(x => x.AbsenceName);
+        }
+
+        public IQueryable<GetAdminFollowUpJobSubsistenceAllowanceResult> GetAdminFollowUpJobSubsistenceAllowance(int compId)
+        {
+            return this.DataContext.GetAdminFollowUpJobSubsistenceAllowance(compId, 1).OrderBy(x => x.ApprovalStatus).ThenBy(x => x.EmpName);
+        }
+
+        public IQueryable<GetAdminFollowUpPersonalExpenseEntryResult> GetAdminFollowUpPersonalExpenseEntry(int compId)
+        {
+            return this.DataContext.GetAdminFollowUpPersonalExpenseEntry(compId, 1).OrderBy(x => x.ApprovalStatus).ThenBy(x => x.EmpName);
+        }
+
+        [System.ServiceModel.DomainServices.Server.Invoke]
+        public void JobMatExpRejectSP(int? uid, int? jobMatExpId, string rejectComment)
+        {
+            int Status = 0;
+            // The uid parameter is ignored; the rejection is always recorded against the logged-in
+            // user.
+            Status = this.DataContext.JobMatExpReject(CurrentUser.UserID, jobMatExpId, rejectComment);
+            // A non-zero procedure status is turned into an exception for the client.
+            if (Status != 0)
+                ThrowExceptionFromErrorID(Status);
+        }
+        [System.ServiceModel.DomainServices.Server.Invoke]
+        public void JobMatExpDeleteSP(int? jobMatExpId)
+        {
+            // The return status is discarded, so a failed delete is not reported.
+            this.DataContext.JobMatExpDelete(CurrentUser.UserID, jobMatExpId);
+        }
+
+        public void JobAbsenceDeleteSP(int? jobAbsenceId)
+        {
+            this.DataContext.AbsenceRequestDelete(CurrentUser.UserID, jobAbsenceId);
+        }
+
+        /// <summary>
+        /// UserId is unused; approvals use CurrentUser.UserID.
+        /// </summary>
+        public void MultiApprove(int UserId, int Approvertype, List<int> approveList)
+        {
+            int Status = 0;
+            foreach (int _apprvId in approveList)
+            {
+                Status = 0;
+                Status = this.DataContext.AdministrativeApproval(CurrentUser.UserID, Approvertype, _apprvId);
+                // The loop stops at the first failed approval without raising an error. Earlier
+                // ids stay approved and later ids are left untouched.
+                if (Status != 0)
+                {
+
+                    return;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,184 @@
+using System.Data.Linq;
+using System.Linq.Expressions;
+using System.Linq;
+using System.Linq.Dynamic;
+using System.ServiceModel.DomainServices.Server;
+using System.ServiceModel.DomainServices.Hosting;
+using WorkBook.Server.Common;
+using WorkBook.Server.BusinessLogic;
+
+namespace WorkBook.Server.Services.FinanceAdministrator
+{
+    [EnableClientAccess()]
+		[RequiresRole("Employee")]
+		[RequiresAuthentication]
+    public class PersonalExpenseEntryImportDomainService : WorkBookDomainService<PersonalExpenseEntryImportDataClassesDataContext>
+    {
+        public IQueryable<ExpenseEntryImport> GetExpenseEntryImport()
+{
+
+var loadOptions = new System.Data.Linq.DataLoadOptions();
+loadOptions.LoadWith<ExpenseEntryImport>(p => p.ExpenseEntryImportDtls);
+
+loadOptions.LoadWith<ExpenseEntryImportDtl>(p => p.Currency);
+
+DataContext.LoadOptions = loadOptions;
+	        var result =
+	            from item in DataContext.ExpenseEntryImports
+	            orderby item.FileName ascending 
+	            select item;
+	        return result;
+}
+public IQueryable<ExpenseEntryImportDtl> GetExpenseEntryImportDtl()
+{
+var result =   DataContext.ExpenseEntryImportDtls;
+
+foreach(var item in result)
+{
+    if(item.CurrencyId!=null)
+    {
+    item.CurrencyName= DataContext.ImportCurrencies.Where(c=>c.CurrencyID==item.CurrencyId).FirstOrDefault().CurrencyName;
+    }
+    if(item.EmpId!=null)
+    {
+    item.EmployeeName= ((DataContext.EmployeeDatas.Where(e=>e.RessID==item.EmpId).FirstOrDefault()==null? string.Empty : DataContext.EmployeeDatas.Where(e=>e.RessID==item.EmpId).FirstOrDefault().RessNavn ));
+    }
+    item.Act =DataContext.Acts.Where(a=>a.AID==item.AID).FirstOrDefault();
+}
+return result;
+}
+public IQueryable<ExpenseEntryImportHistoryAID> GetExpenseEntryImportHistoryAID()
+{
+var result = DataContext.ExpenseEntryImportHistoryAIDs.OrderBy(item=>item.AID);
+foreach(var item in result)
+{
+      
+     item.Act =DataContext.Acts.Where(a=>a.AID==item.AID).FirstOrDefault();
+}
+return result;
+}
+public IQueryable<EmpCreditCard> GetMappedCards()
+{
+
+	        var result =
+	            from p in DataContext.EmpCreditCards
+	              where p.EmpId != default(int?) || p.CardNumber == "0"
+	              select p;
+	        return result;
+}
+public IQueryable<EmpCreditCard> GetNonMappedCards()
+{
+
+	        var result =
+	            from p in DataContext.EmpCreditCards
+	              where (p.EmpId == default(int?) && p.CardNumber != null) && (p.CardNumber != "0")
+	              select p;
+	        return result;
+}
+public void InsertCreditCard(EmpCreditCard element)
+{
+	            	          DataContext.EmpCreditCards.InsertOnSubmit(element);
+}
+
+public void UpdateCreditCard(EmpCreditCard element)
+
+{
+	             	           DataContext.EmpCreditCards.Attach(element, this.ChangeSet.GetOriginal(element)); 
+}
+
+public void DeleteCreditCard(EmpCreditCard element)
+
+{
+	             	           DataContext.EmpCreditCards.Attach(element);
+	             	           DataContext.EmpCreditCards.DeleteOnSubmit(element);
+}
+public IQueryable<Act> GetAct()
+{
+	        var result = DataContext.Acts
+	            .Where(c => c.IsActive == true).OrderBy(a => a.AID);
+	        return result;
+}
+public IQueryable<PickList> GetEmployeeData()
+{
+	        var result =
+	            from item in DataContext.EmployeeDatas
+	            select new PickList
+	            {
+	                Value = item.RessID,
+	                Description = item.RessNavn
+	            };
+	        return result;
+}
+public IQueryable<PickList> GetEmployee()
+{
+	        var result =  from item in DataContext.EmpPxes
+                          where item.IsActive == true
+	            select new PickList
+	            {
+	                Value = item.EmpId,
+	                Description = item.EmpName
+	            };
+	        return result;
+}
+[Invoke()]
+public int DeleteExpenseEntryImportData(int? importId)
+{
+int? count = 0;
+int result=DataContext.ExpenseEntryImportDelete(CurrentUser.UserID,importId);
+if (result > 0)
+            {
+                this.ThrowExceptionFromErrorID(result);
+             }
+ return count.Value;
+
+}
+[Invoke()]
+public int ExpenseEntryImportTransferData(int? importId)
+{
+int? count = 0;
+int result=DataContext.ExpenseEntryImportTransfer(CurrentUser.UserID,importId);
+if (result > 0)
+            {
+                this.ThrowExceptionFromErrorID(result);
+             }
+ return count.Value;
+
+}
+
+
+[Invoke()]
+public int ExpenseEntryImportReMapEmployees(int expenseEntryImportId)
+{
+  int result=0;
+  result= DataContext.ExpenseEntryImportReMapEmployees(CurrentUser.UserID,expenseEntryImportId);	   	
+  return result;
+}
+
+
+public void UpdateExpenseEntryImportHistoryAID(ExpenseEntryImportHistoryAID instant)
+
+{
+	             	           DataContext.ExpenseEntryImportHistoryAIDs.Attach(instant, this.ChangeSet.GetOriginal(instant)); 
+}
+
+public void UpdateExpenseEntryImportDtl(ExpenseEntryImportDtl instant)
+
+{
+	             	           DataContext.ExpenseEntryImportDtls.Attach(instant, this.ChangeSet.GetOriginal(instant)); 
+}
+
+public void UpdateExpenseEntryImport(ExpenseEntryImport instant)
+
+{
+	             	           DataContext.ExpenseEntryImports.Attach(instant, this.ChangeSet.GetOriginal(instant)); 
+}
+
+public void DeleteExpenseEntryImport(ExpenseEntryImport instant)
+
+{
+	             	           DataContext.ExpenseEntryImports.Attach(instant);
+	             	           DataContext.ExpenseEntryImports.DeleteOnSubmit(instant);
+}
+
+    }
+}

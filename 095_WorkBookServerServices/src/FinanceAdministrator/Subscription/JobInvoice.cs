@@ -1,0 +1,1930 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
+    /// <summary>
+    /// Maps to dbo.JobInvoice. Validation attributes belong on JobInvoiceMetadata, not on the
+    /// properties below.
+    /// </summary>
+    [MetadataType(typeof(JobInvoice.JobInvoiceMetadata))]
+    [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.JobInvoice")]
+    public class JobInvoice : INotifyPropertyChanging, INotifyPropertyChanged
+    {
+		/// <summary>
+		/// One shared instance with an empty name is raised for every property. Listeners to
+		/// PropertyChanging cannot tell which member is about to change; only PropertyChanged
+		/// carries the name.
+		/// </summary>
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+		private int _InvoiceId;
+		private string _InvoiceNumber;
+		private short _InvoiceTypeId;
+		private DateTime _InvoiceDate;
+		private int _JobID;
+		private int? _ResponsibleResourceId;
+		private string _Title;
+		private string _Headline;
+		private string _Introduction;
+		private string _Comment;
+		private int? _DebtorId;
+		private string _DebtorLabel;
+		private string _DebtorAttention;
+		private decimal? _VATPercent;
+		private int _LCID;
+		private int? _ApprovalResourceId;
+		private DateTime? _ApprovalDate;
+		private DateTime? _PrintDate;
+		private DateTime? _ExportDate;
+		private int? _ExportResourceId;
+		private string _CustOrderNo;
+		private string _CustOrderNoTitle;
+		private string _CustRefAccountNo;
+		private int? _CustApprState;
+		private DateTime? _CustApprDate;
+		private int? _CustApprResId;
+		private string _CustApprComment;
+		private int? _AccountNumber;
+		private string _DebtorCompanyNumber;
+		private bool _ShowPhases;
+		private bool _ShowPhasePrice;
+		private bool _ShowPhaseNumber;
+		private byte _ShowLines;
+		private bool _ShowLinePrice;
+		private bool _ShowLineHours;
+		private bool _ShowDividingLines;
+		private bool _DoIndentLines;
+		private bool _ShowDecimals;
+		private bool _ShowCurrency;
+		private decimal? _AmtNet;
+		private decimal? _AmtVat;
+		private decimal? _AmtTot;
+		private int _JournalNumber;
+		private int? _PayTermId;
+		private DateTime? _DueDate;
+		private bool _CreditNoteCloseJob;
+		private string _InternalComment;
+		private int? _MainInvId;
+		private bool _IsMainInv;
+		private decimal? _AmtNetCurr;
+		private decimal? _AmtVatCurr;
+		private decimal? _AmtTotCurr;
+		private DateTime? _PostDate;
+		private string _EAN;
+		private decimal? _AmtNetVatAttract;
+		private decimal? _AmtNetVatAttractCurr;
+		private int? _DbPayModeId;
+		private string _PayModeIdentificationNo;
+		private short? _PayModeCheckDigit;
+		private string _PayModeIdentificationLine;
+		private int? _PayModeAccountNo;
+		private string _PayModeDebtorAnnotation;
+		private string _CompName;
+		private string _CompAddressLabel;
+		private string _CompPayText;
+		private string _KIDnum;
+		private int? _UpdateResId;
+		private DateTime? _UpdateDate;
+		private int? _UpdateType;
+		private string _FileCopyDraftVersion;
+		private string _FileCopyFinalVersion;
+		private string _BankRegNo;
+		private string _BankAccNo;
+		private string _BankName;
+		private DateTime? _eTransferDate;
+		private int? _eTransferResId;
+		private bool _UseActGrouping;
+		private int _Stat;
+		private decimal? _PartInvExpPostCheckAmount;
+		private bool _PartInvExpPostIsApproved;
+		private int? _ArpVatId;
+		private string _ImportCd;
+		private int? _DeliveryArpAccId;
+		private bool _ReverseCharge;
+		private string _PayTermText;
+		private DateTime? _PaymentDateRefOnly;
+		private int? _ReportLayoutId;
+		private int _CurrencyID;
+		private decimal? _CurrencyRate;
+		private DateTime? _CurrencyDate;
+		private bool _DoNotCapitalize;
+		private int? _SubsCustId;
+		private string _UDC1;
+		private string _UDC2;
+		private string _UDC3;
+		private string _UDC4;
+		private string _UDC5;
+		private DateTime? _SalesDate;
+		private int? _CorrectionInvoiceID;
+		private string _AmountInWords;
+		private int? _InvoiceNumberNumeric;
+		/// <summary>
+		/// Holds the related SubsCustInvoice, loaded on demand or assigned; its state decides
+		/// whether InvoiceId may still change.
+		/// </summary>
+		private EntityRef<SubsCustInvoice> _SubsCustInvoice;
+
+		public event PropertyChangingEventHandler PropertyChanging;
+		public event PropertyChangedEventHandler PropertyChanged;
+
+		/// <summary>
+		/// Only the reference is reset here. NOT NULL value columns start at 0 or false, and those
+		/// defaults are inserted unless set, e.g. JobID 0, LCID 0, CurrencyID 0.
+		/// </summary>
+		public JobInvoice()
+		{
+			// A default EntityRef has no loaded or assigned value, so the InvoiceId setter may
+			// change the key until SubsCustInvoice is touched.
+			_SubsCustInvoice = default(EntityRef<SubsCustInvoice>);
+		}
+
+		/// <summary>
+		/// The value is generated by the database on insert and read back into this field
+		/// afterwards, so a new instance holds 0 until it has been saved.
+		/// </summary>
+		[Column(Storage="_InvoiceId", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int InvoiceId
+		{
+			get { return _InvoiceId; }
+			set
+			{
+				// Assigning the current value raises no events and records no change. For nullable
+				// members, null and 0 differ, so going from null to 0 is a change.
+				if (_InvoiceId != value)
+				{
+					// InvoiceId is both the identity key and the foreign key of the
+					// SubsCustInvoice association. Once that reference is loaded or assigned,
+					// changing the key directly would disagree with it, so this throws instead.
+					// Change the key through the SubsCustInvoice property.
+					if (_SubsCustInvoice.HasLoadedOrAssignedValue)
+					{
+						throw new ForeignKeyReferenceAlreadyHasValueException();
+					}
+					// Changing must fire before the field is written. LINQ to SQL uses this event
+					// to copy the original values of entities that implement
+					// INotifyPropertyChanging. Writing first, or skipping it, loses the original,
+					// and the edit may not be seen or saved.
+					SendPropertyChanging();
+					_InvoiceId = value;
+					SendPropertyChanged("InvoiceId");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Text column; InvoiceNumberNumeric is stored separately and is not updated when this
+		/// changes.
+		/// </summary>
+		[Column(Storage="_InvoiceNumber", DbType="NVarChar(255)")]
+		public string InvoiceNumber
+		{
+			get { return _InvoiceNumber; }
+			set
+			{
+				// Strings compare by value, but null and the empty string differ, so replacing
+				// null with "" raises both events and saves an empty string.
+				if (_InvoiceNumber != value)
+				{
+					SendPropertyChanging();
+					_InvoiceNumber = value;
+					SendPropertyChanged("InvoiceNumber");
+				}
+			}
+		}
+
+		[Column(Storage="_InvoiceTypeId", DbType="SmallInt NOT NULL")]
+		public short InvoiceTypeId
+		{
+			get { return _InvoiceTypeId; }
+			set
+			{
+				if (_InvoiceTypeId != value)
+				{
+					SendPropertyChanging();
+					_InvoiceTypeId = value;
+					SendPropertyChanged("InvoiceTypeId");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The Date type keeps no time of day; any time part is dropped on save. An unset value,
+		/// 0001-01-01, still fits this column.
+		/// </summary>
+		[Column(Storage="_InvoiceDate", DbType="Date NOT NULL")]
+		public DateTime InvoiceDate
+		{
+			get { return _InvoiceDate; }
+			set
+			{
+				if (_InvoiceDate != value)
+				{
+					SendPropertyChanging();
+					_InvoiceDate = value;
+					SendPropertyChanged("InvoiceDate");
+				}
+			}
+		}
+
+		[Column(Storage="_JobID", DbType="Int NOT NULL")]
+		public int JobID
+		{
+			get { return _JobID; }
+			set
+			{
+				if (_JobID != value)
+				{
+					SendPropertyChanging();
+					_JobID = value;
+					SendPropertyChanged("JobID");
+				}
+			}
+		}
+
+		[Column(Storage="_ResponsibleResourceId", DbType="Int")]
+		public int? ResponsibleResourceId
+		{
+			get { return _ResponsibleResourceId; }
+			set
+			{
+				if (_ResponsibleResourceId != value)
+				{
+					SendPropertyChanging();
+					_ResponsibleResourceId = value;
+					SendPropertyChanged("ResponsibleResourceId");
+				}
+			}
+		}
+
+		[Column(Storage="_Title", DbType="nvarchar(100)")]
+		public string Title
+		{
+			get { return _Title; }
+			set
+			{
+				if (_Title != value)
+				{
+					SendPropertyChanging();
+					_Title = value;
+					SendPropertyChanged("Title");
+				}
+			}
+		}
+
+		[Column(Storage="_Headline", DbType="nvarchar(250)")]
+		public string Headline
+		{
+			get { return _Headline; }
+			set
+			{
+				if (_Headline != value)
+				{
+					SendPropertyChanging();
+					_Headline = value;
+					SendPropertyChanged("Headline");
+				}
+			}
+		}
+
+		/// <summary>
+		/// NText columns cannot be compared with = in SQL Server, so they are left out of the
+		/// optimistic concurrency check. Every other mapped column keeps the default check. When
+		/// the entity is updated, their original values go into the WHERE clause, and a row changed
+		/// elsewhere makes the save fail with a change conflict.
+		/// </summary>
+		[Column(Storage="_Introduction", DbType="NText", UpdateCheck=UpdateCheck.Never)]
+		public string Introduction
+		{
+			get { return _Introduction; }
+			set
+			{
+				if (_Introduction != value)
+				{
+					SendPropertyChanging();
+					_Introduction = value;
+					SendPropertyChanged("Introduction");
+				}
+			}
+		}
+
+		[Column(Storage="_Comment", DbType="NText", UpdateCheck=UpdateCheck.Never)]
+		public string Comment
+		{
+			get { return _Comment; }
+			set
+			{
+				if (_Comment != value)
+				{
+					SendPropertyChanging();
+					_Comment = value;
+					SendPropertyChanged("Comment");
+				}
+			}
+		}
+
+		[Column(Storage="_DebtorId", DbType="Int")]
+		public int? DebtorId
+		{
+			get { return _DebtorId; }
+			set
+			{
+				if (_DebtorId != value)
+				{
+					SendPropertyChanging();
+					_DebtorId = value;
+					SendPropertyChanged("DebtorId");
+				}
+			}
+		}
+
+		[Column(Storage="_DebtorLabel", DbType="nvarchar(250)")]
+		public string DebtorLabel
+		{
+			get { return _DebtorLabel; }
+			set
+			{
+				if (_DebtorLabel != value)
+				{
+					SendPropertyChanging();
+					_DebtorLabel = value;
+					SendPropertyChanged("DebtorLabel");
+				}
+			}
+		}
+
+		[Column(Storage="_DebtorAttention", DbType="nvarchar(150)")]
+		public string DebtorAttention
+		{
+			get { return _DebtorAttention; }
+			set
+			{
+				if (_DebtorAttention != value)
+				{
+					SendPropertyChanging();
+					_DebtorAttention = value;
+					SendPropertyChanged("DebtorAttention");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Money keeps four decimal places, e.g. 12.3456. Digits beyond that are not stored.
+		/// </summary>
+		[Column(Storage="_VATPercent", DbType="Money")]
+		public decimal? VATPercent
+		{
+			get { return _VATPercent; }
+			set
+			{
+				if (_VATPercent != value)
+				{
+					SendPropertyChanging();
+					_VATPercent = value;
+					SendPropertyChanged("VATPercent");
+				}
+			}
+		}
+
+		[Column(Storage="_LCID", DbType="Int NOT NULL")]
+		public int LCID
+		{
+			get { return _LCID; }
+			set
+			{
+				if (_LCID != value)
+				{
+					SendPropertyChanging();
+					_LCID = value;
+					SendPropertyChanged("LCID");
+				}
+			}
+		}
+
+		[Column(Storage="_ApprovalResourceId", DbType="Int")]
+		public int? ApprovalResourceId
+		{
+			get { return _ApprovalResourceId; }
+			set
+			{
+				if (_ApprovalResourceId != value)
+				{
+					SendPropertyChanging();
+					_ApprovalResourceId = value;
+					SendPropertyChanged("ApprovalResourceId");
+				}
+			}
+		}
+
+		/// <summary>
+		/// SQL datetime starts at 1753-01-01. A non-null value earlier than that, such as an
+		/// uninitialised DateTime, cannot be saved into this or any other DateTime column.
+		/// </summary>
+		[Column(Storage="_ApprovalDate", DbType="DateTime")]
+		public DateTime? ApprovalDate
+		{
+			get { return _ApprovalDate; }
+			set
+			{
+				if (_ApprovalDate != value)
+				{
+					SendPropertyChanging();
+					_ApprovalDate = value;
+					SendPropertyChanged("ApprovalDate");
+				}
+			}
+		}
+
+		[Column(Storage="_PrintDate", DbType="DateTime")]
+		public DateTime? PrintDate
+		{
+			get { return _PrintDate; }
+			set
+			{
+				if (_PrintDate != value)
+				{
+					SendPropertyChanging();
+					_PrintDate = value;
+					SendPropertyChanged("PrintDate");
+				}
+			}
+		}
+
+		[Column(Storage="_ExportDate", DbType="DateTime")]
+		public DateTime? ExportDate
+		{
+			get { return _ExportDate; }
+			set
+			{
+				if (_ExportDate != value)
+				{
+					SendPropertyChanging();
+					_ExportDate = value;
+					SendPropertyChanged("ExportDate");
+				}
+			}
+		}
+
+		[Column(Storage="_ExportResourceId", DbType="Int")]
+		public int? ExportResourceId
+		{
+			get { return _ExportResourceId; }
+			set
+			{
+				if (_ExportResourceId != value)
+				{
+					SendPropertyChanging();
+					_ExportResourceId = value;
+					SendPropertyChanged("ExportResourceId");
+				}
+			}
+		}
+
+		[Column(Storage="_CustOrderNo", DbType="nvarchar(100)")]
+		public string CustOrderNo
+		{
+			get { return _CustOrderNo; }
+			set
+			{
+				if (_CustOrderNo != value)
+				{
+					SendPropertyChanging();
+					_CustOrderNo = value;
+					SendPropertyChanged("CustOrderNo");
+				}
+			}
+		}
+
+		[Column(Storage="_CustOrderNoTitle", DbType="nvarchar(100)")]
+		public string CustOrderNoTitle
+		{
+			get { return _CustOrderNoTitle; }
+			set
+			{
+				if (_CustOrderNoTitle != value)
+				{
+					SendPropertyChanging();
+					_CustOrderNoTitle = value;
+					SendPropertyChanged("CustOrderNoTitle");
+				}
+			}
+		}
+
+		[Column(Storage="_CustRefAccountNo", DbType="nvarchar(50)")]
+		public string CustRefAccountNo
+		{
+			get { return _CustRefAccountNo; }
+			set
+			{
+				if (_CustRefAccountNo != value)
+				{
+					SendPropertyChanging();
+					_CustRefAccountNo = value;
+					SendPropertyChanged("CustRefAccountNo");
+				}
+			}
+		}
+
+		[Column(Storage="_CustApprState", DbType="Int")]
+		public int? CustApprState
+		{
+			get { return _CustApprState; }
+			set
+			{
+				if (_CustApprState != value)
+				{
+					SendPropertyChanging();
+					_CustApprState = value;
+					SendPropertyChanged("CustApprState");
+				}
+			}
+		}
+
+		[Column(Storage="_CustApprDate", DbType="DateTime")]
+		public DateTime? CustApprDate
+		{
+			get { return _CustApprDate; }
+			set
+			{
+				if (_CustApprDate != value)
+				{
+					SendPropertyChanging();
+					_CustApprDate = value;
+					SendPropertyChanged("CustApprDate");
+				}
+			}
+		}
+
+		[Column(Storage="_CustApprResId", DbType="Int")]
+		public int? CustApprResId
+		{
+			get { return _CustApprResId; }
+			set
+			{
+				if (_CustApprResId != value)
+				{
+					SendPropertyChanging();
+					_CustApprResId = value;
+					SendPropertyChanged("CustApprResId");
+				}
+			}
+		}
+
+		[Column(Storage="_CustApprComment", DbType="NText", UpdateCheck=UpdateCheck.Never)]
+		public string CustApprComment
+		{
+			get { return _CustApprComment; }
+			set
+			{
+				if (_CustApprComment != value)
+				{
+					SendPropertyChanging();
+					_CustApprComment = value;
+					SendPropertyChanged("CustApprComment");
+				}
+			}
+		}
+
+		[Column(Storage="_AccountNumber", DbType="Int")]
+		public int? AccountNumber
+		{
+			get { return _AccountNumber; }
+			set
+			{
+				if (_AccountNumber != value)
+				{
+					SendPropertyChanging();
+					_AccountNumber = value;
+					SendPropertyChanged("AccountNumber");
+				}
+			}
+		}
+
+		[Column(Storage="_DebtorCompanyNumber", DbType="nvarchar(250)")]
+		public string DebtorCompanyNumber
+		{
+			get { return _DebtorCompanyNumber; }
+			set
+			{
+				if (_DebtorCompanyNumber != value)
+				{
+					SendPropertyChanging();
+					_DebtorCompanyNumber = value;
+					SendPropertyChanged("DebtorCompanyNumber");
+				}
+			}
+		}
+
+		[Column(Storage="_ShowPhases", DbType="Bit NOT NULL")]
+		public bool ShowPhases
+		{
+			get { return _ShowPhases; }
+			set
+			{
+				if (_ShowPhases != value)
+				{
+					SendPropertyChanging();
+					_ShowPhases = value;
+					SendPropertyChanged("ShowPhases");
+				}
+			}
+		}
+
+		[Column(Storage="_ShowPhasePrice", DbType="Bit NOT NULL")]
+		public bool ShowPhasePrice
+		{
+			get { return _ShowPhasePrice; }
+			set
+			{
+				if (_ShowPhasePrice != value)
+				{
+					SendPropertyChanging();
+					_ShowPhasePrice = value;
+					SendPropertyChanged("ShowPhasePrice");
+				}
+			}
+		}
+
+		[Column(Storage="_ShowPhaseNumber", DbType="Bit NOT NULL")]
+		public bool ShowPhaseNumber
+		{
+			get { return _ShowPhaseNumber; }
+			set
+			{
+				if (_ShowPhaseNumber != value)
+				{
+					SendPropertyChanging();
+					_ShowPhaseNumber = value;
+					SendPropertyChanged("ShowPhaseNumber");
+				}
+			}
+		}
+
+		/// <summary>
+		/// TinyInt, so 0 to 255, unlike the bit flags around it.
+		/// </summary>
+		[Column(Storage="_ShowLines", DbType="TinyInt NOT NULL")]
+		public byte ShowLines
+		{
+			get { return _ShowLines; }
+			set
+			{
+				if (_ShowLines != value)
+				{
+					SendPropertyChanging();
+					_ShowLines = value;
+					SendPropertyChanged("ShowLines");
+				}
+			}
+		}
+
+		[Column(Storage="_ShowLinePrice", DbType="Bit NOT NULL")]
+		public bool ShowLinePrice
+		{
+			get { return _ShowLinePrice; }
+			set
+			{
+				if (_ShowLinePrice != value)
+				{
+					SendPropertyChanging();
+					_ShowLinePrice = value;
+					SendPropertyChanged("ShowLinePrice");
+				}
+			}
+		}
+
+		[Column(Storage="_ShowLineHours", DbType="Bit NOT NULL")]
+		public bool ShowLineHours
+		{
+			get { return _ShowLineHours; }
+			set
+			{
+				if (_ShowLineHours != value)
+				{
+					SendPropertyChanging();
+					_ShowLineHours = value;
+					SendPropertyChanged("ShowLineHours");
+				}
+			}
+		}
+
+		[Column(Storage="_ShowDividingLines", DbType="Bit NOT NULL")]
+		public bool ShowDividingLines
+		{
+			get { return _ShowDividingLines; }
+			set
+			{
+				if (_ShowDividingLines != value)
+				{
+					SendPropertyChanging();
+					_ShowDividingLines = value;
+					SendPropertyChanged("ShowDividingLines");
+				}
+			}
+		}
+
+		[Column(Storage="_DoIndentLines", DbType="Bit NOT NULL")]
+		public bool DoIndentLines
+		{
+			get { return _DoIndentLines; }
+			set
+			{
+				if (_DoIndentLines != value)
+				{
+					SendPropertyChanging();
+					_DoIndentLines = value;
+					SendPropertyChanged("DoIndentLines");
+				}
+			}
+		}
+
+		[Column(Storage="_ShowDecimals", DbType="Bit NOT NULL")]
+		public bool ShowDecimals
+		{
+			get { return _ShowDecimals; }
+			set
+			{
+				if (_ShowDecimals != value)
+				{
+					SendPropertyChanging();
+					_ShowDecimals = value;
+					SendPropertyChanged("ShowDecimals");
+				}
+			}
+		}
+
+		[Column(Storage="_ShowCurrency", DbType="Bit NOT NULL")]
+		public bool ShowCurrency
+		{
+			get { return _ShowCurrency; }
+			set
+			{
+				if (_ShowCurrency != value)
+				{
+					SendPropertyChanging();
+					_ShowCurrency = value;
+					SendPropertyChanged("ShowCurrency");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The three base amounts keep only two decimal places, e.g. 10.1234 is stored with two.
+		/// The currency amounts below use Money and keep four, so a currency value and its base
+		/// value can differ in scale.
+		/// </summary>
+		[Column(Storage="_AmtNet", DbType="Decimal(18,2)")]
+		public decimal? AmtNet
+		{
+			get { return _AmtNet; }
+			set
+			{
+				if (_AmtNet != value)
+				{
+					SendPropertyChanging();
+					_AmtNet = value;
+					SendPropertyChanged("AmtNet");
+				}
+			}
+		}
+
+		[Column(Storage="_AmtVat", DbType="Decimal(18,2)")]
+		public decimal? AmtVat
+		{
+			get { return _AmtVat; }
+			set
+			{
+				if (_AmtVat != value)
+				{
+					SendPropertyChanging();
+					_AmtVat = value;
+					SendPropertyChanged("AmtVat");
+				}
+			}
+		}
+
+		[Column(Storage="_AmtTot", DbType="Decimal(18,2)")]
+		public decimal? AmtTot
+		{
+			get { return _AmtTot; }
+			set
+			{
+				if (_AmtTot != value)
+				{
+					SendPropertyChanging();
+					_AmtTot = value;
+					SendPropertyChanged("AmtTot");
+				}
+			}
+		}
+
+		[Column(Storage="_JournalNumber", DbType="Int NOT NULL")]
+		public int JournalNumber
+		{
+			get { return _JournalNumber; }
+			set
+			{
+				if (_JournalNumber != value)
+				{
+					SendPropertyChanging();
+					_JournalNumber = value;
+					SendPropertyChanged("JournalNumber");
+				}
+			}
+		}
+
+		[Column(Storage="_PayTermId", DbType="Int")]
+		public int? PayTermId
+		{
+			get { return _PayTermId; }
+			set
+			{
+				if (_PayTermId != value)
+				{
+					SendPropertyChanging();
+					_PayTermId = value;
+					SendPropertyChanged("PayTermId");
+				}
+			}
+		}
+
+		[Column(Storage="_DueDate", DbType="DateTime")]
+		public DateTime? DueDate
+		{
+			get { return _DueDate; }
+			set
+			{
+				if (_DueDate != value)
+				{
+					SendPropertyChanging();
+					_DueDate = value;
+					SendPropertyChanged("DueDate");
+				}
+			}
+		}
+
+		[Column(Storage="_CreditNoteCloseJob", DbType="Bit NOT NULL")]
+		public bool CreditNoteCloseJob
+		{
+			get { return _CreditNoteCloseJob; }
+			set
+			{
+				if (_CreditNoteCloseJob != value)
+				{
+					SendPropertyChanging();
+					_CreditNoteCloseJob = value;
+					SendPropertyChanged("CreditNoteCloseJob");
+				}
+			}
+		}
+
+		[Column(Storage="_InternalComment", DbType="nvarchar(2000)")]
+		public string InternalComment
+		{
+			get { return _InternalComment; }
+			set
+			{
+				if (_InternalComment != value)
+				{
+					SendPropertyChanging();
+					_InternalComment = value;
+					SendPropertyChanged("InternalComment");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Nothing here keeps this consistent with IsMainInv.
+		/// </summary>
+		[Column(Storage="_MainInvId", DbType="Int")]
+		public int? MainInvId
+		{
+			get { return _MainInvId; }
+			set
+			{
+				if (_MainInvId != value)
+				{
+					SendPropertyChanging();
+					_MainInvId = value;
+					SendPropertyChanged("MainInvId");
+				}
+			}
+		}
+
+		[Column(Storage="_IsMainInv", DbType="Bit NOT NULL")]
+		public bool IsMainInv
+		{
+			get { return _IsMainInv; }
+			set
+			{
+				if (_IsMainInv != value)
+				{
+					SendPropertyChanging();
+					_IsMainInv = value;
+					SendPropertyChanged("IsMainInv");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Money, not Decimal(18,2) like AmtNet; its range is about ±922 trillion with four decimal
+		/// places.
+		/// </summary>
+		[Column(Storage="_AmtNetCurr", DbType="Money")]
+		public decimal? AmtNetCurr
+		{
+			get { return _AmtNetCurr; }
+			set
+			{
+				if (_AmtNetCurr != value)
+				{
+					SendPropertyChanging();
+					_AmtNetCurr = value;
+					SendPropertyChanged("AmtNetCurr");
+				}
+			}
+		}
+
+		[Column(Storage="_AmtVatCurr", DbType="Money")]
+		public decimal? AmtVatCurr
+		{
+			get { return _AmtVatCurr; }
+			set
+			{
+				if (_AmtVatCurr != value)
+				{
+					SendPropertyChanging();
+					_AmtVatCurr = value;
+					SendPropertyChanged("AmtVatCurr");
+				}
+			}
+		}
+
+		[Column(Storage="_AmtTotCurr", DbType="Money")]
+		public decimal? AmtTotCurr
+		{
+			get { return _AmtTotCurr; }
+			set
+			{
+				if (_AmtTotCurr != value)
+				{
+					SendPropertyChanging();
+					_AmtTotCurr = value;
+					SendPropertyChanged("AmtTotCurr");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Date, not DateTime: the time part is dropped, and dates from 0001-01-01 are accepted.
+		/// </summary>
+		[Column(Storage="_PostDate", DbType="Date")]
+		public DateTime? PostDate
+		{
+			get { return _PostDate; }
+			set
+			{
+				if (_PostDate != value)
+				{
+					SendPropertyChanging();
+					_PostDate = value;
+					SendPropertyChanged("PostDate");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The setter does not check length. A value longer than 13 characters is rejected by the
+		/// server when saving, not here. The same holds for every sized string column.
+		/// </summary>
+		[Column(Storage="_EAN", DbType="nvarchar(13)")]
+		public string EAN
+		{
+			get { return _EAN; }
+			set
+			{
+				if (_EAN != value)
+				{
+					SendPropertyChanging();
+					_EAN = value;
+					SendPropertyChanged("EAN");
+				}
+			}
+		}
+
+		[Column(Storage="_AmtNetVatAttract", DbType="Money")]
+		public decimal? AmtNetVatAttract
+		{
+			get { return _AmtNetVatAttract; }
+			set
+			{
+				if (_AmtNetVatAttract != value)
+				{
+					SendPropertyChanging();
+					_AmtNetVatAttract = value;
+					SendPropertyChanged("AmtNetVatAttract");
+				}
+			}
+		}
+
+		[Column(Storage="_AmtNetVatAttractCurr", DbType="Money")]
+		public decimal? AmtNetVatAttractCurr
+		{
+			get { return _AmtNetVatAttractCurr; }
+			set
+			{
+				if (_AmtNetVatAttractCurr != value)
+				{
+					SendPropertyChanging();
+					_AmtNetVatAttractCurr = value;
+					SendPropertyChanged("AmtNetVatAttractCurr");
+				}
+			}
+		}
+
+		[Column(Storage="_DbPayModeId", DbType="Int")]
+		public int? DbPayModeId
+		{
+			get { return _DbPayModeId; }
+			set
+			{
+				if (_DbPayModeId != value)
+				{
+					SendPropertyChanging();
+					_DbPayModeId = value;
+					SendPropertyChanged("DbPayModeId");
+				}
+			}
+		}
+
+		[Column(Storage="_PayModeIdentificationNo", DbType="nvarchar(100)")]
+		public string PayModeIdentificationNo
+		{
+			get { return _PayModeIdentificationNo; }
+			set
+			{
+				if (_PayModeIdentificationNo != value)
+				{
+					SendPropertyChanging();
+					_PayModeIdentificationNo = value;
+					SendPropertyChanged("PayModeIdentificationNo");
+				}
+			}
+		}
+
+		/// <summary>
+		/// SmallInt: -32768 to 32767.
+		/// </summary>
+		[Column(Storage="_PayModeCheckDigit", DbType="SmallInt")]
+		public short? PayModeCheckDigit
+		{
+			get { return _PayModeCheckDigit; }
+			set
+			{
+				if (_PayModeCheckDigit != value)
+				{
+					SendPropertyChanging();
+					_PayModeCheckDigit = value;
+					SendPropertyChanged("PayModeCheckDigit");
+				}
+			}
+		}
+
+		[Column(Storage="_PayModeIdentificationLine", DbType="nvarchar(200)")]
+		public string PayModeIdentificationLine
+		{
+			get { return _PayModeIdentificationLine; }
+			set
+			{
+				if (_PayModeIdentificationLine != value)
+				{
+					SendPropertyChanging();
+					_PayModeIdentificationLine = value;
+					SendPropertyChanged("PayModeIdentificationLine");
+				}
+			}
+		}
+
+		[Column(Storage="_PayModeAccountNo", DbType="Int")]
+		public int? PayModeAccountNo
+		{
+			get { return _PayModeAccountNo; }
+			set
+			{
+				if (_PayModeAccountNo != value)
+				{
+					SendPropertyChanging();
+					_PayModeAccountNo = value;
+					SendPropertyChanged("PayModeAccountNo");
+				}
+			}
+		}
+
+		[Column(Storage="_PayModeDebtorAnnotation", DbType="nvarchar(255)")]
+		public string PayModeDebtorAnnotation
+		{
+			get { return _PayModeDebtorAnnotation; }
+			set
+			{
+				if (_PayModeDebtorAnnotation != value)
+				{
+					SendPropertyChanging();
+					_PayModeDebtorAnnotation = value;
+					SendPropertyChanged("PayModeDebtorAnnotation");
+				}
+			}
+		}
+
+		[Column(Storage="_CompName", DbType="nvarchar(255)")]
+		public string CompName
+		{
+			get { return _CompName; }
+			set
+			{
+				if (_CompName != value)
+				{
+					SendPropertyChanging();
+					_CompName = value;
+					SendPropertyChanged("CompName");
+				}
+			}
+		}
+
+		[Column(Storage="_CompAddressLabel", DbType="nvarchar(255)")]
+		public string CompAddressLabel
+		{
+			get { return _CompAddressLabel; }
+			set
+			{
+				if (_CompAddressLabel != value)
+				{
+					SendPropertyChanging();
+					_CompAddressLabel = value;
+					SendPropertyChanged("CompAddressLabel");
+				}
+			}
+		}
+
+		[Column(Storage="_CompPayText", DbType="nvarchar(500)")]
+		public string CompPayText
+		{
+			get { return _CompPayText; }
+			set
+			{
+				if (_CompPayText != value)
+				{
+					SendPropertyChanging();
+					_CompPayText = value;
+					SendPropertyChanged("CompPayText");
+				}
+			}
+		}
+
+		[Column(Storage="_KIDnum", DbType="nvarchar(25)")]
+		public string KIDnum
+		{
+			get { return _KIDnum; }
+			set
+			{
+				if (_KIDnum != value)
+				{
+					SendPropertyChanging();
+					_KIDnum = value;
+					SendPropertyChanged("KIDnum");
+				}
+			}
+		}
+
+		[Column(Storage="_UpdateResId", DbType="Int")]
+		public int? UpdateResId
+		{
+			get { return _UpdateResId; }
+			set
+			{
+				if (_UpdateResId != value)
+				{
+					SendPropertyChanging();
+					_UpdateResId = value;
+					SendPropertyChanged("UpdateResId");
+				}
+			}
+		}
+
+		[Column(Storage="_UpdateDate", DbType="DateTime")]
+		public DateTime? UpdateDate
+		{
+			get { return _UpdateDate; }
+			set
+			{
+				if (_UpdateDate != value)
+				{
+					SendPropertyChanging();
+					_UpdateDate = value;
+					SendPropertyChanged("UpdateDate");
+				}
+			}
+		}
+
+		[Column(Storage="_UpdateType", DbType="Int")]
+		public int? UpdateType
+		{
+			get { return _UpdateType; }
+			set
+			{
+				if (_UpdateType != value)
+				{
+					SendPropertyChanging();
+					_UpdateType = value;
+					SendPropertyChanged("UpdateType");
+				}
+			}
+		}
+
+		[Column(Storage="_FileCopyDraftVersion", DbType="nvarchar(200)")]
+		public string FileCopyDraftVersion
+		{
+			get { return _FileCopyDraftVersion; }
+			set
+			{
+				if (_FileCopyDraftVersion != value)
+				{
+					SendPropertyChanging();
+					_FileCopyDraftVersion = value;
+					SendPropertyChanged("FileCopyDraftVersion");
+				}
+			}
+		}
+
+		[Column(Storage="_FileCopyFinalVersion", DbType="nvarchar(200)")]
+		public string FileCopyFinalVersion
+		{
+			get { return _FileCopyFinalVersion; }
+			set
+			{
+				if (_FileCopyFinalVersion != value)
+				{
+					SendPropertyChanging();
+					_FileCopyFinalVersion = value;
+					SendPropertyChanged("FileCopyFinalVersion");
+				}
+			}
+		}
+
+		[Column(Storage="_BankRegNo", DbType="nvarchar(20)")]
+		public string BankRegNo
+		{
+			get { return _BankRegNo; }
+			set
+			{
+				if (_BankRegNo != value)
+				{
+					SendPropertyChanging();
+					_BankRegNo = value;
+					SendPropertyChanged("BankRegNo");
+				}
+			}
+		}
+
+		[Column(Storage="_BankAccNo", DbType="nvarchar(50)")]
+		public string BankAccNo
+		{
+			get { return _BankAccNo; }
+			set
+			{
+				if (_BankAccNo != value)
+				{
+					SendPropertyChanging();
+					_BankAccNo = value;
+					SendPropertyChanged("BankAccNo");
+				}
+			}
+		}
+
+		[Column(Storage="_BankName", DbType="nvarchar(50)")]
+		public string BankName
+		{
+			get { return _BankName; }
+			set
+			{
+				if (_BankName != value)
+				{
+					SendPropertyChanging();
+					_BankName = value;
+					SendPropertyChanged("BankName");
+				}
+			}
+		}
+
+		[Column(Storage="_eTransferDate", DbType="DateTime")]
+		public DateTime? eTransferDate
+		{
+			get { return _eTransferDate; }
+			set
+			{
+				if (_eTransferDate != value)
+				{
+					SendPropertyChanging();
+					_eTransferDate = value;
+					SendPropertyChanged("eTransferDate");
+				}
+			}
+		}
+
+		[Column(Storage="_eTransferResId", DbType="Int")]
+		public int? eTransferResId
+		{
+			get { return _eTransferResId; }
+			set
+			{
+				if (_eTransferResId != value)
+				{
+					SendPropertyChanging();
+					_eTransferResId = value;
+					SendPropertyChanged("eTransferResId");
+				}
+			}
+		}
+
+		[Column(Storage="_UseActGrouping", DbType="Bit NOT NULL")]
+		public bool UseActGrouping
+		{
+			get { return _UseActGrouping; }
+			set
+			{
+				if (_UseActGrouping != value)
+				{
+					SendPropertyChanging();
+					_UseActGrouping = value;
+					SendPropertyChanged("UseActGrouping");
+				}
+			}
+		}
+
+		[Column(Storage="_Stat", DbType="Int NOT NULL")]
+		public int Stat
+		{
+			get { return _Stat; }
+			set
+			{
+				if (_Stat != value)
+				{
+					SendPropertyChanging();
+					_Stat = value;
+					SendPropertyChanged("Stat");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Decimal(20,2): two more integer digits than the other amounts, still two decimal places.
+		/// </summary>
+		[Column(Storage="_PartInvExpPostCheckAmount", DbType="Decimal(20,2)")]
+		public decimal? PartInvExpPostCheckAmount
+		{
+			get { return _PartInvExpPostCheckAmount; }
+			set
+			{
+				if (_PartInvExpPostCheckAmount != value)
+				{
+					SendPropertyChanging();
+					_PartInvExpPostCheckAmount = value;
+					SendPropertyChanged("PartInvExpPostCheckAmount");
+				}
+			}
+		}
+
+		[Column(Storage="_PartInvExpPostIsApproved", DbType="Bit NOT NULL")]
+		public bool PartInvExpPostIsApproved
+		{
+			get { return _PartInvExpPostIsApproved; }
+			set
+			{
+				if (_PartInvExpPostIsApproved != value)
+				{
+					SendPropertyChanging();
+					_PartInvExpPostIsApproved = value;
+					SendPropertyChanged("PartInvExpPostIsApproved");
+				}
+			}
+		}
+
+		[Column(Storage="_ArpVatId", DbType="Int")]
+		public int? ArpVatId
+		{
+			get { return _ArpVatId; }
+			set
+			{
+				if (_ArpVatId != value)
+				{
+					SendPropertyChanging();
+					_ArpVatId = value;
+					SendPropertyChanged("ArpVatId");
+				}
+			}
+		}
+
+		[Column(Storage="_ImportCd", DbType="NVarChar(50)")]
+		public string ImportCd
+		{
+			get { return _ImportCd; }
+			set
+			{
+				if (_ImportCd != value)
+				{
+					SendPropertyChanging();
+					_ImportCd = value;
+					SendPropertyChanged("ImportCd");
+				}
+			}
+		}
+
+		[Column(Storage="_DeliveryArpAccId", DbType="Int")]
+		public int? DeliveryArpAccId
+		{
+			get { return _DeliveryArpAccId; }
+			set
+			{
+				if (_DeliveryArpAccId != value)
+				{
+					SendPropertyChanging();
+					_DeliveryArpAccId = value;
+					SendPropertyChanged("DeliveryArpAccId");
+				}
+			}
+		}
+
+		[Column(Storage="_ReverseCharge", DbType="Bit NOT NULL")]
+		public bool ReverseCharge
+		{
+			get { return _ReverseCharge; }
+			set
+			{
+				if (_ReverseCharge != value)
+				{
+					SendPropertyChanging();
+					_ReverseCharge = value;
+					SendPropertyChanged("ReverseCharge");
+				}
+			}
+		}
+
+		/// <summary>
+		/// NVarChar(MAX) can be compared, unlike NText, so this column stays in the concurrency
+		/// check.
+		/// </summary>
+		[Column(Storage="_PayTermText", DbType="NVarChar(MAX)")]
+		public string PayTermText
+		{
+			get { return _PayTermText; }
+			set
+			{
+				if (_PayTermText != value)
+				{
+					SendPropertyChanging();
+					_PayTermText = value;
+					SendPropertyChanged("PayTermText");
+				}
+			}
+		}
+
+		[Column(Storage="_PaymentDateRefOnly", DbType="DateTime")]
+		public DateTime? PaymentDateRefOnly
+		{
+			get { return _PaymentDateRefOnly; }
+			set
+			{
+				if (_PaymentDateRefOnly != value)
+				{
+					SendPropertyChanging();
+					_PaymentDateRefOnly = value;
+					SendPropertyChanged("PaymentDateRefOnly");
+				}
+			}
+		}
+
+		[Column(Storage="_ReportLayoutId", DbType="Int")]
+		public int? ReportLayoutId
+		{
+			get { return _ReportLayoutId; }
+			set
+			{
+				if (_ReportLayoutId != value)
+				{
+					SendPropertyChanging();
+					_ReportLayoutId = value;
+					SendPropertyChanged("ReportLayoutId");
+				}
+			}
+		}
+
+		[Column(Storage="_CurrencyID", DbType="Int NOT NULL")]
+		public int CurrencyID
+		{
+			get { return _CurrencyID; }
+			set
+			{
+				if (_CurrencyID != value)
+				{
+					SendPropertyChanging();
+					_CurrencyID = value;
+					SendPropertyChanged("CurrencyID");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Twelve decimal places are kept, e.g. 7.456123456789. The amounts are stored with two or
+		/// four.
+		/// </summary>
+		[Column(Storage="_CurrencyRate", DbType="Decimal(38,12)")]
+		public decimal? CurrencyRate
+		{
+			get { return _CurrencyRate; }
+			set
+			{
+				if (_CurrencyRate != value)
+				{
+					SendPropertyChanging();
+					_CurrencyRate = value;
+					SendPropertyChanged("CurrencyRate");
+				}
+			}
+		}
+
+		[Column(Storage="_CurrencyDate", DbType="Date")]
+		public DateTime? CurrencyDate
+		{
+			get { return _CurrencyDate; }
+			set
+			{
+				if (_CurrencyDate != value)
+				{
+					SendPropertyChanging();
+					_CurrencyDate = value;
+					SendPropertyChanged("CurrencyDate");
+				}
+			}
+		}
+
+		[Column(Storage="_DoNotCapitalize", DbType="Bit NOT NULL")]
+		public bool DoNotCapitalize
+		{
+			get { return _DoNotCapitalize; }
+			set
+			{
+				if (_DoNotCapitalize != value)
+				{
+					SendPropertyChanging();
+					_DoNotCapitalize = value;
+					SendPropertyChanged("DoNotCapitalize");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Not part of the SubsCustInvoice association, which uses InvoiceId; setting this does not
+		/// change that reference.
+		/// </summary>
+		[Column(Storage="_SubsCustId", DbType="Int")]
+		public int? SubsCustId
+		{
+			get { return _SubsCustId; }
+			set
+			{
+				if (_SubsCustId != value)
+				{
+					SendPropertyChanging();
+					_SubsCustId = value;
+					SendPropertyChanged("SubsCustId");
+				}
+			}
+		}
+
+		[Column(Storage="_UDC1", DbType="NVarChar(MAX)")]
+		public string UDC1
+		{
+			get { return _UDC1; }
+			set
+			{
+				if (_UDC1 != value)
+				{
+					SendPropertyChanging();
+					_UDC1 = value;
+					SendPropertyChanged("UDC1");
+				}
+			}
+		}
+
+		[Column(Storage="_UDC2", DbType="NVarChar(MAX)")]
+		public string UDC2
+		{
+			get { return _UDC2; }
+			set
+			{
+				if (_UDC2 != value)
+				{
+					SendPropertyChanging();
+					_UDC2 = value;
+					SendPropertyChanged("UDC2");
+				}
+			}
+		}
+
+		[Column(Storage="_UDC3", DbType="NVarChar(MAX)")]
+		public string UDC3
+		{
+			get { return _UDC3; }
+			set
+			{
+				if (_UDC3 != value)
+				{
+					SendPropertyChanging();
+					_UDC3 = value;
+					SendPropertyChanged("UDC3");
+				}
+			}
+		}
+
+		[Column(Storage="_UDC4", DbType="NVarChar(MAX)")]
+		public string UDC4
+		{
+			get { return _UDC4; }
+			set
+			{
+				if (_UDC4 != value)
+				{
+					SendPropertyChanging();
+					_UDC4 = value;
+					SendPropertyChanged("UDC4");
+				}
+			}
+		}
+
+		[Column(Storage="_UDC5", DbType="NVarChar(MAX)")]
+		public string UDC5
+		{
+			get { return _UDC5; }
+			set
+			{
+				if (_UDC5 != value)
+				{
+					SendPropertyChanging();
+					_UDC5 = value;
+					SendPropertyChanged("UDC5");
+				}
+			}
+		}
+
+		[Column(Storage="_SalesDate", DbType="Date")]
+		public DateTime? SalesDate
+		{
+			get { return _SalesDate; }
+			set
+			{
+				if (_SalesDate != value)
+				{
+					SendPropertyChanging();
+					_SalesDate = value;
+					SendPropertyChanged("SalesDate");
+				}
+			}
+		}
+
+		[Column(Storage="_CorrectionInvoiceID", DbType="Int")]
+		public int? CorrectionInvoiceID
+		{
+			get { return _CorrectionInvoiceID; }
+			set
+			{
+				if (_CorrectionInvoiceID != value)
+				{
+					SendPropertyChanging();
+					_CorrectionInvoiceID = value;
+					SendPropertyChanged("CorrectionInvoiceID");
+				}
+			}
+		}
+
+		[Column(Storage="_AmountInWords", DbType="NVarChar(1024)")]
+		public string AmountInWords
+		{
+			get { return _AmountInWords; }
+			set
+			{
+				if (_AmountInWords != value)
+				{
+					SendPropertyChanging();
+					_AmountInWords = value;
+					SendPropertyChanged("AmountInWords");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Nothing here keeps this in step with InvoiceNumber.
+		/// </summary>
+		[Column(Storage="_InvoiceNumberNumeric", DbType="Int")]
+		public int? InvoiceNumberNumeric
+		{
+			get { return _InvoiceNumberNumeric; }
+			set
+			{
+				if (_InvoiceNumberNumeric != value)
+				{
+					SendPropertyChanging();
+					_InvoiceNumberNumeric = value;
+					SendPropertyChanged("InvoiceNumberNumeric");
+				}
+			}
+		}
+
+		/// <summary>
+		/// The InvoiceId of this row refers to SubsCustInvoice.InvId, so each job invoice has at
+		/// most one subscription customer invoice. The other side holds it as a single JobInvoices
+		/// reference.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.Association(Name="SubsCustInvoice_JobInvoice", Storage="_SubsCustInvoice", ThisKey="InvoiceId", OtherKey="InvId", IsForeignKey=true)]
+		public SubsCustInvoice SubsCustInvoice
+		{
+			get { return _SubsCustInvoice.Entity; }
+			set
+			{
+				SubsCustInvoice previousValue = _SubsCustInvoice.Entity;
+				// The setter also runs when the same value is given but nothing is loaded yet. So
+				// assigning null to an untouched reference still marks it as assigned and resets
+				// InvoiceId to 0 below.
+				if (previousValue != value || !_SubsCustInvoice.HasLoadedOrAssignedValue)
+				{
+					SendPropertyChanging();
+					if (previousValue != null)
+					{
+						// This end is cleared before the old invoice's JobInvoices is reset, so
+						// neither end points at the other afterwards.
+						_SubsCustInvoice.Entity = null;
+						previousValue.JobInvoices = null;
+					}
+					_SubsCustInvoice.Entity = value;
+					if (value != null)
+					{
+						// Both ends are kept in step: the new invoice points back here before the
+						// key is copied.
+						value.JobInvoices = this;
+						// The key is written to the field, not through InvoiceId. The InvoiceId
+						// setter would throw here, because the reference now counts as assigned.
+						// So no "InvoiceId" change event is raised, only "SubsCustInvoice" below.
+						// The identity primary key takes the other row's InvId.
+						_InvoiceId = value.InvId;
+					}
+					else
+					{
+						// Removing the reference resets the key to 0, which also overwrites the
+						// identity value held in this object.
+						_InvoiceId = default(int);
+					}
+					SendPropertyChanged("SubsCustInvoice");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Virtual so that a derived class can hook every change. With no subscribers, nothing is
+		/// raised.
+		/// </summary>
+		protected virtual void SendPropertyChanging()
+		{
+			if (PropertyChanging != null)
+			{
+				PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+
+		protected virtual void SendPropertyChanged(string propertyName)
+		{
+			if (PropertyChanged != null)
+			{
+				// Listeners match on this name, so it must equal the property name exactly,
+				// including the lower-case start of eTransferDate and eTransferResId.
+				PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+
+		/// <summary>
+		/// Never instantiated; the private constructor only prevents it. Consumers that honour
+		/// MetadataType read attributes placed on these members as if they were on the entity
+		/// member of the same name. Names must match the entity exactly, and a member left here
+		/// after its entity member is renamed or removed makes that lookup fail. The types declared
+		/// here are not checked against the entity.
+		/// </summary>
+		internal sealed class JobInvoiceMetadata
+		{
+			private JobInvoiceMetadata()
+			{
+			}
+
+			public int? AccountNumber { get; set; }
+			public string AmountInWords { get; set; }
+			public decimal? AmtNet { get; set; }
+			public decimal? AmtNetCurr { get; set; }
+			public decimal? AmtNetVatAttract { get; set; }
+			public decimal? AmtNetVatAttractCurr { get; set; }
+			public decimal? AmtTot { get; set; }
+			public decimal? AmtTotCurr { get; set; }
+			public decimal? AmtVat { get; set; }
+			public decimal? AmtVatCurr { get; set; }
+			public DateTime? ApprovalDate { get; set; }
+			public int? ApprovalResourceId { get; set; }
+			public int? ArpVatId { get; set; }
+			public string BankAccNo { get; set; }
+			public string BankName { get; set; }
+			public string BankRegNo { get; set; }
+			public string Comment { get; set; }
+			public string CompAddressLabel { get; set; }
+			public string CompName { get; set; }
+			public string CompPayText { get; set; }
+			public int? CorrectionInvoiceID { get; set; }
+			public bool CreditNoteCloseJob { get; set; }
+			public DateTime? CurrencyDate { get; set; }
+			public int CurrencyID { get; set; }
+			public decimal? CurrencyRate { get; set; }
+			public string CustApprComment { get; set; }
+			public DateTime? CustApprDate { get; set; }
+			public int? CustApprResId { get; set; }
+			public int? CustApprState { get; set; }
+			public string CustOrderNo { get; set; }
+			public string CustOrderNoTitle { get; set; }
+			public string CustRefAccountNo { get; set; }
+			public int? DbPayModeId { get; set; }
+			public string DebtorAttention { get; set; }
+			public string DebtorCompanyNumber { get; set; }
+			public int? DebtorId { get; set; }
+			public string DebtorLabel { get; set; }
+			public int? DeliveryArpAccId { get; set; }
+			public bool DoIndentLines { get; set; }
+			public bool DoNotCapitalize { get; set; }
+			public DateTime? DueDate { get; set; }
+			public string EAN { get; set; }
+			public DateTime? eTransferDate { get; set; }
+			public int? eTransferResId { get; set; }
+			public DateTime? ExportDate { get; set; }
+			public int? ExportResourceId { get; set; }
+			public string FileCopyDraftVersion { get; set; }
+			public string FileCopyFinalVersion { get; set; }
+			public string Headline { get; set; }
+			public string ImportCd { get; set; }
+			public string InternalComment { get; set; }
+			public string Introduction { get; set; }
+			public DateTime InvoiceDate { get; set; }
+			public int InvoiceId { get; set; }
+			public string InvoiceNumber { get; set; }
+			public int? InvoiceNumberNumeric { get; set; }
+			public short InvoiceTypeId { get; set; }
+			public bool IsMainInv { get; set; }
+			public int JobID { get; set; }
+			public int JournalNumber { get; set; }
+			public string KIDnum { get; set; }
+			public int LCID { get; set; }
+			public int? MainInvId { get; set; }
+			public decimal? PartInvExpPostCheckAmount { get; set; }
+			public bool PartInvExpPostIsApproved { get; set; }
+			public DateTime? PaymentDateRefOnly { get; set; }
+			public int? PayModeAccountNo { get; set; }
+			public short? PayModeCheckDigit { get; set; }
+			public string PayModeDebtorAnnotation { get; set; }
+			public string PayModeIdentificationLine { get; set; }
+			public string PayModeIdentificationNo { get; set; }
+			public int? PayTermId { get; set; }
+			public string PayTermText { get; set; }
+			public DateTime? PostDate { get; set; }
+			public DateTime? PrintDate { get; set; }
+			public int? ReportLayoutId { get; set; }
+			public int? ResponsibleResourceId { get; set; }
+			public bool ReverseCharge { get; set; }
+			public DateTime? SalesDate { get; set; }
+			public bool ShowCurrency { get; set; }
+			public bool ShowDecimals { get; set; }
+			public bool ShowDividingLines { get; set; }
+			public bool ShowLineHours { get; set; }
+			public bool ShowLinePrice { get; set; }
+			public byte ShowLines { get; set; }
+			public bool ShowPhaseNumber { get; set; }
+			public bool ShowPhasePrice { get; set; }
+			public bool ShowPhases { get; set; }
+			public int Stat { get; set; }
+			public int? SubsCustId { get; set; }
+			public SubsCustInvoice SubsCustInvoice { get; set; }
+			public string Title { get; set; }
+			public string UDC1 { get; set; }
+			public string UDC2 { get; set; }
+			public string UDC3 { get; set; }
+			public string UDC4 { get; set; }
+			public string UDC5 { get; set; }
+			public DateTime? UpdateDate { get; set; }
+			public int? UpdateResId { get; set; }
+			public int? UpdateType { get; set; }
+			public bool UseActGrouping { get; set; }
+			public decimal? VATPercent { get; set; }
+		}
+    }
+}

@@ -1,0 +1,120 @@
+using System.Data.Linq;
+
+namespace WorkBook.Server.Services.JobBook.Scheduling
+{
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+
+	/// <summary>
+	/// Maps one row of dbo.RessSelAfd; each property raises PropertyChanging before and
+	/// PropertyChanged after a real change, so the data context can track edits.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.RessSelAfd")]
+	public class RessSelAfd : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// One shared instance serves every change notice, since the property name is not passed
+		/// before a change.
+		/// </summary>
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _AfdID;
+		
+		private int _SelID;
+		
+		private string _AfdNavn;
+	
+		public RessSelAfd()
+		{
+		}
+		
+		/// <summary>
+		/// The database assigns this key on insert and AutoSync copies it back, so setting it on a
+		/// new record has no effect on the stored value.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AfdID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int AfdID
+		{
+			get
+			{
+				return this._AfdID;
+			}
+			set
+			{
+				// Assigning an equal value raises no events, so the record is not marked as
+				// edited.
+				if ((this._AfdID != value))
+				{
+					this.SendPropertyChanging();
+					this._AfdID = value;
+					this.SendPropertyChanged("AfdID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SelID", DbType="Int NOT NULL")]
+		public int SelID
+		{
+			get
+			{
+				return this._SelID;
+			}
+			set
+			{
+				if ((this._SelID != value))
+				{
+					this.SendPropertyChanging();
+					this._SelID = value;
+					this.SendPropertyChanged("SelID");
+				}
+			}
+		}
+		
+		/// <summary>
+		/// The column rejects null and holds at most 255 characters; longer names fail at submit,
+		/// not here.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AfdNavn", DbType="nvarchar(255) NOT NULL", CanBeNull=false)]
+		public string AfdNavn
+		{
+			get
+			{
+				return this._AfdNavn;
+			}
+			set
+			{
+				if ((this._AfdNavn != value))
+				{
+					this.SendPropertyChanging();
+					this._AfdNavn = value;
+					this.SendPropertyChanged("AfdNavn");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}
+#pragma warning restore 1591

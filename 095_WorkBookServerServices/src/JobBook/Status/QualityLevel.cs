@@ -1,0 +1,215 @@
+using System;
+using System.ComponentModel;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace WorkBook.Server.Services.JobBook.Status
+{
+    #region [ QualityLevel, Class ]
+    /// <summary>
+    /// Create an globally accessible class object name 'QualityLevel' to access 'QualityLevel' table records.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.QualityLevel")]
+    public class QualityLevel : INotifyPropertyChanging, INotifyPropertyChanged
+    {
+        /// <summary>
+        /// Fields back mapped columns through Storage, so loading rows writes them directly without
+        /// running the setters or raising events.
+        /// </summary>
+        private int _QualityLevelId;
+        private string _QualityLevel1;
+        private System.Nullable<int> _ExternalNum;
+        private string _ExternalCd;
+        private System.Nullable<int> _UpdateResId;
+        private System.Nullable<System.DateTime> _UpdateDate;
+        private System.Nullable<int> _UpdateType;
+
+        /// <summary>
+        /// Throws NullReferenceException while QualityLevel1 is null, as on a new record before the
+        /// level text is set.
+        /// </summary>
+        public override string ToString()
+        {
+            return QualityLevel1.ToString();
+        }
+
+        public QualityLevel()
+        {
+        }
+
+        /// <summary>
+        /// IDENTITY key: the database assigns it on insert, and AutoSync.OnInsert copies it back
+        /// after SubmitChanges. Until then it reads 0.
+        /// </summary>
+        [global::System.Data.Linq.Mapping.ColumnAttribute(AutoSync=AutoSync.OnInsert, Storage="_QualityLevelId", DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+        public int QualityLevelId
+        {
+            get
+            {
+                return this._QualityLevelId;
+            }
+            set
+            {
+                // Assigning the current value raises no events, so the record is not marked as
+                // modified.
+                if ((this._QualityLevelId != value))
+                {
+                    // Must fire before the write so a tracking DataContext can keep the original
+                    // value.
+                    this.SendPropertyChanging();
+                    this._QualityLevelId = value;
+                    this.SendPropertyChanged("QualityLevelId");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Maps to the QualityLevel column. The property carries a 1 because C# forbids a member
+        /// named like its enclosing type, so notifications use "QualityLevel1", not the column
+        /// name.
+        /// </summary>
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Name="QualityLevel", Storage="_QualityLevel1", DbType="NVarChar(200) NOT NULL", CanBeNull=false)]
+        public string QualityLevel1
+        {
+            get
+            {
+                return this._QualityLevel1;
+            }
+            set
+            {
+                if ((this._QualityLevel1 != value))
+                {
+                    this.SendPropertyChanging();
+                    this._QualityLevel1 = value;
+                    this.SendPropertyChanged("QualityLevel1");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExternalNum", DbType="Int")]
+        public System.Nullable<int> ExternalNum
+        {
+            get
+            {
+                return this._ExternalNum;
+            }
+            set
+            {
+                if ((this._ExternalNum != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ExternalNum = value;
+                    this.SendPropertyChanged("ExternalNum");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExternalCd", DbType="NVarChar(200)")]
+        public string ExternalCd
+        {
+            get
+            {
+                return this._ExternalCd;
+            }
+            set
+            {
+                if ((this._ExternalCd != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ExternalCd = value;
+                    this.SendPropertyChanged("ExternalCd");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UpdateResId", DbType="Int")]
+        public System.Nullable<int> UpdateResId
+        {
+            get
+            {
+                return this._UpdateResId;
+            }
+            set
+            {
+                if ((this._UpdateResId != value))
+                {
+                    this.SendPropertyChanging();
+                    this._UpdateResId = value;
+                    this.SendPropertyChanged("UpdateResId");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UpdateDate", DbType="DateTime")]
+        public System.Nullable<System.DateTime> UpdateDate
+        {
+            get
+            {
+                return this._UpdateDate;
+            }
+            set
+            {
+                // A null date and any date compare unequal; two nulls compare equal and raise
+                // nothing.
+                if ((this._UpdateDate != value))
+                {
+                    this.SendPropertyChanging();
+                    this._UpdateDate = value;
+                    this.SendPropertyChanged("UpdateDate");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UpdateType", DbType="Int")]
+        public System.Nullable<int> UpdateType
+        {
+            get
+            {
+                return this._UpdateType;
+            }
+            set
+            {
+                if ((this._UpdateType != value))
+                {
+                    this.SendPropertyChanging();
+                    this._UpdateType = value;
+                    this.SendPropertyChanged("UpdateType");
+                }
+            }
+        }
+
+        public event PropertyChangingEventHandler PropertyChanging;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void SendPropertyChanging()
+        {
+            if ((this.PropertyChanging != null))
+            {
+                // The shared args carry an empty property name, so listeners cannot tell which
+                // property is about to change.
+                this.PropertyChanging(this, emptyChangingEventArgs);
+            }
+        }
+
+        protected virtual void SendPropertyChanged(String propertyName)
+        {
+            if ((this.PropertyChanged != null))
+            {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+
+    #region Class Implementation Specific Code
+
+
+        /// <summary>
+        /// Shared across all QualityLevel instances and set during type initialization.
+        /// </summary>
+        private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+    #endregion
+
+    }
+    #endregion
+}

@@ -1,0 +1,38 @@
+using System.Linq;
+using System.ServiceModel.DomainServices.Hosting;
+using System.ServiceModel.DomainServices.Server;
+
+namespace WorkBook.Server.Services.Menu
+{
+    [EnableClientAccess()]
+    [RequiresAuthentication]
+    [RequiresRole("Employee")]
+    public class MenuDomainService : WorkBookDomainService<MenuDataClassesDataContext>
+    {
+        public IQueryable<MenuItem> GetMenuItems(int empID, int menuId, int companyId)
+        {
+            // Menu text follows the signed-in user's interface language, not a caller-supplied
+            // one, while the employee ID is taken from the caller.
+            return DataContext.AppMenuTreeList(empID, menuId, companyId, CurrentUser.InterfaceLCID).AsQueryable();
+        }
+
+        public IQueryable<Resource> GetResources()
+        {
+            // Comparing with == true keeps rows whose Active is null out of the result.
+            return DataContext.Resources.Where(r => r.Active == true && r.TypeID == (int)ResourceType.StaticResource)
+            .OrderBy(r => r.Name);
+        }
+
+        public IQueryable<Emp> GetEmployees()
+        {
+            var uid = CurrentUser.UserID;
+
+            // The manager and approver matches ignore IsActive, so inactive managed employees are
+            // still returned; only the user's own row requires IsActive. A user who manages
+            // themselves appears once, since this is a single filter.
+            return DataContext.Emps.Where(e => 
+                e.TimeRegApproveManagerResId == uid || e.ManagerResId == uid  
+              || (e.EmpId == uid && e.IsActive == true)); 
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Linq;
+using System.ServiceModel.DomainServices.Hosting;
+using System.ServiceModel.DomainServices.Server;
+
+namespace WorkBook.Server.Services
+{
+    [EnableClientAccess()]
+    public class RessourceFilterDomainService : WorkBookDomainService<RessourceFilterDataClassesDataContext>
+    {
+
+        [RequiresAuthentication()]
+        public IOrderedEnumerable<Enum> GetRessourceTypes()
+        {            
+            var typeList = this.DataContext.Enums.Where(ty => ty.EnumId == 54 && ty.LCID == SimpleMembershipProvider.GetCurrentUser().LanguageLCID).ToList();
+            var all = new Enum { Value = -1, Text = "<All>", LCID = SimpleMembershipProvider.GetCurrentUser().LanguageLCID, EnumId = 54 };
+            typeList.Add(all);
+            return typeList.OrderBy(t => t.Value);
+        }
+
+        [RequiresAuthentication()]
+        public IQueryable<Enum> GetRessourceStatuses()
+        {
+             var wbEmpRessTrendStates = this.DataContext.Enums.Where(st => st.EnumId == 541 && st.LCID == SimpleMembershipProvider.GetCurrentUser().LanguageLCID).OrderBy(st => st.Value);
+             return wbEmpRessTrendStates;
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+
+namespace WorkBook.Server.Services.Roles
+{
+	/// <summary>
+	/// Shape for query rows matched by column name. Without a TableAttribute or change events, it
+	/// is never tracked or inserted.
+	/// </summary>
+	public class EnumTableResult
+	{
+		
+		private System.Nullable<int> _EnumVal;
+		
+		private string _EnumDescr;
+		
+		public EnumTableResult()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumVal", DbType="Int")]
+		public System.Nullable<int> EnumVal
+		{
+			get
+			{
+				return this._EnumVal;
+			}
+			set
+			{
+				if ((this._EnumVal != value))
+				{
+					this._EnumVal = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EnumDescr", DbType="NVarChar(1000)")]
+		public string EnumDescr
+		{
+			get
+			{
+				return this._EnumDescr;
+			}
+			set
+			{
+				if ((this._EnumDescr != value))
+				{
+					this._EnumDescr = value;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.ServiceModel.DomainServices.Hosting;
+using System.ServiceModel.DomainServices.Server;
+using WorkBook.Server.Services.Creation;
+using WorkBook.Server.BusinessLogic;
+using WorkBook.Server.Service.ObjectData;
+using eGlobalAccess.DomainServices.AccessControl;
+using System.Data.Linq;
+
+namespace WorkBook.Server.Services.Roles
+{
+    [RequiresAuthentication]
+    [EnableClientAccess()]
+    public class RoleDomainService : WorkBookDomainService<RoleDataClassesDataContext>
+    {
+
+        [RequiresRole(new String[] { Roles.Employee, Roles.Portal })]
+        [Invoke]
+        public Dictionary<string, int> GetAccessRights(int userId)
+        {
+            // Get user access role
+            Ress user = DataContext.Resses.Where(u => u.RessID == userId).FirstOrDefault();
+            if (user != null)
+            {
+                if (user.AccessRoleId != null)
+                {
+                    var userRights = new Dictionary<string, int>();
+                    foreach (var role in DataContext.AccessRoleToPages.Where(r => r.RoleId == user.AccessRoleId))
+                    {
+                        var page = DataContext.AccessPageUrls.Where(p => p.PageId == role.PageId).FirstOrDefault();
+                        if (page != null && !userRights.ContainsKey(page.PageUrl))
+                        {
+                            userRights.Add(page.PageUrl, role.AccessRight);
+                        }
+                    }
+                    return userRights;
+                }
+            }
+            // Return deny all
+            var returnArray = new Dictionary<string, int>();
+            foreach(var page in DataContext.AccessPageUrls){
+                if(!returnArray.ContainsKey(page.PageUrl)){
+                    returnArray.Add(page.PageUrl, 0);
+                }
+            }
+            return returnArray;
+
+        }
+
+        [RequiresRole(new String[] { Roles.Employee, Roles.Portal })]
+        public IQueryable<AccessRole> GetAccessRoles()
+        {
+            return DataContext.AccessRoles.AsQueryable();
+        }        
+        
+        [RequiresRole(new String[] { Roles.Employee, Roles.Portal })]
+        public IQueryable<AccessRole> GetAccessRolesForSetup(int userTypeId)
+        {
+            return DataContext.AccessRoles.Where(x => x.UserType == userTypeId).AsQueryable();
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public void InsertAccessRole(AccessRole entity)
+        {
+            DataContext.AccessRoles.InsertOnSubmit(entity);
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public void UpdateAccessRole(AccessRole entity)
+        {
+            DataContext.AccessRoles.Attach(entity, ChangeSet.GetOriginal(entity));
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public void DeleteAccessRole(AccessRole entity)
+        {
+            AccessRole delEntity = DataContext.AccessRoles.Where(e => e.AccessRoleId == entity.AccessRoleId).FirstOrDefault();
+            if (delEntity != null)
+            {
+                DataContext.AccessRoles.DeleteOnSubmit(delEntity);
+            }
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public IQueryable<Ress> GetUsersByRole(int roleId)
+        {
+            return DataContext.Resses.Where(u => u.AccessRoleId == roleId && u.RessTypeID == 2 && u.RessAktiv == true).OrderBy(u => u.RessNavn).AsQueryable();
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public IQueryable<Ress> GetResses()
+        {
+            return DataContext.Resses.AsQueryable();
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public void InsertResses(Ress entity)
+        {
+            DataContext.Resses.InsertOnSubmit(entity);
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public void UpdateResses(Ress entity)
+        {
+            DataContext.Resses.Attach(entity, ChangeSet.GetOriginal(entity));
+        }
+
+        [Invoke]
+        [RequiresRole(Roles.Employee)]
+        public AccessRole CreateAccessRole(AccessRole role)
+        {
+            if (!DataContext.AccessRoles.Contains(role))
+            {
+                DataContext.AccessRoles.InsertOnSubmit(role);
+                DataContext.SubmitChanges();
+                var newRole = DataContext.AccessRoles.Where(r => r.Title == role.Title).FirstOrDefault();
+                if (newRole != null)
+                {
+                    foreach (var item in DataContext.AppMenuItems)
+                    {
+                        if (!DataContext.AccessRoleToAppMenuItems.Any(ar => ar.AccessRoleId == newRole.AccessRoleId && ar.ItemId == item.ItemId))
+                        {
+                            DataContext.AccessRoleToAppMenuItems.InsertOnSubmit(new AccessRoleToAppMenuItem()
+                            {
+                                AccessRight = 0,
+                                ItemId = item.ItemId,
+                                AccessRoleId = newRole.AccessRoleId
+                            });
+                        }
+                    }
+                    DataContext.SubmitChanges();                    
+                }
+                return newRole;
+            }
+            return null;
+
+        }
+
+        [RequiresRole(new String[] { Roles.Employee, Roles.Portal })]
+        public IQueryable<AppMenuItem> GetAppMenuItems()
+        {
+            var result = DataContext.GetAppMenuItems(null).Where(x => x.ObjectType == 0 || x.ObjectType == 1 || x.ObjectType == 2);
+
+
+            if (GetBasicSetting("BetaEnabled", true) == "0")
+            {
+                result = result.Where(x => x.ReleaseState == 1);
+            }
+
+            return result;
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public void InsertAppMenuItem(AppMenuItem entity)
+        {
+            if (!DataContext.AppMenuItems.Any(x => x.AppUrl == entity.AppUrl && x.ObjectType == 2))
+            {
+                var parent = DataContext.AppMenuItems.SingleOrDefault(x => x.AppUrl == entity.CodeReference);
+                if (parent != null)
+                {
+                    entity.ParentId = parent.ItemId;
+                    entity.MenuId = parent.MenuId;
+                }
+                entity.CodeReference = null; //We dont need this in portal.
+                DataContext.AppMenuItems.InsertOnSubmit(entity);
+            }
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public void UpdateAppMenuItem(AppMenuItem entity)
+        {
+            DataContext.AppMenuItems.Attach(entity, ChangeSet.GetOriginal(entity));
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public void DeleteAppMenuItem(AppMenuItem entity)
+        {
+            AppMenuItem delEntity = DataContext.AppMenuItems.Where(e => e.ItemId == entity.ItemId).FirstOrDefault();
+            if (delEntity != null)
+            {
+                DataContext.AppMenuItems.DeleteOnSubmit(delEntity);
+            }
+        }
+
+        [RequiresRole(new String[] { Roles.Employee, Roles.Portal })]
+        public IQueryable<AccessRoleToAppMenuItem> GetAccessRoleToAppMenuItem()
+        {
+            return DataContext.AccessRoleToAppMenuItems.AsQueryable();
+        }
+        
+        [RequiresRole(Roles.Employee)]
+        public void InsertAccessRoleToAppMenuItem(AccessRoleToAppMenuItem entity)
+        {
+            DataContext.AccessRoleToAppMenuItems.InsertOnSubmit(entity);
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public void UpdateAccessRoleToAppMenuItem(AccessRoleToAppMenuItem entity)
+        {
+            DataContext.AccessRoleToAppMenuItems.Attach(entity, ChangeSet.GetOriginal(entity));
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public void DeleteAccessRoleToAppMenuItem(AccessRoleToAppMenuItem entity)
+        {
+            AccessRoleToAppMenuItem delEntity = DataContext.AccessRoleToAppMenuItems.Where(e => e.ItemId == entity.ItemId && e.AccessRoleId == entity.AccessRoleId).FirstOrDefault();
+            if (delEntity != null)
+            {
+                DataContext.AccessRoleToAppMenuItems.DeleteOnSubmit(delEntity);
+            }
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public IQueryable<Ress> GetRessesByType()
+        {
+            var result = DataContext.Resses.Where(res => res.RessTypeID == 2 && res.RessAktiv == true).OrderBy(res => res.RessNavn);
+
+            return result;
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public IQueryable<PickList> GetUserAccountType()
+        {            
+            var result = DataContext.EnumTable(110)
+                        .Select(item => new PickList { Value = item.EnumVal ?? 0, Description = item.EnumDescr });
+            return result;
+        }
+    }
+}

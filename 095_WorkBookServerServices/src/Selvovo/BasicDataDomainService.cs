@@ -1,0 +1,123 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Linq;
+using System.ServiceModel.DomainServices.EntityFramework;
+using System.ServiceModel.DomainServices.Hosting;
+using System.ServiceModel.DomainServices.Server;
+using WorkBook.Data;
+using WorkBook.Server.Extensions;
+using WorkBook.Server.Models;
+using WorkBook.Server.Utility;
+
+namespace WorkBook.Server.Services.Selvovo
+{
+    /// <summary>
+    /// Domain service for debtor basic data.
+    /// </summary>
+    [EnableClientAccess()]
+    [RequiresAuthentication]
+    [RequiresRole("Employee")]
+    public class BasicDataDomainService : WorkBookDomainService<BasicDataDataClassesDataContext>
+    {
+        #region Debtor
+
+        /// <summary>
+        /// Update debtor.
+        /// </summary>
+        /// <param name="currentDebtor">The current debtor.</param>
+        public void UpdateDebtor(Debtor currentDebtor)
+        {
+            // The link is matched on company, customer and debtor together. Supplying only one of
+            // these would change a different customer's link.
+            CustDebtor custDebtorForUpdate = this.DataContext.CustDebtors.Where(x => x.CompId == currentDebtor.CompId && x.CustId == currentDebtor.CustId && x.ArpAccId == currentDebtor.DebtorID).FirstOrDefault();
+
+            // When no link matches, the call does nothing and raises no error.
+            if (custDebtorForUpdate != null)
+            {
+                // Only these three flags are copied from the client object. Other Debtor fields
+                // sent by the client are ignored here.
+                custDebtorForUpdate.IsPrimary = currentDebtor.IsPrimary;
+                custDebtorForUpdate.DeliveryDebtorOnly = currentDebtor.DeliveryDebtorOnly;
+                custDebtorForUpdate.IsBlocked = currentDebtor.IsBlocked;
+
+                // Changes are saved only when a link was found.
+                this.DataContext.SubmitChanges();
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Get ArpAccGrps
+        /// </summary>
+        /// <param name="compId">The company id.</param>
+        /// <returns>The debtor account groups of the company, ordered by title.</returns>
+        [Query]
+        public IQueryable<ArpAccGrp> GetAccGrp(int compId)
+        {
+            // Only groups with a DebtorAccId are returned. Groups without a debtor account are
+            // excluded.
+            var data = from ac in this.DataContext.ArpAccGrps
+                       where ac.CompId == compId && ac.DebtorAccId != null
+                       select ac;
+
+            return data.OrderBy(ag => ag.Title).AsQueryable();
+        }
+
+        /// <summary>
+        /// Removes the link between customer and debitor.
+        /// </summary>
+        /// <param name="customerID">The customer ID.</param>
+        /// <param name="debtorID">The debtor ID.</param>
+        [Invoke]
+        public void RemoveCustomerDebtorLink(int customerID, int debtorID)
+        {
+            // The procedure returns 0 on success. Any other value is an error ID that is turned
+            // into an exception.
+            int returnValue = this.DataContext.DebtorCustRemove(CurrentUser.UserID, customerID, debtorID, null);
+
+            if (returnValue != 0)
+            {
+                ThrowExceptionFromErrorID(returnValue);
+            }
+        }
+
+        /// <summary>
+        /// Sets the primary debtor.
+        /// </summary>
+        /// <param name="customerID">The customer ID.</param>
+        /// <param name="debtorID">The debtor ID.</param>
+        [Invoke]
+        public void SetPrimaryDebtor(int customerID, int debtorID)
+        {
+            // The argument order differs from DebtorCustRemove: null comes second here, not last.
+            int returnValue = this.DataContext.DebtorCustSetPrimary(CurrentUser.UserID, null, customerID, debtorID);
+
+            if (returnValue != 0)
+            {
+                ThrowExceptionFromErrorID(returnValue);
+            }
+        }
+
+        /// <summary>
+        /// Creates the debtor from customer.
+        /// </summary>
+        /// <param name="customerID">The customer ID.</param>
+        /// <param name="companyID">The company ID.</param>
+        /// <param name="arpAccGrpID">The arp acc GRP ID.</param>
+        [Invoke]
+        public void CreateDebtorFromCustomer(int customerID, int companyID, int arpAccGrpID)
+        {
+            // The value is initialised because a ref argument must be definitely assigned. The
+            // procedure may overwrite it.
+            int? newDebtorID = 0;
+            int returnValue = this.DataContext.ArpCreateFromCust(CurrentUser.UserID, customerID, companyID, arpAccGrpID, ref newDebtorID);
+
+            // A nonzero return signals an error, so the exception is thrown whatever newDebtorID
+            // holds.
+            if (returnValue != 0)
+            {
+                ThrowExceptionFromErrorID(returnValue);
+            }
+        }
+    }
+}

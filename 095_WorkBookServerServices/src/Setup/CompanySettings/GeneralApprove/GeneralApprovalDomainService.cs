@@ -1,0 +1,81 @@
+using System.Linq;
+using System.ServiceModel.DomainServices.Hosting;
+using System.ServiceModel.DomainServices.Server;
+using WorkBook.Server.Classes;
+
+namespace WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove
+{
+    // Implements application logic using the GeneralApprovalDataClassesDataContext context.
+    [EnableClientAccess()]
+    [RequiresRole("Employee")]
+    [RequiresAuthentication]
+    public class GeneralApprovalDomainService : WorkBookDomainService<GeneralApprovalDataClassesDataContext>
+    {
+        public IQueryable<Ress> GetRess()
+        {
+            return DataContext.Resses.Where(x => x.RessAktiv == true && x.RessTypeID == 2 && x.UserAcountType < 4).OrderBy(x => x.RessNavn);
+        }
+
+        public IQueryable<ApprovalRoleAddList> GetApprovalRoleAddList(int approvalTypeId)
+        {
+            IQueryable<ApprovalRoleAddList> result = DataContext.GetApprovalRoleAddList(approvalTypeId);
+            return result;
+        }
+
+        [Invoke()]
+        public int? ApprovalRoleAdd(int approvalTypeId, int roleId)
+        {
+            int? recId = null;
+            int fError = DataContext.ApprovalRoleAdd(CurrentUser.UserID, CurrentUser.CompId, approvalTypeId, roleId, ref recId);
+            if (fError != 0)
+            {
+                ThrowExceptionFromErrorID(fError);
+            }
+            return recId;
+        }
+
+        [Invoke()]
+        public int ApprovalRoleUpdateAllEntries(int approvalTypeId	)
+        {
+            int fError = DataContext.ApprovelRoleUpdateAllEntries(CurrentUser.UserID, approvalTypeId);
+            if (fError != 0)
+            {
+                ThrowExceptionFromErrorID(fError);
+            }
+            return fError;
+        }
+
+        #region GeneralLedgerApproval
+        public void InsertGeneralLedgerApprovalResult(GeneralApprovalResult entity)
+        {
+            DataContext.GeneralApprovalResults.InsertOnSubmit(entity);
+        }
+
+        public void UpdateGeneralLedgerApprovalResult(GeneralApprovalResult entity)
+        {
+            var current = DataContext.ApprovalRoles.FirstOrDefault(r => r.RoleId == entity.RoleId && r.RecordId == entity.RecordId);
+            if (current != null)
+            {
+                current.IsActive = entity.IsActive;
+                current.Priority = entity.Priority;
+                current.TriggerAmount = entity.TriggerAmount;
+                current.ResourceId = entity.ResourceId;
+            }
+            DataContext.SubmitChanges();
+        }
+
+        public void DeleteGeneralLedgerApprovalResult(GeneralApprovalResult entity)
+        {
+            GeneralApprovalResult item = DataContext.GeneralApprovalResults.Where(e => e.RecordId == entity.RecordId && e.RoleId == entity.RoleId).FirstOrDefault();
+            if (item != null)
+            {
+                DataContext.GeneralApprovalResults.DeleteOnSubmit(item);
+            }
+            
+        }
+                
+
+        #endregion
+
+    }
+}

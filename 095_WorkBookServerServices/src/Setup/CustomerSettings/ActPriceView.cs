@@ -1,0 +1,287 @@
+using System;
+using System.ComponentModel;
+using System.Data.Linq.Mapping;
+using System.ComponentModel.DataAnnotations;
+using System.ServiceModel.DomainServices.Hosting;
+using System.ServiceModel.DomainServices.Server;
+
+
+namespace WorkBook.Server.Services.Setup.CustomerSettings
+{
+    /// <summary>
+    /// LINQ to SQL entity mapped to a read view of activity price lists.
+    /// </summary>
+    [Table(Name="dbo.ActPriceView")]
+    public class ActPriceView : INotifyPropertyChanging, INotifyPropertyChanged
+    {
+        /// <summary>
+        /// One shared, empty-named changing argument is reused for every property, so
+        /// PropertyChanging listeners cannot tell which property is about to change.
+        /// </summary>
+        private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+        private byte _ActPriceId;
+        
+        private string _ActPriceName;
+        
+        private bool _ActPriceDefault;
+        
+        private bool _ActPriceActiv;
+
+        public ActPriceView()
+        {
+        }
+        
+        /// <summary>
+        /// TinyInt key, so price-list ids range from 0 to 255.
+        /// </summary>
+        [Column(Storage="_ActPriceId", DbType="TinyInt NOT NULL", IsPrimaryKey=true)]
+        public byte ActPriceId
+        {
+            get
+            {
+                return this._ActPriceId;
+            }
+            set
+            {
+                // Events fire only on a real change, which keeps the change tracker from marking
+                // unchanged entities dirty.
+                if ((this._ActPriceId != value))
+                {
+                    // The changing event must be raised before the field is written so the tracker
+                    // can capture the original value.
+                    this.SendPropertyChanging();
+                    this._ActPriceId = value;
+                    this.SendPropertyChanged("ActPriceId");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// The database column allows at most 102 characters and no nulls.
+        /// </summary>
+        [Column(Storage="_ActPriceName", DbType="VarChar(102) NOT NULL", CanBeNull=false)]
+        public string ActPriceName
+        {
+            get
+            {
+                return this._ActPriceName;
+            }
+            set
+            {
+                if ((this._ActPriceName != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ActPriceName = value;
+                    this.SendPropertyChanged("ActPriceName");
+                }
+            }
+        }
+        
+        [Column(Storage="_ActPriceDefault", DbType="Bit NOT NULL")]
+        public bool ActPriceDefault
+        {
+            get
+            {
+                return this._ActPriceDefault;
+            }
+            set
+            {
+                if ((this._ActPriceDefault != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ActPriceDefault = value;
+                    this.SendPropertyChanged("ActPriceDefault");
+                }
+            }
+        }
+        
+        [Column(Storage="_ActPriceActiv", DbType="Bit NOT NULL")]
+        public bool ActPriceActiv
+        {
+            get
+            {
+                return this._ActPriceActiv;
+            }
+            set
+            {
+                if ((this._ActPriceActiv != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ActPriceActiv = value;
+                    this.SendPropertyChanged("ActPriceActiv");
+                }
+            }
+        }
+
+        public event PropertyChangingEventHandler PropertyChanging;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void SendPropertyChanging()
+        {
+            if ((this.PropertyChanging != null))
+            {
+                this.PropertyChanging(this, emptyChangingEventArgs);
+            }
+        }
+
+        protected virtual void SendPropertyChanged(String propertyName)
+        {
+            if ((this.PropertyChanged != null))
+            {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    /// <summary>
+    /// LINQ to SQL entity for the currency table.
+    /// </summary>
+    [Table(Name="dbo.Curr")]
+    public class Curr : INotifyPropertyChanging, INotifyPropertyChanged
+    {
+        private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+        private int _CurrId;
+        
+        private string _Cd;
+        
+        private string _Descr;
+        
+        private bool _Blocked;
+        
+        private string _ExtDispCode;
+        
+        public Curr()
+        {
+        }
+        
+        /// <summary>
+        /// The id is generated by the database on insert and synced back into the entity
+        /// afterwards; values set before insert are not stored.
+        /// </summary>
+        [Column(Storage="_CurrId", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+        public int CurrId
+        {
+            get
+            {
+                return this._CurrId;
+            }
+            set
+            {
+                if ((this._CurrId != value))
+                {
+                    this.SendPropertyChanging();
+                    this._CurrId = value;
+                    this.SendPropertyChanged("CurrId");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// The currency code is required and limited to 10 characters.
+        /// </summary>
+        [Column(Storage="_Cd", DbType="VarChar(10) NOT NULL", CanBeNull=false)]
+        public string Cd
+        {
+            get
+            {
+                return this._Cd;
+            }
+            set
+            {
+                if ((this._Cd != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Cd = value;
+                    this.SendPropertyChanged("Cd");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// The description is required and limited to 250 characters.
+        /// </summary>
+        [Column(Storage="_Descr", DbType="VarChar(250) NOT NULL", CanBeNull=false)]
+        public string Descr
+        {
+            get
+            {
+                return this._Descr;
+            }
+            set
+            {
+                if ((this._Descr != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Descr = value;
+                    this.SendPropertyChanged("Descr");
+                }
+            }
+        }
+        
+        [Column(Storage="_Blocked", DbType="Bit NOT NULL")]
+        public bool Blocked
+        {
+            get
+            {
+                return this._Blocked;
+            }
+            set
+            {
+                if ((this._Blocked != value))
+                {
+                    this.SendPropertyChanging();
+                    this._Blocked = value;
+                    this.SendPropertyChanged("Blocked");
+                }
+            }
+        }
+        
+        /// <summary>
+        /// The only nullable text column here, and unlike the others it is Unicode, up to 10
+        /// characters.
+        /// </summary>
+        [Column(Storage="_ExtDispCode", DbType="NVarChar(10)")]
+        public string ExtDispCode
+        {
+            get
+            {
+                return this._ExtDispCode;
+            }
+            set
+            {
+                if ((this._ExtDispCode != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ExtDispCode = value;
+                    this.SendPropertyChanged("ExtDispCode");
+                }
+            }
+        }
+
+        public event PropertyChangingEventHandler PropertyChanging;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Virtual so a derived entity can extend or suppress change notification.
+        /// </summary>
+        protected virtual void SendPropertyChanging()
+        {
+            if ((this.PropertyChanging != null))
+            {
+                this.PropertyChanging(this, emptyChangingEventArgs);
+            }
+        }
+
+        protected virtual void SendPropertyChanged(String propertyName)
+        {
+            if ((this.PropertyChanged != null))
+            {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,1485 @@
+using System;
+using System.ComponentModel;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+namespace WorkBook.Server.Services.Setup.EmployeeTitles
+{
+  /// <summary>
+  /// Maps one row of dbo.Emp for LINQ to SQL. Every setter follows the same order: compare, raise
+  /// PropertyChanging, assign, raise PropertyChanged. A DataContext that tracks this object relies
+  /// on the changing event to capture the original values before they are overwritten, so keep that
+  /// order in any new property.
+  /// </summary>
+  [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Emp")]
+  public class Emp : INotifyPropertyChanging, INotifyPropertyChanged
+  {
+    /// <summary>
+    /// A single shared instance is passed for every property's changing notification. This avoids
+    /// an allocation per set, but it means PropertyChanging handlers cannot tell from the args
+    /// which property is about to change.
+    /// </summary>
+    private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+    /// <summary>
+    /// Each field is named in a Storage attribute. LINQ to SQL reads and writes the field directly
+    /// by that name, so renaming a field without updating its attribute breaks loading.
+    /// </summary>
+    private int _EmpId;
+    private string _EmpName;
+    private int _CompId;
+    private int _DepartmentId;
+    private System.Nullable<int> _RefKey;
+    private System.Nullable<int> _PostId;
+    private System.Nullable<int> _Sex;
+    private System.Nullable<System.DateTime> _Birthday;
+    private System.DateTime _Hiredate;
+    private System.Nullable<System.DateTime> _Expirydate;
+    private bool _IsActive;
+    private bool _TimeReg;
+    private bool _TimeRegReceiveMail;
+    private System.Nullable<int> _TimeRegApproveManagerResId;
+    private System.Nullable<int> _AID;
+    private short _DocFormatStandard;
+    private string _SysSetting;
+    private string _AutoSign;
+    private string _Localtion;
+    private System.Nullable<int> _ManagerResId;
+    private System.Nullable<int> _ReimbursementApproveManagerResId;
+    private System.Nullable<int> _RepProfileId;
+    private string _MailAlias;
+    private int _EmailBodyFormatType;
+    private int _ExternalCalenderSync;
+    private bool _NewbizzResAccess;
+    private System.Nullable<int> _SubstituteEmpId;
+    private System.Nullable<int> _FlexProfileId;
+    private System.Nullable<decimal> _AmtApprVouchJob;
+    private System.Nullable<decimal> _AmtApprVouchNonJob;
+    private System.Nullable<decimal> _AmtApprRegulation;
+    private System.Nullable<decimal> _AmtApprWriteOff;
+    private bool _SysLogOn;
+    private System.Nullable<System.DateTime> _SysLogOnTime;
+    private System.Nullable<System.DateTime> _SysLogOffTime;
+    private bool _CloseDownSystem;
+    private System.Nullable<int> _EmpAccessProfileId;
+    private bool _DriveRegNoRefund;
+    private System.Nullable<int> _ExternalNum;
+    private string _ExternalCd;
+    private System.Nullable<int> _EmployTypeId;
+    private System.Nullable<int> _UpdateResId;
+    private System.Nullable<System.DateTime> _UpdateDate;
+    private System.Nullable<int> _UpdateType;
+    private bool _AllowVendInvQuickReg;
+    private bool _AllowVATEdit;
+    private bool _FlexDisabled;
+    private bool _AllowDebtorEdit;
+    private bool _AllowCreditorEdit;
+    private bool _AllowFinAccEdit;
+    private string _DomainLoginName;
+    private System.Nullable<int> _ExchSyncStatus;
+    private System.Nullable<int> _ExchSyncMethod;
+    private System.Nullable<int> _ExchMailStatus;
+    private string _ExchActiveFolder;
+    private System.Nullable<decimal> _BonusStandardShare;
+    private System.Nullable<int> _ExchSyncFreq;
+    private string _Settings;
+    private System.Nullable<int> _LocationStatus;
+    private System.Nullable<int> _FormattingLCID;
+    private bool _AllowExpenseEntry;
+    private System.Nullable<int> _DisplayCurrencyID;
+    private string _UDC1;
+    private string _UDC2;
+    private string _UDC3;
+    private string _UDC4;
+    private string _UDC5;
+    private System.Nullable<int> _FollowUpRefresh;
+    
+    /// <summary>
+    /// Leaves every field at its type default: 0, false, null, or DateTime.MinValue. LINQ to SQL
+    /// also uses this constructor when it materializes rows, then fills the fields through Storage,
+    /// which bypasses the setters and raises no events.
+    /// </summary>
+    public Emp()
+    {
+    }
+    
+    /// <summary>
+    /// This is the identity LINQ to SQL uses to match rows to objects. No IsDbGenerated flag is
+    /// set, so the value is never filled in by the database and has to be assigned before the
+    /// insert.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EmpId", DbType="Int NOT NULL", IsPrimaryKey=true)]
+    public int EmpId
+    {
+      get
+      {
+        return this._EmpId;
+      }
+      set
+      {
+        // Setting the same value again raises no events and does not mark the row as modified. The
+        // key is mapped with IsPrimaryKey, so changing it on an object a DataContext already
+        // tracks is refused by LINQ to SQL when changes are submitted; set it only on new objects.
+        if ((this._EmpId != value))
+        {
+          // This must run before the field is assigned. A tracking DataContext records the old
+          // state when this event fires; if the assignment came first, the original value would
+          // already be lost and the change could go unnoticed on SubmitChanges.
+          this.SendPropertyChanging();
+          this._EmpId = value;
+          this.SendPropertyChanged("EmpId");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// CanBeNull=false together with NOT NULL means a null name is rejected on submit. Names longer
+    /// than 255 characters fail at the database rather than being cut short here.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EmpName", DbType="NVarChar(255) NOT NULL", CanBeNull=false)]
+    public string EmpName
+    {
+      get
+      {
+        return this._EmpName;
+      }
+      set
+      {
+        // String '!=' compares by content, not by reference, so assigning an equal string from
+        // another source raises nothing. Null and empty string count as different values.
+        if ((this._EmpName != value))
+        {
+          this.SendPropertyChanging();
+          this._EmpName = value;
+          this.SendPropertyChanged("EmpName");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CompId", DbType="Int NOT NULL")]
+    public int CompId
+    {
+      get
+      {
+        return this._CompId;
+      }
+      set
+      {
+        if ((this._CompId != value))
+        {
+          this.SendPropertyChanging();
+          this._CompId = value;
+          this.SendPropertyChanged("CompId");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DepartmentId", DbType="Int NOT NULL")]
+    public int DepartmentId
+    {
+      get
+      {
+        return this._DepartmentId;
+      }
+      set
+      {
+        if ((this._DepartmentId != value))
+        {
+          this.SendPropertyChanging();
+          this._DepartmentId = value;
+          this.SendPropertyChanged("DepartmentId");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RefKey", DbType="Int")]
+    public System.Nullable<int> RefKey
+    {
+      get
+      {
+        return this._RefKey;
+      }
+      set
+      {
+        // Lifted '!=' on Nullable<int>: null vs null counts as equal, and null vs 0 counts as
+        // different. So clearing a value to null does raise both events.
+        if ((this._RefKey != value))
+        {
+          this.SendPropertyChanging();
+          this._RefKey = value;
+          this.SendPropertyChanged("RefKey");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PostId", DbType="Int")]
+    public System.Nullable<int> PostId
+    {
+      get
+      {
+        return this._PostId;
+      }
+      set
+      {
+        if ((this._PostId != value))
+        {
+          this.SendPropertyChanging();
+          this._PostId = value;
+          this.SendPropertyChanged("PostId");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Sex", DbType="Int")]
+    public System.Nullable<int> Sex
+    {
+      get
+      {
+        return this._Sex;
+      }
+      set
+      {
+        if ((this._Sex != value))
+        {
+          this.SendPropertyChanging();
+          this._Sex = value;
+          this.SendPropertyChanged("Sex");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Birthday", DbType="DateTime")]
+    public System.Nullable<System.DateTime> Birthday
+    {
+      get
+      {
+        return this._Birthday;
+      }
+      set
+      {
+        if ((this._Birthday != value))
+        {
+          this.SendPropertyChanging();
+          this._Birthday = value;
+          this.SendPropertyChanged("Birthday");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// This is a non-nullable DateTime, so an unset value is DateTime.MinValue (year 1). That lies
+    /// below the SQL datetime lower bound of 1753-01-01, so inserting an Emp without setting
+    /// Hiredate fails on submit.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Hiredate", DbType="DateTime NOT NULL")]
+    public System.DateTime Hiredate
+    {
+      get
+      {
+        return this._Hiredate;
+      }
+      set
+      {
+        // Comparison uses DateTime equality, which looks at ticks only. Two values with the same
+        // ticks but a different Kind count as equal and raise no change.
+        if ((this._Hiredate != value))
+        {
+          this.SendPropertyChanging();
+          this._Hiredate = value;
+          this.SendPropertyChanged("Hiredate");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Expirydate", DbType="DateTime")]
+    public System.Nullable<System.DateTime> Expirydate
+    {
+      get
+      {
+        return this._Expirydate;
+      }
+      set
+      {
+        if ((this._Expirydate != value))
+        {
+          this.SendPropertyChanging();
+          this._Expirydate = value;
+          this.SendPropertyChanged("Expirydate");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// Bit NOT NULL maps to a plain bool, so a new Emp submits false unless it is set. The same
+    /// applies to every Bit NOT NULL flag below.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsActive", DbType="Bit NOT NULL")]
+    public bool IsActive
+    {
+      get
+      {
+        return this._IsActive;
+      }
+      set
+      {
+        if ((this._IsActive != value))
+        {
+          this.SendPropertyChanging();
+          this._IsActive = value;
+          this.SendPropertyChanged("IsActive");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeReg", DbType="Bit NOT NULL")]
+    public bool TimeReg
+    {
+      get
+      {
+        return this._TimeReg;
+      }
+      set
+      {
+        if ((this._TimeReg != value))
+        {
+          this.SendPropertyChanging();
+          this._TimeReg = value;
+          this.SendPropertyChanged("TimeReg");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeRegReceiveMail", DbType="Bit NOT NULL")]
+    public bool TimeRegReceiveMail
+    {
+      get
+      {
+        return this._TimeRegReceiveMail;
+      }
+      set
+      {
+        if ((this._TimeRegReceiveMail != value))
+        {
+          this.SendPropertyChanging();
+          this._TimeRegReceiveMail = value;
+          this.SendPropertyChanged("TimeRegReceiveMail");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TimeRegApproveManagerResId", DbType="Int")]
+    public System.Nullable<int> TimeRegApproveManagerResId
+    {
+      get
+      {
+        return this._TimeRegApproveManagerResId;
+      }
+      set
+      {
+        if ((this._TimeRegApproveManagerResId != value))
+        {
+          this.SendPropertyChanging();
+          this._TimeRegApproveManagerResId = value;
+          this.SendPropertyChanged("TimeRegApproveManagerResId");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AID", DbType="Int")]
+    public System.Nullable<int> AID
+    {
+      get
+      {
+        return this._AID;
+      }
+      set
+      {
+        if ((this._AID != value))
+        {
+          this.SendPropertyChanging();
+          this._AID = value;
+          this.SendPropertyChanged("AID");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// This maps to SmallInt, so values are limited to -32768..32767 by the short type itself. It
+    /// defaults to 0 on a new object.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DocFormatStandard", DbType="SmallInt NOT NULL")]
+    public short DocFormatStandard
+    {
+      get
+      {
+        return this._DocFormatStandard;
+      }
+      set
+      {
+        if ((this._DocFormatStandard != value))
+        {
+          this.SendPropertyChanging();
+          this._DocFormatStandard = value;
+          this.SendPropertyChanged("DocFormatStandard");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// This is a required column. A new Emp leaves the field null until it is set, so it must be
+    /// assigned before insert or the submit fails.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SysSetting", DbType="nvarchar(255) NOT NULL", CanBeNull=false)]
+    public string SysSetting
+    {
+      get
+      {
+        return this._SysSetting;
+      }
+      set
+      {
+        if ((this._SysSetting != value))
+        {
+          this.SendPropertyChanging();
+          this._SysSetting = value;
+          this.SendPropertyChanged("SysSetting");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// UpdateCheck.Never leaves this NText column out of the optimistic concurrency WHERE clause,
+    /// because SQL Server cannot compare ntext with '='. As a result, concurrent edits to the
+    /// signature are not detected as conflicts.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AutoSign", DbType="NText", UpdateCheck=UpdateCheck.Never)]
+    public string AutoSign
+    {
+      get
+      {
+        return this._AutoSign;
+      }
+      set
+      {
+        if ((this._AutoSign != value))
+        {
+          this.SendPropertyChanging();
+          this._AutoSign = value;
+          this.SendPropertyChanged("AutoSign");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// The member keeps the spelling of the column name. Renaming it requires changing the Storage
+    /// and field names together, or the mapping breaks.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Localtion", DbType="nvarchar(500)")]
+    public string Localtion
+    {
+      get
+      {
+        return this._Localtion;
+      }
+      set
+      {
+        if ((this._Localtion != value))
+        {
+          this.SendPropertyChanging();
+          this._Localtion = value;
+          this.SendPropertyChanged("Localtion");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ManagerResId", DbType="Int")]
+    public System.Nullable<int> ManagerResId
+    {
+      get
+      {
+        return this._ManagerResId;
+      }
+      set
+      {
+        if ((this._ManagerResId != value))
+        {
+          this.SendPropertyChanging();
+          this._ManagerResId = value;
+          this.SendPropertyChanged("ManagerResId");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ReimbursementApproveManagerResId", DbType="Int")]
+    public System.Nullable<int> ReimbursementApproveManagerResId
+    {
+      get
+      {
+        return this._ReimbursementApproveManagerResId;
+      }
+      set
+      {
+        if ((this._ReimbursementApproveManagerResId != value))
+        {
+          this.SendPropertyChanging();
+          this._ReimbursementApproveManagerResId = value;
+          this.SendPropertyChanged("ReimbursementApproveManagerResId");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RepProfileId", DbType="Int")]
+    public System.Nullable<int> RepProfileId
+    {
+      get
+      {
+        return this._RepProfileId;
+      }
+      set
+      {
+        if ((this._RepProfileId != value))
+        {
+          this.SendPropertyChanging();
+          this._RepProfileId = value;
+          this.SendPropertyChanged("RepProfileId");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// The column allows only 30 characters. Longer text is not cut here and makes the submit fail.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MailAlias", DbType="nvarchar(30)")]
+    public string MailAlias
+    {
+      get
+      {
+        return this._MailAlias;
+      }
+      set
+      {
+        if ((this._MailAlias != value))
+        {
+          this.SendPropertyChanging();
+          this._MailAlias = value;
+          this.SendPropertyChanged("MailAlias");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// This is a NOT NULL Int with no nullable form, so a new Emp submits 0 unless it is set.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EmailBodyFormatType", DbType="Int NOT NULL")]
+    public int EmailBodyFormatType
+    {
+      get
+      {
+        return this._EmailBodyFormatType;
+      }
+      set
+      {
+        if ((this._EmailBodyFormatType != value))
+        {
+          this.SendPropertyChanging();
+          this._EmailBodyFormatType = value;
+          this.SendPropertyChanged("EmailBodyFormatType");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// This is a NOT NULL Int as well, so a new Emp submits 0 unless it is set. The member name
+    /// keeps the column's spelling.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExternalCalenderSync", DbType="Int NOT NULL")]
+    public int ExternalCalenderSync
+    {
+      get
+      {
+        return this._ExternalCalenderSync;
+      }
+      set
+      {
+        if ((this._ExternalCalenderSync != value))
+        {
+          this.SendPropertyChanging();
+          this._ExternalCalenderSync = value;
+          this.SendPropertyChanged("ExternalCalenderSync");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NewbizzResAccess", DbType="Bit NOT NULL")]
+    public bool NewbizzResAccess
+    {
+      get
+      {
+        return this._NewbizzResAccess;
+      }
+      set
+      {
+        if ((this._NewbizzResAccess != value))
+        {
+          this.SendPropertyChanging();
+          this._NewbizzResAccess = value;
+          this.SendPropertyChanged("NewbizzResAccess");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SubstituteEmpId", DbType="Int")]
+    public System.Nullable<int> SubstituteEmpId
+    {
+      get
+      {
+        return this._SubstituteEmpId;
+      }
+      set
+      {
+        if ((this._SubstituteEmpId != value))
+        {
+          this.SendPropertyChanging();
+          this._SubstituteEmpId = value;
+          this.SendPropertyChanged("SubstituteEmpId");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FlexProfileId", DbType="Int")]
+    public System.Nullable<int> FlexProfileId
+    {
+      get
+      {
+        return this._FlexProfileId;
+      }
+      set
+      {
+        if ((this._FlexProfileId != value))
+        {
+          this.SendPropertyChanging();
+          this._FlexProfileId = value;
+          this.SendPropertyChanged("FlexProfileId");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// The Money column keeps four decimal places, roughly within plus or minus 922 trillion. A
+    /// value with more decimals, such as 1.23456, is stored rounded to 1.2346. Null here is a
+    /// separate state from 0.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AmtApprVouchJob", DbType="Money")]
+    public System.Nullable<decimal> AmtApprVouchJob
+    {
+      get
+      {
+        return this._AmtApprVouchJob;
+      }
+      set
+      {
+        if ((this._AmtApprVouchJob != value))
+        {
+          this.SendPropertyChanging();
+          this._AmtApprVouchJob = value;
+          this.SendPropertyChanged("AmtApprVouchJob");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// Same Money storage and null-versus-zero distinction as AmtApprVouchJob.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AmtApprVouchNonJob", DbType="Money")]
+    public System.Nullable<decimal> AmtApprVouchNonJob
+    {
+      get
+      {
+        return this._AmtApprVouchNonJob;
+      }
+      set
+      {
+        if ((this._AmtApprVouchNonJob != value))
+        {
+          this.SendPropertyChanging();
+          this._AmtApprVouchNonJob = value;
+          this.SendPropertyChanged("AmtApprVouchNonJob");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// Same Money storage and null-versus-zero distinction as AmtApprVouchJob.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AmtApprRegulation", DbType="Money")]
+    public System.Nullable<decimal> AmtApprRegulation
+    {
+      get
+      {
+        return this._AmtApprRegulation;
+      }
+      set
+      {
+        if ((this._AmtApprRegulation != value))
+        {
+          this.SendPropertyChanging();
+          this._AmtApprRegulation = value;
+          this.SendPropertyChanged("AmtApprRegulation");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// Same Money storage and null-versus-zero distinction as AmtApprVouchJob.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AmtApprWriteOff", DbType="Money")]
+    public System.Nullable<decimal> AmtApprWriteOff
+    {
+      get
+      {
+        return this._AmtApprWriteOff;
+      }
+      set
+      {
+        if ((this._AmtApprWriteOff != value))
+        {
+          this.SendPropertyChanging();
+          this._AmtApprWriteOff = value;
+          this.SendPropertyChanged("AmtApprWriteOff");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// The logon flag and the two timestamps below are separate columns. Nothing in this class
+    /// keeps them consistent with each other.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SysLogOn", DbType="Bit NOT NULL")]
+    public bool SysLogOn
+    {
+      get
+      {
+        return this._SysLogOn;
+      }
+      set
+      {
+        if ((this._SysLogOn != value))
+        {
+          this.SendPropertyChanging();
+          this._SysLogOn = value;
+          this.SendPropertyChanged("SysLogOn");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// This is null until a value is stored. It is a SQL datetime, so it shares the 1753 lower
+    /// bound that applies to Hiredate.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SysLogOnTime", DbType="DateTime")]
+    public System.Nullable<System.DateTime> SysLogOnTime
+    {
+      get
+      {
+        return this._SysLogOnTime;
+      }
+      set
+      {
+        if ((this._SysLogOnTime != value))
+        {
+          this.SendPropertyChanging();
+          this._SysLogOnTime = value;
+          this.SendPropertyChanged("SysLogOnTime");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SysLogOffTime", DbType="DateTime")]
+    public System.Nullable<System.DateTime> SysLogOffTime
+    {
+      get
+      {
+        return this._SysLogOffTime;
+      }
+      set
+      {
+        if ((this._SysLogOffTime != value))
+        {
+          this.SendPropertyChanging();
+          this._SysLogOffTime = value;
+          this.SendPropertyChanged("SysLogOffTime");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CloseDownSystem", DbType="Bit NOT NULL")]
+    public bool CloseDownSystem
+    {
+      get
+      {
+        return this._CloseDownSystem;
+      }
+      set
+      {
+        if ((this._CloseDownSystem != value))
+        {
+          this.SendPropertyChanging();
+          this._CloseDownSystem = value;
+          this.SendPropertyChanged("CloseDownSystem");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EmpAccessProfileId", DbType="Int")]
+    public System.Nullable<int> EmpAccessProfileId
+    {
+      get
+      {
+        return this._EmpAccessProfileId;
+      }
+      set
+      {
+        if ((this._EmpAccessProfileId != value))
+        {
+          this.SendPropertyChanging();
+          this._EmpAccessProfileId = value;
+          this.SendPropertyChanged("EmpAccessProfileId");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DriveRegNoRefund", DbType="Bit NOT NULL")]
+    public bool DriveRegNoRefund
+    {
+      get
+      {
+        return this._DriveRegNoRefund;
+      }
+      set
+      {
+        if ((this._DriveRegNoRefund != value))
+        {
+          this.SendPropertyChanging();
+          this._DriveRegNoRefund = value;
+          this.SendPropertyChanged("DriveRegNoRefund");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExternalNum", DbType="Int")]
+    public System.Nullable<int> ExternalNum
+    {
+      get
+      {
+        return this._ExternalNum;
+      }
+      set
+      {
+        if ((this._ExternalNum != value))
+        {
+          this.SendPropertyChanging();
+          this._ExternalNum = value;
+          this.SendPropertyChanged("ExternalNum");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// The column allows 200 characters. Longer values fail on submit.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExternalCd", DbType="NVarChar(200)")]
+    public string ExternalCd
+    {
+      get
+      {
+        return this._ExternalCd;
+      }
+      set
+      {
+        if ((this._ExternalCd != value))
+        {
+          this.SendPropertyChanging();
+          this._ExternalCd = value;
+          this.SendPropertyChanged("ExternalCd");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EmployTypeId", DbType="Int")]
+    public System.Nullable<int> EmployTypeId
+    {
+      get
+      {
+        return this._EmployTypeId;
+      }
+      set
+      {
+        if ((this._EmployTypeId != value))
+        {
+          this.SendPropertyChanging();
+          this._EmployTypeId = value;
+          this.SendPropertyChanged("EmployTypeId");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// These update fields are plain columns. This class never fills them in on change; whoever
+    /// saves the row has to set them.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UpdateResId", DbType="Int")]
+    public System.Nullable<int> UpdateResId
+    {
+      get
+      {
+        return this._UpdateResId;
+      }
+      set
+      {
+        if ((this._UpdateResId != value))
+        {
+          this.SendPropertyChanging();
+          this._UpdateResId = value;
+          this.SendPropertyChanged("UpdateResId");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UpdateDate", DbType="DateTime")]
+    public System.Nullable<System.DateTime> UpdateDate
+    {
+      get
+      {
+        return this._UpdateDate;
+      }
+      set
+      {
+        if ((this._UpdateDate != value))
+        {
+          this.SendPropertyChanging();
+          this._UpdateDate = value;
+          this.SendPropertyChanged("UpdateDate");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UpdateType", DbType="Int")]
+    public System.Nullable<int> UpdateType
+    {
+      get
+      {
+        return this._UpdateType;
+      }
+      set
+      {
+        if ((this._UpdateType != value))
+        {
+          this.SendPropertyChanging();
+          this._UpdateType = value;
+          this.SendPropertyChanged("UpdateType");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AllowVendInvQuickReg", DbType="Bit NOT NULL")]
+    public bool AllowVendInvQuickReg
+    {
+      get
+      {
+        return this._AllowVendInvQuickReg;
+      }
+      set
+      {
+        if ((this._AllowVendInvQuickReg != value))
+        {
+          this.SendPropertyChanging();
+          this._AllowVendInvQuickReg = value;
+          this.SendPropertyChanged("AllowVendInvQuickReg");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AllowVATEdit", DbType="Bit NOT NULL")]
+    public bool AllowVATEdit
+    {
+      get
+      {
+        return this._AllowVATEdit;
+      }
+      set
+      {
+        if ((this._AllowVATEdit != value))
+        {
+          this.SendPropertyChanging();
+          this._AllowVATEdit = value;
+          this.SendPropertyChanged("AllowVATEdit");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FlexDisabled", DbType="Bit NOT NULL")]
+    public bool FlexDisabled
+    {
+      get
+      {
+        return this._FlexDisabled;
+      }
+      set
+      {
+        if ((this._FlexDisabled != value))
+        {
+          this.SendPropertyChanging();
+          this._FlexDisabled = value;
+          this.SendPropertyChanged("FlexDisabled");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AllowDebtorEdit", DbType="Bit NOT NULL")]
+    public bool AllowDebtorEdit
+    {
+      get
+      {
+        return this._AllowDebtorEdit;
+      }
+      set
+      {
+        if ((this._AllowDebtorEdit != value))
+        {
+          this.SendPropertyChanging();
+          this._AllowDebtorEdit = value;
+          this.SendPropertyChanged("AllowDebtorEdit");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AllowCreditorEdit", DbType="Bit NOT NULL")]
+    public bool AllowCreditorEdit
+    {
+      get
+      {
+        return this._AllowCreditorEdit;
+      }
+      set
+      {
+        if ((this._AllowCreditorEdit != value))
+        {
+          this.SendPropertyChanging();
+          this._AllowCreditorEdit = value;
+          this.SendPropertyChanged("AllowCreditorEdit");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AllowFinAccEdit", DbType="Bit NOT NULL")]
+    public bool AllowFinAccEdit
+    {
+      get
+      {
+        return this._AllowFinAccEdit;
+      }
+      set
+      {
+        if ((this._AllowFinAccEdit != value))
+        {
+          this.SendPropertyChanging();
+          this._AllowFinAccEdit = value;
+          this.SendPropertyChanged("AllowFinAccEdit");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// The column allows 50 characters. Longer names fail on submit.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DomainLoginName", DbType="NVarChar(50)")]
+    public string DomainLoginName
+    {
+      get
+      {
+        return this._DomainLoginName;
+      }
+      set
+      {
+        if ((this._DomainLoginName != value))
+        {
+          this.SendPropertyChanging();
+          this._DomainLoginName = value;
+          this.SendPropertyChanged("DomainLoginName");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExchSyncStatus", DbType="Int")]
+    public System.Nullable<int> ExchSyncStatus
+    {
+      get
+      {
+        return this._ExchSyncStatus;
+      }
+      set
+      {
+        if ((this._ExchSyncStatus != value))
+        {
+          this.SendPropertyChanging();
+          this._ExchSyncStatus = value;
+          this.SendPropertyChanged("ExchSyncStatus");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExchSyncMethod", DbType="Int")]
+    public System.Nullable<int> ExchSyncMethod
+    {
+      get
+      {
+        return this._ExchSyncMethod;
+      }
+      set
+      {
+        if ((this._ExchSyncMethod != value))
+        {
+          this.SendPropertyChanging();
+          this._ExchSyncMethod = value;
+          this.SendPropertyChanged("ExchSyncMethod");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExchMailStatus", DbType="Int")]
+    public System.Nullable<int> ExchMailStatus
+    {
+      get
+      {
+        return this._ExchMailStatus;
+      }
+      set
+      {
+        if ((this._ExchMailStatus != value))
+        {
+          this.SendPropertyChanging();
+          this._ExchMailStatus = value;
+          this.SendPropertyChanged("ExchMailStatus");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// The column allows 255 characters. Longer values fail on submit.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExchActiveFolder", DbType="NVarChar(255)")]
+    public string ExchActiveFolder
+    {
+      get
+      {
+        return this._ExchActiveFolder;
+      }
+      set
+      {
+        if ((this._ExchActiveFolder != value))
+        {
+          this.SendPropertyChanging();
+          this._ExchActiveFolder = value;
+          this.SendPropertyChanged("ExchActiveFolder");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// Decimal(18,2) keeps two decimals, and SQL Server rounds extra digits when storing. For
+    /// example, 12.345 comes back as 12.35 after a reload, while the in-memory value stays 12.345
+    /// until then.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BonusStandardShare", DbType="Decimal(18,2)")]
+    public System.Nullable<decimal> BonusStandardShare
+    {
+      get
+      {
+        return this._BonusStandardShare;
+      }
+      set
+      {
+        // Decimal equality ignores trailing zeros, so 1.50 and 1.5 count as the same value and
+        // setting one over the other raises nothing.
+        if ((this._BonusStandardShare != value))
+        {
+          this.SendPropertyChanging();
+          this._BonusStandardShare = value;
+          this.SendPropertyChanged("BonusStandardShare");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ExchSyncFreq", DbType="Int")]
+    public System.Nullable<int> ExchSyncFreq
+    {
+      get
+      {
+        return this._ExchSyncFreq;
+      }
+      set
+      {
+        if ((this._ExchSyncFreq != value))
+        {
+          this.SendPropertyChanging();
+          this._ExchSyncFreq = value;
+          this.SendPropertyChanged("ExchSyncFreq");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// Like AutoSign, this NText column is excluded from the concurrency check with
+    /// UpdateCheck.Never, so the last writer wins for this value.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Settings", DbType="NText", UpdateCheck=UpdateCheck.Never)]
+    public string Settings
+    {
+      get
+      {
+        return this._Settings;
+      }
+      set
+      {
+        if ((this._Settings != value))
+        {
+          this.SendPropertyChanging();
+          this._Settings = value;
+          this.SendPropertyChanged("Settings");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LocationStatus", DbType="Int")]
+    public System.Nullable<int> LocationStatus
+    {
+      get
+      {
+        return this._LocationStatus;
+      }
+      set
+      {
+        if ((this._LocationStatus != value))
+        {
+          this.SendPropertyChanging();
+          this._LocationStatus = value;
+          this.SendPropertyChanged("LocationStatus");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FormattingLCID", DbType="Int")]
+    public System.Nullable<int> FormattingLCID
+    {
+      get
+      {
+        return this._FormattingLCID;
+      }
+      set
+      {
+        if ((this._FormattingLCID != value))
+        {
+          this.SendPropertyChanging();
+          this._FormattingLCID = value;
+          this.SendPropertyChanged("FormattingLCID");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AllowExpenseEntry", DbType="Bit NOT NULL")]
+    public bool AllowExpenseEntry
+    {
+      get
+      {
+        return this._AllowExpenseEntry;
+      }
+      set
+      {
+        if ((this._AllowExpenseEntry != value))
+        {
+          this.SendPropertyChanging();
+          this._AllowExpenseEntry = value;
+          this.SendPropertyChanged("AllowExpenseEntry");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DisplayCurrencyID", DbType="Int")]
+    public System.Nullable<int> DisplayCurrencyID
+    {
+      get
+      {
+        return this._DisplayCurrencyID;
+      }
+      set
+      {
+        if ((this._DisplayCurrencyID != value))
+        {
+          this.SendPropertyChanging();
+          this._DisplayCurrencyID = value;
+          this.SendPropertyChanged("DisplayCurrencyID");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// NVarChar(MAX) has no practical length limit here. Unlike the NText columns, this one stays
+    /// in the concurrency check, so a concurrent change to it raises a conflict on submit.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UDC1", DbType="NVarChar(MAX)")]
+    public string UDC1
+    {
+      get
+      {
+        return this._UDC1;
+      }
+      set
+      {
+        if ((this._UDC1 != value))
+        {
+          this.SendPropertyChanging();
+          this._UDC1 = value;
+          this.SendPropertyChanged("UDC1");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// Same mapping and concurrency behaviour as UDC1.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UDC2", DbType="NVarChar(MAX)")]
+    public string UDC2
+    {
+      get
+      {
+        return this._UDC2;
+      }
+      set
+      {
+        if ((this._UDC2 != value))
+        {
+          this.SendPropertyChanging();
+          this._UDC2 = value;
+          this.SendPropertyChanged("UDC2");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// Same mapping and concurrency behaviour as UDC1.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UDC3", DbType="NVarChar(MAX)")]
+    public string UDC3
+    {
+      get
+      {
+        return this._UDC3;
+      }
+      set
+      {
+        if ((this._UDC3 != value))
+        {
+          this.SendPropertyChanging();
+          this._UDC3 = value;
+          this.SendPropertyChanged("UDC3");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// Same mapping and concurrency behaviour as UDC1.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UDC4", DbType="NVarChar(MAX)")]
+    public string UDC4
+    {
+      get
+      {
+        return this._UDC4;
+      }
+      set
+      {
+        if ((this._UDC4 != value))
+        {
+          this.SendPropertyChanging();
+          this._UDC4 = value;
+          this.SendPropertyChanged("UDC4");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// Same mapping and concurrency behaviour as UDC1.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_UDC5", DbType="NVarChar(MAX)")]
+    public string UDC5
+    {
+      get
+      {
+        return this._UDC5;
+      }
+      set
+      {
+        if ((this._UDC5 != value))
+        {
+          this.SendPropertyChanging();
+          this._UDC5 = value;
+          this.SendPropertyChanged("UDC5");
+        }
+      }
+    }
+    
+    [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_FollowUpRefresh", DbType="Int")]
+    public System.Nullable<int> FollowUpRefresh
+    {
+      get
+      {
+        return this._FollowUpRefresh;
+      }
+      set
+      {
+        if ((this._FollowUpRefresh != value))
+        {
+          this.SendPropertyChanging();
+          this._FollowUpRefresh = value;
+          this.SendPropertyChanged("FollowUpRefresh");
+        }
+      }
+    }
+    
+    /// <summary>
+    /// With no subscribers, setters only compare and assign. A tracking DataContext subscribes to
+    /// this event to learn that an object became dirty.
+    /// </summary>
+    public event PropertyChangingEventHandler PropertyChanging;
+    
+    /// <summary>
+    /// Raised after the field holds the new value, so handlers read the updated property.
+    /// </summary>
+    public event PropertyChangedEventHandler PropertyChanged;
+    
+    /// <summary>
+    /// This is virtual so a derived class can add work before each change. An override should still
+    /// raise the event, or a tracking DataContext stops seeing modifications.
+    /// </summary>
+    protected virtual void SendPropertyChanging()
+    {
+      if ((this.PropertyChanging != null))
+      {
+        this.PropertyChanging(this, emptyChangingEventArgs);
+      }
+    }
+    
+    /// <summary>
+    /// A new args object is created per call because each carries its own property name, unlike the
+    /// shared changing args. The names passed by the setters must match the property names exactly
+    /// for bindings to refresh.
+    /// </summary>
+    protected virtual void SendPropertyChanged(String propertyName)
+    {
+      if ((this.PropertyChanged != null))
+      {
+        // The name passed here is a literal string, so renaming a property without updating this
+        // string leaves listeners watching the old name.
+        this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+      }
+    }
+  }
+}

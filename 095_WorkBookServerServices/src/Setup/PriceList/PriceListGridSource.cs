@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace WorkBook.Server.Services.Setup.PriceList
+{
+	public class PriceListGridSource
+	{
+		public override string ToString()
+		{
+			return this.ActTxt.ToString();
+		}
+
+		/// <summary>
+		/// AID is the key RIA Services uses to tell grid rows apart.
+		/// </summary>
+		[Key]
+		public int AID { get; set; }
+		public string ActTxt { get; set; }
+		public bool Selected { get; set; }
+	}
+}

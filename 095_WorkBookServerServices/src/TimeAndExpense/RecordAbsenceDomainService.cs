@@ -1,0 +1,83 @@
+namespace WorkBook.Server.Services.TimeAndExpense
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Linq;
+    using System.ServiceModel.DomainServices.Hosting;
+    using System.ServiceModel.DomainServices.Server;
+    using WorkBook.License;
+    using System.Linq.Expressions;
+
+    [EnableClientAccess()]
+    [RequiresAuthentication]
+    [RequiresRole("Employee")]
+    public class RecordAbsenceDomainService : WorkBookDomainService<RecordAbsenceDataClassesDataContext>
+    {
+        public IQueryable<AbsenceCode> GetAbsenceCodes()
+        {
+            return DataContext.AbsenceCodes;
+        }
+
+        /// <summary>
+        /// Returns absence codes for the employee's company, with a "&lt;Select&gt;" entry at index
+        /// 0 marked by Id -1.
+        /// </summary>
+        public IQueryable<AbsenceCode> GetAbsence(int empID)
+        {
+            IQueryable<AbsenceCode> absences;
+
+            AbsenceCode tempAbsenceCode = new AbsenceCode();
+            tempAbsenceCode.Id = -1;
+            tempAbsenceCode.Descr = "<Select>";
+
+            List<int> dayTypeList = new List<int> { CommonDayWorkType.CASUAL, CommonDayWorkType.CASUALOT_WORKING, CommonDayWorkType.CASUALOT_OFF,
+                CommonDayWorkType.WEEKLY, CommonDayWorkType.WEEKLY_1_POINT_5, CommonDayWorkType.WEEKLY_2, CommonDayWorkType.WEEKLY_3};
+            // If the employee is unknown, SingleOrDefault yields no company, so no real codes
+            // match and only "<Select>" comes back.
+            absences =
+                from abs in DataContext.AbsenceCodes
+                join job in DataContext.JobAbsences on abs.JobId equals job.JobID
+                where dayTypeList.Contains(abs.DayTypeId) && abs.Blocked == false
+                    && abs.CompId == DataContext.Emps.Where(emp => emp.EmpId == empID).Select(emp => emp.CompId).SingleOrDefault()
+                    && job.JobStatusID < 4
+                orderby abs.Descr
+                select abs;
+
+            // Convert to list so we can add <Select>
+            List<AbsenceCode> tempList = new List<AbsenceCode>();
+
+            // Runs the query here; the placeholder cannot be added to a database query.
+            tempList = absences.AsQueryable().ToList();
+            // Inserted after sorting so it always stays first.
+            tempList.Insert(0, tempAbsenceCode);
+            
+            return tempList.AsQueryable();
+        }
+
+        // Add create absence request.
+        [Invoke]
+        public void AbsenceRequestCreate(int? empID, int? absenceID, string fromDate, string toDate, decimal? hour, string dscr)
+        {
+            int errID;
+            // Dates are parsed with invariant culture and time is dropped, so the client must send
+            // culture-neutral strings; an empty fromDate throws.
+            DateTime openDate = DateTime.Parse(fromDate, System.Globalization.CultureInfo.InvariantCulture).Date;
+            // An empty toDate is passed as null.
+            DateTime? openEndDate = string.IsNullOrEmpty(toDate) ? (DateTime?)null : DateTime.Parse(toDate, System.Globalization.CultureInfo.InvariantCulture).Date;
+
+            errID = DataContext.AbsenceRequestCreate(CurrentUser.UserID, empID, absenceID, openDate, openEndDate, hour, dscr);
+            // Any non-zero code from the procedure becomes an exception for the client.
+            if (errID != 0)
+            {
+                ThrowExceptionFromErrorID(errID);
+            }
+        }
+
+        public IQueryable<Emp> GetEmployee()
+        {
+            return DataContext.Emps.Where(x => x.IsActive).OrderBy(x => x.EmpName);
+        }
+
+    }
+}

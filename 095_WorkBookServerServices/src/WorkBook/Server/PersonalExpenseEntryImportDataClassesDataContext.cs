@@ -1,0 +1,17 @@
+using System.Data.Linq;
+using WorkBook.Server.Entities;
+using WorkBook.Server.Services.Shared;
+using WorkBook.Utility;
+using System.Data.Common;
+namespace WorkBook.Server
+{
+    /// <summary>
+    /// Empty context with no tables or queries.
+    /// </summary>
+    internal class PersonalExpenseEntryImportDataClassesDataContext
+    {
+        public PersonalExpenseEntryImportDataClassesDataContext()
+        {
+        }
+    }
+}

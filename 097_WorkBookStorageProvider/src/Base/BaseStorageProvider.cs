@@ -1,0 +1,221 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.IO;
+using WorkBook.StorageProvider.Extensions;
+using WorkBook.StorageProvider.Resources;
+
+namespace WorkBook.StorageProvider.Base
+{
+    /// <summary>
+    /// Concrete providers implement the abstract operations. The nested create, merge and omit
+    /// logic here is built only on them, so it runs against any store.
+    /// </summary>
+    public abstract class BaseStorageProvider : INotifyPropertyChanged
+    {
+        #region abtract method
+        public abstract Directory GetRootDirectory(bool includeSubDirectories = true, bool includeFiles = false, bool recursive = false);
+        public abstract Directory GetDirectory(String relativePath, bool includeSubDirectories = true, bool includeFiles = false, bool recursive = false);
+        public abstract void CreateDirectory(string directoryName);
+        public abstract void DeleteDirectory(string relativePath);
+        public abstract bool DirectoryExist(string relativePath);
+        public abstract void MoveDirectory(string fullPath, string newFullPath);
+        public abstract void CopyDirectory(string fullPath, string newFullPath);
+
+        public abstract bool FileExist(string relativePath);
+        public abstract FileInfo GetFile(string relativePath);
+        public abstract void MoveFile(string relativePath, string newRelativePath);
+        public abstract void CopyFile(string relativePath, string newRelativePath);
+        public abstract void DeleteFile(string relativePath);
+        public abstract Stream LoadFile(string relativePath);
+        public abstract void SaveFile(Stream fileStream, string fileName, string contentType);
+
+        public abstract void SaveFile(byte[] buffer, long index, long fileSize, string fileName, string contentType);
+
+        #endregion
+
+        /// <summary>
+        /// Semicolon-separated patterns. A null or empty list omits nothing, and empty entries are
+        /// skipped.
+        /// </summary>
+        public string OmitList{ get; set; }
+
+        /// <summary>
+        /// Case-insensitive. "name*" matches as a prefix up to the first '*', "*.ext" matches as a
+        /// suffix after the first '*', and anything else must equal the whole name. For example,
+        /// "Thumbs.db;~$*;*.tmp" omits "thumbs.db", "~$Report.docx" and "a.TMP".
+        /// </summary>
+        public bool OmitFile(string fileName)
+        { 
+            bool ret = false;
+            if (OmitList != null && OmitList.Length > 0)
+            {
+                var list = OmitList.Split(';');
+                foreach (var str in list)
+                {
+                    if (str.Length == 0)
+                        continue;
+                    if (
+                        (str[str.Length - 1] == '*' && str[0] == '*' && fileName.ToLower().Contains(str.ToLower()))
+                        || (str[str.Length - 1] == '*' && fileName.ToLower().StartsWith(str.Substring(0, str.IndexOf('*')).ToLower()))
+                        || (str[0] == '*' && fileName.ToLower().EndsWith(str.Substring(str.IndexOf('*') + 1).ToLower()))
+                        || (fileName.ToLower().Equals(str.ToLower()))
+                        )
+                        ret = true;
+                }
+            }
+            return ret; 
+        }
+        
+        public virtual void OnInstantiated()
+        {
+        }
+
+        #region Concrete method
+        /// <summary>
+        /// With includeParents, walks the path one segment at a time and creates each missing
+        /// level. "a/b/c" checks "a", then "a\b", then "a\b\c", joined with DirectorySeparatorChar.
+        /// skipLast stops before the final segment, so "a/b/file.txt" creates only "a" and "a\b".
+        /// </summary>
+        public virtual void CreateDirectory(string directoryName, bool includeParents, bool skipLast = false)
+        {
+            if (!includeParents)
+            {
+                CreateDirectory(directoryName, true, false);
+            }
+            else
+            {
+                var charSplit = new char[] { Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar };
+
+                String dir = directoryName;
+                String relativePart = String.Empty;
+                // Outer separators are trimmed first so the split gives no empty first or last
+                // segment.
+                dir = dir.Trim(charSplit);
+                var arr = dir.Split(charSplit);
+                for (int i = 0; i < (skipLast ? arr.Length - 1 : arr.Length); i++)
+                {
+                    String dirPart = string.Empty;
+                    if (string.IsNullOrEmpty(relativePart))
+                        dirPart = arr[i];
+                    else
+                        dirPart = string.Format("{0}{1}{2}", relativePart, Path.DirectorySeparatorChar, arr[i]);
+                    if (!DirectoryExist(dirPart))
+                    {
+                        CreateDirectory(dirPart);
+                    }
+
+                    // The accumulated path becomes the parent for the next segment.
+                    relativePart = dirPart;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Creates the target when missing, then loads both trees fully, including files. Only
+        /// items absent from the target are copied. Same-named files already in the target are
+        /// kept, and the source is never changed.
+        /// </summary>
+        public virtual void MergeDirectory(string fromFullPath, string tofullPath)
+        {
+            if (!DirectoryExist(tofullPath))
+            {
+                CreateDirectory(tofullPath, true, false);
+            }
+
+            MergeDirectory(GetDirectory(fromFullPath, true, true, true), GetDirectory(tofullPath, true, true, true));
+        }
+
+        private void MergeDirectory(Directory fromDir, Directory targetDir)
+        {
+            // Left outer join on case-insensitive name. t is null when the target has no folder of
+            // that name.
+            var folders =
+                from f in fromDir.SubDirectoris
+                join t in targetDir.SubDirectoris
+                    on f.Name.ToLowerInvariant() equals t.Name.ToLowerInvariant() into foldersExistInTarget
+                from t in foldersExistInTarget.DefaultIfEmpty()
+                select new
+                {
+                    f = f,
+                    t = t
+                };
+
+            foreach (var folder in folders.ToArray())
+            {
+                if (folder.t == null)
+                {
+                    CreateDirectory(Path.Combine(targetDir.FullRelativePath, folder.f.Name));
+                }
+
+                // A folder created just now is not in the loaded target tree, so it is read back
+                // from the store to get a node to recurse into.
+                MergeDirectory(folder.f, folder.t ?? GetDirectory(Path.Combine(targetDir.FullRelativePath, folder.f.Name), true, true, true));
+            }
+
+            var files =
+                from f in fromDir.Files
+                join t in targetDir.Files
+                    on f.Name.ToLowerInvariant() equals t.Name.ToLowerInvariant() into filesExistInTarget
+                from t in filesExistInTarget.DefaultIfEmpty()
+                select new
+                {
+                    f = f,
+                    t = t
+                };
+
+            foreach (var file in files)
+            {
+                if (file.t == null)
+                {
+                    // Copies only files missing from the target; existing ones are not
+                    // overwritten.
+                    CopyFile(file.f.FullRelativePath, Path.Combine(targetDir.FullRelativePath, file.f.Name));
+                }
+            }
+        }
+
+        /// <summary>
+        /// No checks by default; providers override this to supply their own.
+        /// </summary>
+        public virtual IEnumerable<Func<TStorageProvider, StorageProviderTestManager<TStorageProvider>, StorageProviderTestResult>> GetProviderTest<TStorageProvider>() where TStorageProvider : BaseStorageProvider
+        {
+            return new List<Func<TStorageProvider, StorageProviderTestManager<TStorageProvider>, StorageProviderTestResult>>();
+        }
+        #endregion
+        public event PropertyChangedEventHandler PropertyChanged;
+        protected void OnPropertyChanged(string propertyName)
+        {
+            // The local copy keeps a handler removed after the null check from causing a
+            // NullReferenceException.
+            var handler = PropertyChanged;
+            if (handler != null) handler.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+
+    /// <summary>
+    /// property ของไฟล์ที่สามารถใช้ร่วมกันได้บนแพลทฟอร์เทียบเท่า .NET FileInfo, DirectoryInfo
+    /// </summary>
+    public abstract class StorageItem
+    {
+        public abstract bool IsDirectory { get; }
+        public string UniqueId { get; set; }
+        public string Name { get; set; }
+        public string FullRelativePath { get; set; }
+        public int ProviderId { get; set; }
+        public virtual DateTime LastRead { get; set; }
+        public virtual DateTime LastWrite { get; set; }
+        public Dictionary<string, object> Properties { get; set; }
+    }
+
+    public class FileInfo : StorageItem
+    {
+        public override bool IsDirectory
+        {
+            get { return false; }
+        }
+        public virtual long Size { get; set; }
+    }
+}

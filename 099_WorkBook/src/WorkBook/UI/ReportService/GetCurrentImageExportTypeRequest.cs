@@ -1,0 +1,24 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.ServiceModel;
+using DevExpress.Xpf.Printing.ReportService;
+
+namespace WorkBook.UI.ReportService
+{
+    [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [MessageContractAttribute(WrapperName = "GetCurrentImageExportType", WrapperNamespace = "DevExpress.DalratraReports.Service", IsWrapped = true)]
+    [DebuggerStepThrough()]
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    public class GetCurrentImageExportTypeRequest {
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+        public DevExpress.Xpf.Printing.ReportService.DocumentId documentId;
+        
+        public GetCurrentImageExportTypeRequest() {
+        }
+        
+        public GetCurrentImageExportTypeRequest(DevExpress.Xpf.Printing.ReportService.DocumentId documentId) {
+            this.documentId = documentId;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.ServiceModel;
+using DevExpress.Xpf.Printing.ReportService;
+
+namespace WorkBook.UI.ReportService
+{
+        [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+        [MessageContractAttribute(WrapperName = "GetPageSettingsResponse", WrapperNamespace = "DevExpress.DalratraReports.Service", IsWrapped = true)]
+        [DebuggerStepThrough()]
+        [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
+        public class GetPageSettingsResponse {
+            
+            [System.ServiceModel.MessageBodyMemberAttribute(Namespace="DevExpress.DalratraReports.Service", Order=0)]
+            public DevExpress.Xpf.Printing.ReportService.PageSettings GetPageSettingsResult;
+            
+            public GetPageSettingsResponse() {
+            }
+            
+            public GetPageSettingsResponse(DevExpress.Xpf.Printing.ReportService.PageSettings GetPageSettingsResult) {
+                this.GetPageSettingsResult = GetPageSettingsResult;
+            }
+        }
+}
