@@ -1,0 +1,64 @@
+// Stand-in for DevExpress's DevExpress.DalratraRichEdit.RichEditDocumentServer (no registry serves DevExpress).
+using System;
+using System.IO;
+using DevExpress.DalratraPrinting;
+using DevExpress.DalratraRichEdit.API.Native;
+
+namespace DevExpress.DalratraRichEdit
+{
+    /// <summary>A rich text document without UI: load, edit, save and export.</summary>
+    public class RichEditDocumentServer : IDisposable
+    {
+        public RichEditDocumentServer()
+        {
+            Document = new Document(this);
+        }
+
+        public RichEditDocumentServerOptions Options { get; } = new();
+
+        public Document Document { get; private set; }
+
+        public string Text => Document.Text;
+
+        public string HtmlText => Document.HtmlText;
+
+        public bool IsDisposed { get; private set; }
+
+        public void CreateNewDocument()
+        {
+            Document = new Document(this);
+        }
+
+        public void LoadDocument(Stream stream, DocumentFormat format)
+        {
+            var document = new Document(this);
+            var items = DocumentFormats.Import(document, stream, format, out var sections);
+            document.Reset(items, sections);
+            Document = document;
+        }
+
+        public void LoadDocument(string fileName, DocumentFormat format)
+        {
+            using var stream = File.OpenRead(fileName);
+            LoadDocument(stream, format);
+        }
+
+        public void SaveDocument(Stream stream, DocumentFormat format) => DocumentFormats.Export(Document, stream, format);
+
+        public void ExportToPdf(Stream stream) => ExportToPdf(stream, new PdfExportOptions());
+
+        public void ExportToPdf(Stream stream, PdfExportOptions options) =>
+            PdfFormat.Export(Document, stream, options?.DocumentOptions.Application);
+
+        protected virtual void Dispose(bool disposing)
+        {
+            IsDisposed = true;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
