@@ -6,10 +6,8 @@ namespace WorkBook.SharedResources.Language {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public class Strings
+    public partial class Strings
     {
-        public static Dictionary<string, string> Translations { get; set; }
 
         /// <summary>
         ///   Looks up a localized string similar to Is billable.

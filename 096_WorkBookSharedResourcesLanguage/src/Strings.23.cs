@@ -7,8 +7,7 @@ namespace WorkBook.SharedResources.Language
     /// Every caption is a static property, so XAML and code read it without an instance. All of
     /// them share the one table held in translations.
     /// </summary>
-    [DebuggerNonUserCode]
-    public class Strings
+    public partial class Strings
     {
         /// <summary>
         /// This is the single shared table for the whole application domain. Null means no table is

@@ -6,13 +6,8 @@ namespace WorkBook.SharedResources.Language
     /// <summary>
     /// Strings used by the Workbook solution
     /// </summary>
-    [DebuggerNonUserCode]
-    public class Strings
+    public partial class Strings
     {
-        /// <summary>
-        /// Translated strings keyed by string id; when not set the English defaults are used
-        /// </summary>
-        public static Dictionary<string, string> Translations { get; set; }
 
         /// <summary>
         /// 'Price list:' string used as a textblock ForceInvariant in JobPropertySideBarControl.xaml.cs

@@ -1,10 +1,8 @@
 namespace WorkBook.SharedResources.Language {
     
     
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public class Strings {
+    public partial class Strings {
 
-        public static System.Collections.Generic.Dictionary<string, string> Translations { get; set; }
 
         /// <summary>
         ///   Looks up a localized string similar to Want to set the whole task to done or just you?.

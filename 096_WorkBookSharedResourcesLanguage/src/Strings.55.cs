@@ -12,16 +12,9 @@ namespace WorkBook.SharedResources.Language {
 	/// key surface at the calling view rather than inside these getters.
 	/// </summary>
 	[System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	public class Strings {
+	public partial class Strings {
 		
 
-		/// <summary>
-		/// This single static table is shared by every getter and every caller. Replacing it
-		/// switches all texts at once, and setting it back to null restores the built-in English.
-		/// Because the property is read on every access, swapping it at runtime affects later reads
-		/// but not texts already copied into controls.
-		/// </summary>
-		public static Dictionary<string, string> Translations { get; set; }
 		
 
 		 public static string IDS_VIEWS_DEVELOPMENT_TICKETSYSTEM_TASKLIST2_TEXTBLOCK_TIMEENTRY 

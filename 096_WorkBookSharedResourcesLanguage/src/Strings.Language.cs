@@ -5,7 +5,6 @@ namespace WorkBook.SharedResources.Language
     using System.Windows;
     using System.Windows.Markup;
 
-    using WorkBook.SharedResources.WBException;
 
     public partial class Strings
     {

@@ -7,17 +7,8 @@ using System.Collections.Generic;
 
 namespace WorkBook.SharedResources.Language
 {
-    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     public partial class Strings
     {
-        /// <summary>
-        /// Shared by every property below. Replacing or clearing it changes what all later reads
-        /// return. No property caches its result, so the change applies from the next access
-        /// onward. Setting it to null brings back the built-in English texts as a whole. When it is
-        /// set, the table must hold every key used in this class. No property falls back to English
-        /// for a key that is absent.
-        /// </summary>
-        public static Dictionary<string, string> Translations { get; set; }
 
         /// <summary>
         /// Each text is read afresh on every access from the current table, or from the literal

@@ -197,7 +197,7 @@ namespace Infrastructure.Helper {
         ///<param name="derived"></param>
         ///<param name="ifaceType"></param>
         ///<returns></returns>
-        public static bool Inherits(object derived, Type baseType) {
+        public static bool Inherits(this object derived, Type baseType) {
             Type derivedType = derived.GetType();
             String.Format("The paramaters are invalid : obj = {0},ifaceName = {0}", derived, baseType);
             return Inherits(derivedType, baseType);
@@ -274,7 +274,7 @@ namespace Infrastructure.Helper {
         /// 用于Windows.FormControl 控件 
         /// </summary>
         /// <param name="obj"></param>
-        public static void RemoveAllEventDelegates(object obj) {
+        public static void RemoveAllEventDelegates(this object obj) {
             Type type = obj.GetType();
             foreach (EventInfo ei in type.GetEvents(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)) {
                 // Looks for a backing field that shares the event's name on the declaring type;

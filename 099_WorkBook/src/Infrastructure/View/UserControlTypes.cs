@@ -3,7 +3,7 @@ namespace Infrastructure.View
     /// <summary>
     /// Хранит типы параметров командной строки для открытия юзерконтролов
     /// </summary>
-    enum UserControlTypes
+    public enum UserControlTypes
     {
         /// <summary>
         /// Zero is kept for "no type", so an unset value never opens a control.

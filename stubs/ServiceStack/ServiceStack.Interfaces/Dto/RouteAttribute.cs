@@ -15,6 +15,19 @@ namespace ServiceStack {
 			Verbs = verbs;
 		}
 
+		/// <summary>The verbs given as <see cref="ApplyTo"/> flags; ApplyTo.All leaves the route open to every verb.</summary>
+		public RouteAttribute(string path, ApplyTo verbs) : this(path, ApplyToVerbs(verbs)) { }
+
+		private static string ApplyToVerbs(ApplyTo verbs) {
+			if (verbs == ApplyTo.All || verbs == ApplyTo.None) return null;
+			var names = new List<string>();
+			foreach (ApplyTo flag in Enum.GetValues(typeof(ApplyTo))) {
+				if (flag == ApplyTo.None || flag == ApplyTo.All) continue;
+				if ((verbs & flag) == flag) names.Add(flag.ToString().ToUpperInvariant());
+			}
+			return string.Join(",", names);
+		}
+
 		public string Path { get; set; }
 
 		/// <summary>Comma-separated HTTP verbs, or null for every verb.</summary>

@@ -247,10 +247,21 @@ namespace ServiceStack.OrmLite
         private static bool StartsWithAny(string s, params string[] prefixes) =>
             prefixes.Any(p => s.StartsWith(p, StringComparison.OrdinalIgnoreCase));
 
+        /// <summary>The name/value pairs of a filter object: for a model instance its columns only.</summary>
+        public static List<KeyValuePair<string, object>> FilterValues<T>(object anonType)
+        {
+            if (anonType is T && !OrmLiteUtils.IsScalarType(typeof(T)) && typeof(T) != typeof(object))
+            {
+                var def = typeof(T).GetModelDefinition();
+                return def.FieldDefinitions.Select(f => new KeyValuePair<string, object>(f.Name, f.GetValue(anonType))).ToList();
+            }
+            return OrmLiteUtils.ToNameValues(anonType);
+        }
+
         public static string WhereFromAnon<T>(IOrmLiteDialectProvider dialect, object anonType)
         {
             var modelDef = typeof(T).GetModelDefinition();
-            var parts = OrmLiteUtils.ToNameValues(anonType).Select(kv =>
+            var parts = FilterValues<T>(anonType).Select(kv =>
             {
                 var f = modelDef.GetFieldDefinition(kv.Key);
                 return dialect.GetQuotedColumnName(f?.FieldName ?? kv.Key) + (kv.Value == null ? " IS NULL" : " = " + dialect.GetParam(kv.Key));
@@ -258,7 +269,7 @@ namespace ServiceStack.OrmLite
             return string.Join(" AND ", parts);
         }
 
-        public static object NonNullParams(object anonType) =>
-            OrmLiteUtils.ToNameValues(anonType).Where(kv => kv.Value != null).ToDictionary(kv => kv.Key, kv => kv.Value);
+        public static object NonNullParams<T>(object anonType) =>
+            FilterValues<T>(anonType).Where(kv => kv.Value != null).ToDictionary(kv => kv.Key, kv => kv.Value);
     }
 }

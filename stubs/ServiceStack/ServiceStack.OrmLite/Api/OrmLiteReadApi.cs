@@ -55,7 +55,7 @@ namespace ServiceStack.OrmLite
             var pk = modelDef.PrimaryKey;
             var q = dialect.SqlExpression<T>();
             var names = new List<string>();
-            foreach (var id in idValues) names.Add(q.AddParam(ToColumnType(id, pk), pk.ColumnType));
+            foreach (var id in idValues) names.Add(q.AddParamName(ToColumnType(id, pk), pk.ColumnType));
             var sql = "SELECT " + dialect.GetColumnNames(modelDef) + " FROM " + dialect.GetQuotedTableName(modelDef)
                 + " WHERE " + dialect.GetQuotedColumnName(pk.FieldName) + " IN (" + (names.Count == 0 ? "NULL" : string.Join(",", names)) + ")";
             return (sql, q.Params);
@@ -79,7 +79,7 @@ namespace ServiceStack.OrmLite
         public static T Single<T>(this IDbConnection dbConn, string sql, object anonType = null) =>
             Sync(Run(dbConn, cmd => First<T>(Prepare(cmd, ToSelect<T>(dbConn.GetDialectProvider(), sql), anonType), false), false));
         public static T Single<T>(this IDbConnection dbConn, object anonType) =>
-            dbConn.Single<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams(anonType));
+            dbConn.Single<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams<T>(anonType));
         public static T SingleById<T>(this IDbConnection dbConn, object idValue) =>
             Sync(Run(dbConn, cmd => First<T>(Prepare(cmd, ByIdSql<T>(dbConn), IdParam<T>(dbConn, idValue)), false), false));
         public static T SingleWhere<T>(this IDbConnection dbConn, string name, object value) =>
@@ -92,7 +92,7 @@ namespace ServiceStack.OrmLite
         public static List<T> Where<T>(this IDbConnection dbConn, string name, object value) =>
             dbConn.Where<T>(new Dictionary<string, object> { { name, value } });
         public static List<T> Where<T>(this IDbConnection dbConn, object anonType) =>
-            dbConn.Select<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams(anonType));
+            dbConn.Select<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams<T>(anonType));
 
         public static T Scalar<T>(this IDbConnection dbConn, string sql, object anonType = null) => Sync(SqlScalarCore<T>(dbConn, sql, anonType, false, default));
         public static List<T> Column<T>(this IDbConnection dbConn, string sql, object anonType = null) =>
@@ -107,7 +107,7 @@ namespace ServiceStack.OrmLite
             Sync(Run(dbConn, async cmd => (await Rows(Prepare(cmd, ToSelect<T>(dbConn.GetDialectProvider(), sql), anonType), false).ConfigureAwait(false)).Count > 0, false));
         public static bool Exists<T>(this IDbConnection dbConn, object anonType) =>
             anonType is string sql ? dbConn.Exists<T>(sql, null)
-            : dbConn.Exists<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams(anonType));
+            : dbConn.Exists<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams<T>(anonType));
 
         public static int ExecuteSql(this IDbConnection dbConn, string sql, object dbParams = null) => Sync(ExecCore(dbConn, sql, dbParams, null, false, default));
         public static int ExecuteSql(this IDbConnection dbConn, string sql, Dictionary<string, object> dbParams) => Sync(ExecCore(dbConn, sql, dbParams, null, false, default));
@@ -138,10 +138,6 @@ namespace ServiceStack.OrmLite
             return cmd;
         }
 
-        public static T Exec<T>(this IDbConnection dbConn, Func<IDbCommand, T> filter) => dbConn.GetExecFilter().Exec(dbConn, filter);
-        public static void Exec(this IDbConnection dbConn, Action<IDbCommand> filter) => dbConn.GetExecFilter().Exec(dbConn, filter);
-        public static Task<T> Exec<T>(this IDbConnection dbConn, Func<IDbCommand, Task<T>> filter) => dbConn.GetExecFilter().Exec(dbConn, filter);
-        public static Task Exec(this IDbConnection dbConn, Func<IDbCommand, Task> filter) => dbConn.GetExecFilter().Exec(dbConn, filter);
 
         public static IDbCommand OpenCommand(this IDbConnection dbConn) => dbConn.GetExecFilter().CreateCommand(dbConn);
 
@@ -168,7 +164,7 @@ namespace ServiceStack.OrmLite
         public static Task<T> SingleAsync<T>(this IDbConnection dbConn, string sql, object anonType = null, CancellationToken token = default) =>
             Run(dbConn, cmd => First<T>(Prepare(cmd, ToSelect<T>(dbConn.GetDialectProvider(), sql), anonType), true, token), true);
         public static Task<T> SingleAsync<T>(this IDbConnection dbConn, object anonType, CancellationToken token = default) =>
-            dbConn.SingleAsync<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams(anonType), token);
+            dbConn.SingleAsync<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams<T>(anonType), token);
         public static Task<T> SingleByIdAsync<T>(this IDbConnection dbConn, object idValue, CancellationToken token = default) =>
             Run(dbConn, cmd => First<T>(Prepare(cmd, OrmLiteReadApi.ByIdSql<T>(dbConn), OrmLiteReadApi.IdParam<T>(dbConn, idValue)), true, token), true);
         public static Task<T> SingleWhereAsync<T>(this IDbConnection dbConn, string name, object value, CancellationToken token = default) =>
@@ -181,9 +177,11 @@ namespace ServiceStack.OrmLite
         public static Task<List<T>> WhereAsync<T>(this IDbConnection dbConn, string name, object value, CancellationToken token = default) =>
             dbConn.WhereAsync<T>(new Dictionary<string, object> { { name, value } }, token);
         public static Task<List<T>> WhereAsync<T>(this IDbConnection dbConn, object anonType, CancellationToken token = default) =>
-            dbConn.SelectAsync<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams(anonType), token);
+            dbConn.SelectAsync<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams<T>(anonType), token);
 
         public static Task<T> ScalarAsync<T>(this IDbConnection dbConn, string sql, object anonType = null, CancellationToken token = default) => OrmLiteReadApi.SqlScalarCore<T>(dbConn, sql, anonType, true, token);
+        public static Task<List<T>> ColumnAsync<T>(this IDbConnection dbConn, ISqlExpression query, CancellationToken token = default) =>
+            OrmLiteReadExpressionsApi.ColumnCore<T>(dbConn, query, true, token);
         public static Task<List<T>> ColumnAsync<T>(this IDbConnection dbConn, string sql, object anonType = null, CancellationToken token = default) =>
             Run(dbConn, cmd => OrmLiteCore.Column<T>(Prepare(cmd, sql, anonType), true, token), true);
         public static async Task<HashSet<T>> ColumnDistinctAsync<T>(this IDbConnection dbConn, string sql, object anonType = null, CancellationToken token = default) =>
@@ -196,7 +194,7 @@ namespace ServiceStack.OrmLite
             Run(dbConn, async cmd => (await Rows(Prepare(cmd, ToSelect<T>(dbConn.GetDialectProvider(), sql), anonType), true, token).ConfigureAwait(false)).Count > 0, true);
         public static Task<bool> ExistsAsync<T>(this IDbConnection dbConn, object anonType, CancellationToken token = default) =>
             anonType is string sql ? dbConn.ExistsAsync<T>(sql, null, token)
-            : dbConn.ExistsAsync<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams(anonType), token);
+            : dbConn.ExistsAsync<T>(WhereFromAnon<T>(dbConn.GetDialectProvider(), anonType), NonNullParams<T>(anonType), token);
 
         public static Task<int> ExecuteSqlAsync(this IDbConnection dbConn, string sql, CancellationToken token = default) => OrmLiteReadApi.ExecCore(dbConn, sql, null, null, true, token);
         public static Task<int> ExecuteSqlAsync(this IDbConnection dbConn, string sql, object dbParams, CancellationToken token = default) => OrmLiteReadApi.ExecCore(dbConn, sql, dbParams, null, true, token);

@@ -1,5 +1,6 @@
 // Stand-in for ServiceStack.OrmLite's typed-expression read API, sync and async (no registry serves ServiceStack).
 using System;
+using ServiceStack.OrmLite.Expressions;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -35,6 +36,11 @@ namespace ServiceStack.OrmLite
             dbConn.From<T>().Join<JoinWith>(joinExpr);
 
         public static SqlExpression<T> SqlExpression<T>(this IDbConnection dbConn) => dbConn.From<T>();
+
+        public static T Exec<T>(this IDbConnection dbConn, Func<IDbCommand, T> filter) => dbConn.GetExecFilter().Exec(dbConn, filter);
+        public static void Exec(this IDbConnection dbConn, Action<IDbCommand> filter) => dbConn.GetExecFilter().Exec(dbConn, filter);
+        public static Task<T> Exec<T>(this IDbConnection dbConn, Func<IDbCommand, Task<T>> filter) => dbConn.GetExecFilter().Exec(dbConn, filter);
+        public static Task Exec(this IDbConnection dbConn, Func<IDbCommand, Task> filter) => dbConn.GetExecFilter().Exec(dbConn, filter);
 
         internal static SqlExpression<T> Q<T>(IDbConnection db, Expression<Func<T, bool>> predicate) => db.From<T>().Where(predicate);
 
@@ -188,8 +194,6 @@ namespace ServiceStack.OrmLite
         public static Task<bool> ExistsAsync<T>(this IDbConnection dbConn, SqlExpression<T> expression, CancellationToken token = default) =>
             OrmLiteReadExpressionsApi.ExistsCore(dbConn, expression, true, token);
 
-        public static Task<List<T>> ColumnAsync<T>(this IDbConnection dbConn, ISqlExpression query, CancellationToken token = default) =>
-            OrmLiteReadExpressionsApi.ColumnCore<T>(dbConn, query, true, token);
         public static async Task<HashSet<T>> ColumnDistinctAsync<T>(this IDbConnection dbConn, ISqlExpression query, CancellationToken token = default) =>
             new HashSet<T>(await OrmLiteReadExpressionsApi.ColumnCore<T>(dbConn, query, true, token).ConfigureAwait(false));
         public static Task<Dictionary<K, V>> DictionaryAsync<K, V>(this IDbConnection dbConn, ISqlExpression query, CancellationToken token = default) =>

@@ -1,5 +1,6 @@
 // Stand-in for ServiceStack.OrmLite's write API (insert, update, delete, save, bulk insert), sync and async (no registry serves ServiceStack).
 using System;
+using ServiceStack.OrmLite.Expressions;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -113,7 +114,7 @@ namespace ServiceStack.OrmLite
                 var f = kv.Key;
                 if (set.Length > 0) set.Append(", ");
                 var col = dialect.GetQuotedColumnName(f.FieldName);
-                var p = q.AddParam(kv.Value, f.ColumnType);
+                var p = q.AddParamName(kv.Value, f.ColumnType);
                 var t = Nullable.GetUnderlyingType(f.ColumnType) ?? f.ColumnType;
                 var numeric = t.IsPrimitive && t != typeof(bool) && t != typeof(char) || t == typeof(decimal);
                 set.Append(col).Append('=').Append(add && numeric ? col + "+" + p : p);
@@ -194,7 +195,7 @@ namespace ServiceStack.OrmLite
             var pk = typeof(T).GetModelDefinition().PrimaryKey;
             var q = db.From<T>();
             var dialect = db.GetDialectProvider();
-            var names = ids.Select(id => q.AddParam(OrmLiteReadApi.ToColumnType(id, pk), pk.ColumnType)).ToList();
+            var names = ids.Select(id => q.AddParamName(OrmLiteReadApi.ToColumnType(id, pk), pk.ColumnType)).ToList();
             q.UnsafeWhere(dialect.GetQuotedColumnName(pk.FieldName) + " IN (" + string.Join(",", names) + ")");
             return Delete(db, q, isAsync, token);
         }
@@ -280,8 +281,8 @@ namespace ServiceStack.OrmLite
             if (list.Count == 0) return;
             var dialect = db.GetDialectProvider();
             var modelDef = typeof(T).GetModelDefinition();
-            var raw = db.ToDbConnection();
-            if (raw is Microsoft.Data.SqlClient.SqlConnection sqlConn)
+            var sqlConn = ServiceStack.OrmLite.SqlServer.Data.SqlServerDataExtensions.ToSqlConnection(db);
+            if (sqlConn != null)
             {
                 var fields = modelDef.FieldDefinitions.Where(f => !f.ShouldSkipInsert()
                     && (config?.InsertFields == null || config.InsertFields.Contains(f.Name))).ToList();
@@ -292,7 +293,7 @@ namespace ServiceStack.OrmLite
                 }
                 foreach (var obj in list)
                     table.Rows.Add(fields.Select(f => dialect.ToDbValue(f.GetValue(obj), f.ColumnType)).ToArray());
-                var trans = (db as IOrmLiteDbConnection)?.Transaction?.ToDbTransaction() as Microsoft.Data.SqlClient.SqlTransaction;
+                var trans = ServiceStack.OrmLite.SqlServer.Data.SqlServerDataExtensions.ToSqlTransaction(db);
                 using (var bulk = new Microsoft.Data.SqlClient.SqlBulkCopy(sqlConn, Microsoft.Data.SqlClient.SqlBulkCopyOptions.Default, trans))
                 {
                     bulk.DestinationTableName = dialect.GetQuotedTableName(modelDef).Replace("\"", "");
@@ -322,7 +323,7 @@ namespace ServiceStack.OrmLite
         public static int UpdateAll<T>(this IDbConnection dbConn, IEnumerable<T> objs, Action<IDbCommand> commandFilter = null) => Sync(OrmLiteWriteCore.UpdateAll(dbConn, objs, commandFilter, false, default));
 
         public static int Delete<T>(this IDbConnection dbConn, object anonFilter) =>
-            Sync(OrmLiteWriteCore.DeleteWhere<T>(dbConn, WhereFromAnon<T>(dbConn.GetDialectProvider(), anonFilter), NonNullParams(anonFilter), false, default));
+            Sync(OrmLiteWriteCore.DeleteWhere<T>(dbConn, WhereFromAnon<T>(dbConn.GetDialectProvider(), anonFilter), NonNullParams<T>(anonFilter), false, default));
         public static int Delete<T>(this IDbConnection dbConn, string sqlFilter, object anonType) =>
             Sync(OrmLiteWriteCore.DeleteWhere<T>(dbConn, sqlFilter, anonType, false, default));
         public static int DeleteById<T>(this IDbConnection dbConn, object id) => Sync(OrmLiteWriteCore.DeleteByIds<T>(dbConn, new[] { id }, false, default));
@@ -361,7 +362,7 @@ namespace ServiceStack.OrmLite
             OrmLiteWriteCore.UpdateAll(dbConn, objs, commandFilter, true, token);
 
         public static Task<int> DeleteAsync<T>(this IDbConnection dbConn, object anonFilter, CancellationToken token = default) =>
-            OrmLiteWriteCore.DeleteWhere<T>(dbConn, WhereFromAnon<T>(dbConn.GetDialectProvider(), anonFilter), NonNullParams(anonFilter), true, token);
+            OrmLiteWriteCore.DeleteWhere<T>(dbConn, WhereFromAnon<T>(dbConn.GetDialectProvider(), anonFilter), NonNullParams<T>(anonFilter), true, token);
         public static Task<int> DeleteAsync<T>(this IDbConnection dbConn, string sqlFilter, object anonType, CancellationToken token = default) =>
             OrmLiteWriteCore.DeleteWhere<T>(dbConn, sqlFilter, anonType, true, token);
         public static Task<int> DeleteByIdAsync<T>(this IDbConnection dbConn, object id, CancellationToken token = default) =>

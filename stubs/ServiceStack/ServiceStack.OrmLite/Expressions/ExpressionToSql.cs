@@ -1,5 +1,6 @@
 // Stand-in for ServiceStack.OrmLite's expression visitor: LINQ expression trees to T-SQL (no registry serves ServiceStack).
 using System;
+using ServiceStack.OrmLite.Expressions;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,7 +24,7 @@ namespace ServiceStack.OrmLite
 
     public abstract partial class SqlExpression<T> : ISqlExpressionContext
     {
-        string ISqlExpressionContext.AddParam(object value, Type columnType) => AddParam(value, columnType);
+        string ISqlExpressionContext.AddParam(object value, Type columnType) => AddParamName(value, columnType);
         string ISqlExpressionContext.MergeParams(string sql, IEnumerable<System.Data.IDbDataParameter> from) => MergeParams(sql, from);
         string ISqlExpressionContext.ColumnSql(ModelDefinition def, FieldDefinition f, string alias, bool? forcePrefix) => ColumnSql(def, f, alias, forcePrefix);
         string ISqlExpressionContext.TablePrefix(ModelDefinition def, string alias) => TablePrefix(def, alias);
@@ -463,6 +464,8 @@ namespace ServiceStack.OrmLite
             var t = Nullable.GetUnderlyingType(columnType) ?? columnType;
             if (t.IsEnum && !(value is Enum) && !(value is string))
                 return Enum.ToObject(t, value);
+            if (t == typeof(char) && !(value is char) && value is IConvertible)
+                return System.Convert.ToChar(value, CultureInfo.InvariantCulture);
             return value;
         }
 

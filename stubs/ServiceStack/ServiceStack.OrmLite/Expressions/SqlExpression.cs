@@ -1,5 +1,6 @@
 // Stand-in for ServiceStack.OrmLite's typed SQL expression builder (no registry serves ServiceStack).
 using System;
+using ServiceStack.OrmLite.Expressions;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -95,6 +96,8 @@ namespace ServiceStack.OrmLite
         }
 
         private readonly List<ModelDefinition> tableDefs = new List<ModelDefinition>();
+        // Tables joined only under an alias: their columns are prefixed with the alias.
+        private Dictionary<ModelDefinition, string> aliasOnlyJoins = new Dictionary<ModelDefinition, string>();
         private List<string> orderByProperties = new List<string>();
         private string tableAlias;
 
@@ -149,6 +152,7 @@ namespace ServiceStack.OrmLite
             to.tableDefs.Clear();
             to.tableDefs.AddRange(tableDefs);
             to.tableAlias = tableAlias;
+            to.aliasOnlyJoins = new Dictionary<ModelDefinition, string>(aliasOnlyJoins);
             to.SelectExpression = SelectExpression;
             to.FromExpression = FromExpression;
             to.WhereExpression = WhereExpression;
@@ -183,8 +187,15 @@ namespace ServiceStack.OrmLite
 
         // ---------------------------------------------------------------- parameters
 
-        /// <summary>Adds a parameter (@0, @1, ...) holding the value in the column's database form.</summary>
-        public virtual string AddParam(object value, Type columnType = null)
+        /// <summary>Adds a parameter (@0, @1, ...) holding the value.</summary>
+        public virtual IDbDataParameter AddParam(object value)
+        {
+            var name = AddParamName(value, null);
+            return Params.First(x => x.ParameterName == name);
+        }
+
+        /// <summary>Adds a parameter (@0, @1, ...) holding the value in the column's database form; returns its name.</summary>
+        internal string AddParamName(object value, Type columnType)
         {
             var name = DialectProvider.ParamString + Params.Count.ToString(CultureInfo.InvariantCulture);
             while (Params.Any(x => x.ParameterName == name))
@@ -208,12 +219,15 @@ namespace ServiceStack.OrmLite
                 var value = filterParams[index];
                 if (value is IEnumerable list && !(value is string) && !(value is byte[]))
                 {
-                    var names = list.Cast<object>().Select(x => AddParam(x)).ToList();
+                    var names = list.Cast<object>().Select(x => AddParamName(x, null)).ToList();
                     return names.Count == 0 ? "NULL" : string.Join(",", names);
                 }
-                return AddParam(value);
+                return AddParamName(value, null);
             });
         }
+
+        /// <summary>SQL text with "{0}" placeholders made parameters of this expression.</summary>
+        internal string FormatSql(string sqlFormat, object[] filterParams) => FormatFilter(sqlFormat, filterParams);
 
         /// <summary>Adds another expression's parameters under fresh names and returns its SQL with the names changed.</summary>
         internal string MergeParams(string sql, IEnumerable<IDbDataParameter> from)
@@ -305,6 +319,7 @@ namespace ServiceStack.OrmLite
         {
             if (alias != null) return DialectProvider.GetQuotedName(alias);
             if (def == ModelDef && tableAlias != null) return DialectProvider.GetQuotedName(tableAlias);
+            if (def != ModelDef && aliasOnlyJoins.TryGetValue(def, out var joinAlias)) return DialectProvider.GetQuotedName(joinAlias);
             return DialectProvider.GetQuotedTableName(def);
         }
 
@@ -462,6 +477,15 @@ namespace ServiceStack.OrmLite
 
         // ---------------------------------------------------------------- JOIN
 
+        /// <summary>Replaces the FROM clause with raw SQL ("FROM" is added when missing).</summary>
+        public virtual SqlExpression<T> UnsafeFrom(string rawFrom)
+        {
+            if (string.IsNullOrEmpty(rawFrom)) return this;
+            var trimmed = rawFrom.TrimStart();
+            FromExpression = trimmed.StartsWith("FROM ", StringComparison.OrdinalIgnoreCase) ? "\n" + trimmed : "\nFROM " + rawFrom;
+            return this;
+        }
+
         public virtual SqlExpression<T> CustomJoin(string joinString)
         {
             PrefixFieldWithTableName = true;
@@ -500,7 +524,9 @@ namespace ServiceStack.OrmLite
                 condition = InferJoinCondition(sourceDef, targetDef, joinDef == targetDef ? joinAlias : null, joinDef == sourceDef ? joinAlias : null);
             }
 
-            if (!tableDefs.Contains(joinDef) || joinAlias != null) tableDefs.Add(joinDef);
+            if (joinAlias != null && !tableDefs.Contains(joinDef)) aliasOnlyJoins[joinDef] = joinAlias;
+            else if (joinAlias == null) aliasOnlyJoins.Remove(joinDef);
+            if (!tableDefs.Contains(joinDef)) tableDefs.Add(joinDef);
 
             var quotedTable = options?.Expression ?? DialectProvider.GetQuotedTableName(joinDef) + (joinAlias != null ? " " + DialectProvider.GetQuotedName(joinAlias) : "");
             var on = condition != null ? "ON " + condition : "";

@@ -1,5 +1,6 @@
 // Stand-in for ServiceStack.OrmLite's model and field definitions (no registry serves ServiceStack).
 using System;
+using ServiceStack.OrmLite.Expressions;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;

@@ -275,7 +275,10 @@ namespace ServiceStack.OrmLite
             return list;
         }
     }
+}
 
+namespace ServiceStack.OrmLite.Expressions
+{
     /// <summary>Names of the members that lambdas such as x => x.Name or x => new { x.A, x.B } point at.</summary>
     public static class ExpressionUtils
     {
@@ -290,6 +293,13 @@ namespace ServiceStack.OrmLite
             if (lambda == null) return new string[0];
             var body = lambda.Body;
             while (body is UnaryExpression u) body = u.Operand;
+            if (!DependsOn(body, lambda.Parameters))
+            {
+                // x => fieldNames (a captured string or list of names) names the fields itself.
+                var value = Evaluate(body);
+                if (value is string single) return new[] { single };
+                if (value is System.Collections.IEnumerable names) return names.Cast<object>().Select(x => x?.ToString()).Where(x => x != null).ToArray();
+            }
             switch (body)
             {
                 case MemberExpression m:
@@ -304,6 +314,25 @@ namespace ServiceStack.OrmLite
                     return new[] { s };
             }
             throw new ArgumentException("Expected a member access or new expression: " + lambda);
+        }
+
+        private static bool DependsOn(Expression e, IEnumerable<ParameterExpression> parameters)
+        {
+            var finder = new ParameterFinder(new HashSet<ParameterExpression>(parameters));
+            finder.Visit(e);
+            return finder.Found;
+        }
+
+        private class ParameterFinder : ExpressionVisitor
+        {
+            private readonly HashSet<ParameterExpression> parameters;
+            public bool Found;
+            public ParameterFinder(HashSet<ParameterExpression> parameters) { this.parameters = parameters; }
+            protected override Expression VisitParameter(ParameterExpression node)
+            {
+                if (parameters.Contains(node)) Found = true;
+                return node;
+            }
         }
 
         /// <summary>Evaluates an expression that does not depend on lambda parameters.</summary>

@@ -1,30 +1,31 @@
 // Stand-in for ServiceStack v3's ServiceStack.ServiceInterface service bases and filters (no registry serves ServiceStack).
 using System;
-using ServiceStack.ServiceHost;
 
 namespace ServiceStack.ServiceInterface
 {
+    using ServiceStack.ServiceHost;
+
     /// <summary>Base of a request filter attribute on a request DTO or service; runs for the verbs of ApplyTo.</summary>
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method, Inherited = true, AllowMultiple = true)]
     public abstract class RequestFilterAttribute : Attribute, IHasRequestFilter
     {
         protected RequestFilterAttribute()
-            : this(ApplyTo.All)
+            : this(ServiceHost.ApplyTo.All)
         {
         }
 
-        protected RequestFilterAttribute(ApplyTo applyTo)
+        protected RequestFilterAttribute(ServiceHost.ApplyTo applyTo)
         {
             ApplyTo = applyTo;
         }
 
         public int Priority { get; set; }
 
-        public ApplyTo ApplyTo { get; set; }
+        public ServiceHost.ApplyTo ApplyTo { get; set; }
 
         public void RequestFilter(IHttpRequest req, IHttpResponse res, object requestDto)
         {
-            ApplyTo verb;
+            ServiceHost.ApplyTo verb;
             if (Enum.TryParse(req.HttpMethod, true, out verb) && (ApplyTo & verb) == 0)
             {
                 return;

@@ -3,12 +3,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Funq;
-using ServiceStack.ServiceHost;
-using ServiceStack.ServiceInterface;
 
 namespace ServiceStack.WebHost.Endpoints
 {
+    using Funq;
+    using ServiceStack.ServiceHost;
+    using ServiceStack.ServiceInterface;
+
     /// <summary>Settings of the host.</summary>
     public class EndpointHostConfig
     {

@@ -6,12 +6,13 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Web;
-using ServiceStack.ServiceHost;
-using ServiceStack.ServiceInterface.ServiceModel;
-using ServiceStack.Text;
 
 namespace ServiceStack.WebHost.Endpoints
 {
+    using ServiceStack.ServiceHost;
+    using ServiceStack.ServiceInterface.ServiceModel;
+    using ServiceStack.Text;
+
     /// <summary>
     /// Hands the requests under the host's handler path (web.config: path="API2*" type="...ServiceStackHttpHandlerFactory")
     /// to the app host: finds the route, fills the request DTO from the path, the query string, the form and a

@@ -26,6 +26,15 @@ namespace ServiceStack
                 Errors = new List<ResponseError>(),
             };
 
+            // A failed validation lists each failed rule.
+            if (ex is global::FluentValidation.ValidationException validationException && validationException.Errors != null)
+            {
+                foreach (var failure in validationException.Errors)
+                    status.Errors.Add(new ResponseError { ErrorCode = failure.ErrorCode, FieldName = failure.PropertyName, Message = failure.ErrorMessage });
+                if (status.Errors.Count > 0 && !(ex is HttpError))
+                    status.ErrorCode = status.Errors[0].ErrorCode ?? status.ErrorCode;
+            }
+
             if (HostContext.Config?.DebugMode == true)
                 status.StackTrace = ex.ToString();
 
@@ -84,6 +93,7 @@ namespace ServiceStack
 
             switch (ex)
             {
+                case global::FluentValidation.ValidationException _:
                 case ArgumentException _:
                 case SerializationException _:
                 case FormatException _:

@@ -30,6 +30,10 @@ namespace ServiceStack
 
         public static T Resolve<T>() => AssertAppHost().Resolve<T>();
 
+        public static T GetPlugin<T>() where T : class, IPlugin => AppHost?.GetPlugin<T>();
+
+        public static bool HasPlugin<T>() where T : class, IPlugin => AppHost?.HasPlugin<T>() == true;
+
         public static T TryResolve<T>() => AppHost != null ? AppHost.TryResolve<T>() : default;
 
         /// <summary>A service instance made and auto-wired by the container, bound to the request if given.</summary>

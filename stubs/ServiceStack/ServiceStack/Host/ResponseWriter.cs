@@ -79,6 +79,24 @@ namespace ServiceStack.Host
                 return;
             }
 
+            // An answer that writes its own body (a download, an event stream).
+            if (response is IStreamWriterAsync streamWriter)
+            {
+                if (response is IHasOptions hasOptions && hasOptions.Options != null)
+                {
+                    foreach (var option in hasOptions.Options)
+                    {
+                        if (string.Equals(option.Key, HttpHeaders.ContentType, StringComparison.OrdinalIgnoreCase))
+                            httpRes.ContentType = option.Value;
+                        else
+                            httpRes.AddHeader(option.Key, option.Value);
+                    }
+                }
+                var aborted = (httpReq.OriginalRequest as Microsoft.AspNetCore.Http.HttpRequest)?.HttpContext.RequestAborted ?? default;
+                await streamWriter.WriteToAsync(httpRes.OutputStream, aborted).ConfigureAwait(false);
+                return;
+            }
+
             if (response == null)
             {
                 httpRes.StatusCode = (int)HttpStatusCode.NoContent;

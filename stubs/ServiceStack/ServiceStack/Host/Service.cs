@@ -11,7 +11,7 @@ namespace ServiceStack
     /// Base class of the services: the current request and response, a database connection opened
     /// on first use, and the host's dependencies.
     /// </summary>
-    public abstract class Service : IService, IRequiresRequest, IDisposable
+    public abstract partial class Service : IService, IRequiresRequest, IDisposable, IServiceBase
     {
         private IDbConnection db;
         private ICacheClient cache;

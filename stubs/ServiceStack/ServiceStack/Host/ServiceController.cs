@@ -11,7 +11,7 @@ using ServiceStack.Web;
 
 namespace ServiceStack.Host
 {
-    public class ServiceController
+    public partial class ServiceController
     {
         /// <summary>The verbs a service method can be named after; "Any" answers every verb.</summary>
         public static readonly string[] ActionVerbs = { "ANY", "GET", "POST", "PUT", "DELETE", "PATCH", "OPTIONS", "HEAD" };
@@ -217,18 +217,9 @@ namespace ServiceStack.Host
                 if (service is IRequiresRequest requiresRequest)
                     requiresRequest.Request = request;
 
-                object result;
-                try
-                {
-                    result = method.Invoke(service, new[] { requestDto });
-                }
-                catch (TargetInvocationException ex) when (ex.InnerException != null)
-                {
-                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-                    throw;
-                }
-
-                return await UnwrapAsync(result).ConfigureAwait(false);
+                // The host's service runner (CreateServiceRunner) runs the method.
+                var runner = GetServiceRunner(requestDto.GetType(), method);
+                return await runner.Process(request, service, requestDto).ConfigureAwait(false);
             }
             finally
             {

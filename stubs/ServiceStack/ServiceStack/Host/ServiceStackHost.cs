@@ -16,7 +16,7 @@ using ServiceStack.Web;
 
 namespace ServiceStack
 {
-    public abstract class ServiceStackHost : IAppHost, IDisposable
+    public abstract partial class ServiceStackHost : IAppHost, IDisposable
     {
         private static ServiceStackHost instance;
 
@@ -284,6 +284,9 @@ namespace ServiceStack
         /// <summary>Runs the global request filters; true when one of them ended the request.</summary>
         public virtual async Task<bool> ApplyRequestFiltersAsync(IRequest httpReq, IResponse httpRes, object requestDto)
         {
+            // Filter attributes of negative priority ([Authenticate], [RequiredRole], ...) run before the global filters.
+            if (await ApplyRequestFilterAttributesAsync(httpReq, httpRes, requestDto, beforeGlobalFilters: true).ConfigureAwait(false))
+                return true;
             foreach (var filter in GlobalRequestFilters)
             {
                 filter(httpReq, httpRes, requestDto);
@@ -296,7 +299,7 @@ namespace ServiceStack
                 if (httpRes.IsClosed)
                     return true;
             }
-            return false;
+            return await ApplyRequestFilterAttributesAsync(httpReq, httpRes, requestDto, beforeGlobalFilters: false).ConfigureAwait(false);
         }
 
         /// <summary>Runs the global response filters; true when one of them ended the request.</summary>
@@ -314,7 +317,7 @@ namespace ServiceStack
                 if (httpRes.IsClosed)
                     return true;
             }
-            return false;
+            return await ApplyResponseFilterAttributesAsync(httpReq, httpRes, responseDto).ConfigureAwait(false);
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using Infrastructure.Commands;
 using Infrastructure.View.Navigation;
 using WorkBook.UI.Infrastructure.View.HotKeys;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Windows.Navigation;
 
 namespace Infrastructure.View.Navigation
 {

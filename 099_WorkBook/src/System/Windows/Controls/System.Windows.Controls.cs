@@ -4,7 +4,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using System.ComponentModel.DataAnnotations;
-using System.ServiceModel.DomainServices.Client.ApplicationServices;
 
 namespace System.Windows.Controls
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using System.Windows.Controls.Navigation;
 
 namespace WorkBook.UI.Spy {
     using System.Windows.Browser;

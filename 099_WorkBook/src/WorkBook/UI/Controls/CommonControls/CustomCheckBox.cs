@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 using Infrastructure.Helper;
-using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.Windows.Data;
 using System.Windows.Controls.Primitives;
 

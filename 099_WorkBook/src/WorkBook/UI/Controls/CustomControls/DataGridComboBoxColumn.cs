@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using DataGridExtensions;
 
 namespace WorkBook.UI.Controls.CustomControls
 {

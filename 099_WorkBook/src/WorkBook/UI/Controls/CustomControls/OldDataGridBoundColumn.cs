@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Infrastructure.Helper;
-using Infrastructure.Logger;
 
 namespace WorkBook.UI.Controls.CustomControls
 {
@@ -104,6 +103,15 @@ namespace WorkBook.UI.Controls.CustomControls
                 };
                 this.CreateElementCompleted(this, eventArgs);
             }
+        }
+
+        /// <summary>
+        /// The column's Binding is a BindingBase under WPF; a column bound with a Binding is
+        /// copied as above.
+        /// </summary>
+        protected Binding CopyBinding(BindingBase binding)
+        {
+            return CopyBinding((Binding)binding);
         }
 
         /// <summary>

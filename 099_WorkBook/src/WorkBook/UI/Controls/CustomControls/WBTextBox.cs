@@ -245,7 +245,7 @@ namespace WorkBook.UI.Controls.CustomControls
             }
         }
 
-        protected override void OnTextInputStart(TextCompositionEventArgs e)
+        protected override void OnPreviewTextInput(TextCompositionEventArgs e)
         {
             // A single typed text matching a registered key starts a pick list for that key.
             if (SearchList.Count > 0)
@@ -276,7 +276,7 @@ namespace WorkBook.UI.Controls.CustomControls
                     searchKeys += e.Text;
                 }
             }
-            base.OnTextInputStart(e);
+            base.OnPreviewTextInput(e);
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.UI.Helpers;
 #endregion
 
 namespace WorkBook.UI.Controls.Sidebars

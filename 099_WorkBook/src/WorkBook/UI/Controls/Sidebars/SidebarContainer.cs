@@ -49,7 +49,7 @@ namespace WorkBook.UI.Controls.Sidebars
                     {
                         var mainGridColumn = new ColumnDefinition() { Width = new GridLength(parentControl.RenderSize.Width, GridUnitType.Star) };
                         parentControl.ColumnDefinitions.Add(mainGridColumn);
-                        foreach (var item in parentControl.Children)
+                        foreach (UIElement item in parentControl.Children)
                         {
                             item.SetValue(Grid.ColumnProperty, 0);
                         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Infrastructure.Service;
 using Infrastructure.View;
 namespace WorkBook.UI.Controls.Sidebars
 {

@@ -110,7 +110,7 @@ namespace WorkBook.UI.Controls.Widget
         /// </summary>
         void WidgetCanvas_SizeChanged(object sender, SizeChangedEventArgs e)
         {
-            GeneralTransform g = this.TransformToVisual(App.Current.RootVisual);
+            GeneralTransform g = this.TransformToVisual(Application.Current.RootVisual);
 
             this.XOffset = (int)g.Transform(new Point()).X;
             this.YOffset = (int)g.Transform(new Point()).Y;

@@ -1,0 +1,24 @@
+using System;
+
+namespace Infrastructure.View.Navigation
+{
+    /// <summary>
+    /// A finished (or starting) navigation: the content navigated to, the target address and the
+    /// address navigated from.
+    /// </summary>
+    public class NavigateEventArgs : EventArgs
+    {
+        public NavigateEventArgs(object content, Uri targetUri, Uri currentUri)
+        {
+            this.Content = content;
+            this.TargetUri = targetUri;
+            this.CurrentUri = currentUri;
+        }
+
+        public object Content { get; private set; }
+
+        public Uri TargetUri { get; private set; }
+
+        public Uri CurrentUri { get; private set; }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the browser-hosted XAML runtime's SDK assembly System.Windows.Controls.Data: its XML namespace
+// and its data grid types, forwarded to WPF's own DataGrid so that code and XAML see one type.
+using System.Runtime.CompilerServices;
+using System.Windows.Markup;
+
+[assembly: XmlnsDefinition("http://schemas.microsoft.com/winfx/2006/xaml/presentation/sdk", "System.Windows.Controls")]
+
+[assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGrid))]
+[assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGridColumn))]
+[assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGridBoundColumn))]
+[assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGridTextColumn))]
+[assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGridTemplateColumn))]
+[assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGridCheckBoxColumn))]
+[assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGridRow))]
+[assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGridCell))]

@@ -1,0 +1,69 @@
+// Stand-in for DevExpress.Xpf.Bars bar item links (BarItemLinkBase, BarItemLink, separators and typed links) (no registry serves DevExpress).
+using System.Collections.ObjectModel;
+using System.Windows;
+
+namespace DevExpress.Xpf.Bars
+{
+    public class BarItemLinkBase : FrameworkContentElement
+    {
+    }
+
+    public class BarItemLinkSeparator : BarItemLinkBase
+    {
+    }
+
+    /// <summary>One appearance of a <see cref="BarItem"/>, found directly or by name in its manager.</summary>
+    public class BarItemLink : BarItemLinkBase
+    {
+        private BarItem item;
+
+        public BarManager Manager { get; set; }
+
+        public string BarItemName { get; set; }
+
+        public BarItem Item
+        {
+            get
+            {
+                if (item == null && Manager != null && !string.IsNullOrEmpty(BarItemName))
+                {
+                    return Manager.Items[BarItemName];
+                }
+                return item;
+            }
+            set { item = value; }
+        }
+
+        /// <summary>Content given to this link alone; it overrides the item's content.</summary>
+        public object UserContent { get; set; }
+
+        public object ActualContent
+        {
+            get
+            {
+                if (UserContent != null)
+                {
+                    return UserContent;
+                }
+                var linked = Item;
+                return linked == null ? null : linked.Content;
+            }
+        }
+    }
+
+    public class BarSplitButtonItemLink : BarItemLink
+    {
+    }
+
+    public class BarSubItemLink : BarItemLink
+    {
+    }
+
+    public class BarEditItemLink : BarItemLink
+    {
+    }
+
+    public class BarItemLinkCollection : ObservableCollection<BarItemLinkBase>
+    {
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for the printing data contracts of DevExpress (DevExpress.DalratraPrinting: ExportOptionKind,
+// Native.AvailableExportModes, Native.DocumentMapTreeViewNode) as the report service client carries them
+// (no registry serves DevExpress).
+using System.Runtime.Serialization;
+
+namespace DevExpress.DalratraPrinting
+{
+    /// <summary>An export option that a document may hide.</summary>
+    [DataContract(Name = "ExportOptionKind", Namespace = "http://schemas.datacontract.org/2004/07/DevExpress.DalratraPrinting")]
+    public enum ExportOptionKind
+    {
+    }
+}
+
+namespace DevExpress.DalratraPrinting.Native
+{
+    /// <summary>The export modes a document offers.</summary>
+    [DataContract(Name = "AvailableExportModes", Namespace = "http://schemas.datacontract.org/2004/07/DevExpress.DalratraPrinting.Native")]
+    public class AvailableExportModes
+    {
+    }
+
+    /// <summary>A node of a document's map (its table of contents).</summary>
+    [DataContract(Name = "DocumentMapTreeViewNode", Namespace = "http://schemas.datacontract.org/2004/07/DevExpress.DalratraPrinting.Native")]
+    public class DocumentMapTreeViewNode
+    {
+    }
+}
