@@ -6,8 +6,8 @@ namespace WorkBook.Utility.Abstractions.OAuth {
 		Microsoft = 1,
 		Google = 2,
 		Pagero = 3,
-		MicrosoftAzure = 4,
-		Gmail = 5,
+		MicrosoftAzure = Microsoft,
+		Gmail = Google,
 	}
 	/// <summary>
 	/// ServiceStack stores this enum as its integer value instead of its name.
@@ -18,9 +18,9 @@ namespace WorkBook.Utility.Abstractions.OAuth {
 		EmailSend = 2,
 		Pagero = 3,
 		Calendar = 4,
-		EmailImport = 5,
-		PageroInvoice = 6,
-		GoogleCalendar = 7,
-		OutlookEmail = 8,
+		EmailImport = Email,
+		PageroInvoice = Pagero,
+		GoogleCalendar = Calendar,
+		OutlookEmail = Email,
 	}
 }
