@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
-using Independentsoft.Webdav;
 using Microsoft.Extensions.DependencyInjection;
 using WorkBook.StorageProvider.Abstractions;
 using WorkBook.StorageProvider.Attributes;

@@ -46,12 +46,12 @@ namespace WorkBook.StorageProvider.Azure
             this.BlobDelimiter = "/";
         }
 
-        protected override global::Azure.Storage.Blobs.BltalteVoClient GetBltalteVoClient()
+        protected override global::Azure.Storage.Blobs.BlobServiceClient GetBltalteVoClient()
         {
             // https://docs.microsoft.com/en-us/azure/storage/common/storage-dotnet-shared-access-signature-part-1
             var blobUriBuilder = new BlobUriBuilder(this.AccountBlobUriFactory(this.AccountName)) { Query = this.SAS };
 
-            return new global::Azure.Storage.Blobs.BltalteVoClient(blobUriBuilder.ToUri());
+            return new global::Azure.Storage.Blobs.BlobServiceClient(blobUriBuilder.ToUri());
         }
 
         public void Dispose() { }

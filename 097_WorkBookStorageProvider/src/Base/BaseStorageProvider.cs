@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.IO;
-using WorkBook.StorageProvider.Extensions;
-using WorkBook.StorageProvider.Resources;
+using WorkBook.StorageProvider.Abstractions.Tests;
 
 namespace WorkBook.StorageProvider.Base
 {

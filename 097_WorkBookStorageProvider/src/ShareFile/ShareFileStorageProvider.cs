@@ -13,6 +13,8 @@ using System.Net;
 using System.Text.RegularExpressions;
 using File = ShareFile.Api.Client.Models.File;
 using FileInfo = WorkBook.StorageProvider.Abstractions.FileInfo;
+using Directory = WorkBook.StorageProvider.Abstractions.Directory;
+using System.IO;
 
 namespace WorkBook.StorageProvider.ShareFile;
 

@@ -257,6 +257,14 @@ namespace WorkBook.StorageProvider.StorageService
 			}
 		}
 
+		/// <summary>
+		/// The storage service takes whole files only, so the buffer from index on is sent as one file.
+		/// </summary>
+		public override Task SaveFileAsync(byte[] buffer, long index, long fileSize, string fileName, string contentType)
+		{
+			return SaveFileAsync(new MemoryStream(buffer, (int)index, buffer.Length - (int)index), fileName, contentType);
+		}
+
 		private ServiceClientBase GetServiceClient()
 		{
 			// Basic auth is sent on every request up front instead of waiting for a challenge.

@@ -4,6 +4,7 @@ using WorkBook.StorageProvider.Abstractions;
 using WorkBook.StorageProvider.Attributes;
 using FileInfo = WorkBook.StorageProvider.Abstractions.FileInfo;
 using Path = System.IO.Path;
+using Directory = System.IO.Directory;
 
 namespace WorkBook.StorageProvider.SystemIO;
 
@@ -213,7 +214,7 @@ public class IOStorageProvider : BaseStorageProvider
 
     public override async Task MoveDirectoryAsync(string fullPath, string newFullPath)
     {
-        await CreateDirectoryAsync(newFullPath, recursion: true, clean: true);
+        await CreateDirectoryAsync(newFullPath, includeParents: true, skipLast: true);
         try
         {
             Directory.Move(GetFullPath(fullPath), GetFullPath(newFullPath));

@@ -4,11 +4,13 @@ using System.Net.Http.Headers;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.Text;
-using WorkBook.Utility.Abstractions;
 using WorkBook.Utility.Abstractions.OAuth;
 
 namespace WorkBook.Utility.Oauth2Connection.Impl
 {
+    // Inside the namespace, so that Result is the Abstractions one that IOAuth2ClientAdapter uses.
+    using WorkBook.Utility.Abstractions;
+
     public sealed class PageroOauth2ClientAdapter : IOAuth2ClientAdapter
     {
         private static string BaseUri => "https://api.pageroonline.com/";

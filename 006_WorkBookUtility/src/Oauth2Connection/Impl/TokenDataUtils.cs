@@ -1,8 +1,10 @@
-using WorkBook.Utility.Abstractions;
 using WorkBook.Utility.Abstractions.OAuth;
 
 namespace WorkBook.Utility.Oauth2Connection.Impl
 {
+    // Inside the namespace, so that Result is the Abstractions one that the adapters return.
+    using WorkBook.Utility.Abstractions;
+
     public static class TokenDataUtils
     {
         /// <summary>

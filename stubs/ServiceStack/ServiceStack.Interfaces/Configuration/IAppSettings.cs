@@ -8,5 +8,8 @@ namespace ServiceStack.Configuration
 
         /// <summary>The setting converted to T, or defaultValue when it is not set.</summary>
         T Get<T>(string name, T defaultValue);
+
+        /// <summary>Sets the setting (for this process).</summary>
+        void Set<T>(string key, T value);
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for ServiceStack's IStreamWriterAsync and IHasOptions (no registry serves ServiceStack):
+// Stand-in for ServiceStack's IStreamWriter, IStreamWriterAsync and IHasOptions (no registry serves ServiceStack):
 // a service answer that writes its own body, with the response headers it asks for.
 using System.Collections.Generic;
 using System.IO;
@@ -7,6 +7,12 @@ using System.Threading.Tasks;
 
 namespace ServiceStack.Web
 {
+    /// <summary>An answer that writes its own body synchronously.</summary>
+    public interface IStreamWriter
+    {
+        void WriteTo(Stream responseStream);
+    }
+
     public interface IStreamWriterAsync
     {
         Task WriteToAsync(Stream responseStream, CancellationToken token = default);

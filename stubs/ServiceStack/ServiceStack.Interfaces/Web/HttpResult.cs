@@ -151,6 +151,36 @@ namespace ServiceStack
         public void DeleteCookie(string name) =>
             Cookies.Add(new Cookie(name, string.Empty) { Expires = DateTime.UtcNow.AddDays(-1), Path = "/" });
 
+        /// <summary>The response headers (the same dictionary as <see cref="Headers"/>).</summary>
+        public IDictionary<string, string> Options => Headers;
+
+        /// <summary>A scope (e.g. serializer settings) that is open while the response is serialized.</summary>
+        public Func<IDisposable> ResultScope { get; set; }
+
+        /// <summary>Writes the body (text, bytes, stream, file, or the response as JSON) to the stream.</summary>
+        public async System.Threading.Tasks.Task WriteToAsync(Stream responseStream, System.Threading.CancellationToken token = default)
+        {
+            if (ResponseStream != null)
+            {
+                await ResponseStream.CopyToAsync(responseStream, 81920, token).ConfigureAwait(false);
+                return;
+            }
+            if (FileInfo != null)
+            {
+                using (var file = FileInfo.OpenRead())
+                    await file.CopyToAsync(responseStream, 81920, token).ConfigureAwait(false);
+                return;
+            }
+            var bytes = GetRawBytes();
+            if (bytes == null && Response != null)
+            {
+                using (ResultScope?.Invoke())
+                    bytes = Encoding.UTF8.GetBytes(ServiceStack.Text.JsonSerializer.SerializeToString(Response, Response.GetType()));
+            }
+            if (bytes != null)
+                await responseStream.WriteAsync(bytes, 0, bytes.Length, token).ConfigureAwait(false);
+        }
+
         /// <summary>The body as bytes when the result is text, bytes, a stream or a file; otherwise null.</summary>
         public byte[] GetRawBytes()
         {

@@ -85,7 +85,7 @@ namespace WorkBook.Utility.Oauth2Connection.Impl.Adapters
                 // Parsing and the post sit outside the try block, so network failures and
                 // malformed JSON propagate to the caller; only the token-building step below is
                 // turned into an error result.
-                var json = JsonObject.Parse(await this.GetTokenEndpointUrl(settings).PostToUrlAsync(providerResponseBody, cancellationToken: timeoutAfterFifteenSeconds.Token));
+                var json = JsonObject.Parse(await this.GetTokenEndpointUrl(settings).PostToUrlAsync(providerResponseBody, token: timeoutAfterFifteenSeconds.Token));
 
                 try
                 {
@@ -139,7 +139,7 @@ namespace WorkBook.Utility.Oauth2Connection.Impl.Adapters
             {
                 // A refresh response is expected to carry only a new access token, so the existing
                 // refresh token is passed through unchanged.
-                var json2 = JsonObject.Parse(await this.GetTokenEndpointUrl(settings).PostToUrlAsync(providerResponseBody, cancellationToken: timeoutAfterFifteenSeconds.Token));
+                var json2 = JsonObject.Parse(await this.GetTokenEndpointUrl(settings).PostToUrlAsync(providerResponseBody, token: timeoutAfterFifteenSeconds.Token));
 
                 // Both expirations are set to the maximum date, so callers cannot tell from this
                 // token when the access token runs out.

@@ -62,7 +62,7 @@ namespace WorkBook.Utility.Oauth2Connection.Impl.Adapters
             {
                 // As with the Google adapter, a timeout or transport failure throws instead of
                 // returning an error result.
-                var json = JsonObject.Parse(await this.GetTokenEndpointUrl(settings).PostToUrlAsync(providerResponseBody, cancellationToken: timeoutAfterFifteenSeconds.Token));
+                var json = JsonObject.Parse(await this.GetTokenEndpointUrl(settings).PostToUrlAsync(providerResponseBody, token: timeoutAfterFifteenSeconds.Token));
 
                 try
                 {
@@ -86,7 +86,7 @@ namespace WorkBook.Utility.Oauth2Connection.Impl.Adapters
             // refresh-token exchange scoped to Graph. If that exchange fails, reading Value on the
             // error result is what surfaces the failure.
             var graphClient = GraphApiCommunication.GetGraphServiceClient(
-                getAccessToken: async () => (await this.GetTokenForUserInfo(settings, "https://graph.microsoft.com/.default")).Value.AccessToken.Value);
+                tokenFactory: async () => (await this.GetTokenForUserInfo(settings, "https://graph.microsoft.com/.default")).Value.AccessToken.Value);
 
             var user = await graphClient.Me.Request().GetAsync();
 
@@ -117,7 +117,7 @@ namespace WorkBook.Utility.Oauth2Connection.Impl.Adapters
             {
                 using (var timeoutAfterFifteenSeconds = new CancellationTokenSource(TimeSpan.FromSeconds(15)))
                 {
-                    return TokenDataUtils.TryCreate(JsonObject.Parse(await this.GetTokenEndpointUrl(settings).PostToUrlAsync(providerResponseBody, cancellationToken: timeoutAfterFifteenSeconds.Token)), refreshTokenExpiration);
+                    return TokenDataUtils.TryCreate(JsonObject.Parse(await this.GetTokenEndpointUrl(settings).PostToUrlAsync(providerResponseBody, token: timeoutAfterFifteenSeconds.Token)), refreshTokenExpiration);
                 }
             }
             catch
