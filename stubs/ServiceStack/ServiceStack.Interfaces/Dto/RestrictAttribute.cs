@@ -119,6 +119,12 @@ namespace ServiceStack {
 
 		public bool Hidden => VisibilityTo == RequestAttributes.None;
 
+		/// <summary>True when any request may call the service.</summary>
+		public bool HasNoAccessRestrictions => AccessTo == RequestAttributes.Any;
+
+		/// <summary>True when the service is listed to any request.</summary>
+		public bool HasNoVisibilityRestrictions => VisibilityTo == RequestAttributes.Any;
+
 		/// <summary>True when a request with the given attributes may call the service.</summary>
 		public bool CanAccess(RequestAttributes requestAttributes) => Matches(AccessTo, requestAttributes);
 

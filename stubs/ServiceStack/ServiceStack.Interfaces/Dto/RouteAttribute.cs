@@ -33,6 +33,9 @@ namespace ServiceStack {
 		/// <summary>Comma-separated HTTP verbs, or null for every verb.</summary>
 		public string Verbs { get; set; }
 
+		/// <summary>The same as <see cref="Verbs"/>, as some DTOs name it.</summary>
+		public string Verb { get => Verbs; set => Verbs = value; }
+
 		public string Summary { get; set; }
 		public string Notes { get; set; }
 		public int Priority { get; set; }

@@ -27,7 +27,7 @@ namespace ServiceStack
     /// A service result with its own status code, content type and headers. The response is a DTO
     /// (serialized as the content type says), a string, bytes, a stream or a file.
     /// </summary>
-    public class HttpResult : IHttpResult
+    public class HttpResult : IHttpResult, IDisposable
     {
         public HttpResult()
             : this((object)null, null)
@@ -153,6 +153,12 @@ namespace ServiceStack
 
         /// <summary>The response headers (the same dictionary as <see cref="Headers"/>).</summary>
         public IDictionary<string, string> Options => Headers;
+
+        /// <summary>Releases the response stream.</summary>
+        public void Dispose()
+        {
+            ResponseStream?.Dispose();
+        }
 
         /// <summary>A scope (e.g. serializer settings) that is open while the response is serialized.</summary>
         public Func<IDisposable> ResultScope { get; set; }

@@ -30,6 +30,9 @@ namespace ServiceStack.Web
 
         Stream OutputStream { get; }
 
+        /// <summary>When set, what is written to <see cref="OutputStream"/> is kept in memory and sent on flush, so that synchronous writers can be used.</summary>
+        bool UseBufferedStream { get; set; }
+
         /// <summary>The response DTO, once the service has answered.</summary>
         object Dto { get; set; }
 

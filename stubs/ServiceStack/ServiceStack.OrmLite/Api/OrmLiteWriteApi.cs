@@ -322,6 +322,9 @@ namespace ServiceStack.OrmLite
         public static int Update<T>(this IDbConnection dbConn, params T[] objs) => Sync(OrmLiteWriteCore.UpdateAll(dbConn, objs, null, false, default));
         public static int UpdateAll<T>(this IDbConnection dbConn, IEnumerable<T> objs, Action<IDbCommand> commandFilter = null) => Sync(OrmLiteWriteCore.UpdateAll(dbConn, objs, commandFilter, false, default));
 
+        /// <summary>Deletes the rows whose columns all equal the given object's values.</summary>
+        public static int Delete<T>(this IDbConnection dbConn, T allFieldsFilter) =>
+            Sync(OrmLiteWriteCore.DeleteWhere<T>(dbConn, WhereFromAnon<T>(dbConn.GetDialectProvider(), allFieldsFilter), NonNullParams<T>(allFieldsFilter), false, default));
         public static int Delete<T>(this IDbConnection dbConn, object anonFilter) =>
             Sync(OrmLiteWriteCore.DeleteWhere<T>(dbConn, WhereFromAnon<T>(dbConn.GetDialectProvider(), anonFilter), NonNullParams<T>(anonFilter), false, default));
         public static int Delete<T>(this IDbConnection dbConn, string sqlFilter, object anonType) =>
@@ -361,6 +364,8 @@ namespace ServiceStack.OrmLite
         public static Task<int> UpdateAllAsync<T>(this IDbConnection dbConn, IEnumerable<T> objs, Action<IDbCommand> commandFilter = null, CancellationToken token = default) =>
             OrmLiteWriteCore.UpdateAll(dbConn, objs, commandFilter, true, token);
 
+        public static Task<int> DeleteAsync<T>(this IDbConnection dbConn, T allFieldsFilter, CancellationToken token = default) =>
+            OrmLiteWriteCore.DeleteWhere<T>(dbConn, WhereFromAnon<T>(dbConn.GetDialectProvider(), allFieldsFilter), NonNullParams<T>(allFieldsFilter), true, token);
         public static Task<int> DeleteAsync<T>(this IDbConnection dbConn, object anonFilter, CancellationToken token = default) =>
             OrmLiteWriteCore.DeleteWhere<T>(dbConn, WhereFromAnon<T>(dbConn.GetDialectProvider(), anonFilter), NonNullParams<T>(anonFilter), true, token);
         public static Task<int> DeleteAsync<T>(this IDbConnection dbConn, string sqlFilter, object anonType, CancellationToken token = default) =>
@@ -440,6 +445,8 @@ namespace ServiceStack.OrmLite
             Sync(OrmLiteWriteCore.UpdateSet(dbConn, OrmLiteWriteCore.AssignedValues(updateFields), dbConn.From<T>().Where(where), commandFilter, false, default));
         public static int UpdateOnly<T>(this IDbConnection dbConn, Expression<Func<T>> updateFields, SqlExpression<T> q, Action<IDbCommand> commandFilter = null) =>
             Sync(OrmLiteWriteCore.UpdateSet(dbConn, OrmLiteWriteCore.AssignedValues(updateFields), q, commandFilter, false, default));
+        public static int UpdateOnly<T>(this IDbConnection dbConn, Dictionary<string, object> updateFields, Expression<Func<T, bool>> where = null, Action<IDbCommand> commandFilter = null) =>
+            Sync(OrmLiteWriteCore.UpdateSet(dbConn, OrmLiteWriteCore.FieldValues<T>(updateFields), dbConn.From<T>().Where(where), commandFilter, false, default));
         public static int UpdateOnlyFields<T>(this IDbConnection dbConn, T model, Expression<Func<T, object>> onlyFields, Expression<Func<T, bool>> where = null, Action<IDbCommand> commandFilter = null) =>
             Sync(UpdateFieldsCore(dbConn, model, ExpressionUtils.GetFieldNames(onlyFields), where, commandFilter, false, default));
         public static int UpdateOnlyFields<T>(this IDbConnection dbConn, T model, string[] onlyFields, Expression<Func<T, bool>> where = null, Action<IDbCommand> commandFilter = null) =>
@@ -490,6 +497,8 @@ namespace ServiceStack.OrmLite
             OrmLiteWriteCore.UpdateSet(dbConn, OrmLiteWriteCore.AssignedValues(updateFields), dbConn.From<T>().Where(where), commandFilter, true, token);
         public static Task<int> UpdateOnlyAsync<T>(this IDbConnection dbConn, Expression<Func<T>> updateFields, SqlExpression<T> q, Action<IDbCommand> commandFilter = null, CancellationToken token = default) =>
             OrmLiteWriteCore.UpdateSet(dbConn, OrmLiteWriteCore.AssignedValues(updateFields), q, commandFilter, true, token);
+        public static Task<int> UpdateOnlyAsync<T>(this IDbConnection dbConn, Dictionary<string, object> updateFields, Expression<Func<T, bool>> where = null, Action<IDbCommand> commandFilter = null, CancellationToken token = default) =>
+            OrmLiteWriteCore.UpdateSet(dbConn, OrmLiteWriteCore.FieldValues<T>(updateFields), dbConn.From<T>().Where(where), commandFilter, true, token);
         public static Task<int> UpdateOnlyFieldsAsync<T>(this IDbConnection dbConn, T model, Expression<Func<T, object>> onlyFields, Expression<Func<T, bool>> where = null, Action<IDbCommand> commandFilter = null, CancellationToken token = default) =>
             OrmLiteWriteExpressionsApi.UpdateFieldsCore(dbConn, model, ExpressionUtils.GetFieldNames(onlyFields), where, commandFilter, true, token);
         public static Task<int> UpdateOnlyFieldsAsync<T>(this IDbConnection dbConn, T model, string[] onlyFields, Expression<Func<T, bool>> where = null, Action<IDbCommand> commandFilter = null, CancellationToken token = default) =>

@@ -130,6 +130,12 @@ namespace ServiceStack.OrmLite
         public static Task<IDbConnection> OpenDbConnectionAsync(this IDbConnectionFactory connectionFactory, CancellationToken token = default) =>
             connectionFactory.OpenAsync(token);
 
+        public static IDbConnection OpenDbConnection(this IDbConnectionFactory connectionFactory, string namedConnection) =>
+            ((IDbConnectionFactoryExtended)connectionFactory).OpenDbConnection(namedConnection);
+
+        public static Task<IDbConnection> OpenDbConnectionAsync(this IDbConnectionFactory connectionFactory, string namedConnection, CancellationToken token = default) =>
+            ((IDbConnectionFactoryExtended)connectionFactory).OpenDbConnectionAsync(namedConnection, token);
+
         public static IDbConnection OpenDbConnectionString(this IDbConnectionFactory connectionFactory, string connectionString) =>
             ((IDbConnectionFactoryExtended)connectionFactory).OpenDbConnectionString(connectionString);
 

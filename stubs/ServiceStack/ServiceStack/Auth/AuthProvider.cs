@@ -85,6 +85,10 @@ namespace ServiceStack.Auth
         /// <summary>Runs the session's authenticated hook and saves the session.</summary>
         public virtual async Task<IHttpResult> OnAuthenticatedAsync(IServiceBase authService, IAuthSession session, IAuthTokens tokens, Dictionary<string, string> authInfo, CancellationToken token = default)
         {
+            // A signed-in session gets new ids, so an id known before sign-in is useless after it.
+            var feature = HostContext.GetPlugin<AuthFeature>();
+            if (feature?.GenerateNewSessionCookiesOnAuthentication == true && authService.Request != null)
+                await authService.Request.GenerateNewSessionCookiesAsync(session, token).ConfigureAwait(false);
             session.AuthProvider = Provider;
             session.IsAuthenticated = true;
             await session.OnAuthenticatedAsync(authService, session, tokens, authInfo ?? new Dictionary<string, string>(), token).ConfigureAwait(false);

@@ -5,9 +5,10 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
+using ServiceStack.Auth;
 using ServiceStack.Web;
 
-namespace ServiceStack.Auth
+namespace ServiceStack
 {
     [DataContract]
     public class AuthUserSession : IAuthSession

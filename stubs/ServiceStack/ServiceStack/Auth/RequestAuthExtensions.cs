@@ -53,7 +53,7 @@ namespace ServiceStack
         }
 
         /// <summary>False when a secure connection is required and the request did not come over one.</summary>
-        public static bool AllowConnection(this IRequest req, bool requireSecureConnection) =>
-            !requireSecureConnection || req.IsSecureConnection || req.IsInProcessRequest();
+        public static bool AllowConnection(this IRequest req, bool enforceSecure) =>
+            !enforceSecure || req.IsSecureConnection || req.IsInProcessRequest();
     }
 }

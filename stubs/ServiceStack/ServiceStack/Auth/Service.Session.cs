@@ -20,6 +20,9 @@ namespace ServiceStack
             return instance;
         }
 
+        /// <summary>The host's plugin of type T, or null.</summary>
+        public virtual T GetPlugin<T>() where T : class, IPlugin => HostContext.GetPlugin<T>();
+
         /// <summary>The request's session (a new one when none is stored).</summary>
         public virtual IAuthSession GetSession(bool reload = false) => Request.GetSession(reload);
 

@@ -22,6 +22,7 @@ namespace ServiceStack
         public const string SessionOptionsKey = "ss-opt";
         public const string AuthSecret = "authsecret";
         public const string CancellationToken = "__CancellationToken";
+        public const string InvokeVerb = "__InvokeVerb";
     }
 
     /// <summary>Gives every request a session id cookie; the session itself lives in the cache.</summary>
@@ -78,6 +79,27 @@ namespace ServiceStack
             using (var rng = RandomNumberGenerator.Create())
                 rng.GetBytes(bytes);
             return Convert.ToBase64String(bytes).Replace('+', '-').Replace('/', '_');
+        }
+
+        /// <summary>Fills the array with cryptographically random bytes.</summary>
+        public static byte[] PopulateWithSecureRandomBytes(this byte[] bytes)
+        {
+            using (var rng = RandomNumberGenerator.Create())
+                rng.GetBytes(bytes);
+            return bytes;
+        }
+
+        /// <summary>The tokens the session holds from the provider, or null.</summary>
+        public static IAuthTokens GetAuthTokens(this IAuthSession session, string provider)
+        {
+            if (session?.ProviderOAuthAccess == null)
+                return null;
+            foreach (var tokens in session.ProviderOAuthAccess)
+            {
+                if (string.Equals(tokens.Provider, provider, StringComparison.OrdinalIgnoreCase))
+                    return tokens;
+            }
+            return null;
         }
 
         public static string GetCookieValue(this IRequest httpReq, string cookieName) =>

@@ -49,6 +49,20 @@ namespace ServiceStack.Caching
         public static ICacheClientAsync AsAsync(this ICacheClient cache) =>
             cache as ICacheClientAsync ?? new CacheClientAsyncWrapper(cache);
 
+        /// <summary>Stores the value; without an expiry it does not expire.</summary>
+        public static void Set<T>(this ICacheClient cache, string cacheKey, T value, TimeSpan? expireCacheIn)
+        {
+            if (expireCacheIn.HasValue)
+                cache.Set(cacheKey, value, expireCacheIn.Value);
+            else
+                cache.Set(cacheKey, value);
+        }
+
+        public static Task SetAsync<T>(this ICacheClientAsync cache, string cacheKey, T value, TimeSpan? expireCacheIn, CancellationToken token = default) =>
+            expireCacheIn.HasValue
+                ? cache.SetAsync(cacheKey, value, expireCacheIn.Value, token)
+                : cache.SetAsync(cacheKey, value, token);
+
         /// <summary>The value under the key, made and stored (with the expiry) when there is none.</summary>
         public static T GetOrCreate<T>(this ICacheClient cache, string key, TimeSpan expiresIn, Func<T> createFn)
         {

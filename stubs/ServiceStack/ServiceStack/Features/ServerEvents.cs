@@ -166,7 +166,8 @@ namespace ServiceStack
     {
         private readonly ConcurrentDictionary<string, IEventSubscription> subscriptions = new ConcurrentDictionary<string, IEventSubscription>();
         private readonly ConcurrentDictionary<string, long> sequences = new ConcurrentDictionary<string, long>();
-        private Timer houseKeeping;
+        private long lastHouseKeepingTicks = DateTime.UtcNow.Ticks;
+        private int started;
         private long totalConnections;
         private long totalUnsubscriptions;
         private long notificationsSent;
@@ -177,10 +178,24 @@ namespace ServiceStack
 
         public bool NotifyChannelOfSubscriptions { get; set; } = true;
 
+        public bool IsStarted => started == 1;
+
         public Action<IEventSubscription> OnUnsubscribe { get; set; }
+
+        /// <summary>Drops expired subscriptions when the housekeeping interval has passed since the last time.</summary>
+        private void HouseKeepingIfDue()
+        {
+            var now = DateTime.UtcNow.Ticks;
+            var last = Interlocked.Read(ref lastHouseKeepingTicks);
+            if (now - last < HouseKeepingInterval.Ticks)
+                return;
+            if (Interlocked.CompareExchange(ref lastHouseKeepingTicks, now, last) == last)
+                RemoveExpiredSubscriptions();
+        }
 
         private void Notify(IEnumerable<IEventSubscription> targets, string selector, object message, string channel)
         {
+            HouseKeepingIfDue();
             var json = message == null ? null : message as string ?? JsonSerializer.SerializeToString(message);
             var fullSelector = channel != null && !selector.Contains("@") ? selector + "@" + channel : selector;
             foreach (var subscription in targets)
@@ -216,6 +231,7 @@ namespace ServiceStack
 
         public void Register(IEventSubscription subscription, Dictionary<string, string> connectArgs = null)
         {
+            HouseKeepingIfDue();
             subscriptions[subscription.SubscriptionId] = subscription;
             Interlocked.Increment(ref totalConnections);
             if (NotifyChannelOfSubscriptions)
@@ -259,19 +275,10 @@ namespace ServiceStack
             ["ActiveSubscriptions"] = subscriptions.Count.ToString(),
         };
 
-        public void Start()
-        {
-            if (houseKeeping != null)
-                return;
-            var interval = HouseKeepingInterval > TimeSpan.Zero ? HouseKeepingInterval : TimeSpan.FromSeconds(5);
-            houseKeeping = new Timer(_ => RemoveExpiredSubscriptions(), null, interval, interval);
-        }
+        /// <summary>Housekeeping runs as events are sent and subscribers come (no timer of its own).</summary>
+        public void Start() => Interlocked.Exchange(ref started, 1);
 
-        public void Stop()
-        {
-            houseKeeping?.Dispose();
-            houseKeeping = null;
-        }
+        public void Stop() => Interlocked.Exchange(ref started, 0);
 
         public void Reset()
         {
@@ -377,8 +384,6 @@ namespace ServiceStack
                 UserAddress = Request.RemoteIp ?? Request.UserHostAddress,
             };
             feature.OnCreated?.Invoke(subscription, Request);
-            serverEvents.Register(subscription);
-            feature.OnSubscribe?.Invoke(subscription);
 
             var baseUrl = Request.GetBaseUrl().TrimEnd('/');
             var connect = new Dictionary<string, object>
@@ -394,6 +399,8 @@ namespace ServiceStack
                 ["isAuthenticated"] = subscription.IsAuthenticated,
             };
             subscription.Publish("cmd.onConnect", JsonSerializer.SerializeToString(connect));
+            serverEvents.Register(subscription);
+            feature.OnSubscribe?.Invoke(subscription);
             return new EventStreamWriter(subscription, serverEvents);
         }
 

@@ -49,6 +49,9 @@ namespace ServiceStack
 
         public bool UseHttpOnlyCookies { get; set; } = true;
 
+        /// <summary>Links the host makes use https even when the request came over http (behind a TLS proxy).</summary>
+        public bool UseHttpsLinks { get; set; }
+
         /// <summary>When set, error responses carry the exception's stack trace.</summary>
         public bool DebugMode { get; set; }
 

@@ -83,6 +83,9 @@ namespace ServiceStack
 
         public Dictionary<string, string> Headers { get; }
 
+        /// <summary>The response headers (the same dictionary as <see cref="Headers"/>).</summary>
+        public IDictionary<string, string> Options => Headers;
+
         public List<Cookie> Cookies { get; }
 
         public int Status { get; set; }

@@ -42,6 +42,12 @@ namespace ServiceStack
 
         List<Action<IAppHost>> AfterInitCallbacks { get; }
 
+        /// <summary>Turn a bound request DTO into the one the service gets.</summary>
+        List<Func<IRequest, object, Task<object>>> RequestConverters { get; }
+
+        /// <summary>Turn a service's answer into the one that is written.</summary>
+        List<Func<IRequest, object, Task<object>>> ResponseConverters { get; }
+
         List<Action<IAppHost>> OnDisposeCallbacks { get; }
 
         void Register<T>(T instance);

@@ -75,12 +75,14 @@ namespace ServiceStack.Host
                     return;
                 }
 
-                await WriteBodyAsync(appHost, httpRes, httpResult.Response, contentType).ConfigureAwait(false);
+                // The result's scope (e.g. serializer settings) is open while its response is serialized.
+                using ((httpResult as HttpResult)?.ResultScope?.Invoke())
+                    await WriteBodyAsync(appHost, httpRes, httpResult.Response, contentType).ConfigureAwait(false);
                 return;
             }
 
             // An answer that writes its own body (a download, an event stream).
-            if (response is IStreamWriterAsync streamWriter)
+            if (response is IStreamWriterAsync || response is IStreamWriter)
             {
                 if (response is IHasOptions hasOptions && hasOptions.Options != null)
                 {
@@ -93,7 +95,18 @@ namespace ServiceStack.Host
                     }
                 }
                 var aborted = (httpReq.OriginalRequest as Microsoft.AspNetCore.Http.HttpRequest)?.HttpContext.RequestAborted ?? default;
-                await streamWriter.WriteToAsync(httpRes.OutputStream, aborted).ConfigureAwait(false);
+                if (response is IStreamWriterAsync streamWriter)
+                    await streamWriter.WriteToAsync(httpRes.OutputStream, aborted).ConfigureAwait(false);
+                else
+                {
+                    // A synchronous writer writes to a buffer first (the server does not allow synchronous writes).
+                    using (var buffer = new MemoryStream())
+                    {
+                        ((IStreamWriter)response).WriteTo(buffer);
+                        buffer.Position = 0;
+                        await buffer.CopyToAsync(httpRes.OutputStream, 81920, aborted).ConfigureAwait(false);
+                    }
+                }
                 return;
             }
 

@@ -199,7 +199,8 @@ namespace ServiceStack.Host
             if (requestDto == null)
                 throw new ArgumentNullException(nameof(requestDto));
 
-            var verb = request?.Verb ?? "GET";
+            // An in-process call (the service gateway) names the verb it invokes.
+            var verb = request?.GetItem(Keywords.InvokeVerb) as string ?? request?.Verb ?? "GET";
             var method = GetAction(requestDto.GetType(), verb);
             if (method == null)
             {

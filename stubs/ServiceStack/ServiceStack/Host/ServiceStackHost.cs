@@ -125,6 +125,10 @@ namespace ServiceStack
             foreach (var callback in AfterInitCallbacks.ToList())
                 callback(this);
 
+            // Plugins that finish once the host is initialized (IAfterInitAppHost).
+            foreach (var afterInit in Plugins.OfType<IAfterInitAppHost>().ToList())
+                afterInit.AfterInit(this);
+
             OnAfterInit();
             IsReady = true;
             return this;
@@ -149,6 +153,18 @@ namespace ServiceStack
                 var pending = Plugins.Where(p => !loadedPlugins.Contains(p)).ToList();
                 if (pending.Count == 0)
                     break;
+                // Plugins that prepare before any plugin registers (IPreInitPlugin).
+                foreach (var preInit in pending.OfType<IPreInitPlugin>())
+                {
+                    try
+                    {
+                        preInit.BeforePluginsLoaded(this);
+                    }
+                    catch (Exception ex)
+                    {
+                        OnStartupException(ex, preInit.GetType().Name);
+                    }
+                }
                 foreach (var plugin in pending)
                 {
                     loadedPlugins.Add(plugin);
@@ -389,6 +405,7 @@ namespace ServiceStack
                         return true;
                     }
 
+                    requestDto = await ApplyRequestConvertersAsync(httpReq, requestDto).ConfigureAwait(false);
                     httpReq.Dto = requestDto;
                     if (await ApplyRequestFiltersAsync(httpReq, httpRes, requestDto).ConfigureAwait(false))
                         return true;
@@ -403,6 +420,7 @@ namespace ServiceStack
                         response = await ApplyServiceExceptionHandlersAsync(httpReq, requestDto, ex).ConfigureAwait(false);
                     }
 
+                    response = await ApplyResponseConvertersAsync(httpReq, response).ConfigureAwait(false);
                     httpRes.Dto = response;
                     if (await ApplyResponseFiltersAsync(httpReq, httpRes, response).ConfigureAwait(false))
                         return true;

@@ -175,6 +175,9 @@ namespace ServiceStack.Host
 
         public Stream OutputStream => body;
 
+        /// <summary>The body is always kept in memory here.</summary>
+        public bool UseBufferedStream { get; set; }
+
         public object Dto { get; set; }
 
         public void Close() => IsClosed = true;

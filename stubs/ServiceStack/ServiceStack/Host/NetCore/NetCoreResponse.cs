@@ -88,7 +88,11 @@ namespace ServiceStack.Host.NetCore
             End();
         }
 
-        public Stream OutputStream => response.Body;
+        private BufferedResponseStream bufferedOutput;
+
+        public bool UseBufferedStream { get; set; }
+
+        public Stream OutputStream => UseBufferedStream ? bufferedOutput ??= new BufferedResponseStream(response.Body) : response.Body;
 
         public object Dto { get; set; }
 
@@ -104,6 +108,8 @@ namespace ServiceStack.Host.NetCore
             if (IsClosed)
                 return;
             IsClosed = true;
+            if (bufferedOutput != null)
+                await bufferedOutput.FlushAsync(token).ConfigureAwait(false);
             await response.Body.FlushAsync(token).ConfigureAwait(false);
         }
 
