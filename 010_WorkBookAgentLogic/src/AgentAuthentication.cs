@@ -6,15 +6,14 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Security.Cryptography;
-using ContactsSync;
 using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.Logging;
 using ServiceStack.Data;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.SqlServer;
 using ServiceStack.Text;
-using WorkBook.Agent.Models;
 using WorkBook.Utility;
+using WorkBook.Agent.Logic.DefaultAgents.CalendarSync;
 // ReSharper disable ClassNeverInstantiated.Global
 // ReSharper disable UnusedMember.Global
 // ReSharper disable FieldCanBeMadeReadOnly.Global

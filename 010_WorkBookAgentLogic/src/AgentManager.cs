@@ -18,7 +18,6 @@ using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json.Linq;
 using OpenTelemetry.Trace;
-using ContactsSync;
 using ServiceStack;
 using ServiceStack.Logging;
 using ServiceStack.OrmLite;

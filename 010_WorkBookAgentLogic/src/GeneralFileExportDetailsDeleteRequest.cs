@@ -8,9 +8,7 @@ using System.ComponentModel.Composition.ReflectionModel;
 using ServiceStack;
 using System.Collections.Concurrent;
 using System.Data.Common;
-using WorkBook.Agent.Logic.ContactsSync;
 using ServiceStack.Text;
-using ContactsSync;
 using WorkBook.Agent.HungaryCentralBankService.HungaryCentralBank;
 
 namespace WorkBook.Agent.Logic {

@@ -13,7 +13,26 @@ namespace MailBee
         }
 
         public string LogEntry { get; }
+
+        /// <summary>The new line of the log.</summary>
+        public LogMessage NewEntry => new LogMessage(LogEntry);
     }
+
+    /// <summary>One line of a session log.</summary>
+    public class LogMessage
+    {
+        public LogMessage(string messageText)
+        {
+            MessageText = messageText;
+        }
+
+        public string MessageText { get; }
+
+        public override string ToString() => MessageText;
+    }
+
+    /// <summary>Handles a new line of a client's session log.</summary>
+    public delegate void LogNewEntryEventHandler(object sender, LogNewEntryEventArgs e);
 
     /// <summary>The session log of a mail client.</summary>
     public class Logger
@@ -29,7 +48,7 @@ namespace MailBee
 
         public void ClearMemoryLog() => memory.Clear();
 
-        internal event EventHandler<LogNewEntryEventArgs> NewEntry;
+        internal event LogNewEntryEventHandler NewEntry;
 
         internal void Write(object sender, string line)
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using WorkBook.Agent.Interface;
 using WorkBook.Agent.Logic;
-using WorkBook.Agent.Logic.Helpers;
 using Microsoft.Data.SqlClient;
 using System.Dynamic;
 using System.Data.Linq.SqlClient;
@@ -25,7 +24,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
             // One day is added so the end bound covers the whole end day; with parameter 2 = 13
             // this is today + 92 days.
             var checkEndDate = DateTime.Now.Date.AddDays(int.Parse(parameters[2]) * 7).AddDays(1);
-            var resses = new List<Ress>();
+            var resses = new List<WorkBook.Agent.Logic.Ress>();
 
             //We want to check if any allocation exist outside of a users informed capacity
             using (var db = new AgentDataClassesDataContext(new SqlConnection(connectionString)))

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using WorkBook.Agent.Interface;
 using WorkBook.Agent.Logic;
-using WorkBook.Agent.Logic.Helpers;
 using Microsoft.Data.SqlClient;
 using System.Net.Http;
 using System.Data;

@@ -8,7 +8,6 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Agent.Interface;
 using WorkBook.Agent.Logic.Request;
-using WorkBook.Agent.Logic.Response;
 using Microsoft.Data.SqlClient;
 
 namespace WorkBook.Agent.Logic.DefaultAgents

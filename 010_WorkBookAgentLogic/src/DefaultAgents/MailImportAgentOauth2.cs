@@ -14,7 +14,6 @@ using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.Logging;
 using WorkBook.Agent.Interface;
 using WorkBook.Agent.Logic.DefaultAgents.Oauth2;
-using WorkBook.Agent.LogicLayer.Common;
 
 namespace WorkBook.Agent.Logic.DefaultAgents
 {

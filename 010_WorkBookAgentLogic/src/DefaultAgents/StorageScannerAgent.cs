@@ -158,11 +158,11 @@ namespace WorkBook.Agent.Logic.DefaultAgents
             }
         }
 
-        public System.Data.Linq.Table<Ress> Resses
+        public System.Data.Linq.Table<WorkBook.Agent.Logic.Ress> Resses
         {
             get
             {
-                return this.GetTable<Ress>();
+                return this.GetTable<WorkBook.Agent.Logic.Ress>();
             }
         }
 

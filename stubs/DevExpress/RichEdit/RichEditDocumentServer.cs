@@ -18,9 +18,28 @@ namespace DevExpress.DalratraRichEdit
 
         public Document Document { get; private set; }
 
-        public string Text => Document.Text;
+        /// <summary>The document's plain text; setting it replaces the document with that text.</summary>
+        public string Text
+        {
+            get => Document.Text;
+            set
+            {
+                CreateNewDocument();
+                if (!string.IsNullOrEmpty(value))
+                    Document.AppendText(value);
+            }
+        }
 
-        public string HtmlText => Document.HtmlText;
+        /// <summary>The document as HTML; setting it replaces the document with the imported HTML.</summary>
+        public string HtmlText
+        {
+            get => Document.HtmlText;
+            set
+            {
+                using (var stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(value ?? string.Empty)))
+                    LoadDocument(stream, DocumentFormat.Html);
+            }
+        }
 
         public bool IsDisposed { get; private set; }
 

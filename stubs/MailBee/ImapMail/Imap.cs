@@ -8,7 +8,7 @@ using MailKit.Security;
 namespace MailBee.ImapMail
 {
     /// <summary>An IMAP session. With <see cref="ThrowExceptions"/> off, a failing call returns false.</summary>
-    public class Imap : IDisposable
+    public partial class Imap : IDisposable
     {
         private ImapClient client;
 
@@ -21,7 +21,7 @@ namespace MailBee.ImapMail
 
         public Logger Log { get; } = new Logger();
 
-        public event EventHandler<LogNewEntryEventArgs> LogNewEntry
+        public event LogNewEntryEventHandler LogNewEntry
         {
             add => Log.NewEntry += value;
             remove => Log.NewEntry -= value;

@@ -8,7 +8,7 @@ using MimeKit;
 namespace MailBee.Mime
 {
     /// <summary>An address with an optional display name.</summary>
-    public class EmailAddress
+    public partial class EmailAddress
     {
         public EmailAddress() { }
 
@@ -42,7 +42,7 @@ namespace MailBee.Mime
     }
 
     /// <summary>A list of addresses (To, Cc, Bcc).</summary>
-    public class EmailAddressCollection : IEnumerable<EmailAddress>
+    public partial class EmailAddressCollection : IEnumerable<EmailAddress>
     {
         private readonly List<EmailAddress> items = new List<EmailAddress>();
 

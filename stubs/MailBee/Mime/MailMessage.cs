@@ -52,7 +52,7 @@ namespace MailBee.Mime
     }
 
     /// <summary>One attachment, its content held in memory.</summary>
-    public class Attachment
+    public partial class Attachment
     {
         public string Filename { get; set; }
         public string ContentID { get; set; }
@@ -110,7 +110,7 @@ namespace MailBee.Mime
     }
 
     /// <summary>An e-mail message: addresses, subject, plain and/or HTML body, headers and attachments.</summary>
-    public class MailMessage
+    public partial class MailMessage
     {
         public EmailAddress From { get; set; } = new EmailAddress();
         public EmailAddressCollection To { get; set; } = new EmailAddressCollection();

@@ -42,7 +42,7 @@ namespace MailBee.SmtpMail
 
         public Logger Log { get; } = new Logger();
 
-        public event EventHandler<LogNewEntryEventArgs> LogNewEntry
+        public event LogNewEntryEventHandler LogNewEntry
         {
             add => Log.NewEntry += value;
             remove => Log.NewEntry -= value;

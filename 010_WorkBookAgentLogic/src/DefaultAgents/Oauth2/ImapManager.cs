@@ -1,5 +1,4 @@
 using System;
-using WorkBook.Agent.Interface.TaskService;
 using MailBee.ImapMail;
 using WorkBook.Utility.Oauth2Connection.Impl;
 using WorkBook.Utility.Mailing;
