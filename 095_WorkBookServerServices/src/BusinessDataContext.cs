@@ -1,5 +1,5 @@
 using System.Data.Linq.Mapping;
-using WorkBook.Data;
+using WorkBook.Server.Services.Setup;
 
 namespace WorkBook.Server.Services
 {

@@ -5,6 +5,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Reflection;
 using System.Configuration;
+using WorkBook.Server.Services.Selvovo.RessourceCreateion;
 namespace WorkBook.Server.Services {
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
 	public partial class RessourceCreationDataContext : System.Data.Linq.DataContext {

@@ -3,7 +3,6 @@ namespace WorkBook.Server.Services
     using System;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
-    using WorkBook.Server.Services.Generic;
     using WorkBook.Server.Services.TimeAndExpense;
     using System.Data.Linq.Mapping;
     using System.Data.Linq;

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data.Linq;
+using System.Data.Linq.Mapping;
 
 namespace WorkBook.Server.Services.Authentication
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
-using WorkBook.Server.Services.Main;
 using System.ComponentModel.DataAnnotations;
 
 namespace WorkBook.Server.Services.DataImport {

@@ -8,6 +8,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using WorkBook.Server.Services.FinanceAdministrator.AccountChart;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
 	public partial class AccountChartDataClassesDataContext : System.Data.Linq.DataContext

@@ -1,7 +1,6 @@
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq;
-using ServiceStack.DesignPatterns.Model;
 using System.ComponentModel;
 using System.Data.Linq;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Utility;
 
 
 namespace WorkBook.Server.Services.FinanceAdministrator

@@ -5,7 +5,6 @@ namespace WorkBook.Server.Services.FinanceAdministrator
     using System.ComponentModel.DataAnnotations;
     using System.Data.Linq.Mapping;
 
-    using DataContract;
 
     using ServiceStack.ServiceInterface;
 

@@ -11,6 +11,7 @@ using System.ServiceModel.DomainServices.Server;
 using System.ServiceModel;
 using System.Configuration;
 using WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup;
+using WorkBook.Server.Services.JobBook.JobExpenditure;
 
 namespace WorkBook.Server.Services.JobBook
 {

@@ -1,6 +1,7 @@
 namespace WorkBook.Server.Services.Report
 {
 	using System.Data.Linq;
+using System.Data.Linq.Mapping;
     using System.ComponentModel;
     using System;
 	

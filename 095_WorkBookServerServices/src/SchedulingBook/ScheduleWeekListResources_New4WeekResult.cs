@@ -3,12 +3,6 @@ namespace WorkBook.Server.Services.SchedulingBook {
     using System.ComponentModel.DataAnnotations;
     using System.Linq.Expressions;
     using System.ServiceModel.DomainServices.Server;
-    using WorkBook.Server.Models.ResourceBook;
-    using WorkBook.Server.Utility.Scheduling;
-    using WorkBook.Server.Utility.Common;
-    using WorkBook.Server.ReadWriteModel;
-    using WorkBook.Server.ReadWriteModel.Helpers;
-    using Microsoft.ServiceModel.DomainServices.LinqToSql.Extended;
     
     
     /// <summary>

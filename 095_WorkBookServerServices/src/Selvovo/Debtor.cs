@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using ServiceStack.DataAccess;
 using ServiceStack.ServiceHost;
 using System.Web;
 using ServiceStack.ServiceInterface;
@@ -10,7 +9,6 @@ using System.Data.SqlClient;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using WorkBook.StorageProvider;
-using WorkBook.Server.Services.Auth;
 
 namespace WorkBook.Server.Services.Selvovo
 {

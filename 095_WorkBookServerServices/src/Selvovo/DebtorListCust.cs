@@ -3,10 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Data;
-using WorkBook.Server.Extensions;
-using WorkBook.Server.Models;
-using WorkBook.Server.Utility;
 using System.Data.Linq.Mapping;
 
 namespace WorkBook.Server.Services.Selvovo

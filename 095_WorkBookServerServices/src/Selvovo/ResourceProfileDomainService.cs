@@ -5,7 +5,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Interfaces;
 
 namespace WorkBook.Server.Services.Selvovo
 {

@@ -6,6 +6,7 @@ using System.Linq.Expressions;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Server;
 using System.ComponentModel.DataAnnotations;
+using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 
 namespace WorkBook.Server.Services.Selvovo
 {

@@ -4,7 +4,6 @@ using System.Web.Security;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.Web.Configuration;
-using WorkBook.Server.Properties;
 using System.Data.Linq;
 using System.Linq.Expressions;
 

@@ -12,6 +12,7 @@ namespace WorkBook.Server.Services.Finance.Budgeting
 	using System.Data.Linq.SqlClient;
 	using WorkBook.Server;
 	using ServiceStack.ServiceInterface;
+	using WorkBook.Server.Services.Authentication;
 	
 	
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]

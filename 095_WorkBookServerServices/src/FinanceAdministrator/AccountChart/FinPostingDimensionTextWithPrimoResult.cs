@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
 using System.ServiceModel;
-using WorkBook.Server.Services.General;
 
 namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
 {

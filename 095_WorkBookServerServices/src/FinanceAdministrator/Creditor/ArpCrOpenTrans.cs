@@ -4,9 +4,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ServiceModel;
 using ServiceStack.ServiceHost;
-using WorkBook.Server.Models;
-using WorkBook.Server.Services.Core;
-using WorkBook.Utils;
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 {

@@ -4,9 +4,6 @@ using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.SqlClient;
-using ServiceStack.Common.Utils;
-using WorkBook.Server.Business_Layer.FinanceAdministrator.CreditorInvoiceEntry;
-using WorkBook.Server.Business_Layer.FinanceAdministrator.CreditorInvoiceEntry.UserType;
 using WorkBook.Utility;
 
 namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry

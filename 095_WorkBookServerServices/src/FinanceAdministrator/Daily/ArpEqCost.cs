@@ -9,8 +9,6 @@ using System.Drawing.Imaging;
 using System.ComponentModel;
 using System.Data.Common;
 using System.Data.OleDb;
-using Services.Workbook.Exceptions;
-using WorkBook.Services.Resources;
 
 
 

@@ -6,6 +6,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily
 	using System.Reflection;
 	using System.Linq.Expressions;
 	using System;
+	using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
 	public partial class TransactionDataClassesDataContext : System.Data.Linq.DataContext

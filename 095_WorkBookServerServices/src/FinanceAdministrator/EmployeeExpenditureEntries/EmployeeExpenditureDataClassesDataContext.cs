@@ -6,6 +6,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.EmployeeExpenditureEntri
 	using System.Data.Linq.Mapping;
 	using System.Data;
 	using System.Linq.Expressions;
+	using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
 	public partial class EmployeeExpenditureDataClassesDataContext : System.Data.Linq.DataContext

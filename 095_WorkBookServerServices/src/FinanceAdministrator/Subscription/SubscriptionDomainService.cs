@@ -10,7 +10,6 @@ using System.Web;
 using System.Web.Security;
 using System.Xml.Serialization;
 using WorkBook.License;
-using WorkBook.Server.Model.FinanceAdministrator;
 #endregion
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Subscription

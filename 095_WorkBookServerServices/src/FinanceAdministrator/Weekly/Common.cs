@@ -2,6 +2,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Weekly
 {
 	using System;
 	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
 
 	/// <summary>
 	/// Maps one row of dbo.RepParmData. LayoutId, FormCtlValueId1, FormCtlValueId2 and WatermarkID
@@ -207,6 +208,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Weekly
 {
 	using System;
 	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
 
 	/// <summary>
 	/// Maps dbo.JobInvoice. Every invoice row belongs to a JobID, which cannot be null, while the

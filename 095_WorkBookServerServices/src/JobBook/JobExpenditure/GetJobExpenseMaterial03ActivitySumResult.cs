@@ -6,7 +6,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Services.WorkBookExpenses;
 
 
 namespace WorkBook.Server.Services.JobBook.JobExpenditure

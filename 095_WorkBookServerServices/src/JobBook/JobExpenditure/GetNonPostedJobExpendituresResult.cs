@@ -4,7 +4,6 @@ using System.Data.Linq.Mapping;
 using System.ServiceModel.DomainServices;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Service.Utility;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 using System.ComponentModel.DataAnnotations;

@@ -10,6 +10,7 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using WorkBook.Server.Services.JobBook.Scheduling;
 	
 	
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]

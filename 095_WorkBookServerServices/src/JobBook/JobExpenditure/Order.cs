@@ -7,7 +7,6 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using ServiceStack.ServiceInterface;
-    using WorkBook.Server.Utility.Data;
     
     
     [global::System.Data.Linq.Mapping.TableAttribute()]

@@ -6,9 +6,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using WorkBook.Server;
-using WorkBook.Server.Data;
-using WorkBook.Server.Model;
-using WorkBook.Server.JobsBook;
 using System.Data.Common;
 
 

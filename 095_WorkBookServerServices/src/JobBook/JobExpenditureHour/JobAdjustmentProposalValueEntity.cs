@@ -1,9 +1,5 @@
 using System;
 using System.Web;
-using WorkBook.Data;
-using WorkBook.Enums;
-using WorkBook.Server.Infrastructure;
-using WorkBook.Utility.Settings;
 using System.ComponentModel.DataAnnotations;
 using WorkBook.Server.Services;
 

@@ -4,11 +4,8 @@ using System.Data.Linq.Mapping;
 using System.Data.Linq;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using Microsoft.ServiceModel.DomainServices.Hosting;
-using Microsoft.ServiceModel.DomainServices.Server;
 using System.Data;
 using WorkBook.Server.CustomAttributes;
-using WorkBook.Server.Providers;
 
 // This is used to map stored procedures into the model entities
 namespace WorkBook.Server.Services.JobBook.JobList

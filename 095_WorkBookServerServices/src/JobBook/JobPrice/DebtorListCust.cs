@@ -4,10 +4,8 @@ using System.Web;
 using WorkBook.Server.BusinessLogic;
 using WorkBook.StorageProvider;
 using WorkBook.License;
-using WorkBook.Utility.Core.DataContracts;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
-using WorkBook.Server.Services.QueryObjects;
 using WorkBook.Server.Services.JobBook.JobPrice;
 
 namespace WorkBook.Server.Services.JobBook.JobPrice

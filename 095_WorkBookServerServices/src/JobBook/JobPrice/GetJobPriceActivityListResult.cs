@@ -1,17 +1,9 @@
 using System.Web;
-using WorkBook.Server.Services.Activity;
-using WorkBook.Server.Services.Attachments;
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.DataContracts;
-using WorkBook.Server.DataContracts.JobOrderMgt;
 using WorkBook.StorageProvider;
 using WorkBook.License;
-using WorkBook.Utility.Core.DataContracts;
-using WorkBook.Utility.Core.DataContracts.Enums;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
-using WorkBook.Server.BusinessLogic.JobOrder;
-using WorkBook.Server.Host.BusinessLogic;
 
 namespace WorkBook.Server.Services.JobBook.JobPrice
 {

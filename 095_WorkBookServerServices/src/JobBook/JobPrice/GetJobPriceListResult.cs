@@ -1,16 +1,10 @@
 using System;
 using System.Web;
-using WorkBook.Server.DataContracts;
 using WorkBook.Server.BusinessLogic;
 using WorkBook.StorageProvider;
 using WorkBook.License;
-using WorkBook.Utility.Core.DataContracts;
-using WorkBook.Utility.Core.DataContracts.Enums;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq.Mapping;
-using WorkBook.Server.Services.QueryObjects;
-using WorkBook.Server.BusinessLogic.JobOrder;
-using WorkBook.Utility.Core.DataContractsMetaData;
 
 namespace WorkBook.Server.Services.JobBook.JobPrice
 {

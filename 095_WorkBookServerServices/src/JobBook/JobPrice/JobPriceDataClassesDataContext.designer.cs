@@ -9,6 +9,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 	using System.Linq;
 	using System.Linq.Expressions;
 	using System;
+	using WorkBook.Server.Services.JobBook.FetchData;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
 	public partial class JobPriceDataClassesDataContext : System.Data.Linq.DataContext

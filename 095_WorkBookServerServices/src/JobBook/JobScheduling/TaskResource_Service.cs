@@ -5,11 +5,9 @@ using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ServiceModel.DomainServices.Server;
-using WkScheduling.Ado;
 using System.Data.SqlClient;
-using WorkBook.ServiceLayer.Services;
-using WorkBook.ServiceLayer.Infrastructure;
 using WorkBook.Utility;
+using WorkBook.Server.Services.JobBook.Scheduling;
 namespace WorkBook.Server.Services.JobBook.JobScheduling
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using ServiceStack.ServiceHost;
-using WorkBook.Resources.JobBook;
 using System.Data.Linq;
 
 namespace WorkBook.Server.Services.JobBook.JobScheduling

@@ -3,10 +3,6 @@ using System.Data.Linq.Mapping;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.DataContext;
-using WorkBook.Data.DataContext;
-using WorkBook.Server.Services.Setup.Resources;
-using WorkBook.Server.SecurityManager;
 
 
 namespace WorkBook.Server.Services.Setup.CustomerSettings

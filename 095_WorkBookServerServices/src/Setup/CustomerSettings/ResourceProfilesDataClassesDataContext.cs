@@ -4,6 +4,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
 using System.Reflection;
+using WorkBook.Server.Services.Selvovo;
 
 namespace WorkBook.Server.Services.Setup.CustomerSettings
 {

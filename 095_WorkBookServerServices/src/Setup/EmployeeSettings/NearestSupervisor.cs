@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.ComponentModel;
 using System.Web.Configuration;
 using WorkBook.Utility;
-using WorkBook.Utility.TreeMethods;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 

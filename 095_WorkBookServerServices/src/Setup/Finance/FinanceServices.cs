@@ -6,8 +6,6 @@ using ServiceStack.ServiceInterface.ServiceModel;
 using ServiceStack.ServiceHost;
 using ServiceStack.ServiceInterface;
 using System.Xml.XPath;
-using WorkBook.StorageProvider.Dao.Configuration;
-using WorkBook.StorageProvider.LinqToSql.Mapping;
 
 
 namespace WorkBook.Server.Services.Setup.Finance

@@ -8,6 +8,7 @@ namespace WorkBook.Server.Services.Setup.Finance
 	using System.Reflection;
 	using System.Linq.Expressions;
 	using System;
+	using WorkBook.Server.Services.Setup.MileageSettings;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
 	public partial class JournalTypeDataClassesDataContext : System.Data.Linq.DataContext

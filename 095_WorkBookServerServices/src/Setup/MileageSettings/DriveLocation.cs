@@ -4,7 +4,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data;
 using System.Linq.Expressions;
-using WorkBook.Server.Classes;
 
 namespace WorkBook.Server.Services.Setup.MileageSettings
 {

@@ -3,7 +3,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using ServiceStack.ServiceInterface;
 using System.Data.SqlClient;
-using ServiceStack.CacheAccess;
 using WorkBook.Utility;
 
 namespace WorkBook.Server.Services.Setup.MileageSettings

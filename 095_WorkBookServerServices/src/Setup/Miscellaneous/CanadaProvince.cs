@@ -1,10 +1,8 @@
-using WorkBook.Server.SetupRelatedFunctions;
 using System.ComponentModel;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.DataManagement;
 
 namespace WorkBook.Server.Services.Setup.Miscellaneous
 {

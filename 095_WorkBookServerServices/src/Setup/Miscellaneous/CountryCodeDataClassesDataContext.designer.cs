@@ -9,6 +9,7 @@ namespace WorkBook.Server.Services.Setup.Miscellaneous
 	using System.Linq;
 	using System.Linq.Expressions;
 	using System;
+	using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
 	public class CountryCodeDataClassesDataContext : System.Data.Linq.DataContext

@@ -1,5 +1,3 @@
-using WorkBook.Server.SetupRelatedFunctions;
-using WorkBook.DataManagement;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -9,7 +7,6 @@ using System.Linq.Expressions;
 using System.Security.Cryptography;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Utilities;
 
 namespace WorkBook.Server.Services.Setup.Portal
 {

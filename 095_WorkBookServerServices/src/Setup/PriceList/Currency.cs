@@ -1,6 +1,5 @@
 using System;
 using System.ServiceModel.DomainServices.Server;
-using ServiceStack.Common;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;

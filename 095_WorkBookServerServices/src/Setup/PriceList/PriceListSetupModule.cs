@@ -1,10 +1,8 @@
 using System;
 using WorkBook.Server;
 using ServiceStack.ServiceInterface;
-using WorkBook.Server.Data;
 
 using System.ComponentModel.DataAnnotations;
-using WorkBook.Server.Protocol;
 
 namespace WorkBook.Server.Services.Setup.PriceList {
     using System.Data.Linq;

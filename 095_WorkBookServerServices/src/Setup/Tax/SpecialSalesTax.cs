@@ -3,7 +3,6 @@ using System.Data.Linq;
 using System.Linq.Expressions;
 using ServiceStack.ServiceHost;
 using ServiceStack.ServiceInterface;
-using WorkBook.Server.Services.DataAccess;
 
 namespace WorkBook.Server.Services.Setup.Tax
 {

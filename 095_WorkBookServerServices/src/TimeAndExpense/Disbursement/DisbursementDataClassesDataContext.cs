@@ -1,13 +1,11 @@
 using System;
 using System.Linq;
-using WorkBook.Server.Services.Generic;
 using WorkBook.Server.Services.TimeAndExpense;
 
 using WorkBook.Server;
 using System.Configuration;
 using System.ComponentModel;
 using System.Data.Linq;
-using WorkBook.Server.Services.TimeAndExpense.Disbursment;
 using System.Data.Linq.Mapping;
 using System.Reflection;
 

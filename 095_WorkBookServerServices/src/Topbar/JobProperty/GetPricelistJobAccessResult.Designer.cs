@@ -2,7 +2,6 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
 {
     using System.ComponentModel.DataAnnotations;
     using System.ServiceModel.DomainServices.Server;
-    using WorkBook.AccessList;
     
     
     /// <summary>

@@ -8,9 +8,6 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
 	using System.ComponentModel;
 	using System;
 	using WorkBook.Utility;
-	using WorkBook.Framework;
-	using WorkBook.Framework.ServiceResult;
-    using WorkBook.Framework.Services;
 	using System.ServiceModel.DomainServices.Hosting;
 	using System.ServiceModel.DomainServices.Server;
 	

@@ -4,7 +4,6 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data;
 using WorkBook.Server;
-using WorkBook.Server.Database;
 using System.Web;
 
 namespace WorkBook.Server

@@ -1,6 +1,4 @@
 using System.Data.Linq;
-using WorkBook.Server.Entities;
-using WorkBook.Server.Services.Shared;
 using WorkBook.Utility;
 using System.Data.Common;
 namespace WorkBook.Server

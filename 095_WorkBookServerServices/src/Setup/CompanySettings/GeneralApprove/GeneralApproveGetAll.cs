@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System;
 using System.Data.Linq;
 using System.Linq.Expressions;
-using ServiceStack.Common.Web;
 using ServiceStack.ServiceInterface;
 using ServiceStack.ServiceHost;
 using WorkBook.Server.Services.Setup;
-using WorkBook.StorageProvider.Setup;
 using System.ServiceModel;
 using System.ComponentModel.DataAnnotations;
 

@@ -8,6 +8,7 @@ namespace WorkBook.Server.Services.Setup.Miscellaneous.StandardTextLanguage
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using Services.Translation;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
 	public class StandardTextLanguageDataClassesDataContext : System.Data.Linq.DataContext

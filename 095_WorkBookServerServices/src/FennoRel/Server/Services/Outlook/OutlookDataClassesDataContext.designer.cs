@@ -7,6 +7,7 @@ namespace FennoRel.Server.Services.Outlook
 	using System.Reflection;
 	using System.Linq.Expressions;
 	using System;
+	using WorkBook.Server.Services.Outlook;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
 	public partial class OutlookDataClassesDataContext : System.Data.Linq.DataContext

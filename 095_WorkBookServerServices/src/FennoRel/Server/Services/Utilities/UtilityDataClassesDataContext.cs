@@ -6,6 +6,7 @@ namespace FennoRel.Server.Services.Utilities
 	using System.Reflection;
 	using System.Linq.Expressions;
 	using System;
+	using WorkBook.Server.Services.Utilities;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
 	public class UtilityDataClassesDataContext : System.Data.Linq.DataContext

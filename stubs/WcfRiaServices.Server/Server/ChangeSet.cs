@@ -1,0 +1,103 @@
+// Stand-in for WCF RIA Services' ChangeSet and ChangeSetEntry (System.ServiceModel.DomainServices.Server;
+// no registry serves WCF RIA Services).
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel.DataAnnotations;
+using System.Linq;
+
+namespace System.ServiceModel.DomainServices.Server
+{
+    /// <summary>One entity of a submit: the entity as the client sent it, its original values and the operation.</summary>
+    public sealed class ChangeSetEntry
+    {
+        public ChangeSetEntry() { }
+
+        public ChangeSetEntry(int id, object entity, object originalEntity, DomainOperation operation)
+        {
+            Id = id;
+            Entity = entity;
+            OriginalEntity = originalEntity;
+            Operation = operation;
+        }
+
+        public int Id { get; set; }
+        public object Entity { get; set; }
+        public object OriginalEntity { get; set; }
+        public DomainOperation Operation { get; set; }
+        /// <summary>Custom methods called on the entity: method name and arguments.</summary>
+        public IList<KeyValuePair<string, object[]>> EntityActions { get; set; }
+        public IEnumerable<ValidationResult> ValidationErrors { get; set; }
+        public IEnumerable<object> ConflictMembers { get; set; }
+        public object StoreEntity { get; set; }
+        public bool IsDeleteConflict { get; set; }
+
+        public bool HasConflict
+        {
+            get { return IsDeleteConflict || (ConflictMembers != null && ConflictMembers.Any()); }
+        }
+
+        public bool HasError
+        {
+            get { return HasConflict || (ValidationErrors != null && ValidationErrors.Any()); }
+        }
+    }
+
+    /// <summary>The entities that one submit changes.</summary>
+    public sealed class ChangeSet
+    {
+        private readonly List<ChangeSetEntry> entries;
+
+        public ChangeSet(IEnumerable<ChangeSetEntry> changeSetEntries)
+        {
+            if (changeSetEntries == null)
+            {
+                throw new ArgumentNullException("changeSetEntries");
+            }
+            entries = changeSetEntries.ToList();
+        }
+
+        public ReadOnlyCollection<ChangeSetEntry> ChangeSetEntries
+        {
+            get { return entries.AsReadOnly(); }
+        }
+
+        public bool HasError
+        {
+            get { return entries.Any(e => e.HasError); }
+        }
+
+        /// <summary>The original values the client sent for the entity, or null when it sent none.</summary>
+        public T GetOriginal<T>(T clientEntity) where T : class
+        {
+            var entry = FindEntry(clientEntity);
+            return entry == null ? null : (T)entry.OriginalEntity;
+        }
+
+        /// <summary>The operation the change set holds for the entity.</summary>
+        public DomainOperation GetChangeOperation(object entity)
+        {
+            var entry = FindEntry(entity);
+            return entry == null ? DomainOperation.None : entry.Operation;
+        }
+
+        /// <summary>Puts returnedEntity in the place of clientEntity, so that the client gets the server's values back.</summary>
+        public void Replace<T>(T clientEntity, T returnedEntity) where T : class
+        {
+            var entry = FindEntry(clientEntity);
+            if (entry == null)
+            {
+                throw new ArgumentException("The entity is not part of the change set.", "clientEntity");
+            }
+            entry.Entity = returnedEntity;
+        }
+
+        private ChangeSetEntry FindEntry(object entity)
+        {
+            if (entity == null)
+            {
+                throw new ArgumentNullException("entity");
+            }
+            return entries.FirstOrDefault(e => ReferenceEquals(e.Entity, entity));
+        }
+    }
+}
