@@ -2,9 +2,6 @@ using System.Security.Principal;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using WorkBook.Server.Services.JobBook;
-using WorkBook.Server.Services.FinanceAdministrator.InvoiceApproval;
-using WorkBook.Server.Services.Finace;
-using WorkBook.Server.Services.Documents.InvoiceDocument;
 
 namespace WorkBook.Server.Services.FinanceAdministrator
 {
