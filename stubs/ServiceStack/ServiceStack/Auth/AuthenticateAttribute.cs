@@ -14,7 +14,8 @@ namespace ServiceStack
     /// (IAuthWithRequest) get their chance first; then a session that is not authenticated gets
     /// 401 (browsers asking for HTML are sent to the sign-in page).
     /// </summary>
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method, Inherited = true, AllowMultiple = false)]
+    // AllowMultiple: the pieces of a partial service class may each carry it (the check runs once per request).
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method, Inherited = true, AllowMultiple = true)]
     public class AuthenticateAttribute : RequestFilterAsyncAttribute
     {
         public AuthenticateAttribute()

@@ -29,6 +29,10 @@ namespace ServiceStack
         {
             App = app ?? throw new ArgumentNullException(nameof(app));
             Container.Adapter = new NetCoreContainerAdapter(app.ApplicationServices);
+            // ServiceStack.Logging writes to the application's logger factory unless a factory was set.
+            if (Logging.LogManager.LogFactory is Logging.NullLogFactory
+                && app.ApplicationServices.GetService<Microsoft.Extensions.Logging.ILoggerFactory>() is { } loggerFactory)
+                Logging.LogManager.LogFactory = new Logging.NetCoreLogFactory(loggerFactory);
             if (AppSettings == null)
             {
                 var configuration = app.ApplicationServices.GetService<IConfiguration>();
