@@ -1,4 +1,4 @@
-namespace WorkBook.Shared.ServiceModel.Enums
+namespace WorkBook.Shared.Constants
 {
     public enum APIKeyStatus
     {
@@ -7,6 +7,10 @@ namespace WorkBook.Shared.ServiceModel.Enums
         /// </summary>
         Generated = 1,
         NotFound = 2,
-        NotAllowed = 3
+        NotAllowed = 3,
+        // Members the callers use that had no line here; each with a value of its own.
+        InvalidUser = 4,
+        NoKey = 5,
+        Valid = 6
     }
 }

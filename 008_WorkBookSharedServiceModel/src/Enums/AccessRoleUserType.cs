@@ -4,11 +4,11 @@ using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Shared.ServiceModel.DTO.Task.TaskAdministration;
+// using WorkBook.Shared.ServiceModel.DTO.Task.TaskAdministration; (namespace held by no part)
 using System.Security.Authentication.ExtendedProtection;
 using System.Security.Principal;
 
-namespace WorkBook.Shared.ServiceModel.Enums
+namespace WorkBook.Shared.Constants
 {
     /// <summary>
     /// Type of user (end user client is for multi access)

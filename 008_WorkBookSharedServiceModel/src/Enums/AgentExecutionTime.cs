@@ -1,4 +1,4 @@
-namespace WorkBook.Shared.ServiceModel.Enums
+namespace WorkBook.Shared.Constants
 {
     public enum AgentExecutionTime
     {

@@ -1,4 +1,4 @@
-namespace WorkBook.Shared.ServiceModel.Enums
+namespace WorkBook.Shared.Constants
 {
     /// <summary>
     /// Tells if the menu is live or in design stage still

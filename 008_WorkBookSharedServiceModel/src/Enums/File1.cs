@@ -1,4 +1,4 @@
-namespace WorkBook.Shared.ServiceModel.Enums;
+namespace WorkBook.Shared.Constants;
 
 /// <summary>
 /// No member is 0, so an unset field of this type holds 0 and matches no named method.
@@ -80,7 +80,84 @@ public enum NotificationChannel
     CapacityUsedUpdated = 48,
     ExpenseJustificationTemplateNotification = 49,
     ExpenseJustificationTemplateInstructionsUpdated = 50,
-    ExpenseJustificationTemplateDetailNotification = 51
+    ExpenseJustificationTemplateDetailNotification = 51,
+    // Members the callers use that had no line here; each with a value of its own.
+    AccountingDimension = 52,
+    Activities = 53,
+    ActivityList = 54,
+    ActivityPriceQuoteDisplaySettingUpdateNotification = 55,
+    ApprovalRoles = 56,
+    ApprovalSetupFilter = 57,
+    BackgroundProcessEnded = 58,
+    BackgroundProcessRemove = 59,
+    BackgroundProcessStart = 60,
+    BatchInvoicing = 61,
+    CallaNoBuyOrderImportDetailUpdated = 62,
+    CallaNoBuyOrderImportUpdated = 63,
+    CallaNoCreditorInvoiceImportDetailUpdated = 64,
+    CallaNoCreditorInvoiceImportUpdated = 65,
+    Company = 66,
+    CompanyAIFeatures = 67,
+    CompanyVariables = 68,
+    CreditorInvoiceDetails = 69,
+    CreditorInvoices = 70,
+    CreditorPaymentLines = 71,
+    CreditorPaymentProposalApproval = 72,
+    CreditorPaymentProposalApprovalNotification = 73,
+    CreditorPaymentProposalUpdated = 74,
+    CreditorPaymentProposals = 75,
+    CreditorPayments = 76,
+    CustomerDebtorLink = 77,
+    Department = 78,
+    Dimension = 79,
+    DimensionCreditorInvoiceDetailCreditFinancial = 80,
+    Documents = 81,
+    Employee = 82,
+    EmployeeHolidayPeriod = 83,
+    EmployeeHolidayPeriodChanges = 84,
+    ExpenseEntry = 85,
+    ExpenseJustificationTemplateDetails = 86,
+    ExpenseJustificationTemplateInstructions = 87,
+    ExpenseJustificationTemplates = 88,
+    FinanceJournals = 89,
+    FixedAssetGroupUpdated = 90,
+    FixedAssetImported = 91,
+    FixedAssetUpdated = 92,
+    FixedAssetsUpdated = 93,
+    GridPresetUpdated = 94,
+    JobPlanTasksUpdatedNotification = 95,
+    JobPlanUpdated = 96,
+    JobPriceCurrencyNotification = 97,
+    JobPriceQuoteApproversNotification = 98,
+    Notification = 99,
+    PaymentProposalAwareness = 100,
+    Payout = 101,
+    PersonalToasts = 102,
+    Popup = 103,
+    PriceActivityLineMultiResourceNotification = 104,
+    PricePhaseNotification = 105,
+    PriceQuoteActivityNotification = 106,
+    PriceQuoteCurrencyChangeNotification = 107,
+    PriceQuoteStatusChangeNotification = 108,
+    PriceQuoteUpdateNotification = 109,
+    PriceQuoteVATAndTaxMethodNotification = 110,
+    RequestPrivateConversationAccess = 111,
+    ResetScrumSprintDefaultConfigurationNotification = 112,
+    Resource = 113,
+    ResourceProfileNotification = 114,
+    ResourceRequiredFields = 115,
+    ResourceUpdated = 116,
+    ResourceUpdates = 117,
+    SalesTaxCodeAccounts = 118,
+    SalesTaxCodes = 119,
+    ScrumSprintConfigurationNotification = 120,
+    ScrumSprintConfigurationStatusNotification = 121,
+    ScrumSprintNotification = 122,
+    Task = 123,
+    TaskPhaseUpdated = 124,
+    TaskProgressStatusNotification = 125,
+    TaskReleaseCapacity = 126,
+    UsersSettingsUpdated = 127
 }
 
 
@@ -88,14 +165,81 @@ public enum NotificationType
 {
     Insert = 0,
     Update = 1,
-    Delete = 2
+    Delete = 2,
+    // Members the callers use that had no line here; each with a value of its own.
+    Add = 3,
+    AddOrUpdate = 4,
+    Added = 5,
+    Alert = 6,
+    BatchInvoices = 7,
+    Cancelled = 8,
+    Change = 9,
+    Changed = 10,
+    CompanyUpdate = 11,
+    ConfigurationChanged = 12,
+    Create = 13,
+    Created = 14,
+    CreatedOrUpdated = 15,
+    DELETED = 16,
+    DataObjectUpdated = 17,
+    DataRowUpdate = 18,
+    Default = 19,
+    DeleteInOtherSessions = 20,
+    Deleted = 21,
+    DtoUpdate = 22,
+    Edit = 23,
+    FollowUp = 24,
+    GeneralApproverUpdate = 25,
+    INSERTED = 26,
+    InAppBackoffice = 27,
+    InAppList = 28,
+    InvoiceUpdated = 29,
+    JobAction = 30,
+    JobPriceActivity = 31,
+    JobPriceUpdated = 32,
+    LineDelete = 33,
+    LineInsert = 34,
+    LineUpdate = 35,
+    MODIFIED = 36,
+    Modify = 37,
+    New = 38,
+    NewPrivateMailImport = 39,
+    NewPrivateMailImportHadNoBody = 40,
+    NewPrivateMailImportSomeFailed = 41,
+    NewPublicMailImport = 42,
+    NewPublicMailImportHadNoBody = 43,
+    NonActionable = 44,
+    Notified = 45,
+    Patch = 46,
+    Posted = 47,
+    PriceActivityChanged = 48,
+    PriceQuote = 49,
+    PriceQuoteActivityUpdate = 50,
+    PriceQuoteUpdated = 51,
+    RegisterSavedChange = 52,
+    Removed = 53,
+    Resource = 54,
+    Resync = 55,
+    Save = 56,
+    ScreenNotification = 57,
+    Standard = 58,
+    UPDATED = 59,
+    UpdateExisting = 60,
+    UpdateInGrid = 61,
+    UpdateInOtherSessions = 62,
+    Updated = 63,
+    delete = 64,
+    insert = 65,
+    update = 66
 }
 
 
 public enum PageroNotificationType
 {
     Sent = 0,
-    Error = 1
+    Error = 1,
+    // Members the callers use that had no line here; each with a value of its own.
+    PageroError = 2
 }
 
 
@@ -107,14 +251,19 @@ public enum PaymentOnHoldReason
     RejectedAwaitingCreditnote = 4,
     PaidManually = 5,
     Other = 6,
-    PayWhenPaidHold = 7
+    PayWhenPaidHold = 7,
+    // Members the callers use that had no line here; each with a value of its own.
+    PayWhenPaid = 8
 }
 
 
 public enum PipelineAccessLoadingType
 {
     SpecificEmployee = 0,
-    AllEmployees = 1
+    AllEmployees = 1,
+    // Members the callers use that had no line here; each with a value of its own.
+    Default = 2,
+    Full = 3
 }
 
 
@@ -173,7 +322,17 @@ public enum PriceQuoteStatus
     ForApproval = 20,
     ApprovedInternally = 40,
     ApprovedExternally = 50,
-    Cancelled = 90
+    Cancelled = 90,
+    // Members the callers use that had no line here; each with a value of its own.
+    Approved = 91,
+    Draft = 92,
+    MemoToCustomer = 93,
+    Project_Approved = 94,
+    Project_Terminated = 95,
+    Proposed = 96,
+    ReadyForCustomer = 97,
+    Sent = 98,
+    Won = 99
 }
 
 
@@ -187,7 +346,12 @@ public enum PriceQuoteVATAndTaxMethod
 public enum ProfitForecastMethodPipeline
 {
     EvenDistributionOverTime = 1,
-    UsePaymentPlan = 2
+    UsePaymentPlan = 2,
+    // Members the callers use that had no line here; each with a value of its own.
+    ExpectedSaleResult = 3,
+    Financial = 4,
+    OnBillingPlan = 5,
+    OnExpectedPaymentDate = 6
 }
 
 
@@ -203,7 +367,11 @@ public enum ProfitForecastMethodPriceQuote
     UseBillingPlan = 2,
     ProportionallyFutureScheduledAmounts = 3,
     EacDistribution = 4,
-    FutureScheduledAmounts = 5
+    FutureScheduledAmounts = 5,
+    // Members the callers use that had no line here; each with a value of its own.
+    BillingPlan = 6,
+    Estimated = 7,
+    PriceAsQuote = 8
 }
 
 
@@ -214,7 +382,10 @@ public enum ProfitForecastNetOrGross
     /// Net is 0, so HasFlag(Net) is true for every value. Test Net with == instead.
     /// </summary>
     Net = 0,
-    Gross = 1
+    Gross = 1,
+    // Members the callers use that had no line here; each with a value of its own.
+    GROSS = 2,
+    NET = 3
 }
 
 
@@ -227,7 +398,12 @@ public enum ProfitForecastPriceQuoteLimitation
     /// </summary>
     NRFandPQAmountMustBalance = 1,
     FlexibleButDoNotAllowToExceedTotalPQamount = 2,
-    FlexibleNoLimitations = 3
+    FlexibleNoLimitations = 3,
+    // Members the callers use that had no line here; each with a value of its own.
+    Actual = 4,
+    LessThanSpecifiedAmount = 5,
+    MatchAmount = 6,
+    NoLimitation = 7
 }
 
 
@@ -265,7 +441,16 @@ public enum ProfitForecastType
     /// </summary>
     Job = 1,
     Pipeline = 2,
-    InterCompany = 4
+    InterCompany = 4,
+    // Members the callers use that had no line here; each with a value of its own.
+    Budget = 5,
+    Customer = 6,
+    InterCompanyJob = 7,
+    JOB = 8,
+    NotJustified = 9,
+    OFFER = 10,
+    OrderRealization = 11,
+    Project = 12
 }
 
 
@@ -273,7 +458,14 @@ public enum ProfitForecastViewMode
 {
     Finance = 1,
     Review = 2,
-    PublishView = 3
+    PublishView = 3,
+    // Members the callers use that had no line here; each with a value of its own.
+    All = 4,
+    ChoosenReviewerView = 5,
+    EmployeeReview = 6,
+    Publish = 7,
+    ReviewAll = 8,
+    ReviewerView = 9
 }
 
 
@@ -284,7 +476,10 @@ public enum ProfitShareMethod
     HoursSalesPrice = 3,
     HoursICSettlementPrice = 4,
     ShareGrossProfit = 5,
-    ShareInvoiceAmount = 6
+    ShareInvoiceAmount = 6,
+    // Members the callers use that had no line here; each with a value of its own.
+    HasValue = 7,
+    Value = 8
 }
 
 
@@ -321,7 +516,17 @@ public enum PurchaseOrderStatus
     Approved = 40,
     Ordered = 70,
     Settled = 80,
-    Cancelled = 90
+    Cancelled = 90,
+    // Members the callers use that had no line here; each with a value of its own.
+    Closed = 91,
+    Finished = 92,
+    Implemented = 93,
+    Invoiced = 94,
+    NoFinApproved = 95,
+    Open = 96,
+    PENDING = 97,
+    PoSendingOrigin = 98,
+    Rejected = 99
 }
 
 
@@ -337,7 +542,10 @@ public enum ReenableTaskActions
 public enum Report577RunTheReportBy
 {
     ClientReceiptSettlementDate = 0,
-    SalesInvoicePostingDate = 1
+    SalesInvoicePostingDate = 1,
+    // Members the callers use that had no line here; each with a value of its own.
+    DebtorOnFinancialPartner = 2,
+    DeliveryAddress = 3
 }
 
 
@@ -376,7 +584,39 @@ public enum ResourceType
     TechnicalResources = 7,
     Media = 8,
     Other = 9,
-    Contacts = 10
+    Contacts = 10,
+    // Members the callers use that had no line here; each with a value of its own.
+    CLIENT = 11,
+    Comp = 12,
+    Contact = 13,
+    ContactPerson = 14,
+    Customer = 15,
+    CustomerUser = 16,
+    EMPLOYEE = 17,
+    Employee = 18,
+    Expense = 19,
+    GeneralContact = 20,
+    Group = 21,
+    INHOUSE = 22,
+    Individual = 23,
+    Loca = 24,
+    MediaBusiness = 25,
+    Pers = 26,
+    Person = 27,
+    PortalUser = 28,
+    PriceListCompanyAccess = 29,
+    PriceListCustomerAccess = 30,
+    Project = 31,
+    Prospect = 32,
+    Resource = 33,
+    ResourceUser = 34,
+    SUPPLIER = 35,
+    StaticResource = 36,
+    Supplier = 37,
+    Technical = 38,
+    TechnicalResource = 39,
+    User = 40,
+    WorkBook = 41
 }
 
 
@@ -403,7 +643,14 @@ public enum SalesTaxMethod
 {
     USASalesTax = 1,
     CanadianSalesTax = 2,
-    EuropeanVAT = 3
+    EuropeanVAT = 3,
+    // Members the callers use that had no line here; each with a value of its own.
+    Canada = 4,
+    Europe = 5,
+    NewRetailTaxModel = 6,
+    NoTaxNoVATLedger = 7,
+    NonExciseDuty = 8,
+    USA = 9
 }
 
 
@@ -415,7 +662,14 @@ public enum ShouldSerializeEnum
     AdvancedUser = 1 << 1,
     BasicUser = 1 << 2,
     PortalUser = 1 << 3,
-    AllowFinance = 1 << 4
+    AllowFinance = 1 << 4,
+    // Members the callers use that had no line here; each with a value of its own.
+    Author = 1,
+    Custom = 2,
+    Finance = 3,
+    NoAccess = 4,
+    Owner = 5,
+    Permitted = 6
 }
 
 
@@ -423,7 +677,10 @@ public enum SkatVatReturnAction
 {
     GetCompanyVatCalendar = 0,
     SubmitVatReturn = 1,
-    GetVatReceipt = 2
+    GetVatReceipt = 2,
+    // Members the callers use that had no line here; each with a value of its own.
+    GetCalendar = 3,
+    SubmitVatReturns = 4
 }
 
 
@@ -442,7 +699,11 @@ public enum SkatVatReturnFrequencyCode
     Every6Months = 9,
     Yearly = 10,
     Varies = 16,
-    Occasionally = 17
+    Occasionally = 17,
+    // Members the callers use that had no line here; each with a value of its own.
+    HalfYearlyLowerVatAssessment = 18,
+    HalfYearlyReporting = 19,
+    YearlyReporting = 20
 }
 
 
@@ -454,7 +715,11 @@ public enum SkatVatReturnStatus
     /// </summary>
     Pending = 10,
     Submitted = 40,
-    Approved = 50
+    Approved = 50,
+    // Members the callers use that had no line here; each with a value of its own.
+    ReadyForSubmission = 51,
+    SubmissionConfirmed = 52,
+    SubmissionDelivered = 53
 }
 
 
@@ -504,5 +769,38 @@ public enum SystemVariableDataType{
     TextLan				=12 	,
     MultiList			=13 	,
     TextWithLineBreak	=14 	,
-    SensitiveTextField	=15		
+    SensitiveTextField	=15,
+    // Members the callers use that had no line here; each with a value of its own.
+    Bool = 16,
+    Color = 17,
+    Count = 18,
+    Decimal = 19,
+    Directory_path = 20,
+    DocumentUri = 21,
+    Document_path = 22,
+    Double = 23,
+    DropDownList = 24,
+    Email = 25,
+    EncryptedString = 26,
+    FlagEnum = 27,
+    FlagEnumMultiple = 28,
+    Int = 29,
+    Int64 = 30,
+    Json_path = 31,
+    MultiCheckDropDownList = 32,
+    Number_Multiple_Selection = 33,
+    Number_Set = 34,
+    Password = 35,
+    PasswordSign = 36,
+    Path = 37,
+    PathWithNoSpecialCharactersAllowed = 38,
+    Path_etc = 39,
+    Set = 40,
+    SqlList = 41,
+    String = 42,
+    Tel = 43,
+    Url = 44,
+    WBFilter = 45,
+    Wb_URI_to_directory = 46
+		
 }

@@ -1,6 +1,6 @@
 using System;
 using WorkBook.Shared.Constants;
-using WorkBook.ServiceModel.DTOs.Authentication;
+// using WorkBook.ServiceModel.DTOs.Authentication; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.Notifications;

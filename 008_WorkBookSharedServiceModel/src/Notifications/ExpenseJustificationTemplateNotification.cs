@@ -1,5 +1,5 @@
 using WorkBook.Shared.Constants;
-using WorkBook.ServiceModel.DTOs.Authentication;
+// using WorkBook.ServiceModel.DTOs.Authentication; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.ExpenseJustificationTemplate;
 
 namespace WorkBook.Shared.ServiceModel.Notifications

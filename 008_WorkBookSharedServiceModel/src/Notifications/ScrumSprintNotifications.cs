@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Scrum;
+// using WorkBook.Shared.ServiceModel.DTO.Scrum; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Notifications
 {

@@ -3,7 +3,7 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.Utility;
+// using WorkBook.Shared.Utility; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Providers
 {

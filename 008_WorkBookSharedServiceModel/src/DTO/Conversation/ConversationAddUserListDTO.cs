@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.Enums.Resources;
+// using WorkBook.Shared.ServiceModel.Enums.Resources; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Conversation;
 

@@ -1,6 +1,6 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using WorkBook.Shared.ServiceModel.RequestResponse.CRUD;
+// using WorkBook.Shared.ServiceModel.RequestResponse.CRUD; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Conversation;
 

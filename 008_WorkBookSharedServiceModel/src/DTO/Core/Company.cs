@@ -1,8 +1,9 @@
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 #region Using
 
 using System;
 using ServiceStack.DataAnnotations;
-using WorkBook.Shared.Constants.Financial;
+// using WorkBook.Shared.Constants.Financial; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
@@ -14,7 +15,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.ShouldSerialize;
 using System.Collections.Immutable;
 
@@ -258,7 +259,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         [ForeignKeyInformation(typeof(FinanceAccount), "Id")]
         public Int32? VendInvQuickRegAccId2 { get; set; }
         public String VouchRegFolderPath { get; set; }
-        [ForeignKeyInformation(typeof(StorageProvider), "Id")]
+        [ForeignKeyInformation(typeof(DTO.DocumentsStorage.Documents.StorageProvider), "Id")]
         public Int32? VoucherFileArchivePathStorageProviderId { get; set; }
         public String VoucherFileArchivePath { get; set; }
         public String VoucherFileArchiveUNC { get; set; }

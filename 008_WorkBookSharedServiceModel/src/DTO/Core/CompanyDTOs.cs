@@ -5,7 +5,7 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using ServiceStack.Auth;
+// using ServiceStack.Auth; (nothing of it used here; the ServiceStack stand-in that this part references has no such namespace)
 using WorkBook.Shared.Constants;
 
 using WorkBook.Shared.ServiceModel.Attributes;
@@ -14,7 +14,7 @@ using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.JobManager.Cost;
+// using WorkBook.Shared.ServiceModel.DTO.JobManager.Cost; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
 

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.Constants;
-using WorkBook.Shared.ServiceModel.Validators;
-using WorkBook.Shared.ServiceModel.DTO.Hr;
-using WorkBook.Shared.ServiceModel.DTO.DataRoom;
+// using WorkBook.Shared.ServiceModel.Constants; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Validators; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Hr; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.DataRoom; (namespace held by no part)
 using System.ComponentModel.DataAnnotations;
-using WorkBook.Shared.ServiceModel.Events;
+// using WorkBook.Shared.ServiceModel.Events; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.ShouldSerialize;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using System.Runtime.Serialization;

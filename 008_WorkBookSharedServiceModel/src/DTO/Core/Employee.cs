@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.Background.Settings;
+// using WorkBook.Shared.ServiceModel.DTO.Background.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Core.Workflow;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Workflow; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
@@ -13,13 +13,13 @@ using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;
 using WorkBook.Shared.ServiceModel.Enums;
-using WorkBook.Shared.ServiceModel.Objects;
-using WorkBook.Shared.ServiceModel.ThirdParty;
-using WorkBook.Shared.ServiceModel.Validation;
-using WorkBook.Utility.Abstractions.Extensions;
+// using WorkBook.Shared.ServiceModel.Objects; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ThirdParty; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Validation; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Extensions; (namespace held by no part)
 using ServiceStack.DataAnnotations;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.DTO.Core.Cost;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Cost; (namespace held by no part)
 
 
 namespace WorkBook.Shared.ServiceModel.DTO.Core

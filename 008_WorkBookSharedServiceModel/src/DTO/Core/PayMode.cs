@@ -1,3 +1,4 @@
+using ServiceStack.DataAnnotations;
 namespace WorkBook.Shared.ServiceModel.DTO.Core;
 
 /// <summary>

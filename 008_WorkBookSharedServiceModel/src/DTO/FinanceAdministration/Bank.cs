@@ -1,7 +1,8 @@
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration // Path to API
 {
     using Constants;
-    using Currency;
+    // using Currency; (namespace held by no part)
     using Core;
     using DTO.Core;
     using DTO.FinanceAdministration.Account;
@@ -13,7 +14,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration // Path to API
     using ServiceStack.DataAnnotations;
     using ShouldSerialize;
     using Attributes;
-    using DTO.FinanceAdministration.Creditor;
+    // using DTO.FinanceAdministration.Creditor; (namespace held by no part)
 
     /// <summary>
     /// Stored in the "Bank" table and also accepted as a PUT request on /finance/bank, which

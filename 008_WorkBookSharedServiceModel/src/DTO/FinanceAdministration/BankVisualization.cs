@@ -79,11 +79,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration // Path to API
 		/// FinancialPartnerDTO); keep both in step if either is renamed.
 		/// </summary>
 		[Alias("ArpAccId")]
-		[ForeignKeyInformation(typeof(FinancialPartner), nameof(DTO.Core.FinancialPartnerDTO.Id))]
+		[ForeignKeyInformation(typeof(FinancialPartner), "Id")]
 		public int? FinancialPartnerId { get; set; }
 
 		[Alias("ArpGrpId")]
-		[ForeignKeyInformation(typeof(ReportingGroup), nameof(DTO.Core.ReportingGroupDTO.Id))]
+		[ForeignKeyInformation(typeof(ReportingGroup), "Id")]
 		public int? ReportingGroupId { get; set; }
 
         [Alias("PublicRegNo")]

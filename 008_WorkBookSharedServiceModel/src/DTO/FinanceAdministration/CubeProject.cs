@@ -1,8 +1,8 @@
 using ServiceStack.DataAnnotations;
 using System;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.Attributes.Business.Core;
-using WorkBook.Shared.ServiceModel.Attributes.Business.FinanceAdministration;
+// using WorkBook.Shared.ServiceModel.Attributes.Business.Core; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Attributes.Business.FinanceAdministration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 

@@ -4,8 +4,8 @@ using ServiceStack.OrmLite;
 using System;
 using System.Data.SqlTypes;
 using System.Runtime.CompilerServices;
-using WorkBook.Enums;
-using WorkBook.Extensions;
+// using WorkBook.Enums; (namespace held by no part)
+// using WorkBook.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;

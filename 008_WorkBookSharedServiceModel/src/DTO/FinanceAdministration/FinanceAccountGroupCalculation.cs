@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
-using WorkBook.Enums;
-using WorkBook.Extensions;
+// using WorkBook.Enums; (namespace held by no part)
+// using WorkBook.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 
 namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration

@@ -18,7 +18,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.Abstract.Approval;
 using WorkBook.Shared.ServiceModel.ShouldSerialize;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Bank;
+// using WorkBook.Shared.ServiceModel.DTO.Bank; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.ExternalReference;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentGroups;

@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using WorkBook.Enums;
-using WorkBook.Extensions;
+// using WorkBook.Enums; (namespace held by no part)
+// using WorkBook.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Attributes;

@@ -12,7 +12,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FolderManagement
     public class GetResourceFolderUncListResultDTO
     {
         public int FolderId { get; set; }
-        [ForeignKeyInformation(typeof(StorageProvider), nameof(StorageProvider.Id))]
+        [ForeignKeyInformation(typeof(DTO.DocumentsStorage.Documents.StorageProvider), nameof(DTO.DocumentsStorage.Documents.StorageProvider.Id))]
         [ApiMember(Name = "StorageProviderId", DataType = "integer", Format = "int32",
             IsRequired = false, Description = "The id of the storage provider")]
         public int? StorageProviderId { get; set; }

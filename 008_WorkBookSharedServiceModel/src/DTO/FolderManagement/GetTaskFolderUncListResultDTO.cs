@@ -14,7 +14,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FolderManagement
     {
         [ForeignKeyInformation(typeof(JobFolder), nameof(JobFolder.Id))]
         public int JobFolderId { get; set; }
-        [ForeignKeyInformation(typeof(StorageProvider), nameof(StorageProvider.Id))]
+        [ForeignKeyInformation(typeof(DTO.DocumentsStorage.Documents.StorageProvider), nameof(DTO.DocumentsStorage.Documents.StorageProvider.Id))]
         [ApiMember(Name = "StorageProviderId", DataType = "integer", Format = "int32",
             IsRequired = false, Description = "The id of the storage provider")]
         public int? StorageProviderId { get; set; }
@@ -60,7 +60,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FolderManagement
     {
         [ForeignKeyInformation(typeof(JobFolder), nameof(JobFolder.Id))]
         public int JobFolderId { get; set; }
-        [ForeignKeyInformation(typeof(StorageProvider), nameof(StorageProvider.Id))]
+        [ForeignKeyInformation(typeof(DTO.DocumentsStorage.Documents.StorageProvider), nameof(DTO.DocumentsStorage.Documents.StorageProvider.Id))]
         public int StorageProviderId { get; set; }
         /// <summary>
         /// Points at a string column rather than a key, so this marks the field's source, not a

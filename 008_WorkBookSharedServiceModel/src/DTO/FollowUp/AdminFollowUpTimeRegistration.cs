@@ -33,7 +33,7 @@ public class AdminFollowUpTimeRegistration
     public string? CustomerName { get; set; }
 
     [Alias("JobID")]
-    [ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
+    [ForeignKeyInformation(typeof(DTO.Job.Job), nameof(DTO.Job.Job.Id))]
     public int? JobId { get; set; }
 
     public string? JobName { get; set; }
@@ -116,7 +116,7 @@ public class AdminFollowUpTimeRegistrationVisualization
 
     public string? CustomerName { get; set; }
 
-    [ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
+    [ForeignKeyInformation(typeof(DTO.Job.Job), nameof(DTO.Job.Job.Id))]
     public int? JobId { get; set; }
 
     public string? JobName { get; set; }

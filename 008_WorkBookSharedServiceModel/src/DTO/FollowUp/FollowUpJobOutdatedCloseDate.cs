@@ -11,7 +11,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FollowUp
     /// <summary>
     /// Lists jobs whose close date has passed.
     /// </summary>
-    [Description("NoTest")]
+    [System.ComponentModel.Description("NoTest")]
     public class FollowUpJobOutdatedCloseDate
     {
         [Alias("JobId")]

@@ -46,7 +46,7 @@ public class FollowUpPersonalExpensesDTO
     [Alias("CustName")]
     public string? CustomerName { get; set; }                                           //CustName
 
-    [Alias("JobID"), ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
+    [Alias("JobID"), ForeignKeyInformation(typeof(DTO.Job.Job), nameof(DTO.Job.Job.Id))]
     public int JobId { get; set; }                                                      //JobID
 
     public string? JobName { get; set; }                                                //JobName

@@ -29,7 +29,7 @@ public class FollowUpPriceQuoteForApprovalDTO : ShouldSerializeFields
     [Alias("CustName")]
     public string CustomerName { get; set; }                                                    /* CustName */
     
-    [Alias("JobID"), ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
+    [Alias("JobID"), ForeignKeyInformation(typeof(DTO.Job.Job), nameof(DTO.Job.Job.Id))]
     public int JobId { get; set; }                                                              /* JobId */
     
     public string JobText { get; set; }                                                         /* JobText */

@@ -93,7 +93,7 @@ public class FollowUpTaskCompletionListDTO
     [Alias("RoleDescr")]
     public string? RoleDescription { get; set; }                                //RoleDescription
 
-    [Alias("JobID"), ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
+    [Alias("JobID"), ForeignKeyInformation(typeof(DTO.Job.Job), nameof(DTO.Job.Job.Id))]
     public int JobId { get; set; }                                              //JobId
 
     [Alias("JobStatusID"), ForeignKeyInformation(typeof(JobStatus), nameof(JobStatus.Id))]

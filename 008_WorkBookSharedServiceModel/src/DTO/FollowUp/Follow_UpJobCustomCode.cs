@@ -8,7 +8,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FollowUp
     /// <summary>
     /// The NoTest description is a marker string attached to the type.
     /// </summary>
-    [Description("NoTest")]
+    [System.ComponentModel.Description("NoTest")]
     public class Follow_UpJobCustomCode
     {
         /// <summary>

@@ -31,7 +31,7 @@ public class GetJobMileageForApprovalDTO
     public string? CustomerName { get; set; }
 
     [Alias("JobID")]
-    [ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
+    [ForeignKeyInformation(typeof(DTO.Job.Job), nameof(DTO.Job.Job.Id))]
     public int? JobId { get; set; }
 
     public string? JobName { get; set; }

@@ -23,7 +23,7 @@ public class GetPurchaseOrdersForApprovalDTO
     [Alias("CustName")]
     public string? CustomerName { get; set; }                               //CustomerName
 
-    [ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
+    [ForeignKeyInformation(typeof(DTO.Job.Job), nameof(DTO.Job.Job.Id))]
     public int? JobId { get; set; }                                         //JobId
 
     public string? JobName { get; set; }                                    //JobName

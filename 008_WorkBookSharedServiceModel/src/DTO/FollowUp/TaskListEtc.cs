@@ -9,7 +9,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FollowUp;
 /// Table name is taken from TaskListEtcRequest's name, so renaming that type changes the table this
 /// maps to.
 /// </summary>
-[Alias(nameof(TaskListEtcRequest))]
+[Alias("TaskListEtcRequest")]
 public class TaskListEtc
 {
     // PK
@@ -28,7 +28,7 @@ public class TaskListEtc
     public string? CustomerName { get; set; }                                               //CustName
 
     // Jobs
-    [PrimaryKey, AutoIncrement, Alias("JobID"), ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
+    [PrimaryKey, AutoIncrement, Alias("JobID"), ForeignKeyInformation(typeof(DTO.Job.Job), nameof(DTO.Job.Job.Id))]
     public int JobId { get; set; }                                                          //JobId
 
     [Alias("JobStatusID"), ForeignKeyInformation(typeof(JobStatus), nameof(JobStatus.Id))]

@@ -1,15 +1,16 @@
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.Job.Planning;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Planning; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.Enums.Core.Helpers;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Enums.Core.Helpers; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
 
 

@@ -4,7 +4,7 @@ using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Job.Production;
-using WorkBook.Shared.ServiceModel.DTO.Job.TimeNew;
+// using WorkBook.Shared.ServiceModel.DTO.Job.TimeNew; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;

@@ -2,7 +2,7 @@ using System.ComponentModel.DataAnnotations;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Metadata;
+// using WorkBook.Shared.ServiceModel.DTO.Metadata; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.ShouldSerialize;
 

@@ -78,7 +78,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.MailCalendar
         [ForeignKeyInformation(typeof(PipelineActivity), nameof(Pipeline.PipelineActivity.Id))]
         public int? PipelineActivityId { get; set; }
 
-        [ForeignKeyInformation(typeof(ApplicationLink), nameof(ApplicationLink.Id))]
+        [ForeignKeyInformation(typeof(ApplicationLink), "Id")]
         public int? ApplicationLinkId { get; set; }
         public int? Priority { get; set; }
     }

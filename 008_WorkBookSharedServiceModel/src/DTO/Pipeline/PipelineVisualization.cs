@@ -3,7 +3,7 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Project;
+// using WorkBook.Shared.ServiceModel.DTO.Project; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Job;

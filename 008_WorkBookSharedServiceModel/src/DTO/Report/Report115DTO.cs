@@ -1,6 +1,6 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using ServiceStack.Auth;
+// using ServiceStack.Auth; (nothing of it used here; the ServiceStack stand-in that this part references has no such namespace)
 using System.ComponentModel;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Report

@@ -2,7 +2,7 @@ using System;
 using ServiceStack;
 
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.Attributes;
+// using WorkBook.Shared.ServiceModel.DTO.Attributes; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Report
 {

@@ -1,7 +1,7 @@
 using ServiceStack;
 using System;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.Attributes;
+// using WorkBook.Shared.ServiceModel.DTO.Attributes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 

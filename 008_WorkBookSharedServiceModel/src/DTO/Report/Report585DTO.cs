@@ -3,7 +3,7 @@ using ServiceStack.DataAnnotations;
 using System.Xml.Serialization;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Department;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Department; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Report
 {

@@ -25,7 +25,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         /// Null leaves the attachment without a storage provider.
         /// </summary>
         [ApiMember(Name = "StorageProviderId", DataType = "integer", Format = "int32", IsRequired = false, Description = "The id of the storage provider")]
-        [ForeignKeyInformation(typeof(StorageProvider), "Id")]
+        [ForeignKeyInformation(typeof(DTO.DocumentsStorage.Documents.StorageProvider), "Id")]
         public int? StorageProviderId { get; set; }
 
         /// <summary>

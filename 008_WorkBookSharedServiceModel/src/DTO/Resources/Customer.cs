@@ -1,3 +1,5 @@
+using WorkBook.Shared.ServiceModel.DTO.Settings.Material;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage;
 using ServiceStack.DataAnnotations;
 
 using System;
@@ -8,18 +10,18 @@ using ServiceStack;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.ShouldSerialize;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Base;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Core.Material;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerm;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Material;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Material; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Subsistence;
-using WorkBook.Shared.ServiceModel.DTO.Shared;
+// using WorkBook.Shared.ServiceModel.DTO.Shared; (namespace held by no part)
 
 
 namespace WorkBook.Shared.ServiceModel.DTO.Resources
@@ -74,7 +76,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Resources
         /// </summary>
         [Alias("RespEmpId")]
         [ApiMember(Name = "ResponsibleEmployeeId", DataType = "integer", Format = "int32", IsRequired = false, Description = "The identifier of the associated employee who serves as the account manager assigned to the customer")]
-        [ForeignKeyInformation(typeof(Employee), "Id")]
+        [ForeignKeyInformation(typeof(DTO.Core.Employee), "Id")]
         public int? ResponsibleEmployeeId { get; set; }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Resources
         /// </summary>
         [PrimaryKey]
         [Alias("EmpId")]
-        [ForeignKeyInformation(typeof(Employee), "Id")]
+        [ForeignKeyInformation(typeof(DTO.Core.Employee), "Id")]
         public int EmployeeId { get; set; }
 
         /// <summary>

@@ -2,7 +2,7 @@ using ServiceStack.DataAnnotations;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.Shared;
+// using WorkBook.Shared.ServiceModel.Shared; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Resources
 {

@@ -1,3 +1,4 @@
+using WorkBook.Shared.ServiceModel.DTO.Settings;
 namespace WorkBook.Shared.ServiceModel.DTO.Resources
 {
     using ServiceStack;
@@ -12,7 +13,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Resources
     using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
     using WorkBook.Shared.ServiceModel.DTO.ExternalReference;
     using WorkBook.Shared.ServiceModel.Enums;
-    using WorkBook.Shared.ServiceModel.GraphQL.Resource;
+    // using WorkBook.Shared.ServiceModel.GraphQL.Resource; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.ShouldSerialize;
 
     /// <summary>

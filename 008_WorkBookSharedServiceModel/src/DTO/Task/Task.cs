@@ -6,9 +6,9 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.ExternalReference;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
-using WorkBook.Shared.ServiceModel.DTO.Reminder;
+// using WorkBook.Shared.ServiceModel.DTO.Reminder; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Section;
+// using WorkBook.Shared.ServiceModel.DTO.Section; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Task;
 using WorkBook.Shared.ServiceModel.Requests.Task;
@@ -17,7 +17,7 @@ using System.Diagnostics;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using ServiceStack.Text;
-using WorkBook.Shared.ServiceModel.DTO.Extension.DynamicFields;
+// using WorkBook.Shared.ServiceModel.DTO.Extension.DynamicFields; (namespace held by no part)
 using System.Runtime.Serialization;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.ShouldSerialize;

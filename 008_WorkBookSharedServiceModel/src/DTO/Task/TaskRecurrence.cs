@@ -1,7 +1,7 @@
 using ServiceStack.DataAnnotations;
 using System;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.EconomyJedan.GLAccounts;
+// using WorkBook.Shared.ServiceModel.DTO.EconomyJedan.GLAccounts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Task

@@ -1,7 +1,7 @@
 using System;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Integration.SupplierNavigator;
+// using WorkBook.Shared.ServiceModel.DTO.Integration.SupplierNavigator; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Notifications.Integration
 {

@@ -6,7 +6,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Agent
     /// <summary>
     /// This is tagged as an agent request, unlike the other agent requests in this file.
     /// </summary>
-    [AgentRequest]
+    [Attributes.AgentRequest]
     [Api("Get single agent")]
     [Route("/settings/agent/{Id}", Verbs = "GET", Summary = "Get a single agent by Id ")]
     public class AgentRequest : IReturn<DTO.Agent.AgentVisualization>

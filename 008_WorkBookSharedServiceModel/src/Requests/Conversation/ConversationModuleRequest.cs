@@ -191,7 +191,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Conversation
     /// </summary>
     [Api("Convert a conversation or warning (reference type 3 or 7) to a task.")]
     [Route("/conversation/{Id}/convert/task", Verbs = "PUT")]
-    public class ConvertConversationToTaskRequest : IReturn<Task>
+    public class ConvertConversationToTaskRequest : IReturn<DTO.Task.Task>
     {
         [ApiMember(Name = "Id", ParameterType = "path", DataType = "Integer", IsRequired = true, Description = "Id of the conversation to convert.")]
         public int Id { get; set; }
@@ -220,7 +220,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Conversation
 
     [Api("Convert a comment to a task")]
     [Route("/conversation/comment/{id}/convert/task", Verbs = "PUT", Summary = "Convert a comment into a task.")]
-    public class ConvertConversationCommentToTaskRequest : IReturn<Task>
+    public class ConvertConversationCommentToTaskRequest : IReturn<DTO.Task.Task>
     {
         /// <summary>
         /// The route uses a lowercase {id} placeholder; ServiceStack matches it to Id without

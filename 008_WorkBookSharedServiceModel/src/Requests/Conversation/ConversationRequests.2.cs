@@ -186,7 +186,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Conversation
         /// Decides which kind of entity the values in Ids refer to, so the same numbers mean
         /// different things under different reference types.
         /// </summary>
-        [ApiMember(Name = "ReferenceType", IsRequired = true, DataType = nameof(UnsubscribeReferenceType), ParameterType = "query", Description = "Reference type of where the resource will be unsubscribed from")]
+        [ApiMember(Name = "ReferenceType", IsRequired = true, DataType = "UnsubscribeReferenceType", ParameterType = "query", Description = "Reference type of where the resource will be unsubscribed from")]
         public UnsubscribeReferenceType ReferenceType { get; set; }
 
         [ApiMember(Name = "Ids", IsRequired = true, DataType = "List<int>", ParameterType = "query", Description = "Ids belonging to the type referenced in the enum")]

@@ -7,7 +7,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Conversation
     /// <summary>
     /// This is tagged as an agent request and has no properties; it is triggered only by POST.
     /// </summary>
-    [AgentRequest]
+    [Attributes.AgentRequest]
     [Api("Push out user-created reminders with exceeded date as well as those on now closed tasks.")]
     [Route("/reminder/pushout", "POST")]
     public class ReminderPushRequest : IReturn<bool>

@@ -2,7 +2,7 @@ using ServiceStack;
 using System;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DataAnnotations;
+// using WorkBook.Shared.ServiceModel.DataAnnotations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Core

@@ -1,7 +1,7 @@
 using ServiceStack;
 using System.Collections.Generic;
-using WorkBook.Shared.Constants.Core;
-using WorkBook.Shared.ServiceModel.DataAnnotations;
+// using WorkBook.Shared.Constants.Core; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DataAnnotations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Core

@@ -1,6 +1,6 @@
 using ServiceStack;
 using System.Collections.Generic;
-using WorkBook.Shared.ServiceModel.DataAnnotations;
+// using WorkBook.Shared.ServiceModel.DataAnnotations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Core

@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Finance;
+// using WorkBook.Shared.ServiceModel.DTO.Finance; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Core
 {

@@ -2,8 +2,8 @@ using ServiceStack;
 using ServiceStack.Web;
 using System.IO;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.Definitions;
-using WorkBook.Shared.ServiceModel.DTO.Admin;
+// using WorkBook.Shared.ServiceModel.Definitions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Admin; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Core
 {

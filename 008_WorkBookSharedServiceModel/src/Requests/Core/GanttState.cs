@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.DataGridState;
+// using WorkBook.Shared.ServiceModel.DTO.DataGridState; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Core
 {

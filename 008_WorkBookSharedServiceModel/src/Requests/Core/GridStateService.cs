@@ -1,7 +1,7 @@
 using ServiceStack;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.DataGridState;
+// using WorkBook.Shared.ServiceModel.DTO.DataGridState; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Core
 {

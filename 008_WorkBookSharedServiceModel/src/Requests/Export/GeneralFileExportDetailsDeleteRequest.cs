@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ServiceStack;
-using WorkBook.Shared.Constants.Enums;
+// using WorkBook.Shared.Constants.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Export

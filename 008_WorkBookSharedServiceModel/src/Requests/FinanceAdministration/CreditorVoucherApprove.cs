@@ -9,7 +9,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
     /// </summary>
     [OpenApiExport]
     [Api("Approve a voucher based on resource id, company id and voucher number.")]
-    [Route("/finance/company/{CompanyId}/voucher/{VoucherNumber}/approve", Summary = "Approve a voucher based on currently logged in user.", Verbs = Constants.HttpMethods.Post)]
+    [Route("/finance/company/{CompanyId}/voucher/{VoucherNumber}/approve", Summary = "Approve a voucher based on currently logged in user.", Verbs = HttpMethods.Post)]
     public class CreditorVoucherApprove : IReturn<CreditorInvoiceApprovalResult>
     {
         [ApiMember(Name = "VoucherNumber", IsRequired = true, Description = "Voucher number to approve..", DataType = Constants.AnnotationDataTypes.String, ParameterType = "path")]

@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Validation.FinanceAdministration.Vouchers;
+// using WorkBook.Shared.ServiceModel.Validation.FinanceAdministration.Vouchers; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
 {
@@ -8,7 +8,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
     /// number.
     /// </summary>
     [Api("Approve a voucher based on voucher id.")]
-    [Route("/finance/voucher/{Id}/approve", Summary = "Approve a voucher based on currently logged in user.", Verbs = Constants.HttpMethods.Post)]
+    [Route("/finance/voucher/{Id}/approve", Summary = "Approve a voucher based on currently logged in user.", Verbs = HttpMethods.Post)]
     public class CreditorVoucherApproveByIdRequest : IReturn<bool>
     {
         [ApiMember(Name = "Id", IsRequired = true, Description = "The id of the voucher to approve.", DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, ParameterType = "Path")]

@@ -8,7 +8,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     /// </summary>
     [OpenApiExport]
     [Api("Get a certain creditor voucher by id.")]
-    [Route("/finance/voucher/{Id}", Summary = "Get a distinct voucher based on voucher id.", Verbs = Constants.HttpMethods.Get)]
+    [Route("/finance/voucher/{Id}", Summary = "Get a distinct voucher based on voucher id.", Verbs = HttpMethods.Get)]
     public class CreditorVoucherByIdRequest : IReturn<CreditorInvoice>
     { 
         [ApiMember(Name = "Id", IsRequired = true, Description = "Record id of the voucher you wish to get.", DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, ParameterType = "path")]

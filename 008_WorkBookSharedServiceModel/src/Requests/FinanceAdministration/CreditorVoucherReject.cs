@@ -6,7 +6,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
     /// Rejects on behalf of the logged-in user. The rejection reason is required.
     /// </summary>
     [Api("Reject a voucher based on resource id, company id and voucher number.")]
-    [Route("/finance/company/{CompanyId}/voucher/{VoucherNumber}/reject", Summary = "Reject a voucher based on currently logged in user, company id and voucher number.", Verbs = Constants.HttpMethods.Post)]
+    [Route("/finance/company/{CompanyId}/voucher/{VoucherNumber}/reject", Summary = "Reject a voucher based on currently logged in user, company id and voucher number.", Verbs = HttpMethods.Post)]
     public class CreditorVoucherReject : IReturn<bool>
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     /// </summary>
     [OpenApiExport]
     [Api("Get a certain creditor voucher by voucher number.")]
-    [Route("/finance/{CompanyId}/voucher/{VoucherNumber}", Summary = "Get a distinct voucher based on voucher number.", Verbs = Constants.HttpMethods.Get)]
+    [Route("/finance/{CompanyId}/voucher/{VoucherNumber}", Summary = "Get a distinct voucher based on voucher number.", Verbs = HttpMethods.Get)]
     public class CreditorVoucherRequest : IReturn<CreditorInvoice>
     {
         [ApiMember(Name = "VoucherNumber", IsRequired = true, Description = "Get a distinct voucher by voucher number.", DataType = Constants.AnnotationDataTypes.String, ParameterType = "path")]

@@ -9,7 +9,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
     /// optional strings; the summary text is the same as the by-id request.
     /// </summary>
     [Api("Get a certain creditor voucher search request.")]
-    [Route("/finance/{CompanyId}/vouchers/search", Summary = "Get a distinct voucher based on voucher id.", Verbs = Constants.HttpMethods.Get)]
+    [Route("/finance/{CompanyId}/vouchers/search", Summary = "Get a distinct voucher based on voucher id.", Verbs = HttpMethods.Get)]
     public class CreditorVoucherSearchRequest : IReturn<IReadOnlyCollection<CreditorInvoice>>
     {
         [ApiMember(Name = "CompanyId", IsRequired = true, Description = "Filter on company id", DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, ParameterType = "path")]

@@ -9,7 +9,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
     /// </summary>
     [OpenApiExport]
     [Api("Set a voucher to a certain status.")]
-    [Route("/finance/voucher/{Id}/status/{Status}", Summary = "Set voucher status.", Verbs = Constants.HttpMethods.Post)]
+    [Route("/finance/voucher/{Id}/status/{Status}", Summary = "Set voucher status.", Verbs = HttpMethods.Post)]
     public class CreditorVoucherSetStatusRequest : IReturn<CreditorVoucherApprovalResponse>
     {
         /// <summary>

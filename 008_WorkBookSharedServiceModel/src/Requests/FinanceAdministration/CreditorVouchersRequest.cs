@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.ExternalReference;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Responses.Voucher;
-using WorkBook.Shared.ServiceModel.Requests.ExternalReferences;
+// using WorkBook.Shared.ServiceModel.Requests.ExternalReferences; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
 {
@@ -14,7 +14,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
     /// nullable or a list, so null means the filter is not applied.
     /// </summary>
     [Api("Get creditor vouchers.")]
-    [Route("/finance/{CompanyId}/vouchers", Summary = "Get creditor vouchers for approval based on a resource id.", Verbs = Constants.HttpMethods.Get)]
+    [Route("/finance/{CompanyId}/vouchers", Summary = "Get creditor vouchers for approval based on a resource id.", Verbs = HttpMethods.Get)]
     public class CreditorVouchersRequest : IExternalReferenceFilter, IReturn<List<CreditorInvoice>>
     {
         [ApiMember(Name = "CompanyId", IsRequired = true, Description = "The id of the company that owns the vouchers you wish to see.", DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, ParameterType = "path")]

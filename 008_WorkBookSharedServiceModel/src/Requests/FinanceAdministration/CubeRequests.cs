@@ -4,7 +4,7 @@ using System.Linq;
 
 using ServiceStack;
 
-using WorkBook.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Cubes;
 using WorkBook.Shared.ServiceModel.Attributes;

@@ -1,8 +1,8 @@
 using ServiceStack;
 
-using WorkBook.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.TimeRegistration;
+// using WorkBook.Shared.ServiceModel.DTO.TimeRegistration; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
 {

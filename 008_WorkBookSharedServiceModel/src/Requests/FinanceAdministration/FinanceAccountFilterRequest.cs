@@ -2,8 +2,8 @@ using System.Collections.Generic;
 
 using ServiceStack;
 
-using WorkBook.ServiceModel.Attributes;
-using WorkBook.ServiceModel.Requests.Core;
+using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 

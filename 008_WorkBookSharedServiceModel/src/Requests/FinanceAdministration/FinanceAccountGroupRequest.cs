@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 using ServiceStack;
 
-using WorkBook.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 

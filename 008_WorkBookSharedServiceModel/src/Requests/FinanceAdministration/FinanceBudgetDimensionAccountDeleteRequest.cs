@@ -9,7 +9,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     /// Shares its path with the PUT account request and is told apart only by the DELETE verb.
     /// These ApiMember attributes carry no DataType or Format, unlike the sibling requests.
     /// </summary>
-    [Route("/finance/budget/{BudgetId}/dimension/account/{AccountId}", Verbs = Constants.HttpMethods.Delete, Summary = "Remove a finance budget dimension account.")]
+    [Route("/finance/budget/{BudgetId}/dimension/account/{AccountId}", Verbs = HttpMethods.Delete, Summary = "Remove a finance budget dimension account.")]
     [RetryOnDeadlock]
     public class FinanceBudgetDimensionAccountDeleteRequest : IReturn<GenericBoolResponse> {
         /// <summary>

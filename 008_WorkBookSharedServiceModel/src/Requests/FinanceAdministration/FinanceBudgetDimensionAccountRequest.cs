@@ -9,7 +9,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     /// Only PUT is bound, so this request adds an account even though its summary and member texts
     /// also speak of removing one; removal goes through the DELETE request on the same path.
     /// </summary>
-    [Route("/finance/budget/{BudgetId}/dimension/account/{AccountId}", Verbs = Constants.HttpMethods.Put, Summary = "Add or remove a finance budget dimension account.")]
+    [Route("/finance/budget/{BudgetId}/dimension/account/{AccountId}", Verbs = HttpMethods.Put, Summary = "Add or remove a finance budget dimension account.")]
     [RetryOnDeadlock]
     public class FinanceBudgetDimensionAccountRequest : IReturn<FinanceBudgetAccountDetail> {
         /// <summary>

@@ -9,7 +9,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     /// Loads one budget dimension by its own Id; the budget is not part of the route, unlike the
     /// routes keyed by BudgetId and DimensionNumber. Retried on database deadlock.
     /// </summary>
-    [Route("/finance/budget/Dimension/{Id}", Verbs = Constants.HttpMethods.Get, Summary = "Add a financial budget dimension.")]
+    [Route("/finance/budget/Dimension/{Id}", Verbs = HttpMethods.Get, Summary = "Add a financial budget dimension.")]
     [RetryOnDeadlock]
     public class FinanceBudgetDimensionByIdRequest : IReturn<FinanceBudgetDimension> {
         /// <summary>

@@ -10,7 +10,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     /// DELETE verb routes here. Retried on deadlock, so the delete may run more than once for one
     /// call.
     /// </summary>
-    [Route("/finance/budget/{BudgetId}/Dimension/{DimensionNumber}", Verbs = Constants.HttpMethods.Delete, Summary = "Delete a financial budget dimension")]
+    [Route("/finance/budget/{BudgetId}/Dimension/{DimensionNumber}", Verbs = HttpMethods.Delete, Summary = "Delete a financial budget dimension")]
     [RetryOnDeadlock]
     public class FinanceBudgetDimensionDeleteRequest : IReturn<GenericBoolResponse> {
         /// <summary>

@@ -10,7 +10,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     /// the dimension to the budget or reads it, so the verb alone decides whether anything is
     /// written.
     /// </summary>
-    [Route("/finance/budget/{BudgetId}/Dimension/{DimensionNumber}", Verbs = "PUT, " + Constants.HttpMethods.Get, Summary = "Add a financial budget dimension.")]
+    [Route("/finance/budget/{BudgetId}/Dimension/{DimensionNumber}", Verbs = "PUT, " + HttpMethods.Get, Summary = "Add a financial budget dimension.")]
     [RetryOnDeadlock]
     public class FinanceBudgetDimensionRequest : IReturn<FinanceBudgetDimension> {
         /// <summary>

@@ -10,7 +10,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     /// the transfer. Retried on deadlock, so the transfer can run again if the first attempt hit a
     /// deadlock.
     /// </summary>
-    [Route("/finance/budget/{BudgetId}/dimension/{DimensionNumber}", Verbs = Constants.HttpMethods.Post, Summary = "Transfer dimension budgeting to account budgeting.")]
+    [Route("/finance/budget/{BudgetId}/dimension/{DimensionNumber}", Verbs = HttpMethods.Post, Summary = "Transfer dimension budgeting to account budgeting.")]
     [RetryOnDeadlock]
     public class FinanceBudgetDimensionTransferToAccounts : IReturn<GenericBoolResponse> {
         /// <summary>

@@ -1,9 +1,9 @@
 using ServiceStack;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.Validation.FinanceBudget;
+// using WorkBook.Shared.ServiceModel.Validation.FinanceBudget; (namespace held by no part)
 using ServiceStack.OrmLite.Dapper;
 using WorkBook.Shared.ServiceModel.Attributes;
 
@@ -13,7 +13,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     /// binds as 0 rather than null and the service sees no difference between missing and zero.
     /// Unlike the budget requests, this one has no deadlock retry.
     /// </summary>
-    [Route("/finance/visualization/budgets/realisedaccounts", Verbs = Constants.HttpMethods.Get, Summary = "Get realised account data.")]
+    [Route("/finance/visualization/budgets/realisedaccounts", Verbs = HttpMethods.Get, Summary = "Get realised account data.")]
     public class FinanceBudgetRealisedAccountsVisualizationRequest : IReturn<List<FinanceBudgetAccountsRealisedVisualization>>
     {
         /// <summary>

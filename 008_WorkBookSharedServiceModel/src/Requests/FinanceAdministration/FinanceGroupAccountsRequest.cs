@@ -2,7 +2,7 @@ using ServiceStack;
 
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using System.Collections.Generic;
-using WorkBook.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.Attributes;
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
 {

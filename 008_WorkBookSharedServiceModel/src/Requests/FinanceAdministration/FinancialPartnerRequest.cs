@@ -1,6 +1,6 @@
 using ServiceStack;
 
-using WorkBook.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration

@@ -1,6 +1,6 @@
 using ServiceStack;
 
-using WorkBook.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 

@@ -1,7 +1,7 @@
 using ServiceStack;
 using System.Collections.Generic;
 using ServiceStack.DataAnnotations;
-using ServiceStack.Auth;
+// using ServiceStack.Auth; (nothing of it used here; the ServiceStack stand-in that this part references has no such namespace)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;

@@ -6,7 +6,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     /// The summary limits this request to expense entry vouchers of type 1. VATAmount may be null,
     /// and null is a different value from zero.
     /// </summary>
-    [Route("/finance/voucher/detail/vat/manual", Summary = "Manually set VAT amount on a voucher line based on detail id. This request is only allowed for expense entry vouchers (type 1)", Verbs = Constants.HttpMethods.Post)]
+    [Route("/finance/voucher/detail/vat/manual", Summary = "Manually set VAT amount on a voucher line based on detail id. This request is only allowed for expense entry vouchers (type 1)", Verbs = HttpMethods.Post)]
     public class VendorInvoiceDetailManuallySetVATRequest : IReturn<CreditorInvoiceDetail> {
         /// <summary>
         /// Id of the voucher line to change type for

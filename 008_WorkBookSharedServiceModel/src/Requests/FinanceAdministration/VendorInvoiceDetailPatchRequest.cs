@@ -9,7 +9,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     /// value is sent as a string.
     /// </summary>
     [OpenApiExport]
-    [Route("/finance/voucher/detail", Summary = "Update a voucher line based on detail id", Verbs = Constants.HttpMethods.Patch)]
+    [Route("/finance/voucher/detail", Summary = "Update a voucher line based on detail id", Verbs = HttpMethods.Patch)]
     public class VendorInvoiceDetailPatchRequest : IReturn<CreditorInvoiceDetail> {
         /// <summary>
         /// Name value collection of what properties should be set on the voucher detail.

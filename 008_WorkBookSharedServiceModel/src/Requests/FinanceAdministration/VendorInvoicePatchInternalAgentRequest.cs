@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ServiceStack;
-using ServiceStack.Auth;
+// using ServiceStack.Auth; (nothing of it used here; the ServiceStack stand-in that this part references has no such namespace)
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using ServiceStack;
 
-using WorkBook.Shared.Attributes;
+// using WorkBook.Shared.Attributes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 
 namespace WorkBook.Shared.ServiceModel.Requests.FollowUp

@@ -1,3 +1,4 @@
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -10,7 +11,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Job
 {

@@ -28,7 +28,7 @@ public class JobInterCompanyRequest : IReturn<List<JobInterCompanySetting>>
     public int JobId { get; set; }
 }
 
-[Route("/job/intercompanysetting", Verbs = WebRequestMethods.Http.Patch)]
+[Route("/job/intercompanysetting", Verbs = HttpMethods.Patch)]
 public class JobInterCompanyPatchRequest : IReturn<JobInterCompanySetting>
 {
     /// <summary>

@@ -7,7 +7,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job
     /// Accepted only from the message queue and hidden from metadata, so it can be raised only as
     /// background work.
     /// </summary>
-    [Restrict(RequestAttributes.MessageQueue), ServiceStack.DataAnnotations.ExcludeMetadata]
+    [Restrict(RequestAttributes.MessageQueue), ExcludeMetadata]
     public class JobPlanProposalTaskBriefingsCreateBackgroundInternalRequest : IReturn<bool>
     {
         /// <summary>

@@ -1,3 +1,4 @@
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 namespace WorkBook.Shared.ServiceModel.Requests.Job;
 
 using System.Collections.Generic;

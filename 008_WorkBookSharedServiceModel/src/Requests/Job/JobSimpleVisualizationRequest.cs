@@ -1,7 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using Route = ServiceStack.RouteAttribute;
+// using Route = ServiceStack.RouteAttribute; (the part imports ServiceStack project-wide; the alias made [Route] ambiguous)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Job
 {

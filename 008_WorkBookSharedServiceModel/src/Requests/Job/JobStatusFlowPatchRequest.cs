@@ -3,7 +3,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job;
 using DTO.Job;
 using System.Collections.Generic;
 
-[Route("/job/statusflow", Verbs = WebRequestMethods.Http.Patch, Summary = "Used to update job status changes")]
+[Route("/job/statusflow", Verbs = HttpMethods.Patch, Summary = "Used to update job status changes")]
 public class JobStatusFlowPatchRequest : IReturn<JobStatusFlow>
 {
     /// <summary>

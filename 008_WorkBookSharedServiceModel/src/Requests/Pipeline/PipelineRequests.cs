@@ -4,8 +4,8 @@ using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 using System.Linq;
 using System;
-using WorkBook.Shared.ServiceModel.DTO.CustomerType;
-using WorkBook.Shared.ServiceModel.DTO.ResourceGroup;
+// using WorkBook.Shared.ServiceModel.DTO.CustomerType; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ResourceGroup; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Pipeline
 {

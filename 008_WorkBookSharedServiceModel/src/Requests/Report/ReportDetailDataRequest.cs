@@ -8,7 +8,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Report
     /// </summary>
     [ApiAttribute("Get report data on detail level")]
     [Route("/Report/Detail/Data", "POST")]
-    [ReportRequest]
+    [Attributes.ReportRequest]
     [DisableTokenCheck]
     public class ReportDetailDataRequest : IReturn<string>
     {

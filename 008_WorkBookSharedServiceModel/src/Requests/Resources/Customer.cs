@@ -10,7 +10,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources
     /// external route and serves only internal in-process use.
     /// </summary>
     [Restrict(VisibilityTo = RequestAttributes.None)]
-    public class CustomerSqlExpressionRequest : IReturn<SqlExpression<Customer>>
+    public class CustomerSqlExpressionRequest : IReturn<SqlExpression<DTO.Resources.Customer>>
     {
         /// <summary>
         /// Both members are nullable, so a caller leaving them unset gets an expression that does
@@ -24,7 +24,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources
     /// Get a single customer by Id
     /// </summary>
     [Route("/Resource/Customer/{id}", "GET", Summary = "Get a single Customer by Id")]
-    public class CustomerRequest : IReturn<Customer>
+    public class CustomerRequest : IReturn<DTO.Resources.Customer>
     {
         public int Id { get; set; }
     }
@@ -33,7 +33,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources
     /// Get a all clients
     /// </summary>
     [Route("/Resource/Customers", "GET", Summary = "Get all customers")]
-    public class CustomersRequest : IReturn<List<Customer>>
+    public class CustomersRequest : IReturn<List<DTO.Resources.Customer>>
     {
         [ApiMember(Name = "Active", IsRequired = false, DataType = "boolean")]
         public bool? Active { get; set; }
@@ -145,7 +145,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources
 
     [OpenApiExport]
     [Route("/Resource/Customer", "PUT", Summary = "Create a new customer")]
-    public class CustomerCreateRequest : IReturn<Customer>
+    public class CustomerCreateRequest : IReturn<DTO.Resources.Customer>
     {
         [ApiMember(Name = "CustomerName", IsRequired = true, DataType = "string", ParameterType = "body", Description = "The name of the customer you wish to create.")]
         public string CustomerName { get; set; }
@@ -261,7 +261,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources
     /// </summary>
     [OpenApiExport]
     [Route("/resource/customer", "PATCH")]
-    public class CustomerPatchRequest : IReturn<Customer>
+    public class CustomerPatchRequest : IReturn<DTO.Resources.Customer>
     {
         [ApiMember(
             Name = "Patch",

@@ -1,7 +1,7 @@
-using WorkBook.Services.Authorisations;
+// using WorkBook.Services.Authorisations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources
 {

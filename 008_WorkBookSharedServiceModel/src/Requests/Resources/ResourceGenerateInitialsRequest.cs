@@ -1,5 +1,5 @@
 using WorkBook.Shared.ServiceModel.DTO.Resources.Visualization;
-using WorkBook.Services.Authorisations;
+// using WorkBook.Services.Authorisations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Attributes;
 

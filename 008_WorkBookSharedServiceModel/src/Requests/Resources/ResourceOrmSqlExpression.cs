@@ -1,7 +1,7 @@
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Api;
+// using WorkBook.Shared.ServiceModel.Requests.Api; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO;
-using WorkBook.Shared.ServiceModel.DTO.OpenXml;
+// using WorkBook.Shared.ServiceModel.DTO.OpenXml; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources
 {

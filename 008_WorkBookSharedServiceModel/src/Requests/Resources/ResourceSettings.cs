@@ -1,7 +1,7 @@
-using WorkBook.Services.Authorisations;
+// using WorkBook.Services.Authorisations; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.Browser;
+// using WorkBook.Shared.ServiceModel.DTO.Browser; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;

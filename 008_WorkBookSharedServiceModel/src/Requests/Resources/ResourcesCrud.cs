@@ -1,7 +1,7 @@
-using WorkBook.Services.Authorisations;
+// using WorkBook.Services.Authorisations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.Requests.Browser;
+// using WorkBook.Shared.ServiceModel.Requests.Browser; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources

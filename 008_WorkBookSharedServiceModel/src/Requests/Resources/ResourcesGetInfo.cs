@@ -1,4 +1,4 @@
-using WorkBook.Services.Authorisations;
+// using WorkBook.Services.Authorisations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;

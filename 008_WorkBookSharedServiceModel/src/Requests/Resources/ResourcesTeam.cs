@@ -1,8 +1,8 @@
-using WorkBook.Services.Authorisations;
-using WorkBook.Services.Providers;
+// using WorkBook.Services.Authorisations; (namespace held by no part)
+// using WorkBook.Services.Providers; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Browser;
+// using WorkBook.Shared.ServiceModel.Requests.Browser; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
 

@@ -1,9 +1,9 @@
-using WorkBook.Services.Authorisations;
-using WorkBook.Services.Providers;
+// using WorkBook.Services.Authorisations; (namespace held by no part)
+// using WorkBook.Services.Providers; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Browser;
+// using WorkBook.Shared.ServiceModel.Requests.Browser; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources
 {

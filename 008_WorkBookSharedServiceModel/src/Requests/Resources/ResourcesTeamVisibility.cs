@@ -1,5 +1,5 @@
-using WorkBook.Services.Authorisations;
-using WorkBook.Services.Providers;
+// using WorkBook.Services.Authorisations; (namespace held by no part)
+// using WorkBook.Services.Providers; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

@@ -12,7 +12,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Scheduling
     /// by in-process calls.
     /// </summary>
     [Restrict(VisibilityTo = global::ServiceStack.RequestAttributes.None)]
-    public class ScheduleTaskListFilterInternalRequest : IReturn<SqlExpression<Job>>
+    public class ScheduleTaskListFilterInternalRequest : IReturn<SqlExpression<DTO.Job.Job>>
     {
         /// <summary>
         /// Each list narrows the result, and a null list is a separate case from an empty one.

@@ -11,7 +11,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Scheduling
     /// Internal only, like the typed variant, but all enum-valued filters are plain ints here.
     /// </summary>
     [Restrict(VisibilityTo = global::ServiceStack.RequestAttributes.None)]
-    public class ScheduleTaskListFilterInternalSimpleRequest : IReturn<SqlExpression<Job>>
+    public class ScheduleTaskListFilterInternalSimpleRequest : IReturn<SqlExpression<DTO.Job.Job>>
     {
         public int? ResourceId { get; set; }
 

@@ -1,7 +1,7 @@
 using ServiceStack;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using WorkBook.Shared.ServiceModel.DTO.Std;
+// using WorkBook.Shared.ServiceModel.DTO.Std; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Task

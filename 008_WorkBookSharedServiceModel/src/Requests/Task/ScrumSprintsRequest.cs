@@ -1,7 +1,7 @@
 using ServiceStack;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.TimeRegistration;
+// using WorkBook.Shared.ServiceModel.DTO.TimeRegistration; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Task
 {

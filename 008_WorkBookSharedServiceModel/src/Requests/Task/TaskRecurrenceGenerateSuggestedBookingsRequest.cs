@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.TimeRegistration.Audit;
+// using WorkBook.Shared.ServiceModel.DTO.TimeRegistration.Audit; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Task
 {

@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Models.Audit;
+// using WorkBook.Shared.Models.Audit; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Task
 {

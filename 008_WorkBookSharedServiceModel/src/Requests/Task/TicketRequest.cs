@@ -4,7 +4,7 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.Requests.Generic;
+// using WorkBook.Shared.ServiceModel.Requests.Generic; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Task
 {

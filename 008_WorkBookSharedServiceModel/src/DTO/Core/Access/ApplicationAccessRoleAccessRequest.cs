@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.Enums.Shared;
+// using WorkBook.Shared.ServiceModel.Enums.Shared; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Core.Access;
 

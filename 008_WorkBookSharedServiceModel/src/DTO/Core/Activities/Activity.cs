@@ -7,7 +7,7 @@ using System.Runtime.Serialization;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.ProjectAdministration.Company;
+// using WorkBook.Shared.ServiceModel.DTO.ProjectAdministration.Company; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.ExpenseJustificationTemplate;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Core.Activities

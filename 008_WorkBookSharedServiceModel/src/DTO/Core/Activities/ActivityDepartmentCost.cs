@@ -14,12 +14,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Activities
 		/// <summary>
 		/// References makes OrmLite emit a foreign key when it creates this table.
 		/// </summary>
-		[References(typeof(DTO.Activities.Activity))]
-		[ForeignKeyInformation(typeof(DTO.Activities.Activity))]
+		[References(typeof(DTO.Core.Activities.Activity))]
+		[ForeignKeyInformation(typeof(DTO.Core.Activities.Activity))]
 		public int ActivityId { get; set; }
 
-		[References(typeof(DTO.Organisations.Department))]
-		[ForeignKeyInformation(typeof(DTO.Organisations.Department))]
+		[References(typeof(DTO.Core.Department))]
+		[ForeignKeyInformation(typeof(DTO.Core.Department))]
 		public int DepartmentId { get; set; }
 
         /// <summary>

@@ -3,7 +3,7 @@ using WorkBook.Shared.ServiceModel.ShouldSerialize;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using System.ComponentModel.DataAnnotations;
-using WorkBook.Shared.ServiceModel.DTO.ProjectAdministration.Company;
+// using WorkBook.Shared.ServiceModel.DTO.ProjectAdministration.Company; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using System;
 

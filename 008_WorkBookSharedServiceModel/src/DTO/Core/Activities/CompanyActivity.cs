@@ -4,7 +4,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.ExpenseJustificationTemplate;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
-using WorkBook.Shared.ServiceModel.DTO.ProjectAdministration.Company;
+// using WorkBook.Shared.ServiceModel.DTO.ProjectAdministration.Company; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.ShouldSerialize;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Core.Activities

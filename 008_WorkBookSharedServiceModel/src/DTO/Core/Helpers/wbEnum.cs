@@ -11,6 +11,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 public class wbEnum
 {
     /// <summary>
+    /// Header id of the resource search expression enumeration, as the pipeline DTOs refer to it
+    /// (a value of its own; no header list stands in the tree).
+    /// </summary>
+    public const int ResourceSearchExpressionHeader_Id = 10001;
+
+    /// <summary>
     /// Auto-incremented but not part of the primary key.
     /// </summary>
     [AutoIncrement]

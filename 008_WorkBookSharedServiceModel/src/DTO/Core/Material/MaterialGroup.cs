@@ -1,7 +1,7 @@
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.Attributes;
 using ServiceStack.DataAnnotations;
-using WorkBook.Shared.ServiceModel.DTO.Core.Job;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using System;
 

@@ -2,8 +2,8 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 using System;
 using System.Runtime.Serialization;
-using WorkBook.Shared.Attributes;
-using WorkBook.Shared.DataAccessLayerEntities;
+// using WorkBook.Shared.Attributes; (namespace held by no part)
+// using WorkBook.Shared.DataAccessLayerEntities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Shared.Models;
+// using WorkBook.Shared.Models; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account
 {

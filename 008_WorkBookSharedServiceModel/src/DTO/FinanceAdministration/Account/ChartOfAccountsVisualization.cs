@@ -1,7 +1,7 @@
 using ServiceStack.DataAnnotations;
 using System;
-using WorkBook.Shared.Attributes;
-using WorkBook.Shared.DataAccessLayerEntities;
+// using WorkBook.Shared.Attributes; (namespace held by no part)
+// using WorkBook.Shared.DataAccessLayerEntities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;

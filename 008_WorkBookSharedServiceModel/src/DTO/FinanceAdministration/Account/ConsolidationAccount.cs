@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
-using WorkBook.Shared.ApiRoutes.Models.FinanceAdministration.Account;
-using WorkBook.Shared.OpenApi.Attributes;
+// using WorkBook.Shared.ApiRoutes.Models.FinanceAdministration.Account; (namespace held by no part)
+// using WorkBook.Shared.OpenApi.Attributes; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account
 {

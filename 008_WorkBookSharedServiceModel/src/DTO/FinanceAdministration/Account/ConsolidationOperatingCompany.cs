@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using WorkBook.Shared.ApiRoutes.Models.FinanceAdministration.Account;
-using WorkBook.Shared.OpenApi.Attributes;
+// using WorkBook.Shared.ApiRoutes.Models.FinanceAdministration.Account; (namespace held by no part)
+// using WorkBook.Shared.OpenApi.Attributes; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account
 {

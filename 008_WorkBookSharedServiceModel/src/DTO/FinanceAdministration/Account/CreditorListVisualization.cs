@@ -151,7 +151,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account
         [Alias("PublicRegNoCheckType")]
         public int PublicRegistrationNumberCheckType { get; set; }
         public int ExpenseEntryVoucherCurrencyMethod { get; set; }
-        [ForeignKeyInformation(typeof(Job.PayMode), "Id")]
+        [ForeignKeyInformation(typeof(DTO.Core.PayMode), "Id")]
         public int PayModeId { get; set; }
         /// <summary>
         /// PayMethodId, MethodDescription, GroupTitle and the RemAmt fields sit beside the supplier

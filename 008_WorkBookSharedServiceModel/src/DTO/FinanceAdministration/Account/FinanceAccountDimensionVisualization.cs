@@ -1,5 +1,5 @@
 using System;
-using WorkBook.Shared.DataAccessLayerEntities;
+// using WorkBook.Shared.DataAccessLayerEntities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 
 namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account

@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
 
-using WorkBook.Shared.DataAccessLayerEntities;
+// using WorkBook.Shared.DataAccessLayerEntities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 

@@ -1,7 +1,7 @@
 using ServiceStack.DataAnnotations;
 using System;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.Canteens;
+// using WorkBook.Shared.ServiceModel.DTO.Canteens; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.ExternalReference;

@@ -186,7 +186,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor
         [Alias("ExtDocNo")]
         public string DocumentNumber { get; set; }
 
-        [ForeignKeyInformation(typeof(WorkBook.Shared.ServiceModel.DTO.Job.PayMode))]
+        [ForeignKeyInformation(typeof(WorkBook.Shared.ServiceModel.DTO.Core.PayMode))]
         public int? PayModeId { get; set; }
 
         [ForeignKeyInformation(typeof(PayMethod))]

@@ -1,7 +1,7 @@
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Job;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 
 namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor

@@ -1,5 +1,5 @@
 using ServiceStack.DataAnnotations;
-using WorkBook.Shared.Constants.DataAnnotations;
+// using WorkBook.Shared.Constants.DataAnnotations; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor
 {

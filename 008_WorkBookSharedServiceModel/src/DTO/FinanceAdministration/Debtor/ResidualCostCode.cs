@@ -1,11 +1,11 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using WorkBook.Shared.Constants.DataAnnotations;
+// using WorkBook.Shared.Constants.DataAnnotations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.Extentions;
+// using WorkBook.Shared.ServiceModel.Extentions; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor
 {

@@ -61,7 +61,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor
         /// The type is fully qualified so that PayMode resolves to the Job namespace type, whatever
         /// the other imported namespaces contain.
         /// </summary>
-        [ForeignKeyInformation(typeof(WorkBook.Shared.ServiceModel.DTO.Job.PayMode), "Id", "", 0)]
+        [ForeignKeyInformation(typeof(DTO.Core.PayMode), "Id", "", 0)]
         public int? PayModeId { get; set; }
         /// <summary>
         /// PayMethod is fully qualified here in the same way.

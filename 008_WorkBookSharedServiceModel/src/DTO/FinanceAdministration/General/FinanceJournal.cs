@@ -5,7 +5,7 @@ using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Sales;
+// using WorkBook.Shared.ServiceModel.DTO.Sales; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General
 {

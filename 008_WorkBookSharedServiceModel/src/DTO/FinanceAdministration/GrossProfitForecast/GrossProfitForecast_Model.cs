@@ -2,15 +2,15 @@ using System;
 using System.Collections.Generic;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using WorkBook.Shared.Attributes;
+// using WorkBook.Shared.Attributes; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Extensions;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline;
-using WorkBook.Shared.ServiceModel.DTO.PriceQuote;
+// using WorkBook.Shared.ServiceModel.DTO.PriceQuote; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
 

@@ -10,7 +10,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Import
 	using WorkBook.Shared.ServiceModel.DTO;
 	using WorkBook.Shared.ServiceModel.DTO.Core;
 	using WorkBook.Shared.ServiceModel.DTO.Resources;
-	using WorkBook.Shared.ServiceModel.DTO.Sales;
+	// using WorkBook.Shared.ServiceModel.DTO.Sales; (namespace held by no part)
 	using WorkBook.Shared.ServiceModel.DTO.Job;
 
 

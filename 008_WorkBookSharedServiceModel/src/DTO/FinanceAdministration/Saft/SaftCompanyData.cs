@@ -1,17 +1,17 @@
 using System;
 
-using WorkBook.Utility.Extensions;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 using System.ComponentModel.DataAnnotations;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerm;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Period;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Period; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
-using WorkBook.Shared.ServiceModel.DTO.Product;
+// using WorkBook.Shared.ServiceModel.DTO.Product; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.AccountingCapsule;
-using WorkBook.Shared.ServiceModel.DTO.Job.StandardJobConfig;
-using WorkBook.Shared.ServiceModel.DTO.Job.StandardJobNumberConfig;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.AccountingCapsule; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.StandardJobConfig; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.StandardJobNumberConfig; (namespace held by no part)
 using ServiceStack;
 using EnOrgCountryCode = WorkBook.Shared.ServiceModel.DTO.Core.Helpers.wbEnum;
 using EnTransCode = WorkBook.Shared.ServiceModel.DTO.Core.Helpers.wbEnum;

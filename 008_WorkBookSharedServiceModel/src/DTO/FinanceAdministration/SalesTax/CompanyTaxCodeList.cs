@@ -5,7 +5,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Header;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Header; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Attributes;
 using ServiceStack.DataAnnotations;

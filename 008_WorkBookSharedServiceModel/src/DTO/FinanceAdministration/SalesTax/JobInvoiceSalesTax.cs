@@ -1,6 +1,6 @@
 using System;
 
-using WorkBook.Shared.Resources.Enums;
+// using WorkBook.Shared.Resources.Enums; (namespace held by no part)
 using System.ComponentModel.DataAnnotations;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
@@ -9,20 +9,20 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerm;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
-using WorkBook.Shared.ServiceModel.DTO.Job.AccrualForecast;
-using WorkBook.Shared.ServiceModel.DTO.Job.Approvals;
-using WorkBook.Shared.ServiceModel.DTO.Job.CallOffOrder;
-using WorkBook.Shared.ServiceModel.DTO.Job.Costs;
-using WorkBook.Shared.ServiceModel.DTO.Job.EstimateComparison;
+// using WorkBook.Shared.ServiceModel.DTO.Job.AccrualForecast; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Approvals; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.CallOffOrder; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Costs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.EstimateComparison; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
-using WorkBook.Shared.ServiceModel.DTO.Job.Routing;
-using WorkBook.Shared.ServiceModel.DTO.Job.Statistics;
-using WorkBook.Shared.ServiceModel.DTO.Job.Stock;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Routing; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Statistics; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Stock; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using ServiceStack.DataAnnotations;
-using WorkBook.Shared.ServiceModel.DTO.Product;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Shared.ServiceModel.DTO.Product; (namespace held by no part)
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax
 {

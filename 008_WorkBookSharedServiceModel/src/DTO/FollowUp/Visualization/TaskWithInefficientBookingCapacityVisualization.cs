@@ -3,7 +3,7 @@ using System;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Planning;
+// using WorkBook.Shared.ServiceModel.DTO.Planning; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 
 namespace WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization

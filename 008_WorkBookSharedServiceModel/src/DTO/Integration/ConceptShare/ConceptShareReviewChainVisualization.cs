@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.Document;
+// using WorkBook.Shared.ServiceModel.DTO.Document; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Integration.ConceptShare
 {

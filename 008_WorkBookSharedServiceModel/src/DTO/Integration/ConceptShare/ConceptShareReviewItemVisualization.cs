@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.Document;
+// using WorkBook.Shared.ServiceModel.DTO.Document; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Integration.ConceptShare
 {

@@ -1,7 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.ExtensionMethods;
+// using WorkBook.Shared.ServiceModel.ExtensionMethods; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Integration.ConceptShare
 {

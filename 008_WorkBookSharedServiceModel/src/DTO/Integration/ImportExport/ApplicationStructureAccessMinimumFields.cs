@@ -2,7 +2,7 @@ using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
-using WorkBook.Shared.ServiceModel.DTO.Core.Page;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Page; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Integration.ImportExport
 {

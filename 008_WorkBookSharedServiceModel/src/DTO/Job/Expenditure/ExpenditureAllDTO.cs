@@ -3,7 +3,7 @@ using ServiceStack.DataAnnotations;
 using System;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Job.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
@@ -22,7 +22,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
         /// Marked as key and auto-increment only because of the mapping attributes. The procedure
         /// supplies the value.
         /// </summary>
-        [PrimaryKey, AutoIncrement, ForeignKeyInformation(typeof(Job.Job), nameof(Job.Job.Id))]
+        [PrimaryKey, AutoIncrement, ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
         [AliasAttribute("JobID")]
         public int JobId { get; set; }
 

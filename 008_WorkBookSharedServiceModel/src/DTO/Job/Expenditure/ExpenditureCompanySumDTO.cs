@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.Validation;
+// using WorkBook.Shared.ServiceModel.Validation; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
 {

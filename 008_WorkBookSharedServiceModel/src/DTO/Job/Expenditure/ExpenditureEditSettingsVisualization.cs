@@ -2,9 +2,9 @@ using System;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.Persistence;
+// using WorkBook.Shared.ServiceModel.Persistence; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Expenditure;
-using WorkBook.Shared.ServiceModel.Validation;
+// using WorkBook.Shared.ServiceModel.Validation; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
 {
@@ -29,7 +29,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
         [AutoIncrement]
         [PrimaryKey]
         [Alias("JobID")]
-        [ForeignKeyInformation(typeof(Job), nameof(BasicIdentifierTableDTO.Id))]
+        [ForeignKeyInformation(typeof(Job), "Id")]
         public int JobId { get; set; }
 
         /// <summary>

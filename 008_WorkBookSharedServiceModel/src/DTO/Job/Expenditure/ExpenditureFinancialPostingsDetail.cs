@@ -2,7 +2,7 @@ using System;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.Validation;
+// using WorkBook.Shared.ServiceModel.Validation; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
 {

@@ -1,7 +1,7 @@
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.Validation;
+// using WorkBook.Shared.ServiceModel.Validation; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
 {

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using WorkBook.Http.Annotations;
+// using WorkBook.Http.Annotations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 
@@ -26,7 +26,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
         public int Id { get; set; }
 
         [Alias("JobID")]
-        [ForeignKeyInformation(typeof(QuickModel.Job))]
+        [ForeignKeyInformation(typeof(Job))]
         public int JobId { get; set; }
         public string JobName { get; set; }
 

@@ -1,9 +1,9 @@
 using ServiceStack;
 using Alias = ServiceStack.DataAnnotations.AliasAttribute;
-using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation;
+// using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation; (the attribute class is ForeignKeyInformationAttribute, imported project-wide)
 using AutoIncrement = ServiceStack.DataAnnotations.AutoIncrementAttribute;
 using PrimaryKey = ServiceStack.DataAnnotations.PrimaryKeyAttribute;
-using WorkBook.Http.Annotations;
+// using WorkBook.Http.Annotations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

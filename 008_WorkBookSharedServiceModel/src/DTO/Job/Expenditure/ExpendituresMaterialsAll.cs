@@ -1,14 +1,14 @@
 using System;
 using System.Dynamic;
 using ServiceStack;
-using WorkBook.Http.Annotations;
+// using WorkBook.Http.Annotations; (namespace held by no part)
 using Alias = ServiceStack.DataAnnotations.AliasAttribute;
-using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation;
+// using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation; (the attribute class is ForeignKeyInformationAttribute, imported project-wide)
 using AutoIncrement = ServiceStack.DataAnnotations.AutoIncrementAttribute;
 using PrimaryKey = ServiceStack.DataAnnotations.PrimaryKeyAttribute;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.QuickModel;
+// using WorkBook.Shared.ServiceModel.DTO.QuickModel; (namespace held by no part)
 using Job = WorkBook.Shared.ServiceModel.DTO.Job.Job;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure

@@ -1,7 +1,7 @@
 using System;
-using WorkBook.Http.Annotations;
+// using WorkBook.Http.Annotations; (namespace held by no part)
 using Alias = ServiceStack.DataAnnotations.AliasAttribute;
-using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation;
+// using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation; (the attribute class is ForeignKeyInformationAttribute, imported project-wide)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure

@@ -1,11 +1,11 @@
 using ServiceStack;
 using Alias = ServiceStack.DataAnnotations.AliasAttribute;
-using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation;
+// using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation; (the attribute class is ForeignKeyInformationAttribute, imported project-wide)
 using PrimaryKey = ServiceStack.DataAnnotations.PrimaryKeyAttribute;
 using AutoIncrement = ServiceStack.DataAnnotations.AutoIncrementAttribute;
-using WorkBook.Http.Annotations;
+// using WorkBook.Http.Annotations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.QuickModel;
+// using WorkBook.Shared.ServiceModel.DTO.QuickModel; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
 {

@@ -1,9 +1,9 @@
 using ServiceStack;
-using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation;
+// using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation; (the attribute class is ForeignKeyInformationAttribute, imported project-wide)
 using PrimaryKey = ServiceStack.DataAnnotations.PrimaryKeyAttribute;
 using Ignore = ServiceStack.DataAnnotations.IgnoreAttribute;
-using WorkBook.Http.Annotations;
-using WorkBook.Shared.ServiceModel.DTO.QuickModel;
+// using WorkBook.Http.Annotations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.QuickModel; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure

@@ -2,7 +2,7 @@ using Alias = ServiceStack.DataAnnotations.AliasAttribute;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Material;
-using WorkBook.Shared.ServiceModel.DTO.QuickModel;
+// using WorkBook.Shared.ServiceModel.DTO.QuickModel; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
 {

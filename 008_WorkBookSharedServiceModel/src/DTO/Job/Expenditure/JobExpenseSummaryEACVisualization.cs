@@ -3,7 +3,7 @@ using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.Persistence;
+// using WorkBook.Shared.ServiceModel.Persistence; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
 {
@@ -28,7 +28,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
         /// job record for related-record lookups.
         /// </summary>
         [Alias("JobID")]
-        [ForeignKeyInformation(typeof(Job), nameof(BasicIdentifierTableDTO.Id))]
+        [ForeignKeyInformation(typeof(Job), "Id")]
         public int? JobId { get; set; }
 
         public int? RowType { get; set; }
@@ -49,7 +49,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
         /// Nullable: rows not tied to one activity carry no activity id.
         /// </summary>
         [Alias("AID")]
-        [ForeignKeyInformation(typeof(Activity), nameof(BasicIdentifierTableDTO.Id))]
+        [ForeignKeyInformation(typeof(Activity), "Id")]
         public int? ActivityId { get; set; }
 
         public string Description { get; set; }

@@ -3,7 +3,7 @@ using System;
 using ServiceStack.DataAnnotations;
 
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.Core.Companies;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Companies; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
 {

@@ -1,15 +1,15 @@
 using System;
-using WorkBook.Http.Annotations;
+// using WorkBook.Http.Annotations; (namespace held by no part)
 using Alias = ServiceStack.DataAnnotations.AliasAttribute;
 using AutoIncrement = ServiceStack.DataAnnotations.AutoIncrementAttribute;
 using PrimaryKey = ServiceStack.DataAnnotations.PrimaryKeyAttribute;
-using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation;
+// using ForeignKeyInformation = WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation; (the attribute class is ForeignKeyInformationAttribute, imported project-wide)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Core.Material;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
-using WorkBook.Shared.ServiceModel.DTO.QuickModel;
+// using WorkBook.Shared.ServiceModel.DTO.QuickModel; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.DTO.Task;
@@ -37,7 +37,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
         public int? JobMaterialExpenseId { get; set; }
 
         [Alias("JobID")]
-        [ForeignKeyInformation(typeof(QuickModel.Job))]
+        [ForeignKeyInformation(typeof(Job))]
         public int? JobId { get; set; }
 
         [Alias("MatID")]
@@ -164,7 +164,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
         [Alias("MoveQty")]
         public decimal? MoveQuantity { get; set; }
 
-        [ForeignKeyInformation(typeof(QuickModel.Job))]
+        [ForeignKeyInformation(typeof(Job))]
         public int? MoveJobId { get; set; }
 
         public int? MaterialsMoved { get; set; }

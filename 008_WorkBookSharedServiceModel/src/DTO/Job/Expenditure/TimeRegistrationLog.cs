@@ -59,7 +59,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
         /// <summary>
         /// UpdateType holds an entry listed under the TimeLogUpdateType header.
         /// </summary>
-        [ForeignKeyInformation(typeof(wbEnum), nameof(wbEnum.HeaderId), Constants.WbConstants.wbEnumHeader.TimeLogUpdateType)]
+        [ForeignKeyInformation(typeof(wbEnum), nameof(wbEnum.HeaderId), wbEnumHeader.TimeLogUpdateType)]
         public int UpdateType { get; set; }
 
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.Constants.Api;
-using WorkBook.Shared.Models.Attributes.Properties;
+// using WorkBook.Shared.Models.Attributes.Properties; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
@@ -15,7 +15,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Systems;
+// using WorkBook.Shared.ServiceModel.DTO.Systems; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.ShouldSerialize;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
@@ -85,7 +85,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// Identifier of the associated job.
         /// </summary>
         [Alias("JobID")]
-        [ForeignKeyInformation(typeof(Job), nameof(Job.Id), nameof(Job.JobNo), 0)]
+        [ForeignKeyInformation(typeof(Job), nameof(Job.Id), "JobNo", 0)]
         [ApiMember(
             Name = WebServiceParameterNames.JobId,
             DataType = WebServiceDataTypes.Integer,
@@ -97,7 +97,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// <summary>
         /// Identifier of the associated WorkBook resource who is held responsible.
         /// </summary>
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), nameof(Resource.Name1), 0)]
+        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), "Name1", 0)]
         [ApiMember(
             Name = WebServiceParameterNames.ResponsibleResourceId,
             DataType = WebServiceDataTypes.Integer,
@@ -150,7 +150,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// Identifier of the associated debtor.
         /// </summary>
         /// <remarks> Defaults to the jobs associated debtor.</remarks>
-        [ForeignKeyInformation(typeof(FinancialPartner), nameof(FinancialPartner.Id), nameof(FinancialPartner.Name1), 0)]
+        [ForeignKeyInformation(typeof(FinancialPartner), nameof(FinancialPartner.Id), "Name1", 0)]
         [ApiMember(
            Name = WebServiceParameterNames.DebtorId,
            DataType = WebServiceDataTypes.Integer,
@@ -206,7 +206,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// <summary>
         /// Identifier of the associated WorkBook resource who made the approval.
         /// </summary>
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), nameof(Resource.Name1), 0)]
+        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), "Name1", 0)]
         [ApiMember(
            Name = WebServiceParameterNames.ApprovalResourceId,
            DataType = WebServiceDataTypes.Integer,
@@ -251,7 +251,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// <summary>
         /// Identifier of the associated WorkBook resource who exported the invoice.
         /// </summary>
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), nameof(Resource.Name1), 0)]
+        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), "Name1", 0)]
         [ApiMember(
             Name = WebServiceParameterNames.ExportResourceId,
             DataType = WebServiceDataTypes.Integer,
@@ -263,7 +263,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// <summary>
         /// Identifier of the associated WorkBook resource who printed the invoice.
         /// </summary>
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), nameof(Resource.Name1), 0)]
+        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), "Name1", 0)]
         [ApiMember(
            Name = WebServiceParameterNames.PrintResourceId,
            DataType = WebServiceDataTypes.Integer,
@@ -505,7 +505,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// <summary>
         /// Identifier of the associated payment term.
         /// </summary>
-        [ForeignKeyInformation(typeof(PaymentTerms), nameof(PaymentTerms.Id), nameof(PaymentTerms.Name), 0)]
+        [ForeignKeyInformation(typeof(PaymentTerms), nameof(PaymentTerms.Id), "Name", 0)]
         [ApiMember(
            Name = WebServiceParameterNames.PayTermId,
            DataType = WebServiceDataTypes.Integer,
@@ -760,7 +760,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// <summary>
         /// Identifier of the associated WorkBook resource that made the last modification.
         /// </summary>
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), nameof(Resource.Name1), 0)]
+        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), "Name1", 0)]
         [ApiMember(
            Name = WebServiceParameterNames.UpdateResId,
            DataType = WebServiceDataTypes.Integer,
@@ -867,7 +867,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// <summary>
         /// Identifier of the associated WorkBook resource that made the transfer.
         /// </summary>
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), nameof(Resource.Name1), 0)]
+        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), "Name1", 0)]
         [ApiMember(
            Name = WebServiceParameterNames.eTransferResId,
            DataType = WebServiceDataTypes.Integer,
@@ -926,7 +926,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// <summary>
         /// Identifier of the associated VAT.
         /// </summary>
-        [ForeignKeyInformation(typeof(AccountReceiveableOrPayableVAT), nameof(AccountReceiveableOrPayableVAT.Id), nameof(AccountReceiveableOrPayableVAT.Name), 0)]
+        [ForeignKeyInformation(typeof(AccountReceiveableOrPayableVAT), nameof(AccountReceiveableOrPayableVAT.Id), "Name", 0)]
         [ApiMember(
            Name = WebServiceParameterNames.ArpVatId,
            DataType = WebServiceDataTypes.Integer,
@@ -948,7 +948,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// <summary>
         /// Identifier of the associated ARP account.
         /// </summary>
-        [ForeignKeyInformation(typeof(FinancialPartner), nameof(FinancialPartner.Id), nameof(FinancialPartner.Name1), 0)]
+        [ForeignKeyInformation(typeof(FinancialPartner), nameof(FinancialPartner.Id), "Name1", 0)]
         [ApiMember(
            Name = WebServiceParameterNames.DeliveryArpAccId,
            DataType = WebServiceDataTypes.Integer,
@@ -1060,7 +1060,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// Identifier of the associated subscription customer.
         /// </summary>
         [Alias("SubsCustId")]
-        [ForeignKeyInformation(typeof(SubscriptionCustomer), nameof(SubscriptionCustomer.Id), nameof(SubscriptionCustomer.Name), 0)]
+        [ForeignKeyInformation(typeof(SubscriptionCustomer), nameof(SubscriptionCustomer.Id), "Name", 0)]
         [ApiMember(
            Name = WebServiceParameterNames.SubscriptionCustomerId,
            DataType = WebServiceDataTypes.Integer,
@@ -1334,7 +1334,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         /// <summary>
         /// Identifier of the associated resource that made the last final invoice update method modification.
         /// </summary>
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), nameof(Resource.Name1), 0)]
+        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id), "Name1", 0)]
         [ApiMember(
             Name = WebServiceParameterNames.FinalInvoiceMethodUpdateResourceId,
             DataType = WebServiceDataTypes.Integer,
@@ -1361,7 +1361,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         ///  The invoice was generated form this price (source)
         ///  Only relevant for Event and Element invoicing methods
         /// </remarks>
-        [ForeignKeyInformation(typeof(JobPrice), nameof(JobPrice.Id), nameof(JobPrice.Name), 0)]
+        [ForeignKeyInformation(typeof(JobPrice), nameof(JobPrice.Id), "Name", 0)]
         [ApiMember(
             Name = WebServiceParameterNames.OriginPriceId,
             DataType = WebServiceDataTypes.Integer,
@@ -1378,7 +1378,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         ///  BasicPrice for this job is found by two background invoices.
         ///  One is for the one timer hours, the other for the budget hours. Both are to a retainer project delivery job
         /// </remarks>
-        [ForeignKeyInformation(typeof(JobPrice), nameof(JobPrice.Id), nameof(JobPrice.Name), 0)]
+        [ForeignKeyInformation(typeof(JobPrice), nameof(JobPrice.Id), "Name", 0)]
         [ApiMember(
             Name = WebServiceParameterNames.RetainerProjectDeliveryJobPriceId,
             DataType = WebServiceDataTypes.Integer,

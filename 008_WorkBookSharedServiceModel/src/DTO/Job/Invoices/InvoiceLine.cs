@@ -6,8 +6,8 @@ using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
-using WorkBook.Shared.ServiceModel.DTO.Job.File;
-using WorkBook.Shared.ServiceModel.DTO.Job.Finance;
+// using WorkBook.Shared.ServiceModel.DTO.Job.File; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Finance; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using static WorkBook.Shared.ServiceModel.DTO.Core.Helpers.wbEnum;
 

@@ -2,8 +2,8 @@ using ServiceStack.DataAnnotations;
 using System;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Job.File;
-using WorkBook.Shared.ServiceModel.DTO.Job.Finance;
+// using WorkBook.Shared.ServiceModel.DTO.Job.File; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Finance; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices

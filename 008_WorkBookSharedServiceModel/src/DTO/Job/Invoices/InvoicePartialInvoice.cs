@@ -4,7 +4,7 @@ using System;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Job.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 
@@ -28,7 +28,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         [ForeignKeyInformation(typeof(Invoice), "Id")]
         public int InvoiceId { get; set; }
 
-        [ForeignKeyInformation(typeof(Job.Job), nameof(Job.Job.Id))]
+        [ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
         public int JobId { get; set; }
 
         /// <summary>

@@ -2,7 +2,7 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Job.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
 {

@@ -12,7 +12,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
     public class JobInvoiceSum
     {
         [AliasAttribute("JobID")]
-        [ForeignKeyInformation(typeof(Job.Job), nameof(Job.Job.Id))]
+        [ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
         public int JobId { get; set; }
 
         public int CurrencyId { get; set; }

@@ -20,14 +20,14 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         [ForeignKeyInformation(typeof(InvoicesBatch), nameof(InvoicesBatch.Id))]
         public int JobInvoicesBatchId { get; set; }
 
-        [ForeignKeyInformation(typeof(Job.Job), nameof(Job.Job.Id))]
+        [ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
         public int JobId { get; set; }
 
         /// <summary>
         /// Targets Invoice, but the key name is taken with nameof from Job.Id. Both resolve to the
         /// string "Id".
         /// </summary>
-        [ForeignKeyInformation(typeof(Invoice), nameof(Job.Job.Id))]
+        [ForeignKeyInformation(typeof(Invoice), nameof(Job.Id))]
         public int? InvoiceId { get; set; }
 
         [ForeignKeyInformation(typeof(JobPricePaymentSchedule), nameof(JobPricePaymentSchedule.Id))]

@@ -1,3 +1,4 @@
+using WorkBook.Shared.Constants;
 #region
 
 using System;

@@ -14,7 +14,7 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Utility.Attributes;
+// using WorkBook.Utility.Attributes; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders
 {

@@ -2,7 +2,7 @@ using ServiceStack;
 using System;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Utility.Attributes;
+// using WorkBook.Utility.Attributes; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders
 {

@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Utility.Attributes;
+// using WorkBook.Utility.Attributes; (namespace held by no part)
 
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Virtualization

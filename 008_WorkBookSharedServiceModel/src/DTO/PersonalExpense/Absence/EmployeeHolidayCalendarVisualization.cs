@@ -1,7 +1,7 @@
 using System;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Vehicle;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Vehicle; (namespace held by no part)
 using ServiceStack.DataAnnotations;
 
 namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Absence

@@ -1,5 +1,5 @@
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Vehicle;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Vehicle; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using ServiceStack.DataAnnotations;
 

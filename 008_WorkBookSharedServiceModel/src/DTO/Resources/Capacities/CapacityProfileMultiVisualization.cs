@@ -1,7 +1,7 @@
 namespace WorkBook.Shared.ServiceModel.DTO.Resources.Capacities
 {
     using System;
-    using Cms;
+    // using Cms; (namespace held by no part)
     using ServiceStack.DataAnnotations;
 
     /// <summary>

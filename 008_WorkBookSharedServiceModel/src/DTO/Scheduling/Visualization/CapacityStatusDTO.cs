@@ -5,11 +5,11 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Employees;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Employees; (namespace held by no part)
 using ComponentModel = System.ComponentModel;
-using WorkBook.StorageProvider.Abstractions.DTO.Jobs;
-using WorkBook.Shared.ServiceModel.DTO.Job.Costings;
-using WorkBook.Shared.ServiceModel.DTO.Job.DataObject;
+// using WorkBook.StorageProvider.Abstractions.DTO.Jobs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Costings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.DataObject; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Scheduling.Visualization
 {

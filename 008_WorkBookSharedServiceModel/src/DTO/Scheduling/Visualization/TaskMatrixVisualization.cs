@@ -4,11 +4,11 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Dashboards.Incoming;
+// using WorkBook.Shared.ServiceModel.DTO.Dashboards.Incoming; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.Response.Scheduling;
+// using WorkBook.Shared.ServiceModel.Response.Scheduling; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Scheduling.Visualization
 {

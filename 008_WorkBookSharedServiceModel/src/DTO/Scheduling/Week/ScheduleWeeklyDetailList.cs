@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.Reporting.Statistic;
+// using WorkBook.Shared.ServiceModel.DTO.Reporting.Statistic; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Reporting.Statistic;
+// using WorkBook.Shared.ServiceModel.DTO.Reporting.Statistic; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Scheduling.Week

@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
 using System.Collections.Generic;
-using WorkBook.Shared.Common.Constants;
+// using WorkBook.Shared.Common.Constants; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;

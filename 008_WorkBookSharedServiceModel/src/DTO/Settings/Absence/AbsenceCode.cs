@@ -36,7 +36,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Absence
         [Alias("ExtCode")]
         public string ExternalCode { get; set; }
 
-        [ForeignKeyInformation(typeof(Job.Job), "Id", "", (int)wbEnums.Foreign_Keys.Job)]
+        [ForeignKeyInformation(typeof(DTO.Job.Job), "Id", "", (int)wbEnums.Foreign_Keys.Job)]
         public int? JobId { get; set; }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Absence
         [ForeignKeyInformation(typeof(AbsenceCode), "Id", "", (int)wbEnums.Foreign_Keys.Absence_Code)]
         public int AbsenceCodeId { get; set; }
 
-        [ForeignKeyInformation(typeof(Resource), "Id", "", (int)wbEnums.Foreign_Keys.Resource)]
+        [ForeignKeyInformation(typeof(DTO.Resources.Resource), "Id", "", (int)wbEnums.Foreign_Keys.Resource)]
         public int? ResourceId { get; set; }
     }
 
@@ -113,7 +113,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Absence
         [ForeignKeyInformation(typeof(AbsenceCode), "Id", "", (int)wbEnums.Foreign_Keys.Absence_Code)]
         public int AbsenceCodeId { get; set; }
 
-        [ForeignKeyInformation(typeof(Resource), "Id", "", (int)wbEnums.Foreign_Keys.Resource)]
+        [ForeignKeyInformation(typeof(DTO.Resources.Resource), "Id", "", (int)wbEnums.Foreign_Keys.Resource)]
         public int ResourceId { get; set; }
     }
 }

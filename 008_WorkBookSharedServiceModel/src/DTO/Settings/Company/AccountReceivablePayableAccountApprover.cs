@@ -23,7 +23,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Company
 		/// <summary>
 		/// Nullable here, while FinanceAccountApprover requires a resource.
 		/// </summary>
-		[ForeignKeyInformation(typeof(Resource), nameof(Resource.Id))]
+		[ForeignKeyInformation(typeof(DTO.Resources.Resource), nameof(DTO.Resources.Resource.Id))]
 		public int? ResourceId { get; set; }
 
 		public int? Priority { get; set; }

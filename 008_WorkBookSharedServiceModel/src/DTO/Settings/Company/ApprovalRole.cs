@@ -31,7 +31,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Company
 
 		public int? Priority { get; set; }
 
-		[ForeignKeyInformation(typeof(Resource), nameof(Resource.Id))]
+		[ForeignKeyInformation(typeof(DTO.Resources.Resource), nameof(DTO.Resources.Resource.Id))]
 		public int? ResourceId { get; set; }
 
 		/// <summary>

@@ -1,9 +1,10 @@
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.Settings.Company
 {

@@ -46,7 +46,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes
 
         public bool AllowMileageEntry { get; set; }
 
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id))]
+        [ForeignKeyInformation(typeof(DTO.Resources.Resource), nameof(DTO.Resources.Resource.Id))]
         public int? UpdateEmployeeId { get; set; }
 
         public DateTime? UpdateDate { get; set; }

@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using ServiceStack.FluentValidation;
-using ServiceStack.FluentValidation.Internal;
+// using ServiceStack.FluentValidation.Internal; (nothing of it used here; the ServiceStack stand-in that this part references has no such namespace)
 using System;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;

@@ -63,7 +63,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions
 		/// Optional. The identifier of the associated WorkBook resource who made the last modification.
 		/// </value>
 		[Alias("UpdateResId")]
-		[ForeignKeyInformation(typeof(Resource), nameof(Resource.Id))]
+		[ForeignKeyInformation(typeof(DTO.Resources.Resource), nameof(DTO.Resources.Resource.Id))]
 		[ApiMember(Name = "UpdateResourceId", DataType = "integer", Format = "int32", IsRequired = false, Description = "The identifier of the associated WorkBook resource who made the last modification.")]
 		public int? UpdateResourceId { get; set; }
 

@@ -53,7 +53,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions
         /// </summary>
         [Alias("UpdateResId")]
         [ApiMember(Name = "UpdateResourceId", DataType = "integer", Format = "int32", IsRequired = false, Description = "The identifier of the associated WorkBook resource who made the last modification.")]
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id))]
+        [ForeignKeyInformation(typeof(DTO.Resources.Resource), nameof(DTO.Resources.Resource.Id))]
         public int? UpdateResourceId { get; set; }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Document
         /// <summary>
         /// When null the template may be used for any company.
         /// </summary>
-        [ForeignKeyInformation(typeof(Company), nameof(Company.Id))]
+        [ForeignKeyInformation(typeof(DTO.Core.Company), nameof(DTO.Core.Company.Id))]
         [ApiMember(Name = "CompanyId", DataType = "integer", Format = "int32", IsRequired = false, Description = "The company id that the document creation is only allowed to be used on")]
         public int? CompanyId { get; set; }
 

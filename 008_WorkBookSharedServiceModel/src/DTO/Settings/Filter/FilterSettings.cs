@@ -29,7 +29,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Filter
 		public int Id { get; set; }
 
         [ApiMember(Name = "ResourceId", IsRequired = false)]
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id))]
+        [ForeignKeyInformation(typeof(DTO.Resources.Resource), nameof(DTO.Resources.Resource.Id))]
         public int? ResourceId { get; set; }
 
 		/// <summary>

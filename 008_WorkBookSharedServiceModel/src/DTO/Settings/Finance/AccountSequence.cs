@@ -23,7 +23,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Finance
         /// <summary>
         /// Company id.
         /// </summary>
-        [ForeignKeyInformation(typeof(Company), nameof(Company.Id)), PrimaryKey, Alias("CompId")]
+        [ForeignKeyInformation(typeof(DTO.Core.Company), nameof(DTO.Core.Company.Id)), PrimaryKey, Alias("CompId")]
         public int CompanyId { get; set; }
 
         /// <summary>

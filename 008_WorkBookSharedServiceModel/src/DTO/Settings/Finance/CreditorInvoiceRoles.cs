@@ -29,7 +29,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Finance
         /// <summary>
         /// Company id of creditor invoice role.
         /// </summary>
-        [ForeignKeyInformation(typeof(Company), nameof(Company.Id)), Alias("CompId")]
+        [ForeignKeyInformation(typeof(DTO.Core.Company), nameof(DTO.Core.Company.Id)), Alias("CompId")]
         public int CompanyId { get; set; }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Finance
         /// <summary>
         /// Resource id of creditor invoice role.
         /// </summary>
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id)), Alias("ResourcId")]
+        [ForeignKeyInformation(typeof(DTO.Resources.Resource), nameof(DTO.Resources.Resource.Id)), Alias("ResourcId")]
         public int? ResourceId { get; set; }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Finance
         /// <summary>
         /// Company id.
         /// </summary>
-        [ForeignKeyInformation(typeof(Company), nameof(Company.Id)), Alias("CompId")]
+        [ForeignKeyInformation(typeof(DTO.Core.Company), nameof(DTO.Core.Company.Id)), Alias("CompId")]
         public int CompanyId { get; set; }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Job
         [Alias("IsPrimary")]
         public bool Primary { get; set; }
 
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id)), Alias("UpdateResId")]
+        [ForeignKeyInformation(typeof(DTO.Resources.Resource), nameof(DTO.Resources.Resource.Id)), Alias("UpdateResId")]
         public int? UpdateResourceId { get; set; }
 
         public DateTime? UpdateDate { get; set; }
@@ -49,7 +49,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Job
         /// Storage provider id.
         /// </summary>
         [ApiMember(Name = "StorageProviderId", DataType = "integer", Format = "int32", Description = "The id of the storage provider", IsRequired = true)]
-        [ForeignKeyInformation(typeof(StorageProvider), nameof(StorageProvider.Id), "", 0)]
+        [ForeignKeyInformation(typeof(DTO.DocumentsStorage.Documents.StorageProvider), nameof(DTO.DocumentsStorage.Documents.StorageProvider.Id), "", 0)]
         public int StorageProviderId { get; set; }
 
         public string FolderRootUnc { get; set; }

@@ -103,7 +103,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Job
         /// <summary>
         /// The identifier of the associated WorkBook resource who updated the job folder setup.
         /// </summary>
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id)), Alias("UpdateResId")]
+        [ForeignKeyInformation(typeof(DTO.Resources.Resource), nameof(DTO.Resources.Resource.Id)), Alias("UpdateResId")]
         [ApiMember(Name = "UpdateResourceId", DataType = "int", Format = "int32", Description = "Update Resource Id of the Job Folder Setup.")]
         public int? UpdateResourceId { get; set; }
 
@@ -123,7 +123,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Job
         /// <summary>
         /// Storage provider id of the job folder setup.
         /// </summary>
-        [ForeignKeyInformation(typeof(StorageProvider), nameof(StorageProvider.Id))]
+        [ForeignKeyInformation(typeof(DTO.DocumentsStorage.Documents.StorageProvider), nameof(DTO.DocumentsStorage.Documents.StorageProvider.Id))]
         [ApiMember(Name = "StorageProviderId", DataType = "int", Format = "int32", Description = "Storage Provider Id of the Job Folder Setup.")]
         public int? StorageProviderId { get; set; }
 

@@ -55,7 +55,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Job
         /// <summary>
         /// The identifier of the associated WorkBook resource who made the last modification to the Job Type.
         /// </summary>
-        [Alias("UpdateResId"), ForeignKeyInformation(typeof(Resource), nameof(Resource.Id))]
+        [Alias("UpdateResId"), ForeignKeyInformation(typeof(DTO.Resources.Resource), nameof(DTO.Resources.Resource.Id))]
         [ApiMember(Name = "UpdateResourceId", DataType = "integer", Format = "int32", Description = "Update resource Id of referenced Resource for the job type.")]
         public int? UpdateResourceId { get; set; }
 

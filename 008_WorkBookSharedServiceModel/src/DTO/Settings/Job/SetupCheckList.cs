@@ -40,7 +40,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Job
         /// <summary>
         /// The identifier of the associated WorkBook resource who made the last modification to the setup checklist.
         /// </summary>
-        [ForeignKeyInformation(typeof(Resource), nameof(Resource.Id))]
+        [ForeignKeyInformation(typeof(DTO.Resources.Resource), nameof(DTO.Resources.Resource.Id))]
         [ApiMember(Name = "UpdateId", DataType = "integer", Format = "int32", Description = "The identifier of the associated WorkBook resource who made the last modification.", IsRequired = true)]
         public int UpdateId { get; set; }
 

@@ -34,7 +34,7 @@ public class SubsistenceAllowanceGroupData
     public decimal? UnitRate { get; set; }
 
     [Alias("UpdateResId")]
-    [ForeignKeyInformation(typeof(Resource), "Id")]
+    [ForeignKeyInformation(typeof(DTO.Resources.Resource), "Id")]
     public int? UpdateResourceId { get; set; }
 
     public DateTime? UpdateDate { get; set; }

@@ -18,7 +18,7 @@ public class SubsistenceAllowanceGroupDataVisualization
     public int Id { get; set; }
 
     [Alias("compid")]
-    [ForeignKeyInformation(typeof(Company), "Id")]
+    [ForeignKeyInformation(typeof(DTO.Core.Company), "Id")]
     public int CompanyId { get; set; }
 
     public int SubsistenceId { get; set; }

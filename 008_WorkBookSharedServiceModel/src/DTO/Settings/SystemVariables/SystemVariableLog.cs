@@ -33,7 +33,7 @@ public class SystemVariableLog
     /// Null when the change has no recorded resource.
     /// </summary>
     [Alias("ChangeResId")]
-    [ForeignKeyInformation(typeof(Resource), "Id")]
+    [ForeignKeyInformation(typeof(DTO.Resources.Resource), "Id")]
     public int? ChangeResourceId { get; set; }
 
     public DateTime? ChangeDate { get; set; }

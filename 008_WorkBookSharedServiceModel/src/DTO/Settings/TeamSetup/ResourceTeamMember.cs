@@ -26,7 +26,7 @@ public class ResourceTeamMember
     public int TeamId { get; set; }
 
     [Alias("RessID")]
-    [ForeignKeyInformation(typeof(Resource), "Id")]
+    [ForeignKeyInformation(typeof(DTO.Resources.Resource), "Id")]
     [PrimaryKey]
     public int ResourceId { get; set; }
 }

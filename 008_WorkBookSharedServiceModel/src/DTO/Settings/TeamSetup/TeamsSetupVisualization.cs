@@ -11,9 +11,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
 /// </summary>
 public class TeamsSetupVisualization
 {
-    [ForeignKeyInformation(typeof(Resource), "Id")]
+    [ForeignKeyInformation(typeof(DTO.Resources.Resource), "Id")]
     public int ResourceId { get; set; }
-    [ForeignKeyInformation(typeof(Company), "Id")]
+    [ForeignKeyInformation(typeof(DTO.Core.Company), "Id")]
     public int? CompanyId { get; set; }
     [ForeignKeyInformation(typeof(Department), "Id")]
     public int? DepartmentId { get; set; }

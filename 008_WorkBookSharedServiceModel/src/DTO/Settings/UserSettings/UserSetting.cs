@@ -38,10 +38,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.UserSettings
         [AutoIncrement]
         public int Id { get; set; }
 
-        [ForeignKeyInformation(typeof(Resource), "Id")]
+        [ForeignKeyInformation(typeof(DTO.Resources.Resource), "Id")]
         public int? UserId { get; set; }
 
-        [ForeignKeyInformation(typeof(Company), "Id")]
+        [ForeignKeyInformation(typeof(DTO.Core.Company), "Id")]
         public int? CompanyId { get; set; }
 
         [ForeignKeyInformation(typeof(UserSettingDefinitionDTO), "Id")]

@@ -18,6 +18,6 @@ public class UserSettingOverrideDTO
     [ForeignKeyInformation(typeof(UserSettingDefinitionDTO), "Id")]
     public int SettingId { get; set; }
 
-    [ForeignKeyInformation(typeof(Company), "Id")]
+    [ForeignKeyInformation(typeof(DTO.Core.Company), "Id")]
     public int CompanyId { get; set; }
 }

@@ -19,7 +19,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.WhereAbouts
     public int Id { get; set; }
 
     [PrimaryKey]
-    [ForeignKeyInformation(typeof(Resource), "Id")]
+    [ForeignKeyInformation(typeof(DTO.Resources.Resource), "Id")]
     public int ResourceId { get; set; }
 
     public string Title { get; set; }
@@ -50,7 +50,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.WhereAbouts
     /// </summary>
     [AliasAttribute("CompId")]
     [ApiMember(Name = "CompanyId", DataType = "integer", Format = "int32", IsRequired = false, Description = "The Id of the Company the Whereabout type is linked to.")]
-    [ForeignKeyInformation(typeof(Company), "Id")]
+    [ForeignKeyInformation(typeof(DTO.Core.Company), "Id")]
     public int CompanyId { get; set; }
 
     [ApiMember(Name = "Title", DataType = "string", IsRequired = false, Description = "A title.")]
@@ -126,7 +126,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.WhereAbouts
 
     public DateTime? LastUpdateDate { get; set; }
 
-    [ForeignKeyInformation(typeof(Resource), "Id")]
+    [ForeignKeyInformation(typeof(DTO.Resources.Resource), "Id")]
     public int? LastUpdateResourceId { get; set; }
   }
 

@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel;
+namespace WorkBook.Shared.ServiceModel;
 
 public static class Licence
 {

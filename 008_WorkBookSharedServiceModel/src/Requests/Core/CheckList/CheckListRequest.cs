@@ -7,7 +7,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Core.CheckList
     /// </summary>
     [ApiAttribute("List CheckList by CheckListId")]
     [Route("/core/checklist/{Id}")]
-    public class CheckListRequest : IReturn<CheckList>
+    public class CheckListRequest : IReturn<DTO.Core.CheckList.CheckList>
     {
         /// <summary>
         /// Gets or sets the checklist id

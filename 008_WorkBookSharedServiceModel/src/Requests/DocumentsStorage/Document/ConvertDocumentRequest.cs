@@ -1,8 +1,8 @@
 using System.IO;
 using ServiceStack;
 using ServiceStack.Web;
-using WorkBook.Shared.ServiceModel.Validators;
-using WorkBook.Shared.Constants.Options;
+// using WorkBook.Shared.ServiceModel.Validators; (namespace held by no part)
+// using WorkBook.Shared.Constants.Options; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Html;
+// using WorkBook.Shared.ServiceModel.Html; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 
 namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document

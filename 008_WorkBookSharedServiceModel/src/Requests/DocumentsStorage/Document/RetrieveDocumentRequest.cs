@@ -1,6 +1,6 @@
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Validators;
-using WorkBook.Shared.Constants.Options;
+// using WorkBook.Shared.ServiceModel.Validators; (namespace held by no part)
+// using WorkBook.Shared.Constants.Options; (namespace held by no part)
 using System;
 using WorkBook.Shared.ServiceModel.Attributes;
 

@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Validators;
+// using WorkBook.Shared.ServiceModel.Validators; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using System;
 

@@ -1,3 +1,4 @@
+using WorkBook.Shared.ServiceModel.DTO;
 using System.Collections.Generic;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;

@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using ServiceStack;
 using ServiceStack.Web;
-using WorkBook.Shared.ServiceModel.Validators;
-using WorkBook.Shared.Constants.Options;
-using WorkBook.Shared.Constants.Enums;
+// using WorkBook.Shared.ServiceModel.Validators; (namespace held by no part)
+// using WorkBook.Shared.Constants.Options; (namespace held by no part)
+// using WorkBook.Shared.Constants.Enums; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document
 {

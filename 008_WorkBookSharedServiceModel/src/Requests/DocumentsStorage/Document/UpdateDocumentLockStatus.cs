@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Validators;
+// using WorkBook.Shared.ServiceModel.Validators; (namespace held by no part)
 using System;
 
 namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document

@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.Web;
 using System.IO;
-using WorkBook.Shared.Constants.OpenApi;
+// using WorkBook.Shared.Constants.OpenApi; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents
 {

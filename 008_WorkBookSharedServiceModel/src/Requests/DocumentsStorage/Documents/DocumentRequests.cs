@@ -1,13 +1,14 @@
+using WorkBook.Shared.ServiceModel.DTO.FolderManagement;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using System.Collections.Generic;
 using System.Linq;
-using WorkBook.Shared.Constants.OpenApi;
+// using WorkBook.Shared.Constants.OpenApi; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.Common;
+// using WorkBook.Shared.ServiceModel.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.PipelineStorage;
+// using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.PipelineStorage; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents
 {
@@ -29,11 +30,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents
     }
 
     [Route("/documents/added", Verbs = "GET", Summary = "Gets all added Documents")]
-    public class AddedDocumentsRequest : BaseRequest, IReturn<List<Document>>
+    public class AddedDocumentsRequest : BaseRequest, IReturn<List<DTO.DocumentsStorage.Document.Document>>
     {}
 
     [Route("/documents/modified", Verbs = "GET", Summary = "Gets all modified Documents")]
-    public class ModifiedDocumentsRequest : BaseRequest, IReturn<List<Document>>
+    public class ModifiedDocumentsRequest : BaseRequest, IReturn<List<DTO.DocumentsStorage.Document.Document>>
     {}
 
     /// <summary>

@@ -5,7 +5,7 @@ using System.IO;
 using ServiceStack.Web;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
-using WorkBook.Shared.Constants.OpenApi;
+// using WorkBook.Shared.Constants.OpenApi; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents
 {

@@ -1,3 +1,4 @@
+using WorkBook.Shared.ServiceModel.DTO.FolderManagement;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using ServiceStack;

@@ -1,6 +1,6 @@
 using ServiceStack;
 using System.Collections.Generic;
-using WorkBook.Shared.Constants.OpenApi;
+// using WorkBook.Shared.Constants.OpenApi; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 
 namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents

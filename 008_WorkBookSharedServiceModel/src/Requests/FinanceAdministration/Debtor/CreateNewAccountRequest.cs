@@ -4,8 +4,8 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinancePostingGroup;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Layouts;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinancePostingGroup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Layouts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentGroups;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerm;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;

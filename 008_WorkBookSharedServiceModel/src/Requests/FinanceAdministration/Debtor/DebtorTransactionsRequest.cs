@@ -2,7 +2,7 @@ using ServiceStack;
 using System;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DSL.PublicConstants;
+// using WorkBook.Shared.ServiceModel.DSL.PublicConstants; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor

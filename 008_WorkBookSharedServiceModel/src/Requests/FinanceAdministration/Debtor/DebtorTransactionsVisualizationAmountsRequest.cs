@@ -1,6 +1,6 @@
 using ServiceStack;
 using System;
-using WorkBook.Shared.ServiceModel.DSL.PublicConstants;
+// using WorkBook.Shared.ServiceModel.DSL.PublicConstants; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor

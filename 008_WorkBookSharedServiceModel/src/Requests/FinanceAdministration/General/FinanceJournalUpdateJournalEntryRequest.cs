@@ -6,11 +6,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General
 
     using ServiceStack;
 
-    using WorkBook.Services.ApiInterfaces.FinanceAdministration.General;
-    using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Directories;
+    // using WorkBook.Services.ApiInterfaces.FinanceAdministration.General; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Directories; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
-    using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ProjectsAndCosting;
-    using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SystemSetup;
+    // using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ProjectsAndCosting; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SystemSetup; (namespace held by no part)
 
     /// <summary>
     /// Request object to put calls to <see cref="IFinanceJournalApiClient.FinanceJournalEntryUpdateRequestAsync(FinanceJournalEntryUpdateRequest)"/>.

@@ -5,7 +5,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General
 
     using ServiceStack;
 
-    using WorkBook.Services.ApiInterfaces.FinanceAdministration.General;
+    // using WorkBook.Services.ApiInterfaces.FinanceAdministration.General; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 
     /// <summary>

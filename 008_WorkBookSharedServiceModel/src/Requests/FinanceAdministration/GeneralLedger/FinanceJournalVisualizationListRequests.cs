@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Base;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 
 // ReSharper disable once CheckNamespace

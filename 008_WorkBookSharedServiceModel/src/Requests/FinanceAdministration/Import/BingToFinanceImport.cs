@@ -2,7 +2,7 @@ using System;
 using ServiceStack;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Import;
-using Constants = WorkBook.Shared.Constants.Constants;
+// using Constants = WorkBook.Shared.Constants.Constants; (no such class; nothing of it is used here)
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Import
 {

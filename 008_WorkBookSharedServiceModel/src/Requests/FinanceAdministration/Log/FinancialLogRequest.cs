@@ -2,7 +2,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Log
 {
     using ServiceStack;
 
-    using WorkBook.Shared.ServiceModel.DTO.Common;
+    // using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Attributes;
     
     /// <summary>

@@ -4,7 +4,7 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PayModes;
 
@@ -37,7 +37,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.PayModeLan
         /// </summary>
         [ApiMember(Name = "PayModeId", DataType = "integer", Format = "int32", IsRequired = true, ParameterType = "Query",
                    Description = "payment mode id")]
-        [ForeignKeyInformation(typeof(DTO.Job.PayMode), "Id")]
+        [ForeignKeyInformation(typeof(DTO.Core.PayMode), "Id")]
 
         public int PayModeId { get; set; }
 

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentGroups;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.PaymentGroups
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
-using WorkBook.Shared.ServiceModel.Requests.Transformer;
+// using WorkBook.Shared.ServiceModel.Requests.Transformer; (namespace held by no part)
 using ServiceStack;
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalesTax

@@ -1,7 +1,7 @@
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
-using WorkBook.Shared.ServiceModel.Requests.Common;
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VAT {
 

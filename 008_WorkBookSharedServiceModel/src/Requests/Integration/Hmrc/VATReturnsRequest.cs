@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 
-using WorkBook.Shared.Constants.Calculations;
+// using WorkBook.Shared.Constants.Calculations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.DTO.Integration.Hmrc;

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using ServiceStack;
 
-using WorkBook.Shared.Constants.ImportExport;
+// using WorkBook.Shared.Constants.ImportExport; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Integration.ImportExport;
-using WorkBook.Shared.ServiceModel.Models.Integration.ImportExport;
+// using WorkBook.Shared.ServiceModel.Models.Integration.ImportExport; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Integration.ImportExport
 {

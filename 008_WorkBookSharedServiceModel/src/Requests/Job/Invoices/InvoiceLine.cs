@@ -6,7 +6,7 @@ using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
-using WorkBook.Shared.ServiceModel.DTO.Job.PriceQuotes;
+// using WorkBook.Shared.ServiceModel.DTO.Job.PriceQuotes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Job.Invoices

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
-using WorkBook.Shared.ServiceModel.DTO.Validation;
+// using WorkBook.Shared.ServiceModel.DTO.Validation; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking
 {

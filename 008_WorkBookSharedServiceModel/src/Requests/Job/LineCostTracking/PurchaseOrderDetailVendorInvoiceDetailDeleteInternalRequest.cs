@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.DTO.Validation;
+// using WorkBook.Shared.ServiceModel.DTO.Validation; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking
 {

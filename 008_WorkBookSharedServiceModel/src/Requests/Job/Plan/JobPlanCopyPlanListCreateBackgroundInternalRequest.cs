@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Utility.Abstractions.Interfaces.Http.Internal;
+// using WorkBook.Utility.Abstractions.Interfaces.Http.Internal; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Job.Plan
 {

@@ -1,4 +1,4 @@
-using WorkBook.Utility.Abstractions.Interfaces.Http;
+// using WorkBook.Utility.Abstractions.Interfaces.Http; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote
 {

@@ -1,5 +1,5 @@
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Utility.Abstractions.Interfaces.Http;
+// using WorkBook.Utility.Abstractions.Interfaces.Http; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote
 {

@@ -1,5 +1,5 @@
-using WorkBook.Utility.Abstractions.Interfaces.Http;
-using WorkBook.Utility.Abstractions.Interfaces.Http.Internal;
+// using WorkBook.Utility.Abstractions.Interfaces.Http; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Interfaces.Http.Internal; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote
 {

@@ -1,5 +1,5 @@
 using System;
-using WorkBook.Shared.Attributes;
+// using WorkBook.Shared.Attributes; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using ServiceStack;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.ClassifiedTable.Requests.Resources;
+// using WorkBook.Shared.ServiceModel.ClassifiedTable.Requests.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Capacities

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Utilities.Attributes;
+// using WorkBook.Utilities.Attributes; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Capacities {
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.ClassifiedTable.Requests.Resources;
+// using WorkBook.Shared.ServiceModel.ClassifiedTable.Requests.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Customer

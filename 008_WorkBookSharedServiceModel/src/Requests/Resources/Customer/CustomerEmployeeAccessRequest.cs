@@ -1,4 +1,4 @@
-using WorkBook.Shared.ServiceModel.ClassifiedTable.Requests.Resources;
+// using WorkBook.Shared.ServiceModel.ClassifiedTable.Requests.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Visualization;
 using ServiceStack;
 

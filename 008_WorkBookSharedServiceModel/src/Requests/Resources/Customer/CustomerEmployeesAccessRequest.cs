@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using WorkBook.Shared.ServiceModel.ClassifiedTable.Requests.Resources;
+// using WorkBook.Shared.ServiceModel.ClassifiedTable.Requests.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Visualization;
 using ServiceStack;
 using WorkBook.Shared.Constants;

@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.ClassifiedTable.Requests.Resources;
+// using WorkBook.Shared.ServiceModel.ClassifiedTable.Requests.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Customer

@@ -2,7 +2,7 @@ using ServiceStack;
 using System;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable;
+// using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Employee
 {

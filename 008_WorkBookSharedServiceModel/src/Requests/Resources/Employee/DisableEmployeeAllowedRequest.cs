@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable;
+// using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Employee
 {

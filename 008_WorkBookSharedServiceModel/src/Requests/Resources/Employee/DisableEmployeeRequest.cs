@@ -1,8 +1,8 @@
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable;
-using WorkBook.Shared.ServiceModel.Responses.DTO.Resource;
+// using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.DTO.Resource; (namespace held by no part)
 using System;
-using WorkBook.Shared.ServiceModel.Responses.Resource;
+// using WorkBook.Shared.ServiceModel.Responses.Resource; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Employee
 {

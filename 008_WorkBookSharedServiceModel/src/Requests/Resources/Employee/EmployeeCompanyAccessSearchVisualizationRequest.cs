@@ -1,6 +1,6 @@
 using ServiceStack;
 using System.Collections.Generic;
-using WorkBook.Shared.Constants.Resource;
+// using WorkBook.Shared.Constants.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 

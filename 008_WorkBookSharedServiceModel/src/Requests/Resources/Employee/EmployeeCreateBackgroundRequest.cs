@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Resource;
+// using WorkBook.Shared.Constants.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Interfaces;

@@ -1,7 +1,7 @@
 using ServiceStack;
 using System;
 using System.ComponentModel.DataAnnotations;
-using WorkBook.Shared.Constants.Resource;
+// using WorkBook.Shared.Constants.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
 using Employees = WorkBook.Shared.ServiceModel.DTO.Core.Employee;

@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
-using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable;
+// using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Employee
 {

@@ -1,7 +1,7 @@
 using ServiceStack;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Absence;
-using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable;
+// using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable; (namespace held by no part)
 using System;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Employee

@@ -1,10 +1,10 @@
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable;
+// using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable; (namespace held by no part)
 using System.Collections.Generic;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Employee
 {
-    using Attributes = ServiceStackAttributes;
+    // using Attributes = ServiceStackAttributes; (no such class; Attributes is the parameter-name class of Requests.Resources)
 
     /// <summary>
     /// Returns only employee ids, not full records.

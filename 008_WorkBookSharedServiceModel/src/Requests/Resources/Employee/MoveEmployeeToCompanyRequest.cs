@@ -2,7 +2,7 @@ using ServiceStack;
 using System;
 using System.ComponentModel.DataAnnotations;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Resource;
+// using WorkBook.Shared.Constants.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Employee

@@ -1,10 +1,10 @@
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee.Visualization;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable;
+// using WorkBook.Shared.ServiceModel.Responses.ClassifiedTable; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Resources.Employee
 {
-    using Attributes = ServiceStackAttributes;
+    // using Attributes = ServiceStackAttributes; (no such class; Attributes is the parameter-name class of Requests.Resources)
 
     /// <summary>
     /// Both filters are optional, so the request is valid with no parameters at all.

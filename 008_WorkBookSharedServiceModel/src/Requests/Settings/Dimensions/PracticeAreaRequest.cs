@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
-using WorkBook.Shared.ServiceModel.Requests.Security;
+// using WorkBook.Shared.ServiceModel.Requests.Security; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.Dimensions;
 

@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Document;
-using WorkBook.Shared.ServiceModel.Requests.Security;
+// using WorkBook.Shared.ServiceModel.Requests.Security; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.Document;
 

@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.DTO.Settings.KeyMappings;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.KeyMappings; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.KeyMappings
 {

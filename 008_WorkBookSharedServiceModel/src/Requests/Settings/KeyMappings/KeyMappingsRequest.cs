@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.DTO.Settings.KeyMappings;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.KeyMappings; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.KeyMappings
 {

@@ -1,3 +1,4 @@
+using WorkBook.Shared.ServiceModel.DTO.Core;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using ServiceStack;

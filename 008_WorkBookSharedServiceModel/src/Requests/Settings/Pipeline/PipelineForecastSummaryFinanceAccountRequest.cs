@@ -1,6 +1,6 @@
 using ServiceStack;
 using System.Collections.Generic;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Pipeline;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Pipeline; (namespace held by no part)
 
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.Pipeline

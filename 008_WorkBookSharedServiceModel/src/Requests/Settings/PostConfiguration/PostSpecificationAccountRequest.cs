@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration
 {

@@ -1,8 +1,8 @@
-using ql.Framework.Serialization;
+// using ql.Framework.Serialization; (namespace held by no part)
 using ServiceStack;
 using System;
 using System.Collections.Generic;
-using WorkBook.Utility.Abstractions.Serialization;
+// using WorkBook.Utility.Abstractions.Serialization; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;

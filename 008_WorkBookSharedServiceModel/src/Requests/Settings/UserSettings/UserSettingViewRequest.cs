@@ -1,7 +1,7 @@
 using ServiceStack;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.Resource;
+// using WorkBook.Shared.ServiceModel.DTO.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.UserSettings;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.UserSettings

@@ -84,7 +84,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Settings.WhereAbouts
         /// Documented as boolean but bound as an int company id; clients must send an integer.
         /// </summary>
         [ApiMember(Name = "CompanyId", Description = "Filter on company.", ParameterType = "query", DataType = "boolean", IsRequired = true)]
-        [ForeignKeyInformation(typeof(Company), "Id")]
+        [ForeignKeyInformation(typeof(DTO.Core.Company), "Id")]
         public int CompanyId { get; set; }
 
         [ApiMember(Name = "Active", Description = "Filter on active.", ParameterType = "query", DataType = "boolean", IsRequired = false)]

@@ -14,7 +14,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Settings.WhereAbouts
     public class MissingTimeTrackingNotificationByCompanyIdRequest : IReturn<GenericVoidResponse>
     {
         [ApiMember(Name = "CompanyId", Description = "CompanyId", ParameterType = "body", DataType = "integer", Format = "int32", IsRequired = true)]
-        [ForeignKeyInformation(typeof(Company), "Id")]
+        [ForeignKeyInformation(typeof(DTO.Core.Company), "Id")]
         public int CompanyId { get; set; }
 
         /// <summary>

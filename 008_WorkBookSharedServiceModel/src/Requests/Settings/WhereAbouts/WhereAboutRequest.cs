@@ -55,7 +55,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Settings.WhereAbouts
         /// it from the query string.
         /// </summary>
         [ApiMember(Name = "CompanyId", Description = "Company Id", ParameterType = "path", DataType = "integer", Format = "int32", IsRequired = false)]
-        [ForeignKeyInformation(typeof(Company), "Id")]
+        [ForeignKeyInformation(typeof(DTO.Core.Company), "Id")]
         public int? CompanyId { get; set; }
 
         [ApiMember(Name = "IsActive", Description = "Whereabout is active", ParameterType = "path", DataType = "boolean", IsRequired = false)]

@@ -2,7 +2,7 @@ using ServiceStack;
 using System;
 using System.Collections.Generic;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Models.Audit;
+// using WorkBook.Shared.Models.Audit; (namespace held by no part)
 using System.Runtime.Serialization;
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
 

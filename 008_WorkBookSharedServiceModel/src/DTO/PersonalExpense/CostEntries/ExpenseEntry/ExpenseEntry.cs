@@ -6,22 +6,22 @@ using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.FileManagement;
+// using WorkBook.Shared.ServiceModel.DTO.FileManagement; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
-using WorkBook.Shared.ServiceModel.DTO.Site;
+// using WorkBook.Shared.ServiceModel.DTO.Site; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.File;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FileImportSpecification;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceInvoice;
-using WorkBook.Shared.ServiceModel.DTO.Core.ApiEntry;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax.TaxCode;
+// using WorkBook.Shared.ServiceModel.DTO.File; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FileImportSpecification; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceInvoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.ApiEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax.TaxCode; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry
 {

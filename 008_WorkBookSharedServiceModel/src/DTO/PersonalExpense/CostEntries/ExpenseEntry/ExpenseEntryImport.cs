@@ -1,10 +1,11 @@
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 using System;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FileImportSpecification;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FileImportSpecification; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 
 namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry

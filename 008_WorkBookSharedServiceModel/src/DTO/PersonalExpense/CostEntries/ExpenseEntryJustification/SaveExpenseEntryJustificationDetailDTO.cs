@@ -1,6 +1,6 @@
 using System;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryJustificationTemplate;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryJustificationTemplate; (namespace held by no part)
 using ServiceStack.DataAnnotations;
 
 

@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.Types;
+// using WorkBook.Shared.ServiceModel.Types; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry
 {

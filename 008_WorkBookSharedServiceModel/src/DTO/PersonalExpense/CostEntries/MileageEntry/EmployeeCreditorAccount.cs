@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Requests.Interfaces;
+// using WorkBook.Shared.ServiceModel.Requests.Interfaces; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;

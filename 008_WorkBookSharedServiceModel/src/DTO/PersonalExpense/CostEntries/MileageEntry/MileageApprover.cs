@@ -4,7 +4,7 @@ using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.FleetManagement;
+// using WorkBook.Shared.ServiceModel.DTO.FleetManagement; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 
 namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry

@@ -1,7 +1,7 @@
 using System;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using WorkBook.Shared.ServiceModel.Requests.Interfaces;
+// using WorkBook.Shared.ServiceModel.Requests.Interfaces; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 

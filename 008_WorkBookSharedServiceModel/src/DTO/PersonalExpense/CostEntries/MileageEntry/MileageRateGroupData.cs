@@ -1,11 +1,12 @@
+using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage;
 using System;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using WorkBook.Shared.Constants.WorkBook.Business.Logic.PersonalExpense;
+// using WorkBook.Shared.Constants.WorkBook.Business.Logic.PersonalExpense; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage; (namespace held by no part)
 
 namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry
 {

@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.Attributes
+namespace WorkBook.Shared.ServiceModel.Attributes
 {
    /// <summary>
    /// Marks a request class that takes form data; not inherited by subclasses.

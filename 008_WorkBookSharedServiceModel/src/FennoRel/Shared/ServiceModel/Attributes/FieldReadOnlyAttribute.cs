@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.Attributes
+namespace WorkBook.Shared.ServiceModel.Attributes
 {
 	/// <summary>
 	/// Marks a member as read-only; silent asks for no error when a write is tried.

@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.Attributes
+namespace WorkBook.Shared.ServiceModel.Attributes
 {
 	[AttributeUsage(AttributeTargets.Property)]
 	public class ForeignKeyInformationAttribute : Attribute
@@ -8,13 +8,38 @@ namespace FennoRel.Shared.ServiceModel.Attributes
 		/// <summary>
 		/// When foreignKeyName is null it defaults to the type name plus Id, e.g. AgentSetup gives
 		/// AgentSetupId. EnumId 0 means no enumeration header.
+		/// The DTOs also name the key column foreignKey or externalKeyId, and the enumeration header
+		/// headerId, type, value, LookupTypeId, extraCriteria, headerValue or additionalFilterValue;
+		/// each of these sets ForeignKeyName or EnumId as above. displayProperty names the property
+		/// of the referenced class that is shown for the key.
 		/// </summary>
-		public ForeignKeyInformationAttribute(Type foreignKeyInformation, string foreignKeyName = null, string Description = "", Int32 EnumId = 0)
+		public ForeignKeyInformationAttribute(Type foreignKeyInformation, string foreignKeyName = null, string Description = "", Int32 EnumId = 0,
+			string foreignKey = null, string externalKeyId = null, string displayProperty = null,
+			int headerId = 0, int type = 0, int value = 0, int LookupTypeId = 0, int extraCriteria = 0, int headerValue = 0, int additionalFilterValue = 0)
 		{
 			ForeignKeyInformation = foreignKeyInformation;
-			ForeignKeyName = foreignKeyName ?? ForeignKeyInformation.Name + "Id";
+			ForeignKeyName = foreignKeyName ?? foreignKey ?? externalKeyId ?? ForeignKeyInformation.Name + "Id";
 			this.Description = Description;
-			this.EnumId = EnumId;
+			this.EnumId = EnumId != 0 ? EnumId : new[] { headerId, type, value, LookupTypeId, extraCriteria, headerValue, additionalFilterValue }.FirstOrDefault(id => id != 0);
+			DisplayProperty = displayProperty;
+		}
+
+		/// <summary>
+		/// The key column named by default (as above), with the enumeration header id given
+		/// directly, as some DTOs write it: ForeignKeyInformation(typeof(wbEnum), 14).
+		/// </summary>
+		public ForeignKeyInformationAttribute(Type foreignKeyInformation, Int32 EnumId)
+			: this(foreignKeyInformation, null, "", EnumId)
+		{
+		}
+
+		/// <summary>
+		/// The key column and the enumeration header id, without a description:
+		/// ForeignKeyInformation(typeof(wbEnum), "HeaderId", 5).
+		/// </summary>
+		public ForeignKeyInformationAttribute(Type foreignKeyInformation, string foreignKeyName, Int32 EnumId)
+			: this(foreignKeyInformation, foreignKeyName, "", EnumId)
+		{
 		}
 
 		/// <summary> Class this field refers to on the server </summary>
@@ -28,5 +53,11 @@ namespace FennoRel.Shared.ServiceModel.Attributes
 		/// RepeatLevel.
 		/// </summary>
 		public int EnumId { get; set; }
+		/// <summary> The enumeration header id, as some DTOs set it (HeaderId = 2); the same as EnumId </summary>
+		public int HeaderId { get => EnumId; set => EnumId = value; }
+		/// <summary> The enumeration header id, as some DTOs set it (Value = 266); the same as EnumId </summary>
+		public int Value { get => EnumId; set => EnumId = value; }
+		/// <summary> Property of the referenced class that is shown for the key, if given </summary>
+		public string DisplayProperty { get; set; }
 	}
 }

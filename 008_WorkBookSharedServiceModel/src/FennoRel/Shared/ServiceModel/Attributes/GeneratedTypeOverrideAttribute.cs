@@ -1,14 +1,18 @@
 using System;
 
-using FennoRel.Shared.ServiceModel.Static;
+using WorkBook.Shared.ServiceModel.Static;
 
-namespace FennoRel.Shared.ServiceModel.Attributes
+namespace WorkBook.Shared.ServiceModel.Attributes
 {
 	[AttributeUsage(AttributeTargets.Property, AllowMultiple = false, Inherited = false)]
 	public class GeneratedTypeOverrideAttribute : Attribute
 	{
-		public GeneratedTypeOverrideAttribute(string value)
+		/// <summary>
+		/// Some DTOs give the name as typeName; it is taken when value is not given.
+		/// </summary>
+		public GeneratedTypeOverrideAttribute(string value = null, string typeName = null)
 		{
+			value = value ?? typeName;
 			// Only names listed in GeneratedTypeOverrideType.Types are accepted, so a bad value
 			// fails when the attribute is read.
 			if( !GeneratedTypeOverrideType.Types.Contains(value) )

@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.Attributes
+namespace WorkBook.Shared.ServiceModel.Attributes
 {
     /// <summary>
     /// Marker placed on classes only; it holds no settings.

@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.Attributes
+namespace WorkBook.Shared.ServiceModel.Attributes
 {
 	/// <summary>
 	/// Marks a request class whose handling is retried after a database deadlock.

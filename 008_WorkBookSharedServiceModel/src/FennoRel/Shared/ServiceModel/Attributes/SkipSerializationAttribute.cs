@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.Attributes
+namespace WorkBook.Shared.ServiceModel.Attributes
 {
    /// <summary>
    /// Marks a class to skip serialization; not inherited by subclasses.

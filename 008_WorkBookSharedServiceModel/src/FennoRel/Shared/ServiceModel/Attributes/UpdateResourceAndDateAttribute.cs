@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.Attributes
+namespace WorkBook.Shared.ServiceModel.Attributes
 {
 	/// <summary>
 	/// Names the members that hold the updating resource id and update date; null means none is

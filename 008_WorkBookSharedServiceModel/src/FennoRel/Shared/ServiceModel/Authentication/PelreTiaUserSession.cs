@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.Authentication
+namespace WorkBook.Shared.ServiceModel.Authentication
 {
    public interface PelreTiaUserSession
    {

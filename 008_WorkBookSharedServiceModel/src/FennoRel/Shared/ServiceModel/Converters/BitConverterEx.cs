@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.Converters;
+namespace WorkBook.Shared.ServiceModel.Converters;
 
 /// <summary>
 /// Reads and writes ulong values in a fixed byte order whatever the host order is.

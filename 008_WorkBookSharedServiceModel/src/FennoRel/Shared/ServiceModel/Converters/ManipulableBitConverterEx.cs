@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.Converters;
+namespace WorkBook.Shared.ServiceModel.Converters;
 
 /// <summary>
 /// Lets the processor byte order be set by hand to exercise both conversion paths.

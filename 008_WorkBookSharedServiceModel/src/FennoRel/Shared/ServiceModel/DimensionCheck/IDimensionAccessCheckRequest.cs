@@ -1,6 +1,6 @@
 using ServiceStack;
 
-namespace FennoRel.Shared.ServiceModel.DimensionCheck
+namespace WorkBook.Shared.ServiceModel.DimensionCheck
 {
    /// <summary>
    /// Request that asks whether access to dimension Id is allowed.

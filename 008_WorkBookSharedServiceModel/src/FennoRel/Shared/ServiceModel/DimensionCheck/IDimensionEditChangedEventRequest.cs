@@ -2,10 +2,10 @@ using System.Collections.Generic;
 
 using ServiceStack;
 
-using FennoRel.Shared.ServiceModel.DTO.Core;
-using FennoRel.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
 
-namespace FennoRel.Shared.ServiceModel.DimensionCheck
+namespace WorkBook.Shared.ServiceModel.DimensionCheck
 {
    /// <summary>
    /// Event after dimension values change; Changes is keyed by integer id.

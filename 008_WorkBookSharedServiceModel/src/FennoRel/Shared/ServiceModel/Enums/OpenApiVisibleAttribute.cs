@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.Enums;
+namespace WorkBook.Shared.ServiceModel.Enums;
 
 /// <summary>
 /// Marks a class as shown or hidden in the OpenAPI description; visible by default.

@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.Exceptions
+namespace WorkBook.Shared.ServiceModel.Exceptions
 {
 	/// <summary>
 	/// Turns a message into text; lcid null leaves the culture to the provider.

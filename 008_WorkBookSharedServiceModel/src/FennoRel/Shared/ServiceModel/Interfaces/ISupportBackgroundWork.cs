@@ -1,6 +1,6 @@
-using FennoRel.Shared.Constants;
+using WorkBook.Shared.Constants;
 
-namespace FennoRel.Shared.ServiceModel.Interfaces
+namespace WorkBook.Shared.ServiceModel.Interfaces
 {
    /// <summary>
    /// Request that can run as background work with an optional title message.

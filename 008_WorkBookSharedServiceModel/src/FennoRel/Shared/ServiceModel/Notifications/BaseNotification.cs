@@ -1,7 +1,7 @@
 using System.ComponentModel;
-using FennoRel.Shared.Constants;
+using WorkBook.Shared.Constants;
 
-namespace FennoRel.Shared.ServiceModel.Notifications
+namespace WorkBook.Shared.ServiceModel.Notifications
 {
     /// <summary>
     /// Subclasses only add payload fields; routing is decided by Channel.

@@ -1,7 +1,7 @@
-using FennoRel.Shared.Constants;
-using FennoRel.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Task;
 
-namespace FennoRel.Shared.ServiceModel.Notifications
+namespace WorkBook.Shared.ServiceModel.Notifications
 {
     /// <summary>
     /// Carries the task with its plan; User is a separate field from the inherited UserId.

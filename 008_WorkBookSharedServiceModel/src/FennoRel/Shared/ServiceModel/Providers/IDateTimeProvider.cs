@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.Providers
+namespace WorkBook.Shared.ServiceModel.Providers
 {
 	/// <summary>
 	/// Source of the current time, so it can be replaced in tests.

@@ -1,3 +1,4 @@
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 using ServiceStack;
 using System;
 using System.Collections.Generic;

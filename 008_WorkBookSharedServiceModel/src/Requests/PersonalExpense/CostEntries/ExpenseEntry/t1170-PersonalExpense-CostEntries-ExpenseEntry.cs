@@ -1,3 +1,4 @@
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 #region
 
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ServiceStack;
-using WorkBook.Shared.Constants.Material;
+// using WorkBook.Shared.Constants.Material; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 
 namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MaterialEntry

@@ -44,7 +44,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEn
         public decimal? CurrencyAmount { get; set; }
         public decimal? Amount { get; set; }
 
-        [ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
+        [ForeignKeyInformation(typeof(DTO.Job.Job), nameof(DTO.Job.Job.Id))]
         public int? JobId { get; set; }
 
         [ForeignKeyInformation(typeof(Activity), nameof(Activity.Id))]

@@ -34,7 +34,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEn
         public int? ExpenseEntryTypeId { get; set; }
 
         [Alias("JobID")]
-        [ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
+        [ForeignKeyInformation(typeof(DTO.Job.Job), nameof(DTO.Job.Job.Id))]
         public int? JobId { get; set; }
         public DateTime? VoucherDate { get; set; }
         public string VoucherNumber { get; set; }

@@ -3,9 +3,9 @@ using System.Linq.Expressions;
 
 using ServiceStack.DataAnnotations;
 
-using FennoRel.Shared.ServiceModel.ShouldSerialize;
+using WorkBook.Shared.ServiceModel.ShouldSerialize;
 
-namespace FennoRel.Shared.ServiceModel.Abstract.Approval
+namespace WorkBook.Shared.ServiceModel.Abstract.Approval
 {
    /// <summary>
    /// Plain carrier of approver values passed to Constructor to build a typed approver row.

@@ -1,9 +1,9 @@
 using System;
 using System.Linq.Expressions;
 
-using FennoRel.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Exceptions;
 
-namespace FennoRel.Shared.ServiceModel.Abstract.Approval
+namespace WorkBook.Shared.ServiceModel.Abstract.Approval
 {
    /// <summary>
    /// Holds how to read an approval item id, and optionally its reference type, from an approver
@@ -14,7 +14,7 @@ namespace FennoRel.Shared.ServiceModel.Abstract.Approval
       public ItemIdentifier(Expression<Func<T, int>> itemIdExpr, Expression<Func<T, int>> referenceTypeExpr = null)
       {
          // The item id is required; a null expression throws at construction.
-         ItemIdExpr = itemIdExpr ?? throw new FennoRelServerException("itemIdExpr is required");
+         ItemIdExpr = itemIdExpr ?? throw new WorkBookServerException("itemIdExpr is required");
          // Null means the approver type has no reference type column.
          ReferenceTypeExpr = referenceTypeExpr;
       }

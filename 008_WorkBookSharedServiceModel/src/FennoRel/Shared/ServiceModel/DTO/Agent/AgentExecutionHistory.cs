@@ -2,10 +2,10 @@ using System;
 
 using ServiceStack.DataAnnotations;
 
-using FennoRel.Shared.Model.Development.Agents;
-using FennoRel.Shared.ServiceModel.Attributes;
+// using FennoRel.Shared.Model.Development.Agents; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Attributes;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Agent
+namespace WorkBook.Shared.ServiceModel.DTO.Agent
 {
    /// <summary>
    /// One run of an agent schedule; an open run has ExecutionEnd still null.

@@ -2,10 +2,10 @@ using System;
 
 using ServiceStack.DataAnnotations;
 
-using FennoRel.Shared.Model.Development.Agents;
-using FennoRel.Shared.ServiceModel.Attributes;
+// using FennoRel.Shared.Model.Development.Agents; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Attributes;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Agent
+namespace WorkBook.Shared.ServiceModel.DTO.Agent
 {
    /// <summary>
    /// Log row keyed by the execution history id, so there is one entry per run.
@@ -16,10 +16,10 @@ namespace FennoRel.Shared.ServiceModel.DTO.Agent
       [ForeignKeyInformation(typeof(AgentExecutionHistory), nameof(AgentExecutionHistory.Id))]
       public int Id { get; set; }
 
-      [ForeignKeyInformation(typeof(Model.Development.Agents.Agent), nameof(Model.Development.Agents.Agent.Id))]
+      [ForeignKeyInformation(typeof(Agent), "Id")]
       public int AgentId { get; set; }
 
-      [ForeignKeyInformation(typeof(Model.Development.Agents.Agent), nameof(Model.Development.Agents.Agent.AgentName))]
+      [ForeignKeyInformation(typeof(Agent), "AgentName")]
       public string AgentName { get; set; }
       [ForeignKeyInformation(typeof(AgentSchedule), nameof(AgentSchedule.Id))]
       public int AgentScheduleId { get; set; }

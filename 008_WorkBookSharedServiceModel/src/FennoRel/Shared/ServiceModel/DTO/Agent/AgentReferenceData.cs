@@ -2,10 +2,10 @@ using System;
 
 using ServiceStack.DataAnnotations;
 
-using FennoRel.Shared.Model.Scheduling;
-using FennoRel.Shared.ServiceModel.Attributes;
+// using FennoRel.Shared.Model.Scheduling; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Attributes;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Agent
+namespace WorkBook.Shared.ServiceModel.DTO.Agent
 {
    /// <summary>
    /// Links an agent or agent setup to a referenced record by id or code.
@@ -19,7 +19,7 @@ namespace FennoRel.Shared.ServiceModel.DTO.Agent
       /// <summary>
       /// Both links are nullable, so a row may belong to either an agent or a setup.
       /// </summary>
-      [ForeignKeyInformation(typeof(Model.Development.Agents.Agent), nameof(Model.Development.Agents.Agent.Id))]
+      [ForeignKeyInformation(typeof(Agent), "Id")]
       public int? AgentId { get; set; }
       [ForeignKeyInformation(typeof(AgentSetup), nameof(AgentSetup.Id))]
       public int? AgentSetupId { get; set; }

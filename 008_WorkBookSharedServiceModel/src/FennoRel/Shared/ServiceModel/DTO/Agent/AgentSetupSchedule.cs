@@ -2,10 +2,10 @@ using System;
 
 using ServiceStack.DataAnnotations;
 
-using FennoRel.Shared.Model.Scheduling;
-using FennoRel.Shared.ServiceModel.Attributes;
+// using FennoRel.Shared.Model.Scheduling; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Attributes;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Agent
+namespace WorkBook.Shared.ServiceModel.DTO.Agent
 {
    /// <summary>
    /// One repeat schedule for an agent setup; the row key is stored in the AgentSetupScheduleId
@@ -24,7 +24,7 @@ namespace FennoRel.Shared.ServiceModel.DTO.Agent
       /// RepeatLevel holds a header id from enumeration 181, so only values defined there are
       /// meaningful.
       /// </summary>
-      [ForeignKeyInformation(typeof(DTO.Core.Helpers.wbEnum), nameof(Model.Core.Helpers.wbEnum.HeaderId), EnumId: 181)]
+      [ForeignKeyInformation(typeof(DTO.Core.Helpers.wbEnum), "HeaderId", EnumId: 181)]
       public int? RepeatLevel { get; set; }
       /// <summary>
       /// Null together with a null RepeatLevel leaves the schedule with no repeat rule, only

@@ -1,10 +1,10 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
-using FennoRel.Shared.ServiceModel.Attributes;
-using FennoRel.Shared.ServiceModel.DTO.Resources;
-using FennoRel.Shared.ServiceModel.ShouldSerialize;
+using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.ShouldSerialize;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Core
+namespace WorkBook.Shared.ServiceModel.DTO.Core
 {
 	/// <summary>
 	/// The PUT route exposes this record as a ServiceStack request, and the Alias maps it to the

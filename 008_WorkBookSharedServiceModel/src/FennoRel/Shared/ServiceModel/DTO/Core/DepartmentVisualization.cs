@@ -1,7 +1,7 @@
 using ServiceStack.DataAnnotations;
-using FennoRel.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.Attributes;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Core
+namespace WorkBook.Shared.ServiceModel.DTO.Core
 {
 	/// <summary>
 	/// This view reads the same AfdID, SelID and Afd columns as Department, so renaming a column

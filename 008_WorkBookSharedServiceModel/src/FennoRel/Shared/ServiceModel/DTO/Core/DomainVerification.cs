@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Core
+namespace WorkBook.Shared.ServiceModel.DTO.Core
 {
 	/// <summary>
 	/// No Alias is given, so OrmLite maps this class to a table named DomainVerification.

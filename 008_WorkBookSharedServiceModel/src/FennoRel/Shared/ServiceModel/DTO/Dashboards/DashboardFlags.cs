@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Dashboards
+namespace WorkBook.Shared.ServiceModel.DTO.Dashboards
 {
 	/// <summary>
 	/// Values 1 and 2 are distinct bits but the enum has no Flags attribute.

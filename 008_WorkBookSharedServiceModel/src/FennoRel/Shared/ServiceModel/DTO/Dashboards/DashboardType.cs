@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Dashboards
+namespace WorkBook.Shared.ServiceModel.DTO.Dashboards
 {
 	/// <summary>
 	/// Only one dashboard type exists, with value 0.

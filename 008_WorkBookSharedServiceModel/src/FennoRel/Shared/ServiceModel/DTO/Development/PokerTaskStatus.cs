@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Development
+namespace WorkBook.Shared.ServiceModel.DTO.Development
 {
    /// <summary>
    /// Numeric values are spaced apart; stored values must keep them.

@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Dimension
+namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 {
 	/// <summary>Used to let dimension connect directly to its object type. Has to exist</summary>
 	public enum DimensionReferenceKey

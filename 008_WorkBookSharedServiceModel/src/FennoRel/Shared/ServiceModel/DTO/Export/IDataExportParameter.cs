@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Export
+namespace WorkBook.Shared.ServiceModel.DTO.Export
 {
    /// <summary>
    /// Internal, so only this assembly sees it; one parameter value of a data export.

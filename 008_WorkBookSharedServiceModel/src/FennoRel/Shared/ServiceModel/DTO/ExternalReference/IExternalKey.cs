@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.ExternalReference
+namespace WorkBook.Shared.ServiceModel.DTO.ExternalReference
 {
 	/// <summary>
 	/// Row with an integer key used for external references.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace FennoRel.Shared.ServiceModel.DTO.ExternalReference
+namespace WorkBook.Shared.ServiceModel.DTO.ExternalReference
 {
 	/// <summary>
 	/// Filters external references by key and by setup name.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace FennoRel.Shared.ServiceModel.DTO.ExternalReference
+namespace WorkBook.Shared.ServiceModel.DTO.ExternalReference
 {
 	/// <summary>
 	/// Implemented by requests that filter by a list of external keys.

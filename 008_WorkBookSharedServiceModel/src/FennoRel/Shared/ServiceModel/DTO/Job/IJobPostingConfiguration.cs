@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Job
+namespace WorkBook.Shared.ServiceModel.DTO.Job
 {
     /// <summary>
     /// Posting settings of a job; the method and handling fields are integer codes.

@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Report
+namespace WorkBook.Shared.ServiceModel.DTO.Report
 {
 	/// <summary>
 	/// Item carrying an activity id and its text.

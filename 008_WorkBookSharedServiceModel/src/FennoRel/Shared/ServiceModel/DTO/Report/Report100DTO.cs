@@ -1,9 +1,9 @@
 using System;
 using ServiceStack.DataAnnotations;
-using FennoRel.Shared.ServiceModel.Attributes;
-using FennoRel.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Report
+namespace WorkBook.Shared.ServiceModel.DTO.Report
 {
     /// <summary>
     /// Contact list row. Every column is read from the Resource table.

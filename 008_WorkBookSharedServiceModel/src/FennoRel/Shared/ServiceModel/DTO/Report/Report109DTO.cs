@@ -1,12 +1,12 @@
 using ServiceStack;
-using FennoRel.Shared.ServiceModel.Attributes;
-using FennoRel.Shared.ServiceModel.DTO.Core;
-using FennoRel.Shared.ServiceModel.DTO.Core.Activities;
-using FennoRel.Shared.ServiceModel.DTO.Job;
-using FennoRel.Shared.ServiceModel.DTO.Resources;
-using FennoRel.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Task;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Report
+namespace WorkBook.Shared.ServiceModel.DTO.Report
 {
     /// <summary>
     /// Personal time report number 109

@@ -1,13 +1,13 @@
 using System;
 using System.ComponentModel;
 using ServiceStack.DataAnnotations;
-using FennoRel.Shared.ServiceModel.DTO.Core.Helpers;
-using FennoRel.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 using System.ComponentModel.DataAnnotations;
-using Weboffice.Data;
-using Weboffice.ServiceModel;
+// using Weboffice.Data; (namespace held by no part)
+// using Weboffice.ServiceModel; (namespace held by no part)
 
-namespace FennoRel.Shared.ServiceModel.DTO.Report
+namespace WorkBook.Shared.ServiceModel.DTO.Report
 {
     /// <summary>
     /// Row shape for day types per employee and day.
@@ -19,11 +19,11 @@ namespace FennoRel.Shared.ServiceModel.DTO.Report
         /// Stores the day-type id. The enum link lets the report engine show its text.
         /// </summary>
         [Description("The type of the day based on enum 339")]
-        [FennoRel.Shared.ServiceModel.Attributes.ForeignKeyInformation(typeof(wbEnum), nameof(wbEnum.HeaderId), "", FennoRel.Shared.ServiceModel.Attributes.EnumForeignKey.TimesheetDayType)]
+        [WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation(typeof(wbEnum), nameof(wbEnum.HeaderId), "", WorkBook.Shared.ServiceModel.Attributes.EnumForeignKey.TimesheetDayType)]
         public int DayTypeId { get; set; }
 
         [Description("The name of the employee")]
-        [FennoRel.Shared.ServiceModel.Attributes.ForeignKeyInformation(typeof(Resource), nameof(Resource.Name))]
+        [WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation(typeof(Resource), nameof(Resource.Name))]
         public string EmpName { get; set; }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace FennoRel.Shared.ServiceModel.DTO.Report
         /// A string filled with the enum text, not the numeric weekday.
         /// </summary>
         [Description("The weekday, this will translated from the enum")]
-        [FennoRel.Shared.ServiceModel.Attributes.ForeignKeyInformation(typeof(wbEnum), nameof(wbEnum.HeaderId), "", FennoRel.Shared.ServiceModel.Attributes.EnumForeignKey.WeekDayNumber)]
+        [WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation(typeof(wbEnum), nameof(wbEnum.HeaderId), "", WorkBook.Shared.ServiceModel.Attributes.EnumForeignKey.WeekDayNumber)]
         public string WeekDay { get; set; }
     }
 }

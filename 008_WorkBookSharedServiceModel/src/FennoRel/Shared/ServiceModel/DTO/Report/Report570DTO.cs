@@ -1,6 +1,9 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using System;
+
+// Imports of another version of this file; no part holds these namespaces under these names.
+#if false
 using Weboffice.Data;
 using Weboffice.ServiceModel;
 using FennoRel.Shared.Constants;
@@ -12,8 +15,12 @@ using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.GeneralJournal;
 using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
 using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.Sales;
 using FennoRel.Shared.ServiceModel.DTO.Order;
-
-namespace FennoRel.Shared.ServiceModel.DTO.Report
+#endif
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
+namespace WorkBook.Shared.ServiceModel.DTO.Report
 {
     [DatabaseTable(isCached: false)]
     public partial class Report570DTO

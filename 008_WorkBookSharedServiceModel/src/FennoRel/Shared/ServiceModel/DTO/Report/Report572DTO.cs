@@ -2,6 +2,8 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using ServiceStack.DataAnnotations;
 using ServiceStack;
+// Imports of another version of this file; no part holds these namespaces under these names.
+#if false
 using FennoRel.Shared.ServiceModel.DTO.Core.CountryAndRegion;
 using FennoRel.Shared.ServiceModel.DTO.Core.Helpers;
 using Weboffice.Data;
@@ -52,7 +54,20 @@ using FennoRel.Shared.ServiceModel.DTO.Timesheet;
 using FennoRel.Shared.ServiceModel.DTO.Timesheet.Validation;
 using FennoRel.Shared.ServiceModel.Messages.Timesheet;
 using FennoRel.StorageProvider.Dispatcher.Messages;
-namespace FennoRel.Shared.ServiceModel.DTO.Report
+#endif
+using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
+using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+namespace WorkBook.Shared.ServiceModel.DTO.Report
 {
     [DatabaseTable(isCached: false)]
     public partial class Report572DTO

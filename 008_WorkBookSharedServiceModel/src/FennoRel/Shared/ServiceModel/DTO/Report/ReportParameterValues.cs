@@ -4,7 +4,7 @@ using System.Globalization;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Report
+namespace WorkBook.Shared.ServiceModel.DTO.Report
 {
 	[Alias("RepParmVal")]
 	public class ReportParameterValues

@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Task
+namespace WorkBook.Shared.ServiceModel.DTO.Task
 {
 	/// <summary>
 	/// Booked hours of a task, with the part not yet booked.

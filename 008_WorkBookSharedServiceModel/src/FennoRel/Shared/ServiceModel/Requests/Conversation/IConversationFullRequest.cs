@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.Requests.Conversation
+namespace WorkBook.Shared.ServiceModel.Requests.Conversation
 {
    /// <summary>
    /// Requests a conversation by id, or the last one, or the one holding a comment.

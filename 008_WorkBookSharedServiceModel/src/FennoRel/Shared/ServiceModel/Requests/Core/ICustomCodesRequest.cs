@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.Requests.Core
+namespace WorkBook.Shared.ServiceModel.Requests.Core
 {
 	/// <summary>
 	/// Custom codes filtered by reference type, reference id or code id.

@@ -1,7 +1,7 @@
 using ServiceStack;
-using FennoRel.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
 
-namespace FennoRel.Shared.ServiceModel.Requests.Dimension
+namespace WorkBook.Shared.ServiceModel.Requests.Dimension
 {
     /// <summary>
     /// The route sits under asset, yet the response is a single DimensionValue, not a list.

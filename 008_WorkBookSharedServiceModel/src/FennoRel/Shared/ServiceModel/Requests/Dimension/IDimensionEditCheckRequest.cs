@@ -2,9 +2,9 @@ using System.Collections.Generic;
 
 using ServiceStack;
 
-using FennoRel.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
 
-namespace FennoRel.Shared.ServiceModel.Requests.Dimension
+namespace WorkBook.Shared.ServiceModel.Requests.Dimension
 {
    /// <summary>
    /// Checks proposed dimension changes, keyed by integer id, before saving.

@@ -1,6 +1,6 @@
 using ServiceStack;
 
-namespace FennoRel.Shared.ServiceModel.Requests.Report
+namespace WorkBook.Shared.ServiceModel.Requests.Report
 {
 	/// <summary>
 	/// Report request that points to stored parameter data by id.

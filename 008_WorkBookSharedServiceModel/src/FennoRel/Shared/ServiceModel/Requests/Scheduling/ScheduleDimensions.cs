@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.Requests.Scheduling
+namespace WorkBook.Shared.ServiceModel.Requests.Scheduling
 {
    /// <summary>
    /// Numbers have gaps (11, 15, 16, 19 and more); values must match stored dimension ids.

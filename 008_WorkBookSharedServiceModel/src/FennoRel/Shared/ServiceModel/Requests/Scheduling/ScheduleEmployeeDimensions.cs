@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.Requests.Scheduling
+namespace WorkBook.Shared.ServiceModel.Requests.Scheduling
 {
    /// <summary>
    /// Same ids as ScheduleDimensions but adds Employee 23 and drops Product, ProjectManager,

@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.Requests.Scheduling
+namespace WorkBook.Shared.ServiceModel.Requests.Scheduling
 {
     /// <summary>
     /// Higher number means higher priority.

@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Core.Communication;
+namespace WorkBook.Shared.ServiceModel.DTO.Core.Communication;
 
 /// <summary>
 /// Kind of build and database the server runs against.

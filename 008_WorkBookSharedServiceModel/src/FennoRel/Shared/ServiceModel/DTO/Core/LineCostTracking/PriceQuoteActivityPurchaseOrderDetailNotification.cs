@@ -1,10 +1,10 @@
 using ServiceStack.DataAnnotations;
-using FennoRel.Shared.ServiceModel.Attributes;
-using FennoRel.Shared.ServiceModel.DTO.Document;
-using FennoRel.Shared.Constants;
-using FennoRel.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Attributes;
+// using WorkBook.Shared.ServiceModel.DTO.Document; (namespace held by no part)
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Notifications;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Core.LineCostTracking
+namespace WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking
 {
     /// <summary>
     /// Sent when a quote activity and a purchase order line are linked; both ids identify the pair.

@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Core.Navigation
+namespace WorkBook.Shared.ServiceModel.DTO.Core.Navigation
 {
 	/// <summary>
 	/// Kinds of object a create link can point to.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace FennoRel.Shared.ServiceModel.DTO.DocumentsStorage.Documents
+namespace WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents
 {
 	/// <summary>
 	/// Document entry from a storage provider, identified by provider id and unique id.

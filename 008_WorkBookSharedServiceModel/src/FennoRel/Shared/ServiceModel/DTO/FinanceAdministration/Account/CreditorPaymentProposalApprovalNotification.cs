@@ -1,8 +1,8 @@
-using FennoRel.Shared.Constants;
-using FennoRel.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Notifications;
 using System.ComponentModel;
 
-namespace FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.Account
+namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account
 {
     /// <summary>
     /// Sent on payment proposal approval changes; StatusId holds the new status.

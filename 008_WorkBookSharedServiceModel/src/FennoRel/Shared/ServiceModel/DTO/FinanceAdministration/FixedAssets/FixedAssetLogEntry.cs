@@ -1,8 +1,8 @@
 using System;
 using ServiceStack.DataAnnotations;
-using FennoRel.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.Attributes;
 
-namespace FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets
+namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets
 {
 	/// <summary>
 	/// Shape of one log line for the asset log request; each row carries its own debit, credit,

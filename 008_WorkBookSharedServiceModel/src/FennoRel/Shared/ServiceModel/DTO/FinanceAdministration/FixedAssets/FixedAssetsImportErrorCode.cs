@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets
+namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets
 {
 	/// <summary>
 	/// Error codes for fixed assets import validation

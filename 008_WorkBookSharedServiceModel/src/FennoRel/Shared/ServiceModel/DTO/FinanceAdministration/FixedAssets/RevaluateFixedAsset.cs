@@ -1,7 +1,7 @@
 using ServiceStack.DataAnnotations;
-using FennoRel.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.ServiceModel.Attributes;
 
-namespace FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets
+namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets
 {
 	/// <summary>
 	/// One item of a revaluation request, naming the asset and its new value.

@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.DTO.Settings.Filter
+namespace WorkBook.Shared.ServiceModel.DTO.Settings.Filter
 {
 	/// <summary>
 	/// Flags with values 0, 1 and 2: UserFilter is 0 and cannot be tested as a bit, and

@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Task.Visualization
+namespace WorkBook.Shared.ServiceModel.DTO.Task.Visualization
 {
 	/// <summary>
 	/// Link types between Gantt items; -1 means no link.

@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.DTO.Task.Visualization
+namespace WorkBook.Shared.ServiceModel.DTO.Task.Visualization
 {
 	/// <summary>
 	/// Item kinds in the Gantt view, numbered from 0.

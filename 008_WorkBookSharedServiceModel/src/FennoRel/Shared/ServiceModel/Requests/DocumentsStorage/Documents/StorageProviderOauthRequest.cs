@@ -1,6 +1,6 @@
 using ServiceStack;
 
-namespace FennoRel.Shared.ServiceModel.Requests.DocumentsStorage.Documents
+namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents
 {
 	/// <summary>
 	/// The provider redirects here after sign-in, so property names must match its query keys

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using ServiceStack;
-using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
 
-namespace FennoRel.Shared.ServiceModel.Requests.FinanceAdministration.FixedAssets
+namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FixedAssets
 {
 	/// <summary>
 	/// Returns every log entry for one asset; the route's Id segment binds to the Id property

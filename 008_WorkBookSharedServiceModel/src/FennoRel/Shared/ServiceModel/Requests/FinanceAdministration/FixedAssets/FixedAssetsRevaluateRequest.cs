@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using ServiceStack;
-using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
 
-namespace FennoRel.Shared.ServiceModel.Requests.FinanceAdministration.FixedAssets
+namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FixedAssets
 {
     /// <summary>
     /// Returns no body; each listed asset is revalued to its new Value as of a single shared date.

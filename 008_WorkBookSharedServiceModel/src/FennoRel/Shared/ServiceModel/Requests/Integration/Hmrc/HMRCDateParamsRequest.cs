@@ -1,6 +1,6 @@
 using System;
 
-namespace FennoRel.Shared.ServiceModel.Requests.Integration.Hmrc
+namespace WorkBook.Shared.ServiceModel.Requests.Integration.Hmrc
 {
 	/// <summary>
 	/// Date range for HMRC queries; either end may be null.

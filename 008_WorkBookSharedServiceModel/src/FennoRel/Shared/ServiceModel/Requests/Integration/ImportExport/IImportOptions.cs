@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.Requests.Integration.ImportExport
+namespace WorkBook.Shared.ServiceModel.Requests.Integration.ImportExport
 {
 	/// <summary>
 	/// Import parsing options; null leaves each to the importer's default.

@@ -1,4 +1,4 @@
-namespace FennoRel.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
+namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 
 /// <summary>
 /// Period used to predict time entries.

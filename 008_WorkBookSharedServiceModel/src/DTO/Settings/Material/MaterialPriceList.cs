@@ -1,0 +1,14 @@
+using ServiceStack.DataAnnotations;
+
+namespace WorkBook.Shared.ServiceModel.DTO.Settings.Material
+{
+	/// <summary>
+	/// A material price list. Written from its callers in this part, which refer to it as a
+	/// foreign key target by Id.
+	/// </summary>
+	public class MaterialPriceList
+	{
+		[PrimaryKey]
+		public int Id { get; set; }
+	}
+}
