@@ -13,7 +13,6 @@ namespace WorkBook.Server {
     using System.Windows.Ink;
     using System.Windows.Media.Animation;
     using WorkBook.Server;
-    using Workbook.SharedResources;
     
     
     [DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server")]

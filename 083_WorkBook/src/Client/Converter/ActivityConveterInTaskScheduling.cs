@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Data;
-using WorkBook.Client.Services;
 using WorkBook.Server.Services.JobBook.Scheduling;
 using WorkBook.Client.Converter.TemplateConverter;
 

@@ -1,5 +1,4 @@
 using System;
-using WorkBook.Client.Services;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Client.Converter.TemplateConverter;
 

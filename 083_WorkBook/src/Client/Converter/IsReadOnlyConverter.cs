@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Data;
-using WorkBook.Client.Helpers;
 using System.Globalization;
 using WorkBook.Server.Services.JobBook;
-using WorkBook.Helpers;
 
 namespace WorkBook.Client.Converter
 {

@@ -5,9 +5,7 @@ using WorkBook.Server;
 using WorkBook.Server.Services;
 using System;
 using WorkBook.Client.FileWrapper;
-using WorkBook.Server.Services.Conversation;
 using WorkBook.Server.Services.ConversationCenter;
-using WorkBook.Client.ConversationVisibilityRequest;
 using WorkBook.Client.Controls;
 
 namespace WorkBook.Client.Helper

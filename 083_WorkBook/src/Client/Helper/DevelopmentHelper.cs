@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Server.Domain;
 using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Helper

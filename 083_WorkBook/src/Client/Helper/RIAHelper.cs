@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using WorkBook.Client.Controls;
-using WorkBook.Client.Localization;
 
 namespace WorkBook.Client.Helper
 {

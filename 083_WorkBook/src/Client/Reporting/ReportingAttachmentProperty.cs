@@ -9,7 +9,6 @@ using System.Windows.Data;
 using System.ServiceModel.DomainServices.Client;
 using System.ComponentModel;
 using System.Collections;
-using WorkBook.Client.JobBookService;
 
 namespace WorkBook.Client.Reporting
 {

@@ -1,6 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using WorkBook.Server.Services.Scheduling;
-using WorkBook.Server.Services.Scheduling.ResourceSchedulingType;
 
 namespace WorkBook.Server.Shared
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.Infrastructure.View;
 
 namespace WorkBook.Client.Controls.Sidebars
 {

@@ -3,8 +3,6 @@ namespace WorkBook.Client.Views.Finance {
     using System.Windows.Controls;
     using System.Windows.Ink;
     using System.Windows.Media.Animation;
-    using WorkBook.Client.Model;
-    using WorkBook.Client.ViewModels.Finance;
     using Infrastructure.View.UriMapper;
     
     

@@ -3,10 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
-using Infrastructure.Utility.Data;
-using WorkBook.Server.Services.FinanceAdministrator.DointBilag;
-using WorkBook.Client.Views.FinanceAdministration.Import;
-using WorkBook.Server.Services.FinanceAdministration.Controller.FileImport;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.IO;
 

@@ -4,12 +4,7 @@ using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 
 using WorkBook.Client.Helper;
-using WorkBook.Client.Services;
-using WorkBook.Control;
-using WorkBook.UI.Presenter;
-using WorkBook.UI.Presenter.Invoice;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Server.Services.Core.QueryResult;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.JobBook.Invoice;
 

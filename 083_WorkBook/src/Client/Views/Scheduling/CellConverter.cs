@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using WorkBook.Server.Services.SchedulingBook;
-using WorkBook.Client.Reports;
 using System.Windows.Media;
 using System.Windows;
 using System.Reflection;

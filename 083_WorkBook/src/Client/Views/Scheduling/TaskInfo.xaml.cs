@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using WorkBook.Server.Services.JobBook.JobPriceResourceElement.JobPriceResourceElementTermElement;
 
 namespace WorkBook.Client.Views.Scheduling
 {

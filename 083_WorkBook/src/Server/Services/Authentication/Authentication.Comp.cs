@@ -7,7 +7,6 @@ namespace WorkBook.Server.Services.Authentication {
     using System.Windows.Controls;
     using System.Windows.Ink;
     using System.Windows.Media.Animation;
-    using WorkBook.Services;
     
     
     /// <summary>

@@ -9,8 +9,6 @@ namespace WorkBook.Server.Services.ConversationCenter
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
     using System.ServiceModel.Web;
     using System.Windows;
-    using WorkBook.Database.Model;
-    using WorkBook.Shared.Model;
     
     
     /// <summary>

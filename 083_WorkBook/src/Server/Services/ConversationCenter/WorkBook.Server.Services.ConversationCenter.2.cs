@@ -4,7 +4,6 @@ namespace WorkBook.Server.Services.ConversationCenter
     using System.ComponentModel.DataAnnotations;
     using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
-    using WorkBook.Server.Models;
 
 
     /// <summary>

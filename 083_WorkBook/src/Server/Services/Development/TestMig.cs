@@ -7,7 +7,6 @@ namespace WorkBook.Server.Services.Development
     using System.Windows.Ink;
     using System.Windows.Input;
     using System.Windows.Media.Animation;
-    using WorkBook.Client.UI.Attachments;
 
 
     /// <summary>

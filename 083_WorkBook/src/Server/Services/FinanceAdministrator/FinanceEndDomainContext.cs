@@ -7,7 +7,6 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
     using System.ServiceModel.Web;
     using System.Xml.Serialization;
-    using Workbook.SharedResources.Entity;
     
     
     /// <summary>

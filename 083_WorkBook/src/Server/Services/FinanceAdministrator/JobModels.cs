@@ -1,13 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Runtime.Serialization;
-using Infrastructure.Data;
-using Infrastructure.Data.LinqModel;
 using System.ServiceModel.DomainServices.Client;
-using Infrastructure.Utility.Log.Domain;
-using Infrastructure.Utility.Log;
-using Infrastructure.Utility.EntityValidator;
-using Infrastructure.Utility.Data;
 
 namespace WorkBook.Server.Services.FinanceAdministrator
 {

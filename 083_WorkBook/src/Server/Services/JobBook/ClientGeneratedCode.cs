@@ -7,7 +7,6 @@ namespace WorkBook.Server.Services.JobBook {
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
-    using Workbook.SharedResources;
     
     
     [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.JobBook")]
@@ -164,7 +163,6 @@ namespace WorkBook.Server.Services.JobBook.FetchData {
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
-    using Workbook.SharedResources;
     
     
     /// <summary>
@@ -391,7 +389,6 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
-    using Workbook.SharedResources;
     
     
     /// <summary>
@@ -480,7 +477,6 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure {
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
-    using Workbook.SharedResources;
     
     
     /// <summary>
@@ -599,7 +595,6 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour {
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
-    using Workbook.SharedResources;
     
     
     /// <summary>

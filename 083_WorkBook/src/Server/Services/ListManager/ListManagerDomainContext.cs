@@ -268,7 +268,7 @@ namespace WorkBook.Server.Services.ListManager {
                 this.CreateEntitySet<EnumValue>(System.ServiceModel.DomainServices.Client.EntitySetOperations.None);
                 this.CreateEntitySet<Message>(System.ServiceModel.DomainServices.Client.EntitySetOperations.None);
                 this.CreateEntitySet<SystemSetting>(System.ServiceModel.DomainServices.Client.EntitySetOperations.None);
-                this.CreateEntitySet<UserSetting>(((System.ServiceModel.DomainServices.Client.EntitySetOperations)((System.ServiceModel.DomainServices.Client.EntitySetOperations.Add | System.ServiceModel.DomainServices.Client.EntitySetOperations.Edit | System.ServiceModel.DomainServices.Client.EntitySetOperations.Delete))));
+                this.CreateEntitySet<UserSetting>(((System.ServiceModel.DomainServices.Client.EntitySetOperations)((System.ServiceModel.DomainServices.Client.EntitySetOperations.Add | System.ServiceModel.DomainServices.Client.EntitySetOperations.Edit | System.ServiceModel.DomainServices.Client.EntitySetOperations.Remove))));
             }
         }
         

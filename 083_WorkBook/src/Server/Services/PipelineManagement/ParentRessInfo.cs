@@ -1655,7 +1655,7 @@ namespace WorkBook.Server.Services.PipelineManagement {
         /// therefore break that lookup, which is why RessID is marked as not editable beyond its
         /// initial value.
         /// </summary>
-        protected override object GetIdentity() {
+        public override object GetIdentity() {
             // Boxes the int key. While a new entity still holds the default 0 before the server
             // assigns an identity, all such new instances report the same identity value.
             return this._ressID;

@@ -192,7 +192,7 @@ namespace WorkBook.Server.Services.PipelineManagement
         /// The identity comes from the private field, so an entity holding the default key of 0
         /// shares that identity with any other unsaved share that also still has 0.
         /// </summary>
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             return _recordId;
         }

@@ -87,7 +87,7 @@ namespace WorkBook.Server.Services.PipelineManagement
             }
         }
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             return _statusId;
         }

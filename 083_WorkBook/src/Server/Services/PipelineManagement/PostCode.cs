@@ -63,7 +63,7 @@ namespace WorkBook.Server.Services.PipelineManagement
             }
         }
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             // Identity is the raw string, so codes that differ only in case or in spaces are
             // treated as different entities.

@@ -6,7 +6,6 @@ using System.ServiceModel.DomainServices.Client;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using WorkBook.Server.Services.Global;
 using WorkBook.Server.Services.Report;
 
 namespace WorkBook.Server.Services.Report
@@ -1045,19 +1044,19 @@ namespace WorkBook.Server.Services.Report
                 this.CreateEntitySet<RepLayout>(EntitySetOperations.Add | EntitySetOperations.Edit);
                 // ReportData, RepParmData, RepParmDataList and ValueList are the sets that accept
                 // all three kinds of change, including Delete.
-                this.CreateEntitySet<ReportData>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Delete);
+                this.CreateEntitySet<ReportData>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Remove);
                 this.CreateEntitySet<ReportMenuGroup>(EntitySetOperations.None);
                 this.CreateEntitySet<ReportMenuItem>(EntitySetOperations.None);
                 // ReportParameterControl accepts only Edit. Existing controls may be modified and
                 // submitted, but adding or removing one throws.
                 this.CreateEntitySet<ReportParameterControl>(EntitySetOperations.Edit);
-                this.CreateEntitySet<RepParmData>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Delete);
-                this.CreateEntitySet<RepParmDataList>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Delete);
+                this.CreateEntitySet<RepParmData>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Remove);
+                this.CreateEntitySet<RepParmDataList>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Remove);
                 this.CreateEntitySet<RepParmDatasetResult>(EntitySetOperations.None);
                 this.CreateEntitySet<RepParmGetControlListResult>(EntitySetOperations.None);
                 // RepWatermark allows Add and Edit but not Delete.
                 this.CreateEntitySet<RepWatermark>(EntitySetOperations.Add | EntitySetOperations.Edit);
-                this.CreateEntitySet<ValueList>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Delete);
+                this.CreateEntitySet<ValueList>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Remove);
             }
         }
         #endregion

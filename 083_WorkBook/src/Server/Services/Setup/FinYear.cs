@@ -4,7 +4,6 @@ namespace WorkBook.Server.Services.Setup {
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.ServiceModel.DomainServices.Client;
 	using System.Runtime.Serialization;
-	using WorkBook.Server.Services.Common;
 
 
 	/// <summary>

@@ -6,7 +6,6 @@ namespace WorkBook.Server.Services.Ticket
     using System.Linq;
     using System.ServiceModel.DomainServices.Client;
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
-    using Workbook.SharedResources;
     
     
     /// <summary>

@@ -4,7 +4,6 @@ namespace WorkBook.Server.Services.TimeAndExpense {
     using System.Linq;
     using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
-    using WorkBook.Web;
     
     
     /// <summary>

@@ -6,9 +6,6 @@ using System.ServiceModel;
 using System.ServiceModel.DomainServices.Client;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.ServiceModel.Web;
-using WorkBook.Model.Models.SalaryModule;
-using WorkBook.Model.Models.TimeAndExpense;
-using WorkBook.Server.Models;
 using WorkBook.Server.Services.TimeAndExpense;
 
 

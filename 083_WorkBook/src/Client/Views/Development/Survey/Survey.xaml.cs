@@ -1,11 +1,6 @@
 using System.Windows.Controls;
 using System.Windows;
 using Infrastructure.View.UriMapper;
-using WorkBook.Server.Services.Development.Survey.EmployeeSurvey;
-using Infrastructure.Core.Localization;
-using WorkBook.Client.Views.Development.Publish.PublishNotifications;
-using Infrastructure.Core.Services;
-using Infrastructure.Core.Utilities;
 using WorkBook.UI.Infrastructure.View;
 
 

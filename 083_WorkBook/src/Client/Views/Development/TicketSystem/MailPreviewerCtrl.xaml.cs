@@ -3,12 +3,9 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using WorkBook.SharedResources.Models;
 
-using WorkBook.UI.Common.Dialog;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.UI.Controls;
-using WorkBook.Client.Services;
 namespace WorkBook.Client.Views.Development.TicketSystem
 {
     public partial class MailPreviewerCtrl : Infrastructure.View.BaseUserControlView

@@ -5,9 +5,6 @@ namespace WorkBook.Client.Views.Finance.ChartOfAccounts {
     using System.Windows.Controls;
     using Infrastructure.View.UriMapper;
     using WorkBook.Client.Controls.Menu;
-    using WorkBook.Client.Controls.Views;
-    using WorkBook.Infrastructure.Service.WorkflowService;
-    using WorkBook.UI.Infrastructure.MessageBox;
     using WorkBook.UI.Infrastructure.View;
     
     

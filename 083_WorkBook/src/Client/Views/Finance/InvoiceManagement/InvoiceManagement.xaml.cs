@@ -1,17 +1,11 @@
 using System.Windows;
 using System.Windows.Controls;
-using Infrastructure.Navigation.Manager;
 
-using Infrastructure.Services;
-using Infrastructure.Services.Authentication;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Common;
-using WorkBook.Client.Common.Helpers;
 using WorkBook.Client.Controls;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Resources;
 using WorkBook.Client.Entities;
-using WorkBook.Client.Services;
 
 namespace WorkBook.Client.Views.Finance.InvoiceManagement
 {

@@ -1,11 +1,7 @@
-using WorkBook.Client.Views.ToolBoxes;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Workbook.SharedResources;
-using WorkBook.Client.Services;
-using WorkBook.Client.Controls.Validations;
 using WorkBook.UI.Controls.Sidebars;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily {

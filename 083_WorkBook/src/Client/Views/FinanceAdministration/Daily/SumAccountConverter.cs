@@ -4,7 +4,6 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.DataAccess;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;

@@ -7,10 +7,7 @@ using System.ServiceModel.DomainServices.Client;
 
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Base;
-using WorkBook.Client.Forms;
 
-using WorkBook.Server.Services.FinanceAdministration.Biling;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Weekly
 {

@@ -5,9 +5,7 @@ using System.Windows.Data;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
-using WorkBook.Server.Services.PipelineManagement.ProspectAccounts;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Models.PipelineManagement;
 
 namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
 {

@@ -2,10 +2,8 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Controls;
-using WorkBook.Client.Models.ProjectPlanning;
 using WorkBook.Server.Services.Setup;
 using System.Windows.Markup;
-using WorkBook.Server.Services.Selvovo.Security;
 
 namespace WorkBook.Client.Views.Resourcebook2.Pages
 {

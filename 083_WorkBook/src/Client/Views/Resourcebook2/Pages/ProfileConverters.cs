@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Controls;
-using WorkBook.Client.Controls.ProfileManagement;
 using WorkBook.Server.Services.Setup;
 using System.Globalization;
 

@@ -2,10 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.UI.Common.Dialog;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.UI.Controls;
-using WorkBook.Client.Services;
 namespace WorkBook.Client.Views.Scheduling.Controls
 {
     public partial class TaskTagCtrl : Infrastructure.View.BaseUserControlView

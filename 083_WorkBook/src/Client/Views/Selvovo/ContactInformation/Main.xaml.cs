@@ -2,13 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.Infrastructure.Service;
-using WorkBook.Client.Infrastructure.View;
 using WorkBook.SharedResources;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Infrastructure.Alert;
-using WorkBook.Server.Resources.Linq;
-using WorkBook.Client.Infrastructure.ViewModel;
 
 namespace WorkBook.Client.Views.Selvovo.ContactInformation
 {

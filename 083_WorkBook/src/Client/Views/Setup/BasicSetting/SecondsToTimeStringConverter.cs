@@ -1,10 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Data;
-using WorkBook.Utilities;
-using WorkBook.Server.Services.Setup.CalendarParamSettings;
-using WorkBook.Client.Controls.RadBusyIndicator;
-using WorkBook.Server.Services.Setup.UserSettings;
 using System.Globalization;
 
 namespace WorkBook.Client.Views.Setup.BasicSetting

@@ -2,20 +2,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Infrastructure.Services;
-using WorkBook.Client.Services;
-using WorkBook.Client.Views.Finance.ExpenditureHours;
-using WorkBook.Client.Common.Helpers;
 using System.ServiceModel.DomainServices.Client;
-using Infrastructure.Services.Authentication;
 using Infrastructure.View.UriMapper;
 using Infrastructure.View;
 using System.Windows.Navigation;
-using WorkBook.Client.Resources;
-using WorkBook.Client.Common.Constants;
 using WorkBook.Client.Controls;
-using HtmlRendererSL;
-using InfrastructureSearchGraph.Controls;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {

@@ -1,10 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.JobBook;
-using WorkBook.Server.Services.JobBook.Data;
-using WorkBook.Server.Services.Scheduling;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Server.Services.Finace;
 using WorkBook.Server.Services.FinanceAdministrator;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval

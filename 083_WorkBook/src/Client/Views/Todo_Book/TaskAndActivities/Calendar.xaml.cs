@@ -5,9 +5,6 @@ namespace WorkBook.Client.Views.Todo_Book.TaskAndActivities {
     using System.Windows.Controls;
     using Infrastructure.View.UriMapper;
     using WorkBook.Client.Controls.Menu;
-    using WorkBook.Client.Controls.Views;
-    using WorkBook.Infrastructure.Service.WorkflowService;
-    using WorkBook.UI.Infrastructure.MessageBox;
     using WorkBook.UI.Infrastructure.View;
 
     /// <summary>

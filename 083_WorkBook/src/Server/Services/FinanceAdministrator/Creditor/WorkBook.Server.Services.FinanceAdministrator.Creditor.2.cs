@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Creditor {
-    using WorkBook.Server.Services.FinanceAdministrator.Debtor;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;

@@ -7,10 +7,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly {
     using System.Linq;
     using System.ServiceModel.DomainServices.Client;
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
-    using WorkBook.Server.Services.Admin.Administration;
     using WorkBook.Server.Services.FinanceAdministrator.Monthly;
-    using WorkBook.Server.Services.FinanceAdministrator.Setup;
-    using WorkBook.Server.Services.TImeSheet;
     
     
     /// <summary>

@@ -5,7 +5,6 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly
     using System.ServiceModel;
     using System.ServiceModel.DomainServices.Client;
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
-    using WorkBook.Server.Model.Finance;
 
 
     /// <summary>

@@ -5,7 +5,6 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour {
     using System.ServiceModel.DomainServices.Client;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
-    using Workbook.SharedResources;
 
     /// <summary>
     /// A Ress record loaded from the job expenditure hour service. RessID is its key, and equality

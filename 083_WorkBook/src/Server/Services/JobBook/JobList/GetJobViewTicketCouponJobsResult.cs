@@ -7,7 +7,6 @@ namespace WorkBook.Server.Services.JobBook.JobList {
     using System.Windows;
     using System.Windows.Controls;
     using System.Xml.Serialization;
-    using WorkBook.ServiceModel;
     using WorkBook.Server.CustomAttributes;
     using WorkBook.Server.Services;
 

@@ -8,13 +8,8 @@ namespace WorkBook.Server.Services.JobBook.JobList {
     using System.ServiceModel.DomainServices.Client;
     using WorkBook;
     using WorkBook.Server.CustomAttributes;
-    using WorkBook.Server.Helper;
-    using WorkBook.Server.Interfaces;
-    using WorkBook.Server.Services.JobBook.JobComment;
     using WorkBook.Server.Services.JobBook.JobExpenditure;
     using WorkBook.Server.Services.JobBook.JobExpenditureHour;
-    using WorkBook.Server.Services.JobBook.JobPlanMonth;
-    using WorkBook.Server.Services.JobBook.JobRig;
 
     /// <summary>
     /// The 'GetJobViewReminderResult' entity class.

@@ -5,7 +5,6 @@ namespace WorkBook.Server.Services.JobBook.JobPrice {
     using System.ServiceModel.DomainServices.Client;
     using System.Windows;
     using WorkBook;
-    using WorkBook.Server.HumanResources.EmployeeList;
     using WorkBook.Server.Services.JobBook;
     using WorkBook.Server.Services.JobBook.JobPrice;
     

@@ -8,11 +8,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice {
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
     using System.Windows;
     using System.ServiceModel.Web;
-    using WorkBook.Server.Utilities;
     using WorkBook.Server.Services.JobBook.JobPrice;
-    using WorkBook.Server.Services.EntityFramework;
-    using WorkBook.I_NG_ApplicationBuilder;
-    using WorkBook.Server.Utilities.Infrastructure;
     
     
     /// <summary>

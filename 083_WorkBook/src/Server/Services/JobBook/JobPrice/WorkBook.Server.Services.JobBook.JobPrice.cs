@@ -5,7 +5,6 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
     using System.ServiceModel.DomainServices.Client;
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
     using System.Runtime.Serialization;
-    using WorkBook.Server.Models;
     
     
     /// <summary>

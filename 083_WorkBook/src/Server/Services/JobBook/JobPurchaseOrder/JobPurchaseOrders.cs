@@ -192,7 +192,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
         /// <summary>
         /// The identity is the AID key; entities with equal AID are one entity in an entity set.
         /// </summary>
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             return this._aid;
         }
@@ -278,7 +278,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
             }
         }
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             return this._aid;
         }
@@ -392,7 +392,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
             }
         }
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             return this._currencyId;
         }
@@ -478,7 +478,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
             }
         }
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             // The identity is the decimal Rate, so two rates with the same value but different
             // ValidFromDate are one entity in an entity set and cannot both be loaded.
@@ -682,7 +682,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
             return (entity.RessID == this.CustId);
         }
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             return this._custId;
         }
@@ -765,7 +765,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
             }
         }
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             return this._resourceId;
         }
@@ -851,7 +851,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
             }
         }
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             return this._departmentId;
         }
@@ -1049,7 +1049,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
             }
         }
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             return this._empId;
         }
@@ -1341,7 +1341,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
             return (entity.ProjektID == this.ProjektID);
         }
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             return this._jobID;
         }
@@ -1467,7 +1467,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
             }
         }
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             return this._detailId;
         }

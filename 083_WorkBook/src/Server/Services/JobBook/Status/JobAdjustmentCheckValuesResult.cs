@@ -992,7 +992,7 @@ namespace WorkBook.Server.Services.JobBook.Status
         /// with the same RecordId are treated as the same record, and the later one cannot be added
         /// alongside the first.
         /// </summary>
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             // The int is boxed as the identity, so identities are compared by value. For example,
             // two entities with RecordId 7 share one identity.

@@ -227,7 +227,7 @@ namespace WorkBook.Server.Services.JobBook.Status
 
         partial void OnRessIdChanged();
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             // Identity is the ID. Several new bonuses that all still have ID 0 share one identity
             // value.

@@ -193,7 +193,7 @@ namespace WorkBook.Server.Services.JobBook.Status
 
         partial void OnResIdChanged();
 
-        protected override object GetIdentity()
+        public override object GetIdentity()
         {
             // The boxed CustId value serves as the identity for lookups in the entity set.
             return this.CustId;

@@ -5,7 +5,6 @@ namespace WorkBook.Server.Services.Setup.Applications {
     using System.Linq;
     using System.ServiceModel.DomainServices.Client;
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
-    using WorkBook.Server.Services.Model;
     
     
     /// <summary>

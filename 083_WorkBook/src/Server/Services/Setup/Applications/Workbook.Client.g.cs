@@ -14,10 +14,6 @@ namespace WorkBook.Server.Services.Setup.Applications {
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
     using System.Windows.Media.Animation;
-    using The.App.SharedResources.Converters;
-    using The.App.SharedResources.Dto;
-    using The.App.SharedResources.Enums;
-    using The.App.SharedResources.Helpers;
     
     
     /// <summary>

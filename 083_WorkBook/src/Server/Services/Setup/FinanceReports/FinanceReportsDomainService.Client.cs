@@ -4,8 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ServiceModel.DomainServices.Client;
 using System.Xml.Linq;
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.DataServices;
-using WorkBook.Server.Models;
 
 
 namespace WorkBook.Server.Services.Setup.FinanceReports {

@@ -1418,7 +1418,7 @@ namespace WorkBook.Server.Services.Setup.PriceList {
         /// record. A new entity whose EmpId is still the default zero shares the identity of any
         /// other such entity.
         /// </summary>
-        protected override object GetIdentity() {
+        public override object GetIdentity() {
             return this._empId;
         }
 

@@ -86,7 +86,7 @@ namespace WorkBook.Server.Services.Setup.Projects {
                 // entity throws, so templates can be changed or removed from the client but never
                 // created here. If Add is ever needed, the server's insert operation and this flag
                 // have to change together.
-                this.CreateEntitySet<WorkBook.Server.Services.Setup.Projects.TemplateList>(EntitySetOperations.Edit | EntitySetOperations.Delete);
+                this.CreateEntitySet<WorkBook.Server.Services.Setup.Projects.TemplateList>(EntitySetOperations.Edit | EntitySetOperations.Remove);
             }
         }
         #region Client Methods

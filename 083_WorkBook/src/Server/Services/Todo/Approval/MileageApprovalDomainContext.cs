@@ -4,7 +4,6 @@ namespace WorkBook.Server.Services.Todo.Approval {
     using System.ServiceModel;
     using System.ServiceModel.DomainServices.Client;
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
-    using WorkBook.Server.Globals;
     
     
     /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using WorkBook.Client.Converter.TemplateConverter;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Resource;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily.CreditorEntrySubPanel
 {

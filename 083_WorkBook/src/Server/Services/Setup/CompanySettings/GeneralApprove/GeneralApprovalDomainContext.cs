@@ -521,7 +521,7 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove
                 // entity type whose changes SubmitChanges can carry. Adding, attaching or removing
                 // entities in any set created with None throws on the client before anything is
                 // sent.
-                this.CreateEntitySet<GeneralApprovalResult>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Delete);
+                this.CreateEntitySet<GeneralApprovalResult>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Remove);
                 this.CreateEntitySet<Ress>(EntitySetOperations.None);
                 this.CreateEntitySet<RessWithInitials>(EntitySetOperations.None);
             }

@@ -1,0 +1,61 @@
+// Stand-in for the browser-hosted XAML runtime's (Silverlight's) Application members that WPF's Application lacks:
+// ApplicationLifetimeObjects (services made from App.xaml that live as long as the application) and the
+// host page's initialisation parameters (StartupEventArgs.InitParams). A client whose App class names
+// Silverlight's Application is pointed at HostedApplication by a project-level using alias.
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Configuration;
+
+namespace System.Windows
+{
+    /// <summary>An application as the browser runtime ran it, with its lifetime objects.</summary>
+    public class HostedApplication : Application
+    {
+        private readonly Collection<object> lifetimeObjects = new Collection<object>();
+
+        /// <summary>The running application.</summary>
+        public static new HostedApplication Current
+        {
+            get { return Application.Current as HostedApplication; }
+        }
+
+        /// <summary>Services that live as long as the application (e.g. the web context), made from XAML.</summary>
+        public IList ApplicationLifetimeObjects
+        {
+            get { return lifetimeObjects; }
+        }
+    }
+
+    /// <summary>The host page's initialisation parameters of a starting application.</summary>
+    public static class StartupInitParams
+    {
+        extension(StartupEventArgs e)
+        {
+            /// <summary>
+            /// The "key=value" pairs the host handed to the application: the "InitParams" application setting,
+            /// then the command line's arguments (each comma-separated, later ones win).
+            /// </summary>
+            public IDictionary<string, string> InitParams
+            {
+                get
+                {
+                    var initParams = new Dictionary<string, string>();
+                    var parts = new List<string>();
+                    var configured = ConfigurationManager.AppSettings["InitParams"];
+                    if (!string.IsNullOrEmpty(configured))
+                        parts.AddRange(configured.Split(','));
+                    foreach (var arg in e.Args ?? new string[0])
+                        parts.AddRange(arg.Split(','));
+                    foreach (var part in parts)
+                    {
+                        var index = part.IndexOf('=');
+                        if (index > 0)
+                            initParams[part.Substring(0, index).Trim()] = part.Substring(index + 1).Trim();
+                    }
+                    return initParams;
+                }
+            }
+        }
+    }
+}
