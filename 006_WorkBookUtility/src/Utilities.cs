@@ -14,7 +14,7 @@ using WorkBook.Utility.Mailing.Sending.Db;
 
 namespace WorkBook.Utility
 {
-    public static class Utilities
+    public static partial class Utilities
     {
         static Utilities()
         {

@@ -21,6 +21,18 @@ namespace WorkBook.Shared.DataAccess
         Task<TResult> CreateTransactionAsync<TResult>(Func<Task<TResult>> action);
 
         /// <summary>
+        /// Runs an action without a result in a transaction, through the generic overload.
+        /// </summary>
+        async Task CreateTransactionAsync(Func<Task> action)
+        {
+            await CreateTransactionAsync<bool>(async () =>
+            {
+                await action();
+                return true;
+            });
+        }
+
+        /// <summary>
         /// Runs the action right away, or defers it until the current transaction commits.
         /// </summary>
         void ExecuteNowOrAfterTransactionCommits(Action action);

@@ -14,6 +14,9 @@ namespace WorkBook.Utility.Abstractions {
 		public static Result<T> Success<T>(T value) {
 			return Result<T>.Success(value);
 		}
+		public static Result<T> Ok<T>(T value) {
+			return Result<T>.Success(value);
+		}
 		public static Result<T> Error<T>(params string[] errorDetails) {
 			return Result<T>.Error(errorDetails);
 		}

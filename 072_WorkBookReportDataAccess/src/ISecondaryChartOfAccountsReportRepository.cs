@@ -5,13 +5,13 @@ namespace WorkBook.Report.DataAccess;
 public interface ISecondaryChartOfAccountsReportRepository
 {
     Task<List<string>> TranslateAccountIdsToAccountNumbers(IEnumerable<int> accountIds);
-    Task<List<(int journalEntryId, int? accountId)>> GetSecondaryChartOfAccountMapping(int companyId);
+    Task<List<(int Id, int? SecondaryChartOfAccountsId)>> GetSecondaryChartOfAccountMapping(int companyId);
     Task<Dictionary<int, string>> GetCustomerLookup(IEnumerable<int> customerIds);
     Task<Dictionary<int, string>> GetEmployeeLookup(IEnumerable<int> employeeIds);
     Task<Dictionary<int, string>> GetDepartmentLookup(IEnumerable<int> departmentIds);
     Task<Dictionary<int, string>> GetProjectLookup(IEnumerable<int> projectIds);
     Task<Dictionary<int, string>> GetJobTypeLookup(IEnumerable<int> jobTypeIds);
-    Task<Dictionary<int, (string name, string alias)>> GetArpAccountLookup(IEnumerable<int> arpAccountIds);
+    Task<Dictionary<int, (string AccountNumber, string Name)>> GetArpAccountLookup(IEnumerable<int> arpAccountIds);
     /// <summary>
     /// Paged batch read: fromId is the position to continue from, null for the first page, and take
     /// caps the page size.
@@ -23,6 +23,6 @@ public interface ISecondaryChartOfAccountsReportRepository
     /// Keys combine a company and an entry number, since entry numbers alone are not unique across
     /// companies.
     /// </summary>
-    Task<Dictionary<(int companyId, int journalEntryNumber), int?>> GetPostedByEmployeeLookup(
-        IEnumerable<(int journalCompanyId, int journalEntryNumber)> journalCompanyIdAndNumbers);
+    Task<Dictionary<(int CompanyId, int JournalNumber), int?>> GetPostedByEmployeeLookup(
+        IEnumerable<(int CompanyId, int JournalNumber)> journalCompanyIdAndNumbers);
 }

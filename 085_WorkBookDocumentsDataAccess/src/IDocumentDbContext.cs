@@ -24,7 +24,7 @@ public interface IDocumentDbContext
     /// The overload adds a directory path to narrow the overview beyond the storage provider.
     /// </summary>
     Task<List<JobFolderDataVisualization>?> GetJobFolderDataVisualization(int storageProviderId, string directoryPath);
-    Task<Dictionary<int, JobFolderSetup>> GetJobFolderSetups(List<(int id, int value)> jobsAndFolders);
+    Task<Dictionary<int, JobFolderSetup>> GetJobFolderSetups(List<(int jobId, int jobFolderId)> jobsAndFolders);
     Task<List<JobFolder>> GetJobFolders(IEnumerable<int> selectedJobIds);
     Task<List<Company>?> GetVoucherCompanies(int storageProviderId);
     Task<List<ResourceFolderDataVisualization>?> GetResourceFolderDataVisualization(int storageProviderId);

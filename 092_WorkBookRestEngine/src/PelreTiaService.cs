@@ -8,7 +8,7 @@ using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.Shared.DataAccess;
 using WorkBook.RestEngine.Shared.ServiceTools;
-using WorkBook.RestEngine.Data;
+// using WorkBook.RestEngine.Data; (namespace held by no part)
 using WorkBook.RestEngine.Db;
 
 namespace WorkBook.RestEngine

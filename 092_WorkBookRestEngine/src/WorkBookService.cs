@@ -14,14 +14,14 @@ using ServiceStack.Text;
 using WorkBook.RestEngine.Configuration;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Background;
-using WorkBook.RestEngine.CustomFields;
+// using WorkBook.RestEngine.CustomFields; (namespace held by no part)
 using WorkBook.RestEngine.Db;
 using WorkBook.RestEngine.ServiceTools;
-using WorkBook.RestEngine.Session;
+// using WorkBook.RestEngine.Session; (namespace held by no part)
 using WorkBook.RestEngine.Shared;
 using WorkBook.RestEngine.Shared.Cache;
 using WorkBook.RestEngine.Shared.Configuration;
-using WorkBook.RestEngine.WorkBookEvents.Services;
+// using WorkBook.RestEngine.WorkBookEvents.Services; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -29,7 +29,7 @@ using WorkBook.RestEngine.Authentication;
 using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.Interface;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.RestEngine.Shared.Configuration.Version60;
+// using WorkBook.RestEngine.Shared.Configuration.Version60; (namespace held by no part)
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.Shared.ServiceModel.Notifications;
@@ -38,13 +38,13 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.DataAccess.Extensions;
 using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.Logging;
-using WorkBook.RestEngine.SelfServiceSessionManagement;
-using WorkBook.RestEngine.WorkBookEvents.Services.RequestExecutors;
+// using WorkBook.RestEngine.SelfServiceSessionManagement; (namespace held by no part)
+// using WorkBook.RestEngine.WorkBookEvents.Services.RequestExecutors; (namespace held by no part)
 using WorkBook.RestEngine.Authentication.AuthenticationSpoof;
-using WorkBook.RestEngine.ServiceTools.HeaderProviders;
-using WorkBook.RestEngine.Services;
+// using WorkBook.RestEngine.ServiceTools.HeaderProviders; (namespace held by no part)
+// using WorkBook.RestEngine.Services; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.Exceptions.Messages;
+// using WorkBook.Shared.ServiceModel.Exceptions.Messages; (namespace held by no part)
 
 namespace WorkBook.RestEngine
 {

@@ -10,10 +10,6 @@ using WorkBook.Utility.Authentication;
 using System.Diagnostics;
 using System.Data.Linq;
 using WorkBook.Server.Services.LinqLogging;
-using WorkBook.Server.Services.Logging;
-using Microsoft.WindowsAzure.Diagnostics;
-using Microsoft.WindowsAzure.ServiceRuntime;
-using Microsoft.WindowsAzure.Diagnostics.Management;
 
 namespace WorkBook.Server.Services
 {
@@ -24,7 +20,7 @@ namespace WorkBook.Server.Services
 
         public WorkBookDomainService()
         {
-            var connection = Utilities.GetConnectionString(true, false);
+            var connection = BusinessLogic.Utilities.GetConnectionString(true, false);
             utilityContext = new UtilityDataClassesDataContext(connection);
         }
 
@@ -126,7 +122,7 @@ namespace WorkBook.Server.Services
             {
                 context.Log = LinqLogger.Instance.DTW;
             }
-            context.Connection.ConnectionString = Utilities.GetConnectionString(withUsername, false);
+            context.Connection.ConnectionString = BusinessLogic.Utilities.GetConnectionString(withUsername, false);
             context.CommandTimeout = 120;
 
         }
@@ -278,7 +274,7 @@ namespace WorkBook.Server.Services
                 TimeOfOccurrence = DateTime.Now,
                 UserID = WorkBookMembershipProvider.GetCurrentUser().UserID,
                 ClientAppName = "Silverlight",
-                ClientAppVersion = Utilities.GetAppVersion().ToString(),
+                ClientAppVersion = BusinessLogic.Utilities.GetAppVersion().ToString(),
                 ClientIP = IP,
                 SessionID = sessionId,
                 wbMsgID = messageID

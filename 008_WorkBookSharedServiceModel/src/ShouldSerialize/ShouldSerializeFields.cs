@@ -42,7 +42,7 @@ public abstract class ShouldSerializeFields
         return value;
     }
 
-    public virtual Constants.ShouldSerializeEnum GetFlags(ShouldSerializeCompanyAccess companyAccess)
+    public virtual Shared.Constants.ShouldSerializeEnum GetFlags(ShouldSerializeCompanyAccess companyAccess)
     {
         return default!;
     }
@@ -52,7 +52,7 @@ public abstract class ShouldSerializeFields
         return null;
     }
 
-    public virtual HashSet<string>? GetFields(Constants.ShouldSerializeEnum flags)
+    public virtual HashSet<string>? GetFields(Shared.Constants.ShouldSerializeEnum flags)
     {
         return null;
     }

@@ -23,6 +23,9 @@ namespace WorkBook.Shared.DataAccess.Extensions
         GreaterThanOrEqual,
         LessThan,
         LessThanOrEqual,
-        NotEqual
+        NotEqual,
+        // The names another version of the WBMulti callers uses (079 WorkDays: a day from the start date up to the end date).
+        GreatEqual = GreaterThanOrEqual,
+        To = LessThanOrEqual
     }
 }

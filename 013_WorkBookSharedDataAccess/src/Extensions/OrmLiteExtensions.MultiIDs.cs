@@ -26,7 +26,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The bool passed to WBMultiInInternal is the only thing that separates exclusion from
@@ -71,7 +71,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Type arguments are given explicitly because Target appears only in the lambda
@@ -103,7 +103,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The member name and the alias are read from the same expression, so each array slot
@@ -144,7 +144,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Explicit type arguments route this call to the Target overload rather than back to
@@ -175,7 +175,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The flag is true here, so matching tuples are excluded rather than kept.
@@ -214,7 +214,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Explicit type arguments select the Target overload below.
@@ -242,7 +242,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The flag is false, so matching tuples are kept.
@@ -281,7 +281,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Explicit type arguments select the Target overload below.
@@ -309,7 +309,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The flag is true, so matching tuples are excluded.
@@ -348,7 +348,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Explicit type arguments select the Target overload below.
@@ -376,7 +376,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The flag is false, so matching tuples are kept.
@@ -415,7 +415,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Explicit type arguments select the Target overload below.
@@ -443,7 +443,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The flag is true, so matching tuples are excluded.
@@ -482,7 +482,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Explicit type arguments select the Target overload below.
@@ -511,7 +511,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The flag is false, so matching tuples are kept.

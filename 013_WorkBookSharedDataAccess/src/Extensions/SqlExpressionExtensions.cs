@@ -22,7 +22,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             return fromExpression;
         }
 
-        internal static void CheckSqlExpressionCompliance<T>(SqlExpression<T> fromExpression)
+        internal static void CheckSqlExpressionCompliance<T>(this SqlExpression<T> fromExpression)
         {
             // Check against incorrectly supplied SqlExpressions
             if (fromExpression != null)

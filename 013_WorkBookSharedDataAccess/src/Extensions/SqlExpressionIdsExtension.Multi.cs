@@ -18,7 +18,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// from a joined table whose alias is read from each lambda.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default(WBMultiOptions)) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
                     {
                         filterColumn1.GetMemberNameFromExpression(),
                         filterColumn2.GetMemberNameFromExpression(),
@@ -52,7 +52,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// dates, still compiles, but the condition is then built against the wrong columns.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default(WBMultiOptions)) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
                     {
                         filterColumn1.GetMemberNameFromExpression(),
                         filterColumn2.GetMemberNameFromExpression(),
@@ -84,7 +84,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// columns can be qualified. The false argument keeps the rows that match.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default(WBMultiOptions)) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
                     {
                         filterColumn1.GetMemberNameFromExpression(),
                         filterColumn2.GetMemberNameFromExpression(),
@@ -115,7 +115,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// keep the same order as the lambdas.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default(WBMultiOptions)) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
                     {
                         filterColumn1.GetMemberNameFromExpression(),
                         filterColumn2.GetMemberNameFromExpression(),
@@ -145,7 +145,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// a joined Target table. The false argument keeps the rows that match.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, Expression<Func<Target, bool?>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default(WBMultiOptions)) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
                     {
                         filterColumn1.GetMemberNameFromExpression(),
                         filterColumn2.GetMemberNameFromExpression(),
@@ -175,7 +175,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// joined Target table. It passes true to WBMultiInInternal.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, Expression<Func<Target, bool?>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default(WBMultiOptions)) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
                     {
                         filterColumn1.GetMemberNameFromExpression(),
                         filterColumn2.GetMemberNameFromExpression(),
@@ -207,7 +207,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// WBMultiInInternal.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, bool?>> filterColumn2, Expression<Func<Target, bool?>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default(WBMultiOptions)) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
                     {
                         filterColumn1.GetMemberNameFromExpression(),
                         filterColumn2.GetMemberNameFromExpression(),

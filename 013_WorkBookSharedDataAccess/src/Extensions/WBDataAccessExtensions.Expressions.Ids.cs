@@ -58,7 +58,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                     filterColumn6.GetMemberNameFromExpression(),
                     filterColumn7.GetMemberNameFromExpression()
                 },
-                ids, options, asNotIn: true,
+                ids, options, notIn: true,
                 new[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
@@ -120,7 +120,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                     filterColumn6.GetMemberNameFromExpression(),
                     filterColumn7.GetMemberNameFromExpression()
                 },
-                ids, options, asNotIn: false,
+                ids, options, notIn: false,
                 new[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
@@ -148,13 +148,13 @@ namespace WorkBook.Shared.DataAccess.Extensions
             WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Same forwarding as the In form; only the method called differs, and that method sets
-            // asNotIn to true.
+            // notIn to true.
             return WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, filterColumn7, ids, options);
         }
 
         /// <summary>
         /// Joined-table int plus six-date NotIn filter. The only difference from the matching In
-        /// overload is asNotIn: true, so the two must keep identical column and alias handling to
+        /// overload is notIn: true, so the two must keep identical column and alias handling to
         /// stay exact opposites.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression,
@@ -168,7 +168,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
-            // Passing asNotIn: true is the only thing that turns this into an exclusion; the name
+            // Passing notIn: true is the only thing that turns this into an exclusion; the name
             // and alias arrays are built exactly as in the In overloads.
             return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
                 new[] {
@@ -180,7 +180,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                     filterColumn6.GetMemberNameFromExpression(),
                     filterColumn7.GetMemberNameFromExpression()
                 },
-                ids, options, asNotIn: true,
+                ids, options, notIn: true,
                 new[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
@@ -227,7 +227,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
-            // asNotIn: false makes this an inclusion match: a row passes when its seven values
+            // notIn: false makes this an inclusion match: a row passes when its seven values
             // equal any one set in ids.
             return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
                 new[] {
@@ -239,7 +239,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                     filterColumn6.GetMemberNameFromExpression(),
                     filterColumn7.GetMemberNameFromExpression()
                 },
-                ids, options, asNotIn: false,
+                ids, options, notIn: false,
                 new[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
@@ -271,7 +271,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 
         /// <summary>
         /// Joined-table NotIn for the int, five-date and bool layout; it mirrors the In overload
-        /// above except for the asNotIn flag.
+        /// above except for the notIn flag.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression,
             Expression<Func<Target, int?>> filterColumn1,
@@ -296,7 +296,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                     filterColumn6.GetMemberNameFromExpression(),
                     filterColumn7.GetMemberNameFromExpression()
                 },
-                ids, options, asNotIn: true,
+                ids, options, notIn: true,
                 new[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
@@ -354,7 +354,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                     filterColumn6.GetMemberNameFromExpression(),
                     filterColumn7.GetMemberNameFromExpression()
                 },
-                ids, options, asNotIn: false,
+                ids, options, notIn: false,
                 new[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),

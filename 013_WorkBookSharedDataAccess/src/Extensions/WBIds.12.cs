@@ -14,10 +14,10 @@ namespace WorkBook.Shared.DataAccess.Extensions {
     using ServiceStack.OrmLite.SqlServer.Converters;
     using ServiceStack.DataAnnotations;
 
-    using WorkBook.Shared.DataAccess.Services;
+    // using WorkBook.Shared.DataAccess.Services; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Static;
     using WorkBook.Shared.ServiceModel.Static.OrmLite;
-    using WorkBook.Shared.ServiceModel.Static.Constants;
+    // using WorkBook.Shared.ServiceModel.Static.Constants; (namespace held by no part)
 
     public static partial class WBIds {
         #region WBMultiNotIn String

@@ -2,7 +2,7 @@ using ServiceStack.OrmLite;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using WorkBook.Shared.DataAccess.Models;
+// using WorkBook.Shared.DataAccess.Models; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
 namespace WorkBook.Shared.DataAccess.Extensions

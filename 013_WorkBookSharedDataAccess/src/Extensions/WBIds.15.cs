@@ -1,13 +1,13 @@
 namespace WorkBook.Shared.DataAccess.Extensions
 {
-    using Shared.ServiceModel;
-    using Shared.ServiceModel.Static;
-    using Shared.ServiceModel.Static.OrmLite;
+    using WorkBook.Shared.ServiceModel;
+    using WorkBook.Shared.ServiceModel.Static;
+    using WorkBook.Shared.ServiceModel.Static.OrmLite;
     using global::ServiceStack.OrmLite;
     using System;
     using System.Collections.Generic;
     using System.Linq.Expressions;
-    using WBOrmLite = Shared.ServiceModel.Static.OrmLite.OrmLiteExtensions;
+    using WBOrmLite = WorkBook.Shared.ServiceModel.Static.OrmLite.OrmLiteExtensions;
 
     public static partial class WBIds
     {
@@ -25,7 +25,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn4,
             Expression<Func<TResult, DateTime?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues =>
             expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -44,7 +44,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn4,
             Expression<Func<Target, DateTime?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues =>
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
            WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                new string[] { WBOrmLite.GetMemberNameFromExpression(filterColumn1), WBOrmLite.GetMemberNameFromExpression(filterColumn2), WBOrmLite.GetMemberNameFromExpression(filterColumn3), WBOrmLite.GetMemberNameFromExpression(filterColumn4), WBOrmLite.GetMemberNameFromExpression(filterColumn5) },
                ids, options, true,
@@ -62,7 +62,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn4,
             Expression<Func<TResult, bool?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues =>
             expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -79,7 +79,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn4,
             Expression<Func<Target, bool?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues =>
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
             WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { WBOrmLite.GetMemberNameFromExpression(filterColumn1), WBOrmLite.GetMemberNameFromExpression(filterColumn2), WBOrmLite.GetMemberNameFromExpression(filterColumn3), WBOrmLite.GetMemberNameFromExpression(filterColumn4), WBOrmLite.GetMemberNameFromExpression(filterColumn5) },
                 ids, options, false,
@@ -97,7 +97,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn4,
             Expression<Func<TResult, bool?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues =>
             expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -113,7 +113,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn4,
             Expression<Func<Target, bool?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues =>
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
            WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                new string[] { WBOrmLite.GetMemberNameFromExpression(filterColumn1), WBOrmLite.GetMemberNameFromExpression(filterColumn2), WBOrmLite.GetMemberNameFromExpression(filterColumn3), WBOrmLite.GetMemberNameFromExpression(filterColumn4), WBOrmLite.GetMemberNameFromExpression(filterColumn5) },
                ids, options, true,
@@ -131,7 +131,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn4,
             Expression<Func<TResult, DateTime?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues =>
             expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -148,7 +148,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn4,
             Expression<Func<Target, DateTime?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues =>
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
             WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { WBOrmLite.GetMemberNameFromExpression(filterColumn1), WBOrmLite.GetMemberNameFromExpression(filterColumn2), WBOrmLite.GetMemberNameFromExpression(filterColumn3), WBOrmLite.GetMemberNameFromExpression(filterColumn4), WBOrmLite.GetMemberNameFromExpression(filterColumn5) },
                 ids, options, false,
@@ -166,7 +166,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn4,
             Expression<Func<TResult, DateTime?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues =>
             expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -182,7 +182,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn4,
             Expression<Func<Target, DateTime?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues =>
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
            WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                new string[] { WBOrmLite.GetMemberNameFromExpression(filterColumn1), WBOrmLite.GetMemberNameFromExpression(filterColumn2), WBOrmLite.GetMemberNameFromExpression(filterColumn3), WBOrmLite.GetMemberNameFromExpression(filterColumn4), WBOrmLite.GetMemberNameFromExpression(filterColumn5) },
                ids, options, true,
@@ -199,7 +199,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn4,
             Expression<Func<TResult, bool?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues =>
             expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -215,7 +215,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn4,
             Expression<Func<Target, bool?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues =>
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
             WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { WBOrmLite.GetMemberNameFromExpression(filterColumn1), WBOrmLite.GetMemberNameFromExpression(filterColumn2), WBOrmLite.GetMemberNameFromExpression(filterColumn3), WBOrmLite.GetMemberNameFromExpression(filterColumn4), WBOrmLite.GetMemberNameFromExpression(filterColumn5) },
                 ids, options, false,
@@ -233,7 +233,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn4,
             Expression<Func<TResult, bool?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues =>
             expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -249,7 +249,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn4,
             Expression<Func<Target, bool?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues =>
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
            WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                new string[] { WBOrmLite.GetMemberNameFromExpression(filterColumn1), WBOrmLite.GetMemberNameFromExpression(filterColumn2), WBOrmLite.GetMemberNameFromExpression(filterColumn3), WBOrmLite.GetMemberNameFromExpression(filterColumn4), WBOrmLite.GetMemberNameFromExpression(filterColumn5) },
                ids, options, true,
@@ -266,7 +266,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn4,
             Expression<Func<TResult, bool?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues =>
             expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -282,7 +282,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn4,
             Expression<Func<Target, bool?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues =>
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
             WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { WBOrmLite.GetMemberNameFromExpression(filterColumn1), WBOrmLite.GetMemberNameFromExpression(filterColumn2), WBOrmLite.GetMemberNameFromExpression(filterColumn3), WBOrmLite.GetMemberNameFromExpression(filterColumn4), WBOrmLite.GetMemberNameFromExpression(filterColumn5) },
                 ids, options, false,
@@ -300,7 +300,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn4,
             Expression<Func<TResult, bool?>> filterColumn5,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues =>
             expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
     }

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.Constants.Database;
-using WorkBook.Shared.ServiceModel.Static.Database;
+// using WorkBook.Shared.Constants.Database; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Static.Database; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
 namespace WorkBook.Shared.DataAccess.Extensions;
@@ -35,7 +35,7 @@ public static partial class WBIds
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
-    => WBMultiInInternal(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, not: true, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
+    => WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, notIn: true, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
 
     /// <summary>
     /// Shortcut for when the filtered columns are on the queried table itself. It passes TResult as
@@ -71,7 +71,7 @@ public static partial class WBIds
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
-    => WBMultiInInternal(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, not: false, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
+    => WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, notIn: false, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
 
     /// <summary>
     /// Queried-table shortcut for the negated int?, int?, string, string, string form. It forwards
@@ -105,7 +105,7 @@ public static partial class WBIds
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
-    => WBMultiInInternal(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, not: true, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
+    => WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, notIn: true, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
 
     /// <summary>
     /// Queried-table shortcut for int?, int?, string, string, DateTime? columns.
@@ -137,7 +137,7 @@ public static partial class WBIds
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
-    => WBMultiInInternal(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, not: false, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
+    => WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, notIn: false, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
 
     /// <summary>
     /// Queried-table shortcut for the negated int?, int?, string, string, DateTime? form.
@@ -167,7 +167,7 @@ public static partial class WBIds
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
-    => WBMultiInInternal(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, not: true, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
+    => WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, notIn: true, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
 
     /// <summary>
     /// Queried-table shortcut for int?, int?, string, string, bool? columns.
@@ -198,7 +198,7 @@ public static partial class WBIds
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
-    => WBMultiInInternal(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, not: false, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
+    => WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, notIn: false, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
 
     /// <summary>
     /// Queried-table shortcut for the negated int?, int?, string, string, bool? form.
@@ -228,7 +228,7 @@ public static partial class WBIds
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
-    => WBMultiInInternal(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, not: true, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
+    => WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, notIn: true, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
 
     /// <summary>
     /// Queried-table shortcut for int?, int?, string, DateTime?, DateTime? columns.
@@ -259,7 +259,7 @@ public static partial class WBIds
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
-    => WBMultiInInternal(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, not: false, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
+    => WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, notIn: false, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
 
     /// <summary>
     /// Queried-table shortcut for the negated int?, int?, string, DateTime?, DateTime? form.
@@ -289,7 +289,7 @@ public static partial class WBIds
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
-    => WBMultiInInternal(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, not: true, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
+    => WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression()], ids, options, notIn: true, [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias()]);
 
     /// <summary>
     /// Queried-table shortcut for int?, int?, string, DateTime?, bool? columns. It forwards to a

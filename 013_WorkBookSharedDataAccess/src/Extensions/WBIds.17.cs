@@ -14,7 +14,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// table. ids is passed on without being enumerated here, so a lazy sequence is evaluated
         /// inside WBMultiInInternal. A null options is passed on as null.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Slot i of columns and slot i of tableAlias come from the same selector, so both
             // arrays must keep the filterColumn1..5 order. Swapping two selectors changes which
@@ -32,16 +32,16 @@ namespace WorkBook.Shared.DataAccess.Extensions
             tableAlias[2] = filterColumn3.GetTableAlias();
             tableAlias[3] = filterColumn4.GetTableAlias();
             tableAlias[4] = filterColumn5.GetTableAlias();
-            // keepDeleted: false is the only argument that differs from the matching WBMultiNotIn
+            // notIn: false is the only argument that differs from the matching WBMultiNotIn
             // overload, which passes true with the same columns, aliases, ids and options.
-            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, keepDeleted: false, tableAlias);
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, notIn: false, tableAlias);
         }
 
         /// <summary>
         /// Shortcut for columns on the queried type itself, with Target fixed to TResult, for the
         /// int?, int?, string, DateTime?, bool? pattern.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // The explicit type arguments pick the overload with a separate Target parameter.
             return WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
@@ -51,7 +51,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// NotIn form of the int?, int?, string, DateTime?, bool? pattern. Column and alias
         /// extraction is identical to WBMultiIn.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Array order must match filterColumn1..5 and the tableAlias slots below.
             string[] columns = new string[5];
@@ -66,16 +66,16 @@ namespace WorkBook.Shared.DataAccess.Extensions
             tableAlias[2] = filterColumn3.GetTableAlias();
             tableAlias[3] = filterColumn4.GetTableAlias();
             tableAlias[4] = filterColumn5.GetTableAlias();
-            // Only keepDeleted: true separates this from the matching WBMultiIn overload. Columns,
+            // Only notIn: true separates this from the matching WBMultiIn overload. Columns,
             // aliases, ids and options pass through unchanged, so any other difference in NotIn
             // behaviour comes from WBMultiInInternal.
-            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, keepDeleted: true, tableAlias);
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, notIn: true, tableAlias);
         }
 
         /// <summary>
         /// Shortcut with Target fixed to TResult for the int?, int?, string, bool?, bool? pattern.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, bool?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, bool?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             return WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
         }
@@ -84,7 +84,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// In form of the int?, int?, string, bool?, bool? pattern. The selectors may point at
         /// Target rather than TResult.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             string[] columns = new string[5];
             columns[0] = OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1);
@@ -98,25 +98,25 @@ namespace WorkBook.Shared.DataAccess.Extensions
             tableAlias[2] = filterColumn3.GetTableAlias();
             tableAlias[3] = filterColumn4.GetTableAlias();
             tableAlias[4] = filterColumn5.GetTableAlias();
-            // keepDeleted: false here, against true in the NotIn overload with the same column
+            // notIn: false here, against true in the NotIn overload with the same column
             // types.
-            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, keepDeleted: false, tableAlias);
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, notIn: false, tableAlias);
         }
 
         /// <summary>
         /// Shortcut with Target fixed to TResult for the NotIn form of int?, int?, string, bool?,
         /// bool?.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, bool?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, bool?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             return WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
         }
 
         /// <summary>
         /// NotIn form of int?, int?, string, bool?, bool?. It differs from the overload above only
-        /// by keepDeleted: true.
+        /// by notIn: true.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             string[] columns = new string[5];
             columns[0] = OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1);
@@ -130,14 +130,14 @@ namespace WorkBook.Shared.DataAccess.Extensions
             tableAlias[2] = filterColumn3.GetTableAlias();
             tableAlias[3] = filterColumn4.GetTableAlias();
             tableAlias[4] = filterColumn5.GetTableAlias();
-            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, keepDeleted: true, tableAlias);
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, notIn: true, tableAlias);
         }
 
         /// <summary>
         /// Shortcut with Target fixed to TResult for the int?, int?, DateTime?, DateTime?,
         /// DateTime? pattern.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, DateTime?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, DateTime?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             return WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
         }
@@ -146,7 +146,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// In form of int?, int?, DateTime?, DateTime?, DateTime?. Three of the five slots carry
         /// dates.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             string[] columns = new string[5];
             columns[0] = OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1);
@@ -160,23 +160,23 @@ namespace WorkBook.Shared.DataAccess.Extensions
             tableAlias[2] = filterColumn3.GetTableAlias();
             tableAlias[3] = filterColumn4.GetTableAlias();
             tableAlias[4] = filterColumn5.GetTableAlias();
-            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, keepDeleted: false, tableAlias);
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, notIn: false, tableAlias);
         }
 
         /// <summary>
         /// Shortcut with Target fixed to TResult for the NotIn form of int?, int?, DateTime?,
         /// DateTime?, DateTime?.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, DateTime?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, DateTime?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             return WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
         }
 
         /// <summary>
         /// NotIn form of int?, int?, DateTime?, DateTime?, DateTime?. It differs from the In form
-        /// only by keepDeleted: true.
+        /// only by notIn: true.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             string[] columns = new string[5];
             columns[0] = OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1);
@@ -190,14 +190,14 @@ namespace WorkBook.Shared.DataAccess.Extensions
             tableAlias[2] = filterColumn3.GetTableAlias();
             tableAlias[3] = filterColumn4.GetTableAlias();
             tableAlias[4] = filterColumn5.GetTableAlias();
-            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, keepDeleted: true, tableAlias);
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, notIn: true, tableAlias);
         }
 
         /// <summary>
         /// Shortcut with Target fixed to TResult for the int?, int?, DateTime?, DateTime?, bool?
         /// pattern.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, DateTime?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, DateTime?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             return WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
         }
@@ -205,7 +205,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// <summary>
         /// In form of int?, int?, DateTime?, DateTime?, bool?.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             string[] columns = new string[5];
             columns[0] = OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1);
@@ -219,23 +219,23 @@ namespace WorkBook.Shared.DataAccess.Extensions
             tableAlias[2] = filterColumn3.GetTableAlias();
             tableAlias[3] = filterColumn4.GetTableAlias();
             tableAlias[4] = filterColumn5.GetTableAlias();
-            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, keepDeleted: false, tableAlias);
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, notIn: false, tableAlias);
         }
 
         /// <summary>
         /// Shortcut with Target fixed to TResult for the NotIn form of int?, int?, DateTime?,
         /// DateTime?, bool?.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, DateTime?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, DateTime?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             return WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
         }
 
         /// <summary>
         /// NotIn form of int?, int?, DateTime?, DateTime?, bool?. It differs from the In form only
-        /// by keepDeleted: true.
+        /// by notIn: true.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             string[] columns = new string[5];
             columns[0] = OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1);
@@ -249,14 +249,14 @@ namespace WorkBook.Shared.DataAccess.Extensions
             tableAlias[2] = filterColumn3.GetTableAlias();
             tableAlias[3] = filterColumn4.GetTableAlias();
             tableAlias[4] = filterColumn5.GetTableAlias();
-            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, keepDeleted: true, tableAlias);
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, notIn: true, tableAlias);
         }
 
         /// <summary>
         /// Shortcut with Target fixed to TResult for the int?, int?, DateTime?, bool?, bool?
         /// pattern.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, DateTime?>> filterColumn3, Expression<Func<TResult, bool?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, DateTime?>> filterColumn3, Expression<Func<TResult, bool?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             return WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
         }
@@ -265,7 +265,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// In form of int?, int?, DateTime?, bool?, bool?. The selector order sets the slot order
         /// that WBMultiInInternal receives.
         /// </summary>
-        public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = null) where WBMultiType : WBMultiValues
+        public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             string[] columns = new string[5];
             columns[0] = OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1);
@@ -279,7 +279,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             tableAlias[2] = filterColumn3.GetTableAlias();
             tableAlias[3] = filterColumn4.GetTableAlias();
             tableAlias[4] = filterColumn5.GetTableAlias();
-            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, keepDeleted: false, tableAlias);
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, columns, ids, options, notIn: false, tableAlias);
         }
     }
 }

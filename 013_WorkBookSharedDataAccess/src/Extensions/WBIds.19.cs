@@ -4,7 +4,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
     using System.Collections.Generic;
     using System.Linq.Expressions;
     using ServiceStack.OrmLite;
-    using WorkBook.Shared.ServiceModel.WBModels;
+    // using WorkBook.Shared.ServiceModel.WBModels; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
     public static partial class WBIds
@@ -31,8 +31,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
             // The alias array lets the filter refer to a column from a joined table (Target), not
             // only from the query's own table (TResult). Each alias is read from its own column
             // expression, so the five columns may come from different tables.
-            return expression.WBMultiInInternal(
-                filterColumnNames: new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
+                filterColumns: new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -41,8 +41,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids: ids,
                 options: options,
-                isNegation: false,
-                filterColumnAlias: new string[] {
+                notIn: false,
+                tableAliases: new string[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
                     filterColumn3.GetTableAlias(),
@@ -61,13 +61,13 @@ namespace WorkBook.Shared.DataAccess.Extensions
         }
 
         /// <summary>
-        /// Excluding form of the joined-table overload. Only isNegation differs from the matching
+        /// Excluding form of the joined-table overload. Only notIn differs from the matching
         /// WBMultiIn, so the two should be changed together.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = new WBMultiOptions()) where WBMultiType : WBMultiValues
         {
-            return expression.WBMultiInInternal(
-                filterColumnNames: new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
+                filterColumns: new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -76,8 +76,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids: ids,
                 options: options,
-                isNegation: true,
-                filterColumnAlias: new string[] {
+                notIn: true,
+                tableAliases: new string[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
                     filterColumn3.GetTableAlias(),
@@ -102,8 +102,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = new WBMultiOptions()) where WBMultiType : WBMultiValues
         {
-            return expression.WBMultiInInternal(
-                filterColumnNames: new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
+                filterColumns: new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -112,8 +112,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids: ids,
                 options: options,
-                isNegation: false,
-                filterColumnAlias: new string[] {
+                notIn: false,
+                tableAliases: new string[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
                     filterColumn3.GetTableAlias(),
@@ -135,8 +135,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = new WBMultiOptions()) where WBMultiType : WBMultiValues
         {
-            return expression.WBMultiInInternal(
-                filterColumnNames: new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
+                filterColumns: new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -145,8 +145,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids: ids,
                 options: options,
-                isNegation: true,
-                filterColumnAlias: new string[] {
+                notIn: true,
+                tableAliases: new string[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
                     filterColumn3.GetTableAlias(),
@@ -168,8 +168,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = new WBMultiOptions()) where WBMultiType : WBMultiValues
         {
-            return expression.WBMultiInInternal(
-                filterColumnNames: new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
+                filterColumns: new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -178,8 +178,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids: ids,
                 options: options,
-                isNegation: false,
-                filterColumnAlias: new string[] {
+                notIn: false,
+                tableAliases: new string[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
                     filterColumn3.GetTableAlias(),
@@ -201,8 +201,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, string>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = new WBMultiOptions()) where WBMultiType : WBMultiValues
         {
-            return expression.WBMultiInInternal(
-                filterColumnNames: new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
+                filterColumns: new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -211,8 +211,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids: ids,
                 options: options,
-                isNegation: true,
-                filterColumnAlias: new string[] {
+                notIn: true,
+                tableAliases: new string[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
                     filterColumn3.GetTableAlias(),
@@ -234,8 +234,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = new WBMultiOptions()) where WBMultiType : WBMultiValues
         {
-            return expression.WBMultiInInternal(
-                filterColumnNames: new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
+                filterColumns: new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -244,8 +244,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids: ids,
                 options: options,
-                isNegation: false,
-                filterColumnAlias: new string[] {
+                notIn: false,
+                tableAliases: new string[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
                     filterColumn3.GetTableAlias(),
@@ -267,8 +267,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = new WBMultiOptions()) where WBMultiType : WBMultiValues
         {
-            return expression.WBMultiInInternal(
-                filterColumnNames: new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
+                filterColumns: new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -277,8 +277,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids: ids,
                 options: options,
-                isNegation: true,
-                filterColumnAlias: new string[] {
+                notIn: true,
+                tableAliases: new string[] {
                     filterColumn1.GetTableAlias(),
                     filterColumn2.GetTableAlias(),
                     filterColumn3.GetTableAlias(),

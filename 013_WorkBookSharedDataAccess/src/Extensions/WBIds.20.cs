@@ -19,7 +19,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// changes which column each position stands for.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -43,7 +43,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// the two filters will stop being exact opposites.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -66,7 +66,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// overload or fails to compile.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -87,7 +87,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// plain member access for a name to be found.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -108,7 +108,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// tables.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, bool?>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -128,7 +128,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// overload except for the true flag.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, string>> filterColumn2, Expression<Func<Target, bool?>> filterColumn3, Expression<Func<Target, bool?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -149,7 +149,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// the order the values are laid out in WBMultiType.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -169,7 +169,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// rows instead of keeping them.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -190,7 +190,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// table alias so joined columns can be used.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),

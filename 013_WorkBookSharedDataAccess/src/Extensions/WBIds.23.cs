@@ -36,8 +36,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			// The two arrays must stay index-aligned: the member name at position N and the table
 			// alias at position N both come from filterColumnN. Reordering one array without the
 			// other pairs a column with the wrong table alias.
-			return expression.WBMultiInInternal
-				(
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 				 new[]
 					{
 						OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
@@ -94,8 +93,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			// This passes true where the "in" variants pass false. That flag is the only
 			// difference between the "in" and "not in" paths, so the column and alias arrays built
 			// here must match those of the matching WBMultiIn overload.
-			return expression.WBMultiInInternal
-				(
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 				 new[]
 					{
 						OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
@@ -147,8 +145,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		) where WBMultiType : WBMultiValues
 		{
 			// Passing false makes this an "is in" condition.
-			return expression.WBMultiInInternal
-				(
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 				 new[]
 					{
 						OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
@@ -200,8 +197,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			// This passes true to select the "not in" form. Column order is the same as in
 			// WBMultiIn with string, string, DateTime?, DateTime?, DateTime? columns, so one id
 			// list means the same thing to both methods.
-			return expression.WBMultiInInternal
-				(
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 				 new[]
 					{
 						OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
@@ -252,8 +248,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		) where WBMultiType : WBMultiValues
 		{
 			// Passing false makes this an "is in" condition.
-			return expression.WBMultiInInternal
-				(
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 				 new[]
 					{
 						OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
@@ -304,8 +299,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		{
 			// Passing true makes this a "not in" condition. The column order matches the WBMultiIn
 			// overload with the same column types.
-			return expression.WBMultiInInternal
-				(
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 				 new[]
 					{
 						OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
@@ -356,8 +350,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		) where WBMultiType : WBMultiValues
 		{
 			// Passing false makes this an "is in" condition.
-			return expression.WBMultiInInternal
-				(
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 				 new[]
 					{
 						OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
@@ -408,8 +401,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		{
 			// Passing true makes this a "not in" condition. The column order matches the WBMultiIn
 			// overload with the same column types.
-			return expression.WBMultiInInternal
-				(
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 				 new[]
 					{
 						OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
@@ -459,8 +451,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		) where WBMultiType : WBMultiValues
 		{
 			// Passing false makes this an "is in" condition.
-			return expression.WBMultiInInternal
-				(
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 				 new[]
 					{
 						OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),

@@ -21,7 +21,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn4,
 			Expression<Func<Target, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> WBMultiInInternal<TResult, Target, WBMultiType>(expression,
 				new[]
@@ -55,7 +55,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, DateTime?>> filterColumn4,
 			Expression<Func<TResult, DateTime?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -72,7 +72,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, DateTime?>> filterColumn4,
 			Expression<Func<Target, DateTime?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> WBMultiInInternal<TResult, Target, WBMultiType>(expression,
 				new[]
@@ -106,7 +106,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, DateTime?>> filterColumn4,
 			Expression<Func<TResult, DateTime?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -123,7 +123,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, DateTime?>> filterColumn4,
 			Expression<Func<Target, DateTime?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> WBMultiInInternal<TResult, Target, WBMultiType>(expression,
 				new[]
@@ -157,7 +157,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, DateTime?>> filterColumn4,
 			Expression<Func<TResult, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -173,7 +173,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, DateTime?>> filterColumn4,
 			Expression<Func<Target, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> WBMultiInInternal<TResult, Target, WBMultiType>(expression,
 				new[]
@@ -207,7 +207,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, DateTime?>> filterColumn4,
 			Expression<Func<TResult, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -223,7 +223,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, DateTime?>> filterColumn4,
 			Expression<Func<Target, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> WBMultiInInternal<TResult, Target, WBMultiType>(expression,
 				new[]
@@ -257,7 +257,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, bool?>> filterColumn4,
 			Expression<Func<TResult, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -272,7 +272,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn4,
 			Expression<Func<Target, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> WBMultiInInternal<TResult, Target, WBMultiType>(expression,
 				new[]
@@ -306,7 +306,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, bool?>> filterColumn4,
 			Expression<Func<TResult, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -321,7 +321,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn4,
 			Expression<Func<Target, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> WBMultiInInternal<TResult, Target, WBMultiType>(expression,
 				new[]
@@ -355,7 +355,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, bool?>> filterColumn4,
 			Expression<Func<TResult, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -370,7 +370,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn4,
 			Expression<Func<Target, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> WBMultiInInternal<TResult, Target, WBMultiType>(expression,
 				new[]
@@ -404,7 +404,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, bool?>> filterColumn4,
 			Expression<Func<TResult, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, ids, options);
 
@@ -419,7 +419,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn4,
 			Expression<Func<Target, bool?>> filterColumn5,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 			=> WBMultiInInternal<TResult, Target, WBMultiType>(expression,
 				new[]

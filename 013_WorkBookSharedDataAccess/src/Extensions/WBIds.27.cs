@@ -30,7 +30,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             // Only the member names and table aliases are taken from the lambdas; the lambdas are
             // never compiled or run, so their value types matter only for overload choice. The
             // false flag selects the matching (IN) form of the filter.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids, options, false,
                 new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
@@ -74,7 +74,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             // The true flag is the only difference from the matching overload: it asks
             // WBMultiInInternal for the negated form, keeping rows whose combination of the six
             // columns matches none of the supplied value sets.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids, options, true,
                 new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
@@ -114,7 +114,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             // Both name and alias arrays must keep the column order 1 to 6. The internal builder
             // receives them as plain arrays, so the position in each array is what pairs a column
             // with its alias and with the matching slot in each value set.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids, options, false,
                 new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
@@ -155,7 +155,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         {
             // Negated date form. The columns are passed in the same order as the matching form, so
             // the same value sets can be used for both IN and NOT IN.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids, options, true,
                 new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
@@ -194,7 +194,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             // The sixth column here is a nullable yes/no value. It goes through the same name and
             // alias extraction as the text and date forms; only the lambda's declared type
             // changes.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids, options, false,
                 new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
@@ -234,7 +234,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         {
             // Negated yes/no form for a possibly joined Target table; true requests the NOT IN
             // form.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids, options, true,
                 new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
@@ -274,7 +274,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         {
             // Column five is text in this group, so the fifth slot of each value set is compared
             // against a text column here rather than an integer one.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids, options, false,
                 new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });

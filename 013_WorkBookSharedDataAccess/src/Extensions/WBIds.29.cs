@@ -6,7 +6,7 @@ using WorkBook.Shared.ServiceModel.Static.OrmLite;
 using ServiceStack.Data;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 using OrmLiteExtensions = WorkBook.Shared.ServiceModel.Static.OrmLite.OrmLiteExtensions;
 
 namespace WorkBook.Shared.DataAccess.Extensions

@@ -25,7 +25,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// form.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, string>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, true, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, true, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
 
         /// <summary>
         /// Same-table shortcut for the string plus bool? IN filter, forwarding with Target set to
@@ -39,7 +39,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// false requests the IN form from the shared builder.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, string>> filterColumn1, Expression<Func<Target, bool?>> filterColumn2, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, false, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, false, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
 
         /// <summary>
         /// Same-table shortcut for the string plus bool? NOT IN filter.
@@ -52,7 +52,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// the true flag.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, string>> filterColumn1, Expression<Func<Target, bool?>> filterColumn2, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, true, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, true, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
 
         /// <summary>
         /// Same-table shortcut for the DateTime? plus DateTime? pair. It forwards to the Target
@@ -68,7 +68,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// filterColumn2, and the builder receives the aliases in that same order.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, DateTime?>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiDates
-            => expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, false, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, false, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
 
         /// <summary>
         /// Same-table shortcut for the DateTime? plus DateTime? NOT IN filter. Its WBMultiDates
@@ -82,7 +82,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// constraint.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, DateTime?>> filterColumn1, Expression<Func<Target, DateTime?>> filterColumn2, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiDates
-            => expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, true, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, true, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
 
         /// <summary>
         /// Same-table shortcut for the DateTime? plus bool? IN filter.
@@ -94,7 +94,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// Date plus yes/no pair, built with WBMultiValues. false selects IN.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, DateTime?>> filterColumn1, Expression<Func<Target, bool?>> filterColumn2, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, false, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, false, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
 
         /// <summary>
         /// Same-table shortcut for the DateTime? plus bool? NOT IN filter.
@@ -106,7 +106,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// Negated date plus yes/no pair, passing true to the builder.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, DateTime?>> filterColumn1, Expression<Func<Target, bool?>> filterColumn2, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, true, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, true, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
 
         /// <summary>
         /// Same-table shortcut for the bool? plus bool? IN filter.
@@ -119,7 +119,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// false selects IN.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, bool?>> filterColumn1, Expression<Func<Target, bool?>> filterColumn2, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, false, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, false, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
 
         /// <summary>
         /// Same-table shortcut for the bool? plus bool? NOT IN filter.
@@ -131,7 +131,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// Negated form of the two yes/no columns, passing true.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, bool?>> filterColumn1, Expression<Func<Target, bool?>> filterColumn2, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, true, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression() }, ids, options, true, filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias());
 
         /// <summary>
         /// Same-table shortcut for the three int? columns, forwarding to the Target overload.
@@ -146,7 +146,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// (IN) form.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiIds
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -164,7 +164,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// the builder for the negated form.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiIds
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -182,7 +182,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// and aliases are passed in matching order, and false requests IN.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, string>> filterColumn3, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -200,7 +200,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// builder.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, string>> filterColumn3, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
@@ -218,7 +218,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// WBMultiIds, because the third value is a date. false requests IN.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, DateTime?>> filterColumn3, IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => expression.WBMultiInInternal(new[]
+            => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[]
             {
                 filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),

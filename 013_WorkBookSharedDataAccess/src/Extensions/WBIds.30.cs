@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.Abstract;
+using WorkBook.Shared.ServiceModel.Static.OrmLite;
 using static WorkBook.Shared.ServiceModel.Static.OrmLite.OrmLiteExtensions;
 
 namespace WorkBook.Shared.DataAccess.Extensions;
@@ -25,7 +26,7 @@ public static partial class WBIds
         Expression<Func<TResult, string?>>? filterColumn5,
         Expression<Func<TResult, bool?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
 
     /// <summary>
     /// Lets the filtered columns live on a joined type Target instead of the query's own row type.
@@ -42,15 +43,15 @@ public static partial class WBIds
         Expression<Func<Target, string?>>? filterColumn5,
         Expression<Func<Target, bool?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
         expression,
         new string[] {
-                GetMemberNameFromExpression(filterColumn1),
-                GetMemberNameFromExpression(filterColumn2),
-                GetMemberNameFromExpression(filterColumn3),
-                GetMemberNameFromExpression(filterColumn4),
-                GetMemberNameFromExpression(filterColumn5),
-                GetMemberNameFromExpression(filterColumn6)
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn2),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn3),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn4),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn5),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn6)
         },
         ids,
         options,
@@ -78,7 +79,7 @@ public static partial class WBIds
         Expression<Func<TResult, string?>>? filterColumn5,
         Expression<Func<TResult, bool?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
 
     /// <summary>
     /// Exclusion variant of the overload at 27, with string? in slot 5 and bool? in slot 6. It
@@ -95,15 +96,15 @@ public static partial class WBIds
         Expression<Func<Target, string?>>? filterColumn5,
         Expression<Func<Target, bool?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
         expression,
         new []{
-                GetMemberNameFromExpression(filterColumn1),
-                GetMemberNameFromExpression(filterColumn2),
-                GetMemberNameFromExpression(filterColumn3),
-                GetMemberNameFromExpression(filterColumn4),
-                GetMemberNameFromExpression(filterColumn5),
-                GetMemberNameFromExpression(filterColumn6)
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn2),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn3),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn4),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn5),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn6)
         },
         ids,
         options,
@@ -131,7 +132,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>>? filterColumn5,
         Expression<Func<TResult, DateTime?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
 
     /// <summary>
     /// Inclusion with the joined type Target when slot 5 and slot 6 are both DateTime?. Only the
@@ -147,15 +148,15 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>>? filterColumn5,
         Expression<Func<Target, DateTime?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
         expression,
         new string[] {
-                GetMemberNameFromExpression(filterColumn1),
-                GetMemberNameFromExpression(filterColumn2),
-                GetMemberNameFromExpression(filterColumn3),
-                GetMemberNameFromExpression(filterColumn4),
-                GetMemberNameFromExpression(filterColumn5),
-                GetMemberNameFromExpression(filterColumn6)
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn2),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn3),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn4),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn5),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn6)
         },
         ids,
         options,
@@ -183,7 +184,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>>? filterColumn5,
         Expression<Func<TResult, DateTime?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
 
     /// <summary>
     /// Same as the NotIn overload at 70, but for column 5 and column 6 typed DateTime?. The name
@@ -201,15 +202,15 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>>? filterColumn5,
         Expression<Func<Target, DateTime?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
         expression,
         new string[] {
-                GetMemberNameFromExpression(filterColumn1),
-                GetMemberNameFromExpression(filterColumn2),
-                GetMemberNameFromExpression(filterColumn3),
-                GetMemberNameFromExpression(filterColumn4),
-                GetMemberNameFromExpression(filterColumn5),
-                GetMemberNameFromExpression(filterColumn6)
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn2),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn3),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn4),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn5),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn6)
         },
         ids,
         options,
@@ -237,7 +238,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>>? filterColumn5,
         Expression<Func<TResult, bool?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
 
     /// <summary>
     /// Inclusion with the joined type Target, for columns typed int?, int?, int?, string?,
@@ -252,15 +253,15 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>>? filterColumn5,
         Expression<Func<Target, bool?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
         expression,
         new string[] {
-                GetMemberNameFromExpression(filterColumn1),
-                GetMemberNameFromExpression(filterColumn2),
-                GetMemberNameFromExpression(filterColumn3),
-                GetMemberNameFromExpression(filterColumn4),
-                GetMemberNameFromExpression(filterColumn5),
-                GetMemberNameFromExpression(filterColumn6)
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn2),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn3),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn4),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn5),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn6)
         },
         ids,
         options,
@@ -288,7 +289,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>>? filterColumn5,
         Expression<Func<TResult, bool?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
 
     /// <summary>
     /// Exclusion variant with DateTime? in slot 5 and bool? in slot 6. It must pass true, and it
@@ -303,15 +304,15 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>>? filterColumn5,
         Expression<Func<Target, bool?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
         expression,
         new string[] {
-                GetMemberNameFromExpression(filterColumn1),
-                GetMemberNameFromExpression(filterColumn2),
-                GetMemberNameFromExpression(filterColumn3),
-                GetMemberNameFromExpression(filterColumn4),
-                GetMemberNameFromExpression(filterColumn5),
-                GetMemberNameFromExpression(filterColumn6)
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn2),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn3),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn4),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn5),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn6)
         },
         ids,
         options,
@@ -339,7 +340,7 @@ public static partial class WBIds
         Expression<Func<TResult, bool?>>? filterColumn5,
         Expression<Func<TResult, bool?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
 
     /// <summary>
     /// Inclusion with the joined type Target when both slot 5 and slot 6 are bool?. The arrays keep
@@ -354,15 +355,15 @@ public static partial class WBIds
         Expression<Func<Target, bool?>>? filterColumn5,
         Expression<Func<Target, bool?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(
         expression,
         new string[] {
-                GetMemberNameFromExpression(filterColumn1),
-                GetMemberNameFromExpression(filterColumn2),
-                GetMemberNameFromExpression(filterColumn3),
-                GetMemberNameFromExpression(filterColumn4),
-                GetMemberNameFromExpression(filterColumn5),
-                GetMemberNameFromExpression(filterColumn6)
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn1),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn2),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn3),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn4),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn5),
+                OrmLiteExtensions.GetMemberNameFromExpression(filterColumn6)
         },
         ids,
         options,
@@ -390,5 +391,5 @@ public static partial class WBIds
         Expression<Func<TResult, bool?>>? filterColumn5,
         Expression<Func<TResult, bool?>>? filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues => WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues => WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
 }

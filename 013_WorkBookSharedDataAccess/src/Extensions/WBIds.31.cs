@@ -6,8 +6,8 @@ using System.Linq.Expressions;
 using ServiceStack;
 using ServiceStack.OrmLite;
 
-using WorkBook.Shared.Constants.Core;
-using WorkBook.Shared.ServiceModel.Core;
+// using WorkBook.Shared.Constants.Core; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
 using WorkBook.Utility.Abstractions;
@@ -27,8 +27,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3, Expression<Func<Target, string>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
-        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal(
+              , WBMultiOptions options = default
+        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
             new string[] {
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             },
@@ -46,7 +46,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, DateTime?>> filterColumn5, Expression<Func<TResult, DateTime?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
+              , WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues => expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
         /// <summary>
         /// Generic-target form of the match: the columns are read from Target rather than TResult,
@@ -57,8 +57,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, Expression<Func<Target, DateTime?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
-        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal(
+              , WBMultiOptions options = default
+        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
             new string[] {
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             },
@@ -75,7 +75,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, DateTime?>> filterColumn5, Expression<Func<TResult, DateTime?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
+              , WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues => expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
         /// <summary>
         /// Mirror of the matching WBMultiIn overload with the same column types, differing only in
@@ -85,8 +85,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, Expression<Func<Target, DateTime?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
-        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal(
+              , WBMultiOptions options = default
+        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
             new string[] {
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             },
@@ -104,7 +104,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, DateTime?>> filterColumn5, Expression<Func<TResult, bool?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
+              , WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues => expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
         /// <summary>
         /// Inclusive match for the layout whose last column is bool?. Options may be null and are
@@ -112,8 +112,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
-        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal(
+              , WBMultiOptions options = default
+        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
             new string[] {
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             },
@@ -130,7 +130,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, DateTime?>> filterColumn5, Expression<Func<TResult, bool?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
+              , WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues => expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
         /// <summary>
         /// Exclusion for three int? columns, two DateTime? columns and one bool? column, read from
@@ -138,8 +138,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
-        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal(
+              , WBMultiOptions options = default
+        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
             new string[] {
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             },
@@ -156,7 +156,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, Expression<Func<TResult, bool?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
+              , WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues => expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
         /// <summary>
         /// Inclusive match for three int? columns, one DateTime? column and two bool? columns. The
@@ -165,8 +165,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
-        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal(
+              , WBMultiOptions options = default
+        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
             new string[] {
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             },
@@ -182,7 +182,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, Expression<Func<TResult, bool?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
+              , WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues => expression.WBMultiNotIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
         /// <summary>
         /// Exclusion for three int? columns, one DateTime? column and two bool? columns on Target;
@@ -190,8 +190,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3, Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, bool?>> filterColumn5, Expression<Func<Target, bool?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
-        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal(
+              , WBMultiOptions options = default
+        ) where WBMultiType : WBMultiValues => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
             new string[] {
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             },
@@ -209,7 +209,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3, Expression<Func<TResult, bool?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, Expression<Func<TResult, bool?>> filterColumn6
               , IEnumerable<WBMultiType> ids
-              , WBMultiOptions options = null
+              , WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues => expression.WBMultiIn<TResult, TResult, WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, ids, options);
 
         #endregion

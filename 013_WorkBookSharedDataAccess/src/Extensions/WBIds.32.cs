@@ -28,7 +28,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             // describe filterColumn(i+1), so both lists must keep the same order. Reordering one
             // without the other would pair a column name with another column's table alias. The
             // false flag asks WBMultiInInternal to keep matching rows.
-            return expression.WBMultiInInternal(new[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] {
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(),
                 filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             }, ids, options, false, new[] {
@@ -65,7 +65,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             // This mirrors the WBMultiIn body with the flag set to true, which asks
             // WBMultiInInternal to exclude rows whose six columns match an entry in ids. The name
             // and alias arrays must stay in the same column order, as in every overload here.
-            return expression.WBMultiInInternal(new[] { 
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { 
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), 
                 filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             }, ids, options, true, new[] { 
@@ -99,7 +99,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             where WBMultiType : WBMultiValues
         {
             // The false flag keeps matching rows. Names and aliases stay in the same column order.
-            return expression.WBMultiInInternal(new[] { 
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { 
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), 
                 filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             }, ids, options, false, new[] {
@@ -132,7 +132,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             where WBMultiType : WBMultiValues
         {
             // The true flag excludes matching rows. Keep the two arrays aligned by column.
-            return expression.WBMultiInInternal(new[] { 
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { 
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), 
                 filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             }, ids, options, true, new[] {
@@ -166,7 +166,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             where WBMultiType : WBMultiValues
         {
             // The false flag keeps matches. Names and aliases must share the same order.
-            return expression.WBMultiInInternal(new[] { 
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { 
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), 
                 filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             }, ids, options, false, new[] {
@@ -198,7 +198,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             where WBMultiType : WBMultiValues
         {
             // The true flag excludes matches. Keep both arrays in column order.
-            return expression.WBMultiInInternal(new[] { 
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { 
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), 
                 filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             }, ids, options, true, new[] {
@@ -232,7 +232,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             where WBMultiType : WBMultiValues
         {
             // The false flag keeps matches. The name and alias arrays must align by position.
-            return expression.WBMultiInInternal(new[] { 
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { 
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), 
                 filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             }, ids, options, false, new[] {
@@ -264,7 +264,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             where WBMultiType : WBMultiValues
         {
             // The true flag excludes matches. Both arrays must list the columns in the same order.
-            return expression.WBMultiInInternal(new[] { 
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { 
                 filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), 
                 filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()
             }, ids, options, true, new[] {

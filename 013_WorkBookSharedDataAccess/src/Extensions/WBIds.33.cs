@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.DataAccess.OrmLite;
+// using WorkBook.Shared.DataAccess.OrmLite; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
 // ReSharper disable once CheckNamespace
@@ -21,7 +21,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, DateTime?>> filterColumn5,
 			Expression<Func<Target, DateTime?>> filterColumn6,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = WBMultiOptions.None)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			// The fourth argument is true here, which makes the shared builder exclude rows
@@ -48,7 +48,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, DateTime?>> filterColumn5,
 			Expression<Func<TResult, bool?>> filterColumn6,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = WBMultiOptions.None)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			// The explicit type arguments pick the three-parameter overload with the same column
@@ -78,7 +78,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, DateTime?>> filterColumn5,
 			Expression<Func<Target, bool?>> filterColumn6,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = WBMultiOptions.None)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			// The fourth argument is false, which keeps only rows matching a key. Apart from that
@@ -96,7 +96,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		/// This is the exclusion counterpart of the overload above, with the same column types. It
 		/// forwards to the Target form with Target set to TResult.
 		/// </summary>
-		public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, DateTime?>> filterColumn5, Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = WBMultiOptions.None)
+		public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, DateTime?>> filterColumn5, Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			// The type arguments must match the parameter types of the intended overload exactly.
@@ -125,7 +125,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, DateTime?>> filterColumn5,
 			Expression<Func<Target, bool?>> filterColumn6,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = WBMultiOptions.None)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
@@ -149,7 +149,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, bool?>> filterColumn5,
 			Expression<Func<TResult, bool?>> filterColumn6,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = WBMultiOptions.None)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			// This forwards to the Target overload with the same six column types. ids and options
@@ -179,7 +179,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn5,
 			Expression<Func<Target, bool?>> filterColumn6,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = WBMultiOptions.None)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			// false selects inclusion.
@@ -195,7 +195,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		/// This is exclusion on the queried table for the date, bool, bool tail. It delegates to
 		/// the Target form.
 		/// </summary>
-		public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = WBMultiOptions.None)
+		public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, DateTime?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			return expression.WBMultiNotIn<TResult, TResult, WBMultiType>(
@@ -221,7 +221,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn5,
 			Expression<Func<Target, bool?>> filterColumn6,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = WBMultiOptions.None)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			// true selects exclusion. The arrays keep the same six-slot layout as every other
@@ -247,7 +247,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, bool?>> filterColumn5,
 			Expression<Func<TResult, bool?>> filterColumn6,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = WBMultiOptions.None)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			// This forwards with Target equal to TResult.
@@ -274,7 +274,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn5,
 			Expression<Func<Target, bool?>> filterColumn6,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = WBMultiOptions.None)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			// false selects inclusion.
@@ -289,7 +289,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		/// <summary>
 		/// This is exclusion on the queried table for three trailing bool? columns.
 		/// </summary>
-		public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, bool?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = WBMultiOptions.None)
+		public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression, Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, string>> filterColumn3, Expression<Func<TResult, bool?>> filterColumn4, Expression<Func<TResult, bool?>> filterColumn5, Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			return expression.WBMultiNotIn<TResult, TResult, WBMultiType>(
@@ -315,7 +315,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn5,
 			Expression<Func<Target, bool?>> filterColumn6,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = WBMultiOptions.None)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			// true selects exclusion.
@@ -340,7 +340,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, DateTime?>> filterColumn5,
 			Expression<Func<TResult, DateTime?>> filterColumn6,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = WBMultiOptions.None)
+			WBMultiOptions options = default)
 			where WBMultiType : WBMultiValues
 		{
 			// Delegation needs a Target overload with int, int and four DateTime? parameters. If

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.ServiceModel.Constants.Data;
+// using WorkBook.Shared.ServiceModel.Constants.Data; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
 namespace WorkBook.Shared.DataAccess.Extensions
@@ -21,13 +21,13 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The name array and the alias array are matched by position: entry i in one must
             // describe the same column as entry i in the other. Reordering or editing one array
             // without the other would pair a column with the wrong table alias.
-            return expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(),
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(),
                 filterColumn4.GetMemberNameFromExpression(),
@@ -52,7 +52,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The explicit type arguments bind this call to the three-type-parameter overload.
@@ -74,12 +74,12 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The true passed here is the only difference between this body and the matching
             // WBMultiIn body. Any other change to one should be copied to the other.
-            return expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(),
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(),
                 filterColumn4.GetMemberNameFromExpression(),
@@ -104,7 +104,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Explicit type arguments keep this from resolving back to itself.
@@ -122,12 +122,12 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // false requests the "any of" form. The matching WBMultiNotIn passes true with the
             // same arrays.
-            return expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(),
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(),
                 filterColumn4.GetMemberNameFromExpression(),
@@ -152,7 +152,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult. ids and options are passed on unchanged.
@@ -170,11 +170,11 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // As in the other bodies, names and aliases must stay in the same column order.
-            return expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(),
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(),
                 filterColumn4.GetMemberNameFromExpression(),
@@ -199,7 +199,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Explicit type arguments select the Target overload by arity.
@@ -218,10 +218,10 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
-            return expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(),
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(),
                 filterColumn4.GetMemberNameFromExpression(),
@@ -246,7 +246,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult, so every column is resolved against the queried
@@ -265,11 +265,11 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Only the true flag separates this body from the WBMultiIn body of the same shape.
-            return expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(),
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(),
                 filterColumn4.GetMemberNameFromExpression(),
@@ -294,7 +294,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Explicit type arguments keep the call from binding to this method.
@@ -312,10 +312,10 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
-            return expression.WBMultiInInternal(new[] { filterColumn1.GetMemberNameFromExpression(),
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] { filterColumn1.GetMemberNameFromExpression(),
                 filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(),
                 filterColumn4.GetMemberNameFromExpression(),
@@ -340,7 +340,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards to the WBMultiNotIn overload with three type parameters and the same column

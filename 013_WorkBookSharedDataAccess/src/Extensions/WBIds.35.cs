@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.Models;
+// using WorkBook.Shared.ServiceModel.Models; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
-using WorkBook.Shared.ServiceModel.Static.System;
+// using WorkBook.Shared.ServiceModel.Static.System; (namespace held by no part)
 
 namespace WorkBook.Shared.DataAccess.Extensions {
     public static partial class WBIds {
@@ -27,9 +27,9 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
-            WBMultiInInternal(
+            WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
@@ -68,7 +68,7 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
             WBMultiIn<TResult, TResult, WBMultiType>(
                 expression,
@@ -98,9 +98,9 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
-            WBMultiInInternal(
+            WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
@@ -136,7 +136,7 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
             WBMultiNotIn<TResult, TResult, WBMultiType>(
                 expression,
@@ -164,9 +164,9 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
-            WBMultiInInternal(
+            WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
@@ -202,7 +202,7 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<TResult, string>> filterColumn5,
             Expression<Func<TResult, string>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
             WBMultiIn<TResult, TResult, WBMultiType>(
                 expression,
@@ -229,9 +229,9 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<Target, string>> filterColumn5,
             Expression<Func<Target, string>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
-            WBMultiInInternal(
+            WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
@@ -266,7 +266,7 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<TResult, string>> filterColumn5,
             Expression<Func<TResult, string>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
             WBMultiNotIn<TResult, TResult, WBMultiType>(
                 expression,
@@ -292,9 +292,9 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<Target, string>> filterColumn5,
             Expression<Func<Target, string>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
-            WBMultiInInternal(
+            WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
@@ -330,7 +330,7 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<TResult, string>> filterColumn5,
             Expression<Func<TResult, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
             WBMultiIn<TResult, TResult, WBMultiType>(
                 expression,
@@ -356,9 +356,9 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<Target, string>> filterColumn5,
             Expression<Func<Target, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
-            WBMultiInInternal(
+            WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
@@ -394,7 +394,7 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<TResult, string>> filterColumn5,
             Expression<Func<TResult, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
             WBMultiNotIn<TResult, TResult, WBMultiType>(
                 expression,
@@ -420,9 +420,9 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<Target, string>> filterColumn5,
             Expression<Func<Target, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
-            WBMultiInInternal(
+            WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
@@ -458,7 +458,7 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<TResult, string>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
             WBMultiIn<TResult, TResult, WBMultiType>(
                 expression,
@@ -484,9 +484,9 @@ namespace WorkBook.Shared.DataAccess.Extensions {
             Expression<Func<Target, string>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         ) where WBMultiType : WBMultiValues =>
-            WBMultiInInternal(
+            WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] {
                     filterColumn1.GetMemberNameFromExpression(),

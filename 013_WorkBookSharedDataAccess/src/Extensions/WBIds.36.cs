@@ -6,8 +6,8 @@ using ServiceStack.Text;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using WorkBook.Shared.ServiceModel.Data.General.Ids;
-using WorkBook.Shared.ServiceModel.Required.Core.Options;
+// using WorkBook.Shared.ServiceModel.Data.General.Ids; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Required.Core.Options; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static;
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
@@ -30,7 +30,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn4,
             Expression<Func<TResult, string>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult, so all six columns are read from the queried
@@ -52,7 +52,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn4,
             Expression<Func<Target, string>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The two arrays are positional: entry i of the member names pairs with entry i of the
@@ -97,7 +97,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         Expression<Func<TResult, DateTime?>> filterColumn5,
         Expression<Func<TResult, DateTime?>> filterColumn6,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions options = null)
+        WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
         {
             // Reads every column from TResult, so no join is needed. The options argument is
@@ -117,7 +117,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn4,
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, DateTime?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
         {
             // The literal false asks the builder for inclusion rather than exclusion. Keep the
@@ -157,7 +157,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn4,
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, DateTime?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
         {
             // Target equals TResult here, so the columns come from the root table.
@@ -175,7 +175,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn4,
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, DateTime?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
         where WBMultiType : WBMultiValues
         {
             // true marks exclusion. The order of names and aliases has to match the order of
@@ -218,7 +218,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn4,
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Same-table shortcut that forwards to the Target overload.
@@ -236,7 +236,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                         Expression<Func<Target, string>> filterColumn4,
                         Expression<Func<Target, DateTime?>> filterColumn5,
                         Expression<Func<Target, bool?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // false selects inclusion. Member names and aliases stay index-aligned.
@@ -273,7 +273,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn4,
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Same-table shortcut.
@@ -291,7 +291,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                         Expression<Func<Target, string>> filterColumn4,
                         Expression<Func<Target, DateTime?>> filterColumn5,
                         Expression<Func<Target, bool?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // true selects exclusion. Keep the two arrays in the same column order.
@@ -327,7 +327,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn4,
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Same-table shortcut.
@@ -345,7 +345,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                         Expression<Func<Target, string>> filterColumn4,
                         Expression<Func<Target, bool?>> filterColumn5,
                         Expression<Func<Target, bool?>> filterColumn6,
-                        IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+                        IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // false selects inclusion. Names and aliases are matched by position.
@@ -381,7 +381,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn4,
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Same-table shortcut.
@@ -400,7 +400,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn4,
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // true selects exclusion. Array order must follow filterColumn1..6.
@@ -436,7 +436,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn4,
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, DateTime?>> filterColumn6,
-            IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult, so all columns are read from the queried table.

@@ -13,7 +13,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 
 
         /// <summary>
-        /// Only the isNegated flag differs between this method and its WBMultiIn counterpart, so
+        /// Only the notIn flag differs between this method and its WBMultiIn counterpart, so
         /// rows are kept when their six values match none of the tuples in ids. Both arrays are
         /// built in parameter order, so the column name and table alias at each index describe the
         /// same column. Reordering one array without the other pairs a name with the wrong alias.
@@ -25,7 +25,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType: WBMultiValues
             => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(),
-                filterColumn6.GetMemberNameFromExpression()}, ids, options, isNegated: true, new string[] { filterColumn1.GetTableAlias(),
+                filterColumn6.GetMemberNameFromExpression()}, ids, options, notIn: true, new string[] { filterColumn1.GetTableAlias(),
                 filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(),
                 filterColumn6.GetTableAlias()});
 
@@ -56,7 +56,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType: WBMultiValues
             => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(),
-                filterColumn6.GetMemberNameFromExpression()}, ids, options, isNegated: false, new string[] { filterColumn1.GetTableAlias(),
+                filterColumn6.GetMemberNameFromExpression()}, ids, options, notIn: false, new string[] { filterColumn1.GetTableAlias(),
                 filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(),
                 filterColumn6.GetTableAlias()});
 
@@ -85,13 +85,13 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType: WBMultiValues
             => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(),
-                filterColumn6.GetMemberNameFromExpression()}, ids, options, isNegated: true, new string[] { filterColumn1.GetTableAlias(),
+                filterColumn6.GetMemberNameFromExpression()}, ids, options, notIn: true, new string[] { filterColumn1.GetTableAlias(),
                 filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(),
                 filterColumn6.GetTableAlias()});
 
         /// <summary>
         /// This is the negated form for one int column followed by five DateTime columns. It
-        /// differs from the WBMultiIn with the same columns only in isNegated: true, and any change
+        /// differs from the WBMultiIn with the same columns only in notIn: true, and any change
         /// to how the arrays are built has to be made in both.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression,
@@ -101,7 +101,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType: WBMultiValues
             => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(),
-                filterColumn6.GetMemberNameFromExpression()}, ids, options, isNegated: true, new string[] { filterColumn1.GetTableAlias(),
+                filterColumn6.GetMemberNameFromExpression()}, ids, options, notIn: true, new string[] { filterColumn1.GetTableAlias(),
                 filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(),
                 filterColumn6.GetTableAlias()});
 
@@ -131,7 +131,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType: WBMultiValues
             => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(),
-                filterColumn6.GetMemberNameFromExpression()}, ids, options, isNegated: false, new string[] { filterColumn1.GetTableAlias(),
+                filterColumn6.GetMemberNameFromExpression()}, ids, options, notIn: false, new string[] { filterColumn1.GetTableAlias(),
                 filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(),
                 filterColumn6.GetTableAlias()});
 
@@ -160,7 +160,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType: WBMultiValues
             => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(),
-                filterColumn6.GetMemberNameFromExpression()}, ids, options, isNegated: true, new string[] { filterColumn1.GetTableAlias(),
+                filterColumn6.GetMemberNameFromExpression()}, ids, options, notIn: true, new string[] { filterColumn1.GetTableAlias(),
                 filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(),
                 filterColumn6.GetTableAlias()});
 
@@ -188,7 +188,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType: WBMultiValues
             => expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(),
                 filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(),
-                filterColumn6.GetMemberNameFromExpression()}, ids, options, isNegated: false, new string[] { filterColumn1.GetTableAlias(),
+                filterColumn6.GetMemberNameFromExpression()}, ids, options, notIn: false, new string[] { filterColumn1.GetTableAlias(),
                 filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(),
                 filterColumn6.GetTableAlias()});
 

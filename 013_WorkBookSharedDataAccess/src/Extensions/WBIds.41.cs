@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.Constants.Extensions;
+// using WorkBook.Shared.Constants.Extensions; (namespace held by no part)
 using ServiceStack;
 using Microsoft.Data.SqlClient;
 
@@ -30,7 +30,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -59,7 +59,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -106,7 +106,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -133,7 +133,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -178,7 +178,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -203,7 +203,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -247,7 +247,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -272,7 +272,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -314,7 +314,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -338,7 +338,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn5,
             Expression<Func<Target, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -381,7 +381,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -405,7 +405,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -447,7 +447,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -472,7 +472,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn5,
             Expression<Func<Target, DateTime?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {
@@ -515,7 +515,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn5,
             Expression<Func<TResult, bool?>> filterColumn6,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null
+            WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
         {

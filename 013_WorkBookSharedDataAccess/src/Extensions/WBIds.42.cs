@@ -74,7 +74,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids
             , WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
-            // isNegated: true is the only thing that sets this body apart from the WBMultiIn body
+            // notIn: true is the only thing that sets this body apart from the WBMultiIn body
             // of the same column shape. Keep the name and alias arrays in matching order here too.
             return WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(),
                                                                                 filterColumn2.GetMemberNameFromExpression(),
@@ -82,7 +82,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                                                                                 filterColumn4.GetMemberNameFromExpression(),
                                                                                 filterColumn5.GetMemberNameFromExpression(),
                                                                                 filterColumn6.GetMemberNameFromExpression()],
-                                                                    ids, options, isNegated: true,
+                                                                    ids, options, notIn: true,
                                                                     [filterColumn1.GetTableAlias(),
                                                                      filterColumn2.GetTableAlias(),
                                                                      filterColumn3.GetTableAlias(),
@@ -129,7 +129,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                                                                                 filterColumn5.GetMemberNameFromExpression(),
                                                                                 filterColumn6.GetMemberNameFromExpression()],
                                                                     ids, options,
-                                                                    isNegated: false,
+                                                                    notIn: false,
                                                                     [filterColumn1.GetTableAlias(),
                                                                      filterColumn2.GetTableAlias(),
                                                                      filterColumn3.GetTableAlias(),
@@ -166,7 +166,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids
             , WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
-            // isNegated: true turns the match into an exclusion. Both arrays still follow selector
+            // notIn: true turns the match into an exclusion. Both arrays still follow selector
             // order.
             return WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(),
                                                                                 filterColumn2.GetMemberNameFromExpression(),
@@ -174,7 +174,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                                                                                 filterColumn4.GetMemberNameFromExpression(),
                                                                                 filterColumn5.GetMemberNameFromExpression(),
                                                                                 filterColumn6.GetMemberNameFromExpression()],
-                                                                    ids, options, isNegated: true,
+                                                                    ids, options, notIn: true,
                                                                     [filterColumn1.GetTableAlias(),
                                                                      filterColumn2.GetTableAlias(),
                                                                      filterColumn3.GetTableAlias(),
@@ -220,7 +220,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                                                                                 filterColumn5.GetMemberNameFromExpression(),
                                                                                 filterColumn6.GetMemberNameFromExpression()],
                                                                     ids, options,
-                                                                    isNegated: false,
+                                                                    notIn: false,
                                                                     [filterColumn1.GetTableAlias(),
                                                                      filterColumn2.GetTableAlias(),
                                                                      filterColumn3.GetTableAlias(),
@@ -257,14 +257,14 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids
             , WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
-            // This call differs from the matching WBMultiIn body only in isNegated: true.
+            // This call differs from the matching WBMultiIn body only in notIn: true.
             return WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(),
                                                                                 filterColumn2.GetMemberNameFromExpression(),
                                                                                 filterColumn3.GetMemberNameFromExpression(),
                                                                                 filterColumn4.GetMemberNameFromExpression(),
                                                                                 filterColumn5.GetMemberNameFromExpression(),
                                                                                 filterColumn6.GetMemberNameFromExpression()],
-                                                                    ids, options, isNegated: true,
+                                                                    ids, options, notIn: true,
                                                                     [filterColumn1.GetTableAlias(),
                                                                      filterColumn2.GetTableAlias(),
                                                                      filterColumn3.GetTableAlias(),
@@ -309,7 +309,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                                                                                 filterColumn5.GetMemberNameFromExpression(),
                                                                                 filterColumn6.GetMemberNameFromExpression()],
                                                                     ids, options,
-                                                                    isNegated: false,
+                                                                    notIn: false,
                                                                     [filterColumn1.GetTableAlias(),
                                                                      filterColumn2.GetTableAlias(),
                                                                      filterColumn3.GetTableAlias(),
@@ -345,7 +345,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids
             , WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
-            // isNegated: true makes this an exclusion. Name and alias arrays stay aligned by
+            // notIn: true makes this an exclusion. Name and alias arrays stay aligned by
             // selector position.
             return WBMultiInInternal<TResult, Target, WBMultiType>(expression, [filterColumn1.GetMemberNameFromExpression(),
                                                                                 filterColumn2.GetMemberNameFromExpression(),
@@ -353,7 +353,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                                                                                 filterColumn4.GetMemberNameFromExpression(),
                                                                                 filterColumn5.GetMemberNameFromExpression(),
                                                                                 filterColumn6.GetMemberNameFromExpression()],
-                                                                    ids, options, isNegated: true,
+                                                                    ids, options, notIn: true,
                                                                     [filterColumn1.GetTableAlias(),
                                                                      filterColumn2.GetTableAlias(),
                                                                      filterColumn3.GetTableAlias(),

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.Constants.Enums;
-using WorkBook.Shared.ServiceModel.Dapper.Tables;
+// using WorkBook.Shared.Constants.Enums; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Dapper.Tables; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
 namespace WorkBook.Shared.DataAccess.Extensions;

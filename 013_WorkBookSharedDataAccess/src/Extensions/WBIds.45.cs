@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
-using WorkBook.Shared.ServiceModel.Static.Utility;
+// using WorkBook.Shared.ServiceModel.Static.Utility; (namespace held by no part)
 
 namespace WorkBook.Shared.DataAccess.Extensions;
 
@@ -25,14 +25,14 @@ public static partial class WBIds
     Expression<Func<Target, DateTime?>> filterColumn3,
     Expression<Func<Target, DateTime?>> filterColumn4,
     Expression<Func<Target, DateTime?>> filterColumn5,
-    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // The column names and the table aliases are built in the same order, so position i in both
     // arrays refers to the same column. Values in each id tuple are matched by that position, so
     // reordering one array without the other, or the lambdas, pairs values with the wrong columns.
     // The false flag makes this a keep filter.
-    return expression.WBMultiInInternal(
+    return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
       new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(),
               filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() }, ids, options,
       false, new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(),
@@ -49,7 +49,7 @@ public static partial class WBIds
     Expression<Func<TResult, DateTime?>> filterColumn3,
     Expression<Func<TResult, DateTime?>> filterColumn4,
     Expression<Func<TResult, DateTime?>> filterColumn5,
-    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // The queried type stands in as Target, so the columns resolve against the queried table
@@ -68,12 +68,12 @@ public static partial class WBIds
     Expression<Func<Target, DateTime?>> filterColumn3,
     Expression<Func<Target, DateTime?>> filterColumn4,
     Expression<Func<Target, DateTime?>> filterColumn5,
-    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // Same layout as the keep version, but the true flag asks for rows that match none of the
     // tuples. The In and NotIn overloads differ only in this flag.
-    return expression.WBMultiInInternal(
+    return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
       new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(),
               filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() }, ids, options,
       true, new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(),
@@ -91,7 +91,7 @@ public static partial class WBIds
     Expression<Func<TResult, DateTime?>> filterColumn3,
     Expression<Func<TResult, DateTime?>> filterColumn4,
     Expression<Func<TResult, bool?>> filterColumn5,
-    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // Forwards with the queried type as Target.
@@ -108,11 +108,11 @@ public static partial class WBIds
     Expression<Func<Target, DateTime?>> filterColumn3,
     Expression<Func<Target, DateTime?>> filterColumn4,
     Expression<Func<Target, bool?>> filterColumn5,
-    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // The false flag means keep matches. Names and aliases stay in lambda order.
-    return expression.WBMultiInInternal(
+    return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
       new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(),
               filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() }, ids, options,
       false, new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(),
@@ -128,7 +128,7 @@ public static partial class WBIds
     Expression<Func<TResult, DateTime?>> filterColumn3,
     Expression<Func<TResult, DateTime?>> filterColumn4,
     Expression<Func<TResult, bool?>> filterColumn5,
-    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // Forwards with the queried type as Target.
@@ -145,11 +145,11 @@ public static partial class WBIds
     Expression<Func<Target, DateTime?>> filterColumn3,
     Expression<Func<Target, DateTime?>> filterColumn4,
     Expression<Func<Target, bool?>> filterColumn5,
-    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // The true flag means drop matches. Names and aliases stay in lambda order.
-    return expression.WBMultiInInternal(
+    return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
       new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(),
               filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() }, ids, options,
       true, new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(),
@@ -165,11 +165,11 @@ public static partial class WBIds
     Expression<Func<Target, DateTime?>> filterColumn3,
     Expression<Func<Target, bool?>> filterColumn4,
     Expression<Func<Target, bool?>> filterColumn5,
-    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // The false flag means keep matches. Names and aliases stay in lambda order.
-    return expression.WBMultiInInternal(
+    return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
       new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(),
               filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() }, ids, options,
       false, new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(),
@@ -185,11 +185,11 @@ public static partial class WBIds
     Expression<Func<Target, DateTime?>> filterColumn3,
     Expression<Func<Target, bool?>> filterColumn4,
     Expression<Func<Target, bool?>> filterColumn5,
-    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // The true flag means drop matches. Names and aliases stay in lambda order.
-    return expression.WBMultiInInternal(
+    return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
       new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(),
               filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() }, ids, options,
       true, new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(),
@@ -205,7 +205,7 @@ public static partial class WBIds
     Expression<Func<TResult, DateTime?>> filterColumn3,
     Expression<Func<TResult, bool?>> filterColumn4,
     Expression<Func<TResult, bool?>> filterColumn5,
-    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // Forwards with the queried type as Target.
@@ -222,7 +222,7 @@ public static partial class WBIds
     Expression<Func<TResult, DateTime?>> filterColumn3,
     Expression<Func<TResult, bool?>> filterColumn4,
     Expression<Func<TResult, bool?>> filterColumn5,
-    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // Forwards with the queried type as Target.
@@ -239,7 +239,7 @@ public static partial class WBIds
     Expression<Func<TResult, bool?>> filterColumn3,
     Expression<Func<TResult, bool?>> filterColumn4,
     Expression<Func<TResult, bool?>> filterColumn5,
-    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // Forwards with the queried type as Target.
@@ -256,11 +256,11 @@ public static partial class WBIds
     Expression<Func<Target, bool?>> filterColumn3,
     Expression<Func<Target, bool?>> filterColumn4,
     Expression<Func<Target, bool?>> filterColumn5,
-    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<Target, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // The false flag means keep matches. Names and aliases stay in lambda order.
-    return expression.WBMultiInInternal(
+    return expression.WBMultiInInternal<TResult, Target, WBMultiType>(
       new[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(),
               filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() }, ids, options,
       false, new[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(),
@@ -276,7 +276,7 @@ public static partial class WBIds
     Expression<Func<TResult, bool?>> filterColumn3,
     Expression<Func<TResult, bool?>> filterColumn4,
     Expression<Func<TResult, bool?>> filterColumn5,
-    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+    Expression<Func<TResult, bool?>> filterColumn6, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
       where WBMultiType : WBMultiValues
   {
     // Forwards with the queried type as Target.

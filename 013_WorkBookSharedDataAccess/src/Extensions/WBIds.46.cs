@@ -16,7 +16,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		   where WBMultiType : WBMultiValues
 		   => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 		   [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(),
-		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()], ids, options, isNot: true,
+		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()], ids, options, notIn: true,
 		   [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias()]);
 
 		/// <summary>
@@ -44,7 +44,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		   where WBMultiType : WBMultiValues
 		   => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 		   [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(),
-		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()], ids, options, isNot: false,
+		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()], ids, options, notIn: false,
 		   [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias()]);
 
 		/// <summary>
@@ -72,7 +72,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		   where WBMultiType : WBMultiValues
 		   => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 		   [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(),
-		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()], ids, options, isNot: true,
+		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()], ids, options, notIn: true,
 		   [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias()]);
 
 		// Start of Boolean Methods
@@ -95,7 +95,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		   where WBMultiType : WBMultiValues
 		   => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 		   [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(),
-		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()], ids, options, isNot: false,
+		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()], ids, options, notIn: false,
 		   [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias()]);
 
 		/// <summary>
@@ -117,7 +117,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		   where WBMultiType : WBMultiValues
 		   => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 		   [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(),
-		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()], ids, options, isNot: true,
+		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression()], ids, options, notIn: true,
 		   [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias()]);
 
 		// Start of Integer Methods
@@ -139,7 +139,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		   where WBMultiType : WBMultiValues
 		   => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 		   [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(),
-		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression(), filterColumn7.GetMemberNameFromExpression()], ids, options, isNot: false,
+		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression(), filterColumn7.GetMemberNameFromExpression()], ids, options, notIn: false,
 		   [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias(), filterColumn7.GetTableAlias()]);
 
 		/// <summary>
@@ -163,7 +163,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		   where WBMultiType : WBMultiValues
 		   => expression.WBMultiInInternal<TResult, Target, WBMultiType>(
 		   [filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(),
-		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression(), filterColumn7.GetMemberNameFromExpression()], ids, options, isNot: true,
+		   filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression(), filterColumn7.GetMemberNameFromExpression()], ids, options, notIn: true,
 		   [filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias(), filterColumn7.GetTableAlias()]);
 
 		// Start of Mixed Methods

@@ -20,7 +20,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression,
             Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3,
             Expression<Func<Target, int?>> filterColumn4, Expression<Func<Target, int?>> filterColumn5, Expression<Func<Target, int?>> filterColumn6,
-            Expression<Func<Target, string>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<Target, string>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The two arrays are paired by position: the member name at index n is looked up under
@@ -29,7 +29,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             // array and not the other would check values against the wrong table or column. The
             // false flag is the only difference from the matching WBMultiNotIn, and it selects the
             // keep-matching form.
-            return WBMultiInInternal(expression, [
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, [
                     filterColumn1.GetMemberNameFromExpression(),
 				    filterColumn2.GetMemberNameFromExpression(),
 				    filterColumn3.GetMemberNameFromExpression(),
@@ -60,7 +60,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression,
             Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3,
             Expression<Func<TResult, int?>> filterColumn4, Expression<Func<TResult, int?>> filterColumn5, Expression<Func<TResult, int?>> filterColumn6,
-            Expression<Func<TResult, string>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<TResult, string>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult, so the column selectors are read against the
@@ -75,14 +75,14 @@ namespace WorkBook.Shared.DataAccess.Extensions
             this SqlExpression<TResult> expression,
             Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3,
             Expression<Func<Target, int?>> filterColumn4, Expression<Func<Target, int?>> filterColumn5, Expression<Func<Target, int?>> filterColumn6,
-            Expression<Func<Target, string>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<Target, string>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the same call as the string WBMultiIn, with true in place of false to
             // request exclusion. The names and aliases must keep the same positional pairing and
             // column order. Otherwise the excluded combinations would be checked against the wrong
             // columns.
-            return WBMultiInInternal(expression, [
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, [
                     filterColumn1.GetMemberNameFromExpression(),
 				    filterColumn2.GetMemberNameFromExpression(),
 				    filterColumn3.GetMemberNameFromExpression(),
@@ -110,7 +110,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression,
             Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3,
             Expression<Func<TResult, int?>> filterColumn4, Expression<Func<TResult, int?>> filterColumn5, Expression<Func<TResult, int?>> filterColumn6,
-            Expression<Func<TResult, DateTime?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<TResult, DateTime?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // With a DateTime? seventh column the main-table form forwards with Target set to
@@ -125,14 +125,14 @@ namespace WorkBook.Shared.DataAccess.Extensions
             this SqlExpression<TResult> expression,
             Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3,
             Expression<Func<Target, int?>> filterColumn4, Expression<Func<Target, int?>> filterColumn5, Expression<Func<Target, int?>> filterColumn6,
-            Expression<Func<Target, DateTime?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<Target, DateTime?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Only the type of filterColumn7 changes between the string, DateTime? and bool?
             // overloads. After GetMemberNameFromExpression the column is handled as a name, so the
             // value type is not passed on to WBMultiInInternal. The false flag keeps matching
             // rows.
-            return WBMultiInInternal(expression, [
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, [
                     filterColumn1.GetMemberNameFromExpression(),
 				    filterColumn2.GetMemberNameFromExpression(),
 				    filterColumn3.GetMemberNameFromExpression(),
@@ -162,7 +162,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression,
             Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3,
             Expression<Func<TResult, int?>> filterColumn4, Expression<Func<TResult, int?>> filterColumn5, Expression<Func<TResult, int?>> filterColumn6,
-            Expression<Func<TResult, DateTime?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<TResult, DateTime?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult so that the joined-table overload below does the
@@ -176,13 +176,13 @@ namespace WorkBook.Shared.DataAccess.Extensions
             this SqlExpression<TResult> expression,
             Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3,
             Expression<Func<Target, int?>> filterColumn4, Expression<Func<Target, int?>> filterColumn5, Expression<Func<Target, int?>> filterColumn6,
-            Expression<Func<Target, DateTime?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<Target, DateTime?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The true flag requests exclusion. Apart from that flag and the DateTime? type of
             // column seven, the name and alias arrays are built exactly as in every other
             // overload. Keep all of these overloads in step when adding or reordering columns.
-            return WBMultiInInternal(expression, [
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, [
                     filterColumn1.GetMemberNameFromExpression(),
 				    filterColumn2.GetMemberNameFromExpression(),
 				    filterColumn3.GetMemberNameFromExpression(),
@@ -209,7 +209,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression,
             Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3,
             Expression<Func<TResult, int?>> filterColumn4, Expression<Func<TResult, int?>> filterColumn5, Expression<Func<TResult, int?>> filterColumn6,
-            Expression<Func<TResult, bool?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<TResult, bool?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // With a bool? seventh column the main-table form forwards with Target set to TResult.
@@ -222,13 +222,13 @@ namespace WorkBook.Shared.DataAccess.Extensions
             this SqlExpression<TResult> expression,
             Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3,
             Expression<Func<Target, int?>> filterColumn4, Expression<Func<Target, int?>> filterColumn5, Expression<Func<Target, int?>> filterColumn6,
-            Expression<Func<Target, bool?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<Target, bool?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The false flag keeps matching rows. Column seven is a bool?, but it reaches
             // WBMultiInInternal only as a member name and an alias, the same as the other column
             // types.
-            return WBMultiInInternal(expression, [
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, [
                     filterColumn1.GetMemberNameFromExpression(),
 				    filterColumn2.GetMemberNameFromExpression(),
 				    filterColumn3.GetMemberNameFromExpression(),
@@ -257,7 +257,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         public static SqlExpression<TResult> WBMultiNotIn<TResult, WBMultiType>(this SqlExpression<TResult> expression,
             Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3,
             Expression<Func<TResult, int?>> filterColumn4, Expression<Func<TResult, int?>> filterColumn5, Expression<Func<TResult, int?>> filterColumn6,
-            Expression<Func<TResult, bool?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<TResult, bool?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult so the selectors resolve against the main table.
@@ -270,12 +270,12 @@ namespace WorkBook.Shared.DataAccess.Extensions
             this SqlExpression<TResult> expression,
             Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3,
             Expression<Func<Target, int?>> filterColumn4, Expression<Func<Target, int?>> filterColumn5, Expression<Func<Target, int?>> filterColumn6,
-            Expression<Func<Target, bool?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<Target, bool?>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The true flag requests exclusion. The name and alias arrays must stay index-aligned,
             // in filterColumn1 to filterColumn7 order.
-            return WBMultiInInternal(expression, [
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, [
                     filterColumn1.GetMemberNameFromExpression(),
 				    filterColumn2.GetMemberNameFromExpression(),
 				    filterColumn3.GetMemberNameFromExpression(),
@@ -302,7 +302,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         public static SqlExpression<TResult> WBMultiIn<TResult, WBMultiType>(this SqlExpression<TResult> expression,
             Expression<Func<TResult, int?>> filterColumn1, Expression<Func<TResult, int?>> filterColumn2, Expression<Func<TResult, int?>> filterColumn3,
             Expression<Func<TResult, int?>> filterColumn4, Expression<Func<TResult, int?>> filterColumn5, Expression<Func<TResult, string>> filterColumn6,
-            Expression<Func<TResult, string>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<TResult, string>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This overload takes two string columns: columns six and seven are strings and
@@ -317,14 +317,14 @@ namespace WorkBook.Shared.DataAccess.Extensions
             this SqlExpression<TResult> expression,
             Expression<Func<Target, int?>> filterColumn1, Expression<Func<Target, int?>> filterColumn2, Expression<Func<Target, int?>> filterColumn3,
             Expression<Func<Target, int?>> filterColumn4, Expression<Func<Target, int?>> filterColumn5, Expression<Func<Target, string>> filterColumn6,
-            Expression<Func<Target, string>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = null)
+            Expression<Func<Target, string>> filterColumn7, IEnumerable<WBMultiType> ids, WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The false flag keeps matching rows. Columns six and seven are both strings, yet both
             // are still passed as name and alias pairs in positions six and seven. Each ids entry
             // must therefore supply its sixth and seventh values for those two columns in that
             // order.
-            return WBMultiInInternal(expression, [
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression, [
                     filterColumn1.GetMemberNameFromExpression(),
 				    filterColumn2.GetMemberNameFromExpression(),
 				    filterColumn3.GetMemberNameFromExpression(),

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.ServiceModel.Models;
+// using WorkBook.Shared.ServiceModel.Models; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
 namespace WorkBook.Shared.DataAccess.Extensions

@@ -25,7 +25,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
 
         WBMultiInInternal<TResult, Target, WBMultiType>(expression,
             [
@@ -62,7 +62,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
         
         WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, filterColumn7, ids, options);
 
@@ -81,7 +81,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
         
         WBMultiInInternal<TResult, Target, WBMultiType>(expression,
             [
@@ -118,7 +118,7 @@ public static partial class WBIds
         Expression<Func<TResult, bool?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
         
         WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, filterColumn7, ids, options);
 
@@ -136,7 +136,7 @@ public static partial class WBIds
         Expression<Func<Target, bool?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
 
         WBMultiInInternal<TResult, Target, WBMultiType>(expression,
             [
@@ -173,7 +173,7 @@ public static partial class WBIds
         Expression<Func<TResult, bool?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
 
         WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, filterColumn7, ids, options);
 
@@ -192,7 +192,7 @@ public static partial class WBIds
         Expression<Func<Target, bool?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
         
         WBMultiInInternal<TResult, Target, WBMultiType>(expression,
             [
@@ -228,7 +228,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>> filterColumn6,
         Expression<Func<TResult, DateTime?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
         
         WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, filterColumn7, ids, options);
 
@@ -246,7 +246,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, DateTime?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
 
         WBMultiInInternal<TResult, Target, WBMultiType>(expression,
             [
@@ -282,7 +282,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>> filterColumn6,
         Expression<Func<TResult, DateTime?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
 
         WBMultiNotIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, filterColumn7, ids, options);
 
@@ -300,7 +300,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, DateTime?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
         
         WBMultiInInternal<TResult, Target, WBMultiType>(expression,
             [
@@ -337,7 +337,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
         
         WBMultiIn<TResult, TResult, WBMultiType>(expression, filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, filterColumn7, ids, options);
 
@@ -355,7 +355,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null) where WBMultiType : WBMultiValues =>
+        WBMultiOptions options = default) where WBMultiType : WBMultiValues =>
 
         WBMultiInInternal<TResult, Target, WBMultiType>(expression,
             [

@@ -24,7 +24,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn6,
             Expression<Func<Target, string>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The names array and the aliases array are built from the same selectors in the same
@@ -59,7 +59,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn6,
             Expression<Func<TResult, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Target is set to TResult, so every selector reads from the query's own row type. The
@@ -86,7 +86,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn6,
             Expression<Func<Target, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Passing false selects the including form of the shared internal builder. Apart from
@@ -119,7 +119,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn6,
             Expression<Func<TResult, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This forwards to the DateTime? seventh-column NotIn overload with Target equal to
@@ -143,7 +143,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The true flag makes this an excluding filter. The name and alias arrays must stay
@@ -175,7 +175,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn6,
             Expression<Func<TResult, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This forwards to the bool? seventh-column overload. The only thing that separates it
@@ -198,7 +198,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The false flag makes this an including filter. The name and alias arrays must stay
@@ -230,7 +230,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn6,
             Expression<Func<TResult, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This forwards to the bool? seventh-column NotIn overload with Target equal to
@@ -253,7 +253,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn6,
             Expression<Func<Target, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The true flag makes this an excluding filter. The column order given here is the
@@ -285,7 +285,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn6,
             Expression<Func<TResult, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This forwards to the overload where both the sixth and seventh selectors return
@@ -308,7 +308,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn6,
             Expression<Func<Target, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The false flag makes this an including filter. Both arrays always hold exactly seven
@@ -340,7 +340,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn6,
             Expression<Func<TResult, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This forwards to the two-DateTime? NotIn overload with Target equal to TResult.
@@ -362,7 +362,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn6,
             Expression<Func<Target, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The true flag makes this an excluding filter. The alias list is built from the same

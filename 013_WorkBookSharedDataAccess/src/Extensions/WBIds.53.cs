@@ -49,7 +49,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => WBMultiInInternal(
+            => WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
@@ -103,7 +103,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => WBMultiInInternal(
+            => WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
@@ -159,7 +159,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => WBMultiInInternal(
+            => WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
@@ -213,7 +213,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => WBMultiInInternal(
+            => WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
@@ -267,7 +267,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => WBMultiInInternal(
+            => WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
@@ -320,7 +320,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default) where WBMultiType : WBMultiValues
-            => WBMultiInInternal(
+            => WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),

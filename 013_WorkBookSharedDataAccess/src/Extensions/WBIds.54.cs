@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.ServiceModel.DatabaseTables;
+// using WorkBook.Shared.ServiceModel.DatabaseTables; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Static;
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
-using WorkBook.Shared.ServiceModel.Types;
+// using WorkBook.Shared.ServiceModel.Types; (namespace held by no part)
 
 namespace WorkBook.Shared.DataAccess.Extensions;
 
@@ -32,7 +32,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -84,7 +84,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -120,7 +120,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -173,7 +173,7 @@ public static partial class WBIds
         Expression<Func<TResult, bool?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -208,7 +208,7 @@ public static partial class WBIds
         Expression<Func<Target, bool?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -259,7 +259,7 @@ public static partial class WBIds
         Expression<Func<TResult, bool?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -295,7 +295,7 @@ public static partial class WBIds
         Expression<Func<Target, bool?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -347,7 +347,7 @@ public static partial class WBIds
         Expression<Func<TResult, bool?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -382,7 +382,7 @@ public static partial class WBIds
         Expression<Func<Target, bool?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -432,7 +432,7 @@ public static partial class WBIds
         Expression<Func<TResult, bool?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -467,7 +467,7 @@ public static partial class WBIds
         Expression<Func<Target, bool?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -518,7 +518,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>> filterColumn6,
         Expression<Func<TResult, DateTime?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {
@@ -553,7 +553,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, DateTime?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
         )
         where WBMultiType : WBMultiValues
     {

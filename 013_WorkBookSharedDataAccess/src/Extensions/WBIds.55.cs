@@ -22,7 +22,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 Expression<Func<TResult, DateTime?>> filterColumn6,
                 Expression<Func<TResult, DateTime?>> filterColumn7,
                 IEnumerable<WBMultiType> ids,
-                WBMultiOptions options = null)
+                WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The explicit type arguments select the Target overload below; without them the call
@@ -44,7 +44,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 Expression<Func<Target, DateTime?>> filterColumn6,
                 Expression<Func<Target, DateTime?>> filterColumn7,
                 IEnumerable<WBMultiType> ids,
-                WBMultiOptions options = null)
+                WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Both arrays are filled from the same seven lambdas in argument order, so entry i of
@@ -91,7 +91,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 Expression<Func<TResult, DateTime?>> filterColumn6,
                 Expression<Func<TResult, bool?>> filterColumn7,
                 IEnumerable<WBMultiType> ids,
-                WBMultiOptions options = null)
+                WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The explicit type arguments route the call to the Target overload with the same
@@ -113,7 +113,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 Expression<Func<Target, DateTime?>> filterColumn6,
                 Expression<Func<Target, bool?>> filterColumn7,
                 IEnumerable<WBMultiType> ids,
-                WBMultiOptions options = null)
+                WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Same parallel-array rule: index i in the member names and index i in the table
@@ -157,7 +157,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 Expression<Func<TResult, DateTime?>> filterColumn6,
                 Expression<Func<TResult, bool?>> filterColumn7,
                 IEnumerable<WBMultiType> ids,
-                WBMultiOptions options = null)
+                WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This forwards to the Target overload of the same shape, with TResult used as both
@@ -178,7 +178,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 Expression<Func<Target, DateTime?>> filterColumn6,
                 Expression<Func<Target, bool?>> filterColumn7,
                 IEnumerable<WBMultiType> ids,
-                WBMultiOptions options = null)
+                WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The column shapes here are three int, two DateTime, one bool and then bool again in
@@ -223,7 +223,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 Expression<Func<TResult, bool?>> filterColumn6,
                 Expression<Func<TResult, bool?>> filterColumn7,
                 IEnumerable<WBMultiType> ids,
-                WBMultiOptions options = null)
+                WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This forwards to the Target overload of the same shape.
@@ -243,7 +243,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 Expression<Func<Target, bool?>> filterColumn6,
                 Expression<Func<Target, bool?>> filterColumn7,
                 IEnumerable<WBMultiType> ids,
-                WBMultiOptions options = null)
+                WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The slot types here are three int, two DateTime and two bool. The shape of a value
@@ -288,7 +288,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 Expression<Func<TResult, bool?>> filterColumn6,
                 Expression<Func<TResult, bool?>> filterColumn7,
                 IEnumerable<WBMultiType> ids,
-                WBMultiOptions options = null)
+                WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This forwards with TResult used as both type arguments. ids and options are passed

@@ -43,7 +43,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Both arrays are read by position, so slot n of the names and slot n of the aliases
             // must both come from filterColumn n. Reordering one array without the other pairs a
@@ -66,7 +66,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids,
                 options,
-                notInFilter:false,
+                notIn:false,
                 new[]
                 {
                     filterColumn1.GetTableAlias(),
@@ -114,7 +114,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn6,
             Expression<Func<TResult, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Naming all three type arguments leaves only the overloads with a separate Target as
             // candidates, and setting Target to TResult reads the columns off the queried type
@@ -151,7 +151,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // This has the same shape as the flag-based NotIn, except that slot 4 holds a date
             // column. That column's name and alias still go in position 4 of both arrays, so each
@@ -171,7 +171,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids,
                 options,
-                notInFilter: true,
+                notIn: true,
                 new[]
                 {
                     filterColumn1.GetTableAlias(),
@@ -221,7 +221,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // The columns are the same as in the flag-based WBMultiIn, and only notInFilter
             // differs. With it set to true, the result drops the matching rows instead of keeping
@@ -242,7 +242,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids,
                 options,
-                notInFilter: true,
+                notIn: true,
                 new[]
                 {
                     filterColumn1.GetTableAlias(),
@@ -292,7 +292,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn6,
             Expression<Func<TResult, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // The bool? type of filterColumn4 picks the flag-based NotIn here. Another overload
             // differs only in taking a date in slot 4. If this method's fourth column were changed
@@ -347,7 +347,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn6,
             Expression<Func<Target, string>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Here slots 3 to 7 are text columns, and only slots 1 and 2 are whole numbers. As in
             // the other variants, each column's name and alias come from the same expression and
@@ -367,7 +367,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids,
                 options,
-                notInFilter:false,
+                notIn:false,
                 new[]
                 {
                     filterColumn1.GetTableAlias(),
@@ -415,7 +415,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn6,
             Expression<Func<TResult, string>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // This forwards with Target pinned to TResult. The string type of filterColumn7 steers
             // the call to the all-text overload rather than the one with a date in slot 7. The
@@ -470,7 +470,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn6,
             Expression<Func<Target, string>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // This is the all-text variant with notInFilter true, so rows whose columns match a
             // combined id value are excluded rather than kept. The name and alias arrays follow
@@ -489,7 +489,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids,
                 options,
-                notInFilter: true,
+                notIn: true,
                 new[]
                 {
                     filterColumn1.GetTableAlias(),
@@ -539,7 +539,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn6,
             Expression<Func<TResult, string>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Target is pinned to TResult. A string seventh column selects the all-text NotIn
             // rather than the one with a date in slot 7.
@@ -592,7 +592,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn6,
             Expression<Func<Target, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Only slot 7 differs from the all-text overload: it takes a date column, and that
             // column's name and alias land in the seventh place of each array. notInFilter is
@@ -611,7 +611,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids,
                 options,
-                notInFilter:false,
+                notIn:false,
                 new[]
                 {
                     filterColumn1.GetTableAlias(),
@@ -659,7 +659,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn6,
             Expression<Func<TResult, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // The DateTime? type of filterColumn7 selects the overload with a date in slot 7. With
             // a string seventh column, the same call would bind to the all-text variant instead.
@@ -713,7 +713,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn6,
             Expression<Func<Target, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // This has a date in slot 7 and notInFilter true, so rows matching the combined id
             // values are dropped. The arrays keep the date column's name and alias both at the
@@ -732,7 +732,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
                 },
                 ids,
                 options,
-                notInFilter: true,
+                notIn: true,
                 new[]
                 {
                     filterColumn1.GetTableAlias(),
@@ -782,7 +782,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn6,
             Expression<Func<TResult, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // This forwards to the NotIn overload with a date in slot 7, with Target equal to
             // TResult. The DateTime? type of filterColumn7 is what keeps it off the all-text

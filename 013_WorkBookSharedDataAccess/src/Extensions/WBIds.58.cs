@@ -6,7 +6,7 @@ using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 using ServiceStack.OrmLite;
 using WorkBook.Utility;
-using WorkBook.Shared.Constants.Classes;
+// using WorkBook.Shared.Constants.Classes; (namespace held by no part)
 using WorkBook.Shared.Constants;
 
 namespace WorkBook.Shared.DataAccess.Extensions {

@@ -6,9 +6,9 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.Converters;
 using WorkBook.Shared.ServiceModel.Static;
-using WorkBook.Shared.Configuration.ServiceModel;
+// using WorkBook.Shared.Configuration.ServiceModel; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
-using WorkBook.Shared.ServiceModel.Static.Logging;
+// using WorkBook.Shared.ServiceModel.Static.Logging; (namespace held by no part)
 using Microsoft.Extensions.Logging;
 
 namespace WorkBook.Shared.DataAccess.Extensions
@@ -33,7 +33,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The two name arrays run in parallel by position. Entry N of the member names and
@@ -80,7 +80,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn6, 
             Expression<Func<TResult, bool?>> filterColumn7, 
             IEnumerable<WBMultiType> ids, 
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Passing TResult twice picks the three-type-parameter overload with the same column
@@ -113,7 +113,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Passing false makes this an inclusion filter: only rows whose seven-column
@@ -159,7 +159,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn6,
             Expression<Func<TResult, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target equal to TResult. That reaches the Target overload of the same
@@ -199,7 +199,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Same call shape as the other Target overloads. The true flag selects exclusion, and
@@ -251,7 +251,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn6,
             Expression<Func<Target, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Exclusion for the int?, int?, string, DateTime?, DateTime?, DateTime?, DateTime?
@@ -295,7 +295,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn6,
             Expression<Func<TResult, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target equal to TResult, so the columns are resolved on the primary
@@ -326,7 +326,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn6,
             Expression<Func<Target, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Inclusion form for the mix ending in four DateTime? columns. False keeps matching
@@ -370,7 +370,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn6,
             Expression<Func<TResult, DateTime?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards to the Target overload with the same column types, which passes true to the
@@ -409,7 +409,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Exclusion call for the mix whose seventh column is bool?. The name and alias arrays
@@ -453,7 +453,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn6,
             Expression<Func<TResult, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target equal to TResult, which selects the Target overload of the same
@@ -484,7 +484,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Inclusion call for the mix whose seventh column is bool?. False keeps matching rows.
@@ -527,7 +527,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn6,
             Expression<Func<TResult, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target equal to TResult, reaching the Target overload that passes true

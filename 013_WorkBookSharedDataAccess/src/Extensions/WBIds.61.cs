@@ -28,7 +28,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, DateTime?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         WBMultiInInternal<TResult, Target, WBMultiType>(
@@ -74,7 +74,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>> filterColumn6,
         Expression<Func<TResult, DateTime?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         expression.WBMultiNotIn<TResult, TResult, WBMultiType>(
@@ -106,7 +106,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, DateTime?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         WBMultiInInternal<TResult, Target, WBMultiType>(
@@ -151,7 +151,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         expression.WBMultiIn<TResult, TResult, WBMultiType>(
@@ -182,7 +182,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         WBMultiInInternal<TResult, Target, WBMultiType>(
@@ -227,7 +227,7 @@ public static partial class WBIds
         Expression<Func<TResult, DateTime?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         expression.WBMultiNotIn<TResult, TResult, WBMultiType>(
@@ -258,7 +258,7 @@ public static partial class WBIds
         Expression<Func<Target, DateTime?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         WBMultiInInternal<TResult, Target, WBMultiType>(
@@ -303,7 +303,7 @@ public static partial class WBIds
         Expression<Func<TResult, bool?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         expression.WBMultiIn<TResult, TResult, WBMultiType>(
@@ -334,7 +334,7 @@ public static partial class WBIds
         Expression<Func<Target, bool?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         WBMultiInInternal<TResult, Target, WBMultiType>(
@@ -379,7 +379,7 @@ public static partial class WBIds
         Expression<Func<TResult, bool?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         expression.WBMultiNotIn<TResult, TResult, WBMultiType>(
@@ -409,7 +409,7 @@ public static partial class WBIds
         Expression<Func<Target, bool?>> filterColumn6,
         Expression<Func<Target, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         WBMultiInInternal<TResult, Target, WBMultiType>(
@@ -455,7 +455,7 @@ public static partial class WBIds
         Expression<Func<TResult, bool?>> filterColumn6,
         Expression<Func<TResult, bool?>> filterColumn7,
         IEnumerable<WBMultiType> ids,
-        WBMultiOptions? options = null
+        WBMultiOptions options = default
     )
         where WBMultiType : WBMultiValues =>
         expression.WBMultiIn<TResult, TResult, WBMultiType>(

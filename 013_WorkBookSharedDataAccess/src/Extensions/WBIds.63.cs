@@ -3,8 +3,8 @@ using ServiceStack.OrmLite;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using WorkBook.Shared.Constants.Enums;
-using WorkBook.Shared.ServiceModel.Attributes.OrmLite;
+// using WorkBook.Shared.Constants.Enums; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Attributes.OrmLite; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
 namespace WorkBook.Shared.DataAccess.Extensions;

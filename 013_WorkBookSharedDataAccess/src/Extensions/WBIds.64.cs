@@ -4,7 +4,7 @@ using ServiceStack.OrmLite;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using WorkBook.Shared.ServiceModel.Static.Misc;
+// using WorkBook.Shared.ServiceModel.Static.Misc; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
 using OrmLiteExtensions = WorkBook.Shared.ServiceModel.Static.OrmLite.OrmLiteExtensions;
@@ -59,7 +59,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             // Names and aliases are built as two parallel lists of seven, and the internal builder
             // pairs them by position, so reordering one list without the other sends a value to
             // the wrong column or table.
-            return expression.WBMultiInInternal(new[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] {
             filterColumn1.GetMemberNameFromExpression(),filterColumn2.GetMemberNameFromExpression(),filterColumn3.GetMemberNameFromExpression(),filterColumn4.GetMemberNameFromExpression(),filterColumn5.GetMemberNameFromExpression(),filterColumn6.GetMemberNameFromExpression(),filterColumn7.GetMemberNameFromExpression()}, 
             ids,
             options,
@@ -107,7 +107,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 
             // Same positional pairing of seven names with seven aliases as the keeping form; both
             // lists must stay in step.
-            return expression.WBMultiInInternal(new[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] {
             filterColumn1.GetMemberNameFromExpression(),filterColumn2.GetMemberNameFromExpression(),filterColumn3.GetMemberNameFromExpression(),filterColumn4.GetMemberNameFromExpression(),filterColumn5.GetMemberNameFromExpression(),filterColumn6.GetMemberNameFromExpression(),filterColumn7.GetMemberNameFromExpression()}, 
             ids,
             options,
@@ -154,7 +154,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         {
 
             // Seven names and seven aliases, matched by position in the internal builder.
-            return expression.WBMultiInInternal(new[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] {
             filterColumn1.GetMemberNameFromExpression(),filterColumn2.GetMemberNameFromExpression(),filterColumn3.GetMemberNameFromExpression(),filterColumn4.GetMemberNameFromExpression(),filterColumn5.GetMemberNameFromExpression(),filterColumn6.GetMemberNameFromExpression(),filterColumn7.GetMemberNameFromExpression()}, 
             ids,
             options,
@@ -198,7 +198,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 
             // Names and aliases are paired by position, so both lists must keep the same column
             // order.
-            return expression.WBMultiInInternal(new[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] {
             filterColumn1.GetMemberNameFromExpression(),filterColumn2.GetMemberNameFromExpression(),filterColumn3.GetMemberNameFromExpression(),filterColumn4.GetMemberNameFromExpression(),filterColumn5.GetMemberNameFromExpression(),filterColumn6.GetMemberNameFromExpression(),filterColumn7.GetMemberNameFromExpression()}, 
             ids,
             options,
@@ -244,7 +244,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Both lists hold seven items in the same order, from column 1 to column 7.
-            return expression.WBMultiInInternal(new[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] {
             filterColumn1.GetMemberNameFromExpression(),filterColumn2.GetMemberNameFromExpression(),filterColumn3.GetMemberNameFromExpression(),filterColumn4.GetMemberNameFromExpression(),filterColumn5.GetMemberNameFromExpression(),filterColumn6.GetMemberNameFromExpression(),filterColumn7.GetMemberNameFromExpression()}, 
             ids,
             options,
@@ -288,7 +288,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         {
 
             // Seven names and aliases paired by position.
-            return expression.WBMultiInInternal(new[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] {
             filterColumn1.GetMemberNameFromExpression(),filterColumn2.GetMemberNameFromExpression(),filterColumn3.GetMemberNameFromExpression(),filterColumn4.GetMemberNameFromExpression(),filterColumn5.GetMemberNameFromExpression(),filterColumn6.GetMemberNameFromExpression(),filterColumn7.GetMemberNameFromExpression()}, 
             ids,
             options,
@@ -334,7 +334,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 
 
             // Seven names and aliases paired by position, in the order column 1 to column 7.
-            return expression.WBMultiInInternal(new[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new[] {
             filterColumn1.GetMemberNameFromExpression(),filterColumn2.GetMemberNameFromExpression(),filterColumn3.GetMemberNameFromExpression(),filterColumn4.GetMemberNameFromExpression(),filterColumn5.GetMemberNameFromExpression(),filterColumn6.GetMemberNameFromExpression(),filterColumn7.GetMemberNameFromExpression()}, 
             ids,
             options,

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.ServiceModel.BaseClasses;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.BaseClasses; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
 namespace WorkBook.Shared.DataAccess.Extensions
@@ -29,8 +29,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, DateTime?>> filterColumn6,
 			Expression<Func<Target, DateTime?>> filterColumn7,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null) where WBMultiType : WBMultiValues
-			=> WBMultiInInternal(
+			WBMultiOptions options = default) where WBMultiType : WBMultiValues
+			=> WBMultiInInternal<TResult, Target, WBMultiType>(
 				expression,
 				new[]
 				{
@@ -74,7 +74,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, DateTime?>> filterColumn6,
 			Expression<Func<TResult, bool?>> filterColumn7,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null) where WBMultiType : WBMultiValues
+			WBMultiOptions options = default) where WBMultiType : WBMultiValues
 			=> WBMultiIn<TResult, TResult, WBMultiType>(
 				expression,
 				filterColumn1,
@@ -105,8 +105,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, DateTime?>> filterColumn6,
 			Expression<Func<Target, bool?>> filterColumn7,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null) where WBMultiType : WBMultiValues
-			=> WBMultiInInternal(
+			WBMultiOptions options = default) where WBMultiType : WBMultiValues
+			=> WBMultiInInternal<TResult, Target, WBMultiType>(
 				expression,
 				new[]
 				{
@@ -150,7 +150,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<TResult, DateTime?>> filterColumn6,
 			Expression<Func<TResult, bool?>> filterColumn7,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null) where WBMultiType : WBMultiValues
+			WBMultiOptions options = default) where WBMultiType : WBMultiValues
 			=> WBMultiNotIn<TResult, TResult, WBMultiType>(
 				expression,
 				filterColumn1,
@@ -180,8 +180,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, DateTime?>> filterColumn6,
 			Expression<Func<Target, bool?>> filterColumn7,
 			IEnumerable<WBMultiType> ids,
-			WBMultiOptions options = null) where WBMultiType : WBMultiValues
-			=> WBMultiInInternal(
+			WBMultiOptions options = default) where WBMultiType : WBMultiValues
+			=> WBMultiInInternal<TResult, Target, WBMultiType>(
 				expression,
 				new[]
 				{
@@ -223,7 +223,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn6,
             Expression<Func<TResult, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
             => WBMultiIn<TResult, TResult, WBMultiType>(
                 expression,
                 filterColumn1,
@@ -252,8 +252,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
-            => WBMultiInInternal(
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
+            => WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new[]
                 {
@@ -295,7 +295,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn6,
             Expression<Func<TResult, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
             => WBMultiNotIn<TResult, TResult, WBMultiType>(
                 expression,
                 filterColumn1,
@@ -324,8 +324,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
-            => WBMultiInInternal(
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
+            => WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new[]
                 {
@@ -367,7 +367,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn6,
             Expression<Func<TResult, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
             => WBMultiIn<TResult, TResult, WBMultiType>(
                 expression,
                 filterColumn1,
@@ -396,8 +396,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
-            => WBMultiInInternal(
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
+            => WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new[]
                 {
@@ -439,7 +439,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn6,
             Expression<Func<TResult, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
             => WBMultiNotIn<TResult, TResult, WBMultiType>(
                 expression,
                 filterColumn1,
@@ -468,8 +468,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn6,
             Expression<Func<Target, bool?>> filterColumn7,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
-            => WBMultiInInternal(
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
+            => WBMultiInInternal<TResult, Target, WBMultiType>(
                 expression,
                 new[]
                 {

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
-using WorkBook.Utility.Abstractions.Logging.LoggingExtensions;
+// using WorkBook.Utility.Abstractions.Logging.LoggingExtensions; (namespace held by no part)
 
 namespace WorkBook.Shared.DataAccess.Extensions
 {

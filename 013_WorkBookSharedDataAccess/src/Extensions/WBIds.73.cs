@@ -14,7 +14,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// on a joined table rather than on TResult. The name array and the alias array are built
         /// in the same column order, and they must stay aligned index by index. If one entry is
         /// reordered without the other, a column name gets paired with the wrong table alias. The
-        /// only difference from the matching WBMultiNotIn is inverted: false.
+        /// only difference from the matching WBMultiNotIn is notIn: false.
         /// </summary>
         public static SqlExpression<TResult> WBMultiIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression
             , Expression<Func<Target, string>> filterColumn1
@@ -38,7 +38,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             },
             ids,
             options,
-            inverted: false,
+            notIn: false,
             new string[] {
                 filterColumn1.GetTableAlias()
                 , filterColumn2.GetTableAlias()
@@ -80,7 +80,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// <summary>
         /// Excludes rows whose seven column values match any entry in ids, using text columns 1–4
         /// and yes/no columns 5–7 on Target. This body is identical to the WBMultiIn with the same
-        /// column types except for inverted: true. Any change to how names or aliases are collected
+        /// column types except for notIn: true. Any change to how names or aliases are collected
         /// has to be made in both places, or the "in" and "not in" filters will disagree for the
         /// same inputs. Keep the two arrays in the same order.
         /// </summary>
@@ -106,7 +106,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             },
             ids,
             options,
-            inverted: true,
+            notIn: true,
             new string[] {
                 filterColumn1.GetTableAlias()
                 , filterColumn2.GetTableAlias()
@@ -173,7 +173,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             },
             ids,
             options,
-            inverted: false,
+            notIn: false,
             new string[] {
                 filterColumn1.GetTableAlias()
                 , filterColumn2.GetTableAlias()
@@ -213,7 +213,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 
         /// <summary>
         /// Excludes rows matching any entry in ids, using text columns 1–3 and date columns 4–7 on
-        /// Target. It mirrors the date WBMultiIn except for inverted: true, so the two must be
+        /// Target. It mirrors the date WBMultiIn except for notIn: true, so the two must be
         /// edited together. Names and aliases are gathered in matching order.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression
@@ -238,7 +238,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             },
             ids,
             options,
-            inverted: true,
+            notIn: true,
             new string[] {
                 filterColumn1.GetTableAlias()
                 , filterColumn2.GetTableAlias()
@@ -304,7 +304,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             },
             ids,
             options,
-            inverted: false,
+            notIn: false,
             new string[] {
                 filterColumn1.GetTableAlias()
                 , filterColumn2.GetTableAlias()
@@ -344,7 +344,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 
         /// <summary>
         /// Excludes rows matching any entry in ids, with text columns 1–3, date columns 4–6 and a
-        /// yes/no column 7 on Target. It is identical to its WBMultiIn partner apart from inverted:
+        /// yes/no column 7 on Target. It is identical to its WBMultiIn partner apart from notIn:
         /// true, so keep the two bodies in step.
         /// </summary>
         public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression
@@ -369,7 +369,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             },
             ids,
             options,
-            inverted: true,
+            notIn: true,
             new string[] {
                 filterColumn1.GetTableAlias()
                 , filterColumn2.GetTableAlias()
@@ -434,7 +434,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             },
             ids,
             options,
-            inverted: false,
+            notIn: false,
             new string[] {
                 filterColumn1.GetTableAlias()
                 , filterColumn2.GetTableAlias()

@@ -379,4 +379,44 @@ public static partial class WBIds
     ) where WBMultiType : WBMultiValues =>
         expression.WBMultiNotIn<TResult,TResult,WBMultiType>(filterColumn1, filterColumn2, filterColumn3, filterColumn4, filterColumn5, filterColumn6, filterColumn7, ids, options);
 
+    /// <summary>
+    /// Excludes rows whose two text columns and five date columns, read from Target, match a set in
+    /// ids; the overload above forwards here. It passes true to WBMultiInInternal.
+    /// </summary>
+    public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>
+    (
+            this SqlExpression<TResult> expression,
+            Expression<Func<Target, string?>> filterColumn1,
+            Expression<Func<Target, string?>> filterColumn2,
+            Expression<Func<Target, DateTime?>> filterColumn3,
+            Expression<Func<Target, DateTime?>> filterColumn4,
+            Expression<Func<Target, DateTime?>> filterColumn5,
+            Expression<Func<Target, DateTime?>> filterColumn6,
+            Expression<Func<Target, DateTime?>> filterColumn7,
+            IEnumerable<WBMultiType>? ids,
+            WBMultiOptions options = default
+    )   where WBMultiType : WBMultiValues =>
+            expression.WBMultiInInternal<TResult,Target,WBMultiType>(
+                new[]
+                {
+                    filterColumn1.GetMemberNameFromExpression(),
+                    filterColumn2.GetMemberNameFromExpression(),
+                    filterColumn3.GetMemberNameFromExpression(),
+                    filterColumn4.GetMemberNameFromExpression(),
+                    filterColumn5.GetMemberNameFromExpression(),
+                    filterColumn6.GetMemberNameFromExpression(),
+                    filterColumn7.GetMemberNameFromExpression()
+                },
+                ids,
+                options,
+                true,
+                filterColumn1.GetTableAlias(),
+                filterColumn2.GetTableAlias(),
+                filterColumn3.GetTableAlias(),
+                filterColumn4.GetTableAlias(),
+                filterColumn5.GetTableAlias(),
+                filterColumn6.GetTableAlias(),
+                filterColumn7.GetTableAlias()
+            );
+
 }

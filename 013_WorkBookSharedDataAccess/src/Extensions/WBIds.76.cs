@@ -30,7 +30,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			// of each comes from filterColumnN. Their order must follow the value order inside
 			// each WBMultiValues item, so swapping two columns in one array but not the other
 			// pairs a value with the wrong column or table.
-			return expression.WBMultiInInternal(new string[] { filterColumn1.GetMemberNameFromExpression(),
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(),
 				filterColumn2.GetMemberNameFromExpression(),
 				filterColumn3.GetMemberNameFromExpression(),
 				filterColumn4.GetMemberNameFromExpression(),
@@ -83,7 +83,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 		{
 			// Same column order as the inclusion overloads. Only the true flag marks this as the
 			// NotIn request.
-			return expression.WBMultiInInternal(new string[] { filterColumn1.GetMemberNameFromExpression(),
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(),
 				filterColumn2.GetMemberNameFromExpression(),
 				filterColumn3.GetMemberNameFromExpression(),
 				filterColumn4.GetMemberNameFromExpression(),
@@ -134,7 +134,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn7,
 			IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
 		{
-			return expression.WBMultiInInternal(new string[] { filterColumn1.GetMemberNameFromExpression(),
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(),
 				filterColumn2.GetMemberNameFromExpression(),
 				filterColumn3.GetMemberNameFromExpression(),
 				filterColumn4.GetMemberNameFromExpression(),
@@ -182,7 +182,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn7,
 			IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
 		{
-			return expression.WBMultiInInternal(new string[] { filterColumn1.GetMemberNameFromExpression(),
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(),
 				filterColumn2.GetMemberNameFromExpression(),
 				filterColumn3.GetMemberNameFromExpression(),
 				filterColumn4.GetMemberNameFromExpression(),
@@ -229,7 +229,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn7,
 			IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
 		{
-			return expression.WBMultiInInternal(new string[] { filterColumn1.GetMemberNameFromExpression(),
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(),
 				filterColumn2.GetMemberNameFromExpression(),
 				filterColumn3.GetMemberNameFromExpression(),
 				filterColumn4.GetMemberNameFromExpression(),
@@ -276,7 +276,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			Expression<Func<Target, bool?>> filterColumn7,
 			IEnumerable<WBMultiType> ids, WBMultiOptions options = default) where WBMultiType : WBMultiValues
 		{
-			return expression.WBMultiInInternal(new string[] { filterColumn1.GetMemberNameFromExpression(),
+			return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] { filterColumn1.GetMemberNameFromExpression(),
 				filterColumn2.GetMemberNameFromExpression(),
 				filterColumn3.GetMemberNameFromExpression(),
 				filterColumn4.GetMemberNameFromExpression(),

@@ -22,7 +22,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             System.Linq.Expressions.Expression<Func<Target, Nullable<bool>>> filterColumn6,
             System.Linq.Expressions.Expression<Func<Target, Nullable<bool>>> filterColumn7,
             IEnumerable<WBMultiType> ids, 
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // The name array and the alias array are parallel, indexed by column position. Both
             // must list the columns in the same order, or a name would be qualified with another
@@ -69,7 +69,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             System.Linq.Expressions.Expression<Func<TResult, Nullable<bool>>> filterColumn6,
             System.Linq.Expressions.Expression<Func<TResult, Nullable<bool>>> filterColumn7,
             IEnumerable<WBMultiType> ids, 
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult, so the column aliases resolve to the main table
             // and not to a join.
@@ -101,7 +101,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             System.Linq.Expressions.Expression<Func<Target, Nullable<bool>>> filterColumn6,
             System.Linq.Expressions.Expression<Func<Target, Nullable<bool>>> filterColumn7,
             IEnumerable<WBMultiType> ids, 
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // The true argument is the only difference from the matching keep overload. It makes
             // the internal builder exclude matching rows instead of keeping them. Both arrays must
@@ -148,7 +148,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             System.Linq.Expressions.Expression<Func<TResult, Nullable<bool>>> filterColumn6,
             System.Linq.Expressions.Expression<Func<TResult, Nullable<bool>>> filterColumn7,
             IEnumerable<WBMultiType> ids, 
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Target is set to TResult so that this overload reuses the joined-table form for the
             // main table.
@@ -180,7 +180,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             System.Linq.Expressions.Expression<Func<Target, Nullable<bool>>> filterColumn6,
             System.Linq.Expressions.Expression<Func<Target, Nullable<bool>>> filterColumn7,
             IEnumerable<WBMultiType> ids, 
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // The false argument keeps matching rows. Each column's table alias comes from its
             // lambda, which lets a Target other than TResult resolve to the joined table. Names
@@ -225,7 +225,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             System.Linq.Expressions.Expression<Func<TResult, Nullable<bool>>> filterColumn6,
             System.Linq.Expressions.Expression<Func<TResult, Nullable<bool>>> filterColumn7,
             IEnumerable<WBMultiType> ids, 
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult. Both the column expressions and the options
             // pass through unchanged.
@@ -257,7 +257,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             System.Linq.Expressions.Expression<Func<Target, Nullable<bool>>> filterColumn6,
             System.Linq.Expressions.Expression<Func<Target, Nullable<bool>>> filterColumn7,
             IEnumerable<WBMultiType> ids, 
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Same as the exclude form for four dates and three flags, but with three dates and
             // four flags. The true flag and the parallel name and alias arrays follow the same
@@ -302,7 +302,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             System.Linq.Expressions.Expression<Func<TResult, Nullable<bool>>> filterColumn6,
             System.Linq.Expressions.Expression<Func<TResult, Nullable<bool>>> filterColumn7,
             IEnumerable<WBMultiType> ids, 
-            WBMultiOptions options = null) where WBMultiType : WBMultiValues
+            WBMultiOptions options = default) where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult, so the columns are read from the main table.
             // The generic arguments are given explicitly, so the overload is chosen by the column

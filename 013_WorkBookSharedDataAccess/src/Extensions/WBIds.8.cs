@@ -24,7 +24,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn3,
             Expression<Func<Target, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The names array and the aliases array are matched by position. Entry i of one pairs
@@ -32,11 +32,11 @@ namespace WorkBook.Shared.DataAccess.Extensions
             // Swapping a lambda in one array but not the other would qualify a column with the
             // wrong table's alias. Target may differ from TResult, which is how a column of a
             // joined table is filtered.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression() },
                 ids, options,
-                negateIn: false,
-                filterColumnAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
+                notIn: false,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
             );
         }
 
@@ -50,7 +50,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn3,
             Expression<Func<TResult, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The explicit type arguments are required. Only a three-parameter overload can take
@@ -70,17 +70,17 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn3,
             Expression<Func<Target, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
-            // negateIn: true turns the filter into an exclusion. Suppose ids holds two entries. A
+            // notIn: true turns the filter into an exclusion. Suppose ids holds two entries. A
             // row is then dropped when its four values match either entry, and kept only when they
             // match neither.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression() },
                 ids, options,
-                negateIn: true,
-                filterColumnAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
+                notIn: true,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
             );
         }
 
@@ -94,7 +94,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn3,
             Expression<Func<TResult, DateTime?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This forwards to the Target form with Target set to TResult, for int?, int?,
@@ -111,18 +111,18 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn3,
             Expression<Func<Target, DateTime?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Each column-type combination needs its own overload. A lambda typed as Func<Target,
             // DateTime?> will not convert to a parameter expecting Func<Target, string> or
             // Func<Target, bool?>. The body is the same for every combination; only the lambda
             // types differ.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression() },
                 ids, options,
-                negateIn: false,
-                filterColumnAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
+                notIn: false,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
             );
         }
 
@@ -136,7 +136,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn3,
             Expression<Func<TResult, DateTime?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the same-table exclusion for int?, int?, DateTime?, DateTime?. The explicit
@@ -153,17 +153,17 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn3,
             Expression<Func<Target, DateTime?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the exclusion counterpart of the int?, int?, DateTime?, DateTime? inclusion
-            // above. The two differ only in the negateIn flag, so any change to the column or
+            // above. The two differ only in the notIn flag, so any change to the column or
             // alias arrays should be made in both.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression() },
                 ids, options,
-                negateIn: true,
-                filterColumnAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
+                notIn: true,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
             );
         }
 
@@ -177,7 +177,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn3,
             Expression<Func<TResult, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the same-table inclusion for int?, int?, DateTime?, bool?.
@@ -193,17 +193,17 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn3,
             Expression<Func<Target, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Columns 3 and 4 here are DateTime? and bool?. The inclusion keeps only rows whose
             // four values together equal some entry in ids. A match on one or two columns alone is
             // not enough.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression() },
                 ids, options,
-                negateIn: false,
-                filterColumnAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
+                notIn: false,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
             );
         }
 
@@ -217,7 +217,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, DateTime?>> filterColumn3,
             Expression<Func<TResult, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the same-table exclusion for int?, int?, DateTime?, bool?.
@@ -233,17 +233,17 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, DateTime?>> filterColumn3,
             Expression<Func<Target, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the exclusion form for int?, int?, DateTime?, bool?. The lambdas are typed
             // on Target, so a joined table's columns can be excluded while the result type stays
             // TResult.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression() },
                 ids, options,
-                negateIn: true,
-                filterColumnAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
+                notIn: true,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
             );
         }
 
@@ -257,7 +257,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn3,
             Expression<Func<TResult, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the same-table inclusion for int?, int?, bool?, bool?.
@@ -273,17 +273,17 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn3,
             Expression<Func<Target, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Here both of the last two columns are bool?. A nullable bool column can hold null as
             // well as true or false. How null values are compared is decided by the callee, not by
             // this wrapper.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression() },
                 ids, options,
-                negateIn: false,
-                filterColumnAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
+                notIn: false,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
             );
         }
 
@@ -297,7 +297,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, bool?>> filterColumn3,
             Expression<Func<TResult, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the same-table exclusion for int?, int?, bool?, bool?.
@@ -313,16 +313,16 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, bool?>> filterColumn3,
             Expression<Func<Target, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the exclusion form for int?, int?, bool?, bool?. It uses the same positional
             // pairing of names and aliases as every other Target overload.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression() },
                 ids, options,
-                negateIn: true,
-                filterColumnAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
+                notIn: true,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
             );
         }
 
@@ -336,7 +336,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn3,
             Expression<Func<TResult, string>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the same-table inclusion for int?, string, string, string.
@@ -352,17 +352,17 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn3,
             Expression<Func<Target, string>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Columns 2 to 4 are strings in this combination. The member names are read from the
             // lambdas, not from the column values, so each lambda should point straight at a
             // property.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression() },
                 ids, options,
-                negateIn: false,
-                filterColumnAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
+                notIn: false,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
             );
         }
 
@@ -376,7 +376,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn3,
             Expression<Func<TResult, string>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the same-table exclusion for int?, string, string, string.
@@ -392,16 +392,16 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn3,
             Expression<Func<Target, string>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // This is the exclusion form for int?, string, string, string. It should stay in step
             // with the inclusion above, because the two differ only in negateIn.
-            return WBMultiInInternal(expression,
+            return WBMultiInInternal<TResult, Target, WBMultiType>(expression,
                 new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression() },
                 ids, options,
-                negateIn: true,
-                filterColumnAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
+                notIn: true,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias() }
             );
         }
 
@@ -415,7 +415,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<TResult, string>> filterColumn3,
             Expression<Func<TResult, DateTime?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The same forwarding pattern applies to this int?, string, string, DateTime?

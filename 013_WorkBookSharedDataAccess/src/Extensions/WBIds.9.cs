@@ -19,13 +19,13 @@ namespace WorkBook.Shared.DataAccess.Extensions
             Expression<Func<Target, string>> filterColumn3,
             Expression<Func<Target, DateTime?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Both arrays are positional: entry i of the names and entry i of the aliases describe
             // the same column. Keep them in step, and keep the order column 1 to 4 as given,
             // because each value in ids is matched by position.
-            return expression.WBMultiInInternal(new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -44,7 +44,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
     Expression<Func<TResult, string>> filterColumn3,
     Expression<Func<TResult, DateTime?>> filterColumn4,
     IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
     where WBMultiType : WBMultiValues
         {
             // Naming the type arguments explicitly sends this call to the three-parameter
@@ -67,12 +67,12 @@ Expression<Func<Target, string>> filterColumn2,
 Expression<Func<Target, string>> filterColumn3,
 Expression<Func<Target, DateTime?>> filterColumn4,
 IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
     where WBMultiType : WBMultiValues
         {
             // The true argument is the only difference from the matching WBMultiIn. It asks for
             // rows whose four-column combination is in none of the ids, not in one of them.
-            return expression.WBMultiInInternal(new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -91,7 +91,7 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<TResult, string>> filterColumn3,
             Expression<Func<TResult, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids ,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult, so the aliases come from the main table's
@@ -113,12 +113,12 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<Target, string>> filterColumn3,
             Expression<Func<Target, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // A table alias is read from each selector separately. So the four columns may come
             // from different tables, as long as the query already joins them.
-            return expression.WBMultiInInternal(new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -137,7 +137,7 @@ IEnumerable<WBMultiType> ids,
     Expression<Func<TResult, string>> filterColumn3,
     Expression<Func<TResult, bool?>> filterColumn4,
     IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
     where WBMultiType : WBMultiValues
         {
             // The explicit type arguments pick the Target overload below with the same column
@@ -159,12 +159,12 @@ Expression<Func<Target, string>> filterColumn2,
 Expression<Func<Target, string>> filterColumn3,
 Expression<Func<Target, bool?>> filterColumn4,
 IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
     where WBMultiType : WBMultiValues
         {
             // This is the same call as the bool? WBMultiIn overload, with the exclude flag set to
             // true instead of false.
-            return expression.WBMultiInInternal(new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -183,7 +183,7 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<TResult, DateTime?>> filterColumn3,
             Expression<Func<TResult, DateTime?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult.
@@ -204,12 +204,12 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<Target, DateTime?>> filterColumn3,
             Expression<Func<Target, DateTime?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The false flag means include. The column order passed here decides which member of
             // each id is compared with which column.
-            return expression.WBMultiInInternal(new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -228,7 +228,7 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<TResult, DateTime?>> filterColumn3,
             Expression<Func<TResult, DateTime?>> filterColumn4,
     IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
     where WBMultiType : WBMultiValues
         {
             // The explicit type arguments keep this call from resolving back to itself.
@@ -249,12 +249,12 @@ Expression<Func<Target, string>> filterColumn2,
         Expression<Func<Target, DateTime?>> filterColumn3,
         Expression<Func<Target, DateTime?>> filterColumn4,
 IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
     where WBMultiType : WBMultiValues
         {
             // This is the same call as the DateTime?/DateTime? WBMultiIn overload, with the
             // exclude flag set to true.
-            return expression.WBMultiInInternal(new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -272,7 +272,7 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<TResult, DateTime?>> filterColumn3,
             Expression<Func<TResult, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult.
@@ -293,12 +293,12 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<Target, DateTime?>> filterColumn3,
             Expression<Func<Target, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The false flag means include. The names and aliases are built in the same column
             // order.
-            return expression.WBMultiInInternal(new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -316,7 +316,7 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<TResult, DateTime?>> filterColumn3,
             Expression<Func<TResult, bool?>> filterColumn4,
     IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
     where WBMultiType : WBMultiValues
         {
             // The explicit type arguments select the Target overload with the same column types.
@@ -337,12 +337,12 @@ Expression<Func<Target, string>> filterColumn2,
         Expression<Func<Target, DateTime?>> filterColumn3,
         Expression<Func<Target, bool?>> filterColumn4,
 IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
     where WBMultiType : WBMultiValues
         {
             // This is the same call as the DateTime?/bool? WBMultiIn overload, with the exclude
             // flag set to true.
-            return expression.WBMultiInInternal(new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -360,7 +360,7 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<TResult, bool?>> filterColumn3,
             Expression<Func<TResult, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult.
@@ -381,12 +381,12 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<Target, bool?>> filterColumn3,
             Expression<Func<Target, bool?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // The false flag means include. The names and aliases stay aligned position by
             // position.
-            return expression.WBMultiInInternal(new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -404,7 +404,7 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<TResult, bool?>> filterColumn3,
             Expression<Func<TResult, bool?>> filterColumn4,
     IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
     where WBMultiType : WBMultiValues
         {
             // The explicit type arguments select the Target overload with the same column types.
@@ -425,12 +425,12 @@ Expression<Func<Target, string>> filterColumn2,
         Expression<Func<Target, bool?>> filterColumn3,
         Expression<Func<Target, bool?>> filterColumn4,
 IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
     where WBMultiType : WBMultiValues
         {
             // This is the same call as the bool?/bool? WBMultiIn overload, with the exclude flag
             // set to true.
-            return expression.WBMultiInInternal(new string[] {
+            return expression.WBMultiInInternal<TResult, Target, WBMultiType>(new string[] {
                     filterColumn1.GetMemberNameFromExpression(),
                     filterColumn2.GetMemberNameFromExpression(),
                     filterColumn3.GetMemberNameFromExpression(),
@@ -449,7 +449,7 @@ IEnumerable<WBMultiType> ids,
             Expression<Func<TResult, DateTime?>> filterColumn3,
             Expression<Func<TResult, DateTime?>> filterColumn4,
             IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = null)
+            WBMultiOptions options = default)
             where WBMultiType : WBMultiValues
         {
             // Forwards with Target set to TResult. The four column types decide which overload the

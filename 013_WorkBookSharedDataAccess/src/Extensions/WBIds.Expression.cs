@@ -3,9 +3,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using WorkBook.Shared.DataAccess.Repository;
-using WorkBook.Shared.ServiceModel.Constants;
-using WorkBook.Shared.ServiceModel.Request;
-using WorkBook.Shared.ServiceModel.RequestFilter;
+// using WorkBook.Shared.ServiceModel.Constants; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Request; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.RequestFilter; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 
 namespace WorkBook.Shared.DataAccess.Extensions
@@ -42,11 +42,11 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
             where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(expression: expression,
-                targetColumnsNames: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
+                filterColumns: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids: ids,
                 options: options,
-                modePositive: false,
-                tableAlias: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
+                notIn: false,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
 
         /// <summary>
         /// Generate SQL 'OR' or 'AND' based on the options.ClubTogether, choice for the filter and the array being passed for filtering
@@ -77,11 +77,11 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
             where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(expression: expression,
-                targetColumnsNames: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
+                filterColumns: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids: ids,
                 options: options,
-                modePositive: true,
-                tableAlias: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
+                notIn: true,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
         
 
         /// <summary>
@@ -111,11 +111,11 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
             where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(expression: expression,
-                targetColumnsNames: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
+                filterColumns: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids: ids,
                 options: options,
-                modePositive: false,
-                tableAlias: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
+                notIn: false,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
 
         /// <summary>
         /// Generate SQL 'OR' or 'AND' based on the options.ClubTogether, choice for the filter and the array being passed for filtering
@@ -142,11 +142,11 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
             where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(expression: expression,
-                targetColumnsNames: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
+                filterColumns: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids: ids,
                 options: options,
-                modePositive: true,
-                tableAlias: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
+                notIn: true,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
 
         /// <summary>
         /// Generate SQL 'OR' or 'AND' based on the options.ClubTogether, choice for the filter and the array being passed for filtering
@@ -175,11 +175,11 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
             where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(expression: expression,
-                targetColumnsNames: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
+                filterColumns: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids: ids,
                 options: options,
-                modePositive: false,
-                tableAlias: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
+                notIn: false,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
 
         /// <summary> 
         /// Generate SQL 'OR' or 'AND' based on the options.ClubTogether, choice for the filter and the array being passed for filtering
@@ -206,11 +206,11 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
             where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(expression: expression,
-                targetColumnsNames: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
+                filterColumns: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids: ids,
                 options: options,
-                modePositive: true,
-                tableAlias: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
+                notIn: true,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
 
         /// <summary>
         /// Generate SQL 'OR' or 'AND' based on the options.ClubTogether, choice for the filter and the array being passed for filtering
@@ -239,11 +239,11 @@ namespace WorkBook.Shared.DataAccess.Extensions
             IEnumerable<WBMultiType> ids,
             WBMultiOptions options = default)
             where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(expression: expression,
-                targetColumnsNames: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
+                filterColumns: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
                 ids: ids,
                 options: options,
-                modePositive: false,
-                tableAlias: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
+                notIn: false,
+                tableAliases: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
 
         /// <summary>
         /// Generate SQL 'OR' or 'AND' based on the options.ClubTogether, choice for the filter and the array being passed for filtering
@@ -258,23 +258,6 @@ namespace WorkBook.Shared.DataAccess.Extensions
             WBMultiOptions options = default)
             where WBMultiType : WBMultiValues => WBMultiNotIn<TResult, TResult, WBMultiType>(expression: expression, filterColumn1: filterColumn1, filterColumn2: filterColumn2, filterColumn3: filterColumn3, filterColumn4: filterColumn4, filterColumn5: filterColumn5, filterColumn6: filterColumn6, ids: ids, options: options);
 
-        /// <summary>
-        /// Generate SQL 'OR' or 'AND' based on the options.ClubTogether, choice for the filter and the array being passed for filtering
-        /// NOT IN Variant
-        /// </summary>
-        public static SqlExpression<TResult> WBMultiNotIn<TResult, Target, WBMultiType>(this SqlExpression<TResult> expression,
-            Expression<Func<Target, int?>> filterColumn1,
-            Expression<Func<Target, int?>> filterColumn2,
-            Expression<Func<Target, string>> filterColumn3,
-            Expression<Func<Target, DateTime?>> filterColumn4, Expression<Func<Target, DateTime?>> filterColumn5, Expression<Func<Target, DateTime?>> filterColumn6,
-            IEnumerable<WBMultiType> ids,
-            WBMultiOptions options = default)
-            where WBMultiType : WBMultiValues => WBMultiInInternal<TResult, Target, WBMultiType>(expression: expression,
-                targetColumnsNames: new string[] { filterColumn1.GetMemberNameFromExpression(), filterColumn2.GetMemberNameFromExpression(), filterColumn3.GetMemberNameFromExpression(), filterColumn4.GetMemberNameFromExpression(), filterColumn5.GetMemberNameFromExpression(), filterColumn6.GetMemberNameFromExpression() },
-                ids: ids,
-                options: options,
-                modePositive: true,
-                tableAlias: new string[] { filterColumn1.GetTableAlias(), filterColumn2.GetTableAlias(), filterColumn3.GetTableAlias(), filterColumn4.GetTableAlias(), filterColumn5.GetTableAlias(), filterColumn6.GetTableAlias() });
         #endregion
     }
 }

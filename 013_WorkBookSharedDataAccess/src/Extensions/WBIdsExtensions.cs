@@ -10,12 +10,12 @@ using System.Data.Common;
 using System.Linq;
 using System.Text;
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
-using WorkBook.Shared.ServiceModel.Models.System;
+// using WorkBook.Shared.ServiceModel.Models.System; (namespace held by no part)
 using System.Linq.Expressions;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Enums;
-using WorkBook.Utility.Abstractions.Lookups;
+// using WorkBook.Shared.Enums; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Lookups; (namespace held by no part)
 
 namespace WorkBook.Shared.DataAccess.Extensions
 {

@@ -26,24 +26,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
         internal const int MAX_PARAMETER_COUNT = 2000;
         internal const int INDEX_MAX_SIZE = 850;
         public const char LikeEscapeCharacter = '^';
-        public static int MAX_ID_COUNT_FOR_VALUES_TABLE;
-        public static bool ALLOW_WBMULTIOPTIONS_FOR_VALUES_TABLE;
-        public static bool ALLOW_NOT_IN_FOR_VALUES_TABLE;
 
-		/// <summary>
-		/// Maps each CLR or WBMulti type to the SQL table type used as TypeName; WBMultiIds reuses
-		/// the int table and string shares the nvarchar table.
-		/// </summary>
-		private static Dictionary<Type, string> DataTables = new Dictionary<Type, string>()
-		{
-			{ typeof(int), "T_KeyValuePairTable_Int" },
-			{ typeof(long), "T_KeyValuePairTable_BigInt" },
-			{ typeof(WBMultiIds), "T_KeyValuePairTable_Int" },
-			{ typeof(WBMultiTexts), "T_KeyValuePairTable_NVarchar" },
-			{ typeof(WBMultiDates), "T_KeyValuePairTable_DateTime" },
-			{ typeof(string), "T_KeyValuePairTable_NVarchar" },
-			{ typeof(WBMultiValues), "T_KeyValuePairTable_Mixed" },
-		};
         #endregion
 
         #region Generic Extensions
@@ -515,7 +498,7 @@ namespace WorkBook.Shared.DataAccess.Extensions
 			IEnumerable<WBMultiType> ids,
 			WBMultiOptions options = default,
 			bool notIn = false,
-			string[] tableAliases = null) where WBMultiType : WBMulti
+			params string[] tableAliases) where WBMultiType : WBMulti
 		{
 			if (ids == null)
 				throw new ArgumentNullException(nameof(ids));

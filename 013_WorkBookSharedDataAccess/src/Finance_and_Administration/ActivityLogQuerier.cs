@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.ActivityFeed;
+// using WorkBook.Shared.ServiceModel.DTO.ActivityFeed; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
 
 namespace WorkBook.Shared.DataAccess.Finance_and_Administration
@@ -20,7 +20,7 @@ namespace WorkBook.Shared.DataAccess.Finance_and_Administration
         /// Maps each account id to the date and description of its latest activity log entry;
         /// accounts with no entries are absent from the result.
         /// </summary>
-        public async Task<Dictionary<int, (DateTime? mostRecentActivityLogDate, string mostRecentActivityLogDescription)>> GetMostRecentActivityLogDateAndDescriptionAsync(IEnumerable<int> accountIds)
+        public async Task<Dictionary<int, (DateTime? LastUpdate, string Description)>> GetMostRecentActivityLogDateAndDescriptionAsync(IEnumerable<int> accountIds)
         {
             // ROW_NUMBER per account ordered by LogDate descending keeps one row per account; when
             // two logs share the latest date, which one survives is not determined.

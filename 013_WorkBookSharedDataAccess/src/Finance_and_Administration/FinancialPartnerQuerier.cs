@@ -20,7 +20,7 @@ namespace WorkBook.Shared.DataAccess.Finance_and_Administration
         /// Returns non-internal debtor accounts keyed by id. A null filter is skipped entirely, so
         /// passing no filters returns every such debtor.
         /// </summary>
-        public async Task<Dictionary<int, (int id, string accountNumber, string name, int companyId)>> GetNonInternalDebtorLookupAsync(IEnumerable<int> companyIds = null, IEnumerable<int> debtorIds = null)
+        public async Task<Dictionary<int, (int, string, string, int)>> GetNonInternalDebtorLookupAsync(IEnumerable<int> companyIds = null, IEnumerable<int> debtorIds = null)
         {
 
             var q = _dbConnector.Db.From<FinancialPartner>();

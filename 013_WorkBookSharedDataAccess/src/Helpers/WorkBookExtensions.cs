@@ -46,7 +46,7 @@ namespace WorkBook.Shared.DataAccess.Helpers
             return ConvertSysVariable<string>(cacheValue);
         }
 
-        public static string GetSysVariableCore(IDbConnection connection, SystemVariableEnum systemVariable)
+        public static string GetSysVariableCore(this IDbConnection connection, SystemVariableEnum systemVariable)
         {
             // In production the admin mail address that depends on the database environment is
             // always empty.

@@ -97,7 +97,7 @@ namespace WorkBook.Shared.DataAccess.Repository
 
             var idSelector = Expression.Lambda<Func<T, int?>>(body, parameter);
 
-            var query = Db.From<T>().WBIn(idSelector, ids);
+            var query = Db.From<T>().WBIn<T>(idSelector, ids);
 
             return await DbConnector.Db.SelectAsync(query);
         }

@@ -1,7 +1,7 @@
 using ServiceStack.OrmLite;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Shared.CompanyEmployee;
+// using WorkBook.Shared.ServiceModel.DTO.Shared.CompanyEmployee; (namespace held by no part)
 
 
 namespace WorkBook.Shared.DataAccess.Tags

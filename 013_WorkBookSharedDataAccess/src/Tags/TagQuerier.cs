@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Shared.CompanyEmployee;
+// using WorkBook.Shared.ServiceModel.DTO.Shared.CompanyEmployee; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 
 namespace WorkBook.Shared.DataAccess.Tags

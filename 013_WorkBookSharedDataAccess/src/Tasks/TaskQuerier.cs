@@ -1,6 +1,7 @@
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Task;
+using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
 
 namespace WorkBook.Shared.DataAccess.Tasks

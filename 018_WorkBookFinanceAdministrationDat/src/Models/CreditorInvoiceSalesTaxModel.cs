@@ -60,7 +60,7 @@ namespace WorkBook.FinanceAdministration.DataAccess.Models
         [Alias("TaxDate")]
         public DateTime? Date { get; set; }
         [Alias("TaxAccId")]
-        [ForeignKeyInformation(typeof(FinanceAccount))]
+        [ForeignKeyInformation(typeof(WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account.FinanceAccount))]
         public int? AccountId { get; set; }
         public decimal? Deductable { get; set; }
         /// <summary>

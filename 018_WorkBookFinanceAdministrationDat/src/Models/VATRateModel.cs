@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
 using System;
-using WorkBook.FinanceAdministration.BusinessModel.VAT;
+// using WorkBook.FinanceAdministration.BusinessModel.VAT; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 
 namespace WorkBook.FinanceAdministration.DataAccess.Models

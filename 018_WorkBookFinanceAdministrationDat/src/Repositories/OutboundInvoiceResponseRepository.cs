@@ -1,3 +1,5 @@
+using WorkBook.FinanceAdministration.DataAccess.Models.DebtorInvoice;
+
 namespace WorkBook.FinanceAdministration.DataAccess.Repositories;
 
 /// <summary>

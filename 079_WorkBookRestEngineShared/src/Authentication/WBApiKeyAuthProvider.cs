@@ -9,7 +9,7 @@ using ServiceStack.Configuration;
 using ServiceStack.Host;
 using ServiceStack.Text;
 using ServiceStack.Web;
-using WorkBook.RestEngine.Shared.Authentication.Signin;
+// using WorkBook.RestEngine.Shared.Authentication.Signin; (namespace held by no part)
 
 namespace WorkBook.RestEngine.Shared.Authentication;
 

@@ -4,7 +4,7 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Helpers;
-using WorkBook.Shared.DataAccess.Parameters;
+// using WorkBook.Shared.DataAccess.Parameters; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Authentication;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 

@@ -74,7 +74,7 @@ namespace WorkBook.RestEngine.Shared.Configuration
             catch (EmptyValueTypeSystemVariable)
             {
                 throw new WorkBookServerException(_messageProvider.GetMessage(
-                    Localization.MissingParameterWithName, name.ToString()));
+                    MessageEnum._63440, name.ToString()));
             }
             catch (InvalidDateTimeSystemVariable)
             {

@@ -21,7 +21,7 @@ namespace WorkBook.RestEngine.Shared.WorkDays
         }
 
         public Task<List<HashSet<DateTime>>> GetOffDaysBatched(
-            List<(int HolidayCalendarId, DateTime From, DateTime To)> periods)
+            List<(int HolidayCalendarId, DateTime Start, DateTime End)> periods)
             => _db.GetOffDaysBatched(periods);
     }
 }

@@ -16,7 +16,7 @@ namespace WorkBook.RestEngine.Shared.WorkDays
         /// Returns one set per entry of periods, in the same order, so callers can match results by
         /// index; a calendar with no rows yields an empty set.
         /// </summary>
-        public static async Task<List<HashSet<DateTime>>> GetOffDaysBatched(IDbConnection db, List<(int holidayCalendarId, DateTime startDate, DateTime endDate)> periods)
+        public static async Task<List<HashSet<DateTime>>> GetOffDaysBatched(this IDbConnection db, List<(int holidayCalendarId, DateTime startDate, DateTime endDate)> periods)
         {
             for (var i = 0; i < periods.Count; i++)
             {

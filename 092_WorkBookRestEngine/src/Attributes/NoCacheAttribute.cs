@@ -1,3 +1,4 @@
+using ServiceStack;
 using ServiceStack.Web;
 
 namespace WorkBook.RestEngine.Attributes;

@@ -10,7 +10,7 @@ using ServiceStack.FluentValidation;
 using ServiceStack;
 using ServiceStack.Caching;
 using ServiceStack.DataAnnotations;
-using ServiceStack.IO;
+// using ServiceStack.IO; (not in the ServiceStack stand-in; nothing of it is used here)
 using ServiceStack.OrmLite;
 using ServiceStack.Text;
 using WorkBook.RestEngine.Authentication.Requests;

@@ -2,7 +2,7 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine.Shared.Authentication.DTO;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.Database;
+// using WorkBook.Shared.Database; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Authentication;
 
 namespace WorkBook.RestEngine.Authentication;

@@ -3,7 +3,7 @@ using Microsoft.Extensions.Logging;
 using ServiceStack;
 using ServiceStack.Caching;
 using ServiceStack.OrmLite;
-using WorkBook.RestEngine.Cache;
+using WorkBook.RestEngine.Shared.Cache;
 using WorkBook.RestEngine.Configuration;
 using WorkBook.RestEngine.Db;
 using WorkBook.RestEngine.Helpers;
@@ -175,6 +175,21 @@ public class SignInManagerFactory : ISignInManagerFactory
         public IDbConnection SecondaryDb => throw new NotSupportedException();
 
         public IDbConnection PrimaryDb => dbConnection;
+
+        public bool IsInTransaction => WorkBook.Shared.DataAccess.Helpers.WBTransaction.UnwrapTransaction(((OrmLiteConnection)dbConnection).Transaction)?.Connection != null;
+
+        public Task<TResult> CreateTransactionAsync<TResult>(Func<Task<TResult>> action) => WorkBook.Shared.DataAccess.Helpers.WBTransaction.CreateTransactionAsync(dbConnection, action);
+
+        public void ExecuteNowOrAfterTransactionCommits(Action action)
+        {
+            if (IsInTransaction)
+            {
+                WorkBook.Shared.DataAccess.Helpers.TransactionQueue.ExecuteInBackgroundAfterCommit(new Task(action), ((OrmLiteConnection)dbConnection).Transaction);
+                return;
+            }
+
+            action();
+        }
         public void Dispose()
         {
         }

@@ -9,7 +9,7 @@ using ServiceStack.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.RestEngine.Shared.Constants;
+// using WorkBook.RestEngine.Shared.Constants; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.RestEngine.Shared.Configuration;

@@ -11,11 +11,11 @@ using ServiceStack.Auth;
 using ServiceStack.DataAnnotations;
 using ServiceStack.Messaging;
 using ServiceStack.OrmLite;
-using WorkBook.RestEngine.Shared.Report;
+// using WorkBook.RestEngine.Shared.Report; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Requests.Background;
 using WorkBook.Shared.ServiceModel.DTO.Background;
-using WorkBook.Shared.Miscellaneous;
+// using WorkBook.Shared.Miscellaneous; (namespace held by no part)
 using ServiceStack.Caching;
 using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.Shared.Background;

@@ -6,6 +6,7 @@ using ServiceStack.Configuration;
 using ServiceStack.Messaging;
 using WorkBook.Shared.ServiceModel.Requests.Core.Communication;
 
+using Timer = System.Timers.Timer;
 namespace WorkBook.RestEngine.Background;
 
 public class PeriodicBackgroundTasksModule : IPlugin, IDisposable

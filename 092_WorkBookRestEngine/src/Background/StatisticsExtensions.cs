@@ -5,7 +5,7 @@ using ServiceStack;
 using ServiceStack.Configuration;
 using ServiceStack.Logging;
 using ServiceStack.OrmLite;
-using WorkBook.RestEngine.Shared.DTO.SignalR.UsageStatistics;
+// using WorkBook.RestEngine.Shared.DTO.SignalR.UsageStatistics; (namespace held by no part)
 
 namespace WorkBook.RestEngine.Background
 {

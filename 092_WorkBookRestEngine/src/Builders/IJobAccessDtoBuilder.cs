@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using WorkBook.RestEngine.Data;
+// using WorkBook.RestEngine.Data; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Shared;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Utility.Abstractions;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 
 namespace WorkBook.RestEngine.Builders
 {

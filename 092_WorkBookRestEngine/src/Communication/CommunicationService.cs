@@ -12,17 +12,17 @@ using ServiceStack.OrmLite.SqlServer.Data;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.DataAccess.SqlExpression;
+// using WorkBook.Shared.DataAccess.SqlExpression; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core.Communication;
 using WorkBook.Shared.ServiceModel.Requests.Core.Communication;
 using System.Linq.Expressions;
-using WorkBook.Shared.ServiceModel.DTO.Core.Objects.Visualizations;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Objects.Visualizations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Responses.Notifications;
+// using WorkBook.Shared.ServiceModel.Responses.Notifications; (namespace held by no part)
 using WorkBook.RestEngine.Webhooks.Interface;
 using WorkBook.Utility.Abstractions;
-using WorkBook.Shared.ServiceModel.Requests.Core.Communication.Notifications;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Communication.Notifications; (namespace held by no part)
 
 namespace WorkBook.RestEngine.Communication
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using WorkBook.License;
-using WorkBook.RestEngine.Communication.NotificationSink;
-using WorkBook.RestEngine.Data;
+// using WorkBook.RestEngine.Communication.NotificationSink; (namespace held by no part)
+// using WorkBook.RestEngine.Data; (namespace held by no part)
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Tables;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Tables; (namespace held by no part)
 
 namespace WorkBook.RestEngine.Communication
 {

@@ -24,7 +24,7 @@ using WorkBook.Shared.ServiceModel.Requests.Settings.ApprovalFlow;
 
 namespace WorkBook.RestEngine.Configuration;
 
-public class ConfigurationInDbSetter : IConfigurationInDbSetter
+public partial class ConfigurationInDbSetter : IConfigurationInDbSetter
 {
     private readonly IBackgroundWorkerCreator _backgroundWorkerCreator;
     private readonly IMessageProvider _messageProvider;

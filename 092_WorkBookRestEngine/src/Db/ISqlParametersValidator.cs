@@ -13,7 +13,7 @@ public interface ISqlParametersValidator
     /// The params overload checks several named values in one call.
     /// </summary>
     void ValidateDateTime(DateTime? DateTime, string Name = "DateTime");
-    void ValidateDateTime(params (DateTime? Value, string Name)[] DataPairs);
+    void ValidateDateTime(params (DateTime? DateTimes, string Names)[] DataPairs);
     /// <summary>
     /// Returns whether the value fits a SQL decimal of that precision and scale; for example,
     /// precision 5 and scale 2 allows at most 999.99.

@@ -22,6 +22,12 @@ public IDbConnection SecondaryDb => throw new InvalidOperationException($"Second
 
 public IDbConnection PrimaryDb => connector.PrimaryDb;
 
+public bool IsInTransaction => connector.IsInTransaction;
+
+public System.Threading.Tasks.Task<TResult> CreateTransactionAsync<TResult>(Func<System.Threading.Tasks.Task<TResult>> action) => connector.CreateTransactionAsync(action);
+
+public void ExecuteNowOrAfterTransactionCommits(Action action) => connector.ExecuteNowOrAfterTransactionCommits(action);
+
 public void Dispose()
 {
 // Disposing this wrapper also disposes the wrapped connector.

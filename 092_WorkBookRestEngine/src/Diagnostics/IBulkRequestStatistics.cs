@@ -17,6 +17,6 @@ namespace WorkBook.RestEngine.Diagnostics
 		/// Flush method
 		/// </summary>
 		/// <returns>IEnumerable</returns>
-		IEnumerable<(string verb, string TypeName, int count)> Flush();
+		IEnumerable<(string Verb, string OperationName, int Count)> Flush();
 	}
 }

@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using Polly;
 using WorkBook.RestEngine.Diagnostics;
-using WorkBook.RestEngine.OrmLite;
+// using WorkBook.RestEngine.OrmLite; (namespace held by no part)
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.ServiceModel.Exceptions;
 

@@ -2,7 +2,7 @@ using ServiceStack;
 using System;
 using Ganss.Xss;
 using WorkBook.Utility.Abstractions;
-using WorkBook.Utility.Models;
+// using WorkBook.Utility.Models; (namespace held by no part)
 using IHtmlSanitizer = Ganss.Xss.IHtmlSanitizer;
 
 namespace WorkBook.RestEngine.Helpers

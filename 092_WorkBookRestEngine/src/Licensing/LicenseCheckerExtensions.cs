@@ -4,14 +4,14 @@ using WorkBook.RestEngine.Authentication;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine.Shared.Licensing;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.ServiceInterface.Core;
+// using WorkBook.Shared.ServiceInterface.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Abstract;
+// using WorkBook.Shared.ServiceModel.Requests.Abstract; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.Auth;
 using ServiceStack.Web;
-using WorkBook.RestEngine.Shared.Licensing.Signup;
+// using WorkBook.RestEngine.Shared.Licensing.Signup; (namespace held by no part)
 
 namespace WorkBook.RestEngine.Licensing
 {

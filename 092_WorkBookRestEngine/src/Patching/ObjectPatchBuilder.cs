@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
-using WorkBook.Shared.Exceptions.Exceptions;
+// using WorkBook.Shared.Exceptions.Exceptions; (namespace held by no part)
 
 namespace WorkBook.RestEngine.Patching;
 

@@ -3,7 +3,7 @@ using System.Text;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.DataAccess;
-using ServiceStack.Client;
+// using ServiceStack.Client; (not in the ServiceStack stand-in; nothing of it is used here)
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;

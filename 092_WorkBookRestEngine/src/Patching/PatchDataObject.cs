@@ -2,11 +2,11 @@ using System.Data;
 using System.Linq.Expressions;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.RestEngine.Patching.Exceptions;
+// using WorkBook.RestEngine.Patching.Exceptions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Exceptions.Templates;
+// using WorkBook.Shared.ServiceModel.Exceptions.Templates; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.RowVersion;
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 

@@ -2,7 +2,7 @@ using System.Dynamic;
 using System.Reflection;
 using System.Runtime.Serialization;
 using ServiceStack;
-using WorkBook.RestEngine.Shared.ServiceModel.Requests;
+// using WorkBook.RestEngine.Shared.ServiceModel.Requests; (namespace held by no part)
 using ServiceStack.DataAnnotations;
 using ServiceStack.Text;
 using WorkBook.RestEngine.Shared.Authentication;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ServiceStack;
 using ServiceStack.Host;
-using ServiceStack.Metadata;
+// using ServiceStack.Metadata; (not in the ServiceStack stand-in; nothing of it is used here)
 using ServiceStack.Web;
 
 namespace WorkBook.RestEngine.ServiceTools;

@@ -6,37 +6,21 @@ using System.Threading.Tasks;
 using WorkBook.RestEngine.Background;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared;
-using WorkBook.RestEngine.Shared.ServiceModel.Requests;
+// using WorkBook.RestEngine.Shared.ServiceModel.Requests; (namespace held by no part)
 using WorkBook.RestEngine.Shared.ServiceTools;
 using ServiceStack;
-using WorkBook.Shared.Utility;
-using WorkBookService;
+// using WorkBook.Shared.Utility; (namespace held by no part)
+using static WorkBook.RestEngine.WorkBookService;
 using ServiceStack.Host;
 using System.Runtime.Serialization.Json;
 using ServiceStack.Text;
 using ServiceStack.Web;
-using WorkBook.RestEngine.Shared.UserSettings;
+// using WorkBook.RestEngine.Shared.UserSettings; (namespace held by no part)
 using System.Reflection;
-using WorkBook.Shared.Exceptions.Exceptions;
-using WorkBook.RestEngine.ServiceModel.Interface.RestApi;
+// using WorkBook.Shared.Exceptions.Exceptions; (namespace held by no part)
+// using WorkBook.RestEngine.ServiceModel.Interface.RestApi; (namespace held by no part)
 
 namespace WorkBook.RestEngine.ServiceTools;
-
-/// <summary>
-/// Runs service calls in process from inside another call, either at once or queued for background
-/// work.
-/// </summary>
-public interface PelreTiaResolver
-{
-	Task DelayedResolve(IReturnVoid request, string verb, CreateTaskErrorType createTaskErrorType = CreateTaskErrorType.Conversation);
-	Task DelayedResolve<T>(IReturn<T> request, string verb, CreateTaskErrorType createTaskErrorType = CreateTaskErrorType.Conversation);
-	void ExecuteDelayedResolves(Action<List<CreateMessageQueueRequest>>? delayedResolveCustomAction = null);
-	Task ResolveAsync(IReturnVoid request, string verb, string cancelToken = null);
-	Task ResolveAsync(object request, string verb, string cancelToken = null);
-	Task<T> ResolveAsync<T>(IReturn<T> request, string verb, string cancelToken = null);
-	Task<T> ResolveAsync<T>(object request, string verb, string cancelToken = null);
-	void DelayedEnabled();
-}
 /// <summary>
 /// Queued calls are handed to background work by ExecuteDelayedResolves or, if any remain, by
 /// Dispose.

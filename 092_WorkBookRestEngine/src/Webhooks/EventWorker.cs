@@ -7,7 +7,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.RestEngine.Webhooks.Interface;
-using WorkBook.RestEngine.Webhooks.Interface.WebhookEventConstants;
+using static WorkBook.RestEngine.Webhooks.Interface.WebhookEventConstants;
 using WorkBook.Shared.ServiceModel.DTO.Webhooks;
 
 using WorkBook.Shared.DataAccess;

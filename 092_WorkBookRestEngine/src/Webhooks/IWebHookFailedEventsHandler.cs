@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Threading.Tasks;
-using WorkBook.RestEngine.Data;
+// using WorkBook.RestEngine.Data; (namespace held by no part)
 using WorkBook.RestEngine.Webhooks.Interface;
 using WorkBook.Shared.ServiceModel.DTO.Webhooks;
 using WorkBook.Shared.ServiceModel.Requests.Webhooks;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine.Shared;
-using WorkBook.RestEngine.Shared.Extensions;
+// using WorkBook.RestEngine.Shared.Extensions; (namespace held by no part)
 using WorkBook.RestEngine.Webhooks.Interface;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;

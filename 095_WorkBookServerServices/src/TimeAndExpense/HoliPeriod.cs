@@ -6,7 +6,6 @@ namespace WorkBook.Server.Services.TimeAndExpense
     using System.ComponentModel;
     using System.ServiceModel;
     using ServiceStack.ServiceInterface;
-    using WorkBook.Server.Services.TaskControl;
 
     [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.HoliPeriod")]
     public partial class HoliPeriod : INotifyPropertyChanging, INotifyPropertyChanged

@@ -1,3 +1,4 @@
+// Package: ServiceStack.Text 10.5.0 (JsonObject)
 using System;
 using ServiceStack.Text;
 using WorkBook.Utility.Oauth2Connection.Impl;

@@ -15,7 +15,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.ShouldSerialize;
 using System.Collections.Immutable;
 

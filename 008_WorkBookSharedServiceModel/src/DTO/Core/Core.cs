@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.ServiceModel.Constants; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Constants;
 // using WorkBook.Shared.ServiceModel.Validators; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Hr; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.DataRoom; (namespace held by no part)

@@ -12,9 +12,9 @@ using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Material; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Material;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage;
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Products;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Subsistence;

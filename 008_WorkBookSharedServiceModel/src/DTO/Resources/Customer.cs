@@ -17,8 +17,8 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerm;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Material; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Material;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Subsistence;
 // using WorkBook.Shared.ServiceModel.DTO.Shared; (namespace held by no part)

@@ -12,9 +12,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
     [Route("/finance/company/{CompanyId}/voucher/{VoucherNumber}/approve", Summary = "Approve a voucher based on currently logged in user.", Verbs = HttpMethods.Post)]
     public class CreditorVoucherApprove : IReturn<CreditorInvoiceApprovalResult>
     {
-        [ApiMember(Name = "VoucherNumber", IsRequired = true, Description = "Voucher number to approve..", DataType = Constants.AnnotationDataTypes.String, ParameterType = "path")]
+        [ApiMember(Name = "VoucherNumber", IsRequired = true, Description = "Voucher number to approve..", DataType = Shared.Constants.AnnotationDataTypes.String, ParameterType = "path")]
         public string VoucherNumber {get;set;}
-        [ApiMember(Name = "CompanyId", IsRequired = true, Description = "Company id of the company owning the voucher.", DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, ParameterType = "path")]
+        [ApiMember(Name = "CompanyId", IsRequired = true, Description = "Company id of the company owning the voucher.", DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, ParameterType = "path")]
         public int CompanyId {get;set;}
     }
 }

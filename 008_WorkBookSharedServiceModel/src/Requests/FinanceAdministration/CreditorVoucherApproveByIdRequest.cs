@@ -11,7 +11,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
     [Route("/finance/voucher/{Id}/approve", Summary = "Approve a voucher based on currently logged in user.", Verbs = HttpMethods.Post)]
     public class CreditorVoucherApproveByIdRequest : IReturn<bool>
     {
-        [ApiMember(Name = "Id", IsRequired = true, Description = "The id of the voucher to approve.", DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, ParameterType = "Path")]
+        [ApiMember(Name = "Id", IsRequired = true, Description = "The id of the voucher to approve.", DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, ParameterType = "Path")]
         public int Id { get; set; }
     }
 }

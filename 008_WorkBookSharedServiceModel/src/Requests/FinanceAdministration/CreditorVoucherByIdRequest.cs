@@ -11,7 +11,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     [Route("/finance/voucher/{Id}", Summary = "Get a distinct voucher based on voucher id.", Verbs = HttpMethods.Get)]
     public class CreditorVoucherByIdRequest : IReturn<CreditorInvoice>
     { 
-        [ApiMember(Name = "Id", IsRequired = true, Description = "Record id of the voucher you wish to get.", DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, ParameterType = "path")]
+        [ApiMember(Name = "Id", IsRequired = true, Description = "Record id of the voucher you wish to get.", DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, ParameterType = "path")]
         public int Id { get; set; }
     }
 }

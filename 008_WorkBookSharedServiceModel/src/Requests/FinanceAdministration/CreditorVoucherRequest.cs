@@ -12,9 +12,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
     [Route("/finance/{CompanyId}/voucher/{VoucherNumber}", Summary = "Get a distinct voucher based on voucher number.", Verbs = HttpMethods.Get)]
     public class CreditorVoucherRequest : IReturn<CreditorInvoice>
     {
-        [ApiMember(Name = "VoucherNumber", IsRequired = true, Description = "Get a distinct voucher by voucher number.", DataType = Constants.AnnotationDataTypes.String, ParameterType = "path")]
+        [ApiMember(Name = "VoucherNumber", IsRequired = true, Description = "Get a distinct voucher by voucher number.", DataType = Shared.Constants.AnnotationDataTypes.String, ParameterType = "path")]
         public string VoucherNumber {get;set;}
-        [ApiMember(Name = "CompanyId", IsRequired = true, Description = "Filter on company id", DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, ParameterType = "path")]
+        [ApiMember(Name = "CompanyId", IsRequired = true, Description = "Filter on company id", DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, ParameterType = "path")]
         public int CompanyId { get; set; }
     }
 }

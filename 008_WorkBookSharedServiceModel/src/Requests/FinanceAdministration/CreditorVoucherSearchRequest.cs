@@ -12,7 +12,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
     [Route("/finance/{CompanyId}/vouchers/search", Summary = "Get a distinct voucher based on voucher id.", Verbs = HttpMethods.Get)]
     public class CreditorVoucherSearchRequest : IReturn<IReadOnlyCollection<CreditorInvoice>>
     {
-        [ApiMember(Name = "CompanyId", IsRequired = true, Description = "Filter on company id", DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, ParameterType = "path")]
+        [ApiMember(Name = "CompanyId", IsRequired = true, Description = "Filter on company id", DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, ParameterType = "path")]
         public int CompanyId { get; set; }
         [ApiMember(Name = "CreditorInvoiceNumber", IsRequired = false, Description = "Find a voucher based on creditor invoice number.", DataType = "String", ParameterType = "Body")]
         public string CreditorInvoiceNumber { get; set; }

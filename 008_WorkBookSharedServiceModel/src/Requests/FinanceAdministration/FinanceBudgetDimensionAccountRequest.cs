@@ -15,12 +15,12 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
         /// <summary>
         /// The BudgetId of the budget that you wish to remove or add an account from.
         /// </summary>
-        [ApiMember(DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, Description = "The BudgetId of the budget that you wish to remove or add an account from.", IsRequired = true, ParameterType = "Path")]
+        [ApiMember(DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, Description = "The BudgetId of the budget that you wish to remove or add an account from.", IsRequired = true, ParameterType = "Path")]
         public int BudgetId {get;set;}
         /// <summary>
         /// The primary key of the FinanceAccount that you wish to add or remove from the budget.
         /// </summary>
-        [ApiMember(DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, Description = "The primary key of the FinanceAccount that you wish to add or remove from the budget.", IsRequired = true, ParameterType = "Path")]
+        [ApiMember(DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, Description = "The primary key of the FinanceAccount that you wish to add or remove from the budget.", IsRequired = true, ParameterType = "Path")]
         public int AccountId {get;set;}
     }
 }

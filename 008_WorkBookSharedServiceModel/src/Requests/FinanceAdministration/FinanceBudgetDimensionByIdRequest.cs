@@ -15,7 +15,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
         /// <summary>
         /// The Id of the finance budget dimension that you wish to load.
         /// </summary>
-        [ApiMember(DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, Description = "The Id of the finance budget dimension that you wish to load..", IsRequired = true, ParameterType = "Path")]
+        [ApiMember(DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, Description = "The Id of the finance budget dimension that you wish to load..", IsRequired = true, ParameterType = "Path")]
         public int Id {get;set;}
     }
 }

@@ -16,12 +16,12 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
         /// <summary>
         /// The BudgetId of the budget that you wish to get or add a dimension to / from.
         /// </summary>
-        [ApiMember(DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, Description = "The BudgetId of the budget that you wish to get or add a dimension to / from.", IsRequired = true, ParameterType = "Path")]
+        [ApiMember(DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, Description = "The BudgetId of the budget that you wish to get or add a dimension to / from.", IsRequired = true, ParameterType = "Path")]
         public int BudgetId {get;set;}
         /// <summary>
         /// The primary key of the Dimension that you wish to add to the budget.
         /// </summary>
-        [ApiMember(DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, Description = "The primary key of the Dimension that you wish to add to the budget.", IsRequired = true, ParameterType = "Path")]
+        [ApiMember(DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, Description = "The primary key of the Dimension that you wish to add to the budget.", IsRequired = true, ParameterType = "Path")]
         public int DimensionNumber {get;set;}
     }
 }

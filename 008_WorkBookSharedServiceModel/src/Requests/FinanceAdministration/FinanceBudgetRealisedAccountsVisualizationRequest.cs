@@ -19,12 +19,12 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
         /// <summary>
         /// The CompanyId of the company that you wish to see the realised accounts for.
         /// </summary>
-        [ApiMember(DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, Description = "The CompanyId of the company that you wish to see the realised accounts for.", IsRequired = true, ParameterType = "Query")]
+        [ApiMember(DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, Description = "The CompanyId of the company that you wish to see the realised accounts for.", IsRequired = true, ParameterType = "Query")]
         public int CompanyId {get;set;}
         /// <summary>
         /// The FinancialYearId of the year that you wish to see realised accounts in.
         /// </summary>
-        [ApiMember(DataType = Constants.AnnotationDataTypes.Integer, Format = Constants.AnnotationDataTypeFormat.Int32, Description = "The FinancialYearId of the year that you wish to see realised accounts in.", IsRequired = true, ParameterType = "Query")]
+        [ApiMember(DataType = Shared.Constants.AnnotationDataTypes.Integer, Format = Shared.Constants.AnnotationDataTypeFormat.Int32, Description = "The FinancialYearId of the year that you wish to see realised accounts in.", IsRequired = true, ParameterType = "Query")]
         public int FinancialYearId {get;set;}
     }
 }

@@ -12,7 +12,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
         /// <summary>
         /// Documented as a string but bound as a structured SaftCompanyData object.
         /// </summary>
-        [ApiMember(Name = "CompanyData", ParameterType = "body", DataType = Constants.AnnotationDataTypes.String, IsRequired = true, Description = "Company data")]
+        [ApiMember(Name = "CompanyData", ParameterType = "body", DataType = Shared.Constants.AnnotationDataTypes.String, IsRequired = true, Description = "Company data")]
         public SaftCompanyData CompanyData { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration
     [Route("/finance/saft/import/file/", CoreConstants.HttpMethods.Post, Summary = "Processes SAF-T import file and returns company data stored within it.")]
     public class SaftProcessImportFileRequest : IReturn<SaftCompanyData>
     {
-        [ApiMember(Name = "ImportFile", ParameterType = "body", DataType = Constants.AnnotationDataTypes.String, IsRequired = true, Description = "SAF-T import file")]
+        [ApiMember(Name = "ImportFile", ParameterType = "body", DataType = Shared.Constants.AnnotationDataTypes.String, IsRequired = true, Description = "SAF-T import file")]
         public string ImportFile{ get; set; }
     }
 }

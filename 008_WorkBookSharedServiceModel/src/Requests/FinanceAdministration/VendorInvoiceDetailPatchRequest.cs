@@ -14,7 +14,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration {
         /// <summary>
         /// Name value collection of what properties should be set on the voucher detail.
         /// </summary>
-        [ApiMember(Name = "Patch", DataType = Constants.AnnotationDataTypes.Object, IsRequired = true, Description = "Patch voucher line's fields", ParameterType = "body")]
+        [ApiMember(Name = "Patch", DataType = Shared.Constants.AnnotationDataTypes.Object, IsRequired = true, Description = "Patch voucher line's fields", ParameterType = "body")]
         public Dictionary<string, string> Patch { get; set; }
     }
 }

@@ -11,7 +11,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Job
 {

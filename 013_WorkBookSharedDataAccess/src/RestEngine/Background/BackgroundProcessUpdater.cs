@@ -116,6 +116,31 @@ namespace WorkBook.Shared.DataAccess.RestEngine.Background
             return await _dbConnector.Db.DeleteAsync(query) > 0;
         }
 
+        public async Task<Guid?> GetNextBackgroundQueue(int limit, Guid? id = null)
+        {
+            // Users that already have limit requests running wait until one of them ends.
+            var busyUsers = _dbConnector.Db.From<BackgroundQueue>();
+            busyUsers.Where(x => x.Started != null && x.Ended == null);
+            busyUsers.GroupBy(x => x.ResourceId);
+            busyUsers.Having("COUNT(*) >= {0}", limit);
+            busyUsers.Select(x => x.ResourceId);
+
+            // The oldest unstarted, unfailed request (or the given one) of a user below the limit.
+            var query = _dbConnector.Db.From<BackgroundQueue>();
+            query.Where(x => x.Failed == false && x.Started == null);
+            query.And(x => !Sql.In(x.ResourceId, busyUsers));
+            if (id.HasValue)
+            {
+                query.And(x => x.Id == id.Value);
+            }
+            query.OrderBy(x => x.Created);
+            query.Limit(1);
+            query.Select(x => x.Id);
+
+            var next = await _dbConnector.Db.ColumnAsync<Guid>(query);
+            return next.Count > 0 ? next[0] : (Guid?)null;
+        }
+
         public async Task<long> ItemsReadyForPickupCount()
         {
             var query = _dbConnector.Db.From<BackgroundQueue>();

@@ -10,7 +10,7 @@ namespace WorkBook.FinanceAdministration.DataAccess.Models.Currency
 	/// Adds only IIdentifier to the shared CurrencyTable, so its columns and table name come from
 	/// the base class.
 	/// </summary>
-	public class CurrencyTableModel : Shared.ServiceModel.DTO.Core.CurrencyTable, IIdentifier
+	public class CurrencyTableModel : WorkBook.Shared.ServiceModel.DTO.Core.CurrencyTable, IIdentifier
 	{
 
 		#region CTORS

@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
 using System;
-using WorkBook.FinanceAdministration.BusinessModel.SKAT;
+// using WorkBook.FinanceAdministration.BusinessModel.SKAT; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Repository;
 using WorkBook.Shared.ServiceModel.Attributes;
 using DM = WorkBook.Shared.ServiceModel.DTO;

@@ -1,5 +1,5 @@
 using ServiceStack.DataAnnotations;
-using WorkBook.FinanceAdministration.BusinessModel.User;
+// using WorkBook.FinanceAdministration.BusinessModel.User; (namespace held by no part)
 using WorkBook.Shared;
 using WorkBook.Shared.DataAccess.Repository;
 

@@ -139,6 +139,6 @@ public class PageroOutboundInvoiceStatusRepository(IDbConnector dbConnector)
             .WBIn(s => s.InvoiceId, invoiceIds)
             .Select(s => s.PageroInvoiceId);
 
-        return await Db.WBSelectAsync(query);
+        return await Db.WBSelectAsync<PageroOutboundInvoiceStatus, string>(query);
     }
 }

@@ -12,7 +12,7 @@ using ServiceStack.Auth;
 using ServiceStack.Web;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.ShouldSerialize;
-using WorkBook.Shared.ServiceModel.API;
+// using WorkBook.Shared.ServiceModel.API; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Authentication;
 
 

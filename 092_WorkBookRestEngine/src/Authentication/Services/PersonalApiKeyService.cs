@@ -1,14 +1,14 @@
 using ServiceStack;
 using WorkBook.RestEngine.Authentication.Requests;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.RestEngine.Authentication.Entities;
+// using WorkBook.RestEngine.Authentication.Entities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.Constants;
 using WorkBook.Utility.Abstractions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Mail;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
-using WorkBook.RestEngine.Shared.Entities;
+// using WorkBook.RestEngine.Shared.Entities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Mail;
 
 namespace WorkBook.RestEngine.Authentication.Services;

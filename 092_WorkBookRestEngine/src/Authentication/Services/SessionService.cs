@@ -18,7 +18,7 @@ using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite;
 
-using WorkBook.ConfigurationSettings;
+// using WorkBook.ConfigurationSettings; (namespace held by no part)
 using WorkBook.RestEngine.Authentication.Requests;
 using WorkBook.RestEngine.Exceptions;
 using WorkBook.RestEngine.Shared.Helpers;

@@ -12,9 +12,6 @@ namespace WorkBook.Server
 
     using DevExpress.DalratraReports.Service.Native.Services;
 
-    using Microsoft.WindowsAzure.Diagnostics;
-    using Microsoft.WindowsAzure.ServiceRuntime;
-
     using System.Data.SqlClient;
 
     using WorkBook.License;
@@ -44,6 +41,7 @@ namespace WorkBook.Server
         protected void Application_Start(object sender, EventArgs e)
         {
             XRServiceContainer.ConfigurationContainer = new WorkBookDevExpressReportingConfigurationService();
+            App_Start.AppHost.Start();
         }
 
         /// <summary>

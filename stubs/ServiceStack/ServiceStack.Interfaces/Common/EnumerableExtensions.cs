@@ -1,4 +1,4 @@
-// Stand-in for ServiceStack's EnumerableExtensions.Each (ServiceStack.Common; no registry serves
+// Stand-in for ServiceStack's EnumerableExtensions.Each and ToSet (ServiceStack.Common; no registry serves
 // ServiceStack; ServiceStack.Text 10.5.0 does not hold it).
 using System;
 using System.Collections.Generic;
@@ -17,5 +17,8 @@ namespace ServiceStack {
 			var i = 0;
 			foreach (var value in values) action(i++, value);
 		}
+
+		/// <summary>The items as a HashSet (repeats kept once).</summary>
+		public static HashSet<T> ToSet<T>(this IEnumerable<T> items) => new HashSet<T>(items);
 	}
 }

@@ -148,6 +148,12 @@ namespace ServiceStack
         public void SetSessionCookie(string name, string value) =>
             Cookies.Add(new Cookie(name, value) { Path = "/" });
 
+        public void SetSessionCookie(string name, string value, string path) =>
+            Cookies.Add(new Cookie(name, value) { Path = path ?? "/" });
+
+        public void SetCookie(string name, string value, DateTime expiresAt, string path) =>
+            Cookies.Add(new Cookie(name, value) { Expires = expiresAt, Path = path ?? "/" });
+
         public void DeleteCookie(string name) =>
             Cookies.Add(new Cookie(name, string.Empty) { Expires = DateTime.UtcNow.AddDays(-1), Path = "/" });
 

@@ -296,7 +296,7 @@ namespace ServiceStack
             res.DeleteCookie("ss-reftok");
         }
 
-        private static void SetCookie(this IResponse res, Cookie cookie)
+        public static void SetCookie(this IResponse res, Cookie cookie)
         {
             if (res is IHttpResponse httpRes)
                 httpRes.SetCookie(cookie);

@@ -17,6 +17,15 @@ public class wbEnum
     public const int ResourceSearchExpressionHeader_Id = 10001;
 
     /// <summary>
+    /// Header ids of the voucher enumerations, as the creditor invoice business model (part 021)
+    /// refers to them (values of their own; no header list stands in the tree).
+    /// </summary>
+    public const int VoucherType = 10002;
+    public const int VoucherStatus = 10003;
+    public const int VoucherUpdateType = 10004;
+    public const int PayStatus = 10005;
+
+    /// <summary>
     /// Auto-incremented but not part of the primary key.
     /// </summary>
     [AutoIncrement]

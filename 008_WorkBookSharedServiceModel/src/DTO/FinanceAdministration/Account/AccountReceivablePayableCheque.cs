@@ -5,7 +5,7 @@ using System;
 using WorkBook.Shared.Constants;
 // using WorkBook.Shared.DataAccessLayerEntities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
-// using WorkBook.Shared.ServiceModel.Constants; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;

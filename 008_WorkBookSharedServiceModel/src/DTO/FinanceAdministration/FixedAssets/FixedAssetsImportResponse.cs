@@ -75,7 +75,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets
     [DatabaseTable(isDataContract: false)]
     public class FixedAssetImportOperation
     {
-        public Constants.FixedAssetOperationType OperationType { get; set; }
+        public Shared.Constants.FixedAssetOperationType OperationType { get; set; }
 
         public decimal? Amount { get; set; } = null;
 

@@ -66,7 +66,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General
         /// Points into the shared enum table under the finance-journal source-type header rather
         /// than into a table of its own.
         /// </summary>
-        [ForeignKeyInformation(typeof(WorkBook.Shared.ServiceModel.DTO.Core.Helpers.wbEnum), "HeaderId", headerValue: (int)Constants.wbEnumHeaderValues.SourceTypeFinanceJournal)]
+        [ForeignKeyInformation(typeof(WorkBook.Shared.ServiceModel.DTO.Core.Helpers.wbEnum), "HeaderId", headerValue: (int)Shared.Constants.wbEnumHeaderValues.SourceTypeFinanceJournal)]
         public int SourceType { get; set; }
 
         /// <summary>

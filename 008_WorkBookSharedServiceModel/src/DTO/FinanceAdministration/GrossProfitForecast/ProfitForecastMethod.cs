@@ -59,27 +59,27 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitFore
         public bool UseProbabilityOnPriceQuotes { get; set; }
         public bool UseProbabilityOnPipeline { get; set; }
 
-        public Constants.ProfitForecastNetOrGross NetOrGross { get; set; }
+        public Shared.Constants.ProfitForecastNetOrGross NetOrGross { get; set; }
 
         public bool ExcludeNonBillableJobs { get; set; }
 
-        public Constants.ProfitForecastMethodPriceQuote PricequoteForecastMethod { get; set; } = Constants.ProfitForecastMethodPriceQuote.Estimated;
+        public Shared.Constants.ProfitForecastMethodPriceQuote PricequoteForecastMethod { get; set; } = Shared.Constants.ProfitForecastMethodPriceQuote.Estimated;
 
         /// <summary>
         /// Stored as an int but defaulted from the price-quote enum, so pipeline and price-quote
         /// forecasts start with the same method value.
         /// </summary>
-        public int PiplineForecastMethod { get; set; } = (int)Constants.ProfitForecastMethodPriceQuote.Estimated;
+        public int PiplineForecastMethod { get; set; } = (int)Shared.Constants.ProfitForecastMethodPriceQuote.Estimated;
 
         /// <summary>
         /// Time-and-material quotes carry their own limitation and forecast method, and both
         /// default to the same values as the fixed-price ones.
         /// </summary>
-        public Constants.ProfitForecastPriceQuoteLimitation PriceQuoteLimitations { get; set; }= Constants.ProfitForecastPriceQuoteLimitation.Actual;
+        public Shared.Constants.ProfitForecastPriceQuoteLimitation PriceQuoteLimitations { get; set; }= Shared.Constants.ProfitForecastPriceQuoteLimitation.Actual;
 
-        public Constants.ProfitForecastPriceQuoteLimitation PriceQuoteLimitationsTimeAndMaterial { get; set; } = Constants.ProfitForecastPriceQuoteLimitation.Actual;
+        public Shared.Constants.ProfitForecastPriceQuoteLimitation PriceQuoteLimitationsTimeAndMaterial { get; set; } = Shared.Constants.ProfitForecastPriceQuoteLimitation.Actual;
 
-        public Constants.ProfitForecastMethodPriceQuote PriceQuoteForecastMethodTimeAndMaterial { get; set; } = Constants.ProfitForecastMethodPriceQuote.Estimated;
+        public Shared.Constants.ProfitForecastMethodPriceQuote PriceQuoteForecastMethodTimeAndMaterial { get; set; } = Shared.Constants.ProfitForecastMethodPriceQuote.Estimated;
 
 
     }

@@ -50,9 +50,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitFore
 
         public ProfitForecastReviewItemsVisualization ReviewedItems { get; set; }
 
-        public Constants.ProfitForecastNetOrGross NetOrGross { get; set; }
-        public Constants.ProfitForecastPriceQuoteLimitation PriceQuoteLimitations { get; set; }
-        public Constants.ProfitForecastPriceQuoteLimitation PriceQuoteLimitationsTimeAndMaterial { get; set; }
+        public Shared.Constants.ProfitForecastNetOrGross NetOrGross { get; set; }
+        public Shared.Constants.ProfitForecastPriceQuoteLimitation PriceQuoteLimitations { get; set; }
+        public Shared.Constants.ProfitForecastPriceQuoteLimitation PriceQuoteLimitationsTimeAndMaterial { get; set; }
 
     }
 }

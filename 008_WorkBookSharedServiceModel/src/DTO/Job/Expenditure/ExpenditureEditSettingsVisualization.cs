@@ -2,7 +2,7 @@ using System;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
-// using WorkBook.Shared.ServiceModel.Persistence; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Persistence;
 using WorkBook.Shared.ServiceModel.Requests.Job.Expenditure;
 // using WorkBook.Shared.ServiceModel.Validation; (namespace held by no part)
 

@@ -3,7 +3,7 @@ using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-// using WorkBook.Shared.ServiceModel.Persistence; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Persistence;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
 {

@@ -9,7 +9,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Material; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Material;
 
 #endregion
 

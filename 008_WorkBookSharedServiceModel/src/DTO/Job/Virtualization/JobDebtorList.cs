@@ -12,7 +12,7 @@ public class JobDebtorList
 {
     [Alias("JobID")]
     [PrimaryKey]
-    [ForeignKeyInformation(typeof(JobDTO), "Id", "", 0)]
+    [ForeignKeyInformation(typeof(Job), "Id", "", 0)]
     public int JobId { get; set; }
 
     [Alias("ArpAccId")]

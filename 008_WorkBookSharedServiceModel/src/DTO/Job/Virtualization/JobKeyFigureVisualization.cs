@@ -20,7 +20,7 @@ public class JobKeyFigureVisualization
     /// </summary>
     [Alias("JobId")]
     [PrimaryKey]
-    [ForeignKeyInformation(typeof(JobDTO), nameof(Id), "", 0)]
+    [ForeignKeyInformation(typeof(Job), nameof(Id), "", 0)]
     public int Id { get; set; }
 
     [PrimaryKey]

@@ -424,7 +424,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry
         public string Details { get; set; }
 
         [GeneratedTypeOverride(typeName: "wb.MessageType")]
-        public Constants.MessageEnum? MessageId { get; set; }
+        public Shared.Constants.MessageEnum? MessageId { get; set; }
 
     }
 

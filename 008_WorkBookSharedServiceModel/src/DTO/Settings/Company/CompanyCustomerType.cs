@@ -4,7 +4,7 @@ using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Settings.Company
 {

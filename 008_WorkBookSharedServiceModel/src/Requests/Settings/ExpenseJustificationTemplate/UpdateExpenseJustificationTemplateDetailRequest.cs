@@ -22,7 +22,7 @@ public class UpdateExpenseJustificationTemplateDetailRequest : IReturn<ExpenseEn
     /// Sent over the wire as an int32, but bound to the ExpenseEntryJustificationField enum.
     /// </summary>
     [ApiMember(Name = nameof(FieldId), ParameterType = "Body", DataType = "integer", Format = "int32", IsRequired = true, Description = "Field Id")]
-    public Constants.ExpenseEntryJustificationField FieldId { get; set; }
+    public Shared.Constants.ExpenseEntryJustificationField FieldId { get; set; }
 
     [ApiMember(Name = nameof(LabelText), ParameterType = "Body", DataType = "string", IsRequired = true, Description = "Label text")]
     public string LabelText { get; set; } = null!;

@@ -1,6 +1,6 @@
 using ServiceStack;
 using System.Collections.Generic;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Mail; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Mail;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.Mail
 {

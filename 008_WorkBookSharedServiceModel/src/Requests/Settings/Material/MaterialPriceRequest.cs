@@ -1,7 +1,7 @@
 using WorkBook.Shared.ServiceModel.DTO.Settings.Material;
 using System.Collections.Generic;
 using ServiceStack;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Material; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Material;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.Material
 {

@@ -1,7 +1,7 @@
 using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage;
 using System.Collections.Generic;
 using ServiceStack;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage;
 
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.Mileage

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.Attributes;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ServiceStack;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration
 {

@@ -1,7 +1,7 @@
 using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using System.Collections.Generic;
 using ServiceStack;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.Attributes;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration

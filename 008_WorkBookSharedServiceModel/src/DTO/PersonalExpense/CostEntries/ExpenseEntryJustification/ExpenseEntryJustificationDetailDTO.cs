@@ -15,7 +15,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEn
         /// <summary>
         /// Only one of TextValue, NumericValue or DateValue is expected to carry the field's value.
         /// </summary>
-        public Constants.ExpenseEntryJustificationField FieldId {get;set;}
+        public Shared.Constants.ExpenseEntryJustificationField FieldId {get;set;}
         public string Label { get; set;}
         /// <summary>
         /// When true, the field must have a value before saving.

@@ -16,7 +16,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEn
         /// FieldId identifies the field. The Label and IsMandatory shown to the user are not sent
         /// back.
         /// </summary>
-        public Constants.ExpenseEntryJustificationField FieldId { get; set; }
+        public Shared.Constants.ExpenseEntryJustificationField FieldId { get; set; }
         public string TextValue {get;set;}
         public decimal? NumericValue { get; set; }
         public DateTime? DateValue { get; set; }

@@ -6,7 +6,7 @@ using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Mileage;
 
 namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry
 {

@@ -3,5 +3,5 @@ namespace WorkBook.Shared.ServiceModel.Exceptions
 	/// <summary>
 	/// Turns a message into text; lcid null leaves the culture to the provider.
 	/// </summary>
-	public delegate string TranslationProvider(Constants.MessageEnum messageEnum, int? lcid);
+	public delegate string TranslationProvider(Shared.Constants.MessageEnum messageEnum, int? lcid);
 }

@@ -1,0 +1,26 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// The account type of a user (Resource.UserAccountType, wbEnum header 110), cast from that int column.
+	/// Values from the tree: 1 administrator, 2 advanced user, 3 basic user (the IP allow list's administrator / advanced /
+	/// basic login columns in that order, 092 IPAllowList; `UserAccountType.GetValueOrDefault(3) > 2` in 087); the super
+	/// administrator (Internal, "Super Admin can always manage", 092 LicenseChecker) lies below them (091 tests
+	/// `UserAccountType > SuperAdmin`), so 0. Admin and System are the names the other version of the same code (079) uses
+	/// for Administrator and BasicUser at the same places, so they are aliases. The remaining members are names callers use
+	/// with no value in the tree; each has a value of its own.
+	/// </summary>
+	public enum UserAccountType
+	{
+		Internal = 0,
+		Administrator = 1,
+		AdvancedUser = 2,
+		BasicUser = 3,
+		Admin = Administrator,
+		System = BasicUser,
+		Staff = 101,
+		RiskManager = 102,
+		AccountingFirmUser = 103,
+		CredentialUserAccount = 104,
+		ApiOnly = 105
+	}
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using WorkBook.Utility;
+using WorkBook.Utility.Authentication;
+
+namespace WorkBook.Server.BusinessLogic
+{
+    /// <summary>
+    /// Static helpers of the domain services: connection strings, messages, version and build,
+    /// date texts, copying entities and turning entities into queryables.
+    /// </summary>
+    public static class Utilities
+    {
+        /// <summary>
+        /// The connection string of the request (see MultiHosting.GetConnectionString).
+        /// </summary>
+        public static string GetConnectionString(bool withUsername = true, bool ignoreMultihosting = true)
+        {
+            return MultiHosting.GetConnectionString(withUsername, ignoreMultihosting);
+        }
+
+        /// <summary>
+        /// The message text of that id in the current user's interface language (dbo.GetMsgTxt).
+        /// </summary>
+        public static string GetMessageByID(int messageID)
+        {
+            using (var context = new UtilityDataClassesDataContext(GetConnectionString(true, false)))
+            {
+                return context.GetMsgTxt(messageID, WorkBookMembershipProvider.GetCurrentUser().InterfaceLCID);
+            }
+        }
+
+        /// <summary>
+        /// The version of the application server's assembly.
+        /// </summary>
+        public static Version GetAppVersion()
+        {
+            return typeof(Utilities).Assembly.GetName().Version;
+        }
+
+        public static bool IsDebugBuild()
+        {
+#if DEBUG
+            return true;
+#else
+            return false;
+#endif
+        }
+
+        /// <summary>
+        /// Null or empty text gives null; other text is parsed with the invariant culture (the
+        /// client writes it so) and only the date is kept.
+        /// </summary>
+        public static DateTime? ConvertStringToDate(string date)
+        {
+            if (string.IsNullOrEmpty(date))
+                return null;
+            else
+                return DateTime.Parse(date, CultureInfo.InvariantCulture).Date;
+        }
+
+        /// <summary>
+        /// Copies all public properties of <paramref name="obj"/> to <paramref name="copyNewObject"/>
+        /// when both are of the same type.
+        /// </summary>
+        public static void SetProperties(object copyNewObject, object obj)
+        {
+            var t = copyNewObject.GetType();
+            var otype = obj.GetType();
+            if (t == otype)
+            {
+                foreach (var pinfo in otype.GetProperties())
+                {
+                    object value = pinfo.GetValue(obj, null);
+                    pinfo.SetValue(copyNewObject, value, null);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A queryable of the one entity; empty for null.
+        /// </summary>
+        public static IQueryable<T> EntityToIQueryable<T>(T entity)
+        {
+            return (entity == null ? new T[0] : new[] { entity }).AsQueryable();
+        }
+
+        public static IQueryable<TResult> ApplyActionToIQueryable<TSource, TResult>(IQueryable<TSource> source, Func<TSource, TResult> action)
+        {
+            return source.AsEnumerable().Select(action).ToList().AsQueryable();
+        }
+
+        public static IEnumerable<TResult> ApplyActionToCollection<TSource, TResult>(IEnumerable<TSource> source, Func<TSource, TResult> action)
+        {
+            return source.Select(action).ToList();
+        }
+    }
+}
