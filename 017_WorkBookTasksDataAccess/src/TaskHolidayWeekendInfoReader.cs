@@ -22,7 +22,7 @@ namespace WorkBook.Tasks.DataAccess
 			_db = db;
 		}
 
-		public async Task<Dictionary<int, (WeekendType weekendType, int holidayCalendarId)>> ReadInfo(IEnumerable<int> ids)
+		public async Task<Dictionary<int, (WeekendType, int)>> ReadInfo(IEnumerable<int> ids)
 		{
 			// Joins run company → job → job plan → task, so each task row carries its owning
 			// company's weekend rule and holiday calendar.

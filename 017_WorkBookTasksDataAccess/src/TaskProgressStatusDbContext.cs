@@ -1,6 +1,7 @@
 using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Task;
+using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Tasks.DataAccess;
 

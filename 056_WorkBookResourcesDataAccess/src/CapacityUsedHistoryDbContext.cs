@@ -1,6 +1,6 @@
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.SoftBooking;
+// using WorkBook.Shared.ServiceModel.DTO.SoftBooking; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using Task = System.Threading.Tasks.Task;
 using TaskEntity = WorkBook.Shared.ServiceModel.DTO.Task.Task;

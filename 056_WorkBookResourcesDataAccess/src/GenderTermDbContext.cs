@@ -123,7 +123,7 @@ namespace WorkBook.Resources.DataAccess
         {
             var newGenderTerm = new GenderTerm { Title = title };
 
-            var result = (int)await _dbConnector.Db.ParameterizeInsertAsync(newGenderTerm, getId: true);
+            var result = (int)await _dbConnector.Db.ParameterizeInsertAsync(newGenderTerm, selectIdentity: true);
 
             newGenderTerm.Id = result;
 

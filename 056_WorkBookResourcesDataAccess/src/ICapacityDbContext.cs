@@ -12,7 +12,7 @@ namespace WorkBook.Resources.DataAccess
         /// <summary>
         /// Returns holiday calendars keyed by employee id for the given window.
         /// </summary>
-        Task<Dictionary<int, List<Shared.ServiceModel.DTO.Core.HolidayCalendar>>> GetHolidayCalendars(IEnumerable<int> employeeIds, IEnumerable<(Shared.ServiceModel.DTO.Core.Employee Employee, DateTime EndDate, DateTime StartDate)> data, DateTime _start, DateTime _ende);
+        Task<Dictionary<int, List<Shared.ServiceModel.DTO.Core.HolidayCalendar>>> GetHolidayCalendars(IEnumerable<int> employeeIds, IEnumerable<(Shared.ServiceModel.DTO.Core.Employee personalHolidayCalendar, DateTime start, DateTime end)> data, DateTime _start, DateTime _ende);
 
         /// <summary>
         /// Adjusts capacities dated before each employee's hire date.
@@ -35,6 +35,6 @@ namespace WorkBook.Resources.DataAccess
         /// <summary>
         /// Pairs each id with its capacity plan employee id.
         /// </summary>
-        Task<List<(int Id, int CapacityPlanEmployeeId)>> GetCapacityPlanEmployeeIds(IEnumerable<int> employeeIds);
+        Task<List<(int EmployeeId, int CapacityPlanEmployeeId)>> GetCapacityPlanEmployeeIds(IEnumerable<int> employeeIds);
     }
 }

@@ -1,4 +1,5 @@
 using WorkBook.Shared.ServiceModel.DTO.Task;
+using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Resources.DataAccess;
 

@@ -19,6 +19,6 @@ namespace WorkBook.Resources.DataAccess
         /// <summary>
         /// Each tuple pairs a job id with the path location id of the client folder it uses.
         /// </summary>
-        Task<List<(int jobId, int pathLocationId)>> GetJobIdListUsingClientFolder(int resourceId);
+        Task<List<(int JobId, int JobFolderId)>> GetJobIdListUsingClientFolder(int resourceId);
     }
 }

@@ -78,7 +78,7 @@ namespace WorkBook.Settings.DataAccess.EmployeeDefaultSettings
                     AccessRoleId = r.ApplicationAccessRoleId,
                     ManagerId = x.ManagerResourceId,
                     TimeSheetApproverId = x.TimeSheetApproverResourceId,
-                    LDAP = r.LDAPLogin,
+                    LDAP = r.ForceSso,
                     EmploymentTypeId = x.EmploymentTypeId
                 }));
 

@@ -1,4 +1,4 @@
-using WorkBook.Settings.BusinessModel.PriceLists;
+// using WorkBook.Settings.BusinessModel.PriceLists; (namespace held by no part)
 
 namespace WorkBook.Settings.DataAccess.PriceLists;
 

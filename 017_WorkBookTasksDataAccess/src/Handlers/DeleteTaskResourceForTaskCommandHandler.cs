@@ -2,7 +2,7 @@ using ServiceStack.OrmLite;
 using System.Threading.Tasks;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Utility.Scaffolding;
-using WorkBook.Shared.ServiceModel.Constants.Modules;
+// using WorkBook.Shared.ServiceModel.Constants.Modules; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Tasks.DataAccess.Queries;
 

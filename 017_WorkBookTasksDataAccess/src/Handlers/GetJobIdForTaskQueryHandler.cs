@@ -3,7 +3,7 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Shared;
 using WorkBook.Shared.DataAccess.Utility.Scaffolding;
-using WorkBook.Shared.ServiceModel.DTO.Core.Common;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Tasks.DataAccess.Queries;

@@ -32,7 +32,7 @@ namespace WorkBook.Tasks.DataAccess.Handlers
             // Returns null when no task has this id, since SingleAsync gives the default for a
             // missing row.
             return new GetTaskNameQueryResult(
-                taskName: await _dbConnector.Db.SingleAsync<string>(queryExpression)
+                name: await _dbConnector.Db.SingleAsync<string>(queryExpression)
             );
         }
     }

@@ -24,7 +24,7 @@ namespace WorkBook.Tasks.DataAccess.Handlers
         {
             // ExistsAsync stops at the first match, so this never counts rows.
             return new IsTaskUsedInCreditorInvoiceEntryQueryResult(
-                isTaskUsedInCreditorInvoice: await _dbConnector.Db.ExistsAsync<CreditorInvoiceDetail>(e => e.TaskId == query.TaskId)
+                exists: await _dbConnector.Db.ExistsAsync<CreditorInvoiceDetail>(e => e.TaskId == query.TaskId)
             );
         }
     }

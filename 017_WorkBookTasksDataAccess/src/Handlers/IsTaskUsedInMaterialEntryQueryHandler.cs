@@ -23,7 +23,7 @@ namespace WorkBook.Tasks.DataAccess.Handlers
         {
             // True as soon as one matching entry exists; counts are never needed here.
             return new IsTaskUsedInMaterialEntryQueryResult(
-                isTaskUsedInMaterialEntry: await _dbConnector.Db.ExistsAsync<MaterialExpenseDTO>(e => e.TaskId == query.TaskId)
+                exists: await _dbConnector.Db.ExistsAsync<MaterialExpenseDTO>(e => e.TaskId == query.TaskId)
             );
         }
     }

@@ -23,7 +23,7 @@ namespace WorkBook.Tasks.DataAccess.Handlers
         {
             // Only existence is checked; the orders themselves are not loaded.
             return new IsTaskUsedOnPurchaseOrderQueryResult(
-                isTaskUsedOnPurchaseOrder: await _dbConnector.Db.ExistsAsync<PurchaseOrder>(e => e.TaskId == query.TaskId)
+                exists: await _dbConnector.Db.ExistsAsync<PurchaseOrder>(e => e.TaskId == query.TaskId)
             );
         }
     }

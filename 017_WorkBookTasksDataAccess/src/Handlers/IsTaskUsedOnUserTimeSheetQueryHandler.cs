@@ -22,7 +22,7 @@ namespace WorkBook.Tasks.DataAccess.Handlers
         public override async Task<IsTaskUsedOnUserTimeSheetQueryResult> Handle(IsTaskUsedOnUserTimeSheetQuery query)
         {
             return new IsTaskUsedOnUserTimeSheetQueryResult(
-                isTaskUsedOnUserTimeSheet: await _dbConnector.Db.ExistsAsync<TimeRegDTO>(tr => tr.TaskId == query.TaskId && tr.Hours != null)
+                exists: await _dbConnector.Db.ExistsAsync<TimeRegDTO>(tr => tr.TaskId == query.TaskId && tr.Hours != null)
             );
         }
     }

@@ -3,6 +3,7 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Utility.Scaffolding;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
+using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Tasks.DataAccess.Queries;
 
 namespace WorkBook.Tasks.DataAccess.Handlers

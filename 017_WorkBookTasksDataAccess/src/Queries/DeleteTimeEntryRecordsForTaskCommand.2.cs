@@ -8,14 +8,8 @@ namespace WorkBook.Tasks.DataAccess.Queries;
 /// Request to delete the time entry records of one task. It carries only the task id, and the
 /// result holds no data.
 /// </summary>
-public class DeleteTimeEntryRecordsForTaskCommand : IRequest<DeleteTimeEntryRecordsForTaskCommandResult>
+public partial class DeleteTimeEntryRecordsForTaskCommand : IRequest<DeleteTimeEntryRecordsForTaskCommandResult>
 {
-    public DeleteTimeEntryRecordsForTaskCommand(int taskId)
-    {
-        TaskId = taskId;
-    }
-
-    public int TaskId { get; }
 }
 
 public class DeleteTimeEntryRecordsForTaskCommandResult

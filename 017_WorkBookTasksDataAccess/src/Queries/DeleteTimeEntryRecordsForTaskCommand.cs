@@ -2,7 +2,7 @@ using WorkBook.Shared.DataAccess.Utility.Scaffolding;
 
 namespace WorkBook.Tasks.DataAccess.Queries;
 
-public class DeleteTimeEntryRecordsForTaskCommand : IRequest<DeleteTimeEntryRecordsForTaskCommandResult>
+public partial class DeleteTimeEntryRecordsForTaskCommand : IRequest<DeleteTimeEntryRecordsForTaskCommandResult>
 {
     /// <summary>
     /// taskId is stored as passed, with no range or existence check.

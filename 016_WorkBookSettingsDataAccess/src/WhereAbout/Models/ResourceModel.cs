@@ -19,6 +19,6 @@ public class ResourceModel
     /// Account type values refer to wbEnum rows under the user-account-type header.
     /// </summary>
     [Alias("UserAcountType")]
-    [ForeignKeyInformation(typeof(wbEnum), "HeaderId", "", WBEnumsEnum.UserAccountTypeEnum)]
+    [ForeignKeyInformation(typeof(wbEnum), "HeaderId", "", (int)WBEnumsEnum.UserAccountTypeEnum)]
     public int? UserAccountType { get; set; }
 }

@@ -7,17 +7,12 @@ namespace WorkBook.PersonalExpense.DataAccess
     using WorkBook.PersonalExpense.DataAccess.Models;
     using WorkBook.Shared.DataAccess;
     using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
-    using WorkBook.Shared.ServiceModel.Extensions;
+    // using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 
     /// <summary>
     /// Validates time entries by id and writes confirmation logs in bulk.
     /// </summary>
-    public interface IConfirmationLogDbContext
+    public partial interface IConfirmationLogDbContext
     {
-        /// <summary>
-        /// Returns only the entries among the given ids that count as valid.
-        /// </summary>
-        Task<List<TimeRegDTO>> GetValidTimeEntries(IEnumerable<int> timeRegIds);
-        Task InsertAllConfirmationLogs(IEnumerable<ConfirmationLog> confirmationLogs);
     }
 }

@@ -2,7 +2,7 @@ using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 
 namespace WorkBook.PersonalExpense.DataAccess
 {
-    public interface IConfirmationLogDbContext
+    public partial interface IConfirmationLogDbContext
     {
         /// <summary>
         /// Only the Id and ResourceId fields of each returned entry are filled in.

@@ -3,12 +3,12 @@ using System.Threading.Tasks;
 using WorkBook.PersonalExpense.DataAccess.Models;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Repository;
-using WorkBook.Shared.ServiceModel.DTO.Company;
+// using WorkBook.Shared.ServiceModel.DTO.Company; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.DTO.UserDefined;
-using WorkBook.Shared.ServiceModel.DTO.UserDefined.Tables;
+// using WorkBook.Shared.ServiceModel.DTO.UserDefined; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.UserDefined.Tables; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.DataAccess
 {

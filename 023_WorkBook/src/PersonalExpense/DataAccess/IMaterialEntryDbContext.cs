@@ -4,13 +4,13 @@ using System.Threading.Tasks;
 using WorkBook.PersonalExpense.DataAccess.Models;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Repository;
-using WorkBook.Shared.ServiceModel.DTO.Company;
+// using WorkBook.Shared.ServiceModel.DTO.Company; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.UserDefined;
-using WorkBook.Shared.ServiceModel.ValueTypes;
-using ColumnAlias;
+// using WorkBook.Shared.ServiceModel.DTO.UserDefined; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ValueTypes; (namespace held by no part)
+// using ColumnAlias; (namespace held by no part)
 using WorkBook.Shared.Constants;
 
 namespace WorkBook.PersonalExpense.DataAccess

@@ -6,12 +6,12 @@ using WorkBook.Shared.DataAccess.Repository;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.PersonalExpense.DataAccess.Models;
 using WorkBook.Shared.Constants;
-using AccessKey = WorkBook.Shared.ServiceModel.Keys.Function_AccessKeys;
-using WorkBook.Shared.ServiceModel.DTO.UserDefined;
+// using AccessKey = WorkBook.Shared.ServiceModel.Keys.Function_AccessKeys; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.UserDefined; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 
 namespace WorkBook.PersonalExpense.DataAccess

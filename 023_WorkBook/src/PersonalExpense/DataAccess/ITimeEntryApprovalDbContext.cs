@@ -5,10 +5,10 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.PersonalExpense.DataAccess.Models;
 using WorkBook.Shared.ServiceModel.DTO.ApprovalFlow;
-using AccessKey = WorkBook.Shared.ServiceModel.Keys.Function_AccessKeys;
+// using AccessKey = WorkBook.Shared.ServiceModel.Keys.Function_AccessKeys; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.FollowUp;

@@ -17,9 +17,9 @@ namespace WorkBook.Settings.DataAccess.Oauth2.Handlers.CommandHandlers
 
 		public override async Task<DeleteOauth2SettingsCommandResult> Handle(DeleteOauth2SettingsCommand query)
 		{
-			// DeleteByIdAsync returns the number of rows removed, so this is 1 when the row
-			// existed and 0 when it did not.
-			var oauth2ToDelete = await _dbConnector.Db.DeleteByIdAsync<Oauth2SettingsModel>(query.Id);
+			// DeleteByIdsAsync returns the number of rows removed, one for each given id whose row
+			// existed.
+			var oauth2ToDelete = await _dbConnector.Db.DeleteByIdsAsync<Oauth2SettingsModel>(query.Ids);
 
 			return new DeleteOauth2SettingsCommandResult(oauth2ToDelete);
 		}

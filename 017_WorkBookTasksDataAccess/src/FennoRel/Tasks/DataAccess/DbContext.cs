@@ -4,15 +4,15 @@ using System.Data;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using FennoRel.RestEngine;
-using FennoRel.Shared.Constants;
-using FennoRel.Shared.DataAccess;
-using FennoRel.Shared.ServiceModel.DTO.Task;
-using FennoRel.Tasks.DataAccess.DTO;
-using FennoRel.Shared.DataAccess.Extensions;
-using Task = FennoRel.Shared.ServiceModel.DTO.Task.Task;
+using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Tasks.DataAccess.DTO;
+using WorkBook.Shared.DataAccess.Extensions;
+using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
-namespace FennoRel.Tasks.DataAccess;
+namespace WorkBook.Tasks.DataAccess;
 
 public class ScrumSprintInsertItem
 {
@@ -26,7 +26,7 @@ public class ScrumSprintInsertItem
 
 public class ScrumDbContext(IDbConnector dbConnector) : IScrumDbContext
 {
-    private FennoRelService _fennoRelService;
+    private WorkBookService _fennoRelService;
 
     private readonly IDbConnector _dbConnector = dbConnector;
 

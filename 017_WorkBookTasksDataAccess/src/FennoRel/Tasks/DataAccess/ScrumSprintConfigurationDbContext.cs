@@ -2,13 +2,13 @@ using System;
 using ServiceStack.OrmLite;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using FennoRel.Shared.DataAccess;
-using FennoRel.Shared.ServiceModel.DTO.Task;
-using FennoRel.Shared.DataAccess.Extensions;
-using FennoRel.Shared.DataAccess.Utility;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Utility;
 using Task = System.Threading.Tasks.Task;
 
-namespace FennoRel.Tasks.DataAccess;
+namespace WorkBook.Tasks.DataAccess;
 
 public class ScrumSprintConfigurationDbContext(IDbConnector dbConnector) : IScrumSprintConfigurationDbContext
 {
