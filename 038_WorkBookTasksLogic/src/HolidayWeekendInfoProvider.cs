@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using WorkBook.Extensions;
+// using WorkBook.Extensions; (namespace held by no part)
 using WorkBook.Tasks.DataAccess;
 
 namespace WorkBook.Tasks.Logic

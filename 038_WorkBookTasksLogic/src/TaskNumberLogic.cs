@@ -3,6 +3,7 @@ using System.Linq;
 
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Tasks.DataAccess;
+using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
 namespace WorkBook.Tasks.Logic
 {

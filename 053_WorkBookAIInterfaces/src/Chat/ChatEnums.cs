@@ -15,5 +15,5 @@ public static class ChatEnums
     /// <summary>
     /// Divides by 100: Balanced (75) gives 0.75, HighlyUnconstrained gives 2.0.
     /// </summary>
-    public static double ToTemperatureValue(ResponseStyle style) => (int)style / 100.0;
+    public static double ToTemperatureValue(this ResponseStyle style) => (int)style / 100.0;
 }

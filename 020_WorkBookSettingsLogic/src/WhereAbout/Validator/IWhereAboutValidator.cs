@@ -1,5 +1,5 @@
 using WorkBook.Settings.BusinessModel;
-using WorkBook.Settings.BusinessModel.Interfaces;
+// using WorkBook.Settings.BusinessModel.Interfaces; (namespace held by no part)
 using WorkBook.Settings.Logic.WhereAbout.DTO;
 using WorkBook.Utility.Abstractions;
 using System;
