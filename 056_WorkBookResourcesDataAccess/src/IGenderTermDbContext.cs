@@ -19,7 +19,7 @@ namespace WorkBook.Resources.DataAccess
         /// <summary>
         /// LCID is nullable here, unlike the single-term loaders, so it can be omitted.
         /// </summary>
-        Task<IEnumerable<GenderTermTranslation>> LoadAllTranslatedGenderTerms(int? LCID);
+        Task<IEnumerable<GenderTermTranslation>> LoadAllTranslatedGenderTerms(int? LCID = null);
 
         Task<bool> GenderTermInUse(int id);
 
@@ -48,7 +48,7 @@ namespace WorkBook.Resources.DataAccess
         /// LCID is nullable, so a call may target a term's translations without naming one
         /// language.
         /// </summary>
-        Task<bool> DeleteGenderTermTranslation(int genderTermId, int? LCID);
+        Task<bool> DeleteGenderTermTranslation(int genderTermId, int? LCID = null);
 
     }
 }

@@ -19,7 +19,7 @@ namespace WorkBook.RestEngine.Shared
             SezentaTecUserId(context, ((WorkBookUserSession)session).UserId);
         }
 
-        public static void SezentaTecUserId(IDictionary context, Int32? userId)
+        public static void SezentaTecUserId(this IDictionary context, Int32? userId)
         {
             // Zero, negative or null ids remove the key, so a stale id from earlier on the same
             // context is not left behind.

@@ -21,7 +21,7 @@ namespace WorkBook.Shared.DataAccess.Helpers
             _logger = loggerFactory.CreateLogger(typeof(WBTransaction));
         }
 
-        public static Task CreateTransactionAsync(IDbConnection conn, Func<Task> action,
+        public static Task CreateTransactionAsync(this IDbConnection conn, Func<Task> action,
             IsolationLevel isolationLevel = IsolationLevel.ReadCommitted)
         {
             return CreateTransactionAsync<object>(conn, async () =>
@@ -31,7 +31,7 @@ namespace WorkBook.Shared.DataAccess.Helpers
             }, isolationLevel);
         }
 
-        public static async Task<TResult> CreateTransactionAsync<TResult>(IDbConnection conn, Func<Task<TResult>> action, IsolationLevel isolationLevel = IsolationLevel.ReadCommitted)
+        public static async Task<TResult> CreateTransactionAsync<TResult>(this IDbConnection conn, Func<Task<TResult>> action, IsolationLevel isolationLevel = IsolationLevel.ReadCommitted)
         {
             // The OrmLite and profiler wrappers are stripped so that the check on Connection is
             // made against the underlying provider transaction.

@@ -1,4 +1,4 @@
-using WorkBook.PersonalExpense.BusinessModel.ExpenseJustification;
+using WorkBook.Shared.ServiceModel.DTO.ExpenseJustificationTemplate;
 using WorkBook.PersonalExpense.DataAccess;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine.Shared.ServiceTools;

@@ -17,6 +17,10 @@ namespace WorkBook.RestEngine.Shared.Authentication
     public enum PasswordHashingMethod
     {
         Pbkdf2Slow,
-        Pbkdf2Fast
+        Pbkdf2Fast,
+        // 092 AuthenticationService: stored method 1 -> PBKDF2 (the column is cast to this enum, so 1 = Pbkdf2Fast);
+        // any other -> BCrypt, a value of its own.
+        PBKDF2 = Pbkdf2Fast,
+        BCrypt = 2
     }
 }

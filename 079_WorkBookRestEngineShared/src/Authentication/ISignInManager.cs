@@ -23,7 +23,16 @@ namespace WorkBook.RestEngine.Shared.Authentication
         TwoFactorSetupRequired,
         PasswordChangeRequired,
         LanguageNotTranslated,
-        SsoRequired
+        SsoRequired,
+        // Names the newer sign-in callers (092 WBAuthProvider) switch on; values of their own.
+        TwoFactorAuthenticationRequired,
+        SetupTwoFactorAuthentication,
+        AccountDisabled,
+        AccountRequiresUnlocking,
+        PasswordExpired,
+        InvalidCredentials,
+        LicenseInvalid,
+        LicenseUnACLed
     }
 
     public enum TwoFactorSignInResult
@@ -33,7 +42,12 @@ namespace WorkBook.RestEngine.Shared.Authentication
         NotAuthenticated,
         NotConfigured,
         NotSupportedByAuthProvider,
-        LockedOut
+        LockedOut,
+        // Names 092 AuthenticationService switches on; values of their own.
+        InvalidToken,
+        Unauthorized,
+        TwoFactorNotEnabled,
+        TwoFactorNotSupported
     }
 
     public enum SsoSignInResult
@@ -70,6 +84,17 @@ namespace WorkBook.RestEngine.Shared.Authentication
         TwoFactorSetupRequired,
         PasswordChangeRequired,
         LanguageNotTranslated,
+        // Names 092 WBAuthProvider switches on; values of their own.
+        TwoFactorAuthenticationRequired,
+        SetupTwoFactorAuthentication,
+        AccountDisabled,
+        AccountRequiresUnlocking,
+        PasswordExpired,
+        InvalidCredentials,
+        LicenseInvalid,
+        LicenseUnACLed,
+        InactiveSession,
+        TimedOutSession,
     }
 
     public interface ISignInManager

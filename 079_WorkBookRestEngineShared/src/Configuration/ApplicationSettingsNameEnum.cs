@@ -17,5 +17,12 @@ namespace WorkBook.RestEngine.Shared.Configuration
         DoNotSendStatistics,
         ShowHistoryState,
         SentryFrontend,
+        // Keys 092 (background processing, statistics, validators) reads.
+        RequestsLimitPrUser,
+        MaxAwaitingRequest,
+        MaxBackgroundWorkers,
+        SetupBackgroundWorkersCount,
+        DisableStatistics,
+        AllowedFileExtensionsValidatorForbiddenExtensions,
     }
 }

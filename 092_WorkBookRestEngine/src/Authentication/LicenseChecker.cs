@@ -23,7 +23,7 @@ public class LicenseChecker : ILicenseChecker
 			return false;
 		}
 		
-		if (resource.AccountType == Shared.Constants.UserAccountType.Administrator)
+		if (resource.AccountType == global::WorkBook.Shared.Constants.UserAccountType.Administrator)
 		{
 			return true;
 		}

@@ -1,3 +1,4 @@
+using Polly;
 using Microsoft.Extensions.Logging;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess;

@@ -17,7 +17,7 @@ namespace WorkBook.RestEngine.Db
 /// Creates the Db and SecondaryDb connections lazily, once per instance, and disposes only those
 /// two. The base connection is owned elsewhere.
 /// </summary>
-public class DbConnector : IDbConnectorWithTransactionInfo
+public partial class DbConnector : IDbConnectorWithTransactionInfo
 {
 private IDbConnection? _tmpDb;
 private IDbConnection? _secondaryTmpDb;
@@ -64,7 +64,7 @@ protected virtual void Dispose(bool disposing)
 {
 if (disposing)
 {
-if (_tmpDb != null)
+if (_tmpDb != null && !IsReusedConnection(_tmpDb))
 {
 _tmpDb.Dispose();
 }
@@ -77,6 +77,10 @@ _secondaryTmpDb.Dispose();
 
 private IDbConnection _createNewDbFactory(bool trySecondary = false)
 {
+if (_getDb != null)
+{
+return CreateFromConnectionFunctions(trySecondary);
+}
 var currentRequest = GetRequest(_requestProvider);
 
 // A connection stored by the request under "ReUseConnection" is returned as-is, without timeout

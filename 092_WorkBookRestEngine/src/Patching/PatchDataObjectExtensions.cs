@@ -20,7 +20,7 @@ public static class PatchDataObjectExtensions
 	/// Serializes every property of the input, except those marked Ignore, IgnoreDataMember or
 	/// Reference, into patch strings keyed by property name.
 	/// </summary>
-	internal static Dictionary<string, string> CreatePatchDictionary(object inputObject, bool ignoreDefaultValues = false)
+	internal static Dictionary<string, string> CreatePatchDictionary(this object inputObject, bool ignoreDefaultValues = false)
 	{
 		var dictionary = new Dictionary<string, string>();
 

@@ -1,5 +1,6 @@
 using System.Data;
 using System.Threading.Tasks;
+using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.Dapper;
 using WorkBook.Shared.Constants;

@@ -1,7 +1,7 @@
 using System.Data;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine.Db;
-// using WorkBook.RestEngine.Shared.Db; (namespace held by no part)
+using WorkBook.RestEngine.Shared.Db;
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Shared.DataAccess;
 

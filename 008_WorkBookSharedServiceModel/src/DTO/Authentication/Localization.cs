@@ -19,6 +19,21 @@ namespace WorkBook.Shared.ServiceModel.DTO.Authentication
     [DatabaseTable(isExisting: false)]
     public class Localization
     {
+        public Localization()
+        {
+        }
+
+        /// <summary>
+        /// The user's language and patterns (092 CurrentSessionDtoBuilder builds it from the user settings
+        /// GlobalizeLanguage / GlobalizeDatePattern / GlobalizeTimePattern; the date pattern is the DateTimePattern).
+        /// </summary>
+        public Localization(string language, string dateTimePattern, string timePattern)
+        {
+            Language = language;
+            DateTimePattern = dateTimePattern;
+            TimePattern = timePattern;
+        }
+
         /// <summary>
         /// The language
         /// </summary>

@@ -17,6 +17,10 @@ namespace WorkBook.Shared.Constants
 		BasicUser = 3,
 		Admin = Administrator,
 		System = BasicUser,
+		// The names 092 AuthenticationService uses for the same IP allow-list columns.
+		administrator = Administrator,
+		advancedUser = AdvancedUser,
+		basicUser = BasicUser,
 		Staff = 101,
 		RiskManager = 102,
 		AccountingFirmUser = 103,

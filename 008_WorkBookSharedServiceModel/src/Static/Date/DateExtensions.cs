@@ -18,6 +18,16 @@ namespace WorkBook.Shared.ServiceModel.Static.Date
       return new DateTime(date.Year, date.Month, 1);
     }
 
+    public static bool IsLastDayOfMonth(this DateTime date)
+    {
+      return date.Day == DateTime.DaysInMonth(date.Year, date.Month);
+    }
+
+    public static DateTime GetLastDayOfMonth(this DateTime date)
+    {
+      return new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month));
+    }
+
     public static DateTime LatestTimeOfTheDay(this DateTime date)
     {
       DateTime nextDayStart = new DateTime(date.Year, date.Month, date.Day);

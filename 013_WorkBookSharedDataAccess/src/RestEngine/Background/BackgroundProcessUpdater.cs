@@ -35,7 +35,7 @@ namespace WorkBook.Shared.DataAccess.RestEngine.Background
             return await _dbConnector.Db.InsertAsync(backgroundQueue, true);
         }
 
-        public async Task<int> UpdateBackgroundQueue(BackgroundQueue backgroundQueue, string[] fields)
+        public async Task<int> UpdateBackgroundQueue(BackgroundQueue backgroundQueue, params string[] fields)
         {
             // Only the named columns are written; every other column of the row is left as stored.
             return await _dbConnector.Db.UpdateOnlyFieldsAsync(backgroundQueue, onlyFields: x => fields,

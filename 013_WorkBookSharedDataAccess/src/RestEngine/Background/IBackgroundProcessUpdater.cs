@@ -93,7 +93,7 @@ namespace WorkBook.Shared.DataAccess.RestEngine.Background
         /// <param name="backgroundQueue"></param>
         /// <param name="fields"></param>
         /// <returns></returns>
-        Task<int> UpdateBackgroundQueue(BackgroundQueue backgroundQueue, string[] fields);
+        Task<int> UpdateBackgroundQueue(BackgroundQueue backgroundQueue, params string[] fields);
 
         /// <summary>
         /// Gets the count of items ready for pickup.

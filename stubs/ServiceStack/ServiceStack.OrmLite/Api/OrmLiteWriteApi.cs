@@ -332,6 +332,13 @@ namespace ServiceStack.OrmLite
         public static int DeleteById<T>(this IDbConnection dbConn, object id) => Sync(OrmLiteWriteCore.DeleteByIds<T>(dbConn, new[] { id }, false, default));
         public static int DeleteByIds<T>(this IDbConnection dbConn, IEnumerable idValues) => Sync(OrmLiteWriteCore.DeleteByIds<T>(dbConn, idValues, false, default));
         public static int DeleteAll<T>(this IDbConnection dbConn) => Sync(OrmLiteWriteCore.DeleteWhere<T>(dbConn, null, null, false, default));
+        /// <summary>Deletes each given row (all its columns as the filter, as Delete(row)); answers the rows deleted.</summary>
+        public static int DeleteAll<T>(this IDbConnection dbConn, IEnumerable<T> rows)
+        {
+            var count = 0;
+            foreach (var row in rows) count += dbConn.Delete<T>(row);
+            return count;
+        }
 
         public static bool Save<T>(this IDbConnection dbConn, T obj, bool references = false) => Sync(OrmLiteWriteCore.Save(dbConn, obj, references, false, default));
         public static int Save<T>(this IDbConnection dbConn, params T[] objs) => Sync(OrmLiteWriteCore.SaveAll(dbConn, objs, false, default));

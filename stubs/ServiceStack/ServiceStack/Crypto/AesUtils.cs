@@ -88,6 +88,9 @@ namespace ServiceStack
             return Convert.ToBase64String(encrypted);
         }
 
+        /// <summary>The key's own length decides the cipher; the stated length is the caller's expectation of it.</summary>
+        public static string Encrypt(string text, string publicKey, RsaKeyLengths keyLength) => Encrypt(text, publicKey);
+
         public static string Decrypt(string encryptedBase64, string privateKey)
         {
             using var rsa = FromKey(privateKey);

@@ -173,7 +173,7 @@ namespace WorkBook.Client.Common.ErrorReporting
                             }
                         }
                     },
-                    errorHandler: null);
+                    error: null);
         }
 
         protected void SaveListToIsolatedStorage()
@@ -188,7 +188,7 @@ namespace WorkBook.Client.Common.ErrorReporting
                         serializer.WriteObject(logFile, this.errorsToSend.Take(10).ToList());
                     }
                 },
-                errorHandler: null);
+                error: null);
         }
     }
 }

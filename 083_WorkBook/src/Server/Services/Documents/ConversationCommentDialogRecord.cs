@@ -5,7 +5,6 @@ namespace WorkBook.Server.Services.Documents {
     using System.ServiceModel.DomainServices.Client;
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
     using System.ServiceModel.Web;
-    using WorkBook.Server.Services.Utilities;
     
     
     /// <summary>
