@@ -4,7 +4,7 @@ using WorkBook.FinanceAdministration.DataAccess.Queries.CreditorInvoices;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Utility.Abstractions;
-using static WorkBook.FinanceAdministration.Logic.Cqrs.CreditorInvoiceCqrs;
+using WorkBook.FinanceAdministration.Logic.Cqrs.CreditorInvoiceCqrs;
 
 namespace WorkBook.FinanceAdministration.Logic.CreditorInvoice
 {

@@ -1,6 +1,6 @@
 using System.Diagnostics;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.FixedAssets;
-using WorkBook.RestEngine.Extensions;
+using WorkBook.Shared.ServiceModel.Static.Date;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;

@@ -9,8 +9,14 @@ namespace WorkBook.FinanceAdministration.Logic.External.ConversationService;
 /// </summary>
 public interface IFinanceConversationService
 {
+    /// <summary>
+    /// Returns null when no conversation exists for the reference yet.
+    /// </summary>
     Task<int?> GetExistingConversationId(int referenceId, int referenceType);
     Task<ConversationsCommentsDTO> AddConversationFromAgent(NewConversationDTO newConversationData);
+    /// <summary>
+    /// Adds agent comments to a conversation that already exists.
+    /// </summary>
     Task<ConversationsCommentsDTO> AddConversationCommentsFromAgent(NewConversationDTO conversationData, int conversationId);
     /// <summary>
     /// The file name's format is checked before anything is stored.

@@ -17,7 +17,7 @@ public class PageroAgentsService : IPageroAgentsService
         _workBookResolver = workBookResolver;
     }
 
-    public async Task<(string UserName, string Password)> GetUserNameAndPassword(int agentId)
+    public async Task<(string userName, string password)> GetUserNameAndPassword(int agentId)
     {
         var agentParameters = await _runInProcessExecutor.RunInProcessAsync(async () =>
         {

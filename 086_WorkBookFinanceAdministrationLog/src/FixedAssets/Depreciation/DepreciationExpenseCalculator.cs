@@ -1,3 +1,5 @@
+using Constants = WorkBook.Shared.Constants;
+
 namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Depreciation;
 
 public static class DepreciationExpenseCalculator {

@@ -1,4 +1,4 @@
-using WorkBook.RestEngine.Extensions;
+using WorkBook.Shared.ServiceModel.Static.Date;
 
 namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Depreciation;
 

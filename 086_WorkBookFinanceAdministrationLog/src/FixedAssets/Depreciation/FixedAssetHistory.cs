@@ -1,4 +1,4 @@
-using WorkBook.RestEngine.Extensions;
+using WorkBook.Shared.ServiceModel.Static.Date;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
 

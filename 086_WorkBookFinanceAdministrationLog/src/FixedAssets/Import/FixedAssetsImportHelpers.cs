@@ -1,4 +1,4 @@
-using WorkBook.RestEngine.Extensions;
+using WorkBook.Shared.ServiceModel.Static.Date;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
 
 namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Import;

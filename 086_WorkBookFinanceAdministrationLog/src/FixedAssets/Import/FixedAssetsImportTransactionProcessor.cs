@@ -2,7 +2,7 @@ using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
 using WorkBook.FinanceAdministration.DataAccess.Models;
-using WorkBook.RestEngine.Extensions;
+using WorkBook.Shared.ServiceModel.Static.Date;
 using WorkBook.Shared.Constants;
 using WorkBook.RestEngine.Shared.ServiceTools;
 

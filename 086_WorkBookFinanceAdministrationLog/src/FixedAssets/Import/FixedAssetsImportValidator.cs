@@ -4,7 +4,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.RestEngine.Extensions;
+using WorkBook.Shared.ServiceModel.Static.Date;
 using WorkBook.RestEngine.Shared.ServiceTools;
 
 namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Import;

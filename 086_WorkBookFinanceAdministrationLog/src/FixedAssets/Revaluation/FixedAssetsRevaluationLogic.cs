@@ -102,7 +102,7 @@ public class FixedAssetsRevaluationLogic : IFixedAssetsRevaluationLogic
     /// <summary>
     /// Null when no assets belong to the company or their windows do not overlap.
     /// </summary>
-    public async Task<(DateTime MinDate, DateTime MaxDate)?> GetRevaluationDateRange(int companyId, List<int> assetIds)
+    public async Task<(DateTime minDate, DateTime maxDate)?> GetRevaluationDateRange(int companyId, List<int> assetIds)
     {
         CheckFixedAssetsEnabled(companyId);
 
