@@ -64,9 +64,8 @@ namespace WorkBook.Server
                     {
                         // Each host gets its own manager, keyed by the request's host name, so
                         // sites in a multi-hosting setup keep separate licence state.
-                        var tmpLicense = new LicenseManager();
+                        var tmpLicense = new LicenseManager(NewLicenseManagerOptions());
                         tmpLicense.ProductName = "WorkBook.Server";
-                        tmpLicense.ConnectionString = MultiHosting.GetConnectionString();
                         tmpLicense.NewKeyRecived += license_NewKeyRecived;
 
                         // The manager must be in the dictionary before UpdateLicenseKey runs,
@@ -83,9 +82,8 @@ namespace WorkBook.Server
                 // "current".
                 if (!licenses.ContainsKey("current"))
                 {
-                    var tmpLicense = new LicenseManager();
+                    var tmpLicense = new LicenseManager(NewLicenseManagerOptions());
                     tmpLicense.ProductName = "WorkBook.Server";
-                    tmpLicense.ConnectionString = MultiHosting.GetConnectionString();
                     tmpLicense.NewKeyRecived += license_NewKeyRecived;
                     licenses.Add("current", tmpLicense);
                     UpdateLicenseKey();
@@ -93,6 +91,23 @@ namespace WorkBook.Server
 
                 return licenses["current"];
             }
+        }
+
+        /// <summary>
+        /// The licence manager's options: the database of this request and the licence servers of
+        /// the LicenseServerAddress setting (";"-separated, as the REST service reads it).
+        /// </summary>
+        private static LicenseManagerOptions NewLicenseManagerOptions()
+        {
+            return new LicenseManagerOptions
+            {
+                ConnectionString = MultiHosting.GetConnectionString(),
+                ClientOptions = new LicenseClientOptions
+                {
+                    LicenseServerAddresses = (Utilities.GetServerSetting("LicenseServerAddress") ?? string.Empty)
+                        .Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray()
+                }
+            };
         }
 
         /// <summary>
@@ -168,7 +183,7 @@ namespace WorkBook.Server
                             {
                                 // If the stored key fails to load, the error is swallowed and
                                 // lastUpdated stays null, so a renewal is attempted below.
-                                License.LoadKey(stream, false);
+                                License.LoadKey(stream, false).GetAwaiter().GetResult();
                                 lastUpdated = licenseKey.LastUpdated;
                             }
                             catch
@@ -196,7 +211,7 @@ namespace WorkBook.Server
                 {
                     try
                     {
-                        License.RenewKey();
+                        System.Threading.Tasks.Task.Run(License.RenewKey).GetAwaiter().GetResult();
                     }
                     catch
                     {
@@ -246,7 +261,7 @@ namespace WorkBook.Server
 
                     // With a valid key the table mirrors the key's values plus three fixed
                     // entries.
-                    if (License.ValidateKey() == KeyValidationResult.OK)
+                    if (License.ValidateKey() == KeyValidationResult.Valid)
                     {
                         var subscriptionKeyValue = ctx.LicenseValues.SingleOrDefault(x => x.Key == "SubscriptionKey");
 
@@ -266,7 +281,7 @@ namespace WorkBook.Server
                             ctx.LicenseValues.InsertOnSubmit(isKeyValidValue);
                         }
 
-                        isKeyValidValue.Value = License.IsKeyValid().ToString();
+                        isKeyValidValue.Value = (License.ValidateKey() == KeyValidationResult.Valid).ToString();
 
                         var displayNameValue = ctx.LicenseValues.SingleOrDefault(x => x.Key == "DisplayName");
 
