@@ -1,0 +1,103 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Windows.Controls;
+using WorkBook.UI.Controls.CustomControls;
+
+namespace WorkBook.Client.Controls.WBDataGridColumns
+{
+    /// <summary>
+    /// Grid column whose bound value is the SelectedValuePath value of one item of ItemsSource:
+    /// the cell shows that item's DisplayMemberPath text, the editor is an editable ComboBox.
+    /// </summary>
+    public class WBAutoCompleteColumn : DataGridBoundColumn<TextBlock, ComboBox>
+    {
+        public WBAutoCompleteColumn()
+        {
+            this.CreateElementCompleted += new CreateElementHandler(OnCreateElementCompleted);
+        }
+
+        public IEnumerable ItemsSource { get; set; }
+
+        public string DisplayMemberPath { get; set; }
+
+        public string SelectedValuePath { get; set; }
+
+        public event SelectionChangedEventHandler SelectionChanged;
+
+        /// <summary>
+        /// The DisplayMemberPath text of the item whose SelectedValuePath value equals value;
+        /// the value's own text when no item matches.
+        /// </summary>
+        public string GetTextForBindingValue(object value)
+        {
+            if (value == null)
+                return string.Empty;
+
+            var item = this.FindItem(value);
+            if (item == null)
+                return value.ToString();
+
+            var text = GetPropertyValue(item, this.DisplayMemberPath);
+            return text == null ? string.Empty : text.ToString();
+        }
+
+        private object FindItem(object value)
+        {
+            if (this.ItemsSource == null)
+                return null;
+
+            foreach (var item in this.ItemsSource)
+            {
+                if (item != null && Equals(GetPropertyValue(item, this.SelectedValuePath), value))
+                    return item;
+            }
+
+            return null;
+        }
+
+        private static object GetPropertyValue(object item, string path)
+        {
+            if (string.IsNullOrEmpty(path))
+                return item;
+
+            PropertyInfo pi = item.GetType().GetProperty(path);
+            return pi == null ? null : pi.GetValue(item, null);
+        }
+
+        private void OnCreateElementCompleted(object sender, DataGridCellEventArgs e)
+        {
+            if (e.EditElement)
+            {
+                var comboBox = e.Control as ComboBox;
+                if (comboBox != null)
+                {
+                    comboBox.IsEditable = true;
+                    comboBox.ItemsSource = this.ItemsSource;
+                    comboBox.DisplayMemberPath = this.DisplayMemberPath;
+                    comboBox.SelectedValuePath = this.SelectedValuePath;
+                    if (this.Binding != null)
+                        comboBox.SetBinding(ComboBox.SelectedValueProperty, CopyBinding(this.Binding));
+                    comboBox.SelectionChanged += (s, args) =>
+                    {
+                        if (this.SelectionChanged != null)
+                            this.SelectionChanged(s, args);
+                    };
+                }
+            }
+            else
+            {
+                var textBlock = e.Control as TextBlock;
+                if (textBlock != null)
+                {
+                    textBlock.DataContext = e.DataItem;
+                    if (this.Binding != null)
+                    {
+                        var value = GetPropertyValue(e.DataItem, ((System.Windows.Data.Binding)this.Binding).Path.Path);
+                        textBlock.Text = this.GetTextForBindingValue(value);
+                    }
+                }
+            }
+        }
+    }
+}
