@@ -14,7 +14,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Linq;
 using System.Xml.Serialization;
 using System.Data.Linq.Mapping;
-using WorkBook.Server.Providers;
 
 
 namespace WorkBook.Server.Services.TaskControl {
