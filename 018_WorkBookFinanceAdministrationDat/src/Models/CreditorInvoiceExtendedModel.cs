@@ -1,6 +1,6 @@
 using ServiceStack.DataAnnotations;
 using System;
-using WorkBook.FinanceAdministration.BusinessModel.CreditorInvoice;
+//using WorkBook.FinanceAdministration.BusinessModel.CreditorInvoice;
 using WorkBook.Shared.DataAccess.Repository;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
