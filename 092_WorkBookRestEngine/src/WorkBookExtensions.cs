@@ -296,10 +296,10 @@ namespace WorkBook.RestEngine
         /// </summary>
         public static async Task<(WeekendType weekendType, int holidayCalendarId)> GetCurrentUserWeekendTypeAndHolidayCalendarId(this WorkBookService service)
         {
-            var session = await service.ResolveSession();
+            var session = await service.GetUserSessionAsync();
             var userId = session.UserId;
 
-            var employee = await service.Db.SingleAsync<Employee>(x => x.UserId == userId);
+            var employee = await service.Db.SingleAsync<Employee>(x => x.Id == userId);
             if (employee == null)
                 throw new WorkBookMessageException(service.GetMessage(MessageEnum.EmployeeNotFound), MessageEnum.EmployeeNotFound);
 
@@ -480,7 +480,7 @@ namespace WorkBook.RestEngine
                     {
                         if (hashSet != null)
                         {
-                            ev.WBIn(idColumn, hashSet);
+                            ev.WBIn<T, HashSet<int>>(idColumn, hashSet);
                         }
                         ev.Params.Add(WBIds.CreateSqlParameter("Term" + i, SqlDbType.NVarChar, arg[i].Term));
                         ev.UnsafeWhere("(" + string.Join(" OR ", list) + ")");

@@ -12,7 +12,7 @@ namespace WorkBook.RestEngine.Shared.Authentication
         /// the request items of the same names. Without the last step, later code in this request
         /// would still see the old ids.
         /// </summary>
-        internal static async Task LogoutAsync(IServiceBase service, System.Threading.CancellationToken token)
+        internal static async Task LogoutAsync(IServiceBase service, System.Threading.CancellationToken token = default)
         {
             await service.RemoveSessionAsync(token);
             var httpReq = ((IRequiresRequest)service).Request;
@@ -25,7 +25,7 @@ namespace WorkBook.RestEngine.Shared.Authentication
             httpReq.SetItem("ss-opt", null);
         }
 
-        internal static async Task<WorkBookUserSession> GetOrCreateSessionAsync(IServiceBase service, System.Threading.CancellationToken token)
+        internal static async Task<WorkBookUserSession> GetOrCreateSessionAsync(IServiceBase service, System.Threading.CancellationToken token = default)
         {
             return (WorkBookUserSession)await service.GetSessionAsync(false, token);
         }

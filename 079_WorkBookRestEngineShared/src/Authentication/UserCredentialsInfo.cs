@@ -104,6 +104,9 @@ namespace WorkBook.RestEngine.Shared.Authentication
 
         public bool UsesSso { get; }
 
+        /// <summary>The same LDAPLogin flag under the name the password rules read.</summary>
+        public bool UsesLdap => UsesSso;
+
         public string LoginName { get; }
 
         public string ExternalLoginName { get; }

@@ -20,7 +20,7 @@ namespace WorkBook.RestEngine.Shared.Configuration
         private readonly IConfigurationDbAccessor _db;
         private readonly IMessageProvider _messageProvider;
 
-        public ConfigurationFromDbGetter(IConfigurationDbAccessor dbConnector, IMessageProvider messageProvider)
+        public ConfigurationFromDbGetter(IConfigurationDbAccessor dbConnector, IMessageProvider messageProvider = null)
         {
             _db = dbConnector;
             _messageProvider = messageProvider;

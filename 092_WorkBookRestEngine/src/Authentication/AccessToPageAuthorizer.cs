@@ -2,6 +2,7 @@ using System.Linq.Expressions;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine.Shared.Authentication;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;

@@ -454,7 +454,7 @@ public class AuthenticationService : WorkBookService
                 string ss = sha1str.Substring(0, 5);
 
                 string url = "Password:LeakLookupUrl";
-                string url2 = ((_applicationSettings.TryGet<string>(url, out string configUrl)) && !string.IsNullOrEmpty(configUrl)) ? configUrl : "https://api.pwnedpasswords.com/range/";
+                string url2 = ((_applicationSettings.TryGet(url, out string configUrl)) && !string.IsNullOrEmpty(configUrl)) ? configUrl : "https://api.pwnedpasswords.com/range/";
                 url2 = url2 + ss;
                 using (var client = new JsonServiceClient()) {
                     client.Timeout = TimeSpan.FromSeconds(10);
@@ -591,9 +591,9 @@ public class AuthenticationService : WorkBookService
                 UserCredentialsInfo credentialsInfo = userLoginCheck.CredentialsInfo;
 
                 if (credentialsInfo.UsesHashedPassword)
-                    isCurrentUsersPassword = _passwordHasher.VerifyHashedPassword(credentialsInfo.HashedPassword, request.CurrentPassword).Success;
+                    isCurrentUsersPassword = _passwordHasher.VerifyHashedPassword(credentialsInfo.HashedPassword, request.CurrentPassword).PasswordMatches;
                 else if (credentialsInfo.UsesPlainTextPassword)
-                    isCurrentUsersPassword = _passwordHasher.VerifyPlainTextPassword(credentialsInfo.PlainTextPassword, request.CurrentPassword).Success;
+                    isCurrentUsersPassword = _passwordHasher.VerifyPlainTextPassword(credentialsInfo.PlainTextPassword, request.CurrentPassword).PasswordMatches;
             }
 
             if (user.UserPWNewMethod is not null && !isCurrentUsersPassword)
@@ -714,7 +714,7 @@ public class AuthenticationService : WorkBookService
                 HashedPassword hp = new HashedPassword(log.PasswordHash ?? string.Empty, log.Salt, passwordHashingMethod);
 
 
-                if (_passwordHasher.VerifyHashedPassword(hp, password).Success)
+                if (_passwordHasher.VerifyHashedPassword(hp, password).PasswordMatches)
                     throw new WorkBookMessageException(
                         string.Format(GetMessage(MessageEnum.eNewPasswordMustBeDifferentFromPastPasswords, interfaceLCID),
                             passwordHistoryPolicy), MessageEnum.eNewPasswordMustBeDifferentFromPastPasswords);

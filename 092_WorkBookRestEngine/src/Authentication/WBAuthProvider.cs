@@ -111,7 +111,7 @@ public class WBAuthProvider : AuthProvider
         // sign-in takes at least 1.5 seconds whether it succeeds or fails quickly.
         var constantTime = Task.Delay(TimeSpan.FromMilliseconds(1500));
         var result =
-            await signInManager.SignInWithPassword(context, request.UserName, request.Password, authProvider == "ldap");
+            await signInManager.SignInWithPassword(context, request.UserName, request.Password);
         await constantTime;
         return (result, context.UserSession);
     }

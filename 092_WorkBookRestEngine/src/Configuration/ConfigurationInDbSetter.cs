@@ -71,13 +71,13 @@ public partial class ConfigurationInDbSetter : IConfigurationInDbSetter
             {
                 DateTime val = (DateTime)value;
 
-                if (definition.DataType == (int)SystemVariableDataTypeEnum.DateTime)
+                if (definition.DataType == (int)SystemVariableDataType.Date)
                 {
                     // Parts are joined without padding, so 2024-03-05 gives "2024" + "3" + the
                     // result of val.Date.ToString().
                     stringValue = val.Year.ToString() + val.Month.ToString() + val.Date.ToString();
                 }
-                else if (definition.DataType == (int)SystemVariableDataTypeEnum.Time)
+                else if (definition.DataType == (int)SystemVariableDataType.Time)
                 {
                     // No padding either: 09:05:07 gives "957".
                     stringValue = val.Hour.ToString() + val.Minute.ToString() + val.Second.ToString();
@@ -139,7 +139,7 @@ public partial class ConfigurationInDbSetter : IConfigurationInDbSetter
             case SystemVariableEnum.VoucherSortingPrefix:
             case SystemVariableEnum.VoucherSortingPrefixToWarehouse:
                 // An empty value is validated as the definition's default.
-                await _voucherSequenceValidator.ValidateVoucherSequence(string.IsNullOrEmpty(value) ? definition.DefaultValue : value, systemVariableId: definition.Id);
+                await _voucherSequenceValidator.ValidateVoucherSequence(string.IsNullOrEmpty(value) ? definition.DefaultValue : value, sysvarId: definition.Id);
                 break;
             case SystemVariableEnum.ApprovalBlockedResources:
                 // Only ids 0 to 3 are allowed; any other number makes the union larger than this

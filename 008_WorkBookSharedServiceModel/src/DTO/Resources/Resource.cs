@@ -217,6 +217,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Resources
         [Alias("LDAPLogin")]
         public bool ForceSso { get; set; }
 
+        /// <summary>
+        /// The LDAPLogin column under the name that the sign-in settings use (ForceSso holds it).
+        /// </summary>
+        [Ignore]
+        public bool LDAPLogin { get => ForceSso; set => ForceSso = value; }
+
         [ForeignKeyInformation(typeof(Portal), "Id", "", 0)]
         public int? PortalId { get; set; }
 

@@ -114,6 +114,11 @@ namespace WorkBook.RestEngine.Shared.Authentication.DTO
         [IgnoreDataMember]
         public bool ForceSsoLogin { get; set; }
 
+        /// <summary>The LDAPLogin column under its column name (ForceSsoLogin holds it).</summary>
+        [Ignore]
+        [IgnoreDataMember]
+        public bool LDAPLogin => ForceSsoLogin;
+
         /// <summary>
         /// Ignored by OrmLite, so this property is not read from or written to the table.
         /// </summary>

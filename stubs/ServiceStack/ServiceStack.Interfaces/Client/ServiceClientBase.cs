@@ -104,6 +104,22 @@ namespace ServiceStack
                 : BaseUri.CombineWith(relativeOrAbsoluteUrl);
         }
 
+        /// <summary>GETs a URL; an <see cref="HttpWebResponse"/> result is the raw response, left for the caller to read.</summary>
+        public virtual TResponse Get<TResponse>(string relativeOrAbsoluteUrl)
+        {
+            var url = ToAbsoluteUrl(relativeOrAbsoluteUrl);
+            if (typeof(TResponse) == typeof(HttpWebResponse))
+            {
+#pragma warning disable SYSLIB0014
+                var webRequest = (HttpWebRequest)WebRequest.Create(url);
+#pragma warning restore SYSLIB0014
+                if (Timeout.HasValue)
+                    webRequest.Timeout = (int)Timeout.Value.TotalMilliseconds;
+                return (TResponse)(object)webRequest.GetResponse();
+            }
+            return SendRequestAsync<TResponse>(new HttpRequestMessage(HttpMethod.Get, url), CancellationToken.None).ConfigureAwait(false).GetAwaiter().GetResult();
+        }
+
         private HttpClient GetHttpClient()
         {
             if (httpClient == null)

@@ -10,5 +10,13 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Navigation
 	{
 		[PrimaryKey]
 		public int Id { get; set; }
+
+		/// <summary>The page (ApplicationElements) this entry shows.</summary>
+		public int ElementId { get; set; }
+
+		/// <summary>Default access levels (AccessLevel) of the role user types when a role has no entry of its own.</summary>
+		public int AdvancedUserAccess { get; set; }
+		public int BasicUserAccess { get; set; }
+		public int PortalUserAccess { get; set; }
 	}
 }

@@ -1,0 +1,20 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// The account type ids of Resource.UserAccountType under the names the settings and employee access checks
+	/// (092) and the modules use: the same ids as UserAccountType (084 DashboardService: Admin full access, Advanced
+	/// and Basic the advanced/basic columns). SysAdmin is the super administrator (Internal). EndUser is the highest
+	/// type that may still create users (092 EmployeeSettingsAccessChecker refuses types above it); the tree does not
+	/// say which type that is, so it is the advanced user, the narrower choice. Finance has no id in the tree: a value
+	/// of its own.
+	/// </summary>
+	public enum UserAccountTypeEnum
+	{
+		SysAdmin = UserAccountType.Internal,
+		Admin = UserAccountType.Administrator,
+		Advanced = UserAccountType.AdvancedUser,
+		Basic = UserAccountType.BasicUser,
+		EndUser = UserAccountType.AdvancedUser,
+		Finance = 101
+	}
+}
