@@ -14,7 +14,7 @@ namespace WorkBook.RestEngine.Shared
         /// <summary>
         /// Throws if the session is not a WorkBookUserSession.
         /// </summary>
-        public static void SezentaTecUserId(IDictionary context, IAuthSession session)
+        public static void SezentaTecUserId(this IDictionary context, IAuthSession session)
         {
             SezentaTecUserId(context, ((WorkBookUserSession)session).UserId);
         }
@@ -68,7 +68,7 @@ namespace WorkBook.RestEngine.Shared
         /// An explicit LCID wins, then the interface LCID of an authenticated session; zero or
         /// negative results become null.
         /// </summary>
-        public static Int32? GetEffectiveUserLCID(Int32? LCID, WorkBookUserSession workBookUserSession)
+        public static Int32? GetEffectiveUserLCID(this Int32? LCID, WorkBookUserSession workBookUserSession)
         {
             // UserSession LCID is default
 

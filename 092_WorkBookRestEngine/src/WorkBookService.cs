@@ -444,6 +444,14 @@ namespace WorkBook.RestEngine
 
         public async Task<T> ResolveAsync<T>(Object request, string verb, string cancelToken = null) => await _workbookResolver.ResolveAsync<T>(request, verb, cancelToken).ConfigureAwait(false);
 
+        // ResolveAsync without a verb, as module services call it from inside the service (where PelreTiaResolverExtensions,
+        // being extension methods, are not found without a receiver): the verb the in-process gateway picks for the request.
+        public Task<T> ResolveAsync<T>(IReturn<T> request) => this.ResolveAsync<T>(request, InProcessServiceGateway.GetVerb(request));
+
+        public Task ResolveAsync(IReturnVoid request) => this.ResolveAsync(request, InProcessServiceGateway.GetVerb(request));
+
+        public Task<T> ResolveAsync<T>(Object request) => this.ResolveAsync<T>(request, InProcessServiceGateway.GetVerb(request));
+
         public string GetMessage(MessageEnum messageId, params string[] parms) => _messageProvider.GetMessage(messageId, parms);
 
         public string GetMessage(MessageEnum messageId, int? LCID, params string[] parms) => _messageProvider.GetMessage(messageId, LCID, parms);
@@ -612,7 +620,10 @@ namespace WorkBook.RestEngine
             Notification,
             Toast,
             Discrete,
-            Silent
+            Silent,
+            // Names 059's background queue error handler reads; values of their own.
+            ToastWithPopup,
+            Unknown
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ using WorkBook.RestService.Shared.Middlewares;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.ToastMessages;
+// using WorkBook.Shared.ServiceModel.ToastMessages; (namespace held by no part)
 
 namespace WorkBook.RestService.Shared.ExceptionHandlers
 {

@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.RestService.Shared.Middlewares;
 using WorkBook.RestService.Shared.RequestHandling;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Helpers;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.Requests.Core.Access;

@@ -21,6 +21,9 @@ namespace WorkBook.Shared.Constants
 		administrator = Administrator,
 		advancedUser = AdvancedUser,
 		basicUser = BasicUser,
+		// The names 059's access check uses for the advanced / basic user flags.
+		Advanced = AdvancedUser,
+		Basic = BasicUser,
 		Staff = 101,
 		RiskManager = 102,
 		AccountingFirmUser = 103,

@@ -14,8 +14,8 @@ using WorkBook.RestEngine.Configuration;
 using RE = WorkBook.RestEngine;
 using WorkBook.RestEngine.Diagnostics;
 using WorkBook.RestEngine.Extensions;
-using WorkBook.RestEngine.LogicalExecution.StatusHandling;
-using WorkBook.RestEngine.Reporting;
+// using WorkBook.RestEngine.LogicalExecution.StatusHandling; (namespace held by no part)
+// using WorkBook.RestEngine.Reporting; (namespace held by no part)
 using WorkBook.RestService.Shared.RequestHandlers;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.Media;

@@ -47,6 +47,14 @@ namespace ServiceStack
 
         public static T ResolveService<T>() where T : class => ResolveService<T>(GetCurrentRequest());
 
+        /// <summary>The given service instance, bound to the request.</summary>
+        public static T ResolveService<T>(IRequest request, T service)
+        {
+            if (service is IRequiresRequest requiresRequest)
+                requiresRequest.Request = request;
+            return service;
+        }
+
         /// <summary>The request being served on this async flow, or null.</summary>
         public static IRequest GetCurrentRequest() => currentRequest.Value;
 
