@@ -16,8 +16,8 @@ using Microsoft.Extensions.Logging;
 using ServiceStack;
 using WorkBook.Report.Server.Handlers;
 using WorkBook.Server.Report;
-using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess;
+// using WorkBook.Shared.Constants; (namespace held only by 008, .NET 10 only; nothing of it is used here)
+// using WorkBook.Shared.DataAccess; (namespace held only by 013, .NET 10 only; nothing of it is used here)
 
 namespace WorkBook.Report.Server
 {

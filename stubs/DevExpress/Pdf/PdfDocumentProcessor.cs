@@ -161,6 +161,21 @@ namespace DevExpress.Pdf
             return new DXBitmap(PdfRenderer.RenderToEdge(ToBytes(), pageNumber - 1, largestEdgeLength));
         }
 
+#if NETFRAMEWORK
+        /// <summary>Renders a page (numbered from 1) as a GDI+ bitmap whose longer edge has the given length in pixels
+        /// (.NET Framework: the report web site, 025, writes it out as PNG).</summary>
+        public System.Drawing.Bitmap CreateBitmap(int pageNumber, int largestEdgeLength)
+        {
+            RequireDocument();
+            if (pageNumber < 1 || pageNumber > _document.Document.PageCount)
+                throw new ArgumentOutOfRangeException(nameof(pageNumber));
+            using var image = PdfRenderer.RenderToEdge(ToBytes(), pageNumber - 1, largestEdgeLength);
+            using var png = new MemoryStream(image.ToByteArray(ImageMagick.MagickFormat.Png));
+            using var decoded = new System.Drawing.Bitmap(png);
+            return new System.Drawing.Bitmap(decoded);
+        }
+
+#endif
         internal byte[] ToBytes()
         {
             if (!_changed && _loadedBytes != null)

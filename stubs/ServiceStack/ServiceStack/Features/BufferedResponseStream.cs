@@ -66,11 +66,13 @@ namespace ServiceStack.Host.NetCore
             base.Dispose(disposing);
         }
 
+#if !NETFRAMEWORK // (Stream.DisposeAsync is .NET only)
         public override async ValueTask DisposeAsync()
         {
             await FlushAsync(CancellationToken.None).ConfigureAwait(false);
             await base.DisposeAsync().ConfigureAwait(false);
         }
+#endif
 
         public override int Read(byte[] data, int offset, int count) => throw new NotSupportedException();
 

@@ -42,7 +42,11 @@ namespace ServiceStack
         public static string GetApplicationUrl(this IRequest httpReq)
         {
             var uri = new Uri(httpReq.AbsoluteUri);
+#if NETFRAMEWORK // (the .NET Framework build in ServiceStack.AspNet: the application path of System.Web)
+            var pathBase = ((httpReq.OriginalRequest as System.Web.HttpRequest)?.ApplicationPath ?? string.Empty).TrimEnd('/');
+#else
             var pathBase = (httpReq.OriginalRequest as Microsoft.AspNetCore.Http.HttpRequest)?.PathBase.Value ?? string.Empty;
+#endif
             return $"{uri.Scheme}://{uri.Authority}{pathBase}";
         }
 

@@ -94,7 +94,11 @@ namespace ServiceStack.Host
                             httpRes.AddHeader(option.Key, option.Value);
                     }
                 }
+#if NETFRAMEWORK // (the .NET Framework build in ServiceStack.AspNet: System.Web's disconnect token)
+                var aborted = (httpReq.OriginalRequest as System.Web.HttpRequest)?.RequestContext?.HttpContext?.Response.ClientDisconnectedToken ?? default;
+#else
                 var aborted = (httpReq.OriginalRequest as Microsoft.AspNetCore.Http.HttpRequest)?.HttpContext.RequestAborted ?? default;
+#endif
                 if (response is IStreamWriterAsync streamWriter)
                     await streamWriter.WriteToAsync(httpRes.OutputStream, aborted).ConfigureAwait(false);
                 else

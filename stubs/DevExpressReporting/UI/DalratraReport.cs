@@ -1,0 +1,169 @@
+// Stand-in for DevExpress's report class (DevExpress.DalratraReports.UI.DalratraReport): bands, parameters, data source,
+// watermark, layout save/load and PDF export (no registry serves DevExpress).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using DevExpress.DalratraPrinting;
+using DevExpress.DalratraPrinting.Drawing;
+using DevExpress.DalratraReports.Native;
+using DevExpress.DalratraReports.Parameters;
+using DevExpress.Utils.Serializing;
+
+namespace DevExpress.DalratraReports.UI
+{
+    /// <summary>
+    /// A report: bands of controls printed over the rows of its data source. CreateDocument lays the pages out (in
+    /// hundredths of an inch, like the control bounds); ExportToPdf writes them as a PDF. SaveLayout/LoadLayout store
+    /// and rebuild the control tree (see <see cref="LayoutSerializer"/>).
+    /// </summary>
+    public class DalratraReport : Band
+    {
+        internal static readonly Font DefaultFont = new Font("Arial", 9.75f);
+
+        private ReportDocument document;
+
+        public DalratraReport()
+        {
+            Bands = new BandCollection(this);
+            Parameters = new ParameterCollection();
+        }
+
+        internal override int PrintOrder => 4;
+
+        public BandCollection Bands { get; }
+
+        public ParameterCollection Parameters { get; }
+
+        /// <summary>A DataTable, DataView, DataSet (with DataMember) or list of objects; one Detail print per row.</summary>
+        public object DataSource { get; set; }
+
+        [DalratraSerializableProperty]
+        public string DataMember { get; set; }
+
+        [DalratraSerializableProperty]
+        public PaperKind PaperKind { get; set; } = PaperKind.Letter;
+
+        [DalratraSerializableProperty]
+        public bool Landscape { get; set; }
+
+        /// <summary>The page margins in hundredths of an inch.</summary>
+        public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
+
+        [DalratraSerializableProperty]
+        public string MarginsText
+        {
+            get => $"{Margins.Left},{Margins.Right},{Margins.Top},{Margins.Bottom}";
+            set
+            {
+                var parts = (value ?? string.Empty).Split(',');
+                if (parts.Length == 4)
+                    Margins = new Margins(int.Parse(parts[0]), int.Parse(parts[1]), int.Parse(parts[2]), int.Parse(parts[3]));
+            }
+        }
+
+        /// <summary>Assemblies the layout's scripts may use (kept with the layout).</summary>
+        public string[] ScriptReferences { get; set; } = new string[0];
+
+        [DalratraSerializableProperty]
+        public string ScriptReferencesText
+        {
+            get => ScriptReferences == null ? null : string.Join(";", ScriptReferences);
+            set => ScriptReferences = string.IsNullOrEmpty(value) ? new string[0] : value.Split(';');
+        }
+
+        public DesignerOptions DesignerOptions { get; } = new DesignerOptions();
+
+        public Watermark Watermark { get; } = new Watermark();
+
+        public ExportOptions ExportOptions { get; } = new ExportOptions();
+
+        /// <summary>The laid-out pages (after CreateDocument).</summary>
+        public IReadOnlyList<ReportPage> Pages => document?.Pages ?? (IReadOnlyList<ReportPage>)new ReportPage[0];
+
+        /// <summary>Lays the report out on pages, running the BeforePrint handlers of the report and its controls.</summary>
+        public void CreateDocument()
+        {
+            document = new ReportLayouter(this).Layout();
+        }
+
+        public void ExportToPdf(Stream stream) => ExportToPdf(stream, null);
+
+        public void ExportToPdf(Stream stream, PdfExportOptions options)
+        {
+            if (stream == null)
+                throw new ArgumentNullException(nameof(stream));
+            if (document == null)
+                CreateDocument();
+            PdfWriter.Write(document, this, options ?? ExportOptions.Pdf, stream);
+        }
+
+        public void ExportToPdf(string path)
+        {
+            using (var stream = File.Create(path))
+                ExportToPdf(stream);
+        }
+
+        /// <summary>Stores the layout (the bands, their controls, the parameters and the report's own properties).</summary>
+        public void SaveLayout(Stream stream) => LayoutSerializer.Save(this, stream);
+
+        public void SaveLayout(string path)
+        {
+            using (var stream = File.Create(path))
+                SaveLayout(stream);
+        }
+
+        public void SaveLayoutToXml(Stream stream) => SaveLayout(stream);
+
+        /// <summary>Replaces this report's bands, controls and parameters by those of the stored layout.</summary>
+        public void LoadLayout(Stream stream)
+        {
+            LayoutSerializer.Load(this, stream);
+            document = null;
+        }
+
+        public void LoadLayout(string path)
+        {
+            using (var stream = File.OpenRead(path))
+                LoadLayout(stream);
+        }
+
+        public void LoadLayoutFromXml(Stream stream) => LoadLayout(stream);
+
+        /// <summary>A report of the layout's stored type (this class when the type is not found), with the layout loaded.</summary>
+        public static DalratraReport FromStream(Stream stream, bool loadState)
+        {
+            var report = LayoutSerializer.CreateReport(stream);
+            return report;
+        }
+
+        public static DalratraReport FromStream(Stream stream) => FromStream(stream, true);
+
+        /// <summary>Called once when the report is disposed, before its components are.</summary>
+        protected virtual void OnDisposing()
+        {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                OnDisposing();
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>Export settings of a report.</summary>
+    public class ExportOptions
+    {
+        public PdfExportOptions Pdf { get; } = new PdfExportOptions();
+
+        public RtfExportOptions Rtf { get; } = new RtfExportOptions();
+    }
+
+    public class RtfExportOptions
+    {
+        public bool ExportWatermarks { get; set; } = true;
+    }
+}
