@@ -4,31 +4,31 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite; 
 
-using WorkBook.FinanceAdministration.Logic.Abstractions.Expenses;
-using WorkBook.FinanceAdministration.Logic.Abstractions.SalesTax;
-using WorkBook.FinanceAdministration.Logic.Implementations.Services;
-using WorkBook.FinanceAdministration.Logic.Implementations.Utilities;
-using WorkBook.Integration.Pagero.Logic.Abstractions;
-using WorkBook.Integration.Pagero.Logic.Models.Requests.Models;
-using WorkBook.Integration.Skat.Logic.Abstractions;
+// using WorkBook.FinanceAdministration.Logic.Abstractions.Expenses; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Abstractions.SalesTax; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Implementations.Services; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Implementations.Utilities; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.Abstractions; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.Models.Requests.Models; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.Abstractions; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Contracts;
-using WorkBook.Settings.Logic.Abstractions.Integration;
+// using WorkBook.RestEngine.Contracts; (namespace held by no part)
+// using WorkBook.Settings.Logic.Abstractions.Integration; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.AccessControl.Security;
-using WorkBook.Shared.ServiceModel.DTO.Administration;
+// using WorkBook.Shared.ServiceModel.DTO.AccessControl.Security; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Administration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalesTax;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Budget.Columns;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.SalesTax;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Budget.Columns; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.SalesTax; (namespace held by no part)
 using WorkBook.Utility;
-using WorkBook.Utility.Abstractions.BaseTypes;
-using WorkBook.Utility.Implementations.Mapping;
+// using WorkBook.Utility.Abstractions.BaseTypes; (namespace held by no part)
+// using WorkBook.Utility.Implementations.Mapping; (namespace held by no part)
 
 using static ServiceStack.HttpError;
 

@@ -4,7 +4,7 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartnerAccount;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartnerAccount; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
@@ -17,7 +17,7 @@ using FinancialPartnerPaymentProposal = WorkBook.Shared.ServiceModel.DTO.Finance
 namespace WorkBook.FinanceAdministration.Module.Services.Creditor;
 
 [Authenticate]
-public class CreditorService : WorkBookService
+public partial class CreditorService : WorkBookService
 {
     [RequiredRole("2")]
     public async Task<bool> Delete(PaymentModeCreditorCompanyDeleteRequest request)

@@ -2,18 +2,18 @@ using System;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.BusinessModel.Dimension;
-using WorkBook.FinanceAdministration.BusinessModel.FinanceJournalEntry;
-using WorkBook.FinanceAdministration.BusinessModel.Models;
-using WorkBook.FinanceAdministration.Logic.FinancePeriod;
-using WorkBook.FinanceAdministration.Logic.GeneralLedger;
-using WorkBook.FinanceAdministration.Module.Validations.General;
-using WorkBook.FinanceAdministration.Module.Validations.GeneralLedger;
-using WorkBook.FinanceAdministration.Module.Validations.VAT;
-using WorkBook.FinanceAdministration.Module.Validations.FinanceAccount;
+// using WorkBook.FinanceAdministration.BusinessModel.Dimension; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.FinanceJournalEntry; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.Models; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.FinancePeriod; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.GeneralLedger; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Validations.General; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Validations.GeneralLedger; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Validations.VAT; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Validations.FinanceAccount; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.Logic.General;
+// using WorkBook.Settings.Logic.General; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -27,11 +27,11 @@ using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.General;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.General; (namespace held by no part)
 using WorkBook.Utility;
 using WorkBook.FinanceAdministration.DataAccess;
-using WorkBook.FinanceAdministration.BusinessModel.Models.VAT;
-using WorkBook.Shared.DataAccess.Database;
+// using WorkBook.FinanceAdministration.BusinessModel.Models.VAT; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Database; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Core;
 
 namespace WorkBook.FinanceAdministration.Module.Services.General {

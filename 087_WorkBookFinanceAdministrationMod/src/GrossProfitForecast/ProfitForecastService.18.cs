@@ -1,32 +1,32 @@
 using ServiceStack;
 using WorkBook.RestEngine;
-using WorkBook.FinanceAdministration.Logic.Reports;
+// using WorkBook.FinanceAdministration.Logic.Reports; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast;
-using WorkBook.Shared.Constants.Finance;
-using WorkBook.Shared.ServiceModel.Utilities;
-using WorkBook.Utility.Sql;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast; (namespace held by no part)
+// using WorkBook.Shared.Constants.Finance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Utilities; (namespace held by no part)
+// using WorkBook.Utility.Sql; (namespace held by no part)
 using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Prices;
-using WorkBook.Shared.ServiceModel.Utilities.Finance;
+// using WorkBook.Shared.ServiceModel.DTO.Prices; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Utilities.Finance; (namespace held by no part)
 using WorkBook.Utility;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Budget;
-using WorkBook.Shared.ServiceModel.DTO.Finance;
-using WorkBook.Shared.ServiceModel.Constants.FinanceAdministration;
-using WorkBook.Utility.Reporting.DynamicReport;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Budget; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Finance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Constants.FinanceAdministration; (namespace held by no part)
+// using WorkBook.Utility.Reporting.DynamicReport; (namespace held by no part)
 using WorkBook.FinanceAdministration.Logic.GrossProfitForecast;
-using WorkBook.FinanceAdministration.DataAccess.GrossProfitForecast;
+// using WorkBook.FinanceAdministration.DataAccess.GrossProfitForecast; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Settings.DataAccess.Classes.Production.Generated;
-using WorkBook.Settings.Logic.Shared;
-using WorkBook.Shared.ServiceModel.DTO.Job.Job;
+// using WorkBook.Settings.DataAccess.Classes.Production.Generated; (namespace held by no part)
+// using WorkBook.Settings.Logic.Shared; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Job; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.ServiceModel.Constants.Job;
-using WorkBook.Integration.Pagero.Logic;
-using WorkBook.Shared.Constants.People;
-using WorkBook.Settings.Logic.GlobalSettings;
+// using WorkBook.Shared.ServiceModel.Constants.Job; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic; (namespace held by no part)
+// using WorkBook.Shared.Constants.People; (namespace held by no part)
+// using WorkBook.Settings.Logic.GlobalSettings; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 {

@@ -7,7 +7,7 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerm;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.PaymentTerm;
-using WorkBook.Shared.ServiceModel.Response.FinanceAdministration.PaymentTerm;
+// using WorkBook.Shared.ServiceModel.Response.FinanceAdministration.PaymentTerm; (namespace held by no part)
 using ServiceStack.OrmLite;
 
 namespace WorkBook.FinanceAdministration.Module.Services.PaymentTerm;

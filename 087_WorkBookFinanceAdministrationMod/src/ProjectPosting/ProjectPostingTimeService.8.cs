@@ -4,14 +4,14 @@ using ServiceStack.OrmLite;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Data;
-using WorkBook.Shared.ServiceModel.DTO.Job.Request;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Request; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Company.Request;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Company.Request; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Utility;
-using WorkBook.Shared.ServiceModel.Common;
+// using WorkBook.Shared.ServiceModel.Common; (namespace held by no part)
 using System.Web;
 using System.Linq;
 using WorkBook.Shared.Constants;

@@ -4,16 +4,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.FinanceAdministration.BusinessLogic;
+// using WorkBook.FinanceAdministration.BusinessLogic; (namespace held by no part)
 using WorkBook.FinanceAdministration.BusinessModel;
-using WorkBook.FinanceAdministration.BusinessModel.Dto;
-using WorkBook.FinanceAdministration.BusinessModel.Request;
-using WorkBook.FinanceAdministration.BusinessModel.Response;
+// using WorkBook.FinanceAdministration.BusinessModel.Dto; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.Request; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.Response; (namespace held by no part)
 using WorkBook.Report.Logic;
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Project;
+// using WorkBook.Shared.ServiceModel.DTO.Project; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;

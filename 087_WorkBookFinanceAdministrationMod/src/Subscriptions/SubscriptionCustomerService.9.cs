@@ -6,12 +6,12 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
-using WorkBook.Shared.ServiceModel.Responses.Customers;
-using WorkBook.FinanceAdministration.Logic.Factory.Interfaces;
+// using WorkBook.Shared.ServiceModel.Responses.Customers; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Factory.Interfaces; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Dto;
-using WorkBook.Shared.Extensions;
+// using WorkBook.Shared.DataAccess.Dto; (namespace held by no part)
+// using WorkBook.Shared.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscriptions;
@@ -19,19 +19,19 @@ using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
-using WorkBook.FinanceAdministration.Logic.Serialization;
-using WorkBook.FinanceAdministration.Module.DataAccess;
-using WorkBook.FinanceAdministration.Module.Services.Core;
-using WorkBook.Integration.Skat.Logic.RestApi.Service.Subscription;
+// using WorkBook.FinanceAdministration.Logic.Serialization; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.DataAccess; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Services.Core; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.RestApi.Service.Subscription; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Shared.DataAccess.Extensions.QueryFilter;
+// using WorkBook.Shared.DataAccess.Extensions.QueryFilter; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.SkatSubscription;
-using WorkBook.Shared.ServiceModel.DTO.SkatSubscription.Response;
+// using WorkBook.Shared.ServiceModel.DTO.SkatSubscription; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SkatSubscription.Response; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Subscriptions;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Subscriptions; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
 {

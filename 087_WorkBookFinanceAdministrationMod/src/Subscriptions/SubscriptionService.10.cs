@@ -14,7 +14,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions;
 /// </summary>
 [Authenticate]
 [RequiredRole("2")]
-public class SubscriptionService : WorkBookService
+public partial class SubscriptionService : WorkBookService
 {
 	public async Task<List<SubscriptionItemGroup>> Any(SubscriptionItemGroupsRequest request)
 	{

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.Enums;
+using WorkBook.Shared.Constants;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors
 {

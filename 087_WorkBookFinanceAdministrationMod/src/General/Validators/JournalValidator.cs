@@ -2,7 +2,7 @@ using WorkBook.FinanceAdministration.DataAccess.Repositories;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.FinanceJournalEntry;
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Extentions;
+// using WorkBook.Shared.Extentions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 
 namespace WorkBook.FinanceAdministration.Module.Services.General.Validators

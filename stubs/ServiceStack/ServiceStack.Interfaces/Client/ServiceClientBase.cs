@@ -65,6 +65,30 @@ namespace ServiceStack
             return await SendRequestAsync<TResponse>(request, token).ConfigureAwait(false);
         }
 
+        /// <summary>The session id sent as the "ss-id" cookie with every request (SetSessionId).</summary>
+        public string SessionId { get; set; }
+
+        /// <summary>Sends this session id (the "ss-id" cookie) with the requests that follow, so they run in that session.</summary>
+        public void SetSessionId(string sessionId)
+        {
+            SessionId = sessionId;
+        }
+
+        /// <summary>GETs the request DTO from its reply endpoint, its non-null properties in the query string.</summary>
+        public virtual async Task<TResponse> GetAsync<TResponse>(IReturn<TResponse> requestDto, CancellationToken token = default)
+        {
+            var url = SyncReplyBaseUri + requestDto.GetType().Name;
+            var query = new StringBuilder();
+            foreach (var entry in requestDto.ToObjectDictionary())
+            {
+                if (entry.Value == null)
+                    continue;
+                var value = entry.Value as string ?? entry.Value.ToJsv();
+                query.Append(query.Length == 0 ? "?" : "&").Append(Uri.EscapeDataString(entry.Key)).Append('=').Append(Uri.EscapeDataString(value));
+            }
+            return await SendRequestAsync<TResponse>(new HttpRequestMessage(HttpMethod.Get, url + query), token).ConfigureAwait(false);
+        }
+
         /// <summary>Posts a request DTO whose service answers with no body.</summary>
         public virtual async Task SendAsync(IReturnVoid requestDto, CancellationToken token = default)
         {
@@ -134,6 +158,8 @@ namespace ServiceStack
         protected virtual async Task<TResponse> SendRequestAsync<TResponse>(HttpRequestMessage request, CancellationToken token)
         {
             request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(ContentType));
+            if (SessionId != null)
+                request.Headers.Add("Cookie", "ss-id=" + SessionId);
             if (AlwaysSendBasicAuthHeader && UserName != null)
             {
                 var credentials = Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + ":" + Password));

@@ -31,7 +31,7 @@ namespace ServiceStack
                     attributes.AddRange(action.ReflectedType.GetCustomAttributes(true).OfType<Attribute>());
                     attributes.AddRange(action.GetCustomAttributes(true).OfType<Attribute>());
                 }
-                return attributes.Where(a => a is IRequestFilterBase || a is RequiredRoleAttribute || a is RequiresAnyRoleAttribute).ToArray();
+                return attributes.Where(a => a is IRequestFilterBase || a is RequiredRoleAttribute || a is RequiresAnyRoleAttribute || a is RequiredPermissionAttribute).ToArray();
             });
         }
 
@@ -40,6 +40,7 @@ namespace ServiceStack
             IRequestFilterBase filter => filter.Priority,
             RequiredRoleAttribute _ => (int)RequestFilterPriority.RequiredRole,
             RequiresAnyRoleAttribute _ => (int)RequestFilterPriority.RequiredRole,
+            RequiredPermissionAttribute _ => (int)RequestFilterPriority.RequiredPermission,
             _ => 0,
         };
 
@@ -91,6 +92,9 @@ namespace ServiceStack
                     case RequiresAnyRoleAttribute anyRole:
                         await AssertRolesAsync(req, res, anyRole.RequiredRoles, all: false).ConfigureAwait(false);
                         break;
+                    case RequiredPermissionAttribute permission:
+                        await AssertPermissionsAsync(req, res, permission.RequiredPermissions).ConfigureAwait(false);
+                        break;
                 }
                 if (res.IsClosed)
                     return true;
@@ -138,6 +142,28 @@ namespace ServiceStack
                 return;
 
             await HandleShortCircuitedErrors(req, res, req.Dto, HttpStatusCode.Forbidden, ErrorMessages.InvalidRole).ConfigureAwait(false);
+        }
+
+        /// <summary>[RequiredPermission]: 401 without a signed-in session, 403 without every permission.</summary>
+        private async Task AssertPermissionsAsync(IRequest req, IResponse res, List<string> permissions)
+        {
+            if (!await AuthenticateAttribute.AuthenticateAsync(req, res).ConfigureAwait(false))
+            {
+                if (!res.IsClosed)
+                    await AuthenticateAttribute.HandleShortCircuitedErrors(req, res).ConfigureAwait(false);
+                return;
+            }
+
+            var session = await req.GetSessionAsync().ConfigureAwait(false);
+            var authRepo = TryResolve<IAuthRepositoryAsync>();
+            foreach (var permission in permissions)
+            {
+                if (!await session.HasPermissionAsync(permission, authRepo).ConfigureAwait(false))
+                {
+                    await HandleShortCircuitedErrors(req, res, req.Dto, HttpStatusCode.Forbidden, ErrorMessages.InvalidPermission).ConfigureAwait(false);
+                    return;
+                }
+            }
         }
 
         /// <summary>Answers the request with the status the response already has (an error status) and ends it.</summary>

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
+using WorkBook.Shared.ServiceModel.DTO.Core.Access;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Core.Navigation {
 	/// <summary>

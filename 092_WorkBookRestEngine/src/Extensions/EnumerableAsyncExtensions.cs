@@ -1,0 +1,25 @@
+namespace WorkBook.RestEngine.Extensions;
+
+/// <summary>
+/// Async selectors over in-memory sequences (declared nowhere in the first commit; written from the module services'
+/// calls, e.g. 014 GeneralExportService and 015 DimensionService: <c>await list.SelectAsync(async x => ...)</c>).
+/// </summary>
+public static class EnumerableAsyncExtensions
+{
+    /// <summary>
+    /// Awaits the selector for each item in turn (so that calls sharing one database connection never overlap) and
+    /// returns the results in the source order.
+    /// </summary>
+    public static async Task<List<TResult>> SelectAsync<TSource, TResult>(this IEnumerable<TSource> source, Func<TSource, Task<TResult>> selector)
+    {
+        if (source == null) throw new ArgumentNullException(nameof(source));
+        if (selector == null) throw new ArgumentNullException(nameof(selector));
+
+        var results = new List<TResult>();
+        foreach (var item in source)
+        {
+            results.Add(await selector(item).ConfigureAwait(false));
+        }
+        return results;
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for ServiceStack's DictionaryExtensions.GetOrAdd (no registry serves ServiceStack).
+using System;
+using System.Collections.Generic;
+
+namespace ServiceStack
+{
+    public static class DictionaryExtensions
+    {
+        /// <summary>The value stored under <paramref name="key"/>; when there is none, the value
+        /// <paramref name="createFn"/> makes for the key, stored first.</summary>
+        public static TValue GetOrAdd<TKey, TValue>(this Dictionary<TKey, TValue> map, TKey key, Func<TKey, TValue> createFn)
+        {
+            if (map.TryGetValue(key, out var value))
+                return value;
+            value = createFn(key);
+            map[key] = value;
+            return value;
+        }
+    }
+}
