@@ -6,7 +6,7 @@ using WorkBook.PersonalExpense.DataAccess;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine.Shared.Configuration;
-using WorkBook.RestEngine.WorkBookRegistrations;
+// using WorkBook.RestEngine.WorkBookRegistrations; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 

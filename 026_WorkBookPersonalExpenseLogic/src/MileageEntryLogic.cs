@@ -3,7 +3,7 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Request.System;
+// using WorkBook.Shared.ServiceModel.Request.System; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Logic;
 

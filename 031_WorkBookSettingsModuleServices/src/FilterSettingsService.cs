@@ -110,7 +110,7 @@ public class FilterSettingsService : WorkBookService
         var dto = request.ConvertTo<FilterSettings>();
         if (request.Global != null && (bool)request.Global)
         {
-            if (!await CheckAccessToSettings(null, false)) throw new WorkBookMessageException(GetMessage(MessageEnum.Unauthorized), MessageEnum.Unauthorized);
+            if (!await CheckAccessToSettings((int?)null, false)) throw new WorkBookMessageException(GetMessage(MessageEnum.Unauthorized), MessageEnum.Unauthorized);
             dto.ResourceId = null;
         }
         else
@@ -141,7 +141,7 @@ public class FilterSettingsService : WorkBookService
         var existing = await Db.SingleAsync(expression);
         // Changing a shared row always needs settings access, even when the request does not ask
         // for a shared scope.
-        if (existing != null && existing.ResourceId == null && request.Global != true && !await CheckAccessToSettings(null, false))
+        if (existing != null && existing.ResourceId == null && request.Global != true && !await CheckAccessToSettings((int?)null, false))
             throw new WorkBookMessageException(GetMessage(MessageEnum.Unauthorized), MessageEnum.Unauthorized);
         if (existing == null)
         {
@@ -166,7 +166,7 @@ public class FilterSettingsService : WorkBookService
         {
             // Without settings access, only moving a preset into the shared scope is refused;
             // Global false still continues.
-            if (!await CheckAccessToSettings(null, false)) if (request.Global == true) throw new WorkBookMessageException(GetMessage(MessageEnum.UpdateSystemItemRole), MessageEnum.UpdateSystemItemRole);
+            if (!await CheckAccessToSettings((int?)null, false)) if (request.Global == true) throw new WorkBookMessageException(GetMessage(MessageEnum.UpdateSystemItemRole), MessageEnum.UpdateSystemItemRole);
 
             if (existing.LastUsed) throw new WorkBookMessageException(GetMessage(MessageEnum.FilterCantBeModified), MessageEnum.FilterCantBeModified);
 
@@ -219,7 +219,7 @@ public class FilterSettingsService : WorkBookService
 
         if (request.Global != null && (bool)request.Global)
         {
-            if (!await CheckAccessToSettings(null, false)) throw new WorkBookMessageException(GetMessage(MessageEnum.Unauthorized), MessageEnum.Unauthorized);
+            if (!await CheckAccessToSettings((int?)null, false)) throw new WorkBookMessageException(GetMessage(MessageEnum.Unauthorized), MessageEnum.Unauthorized);
             dto.ResourceId = null;
         }
         else
@@ -285,7 +285,7 @@ public class FilterSettingsService : WorkBookService
         FilterSettings existing;
         if (request.Global)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
             // Only named presets can be deleted; the last-used row is never removed here.
             existing = await Db.SingleAsync<FilterSettings>(x =>
                 x.ResourceId == null && x.Control == request.Control && x.Id == request.Id && x.LastUsed == false); //Global should exist in global

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Extensions;
+// using WorkBook.Shared.Constants.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Dimensions;

@@ -7,7 +7,7 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Settings.Logic.Providers;
+// using WorkBook.Settings.Logic.Providers; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.DataAccess.Extensions;

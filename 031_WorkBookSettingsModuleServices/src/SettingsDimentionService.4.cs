@@ -9,7 +9,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Dimensions;
 using WorkBook.Settings.Logic;
-using WorkBook.Settings.DataAccess.Extensions.Dimensions;
+// using WorkBook.Settings.DataAccess.Extensions.Dimensions; (namespace held by no part)
 
 
 namespace WorkBook.Settings.Module.Services

@@ -6,14 +6,14 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Shared.Models;
-using WorkBook.RestEngine.Shared.Sorting;
+// using WorkBook.RestEngine.Shared.Models; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Sorting; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.GroupAccess.Filters;
+// using WorkBook.Shared.ServiceModel.GroupAccess.Filters; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Dimensions;
 using WorkBook.Utility;
 

@@ -5,20 +5,20 @@ using ServiceStack;
 using WorkBook.RestEngine;
 using System.Data;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.ServiceModel.Request.Settings.Dimension;
+// using WorkBook.Shared.ServiceModel.Request.Settings.Dimension; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
-using WorkBook.Settings.BusinessModel.Settings.Dimension;
-using WorkBook.Shared.ServiceModel.Response.Settings.Dimension;
-using WorkBook.Shared.ServiceModel.Request.Settings.Dimension.Filtered;
+// using WorkBook.Settings.BusinessModel.Settings.Dimension; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.Settings.Dimension; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Request.Settings.Dimension.Filtered; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.FastReportGroup;
-using WorkBook.Shared.ServiceModel.ListForming;
+// using WorkBook.Shared.ServiceModel.FastReportGroup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ListForming; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.Support;
+// using WorkBook.Shared.ServiceModel.Support; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
-using WorkBook.Settings.BusinessModel.FinanceAdministration.Budget;
-using WorkBook.Shared.ServiceModel.Request.FinanceAdministration.Budget;
+// using WorkBook.Settings.BusinessModel.FinanceAdministration.Budget; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Request.FinanceAdministration.Budget; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.Exceptions;
 

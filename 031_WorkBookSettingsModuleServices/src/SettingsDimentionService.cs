@@ -6,33 +6,33 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.Logic.RetailCalculatePriceLogic;
+// using WorkBook.Settings.Logic.RetailCalculatePriceLogic; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Inventory;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Retail;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Inventory; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Retail; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Inventory;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Retail;
-using WorkBook.Shared.ServiceModel.Services.Settings.Contract;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Inventory; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Retail; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Services.Settings.Contract; (namespace held by no part)
 using WorkBook.Utility;
 using System.Reflection;
-using WorkBook.Shared.DataAccess.Extensions.WB;
+// using WorkBook.Shared.DataAccess.Extensions.WB; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using ServiceStack.DataAnnotations;
-using WorkBook.Settings.Module.WorkBook.Settings.Module.Utility;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoice;
+// using WorkBook.Settings.Module.WorkBook.Settings.Module.Utility; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
-using WorkBook.Shared.ServiceModel.DTO.Settings.DebtorCollection;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Collection;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Collection;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.DebtorCollection; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Collection; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Collection; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Dimensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Invoice.Details;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Invoice.Details; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;

@@ -9,12 +9,12 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.ExportImport;
 using WorkBook.Shared.ServiceModel.DTO.Settings.ExportImport;
 using WorkBook.Shared.ServiceModel.Requests.Integration;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Data.Type;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Data.Type; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Data.Type;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Data.Type; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Dimensions;
 using WorkBook.Utility;
-using WorkBook.Shared.ServiceModel.Requests.Localisation;
+// using WorkBook.Shared.ServiceModel.Requests.Localisation; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services;
 

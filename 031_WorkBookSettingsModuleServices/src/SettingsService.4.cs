@@ -4,112 +4,112 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Audit;
-using WorkBook.Shared.ServiceModel.DTO.File;
-using WorkBook.Shared.ServiceModel.DTO.GenericIntegration;
-using WorkBook.Shared.ServiceModel.DTO.Holiday;
-using WorkBook.Shared.ServiceModel.DTO.Holidays;
-using WorkBook.Shared.ServiceModel.DTO.Network.ImageEditor;
+// using WorkBook.Shared.ServiceModel.DTO.Audit; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.File; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.GenericIntegration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Holiday; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Holidays; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Network.ImageEditor; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Connection;
-using WorkBook.Shared.ServiceModel.DTO.Settings.CostCenter.GenericCostCenter;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Magnet;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Online;
-using WorkBook.Shared.ServiceModel.DTO.Settings.PMWS;
-using WorkBook.Shared.ServiceModel.DTO.Settings.ProductionOrder;
-using WorkBook.Shared.ServiceModel.DTO.Settings.ProductionOrder.CXF;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Purchasing;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Connection; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.CostCenter.GenericCostCenter; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Magnet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Online; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.PMWS; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.ProductionOrder; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.ProductionOrder.CXF; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Purchasing; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Interface;
-using WorkBook.Shared.ServiceModel.Network.CostCenter.Materials;
+// using WorkBook.Shared.ServiceModel.Interface; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Network.CostCenter.Materials; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Notifications;
-using WorkBook.Shared.ServiceModel.Requests.Network.Group;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Activity;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Activity.ActivityType;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Appointment;
-using WorkBook.Shared.ServiceModel.Requests.Settings.ApprovalGroup;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Audit;
-using WorkBook.Shared.ServiceModel.Requests.Settings.BillOfMaterial;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Connection;
-using WorkBook.Shared.ServiceModel.Requests.Settings.CostCenter.CustomerOrderRequisition;
-using WorkBook.Shared.ServiceModel.Requests.Settings.CostCenter.GenericCostCenter;
-using WorkBook.Shared.ServiceModel.Requests.Settings.CostCenter.ProductionOrderNetwork;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Delivery;
+// using WorkBook.Shared.ServiceModel.Requests.Network.Group; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Activity; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Activity.ActivityType; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Appointment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.ApprovalGroup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Audit; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.BillOfMaterial; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Connection; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.CostCenter.CustomerOrderRequisition; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.CostCenter.GenericCostCenter; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.CostCenter.ProductionOrderNetwork; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Delivery; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Dimensions;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Email;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Email; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.ExportImport;
-using WorkBook.Shared.ServiceModel.Requests.Settings.GenericIntegration;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Gentrack;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Geographical;
-using WorkBook.Shared.ServiceModel.Requests.Settings.GetContractorBasisHeader;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Holiday;
-using WorkBook.Shared.ServiceModel.Requests.Settings.HSE.HSECategory;
-using WorkBook.Shared.ServiceModel.Requests.Settings.HSE.HSERiskMatrix;
-using WorkBook.Shared.ServiceModel.Requests.Settings.HSE.HSERiskType;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Leave;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Magnet;
-using WorkBook.Shared.ServiceModel.Requests.Settings.MeasuringPointMap;
-using WorkBook.Shared.ServiceModel.Requests.Settings.MeasuringPointType;
-using WorkBook.Shared.ServiceModel.Requests.Settings.MeasuringPointType.GeolocationServiceMapping;
-using WorkBook.Shared.ServiceModel.Requests.Settings.objectIE;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Online;
-using WorkBook.Shared.ServiceModel.Requests.Settings.OperationAction;
-using WorkBook.Shared.ServiceModel.Requests.Settings.PMWS;
-using WorkBook.Shared.ServiceModel.Requests.Settings.PressurisedSystem;
-using WorkBook.Shared.ServiceModel.Requests.Settings.ProductionOrder;
-using WorkBook.Shared.ServiceModel.Requests.Settings.ProductionOrder.CXF;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Purchasing;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.GenericIntegration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Gentrack; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Geographical; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.GetContractorBasisHeader; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Holiday; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.HSE.HSECategory; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.HSE.HSERiskMatrix; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.HSE.HSERiskType; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Leave; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Magnet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.MeasuringPointMap; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.MeasuringPointType; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.MeasuringPointType.GeolocationServiceMapping; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.objectIE; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Online; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.OperationAction; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.PMWS; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.PressurisedSystem; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.ProductionOrder; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.ProductionOrder.CXF; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Purchasing; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Task;
-using WorkBook.Shared.ServiceModel.Requests.Settings.TemplateBookEntry;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.TemplateBookEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.WhereAbouts;
-using WorkBook.Shared.ServiceModel.Requests.Settings.WorkingDay;
-using WorkBook.Shared.ServiceModel.Requests.Settings.WorkType;
-using Workbook.Shared.ServiceModel.DTO.CostAccounting.ProductionOrderNetwork;
-using Workbook.Shared.ServiceModel.DTO.CostAccounting.Task;
-using WorkBook.Shared.ServiceModel.DTO.GenericIntegration.PickList;
-using WorkBook.Shared.ServiceModel.DTO.GenericIntegration.PickList.Mappings;
-using WorkBook.Shared.ServiceModel.DTO.Online;
-using WorkBook.Shared.ServiceModel.Interface.ObjectIE;
-using WorkBook.Shared.ServiceModel.Network;
-using WorkBook.Shared.ServiceModel.Network.Group;
-using WorkBook.Shared.ServiceModel.RequestService.General;
-using Workbook.Shared.ServiceModel.DTO.HSE.HSECategory;
-using Workbook.Shared.ServiceModel.DTO.HSE.HSERiskMatrix;
-using Workbook.Shared.ServiceModel.DTO.HSE.HSERiskType;
-using Workbook.Shared.ServiceModel.HSE.HSECategory;
-using WorkBook.Shared.ServiceModel.DTO.GenericIntegration.Export;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.WorkingDay; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.WorkType; (namespace held by no part)
+// using Workbook.Shared.ServiceModel.DTO.CostAccounting.ProductionOrderNetwork; (namespace held by no part)
+// using Workbook.Shared.ServiceModel.DTO.CostAccounting.Task; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.GenericIntegration.PickList; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.GenericIntegration.PickList.Mappings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Online; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Interface.ObjectIE; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Network; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Network.Group; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.RequestService.General; (namespace held by no part)
+// using Workbook.Shared.ServiceModel.DTO.HSE.HSECategory; (namespace held by no part)
+// using Workbook.Shared.ServiceModel.DTO.HSE.HSERiskMatrix; (namespace held by no part)
+// using Workbook.Shared.ServiceModel.DTO.HSE.HSERiskType; (namespace held by no part)
+// using Workbook.Shared.ServiceModel.HSE.HSECategory; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.GenericIntegration.Export; (namespace held by no part)
 
-using WorkBook.Shared.ServiceModel.Requests.Settings.ItemDescription;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.ItemDescription; (namespace held by no part)
 
-using WorkBook.Shared.ServiceModel.Requests.Settings.ExportImport.ObjectSettings;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.ExportImport.ObjectSettings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.WhereAbouts;
-using WorkBook.Shared.ServiceModel.Requests.Settings.User;
-using WorkBook.Shared.DataAccess.Utility.Types;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.User; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.Types; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.ServiceModel.Requests.Settings.PNID;
-using WorkBook.Shared.ServiceModel.DTO.Settings.PNID;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.PNID; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.PNID; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
-using WorkBook.Settings.DataAccess.Dimensions;
-using WorkBook.Settings.BusinessModel.AssetParents;
-using WorkBook.Settings.BusinessModel.Dimensions;
-using WorkBook.Settings.Logic.AssetParents;
-using WorkBook.Settings.Logic.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.Shutdown;
-using WorkBook.Shared.DataAccess.Model.PNID;
-using WorkBook.Settings.Logic.Logic.Notification;
-using Workbook.Shared.ServiceModel.DTO.System;
-using WorkBook.Shared.ServiceModel.DTO.Settings.ExchangeRate;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Timberbuild;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Timberbuild;
+// using WorkBook.Settings.DataAccess.Dimensions; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.AssetParents; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Dimensions; (namespace held by no part)
+// using WorkBook.Settings.Logic.AssetParents; (namespace held by no part)
+// using WorkBook.Settings.Logic.Dimension; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Shutdown; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Model.PNID; (namespace held by no part)
+// using WorkBook.Settings.Logic.Logic.Notification; (namespace held by no part)
+// using Workbook.Shared.ServiceModel.DTO.System; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.ExchangeRate; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Timberbuild; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Timberbuild; (namespace held by no part)
 using Setting = WorkBook.Settings.BusinessModel.Setting;
 using SettingsTechnology = WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions.SettingsTechnology;
 using ExportSettings = WorkBook.Shared.ServiceModel.DTO.Settings.ExportImport.ExportSettings;
 using ServiceStack.Data;
-using WorkBook.Shared.ServiceModel.DTO.User;
+// using WorkBook.Shared.ServiceModel.DTO.User; (namespace held by no part)
 using WorkBook.Settings.Logic;
-using WorkBook.Settings.Logic.User;
+// using WorkBook.Settings.Logic.User; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services
 {

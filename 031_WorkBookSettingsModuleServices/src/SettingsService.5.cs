@@ -3,8 +3,8 @@ using System.Text.RegularExpressions;
 using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Business.Logic;
-using WorkBook.Constants;
+// using WorkBook.Business.Logic; (namespace held by no part)
+// using WorkBook.Constants; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.Constants;

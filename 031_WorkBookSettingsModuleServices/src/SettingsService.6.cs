@@ -5,8 +5,8 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.Settings.BusinessModel.Settings.Dimensions;
-using WorkBook.Settings.Logic.Settings.Dimensions;
+// using WorkBook.Settings.BusinessModel.Settings.Dimensions; (namespace held by no part)
+// using WorkBook.Settings.Logic.Settings.Dimensions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

@@ -14,12 +14,12 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Integration.ImportExport;
 using WorkBook.Shared.ServiceModel.DTO.Settings.ExportImport;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Functionality;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Functionality; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.WhereAbouts;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.ExportImport;
 using WorkBook.Shared.ServiceModel.Requests.Settings.WhereAbouts;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Integration.ImportExport;
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Integration.ImportExport; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services
 {
@@ -35,7 +35,7 @@ namespace WorkBook.Settings.Module.Services
         public async Task<Shared.ServiceModel.DTO.Settings.Dimensions.SettingsDivisionDTO> Patch(
             Shared.ServiceModel.Requests.Settings.Dimensions.SettingsDivisionPatchRequest request)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             var patchDataObject = await this.PatchObject<Shared.ServiceModel.DTO.Settings.Dimensions.SettingsDivisionDTO>(_userSessionProvider, request.Patch);
 
@@ -65,7 +65,7 @@ namespace WorkBook.Settings.Module.Services
         /// <returns>A task compromised of the <see cref="WhereAbout"/>. </returns>
         public async Task<WhereAbout> Put(WhereAbout request)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             await Db.UpdateAsync(request);
 

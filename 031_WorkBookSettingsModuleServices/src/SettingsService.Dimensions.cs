@@ -3,31 +3,31 @@ using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.RestEngine;
 using WorkBook.Settings.BusinessModel;
-using WorkBook.Settings.BusinessModel.Contracts;
-using WorkBook.Settings.Infrastructure;
-using WorkBook.Settings.Logic.Dimensions;
+// using WorkBook.Settings.BusinessModel.Contracts; (namespace held by no part)
+// using WorkBook.Settings.Infrastructure; (namespace held by no part)
+// using WorkBook.Settings.Logic.Dimensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Skill;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Skill; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Task;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Validation;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Validation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Dimensions;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Skill;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Skill; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Task;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Validation;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Dimensions;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Validation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Dimensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Utility.Constants;
-using WorkBook.Shared.Resources;
-using WorkBook.Shared.ResourceFilter;
+// using WorkBook.Shared.DataAccess.Utility.Constants; (namespace held by no part)
+// using WorkBook.Shared.Resources; (namespace held by no part)
+// using WorkBook.Shared.ResourceFilter; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Utility.Utility;
+// using WorkBook.Utility.Utility; (namespace held by no part)
 using ServiceStack.OrmLite;
-using ConstantsResources = LANSAVAN.WorkBook.Settings.Constants.LanguageResources;
+// using ConstantsResources = LANSAVAN.WorkBook.Settings.Constants.LanguageResources; (namespace held by no part)
 using System.Linq;
 using System.Linq.Expressions;
 

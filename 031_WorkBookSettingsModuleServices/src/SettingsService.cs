@@ -7,7 +7,7 @@ using WorkBook.RestEngine;
 using WorkBook.Settings.BusinessModel;
 using WorkBook.Settings.DataAccess.WhereAbout.Handlers;
 using WorkBook.Settings.Logic.WhereAbout;
-using WorkBook.Shared.ServiceModel.Core;
+// using WorkBook.Shared.ServiceModel.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Task;
@@ -15,14 +15,14 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.WhereAbouts;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Dimensions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Task;
-using WorkBook.Shared.ServiceModel.UserSession;
+// using WorkBook.Shared.ServiceModel.UserSession; (namespace held by no part)
 using DTO = WorkBook.Shared.ServiceModel.DTO;
 using System.Linq;
 using System.Linq.Expressions;
 using System;
 using ServiceStack.Messaging;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.DataAccess.WhereAbout.Handlers.Queries;
+// using WorkBook.Settings.DataAccess.WhereAbout.Handlers.Queries; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;

@@ -6,11 +6,11 @@ using ServiceStack.FluentValidation;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.Logic.Tools;
+// using WorkBook.Settings.Logic.Tools; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Resource;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.UserSettings;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
@@ -209,7 +209,7 @@ internal partial class UserSettingsService : WorkBookService
     [RequiredRole("2")]
     public async Task<UserSettingDefault> Patch(UserSettingDefaultPatchRequest request)
     {
-        await CheckAccessToSettings(null);
+        await CheckAccessToSettings((int?)null);
 
         return await (await this.PatchObject<UserSettingDefault>(_userSessionProvider, request.Patch)).Execute();
     }
@@ -217,7 +217,7 @@ internal partial class UserSettingsService : WorkBookService
     [RequiredRole("2")]
     public async Task<UserSettingDefault> Put(UserSettingDefault request)
     {
-        await CheckAccessToSettings(null);
+        await CheckAccessToSettings((int?)null);
 
         // selectIdentity returns the new key, and the row is read back so the response shows what
         // was stored.
@@ -242,7 +242,7 @@ internal partial class UserSettingsService : WorkBookService
         if (!request.UserIds.Any())
             throw new Exception("Please, provide a list of resource ids");
 
-        await CheckAccessToSettings(null);
+        await CheckAccessToSettings((int?)null);
 
         await CheckAccessToFinance(request.CompanyId);
 
@@ -302,7 +302,7 @@ internal partial class UserSettingsService : WorkBookService
     [RequiredRole("2")]
     public async Task<UserSettingDefault> Post(SettingDefaultPostRequest request)
     {
-        await CheckAccessToSettings(null);
+        await CheckAccessToSettings((int?)null);
 
         // Filters that are null in the request are not applied, so a null ReferenceId matches
         // defaults for any reference. SingleOrDefault throws when more than one default matches.

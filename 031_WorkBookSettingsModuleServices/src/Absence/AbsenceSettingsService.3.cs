@@ -7,8 +7,8 @@ using System.Threading.Tasks;
 using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Settings.Logic.Repositories.Absence;
-using WorkBook.Settings.Logic.Repositories.Company;
+// using WorkBook.Settings.Logic.Repositories.Absence; (namespace held by no part)
+// using WorkBook.Settings.Logic.Repositories.Company; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
@@ -17,14 +17,14 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Absence;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
-using WorkBook.Shared.Utility;
+// using WorkBook.Shared.Utility; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 
 namespace WorkBook.Settings.Module.Services.Absence
 {
   [Authenticate]
-  public class AbsenceSettingsService : WorkBookService
+  public partial class AbsenceSettingsService : WorkBookService
   {
     public async Task<bool> Delete(HolidayCalendarDeleteRequest request)
     {

@@ -6,32 +6,32 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.Interfaces;
-using WorkBook.Settings.Logic.BusinessLogic;
+// using WorkBook.RestEngine.Shared.Interfaces; (namespace held by no part)
+// using WorkBook.Settings.Logic.BusinessLogic; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.ServiceModel.DTO.Calendar;
-using WorkBook.Shared.ServiceModel.DTO.Configuration;
+// using WorkBook.Shared.ServiceModel.DTO.Calendar; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Configuration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Finance;
-using WorkBook.Shared.ServiceModel.DTO.Media;
-using WorkBook.Shared.ServiceModel.DTO.Organisation;
+// using WorkBook.Shared.ServiceModel.DTO.Finance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Organisation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Absence;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
-using WorkBook.Shared.ServiceModel.DTO.Saml;
+// using WorkBook.Shared.ServiceModel.DTO.Saml; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
-using WorkBook.Shared.ServiceModel.DTO.Settings.HourlyRateMatrix;
-using WorkBook.Shared.ServiceModel.DTO.WorkInstruction;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.HourlyRateMatrix; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkInstruction; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Absence;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
 using WorkBook.Utility;
-using WorkBook.Utility.Core;
+// using WorkBook.Utility.Core; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.Absence
 {

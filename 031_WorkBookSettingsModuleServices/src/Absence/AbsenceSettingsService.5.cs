@@ -17,7 +17,7 @@ using ServiceStack.OrmLite;
 namespace WorkBook.Settings.Module.Services.Absence
 {
     [Authenticate]
-    public class AbsenceSettingsService : WorkBookService
+    public partial class AbsenceSettingsService : WorkBookService
     {
         /// <summary>
         /// Removes a holiday calendar header and its holidays. Throws for an unset Id or a calendar

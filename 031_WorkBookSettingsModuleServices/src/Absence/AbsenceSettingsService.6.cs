@@ -8,27 +8,27 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared;
-using WorkBook.RestEngine.Shared.Access.Annotations.Roles;
-using WorkBook.RestEngine.Shared.Exceptions;
+// using WorkBook.RestEngine.Shared.Access.Annotations.Roles; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Exceptions; (namespace held by no part)
 using WorkBook.Settings.Logic;
-using WorkBook.Settings.Module.Access;
-using WorkBook.Settings.Module.Access.Annotations;
-using WorkBook.Shared.Constants.Fields;
+// using WorkBook.Settings.Module.Access; (namespace held by no part)
+// using WorkBook.Settings.Module.Access.Annotations; (namespace held by no part)
+// using WorkBook.Shared.Constants.Fields; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Payroll;
+// using WorkBook.Shared.ServiceModel.DTO.Payroll; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
-using WorkBook.Shared.ServiceModel.DTO.Settings.General;
-using WorkBook.Shared.ServiceModel.Requests.Common;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.General; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Absence;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
-using WorkBook.Shared.ServiceModel.Requests.Settings.General;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Absence;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Company;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.General; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Absence; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Company; (namespace held by no part)
 using WorkBook.Utility;
 
 namespace WorkBook.Settings.Module.Services.Absence

@@ -13,23 +13,23 @@ using WorkBook.Shared.Constants;
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Price;
-using WorkBook.Shared.ServiceModel.DTO.Tasks;
+// using WorkBook.Shared.ServiceModel.DTO.Price; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Tasks; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Price.Calculation;
+// using WorkBook.Shared.ServiceModel.Requests.Price.Calculation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Tasks;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Tasks; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.Core;
-using WorkBook.Shared.ServiceModel.Messages;
-using WorkBook.Shared.ServiceModel.Messages.General;
-using WorkBook.Settings.BusinessModel.Absence;
-using WorkBook.Settings.BusinessModel.General;
-using WorkBook.Settings.BusinessModel.MaterialTaxCategory;
-using WorkBook.Settings.BusinessModel.TimeTypes;
+// using WorkBook.Shared.ServiceModel.Messages; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Messages.General; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Absence; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.General; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.MaterialTaxCategory; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.TimeTypes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Price;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Price; (namespace held by no part)
 using WorkBook.Shared.Media;
 namespace WorkBook.Settings.Module.Services.Absence
 {

@@ -2,9 +2,9 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Utility;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.Settings.BusinessModel.Interfaces.Absence;
-using WorkBook.Settings.Logic.Services.Absences;
-using WorkBook.Settings.Module.ApiRoutes;
+// using WorkBook.Settings.BusinessModel.Interfaces.Absence; (namespace held by no part)
+// using WorkBook.Settings.Logic.Services.Absences; (namespace held by no part)
+// using WorkBook.Settings.Module.ApiRoutes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
 using WorkBook.Shared.ServiceModel.Exceptions;

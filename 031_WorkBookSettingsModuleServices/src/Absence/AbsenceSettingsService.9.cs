@@ -6,8 +6,8 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using Microsoft.Data.SqlClient;
 using WorkBook.RestEngine;
-using WorkBook.Settings.BusinessModel.Common.Absence;
-using WorkBook.Settings.Logic.Core;
+// using WorkBook.Settings.BusinessModel.Common.Absence; (namespace held by no part)
+// using WorkBook.Settings.Logic.Core; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;
@@ -17,7 +17,7 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Absence;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Absence.Updates;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Absence.Updates; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
 using WorkBook.Utility;
 using SqlExpressionExtensions = ServiceStack.OrmLite.SqlExpressionExtensions;

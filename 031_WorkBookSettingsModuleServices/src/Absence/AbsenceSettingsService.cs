@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Admin;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Admin; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Holiday;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Logos;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Holiday; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Logos; (namespace held by no part)
 using ServiceStack;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -15,7 +15,7 @@ using WorkBook.Settings.DataAccess;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.Shared.DataAccess.Validation.Validators;
+// using WorkBook.Shared.DataAccess.Validation.Validators; (namespace held by no part)
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;

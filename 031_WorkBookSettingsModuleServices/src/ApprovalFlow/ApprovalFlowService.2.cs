@@ -11,13 +11,13 @@ namespace WorkBook.Settings.Module.Services.ApprovalFlow
     using ServiceStack.Configuration;
     using ServiceStack.OrmLite;
 
-    using WorkBook.Constants;
+    // using WorkBook.Constants; (namespace held by no part)
     using WorkBook.RestEngine;
     using WorkBook.Settings.BusinessModel;
-    using WorkBook.Settings.BusinessModel.Infrastructure;
-    using WorkBook.Settings.BusinessModel.Infrastructure.Utilities;
+    // using WorkBook.Settings.BusinessModel.Infrastructure; (namespace held by no part)
+    // using WorkBook.Settings.BusinessModel.Infrastructure.Utilities; (namespace held by no part)
     using WorkBook.Settings.Logic;
-    using WorkBook.Settings.Logic.Security;
+    // using WorkBook.Settings.Logic.Security; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Conversation;
 
     public partial class ApprovalFlowService : WorkBookService

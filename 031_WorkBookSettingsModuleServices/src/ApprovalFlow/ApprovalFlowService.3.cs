@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.Settings.Logic.Repository.ApprovalFlow;
+// using WorkBook.Settings.Logic.Repository.ApprovalFlow; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -12,10 +12,10 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.ApprovalFlow;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 using WorkBook.Shared.ServiceModel.Requests.Settings.ApprovalFlow;
 using System.Linq;
-using WorkBook.Settings.BusinessModel.ApprovalFlow;
+// using WorkBook.Settings.BusinessModel.ApprovalFlow; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.ReqResp;
-using WorkBook.Settings.BusinessModel.ApprovalFlow.Service;
+// using WorkBook.Shared.ServiceModel.ReqResp; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.ApprovalFlow.Service; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.ApprovalFlow
 {

@@ -5,9 +5,9 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Settings.BusinessModel;
-using WorkBook.Settings.Module.Services.ApprovalFlow.Internal;
+// using WorkBook.Settings.Module.Services.ApprovalFlow.Internal; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Exceptions;
+// using WorkBook.Shared.Exceptions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;

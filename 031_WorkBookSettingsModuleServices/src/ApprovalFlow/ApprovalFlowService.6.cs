@@ -5,12 +5,12 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-using WorkBook.Settings.Module.DataAccess.Services;
+// using WorkBook.Settings.Module.DataAccess.Services; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.Employee;
+// using WorkBook.Shared.ServiceModel.DTO.Employee; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
@@ -18,7 +18,7 @@ using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Employee;
+// using WorkBook.Shared.ServiceModel.Requests.Employee; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.Job.Adjustment;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MaterialEntry;

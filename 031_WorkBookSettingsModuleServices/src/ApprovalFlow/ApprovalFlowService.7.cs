@@ -2,21 +2,21 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Settings.Logic.ObjectConversion.Follow_Up;
+// using WorkBook.Settings.Logic.ObjectConversion.Follow_Up; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Settings.Logic.DTOs;
+// using WorkBook.Settings.Logic.DTOs; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.Constants;
-using WorkBook.Settings.Logic.ObjectConversion.Task;
+// using WorkBook.Settings.Logic.ObjectConversion.Task; (namespace held by no part)
 using System.Data;
-using WorkBook.Settings.Logic.ApplicationResources;
+// using WorkBook.Settings.Logic.ApplicationResources; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
-using WorkBook.Shared.ServiceModel.DTO.BusinessModel;
+// using WorkBook.Shared.ServiceModel.DTO.BusinessModel; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Utility;
 

@@ -9,7 +9,7 @@ using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.Task.Visualization;
-using WorkBook.Settings.BusinessModel.Constants;
+// using WorkBook.Settings.BusinessModel.Constants; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.ApprovalFlow
 {

@@ -1,37 +1,37 @@
 using ServiceStack;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Settings.BusinessLogic.PriceQuote;
-using WorkBook.Settings.Module.BackgroundTask.DataProcessors;
+// using WorkBook.Settings.BusinessLogic.PriceQuote; (namespace held by no part)
+// using WorkBook.Settings.Module.BackgroundTask.DataProcessors; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.Shared.DataAccess.Validation.Exceptions;
+// using WorkBook.Shared.DataAccess.Validation.Exceptions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry.FollowUp;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ReportEntry;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Count;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry.FollowUp; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ReportEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Count; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.FollowUp;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.ItemsLoanedOut;
-using WorkBook.Shared.ServiceModel.DTO.Sales.FollowUp;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.ItemsLoanedOut; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Sales.FollowUp; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.ApprovalFlow;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ComparisonValidation;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ComparisonValidation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MaterialEntry;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MaterialEntry.FollowUp;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ReportEntry;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Count;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MaterialEntry.FollowUp; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ReportEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Count; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.FollowUp;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.ItemsLoanedOut;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.ItemsLoanedOut; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.ApprovalFlow;
 
 namespace WorkBook.Settings.Module.Services.ApprovalFlow

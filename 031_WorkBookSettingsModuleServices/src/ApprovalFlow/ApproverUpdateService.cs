@@ -4,14 +4,14 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.Settings.Logic.ApprovalFlow.Tasks.Commands;
-using WorkBook.Settings.Logic.BusinessPartner.Commands;
-using WorkBook.Settings.Logic.Finance.Account.Commands;
-using WorkBook.Settings.Logic.Finance.Account.Payable.Commands;
-using WorkBook.Settings.Logic.Job.PurchaseOrders.Commands;
-using WorkBook.Settings.Logic.PersonalExpense.TimeEntry.Commands;
-using WorkBook.Settings.Logic.Resources.Commands;
-using WorkBook.Settings.Logic.ThirdPartyIntegration.Hmrc.Commands;
+// using WorkBook.Settings.Logic.ApprovalFlow.Tasks.Commands; (namespace held by no part)
+// using WorkBook.Settings.Logic.BusinessPartner.Commands; (namespace held by no part)
+// using WorkBook.Settings.Logic.Finance.Account.Commands; (namespace held by no part)
+// using WorkBook.Settings.Logic.Finance.Account.Payable.Commands; (namespace held by no part)
+// using WorkBook.Settings.Logic.Job.PurchaseOrders.Commands; (namespace held by no part)
+// using WorkBook.Settings.Logic.PersonalExpense.TimeEntry.Commands; (namespace held by no part)
+// using WorkBook.Settings.Logic.Resources.Commands; (namespace held by no part)
+// using WorkBook.Settings.Logic.ThirdPartyIntegration.Hmrc.Commands; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;

@@ -7,24 +7,24 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.Settings.BusinessModel.Common.Settings.FinanceSubApplicationSetting;
-using WorkBook.Settings.Logic.Common.Administration.Settings.ApplicationSetting;
-using WorkBook.Settings.Logic.Common.Administration.Settings.Ledger;
-using WorkBook.Settings.Logic.Common.Common.Settings.ApprovalFlow;
-using WorkBook.Settings.Logic.Common.Settings.ApplicationParameter;
+// using WorkBook.Settings.BusinessModel.Common.Settings.FinanceSubApplicationSetting; (namespace held by no part)
+// using WorkBook.Settings.Logic.Common.Administration.Settings.ApplicationSetting; (namespace held by no part)
+// using WorkBook.Settings.Logic.Common.Administration.Settings.Ledger; (namespace held by no part)
+// using WorkBook.Settings.Logic.Common.Common.Settings.ApprovalFlow; (namespace held by no part)
+// using WorkBook.Settings.Logic.Common.Settings.ApplicationParameter; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using Microsoft.Data.SqlClient;
 using WorkBook.Shared.ServiceModel.Requests.Settings.ApprovalFlow;
 using CommonServiceModels = WorkBook.Shared.ServiceModel.CommonServiceModels;
-using WorkBook.Shared.DataAccess.Utility.DataAccess;
+// using WorkBook.Shared.DataAccess.Utility.DataAccess; (namespace held by no part)
 using RoleEnum = WorkBook.Shared.ServiceModel.DTO.ApprovalFlow.RoleEnum;
 using WorkBook.Shared.Constants;
 using WorkBook.Utility;
-using WorkBook.Settings.BusinessModel.SharedModels;
-using WorkBook.Topics.Lib;
-using WorkBook.Settings.Logic.Common.Administration.Settings;
-using WorkBook.Shared.DataAccess.Manager;
+// using WorkBook.Settings.BusinessModel.SharedModels; (namespace held by no part)
+// using WorkBook.Topics.Lib; (namespace held by no part)
+// using WorkBook.Settings.Logic.Common.Administration.Settings; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Manager; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.DTO.ApprovalFlow;

@@ -5,19 +5,19 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.TableExpansions.ApprovalFlow;
-using WorkBook.Shared.DataAccess.TableExpansions.Resource;
+// using WorkBook.Shared.DataAccess.TableExpansions.ApprovalFlow; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.TableExpansions.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.ApprovalFlow;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Requests.Settings.ApprovalFlow;
-using WorkBook.Shared.ServiceModel.Responses.Settings.ApprovalFlow;
+// using WorkBook.Shared.ServiceModel.Responses.Settings.ApprovalFlow; (namespace held by no part)
 using WorkBook.RestEngine.Static.ApproverUpdate;
-using ApprovalRoleFilterFunction = WorkBook.RestEngine.Static.ApproverUpdate.ApproverUpdateStaticMethods.ApprovalRoleFilterFunction;
+// using ApprovalRoleFilterFunction = WorkBook.RestEngine.Static.ApproverUpdate.ApproverUpdateStaticMethods.ApprovalRoleFilterFunction; (namespace held by no part)
 using static WorkBook.RestEngine.Static.ApproverUpdate.ApproverUpdateStaticMethods;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.TableExpansions.Media;
-using WorkBook.Shared.Media.Helpers;
+// using WorkBook.Shared.DataAccess.TableExpansions.Media; (namespace held by no part)
+// using WorkBook.Shared.Media.Helpers; (namespace held by no part)
 using ServiceStack.OrmLite.Dapper;
 
 namespace WorkBook.Settings.Module.Services.ApprovalFlow;

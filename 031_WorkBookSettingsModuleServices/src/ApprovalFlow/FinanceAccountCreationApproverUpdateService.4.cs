@@ -3,7 +3,7 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.ApprovalFlow;
+// using WorkBook.RestEngine.ApprovalFlow; (namespace held by no part)
 using WorkBook.RestEngine.Static.ApproverUpdate;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;

@@ -8,11 +8,11 @@ using ServiceStack.Text;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataAccess.Utility.Qualifiers;
+// using WorkBook.Shared.DataAccess.Utility.Qualifiers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.ApprovalFlow;
-using WorkBook.Shared.ServiceModel.Responses.Settings.ApprovalFlow;
+// using WorkBook.Shared.ServiceModel.Responses.Settings.ApprovalFlow; (namespace held by no part)
 using WorkBook.Settings.Logic;
-using WorkBook.Settings.Logic.ApprovalFlow;
+// using WorkBook.Settings.Logic.ApprovalFlow; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.ApprovalFlow;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 using WorkBook.RestEngine.Static.ApproverUpdate;

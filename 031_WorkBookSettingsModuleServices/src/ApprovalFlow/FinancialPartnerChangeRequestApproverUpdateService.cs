@@ -12,7 +12,7 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 using Microsoft.Data.SqlClient;
 using WorkBook.Shared.ServiceModel.DTO.ApprovalFlow;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Membership;
+// using WorkBook.Shared.ServiceModel.DTO.Membership; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
 
 namespace WorkBook.Settings.Module.Services.ApprovalFlow;

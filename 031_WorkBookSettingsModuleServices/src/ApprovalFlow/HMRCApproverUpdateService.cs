@@ -3,10 +3,10 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Static.ApproverUpdate;
-using WorkBook.Settings.BusinessModel.Settings.Company;
+// using WorkBook.Settings.BusinessModel.Settings.Company; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ModuleData;
+// using WorkBook.Shared.ModuleData; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.ApprovalFlow;
 using WorkBook.Shared.ServiceModel.DTO.Integration.Hmrc;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;

@@ -8,14 +8,14 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.Translation;
-using WorkBook.Shared.ServiceModel.Messages.Settings.Company;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Dimension; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Translation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Messages.Settings.Company; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
 using WorkBook.Utility;
-using WorkBook.Utility.DTO.Match;
+// using WorkBook.Utility.DTO.Match; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.RestEngine.Shared.Enums;
+// using WorkBook.RestEngine.Shared.Enums; (namespace held by no part)
 using WorkBook.Settings.Module.Services.Companies.Logic;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Jobs;

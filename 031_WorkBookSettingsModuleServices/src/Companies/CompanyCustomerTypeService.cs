@@ -28,7 +28,7 @@ namespace WorkBook.Settings.Module.Services.Companies
         [RequiredRole("2")]
         public async Task<CompanyCustomerType> Patch(CompanyCustomerTypePatchRequest request)
         {
-            IPatchDataObject<CompanyCustomerType> patchDataObject = await this.PatchObject(_userSessionProvider, request.Patch);
+            IPatchDataObject<CompanyCustomerType> patchDataObject = await this.PatchObject<CompanyCustomerType>(_userSessionProvider, request.Patch);
 
             patchDataObject.CheckForAllowedChanges(x => new {x.BillableSpecificationId, x.NonBillableSpecificationId});
             await CheckAccessToSettings(patchDataObject.Original.CompanyId, true);

@@ -3,14 +3,14 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.RestEngine.Shared.Caching;
-using WorkBook.Settings.BusinessModel.Extensions;
+// using WorkBook.RestEngine.Shared.Caching; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Logic.Extensions;
+// using WorkBook.Shared.ServiceModel.DTO.Logic.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Interfaces;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
 

@@ -8,16 +8,17 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.RestEngine.EntityProvider.Filter;
+// using WorkBook.RestEngine.EntityProvider.Filter; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ServiceModel.DTO.Marketing;
-using WorkBook.Shared.ServiceModel.DTO.Relations;
+using FennoRel.Shared.Media;
+// using WorkBook.Shared.ServiceModel.DTO.Marketing; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Relations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
-using WorkBook.Utility.Abstractions.Communicator;
-using WorkBook.Utility.Core;
+// using WorkBook.Utility.Abstractions.Communicator; (namespace held by no part)
+// using WorkBook.Utility.Core; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.Companies
 {

@@ -8,7 +8,7 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Settings.BusinessModel.Interfaces.Accessing;
+// using WorkBook.Settings.BusinessModel.Interfaces.Accessing; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;

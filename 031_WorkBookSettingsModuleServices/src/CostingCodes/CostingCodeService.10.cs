@@ -1,13 +1,13 @@
 namespace WorkBook.Settings.Module.Services.CostingCodes;
 
 using ServiceStack;
-using Shared.ServiceModel.Defaults;
+// using Shared.ServiceModel.Defaults; (namespace held by no part)
 using Shared.ServiceModel.DTO.Settings.CostingCodes;
 using Shared.ServiceModel.Requests.Settings.CostingCodes;
-using Shared.ServiceModel.Responses.Settings.CostingCodes;
+// using Shared.ServiceModel.Responses.Settings.CostingCodes; (namespace held by no part)
 using RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Constants.Core.CostingCodes;
+// using WorkBook.Shared.Constants.Core.CostingCodes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Infrastructure;
 using ServiceStack.OrmLite;
 

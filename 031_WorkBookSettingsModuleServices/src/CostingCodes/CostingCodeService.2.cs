@@ -6,13 +6,13 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Helpers;
-using WorkBook.Settings.BusinessModel.DataAccess.Settings.CostingCodes;
-using WorkBook.Settings.BusinessModel.DomainModel.Settings.CostingCodes;
-using WorkBook.Settings.BusinessModel.Enums.Settings.CostingCodes;
-using WorkBook.Settings.Logic.Services.Settings.CostingCodes;
+// using WorkBook.Settings.BusinessModel.DataAccess.Settings.CostingCodes; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.DomainModel.Settings.CostingCodes; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Enums.Settings.CostingCodes; (namespace held by no part)
+// using WorkBook.Settings.Logic.Services.Settings.CostingCodes; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.General.CostingCodes;
+// using WorkBook.Shared.ServiceModel.DTO.General.CostingCodes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -22,7 +22,7 @@ using WorkBook.Utility;
 namespace WorkBook.Settings.Module.Services.CostingCodes
 {
     [Authenticate]
-    public class CostingCodeService : WorkBookService
+    public partial class CostingCodeService : WorkBookService
     {
         private async Task IsParentActiveCheck(int parentId, bool newlyAdded)
         {

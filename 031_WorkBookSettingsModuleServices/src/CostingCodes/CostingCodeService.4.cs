@@ -4,20 +4,20 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
-using WorkBook.Data.Legacy.Enumerations;
+// using WorkBook.Data.Legacy.Enumerations; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Settings.Logic.CostingCodes;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Extensions.StaticMethods;
-using WorkBook.Shared.ExtensionMethods;
+// using WorkBook.Shared.DataAccess.Extensions.StaticMethods; (namespace held by no part)
+// using WorkBook.Shared.ExtensionMethods; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Infrastructure;
-using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodeIntegrations;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodeIntegrations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
 using WorkBook.Utility;
-using WorkBook.Utility.ExtensionMethods;
+// using WorkBook.Utility.ExtensionMethods; (namespace held by no part)
 using TableChangeLog = WorkBook.Shared.ServiceModel.DTO.Core.Infrastructure.InfrastructureDTO.TableChangeLog;
 
 namespace WorkBook.Settings.Module.Services.CostingCodes;

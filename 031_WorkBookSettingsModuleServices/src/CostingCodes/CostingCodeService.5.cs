@@ -9,15 +9,15 @@ using ServiceStack.Data;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
-using WorkBook.Settings.BusinessModel.Interfaces.CostingCodes;
+// using WorkBook.Settings.BusinessModel.Interfaces.CostingCodes; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.JobManagement.Jobs;
+// using WorkBook.Shared.ServiceModel.DTO.JobManagement.Jobs; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
-using WorkBook.Settings.ServiceModel.Requests.ClientGroups;
+// using WorkBook.Settings.ServiceModel.Requests.ClientGroups; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.Clients;
-using WorkBook.Utility.Validation.Extensions;
-using WorkBook.Settings.ServiceModel.DTO.Entities;
+// using WorkBook.RestEngine.Shared.Clients; (namespace held by no part)
+// using WorkBook.Utility.Validation.Extensions; (namespace held by no part)
+// using WorkBook.Settings.ServiceModel.DTO.Entities; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.CostingCodes
 {

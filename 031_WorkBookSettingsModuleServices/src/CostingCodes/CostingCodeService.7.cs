@@ -11,7 +11,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
-using WorkBook.Shared.ServiceModel.DTO.Settings.DisbursementLink;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.DisbursementLink; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
 using System.Diagnostics.CodeAnalysis;

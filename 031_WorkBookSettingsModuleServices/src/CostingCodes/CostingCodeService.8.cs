@@ -5,14 +5,14 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using ServiceStack;
 using WorkBook.RestEngine;
-using WorkBook.Settings.BusinessLogic.AppStart.Holders;
+// using WorkBook.Settings.BusinessLogic.AppStart.Holders; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
-using WorkBook.Shared.ServiceModel.Results.Generic;
-using WorkBook.Shared.ServiceModel.Responses.Settings.CostingCodes;
+// using WorkBook.Shared.ServiceModel.Results.Generic; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.CostingCodes; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.CostingCodes
 {

@@ -1,19 +1,19 @@
 using ServiceStack;
 using WorkBook.RestEngine;
-using WorkBook.Settings.BusinessModel.DTOs.CostingCodes;
+// using WorkBook.Settings.BusinessModel.DTOs.CostingCodes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess.Extensions;
 using System.Linq.Expressions;
 using ServiceStack.Text;
-using WorkBook.Shared.ServiceModel.DTO.Projects.Projects;
-using WorkBook.Shared.ServiceModel.DTO.Projects.ProjectLabourCategory;
-using WorkBook.Shared.ServiceModel.Requests.Projects.Projects;
-using WorkBook.Shared.ServiceModel.Requests.Projects.ProjectLabourCategory;
+// using WorkBook.Shared.ServiceModel.DTO.Projects.Projects; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Projects.ProjectLabourCategory; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Projects.Projects; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Projects.ProjectLabourCategory; (namespace held by no part)
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Settings.BusinessModel.DTOs.Projects;
+// using WorkBook.Settings.BusinessModel.DTOs.Projects; (namespace held by no part)
 using WorkBook.Settings.Logic.CostingCodes;
 
 namespace WorkBook.Settings.Module.Services.CostingCodes

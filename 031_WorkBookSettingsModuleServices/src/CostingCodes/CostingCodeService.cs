@@ -12,7 +12,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Job.Job;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
 
 namespace WorkBook.Settings.Module.Services.CostingCodes;

@@ -210,7 +210,7 @@ namespace WorkBook.Settings.Module.Services.Dimensions
         {
             // The settings access check comes first, so a denied caller never causes the patch
             // object to be built or read.
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             var po = await this
                 .PatchObject<DimensionDetail>(_userSessionProvider, request.Patch, null);
@@ -246,7 +246,7 @@ namespace WorkBook.Settings.Module.Services.Dimensions
         [RequiredRole("2")]
         public async Task<DimensionDetail> Put(SettingsDimensionDetailPutRequest request)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             // Dimension numbers above 10 are refused before the procedure is called. Lower values,
             // including zero or negative ones, are passed on unchecked here.

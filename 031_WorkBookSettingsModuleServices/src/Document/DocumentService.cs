@@ -9,20 +9,20 @@ using ServiceStack;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Services;
-using WorkBook.Settings.Logic.Utility;
-using WorkBook.Shared.Attributes;
+// using WorkBook.RestEngine.Services; (namespace held by no part)
+// using WorkBook.Settings.Logic.Utility; (namespace held by no part)
+// using WorkBook.Shared.Attributes; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Cache.Object;
+// using WorkBook.Shared.DataAccess.Cache.Object; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.Interfaces;
+// using WorkBook.Shared.Interfaces; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Document;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Document;
 using ServiceStack.OrmLite;
 using System.IO;
-using WorkBook.Shared.MediaFile;
+// using WorkBook.Shared.MediaFile; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 
 namespace WorkBook.Settings.Module.Services.Document

@@ -8,17 +8,17 @@ using ServiceStack.OrmLite;
 using ServiceStack.Web;
 using WorkBook.RestEngine;
 using WorkBook.Settings.Logic;
-using WorkBook.Settings.Logic.Employees;
+// using WorkBook.Settings.Logic.Employees; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.Visualization;
+// using WorkBook.Shared.ServiceModel.DTO.Visualization; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
-using WorkBook.Shared.ServiceModel.Responses.Employees;
-using  WorkBook.Shared.Constants.Enums;
+// using WorkBook.Shared.ServiceModel.Responses.Employees; (namespace held by no part)
+// using  WorkBook.Shared.Constants.Enums; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using static ServiceStack.Diagnostics.Events;
 using WorkBook.Shared.Media;

@@ -7,7 +7,7 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.Settings.BusinessModel.Utility.Rest;
+// using WorkBook.Settings.BusinessModel.Utility.Rest; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;
@@ -17,16 +17,16 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using System.Data.Common;
-using WorkBook.Shared.Media.ServiceModel.Requests;
+// using WorkBook.Shared.Media.ServiceModel.Requests; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Material;
-using WorkBook.Settings.DataAccess.Repositories;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Employee;
+// using WorkBook.Shared.ServiceModel.DTO.Material; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.Repositories; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Employee; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.Employees;
 
 [Authenticate]
-public class EmployeeSettingsService : WorkBookService
+public partial class EmployeeSettingsService : WorkBookService
 {
     public async Task UpdateCrossCompanyAccessSet(EmployeeCrossCompanyAccessSetMultiRequest request)
     {

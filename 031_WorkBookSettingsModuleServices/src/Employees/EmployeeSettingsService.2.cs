@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WorkBook.Shared.ServiceModel.DTO.CompanyApp;
+// using WorkBook.Shared.ServiceModel.DTO.CompanyApp; (namespace held by no part)
 using ServiceStack;
 using System.Threading.Tasks;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Files;
-using WorkBook.Shared.Constants.Requests.Settings;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Files; (namespace held by no part)
+// using WorkBook.Shared.Constants.Requests.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Company;
-using WorkBook.Shared.ServiceModel.Requests.Generic;
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Generic; (namespace held by no part)
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -19,7 +19,7 @@ using ServiceStack.Script;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.Constants.Enums;
+// using WorkBook.Shared.Constants.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Visualization;
 using System.Data;
 

@@ -11,7 +11,7 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Settings.DataAccess;
-using WorkBook.Settings.DataAccess.Utility;
+// using WorkBook.Settings.DataAccess.Utility; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -26,7 +26,7 @@ using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
 namespace WorkBook.Settings.Module.Services.Employees;
 #pragma warning disable CA1707 
 [Authenticate]
-public class EmployeeSettingsService : WorkBookService
+public partial class EmployeeSettingsService : WorkBookService
 {
     [RequiredRole("2")]
     public async Task Post(EmployeeCrossCompanyAccessSetMultiRequest request)

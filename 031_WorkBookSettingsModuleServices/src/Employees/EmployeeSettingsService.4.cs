@@ -8,14 +8,14 @@ using ServiceStack.OrmLite;
 
 using WorkBook.Shared.Media;
 using WorkBook.RestEngine;
-using WorkBook.Shared.Extensions;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 
-using WorkBook.Settings.Module.Utility;
+// using WorkBook.Settings.Module.Utility; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Settings.Logic.Extensions;
-using WorkBook.Shared.Security.Constants;
+// using WorkBook.Settings.Logic.Extensions; (namespace held by no part)
+// using WorkBook.Shared.Security.Constants; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 
 using QueryAccount = WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
@@ -37,7 +37,7 @@ namespace WorkBook.Settings.Module.Services.Employees
         [RequiredRole(AccessLevelGroupTypeEnum.BasicOperations)]
         public async Task<DtoSettingsResource.EmployeeMonthlyTarget> Put(DtoSettingsResource.EmployeeMonthlyTarget request)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             // The result is discarded; the call is kept for the access check it performs on the
             // requested employee.
@@ -100,7 +100,7 @@ namespace WorkBook.Settings.Module.Services.Employees
         [RequiredRole(AccessLevelGroupTypeEnum.BasicOperations)]
         public async Task Delete(QuerySettingsResource.EmployeeMonthlyTargetDeleteRequest request)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             var existingTarget = await Db.SingleByIdAsync<DtoSettingsResource.EmployeeMonthlyTarget>((int)request.Id) ?? throw new WorkBookMessageException(GetMessage(MessageEnum.ObjectDoesNotExist), MessageEnum.ObjectDoesNotExist);
 

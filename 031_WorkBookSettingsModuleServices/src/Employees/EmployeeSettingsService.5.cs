@@ -13,30 +13,30 @@ using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Leads;
+// using WorkBook.Shared.ServiceModel.DTO.Leads; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Bim;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Bim; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Documents;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Documents; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Resource.ParameterChoice;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Resource.RequestBounding;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Resource.ScrumPool;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Resource.ParameterChoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Resource.RequestBounding; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Resource.ScrumPool; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Media.DocDir;
+// using WorkBook.Shared.ServiceModel.Media.DocDir; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Bim;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Bim; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Resource.ParameterChoice;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Resource.RequestBounding;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Resource.ScrumPool;
-using WorkBook.Shared.ServiceModel.Responses.Calendar;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Company;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Resource;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Resource.RequestBounding;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Resource.ScrumPool;
-using WorkBook.Shared.ServiceModel.Use;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Resource.ParameterChoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Resource.RequestBounding; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Resource.ScrumPool; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Calendar; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Resource; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Resource.RequestBounding; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Resource.ScrumPool; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Use; (namespace held by no part)
 using WorkBook.Utility;
 using WorkBook.Utility.Abstractions;
 

@@ -1,9 +1,9 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.Settings.BusinessModel.BusinessActions.Employee;
-using WorkBook.Settings.Logic.Commands.Settings;
-using WorkBook.Settings.Logic.Commands.Settings.EmployeePrice;
+// using WorkBook.Settings.BusinessModel.BusinessActions.Employee; (namespace held by no part)
+// using WorkBook.Settings.Logic.Commands.Settings; (namespace held by no part)
+// using WorkBook.Settings.Logic.Commands.Settings.EmployeePrice; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Core;

@@ -3,24 +3,24 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Services;
+// using WorkBook.Services; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Settings.Logic.Core;
-using WorkBook.Settings.Logic.Interfaces.Employees;
+// using WorkBook.Settings.Logic.Core; (namespace held by no part)
+// using WorkBook.Settings.Logic.Interfaces.Employees; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Resources;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Visualization;
-using WorkBook.Shared.ServiceModel.Responses.Settings.General;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Resources;
-using static WorkBook.Settings.Logic.Utility.Conditions;
-using static WorkBook.Settings.Logic.Utility.Queries;
+// using WorkBook.Shared.ServiceModel.Responses.Settings.General; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Resources; (namespace held by no part)
+// using static WorkBook.Settings.Logic.Utility.Conditions; (namespace held by no part)
+// using static WorkBook.Settings.Logic.Utility.Queries; (namespace held by no part)
 using EmployeeCompany = WorkBook.Shared.ServiceModel.DTO.Core.EmployeeCompany;
 using static WorkBook.Shared.Constants.LogConstants;
-using WorkBook.Utility.Abstractions.Logging;
+// using WorkBook.Utility.Abstractions.Logging; (namespace held by no part)
 using System.Transactions;
 using WorkBook.Settings.BusinessModel;
-using WorkBook.Shared.ServiceModel.Responses.Resources;
+// using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
 using ServiceStack.OrmLite;
 
 namespace WorkBook.Settings.Module.Services.Employees 

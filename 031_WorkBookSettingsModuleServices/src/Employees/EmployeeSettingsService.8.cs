@@ -17,12 +17,12 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Resource;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Settings;
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Resource; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Settings; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
 using System.Threading.Tasks;
-using WorkBook.Shared.ServiceModel.ViewModels;
+// using WorkBook.Shared.ServiceModel.ViewModels; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.Employees
 {

@@ -15,29 +15,29 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Helpers;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.Customers;
-using WorkBook.Shared.ServiceModel.Customers.Visualization;
+// using WorkBook.Shared.ServiceModel.Customers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Customers.Visualization; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.MasterData;
+// using WorkBook.Shared.ServiceModel.DTO.MasterData; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Cases;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Customers;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Invoicing;
-using WorkBook.Shared.ServiceModel.DTO.Resource;
-using WorkBook.Shared.ServiceModel.DTO.Settings.MasterData;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Cases; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Customers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Invoicing; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Resource; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.MasterData; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Resource.Visualization;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Resource.Visualization; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
-using WorkBook.Shared.ServiceModel.DTO.Violation;
+// using WorkBook.Shared.ServiceModel.DTO.Violation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Cases;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Customers;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Cases; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Customers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Teams;
-using WorkBook.Shared.ServiceModel.Requests.Violation;
-using WorkBook.Shared.ServiceModel.Responses.Violation;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Teams; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Violation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Violation; (namespace held by no part)
 using WorkBook.Utility;
 
 

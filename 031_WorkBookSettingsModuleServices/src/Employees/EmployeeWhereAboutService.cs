@@ -27,9 +27,10 @@ using WorkBook.Settings.DataAccess.WhereAbout.Handlers;
 using WorkBook.Settings.DataAccess.WhereAbout.Models;
 using WorkBook.Settings.Logic.WhereAbout;
 using WorkBook.Settings.Logic.WhereAbout.DTO;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Employees;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Employees; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Absence;
+using WhereaboutVisualization = WorkBook.Shared.ServiceModel.DTO.Settings.WhereAbouts.WhereaboutVisualization;
 
 namespace WorkBook.Settings.Module.Services.Employees;
 

@@ -7,7 +7,7 @@ using WorkBook.Settings.Logic.ExpenseEntryJustification;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.ExpenseJustificationTemplate;
 using WorkBook.Shared.ServiceModel.Requests.Settings.ExpenseJustificationTemplate;
-using WorkBook.Shared.ServiceModel.Routes;
+// using WorkBook.Shared.ServiceModel.Routes; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.Employees
 {

@@ -8,13 +8,13 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.Languages;
+// using WorkBook.Settings.Languages; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
-using WorkBook.Shared.ServiceModel.DTO.Project;
+// using WorkBook.Shared.ServiceModel.DTO.Project; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Finance;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;

@@ -70,7 +70,7 @@ namespace WorkBook.Settings.Module.Services.Jobs
         public async Task<ContactNewProject> Put(ContactNewProject request)
         {
             // The settings check runs before the insert, so a refused caller writes nothing.
-            await CheckAccessToSettings(null);
+            await CheckAccessToSettings((int?)null);
             // The second argument asks for the identity of the new row; it is cast to int,
             // matching the int key that SingleByIdAsync reads back.
             int id = (int)await Db.InsertAsync<ContactNewProject>(request, true);
@@ -81,7 +81,7 @@ namespace WorkBook.Settings.Module.Services.Jobs
         [RequiredRole("2")]
         public async Task Delete(ContactNewJobTemplateProjectRequest request)
         {
-            await CheckAccessToSettings(null);
+            await CheckAccessToSettings((int?)null);
             // Deleting an id that does not exist affects no rows and raises no error.
             await Db.DeleteByIdAsync<ContactNewProject>(request.Id);
         }
@@ -119,7 +119,7 @@ namespace WorkBook.Settings.Module.Services.Jobs
         [RequiredRole("2")]
         public async Task<ContactNewCustomCode> Put(ContactNewCustomCode request)
         {
-            await CheckAccessToSettings(null);
+            await CheckAccessToSettings((int?)null);
             int id = (int)await Db.InsertAsync<ContactNewCustomCode>(request, true);
             return await Db.SingleByIdAsync<ContactNewCustomCode>(id);
         }
@@ -127,7 +127,7 @@ namespace WorkBook.Settings.Module.Services.Jobs
         [RequiredRole("2")]
         public async Task Delete(ContactNewJobTemplateCustomCodeRequest request)
         {
-            await CheckAccessToSettings(null);
+            await CheckAccessToSettings((int?)null);
             await Db.DeleteByIdAsync<ContactNewCustomCode>(request.Id);
         }
 
@@ -166,7 +166,7 @@ namespace WorkBook.Settings.Module.Services.Jobs
         [RequiredRole("2")]
         public async Task<ContactNewDepartment> Put(ContactNewDepartment request)
         {
-            await CheckAccessToSettings(null);
+            await CheckAccessToSettings((int?)null);
             int id = (int)await Db.InsertAsync<ContactNewDepartment>(request, true);
             return await Db.SingleByIdAsync<ContactNewDepartment>(id);
         }
@@ -174,7 +174,7 @@ namespace WorkBook.Settings.Module.Services.Jobs
         [RequiredRole("2")]
         public async Task Delete(ContactNewJobTemplateDepartmentRequest request)
         {
-            await CheckAccessToSettings(null);
+            await CheckAccessToSettings((int?)null);
             await Db.DeleteByIdAsync<ContactNewDepartment>(request.Id);
         }
 

@@ -2,7 +2,7 @@ using ServiceStack;
 using System.Data;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-using WorkBook.Settings.Logic.ErrorHandling;
+// using WorkBook.Settings.Logic.ErrorHandling; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
@@ -12,7 +12,7 @@ using ServiceStack.OrmLite;
 namespace WorkBook.Settings.Module.Services.Jobs
 {
     [Authenticate]
-    public class ContactNewJtalteVo : WorkBookService
+    public partial class ContactNewJtalteVo : WorkBookService
     {
         /// <summary>
         /// Deletes the specified request.

@@ -5,11 +5,11 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Base;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
-using WorkBook.Shared.ServiceModel.Response.Settings.Job;
-using WorkBook.Shared.ServiceModel.Services.Settings.Jobs;
+// using WorkBook.Shared.ServiceModel.Response.Settings.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Services.Settings.Jobs; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.Jobs
 {

@@ -9,9 +9,9 @@ using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Nest;
+// using WorkBook.Shared.ServiceModel.Requests.Nest; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
-using WorkBook.Settings.BusinessModel.Settings.Job;
+// using WorkBook.Settings.BusinessModel.Settings.Job; (namespace held by no part)
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel.DTO;
 using ServiceStack.OrmLite;

@@ -11,7 +11,7 @@ public partial class ContactNewJtalteVo : WorkBookService
 {
     public async Task<ContactNewDepartment> Post(ContactNewDepartment request)
     {
-        await CheckAccessToSettings(null, true);
+        await CheckAccessToSettings((int?)null, true);
         // The identity comes back as long; the cast assumes it fits in an int. Reading the row
         // back returns database defaults rather than the posted request.
         var id = (int)await Db.InsertAsync(request, selectIdentity: true);

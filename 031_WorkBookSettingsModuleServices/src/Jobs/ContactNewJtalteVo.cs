@@ -26,7 +26,7 @@ namespace WorkBook.Settings.Module.Services.Jobs
 {
 
     [Authenticate]
-    public class ContactNewJtalteVo : WorkBookService
+    public partial class ContactNewJtalteVo : WorkBookService
     {
         [RequiredRole("2")]
         public async Task<ContactNewJob> Get(ContactNewJobTemplateRequest request)

@@ -10,12 +10,13 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
+using WorkBook.Shared.Constants.Document;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.ServiceStackExtensions;
+// using WorkBook.Shared.DataAccess.ServiceStackExtensions; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataAccess.Utility.Toolkit;
+// using WorkBook.Shared.DataAccess.Utility.Toolkit; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Middleware;
+// using WorkBook.Shared.ServiceModel.DTO.Middleware; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Document;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -24,7 +25,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Detail;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Document;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
-using WorkBook.RestEngine.Shared.Authorization;
+// using WorkBook.RestEngine.Shared.Authorization; (namespace held by no part)
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Detail;

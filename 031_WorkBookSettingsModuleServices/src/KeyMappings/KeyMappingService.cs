@@ -4,8 +4,8 @@ namespace WorkBook.Settings.Module.Services.KeyMappings
     using System.Threading.Tasks;
     using ServiceStack;
     using ServiceStack.OrmLite;
-    using Shared.ServiceModel.DTO.Settings.KeyMappings;
-    using Shared.ServiceModel.Requests.Settings.KeyMappings;
+    // using Shared.ServiceModel.DTO.Settings.KeyMappings; (namespace held by no part)
+    // using Shared.ServiceModel.Requests.Settings.KeyMappings; (namespace held by no part)
     using WorkBook.RestEngine;
     using WorkBook.RestEngine.Patching;
 
@@ -24,7 +24,7 @@ namespace WorkBook.Settings.Module.Services.KeyMappings
 
         public async Task<KeyMapping> Put(KeyMappingInsertRequest request)
         {
-            await this.CheckAccessToSettings(null, true);
+            await this.CheckAccessToSettings((int?)null, true);
 
             var map = new KeyMapping();
             map.PopulateWith(request);
@@ -55,7 +55,7 @@ namespace WorkBook.Settings.Module.Services.KeyMappings
 
         public async Task<KeyMapping> Patch(KeyMappingPatchRequest request)
         {
-            await this.CheckAccessToSettings(null, true);
+            await this.CheckAccessToSettings((int?)null, true);
             var result = await this.PatchObject<KeyMapping>(this._userSessionProvider, request.Patch, null);
             return await result.Execute(true);
         }

@@ -6,9 +6,9 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.Module.Logic;
+// using WorkBook.Settings.Module.Logic; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Token;
+// using WorkBook.Shared.Constants.Token; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Mail;
 using WorkBook.Shared.ServiceModel.Exceptions;

@@ -29,7 +29,7 @@ namespace WorkBook.Settings.Module.Services.Mileage
         [RequiredRole("2")]
         public async Task<MileageRateGroup> Put(MileageRateGroupPutRequest request)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             // Names must be unique across all groups; the check runs before the currency lookup,
             // so a duplicate name is reported even when the currency is also invalid.
@@ -70,7 +70,7 @@ namespace WorkBook.Settings.Module.Services.Mileage
         [RequiredRole("2")]
         public async Task<bool> Delete(MileageRateGroupDeleteRequest request)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             MileageRateGroup dto = await Get(new MileageRateGroupRequest
             {

@@ -10,10 +10,10 @@ using WorkBook.Settings.BusinessModel.Oauth2;
 using WorkBook.Settings.DataAccess.Oauth2.Handlers.CommandHandlers;
 using WorkBook.Settings.DataAccess.Oauth2.Handlers.QueryHandlers;
 using WorkBook.Settings.Logic.Oauth2;
-using WorkBook.Settings.Module.Services.Core.Helpers;
+// using WorkBook.Settings.Module.Services.Core.Helpers; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Utility.Scaffolding;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Mail;

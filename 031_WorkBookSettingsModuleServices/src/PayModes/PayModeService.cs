@@ -448,7 +448,7 @@ dbo.ArpTransGetRemAmt({ArpTransId},NULL,NULL) <> 0 and PayModeId=@FromBank";
             // Validation.
             var patchObject = await this.PatchObject(_userSessionProvider, request.Patch);
 
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             // Rules: Language may not be changed.
             if (patchObject.Changed(x => x.LCID))

@@ -20,28 +20,28 @@ using WorkBook.Settings.Logic;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Agent;
-using WorkBook.Shared.ServiceModel.DTO.PriceLists;
+// using WorkBook.Shared.ServiceModel.DTO.PriceLists; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Enums;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Interfaces.DTO;
+// using WorkBook.Shared.ServiceModel.Interfaces.DTO; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Agent;
-using WorkBook.Shared.ServiceModel.Requests.Agents;
-using WorkBook.Shared.ServiceModel.Requests.PriceLists;
+// using WorkBook.Shared.ServiceModel.Requests.Agents; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PriceLists; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
 using WorkBook.Utility;
-using WorkBook.Shared.ServiceModel.DTO.EntityFilterView;
+// using WorkBook.Shared.ServiceModel.DTO.EntityFilterView; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
-using WorkBook.Utility.Patching;
+// using WorkBook.Utility.Patching; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.Responses.Agents;
+// using WorkBook.Shared.ServiceModel.Responses.Agents; (namespace held by no part)
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ServiceModel.SystemData;
+// using WorkBook.Shared.ServiceModel.SystemData; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.PriceLists
 {
     [Authenticate]
     [RequiresAnyRole("Employee", "Agent")]
-    public class AgentService : WorkBookService
+    public partial class AgentService : WorkBookService
     {
         private async Task<IEnumerable<MessageEnum>> getConflictMessages(AgentSchedule schedule)
         {

@@ -58,7 +58,7 @@ namespace WorkBook.Settings.Module.Services.PriceLists
 		{
 			// The settings access check runs before input is validated, so callers without access
 			// are turned away before the reference type is checked.
-			await CheckAccessToSettings(null, true);
+			await CheckAccessToSettings((int?)null, true);
 			// A reference type of zero or below is rejected before the stored procedure runs.
 			if (request.ReferenceType <= 0)
 			{

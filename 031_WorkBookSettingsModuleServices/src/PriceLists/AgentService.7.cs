@@ -11,7 +11,7 @@ using ServiceStack.Text;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Settings.BusinessModel;
-using WorkBook.Settings.Logic.Utils;
+// using WorkBook.Settings.Logic.Utils; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Agent;
 using WorkBook.Shared.ServiceModel.Exceptions;

@@ -2,25 +2,25 @@ using ServiceStack.OrmLite;
 using System.Linq.Expressions;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Models.Base;
+// using WorkBook.Shared.Models.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Agent;
-using WorkBook.Shared.ServiceModel.DTO.Transaction;
+// using WorkBook.Shared.ServiceModel.DTO.Transaction; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Agent;
-using WorkBook.Shared.ServiceModel.Requests.Converter;
-using WorkBook.Shared.ServiceModel.Requests.Subscription;
+// using WorkBook.Shared.ServiceModel.Requests.Converter; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Subscription; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Transaction;
-using WorkBook.Shared.ServiceModel.Responses.Agent;
+// using WorkBook.Shared.ServiceModel.Requests.Transaction; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Agent; (namespace held by no part)
 using ServiceStack.Text;
-using WorkBook.Shared.ServiceModel.DTO.Bench;
-using WorkBook.Shared.ServiceModel.Requests.Bench;
-using WorkBook.Shared.ServiceModel.DTO.PriceList;
-using WorkBook.Shared.ServiceModel.DTO.Subscription;
-using WorkBook.Shared.ServiceModel.DTO.TransactionData;
-using WorkBook.Shared.ServiceModel.Requests.Middleware;
-using WorkBook.Shared.ServiceModel.Validation;
-using WorkBook.Shared.Utility;
+// using WorkBook.Shared.ServiceModel.DTO.Bench; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Bench; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PriceList; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Subscription; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.TransactionData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Middleware; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Validation; (namespace held by no part)
+// using WorkBook.Shared.Utility; (namespace held by no part)
 using ServiceStack;
 using WorkBook.RestEngine.Shared;
 

@@ -9,20 +9,20 @@ using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.Media.Exceptions;
-using WorkBook.Shared.ServiceModel.BaseTypes;
+// using WorkBook.Shared.Media.Exceptions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.BaseTypes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
-using WorkBook.Shared.ServiceModel.Requests.Support;
-using WorkBook.Shared.ServiceModel.Support;
+// using WorkBook.Shared.ServiceModel.Requests.Support; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Support; (namespace held by no part)
 using WorkBook.Utility;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.SqlServer;
-using WorkBook.Settings.Logic.Settings.Price_Lists;
+// using WorkBook.Settings.Logic.Settings.Price_Lists; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.PriceLists;
 

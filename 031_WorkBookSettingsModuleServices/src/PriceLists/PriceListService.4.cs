@@ -5,12 +5,12 @@ using ServiceStack.OrmLite;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-using WorkBook.Settings.Logic.PriceLists;
+// using WorkBook.Settings.Logic.PriceLists; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataAccess.Utility.Helpers.Verbs;
-using WorkBook.Shared.DataAccess.Utility.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Common;
-using WorkBook.Shared.ServiceModel.Requests.Common;
+// using WorkBook.Shared.DataAccess.Utility.Helpers.Verbs; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.Helpers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
 

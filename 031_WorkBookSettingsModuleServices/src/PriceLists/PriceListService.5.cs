@@ -8,7 +8,7 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.RestEngine.Shared.Exceptions;
+// using WorkBook.RestEngine.Shared.Exceptions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;

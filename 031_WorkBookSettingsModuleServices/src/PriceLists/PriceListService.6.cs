@@ -5,29 +5,29 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Utility.Models.Utility;
+// using WorkBook.Utility.Models.Utility; (namespace held by no part)
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
-using WorkBook.Shared.ServiceModel.Results.Settings;
-using WorkBook.Shared.ServiceModel.Requests.Settings.UpdatePriceSchedule;
-using WorkBook.Shared.ServiceModel.Classifiers.Settings;
-using WorkBook.Shared.ServiceModel.Classifiers.Location;
+// using WorkBook.Shared.ServiceModel.Results.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.UpdatePriceSchedule; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Classifiers.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Classifiers.Location; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.Results.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.Vehicle;
-using WorkBook.Shared.ServiceModel.Results.Job.Vehicle;
-using WorkBook.Shared.ServiceModel.DTO.Job.Vehicle;
+// using WorkBook.Shared.ServiceModel.Results.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Vehicle; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Results.Job.Vehicle; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Vehicle; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.BusinessModel.VehicleExpenses;
-using WorkBook.Shared.ServiceModel.Requests.Settings.VehicleExpenses;
-using WorkBook.Shared.ServiceModel.Classifiers.Settings.VehicleExpenses;
-using WorkBook.RestEngine.Utility.Extensions;
-using WorkBook.Settings.Logic.Utility.Mapping;
+// using WorkBook.Settings.BusinessModel.VehicleExpenses; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.VehicleExpenses; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Classifiers.Settings.VehicleExpenses; (namespace held by no part)
+// using WorkBook.RestEngine.Utility.Extensions; (namespace held by no part)
+// using WorkBook.Settings.Logic.Utility.Mapping; (namespace held by no part)
 using AutoMapper;
 using ServiceStack.Text;
-using WorkBook.RestEngine.ClassifierProvider;
+// using WorkBook.RestEngine.ClassifierProvider; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.PriceLists
 {

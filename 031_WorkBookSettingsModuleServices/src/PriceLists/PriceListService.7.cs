@@ -1,24 +1,24 @@
 using ServiceStack;
 using WorkBook.RestEngine;
-using WorkBook.Settings.BusinessModel.PriceLists;
-using WorkBook.Settings.Module.Validators;
-using WorkBook.Settings.Module.Validators.PriceLists;
+// using WorkBook.Settings.BusinessModel.PriceLists; (namespace held by no part)
+// using WorkBook.Settings.Module.Validators; (namespace held by no part)
+// using WorkBook.Settings.Module.Validators.PriceLists; (namespace held by no part)
 using System.Xml.Serialization;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Utility;
-using WorkBook.Settings.Logic.PriceLists;
-using WorkBook.Shared.ServiceModel.DTO.Was;
+// using WorkBook.Settings.Logic.PriceLists; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Was; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
-using WorkBook.Shared.ServiceModel.DTO.File;
+// using WorkBook.Shared.ServiceModel.DTO.File; (namespace held by no part)
 using System.ComponentModel.DataAnnotations;
 using WorkBook.Settings.Logic;
-using WorkBook.Settings.Logic.Templates;
+// using WorkBook.Settings.Logic.Templates; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.RestEngine.Response;
-using WorkBook.Settings.Logic.Airbills;
+// using WorkBook.RestEngine.Response; (namespace held by no part)
+// using WorkBook.Settings.Logic.Airbills; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Settings.PriceListTemplates;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.PriceListTemplates; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using ServiceStack.OrmLite;
 using ServiceStack;

@@ -6,33 +6,33 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.Shared.DataAccess.Domain.Usage;
-using WorkBook.Shared.DataAccess.Domain.Util;
-using WorkBook.Shared.Media.Common;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.Shared.DataAccess.Domain.Usage; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Domain.Util; (namespace held by no part)
+// using WorkBook.Shared.Media.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.Customers;
-using WorkBook.Shared.ServiceModel.DTO.Core.Security;
-using WorkBook.Shared.ServiceModel.DTO.CRM.Business;
-using WorkBook.Shared.ServiceModel.DTO.CRM.Contacts;
-using WorkBook.Shared.ServiceModel.DTO.CRM.Projects;
-using WorkBook.Shared.ServiceModel.DTO.Documents;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Customers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Security; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.CRM.Business; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.CRM.Contacts; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.CRM.Projects; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Documents; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
-using WorkBook.Shared.ServiceModel.DTO.Settings.UOM;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.UOM; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
-using WorkBook.Shared.ServiceModel.Requests.CRM.System.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Lookups;
+// using WorkBook.Shared.ServiceModel.Requests.CRM.System.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Lookups; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
-using WorkBook.Shared.ServiceModel.Responses.Core.Activities;
-using WorkBook.Shared.ServiceModel.Responses.CRM.Border_State;
-using WorkBook.Shared.ServiceModel.Responses.CRM.Business;
-using WorkBook.Shared.ServiceModel.Responses.CRM.Core.Information;
-using WorkBook.Shared.ServiceModel.Responses.Lookups;
-using WorkBook.Shared.ServiceModel.Responses.Settings;
-using WorkBook.Shared.ServiceModel.Responses.Settings.PriceLists;
-using WorkBook.Shared.ServiceModel.Responses.Settings.UOM;
-using WorkBook.Settings.Logic.Usage;
+// using WorkBook.Shared.ServiceModel.Responses.Core.Activities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.CRM.Border_State; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.CRM.Business; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.CRM.Core.Information; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Lookups; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.PriceLists; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.UOM; (namespace held by no part)
+// using WorkBook.Settings.Logic.Usage; (namespace held by no part)
 using WorkBook.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;

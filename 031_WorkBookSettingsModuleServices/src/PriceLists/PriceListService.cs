@@ -21,7 +21,7 @@ namespace WorkBook.Settings.Module.Services.PriceLists
 {
     [Authenticate]
     [RequiredRole("Employee")]
-    public class PriceListService : WorkBookService
+    public partial class PriceListService : WorkBookService
     {
         public async Task Get(AllowEditPrice request)
         {

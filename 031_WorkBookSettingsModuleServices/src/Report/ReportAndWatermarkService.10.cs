@@ -5,18 +5,18 @@ using ServiceStack;
 
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Report;
-using WorkBook.Shared.ServiceModel.DTO.RequestData;
+// using WorkBook.Shared.ServiceModel.DTO.RequestData; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
-using WorkBook.Shared.ServiceModel.Responses.Report;
-using WorkBook.Settings.BusinessModel.Services.Report;
-using WorkBook.Settings.Logic.Validation;
+// using WorkBook.Shared.ServiceModel.Responses.Report; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Services.Report; (namespace held by no part)
+// using WorkBook.Settings.Logic.Validation; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Caching.Configuration;
+// using WorkBook.RestEngine.Caching.Configuration; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Validation;
-using WorkBook.RestEngine.Http.Caching.Attributes;
-using WorkBook.RestEngine.Shared.Services.DependencyInjection;
+// using WorkBook.RestEngine.Validation; (namespace held by no part)
+// using WorkBook.RestEngine.Http.Caching.Attributes; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Services.DependencyInjection; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Utility;
 

@@ -4,18 +4,18 @@ using ServiceStack.OrmLite;
 using System.Linq;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.BusinessModel.BusinessRules.DefaultWatermarkSetup;
-using WorkBook.Settings.BusinessModel.BusinessRules.ReportSetup;
-using WorkBook.Settings.DataAccess.DataCommands.DefaultWatermarkSetup;
-using WorkBook.Settings.DataAccess.DataCommands.FinancePostingReportSetup;
-using WorkBook.Settings.DataAccess.DataCommands.ReportDefaultWatermarkSetup;
-using WorkBook.Settings.DataAccess.DataCommands.ReportSetup;
-using WorkBook.Settings.DataAccess.DataCommands.ReportSetupGroup;
-using WorkBook.Settings.DataAccess.DataCommands.ReportSetupGroupDetail;
-using WorkBook.Settings.DataAccess.DataCommands.User;
-using WorkBook.Settings.DataAccess.DataCommands.UserDefaultWatermarkSetup;
-using WorkBook.Settings.Logic.Report;
-using WorkBook.Settings.Logic.Servers.Offline.UsersLicense.Services;
+// using WorkBook.Settings.BusinessModel.BusinessRules.DefaultWatermarkSetup; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.BusinessRules.ReportSetup; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.DataCommands.DefaultWatermarkSetup; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.DataCommands.FinancePostingReportSetup; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.DataCommands.ReportDefaultWatermarkSetup; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.DataCommands.ReportSetup; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.DataCommands.ReportSetupGroup; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.DataCommands.ReportSetupGroupDetail; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.DataCommands.User; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.DataCommands.UserDefaultWatermarkSetup; (namespace held by no part)
+// using WorkBook.Settings.Logic.Report; (namespace held by no part)
+// using WorkBook.Settings.Logic.Servers.Offline.UsersLicense.Services; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;

@@ -2,14 +2,14 @@ using ServiceStack;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.Logic.Logic;
+// using WorkBook.Settings.Logic.Logic; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Utility.Exceptions;
+// using WorkBook.Shared.DataAccess.Utility.Exceptions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
-using WorkBook.Shared.ServiceModel.Requests.Settings.System;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.System; (namespace held by no part)
 using WorkBook.Utility;
 
 using WorkBook.Settings.Module.Services.Report;
@@ -56,7 +56,7 @@ namespace WorkBook.Settings.Module.Services.Report
             }
             else
             {
-                await CheckAccessToSettings(null, true);
+                await CheckAccessToSettings((int?)null, true);
             }
 
             if (patchObject != null)
@@ -107,7 +107,7 @@ namespace WorkBook.Settings.Module.Services.Report
         /// </summary>
         public async Task<ReportFileSettings> Post(ReportFileNameLayoutPostRequest request)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             string fileNameLayout;
 
@@ -140,7 +140,7 @@ namespace WorkBook.Settings.Module.Services.Report
         /// </summary>
         public async Task<ReportSetup> Put(ReportSetupPutRequest request)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             if (request.ReportSetup != null)
             {

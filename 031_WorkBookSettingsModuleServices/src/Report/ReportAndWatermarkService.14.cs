@@ -12,46 +12,46 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.Common;
 using ServiceStack.OrmLite;
-using WorkBook.Logic;
+// using WorkBook.Logic; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Settings.BusinessModel;
-using WorkBook.Settings.BusinessModel.Utility;
+// using WorkBook.Settings.BusinessModel.Utility; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Core.Configuration;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Configuration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
-using WorkBook.Shared.ServiceModel.DTO.History;
+// using WorkBook.Shared.ServiceModel.DTO.History; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Core;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Invoice;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Core; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Translation;
-using WorkBook.Shared.ServiceModel.Requests.History;
-using WorkBook.Shared.ServiceModel.Requests.Setting.Invoice;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Core;
+// using WorkBook.Shared.ServiceModel.Requests.History; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Setting.Invoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
-using WorkBook.Shared.ServiceModel.Response.Core;
+// using WorkBook.Shared.ServiceModel.Response.Core; (namespace held by no part)
 using WorkBook.Utility;
-using WorkBook.Utility.Extensions;
-using WorkBook.Settings.BusinessModel.Settings;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Settings; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Media;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Parameter;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Parameter; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
-using WorkBook.Shared.ServiceModel.DTO.Settings.SettingsConfig;
-using WorkBook.Shared.ServiceModel.Messages;
-using WorkBook.Shared.ServiceModel.Response.Report.FinancialPostingsReport;
-using WorkBook.Shared.ServiceModel.Response.Settings.Core;
-using WorkBook.Shared.ServiceModel.Response.Settings.Report;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.SettingsConfig; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Messages; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.Report.FinancialPostingsReport; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.Settings.Core; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.Settings.Report; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
 using WorkBook.Settings.Logic;
-using Parameter = WorkBook.Shared.ServiceModel.DTO.Settings.Parameter.Parameter;
+// using Parameter = WorkBook.Shared.ServiceModel.DTO.Settings.Parameter.Parameter; (namespace held by no part)
 namespace WorkBook.Settings.Module.Services.Report
 {
     [Authenticate]
-    internal class ReportAndWatermarkService : WorkBookService
+    internal partial class ReportAndWatermarkService : WorkBookService
     {
 
         public async Task<ReportSetup> Put(ReportSetupPutRequest request)

@@ -15,7 +15,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
-using WorkBook.Shared.ServiceModel.DTO.Settings.WorkbookDefaultHeaderSetting;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.WorkbookDefaultHeaderSetting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
 

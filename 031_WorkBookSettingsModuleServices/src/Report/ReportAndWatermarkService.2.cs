@@ -10,23 +10,23 @@ using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.RestEngine.Shared.SmartQuery;
-using WorkBook.Settings.Logic.MenuServices;
+// using WorkBook.RestEngine.Shared.SmartQuery; (namespace held by no part)
+// using WorkBook.Settings.Logic.MenuServices; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Enums;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
-using WorkBook.Shared.ServiceModel.DTO.Media;
+// using WorkBook.Shared.ServiceModel.DTO.Media; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Translation;
-using WorkBook.Shared.ServiceModel.Requests.General;
-using WorkBook.Shared.ServiceModel.Requests.Media;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Accounting;
+// using WorkBook.Shared.ServiceModel.Requests.General; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Accounting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
-using WorkBook.Shared.ServiceModel.Responses.Media;
-using WorkBook.Shared.ServiceModel.Responses.Report;
-using WorkBook.Settings.DataAccess.ServiceModel.Responses.Report;
+// using WorkBook.Shared.ServiceModel.Responses.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Report; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.ServiceModel.Responses.Report; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.Report;
 

@@ -5,31 +5,31 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Constants.Identifiers;
-using WorkBook.Shared.ServiceModel.Constants.Settings.Report;
+// using WorkBook.Shared.ServiceModel.Constants.Identifiers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Constants.Settings.Report; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.Dimension.Views;
+// using WorkBook.Shared.ServiceModel.DTO.Dimension.Views; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Ledger;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Ledger; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
-using WorkBook.Shared.ServiceModel.DTO.WBProcess;
-using WorkBook.Shared.Exceptions;
+// using WorkBook.Shared.ServiceModel.DTO.WBProcess; (namespace held by no part)
+// using WorkBook.Shared.Exceptions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.Extensions;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Session;
-using WorkBook.Shared.Utility;
-using WorkBook.Shared.ServiceModel.DTO.Admin;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Session; (namespace held by no part)
+// using WorkBook.Shared.Utility; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Admin; (namespace held by no part)
 using ServiceStack.Logging;
 using Microsoft.Extensions.Logging;
-using WorkBook.Shared.ServiceModel.Infrastructure;
-using WorkBook.Shared.ServiceModel.DTO.Enums;
+// using WorkBook.Shared.ServiceModel.Infrastructure; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Enums; (namespace held by no part)
 using ServiceStack.OrmLite;
-using WorkBook.Shared.DataAccess.ServiceModels.Infrastructure;
+// using WorkBook.Shared.DataAccess.ServiceModels.Infrastructure; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 
 namespace WorkBook.Settings.Module.Services.Report;

@@ -5,15 +5,15 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.BusinessModel.AutoStart;
-using WorkBook.Settings.Logic.Authentication;
-using WorkBook.Settings.Logic.Report;
+// using WorkBook.Settings.BusinessModel.AutoStart; (namespace held by no part)
+// using WorkBook.Settings.Logic.Authentication; (namespace held by no part)
+// using WorkBook.Settings.Logic.Report; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Report.Extended;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Report.Extended; (namespace held by no part)
 using WorkBook.Utility;
 
 namespace WorkBook.Settings.Module.Services.Report

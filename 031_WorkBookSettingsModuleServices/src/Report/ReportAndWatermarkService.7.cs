@@ -1,19 +1,19 @@
 using ServiceStack;
 using WorkBook.RestEngine;
-using WorkBook.Settings.Module.Services.Report.Generators;
-using WorkBook.Settings.Module.Services.Report.Helpers;
-using WorkBook.Settings.Module.Services.Report.Logics.Report;
-using WorkBook.Settings.Module.Services.Report.Logics.Role;
-using WorkBook.Settings.Module.Services.Report.Logics.Standard;
-using WorkBook.Settings.Module.Services.Report.Logics.User;
-using WorkBook.Settings.Module.Services.Report.Validation.Report;
+// using WorkBook.Settings.Module.Services.Report.Generators; (namespace held by no part)
+// using WorkBook.Settings.Module.Services.Report.Helpers; (namespace held by no part)
+// using WorkBook.Settings.Module.Services.Report.Logics.Report; (namespace held by no part)
+// using WorkBook.Settings.Module.Services.Report.Logics.Role; (namespace held by no part)
+// using WorkBook.Settings.Module.Services.Report.Logics.Standard; (namespace held by no part)
+// using WorkBook.Settings.Module.Services.Report.Logics.User; (namespace held by no part)
+// using WorkBook.Settings.Module.Services.Report.Validation.Report; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FileManager;
-using WorkBook.Shared.ServiceModel.DTO.GroupAdministration.Role;
+// using WorkBook.Shared.ServiceModel.DTO.FileManager; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.GroupAdministration.Role; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.FileManager;
+// using WorkBook.Shared.ServiceModel.Requests.FileManager; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
 using ServiceStack.OrmLite;
 using WorkBook.Resources;
@@ -21,7 +21,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using Microsoft.Data.SqlClient;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Validation.Validation;
+// using WorkBook.Shared.ServiceModel.Validation.Validation; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.Report
 {

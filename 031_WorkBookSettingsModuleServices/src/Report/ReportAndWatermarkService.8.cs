@@ -7,7 +7,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
-using WorkBook.Shared.ServiceModel.Response.Settings.EntityScheme;
+// using WorkBook.Shared.ServiceModel.Response.Settings.EntityScheme; (namespace held by no part)
 
 namespace WorkBook.Settings.Module.Services.Report
 {

@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WorkBook.Enums.Framework;
+// using WorkBook.Enums.Framework; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Settings.Logic.Handlers.Report;
+// using WorkBook.Settings.Logic.Handlers.Report; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Core;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
 using WorkBook.Utility.Abstractions;
@@ -22,7 +22,7 @@ using ServiceStack.OrmLite;
 namespace WorkBook.Settings.Module.Services.Report
 {
     [Authenticate]
-    class ReportAndWatermarkService : WorkBookService
+    partial class ReportAndWatermarkService : WorkBookService
     {
         #region " -- Report Setup RFC ids -- "
 

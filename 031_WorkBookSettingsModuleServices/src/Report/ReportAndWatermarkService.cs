@@ -7,13 +7,13 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Shared.Extensions.ServiceStack;
-using WorkBook.Settings.BusinessModel.Report;
+// using WorkBook.RestEngine.Shared.Extensions.ServiceStack; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Report; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.Product;
+// using WorkBook.Shared.ServiceModel.DTO.Product; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
@@ -23,7 +23,7 @@ using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
 namespace WorkBook.Settings.Module.Services.Report
 {
     [Authenticate]
-    internal class ReportAndWatermarkService : WorkBookService
+    internal partial class ReportAndWatermarkService : WorkBookService
     {
         #region ReportDefaultLayout Everything
 

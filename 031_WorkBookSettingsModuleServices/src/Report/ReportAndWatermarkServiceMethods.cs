@@ -1,29 +1,29 @@
 using ServiceStack;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.RxMessaging;
+// using WorkBook.RestEngine.RxMessaging; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Translation;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Translation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Report;
-using WorkBook.Shared.ServiceModel.Settings.Report;
-using WorkBook.Utility.Extensions;
-using WorkBook.Settings.BusinessModel.ReportConverter.Converter;
-using WorkBook.Settings.BusinessModel.ReportConverter.Model;
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Report; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Settings.Report; (namespace held by no part)
+// using WorkBook.Utility.Extensions; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.ReportConverter.Converter; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.ReportConverter.Model; (namespace held by no part)
 using System.Numerics;
 using ServiceStack.OrmLite;
-using WorkBook.Settings.BusinessModel.Reporting;
-using WorkBook.Settings.BusinessModel.Reporting.Const;
-using WorkBook.Settings.BusinessModel.Reporting.Error;
-using WorkBook.Settings.BusinessModel.Reporting.Extension;
-using WorkBook.Settings.BusinessModel.Reporting.Provider;
-using WorkBook.Shared.Media.Interface;
-using WorkBook.Shared.ServiceModel.DTO.Setup;
-using WorkBook.Shared.ServiceModel.Responses.Setup;
+// using WorkBook.Settings.BusinessModel.Reporting; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Reporting.Const; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Reporting.Error; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Reporting.Extension; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Reporting.Provider; (namespace held by no part)
+// using WorkBook.Shared.Media.Interface; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Setup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Setup; (namespace held by no part)
 using WorkBook.Utility.Helpers;
 using WorkBook.Shared.DataAccess;
 using Array = System.Array;

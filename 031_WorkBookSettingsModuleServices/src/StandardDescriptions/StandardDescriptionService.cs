@@ -53,7 +53,7 @@ namespace WorkBook.Settings.Module.Services.StandardDescriptions
         /// </summary>
         public async Task<StandardDescription> Put(StandardDescription request)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
             if (string.IsNullOrWhiteSpace(request.Name))
                 throw new WorkBookMessageException("Please enter a valid name.");
             if (request.Name.Length >= 249)
@@ -114,7 +114,7 @@ namespace WorkBook.Settings.Module.Services.StandardDescriptions
         }
         public async Task<List<StandardDescription>> Patch(StandardDescriptionPatchRequest[] request)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
             var ret = new List<StandardDescription>();
             // Items are applied one at a time, so if a later item fails its checks, the earlier
             // ones have already been written.
@@ -149,7 +149,7 @@ namespace WorkBook.Settings.Module.Services.StandardDescriptions
 
         public async Task<bool> Delete(StandardDescriptionDeleteRequest[] requests)
         {
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
             // Returns true regardless of how many of the given ids matched a row.
             await Db.DeleteByIdsAsync<StandardDescription>(requests.Map(x => x.Id));
             return true;

@@ -2,7 +2,7 @@ using ServiceStack;
 using WorkBook.PersonalExpense.Module.Services;
 using WorkBook.PersonalExpense.Module.Services.CostEntries;
 using WorkBook.PersonalExpense.Module.Services.Visualization;
-using WorkBook.PersonalModule.Services.CostEntries;
+// using WorkBook.PersonalModule.Services.CostEntries; (namespace only in files left out of the build)
 
 namespace WorkBook.PersonalExpense.Module
 {
@@ -18,23 +18,23 @@ namespace WorkBook.PersonalExpense.Module
         public void Register(IAppHost appHost)
         {
             appHost.RegisterService(typeof(CostEntryService));
-            appHost.RegisterService(typeof(TimeEntryService));
-            appHost.RegisterService(typeof(ExpenseEntryService));
+            // appHost.RegisterService(typeof(TimeEntryService)); (service left out of the build)
+            // appHost.RegisterService(typeof(ExpenseEntryService)); (service left out of the build)
             appHost.RegisterService(typeof(MileageEntryService));
-            appHost.RegisterService(typeof(MaterialEntryService));
-            appHost.RegisterService(typeof(SubsistenceAllowanceEntryService));
-            appHost.RegisterService(typeof(Services.FollowUp.TimeEntryFollowUpService));
+            // appHost.RegisterService(typeof(MaterialEntryService)); (service left out of the build)
+            // appHost.RegisterService(typeof(SubsistenceAllowanceEntryService)); (service left out of the build)
+            // appHost.RegisterService(typeof(Services.FollowUp.TimeEntryFollowUpService)); (service left out of the build)
             appHost.RegisterService(typeof(Services.FollowUp.BillableJobsService));
-            appHost.RegisterService(typeof(Services.FollowUp.FinanceService));
+            // appHost.RegisterService(typeof(Services.FollowUp.FinanceService)); (no file of the first commit holds this service)
             appHost.RegisterService(typeof(Services.Visualization.TimeEntryDetailsService));
 
-            appHost.RegisterService(typeof(AbsenceService));
-            appHost.RegisterService(typeof(AbsenceVisualizationService));
+            // appHost.RegisterService(typeof(AbsenceService)); (service left out of the build)
+            // appHost.RegisterService(typeof(AbsenceVisualizationService)); (service left out of the build)
 
             appHost.RegisterService(typeof(ExpenseEntryVisualizationService));
-            appHost.RegisterService(typeof(TimeEntryVisualizationService));
+            // appHost.RegisterService(typeof(TimeEntryVisualizationService)); (service left out of the build)
 
-            appHost.RegisterService(typeof(ExpenseEntryJustificationService));
+            // appHost.RegisterService(typeof(ExpenseEntryJustificationService)); (service left out of the build)
         }
     }
 }

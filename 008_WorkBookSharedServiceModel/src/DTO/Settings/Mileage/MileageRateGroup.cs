@@ -10,5 +10,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Mileage
 	{
 		[PrimaryKey]
 		public int Id { get; set; }
+
+		public string Name { get; set; }
+
+		public int CurrencyId { get; set; }
 	}
 }

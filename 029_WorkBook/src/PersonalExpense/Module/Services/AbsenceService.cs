@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Shared.BusinessModel.PersonalExpense.Absence;
+// using WorkBook.Shared.BusinessModel.PersonalExpense.Absence; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;

@@ -4,12 +4,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.BusinessModel.Entities;
-using WorkBook.PersonalExpense.Logic.Interfaces.CostEntries;
+// using WorkBook.PersonalExpense.BusinessModel.Entities; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Interfaces.CostEntries; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Shared.Constants.Enums.PersonalExpense.CostEntries;
+// using WorkBook.Shared.Constants.Enums.PersonalExpense.CostEntries; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Enum;
+// using WorkBook.Shared.DataAccess.Enum; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries;
 using WorkBook.Shared.ServiceModel.Responses;

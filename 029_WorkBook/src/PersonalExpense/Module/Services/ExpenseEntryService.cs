@@ -4,10 +4,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using WorkBook.Storage.Module.Services;
+// using WorkBook.Storage.Module.Services; (namespace held by no part)
 using ServiceStack.WebHost.Endpoints;
-using WorkBook.PersonalExpense.ServiceModel.Request.ExpenseEntry;
-using WorkBook.PersonalExpense.ServiceModel.DTO.ExpenseEntry;
+// using WorkBook.PersonalExpense.ServiceModel.Request.ExpenseEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.ServiceModel.DTO.ExpenseEntry; (namespace held by no part)
 using ServiceStack.Common;
 using ServiceStack.OrmLite;
 

@@ -4,9 +4,9 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Security.Policy;
 using ServiceStack.OrmLite;
-using WorkBook.Job.ServiceModel.DTO;
-using WorkBook.PersonalExpense.ServiceModel.DTO.MileageEntry;
-using WorkBook.PersonalExpense.ServiceModel.Request.MileageEntry;
+// using WorkBook.Job.ServiceModel.DTO; (namespace held by no part)
+// using WorkBook.PersonalExpense.ServiceModel.DTO.MileageEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.ServiceModel.Request.MileageEntry; (namespace held by no part)
 using WorkBook.RestEngine;
 
 namespace WorkBook.PersonalExpense.Module.Services

@@ -1,7 +1,7 @@
 using ServiceStack;
 
-using WorkBook.PersonalExpense.Logic.Messages;
-using WorkBook.PersonalExpense.DataAccess.Interfaces;
+// using WorkBook.PersonalExpense.Logic.Messages; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.Interfaces; (namespace held by no part)
 using WorkBook.PersonalExpense.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
@@ -12,7 +12,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Absence;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.ApprovalRole;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.ApprovalRole; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.Requests.Core;

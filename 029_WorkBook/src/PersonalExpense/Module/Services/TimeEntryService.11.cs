@@ -1,17 +1,17 @@
 using System.Globalization;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.BusinessModel.Handlers;
+// using WorkBook.FinanceAdministration.BusinessModel.Handlers; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
-using WorkBook.Settings.BusinessModel.DataAccess;
+// using WorkBook.Settings.BusinessModel.DataAccess; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.Managers;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Managers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

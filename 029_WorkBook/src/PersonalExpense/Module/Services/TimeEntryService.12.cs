@@ -4,40 +4,40 @@ using System.Linq;
 using System.Data;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.Module.Extentions;
-using WorkBook.PersonalExpense.Module.ServiceInterface;
+// using WorkBook.PersonalExpense.Module.Extentions; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.ServiceInterface; (namespace held by no part)
 using WorkBook.PersonalExpense.DataAccess;
-using WorkBook.PersonalExpense.Keys;
-using WorkBook.Shared.DataAccess.ApplicationCore;
+// using WorkBook.PersonalExpense.Keys; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.ApplicationCore; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.RestEngine;
 using System.Threading.Tasks;
-using WorkBook.PersonalExpense.Logic.TimeEntry.Verification;
-using WorkBook.PersonalExpense.Logic.TimeEntry;
-using WorkBook.PersonalExpense.Logic.TimeEntry.Copy;
-using WorkBook.PersonalExpense.Logic.Category.Calculation;
+// using WorkBook.PersonalExpense.Logic.TimeEntry.Verification; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeEntry.Copy; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Category.Calculation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense;
-using WorkBook.PersonalExpense.Logic.Category.Request;
-using WorkBook.PersonalExpense.Module.ServiceInterface.Helpers.TimeEntry.Verification;
+// using WorkBook.PersonalExpense.Logic.Category.Request; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.ServiceInterface.Helpers.TimeEntry.Verification; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Core.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.DTO.Core.PersonalExpense.ProjectAccounting;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Job;
+// using WorkBook.Shared.ServiceModel.DTO.Core.PersonalExpense.TimeEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.PersonalExpense.ProjectAccounting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Job; (namespace held by no part)
 using WorkBook.Resources.Module.Services;
-using WorkBook.RestEngine.Utility;
-using WorkBook.PersonalExpense.Logic.TimeEntry.Copy.Readonly;
-using WorkBook.PersonalExpense.Logic.Projects.Requests;
-using WorkBook.PersonalExpense.Module.ServiceInterface.Helpers.Core;
-using WorkBook.PersonalExpense.Module.ServiceInterface.Helpers.TimeEntry;
+// using WorkBook.RestEngine.Utility; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeEntry.Copy.Readonly; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Projects.Requests; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.ServiceInterface.Helpers.Core; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.ServiceInterface.Helpers.TimeEntry; (namespace held by no part)
 using WorkBook.Conversation.Module.Services;
-using WorkBook.Resources.Keys;
-using WorkBook.PersonalExpense.Logic.Adapters;
-using WorkBook.PersonalExpense.Logic.Moturity.Request;
-using WorkBook.PersonalExpense.Logic.DataDefinition;
+// using WorkBook.Resources.Keys; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Adapters; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Moturity.Request; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.DataDefinition; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services
 {

@@ -6,27 +6,27 @@ using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.Logging;
 using ServiceStack.OrmLite;
-using WorkBook.Conversation.Module.MessageInterface;
-using WorkBook.PersonalExpense.Logic.PersonalExpense;
-using WorkBook.PersonalExpense.Logic.TimeEntry;
-using WorkBook.PersonalExpense.Module.Models;
+// using WorkBook.Conversation.Module.MessageInterface; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.PersonalExpense; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.Models; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Pagination.Models;
-using WorkBook.Shared.DataAccess.Session;
+// using WorkBook.Shared.DataAccess.Pagination.Models; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Session; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.BasicInformation;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.BasicInformation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.DTO.Q;
+// using WorkBook.Shared.ServiceModel.DTO.Q; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Expense;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Expense; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Relations;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.BasicInformation;
+// using WorkBook.Shared.ServiceModel.Requests.Relations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.BasicInformation; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services
 {

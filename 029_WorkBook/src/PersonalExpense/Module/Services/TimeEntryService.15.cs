@@ -7,13 +7,13 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.BusinessModel.Department;
-using WorkBook.Shared.ServiceModel.DTO.Department;
-using WorkBook.Shared.ServiceModel.DTO.Employee;
+// using WorkBook.Shared.DataAccess.BusinessModel.Department; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Department; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Employee; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.DTO.PremiumObject;
-using WorkBook.Shared.ServiceModel.DTO.Sprint;
+// using WorkBook.Shared.ServiceModel.DTO.PremiumObject; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Sprint; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Responses;
 using ServiceModel = WorkBook.Shared.ServiceModel;

@@ -11,15 +11,15 @@ using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.DataAccess.Utility;
 using System.Transactions;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.Logic.DAO;
+// using WorkBook.PersonalExpense.Logic.DAO; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.CalendarAdministration;
+// using WorkBook.Shared.ServiceModel.DTO.CalendarAdministration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.Requests.CalendarAdministration;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Common;
+// using WorkBook.Shared.ServiceModel.Requests.CalendarAdministration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings;
 
 namespace WorkBook.PersonalExpense.Module.Services

@@ -4,42 +4,42 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
-using WorkBook.Shared.Constants.Roles;
+// using WorkBook.Shared.Constants.Roles; (namespace held by no part)
 using System.Collections.Generic;
 using System.Data;
-using WorkBook.PersonalExpense.Logic.TimeSheetPeriodApproval;
+// using WorkBook.PersonalExpense.Logic.TimeSheetPeriodApproval; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Shared.Setting;
+// using WorkBook.Shared.Setting; (namespace held by no part)
 using WorkBook.Conversation.Module.Services;
-using WorkBook.Settings.DataAccess.Resource;
+// using WorkBook.Settings.DataAccess.Resource; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Models.Core;
+// using WorkBook.Shared.Models.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
-using WorkBook.Shared.ServiceModel.Response.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.Utility;
+// using WorkBook.Shared.ServiceModel.Response.PersonalExpense.TimeEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Utility; (namespace held by no part)
 using WorkBook.Settings.Logic;
-using WorkBook.Settings.DataAccess.ResourceDepartment;
-using WorkBook.PersonalExpense.DataAccess.TimeEntryQuickId;
-using WorkBook.PersonalExpense.Logic.TimeSheet.Period;
-using WorkBook.PersonalExpense.Logic.TimeSheet.Period.SendToManager;
+// using WorkBook.Settings.DataAccess.ResourceDepartment; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.TimeEntryQuickId; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeSheet.Period; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeSheet.Period.SendToManager; (namespace held by no part)
 using Project = WorkBook.Shared.ServiceModel.DTO.Resources.Project;
 using ResCapacityDto = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.ResCapacityDto;
 using WorkBook.FinanceAdministration.Module.Services;
-using WorkBook.FinanceAdministration.DataAccess.TaskResProgressStatus;
-using WorkBook.PersonalExpense.DataAccess.TimeSheetPeriodApproval;
-using WorkBook.PersonalExpense.BusinessModel.TimeSheetPeriodApproval;
-using WorkBook.PersonalExpense.Logic.TimeSheet.Period.RevokeAccepted;
-using WorkBook.PersonalExpense.DataAccess.TimeEntryQuickId.Mappers;
-using WorkBook.PersonalExpense.Logic.TimeEntry.CapacityDay;
-using WorkBook.PersonalExpense.Logic.TimeEntry.CapacityDay.Mappers;
-using WorkBook.PersonalExpense.Logic.TimeEntry.TimeRegistrationFavourite;
-using WorkBook.PersonalExpense.Logic.TimeSheetPeriodApproval.SubordinateAffectionIndicators;
-using WorkBook.PersonalExpense.Logic.TimeSheetPeriodApproval.SubordinateManager;
+// using WorkBook.FinanceAdministration.DataAccess.TaskResProgressStatus; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.TimeSheetPeriodApproval; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.TimeSheetPeriodApproval; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeSheet.Period.RevokeAccepted; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.TimeEntryQuickId.Mappers; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeEntry.CapacityDay; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeEntry.CapacityDay.Mappers; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeEntry.TimeRegistrationFavourite; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeSheetPeriodApproval.SubordinateAffectionIndicators; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeSheetPeriodApproval.SubordinateManager; (namespace held by no part)
 using WorkBook.RestEngine.Shared;
-using WorkBook.Settings.Logic.ResourceDepartment;
+// using WorkBook.Settings.Logic.ResourceDepartment; (namespace held by no part)
 namespace WorkBook.PersonalExpense.Module.Services
 {
     public partial class TimeEntryService : WorkBookService

@@ -20,7 +20,7 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Activity;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Activity; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
@@ -31,25 +31,25 @@ using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
-using WorkBook.Shared.ServiceModel.Requests.ResourceScheduling;
-using WorkBook.Shared.ServiceModel.Utility;
-using WorkBook.PersonalExpense.BusinessModel.DTO.PersonalExpense.Absence;
+// using WorkBook.Shared.ServiceModel.Requests.ResourceScheduling; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Utility; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.DTO.PersonalExpense.Absence; (namespace held by no part)
 using WorkBook.PersonalExpense.Module.Services;
-using WorkBook.PersonalExpense.Module.Services.Redmine;
-using WorkBook.Shared.ServiceModel.DTO.Settings.History;
-using WorkBook.Shared.ServiceModel.DTO.Settings.LockManagement;
-using WorkBook.Shared.ServiceModel.DTO.Settings.VatCode;
-using WorkBook.Shared.ServiceModel.Requests.Core.Warnings;
-using WorkBook.Shared.ServiceModel.Requests.Law;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.ActivityScheduling;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.Insert;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.List;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.Missing;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.Update;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Expression;
+// using WorkBook.PersonalExpense.Module.Services.Redmine; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.History; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.LockManagement; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.VatCode; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Warnings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Law; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.ActivityScheduling; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.Insert; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.List; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.Missing; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.Update; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Expression; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings;
 using static WorkBook.PersonalExpense.Module.Services.AbsenceService.AbsenceRequestsValidations;
-using static WorkBook.PersonalExpense.Module.Services.Redmine.ActivityHelper;
+// using static WorkBook.PersonalExpense.Module.Services.Redmine.ActivityHelper; (namespace held by no part)
 using static WorkBook.PersonalExpense.Module.Services.TimeEntryService.TimeEntryDistributionHelper;
 using static WorkBook.RestEngine.WorkBookService;
 

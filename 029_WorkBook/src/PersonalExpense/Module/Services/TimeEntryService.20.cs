@@ -2,23 +2,23 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Logic;
+// using WorkBook.Logic; (namespace held by no part)
 using WorkBook.PersonalExpense.DataAccess;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.Web;
-using WorkBook.PersonalExpense.Logic.Query;
-using WorkBook.PersonalExpense.BusinessModel.WebServiceExtensions.PersonalExpense.TimeEntry;
+// using WorkBook.PersonalExpense.Logic.Query; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.WebServiceExtensions.PersonalExpense.TimeEntry; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Data.QueryParameterValues;
+// using WorkBook.Shared.DataAccess.Data.QueryParameterValues; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Overview;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Counter;
+// using WorkBook.Shared.ServiceModel.DTO.Overview; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Counter; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
@@ -27,17 +27,17 @@ using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
 using WorkBook.Shared.ServiceModel.Responses.Core;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.Responses.Job;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.Responses.Counter;
-using WorkBook.Shared.ServiceModel.WorkBookServices;
+// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Counter; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.WorkBookServices; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
-using Counter = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Counter.Counter;
-using TimeEntryAllowedActivitiesResponse = WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry.TimeEntryAllowedActivitiesResponse;
-using WorkBook.Shared.DataAccess.Extensions.ExpressionStringFormatDecorator;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry.SubmitAll;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry.TimeTableDashView;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.TimeTableDashView;
+// using Counter = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Counter.Counter; (namespace held by no part)
+// using TimeEntryAllowedActivitiesResponse = WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry.TimeEntryAllowedActivitiesResponse; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Extensions.ExpressionStringFormatDecorator; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry.SubmitAll; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry.TimeTableDashView; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.TimeTableDashView; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services
 {

@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.Server.Extensions;
-using WorkBook.PersonalExpense.Logic.Common;
-using WorkBook.PersonalExpense.Logic.Interfaces;
+// using WorkBook.PersonalExpense.Logic.Common; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Interfaces; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -15,7 +15,7 @@ using System.Transactions;
 using WorkBook.Settings.DataAccess;
 using WorkBook.FinanceAdministration.DataAccess;
 using ServiceStack.Data;
-using WorkBook.FinanceAdministration.Module.Helpers;
+// using WorkBook.FinanceAdministration.Module.Helpers; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
@@ -24,22 +24,22 @@ using WorkBook.Conversation.Module;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.Core.AuditTrail;
+// using WorkBook.Shared.ServiceModel.DTO.Core.AuditTrail; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Absence;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Resource;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
-using WorkBook.Shared.ServiceModel.Requests.Core.Employee;
-using WorkBook.PersonalExpense.BusinessModel.Dto;
-using WorkBook.Resources.Module.Logic.Core;
-using WorkBook.FinanceAdministration.Module.Logic.Finance.OverTimeCalculations;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.OverTimeCalculations;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Employee; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Dto; (namespace held by no part)
+// using WorkBook.Resources.Module.Logic.Core; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Logic.Finance.OverTimeCalculations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.OverTimeCalculations; (namespace held by no part)
 using WorkBook.PersonalExpense.DataAccess;
-using WorkBook.RestEngine.Shared.Services;
-using WorkBook.FinanceAdministration.Module.OverTimeCalculations;
-using WorkBook.Resources.Module.Logic.Core.Employee;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Holiday;
+// using WorkBook.RestEngine.Shared.Services; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.OverTimeCalculations; (namespace held by no part)
+// using WorkBook.Resources.Module.Logic.Core.Employee; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Holiday; (namespace held by no part)
 using ServiceStack.Text;
 using ServiceStack.OrmLite;
 

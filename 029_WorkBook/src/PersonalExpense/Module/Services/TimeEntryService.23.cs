@@ -23,7 +23,7 @@ namespace WorkBook.PersonalExpense.Module.Services;
     RequiredPermissionEnum.TimeEntryUseSelfService,
     RequiredPermissionEnum.AbsenceUse,
     RequiredPermissionEnum.AbsenceUseSelfService)]
-public class TimeEntryService : WorkBookService
+public partial class TimeEntryService : WorkBookService
 {
     /// <summary>
     /// Books one employee's absence. It checks access, the employee, the absence code, dates and

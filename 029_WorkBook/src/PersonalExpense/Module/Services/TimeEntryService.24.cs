@@ -8,40 +8,40 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Conversation.Module.Services;
-using WorkBook.FinanceAdministration.DataAccess.Interfaces;
-using WorkBook.PersonalExpense.BusinessModel.TimeEntry;
+// using WorkBook.FinanceAdministration.DataAccess.Interfaces; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.TimeEntry; (namespace held by no part)
 using WorkBook.PersonalExpense.DataAccess;
-using WorkBook.PersonalExpense.Logic.Interfaces;
-using WorkBook.PersonalExpense.Logic.TimeEntry;
+// using WorkBook.PersonalExpense.Logic.Interfaces; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeEntry; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataAccess.Utility.Exceptions;
+// using WorkBook.Shared.DataAccess.Utility.Exceptions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
-using WorkBook.Shared.ServiceModel.DTO.Ledger;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Period;
+// using WorkBook.Shared.ServiceModel.DTO.Ledger; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Period; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.DTO.Resource;
+// using WorkBook.Shared.ServiceModel.DTO.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.Task.Base;
+// using WorkBook.Shared.ServiceModel.DTO.Task.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.ActiveJob;
+// using WorkBook.Shared.ServiceModel.Requests.Job.ActiveJob; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Period;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Period; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using ServiceStack.OrmLite.Dapper;
-using WorkBook.Shared.DataAccess.Utility.ObjectSerialization;
-using WorkBook.PersonalExpense.DataAccess.AccessControl;
-using WorkBook.PersonalExpense.DataAccess.Query;
-using WorkBook.PersonalExpense.Logic.AccessControl;
+// using WorkBook.Shared.DataAccess.Utility.ObjectSerialization; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.AccessControl; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.Query; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.AccessControl; (namespace held by no part)
 
 
 namespace WorkBook.PersonalExpense.Module.Services

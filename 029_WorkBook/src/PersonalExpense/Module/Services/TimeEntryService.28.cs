@@ -1,93 +1,93 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.PersonalExpense.Module.ServiceExceptions;
-using WorkBook.PersonalExpense.Module.ServiceExceptions.Exceptions.Job;
+// using WorkBook.PersonalExpense.Module.ServiceExceptions; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.ServiceExceptions.Exceptions.Job; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
-using WorkBook.Shared.Components.FastReport;
+// using WorkBook.Shared.Components.FastReport; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.DataModel;
+// using WorkBook.Shared.DataAccess.DataModel; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Finance.InvoiceLine;
+// using WorkBook.Shared.ServiceModel.DTO.Finance.InvoiceLine; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.PersonalExpenseSettings;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.PersonalExpenseSettings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Invoice;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Invoice;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Invoice; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared;
-using WorkBook.Shared.DataAccess.Utility.EnumHelpers;
+// using WorkBook.Shared.DataAccess.Utility.EnumHelpers; (namespace held by no part)
 using System;
 using System.IO.Compression;
 using WorkBook.FinanceAdministration.Logic;
 using WorkBook.PersonalExpense.DataAccess;
-using WorkBook.PersonalExpense.Logic.Calculations;
-using WorkBook.PersonalExpense.Logic.File;
-using WorkBook.PersonalExpense.Logic.ImportFile;
-using WorkBook.PersonalExpense.Logic.Settings;
-using WorkBook.PersonalExpense.Logic.TimeEntryTransaction;
-using WorkBook.PersonalExpense.Logic.ToastLogic;
+// using WorkBook.PersonalExpense.Logic.Calculations; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.File; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.ImportFile; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Settings; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeEntryTransaction; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.ToastLogic; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Interfaces;
-using WorkBook.RestEngine.Shared.Communication;
-using WorkBook.RestEngine.Shared.Serializers;
-using WorkBook.Shared.Components;
-using WorkBook.Shared.ServiceModel.Email;
+// using WorkBook.RestEngine.Interfaces; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Communication; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Serializers; (namespace held by no part)
+// using WorkBook.Shared.Components; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Email; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.Responses.Settings;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Notification;
-using WorkBook.Shared.ServiceModel.DTO.Core.Authentication;
-using WorkBook.Shared.ServiceModel.DTO.Core.BaseClasses;
-using WorkBook.Shared.ServiceModel.DTO.Core.Bases;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Notification; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Authentication; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.BaseClasses; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Bases; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Employee;
-using WorkBook.Shared.ServiceModel.DTO.Finance.Insurance;
-using WorkBook.Shared.ServiceModel.DTO.Finance.Invoice;
-using WorkBook.Shared.ServiceModel.DTO.Job.EVA;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.AmendRequests;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.Planning.Scheduler.Project;
-using WorkBook.Shared.ServiceModel.DTO.Planning.Scheduler.Resource;
-using WorkBook.Shared.ServiceModel.DTO.PLM.NPIP;
+// using WorkBook.Shared.ServiceModel.DTO.Finance.Insurance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Finance.Invoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.EVA; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.AmendRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Planning.Scheduler.Project; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Planning.Scheduler.Resource; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PLM.NPIP; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Projects;
-using WorkBook.Shared.ServiceModel.Exceptions.Base;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Projects; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Exceptions.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
-using WorkBook.Shared.ServiceModel.Requests.Core.Employee;
-using WorkBook.Shared.ServiceModel.Requests.Finance.Insurance;
-using WorkBook.Shared.ServiceModel.Requests.Finance.Invoice;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Employee; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Finance.Insurance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Finance.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.EVA;
+// using WorkBook.Shared.ServiceModel.Requests.Job.EVA; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Expense;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.PersonalExpenseSettings;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Performance;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.AmendRequests;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Planning.Scheduler.Project;
-using WorkBook.Shared.ServiceModel.Requests.Planning.Scheduler.Resource;
-using WorkBook.Shared.ServiceModel.Requests.PLM.NPIP;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Expense; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.PersonalExpenseSettings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Performance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.AmendRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Planning.Scheduler.Project; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Planning.Scheduler.Resource; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PLM.NPIP; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Projects;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Projects; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Mail;
 using WorkBook.Shared.ServiceModel.Responses.Core;
-using WorkBook.Shared.ServiceModel.Responses.Email;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Invoice;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Job;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.PersonalExpenseSettings;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Timesheet;
-using WorkBook.Shared.ServiceModel.Responses.Resources.Bookings;
-using WorkBook.Resources.Logic.Interfaces;
+// using WorkBook.Shared.ServiceModel.Responses.Email; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Invoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.PersonalExpenseSettings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Timesheet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Resources.Bookings; (namespace held by no part)
+// using WorkBook.Resources.Logic.Interfaces; (namespace held by no part)
 using Microsoft.Extensions.Logging;
 using WorkBook.FinanceAdministration.DataAccess.Extensions;
 

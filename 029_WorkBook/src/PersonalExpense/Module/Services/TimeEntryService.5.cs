@@ -3,24 +3,24 @@ using System.Linq.Expressions;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.Web;
-using WorkBook.PersonalExpense.Logic.Manager;
+// using WorkBook.PersonalExpense.Logic.Manager; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Entities;
+// using WorkBook.Shared.ServiceModel.DTO.Entities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.Enums.PersonalExpense;
+// using WorkBook.Shared.ServiceModel.Enums.PersonalExpense; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.Responses.Common;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry.Tariffs;
+// using WorkBook.Shared.ServiceModel.Responses.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry.Tariffs; (namespace held by no part)
 namespace WorkBook.PersonalExpense.Module.Services;
 
 [Authenticate]

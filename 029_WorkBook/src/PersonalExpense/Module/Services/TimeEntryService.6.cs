@@ -5,27 +5,27 @@ using System;
 using System.Data.Common;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.FinanceAdministration.Logic.Interfaces;
-using WorkBook.FinanceAdministration.Utilities.Interfaces;
-using WorkBook.PersonalExpense.DataAccess.Interfaces;
-using WorkBook.PersonalExpense.Logic.Interfaces;
-using WorkBook.PersonalExpense.Module.Utility;
+// using WorkBook.FinanceAdministration.Logic.Interfaces; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Utilities.Interfaces; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.Interfaces; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Interfaces; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.Utility; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Diagnostics;
-using WorkBook.Settings.Logic.Interfaces;
-using WorkBook.Shared.DataAccess.Utility.Models.Common;
+// using WorkBook.Settings.Logic.Interfaces; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.Models.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Common;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.Models;
-using WorkBook.Shared.ServiceModel.Response.Common;
-using WorkBook.Shared.ServiceModel.Response.FinanceAdministration.BankHolidayAdministration;
-using WorkBook.Shared.ServiceModel.Response.FinanceAdministration.PublicHolidayAdministration;
-using WorkBook.Shared.ServiceModel.Response.PersonalExpense.Common.Validation;
-using WorkBook.Shared.ServiceModel.Response.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.Response.PersonalExpense.TimesheetAccess;
-using WorkBook.Shared.ServiceModel.Response.PersonalExpense.WeekApproveAccess;
-using WorkBook.Shared.ServiceModel.Response.Settings.SessionUser;
+// using WorkBook.Shared.ServiceModel.Models; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.FinanceAdministration.BankHolidayAdministration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.FinanceAdministration.PublicHolidayAdministration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.PersonalExpense.Common.Validation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.PersonalExpense.TimeEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.PersonalExpense.TimesheetAccess; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.PersonalExpense.WeekApproveAccess; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.Settings.SessionUser; (namespace held by no part)
 using DateTime = System.DateTime;
 
 namespace WorkBook.PersonalExpense.Module.Services

@@ -4,11 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
-using WorkBook.PersonalExpense.DataAccess.Interfaces;
-using WorkBook.PersonalExpense.Logic.ResidentialProjects;
-using WorkBook.PersonalExpense.Logic.Resources;
-using WorkBook.PersonalExpense.Logic.Reports;
-using WorkBook.PersonalExpense.Logic.TimeEntry;
+// using WorkBook.PersonalExpense.DataAccess.Interfaces; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.ResidentialProjects; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Resources; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Reports; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.TimeEntry; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel;
@@ -16,21 +16,21 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Project;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Project; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.DTO.ResidentialProjects;
+// using WorkBook.Shared.ServiceModel.DTO.ResidentialProjects; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Shared;
-using WorkBook.Shared.ServiceModel.Response;
-using WorkBook.Shared.ServiceModel.Response.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Utility;
-using WorkBook.Logic.Polymorphic.Job;
-using WorkBook.Logic.Integration.Email;
-using WorkBook.Logic.Polymorphic.Communication;
-using WorkBook.Logic.Serialize.Csv;
+// using WorkBook.Shared.ServiceModel.Requests.Shared; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.FinanceAdministration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Utility; (namespace held by no part)
+// using WorkBook.Logic.Polymorphic.Job; (namespace held by no part)
+// using WorkBook.Logic.Integration.Email; (namespace held by no part)
+// using WorkBook.Logic.Polymorphic.Communication; (namespace held by no part)
+// using WorkBook.Logic.Serialize.Csv; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services;
 

@@ -2,25 +2,25 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.PersonalExpense.Logic;
-using WorkBook.PersonalExpense.Module.Messages;
+// using WorkBook.PersonalExpense.Module.Messages; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.Resource;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Common;
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
-using WorkBook.Shared.ServiceModel.Requests.Core.Resource;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Settings;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Resource; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Responses.Common;
-using WorkBook.Shared.ServiceModel.Responses.Core.Resource;
+// using WorkBook.Shared.ServiceModel.Responses.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Core.Resource; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services;
 

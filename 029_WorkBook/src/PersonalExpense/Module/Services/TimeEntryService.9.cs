@@ -5,17 +5,17 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.SqlServer.Data;
-using WorkBook.PersonalExpense.BusinessModel.Misc;
-using WorkBook.PersonalExpense.BusinessModel.Validations;
-using WorkBook.PersonalExpense.Logic.Logic;
-using WorkBook.PersonalExpense.Logic.Logic.Aggregates;
+// using WorkBook.PersonalExpense.BusinessModel.Misc; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Validations; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Logic; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Logic.Aggregates; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Handling;
-using WorkBook.Shared.DataAccess.WorkBookSQL;
-using WorkBook.Shared.ServiceModel.DTO.Activities;
+// using WorkBook.Shared.DataAccess.Handling; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.WorkBookSQL; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Activities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Jobs;
+// using WorkBook.Shared.ServiceModel.DTO.Jobs; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
@@ -24,20 +24,20 @@ using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.Requests.Employee;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalaryRate;
+// using WorkBook.Shared.ServiceModel.Requests.Employee; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalaryRate; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Capacity;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Resource;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Capacity; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Response.PersonalExpense.Visualization;
+// using WorkBook.Shared.ServiceModel.Response.PersonalExpense.Visualization; (namespace held by no part)
 using BusinessValidation = WorkBook.PersonalExpense.BusinessModel.Misc;
 
 namespace WorkBook.PersonalExpense.Module.Services
 {
     [Authenticate]
     [RequiredPermission]
-    public class TimeEntryService : WorkBookService
+    public partial class TimeEntryService : WorkBookService
     {
         #region FirstWeekDayEntryType
 

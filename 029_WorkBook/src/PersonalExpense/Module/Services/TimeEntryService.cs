@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
-using WorkBook.Resources.Module.Services.Activity;
+// using WorkBook.Resources.Module.Services.Activity; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;

@@ -3,20 +3,20 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.BusinessModel;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Emailing.PrintsOuts;
-using WorkBook.Shared.ServiceModel.Requests.FilesCompiling;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.BusinessModel; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Emailing.PrintsOuts; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FilesCompiling; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings;
-using WorkBook.Shared.ServiceModel.Requests.Emailing;
+// using WorkBook.Shared.ServiceModel.Requests.Emailing; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.HelperHacks;
+// using WorkBook.Shared.HelperHacks; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.PersonalExpense.Logic.Core.Core;
+// using WorkBook.PersonalExpense.Logic.Core.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.Core;
 using System;
 using System.Collections.Generic;
@@ -27,18 +27,18 @@ using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.Constants.Messages;
+// using WorkBook.Shared.Constants.Messages; (namespace held by no part)
 using IdGen;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices;
-using WorkBook.PersonalExpense.Logic.Core.Controllers;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.CreditorInvoices;
-using WorkBook.PersonalExpense.Logic.PersonalExpense.Controllers;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Core.Controllers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.CreditorInvoices; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.PersonalExpense.Controllers; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries;
 
 [Authenticate]
-public class ExpenseEntryService : WorkBookService
+public partial class ExpenseEntryService : WorkBookService
 {
     public async Task Put(ExpenseEntryApprovalAfterburner request)
     {

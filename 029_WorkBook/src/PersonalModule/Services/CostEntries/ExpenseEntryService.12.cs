@@ -3,37 +3,37 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using WorkBook.PersonalExpense.Logic.ExpenseEntry.Services;
+// using WorkBook.PersonalExpense.Logic.ExpenseEntry.Services; (namespace held by no part)
 using WorkBook.Resources.Module;
-using WorkBook.Resources.Module.Resources;
-using WorkBook.Shared.Constants.Paths;
+// using WorkBook.Resources.Module.Resources; (namespace held by no part)
+// using WorkBook.Shared.Constants.Paths; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Responses.OrderBy;
-using WorkBook.Shared.ServiceModel.ApiResponse.Common;
+// using WorkBook.Shared.DataAccess.Responses.OrderBy; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ApiResponse.Common; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.DTO.WorkBookRole;
+// using WorkBook.Shared.ServiceModel.DTO.WorkBookRole; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Notifications;
-using WorkBook.Shared.ServiceModel.Requests.ExpenseEntry;
+// using WorkBook.Shared.ServiceModel.Requests.ExpenseEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.PersonalExpense.BusinessModel.CostEntries;
-using WorkBook.PersonalExpense.DataAccess.Queries;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Common;
-using WorkBook.Shared.ServiceModel.DTO.Common;
-using WorkBook.Shared.ServiceModel.DTO.ExpenseEntry;
-using WorkBook.PersonalModule.Services.WorkBookRole;
-using WorkBook.Shared.ServiceModel.Messages;
-using WorkBook.PersonalExpense.Logic.Api.Query;
-using WorkBook.PersonalExpense.DataAccess.Queries.ProcSync;
+// using WorkBook.PersonalExpense.BusinessModel.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.Queries; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ExpenseEntry; (namespace held by no part)
+// using WorkBook.PersonalModule.Services.WorkBookRole; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Messages; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Api.Query; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.Queries.ProcSync; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess.Queries;
-using WorkBook.Settings.DataAccess.Queries.Parameter;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Dto;
-using WorkBook.PersonalExpense.Logic.Infrastructure;
+// using WorkBook.Settings.DataAccess.Queries.Parameter; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Dto; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Infrastructure; (namespace held by no part)
 using System.Net.Http;
-using WorkBook.Shared.ServiceModel.Response.PersonalExpense;
-using WorkBook.PersonalExpense.BusinessModel.Enums;
-using WorkBook.Settings.DataAccess.Queries.Permission;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Mobile;
+// using WorkBook.Shared.ServiceModel.Response.PersonalExpense; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Enums; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.Queries.Permission; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Mobile; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries
 {

@@ -1,45 +1,45 @@
 using System;
 using System.Data;
 using System.Threading.Tasks;
-using WorkBook.PersonalExpense.Logic.CostEntries.ExpenseEntry;
+// using WorkBook.PersonalExpense.Logic.CostEntries.ExpenseEntry; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Services;
+// using WorkBook.Services; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Contracts;
+// using WorkBook.Shared.DataAccess.Contracts; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Services.Core;
-using WorkBook.Shared.DataAccess.StorageProviders;
+// using WorkBook.Shared.DataAccess.Services.Core; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.StorageProviders; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataAccess.Utility.ABR;
-using WorkBook.Shared.DataAccess.Utility.CSV;
-using WorkBook.Shared.DataAccess.Utility.DocumentScanning;
-using WorkBook.Shared.DataAccess.Utility.EmailProcessing;
+// using WorkBook.Shared.DataAccess.Utility.ABR; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.CSV; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.DocumentScanning; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.EmailProcessing; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.CreditCards;
-using WorkBook.Shared.ServiceModel.DTO.Customers;
-using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.RepoTypes;
+// using WorkBook.Shared.ServiceModel.DTO.CreditCards; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Customers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.RepoTypes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CodedEntityValues;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CodedEntityValues; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger.Query;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PeriodsClosed;
-using WorkBook.Shared.ServiceModel.DTO.Identities;
-using WorkBook.Shared.ServiceModel.DTO.Message;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger.Query; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PeriodsClosed; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Identities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Message; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.DTO.Security;
+// using WorkBook.Shared.ServiceModel.DTO.Security; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger.FinanceJournalFileImportLineDataActions;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger.FinanceJournalFileImportLineDataActions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.FinanceJournalFileImportSpecificationActions;
-using ReportPath = WorkBook.PersonalExpense.Logic.CostEntries.ExpenseEntry.ReportPath;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.FinanceJournalFileImportSpecificationActions; (namespace held by no part)
+// using ReportPath = WorkBook.PersonalExpense.Logic.CostEntries.ExpenseEntry.ReportPath; (namespace held by no part)
 
 
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.Settings;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryImportSpecificationScript;
+// using WorkBook.Shared.ServiceModel.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryImportSpecificationScript; (namespace held by no part)
 using ServiceStack.OrmLite;
 
 

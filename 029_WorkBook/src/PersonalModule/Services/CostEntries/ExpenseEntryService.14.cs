@@ -1,25 +1,25 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.BusinessModel.ExpenseEntry;
+// using WorkBook.PersonalExpense.BusinessModel.ExpenseEntry; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.Core.Common;
-using WorkBook.Shared.ServiceModel.DTO.Base;
+// using WorkBook.Shared.ServiceModel.Core.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.CustomCost;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerms;
+// using WorkBook.Shared.ServiceModel.DTO.CustomCost; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerms; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Requests.Core.Company;
-using WorkBook.Shared.ServiceModel.Requests.Core.Employee;
-using WorkBook.Shared.ServiceModel.Requests.Core.EmployeeAssignment;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Employee; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.EmployeeAssignment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Requests.Settings.CostResponsibility;
-using WorkBook.Shared.ServiceModel.Responses.Core.Alternative;
-using WorkBook.Shared.ServiceModel.Responses.CustomCost.Alternatives;
-using WorkBook.Shared.ServiceModel.Responses.CustomCost;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.PaymentTerms.Alternative;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry.Alternative;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.CostResponsibility; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Core.Alternative; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.CustomCost.Alternatives; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.CustomCost; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.PaymentTerms.Alternative; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry.Alternative; (namespace held by no part)
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

@@ -5,36 +5,36 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Accounting.Report;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Accounting.Report; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Search;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Search; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Search;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Search; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Comment;
-using WorkBook.Shared.ServiceModel.DTO.Comment.Search;
+// using WorkBook.Shared.ServiceModel.DTO.Comment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Comment.Search; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.PersonalExpense.Logic.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Export;
-using WorkBook.Shared.ServiceModel.DTO.Security;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Collection;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Collection.Filter;
+// using WorkBook.PersonalExpense.Logic.CostEntries.ExpenseEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Export; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Security; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Collection; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Collection.Filter; (namespace held by no part)
 using Task = System.Threading.Tasks.Task;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Collection;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Collection.Filter.CostPlace;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Collection.Filter.Creditor;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Settings;
-using WorkBook.Shared.ServiceModel.Information.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.DTO.Job.Booking;
-using WorkBook.Shared.ServiceModel.DTO.SupplyChain.PurchaseOrder;
-using WorkBook.Shared.ServiceModel.DTO.SupplyChain.PurchaseOrder.PurchaseOrderVisualization;
-using WorkBook.Shared.ServiceModel.Requests.SupplyChain.Purchasing;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Collection; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Collection.Filter.CostPlace; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Collection.Filter.Creditor; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Information.PersonalExpense.CostEntries.ExpenseEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Booking; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SupplyChain.PurchaseOrder; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SupplyChain.PurchaseOrder.PurchaseOrderVisualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.SupplyChain.Purchasing; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries
 {

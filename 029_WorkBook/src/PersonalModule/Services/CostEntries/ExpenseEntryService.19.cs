@@ -6,84 +6,84 @@ using System.Linq;
 using System.Xml.XPath;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.Logic.WorkLists.Exporting.Dimensions.Values;
-using WorkBook.PersonalExpense.BusinessModel.BusinessModelObjects.Reporting.OverviewObjects;
+// using WorkBook.FinanceAdministration.Logic.WorkLists.Exporting.Dimensions.Values; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.BusinessModelObjects.Reporting.OverviewObjects; (namespace held by no part)
 using WorkBook.PersonalExpense.DataAccess;
-using WorkBook.PersonalExpense.DataAccess.QueryObjects.CostEntries.ExpenseEntry;
-using WorkBook.PersonalExpense.Logic.Services.CostEntries;
-using WorkBook.PersonalExpense.Logic.WorkLists.Exporting.CostEntries.ExpenseEntryList;
+// using WorkBook.PersonalExpense.DataAccess.QueryObjects.CostEntries.ExpenseEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Services.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.WorkLists.Exporting.CostEntries.ExpenseEntryList; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Attributes;
-using WorkBook.Shared.DataAccess.DataFilters;
-using WorkBook.Shared.ServiceModel.Core;
+// using WorkBook.Shared.DataAccess.DataFilters; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryDistribution;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryDistributionDimensionValue;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Reporting.OverviewObjects;
-using WorkBook.Shared.ServiceModel.Exporting.ActualCheckList;
-using WorkBook.Shared.ServiceModel.ExternalPayments;
-using WorkBook.Shared.ServiceModel.FileHandling;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryDistribution; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryDistributionDimensionValue; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Reporting.OverviewObjects; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Exporting.ActualCheckList; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ExternalPayments; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.FileHandling; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Helpers;
-using WorkBook.Shared.ServiceModel.Helpers.St2PdfConversion;
-using WorkBook.Shared.ServiceModel.Interfaces.Messages.ExpenseApply;
+// using WorkBook.Shared.ServiceModel.Helpers.St2PdfConversion; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Interfaces.Messages.ExpenseApply; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.Responses.Core;
-using WorkBook.Shared.ServiceModel.Responses.ExternalPayments;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Logic.Costing.Labour;
-using WorkBook.Shared.ServiceModel.Valuta;
-using WorkBook.Shared.DataAccess.DataFilters.Sorting;
-using WorkBook.Shared.ServiceModel.DTO.Notifications;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntryTeam;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries;
-using WorkBook.PersonalExpense.Logic.WorkLists.Exporting.CostEntries.ExpenseEntryTripList;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntryTrip;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntryParameter;
-using WorkBook.Shared.ServiceModel.Interfaces.Messages;
-using WorkBook.Shared.ServiceModel.Requests.PublicTransport;
-using WorkBook.Shared.ServiceModel.DTO.PublicTransport;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.PredefinedTexts;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntryImport;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntryTeam.FieldAndContentTeamSet;
-using WorkBook.Shared.ServiceModel.Requests.Localization;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.AdditionalInformation;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Health;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.FastEntry.FastExpenseEntry;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.EntitlementForViewing.CostengineRoleCompanyActivity;
-using WorkBook.Shared.ServiceModel.DTO.WorkSchedule.Definition;
+// using WorkBook.Shared.ServiceModel.Responses.ExternalPayments; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Logic.Costing.Labour; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Valuta; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.DataFilters.Sorting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Notifications; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntryTeam; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.WorkLists.Exporting.CostEntries.ExpenseEntryTripList; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntryTrip; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntryParameter; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Interfaces.Messages; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PublicTransport; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PublicTransport; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.PredefinedTexts; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntryImport; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntryTeam.FieldAndContentTeamSet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Localization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.AdditionalInformation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Health; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.FastEntry.FastExpenseEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.EntitlementForViewing.CostengineRoleCompanyActivity; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkSchedule.Definition; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.PersonalExpense.Core.Enums;
+// using WorkBook.Shared.ServiceModel.PersonalExpense.Core.Enums; (namespace held by no part)
 using System.Data;
-using WorkBook.Shared.ServiceModel.Helpers.Excel;
-using WorkBook.Shared.ServiceModel.Responses.GenericInList;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryExternalSupplierDistribution;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CommercialDocument.Incoming;
-using WorkBook.FinanceAdministration.Logic.CostEngines.AccountingDistribution;
-using WorkBook.FinanceAdministration.Logic.CostEngines.AccountingDistribution.ProcessUnit;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryCorrection;
-using WorkBook.PersonalExpense.Logic.Services.CostEntries.ExpenseEntry.TextExtraction.WorkBook;
+// using WorkBook.Shared.ServiceModel.Helpers.Excel; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.GenericInList; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryExternalSupplierDistribution; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CommercialDocument.Incoming; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.CostEngines.AccountingDistribution; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.CostEngines.AccountingDistribution.ProcessUnit; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryCorrection; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Services.CostEntries.ExpenseEntry.TextExtraction.WorkBook; (namespace held by no part)
 using System.Security.Principal;
-using WorkBook.Resources.Module.Resources.Texts;
-using WorkBook.Resources.Module.Resources.Texts.Labels;
-using WorkBook.Resources.Module.Resources.Texts.Warnings;
-using WorkBook.Resources.Module.Resources.Messages;
-using WorkBook.PersonalExpense.DataAccess.QueryObjects.CostEntries.PredefinedTexts;
-using WorkBook.PersonalExpense.DataAccess.QueryObjects.Enterprise;
-using WorkBook.PersonalExpense.DataAccess.QueryObjects.CostEntries.ExpenseEntryDistribution;
-using WorkBook.Shared.ServiceModel.Core.Constants;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntrySetting.ExpenseEntryExternalSetting;
-using WorkBook.Shared.DataAccess.DataFilters.Paging;
-using WorkBook.PersonalExpense.DataAccess.QueryObjects.CostEntries;
-using WorkBook.Shared.ArtefactInWorkListConstants;
-using WorkBook.Shared.QueryObjects.CostEntries;
-using WorkBook.PersonalExpense.Logic.Factories.CostEntries.ExpenseEntryFactory;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntrySetting.ExpenseEntryExternalSetting;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryStatementRequest;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Reporting.OverviewObjects;
+// using WorkBook.Resources.Module.Resources.Texts; (namespace held by no part)
+// using WorkBook.Resources.Module.Resources.Texts.Labels; (namespace held by no part)
+// using WorkBook.Resources.Module.Resources.Texts.Warnings; (namespace held by no part)
+// using WorkBook.Resources.Module.Resources.Messages; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.QueryObjects.CostEntries.PredefinedTexts; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.QueryObjects.Enterprise; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.QueryObjects.CostEntries.ExpenseEntryDistribution; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Core.Constants; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntrySetting.ExpenseEntryExternalSetting; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.DataFilters.Paging; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.QueryObjects.CostEntries; (namespace held by no part)
+// using WorkBook.Shared.ArtefactInWorkListConstants; (namespace held by no part)
+// using WorkBook.Shared.QueryObjects.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Factories.CostEntries.ExpenseEntryFactory; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntrySetting.ExpenseEntryExternalSetting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntryStatementRequest; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.Reporting.OverviewObjects; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries
 {

@@ -1,48 +1,48 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.Module.Logic.Core;
+// using WorkBook.FinanceAdministration.Module.Logic.Core; (namespace held by no part)
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
-using WorkBook.MetaData;
-using WorkBook.PersonalExpense.BusinessModel.Validators;
+// using WorkBook.MetaData; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Validators; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Validation;
+// using WorkBook.RestEngine.Validation; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Logic;
-using WorkBook.Shared.DataAccess.OrmLite;
+// using WorkBook.Shared.DataAccess.Logic; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.OrmLite; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Finance;
+// using WorkBook.Shared.ServiceModel.DTO.Finance; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
-using WorkBook.Shared.ServiceModel.DTO.HourRegistration.WorkPackages.WorkOrders;
+// using WorkBook.Shared.ServiceModel.DTO.HourRegistration.WorkPackages.WorkOrders; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.Modification;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Modification; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.DTO.Job.Tasks;
-using WorkBook.Shared.ServiceModel.DTO.KeyFigures.Projects;
-using WorkBook.Shared.ServiceModel.DTO.KeyFigures.WorkOrders;
-using WorkBook.Shared.ServiceModel.DTO.OutgoingMail;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Tasks; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.KeyFigures.Projects; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.KeyFigures.WorkOrders; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.OutgoingMail; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.DTO.TimeRegistration;
+// using WorkBook.Shared.ServiceModel.DTO.TimeRegistration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.GraphQL.Definitions;
+// using WorkBook.Shared.ServiceModel.GraphQL.Definitions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.DataGate;
+// using WorkBook.Shared.ServiceModel.Requests.DataGate; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.Modification;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Modification; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
-using WorkBook.Shared.ServiceModel.Requests.KeyFigures.Projects;
+// using WorkBook.Shared.ServiceModel.Requests.KeyFigures.Projects; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Requests.Report.Core;
-using WorkBook.Shared.ServiceModel.Requests.Report.Meta;
-using WorkBook.Shared.ServiceModel.Requests.Search;
-using WorkBook.Shared.ServiceModel.Requests.TimeRegistration;
+// using WorkBook.Shared.ServiceModel.Requests.Report.Core; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Report.Meta; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Search; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.TimeRegistration; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries
 {

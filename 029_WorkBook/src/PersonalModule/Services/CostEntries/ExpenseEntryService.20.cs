@@ -22,16 +22,16 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.Enums;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Response;
-using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.Interfaces;
-using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.Interfaces.MappingConfigurations;
-using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.Interfaces.VendorMatching;
-using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.MatchingConfigurations;
-using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.Routines;
-using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.VendorMatching;
-using WorkBook.WorkBookComponents.ComponentService.CoreWorkBookComponent.Accounting.ChartOfAccount.Interfaces;
+// using WorkBook.Shared.ServiceModel.Response; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.Interfaces; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.Interfaces.MappingConfigurations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.Interfaces.VendorMatching; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.MatchingConfigurations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.Routines; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Utility.ExpenseEntryImport.VendorMatching; (namespace held by no part)
+// using WorkBook.WorkBookComponents.ComponentService.CoreWorkBookComponent.Accounting.ChartOfAccount.Interfaces; (namespace held by no part)
 
-using static WorkBook.Module.Shared.ModuleSettingsFactory;
+// using static WorkBook.Module.Shared.ModuleSettingsFactory; (namespace held by no part)
 #endregion
 
 namespace WorkBook.PersonalModule.Services.CostEntries

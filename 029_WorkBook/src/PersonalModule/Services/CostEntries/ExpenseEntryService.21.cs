@@ -8,10 +8,10 @@ using ServiceStack.OrmLite;
 
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Responses;
-using WorkBook.Shared.Extensions;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
 
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Logic;
+// using WorkBook.RestEngine.Logic; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.DataAccess.Extensions;

@@ -10,7 +10,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Invoice;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
@@ -18,23 +18,23 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Invoice;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.Task;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Task; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.InterEmployeeCostEntry;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.InterEmployeeCostEntry; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Services.Modules.Document;
-using WorkBook.RestEngine.Shared.Grid;
-using WorkBook.RestEngine.Shared.Options;
-using WorkBook.RestEngine.Shared.Options.Services.Requests.CustomUI;
-using WorkBook.RestEngine.Shared.Options.UIComponents;
-using WorkBook.RestEngine.Validators.Standard;
-using WorkBook.Shared.ServiceModel.Requests.Core.CompanyEmployeeSetup;
-using WorkBook.Shared.Constants.Job;
+// using WorkBook.RestEngine.Services.Modules.Document; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Grid; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Options; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Options.Services.Requests.CustomUI; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Options.UIComponents; (namespace held by no part)
+// using WorkBook.RestEngine.Validators.Standard; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.CompanyEmployeeSetup; (namespace held by no part)
+// using WorkBook.Shared.Constants.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.InterEmployeeCostEntry;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.InterEmployeeCostEntry; (namespace held by no part)
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
 
 namespace WorkBook.PersonalModule.Services.CostEntries;

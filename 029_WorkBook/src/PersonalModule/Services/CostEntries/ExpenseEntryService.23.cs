@@ -5,40 +5,40 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.BusinessModel.Account;
+// using WorkBook.FinanceAdministration.BusinessModel.Account; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess;
 using WorkBook.PersonalExpense.DataAccess;
 using WorkBook.PersonalExpense.Logic;
-using WorkBook.PersonalExpense.Logic.QueryParameters;
+// using WorkBook.PersonalExpense.Logic.QueryParameters; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DataAccess;
+// using WorkBook.Shared.ServiceModel.DataAccess; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryDetails;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryDetails; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Invoice.IncomingInvoice;
-using WorkBook.Shared.ServiceModel.Requests.Finance.Invoice.IncomingInvoice;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryDetails;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Invoice.IncomingInvoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Finance.Invoice.IncomingInvoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryDetails; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.DataAccessExtensions;
-using WorkBook.FinanceAdministration.BusinessModel.Invoice;
-using WorkBook.FinanceAdministration.BusinessModel.Invoice.IncomingInvoice;
-using WorkBook.PersonalExpense.BusinessModel.CostEntries.ExpenseEntry;
-using WorkBook.PersonalExpense.BusinessModel.CostEntries.ExpenseEntry.ExpenseEntryDetails;
-using WorkBook.Shared.ServiceModel.Exceptions.DataAccess;
-using WorkBook.Shared.ServiceModel.ValueTypes;
+// using WorkBook.Shared.ServiceModel.DataAccessExtensions; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.Invoice; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.Invoice.IncomingInvoice; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.CostEntries.ExpenseEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.CostEntries.ExpenseEntry.ExpenseEntryDetails; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Exceptions.DataAccess; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ValueTypes; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryPurchaseOrderDetails;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryPurchaseOrderDetails;
-using WorkBook.Shared.DataAccess.QueryParameters.CrudMethod;
-using WorkBook.Shared.DataAccess.QueryParameters.Modifier;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryPurchaseOrderDetails; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryPurchaseOrderDetails; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.QueryParameters.CrudMethod; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.QueryParameters.Modifier; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries
 {

@@ -6,83 +6,83 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Resources.Module.Services.Handlers;
+// using WorkBook.Resources.Module.Services.Handlers; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.DTO;
-using WorkBook.Shared.ServiceModel.DTO.Chat;
+// using WorkBook.Shared.ServiceModel.DTO.Chat; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Upload;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Validation;
-using WorkBook.Shared.ServiceModel.DTO.Resource;
-using WorkBook.Shared.ServiceModel.Requests.Chat;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Upload; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Validation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Resource; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Chat; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Upload;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.VirtualizationRequests;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.Suppliers;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Credits;
-using WorkBook.Shared.ServiceModel.Validation.PersonalExpense.ExpenseEntry;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Upload; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.VirtualizationRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.Suppliers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Credits; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Validation.PersonalExpense.ExpenseEntry; (namespace held by no part)
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
-using WorkBook.FinanceAdministration.Module.Services.CreditorPurchaseOrders.Validators;
-using WorkBook.FinanceAdministration.Module.Services.JobKeyFigures;
-using WorkBook.FinanceAdministration.Module.Services.Vacancies;
-using WorkBook.PersonalExpense.BusinessModel.Services.CreditorStandingData;
-using WorkBook.PersonalExpense.BusinessModel.Services.CreditorStandingData.Contracts;
-using WorkBook.PersonalExpense.BusinessModel.Services.CreditorStandingData.OperatingUnits;
-using WorkBook.PersonalExpense.BusinessModel.Services.CreditorStandingData.Suppliers;
-using WorkBook.PersonalExpense.BusinessModel.Services.Credits.External;
-using WorkBook.PersonalExpense.BusinessModel.Services.CreditService;
-using WorkBook.PersonalExpense.BusinessModel.Services.CreditService.ExpenseEntriesReconAccess;
-using WorkBook.PersonalExpense.BusinessModel.Services.CreditService.Validation;
-using WorkBook.PersonalExpense.BusinessModel.Shared;
-using WorkBook.PersonalExpense.BusinessModel.Shared.Functions;
-using WorkBook.PersonalExpense.DataAccess.Repositories.CostEntries.ExpenseEntry;
-using WorkBook.PersonalExpense.Logic.Services.CreditorStandingData.Helpers;
-using WorkBook.PersonalExpense.Logic.Services.CreditorStandingData.Validators;
-using WorkBook.PersonalExpense.Logic.Services.CreditService.AlternateNameVariant.Helpers;
-using WorkBook.PersonalExpense.Logic.Services.CreditService.AlternateNameVariant.Validators;
-using WorkBook.PersonalExpense.Logic.Services.CreditService.ExpenseEntry;
-using WorkBook.PersonalExpense.Logic.Services.Credits.CreditorChange;
-using WorkBook.REST;
+// using WorkBook.FinanceAdministration.Module.Services.CreditorPurchaseOrders.Validators; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Services.JobKeyFigures; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Services.Vacancies; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Services.CreditorStandingData; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Services.CreditorStandingData.Contracts; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Services.CreditorStandingData.OperatingUnits; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Services.CreditorStandingData.Suppliers; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Services.Credits.External; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Services.CreditService; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Services.CreditService.ExpenseEntriesReconAccess; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Services.CreditService.Validation; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Shared; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Shared.Functions; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.Repositories.CostEntries.ExpenseEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Services.CreditorStandingData.Helpers; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Services.CreditorStandingData.Validators; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Services.CreditService.AlternateNameVariant.Helpers; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Services.CreditService.AlternateNameVariant.Validators; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Services.CreditService.ExpenseEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Services.Credits.CreditorChange; (namespace held by no part)
+// using WorkBook.REST; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.PurchaseOrder;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.PurchaseOrder; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CreditorService;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CreditorService.OperatingUnits;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CreditorService.Suppliers;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Credits;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CreditorService; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CreditorService.OperatingUnits; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CreditorService.Suppliers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Credits; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Access;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Publishers;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Visualizations;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.CreditorInvoices;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.CreditorInvoices.Lines;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.CreditorInvoices.Uploads;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.Suppliers.Filters;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.Suppliers.Uploads;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Credits.UploadRequests;
-using WorkBook.Shared.ServiceModel.Validation;
-using WorkBook.Shared.ServiceModel.Validation.PersonalExpense.ExpenseEntry.UploadVariables;
-using WorkBook.Shared.ServiceModel.DTO.Job.Procurement;
-using WorkBook.Shared.Constants.Handlers;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ReferenceEntry;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Credits.Validation;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Reporter;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ReferenceEntry;
-using WorkBook.Shared.ServiceModel.DTO.Resource.Credit;
-using WorkBook.PersonalExpense.BusinessModel.Services.Conversion;
-using WorkBook.PersonalExpense.DataAccess.Repositories.Conversion.SourceCurrency;
-using WorkBook.PersonalExpense.Logic.Services.Conversion;
-using WorkBook.Shared.DataAccess.Utility.BatchJobs;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Cards;
-using WorkBook.Shared.ServiceModel.Requests.Chat.ConversationOwnership;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Access; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Publishers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Visualizations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.CreditorInvoices; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.CreditorInvoices.Lines; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.CreditorInvoices.Uploads; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.Suppliers.Filters; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CreditorService.Suppliers.Uploads; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Credits.UploadRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Validation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Validation.PersonalExpense.ExpenseEntry.UploadVariables; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Procurement; (namespace held by no part)
+// using WorkBook.Shared.Constants.Handlers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ReferenceEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Credits.Validation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Reporter; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ReferenceEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Resource.Credit; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Services.Conversion; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.Repositories.Conversion.SourceCurrency; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Services.Conversion; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.BatchJobs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Cards; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Chat.ConversationOwnership; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries;
 

@@ -2,31 +2,31 @@ using System.Data;
 using System.Security.Cryptography;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.BusinessModel.Files;
-using WorkBook.PersonalExpense.BusinessModel.Files.V2.EmailableDocument;
-using WorkBook.PersonalExpense.BusinessModel.Files.V2.ExpenseEntryInvoice;
-using WorkBook.PersonalExpense.BusinessModel.Format;
-using WorkBook.PersonalExpense.Configuration.ErrorHandling.CostEntries.ExpenseEntry;
-using WorkBook.PersonalExpense.DataAccess.CodeFirst.CostEntries;
-using WorkBook.PersonalExpense.DataAccess.ProcedureFirst.Approval;
-using WorkBook.PersonalExpense.DataAccess.Role;
-using WorkBook.PersonalExpense.Logic.Validation.CostEntries.ExpenseEntry;
+// using WorkBook.PersonalExpense.BusinessModel.Files; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Files.V2.EmailableDocument; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Files.V2.ExpenseEntryInvoice; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Format; (namespace held by no part)
+// using WorkBook.PersonalExpense.Configuration.ErrorHandling.CostEntries.ExpenseEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.CodeFirst.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.ProcedureFirst.Approval; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.Role; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Validation.CostEntries.ExpenseEntry; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.DataAccess.Settings;
+// using WorkBook.Settings.DataAccess.Settings; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.Format;
+// using WorkBook.Shared.ServiceModel.DTO.Format; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries
 {

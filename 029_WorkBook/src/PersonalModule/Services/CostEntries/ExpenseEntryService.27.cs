@@ -3,38 +3,38 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.BusinessModel.Extensions;
-using WorkBook.PersonalExpense.BusinessModel.CostEntries.ExpenseEntry;
+// using WorkBook.FinanceAdministration.BusinessModel.Extensions; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.CostEntries.ExpenseEntry; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions;
-using WorkBook.RestEngine.Services;
-using WorkBook.RestEngine.Services.Documents;
-using WorkBook.Settings.BusinessModel.Service;
+// using WorkBook.RestEngine.Services; (namespace held by no part)
+// using WorkBook.RestEngine.Services.Documents; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.Service; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Operations.BusinessModel;
+// using WorkBook.Shared.DataAccess.Operations.BusinessModel; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Common.CompanyPaymentDefinition;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CompanyPaymentDefinition;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.Exports;
-using WorkBook.FinanceAdministration.BusinessModel.PaymentSourceDefinition;
-using WorkBook.FinanceAdministration.DataAccess.PaymentSourceDefinition;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.Shared.ServiceModel.DTO.Common.CompanyPaymentDefinition; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CompanyPaymentDefinition; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.Exports; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.PaymentSourceDefinition; (namespace held by no part)
+// using WorkBook.FinanceAdministration.DataAccess.PaymentSourceDefinition; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.Dtos;
+// using WorkBook.Shared.ServiceModel.Dtos; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.PersonalExpense.BusinessModel.CostEntries.ExpenseEntry.ImportDetail.Services;
-using WorkBook.PersonalExpense.DataAccess.CostEntries.ExpenseEntry;
+// using WorkBook.PersonalExpense.BusinessModel.CostEntries.ExpenseEntry.ImportDetail.Services; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.CostEntries.ExpenseEntry; (namespace held by no part)
 using WorkBook.Resources.BusinessModel;
-using WorkBook.Resources.BusinessModel.Services;
-using WorkBook.Shared.Constants.Enums.Account.Environment;
-using WorkBook.Shared.Constants.Enums.MessagesApp;
+// using WorkBook.Resources.BusinessModel.Services; (namespace held by no part)
+// using WorkBook.Shared.Constants.Enums.Account.Environment; (namespace held by no part)
+// using WorkBook.Shared.Constants.Enums.MessagesApp; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.ServiceModel.Dtos.Common;
+// using WorkBook.Shared.ServiceModel.Dtos.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 
 namespace WorkBook.PersonalModule.Services.CostEntries

@@ -2,25 +2,25 @@ using System.IO;
 using System.Web;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FileProcessing;
+// using WorkBook.FileProcessing; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
-using WorkBook.Shared.DataAccess.Response;
+// using WorkBook.Shared.DataAccess.Response; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataAccess.Utility.AuthProvider;
-using WorkBook.Shared.DataAccess.Utility.DbModifier.Common;
-using WorkBook.Shared.DataAccess.Utility.FileHelper;
+// using WorkBook.Shared.DataAccess.Utility.AuthProvider; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.DbModifier.Common; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.FileHelper; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Financial.Accounting.AccountingEventType;
+// using WorkBook.Shared.ServiceModel.DTO.Financial.Accounting.AccountingEventType; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Visualization;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
-using WorkBook.Shared.ServiceModel.Obsolete;
-using WorkBook.Shared.ServiceModel.Requests.Conversation.External;
+// using WorkBook.Shared.ServiceModel.Obsolete; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Conversation.External; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.Static;
@@ -28,8 +28,8 @@ using Task = System.Threading.Tasks.Task;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Settings.Services.Requests.GlobalHelpers;
-using WorkBook.Shared.DataAccess.Utility.MailHelper;
+// using WorkBook.Shared.Settings.Services.Requests.GlobalHelpers; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.MailHelper; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Visualization;
 
 namespace WorkBook.PersonalModule.Services.CostEntries

@@ -4,12 +4,12 @@ using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Account;
-using WorkBook.Shared.ServiceModel.DTO.Document;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Document; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using ServiceStack.OrmLite;
 using System.Linq;
@@ -19,12 +19,12 @@ using System.Threading.Tasks;
 using WorkBook.Shared.Constants;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Utility;
-using WorkBook.RestEngine.Shared.Model.Enums;
+// using WorkBook.Shared.ServiceModel.Requests.Utility; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Model.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.PersonalExpense.DataAccess;
 using WorkBook.PersonalExpense.Logic.ExpenseEntryJustification;
-using WorkBook.Shared.ServiceModel.Responses.Conversation;
+// using WorkBook.Shared.ServiceModel.Responses.Conversation; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WBIds = WorkBook.Shared.DataAccess.Extensions.WBIds;
 namespace WorkBook.PersonalModule.Services.CostEntries

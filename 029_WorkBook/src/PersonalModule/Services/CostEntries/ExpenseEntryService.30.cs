@@ -5,19 +5,19 @@ using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
 using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using System.Dynamic;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
-using WorkBook.Shared.ServiceModel.Requests.Targeting;
+// using WorkBook.Shared.ServiceModel.Requests.Targeting; (namespace held by no part)
 using System;
-using WorkBook.Shared.ServiceModel.Requests.Common;
-using WorkBook.Shared.ServiceModel.Requests.Search;
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Search; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Shared.Resources;
-using WorkBook.FinanceAdministration.Module.Services.Sie;
+// using WorkBook.Shared.Resources; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Services.Sie; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Systemvariables;
+// using WorkBook.Shared.Constants.Systemvariables; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries
 {

@@ -13,37 +13,37 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Conversation.Module.Services;
 using WorkBook.FinanceAdministration.DataAccess;
-using WorkBook.FinanceAdministration.Module.Queries;
+// using WorkBook.FinanceAdministration.Module.Queries; (namespace held by no part)
 using WorkBook.FinanceAdministration.Module.Services;
 using WorkBook.PersonalExpense.DataAccess;
-using WorkBook.PersonalExpense.Logic.Adapters;
-using WorkBook.PersonalExpense.Logic.Interfaces;
+// using WorkBook.PersonalExpense.Logic.Adapters; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Interfaces; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.PerformanceLogging;
+// using WorkBook.RestEngine.PerformanceLogging; (namespace held by no part)
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Resources.Module.Queries.Resources;
+// using WorkBook.Resources.Module.Queries.Resources; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
-using WorkBook.Setting.Logics.Interfaces;
-using WorkBook.PersonalModule.Services.Adapters;
-using WorkBook.PersonalModule.Services.Queries;
+// using WorkBook.Setting.Logics.Interfaces; (namespace held by no part)
+// using WorkBook.PersonalModule.Services.Adapters; (namespace held by no part)
+// using WorkBook.PersonalModule.Services.Queries; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Resource.Logics.Interfaces;
+// using WorkBook.Resource.Logics.Interfaces; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CashDiscount;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CashDiscount; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdmin;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdmin.CreditorInvoice;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdmin; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdmin.CreditorInvoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Visualization;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Visualization; (namespace held by no part)
 using ExpenseEntryTypeRequest = WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryTypeRequest;
 using ExpenseEntryTypesRequest = WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryTypesRequest;
 

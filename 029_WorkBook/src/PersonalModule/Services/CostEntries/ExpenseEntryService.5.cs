@@ -7,46 +7,46 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.PersonalExpense.Logic.Expense;
-using WorkBook.PersonalExpense.Logic.SalesTax;
+// using WorkBook.PersonalExpense.Logic.Expense; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.SalesTax; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic.ExpenseEntryJustification;
-using WorkBook.FinanceAdministration.DataAccess.InvoiceForDeduction;
-using WorkBook.FinanceAdministration.Logic.Asset;
-using WorkBook.FinanceAdministration.Logic.AccountingNumber;
-using WorkBook.FinanceAdministration.Logic.Invoice;
-using WorkBook.FinanceAdministration.Module.Services.Creditors.Visualization;
-using WorkBook.Resources.Module.Services.Permissions.Visualization;
-using WorkBook.PersonalExpense.Logic.Reimbursement;
+// using WorkBook.FinanceAdministration.DataAccess.InvoiceForDeduction; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Asset; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.AccountingNumber; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Invoice; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Services.Creditors.Visualization; (namespace held by no part)
+// using WorkBook.Resources.Module.Services.Permissions.Visualization; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Reimbursement; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Invoice;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Expenditure;
-using WorkBook.Shared.ServiceModel.DTO.Core.Permissions;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Permissions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Reimbursement;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Reimbursement; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Core.Permissions;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Permissions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Expense;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Expense; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
-using WorkBook.PersonalExpense.Logic.Core;
-using WorkBook.PersonalExpense.Logic.ExpenseType;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Supplier.PurchaseOrder;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Creditors;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.InvoiceForDeduction.CreditorInvoices;
-using WorkBook.Shared.ServiceModel.Requests.Job.Asset.ReferenceDeliveries;
+// using WorkBook.PersonalExpense.Logic.Core; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.ExpenseType; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Supplier.PurchaseOrder; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Creditors; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.InvoiceForDeduction.CreditorInvoices; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Asset.ReferenceDeliveries; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries;
 
 

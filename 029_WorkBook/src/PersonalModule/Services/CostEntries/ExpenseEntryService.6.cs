@@ -13,9 +13,9 @@ using ServiceStack.Logging;
 using ServiceStack.OrmLite;
 using ServiceStack.Text;
 using ServiceStack.Web;
-using WorkBook.FinanceAdministration.Logic.Core;
-using WorkBook.FinanceAdministration.Logic.Documents.DocumentsStorage.Core;
-using WorkBook.PersonalExpense.Logic.Documents.DocumentsStorage.Core;
+// using WorkBook.FinanceAdministration.Logic.Core; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Documents.DocumentsStorage.Core; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Documents.DocumentsStorage.Core; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
@@ -24,13 +24,13 @@ using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Dynamic;
+// using WorkBook.Shared.ServiceModel.Dynamic; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Services;
+// using WorkBook.Shared.ServiceModel.Services; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static;
 
 #endregion
@@ -38,7 +38,7 @@ using WorkBook.Shared.ServiceModel.Static;
 namespace WorkBook.PersonalModule.Services.CostEntries
 {
     [Authenticate]
-    public class ExpenseEntryService : WorkBookService
+    public partial class ExpenseEntryService : WorkBookService
     {
    
         public async Task<List<ExpenseEntryMerchantCategoryCode>> Get(ExpenseEntryMerchantCategoriesRequest request)

@@ -9,11 +9,11 @@ using ServiceStack.OrmLite;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Session;
+// using WorkBook.RestEngine.Session; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ExtensionMethods;
+// using WorkBook.Shared.ExtensionMethods; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;

@@ -9,11 +9,11 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.Settings.DataAccess;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Bookkeeper;
+// using WorkBook.Shared.ServiceModel.DTO.Bookkeeper; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Finance;
+// using WorkBook.Shared.ServiceModel.DTO.Finance; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Bookkeeper;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Bookkeeper; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
@@ -24,7 +24,7 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
-using WorkBook.Shared.ServiceModel.ViewModel;
+// using WorkBook.Shared.ServiceModel.ViewModel; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries
 {

@@ -13,7 +13,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.DTO.Finance;
+// using WorkBook.Shared.ServiceModel.DTO.Finance; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries;
 

@@ -11,9 +11,9 @@ using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators
 using WorkBook.PersonalExpense.DataAccess;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.PersonalExpense.Logic.ExpenseEntryJustification;
-using WorkBook.Resources.Module.Services.DocumentsStorage;
+// using WorkBook.Resources.Module.Services.DocumentsStorage; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.Workflows;
+// using WorkBook.RestEngine.Shared.Workflows; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -25,14 +25,14 @@ using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Mileage;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Mileage; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static;
-using WorkBook.Shared.Settings.DataAccess;
+// using WorkBook.Shared.Settings.DataAccess; (namespace held by no part)
 
 namespace WorkBook.PersonalModule.Services.CostEntries
 {

@@ -2,27 +2,27 @@ using ServiceStack;
 using WorkBook.Settings.Module.Services;
 using WorkBook.Settings.Module.Services.Absence;
 using WorkBook.Settings.Module.Services.Finance;
-using WorkBook.Settings.Module.Services.PayModes;
+// using WorkBook.Settings.Module.Services.PayModes; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.ApprovalFlow;
 using WorkBook.Settings.Module.Services.Companies;
-using WorkBook.Settings.Module.Services.CostingCodes;
-using WorkBook.Settings.Module.Services.CustomerResource;
+// using WorkBook.Settings.Module.Services.CostingCodes; (namespace only in files left out of the build)
+// using WorkBook.Settings.Module.Services.CustomerResource; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.Dimensions;
-using WorkBook.Settings.Module.Services.Document;
-using WorkBook.Settings.Module.Services.Employees;
-using WorkBook.Settings.Module.Services.InterCompany;
-using WorkBook.Settings.Module.Services.Mail;
+// using WorkBook.Settings.Module.Services.Document; (namespace only in files left out of the build)
+// using WorkBook.Settings.Module.Services.Employees; (namespace only in files left out of the build)
+// using WorkBook.Settings.Module.Services.InterCompany; (namespace only in files left out of the build)
+// using WorkBook.Settings.Module.Services.Mail; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.Material;
 using WorkBook.Settings.Module.Services.Mileage;
-using WorkBook.Settings.Module.Services.Oauth2;
+// using WorkBook.Settings.Module.Services.Oauth2; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.Jobs;
-using WorkBook.Settings.Module.Services.KeyMappings;
-using WorkBook.Settings.Module.Services.PriceLists;
+// using WorkBook.Settings.Module.Services.KeyMappings; (namespace only in files left out of the build)
+// using WorkBook.Settings.Module.Services.PriceLists; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.Products;
-using WorkBook.Settings.Module.Services.Report;
+// using WorkBook.Settings.Module.Services.Report; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.ResourceProfile;
 using WorkBook.Settings.Module.Services.StandardDescriptions;
-using WorkBook.Settings.Module.Services.Subsistence;
+// using WorkBook.Settings.Module.Services.Subsistence; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.SystemVariables;
 using WorkBook.Settings.Module.Services.TeamSetup;
 
@@ -41,67 +41,67 @@ namespace WorkBook.Settings.Module
         /// </summary>
         public void Register(IAppHost appHost)
         {
-            appHost.RegisterService<UserSettingsService>();
-            appHost.RegisterService<SettingsService>();
-            appHost.RegisterService<FilterSettingsService>();
+            // appHost.RegisterService<UserSettingsService>(); (service left out of the build)
+            // appHost.RegisterService<SettingsService>(); (service left out of the build)
+            // appHost.RegisterService<FilterSettingsService>(); (service left out of the build)
             appHost.RegisterService<MaterialPriceListService>();
             appHost.RegisterService<MileagePriceListService>();
-            appHost.RegisterService<SubsistencePriceListService>();
+            // appHost.RegisterService<SubsistencePriceListService>(); (service left out of the build)
             // Written with its full namespace because PostConfiguration sits under
             // FinanceAdministration, not Settings, and has no using directive in this file. Adding
             // a using instead would work only if no other imported namespace declares a
             // PostSpecificationService.
             appHost.RegisterService<FinanceAdministration.Module.Services.PostConfiguration.PostSpecificationService>();
-            appHost.RegisterService<PipelineSettingService>();
+            // appHost.RegisterService<PipelineSettingService>(); (service left out of the build)
             appHost.RegisterService<ProductsService>();
             appHost.RegisterService<StandardDescriptionService>();
             // The type name is spelled with "Dimention". Use that exact spelling here, or the
             // reference will not compile.
             appHost.RegisterService<SettingsDimentionService>();
-            appHost.RegisterService<JobSettingsService>();
-            appHost.RegisterService<DocumentService>();
-            appHost.RegisterService<EmployeeSettingsService>();
-            appHost.RegisterService<EmployeeWhereAboutService>();
-            appHost.RegisterService<CompanyStandardTextService>();
-            appHost.RegisterService<ReportAndWatermarkService>();
-            appHost.RegisterService<ApprovalRoleService>();
+            // appHost.RegisterService<JobSettingsService>(); (service left out of the build)
+            // appHost.RegisterService<DocumentService>(); (service left out of the build)
+            // appHost.RegisterService<EmployeeSettingsService>(); (service left out of the build)
+            // appHost.RegisterService<EmployeeWhereAboutService>(); (service left out of the build)
+            // appHost.RegisterService<CompanyStandardTextService>(); (service left out of the build)
+            // appHost.RegisterService<ReportAndWatermarkService>(); (service left out of the build)
+            // appHost.RegisterService<ApprovalRoleService>(); (service left out of the build)
             appHost.RegisterService<DimensionsSetupService>();
-            appHost.RegisterService<InterCompanyService>();
-            appHost.RegisterService<MailSettingsService>();
+            // appHost.RegisterService<InterCompanyService>(); (service left out of the build)
+            // appHost.RegisterService<MailSettingsService>(); (service left out of the build)
             appHost.RegisterService<JobTypesService>();
-            appHost.RegisterService<ContactNewJtalteVo>();
-            appHost.RegisterService<PriceListService>();
-            appHost.RegisterService<PriceListDataService>();
+            // appHost.RegisterService<ContactNewJtalteVo>(); (service left out of the build)
+            // appHost.RegisterService<PriceListService>(); (service left out of the build)
+            // appHost.RegisterService<PriceListDataService>(); (no file of the first commit holds this service)
             appHost.RegisterService<TeamsSetupVisualizationService>();
             appHost.RegisterService<ResourceProfileSetupVisualizationService>();
-            appHost.RegisterService<CreditorInvoiceScanSetupService>();
+            // appHost.RegisterService<CreditorInvoiceScanSetupService>(); (service left out of the build)
             appHost.RegisterService<CompanySystemSetupService>();
             appHost.RegisterService<AbsenceSettingsService>();
             appHost.RegisterService<FinanceSystemAccountService>();
-            appHost.RegisterService<PayModeService>();
+            // appHost.RegisterService<PayModeService>(); (service left out of the build)
             appHost.RegisterService<CompanyCustomerTypeService>();
-            appHost.RegisterService<SupplementalSalesTypesService>();
+            // appHost.RegisterService<SupplementalSalesTypesService>(); (service left out of the build)
             appHost.RegisterService<ApprovalFlowService>();
             appHost.RegisterService<ValidateFinanceSettingsService>();
             appHost.RegisterService<FinancialPartnerChangedFieldService>();
-            appHost.RegisterService<KeyMappingService>();
+            // appHost.RegisterService<KeyMappingService>(); (service left out of the build)
             // This and the other ApproverUpdate services that follow each cover a separate
             // approval area. Each one must be registered on its own, because registering one does
             // not register the others.
-            appHost.RegisterService<ApproverUpdateService>();
-            appHost.RegisterService<AgentService>();
+            // appHost.RegisterService<ApproverUpdateService>(); (service left out of the build)
+            // appHost.RegisterService<AgentService>(); (service left out of the build)
             appHost.RegisterService<SystemVariableChangeLogService>();
-            appHost.RegisterService<TaskResourceDoneApproverUpdateService>();
+            // appHost.RegisterService<TaskResourceDoneApproverUpdateService>(); (service left out of the build)
             appHost.RegisterService<FinanceAccountCreationApproverUpdateService>();
-            appHost.RegisterService<HMRCApproverUpdateService>();
-            appHost.RegisterService<RequiredResourceFieldApproverUpdateService>();
-            appHost.RegisterService<PurchaseOrderApproverUpdateService>();
-            appHost.RegisterService<CreditorPaymentProposalApprovalService>();
-            appHost.RegisterService<FinancialPartnerChangeRequestApproverUpdateService>();
-            appHost.RegisterService<CostingCodeService>();
-            appHost.RegisterService<Oauth2SettingsService>();
-            appHost.RegisterService<EmployeeDefaultSettingsService>();
-            appHost.RegisterService<ExpenseJustificationTemplateService>();
+            // appHost.RegisterService<HMRCApproverUpdateService>(); (service left out of the build)
+            // appHost.RegisterService<RequiredResourceFieldApproverUpdateService>(); (service left out of the build)
+            // appHost.RegisterService<PurchaseOrderApproverUpdateService>(); (service left out of the build)
+            // appHost.RegisterService<CreditorPaymentProposalApprovalService>(); (service left out of the build)
+            // appHost.RegisterService<FinancialPartnerChangeRequestApproverUpdateService>(); (service left out of the build)
+            // appHost.RegisterService<CostingCodeService>(); (service left out of the build)
+            // appHost.RegisterService<Oauth2SettingsService>(); (service left out of the build)
+            // appHost.RegisterService<EmployeeDefaultSettingsService>(); (service left out of the build)
+            // appHost.RegisterService<ExpenseJustificationTemplateService>(); (service left out of the build)
             // Add any new settings service to this list, or its operations will not be reachable
             // through the REST host.
             appHost.RegisterService<CompanyAISetupService>();

@@ -8,17 +8,17 @@ using WorkBook.PersonalExpense.Logic.DTO;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.RestEngine.Shared.ServiceTools;
-using WorkBook.Shared.Conditions;
+// using WorkBook.Shared.Conditions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Jobs.Queries;
-using WorkBook.Shared.DataAccess.TimeEntry.Queries;
+// using WorkBook.Shared.DataAccess.TimeEntry.Queries; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility.Scaffolding;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Utility.Abstractions;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Logic
 {

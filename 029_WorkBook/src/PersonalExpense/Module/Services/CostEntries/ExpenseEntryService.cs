@@ -6,14 +6,14 @@ using System.Reflection;
 using System.IO;
 using ServiceStack;
 using WorkBook.RestEngine.ErrorHandeling;
-using WorkBook.PersonalExpense.ServiceModel.DTO.CostEntries.ExpenseEntry;
-using WorkBook.PersonalExpense.ServiceModel.Request.CostEntries.ExpenseEntry;
-using WorkBook.PersonalExpense.ServiceModel.Request.CostEntries;
-using WorkBook.PersonalExpense.ServiceModel.DTO.CostEntries;
+// using WorkBook.PersonalExpense.ServiceModel.DTO.CostEntries.ExpenseEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.ServiceModel.Request.CostEntries.ExpenseEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.ServiceModel.Request.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.ServiceModel.DTO.CostEntries; (namespace held by no part)
 using WorkBook.Core.Module.Services;
 using WorkBook.RestEngine;
-using WorkBook.Job.ServiceModel.DTO;
-using DTOJob = WorkBook.Job.ServiceModel.DTO.Job;
+// using WorkBook.Job.ServiceModel.DTO; (namespace held by no part)
+// using DTOJob = WorkBook.Job.ServiceModel.DTO.Job; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {

@@ -6,19 +6,19 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Resources;
+// using WorkBook.Shared.ServiceModel.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.DataAccess.Constants.PersonalExpense;
+// using WorkBook.Shared.DataAccess.Constants.PersonalExpense; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Common.LookUps;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Common.LookUps; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MaterialEntry;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Types.PersonalExpense.Common;
-using WorkBook.Shared.ServiceModel.Types.PersonalExpense.CostEntries;
-using WorkBook.Shared.ServiceModel.Validators;
-using WorkBook.Shared.DataAccess.Constants.FinanceAdministration;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.ExpenseEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Types.PersonalExpense.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Types.PersonalExpense.CostEntries; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Validators; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Constants.FinanceAdministration; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;

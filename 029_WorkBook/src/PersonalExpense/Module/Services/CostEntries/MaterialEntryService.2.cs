@@ -15,14 +15,14 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.Shared.ServiceModel.DTO.Activity;
+// using WorkBook.Shared.ServiceModel.DTO.Activity; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Activity;
+// using WorkBook.Shared.ServiceModel.Requests.Activity; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;

@@ -1,9 +1,9 @@
 using ServiceStack.OrmLite;
-using WorkBook.Conversation.Module.Logic;
+// using WorkBook.Conversation.Module.Logic; (namespace held by no part)
 using WorkBook.Conversation.Module.Services;
-using WorkBook.PersonalExpense.Logic.CostEntries;
+// using WorkBook.PersonalExpense.Logic.CostEntries; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Shared.ServiceModel.Constants.PersonalExpense;
+// using WorkBook.Shared.ServiceModel.Constants.PersonalExpense; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;

@@ -4,28 +4,28 @@ using WorkBook.FinanceAdministration.Module;
 using WorkBook.PersonalExpense.DataAccess;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.Caching;
+// using WorkBook.RestEngine.Shared.Caching; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataAccess.Utility.Results;
-using WorkBook.Shared.DataAccess.Utility.Sql;
+// using WorkBook.Shared.DataAccess.Utility.Results; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.Sql; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Conversations;
+// using WorkBook.Shared.ServiceModel.DTO.Conversations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Operations.Conversations;
-using WorkBook.Shared.ServiceModel.Operations.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Operations.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Conversations;
-using WorkBook.Shared.ServiceModel.Requests.Conversations.ConversationEntry;
+// using WorkBook.Shared.ServiceModel.Operations.Conversations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Operations.FinanceAdministration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Operations.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Conversations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Conversations.ConversationEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MaterialEntry;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.MaterialEntry;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.MaterialEntry; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries;
 

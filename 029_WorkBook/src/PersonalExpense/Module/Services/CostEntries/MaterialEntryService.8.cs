@@ -3,17 +3,17 @@ using ServiceStack.OrmLite;
 using System.Threading.Tasks;
 using WorkBook.Resources.Module;
 using WorkBook.RestEngine;
-using WorkBook.Shared.Constants.Logistic;
+// using WorkBook.Shared.Constants.Logistic; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Item;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Item; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
-using WorkBook.Shared.ServiceModel.Filters.Core.EmployeeFilters;
+// using WorkBook.Shared.ServiceModel.Filters.Core.EmployeeFilters; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Inventory.Location;
-using WorkBook.Shared.ServiceModel.Requests.Logistic.Item;
+// using WorkBook.Shared.ServiceModel.Requests.Inventory.Location; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Logistic.Item; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MaterialEntry;
-using WorkBook.Shared.ServiceModel.Resources;
+// using WorkBook.Shared.ServiceModel.Resources; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {

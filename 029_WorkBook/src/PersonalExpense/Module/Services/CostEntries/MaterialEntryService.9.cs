@@ -3,23 +3,23 @@ using ServiceStack;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.PersonalExpense.Module.Extensions;
-using WorkBook.PersonalExpense.Module.Helpers.CostEntries.MaterialEntry;
-using WorkBook.PersonalExpense.Module.Models.CostEntries.MaterialEntry;
-using WorkBook.PersonalExpense.Module.Models.Expense;
-using WorkBook.PersonalExpense.Module.Utility;
+// using WorkBook.PersonalExpense.Module.Extensions; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.Helpers.CostEntries.MaterialEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.Models.CostEntries.MaterialEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.Models.Expense; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.Utility; (namespace held by no part)
 using WorkBook.RestEngine.Extensions;
-using WorkBook.Shared.Constants.PersonalExpense.CostEntries;
-using WorkBook.Shared.DataAccess.Mapper.PersonalExpense.CostEntries.MaterialEntry;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense.MileageExpense;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense.MinorValueItemsExpense;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense.PersonalTravelExpense;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense.SubsistenceExpense;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense.TaxiExpense;
+// using WorkBook.Shared.Constants.PersonalExpense.CostEntries; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Mapper.PersonalExpense.CostEntries.MaterialEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense.MileageExpense; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense.MinorValueItemsExpense; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense.PersonalTravelExpense; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense.SubsistenceExpense; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense.TaxiExpense; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MaterialEntry;
-using WorkBook.Shared.ServiceModel.Response;
+// using WorkBook.Shared.ServiceModel.Response; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {

@@ -4,10 +4,10 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.Settings.DataAccess.Repository.UOW.Interface;
+// using WorkBook.Settings.DataAccess.Repository.UOW.Interface; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
-using WorkBook.Shared.ServiceModel.Interface.PersonalExpense.CostEntries.MileageEntry;
+// using WorkBook.Shared.ServiceModel.Interface.PersonalExpense.CostEntries.MileageEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries {

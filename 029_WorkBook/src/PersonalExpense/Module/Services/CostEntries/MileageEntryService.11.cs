@@ -7,31 +7,31 @@ using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.RestEngine;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.EntityFramework;
-using WorkBook.PersonalExpense.BusinessModel.Requests.CostEntries.MileageEntry;
+// using WorkBook.Shared.DataAccess.EntityFramework; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Requests.CostEntries.MileageEntry; (namespace held by no part)
 using WorkBook.PersonalExpense.DataAccess;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries;
-using WorkBook.PersonalExpense.BusinessModel.Responses.CostEntries.MileageEntry;
+// using WorkBook.PersonalExpense.BusinessModel.Responses.CostEntries.MileageEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.DataAccess.Extensions.Models.Responses;
+// using WorkBook.Shared.DataAccess.Extensions.Models.Responses; (namespace held by no part)
 using ServiceStack.OrmLite;
 using MileageEntry = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry.MileageEntry;
 using MileageCompensation = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry.MileageCompensation;
 using MileageRates = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry.MileageRates;
 using MileageEntryUpdate = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry.MileageEntryUpdate;
 using Task = System.Threading.Tasks.Task;
-using WorkBook.Shared.ServiceModel.Requests.Sag;
+// using WorkBook.Shared.ServiceModel.Requests.Sag; (namespace held by no part)
 
-using WorkBook.Shared.ServiceModel.PersonalExpense.CostEntries.MileageEntry;
+// using WorkBook.Shared.ServiceModel.PersonalExpense.CostEntries.MileageEntry; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using Microsoft.Data.SqlClient;
 using System.Data.Common;
 using WorkBook.RestEngine.Extensions;
-using WorkBook.RestEngine.Shared.Api.Models;
+// using WorkBook.RestEngine.Shared.Api.Models; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.PersonalExpense.CostEntries.MileageEntry.MileageDistanceReferanceEntity;
+// using WorkBook.Shared.ServiceModel.PersonalExpense.CostEntries.MileageEntry.MileageDistanceReferanceEntity; (namespace held by no part)
 
 using WorkBook.Shared.ServiceModel.Requests.Job;
 

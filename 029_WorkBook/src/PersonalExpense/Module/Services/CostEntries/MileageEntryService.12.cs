@@ -4,11 +4,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.Module.Repositories.CostEntries;
-using WorkBook.PersonalExpense.Module.Repositories.Distance;
+// using WorkBook.PersonalExpense.Module.Repositories.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.Repositories.Distance; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.Permissions;
+// using WorkBook.Shared.ServiceModel.DTO.Permissions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;

@@ -4,34 +4,34 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorAccount;
-using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorAccountGroup;
-using WorkBook.FinanceAdministration.Module.Repositories.CreditorAccount;
-using WorkBook.FinanceAdministration.Module.Repositories.CreditorAccountGroup;
-using WorkBook.PersonalExpense.BusinessModel.CostEntries.MileageEntry.Validation;
-using WorkBook.PersonalExpense.DataAccess.Extensions;
-using WorkBook.PersonalExpense.DataAccess.Repositories.CostEntries.MileageEntry;
-using WorkBook.PersonalExpense.Module.Repositories.CostEntries.MileageEntry;
-using WorkBook.Resources.Module.Extensions;
+// using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorAccount; (namespace held by no part)
+// using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorAccountGroup; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Repositories.CreditorAccount; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Repositories.CreditorAccountGroup; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.CostEntries.MileageEntry.Validation; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.Extensions; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.Repositories.CostEntries.MileageEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.Repositories.CostEntries.MileageEntry; (namespace held by no part)
+// using WorkBook.Resources.Module.Extensions; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.Enums;
-using WorkBook.Shared.Constants.Enums;
+// using WorkBook.RestEngine.Shared.Enums; (namespace held by no part)
+// using WorkBook.Shared.Constants.Enums; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Exceptions;
+// using WorkBook.Shared.DataAccess.Exceptions; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Company;
-using WorkBook.Shared.ServiceModel.DTO.Country;
+// using WorkBook.Shared.ServiceModel.DTO.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Country; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.Financials.Creditors;
-using WorkBook.Shared.ServiceModel.DTO.Organisational.Employee;
+// using WorkBook.Shared.ServiceModel.DTO.Financials.Creditors; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Organisational.Employee; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Shared.ServiceModel.Requests.Common;
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
-using WorkBook.Shared.ServiceModel.Responses.Common;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.MileageEntry;
-using WorkBook.Shared.ServiceModel.Responses.Validation;
+// using WorkBook.Shared.ServiceModel.Responses.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.MileageEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Validation; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries;
 

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.Module.ModuleExtensions.CostEntries.MileageEntry;
+// using WorkBook.PersonalExpense.Module.ModuleExtensions.CostEntries.MileageEntry; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;

@@ -6,21 +6,21 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.ModelExtensions;
-using WorkBook.Shared.DataAccess.Sql.Extensions;
-using WorkBook.Shared.DataAccess.Sql.Models;
+// using WorkBook.Shared.DataAccess.ModelExtensions; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Sql.Extensions; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Sql.Models; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataAccess.Utility.Run;
-using WorkBook.Shared.DataAccess.Utility.Run.Aggregators.Number;
+// using WorkBook.Shared.DataAccess.Utility.Run; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.Run.Aggregators.Number; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.Shared.Extensions;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Settings.Models;
+// using WorkBook.Settings.Models; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Utility.Extensions;
+// using WorkBook.Shared.DataAccess.Utility.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.Constants.TimeConstants;
+// using WorkBook.Shared.ServiceModel.Constants.TimeConstants; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

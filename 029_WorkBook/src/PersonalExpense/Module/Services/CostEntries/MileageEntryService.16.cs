@@ -3,11 +3,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.DataAccess.AccountReceiveableOrPayable;
-using WorkBook.PersonalExpense.DataAccess.CostEntries;
+// using WorkBook.FinanceAdministration.DataAccess.AccountReceiveableOrPayable; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.CostEntries; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.DataAccess.Company;
+// using WorkBook.Settings.DataAccess.Company; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
@@ -22,7 +22,7 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
-using WorkBook.Shared.ServiceModel.Response;
+// using WorkBook.Shared.ServiceModel.Response; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {

@@ -3,27 +3,27 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.BusinessModel.BusinessModels;
+// using WorkBook.PersonalExpense.BusinessModel.BusinessModels; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
-using WorkBook.PersonalExpense.Logic.Common.CostEntries.EmployeeEntry;
-using WorkBook.PersonalExpense.Logic.Common.CostEntries.MileageEntry;
+// using WorkBook.PersonalExpense.Logic.Common.CostEntries.EmployeeEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Common.CostEntries.MileageEntry; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.EntityProperties;
-using WorkBook.Shared.DataAccess.RequestExpressions;
+// using WorkBook.Shared.DataAccess.EntityProperties; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.RequestExpressions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.EmployeeEntry;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.EmployeeEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Core.ResourceGroups;
-using WorkBook.Shared.ServiceModel.Requests.Core.Resources;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.EmployeeEntry;
+// using WorkBook.Shared.ServiceModel.Requests.Core.ResourceGroups; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.EmployeeEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.RejectMessage;
-using WorkBook.Shared.Utility;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.RejectMessage; (namespace held by no part)
+// using WorkBook.Shared.Utility; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {

@@ -1,5 +1,5 @@
 using System;
-using WorkBook.Conversation.Module.Model;
+// using WorkBook.Conversation.Module.Model; (namespace held by no part)
 using ServiceStack;
 using System.Collections.Generic;
 using System.Data;
@@ -9,14 +9,14 @@ using ServiceStack.OrmLite;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Shared.ServiceModel.Messages;
+// using WorkBook.Shared.ServiceModel.Messages; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.PersonalExpense.BusinessModel.CostEntries.MileageEntry;
-using WorkBook.PersonalExpense.BusinessModel.Discounts;
+// using WorkBook.PersonalExpense.BusinessModel.CostEntries.MileageEntry; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Discounts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;

@@ -12,7 +12,7 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries;
 
 [Authenticate]
-public class MileageEntryService : WorkBookService
+public partial class MileageEntryService : WorkBookService
 {
     public async Task<bool> HasReadAccessAsync(int resourceId)
     {

@@ -4,9 +4,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.DataAccess.Repositories.Interfaces;
+// using WorkBook.PersonalExpense.DataAccess.Repositories.Interfaces; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
-using WorkBook.PersonalExpense.ServiceModel;
+// using WorkBook.PersonalExpense.ServiceModel; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.FinanceAdministration.Module;
 using WorkBook.Shared.Constants;

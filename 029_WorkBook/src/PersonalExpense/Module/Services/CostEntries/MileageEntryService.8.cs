@@ -8,27 +8,27 @@ using System.Data;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.FinanceAdministration.DataAccess.Extensions;
 using WorkBook.RestEngine;
-using WorkBook.Settings.Constants.Enums;
-using WorkBook.Shared.Constants.Enums.PersonalExpense.CostEntries.MileageEntry;
+// using WorkBook.Settings.Constants.Enums; (namespace held by no part)
+// using WorkBook.Shared.Constants.Enums.PersonalExpense.CostEntries.MileageEntry; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.Communication.Notification;
+// using WorkBook.Shared.ServiceModel.Communication.Notification; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Approval;
+// using WorkBook.Shared.ServiceModel.Requests.Approval; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.MileageEntry;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.MileageEntry; (namespace held by no part)
 using WorkBook.Conversation.Module.Services;
-using WorkBook.Shared.DataAccess.Utility.DataTransfer;
-using WorkBook.Shared.ServiceModel.Requests.Communication.Notification;
+// using WorkBook.Shared.DataAccess.Utility.DataTransfer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Communication.Notification; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Responses.Communication.Feed;
+// using WorkBook.Shared.ServiceModel.Responses.Communication.Feed; (namespace held by no part)
 using ServiceStack.OrmLite;
 using System.Threading.Tasks;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Enums.PersonalExpense.CostEntries;
-using WorkBook.Settings.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.Exceptions.Attributes;
+// using WorkBook.Shared.Constants.Enums.PersonalExpense.CostEntries; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.Extensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Exceptions.Attributes; (namespace held by no part)
 
 #endregion
 

@@ -8,11 +8,11 @@ using System.Reflection;
 using System.Threading.Tasks;
 using WorkBook.PersonalExpense.BusinessModel;
 using WorkBook.RestEngine;
-using WorkBook.Shared.Constants.Access;
+// using WorkBook.Shared.Constants.Access; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.MileageEntry;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.MileageEntry; (namespace held by no part)
 using Employee = WorkBook.Shared.ServiceModel.DTO.Core.Employee;
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries

@@ -3,21 +3,21 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.BusinessModel.CostEntries;
-using WorkBook.PersonalExpense.BusinessModel.DailyAllowance;
-using WorkBook.PersonalExpense.Logic.CostEntries;
-using WorkBook.PersonalExpense.Logic.DailyAllowance;
-using WorkBook.Resources.Module.Interface;
+// using WorkBook.PersonalExpense.BusinessModel.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.DailyAllowance; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.DailyAllowance; (namespace held by no part)
+// using WorkBook.Resources.Module.Interface; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.SubsistenceAllowanceEntry;
-using WorkBook.Shared.Services;
-using WorkBook.Shared.Services.Helpers;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.SubsistenceAllowanceEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.SubsistenceAllowanceEntry; (namespace held by no part)
+// using WorkBook.Shared.Services; (namespace held by no part)
+// using WorkBook.Shared.Services.Helpers; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {

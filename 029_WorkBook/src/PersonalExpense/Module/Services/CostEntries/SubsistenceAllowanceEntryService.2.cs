@@ -8,13 +8,13 @@ using WorkBook.Shared.Constants;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared;
-using WorkBook.Resources.Module.Utils;
-using WorkBook.Shared.DataAccess.Attributes;
+// using WorkBook.Resources.Module.Utils; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Attributes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Subsistence;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Currency;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Currency; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;

@@ -6,8 +6,8 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Exceptions;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Results.Query;
-using WorkBook.RestEngine.Shared.Prototypes.Provider;
+// using WorkBook.RestEngine.Results.Query; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Prototypes.Provider; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.Logic.CostEntries.SubsistenceAllowanceEntry;
+// using WorkBook.PersonalExpense.Logic.CostEntries.SubsistenceAllowanceEntry; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;

@@ -5,30 +5,30 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.Constants.DatabaseProcedures;
+// using WorkBook.Shared.Constants.DatabaseProcedures; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.RestEngine;
-using WorkBook.Shared.DataAccess.Properties;
+// using WorkBook.Shared.DataAccess.Properties; (namespace held by no part)
 using WorkBook.PersonalExpense.BusinessModel;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Subsistence;
-using WorkBook.PersonalExpense.BusinessModel.CostEntries.SubsistenceAllowanceEntry;
+// using WorkBook.PersonalExpense.BusinessModel.CostEntries.SubsistenceAllowanceEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
-using WorkBook.PersonalExpense.BusinessModel.Alerts;
+// using WorkBook.PersonalExpense.BusinessModel.Alerts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses;
-using WorkBook.PersonalExpense.Module.Services.Settings;
+// using WorkBook.PersonalExpense.Module.Services.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
-using WorkBook.PersonalExpense.Logic.CostEntries;
+// using WorkBook.PersonalExpense.Logic.CostEntries; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.AdminRequests.Core;
+// using WorkBook.Shared.ServiceModel.AdminRequests.Core; (namespace held by no part)
 using WorkBook.Resources.Module;
-using WorkBook.Shared.Constants.MicroSoftSQLDatabases;
-using WorkBook.Shared.ServiceModel.DTO.HumanResources;
-using WorkBook.Shared.ServiceModel.DTO.Admin;
+// using WorkBook.Shared.Constants.MicroSoftSQLDatabases; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.HumanResources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Admin; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.BusinessModel.Entities.CostEntries;
-using WorkBook.PersonalExpense.BusinessModel.Entities.CostEntries.SubsistenceAllowanceEntries;
-using WorkBook.PersonalExpense.DataAccess.CostEntries;
+// using WorkBook.PersonalExpense.BusinessModel.Entities.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.Entities.CostEntries.SubsistenceAllowanceEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.CostEntries; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Utility;

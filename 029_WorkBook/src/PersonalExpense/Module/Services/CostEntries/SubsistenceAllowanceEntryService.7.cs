@@ -4,30 +4,30 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.Auth;
 using ServiceStack.OrmLite;
-using Workbook.FinanceAdministration.DataAccess.Interfaces;
-using Workbook.FinanceAdministration.DataAccess.PeriodicSupport;
-using Workbook.Resources.DataAccess.BankInformation.Interf;
-using Workbook.Resources.DataAccess.Interfaces;
-using WorkBook.Conversation.DataAccess.Factory;
-using WorkBook.FinanceAdministration.Logic.Exchange.Factory;
-using WorkBook.FinanceAdministration.Module.Factory.SnapShot;
-using WorkBook.PersonalExpense.Logic.CostEntries.Factory;
-using WorkBook.PersonalExpense.Logic.CostEntries.Factory.Assistance;
-using WorkBook.PersonalExpense.Logic.ExpenseReport;
-using WorkBook.PersonalExpense.Module.Factory;
-using WorkBook.Resources.DataAccess.BankInformation.Factory;
+// using Workbook.FinanceAdministration.DataAccess.Interfaces; (namespace held by no part)
+// using Workbook.FinanceAdministration.DataAccess.PeriodicSupport; (namespace held by no part)
+// using Workbook.Resources.DataAccess.BankInformation.Interf; (namespace held by no part)
+// using Workbook.Resources.DataAccess.Interfaces; (namespace held by no part)
+// using WorkBook.Conversation.DataAccess.Factory; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Exchange.Factory; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Factory.SnapShot; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.CostEntries.Factory; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.CostEntries.Factory.Assistance; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.ExpenseReport; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.Factory; (namespace held by no part)
+// using WorkBook.Resources.DataAccess.BankInformation.Factory; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Models;
+// using WorkBook.RestEngine.Models; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.DataAccess.Interfaces;
+// using WorkBook.Settings.DataAccess.Interfaces; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DataService;
-using WorkBook.Shared.ServiceModel.DataService.Core;
+// using WorkBook.Shared.ServiceModel.DataService; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DataService.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.BusinessModel.Snapshot;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.BusinessModel.Snapshot; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.BusinessModel.BankDirectDebit;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.BankDirectDebit;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.BusinessModel.BankDirectDebit; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.BankDirectDebit; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;

@@ -9,15 +9,15 @@ using ServiceStack.Logging;
 using ServiceStack.Messaging;
 using ServiceStack.OrmLite;
 using ServiceStack.Text;
-using WorkBook.Administration.BusinessModel.ServiceModel.DTO.EntityDataModel;
-using WorkBook.PersonalExpense.BusinessModel.ServiceModel.DTO.EntityDataModel;
-using WorkBook.PersonalExpense.Module.DataAccess;
+// using WorkBook.Administration.BusinessModel.ServiceModel.DTO.EntityDataModel; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.ServiceModel.DTO.EntityDataModel; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.DataAccess; (namespace held by no part)
 using WorkBook.PersonalExpense.Module.Logic;
-using WorkBook.Resources.BusinessModel.ServiceModel.DTO.EntityDataModel;
-using WorkBook.Settings.BusinessModel.ServiceModel.DTO.EntityDataModel;
-using WorkBook.Shared.Common;
+// using WorkBook.Resources.BusinessModel.ServiceModel.DTO.EntityDataModel; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.ServiceModel.DTO.EntityDataModel; (namespace held by no part)
+// using WorkBook.Shared.Common; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.Interfaces;
+// using WorkBook.Shared.Interfaces; (namespace held by no part)
 using WorkBook.Shared.Constants;
 
 using WorkBook.Shared.ServiceModel.DTO.Job;
@@ -35,11 +35,11 @@ using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.PersonalExpense.Logic.CostEntries;
-using WorkBook.PersonalExpense.BusinessModel.CostEntries;
-using WorkBook.PersonalExpense.Module.Logic.SubsistenceCalculator;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor;
-using WorkBook.Shared.ServiceModel.DTO.Dimensions;
+// using WorkBook.PersonalExpense.Logic.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.BusinessModel.CostEntries; (namespace held by no part)
+// using WorkBook.PersonalExpense.Module.Logic.SubsistenceCalculator; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Dimensions; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries;
 

@@ -8,11 +8,11 @@ using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.CarFleetEntry;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.CarFleetEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.SubsistenceAllowanceEntry; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess;
-using WorkBook.FinanceAdministration.DataAccess.FinanceAdministration.Accounts.AccountInformation;
+// using WorkBook.FinanceAdministration.DataAccess.FinanceAdministration.Accounts.AccountInformation; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {

@@ -13,7 +13,7 @@ using WorkBook.PersonalExpense.DataAccess;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions.Approve;
-using WorkBook.RestEngine.Shared.Authentication.Sql;
+// using WorkBook.RestEngine.Shared.Authentication.Sql; (namespace held by no part)
 using WorkBook.RestEngine.Webhooks;
 using WorkBook.Settings.DataAccess.PriceLists;
 using WorkBook.Shared.Constants;

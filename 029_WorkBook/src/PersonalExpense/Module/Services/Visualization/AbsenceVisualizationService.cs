@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using WorkBook.RestEngine;
-using WorkBook.Shared.ServiceModel.DTO.Absence;
-using WorkBook.Shared.ServiceModel.Requests.Account;
-using WorkBook.Shared.ServiceModel.Requests.Organisation;
+// using WorkBook.Shared.ServiceModel.DTO.Absence; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Organisation; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Threading.Tasks;
@@ -13,16 +13,16 @@ using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Absence;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.Project;
+// using WorkBook.Shared.ServiceModel.DTO.Project; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Employee.Task;
-using WorkBook.Shared.ServiceModel.Enums.PersonalExpense.Absence;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Employee.Task; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Enums.PersonalExpense.Absence; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.AdministrationJobs.TimeRegistration.TimeEntry;
+// using WorkBook.Shared.ServiceModel.Requests.AdministrationJobs.TimeRegistration.TimeEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Project.Task;
-using WorkBook.Shared.ServiceModel.Requests.Project.TimeEntry;
+// using WorkBook.Shared.ServiceModel.Requests.Project.Task; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Project.TimeEntry; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Module.Services.Visualization;
 

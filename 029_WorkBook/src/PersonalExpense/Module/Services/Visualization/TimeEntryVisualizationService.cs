@@ -26,9 +26,9 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
     using WorkBook.Shared.ServiceModel.DTO.Core;
     using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
     using WorkBook.Shared.ServiceModel.DTO.Job;
-    using WorkBook.Shared.ServiceModel.DTO.Jobs;
+    // using WorkBook.Shared.ServiceModel.DTO.Jobs; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
-    using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization.TimeSheets;
+    // using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization.TimeSheets; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
     using WorkBook.Shared.ServiceModel.DTO.Resources;
     using WorkBook.Shared.ServiceModel.Exceptions;
@@ -39,7 +39,7 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
     using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
     using WorkBook.Shared.DataAccess.Jobs.QueryExecutors;
     using WorkBook.Shared.DataAccess.Jobs.Queries;
-    using WorkBook.Shared.DataAccess.Companies.QueryExecutors;
+    // using WorkBook.Shared.DataAccess.Companies.QueryExecutors; (namespace held by no part)
 
     /// <summary>
     /// The time entry visualization service.

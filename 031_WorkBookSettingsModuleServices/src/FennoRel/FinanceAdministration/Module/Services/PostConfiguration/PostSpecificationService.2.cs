@@ -4,36 +4,36 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.SqlServer;
 
-using FennoRel.FinanceAdministration.API.Interfaces;
-using FennoRel.Resource.Constants;
-using FennoRel.Shared.Constants;
+// using FennoRel.FinanceAdministration.API.Interfaces; (namespace held by no part)
+// using FennoRel.Resource.Constants; (namespace held by no part)
+// using FennoRel.Shared.Constants; (namespace held by no part)
 using FennoRel.Shared.DataAccess;
 using FennoRel.Shared.DataAccess.Extensions;
-using FennoRel.Shared.Media.Constants;
-using FennoRel.Shared.Media.Interfaces;
-using FennoRel.Shared.ServiceModel.DTO.Job;
-using FennoRel.Shared.ServiceModel.DTO.Resources;
-using FennoRel.Shared.ServiceModel.DTO.Settings.Company;
-using FennoRel.Shared.ServiceModel.DTO.Settings.Communication;
-using FennoRel.Shared.ServiceModel.DTO.Settings.Email;
-using FennoRel.Shared.ServiceModel.DTO.Settings.PostConfiguration;
-using FennoRel.Shared.ServiceModel.Exceptions;
-using FennoRel.Shared.ServiceModel.Requests.FinanceAdministration.Posting;
-using FennoRel.Shared.ServiceModel.Requests.Resources.MainData;
-using FennoRel.Shared.ServiceModel.Requests.Settings.Communication;
-using FennoRel.Shared.ServiceModel.Requests.Settings.PostConfiguration;
-using FennoRel.Shared.Utility;
-using FennoRel.RestEngine;
-using FennoRel.Settings.DataAccess;
-using FennoRel.Shared.ServiceModel.Responses.Settings.PostConfiguration;
-using FennoRel.Settings.DataAccess.Repo.Services;
-using FennoRel.Utility;
-using FennoRel.Utility.Constants;
-using FennoRel.Utility.Abstractions;
-using FennoRel.Shared.ServiceModel.DTO.Settings.Company.LanguageNode;
-using FennoRel.Shared.ServiceModel.Requests.Settings.Company;
-using FennoRel.Shared.ServiceModel.Requests.Settings.Company.Common.LanguageNode;
-using FennoRel.Shared.ServiceModel.Responses.Settings.Company;
+// using FennoRel.Shared.Media.Constants; (namespace held by no part)
+// using FennoRel.Shared.Media.Interfaces; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Job; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Resources; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.Company; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.Communication; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.Email; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Exceptions; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.FinanceAdministration.Posting; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Resources.MainData; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Settings.Communication; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Settings.PostConfiguration; (namespace held by no part)
+// using FennoRel.Shared.Utility; (namespace held by no part)
+// using FennoRel.RestEngine; (namespace held by no part)
+// using FennoRel.Settings.DataAccess; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Responses.Settings.PostConfiguration; (namespace held by no part)
+// using FennoRel.Settings.DataAccess.Repo.Services; (namespace held by no part)
+// using FennoRel.Utility; (namespace held by no part)
+// using FennoRel.Utility.Constants; (namespace held by no part)
+// using FennoRel.Utility.Abstractions; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.Company.LanguageNode; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Settings.Company; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Settings.Company.Common.LanguageNode; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Responses.Settings.Company; (namespace held by no part)
 
 namespace FennoRel.FinanceAdministration.Module.Services.PostConfiguration;
 

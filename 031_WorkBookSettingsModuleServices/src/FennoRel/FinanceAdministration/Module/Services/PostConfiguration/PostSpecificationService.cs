@@ -3,24 +3,24 @@ using System.Linq.Expressions;
 using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite.SqlServer;
-using FennoRel.RestEngine;
-using FennoRel.RestEngine.Extensions;
-using FennoRel.RestEngine.Patching;
-using FennoRel.Settings.Logic.Constants;
-using FennoRel.Shared.Constants;
+// using FennoRel.RestEngine; (namespace held by no part)
+// using FennoRel.RestEngine.Extensions; (namespace held by no part)
+// using FennoRel.RestEngine.Patching; (namespace held by no part)
+// using FennoRel.Settings.Logic.Constants; (namespace held by no part)
+// using FennoRel.Shared.Constants; (namespace held by no part)
 using FennoRel.Shared.DataAccess.Extensions;
-using FennoRel.Shared.DataAccess.Utility;
-using FennoRel.Shared.ServiceModel.DTO.Core;
-using FennoRel.Shared.ServiceModel.DTO.Dimension;
-using FennoRel.Shared.ServiceModel.DTO.Job;
-using FennoRel.Shared.ServiceModel.DTO.Resources;
-using FennoRel.Shared.ServiceModel.DTO.Settings.Authorization;
-using FennoRel.Shared.ServiceModel.DTO.Settings.Company;
-using FennoRel.Shared.ServiceModel.DTO.Settings.PostConfiguration;
-using FennoRel.Shared.ServiceModel.DTO.Settings.Resource;
-using FennoRel.Shared.ServiceModel.Exceptions;
-using FennoRel.Shared.ServiceModel.Requests.Dimension;
-using FennoRel.Shared.ServiceModel.Requests.Settings.PostConfiguration;
+// using FennoRel.Shared.DataAccess.Utility; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Core; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Dimension; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Job; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Resources; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.Authorization; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.Company; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.PostConfiguration; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.Resource; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Exceptions; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Dimension; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Settings.PostConfiguration; (namespace held by no part)
 
 namespace FennoRel.FinanceAdministration.Module.Services.PostConfiguration;
 

@@ -1,41 +1,41 @@
 using Microsoft.Extensions.Logging;
 using ServiceStack;
-using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration;
-using FennoRel.Shared.ServiceModel.RequestMappings;
-using FennoRel.RestEngine;
-using FennoRel.RestEngine.Patching;
-using FennoRel.RestEngine.Shared.Authentication;
-using FennoRel.Settings.BusinessModel;
-using FennoRel.Shared.Constants;
-using FennoRel.Shared.DataAccess.Reports;
-using FennoRel.Shared.DataAccess.Reports.Dapper;
-using FennoRel.Shared.Discovery;
-using FennoRel.Shared.DataAccess.Utility;
+// using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.RequestMappings; (namespace held by no part)
+// using FennoRel.RestEngine; (namespace held by no part)
+// using FennoRel.RestEngine.Patching; (namespace held by no part)
+// using FennoRel.RestEngine.Shared.Authentication; (namespace held by no part)
+// using FennoRel.Settings.BusinessModel; (namespace held by no part)
+// using FennoRel.Shared.Constants; (namespace held by no part)
+// using FennoRel.Shared.DataAccess.Reports; (namespace held by no part)
+// using FennoRel.Shared.DataAccess.Reports.Dapper; (namespace held by no part)
+// using FennoRel.Shared.Discovery; (namespace held by no part)
+// using FennoRel.Shared.DataAccess.Utility; (namespace held by no part)
 using FennoRel.Shared.DataAccess;
-using FennoRel.Shared.DataAccess.Helpers;
-using FennoRel.Shared.Emails;
+// using FennoRel.Shared.DataAccess.Helpers; (namespace held by no part)
+// using FennoRel.Shared.Emails; (namespace held by no part)
 using FennoRel.Shared.Media;
-using FennoRel.Shared.ServiceModel;
-using FennoRel.Shared.ServiceModel.DTO.Core;
-using FennoRel.Shared.ServiceModel.DTO.Core.Visualization;
-using FennoRel.Shared.ServiceModel.DTO.Finance.Constants;
-using FennoRel.Shared.ServiceModel.DTO.JobCosting;
-using FennoRel.Shared.ServiceModel.DTO.Resources;
-using FennoRel.Shared.ServiceModel.DTO.Settings.Components;
-using FennoRel.Shared.ServiceModel.DTO.Settings.General;
-using FennoRel.Shared.ServiceModel.DTO.Settings.Integration;
-using FennoRel.Shared.ServiceModel.DTO.Settings.Resource;
-using FennoRel.Shared.ServiceModel.Enums;
-using FennoRel.Shared.ServiceModel.Exceptions;
-using FennoRel.Shared.ServiceModel.Requests.Jobs.BlackBook;
-using FennoRel.Shared.ServiceModel.Requests.Resources;
-using FennoRel.Shared.ServiceModel.Requests.Resources.CalendarEvents;
-using FennoRel.Shared.ServiceModel.Requests.Resources.Employee;
-using FennoRel.Shared.ServiceModel.Requests.Settings.Resource;
-using FennoRel.Shared.ServiceModel.Requests.Settings.Services.Administration.Import;
-using FennoRel.Shared.ServiceModel.ShouldSerialize;
-using EmployeeList = FennoRel.Shared.ServiceModel.DTO.Settings.Resource.EmployeeList;
-using FinancialPartner = FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartner;
+// using FennoRel.Shared.ServiceModel; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Core; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Core.Visualization; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Finance.Constants; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.JobCosting; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Resources; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.Components; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.General; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.Integration; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.DTO.Settings.Resource; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Enums; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Exceptions; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Jobs.BlackBook; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Resources; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Resources.CalendarEvents; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Resources.Employee; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Settings.Resource; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Settings.Services.Administration.Import; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.ShouldSerialize; (namespace held by no part)
+// using EmployeeList = FennoRel.Shared.ServiceModel.DTO.Settings.Resource.EmployeeList; (namespace held by no part)
+// using FinancialPartner = FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartner; (namespace held by no part)
 
 namespace FennoRel.Settings.Module.Services.Employees
 {

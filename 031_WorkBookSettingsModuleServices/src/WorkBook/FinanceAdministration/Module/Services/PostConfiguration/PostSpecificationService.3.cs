@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
-using WorkBook.FinanceAdministration.BusinessLogic;
+// using WorkBook.FinanceAdministration.BusinessLogic; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine;

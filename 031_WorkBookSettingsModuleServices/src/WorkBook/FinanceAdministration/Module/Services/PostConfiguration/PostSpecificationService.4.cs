@@ -14,7 +14,7 @@ using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
 namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
 {
     [Authenticate]
-    public class PostSpecificationService : WorkBookService
+    public partial class PostSpecificationService : WorkBookService
     {
         public async Task<List<PostSpecification>> Get(PostSpecificationsRequest request)
         {

@@ -1,48 +1,48 @@
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.BalanceSheet;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.BalanceSheet; (namespace held by no part)
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.RestEngine.Shared.Json;
-using WorkBook.RestEngine.Shared.PostingConfig;
-using WorkBook.RestEngine.Shared.Requests.Posting;
-using WorkBook.RestEngine.Shared.Settings.PostConfiguration;
+// using WorkBook.RestEngine.Shared.Json; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.PostingConfig; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Requests.Posting; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Settings.PostConfiguration; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.ApplicationCache;
+// using WorkBook.Shared.DataAccess.ApplicationCache; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.Finances;
-using WorkBook.Shared.ServiceModel.DTO.Financial.GeneralLedger;
+// using WorkBook.Shared.ServiceModel.DTO.Finances; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Financial.GeneralLedger; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Posting;
+// using WorkBook.Shared.ServiceModel.DTO.Posting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Settings.InvoiceConfiguration;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.InvoiceConfiguration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.Requests.Action.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.Requests.Action.Settings.Posting;
+// using WorkBook.Shared.ServiceModel.Requests.Action.Settings.PostConfiguration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Action.Settings.Posting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Job;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Posting;
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Posting; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
 using ServiceStack;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Settings.DataAccess.Posting.Configuration;
+// using WorkBook.Settings.DataAccess.Posting.Configuration; (namespace held by no part)
 using ServiceStack.OrmLite;
 using ServiceStack.Text;
-using WorkBook.FinanceAdministration.Module.PurchaseInvoices.Logic;
-using WorkBook.Shared.ServiceModel.Requests.Dimension.DimensionOperation;
-using WorkBook.Shared.ServiceModel.DTO.Job.JobDimension;
-using WorkBook.RestEngine.Shared.Responses.Action.Settings.PostConfiguration;
+// using WorkBook.FinanceAdministration.Module.PurchaseInvoices.Logic; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Dimension.DimensionOperation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.JobDimension; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Responses.Action.Settings.PostConfiguration; (namespace held by no part)
 using Microsoft.Data.SqlClient;
-using WorkBook.Settings.DataAccess.PostConfiguration;
-using WorkBook.Settings.DataAccess.Posting;
+// using WorkBook.Settings.DataAccess.PostConfiguration; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.Posting; (namespace held by no part)
 using System.Linq.Expressions;
 
 namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration {

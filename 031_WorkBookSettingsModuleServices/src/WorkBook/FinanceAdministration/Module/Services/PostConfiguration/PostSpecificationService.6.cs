@@ -4,20 +4,20 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.Responses.Settings.PostConfiguration;
+// using WorkBook.Shared.ServiceModel.Responses.Settings.PostConfiguration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.DTO;
-using WorkBook.Settings.Logic.Logic.PostConfiguration;
+// using WorkBook.Settings.Logic.Logic.PostConfiguration; (namespace held by no part)
 using System.Linq;
 using WorkBook.Utility;
 using System.Data;
-using WorkBook.Settings.Logic.Helpers;
-using WorkBook.Settings.Logic.Helpers.PostConfiguration.PostingRule;
+// using WorkBook.Settings.Logic.Helpers; (namespace held by no part)
+// using WorkBook.Settings.Logic.Helpers.PostConfiguration.PostingRule; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.DB.PostConfiguration;
-using WorkBook.FinanceAdministration.BusinessLogic.Settings.Administration;
+// using WorkBook.Shared.Constants.DB.PostConfiguration; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessLogic.Settings.Administration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Settings.Logic.Logic.Dimension;
+// using WorkBook.Settings.Logic.Logic.Dimension; (namespace held by no part)
 using ServiceStack.OrmLite;
 using System.Data.Common;
 

@@ -4,25 +4,25 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.QueryFilter.Filters;
-using WorkBook.RestEngine.QueryFilter.Like;
-using WorkBook.Settings.Module.Extensions;
+// using WorkBook.RestEngine.QueryFilter.Filters; (namespace held by no part)
+// using WorkBook.RestEngine.QueryFilter.Like; (namespace held by no part)
+// using WorkBook.Settings.Module.Extensions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.FieldAdministration.Field;
-using WorkBook.Shared.ServiceModel.DTO.FieldAdministration.Field.Text;
+// using WorkBook.Shared.ServiceModel.DTO.FieldAdministration.Field; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FieldAdministration.Field.Text; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Project.Process;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Dimension; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Project.Process; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Resources;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Project.Process;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Dimension; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Project.Process; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
 using System.Linq;
 
