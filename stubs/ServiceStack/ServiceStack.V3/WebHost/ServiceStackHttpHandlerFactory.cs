@@ -100,7 +100,7 @@ namespace ServiceStack.WebHost.Endpoints
         }
 
         /// <summary>"xml" or "json": from a ".xml"/".json" ending of the path, else the format query value, else the Accept header.</summary>
-        private static string GetFormat(ref string pathInfo, IHttpRequest req)
+        internal static string GetFormat(ref string pathInfo, IHttpRequest req)
         {
             foreach (var ext in new[] { ".json", ".xml" })
             {
@@ -119,7 +119,7 @@ namespace ServiceStack.WebHost.Endpoints
             return accept.IndexOf("xml", StringComparison.OrdinalIgnoreCase) >= 0 && accept.IndexOf("json", StringComparison.OrdinalIgnoreCase) < 0 ? "xml" : "json";
         }
 
-        private static object CreateRequest(Type requestType, IHttpRequest req, Dictionary<string, string> pathValues)
+        internal static object CreateRequest(Type requestType, IHttpRequest req, Dictionary<string, string> pathValues)
         {
             object requestDto = null;
             var contentType = req.ContentType ?? string.Empty;
@@ -176,7 +176,7 @@ namespace ServiceStack.WebHost.Endpoints
             return TypeSerializer.DeserializeFromString(text, target);
         }
 
-        private static void WriteResponse(IHttpResponse res, object response, string format)
+        internal static void WriteResponse(IHttpResponse res, object response, string format)
         {
             if (response == null)
             {
