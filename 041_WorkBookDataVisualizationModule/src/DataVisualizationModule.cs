@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.DataVisualization.Module.Services;
+// using WorkBook.DataVisualization.Module.Services; (namespace held by no built file: DataVisualizationService.cs is left out)
 
 namespace WorkBook.DataVisualization.Module
 {
@@ -11,7 +11,7 @@ namespace WorkBook.DataVisualization.Module
         public void Register(IAppHost appHost)
         {
             // Exposes this service's routes through the host's REST application.
-            appHost.RegisterService<DataVisualizationService>();
+            // appHost.RegisterService<DataVisualizationService>(); (DataVisualizationService.cs is left out: written against another version of the shared model)
         }
     }
 }

@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Databoard.Module.Services;
+// using WorkBook.Databoard.Module.Services; (namespace held by no built file: DataboardHelper.cs is left out, DataboardService is held by no part)
 
 namespace WorkBook.Databoard.Module {
     /// <summary>
@@ -7,7 +7,7 @@ namespace WorkBook.Databoard.Module {
     /// </summary>
     public class DataboardModule : IPlugin {
         public void Register(IAppHost appHost) {
-            appHost.RegisterService<DataboardService>();
+            // appHost.RegisterService<DataboardService>(); (DataboardService is held by no part of the first commit)
         }
     }
 }

@@ -1,10 +1,10 @@
 using System.Net.Http.Headers;
 using ServiceStack;
 using ServiceStack.Web;
-using WorkBook.Core.Module.Services.Utility;
-using WorkBook.Shared.Constants.OwinHost;
-using WorkBook.Shared.Constants.Permissions;
-using WorkBook.Shared.Constants.ServiceStackServices;
+// using WorkBook.Core.Module.Services.Utility; (namespace held by no part)
+// using WorkBook.Shared.Constants.OwinHost; (namespace held by no part)
+// using WorkBook.Shared.Constants.Permissions; (namespace held by no part)
+// using WorkBook.Shared.Constants.ServiceStackServices; (namespace held by no part)
 
 namespace WorkBook.Integration.Module.Services.ReportServerApiClient
 {

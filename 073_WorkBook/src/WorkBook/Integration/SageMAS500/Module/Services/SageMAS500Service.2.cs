@@ -2,9 +2,9 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
 using System.Transactions;
-using WorkBook.Integration.SageMAS500.Module.Helpers;
+// using WorkBook.Integration.SageMAS500.Module.Helpers; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Shared.Constants.Requests.Integration.SageMAS500;
+// using WorkBook.Shared.Constants.Requests.Integration.SageMAS500; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
@@ -13,13 +13,13 @@ using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.Integration.SageMAS500;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
-using WorkBook.Shared.ServiceModel.Requests.Activities.Activity;
+// using WorkBook.Shared.ServiceModel.Requests.Activities.Activity; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices.Details;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices.Details; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.Details.JobCosts;
-using WorkBook.Shared.ServiceModel.Requests.Job.Details.JobPurchaseOrders;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Details.JobCosts; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Details.JobPurchaseOrders; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Integration.SageMAS500;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
