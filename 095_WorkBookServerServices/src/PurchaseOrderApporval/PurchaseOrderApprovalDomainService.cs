@@ -6,7 +6,6 @@ using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server;
 using WorkBook.Utility;
 using System.ComponentModel.DataAnnotations;
-using WorkBook.Server.MetaData;
 
 namespace WorkBook.Server.Services.PurchaseOrderApporval
 {

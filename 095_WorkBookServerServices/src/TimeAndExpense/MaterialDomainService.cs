@@ -5,7 +5,6 @@ using System.Web.Security;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server;
-using WorkBook.Server.Providers.TimeAndExpense;
 using System.Security.Principal;
 using System.Data.Linq;
 

@@ -7,12 +7,9 @@ using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.Data.Objects;
-using WorkBook.Server.Services.Dto;
-using WorkBook.Server.Services.ReportServices;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services;
 using DevExpress.DalratraReports.Service;
-using DevExpress.DalratraPrinting.Preview;
 using DevExpress.DalratraPrinting;
 using System.Data.Linq.Mapping;
 

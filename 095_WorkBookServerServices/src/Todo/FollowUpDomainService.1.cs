@@ -7,7 +7,6 @@ using System.Data.Linq.Mapping;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Services;
 namespace WorkBook.Server.Services.Todo
 {
 	#region LinqToSql Classes

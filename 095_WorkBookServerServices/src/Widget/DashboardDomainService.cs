@@ -11,7 +11,6 @@ namespace WorkBook.Server.Services.Widget {
     using System.ServiceModel.DomainServices.Server;
     using Microsoft.ServiceModel.DomainServices.LinqToSql;
     using WorkBook.Utility.Authentication;
-    using WorkBook.Server.DataManager;
 
 
     [MetadataTypeAttribute(typeof(DashboardParameterTeeeRecordSetResult.DashboardParameterTeeeRecordSetResultMetadata))]

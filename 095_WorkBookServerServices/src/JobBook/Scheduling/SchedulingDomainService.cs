@@ -557,8 +557,8 @@ namespace WorkBook.Server.Services.JobBook.Scheduling
             }
 
             // recalculate work day
-            DateTime? start = Utilities.ConvertStringToDate(currentJobTask.StartDateString);
-            DateTime? end = Utilities.ConvertStringToDate(currentJobTask.EndDateString);
+            DateTime? start = BusinessLogic.Utilities.ConvertStringToDate(currentJobTask.StartDateString);
+            DateTime? end = BusinessLogic.Utilities.ConvertStringToDate(currentJobTask.EndDateString);
 
             DateTime currentDate = start.Value;
 

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Web;
-using WorkBook.Server.Database;
-using WorkBook.Models.Pipelines;
 using WorkBook.Utility;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;

@@ -6,7 +6,6 @@ using System.ServiceModel.DomainServices.Server;
 using System.Data;
 using System.Web.Security;
 using System.ComponentModel.DataAnnotations;
-using WorkBook.FinAdmin.Subscription.Setup;
 using System.Data.Linq;
 using System.Transactions;
 using System.ComponentModel;
