@@ -7,12 +7,8 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services.DashBoard;
 using WorkBook.Server.Services;
 using WorkBook.UI.Infrastructure.View;
-using DevExpress.Xpf.Scheduler;
-using Workbook.SharedResources.Common;
 using WorkBook.Client.Helper;
-using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Core;
-using DevExpress.DalratraScheduler;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Controls.Primitives;
 

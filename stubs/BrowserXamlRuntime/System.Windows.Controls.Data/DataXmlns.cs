@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Markup;
 
 [assembly: XmlnsDefinition("http://schemas.microsoft.com/winfx/2006/xaml/presentation/sdk", "System.Windows.Controls")]
+[assembly: XmlnsDefinition("http://schemas.microsoft.com/winfx/2006/xaml/presentation/sdk", "System.Windows.Controls.Primitives")]
 
 [assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGrid))]
 [assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGridColumn))]
@@ -13,3 +14,5 @@ using System.Windows.Markup;
 [assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGridCheckBoxColumn))]
 [assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGridRow))]
 [assembly: TypeForwardedTo(typeof(System.Windows.Controls.DataGridCell))]
+[assembly: TypeForwardedTo(typeof(System.Windows.Controls.Primitives.DataGridColumnHeader))]
+[assembly: TypeForwardedTo(typeof(System.Windows.Controls.Primitives.DataGridRowHeader))]

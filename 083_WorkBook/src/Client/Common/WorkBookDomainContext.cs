@@ -6,10 +6,8 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using System.Net.NetworkInformation;
 using System.ComponentModel.DataAnnotations;
-using CG.Core;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.ServiceModel;
-using WorkBook.Messages.MessageInfo;
 
 namespace WorkBook.Client.Common
 {

@@ -5,12 +5,8 @@ using System.Windows;
 using WorkBook.Server.Services.Setup.BasicSettings;
 using System.Windows.Controls;
 using System.Globalization;
-using DevExpress.Xpf.Editors;
-using WorkBook.UI.Controls.TimeCalendar.TimeCalendarCard;
-using WorkBook.Server.Services.Setup.SysTasks;
 using WorkBook.Server.Services.Setup.CompanySettings;
 using WorkBook.Server.Services.PipelineManagement;
-using WorkBook.UI.Controls.BasicSetting;
 
 namespace WorkBook.Client.Converter
 {

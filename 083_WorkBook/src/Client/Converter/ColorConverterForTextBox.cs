@@ -5,9 +5,7 @@ using System.Windows.Controls;
 using System.Globalization;
 using WorkBook.Server.Services.JobBook.Scheduling;
 using WorkBook.Server.Services.Setup;
-using DevExpress.Xpf.Editors;
 using System.Windows.Controls.Primitives;
-using WorkBook.Server.Services.JobBook.ResourceBook;
 
 namespace WorkBook.Client.Converter
 {

@@ -7,7 +7,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Data;
 using WorkBook.Server.Services.TimeAndExpense;
 using System.ComponentModel.DataAnnotations;
-using System.Windows.Controls.DataVisualization.Charting;
 using System.Collections.Generic;
 using System.Windows.Markup;
 

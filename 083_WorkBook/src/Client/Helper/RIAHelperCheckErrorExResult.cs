@@ -2,9 +2,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ServiceModel.DomainServices.Client;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.Windows.Controls;
-using Workbook.SharedResources;
 using WorkBook.Client.Common;
-using WorkBook.Client.Context;
 using WorkBook.Client.Controls;
 using System.Windows;
 

@@ -13,12 +13,10 @@ using Infrastructure.View;
 using WorkBook.Client.Helper;
 using WorkBook.UI;
 using System.Windows.Controls;
-using WorkBook.UI.Infrastructure.Model;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Helper;
+using Infrastructure.Helper;
 using System.Windows.Media.Imaging;
 using WorkBook.UI.Controls.CustomControls;
-using Infrastructure.API;
 
 namespace WorkBook.Client.Helper
 {

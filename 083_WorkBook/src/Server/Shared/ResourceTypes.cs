@@ -1,8 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using System.Windows.Data.DomainServices.Common;
-using WorkBook.Server.Services.Scheduling;
 
 namespace WorkBook.Server.Shared
 {

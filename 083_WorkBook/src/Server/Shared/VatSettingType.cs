@@ -1,7 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel;
-using System.Windows.Data.DomainServices.Common;
-using WorkBook.Server.Services.Finace;
 using WorkBook.Server.Shared;
 
 namespace WorkBook.Server.Shared

@@ -1,11 +1,6 @@
 using System.Collections;
 using System.Windows;
-using C1.Silverlight.DataGrid;
-using WorkBook.UI.Controls.DataGrid.Editors;
-using WorkBook.UI.Controls.DataGrid.Filtering;
 using System.Windows.Controls;
-using WorkBook.SharedResources.ExtensionMethods;
-using WorkBook.UI.Controls.ComboBox.AutoCompleteBox;
 
 namespace WorkBook.Client.Controls.WBDataGridColumns
 {

@@ -3,13 +3,10 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.DataVisualization.Charting;
-using WorkBook.Server.Services.Directories;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
 using WorkBook.UI.Controls.Widget;
 using WorkBook.Server.Services.Comment;
-using WorkBook.UI.Core;
 
 namespace WorkBook.Client.Controls.WBWidgets
 {

@@ -4,9 +4,6 @@ namespace WorkBook.Client.Converter.Sheduling
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Data;
-    using RadiantQ.Windows.Controls.Gantt;
-    using RadiantQ.Windows.Controls.Gantt.Model;
-    using RadiantQ.Windows.Controls.Gantt.View;
 
     /// <summary>
     /// Always returns null, not a Visibility. Writing back from the target throws, so it must only

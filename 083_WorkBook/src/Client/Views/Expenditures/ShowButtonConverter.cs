@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Data;
-using DevExpress.Xpf.Charts;
-using System.Windows.Controls.DataVisualization.Charting;
 
 namespace WorkBook.Client.Views.Expenditures
 {

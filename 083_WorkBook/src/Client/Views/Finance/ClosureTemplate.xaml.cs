@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.Infrastructure.View;
-using WorkBook.Client.Infrastructure.View.UriMapper;
 using WorkBook.SharedResources;
 
 namespace WorkBook.Client.Views.Finance

@@ -3,16 +3,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Helper.Vulcan;
-using WorkBook.Client.Views.LoggedTime;
 using WorkBook.Server.Services;
 using WorkBook.Client.Helper;
 using Microsoft.Windows;
-using System.Windows.Controls.DataVisualization.Charting;
-using System.Windows.Controls.DataVisualization;
 using System.Windows.Media.Effects;
-using WorkBook.Client.Helper.UserControls;
-using WorkBook.Client.Helper.Services;
 using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.Invoice

@@ -4,12 +4,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
-using RadiantQ.Gantt;
-using ClientCommon.Helper;
-using WorkBook.Client.Services;
 using System.Windows.Browser;
-using WorkBook.Client.Services.Security;
-using WorkBook.Client.Services.ComponentModel;
 using WorkBook.Client.Controls;
 
 namespace WorkBook.Client.Views.PipelineManagement

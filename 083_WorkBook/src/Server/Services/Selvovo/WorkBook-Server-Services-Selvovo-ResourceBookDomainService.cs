@@ -11,7 +11,6 @@ namespace WorkBook.Server.Services.Selvovo {
     using System.Runtime.Serialization;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Controls.Data;
 
     /// <summary>
     /// Client-side entity for one resource row. Its key is RessID, and its display text is

@@ -5,7 +5,6 @@ namespace WorkBook.Server.Services.Todo
     using System.ServiceModel.DomainServices.Client;
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
     using System.Runtime.Serialization;
-    using RiaServicesContrib.EntityTools;
     
     
     /// <summary>

@@ -6,7 +6,6 @@ namespace WorkBook.Server.Services.Widget {
     using System.Runtime.Serialization;
     using System.ServiceModel;
     using System.ServiceModel.DomainServices.Client;
-    using System.ServiceModel.DomainServices.Client.Web;
     
     
     /// <summary>

@@ -3,22 +3,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media.Animation;
-using WorkBook.Client.UserInformation;
-using WorkBook.Client.Views.HumanResource.Resource;
 using WorkBook.Client.Views.JobSheduling;
 using WorkBook.Server.Services.JobBook;
-using WorkBook.Server.Services.JobBook.Data;
 using WorkBook.Server.Services.JobBook.Scheduling;
-using WorkBook.Server.Services.HumanResource;
 using System.Windows.Controls.Primitives;
-using WorkBook.Client.Views.Price;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Server.Services.HumanResource.Reports;
 using WorkBook.Client.StorageProviderWCF;
-using DevExpress.Xpf.Scheduler;
-using DevExpress.Xpf.Scheduler.Reporting.UI;
-using DevExpress.Xpf.Scheduler.UI;
-using DevExpress.DalratraScheduler;
 
 namespace WorkBook.Client.Views.Home.SimpleTaskView
 {

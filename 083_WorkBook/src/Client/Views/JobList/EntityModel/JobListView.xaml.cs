@@ -3,47 +3,19 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.JobBook;
-using WorkBook.Server.Services.JobBook.Data;
-using WorkBook.Server.Services.Scheduling;
-using WorkBook.Server.Services.Finace;
 using System.Security.Cryptography;
 using WorkBook.Server.Services.Documents;
 using WorkBook.Client.StorageProviderWCF;
 using System.ServiceModel.DomainServices;
 using System.Windows.Controls.Primitives;
-using DevExpress.Xpf.Scheduler;
-using WorkBook.UI.Extension;
-using WorkBook.UI.Controls.Grid;
 using WorkBook.Server.Services.FinanceAdministrator;
-using WorkBook.UI.Extension.WindowManager;
 using System.Windows.Browser;
 using WorkBook.Client.Views.JobList.EntityModel;
-using WorkBook.Server.Services.HumanResource;
-using WorkBook.Client.Views.Reports;
-using WorkBook.Client.Views.JobList.Reorganizing;
-using WorkBook.Client.Views.Reports.BigReportControl;
-using WorkBook.Client.Views.Finance.FinanceView;
 using System.Diagnostics.CodeAnalysis;
-using System.Windows.Data.DomainServices.Common;
-using System.Windows.Controls.DomainServices.EntityModel;
-using WorkBook.Client.Views.Submission;
-using WorkBook.Client.Views.Pipeline;
-using DevExpress.Xpf.Editors.Settings;
 using DevExpress.Xpf.Ribbon;
-using WorkBook.Service.View_Models;
 
-using DevExpress.Xpf.Grid;
-using WorkBook.Server.Services.JobBook.Data.JobDocumentDC;
-using WorkBook.UI.Extension.WindowManager;
-using WorkBook.Client.Views.JobList.ChildJob;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Client.Views.JobList.EntityModel;
-using WorkBook.Server.Services.HumanResource.MyEmployee;
-using WorkBook.Service.View_Models.PipelineEntities.PipelineJobElement;
-using WorkBook.Server.Services.JobBook.JobPriceResourceElement.JobPriceResourceElementTermElement;
-using WorkBook.Server.Services.PipelineManagement.JobElements;
-using WorkBook.Server.Services.JobBook.Invoice.InvoiceJobElements;
-using WorkBook.Client.Views.JobList.CustomerJobLayout;
 
 namespace WorkBook.Client.Views.JobList.EntityModel
 {

@@ -6,11 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using DevExpress.Xpf.Scheduler;
-using WorkBook.Client.Assets.ApplicationConstants;
-using WorkBook.Client.Infrastructure.View;
 using WorkBook.Server.Services.SchedulingBook;
-using WorkBook.UI.Infrastructure.DomainContext;
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.Scheduling.Controls

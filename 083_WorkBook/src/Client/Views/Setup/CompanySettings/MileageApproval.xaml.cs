@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
-using WorkBook.Infrastructure.View;
-using WorkBook.Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.Setup.CompanySettings
 {

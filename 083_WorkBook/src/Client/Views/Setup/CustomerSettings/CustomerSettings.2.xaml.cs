@@ -1,17 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Client.Views.Setup.CustomerSettings.ResourceSettings;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.UI.Extension;
 using WorkBook.Server.Shared;
 using System.Windows.Browser;
-using WorkBook.Server.Services.HumanResource.Reports;
-using DevExpress.Xpf.Core.Serialization;
-using WorkBook.Client.UserInformation;
-using DevExpress.Spreadsheet;
-using WorkBook.Client.Views.HumanResource.Resource;
-using WorkBook.Server.Services.HumanResource.MyEmployee;
 using WorkBook.Server.Services.JobBook.Scheduling;
 
 namespace WorkBook.Client.Views.Setup.CustomerSettings

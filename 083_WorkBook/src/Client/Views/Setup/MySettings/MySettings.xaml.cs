@@ -3,9 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using System.Windows.Controls.Data;
 using System.Windows.Data;
-using System.Windows.Controls.Input;
 using WorkBook.UI.Infrastructure;
 using ImageTools;
 using WorkBook.UI.Infrastructure.View;
@@ -13,16 +11,8 @@ using WorkBook.SharedResources.Language;
 using WorkBook.Client.Helper;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;
-using WorkBook.Server.Services.WorkBookCommon.Entities;
-using WorkBook.Server.Services.ProjectPlanning.ProjectPlan;
 using WorkBook.Server.Services.TimeAndExpense;
-using WorkBook.Client.Views.CommonTasks;
-using WorkBook.Client.Views.Reporting;
 using WorkBook.Client.Views.ConversationCenter;
-using WorkBook.Client.Resources;
-using WorkBook.Server.Services.ProjectPlanning.LibraryDatas;
-using WorkBook.Client.Views.WorkProcess.WorkProcesses;
-using Workbook.Common;
 
 namespace WorkBook.Client.Views.Setup.MySettings
 {

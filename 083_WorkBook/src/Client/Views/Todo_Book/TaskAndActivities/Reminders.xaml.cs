@@ -2,16 +2,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Microsoft.Practices.ServiceLocation;
-using WorkBook.Client.Resource;
-using Microsoft.Practices.Prism.Regions;
-using Infrastructure.Utility.Log;
 using System.ServiceModel.DomainServices.Client;
-using Infrastructure.View.Services;
 using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services;
-using Infrastructure.Utility.Log.Domain;
-using Divelements.SandDock;
 
 namespace WorkBook.Client.Views.Todo_Book.TaskAndActivities
 {

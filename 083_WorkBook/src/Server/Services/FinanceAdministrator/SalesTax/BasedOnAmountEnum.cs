@@ -1,9 +1,6 @@
 using System.ServiceModel;
-using WorkBook.Server.Services.Finace;
 using WorkBook.Server.Services.JobBook;
 using System.ServiceModel.Channels;
-using System.Windows.Data.DomainServices.Common;
-using WorkBook.Server.Services.JobBook.JobPostingStep;
 
 
 namespace WorkBook.Server.Services.FinanceAdministrator.SalesTax

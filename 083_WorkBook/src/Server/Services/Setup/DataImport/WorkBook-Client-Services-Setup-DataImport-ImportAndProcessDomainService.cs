@@ -166,7 +166,6 @@ namespace WorkBook.Server.Services.Setup.DataImport
     using System.ComponentModel.DataAnnotations;
     using System.ServiceModel;
     using System.ServiceModel.DomainServices.Client;
-    using System.ServiceModel.DomainServices.Client.Web;
     using System.ServiceModel.Web;
     
     

@@ -5,7 +5,6 @@ namespace WorkBook.Server.Services.Todo.Approval
     using System.ComponentModel.DataAnnotations;
     using System.ServiceModel.DomainServices.Client;
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
-    using Microsoft.Threading.Tasks;
 
     public sealed class FinCreationApprovalDomainContext : DomainContext
     {

@@ -8,8 +8,6 @@ namespace WorkBook.Server.Services.Todo.Approval {
     using System.ServiceModel.Web;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Controls.Data;
-    using System.Windows.Controls.DomainServices;
     using System.Windows.Ink;
     using System.Windows.Media.Animation;
     

@@ -6,7 +6,6 @@ namespace WorkBook.Server.Services.Todo.Approval
     using System.Linq;
     using System.ServiceModel.DomainServices.Client;
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
-    using System.ServiceModel.DomainServices.Client.Web;
     using System.ServiceModel.Web;
 
     /// <summary>

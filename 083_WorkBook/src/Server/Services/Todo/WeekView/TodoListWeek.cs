@@ -4,7 +4,6 @@ namespace WorkBook.Server.Services.Todo.WeekView {
     using System.ServiceModel.DomainServices.Client;
     using System.Windows;
     using System.Windows.Controls;
-    using DevExpress.Data.Filtering;
     using WorkBook;
     
     

@@ -1,3 +1,4 @@
+using System.Windows;
 using System.Windows.Controls;
 
 namespace WorkBook.UI.Controls.CustomControls
@@ -8,10 +9,35 @@ namespace WorkBook.UI.Controls.CustomControls
     /// </summary>
     public class WBAutoCompleteComboBox : ComboBox
     {
+        /// <summary>
+        /// The path of the item property whose text is shown and matched while typing.
+        /// </summary>
+        public static readonly DependencyProperty ValueMemberPathProperty =
+            DependencyProperty.Register("ValueMemberPath", typeof(string), typeof(WBAutoCompleteComboBox),
+                new PropertyMetadata(null, OnValueMemberPathChanged));
+
         public WBAutoCompleteComboBox()
         {
             this.IsEditable = true;
             this.IsTextSearchEnabled = true;
+        }
+
+        public string ValueMemberPath
+        {
+            get { return (string)GetValue(ValueMemberPathProperty); }
+            set { SetValue(ValueMemberPathProperty, value); }
+        }
+
+        private static void OnValueMemberPathChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var comboBox = (WBAutoCompleteComboBox)d;
+            var path = (string)e.NewValue;
+            TextSearch.SetTextPath(comboBox, path);
+            if (comboBox.ItemTemplate == null && comboBox.ItemTemplateSelector == null &&
+                (string.IsNullOrEmpty(comboBox.DisplayMemberPath) || comboBox.DisplayMemberPath == (string)e.OldValue))
+            {
+                comboBox.DisplayMemberPath = path;
+            }
         }
     }
 }

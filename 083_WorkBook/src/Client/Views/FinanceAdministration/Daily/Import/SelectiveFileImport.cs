@@ -6,8 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Infrastructure.Utility.Data;
-using System.Windows.Controls.Data;
 using System.IO;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily.Import

@@ -1,0 +1,218 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace WorkBook.Client.Controls
+{
+    /// <summary>
+    /// The client's message box: a child window with a caption, a message, an icon for its
+    /// <see cref="MessageBoxType"/> and the buttons of its <see cref="MessageBoxButtons"/>. The button
+    /// the user pressed is kept in <see cref="MessageBoxResult"/> and handed to <see cref="OnMessageBoxClosed"/>;
+    /// OK and Yes also set DialogResult to true.
+    /// </summary>
+    public class WorkBookMessageInputBox : ChildWindow
+    {
+        public delegate void MessageBoxClosedDelegate(MessageBoxResult result);
+
+        private readonly MessageBoxButtons buttons;
+        private readonly MessageBoxType type;
+        private readonly TextBlock messageTextBlock;
+        private readonly TextBlock iconTextBlock;
+        private readonly StackPanel buttonPanel;
+
+        public WorkBookMessageInputBox(string caption, string message)
+            : this(caption, message, MessageBoxButtons.OK)
+        {
+        }
+
+        public WorkBookMessageInputBox(string caption, string message, MessageBoxButtons buttons)
+            : this(caption, message, buttons, default(MessageBoxType))
+        {
+        }
+
+        public WorkBookMessageInputBox(string caption, string message, MessageBoxButtons buttons, MessageBoxType type)
+        {
+            this.buttons = buttons;
+            this.type = type;
+            this.Title = caption;
+            this.MessageBoxResult = MessageBoxResult.None;
+
+            this.LayoutRoot = new Grid { Margin = new Thickness(8), MinWidth = 300 };
+            this.LayoutRoot.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            this.LayoutRoot.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+
+            var messagePanel = new StackPanel { Orientation = Orientation.Horizontal, Margin = new Thickness(0, 0, 0, 12) };
+            this.iconTextBlock = new TextBlock
+            {
+                FontSize = 24,
+                FontWeight = FontWeights.Bold,
+                Margin = new Thickness(0, 0, 12, 0),
+                VerticalAlignment = VerticalAlignment.Top,
+                Text = IconText(type),
+                Visibility = type == MessageBoxType.None ? Visibility.Collapsed : Visibility.Visible,
+            };
+            this.messageTextBlock = new TextBlock { Text = message, TextWrapping = TextWrapping.Wrap, MaxWidth = 480 };
+            messagePanel.Children.Add(this.iconTextBlock);
+            messagePanel.Children.Add(this.messageTextBlock);
+            Grid.SetRow(messagePanel, 0);
+            this.LayoutRoot.Children.Add(messagePanel);
+
+            this.btnYesContent = new TextBlock { Text = "Yes" };
+            this.btnNoContent = new TextBlock { Text = "No" };
+            this.OKButton = CreateButton("OK", MessageBoxResult.OK);
+            this.CancelButton = CreateButton("Cancel", MessageBoxResult.Cancel);
+            this.btnYes = CreateButton(this.btnYesContent, MessageBoxResult.Yes);
+            this.btnNo = CreateButton(this.btnNoContent, MessageBoxResult.No);
+
+            this.buttonPanel = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
+            Grid.SetRow(this.buttonPanel, 1);
+            this.LayoutRoot.Children.Add(this.buttonPanel);
+            this.ArrangeButtons(buttons);
+
+            this.Content = this.LayoutRoot;
+        }
+
+        /// <summary>Raised with the pressed button once the box has closed.</summary>
+        public event MessageBoxClosedDelegate OnMessageBoxClosed;
+
+        /// <summary>The button the user pressed; None while the box is open or when it was closed otherwise.</summary>
+        public MessageBoxResult MessageBoxResult { get; private set; }
+
+        public Grid LayoutRoot { get; private set; }
+
+        public Button OKButton { get; private set; }
+
+        public Button CancelButton { get; private set; }
+
+        public Button btnYes { get; private set; }
+
+        public Button btnNo { get; private set; }
+
+        public TextBlock btnYesContent { get; private set; }
+
+        public TextBlock btnNoContent { get; private set; }
+
+        /// <summary>The text of the Yes button (the first button of a Custom box).</summary>
+        public string ButtonYesText
+        {
+            get { return this.btnYesContent.Text; }
+            set { this.btnYesContent.Text = value; }
+        }
+
+        /// <summary>The text of the No button (the second button of a Custom box).</summary>
+        public string ButtonNoText
+        {
+            get { return this.btnNoContent.Text; }
+            set { this.btnNoContent.Text = value; }
+        }
+
+        public static WorkBookMessageInputBox Show(string message)
+        {
+            return Show(message, string.Empty);
+        }
+
+        public static WorkBookMessageInputBox Show(string message, string caption)
+        {
+            return Show(message, caption, MessageBoxButtons.OK);
+        }
+
+        public static WorkBookMessageInputBox Show(string message, string caption, MessageBoxButtons buttons)
+        {
+            return Show(message, caption, buttons, default(MessageBoxType));
+        }
+
+        public static WorkBookMessageInputBox Show(string message, string caption, MessageBoxButtons buttons, MessageBoxType type)
+        {
+            return Show(message, caption, buttons, type, null);
+        }
+
+        /// <summary>Opens a box and hands the pressed button to <paramref name="closed"/> when it closes.</summary>
+        public static WorkBookMessageInputBox Show(string message, string caption, MessageBoxButtons buttons, MessageBoxType type, MessageBoxClosedDelegate closed)
+        {
+            var box = new WorkBookMessageInputBox(caption, message, buttons, type);
+            if (closed != null)
+            {
+                box.OnMessageBoxClosed += closed;
+            }
+            box.Show();
+            return box;
+        }
+
+        /// <summary>
+        /// Opens the box with the texts set on its buttons: a Custom box shows the Yes and No buttons
+        /// (<see cref="ButtonYesText"/>, <see cref="ButtonNoText"/>) and Cancel.
+        /// </summary>
+        public void ShowCustomMessageBox()
+        {
+            this.ArrangeButtons(this.buttons);
+            this.Show();
+        }
+
+        protected override void OnClosed(EventArgs e)
+        {
+            base.OnClosed(e);
+            var handler = this.OnMessageBoxClosed;
+            if (handler != null)
+            {
+                handler(this.MessageBoxResult);
+            }
+        }
+
+        private Button CreateButton(object content, MessageBoxResult result)
+        {
+            var button = new Button { Content = content, MinWidth = 75, Margin = new Thickness(6, 0, 0, 0) };
+            button.Click += (s, e) =>
+            {
+                this.MessageBoxResult = result;
+                this.DialogResult = result == MessageBoxResult.OK || result == MessageBoxResult.Yes;
+            };
+            return button;
+        }
+
+        private void ArrangeButtons(MessageBoxButtons buttons)
+        {
+            this.buttonPanel.Children.Clear();
+            switch (buttons)
+            {
+                case MessageBoxButtons.OK:
+                    this.buttonPanel.Children.Add(this.OKButton);
+                    break;
+                case MessageBoxButtons.YesNo:
+                    this.buttonPanel.Children.Add(this.btnYes);
+                    this.buttonPanel.Children.Add(this.btnNo);
+                    break;
+                case MessageBoxButtons.YesNoCancel:
+                case MessageBoxButtons.Custom:
+                    this.buttonPanel.Children.Add(this.btnYes);
+                    this.buttonPanel.Children.Add(this.btnNo);
+                    this.buttonPanel.Children.Add(this.CancelButton);
+                    break;
+                case MessageBoxButtons.OKCancel:
+                    this.buttonPanel.Children.Add(this.OKButton);
+                    this.buttonPanel.Children.Add(this.CancelButton);
+                    break;
+                case MessageBoxButtons.CancelOK:
+                    this.buttonPanel.Children.Add(this.CancelButton);
+                    this.buttonPanel.Children.Add(this.OKButton);
+                    break;
+            }
+        }
+
+        private static string IconText(MessageBoxType type)
+        {
+            switch (type)
+            {
+                case MessageBoxType.Question:
+                    return "?";
+                case MessageBoxType.Information:
+                    return "i";
+                case MessageBoxType.Error:
+                    return "\u00D7";
+                case MessageBoxType.Warning:
+                    return "!";
+                default:
+                    return string.Empty;
+            }
+        }
+    }
+}
