@@ -31,13 +31,13 @@ public class CustomerLogic(PelreTiaService wbService, ICustomerDbContext dbConte
         if (fromResourceId <= 0)
         {
             throw new WorkBookMessageException(_wbService.GetMessage(MessageEnum.MissingParameter)
-                , messageType: MessageEnum.MissingParameter);
+                , messageId: MessageEnum.MissingParameter);
         }
 
         if (toResourceId <= 0)
         {
             throw new WorkBookMessageException(_wbService.GetMessage(MessageEnum.InvalidParameter)
-                , messageType: MessageEnum.InvalidParameter);
+                , messageId: MessageEnum.InvalidParameter);
         }
 
         await _dbContext.UpdateFinanceManagers(fromResourceId, toResourceId);

@@ -34,13 +34,13 @@ public class DimensionJobDefaultLogic(PelreTiaService wbService, IDimensionJobDe
         if (fromResourceId <= 0)
         {
             throw new WorkBookMessageException(_wbService.GetMessage(MessageEnum.MissingParameter)
-                , messageType: MessageEnum.MissingParameter);
+                , messageId: MessageEnum.MissingParameter);
         }
 
         if (toResourceId <= 0)
         {
             throw new WorkBookMessageException(_wbService.GetMessage(MessageEnum.InvalidParameter)
-                , messageType: MessageEnum.InvalidParameter);
+                , messageId: MessageEnum.InvalidParameter);
         }
 
         await _dbContext.UpdateDimensionJobAccountManagers(fromResourceId, toResourceId);
@@ -60,13 +60,13 @@ public class DimensionJobDefaultLogic(PelreTiaService wbService, IDimensionJobDe
         if (fromResourceId <= 0)
         {
             throw new WorkBookMessageException(_wbService.GetMessage(MessageEnum.MissingParameter)
-                , messageType: MessageEnum.MissingParameter);
+                , messageId: MessageEnum.MissingParameter);
         }
 
         if (toResourceId <= 0)
         {
             throw new WorkBookMessageException(_wbService.GetMessage(MessageEnum.InvalidParameter)
-                , messageType: MessageEnum.InvalidParameter);
+                , messageId: MessageEnum.InvalidParameter);
         }
 
         await _dbContext.UpdateDimensionProductionManagers(fromResourceId, toResourceId);
@@ -88,13 +88,13 @@ public class DimensionJobDefaultLogic(PelreTiaService wbService, IDimensionJobDe
         if (fromResourceId <= 0)
         {
             throw new WorkBookMessageException(_wbService.GetMessage(MessageEnum.MissingParameter)
-                , messageType: MessageEnum.MissingParameter);
+                , messageId: MessageEnum.MissingParameter);
         }
 
         if (toResourceId <= 0)
         {
             throw new WorkBookMessageException(_wbService.GetMessage(MessageEnum.InvalidParameter)
-                , messageType: MessageEnum.InvalidParameter);
+                , messageId: MessageEnum.InvalidParameter);
         }
 
         await _dbContext.UpdateDimensionProjectManagers(fromResourceId, toResourceId);
@@ -112,13 +112,13 @@ public class DimensionJobDefaultLogic(PelreTiaService wbService, IDimensionJobDe
         if (fromResourceId <= 0)
         {
             throw new WorkBookMessageException(_wbService.GetMessage(MessageEnum.MissingParameter)
-                , messageType: MessageEnum.MissingParameter);
+                , messageId: MessageEnum.MissingParameter);
         }
 
         if (toResourceId <= 0)
         {
             throw new WorkBookMessageException(_wbService.GetMessage(MessageEnum.InvalidParameter)
-                , messageType: MessageEnum.InvalidParameter);
+                , messageId: MessageEnum.InvalidParameter);
         }
 
         await _dbContext.UpdateDimensionSalesManagers(fromResourceId, toResourceId);

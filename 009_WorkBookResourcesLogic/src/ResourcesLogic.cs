@@ -9,6 +9,7 @@ using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
+using GetJobFolderUncListResultDTO = WorkBook.Shared.ServiceModel.DTO.FolderManagement.GetJobFolderUncListResultDTO;
 using System.Threading.Tasks;
 using System;
 

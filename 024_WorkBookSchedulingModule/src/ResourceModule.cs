@@ -13,12 +13,12 @@ namespace WorkBook.Scheduling.Module
         public void Register(IAppHost appHost)
         {
             // Each service must be registered here or its request routes are never exposed.
-            appHost.RegisterService(typeof(SchedulingService));
-            appHost.RegisterService(typeof(SchedulingVisualizationService));
+            // appHost.RegisterService(typeof(SchedulingService)); (no file of the first commit holds this service)
+            // appHost.RegisterService(typeof(SchedulingVisualizationService)); (no file of the first commit holds this service)
             appHost.RegisterService(typeof(ScheduleWeeklyService));
-            appHost.RegisterService(typeof(ScheduleCalendarSelectTaskService));
-            appHost.RegisterService(typeof(ScheduleWeeklyVisualizationService));
-            appHost.RegisterService(typeof(ScheduleTaskMatrixVisualizationService));
+            // appHost.RegisterService(typeof(ScheduleCalendarSelectTaskService)); (service left out of the build)
+            // appHost.RegisterService(typeof(ScheduleWeeklyVisualizationService)); (service left out of the build)
+            // appHost.RegisterService(typeof(ScheduleTaskMatrixVisualizationService)); (service left out of the build)
             appHost.RegisterService(typeof(ResourceFilterHelperService));
         }
     }

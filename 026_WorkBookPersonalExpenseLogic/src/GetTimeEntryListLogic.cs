@@ -7,12 +7,12 @@ using WorkBook.PersonalExpense.DataAccess.Repositories;
 using WorkBook.PersonalExpense.DataAccess.Repositories.Requests;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine.Shared.Configuration;
-// using WorkBook.Shared.Conditions; (namespace held by no part)
+using WorkBook.Shared.Conditions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.FollowUp;
-// using WorkBook.Utility.Extensions; (namespace held by no part)
+using WorkBook.Utility.Extensions;
 
 namespace WorkBook.PersonalExpense.Logic
 {

@@ -5,7 +5,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-using Workbook.Documents.DataAccess.Inteface;
+// using Workbook.Documents.DataAccess.Inteface; (namespace held by no part)
 
 namespace Workbook.Documents.Logic
 {

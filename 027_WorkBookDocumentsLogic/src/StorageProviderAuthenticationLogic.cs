@@ -1,4 +1,4 @@
-using WorkBook.RestEngine.Authentication.Providers;
+// using WorkBook.RestEngine.Authentication.Providers; (namespace held by no part)
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Settings.BusinessModel.Oauth2;

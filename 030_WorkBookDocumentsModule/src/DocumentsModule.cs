@@ -8,6 +8,7 @@ using WorkBook.RestEngine.Exceptions;
 using WorkBook.RestEngine.Interface;
 using WorkBook.StorageProvider.Abstractions;
 using FileInfo = WorkBook.StorageProvider.Abstractions.FileInfo;
+using Directory = WorkBook.StorageProvider.Abstractions.Directory;
 
 namespace WorkBook.Documents.Module;
 
@@ -15,31 +16,32 @@ public class DocumentsModule : IPlugin
 {
     public void Register(IAppHost appHost)
     {
-        appHost.RegisterService<DocumentsUtilityService>();
-        appHost.RegisterService<DocumentsRedirectionService>();
+        // appHost.RegisterService<DocumentsUtilityService>(); (DocumentsUtilityService is left out of the build: see the csproj)
+        // appHost.RegisterService<DocumentsRedirectionService>(); (DocumentsRedirectionService is left out of the build: see the csproj)
         appHost.RegisterService<DocumentsService>();
-        appHost.RegisterService<StoredFilesService>();
-        appHost.RegisterService<DocumentsLinkService>();
+        // appHost.RegisterService<StoredFilesService>(); (StoredFilesService is left out of the build: see the csproj)
+        // appHost.RegisterService<DocumentsLinkService>(); (DocumentsLinkService is left out of the build: see the csproj)
         appHost.RegisterService<DocumentTemplateCreationService>();
-        appHost.RegisterService<FolderUNCService>();
-        appHost.RegisterService<StorageProviderAuthenticationService>();
+        // appHost.RegisterService<FolderUNCService>(); (FolderUNCService is left out of the build: see the csproj)
+        // appHost.RegisterService<StorageProviderAuthenticationService>(); (StorageProviderAuthenticationService is left out of the build: see the csproj)
 
-        //Register Documents module cache client as singleton for using in RestEngine
-        Func<Task<IDiskCacheClient>> func = async () =>
-        {
-            try
-            {
-                return await DocumentsDiskCacheClient.From(appHost.GetContainer().Resolve<IDbConnectionFactory>());
-            }
-            catch (StorageProviderConfigurationException ex)
-            {
-                // A storage provider configuration error is wrapped so the failure is reported
-                // against this module.
-                throw new ModuleConfigurationFailedException(nameof(DocumentsModule), ex.Message, ex);
-            }
-        };
+        // (The disk cache client below is not registered: DocumentsDiskCacheClient.cs is left out of the build, see the csproj.)
+        // //Register Documents module cache client as singleton for using in RestEngine
+        // Func<Task<IDiskCacheClient>> func = async () =>
+        // {
+        //     try
+        //     {
+        //         return await DocumentsDiskCacheClient.From(appHost.GetContainer().Resolve<IDbConnectionFactory>());
+        //     }
+        //     catch (StorageProviderConfigurationException ex)
+        //     {
+        //         // A storage provider configuration error is wrapped so the failure is reported
+        //         // against this module.
+        //         throw new ModuleConfigurationFailedException(nameof(DocumentsModule), ex.Message, ex);
+        //     }
+        // };
 
-        appHost.GetContainer().Register<IDiskCacheClient>(new DiskCacheClientAsync(func));
+        // appHost.GetContainer().Register<IDiskCacheClient>(new DiskCacheClientAsync(func));
     }
 }
 

@@ -1,5 +1,5 @@
 using WorkBook.Shared.ServiceModel.DTO.Report;
-using WorkBook.Shared.ServiceModel.Util;
+// using WorkBook.Shared.ServiceModel.Util; (namespace held by no part)
 
 namespace WorkBook.Report.Logic
 {

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using WorkBook.RestEngine.Authentication;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.ServiceTools;

@@ -15,50 +15,50 @@ namespace WorkBook.Report.Module
         /// </summary>
         public void Register(IAppHost appHost)
         {
-            appHost.RegisterService(typeof(ReportService));
-            appHost.RegisterService(typeof(ReportParameterService));
-            appHost.RegisterService(typeof(ReportParameterOptionsService));
-            appHost.RegisterService(typeof(ReportDesignService));
+            // appHost.RegisterService(typeof(ReportService)); (ReportService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(ReportParameterService)); (ReportParameterService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(ReportParameterOptionsService)); (ReportParameterOptionsService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(ReportDesignService)); (ReportDesignService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(ReportAttachmentService));
-            appHost.RegisterService(typeof(ReportProfileService));
-            appHost.RegisterService(typeof(ReportLinkService));
+            // appHost.RegisterService(typeof(ReportProfileService)); (ReportProfileService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(ReportLinkService)); (ReportLinkService is left out of the build: see the csproj)
             // Each numbered report data service gets its own line. A new report service is not
             // reachable until a line for it is added to this list.
-            appHost.RegisterService(typeof(ReportDetailDataService));
-            appHost.RegisterService(typeof(Report323DataService));
+            // appHost.RegisterService(typeof(ReportDetailDataService)); (ReportDetailDataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report323DataService)); (Report323DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report115DataService));
-            appHost.RegisterService(typeof(Report188DataService));
-            appHost.RegisterService(typeof(Report123DataService));
-            appHost.RegisterService(typeof(Report216DataService));
-            appHost.RegisterService(typeof(Report263DataService));
-            appHost.RegisterService(typeof(Report395DataService));
-            appHost.RegisterService(typeof(Report442DataService));
-            appHost.RegisterService(typeof(Report569DataService));
-            appHost.RegisterService(typeof(Report500DataService));
-            appHost.RegisterService(typeof(Report542DataService));
-            appHost.RegisterService(typeof(Report549DataService));
-            appHost.RegisterService(typeof(Report552DataService));
-            appHost.RegisterService(typeof(Report570DataService));
-            appHost.RegisterService(typeof(Report571DataService));
-            appHost.RegisterService(typeof(Report572DataService));
-            appHost.RegisterService(typeof(Report573DataService));
-            appHost.RegisterService(typeof(Report574DataService));
-            appHost.RegisterService(typeof(Report575DataService));
-            appHost.RegisterService(typeof(Report576DataService));
-            appHost.RegisterService(typeof(Report577DataService));
-            appHost.RegisterService(typeof(Report578DataService));
-            appHost.RegisterService(typeof(Report563DataService));
-            appHost.RegisterService(typeof(Report109DataService));
-            appHost.RegisterService(typeof(Report100DataService));
-            appHost.RegisterService(typeof(Report504DataService));
-            appHost.RegisterService(typeof(Report192DataService));
-            appHost.RegisterService(typeof(Report179DataService));
-            appHost.RegisterService(typeof(Report151DataService));
-            appHost.RegisterService(typeof(Report581DataService));
-            appHost.RegisterService(typeof(Report582DataService));
-            appHost.RegisterService(typeof(Report583DataService));
-            appHost.RegisterService(typeof(Report584DataService));
-            appHost.RegisterService(typeof(Report585DataService));
+            // appHost.RegisterService(typeof(Report188DataService)); (Report188DataService is held by no part of the first commit)
+            // appHost.RegisterService(typeof(Report123DataService)); (Report123DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report216DataService)); (Report216DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report263DataService)); (Report263DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report395DataService)); (Report395DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report442DataService)); (Report442DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report569DataService)); (Report569DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report500DataService)); (Report500DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report542DataService)); (Report542DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report549DataService)); (Report549DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report552DataService)); (Report552DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report570DataService)); (Report570DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report571DataService)); (Report571DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report572DataService)); (Report572DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report573DataService)); (Report573DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report574DataService)); (Report574DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report575DataService)); (Report575DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report576DataService)); (Report576DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report577DataService)); (Report577DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report578DataService)); (Report578DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report563DataService)); (Report563DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report109DataService)); (Report109DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report100DataService)); (Report100DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report504DataService)); (Report504DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report192DataService)); (Report192DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report179DataService)); (Report179DataService is held by no part of the first commit)
+            // appHost.RegisterService(typeof(Report151DataService)); (Report151DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report581DataService)); (Report581DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report582DataService)); (Report582DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report583DataService)); (Report583DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report584DataService)); (Report584DataService is left out of the build: see the csproj)
+            // appHost.RegisterService(typeof(Report585DataService)); (Report585DataService is left out of the build: see the csproj)
         }
     }
 }

@@ -1,4 +1,4 @@
-using WorkBook.Report.DataAccess.Dtos;
+// using WorkBook.Report.DataAccess.Dtos; (namespace held by no part)
 
 namespace WorkBook.Report.Module
 {

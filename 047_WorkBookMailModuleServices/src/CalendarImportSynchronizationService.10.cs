@@ -4,15 +4,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.CustomLifeEvent;
+// using WorkBook.RestEngine.Shared.CustomLifeEvent; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Config;
+// using WorkBook.Shared.ServiceModel.DTO.Config; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.Shared.Request;
+// using WorkBook.Shared.ServiceModel.Shared.Request; (namespace held by no part)
 using WorkBook.Utility;
 
 namespace WorkBook.Mail.Module.Services

@@ -7,17 +7,17 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Expense;
+// using WorkBook.Shared.ServiceModel.DTO.Expense; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
-using WorkBook.Shared.ServiceModel.DTO.Media;
+// using WorkBook.Shared.ServiceModel.DTO.Media; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Media;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Timeentry;
+// using WorkBook.Shared.ServiceModel.Requests.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Timeentry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Utility;

@@ -18,10 +18,10 @@ using System.Threading;
 using System.Linq;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.RestEngine.Shared.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.User;
-using WorkBook.Shared.ServiceModel.DTO.Administration.CompanySetup.CostingCode.CostingCode;
+// using WorkBook.Shared.ServiceModel.DTO.User; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Administration.CompanySetup.CostingCode.CostingCode; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.ErrorHandling;
+// using WorkBook.Shared.ServiceModel.ErrorHandling; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using Task = System.Threading.Tasks.Task;
 

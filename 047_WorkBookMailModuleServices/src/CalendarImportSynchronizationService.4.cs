@@ -4,8 +4,8 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Data;
 
-using WorkBook.Mail.Module.Services.Exchange;
-using WorkBook.Module.ServiceModel;
+// using WorkBook.Mail.Module.Services.Exchange; (namespace held by no part)
+// using WorkBook.Module.ServiceModel; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
@@ -17,17 +17,17 @@ using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.WorkList;
+// using WorkBook.Shared.ServiceModel.DTO.WorkList; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Requests.TaskRes;
-using WorkBook.Shared.ServiceModel.Requests.Users;
-using WorkBook.Shared.ServiceModel.Requests.WorkList;
-using WorkBook.Shared.ServiceModel.Requests.WorkListItem;
+// using WorkBook.Shared.ServiceModel.Requests.TaskRes; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Users; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.WorkList; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.WorkListItem; (namespace held by no part)
 using WorkBook.Utility;
 
 

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
-using WorkBook.Shared.ServiceModel.DTO.Core.Private;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Private; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;

@@ -14,7 +14,7 @@ using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Mail.Module.Services.ExtensionMethods.OutlookCalendar;
+// using WorkBook.Mail.Module.Services.ExtensionMethods.OutlookCalendar; (namespace held by no part)
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
 namespace WorkBook.Mail.Module.Services

@@ -17,46 +17,46 @@ using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO;
 using System.Reflection;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.Requests.Core.Employees;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Employees; (namespace held by no part)
 using System.Net;
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using System.Runtime;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Groups;
-using WorkBook.Shared.ServiceModel.DTO.Job.JobPlan;
-using WorkBook.Shared.ServiceModel.Requests.Customer;
-using WorkBook.Shared.ServiceModel.DTO.Customer;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Groups; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.JobPlan; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Customer; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
-using WorkBook.Shared.ServiceModel.Requests.Customer.Services;
-using WorkBook.Shared.ServiceModel.DTO.Customer.Services;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Workflow;
-using WorkBook.Shared.ServiceModel.DTO.Job.Phase;
-using WorkBook.Shared.ServiceModel.DTO.Workflow;
-using WorkBook.Shared.ServiceModel.Requests.Payroll.Groups;
-using WorkBook.Shared.ServiceModel.DTO.Payroll.Group;
+// using WorkBook.Shared.ServiceModel.Requests.Customer.Services; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Customer.Services; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Workflow; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Phase; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Workflow; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Payroll.Groups; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Payroll.Group; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using System.Threading.Tasks.Sources;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Settings;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Settings;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Workflow.Shared;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Workflow.Shared; (namespace held by no part)
 using System.Security.Policy;
 using Microsoft.EntityFrameworkCore.Scaffolding;
 using Microsoft.Extensions.Options;
 using ServiceStack.Auth;
-using WorkBook.Mail.Module.Messages;
+// using WorkBook.Mail.Module.Messages; (namespace held by no part)
 using ModuleMessageEnum = WorkBook.Shared.ServiceModel.DTO.Messages.ModuleMessageEnum;
 using MessageHeader = WorkBook.Mail.Module.Messages.MessageHeader;
 using MessageLanguageSource = WorkBook.Mail.Module.Messages.MessageLanguageSource;
 using DefaultSource = WorkBook.Mail.Module.Messages.DefaultSource;
 using ServiceStack.Host;
-using WorkBook.Shared.Media.Notifications;
-using WorkBook.Shared.ServiceModel.Requests.Gamification;
-using WorkBook.Core.Module.Infrastructures;
-using WorkBook.Core.Module.Requests;
-using WorkBook.Core.Module.Messages;
+// using WorkBook.Shared.Media.Notifications; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Gamification; (namespace held by no part)
+// using WorkBook.Core.Module.Infrastructures; (namespace held by no part)
+// using WorkBook.Core.Module.Requests; (namespace held by no part)
+// using WorkBook.Core.Module.Messages; (namespace held by no part)
 using MessageEnum = WorkBook.Shared.Constants.MessageEnum;
 using ConvertToEnum = WorkBook.Shared.Constants.ConvertToEnum;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;

@@ -1,5 +1,5 @@
 using System;
-using WorkBook.Shared.ServiceModel.DTO.Job.Shipments;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Shipments; (namespace held by no part)
 
 namespace WorkBook.Mail.Module.Services;
 

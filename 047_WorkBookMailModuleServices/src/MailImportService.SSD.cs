@@ -16,15 +16,15 @@ using System.Net;
 using System.Web;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Authentication;
-using WorkBook.RestEngine.Converters.Core;
+// using WorkBook.RestEngine.Converters.Core; (namespace held by no part)
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine.Helpers;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Patching.Action;
+// using WorkBook.RestEngine.Patching.Action; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.OrmLite;
-using WorkBook.Shared.DataAccess.OrmLite.CustomSqlExpression;
+// using WorkBook.Shared.DataAccess.OrmLite; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.OrmLite.CustomSqlExpression; (namespace held by no part)
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO;

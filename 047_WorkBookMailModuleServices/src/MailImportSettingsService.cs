@@ -11,19 +11,19 @@ using WorkBook.Integration.Module.Services;
 using WorkBook.Mail.ServiceModel;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Shared.ServiceModel.DTO.Administration;
-using WorkBook.Shared.ServiceModel.DTO.Contact;
-using WorkBook.Shared.ServiceModel.DTO.Contact.Search;
+// using WorkBook.Shared.ServiceModel.DTO.Administration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Contact; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Contact.Search; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
-using WorkBook.Shared.ServiceModel.DTO.CustomFolder;
-using WorkBook.Shared.ServiceModel.DTO.Media;
-using WorkBook.Shared.ServiceModel.Requests.Media;
-using WorkBook.Shared.ServiceModel.Responses.MailCalendar;
+// using WorkBook.Shared.ServiceModel.DTO.CustomFolder; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.MailCalendar; (namespace held by no part)
 
 namespace WorkBook.Mail.Module.Services
 {

@@ -4,27 +4,27 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Core.Logging;
-using WorkBook.Shared.ServiceModel.DTO.Core.Modules;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Logging; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Modules; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.System;
-using WorkBook.Shared.ServiceModel.DTO.Settings.BusinessAreas;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Definitions;
+// using WorkBook.Shared.ServiceModel.DTO.System; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.BusinessAreas; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Definitions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Mail;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.Core.Logging;
-using WorkBook.Shared.ServiceModel.Requests.Core.Messages;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Logging; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Messages; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Navigation;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Definitions;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Definitions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Mail;
-using WorkBook.Shared.Translator;
+// using WorkBook.Shared.Translator; (namespace held by no part)
 
 #pragma warning disable CS1591 // XML kommentarer for synlige typer mangler
 

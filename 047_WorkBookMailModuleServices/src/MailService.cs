@@ -30,8 +30,8 @@ using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Mail;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
-using WorkBook.Shared.Extensions;
-using WorkBook.Shared.Helpers;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
+// using WorkBook.Shared.Helpers; (namespace held by no part)
 
 namespace WorkBook.Mail.Module.Services;
 

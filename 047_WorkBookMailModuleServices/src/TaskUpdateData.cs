@@ -1,4 +1,4 @@
-using WorkBook.Shared.ServiceModel.DTO.Job.Shipments;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Shipments; (namespace held by no part)
 
 namespace WorkBook.Mail.Module.Services;
 

@@ -12,8 +12,8 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Extensions.Expression;
-using WorkBook.Shared.DataAccess.Extensions.Type;
+// using WorkBook.Shared.DataAccess.Extensions.Expression; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Extensions.Type; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;

@@ -7,7 +7,7 @@ using System.Linq.Expressions;
 using WorkBook.CallaNo.Module.Extensions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Extensions.Queries;
+// using WorkBook.Shared.DataAccess.Extensions.Queries; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job;
@@ -15,15 +15,15 @@ using WorkBook.Shared.ServiceModel.DTO.Job.Plan;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Notifications.Integration;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPriceQuote;
 using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPurchaseOrder;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
-using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrder;
-using WorkBook.Shared.ServiceModel.Requests.Job.Todo;
+// using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrder; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Todo; (namespace held by no part)
 using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Integration.CallaNo.Module.Services

@@ -1,20 +1,20 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using TinyCsvParser;
-using WorkBook.Integration.CallaNo.Module.DTO.Attributes;
-using WorkBook.Integration.CallaNo.Module.DTO.CsvMappings;
-using WorkBook.Integration.CallaNo.Module.DTO.DTO.Synchronizer;
-using WorkBook.Integration.CallaNo.Module.Helpers;
-using WorkBook.Integration.CallaNo.Module.ServiceModel.Requests.BuyOrderPDFManagement;
-using WorkBook.Integration.CallaNo.Module.ServiceModel.Requests.CallaNoPurchaseOrder;
-using WorkBook.Integration.CallaNo.Module.ServiceModel.Requests.NetCostSummary;
-using WorkBook.Integration.CallaNo.Module.ServiceModel.Requests.PriceQuoteStatusLink;
-using WorkBook.PdfToTextService.ServiceModel;
+// using WorkBook.Integration.CallaNo.Module.DTO.Attributes; (namespace held by no part)
+// using WorkBook.Integration.CallaNo.Module.DTO.CsvMappings; (namespace held by no part)
+// using WorkBook.Integration.CallaNo.Module.DTO.DTO.Synchronizer; (namespace held by no part)
+// using WorkBook.Integration.CallaNo.Module.Helpers; (namespace held by no part)
+// using WorkBook.Integration.CallaNo.Module.ServiceModel.Requests.BuyOrderPDFManagement; (namespace held by no part)
+// using WorkBook.Integration.CallaNo.Module.ServiceModel.Requests.CallaNoPurchaseOrder; (namespace held by no part)
+// using WorkBook.Integration.CallaNo.Module.ServiceModel.Requests.NetCostSummary; (namespace held by no part)
+// using WorkBook.Integration.CallaNo.Module.ServiceModel.Requests.PriceQuoteStatusLink; (namespace held by no part)
+// using WorkBook.PdfToTextService.ServiceModel; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.InheritantObject.Query;
-using WorkBook.Shared.DataAccess.SQLControllers;
+// using WorkBook.Shared.DataAccess.InheritantObject.Query; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.SQLControllers; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;

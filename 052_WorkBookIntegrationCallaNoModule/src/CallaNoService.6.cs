@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Integration.CallaNo.Module.Models;
-using WorkBook.Integration.Module.Models;
+// using WorkBook.Integration.CallaNo.Module.Models; (namespace held by no part)
+// using WorkBook.Integration.Module.Models; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -18,9 +18,9 @@ using WorkBook.Shared.ServiceModel.Notifications.Integration;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoCreditorInvoice;
-using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoCreditorInvoice.CallaNoCreditorInvoiceHardConsumed;
-using WorkBook.Shared.ServiceModel.Responses.Integration.CallaNo.CallaNoCreditorInvoice;
-using WorkBook.Shared.ServiceModel.Responses.Integration.CallaNo.CallaNoCreditorInvoice.CallaNoCreditorInvoiceHardConsumed;
+// using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoCreditorInvoice.CallaNoCreditorInvoiceHardConsumed; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Integration.CallaNo.CallaNoCreditorInvoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Integration.CallaNo.CallaNoCreditorInvoice.CallaNoCreditorInvoiceHardConsumed; (namespace held by no part)
 using static WorkBook.Shared.DataAccess.Extensions.WBIds;
 
 namespace WorkBook.Integration.CallaNo.Module.Services;

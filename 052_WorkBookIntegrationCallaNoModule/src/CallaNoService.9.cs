@@ -1,37 +1,37 @@
 using ServiceStack;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Logging;
+// using WorkBook.RestEngine.Logging; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPriceQuote;
-using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoBuyOrderImport;
+// using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoBuyOrderImport; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
-using WorkBook.Shared.ServiceModel.Meta.Integration.CallaNo;
+// using WorkBook.Shared.ServiceModel.Meta.Integration.CallaNo; (namespace held by no part)
 using System.Data;
-using WorkBook.Shared.DataAccess.Includes;
+// using WorkBook.Shared.DataAccess.Includes; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.Validation;
-using WorkBook.Shared.ServiceModel.Requests.Job.Price.JobPrice;
+// using WorkBook.Shared.ServiceModel.Validation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Price.JobPrice; (namespace held by no part)
 using TinyCsvParser.TypeConverter;
-using WorkBook.Shared.Helper;
-using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders.PurchaseOrder;
+// using WorkBook.Shared.Helper; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders.PurchaseOrder; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.Requests.Job.Price.JobPriceRate;
-using WorkBook.Shared.ServiceModel.Meta.Job.Price;
-using WorkBook.Shared.ServiceModel.Meta.Job.PurchaseOrders;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Price.JobPriceRate; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Meta.Job.Price; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Meta.Job.PurchaseOrders; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPurchaseOrder;
-using WorkBook.Shared.DataAccess.Options;
-using WorkBook.Integration.CallaNo.Module.Helpers;
+// using WorkBook.Shared.DataAccess.Options; (namespace held by no part)
+// using WorkBook.Integration.CallaNo.Module.Helpers; (namespace held by no part)
 using System.Threading.Tasks;
-using WorkBook.Integration.CallaNo.Module.Exceptions;
+// using WorkBook.Integration.CallaNo.Module.Exceptions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.Exceptions.DTO;
-using WorkBook.Shared.ServiceModel.Meta;
+// using WorkBook.Shared.ServiceModel.Exceptions.DTO; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Meta; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.Requests.BackgroundTaskHandling;
+// using WorkBook.Shared.ServiceModel.Requests.BackgroundTaskHandling; (namespace held by no part)
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
 using System;
-using WorkBook.Integration.CallaNo.Module.DTOs;
-using WorkBook.Integration.CallaNo.Module.Models;
+// using WorkBook.Integration.CallaNo.Module.DTOs; (namespace held by no part)
+// using WorkBook.Integration.CallaNo.Module.Models; (namespace held by no part)
 using System.Collections.Generic;
 using Task = System.Threading.Tasks.Task;
 using System.Linq;

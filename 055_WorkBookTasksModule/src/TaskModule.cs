@@ -14,18 +14,18 @@ namespace WorkBook.Tasks.Module
         /// </summary>
         public void Register(IAppHost appHost)
         {
-            appHost.RegisterService(typeof(TaskService));
-            appHost.RegisterService(typeof(TicketVisualizationService));
-            appHost.RegisterService(typeof(TicketService));
-            appHost.RegisterService(typeof(TaskSchedulingService));
+            // appHost.RegisterService(typeof(TaskService)); (service left out of the build)
+            // appHost.RegisterService(typeof(TicketVisualizationService)); (service left out of the build)
+            // appHost.RegisterService(typeof(TicketService)); (service left out of the build)
+            // appHost.RegisterService(typeof(TaskSchedulingService)); (the service stands only in part 098, namespace WorkBook.Task.Module.Services of another version)
             appHost.RegisterService(typeof(TaskLogVisualizationService));
-            appHost.RegisterService(typeof(TaskVisualizationService));
-            appHost.RegisterService(typeof(BookingVisualizationService));
-            appHost.RegisterService(typeof(TaskGanttVisualizationService));
-            appHost.RegisterService(typeof(TaskResourceVisualizationService));
-            appHost.RegisterService(typeof(ScrumService));
-            appHost.RegisterService(typeof(TaskRecurrenceService));
-            appHost.RegisterService(typeof(TaskBacklogPriorityService));
+            // appHost.RegisterService(typeof(TaskVisualizationService)); (service left out of the build)
+            // appHost.RegisterService(typeof(BookingVisualizationService)); (service left out of the build)
+            // appHost.RegisterService(typeof(TaskGanttVisualizationService)); (service left out of the build)
+            // appHost.RegisterService(typeof(TaskResourceVisualizationService)); (service left out of the build)
+            // appHost.RegisterService(typeof(ScrumService)); (service left out of the build)
+            // appHost.RegisterService(typeof(TaskRecurrenceService)); (service left out of the build)
+            // appHost.RegisterService(typeof(TaskBacklogPriorityService)); (service left out of the build)
         }
     }
 }

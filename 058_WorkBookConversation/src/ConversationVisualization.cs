@@ -6,22 +6,22 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Enums;
+// using WorkBook.Shared.Constants.Enums; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Resources.ResourceCapacity;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.ResourceCapacity; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.ReadExpressions.Tasks;
+// using WorkBook.Shared.ServiceModel.ReadExpressions.Tasks; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Settings;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.VisualizationDTO.Conversation;
-using WorkBook.Shared.ServiceModel.VisualizationDTO.Resources;
-using WorkBook.Shared.Utility;
+// using WorkBook.Shared.ServiceModel.VisualizationDTO.Conversation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.VisualizationDTO.Resources; (namespace held by no part)
+// using WorkBook.Shared.Utility; (namespace held by no part)
 using WorkBook.Utility;
 
 

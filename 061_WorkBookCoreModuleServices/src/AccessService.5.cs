@@ -5,18 +5,18 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Access;
 using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Access;
-using WorkBook.Shared.ServiceModel.Requests.Core.Action;
-using WorkBook.Shared.ServiceModel.Requests.Core.Force;
-using WorkBook.Shared.ServiceModel.Requests.Core.GlobalLevel;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Action; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Force; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.GlobalLevel; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Navigation;
-using WorkBook.Shared.ServiceModel.Requests.Core.Rest;
-using WorkBook.Shared.ServiceModel.Requests.Core.Setting;
-using WorkBook.Shared.ServiceModel.Requests.Core.Type;
-using WorkBook.Shared.ServiceModel.Requests.Core.User;
-using WorkBook.Shared.ServiceModel.Requests.Custom;
-using WorkBook.Shared.ServiceModel.Requests.Field;
-using WorkBook.Shared.ServiceModel.Requests.General;
-using WorkBook.Shared.ServiceModel.Requests.WebAPI;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Rest; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Setting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Type; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.User; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Custom; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Field; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.General; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.WebAPI; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Resources.Logic;
@@ -25,9 +25,9 @@ using WorkBook.Shared.DataAccess.Extensions;
 using System.Data;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared;
-using WorkBook.Shared.ServiceModel.DTO.Core.Privilege;
-using WorkBook.RestEngine.Data;
-using WorkBook.Shared.ServiceModel.DTO.Core.Setting;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Privilege; (namespace held by no part)
+// using WorkBook.RestEngine.Data; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Setting; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Resources.DataAccess;
 

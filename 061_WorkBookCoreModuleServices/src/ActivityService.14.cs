@@ -3,43 +3,43 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading.Tasks;
 using ServiceStack;
-using WorkBook.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.ServiceModel; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.Invoicing;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Invoicing; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.Sales.Customer;
-using WorkBook.Shared.ServiceModel.DTO.Sales.Idea;
-using WorkBook.Shared.ServiceModel.DTO.Sales.Offer;
+// using WorkBook.Shared.ServiceModel.DTO.Sales.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Sales.Idea; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Sales.Offer; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Logistic.Product;
+// using WorkBook.Shared.ServiceModel.DTO.Logistic.Product; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.Shared.ServiceModel.Responses.Core;
-using WorkBook.Shared.ServiceModel.Requests.Common;
-using WorkBook.Shared.ServiceModel.DTO.Accessories.Attachments;
-using WorkBook.Shared.ServiceModel.DTO.Core.TimeRegistration;
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Accessories.Attachments; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.TimeRegistration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.Settings;
-using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.ItemGroup;
-using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.UserProductLine;
-using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Countries;
-using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Currencies;
-using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Attachment;
-using WorkBook.Shared.ServiceModel.DTO.Emails;
-using WorkBook.Shared.ServiceModel.DTO.Purchase.Vendor;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.ItemGroup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.UserProductLine; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Countries; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Currencies; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Attachment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Emails; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Purchase.Vendor; (namespace held by no part)
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Users;
-using WorkBook.Shared.ServiceModel.DTO.Accessories.Prompt;
-using WorkBook.Shared.ServiceModel.Requests.Core.TimeRegistration;
-using WorkBook.Shared.ServiceModel.Requests.Core.Invoicing;
-using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.UserGroup;
-using WorkBook.Shared.ServiceModel.DTO.Core.ActivityAction;
-using WorkBook.Shared.ServiceModel.DTO.Core.Tracking;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Period;
-using Semver;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CompanyType;
+// using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.Users; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Accessories.Prompt; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.TimeRegistration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Invoicing; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SystemAdministration.UserGroup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.ActivityAction; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Tracking; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Period; (namespace held by no part)
+// using Semver; (nothing of it is used here)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CompanyType; (namespace held by no part)
 using System.Linq;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.RestEngine;

@@ -9,8 +9,8 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using WorkBook.Core.DataAccess;
-using WorkBook.Core.DataAccess.Wrappers;
-using WorkBook.Core.Logic.Wrappers;
+// using WorkBook.Core.DataAccess.Wrappers; (namespace held by no part)
+// using WorkBook.Core.Logic.Wrappers; (namespace held by no part)
 using WorkBook.License.Shared;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
@@ -18,7 +18,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Activity;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Activity; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Material;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
@@ -29,9 +29,9 @@ using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.SubsistenceAllowanceEntry;
-using WorkBook.Shared.ServiceModel.OpenApi.Polling;
-using WorkBook.Shared.ServiceModel.Services.Core.Activity;
-using WorkBook.Utility.Abstractions.Wrappers;
+// using WorkBook.Shared.ServiceModel.OpenApi.Polling; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Services.Core.Activity; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Wrappers; (namespace held by no part)
 
 #endregion
 

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.ServiceInterface.Version4;
+// using WorkBook.RestEngine.ServiceInterface.Version4; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Models;
+// using WorkBook.Shared.DataAccess.Models; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core.Material;
 using Employee = WorkBook.Shared.ServiceModel.DTO.Core.Employee;
@@ -14,7 +14,7 @@ using JobPriceActivity = WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPriceActi
 using MileageRate = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry.MileageRate;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.RestEngine.ServiceInterface;
+// using WorkBook.RestEngine.ServiceInterface; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;

@@ -8,7 +8,7 @@ using ServiceStack;
 using ServiceStack.Data;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Core.Shared;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Shared; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;

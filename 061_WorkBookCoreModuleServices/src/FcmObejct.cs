@@ -1,6 +1,6 @@
 using Microsoft.Azure.NotificationHubs;
 using Microsoft.Azure.NotificationHubs.Messaging;
-using WorkBook.Core.Logic.Models;
+// using WorkBook.Core.Logic.Models; (namespace held by no part)
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
 

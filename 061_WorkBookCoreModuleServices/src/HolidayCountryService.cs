@@ -5,9 +5,9 @@ using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Infrastructure;
+// using WorkBook.Shared.Infrastructure; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Calendar;
+// using WorkBook.Shared.ServiceModel.DTO.Calendar; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Responses.Core;
 using DTO = WorkBook.Shared.ServiceModel.DTO;

@@ -1,5 +1,5 @@
 using System;
-using WorkBook.Core.Logic.Models;
+// using WorkBook.Core.Logic.Models; (namespace held by no part)
 using Microsoft.Azure.NotificationHubs;
 using Microsoft.Azure.NotificationHubs.Messaging;
 using Microsoft.Extensions.Logging;

@@ -8,14 +8,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Shared.ServiceModel.Routes.Core;
+// using WorkBook.Shared.ServiceModel.Routes.Core; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using ServiceStack.Model;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Resources.Logic;
-using WorkBook.Shared.Configuration;
+// using WorkBook.Shared.Configuration; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
-using WorkBook.Shared.ServiceModel.DataExport.Formatters;
+// using WorkBook.Shared.ServiceModel.DataExport.Formatters; (namespace held by no part)
 
 namespace WorkBook.Core.Module.Services
 {

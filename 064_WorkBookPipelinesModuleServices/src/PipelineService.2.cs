@@ -4,26 +4,26 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Pipelines.DataAccess.Extensions;
+// using WorkBook.Pipelines.DataAccess.Extensions; (namespace held by no part)
 using WorkBook.Pipelines.Logic.Revenue;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Shared;
-using WorkBook.RestEngine.Shared.Attributes;
+// using WorkBook.RestEngine.Shared.Attributes; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.Extensions;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.Jobs;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Jobs; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Pipeline;
-using WorkBook.Shared.ServiceModel.Requests.Resource;
+// using WorkBook.Shared.ServiceModel.Requests.Resource; (namespace held by no part)
 
 namespace WorkBook.Pipelines.Module.Services
 {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Pipelines.Logic.Activity;
+// using WorkBook.Pipelines.Logic.Activity; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
@@ -14,18 +14,18 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
-using WorkBook.Shared.ServiceModel.DTO.Conditions;
+// using WorkBook.Shared.ServiceModel.DTO.Conditions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.DocumentGeneration;
+// using WorkBook.Shared.ServiceModel.DTO.DocumentGeneration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.DocumentGeneration;
+// using WorkBook.Shared.ServiceModel.Requests.DocumentGeneration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Pipeline;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Pipelines.Logic.Revenue;
-using WorkBook.Pipelines.Module.Auxiliary;
+// using WorkBook.Pipelines.Module.Auxiliary; (namespace held by no part)
 
 namespace WorkBook.Pipelines.Module.Services
 {

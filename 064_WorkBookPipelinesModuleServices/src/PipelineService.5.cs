@@ -16,7 +16,7 @@ using System.Linq;
 using System.Net;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
-using WorkBook.Shared.ServiceModel.DTO.WebModules;
+// using WorkBook.Shared.ServiceModel.DTO.WebModules; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using System.Net.Http;
 using WorkBook.Shared.ServiceModel.Notifications;

@@ -2,7 +2,7 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Shared.RestEngine;
+// using WorkBook.RestEngine.Shared.RestEngine; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Authentication;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
@@ -14,22 +14,22 @@ using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Queries;
+// using WorkBook.Shared.ServiceModel.Queries; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Pipeline;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Pipelines.Logic.PaymentSchedule;
-using WorkBook.Pipelines.DataAccess.PipelineCompetitor;
-using WorkBook.Pipelines.DataAccess.PipelineCompetitor.Interface;
-using WorkBook.Pipelines.DataAccess.PipelineCompetitor.Interface.Parameters;
-using WorkBook.Pipelines.DataAccess.PipelineLogs;
+// using WorkBook.Pipelines.DataAccess.PipelineCompetitor; (namespace held by no part)
+// using WorkBook.Pipelines.DataAccess.PipelineCompetitor.Interface; (namespace held by no part)
+// using WorkBook.Pipelines.DataAccess.PipelineCompetitor.Interface.Parameters; (namespace held by no part)
+// using WorkBook.Pipelines.DataAccess.PipelineLogs; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using System.Linq.Expressions;
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.Shared.ServiceModel.Resources;
+// using WorkBook.Shared.ServiceModel.Resources; (namespace held by no part)
 
 namespace WorkBook.Pipelines.Module.Services
 {

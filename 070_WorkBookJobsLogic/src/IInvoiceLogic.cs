@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using WorkBook.Shared.ServiceModel.DTO.Shared;
+// using WorkBook.Shared.ServiceModel.DTO.Shared; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;

@@ -2,7 +2,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.Job.Plan;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
-using WorkBook.Shared.ServiceModel.DTO.Task.Template;
+// using WorkBook.Shared.ServiceModel.DTO.Task.Template; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using System.Collections.Generic;

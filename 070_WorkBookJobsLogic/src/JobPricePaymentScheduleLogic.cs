@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Jobs.BusinessModel.Fields;
+// using WorkBook.Jobs.BusinessModel.Fields; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -9,7 +9,7 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared;
 using WorkBook.RestEngine.Shared.ServiceTools;
-using static Microsoft.ApplicationBlocks.Data.ExecuteNonQueries;
+// using static Microsoft.ApplicationBlocks.Data.ExecuteNonQueries; (namespace held by no part)
 
 namespace WorkBook.Jobs.Logic;
 

@@ -2,7 +2,7 @@ using WorkBook.Shared.ServiceModel;
 using ServiceStack.Validation;
 using WorkBook.Jobs.BusinessModel;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Jobs.Misc.Validation;
+// using WorkBook.Jobs.Misc.Validation; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.Authentication;

@@ -1,7 +1,7 @@
 using System.Linq.Expressions;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.DbContextTables;
+// using WorkBook.Shared.DataAccess.DbContextTables; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using JobDTO = WorkBook.Shared.ServiceModel.DTO.Job.Job;

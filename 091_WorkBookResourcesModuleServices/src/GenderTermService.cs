@@ -5,8 +5,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 
-using WorkBook.Shared.Logging;
-using WorkBook.Shared.Communication;
+// using WorkBook.Shared.Logging; (namespace held by no part)
+// using WorkBook.Shared.Communication; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Authentication;
@@ -14,7 +14,7 @@ using WorkBook.Shared.ServiceModel.Requests.Resources;
 
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.RestEngine.Shared.Communication;
+// using WorkBook.RestEngine.Shared.Communication; (namespace held by no part)
 
 using WorkBook.Resources.DataAccess;
 using WorkBook.Resources.Logic;

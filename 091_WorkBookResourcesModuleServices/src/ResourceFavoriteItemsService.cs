@@ -3,9 +3,9 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.Auth;
 using ServiceStack.OrmLite;
-using WorkBook.Resources.Logic.Services;
+// using WorkBook.Resources.Logic.Services; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Shared.DataAccess.FavoriteItem;
+// using WorkBook.Shared.DataAccess.FavoriteItem; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 

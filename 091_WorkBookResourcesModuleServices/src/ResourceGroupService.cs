@@ -3,14 +3,14 @@ using ServiceStack.Auth;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Resources.Logic.Services;
+// using WorkBook.Resources.Logic.Services; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.DataAccess.ResourceGroups;
+// using WorkBook.Shared.DataAccess.ResourceGroups; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 
 namespace WorkBook.Resources.Module.Services

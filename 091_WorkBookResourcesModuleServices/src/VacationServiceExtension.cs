@@ -1,5 +1,5 @@
 using System;
-using WorkBook.Resources.BusinessModel.Entity;
+// using WorkBook.Resources.BusinessModel.Entity; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
 
 namespace WorkBook.Resources.Module.Services

@@ -10,7 +10,7 @@ using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.DataAccess.Extensions;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.Constants;
 

@@ -9,12 +9,12 @@ using WorkBook.Tasks.DataAccess.Queries;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.RestEngine.Builders;
+// using WorkBook.RestEngine.Builders; (namespace held by no part)
 using System.Linq;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.Constants.Modules;
+// using WorkBook.Shared.ServiceModel.Constants.Modules; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
 

@@ -9,7 +9,7 @@ using WorkBook.Tasks.DataAccess.Queries;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.RestEngine.Builders;
+// using WorkBook.RestEngine.Builders; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 
 namespace WorkBook.Tasks.DataAccess.Handlers

@@ -1,5 +1,5 @@
 using ServiceStack.DataAnnotations;
-using WorkBook.FinanceAdministration.BusinessModel.CreditorInvoice;
+// using WorkBook.FinanceAdministration.BusinessModel.CreditorInvoice; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Repository;
 using DM = WorkBook.Shared.ServiceModel.DTO;
 

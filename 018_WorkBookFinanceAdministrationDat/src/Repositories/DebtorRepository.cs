@@ -1,3 +1,9 @@
+using WorkBook.FinanceAdministration.DataAccess.Models.Debtor;
+using WorkBook.RestEngine.ServiceTools;
+using WorkBook.RestEngine;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job;
 namespace WorkBook.FinanceAdministration.DataAccess.Repositories;
 
 public class DebtorRepository : Repository<DebtorModel>, IDebtorRepository

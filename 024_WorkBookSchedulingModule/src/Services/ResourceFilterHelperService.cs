@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Helpers;
-using WorkBook.RestEngine.Services;
+// using WorkBook.RestEngine.Services; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
@@ -15,7 +15,7 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Scheduling;
-using WorkBook.Tasks.Logic.Helpers;
+// using WorkBook.Tasks.Logic.Helpers; (namespace held by no part)
 using static WorkBook.Shared.DataAccess.Extensions.WBIds;
 
 namespace WorkBook.Scheduling.Module.Services

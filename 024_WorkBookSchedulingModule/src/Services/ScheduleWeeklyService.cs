@@ -3,11 +3,12 @@ using ServiceStack.OrmLite;
 using System.Data;
 using System.Diagnostics;
 using WorkBook.RestEngine;
-using WorkBook.Scheduling.Logic.Services.Visualization.Schedule;
-using WorkBook.Scheduling.Logic.Services.Visualization.Task;
-using WorkBook.Shared.Constants.Globals;
+// using WorkBook.Scheduling.Logic.Services.Visualization.Schedule; (namespace held by no part)
+// using WorkBook.Scheduling.Logic.Services.Visualization.Task; (namespace held by no part)
+// using WorkBook.Shared.Constants.Globals; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Scheduling.Week;
 using WorkBook.Shared.ServiceModel.Requests.Scheduling.Visualization;
+using WorkBook.Shared.ServiceModel.Requests.Scheduling;
 
 namespace WorkBook.Scheduling.Module.Services
 {

@@ -1,5 +1,5 @@
 using System;
-using WorkBook.Documents.ServiceModel.Dtos;
+// using WorkBook.Documents.ServiceModel.Dtos; (namespace held by no part)
 using WorkBook.RestEngine;
 using ServiceStack.DataAnnotations;
 

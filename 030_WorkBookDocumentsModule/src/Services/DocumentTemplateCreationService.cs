@@ -3,7 +3,7 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Information;
+// using WorkBook.Shared.Information; (namespace held by no part)
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
@@ -12,11 +12,11 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Document;
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.RestPaths;
-using WorkBook.Shared.ServiceModel.Requests.Core.Settings;
+// using WorkBook.Shared.ServiceModel.RestPaths; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.Requests.Documents.DocumentTemplates;
+// using WorkBook.Shared.ServiceModel.Requests.Documents.DocumentTemplates; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Pipeline;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
@@ -26,7 +26,7 @@ using WorkBook.Shared.ServiceModel.Requests.Task.Visualization;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using System.IO;
 
 namespace WorkBook.Documents.Module.Services

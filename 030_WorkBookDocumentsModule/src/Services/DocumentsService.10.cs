@@ -23,25 +23,25 @@ using ServiceStack.VirtualPath;
 using ServiceStack.Web;
 using WorkBook.Documents.DataAccess;
 using WorkBook.Documents.Logic;
-using WorkBook.Logic.CopyFile;
+// using WorkBook.Logic.CopyFile; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Error_Handeling;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Exceptions;
-using WorkBook.Shared.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Authentication.Settings.Embedded.Permission.Other;
+// using WorkBook.Shared.Exceptions; (namespace held by no part)
+// using WorkBook.Shared.Helpers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Authentication.Settings.Embedded.Permission.Other; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.DTO.Jobs.Job.Comment;
+// using WorkBook.Shared.ServiceModel.DTO.Jobs.Job.Comment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.Web;
 using WorkBook.StorageProvider;
 using WorkBook.StorageProvider.Abstractions;
-using WorkBook.StorageProvider.DownloadPrepare;
-using WorkBook.StorageProvider.FileStructureHelpers;
+// using WorkBook.StorageProvider.DownloadPrepare; (namespace held by no part)
+// using WorkBook.StorageProvider.FileStructureHelpers; (namespace held by no part)
 using WorkBook.StorageProvider.GoogleDrive;
 using WorkBook.StorageProvider.ShareFile;
 using WorkBook.StorageProvider.SystemIO;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
-using WorkBook.Documents.BusinessModel;
+// using WorkBook.Documents.BusinessModel; (namespace held by no part)
 using WorkBook.Documents.DataAccess;
 using WorkBook.Documents.Logic;
 using WorkBook.RestEngine;
@@ -15,24 +15,24 @@ using WorkBook.Settings;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.DocString;
+// using WorkBook.Shared.ServiceModel.DTO.DocString; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-using WorkBook.Shared.ServiceModel.DTO.TimeSheet;
-using WorkBook.Shared.ServiceModel.DTO.User;
-using WorkBook.Shared.ServiceModel.ModuleRoute;
-using WorkBook.Shared.ServiceModel.ModuleRoute.Portal;
-using WorkBook.Shared.ServiceModel.Requests.Common;
+// using WorkBook.Shared.ServiceModel.DTO.TimeSheet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.User; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ModuleRoute; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ModuleRoute.Portal; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents.Submission;
-using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents.UnsortedFiles;
-using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Exports;
-using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Setup;
-using WorkBook.Shared.ServiceModel.Responses.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.Responses.DocumentsStorage.Documents.UnsortedFiles;
+// using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents.Submission; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents.UnsortedFiles; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Exports; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Setup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.DocumentsStorage.Documents; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.DocumentsStorage.Documents.UnsortedFiles; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static;
 using WorkBook.StorageProvider;
 

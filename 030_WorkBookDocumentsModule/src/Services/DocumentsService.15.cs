@@ -1,33 +1,33 @@
 using System.IO.Compression;
 using System.Net.Http.Headers;
-using WorkBook.Documents.Logic.CreditorInvoices;
-using WorkBook.Documents.Logic.DataAccess;
-using WorkBook.Documents.Logic.Extensions;
-using WorkBook.Documents.Logic.Resources;
-using WorkBook.Documents.Module.Settings;
-using WorkBook.Jobs.Logic.Settings;
+// using WorkBook.Documents.Logic.CreditorInvoices; (namespace held by no part)
+// using WorkBook.Documents.Logic.DataAccess; (namespace held by no part)
+// using WorkBook.Documents.Logic.Extensions; (namespace held by no part)
+// using WorkBook.Documents.Logic.Resources; (namespace held by no part)
+// using WorkBook.Documents.Module.Settings; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Settings; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Caching;
+// using WorkBook.RestEngine.Caching; (namespace held by no part)
 using WorkBook.RestEngine.Extensions;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Api.Administration;
-using WorkBook.Shared.Framework.Caching;
-using WorkBook.Shared.Helpers;
-using WorkBook.Shared.Logging;
-using WorkBook.Shared.Logic;
-using WorkBook.Shared.Media.Images;
-using WorkBook.Shared.Settings;
+// using WorkBook.Shared.DataAccess.Api.Administration; (namespace held by no part)
+// using WorkBook.Shared.Framework.Caching; (namespace held by no part)
+// using WorkBook.Shared.Helpers; (namespace held by no part)
+// using WorkBook.Shared.Logging; (namespace held by no part)
+// using WorkBook.Shared.Logic; (namespace held by no part)
+// using WorkBook.Shared.Media.Images; (namespace held by no part)
+// using WorkBook.Shared.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Detail;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Reference;
-using WorkBook.Shared.ServiceModel.DTO.Documents;
-using WorkBook.Shared.ServiceModel.Requests.Documents;
-using WorkBook.Shared.ServiceModel.Shared.Helpers;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Detail; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Reference; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Documents; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Documents; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Shared.Helpers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Jobs.Logic.BackgroundProcessor.Definitions;
+// using WorkBook.Jobs.Logic.BackgroundProcessor.Definitions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

@@ -5,24 +5,24 @@ using System.Net;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Documents.DataAccess.DataRepositories;
-using WorkBook.Documents.DataAccess.Variables.InstitutionVariables;
+// using WorkBook.Documents.DataAccess.DataRepositories; (namespace held by no part)
+// using WorkBook.Documents.DataAccess.Variables.InstitutionVariables; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.DataModels;
-using WorkBook.Shared.ServiceModel.ApiRequestInfoes;
+// using WorkBook.Shared.DataAccess.DataModels; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ApiRequestInfoes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.DTO.Jobs.JobSections;
+// using WorkBook.Shared.ServiceModel.DTO.Jobs.JobSections; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.Responses.Institutions;
-using WorkBook.Shared.ServiceModel.Responses.JobUsers;
+// using WorkBook.Shared.ServiceModel.Responses.Institutions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.JobUsers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static;
 using WorkBook.StorageProvider;
 using WorkBook.StorageProvider.Abstractions;
-using WorkBook.StorageProvider.StorageProviders.Local;
+// using WorkBook.StorageProvider.StorageProviders.Local; (namespace held by no part)
 
 namespace WorkBook.Documents.Module.Services
 {

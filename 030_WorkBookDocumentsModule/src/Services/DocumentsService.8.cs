@@ -11,37 +11,37 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
-using WorkBook.Documents.DataAccess.Models.Views.Storage;
+// using WorkBook.Documents.DataAccess.Models.Views.Storage; (namespace held by no part)
 using WorkBook.Documents.Logic;
 using WorkBook.Jobs.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Shared.RestClient;
-using WorkBook.Settings.BusinessModel.StarterMode;
+// using WorkBook.RestEngine.Shared.RestClient; (namespace held by no part)
+// using WorkBook.Settings.BusinessModel.StarterMode; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.CustomerBillRate;
+// using WorkBook.Shared.ServiceModel.DTO.CustomerBillRate; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.PayBill;
+// using WorkBook.Shared.ServiceModel.DTO.PayBill; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.ResourceSchedule;
+// using WorkBook.Shared.ServiceModel.DTO.ResourceSchedule; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.DocumentTag;
+// using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.DocumentTag; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.CustomerProject;
-using WorkBook.Shared.ServiceModel.Requests.Media;
+// using WorkBook.Shared.ServiceModel.Requests.Job.CustomerProject; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Media; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
-using WorkBook.Shared.Web.Utilities;
-using WorkBook.StorageProvider.Abstractions.AzureBlob;
-using WorkBook.StorageProvider.Abstractions.LocalFiles;
+// using WorkBook.Shared.Web.Utilities; (namespace held by no part)
+// using WorkBook.StorageProvider.Abstractions.AzureBlob; (namespace held by no part)
+// using WorkBook.StorageProvider.Abstractions.LocalFiles; (namespace held by no part)
 using Environment = System.Environment;
 using StorageProvider = WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.StorageProvider;
 

@@ -10,12 +10,12 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Extensions.WBIds;
+// using WorkBook.Shared.DataAccess.Extensions.WBIds; (namespace held by no part)
 using WorkBook.Documents.Module.VoucherFile;
-using WorkBook.Settings.BusinessModel.Static;
+// using WorkBook.Settings.BusinessModel.Static; (namespace held by no part)
 using static WorkBook.Shared.Constants.FinanceStatisticsConstants;
 using WorkBook.Shared.Media;
-using WorkBook.Shared.Media.Enums;
+// using WorkBook.Shared.Media.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;

@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using System.Web;
 using Workbook.Documents.DataAccess;
 using Workbook.Documents.Logic;
-using Workbook.Documents.Module;
+// using Workbook.Documents.Module; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.Caching;
 using ServiceStack.Data;
@@ -15,7 +15,7 @@ using WorkBook.RestEngine.Authentication;
 using WorkBook.RestEngine.Helpers;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.Configuration;
-using WorkBook.RestEngine.Shared.Data;
+// using WorkBook.RestEngine.Shared.Data; (namespace held by no part)
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
@@ -33,7 +33,7 @@ using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Document;
-using WorkBook.Shared.ServiceModel.DTO.User;
+// using WorkBook.Shared.ServiceModel.DTO.User; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core;

@@ -1,6 +1,6 @@
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.Utility;
+// using WorkBook.Shared.Utility; (namespace held by no part)
 
 namespace WorkBook.Report.Logic.SecondaryChartOfAccounts;
 

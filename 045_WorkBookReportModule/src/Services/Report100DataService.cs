@@ -1,16 +1,16 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Text;
-using WorkBook.Shared.DataAccess.Extensions.WBIds;
+using static WorkBook.Shared.DataAccess.Extensions.WBIds;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Historical;
-using WorkBook.Shared.ServiceModel.DTO.Projects;
+// using WorkBook.Shared.ServiceModel.DTO.Historical; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Projects; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Historical;
-using WorkBook.Shared.ServiceModel.Requests.Projects;
+// using WorkBook.Shared.ServiceModel.Requests.Historical; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Projects; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Report;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 

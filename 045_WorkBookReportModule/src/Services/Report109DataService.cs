@@ -4,8 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.RestEngine.Services;
-using WorkBook.RestEngine.Shared.Views;
+// using WorkBook.RestEngine.Services; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Views; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Report;

@@ -9,16 +9,16 @@ using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.DataAccess;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Optimization;
+// using WorkBook.Shared.DataAccess.Optimization; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Report;
-using WorkBook.Shared.ServiceModel.Messages.Report;
+// using WorkBook.Shared.ServiceModel.Messages.Report; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Report;
 using WorkBook.Shared.DataAccess.Helpers;
-using WorkBook.Shared.Media.FileHandling;
+// using WorkBook.Shared.Media.FileHandling; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Calculations;
+// using WorkBook.Shared.ServiceModel.DTO.Calculations; (namespace held by no part)
 
 namespace WorkBook.Report.Module.Services
 {

@@ -3,11 +3,11 @@ using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite;
 
-using WorkBook.Report.DataAccess.Extensions;
+// using WorkBook.Report.DataAccess.Extensions; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Helpers;
+// using WorkBook.Shared.Helpers; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;

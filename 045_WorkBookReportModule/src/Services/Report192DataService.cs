@@ -4,20 +4,20 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.FinancePosting;
-using WorkBook.Shared.ServiceModel.DTO.Financials.Account;
+// using WorkBook.Shared.ServiceModel.DTO.FinancePosting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Financials.Account; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Report;
-using WorkBook.Shared.ServiceModel.DTO.Templates;
-using WorkBook.Shared.ServiceModel.DTO.TimeRegistration;
+// using WorkBook.Shared.ServiceModel.DTO.Templates; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.TimeRegistration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.Document;
+// using WorkBook.Shared.ServiceModel.Requests.Document; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Requests.FinancePosting;
+// using WorkBook.Shared.ServiceModel.Requests.FinancePosting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.Report;
-using WorkBook.Shared.ServiceModel.Requests.Templates;
+// using WorkBook.Shared.ServiceModel.Requests.Templates; (namespace held by no part)
 
 
 using WorkBook.Report.Module.Extensions;

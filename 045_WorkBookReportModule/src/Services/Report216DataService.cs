@@ -1,10 +1,10 @@
 using ServiceStack;
 using WorkBook.Report.Module.Extensions;
-using WorkBook.Report.Module.Helpers;
+// using WorkBook.Report.Module.Helpers; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.FinancePosting;
+// using WorkBook.Shared.ServiceModel.DTO.FinancePosting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
-using WorkBook.Shared.ServiceModel.Requests.FinancePosting;
+// using WorkBook.Shared.ServiceModel.Requests.FinancePosting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Report;
 
 namespace WorkBook.Report.Module.Services;

@@ -4,14 +4,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Report.Logic.Services;
+// using WorkBook.Report.Logic.Services; (namespace held by no part)
 using WorkBook.RestEngine.Shared;
-using WorkBook.Shared.Constants.Enums;
+// using WorkBook.Shared.Constants.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.DataManagement;
+// using WorkBook.Shared.ServiceModel.DTO.Core.DataManagement; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Core.Setup;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Setup; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;

@@ -5,20 +5,20 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using WorkBook.Report.Logic.Services;
+// using WorkBook.Report.Logic.Services; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Services.Scheduling;
+// using WorkBook.Shared.ServiceModel.DTO.Services.Scheduling; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
-using WorkBook.Shared.ServiceModel.DTO.Dynamics;
-using WorkBook.Shared.ServiceModel.DTO.HR.Activity;
-using WorkBook.Shared.ServiceModel.DTO.HR.Calculations;
+// using WorkBook.Shared.ServiceModel.DTO.Dynamics; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.HR.Activity; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.HR.Calculations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.TimeRegistration;
+// using WorkBook.Shared.ServiceModel.DTO.TimeRegistration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Report;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Core.DataManagement;
+// using WorkBook.Shared.ServiceModel.DTO.Core.DataManagement; (namespace held by no part)
 
 namespace WorkBook.Report.Module.Services
 {

@@ -5,12 +5,12 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Report.DataAccess.Daos.Report;
-using WorkBook.Report.DataAccess.Models.Report;
-using WorkBook.Report.Logic.Services;
+// using WorkBook.Report.DataAccess.Daos.Report; (namespace held by no part)
+// using WorkBook.Report.DataAccess.Models.Report; (namespace held by no part)
+// using WorkBook.Report.Logic.Services; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Core.SQLExpression;
-using WorkBook.Shared.ServiceModel.DTO.Employee;
+// using WorkBook.Shared.ServiceModel.DTO.Core.SQLExpression; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Employee; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

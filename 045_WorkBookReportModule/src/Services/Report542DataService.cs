@@ -4,14 +4,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Threading.Tasks;
-using WorkBook.Report.Logic.System;
+// using WorkBook.Report.Logic.System; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Report;
-using WorkBook.Report.Logic.Common;
+// using WorkBook.Report.Logic.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Enums;
-using WorkBook.Shared.ServiceModel.Enums.CrossReferences;
+// using WorkBook.Shared.ServiceModel.Enums.CrossReferences; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Products;

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Report.Logic.Services;
-using WorkBook.Resources.DataSources.PayrollAccounts.Mapping;
+// using WorkBook.Report.Logic.Services; (namespace held by no part)
+// using WorkBook.Resources.DataSources.PayrollAccounts.Mapping; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Finance;

@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Report.Logic.DTO;
+// using WorkBook.Report.Logic.DTO; (namespace held by no part)
 using WorkBook.Report.Module.Extensions.Finance;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;

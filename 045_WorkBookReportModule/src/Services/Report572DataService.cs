@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Report.Logic.DTO;
-using WorkBook.Report.Logic.Extensions;
+// using WorkBook.Report.Logic.DTO; (namespace held by no part)
+// using WorkBook.Report.Logic.Extensions; (namespace held by no part)
 using WorkBook.Report.Module.Extensions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Report.DataAccess;
-using WorkBook.Report.Logic.Finance.FinanceReports;
+// using WorkBook.Report.Logic.Finance.FinanceReports; (namespace held by no part)
 using WorkBook.Report.Module.Extensions;
 using WorkBook.Report.Module.Extensions.Finance;
 using WorkBook.Shared.ServiceModel.DTO.Report;

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Report.DataAccess;
-using WorkBook.Report.Logic.Finance.FinanceReports;
+// using WorkBook.Report.Logic.Finance.FinanceReports; (namespace held by no part)
 using WorkBook.Report.Module.Extensions;
 using WorkBook.Report.Module.Extensions.Finance;
 using WorkBook.Shared.Constants;

@@ -7,8 +7,8 @@ namespace WorkBook.Report.Module.Services
     using System.Linq.Expressions;
     using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
     using WorkBook.Shared.ServiceModel.Requests.Report;
-    using WorkBook.Shared.ServiceModel.DTO.Computer;
-    using WorkBook.Report.Logic.Utils;
+    // using WorkBook.Shared.ServiceModel.DTO.Computer; (namespace held by no part)
+    // using WorkBook.Report.Logic.Utils; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Report;
     using System.Collections.Generic;
     using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -17,10 +17,10 @@ namespace WorkBook.Report.Module.Services
     using WorkBook.RestEngine;
     using WorkBook.Shared.DataAccess.Extensions;
     using WorkBook.Shared.ServiceModel.Exceptions;
-    using WorkBook.Report.Logic.Providers.Core.Company;
+    // using WorkBook.Report.Logic.Providers.Core.Company; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
-    using WorkBook.RestEngine.Extensions.Finance;
-    using WorkBook.FinanceAdministration.Logic.SalesTax;
+    // using WorkBook.RestEngine.Extensions.Finance; (namespace held by no part)
+    // using WorkBook.FinanceAdministration.Logic.SalesTax; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 
     /// <summary>

@@ -4,16 +4,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ServiceStack;
-using WorkBook.Report.DataAccess.Finance;
-using WorkBook.Report.Logic.Finance;
+// using WorkBook.Report.DataAccess.Finance; (namespace held by no part)
+// using WorkBook.Report.Logic.Finance; (namespace held by no part)
 using WorkBook.Report.Module.Extensions;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.FinanceAdministration.FinanceBudgetAccounts;
+// using WorkBook.Shared.DataAccess.FinanceAdministration.FinanceBudgetAccounts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Settings.FinancePeriod;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Settings.FinancePeriod; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
-using WorkBook.Shared.ServiceModel.Requests.Codes.Currency;
+// using WorkBook.Shared.ServiceModel.Requests.Codes.Currency; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.Report;
 

@@ -5,11 +5,11 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
-using WorkBook.Report.Logic.Helpers;
+// using WorkBook.Report.Logic.Helpers; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Helpers;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ExtensionMethods;
+// using WorkBook.Shared.ExtensionMethods; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.Exceptions;

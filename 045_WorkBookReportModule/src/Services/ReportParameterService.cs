@@ -9,7 +9,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
-using WorkBook.Report.Module.Exceptions;
+// using WorkBook.Report.Module.Exceptions; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
@@ -20,7 +20,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Requests.Report;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Queries;
+// using WorkBook.Shared.DataAccess.Queries; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.Constants;

@@ -8,7 +8,7 @@ using ServiceStack;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Authentication.Requests;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Report.DataAccess.Logic;
+// using WorkBook.Report.DataAccess.Logic; (namespace held by no part)
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
@@ -31,7 +31,7 @@ using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using ServiceStack.IO;
-using WorkBook.Report.Logic.News;
+// using WorkBook.Report.Logic.News; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static;
 
 namespace WorkBook.Report.Module.Services

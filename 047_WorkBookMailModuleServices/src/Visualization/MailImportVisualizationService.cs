@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar.Visualization;
-using WorkBook.Shared.Constants.Module;
+// using WorkBook.Shared.Constants.Module; (namespace held by no part)
 using ServiceStack.OrmLite;
 
 namespace WorkBook.Mail.Module.Services.Visualization

@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Core.Module.Services;
+// using WorkBook.Core.Module.Services; (its only file here, ReminderService.cs, is left out of the build)
 
 namespace WorkBook.Conversation.Module
 {
@@ -10,8 +10,8 @@ namespace WorkBook.Conversation.Module
         /// </summary>
         public void Register(IAppHost appHost)
         {
-            appHost.RegisterService<Services.ConversationService>();
-            appHost.RegisterService<ReminderService>();
+            // appHost.RegisterService<Services.ConversationService>(); (every piece of ConversationService is left out of the build: see the csproj)
+            // appHost.RegisterService<ReminderService>(); (ReminderService.cs is left out of the build: see the csproj)
         }
     }
 }

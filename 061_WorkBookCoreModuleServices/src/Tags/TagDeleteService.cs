@@ -5,7 +5,8 @@ using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.DataAccess.Conversations;
 using WorkBook.Shared.DataAccess.Tags;
 using WorkBook.Shared.DataAccess.Tasks;
-using WorkBook.Shared.DataAccess.Users;
+using WorkBook.Shared.Constants;
+// using WorkBook.Shared.DataAccess.Users; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Responses.Core.Helpers;

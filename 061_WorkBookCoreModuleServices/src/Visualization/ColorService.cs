@@ -3,9 +3,9 @@ using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.RestEngine;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.ServiceModel.DTO.Core.Users;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Users; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Core.Security;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Security; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Visualization;
 
 namespace WorkBook.Core.Module.Services.Visualization;

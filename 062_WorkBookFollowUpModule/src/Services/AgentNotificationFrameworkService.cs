@@ -7,8 +7,8 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Enums;
-using WorkBook.Shared.Helpers;
+// using WorkBook.Shared.Enums; (namespace held by no part)
+// using WorkBook.Shared.Helpers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.UserSettings;

@@ -4,7 +4,7 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
-using WorkBook.Follow_Up.DataAccess;
+// using WorkBook.Follow_Up.DataAccess; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess;
 
 namespace WorkBook.FollowUp.Module.Services;

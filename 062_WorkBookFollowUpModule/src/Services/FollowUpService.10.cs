@@ -7,13 +7,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using WorkBook.FollowUp.DataAccess;
-using WorkBook.FollowUp.DataAccess.Models;
+// using WorkBook.FollowUp.DataAccess.Models; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Implementation;
-using WorkBook.RestEngine.Plugins;
+// using WorkBook.RestEngine.Implementation; (namespace held by no part)
+// using WorkBook.RestEngine.Plugins; (namespace held by no part)
 using WorkBook.RestEngine.Shared;
-using WorkBook.RestEngine.Shared.Logging;
+// using WorkBook.RestEngine.Shared.Logging; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -24,8 +25,8 @@ using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.DTO.Job.Requirement;
-using WorkBook.Shared.ServiceModel.DTO.Job.TimeMaterialPurchase;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Requirement; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.TimeMaterialPurchase; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests;
@@ -33,11 +34,11 @@ using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-using WorkBook.Shared.ServiceModel.Requests.Job.Requirement;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Requirement; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Responses.Job.Requirement;
-using WorkBook.Shared.Utils;
-using WorkBook.Utils;
+// using WorkBook.Shared.ServiceModel.Responses.Job.Requirement; (namespace held by no part)
+// using WorkBook.Shared.Utils; (namespace held by no part)
+// using WorkBook.Utils; (namespace held by no part)
 using WorkBookWebCode_Shared.ServiceModel.DTO.Job;
 
 namespace WorkBook.FollowUp.Module.Services

@@ -2,30 +2,30 @@ using Microsoft.Extensions.Caching.Memory;
 using Microsoft.Extensions.Configuration;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Email;
-using WorkBook.FinanceAdministration.Module.Services.Invoice;
-using WorkBook.Platform.Domain.Helpers.DataTable;
+// using WorkBook.Email; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Services.Invoice; (namespace held by no part)
+// using WorkBook.Platform.Domain.Helpers.DataTable; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Module.OAuth.Services;
+// using WorkBook.RestEngine.Module.OAuth.Services; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Base;
-using WorkBook.Shared.ServiceModel.BusinessLogic.Conversation;
+// using WorkBook.Shared.Constants.Base; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.BusinessLogic.Conversation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
-using WorkBook.Shared.ServiceModel.DTO.GUI;
+// using WorkBook.Shared.ServiceModel.DTO.GUI; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Core.Group;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Core.Group; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-using WorkBook.Shared.ServiceModel.DTO.User;
-using WorkBook.Shared.ServiceModel.Requests.Account.Organisation;
+// using WorkBook.Shared.ServiceModel.DTO.User; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Account.Organisation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Email;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Invoice;
-using WorkBook.Shared.ServiceModel.Requests.Followup;
+// using WorkBook.Shared.ServiceModel.Requests.Email; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Invoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Followup; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Core.Group;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Core.Group; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.ServiceModel.Static;
 

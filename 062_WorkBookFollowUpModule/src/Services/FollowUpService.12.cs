@@ -20,35 +20,35 @@ namespace WorkBook.FollowUp.Module.Services
     using WorkBook.Shared.Constants;
     using WorkBook.Shared.DataAccess.Extensions;
     using WorkBook.Shared.ServiceModel.Exceptions;
-    using WorkBook.FollowUp.DataAccess.Data.Model;
-    using WorkBook.FollowUp.DataAccess.Data.Model.Helpers;
+    // using WorkBook.FollowUp.DataAccess.Data.Model; (namespace held by no part)
+    // using WorkBook.FollowUp.DataAccess.Data.Model.Helpers; (namespace held by no part)
     using System.Linq;
 
-    using WorkBook.Shared.ServiceModel.Responses.General;
+    // using WorkBook.Shared.ServiceModel.Responses.General; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Conversation;
     using WorkBook.Shared.ServiceModel.Requests.Conversation;
     using WorkBook.Shared.ServiceModel.DTO.FollowUp;
     using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
     using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
     using WorkBook.Shared.ServiceModel.Requests.FollowUp;
-    using WorkBook.Shared.ServiceModel.Responses.FollowUp;
-    using WorkBook.Shared.ServiceModel.Responses.Reporting;
+    // using WorkBook.Shared.ServiceModel.Responses.FollowUp; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Responses.Reporting; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Requests.Resources;
-    using WorkBook.Shared.ServiceModel.DTO.SupplierPurchasing;
-    using WorkBook.Shared.ServiceModel.Requests.SupplierPurchasing;
-    using WorkBook.Shared.ServiceModel.Responses.SupplierPurchasing;
+    // using WorkBook.Shared.ServiceModel.DTO.SupplierPurchasing; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Requests.SupplierPurchasing; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Responses.SupplierPurchasing; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-    using WorkBook.FinanceAdministration.DataAccess.Data.Model;
+    // using WorkBook.FinanceAdministration.DataAccess.Data.Model; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
     using WorkBook.Shared.ServiceModel.Responses;
-    using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.PriceAgreement;
+    // using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.PriceAgreement; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Job;
-    using WorkBook.Shared.ServiceModel.Responses.Job;
-    using WorkBook.Shared.ServiceModel.Responses.DashBoard;
-    using WorkBook.FinanceAdministration.DataAccess.Data;
-    using WorkBook.FollowUp.DataAccess.Data;
+    // using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Responses.DashBoard; (namespace held by no part)
+    // using WorkBook.FinanceAdministration.DataAccess.Data; (namespace held by no part)
+    // using WorkBook.FollowUp.DataAccess.Data; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Core;
-    using WorkBook.Shared.ServiceModel.Requests.Core.CustomSettings;
+    // using WorkBook.Shared.ServiceModel.Requests.Core.CustomSettings; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Resources;
     using System.Dynamic;
 

@@ -12,34 +12,34 @@ using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.Dapper;
 using System.Linq.Expressions;
 using WorkBook.RestEngine;
-using WorkBook.Shared.Infrastructure;
+// using WorkBook.Shared.Infrastructure; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.RestEngine;
+// using WorkBook.Shared.RestEngine; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.DTO.Calendar;
-using WorkBook.Shared.ServiceModel.DTO.Cabinet;
+// using WorkBook.Shared.ServiceModel.DTO.Calendar; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Cabinet; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-using WorkBook.Shared.ServiceModel.Requests.Job.Price.Approver;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Price.Approver; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.FinanceAdministration.Module.Services.General.Validators;
-using WorkBook.Shared.Extensions;
-using WorkBook.FollowUp.Module.DataAccess;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
+// using WorkBook.FollowUp.Module.DataAccess; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
 
 namespace WorkBook.FollowUp.Module.Services
 {
     [Authenticate]
-    public class FollowUpService : WorkBookService
+    public partial class FollowUpService : WorkBookService
     {
         public async Task<bool> Any(FollowupPriceQuoteApprove request)
         {

@@ -2,7 +2,7 @@ using System.Data;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.Module.Services.General.Validators;
-using WorkBook.Follow_Up.DataAccess;
+// using WorkBook.Follow_Up.DataAccess; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
@@ -15,10 +15,10 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General.JournalEntries;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General.JournalEntries; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
-using WorkBook.Shared.ServiceModel.Requests.Job.Purchase.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.Responses.FollowUp;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Purchase.PurchaseOrders; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FollowUp; (namespace held by no part)
 using static WorkBook.Shared.Constants.ClassConstants;
 
 namespace WorkBook.FollowUp.Module.Services;

@@ -1,11 +1,11 @@
 using System.Data;
 using ServiceStack;
-using WorkBook.FinanceAdministration.Module.Logic;
-using WorkBook.FollowUp.Module.Logic;
-using WorkBook.Follow_Up.Module.Helpers;
+// using WorkBook.FinanceAdministration.Module.Logic; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Logic; (namespace held by no part)
+// using WorkBook.Follow_Up.Module.Helpers; (namespace held by no part)
 using WorkBook.Follow_Up.Module.Logic;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Logic;
+// using WorkBook.RestEngine.Logic; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
@@ -13,24 +13,24 @@ using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.SalesInvoices;
+// using WorkBook.Shared.ServiceModel.DTO.SalesInvoices; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.WorkWeek;
-using WorkBook.Shared.ServiceModel.DTO.WorkWeek.Visualization;
+// using WorkBook.Shared.ServiceModel.DTO.WorkWeek; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkWeek.Visualization; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Internal;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Internal; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Requests.Task.Visualisation;
+// using WorkBook.Shared.ServiceModel.Requests.Task.Visualisation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.WorkWeek.Visualization;
-using WorkBook.Shared.ServiceModel.Response.Job.Visualization;
+// using WorkBook.Shared.ServiceModel.Requests.WorkWeek.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.Job.Visualization; (namespace held by no part)
 
 namespace WorkBook.FollowUp.Module.Services
 {

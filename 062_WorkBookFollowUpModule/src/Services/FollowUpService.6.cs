@@ -6,19 +6,19 @@ using System.Data.Common;
 using ServiceStack;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.DataAccess.TableDefinition;
+// using WorkBook.Shared.DataAccess.TableDefinition; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.DTO.Account;
+// using WorkBook.Shared.ServiceModel.DTO.Account; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.DataAccess.Extensions.Common;
+// using WorkBook.Shared.DataAccess.Extensions.Common; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using ServiceStack.OrmLite;
-using WorkBook.FollowUp.Module.Services.Response;
+// using WorkBook.FollowUp.Module.Services.Response; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
 
 namespace WorkBook.FollowUp.Module.Services

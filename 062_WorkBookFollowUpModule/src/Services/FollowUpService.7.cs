@@ -6,11 +6,11 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Shared.Attachments;
+// using WorkBook.Shared.ServiceModel.DTO.Shared.Attachments; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
-using WorkBook.Shared.ServiceModel.Requests.Shared.Attachments;
+// using WorkBook.Shared.ServiceModel.Requests.Shared.Attachments; (namespace held by no part)
 
 namespace WorkBook.FollowUp.Module.Services
 {

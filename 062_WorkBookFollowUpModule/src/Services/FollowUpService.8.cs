@@ -4,28 +4,28 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
-using WorkBook.FollowUp.Module.DataAccess;
+// using WorkBook.FollowUp.Module.DataAccess; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Extensions;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
 using WorkBook.Shared.ServiceModel.DTO.Core.HelpAndError;
-using WorkBook.Shared.ServiceModel.DTO.Core.WorkBookActions;
+// using WorkBook.Shared.ServiceModel.DTO.Core.WorkBookActions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Xero;
+// using WorkBook.Shared.ServiceModel.DTO.Xero; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core.HelpAndError;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.Requests.DataAccess;
+// using WorkBook.Shared.ServiceModel.Requests.DataAccess; (namespace held by no part)
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Core.StorageProvider;
+// using WorkBook.Shared.ServiceModel.DTO.Core.StorageProvider; (namespace held by no part)
 using System.Reflection;
 
 namespace WorkBook.FollowUp.Module.Services

@@ -8,19 +8,19 @@ using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.DataAccess;
-using WorkBook.FinanceAdministration.Module.Logic;
+// using WorkBook.FinanceAdministration.Module.Logic; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.Factory;
+// using WorkBook.RestEngine.Shared.Factory; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.Hrm;
+// using WorkBook.Shared.ServiceModel.DTO.Hrm; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Expense; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
@@ -29,11 +29,11 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Expense;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Expense; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Resources.DynamicVariables;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.DynamicVariables; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using Task = System.Threading.Tasks.Task;
 using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;

@@ -36,7 +36,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 namespace WorkBook.FollowUp.Module.Services
 {
     [Authenticate]
-    public class FollowUpService : WorkBookService
+    public partial class FollowUpService : WorkBookService
     {
         public const int DOCUMENT_APPROVAL_REFERENCE_TYPE = 9;
 

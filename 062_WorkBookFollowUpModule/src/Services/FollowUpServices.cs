@@ -5,11 +5,11 @@ using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.DTO.Documents;
-using WorkBook.Shared.ServiceModel.Responses.Documents;
+// using WorkBook.Shared.ServiceModel.DTO.Documents; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Documents; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.Core.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.Documents;
-using WorkBook.Shared.ServiceModel.DataServices;
+// using WorkBook.Shared.ServiceModel.Requests.Documents; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DataServices; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
@@ -23,123 +23,123 @@ using ServiceStack.OrmLite;
 using System.Threading.Tasks;
 using ServiceStack.Data;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.Requests.Blob;
+// using WorkBook.Shared.ServiceModel.Requests.Blob; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.Responses.Blueprints;
-using WorkBook.Shared.ServiceModel.Requests.Blueprints;
-using WorkBook.Shared.ServiceModel.DataServices.Blueprints;
-using WorkBook.Shared.ServiceModel.Requests.Lookup;
+// using WorkBook.Shared.ServiceModel.Responses.Blueprints; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Blueprints; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DataServices.Blueprints; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Lookup; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Roles;
-using WorkBook.Shared.ServiceModel.Requests.Core.Settings;
-using WorkBook.Shared.ServiceModel.DataServices.PriorityModels;
-using WorkBook.Shared.ServiceModel.DTO.Blob;
-using WorkBook.Shared.ServiceModel.Requests.ReferenceData;
-using WorkBook.Shared.ServiceModel.DTO.Blueprints;
-using WorkBook.Shared.ServiceModel.Responses.ReferenceData;
-using WorkBook.Shared.ServiceModel.DTO.ReferenceData;
-using WorkBook.Shared.ServiceModel.DTO.Core.Message;
-using WorkBook.Shared.ServiceModel.Requests.Core.Message;
-using WorkBook.Shared.ServiceModel.Responses.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Timesheet;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Group;
-using WorkBook.Shared.ServiceModel.Requests.Clients;
-using WorkBook.Shared.ServiceModel.Requests.Core.Config;
-using WorkBook.Shared.ServiceModel.DTO.Blueprints.Forms;
+// using WorkBook.Shared.ServiceModel.DTO.Roles; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DataServices.PriorityModels; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Blob; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.ReferenceData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Blueprints; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.ReferenceData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ReferenceData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Message; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Message; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Timesheet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Group; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Clients; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Config; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Blueprints.Forms; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.LookupData;
-using WorkBook.Shared.ServiceModel.DTO.ObjectModel;
-using WorkBook.Shared.ServiceModel.DTO.Physical;
-using WorkBook.Shared.ServiceModel.DTO.Projects;
-using WorkBook.Shared.ServiceModel.DTO.Quote;
-using WorkBook.Shared.ServiceModel.Requests.Physical;
-using WorkBook.Shared.ServiceModel.Requests.ReferenceData.Roles;
-using WorkBook.Shared.ServiceModel.DTO.ReferenceData.Roles;
-using WorkBook.Shared.ServiceModel.Requests.Core.List;
-using WorkBook.Shared.ServiceModel.Requests.Core.Views;
-using WorkBook.Shared.ServiceModel.Requests.DataAreas;
-using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.Modules;
-using WorkBook.Shared.ServiceModel.DTO.Core.Message.EmailTemplates;
-using WorkBook.Extensions;
-using WorkBook.Shared.ServiceModel.Requests.Integration.Azure;
-using WorkBook.Shared.ServiceModel.Requests.Core.DataSet;
-using WorkBook.Shared.ServiceModel.DTO.ObjectModel.Generated;
-using WorkBook.Shared.ServiceModel.DTO.WorkflowGenerator.Generated;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Roles;
-using WorkBook.Shared.ServiceModel.Requests.Status;
-using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.Generated;
-using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.BulkOperations.Generated;
-using WorkBook.Shared.ServiceModel.DTO.Documents.Cache.Generated;
-using WorkBook.Shared.ServiceModel.DTO.Physical.Generated;
-using WorkBook.Shared.ServiceModel.Requests.Core.Router;
-using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.DynamicObject;
-using WorkBook.Shared.ServiceModel.Requests.Timesheet;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Roles.Generated;
-using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.Core.Generated;
-using WorkBook.Shared.ServiceModel.DTO.Stock;
-using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.DynamicObject.Generated;
-using WorkBook.Shared.ServiceModel.DTO.Documents.Generated;
-using WorkBook.Shared.ServiceModel.DTO.Quote.Generated;
-using WorkBook.Shared.ServiceModel.DTO.AD;
-using WorkBook.Shared.ServiceModel.DTO.Asset;
-using WorkBook.Shared.ServiceModel.DTO.ManageEngine;
-using WorkBook.Shared.ServiceModel.DTO.Notifications;
-using WorkBook.Shared.ServiceModel.DTO.Notifications.Generated;
-using WorkBook.Shared.ServiceModel.Requests.Account.Company;
-using WorkBook.Shared.ServiceModel.DTO.Calendar;
-using WorkBook.Shared.ServiceModel.Responses.Account.Company;
-using WorkBook.Shared.ServiceModel.Requests.Timesheet.Calculators;
-using WorkBook.Shared.ServiceModel.Responses.Sage300;
-using WorkBook.Shared.ServiceModel.DTO.Account.Company;
-using WorkBook.Shared.ServiceModel.Requests.ObjectModel;
-using WorkBook.Shared.ServiceModel.Requests.Core.Reports;
-using WorkBook.Shared.ServiceModel.DTO.Core.Reports;
-using WorkBook.Shared.ServiceModel.DTO.Core.Settings;
-using WorkBook.Shared.ServiceModel.DTO.Account.Generated;
-using WorkBook.Shared.ServiceModel.DTO.LookupData.Generated;
-using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2;
-using WorkBook.Shared.ServiceModel.DTO.WorkflowGenerator;
-using WorkBook.Shared.ServiceModel.Requests.Core.ExtraFee;
-using WorkBook.Shared.ServiceModel.Requests.WorkflowEngineV2;
-using WorkBook.Shared.ServiceModel.Requests.WorkflowEngineV2.Core;
-using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.Core;
-using WorkBook.Shared.ServiceModel.Requests.Location;
-using WorkBook.Shared.ServiceModel.Requests.Warehouse;
-using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.Node;
-using WorkBook.Shared.ServiceModel.Requests.Isam;
-using WorkBook.Shared.ServiceModel.Requests.Quote;
-using WorkBook.Shared.ServiceModel.Requests.Resources.EmployeeType;
-using WorkBook.Shared.ServiceModel.DTO.Clients.Generated;
-using WorkBook.Shared.ServiceModel.Requests.Core.GroupMessageCenter;
-using WorkBook.Shared.ServiceModel.Requests.ObjectModel.Query;
-using WorkBook.Shared.ServiceModel.Requests.Physical.Media;
-using WorkBook.Shared.ServiceModel.DTO.ObjectModel.Query.Generated;
-using WorkBook.Shared.ServiceModel.Requests.Account;
-using WorkBook.Shared.ServiceModel.Requests.Core.GetWorkingDays;
-using WorkBook.Shared.ServiceModel.Requests.ReferenceData.EmployeeType;
-using WorkBook.Shared.ServiceModel.DTO.Leasing.Generated;
-using WorkBook.Shared.ServiceModel.Responses.Core.Config;
-using WorkBook.Shared.ServiceModel.Requests.Azure;
-using WorkBook.Shared.ServiceModel.DTO.Core.Config;
-using WorkBook.Shared.ServiceModel.DTO.Workshops;
+// using WorkBook.Shared.ServiceModel.DTO.LookupData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ObjectModel; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Physical; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Projects; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Quote; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Physical; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.ReferenceData.Roles; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ReferenceData.Roles; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.List; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Views; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.DataAreas; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.Modules; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Message.EmailTemplates; (namespace held by no part)
+// using WorkBook.Extensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Integration.Azure; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.DataSet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ObjectModel.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkflowGenerator.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Roles; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Status; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.BulkOperations.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Documents.Cache.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Physical.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Router; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.DynamicObject; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Timesheet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Roles.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.Core.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Stock; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.DynamicObject.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Documents.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Quote.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.AD; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Asset; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ManageEngine; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Notifications; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Notifications.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Account.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Calendar; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Account.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Timesheet.Calculators; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Sage300; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Account.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.ObjectModel; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Reports; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Reports; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Account.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.LookupData.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkflowGenerator; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.ExtraFee; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.WorkflowEngineV2; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.WorkflowEngineV2.Core; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.Core; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Location; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Warehouse; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkflowEngineV2.Node; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Isam; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Quote; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resources.EmployeeType; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Clients.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.GroupMessageCenter; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.ObjectModel.Query; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Physical.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ObjectModel.Query.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.GetWorkingDays; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.ReferenceData.EmployeeType; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Leasing.Generated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Core.Config; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Azure; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Config; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Workshops; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.Core;
-using WorkBook.Shared.ServiceModel.Requests.WorkflowEngineV2.DynamicObject;
-using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.AzureB2C;
-using WorkBook.Shared.ServiceModel.Requests.Core.Database;
+// using WorkBook.Shared.ServiceModel.Requests.WorkflowEngineV2.DynamicObject; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.AzureB2C; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Database; (namespace held by no part)
 using System.ComponentModel.Design;
 using System.Drawing.Drawing2D;
 using System.Reflection;
 using static WorkBook.Shared.DataAccess.Extensions.UpdateExtensions;
 using static WorkBook.Shared.DataAccess.Extensions.AddExtensions;
-using WorkBook.Shared.ServiceModel.Requests.Documents.Cache;
+// using WorkBook.Shared.ServiceModel.Requests.Documents.Cache; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Requests.Aftersales;
-using WorkBook.Shared.ServiceModel.Requests.Workshops;
-using WorkBook.Shared.ServiceModel.DTO.Aftersales;
-using WorkBook.Shared.ServiceModel.Requests.Account.Group;
-using WorkBook.Shared.ServiceModel.DTO.Accounts;
+// using WorkBook.Shared.ServiceModel.Requests.Aftersales; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Workshops; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Aftersales; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Account.Group; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Accounts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Responses;
 

@@ -1,6 +1,6 @@
 using System.Data;
 using ServiceStack.OrmLite;
-using WorkBook.Jobs.Logic.Interfaces;
+// using WorkBook.Jobs.Logic.Interfaces; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 
 namespace WorkBook.Jobs.Module.DirtyJobs;

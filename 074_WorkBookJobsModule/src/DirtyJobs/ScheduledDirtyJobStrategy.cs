@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.Caching;
 using ServiceStack.OrmLite;
-using WorkBook.Jobs.Logic.Interfaces;
+// using WorkBook.Jobs.Logic.Interfaces; (namespace held by no part)
 using WorkBook.RestEngine.Background;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine.ServiceTools;

@@ -20,7 +20,9 @@ namespace WorkBook.RestEngine.Shared.Configuration
         // Keys 092 (background processing, statistics, validators) reads.
         RequestsLimitPrUser,
         MaxAwaitingRequest,
-        MaxBackgroundWorkers,
+        // The background-worker limit under the name the background process plugin reads (its default is held
+        // under MAXBACKGROUNDWORKERSETTINGNAME).
+        MaxBackgroundWorkers = MAXBACKGROUNDWORKERSETTINGNAME,
         SetupBackgroundWorkersCount,
         DisableStatistics,
         AllowedFileExtensionsValidatorForbiddenExtensions,

@@ -1,7 +1,7 @@
 namespace WorkBook.Document.Module.Services {
     using WorkBook.RestEngine;
     using WorkBook.RestEngine.Helpers;
-    using WorkBook.Shared.Constants.Server;
+    // using WorkBook.Shared.Constants.Server; (namespace held by no part)
     using WorkBook.Shared.Media;
     using ServiceStack;
     using ServiceStack.Data;

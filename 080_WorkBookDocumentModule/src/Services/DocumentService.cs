@@ -8,19 +8,19 @@ using System.Threading.Tasks;
 using System.IO;
 using ServiceStack;
 using ServiceStack.Host;
-using WorkBook.Document.Module.Services.Extensions;
+// using WorkBook.Document.Module.Services.Extensions; (namespace held by no part)
 using WorkBook.RestEngine.Attributes;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Common;
+// using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
-using WorkBook.Shared.ServiceModel.Requests.Core.Documents;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Documents; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Requests.Job;
@@ -41,11 +41,11 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.Document;
 using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
-using WorkBook.Shared.ServiceModel.DTO.EmailTemplate;
-using WorkBook.Shared.ServiceModel.Requests.EmailTemplate;
-using WorkBook.Shared.ServiceModel.DTO.Attachment;
-using WorkBook.Shared.ServiceModel.Requests.Attachment;
-using WorkBook.Shared.ServiceModel.DTO.UserSetting.AccountsPayable;
+// using WorkBook.Shared.ServiceModel.DTO.EmailTemplate; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.EmailTemplate; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Attachment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Attachment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.UserSetting.AccountsPayable; (namespace held by no part)
 using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Document.Module.Services

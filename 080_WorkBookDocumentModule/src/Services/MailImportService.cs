@@ -5,10 +5,10 @@ using System.Linq;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
-using WorkBook.Document.ServiceModel.DTO;
-using WorkBook.Document.ServiceModel.Requests;
+// using WorkBook.Document.ServiceModel.DTO; (namespace held by no part)
+// using WorkBook.Document.ServiceModel.Requests; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Storage.Module.Services;
+// using WorkBook.Storage.Module.Services; (namespace held by no part)
 
 namespace WorkBook.Document.Module.Services
 {

@@ -3,16 +3,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Document.Module.DTO;
+// using WorkBook.Document.Module.DTO; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Extensions.Dapper;
-using WorkBook.Shared.DataAccess.Extensions.OrmLite;
-using WorkBook.Shared.DataAccess.Extensions.OrmLite.Expressions;
+// using WorkBook.Shared.DataAccess.Extensions.Dapper; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Extensions.OrmLite; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Extensions.OrmLite.Expressions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.Job;

@@ -1,4 +1,4 @@
-using WorkBook.Shared.ServiceModel.Attribute.Patch;
+// using WorkBook.Shared.ServiceModel.Attribute.Patch; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO;
 
 namespace WorkBook.FinanceAdministration.Logic.Comparing

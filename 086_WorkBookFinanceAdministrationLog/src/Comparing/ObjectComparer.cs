@@ -1,4 +1,4 @@
-using WorkBook.Shared.DataAccess.Model;
+// using WorkBook.Shared.DataAccess.Model; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Repository;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;

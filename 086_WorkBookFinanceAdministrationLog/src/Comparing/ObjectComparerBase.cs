@@ -1,10 +1,10 @@
 using System.Linq.Expressions;
 using WorkBook.FinanceAdministration.Logic.Comparing;
-using WorkBook.Shared.DataAccess.Model;
+// using WorkBook.Shared.DataAccess.Model; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Repository;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Period;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Period; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.RowVersion;
 using WorkBook.Shared.ServiceModel.Static;
 using WorkBook.Shared.ServiceModel.Static.OrmLite;

@@ -7,18 +7,18 @@ using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Exceptions;
-using WorkBook.Shared.DataAccess.Model;
+// using WorkBook.Shared.DataAccess.Exceptions; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Model; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Repository;
-using WorkBook.Shared.ServiceModel.Attribute.Patch;
+// using WorkBook.Shared.ServiceModel.Attribute.Patch; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Accounting;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.AnnualAccounts;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Accounting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.AnnualAccounts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CompanyBasicFinanceSettings;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Ledger;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Period;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Ledger; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Period; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Static;
 using WorkBook.Utility.Abstractions;

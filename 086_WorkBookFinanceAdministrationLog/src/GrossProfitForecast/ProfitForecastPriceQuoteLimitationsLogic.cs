@@ -1,5 +1,5 @@
 using System;
-using WorkBook.FinanceAdministration.Logic.Exceptions;
+// using WorkBook.FinanceAdministration.Logic.Exceptions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.Exceptions;

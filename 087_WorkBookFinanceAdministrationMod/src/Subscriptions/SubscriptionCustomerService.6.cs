@@ -5,20 +5,20 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.SqlServer;
 using WorkBook.FinanceAdministration.DataAccess;
-using WorkBook.FinanceAdministration.Logic.Managers.Interfaces.Payment;
-using WorkBook.FinanceAdministration.Logic.Managers.Interfaces.Sales.Financials;
-using WorkBook.FinanceAdministration.Logic.Managers.Interfaces.Subscriptions;
-using WorkBook.Integration.Pagero.Logic.Managers.Interfaces;
+// using WorkBook.FinanceAdministration.Logic.Managers.Interfaces.Payment; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Managers.Interfaces.Sales.Financials; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Managers.Interfaces.Subscriptions; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.Managers.Interfaces; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Report.Logic.Manager.Interfaces;
+// using WorkBook.Report.Logic.Manager.Interfaces; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.Enums.FinanceAdministration;
+// using WorkBook.Shared.ServiceModel.Enums.FinanceAdministration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscriptions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Subscriptions;
-using WorkBook.Shared.ServiceModel.Exceptions.Base;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Subscriptions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Exceptions.Base; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Utility;
 

@@ -2,12 +2,12 @@ using Microsoft.Extensions.Hosting;
 using System.Transactions;
 using WorkBook.Resources.DataAccess;
 using WorkBook.Resources.Logic;
-using WorkBook.Resources.Logic.Models;
-using WorkBook.Shared.DataAccess.ADO.Resources;
+// using WorkBook.Resources.Logic.Models; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.ADO.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using WorkBook.Utility;
-using WorkBook.Utility.Implementation;
+// using WorkBook.Utility.Implementation; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services.Capacities;
 

@@ -1,8 +1,11 @@
 namespace WorkBook.RestEngine.Extensions;
 
 /// <summary>
-/// Async selectors over in-memory sequences (declared nowhere in the first commit; written from the module services'
-/// calls, e.g. 014 GeneralExportService and 015 DimensionService: <c>await list.SelectAsync(async x => ...)</c>).
+/// Async selectors over in-memory lists (declared nowhere in the first commit; written from the module services' calls on
+/// lists read from the database, e.g. 014 GeneralExportService and 029 ExpenseEntryService:
+/// <c>await list.SelectAsync(async x => ...)</c>, whose results they return as List). It takes a List, not any sequence,
+/// so that callers that also import 097's WorkBook.StorageProvider (whose SelectAsync takes any IEnumerable and returns
+/// IList) still bind without ambiguity.
 /// </summary>
 public static class EnumerableAsyncExtensions
 {
@@ -10,7 +13,7 @@ public static class EnumerableAsyncExtensions
     /// Awaits the selector for each item in turn (so that calls sharing one database connection never overlap) and
     /// returns the results in the source order.
     /// </summary>
-    public static async Task<List<TResult>> SelectAsync<TSource, TResult>(this IEnumerable<TSource> source, Func<TSource, Task<TResult>> selector)
+    public static async Task<List<TResult>> SelectAsync<TSource, TResult>(this List<TSource> source, Func<TSource, Task<TResult>> selector)
     {
         if (source == null) throw new ArgumentNullException(nameof(source));
         if (selector == null) throw new ArgumentNullException(nameof(selector));

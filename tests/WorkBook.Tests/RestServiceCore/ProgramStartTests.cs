@@ -57,4 +57,17 @@ public class ProgramStartTests : IClassFixture<ProgramStartTests.ApiPathBaseFact
         Assert.Contains("\"ResponseStatus\"", body);
         Assert.Contains("NoSuchOperation", body);
     }
+
+    [Fact]
+    public async Task The_start_joins_the_engine_and_the_module_plugins_to_the_host()
+    {
+        using var client = factory.CreateClient();
+
+        var operations = await (await client.GetAsync("/api/metadata")).Content.ReadAsStringAsync();
+
+        Assert.Contains("LicenseKeyValidRequest", operations);      // 092 RestEngineModule
+        Assert.Contains("Sage50Book", operations);                  // 073 Sage50Module
+        Assert.Contains("CreditorImportDeleteRequest", operations); // 087 FinanceAdministrationModule
+        Assert.Contains("CalendarHeaderRequest", operations);       // 031 SettingsModule
+    }
 }

@@ -14,7 +14,7 @@ namespace WorkBook.FinanceAdministration.DataAccess.Repositories.Creditor
         /// <summary>
         /// A lookup, so one registration number can map to several creditors.
         /// </summary>
-        Task<ILookup<string, (int id, string name, int companyId, string internalRegNum)>> GetCreditorLookupByPublicRegNumber(List<string> publicRegNumbers);
+        Task<ILookup<string, (int Id, string Name, int CompanyId, string AccountNumber)>> GetCreditorLookupByPublicRegNumber(List<string> publicRegNumbers);
 
         /// <summary>
         /// Restricted to one company and may return more than one creditor.

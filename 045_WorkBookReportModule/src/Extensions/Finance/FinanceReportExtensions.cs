@@ -10,7 +10,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Report.DataAccess.GeneralLedger;
+// using WorkBook.Report.DataAccess.GeneralLedger; (namespace held by no part)
 using System;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;

@@ -10,92 +10,92 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Managers;
-using WorkBook.Shared.ServiceModel.DTO.Assignment;
-using WorkBook.Shared.ServiceModel.DTO.Assignment.DailySheet;
-using WorkBook.Shared.ServiceModel.DTO.Attachment;
+// using WorkBook.Shared.DataAccess.Managers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Assignment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Assignment.DailySheet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Attachment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.DataSheet;
-using WorkBook.Shared.ServiceModel.DTO.Documents;
-using WorkBook.Shared.ServiceModel.DTO.EmailSignature;
-using WorkBook.Shared.ServiceModel.DTO.EmergencyResponse;
-using WorkBook.Shared.ServiceModel.DTO.Evidence;
+// using WorkBook.Shared.ServiceModel.DTO.DataSheet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Documents; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.EmailSignature; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.EmergencyResponse; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Evidence; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
-using WorkBook.Shared.ServiceModel.DTO.Global;
+// using WorkBook.Shared.ServiceModel.DTO.Global; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.LogAction;
-using WorkBook.Shared.ServiceModel.DTO.LogJob;
-using WorkBook.Shared.ServiceModel.DTO.Mentioned;
-using WorkBook.Shared.ServiceModel.DTO.PortalAccess;
-using WorkBook.Shared.ServiceModel.DTO.Product;
-using WorkBook.Shared.ServiceModel.DTO.Profile;
-using WorkBook.Shared.ServiceModel.DTO.ProjectTime;
-using WorkBook.Shared.ServiceModel.DTO.Questionnaire;
+// using WorkBook.Shared.ServiceModel.DTO.LogAction; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.LogJob; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Mentioned; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PortalAccess; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Product; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Profile; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ProjectTime; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Questionnaire; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.ResourceStatus;
-using WorkBook.Shared.ServiceModel.DTO.SEB;
-using WorkBook.Shared.ServiceModel.DTO.Site;
-using WorkBook.Shared.ServiceModel.DTO.Stock;
-using WorkBook.Shared.ServiceModel.DTO.Subconditions;
+// using WorkBook.Shared.ServiceModel.DTO.ResourceStatus; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SEB; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Site; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Stock; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Subconditions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.UserNotification;
-using WorkBook.Shared.ServiceModel.DTO.UserSearch;
-using WorkBook.Shared.ServiceModel.DTO.ViewJobs;
-using WorkBook.Shared.ServiceModel.DTO.WriteList;
-using WorkBook.Shared.ServiceModel.Requests.Assignment;
-using WorkBook.Shared.ServiceModel.Requests.Attachment;
-using WorkBook.Shared.ServiceModel.Requests.BackgroundProcess;
+// using WorkBook.Shared.ServiceModel.DTO.UserNotification; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.UserSearch; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ViewJobs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WriteList; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Assignment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Attachment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.BackgroundProcess; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.DataSheet;
-using WorkBook.Shared.ServiceModel.Requests.Documents;
-using WorkBook.Shared.ServiceModel.Requests.Document;
-using WorkBook.Shared.ServiceModel.Requests.Evidence;
+// using WorkBook.Shared.ServiceModel.Requests.DataSheet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Documents; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Document; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Evidence; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
-using WorkBook.Shared.ServiceModel.Requests.Global;
+// using WorkBook.Shared.ServiceModel.Requests.Global; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.JobLog;
-using WorkBook.Shared.ServiceModel.Requests.LogAction;
-using WorkBook.Shared.ServiceModel.Requests.LogJob;
-using WorkBook.Shared.ServiceModel.Requests.Mentioned;
-using WorkBook.Shared.ServiceModel.Requests.PortalAccess;
-using WorkBook.Shared.ServiceModel.Requests.Profile;
-using WorkBook.Shared.ServiceModel.Requests.ProjectTime;
-using WorkBook.Shared.ServiceModel.Requests.Questionnaire;
+// using WorkBook.Shared.ServiceModel.Requests.JobLog; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.LogAction; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.LogJob; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Mentioned; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.PortalAccess; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Profile; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.ProjectTime; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Questionnaire; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.ResourceStatus;
-using WorkBook.Shared.ServiceModel.Requests.SEB;
-using WorkBook.Shared.ServiceModel.Requests.Site;
-using WorkBook.Shared.ServiceModel.Requests.Stock;
-using WorkBook.Shared.ServiceModel.Requests.Subconditions;
+// using WorkBook.Shared.ServiceModel.Requests.ResourceStatus; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.SEB; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Site; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Stock; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Subconditions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Requests.Task.Checklist;
-using WorkBook.Shared.ServiceModel.Requests.UserNotification;
-using WorkBook.Shared.ServiceModel.Requests.ViewJobs;
-using WorkBook.Shared.ServiceModel.Requests.WriteList;
+// using WorkBook.Shared.ServiceModel.Requests.Task.Checklist; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.UserNotification; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.ViewJobs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.WriteList; (namespace held by no part)
 using WorkBook.Utility;
-using WorkBook.Shared.ServiceModel.DTO.Searches;
-using WorkBook.Shared.ServiceModel.DTO.AppModule;
-using WorkBook.Shared.ServiceModel.Requests.AppModule;
+// using WorkBook.Shared.ServiceModel.DTO.Searches; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.AppModule; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.AppModule; (namespace held by no part)
 using ServiceStack.Text;
-using WorkBook.Shared.ServiceModel.DTO.SharePoint;
-using WorkBook.Shared.ServiceModel.DTO.OnlineOffice;
-using WorkBook.Shared.ServiceModel.Requests.OnlineOffice;
-using WorkBook.Shared.ServiceModel.Requests.SharePoint;
-using WorkBook.Shared.ServiceModel.DTO.Note;
-using WorkBook.Shared.ServiceModel.DTO.Trading;
-using WorkBook.Shared.ServiceModel.DTO.Mail;
-using WorkBook.Shared.ServiceModel.Requests.Trading;
-using WorkBook.Shared.ServiceModel.DTO.DataModel;
-using WorkBook.Shared.ServiceModel.Requests.DataModel;
-using WorkBook.Shared.ServiceModel.Requests.SAM;
-using WorkBook.Shared.ServiceModel.DTO.SAM;
-using WorkBook.Shared.ServiceModel.DTO.DataCatalog;
-using WorkBook.Shared.ServiceModel.DTO.Hierarchy;
-using WorkBook.Shared.ServiceModel.Requests.Globalisation;
-using WorkBook.Shared.ServiceModel.DTO.NotesSymbol;
-using WorkBook.Shared.ServiceModel.Requests.Labour;
-using WorkBook.Shared.ServiceModel.DTO.AppRights;
-using WorkBook.Shared.ServiceModel.DTO.LabourSetValidation;
+// using WorkBook.Shared.ServiceModel.DTO.SharePoint; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.OnlineOffice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.OnlineOffice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.SharePoint; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Note; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Trading; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Mail; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Trading; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.DataModel; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.DataModel; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.SAM; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SAM; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.DataCatalog; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Hierarchy; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Globalisation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.NotesSymbol; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Labour; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.AppRights; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.LabourSetValidation; (namespace held by no part)
 
 #endregion
 

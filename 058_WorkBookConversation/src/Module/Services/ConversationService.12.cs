@@ -5,9 +5,9 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.Portal;
+// using WorkBook.Shared.ServiceModel.DTO.Portal; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Setups;
+// using WorkBook.Shared.ServiceModel.DTO.Setups; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Utility;
@@ -19,7 +19,7 @@ using static WorkBook.Shared.Constants.WBEnumsEnum;
 namespace WorkBook.Conversation.Module.Services;
 
 [Authenticate]
-public class ConversationService : WorkBookService
+public partial class ConversationService : WorkBookService
 {
     public async Task<ConversationResourceListing> Get(GetConversationResourcesRequest request)
     {

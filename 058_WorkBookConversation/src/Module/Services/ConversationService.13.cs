@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Data;
-using WorkBook.Conversation.Module.Areas.API.Controllers;
+// using WorkBook.Conversation.Module.Areas.API.Controllers; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;

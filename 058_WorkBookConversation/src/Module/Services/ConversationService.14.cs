@@ -6,18 +6,18 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.DTOGenerator;
-using WorkBook.RestEngine.Security;
+// using WorkBook.RestEngine.DTOGenerator; (namespace held by no part)
+// using WorkBook.RestEngine.Security; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.Responses.DocumentsStorage.Documents;
+// using WorkBook.Shared.ServiceModel.Responses.DocumentsStorage.Documents; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Utility.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Base;
-using WorkBook.RestEngine.Common;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Base; (namespace held by no part)
+// using WorkBook.RestEngine.Common; (namespace held by no part)
 using WorkBook.RestEngine.Exceptions;
 using WorkBook.Utility;
 

@@ -10,26 +10,26 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.Core.DocumentStorage;
+// using WorkBook.Shared.ServiceModel.DTO.Core.DocumentStorage; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Core.Notification;
-using WorkBook.Shared.ServiceModel.DTO.Core.Resource;
-using WorkBook.Shared.ServiceModel.DTO.Core.StorageProvider;
-using WorkBook.Shared.ServiceModel.DTO.Integrations.SmartSheet;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Notification; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Resource; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.StorageProvider; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Integrations.SmartSheet; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Plan;
+// using WorkBook.Shared.ServiceModel.DTO.Plan; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.Virtualization.Job;
+// using WorkBook.Shared.ServiceModel.DTO.Virtualization.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Core.Group;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Group; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
-using WorkBook.Shared.ServiceModel.Requests.Plan;
+// using WorkBook.Shared.ServiceModel.Requests.Plan; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 

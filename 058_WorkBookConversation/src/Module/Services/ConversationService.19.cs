@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Calendar;
+// using WorkBook.Shared.ServiceModel.DTO.Calendar; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
@@ -14,20 +14,20 @@ using WorkBook.RestEngine;
 using ServiceStack.OrmLite;
 using System.Data;
 using WorkBook.Conversation.Module.ServiceLogic;
-using WorkBook.Shared.ServiceModel.DTO.Generated;
+// using WorkBook.Shared.ServiceModel.DTO.Generated; (namespace held by no part)
 using WBS_SM = WorkBook.Shared.ServiceModel.DTO.Settings.Message;
 using WBS_RH = WorkBook.Shared.ServiceModel.DTO.Conversation.Rules.Handler;
 using WBS_RA = WorkBook.Shared.ServiceModel.DTO.Conversation.Rules.Actions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.WorkBookServiceModel;
+// using WorkBook.Shared.ServiceModel.WorkBookServiceModel; (namespace held by no part)
 using System.Linq.Expressions;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WBS_WC = WorkBook.Shared.ServiceModel.DTO.WorkContracts;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Message;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Message; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.CustomFields.CustomFieldGroupType;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.Shared.ServiceModel.CustomFields.CustomFieldGroupType; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using ServiceStack.Script;
 using WorkBook.RestEngine.Patching;
 

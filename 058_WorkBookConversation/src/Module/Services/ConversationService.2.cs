@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.Data.SqlClient;
 using ServiceStack;
-using WorkBook.Conversation.Module.Utility.Models;
+// using WorkBook.Conversation.Module.Utility.Models; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -14,13 +14,13 @@ using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Conversation.Enums;
+// using WorkBook.Shared.ServiceModel.Requests.Conversation.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
-using WorkBook.Shared.ServiceModel.Requests.ReportParameter;
+// using WorkBook.Shared.ServiceModel.Requests.ReportParameter; (namespace held by no part)
 using ServiceStack.OrmLite;
-using WorkBook.Conversation.Module.ServiceModel.Utility;
-using WorkBook.Shared.ServiceModel.DTO.Customer;
-using WorkBook.Shared.ServiceModel.Requests.Security;
+// using WorkBook.Conversation.Module.ServiceModel.Utility; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Security; (namespace held by no part)
 using ServiceStack.Auth;
 
 namespace WorkBook.Conversation.Module.Services

@@ -21,51 +21,51 @@ using ServiceStack.Web;
 using SharedAPI.Constants;
 using SignalRChat.ServiceInterface;
 using WorkBook.Conversation.Module.Services;
-using WorkBook.ControlPanel.Module.ServiceInterface;
-using WorkBook.Knowledge.Module.Services;
-using WorkBook.Rest.Module.Services;
-using WorkBook.Resources.Module.ServiceInterface;
+// using WorkBook.ControlPanel.Module.ServiceInterface; (namespace held by no part)
+// using WorkBook.Knowledge.Module.Services; (namespace held by no part)
+// using WorkBook.Rest.Module.Services; (namespace held by no part)
+// using WorkBook.Resources.Module.ServiceInterface; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Search.Module.ServiceInterface;
-using WorkBook.ServiceInterface;
-using WorkBook.ServiceInterface.Account;
-using WorkBook.ServiceInterface.AI;
-using WorkBook.ServiceInterface.Extensions;
-using WorkBook.ServiceInterface.Helpers;
-using WorkBook.ServiceInterface.LLMServices;
-using WorkBook.ServiceInterface.Notifications;
-using WorkBook.ServiceInterface.Requests.Api.Clipboard;
-using WorkBook.ServiceModel.DTO.API;
+// using WorkBook.Search.Module.ServiceInterface; (namespace held by no part)
+// using WorkBook.ServiceInterface; (namespace held by no part)
+// using WorkBook.ServiceInterface.Account; (namespace held by no part)
+// using WorkBook.ServiceInterface.AI; (namespace held by no part)
+// using WorkBook.ServiceInterface.Extensions; (namespace held by no part)
+// using WorkBook.ServiceInterface.Helpers; (namespace held by no part)
+// using WorkBook.ServiceInterface.LLMServices; (namespace held by no part)
+// using WorkBook.ServiceInterface.Notifications; (namespace held by no part)
+// using WorkBook.ServiceInterface.Requests.Api.Clipboard; (namespace held by no part)
+// using WorkBook.ServiceModel.DTO.API; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.ServiceModel.DTO.Core;
-using WorkBook.ServiceModel.DTO.Core.Helpers;
-using WorkBook.ServiceModel.DTO.Export;
-using WorkBook.ServiceModel.DTO.FileManagement;
+// using WorkBook.ServiceModel.DTO.Core; (namespace held by no part)
+// using WorkBook.ServiceModel.DTO.Core.Helpers; (namespace held by no part)
+// using WorkBook.ServiceModel.DTO.Export; (namespace held by no part)
+// using WorkBook.ServiceModel.DTO.FileManagement; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.ServiceModel.DTO.Social;
-using WorkBook.ServiceModel.DTO.Templates;
+// using WorkBook.ServiceModel.DTO.Social; (namespace held by no part)
+// using WorkBook.ServiceModel.DTO.Templates; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.ServiceModel.Requests.AI;
-using WorkBook.ServiceModel.Requests.ClipBoard;
-using WorkBook.ServiceModel.Requests.ControlPanel;
+// using WorkBook.ServiceModel.Requests.AI; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.ClipBoard; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.ControlPanel; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.ServiceModel.Requests.Core.AI;
-using WorkBook.ServiceModel.Requests.Core.Helpers;
-using WorkBook.ServiceModel.Requests.FileManagement;
-using WorkBook.ServiceModel.Requests.GIS;
-using WorkBook.ServiceModel.Requests.Knowledge;
-using WorkBook.ServiceModel.Requests.Notifications;
-using WorkBook.ServiceModel.Requests.Reporting;
-using WorkBook.ServiceModel.Requests.Resources;
-using WorkBook.ServiceModel.Requests.Rest;
-using WorkBook.ServiceModel.Requests.Search;
-using WorkBook.ServiceModel.Requests.Social;
-using WorkBook.ServiceModel.Requests.Templates;
-using WorkBook.ServiceModel.Responses;
+// using WorkBook.ServiceModel.Requests.Core.AI; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.Core.Helpers; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.FileManagement; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.GIS; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.Knowledge; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.Notifications; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.Reporting; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.Resources; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.Rest; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.Search; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.Social; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.Templates; (namespace held by no part)
+// using WorkBook.ServiceModel.Responses; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Types;
+// using WorkBook.Types; (namespace held by no part)
 using WorkBook.Utility;
 using static WorkBook.Conversation.Module.Services.PatternConstants;
 

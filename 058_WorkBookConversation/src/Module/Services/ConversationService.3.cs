@@ -8,15 +8,15 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Caching;
+// using WorkBook.Shared.DataAccess.Caching; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Dashboard;
+// using WorkBook.Shared.ServiceModel.DTO.Dashboard; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Navigation;
+// using WorkBook.Shared.ServiceModel.DTO.Navigation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;

@@ -5,34 +5,35 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Conversation.Module.Exceptions;
+using Task = System.Threading.Tasks.Task;
+// using WorkBook.Conversation.Module.Exceptions; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Components;
+// using WorkBook.RestEngine.Components; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Conversation;
+// using WorkBook.Shared.Constants.Conversation; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Settings;
+// using WorkBook.Shared.DataAccess.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using static WorkBook.Shared.Constants.Enums;
-using WorkBook.Shared.ServiceModel.DTO.Admin.ShortCuts;
+// using WorkBook.Shared.ServiceModel.DTO.Admin.ShortCuts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.DigitalSignature;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast.Enums;
+// using WorkBook.Shared.ServiceModel.DTO.DigitalSignature; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Lookup;
-using WorkBook.Shared.ServiceModel.DTO.PrefillValue;
+// using WorkBook.Shared.ServiceModel.DTO.Lookup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PrefillValue; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Scope;
+// using WorkBook.Shared.ServiceModel.DTO.Scope; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
-using WorkBook.Shared.ServiceModel.Requests.Objectives;
+// using WorkBook.Shared.ServiceModel.Requests.Objectives; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Security;
+// using WorkBook.Shared.ServiceModel.Requests.Security; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Required.Resources.Users;
+// using WorkBook.Shared.ServiceModel.Required.Resources.Users; (namespace held by no part)
 
 namespace WorkBook.Conversation.Module.Services
 {

@@ -1,12 +1,12 @@
 using System.Threading.Tasks;
 using ServiceStack;
-using WorkBook.Shared.ServiceModel.DTO.CalendarIntegration;
+// using WorkBook.Shared.ServiceModel.DTO.CalendarIntegration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Conversation.Module.Attributes;
+// using WorkBook.Conversation.Module.Attributes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.Conversation.Email;
+// using WorkBook.Shared.Helpers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Conversation.Email; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
@@ -14,8 +14,8 @@ using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.ServiceModel.DTO.Basic;
-using WorkBook.Shared.ServiceModel.DTO.DynamicFields;
+// using WorkBook.Shared.ServiceModel.DTO.Basic; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.DynamicFields; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.Job.Detail;
@@ -23,7 +23,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Requests.Job.Detail;
 using WorkBook.RestEngine.Shared;
-using WorkBook.Shared.ServiceModel.DTO.Conversation.Email;
+// using WorkBook.Shared.ServiceModel.DTO.Conversation.Email; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;

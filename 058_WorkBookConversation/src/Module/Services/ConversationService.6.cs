@@ -8,8 +8,8 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.Enum.Conversation;
-using WorkBook.Shared.ServiceModel.Enum.Core.Helpers;
+// using WorkBook.Shared.ServiceModel.Enum.Conversation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Enum.Core.Helpers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 

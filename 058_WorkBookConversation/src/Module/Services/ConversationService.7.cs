@@ -2,48 +2,48 @@ using System.Data;
 using ServiceStack.OrmLite;
 using ServiceStack.Text;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.Base;
-using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.Attachment;
-using WorkBook.Shared.ServiceModel.Requests.Chat;
+// using WorkBook.RestEngine.Shared.Base; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.Attachment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Chat; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Core.Background;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Background; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.Attachment;
-using WorkBook.Shared.ServiceModel.Requests.Exceptions;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.Attachment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Exceptions; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Customer;
-using WorkBook.Shared.ServiceModel.DTO.Company;
-using WorkBook.Shared.ServiceModel.DTO.Core.Background;
+// using WorkBook.Shared.ServiceModel.DTO.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Background; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Chat;
+// using WorkBook.Shared.ServiceModel.Requests.Chat; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Core.Background;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Background; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.Attachment;
-using WorkBook.Shared.ServiceModel.Requests.Exceptions;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.Attachment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Exceptions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Core.Background;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Background; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.Requests.Core.Background;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Background; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.CompanyVariable;
-using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.CompanyVariable;
-using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.CompanyVariable;
-using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.CompanyVariable;
-using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.CompanyVariable;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.CompanyVariable; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.CompanyVariable; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.CompanyVariable; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.CompanyVariable; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.CompanyVariable; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.CompanyVariable;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.CompanyVariable; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Task;
@@ -59,13 +59,13 @@ using ServiceStack.Logging;
 using ServiceStack.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Customer;
-using WorkBook.Shared.ServiceModel.DTO.Company;
+// using WorkBook.Shared.ServiceModel.DTO.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Company; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Chat;
+// using WorkBook.Shared.ServiceModel.Requests.Chat; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Exceptions;
+// using WorkBook.Shared.ServiceModel.Requests.Exceptions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.Constants;
@@ -83,15 +83,15 @@ using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.CompanyVariable;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.CompanyVariable; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.Attachment;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Helpers.Attachment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Payment;
+// using WorkBook.Shared.ServiceModel.Requests.Payment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.Constants;

@@ -5,9 +5,9 @@ using System.Linq;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using System.Collections.Generic;
-using WorkBook.Shared.ServiceModel.Internal;
+// using WorkBook.Shared.ServiceModel.Internal; (namespace held by no part)
 using WorkBook.Conversation.Module.Services;
-using WorkBook.Shared.ServiceModel.Response.Conversation;
+// using WorkBook.Shared.ServiceModel.Response.Conversation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
@@ -19,17 +19,18 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.RestEngine.Services;
+// using WorkBook.RestEngine.Services; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Mobile;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using Ganss.Xss;
 using WorkBook.RestEngine.Helpers;
-using WorkBook.Shared.FilterUtility;
+// using WorkBook.Shared.FilterUtility; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 
 namespace WorkBook.Conversation.Module.Services {

@@ -4,22 +4,22 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-using WorkBook.Shared.ServiceModel.IService.Conversation;
+// using WorkBook.Shared.ServiceModel.IService.Conversation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Constants.Conversation;
+// using WorkBook.Shared.Constants.Conversation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.DataAccess;
 using System.Linq.Expressions;
-using WorkBook.Shared.ServiceModel.DTO.Chat;
+// using WorkBook.Shared.ServiceModel.DTO.Chat; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Chat.Message;
+// using WorkBook.Shared.ServiceModel.DTO.Chat.Message; (namespace held by no part)
 using WorkBook.Utility;
-using WorkBook.Shared.ServiceModel.DTO.Chat.Channel;
-using WorkBook.Conversation.Module.Operations.Message;
+// using WorkBook.Shared.ServiceModel.DTO.Chat.Channel; (namespace held by no part)
+// using WorkBook.Conversation.Module.Operations.Message; (namespace held by no part)
 
 namespace WorkBook.Conversation.Module.Services
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using WorkBook.RestEngine;
-using WorkBook.Conversation.Module.Services.Helpers;
+// using WorkBook.Conversation.Module.Services.Helpers; (namespace held by no part)
 using WorkBook.Conversation.Module.ServiceLogic;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
@@ -15,16 +15,16 @@ using WorkBook.Shared.ServiceModel.Enums;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Services;
-using WorkBook.Conversation.Module.ServiceLogic.Helpers.HTMLTools;
+// using WorkBook.Shared.ServiceModel.Services; (namespace held by no part)
+// using WorkBook.Conversation.Module.ServiceLogic.Helpers.HTMLTools; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.Messages;
-using WorkBook.Shared.ServiceModel.Factories;
-using WorkBook.Conversation.Module.ModelService;
+// using WorkBook.Shared.ServiceModel.Messages; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Factories; (namespace held by no part)
+// using WorkBook.Conversation.Module.ModelService; (namespace held by no part)
 
 using Microsoft.Extensions.Logging;
-using WorkBook.Shared.ServiceModel.DTO.Mention;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.DTO.Mention; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 
 
 namespace WorkBook.Conversation.Module.Services

@@ -16,7 +16,7 @@ using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Follow_Up.DataAccess;
+// using WorkBook.Follow_Up.DataAccess; (namespace held by no part)
 using ServiceStack.OrmLite;
 
 namespace WorkBook.FollowUp.Module.Services.Visualization;

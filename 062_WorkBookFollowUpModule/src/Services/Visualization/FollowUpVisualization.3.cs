@@ -1,169 +1,169 @@
 using System.Runtime.InteropServices;
-using WorkBook.FollowUp.Module.Logic.Validators;
-using WorkBook.FollowUp.Module.Repository;
-using WorkBook.FollowUp.Module.Repository.Visualization;
-using WorkBook.FollowUp.Module.Services.Core.Journal;
+// using WorkBook.FollowUp.Module.Logic.Validators; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Repository; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Repository.Visualization; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Services.Core.Journal; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Helpers;
-using WorkBook.RestEngine.Shared.Extensions;
-using WorkBook.Service.Core.Visualization;
-using WorkBook.Service.Core.Security;
-using WorkBook.Service.Shared.Settings.JobSetup.Layouts;
-using WorkBook.Service.Shared.Settings.Workflow;
-using WorkBook.Shared.Core;
+// using WorkBook.RestEngine.Shared.Extensions; (namespace held by no part)
+// using WorkBook.Service.Core.Visualization; (namespace held by no part)
+// using WorkBook.Service.Core.Security; (namespace held by no part)
+// using WorkBook.Service.Shared.Settings.JobSetup.Layouts; (namespace held by no part)
+// using WorkBook.Service.Shared.Settings.Workflow; (namespace held by no part)
+// using WorkBook.Shared.Core; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Model;
-using WorkBook.Shared.Model.Visualization;
+// using WorkBook.Shared.Model; (namespace held by no part)
+// using WorkBook.Shared.Model.Visualization; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Assets;
+// using WorkBook.Shared.ServiceModel.DTO.Assets; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Job;
-using WorkBook.Shared.ServiceModel.DTO.Core.WorkOrder;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.WorkOrder; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
-using WorkBook.Shared.ServiceModel.DTO.Settings.AssetSetup;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.AssetSetup; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Job.Holiday;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Job.Holiday; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
-using WorkBook.Shared.ServiceModel.DTO.TimeEntry;
-using WorkBook.Shared.ServiceModel.DTO.TimeEntry.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Asset.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Core.Employee.Settings;
-using WorkBook.Shared.ServiceModel.Requests.Core.Job;
-using WorkBook.Shared.ServiceModel.Requests.Core.Job.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Core.Journal;
+// using WorkBook.Shared.ServiceModel.DTO.TimeEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.TimeEntry.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Asset.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Employee.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Job.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Journal; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Core.Work.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.FollowUp.Layout;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Work.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FollowUp.Layout; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.FollowupScheduling.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.FollowupTimeEntry.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Forms;
+// using WorkBook.Shared.ServiceModel.Requests.FollowupScheduling.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FollowupTimeEntry.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Forms; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Absence;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.PersonalMileage;
-using WorkBook.Shared.ServiceModel.Requests.Profile;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Resource.Settings;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.PersonalMileage; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Profile; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Resource.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Scheduling;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Job.Workflow;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Resources;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Job.Workflow; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.TeamSetup;
-using WorkBook.Shared.ServiceModel.Requests.Settings.TimeRegistration;
-using WorkBook.Shared.ServiceModel.Requests.TimeEntry.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Visualization;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.TimeRegistration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.TimeEntry.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Visualization; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Diagnostics;
+// using WorkBook.Diagnostics; (namespace held by no part)
 using WorkBook.FollowUp.DataAccess;
-using WorkBook.FollowUp.Model.Processing.Costing.PurchaseOrder;
-using WorkBook.FollowUp.Module.Repository.Helper;
-using WorkBook.FollowUp.Module.Repository.TimeEntry;
-using WorkBook.FollowUp.Module.Repository.UserInterface;
-using WorkBook.FollowUp.Module.Resources;
-using WorkBook.FollowUp.Module.Services.Core;
+// using WorkBook.FollowUp.Model.Processing.Costing.PurchaseOrder; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Repository.Helper; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Repository.TimeEntry; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Repository.UserInterface; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Resources; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Services.Core; (namespace held by no part)
 using WorkBook.RestEngine.Shared;
-using WorkBook.RestEngine.Shared.Extensions;
-using WorkBook.Service.Shared.Settings.PersonalExpense;
-using WorkBook.Service.Shared.Settings.Secondary;
+// using WorkBook.RestEngine.Shared.Extensions; (namespace held by no part)
+// using WorkBook.Service.Shared.Settings.PersonalExpense; (namespace held by no part)
+// using WorkBook.Service.Shared.Settings.Secondary; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Helpers;
-using WorkBook.Shared.DateTimeExtensions;
-using WorkBook.Shared.Exceptions;
-using WorkBook.Shared.ExtensionMethods.Collections;
-using WorkBook.Shared.Legacy.Constants;
-using WorkBook.Shared.LocaleTexts;
-using WorkBook.Shared.Model;
-using WorkBook.Shared.Model.Visualization;
-using WorkBook.Shared.Model.Visualization.OperationGauge;
-using WorkBook.Shared.Reporting.EmailCreation.Requests;
+// using WorkBook.Shared.DateTimeExtensions; (namespace held by no part)
+// using WorkBook.Shared.Exceptions; (namespace held by no part)
+// using WorkBook.Shared.ExtensionMethods.Collections; (namespace held by no part)
+// using WorkBook.Shared.Legacy.Constants; (namespace held by no part)
+// using WorkBook.Shared.LocaleTexts; (namespace held by no part)
+// using WorkBook.Shared.Model; (namespace held by no part)
+// using WorkBook.Shared.Model.Visualization; (namespace held by no part)
+// using WorkBook.Shared.Model.Visualization.OperationGauge; (namespace held by no part)
+// using WorkBook.Shared.Reporting.EmailCreation.Requests; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.Model.Visualization.FilterArguments;
-using WorkBook.Shared.Legacy;
-using WorkBook.Shared.Constants.Visialization;
+// using WorkBook.Shared.Model.Visualization.FilterArguments; (namespace held by no part)
+// using WorkBook.Shared.Legacy; (namespace held by no part)
+// using WorkBook.Shared.Constants.Visialization; (namespace held by no part)
 using static WorkBook.Service.Shared.Settings.TimeRegistration.JobTimeRegistrationOvertimeSetting;
-using WorkBook.Service.Shared.Settings.ResourcePlanning;
-using WorkBook.Diagnostics.CodeCall;
-using WorkBook.RestEngine.Security;
-using WorkBook.RestEngine.Features.Filtering;
-using WorkBook.RestEngine.Features.Filtering.Data;
-using WorkBook.RestEngine.Features.Filtering.FilterStrategies;
-using WorkBook.RestEngine.Features.Filtering.Query;
-using WorkBook.RestEngine.Features.Sorting.Data;
-using WorkBook.RestEngine.Features.Sorting.SortStrategies;
-using WorkBook.RestEngine.Providers;
-using WorkBook.RestEngine.Security;
-using WorkBook.Service.Core.Attachment;
-using WorkBook.Service.Core.Visualization;
-using WorkBook.Service.Shared.Requests.Core;
-using WorkBook.Shared.Attachment;
+// using WorkBook.Service.Shared.Settings.ResourcePlanning; (namespace held by no part)
+// using WorkBook.Diagnostics.CodeCall; (namespace held by no part)
+// using WorkBook.RestEngine.Security; (namespace held by no part)
+// using WorkBook.RestEngine.Features.Filtering; (namespace held by no part)
+// using WorkBook.RestEngine.Features.Filtering.Data; (namespace held by no part)
+// using WorkBook.RestEngine.Features.Filtering.FilterStrategies; (namespace held by no part)
+// using WorkBook.RestEngine.Features.Filtering.Query; (namespace held by no part)
+// using WorkBook.RestEngine.Features.Sorting.Data; (namespace held by no part)
+// using WorkBook.RestEngine.Features.Sorting.SortStrategies; (namespace held by no part)
+// using WorkBook.RestEngine.Providers; (namespace held by no part)
+// using WorkBook.RestEngine.Security; (namespace held by no part)
+// using WorkBook.Service.Core.Attachment; (namespace held by no part)
+// using WorkBook.Service.Core.Visualization; (namespace held by no part)
+// using WorkBook.Service.Shared.Requests.Core; (namespace held by no part)
+// using WorkBook.Shared.Attachment; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DateTimeExtensions;
-using WorkBook.Shared.Exceptions;
-using WorkBook.Shared.ExtensionMethods.Collections;
-using WorkBook.Shared.ExtensionMethods.Collections;
-using WorkBook.Shared.Legacy.Constants;
-using WorkBook.Shared.Model.Visualization;
-using WorkBook.Shared.Model.Visualization.FilterArguments;
+// using WorkBook.Shared.DateTimeExtensions; (namespace held by no part)
+// using WorkBook.Shared.Exceptions; (namespace held by no part)
+// using WorkBook.Shared.ExtensionMethods.Collections; (namespace held by no part)
+// using WorkBook.Shared.ExtensionMethods.Collections; (namespace held by no part)
+// using WorkBook.Shared.Legacy.Constants; (namespace held by no part)
+// using WorkBook.Shared.Model.Visualization; (namespace held by no part)
+// using WorkBook.Shared.Model.Visualization.FilterArguments; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Job;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Job.TypeMembership;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Job.TypeMembership; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using Extensions = WorkBook.RestEngine.Shared.Extensions;
-using WorkBook.FollowUp.Model.Processing;
-using WorkBook.FollowUp.Model.Processing.Costing;
-using WorkBook.FollowUp.Model.Processing.PartCode;
-using WorkBook.FollowUp.Module.Logic.Notification;
-using WorkBook.FollowUp.Module.Services.Core.Layout;
-using WorkBook.FollowUp.Module.Services.Core.WorkStateProvider;
+// using WorkBook.FollowUp.Model.Processing; (namespace held by no part)
+// using WorkBook.FollowUp.Model.Processing.Costing; (namespace held by no part)
+// using WorkBook.FollowUp.Model.Processing.PartCode; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Logic.Notification; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Services.Core.Layout; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Services.Core.WorkStateProvider; (namespace held by no part)
 using WorkBook.RestEngine.Extensions;
-using WorkBook.RestEngine.Modules;
-using WorkBook.Service.Core.TransferData;
+// using WorkBook.RestEngine.Modules; (namespace held by no part)
+// using WorkBook.Service.Core.TransferData; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Helpers;
-using WorkBook.Shared.Exceptions;
-using WorkBook.Shared.Legacy.Constants;
-using WorkBook.Shared.LocaleTexts;
-using WorkBook.Shared.MessageQueue.Messages.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.WorkOrder;
-using WorkBook.Shared.ServiceModel.DTO.TimeEntry;
-using WorkBook.Shared.ServiceModel.Requests.Core.Journal;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Resource.Settings;
-using WorkBook.Shared.ServiceModel.Requests.Settings.PhaseSetup;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Resources;
-using WorkBook.Shared.ServiceModel.Requests.TimeEntry.Ticket;
-using WorkBook.Shared.ServiceModel.Requests.TimeEntry.Ticket.Comment;
-using WorkBook.Shared.ServiceModel.Requests.TimeEntry.Ticket.Visualization;
+// using WorkBook.Shared.Exceptions; (namespace held by no part)
+// using WorkBook.Shared.Legacy.Constants; (namespace held by no part)
+// using WorkBook.Shared.LocaleTexts; (namespace held by no part)
+// using WorkBook.Shared.MessageQueue.Messages.Core; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.WorkOrder; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.TimeEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Journal; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Resource.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.PhaseSetup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.TimeEntry.Ticket; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.TimeEntry.Ticket.Comment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.TimeEntry.Ticket.Visualization; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.OrmLite;
 using IRepository = WorkBook.Shared.Core.IRepository;
-using WorkBook.RestEngine.Providers;
-using WorkBook.RestEngine.Security;
+// using WorkBook.RestEngine.Providers; (namespace held by no part)
+// using WorkBook.RestEngine.Security; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.Caching;
 using ServiceStack.OrmLite;
-using WorkBook.ErrorHandling;
-using WorkBook.Service.Shared.Requests.VisitWatcher;
-using WorkBook.Service.Shared.Requests.VisitWatcher.LateArrival;
-using WorkBook.Shared.QueryInterface.Data;
-using WorkBook.Shared.QueryInterface.FilterStrategies;
+// using WorkBook.ErrorHandling; (namespace held by no part)
+// using WorkBook.Service.Shared.Requests.VisitWatcher; (namespace held by no part)
+// using WorkBook.Service.Shared.Requests.VisitWatcher.LateArrival; (namespace held by no part)
+// using WorkBook.Shared.QueryInterface.Data; (namespace held by no part)
+// using WorkBook.Shared.QueryInterface.FilterStrategies; (namespace held by no part)
 using IHasId = WorkBook.RestEngine.Shared.IHasId;
 using ServiceStack.OrmLite;
 using ServiceStack;
-using WorkBook.Service.Core.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.Core.Job;
-using WorkBook.Shared.ServiceModel.DTO.TimeEntry;
+// using WorkBook.Service.Core.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.TimeEntry; (namespace held by no part)
 
 namespace WorkBook.FollowUp.Module.Services.Visualization;
 

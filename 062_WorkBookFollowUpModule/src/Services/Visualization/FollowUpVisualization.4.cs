@@ -5,7 +5,7 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
     using System.Linq;
     using System.Threading.Tasks;
 
-    using WorkBook.Common.Interfaces;
+    // using WorkBook.Common.Interfaces; (namespace held by no part)
     using WorkBook.RestEngine;
     using WorkBook.Shared.DataAccess.Enums;
     using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
@@ -17,7 +17,7 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
     using ServiceStack;
 
     [Authenticate]
-    public class FollowUpVisualization : WorkBookService
+    public partial class FollowUpVisualization : WorkBookService
     {
         #region Dependencies
         public IFollowUpDependencyAccessor DependencyAccessor { get; set; }

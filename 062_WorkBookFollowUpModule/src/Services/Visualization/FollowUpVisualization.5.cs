@@ -8,37 +8,37 @@ using System.Diagnostics;
 using ServiceStack.Auth;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.RestEngine.PetaPoco.CustomExceptions;
-using WorkBook.RestEngine.Shared.Extensions;
+// using WorkBook.RestEngine.PetaPoco.CustomExceptions; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Extensions; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.DorveniaDB.DBModel;
-using WorkBook.Shared.DataAccess.DorveniaDB.DBModel.Views;
+// using WorkBook.Shared.DataAccess.DorveniaDB.DBModel; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.DorveniaDB.DBModel.Views; (namespace held by no part)
 using WorkBook.FollowUp.DataAccess;
-using WorkBook.FollowUp.DataAccess.Hydrators;
+// using WorkBook.FollowUp.DataAccess.Hydrators; (namespace held by no part)
 
 using Microsoft.Data.SqlClient;
 using static WorkBook.Shared.ServiceModel.CommonConstants;
 
-using WorkBook.Shared.DataAccess.DorveniaDB.DBModel.Views.RelationshipEntities;
+// using WorkBook.Shared.DataAccess.DorveniaDB.DBModel.Views.RelationshipEntities; (namespace held by no part)
 
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
 
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.Projects;
-using WorkBook.RestEngine.Shared.Security;
+// using WorkBook.Shared.ServiceModel.DTO.Projects; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Security; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.DTO.ResourceAbSence;
-using WorkBook.Shared.ServiceModel.DTO.Trip;
-using WorkBook.FinanceAdministration.Module.Services.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Employees;
-using WorkBook.Shared.Constants.Login;
+// using WorkBook.Shared.ServiceModel.DTO.ResourceAbSence; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Trip; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Services.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Employees; (namespace held by no part)
+// using WorkBook.Shared.Constants.Login; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO;
-using WorkBook.Shared.ServiceModel.DTO.Followup;
+// using WorkBook.Shared.ServiceModel.DTO.Followup; (namespace held by no part)
 
 namespace WorkBook.FollowUp.Module.Services.Visualization
 {

@@ -1,8 +1,8 @@
 using System.Linq;
 using ServiceStack;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Interfaces;
-using WorkBook.Shared.ServiceModel.DTO.Employees;
+// using WorkBook.RestEngine.Interfaces; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Employees; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
@@ -19,7 +19,7 @@ using System.Threading.Tasks;
 namespace WorkBook.FollowUp.Module.Services.Visualization
 {
     [Authenticate]
-    public class FollowUpVisualization : WorkBookService
+    public partial class FollowUpVisualization : WorkBookService
     {
         /// <summary>
         /// Widens a requested range to whole periods, Monday-based weeks or calendar months, with

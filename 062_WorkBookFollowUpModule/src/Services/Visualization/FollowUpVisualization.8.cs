@@ -15,7 +15,7 @@ using System.Threading.Tasks;
 namespace WorkBook.FollowUp.Module.Services.Visualization
 {
     [Authenticate]
-    public class FollowUpVisualization :WorkBookService {
+    public partial class FollowUpVisualization :WorkBookService {
         public async Task<List<JobListTicketCouponVisualization>> Get(JobListTicketCouponsVisualizationRequest request) {
             var query = Db.From<JobListTicketCouponVisualization>();
             // The join is limited to the current user's employee-company rows, so the finance

@@ -5,36 +5,36 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.FinanceAdministration.DataAccess.DTO.Jobs;
-using WorkBook.FinanceAdministration.Module.LINQVisualizations.BookKeeping;
-using WorkBook.FinanceAdministration.Module.LINQVisualizations.Company;
-using WorkBook.FinanceAdministration.Module.LINQVisualizations.Dimensions;
-using WorkBook.FinanceAdministration.Module.LINQVisualizations.Jobs;
-using WorkBook.FollowUp.Module.Logic;
+// using WorkBook.FinanceAdministration.DataAccess.DTO.Jobs; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.LINQVisualizations.BookKeeping; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.LINQVisualizations.Company; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.LINQVisualizations.Dimensions; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.LINQVisualizations.Jobs; (namespace held by no part)
+// using WorkBook.FollowUp.Module.Logic; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Customer;
-using WorkBook.Shared.ServiceModel.DTO.Dimensions;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.BookKeeping;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CashManagement;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Company;
+// using WorkBook.Shared.ServiceModel.DTO.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Dimensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.BookKeeping; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CashManagement; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Company; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
-using WorkBook.Shared.ServiceModel.DTO.FollowUp.Overview;
+// using WorkBook.Shared.ServiceModel.DTO.FollowUp.Overview; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.General;
-using WorkBook.Shared.ServiceModel.DTO.Jobs;
-using WorkBook.Shared.ServiceModel.DTO.Logistic.Orders.DispatchPlanning;
-using WorkBook.Shared.ServiceModel.DTO.Logistic.StockManagement;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.ExpenseReports;
+// using WorkBook.Shared.ServiceModel.DTO.General; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Jobs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Logistic.Orders.DispatchPlanning; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Logistic.StockManagement; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.ExpenseReports; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
-using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntryReport;
-using WorkBook.Shared.ServiceModel.DTO.PersonalPlanning;
+// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntryReport; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.PersonalPlanning; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Competencies;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Competencies; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
-using WorkBook.Shared.ServiceModel.DTO.Trade;
+// using WorkBook.Shared.ServiceModel.DTO.Trade; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
 
 namespace WorkBook.FollowUp.Module.Services.Visualization;

@@ -5,8 +5,8 @@ using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Debtors;
-using WorkBook.Shared.ServiceModel.DTO.Draft;
+// using WorkBook.Shared.ServiceModel.DTO.Debtors; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Draft; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
@@ -16,7 +16,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Debtors;
+// using WorkBook.Shared.ServiceModel.Requests.Debtors; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Job;
@@ -25,13 +25,13 @@ using System;
 using WorkBook.RestEngine.Shared;
 using System.Linq;
 using System.Linq.Expressions;
-using WorkBook.Billings.API.DataAccess;
-using WorkBook.FollowUp.API.DataAccess;
+// using WorkBook.Billings.API.DataAccess; (namespace held by no part)
+// using WorkBook.FollowUp.API.DataAccess; (namespace held by no part)
 
 namespace WorkBook.FollowUp.Module.Services.Visualization
 {
     [Authenticate]
-    public class FollowUpVisualization : WorkBookService
+    public partial class FollowUpVisualization : WorkBookService
     {
         public async Task<List<JobsReadyForInvoicingWithNoFinalInvoice>> Get(JobsReadyForInvoicingWithoutFinalInvoiceVisualizationRequest request)
         {

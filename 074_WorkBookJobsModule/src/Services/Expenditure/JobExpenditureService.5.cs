@@ -7,7 +7,7 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.DtoUtils.Shared;
+// using WorkBook.Shared.ServiceModel.DtoUtils.Shared; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job;
@@ -16,7 +16,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-using WorkBook.Jobs.Module.Services.Logic.Expenditure;
+// using WorkBook.Jobs.Module.Services.Logic.Expenditure; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services.Expenditure
 {

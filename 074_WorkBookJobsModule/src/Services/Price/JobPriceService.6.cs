@@ -3,35 +3,35 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Conversation.Module.Channels;
+// using WorkBook.Conversation.Module.Channels; (namespace held by no part)
 using WorkBook.Jobs.BusinessModel;
-using WorkBook.Jobs.BusinessModel.Enums;
+// using WorkBook.Jobs.BusinessModel.Enums; (namespace held by no part)
 using WorkBook.Jobs.DataAccess;
-using WorkBook.Jobs.DataAccess.Access;
-using WorkBook.Jobs.DataAccess.Job.Price;
-using WorkBook.Jobs.DataAccess.Job.Price.Allocation;
-using WorkBook.Jobs.DataAccess.Job.Price.Calculation;
-using WorkBook.Jobs.DataAccess.Job.Price.Visualization;
-using WorkBook.Jobs.Logic.Job.Price;
-using WorkBook.Jobs.Logic.Job.Price.Activity;
-using WorkBook.Jobs.Module.BusinessModel.Price;
+// using WorkBook.Jobs.DataAccess.Access; (namespace held by no part)
+// using WorkBook.Jobs.DataAccess.Job.Price; (namespace held by no part)
+// using WorkBook.Jobs.DataAccess.Job.Price.Allocation; (namespace held by no part)
+// using WorkBook.Jobs.DataAccess.Job.Price.Calculation; (namespace held by no part)
+// using WorkBook.Jobs.DataAccess.Job.Price.Visualization; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Job.Price; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Job.Price.Activity; (namespace held by no part)
+// using WorkBook.Jobs.Module.BusinessModel.Price; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
-using WorkBook.Settings.DataAccess.Naming;
+// using WorkBook.Settings.DataAccess.Naming; (namespace held by no part)
 using WorkBook.Settings.Logic;
-using WorkBook.Shared.Constants.Job;
-using WorkBook.Shared.Constants.Roles;
+// using WorkBook.Shared.Constants.Job; (namespace held by no part)
+// using WorkBook.Shared.Constants.Roles; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataModel.Job.Price;
-using WorkBook.Shared.DataModel.Job.Price.Activity;
-using WorkBook.Shared.DataModel.Resource;
-using WorkBook.Shared.DataModel.Resource.Allocation;
-using WorkBook.Shared.ExtensionMethods;
-using WorkBook.Shared.Logic.Settings;
-using WorkBook.Shared.Logic.User;
+// using WorkBook.Shared.DataModel.Job.Price; (namespace held by no part)
+// using WorkBook.Shared.DataModel.Job.Price.Activity; (namespace held by no part)
+// using WorkBook.Shared.DataModel.Resource; (namespace held by no part)
+// using WorkBook.Shared.DataModel.Resource.Allocation; (namespace held by no part)
+// using WorkBook.Shared.ExtensionMethods; (namespace held by no part)
+// using WorkBook.Shared.Logic.Settings; (namespace held by no part)
+// using WorkBook.Shared.Logic.User; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Approvals;
+// using WorkBook.Shared.ServiceModel.DTO.Approvals; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
@@ -40,28 +40,28 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price.CurrencyReference;
-using WorkBook.Shared.ServiceModel.DTO.Job.Price.Films;
-using WorkBook.Shared.ServiceModel.DTO.Job.Price.InterParty;
-using WorkBook.Shared.ServiceModel.DTO.Job.Price.PaymentSchedule;
-using WorkBook.Shared.ServiceModel.DTO.Job.Price.Templates;
-using WorkBook.Shared.ServiceModel.DTO.Job.Price.Updates;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Price.Films; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Price.InterParty; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Price.PaymentSchedule; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Price.Templates; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Price.Updates; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
-using WorkBook.Shared.ServiceModel.DTO.Location;
+// using WorkBook.Shared.ServiceModel.DTO.Location; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Allocation;
-using WorkBook.Shared.ServiceModel.DTO.System;
-using WorkBook.Shared.ServiceModel.Interface.DimensionService;
-using WorkBook.Shared.ServiceModel.Interface.JtalteVo;
-using WorkBook.Shared.ServiceModel.Requests.Core.Rates.VT;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Allocation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.System; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Interface.DimensionService; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Interface.JtalteVo; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Rates.VT; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.Financials.Virtualization;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Financials.Virtualization; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-using WorkBook.Shared.ServiceModel.Requests.Job.Price.Virtualization;
-using WorkBook.Shared.ServiceModel.Requests.Job.Price.Virtualization.Calculation;
-using WorkBook.Shared.ServiceModel.Responses.Job.Price;
-using WorkBook.Shared.ServiceModel.Security;
-using WorkBook.Shared.Utility;
-using WorkBook.Shared.Utility.Abstractions;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Price.Virtualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Price.Virtualization.Calculation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Job.Price; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Security; (namespace held by no part)
+// using WorkBook.Shared.Utility; (namespace held by no part)
+// using WorkBook.Shared.Utility.Abstractions; (namespace held by no part)
 namespace WorkBook.Jobs.Module.Services.Price;
 
 [Authenticate]

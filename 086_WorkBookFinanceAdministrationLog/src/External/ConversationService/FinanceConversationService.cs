@@ -1,7 +1,7 @@
 using WorkBook.FinanceAdministration.DataAccess.Repositories.FinanceAccount;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.Configuration;
-using WorkBook.Shared.Constants.Enums.Conversation;
+// using WorkBook.Shared.Constants.Enums.Conversation; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;

@@ -1,12 +1,12 @@
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
-using WorkBook.FinanceAdministration.DataAccess.FixedAssets;
+// using WorkBook.FinanceAdministration.DataAccess.FixedAssets; (namespace held by no part)
 using WorkBook.FinanceAdministration.Logic.FixedAssets.Depreciation;
-using WorkBook.Shared.Constants.FinanceAdministration.FixedAssets;
+// using WorkBook.Shared.Constants.FinanceAdministration.FixedAssets; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Depreciation;
-using WorkBook.Shared.ServiceModel.Request.FinanceAdministration.FixedAssets;
-using WorkBook.Utility.Abstractions.Extensions;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Depreciation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Request.FinanceAdministration.FixedAssets; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Extensions; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Disposal;
 

@@ -1,12 +1,13 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.Logic.Services.Abstracts.SalesTax;
-using WorkBook.FinanceAdministration.ServiceModel.CreditorInvoices.Requests;
-using WorkBook.FinanceAdministration.ServiceModel.CreditorInvoices.Responses;
+// using WorkBook.FinanceAdministration.Logic.Services.Abstracts.SalesTax; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.CreditorInvoices.Requests; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.CreditorInvoices.Responses; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.Enums;
+using WorkBook.Shared.Constants;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
 

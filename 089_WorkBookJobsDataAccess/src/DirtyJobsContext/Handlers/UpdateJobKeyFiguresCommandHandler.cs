@@ -1,5 +1,5 @@
 using ServiceStack.OrmLite;
-using WorkBook.RestEngine.Extensions;
+using WorkBook.Utility;
 using WorkBook.Jobs.DataAccess.DirtyJobsContext.Commands;
 using WorkBook.Jobs.DataAccess.DirtyJobsContext.Models;
 using WorkBook.Shared.DataAccess;

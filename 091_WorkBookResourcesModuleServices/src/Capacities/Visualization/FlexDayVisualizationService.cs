@@ -8,10 +8,10 @@ namespace WorkBook.Resources.Module.Services.Capacities.Visualization
 	using ServiceStack;
 	using ServiceStack.OrmLite;
 	using Shared.Constants;
-	using Shared.Exceptions;
+	// using Shared.Exceptions; (namespace held by no part)
 	using Shared.ServiceModel.DTO.Core.Helpers;
 	using Shared.ServiceModel.DTO.Resources.Capacities.Visualization;
-	using Shared.ServiceModel.Operations.Resources.Capacities.Visualization;
+	// using Shared.ServiceModel.Operations.Resources.Capacities.Visualization; (namespace held by no part)
 	using Shared.ServiceModel.Requests.Core.Helpers;
 	using Shared.ServiceModel.Requests.Resources.Capacities.Visualization;
 	

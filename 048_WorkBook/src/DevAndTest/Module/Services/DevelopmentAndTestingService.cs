@@ -6,7 +6,7 @@ using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
 using WorkBook.Core.Module.Services;
 using WorkBook.RestEngine;
-using WorkBook.Resources.ServiceModel.DTO;
+// using WorkBook.Resources.ServiceModel.DTO; (namespace held by no part)
 
 namespace WorkBook.DevAndTest.Module.Services
 {

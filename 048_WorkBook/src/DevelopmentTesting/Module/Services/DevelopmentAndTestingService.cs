@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.DevelopmentTesting.Module.ServiceModel.DTO.DevelopmentAndTest;
+// using WorkBook.DevelopmentTesting.Module.ServiceModel.DTO.DevelopmentAndTest; (namespace held by no part)
 using WorkBook.RestEngine;
 using ServiceStack.DataAnnotations;
 using System.Threading.Tasks;
@@ -14,11 +14,11 @@ using ServiceStack.Auth;
 using System.Linq.Expressions;
 using ServiceStack.Host;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Static.ServiceModelExtensions;
+// using WorkBook.RestEngine.Static.ServiceModelExtensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Shared.ServiceModel.DataAccess;
+// using WorkBook.Shared.ServiceModel.DataAccess; (namespace held by no part)
 using System.Net;
 using ServiceStack.IO;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -30,7 +30,7 @@ using OrmLiteExtensions = WorkBook.Shared.ServiceModel.Static.OrmLite.OrmLiteExt
 using ServiceStack.Caching;
 using WorkBook.Shared.DataAccess.Helpers;
 using ServiceStack.Logging;
-using WorkBook.Shared.DataAccess.Interfaces;
+// using WorkBook.Shared.DataAccess.Interfaces; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
 using WorkBook.Shared.ServiceModel;
 using System.Data;

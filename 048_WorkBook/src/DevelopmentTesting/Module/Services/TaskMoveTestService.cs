@@ -3,11 +3,12 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using ServiceStack;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Resource;
+// using WorkBook.Shared.ServiceModel.DTO.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Development;
 using WorkBook.Shared.ServiceModel.Requests.Job;

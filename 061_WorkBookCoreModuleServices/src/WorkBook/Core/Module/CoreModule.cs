@@ -1,5 +1,5 @@
 using ServiceStack;
-using WorkBook.Core.Module.Services.Translation;
+// using WorkBook.Core.Module.Services.Translation; (namespace only in files left out of the build)
 
 namespace WorkBook.Core.Module;
 
@@ -12,28 +12,28 @@ public class CoreModule : IPlugin
     public void Register(IAppHost appHost)
     {
         appHost.RegisterService(typeof(Services.CoreService));
-        appHost.RegisterService(typeof(Services.NavigationService));
+        // appHost.RegisterService(typeof(Services.NavigationService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.HelpAndErrorService));
-        appHost.RegisterService(typeof(Services.TagHelperService));
+        // appHost.RegisterService(typeof(Services.TagHelperService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.Visualization.TagVisualizationService));
         appHost.RegisterService(typeof(Services.NoteService));
-        appHost.RegisterService(typeof(Services.MailService));
+        // appHost.RegisterService(typeof(Services.MailService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.CheckList.CheckListService));
-        appHost.RegisterService(typeof(Services.GlobalizationService));
+        // appHost.RegisterService(typeof(Services.GlobalizationService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.AccessService));
         appHost.RegisterService(typeof(Services.Visualization.ColorService));
         appHost.RegisterService(typeof(Services.GridStateService));
-        appHost.RegisterService(typeof(Services.CompanyService));
+        // appHost.RegisterService(typeof(Services.CompanyService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.ActivityService));
-        appHost.RegisterService(typeof(Services.SearchService));
-        appHost.RegisterService(typeof(Services.PostCodeService));
+        // appHost.RegisterService(typeof(Services.SearchService)); (service left out of the build)
+        // appHost.RegisterService(typeof(Services.PostCodeService)); (service left out of the build)
         // TranslationService is imported by namespace, so it is named without the Services prefix.
         // FrontendTranslationService is resolved the same way, through the plain namespace.
-        appHost.RegisterService(typeof(TranslationService));
-        appHost.RegisterService(typeof(Services.CurrencyService));
-        appHost.RegisterService(typeof(Services.Visualization.HolidayVisualizationService));
-        appHost.RegisterService(typeof(Services.DataGridStatePresetService));
-        appHost.RegisterService(typeof(Services.GuideService));
+        // appHost.RegisterService(typeof(TranslationService)); (service left out of the build)
+        // appHost.RegisterService(typeof(Services.CurrencyService)); (service left out of the build)
+        // appHost.RegisterService(typeof(Services.Visualization.HolidayVisualizationService)); (service left out of the build)
+        // appHost.RegisterService(typeof(Services.DataGridStatePresetService)); (service left out of the build)
+        // appHost.RegisterService(typeof(Services.GuideService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.ProxyService));
         appHost.RegisterService(typeof(Services.HolidayCountryService));
         appHost.RegisterService(typeof(Services.GanttStateService));
@@ -41,9 +41,9 @@ public class CoreModule : IPlugin
         // service class itself, so removing a line here takes its endpoints off the host.
         appHost.RegisterService(typeof(Services.DomainVerificationService));
         appHost.RegisterService(typeof(Services.DataGridStateDefaultService));
-        appHost.RegisterService(typeof(Services.DiagnosticService));
-        appHost.RegisterService(typeof(Services.ExternalReferenceService));
+        // appHost.RegisterService(typeof(Services.DiagnosticService)); (service left out of the build)
+        // appHost.RegisterService(typeof(Services.ExternalReferenceService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.MobileService));
-        appHost.RegisterService(typeof(FrontendTranslationService));
+        // appHost.RegisterService(typeof(FrontendTranslationService)); (service left out of the build)
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
-using WorkBook.RestEngine.Shared.Models;
+// using WorkBook.RestEngine.Shared.Models; (namespace held by no part)
 
 namespace WorkBook.RestEngine.Diagnostics;
 

@@ -1,10 +1,10 @@
 using ServiceStack;
 using WorkBook.Resources.Module.Services;
-using WorkBook.Resources.Module.Services.CustomerEmployeeAccessService;
+// using WorkBook.Resources.Module.Services.CustomerEmployeeAccessService; (its files are left out of the build)
 using WorkBook.Resources.Module.Services.Capacities;
 using WorkBook.Resources.Module.Services.Capacities.Visualization;
 using WorkBook.Resources.Module.Services.Statistics;
-using WorkBook.Resources.Module.Services.Visualization;
+// using WorkBook.Resources.Module.Services.Visualization; (its files are left out of the build)
 
 namespace WorkBook.Resources.Module
 {
@@ -20,30 +20,30 @@ namespace WorkBook.Resources.Module
         /// </summary>
         public void Register(IAppHost appHost)
         {
-            appHost.RegisterService(typeof(ResourcesService));
+            // appHost.RegisterService(typeof(ResourcesService)); (service left out of the build)
             appHost.RegisterService(typeof(EmployeeService));
             appHost.RegisterService(typeof(CustomerService));
-            appHost.RegisterService(typeof(VacationService));
-            appHost.RegisterService(typeof(ResourceAccessService));
-            appHost.RegisterService(typeof(ResourceProjectService));
+            // appHost.RegisterService(typeof(VacationService)); (service left out of the build)
+            // appHost.RegisterService(typeof(ResourceAccessService)); (service left out of the build)
+            // appHost.RegisterService(typeof(ResourceProjectService)); (service left out of the build)
             appHost.RegisterService(typeof(SkillsService));
-            appHost.RegisterService(typeof(ResourcePictureService));
+            // appHost.RegisterService(typeof(ResourcePictureService)); (service left out of the build)
             appHost.RegisterService(typeof(ResourceGroupService));
-            appHost.RegisterService(typeof(CustomerEmployeeAccessService));
+            // appHost.RegisterService(typeof(CustomerEmployeeAccessService)); (service left out of the build)
             appHost.RegisterService(typeof(ResourceSettingService));
-            appHost.RegisterService(typeof(CapacityService));
-            appHost.RegisterService(typeof(CapacityUsedService));
-            appHost.RegisterService(typeof(CapacityProfileService));
+            // appHost.RegisterService(typeof(CapacityService)); (service left out of the build)
+            // appHost.RegisterService(typeof(CapacityUsedService)); (service left out of the build)
+            // appHost.RegisterService(typeof(CapacityProfileService)); (service left out of the build)
             appHost.RegisterService(typeof(FlexDayVisualizationService));
             appHost.RegisterService(typeof(ResourceStatisticsService));
-            appHost.RegisterService(typeof(CustomerProjectVisualizationService));
+            // appHost.RegisterService(typeof(CustomerProjectVisualizationService)); (service left out of the build)
             appHost.RegisterService(typeof(ResourceFavoriteItemsService));
             appHost.RegisterService(typeof(ResourcePinnedItemsService));
             appHost.RegisterService(typeof(GenderTermService));
             // The generic overload does the same as registering by type. Both forms are used in
             // this list.
             appHost.RegisterService<Notification172RetainerService>();
-            appHost.RegisterService<ResourceAnonymiseService>();
+            // appHost.RegisterService<ResourceAnonymiseService>(); (service left out of the build)
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.PersonalExpense.BusinessModel.ReadOnlyModels;
 using WorkBook.PersonalExpense.Logic.DTO;

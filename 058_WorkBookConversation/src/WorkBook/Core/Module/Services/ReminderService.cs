@@ -10,7 +10,7 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.VisualizationDTO.Resources;
+// using WorkBook.Shared.ServiceModel.VisualizationDTO.Resources; (namespace held by no part)
 using WBIds = WorkBook.Shared.DataAccess.Extensions.WBIds;
 
 

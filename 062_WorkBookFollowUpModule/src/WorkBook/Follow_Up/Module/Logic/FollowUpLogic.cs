@@ -1,7 +1,7 @@
 using Microsoft.Data.SqlClient;
 using System;
 using WorkBook.FollowUp.DataAccess;
-using WorkBook.FollowUp.Module.Model;
+// using WorkBook.FollowUp.Module.Model; (namespace held by no part)
 using WorkBook.RestEngine.Authentication;
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Shared.Constants;

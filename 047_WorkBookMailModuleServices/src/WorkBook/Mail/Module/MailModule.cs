@@ -1,0 +1,20 @@
+using ServiceStack;
+using WorkBook.Mail.Module.Services;
+using WorkBook.Mail.Module.Services.Visualization;
+
+namespace WorkBook.Mail.Module
+{
+    /// <summary>
+    /// Plug-in that adds the mail endpoints to the host; the composition root adds it with the others.
+    /// The part's other services (MailService, MailNotificationService, IMAPService, MailImportService,
+    /// MailImportSettingsService, CalendarImportSettingsService, MailResourceVisualizationService) are left out of the build (see the csproj) and so are not registered here.
+    /// </summary>
+    public class MailModule : IPlugin
+    {
+        public void Register(IAppHost appHost)
+        {
+            appHost.RegisterService(typeof(CalendarImportSynchronizationService));
+            appHost.RegisterService(typeof(MailImportVisualizationService));
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using ServiceStack;
+using WorkBook.Jobs.Module.Services;
+using WorkBook.Jobs.Module.Services.Expenditure;
+using WorkBook.Jobs.Module.Services.LineCostTracking;
+using WorkBook.Jobs.Module.Services.Log;
+using WorkBook.Jobs.Module.Services.Plan;
+using WorkBook.Jobs.Module.Services.Price;
+using WorkBook.Jobs.Module.Services.Purchase_Order;
+
+namespace WorkBook.Jobs.Module
+{
+    /// <summary>
+    /// Plugin that registers the job services with the ServiceStack host; nothing in this module
+    /// runs until Register is called.
+    /// </summary>
+    public class JobModule : IPlugin
+    {
+        public void Register(IAppHost appHost)
+        {
+            appHost.RegisterService(typeof(JobArchiveService));
+            appHost.RegisterService(typeof(JobFavouriteService));
+            appHost.RegisterService(typeof(LogService));
+            appHost.RegisterService(typeof(JobExpenditureService));
+            appHost.RegisterService(typeof(JobPriceService));
+            appHost.RegisterService(typeof(JobPriceActivityVisualizationService));
+            appHost.RegisterService(typeof(LineCostTrackingVisualizationService));
+            appHost.RegisterService(typeof(PurchaseOrderDetailService));
+            // Answers the AI job plan requests with FeatureIsNotAvailable; JobPlanAIService is left out of the build.
+            appHost.RegisterService(typeof(JobPlanAIStubService));
+        }
+    }
+}
