@@ -1,6 +1,5 @@
 // Stand-in for ServiceStack's ServiceStack.Caching.ICacheClientAsync (no registry serves ServiceStack).
-#if !NETFRAMEWORK
-// (.NET only: IAsyncDisposable and IAsyncEnumerable are not in .NET Framework.)
+// (On .NET Framework IAsyncDisposable and IAsyncEnumerable come from Microsoft.Bcl.AsyncInterfaces.)
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -52,4 +51,3 @@ namespace ServiceStack.Caching
         Task RemoveExpiredEntriesAsync(CancellationToken token = default);
     }
 }
-#endif

@@ -98,34 +98,7 @@ namespace ServiceStack.WebHost.Endpoints
                     return;
                 }
 
-                Dictionary<string, string> pathValues;
-                var route = FindRoute(req.HttpMethod, pathInfo, out pathValues);
-                if (route == null)
-                {
-                    res.StatusCode = 404;
-                    res.Write("No service answers " + req.HttpMethod + " " + pathInfo);
-                    res.End();
-                    return;
-                }
-
-                object response;
-                try
-                {
-                    var requestDto = ServiceStackHandler.CreateRequest(route.RequestType, req, pathValues);
-                    response = Execute(req, res, requestDto);
-                    if (res.IsClosed)
-                    {
-                        return;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    res.StatusCode = ex is NotImplementedException || ex is NotSupportedException ? 405
-                        : ex is UnauthorizedAccessException ? 401
-                        : ex is ArgumentException || ex is SerializationException || ex is FormatException ? 400 : 500;
-                    response = new ServiceStackHandler.ErrorResponse { ResponseStatus = new ServiceInterface.ServiceModel.ResponseStatus { ErrorCode = ex.GetType().Name, Message = ex.Message } };
-                }
-                ServiceStackHandler.WriteResponse(res, response, format);
+                ServiceStackHandler.Dispatch(this, req, res, pathInfo, format);
             }
             catch (Exception)
             {

@@ -54,6 +54,15 @@ namespace ServiceStack.WebHost.Endpoints
                 return;
             }
 
+            Dispatch(host, req, res, pathInfo, format);
+        }
+
+        /// <summary>
+        /// Finds the route of the path, binds the request DTO, runs its service and writes the answer (404 without a
+        /// route, the error as a ResponseStatus on failure); the ASP.NET handler and the HttpListener host share it.
+        /// </summary>
+        internal static void Dispatch(AppHostBase host, IHttpRequest req, IHttpResponse res, string pathInfo, string format)
+        {
             Dictionary<string, string> pathValues;
             var route = host.FindRoute(req.HttpMethod, pathInfo, out pathValues);
             if (route == null)
