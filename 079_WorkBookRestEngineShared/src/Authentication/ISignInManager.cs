@@ -24,15 +24,17 @@ namespace WorkBook.RestEngine.Shared.Authentication
         PasswordChangeRequired,
         LanguageNotTranslated,
         SsoRequired,
-        // Names the newer sign-in callers (092 WBAuthProvider) switch on; values of their own.
-        TwoFactorAuthenticationRequired,
-        SetupTwoFactorAuthentication,
-        AccountDisabled,
-        AccountRequiresUnlocking,
-        PasswordExpired,
-        InvalidCredentials,
-        LicenseInvalid,
-        LicenseUnACLed
+        // Names the newer sign-in callers (092 WBAuthProvider) switch on. The ones that say what a value above says
+        // are that value (the manager returns it under the first name, the provider reads it under the second);
+        // PasswordExpired and LicenseUnACLed have values of their own.
+        TwoFactorAuthenticationRequired = TwoFactorRequired,
+        SetupTwoFactorAuthentication = TwoFactorSetupRequired,
+        AccountDisabled = NotAllowed,
+        AccountRequiresUnlocking = LockedOut,
+        PasswordExpired = SsoRequired + 1,
+        InvalidCredentials = NotFound,
+        LicenseInvalid = InvalidLicense,
+        LicenseUnACLed = SsoRequired + 2
     }
 
     public enum TwoFactorSignInResult
@@ -84,17 +86,18 @@ namespace WorkBook.RestEngine.Shared.Authentication
         TwoFactorSetupRequired,
         PasswordChangeRequired,
         LanguageNotTranslated,
-        // Names 092 WBAuthProvider switches on; values of their own.
-        TwoFactorAuthenticationRequired,
-        SetupTwoFactorAuthentication,
-        AccountDisabled,
-        AccountRequiresUnlocking,
-        PasswordExpired,
-        InvalidCredentials,
-        LicenseInvalid,
-        LicenseUnACLed,
-        InactiveSession,
-        TimedOutSession,
+        // Names 092 WBAuthProvider switches on. Those that say what a value above says are that value; the
+        // others have values of their own.
+        TwoFactorAuthenticationRequired = TwoFactorRequired,
+        SetupTwoFactorAuthentication = TwoFactorSetupRequired,
+        AccountDisabled = NotAllowed,
+        AccountRequiresUnlocking = LockedOut,
+        PasswordExpired = LanguageNotTranslated + 1,
+        InvalidCredentials = NotFound,
+        LicenseInvalid = InvalidLicense,
+        LicenseUnACLed = LanguageNotTranslated + 2,
+        InactiveSession = LanguageNotTranslated + 3,
+        TimedOutSession = LanguageNotTranslated + 4,
     }
 
     public interface ISignInManager
