@@ -32,7 +32,7 @@ namespace WorkBook.RestEngine.Shared
         /// <summary>
         /// Does nothing when the connection is null or no user id was stored on the request.
         /// </summary>
-        public static void SetSessionContextUserId(System.Data.IDbConnection connection, IRequest req)
+        public static void SetSessionContextUserId(this System.Data.IDbConnection connection, IRequest req)
         {
             // for setting session_context at the database
             // can be used with db queries later

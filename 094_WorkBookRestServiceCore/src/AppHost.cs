@@ -1,124 +1,80 @@
-using System.Collections.Generic;
+using System;
 using System.Collections.Specialized;
+using System.Data;
 using Funq;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using ServiceStack;
-using ServiceStack.Messaging;
-using WorkBook.Conversation.Module;
-using WorkBook.Core.Module;
-using WorkBook.Dashboard.Module;
-using WorkBook.Databoard.Module;
-using WorkBook.DataVisualization.Module;
-using WorkBook.Dimension.Module;
-using WorkBook.Document.Module;
-using WorkBook.Documents.Module;
-using WorkBook.Documents.Preview.Module;
-using WorkBook.FinanceAdministration.Module;
-using WorkBook.FollowUp.Module;
-using WorkBook.Import.Module;
-using WorkBook.Integration.CallaNo.Module;
-using WorkBook.Integration.Git.Module;
-using WorkBook.Integration.Hmrc.Module;
-using WorkBook.Integration.Navision.Module;
-using WorkBook.Integration.Sage50.Module;
-using WorkBook.Integration.SageMAS500.Module;
-using WorkBook.Integration.WorkBook.Module;
-using WorkBook.Jobs.Module;
-using WorkBook.Mail.Module;
-using WorkBook.PersonalExpense.Module;
-using WorkBook.Pipelines.Module;
-using WorkBook.Report.Module;
-using WorkBook.Resources.Module;
-using WorkBook.RestEngine.Background;
+using ServiceStack.Host;
+using ServiceStack.Web;
 using WorkBook.RestEngine.Shared.Configuration;
-using WorkBook.RestEngine.Webhooks;
-using WorkBook.Scheduling.Module;
-using WorkBook.Settings.Module;
-using WorkBook.Tasks.Module;
+using WorkBook.RestService;
 
 namespace WorkBook.RestService.Core;
 
 /// <summary>
-/// The ServiceStack host of the REST service. It registers the application's settings and
-/// logging and, as the composition root (059 WorkBookRestServiceBase.Configure) does, the
-/// engine's and every module's plugin. The composition root itself stays out of the build until
-/// the classes it registers besides the plugins exist (see the README).
+/// The ServiceStack host of the REST service. It hands its work to the composition root
+/// <see cref="WorkBookRestServiceBase"/> as that class is written to be used: the settings, the
+/// connection strings and the logger factory come from the application's configuration.
 /// </summary>
 public class AppHost : AppHostBase
 {
-    private readonly IConfiguration configuration;
-    private readonly ILoggerFactory loggerFactory;
+    private readonly WorkBookRestServiceBase restServiceBase;
 
     public AppHost(IConfiguration configuration, ILoggerFactory loggerFactory)
         : base("WorkBook.RestService.Core", typeof(AppHost).Assembly)
     {
-        this.configuration = configuration;
-        this.loggerFactory = loggerFactory;
+        restServiceBase = new WorkBookRestServiceBase(
+            this,
+            new ApplicationSettings(ToNameValueCollection(configuration), ApplicationSettings.Defaults),
+            new ConnectionStringProvider(
+                configuration.GetConnectionString("ConnectionString"),
+                configuration.GetConnectionString("SecondConnectionString")),
+            loggerFactory);
     }
 
     /// <summary>The ASP.NET Core services that the host needs, registered before the application is built.</summary>
     public static void ConfigureServices(IServiceCollection services, IConfiguration configuration)
     {
-        services.AddSingleton<IMessageService>(c => new BackgroundMqService());
+        WorkBookRestServiceBase.ConfigureServices(services, configuration);
     }
 
     public override void Configure(Container container)
     {
-        var applicationSettings = new ApplicationSettings(ToNameValueCollection(configuration), ApplicationSettings.Defaults);
-        container.Register(configuration);
-        container.Register(loggerFactory);
-        container.Register<IApplicationSettings>(applicationSettings);
-
-        Plugins.Add(new RestEngineModule());
-        Plugins.Add(new ResourcseModule());
-        Plugins.Add(new CoreModule());
-        Plugins.Add(new SettingsModule());
-        Plugins.Add(new PersonalExpenseModule());
-        Plugins.Add(new TaskModule());
-        Plugins.Add(new JobModule());
-        Plugins.Add(new DocumentModule());
-        Plugins.Add(new DocumentsModule());
-        Plugins.Add(new PreviewModule());
-        Plugins.Add(new ResourceModule());
-        Plugins.Add(new FinanceAdministrationModule());
-        Plugins.Add(new DashboardModule());
-        Plugins.Add(new PipelineModule());
-        Plugins.Add(new ConversationModule());
-        Plugins.Add(new FollowUpModule());
-        Plugins.Add(new DimensionModule());
-        Plugins.Add(new ReportModule());
-        Plugins.Add(new ImportModule());
-        Plugins.Add(new WorkBook.GeneralExport.Module.ExportModule());
-        Plugins.Add(new MailModule());
-        Plugins.Add(new GitModule());
-        Plugins.Add(new CallaNoModule());
-        Plugins.Add(new DataboardModule());
-        Plugins.Add(new DataVisualizationModule());
-        Plugins.Add(new SageMAS500Module());
-        Plugins.Add(new Sage50Module());
-        Plugins.Add(new IntegrationModule());
-        Plugins.Add(new NavisionModule());
-        Plugins.Add(new HmrcModule());
-
-        Plugins.Add(new WebhookFeature());
-        Plugins.Add(new BackgroundProcessPlugin(new BackgroundProcessPluginLogic(), applicationSettings));
-
-        SetConfig(new HostConfig
-        {
-            DefaultContentType = MimeTypes.Json,
-            AppendUtf8CharsetOnContentTypes = new HashSet<string> { "JSON" },
-        });
+        restServiceBase.Configure(container);
+        restServiceBase.ConfigureBackgroundProcessPlugin();
     }
 
     public override void OnAfterInit()
     {
         base.OnAfterInit();
-        loggerFactory.CreateLogger<AppHost>().LogInformation("{ServiceName} started with {OperationCount} operations", ServiceName, Metadata.OperationsMap.Count);
+        restServiceBase.OnAfterInit();
     }
 
-    /// <summary>The flat settings (e.g. "LicenseServerAddress") as the engine's application settings read them.</summary>
+    public override void OnEndRequest(IRequest request = null)
+    {
+        restServiceBase.OnEndRequest(request);
+        base.OnEndRequest(request);
+    }
+
+    public override IServiceRunner<TRequest> CreateServiceRunner<TRequest>(ActionContext actionContext)
+    {
+        return restServiceBase.CreateServiceRunner<TRequest>(actionContext) ?? base.CreateServiceRunner<TRequest>(actionContext);
+    }
+
+    public override IDbConnection GetDbConnection(IRequest req = null)
+    {
+        return restServiceBase.GetDbConnection(req, r => base.GetDbConnection(r));
+    }
+
+    public override void Dispose()
+    {
+        restServiceBase.Dispose();
+        base.Dispose();
+    }
+
+    /// <summary>The flat settings (e.g. "LicenseServerAddress", "Password:LeakLookupUrl") as the composition root reads them.</summary>
     private static NameValueCollection ToNameValueCollection(IConfiguration configuration)
     {
         var settings = new NameValueCollection();

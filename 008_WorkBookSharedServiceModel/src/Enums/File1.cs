@@ -664,13 +664,13 @@ public enum ShouldSerializeEnum
     BasicUser = 1 << 2,
     PortalUser = 1 << 3,
     AllowFinance = 1 << 4,
-    // Members the callers use that had no line here; each with a value of its own.
-    Author = 1,
-    Custom = 2,
-    Finance = 3,
-    NoAccess = 4,
-    Owner = 5,
-    Permitted = 6
+    // Members the callers use that had no line here; each with a flag of its own.
+    Author = 1 << 5,
+    Custom = 1 << 6,
+    Finance = 1 << 7,
+    NoAccess = 1 << 8,
+    Owner = 1 << 9,
+    Permitted = 1 << 10
 }
 
 

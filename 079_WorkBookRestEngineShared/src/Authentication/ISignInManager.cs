@@ -65,7 +65,16 @@ namespace WorkBook.RestEngine.Shared.Authentication
         /// of one of them.
         /// </summary>
         DomainLoginMatchesMoreThanOneUser,
-        MissingUserLogin
+        MissingUserLogin,
+        // The SAML provider (043) reads the results under other names; its messages show which value each is (the
+        // manager returns them under the names above). LicenseExceeded and MustWaitForDeletionToProcess match none.
+        InvalidUsername = NotFound,
+        PasswordExpired = MissingUserLogin,
+        UserAlreadyLoggedIn = DomainLoginMatchesMoreThanOneUser,
+        LicenseExpired = InvalidLicense,
+        AccountLocked = NotAllowed,
+        LicenseExceeded = MissingUserLogin + 1,
+        MustWaitForDeletionToProcess = MissingUserLogin + 2
     }
 
     /// <summary>

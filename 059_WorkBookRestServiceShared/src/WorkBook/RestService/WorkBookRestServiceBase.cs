@@ -18,7 +18,7 @@ using ServiceStack.Configuration;
 using ServiceStack.Data;
 using ServiceStack.FluentValidation;
 using ServiceStack.Host;
-using ServiceStack.Memory;
+// using ServiceStack.Memory; (namespace held by no part)
 using ServiceStack.Messaging;
 using ServiceStack.OrmLite;
 using ServiceStack.Redis;
@@ -79,7 +79,7 @@ using WorkBook.Shared.DataAccess.Communication;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Helpers;
 using WorkBook.Shared.ServiceModel.Providers;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization.TimeEntryDescriptionRequiredVisualizationRequest;
+using static WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization.TimeEntryDescriptionRequiredVisualizationRequest;
 using WorkBook.StorageProvider;
 using WorkBook.Tasks.Module;
 using WorkBook.Utility;
@@ -282,7 +282,7 @@ namespace WorkBook.RestService
             container.Register(connectionStringProvider);
             container.Register(environmentSettings);
             container.Register(loggerFactory);
-            container.Register<IMailer>(new Mailer());
+            // container.Register<IMailer>(new Mailer()); (006's Mailer is out of the build: its database context, WorkBook.Utility.Mailing.Sending.Db, is in no part)
             container.RegisterLicenseChecker();
 
             if (doErrorReporting)
