@@ -8,7 +8,7 @@ using ceTe.DynamicPDF.Merger;
 using DevExpress.DalratraRichEdit;
 using DevExpress.DalratraRichEdit.API.Native;
 using Microsoft.Extensions.Logging;
-using WorkBook.RestEngine.Service.Core;
+// using WorkBook.RestEngine.Service.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static;
 
 namespace WorkBook.Report.Server.Handlers

@@ -10,13 +10,13 @@ using System.Web;
 using DevExpress.DalratraReports.Native;
 using DevExpress.DalratraReports.UI;
 using Microsoft.Data.SqlClient;
-using WorkBook.Report.Server.Handlers.FileNameEntities;
 using WorkBook.Shared.ServiceModel.Static;
 
 #pragma warning disable 1591
 
 namespace WorkBook.Report.Server.Handlers
 {
+	using WorkBook.Report.Server.Handlers.FileNameEntities;
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
 	public class ReportFileNameDataClassesDataContext : System.Data.Linq.DataContext
 	{

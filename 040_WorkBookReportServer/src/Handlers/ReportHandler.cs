@@ -1,4 +1,4 @@
-using WorkBook.Report.Server.Handlers.Base;
+// using WorkBook.Report.Server.Handlers.Base; (namespace held by no part)
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

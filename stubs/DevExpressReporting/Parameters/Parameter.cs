@@ -25,6 +25,25 @@ namespace DevExpress.DalratraReports.Parameters
         /// <summary>The value's type; a value set later is converted to it.</summary>
         public Type Type { get; set; } = typeof(string);
 
+        /// <summary>The value's type as the older API names it; the same setting as Type.</summary>
+        public ParameterType ParameterType
+        {
+            get => ParameterTypes.FirstOrDefault(p => p.Value == Type).Key;
+            set => Type = ParameterTypes[value];
+        }
+
+        private static readonly Dictionary<ParameterType, Type> ParameterTypes = new Dictionary<ParameterType, Type>
+        {
+            { ParameterType.String, typeof(string) },
+            { ParameterType.DateTime, typeof(DateTime) },
+            { ParameterType.Int32, typeof(int) },
+            { ParameterType.Int64, typeof(long) },
+            { ParameterType.Float, typeof(float) },
+            { ParameterType.Double, typeof(double) },
+            { ParameterType.Decimal, typeof(decimal) },
+            { ParameterType.Boolean, typeof(bool) },
+        };
+
         [DalratraSerializableProperty]
         public string TypeName
         {
@@ -56,9 +75,24 @@ namespace DevExpress.DalratraReports.Parameters
         }
     }
 
-    /// <summary>The parameters of a report; the indexer by name gives null for a name it lacks.</summary>
-    public class ParameterCollection : CollectionBase
+    /// <summary>The value types of a parameter (the older API's names of Parameter.Type).</summary>
+    public enum ParameterType
     {
+        String,
+        DateTime,
+        Int32,
+        Int64,
+        Float,
+        Double,
+        Decimal,
+        Boolean
+    }
+
+    /// <summary>The parameters of a report; the indexer by name gives null for a name it lacks.</summary>
+    public class ParameterCollection : CollectionBase, IEnumerable<Parameter>
+    {
+        IEnumerator<Parameter> IEnumerable<Parameter>.GetEnumerator() => InnerList.Cast<Parameter>().GetEnumerator();
+
         public Parameter this[int index] => (Parameter)List[index];
 
         public Parameter this[string name] =>

@@ -21,6 +21,12 @@ namespace WorkBook.Shared.ServiceModel.Static.Attribute
         };
 
         /// <summary>
+        /// The read form (not updating: invalid input becomes null), as 061's CoreService.25 attribute getters call it;
+        /// CoreService.7's copies of the same getters pass updating: false.
+        /// </summary>
+        public static string? GetCorrectFormat(string? value, int dateType) => GetCorrectFormat(value, dateType, false);
+
+        /// <summary>
         /// Normalizes an attribute value to its data type. When updating, invalid input throws.
         /// Otherwise the value becomes null.
         /// </summary>

@@ -1,4 +1,4 @@
-// Stand-in for ServiceStack's DictionaryExtensions.GetOrAdd (no registry serves ServiceStack).
+// Stand-in for ServiceStack's DictionaryExtensions.GetOrAdd / TryRemove (no registry serves ServiceStack).
 using System;
 using System.Collections.Generic;
 
@@ -15,6 +15,15 @@ namespace ServiceStack
             value = createFn(key);
             map[key] = value;
             return value;
+        }
+
+        /// <summary>Removes the entry stored under <paramref name="key"/>, handing back its value; false when there is none.</summary>
+        public static bool TryRemove<TKey, TValue>(this Dictionary<TKey, TValue> map, TKey key, out TValue value)
+        {
+            // (TryGetValue + Remove: Dictionary.Remove(key, out value) is missing on .NET Framework, where ServiceStack.AspNet compiles this file.)
+            if (!map.TryGetValue(key, out value))
+                return false;
+            return map.Remove(key);
         }
     }
 }

@@ -12,5 +12,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Navigation
 		public int Id { get; set; }
 
 		public string ElementName { get; set; }
+
+		/// <summary>The navigation group of the page (061 NavigationService orders by it).</summary>
+		public string Group { get; set; }
 	}
 }

@@ -14,6 +14,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Navigation
 		/// <summary>The page (ApplicationElements) this entry shows.</summary>
 		public int ElementId { get; set; }
 
+		/// <summary>The parent entry (061 NavigationService filters and orders by it).</summary>
+		public int? ParentId { get; set; }
+
 		/// <summary>Default access levels (AccessLevel) of the role user types when a role has no entry of its own.</summary>
 		public int AdvancedUserAccess { get; set; }
 		public int BasicUserAccess { get; set; }

@@ -9,6 +9,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Navigation
 		Conversation,
 		Job,
 		Task,
-		Resource
+		Resource,
+		/// <summary>Notify area of a deep link that mails a conversation's link to a user (061 NavigationService).</summary>
+		CreateConversationMail
 	}
 }

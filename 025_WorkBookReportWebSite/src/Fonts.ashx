@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="Fonts.ashx.cs" Class="WorkBook.Report.WebSite.Fonts" %>

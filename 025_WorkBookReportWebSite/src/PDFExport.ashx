@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="PDFExport.ashx.cs" Class="WorkBook.Report.WebSite.PDFExport" %>

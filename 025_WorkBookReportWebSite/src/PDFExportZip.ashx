@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="PDFExportZip.ashx.cs" Class="WorkBook.Report.WebSite.PDFExportZip" %>
