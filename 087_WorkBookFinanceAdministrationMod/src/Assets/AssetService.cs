@@ -9,15 +9,15 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Actions;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Actions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Assets;
 using WorkBook.Shared.ServiceModel.Enums;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Base;
+// using WorkBook.Shared.ServiceModel.Requests.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Actions;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Actions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Assets;
-using WorkBook.Shared.ServiceModel.Stitch;
+// using WorkBook.Shared.ServiceModel.Stitch; (namespace held by no part)
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
 

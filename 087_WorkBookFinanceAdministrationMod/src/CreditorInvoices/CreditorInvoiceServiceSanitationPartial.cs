@@ -10,24 +10,24 @@ using Microsoft.Data.SqlClient;
 using WorkBook.RestEngine.Patching;
 using System.Linq.Expressions;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Contracts;
-using WorkBook.FinanceAdministration.Module.Services.Common;
-using WorkBook.FinanceAdministration.Module.Services.BankExport;
-using WorkBook.FinanceAdministration.Module.Services.BankIntegration.DataProvider;
+// using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Contracts; (namespace held by no file of the build)
+// using WorkBook.FinanceAdministration.Module.Services.Common; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Services.BankExport; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Services.BankIntegration.DataProvider; (namespace held by no part)
 using WorkBook.FinanceAdministration.Logic;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Utility;
 using Microsoft.Extensions.Logging;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.FinanceAdministration.Logic.ReferenceGenerator;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.DebitorInvoices;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Head;
+// using WorkBook.FinanceAdministration.Logic.ReferenceGenerator; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.DebitorInvoices; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Head; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
 
-using WorkBook.Shared.Constants.Authorization;
+// using WorkBook.Shared.Constants.Authorization; (namespace held by no part)
 
 #nullable enable
 

@@ -54,7 +54,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Import
         {
             // Both the stored company and, if changed, the new company are checked, so access is
             // needed on the company an import leaves and the one it moves to.
-            var instance = await this.PatchObject(_userSessionProvider, request.Patch);
+            var instance = await this.PatchObject<CustomerImport>(_userSessionProvider, request.Patch);
             if (instance.Original.CompanyId.HasValue)
             {
                 await CheckAccessToFinance(instance.Original.CompanyId.Value);

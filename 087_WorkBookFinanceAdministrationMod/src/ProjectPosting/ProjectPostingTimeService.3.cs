@@ -1,42 +1,42 @@
 using WorkBook.AI.Interfaces;
-using WorkBook.DataAccess;
-using WorkBook.Domain.Organisation.BusinessModel;
+// using WorkBook.DataAccess; (namespace held by no part)
+// using WorkBook.Domain.Organisation.BusinessModel; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess;
 using WorkBook.FinanceAdministration.Logic;
-using WorkBook.FinanceAdministration.Logic.Accounting;
+// using WorkBook.FinanceAdministration.Logic.Accounting; (namespace held by no part)
 using WorkBook.FinanceAdministration.Logic.ProjectPosting;
-using WorkBook.Integration.Pagero.Logic;
+// using WorkBook.Integration.Pagero.Logic; (namespace held by no part)
 using WorkBook.Integration.Skat.Logic;
-using WorkBook.Logic;
-using WorkBook.Report.DataAccess.Activities;
+// using WorkBook.Logic; (namespace held by no part)
+// using WorkBook.Report.DataAccess.Activities; (namespace held by no part)
 using WorkBook.Report.Logic;
-using WorkBook.Report.Logic.Evaluation;
+// using WorkBook.Report.Logic.Evaluation; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.Logging;
+// using WorkBook.RestEngine.Shared.Logging; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
 using WorkBook.Settings.Logic;
-using WorkBook.Shared.Common.Utilities;
+// using WorkBook.Shared.Common.Utilities; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ServiceModel.DTO.Base;
+// using WorkBook.Shared.ServiceModel.DTO.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Base;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CompanyFinances;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Base; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CompanyFinances; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ProjectPosting;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.ResourceGroup;
+// using WorkBook.Shared.ServiceModel.DTO.ResourceGroup; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.Requests.Activites;
+// using WorkBook.Shared.ServiceModel.Requests.Activites; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.ResourceGroup;
+// using WorkBook.Shared.ServiceModel.Requests.ResourceGroup; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.Requests.WeekCalendar;
+// using WorkBook.Shared.ServiceModel.Requests.WeekCalendar; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
 {

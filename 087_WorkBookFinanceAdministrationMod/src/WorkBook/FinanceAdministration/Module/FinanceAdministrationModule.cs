@@ -1,5 +1,6 @@
 using ServiceStack;
 using WorkBook.FinanceAdministration.Module.Services;
+using WorkBook.FinanceAdministration.Module.Services.Assets;
 using WorkBook.FinanceAdministration.Module.Services.Creditor;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
 using WorkBook.FinanceAdministration.Module.Services.Debtor;
@@ -47,5 +48,29 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(CreditorImportService));
         appHost.RegisterService(typeof(CurrencyImportService));
         appHost.RegisterService(typeof(PayTermImportService));
+        appHost.RegisterService(typeof(BingAdsService));
+        appHost.RegisterService(typeof(AssetService));
+        appHost.RegisterService(typeof(CustomerImportService));
+
+        // Services of the part whose files stay out of the build (reasons in the csproj):
+        // appHost.RegisterService(typeof(Services.BankService)); // its pieces are other versions of the same handlers; none compiles here
+        // appHost.RegisterService(typeof(Services.SkatService)); // SkatLogic, SkatVatReturnRepository, SkatIntegrationService: no built file holds them
+        // appHost.RegisterService(typeof(Services.AccountReceivablePayable.AccountReceivablePayableService)); // RequiredRole(Role...): a role name no part declares
+        // appHost.RegisterService(typeof(Services.Account.ChartOfAccountService)); // another version of 008's account-statement / change-log DTOs
+        // appHost.RegisterService(typeof(Services.Account.ChartOfAccountSubTypeService)); // RequiredRole(Roles.Finance): a role name no part declares
+        // appHost.RegisterService(typeof(Services.Account.ChartOfAccountVisualizationService)); // RequiredRole(Roles.Finance): a role name no part declares
+        // appHost.RegisterService(typeof(Services.Account.SecondaryChartOfAccountService)); // RequiredRole(RoleEnum...): a role name no part declares
+        // appHost.RegisterService(typeof(Services.Account.ConsolidationAccountService)); // RoleConstants.FINANCEADMIN / another version of 008's consolidation requests
+        // appHost.RegisterService(typeof(Services.Account.CompanyBasicFinanceSettingsService)); // CompanyBasicFinanceSettingsLogic: 086 leaves it out
+        // appHost.RegisterService(typeof(Services.CompanyBasicFinanceSettings.CompanyBasicFinanceSettingsService)); // 018's CompanyBasicFinanceSettings repository is left out there
+        // appHost.RegisterService(typeof(Services.CreditorInvoices.CreditorInvoiceOcrService)); // CreditorInvoiceOcrLogic: 086 leaves it out
+        // appHost.RegisterService(typeof(Services.Debtor.DebtorInvoiceManagementService)); // Pagero invoice-management logic that no part holds
+        // appHost.RegisterService(typeof(Services.FinanceYears.FinanceYearService)); // another version (CheckAccessToFinance(allowEdit:), WBSelectAsync overloads 013 lacks)
+        // appHost.RegisterService(typeof(Services.FixedAssets.FixedAssetsService)); // 086's fixed-asset logic and its request DTOs are not in the build
+        // appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService)); // FinancePostingVisualization / JournalBookingVisualizationRequests: 008 holds neither
+        // appHost.RegisterService(typeof(Services.GeneralLedger.GeneralLedgerEntryImportService)); // journal file-import DTOs that 008 does not hold
+        // appHost.RegisterService(typeof(Services.Import.GoogleAdWordsService)); // RequiredRole(SystemRole...): a role name no part declares
+        // appHost.RegisterService(typeof(Services.Visualization.BankVisualizationService)); // another version of 008's bank-import DTOs (ABRImportData...)
+        // appHost.RegisterService(typeof(Services.Visualization.VoucherVisualizationService)); // another version of 008's creditor-invoice visualization DTOs
     }
 }
