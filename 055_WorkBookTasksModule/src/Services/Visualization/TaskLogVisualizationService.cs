@@ -3,6 +3,7 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.DTO.Task;
+using Task = System.Threading.Tasks.Task;
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.Requests.Task;

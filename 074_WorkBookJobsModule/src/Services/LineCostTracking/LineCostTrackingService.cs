@@ -9,14 +9,14 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.Specifications.Security;
+// using WorkBook.Shared.ServiceModel.Specifications.Security; (namespace held by no part)
 using System;
 using ActivityLink = WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking.JobPriceActivityPurchaseOrderDetail;
 using VendorActivityLink = WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking.PurchaseOrderDetailCreditorInvoiceDetail;
 using System.Collections.Immutable;
-using WorkBook.Shared.ServiceModel.DTO.Job.Purchases;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Purchases; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.RestEngine.Shared.Extensions;
+// using WorkBook.RestEngine.Shared.Extensions; (namespace held by no part)
 using System.Diagnostics;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.Constants;

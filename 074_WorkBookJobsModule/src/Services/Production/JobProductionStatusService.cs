@@ -3,16 +3,16 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using Workbook.Shared.Constants.Errors;
-using WorkBook.Jobs.Module.Services.Constants;
-using WorkBook.Jobs.Module.Services.Logic.Jobs.GetJob;
+// using Workbook.Shared.Constants.Errors; (namespace held by no part)
+// using WorkBook.Jobs.Module.Services.Constants; (namespace held by no part)
+// using WorkBook.Jobs.Module.Services.Logic.Jobs.GetJob; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Job.Production;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Job.Job;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Production;
 using Job = WorkBook.Shared.ServiceModel.DTO.Job.Job;
 
@@ -97,7 +97,7 @@ namespace WorkBook.Jobs.Module.Services.Production
             // ones stay saved.
             for(var i = 0; i < request.Length; i++)
             {
-                var po = await this.PatchObject(_userSessionProvider, request[i].Patch);
+                var po = await this.PatchObject<ProductionStatus>(_userSessionProvider, request[i].Patch);
 
                 //Check if its correct
                 if (string.IsNullOrWhiteSpace(po.Current.Status))

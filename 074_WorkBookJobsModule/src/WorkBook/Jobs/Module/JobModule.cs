@@ -5,6 +5,7 @@ using WorkBook.Jobs.Module.Services.LineCostTracking;
 using WorkBook.Jobs.Module.Services.Log;
 using WorkBook.Jobs.Module.Services.Plan;
 using WorkBook.Jobs.Module.Services.Price;
+using WorkBook.Jobs.Module.Services.Production;
 using WorkBook.Jobs.Module.Services.Purchase_Order;
 
 namespace WorkBook.Jobs.Module
@@ -24,7 +25,9 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(JobPriceService));
             appHost.RegisterService(typeof(JobPriceActivityVisualizationService));
             appHost.RegisterService(typeof(LineCostTrackingVisualizationService));
+            appHost.RegisterService(typeof(LineCostTrackingService));
             appHost.RegisterService(typeof(PurchaseOrderDetailService));
+            appHost.RegisterService(typeof(JobProductionStatusService));
             // Answers the AI job plan requests with FeatureIsNotAvailable; JobPlanAIService is left out of the build.
             appHost.RegisterService(typeof(JobPlanAIStubService));
         }
