@@ -452,6 +452,11 @@ namespace WorkBook.RestEngine
 
         public Task<T> ResolveAsync<T>(Object request) => this.ResolveAsync<T>(request, InProcessServiceGateway.GetVerb(request));
 
+        // PatchObject(request.Patch) without a session provider, as 064's PipelineResourceSearchService calls it from inside
+        // the service: the patch extension of Patching/PatchDataObjectRequestExtensions with this service's session provider
+        // (the patched type is the one the current request DTO returns).
+        protected Task<dynamic> PatchObject(Dictionary<string, string> patch, MessageEnum? customMessageId = null) => this.PatchObject(_userSessionProvider, patch, customMessageId);
+
         public string GetMessage(MessageEnum messageId, params string[] parms) => _messageProvider.GetMessage(messageId, parms);
 
         public string GetMessage(MessageEnum messageId, int? LCID, params string[] parms) => _messageProvider.GetMessage(messageId, LCID, parms);

@@ -33,7 +33,7 @@ using WorkBook.Resources.Module.Services;
 // using WorkBook.PersonalExpense.Logic.Projects.Requests; (namespace held by no part)
 // using WorkBook.PersonalExpense.Module.ServiceInterface.Helpers.Core; (namespace held by no part)
 // using WorkBook.PersonalExpense.Module.ServiceInterface.Helpers.TimeEntry; (namespace held by no part)
-using WorkBook.Conversation.Module.Services;
+// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
 // using WorkBook.Resources.Keys; (namespace held by no part)
 // using WorkBook.PersonalExpense.Logic.Adapters; (namespace held by no part)
 // using WorkBook.PersonalExpense.Logic.Moturity.Request; (namespace held by no part)

@@ -10,7 +10,7 @@ using System.Data;
 // using WorkBook.PersonalExpense.Logic.TimeSheetPeriodApproval; (namespace held by no part)
 using WorkBook.RestEngine;
 // using WorkBook.Shared.Setting; (namespace held by no part)
-using WorkBook.Conversation.Module.Services;
+// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
 // using WorkBook.Settings.DataAccess.Resource; (namespace held by no part)
 using WorkBook.Shared.Constants;
 // using WorkBook.Shared.Models.Core; (namespace held by no part)

@@ -6,7 +6,7 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Conversation.Module.Services;
+// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;

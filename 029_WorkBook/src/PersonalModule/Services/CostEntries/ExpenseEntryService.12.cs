@@ -38,7 +38,7 @@ using System.Net.Http;
 namespace WorkBook.PersonalModule.Services.CostEntries
 {
     [Authenticate]
-    public class ExpenseEntryService : WorkBookService
+    public partial class ExpenseEntryService : WorkBookService
     {
         #region ExpenseEntryImportMapped
 

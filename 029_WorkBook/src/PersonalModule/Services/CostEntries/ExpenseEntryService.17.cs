@@ -11,7 +11,7 @@ using ServiceStack.OrmLite;
 namespace WorkBook.PersonalModule.Services.CostEntries
 {
   [Authenticate]
-  public class ExpenseEntryService : WorkBookService
+  public partial class ExpenseEntryService : WorkBookService
   {
     public async Task<IEnumerable<ExpenseEntryType>> Get(ExpenseEntryTypesRequest request)
     {

@@ -11,7 +11,7 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Conversation.Module.Services;
+// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
 using WorkBook.FinanceAdministration.DataAccess;
 // using WorkBook.FinanceAdministration.Module.Queries; (namespace held by no part)
 using WorkBook.FinanceAdministration.Module.Services;

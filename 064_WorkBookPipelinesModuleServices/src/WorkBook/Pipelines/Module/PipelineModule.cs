@@ -17,6 +17,6 @@ public class PipelineModule : IPlugin
         // appHost.RegisterService(typeof(PipelineShareService)); (PipelineShareService is left out of the build: see the csproj)
         appHost.RegisterService(typeof(PipelineVisualizationService));
         // appHost.RegisterService(typeof(PipelineActivityService)); (PipelineActivityService is left out of the build: see the csproj)
-        // appHost.RegisterService(typeof(PipelineResourceSearchService)); (PipelineResourceSearchService is left out of the build: see the csproj)
+        appHost.RegisterService(typeof(PipelineResourceSearchService));
     }
 }

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Conversation.Module.Services;
+// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.Resources.Module.Services;
 using WorkBook.RestEngine;

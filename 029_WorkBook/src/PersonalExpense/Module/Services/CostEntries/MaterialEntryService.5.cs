@@ -1,6 +1,6 @@
 using ServiceStack.OrmLite;
 // using WorkBook.Conversation.Module.Logic; (namespace held by no part)
-using WorkBook.Conversation.Module.Services;
+// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
 // using WorkBook.PersonalExpense.Logic.CostEntries; (namespace held by no part)
 using WorkBook.RestEngine;
 // using WorkBook.Shared.ServiceModel.Constants.PersonalExpense; (namespace held by no part)

@@ -30,7 +30,7 @@ using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.Material
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries;
 
 [Authenticate]
-public class MaterialEntryService : WorkBookService
+public partial class MaterialEntryService : WorkBookService
 {
     #region Material Entries
 

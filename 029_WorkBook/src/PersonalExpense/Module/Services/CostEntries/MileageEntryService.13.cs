@@ -36,7 +36,7 @@ using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageE
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries;
 
 [Authenticate]
-public class MileageEntryService : WorkBookService
+public partial class MileageEntryService : WorkBookService
 {
     #region Rate Value
 

@@ -36,7 +36,7 @@ using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {
     [Authenticate]
-    public class MileageEntryService : WorkBookService
+    public partial class MileageEntryService : WorkBookService
     {
         private readonly IMileageEntryLogic _mileageEntryLogic;
 

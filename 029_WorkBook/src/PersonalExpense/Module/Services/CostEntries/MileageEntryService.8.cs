@@ -18,7 +18,7 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
 // using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.MileageEntry; (namespace held by no part)
-using WorkBook.Conversation.Module.Services;
+// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
 // using WorkBook.Shared.DataAccess.Utility.DataTransfer; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Communication.Notification; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
