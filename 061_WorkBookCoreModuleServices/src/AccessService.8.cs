@@ -1,24 +1,24 @@
-using WorkBook.Shared.ServiceModel.Core.Access;
-using WorkBook.Shared.ServiceModel.Core.Generic.Log;
-using WorkBook.Shared.ConstantGlobals;
-using WorkBook.Shared.Constants.Log;
-using WorkBook.Utilities.Abstractions;
+// using WorkBook.Shared.ServiceModel.Core.Access; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Core.Generic.Log; (namespace held by no part)
+// using WorkBook.Shared.ConstantGlobals; (namespace held by no part)
+// using WorkBook.Shared.Constants.Log; (namespace held by no part)
+// using WorkBook.Utilities.Abstractions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
-using WorkBook.Shared.ServiceModel.DTO.Core.GCI;
-using WorkBook.Shared.ServiceModel.GrandCentral;
-using WorkBook.Shared.ServiceModel.GrandCentral.SOA;
-using WorkBook.Shared.ServiceModel.Core.CodeGenerator;
+// using WorkBook.Shared.ServiceModel.DTO.Core.GCI; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.GrandCentral; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.GrandCentral.SOA; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Core.CodeGenerator; (namespace held by no part)
 
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Threading.Tasks;
-using static WorkBook.Core.Logic.Managers.CodeGenerator.CodeGeneratorModelManager.CodeGeneratorMetadata;
-using WorkBook.Shared.DataAccess.ObjectBuilder;
+// using static WorkBook.Core.Logic.Managers.CodeGenerator.CodeGeneratorModelManager.CodeGeneratorMetadata; (type held by no part)
+// using WorkBook.Shared.DataAccess.ObjectBuilder; (namespace held by no part)
 using System.Data;
-using static WorkBook.Core.Logic.Managers.CodeGenerator.CodeGeneratorModelManager;
+// using static WorkBook.Core.Logic.Managers.CodeGenerator.CodeGeneratorModelManager; (type held by no part)
 using WorkBook.Shared.Media;
 using ServiceStack;
 using ServiceStack.OrmLite;

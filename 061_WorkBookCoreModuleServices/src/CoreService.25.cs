@@ -2,35 +2,35 @@ using System.Linq.Expressions;
 using ARSoft.Tools.Net;
 using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.Logging;
-using ServiceModel.DTO.CustomForm;
-using WorkBook.Core.DataAccess.Logic.Attribute;
-using WorkBook.Core.DataAccess.Logic.CustomForm;
-using WorkBook.Core.Module.Services.Utility;
-using WorkBook.Core.Module.Services.Utility.Interfaces;
-using WorkBook.Core.Module.Services.Utility.Services;
+// using ServiceModel.DTO.CustomForm; (namespace held by no part)
+// using WorkBook.Core.DataAccess.Logic.Attribute; (namespace held by no part)
+// using WorkBook.Core.DataAccess.Logic.CustomForm; (namespace held by no part)
+// using WorkBook.Core.Module.Services.Utility; (namespace held by no part)
+// using WorkBook.Core.Module.Services.Utility.Interfaces; (namespace held by no part)
+// using WorkBook.Core.Module.Services.Utility.Services; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Core.Alert;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Alert; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Attribute;
-using WorkBook.Shared.ServiceModel.DTO.Core.Chat;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Chat; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
 using WorkBook.Shared.ServiceModel.DTO.Core.InterestCode;
-using WorkBook.Shared.ServiceModel.DTO.Core.Media;
-using WorkBook.Shared.ServiceModel.DTO.Core.Picture;
-using WorkBook.Shared.ServiceModel.DTO.Core.Schedule;
-using WorkBook.Shared.ServiceModel.DTO.Core.User;
-using WorkBook.Shared.ServiceModel.Requests.Core.Alert;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Picture; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Schedule; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.User; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Alert; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Attribute;
-using WorkBook.Shared.ServiceModel.Requests.Core.Chat;
-using WorkBook.Shared.ServiceModel.Requests.Core.CustomCode;
-using WorkBook.Shared.ServiceModel.Requests.Core.Delta;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Chat; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.CustomCode; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Delta; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.InterestCode;
-using WorkBook.Shared.ServiceModel.Requests.Core.Media;
-using WorkBook.Shared.ServiceModel.Requests.Core.Notification;
-using WorkBook.Shared.ServiceModel.Requests.Core.Picture;
-using WorkBook.Shared.ServiceModel.Requests.Core.Schedule;
-using CustomFormRequest = WorkBook.Shared.ServiceModel.Requests.Core.CustomForm.CustomFormRequest;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Notification; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Picture; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Schedule; (namespace held by no part)
+// using CustomFormRequest = WorkBook.Shared.ServiceModel.Requests.Core.CustomForm.CustomFormRequest; (type held by no part)
 using InterestRequest = WorkBook.Shared.ServiceModel.Requests.Core.InterestCode.InterestRequest;
 using CustomCodeJobCreationsRequest = WorkBook.Shared.ServiceModel.Requests.Core.CustomCodeJobCreationsRequest;
 
@@ -44,33 +44,33 @@ namespace WorkBook.Core.Module.Services
     using System.Linq;
     using System.Threading.Tasks;
     using ServiceStack;
-    using WorkBook.Core.DataAccess.Logic.Alert;
-    using WorkBook.Core.DataAccess.Logic.EventLayout;
-    using WorkBook.Core.DataAccess.Logic.Analysis;
-    using WorkBook.Core.DataAccess.Logic.ExtractLine;
-    using WorkBook.Core.DataAccess.Logic.FieldInterestType;
-    using WorkBook.Core.DataAccess.Logic.MatrixLayout;
-    using WorkBook.Core.DataAccess.Logic.MatrixLayoutCollection;
-    using WorkBook.Core.DataAccess.Logic.Media;
-    using WorkBook.Core.DataAccess.Logic.Module;
-    using WorkBook.Core.DataAccess.Logic.Picture;
-    using WorkBook.Core.DataAccess.Logic.Plugin;
-    using WorkBook.Core.DataAccess.Logic.Report;
-    using WorkBook.Core.DataAccess.Logic.ReportLayout;
-    using WorkBook.Core.DataAccess.Logic.CustomCode;
-    using WorkBook.Core.DataAccess.Logic.Schedule;
-    using WorkBook.Core.DataAccess.Logic.GraphLayout;
-    using WorkBook.Core.DataAccess.Logic.Location;
-    using WorkBook.Core.DataAccess.Logic.Workflow;
-    using WorkBook.Core.DataAccess.Logic.User;
-    using WorkBook.Core.DataAccess.Logic.Module.Interests;
-    using WorkBook.Core.DataAccess.Logic.Module.Validation;
-    using AttributeMessageRequest = WorkBook.Resources.Logic.Requests.Core.Attribute.AttributeMessageRequest;
-    using AttributesMessageRequest = WorkBook.Resources.Logic.Requests.Core.Attribute.AttributesMessageRequest;
-    using StorageUriRequest = WorkBook.Resources.Logic.Requests.Core.Media.StorageUriRequest;
-    using LocationLookupRequest = WorkBook.Core.DataAccess.Logic.Module.Location.LocationLookupRequest;
-    using PromoteLocationRequest = WorkBook.Core.DataAccess.Logic.Module.Location.PromoteLocationRequest;
-    using UserLookupRequest = WorkBook.Core.DataAccess.Logic.Module.User.UserLookupRequest;
+    // using WorkBook.Core.DataAccess.Logic.Alert; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.EventLayout; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.Analysis; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.ExtractLine; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.FieldInterestType; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.MatrixLayout; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.MatrixLayoutCollection; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.Media; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.Module; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.Picture; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.Plugin; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.Report; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.ReportLayout; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.CustomCode; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.Schedule; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.GraphLayout; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.Location; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.Workflow; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.User; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.Module.Interests; (namespace held by no part)
+    // using WorkBook.Core.DataAccess.Logic.Module.Validation; (namespace held by no part)
+    // using AttributeMessageRequest = WorkBook.Resources.Logic.Requests.Core.Attribute.AttributeMessageRequest; (type held by no part)
+    // using AttributesMessageRequest = WorkBook.Resources.Logic.Requests.Core.Attribute.AttributesMessageRequest; (type held by no part)
+    // using StorageUriRequest = WorkBook.Resources.Logic.Requests.Core.Media.StorageUriRequest; (type held by no part)
+    // using LocationLookupRequest = WorkBook.Core.DataAccess.Logic.Module.Location.LocationLookupRequest; (type held by no part)
+    // using PromoteLocationRequest = WorkBook.Core.DataAccess.Logic.Module.Location.PromoteLocationRequest; (type held by no part)
+    // using UserLookupRequest = WorkBook.Core.DataAccess.Logic.Module.User.UserLookupRequest; (type held by no part)
 
     /// <summary>
     /// CoreService

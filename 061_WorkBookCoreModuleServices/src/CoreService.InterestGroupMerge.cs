@@ -8,7 +8,7 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Extensions.Attributes;
+// using WorkBook.Shared.DataAccess.Extensions.Attributes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.InterestCode;

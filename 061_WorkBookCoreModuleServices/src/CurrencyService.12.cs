@@ -18,7 +18,7 @@ using WorkBook.Shared.DataAccess.Shared;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Shared;
+// using WorkBook.Shared.ServiceModel.Shared; (namespace held by no part)
 
 namespace WorkBook.Core.Module.Services
 {

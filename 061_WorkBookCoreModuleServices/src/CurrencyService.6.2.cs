@@ -3,7 +3,7 @@ namespace WorkBook.Core.Module.Services
     using System.Threading.Tasks;
     using ServiceStack;
     using ServiceStack.OrmLite;
-    using WorkBook.Core.Logic.Module.Caching.Extensions;
+    // using WorkBook.Core.Logic.Module.Caching.Extensions; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Core;
     using WorkBook.Shared.ServiceModel.Requests.Core;
 

@@ -3,24 +3,24 @@ using System.Data.SqlTypes;
 using System.Linq.Expressions;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Core.Logic.Managers.Entity.Currency;
-using WorkBook.Core.Logic.Managers.Entity.Holiday;
-using WorkBook.Core.Logic.Managers.Entity.Permission;
-using WorkBook.Core.Logic.Managers.Entity.Policy;
-using WorkBook.Core.Logic.Managers.System.Communications.Document.PDF.Timesheet;
+// using WorkBook.Core.Logic.Managers.Entity.Currency; (namespace held by no part)
+// using WorkBook.Core.Logic.Managers.Entity.Holiday; (namespace held by no part)
+// using WorkBook.Core.Logic.Managers.Entity.Permission; (namespace held by no part)
+// using WorkBook.Core.Logic.Managers.Entity.Policy; (namespace held by no part)
+// using WorkBook.Core.Logic.Managers.System.Communications.Document.PDF.Timesheet; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Security;
-using WorkBook.Shared.ServiceModel.DTO.Accounts;
+// using WorkBook.Shared.DataAccess.Security; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Accounts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Enum;
-using WorkBook.Shared.ServiceModel.DTO.Employee;
-using WorkBook.Shared.ServiceModel.DTO.Holiday;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Enum; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Employee; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Holiday; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Policy;
+// using WorkBook.Shared.ServiceModel.DTO.Policy; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Utility.Common.Globalisation;
+// using WorkBook.Utility.Common.Globalisation; (namespace held by no part)
 
 namespace WorkBook.Core.Module.Services;
 

@@ -93,7 +93,7 @@ public class ExternalReferenceService : WorkBookService
     /// <returns></returns>
     public async Task<ExternalReferenceSetup> Put(ExternalReferenceSetup request)
     {
-        await CheckAccessToSettings(null, true);
+        await CheckAccessToSettings((int?)null, true);
         int id = await CreateTransactionAsync(async () =>
         {
             await _externalReferenceLogic.ValidateExternalReferenceSetup(request);
@@ -123,10 +123,10 @@ public class ExternalReferenceService : WorkBookService
     {
         var changedRecord = await CreateTransactionAsync(async () =>
         {
-            var po = await PatchObject(request.Patch);
+            var po = await this.PatchObject<ExternalReferenceSetup>(_userSessionProvider, request.Patch);
             // The access check runs inside the transaction and after the patch object is built, so
             // a caller without settings access fails before anything is executed.
-            await CheckAccessToSettings(null, true);
+            await CheckAccessToSettings((int?)null, true);
 
             if (po.Changed(x => x.Name) || po.Changed(x => x.RegexValidation))
             {
@@ -167,7 +167,7 @@ public class ExternalReferenceService : WorkBookService
     /// <returns></returns>
     public async Task<bool> Delete(ExternalReferenceDeleteSetupRequest request)
     {
-        await CheckAccessToSettings(null, true);
+        await CheckAccessToSettings((int?)null, true);
         var result = await CreateTransactionAsync(async () =>
         {
             var rec = await Db.SingleByIdAsync<ExternalReferenceSetup>(request.Id);
@@ -352,7 +352,7 @@ public class ExternalReferenceService : WorkBookService
     {
         var changedRecord = await CreateTransactionAsync(async () =>
         {
-            var po = await PatchObject(request.Patch);
+            var po = await this.PatchObject<ExternalReference>(_userSessionProvider, request.Patch);
 
             // Validity is re-checked only when InternalId changes. The check uses the current
             // setup id, which the Post path never patches.

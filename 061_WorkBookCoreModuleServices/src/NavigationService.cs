@@ -9,10 +9,10 @@ using ARSoft.Tools.Net;
 using Microsoft.Extensions.Logging;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Core.Logic.Services;
+// using WorkBook.Core.Logic.Services; (namespace held by no part)
 using WorkBook.License.Shared;
 using WorkBook.Resources.DataAccess;
-using WorkBook.Resources.Logic.Services;
+// using WorkBook.Resources.Logic.Services; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
@@ -203,7 +203,7 @@ namespace WorkBook.Core.Module.Services
                 dataStructureIds = financeGroupIds;
             }
 
-            checkAccess = userId.HasValue && !await CheckAccessToSettings(null, false);
+            checkAccess = userId.HasValue && !await CheckAccessToSettings((int?)null, false);
 
             if (checkAccess)
             {

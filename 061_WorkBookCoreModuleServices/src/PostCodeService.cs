@@ -104,7 +104,7 @@ namespace WorkBook.Core.Module.Services
         [RequiredRole("2")]
         public async Task<PostCode> Patch(PostCodePatchRequest request)
         {
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await this.PatchObject<PostCode>(_userSessionProvider, request.Patch);
 
             // A duplicate check runs only when PostalCode changed; a change of CountryCode alone
             // is not checked. The check reads the patched values, so a row reporting the same code

@@ -12,7 +12,7 @@ public class CoreModule : IPlugin
     public void Register(IAppHost appHost)
     {
         appHost.RegisterService(typeof(Services.CoreService));
-        // appHost.RegisterService(typeof(Services.NavigationService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.NavigationService));
         appHost.RegisterService(typeof(Services.HelpAndErrorService));
         // appHost.RegisterService(typeof(Services.TagHelperService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.Visualization.TagVisualizationService));
@@ -26,11 +26,11 @@ public class CoreModule : IPlugin
         // appHost.RegisterService(typeof(Services.CompanyService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.ActivityService));
         // appHost.RegisterService(typeof(Services.SearchService)); (service left out of the build)
-        // appHost.RegisterService(typeof(Services.PostCodeService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.PostCodeService));
         // TranslationService is imported by namespace, so it is named without the Services prefix.
         // FrontendTranslationService is resolved the same way, through the plain namespace.
         // appHost.RegisterService(typeof(TranslationService)); (service left out of the build)
-        // appHost.RegisterService(typeof(Services.CurrencyService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.CurrencyService));
         // appHost.RegisterService(typeof(Services.Visualization.HolidayVisualizationService)); (service left out of the build)
         // appHost.RegisterService(typeof(Services.DataGridStatePresetService)); (service left out of the build)
         // appHost.RegisterService(typeof(Services.GuideService)); (service left out of the build)
@@ -42,7 +42,7 @@ public class CoreModule : IPlugin
         appHost.RegisterService(typeof(Services.DomainVerificationService));
         appHost.RegisterService(typeof(Services.DataGridStateDefaultService));
         // appHost.RegisterService(typeof(Services.DiagnosticService)); (service left out of the build)
-        // appHost.RegisterService(typeof(Services.ExternalReferenceService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.ExternalReferenceService));
         appHost.RegisterService(typeof(Services.MobileService));
         // appHost.RegisterService(typeof(FrontendTranslationService)); (service left out of the build)
     }
