@@ -53,7 +53,7 @@ public class FilterSettingsService : WorkBookService
                 {
                     Data = factoryFilter.ConfigurationData,
                     Name = factoryEnums[factoryFilter.Id].Description,
-                    FilterTypeId = FilterType.WorkBook,
+                    FilterTypeId = FilterType.FactoryFilter,
                     Id = factoryFilter.Id
                 });
         }
@@ -64,7 +64,7 @@ public class FilterSettingsService : WorkBookService
             Name = x.Name,
             Id = x.Id,
             Data = x.Data,
-            FilterTypeId = x.ResourceId == null ? FilterType.Generic : FilterType.User
+            FilterTypeId = x.ResourceId == null ? FilterType.GlobalFilter : FilterType.UserFilter
         }));
 
         return filters;

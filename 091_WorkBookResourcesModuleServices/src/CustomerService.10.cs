@@ -20,7 +20,7 @@ using WorkBook.Shared.ServiceModel.Responses.Resources;
 namespace WorkBook.Resources.Module.Services
 {
   [Authenticate()]
-  public class CustomerService : WorkBookService
+  public partial class CustomerService : WorkBookService
   {
     //Customer Project Access
     public async Task<CustomerProject> GetCustomerProjectAccessDetails(int customerProjectId)

@@ -16,7 +16,7 @@ using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 namespace WorkBook.Resources.Module.Services
 {
     [Authenticate]
-    public class CustomerService : WorkBookService
+    public partial class CustomerService : WorkBookService
     {
         public async Task<CustomerDebtor> Patch(CustomerDebtorPatchRequest request)
         {

@@ -8,12 +8,12 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.API;
+// using WorkBook.RestEngine.API; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.RestEngine.Shared.Communication;
-using WorkBook.Shared.Authentication;
+// using WorkBook.RestEngine.Shared.Communication; (namespace held by no part)
+// using WorkBook.Shared.Authentication; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.DataAccess;
 
@@ -21,6 +21,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.Shared.ServiceModel.Requests.Core;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 
 namespace WorkBook.Resources.Module.Services

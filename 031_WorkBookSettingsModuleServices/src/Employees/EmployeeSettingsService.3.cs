@@ -201,7 +201,7 @@ public partial class EmployeeSettingsService : WorkBookService
         if (request == null)
             throw new ArgumentNullException(nameof(request));
 
-        var po = await this.PatchObject(_userSessionProvider, request.Patch);
+        var po = await this.PatchObject<EmployeeCreditorMapping>(_userSessionProvider, request.Patch);
 
         po.CheckForAllowedChanges(
             x => new {
@@ -305,7 +305,7 @@ public partial class EmployeeSettingsService : WorkBookService
 
         await CheckAccessToSettings();
 
-        var po = await this.PatchObject(_userSessionProvider, request.Patch);
+        var po = await this.PatchObject<EmployeeMonthlyTarget>(_userSessionProvider, request.Patch);
 
         var employeeSetupAccessCheckRequest = new EmployeeSetupAccessCheckRequest { Id = po.Current.EmployeeId };
         await ResolveAsync(employeeSetupAccessCheckRequest);

@@ -4,8 +4,8 @@ namespace WorkBook.Settings.Module.Services.KeyMappings
     using System.Threading.Tasks;
     using ServiceStack;
     using ServiceStack.OrmLite;
-    // using Shared.ServiceModel.DTO.Settings.KeyMappings; (namespace held by no part)
-    // using Shared.ServiceModel.Requests.Settings.KeyMappings; (namespace held by no part)
+    using Shared.ServiceModel.DTO.Settings.KeyMappings;
+    using Shared.ServiceModel.Requests.Settings.KeyMappings;
     using WorkBook.RestEngine;
     using WorkBook.RestEngine.Patching;
 

@@ -215,7 +215,7 @@ namespace WorkBook.Settings.Module.Services.PayModes
         public async Task<PayMode> Patch(PayModeUpdateRequest request)
         {
             // Validation.
-            var patchObject = await this.PatchObject(_userSessionProvider, request.Patch);
+            var patchObject = await this.PatchObject<PayMode>(_userSessionProvider, request.Patch);
 
             await CheckAccessToSettings(patchObject.Original.CompanyId, true);
 
@@ -446,7 +446,7 @@ dbo.ArpTransGetRemAmt({ArpTransId},NULL,NULL) <> 0 and PayModeId=@FromBank";
         public async Task<PayModeLanguage> Patch(PayModeLanguageUpdateRequest request)
         {
             // Validation.
-            var patchObject = await this.PatchObject(_userSessionProvider, request.Patch);
+            var patchObject = await this.PatchObject<PayModeLanguage>(_userSessionProvider, request.Patch);
 
             await CheckAccessToSettings((int?)null, true);
 

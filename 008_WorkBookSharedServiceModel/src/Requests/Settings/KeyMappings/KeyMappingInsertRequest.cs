@@ -1,5 +1,5 @@
 using ServiceStack;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.KeyMappings; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.KeyMappings;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.KeyMappings
 {

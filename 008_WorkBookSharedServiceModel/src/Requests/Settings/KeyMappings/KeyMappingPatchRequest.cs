@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using System.Collections.Generic;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.KeyMappings; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.KeyMappings;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.KeyMappings
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ServiceStack;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.KeyMappings; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.KeyMappings;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.KeyMappings
 {

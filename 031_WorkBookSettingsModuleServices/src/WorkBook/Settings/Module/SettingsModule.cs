@@ -2,22 +2,22 @@ using ServiceStack;
 using WorkBook.Settings.Module.Services;
 using WorkBook.Settings.Module.Services.Absence;
 using WorkBook.Settings.Module.Services.Finance;
-// using WorkBook.Settings.Module.Services.PayModes; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.PayModes;
 using WorkBook.Settings.Module.Services.ApprovalFlow;
 using WorkBook.Settings.Module.Services.Companies;
 // using WorkBook.Settings.Module.Services.CostingCodes; (namespace only in files left out of the build)
 // using WorkBook.Settings.Module.Services.CustomerResource; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.Dimensions;
 // using WorkBook.Settings.Module.Services.Document; (namespace only in files left out of the build)
-// using WorkBook.Settings.Module.Services.Employees; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.Employees;
 // using WorkBook.Settings.Module.Services.InterCompany; (namespace only in files left out of the build)
 // using WorkBook.Settings.Module.Services.Mail; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.Material;
 using WorkBook.Settings.Module.Services.Mileage;
 // using WorkBook.Settings.Module.Services.Oauth2; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.Jobs;
-// using WorkBook.Settings.Module.Services.KeyMappings; (namespace only in files left out of the build)
-// using WorkBook.Settings.Module.Services.PriceLists; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.KeyMappings;
+using WorkBook.Settings.Module.Services.PriceLists;
 using WorkBook.Settings.Module.Services.Products;
 // using WorkBook.Settings.Module.Services.Report; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.ResourceProfile;
@@ -43,7 +43,7 @@ namespace WorkBook.Settings.Module
         {
             // appHost.RegisterService<UserSettingsService>(); (service left out of the build)
             // appHost.RegisterService<SettingsService>(); (service left out of the build)
-            // appHost.RegisterService<FilterSettingsService>(); (service left out of the build)
+            appHost.RegisterService<FilterSettingsService>();
             appHost.RegisterService<MaterialPriceListService>();
             appHost.RegisterService<MileagePriceListService>();
             // appHost.RegisterService<SubsistencePriceListService>(); (service left out of the build)
@@ -60,7 +60,7 @@ namespace WorkBook.Settings.Module
             appHost.RegisterService<SettingsDimentionService>();
             // appHost.RegisterService<JobSettingsService>(); (service left out of the build)
             // appHost.RegisterService<DocumentService>(); (service left out of the build)
-            // appHost.RegisterService<EmployeeSettingsService>(); (service left out of the build)
+            appHost.RegisterService<EmployeeSettingsService>();
             // appHost.RegisterService<EmployeeWhereAboutService>(); (service left out of the build)
             // appHost.RegisterService<CompanyStandardTextService>(); (service left out of the build)
             // appHost.RegisterService<ReportAndWatermarkService>(); (service left out of the build)
@@ -70,7 +70,7 @@ namespace WorkBook.Settings.Module
             // appHost.RegisterService<MailSettingsService>(); (service left out of the build)
             appHost.RegisterService<JobTypesService>();
             // appHost.RegisterService<ContactNewJtalteVo>(); (service left out of the build)
-            // appHost.RegisterService<PriceListService>(); (service left out of the build)
+            appHost.RegisterService<PriceListService>();
             // appHost.RegisterService<PriceListDataService>(); (no file of the first commit holds this service)
             appHost.RegisterService<TeamsSetupVisualizationService>();
             appHost.RegisterService<ResourceProfileSetupVisualizationService>();
@@ -78,13 +78,13 @@ namespace WorkBook.Settings.Module
             appHost.RegisterService<CompanySystemSetupService>();
             appHost.RegisterService<AbsenceSettingsService>();
             appHost.RegisterService<FinanceSystemAccountService>();
-            // appHost.RegisterService<PayModeService>(); (service left out of the build)
+            appHost.RegisterService<PayModeService>();
             appHost.RegisterService<CompanyCustomerTypeService>();
             // appHost.RegisterService<SupplementalSalesTypesService>(); (service left out of the build)
             appHost.RegisterService<ApprovalFlowService>();
             appHost.RegisterService<ValidateFinanceSettingsService>();
             appHost.RegisterService<FinancialPartnerChangedFieldService>();
-            // appHost.RegisterService<KeyMappingService>(); (service left out of the build)
+            appHost.RegisterService<KeyMappingService>();
             // This and the other ApproverUpdate services that follow each cover a separate
             // approval area. Each one must be registered on its own, because registering one does
             // not register the others.

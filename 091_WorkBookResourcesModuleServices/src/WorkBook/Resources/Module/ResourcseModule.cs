@@ -24,7 +24,7 @@ namespace WorkBook.Resources.Module
             appHost.RegisterService(typeof(EmployeeService));
             appHost.RegisterService(typeof(CustomerService));
             // appHost.RegisterService(typeof(VacationService)); (service left out of the build)
-            // appHost.RegisterService(typeof(ResourceAccessService)); (service left out of the build)
+            appHost.RegisterService(typeof(ResourceAccessService));
             // appHost.RegisterService(typeof(ResourceProjectService)); (service left out of the build)
             appHost.RegisterService(typeof(SkillsService));
             // appHost.RegisterService(typeof(ResourcePictureService)); (service left out of the build)

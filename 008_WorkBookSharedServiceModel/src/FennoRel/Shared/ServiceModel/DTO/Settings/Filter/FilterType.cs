@@ -11,11 +11,6 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Filter
 	{
 		UserFilter,
 		GlobalFilter,
-		FactoryFilter,
-		// Names 031's FilterSettingsService uses for the same three kinds: a preset of the caller (User), a shared
-		// preset without owner (Generic) and a factory preset from FilterFactorySettings (WorkBook).
-		User = UserFilter,
-		Generic = GlobalFilter,
-		WorkBook = FactoryFilter
+		FactoryFilter
 	}
 }
