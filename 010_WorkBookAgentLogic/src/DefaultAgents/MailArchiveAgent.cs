@@ -149,7 +149,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                         // The hash is built from message id, subject and date, so
                                         // the same mail is recognised across runs even if it has
                                         // not been moved yet.
-                                        byte[] uniqueMessageId = MailImportAgent.HashUniqueMessageId(null, e.MessageID, e.Subject, e.Date);
+                                        byte[] uniqueMessageId = MailImportAgentOauth2.HashUniqueMessageId(null, e.MessageID, e.Subject, e.Date);
                                         if (!db.MailImports.Any(x => x.UniqueMessageId == uniqueMessageId && x.ArchivedRefType == archiveRefType))
                                         {
                                             int ticketArchiveId = 0;
@@ -168,7 +168,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                                     // Only a positive result marks the mail for moving.
                                                     // A failed or zero-result import leaves it in place
                                                     // to be tried again on the next run.
-                                                    if (MailImportAgent.TryImportMessage(e, message, db, AgentLogger, client, dbversion, attArchiverSysPath, agentId, null, null, archiveRefType, ticketArchiveId) > 0)
+                                                    if (MailImportAgentOauth2.TryImportMessage(e, message, db, AgentLogger, client, dbversion, attArchiverSysPath, agentId, null, null, archiveRefType, ticketArchiveId) > 0)
                                                         moveTo.Add(e.MessageNumber);
                                                 }
                                                 catch (Exception ex2)
@@ -342,7 +342,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 
                                 foreach (Envelope e in mail)
                                 {
-                                    byte[] uniqueMessageId = MailImportAgent.HashUniqueMessageId(null, e.MessageID, e.Subject, e.Date);
+                                    byte[] uniqueMessageId = MailImportAgentOauth2.HashUniqueMessageId(null, e.MessageID, e.Subject, e.Date);
                                     if (!db.MailImports.Any(x => x.UniqueMessageId == uniqueMessageId && x.ArchivedRefType == archiveRefType))
                                     {
                                         int ticketArchiveId = 0;
@@ -358,7 +358,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                                                 // Only a positive import result queues the mail for
                                                 // moving. Anything else leaves it in the folder to
                                                 // be retried on the next run.
-                                                if (MailImportAgent.TryImportMessage(e, message, db, AgentLogger, client, dbversion, attArchiverSysPath, agentId, null, null, archiveRefType, ticketArchiveId) > 0)
+                                                if (MailImportAgentOauth2.TryImportMessage(e, message, db, AgentLogger, client, dbversion, attArchiverSysPath, agentId, null, null, archiveRefType, ticketArchiveId) > 0)
                                                     moveTo.Add(e.MessageNumber);
                                             }
                                             catch (Exception ex)

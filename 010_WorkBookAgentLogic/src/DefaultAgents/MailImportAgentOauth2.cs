@@ -510,7 +510,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                 // storage folder to build the ticket text and the comment HTML.
                 var byteData = client.DownloadData(storageProviderId, storageProviderFolder, Path.ChangeExtension(richTextStorage.RichTextStorageId.ToString(), ".docx"));
 
-                TicketImportAgent.CreateRichTextDocument(new TicketDataClassesDataContext(dataContext.Connection), client, 2, taskNo.Value, byteData, actuallMail.BodyPlainText, true);
+                TicketImportAgentOauth2.CreateRichTextDocument(new TicketDataClassesDataContext(dataContext.Connection), client, 2, taskNo.Value, byteData, actuallMail.BodyPlainText, true);
 
                 using (DevExpress.DalratraRichEdit.RichEditDocumentServer editor = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
                 {
@@ -611,7 +611,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                         ArchivedRefType = refType,
                         Archived = refId == null && refType == null ? (int?)null : 1,
                         ArchivedUpdateDate = refId == null && refType == null ? (DateTime?)null : DateTime.Now,
-                        UniqueMessageId = MailImportAgent.HashUniqueMessageId(ownerId, env.MessageID, env.Subject, env.Date)
+                        UniqueMessageId = HashUniqueMessageId(ownerId, env.MessageID, env.Subject, env.Date)
                     };
                     dataContext.MailImports.InsertOnSubmit(import);
                     // The row is saved here so that MailImportId exists for the receiver,

@@ -11,7 +11,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 	using System;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
-	public class MailImportDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class MailImportDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		
 		/// <summary>

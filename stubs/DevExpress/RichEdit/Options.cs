@@ -40,6 +40,7 @@ namespace DevExpress.DalratraRichEdit
     {
         public Export.HtmlDocumentExporterOptions Html { get; } = new();
         public Export.PlainTextDocumentExporterOptions PlainText { get; } = new();
+        public Export.RtfDocumentExporterOptions Rtf { get; } = new();
     }
 
     public class RichEditDocumentImportOptions

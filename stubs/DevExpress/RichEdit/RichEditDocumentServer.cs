@@ -62,7 +62,26 @@ namespace DevExpress.DalratraRichEdit
             LoadDocument(stream, format);
         }
 
-        public void SaveDocument(Stream stream, DocumentFormat format) => DocumentFormats.Export(Document, stream, format);
+        /// <summary>Raised by SaveDocument before the document is written.</summary>
+        public event BeforeExportEventHandler BeforeExport;
+
+        public void SaveDocument(Stream stream, DocumentFormat format)
+        {
+            var handler = BeforeExport;
+            if (handler != null)
+            {
+                object options = format switch
+                {
+                    DocumentFormat.Html or DocumentFormat.Mht => Options.Export.Html,
+                    DocumentFormat.PlainText => Options.Export.PlainText,
+                    DocumentFormat.Rtf => Options.Export.Rtf,
+                    _ => null,
+                };
+                handler(this, new BeforeExportEventArgs(format, options));
+            }
+
+            DocumentFormats.Export(Document, stream, format);
+        }
 
         public void ExportToPdf(Stream stream) => ExportToPdf(stream, new PdfExportOptions());
 

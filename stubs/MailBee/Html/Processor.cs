@@ -36,6 +36,9 @@ namespace MailBee.Html
             }
         }
 
+        /// <summary>The document's top-level nodes; adding an element inserts it into the document.</summary>
+        public ElementCollection InnerElements => new ElementCollection(document.DocumentNode);
+
         internal IEnumerable<Element> ElementsByName(string name) =>
             document.DocumentNode.Descendants(name).Select(node => new Element(node)).ToList();
     }
@@ -49,6 +52,17 @@ namespace MailBee.Html
         {
             this.node = node;
         }
+
+        /// <summary>A new element parsed from its HTML source (e.g. "&lt;p&gt;text&lt;/p&gt;").</summary>
+        public Element(string html)
+        {
+            this.node = HtmlNode.CreateNode(html ?? string.Empty);
+        }
+
+        internal HtmlNode Node => node;
+
+        /// <summary>The element's attributes.</summary>
+        public IEnumerable<TagAttribute> Attributes => node.Attributes.Select(attribute => new TagAttribute(attribute)).ToList();
 
         public string Name => node.Name;
 
@@ -74,10 +88,49 @@ namespace MailBee.Html
 
         public string Name => attribute.Name;
 
+        /// <summary>The value. A value set with enclosing quotes ("\"...\"") gives its quoting with them, as in the
+        /// HTML source.</summary>
         public string Value
         {
             get => attribute.Value;
-            set => attribute.Value = value;
+            set
+            {
+                if (value != null && value.Length >= 2 && (value[0] == '"' || value[0] == '\'') && value[value.Length - 1] == value[0])
+                {
+                    attribute.QuoteType = value[0] == '"' ? AttributeValueQuote.DoubleQuote : AttributeValueQuote.SingleQuote;
+                    value = value.Substring(1, value.Length - 2);
+                }
+
+                attribute.Value = value;
+            }
         }
+    }
+
+    /// <summary>Child nodes of a node of the document.</summary>
+    public class ElementCollection : IEnumerable<Element>
+    {
+        private readonly HtmlNode parent;
+
+        internal ElementCollection(HtmlNode parent)
+        {
+            this.parent = parent;
+        }
+
+        public int Count => parent.ChildNodes.Count;
+
+        public void Add(Element element) => parent.AppendChild(element.Node);
+
+        /// <summary>Inserts the element at the given position among the child nodes.</summary>
+        public void Add(Element element, int index)
+        {
+            if (index >= parent.ChildNodes.Count)
+                parent.AppendChild(element.Node);
+            else
+                parent.InsertBefore(element.Node, parent.ChildNodes[index]);
+        }
+
+        public IEnumerator<Element> GetEnumerator() => parent.ChildNodes.Select(node => new Element(node)).ToList().GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

@@ -10,6 +10,7 @@ namespace WorkBook.Agent.Interface
         // Text
         String = 0,
         Text = String,
+        Str = String,
         AlphaNumeric = String,
         AnsiString = String,
         DataString = String,
