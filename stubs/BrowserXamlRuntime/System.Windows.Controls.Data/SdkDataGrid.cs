@@ -1,5 +1,6 @@
 // Stand-in for the browser-hosted XAML runtime's SDK DataGrid members that WPF's DataGrid lacks: the CellEditEnded
-// event (raised after a cell edit has been committed or cancelled, with its column, row and edit action) and the
+// event (raised after a cell edit has been committed or cancelled, with its column, row and edit action), likewise
+// RowEditEnded for a row edit, and the
 // OnTextInputStart hook (text input before it reaches the grid). The class derives from WPF's DataGrid; a
 // project that uses these members names it `DataGrid` through a project-level using alias.
 using System.Windows.Input;
@@ -22,6 +23,19 @@ namespace System.Windows.Controls
 
         public DataGridEditAction EditAction { get; private set; }
     }
+
+    public class DataGridRowEditEndedEventArgs : EventArgs
+    {
+        public DataGridRowEditEndedEventArgs(DataGridRow row, DataGridEditAction editAction)
+        {
+            Row = row;
+            EditAction = editAction;
+        }
+
+        public DataGridRow Row { get; private set; }
+
+        public DataGridEditAction EditAction { get; private set; }
+    }
 }
 
 namespace System.Windows.Controls.BrowserRuntime
@@ -29,6 +43,29 @@ namespace System.Windows.Controls.BrowserRuntime
     public class DataGrid : System.Windows.Controls.DataGrid
     {
         public event EventHandler<DataGridCellEditEndedEventArgs> CellEditEnded;
+
+        public event EventHandler<DataGridRowEditEndedEventArgs> RowEditEnded;
+
+        protected override void OnRowEditEnding(DataGridRowEditEndingEventArgs e)
+        {
+            base.OnRowEditEnding(e);
+            if (e.Cancel)
+            {
+                return;
+            }
+            // As for cells: WPF ends the row edit after this call returns; the ended event follows once it has.
+            var ended = new DataGridRowEditEndedEventArgs(e.Row, e.EditAction);
+            Dispatcher.BeginInvoke(DispatcherPriority.DataBind, new Action(() => OnRowEditEnded(ended)));
+        }
+
+        protected virtual void OnRowEditEnded(DataGridRowEditEndedEventArgs e)
+        {
+            var handler = RowEditEnded;
+            if (handler != null)
+            {
+                handler(this, e);
+            }
+        }
 
         protected override void OnCellEditEnding(DataGridCellEditEndingEventArgs e)
         {

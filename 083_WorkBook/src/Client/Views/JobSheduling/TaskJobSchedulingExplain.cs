@@ -1,8 +1,8 @@
 using System;
 using System.Collections.ObjectModel;
-using WorkBook.Client.ViewModel;
+// using WorkBook.Client.ViewModel; (namespace held by no part)
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Grid;
+// using WorkBook.Client.Controls.Grid; (namespace held by no part)
 
 namespace WorkBook.Client.Views.JobSheduling
 {

@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.IEntityOverrides;
+// using WorkBook.Client.Controls.IEntityOverrides; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Activity;
 
 

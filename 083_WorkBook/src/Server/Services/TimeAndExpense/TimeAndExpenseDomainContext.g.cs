@@ -6,6 +6,7 @@ namespace WorkBook.Server.Services.TimeAndExpense {
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
     using System.ServiceModel;
     using System.ServiceModel.DomainServices;
+    using TimeTariff = WorkBook.Server.Services.JobBook.Status.TimeTariff;
 
 
     /// <summary>

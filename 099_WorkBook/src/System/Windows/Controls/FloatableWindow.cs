@@ -14,6 +14,10 @@ namespace System.Windows.Controls
         private bool isModal;
         private UIElement disabledRoot;
 
+        /// <summary>Content shown in the window's title bar next to (or instead of) the title text.</summary>
+        public static readonly DependencyProperty TitleBarContentProperty =
+            DependencyProperty.Register("TitleBarContent", typeof(object), typeof(FloatableWindow), new PropertyMetadata(null));
+
         /// <summary>The floatable window opened last, while it is open.</summary>
         public static FloatableWindow Instance { get; private set; }
 
@@ -25,6 +29,12 @@ namespace System.Windows.Controls
         public event PropertyChangedEventHandler PropertyChanged;
 
         public Coordinate Coordinate { get; set; }
+
+        public object TitleBarContent
+        {
+            get { return GetValue(TitleBarContentProperty); }
+            set { SetValue(TitleBarContentProperty, value); }
+        }
 
         public bool IsOpened
         {

@@ -4,12 +4,12 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Collections.ObjectModel;
-using WorkBook.Server.Services.ContractServices;
-using WorkBook.Server.Services.ConstructionAdministration.Invoice;
-using WorkBook.Server.Services.Miscellaneous;
+// using WorkBook.Server.Services.ContractServices; (namespace held by no part)
+// using WorkBook.Server.Services.ConstructionAdministration.Invoice; (namespace held by no part)
+// using WorkBook.Server.Services.Miscellaneous; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.FinanceAdministrator.Daily;
-using WorkBook.Server.Services.FinanceAdministrator.Setup;
+// using WorkBook.Server.Services.FinanceAdministrator.Setup; (namespace held by no part)
 using WorkBook.Client.Controls;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.Setup.Finance;
-using WorkBook.Client.ServiceReference1;
+// using WorkBook.Client.ServiceReference1; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.FinanceSettings
 {

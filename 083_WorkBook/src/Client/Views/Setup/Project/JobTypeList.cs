@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.Setup.JobTypes;
-using WorkBook.Server.Services.Setup.JobTypes.Metadata;
+// using WorkBook.Server.Services.Setup.JobTypes.Metadata; (namespace held by no part)
 using WorkBook.UI;
 
 namespace WorkBook.Client.Views.Setup.Project {

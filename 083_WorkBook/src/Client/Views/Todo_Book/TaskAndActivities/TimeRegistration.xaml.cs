@@ -1,17 +1,17 @@
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using System.Windows;
-using Infrastructure.Navigation.Manager;
+// using Infrastructure.Navigation.Manager; (namespace held by no part)
 using WorkBook.Client.Common;
-using WorkBook.Client.Resources;
+// using WorkBook.Client.Resources; (namespace held by no part)
 using WorkBook.Client.Entities;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Services; (namespace held by no part)
 
 using System.ServiceModel;
 using System.ServiceModel.DomainServices.Client;
-using Infrastructure.Services;
+// using Infrastructure.Services; (namespace held by no part)
 using System.Windows.Browser;
-using RadiantQ.GanttControls;
+// using RadiantQ.GanttControls; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.Todo_Book.TaskAndActivities
