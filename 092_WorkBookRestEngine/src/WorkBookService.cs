@@ -457,6 +457,10 @@ namespace WorkBook.RestEngine
         // (the patched type is the one the current request DTO returns).
         protected Task<dynamic> PatchObject(Dictionary<string, string> patch, MessageEnum? customMessageId = null) => this.PatchObject(_userSessionProvider, patch, customMessageId);
 
+        // The typed form of the same, as 087's DebtorService pieces call it unqualified (`await PatchObject<ActivityLog>(request.Patch)`):
+        // Patching/PatchDataObjectExtensions.PatchObject<T> with this service's session provider.
+        protected Task<IPatchDataObject<T>> PatchObject<T>(Dictionary<string, string> patch, MessageEnum? customMessageId = null) where T : new() => this.PatchObject<T>(_userSessionProvider, patch, customMessageId);
+
         public string GetMessage(MessageEnum messageId, params string[] parms) => _messageProvider.GetMessage(messageId, parms);
 
         public string GetMessage(MessageEnum messageId, int? LCID, params string[] parms) => _messageProvider.GetMessage(messageId, LCID, parms);

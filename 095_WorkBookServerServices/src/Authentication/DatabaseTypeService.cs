@@ -10,7 +10,7 @@ using System.Web.Security;
 using System.Xml.XPath;
 
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.BusinessLogic.Web.Authentication;
+// using WorkBook.Server.BusinessLogic.Web.Authentication; (namespace held by no part)
 
 namespace WorkBook.Server.Services.Authentication
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Data;
+// using WorkBook.Data; (namespace held by no part)
 
 namespace WorkBook.Server.Services.ConversationCenter {
     [RequiresRole("Employee","Portal")]

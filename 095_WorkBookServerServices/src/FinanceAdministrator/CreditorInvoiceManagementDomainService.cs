@@ -6,7 +6,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
     using WorkBook.Server.Services;
-    using ConstantValues;
+    // using ConstantValues; (namespace held by no part)
 
     /// <summary>
     /// Implements application logic using the CreditorInvoiceDataClassesDataContext context

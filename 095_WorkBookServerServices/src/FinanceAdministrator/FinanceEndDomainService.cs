@@ -12,7 +12,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
     using System.ServiceModel.DomainServices;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
-    using WorkBook.Server.Services.Utility;
+    // using WorkBook.Server.Services.Utility; (namespace held by no part)
 
     #endregion
 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.Models;
+// using WorkBook.Server.Models; (namespace held by no part)
 using System.Data.Linq;
 
 namespace WorkBook.Server.Services.FinanceAdministrator {
@@ -397,7 +397,7 @@ finJournalEntry.CustSegmentID != updatedItem.CustSegmentID || finJournalEntry.Cu
                     }
                 }
             } else {
-                throw new Shared.WorkBookError(Utilities.GetMessageByID(63619));
+                throw new Shared.WorkBookError(BusinessLogic.Utilities.GetMessageByID(63619));
             }
         }
 

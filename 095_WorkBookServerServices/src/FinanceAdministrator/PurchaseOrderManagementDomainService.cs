@@ -6,7 +6,7 @@ using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Services.Documents;
 using WorkBook.Server.Services.JobBook.JobPurchaseOrder;
-using WorkBook.Server.StorageProvider;
+// using WorkBook.Server.StorageProvider; (namespace held by no part)
 
 
 namespace WorkBook.Server.Services.FinanceAdministrator

@@ -13,9 +13,9 @@ using DevExpress.DalratraPrinting;
 using System.Web;
 using DevExpress.DalratraReports.UI;
 
-using DevExpress.DalratraPrinting.DataNodes;
-using DevExpress.DalratraPrinting.Native;
-using DevExpress.DalratraPrinting.Utils;
+// using DevExpress.DalratraPrinting.DataNodes; (namespace of no referenced library or stand-in; nothing of it is used)
+// using DevExpress.DalratraPrinting.Native; (namespace of no referenced library or stand-in; nothing of it is used)
+// using DevExpress.DalratraPrinting.Utils; (namespace of no referenced library or stand-in; nothing of it is used)
 using System.ComponentModel;
 
 namespace WorkBook.Server.Services.Help

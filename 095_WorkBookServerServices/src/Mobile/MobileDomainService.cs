@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Data;
+// using WorkBook.Server.Data; (namespace held by no part)
 using WorkBook.Server.Services.Mobile;
 
 namespace WorkBook.Server.Services.Mobile

@@ -16,9 +16,9 @@ namespace WorkBook.Server.Services.SchedulingBook
     using System.Web.UI.WebControls.WebParts;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
-    using Microsoft.Data.Services;
-    using Microsoft.Data.Services.Common;
-    using Microsoft.Data.Services.Providers;
+    // using Microsoft.Data.Services; (namespace of no referenced library or stand-in; nothing of it is used)
+    // using Microsoft.Data.Services.Common; (namespace of no referenced library or stand-in; nothing of it is used)
+    // using Microsoft.Data.Services.Providers; (namespace of no referenced library or stand-in; nothing of it is used)
     using System.Data.Entity;
     using WorkBook.Server.BusinessLogic;
     #endregion

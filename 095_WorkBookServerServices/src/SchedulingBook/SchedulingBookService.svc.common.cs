@@ -2,19 +2,19 @@ using System;
 using System.Data.Objects;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Logging;
-using WorkBook.Server.Services.Security;
-using EntityFramework.Extensions;
-using WorkBook.Entities;
-using WorkBook.ServiceModel;
+// using WorkBook.Server.Logging; (namespace held by no part)
+// using WorkBook.Server.Services.Security; (namespace held by no part)
+// using EntityFramework.Extensions; (namespace of no referenced library or stand-in; nothing of it is used)
+// using WorkBook.Entities; (namespace held by no part)
+// using WorkBook.ServiceModel; (namespace held by no part)
 using ServiceStack.Common;
 using ServiceStack.OrmLite;
 using ServiceStack.ServiceInterface;
 using ServiceStack.ServiceInterface.Auth;
 using ServiceStack.ServiceInterface.ServiceModel;
-using WorkBook.ServiceModel.DataWarehouse;
-using WorkBook.ServiceModel.SchedulingBook;
-using WorkBook.ServiceModel.Crm;
+// using WorkBook.ServiceModel.DataWarehouse; (namespace held by no part)
+// using WorkBook.ServiceModel.SchedulingBook; (namespace held by no part)
+// using WorkBook.ServiceModel.Crm; (namespace held by no part)
 
 namespace WorkBook.Server.Services.SchedulingBook
 {

@@ -3,10 +3,10 @@ using System.Linq;
 using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Data;
-using WorkBook.Server.Extensions;
-using WorkBook.Server.Models;
-using WorkBook.Server.Utility;
+// using WorkBook.Data; (namespace held by no part)
+// using WorkBook.Server.Extensions; (namespace held by no part)
+// using WorkBook.Server.Models; (namespace held by no part)
+// using WorkBook.Server.Utility; (namespace held by no part)
 
 namespace WorkBook.Server.Services.Selvovo
 {

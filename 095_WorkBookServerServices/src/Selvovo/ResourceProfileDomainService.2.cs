@@ -2,7 +2,7 @@ namespace WorkBook.Server.Services.Selvovo {
     using System.Linq;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
-    using WorkBook.Server.Utility;
+    // using WorkBook.Server.Utility; (namespace held by no part)
 
     /// <summary>
     /// Every operation needs a signed-in user in the Employee role.

@@ -3,7 +3,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Services.Main;
+// using WorkBook.Server.Services.Main; (namespace held by no part)
 
 
 namespace WorkBook.Server.Services.Development.DateTimeTest {

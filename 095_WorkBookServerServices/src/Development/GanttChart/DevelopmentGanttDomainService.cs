@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Services.Common;
-using WorkBook.Server.Services.Common.CurrencyEngine;
-using WorkBook.Server.Services.Common.Finance;
-using WorkBook.Server.Services.Common.ProjectTracker;
+// using WorkBook.Server.Services.Common; (namespace held by no part)
+// using WorkBook.Server.Services.Common.CurrencyEngine; (namespace held by no part)
+// using WorkBook.Server.Services.Common.Finance; (namespace held by no part)
+// using WorkBook.Server.Services.Common.ProjectTracker; (namespace held by no part)
 using WorkBook.Utility;
 
 namespace WorkBook.Server.Services.Development.GanttChart

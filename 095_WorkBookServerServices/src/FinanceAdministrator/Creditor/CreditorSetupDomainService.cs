@@ -7,9 +7,9 @@ using System.Data.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Shared;
-using WorkBook.Server.Common;
+// using WorkBook.Server.Common; (namespace held by no part)
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.Shared.Properties;
+// using WorkBook.Server.Shared.Properties; (namespace held by no part)
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 {

@@ -7,7 +7,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
     using WorkBook.Server.Services;
-    using ConstantValues;
+    // using ConstantValues; (namespace held by no part)
 
     [EnableClientAccess()]
     [RequiresAuthentication()]

@@ -8,9 +8,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily
     using System.Web.UI;
     using System.Security.Authentication;
     using Helpers;
-    using WorkBook.Server.Metadata.FinanceAdministrator.Daily.ChangeLog;
+    // using WorkBook.Server.Metadata.FinanceAdministrator.Daily.ChangeLog; (namespace held by no part)
     using WorkBook.Server.Helpers;
-    using WorkBook.Server.Services.Payroll.GeneratePayroll;
+    // using WorkBook.Server.Services.Payroll.GeneratePayroll; (namespace held by no part)
 
     /// <summary>
     /// Callers must be signed in and hold the Employee role before any query here runs.

@@ -6,13 +6,13 @@ using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Helpers;
 using Microsoft.ServiceModel.DomainServices.LinqToSql;
-using WorkBook.Server.Services.JobPlanning;
+// using WorkBook.Server.Services.JobPlanning; (namespace held by no part)
 using System.Data.Linq;
-using WorkBook.Server.Services.Job_Management;
-using WorkBook.Utility.Security;
-using WorkBook.Server.Services.Job_Management.JobSearch;
-using WorkBook.Server.LogicHandlers.Modules.Finance.Budget;
-using WorkBook.Server.LogicHandlers.Modules.Finance.JobTag;
+// using WorkBook.Server.Services.Job_Management; (namespace held by no part)
+// using WorkBook.Utility.Security; (namespace held by no part)
+// using WorkBook.Server.Services.Job_Management.JobSearch; (namespace held by no part)
+// using WorkBook.Server.LogicHandlers.Modules.Finance.Budget; (namespace held by no part)
+// using WorkBook.Server.LogicHandlers.Modules.Finance.JobTag; (namespace held by no part)
 
 namespace WorkBook.Server.Services.FinanceAdministrator.FollowUpActiveJobWithExpiredCloseDate
 {

@@ -7,7 +7,7 @@ using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.BusinessLogic;
 using WorkBook.Server.Services.FinanceAdministrator.Followup;
 
-using WorkBook.Server.Services.Session;
+// using WorkBook.Server.Services.Session; (namespace held by no part)
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Followup
 {

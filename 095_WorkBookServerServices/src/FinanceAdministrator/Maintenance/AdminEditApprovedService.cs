@@ -3,12 +3,12 @@ using System.Linq;
 using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.DomainService;
-using WorkBook.Server.Data.wbMaster;
+// using WorkBook.Server.DomainService; (namespace held by no part)
+// using WorkBook.Server.Data.wbMaster; (namespace held by no part)
 using WorkBook.Utility;
-using Microsoft.Data.OData;
+// using Microsoft.Data.OData; (namespace of no referenced library or stand-in; nothing of it is used)
 using System.ComponentModel.DataAnnotations;
-using WorkBook.Server.Utility;
+// using WorkBook.Server.Utility; (namespace held by no part)
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Maintenance
 {

@@ -5,8 +5,8 @@ using System.ServiceModel.DomainServices.Server;
 using WorkBook.StorageProvider;
 using WorkBook.Utility;
 using System.Transactions;
-using EntityState = System.ServiceModel.DomainServices.Server.EntityState;
-using DevExpress.Data.Linq.Helpers;
+// using EntityState = System.ServiceModel.DomainServices.Server.EntityState; (a type of no referenced library or stand-in; nothing uses the alias)
+// using DevExpress.Data.Linq.Helpers; (namespace of no referenced library or stand-in; nothing of it is used)
 using System.Data.Linq;
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Monthly

@@ -15,7 +15,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly
     using WorkBook.StorageProvider;
     using WorkBook.Utility;
     using System.Transactions;
-    using EntityState = System.ServiceModel.DomainServices.Server.EntityState;
+    // using EntityState = System.ServiceModel.DomainServices.Server.EntityState; (a type of no referenced library or stand-in; nothing uses the alias)
 
     [EnableClientAccess]
     [RequiresAuthentication]

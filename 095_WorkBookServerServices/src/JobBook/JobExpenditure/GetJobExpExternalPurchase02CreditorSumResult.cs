@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Data.Linq;
-using WorkBook.Server.Utility;
+// using WorkBook.Server.Utility; (namespace held by no part)
 using WorkBook.Server.Services;
-using DcTransportTypes = Lib.ServerDataContextTransportTypes;
+// using DcTransportTypes = Lib.ServerDataContextTransportTypes; (namespace held by no part)
 using WorkBook.Server.CustomAttributes;
 using ServiceStack.ServiceInterface;
 using System.ComponentModel.DataAnnotations;

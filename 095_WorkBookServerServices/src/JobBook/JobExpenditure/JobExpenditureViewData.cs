@@ -6,8 +6,8 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
     using System.ServiceModel;
-    using LB = WorkBook.Server.Services.LookupBook;
-    using VM = WorkBook.Server.Services.ViewModel;
+    // using LB = WorkBook.Server.Services.LookupBook; (namespace held by no part)
+    // using VM = WorkBook.Server.Services.ViewModel; (namespace held by no part)
     using WorkBook.Server.CustomAttributes;
 
     /// <summary>

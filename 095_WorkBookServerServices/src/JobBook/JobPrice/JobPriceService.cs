@@ -8,7 +8,7 @@ using System.ServiceModel.DomainServices.Server;
 using DevExpress.DalratraReports.UI;
 using System.Data.Linq.Mapping;
 using System.ComponentModel;
-using WorkBook.Server.Services.Common;
+// using WorkBook.Server.Services.Common; (namespace held by no part)
 
 
 namespace WorkBook.Server.Services.JobBook.JobPrice {

@@ -3,7 +3,7 @@ using System.Data.Linq;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Services.JobBook.TimeAndMaterial.JobResourcesDomainService;
+// using WorkBook.Server.Services.JobBook.TimeAndMaterial.JobResourcesDomainService; (namespace held by no part)
 
 namespace WorkBook.Server.Services.JobBook.JobPrice
 {

@@ -1,8 +1,8 @@
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.StorageProvider;
+// using WorkBook.Server.StorageProvider; (namespace held by no part)
 using System.Linq;
-using WorkBook.Server.Utility;
+// using WorkBook.Server.Utility; (namespace held by no part)
 
 namespace WorkBook.Server.Services.JobBook.JobWidgets
 {

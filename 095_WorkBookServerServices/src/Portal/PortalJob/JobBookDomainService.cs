@@ -1,6 +1,6 @@
 using System.Linq;
 using WorkBook.Utility;
-using WorkBook.LicenseServer;
+// using WorkBook.LicenseServer; (namespace held by no part)
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System;

@@ -1,20 +1,20 @@
-using DevExpress.Printing.Core;
+// using DevExpress.Printing.Core; (namespace of no referenced library or stand-in; nothing of it is used)
 using DevExpress.DalratraPrinting;
 using System.Data.Linq;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
-using WorkBook.Server.Utilities;
+// using WorkBook.Server.Utilities; (namespace held by no part)
 using ServiceStack.ServiceInterface;
 using WorkBook.License;
 using WorkBook.StorageProvider;
 using ServiceStack.Text;
 using System.Data;
 using System.Linq.Expressions;
-using DevExpress.Utils.Design;
-using WorkBook.Server.Services.SchedulingBook.Dtos;
-using WorkBook.Server.Services.SchedulingBook.Traveling;
+// using DevExpress.Utils.Design; (namespace of no referenced library or stand-in; nothing of it is used)
+// using WorkBook.Server.Services.SchedulingBook.Dtos; (namespace held by no part)
+// using WorkBook.Server.Services.SchedulingBook.Traveling; (namespace held by no part)
 
 namespace WorkBook.Server.Services.SchedulingBook.MatrixBooking
 {

@@ -11,7 +11,7 @@ using System.ServiceModel.DomainServices;
 using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
 using System.Xml.Linq;
-using Workbook.Providers.UtilityProvider;
+// using Workbook.Providers.UtilityProvider; (namespace held by no part)
 using WorkBook.StorageProvider;
 using System.Collections.Generic;
     using WorkBook.Utility;

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Interfaces;
+// using WorkBook.Server.Interfaces; (namespace held by no part)
 
 namespace WorkBook.Server.Services.Selvovo.ProjectSetup
 {

@@ -5,7 +5,7 @@ namespace WorkBook.Server.Services.Setup.Applications {
     using System.Linq;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
-    using WorkBook.Server.ServerImplementation.Core;
+    // using WorkBook.Server.ServerImplementation.Core; (namespace held by no part)
 
     [EnableClientAccess()]
     [RequiresAuthentication]

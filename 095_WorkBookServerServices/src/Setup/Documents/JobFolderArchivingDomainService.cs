@@ -3,7 +3,7 @@ using System.Web;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using Microsoft.ServiceModel.DomainServices.LinqToSql;
-using WorkBook.Server.Managers.Generic;
+// using WorkBook.Server.Managers.Generic; (namespace held by no part)
 using WorkBook.Utility;
 using System.Data.SqlClient;
 

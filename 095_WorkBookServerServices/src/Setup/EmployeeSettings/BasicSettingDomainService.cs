@@ -5,7 +5,7 @@ using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 
 using WorkBook.Server.Helpers;
-using WorkBook.Server.Services.Utility;
+// using WorkBook.Server.Services.Utility; (namespace held by no part)
 
 #pragma warning disable 1591
 

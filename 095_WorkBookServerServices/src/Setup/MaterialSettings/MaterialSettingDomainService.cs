@@ -8,11 +8,11 @@ namespace WorkBook.Server.Services.Setup.MaterialSettings
     using System.Linq;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
-    using WorkBook.Domain.Services;
+    // using WorkBook.Domain.Services; (namespace held by no part)
     using WorkBook.Server;
     using WorkBook.Server.Services;
     using WorkBook.Utility;
-    using WorkBook.Utility.Product;
+    // using WorkBook.Utility.Product; (namespace held by no part)
 
     // Implements application logic using the MaterialSettingDataClassesDataContext context.
     [RequiresRole("Employee")]

@@ -8,7 +8,7 @@ namespace WorkBook.Server.Services.Setup.MileageSettings
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
     using System.Web.Security;
-    using WorkBook.Server.Models;
+    // using WorkBook.Server.Models; (namespace held by no part)
 
     [EnableClientAccess]
     [RequiresAuthentication]

@@ -36,7 +36,7 @@ namespace WorkBook.Server.Services.Setup.Notifications
             // first, so the join happens in memory.
             var X = DataContext.NotificationsItems.Where(x => x.NotificationId == notificationId).ToArray()
                 .Join(GetEnum(716), x => x.ItemId, y => y.EnumVal, (x, y) => x);
-            EnumTableResult z;
+            WorkBook.Server.Services.EnumTableResult z;
             foreach (NotificationsItem item in X)
             {
                 // The lookup is fetched again for every item. z stays null only if that second

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Services.Banking;
+// using WorkBook.Server.Services.Banking; (namespace held by no part)
 using System.Data.Linq;
 
 namespace WorkBook.Server.Services.Setup.Tax

@@ -8,8 +8,8 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.BusinessLogic.Services;
-using WorkBook.Server.Services.Models;
+// using WorkBook.Server.BusinessLogic.Services; (namespace held by no part)
+// using WorkBook.Server.Services.Models; (namespace held by no part)
 
 #endregion
 

@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Codes;
+// using WorkBook.Codes; (namespace held by no part)
 
 namespace WorkBook.Server.Services.Todo.Approval
 {

@@ -6,7 +6,7 @@ using System.ServiceModel.DomainServices.Server;
 using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Data.Linq;
-using WorkBook.Stateless;
+// using WorkBook.Stateless; (namespace held by no part)
 using System.Data.Linq.SqlClient;
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive

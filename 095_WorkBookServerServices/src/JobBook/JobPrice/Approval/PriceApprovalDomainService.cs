@@ -3,11 +3,11 @@ using System.Data;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Services.Config;
+// using WorkBook.Server.Services.Config; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobPrice.Approval;
-using WorkBook.Server.Services.JobBook.JtalteVos.JobClass;
-using WorkBook.Server.Services.JobBook.JtalteVos.Prices;
-using WorkBook.Server.Services.Resource;
+// using WorkBook.Server.Services.JobBook.JtalteVos.JobClass; (namespace held by no part)
+// using WorkBook.Server.Services.JobBook.JtalteVos.Prices; (namespace held by no part)
+// using WorkBook.Server.Services.Resource; (namespace held by no part)
 using WorkBook.Server.Shared;
 using System;
 using System.Web;

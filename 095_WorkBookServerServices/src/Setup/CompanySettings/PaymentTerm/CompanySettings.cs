@@ -4,7 +4,7 @@ using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Data;
+// using WorkBook.Data; (namespace held by no part)
 
 namespace WorkBook.Server.Services.Setup.CompanySettings.PaymentTerm
 {

@@ -8,7 +8,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings.Resource
     using System.Linq;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
-    using WorkBook.Server.ConnectionString;
+    // using WorkBook.Server.ConnectionString; (namespace held by no part)
 
     /// <summary>
     /// Callers must be authenticated and in the Employee role for both reading and updating.

@@ -13,7 +13,7 @@ namespace WorkBook.Server.API2
 	using ServiceStack.ServiceHost;
 	using ServiceStack.ServiceInterface;
 	using ServiceStack.ServiceInterface.ServiceModel;
-	using ServiceStack.WebHost.Endpoints.Metadata;
+	// using ServiceStack.WebHost.Endpoints.Metadata; (namespace not in the ServiceStack v3 stand-in; nothing of it is used)
 	using System.Runtime.Serialization;
 
 	[global::System.Data.Linq.Mapping.TableAttribute()]

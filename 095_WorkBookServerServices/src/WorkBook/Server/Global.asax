@@ -1,0 +1,1 @@
+<%@ Application Inherits="WorkBook.Server.Global" Language="C#" %>
