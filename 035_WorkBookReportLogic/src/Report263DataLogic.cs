@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Report.Logic.Mappings;
+// using WorkBook.Report.Logic.Mappings; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Report.DataAccess;

@@ -12,7 +12,7 @@ public interface IReport263DataDbContext
     /// <summary>
     /// Each resource id maps to its grouped flex rows, each row carrying an int and two decimals.
     /// </summary>
-    Dictionary<int, IGrouping<int, (int, decimal, decimal)>> GetFlexData(List<int> resourceIds, DateTime inventoryDate);
+    Dictionary<int, IGrouping<int, (int, decimal FlexRegistrationTimeAmount, decimal FlexReduction)>> GetFlexData(List<int> resourceIds, DateTime inventoryDate);
     /// <summary>
     /// Keys pair an employee with a department; entries with a null employee id are accepted in the
     /// input.
