@@ -17,6 +17,15 @@ namespace System.ServiceModel.DomainServices.Hosting
         {
             Description = DomainServiceDescription.GetDescription(domainServiceType);
             EndpointFactories = new List<DomainServiceEndpointFactory> { new PoxBinaryEndpointFactory { Name = "binary" } };
+
+            // Domain services run in ASP.NET compatibility mode where the site enables it (they read HttpContext.Current).
+            var compatibility = base.Description.Behaviors.Find<AspNetCompatibilityRequirementsAttribute>();
+            if (compatibility == null)
+            {
+                compatibility = new AspNetCompatibilityRequirementsAttribute();
+                base.Description.Behaviors.Add(compatibility);
+            }
+            compatibility.RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed;
         }
 
         public DomainServiceDescription Description { get; private set; }
