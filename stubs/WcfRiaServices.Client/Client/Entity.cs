@@ -384,6 +384,21 @@ namespace System.ServiceModel.DomainServices.Client
             return customActions.Any(a => a.Name == actionName);
         }
 
+        /// <summary>
+        /// True once the association's backing EntityRef/EntityCollection has been created (generated entities
+        /// create it on first access of the association property and pass the field, so the check never creates it).
+        /// </summary>
+        protected bool IsAssociationLoaded(object association)
+        {
+            return association != null;
+        }
+
+        /// <summary>Same check as <see cref="IsAssociationLoaded"/>, under the name older generated entities call.</summary>
+        protected bool IsRelatedEntityLoaded(object association)
+        {
+            return IsAssociationLoaded(association);
+        }
+
         /// <summary>Called when a custom method was invoked or the entity's state changed; generated entities refresh their Can/Is properties.</summary>
         protected virtual void OnActionStateChanged()
         {

@@ -636,7 +636,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.DataAnnotations.RoundtripOriginalAttribute()]
         [global::System.ComponentModel.DataAnnotations.KeyAttribute()]
-        [global::System.ComponentModel.DataAnnotations.EditableAttribute(AllowEdit=false, AllowInitialValue=true)]
+        [global::System.ComponentModel.DataAnnotations.EditableAttribute(false, AllowInitialValue=true)]
         public int CompId
         {
             get
@@ -1556,7 +1556,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
         [global::System.ComponentModel.DataAnnotations.RequiredAttribute()]
         [global::System.ComponentModel.DataAnnotations.StringLengthAttribute(50)]
         [global::System.ComponentModel.DataAnnotations.KeyAttribute()]
-        [global::System.ComponentModel.DataAnnotations.EditableAttribute(AllowEdit=false, AllowInitialValue=true)]
+        [global::System.ComponentModel.DataAnnotations.EditableAttribute(false, AllowInitialValue=true)]
         public string VouchNo
         {
             get

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Server.DAL.DataAccess.Models;
+// using WorkBook.Server.DAL.DataAccess.Models; (namespace held by no part)
 
 namespace WorkBook.Server.Services.JobBook.Invoice
 {

@@ -191,7 +191,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             /// with the same key as ones already loaded are merged according to the load behaviour
             /// chosen by the caller, not replaced blindly.
             /// </summary>
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.Currency> EndGetAllCurrencies(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Currency> EndGetAllCurrencies(System.IAsyncResult result);
             
             /// <summary>
             /// GET query with no parameters. It returns CurrencyForCreateInvoice, which is a
@@ -203,7 +203,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetAllCurrencyForNewInvoice(System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.CurrencyForCreateInvoice> EndGetAllCurrencyForNewInvoice(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.CurrencyForCreateInvoice> EndGetAllCurrencyForNewInvoice(System.IAsyncResult result);
             
             /// <summary>
             /// With the throwException flag the caller chooses whether a missing setting should
@@ -228,7 +228,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetBottomSummary(int invoiceID, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.BottomInvoiceResult> EndGetBottomSummary(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.BottomInvoiceResult> EndGetBottomSummary(System.IAsyncResult result);
             
             /// <summary>
             /// GetCommentList and GetPhaseList both return wbStdDescriptions. Entities of that type
@@ -240,7 +240,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetCommentList(System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.wbStdDescriptions> EndGetCommentList(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.wbStdDescriptions> EndGetCommentList(System.IAsyncResult result);
             
             /// <summary>
             /// Returns a nullable int. Callers must handle a null reply, which the server sends
@@ -272,7 +272,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetCustDebtors(System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.CustDebtor> EndGetCustDebtors(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.CustDebtor> EndGetCustDebtors(System.IAsyncResult result);
             
             /// <summary>
             /// Nullable reply; callers must handle null.
@@ -294,7 +294,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetCustSettingByCustId(int custId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.CustSetting> EndGetCustSettingByCustId(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.CustSetting> EndGetCustSettingByCustId(System.IAsyncResult result);
             
             /// <summary>
             /// Both ids go into the GET query string.
@@ -305,7 +305,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetDebtorList(int compId, int custId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.DebtorList> EndGetDebtorList(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.DebtorList> EndGetDebtorList(System.IAsyncResult result);
             
             /// <summary>
             /// Takes a job id and an LCID and returns an int.
@@ -330,7 +330,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             /// Returns JobInvoice entities into the same entity set that GetJobInvoiceById,
             /// GetJobInvoiceList and GetJobInvoices fill.
             /// </summary>
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.JobInvoice> EndGetEliminationOfPartinvoice(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobInvoice> EndGetEliminationOfPartinvoice(System.IAsyncResult result);
             
             /// <summary>
             /// Both arguments are nullable and the reply is a plain string.
@@ -351,7 +351,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetInvoiceAccount(System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.InvoiceAccount> EndGetInvoiceAccount(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.InvoiceAccount> EndGetInvoiceAccount(System.IAsyncResult result);
             
             /// <summary>
             /// The Action name says line types, while the result type is
@@ -364,7 +364,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetInvoiceLineTypes(System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.GetConsolidatedInvoiceLineInsertionTypeResult> EndGetInvoiceLineTypes(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.GetConsolidatedInvoiceLineInsertionTypeResult> EndGetInvoiceLineTypes(System.IAsyncResult result);
             
             /// <summary>
             /// Takes both a debtor id and a customer id, sent as query parameters.
@@ -375,7 +375,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetInvoicePerson(int debtorId, int custId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.InvoicePerson> EndGetInvoicePerson(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.InvoicePerson> EndGetInvoicePerson(System.IAsyncResult result);
             
             /// <summary>
             /// The LCID chooses the language of the returned titles.
@@ -386,7 +386,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetInvoiceTitles(int invoiceLCID, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.GetEnumListNewResult> EndGetInvoiceTitles(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.GetEnumListNewResult> EndGetInvoiceTitles(System.IAsyncResult result);
             
             /// <summary>
             /// Returns an int, not a nullable one, so the server must always send a value or fault.
@@ -427,7 +427,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobFakturaPhases(int invoiceID, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.JobFakturaPhase> EndGetJobFakturaPhases(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobFakturaPhase> EndGetJobFakturaPhases(System.IAsyncResult result);
             
             /// <summary>
             /// Query keyed by both user id and invoice id.
@@ -449,7 +449,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobInvJoinSubInvList(int invoiceId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.JobInvJoinSubInvList> EndGetJobInvJoinSubInvList(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobInvJoinSubInvList> EndGetJobInvJoinSubInvList(System.IAsyncResult result);
             
             /// <summary>
             /// Query that returns JobInvoiceAct entities.
@@ -460,7 +460,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobInvoiceActByInvoiceId(int invoiceId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.JobInvoiceAct> EndGetJobInvoiceActByInvoiceId(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobInvoiceAct> EndGetJobInvoiceActByInvoiceId(System.IAsyncResult result);
             
             /// <summary>
             /// The spelling "Activiti" is part of the Action and must match the server exactly.
@@ -471,7 +471,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobInvoiceActivitiList(int invoiceId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.GetJobInvoiceActivitiListResult> EndGetJobInvoiceActivitiList(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.GetJobInvoiceActivitiListResult> EndGetJobInvoiceActivitiList(System.IAsyncResult result);
             
             /// <summary>
             /// Although this looks up a single invoice by id, the result is a QueryResult. An
@@ -483,7 +483,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobInvoiceById(int invoiceId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.JobInvoice> EndGetJobInvoiceById(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobInvoice> EndGetJobInvoiceById(System.IAsyncResult result);
             
             /// <summary>
             /// Returns contact rows for a job id.
@@ -494,7 +494,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobInvoiceContactList(int jobId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.GetJobInvoiceContactListResult> EndGetJobInvoiceContactList(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.GetJobInvoiceContactListResult> EndGetJobInvoiceContactList(System.IAsyncResult result);
             
             /// <summary>
             /// Nullable reply.
@@ -526,7 +526,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobInvoiceList(int jobId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.JobInvoice> EndGetJobInvoiceList(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobInvoice> EndGetJobInvoiceList(System.IAsyncResult result);
             
             /// <summary>
             /// Loads JobInvoiceNote entities for an invoice id.
@@ -537,7 +537,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobInvoiceNotes(int invoiceID, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.JobInvoiceNote> EndGetJobInvoiceNotes(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobInvoiceNote> EndGetJobInvoiceNotes(System.IAsyncResult result);
             
             /// <summary>
             /// Query returning JobInvoicePaymentStatus entities.
@@ -548,7 +548,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobInvoicePaymentStatus(int invoiceId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.JobInvoicePaymentStatus> EndGetJobInvoicePaymentStatus(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobInvoicePaymentStatus> EndGetJobInvoicePaymentStatus(System.IAsyncResult result);
             
             /// <summary>
             /// Parameterless GET query returning JobInvoice entities.
@@ -559,7 +559,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobInvoices(System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.JobInvoice> EndGetJobInvoices(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobInvoice> EndGetJobInvoices(System.IAsyncResult result);
             
             /// <summary>
             /// Returns a non-nullable int.
@@ -580,7 +580,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobInvoicesTypeList(System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.GetJobInvoiceTypeListResult> EndGetJobInvoicesTypeList(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.GetJobInvoiceTypeListResult> EndGetJobInvoicesTypeList(System.IAsyncResult result);
             
             /// <summary>
             /// Loads Ress entities for a job id.
@@ -591,7 +591,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetJobResourceByJobID(int jobID, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.Ress> EndGetJobResourceByJobID(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Ress> EndGetJobResourceByJobID(System.IAsyncResult result);
             
             /// <summary>
             /// Returns a non-nullable int.
@@ -612,7 +612,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetLanguage(System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.Lang> EndGetLanguage(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Lang> EndGetLanguage(System.IAsyncResult result);
             
             /// <summary>
             /// Returns JobInvoiceCreditNote entities for a job id.
@@ -623,7 +623,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetListInvoiceCreditNote(int jobID, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.JobInvoiceCreditNote> EndGetListInvoiceCreditNote(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobInvoiceCreditNote> EndGetListInvoiceCreditNote(System.IAsyncResult result);
             
             /// <summary>
             /// Returns a plain int array, not entities, so nothing is loaded into the context.
@@ -667,7 +667,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetPartialInvoices(int jobInv, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.JobInvExpenditurRefData> EndGetPartialInvoices(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobInvExpenditurRefData> EndGetPartialInvoices(System.IAsyncResult result);
             
             /// <summary>
             /// invId is nullable while compId and arpAccId are required.
@@ -678,7 +678,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetPaymentMethod(int compId, int arpAccId, System.Nullable<int> invId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.PayModeDb> EndGetPaymentMethod(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.PayModeDb> EndGetPaymentMethod(System.IAsyncResult result);
             
             /// <summary>
             /// Parameterless GET query.
@@ -689,7 +689,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetPayTerm(System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.InvoicePayTerm> EndGetPayTerm(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.InvoicePayTerm> EndGetPayTerm(System.IAsyncResult result);
             
             /// <summary>
             /// Returns wbStdDescriptions, as GetCommentList does.
@@ -700,7 +700,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetPhaseList(System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.wbStdDescriptions> EndGetPhaseList(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.wbStdDescriptions> EndGetPhaseList(System.IAsyncResult result);
             
             /// <summary>
             /// Loads RepLayout entities for a company id.
@@ -711,7 +711,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetReportLayouts(int companyId, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.RepLayout> EndGetReportLayouts(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.RepLayout> EndGetReportLayouts(System.IAsyncResult result);
             
             /// <summary>
             /// Parameterless GET query.
@@ -722,7 +722,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetReportWatermarks(System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.RepWatermark> EndGetReportWatermarks(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.RepWatermark> EndGetReportWatermarks(System.IAsyncResult result);
             
             /// <summary>
             /// Both ids are required; the reply is a string.
@@ -743,7 +743,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.Web.WebGetAttribute()]
             System.IAsyncResult BeginGetSalesTaxCode(int salesTaxMethodID, System.AsyncCallback callback, object asyncState);
             
-            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.Invoice.SalesTaxCode> EndGetSalesTaxCode(System.IAsyncResult result);
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.SalesTaxCode> EndGetSalesTaxCode(System.IAsyncResult result);
             
             /// <summary>
             /// Plain string reply.
@@ -783,7 +783,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/JobInvoiceDomainService/JobInvApprApprove", ReplyAction="http://tempuri.org/JobInvoiceDomainService/JobInvApprApproveResponse")]
             [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/JobInvoiceDomainService/JobInvApprApproveDomainSer" +
                 "viceFault", Name="DomainServiceFault", Namespace="DomainServices")]
-            System.IAsyncResult BeginJobInvApprApprove(System.Nullable<int> invoiceId, WorkBook.Server.Services.JobBook.Invoice.JobInvoice jobInvoice, System.AsyncCallback callback, object asyncState);
+            System.IAsyncResult BeginJobInvApprApprove(System.Nullable<int> invoiceId, WorkBook.Server.Services.JobBook.JobInvoice jobInvoice, System.AsyncCallback callback, object asyncState);
             
             void EndJobInvApprApprove(System.IAsyncResult result);
             

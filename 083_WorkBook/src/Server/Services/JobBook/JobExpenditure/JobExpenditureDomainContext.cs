@@ -1,6 +1,6 @@
 namespace WorkBook.Server.Services.JobBook.JobExpenditure {
-    using DevExpress.Xpf.Scheduler;
-    using DevExpress.DalratraScheduler;
+    // using DevExpress.Xpf.Scheduler; (namespace held by no part)
+    // using DevExpress.DalratraScheduler; (namespace held by no part)
     using ImageTools;
     using System;
     using System.Collections.Generic;
@@ -10,8 +10,8 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure {
     using System.ServiceModel.DomainServices.Client.ApplicationServices;
     using System.Windows;
     using System.Windows.Controls;
-    using WorkBook.Server.Services.JobBook.Job;
-    using WorkBook.Server.Services.JobBook.TimeReg;
+    // using WorkBook.Server.Services.JobBook.Job; (namespace held by no part)
+    // using WorkBook.Server.Services.JobBook.TimeReg; (namespace held by no part)
     using WorkBook.UI;
     
     

@@ -8,37 +8,37 @@ namespace WorkBook.Server.Services.JobBook.JobPrice {
     using System.Diagnostics.CodeAnalysis;
     using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
-    using WorkBook.Server.DomainServices;
-    using WorkBook.Server.DomainServices.hr;
-    using WorkBook.Server.DomainServices.Json;
-    using WorkBook.Server.DomainServices.Offline;
-    using WorkBook.Server.DomainServices.Security;
-    using WorkBook.Server.Services.API;
-    using WorkBook.Server.Services.Assets;
-    using WorkBook.Server.Services.Common;
+    // using WorkBook.Server.DomainServices; (namespace held by no part)
+    // using WorkBook.Server.DomainServices.hr; (namespace held by no part)
+    // using WorkBook.Server.DomainServices.Json; (namespace held by no part)
+    // using WorkBook.Server.DomainServices.Offline; (namespace held by no part)
+    // using WorkBook.Server.DomainServices.Security; (namespace held by no part)
+    // using WorkBook.Server.Services.API; (namespace held by no part)
+    // using WorkBook.Server.Services.Assets; (namespace held by no part)
+    // using WorkBook.Server.Services.Common; (namespace held by no part)
     using WorkBook.Server.Services.JobBook;
     using WorkBook.Server.Services.JobBook.JobPrice;
-    using WorkBook.Server.Services.PurchaseOrder;
-    using WorkBook.Server.Services.Purchasing;
-    using WorkBook.Server.Services.QuoteJob;
-    using WorkBook.Server.Services.Reports;
-    using WorkBook.Server.Services.Resources.Administration;
-    using WorkBook.Server.Services.Resources.Calendar;
-    using WorkBook.Server.Services.Resources.Diary;
-    using WorkBook.Server.Services.Resources.HumanResources;
-    using WorkBook.Server.Services.Resources.Messages;
-    using WorkBook.Server.Services.Resources.ResourceAndJob;
-    using WorkBook.Server.Services.Resources.TimeSheets;
-    using WorkBook.Server.Services.Resources.WebPages;
-    using WorkBook.Server.Services.Resources.WebPages.AtoZ;
-    using WorkBook.Server.Services.Resources.WebPages.JobCards;
-    using WorkBook.Server.Services.Resources.WebPages.StaffIn;
-    using WorkBook.Server.Services.Schedule;
-    using WorkBook.Server.Services.Stock;
-    using WorkBook.Server.Services.Support;
-    using WorkBook.Server.Services.Support.Services;
-    using WorkBook.Server.Services.TimeSheets;
-    using WorkBook.Server.Services.Toolsmith;
+    // using WorkBook.Server.Services.PurchaseOrder; (namespace held by no part)
+    // using WorkBook.Server.Services.Purchasing; (namespace held by no part)
+    // using WorkBook.Server.Services.QuoteJob; (namespace held by no part)
+    // using WorkBook.Server.Services.Reports; (namespace held by no part)
+    // using WorkBook.Server.Services.Resources.Administration; (namespace held by no part)
+    // using WorkBook.Server.Services.Resources.Calendar; (namespace held by no part)
+    // using WorkBook.Server.Services.Resources.Diary; (namespace held by no part)
+    // using WorkBook.Server.Services.Resources.HumanResources; (namespace held by no part)
+    // using WorkBook.Server.Services.Resources.Messages; (namespace held by no part)
+    // using WorkBook.Server.Services.Resources.ResourceAndJob; (namespace held by no part)
+    // using WorkBook.Server.Services.Resources.TimeSheets; (namespace held by no part)
+    // using WorkBook.Server.Services.Resources.WebPages; (namespace held by no part)
+    // using WorkBook.Server.Services.Resources.WebPages.AtoZ; (namespace held by no part)
+    // using WorkBook.Server.Services.Resources.WebPages.JobCards; (namespace held by no part)
+    // using WorkBook.Server.Services.Resources.WebPages.StaffIn; (namespace held by no part)
+    // using WorkBook.Server.Services.Schedule; (namespace held by no part)
+    // using WorkBook.Server.Services.Stock; (namespace held by no part)
+    // using WorkBook.Server.Services.Support; (namespace held by no part)
+    // using WorkBook.Server.Services.Support.Services; (namespace held by no part)
+    // using WorkBook.Server.Services.TimeSheets; (namespace held by no part)
+    // using WorkBook.Server.Services.Toolsmith; (namespace held by no part)
     
     
     /// <summary>

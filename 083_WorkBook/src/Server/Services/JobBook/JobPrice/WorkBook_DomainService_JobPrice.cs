@@ -39,7 +39,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
         private global::System.Nullable<System.DateTime> _updateDate;
         private global::System.Nullable<int> _updateResId;
         private global::System.Nullable<int> _updateType;
-        private global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.wbMat> _wbMat;
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.JobBook.JobPrice.wbMat> _wbMat;
         
         /// <summary>
         /// Initializes a new instance of the <see cref="JobMatCalcData"/> class.
@@ -571,7 +571,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
         /// depends entirely on MatID, and no separate foreign key field is kept.
         /// </summary>
         [global::System.ComponentModel.DataAnnotations.AssociationAttribute("JobMatCalcData_wbMat", "MatID", "MatID")]
-        public WorkBook.wbMat wbMat
+        public WorkBook.Server.Services.JobBook.JobPrice.wbMat wbMat
         {
             get
             {
@@ -580,7 +580,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
                     // The reference is made on first read, not in the constructor. It is tied to
                     // this entity and resolves its material through FilterwbMat, so a line that
                     // never touches its material costs nothing.
-                    this._wbMat = new global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.wbMat>(this, "wbMat", this.FilterwbMat);
+                    this._wbMat = new global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.JobBook.JobPrice.wbMat>(this, "wbMat", this.FilterwbMat);
                 }
                 return this._wbMat.Entity;
             }
@@ -589,7 +589,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
                 // The getter is read first so the lazy reference exists and the comparison is made
                 // against the material that is actually resolved now. Setting the same instance
                 // again does nothing and raises no change.
-                WorkBook.wbMat previous = this.wbMat;
+                WorkBook.Server.Services.JobBook.JobPrice.wbMat previous = this.wbMat;
                 if ((previous != value))
                 {
                     // Validation runs before either side is changed. If it throws, the old
@@ -619,7 +619,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
             }
         }
         
-        private bool FilterwbMat(WorkBook.wbMat entity)
+        private bool FilterwbMat(WorkBook.Server.Services.JobBook.JobPrice.wbMat entity)
         {
             // The material is found only by matching MatID. Changing MatID makes this property
             // resolve a different material, or null if none with that MatID is loaded, without

@@ -403,19 +403,6 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
         }
         
         /// <summary>
-        /// Gets the set of <see cref="TaskUsers"/> entities in the context.
-        /// </summary>
-        public EntitySet<TaskUsers> TaskUsers
-        {
-            get
-            {
-                // GetTaskUsersQuery fills this set. The property has the same name as its element
-                // type.
-                return this.EntityContainer.GetEntitySet<TaskUsers>();
-            }
-        }
-        
-        /// <summary>
         /// Gets the set of <see cref="TimeReg"/> entities in the context.
         /// </summary>
         public EntitySet<TimeReg> TimeRegs

@@ -2,6 +2,7 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
     
