@@ -3,14 +3,14 @@ using System.Linq.Expressions;
 using ServiceStack.OrmLite;
 using System.Threading.Tasks;
 using WorkBook.FinanceAdministration.Logic;
-using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers.Interfaces;
+// using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers.Interfaces; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.DataAccess;
 using static WorkBook.Shared.DataAccess.Extensions.WBIds;
-using static WorkBook.Shared.Constants.SettingIdEnum;
+// using static WorkBook.Shared.Constants.SettingIdEnum; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.Constants;
 
@@ -175,6 +175,46 @@ public class CostingCodeQuerier : ICostingCodeQuerier
     }
 
     /// <summary>
+    /// The Allow columns, level and task use of the costing code that the job carries (empty when it has none).
+    /// </summary>
+    public async Task<CostingCodeAccess> AllowedCostingCodeOnJob(int jobId, CostingCodeExpenseTypeAccess access)
+    {
+        var q = _dbConnector.Db.From<CostingCode>()
+            .Join<Job>((cc, j) => cc.Id == j.CostingCodeId)
+            .Where<Job>(j => j.Id == jobId);
+        return ToAccess(await _dbConnector.Db.SingleAsync(q));
+    }
+
+    /// <summary>
+    /// The Allow columns, level and task use of the costing code that the task carries (empty when it has none).
+    /// </summary>
+    public async Task<CostingCodeAccess> AllowedCostingCodeOnTask(int taskId, CostingCodeExpenseTypeAccess access)
+    {
+        var q = _dbConnector.Db.From<CostingCode>()
+            .Join<WorkBook.Shared.ServiceModel.DTO.Task.Task>((cc, t) => cc.Id == t.CostingCodeId)
+            .Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.Id == taskId);
+        return ToAccess(await _dbConnector.Db.SingleAsync(q));
+    }
+
+    private static CostingCodeAccess ToAccess(CostingCode costingCode)
+    {
+        if (costingCode is null)
+        {
+            return new CostingCodeAccess();
+        }
+        return new CostingCodeAccess
+        {
+            AllowMaterialEntry = costingCode.AllowMaterialEntry,
+            AllowMileageEntry = costingCode.AllowMileageEntry,
+            AllowPersonalExpense = costingCode.AllowPersonalExpense,
+            AllowTaskUse = costingCode.AllowTaskUse == true,
+            AllowTimeEntry = costingCode.AllowTimeEntry,
+            AllowVendorCost = costingCode.AllowVendorCost,
+            Level = costingCode.Level
+        };
+    }
+
+    /// <summary>
     /// Shared base for the access queries. It returns only active codes that at least one of the
     /// given companies may use. Each flag set in access adds its own required Allow column. With
     /// several flags, every one of them must be allowed; with no flags, no Allow column is checked.
@@ -314,7 +354,7 @@ public class CostingCodeQuerier : ICostingCodeQuerier
     {
         var query = _dbConnector.Db.From<Job>()
             .Join<CostingCode>((j, cc) => j.CostingCodeId == cc.Id)
-            .Join<ResourceSetting>((job, settings) => job.CompanyId == settings.ResourceId && settings.SettingId == UseCostingCode)
+            .Join<ResourceSetting>((job, settings) => job.CompanyId == settings.ResourceId && settings.SettingId == CompanyVariableEnum.CostingCodeUsage)
             .Join<CostingCodeCompanyAccess>((job, ccca) => job.CostingCodeId == ccca.CostingCodeId && job.CompanyId == ccca.CompanyId)
             .Join<CostingCodeClientAccess>((job, ccca) => job.CostingCodeId == ccca.CostingCodeId)
             .Join<CustomerProject>((j, cp) => cp.Id == j.ProjectId)
@@ -333,7 +373,7 @@ public class CostingCodeQuerier : ICostingCodeQuerier
     public async Task<List<Job>> GetJobsWithoutCostingCodes(List<int> jobIds)
     {
         var query = _dbConnector.Db.From<Job>()
-            .Join<ResourceSetting>((job, settings) => job.CompanyId == settings.ResourceId && settings.SettingId == UseCostingCode)
+            .Join<ResourceSetting>((job, settings) => job.CompanyId == settings.ResourceId && settings.SettingId == CompanyVariableEnum.CostingCodeUsage)
             .Where<Job>(j => !j.CostingCodeId.HasValue)
             .WBIn(x => x.Id, jobIds);
         return await _dbConnector.Db.WBSelectAsync<Job>(query);

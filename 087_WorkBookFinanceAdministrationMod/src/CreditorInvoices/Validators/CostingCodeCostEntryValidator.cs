@@ -7,9 +7,9 @@ using WorkBook.Shared.DataAccess.Jobs;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Exceptions.ValidationExceptions;
+// using WorkBook.Shared.ServiceModel.Exceptions.ValidationExceptions; (namespace held by no part)
 using WorkBook.RestEngine.Shared.Helpers;
-using WorkBook.RestEngine.Shared.Services.IdGeneration.IdGenerators;
+// using WorkBook.RestEngine.Shared.Services.IdGeneration.IdGenerators; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
