@@ -8,5 +8,10 @@ namespace WorkBook.Shared.Constants
 	public static class Roles
 	{
 		public const string Employee = "Employee";
+		/// <summary>Administrator account type (UserAccountType 1), as RoleEnum.Admin.</summary>
+		public const string Admin = "1";
+		public const string Administrator = "1";
+		/// <summary>The advanced account type that the built finance services require, as RequiredRole("2").</summary>
+		public const string Finance = "2";
 	}
 }
