@@ -158,7 +158,7 @@ public class SPExecutor : ISPExecutor
 		var ActivityId = sqlProc.AddParam("Aid", dto.ActivityId, ParameterDirection.InputOutput, DbType.Int32);
 		var GoodsOrServices = sqlProc.AddParam(nameof(dto.GoodsOrServices), dto.GoodsOrServices, ParameterDirection.InputOutput, DbType.Int32);
 		var JobExpenditudeDefaultAccountId = sqlProc.AddParam("JobExpDefaultAccId", direction: ParameterDirection.Output, dbType: DbType.Int32);
-		var ExternalProfitFactor = sqlProc.AddDecimalSqlParameter("ExternalProfitFactor", direction: ParameterDirection.Output, precision: 19, scale: 9);
+		var ExternalProfitFactor = sqlProc.AddDecimalSqlParameter("ExternalProfitFactor", null, direction: ParameterDirection.Output, precision: 19, scale: 9);
 
 		// Execute SP
 		await sqlProc.ExecuteNonQueryAsync();
@@ -216,7 +216,7 @@ public class SPExecutor : ISPExecutor
 		var ActivityId = sqlProc.AddParam("AId", direction: ParameterDirection.Output, dbType: DbType.Int32);
 		var GoodsOrServices = sqlProc.AddParam("GoodsOrServices", direction: ParameterDirection.Output, dbType: DbType.Int32);
 		var JobExpenditudeDefaultAccountId = sqlProc.AddParam("JobExpDefaultAccId", direction: ParameterDirection.Output, dbType: DbType.Int32);
-		var ExternalProfitFactor = sqlProc.AddDecimalSqlParameter("ExternalProfitFactor", direction: ParameterDirection.Output, precision: 19, scale: 9);
+		var ExternalProfitFactor = sqlProc.AddDecimalSqlParameter("ExternalProfitFactor", null, direction: ParameterDirection.Output, precision: 19, scale: 9);
 
 		await sqlProc.ExecuteNonQueryAsync();
 
@@ -251,7 +251,7 @@ public class SPExecutor : ISPExecutor
 		var ActivityId = sqlProc.AddParam("Aid", (object?)dto.ActivityId, ParameterDirection.InputOutput, DbType.Int32);
 		var GoodsOrServices = sqlProc.AddParam("GoodsOrServices", (object?)dto.GoodsOrServices, ParameterDirection.InputOutput, DbType.Int32);
 		var AccountId = sqlProc.AddParam("AccId", (object?)dto.AccountId, ParameterDirection.InputOutput, DbType.Int32);
-		var ExternalProfitFactor = sqlProc.AddDecimalSqlParameter("ExternalProfitFactor", direction: ParameterDirection.Output, precision: 19, scale: 9);
+		var ExternalProfitFactor = sqlProc.AddDecimalSqlParameter("ExternalProfitFactor", null, direction: ParameterDirection.Output, precision: 19, scale: 9);
 		var JobId = sqlProc.AddParam("JobId", (object?)dto.JobId, ParameterDirection.InputOutput, DbType.Int32);
 
 		await sqlProc.ExecuteNonQueryAsync();

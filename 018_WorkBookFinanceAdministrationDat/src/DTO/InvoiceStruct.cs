@@ -24,6 +24,23 @@ public struct InvoiceStruct
         CurrencyFactor = invoice.CurrencyFactor;
     }
 
+    /// <summary>
+    /// The same copy taken from the service model's creditor invoice (087's amount calculation builds its keys
+    /// from the invoice the querier loads).
+    /// </summary>
+    public InvoiceStruct(WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice invoice)
+    {
+        Id = invoice.Id;
+        CompanyId = invoice.CompanyId;
+        VendorId = invoice.VendorId;
+        CurrencyId = invoice.CurrencyId;
+        VoucherType = invoice.VoucherType;
+        VoucherStatusId = invoice.VoucherStatusId;
+        InvoiceDate = invoice.InvoiceDate;
+        CurrencyDate = invoice.CurrencyDate;
+        CurrencyFactor = invoice.CurrencyFactor;
+    }
+
     public int Id { get; set; }
 
     public int CompanyId { get; set; }

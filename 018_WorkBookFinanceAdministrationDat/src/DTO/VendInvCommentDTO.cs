@@ -15,5 +15,10 @@ public class VendInvCommentDTO
 
     public string InitialCommentValue { get; set; }
 
+    /// <summary>
+    /// The comment the procedure gives back (its output parameter is named after this property).
+    /// </summary>
+    public string Comment { get; set; }
+
     public int UserId { get; set; }
 }

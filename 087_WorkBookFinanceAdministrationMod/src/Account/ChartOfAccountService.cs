@@ -2,9 +2,9 @@ using ServiceStack;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Account;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Account; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Core.Log;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Log; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -19,12 +19,14 @@ using System.Linq;
 using WorkBook.Utility.Abstractions;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Ledger;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Ledger; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
-using WorkBook.RestEngine.Shared.Authorization.Attributes;
-using dtp = WorkBook.Shared.ServiceModel.DTO.Core.ReportPreview;
+// using WorkBook.RestEngine.Shared.Authorization.Attributes; (namespace held by no part)
+// using dtp = WorkBook.Shared.ServiceModel.DTO.Core.ReportPreview; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
+using MessageConstants = WorkBook.Shared.Constants.MessageEnum;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Account
 {
@@ -163,7 +165,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
         {
             await CheckAccessToFinance(Convert.ToInt32(request.CompanyId), true);
 
-            var financeAccount = await Db.SingleAsync<FinanceAccount>(x => x.CompanyId == request.CompanyId && x.Id == request.AccId);
+            var financeAccount = await Db.SingleAsync<FinanceAccount>(x => x.CompanyId == request.CompanyId && x.Id == request.Id);
 
             // This picks the start of the latest finance year that began on or before FromDate.
             // For example, if the years start on 1 Jan and 1 Jul and FromDate is 15 Sep, the
@@ -188,7 +190,7 @@ WHERE CompanyId = @CompanyId AND StartDate = (SELECT MAX(StartDate) FROM Finance
 SELECT SUM(b.Debit) - SUM(b.Credit) FROM FinJournalEntry a
 INNER JOIN FinBalance b ON a.CompanyId = b.CompanyId AND a.Id = b.JournalEntryId
 WHERE a.CompanyId = @CompanyId AND a.PostDate < @FromDate AND  b.AccId = @AccId"
-, new { request.CompanyId, request.FromDate, request.AccId }) ?? 0;
+, new { request.CompanyId, request.FromDate, AccId = request.Id }) ?? 0;
 
             // A synthetic opening row is put at index 0, carrying the start balance and a zero row
             // amount. Callers can tell it apart by IsFirstRecord.
@@ -288,7 +290,7 @@ WHERE a.CompanyId = @CompanyId AND a.PostDate < @FromDate AND  b.AccId = @AccId"
                 throw new WorkBookServerException($"Invalid period filter type");
             }
 
-            var changeLogRequest = request.AsRequest<ChangeLogsRequest>();
+            var changeLogRequest = request.ConvertTo<ChangeLogsRequest>();
             // Only LastInPeriod and EveryPeriod set these flags. Any other valid value leaves both
             // false.
             changeLogRequest.OnlyReturnLastPerPeriod = request.PeriodFilterType ==

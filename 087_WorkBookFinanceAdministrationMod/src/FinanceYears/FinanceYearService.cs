@@ -4,14 +4,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.ReturnValues;
+// using WorkBook.RestEngine.Shared.ReturnValues; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FinanceYears;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using static System.Collections.Specialized.BitVector32;
-using WorkBook.Shared.Constants.WB;
+// using WorkBook.Shared.Constants.WB; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel;
@@ -19,8 +19,9 @@ using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.DTO;
 using System.Data;
 using Microsoft.Data.SqlClient;
-using WorkBook.Utility.WBLogging;
+// using WorkBook.Utility.WBLogging; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
+using WorkBook.Shared.ServiceModel.Exceptions;
 
 namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
 {
@@ -69,7 +70,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
             {
                 throw new WorkBookMessageException(GetMessage(MessageEnum.STARTDATE_AFTER_ENDDATE));
             }
-            await CheckAccessToFinance(request.CompanyId, allowEdit: true);
+            await CheckAccessToFinance(request.CompanyId);
             return await CreateTransactionAsync(async () =>
             {
                 var year = new FinanceYear
@@ -104,7 +105,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
         public async Task<FinanceYear> Patch(FinanceYearPatchRequest request)
         {
             IPatchDataObject<FinanceYear> patchObject = await this.PatchObject(_userSessionProvider, request.Patch);
-            await CheckAccessToFinance(patchObject.Original.CompanyId, allowEdit: true);
+            await CheckAccessToFinance(patchObject.Original.CompanyId);
             if (!patchObject.Changed(x => x.FinYearNumber) && patchObject.GetChangedFields().Count > 1)
             {
                 throw new WorkBookMessageException("Not allowed to change field(s) " + string.Join(", ", patchObject.GetChangedFields()));
@@ -116,7 +117,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
         [RequiredRole("2")]
         public async Task<bool> Put(FinanceYearCloseRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId, allowEdit: true);
+            await CheckAccessToFinance(request.CompanyId);
             using (var proc = Db.SqlProc("FinYearClosure", new
             {
                 UserId = UserSession.UserId,
@@ -138,7 +139,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
         [RequiredRole("2")]
         public async Task<bool> Post(FinanceYearRevertRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId, allowEdit: true);
+            await CheckAccessToFinance(request.CompanyId);
             using (var proc = Db.SqlProc("FinYearClosureReverse", new
             {
                 UserId = UserSession.UserId,
@@ -155,7 +156,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
         [RequiredRole("2")]
         public async Task<bool> Post(FinanceYearRenameRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId, allowEdit: true);
+            await CheckAccessToFinance(request.CompanyId);
             using (var proc = Db.SqlProc("FinYearRename", new
             {
                 request.Id,
@@ -178,7 +179,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
             int? companyId = await Db.ScalarAsync<int?>(companyExpression);
             if (companyId.HasValue)
             {
-                await CheckAccessToFinance(companyId.Value, allowEdit: true);
+                await CheckAccessToFinance(companyId.Value);
             }
             using (var proc = Db.SqlProc("FinDeleteYear", new
             {
@@ -271,7 +272,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
         [RequiredRole("2")]
         public async Task<bool> Post(FinancePeriodMoveRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId, allowEdit: true);
+            await CheckAccessToFinance(request.CompanyId);
             await CreateTransactionAsync(async () =>
             {
                 var expression = Db.From<FinancePeriod>()
@@ -314,7 +315,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
         public async Task<FinancePeriod> Patch(FinancePeriodPatchRequest request)
         {
             IPatchDataObject<FinancePeriod> patchObject = await this.PatchObject(_userSessionProvider, request.Patch);
-            await CheckAccessToFinance(patchObject.Original.CompanyId, allowEdit: true);
+            await CheckAccessToFinance(patchObject.Original.CompanyId);
             IEnumerable<string> changedFields = patchObject.GetChangedFields().Except(GetFieldNames<FinancePeriod>(x => new
             {
                 x.AllowPosting,
@@ -343,7 +344,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
 
         public async Task<List<FinancePeriod>> Put(FinancePeriodCreateRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId, allowEdit: true);
+            await CheckAccessToFinance(request.CompanyId);
             DateTime ThisEnd = request.StartDate.AddDays(-1);
             DateTime ThisStart = request.StartDate;
             int PeriodNumber = 1;
@@ -380,7 +381,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
         [RequiredRole("2")]
         public async Task<List<FinanceYearClosureLog>> Get(FinanceYearEndingRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId, allowEdit: true);
+            await CheckAccessToFinance(request.CompanyId);
             var expression = Db.From<FinanceYearClosureLog>();
             expression.Join<FinanceJournal>((fyc, fj) => fj.JournalNumber == fyc.JournalNumber);
             expression.Where<FinanceJournal>(x => x.Cancelled == false && x.CompanyId == request.CompanyId);
@@ -392,7 +393,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
         [RequiredRole("2")]
         public async Task<string> Get(FinanceYearEndingVoucherSequenceRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId, allowEdit: true);
+            await CheckAccessToFinance(request.CompanyId);
             var expression = Db.From<FinanceJournalHeader>();
             expression.Join<Company>((fjh, c) => c.JournalTypeIDPeriodClosures == fjh.Id);
             expression.Where<Company>(x => x.Id == request.CompanyId);

@@ -7,6 +7,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.ServiceTools;
+using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.CreditorInvoiceSetCostingCode;
 

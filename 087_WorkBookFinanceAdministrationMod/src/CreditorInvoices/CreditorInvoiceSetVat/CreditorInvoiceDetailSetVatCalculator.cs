@@ -3,14 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Numerics;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Contracts;
-using WorkBook.FinanceAdministration.Server.Procedures.CreditorInvoices.Purchases.Details.SaveCreditorInvoiceDetails.Contracts;
-using WorkBook.Integration.Pagero.Logic.IA.Abstractions.Response;
+// using WorkBook.FinanceAdministration.Server.Procedures.CreditorInvoices.Purchases.Details.SaveCreditorInvoiceDetails.Contracts; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.IA.Abstractions.Response; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Purchases.Details.SaveCreditorInvoiceDetails;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Purchases.Details.SaveCreditorInvoiceDetails; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT.Countries;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT.VATGroups;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT.Countries; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT.VATGroups; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.CreditorInvoiceSetVat

@@ -1,3 +1,4 @@
+using DTO = WorkBook.Shared.ServiceModel.DTO;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

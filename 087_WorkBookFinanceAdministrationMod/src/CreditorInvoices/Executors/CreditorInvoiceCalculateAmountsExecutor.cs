@@ -1,11 +1,12 @@
+using InvoiceStruct = WorkBook.FinanceAdministration.DataAccess.DTO.InvoiceStruct;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Shared.Constants;
-using WorkBook.FinanceAdministration.Abstractions.DataAccess;
-using WorkBook.FinanceAdministration.Abstractions.Services;
+// using WorkBook.FinanceAdministration.Abstractions.DataAccess; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Abstractions.Services; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.RestEngine.Shared.ServiceTools;
@@ -15,7 +16,7 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using SystemVariableEnum = WorkBook.Shared.Constants.SystemVariableEnum;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.ServiceModel.DTO;
-using CreditorInvoiceTypes = WorkBook.Shared.Constants.CreditorInvoiceTypes;
+// using CreditorInvoiceTypes = WorkBook.Shared.Constants.CreditorInvoiceTypes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.DataAccess.Companies;
@@ -597,7 +598,7 @@ public class CreditorInvoiceCalculateAmountsExecutor
 
 	private async Task<IEnumerable<Company>> GetActiveCompanies(HashSet<int> companiesIds)
 	{
-		IEnumerable<Company> companies = await _companyQuerier.GetCompaniesByIds(companiesIds, onlyActiveCompanies: true);
+		IEnumerable<Company> companies = await _companyQuerier.GetCompaniesByIds(companiesIds, onlyActive: true);
 		// Any requested company that is missing from the active list rejects the whole batch.
 		if (companiesIds.Except(companies.Select((Company x) => x.Id)).Any())
 		{

@@ -1,3 +1,4 @@
+using InvoiceStruct = WorkBook.FinanceAdministration.DataAccess.DTO.InvoiceStruct;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using System;
@@ -53,7 +54,7 @@ public interface ICreditorInvoiceVatQuerier
     /// <summary>
     /// Each detail is paired with its activity id so that activity VAT can be resolved per detail.
     /// </summary>
-    Task<Dictionary<int, int?>> GetActivityVATPerDetail(Dictionary<InvoiceStruct, IEnumerable<(CreditorInvoiceDetail detail, int activityId)>> lookup);
+    Task<Dictionary<int, int?>> GetActivityVATPerDetail(Dictionary<InvoiceStruct, IEnumerable<(CreditorInvoiceDetail detail, int companyId)>> lookup);
 
     Task<Dictionary<int, int?>> GetActivityVATPerDetailSetVat(CreditorInvoice invoice, IEnumerable<CreditorInvoiceDetail> details);
 }

@@ -51,15 +51,15 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(BingAdsService));
         appHost.RegisterService(typeof(AssetService));
         appHost.RegisterService(typeof(CustomerImportService));
+        appHost.RegisterService(typeof(Services.Account.ChartOfAccountVisualizationService));
 
         // Services of the part whose files stay out of the build (reasons in the csproj):
         // appHost.RegisterService(typeof(Services.BankService)); // its pieces are other versions of the same handlers; none compiles here
         // appHost.RegisterService(typeof(Services.SkatService)); // SkatLogic, SkatVatReturnRepository, SkatIntegrationService: no built file holds them
-        // appHost.RegisterService(typeof(Services.AccountReceivablePayable.AccountReceivablePayableService)); // RequiredRole(Role...): a role name no part declares
+        // appHost.RegisterService(typeof(Services.AccountReceivablePayable.AccountReceivablePayableService)); // pay-when-paid query members and AccountReceivableTransactions members no part declares
         // appHost.RegisterService(typeof(Services.Account.ChartOfAccountService)); // another version of 008's account-statement / change-log DTOs
-        // appHost.RegisterService(typeof(Services.Account.ChartOfAccountSubTypeService)); // RequiredRole(Roles.Finance): a role name no part declares
-        // appHost.RegisterService(typeof(Services.Account.ChartOfAccountVisualizationService)); // RequiredRole(Roles.Finance): a role name no part declares
-        // appHost.RegisterService(typeof(Services.Account.SecondaryChartOfAccountService)); // RequiredRole(RoleEnum...): a role name no part declares
+        // appHost.RegisterService(typeof(Services.Account.ChartOfAccountSubTypeService)); // 086's FinanceAccountSubTypeService: 086 leaves it out
+        // appHost.RegisterService(typeof(Services.Account.SecondaryChartOfAccountService)); // 086's SecondaryChartAccountLogic and the secondary chart report logic: left out there
         // appHost.RegisterService(typeof(Services.Account.ConsolidationAccountService)); // RoleConstants.FINANCEADMIN / another version of 008's consolidation requests
         // appHost.RegisterService(typeof(Services.Account.CompanyBasicFinanceSettingsService)); // CompanyBasicFinanceSettingsLogic: 086 leaves it out
         // appHost.RegisterService(typeof(Services.CompanyBasicFinanceSettings.CompanyBasicFinanceSettingsService)); // 018's CompanyBasicFinanceSettings repository is left out there
