@@ -1,0 +1,64 @@
+using System.Threading.Tasks;
+using Funq;
+using ServiceStack;
+using ServiceStack.Data;
+using ServiceStack.Host;
+using ServiceStack.OrmLite;
+using WorkBook.RestEngine;
+using Xunit;
+
+namespace WorkBook.Tests.Support;
+
+/// <summary>
+/// Runs request DTOs through the services that a module's plugin registers, as the REST service does, on a
+/// <see cref="RecordingConnection"/> (OrmLite's SQL Server dialect) and with a signed-in session. Only one host
+/// runs at a time in a process, so test classes that use it join the <see cref="ModuleHostCollection"/>.
+/// </summary>
+public sealed class ModuleTestHost : ServiceStackHost
+{
+    private readonly IPlugin[] plugins;
+
+    public RecordingConnection Connection { get; } = new();
+
+    /// <summary>The session the requests run under (company 1, user 1, an administrator).</summary>
+    public WorkBookUserSession Session { get; } = new()
+    {
+        Id = "test-session",
+        IsAuthenticated = true,
+        CompanyId = 1,
+        UserId = 1,
+        UserAccountType = 1,
+    };
+
+    public ModuleTestHost(params IPlugin[] plugins) : base("WorkBook tests")
+    {
+        this.plugins = plugins;
+        Init();
+    }
+
+    public override void Configure(Container container)
+    {
+        container.Register<IDbConnectionFactory>(new OrmLiteConnectionFactory(
+            "Data Source=recording", SqlServer2016Dialect.Provider, false)
+        {
+            AutoDisposeConnection = false,
+            ConnectionFilter = _ => Connection,
+        });
+        Plugins.AddRange(plugins);
+    }
+
+    /// <summary>Runs the request as the verb would (GET, POST, PUT, PATCH, DELETE) and gives the service's answer.</summary>
+    public async Task<T> SendAsync<T>(object requestDto, string verb = "POST")
+    {
+        var request = new BasicRequest(requestDto) { Verb = verb };
+        request.Items[Keywords.Session] = Session;
+        return (T)await ServiceController.ExecuteAsync(requestDto, request);
+    }
+}
+
+/// <summary>The tests that start a <see cref="ModuleTestHost"/>; they run one at a time.</summary>
+[CollectionDefinition(Name, DisableParallelization = true)]
+public sealed class ModuleHostCollection
+{
+    public const string Name = "Module host";
+}
