@@ -113,10 +113,14 @@ namespace ServiceStack.ServiceHost
             response.Flush();
         }
 
-        /// <summary>Ends the response: nothing after this writes to it.</summary>
+        /// <summary>
+        /// Ends the response: nothing after this writes to it (forms authentication does not turn an ended 401 into
+        /// its login redirect either).
+        /// </summary>
         public void End()
         {
             IsClosed = true;
+            response.SuppressFormsAuthenticationRedirect = true;
             response.Flush();
             if (HttpContext.Current != null)
             {
