@@ -126,7 +126,7 @@ namespace WorkBook.Utility
 
             // Settings are loaded before the chain, because later steps and the logging use them
             // even after a failure.
-            var settings = await settingsFactory.CreateMailingSettingsAsync(isPWRequest, ResourceId);
+            var settings = await settingsFactory.CreateMailingSettingsAsync(isPWRequest);
 
             result = await settings                                         // indløs settings
                 .ToResult()                                                 // læg disse settings ind i en result, som skal bære individuelle fejl i processen

@@ -63,9 +63,9 @@ namespace WorkBook.Utility.NotificationMailers
                     var mailText = await mailTextQuerier.GetMailTextAboutNewMessageInConversation(resource.Resource.InterfaceLcid);
                     var url = await NotificationMailer.CreateV9Link
                                 (
-                                    linkType: 2
-                                  , structureId: resource.ResourceId
-                                  , parameters: new Dictionary<string, string>
+                                    pageId: 2
+                                  , userId: resource.ResourceId
+                                  , Parameters: new Dictionary<string, string>
                                                 {
                                                     { "ConversationId", comment.ConversationId.ToString() }
                                                 }
@@ -136,7 +136,7 @@ namespace WorkBook.Utility.NotificationMailers
                     }
                     else
                     {
-                        await new Mailer().SendMail(resource.Resource.Email, mailSubject, mailBody, connectionFactory.ConnectionString, getAppSetting, asHTML: true);
+                        await new Mailer().SendMail(resource.Resource.Email, mailSubject, mailBody, connectionFactory.ConnectionString, getAppSetting, isHtml: true);
                     }
                 }
             }

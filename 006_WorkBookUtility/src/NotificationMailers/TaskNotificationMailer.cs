@@ -121,7 +121,7 @@ namespace WorkBook.Utility.NotificationMailers
                             if (isAgentConfigured)
                             {
                                 var mailer = new Mailer();
-                                await mailer.QueueMailToSendAsync(resource.Resource.Email, replyTo: null, cc: null, bcc: null, subject: mailSubject, body: mailBody, isHtml: true, processId: null, priority: null, connectionString: connectionFactory.ConnectionString, performOutBoundFiltering: null);
+                                await mailer.QueueMailToSendAsync(resource.Resource.Email, mailCC: null, mailFrom: null, replyTo: null, subject: mailSubject, body: mailBody, isHtml: true, refKey: null, refType: null, connectionString: connectionFactory.ConnectionString);
                             }
                             else
                             {

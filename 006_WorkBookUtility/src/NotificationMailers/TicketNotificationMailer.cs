@@ -133,12 +133,12 @@ namespace WorkBook.Utility.NotificationMailers
                                 var mailer = new Mailer();
                                 // The reply address goes in the fourth positional argument of the
                                 // queue call.
-                                await mailer.QueueMailToSendAsync(resource.Resource.Email, null, null, replyMail, subject: mailSubject, body: mailBody, isHtml: true, processId: null, priority: null, connectionString: connectionFactory.ConnectionString, performOutBoundFiltering: null);
+                                await mailer.QueueMailToSendAsync(resource.Resource.Email, null, null, replyMail, subject: mailSubject, body: mailBody, isHtml: true, refKey: null, refType: null, connectionString: connectionFactory.ConnectionString);
                             }
                             else
                             {
                                 var mailer = new Mailer();
-                                await mailer.SendMail(resource.Resource.Email, mailSubject, mailBody, connectionFactory.ConnectionString, getAppSetting, replyTo: replyMail);
+                                await mailer.SendMail(resource.Resource.Email, mailSubject, mailBody, connectionFactory.ConnectionString, getAppSetting, replyToAddress: replyMail);
                             }
                         }
                     }

@@ -52,6 +52,11 @@ namespace MailBee.SmtpMail
         public EmailAddressCollection To { get => Message.To; set => Message.To = value; }
         public EmailAddressCollection Cc { get => Message.Cc; set => Message.Cc = value; }
         public EmailAddressCollection Bcc { get => Message.Bcc; set => Message.Bcc = value; }
+        public EmailAddressCollection ReplyTo { get => Message.ReplyTo; set => Message.ReplyTo = value; }
+
+        /// <summary>The encoding of the SMTP commands; MailKit encodes the addresses and headers it sends
+        /// itself (UTF-8 where they need it), so the value is kept for the callers that read it.</summary>
+        public System.Text.Encoding RequestEncoding { get; set; } = System.Text.Encoding.UTF8;
         public string Subject { get => Message.Subject; set => Message.Subject = value; }
         public string Charset { get => Message.Charset; set => Message.Charset = value; }
         public string BodyHtmlText { get => Message.BodyHtmlText; set => Message.BodyHtmlText = value; }

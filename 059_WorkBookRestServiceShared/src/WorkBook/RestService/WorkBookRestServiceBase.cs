@@ -282,7 +282,7 @@ namespace WorkBook.RestService
             container.Register(connectionStringProvider);
             container.Register(environmentSettings);
             container.Register(loggerFactory);
-            // container.Register<IMailer>(new Mailer()); (006's Mailer is out of the build: its database context, WorkBook.Utility.Mailing.Sending.Db, is in no part)
+            container.Register<IMailer>(new Mailer());
             container.RegisterLicenseChecker();
 
             if (doErrorReporting)

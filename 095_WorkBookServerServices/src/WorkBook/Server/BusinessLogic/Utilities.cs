@@ -97,5 +97,17 @@ namespace WorkBook.Server.BusinessLogic
         {
             return source.Select(action).ToList();
         }
+
+        /// <summary>
+        /// Sends a plain-text mail from <paramref name="from"/> through 006's Mailer on the request's database (its SMTP
+        /// or OAuth2 settings and log). Written from its callers, which count the mail as sent unless this throws: a
+        /// mail that the Mailer could not send throws with the Mailer's error text.
+        /// </summary>
+        public static void SendMail(string to, string subject, string body, string from)
+        {
+            var error = new Mailer().SendMail(new[] { to }, subject, body, GetConnectionString(true, false), key => System.Configuration.ConfigurationManager.AppSettings[key], fromAddress: from).GetAwaiter().GetResult();
+            if (error != null)
+                throw new InvalidOperationException(error);
+        }
     }
 }
