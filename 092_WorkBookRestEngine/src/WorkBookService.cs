@@ -449,6 +449,14 @@ namespace WorkBook.RestEngine
         public Task<T> ResolveAsync<T>(IReturn<T> request) => this.ResolveAsync<T>(request, InProcessServiceGateway.GetVerb(request));
 
         public Task ResolveAsync(IReturnVoid request) => this.ResolveAsync(request, InProcessServiceGateway.GetVerb(request));
+        // A batch of void requests (074's job price currency reference service), resolved one after another.
+        public async Task ResolveAsync(IReturnVoid[] requests)
+        {
+            foreach (var request in requests)
+            {
+                await this.ResolveAsync(request);
+            }
+        }
 
         public Task<T> ResolveAsync<T>(Object request) => this.ResolveAsync<T>(request, InProcessServiceGateway.GetVerb(request));
 

@@ -24,14 +24,19 @@ namespace WorkBook.Shared.Constants
 			Week = 2
 		}
 
-		public enum ResourceUserAccountTypeEnum
+		// Enumerations.ResourceEnumerations.TypeEnum / .ResourceUserAccountTypeEnum, as 074's purchase order approver
+		// service names them.
+		public static class ResourceEnumerations
 		{
-			ReadAccess = 1
-		}
+			public enum ResourceUserAccountTypeEnum
+			{
+				ReadAccess = 1
+			}
 
-		public enum TypeEnum
-		{
-			Resource = 1
+			public enum TypeEnum
+			{
+				Resource = 1
+			}
 		}
 
 		public enum enumHeader

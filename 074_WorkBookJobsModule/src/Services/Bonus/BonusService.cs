@@ -14,7 +14,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.Adapters;
+// using WorkBook.Shared.ServiceModel.Adapters; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

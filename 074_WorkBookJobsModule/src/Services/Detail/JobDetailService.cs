@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Jobs.Module.Shared.JobGroup;
+// using WorkBook.Jobs.Module.Shared.JobGroup; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
@@ -24,7 +24,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Detail;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
 using DimensionOption = WorkBook.Shared.ServiceModel.DTO.Dimension.DimensionOption;
-using JobStatus = WorkBook.Jobs.Module.Shared.JobStatus;
+// using JobStatus = WorkBook.Jobs.Module.Shared.JobStatus; (namespace held by no part)
 using JobStatusDto = WorkBook.Shared.ServiceModel.DTO.Job.JobStatus;
 using Task = System.Threading.Tasks.Task;
 

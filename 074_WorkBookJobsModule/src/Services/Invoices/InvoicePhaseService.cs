@@ -360,6 +360,15 @@ public partial class InvoicePhaseService : WorkBookService
 		return await Get(new InvoicePhasesRequest { InvoiceId = request.InvoiceId });
 	}
 
+	/// <summary>
+	/// The number after the highest phase number of the invoice; 1 for an invoice without phases.
+	/// </summary>
+	private async Task<int> GetNextPhaseNumber(int invoiceId)
+	{
+		var maxNumber = await Db.ScalarAsync<InvoicePhase, int?>(x => Sql.Max(x.Number), x => x.InvoiceId == invoiceId);
+		return maxNumber.GetValueOrDefault() + 1;
+	}
+
 	private async Task CheckInvoiceStatus(int invoiceId)
 	{
 		if (invoiceId <= 0)

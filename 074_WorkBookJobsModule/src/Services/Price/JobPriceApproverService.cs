@@ -8,7 +8,7 @@ using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions;
-using WorkBook.RestEngine.Extensions.QueryExtensions;
+// using WorkBook.RestEngine.Extensions.QueryExtensions; (namespace held by no part)
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Job;

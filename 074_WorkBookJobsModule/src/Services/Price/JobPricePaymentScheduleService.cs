@@ -6,10 +6,10 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.DTO.Job.Expense;
-using WorkBook.Shared.ServiceModel.DTO.Job.Time;
-using WorkBook.Shared.ServiceModel.DTO.Job.Pricelist;
-using WorkBook.Shared.ServiceModel.DTO.Job.Component;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Expense; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Time; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Pricelist; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Component; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
@@ -40,7 +40,7 @@ namespace WorkBook.Jobs.Module.Services.Price
             var query = (await this.ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest())).Join<Shared.ServiceModel.DTO.Job.Job, JobPrice>((j, jp) => j.Id == jp.JobId)
                                                                                                                                .Join<JobPrice, JobPricePaymentSchedule>((jp, jpa) => jp.Id == jpa.PriceId)
                                                                                                                                .Where<JobPricePaymentSchedule>(x => x.Id == request.Id);
-            return await this.Db.SingleAsync(query);
+            return await this.Db.SingleAsync<JobPricePaymentSchedule>(query);
         }
 
         public async Task<List<JobPricePaymentSchedule>> Get(JobPricePaymentSchedulesRequest request)
@@ -69,7 +69,7 @@ namespace WorkBook.Jobs.Module.Services.Price
 
             if (request.Patch == null) throw new WorkBookMessageException("Patch object is null");
 
-            var patchObject = await this.PatchObject(this._userSessionProvider, request.Patch);
+            var patchObject = await this.PatchObject<JobPricePaymentSchedule>(this._userSessionProvider, request.Patch);
             var changes = patchObject.GetChangedFields();
             var price = await this.ResolveAsync<JobPrice>(new JobPriceRequest() { Id = patchObject.Original.PriceId });
 

@@ -105,11 +105,11 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
 
                 // A default DateTime means no lower bound was given. Both date bounds are
                 // exclusive.
-                if (options.DateFrom != new System.DateTime(0001, 01, 01))
-                    itemQuery.Where(x => x.UpdateDate > options.DateFrom);
+                if (options.From.GetValueOrDefault() != new System.DateTime(0001, 01, 01))
+                    itemQuery.Where(x => x.UpdateDate > options.From);
 
-                if (options.DateTo != new System.DateTime(0001, 01, 01))
-                    itemQuery.Where(x => x.UpdateDate < options.DateTo);
+                if (options.To.GetValueOrDefault() != new System.DateTime(0001, 01, 01))
+                    itemQuery.Where(x => x.UpdateDate < options.To);
             }
 
             // get logs
@@ -127,11 +127,11 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
                 if (options.Status > 0)
                     itemQuery.Where(x => x.UpdateTypeId == (int)options.Status);
 
-                if (options.DateFrom != new System.DateTime(0001, 01, 01))
-                    itemQuery.Where(x => x.UpdateDate > options.DateFrom);
+                if (options.From.GetValueOrDefault() != new System.DateTime(0001, 01, 01))
+                    itemQuery.Where(x => x.UpdateDate > options.From);
 
-                if (options.DateTo != new System.DateTime(0001, 01, 01))
-                    itemQuery.Where(x => x.UpdateDate < options.DateTo);
+                if (options.To.GetValueOrDefault() != new System.DateTime(0001, 01, 01))
+                    itemQuery.Where(x => x.UpdateDate < options.To);
             }
 
             // get logs

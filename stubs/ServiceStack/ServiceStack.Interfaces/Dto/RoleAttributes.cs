@@ -11,6 +11,11 @@ namespace ServiceStack {
 			RequiredRoles = new List<string>(roles ?? new string[0]);
 		}
 
+		/// <summary>Numeric roles (an enum value cast to int) stand as their digits, as "2" does.</summary>
+		public RequiredRoleAttribute(params int[] roles)
+			: this((roles ?? new int[0]).Select(x => x.ToString()).ToArray()) {
+		}
+
 		public List<string> RequiredRoles { get; set; }
 
 		/// <summary>True when <paramref name="userRoles"/> holds every required role (case-insensitive).</summary>

@@ -22,5 +22,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders
 
         [ApiMember(IsRequired = false, Description = "The end date for the log period.", ParameterType = "Query")]
         public DateTime? To { get; set; }
+
+        /// <summary>
+        /// The log's update type to show; 0 shows every update type.
+        /// </summary>
+        [ApiMember(IsRequired = false, Description = "The update type of the log rows to show; 0 for all.", ParameterType = "Query")]
+        public int Status { get; set; }
     }
 }

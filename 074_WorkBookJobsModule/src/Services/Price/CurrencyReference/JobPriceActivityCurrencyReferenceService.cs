@@ -3,8 +3,9 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
+using SystemRole = WorkBook.Shared.Constants.Roles;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Security;
+// using WorkBook.Shared.Security; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;

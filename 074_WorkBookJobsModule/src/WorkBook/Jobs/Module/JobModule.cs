@@ -1,10 +1,13 @@
 using ServiceStack;
 using WorkBook.Jobs.Module.Services;
+using WorkBook.Jobs.Module.Services.Bonus;
 using WorkBook.Jobs.Module.Services.Expenditure;
+using WorkBook.Jobs.Module.Services.Invoices;
 using WorkBook.Jobs.Module.Services.LineCostTracking;
 using WorkBook.Jobs.Module.Services.Log;
 using WorkBook.Jobs.Module.Services.Plan;
 using WorkBook.Jobs.Module.Services.Price;
+using WorkBook.Jobs.Module.Services.Price.CurrencyReference;
 using WorkBook.Jobs.Module.Services.Production;
 using WorkBook.Jobs.Module.Services.Purchase_Order;
 
@@ -28,6 +31,13 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(LineCostTrackingService));
             appHost.RegisterService(typeof(PurchaseOrderDetailService));
             appHost.RegisterService(typeof(JobProductionStatusService));
+            appHost.RegisterService(typeof(JobPriceApproverService));
+            appHost.RegisterService(typeof(JobPricePaymentScheduleService));
+            appHost.RegisterService(typeof(JobPriceActivityCurrencyReferenceService));
+            appHost.RegisterService(typeof(InvoicePhaseService));
+            appHost.RegisterService(typeof(PurchaseOrderLogService));
+            appHost.RegisterService(typeof(PurchaseOrderApproverService));
+            appHost.RegisterService(typeof(BonusService));
             // Answers the AI job plan requests with FeatureIsNotAvailable; JobPlanAIService is left out of the build.
             appHost.RegisterService(typeof(JobPlanAIStubService));
         }
