@@ -7,15 +7,15 @@ using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using WorkBook.Pipelines.Module.Attributes;
+// using WorkBook.Pipelines.Module.Attributes; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Shared.DataAccess.Utilities;
-using WorkBook.Shared.ServiceModel.DataObject.Resources;
+// using WorkBook.Shared.DataAccess.Utilities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DataObject.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Responses.Resources;
+// using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services
 {

@@ -4,11 +4,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.DataAccess.Constants;
+// using WorkBook.DataAccess.Constants; (namespace held by no part)
 using WorkBook.Pipelines.Module;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Resources.Logic.Services;
+// using WorkBook.Resources.Logic.Services; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;

@@ -7,17 +7,17 @@ using System.Data;
 using System.Linq;
 using ServiceStack.Text;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.Attributes;
-using WorkBook.Resources.BusinessModel.Resources;
-using WorkBook.Resources.Logic.Resources;
+// using WorkBook.RestEngine.Shared.Attributes; (namespace held by no part)
+// using WorkBook.Resources.BusinessModel.Resources; (namespace held by no part)
+// using WorkBook.Resources.Logic.Resources; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Attributes;
-using WorkBook.Shared.ServiceModel.Configuration;
+// using WorkBook.Shared.ServiceModel.Configuration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.ClientRequestsResponses.DocumentsStorage;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.Shared.ServiceModel.ClientRequestsResponses.DocumentsStorage; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.Job;

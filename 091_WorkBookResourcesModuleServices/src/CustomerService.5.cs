@@ -16,7 +16,7 @@ using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Shared.ServiceModel.Responses.FluentValidations;
+// using WorkBook.Shared.ServiceModel.Responses.FluentValidations; (namespace held by no part)
 
 
 namespace WorkBook.Resources.Module.Services

@@ -12,10 +12,10 @@ using System.Data;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Linq;
-using WorkBook.Resources.Logic.Managers;
+// using WorkBook.Resources.Logic.Managers; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-using WorkBook.Shared.DataAccess.Doa;
+// using WorkBook.Shared.DataAccess.Doa; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.Constants;

@@ -7,37 +7,37 @@ using WorkBook.Resources.BusinessModel;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.Enums;
+// using WorkBook.Shared.ServiceModel.DTO.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Hooks;
+// using WorkBook.Shared.ServiceModel.Hooks; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.EmailManagement;
+// using WorkBook.Shared.ServiceModel.Requests.EmailManagement; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Resources.Logic.CustomerManagement;
-using WorkBook.Resources.Logic.ResourceManagement;
-using WorkBook.Shared.ServiceModel.Requests.Enums;
+// using WorkBook.Resources.Logic.CustomerManagement; (namespace held by no part)
+// using WorkBook.Resources.Logic.ResourceManagement; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Enums; (namespace held by no part)
 using WorkBook.Resources.Module.Services;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.Text;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ModelHelpers;
+// using WorkBook.Shared.ModelHelpers; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.RequestedFields.Settings;
+// using WorkBook.Shared.ServiceModel.RequestedFields.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using ServiceStack.OrmLite.Dapper;
 using ServiceStack.Web;
-using WorkBook.Shared.ServiceModel.DTO.SystemData;
-using WorkBook.Shared.ServiceModel.Requests.MediaManagement;
-using WorkBook.Shared.ServiceModel.Requests.SystemData;
-using WorkBook.Shared.ServiceModel.Requests.Updates.Finance;
-using WorkBook.Shared.ServiceModel.RequestWrappers.Job.Settings;
+// using WorkBook.Shared.ServiceModel.DTO.SystemData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.MediaManagement; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.SystemData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Updates.Finance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.RequestWrappers.Job.Settings; (namespace held by no part)
 namespace WorkBook.Resources.Module.Services;
 
 public partial class CustomerService : WorkBookService

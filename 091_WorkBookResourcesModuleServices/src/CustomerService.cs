@@ -1,4 +1,4 @@
-using Service.Shared;
+// using Service.Shared; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System;
@@ -12,7 +12,7 @@ using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.Shared.DataAccess.Where;
+// using WorkBook.Shared.DataAccess.Where; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;

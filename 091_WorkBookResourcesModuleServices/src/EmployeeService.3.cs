@@ -9,34 +9,34 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Threading.Tasks;
-using WorkBook.PersonalExpense.Logic.Logic;
-using WorkBook.Pipelines.Module.DataAccess.Dependencies.DTO.Conditions;
-using WorkBook.Pipelines.Module.Logic;
+// using WorkBook.PersonalExpense.Logic.Logic; (namespace held by no part)
+// using WorkBook.Pipelines.Module.DataAccess.Dependencies.DTO.Conditions; (namespace held by no part)
+// using WorkBook.Pipelines.Module.Logic; (namespace held by no part)
 using WorkBook.Pipelines.Module.Services;
-using WorkBook.Resources.BusinessModel.BusinessEngine;
-using WorkBook.Resources.DataAccess.DataLayer;
-using WorkBook.Resources.Logic.Logic.Employee;
+// using WorkBook.Resources.BusinessModel.BusinessEngine; (namespace held by no part)
+// using WorkBook.Resources.DataAccess.DataLayer; (namespace held by no part)
+// using WorkBook.Resources.Logic.Logic.Employee; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.DataModelPopulators;
+// using WorkBook.Shared.DataAccess.DataModelPopulators; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.Sortable;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Sortable; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;
-using WorkBook.Shared.ServiceModel.Entity.Cache;
+// using WorkBook.Shared.ServiceModel.Entity.Cache; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Services;
-using WorkBook.Utility.Abstractions.ExternalServices;
+// using WorkBook.Shared.ServiceModel.Requests.Services; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.ExternalServices; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services
 {

@@ -4,9 +4,9 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Enums;
+// using WorkBook.RestEngine.Enums; (namespace held by no part)
 using WorkBook.RestEngine.Helpers;
-using WorkBook.Resources.BusinessModel.Employee;
+// using WorkBook.Resources.BusinessModel.Employee; (namespace held by no part)
 using WorkBook.Resources.DataAccess;
 using WorkBook.Resources.Logic;
 using WorkBook.Resources.Module.Logic;

@@ -14,19 +14,19 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Background;
 using WorkBook.Resources.Module.Logic;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Calendar;
+// using WorkBook.Shared.DataAccess.Calendar; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Resources.ResourcePicture;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.Core;
-using WorkBook.Shared.ServiceModel.DTO.Calendar;
+// using WorkBook.Shared.ServiceModel.Core; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Calendar; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Providers;
-using WorkBook.Shared.ServiceModel.Requests.Calendar;
+// using WorkBook.Shared.ServiceModel.Requests.Calendar; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 
 

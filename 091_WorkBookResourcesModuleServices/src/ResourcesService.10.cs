@@ -8,17 +8,17 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Messages;
+// using WorkBook.Shared.Constants.Messages; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
-using WorkBook.Shared.ServiceModel.Enumerations.Resources;
+// using WorkBook.Shared.ServiceModel.Enumerations.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Responses.Resources;
+// using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services
 {

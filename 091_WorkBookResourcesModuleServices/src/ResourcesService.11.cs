@@ -6,42 +6,42 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 
 using WorkBook;
-using WorkBook.Media.Service;
+// using WorkBook.Media.Service; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Implentation;
+// using WorkBook.RestEngine.Implentation; (namespace held by no part)
 using WorkBook.RestEngine.Interface;
 using WorkBook.RestEngine.Shared;
-using WorkBook.Resource.Shared;
+// using WorkBook.Resource.Shared; (namespace held by no part)
 using WorkBook.Resources.Logic;
 using WorkBook.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Media.Shared;
+// using WorkBook.Shared.Media.Shared; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Define;
+// using WorkBook.Shared.ServiceModel.DTO.Define; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Proposals;
+// using WorkBook.Shared.ServiceModel.DTO.Proposals; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Resources.TeamSetup;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.TeamSetup; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
-using WorkBook.Shared.ServiceModel.DTO.TM;
+// using WorkBook.Shared.ServiceModel.DTO.TM; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
-using WorkBook.Shared.ServiceModel.Requests.Crm.Companies;
+// using WorkBook.Shared.ServiceModel.Requests.Crm.Companies; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
-using WorkBook.Shared.ServiceModel.Requests.Reports;
-using WorkBook.Shared.ServiceModel.Requests.Resources.TeamSetup;
-using WorkBook.Shared.ServiceModel.Requests.Vendors;
+// using WorkBook.Shared.ServiceModel.Requests.Reports; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resources.TeamSetup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Vendors; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses;
-using WorkBook.Shared.ServiceModel.Responses.Crm.Companies;
-using WorkBook.Shared.ServiceModel.Responses.Media;
-using WorkBook.Shared.ServiceModel.Responses.Proposals;
-using WorkBook.Shared.ServiceModel.Responses.Resources;
-using WorkBook.Shared.ServiceModel.Responses.Resources.TeamSetup;
-using WorkBook.Shared.ServiceModel.Responses.Vendors.VendorPayments;
+// using WorkBook.Shared.ServiceModel.Responses.Crm.Companies; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Proposals; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Resources.TeamSetup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Vendors.VendorPayments; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services;
 

@@ -1,3 +1,4 @@
+using ServiceStack;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -14,7 +15,7 @@ using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Visualization;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Utility.Patching;
+// using WorkBook.Shared.DataAccess.Utility.Patching; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services;
 

@@ -7,37 +7,37 @@ using System.Threading.Tasks;
 using WorkBook.Pipelines.Module.Services;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.Resources.BusinessModel;
-using WorkBook.Resources.BusinessModel.Access;
+// using WorkBook.Resources.BusinessModel.Access; (namespace held by no part)
 using WorkBook.Resources.DataAccess.Access;
-using WorkBook.Resources.DataAccess.BusinessRules;
+// using WorkBook.Resources.DataAccess.BusinessRules; (namespace held by no part)
 using WorkBook.Resources.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Shared;
-using WorkBook.Shared.DataAccess.Utility.Access;
+// using WorkBook.Shared.DataAccess.Utility.Access; (namespace held by no part)
 using WorkBook.Shared.Media;
-using WorkBook.Shared.MessageProviders;
-using WorkBook.Shared.ServiceModel.BusinessRules.BusinessRuleOutputs;
+// using WorkBook.Shared.MessageProviders; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.BusinessRules.BusinessRuleOutputs; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.Tasks;
-using WorkBook.Shared.ServiceModel.DTO.Core.Tasks.Prerequisites;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Tasks; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Tasks.Prerequisites; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Mail;
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extentions;
+// using WorkBook.Shared.ServiceModel.Extentions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Notifications;
-using WorkBook.Shared.ServiceModel.Requests.BusinessRules;
+// using WorkBook.Shared.ServiceModel.Requests.BusinessRules; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
-using WorkBook.Shared.ServiceModel.Requests.Core.Tasks;
-using WorkBook.Shared.ServiceModel.Requests.Core.Tasks.Prerequisites;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Tasks; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Tasks.Prerequisites; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.PipelineManagement.Pipelines;
+// using WorkBook.Shared.ServiceModel.Requests.PipelineManagement.Pipelines; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Mail;

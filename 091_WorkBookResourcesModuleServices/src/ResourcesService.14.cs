@@ -4,7 +4,7 @@ using WorkBook.Resources.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Extensions.Dimensions;
+// using WorkBook.Shared.DataAccess.Extensions.Dimensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;

@@ -8,48 +8,48 @@ using Newtonsoft.Json.Linq;
 using ServiceStack;
 using ServiceStack.IO;
 using ServiceStack.OrmLite;
-using WorkBook.Pipelines.Module.PipelineSources;
+// using WorkBook.Pipelines.Module.PipelineSources; (namespace held by no part)
 using WorkBook.Resources.Logic;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Extensions.Filtering;
-using WorkBook.Shared.FilePath;
+// using WorkBook.Shared.DataAccess.Extensions.Filtering; (namespace held by no part)
+// using WorkBook.Shared.FilePath; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
 using WorkBook.Shared.ServiceModel.DTO.Core.InterestCode;
-using WorkBook.Shared.ServiceModel.DTO.Core.LookUps;
-using WorkBook.Shared.ServiceModel.DTO.Pipelines;
+// using WorkBook.Shared.ServiceModel.DTO.Core.LookUps; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Pipelines; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Roles;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Roles; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
-using WorkBook.Shared.ServiceModel.DTO.Settings.UDF;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Users;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.UDF; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Users; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Models;
-using WorkBook.Shared.ServiceModel.Params.Common;
-using WorkBook.Shared.ServiceModel.Request;
+// using WorkBook.Shared.ServiceModel.Models; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Params.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Request; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Pipelines;
+// using WorkBook.Shared.ServiceModel.Requests.Pipelines; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Admin;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Roles;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Admin; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Roles; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.TeamSetup;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Users;
-using WorkBook.Shared.ServiceModel.Response;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Users; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Users;
-using WorkBook.Shared.Utils;
-using WorkBook.Utility.Abstractions.DataAccess;
-using WorkBook.Utility.Abstractions.Dates;
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Users; (namespace held by no part)
+// using WorkBook.Shared.Utils; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.DataAccess; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Dates; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Persistence;
-using WorkBook.RestEngine.Personalisation;
-using WorkBook.Shared.DataAccess.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Common;
-using WorkBook.Shared.ServiceModel.Requests.Common;
-using WorkBook.Shared.ServiceModel.Requests.DataAccess.Datasets;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Navigation;
+// using WorkBook.RestEngine.Persistence; (namespace held by no part)
+// using WorkBook.RestEngine.Personalisation; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Constants; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.DataAccess.Datasets; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Navigation; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services;
 

@@ -13,32 +13,32 @@ using System.Threading.Tasks;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Verbs;
+// using WorkBook.RestEngine.Verbs; (namespace held by no part)
 using WorkBook.Resources.BusinessModel;
 using WorkBook.Resources.DataAccess;
-using WorkBook.Resources.DataAccess.Providers;
-using WorkBook.Resources.DataAccess.Providers.SLA;
+// using WorkBook.Resources.DataAccess.Providers; (namespace held by no part)
+// using WorkBook.Resources.DataAccess.Providers.SLA; (namespace held by no part)
 using WorkBook.Resources.Logic;
-using WorkBook.Shared.ConstDataManager;
+// using WorkBook.Shared.ConstDataManager; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Helpers;
-using WorkBook.Shared.DataAccess.Utility.QueryExtension;
-using WorkBook.Shared.DomainLogic.Providers.Comment;
-using WorkBook.Shared.Logging;
+// using WorkBook.Shared.DataAccess.Utility.QueryExtension; (namespace held by no part)
+// using WorkBook.Shared.DomainLogic.Providers.Comment; (namespace held by no part)
+// using WorkBook.Shared.Logging; (namespace held by no part)
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.ApplicationData;
-using WorkBook.Shared.ServiceModel.DTO.Core.Documents;
+// using WorkBook.Shared.ServiceModel.DTO.Core.ApplicationData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Documents; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.InterestCode;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Core.DataAccessProviderOperations;
+// using WorkBook.Shared.ServiceModel.Requests.Core.DataAccessProviderOperations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Visualization;
-using WorkBook.Shared.ServiceModel.ResourceRequests.Resources.Visualization;
-using WorkBook.Shared.SocketEngine;
+// using WorkBook.Shared.ServiceModel.ResourceRequests.Resources.Visualization; (namespace held by no part)
+// using WorkBook.Shared.SocketEngine; (namespace held by no part)
 using PatchResources = WorkBook.Shared.ServiceModel.Requests.Resources.PatchResources;
 using ResourceTeamUtility = WorkBook.Shared.ServiceModel.ResourceTeamUtility;
 

@@ -2,7 +2,7 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 using ServiceStack.Logging;
 using ServiceStack.OrmLite;
-using ServiceStack.Script;
+// using ServiceStack.Script; (namespace held by no part)
 using ServiceStack.Text;
 using System;
 using System.Collections.Generic;
@@ -12,36 +12,36 @@ using System.Linq.Expressions;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Transactions;
-using WorkBook.Pipelines.Module.Contact.Requests;
-using WorkBook.Resources.Logic.BusinessLogic.Access.Systems.Resource;
-using WorkBook.Resources.Logic.BusinessLogic.Pipeline.DataObjects;
+// using WorkBook.Pipelines.Module.Contact.Requests; (namespace held by no part)
+// using WorkBook.Resources.Logic.BusinessLogic.Access.Systems.Resource; (namespace held by no part)
+// using WorkBook.Resources.Logic.BusinessLogic.Pipeline.DataObjects; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Email;
+// using WorkBook.Shared.Constants.Email; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Helpers;
-using WorkBook.Shared.DataAccess.Systems.Extensions;
-using WorkBook.Shared.DataAccess.Systems.Resource;
-using WorkBook.Shared.DataAccess.Utilities;
-using WorkBook.Shared.EmployeeWorkBookDTO;
-using WorkBook.Shared.Execution;
-using WorkBook.Shared.General_DataModels;
-using WorkBook.Shared.Localisation.Messages.Globalisation;
-using WorkBook.Shared.Localisation.String;
-using WorkBook.Shared.Media.Dtos;
+// using WorkBook.Shared.DataAccess.Systems.Extensions; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Systems.Resource; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utilities; (namespace held by no part)
+// using WorkBook.Shared.EmployeeWorkBookDTO; (namespace held by no part)
+// using WorkBook.Shared.Execution; (namespace held by no part)
+// using WorkBook.Shared.General_DataModels; (namespace held by no part)
+// using WorkBook.Shared.Localisation.Messages.Globalisation; (namespace held by no part)
+// using WorkBook.Shared.Localisation.String; (namespace held by no part)
+// using WorkBook.Shared.Media.Dtos; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
-using WorkBook.Shared.ServiceModel.DTO.Core.Common.AutoNumbering;
-using WorkBook.Shared.ServiceModel.DTO.Core.Messages;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Common.AutoNumbering; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Messages; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Extended;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Extended; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Resource;
+// using WorkBook.Shared.ServiceModel.Requests.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
-using WorkBook.Shared.Utility;
+// using WorkBook.Shared.Utility; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services
 {

@@ -9,37 +9,37 @@ using System.Threading.Tasks;
 using ImageMagick;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.PersonalExpense.Logic.Features.Megabudget.Implementations;
+// using WorkBook.PersonalExpense.Logic.Features.Megabudget.Implementations; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
-using WorkBook.Resources.BusinessModel.Constants;
-using WorkBook.Resources.BusinessModel.Extensions;
-using WorkBook.Resources.DataAccess.Iterators;
-using WorkBook.Resources.Logic.Factories;
+// using WorkBook.Resources.BusinessModel.Constants; (namespace held by no part)
+// using WorkBook.Resources.BusinessModel.Extensions; (namespace held by no part)
+// using WorkBook.Resources.DataAccess.Iterators; (namespace held by no part)
+// using WorkBook.Resources.Logic.Factories; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataAccess.Utility.BulkInserter;
+// using WorkBook.Shared.DataAccess.Utility.BulkInserter; (namespace held by no part)
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.InterestCode;
-using WorkBook.Shared.ServiceModel.DTO.Core.LanguageTranslation;
-using WorkBook.Shared.ServiceModel.DTO.Core.LanguageTranslation.LanguageCode;
-using WorkBook.Shared.ServiceModel.DTO.Messages;
-using WorkBook.Shared.ServiceModel.DTO.Messages.Chat;
+// using WorkBook.Shared.ServiceModel.DTO.Core.LanguageTranslation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.LanguageTranslation.LanguageCode; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Messages; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Messages.Chat; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Mail;
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
-using WorkBook.Shared.ServiceModel.DTO.TimeBalance;
+// using WorkBook.Shared.ServiceModel.DTO.TimeBalance; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Messages;
+// using WorkBook.Shared.ServiceModel.Requests.Messages; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Mail;
-using WorkBook.Shared.ServiceModel.Responses.Resources;
-using WorkBook.Shared.ServiceModel.Structures.Messages;
+// using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Structures.Messages; (namespace held by no part)
 using DayOfWeek = System.DayOfWeek;
 using Resource = WorkBook.Shared.ServiceModel.DTO.Resources.Resource;
 

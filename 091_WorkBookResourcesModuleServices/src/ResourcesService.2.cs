@@ -1,3 +1,5 @@
+using WorkBook.Shared.Constants;
+using ServiceStack;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 
 namespace WorkBook.Resources.Module.Services;

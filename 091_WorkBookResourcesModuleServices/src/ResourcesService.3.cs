@@ -1,3 +1,5 @@
+using WorkBook.Shared.Constants;
+using ServiceStack;
 namespace WorkBook.Resources.Module.Services;
 
 public partial class ResourcesService

@@ -1,9 +1,9 @@
 using ServiceStack;
-using WorkBook.Resources.BusinessModel.Access;
-using WorkBook.Resources.BusinessModel.Access.Enums;
+// using WorkBook.Resources.BusinessModel.Access; (namespace held by no part)
+// using WorkBook.Resources.BusinessModel.Access.Enums; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Resources;
+// using WorkBook.Shared.Constants.Resources; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;

@@ -21,7 +21,7 @@ namespace WorkBook.Resources.Module.Services
     using ServiceStack;
     using ServiceStack.OrmLite;
 
-    using WorkBook.Shared.Constants.Messages;
+    // using WorkBook.Shared.Constants.Messages; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Resources;
     using WorkBook.Shared.ServiceModel.Requests.Resources;
     using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;

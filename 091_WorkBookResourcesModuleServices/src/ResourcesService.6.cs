@@ -7,25 +7,25 @@ using System.Data.SqlTypes;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 
-using WorkBook.Resources.Module.Security;
+// using WorkBook.Resources.Module.Security; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Web;
+// using WorkBook.Shared.ServiceModel.Web; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Messaging;
-using WorkBook.Shared.ServiceModel.DTO.Timesheet;
+// using WorkBook.Shared.ServiceModel.DTO.Messaging; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Timesheet; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Customer;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
-using WorkBook.Shared.ServiceModel.Requests.Resources.MainContacts;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Supplier;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.MainContacts; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Supplier; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
@@ -33,7 +33,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.RestEngine;
 using WorkBook.Resources.BusinessModel;
-using WorkBook.Resources.Module.Business;
+// using WorkBook.Resources.Module.Business; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services
 {

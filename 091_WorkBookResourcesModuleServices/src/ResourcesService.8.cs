@@ -3,7 +3,7 @@ using ServiceStack;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Pipelines.Module;
-using WorkBook.RestEngine.Shared.HandlerModels;
+// using WorkBook.RestEngine.Shared.HandlerModels; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.Constants;
@@ -11,7 +11,7 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
-using WorkBook.Resources.Logic.Services.Suppliers;
+// using WorkBook.Resources.Logic.Services.Suppliers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;

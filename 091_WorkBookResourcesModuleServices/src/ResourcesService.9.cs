@@ -4,20 +4,20 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Pipelines.Module.BusinessLogic.JobPipeline;
+// using WorkBook.Pipelines.Module.BusinessLogic.JobPipeline; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Services;
-using WorkBook.RestEngine.Shared.Services;
+// using WorkBook.RestEngine.Services; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Services; (namespace held by no part)
 using WorkBook.Resources.DataAccess;
 using WorkBook.Resources.Logic;
-using WorkBook.Resources.Logic.Ta;
+// using WorkBook.Resources.Logic.Ta; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ServiceModel.DTO.Base;
+// using WorkBook.Shared.ServiceModel.DTO.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
@@ -26,8 +26,8 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Helpers.Media;
-using WorkBook.Shared.ServiceModel.Requests.Base;
+// using WorkBook.Shared.ServiceModel.Helpers.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 
 namespace WorkBook.Resources.Module.Services

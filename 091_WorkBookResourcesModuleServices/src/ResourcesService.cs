@@ -21,10 +21,10 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Visualization;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
-using WorkBook.Shared.ServiceModel.Requests.Labor;
+// using WorkBook.Shared.ServiceModel.Requests.Labor; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Pipeline;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Responses.Resources;
+// using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
 
 namespace WorkBook.Resources.Module.Services

@@ -17,30 +17,30 @@ using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.Responses.Core.Resource;
+// using WorkBook.Shared.ServiceModel.Responses.Core.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Pipelines.Module.Services;
-using WorkBook.Shared.DataAccess.WBRaw;
+// using WorkBook.Shared.DataAccess.WBRaw; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
-using WorkBook.Shared.ServiceModel.DTO.Core.Configuration;
-using WorkBook.Shared.ServiceModel.DTO.Prices;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Configuration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Prices; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Responses.Core;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Utility;
 using WorkBook.Resources.Logic;
-using WorkBook.Resources.BusinessModel.Communications;
-using WorkBook.Shared.ServiceModel.Responses.Resources;
+// using WorkBook.Resources.BusinessModel.Communications; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
 
 using ServiceStack.OrmLite.SqlServer.Data;
 
 using System.Net.Mail;
 using System.IO;
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ServiceModel.DTO.Core.Geo;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Geo; (namespace held by no part)
 using WorkBook.Resources.DataAccess;
-using WorkBook.PersonalExpense.Logic.Resources;
+// using WorkBook.PersonalExpense.Logic.Resources; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services
 {

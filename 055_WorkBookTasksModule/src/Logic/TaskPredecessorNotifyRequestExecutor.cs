@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-using WorkBook.Shared.ServiceModel.Core.Helpers;
+// using WorkBook.Shared.ServiceModel.Core.Helpers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Agent;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;

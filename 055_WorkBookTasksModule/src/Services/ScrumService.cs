@@ -21,7 +21,7 @@ using WorkBook.Shared.ServiceModel.Requests.Scheduling;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Tasks.DataAccess;
 using WorkBook.Tasks.DataAccess.DTO;
-using WorkBook.Tasks.DataAccess.Utility;
+// using WorkBook.Tasks.DataAccess.Utility; (namespace held by no part)
 using WorkBook.Tasks.Logic;
 using static ServiceStack.OrmLite.OrmLiteReadExpressionsApi;
 using static ServiceStack.OrmLite.OrmLiteReadExpressionsApiAsync;

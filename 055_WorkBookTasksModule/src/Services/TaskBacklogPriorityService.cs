@@ -7,7 +7,7 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Auth;
+// using WorkBook.Shared.ServiceModel.Requests.Auth; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Tasks.DataAccess;
 using WorkBook.Tasks.Logic;

@@ -9,16 +9,16 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Requests.Task.Activity;
-using WorkBook.Shared.ServiceModel.Requests.Task.Link;
-using WorkBook.Shared.ServiceModel.Requests.Task.Status;
-using WorkBook.Shared.ServiceModel.Requests.Task.Virtual;
-using WorkBook.Shared.ServiceModel.Responses.Task;
+// using WorkBook.Shared.ServiceModel.Requests.Task.Activity; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Task.Link; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Task.Status; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Task.Virtual; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Task; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Conditions;
-using WorkBook.Shared.DataAccess.Query;
+// using WorkBook.Shared.DataAccess.Conditions; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Query; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -26,7 +26,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry;
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry; (namespace held by no part)
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
 namespace WorkBook.Tasks.Module.Services

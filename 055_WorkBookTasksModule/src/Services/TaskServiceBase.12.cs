@@ -11,7 +11,7 @@ using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
-using WorkBook.Shared.ServiceModel.Requests.CapacityUsedRequests;
+// using WorkBook.Shared.ServiceModel.Requests.CapacityUsedRequests; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 

@@ -9,22 +9,22 @@ using WorkBook.RestEngine;
 
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.CalendarPlan;
-using WorkBook.Shared.ServiceModel.DTO.Crm;
-using WorkBook.Shared.ServiceModel.DTO.Modules;
-using WorkBook.Shared.ServiceModel.DTO.Modules.Administrator;
+// using WorkBook.Shared.ServiceModel.DTO.CalendarPlan; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Crm; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Modules; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Modules.Administrator; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.Ui;
+// using WorkBook.Shared.ServiceModel.DTO.Ui; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Filters.Task;
-using WorkBook.Shared.ServiceModel.Modules;
+// using WorkBook.Shared.ServiceModel.Filters.Task; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Modules; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.ServiceModel.Responses;
-using WorkBook.Shared.ServiceModel.Responses.SignalRResponses;
+// using WorkBook.Shared.ServiceModel.Responses.SignalRResponses; (namespace held by no part)
 using WorkBook.Tasks.DataAccess;
-using WorkBook.Tasks.DataAccess.Models;
+// using WorkBook.Tasks.DataAccess.Models; (namespace held by no part)
 using WorkBook.Tasks.Logic;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 namespace WorkBook.Tasks.Module.Services;

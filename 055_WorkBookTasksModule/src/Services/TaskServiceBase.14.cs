@@ -4,10 +4,10 @@ using ServiceStack.Text;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Model.Entity.Calendar;
-using WorkBook.Shared.ServiceModel.DTO.Cap;
+// using WorkBook.Shared.Model.Entity.Calendar; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Cap; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.Resources.FloatingPool;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.FloatingPool; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using WorkBook.Utility;

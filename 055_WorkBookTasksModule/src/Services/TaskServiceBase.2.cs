@@ -3,45 +3,45 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Linq.Expressions;
 using WorkBook.FinanceAdministration.Module.Services;
-using WorkBook.Resources.DataAccess.Caches;
-using WorkBook.Resources.Logic.ServiceModel.DTO;
+// using WorkBook.Resources.DataAccess.Caches; (namespace held by no part)
+// using WorkBook.Resources.Logic.ServiceModel.DTO; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.User;
-using WorkBook.Shared.ServiceModel.Requests.Support;
+// using WorkBook.Shared.ServiceModel.DTO.User; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Support; (namespace held by no part)
 using MsgexceptionsExceptions = WorkBook.Exceptions.Exceptions;
-using WorkBook.Shared.Services.Utility;
-using WorkBook.Tasks.Logic.ServiceModel.DTO;
-using WorkBook.Tasks.Logic.ServiceModel.Requests;
-using WorkBook.Tasks.Logic.Services.Task.Interlinks;
-using WorkBook.Tasks.Logic.Services.Utility;
-using WorkBook.Tasks.Module.Services.Utilities;
+// using WorkBook.Shared.Services.Utility; (namespace held by no part)
+// using WorkBook.Tasks.Logic.ServiceModel.DTO; (namespace held by no part)
+// using WorkBook.Tasks.Logic.ServiceModel.Requests; (namespace held by no part)
+// using WorkBook.Tasks.Logic.Services.Task.Interlinks; (namespace held by no part)
+// using WorkBook.Tasks.Logic.Services.Utility; (namespace held by no part)
+// using WorkBook.Tasks.Module.Services.Utilities; (namespace held by no part)
 using WorkBook.Utility;
-using WorkBook.Utility.Extensions;
-using WorkBook.Utility.MSExchangeIntegration;
-using WorkBook.Utility.MSExchangeIntegration.Insert;
-using WorkBook.StrictServicestack;
-using WorkBook.Resources.Logic.ServiceModel.Requests;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
+// using WorkBook.Utility.MSExchangeIntegration; (namespace held by no part)
+// using WorkBook.Utility.MSExchangeIntegration.Insert; (namespace held by no part)
+// using WorkBook.StrictServicestack; (namespace held by no part)
+// using WorkBook.Resources.Logic.ServiceModel.Requests; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
-using WorkBook.Shared.Utility;
+// using WorkBook.Shared.Utility; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses;
-using WorkBook.Utility.MicrosoftAuthentication.Encryption;
-using WorkBook.Utility.MicrosoftAuthentication;
+// using WorkBook.Utility.MicrosoftAuthentication.Encryption; (namespace held by no part)
+// using WorkBook.Utility.MicrosoftAuthentication; (namespace held by no part)
 using String = System.String;
-using WorkBook.Utility.Config;
-using WorkBook.PersonalExpense.Logic.ServiceModel.DTO;
-using WorkBook.Shared.ServiceModel.Requests.Event;
-using WorkBook.Tasks.Logic.Services.Task;
-using WorkBook.Tasks.Logic.Services.Competence.Interlinks;
+// using WorkBook.Utility.Config; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.ServiceModel.DTO; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Event; (namespace held by no part)
+// using WorkBook.Tasks.Logic.Services.Task; (namespace held by no part)
+// using WorkBook.Tasks.Logic.Services.Competence.Interlinks; (namespace held by no part)
 using Microsoft.Data.SqlClient;
-using WorkBook.Resources.Logic.Repositories;
-using WorkBook.Shared.Services.Utility.Helper;
-using WorkBook.Tasks.Logic.Repositories.Task;
-using WorkBook.Tasks.Logic.Repositories.Utilities;
-using WorkBook.Shared.Services.Utility.Helpers.Job;
+// using WorkBook.Resources.Logic.Repositories; (namespace held by no part)
+// using WorkBook.Shared.Services.Utility.Helper; (namespace held by no part)
+// using WorkBook.Tasks.Logic.Repositories.Task; (namespace held by no part)
+// using WorkBook.Tasks.Logic.Repositories.Utilities; (namespace held by no part)
+// using WorkBook.Shared.Services.Utility.Helpers.Job; (namespace held by no part)
 
 namespace WorkBook.Tasks.Module.Services;
 

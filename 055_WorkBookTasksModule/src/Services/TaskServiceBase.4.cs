@@ -8,9 +8,9 @@ using System.Threading.Tasks;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.RestEngine.Shared.DTO;
+// using WorkBook.RestEngine.Shared.DTO; (namespace held by no part)
 using WorkBook.Utility;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Constants;
 using WorkBook.Shared.ServiceModel.Exceptions;

@@ -3,44 +3,44 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.TypedSqlExpression;
-using WorkBook.Shared.Entities;
-using WorkBook.Shared.ServiceModel.DTO.Account;
-using WorkBook.Shared.ServiceModel.DTO.ActivityTask;
-using WorkBook.Shared.ServiceModel.DTO.Customer;
-using WorkBook.Shared.ServiceModel.DTO.Customer.Report;
+// using WorkBook.Shared.DataAccess.TypedSqlExpression; (namespace held by no part)
+// using WorkBook.Shared.Entities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ActivityTask; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Customer.Report; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.Files;
-using WorkBook.Shared.ServiceModel.DTO.Job.ViewModel;
-using WorkBook.Shared.ServiceModel.DTO.Reports;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Files; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.ViewModel; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Reports; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Language;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Reports;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Language; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Reports; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.Task.Bulk;
-using WorkBook.Shared.ServiceModel.DTO.Task.ExpandCollapse;
-using WorkBook.Shared.ServiceModel.DTO.Task.KanBan;
-using WorkBook.Shared.ServiceModel.DTO.Task.ViewModels;
+// using WorkBook.Shared.ServiceModel.DTO.Task.Bulk; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Task.ExpandCollapse; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Task.KanBan; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Task.ViewModels; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Account;
-using WorkBook.Shared.ServiceModel.Requests.ActivityTask;
-using WorkBook.Shared.ServiceModel.Requests.Customer;
-using WorkBook.Shared.ServiceModel.Requests.Customer.Report;
+// using WorkBook.Shared.ServiceModel.Requests.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.ActivityTask; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Customer.Report; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.Files;
-using WorkBook.Shared.ServiceModel.Requests.Job.ViewModel;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Files; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.ViewModel; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Reports;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Reports; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Requests.Task.Bulk;
+// using WorkBook.Shared.ServiceModel.Requests.Task.Bulk; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task.Visualization;
-using WorkBook.Shared.ServiceModel.ViewModels;
+// using WorkBook.Shared.ServiceModel.ViewModels; (namespace held by no part)
 using WorkBook.Tasks.DataAccess;
-using WorkBook.Tasks.Logic.Logic.Customers;
-using WorkBook.Tasks.Logic.Logic.Resources;
-using static WorkBook.Tasks.Module.Services.WBStringUtils;
+// using WorkBook.Tasks.Logic.Logic.Customers; (namespace held by no part)
+// using WorkBook.Tasks.Logic.Logic.Resources; (namespace held by no part)
+// using static WorkBook.Tasks.Module.Services.WBStringUtils; (namespace held by no part)
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
 namespace WorkBook.Tasks.Module.Services;

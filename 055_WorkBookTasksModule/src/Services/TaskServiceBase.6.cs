@@ -9,15 +9,15 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.ServiceModel.DTO.File;
+// using WorkBook.Shared.ServiceModel.DTO.File; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Resource;
+// using WorkBook.Shared.ServiceModel.DTO.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.File;
+// using WorkBook.Shared.ServiceModel.Requests.File; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Resource;
+// using WorkBook.Shared.ServiceModel.Requests.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Tasks.DataAccess.TaskLinkDeleteRequest;
 using WorkBook.Tasks.Logic;

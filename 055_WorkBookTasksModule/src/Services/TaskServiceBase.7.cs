@@ -16,43 +16,43 @@ using WorkBook.RestEngine.Shared.WorkDays;
 using WorkBook.RestEngine.Shared.ServiceModel;
 using WorkBook.Resources.Logic;
 using WorkBook.Resources.Logic.DTO;
-using WorkBook.Shared.Constants.DTOFields;
-using WorkBook.Shared.Constants.Patching;
+// using WorkBook.Shared.Constants.DTOFields; (namespace held by no part)
+// using WorkBook.Shared.Constants.Patching; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.IconandColor;
-using WorkBook.Shared.ServiceModel.DTO.Finance.FinanceCalculations;
-using WorkBook.Shared.ServiceModel.DTO.Planning;
+// using WorkBook.Shared.ServiceModel.DTO.Finance.FinanceCalculations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Planning; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.Sales.Activity;
+// using WorkBook.Shared.ServiceModel.DTO.Sales.Activity; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
-using WorkBook.Shared.ServiceModel.Finance.FinanceCalculations;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Finance.FinanceCalculations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.IconandColor;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.Requests.ProjectMgr.Job;
+// using WorkBook.Shared.ServiceModel.Requests.ProjectMgr.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Task;
+// using WorkBook.Shared.ServiceModel.Task; (namespace held by no part)
 using WorkBook.Tasks.Logic;
-using WorkBook.Tasks.Logic.TaskResourceCapacity;
-using WorkBook.Tasks.Logic.TaskResourcePatching;
-using WorkBook.Tasks.Model.Converters;
-using WorkBook.Tasks.Resources;
+// using WorkBook.Tasks.Logic.TaskResourceCapacity; (namespace held by no part)
+// using WorkBook.Tasks.Logic.TaskResourcePatching; (namespace held by no part)
+// using WorkBook.Tasks.Model.Converters; (namespace held by no part)
+// using WorkBook.Tasks.Resources; (namespace held by no part)
 using WorkBook.Tasks.DataAccess;
-using WorkBook.Tasks.Module.Utility;
-using WorkBookWebApp.Shared.ViewDTOs;
+// using WorkBook.Tasks.Module.Utility; (namespace held by no part)
+// using WorkBookWebApp.Shared.ViewDTOs; (namespace held by no part)
 using TaskVisualizationSettings = WorkBook.Shared.ServiceModel.Requests.Settings.Common.SettingKeyType.Bookings.TaskVisualizationSettings;
 using WorkBook.Tasks.DataAccess.TaskLinkDeleteRequest;
 using WorkBook.Tasks.Logic.TaskLinkDeleteRequest;
-using WorkBook.Tasks.Module.Utility.CopyTaskEvents;
+// using WorkBook.Tasks.Module.Utility.CopyTaskEvents; (namespace held by no part)
 using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Tasks.Module.Services

@@ -7,71 +7,71 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using WorkBook;
-using WorkBook.DataWarehouse.ModelObjects;
-using WorkBook.DynamicEvents.Logic.DTO;
-using WorkBook.FinanceAdministration.Logic.QueueObjects.TransactionSubscribers;
-using WorkBook.FinanceAdministration.Logic.Settings;
-using WorkBook.FinanceAdministration.ServiceModel.DTOs.Activity;
-using WorkBook.FinanceAdministration.ServiceModel.DTOs.Model;
-using WorkBook.FinanceAdministration.ServiceModel.DTOs.PurchaseOrder;
-using WorkBook.FinanceAdministration.ServiceModel.Poco.Settings;
-using WorkBook.FinanceAdministration.ServiceModel.Requests.Activity;
-using WorkBook.FinanceAdministration.ServiceModel.Requests.Common;
-using WorkBook.FinanceAdministration.ServiceModel.Requests.Job;
-using WorkBook.FinanceAdministration.ServiceModel.Requests.Model.Activities;
-using WorkBook.FinanceAdministration.ServiceModel.Requests.Model.Jobs;
-using WorkBook.FinanceAdministration.ServiceModel.Requests.OrderParts;
-using WorkBook.FinanceAdministration.ServiceModel.Requests.PurchaseOrder;
-using WorkBook.FinanceAdministration.ServiceModel.Requests.TimePlan;
-using WorkBook.FinanceAdministration.ServiceModel.Requests.TimePlan.TimePlanTasks;
-using WorkBook.Functionality.ServiceModel.Requests.Shared;
-using WorkBook.JobReservation.ServiceModel.Poco.Logic.PlanningOrders;
-using WorkBook.JobReservation.ServiceModel.Requests.PlanningOrders;
-using WorkBook.JobReservation.ServiceModel.Requests.ReplanningReasons;
+// using WorkBook.DataWarehouse.ModelObjects; (namespace held by no part)
+// using WorkBook.DynamicEvents.Logic.DTO; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.QueueObjects.TransactionSubscribers; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Settings; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.DTOs.Activity; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.DTOs.Model; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.DTOs.PurchaseOrder; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.Poco.Settings; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.Requests.Activity; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.Requests.Common; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.Requests.Job; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.Requests.Model.Activities; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.Requests.Model.Jobs; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.Requests.OrderParts; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.Requests.PurchaseOrder; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.Requests.TimePlan; (namespace held by no part)
+// using WorkBook.FinanceAdministration.ServiceModel.Requests.TimePlan.TimePlanTasks; (namespace held by no part)
+// using WorkBook.Functionality.ServiceModel.Requests.Shared; (namespace held by no part)
+// using WorkBook.JobReservation.ServiceModel.Poco.Logic.PlanningOrders; (namespace held by no part)
+// using WorkBook.JobReservation.ServiceModel.Requests.PlanningOrders; (namespace held by no part)
+// using WorkBook.JobReservation.ServiceModel.Requests.ReplanningReasons; (namespace held by no part)
 using WorkBook.Resources.Logic.DTO;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Background;
 using WorkBook.RestEngine.Exceptions;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Utils;
+// using WorkBook.RestEngine.Utils; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataObjects;
+// using WorkBook.Shared.DataObjects; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.Customer;
+// using WorkBook.Shared.ServiceModel.DTO.Customer; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Planning;
+// using WorkBook.Shared.ServiceModel.DTO.Planning; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Shared.ServiceModel.DTO.Settings.TaskStateResponsible;
-using WorkBook.Shared.ServiceModel.DTO.Settings.TaskStateResponsibleAccess;
-using WorkBook.Shared.ServiceModel.DTO.Settings.TaskStates;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.TaskStateResponsible; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.TaskStateResponsibleAccess; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.TaskStates; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.TimePlan;
+// using WorkBook.Shared.ServiceModel.DTO.TimePlan; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
-using WorkBook.Shared.ServiceModel.Requests.Activities;
+// using WorkBook.Shared.ServiceModel.Requests.Activities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Customer;
-using WorkBook.Shared.ServiceModel.Requests.Model;
+// using WorkBook.Shared.ServiceModel.Requests.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Model; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Activities;
-using WorkBook.Shared.ServiceModel.Requests.Settings.ActivityGroups;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Activities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.ActivityGroups; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Customer;
-using WorkBook.Shared.ServiceModel.Requests.Settings.TaskStateResponsible;
-using WorkBook.Shared.ServiceModel.Requests.Settings.TaskStateResponsibleAccess;
-using WorkBook.Shared.ServiceModel.Requests.Settings.TaskStates;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.TaskStateResponsible; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.TaskStateResponsibleAccess; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.TaskStates; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Requests.Task.AssignedResources;
-using WorkBook.Shared.ServiceModel.Requests.Task.Responsible;
-using WorkBook.Shared.ServiceModel.Requests.TimePlan;
+// using WorkBook.Shared.ServiceModel.Requests.Task.AssignedResources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Task.Responsible; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.TimePlan; (namespace held by no part)
 using WorkBook.Tasks.DataAccess;
-using WorkBook.Tasks.Logic.DTO;
-using WorkBook.Tasks.Module.Services.Logic;
-using WorkBook.Tasks.ServiceModel.DTO;
-using WorkBook.Tasks.ServiceModel.Requests.Task;
-using WorkBook.Tasks.ServiceModel.Requests.Task.BreakdownDefinition;
+// using WorkBook.Tasks.Logic.DTO; (namespace held by no part)
+// using WorkBook.Tasks.Module.Services.Logic; (namespace held by no part)
+// using WorkBook.Tasks.ServiceModel.DTO; (namespace held by no part)
+// using WorkBook.Tasks.ServiceModel.Requests.Task; (namespace held by no part)
+// using WorkBook.Tasks.ServiceModel.Requests.Task.BreakdownDefinition; (namespace held by no part)
 using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Tasks.Module.Services

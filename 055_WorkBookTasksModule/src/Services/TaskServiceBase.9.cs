@@ -5,21 +5,21 @@ using System.Transactions;
 using WorkBook.FinanceAdministration.Module.Services;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Resources.DataAccess.Models.Employee;
-using WorkBook.Resources.Logic.Services;
-using WorkBook.Shared.Constants.Links;
+// using WorkBook.Resources.DataAccess.Models.Employee; (namespace held by no part)
+// using WorkBook.Resources.Logic.Services; (namespace held by no part)
+// using WorkBook.Shared.Constants.Links; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.Suppliers;
+// using WorkBook.Shared.ServiceModel.DTO.Suppliers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.Requests.Suppliers;
+// using WorkBook.Shared.ServiceModel.Requests.Suppliers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using StringHelperExtensions = WorkBook.Utility.StringHelperExtensions;
 using Task = System.Threading.Tasks.Task;

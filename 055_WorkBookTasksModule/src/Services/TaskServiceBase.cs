@@ -11,67 +11,67 @@ using WorkBook.Resources.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Builders;
 using WorkBook.RestEngine.Extensions;
-using WorkBook.RestEngine.Filters.Internal;
-using WorkBook.RestEngine.JsonRules;
-using WorkBook.RestEngine.Notifications;
+// using WorkBook.RestEngine.Filters.Internal; (namespace held by no part)
+// using WorkBook.RestEngine.JsonRules; (namespace held by no part)
+// using WorkBook.RestEngine.Notifications; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Breakdown;
+// using WorkBook.Shared.DataAccess.Breakdown; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.History;
-using WorkBook.Shared.DataAccess.Human_Resources;
+// using WorkBook.Shared.DataAccess.History; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Human_Resources; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Jobs;
-using WorkBook.Shared.DataAccess.Permissions.Seroval;
-using WorkBook.Shared.DataAccess.Resourcer;
+// using WorkBook.Shared.DataAccess.Permissions.Seroval; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Resourcer; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility.Scaffolding;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.CompanyMaster;
-using WorkBook.Shared.ServiceModel.DTO.Contact;
+// using WorkBook.Shared.ServiceModel.DTO.CompanyMaster; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Contact; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.CreditorInvoice;
+// using WorkBook.Shared.ServiceModel.DTO.CreditorInvoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.TimeEntry;
-using WorkBook.Shared.ServiceModel.DTO.UserOptions;
-using WorkBook.Shared.ServiceModel.DTO.WorkingTime;
-using WorkBook.Shared.ServiceModel.Filters;
-using WorkBook.Shared.ServiceModel.Messages;
+// using WorkBook.Shared.ServiceModel.DTO.TimeEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.UserOptions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.WorkingTime; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Filters; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Messages; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Requests;
-using WorkBook.Shared.ServiceModel.Requests.Common;
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Customers;
+// using WorkBook.Shared.ServiceModel.Requests.Customers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Note;
+// using WorkBook.Shared.ServiceModel.Requests.Note; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Responses.Comment;
-using WorkBook.Shared.ServiceModel.Responses.Job;
-using WorkBook.Shared.ServiceModel.Responses.Resources;
-using WorkBook.Shared.ServiceModel.Responses.Task;
-using WorkBook.Shared.ServiceModel.Responses.Task.CopyFromJobId;
-using WorkBook.Shared.ServiceModel.Responses.Ticket;
+// using WorkBook.Shared.ServiceModel.Responses.Comment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Task; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Task.CopyFromJobId; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Ticket; (namespace held by no part)
 using WorkBook.Tasks.DataAccess;
-using WorkBook.Tasks.DataAccess.CancelAutomaticReminders;
+// using WorkBook.Tasks.DataAccess.CancelAutomaticReminders; (namespace held by no part)
 using WorkBook.Tasks.DataAccess.DTO;
 using WorkBook.Tasks.DataAccess.TaskLinkDeleteRequest;
-using WorkBook.Tasks.DataAccess.TaskLinkTasksForNextDayAsFirstTaskRequest;
-using WorkBook.Tasks.DataAccess.UpdateSortOrderOfLinkedTasks;
+// using WorkBook.Tasks.DataAccess.TaskLinkTasksForNextDayAsFirstTaskRequest; (namespace held by no part)
+// using WorkBook.Tasks.DataAccess.UpdateSortOrderOfLinkedTasks; (namespace held by no part)
 using WorkBook.Tasks.Logic;
-using WorkBook.Tasks.Logic.CancelAutomaticReminders;
+// using WorkBook.Tasks.Logic.CancelAutomaticReminders; (namespace held by no part)
 using WorkBook.Tasks.Logic.TaskLinkDeleteRequest;
-using WorkBook.Tasks.Logic.TaskMasterTaskId;
-using WorkBook.Tasks.Logic.TaskPredecessorEndDateRequest;
+// using WorkBook.Tasks.Logic.TaskMasterTaskId; (namespace held by no part)
+// using WorkBook.Tasks.Logic.TaskPredecessorEndDateRequest; (namespace held by no part)
 using WorkBook.Tasks.Module.Logic;
-using WorkBook.Tasks.Module.Logic.ReferenceEntities;
-using WorkBook.Tasks.Logic.TaskLinkTasksForNextDayAsFirstTaskRequest;
-using WorkBook.Tasks.Logic.UpdateSortOrderOfLinkedTasks;
+// using WorkBook.Tasks.Module.Logic.ReferenceEntities; (namespace held by no part)
+// using WorkBook.Tasks.Logic.TaskLinkTasksForNextDayAsFirstTaskRequest; (namespace held by no part)
+// using WorkBook.Tasks.Logic.UpdateSortOrderOfLinkedTasks; (namespace held by no part)
 
 namespace WorkBook.Tasks.Module.Services
 {

@@ -16,31 +16,31 @@ using WorkBook.RestEngine.Helpers;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.CheckList;
+// using WorkBook.Shared.ServiceModel.DTO.CheckList; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Safety;
-using WorkBook.Shared.ServiceModel.DTO.Sales;
+// using WorkBook.Shared.ServiceModel.DTO.Safety; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Sales; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Scheduling.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCode;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCode; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.CheckList;
+// using WorkBook.Shared.ServiceModel.Requests.CheckList; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core.CheckList;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Safety;
-using WorkBook.Shared.ServiceModel.Requests.Sales;
+// using WorkBook.Shared.ServiceModel.Requests.Safety; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Sales; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Scheduling;
 using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Utility;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 
 namespace WorkBook.Tasks.Module.Services
 {

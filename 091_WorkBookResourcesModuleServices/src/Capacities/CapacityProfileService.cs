@@ -23,6 +23,8 @@ using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
+using ResourceTypeEnum = WorkBook.Shared.Constants.ResourceType;
+using ConversationReferenceTypeEnum = WorkBook.Shared.Constants.ConversationReferenceType;
 
 namespace WorkBook.Resources.Module.Services.Capacities
 {
@@ -446,9 +448,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
                 }
             }
 
-            // The connection stays open because the warning query and the notification below reuse
-            // Db.
-            await po.Execute(closeConnection: false);
+            await po.Execute();
 
             // Lists leave that overlaps this profile's period and has registered hours above the
             // capacity's holiday hours on that day.
@@ -489,7 +489,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
                 FullConversationDTOVisualization conversation = await ResolveAsync<FullConversationDTOVisualization>(new InsertConversationRequest
                 {
                     Comment = conversationContentBuilder.ToString(),
-                    ReferenceType = ConversationReferenceTypeEnum.CapacityProfile,
+                    ReferenceType = (int)ConversationReferenceTypeEnum.CapacityProfile,
                     AutomatedComment = true
                 }, "PUT");
 
@@ -1925,7 +1925,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
                 await proc.ExecuteNonQueryAsync();
 
                 return await this.Db.SingleByIdAsync<CapacityExceptionProfile>(
-                    newExceptionId.ParseDbParameter<int?>());
+                    SqlParametersValidator.ParseDbParameter<int?>(newExceptionId));
             }
         }
 

@@ -11,7 +11,7 @@ using ServiceStack.Web;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.Resources.DataAccess;
 using WorkBook.Resources.Logic;
-using WorkBook.Resources.Module.Exceptions;
+// using WorkBook.Resources.Module.Exceptions; (namespace held by no part)
 using WorkBook.Resources.Module.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
@@ -19,11 +19,11 @@ using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine.Shared.WorkDays;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Utility.META;
+// using WorkBook.Shared.DataAccess.Utility.META; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Localization;
-using WorkBook.Shared.ServiceModel.DTO.Logging;
+// using WorkBook.Shared.ServiceModel.DTO.Localization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Logging; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
@@ -31,7 +31,7 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Localization;
+// using WorkBook.Shared.ServiceModel.Requests.Localization; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 

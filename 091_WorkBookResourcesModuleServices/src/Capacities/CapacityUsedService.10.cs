@@ -10,23 +10,23 @@ namespace WorkBook.Resources.Module.Services.Capacities
     using WorkBook.RestEngine;
     using WorkBook.RestEngine.Shared;
     using WorkBook.Shared.DataAccess;
-    using WorkBook.Shared.DataAccess.DatabaseGenerator;
+    // using WorkBook.Shared.DataAccess.DatabaseGenerator; (namespace held by no part)
     using WorkBook.Shared.DataAccess.Extensions;
     using WorkBook.Shared.DataAccess.Validation;
     using WorkBook.Shared.ServiceModel.DTO.Job;
-    using WorkBook.Shared.ServiceModel.DTO.Organization;
-    using WorkBook.Shared.ServiceModel.DTO.Personnel;
+    // using WorkBook.Shared.ServiceModel.DTO.Organization; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.DTO.Personnel; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
     using WorkBook.Shared.ServiceModel.DTO.Task;
-    using WorkBook.Shared.ServiceModel.DTO.User;
+    // using WorkBook.Shared.ServiceModel.DTO.User; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Exceptions;
-    using WorkBook.Shared.ServiceModel.Requests.Administration;
+    // using WorkBook.Shared.ServiceModel.Requests.Administration; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
-    using WorkBook.Shared.ServiceModel.Requests.Shared;
-    using WorkBook.Shared.ServiceModel.Response.Resources.Capacities;
+    // using WorkBook.Shared.ServiceModel.Requests.Shared; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Response.Resources.Capacities; (namespace held by no part)
 
     [Authenticate]
-    public class CapacityUsedService : WorkBookService
+    public partial class CapacityUsedService : WorkBookService
     {
         /// <summary>
         /// With no profile, the whole day from 00:00 to 23:59 counts as working time. Otherwise the

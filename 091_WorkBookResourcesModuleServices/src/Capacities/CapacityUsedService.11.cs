@@ -6,24 +6,24 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WorkBook.Resources.DataAccess;
-using WorkBook.RestEngine.Utility;
+// using WorkBook.RestEngine.Utility; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.Statistics;
+// using WorkBook.Shared.ServiceModel.DTO.Statistics; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.Requests.Task.DateTime;
+// using WorkBook.Shared.ServiceModel.Requests.Task.DateTime; (namespace held by no part)
 using System.Threading.Tasks;
-using ServiceStack.Script;
+// using ServiceStack.Script; (namespace held by no part)
 using ServiceStack.Text;
 using WorkBook.Resources.Logic.DTO;
-using WorkBook.Shared.ServiceModel.DTO.Job.PublicHolidays;
+// using WorkBook.Shared.ServiceModel.DTO.Job.PublicHolidays; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
-using WorkBook.Resources.Module.ServiceModels.Resources.Capacities;
+// using WorkBook.Resources.Module.ServiceModels.Resources.Capacities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 

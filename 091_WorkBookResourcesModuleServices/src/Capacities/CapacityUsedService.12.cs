@@ -15,25 +15,25 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.General;
-using WorkBook.Shared.ServiceModel.DTO.Messaging;
-using WorkBook.Shared.ServiceModel.DTO.Prospect;
+// using WorkBook.Shared.ServiceModel.DTO.General; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Messaging; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Prospect; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Assignments;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Assignments; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.Sql;
+// using WorkBook.Shared.ServiceModel.DTO.Sql; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.System;
+// using WorkBook.Shared.ServiceModel.DTO.System; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Prospect;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Assignments;
+// using WorkBook.Shared.ServiceModel.Requests.Prospect; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Assignments; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Resources;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Requests.Task.CompanyColourCode;
+// using WorkBook.Shared.ServiceModel.Requests.Task.CompanyColourCode; (namespace held by no part)
 using WorkBook.Resources.BusinessModel;
-using WorkBook.Resources.DataAccess.SQL;
+// using WorkBook.Resources.DataAccess.SQL; (namespace held by no part)
 using WorkBook.Resources.Logic;
 using WorkBook.Shared.Media;
 using Task = System.Threading.Tasks.Task;

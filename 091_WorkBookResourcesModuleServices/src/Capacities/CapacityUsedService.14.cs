@@ -10,7 +10,7 @@ using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.Responses.Resources.Capacities;
+// using WorkBook.Shared.ServiceModel.Responses.Resources.Capacities; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services.Capacities;
 

@@ -12,39 +12,39 @@ namespace WorkBook.Resources.Module.Services.Capacities
 	using ServiceStack;
 	using ServiceStack.OrmLite;
 	using Shared.Constants;
-	using Shared.Exceptions;
+	// using Shared.Exceptions; (namespace held by no part)
 	using Shared.ServiceModel.Exceptions;
-	using Shared.ServiceModel.DTO.Core.Notifications;
-	using Shared.ServiceModel.DTO.Core.Requests;
-	using Shared.ServiceModel.DTO.Core.Responses;
+	// using Shared.ServiceModel.DTO.Core.Notifications; (namespace held by no part)
+	// using Shared.ServiceModel.DTO.Core.Requests; (namespace held by no part)
+	// using Shared.ServiceModel.DTO.Core.Responses; (namespace held by no part)
 	using Shared.ServiceModel.DTO.Resources;
 	using Shared.ServiceModel.DTO.Resources.Capacities;
 	using Shared.ServiceModel.DTO.Task;
 	using Shared.ServiceModel.Helpers;
-	using Shared.ServiceModel.Operations;
-	using Shared.ServiceModel.Operations.Agreements;
-	using Shared.ServiceModel.Operations.CRM;
-	using Shared.ServiceModel.Operations.Resources;
-	using Shared.ServiceModel.Operations.Resources.Capacities;
-	using Shared.ServiceModel.Operations.ServiceManagement.Tasks;
-	using Shared.ServiceModel.Requests.Agreements;
-	using Shared.ServiceModel.Requests.CRM;
+	// using Shared.ServiceModel.Operations; (namespace held by no part)
+	// using Shared.ServiceModel.Operations.Agreements; (namespace held by no part)
+	// using Shared.ServiceModel.Operations.CRM; (namespace held by no part)
+	// using Shared.ServiceModel.Operations.Resources; (namespace held by no part)
+	// using Shared.ServiceModel.Operations.Resources.Capacities; (namespace held by no part)
+	// using Shared.ServiceModel.Operations.ServiceManagement.Tasks; (namespace held by no part)
+	// using Shared.ServiceModel.Requests.Agreements; (namespace held by no part)
+	// using Shared.ServiceModel.Requests.CRM; (namespace held by no part)
 	using Shared.ServiceModel.Requests.Job.Virtualization;
 	using Shared.ServiceModel.Requests.Resources;
 	using Shared.ServiceModel.Requests.Resources.Capacities;
 	using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 	using WorkBook.Resources.DataAccess;
-	using WorkBook.Shared.ServiceModel.Requests.Resources.Resources;
-	using Shared.Constants.Media;
-	using Shared.ServiceModel.DTO.Core.Messages;
-	using Shared.ServiceModel.Requests.Core.Messages;
-	using Shared.ServiceModel.Requests.Admin.Settings;
-	using Shared.ServiceModel.Operations.Core.Accounts;
-	using Shared.ServiceModel.Requests.Core.Accounts;
-	using Shared.ServiceModel.Operations.Core.Messages;
-	using Shared.ServiceModel.Operations.Crm;
-	using Shared.ServiceModel.Requests.Crm.Person;
-	using WorkBook.Resources.Logic.Person.ProfileResources;
+	// using WorkBook.Shared.ServiceModel.Requests.Resources.Resources; (namespace held by no part)
+	// using Shared.Constants.Media; (namespace held by no part)
+	// using Shared.ServiceModel.DTO.Core.Messages; (namespace held by no part)
+	// using Shared.ServiceModel.Requests.Core.Messages; (namespace held by no part)
+	// using Shared.ServiceModel.Requests.Admin.Settings; (namespace held by no part)
+	// using Shared.ServiceModel.Operations.Core.Accounts; (namespace held by no part)
+	// using Shared.ServiceModel.Requests.Core.Accounts; (namespace held by no part)
+	// using Shared.ServiceModel.Operations.Core.Messages; (namespace held by no part)
+	// using Shared.ServiceModel.Operations.Crm; (namespace held by no part)
+	// using Shared.ServiceModel.Requests.Crm.Person; (namespace held by no part)
+	// using WorkBook.Resources.Logic.Person.ProfileResources; (namespace held by no part)
 
 	public partial class CapacityUsedService : WorkBookService
 	{

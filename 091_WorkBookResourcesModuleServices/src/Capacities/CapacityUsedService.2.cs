@@ -8,18 +8,18 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Extensions.WBIds;
+// using WorkBook.Shared.DataAccess.Extensions.WBIds; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Resources;
-using WorkBook.Shared.ServiceModel.Result.Resources.Capacities;
-using WorkBook.Shared.Utility.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Resource.Skill;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Result.Resources.Capacities; (namespace held by no part)
+// using WorkBook.Shared.Utility.Extensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resource.Skill; (namespace held by no part)
 using WorkBook.Resources.Logic.DTO;
 
 namespace WorkBook.Resources.Module.Services.Capacities

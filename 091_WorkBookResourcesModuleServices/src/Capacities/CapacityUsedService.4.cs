@@ -12,19 +12,19 @@ using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Media.Helper;
+// using WorkBook.Shared.Media.Helper; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Private.Determinator;
+// using WorkBook.Shared.ServiceModel.DTO.Private.Determinator; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Resource;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.Enums.Capacities;
+// using WorkBook.Shared.ServiceModel.Enums.Capacities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities.Modifiers;
-using WorkBook.Shared.ServiceModel.Responses.Resources.Capacities;
-using WorkBook.Shared.Utility.Extensions;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities.Modifiers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Resources.Capacities; (namespace held by no part)
+// using WorkBook.Shared.Utility.Extensions; (namespace held by no part)
 using Domain = WorkBook.Shared.ServiceModel.DTO.Task;
 
 namespace WorkBook.Resources.Module.Services.Capacities

@@ -18,7 +18,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
     using WorkBook.Shared.ServiceModel.Requests.Task;
     using WorkBook.Shared.ServiceModel.Responses;
     using System.Data;
-    using WorkBook.Resources.Module.Logic.CapacityUsedSerieLogic;
+    // using WorkBook.Resources.Module.Logic.CapacityUsedSerieLogic; (namespace held by no part)
     using WorkBook.Shared.DataAccess.Extensions;
     using ServiceStack.OrmLite;
     using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;

@@ -7,35 +7,35 @@ using ServiceStack.OrmLite;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.GenericModel;
+// using WorkBook.Shared.ServiceModel.Requests.GenericModel; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Reservation;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Reservation; (namespace held by no part)
 using ServiceStack.Text;
-using WorkBook.Shared.ServiceModel.DTO.Hr;
+// using WorkBook.Shared.ServiceModel.DTO.Hr; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Shared.ServiceModel.Requests.Allocation;
+// using WorkBook.Shared.ServiceModel.Requests.Allocation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Requests.Account;
+// using WorkBook.Shared.ServiceModel.Requests.Account; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using ServiceStack.OrmLite.Dapper;
-using WorkBook.Shared.ServiceModel.Requests.Common;
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Common;
-using WorkBook.Shared.ServiceModel.Requests.Journalize;
-using WorkBook.Shared.ServiceModel.Requests.Booking;
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Journalize; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Booking; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Resources.DataAccess;
 using WorkBook.PersonalExpense.Logic;
-using WorkBook.Shared.ServiceModel.DTO.Hr.Holiday;
+// using WorkBook.Shared.ServiceModel.DTO.Hr.Holiday; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using ServiceStack.Script;
-using WorkBook.Pipelines.Module.Automation.TaskBooking;
+// using ServiceStack.Script; (namespace held by no part)
+// using WorkBook.Pipelines.Module.Automation.TaskBooking; (namespace held by no part)
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
 namespace WorkBook.Resources.Module.Services.Capacities

@@ -2,18 +2,18 @@ using System.Data;
 using System.Linq.Expressions;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Pipelines.Module.Extensions;
+// using WorkBook.Pipelines.Module.Extensions; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.Resources.BusinessModel;
 using WorkBook.Resources.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Shared.Extensions;
+// using WorkBook.RestEngine.Shared.Extensions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Midt.LongTask;
+// using WorkBook.Shared.ServiceModel.DTO.Midt.LongTask; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Resource;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Task;

@@ -1,10 +1,10 @@
 using ServiceStack;
-using WorkBook.Resources.BusinessModel.Models.Resources.Capacities;
-using WorkBook.Resources.Logic.Features.Resources.Capacities;
+// using WorkBook.Resources.BusinessModel.Models.Resources.Capacities; (namespace held by no part)
+// using WorkBook.Resources.Logic.Features.Resources.Capacities; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.ServiceModel.DTO.StructModels;
+// using WorkBook.Shared.ServiceModel.DTO.StructModels; (namespace held by no part)
 
 namespace WorkBook.Resources.Module.Services.Capacities
 {

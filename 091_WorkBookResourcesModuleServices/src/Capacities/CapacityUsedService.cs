@@ -9,25 +9,25 @@ using System.Linq.Expressions;
 using WorkBook.Shared.DataAccess.Extensions;
 using ServiceStack.OrmLite;
 using System;
-using WorkBook.RestEngine.Shared.Exceptions;
+// using WorkBook.RestEngine.Shared.Exceptions; (namespace held by no part)
 using System.Threading.Tasks;
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.Shared.DataAccess.Exceptions;
+// using WorkBook.Shared.DataAccess.Exceptions; (namespace held by no part)
 using System.Data;
-using WorkBook.Shared.ServiceModel.Responses.Resources.Capacities;
+// using WorkBook.Shared.ServiceModel.Responses.Resources.Capacities; (namespace held by no part)
 using System.Collections.Generic;
 using System.Linq;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.DataAccess.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Chart;
+// using WorkBook.Shared.ServiceModel.DTO.Chart; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
 namespace WorkBook.Resources.Module.Services.Capacities
 {
     [Authenticate]
-    public class CapacityUsedService : WorkBookService
+    public partial class CapacityUsedService : WorkBookService
     {
         #region Constructor
 

@@ -24,9 +24,9 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Task.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Resources;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
-using WorkBook.Shared.Constants.Extensions;
+// using WorkBook.Shared.Constants.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 
 namespace WorkBook.Tasks.Module.Services.Visualization

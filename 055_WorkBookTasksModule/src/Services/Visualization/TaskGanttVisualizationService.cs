@@ -24,14 +24,14 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Requests.Task.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Core.IconandColor;
-using WorkBook.Shared.Constants.Enum;
+// using WorkBook.Shared.Constants.Enum; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core.IconandColor;
 using System.Diagnostics;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.Constants.Extensions;
+// using WorkBook.Shared.Constants.Extensions; (namespace held by no part)
 using ReturnItemIdRequest = WorkBook.Shared.ServiceModel.Requests.ReturnItemIdRequest;
 
 namespace WorkBook.Tasks.Module.Services.Visualization

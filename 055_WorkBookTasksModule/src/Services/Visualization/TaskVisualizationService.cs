@@ -13,19 +13,19 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Base;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Finance.Budget;
+// using WorkBook.Shared.ServiceModel.DTO.Finance.Budget; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.Task.Job;
+// using WorkBook.Shared.ServiceModel.DTO.Task.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
-using WorkBook.Shared.ServiceModel.Requests.Finance.Budget;
+// using WorkBook.Shared.ServiceModel.Requests.Finance.Budget; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Task;

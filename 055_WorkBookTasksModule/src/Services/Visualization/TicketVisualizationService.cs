@@ -6,17 +6,17 @@ using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Constants.Tasks;
+// using WorkBook.Shared.Constants.Tasks; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Task.Visualization;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.ServiceModel.Core.Helpers;
+// using WorkBook.Shared.ServiceModel.Core.Helpers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Core.ReferenceData;
+// using WorkBook.Shared.ServiceModel.DTO.Core.ReferenceData; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.Task.Visualization.Chart.Bar;
+// using WorkBook.Shared.ServiceModel.DTO.Task.Visualization.Chart.Bar; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.ServiceModel.DTO.Core.Infrastructure;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;

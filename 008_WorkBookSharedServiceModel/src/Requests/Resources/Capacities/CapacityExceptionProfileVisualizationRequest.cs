@@ -103,6 +103,36 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources.Capacities
 			, Format = "int32"
 			, IsRequired = true)]
 		public int? CompanyId { get; set; }
+
+		/// <summary>
+		/// The company whose resources are listed; none lists those of every company.
+		/// </summary>
+		public int? SearchCompanyId { get; set; }
+
+		/// <summary>
+		/// Lists the resources that are not associated with the profile.
+		/// </summary>
+		public bool ShowNotChoosen { get; set; }
+
+		/// <summary>
+		/// Lists the resources that are associated with the profile.
+		/// </summary>
+		public bool ShowSelected { get; set; }
+
+		/// <summary>
+		/// Lists resources of external companies.
+		/// </summary>
+		public bool ShowExternal { get; set; }
+
+		/// <summary>
+		/// Lists resources of the own companies.
+		/// </summary>
+		public bool ShowInternal { get; set; }
+
+		/// <summary>
+		/// The resource type listed.
+		/// </summary>
+		public int? TypeId { get; set; }
 	}
 
 	/// <summary>

@@ -33,7 +33,7 @@ namespace WorkBook.Resources.Module
             appHost.RegisterService(typeof(ResourceSettingService));
             // appHost.RegisterService(typeof(CapacityService)); (service left out of the build)
             // appHost.RegisterService(typeof(CapacityUsedService)); (service left out of the build)
-            // appHost.RegisterService(typeof(CapacityProfileService)); (service left out of the build)
+            appHost.RegisterService(typeof(CapacityProfileService));
             appHost.RegisterService(typeof(FlexDayVisualizationService));
             appHost.RegisterService(typeof(ResourceStatisticsService));
             // appHost.RegisterService(typeof(CustomerProjectVisualizationService)); (service left out of the build)
