@@ -21,7 +21,7 @@ using WorkBook.Utility.Enums;
 namespace WorkBook.Core.Module.Services;
 
 [Authenticate]
-public class CurrencyService : WorkBookService
+public partial class CurrencyService : WorkBookService
 {
     /// <summary>
     /// Amount value that marks a lookup row as needing no conversion; the rebuild sets such rows to
@@ -148,9 +148,9 @@ public class CurrencyService : WorkBookService
             // Debtors and creditors are counted apart so one message can report both figures
             // through ¤T1¤ and ¤T2¤.
             long debtorAccount = await Db.CountAsync(Db.From<FinancialPartner>().Where(x =>
-                x.CurrencyID == po.Current.Id && !x.Blocked && x.AccountType == FinancialPartnerAccountTypeEnum.Debtor));
+                x.CurrencyID == po.Current.Id && !x.Blocked && x.AccountType == (int)FinancialPartnerAccountTypeEnum.Debtor));
             long creditorAccount = await Db.CountAsync(Db.From<FinancialPartner>().Where(x =>
-                x.CurrencyID == po.Current.Id && !x.Blocked && x.AccountType == FinancialPartnerAccountTypeEnum.Creditor));
+                x.CurrencyID == po.Current.Id && !x.Blocked && x.AccountType == (int)FinancialPartnerAccountTypeEnum.Creditor));
             if (debtorAccount > 0 || creditorAccount > 0)
             {
                 errorMsg2 += GetMessage(MessageEnum.CurrencyUsedOnFinancialPartners).Replace("¤T1¤", debtorAccount.ToString()).Replace("¤T2¤", creditorAccount.ToString()) + Environment.NewLine;
@@ -218,137 +218,9 @@ public class CurrencyService : WorkBookService
         return await Get(new CurrencyRequest { Id = po.Current.Id });
     }
 
-    [RequiresAnyRole("Agent", "1")]
-    public async Task<bool> Post(CurrencyRateLookupTableRebuildRequest request)
-    {
-        // Every pending lookup request for this currency is loaded; each row is filled in place
-        // and all of them are inserted together afterwards.
-        List<CurrencyRateLookupTableRequest> currLkpRequest =
-            await Db.WBSelectAsync(Db.From<CurrencyRateLookupTableRequest>().Where(ee => ee.CurrencyId == request.CurrencyId));
-
-        int i = 0;
-        int iMax = currLkpRequest.Count;
-        while (true)
-        {
-            if (i >= iMax)
-            {
-                break;
-            }
-
-            CurrencyRateLookupTableRequest currLkpRequestItem = currLkpRequest[i];
-            try
-            {
-                // Rate is rounded to 4 decimals, the amount below to 2, e.g. 7.456789 gives rate
-                // 7.4568.
-                currLkpRequestItem.Rate = Math.Round(await Db.GetCurrencyRate(currLkpRequestItem.Revalue, currLkpRequestItem.Date,
-                    currLkpRequestItem.BankReconciliationMethodId, true), 4);
-
-                double result = 0.0;
-                // A matching mathematical expression takes priority over the coded Amount values;
-                // its Value is parsed with the invariant culture so "1.5" reads the same on any
-                // server.
-                if (double.TryParse(
-                        await Db.GetScalarAsync<string>(Db.From<CurrencyMathematicalExpression>()
-                            .Where(e => e.MathematicalExpression == currLkpRequestItem.Amount).Select(e => e.Value)),
-                        NumberStyles.Any, CultureInfo.InvariantCulture, out var number))
-                {
-                    result = number;
-                }
-                else
-                {
-                    // When no expression matches, Amount is read as a code: 500, 900, the constant
-                    // above, or a document code.
-                    switch (currLkpRequestItem.Amount)
-                    {
-                        // PartnerRate - get the fixed rate for a specific financial partner
-                        case "500":
-                            if (currLkpRequestItem.FinancialPartnerCurrencyId.HasValue)
-                            {
-                                result = await Db.GetFinancialPartnerCurrencyRate(request.CurrencyId,
-                                    currLkpRequestItem.FinancialPartnerCurrencyId.Value, currLkpRequestItem.Date);
-                            }
-                            else
-                            {
-                                // Without a partner currency the rate falls back to 1.
-                                result = 1;
-                            }
-
-                            break;
-                        // BankStatementExchangeRate - get the exchange rate printed in the bank statement for a specific bank
-                        case "900":
-                            result = (double)await Db.GetExchangeRateFromBankStatement(currLkpRequestItem.Date,
-                                currLkpRequestItem.BankId, request.CurrencyId);
-                            break;
-                        // EverythingForThisCurrencyAfter specificDate and BankReconciliationWithCurrencyRateMethodNoRevalue
-                        case EverythingForThisCurrencyAfterSpecificDate:
-                            result = 1;
-                            break;
-                        // default
-                        default:
-                            // An Amount that is no active document code leaves result at 0, so the
-                            // row is stored with amount "0".
-                            if (await Db.ExistsAsync<DocumentCode>(d =>
-                                    d.Code == currLkpRequestItem.Amount && d.Active))
-                            {
-                                result = CurrencyServiceExtension.GetCodeValue(currLkpRequestItem.Amount,
-                                    currLkpRequestItem.Date, currLkpRequestItem.BankReconciliationMethodId);
-                            }
-
-                            break;
-                    }
-                }
-
-                // Amount is overwritten with the computed number, so after the rebuild it no
-                // longer holds the code it was resolved from.
-                currLkpRequestItem.Amount = Math.Round(result, 2).ToString(CultureInfo.InvariantCulture);
-            }
-            catch (Exception ex)
-            {
-                currLkpRequestItem.ErrorMessage = ex.Message;
-            }
-
-            // The Contains check stops the session id from being appended twice to the same
-            // message.
-            if (currLkpRequestItem.ErrorMessage != null && !currLkpRequestItem.ErrorMessage.Contains(request.LogFileID.ToString()))
-            {
-                currLkpRequestItem.ErrorMessage += $"{Environment.NewLine}Import Session" + request.LogFileID.ToString();
-            }
-
-            i++;
-        }
-
-        // Rows are inserted even when they carry errors, so the table can be reviewed per session.
-        await Db.WBInsertAllAsync(currLkpRequest);
-
-        try
-        {
-            // Duplicate cleanup runs after the insert; if it fails, the error is stamped on every
-            // lookup row of this currency with "@" and the session id, and the method still
-            // returns true.
-            Db.WBExecute(new CurrencyRateLookupTableRemoveDoubleEntriesRequest
-            {
-                CurrencyId = request.CurrencyId
-            });
-        }
-        catch (Exception ex)
-        {
-			Db.WBUpdateOnlyImmediate<WorkBook.Shared.ServiceModel.DTO.Core.CurrencyRateLookupTable>(c => c.ErrorMessage == ex.Message + "@" + request.LogFileID, x => x.CurrencyId == request.CurrencyId);
-		}
-
-        // The refresh event carries the session id so clients can match it to their import.
-        SendToChannel(SignalREvents.CurrencyRateLookupTableRefresh, new { id = request.LogFileID });
-
-        return true;
-    }
-
     public async Task<List<CurrencyTable>> Get(CurrencyTablesRequest request)
     {
         return await Db.SelectAsync<CurrencyTable>();
-    }
-
-    public async Task<CurrencyTable> Get(CurrencyTableRequest request)
-    {
-        return await Db.SingleAsync<CurrencyTable>(x => x.Id == request.Id);
     }
 
     [RequiredRole("2")]

@@ -10,5 +10,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Material
 	{
 		[PrimaryKey]
 		public int Id { get; set; }
+		// Read by 061's CurrencyService (a currency in use on a material price list cannot be blocked).
+		public int? CurrencyId { get; set; }
 	}
 }
