@@ -61,7 +61,7 @@ namespace WorkBook.Pipelines.Module.Services
             // Customer activities also need a ResourceAccessDTO row with AccessLevel true for the
             // current user. Prospect activities need no such row.
             Resource res = await ResolveAsync<Resource>(new ResourceRequest() { Id = activity.ResourceId });
-            if (res.TypeId == ResourceType.Customer.Id) {
+            if (res.TypeId == ResourceTypeEnum.Customer) {
                 if (await Db.SingleAsync<ResourceAccessDTO>(x => x.CustomerId == res.Id && x.ResourceId == UserSession.UserId && x.AccessLevel == true) == null)
                     throw new Exception("You do not have access to this customer");
             }
@@ -144,10 +144,10 @@ namespace WorkBook.Pipelines.Module.Services
             // This is a left join so prospect activities, which have no access row, still survive.
             // The next condition only demands AccessLevel true when the resource is a customer.
             activityExpression.LeftJoin<ResourceAccessDTO>((x, y) => x.ResourceId == y.CustomerId && y.ResourceId == UserSession.UserId);
-            activityExpression.Where<Resource, ResourceAccessDTO>((x, y) => x.TypeId != ResourceType.Customer.Id || y.AccessLevel == true);
+            activityExpression.Where<Resource, ResourceAccessDTO>((x, y) => x.TypeId != ResourceTypeEnum.Customer || y.AccessLevel == true);
             // Activities on any resource type other than customer or prospect never appear in a
             // list.
-            activityExpression.Where<Resource>(x => x.TypeId == ResourceType.Customer.Id || x.TypeId == ResourceType.Prospect.Id);
+            activityExpression.Where<Resource>(x => x.TypeId == ResourceTypeEnum.Customer || x.TypeId == ResourceTypeEnum.Prospect);
             if (!request.ShowInactive)
                 activityExpression.Where<Resource>(x => x.Active == true);
 
@@ -359,7 +359,7 @@ namespace WorkBook.Pipelines.Module.Services
                         ConversationDTO conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest()
                         {
                             ReferenceId = null,
-                            ReferenceType = (int?)ConversationReferenceType.Crm.UpcomingActivitiesCrmApproval
+                            ReferenceType = (int?)ConversationReferenceType.UpcomingActivitiesCrmApproval
                         });
 
                         if (conversation != null)
@@ -373,7 +373,7 @@ namespace WorkBook.Pipelines.Module.Services
                                 PipelineActivityId = activity.Current.Id,
                                 Action = "Remove",
                                 ConversationId = conversation.Id,
-                                ReferenceType = ConversationReferenceType.Crm.UpcomingActivitiesCrmApproval
+                                ReferenceType = ConversationReferenceType.UpcomingActivitiesCrmApproval
                             });
 
                             // Remove person affected by approval when there are no open activities within the timespan
@@ -482,13 +482,13 @@ namespace WorkBook.Pipelines.Module.Services
         public async Task ValidatePipelineActivityResource(PipelineActivity request)
         {
             // Valid resource types
-            var validResourceTypes = new List<int> { ResourceType.Customer.Id, ResourceType.Prospect.Id };
+            var validResourceTypes = new List<int> { ResourceTypeEnum.Customer, ResourceTypeEnum.Prospect };
 
             var res = await ResolveAsync<Resource>(new ResourceRequest() { Id = request.ResourceId });
             if (!validResourceTypes.Contains(res.TypeId))
                 throw new Exception("Invalid resource type, must be customer or prospect");
 
-            if (res.TypeId == ResourceType.Customer.Id)
+            if (res.TypeId == ResourceTypeEnum.Customer)
             {
                 // Creating an activity on a customer requires the current user's own access row.
                 // Prospects need none.
@@ -511,13 +511,13 @@ namespace WorkBook.Pipelines.Module.Services
             }
 
             var resp = await ResolveAsync<Resource>(new ResourceRequest() { Id = request.ResponsibleResourceId.Value });
-            if (resp == null || resp.TypeId != ResourceType.Employee.Id)
+            if (resp == null || resp.TypeId != ResourceTypeEnum.Employee)
                 throw new Exception("Responsible resource must be an employee");
 
             var res = await ResolveAsync<Resource>(new ResourceRequest() { Id = request.ResourceId });
             // For customers, the responsible employee must hold an access row for that customer,
             // otherwise they could not see the activity they are responsible for.
-            if (res.TypeId == ResourceType.Customer.Id)
+            if (res.TypeId == ResourceTypeEnum.Customer)
             {
                 // if a new responsible resource is assigned you need access to responsible otherwise it should not be valid
                 SqlExpression<ResourceAccessDTO> accessValidation = Db.From<ResourceAccessDTO>();

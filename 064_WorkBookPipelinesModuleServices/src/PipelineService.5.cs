@@ -16,6 +16,7 @@ using System.Linq;
 using System.Net;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
+using WorkBook.Shared.ServiceModel.DTO.FolderManagement;
 // using WorkBook.Shared.ServiceModel.DTO.WebModules; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using System.Net.Http;

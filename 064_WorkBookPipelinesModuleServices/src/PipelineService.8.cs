@@ -1,6 +1,7 @@
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
+using DTO = WorkBook.Shared.ServiceModel.DTO;
 
 namespace WorkBook.Pipelines.Module.Services;
 

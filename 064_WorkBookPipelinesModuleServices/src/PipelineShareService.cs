@@ -2,7 +2,11 @@ using System.Linq.Expressions;
 using ServiceStack.Model;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
+using ServiceStack;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Requests.Pipeline;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 
 namespace WorkBook.Pipelines.Module.Services;

@@ -10,7 +10,7 @@ namespace WorkBook.Dashboard.Module
         public void Register(IAppHost appHost)
         {
             // Without this registration the host exposes no dashboard endpoints.
-            // appHost.RegisterService(typeof(Services.DashboardService)); (service left out of the build)
+            appHost.RegisterService(typeof(Services.DashboardService));
         }
     }
 }

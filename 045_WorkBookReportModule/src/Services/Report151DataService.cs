@@ -25,7 +25,7 @@ using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 namespace WorkBook.Report.Module.Services;
 
 [Authenticate]
-[RequiredRole(nameof(WorkBookUserRoleEnum.Employee))]
+[RequiredRole("Employee")]
 public partial class Report151DataService : TemplateReportService
 {
     /// <summary>

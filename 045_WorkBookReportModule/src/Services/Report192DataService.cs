@@ -24,7 +24,7 @@ using WorkBook.Report.Module.Extensions;
 namespace WorkBook.Report.Module.Services;
 
 [Authenticate]
-[RequiredRole(nameof(RoleEnum.Employee))]
+[RequiredRole("Employee")]
 public partial class Report192DataService : TemplateReportService
 {
     #region Structs

@@ -26,7 +26,7 @@ namespace WorkBook.Report.Module.Services
     public class ReportLinkService : WorkBookService
     {
         [Authenticate]
-        [RequiredRole(RoleEnum.Employee)]
+        [RequiredRole("Employee")]
         public async Task<ReportLink> Post(ReportLinkCreateFromData request)
         {
             if (request.ReportId <= 0)

@@ -16,7 +16,7 @@ namespace WorkBook.Report.Module.Services
     /// Lists allowed choices for a report filter, read from stored procedures.
     /// </summary>
     [Authenticate]
-    [RequiredRole(RoleEnum.Employee)]
+    [RequiredRole("Employee")]
     public class ReportParameterOptionsService : WorkBookService
     {
         public async Task<List<ReportParameterOptionVisualization>> Get(ReportParameterOptionsRequest request)

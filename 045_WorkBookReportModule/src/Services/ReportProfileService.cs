@@ -21,7 +21,7 @@ namespace WorkBook.Report.Module.Services
     /// Every operation needs a signed-in employee; the changing operations also require role "2".
     /// </summary>
     [Authenticate]
-    [RequiredRole(nameof(RoleEnum.Employee))]
+    [RequiredRole("Employee")]
     public class ReportProfileService : WorkBookService
     {
         /// <summary>

@@ -146,7 +146,7 @@ namespace WorkBook.Dashboard.Module.Services
 
             var translations = new Dictionary<int, Dictionary<int, string>>();
 
-            translations[(int)TranslationTypeEnum.WidgetGroup] = (await Get<NavigationTranslationCustomObject>(new NavigationTranslationRequest { Type = TranslationTypeEnum.WidgetGroup, LoadEmptyTranslations = true }))
+            translations[(int)TranslationTypeEnum.WidgetGroup] = (await ResolveAsync(new NavigationTranslationRequest { Type = TranslationTypeEnum.WidgetGroup, LoadEmptyTranslations = true }))
                 .ToDictionary(a => a.id, b => b.value);
 
             foreach (var group in tenantChartGroups)
@@ -154,12 +154,13 @@ namespace WorkBook.Dashboard.Module.Services
                 var grp = new WidgetGroupVisualization
                 {
                     Id = group.Id,
-                    LanguageTranslations = null
+                    LanguageTranslations = null,
+                    Widgets = new List<WidgetVisualization>()
                 };
 
-                foreach (var widget in await Get<WidgetVisualization>(new WidgetsRequest()))
+                foreach (var widget in await Get(new WidgetsRequest()))
                 {
-                    if (!widget.WidgetGroups.Contains(grp.Id)) continue;
+                    if (widget.WidgetGroupId != grp.Id) continue;
                     widget.LanguageTranslations = null;
                     grp.Widgets.Add(widget);
                 }
@@ -229,11 +230,11 @@ namespace WorkBook.Dashboard.Module.Services
             if (hasGroups)
             {
                 var resourceGroups = await Db.SelectAsync<ResourceGroupReference>(Db.From<ResourceGroupReference>().Where(x => x.Enabled == true && x.ResourceId == userId));
-                var groupIds = resourceGroups.Select(a => a.ResourceGroupId).ToList();
-                var groupUsersByGroup = await Db.SelectAsync<ResourceGroupReference>(Db.From<ResourceGroupReference>().Where(x => x.Enabled == true && groupIds.Contains(x.ResourceGroupId)).And<Resource>((u, r) => u.ResourceId == r.Id && r.Disabled == false));
+                var groupIds = resourceGroups.Select(a => a.GroupId).ToList();
+                var groupUsersByGroup = await Db.SelectAsync<ResourceGroupReference>(Db.From<ResourceGroupReference>().Where(x => x.Enabled == true && groupIds.Contains(x.GroupId)).And<ResourceGroupReference, Resource>((u, r) => u.ResourceId == r.Id && r.Active == true));
                 var groupUsers = groupUsersByGroup.Select(a => a.ResourceId).Distinct().ToList();
 
-                var doUsersShareAGroup = await Db.ExistsAsync(Db.From<ResourceGroupReference>().Where(x => groupUsers.Contains(x.ResourceId) && groupIds.Contains(x.ResourceGroupId) && x.ResourceId != user.Id && x.Enabled==true).And<Resource>((u, r) => u.ResourceId == r.Id && r.Disabled == false));
+                var doUsersShareAGroup = await Db.ExistsAsync(Db.From<ResourceGroupReference>().Where(x => groupUsers.Contains(x.ResourceId) && groupIds.Contains(x.GroupId) && x.ResourceId != user.Id && x.Enabled==true).And<ResourceGroupReference, Resource>((u, r) => u.ResourceId == r.Id && r.Active == true));
 
                 if (doUsersShareAGroup)
                     userIds.AddRange(groupUsers);
@@ -289,6 +290,21 @@ namespace WorkBook.Dashboard.Module.Services
 
 
             return users.GroupBy(x => x.Id).Select(x => x.First()).ToList();
+        }
+
+        // The resources that a dashboard share reaches: the shared resources themselves, or for a public share every
+        // employee that is not disabled. Written from its caller above.
+        private async Task<List<int>> GetUserResourcesForReferenceIds(List<int> referenceIds, UserReferenceType referenceType)
+        {
+            switch (referenceType)
+            {
+                case UserReferenceType.Resource:
+                    return await Db.ColumnAsync<int>(Db.From<Resource>().Where(x => referenceIds.Contains(x.Id) && x.Active == true).Select(x => x.Id));
+                case UserReferenceType.Public:
+                    return await Db.ColumnAsync<int>(Db.From<Resource>().Where(x => x.TypeId == (int)ResourceTypeEnum.Employee && x.Active == true).Select(x => x.Id));
+                default:
+                    return new List<int>();
+            }
         }
 
         public async Task<Dashboard> Post(DashboardDuplicateRequest request)
@@ -375,7 +391,7 @@ namespace WorkBook.Dashboard.Module.Services
 
             if (string.IsNullOrEmpty(request.Color))
             {
-                request.Color = ImageHelper.GetRandomWebSafeColorHex();
+                request.Color = FennoRel.Shared.Media.ImageHelper.GetRandomWebSafeColorHex();
             }
 
             request.Id = (int)(await Db.InsertAsync(request, true));

@@ -247,6 +247,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dashboards
   public class WidgetGroupVisualization : WidgetGroup
   {
     public List<WidgetVisualization> Widgets { get; set; }
+
+    /// <summary>Translated names by language; not a column (084 DashboardService sets it).</summary>
+    [Ignore]
+    public Dictionary<int, string> LanguageTranslations { get; set; }
   }
 
   public class WidgetVisualization : Widget
@@ -285,5 +289,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dashboards
 
     [ForeignKeyInformation(typeof(ApplicationStructure), "Id")]
     public int ApplicationStructureId { get; set; }
+
+    /// <summary>Translated names by language; not a column (084 DashboardService sets it).</summary>
+    [Ignore]
+    public Dictionary<int, string> LanguageTranslations { get; set; }
   }
 }

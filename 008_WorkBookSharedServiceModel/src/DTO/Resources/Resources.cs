@@ -594,6 +594,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Resources
         [Alias("GrpID")]
         [WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation(typeof(ResourceGroup), nameof(ResourceGroup.Id), "")]
         public int GroupId { get; set; }
+        /// <summary>Whether the membership is in force (084 counts only enabled memberships).</summary>
+        public bool Enabled { get; set; }
     }
 
     [Route("/resource/group", Verbs = "PUT", Summary = "Insert a new resource group")]

@@ -14,5 +14,9 @@ namespace ServiceStack.OrmLite
 
         public static string GetQuotedColumnName(this IOrmLiteDialectProvider dialect, FieldDefinition fieldDef, string tableAlias) =>
             (tableAlias != null ? dialect.GetQuotedName(tableAlias) + "." : "") + dialect.GetQuotedColumnName(fieldDef.FieldName);
+
+        /// <summary>The model's column definitions by column name (case-insensitive).</summary>
+        public static System.Collections.Generic.Dictionary<string, FieldDefinition> GetFieldDefinitionMap(this IOrmLiteDialectProvider dialect, ModelDefinition modelDef) =>
+            modelDef.GetFieldDefinitionMap(name => name);
     }
 }

@@ -689,6 +689,10 @@ namespace ServiceStack.OrmLite
 
         public string Table<Table>() => TablePrefix(typeof(Table).GetModelDefinition(), null);
 
+        /// <summary>A column of the expression's own table.</summary>
+        public string Column(Expression<Func<T, object>> propertyExpression, bool prefixTable = false) =>
+            Column<T>(propertyExpression, prefixTable);
+
         public string Column<Table>(Expression<Func<Table, object>> propertyExpression, bool prefixTable = false)
         {
             var def = typeof(Table).GetModelDefinition();

@@ -21,5 +21,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Navigation
 		public int AdvancedUserAccess { get; set; }
 		public int BasicUserAccess { get; set; }
 		public int PortalUserAccess { get; set; }
+
+		/// <summary>Release state of the entry; 084 shows a widget only up to the session's ReleaseState.</summary>
+		public int ReleaseState { get; set; }
 	}
 }
