@@ -121,6 +121,15 @@ public class DimensionAccessCheckFinanceAccountDefaultRequest : IDimensionAccess
     /// FinanceAccountDefault Id.
     /// </summary>
     public int Id { get; set; }
+
+    /// <summary>The company of the finance account.</summary>
+    public int CompanyId { get; set; }
+
+    /// <summary>The dimension number of the account's dimension.</summary>
+    public int DimensionNumber { get; set; }
+
+    /// <summary>The dimension detail (option) id to check.</summary>
+    public int? dimensionId { get; set; }
 }
 
 /// <summary>

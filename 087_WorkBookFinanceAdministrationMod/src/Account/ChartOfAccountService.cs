@@ -181,7 +181,7 @@ WHERE CompanyId = @CompanyId AND StartDate = (SELECT MAX(StartDate) FROM Finance
 
             // This call is synchronous and takes the account Id from the lookup above. If that
             // lookup finds nothing, financeAccount is null and this line throws.
-            var statements = Db.Select<AccountStatementVisualization>(financeAccount.Id, request);
+            var statements = Db.Select<AccountStatementVisualization>(x => x.CompanyId == request.CompanyId && x.AccountId == financeAccount.Id && x.PostDate >= request.FromDate && x.PostDate <= request.EndDate);
 
             // The opening balance is debit minus credit over all entries posted strictly before
             // FromDate. When there are no such rows, SUM gives NULL and the ?? turns it into 0, so
@@ -307,10 +307,10 @@ WHERE a.CompanyId = @CompanyId AND a.PostDate < @FromDate AND  b.AccId = @AccId"
                 var vis = changeLog.ConvertTo<ChangeRequestChangeLogVisualization>();
                 // Each log row resolves its type name with a separate service call, so cost grows
                 // with the number of rows.
-                vis.LogTypeName = (await base.ResolveAsync<wbEnum>(new WBEnumRequest
+                vis.LogTypeName = (await base.ResolveAsync<wbEnum>(new WBEnumSingleRequest
                 {
-                    EnumType = (int)WBEnumsEnum.ChangeLogType,
-                    EnumValue = vis.LogType,
+                    Id = WBEnumsEnum.ChangeLogType,
+                    Value = vis.LogType ?? 0,
                 })).Description;
 
                 changeLogVisualizations.Add(vis);
@@ -639,7 +639,7 @@ WHERE a.CompanyId = @CompanyId AND a.PostDate < @FromDate AND  b.AccId = @AccId"
                 >(q =>
 
                 {
-                    q.Distinct();
+                    q.SelectDistinct();
                     // Rows come from the account's dimensions joined through cost codes to the
                     // given jobs.
                     q.Where<FinanceAccountDimension>(fad => fad.FinanceAccountId == request.FinanceAccountId);
@@ -648,7 +648,7 @@ WHERE a.CompanyId = @CompanyId AND a.PostDate < @FromDate AND  b.AccId = @AccId"
 
                     q.Join<Shared.ServiceModel.DTO.CostCode.JobCC, Shared.ServiceModel.DTO.CostCode.JobCCDimension>((jcc, jccd) => jcc.CostCodeId == jccd.CostCodeId);
 
-                    q.WBIn<Shared.ServiceModel.DTO.CostCode.JobCC>(jccd => jccd.JobId, request.JobIds);
+                    q.WBIn<FinanceAccountDimension, Shared.ServiceModel.DTO.CostCode.JobCC>(jccd => jccd.JobId, request.JobIds);
                 }
             );
 

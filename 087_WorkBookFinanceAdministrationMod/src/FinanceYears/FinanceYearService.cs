@@ -22,6 +22,9 @@ using Microsoft.Data.SqlClient;
 // using WorkBook.Utility.WBLogging; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Validation;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 
 namespace WorkBook.FinanceAdministration.Module.Services.FinanceYears
 {

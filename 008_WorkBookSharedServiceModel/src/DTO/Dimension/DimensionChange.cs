@@ -203,6 +203,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
         public DateTime? UpdateDate { get; set; }
 
         /// <summary>
+        /// The cost-code dimension number the account's dimension is filled from (087's chart of accounts joins it to
+        /// the jobs' cost codes).
+        /// </summary>
+        public int? CostCodeDimensionNumber { get; set; }
+
+        /// <summary>
         /// The key is the RowId column and is declared last; the account and dimension pair is not
         /// itself the key.
         /// </summary>

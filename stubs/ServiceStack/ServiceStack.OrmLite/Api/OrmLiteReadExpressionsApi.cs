@@ -170,6 +170,8 @@ namespace ServiceStack.OrmLite
             OrmLiteReadExpressionsApi.SingleCore(dbConn, OrmLiteReadExpressionsApi.Q(dbConn, predicate), true, token);
         public static Task<T> SingleAsync<T>(this IDbConnection dbConn, SqlExpression<T> expression, CancellationToken token = default) =>
             OrmLiteReadExpressionsApi.SingleCore(dbConn, expression, true, token);
+        public static async Task<T> SingleAsync<T>(this IDbConnection dbConn, ISqlExpression expression, CancellationToken token = default) =>
+            (await dbConn.SelectAsync<T>(expression, null, token)).FirstOrDefault();
 
         public static Task<T> ScalarAsync<T>(this IDbConnection dbConn, ISqlExpression sqlExpression, CancellationToken token = default) =>
             OrmLiteReadExpressionsApi.ScalarCore<T>(dbConn, sqlExpression, true, token);

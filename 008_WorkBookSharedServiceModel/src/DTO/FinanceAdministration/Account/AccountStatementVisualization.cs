@@ -128,5 +128,19 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account
         public Int32? JournalEntryId { get; set; }
 
         public String VoucherSubPath { get; set; }
+
+        /// <summary>The date the running balance stands at (the statement's opening row carries the start date).</summary>
+        public DateTime? BalanceDate { get; set; }
+
+        public String VoucherTypeName { get; set; }
+
+        /// <summary>The amount of the row.</summary>
+        public Decimal? RowAmount { get; set; }
+
+        /// <summary>The running balance after the row (the opening row carries the balance before the period).</summary>
+        public Decimal? RowBalance { get; set; }
+
+        /// <summary>Marks the opening-balance row that 087's account statement puts first.</summary>
+        public bool IsFirstRecord { get; set; }
     }
 }

@@ -89,5 +89,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account
         /// </summary>
         [IgnoreDataMember]
         public Int32 FieldId { get; set; }
+
+        public Int32? LogType { get; set; }
+
+        /// <summary>The name of the log type (enum ChangeLogType).</summary>
+        public String LogTypeName { get; set; }
     }
 }

@@ -76,5 +76,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account
         [ApiMember(IsRequired = false, DataType = "integer", Format = "int32", Name = "CompanyId", Description =
             "Company id to filter data on")]
         public int? CompanyId { get; set; }
+
+        /// <summary>Only the last change of each period is wanted.</summary>
+        public bool OnlyReturnLastPerPeriod { get; set; }
+
+        /// <summary>The changes are wanted per period.</summary>
+        public bool PerPeriod { get; set; }
     }
 }

@@ -28,6 +28,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account
         public int AccountType { get; set; }
 
         /// <summary>
+        /// How the logs are grouped by period: a value of enum ShortPeriodFilterType (ReportPeriodFilterTypesEnum).
+        /// </summary>
+        public int PeriodFilterType { get; set; }
+
+        /// <summary>
         /// FromDate for ChangeRequestLog
         /// </summary>
         [ApiMember(Name = "FromDate", Description = "Start date of the account log. Only considers the date part.",

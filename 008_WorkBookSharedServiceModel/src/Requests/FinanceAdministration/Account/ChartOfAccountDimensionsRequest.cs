@@ -36,6 +36,12 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account
         [ApiMember(Description = "The cost codes you want to get the available dimensions from",
             DataType = "int[]", ParameterType = "Body", IsRequired = true)]
         public int[] CostCodeIds { get; set; }
+
+        /// <summary>The finance account whose dimensions are wanted.</summary>
+        public int FinanceAccountId { get; set; }
+
+        /// <summary>The jobs whose cost codes the dimensions are taken from.</summary>
+        public int[] JobIds { get; set; }
     }
     
     /// <summary>

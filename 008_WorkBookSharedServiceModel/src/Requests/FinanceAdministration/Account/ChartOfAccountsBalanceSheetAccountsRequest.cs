@@ -17,5 +17,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account
         [ApiMember(Name = "CompanyId", Description = "The id of the company",
             IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "path")]
         public int CompanyId { get; set; }
+
+        /// <summary>The start of the period whose balances are shown.</summary>
+        public System.DateTime? FromDate { get; set; }
+
+        /// <summary>The end of the period whose balances are shown.</summary>
+        public System.DateTime? EndDate { get; set; }
     }
 }

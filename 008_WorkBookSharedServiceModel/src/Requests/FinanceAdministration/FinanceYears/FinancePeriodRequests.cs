@@ -194,6 +194,22 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FinanceYea
             ParameterType = "query"
         )]
         public bool MovePeriodAhead { get; set; }
+
+        /// <summary>The finance period that is moved.</summary>
+        public int PeriodId { get; set; }
+
+        /// <summary>Days and months the period's start date moves by (the procedure FinMoveFinancePeriods).</summary>
+        public int FromDeltaDay { get; set; }
+
+        public int FromDeltaMonth { get; set; }
+
+        /// <summary>Days and months the period's end date moves by.</summary>
+        public int ToDeltaDay { get; set; }
+
+        public int ToDeltaMonth { get; set; }
+
+        /// <summary>The periods are numbered again after the move (the procedure FinRenamePeriodNumbers).</summary>
+        public bool RenamePeriodNumer { get; set; }
     }
 
     [Api("Update a finance period.")]

@@ -51,13 +51,14 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(BingAdsService));
         appHost.RegisterService(typeof(AssetService));
         appHost.RegisterService(typeof(CustomerImportService));
+        appHost.RegisterService(typeof(Services.Account.ChartOfAccountService));
         appHost.RegisterService(typeof(Services.Account.ChartOfAccountVisualizationService));
+        appHost.RegisterService(typeof(Services.FinanceYears.FinanceYearService));
 
         // Services of the part whose files stay out of the build (reasons in the csproj):
         // appHost.RegisterService(typeof(Services.BankService)); // its pieces are other versions of the same handlers; none compiles here
         // appHost.RegisterService(typeof(Services.SkatService)); // SkatLogic, SkatVatReturnRepository, SkatIntegrationService: no built file holds them
         // appHost.RegisterService(typeof(Services.AccountReceivablePayable.AccountReceivablePayableService)); // pay-when-paid query members and AccountReceivableTransactions members no part declares
-        // appHost.RegisterService(typeof(Services.Account.ChartOfAccountService)); // another version of 008's account-statement / change-log DTOs
         // appHost.RegisterService(typeof(Services.Account.ChartOfAccountSubTypeService)); // 086's FinanceAccountSubTypeService: 086 leaves it out
         // appHost.RegisterService(typeof(Services.Account.SecondaryChartOfAccountService)); // 086's SecondaryChartAccountLogic and the secondary chart report logic: left out there
         // appHost.RegisterService(typeof(Services.Account.ConsolidationAccountService)); // RoleConstants.FINANCEADMIN / another version of 008's consolidation requests
@@ -65,7 +66,6 @@ public class FinanceAdministrationModule : IPlugin
         // appHost.RegisterService(typeof(Services.CompanyBasicFinanceSettings.CompanyBasicFinanceSettingsService)); // 018's CompanyBasicFinanceSettings repository is left out there
         // appHost.RegisterService(typeof(Services.CreditorInvoices.CreditorInvoiceOcrService)); // CreditorInvoiceOcrLogic: 086 leaves it out
         // appHost.RegisterService(typeof(Services.Debtor.DebtorInvoiceManagementService)); // Pagero invoice-management logic that no part holds
-        // appHost.RegisterService(typeof(Services.FinanceYears.FinanceYearService)); // another version (CheckAccessToFinance(allowEdit:), WBSelectAsync overloads 013 lacks)
         // appHost.RegisterService(typeof(Services.FixedAssets.FixedAssetsService)); // 086's fixed-asset logic and its request DTOs are not in the build
         // appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService)); // FinancePostingVisualization / JournalBookingVisualizationRequests: 008 holds neither
         // appHost.RegisterService(typeof(Services.GeneralLedger.GeneralLedgerEntryImportService)); // journal file-import DTOs that 008 does not hold
