@@ -640,7 +640,12 @@ namespace WorkBook.RestEngine
             Silent,
             // Names 059's background queue error handler reads; values of their own.
             ToastWithPopup,
-            Unknown
+            Unknown,
+            // Names 074's job services pass; values of their own.
+            ErrorTask,
+            Exception,
+            Rethrow,
+            IgnoreError
         }
 
         /// <summary>

@@ -9,56 +9,56 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.AI.Selvomex;
-// using WorkBook.Conversation.Module.Models; (namespace held by no part)
+using WorkBook.Conversation.Module.Models;
 using WorkBook.Jobs.BusinessModel;
-// using WorkBook.Jobs.DataAccess.Constants; (namespace held by no part)
-// using WorkBook.Jobs.DataAccess.Repositories; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job; (namespace held by no part)
-// using WorkBook.Job.Module.Services; (namespace only in files left out of the build)
+using WorkBook.Jobs.DataAccess.Constants;
+using WorkBook.Jobs.DataAccess.Repositories;
+using WorkBook.Jobs.Logic.Job;
+using WorkBook.Job.Module.Services;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
 using WorkBook.RestEngine.Background;
-// using WorkBook.Settings.DataAccess.Repositories; (namespace held by no part)
+using WorkBook.Settings.DataAccess.Repositories;
 using WorkBook.Settings.Logic;
-// using WorkBook.Settings.Logic.License; (namespace held by no part)
+using WorkBook.Settings.Logic.License;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Utility;
-// using WorkBook.Shared.DataAccess.Const; (namespace held by no part)
-// using WorkBook.Shared.Constants.Enum; (namespace held by no part)
-// using WorkBook.Shared.Constants.Enums; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Const;
+using WorkBook.Shared.Constants.Enum;
+using WorkBook.Shared.Constants.Enums;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-// using WorkBook.Shared.ServiceModel.DTO.Task.Filter; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Jobs; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Payment; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Task.Filter;
+using WorkBook.Shared.ServiceModel.DTO.Jobs;
+using WorkBook.Shared.ServiceModel.DTO.Payment;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-// using WorkBook.Shared.ServiceModel.DTO.Core.Notes; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Process; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Process.Filter; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core.Notes;
+using WorkBook.Shared.ServiceModel.DTO.Process;
+using WorkBook.Shared.ServiceModel.DTO.Process.Filter;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
-// using WorkBook.Shared.ServiceModel.DTO.DataExport; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.DataExport;
 using WorkBook.Shared.ServiceModel.Enums;
-// using WorkBook.Shared.ServiceModel.LookUpViewModels.Jobs; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.LookUpViewModels.Payment; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.LookUpViewModels.Process; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.LookUpViewModels.Task; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.LookUpViewModels.Jobs;
+using WorkBook.Shared.ServiceModel.LookUpViewModels.Payment;
+using WorkBook.Shared.ServiceModel.LookUpViewModels.Process;
+using WorkBook.Shared.ServiceModel.LookUpViewModels.Task;
 using WorkBook.Shared.ServiceModel.Requests;
-// using WorkBook.Shared.ServiceModel.Requests.Dimension.Filter; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Dimension.Filter;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-// using WorkBook.Shared.ServiceModel.Resource; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.ViewModels; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.ViewModels.Core.Notes; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.ViewModels.Jobs.Assign; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.ViewModels.Jobs.Complete; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.ViewModels.Jobs.Document; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.ViewModels.Jobs.Master; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.ViewModels.Jobs.WorkSheets; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.ViewModels.Process; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Resource;
+using WorkBook.Shared.ServiceModel.ViewModels;
+using WorkBook.Shared.ServiceModel.ViewModels.Core.Notes;
+using WorkBook.Shared.ServiceModel.ViewModels.Jobs.Assign;
+using WorkBook.Shared.ServiceModel.ViewModels.Jobs.Complete;
+using WorkBook.Shared.ServiceModel.ViewModels.Jobs.Document;
+using WorkBook.Shared.ServiceModel.ViewModels.Jobs.Master;
+using WorkBook.Shared.ServiceModel.ViewModels.Jobs.WorkSheets;
+using WorkBook.Shared.ServiceModel.ViewModels.Process;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job.Adjustment;

@@ -6,28 +6,28 @@ namespace WorkBook.Jobs.Module.Services
     using WorkBook.Jobs.Logic;
     using WorkBook.RestEngine;
     using WorkBook.Shared.Constants;
-    // using WorkBook.Shared.Constants.Job; (namespace held by no part)
+    using WorkBook.Shared.Constants.Job;
     using WorkBook.Shared.DataAccess;
-    // using WorkBook.Shared.DataAccess.QueryModel; (namespace held by no part)
-    // using WorkBook.Shared.Extensions; (namespace held by no part)
+    using WorkBook.Shared.DataAccess.QueryModel;
+    using WorkBook.Shared.Extensions;
     using WorkBook.Shared.ServiceModel;
     using WorkBook.Shared.ServiceModel.DTO.Job;
     using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
-    // using WorkBook.Shared.ServiceModel.DTO.Job.Poco; (namespace held by no part)
+    using WorkBook.Shared.ServiceModel.DTO.Job.Poco;
     using WorkBook.Shared.ServiceModel.Requests.Job;
     using WorkBook.Shared.ServiceModel.Requests.Job.Adjustment;
     using System.Collections.Generic;
     using System.Linq;
     using System.Threading.Tasks;
     using WorkBook.AI.Selvomex;
-    // using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
-    // using WorkBook.Settings.Logic.Managers; (namespace held by no part)
+    using WorkBook.Conversation.Module.Services;
+    using WorkBook.Settings.Logic.Managers;
     using WorkBook.Shared.ServiceModel.DTO.Conversation;
-    // using WorkBook.Shared.ServiceModel.Requests.Conversation.Comments; (namespace held by no part)
+    using WorkBook.Shared.ServiceModel.Requests.Conversation.Comments;
     using WorkBook.Utility.Abstractions;
     using ServiceStack.Logging;
     using WorkBook.Shared.Media;
-    // using WorkBook.Shared.ServiceModel.DTO.Shared; (namespace held by no part)
+    using WorkBook.Shared.ServiceModel.DTO.Shared;
 
     public partial class JobAdjustmentService :
         WorkBookService

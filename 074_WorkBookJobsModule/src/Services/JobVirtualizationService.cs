@@ -6,7 +6,6 @@ using WorkBook.Jobs.Logic.MonthFirstAndLastDate;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.Shared.Constants;
-using GENERATEDUserRolesEnum = WorkBook.Shared.Constants.Roles;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;

@@ -7,12 +7,12 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.AI.Interfaces;
-// using WorkBook.Conversation.Module.Logic; (namespace held by no part)
+using WorkBook.Conversation.Module.Logic;
 using WorkBook.Jobs.BusinessModel;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
 using WorkBook.Jobs.Logic.InterCompanySettlements;
-// using WorkBook.Jobs.Logic.Mapping; (namespace held by no part)
+using WorkBook.Jobs.Logic.Mapping;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Settings.Logic;
@@ -20,7 +20,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-// using WorkBook.Shared.Media.Resizer; (namespace held by no part)
+using WorkBook.Shared.Media.Resizer;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -30,18 +30,18 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Providers;
-// using WorkBook.Shared.ServiceModel.Requests.AI; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Attachment; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.AI;
+using WorkBook.Shared.ServiceModel.Requests.Attachment;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-// using WorkBook.Shared.ServiceModel.Requests.Invoice; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Invoice;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-// using WorkBook.Shared.ServiceStack; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Configuration; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Operations; (namespace held by no part)
+using WorkBook.Shared.ServiceStack;
+using WorkBook.Utility.Abstractions.Configuration;
+using WorkBook.Utility.Abstractions.Operations;
 
 namespace WorkBook.Jobs.Module.Services
 {

@@ -7,18 +7,18 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-// using WorkBook.Jobs.BusinessModel.Dto; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.Dto;
 using System.Transactions;
-// using WorkBook.Jobs.BusinessModel.Dto.Dimension.Maps; (namespace held by no part)
-// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
+using WorkBook.Jobs.BusinessModel.Dto.Dimension.Maps;
+using WorkBook.Conversation.Module.Services;
 using WorkBook.RestEngine.Shared;
-// using WorkBook.Shared.Helpers; (namespace held by no part)
+using WorkBook.Shared.Helpers;
 using WorkBook.Utility.Abstractions;
-// using WorkBook.Utility.Loggers.Interface; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Dimensions; (namespace held by no part)
+using WorkBook.Utility.Loggers.Interface;
+using WorkBook.Shared.ServiceModel.DTO.Job.Dimensions;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.Constants;
-// using WorkBook.Jobs.BusinessModel.Dto.Maps; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.Dto.Maps;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

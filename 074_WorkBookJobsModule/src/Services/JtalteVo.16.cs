@@ -2,51 +2,51 @@ using System.Net;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Extensions;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Job; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.JobPlan; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.JobPriceList; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Settings.Projects; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
-// using WorkBook.Jobs.Logic.DataAccess; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.JobPlan;
+using WorkBook.Shared.ServiceModel.Requests.Job.JobPriceList;
+using WorkBook.Shared.ServiceModel.Requests.Settings.Projects;
+using WorkBook.Shared.ServiceModel.Responses.Job;
+using WorkBook.Jobs.Logic.DataAccess;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
-// using WorkBook.Shared.ServiceModel.DTO.Hours; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Hours;
 using WorkBook.Shared.ServiceModel.DTO.Job.Detail;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.CompanyDepartment; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.CompanyDepartment;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Hours; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Hours;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
-// using WorkBook.Shared.ServiceModel.Requests.Job.JobPrice; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.JobTeam; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Order; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.OrderOverview; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.PriceList; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.JobPrice;
+using WorkBook.Shared.ServiceModel.Requests.Job.JobTeam;
+using WorkBook.Shared.ServiceModel.Requests.Job.Order;
+using WorkBook.Shared.ServiceModel.Requests.Job.OrderOverview;
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceList;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Purchasing; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Virtualizations; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Settings.CompanyDepartment; (namespace held by no part)
-// using static WorkBook.Shared.ComparableExtensions; (type held by no part)
-// using JobStatusConstants = WorkBook.Shared.Constants.JobStatusConstants; (type held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Purchasing;
+using WorkBook.Shared.ServiceModel.Requests.Job.Virtualizations;
+using WorkBook.Shared.ServiceModel.Requests.Settings.CompanyDepartment;
+using static WorkBook.Shared.ComparableExtensions;
+using JobStatusConstants = WorkBook.Shared.Constants.JobStatusConstants;
 using WorkBook.RestEngine;
-// using WorkBook.RestEngine.Model; (namespace held by no part)
-// using WorkBook.RestEngine.Security; (namespace held by no part)
+using WorkBook.RestEngine.Model;
+using WorkBook.RestEngine.Security;
 using WorkBook.RestEngine.Shared;
-// using IRequestExtensions = ServiceStack.IRequestExtensions; (type held by no part)
-// using CostingCodeConstants = WorkBook.Shared.Constants.CostingCodeConstants; (type held by no part)
+using IRequestExtensions = ServiceStack.IRequestExtensions;
+using CostingCodeConstants = WorkBook.Shared.Constants.CostingCodeConstants;
 
 namespace WorkBook.Jobs.Module.Services;
 

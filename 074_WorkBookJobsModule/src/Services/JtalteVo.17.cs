@@ -12,7 +12,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-// using WorkBook.Shared.ServiceModel.DTO.Jobs.Enums; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Jobs.Enums;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Enums;
 using WorkBook.Shared.ServiceModel.Requests.Job;

@@ -1,12 +1,12 @@
 using System.Linq.Expressions;
 
-// using BaseJob = WorkBook.Jobs.BusinessModel.Job; (type held by no part)
-// using BaseJobCompany = WorkBook.Jobs.BusinessModel.JobCompany; (type held by no part)
-// using BaseJobCompanyAssignment = WorkBook.Jobs.BusinessModel.JobCompanyAssignment; (type held by no part)
-// using BaseJobEmployeeAllocation = WorkBook.Jobs.BusinessModel.JobEmployeeAllocation; (type held by no part)
-// using BaseJobEmployeeAllocationFixedPrice = WorkBook.Jobs.BusinessModel.JobEmployeeAllocationFixedPrice; (type held by no part)
-// using BaseJobInterCompanySetting = WorkBook.Jobs.BusinessModel.JobInterCompanySetting; (type held by no part)
-// using BaseJobLog = WorkBook.Jobs.BusinessModel.JobLog; (type held by no part)
+using BaseJob = WorkBook.Jobs.BusinessModel.Job;
+using BaseJobCompany = WorkBook.Jobs.BusinessModel.JobCompany;
+using BaseJobCompanyAssignment = WorkBook.Jobs.BusinessModel.JobCompanyAssignment;
+using BaseJobEmployeeAllocation = WorkBook.Jobs.BusinessModel.JobEmployeeAllocation;
+using BaseJobEmployeeAllocationFixedPrice = WorkBook.Jobs.BusinessModel.JobEmployeeAllocationFixedPrice;
+using BaseJobInterCompanySetting = WorkBook.Jobs.BusinessModel.JobInterCompanySetting;
+using BaseJobLog = WorkBook.Jobs.BusinessModel.JobLog;
 
 namespace WorkBook.Jobs.Module.Services;
 

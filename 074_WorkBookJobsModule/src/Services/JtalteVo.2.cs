@@ -6,31 +6,31 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-// using WorkBook.RestEngine.DataAccess; (namespace held by no part)
+using WorkBook.RestEngine.DataAccess;
 using WorkBook.RestEngine.Extensions;
-// using WorkBook.RestEngine.Shared.Notifications; (namespace held by no part)
+using WorkBook.RestEngine.Shared.Notifications;
 using WorkBook.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-// using WorkBook.Shared.DataAccess.Utility.ExtraProperties; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Utility.ExtraProperties;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-// using WorkBook.Shared.ServiceModel.DTO.Core.Media; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.files; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core.Media;
+using WorkBook.Shared.ServiceModel.DTO.files;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.ChatSync; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Components; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.DealReport.Employee; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.DealReport.Manager; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.ChatSync;
+using WorkBook.Shared.ServiceModel.DTO.Job.Components;
+using WorkBook.Shared.ServiceModel.DTO.Job.DealReport.Employee;
+using WorkBook.Shared.ServiceModel.DTO.Job.DealReport.Manager;
 using WorkBook.Shared.ServiceModel.DTO.Job.Detail;
 using WorkBook.Shared.ServiceModel.DTO.Job.Log;
-// using WorkBook.Shared.ServiceModel.DTO.Job.TimeRegistration; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.TimeRegistration.Employee; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Admin.Manager; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.ProjectPlanning; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.TimeRegistration;
+using WorkBook.Shared.ServiceModel.DTO.Job.TimeRegistration.Employee;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Admin.Manager;
+using WorkBook.Shared.ServiceModel.DTO.ProjectPlanning;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
@@ -38,65 +38,65 @@ using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Shared.ServiceModel.Requests.Job.ChatSync; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.ChatSync;
 using WorkBook.Shared.ServiceModel.Requests.Job.Detail;
-// using WorkBook.Shared.ServiceModel.Requests.Job.DynamicFilter; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.JobAssets; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.DynamicFilter;
+using WorkBook.Shared.ServiceModel.Requests.Job.JobAssets;
 using WorkBook.Shared.ServiceModel.Requests.Job.Log;
-// using WorkBook.Shared.ServiceModel.Requests.Job.ProjectPlanning; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.TimeRegistration; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Personal.My; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.ProjectPlanning.ProjectPlanning; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.ProjectPlanning.ProjectPlanningActivities; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.JobEngine; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.JobEngine; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.ProjectPlanning;
+using WorkBook.Shared.ServiceModel.Requests.Job.TimeRegistration;
+using WorkBook.Shared.ServiceModel.Requests.Personal.My;
+using WorkBook.Shared.ServiceModel.Requests.ProjectPlanning.ProjectPlanning;
+using WorkBook.Shared.ServiceModel.Requests.ProjectPlanning.ProjectPlanningActivities;
+using WorkBook.Shared.ServiceModel.DTO.Job.JobEngine;
+using WorkBook.Shared.ServiceModel.Requests.Job.JobEngine;
 using ServiceStack.Web;
 using System.Net.Http;
-// using WorkBook.Shared.ServiceModel.DTO.Job.RetainerEngine; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.RetainerEngine; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Proposal; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Proposal; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.AI; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Services.Request.AI.Content; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.TimeRegistration.AIIntelligence; (namespace held by no part)
-// using WorkBook.Jobs.DataAccess.Repositories.Job.TimeRegistration.AIIntelligence; (namespace held by no part)
-// using WorkBook.Shared.Extensions; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Attributes; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Attributes; (namespace held by no part)
-// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
-// using WorkBook.Jobs.BusinessModel.ProposalEngine.ProposalEngine; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.RetainerEngine;
+using WorkBook.Shared.ServiceModel.Requests.Job.RetainerEngine;
+using WorkBook.Shared.ServiceModel.DTO.Job.Proposal;
+using WorkBook.Shared.ServiceModel.Requests.Job.Proposal;
+using WorkBook.Shared.ServiceModel.DTO.AI;
+using WorkBook.Jobs.Logic.Services.Request.AI.Content;
+using WorkBook.Shared.ServiceModel.Requests.Job.TimeRegistration.AIIntelligence;
+using WorkBook.Jobs.DataAccess.Repositories.Job.TimeRegistration.AIIntelligence;
+using WorkBook.Shared.Extensions;
+using WorkBook.Utility.Abstractions.Attributes;
+using WorkBook.Shared.DataAccess.Attributes;
+using WorkBook.Conversation.Module.Services;
+using WorkBook.Jobs.BusinessModel.ProposalEngine.ProposalEngine;
 using System.Globalization;
-// using WorkBook.Shared.ServiceModel.DTO.Job.JobAssets; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Billing; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Billing; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.ServiceHelper; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.JobModule; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.JobAssets;
+using WorkBook.Shared.ServiceModel.DTO.Billing;
+using WorkBook.Shared.ServiceModel.Requests.Billing;
+using WorkBook.Shared.DataAccess.ServiceHelper;
+using WorkBook.Shared.ServiceModel.DTO.Job.JobModule;
 using ServiceStack.Logging;
-// using WorkBook.Jobs.BusinessModel.Job.Service.JobModuleEngine; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.JobErrors; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.Job.Service.JobModuleEngine;
+using WorkBook.Shared.ServiceModel.DTO.Job.JobErrors;
 using System.Data.Common;
 using ServiceStack.OrmLite.SqlServer.Data;
 using System.Net;
 using System.Security.Principal;
 using System.Web;
 using ServiceStack.OrmLite.Converters;
-// using WorkBook.Settings.Logic.Services.Request.Job; (namespace held by no part)
-// using WorkBook.Settings.Logic.Services.Request.Job.JobModule; (namespace held by no part)
+using WorkBook.Settings.Logic.Services.Request.Job;
+using WorkBook.Settings.Logic.Services.Request.Job.JobModule;
 using Microsoft.Data.SqlClient;
-// using WorkBook.AI.Selvomex.BusinessModels.Services.EmployeeAssistant; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.AI.Selvomex.EmployeeAssistant; (namespace held by no part)
+using WorkBook.AI.Selvomex.BusinessModels.Services.EmployeeAssistant;
+using WorkBook.Shared.ServiceModel.Requests.AI.Selvomex.EmployeeAssistant;
 using System.Collections.Concurrent;
-// using WorkBook.Settings.Logic.Services.Request.AI.EmployeeAssistant; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Job.Service.JobModuleEngine.FinancialGuardrails; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Retainer; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Retainer; (namespace held by no part)
-// using WorkBook.Shared.Extensions.AI; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.JobError; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.AlertCommunication; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.JobError; (namespace held by no part)
+using WorkBook.Settings.Logic.Services.Request.AI.EmployeeAssistant;
+using WorkBook.Jobs.BusinessModel.Job.Service.JobModuleEngine.FinancialGuardrails;
+using WorkBook.Shared.ServiceModel.DTO.Job.Retainer;
+using WorkBook.Shared.ServiceModel.Requests.Job.Retainer;
+using WorkBook.Shared.Extensions.AI;
+using WorkBook.Shared.ServiceModel.DTO.Job.JobError;
+using WorkBook.Shared.ServiceModel.DTO.Job.AlertCommunication;
+using WorkBook.Shared.ServiceModel.Requests.Job.JobError;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
-// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Admin; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Employee; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Admin;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Employee;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense;
 
 namespace WorkBook.Jobs.Module.Services;

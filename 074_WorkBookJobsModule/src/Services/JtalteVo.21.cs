@@ -7,29 +7,29 @@ using Microsoft.Extensions.Logging;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
-// using WorkBook.Shared.Constants.Dimensions; (namespace held by no part)
-// using WorkBook.Shared.Constants.Documents; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Interfaces; (namespace held by no part)
+using WorkBook.Shared.Constants.Dimensions;
+using WorkBook.Shared.Constants.Documents;
+using WorkBook.Shared.DataAccess.Interfaces;
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Detail;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Numbering; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Numbering;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Xpla; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Xpla;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Detail;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-// using WorkBook.Shared.ServiceModel.Requests.Settings.Core; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Settings.Core;
 using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
-// using WorkBook.Shared.ServiceModel.Requests.Settings.Numbering; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Settings.Numbering;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
-// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Responses.Job;
 
 namespace WorkBook.Jobs.Module.Services;
 

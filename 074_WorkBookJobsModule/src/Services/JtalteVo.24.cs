@@ -1,39 +1,39 @@
 using WorkBook.Conversation.Module;
-// using WorkBook.Jobs.BusinessModel.Models; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.Models;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Collections.Concurrent;
 using System.Data;
 using System.Linq.Expressions;
 using WorkBook.Jobs.Logic;
-// using WorkBook.RestEngine.Shared.Media.Helpers; (namespace held by no part)
+using WorkBook.RestEngine.Shared.Media.Helpers;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.DataAccess.Extensions.Dynamic; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Services; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Extensions.Dynamic;
+using WorkBook.Shared.DataAccess.Services;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.DataAccess.Validation;
-// using WorkBook.Shared.Media.Logic; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.AI; (namespace held by no part)
+using WorkBook.Shared.Media.Logic;
+using WorkBook.Shared.ServiceModel.DTO.AI;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
-// using WorkBook.Shared.ServiceModel.Request.Job; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.AI; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Request.Job;
+using WorkBook.Shared.ServiceModel.Requests.AI;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
-// using DayOfWeek = WorkBook.Shared.Constants.DayOfWeek; (type held by no part)
-// using WorkBook.RestEngine.Shared.SqlExpressions.Extensions; (namespace held by no part)
+using DayOfWeek = WorkBook.Shared.Constants.DayOfWeek;
+using WorkBook.RestEngine.Shared.SqlExpressions.Extensions;
 using WorkBook.Jobs.DataAccess;
-// using WorkBook.Jobs.Logic.Extensions; (namespace held by no part)
+using WorkBook.Jobs.Logic.Extensions;
 using WorkBook.RestEngine.Shared.WorkDays;
-// using WorkBook.Shared.DataAccess.Extensions.SqlExpressions; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Extensions.SqlExpressions;
 
 namespace WorkBook.Jobs.Module.Services;
 

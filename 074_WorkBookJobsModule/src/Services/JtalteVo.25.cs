@@ -2,50 +2,50 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.Text;
 
-// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
+using WorkBook.Conversation.Module.Services;
 using WorkBook.Jobs.DataAccess;
-// using WorkBook.Jobs.Module.Interfaces; (namespace held by no part)
-// using WorkBook.Jobs.Module.Utils; (namespace held by no part)
+using WorkBook.Jobs.Module.Interfaces;
+using WorkBook.Jobs.Module.Utils;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Background;
-// using WorkBook.RestEngine.Files; (namespace held by no part)
-// using WorkBook.RestEngine.HttpClients; (namespace held by no part)
-// using WorkBook.RestEngine.Shared.RequestRouting; (namespace held by no part)
+using WorkBook.RestEngine.Files;
+using WorkBook.RestEngine.HttpClients;
+using WorkBook.RestEngine.Shared.RequestRouting;
 using WorkBook.Settings.DataAccess;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-// using WorkBook.Shared.DataAccess.OrmLite; (namespace held by no part)
+using WorkBook.Shared.DataAccess.OrmLite;
 using WorkBook.Shared.DataAccess.Validation;
-// using WorkBook.Shared.ServiceModel.DTO.AIAPI; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.AIAPI;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Material;
-// using WorkBook.Shared.ServiceModel.DTO.Core.Resource; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core.Resource;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-// using WorkBook.Shared.ServiceModel.DTO.Dimension.Option; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Document; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Dimension.Option;
+using WorkBook.Shared.ServiceModel.DTO.Document;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Messages.WorkBook; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Messages.WorkBook;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.ServiceSetup; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.ServiceSetup;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-// using WorkBook.Shared.ServiceModel.DTO.Timesheet; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Timesheet;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Background;
-// using WorkBook.Shared.ServiceModel.Requests.Code; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Code;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Material;
-// using WorkBook.Shared.ServiceModel.Requests.Core.Resource; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Core.Resource;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-// using WorkBook.Shared.ServiceModel.Requests.Dimension.Option; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Dimension.Option;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
-// using WorkBook.Shared.ServiceModel.Requests.Settings.ServiceSetup; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Settings.ServiceSetup;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-// using WorkBook.Shared.ServiceModel.Requests.Timesheet.Time; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Timesheet.Time;
 
 namespace WorkBook.Jobs.Module.Services;
 

@@ -21,36 +21,36 @@ using System.Collections.Concurrent;
 using System.Threading.Tasks;
 using ServiceStack.Messaging;
 using WorkBook.AI.Interfaces;
-// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
+using WorkBook.Conversation.Module.Services;
 using WorkBook.Jobs.BusinessModel;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
-// using WorkBook.Jobs.Module.Processes; (namespace held by no part)
-// using WorkBook.Jobs.Module.Utility; (namespace held by no part)
+using WorkBook.Jobs.Module.Processes;
+using WorkBook.Jobs.Module.Utility;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.Settings.DataAccess;
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.Requests;
-// using WorkBook.Shared.ServiceModel.Requests.Accrual; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Company; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Customer; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.CustomerContact; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Accrual;
+using WorkBook.Shared.ServiceModel.Requests.Company;
+using WorkBook.Shared.ServiceModel.Requests.Customer;
+using WorkBook.Shared.ServiceModel.Requests.CustomerContact;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Shared.ServiceModel.Requests.Purchase; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Purchase;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
-// using WorkBook.Shared.ServiceModel.Requests.Settings.Sales; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Settings.WorkOrder; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Settings.Sales;
+using WorkBook.Shared.ServiceModel.Requests.Settings.WorkOrder;
 using WorkBook.Utility.Abstractions;
-// using UnionLogic = WorkBook.Jobs.Logic.UnionLogic; (type held by no part)
-// using WorkBook.Job.Module.Processes; (namespace held by no part)
-// using WorkBook.Job.Module.Utility; (namespace held by no part)
+using UnionLogic = WorkBook.Jobs.Logic.UnionLogic;
+using WorkBook.Job.Module.Processes;
+using WorkBook.Job.Module.Utility;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 namespace WorkBook.Jobs.Module.Services

@@ -5,43 +5,43 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-// using WorkBook.Conversation.Module.Utilities; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Enums; (namespace held by no part)
-// using WorkBook.Jobs.DataAccess.DataAccess; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Utilities; (namespace held by no part)
-// using WorkBook.Jobs.Module.Utilities; (namespace held by no part)
+using WorkBook.Conversation.Module.Utilities;
+using WorkBook.Jobs.BusinessModel.Enums;
+using WorkBook.Jobs.DataAccess.DataAccess;
+using WorkBook.Jobs.Logic.Utilities;
+using WorkBook.Jobs.Module.Utilities;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.ServiceModel.Core; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-// using WorkBook.Shared.ServiceModel.DTO.Core.Lookup; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Jobs; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core.Lookup;
+using WorkBook.Shared.ServiceModel.DTO.Jobs;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Utility.Abstractions.Enums; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Helpers; (namespace held by no part)
+using WorkBook.Utility.Abstractions.Enums;
+using WorkBook.Utility.Abstractions.Helpers;
 
 namespace WorkBook.Jobs.Module.Services
 {
     using WorkBook.AI.Interfaces;
-    // using WorkBook.Conversation.Module.ServiceModels; (namespace held by no part)
-    // using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
+    using WorkBook.Conversation.Module.ServiceModels;
+    using WorkBook.Conversation.Module.Services;
     using WorkBook.Core.Module.Services;
-    // using WorkBook.Jobs.BusinessModel.Job; (namespace held by no part)
-    // using WorkBook.Jobs.BusinessModel.Lookup; (namespace held by no part)
-    // using WorkBook.Jobs.DataAccess.ResultModels; (namespace held by no part)
-    // using WorkBook.Jobs.Logic.BlobHandling; (namespace held by no part)
-    // using WorkBook.Jobs.Logic.Core.BusinessLogic; (namespace held by no part)
-    // using WorkBook.Jobs.Logic.Factories; (namespace held by no part)
-    // using WorkBook.Jobs.Logic.Logic; (namespace held by no part)
+    using WorkBook.Jobs.BusinessModel.Job;
+    using WorkBook.Jobs.BusinessModel.Lookup;
+    using WorkBook.Jobs.DataAccess.ResultModels;
+    using WorkBook.Jobs.Logic.BlobHandling;
+    using WorkBook.Jobs.Logic.Core.BusinessLogic;
+    using WorkBook.Jobs.Logic.Factories;
+    using WorkBook.Jobs.Logic.Logic;
     using WorkBook.Resources.Module.Services;
-    // using WorkBook.Settings.DataAccess.ServiceModels; (namespace held by no part)
+    using WorkBook.Settings.DataAccess.ServiceModels;
     using WorkBook.Shared.DataAccess.Extensions;
-    // using WorkBook.Shared.ServiceModel.DTO.Jobs.JobPlanning; (namespace held by no part)
-    // using WorkBook.Shared.ServiceModel.DTO.Resources.Audit; (namespace held by no part)
-    // using WorkBook.Shared.ServiceModel.Requests.Job.Status; (namespace held by no part)
-    // using WorkBook.Shared.ServiceModel.Routing; (namespace held by no part)
-    // using static WorkBook.Conversation.Module.Services.ConversationService; (type held by no part)
+    using WorkBook.Shared.ServiceModel.DTO.Jobs.JobPlanning;
+    using WorkBook.Shared.ServiceModel.DTO.Resources.Audit;
+    using WorkBook.Shared.ServiceModel.Requests.Job.Status;
+    using WorkBook.Shared.ServiceModel.Routing;
+    using static WorkBook.Conversation.Module.Services.ConversationService;
 
     public partial class JtalteVo : WorkBookService
     {

@@ -1,76 +1,76 @@
 using System.Collections;
 using System.Data;
 using System.Linq.Expressions;
-// using Extensions.WorkBook.Shared.DataAccess.Extensions; (namespace held by no part)
+using Extensions.WorkBook.Shared.DataAccess.Extensions;
 using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.Dapper;
-// using WorkBook.BusinessModel.Workflow.Services; (namespace held by no part)
+using WorkBook.BusinessModel.Workflow.Services;
 using WorkBook.Jobs.Logic;
-// using WorkBook.Jobs.Module.Services.Cache.Jobs; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.DataAccess; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.JobChecklist; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.JobReport; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Processors.UserAssignedToJob; (namespace held by no part)
-// using WorkBook.Module.Services.Services.JobPublishScheduleRefresh; (namespace held by no part)
+using WorkBook.Jobs.Module.Services.Cache.Jobs;
+using WorkBook.Jobs.Module.Services.DataAccess;
+using WorkBook.Jobs.Module.Services.JobChecklist;
+using WorkBook.Jobs.Module.Services.JobReport;
+using WorkBook.Jobs.Module.Services.Processors.UserAssignedToJob;
+using WorkBook.Module.Services.Services.JobPublishScheduleRefresh;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
-// using WorkBook.RestEngine.ConfigurationExtensions; (namespace held by no part)
-// using WorkBook.RestEngine.DataAccess; (namespace held by no part)
-// using WorkBook.RestEngine.ServiceMessageBusExtensions; (namespace held by no part)
-// using WorkBook.Settings.Logic.Services; (namespace held by no part)
+using WorkBook.RestEngine.ConfigurationExtensions;
+using WorkBook.RestEngine.DataAccess;
+using WorkBook.RestEngine.ServiceMessageBusExtensions;
+using WorkBook.Settings.Logic.Services;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.ServiceModel.Requests.AppMedia; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.AppMedia;
 using WorkBook.Shared.DataAccess;
-// using WorkBook.Shared.DataAccess.Misc; (namespace held by no part)
-// using WorkBook.Shared.Constants.FilterExpressions; (namespace held by no part)
-// using WorkBook.Shared.Constants.Media; (namespace held by no part)
-// using WorkBook.Shared.Downstream.Job; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Misc;
+using WorkBook.Shared.Constants.FilterExpressions;
+using WorkBook.Shared.Constants.Media;
+using WorkBook.Shared.Downstream.Job;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;
-// using WorkBook.Shared.DataAccess.OrmLiteExtensions; (namespace held by no part)
+using WorkBook.Shared.DataAccess.OrmLiteExtensions;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
-// using WorkBook.Shared.ServiceModel.DAO; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DAO.JobChecklist; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DAO.JobVersion; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DAO;
+using WorkBook.Shared.ServiceModel.DAO.JobChecklist;
+using WorkBook.Shared.ServiceModel.DAO.JobVersion;
 using WorkBook.Shared.ServiceModel.DTO;
-// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Context; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Common;
+using WorkBook.Shared.ServiceModel.DTO.Context;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-// using WorkBook.Shared.ServiceModel.DTO.Core.ElectronicSignature; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core.ElectronicSignature;
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
-// using WorkBook.Shared.ServiceModel.DTO.Core.SelectableColumns; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.Lookups; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.QRContent; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Documents; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Invoice; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core.SelectableColumns;
+using WorkBook.Shared.ServiceModel.DTO.Core.Lookups;
+using WorkBook.Shared.ServiceModel.DTO.Core.QRContent;
+using WorkBook.Shared.ServiceModel.DTO.Documents;
+using WorkBook.Shared.ServiceModel.DTO.Invoice;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Messages; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Messages;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-// using WorkBook.Shared.ServiceModel.DTO.Resources.Expenses; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Resources.Timesheets; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.RouteIndex; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Resources.Expenses;
+using WorkBook.Shared.ServiceModel.DTO.Resources.Timesheets;
+using WorkBook.Shared.ServiceModel.DTO.RouteIndex;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-// using WorkBook.Shared.ServiceModel.DTO.Share; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Time; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Workflow; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Share;
+using WorkBook.Shared.ServiceModel.DTO.Time;
+using WorkBook.Shared.ServiceModel.DTO.Workflow;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
-// using WorkBook.Shared.ServiceModel.Requests.Invoice; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Invoice;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Alert; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Feed; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.General; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Share; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Share.Job; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Time; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.SMS; (namespace held by no part)
-// using WorkBook.Shared.Shared; (namespace held by no part)
-// using ServiceStack.UiModel.Crud; (namespace held by no part)
-// using WorkBook.Shared.Media.Parameters; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Alert;
+using WorkBook.Shared.ServiceModel.Requests.Job.Feed;
+using WorkBook.Shared.ServiceModel.Requests.General;
+using WorkBook.Shared.ServiceModel.Requests.Share;
+using WorkBook.Shared.ServiceModel.Requests.Share.Job;
+using WorkBook.Shared.ServiceModel.Requests.Time;
+using WorkBook.Shared.ServiceModel.SMS;
+using WorkBook.Shared.Shared;
+using ServiceStack.UiModel.Crud;
+using WorkBook.Shared.Media.Parameters;
 
 namespace WorkBook.Jobs.Module.Services
 {

@@ -8,17 +8,17 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 using ServiceStack.Messaging;
 using ServiceStack.OrmLite;
-// using WorkBook.Jobs.BusinessModel.Contracts; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.Contracts;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Background;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-// using WorkBook.Shared.ServiceModel.DTO.Employees; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Finance; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Employees;
+using WorkBook.Shared.ServiceModel.DTO.Finance;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Profiles; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Profiles;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;

@@ -4,32 +4,32 @@ using Microsoft.Extensions.Logging;
 using ServiceStack;
 using ServiceStack.Data;
 using ServiceStack.OrmLite;
-// using WorkBook.Conversation.Module.Helpers.Interfaces; (namespace held by no part)
+using WorkBook.Conversation.Module.Helpers.Interfaces;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
 using WorkBook.RestEngine;
-// using WorkBook.RestEngine._Shared.DataAccess; (namespace held by no part)
+using WorkBook.RestEngine._Shared.DataAccess;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Settings.DataAccess;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-// using WorkBook.Shared.DataAccess.Extensions.AsyncEnumerables; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Extensions.AsyncEnumerables;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-// using WorkBook.Shared.ServiceModel.DTO.Setting; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Setting.Document.Attribute; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Setting;
+using WorkBook.Shared.ServiceModel.DTO.Setting.Document.Attribute;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Interfaces;
-// using WorkBook.Shared.ServiceModel.Requests.Document; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Document;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
-// using WorkBook.Shared.ServiceModel.Requests.ResourceMessage; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Setting; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Setting.Document; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Setting.Document.Documents; (namespace held by no part)
-// using IDbConnectionExtensions = WorkBook.Settings.DataAccess.IDbConnectionExtensions; (type held by no part)
+using WorkBook.Shared.ServiceModel.Requests.ResourceMessage;
+using WorkBook.Shared.ServiceModel.Requests.Setting;
+using WorkBook.Shared.ServiceModel.Requests.Setting.Document;
+using WorkBook.Shared.ServiceModel.Requests.Setting.Document.Documents;
+using IDbConnectionExtensions = WorkBook.Settings.DataAccess.IDbConnectionExtensions;
 using JobTask = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
 // ReSharper disable InconsistentNaming

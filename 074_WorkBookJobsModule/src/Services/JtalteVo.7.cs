@@ -2,19 +2,19 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Jobs.BusinessModel;
-// using WorkBook.Jobs.BusinessModel.ProjectRetainer; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.ProjectRetainer;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Headline; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Plan.BookingStatus; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Headline;
+using WorkBook.Shared.ServiceModel.DTO.Job.Plan.BookingStatus;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Project; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Headline; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Plan.BookingStatus; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Project;
+using WorkBook.Shared.ServiceModel.Requests.Job.Headline;
+using WorkBook.Shared.ServiceModel.Requests.Job.Plan.BookingStatus;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
 

@@ -1,25 +1,25 @@
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Authentication;
-// using WorkBook.RestEngine.Authentication.Attributes; (namespace held by no part)
+using WorkBook.RestEngine.Authentication.Attributes;
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using ServiceStack.Script; (namespace held by no part)
+using ServiceStack.Script;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Jobs.BusinessModel;
-// using WorkBook.Jobs.DataAccess.Extensions; (namespace held by no part)
-// using WorkBook.Jobs.DataAccess.Managers; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Enums; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Services; (namespace held by no part)
+using WorkBook.Jobs.DataAccess.Extensions;
+using WorkBook.Jobs.DataAccess.Managers;
+using WorkBook.Jobs.Logic.Enums;
+using WorkBook.Jobs.Logic.Services;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-// using WorkBook.Settings.DataAccess.Extensions; (namespace held by no part)
+using WorkBook.Settings.DataAccess.Extensions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-// using WorkBook.Shared.Media.Utility; (namespace held by no part)
+using WorkBook.Shared.Media.Utility;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;

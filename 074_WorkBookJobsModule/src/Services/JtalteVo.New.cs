@@ -4,22 +4,22 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-// using WorkBook.Jobs.Logic.Services; (namespace held by no part)
+using WorkBook.Jobs.Logic.Services;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.DataAccess.Constants; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Constants;
 using WorkBook.Shared.ServiceModel.Constants;
-// using WorkBook.Shared.ServiceModel.DTO.Account; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Account;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
-// using WorkBook.Shared.ServiceModel.DTO.Finance.Payrolls; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Finance.Payrolls;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Candidates; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Entries; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Evaluations; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Candidates;
+using WorkBook.Shared.ServiceModel.DTO.Job.Entries;
+using WorkBook.Shared.ServiceModel.DTO.Job.Evaluations;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Holidays; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Holidays;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.SpecialAttributes; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.SpecialAttributes;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;

@@ -9,7 +9,7 @@ using WorkBook.Jobs.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Background;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.DataAccess.DataAccess; (namespace held by no part)
+using WorkBook.Shared.DataAccess.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Job;

@@ -15,7 +15,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
     [Obsolete("Obsolete from 13.2. Use JobLogInsertInternalRequest instead")]
     [Route("/job/log", "PUT", Summary = "Add a new job log record. Comment is limited to 255 everything above is trimmed away.")]
     [Restrict(VisibilityTo = RequestAttributes.None, AccessTo = RequestAttributes.InProcess)]
-    public class JobLog
+    public class JobLog : IReturn<JobLog>
     {
         [PrimaryKey]
         [AutoIncrement]

@@ -38,6 +38,7 @@ namespace WorkBook.Shared.Constants
 		Task = 30,
 		TaskCompletionApprovalFollowup = 31,
 		UnapprovedTimeEntries = 32,
-		User = 33
+		User = 33,
+		JobDescription = 34
 	}
 }

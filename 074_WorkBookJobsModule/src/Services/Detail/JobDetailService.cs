@@ -25,7 +25,13 @@ using WorkBook.Shared.ServiceModel.Requests.Job.Detail;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
 using DimensionOption = WorkBook.Shared.ServiceModel.DTO.Dimension.DimensionOption;
 // using JobStatus = WorkBook.Jobs.Module.Shared.JobStatus; (namespace held by no part)
+using JobStatus = WorkBook.Shared.Constants.JobStatusEnum;
 using JobStatusDto = WorkBook.Shared.ServiceModel.DTO.Job.JobStatus;
+// Job.Job is the job DTO of namespace DTO.Job; the enums under their other names are the built ones.
+using Job = WorkBook.Shared.ServiceModel.DTO.Job;
+using ConversationReferenceTypeEnum = WorkBook.Shared.Constants.ConversationReferenceType;
+using ResourceTypesEnum = WorkBook.Shared.Constants.ResourceType;
+using UserTypeEnum = WorkBook.Shared.Constants.ResourceType;
 using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Jobs.Module.Services.Detail
@@ -1043,15 +1049,13 @@ namespace WorkBook.Jobs.Module.Services.Detail
 
         public async Task<List<JobDetailVendorListVisualization>> Get(JobDetailVendorsListRequest request)
         {
-            await checkJobAccess(request.JobId);
+            await checkJobAccess(request.JobId.GetValueOrDefault());
 
             var q = Db.From<Job.Job>();
             q.Where(j => j.Id == request.JobId);
             q.Select(j => j.CompanyId);
             var companyId = await Db.ScalarAsync<int>(q);
-            // The job's company decides which database connection the list visualization is read
-            // from.
-            await _connectionReuser.ReuseConnectionAsync(() => Db.EnsureConnectedAsync(companyId));
+            _connectionReuser.ReuseConnection();
 
             var query = Db.From<JobDetailVendorListVisualization>();
             

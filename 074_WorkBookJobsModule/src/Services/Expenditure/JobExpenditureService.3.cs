@@ -5,8 +5,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using WorkBook.Conversation.Module.MessagesToUsers; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job; (namespace held by no part)
+using WorkBook.Conversation.Module.MessagesToUsers;
+using WorkBook.Jobs.Logic.Job;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;

@@ -13,7 +13,7 @@ using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-// using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.SqlEnums; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core.Helpers.SqlEnums;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;

@@ -26,14 +26,14 @@ using WorkBook.Jobs.Logic.Pqmpq.TimeEntriesLogic;
 using WorkBook.Shared.ServiceModel.DTO.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices; 
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.All; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.All;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-// using WorkBook.Shared.ServiceModel.DTO.Task.ProcedureTemplate; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Task.ProcedureTemplate;
 using WorkBook.Shared.Constants; 
 using System.Data; 
 using WorkBook.Jobs.DataAccess; 
 using WorkBook.Jobs.DataAccess.InterCompanySettlement; 
-// using WorkBook.Settings.Logic.Administration.Indexes; (namespace held by no part)
+using WorkBook.Settings.Logic.Administration.Indexes;
 using WorkBook.Shared.DataAccess.Extensions; 
 
 namespace WorkBook.Jobs.Module.Services.Expenditure

@@ -17,7 +17,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.De
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.AccrualVouchers; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.AccrualVouchers;
 using WorkBook.Jobs.DataAccess;
 using System.Data;
 using WorkBook.Shared.DataAccess;
@@ -26,13 +26,13 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.Media;
 using WorkBook.Jobs.Logic.InterCompanySettlements;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Project; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Project;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
-// using WorkBook.Shared.ServiceModel.Requests.PersonalExpenses; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpenses;
 using ServiceStack.Text;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Shared.ServiceModel.Responses.Job.Expenditure; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Responses.Job.Expenditure;
 
 namespace WorkBook.Jobs.Module.Services.Expenditure
 {

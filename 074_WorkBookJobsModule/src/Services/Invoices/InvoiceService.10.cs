@@ -1,22 +1,22 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Text;
-// using WorkBook.Jobs.BusinessModel.Sql.Product; (namespace held by no part)
-// using WorkBook.Jobs.DataAccess.Repository.Interface; (namespace held by no part)
-// using WorkBook.Jobs.ServiceModel.DTO.Invoices; (namespace held by no part)
-// using WorkBook.Jobs.ServiceModel.DTO.Job; (namespace held by no part)
-// using WorkBook.Jobs.ServiceModel.DTO.Job.Invoicing; (namespace held by no part)
-// using WorkBook.Jobs.ServiceModel.Responses.Invoices; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.Sql.Product;
+using WorkBook.Jobs.DataAccess.Repository.Interface;
+using WorkBook.Jobs.ServiceModel.DTO.Invoices;
+using WorkBook.Jobs.ServiceModel.DTO.Job;
+using WorkBook.Jobs.ServiceModel.DTO.Job.Invoicing;
+using WorkBook.Jobs.ServiceModel.Responses.Invoices;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Delivery; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Delivery;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Exceptions;
-// using WorkBook.Shared.ServiceModel.Projections.Job.Invoices; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Projections.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-// using WorkBook.Jobs.ServiceModel.DTO.Invoices; (namespace held by no part)
+using WorkBook.Jobs.ServiceModel.DTO.Invoices;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;

@@ -4,7 +4,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Threading.Tasks;
-	// using DataAccess.CustomQueries; (namespace held by no part)
+	using DataAccess.CustomQueries;
 	using Logic;
 	using RestEngine;
 	using RestEngine.Patching;
@@ -16,12 +16,12 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 	using Shared.ServiceModel.DTO.Core.Activities;
 	using Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 	using Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
-	// using Shared.ServiceModel.DTO.FinanceAdministration.FinancialItems; (namespace held by no part)
+	using Shared.ServiceModel.DTO.FinanceAdministration.FinancialItems;
 	using Shared.ServiceModel.DTO.Job;
 	using Shared.ServiceModel.DTO.Job.Invoices;
 	using Shared.ServiceModel.DTO.Job.PurchaseOrders;
 	using Shared.ServiceModel.Requests.Core.Activities;
-	// using Shared.ServiceModel.Requests.FinanceAdministration.FinancialItems; (namespace held by no part)
+	using Shared.ServiceModel.Requests.FinanceAdministration.FinancialItems;
 	using Shared.ServiceModel.Requests.Job;
 	using Shared.ServiceModel.Requests.Job.Invoices;
 	using Shared.ServiceModel.Requests.Job.PurchaseOrders;

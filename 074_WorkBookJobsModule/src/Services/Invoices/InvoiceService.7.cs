@@ -1,57 +1,57 @@
 using System.Data;
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
+using WorkBook.Conversation.Module.Services;
 using WorkBook.Jobs.DataAccess;
-// using WorkBook.Jobs.DataAccess.Queries; (namespace held by no part)
-// using WorkBook.Jobs.Logic.BusinessLogic; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Materials.Calculations; (namespace held by no part)
-// using WorkBook.Jobs.ServiceModel.DTO.Invoices; (namespace held by no part)
-// using WorkBook.Jobs.ServiceModel.Enum; (namespace held by no part)
-// using WorkBook.Jobs.ServiceModel.Requests; (namespace held by no part)
-// using WorkBook.Jobs.ServiceModel.Requests.Materials; (namespace held by no part)
+using WorkBook.Jobs.DataAccess.Queries;
+using WorkBook.Jobs.Logic.BusinessLogic;
+using WorkBook.Jobs.Module.Services.Materials.Calculations;
+using WorkBook.Jobs.ServiceModel.DTO.Invoices;
+using WorkBook.Jobs.ServiceModel.Enum;
+using WorkBook.Jobs.ServiceModel.Requests;
+using WorkBook.Jobs.ServiceModel.Requests.Materials;
 using WorkBook.RestEngine;
-// using WorkBook.RestEngine.Blob.BusinessLogic; (namespace held by no part)
-// using WorkBook.RestEngine.Media; (namespace held by no part)
-// using WorkBook.RestEngine.ServiceModel.Requests; (namespace held by no part)
-// using WorkBook.Settings.Logic.BusinessLogic; (namespace held by no part)
+using WorkBook.RestEngine.Blob.BusinessLogic;
+using WorkBook.RestEngine.Media;
+using WorkBook.RestEngine.ServiceModel.Requests;
+using WorkBook.Settings.Logic.BusinessLogic;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.DataAccess.Queries; (namespace held by no part)
-// using WorkBook.Shared.Email; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Queries;
+using WorkBook.Shared.Email;
 using WorkBook.Shared.Media;
-// using WorkBook.Shared.ServiceModel.DTO.Admin.Calendars; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Blobs; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Company; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Financial; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Admin.Calendars;
+using WorkBook.Shared.ServiceModel.DTO.Blobs;
+using WorkBook.Shared.ServiceModel.DTO.Company;
+using WorkBook.Shared.ServiceModel.DTO.Financial;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Materials;
 using WorkBook.Shared.ServiceModel.DTO.Mobile;
 using WorkBook.Shared.ServiceModel.DTO.Report;
-// using WorkBook.Shared.ServiceModel.DTO.Vat; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Vat;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Requests.Report;
 using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.Shared.ServiceModel.Responses.Core;
-// using WorkBook.Shared.ServiceModel.Responses.Core.Activities; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job.Item; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Jobs; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job.Invoices; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job.VisualizationResponses; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Constants; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Core; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Exceptions; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Extensions; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Core.Invoices; (namespace held by no part)
-// using WorkBook.Job.Module.Services.Invoices.BusinessLogic; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Invoices.BusinessLogic; (namespace held by no part)
-// using WorkBook.TimeRegistration.DataAccess.Queries; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Responses.Core.Activities;
+using WorkBook.Shared.ServiceModel.Responses.Job;
+using WorkBook.Shared.ServiceModel.Responses.Job.Item;
+using WorkBook.Shared.ServiceModel.Responses.Jobs;
+using WorkBook.Shared.ServiceModel.Responses.Job.Invoices;
+using WorkBook.Shared.ServiceModel.Responses.Job.VisualizationResponses;
+using WorkBook.Utility.Abstractions.Constants;
+using WorkBook.Utility.Abstractions.Core;
+using WorkBook.Utility.Abstractions.Exceptions;
+using WorkBook.Utility.Abstractions.Extensions;
+using WorkBook.Utility.Abstractions.Core.Invoices;
+using WorkBook.Job.Module.Services.Invoices.BusinessLogic;
+using WorkBook.Jobs.Module.Services.Invoices.BusinessLogic;
+using WorkBook.TimeRegistration.DataAccess.Queries;
 using WorkBook.Settings.DataAccess.Queries;
-// using WorkBook.Settings.ServiceModel.DTO.Registration; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.EmployeeSchedules; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job.WorkContract; (namespace held by no part)
+using WorkBook.Settings.ServiceModel.DTO.Registration;
+using WorkBook.Shared.ServiceModel.DTO.EmployeeSchedules;
+using WorkBook.Shared.ServiceModel.Responses.Job.WorkContract;
 
 namespace WorkBook.Jobs.Module.Services.Invoices
 {

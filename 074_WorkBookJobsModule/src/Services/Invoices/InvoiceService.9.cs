@@ -4,32 +4,32 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using WorkBook.Jobs.BusinessModel.Invoices; (namespace held by no part)
-// using WorkBook.Jobs.Logic.InvoicesOverview; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.Invoices;
+using WorkBook.Jobs.Logic.InvoicesOverview;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Patching;
-// using WorkBook.Settings.Logic.Financial; (namespace held by no part)
+using WorkBook.Settings.Logic.Financial;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.DataAccess.Utility.Enum; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Utility.Extensions; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Utility.Helpers; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Conversation.Mentions; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Utility.Enum;
+using WorkBook.Shared.DataAccess.Utility.Extensions;
+using WorkBook.Shared.DataAccess.Utility.Helpers;
+using WorkBook.Shared.ServiceModel.DTO.Conversation.Mentions;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-// using WorkBook.Shared.ServiceModel.DTO.Core.Jobs; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.SharedObjects; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core.Jobs;
+using WorkBook.Shared.ServiceModel.DTO.Core.SharedObjects;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
-// using WorkBook.Shared.DataAccess.Utility.Extensions.ServiceStack; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Utility.Extensions.ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
-// using Common = WorkBook.RestEngine.Common; (type held by no part)
+using Common = WorkBook.RestEngine.Common;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-// using WorkBook.Jobs.DataAccess.Invoice.Dapper; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.Tax; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.CustomDTO.Job.Invoices; (namespace held by no part)
+using WorkBook.Jobs.DataAccess.Invoice.Dapper;
+using WorkBook.Shared.ServiceModel.DTO.Core.Tax;
+using WorkBook.Shared.ServiceModel.CustomDTO.Job.Invoices;
 
 namespace WorkBook.Jobs.Module.Services.Invoices
 {

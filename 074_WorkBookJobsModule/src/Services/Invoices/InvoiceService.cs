@@ -6,15 +6,15 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using WorkBook.Conversation.Module.ServiceInterface.Events; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.JobInvoices; (namespace held by no part)
+using WorkBook.Conversation.Module.ServiceInterface.Events;
+using WorkBook.Jobs.BusinessModel.JobInvoices;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
 using WorkBook.Jobs.Logic.Invoices;
-// using WorkBook.Jobs.Module.Commands.Invoicing.Utility; (namespace held by no part)
-// using WorkBook.Jobs.ServiceModel.DTO.Invoices; (namespace held by no part)
+using WorkBook.Jobs.Module.Commands.Invoicing.Utility;
+using WorkBook.Jobs.ServiceModel.DTO.Invoices;
 using WorkBook.RestEngine;
-// using WorkBook.RestEngine.ServiceInterface.Events; (namespace held by no part)
+using WorkBook.RestEngine.ServiceInterface.Events;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
@@ -23,7 +23,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Jobs;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-// using WorkBook.Shared.ServiceModel.DTO.Debtor; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Debtor;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Plan;

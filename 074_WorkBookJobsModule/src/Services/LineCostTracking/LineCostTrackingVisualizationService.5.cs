@@ -2,34 +2,34 @@ namespace WorkBook.Jobs.Module.Services.LineCostTracking
 {
     using ServiceStack;
     using WorkBook.Shared.ServiceModel.DTO.Core;
-    // using WorkBook.Jobs.Module.Core; (namespace held by no part)
+    using WorkBook.Jobs.Module.Core;
     using WorkBook.Shared.ServiceModel.Responses;
     using WorkBook.RestEngine;
-    // using System.Runtime.Caching; (namespace held by no part)
+    using System.Runtime.Caching;
     using System;
 
-    // using WorkBook.Jobs.Logic.Business; (namespace held by no part)
-    // using WorkBook.Jobs.DataAccess.Repository.Job.Activity; (namespace held by no part)
+    using WorkBook.Jobs.Logic.Business;
+    using WorkBook.Jobs.DataAccess.Repository.Job.Activity;
     using ServiceStack.Logging;
-    // using WorkBook.Jobs.DataAccess.Repository.Job; (namespace held by no part)
-    // using WorkBook.Shared.ServiceModel.DTO.Sales.Request; (namespace held by no part)
+    using WorkBook.Jobs.DataAccess.Repository.Job;
+    using WorkBook.Shared.ServiceModel.DTO.Sales.Request;
     using WorkBook.Shared.ServiceModel.DTO;
     using WorkBook.Shared.ServiceModel.DTO.Job;
-    // using WorkBook.Jobs.DataAccess.Repository.Job.Detail; (namespace held by no part)
+    using WorkBook.Jobs.DataAccess.Repository.Job.Detail;
     using PriceQuoteDetailPurchaseOrderModel = WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking.PriceQuoteDetailPurchaseOrderCostsVisualizationInternalRequest;
     using PurchaseOrderDetailPriceQuoteModel = WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking.PurchaseOrderDetailsPriceQuoteBudgetVisualizationInternalRequest;
 
     using WorkBook.Shared.ServiceModel;
-    // using WorkBook.Jobs.DataAccess.Repository.Job.Price; (namespace held by no part)
-    // using WorkBook.Purchase.Logic.Business; (namespace held by no part)
-    // using WorkBook.Shared.ServiceModel.DTO.Purchase; (namespace held by no part)
+    using WorkBook.Jobs.DataAccess.Repository.Job.Price;
+    using WorkBook.Purchase.Logic.Business;
+    using WorkBook.Shared.ServiceModel.DTO.Purchase;
     using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
-    // using WorkBook.Sales.Logic.Business; (namespace held by no part)
+    using WorkBook.Sales.Logic.Business;
     using WorkBook.Shared.Constants;
-    // using WorkBook.Shared.ServiceModel.DTO.Sales; (namespace held by no part)
-    // using WorkBook.Purchase.DataAccess.Query; (namespace held by no part)
-    // using WorkBook.Shared.DataAccess.Utility.Extension; (namespace held by no part)
-    // using WorkBook.Shared.ServiceModel.Core; (namespace held by no part)
+    using WorkBook.Shared.ServiceModel.DTO.Sales;
+    using WorkBook.Purchase.DataAccess.Query;
+    using WorkBook.Shared.DataAccess.Utility.Extension;
+    using WorkBook.Shared.ServiceModel.Core;
     using WorkBook.Shared.ServiceModel.Requests.Core;
     using ServiceStack.Messaging;
 

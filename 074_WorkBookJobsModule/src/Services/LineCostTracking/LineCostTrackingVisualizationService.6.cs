@@ -1,7 +1,7 @@
 using ServiceStack;
 using System;
-// using WorkBook.Shared.ServiceModel.Requests.Core.LineCostTracking; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Core.LineCostTracking; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Core.LineCostTracking;
+using WorkBook.Shared.ServiceModel.Responses.Core.LineCostTracking;
 using System.Linq;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.DataAccess.Utility;

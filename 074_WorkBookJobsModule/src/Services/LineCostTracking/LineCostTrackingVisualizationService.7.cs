@@ -8,17 +8,17 @@ using System.Collections.Generic;
 using Microsoft.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
-// using WorkBook.Jobs.Module.Services.PurchaseOrder; (namespace held by no part)
-// using WorkBook.Shared.Media.Bytes; (namespace held by no part)
+using WorkBook.Jobs.Module.Services.PurchaseOrder;
+using WorkBook.Shared.Media.Bytes;
 using WorkBook.Shared.ServiceModel;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Purchase; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.ScopeItem; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Tree.Results; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Enums.API; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.IFPS; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Tree; (namespace held by no part)
-// using WorkBook.AI.Selvomex.Services; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Purchase;
+using WorkBook.Shared.ServiceModel.DTO.Job.ScopeItem;
+using WorkBook.Shared.ServiceModel.DTO.Job.Tree.Results;
+using WorkBook.Shared.ServiceModel.Enums.API;
+using WorkBook.Shared.ServiceModel.IFPS;
+using WorkBook.Shared.ServiceModel.Requests.Common;
+using WorkBook.Shared.ServiceModel.Requests.Job.Tree;
+using WorkBook.AI.Selvomex.Services;
 
 namespace WorkBook.Jobs.Module.Services.LineCostTracking
 {

@@ -1,25 +1,25 @@
 using System.Data;
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using WorkBook.Jobs.Module.Core; (namespace held by no part)
-// using WorkBook.Jobs.Module.JobPrices; (namespace held by no part)
-// using WorkBook.PersonalExpense.Intermediate; (namespace held by no part)
+using WorkBook.Jobs.Module.Core;
+using WorkBook.Jobs.Module.JobPrices;
+using WorkBook.PersonalExpense.Intermediate;
 using WorkBook.RestEngine;
-// using WorkBook.Shared.Constants.PurchaseOrder; (namespace held by no part)
+using WorkBook.Shared.Constants.PurchaseOrder;
 using WorkBook.Shared.DataAccess.Extensions;
-// using WorkBook.Shared.ServiceInterface; (namespace held by no part)
+using WorkBook.Shared.ServiceInterface;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Job.Setting; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Job.Setting;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking;
-// using WorkBook.Utils; (namespace held by no part)
+using WorkBook.Utils;
 
 namespace WorkBook.Jobs.Module.Services.LineCostTracking;
 

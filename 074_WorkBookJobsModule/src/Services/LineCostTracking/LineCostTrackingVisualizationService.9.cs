@@ -5,9 +5,9 @@ using ServiceStack;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using ServiceStack.OrmLite;
-// using WorkBook.Jobs.Module.Misc; (namespace held by no part)
+using WorkBook.Jobs.Module.Misc;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
-// using WorkBook.Shared.ServiceModel.Messages.Core.LineCostTracking; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Messages.Core.LineCostTracking;
 
 namespace WorkBook.Jobs.Module.Services.LineCostTracking
 {

@@ -405,9 +405,15 @@ namespace WorkBook.Jobs.Module.Services.Materials
             return await _materialLogic.DeleteMaterialRequest(request.JobId, request.Id);
         }
 
+        public async Task<int> Get(CompanyDisplayCurrencyInternalRequest request)
+        {
+            var company = await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Core.Company>(request.CompanyId);
+            return company?.CurrencyID ?? 0;
+        }
+
         public async Task<decimal> Get(MaterialsSaleRequest request)
         {
-            int displayCurrencyId = request.DisplayCurrencyId ?? await ResolveAsync<int>(new CompanyDisplayCurrencyInternalRequest
+            int displayCurrencyId = request.CurrencyId ?? await ResolveAsync<int>(new CompanyDisplayCurrencyInternalRequest
             {
                 CompanyId = UserSession.CompanyId
             });

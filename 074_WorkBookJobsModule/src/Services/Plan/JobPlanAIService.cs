@@ -8,7 +8,7 @@ using WorkBook.RestEngine;
 using WorkBook.Settings.DataAccess.Companies;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Shared;
-// using WorkBook.Shared.ServiceModel.Constants.Shared; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Constants.Shared;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Providers;
 

@@ -28,7 +28,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Plan;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-// using WorkBook.Shared.ServiceModel.Utility; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Utility;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
 namespace WorkBook.Jobs.Module.Services.Plan;

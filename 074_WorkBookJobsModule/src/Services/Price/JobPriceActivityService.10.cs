@@ -9,7 +9,7 @@ using ServiceStack.OrmLite;
 using ServiceStack.Web;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions;
-// using WorkBook.Settings.Logic.Repositories.OrganizationSetting; (namespace held by no part)
+using WorkBook.Settings.Logic.Repositories.OrganizationSetting;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Access;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -17,14 +17,14 @@ using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-// using WorkBook.Shared.ServiceModel.DTO.Time; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.View.job; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.View.job2; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Time;
+using WorkBook.Shared.ServiceModel.DTO.View.job;
+using WorkBook.Shared.ServiceModel.DTO.View.job2;
 using WorkBook.Shared.ServiceModel.Notifications;
-// using WorkBook.Shared.ServiceModel.Request.Job.Price; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Request.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Time; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Time;
 
 namespace WorkBook.Jobs.Module.Services.Price
 {

@@ -7,10 +7,10 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 
-// using WorkBook.Jobs.BusinessModel.Activity.JobPriceActivity; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.Activity.JobPriceActivity;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
-// using WorkBook.Shared.ServiceModel.DTO.Common.OrganisationSetting; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Common.OrganisationSetting;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Job;

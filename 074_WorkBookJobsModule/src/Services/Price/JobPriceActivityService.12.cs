@@ -4,25 +4,25 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-// using WorkBook.Jobs.Module.Interfaces.Price; (namespace held by no part)
+using WorkBook.Jobs.Module.Interfaces.Price;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess;
-// using WorkBook.Shared.Requests; (namespace held by no part)
-// using WorkBook.Jobs.Module.DataAccess.Price; (namespace held by no part)
-// using WorkBook.Jobs.Module.Interfaces.Job; (namespace held by no part)
-// using WorkBook.Jobs.Module.Logic.Interfaces; (namespace held by no part)
-// using static WorkBook.Shared.Constants.Statuses; (type held by no part)
+using WorkBook.Shared.Requests;
+using WorkBook.Jobs.Module.DataAccess.Price;
+using WorkBook.Jobs.Module.Interfaces.Job;
+using WorkBook.Jobs.Module.Logic.Interfaces;
+using static WorkBook.Shared.Constants.Statuses;
 using Activity = WorkBook.Shared.ServiceModel.DTO.Core.Activities.Activity;
 using JobPriceActivityResources = WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPriceActivityResources;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Responses.Job;
 using ServiceStack.Text;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.Dimensions; (namespace held by no part)
-// using WorkBook.Shared.Extensions; (namespace held by no part)
+using WorkBook.Shared.Dimensions;
+using WorkBook.Shared.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;

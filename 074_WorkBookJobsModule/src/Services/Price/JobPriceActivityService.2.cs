@@ -6,7 +6,7 @@ using ServiceStack;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.Constants.Logger; (namespace held by no part)
+using WorkBook.Shared.Constants.Logger;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;

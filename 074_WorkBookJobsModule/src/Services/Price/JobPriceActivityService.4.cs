@@ -12,15 +12,15 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 
 using WorkBook.RestEngine;
-// using WorkBook.RestEngine.Annotations; (namespace held by no part)
+using WorkBook.RestEngine.Annotations;
 using WorkBook.RestEngine.Attributes;
-// using WorkBook.RestEngine.Constants; (namespace held by no part)
+using WorkBook.RestEngine.Constants;
 using WorkBook.RestEngine.Extensions;
 #endregion
 
 #region Shared.ServiceModel
 
-// using WorkBook.RestEngine.DataAccess; (namespace held by no part)
+using WorkBook.RestEngine.DataAccess;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DimensionCheck;

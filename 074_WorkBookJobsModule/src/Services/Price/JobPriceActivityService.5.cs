@@ -6,8 +6,8 @@ using WorkBook.RestEngine.Serialization;
 using WorkBook.RestEngine.Shared;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.DataAccess.Utility.AuthValidations; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Utility.Basic; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Utility.AuthValidations;
+using WorkBook.Shared.DataAccess.Utility.Basic;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;

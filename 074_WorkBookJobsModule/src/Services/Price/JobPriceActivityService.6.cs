@@ -1,30 +1,30 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Runtime.CompilerServices;
-// using WorkBook.Jobs.BusinessModel.Interface.Convertor; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Interface.PriceActivity; (namespace held by no part)
-// using WorkBook.Jobs.DataAccess.Tables; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Network.Services.Job; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.APSPro; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.Interface.Convertor;
+using WorkBook.Jobs.BusinessModel.Interface.PriceActivity;
+using WorkBook.Jobs.DataAccess.Tables;
+using WorkBook.Jobs.Logic.Network.Services.Job;
+using WorkBook.Jobs.Module.Services.APSPro;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
-// using WorkBook.RestEngine.SharedModel; (namespace held by no part)
+using WorkBook.RestEngine.SharedModel;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.DataAccess.Contracts.Attributes; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Contracts.Attributes;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Ai; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.APSPro; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Ai;
+using WorkBook.Shared.ServiceModel.DTO.Settings.APSPro;
 using WorkBook.Shared.ServiceModel.Exceptions;
-// using WorkBook.Shared.ServiceModel.Interface.StorageCache; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Interface.StorageCache;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Shared.ServiceModel.Requests.Job.BOM; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.BOM;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Requests.Settings.Ai; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Settings.Apspro; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Settings.Price; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Settings.Ai;
+using WorkBook.Shared.ServiceModel.Requests.Settings.Apspro;
+using WorkBook.Shared.ServiceModel.Settings.Price;
 using WorkBook.Shared.ServiceModel.Static;
 
 namespace WorkBook.Jobs.Module.Services.Price;

@@ -4,45 +4,45 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Assignment; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.CoverSheet; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.LookUp; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Scope; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Assignment.Cache; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.PriceQuote; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.PriceQuote.PriceBlocks; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Assignment;
+using WorkBook.Shared.ServiceModel.DTO.Job.CoverSheet;
+using WorkBook.Shared.ServiceModel.DTO.Core.LookUp;
+using WorkBook.Shared.ServiceModel.DTO.Job.Scope;
+using WorkBook.Shared.ServiceModel.DTO.Job.Assignment.Cache;
+using WorkBook.Shared.ServiceModel.DTO.Job.PriceQuote;
+using WorkBook.Shared.ServiceModel.DTO.Job.PriceQuote.PriceBlocks;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.Shared.ServiceModel.Exceptions;
-// using WorkBook.Shared.ServiceModel.Responses.Wrappers.Job.Price; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Responses.Wrappers.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Responses.Wrappers.Jobs; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Price.PriceBlocks; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Responses.Wrappers.Jobs;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price.PriceBlocks;
 using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
 using WorkBook.Shared.ServiceModel.Requests.Job.Production;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Scope.Booking; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.EstimatedHoursEditRequest; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Scope.Booking;
+using WorkBook.Shared.ServiceModel.Requests.Job.EstimatedHoursEditRequest;
 using WorkBook.Shared.ServiceModel.Constants;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.LineCostTracking; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.LineCostTracking;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-// using WorkBook.Shared.ServiceModel.Requests.Grid; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Grid;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.DataAccess.Extensions;
 using ServiceStack.OrmLite;
-// using WorkBook.Shared.DataAccess.Utility.TableNames; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Utility.TableNames;
+using WorkBook.Shared.ServiceModel.Responses.Job;
 using System;
 using ServiceStack.Text;
-// using WorkBook.Shared.ServiceModel.Constants.Core.Enum; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.Validation; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Price.Validation; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Constants.Core; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.QueryModels; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Constants.Core.Enum;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.Validation;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price.Validation;
+using WorkBook.Shared.ServiceModel.Constants.Core;
+using WorkBook.Shared.DataAccess.QueryModels;
 using System.Runtime.ExceptionServices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price.CurrencyReference;
-// using WorkBook.Shared.ServiceModel.Constants.Ids.System; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Constants.Ids.System;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price.CurrencyReference;
 
 namespace WorkBook.Jobs.Module.Services.Price

@@ -1,27 +1,27 @@
 #region
 
-// using WorkBook.Jobs.Logic.Managers.Price.ActivityResources; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Managers.Price.ActivityResources.ResourcesAllocationHours; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Managers.Price.ActivityResources.UserResouceAllocationYears; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Managers.Price.JobPriceActivityResources; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Managers.Price.JobPriceActivityResources.Challenges; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Managers.Price.JobPriceActivityResources.ExtremeResourcesAmounts; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Managers.Price.JobPriceActivityResources.UsersForResources; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Managers.Price.JobPriceActivityResources.UsersOutOfActivityResources; (namespace held by no part)
-// using WorkBook.Jobs.Module.RequestModels; (namespace held by no part)
-// using WorkBook.Jobs.Module.RequestModels.Attachments; (namespace held by no part)
-// using WorkBook.Jobs.Module.RequestModels.Dimension; (namespace held by no part)
-// using WorkBook.Jobs.Module.RequestModels.Price; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.CostCenter; (namespace held by no part)
+using WorkBook.Jobs.Logic.Managers.Price.ActivityResources;
+using WorkBook.Jobs.Logic.Managers.Price.ActivityResources.ResourcesAllocationHours;
+using WorkBook.Jobs.Logic.Managers.Price.ActivityResources.UserResouceAllocationYears;
+using WorkBook.Jobs.Logic.Managers.Price.JobPriceActivityResources;
+using WorkBook.Jobs.Logic.Managers.Price.JobPriceActivityResources.Challenges;
+using WorkBook.Jobs.Logic.Managers.Price.JobPriceActivityResources.ExtremeResourcesAmounts;
+using WorkBook.Jobs.Logic.Managers.Price.JobPriceActivityResources.UsersForResources;
+using WorkBook.Jobs.Logic.Managers.Price.JobPriceActivityResources.UsersOutOfActivityResources;
+using WorkBook.Jobs.Module.RequestModels;
+using WorkBook.Jobs.Module.RequestModels.Attachments;
+using WorkBook.Jobs.Module.RequestModels.Dimension;
+using WorkBook.Jobs.Module.RequestModels.Price;
+using WorkBook.Shared.ServiceModel.DTO.CostCenter;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Attachments; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Managers; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Attachments;
+using WorkBook.Shared.ServiceModel.DTO.Job.Managers;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price.CurrencyReference;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.DepreciationActivityPublications; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPriceActivityResources; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Attachments; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.DepreciationActivityPublications;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPriceActivityResources;
+using WorkBook.Shared.ServiceModel.Requests.Job.Attachments;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 
 #endregion

@@ -4,16 +4,16 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using WorkBook.Constants.Entities.SpecializedCases; (namespace held by no part)
+using WorkBook.Constants.Entities.SpecializedCases;
 using WorkBook.Jobs.BusinessModel;
-// using WorkBook.Jobs.DataAccess.Repositories; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Jobs.BusinessLogic; (namespace held by no part)
+using WorkBook.Jobs.DataAccess.Repositories;
+using WorkBook.Jobs.Logic.Jobs.BusinessLogic;
 using WorkBook.RestEngine;
-// using WorkBook.Settings.DataAccess.Repositories.Config; (namespace held by no part)
+using WorkBook.Settings.DataAccess.Repositories.Config;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-// using WorkBook.Shared.ServiceModel.DTO.Job.JobTask; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.JobTask;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price.CurrencyReference;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;

@@ -3,24 +3,24 @@ using ServiceStack;
 using ServiceStack.Logging;
 using ServiceStack.OrmLite;
 using WorkBook.Jobs.Logic;
-// using WorkBook.Jobs.Logic.Helpers; (namespace held by no part)
+using WorkBook.Jobs.Logic.Helpers;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-// using WorkBook.Shared.Logic; (namespace held by no part)
+using WorkBook.Shared.Logic;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Exceptions;
-// using WorkBook.Shared.ServiceModel.Exceptions.HttpError; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Exceptions.HttpError;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Response; (namespace held by no part)
-// using CompanyEnums = WorkBook.Shared.Constants.CompanyEnums; (type held by no part)
+using WorkBook.Shared.ServiceModel.Response;
+using CompanyEnums = WorkBook.Shared.Constants.CompanyEnums;
 
 namespace WorkBook.Jobs.Module.Services.Price
 {

@@ -2,29 +2,29 @@ using System.Data;
 using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using WorkBook.Conversation.Logic.Conversation; (namespace held by no part)
+using WorkBook.Conversation.Logic.Conversation;
 using WorkBook.Conversation.Module;
 using WorkBook.Jobs.Logic;
-// using WorkBook.Jobs.DataAccess.Price; (namespace held by no part)
+using WorkBook.Jobs.DataAccess.Price;
 using WorkBook.RestEngine;
-// using WorkBook.Utility.Abstractions.CustomerSettings.Module; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Email.Logic; (namespace held by no part)
-// using WorkBook.Conversation.Logic.Notification; (namespace held by no part)
+using WorkBook.Utility.Abstractions.CustomerSettings.Module;
+using WorkBook.Utility.Abstractions.Email.Logic;
+using WorkBook.Conversation.Logic.Notification;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.ServiceModel.DTO.Admin.LinkedMaterial; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Admin.LinkedMaterial;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-// using WorkBook.Shared.ServiceModel.DTO.Internal.Conversation; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Internal.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Purchase; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Production.Priceline; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Admin.LinkedMaterial; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Purchase;
+using WorkBook.Shared.ServiceModel.DTO.Production.Priceline;
+using WorkBook.Shared.ServiceModel.Requests.Admin.LinkedMaterial;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job.Adjustment;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Responses.Job.Adjustment; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job.Purchase; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Responses.Job.Adjustment;
+using WorkBook.Shared.ServiceModel.Responses.Job.Purchase;
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Utility;

@@ -4,7 +4,7 @@ using WorkBook.RestEngine;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Linq;
-// using WorkBook.Shared.DataAccess.Extensions.Utility; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Extensions.Utility;
 using System.Data;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.Constants;
@@ -15,7 +15,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using ServiceStack.Messaging;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
-// using WorkBook.Shared.DataAccess.Extensions.WB.LineCostTracking; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Extensions.WB.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using System.Threading.Tasks;

@@ -1,225 +1,225 @@
 using ServiceStack;
-// using WorkBook.Constants; (namespace held by no part)
-// using WorkBook.Shared.Constants.Constants.Job; (namespace held by no part)
+using WorkBook.Constants;
+using WorkBook.Shared.Constants.Constants.Job;
 using WorkBook.RestEngine;
-// using WorkBook.RestEngine.Mapping; (namespace held by no part)
+using WorkBook.RestEngine.Mapping;
 using WorkBook.Shared.Constants.Attributes;
-// using WorkBook.Shared.Constants.Shared.System; (namespace held by no part)
+using WorkBook.Shared.Constants.Shared.System;
 using WorkBook.Shared.DataAccess.Utility;
-// using WorkBook.Conversation.Module.Hubs.v3; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Job.helper; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Job.Price; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Job.Price.Activity.v2; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Phases; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Price; (namespace held by no part)
-// using WorkBook.Jobs.Module.Hubs; (namespace held by no part)
-// using WorkBook.Shared.Helpers; (namespace held by no part)
+using WorkBook.Conversation.Module.Hubs.v3;
+using WorkBook.Jobs.BusinessModel.Job.helper;
+using WorkBook.Jobs.BusinessModel.Job.Price;
+using WorkBook.Jobs.BusinessModel.Job.Price.Activity.v2;
+using WorkBook.Jobs.BusinessModel.Phases;
+using WorkBook.Jobs.Logic.Job;
+using WorkBook.Jobs.Logic.Job.Price;
+using WorkBook.Jobs.Module.Hubs;
+using WorkBook.Shared.Helpers;
 using WorkBook.PersonalExpense.Logic;
-// using WorkBook.Settings.Logic.Jobs; (namespace held by no part)
-// using WorkBook.Settings.Logic.Jobs.CostCenter; (namespace held by no part)
+using WorkBook.Settings.Logic.Jobs;
+using WorkBook.Settings.Logic.Jobs.CostCenter;
 using System;
 using ServiceStack.OrmLite;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-// using WorkBook.AI.Selvomex.Validators; (namespace held by no part)
+using WorkBook.AI.Selvomex.Validators;
 using WorkBook.AI.Interfaces;
-// using WorkBook.Core.BusinessModel.Activities; (namespace held by no part)
+using WorkBook.Core.BusinessModel.Activities;
 using WorkBook.Core.DataAccess;
-// using WorkBook.Core.Logic.Activities; (namespace held by no part)
-// using WorkBook.Core.Module.Services.Activities; (namespace held by no part)
-// using WorkBook.Conversation.Module.Services.v5.Conversation; (namespace held by no part)
-// using WorkBook.Core.Logic.Currencies; (namespace held by no part)
-// using WorkBook.Core.Module.Services.Companies; (namespace held by no part)
-// using WorkBook.Core.Module.Services.Company.CompanyPoolMapping; (namespace held by no part)
-// using WorkBook.Core.Module.Services.Company.Company; (namespace held by no part)
-// using WorkBook.Core.Module.Services.Core.Lookups.v2; (namespace held by no part)
-// using WorkBook.Core.Module.Services.Core.Lookups.v3; (namespace held by no part)
-// using WorkBook.Core.Module.Services.Users; (namespace held by no part)
-// using WorkBook.Core.Module.Shared.Core; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Job; (namespace held by no part)
+using WorkBook.Core.Logic.Activities;
+using WorkBook.Core.Module.Services.Activities;
+using WorkBook.Conversation.Module.Services.v5.Conversation;
+using WorkBook.Core.Logic.Currencies;
+using WorkBook.Core.Module.Services.Companies;
+using WorkBook.Core.Module.Services.Company.CompanyPoolMapping;
+using WorkBook.Core.Module.Services.Company.Company;
+using WorkBook.Core.Module.Services.Core.Lookups.v2;
+using WorkBook.Core.Module.Services.Core.Lookups.v3;
+using WorkBook.Core.Module.Services.Users;
+using WorkBook.Core.Module.Shared.Core;
+using WorkBook.Jobs.BusinessModel.Job;
 using WorkBook.Jobs.Logic;
-// using WorkBook.Jobs.Logic.Job.Invoices; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Planning.v2; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.PriceQuote; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.PriceQuote.CurrencyReference; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.PriceQuote.OutputLog; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.PurchaseOrders; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Summary; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Jobs.Costing.Calculations.CostFactors; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Jobs.Validation.ValidationService; (namespace held by no part)
-// using WorkBook.Jobs.Module.Docs.Models; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.costing.v2; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Invoices; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Invoices.v2; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Planning.v2; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Price.Activity.v2; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.PriceQuote; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.PriceQuote.CurrencyReference; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.PriceQuote.Describe; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.PriceQuote.OutputLog; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.PurchaseOrders; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.SpecificCheck.v2; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.StrategicView; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Summary; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Summary.v3; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Validation.ValidationService; (namespace held by no part)
-// using WorkBook.Jobs.Module.Statistics.Project.Cost.v2; (namespace held by no part)
-// using WorkBook.Jobs.Module.Statistics.Project.Profit.v3; (namespace held by no part)
-// using WorkBook.Jobs.Module.Statistics.Project.Revenue.v2; (namespace held by no part)
-// using WorkBook.Settings.DataAccess.Jobs.PriceQuote.v2; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Models; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Utility.ActivityHelpers; (namespace held by no part)
-// using WorkBook.Shared.Logic.Jobs; (namespace held by no part)
+using WorkBook.Jobs.Logic.Job.Invoices;
+using WorkBook.Jobs.Logic.Job.Planning.v2;
+using WorkBook.Jobs.Logic.Job.PriceQuote;
+using WorkBook.Jobs.Logic.Job.PriceQuote.CurrencyReference;
+using WorkBook.Jobs.Logic.Job.PriceQuote.OutputLog;
+using WorkBook.Jobs.Logic.Job.PurchaseOrders;
+using WorkBook.Jobs.Logic.Job.Summary;
+using WorkBook.Jobs.Logic.Jobs.Costing.Calculations.CostFactors;
+using WorkBook.Jobs.Logic.Jobs.Validation.ValidationService;
+using WorkBook.Jobs.Module.Docs.Models;
+using WorkBook.Jobs.Module.Services.Job;
+using WorkBook.Jobs.Module.Services.Job.costing.v2;
+using WorkBook.Jobs.Module.Services.Job.Invoices;
+using WorkBook.Jobs.Module.Services.Job.Invoices.v2;
+using WorkBook.Jobs.Module.Services.Job.Planning.v2;
+using WorkBook.Jobs.Module.Services.Job.Price.Activity.v2;
+using WorkBook.Jobs.Module.Services.Job.PriceQuote;
+using WorkBook.Jobs.Module.Services.Job.PriceQuote.CurrencyReference;
+using WorkBook.Jobs.Module.Services.Job.PriceQuote.Describe;
+using WorkBook.Jobs.Module.Services.Job.PriceQuote.OutputLog;
+using WorkBook.Jobs.Module.Services.Job.PurchaseOrders;
+using WorkBook.Jobs.Module.Services.Job.SpecificCheck.v2;
+using WorkBook.Jobs.Module.Services.Job.StrategicView;
+using WorkBook.Jobs.Module.Services.Job.Summary;
+using WorkBook.Jobs.Module.Services.Job.Summary.v3;
+using WorkBook.Jobs.Module.Services.Job.Validation.ValidationService;
+using WorkBook.Jobs.Module.Statistics.Project.Cost.v2;
+using WorkBook.Jobs.Module.Statistics.Project.Profit.v3;
+using WorkBook.Jobs.Module.Statistics.Project.Revenue.v2;
+using WorkBook.Settings.DataAccess.Jobs.PriceQuote.v2;
+using WorkBook.Shared.DataAccess.Models;
+using WorkBook.Shared.DataAccess.Utility.ActivityHelpers;
+using WorkBook.Shared.Logic.Jobs;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-// using WorkBook.Shared.ServiceModel.DTO.Core.Employees; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.FoodItems; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.Lookups.Assignments; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.Project; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.Project.WorkInProgress; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core2; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core.Employees;
+using WorkBook.Shared.ServiceModel.DTO.Core.FoodItems;
+using WorkBook.Shared.ServiceModel.DTO.Core.Lookups.Assignments;
+using WorkBook.Shared.ServiceModel.DTO.Core.Project;
+using WorkBook.Shared.ServiceModel.DTO.Core.Project.WorkInProgress;
+using WorkBook.Shared.ServiceModel.DTO.Core2;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Costing.Calculations.v2; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Costing.Calculations.v2.subDTO; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Costing.v2; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Costing.v2.Returns; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Costing.v2.Returns.Calculation; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Costing.v2.subDTO; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Costing.Calculations.v2;
+using WorkBook.Shared.ServiceModel.DTO.Job.Costing.Calculations.v2.subDTO;
+using WorkBook.Shared.ServiceModel.DTO.Job.Costing.v2;
+using WorkBook.Shared.ServiceModel.DTO.Job.Costing.v2.Returns;
+using WorkBook.Shared.ServiceModel.DTO.Job.Costing.v2.Returns.Calculation;
+using WorkBook.Shared.ServiceModel.DTO.Job.Costing.v2.subDTO;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Invoices.v2; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Planning.v2; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Invoices.v2;
+using WorkBook.Shared.ServiceModel.DTO.Job.Planning.v2;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price.CurrencyReference;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.PriceQuoteOutputLogs; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.v2; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.v2.Validation; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.v3.PriceActivtyClassification; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.v3.PriceEventLogger; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.PriceQuoteOutputLogs;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.v2;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.v2.Validation;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.v3.PriceActivtyClassification;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.v3.PriceEventLogger;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Strategic; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.WorkInProgress; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Maintenance; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Projects.Project; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Projects.Project.Phase; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Projects.Project.ResourceMapping; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Strategic;
+using WorkBook.Shared.ServiceModel.DTO.Job.WorkInProgress;
+using WorkBook.Shared.ServiceModel.DTO.Maintenance;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Projects.Project;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Projects.Project.Phase;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Projects.Project.ResourceMapping;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-// using WorkBook.Shared.ServiceModel.Requests.Core.Lookups.Assignements; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Core.Lookups.Events; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Core.Workflow.Postings; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Core.Lookups.Assignements;
+using WorkBook.Shared.ServiceModel.Requests.Core.Lookups.Events;
+using WorkBook.Shared.ServiceModel.Requests.Core.Workflow.Postings;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Costing.Calculation; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Costing.Calculations.v2; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Costing.v2; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Costing.Calculation;
+using WorkBook.Shared.ServiceModel.Requests.Job.Costing.Calculations.v2;
+using WorkBook.Shared.ServiceModel.Requests.Job.Costing.v2;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Invoices.v2; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Planning; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Planning.v2; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Invoices.v2;
+using WorkBook.Shared.ServiceModel.Requests.Job.Planning;
+using WorkBook.Shared.ServiceModel.Requests.Job.Planning.v2;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Price.Activity; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Price.Activity;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price.CurrencyReference;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Price.PriceQuoteOutputLog; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Price.v2; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Price.v3.PriceEventLogger; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Price.PriceQuoteOutputLog;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price.v2;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price.v3.PriceEventLogger;
 using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Purchasing; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Purchasing;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Settings.Projects.Project; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.SpecificCheck.v2; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Strategic; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Summary.v3; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Validation.ValidationService; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.WorkInProgress; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Settings.Projects.Project;
+using WorkBook.Shared.ServiceModel.Requests.Job.SpecificCheck.v2;
+using WorkBook.Shared.ServiceModel.Requests.Job.Strategic;
+using WorkBook.Shared.ServiceModel.Requests.Job.Summary.v3;
+using WorkBook.Shared.ServiceModel.Requests.Job.Validation.ValidationService;
+using WorkBook.Shared.ServiceModel.Requests.Job.WorkInProgress;
 using WorkBook.Settings.DataAccess;
-// using WorkBook.Settings.Logic.Jobs.PriceQuote; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Utility.Notification.InternalNotifications; (namespace held by no part)
-// using WorkBook.Shared.Helpers.Excel; (namespace held by no part)
-// using WorkBook.Job.Module.AI.Smart.Job.Price.v3.Classification.SystemPrompt; (namespace held by no part)
-// using WorkBook.Job.Module.OpenAI.Smart.Tools.Job.Core.Resource; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Costing.Calculation; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Price.V2; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Price.V2.Validation; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Price.v3.Classification; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Price.v3.PriceEventLogger; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.SpecificCheck.v2; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Strategic; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Summary.v3; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.WorkInProgress; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Core.Companies; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Costing.Calculation.v2; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Costing.v2; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Price.Activity; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Price.V2._001_SharedLink; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Price.V2.ActionLogger.SharedLink; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Price.V2.Approve; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Price.V2.RESTEvent; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Price.V2.Validation; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Price.v3.EventLogger; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.v5.Job; (namespace held by no part)
+using WorkBook.Settings.Logic.Jobs.PriceQuote;
+using WorkBook.Shared.DataAccess.Utility.Notification.InternalNotifications;
+using WorkBook.Shared.Helpers.Excel;
+using WorkBook.Job.Module.AI.Smart.Job.Price.v3.Classification.SystemPrompt;
+using WorkBook.Job.Module.OpenAI.Smart.Tools.Job.Core.Resource;
+using WorkBook.Jobs.Logic.Job.Costing.Calculation;
+using WorkBook.Jobs.Logic.Job.Price.V2;
+using WorkBook.Jobs.Logic.Job.Price.V2.Validation;
+using WorkBook.Jobs.Logic.Job.Price.v3.Classification;
+using WorkBook.Jobs.Logic.Job.Price.v3.PriceEventLogger;
+using WorkBook.Jobs.Logic.Job.SpecificCheck.v2;
+using WorkBook.Jobs.Logic.Job.Strategic;
+using WorkBook.Jobs.Logic.Job.Summary.v3;
+using WorkBook.Jobs.Logic.Job.WorkInProgress;
+using WorkBook.Jobs.Module.Services.Core.Companies;
+using WorkBook.Jobs.Module.Services.Job.Costing.Calculation.v2;
+using WorkBook.Jobs.Module.Services.Job.Costing.v2;
+using WorkBook.Jobs.Module.Services.Job.Price.Activity;
+using WorkBook.Jobs.Module.Services.Job.Price.V2._001_SharedLink;
+using WorkBook.Jobs.Module.Services.Job.Price.V2.ActionLogger.SharedLink;
+using WorkBook.Jobs.Module.Services.Job.Price.V2.Approve;
+using WorkBook.Jobs.Module.Services.Job.Price.V2.RESTEvent;
+using WorkBook.Jobs.Module.Services.Job.Price.V2.Validation;
+using WorkBook.Jobs.Module.Services.Job.Price.v3.EventLogger;
+using WorkBook.Jobs.Module.Services.v5.Job;
 using WorkBook.Settings.Logic;
 using WorkBook.Utility;
-// using WorkBook.Utility.Abstractions.Core.Dimensions; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Core.User; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.File; (namespace held by no part)
-// using WorkBook.Utility.Dimension; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Price.PONFJEvent; (namespace held by no part)
-// using WorkBook.Shared.Constants.Constants; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Utility.DataEditor; (namespace held by no part)
-// using WorkBook.Core.Module.Services.Core.Lookups.v4; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Job.Price.v4; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Jobs.Price.v2.Validation; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Price.v3.Derivation; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Project; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Project; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Project; (namespace held by no part)
+using WorkBook.Utility.Abstractions.Core.Dimensions;
+using WorkBook.Utility.Abstractions.Core.User;
+using WorkBook.Utility.Abstractions.File;
+using WorkBook.Utility.Dimension;
+using WorkBook.Jobs.Module.Services.Job.Price.PONFJEvent;
+using WorkBook.Shared.Constants.Constants;
+using WorkBook.Shared.DataAccess.Utility.DataEditor;
+using WorkBook.Core.Module.Services.Core.Lookups.v4;
+using WorkBook.Jobs.BusinessModel.Job.Price.v4;
+using WorkBook.Jobs.Logic.Jobs.Price.v2.Validation;
+using WorkBook.Jobs.Logic.Job.Price.v3.Derivation;
+using WorkBook.Jobs.Logic.Job.Project;
+using WorkBook.Shared.ServiceModel.DTO.Job.Project;
+using WorkBook.Shared.ServiceModel.Requests.Job.Project;
 using WorkBook.Shared.ServiceModel.Responses.Core;
-// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Job.Invoices; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Components; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Components.CompFetchBom; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Components.StatisticInvoice; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Jobs.Price.v3.CurrencyValidation; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Pool.MisMapping.Components; (namespace held by no part)
-// using WorkBook.Settings.Logic.Jobs.Dimension; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.API; (namespace held by no part)
-// using StatisticQueryMode = WorkBook.Jobs.Logic.Job.Price.StatisticQueryMode; (namespace held by no part)
-// using AnalyzeCostLineMode = WorkBook.Jobs.Logic.Job.Price.AnalyzeCostLineMode; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.v4; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.EntryMode; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Price.v4; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Costing.Calculations.v2.Validation; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.Validation.PriceQuote; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Shared.Costing.Validation; (namespace held by no part)
-// using WorkBook.Utility.Abstractions.Core.Jobs; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Jobs.Entries; (namespace held by no part)
-// using WorkBook.Job.Contracts.v3; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Job.Price.Copy; (namespace held by no part)
-// using WorkBook.Job.Module.Job.Price.Copy.v2; (namespace held by no part)
-// using ApplicationConstant = WorkBook.Settings.Logic.Jobs.ApplicationConstant; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.Copy; (namespace held by no part)
-// using StatisticQuery = WorkBook.Jobs.BusinessModel.Job.Price.StatisticQuery; (namespace held by no part)
-// using WorkBook.Job.Module.Truncate.Price; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Responses.Job;
+using WorkBook.Jobs.BusinessModel.Job.Invoices;
+using WorkBook.Jobs.Logic.Components;
+using WorkBook.Jobs.Logic.Components.CompFetchBom;
+using WorkBook.Jobs.Logic.Components.StatisticInvoice;
+using WorkBook.Jobs.Logic.Jobs.Price.v3.CurrencyValidation;
+using WorkBook.Jobs.Logic.Job.Pool.MisMapping.Components;
+using WorkBook.Settings.Logic.Jobs.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.Job.API;
+using StatisticQueryMode = WorkBook.Jobs.Logic.Job.Price.StatisticQueryMode;
+using AnalyzeCostLineMode = WorkBook.Jobs.Logic.Job.Price.AnalyzeCostLineMode;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.v4;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.EntryMode;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price.v4;
+using WorkBook.Shared.ServiceModel.Requests.Job.Costing.Calculations.v2.Validation;
+using WorkBook.Shared.ServiceModel.Requests.Job.Validation.PriceQuote;
+using WorkBook.Shared.ServiceModel.Shared.Costing.Validation;
+using WorkBook.Utility.Abstractions.Core.Jobs;
+using WorkBook.Jobs.Logic.Jobs.Entries;
+using WorkBook.Job.Contracts.v3;
+using WorkBook.Jobs.BusinessModel.Job.Price.Copy;
+using WorkBook.Job.Module.Job.Price.Copy.v2;
+using ApplicationConstant = WorkBook.Settings.Logic.Jobs.ApplicationConstant;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.Copy;
+using StatisticQuery = WorkBook.Jobs.BusinessModel.Job.Price.StatisticQuery;
+using WorkBook.Job.Module.Truncate.Price;
 using WorkBook.Core.Logic;
-// using WorkBook.Shared.Media.Models; (namespace held by no part)
-// using Core2Responses = WorkBook.Shared.ServiceModel.Responses.Core2; (type held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.Lookups.BillingModels; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Job.Price._Job.Price._v2._OverallAnalyzeOutput; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.OverallAnalyzeOutput; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Price.v3.Derivation.Copy; (namespace held by no part)
-// using ProjectWithPriceQuoteSettings = WorkBook.Shared.Logic.Jobs.Settings.ProjectWithPriceQuoteSettings; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Job.Price.v3.EventCenter; (namespace held by no part)
-// using WorkBook.AI.Selvomex.ActionLogger.Chat.Memory; (namespace held by no part)
-// using WorkBook.AI.Selvomex.Models.Events; (namespace held by no part)
-// using WorkBook.AI.Selvomex.Prompting.Enums; (namespace held by no part)
-// using WorkBook.AI.Selvomex.Proxies.Storage; (namespace held by no part)
-// using WorkBook.AI.Selvomex.Services; (namespace held by no part)
-// using WorkBook.Constants.Enums; (namespace held by no part)
-// using WorkBook.JobModule.Services; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Components.CompFetchData; (namespace held by no part)
-// using WorkBook.Settings.Logic.Caching; (namespace held by no part)
-// using ValidationException = WorkBook.Shared.Constants.Exceptions.ValidationException; (namespace held by no part)
+using WorkBook.Shared.Media.Models;
+using Core2Responses = WorkBook.Shared.ServiceModel.Responses.Core2;
+using WorkBook.Shared.ServiceModel.DTO.Core.Lookups.BillingModels;
+using WorkBook.Jobs.Module.Services.Job.Price._Job.Price._v2._OverallAnalyzeOutput;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.OverallAnalyzeOutput;
+using WorkBook.Jobs.Logic.Job.Price.v3.Derivation.Copy;
+using ProjectWithPriceQuoteSettings = WorkBook.Shared.Logic.Jobs.Settings.ProjectWithPriceQuoteSettings;
+using WorkBook.Jobs.Logic.Job.Price.v3.EventCenter;
+using WorkBook.AI.Selvomex.ActionLogger.Chat.Memory;
+using WorkBook.AI.Selvomex.Models.Events;
+using WorkBook.AI.Selvomex.Prompting.Enums;
+using WorkBook.AI.Selvomex.Proxies.Storage;
+using WorkBook.AI.Selvomex.Services;
+using WorkBook.Constants.Enums;
+using WorkBook.JobModule.Services;
+using WorkBook.Jobs.Logic.Components.CompFetchData;
+using WorkBook.Settings.Logic.Caching;
+using ValidationException = WorkBook.Shared.Constants.Exceptions.ValidationException;
 
 namespace WorkBook.Jobs.Module.Services.Price;
 

@@ -2,21 +2,21 @@ namespace WorkBook.Jobs.Module.Services.Price;
 
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using WorkBook.Jobs.BusinessModel.Extensions.Mapping; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.Price.Services; (namespace held by no part)
-// using WorkBook.Jobs.DataAccess.Dependencies; (namespace held by no part)
-// using WorkBook.Jobs.DataAccess.Extensions; (namespace held by no part)
-// using WorkBook.RestEngine.Authorization; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.Extensions.Mapping;
+using WorkBook.Jobs.BusinessModel.Price.Services;
+using WorkBook.Jobs.DataAccess.Dependencies;
+using WorkBook.Jobs.DataAccess.Extensions;
+using WorkBook.RestEngine.Authorization;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Patching;
-// using WorkBook.Settings.BusinessModel.Person.Extensions.Objects; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.DTO.Core; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.DTO.Job; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.DTO.Job.Pricing; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.DTO.Resources; (namespace held by no part)
+using WorkBook.Settings.BusinessModel.Person.Extensions.Objects;
+using WorkBook.Shared.DataAccess.DTO.Core;
+using WorkBook.Shared.DataAccess.DTO.Job;
+using WorkBook.Shared.DataAccess.DTO.Job.Pricing;
+using WorkBook.Shared.DataAccess.DTO.Resources;
 using WorkBook.Shared.DataAccess.Extensions;
-// using WorkBook.Shared.DataAccess.Extensions.WBExtensions; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Utility.Paging; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Extensions.WBExtensions;
+using WorkBook.Shared.DataAccess.Utility.Paging;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
@@ -24,7 +24,7 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Pricing; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Pricing;
 
 [Authenticate]
 public partial class JobPriceService : WorkBookService {

@@ -10,12 +10,12 @@ using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using System.Linq;
 using WorkBook.Shared.ServiceModel.Notifications;
-// using WorkBook.Shared.ServiceModel.DTO.Time; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Admin.Time; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Time;
+using WorkBook.Shared.ServiceModel.Requests.Admin.Time;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.JobPNL; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.JobPNL;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 
 namespace WorkBook.Jobs.Module.Services.Price

@@ -1,25 +1,25 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Security.Principal;
-// using com.ses.ai; (namespace held by no part)
-// using com.ses.engine; (namespace held by no part)
+using com.ses.ai;
+using com.ses.engine;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-// using WorkBook.Jobs.BusinessLogic.General; (namespace held by no part)
+using WorkBook.Jobs.BusinessLogic.General;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
-// using WorkBook.Jobs.Module.Interfaces; (namespace held by no part)
+using WorkBook.Jobs.Module.Interfaces;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Print; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job.Price; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job.Print; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Print;
+using WorkBook.Shared.ServiceModel.Responses.Job.Price;
+using WorkBook.Shared.ServiceModel.Responses.Job.Print;
 using WorkBook.Shared.DataAccess.Utility;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Price.Service; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.Service;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Responses.Job.Price.Service; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Enumerations; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Others; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Responses.Job.Price.Service;
+using WorkBook.Shared.ServiceModel.Enumerations;
+using WorkBook.Shared.ServiceModel.Others;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price.CurrencyReference;
 
 namespace WorkBook.Jobs.Module.Services.Price

@@ -6,17 +6,17 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Jobs.Logic;
-// using WorkBook.Jobs.Module.Logic.Job.Planning.Conversation; (namespace held by no part)
-// using WorkBook.PersonalExpense.Logic.PersonalExpense.Expense; (namespace held by no part)
+using WorkBook.Jobs.Module.Logic.Job.Planning.Conversation;
+using WorkBook.PersonalExpense.Logic.PersonalExpense.Expense;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-// using WorkBook.Shared.DataAccess.IUnitOfWork; (namespace held by no part)
+using WorkBook.Shared.DataAccess.IUnitOfWork;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-// using WorkBook.Shared.ServiceModel.DTO.Productivity.ActualCost; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Productivity.ActualCost;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;

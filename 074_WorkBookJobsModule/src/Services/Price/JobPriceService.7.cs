@@ -5,61 +5,61 @@ using System.Collections;
 using System.Data;
 using System.Data.Common;
 using System.Linq.Expressions;
-// using WorkBook.Conversation.Logic.Abstractions; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.DTO; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.DTO.Activity; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.DTO.ActivityPlanned; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.DTO.Job; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.DTO.PriceQuote; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.DTO.VAT; (namespace held by no part)
-// using WorkBook.Jobs.BusinessModel.DTO.Visit; (namespace held by no part)
-// using WorkBook.Jobs.DataAccess.Job; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Services.Activities; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Services.Activity; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Services.Job; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Services.Merge.Integration; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Services.Merge.Serializers; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Services.Price; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Services.PriceResource; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Services.Reports.Report; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Jobs; (namespace held by no part)
-// using WorkBook.PersonalExpense.Logic.Services.Job; (namespace held by no part)
+using WorkBook.Conversation.Logic.Abstractions;
+using WorkBook.Jobs.BusinessModel.DTO;
+using WorkBook.Jobs.BusinessModel.DTO.Activity;
+using WorkBook.Jobs.BusinessModel.DTO.ActivityPlanned;
+using WorkBook.Jobs.BusinessModel.DTO.Job;
+using WorkBook.Jobs.BusinessModel.DTO.PriceQuote;
+using WorkBook.Jobs.BusinessModel.DTO.VAT;
+using WorkBook.Jobs.BusinessModel.DTO.Visit;
+using WorkBook.Jobs.DataAccess.Job;
+using WorkBook.Jobs.Logic.Services.Activities;
+using WorkBook.Jobs.Logic.Services.Activity;
+using WorkBook.Jobs.Logic.Services.Job;
+using WorkBook.Jobs.Logic.Services.Merge.Integration;
+using WorkBook.Jobs.Logic.Services.Merge.Serializers;
+using WorkBook.Jobs.Logic.Services.Price;
+using WorkBook.Jobs.Logic.Services.PriceResource;
+using WorkBook.Jobs.Logic.Services.Reports.Report;
+using WorkBook.Jobs.Module.Services.Jobs;
+using WorkBook.PersonalExpense.Logic.Services.Job;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Patching;
-// using WorkBook.Settings.DataAccess.Repositories; (namespace held by no part)
+using WorkBook.Settings.DataAccess.Repositories;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.Constants.Rights; (namespace held by no part)
-// using WorkBook.Shared.DataAccess.Utility.Utilities.ResourceManagement; (namespace held by no part)
-// using WorkBook.Shared.Media.Enum; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Activity; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.ActivityPlanned; (namespace held by no part)
+using WorkBook.Shared.Constants.Rights;
+using WorkBook.Shared.DataAccess.Utility.Utilities.ResourceManagement;
+using WorkBook.Shared.Media.Enum;
+using WorkBook.Shared.ServiceModel.DTO.Activity;
+using WorkBook.Shared.ServiceModel.DTO.ActivityPlanned;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-// using WorkBook.Shared.ServiceModel.DTO.VAT; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Visit; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.PriceQuote; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.VAT;
+using WorkBook.Shared.ServiceModel.DTO.Visit;
+using WorkBook.Shared.ServiceModel.DTO.PriceQuote;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.Exceptions;
-// using WorkBook.Shared.ServiceModel.Requests.Activity; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.ActivityPlanned; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Activity;
+using WorkBook.Shared.ServiceModel.Requests.ActivityPlanned;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-// using WorkBook.Shared.ServiceModel.Requests.Document; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Document;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Requests.Job.PriceActivity; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.PriceActivityResource; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.PriceMaterial; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceActivity;
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceActivityResource;
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceMaterial;
 using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
-// using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuoteActivity; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuoteAttachment; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuoteCalculation; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.PriceResource; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.VAT; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.VAT; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Visit; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job.PriceQuoteActivity; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Visit; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuoteActivity;
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuoteAttachment;
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuoteCalculation;
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceResource;
+using WorkBook.Shared.ServiceModel.Requests.Job.VAT;
+using WorkBook.Shared.ServiceModel.Requests.VAT;
+using WorkBook.Shared.ServiceModel.Requests.Visit;
+using WorkBook.Shared.ServiceModel.Responses.Job.PriceQuoteActivity;
+using WorkBook.Shared.ServiceModel.Responses.Visit;
 
 namespace WorkBook.Jobs.Module.Services.Price
 {

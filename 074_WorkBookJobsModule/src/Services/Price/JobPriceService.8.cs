@@ -4,51 +4,51 @@ using ServiceStack.OrmLite;
 using System;
 using System.Collections.Immutable;
 using System.Threading.Tasks;
-// using WorkBook.Jobs.BusinessModel.DTO.Purchase; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Interfaces.Job.Labour; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Interfaces.Job.Materials; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Interfaces.Job.Order; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Interfaces.Job.Price; (namespace held by no part)
-// using WorkBook.Jobs.Module.Services.Purchase.Shared; (namespace held by no part)
-// using WorkBook.Jobs.Module.SettingsProvider.Jobs; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.DTO.Purchase;
+using WorkBook.Jobs.Logic.Interfaces.Job.Labour;
+using WorkBook.Jobs.Logic.Interfaces.Job.Materials;
+using WorkBook.Jobs.Logic.Interfaces.Job.Order;
+using WorkBook.Jobs.Logic.Interfaces.Job.Price;
+using WorkBook.Jobs.Module.Services.Purchase.Shared;
+using WorkBook.Jobs.Module.SettingsProvider.Jobs;
 using WorkBook.RestEngine;
-// using WorkBook.Shared.Abstractions; (namespace held by no part)
+using WorkBook.Shared.Abstractions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO;
-// using WorkBook.Shared.ServiceModel.DTO.AI; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Company; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Enums; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.AI;
+using WorkBook.Shared.ServiceModel.DTO.Company;
+using WorkBook.Shared.ServiceModel.DTO.Enums;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Labour; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Labour;
 using WorkBook.Shared.ServiceModel.DTO.Job.Materials;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Order; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Order;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Purchase; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Purchase;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
-// using WorkBook.Shared.ServiceModel.DTO.Purchase; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Reporting.Analysis; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Purchase;
+using WorkBook.Shared.ServiceModel.DTO.Reporting.Analysis;
 using WorkBook.Shared.ServiceModel.Requests;
-// using WorkBook.Shared.ServiceModel.Requests.Company.Sales; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Company.Sales;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Requests.Purchase; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Company.Sales; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job.Price; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Job.Purchase; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Purchase; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Responses.Reporting.Analysis; (namespace held by no part)
-// using WorkBook.Jobs.Module.Helper; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Purchase;
+using WorkBook.Shared.ServiceModel.Responses.Company.Sales;
+using WorkBook.Shared.ServiceModel.Responses.Job;
+using WorkBook.Shared.ServiceModel.Responses.Job.Price;
+using WorkBook.Shared.ServiceModel.Responses.Job.Purchase;
+using WorkBook.Shared.ServiceModel.Responses.PersonalExpense;
+using WorkBook.Shared.ServiceModel.Responses.Purchase;
+using WorkBook.Shared.ServiceModel.Responses.Reporting.Analysis;
+using WorkBook.Jobs.Module.Helper;
 using ServiceStack.Text;
-// using WorkBook.Jobs.DataAccess.Job.Order; (namespace held by no part)
-// using WorkBook.RestEngine.Interfaces; (namespace held by no part)
-// using WorkBook.AI.Interfaces.Process.Abstractions; (namespace held by no part)
-// using WorkBook.AI.Selvomex.Definitions.Requests.Purchase.Backmapping; (namespace held by no part)
+using WorkBook.Jobs.DataAccess.Job.Order;
+using WorkBook.RestEngine.Interfaces;
+using WorkBook.AI.Interfaces.Process.Abstractions;
+using WorkBook.AI.Selvomex.Definitions.Requests.Purchase.Backmapping;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-// using WorkBook.Shared.Utility; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Process.Interfaces.Supplier; (namespace held by no part)
+using WorkBook.Shared.Utility;
+using WorkBook.Jobs.Logic.Process.Interfaces.Supplier;
 
 namespace WorkBook.Jobs.Module.Services.Price
 {

@@ -5,7 +5,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-// using WorkBook.Shared.ServiceModel.DTO.SelfFinancing; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.SelfFinancing;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
@@ -13,8 +13,8 @@ using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPriceQuot
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Visualizations.Core.Activities; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Visualizations.Job.Price; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Visualizations.Core.Activities;
+using WorkBook.Shared.ServiceModel.Visualizations.Job.Price;
 using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Jobs.Module.Services.Price

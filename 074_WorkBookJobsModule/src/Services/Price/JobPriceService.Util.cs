@@ -9,9 +9,9 @@ using ServiceStack.Data;
 
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-// using WorkBook.Jobs.DataAccess.Job; (namespace held by no part)
+using WorkBook.Jobs.DataAccess.Job;
 using System.Threading.Tasks;
-// using WorkBook.Jobs.Logic.Price; (namespace held by no part)
+using WorkBook.Jobs.Logic.Price;
 using WorkBook.Shared.Constants;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Media;

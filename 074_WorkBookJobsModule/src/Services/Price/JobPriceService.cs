@@ -11,22 +11,22 @@ using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
-// using WorkBook.Shared.ServiceModel.DTO.Core.AvailableTime; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.Leave; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core.AvailableTime;
+using WorkBook.Shared.ServiceModel.DTO.Core.Leave;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Budget; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Budget;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Quote; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.VariationOrders; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Quote;
+using WorkBook.Shared.ServiceModel.DTO.Job.VariationOrders;
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Interfaces;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Shared.ServiceModel.Responses.Job.Price; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Responses.Job.Price;
 
 namespace WorkBook.Jobs.Module.Services.Price
 {

@@ -9,12 +9,12 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.Enums; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.Enums;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
-// using WorkBook.Shared.ServiceModel.Logic.Job; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Logic.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-// using WorkBook.Utility.Abstractions.Extensions; (namespace held by no part)
+using WorkBook.Utility.Abstractions.Extensions;
 
 public partial class JobPriceService : WorkBookService
 {

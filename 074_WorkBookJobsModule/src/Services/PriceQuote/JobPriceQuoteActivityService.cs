@@ -4,18 +4,18 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using WorkBook.Jobs.BusinessModel.Invoice; (namespace held by no part)
+using WorkBook.Jobs.BusinessModel.Invoice;
 using WorkBook.RestEngine;
-// using WorkBook.RestEngine.Shared.Data; (namespace held by no part)
+using WorkBook.RestEngine.Shared.Data;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-// using WorkBook.Shared.Extensions; (namespace held by no part)
+using WorkBook.Shared.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
-// using WorkBook.Utility.Private.Converters; (namespace held by no part)
+using WorkBook.Utility.Private.Converters;
 
 namespace WorkBook.Jobs.Module.Services.PriceQuote;
 

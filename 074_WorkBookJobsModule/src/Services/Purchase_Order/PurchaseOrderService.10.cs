@@ -4,12 +4,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using WorkBook.Conversation.Logic; (namespace held by no part)
-// using WorkBook.Jobs.Logic.PurchaseOrders.Models; (namespace held by no part)
+using WorkBook.Conversation.Logic;
+using WorkBook.Jobs.Logic.PurchaseOrders.Models;
 using WorkBook.RestEngine;
-// using WorkBook.Settings.ServiceModel.Responses; (namespace held by no part)
+using WorkBook.Settings.ServiceModel.Responses;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.DataAccess.Query; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Query;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
@@ -20,8 +20,8 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.JobReports; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.JobRequisition; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.JobReports;
+using WorkBook.Shared.ServiceModel.DTO.Job.JobRequisition;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
@@ -32,11 +32,11 @@ using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
-// using WorkBook.Shared.ServiceModel.Requests.Job.JobPrice; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Job.JobReports; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.JobPrice;
+using WorkBook.Shared.ServiceModel.Requests.Job.JobReports;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-// using WorkBook.Shared.ServiceModel.Requests.Settlements; (namespace held by no part)
-// using WorkBook.Utility.Extensions; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Settlements;
+using WorkBook.Utility.Extensions;
 
 namespace WorkBook.Jobs.Module.Services.Purchase_Order;
 

@@ -6,37 +6,37 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Settings.DataAccess;
-// using WorkBook.Shared.ConfigurationModel.Patching; (namespace held by no part)
+using WorkBook.Shared.ConfigurationModel.Patching;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.ServiceModel.DTO.AI; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.AI;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-// using WorkBook.Shared.ServiceModel.DTO.Core.Jobs; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.MasterData; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Core.Media; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core.Jobs;
+using WorkBook.Shared.ServiceModel.DTO.Core.MasterData;
+using WorkBook.Shared.ServiceModel.DTO.Core.Media;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-// using WorkBook.Shared.ServiceModel.DTO.Equipment; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Equipment;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.PriceQuotes; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.PriceQuotes;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-// using WorkBook.Shared.ServiceModel.DTO.Job.ProjectSummary; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.ProjectSummary;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Interfaces;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
-// using WorkBook.Shared.ServiceModel.Requests.Core.Jobs; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Core.MasterData; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Core.Media; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Core.Jobs;
+using WorkBook.Shared.ServiceModel.Requests.Core.MasterData;
+using WorkBook.Shared.ServiceModel.Requests.Core.Media;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-// using WorkBook.Shared.ServiceModel.Requests.Equipment; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Equipment;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuotes; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuotes;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-// using WorkBook.Shared.ServiceModel.Requests.Job.ProjectSummary; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.ProjectSummary;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Task;

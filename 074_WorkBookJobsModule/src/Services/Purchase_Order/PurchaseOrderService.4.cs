@@ -5,44 +5,44 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.Constants.Core; (namespace held by no part)
+using WorkBook.Shared.Constants.Core;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-// using WorkBook.Shared.ServiceModel.DTO.Job.SubJobs; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.VendorResources; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job.SubJobs;
+using WorkBook.Shared.ServiceModel.DTO.Job.VendorResources;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.VATCode; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.VATCode;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-// using WorkBook.Shared.ServiceModel.Requests.Job.Activities; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.Activities;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-// using WorkBook.Shared.ServiceModel.Requests.Job.LaborCostTracking; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.LaborCostTracking;
 using WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-// using WorkBook.Shared.ServiceModel.Requests.Job.SubJobs; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job.SubJobs;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using DTO = WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Requests;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.AccountCodeGroup; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.AccountCode; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Job.Activities; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Analytics.Measurements; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Lookup; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.BusinessUnitDisbursement; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.PurchaseOrderLinkedItem; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.Settings.SubJobCodeGroup; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.Requests.Purchase_Order; (namespace held by no part)
-// using WorkBook.Jobs.Logic.Analytics.Measurements; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.AccountCodeGroup;
+using WorkBook.Shared.ServiceModel.DTO.Settings.AccountCode;
+using WorkBook.Shared.ServiceModel.DTO.Job.Activities;
+using WorkBook.Shared.ServiceModel.DTO.Analytics.Measurements;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Lookup;
+using WorkBook.Shared.ServiceModel.DTO.Settings.BusinessUnitDisbursement;
+using WorkBook.Shared.ServiceModel.DTO.Settings.PurchaseOrderLinkedItem;
+using WorkBook.Shared.ServiceModel.DTO.Settings.SubJobCodeGroup;
+using WorkBook.Shared.ServiceModel.Requests.Purchase_Order;
+using WorkBook.Jobs.Logic.Analytics.Measurements;
 using WorkBook.Jobs.Logic;
-// using WorkBook.Jobs.Logic.Helpers.ResourceLogic; (namespace held by no part)
+using WorkBook.Jobs.Logic.Helpers.ResourceLogic;
 using WorkBook.RestEngine;
-// using WorkBook.Jobs.Logic.Helpers; (namespace held by no part)
+using WorkBook.Jobs.Logic.Helpers;
 using WorkBook.Settings.Logic.CostingCodes;
-// using WorkBook.Shared.ServiceModel.DTO.BookKeeping.LeadTimeLevel; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.BookKeeping.LeadTimeLevel;
 
 namespace WorkBook.Jobs.Module.Services.Purchase_Order;
 

@@ -61,5 +61,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Detail
         public int? CheckedByUserId { get; set; }
 
         public DateTime? CheckedDate { get; set; }
+
+        /// <summary>
+        /// When and by whom the line was last changed; the job description service sets both on insert.
+        /// </summary>
+        public DateTime? UpdateDate { get; set; }
+
+        public int? UpdateResourceId { get; set; }
     }
 }

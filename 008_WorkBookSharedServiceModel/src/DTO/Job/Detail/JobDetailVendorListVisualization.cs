@@ -49,5 +49,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Detail
         /// </summary>
         public string CurrencyIsoCode { get; set; }
 
+        /// <summary>
+        /// Sort key of the list; the service orders by it descending so that the newest supplier comes first.
+        /// </summary>
+        public int VisualizationSorting { get; set; }
     }
 }

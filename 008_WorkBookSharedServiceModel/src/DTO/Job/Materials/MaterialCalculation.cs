@@ -62,5 +62,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Materials
         [Alias("CurrencyID")]
         [ForeignKeyInformation(typeof(CurrencyDTO), "Id")]
         public int CurrencyId { get; set; }
+
+        /// <summary>
+        /// 'M' for a material line, 'R' for a time (hours) line; the materials sale sum compares it with the job's
+        /// TimeAndMaterial.
+        /// </summary>
+        public string MaterialTransType { get; set; }
     }
 }

@@ -17,5 +17,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job.Detail
 		/// </summary>
 		[ApiMember(Name = "JobId", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "Body", Description = "Job Id")]
 		public int? JobId { get; set; }
+
+		/// <summary>
+		/// When given, only the suppliers of this job description are listed.
+		/// </summary>
+		[ApiMember(Name = "DetailId", IsRequired = false, DataType = "integer", Format = "int32", ParameterType = "Query", Description = "Job description id")]
+		public int? DetailId { get; set; }
 	}
 }

@@ -195,6 +195,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job.Material
         /// <summary>Gets or sets the currency id</summary>
         [ApiMember(Name = "CurrencyId", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "Path", Description = "The Job id of the material calculation")]
         public int? CurrencyId { get; set; }
+
+        /// <summary>'M' sums the material lines only; other values take the lines of the job's own TimeAndMaterial.</summary>
+        [ApiMember(Name = "TimeAndMaterial", IsRequired = false, DataType = "string", ParameterType = "Query", Description = "M for materials only")]
+        public string TimeAndMaterial { get; set; }
     }
 
     /// <summary>

@@ -1,10 +1,12 @@
 using ServiceStack;
 using WorkBook.Jobs.Module.Services;
 using WorkBook.Jobs.Module.Services.Bonus;
+using WorkBook.Jobs.Module.Services.Detail;
 using WorkBook.Jobs.Module.Services.Expenditure;
 using WorkBook.Jobs.Module.Services.Invoices;
 using WorkBook.Jobs.Module.Services.LineCostTracking;
 using WorkBook.Jobs.Module.Services.Log;
+using WorkBook.Jobs.Module.Services.Materials;
 using WorkBook.Jobs.Module.Services.Plan;
 using WorkBook.Jobs.Module.Services.Price;
 using WorkBook.Jobs.Module.Services.Price.CurrencyReference;
@@ -38,6 +40,8 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(PurchaseOrderLogService));
             appHost.RegisterService(typeof(PurchaseOrderApproverService));
             appHost.RegisterService(typeof(BonusService));
+            appHost.RegisterService(typeof(JobDetailService));
+            appHost.RegisterService(typeof(MaterialService));
             // Answers the AI job plan requests with FeatureIsNotAvailable; JobPlanAIService is left out of the build.
             appHost.RegisterService(typeof(JobPlanAIStubService));
         }

@@ -18,6 +18,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		FinancePosting = 9,
 		FinanceAccount = 10,
 		SubscriptionSetup = 11,
-		SubscriptionCustomer = 12
+		SubscriptionCustomer = 12,
+		// Other names of the job invoice and price lines (074's material service).
+		InvoiceLines = JobInvoiceLine,
+		PriceLines = JobPriceLine
 	}
 }

@@ -1,0 +1,12 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// Built-in dimensions by id (DimensionId of dimension requests). No file shows the ids; each member has a value
+	/// of its own.
+	/// </summary>
+	public enum DimensionEnum
+	{
+		Department = 1,
+		JobType = 2
+	}
+}

@@ -1,0 +1,11 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// The object a job log row is about (JobLog.JobObject, wbEnum header 290). No file shows the ids; each member
+	/// has a value of its own.
+	/// </summary>
+	public enum JobLogJobObjectEnum
+	{
+		JobDetail = 1
+	}
+}

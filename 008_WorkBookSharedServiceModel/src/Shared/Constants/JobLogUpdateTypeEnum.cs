@@ -1,0 +1,13 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// What happened to the object of a job log row (JobLog.UpdateType, wbEnum header 291). No file shows the ids;
+	/// each member has a value of its own.
+	/// </summary>
+	public enum JobLogUpdateTypeEnum
+	{
+		Insert = 1,
+		Update = 2,
+		Delete = 3
+	}
+}

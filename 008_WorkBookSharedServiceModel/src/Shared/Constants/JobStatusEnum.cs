@@ -1,0 +1,15 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// Statuses of a job and of its job descriptions (Job.StatusId, JobDetail.Status). Closed is 3 (055 patches a
+	/// job's StatusId with JobStatusEnum.Closed_3); the open statuses lie below it (a description is open while its
+	/// status is below Closed); no file shows their ids, so InProgress is 1 and FinalInvoice 2.
+	/// </summary>
+	public enum JobStatusEnum
+	{
+		InProgress = 1,
+		FinalInvoice = 2,
+		Closed = 3,
+		Closed_3 = Closed
+	}
+}
