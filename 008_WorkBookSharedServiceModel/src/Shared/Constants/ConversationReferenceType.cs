@@ -39,6 +39,8 @@ namespace WorkBook.Shared.Constants
 		TaskCompletionApprovalFollowup = 31,
 		UnapprovedTimeEntries = 32,
 		User = 33,
-		JobDescription = 34
+		CapacityProfile = 34,
+		UpcomingActivitiesCrmApproval = 35,
+		JobDescription = 36
 	}
 }
