@@ -1,0 +1,59 @@
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.Host;
+using WorkBook.Jobs.Module;
+using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
+using WorkBook.Shared.ServiceModel.Requests.Job.Material;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.Tests.JobsModule;
+
+/// <summary>074's job services, run through the services as JobModule registers them, on a recording connection.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class JobsModuleServiceTests
+{
+    /// <summary>Runs the request as another service would, in-process.</summary>
+    private static async Task<T> SendInProcessAsync<T>(ModuleTestHost host, object requestDto)
+    {
+        var request = new BasicRequest(requestDto, RequestAttributes.InProcess) { Verb = "POST" };
+        request.Items[Keywords.Session] = host.Session;
+        return (T)await host.ServiceController.ExecuteAsync(requestDto, request);
+    }
+
+    [Fact]
+    public async Task Invoice_gets_a_phase_for_each_line_phase_number_it_lacks_and_only_in_process()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+        host.Connection.Answer = c => c.CommandText.Contains("JobFakturaAct")
+            ? RecordingConnection.Table(new[] { "PhsNo" }, new object[] { 1 }, new object[] { 2 }, new object[] { 4 })
+            : c.CommandText.StartsWith("SELECT") ? RecordingConnection.Table(new[] { "PhsNo" }, new object[] { 1 }, new object[] { 2 }) : null;
+
+        Assert.True(await SendInProcessAsync<bool>(host, new InvoicePhasesAddMissingInternalRequest { InvoiceId = 7 }));
+
+        var insert = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT"));
+        Assert.Contains("JobFakturaPhase", insert.CommandText);
+        Assert.Equal(4, insert.Values["PhsNo"]);
+        Assert.Equal(7, insert.Values["FakturaID"]);
+
+        await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<bool>(new InvoicePhasesAddMissingInternalRequest { InvoiceId = 7 }));
+    }
+
+    [Fact]
+    public async Task Materials_sale_of_a_job_without_a_currency_is_summed_in_the_company_currency()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+        host.Connection.Answer = c => c.CommandText.Contains("\"Comp\"") || c.CommandText.Contains("Comp ")
+            ? RecordingConnection.Table(new[] { "CompID", "CurrencyID" }, new object[] { 1, 208 })
+            : RecordingConnection.Table(new[] { "Sale" }, new object[] { 1250m });
+
+        var sale = await host.SendAsync<decimal>(new MaterialsSaleRequest { JobId = 42, TimeAndMaterial = "M" }, "GET");
+
+        Assert.Equal(1250m, sale);
+        var sum = host.Connection.Commands.Last();
+        Assert.Equal(42, sum.Values["JobId"]);
+        Assert.Equal("M", sum.Values["TimeAndMaterial"]);
+        Assert.Equal(208, sum.Values["DisplayCurrencyId"]);
+    }
+}
