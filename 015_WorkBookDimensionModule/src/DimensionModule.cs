@@ -12,10 +12,10 @@ namespace WorkBook.Dimension.Module
     {
         public void Register(IAppHost appHost)
         {
-            // appHost.RegisterService(typeof(DimensionStructureService)); (service left out of the build)
-            // appHost.RegisterService(typeof(DimensionValuesService)); (service left out of the build)
+            appHost.RegisterService(typeof(DimensionStructureService));
+            appHost.RegisterService(typeof(DimensionValuesService));
             appHost.RegisterService(typeof(DimensionOptionsService));
-            // appHost.RegisterService(typeof(DimensionService)); (service left out of the build)
+            appHost.RegisterService(typeof(DimensionService));
             appHost.RegisterService(typeof(DimensionIconVisualizationService));
             appHost.RegisterService(typeof(JobDimensionVisualizationService));
         }

@@ -17,7 +17,7 @@ namespace WorkBook.Scheduling.Module
             // appHost.RegisterService(typeof(SchedulingVisualizationService)); (no file of the first commit holds this service)
             appHost.RegisterService(typeof(ScheduleWeeklyService));
             // appHost.RegisterService(typeof(ScheduleCalendarSelectTaskService)); (service left out of the build)
-            // appHost.RegisterService(typeof(ScheduleWeeklyVisualizationService)); (service left out of the build)
+            appHost.RegisterService(typeof(ScheduleWeeklyVisualizationService));
             // appHost.RegisterService(typeof(ScheduleTaskMatrixVisualizationService)); (service left out of the build)
             appHost.RegisterService(typeof(ResourceFilterHelperService));
         }

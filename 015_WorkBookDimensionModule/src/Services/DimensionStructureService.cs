@@ -6,16 +6,16 @@ using System;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.RestEngine;
-using WorkBook.Dimension.Module.Filter;
+// using WorkBook.Dimension.Module.Filter; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Dimension.Module.Filter.StructureFilter;
+// using WorkBook.Dimension.Module.Filter.StructureFilter; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Dimension.Module.ServiceExtensions;
+// using WorkBook.Dimension.Module.ServiceExtensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.DataAccess.DataAccess;
-using WorkBook.Shared.ServiceModel.Dynamic;
-using ServiceStack.Script;
+// using WorkBook.Shared.DataAccess.DataAccess; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Dynamic; (namespace held by no part)
+// using ServiceStack.Script; (namespace held by no part)
 using System.Dynamic;
 using WorkBook.RestEngine.Shared;
 using System.Data;

@@ -11,7 +11,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.General;
+// using WorkBook.Shared.ServiceModel.DTO.General; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;

@@ -25,4 +25,22 @@ public static class EnumerableAsyncExtensions
         }
         return results;
     }
+
+    /// <summary>
+    /// The first item for which the async predicate gives true, or the default (015 DimensionService picks the first
+    /// default whose employee the user may see: <c>await defaults.FirstOrDefaultAsync(async x => await Db.ExistsAsync(...))</c>).
+    /// Items are tested one at a time, in order, and testing stops at the first match.
+    /// </summary>
+    public static async Task<TSource> FirstOrDefaultAsync<TSource>(this IEnumerable<TSource> source, Func<TSource, Task<bool>> predicate)
+    {
+        if (source == null) throw new ArgumentNullException(nameof(source));
+        if (predicate == null) throw new ArgumentNullException(nameof(predicate));
+
+        foreach (var item in source)
+        {
+            if (await predicate(item).ConfigureAwait(false))
+                return item;
+        }
+        return default;
+    }
 }

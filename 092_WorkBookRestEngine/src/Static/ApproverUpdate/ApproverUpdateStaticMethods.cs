@@ -37,9 +37,9 @@ public static class ApproverUpdateStaticMethods
 		// Get roles that match, and exist in role list
 		var refinedRoles = OrmLiteReadExpressionsApi.From<ApprovalRole>(Db);
 
-		// Only live roles of the requested approval type are passed to the filter, sorted by
-		// priority.
-		refinedRoles.Where(x => x.ApprovalType == approvalTypeInt && x.RowStatus < RowStatus.Deleted)
+		// Only active roles of the requested approval type are passed to the filter, sorted by
+		// priority (008's ApprovalRole holds them as ApprovalTypeId and Active).
+		refinedRoles.Where(x => x.ApprovalTypeId == approvalTypeInt && x.Active == true)
 			.OrderBy(x => x.Priority);
 
 

@@ -18,6 +18,20 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		FinancePosting = 9,
 		FinanceAccount = 10,
 		SubscriptionSetup = 11,
-		SubscriptionCustomer = 12
+		SubscriptionCustomer = 12,
+		// The names 015's dimension services use for the same stored keys (LedgerDimensionValuesRequest reads Budget,
+		// FinanceAccountDefaultGetValuesRequest FinancePostingAccountDefault); NULL is the empty key that the structure
+		// service rejects. CompanyFront and JobDefault have no stored value in the tree: own values.
+		NULL = None,
+		CreditorInvoice = CreditorInvoiceEntry,
+		InvoiceLine = JobInvoiceLine,
+		PriceLine = JobPriceLine,
+		AdjustmentLine = JobAdjustmentLine,
+		Budget = Ledger,
+		DimensionActivityDefault = ActivityDefault,
+		FinancePostingAccountDefault = FinanceAccount,
+		Subscription = SubscriptionSetup,
+		CompanyFront = 13,
+		JobDefault = 14
 	}
 }
