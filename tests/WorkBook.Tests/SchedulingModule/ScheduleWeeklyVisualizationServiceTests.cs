@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using ServiceStack.Host;
+using WorkBook.Scheduling.Module;
+using WorkBook.Shared.DataAccess.Helpers;
+using WorkBook.Shared.ServiceModel.DTO.Scheduling.Week;
+using WorkBook.Shared.ServiceModel.Requests.Scheduling.Visualization;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.Tests.SchedulingModule;
+
+/// <summary>024's weekly schedule capacity (with 067's ScheduleWeeklyLogic), run through the service as its plugin registers it.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class ScheduleWeeklyVisualizationServiceTests
+{
+    [Fact]
+    public async Task The_month_view_starts_on_the_first_of_the_month_and_sums_capacity_per_resource_and_month_in_the_database()
+    {
+        using var host = new ModuleTestHost(new ResourceModule());
+        // The system variable the service reads goes through the host's in-memory cache.
+        host.Container.Register(new MemoryAccessCache());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("DATEDIFF") ? RecordingConnection.Table(new[] { "DayTypeId", "FromDate", "ToDate", "ResourceId", "Hours", "HoursHoliday", "AvailableCapacity" },
+                new object[] { 1, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31), 7, 150m, 7.5m, 142.5m })
+            : c.CommandText.Contains("BuildNo") ? RecordingConnection.Table(new[] { "BuildNo" }, new object[] { 712345 })
+            : c.CommandText.Contains("IsProductionDatabase") ? RecordingConnection.Table(new[] { "P" }, new object[] { false })
+            : c.CommandText.Contains("Vaerdi") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "ScheduleOmitWhenNoTimeRegOrAbsence", "0" })
+            : RecordingConnection.Table(new[] { "WeekStart" }, new object[] { 1 });
+
+        // The internal request, as a service in the process sends it (it refuses requests from outside).
+        var request = new WeeklyScheduleCapacityInternalRequest { PeriodType = 3, StartDate = new DateTime(2026, 3, 17), ResourceIds = new List<int> { 7, 7, 8 } };
+        var inProcess = new BasicRequest(request, RequestAttributes.InProcess) { Verb = "GET" };
+        inProcess.Items[Keywords.Session] = host.Session;
+        var capacities = (List<WeeklyScheduleCapacity>)await host.ServiceController.ExecuteAsync(request, inProcess);
+
+        var month = Assert.Single(capacities);
+        Assert.Equal(142.5m, month.AvailableCapacity);
+        var query = host.Connection.Commands.Single(c => c.CommandText.Contains("DATEDIFF"));
+        Assert.Contains(new DateTime(2026, 3, 1), query.Values.Values);
+        Assert.Equal(new object[] { 7, 8 }, query.Values.Values.Where(v => v is int).ToArray());
+    }
+}
