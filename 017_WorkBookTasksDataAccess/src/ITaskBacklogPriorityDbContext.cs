@@ -18,7 +18,7 @@ namespace WorkBook.Tasks.DataAccess
         /// Each row pairs a task with a long order value, which matches the long returned by the
         /// highest order value lookup.
         /// </summary>
-        Task<List<TaskBacklogPriority>> InsertBacklogPriority(IEnumerable<(int taskId, long order)> toInsert);
+        Task<List<TaskBacklogPriority>> InsertBacklogPriority(IEnumerable<(int taskId, long backlogPriorityValue)> toInsert);
         Task<bool> RemoveBacklogPriority(IEnumerable<int> taskIds);
         Task<List<int>> GetTaskAccess(IEnumerable<int> taskIds);
         Task<List<TaskBacklogPriorityOrderView>> LoadBacklogPriorityOrders(List<int> taskIds);

@@ -25,7 +25,7 @@ namespace WorkBook.Tasks.Module
             // appHost.RegisterService(typeof(TaskResourceVisualizationService)); (service left out of the build)
             // appHost.RegisterService(typeof(ScrumService)); (service left out of the build)
             // appHost.RegisterService(typeof(TaskRecurrenceService)); (service left out of the build)
-            // appHost.RegisterService(typeof(TaskBacklogPriorityService)); (service left out of the build)
+            appHost.RegisterService(typeof(TaskBacklogPriorityService));
         }
     }
 }

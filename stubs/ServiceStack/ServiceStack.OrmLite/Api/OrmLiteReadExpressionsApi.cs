@@ -170,6 +170,9 @@ namespace ServiceStack.OrmLite
             OrmLiteReadExpressionsApi.SingleCore(dbConn, OrmLiteReadExpressionsApi.Q(dbConn, predicate), true, token);
         public static Task<T> SingleAsync<T>(this IDbConnection dbConn, SqlExpression<T> expression, CancellationToken token = default) =>
             OrmLiteReadExpressionsApi.SingleCore(dbConn, expression, true, token);
+        /// <summary>The first row of an expression over another table, read as T (a model or a single column's value).</summary>
+        public static Task<T> SingleAsync<T>(this IDbConnection dbConn, ISqlExpression expression, CancellationToken token = default) =>
+            Run(dbConn, cmd => First<T>(Prepare(cmd, expression.SelectInto<T>(), expression.Params), true, token), true);
 
         public static Task<T> ScalarAsync<T>(this IDbConnection dbConn, ISqlExpression sqlExpression, CancellationToken token = default) =>
             OrmLiteReadExpressionsApi.ScalarCore<T>(dbConn, sqlExpression, true, token);

@@ -55,6 +55,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Infrastructure
             public int? ItemSourceReferenceType { get; set; }
             [Alias("ItemSourceRefId")]
             public int? ItemSourceReferenceId { get; set; }
+
+            /// <summary>
+            /// Values of LogType: what kind of change a row logs.
+            /// </summary>
+            public enum LogTypeEnum
+            {
+                Task = 1,
+                TaskBacklogPriority = 2
+            }
         }
 
         /// <summary>
