@@ -1,5 +1,5 @@
 using ServiceStack;
-// using WorkBook.FollowUp.Module.Services; (namespace held by no built file of this part)
+using WorkBook.FollowUp.Module.Services;
 // using WorkBook.FollowUp.Module.Services.Visualization; (namespace held by no built file of this part)
 
 namespace WorkBook.FollowUp.Module
@@ -12,7 +12,7 @@ namespace WorkBook.FollowUp.Module
     {
         public void Register(IAppHost appHost)
         {
-            // appHost.RegisterService(typeof(FollowUpService)); (FollowUpService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(FollowUpService));
             // appHost.RegisterService(typeof(FollowUpVisualization)); (FollowUpVisualization is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(AgentNotificationFrameworkService)); (AgentNotificationFrameworkService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(AgentNotificationService)); (AgentNotificationService is left out of the build: see the csproj)

@@ -181,7 +181,7 @@ namespace WorkBook.FollowUp.Module.Services
         {
             if (request is null) throw new ArgumentNullException(nameof(request));
 
-            var documentApproval = await CheckDocumentApproval(request.Id, addApprover: true);
+            var documentApproval = await CheckDocumentApproval(request.Id, false);
             if (documentApproval is null) throw new WorkBookServerException("Please provide a valid Id.");
 
             DocumentApprovalCheckUploadOrReviseDocument(documentApproval);

@@ -328,7 +328,7 @@ namespace WorkBook.FollowUp.Module.Services
             await Db.ParameterizeUpdateAsync<DocumentApprovalDocument>(new
             {
                 Id = request.DocumentId,
-                Status = (int)DocumentApprovalDocumentStatus.ForceApproved,
+                ApprovalStatus = (int)DocumentApprovalDocumentStatus.ForceApproved,
                 UpdateDate = DateTime.UtcNow
             });
 

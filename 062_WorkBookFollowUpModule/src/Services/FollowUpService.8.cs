@@ -198,7 +198,7 @@ namespace WorkBook.FollowUp.Module.Services
         /// </summary>
         /// <param name="id"></param>
         /// <param name="ignoreStatus"></param>
-        private async Task<DocumentApproval> CheckDocumentApproval(int id, bool ignoreStatus)
+        private async Task<DocumentApproval> CheckDocumentApproval(int id, bool ignoreStatus = false)
         {
             var da = await Db.SingleByIdAsync<DocumentApproval>(id);
             if (da == null)
@@ -455,10 +455,10 @@ namespace WorkBook.FollowUp.Module.Services
             }
 
             //Get existing destination paths
-            var (from, _) = await GetDocumentApprovalDestinationFolderPaths(orginal);
+            var (from, _) = await GetForWindowsPath(orginal);
 
             //Get updated destination paths
-            var (to, storageProviderId) = await GetDocumentApprovalDestinationFolderPaths(updated);
+            var (to, storageProviderId) = await GetForWindowsPath(updated);
 
             // With no storage provider there is nowhere to move files, so the folders stay where
             // they are.

@@ -132,7 +132,7 @@ using System.ComponentModel.Design;
 using System.Drawing.Drawing2D;
 using System.Reflection;
 using static WorkBook.Shared.DataAccess.Extensions.UpdateExtensions;
-using static WorkBook.Shared.DataAccess.Extensions.AddExtensions;
+// using static WorkBook.Shared.DataAccess.Extensions.AddExtensions; (class held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Documents.Cache; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 // using WorkBook.Shared.ServiceModel.Requests.Aftersales; (namespace held by no part)

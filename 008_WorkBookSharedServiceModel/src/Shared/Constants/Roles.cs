@@ -3,10 +3,18 @@ namespace WorkBook.Shared.Constants
 	/// <summary>
 	/// Role names the services put in [RequiredRole(...)]. "Employee" is the role 092's
 	/// WorkBookUserSession.HasRole grants to sessions of resource type 2 (employees); services
-	/// elsewhere write the same role as [RequiredRole("Employee")].
+	/// elsewhere write the same role as [RequiredRole("Employee")]. Admin/Administrator is the
+	/// account type id of the administrator ("1", as the built services write [RequiredRole("1")]:
+	/// HasRole grants a numeric role to account types up to it); Agent and Report are the roles 079's
+	/// Constants.Roles adds to agent and report sessions; Finance is a session role by name.
 	/// </summary>
 	public static class Roles
 	{
 		public const string Employee = "Employee";
+		public const string Admin = "1";
+		public const string Administrator = Admin;
+		public const string Agent = "Agent";
+		public const string Report = "Report";
+		public const string Finance = "Finance";
 	}
 }

@@ -18,6 +18,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 // using WorkBook.Follow_Up.DataAccess; (namespace held by no part)
 using ServiceStack.OrmLite;
+using WorkBook.Shared.Constants;
 
 namespace WorkBook.FollowUp.Module.Services.Visualization;
 

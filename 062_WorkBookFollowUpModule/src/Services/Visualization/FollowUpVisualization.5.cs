@@ -17,7 +17,7 @@ using WorkBook.FollowUp.DataAccess;
 // using WorkBook.FollowUp.DataAccess.Hydrators; (namespace held by no part)
 
 using Microsoft.Data.SqlClient;
-using static WorkBook.Shared.ServiceModel.CommonConstants;
+// using static WorkBook.Shared.ServiceModel.CommonConstants; (class held by no part)
 
 // using WorkBook.Shared.DataAccess.DorveniaDB.DBModel.Views.RelationshipEntities; (namespace held by no part)
 
