@@ -17,7 +17,7 @@ namespace WorkBook.Report.Module
         {
             // appHost.RegisterService(typeof(ReportService)); (ReportService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(ReportParameterService)); (ReportParameterService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(ReportParameterOptionsService)); (ReportParameterOptionsService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(ReportParameterOptionsService));
             // appHost.RegisterService(typeof(ReportDesignService)); (ReportDesignService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(ReportAttachmentService));
             // appHost.RegisterService(typeof(ReportProfileService)); (ReportProfileService is left out of the build: see the csproj)
@@ -49,7 +49,7 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(Report578DataService)); (Report578DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report563DataService)); (Report563DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report109DataService)); (Report109DataService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(Report100DataService)); (Report100DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report100DataService));
             // appHost.RegisterService(typeof(Report504DataService)); (Report504DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report192DataService)); (Report192DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report179DataService)); (Report179DataService is held by no part of the first commit)

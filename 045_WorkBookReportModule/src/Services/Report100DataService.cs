@@ -3,6 +3,7 @@ using ServiceStack.OrmLite;
 using System.Text;
 using static WorkBook.Shared.DataAccess.Extensions.WBIds;
 using WorkBook.Shared.DataAccess.Validation;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 // using WorkBook.Shared.ServiceModel.DTO.Historical; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Projects; (namespace held by no part)

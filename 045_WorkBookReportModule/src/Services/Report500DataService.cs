@@ -4,7 +4,7 @@ using Report.Logic;
 using Report.DataAccess;
 using Shared.ServiceModel.Requests.Report;
 using RestEngine;
-using RestEngine.Shared.Extensions;
+// using RestEngine.Shared.Extensions; (namespace held by no part)
 using ServiceStack;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.Report.Module.Extensions;

@@ -690,13 +690,13 @@ namespace WorkBook.Report.Module.Services
 
         #region Report Logs
 
-        [RequiredRole(UserSessionUtil.Role.Administration)]
+        [RequiredRole("1")]
         public async Task<ReportPrintLog> Get(ReportPrintLogRequest request)
         {
             return await Db.SingleByIdAsync<ReportPrintLog>(request.Id);
         }
 
-        [RequiredRole(UserSessionUtil.Role.Administration)]
+        [RequiredRole("1")]
         public async Task<List<ReportPrintLog>> Get(ReportPrintLogsRequest request)
         {
             var query = Db.From<ReportPrintLog>();
@@ -711,7 +711,7 @@ namespace WorkBook.Report.Module.Services
             return await Db.WBSelectAsync(query);
         }
 
-        [RequiredRole(UserSessionUtil.Role.Administration)]
+        [RequiredRole("1")]
         public async Task<ReportLinkLogVisualization> Get(ReportLinkLogVisualizationRequest request)
         {
             var query = getReportLinkLogVisualizationExpression();
@@ -734,7 +734,7 @@ namespace WorkBook.Report.Module.Services
             return visualization;
         }
 
-        [RequiredRole(UserSessionUtil.Role.Administration)]
+        [RequiredRole("1")]
         public async Task<List<ReportLinkLogVisualization>> Get(ReportLinkLogsVisualizationRequest request)
         {
             var query = getReportLinkLogVisualizationExpression();

@@ -14,9 +14,9 @@ public class PipelineModule : IPlugin
     {
         // Each service type must be registered here, or the host does not route requests to it.
         appHost.RegisterService(typeof(PipelineService));
-        // appHost.RegisterService(typeof(PipelineShareService)); (PipelineShareService is left out of the build: see the csproj)
+        appHost.RegisterService(typeof(PipelineShareService));
         appHost.RegisterService(typeof(PipelineVisualizationService));
-        // appHost.RegisterService(typeof(PipelineActivityService)); (PipelineActivityService is left out of the build: see the csproj)
+        appHost.RegisterService(typeof(PipelineActivityService));
         appHost.RegisterService(typeof(PipelineResourceSearchService));
     }
 }
