@@ -16,10 +16,10 @@ public class DocumentsModule : IPlugin
 {
     public void Register(IAppHost appHost)
     {
-        // appHost.RegisterService<DocumentsUtilityService>(); (DocumentsUtilityService is left out of the build: see the csproj)
+        appHost.RegisterService<DocumentsUtilityService>();
         // appHost.RegisterService<DocumentsRedirectionService>(); (DocumentsRedirectionService is left out of the build: see the csproj)
         appHost.RegisterService<DocumentsService>();
-        // appHost.RegisterService<StoredFilesService>(); (StoredFilesService is left out of the build: see the csproj)
+        appHost.RegisterService<StoredFilesService>();
         // appHost.RegisterService<DocumentsLinkService>(); (DocumentsLinkService is left out of the build: see the csproj)
         appHost.RegisterService<DocumentTemplateCreationService>();
         // appHost.RegisterService<FolderUNCService>(); (FolderUNCService is left out of the build: see the csproj)

@@ -44,7 +44,7 @@ namespace WorkBook.Mail.Module.Services
         public async Task Post(MailNotificationSendRequest request)
         {
             // get current language
-            int? systemLangaugeId = GetSystemVariable<int?>((int)SystemVariableEnum.SystemLanguageId);
+            int? systemLangaugeId = GetSystemVariable<int?>(SystemVariableEnum.SystemLanguageId);
 
             // get user Mail
             var resource = await Db.SingleAsync(Db.From<Resource>()
@@ -67,7 +67,7 @@ namespace WorkBook.Mail.Module.Services
             request.LanguageId ??= systemLangaugeId ?? UserSession.InterfaceLCID;
 
             // test if reference type enum value exists
-            if (!EnumValueCheck((int)WBEnumsEnum.NotificationMailReferenceType, request.ReferenceType))
+            if (!EnumValueCheck(WBEnumsEnum.NotificationMailReferenceType, request.ReferenceType))
                 throw new WorkBookServerException("The provided refererence type of " + request.ReferenceType + " does not exist, see enum " + ((int)WBEnumsEnum.NotificationMailReferenceType) + "!");
 
             //get mail, falling back to system language
@@ -78,7 +78,7 @@ namespace WorkBook.Mail.Module.Services
             // type other than the creditor voucher follow-up still throws NotImplementedException
             // in GetKeywordValues.
             Dictionary<string, string> r =
-                await GetKeywordValues((int)request.ReferenceType, (int)request.ReferenceId, (int)request.LanguageId!, request.ReceivingUserId, request.DeepLink, GetSystemVariable<string>((int)SystemVariableEnum.DeepLinkSiteURL));
+                await GetKeywordValues((int)request.ReferenceType, (int)request.ReferenceId, (int)request.LanguageId!, request.ReceivingUserId, request.DeepLink, GetSystemVariable<string>(SystemVariableEnum.DeepLinkSiteURL));
 
             // Only the body is sent as HTML, so only the body gets HTML-encoded values; the
             // subject uses the raw values, since encoding there would show entities such as
@@ -260,7 +260,7 @@ namespace WorkBook.Mail.Module.Services
 
             if (string.IsNullOrEmpty(siteUrl))
             {
-                siteUrl = GetSystemVariable<string>((int)SystemVariableEnum.DeepLinkSiteURL);
+                siteUrl = GetSystemVariable<string>(SystemVariableEnum.DeepLinkSiteURL);
             }
 
 

@@ -48,18 +48,16 @@ class MailService : WorkBookService
 	}
 
 	public async Task<MailDraft> Get(MailDraftRequest request) =>
-		await Db.From<MailDraft>()
-		.Where(x => x.Id == request.Id && x.ResourceId == UserSession.UserId)
-		.SingleAsync();
+		await Db.SingleAsync(Db.From<MailDraft>()
+		.Where(x => x.Id == request.Id && x.ResourceId == UserSession.UserId));
 
 	public async Task<List<MailDraft>> Get(MailDraftRequests request) =>
 		await Db.SelectAsync<MailDraft>(x => x.ResourceId == UserSession.UserId);
 
 	public async Task<List<MailDraft>> Get(MailDraftRequest[] request) =>
-		await Db.From<MailDraft>()
+		await Db.WBSelectAsync(Db.From<MailDraft>()
 		.Where(x => x.ResourceId == UserSession.UserId)
-		.WBIn(x => x.Id, request.Select(y => y.Id))
-		.WBSelectAsync();
+		.WBIn(x => x.Id, request.Select(y => y.Id)));
 
 	public async Task<MailDraft> Put(MailDraftCreateRequest request)
 	{
@@ -242,9 +240,8 @@ class MailService : WorkBookService
 	}
 	
 	public async Task<MailAttachments> Get(MailAttachmentRequest request) =>
-		await Db.From<MailAttachments>()
-		.Where(x => x.Id == request.Id && x.DraftId == request.DraftId)
-		.SingleAsync();
+		await Db.SingleAsync(Db.From<MailAttachments>()
+		.Where(x => x.Id == request.Id && x.DraftId == request.DraftId));
 
 	public async Task<List<MailAttachments>> Get(MailAttachmentsRequest request) =>
 		await Db.SelectAsync<MailAttachments>(x => x.DraftId == request.DraftId);
@@ -641,7 +638,7 @@ class MailService : WorkBookService
 		await Delete(attachments);
 
 		//Document handling
-		if (await ResolveAsync<Shared.ServiceModel.DTO.DocumentsStorage.Document.RichTextStorageExistVisualization>(new DocumentExistRequest()
+		if (await ResolveAsync<Shared.ServiceModel.DTO.RichTextStorageExistVisualization>(new DocumentExistRequest()
 		{
 			RefId = request.Id,
 			RefType = (int)RefTypeEnum.MailDraft

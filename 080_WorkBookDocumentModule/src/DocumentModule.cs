@@ -12,7 +12,7 @@ namespace WorkBook.Document.Module
         public void Register(IAppHost appHost)
         {
             // Each RegisterService call exposes that service's request handlers on the host.
-            // appHost.RegisterService<DocumentService>(); (DocumentService is left out of the build: see the csproj)
+            appHost.RegisterService<DocumentService>();
             // appHost.RegisterService<DocumentCreationService>(); (DocumentCreationService is left out of the build: see the csproj)
             // appHost.RegisterService<RichTextApprovalService>(); (RichTextApprovalService is left out of the build: see the csproj)
         }

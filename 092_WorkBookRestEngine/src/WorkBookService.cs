@@ -640,7 +640,9 @@ namespace WorkBook.RestEngine
             Silent,
             // Names 059's background queue error handler reads; values of their own.
             ToastWithPopup,
-            Unknown
+            Unknown,
+            // The name 048's development tests pass (a message to the user); a value of its own.
+            User
         }
 
         /// <summary>

@@ -157,7 +157,10 @@ public enum NotificationChannel
     TaskPhaseUpdated = 124,
     TaskProgressStatusNotification = 125,
     TaskReleaseCapacity = 126,
-    UsersSettingsUpdated = 127
+    UsersSettingsUpdated = 127,
+    // The channels 047's mail service sends on (as SocketChannelEnum); the next free values.
+    MailDraftUpdated = 128,
+    MailImportUpdated = 129
 }
 
 

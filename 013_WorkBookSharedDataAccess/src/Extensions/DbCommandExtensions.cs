@@ -10,7 +10,9 @@ namespace WorkBook.Shared.DataAccess.Extensions
         None,
         StartsWith,
         EndsWith,
-        Contains
+        Contains,
+        // The whole value, no wildcard added (048's WBIn/WBNotIn tests); a value of its own.
+        WholeWord
     }
 
     /// <summary>
@@ -26,6 +28,8 @@ namespace WorkBook.Shared.DataAccess.Extensions
         NotEqual,
         // The names another version of the WBMulti callers uses (079 WorkDays: a day from the start date up to the end date).
         GreatEqual = GreaterThanOrEqual,
-        To = LessThanOrEqual
+        To = LessThanOrEqual,
+        // The spelling 048's development tests use.
+        GreaterThen = GreaterThan
     }
 }

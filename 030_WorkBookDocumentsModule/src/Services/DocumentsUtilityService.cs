@@ -39,7 +39,7 @@ namespace WorkBook.Documents.Module.Services
         /// </summary>
         public async Task<List<FileType>> Get(FileTypeRequest[] request)
         {
-            return await Db.From<FileType>().WBIn(x => x.Extension, request.Select(x => x.Extension)).WBSelectAsync();
+            return await Db.WBSelectAsync(Db.From<FileType>().WBIn(x => x.Extension, request.Select(x => x.Extension)));
         }
     }
 }

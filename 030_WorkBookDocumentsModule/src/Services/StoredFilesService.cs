@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Shared.Constants;
 using ServiceStack.OrmLite;
+using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Exceptions;

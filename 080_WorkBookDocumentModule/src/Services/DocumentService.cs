@@ -10,9 +10,11 @@ using ServiceStack;
 using ServiceStack.Host;
 // using WorkBook.Document.Module.Services.Extensions; (namespace held by no part)
 using WorkBook.RestEngine.Attributes;
+using NoCacheAttribute = WorkBook.RestEngine.Attributes.NoCacheAttribute;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.Media;
+using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 // using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
@@ -859,7 +861,7 @@ namespace WorkBook.Document.Module.Services
 
             select.Where(x => x.Empty == false);
 
-            return (await select.WBSelectAsync())
+            return (await Db.WBSelectAsync(select))
                 .Select(x => new RichTextStorageExistVisualization
                 {
                     ReferenceId = x.ReferenceId, ReferenceType = x.ReferenceType

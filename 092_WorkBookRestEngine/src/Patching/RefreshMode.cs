@@ -16,6 +16,10 @@ namespace WorkBook.RestEngine.Patching
 		/// <summary>
 		/// OverwriteCurrentValues
 		/// </summary>
-		OverwriteCurrentValues
+		OverwriteCurrentValues,
+		// The names 048's refresh test uses: Dynamic and Changed keep the pending changes over the reloaded row, All takes the reloaded row.
+		Dynamic = KeepChanges,
+		Changed = KeepChanges,
+		All = OverwriteCurrentValues
 	}
 }

@@ -9,7 +9,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.MailCalendar
 {
 	[Route("/mail/import", Verbs = "DELETE", Summary = "Delete an existing imported mail")]
 	public class MailImport
-	{		
+	{
+		/// <summary>
+		/// The sub folder names a mail import is filed under (SubFolder); 047's mail service files a sent draft under Sent.
+		/// </summary>
+		public static class Folders
+		{
+			public const string Sent = "Sent";
+		}
+		
 		/// <summary>
 		/// The column is MailImportId, while the API and code expose it as Id.
 		/// </summary>

@@ -17,5 +17,7 @@ namespace WorkBook.Shared.Constants
 		public const string Agent = "Agent";
 		public const string Report = "Report";
 		public const string Finance = "2";
+		// "All", which 030's documents service names beside Agent and Report (nameof(Roles.All)).
+		public const string All = "All";
 	}
 }

@@ -6,8 +6,8 @@ namespace WorkBook.Mail.Module
 {
     /// <summary>
     /// Plug-in that adds the mail endpoints to the host; the composition root adds it with the others.
-    /// The part's other services (MailService, MailNotificationService, IMAPService, MailImportService,
-    /// MailImportSettingsService, CalendarImportSettingsService, MailResourceVisualizationService) are left out of the build (see the csproj) and so are not registered here.
+    /// The part's other services (IMAPService, MailImportService, MailImportSettingsService, CalendarImportSettingsService,
+    /// MailResourceVisualizationService) are left out of the build (see the csproj) and so are not registered here.
     /// </summary>
     public class MailModule : IPlugin
     {
@@ -15,6 +15,8 @@ namespace WorkBook.Mail.Module
         {
             appHost.RegisterService(typeof(CalendarImportSynchronizationService));
             appHost.RegisterService(typeof(MailImportVisualizationService));
+            appHost.RegisterService(typeof(MailService));
+            appHost.RegisterService(typeof(MailNotificationService));
         }
     }
 }

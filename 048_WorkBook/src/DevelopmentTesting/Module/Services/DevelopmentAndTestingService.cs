@@ -23,7 +23,7 @@ using System.Net;
 using ServiceStack.IO;
 using WorkBook.Shared.DataAccess.Extensions;
 using System.Reflection;
-using WorkBook.RestEngine.Static;
+// using WorkBook.RestEngine.Static; (namespace held by no part)
 using ServiceStack.Text;
 using WBIdsExtensions = WorkBook.Shared.DataAccess.Extensions.WBIds;
 using OrmLiteExtensions = WorkBook.Shared.ServiceModel.Static.OrmLite.OrmLiteExtensions;

@@ -26,7 +26,7 @@ public class PokerPlanningService : WorkBookService
         }
 
         //Check if we have access to the task
-        await ResolveAsync<bool>(new TaskAccessRequest { Id = request.TaskId }, method: HttpMethods.Get);
+        await ResolveAsync<bool>(new TaskAccessRequest { Id = request.TaskId }, HttpMethods.Get);
 
         //Insert the task
         var ptask = new PokerTask
@@ -95,7 +95,7 @@ public class PokerPlanningService : WorkBookService
         }
 
         //The task should not be estimated yet
-        if (pokerTask.Status is PokerTaskStatus.Closed)
+        if (pokerTask.Status is (int)PokerTaskStatus.Closed)
         {
             throw new WorkBookServerException("You are now allowed to remove the task from this session because the task has already been estimated");
         }
@@ -143,7 +143,7 @@ public class PokerPlanningService : WorkBookService
         }
 
         //Check if we have access to the resource
-        await ResolveAsync<GenericBoolResponse>(new ResourceAccessCheckRequest { ResourceId = request.ResourceId }, method: HttpMethods.Get);
+        await ResolveAsync<GenericBoolResponse>(new ResourceAccessCheckRequest { ResourceId = request.ResourceId }, HttpMethods.Get);
 
         //Only session resources can add other resources
         var isSessionResource = await Db.ExistsAsync<PokerSessionResources>(psession => psession.PokerSessionId == request.SessionId && psession.ResourceId == UserSession.UserId);
@@ -294,7 +294,7 @@ public class PokerPlanningService : WorkBookService
 
         if (pokerTasks.Any())
         {
-            await Db.WBDeleteByIdsAsync<PokerTask>(pokerTasks.Select(x => x.Id), parameterizedDelete: false);
+            await Db.WBDeleteByIdsAsync<PokerTask>(pokerTasks.Select(x => x.Id));
         }
         
         var xx = Db.From<PokerSessionResources>();
@@ -303,14 +303,14 @@ public class PokerPlanningService : WorkBookService
 
         if (pokerSessionResources.Any())
         {
-            await Db.WBDeleteByIdsAsync<PokerSessionResources>(pokerSessionResources.Select(x=>x.Id),parameterizedDelete:false);
+            await Db.WBDeleteByIdsAsync<PokerSessionResources>(pokerSessionResources.Select(x=>x.Id));
         }
 
         if (pokerTasks.Any() && pokerSessionResources.Any())
         {
             var delPokerSessionEstimations = Db.From<PokerTaskEstimation>();
             delPokerSessionEstimations.WBIn(x => x.PokerTaskId, pokerTasks.Select(ptask=>ptask.Id));
-            await Db.ParameterizeDeleteAsync(delPokerSessionEstimations, parameterizedDelete: false);
+            await Db.ParameterizeDeleteAsync(delPokerSessionEstimations);
         }
 
         await Db.DeleteByIdAsync<PokerSession>(request.Id);
@@ -338,9 +338,9 @@ public class PokerPlanningService : WorkBookService
         foreach (var session in result)
         {
             session.TotalEstimatedStoryPoints = result.Where(x => x.PokerSessionId == session.PokerSessionId).Select(x => x.StoryPoints).Sum();
-            session.TotalOpen = result.Where(x => x.PokerSessionId == session.PokerSessionId && x.PokerTaskStatus == PokerTaskStatus.Open).Select(x => x.PokerTaskId).Count();
-            session.TotalSkipped = result.Where(x => x.PokerSessionId == session.PokerSessionId && x.PokerTaskStatus == PokerTaskStatus.Skipped).Select(x => x.PokerTaskId).Count();
-            session.TotalClosed = result.Where(x => x.PokerSessionId == session.PokerSessionId && x.PokerTaskStatus == PokerTaskStatus.Closed).Select(x => x.PokerTaskId).Count();
+            session.TotalOpen = result.Where(x => x.PokerSessionId == session.PokerSessionId && x.PokerTaskStatus == (int)PokerTaskStatus.Open).Select(x => x.PokerTaskId).Count();
+            session.TotalSkipped = result.Where(x => x.PokerSessionId == session.PokerSessionId && x.PokerTaskStatus == (int)PokerTaskStatus.Skipped).Select(x => x.PokerTaskId).Count();
+            session.TotalClosed = result.Where(x => x.PokerSessionId == session.PokerSessionId && x.PokerTaskStatus == (int)PokerTaskStatus.Closed).Select(x => x.PokerTaskId).Count();
         }
 
         var visualization = result.GroupBy(x => x.PokerSessionId).Select(x => x.FirstOrDefault()).ToList();

@@ -6,6 +6,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Development
     public enum PokerSessionStatus
     {
         Pending = 10,
+        // The status 048's poker planning gives a new session; 20, the free step between Pending and Skipped.
+        Open = 20,
         Skipped = 30,
         Completed = 40
 	}

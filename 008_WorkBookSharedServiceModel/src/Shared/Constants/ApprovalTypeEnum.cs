@@ -1,0 +1,11 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// Approval status of a stored document (RichTextStorage.ApprovalStatus); 080's DocumentService locks a document whose
+	/// status is past Approved. A value of its own.
+	/// </summary>
+	public enum ApprovalTypeEnum
+	{
+		Approved = 1
+	}
+}

@@ -1,0 +1,13 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// How an uploaded document is put into a stored one (SaveDocumentRequest.InsertMode): 0, the unset value, overwrites
+	/// it; the others add the upload after or before it. Values of their own.
+	/// </summary>
+	public enum DocumentInsertModesEnum
+	{
+		OverrideExisting = 0,
+		AppendFile = 1,
+		PrependFile = 2
+	}
+}

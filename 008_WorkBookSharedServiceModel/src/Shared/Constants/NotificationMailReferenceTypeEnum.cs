@@ -1,0 +1,11 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// The kinds of notification mail (wbEnum NotificationMailReferenceType, 4099) that 047's mail notification service
+	/// names; a value of its own.
+	/// </summary>
+	public enum NotificationMailReferenceTypeEnum
+	{
+		CreditorVoucherApprovalFollowUp = 1
+	}
+}
