@@ -645,7 +645,9 @@ namespace WorkBook.RestEngine
             ErrorTask,
             Exception,
             Rethrow,
-            IgnoreError
+            IgnoreError,
+            // The name 048's development tests pass (a message to the user); a value of its own.
+            User
         }
 
         /// <summary>
