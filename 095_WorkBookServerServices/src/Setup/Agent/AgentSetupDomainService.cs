@@ -22,10 +22,10 @@ namespace WorkBook.Server.Services.Setup.Agent
             // the first query, because LINQ to SQL refuses new load options once the context has
             // run a query.
             var dlo = new DataLoadOptions();
-            dlo.LoadWith<WorkBook.Server.BusinessLogic.Agent>(p => p.AgentSetups);
-            dlo.LoadWith<WorkBook.Server.BusinessLogic.Agent>(p => p.AgentParameters);
-            dlo.LoadWith<WorkBook.Server.BusinessLogic.Agent>(p => p.AgentSchedules);
-            dlo.LoadWith<WorkBook.Server.BusinessLogic.Agent>(p => p.AgentParameterViews);
+            dlo.LoadWith<Agent>(p => p.AgentSetups);
+            dlo.LoadWith<Agent>(p => p.AgentParameters);
+            dlo.LoadWith<Agent>(p => p.AgentSchedules);
+            dlo.LoadWith<Agent>(p => p.AgentParameterViews);
             this.DataContext.LoadOptions = dlo;
 
             // Groups every agent by the family on its setup row; agents sharing a family name land
@@ -145,24 +145,24 @@ namespace WorkBook.Server.Services.Setup.Agent
         }
 
 
-        public IQueryable<WorkBook.Server.BusinessLogic.Agent> GetAgentsOrg()
+        public IQueryable<Agent> GetAgentsOrg()
         {
             return this.DataContext.Agents;
         }
 
-        public void InsertAgent(WorkBook.Server.BusinessLogic.Agent agent)
+        public void InsertAgent(Agent agent)
         {
             this.DataContext.Agents.InsertOnSubmit(agent);
         }
 
-        public void UpdateAgent(WorkBook.Server.BusinessLogic.Agent currentAgent)
+        public void UpdateAgent(Agent currentAgent)
         {
             // Attaching with the original from the change set lets LINQ to SQL compute which
             // columns changed and check them for concurrency.
             this.DataContext.Agents.Attach(currentAgent, this.ChangeSet.GetOriginal(currentAgent));
         }
 
-        public void DeleteAgent(WorkBook.Server.BusinessLogic.Agent agent)
+        public void DeleteAgent(Agent agent)
         {
             // Delete requires the entity to be attached first; DeleteOnSubmit on an unattached
             // entity throws.
@@ -227,7 +227,7 @@ namespace WorkBook.Server.Services.Setup.Agent
         {
             // Sorting descending puts the latest start date first; returns null when there are no
             // schedules.
-            var d = this.DataContext.AgentSchedules.OrderByDescending(x => x.LastStartDate).FirstOrDefault<WorkBook.Server.BusinessLogic.AgentSchedule>();
+            var d = this.DataContext.AgentSchedules.OrderByDescending(x => x.LastStartDate).FirstOrDefault<AgentSchedule>();
             return d != null ? d.LastStartDate : (DateTime?)null;
         }
 
