@@ -1,4 +1,4 @@
-using WorkBook.Jobs.BusinessModel.Extension;
+// using WorkBook.Jobs.BusinessModel.Extension; (namespace held by no part)
 using WorkBook.Jobs.DataAccess;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.ServiceTools;
@@ -7,6 +7,8 @@ using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
+// Dimension numbers are the built-in dimension ids of DimensionEnum.
+using DimensionNumber = WorkBook.Shared.Constants.DimensionEnum;
 
 namespace WorkBook.Jobs.Logic;
 

@@ -19,8 +19,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		FinanceAccount = 10,
 		SubscriptionSetup = 11,
 		SubscriptionCustomer = 12,
-		// Other names of the job invoice and price lines (074's material service).
+		// Other names of the job invoice and price lines (074's material service, 070's price activity logic).
 		InvoiceLines = JobInvoiceLine,
-		PriceLines = JobPriceLine
+		PriceLines = JobPriceLine,
+		JobPriceActivity = JobPriceLine
 	}
 }
