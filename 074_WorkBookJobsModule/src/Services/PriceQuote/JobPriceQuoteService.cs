@@ -7,17 +7,17 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.ServiceModel.DTO.Audit;
+// using WorkBook.Shared.ServiceModel.DTO.Audit; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.System;
+// using WorkBook.Shared.ServiceModel.DTO.System; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
-using WorkBook.Shared.ServiceModel.Responses.Job.PriceQuote;
+// using WorkBook.Shared.ServiceModel.Responses.Job.PriceQuote; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services.PriceQuote
 {
@@ -36,7 +36,7 @@ namespace WorkBook.Jobs.Module.Services.PriceQuote
                 new JobSqlExpressionRequest(),
                 HttpMethods.Get);
             query.Join<Job, JobPrice>((j, jp) => j.Id == jp.JobId)
-                .Where<JobPrice>(jp => jp.Id == request.Id);
+                .Where<JobPrice>(jp => jp.Id == request.PriceQuoteId);
 
             data = await Db.WBSelectAsync<Job, PriceQuoteInformationVisualization>(query);
 

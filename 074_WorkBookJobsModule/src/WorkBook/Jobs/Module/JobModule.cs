@@ -10,6 +10,7 @@ using WorkBook.Jobs.Module.Services.Materials;
 using WorkBook.Jobs.Module.Services.Plan;
 using WorkBook.Jobs.Module.Services.Price;
 using WorkBook.Jobs.Module.Services.Price.CurrencyReference;
+using WorkBook.Jobs.Module.Services.PriceQuote;
 using WorkBook.Jobs.Module.Services.Production;
 using WorkBook.Jobs.Module.Services.Purchase_Order;
 
@@ -42,6 +43,7 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(BonusService));
             appHost.RegisterService(typeof(JobDetailService));
             appHost.RegisterService(typeof(MaterialService));
+            appHost.RegisterService(typeof(JobPriceQuoteService));
             // Answers the AI job plan requests with FeatureIsNotAvailable; JobPlanAIService is left out of the build.
             appHost.RegisterService(typeof(JobPlanAIStubService));
         }
