@@ -19,7 +19,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		FinanceAccount = 10,
 		SubscriptionSetup = 11,
 		SubscriptionCustomer = 12,
-		// Other names of the job invoice and price lines (074's material service).
+		// Other names of the job invoice and price lines (074's material service, 070's price activity logic).
 		InvoiceLines = JobInvoiceLine,
 		PriceLines = JobPriceLine,
 		// The names 015's dimension services use for the same stored keys (LedgerDimensionValuesRequest reads Budget,
@@ -35,6 +35,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		FinancePostingAccountDefault = FinanceAccount,
 		Subscription = SubscriptionSetup,
 		CompanyFront = 13,
-		JobDefault = 14
+		JobDefault = 14,
+		JobPriceActivity = JobPriceLine
 	}
 }
