@@ -7472,6 +7472,8 @@ namespace WorkBook.Shared.Constants
         NameAlreadyExists = 50002190,
         NameAlreadyTaken = 50002191,
         NameCannotBeEmpty = 50002192,
+        // 031 SubsistencePriceListService; no value in the tree: an own value.
+        NameCannotBeEmptyForSubsistencePriceList = 50003521,
         NameCannotContainPathUnsafeCharactersAndSpaces = 50002193,
         NameFieldCannotBeEmpty = 50002194,
         NameFieldRequired = 50002195,

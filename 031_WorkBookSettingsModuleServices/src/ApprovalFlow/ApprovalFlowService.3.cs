@@ -63,7 +63,7 @@ namespace WorkBook.Settings.Module.Services.ApprovalFlow
             {
                 // Runs before any check or delete, so a caller without access to the schedule's
                 // company gets no further.
-                await CheckAccessToSettings(schedule.CompanyId, canEditCrossCompanyData: true);
+                await CheckAccessToSettings(schedule.CompanyId);
 
                 var query = Db.From<ApprovalFlowSchedule>();
 

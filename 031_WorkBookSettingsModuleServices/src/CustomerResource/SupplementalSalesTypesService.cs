@@ -30,7 +30,7 @@ namespace WorkBook.Settings.Module.Services.CustomerResource
 
         public async Task<SupplementalSalesType> Put(SupplementalSalesType request)
         {
-            await CheckAccessToSettings(isAdmin: true);
+            await CheckAccessToSettings();
 
             // Default Values
             if (request.IsActive == null) request.IsActive = true;
@@ -44,7 +44,7 @@ namespace WorkBook.Settings.Module.Services.CustomerResource
 
         public async Task<SupplementalSalesType> Patch(SupplementalSalesTypesPatchRequest request)
         {
-            await CheckAccessToSettings(isAdmin: true);
+            await CheckAccessToSettings();
 
             var po = await this.PatchObject<SupplementalSalesType>(_userSessionProvider, request.Patch);
             await po.Execute();
@@ -54,7 +54,7 @@ namespace WorkBook.Settings.Module.Services.CustomerResource
 
         public async Task<bool> Delete(SupplementalSalesTypesDeleteRequest request)
         {
-            await CheckAccessToSettings(isAdmin: true);
+            await CheckAccessToSettings();
 
             await Db.DeleteByIdAsync<SupplementalSalesType>(request.Id);
 

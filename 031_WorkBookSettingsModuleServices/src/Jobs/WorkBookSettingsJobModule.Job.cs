@@ -113,7 +113,7 @@ internal class JobSettingsService : WorkBookService
     {
         // Both single-item delete routes end here, so the access check runs before any row is
         // removed.
-        await CheckAccessToSettings(required: true);
+        await CheckAccessToSettings();
 
         // All ids are removed in one call.
         await Db.DeleteByIdsAsync<Template>(requests.Map(x => x.Id));
@@ -124,7 +124,7 @@ internal class JobSettingsService : WorkBookService
     [RequiredRole("2")]
     public async Task<Template> Patch(JobTemplatePatchRequest request)
     {
-        await CheckAccessToSettings(required: true);
+        await CheckAccessToSettings();
 
         return await (await this.PatchObject<Template>(_userSessionProvider, request.Patch)).Execute();
     }
@@ -154,14 +154,14 @@ internal class JobSettingsService : WorkBookService
         // gets the same access check and null handling as an edit.
         return await Patch(new JobFinalBillingMethodPatchRequest
         {
-            Patch = CreatePatchDictionary(request, onlyUpdateChanges: false)
+            Patch = CreatePatchDictionary(request)
         });
     }
 
     [RequiredRole("2")]
     public async Task<JobFinalBillingMethod> Patch(JobFinalBillingMethodPatchRequest request)
     {
-        await CheckAccessToSettings(required: true);
+        await CheckAccessToSettings();
 
         var patchObject = await this.PatchObject<JobFinalBillingMethod>(_userSessionProvider, request.Patch);
 

@@ -35,9 +35,9 @@ internal class SubsistencePriceListService : WorkBookService
     [RequiredRole("2")]
     public async Task<SubsistencePriceList?> Patch(SubsistencePriceListPatchRequest request)
     {
-        await CheckAccessToSettings(checkWriteAccess: true);
+        await CheckAccessToSettings();
 
-        var patch = await request.Patch.PatchObject(this, _userSessionProvider);
+        var patch = await this.PatchObject<SubsistencePriceList>(_userSessionProvider, request.Patch);
         // The name is validated only when the patch changes it, so other fields can be patched on
         // a list whose stored name is blank.
         if (patch.Changed(x => x.Name) && string.IsNullOrWhiteSpace(patch.Current.Name))
@@ -56,7 +56,7 @@ internal class SubsistencePriceListService : WorkBookService
     [RequiredRole("2")]
     public async Task<SubsistencePriceList> Put(SubsistencePriceListPutRequest request)
     {
-        await CheckAccessToSettings(checkWriteAccess: true);
+        await CheckAccessToSettings();
 
         // Null, empty and whitespace-only names are rejected. A valid name is stored as sent,
         // without trimming.
@@ -84,7 +84,7 @@ internal class SubsistencePriceListService : WorkBookService
     [RequiredRole("2")]
     public async Task<SubsistencePriceList> Post(SubsistencePriceListDublicateRequest request)
     {
-        await CheckAccessToSettings(checkWriteAccess: true);
+        await CheckAccessToSettings();
 
         if (!await Db.ExistsAsync<SubsistencePriceList>(x => x.Id == request.Id))
         {
@@ -109,7 +109,7 @@ internal class SubsistencePriceListService : WorkBookService
     [RequiredRole("2")]
     public async Task<bool> Delete(SubsistencePriceListDeleteRequest request)
     {
-        await CheckAccessToSettings(checkWriteAccess: true);
+        await CheckAccessToSettings();
 
         // The list must exist before the delete procedure is called. A missing id raises the
         // not-found message.
@@ -133,7 +133,7 @@ internal class SubsistencePriceListService : WorkBookService
     public async Task<SubsistenceAllowanceGroupDataVisualization> Put(SubsistencePriceListRatePutRequest request)
     {
         // Do CheckAccess first. So it bails before performing regular validation
-        await CheckAccessToSettings(checkWriteAccess: true);
+        await CheckAccessToSettings();
 
         if (!await Db.ExistsAsync<SubsistencePriceList>(x => x.Id == request.GroupId))
         {
@@ -189,7 +189,7 @@ internal class SubsistencePriceListService : WorkBookService
     [RequiredRole("2")]
     public async Task<bool> Delete(SubsistencePriceListRateDeleteRequest request)
     {
-        await CheckAccessToSettings(checkWriteAccess: true);
+        await CheckAccessToSettings();
 
         // There is no existence check here. An unknown id deletes nothing and still returns true.
         await Db.DeleteByIdAsync<SubsistenceAllowanceGroupData>(request.Id);
@@ -238,8 +238,8 @@ internal class SubsistencePriceListService : WorkBookService
         Patch(SubsistenceAllowanceSetupAllowanceEntryPatchRequest request)
     {
         // Do CheckAccess first. So it bails before performing regular validation
-        await CheckAccessToSettings(checkWriteAccess: true);
-        var patchObject = await request.Patch.PatchObject(this, _userSessionProvider);
+        await CheckAccessToSettings();
+        var patchObject = await this.PatchObject<SubsistenceAllowanceGroupData>(_userSessionProvider, request.Patch);
 
         // Only fields outside this list can be changed by a client. The audit fields are in the
         // list so a caller cannot set them; the server sets them below.

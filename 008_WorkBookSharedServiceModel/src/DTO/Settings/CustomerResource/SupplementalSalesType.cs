@@ -15,5 +15,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.CustomerResource
         [PrimaryKey,Alias("TypeID")]
         public int Id { get; set; }
         public string Type { get; set; }
+        /// <summary>031's SupplementalSalesTypesService sets a new type active when the request leaves this empty.</summary>
+        public bool? IsActive { get; set; }
     }
 }

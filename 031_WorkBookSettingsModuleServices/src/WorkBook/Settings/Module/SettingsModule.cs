@@ -6,7 +6,7 @@ using WorkBook.Settings.Module.Services.PayModes;
 using WorkBook.Settings.Module.Services.ApprovalFlow;
 using WorkBook.Settings.Module.Services.Companies;
 // using WorkBook.Settings.Module.Services.CostingCodes; (namespace only in files left out of the build)
-// using WorkBook.Settings.Module.Services.CustomerResource; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.CustomerResource;
 using WorkBook.Settings.Module.Services.Dimensions;
 // using WorkBook.Settings.Module.Services.Document; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.Employees;
@@ -22,7 +22,7 @@ using WorkBook.Settings.Module.Services.Products;
 // using WorkBook.Settings.Module.Services.Report; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.ResourceProfile;
 using WorkBook.Settings.Module.Services.StandardDescriptions;
-// using WorkBook.Settings.Module.Services.Subsistence; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.Subsistence;
 using WorkBook.Settings.Module.Services.SystemVariables;
 using WorkBook.Settings.Module.Services.TeamSetup;
 
@@ -46,7 +46,7 @@ namespace WorkBook.Settings.Module
             appHost.RegisterService<FilterSettingsService>();
             appHost.RegisterService<MaterialPriceListService>();
             appHost.RegisterService<MileagePriceListService>();
-            // appHost.RegisterService<SubsistencePriceListService>(); (service left out of the build)
+            appHost.RegisterService<SubsistencePriceListService>();
             // Written with its full namespace because PostConfiguration sits under
             // FinanceAdministration, not Settings, and has no using directive in this file. Adding
             // a using instead would work only if no other imported namespace declares a
@@ -58,7 +58,7 @@ namespace WorkBook.Settings.Module
             // The type name is spelled with "Dimention". Use that exact spelling here, or the
             // reference will not compile.
             appHost.RegisterService<SettingsDimentionService>();
-            // appHost.RegisterService<JobSettingsService>(); (service left out of the build)
+            appHost.RegisterService<JobSettingsService>();
             // appHost.RegisterService<DocumentService>(); (service left out of the build)
             appHost.RegisterService<EmployeeSettingsService>();
             // appHost.RegisterService<EmployeeWhereAboutService>(); (service left out of the build)
@@ -80,7 +80,7 @@ namespace WorkBook.Settings.Module
             appHost.RegisterService<FinanceSystemAccountService>();
             appHost.RegisterService<PayModeService>();
             appHost.RegisterService<CompanyCustomerTypeService>();
-            // appHost.RegisterService<SupplementalSalesTypesService>(); (service left out of the build)
+            appHost.RegisterService<SupplementalSalesTypesService>();
             appHost.RegisterService<ApprovalFlowService>();
             appHost.RegisterService<ValidateFinanceSettingsService>();
             appHost.RegisterService<FinancialPartnerChangedFieldService>();

@@ -1,0 +1,13 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// What a job template row (Template.Type, column PicType) refers to: 031's job settings join the template's
+	/// ReferenceId to the job detail, the job price or the job plan by it. The tree shows no stored values: own values.
+	/// </summary>
+	public enum TemplateTypeEnum
+	{
+		JobDetails = 1,
+		JobPrice = 2,
+		JobPlan = 3,
+	}
+}
