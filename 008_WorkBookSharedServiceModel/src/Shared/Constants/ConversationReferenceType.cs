@@ -40,6 +40,7 @@ namespace WorkBook.Shared.Constants
 		UnapprovedTimeEntries = 32,
 		User = 33,
 		CapacityProfile = 34,
-		UpcomingActivitiesCrmApproval = 35
+		UpcomingActivitiesCrmApproval = 35,
+		JobDescription = 36
 	}
 }

@@ -19,6 +19,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		FinanceAccount = 10,
 		SubscriptionSetup = 11,
 		SubscriptionCustomer = 12,
+		// Other names of the job invoice and price lines (074's material service).
+		InvoiceLines = JobInvoiceLine,
+		PriceLines = JobPriceLine,
 		// The names 015's dimension services use for the same stored keys (LedgerDimensionValuesRequest reads Budget,
 		// FinanceAccountDefaultGetValuesRequest FinancePostingAccountDefault); NULL is the empty key that the structure
 		// service rejects. CompanyFront and JobDefault have no stored value in the tree: own values.
