@@ -16,7 +16,7 @@ namespace WorkBook.Tasks.Module
         {
             // appHost.RegisterService(typeof(TaskService)); (service left out of the build)
             // appHost.RegisterService(typeof(TicketVisualizationService)); (service left out of the build)
-            // appHost.RegisterService(typeof(TicketService)); (service left out of the build)
+            appHost.RegisterService(typeof(TicketService));
             // appHost.RegisterService(typeof(TaskSchedulingService)); (the service stands only in part 098, namespace WorkBook.Task.Module.Services of another version)
             appHost.RegisterService(typeof(TaskLogVisualizationService));
             // appHost.RegisterService(typeof(TaskVisualizationService)); (service left out of the build)

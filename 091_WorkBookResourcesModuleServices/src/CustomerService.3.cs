@@ -19,7 +19,7 @@ namespace WorkBook.Resources.Module.Services
         [RequiredRole(nameof(PredefinedRoleEnum.Admin))]
         public async Task<CustomerGroupDetail> Patch(CustomerGroupDetailPatchRequest request)
         {
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await this.PatchObject<CustomerGroupDetail>(_userSessionProvider, request.Patch);
 
             if (po.Changed(x => x.CustomerGroupId) && !await Db.ExistsAsync<CustomerGroup>(x => x.Id == po.Current.CustomerGroupId))
                 throw new WorkBookServerException("Customer group doesn't exist");

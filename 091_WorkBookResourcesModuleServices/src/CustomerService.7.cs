@@ -12,6 +12,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
+using ResourceTypes = WorkBook.Shared.Constants.ResourceType;
 
 namespace WorkBook.Resources.Module.Services
 {
@@ -28,7 +29,7 @@ namespace WorkBook.Resources.Module.Services
                     x.Primary == true);
                 await this.Db.ParameterizeUpdateAsync(new { Primary = false }, query);
             }
-            var po = await this.PatchObject<CustomerDebtor>(this._userSessionProvider, request.Patch);
+            var po = await this.PatchObject<CustomerDebtor>(request.Patch);
             await ResolveAsync<Resource>(new ResourceForSetupAccessRequest() { ResourceId = po.Current.CustomerId }, "GET");
             var originalCustomer = await ResolveAsync<Resource>(new ResourceRequest() { Id = po.Original.CustomerId }, "GET");
 

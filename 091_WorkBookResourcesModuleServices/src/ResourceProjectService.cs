@@ -11,6 +11,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
+using TransactionTypes = WorkBook.Shared.Constants.ConversationReferenceType;
 
 namespace WorkBook.Resources.Module.Services
 {

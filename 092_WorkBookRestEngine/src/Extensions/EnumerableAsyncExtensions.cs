@@ -25,4 +25,14 @@ public static class EnumerableAsyncExtensions
         }
         return results;
     }
+
+    /// <summary>
+    /// The same over any sequence (arrays of request DTOs handled one by one: <c>await requests.MapAsync(async x => await
+    /// Patch(x))</c>); the results come back as a List in the source order.
+    /// </summary>
+    public static async Task<List<TResult>> MapAsync<TSource, TResult>(this IEnumerable<TSource> source, Func<TSource, Task<TResult>> selector)
+    {
+        if (source == null) throw new ArgumentNullException(nameof(source));
+        return await source.ToList().SelectAsync(selector).ConfigureAwait(false);
+    }
 }

@@ -39,6 +39,7 @@ namespace WorkBook.Shared.Constants
 		TaskCompletionApprovalFollowup = 31,
 		UnapprovedTimeEntries = 32,
 		User = 33,
-		CapacityProfile = 34
+		CapacityProfile = 34,
+		CustomerProject = 35
 	}
 }

@@ -29,6 +29,15 @@ namespace WorkBook.RestEngine
         /// </summary>
         public const Int32 DefaultLCID = 1033;
 
+        /// <summary>
+        /// Account types as the ticket services compare UserAccountType with them: above SimpleUser (the basic user, 3)
+        /// are the portal and staff account types.
+        /// </summary>
+        public enum WorkbookUserAccountType
+        {
+            SimpleUser = 3
+        }
+
         [DataMember] public Boolean ExternalPassword { get; set; } = true;
 
         public WorkBookUserSession()

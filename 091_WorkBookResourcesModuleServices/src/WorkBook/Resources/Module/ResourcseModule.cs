@@ -25,7 +25,7 @@ namespace WorkBook.Resources.Module
             appHost.RegisterService(typeof(CustomerService));
             // appHost.RegisterService(typeof(VacationService)); (service left out of the build)
             appHost.RegisterService(typeof(ResourceAccessService));
-            // appHost.RegisterService(typeof(ResourceProjectService)); (service left out of the build)
+            appHost.RegisterService(typeof(ResourceProjectService));
             appHost.RegisterService(typeof(SkillsService));
             // appHost.RegisterService(typeof(ResourcePictureService)); (service left out of the build)
             appHost.RegisterService(typeof(ResourceGroupService));

@@ -1,0 +1,11 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// Company types as the customer company permissions filter them (the server's company settings read 1 as operating and
+	/// 2 as consolidation companies; Customer, the companies a customer can be given, has a value of its own).
+	/// </summary>
+	public enum CompanyTypeEnum
+	{
+		Customer = 3
+	}
+}

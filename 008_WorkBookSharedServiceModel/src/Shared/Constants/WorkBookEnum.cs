@@ -1,0 +1,42 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// Enumerations the task and ticket services read as WorkBookEnum.X.Member. Values the tree shows: a job with status 4
+	/// or more is closed (the services list open jobs with StatusId &lt; 4); task status 1 is new and 3 done (the client
+	/// marks done tasks 3); a task's reference type is 1 (as 017 and the tag references give it). The others have values
+	/// of their own.
+	/// </summary>
+	public static class WorkBookEnum
+	{
+		/// <summary>Configuration channels (the services send their names).</summary>
+		public enum ConfigurationEnum
+		{
+			TicketCategoryUpdated = 1,
+			TicketServiceLineUpdated = 2,
+			TicketStatusUpdated = 3,
+			TicketTypeUpdated = 4
+		}
+
+		public enum EmailNotificationMethod
+		{
+			FollowersAndTaskAssigned = 2
+		}
+
+		public enum JobStatus
+		{
+			Closed = 4
+		}
+
+		public enum ReferenceTypeEnum
+		{
+			Task = 1
+		}
+
+		public enum TaskStatusEnum
+		{
+			New = 1,
+			OnHold = 2,
+			Closed = 3
+		}
+	}
+}
