@@ -15,9 +15,9 @@ namespace WorkBook.Tasks.Module
         public void Register(IAppHost appHost)
         {
             // appHost.RegisterService(typeof(TaskService)); (service left out of the build)
-            // appHost.RegisterService(typeof(TicketVisualizationService)); (service left out of the build)
+            appHost.RegisterService(typeof(TicketVisualizationService));
             appHost.RegisterService(typeof(TicketService));
-            // appHost.RegisterService(typeof(TaskSchedulingService)); (the service stands only in part 098, namespace WorkBook.Task.Module.Services of another version)
+            appHost.RegisterService(typeof(TaskSchedulingService));
             appHost.RegisterService(typeof(TaskLogVisualizationService));
             // appHost.RegisterService(typeof(TaskVisualizationService)); (service left out of the build)
             // appHost.RegisterService(typeof(BookingVisualizationService)); (service left out of the build)

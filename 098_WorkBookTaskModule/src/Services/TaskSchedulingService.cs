@@ -1,12 +1,14 @@
 using System;
 using System.Data;
 using WorkBook.RestEngine;
-using WorkBook.Task.ServiceModel.DTO;
-using WorkBook.Task.ServiceModel.Requests;
+// using WorkBook.Task.ServiceModel.DTO; (namespace held by no part)
+// using WorkBook.Task.ServiceModel.Requests; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.ServiceModel.Requests.Task;
 using ServiceStack.OrmLite;
 using ServiceStack;
 
-namespace WorkBook.Task.Module.Services
+namespace WorkBook.Tasks.Module.Services
 {
     [Authenticate]
     public class TaskSchedulingService : WorkBookService

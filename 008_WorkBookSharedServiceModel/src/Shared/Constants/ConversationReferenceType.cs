@@ -40,11 +40,8 @@ namespace WorkBook.Shared.Constants
 		UnapprovedTimeEntries = 32,
 		User = 33,
 		CapacityProfile = 34,
-<<<<<<< HEAD
-		CustomerProject = 35
-=======
 		UpcomingActivitiesCrmApproval = 35,
-		JobDescription = 36
->>>>>>> main
+		JobDescription = 36,
+		CustomerProject = 37
 	}
 }

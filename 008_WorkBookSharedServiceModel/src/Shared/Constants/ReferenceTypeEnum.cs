@@ -1,13 +1,6 @@
 namespace WorkBook.Shared.Constants
 {
 	/// <summary>
-<<<<<<< HEAD
-	/// Reference types of conversations and tags; a task is 1 (as 017 and the tag references give it).
-	/// </summary>
-	public enum ReferenceTypeEnum
-	{
-		Task = 1
-=======
 	/// The kind of object a stored reference (ReferenceType with ReferenceId, e.g. a dashboard file's owner) points at.
 	/// Members the callers name; where 008's ReferenceType has the same name, its value; else values of their own.
 	/// </summary>
@@ -27,6 +20,5 @@ namespace WorkBook.Shared.Constants
 		PurchaseOrder = 109,
 		PurchaseOrderApproval = 110,
 		TaskCompletion = 111
->>>>>>> main
 	}
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 // using WorkBook.Shared.Constants.Tasks; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;

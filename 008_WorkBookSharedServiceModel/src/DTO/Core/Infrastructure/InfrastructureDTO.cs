@@ -64,6 +64,14 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Infrastructure
                 Task = 1,
                 TaskBacklogPriority = 2
             }
+
+            /// <summary>
+            /// Values of Action: what happened to the logged column (a value of its own).
+            /// </summary>
+            public enum ActionEnum
+            {
+                IsSourceChanged = 1
+            }
         }
 
         /// <summary>
