@@ -27,6 +27,16 @@ public static class EnumerableAsyncExtensions
     }
 
     /// <summary>
+    /// The same over any sequence (arrays of request DTOs handled one by one: <c>await requests.MapAsync(async x => await
+    /// Patch(x))</c>); the results come back as a List in the source order.
+    /// </summary>
+    public static async Task<List<TResult>> MapAsync<TSource, TResult>(this IEnumerable<TSource> source, Func<TSource, Task<TResult>> selector)
+    {
+        if (source == null) throw new ArgumentNullException(nameof(source));
+        return await source.ToList().SelectAsync(selector).ConfigureAwait(false);
+    }
+
+    /// <summary>
     /// The first item for which the async predicate gives true, or the default (015 DimensionService picks the first
     /// default whose employee the user may see: <c>await defaults.FirstOrDefaultAsync(async x => await Db.ExistsAsync(...))</c>).
     /// Items are tested one at a time, in order, and testing stops at the first match.

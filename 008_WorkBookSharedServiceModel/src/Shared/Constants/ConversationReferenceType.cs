@@ -41,6 +41,7 @@ namespace WorkBook.Shared.Constants
 		User = 33,
 		CapacityProfile = 34,
 		UpcomingActivitiesCrmApproval = 35,
-		JobDescription = 36
+		JobDescription = 36,
+		CustomerProject = 37
 	}
 }
