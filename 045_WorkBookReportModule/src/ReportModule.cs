@@ -18,13 +18,13 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(ReportService)); (ReportService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(ReportParameterService)); (ReportParameterService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(ReportParameterOptionsService));
-            // appHost.RegisterService(typeof(ReportDesignService)); (ReportDesignService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(ReportDesignService));
             appHost.RegisterService(typeof(ReportAttachmentService));
             // appHost.RegisterService(typeof(ReportProfileService)); (ReportProfileService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(ReportLinkService)); (ReportLinkService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(ReportLinkService));
             // Each numbered report data service gets its own line. A new report service is not
             // reachable until a line for it is added to this list.
-            // appHost.RegisterService(typeof(ReportDetailDataService)); (ReportDetailDataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(ReportDetailDataService));
             // appHost.RegisterService(typeof(Report323DataService)); (Report323DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report115DataService));
             // appHost.RegisterService(typeof(Report188DataService)); (Report188DataService is held by no part of the first commit)

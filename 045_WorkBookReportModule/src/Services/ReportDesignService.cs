@@ -7,6 +7,7 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.Requests.Report;
+using OneTimeTokenType = WorkBook.Shared.ServiceModel.Types.TokenType;
 
 namespace WorkBook.Report.Module.Services
 {

@@ -14,6 +14,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Report;
+using OneTimeTokenTypeEnum = WorkBook.Shared.ServiceModel.Types.TokenType;
 using System.Net.Http;
 using WorkBook.RestEngine.Shared;
 
