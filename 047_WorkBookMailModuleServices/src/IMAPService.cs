@@ -11,7 +11,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 // using WorkBook.Shared.DataAccess.Data.MailCalendar; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Mail;

@@ -8786,6 +8786,18 @@ namespace WorkBook.Shared.Constants
         unable_to_delete_jobpricecurrencyreference_as_used_by_jobpriceactivitypurchasecurrency = 50003504,
         userAccountTypeNoAccess = 50003505,
         valueCant_be_empty_or_missing = 50003506,
-        window_webhook_subscription_new = 50003507
+        window_webhook_subscription_new = 50003507,
+        // The IMAP messages of 047's IMAP service; values of their own, in a range apart from the next free ones.
+        ImapAppSpecificPass = 50009001,
+        ImapEmptySourceFolder = 50009002,
+        ImapFolderTestProgress = 50009003,
+        ImapInvalidCredentials = 50009004,
+        ImapInvalidUserOrPassword = 50009005,
+        ImapResultsCount = 50009006,
+        ImapServerNotResponding = 50009007,
+        ImapStringEditNotAllowed = 50009008,
+        ImapStringIsEmpty = 50009009,
+        ImapUnableToConnect = 50009010,
+        ImapUnableToRetrieveMessages = 50009011
     }
 }

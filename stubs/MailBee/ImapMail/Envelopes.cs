@@ -167,6 +167,7 @@ namespace MailBee.ImapMail
         internal Folder(IMailFolder folder)
         {
             Name = folder.FullName;
+            RawName = folder.FullName;
             ShortName = folder.Name;
             Delimiter = folder.DirectorySeparator == '\0' ? string.Empty : folder.DirectorySeparator.ToString();
             NestingLevel = Delimiter.Length == 0 ? 0 : Name.Split(folder.DirectorySeparator).Length - 1;
@@ -176,6 +177,9 @@ namespace MailBee.ImapMail
         public string Name { get; }
 
         public string ShortName { get; }
+
+        /// <summary>The full name as the server gives it, with the parent folders and <see cref="Delimiter"/>.</summary>
+        public string RawName { get; }
 
         public string Delimiter { get; }
 

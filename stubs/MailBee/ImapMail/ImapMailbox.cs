@@ -21,6 +21,9 @@ namespace MailBee.ImapMail
         /// <summary>The server's text of the last failed command (or the last error).</summary>
         public string GetServerResponse() => lastServerResponse ?? lastError;
 
+        /// <summary>The number of messages in the selected folder (0 when none is selected).</summary>
+        public int MessageCount => selectedFolder?.Count ?? 0;
+
         /// <summary>The selected folder, opened for reading and writing.</summary>
         public bool SelectFolder(string folderName) => Run(() =>
         {

@@ -6,7 +6,7 @@ namespace WorkBook.Mail.Module
 {
     /// <summary>
     /// Plug-in that adds the mail endpoints to the host; the composition root adds it with the others.
-    /// The part's other services (IMAPService, MailImportService, MailImportSettingsService, CalendarImportSettingsService,
+    /// The part's other services (MailImportService, MailImportSettingsService, CalendarImportSettingsService,
     /// MailResourceVisualizationService) are left out of the build (see the csproj) and so are not registered here.
     /// </summary>
     public class MailModule : IPlugin
@@ -17,6 +17,7 @@ namespace WorkBook.Mail.Module
             appHost.RegisterService(typeof(MailImportVisualizationService));
             appHost.RegisterService(typeof(MailService));
             appHost.RegisterService(typeof(MailNotificationService));
+            appHost.RegisterService(typeof(IMAPService));
         }
     }
 }
