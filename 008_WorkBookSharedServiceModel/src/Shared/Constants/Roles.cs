@@ -6,7 +6,8 @@ namespace WorkBook.Shared.Constants
 	/// elsewhere write the same role as [RequiredRole("Employee")]. Admin/Administrator is the
 	/// account type id of the administrator ("1", as the built services write [RequiredRole("1")]:
 	/// HasRole grants a numeric role to account types up to it); Agent and Report are the roles 079's
-	/// Constants.Roles adds to agent and report sessions; Finance is a session role by name.
+	/// Constants.Roles adds to agent and report sessions; Finance is the advanced account type that the
+	/// built finance services require ("2", as [RequiredRole("2")]).
 	/// </summary>
 	public static class Roles
 	{
@@ -15,6 +16,6 @@ namespace WorkBook.Shared.Constants
 		public const string Administrator = Admin;
 		public const string Agent = "Agent";
 		public const string Report = "Report";
-		public const string Finance = "Finance";
+		public const string Finance = "2";
 	}
 }
