@@ -85,50 +85,13 @@ namespace WorkBook.Core.Module.Services
         /// </summary>
         /// <param name="request"></param>
         /// <returns></returns>
-        public async Task<List<AccessRole>> Get(AccessRoles request)
+        public async Task<List<AccessRole>> Get(AccessRolesRequest request)
         {
             // Build the query
             var sqlExpression = Db.From<AccessRole>()
                 .OrderBy(x => x.Name);
             // Get the instances
             var response = await Db.SelectAsync<AccessRole>(sqlExpression);
-            // Return the instance to the caller
-            return response;
-        }
-        /// <summary>
-        /// Gets the accsss requests
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<AccessRequest>> Get(AccessRequestRequest request)
-        {
-            // Check the parameters
-            var sqlExpression = Db.From<AccessRequest>();
-            // Check the update condition
-            if (request.UpdatesOnly == 1)
-                sqlExpression.Where(x => x.ModifiedOn > request.LastUpdatedDate);
-            // Check the access condition
-            if (request.ApplicationAccessRoleId > 0)
-            {
-                // Get the access roles depending on what calling   
-                var applicationAccessRole = await Db.SingleByIdAsync<ApplicationAccessRole>(request.ApplicationAccessRoleId);
-                // If no role has this id, this filter is skipped and the query returns every
-                // access request, or every recently changed one. It does not return an empty list.
-                if(applicationAccessRole != null)
-                {
-                    // The mapping table is read directly by ApplicationAccessRoleId. The role
-                    // lookup above only decides whether this filter is applied.
-                    var accessCodes = await Db.ColumnAsync<int>(Db.From<ApplicationAccessRoleAccessRequest>()
-                        .Where(x => x.ApplicationAccessRoleId == request.ApplicationAccessRoleId)
-                        .Select(x => x.AccessRequestId));
-                    // The role's access request ids limit the result, so only access codes mapped
-                    // to that role are returned. Any UpdatesOnly date filter set earlier still
-                    // applies alongside this one.
-                    sqlExpression.Where(x => accessCodes.Contains(x.Id));
-                }
-            }
-            // Get the instances
-            var response = await Db.SelectAsync<AccessRequest>(sqlExpression);
             // Return the instance to the caller
             return response;
         }

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using ServiceStack;
-using WorkBook.Shared.Constants.Core;
-using WorkBook.Resources.Logic.Core;
+// using WorkBook.Shared.Constants.Core; (namespace held by no part)
+// using WorkBook.Resources.Logic.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.Requests.Core;
@@ -35,21 +35,6 @@ namespace WorkBook.Core.Module.Services
         {
             var query = this.Db.From<CurrencyRate>();
             return await this.Db.SelectAsync<CurrencyRate>(query);
-        }
-
-        public async Task<List<CurrencyRevaluationDetail>> Get(CurrencyRevaluationDetailGetRequest request)
-        {
-            // Details are returned only for companies where the caller's employee link allows
-            // finance access. The inner joins drop every other company.
-            var query = this.Db.From<CurrencyRevaluationDetail>()
-                .Join<CurrencyRevaluationDetail, CurrencyRevaluation>((detail, curRev) =>
-                    curRev.Id == detail.CurrencyRevaluationId)
-                    .Join<CurrencyRevaluation, EmployeeCompany>((curRev, access) =>
-                        curRev.CompanyId == access.CompanyId &&
-                        access.EmployeeId == this.UserSession.UserId &&
-                        access.AllowFinance == true);
-
-            return await this.Db.SelectAsync(query);
         }
 
         public async Task<List<CurrencyRateLookupResult>> GetManyCurrencyRateLookup(CurrencyRateLookupRequest[] request)
