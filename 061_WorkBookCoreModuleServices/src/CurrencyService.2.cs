@@ -16,7 +16,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants.Attributes;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.JournalEntry;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.JournalEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
 using ServiceStack;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -25,7 +25,7 @@ using WorkBook.Shared.DataAccess.Validation;
 namespace WorkBook.Core.Module.Services
 {
 	[Authenticate]
-	public class CurrencyService : WorkBookService
+	public partial class CurrencyService : WorkBookService
 	{
         public async Task<decimal> Get(CurrencyConvertRequest request)
         {

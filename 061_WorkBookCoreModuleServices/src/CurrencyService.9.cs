@@ -143,12 +143,4 @@ public partial class CurrencyService : WorkBookService
         // base), 10 becomes 10 * 7.5 = 75.
         return request.Amount * (fromRate / toRate);
     }
-
-    /// <summary>
-    /// Returns the revaluation with the given id as SingleByIdAsync finds it.
-    /// </summary>
-    public async Task<CurrencyRevaluation> Get(CurrencyRevaluationRequest request)
-    {
-        return await Db.SingleByIdAsync<CurrencyRevaluation>(request.Id);
-    }
 }
