@@ -44,6 +44,8 @@ public sealed class ModuleTestHost : ServiceStackHost
             AutoDisposeConnection = false,
             ConnectionFilter = _ => Connection,
         });
+        // The services' message and configuration lookups go through the in-memory cache the composition root registers.
+        container.Register(new WorkBook.Shared.DataAccess.Helpers.MemoryAccessCache());
         Plugins.AddRange(plugins);
     }
 
