@@ -2,7 +2,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Data;
+// using WorkBook.Data; (namespace held by no part)
+using WorkBook.Server.Services.Setup;
 
 namespace WorkBook.Server.Services
 {

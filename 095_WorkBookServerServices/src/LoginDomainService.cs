@@ -10,7 +10,7 @@ using WorkBook.Server.BusinessLogic;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Utility.Authentication;
 using System.Linq.Expressions;
-using WorkBook.Server.BusinessLogic.LowLevelExtensions;
+// using WorkBook.Server.BusinessLogic.LowLevelExtensions; (namespace held by no part)
 
 namespace WorkBook.Server.Services
 {
@@ -68,7 +68,7 @@ namespace WorkBook.Server.Services
                     // Find responsible person's email
                     WorkBookUser responsible = (WorkBookUser)Membership.GetUser(DataContext.RessSelCompanies.Where(s => s.SelID == companyID).First().SelAnsvarID);
 
-                    Utilities.SendMail(user.Email, subject, body, responsible.Email);
+                    BusinessLogic.Utilities.SendMail(user.Email, subject, body, responsible.Email);
                 }
                 catch (Exception)
                 {

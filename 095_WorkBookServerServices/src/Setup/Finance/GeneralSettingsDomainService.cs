@@ -5,8 +5,8 @@ using System.Web.Security;
 using System.Data.Linq;
 using System.Data;
 using WorkBook.Utility;
-using WorkBook.Core;
-using WorkBook.Server.DataTransfer;
+// using WorkBook.Core; (namespace held by no part)
+// using WorkBook.Server.DataTransfer; (namespace held by no part)
 
 namespace WorkBook.Server.Services.Setup.Finance
 {

@@ -5,6 +5,7 @@ using System.Data.Linq;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
+using Entities = WorkBook.Server.Services.Setup.Portal;
 namespace WorkBook.Server.Services.Setup.Portal
 {
     [EnableClientAccess()]
