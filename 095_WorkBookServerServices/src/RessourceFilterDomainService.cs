@@ -11,8 +11,8 @@ namespace WorkBook.Server.Services
         [RequiresAuthentication()]
         public IOrderedEnumerable<Enum> GetRessourceTypes()
         {            
-            var typeList = this.DataContext.Enums.Where(ty => ty.EnumId == 54 && ty.LCID == SimpleMembershipProvider.GetCurrentUser().LanguageLCID).ToList();
-            var all = new Enum { Value = -1, Text = "<All>", LCID = SimpleMembershipProvider.GetCurrentUser().LanguageLCID, EnumId = 54 };
+            var typeList = this.DataContext.Enums.Where(ty => ty.EnumId == 54 && ty.LCID == WorkBook.Utility.Authentication.WorkBookMembershipProvider.GetCurrentUser().InterfaceLCID).ToList();
+            var all = new Enum { Value = -1, Text = "<All>", LCID = WorkBook.Utility.Authentication.WorkBookMembershipProvider.GetCurrentUser().InterfaceLCID, EnumId = 54 };
             typeList.Add(all);
             return typeList.OrderBy(t => t.Value);
         }
@@ -20,7 +20,7 @@ namespace WorkBook.Server.Services
         [RequiresAuthentication()]
         public IQueryable<Enum> GetRessourceStatuses()
         {
-             var wbEmpRessTrendStates = this.DataContext.Enums.Where(st => st.EnumId == 541 && st.LCID == SimpleMembershipProvider.GetCurrentUser().LanguageLCID).OrderBy(st => st.Value);
+             var wbEmpRessTrendStates = this.DataContext.Enums.Where(st => st.EnumId == 541 && st.LCID == WorkBook.Utility.Authentication.WorkBookMembershipProvider.GetCurrentUser().InterfaceLCID).OrderBy(st => st.Value);
              return wbEmpRessTrendStates;
         }
     }

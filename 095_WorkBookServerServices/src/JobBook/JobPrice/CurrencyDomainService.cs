@@ -23,7 +23,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
         /// Read once per service instance when it is constructed, so a service must be created
         /// within a request that has a signed-in user.
         /// </summary>
-        int currentUserID = SimpleMembershipProvider.GetCurrentUser().UserID;
+        int currentUserID = WorkBook.Utility.Authentication.WorkBookMembershipProvider.GetCurrentUser().UserID;
 
         [RequiresAuthentication()]
         public decimal? GetCurrencyRate(int? priceID)

@@ -7,7 +7,7 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
     [EnableClientAccess()]
     public class ApprovalSettingDomainService : WorkBookDomainService<ApprovalSettingDataClassesDataContext>
     {
-        int uid = SimpleMembershipProvider.GetCurrentUser().UserID;
+        int uid = WorkBook.Utility.Authentication.WorkBookMembershipProvider.GetCurrentUser().UserID;
 
         public IQueryable<CompApprAdditional> GetCompApprAdditionals()
         {

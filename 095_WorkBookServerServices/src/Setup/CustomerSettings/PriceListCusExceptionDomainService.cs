@@ -10,7 +10,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
     [EnableClientAccess()]
     public class PriceListCusExceptionDomainService : WorkBookDomainService<PriceListCusExceptionDataContext>
     {
-        private int uid = SimpleMembershipProvider.GetCurrentUser().UserID;
+        private int uid = WorkBook.Utility.Authentication.WorkBookMembershipProvider.GetCurrentUser().UserID;
         public IQueryable<Act> GetActs()
         {
             return DataContext.Acts.AsQueryable();
