@@ -4,7 +4,7 @@ using System.Net.Mail;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.Data.Linq;
-using WorkBook.Utility.Collections;
+// using WorkBook.Utility.Collections; (namespace held by no part)
 using MailBee.Mime;
 
 namespace WorkBook.Server.Services.Documents {

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Resources;
-using WorkBook.Server.Utils;
+// using WorkBook.Resources; (namespace held by no part)
+// using WorkBook.Server.Utils; (namespace held by no part)
 
 namespace WorkBook.Server.Services.Setup.BasicSettings
 {   

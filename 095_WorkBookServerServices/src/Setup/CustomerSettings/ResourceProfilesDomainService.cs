@@ -4,7 +4,8 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Services;
-using WorkBook.Server.Utility;
+// using WorkBook.Server.Utility; (namespace held by no part)
+using WorkBook.Server.Services.Selvovo;
 
 
 namespace WorkBook.Server.Services.Setup.CustomerSettings
