@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ServiceStack;
-using ServiceStack.Host;
 using WorkBook.Scheduling.Module;
 using WorkBook.Shared.DataAccess.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Scheduling.Week;
@@ -31,11 +29,8 @@ public class ScheduleWeeklyVisualizationServiceTests
             : c.CommandText.Contains("Vaerdi") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "ScheduleOmitWhenNoTimeRegOrAbsence", "0" })
             : RecordingConnection.Table(new[] { "WeekStart" }, new object[] { 1 });
 
-        // The internal request, as a service in the process sends it (it refuses requests from outside).
-        var request = new WeeklyScheduleCapacityInternalRequest { PeriodType = 3, StartDate = new DateTime(2026, 3, 17), ResourceIds = new List<int> { 7, 7, 8 } };
-        var inProcess = new BasicRequest(request, RequestAttributes.InProcess) { Verb = "GET" };
-        inProcess.Items[Keywords.Session] = host.Session;
-        var capacities = (List<WeeklyScheduleCapacity>)await host.ServiceController.ExecuteAsync(request, inProcess);
+        var capacities = await host.SendAsync<List<WeeklyScheduleCapacity>>(
+            new WeeklyScheduleCapacityRequest { PeriodType = 3, StartDate = new DateTime(2026, 3, 17), ResourceIds = new List<int> { 7, 7, 8 } });
 
         var month = Assert.Single(capacities);
         Assert.Equal(142.5m, month.AvailableCapacity);

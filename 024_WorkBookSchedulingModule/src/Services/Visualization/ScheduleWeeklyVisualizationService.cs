@@ -463,13 +463,17 @@ namespace WorkBook.Scheduling.Module.Services.Visualization
 
         public async Task<List<WeeklyScheduleCapacity>> Post(WeeklyScheduleCapacityRequest request)
         {
-            return await Get(new WeeklyScheduleCapacityInternalRequest()
+            // The internal handler answers in-process requests only.
+            using (RunInProcessScope())
             {
-                Interval = request.Interval,
-                PeriodType = request.PeriodType,
-                ResourceIds = request.ResourceIds,
-                StartDate = request.StartDate
-            });
+                return await Get(new WeeklyScheduleCapacityInternalRequest()
+                {
+                    Interval = request.Interval,
+                    PeriodType = request.PeriodType,
+                    ResourceIds = request.ResourceIds,
+                    StartDate = request.StartDate
+                });
+            }
         }
 
         public async Task<List<WeeklyScheduleCapacity>> Get(WeeklyScheduleCapacityInternalRequest request)
