@@ -53,7 +53,7 @@ namespace WorkBook.Jobs.Module.Services.Price
         {
             // The permission check uses the note's current PriceId, so the user must be allowed to
             // edit that price before the patch is applied.
-            var po = await request.Patch.PatchObject(this, _userSessionProvider);
+            var po = await this.PatchObject<JobPriceNote>(_userSessionProvider, request.Patch);
 
             //Check user is allowed to edit job price
             await ResolveAsync(new CanEditJobPriceRequest { Id = po.Current.PriceId });
