@@ -45,6 +45,7 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(MaterialService));
             appHost.RegisterService(typeof(JobPriceQuoteService));
             appHost.RegisterService(typeof(JobPriceNoteService));
+            appHost.RegisterService(typeof(InvoiceNoteService));
             // Answers the AI job plan requests with FeatureIsNotAvailable; JobPlanAIService is left out of the build.
             appHost.RegisterService(typeof(JobPlanAIStubService));
         }
