@@ -11,7 +11,7 @@ namespace WorkBook.CallaNo.Module.Extensions;
 
 public static class CallaNoFileImportExtensions
 {
-  public static List<T> ParseCSVFiles<T, K>(IHttpFile[] files, char? separator) where T : CallaNoImportLineBaseClass, new() where K : CallaNoCSVMapping<T>, new()
+  public static List<T> ParseCSVFiles<T, K>(this IHttpFile[] files, char? separator) where T : CallaNoImportLineBaseClass, new() where K : CallaNoCSVMapping<T>, new()
   {
     // If no files are passed, then it is an error
     if (files == null || files.IsEmpty())
