@@ -85,10 +85,12 @@ namespace System.ServiceModel.DomainServices.Server
             }
             if (method.ReturnType != typeof(void) && method.ReturnType != typeof(string)
                 && typeof(System.Collections.IEnumerable).IsAssignableFrom(method.ReturnType)
-                && (method.Name.StartsWith("Get", StringComparison.Ordinal) || method.Name.StartsWith("Fetch", StringComparison.Ordinal)
+                && ((method.ReturnType.IsGenericType && method.ReturnType.GetGenericTypeDefinition() == typeof(IQueryable<>))
+                    || method.Name.StartsWith("Get", StringComparison.Ordinal) || method.Name.StartsWith("Fetch", StringComparison.Ordinal)
                     || method.Name.StartsWith("Find", StringComparison.Ordinal) || method.Name.StartsWith("Query", StringComparison.Ordinal)
                     || method.Name.StartsWith("Retrieve", StringComparison.Ordinal) || method.Name.StartsWith("Select", StringComparison.Ordinal)))
             {
+                // A method that returns IQueryable<T> is a query whatever its name (as MailSearchDomainService.Search).
                 return DomainOperation.Query;
             }
             return DomainOperation.None;
