@@ -5,11 +5,11 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.FinanceAdministration.Module;
-using WorkBook.FinanceAdministration.Logic.Query;
+// using WorkBook.FinanceAdministration.Logic.Query; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Settings.Logic.Query;
+// using WorkBook.Settings.Logic.Query; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -18,6 +18,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Import;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using static WorkBook.Shared.Constants.MessageEnum;
+using SystemRole = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Import;
 

@@ -8,14 +8,15 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Conditions;
+using WorkBook.Shared.DataAccess.Validation;
+// using WorkBook.Shared.ServiceModel.DTO.Conditions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscriptions;
-using WorkBook.Shared.ServiceModel.Responses.DataBrowser;
+// using WorkBook.Shared.ServiceModel.Responses.DataBrowser; (namespace held by no part)
 
 
 namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
@@ -27,7 +28,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
         [RequiredRole(Roles.Administrator)]
         public async Task<SubscriptionItem> Patch(SubscriptionItemPatchRequest request)
         {
-            var patchObject = await request.Patch.PatchObject(this, _userSessionProvider);
+            var patchObject = await this.PatchObject<SubscriptionItem>(_userSessionProvider, request.Patch);
 
             // Changes to any field outside this list are rejected before any database work is
             // done.
@@ -148,7 +149,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
         {
             await CheckAccess(CompanyEmployeeAccess.All);
 
-            var patchObject = await request.Patch.PatchObject(this, _userSessionProvider);
+            var patchObject = await this.PatchObject<SubscriptionItemGroup>(_userSessionProvider, request.Patch);
             patchObject.CheckForAllowedChanges(x => new { x.Name });
             if (patchObject.Changed(x => x.Name))
             {
@@ -309,5 +310,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
         }
 
         #endregion
+
+        public void ValidateDecimal(string name, decimal? value)
+        {
+            // Precision 18, scale 2 allows at most 16 integer digits and 2 decimals, e.g.
+            // 9999999999999999.99.
+            if (!SqlParametersValidator.ValidateSqlDecimal(value, 18, 2))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.WousValueIsTooBigOrSmall) + Environment.NewLine + name, MessageEnum.WousValueIsTooBigOrSmall);
+        }
     }
 }

@@ -119,13 +119,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
                 return invoices.Any() ? invoices : result;
             }
         }
-
-        public void ValidateDecimal(string name, decimal? value)
-        {
-            // Precision 18, scale 2 allows at most 16 integer digits and 2 decimals, e.g.
-            // 9999999999999999.99.
-            if (!SqlParametersValidator.ValidateSqlDecimal(value, 18, 2))
-                throw new WorkBookMessageException(GetMessage(MessageEnum.WousValueIsTooBigOrSmall) + Environment.NewLine + name, MessageEnum.WousValueIsTooBigOrSmall);
-        }
     }
 }

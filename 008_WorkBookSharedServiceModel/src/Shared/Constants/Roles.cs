@@ -17,6 +17,8 @@ namespace WorkBook.Shared.Constants
 		public const string Agent = "Agent";
 		public const string Report = "Report";
 		public const string Finance = "2";
+		// The accountant of 087's import services (RequiredRole(SystemRole.Accountant)): the finance role.
+		public const string Accountant = Finance;
 		// "All", which 030's documents service names beside Agent and Report (nameof(Roles.All)).
 		public const string All = "All";
 	}

@@ -36,6 +36,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Import
         public string VoucherNumber { get; set; }
 
         /// <summary>
+        /// The JobId of the record (the patch key that runs the job update procedure)
+        /// </summary>
+        public int? JobId { get; set; }
+
+        /// <summary>
         /// The patch object
         /// </summary>
         public Dictionary<string, string> Patch { get; set; }

@@ -54,6 +54,7 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(Services.Account.ChartOfAccountService));
         appHost.RegisterService(typeof(Services.Account.ChartOfAccountVisualizationService));
         appHost.RegisterService(typeof(Services.FinanceYears.FinanceYearService));
+        appHost.RegisterService(typeof(Services.Import.GoogleAdWordsService));
 
         // Services of the part whose files stay out of the build (reasons in the csproj):
         // appHost.RegisterService(typeof(Services.BankService)); // its pieces are other versions of the same handlers; none compiles here
@@ -69,7 +70,6 @@ public class FinanceAdministrationModule : IPlugin
         // appHost.RegisterService(typeof(Services.FixedAssets.FixedAssetsService)); // 086's fixed-asset logic and its request DTOs are not in the build
         // appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService)); // FinancePostingVisualization / JournalBookingVisualizationRequests: 008 holds neither
         // appHost.RegisterService(typeof(Services.GeneralLedger.GeneralLedgerEntryImportService)); // journal file-import DTOs that 008 does not hold
-        // appHost.RegisterService(typeof(Services.Import.GoogleAdWordsService)); // RequiredRole(SystemRole...): a role name no part declares
         // appHost.RegisterService(typeof(Services.Visualization.BankVisualizationService)); // another version of 008's bank-import DTOs (ABRImportData...)
         // appHost.RegisterService(typeof(Services.Visualization.VoucherVisualizationService)); // another version of 008's creditor-invoice visualization DTOs
     }
