@@ -90,7 +90,7 @@ public sealed class RecordingCommand : DbCommand
 
     private DataTable Run()
     {
-        connection.Commands.Add(this);
+        lock (connection.Commands) connection.Commands.Add(this);
         return connection.Answer(this) ?? new DataTable();
     }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -11,6 +10,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.SqlServer;
+using WorkBook.Tests.Support;
 using WorkBook.Utility;
 using Xunit;
 
@@ -52,8 +52,8 @@ public class MailerSendTests
         Assert.Contains("Your invoice is ready.", smtp.Data);
         // the sender's domain was checked against the verified domains (status 2)
         var check = db.Commands.Single(c => c.CommandText.Contains("DomainVerification"));
-        Assert.Equal("workbook.test", check.Param("Domain"));
-        Assert.Equal(2, check.Param("Status"));
+        Assert.Equal("workbook.test", check.Values["Domain"]);
+        Assert.Equal(2, check.Values["Status"]);
     }
 
     [Fact]
@@ -74,20 +74,23 @@ public class MailerSendTests
         Assert.Equal("Domain not verified: unverified.test", error);
         Assert.Empty(smtp.Recipients);
         var warning = db.Commands.Single(c => c.CommandText.Contains("ConversationsAdd"));
-        Assert.Equal("Domain not verified: unverified.test\nSet up the domain.", warning.Param("Comment"));
-        Assert.Equal("Domain not verified: unverified.test", warning.Param("Subject"));
+        Assert.Equal("Domain not verified: unverified.test\nSet up the domain.", warning.Values["Comment"]);
+        Assert.Equal("Domain not verified: unverified.test", warning.Values["Subject"]);
     }
 
     /// <summary>Answers dbo.GetSysVal from the given values, dbo.GetMsgTxt with fixed texts, the domain check with the
     /// given answer and the OAuth2 connection read with no row; keeps every command.</summary>
     private sealed class RecordingDb(Dictionary<string, string> sysVals, bool domainVerified)
     {
-        public readonly List<RecordingCommand> Commands = new();
+        private readonly RecordingConnection connection = new();
+
+        public List<RecordingCommand> Commands => connection.Commands;
 
         public async Task<T> Run<T>(Func<Task<T>> action)
         {
+            connection.Answer = Answer;
             var previous = OrmLiteConfig.DialectProvider;
-            OrmLiteConfig.DialectProvider = new Dialect(this);
+            OrmLiteConfig.DialectProvider = new Dialect(connection);
             try
             {
                 return await action();
@@ -98,99 +101,23 @@ public class MailerSendTests
             }
         }
 
-        public object Answer(RecordingCommand command)
+        private DataTable Answer(RecordingCommand command)
         {
-            lock (Commands) Commands.Add(command);
             var text = command.CommandText;
+            object value = null;
             if (text.Contains("GetSysVal"))
-                return sysVals.TryGetValue((string)command.Param("NameOrNumber"), out var value) ? value : null;
-            if (text.Contains("GetMsgTxt"))
-                return (int)command.Param("MessageID") == 65764 ? "Domain not verified:" : "Set up the domain.";
-            if (text.Contains("DomainVerification"))
-                return domainVerified ? 1 : 0;
-            return null;
+                value = sysVals.TryGetValue((string)command.Values["NameOrNumber"], out var sysVal) ? sysVal : null;
+            else if (text.Contains("GetMsgTxt"))
+                value = (int)command.Values["MessageID"] == 65764 ? "Domain not verified:" : "Set up the domain.";
+            else if (text.Contains("DomainVerification"))
+                value = domainVerified ? 1 : 0;
+            return value == null ? null : RecordingConnection.Table(new[] { "Value" }, new[] { value });
         }
 
-        private sealed class Dialect(RecordingDb db) : SqlServerOrmLiteDialectProvider
+        private sealed class Dialect(RecordingConnection connection) : SqlServerOrmLiteDialectProvider
         {
-            public override IDbConnection CreateConnection(string connectionString, Dictionary<string, string> options) => new RecordingConnection(db);
+            public override IDbConnection CreateConnection(string connectionString, Dictionary<string, string> options) => connection;
         }
-    }
-
-    private sealed class RecordingConnection(RecordingDb db) : DbConnection
-    {
-        private ConnectionState state = ConnectionState.Closed;
-        public override string ConnectionString { get; set; } = "";
-        public override string Database => "wb";
-        public override string DataSource => "db";
-        public override string ServerVersion => "0";
-        public override ConnectionState State => state;
-        public override void ChangeDatabase(string databaseName) { }
-        public override void Close() => state = ConnectionState.Closed;
-        public override void Open() => state = ConnectionState.Open;
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => throw new NotSupportedException();
-        protected override DbCommand CreateDbCommand() => new RecordingCommand(db) { Connection = this };
-    }
-
-    private sealed class RecordingCommand(RecordingDb db) : DbCommand
-    {
-        private readonly Parameters parameters = new();
-        public override string CommandText { get; set; } = "";
-        public override int CommandTimeout { get; set; }
-        public override CommandType CommandType { get; set; }
-        public override bool DesignTimeVisible { get; set; }
-        public override UpdateRowSource UpdatedRowSource { get; set; }
-        protected override DbConnection DbConnection { get; set; }
-        protected override DbParameterCollection DbParameterCollection => parameters;
-        protected override DbTransaction DbTransaction { get; set; }
-        public override void Cancel() { }
-        public override int ExecuteNonQuery() { db.Answer(this); return 1; }
-        public override object ExecuteScalar() => db.Answer(this);
-        public override void Prepare() { }
-        protected override DbParameter CreateDbParameter() => new Parameter();
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
-        {
-            db.Answer(this);
-            return new DataTable().CreateDataReader();
-        }
-        public object Param(string name) => parameters.Items.Single(p => p.ParameterName.TrimStart('@') == name).Value;
-    }
-
-    private sealed class Parameter : DbParameter
-    {
-        public override DbType DbType { get; set; }
-        public override ParameterDirection Direction { get; set; }
-        public override bool IsNullable { get; set; }
-        public override string ParameterName { get; set; } = "";
-        public override string SourceColumn { get; set; } = "";
-        public override object Value { get; set; }
-        public override bool SourceColumnNullMapping { get; set; }
-        public override int Size { get; set; }
-        public override void ResetDbType() { }
-    }
-
-    private sealed class Parameters : DbParameterCollection
-    {
-        public readonly List<DbParameter> Items = new();
-        public override int Count => Items.Count;
-        public override object SyncRoot => Items;
-        public override int Add(object value) { Items.Add((DbParameter)value); return Items.Count - 1; }
-        public override void AddRange(Array values) { foreach (var v in values) Add(v); }
-        public override void Clear() => Items.Clear();
-        public override bool Contains(object value) => Items.Contains((DbParameter)value);
-        public override bool Contains(string value) => Items.Any(p => p.ParameterName == value);
-        public override void CopyTo(Array array, int index) => ((System.Collections.ICollection)Items).CopyTo(array, index);
-        public override System.Collections.IEnumerator GetEnumerator() => Items.GetEnumerator();
-        public override int IndexOf(object value) => Items.IndexOf((DbParameter)value);
-        public override int IndexOf(string parameterName) => Items.FindIndex(p => p.ParameterName == parameterName);
-        public override void Insert(int index, object value) => Items.Insert(index, (DbParameter)value);
-        public override void Remove(object value) => Items.Remove((DbParameter)value);
-        public override void RemoveAt(int index) => Items.RemoveAt(index);
-        public override void RemoveAt(string parameterName) => Items.RemoveAt(IndexOf(parameterName));
-        protected override DbParameter GetParameter(int index) => Items[index];
-        protected override DbParameter GetParameter(string parameterName) => Items[IndexOf(parameterName)];
-        protected override void SetParameter(int index, DbParameter value) => Items[index] = value;
-        protected override void SetParameter(string parameterName, DbParameter value) => Items[IndexOf(parameterName)] = value;
     }
 
     /// <summary>A plain SMTP server on 127.0.0.1 that accepts one session and keeps the envelope and the data.</summary>
