@@ -1,11 +1,11 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Jobs.BusinessModel.Filters;
-using WorkBook.Shared.ServiceModel.DTO.Core.PriceQuotes;
+// using WorkBook.Jobs.BusinessModel.Filters; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.PriceQuotes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.Request;
-using WorkBook.Jobs.Validation;
+// using WorkBook.Shared.Request; (namespace held by no part)
+// using WorkBook.Jobs.Validation; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
 using WorkBook.RestEngine.ServiceTools;
@@ -18,8 +18,10 @@ using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Jobs.DataAccess;
-using static Microsoft.ApplicationBlocks.Data.ExecuteNonQueries;
-using WorkBook.Shared.ServiceModel.DTO.Finance.ConsumerCredit;
+using ResourceTypeEdit = WorkBook.Shared.Constants.ResourceTypeEnum;
+using UserAccountTypeEdit = WorkBook.Shared.Constants.UserAccountType;
+// using static Microsoft.ApplicationBlocks.Data.ExecuteNonQueries; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Finance.ConsumerCredit; (namespace held by no part)
 
 namespace WorkBook.Jobs.Logic;
 

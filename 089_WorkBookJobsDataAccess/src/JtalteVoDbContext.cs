@@ -148,7 +148,7 @@ public class JtalteVoDbContext : IJtalteVoDbContext
                 job.Id == access.JobId && access.ResourceId == resourceId;
         }
 
-        query.Join(joinAccess);
+        query.Join<ContactUserJobAccess>(joinAccess);
     }
 
     private void _jobSqlExpressionJoinEmployeeCompany(SqlExpression<Job> query, int? resourceId, bool loadAllAccess)
@@ -168,7 +168,7 @@ public class JtalteVoDbContext : IJtalteVoDbContext
                 ec.EmployeeId == resourceId;
         }
 
-        query.Join(joinAccess);
+        query.Join<EmployeeCompany>(joinAccess);
     }
 
     private void _jobSqlExpressionJoinResourceAccess(SqlExpression<Job> query, int? resourceId, bool loadAllEmployeeAccess)
@@ -189,6 +189,121 @@ public class JtalteVoDbContext : IJtalteVoDbContext
         }
 
         query.Join(joinAccess);
+    }
+
+    /// <summary>
+    /// Employee access: an EmployeeCompany row for the job's company that allows job access, and a customer access row
+    /// (resaccess) for the job's customer, both of the same employee; a null resourceId lists every employee with access.
+    /// An access type that has a column of its own on EmployeeCompany (the columns JobAccessCheckRequest names when it
+    /// refuses) asks for that column too. loadAllEmployeeAccess only joins the access tables.
+    /// </summary>
+    public void FilterEmployeeJobAccess(SqlExpression<Job> query, int? resourceId, int? resourceTypeId, int? accountType,
+        bool? customerDisplay, CompanyEmployeeAccess accessType,
+        List<JobAccessAlwaysJoinTabel> alwaysLoadedTabels = null, bool loadAllEmployeeAccess = false)
+    {
+        bool loadAllAccess = loadAllEmployeeAccess || !resourceId.HasValue;
+        if (alwaysLoadedTabels == null || !alwaysLoadedTabels.Contains(JobAccessAlwaysJoinTabel.EmployeeCompany))
+        {
+            _jobSqlExpressionJoinEmployeeCompany(query, resourceId, loadAllAccess);
+        }
+
+        if (alwaysLoadedTabels == null || !alwaysLoadedTabels.Contains(JobAccessAlwaysJoinTabel.ResourceAccess))
+        {
+            _jobSqlExpressionJoinResourceAccess(query, resourceId, loadAllAccess);
+        }
+
+        // The department row and the customer access row belong to the same employee.
+        query.Where<EmployeeCompany, ResourceAccessDTO>((ec, ra) => ec.EmployeeId == ra.ResourceId);
+        if (loadAllEmployeeAccess)
+        {
+            return;
+        }
+
+        if (resourceId.HasValue)
+        {
+            // The always-loaded joins may hold every employee's rows.
+            query.Where<EmployeeCompany>(ec => ec.EmployeeId == resourceId.Value);
+        }
+
+        query.Where<EmployeeCompany>(ec => ec.AllowJobAccess == true);
+        if (customerDisplay.HasValue)
+        {
+            query.Where<ResourceAccessDTO>(ra => ra.Display == customerDisplay.Value);
+        }
+
+        switch (accessType)
+        {
+            case CompanyEmployeeAccess.Time:
+                query.Where<EmployeeCompany>(ec => ec.AllowTime == true);
+                break;
+            case CompanyEmployeeAccess.Material:
+                query.Where<EmployeeCompany>(ec => ec.AllowMaterial == true);
+                break;
+            case CompanyEmployeeAccess.Mileage:
+                query.Where<EmployeeCompany>(ec => ec.AllowMileage == true);
+                break;
+            case CompanyEmployeeAccess.Expense:
+                query.Where<EmployeeCompany>(ec => ec.AllowExpense == true);
+                break;
+            case CompanyEmployeeAccess.Subsistence:
+                query.Where<EmployeeCompany>(ec => ec.AllowSubsistence == true);
+                break;
+            case CompanyEmployeeAccess.VoucherRegistration:
+                query.Where<EmployeeCompany>(ec => ec.AllowVoucherRegistration == true);
+                break;
+            case CompanyEmployeeAccess.PipelineAccess:
+                query.Where<EmployeeCompany>(ec => ec.AllowPipelineAccess == true);
+                break;
+            case CompanyEmployeeAccess.JobCreate:
+                query.Where<EmployeeCompany>(ec => ec.AllowJobCreate == true);
+                break;
+            case CompanyEmployeeAccess.FinancialData:
+                query.Where<EmployeeCompany>(ec => ec.AllowFinance == true);
+                break;
+            case CompanyEmployeeAccess.JobStatus0:
+                query.Where<EmployeeCompany>(ec => ec.AllowJobStatus0 == true);
+                break;
+            case CompanyEmployeeAccess.JobStatus1:
+                query.Where<EmployeeCompany>(ec => ec.AllowJobStatus1 == true);
+                break;
+            case CompanyEmployeeAccess.JobStatus2:
+                query.Where<EmployeeCompany>(ec => ec.AllowJobStatus2 == true);
+                break;
+            case CompanyEmployeeAccess.JobStatus3:
+                query.Where<EmployeeCompany>(ec => ec.AllowJobStatus3 == true);
+                break;
+            case CompanyEmployeeAccess.JobStatus4:
+                query.Where<EmployeeCompany>(ec => ec.AllowJobStatus4 == true);
+                break;
+            case CompanyEmployeeAccess.JobStatus5:
+                query.Where<EmployeeCompany>(ec => ec.AllowJobStatus5 == true);
+                break;
+        }
+    }
+
+    /// <summary>
+    /// Portal users see only jobs in the given statuses.
+    /// </summary>
+    public void AddAllowedStatusesFilter(SqlExpression<Job> job_query, List<int> allowedStatuses)
+    {
+        job_query.Where<Job>(x => Sql.In(x.StatusId, allowedStatuses));
+    }
+
+    /// <summary>
+    /// A job flagged AdminOnly is seen by administrators (account types up to Administrator) only. Load types above
+    /// Current list other resources' access, whose account type the query does not know, so they keep every job.
+    /// </summary>
+    public void AddAdminOnlyFilter(SqlExpression<Job> job_query, int? accountType, JobAccessLoadingType loadType)
+    {
+        if (loadType > JobAccessLoadingType.Current)
+        {
+            return;
+        }
+
+        if (!accountType.HasValue || accountType.Value > (int)UserAccountType.Administrator)
+        {
+            job_query.Where<Job>(x => x.AdminOnly == false);
+        }
     }
 
     /// <summary>

@@ -4,12 +4,20 @@ namespace WorkBook.Shared.Constants
 	/// Statuses of a job and of its job descriptions (Job.StatusId, JobDetail.Status). Closed is 3 (055 patches a
 	/// job's StatusId with JobStatusEnum.Closed_3); the open statuses lie below it (a description is open while its
 	/// status is below Closed); no file shows their ids, so InProgress is 1 and FinalInvoice 2.
+	/// Quote is 0 (008's Job.StatusId: "0 (Quotation)"). The statuses a contact (portal) user sees (070 JtalteVoLogic)
+	/// have no id in the tree: values of their own.
 	/// </summary>
 	public enum JobStatusEnum
 	{
 		InProgress = 1,
 		FinalInvoice = 2,
 		Closed = 3,
-		Closed_3 = Closed
+		Closed_3 = Closed,
+		Quote = 0,
+		WaitingForApproval = 6,
+		ApprovedForWork = 7,
+		ApprovedForWorkTrial = 8,
+		IncompleteJob = 9,
+		CompleteJob = 10
 	}
 }

@@ -28,6 +28,9 @@ namespace WorkBook.Shared.Constants
 		RiskManager = 102,
 		AccountingFirmUser = 103,
 		CredentialUserAccount = 104,
-		ApiOnly = 105
+		ApiOnly = 105,
+		// The highest account type that may still edit a job price (070 JtalteVoLogic refuses types above it as
+		// customer users); no file shows its id: a value of its own, the first above the basic user.
+		POUser = 4
 	}
 }
