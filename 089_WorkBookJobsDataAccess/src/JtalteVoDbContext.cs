@@ -195,7 +195,7 @@ public class JtalteVoDbContext : IJtalteVoDbContext
     /// Employee access: an EmployeeCompany row for the job's company that allows job access, and a customer access row
     /// (resaccess) for the job's customer, both of the same employee; a null resourceId lists every employee with access.
     /// An access type that has a column of its own on EmployeeCompany (the columns JobAccessCheckRequest names when it
-    /// refuses) asks for that column too. loadAllEmployeeAccess only joins the access tables.
+    /// refuses) asks for that column too. loadAllEmployeeAccess lists every employee's access, as a null resourceId does.
     /// </summary>
     public void FilterEmployeeJobAccess(SqlExpression<Job> query, int? resourceId, int? resourceTypeId, int? accountType,
         bool? customerDisplay, CompanyEmployeeAccess accessType,
@@ -214,15 +214,10 @@ public class JtalteVoDbContext : IJtalteVoDbContext
 
         // The department row and the customer access row belong to the same employee.
         query.Where<EmployeeCompany, ResourceAccessDTO>((ec, ra) => ec.EmployeeId == ra.ResourceId);
-        if (loadAllEmployeeAccess)
-        {
-            return;
-        }
-
-        if (resourceId.HasValue)
+        if (!loadAllAccess)
         {
             // The always-loaded joins may hold every employee's rows.
-            query.Where<EmployeeCompany>(ec => ec.EmployeeId == resourceId.Value);
+            query.Where<EmployeeCompany>(ec => ec.EmployeeId == resourceId);
         }
 
         query.Where<EmployeeCompany>(ec => ec.AllowJobAccess == true);
