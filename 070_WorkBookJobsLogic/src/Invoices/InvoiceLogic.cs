@@ -12,6 +12,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
+using ExceptionExtensions = WorkBook.Shared.DataAccess.Extensions.ExceptionExtensions;
 
 namespace WorkBook.Jobs.Logic.Invoices
 {
