@@ -1,20 +1,23 @@
 using ServiceStack;
 using System.Threading.Tasks;
-using FennoRel.Jobs.Module.Services;
-using FennoRel.RestEngine;
-using FennoRel.Shared.DataAccess.Extensions;
-using FennoRel.Shared.ServiceModel.DTO.Job;
-using FennoRel.Shared.ServiceModel.DTO.Job.Price;
-using FennoRel.Shared.ServiceModel.Exceptions;
-using FennoRel.Shared.ServiceModel.Notifications;
-using FennoRel.Shared.ServiceModel.Requests.Job;
-using FennoRel.Shared.ServiceModel.Requests.Job.PriceQuote;
+using WorkBook.Jobs.Module.Services;
+using WorkBook.RestEngine;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
 using ServiceStack.OrmLite;
-using FennoRel.RestEngine.Shared.Authentication;
-using FennoRel.RestEngine.Patching;
-using FennoRel.Shared.Constants;
+using WorkBook.RestEngine.Shared.Authentication;
+using WorkBook.RestEngine.Patching;
+using WorkBook.Shared.Constants;
 using System;
 using System.Linq;
+using FennoRelService = WorkBook.RestEngine.WorkBookService;
+using FennoRelMessageException = WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException;
+using Job = WorkBook.Shared.ServiceModel.DTO.Job;
 
 namespace FennoRel.Jobs.Module.Services.PriceQuote;
 
