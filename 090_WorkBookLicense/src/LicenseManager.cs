@@ -79,6 +79,12 @@ namespace WorkBook.License
             this.AutoRenewOnFail = true;
         }
 
+        /// <summary>True when ValidateKey finds the key valid (the form the application server's sign-in calls).</summary>
+        public bool IsKeyValid()
+        {
+            return ValidateKey() == KeyValidationResult.Valid;
+        }
+
         public KeyValidationResult ValidateKey()
         {
             if (licenseKey == null)

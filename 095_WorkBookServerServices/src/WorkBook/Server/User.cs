@@ -193,7 +193,7 @@ namespace WorkBook.Server
                 CheckMembershipUser();
                 // Flags such as finance, expense entry and account editing are false whenever no
                 // record is available.
-                return membershipUser != null && this.membershipUser.UserFinance;
+                return membershipUser != null && this.membershipUser.UserFinanceComps != null && this.membershipUser.UserFinanceComps.Contains(this.membershipUser.CompId);
             }
         }
 
@@ -251,7 +251,7 @@ namespace WorkBook.Server
             get
             {
                 CheckMembershipUser();
-                return membershipUser != null && this.membershipUser.ActiveDirectoryLogin;
+                return membershipUser != null && this.membershipUser.LDAPLogin;
             }
         }
 

@@ -109,5 +109,20 @@ namespace WorkBook.Server.BusinessLogic
             if (error != null)
                 throw new InvalidOperationException(error);
         }
+
+        /// <summary>
+        /// The site-relative address of one of the placeholder pictures in the site's <c>Images/Dummy</c> folder, chosen
+        /// at random among those whose number (their place in name order) is not in <paramref name="excluded"/>; null when
+        /// none is left. Written from its caller (the signed-in user's DummyPictureUrl).
+        /// </summary>
+        public static string GetRandomDummyImageFileUrl(List<int> excluded)
+        {
+            string folder = System.Web.Hosting.HostingEnvironment.MapPath("~/Images/Dummy");
+            if (folder == null || !System.IO.Directory.Exists(folder))
+                return null;
+            var files = System.IO.Directory.GetFiles(folder).OrderBy(f => f, StringComparer.OrdinalIgnoreCase)
+                .Select((file, number) => new { file, number }).Where(x => !excluded.Contains(x.number)).ToList();
+            return files.Count == 0 ? null : "Images/Dummy/" + System.IO.Path.GetFileName(files[new Random().Next(files.Count)].file);
+        }
     }
 }
