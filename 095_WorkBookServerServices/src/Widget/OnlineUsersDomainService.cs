@@ -11,6 +11,8 @@ using System.Reflection;
 
 namespace WorkBook.Server.Services.Widget
 {
+    using Ress = WorkBook.Server.Services.DashBoard.Ress;
+
     [EnableClientAccess()]
     [RequiresAuthentication]
     [RequiresRole("Employee", "Portal")]
