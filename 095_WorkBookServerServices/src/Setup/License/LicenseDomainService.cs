@@ -9,6 +9,7 @@ using System.IO;
 using System.Windows;
 using WorkBook.Server;
 using WorkBook.License;
+using WorkBook.Server.Services.Authentication;
 
 namespace WorkBook.Server.Services.Setup.License {
     [EnableClientAccess()]
@@ -77,7 +78,7 @@ namespace WorkBook.Server.Services.Setup.License {
                 KeyValidationResult result = Global.License.ValidateKey();
                 // The subscription key is saved only when the loaded key is valid; any other
                 // result is returned without writing to the database.
-                if (result == KeyValidationResult.KeyOk) {
+                if (result == KeyValidationResult.Valid) {
                     UpdateSysVal(Global.License.SubscriptionKey);
                     DataContext.SubmitChanges();
                 }

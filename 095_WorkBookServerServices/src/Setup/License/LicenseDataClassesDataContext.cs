@@ -1,0 +1,61 @@
+using System.ComponentModel.DataAnnotations;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using WorkBook.Server.Services.Authentication;
+
+namespace WorkBook.Server.Services.Setup.License
+{
+    /// <summary>
+    /// The data context of the licence setup services (written from their callers): the menu items and their links to
+    /// licence modules (entities of this namespace), the stored licence keys and the system variables (the entities that
+    /// the sign-in context maps for the same tables).
+    /// </summary>
+    public class LicenseDataClassesDataContext : DataContext
+    {
+        private static readonly MappingSource mappingSource = new AttributeMappingSource();
+
+        public LicenseDataClassesDataContext() :
+                base(global::System.Configuration.ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString, mappingSource)
+        {
+        }
+
+        public LicenseDataClassesDataContext(string connection) :
+                base(connection, mappingSource)
+        {
+        }
+
+        public LicenseDataClassesDataContext(System.Data.IDbConnection connection) :
+                base(connection, mappingSource)
+        {
+        }
+
+        public Table<AppMenuItem> AppMenuItems
+        {
+            get { return this.GetTable<AppMenuItem>(); }
+        }
+
+        public Table<LicenseModuleToAppMenuItem> LicenseModuleToAppMenuItems
+        {
+            get { return this.GetTable<LicenseModuleToAppMenuItem>(); }
+        }
+
+        public Table<LicenseKey> LicenseKeys
+        {
+            get { return this.GetTable<LicenseKey>(); }
+        }
+
+        public Table<SysVariabler> SysVariablers
+        {
+            get { return this.GetTable<SysVariabler>(); }
+        }
+    }
+
+    /// <summary>One value of the loaded licence key, as the client's licence setup shows it (keyed by its name).</summary>
+    public class LicenseValue
+    {
+        [Key]
+        public string Key { get; set; }
+
+        public string Value { get; set; }
+    }
+}
