@@ -7,6 +7,8 @@ namespace WorkBook.Server.Services.Topbar
     using System.Data.Linq.Mapping;
     using System.Data;
     using System.Linq.Expressions;
+    using Job = WorkBook.Server.Services.Documents.Job;
+    using Pipeline = WorkBook.Server.Services.Documents.Pipeline;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
 	public partial class MailSidebarDataClassesDataContext : global::System.Data.Linq.DataContext
