@@ -97,7 +97,7 @@ namespace WorkBook.Settings.Module.Services
         public async Task<ProfitCenter> Patch(ProfitCenterPatchRequest request)
         {
             await CheckAccessToSettings();
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await this.PatchObject<ProfitCenter>(_userSessionProvider, request.Patch);
             // The uniqueness check only runs when the patch changes Name, so patching only Active
             // does not collide with the row's own name. Unlike Put, the patch path checks neither
             // emptiness nor length.
@@ -184,7 +184,7 @@ namespace WorkBook.Settings.Module.Services
         public async Task<Region> Patch(RegionPatchRequest request)
         {
             await CheckAccessToSettings();
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await this.PatchObject<Region>(_userSessionProvider, request.Patch);
             return await po.Execute();
         }
         [RequiredRole(Roles.Admin)]
@@ -248,7 +248,7 @@ namespace WorkBook.Settings.Module.Services
         public async Task<PracticeArea> Patch(PracticeAreaPatchRequest request)
         {
             await CheckAccessToSettings();
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await this.PatchObject<PracticeArea>(_userSessionProvider, request.Patch);
             return await po.Execute();
         }
 

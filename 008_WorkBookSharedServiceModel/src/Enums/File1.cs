@@ -654,7 +654,11 @@ public enum SalesTaxMethod
     NewRetailTaxModel = 6,
     NoTaxNoVATLedger = 7,
     NonExciseDuty = 8,
-    USA = 9
+    USA = 9,
+    // 031's InterCompanyService (as SalesTaxMethodEnum); each with a value of its own.
+    InputVatMethod = 10,
+    RelativeMethod = 11,
+    CollectedMethod = 12
 }
 
 

@@ -8,6 +8,7 @@ using WorkBook.Shared.DataAccess.DoesItExists;
 using WorkBook.Shared.ServiceModel.DTO.DefaultEmployeeSettings;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.RestEngine.Shared.Configuration;
+using UserAccountTypesEnum = WorkBook.Shared.Constants.UserAccountType;
 
 namespace WorkBook.Settings.Logic.EmployeeDefaultSettings
 {

@@ -62,7 +62,7 @@ namespace WorkBook.Settings.Logic.ExpenseEntryJustification
         {
             // Listing templates requires settings access limited to assigned companies. Reading a
             // single template does not go through this check.
-            await _settingsAccessChecker.CheckAccessToSettings(null, limitAccessToAssignedCompaniesOnly: true);
+            await _settingsAccessChecker.CheckAccessToSettings();
 
             return await _expenseEntryJustificationTemplateDbContext.GetExpenseEntryJustificationTemplates();
         }

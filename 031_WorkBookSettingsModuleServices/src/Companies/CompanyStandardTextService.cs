@@ -26,7 +26,7 @@ public class CompanyStandardTextService : WorkBookService
                    .Join<wbEnum>((Company, WbEnum) => Company.TextId == WbEnum.Value);
         if (request.CompanyId.HasValue)
             sq.Where(x => x.CompanyId == request.CompanyId.Value);
-        sq.Where<wbEnum>(x => (int) x.HeaderId == (int) EnumHeader.CompanyStandardDocumentTexts)
+        sq.Where<wbEnum>(x => (int) x.HeaderId == (int) EnumHeaders.CompanyStandardDocumentTexts)
           .OrderBy<wbEnum>(x => x.Value)
           .ThenBy<wbEnum>(x => x.SortIndex);
         return await Db.SelectAsync(sq);
@@ -40,7 +40,7 @@ public class CompanyStandardTextService : WorkBookService
         if (request.CompanyId.HasValue)
             sq.Where(x => x.CompanyId == request.CompanyId.Value);
         sq.Where(x => x.LanguageId == request.Id)
-          .Where<wbEnum>(x => (int) x.HeaderId == (int) EnumHeader.CompanyStandardDocumentTexts)
+          .Where<wbEnum>(x => (int) x.HeaderId == (int) EnumHeaders.CompanyStandardDocumentTexts)
           .OrderBy<wbEnum>(x => x.Value)
           .ThenBy<wbEnum>(x => x.SortIndex);
         return await Db.SelectAsync(sq);
@@ -70,7 +70,7 @@ public class CompanyStandardTextService : WorkBookService
     [RequiredRole("2")]
     public async Task<CompanyText> Patch(CompanyStandardTextPatchRequest request)
     {
-        var po = await this.PatchObject(_userSessionProvider, request.Patch);
+        var po = await this.PatchObject<CompanyText>(request.Patch);
         // Explicitly allowed modification
         po.CheckForAllowedChanges(x => new
         {

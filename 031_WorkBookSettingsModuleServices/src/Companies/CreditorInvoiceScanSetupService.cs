@@ -103,7 +103,7 @@ namespace WorkBook.Settings.Module.Services.Companies
                     throw new WorkBookMessageException(this.GetMessage(MessageEnum.PleaseSetTheStorageProvider), MessageEnum.PleaseSetTheStorageProvider);
                 }
 
-                StorageProvider storageProvider = await this.ResolveAsync<StorageProvider>(new StorageProviderRequest { Id = po.Current.VoucherFileArchivePathStorageProviderId.Value });
+                WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.StorageProvider storageProvider = await this.ResolveAsync<WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.StorageProvider>(new StorageProviderRequest { Id = po.Current.VoucherFileArchivePathStorageProviderId.Value });
 
                 if (!storageProvider.Active)
                 {

@@ -17,6 +17,9 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.InterCompany;
+using AccountTypeEnum = WorkBook.Shared.Constants.FinanceAccountType;
+using ResourceTypesEnum = WorkBook.Shared.Constants.ResourceType;
+using SalesTaxMethodEnum = WorkBook.Shared.Constants.SalesTaxMethod;
 
 namespace WorkBook.Settings.Module.Services.InterCompany
 {
@@ -76,7 +79,7 @@ namespace WorkBook.Settings.Module.Services.InterCompany
 		[RequiredRole("2")]
 		public async Task<InterCompanyMain> Patch(InterCompanyMainPatchRequest request)
 		{
-			var po = await this.PatchObject(_userSessionProvider, request.Patch);
+			var po = await this.PatchObject<InterCompanyMain>(_userSessionProvider, request.Patch);
 
 			po.CheckForAllowedChanges(x => new
 			{
@@ -399,7 +402,7 @@ namespace WorkBook.Settings.Module.Services.InterCompany
 		public async Task<InterCompanyCustomer> Patch(InterCompanyCustomerPatchRequest request)
 		{
 
-			var po = await this.PatchObject(_userSessionProvider, request.Patch);
+			var po = await this.PatchObject<InterCompanyCustomer>(_userSessionProvider, request.Patch);
 
 			await checkCustomerId(po.Original.CustomerId);
 			// The customer and access checks use the stored record, so values in the patch cannot

@@ -41,7 +41,7 @@ namespace WorkBook.Settings.Module.Services.Mail
         public async Task<NotificationMail> Patch(NotificationMailPatchRequest request)
         {
             // Notification texts have no company, so access is checked with no company id.
-            await CheckAccessToSettings(companyId: null, allowAdmin: true);
+            await CheckAccessToSettings(companyId: null);
             var patchRequest =
                 await PatchDataObjectExtensions.PatchObject<NotificationMail>(this, _userSessionProvider, request.Patch);
             
@@ -81,7 +81,7 @@ namespace WorkBook.Settings.Module.Services.Mail
                 return true;
 
             // Access is checked against the stored company, not anything sent in the request.
-            await CheckAccessToSettings(mailTemplate.CompanyId, allowAdmin: true);
+            await CheckAccessToSettings(mailTemplate.CompanyId);
 
             // Job status flows point at templates by id, so a template still referenced is refused
             // rather than leaving flows with a dangling id.
@@ -102,7 +102,7 @@ namespace WorkBook.Settings.Module.Services.Mail
             if (request.Title.IsNullOrEmpty())
                 throw new WorkBookMessageException(GetMessage(MessageEnum.SettingsMailTitleIsMissing), MessageEnum.SettingsMailTitleIsMissing);
 
-            await CheckAccessToSettings(request.CompanyId, allowAdmin: true);
+            await CheckAccessToSettings(request.CompanyId);
 
             // The second argument asks for the new identity value, which is then used to announce
             // and re-read the row.
@@ -122,12 +122,12 @@ namespace WorkBook.Settings.Module.Services.Mail
             var po = await PatchDataObjectExtensions.PatchObject<MailTemplates>(this, _userSessionProvider, request.Patch);
             // The access check uses the stored company, so a patch cannot move a template out of a
             // company the caller may not manage.
-            await CheckAccessToSettings(po.Original.CompanyId, allowAdmin: true);
+            await CheckAccessToSettings(po.Original.CompanyId);
 
             // Moving a template to another company also needs access to the target company;
             // without this a caller could hand templates to any company.
             if (po.Changed(x => x.CompanyId))
-                await CheckAccessToSettings(po.Current.CompanyId, allowAdmin: true);
+                await CheckAccessToSettings(po.Current.CompanyId);
             
             var result = await po.Execute(true);
 

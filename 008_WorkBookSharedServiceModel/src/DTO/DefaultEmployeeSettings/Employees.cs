@@ -41,6 +41,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.DefaultEmployeeSettings
     public bool? ForceSso { get; set; }
     public int? EmploymentTypeId { get; set; }
     public string DomainLogin { get; set; }
+    // Read from the template employee's Resource.ForceSso (016 EmployeeDefaultSettingsDbContext).
+    public bool? LDAP { get; set; }
   }
 
   /// <summary>
@@ -69,6 +71,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.DefaultEmployeeSettings
       ForceSso = new OverrideForceSso();
       EmploymentType = new OverrideEmploymentType();
       DomainLogin = new OverrideDomainLogin();
+      LDAP = new OverrideLDAP();
     }
 
     public OverrideDepartment Department { get; set; }
@@ -89,6 +92,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.DefaultEmployeeSettings
     public OverrideEmploymentType EmploymentType { get; set; }
 
     public OverrideDomainLogin DomainLogin { get; set; }
+
+    public OverrideLDAP LDAP { get; set; }
   }
 
   /// <summary>

@@ -2,10 +2,12 @@ namespace WorkBook.Shared.Constants
 {
 	/// <summary>
 	/// Company types as the customer company permissions filter them (the server's company settings read 1 as operating and
-	/// 2 as consolidation companies; Customer, the companies a customer can be given, has a value of its own).
+	/// 2 as consolidation companies; Customer, the companies a customer can be given, and Supplier, the companies 031's
+	/// InterCompanyService leaves out of the inter-company pairs, have values of their own).
 	/// </summary>
 	public enum CompanyTypeEnum
 	{
-		Customer = 3
+		Customer = 3,
+		Supplier = 4
 	}
 }

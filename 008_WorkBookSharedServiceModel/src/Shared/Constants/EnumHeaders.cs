@@ -11,6 +11,7 @@ namespace WorkBook.Shared.Constants
 		Priority = 3003,
 		ReportSetupAmountFormat = 3004,
 		ReportSetupUpdateType = 3005,
-		TicketPriority = 3006
+		TicketPriority = 3006,
+		CompanyStandardDocumentTexts = 3007
 	}
 }

@@ -25,6 +25,8 @@ namespace WorkBook.Shared.Constants
 		Invoice = 16,
 		Liability = 17,
 		Operating = 18,
+		// 031's InterCompanyService names the operating account type Operation.
+		Operation = Operating,
 		OperatingAccount = 19,
 		PostingAccount = 20,
 		Profit = 21,

@@ -28,6 +28,9 @@ namespace WorkBook.Shared.Constants
 		RiskManager = 102,
 		AccountingFirmUser = 103,
 		CredentialUserAccount = 104,
-		ApiOnly = 105
+		ApiOnly = 105,
+		// 020's EmployeeDefaultSettingsLogic (as UserAccountTypesEnum.External; its comment calls it 1, which the tree
+		// gives to the administrator): a value of its own.
+		External = 106
 	}
 }

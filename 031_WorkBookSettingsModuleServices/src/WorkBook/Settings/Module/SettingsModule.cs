@@ -8,10 +8,10 @@ using WorkBook.Settings.Module.Services.Companies;
 // using WorkBook.Settings.Module.Services.CostingCodes; (namespace only in files left out of the build)
 using WorkBook.Settings.Module.Services.CustomerResource;
 using WorkBook.Settings.Module.Services.Dimensions;
-// using WorkBook.Settings.Module.Services.Document; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.Document;
 using WorkBook.Settings.Module.Services.Employees;
-// using WorkBook.Settings.Module.Services.InterCompany; (namespace only in files left out of the build)
-// using WorkBook.Settings.Module.Services.Mail; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.InterCompany;
+using WorkBook.Settings.Module.Services.Mail;
 using WorkBook.Settings.Module.Services.Material;
 using WorkBook.Settings.Module.Services.Mileage;
 // using WorkBook.Settings.Module.Services.Oauth2; (namespace only in files left out of the build)
@@ -59,22 +59,22 @@ namespace WorkBook.Settings.Module
             // reference will not compile.
             appHost.RegisterService<SettingsDimentionService>();
             appHost.RegisterService<JobSettingsService>();
-            // appHost.RegisterService<DocumentService>(); (service left out of the build)
+            appHost.RegisterService<DocumentService>();
             appHost.RegisterService<EmployeeSettingsService>();
             // appHost.RegisterService<EmployeeWhereAboutService>(); (service left out of the build)
-            // appHost.RegisterService<CompanyStandardTextService>(); (service left out of the build)
+            appHost.RegisterService<CompanyStandardTextService>();
             // appHost.RegisterService<ReportAndWatermarkService>(); (service left out of the build)
-            // appHost.RegisterService<ApprovalRoleService>(); (service left out of the build)
+            appHost.RegisterService<ApprovalRoleService>();
             appHost.RegisterService<DimensionsSetupService>();
-            // appHost.RegisterService<InterCompanyService>(); (service left out of the build)
-            // appHost.RegisterService<MailSettingsService>(); (service left out of the build)
+            appHost.RegisterService<InterCompanyService>();
+            appHost.RegisterService<MailSettingsService>();
             appHost.RegisterService<JobTypesService>();
             // appHost.RegisterService<ContactNewJtalteVo>(); (service left out of the build)
             appHost.RegisterService<PriceListService>();
             // appHost.RegisterService<PriceListDataService>(); (no file of the first commit holds this service)
             appHost.RegisterService<TeamsSetupVisualizationService>();
             appHost.RegisterService<ResourceProfileSetupVisualizationService>();
-            // appHost.RegisterService<CreditorInvoiceScanSetupService>(); (service left out of the build)
+            appHost.RegisterService<CreditorInvoiceScanSetupService>();
             appHost.RegisterService<CompanySystemSetupService>();
             appHost.RegisterService<AbsenceSettingsService>();
             appHost.RegisterService<FinanceSystemAccountService>();
@@ -100,8 +100,8 @@ namespace WorkBook.Settings.Module
             // appHost.RegisterService<FinancialPartnerChangeRequestApproverUpdateService>(); (service left out of the build)
             // appHost.RegisterService<CostingCodeService>(); (service left out of the build)
             // appHost.RegisterService<Oauth2SettingsService>(); (service left out of the build)
-            // appHost.RegisterService<EmployeeDefaultSettingsService>(); (service left out of the build)
-            // appHost.RegisterService<ExpenseJustificationTemplateService>(); (service left out of the build)
+            appHost.RegisterService<EmployeeDefaultSettingsService>();
+            appHost.RegisterService<ExpenseJustificationTemplateService>();
             // Add any new settings service to this list, or its operations will not be reachable
             // through the REST host.
             appHost.RegisterService<CompanyAISetupService>();
