@@ -19,6 +19,7 @@ using WorkBook.Shared.ServiceModel.Enums;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Responses;
+using ResourceTypeEnum = WorkBook.Shared.Constants.ResourceType;
 
 
 namespace WorkBook.Resources.Module.Services
@@ -201,6 +202,58 @@ namespace WorkBook.Resources.Module.Services
             // and access filtering also apply to the response.
             return await this.Get(new CustomersAccessVisualizationRequest() { Id = request.Id });
 
+        }
+
+        /// <summary>
+        /// The customer access rows with their customer, their resource and the employee behind it, selected as the
+        /// columns of ResourceAccessVisualization; callers filter on any of these tables.
+        /// </summary>
+        private SqlExpression<ResourceAccessDTO> GetResourceAccessVisualization()
+        {
+            return Db.From<ResourceAccessDTO>()
+                .Join<Customer>((a, c) => a.CustomerId == c.Id)
+                .Join<Resource>((a, r) => a.ResourceId == r.Id)
+                .Join<Employee>((a, e) => a.ResourceId == e.Id)
+                .Select<ResourceAccessDTO, Customer, Resource, Employee>((a, c, r, e) => new
+                {
+                    a.Id, a.ResourceId, a.CustomerId, a.AccessLevel, a.Display,
+                    CustomerName = c.Name, CustomerActive = c.Active, r.UserAccountType, e.CompanyId, e.DepartmentId
+                });
+        }
+
+        /// <summary>
+        /// Sets the access and display flags of the given access rows (a null flag stays as it is). Without force only
+        /// rows whose flags differ are written; the rows are returned as they are afterwards.
+        /// </summary>
+        private async Task<List<ResourceAccessDTO>> UpdateCustomerAccessInternal(CustomerAccessUpdateRequest[] requests, bool force = false)
+        {
+            var rows = await Db.SelectByIdsAsync<ResourceAccessDTO>(requests.Select(x => x.Id));
+            if (rows.Count != requests.Select(x => x.Id).Distinct().Count())
+            {
+                throw new WorkBookMessageException("Please provide a valid customer access id.");
+            }
+
+            foreach (var request in requests)
+            {
+                var row = rows.First(x => x.Id == request.Id);
+                var fields = new List<string>();
+                if (request.Access.HasValue && (force || row.AccessLevel != request.Access.Value))
+                {
+                    row.AccessLevel = request.Access.Value;
+                    fields.Add(nameof(ResourceAccessDTO.AccessLevel));
+                }
+                if (request.Display.HasValue && (force || row.Display != request.Display.Value))
+                {
+                    row.Display = request.Display.Value;
+                    fields.Add(nameof(ResourceAccessDTO.Display));
+                }
+                if (fields.Count > 0)
+                {
+                    await Db.UpdateOnlyAsync(row, fields.ToArray(), x => x.Id == row.Id);
+                }
+            }
+
+            return rows;
         }
 
         #endregion

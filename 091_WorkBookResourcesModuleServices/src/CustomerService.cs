@@ -91,7 +91,7 @@ namespace WorkBook.Resources.Module.Services
                 SendToChannel(new ResourceUpdatedNotification
                 {
                     Id = customerId.Value,
-                    ResourceType = ResourceType.Customer,
+                    ResourceType = (int)ResourceType.Customer,
                     Type = NotificationType.Insert
                 });
 
@@ -209,12 +209,12 @@ namespace WorkBook.Resources.Module.Services
             }
 
             // Notifications are sent only after the patch has executed successfully.
-            Customer result = await patchDataObject.Execute(returnDataObject: true);
+            Customer result = await patchDataObject.Execute();
 
             SendToChannel(new ResourceUpdatedNotification
             {
                 Id = currentRecord.Id,
-                ResourceType = ResourceType.Customer,
+                ResourceType = (int)ResourceType.Customer,
                 Type = NotificationType.Update
             });
 
@@ -268,7 +268,7 @@ namespace WorkBook.Resources.Module.Services
             // Name. Display belongs to the joined access row, so it only exists when the employee
             // join was added.
             expression.OrderByDescending<ResourceCommonDTO>(x => x.Active);
-            if (this.UserSession.ResourceTypeId == ResourceType.Employee)
+            if (this.UserSession.ResourceTypeId == (int)ResourceType.Employee)
             {
                 expression.ThenByDescending<ResourceAccessDTO>(x => x.Display);
             }
@@ -303,7 +303,7 @@ namespace WorkBook.Resources.Module.Services
                     return await Db.SelectAsync(expression);
                 }
 
-                expression.ApplyLimit(request.Skip.Value, request.Take.Value);
+                expression.Limit(request.Skip.Value, request.Take.Value);
                 expression.OrderBy(x => x.Active);
                 expression.ThenBy(x => x.Name);
 
@@ -353,7 +353,7 @@ namespace WorkBook.Resources.Module.Services
             SqlExpression<Customer> expression = Db.From<Customer>();
             expression.Join<Resource>((c, r) => c.Id == r.Id);
 
-            switch (resourceType)
+            switch ((ResourceType)resourceType)
             {
                 case ResourceType.Employee:
                     // Only access rows with AccessLevel set can match this inner join, so

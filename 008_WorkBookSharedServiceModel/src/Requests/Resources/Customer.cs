@@ -62,6 +62,8 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources
         public List<int> TypeIds { get; set; }
         [ApiMember(Name = "ClientGroups", IsRequired = false, DataType = "array", Description = "Get all customers with a specific Group.")]
         public List<int> ClientGroups { get; set; }
+        public int? Skip { get; set; }
+        public int? Take { get; set; }
     }
     
     /// <summary>

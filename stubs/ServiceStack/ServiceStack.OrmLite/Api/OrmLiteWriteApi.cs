@@ -516,6 +516,8 @@ namespace ServiceStack.OrmLite
             OrmLiteWriteExpressionsApi.UpdateNonDefaultsCore(dbConn, item, where, true, token);
         public static Task<int> UpdateAddAsync<T>(this IDbConnection dbConn, Expression<Func<T>> updateFields, Expression<Func<T, bool>> where = null, Action<IDbCommand> commandFilter = null, CancellationToken token = default) =>
             OrmLiteWriteCore.UpdateSet(dbConn, OrmLiteWriteCore.AssignedValues(updateFields), dbConn.From<T>().Where(where), commandFilter, true, token, add: true);
+        public static Task<int> UpdateAddAsync<T>(this IDbConnection dbConn, Expression<Func<T>> updateFields, SqlExpression<T> q, Action<IDbCommand> commandFilter = null, CancellationToken token = default) =>
+            OrmLiteWriteCore.UpdateSet(dbConn, OrmLiteWriteCore.AssignedValues(updateFields), q, commandFilter, true, token, add: true);
 
         public static Task<long> InsertOnlyAsync<T>(this IDbConnection dbConn, T obj, Expression<Func<T, object>> onlyFields, bool selectIdentity = false, CancellationToken token = default) =>
             OrmLiteWriteCore.Insert(dbConn, obj, selectIdentity, ExpressionUtils.GetFieldNames(onlyFields), null, true, token);
