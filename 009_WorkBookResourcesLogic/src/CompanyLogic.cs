@@ -3,7 +3,7 @@ using WorkBook.RestEngine.Background;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.RestEngine.ServiceTools;
-using WorkBook.RestEngine.WorkBookService;
+using static WorkBook.RestEngine.WorkBookService;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Core;

@@ -3,7 +3,7 @@ using WorkBook.Resources.DataAccess;
 using WorkBook.Resources.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Shared.Caching;
+// using WorkBook.RestEngine.Shared.Caching; (namespace held by no part)
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Core;
@@ -19,17 +19,17 @@ using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Core.Module.Services.SysAndCompVariables;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
-using WorkBook.Shared.ServiceModel.Settings;
+// using WorkBook.Shared.ServiceModel.Settings; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Validation;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using WorkBook.Core.Module.Background;
+// using WorkBook.Core.Module.Background; (namespace held by no part)
 
 
 namespace WorkBook.Core.Module.Services
 {
     [Authenticate]
-    public class CompanyService : RestEngine.WorkBookService
+    public partial class CompanyService : RestEngine.WorkBookService
     {
         private readonly ISysAndCompVariableOptionsService _sysAndCompVariableOptionsService;
         private readonly ICompanyLogic _companyLogic;
@@ -155,7 +155,7 @@ namespace WorkBook.Core.Module.Services
 
             // Internal companies get no job creation defaults or job number range, whatever the
             // request sent, so these are cleared before the procedure is called.
-            if (request.TypeId == (int)Constants.CompanyType.Internal)
+            if (request.TypeId == (int)CompanyTypeEnum.Internal)
             {
                 request.DefaultJobCreationPermissionId = null;
                 request.DefaultJobNumberMethodId = null;
@@ -319,11 +319,11 @@ namespace WorkBook.Core.Module.Services
             {
                 if (request.ShowOnlyOperatingCompanies.Value)
                 {
-                    filter.Where(x => x.CompanyType == (int)CompanyType.Operating);
+                    filter.Where(x => x.CompanyType == (int)CompanyTypeEnum.Operating);
                 }
                 else if (request.ShowOnlyOperatingCompanies.Value == false)
                 {
-                    filter.Where(x => x.CompanyType == (int)CompanyType.Internal);
+                    filter.Where(x => x.CompanyType == (int)CompanyTypeEnum.Internal);
                 }
             }
 
@@ -496,7 +496,7 @@ namespace WorkBook.Core.Module.Services
                 result.Add(new MultiCompanySettingVisualization()
                 {
                     Company = CalcResourceNameURLSlug(company.Name, company.Id),
-                    IdCompany = company.Id,
+                    CompanyId = company.Id,
                     Settings = await Get(new CompanySettingsVisualizationRequest()
                     {
                         FilterByCompany = company.Id

@@ -8,9 +8,9 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Resources.Logic.DataAccess.Repositories.Interfaces;
+// using WorkBook.Resources.Logic.DataAccess.Repositories.Interfaces; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Module;
+// using WorkBook.Shared.ServiceModel.DTO.Module; (namespace held by no part)
 
 namespace WorkBook.Core.Module.Services
 {
@@ -111,7 +111,7 @@ namespace WorkBook.Core.Module.Services
             po.Current.UpdateDate = DateTime.UtcNow;
             po.Current.UpdateResourceId = UserSession.UserId;
 
-            var rtn = await po.Execute(executeNow: true);
+            var rtn = await po.Execute(true);
 
             SendToChannel("GuideUpdated", new { id = rtn.Id, operation = "Update" });
 
@@ -162,7 +162,7 @@ namespace WorkBook.Core.Module.Services
 
             var po = await this.PatchObject<GuideContent>(_userSessionProvider, request.Patch);
 
-            var rtn = await po.Execute(executeNow: true);
+            var rtn = await po.Execute(true);
 
             await Patch(new GuidePatchRequest { Patch = new Dictionary<string, string> { { "Id", po.Current.GuideId.ToString() } } });
 
@@ -201,7 +201,7 @@ namespace WorkBook.Core.Module.Services
         {
             var po = await this.PatchObject<GuideResource>(_userSessionProvider, request.Patch);
 
-            var rtn = await po.Execute(executeNow: true);
+            var rtn = await po.Execute(true);
 
             return rtn;
         }
@@ -233,7 +233,7 @@ namespace WorkBook.Core.Module.Services
                 throw new Exception("Access Denied");
 
             var po = await this.PatchObject<GuideApplicationElement>(_userSessionProvider, request.Patch);
-            var rtn = await po.Execute(executeNow: true);
+            var rtn = await po.Execute(true);
 
             SendToChannel("GuideApplicationElementUpdated", new { guideId = rtn.GuideId, applicationElementId = rtn.ApplicationElementId, operation = "Update" });
             return rtn;
@@ -299,7 +299,7 @@ namespace WorkBook.Core.Module.Services
                 throw new Exception("Access Denied");
 
             var po = await this.PatchObject<GuideGroup>(_userSessionProvider, request.Patch);
-            return await po.Execute(executeNow: true);
+            return await po.Execute(true);
         }
         #endregion // GuideGroup
 

@@ -647,7 +647,10 @@ namespace WorkBook.RestEngine
             Rethrow,
             IgnoreError,
             // The name 048's development tests pass (a message to the user); a value of its own.
-            User
+            User,
+            // Names 009's company logic and 061's company service pass; values of their own.
+            CompanyPatchError,
+            EmailErrorOnly
         }
 
         /// <summary>

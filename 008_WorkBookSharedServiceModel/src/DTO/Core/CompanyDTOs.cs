@@ -153,6 +153,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         public int CompanyId { get; set; }
         public string CompanyName { get; set; }
         public string CompanyInitials { get; set; }
+        public string Company { get; set; }
         public List<CompanySettingVisualization> Settings { get; set; }
     }
 

@@ -248,6 +248,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         public List<GuideApplicationElement> GuideApplicationElements { get; set; }
         [Reference]
         public List<GuideContent> GuideContents { get; set; }
+        [Reference]
+        public List<GuideGroupGuide> GuideGroupGuides { get; set; }
     }
 
     /// <summary>
@@ -281,6 +283,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         [AutoIncrement]
         public int Id { get; set; }
         public int ApplicationElementId { get; set; }
+        public int ApplicationId { get; set; }
         [ForeignKeyInformation(typeof(Guide), "Id", "")]
         public int GuideId { get; set; }
         public string ElementSelector { get; set; }

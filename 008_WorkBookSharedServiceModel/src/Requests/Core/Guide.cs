@@ -29,6 +29,12 @@ namespace WorkBook.Shared.ServiceModel.Requests.Core
         public int? GroupId { get; set; }
 
         public int? RelatedGuideId { get; set; }
+
+        public int Id { get; set; }
+
+        public int? ApplicationAccessRoleId { get; set; }
+
+        public int? ApplicationId { get; set; }
     }
 
     [Route("/guide/{Id}", Verbs = "GET")]

@@ -6,6 +6,9 @@ namespace WorkBook.Shared.Constants
 	/// </summary>
 	public enum CompanyTypeEnum
 	{
-		Customer = 3
+		Customer = 3,
+		// Names 061's company service filters by: Operating as the server reads it, Internal a value of its own.
+		Operating = 1,
+		Internal = 4
 	}
 }

@@ -19,6 +19,12 @@ namespace WorkBook.Shared.ServiceModel.Static.OrmLite
             return member.Member.Name;
         }
 
+        /// <summary>The value of the property that the lambda points at, read from the object.</summary>
+        public static TProp GetPropertyValueFromExpression<T, TProp>(this T obj, Expression<Func<T, TProp>> expression)
+        {
+            return expression.Compile()(obj);
+        }
+
         /// <summary>The alias given by Sql.TableAlias/Sql.JoinAlias in the lambda, or null.</summary>
         public static string GetTableAlias<T, TProp>(this Expression<Func<T, TProp>> expression)
         {

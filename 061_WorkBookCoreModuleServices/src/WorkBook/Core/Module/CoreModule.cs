@@ -23,7 +23,7 @@ public class CoreModule : IPlugin
         appHost.RegisterService(typeof(Services.AccessService));
         appHost.RegisterService(typeof(Services.Visualization.ColorService));
         appHost.RegisterService(typeof(Services.GridStateService));
-        // appHost.RegisterService(typeof(Services.CompanyService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.CompanyService));
         appHost.RegisterService(typeof(Services.ActivityService));
         // appHost.RegisterService(typeof(Services.SearchService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.PostCodeService));
@@ -33,7 +33,7 @@ public class CoreModule : IPlugin
         appHost.RegisterService(typeof(Services.CurrencyService));
         // appHost.RegisterService(typeof(Services.Visualization.HolidayVisualizationService)); (service left out of the build)
         // appHost.RegisterService(typeof(Services.DataGridStatePresetService)); (service left out of the build)
-        // appHost.RegisterService(typeof(Services.GuideService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.GuideService));
         appHost.RegisterService(typeof(Services.ProxyService));
         appHost.RegisterService(typeof(Services.HolidayCountryService));
         appHost.RegisterService(typeof(Services.GanttStateService));
