@@ -8,6 +8,9 @@ namespace WorkBook.Shared.Constants
 	public enum CompanyTypeEnum
 	{
 		Customer = 3,
-		Supplier = 4
+		Supplier = 4,
+		// Names 061's company service filters by: Operating as the server reads it, Internal a value of its own.
+		Operating = 1,
+		Internal = 5
 	}
 }
