@@ -647,7 +647,12 @@ namespace WorkBook.RestEngine
             Rethrow,
             IgnoreError,
             // The name 048's development tests pass (a message to the user); a value of its own.
-            User
+            User,
+            // Names 058's conversation service reports how a mail notification went out (SentToAll, or only as the
+            // conversation comment) and how a failed comment is logged; values of their own.
+            SentToAll,
+            SentAsConversationComment,
+            Logging
         }
 
         /// <summary>

@@ -620,7 +620,9 @@ public enum ResourceType
     Technical = TechnicalResources,
     TechnicalResource = 39,
     User = 40,
-    WorkBook = 41
+    WorkBook = 41,
+    // The name 058 compares a portal session's resource type with: the client type.
+    ClientType = Client
 }
 
 

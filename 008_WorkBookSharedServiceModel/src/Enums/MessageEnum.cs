@@ -8807,6 +8807,14 @@ namespace WorkBook.Shared.Constants
         ImapStringEditNotAllowed = 50009008,
         ImapStringIsEmpty = 50009009,
         ImapUnableToConnect = 50009010,
-        ImapUnableToRetrieveMessages = 50009011
+        ImapUnableToRetrieveMessages = 50009011,
+        // The messages of 058's conversation groups and of the unsubscription policy (UnsubscriptionMessageEnum);
+        // values of their own, in a range apart from the others.
+        ConversationGroupDoesNotExist = 50009101,
+        ConversationSubscriberExists = 50009102,
+        ConversationUnsubscribeNoOneElse = 50009103,
+        ConversationUnsubscribeNotCommenters = 50009104,
+        ConversationUnsubscribeOnlyAuthor = 50009105,
+        ConversationUnsubscribeCommentersOnlyByAuthor = 50009106
     }
 }

@@ -1640,5 +1640,13 @@ public enum SystemVariableEnum
     svFileViewerAllowExtensions = 1708,
     svJobActiveCreateFolder = 1709,
     svJobActiveCreateFolderStructure = 1710,
-    wbOrangeBookId = 1711
+    wbOrangeBookId = 1711,
+    // The name 058 reads system variable 836 under.
+    PreventConversationUnsubscriptionMessage = ConversationUnsubscribeOtherUsersRole,
+    // Whether the conversation groups of clients, resources, sales pipelines and the standard groups are offered
+    // (058). No file shows their numbers; values of their own after the last one.
+    CONVERSATION_GROUPS_ALLOW_CLIENT = 1712,
+    CONVERSATION_GROUPS_ALLOW_RESOURCE = 1713,
+    CONVERSATION_GROUPS_ALLOW_SALES_PIPELINE = 1714,
+    CONVERSATION_GROUPS_ALLOW_STANDARD = 1715
 }

@@ -11,6 +11,11 @@ namespace WorkBook.Shared.ServiceModel.Exceptions {
 		public bool IsTranslated => _message.IsTranslated;
 
 		/// <summary>
+		/// Set where the message is shown only through the exception, without a toast (058's unsubscription policy).
+		/// </summary>
+		public bool DisableToastNotification { get; set; }
+
+		/// <summary>
 		/// The base message is captured once at construction, so it keeps the untranslated text
 		/// even after Translate runs.
 		/// </summary>

@@ -10,7 +10,7 @@ namespace WorkBook.Conversation.Module
         /// </summary>
         public void Register(IAppHost appHost)
         {
-            // appHost.RegisterService<Services.ConversationService>(); (every piece of ConversationService is left out of the build: see the csproj)
+            appHost.RegisterService<Services.ConversationService>();
             // appHost.RegisterService<ReminderService>(); (ReminderService.cs is left out of the build: see the csproj)
         }
     }

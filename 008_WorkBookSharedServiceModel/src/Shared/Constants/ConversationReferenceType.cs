@@ -42,6 +42,39 @@ namespace WorkBook.Shared.Constants
 		CapacityProfile = 34,
 		UpcomingActivitiesCrmApproval = 35,
 		JobDescription = 36,
-		CustomerProject = 37
+		CustomerProject = 37,
+		// Names 058's conversation service gives the same reference types (ConvReference, FollowUpLinkType):
+		// the same values.
+		DocApproval = DocumentApproval,
+		Personal = Personale,
+		// 058 selects the one-to-one conversations of a resource as Entities.Resource.
+		Resource = One2One,
+		// Names 058's conversation service uses that had no line here: values of their own.
+		AdditionalUser = 38,
+		AddressBookChat = 39,
+		CalendarEvent = 40,
+		Chat = 41,
+		Contacts = 42,
+		ContentManagement = 43,
+		Conversation = 44,
+		Creditor = 45,
+		CreditorPaymentHeader = 46,
+		Email = 47,
+		EmailThread = 48,
+		Evidence = 49,
+		External_CalAppointment = 50,
+		External_CalDailyTask = 51,
+		FinancialPartner = 52,
+		General = 53,
+		GroupChat = 54,
+		Invoice = 55,
+		JobPrice = 56,
+		Journal = 57,
+		MyCalendarItemEvent = 58,
+		NotificationEvent = 59,
+		PO = 60,
+		ResourceChat = 61,
+		VendorInvoice = 62,
+		WhiteboardEvent = 63
 	}
 }

@@ -15,6 +15,8 @@ namespace WorkBook.Shared.Constants
 		Advanced = UserAccountType.AdvancedUser,
 		Basic = UserAccountType.BasicUser,
 		EndUser = UserAccountType.AdvancedUser,
-		Finance = 101
+		Finance = 101,
+		// The name 058 compares the administrator account type with.
+		Administrator = UserAccountType.Administrator
 	}
 }

@@ -170,6 +170,8 @@ namespace WorkBook.Shared.Constants
 		_123 = 4162,
 		checkupdatetype = 4163,
 		dbo_ClientData_ReferenceType_ = 4164,
-		wbIdType = 4165
+		wbIdType = 4165,
+		// The conversation group types 058 checks ConversationsGroupDTO.GroupType against; a value of its own.
+		CONVERSATION_GROUP_TYPES = 4166
 	}
 }

@@ -36,7 +36,9 @@ namespace WorkBook.Shared.Constants
 		{
 			New = 1,
 			OnHold = 2,
-			Closed = 3
+			Closed = 3,
+			// The name 058 checks a finished ticket task with: the closed status.
+			Completed = Closed
 		}
 	}
 }

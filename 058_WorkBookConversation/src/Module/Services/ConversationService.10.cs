@@ -1,3 +1,4 @@
+using AttachmentType = WorkBook.Shared.Constants.ConversationReferenceType;
 #region Using Directives
 
 using ServiceStack;

@@ -1,3 +1,5 @@
+using WorkBook.Shared.Constants;
+using AccountType = WorkBook.Shared.Constants.UserAccountType;
 #region
 
 using System;
@@ -41,7 +43,7 @@ public partial class ConversationService : WorkBook.RestEngine.WorkBookService
             // A leading "@" marks a mention; "@@" on a task conversation also asks to add the
             // person to the task, but never for portal users.
             var mention = request.ResourceInitials != null && request.ResourceInitials.StartsWith("@");
-            var addToTask = mention && request.ResourceInitials.StartsWith("@@") && !UserSession.PortalUser && conversation.ReferenceType == (int)WorkBook.ConversationEnum.Task;
+            var addToTask = mention && request.ResourceInitials.StartsWith("@@") && !UserSession.PortalUser && conversation.ReferenceType == (int)ConversationReferenceType.Task;
             var ress = await ExtractResourceFromRequest(request, mention, addToTask);
             // Only resource types 2 and 10 can join; any other type, or an inactive resource, is
             // silently ignored.
@@ -68,7 +70,7 @@ public partial class ConversationService : WorkBook.RestEngine.WorkBookService
             // contact settings allow it; email threads are exempt.
             if (UserSession.PortalUser)
             {
-                if (conversation.CreateResourceId != UserSession.UserId && conversation.ReferenceType != (int)WorkBook.ConversationEnum.EmailThread)
+                if (conversation.CreateResourceId != UserSession.UserId && conversation.ReferenceType != (int)ConversationReferenceType.EmailThread)
                 {
                     var passed = false;
                     // Two separate reads of the same contact row: the mention permission flag and
@@ -148,7 +150,7 @@ public partial class ConversationService : WorkBook.RestEngine.WorkBookService
                 }
             }
 
-            if (conversation.ReferenceType == (int)WorkBook.ConversationEnum.EmailThread)
+            if (conversation.ReferenceType == (int)ConversationReferenceType.EmailThread)
             {
                 // Email threads hold at most two resources; a third, new one is refused, while
                 // anyone already listed, even if removed, may come back.
@@ -159,12 +161,12 @@ public partial class ConversationService : WorkBook.RestEngine.WorkBookService
             }
 
             // Job customers cannot be added to chat conversations.
-            if (conversation.ReferenceType == (int)WorkBook.ConversationEnum.Chat && ress.TypeId == (int)ResourceTypeEnum.JobCustomer)
+            if (conversation.ReferenceType == (int)ConversationReferenceType.Chat && ress.TypeId == (int)ResourceTypeEnum.JobCustomer)
             {
                 throw new WorkBookMessageException(GetMessage((WorkBook.Shared.Constants.MessageEnum)67564), (WorkBook.Shared.Constants.MessageEnum)67564);
             }
 
-            if (conversation.ReferenceType == (int)WorkBook.ConversationEnum.Task)
+            if (conversation.ReferenceType == (int)ConversationReferenceType.Task)
             {
                 // The setting is read for the invited resource, not the caller, so their own
                 // preference can turn any mention into adding them to the task.
@@ -234,13 +236,13 @@ public partial class ConversationService : WorkBook.RestEngine.WorkBookService
 
             // Task and job conversations also put the resource on the job team, with job access
             // and portal access type 1.
-            if (conversation.ReferenceType == (int)WorkBook.ConversationEnum.Task ||
-                conversation.ReferenceType == (int)WorkBook.ConversationEnum.Job)
+            if (conversation.ReferenceType == (int)ConversationReferenceType.Task ||
+                conversation.ReferenceType == (int)ConversationReferenceType.Job)
             {
                 if (conversation.ReferenceId != null)
                 {
                     var jobId = 0;
-                    if (conversation.ReferenceType == (int)WorkBook.ConversationEnum.Job)
+                    if (conversation.ReferenceType == (int)ConversationReferenceType.Job)
                     {
                         jobId = conversation.ReferenceId.Value;
                     }
@@ -288,7 +290,7 @@ public partial class ConversationService : WorkBook.RestEngine.WorkBookService
                 q.ShowInInbox = true;
                 // Email threads start with no unread posts; elsewhere the invitee sees one unread
                 // post unless they added themselves.
-                if (conversation.ReferenceType == (int)WorkBook.ConversationEnum.EmailThread)
+                if (conversation.ReferenceType == (int)ConversationReferenceType.EmailThread)
                     q.UnReadPosts = 0;
                 else
                     q.UnReadPosts = UserSession.UserId == q.ResourceId ? 0 : 1;
@@ -329,7 +331,7 @@ public partial class ConversationService : WorkBook.RestEngine.WorkBookService
 
             // In document approval conversations the resource also becomes an approver with
             // priority 1, without an extra subscription.
-            if (conversation.ReferenceType == (int)WorkBook.ConversationEnum.DocumentApproval)
+            if (conversation.ReferenceType == (int)ConversationReferenceType.DocumentApproval)
             {
                 if (conversation.ReferenceId != null)
                 {

@@ -1,3 +1,4 @@
+using Entities = WorkBook.Shared.Constants.ConversationReferenceType;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Data;

@@ -1,3 +1,5 @@
+using ReferenceTypesEnum = WorkBook.Shared.Constants.ConversationReferenceType;
+using ResourceTypesEnum = WorkBook.Shared.Constants.ResourceType;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -52,7 +54,7 @@ namespace WorkBook.Conversation.Module.Services
                 var conversationIdsToAdd = await LoadConversationIds((innerQuery) =>
                 {
                     innerQuery.WBMultiIn(x => x.ReferenceType, x => x.ReferenceId, referencesToFetch);
-                });
+                }, true);
                 conversationIds.AddRange(conversationIdsToAdd);
             }
             var q = Db.From<ConversationDTO>();
@@ -171,7 +173,7 @@ namespace WorkBook.Conversation.Module.Services
             return await Db.SelectAsync(q);
         }
 
-        [RequiredRole(Role.Employee)]
+        [RequiredRole(Roles.Employee)]
         public async Task<ConversationsCommentsAttachmentDTO> Put(ConversationCommentCopyAttachmentRequest request)
         {
             if (request == null)

@@ -1,3 +1,4 @@
+using AccountType = WorkBook.Shared.Constants.UserAccountType;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -42,7 +43,7 @@ public partial class ConversationService : WorkBookService
     /// Creates a task on the given job from a conversation. Name, job, deadline and priority are
     /// checked first, so a bad request fails before the stored procedure changes anything.
     /// </summary>
-    public async Task<DTO.Task.Task> Put(ConvertConversationToTaskRequest request)
+    public async Task<WorkBook.Shared.ServiceModel.DTO.Task.Task> Put(ConvertConversationToTaskRequest request)
     {
         var conversation = await Get(new ConversationRequest { Id = request.Id });
         if (conversation == null)
@@ -108,7 +109,7 @@ public partial class ConversationService : WorkBookService
             taskId = SqlParametersValidator.ParseDbParameter<int>(newTaskId, 0);
             // The plan id is read back because the procedure returns only the task id, and the
             // update notification needs both.
-            var planId = await Db.ScalarAsync<int>(Db.From<DTO.Task.Task>().Where(x => x.Id == taskId)
+            var planId = await Db.ScalarAsync<int>(Db.From<WorkBook.Shared.ServiceModel.DTO.Task.Task>().Where(x => x.Id == taskId)
                 .Select(x => x.PlanId));
 
             SendToChannel(new TaskUpdatedNotification(taskId, planId, NotificationType.Updated));
@@ -122,7 +123,7 @@ public partial class ConversationService : WorkBookService
             var conversationUpdated = await Get(new ConversationRequest { Id = request.Id });
             await Put(new BroadcastConversationNotificationRequest{Conversation = conversationUpdated, Type = "Update", User = null});
             
-            return await ResolveAsync<DTO.Task.Task>(new TaskRequest { Id = taskId });
+            return await ResolveAsync<WorkBook.Shared.ServiceModel.DTO.Task.Task>(new TaskRequest { Id = taskId });
         }
     }
     
@@ -130,7 +131,7 @@ public partial class ConversationService : WorkBookService
     /// Creates a new task or ticket from one comment, then copies that comment's attachment files
     /// so the new first comment points at real files.
     /// </summary>
-    public async Task<DTO.Task.Task> Put(ConvertConversationCommentToTaskRequest request)
+    public async Task<WorkBook.Shared.ServiceModel.DTO.Task.Task> Put(ConvertConversationCommentToTaskRequest request)
     {
         using (var cmd = this.Db.SqlProc("ConvertTaskConversationComment2NewTask",
                    new
@@ -202,7 +203,7 @@ public partial class ConversationService : WorkBookService
 
             // Returns the task row read directly by id, not through the task request used after a
             // conversation is converted.
-            return await Db.SingleByIdAsync<DTO.Task.Task>((int)newTaskIdParameter.Value);
+            return await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Task.Task>((int)newTaskIdParameter.Value);
         }
     }
     
@@ -235,7 +236,7 @@ public partial class ConversationService : WorkBookService
                 var contactConnected = await ServiceStackHacks.ExistsAsync(Db, Db.From<Customer>()
                     .Join<Resource>((c, rs) => c.Id == rs.ParentResourceId && rs.Active == true && rs.Id == resource.Id)
                     .Join<CustomerProject>((c, cp) => c.Id == cp.ResourceId)
-                    .Join<CustomerProject, DTO.Job.Job>((cp, j) => cp.Id == j.ProjectId && j.JobID == request.JobId));
+                    .Join<CustomerProject, WorkBook.Shared.ServiceModel.DTO.Job.Job>((cp, j) => cp.Id == j.ProjectId && j.JobID == request.JobId));
 
 
                 var resourceConnectedToTask = await ServiceStackHacks.ExistsAsync(Db,

@@ -1,3 +1,4 @@
+using wbEnumsEnum = WorkBook.Shared.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -281,7 +282,7 @@ namespace WorkBook.Conversation.Module.Services
             {
                 throw new ArgumentNullException(nameof(request));
             }
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await this.PatchObject<ConversationCollection>(_userSessionProvider, request.Patch);
             // Check access before patching
             await checkAccessConversationCollection(po.Original);
             // Checked against the stored state first, so only someone allowed to edit the
@@ -414,7 +415,7 @@ namespace WorkBook.Conversation.Module.Services
             {
                 throw new ArgumentNullException(nameof(request));
             }
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await this.PatchObject<ConversationCollectionMember>(_userSessionProvider, request.Patch);
             // Check field access for update
             po.CheckForAllowedChanges(x => new { x.ReferenceType, x.ReferenceId});
             if (po.GetChangedFields().Count > 0)

@@ -1,3 +1,4 @@
+using MemberReferenceType = WorkBook.Shared.Constants.ConversationCollectionMemberTypes;
 using System;
 using System.Threading.Tasks;
 using ServiceStack;

@@ -1,3 +1,5 @@
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using ConversationGroupTypeEnum = WorkBook.Shared.Constants.ConversationGroupType;
 using ServiceStack;
 using System;
 using System.Collections.Generic;
@@ -15,20 +17,20 @@ using ServiceStack.OrmLite;
 using System.Data;
 using WorkBook.Conversation.Module.ServiceLogic;
 // using WorkBook.Shared.ServiceModel.DTO.Generated; (namespace held by no part)
-using WBS_SM = WorkBook.Shared.ServiceModel.DTO.Settings.Message;
-using WBS_RH = WorkBook.Shared.ServiceModel.DTO.Conversation.Rules.Handler;
-using WBS_RA = WorkBook.Shared.ServiceModel.DTO.Conversation.Rules.Actions;
+// using WBS_SM = WorkBook.Shared.ServiceModel.DTO.Settings.Message; (namespace held by no part)
+// using WBS_RH = WorkBook.Shared.ServiceModel.DTO.Conversation.Rules.Handler; (namespace held by no part)
+// using WBS_RA = WorkBook.Shared.ServiceModel.DTO.Conversation.Rules.Actions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 // using WorkBook.Shared.ServiceModel.WorkBookServiceModel; (namespace held by no part)
 using System.Linq.Expressions;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WBS_WC = WorkBook.Shared.ServiceModel.DTO.WorkContracts;
+// using WBS_WC = WorkBook.Shared.ServiceModel.DTO.WorkContracts; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Settings.Message; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 // using WorkBook.Shared.ServiceModel.CustomFields.CustomFieldGroupType; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
-using ServiceStack.Script;
+// using ServiceStack.Script; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
 
 namespace WorkBook.Conversation.Module.Services
@@ -77,7 +79,7 @@ namespace WorkBook.Conversation.Module.Services
         {
             if (request == null) { throw new ArgumentNullException(nameof(request)); }
 
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await this.PatchObject<ConversationCollectionSetting>(_userSessionProvider, request.Patch);
 
             var collection = await Db.SingleByIdAsync<ConversationCollection>(po.Original.ConversationCollectionId);
 
@@ -313,7 +315,7 @@ namespace WorkBook.Conversation.Module.Services
         /// goes to the listed resources, Company broadcasts to everyone. Any other type sends
         /// nothing.
         /// </summary>
-        private async Task notifyConversationCollection(List<int> resourceIds, int collectionType, int id, string notificationType, bool refreshList)
+        private async Task notifyConversationCollection(List<int> resourceIds, int collectionType, int id, string notificationType, bool refreshList = false)
         {
             var obj = new
             {

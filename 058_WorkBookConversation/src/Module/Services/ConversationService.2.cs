@@ -1,3 +1,5 @@
+using AccountRole = WorkBook.Shared.Constants.UserAccountType;
+using FollowUpLinkType = WorkBook.Shared.Constants.ConversationReferenceType;
 using System;
 using System.Collections.Generic;
 using System.Data;

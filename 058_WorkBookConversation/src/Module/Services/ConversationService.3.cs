@@ -372,7 +372,7 @@ namespace WorkBook.Conversation.Module.Services
         /// conversations for the resource are collected, and the resource is unsubscribed from all
         /// of them at once. The result and all ids involved are logged.
         /// </summary>
-        [RequiredRole(SecurityRole.Administrator)]
+        [RequiredRole(Roles.Administrator)]
         public async Task<bool> Delete(UnsubscribeResourceFromMultipleConversationsRequest request)
         {
 

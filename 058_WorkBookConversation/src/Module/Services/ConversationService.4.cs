@@ -15,7 +15,7 @@ using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 // using WorkBook.Shared.DataAccess.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using static WorkBook.Shared.Constants.Enums;
+// using static WorkBook.Shared.Constants.Enums; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Admin.ShortCuts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 // using WorkBook.Shared.ServiceModel.DTO.DigitalSignature; (namespace held by no part)
@@ -53,7 +53,7 @@ namespace WorkBook.Conversation.Module.Services
 
                     var customerProject = Db.From<CustomerProject>().WBIn(x => x.ResourceId, ids).Select(x => x.Id);
                     
-                    var ids1 =await Db.WBSelectAsync(customerProject);
+                    var ids1 =await Db.WBSelectAsync<CustomerProject, int>(customerProject);
                     
                     return await GetConversationIdsForUnsubscribe(ids1,
                         UnsubscribeReferenceType.CustomerProject, ResourceId, conversationIds);
@@ -61,13 +61,13 @@ namespace WorkBook.Conversation.Module.Services
                     
                     var convThroughCP = Db.From<ConversationDTO>().WBIn(x => x.ReferenceId, ids).Where(x => x.ReferenceType == 12).Select(x => x.Id);
 
-                    var res = await Db.WBSelectAsync(convThroughCP);
+                    var res = await Db.WBSelectAsync<ConversationDTO, int>(convThroughCP);
                     
                     conversationIds.AddRange(res);
                     
                     var project = Db.From<Job>().WBIn(x => x.ProjectId, ids).Select(x => x.Id);
                     
-                    var projectIds = await Db.WBSelectAsync(project);
+                    var projectIds = await Db.WBSelectAsync<Job, int>(project);
 
                     return await GetConversationIdsForUnsubscribe(projectIds, UnsubscribeReferenceType.Project,
                         ResourceId,
@@ -75,14 +75,14 @@ namespace WorkBook.Conversation.Module.Services
                 case UnsubscribeReferenceType.Project:
                     var convExpression = Db.From<ConversationDTO>().WBIn(x => x.JobId, ids)
                         .Select(x => x.Id);
-                    var convThroughProject = await Db.WBSelectAsync(convExpression);
+                    var convThroughProject = await Db.WBSelectAsync<ConversationDTO, int>(convExpression);
                     conversationIds.AddRange(convThroughProject);
 
                     var resp = Db.From<ConversationsResource>().WBIn(x => x.ConversationId, conversationIds)
                         .Where(x => x.ResourceId == ResourceId).Where(x => x.UnsubscribeDate == null)
                         .Select(x => x.ConversationId);
 
-                    return await Db.WBSelectAsync(resp);
+                    return await Db.WBSelectAsync<ConversationsResource, int>(resp);
 
                 default:
                     throw new WorkBookMessageException("The reference type ({0} is not implemented yet".Fmt(refType));
@@ -98,7 +98,7 @@ namespace WorkBook.Conversation.Module.Services
                 .WBIn(x => x.ReferenceId, ids).Select(x => x.Id);
 
 
-            return await Db.WBSelectAsync(q);
+            return await Db.WBSelectAsync<ConversationDTO, int>(q);
         }
 
         private async Task<bool> UpdateConversationResourceMulti(List<int> conversationIds, int resourceId)

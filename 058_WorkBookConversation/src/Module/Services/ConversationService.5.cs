@@ -1,3 +1,5 @@
+using ConvReference = WorkBook.Shared.Constants.ConversationReferenceType;
+using ConstResourceType = WorkBook.Shared.Constants;
 using System.Threading.Tasks;
 using ServiceStack;
 // using WorkBook.Shared.ServiceModel.DTO.CalendarIntegration; (namespace held by no part)

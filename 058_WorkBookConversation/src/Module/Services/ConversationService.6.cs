@@ -1,3 +1,5 @@
+using WorkBook.Shared.Constants;
+using TagRefReferenceTypesEnum = WorkBook.Shared.Constants.TagReferenceType;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

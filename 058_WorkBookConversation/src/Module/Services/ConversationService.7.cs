@@ -1,3 +1,6 @@
+using ConversationTypeEnum = WorkBook.Shared.Constants.ConversationReferenceType;
+using TagTypeEnum = WorkBook.Shared.Constants.TagReferenceType;
+using TaskStatusEnum = WorkBook.Shared.Constants.WorkBookEnum.TaskStatusEnum;
 using System.Data;
 using ServiceStack.OrmLite;
 using ServiceStack.Text;

@@ -1,3 +1,4 @@
+using WorkBook.Shared.Constants;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System;

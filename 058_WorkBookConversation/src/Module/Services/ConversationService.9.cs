@@ -1,3 +1,5 @@
+using ServiceStack.OrmLite;
+using WorkBook.Shared.Constants;
 using ServiceStack;
 using System;
 using System.Collections.Generic;
@@ -185,7 +187,7 @@ namespace WorkBook.Conversation.Module.Services
                 SqlExpression<Resource> r = Db.From<Resource>();
                 r.Select(x => x.Id);
                 r.Where(x => x.Active == true && x.UserAccountType < UserAccountTypes.TeamMemberApplicationSettings
-                        && x.TypeId == ResourceType.User);
+                        && x.TypeId == (int)ResourceType.User);
                 // The list is keyed by the Group type constant rather than a group id, so Put must
                 // map that same constant to a conversation.
                 rtn.Add(ConversationVisGroupsType.Group, new List<ConversationGroupMemberVisualization>());

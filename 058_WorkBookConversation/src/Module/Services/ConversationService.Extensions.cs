@@ -1,3 +1,4 @@
+using WorkBook.Conversation.Module.Services.Helpers;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess.Extensions;

@@ -1,3 +1,5 @@
+using ServiceStack.OrmLite;
+using CoreEnums = WorkBook.Shared.Constants;
 using ServiceStack;
 using System;
 using System.Collections.Generic;
@@ -6,7 +8,7 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using WorkBook.RestEngine;
-// using WorkBook.Conversation.Module.Services.Helpers; (namespace held by no part)
+using WorkBook.Conversation.Module.Services.Helpers;
 using WorkBook.Conversation.Module.ServiceLogic;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;

@@ -1,0 +1,11 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// A job team member's portal access (JobTeamAddRequest.PortalAccessType). 058 adds a resource to a job team with
+	/// PortalAccessType.NoAuth in one piece and with 1 at the same step in another: NoAuth is 1.
+	/// </summary>
+	public enum PortalAccessType
+	{
+		NoAuth = 1
+	}
+}

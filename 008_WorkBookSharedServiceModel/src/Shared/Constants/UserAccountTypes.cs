@@ -1,0 +1,12 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// Account type bounds as 058 compares Resource.UserAccountType (int) with them: users with an account type below
+	/// TeamMemberApplicationSettings (the administrator 1, advanced 2 and basic 3 users of UserAccountType) are listed as
+	/// members of a company, department, team or group; no file shows the value, so the first type above the basic user.
+	/// </summary>
+	public static class UserAccountTypes
+	{
+		public const int TeamMemberApplicationSettings = 4;
+	}
+}
