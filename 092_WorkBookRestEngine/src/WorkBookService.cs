@@ -650,7 +650,12 @@ namespace WorkBook.RestEngine
             User,
             // Names 009's company logic and 061's company service pass; values of their own.
             CompanyPatchError,
-            EmailErrorOnly
+            EmailErrorOnly,
+            // Names 058's conversation service reports how a mail notification went out (SentToAll, or only as the
+            // conversation comment) and how a failed comment is logged; values of their own.
+            SentToAll,
+            SentAsConversationComment,
+            Logging
         }
 
         /// <summary>
