@@ -6,7 +6,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.JobBook.JobScheduling;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Controls.UICustomExtender;
 using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.MasterData;

@@ -23,32 +23,35 @@ using ImageTools.IO;
 using System.ServiceModel;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using WorkBook.Client.JsHelper;
+// using WorkBook.Client.JsHelper; (namespace held by no part)
 using System.Windows.Controls;
-using WorkBook.Client.Common.SessionMnager;
-using WorkBook.Client.Common.Log;
+// using WorkBook.Client.Common.SessionMnager; (namespace held by no part)
+// using WorkBook.Client.Common.Log; (namespace held by no part)
 using Infrastructure.View.Navigation;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Media.Effects;
 using System.Windows.Controls.Primitives;
-using WorkBook.Client.Framework.DI;
+// using WorkBook.Client.Framework.DI; (namespace held by no part)
 using Microsoft.AspNet.SignalR.Client;
 using System.Windows.Messaging;
-using WorkBook.Client.Common.SignalR;
+// using WorkBook.Client.Common.SignalR; (namespace held by no part)
 using System.Globalization;
 using WorkBook.Client.Reporting;
-using WorkBook.Client.FileWrapper.Base;
+// using WorkBook.Client.FileWrapper.Base; (namespace held by no part)
 using WorkBook.Client.FileWrapper;
-using WorkBook.Client.Misc;
+// using WorkBook.Client.Misc; (namespace held by no part)
 using WorkBook.Client.Controls.Notification;
-using WorkBook.Server.Services.Treeview;
+// using WorkBook.Server.Services.Treeview; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.Server.Services.Documents;
 using WorkBook.Server.Services.Roles;
-using WorkBook.Server.Services.Settings;
-using WorkBook.Client.FileWrapper.File;
-using WorkBook.Client.Controls.CustomDataGrid;
+// using WorkBook.Server.Services.Settings; (namespace held by no part)
+// using WorkBook.Client.FileWrapper.File; (namespace held by no part)
+// using WorkBook.Client.Controls.CustomDataGrid; (namespace held by no part)
+
+using Comp = WorkBook.Server.Services.Authentication.Comp;
+using RoleDomainContext = WorkBook.Server.Services.Roles.RoleDomainContext;
 
 namespace WorkBook.Client
 {

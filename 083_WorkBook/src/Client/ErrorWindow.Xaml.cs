@@ -12,7 +12,7 @@ using System.Linq;
 using Infrastructure.View;
 using Infrastructure.View.Navigation;
 using WorkBook.Client.ErrorReporting.API;
-using WorkBook.Client.Common.Log;
+// using WorkBook.Client.Common.Log; (namespace held by no part)
 using System.Collections.Generic;
 using System.Windows.Browser;
 using ImageTools.IO.Png;

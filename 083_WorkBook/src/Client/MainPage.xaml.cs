@@ -25,22 +25,22 @@ namespace WorkBook.Client
     using System.Windows.Navigation;
     using System.Windows.Threading;
     using Client.Controls;
-    using Client.Controls.ConversationCenter;
+    // using Client.Controls.ConversationCenter; (namespace held by no part)
     using Client.Controls.FavoriteControl;
     using Client.Controls.Menu;
     using Client.Controls.Notification;
-    using Client.Controls.PopupForm;
+    // using Client.Controls.PopupForm; (namespace held by no part)
     using Client.Controls.RichTextEditor;
     using Client.Controls.Sidebars.Topbar;
-    using Client.Controls.Toolbar;
-    using Client.Controls.WithDevExpress;
+    // using Client.Controls.Toolbar; (namespace held by no part)
+    // using Client.Controls.WithDevExpress; (namespace held by no part)
     using Client.Helper;
     using Client.Views;
-    using Client.Views.Reporting;
+    // using Client.Views.Reporting; (namespace held by no part)
     using Client.Views.Scheduling.Controls;
-    using Client.Views.Scheduling.Visual;
+    // using Client.Views.Scheduling.Visual; (namespace held by no part)
     using Client.Views.Setup.MySettings;
-    using Client.Views.TimeAndExpense.PersonalEntry.Controls;
+    // using Client.Views.TimeAndExpense.PersonalEntry.Controls; (namespace held by no part)
     using Common;
     using DevExpress.DalratraRichEdit.Commands;
     using Infrastructure.Helper;
@@ -49,7 +49,7 @@ namespace WorkBook.Client
     using Infrastructure.View.Navigation;
     using Infrastructure.View.PageFactory;
     using Infrastructure.View.UriMapper;
-    using Microsoft.Lync.Model;
+    // using Microsoft.Lync.Model; (namespace held by no part)
     using Server.Services;
     using Server.Services.Authentication;
     using Server.Services.ConversationCenter;
@@ -64,12 +64,12 @@ namespace WorkBook.Client
     using UI.Controls.Sidebars;
     using UI.Infrastructure.View;
     using Common.SpellChecking;
-    using Server.Services.ProfileSettings;
-    using Client.Controls.ProfileSettings;
+    // using Server.Services.ProfileSettings; (namespace held by no part)
+    // using Client.Controls.ProfileSettings; (namespace held by no part)
     using Client.Common;
-    using Client.Controls.DataGrid;
-    using UI.Residencies;
-    using ForceAllEmployeesOnJobOnce;
+    // using Client.Controls.DataGrid; (namespace held by no part)
+    // using UI.Residencies; (namespace held by no part)
+    // using ForceAllEmployeesOnJobOnce; (namespace held by no part)
     #endregion
 
     public partial class MainPage : UserControl, INotifyPropertyChanged
@@ -507,7 +507,7 @@ namespace WorkBook.Client
         /// <summary>
         /// Returns the current user account.
         /// </summary>
-        public User CurrentAccount
+        public Server.User CurrentAccount
         {
             get
             {

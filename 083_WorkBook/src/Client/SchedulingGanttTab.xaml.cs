@@ -19,23 +19,23 @@ using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Common;
-using WorkBook.Client.Controls.JobEquipment;
+// using WorkBook.Client.Controls.JobEquipment; (namespace held by no part)
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.KPIControl;
+// using WorkBook.Client.Controls.KPIControl; (namespace held by no part)
 using WorkBook.Client.Controls.RichTextEditor;
 using WorkBook.Client.Controls.WBTaskControlContent;
 using WorkBook.Client.Converter.Sheduling;
-using WorkBook.Client.Views.JobAnalysis;
+// using WorkBook.Client.Views.JobAnalysis; (namespace held by no part)
 using WorkBook.Client.Views.JobSheduling;
 using WorkBook.UI.Controls.CustomControls;
 using System.Windows.Data;
 using System.Windows.Media;
-using System.Windows.Controls.DataVisualization.Charting;
-using RadiantQ.Windows.Controls.Gantt;
-using RadiantQ.Windows.Controls.Gantt.Model;
-using RadiantQ.Windows.Controls.Gantt.Utils;
-using RadiantQ.Windows.Controls.Gantt.View;
-using WorkBook.Client.Controls.WbCalendar;
+// using System.Windows.Controls.DataVisualization.Charting; (namespace held by no part)
+// using RadiantQ.Windows.Controls.Gantt; (namespace held by no part)
+// using RadiantQ.Windows.Controls.Gantt.Model; (namespace held by no part)
+// using RadiantQ.Windows.Controls.Gantt.Utils; (namespace held by no part)
+// using RadiantQ.Windows.Controls.Gantt.View; (namespace held by no part)
+// using WorkBook.Client.Controls.WbCalendar; (namespace held by no part)
 using System.Text.RegularExpressions;
 
 namespace WorkBook.Client

@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.Setup.CompanySettings.SubsistenceAllowance;
 using WorkBook.UI.Controls.CustomControls;
 

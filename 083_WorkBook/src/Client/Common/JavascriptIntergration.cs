@@ -9,7 +9,7 @@ using System.Windows.Browser;
 using System.Windows.Controls;
 using System.Windows.Media;
 using WorkBook.Client.Helper;
-using WorkBook.Infrastructure.View;
+// using WorkBook.Infrastructure.View; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Client.Common;

@@ -7,7 +7,7 @@ using Microsoft.AspNet.SignalR.Client;
 using Newtonsoft.Json.Linq;
 using WorkBook.Client.Common.GlobalSessionNotificationHandlers;
 using WorkBook.Client.Helper;
-using WorkBook.UI.Helper;
+// using WorkBook.UI.Helper; (namespace held by no part)
 using WorkBook.Server.Services.SessionNotification;
 using System.Reflection;
 using System.Windows;

@@ -9,7 +9,7 @@ using WorkBook.Client.Common.Dates;
 using WorkBook.Client.Common.Exceptions;
 using WorkBook.Client.Common.Logging;
 using WorkBook.Client.Common.Security;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views;
 using WorkBook.Client.Controllers;
 using WorkBook.Client.Controls;

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.History;
 using System.Windows.Input;
-using System.Windows.Ria;
+using System.ServiceModel.DomainServices.Client;
 using System;
 namespace WorkBook.Client.Controls {
     public partial class HistoryControl : Grid {

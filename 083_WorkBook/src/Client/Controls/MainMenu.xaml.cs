@@ -13,10 +13,11 @@ using WorkBook.Client.Views.Scheduling;
 using WorkBook.Server.Services.Menu;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
-using WorkBook.Server.Services.Helpers;
+// using WorkBook.Server.Services.Helpers; (namespace held by no part)
 using System.Windows.Controls.Primitives;
 using WorkBook.Server.Services.History;
 
+using WorkBook.Client.Controls.Menu;
 namespace WorkBook.Client.Controls
 {
     public partial class MainMenu : UserControl

@@ -11,8 +11,9 @@ using WorkBook.Server.Services.Menu;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.History;
 using WorkBook.Server.Services.Todo;
-using WorkBook.Client.Resources;
-using System.Windows.Ria;
+using WorkBook.SharedResources.Language;
+using WorkBook.Client.Controls.Menu;
+using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Controls
 {

@@ -20,11 +20,13 @@ namespace WorkBook.Client.Controls
     using Infrastructure.View;
     using Newtonsoft.Json;
     using Server.CustomAttributes;
-    using Server.Entities;
+    // using Server.Entities; (namespace held by no part)
     using Server.Services;
     using SharedResources.Language;
     using UI.Controls.CustomControls;
     using WBDataGridColumns;
+    // The grid of the browser runtime's shape (CellEditEnded, OnTextInputStart) that the project's global alias names.
+    using DataGrid = System.Windows.Controls.BrowserRuntime.DataGrid;
 
     public class WBDataGrid : DataGrid
     {

@@ -14,28 +14,28 @@ using WorkBook.Server.Services.TaskControl;
 using WorkBook.Client.Controls.WBTaskControlContent;
 using WorkBook.Client.Helper;
 using WorkBook.UI.Infrastructure.View;
-using Microsoft.Windows.Data.DomainServices;
-using WorkBook.Client.Views.HR;
-using WorkBook.Server.Services.LocationControl;
-using WorkBook.Client.Controls.WBCalendarControlContent;
-using WorkBook.Client.Resources.Messages;
-using WorkBook.Client.Helper.DateHelper;
-using WorkBook.Server.Services.Lookup;
+// using Microsoft.Windows.Data.DomainServices; (namespace held by no part)
+// using WorkBook.Client.Views.HR; (namespace held by no part)
+// using WorkBook.Server.Services.LocationControl; (namespace held by no part)
+// using WorkBook.Client.Controls.WBCalendarControlContent; (namespace held by no part)
+// using WorkBook.Client.Resources.Messages; (namespace held by no part)
+// using WorkBook.Client.Helper.DateHelper; (namespace held by no part)
+// using WorkBook.Server.Services.Lookup; (namespace held by no part)
 using WorkBook.Client.Views;
-using Workbook.Messages;
-using Workbook.SharedResources.customerMgmt;
-using Workbook.SharedResources.customerMgmt.SystemMessages;
-using WorkBook.Client.Views.Task;
+// using Workbook.Messages; (namespace held by no part)
+// using Workbook.SharedResources.customerMgmt; (namespace held by no part)
+// using Workbook.SharedResources.customerMgmt.SystemMessages; (namespace held by no part)
+// using WorkBook.Client.Views.Task; (namespace held by no part)
 using System.IO;
-using WorkBook.Client.Views.Payroll;
-using WorkBook.Client.Resources;
-using WorkBook.Client.Converters.Task;
-using System.Windows.Controls.DataVisualization.Charting;
-using WorkBook.Server.Services.ApplicationPermissionControl;
+// using WorkBook.Client.Views.Payroll; (namespace held by no part)
+using WorkBook.SharedResources.Language;
+// using WorkBook.Client.Converters.Task; (namespace held by no part)
+// using System.Windows.Controls.DataVisualization.Charting; (namespace held by no part)
+// using WorkBook.Server.Services.ApplicationPermissionControl; (namespace held by no part)
 using WorkBook.Client.Views.ConversationCenter;
-using WorkBook.Client.Views.MyGantt;
+// using WorkBook.Client.Views.MyGantt; (namespace held by no part)
 using WorkBook.Client.Common;
-using WorkBook.Server.Services.MyGanttControl;
+// using WorkBook.Server.Services.MyGanttControl; (namespace held by no part)
 using WorkBook.Client.Views.Home.SimpleTaskView.Sidebar;
 using WorkBook.Client.Views.ConversationCenter.Controls;
 using DevExpress.Office.Utils;

@@ -4,16 +4,16 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.Common.Security;
+// using WorkBook.Client.Common.Security; (namespace held by no part)
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Controllers;
-using WorkBook.Web.Models;
-using WorkBook.Client.Web.Services;
-using WorkBook.Client.Common.Dates;
-using WorkBook.Client.Common.Exceptions;
-using WorkBook.Client.Common.Logging;
-using WorkBook.Client.Common.CrashReporting;
-using WorkBook.Client.Resources;
+// using WorkBook.Client.Controllers; (namespace held by no part)
+// using WorkBook.Web.Models; (namespace held by no part)
+// using WorkBook.Client.Web.Services; (namespace held by no part)
+// using WorkBook.Client.Common.Dates; (namespace held by no part)
+// using WorkBook.Client.Common.Exceptions; (namespace held by no part)
+// using WorkBook.Client.Common.Logging; (namespace held by no part)
+// using WorkBook.Client.Common.CrashReporting; (namespace held by no part)
+using WorkBook.SharedResources.Language;
 
 namespace WorkBook.Client.Views
 {

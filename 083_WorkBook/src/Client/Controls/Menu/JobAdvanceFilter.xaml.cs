@@ -3,7 +3,7 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
-using WorkBook.Client.Infrastructure.View.MenuFactory;
+using Infrastructure.View.MenuFactory;
 using WorkBook.Server.Services.JobBook.JobList;
 using System.Collections.Generic;
 using System.ComponentModel;

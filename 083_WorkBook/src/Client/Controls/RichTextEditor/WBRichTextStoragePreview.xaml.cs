@@ -21,7 +21,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Controls.MessageBox.WorkBookMessageBox;
 using WorkBook.Client.Controls.Sidebars.Topbar;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.Server.Services.Topbar;

@@ -8,7 +8,7 @@ using System.Windows.Data;
 using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using WorkBook.Client.MenuItems.CommandBase;
+// using WorkBook.Client.MenuItems.CommandBase; (namespace held by no part)
 using WorkBook.Server.Services.Search;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.Home.SimpleTaskView;

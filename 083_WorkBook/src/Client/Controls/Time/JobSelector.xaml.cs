@@ -4,7 +4,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using System.Windows.Input;
 
 

@@ -7,7 +7,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry;
 
 using WorkBook.Server.Enums;

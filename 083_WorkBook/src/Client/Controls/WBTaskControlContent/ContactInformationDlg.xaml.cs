@@ -8,7 +8,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Selvovo;
 using System.Windows.Threading;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 
 namespace WorkBook.Client.Controls.WBTaskControlContent
 {

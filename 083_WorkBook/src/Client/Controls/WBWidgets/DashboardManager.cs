@@ -5,7 +5,7 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.Widget;
 using WorkBook.UI.Controls;
 using WorkBook.UI.Controls.Widget;

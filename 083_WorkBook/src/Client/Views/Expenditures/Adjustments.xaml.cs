@@ -6,7 +6,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Views.PurchaseOrder;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook.JobExpenditureHour;

@@ -8,7 +8,7 @@ using System.Windows.Media.Imaging;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Helper.Tooltip;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Services;
 using WorkBook.Client.Views.Status;
 using WorkBook.Server.Services.Authentication;

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls.CustomGrid;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 
 namespace WorkBook.Client.Views.Expenditures

@@ -13,7 +13,7 @@ using WorkBook.Server.Utils;
 
 namespace WorkBook.Client.Views.Expenditures
 {
-    public partial class Total : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class Total : Infrastructure.View.BaseUserControlView
     {
         JobExpenditureDomainContext jobExpenditureService = new JobExpenditureDomainContext();
 

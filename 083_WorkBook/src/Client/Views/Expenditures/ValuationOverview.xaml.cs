@@ -14,7 +14,7 @@ using WorkBook.Server.Services.Authentication;
 
 namespace WorkBook.Client.Views.Expenditures
 {
-    public partial class ValuationOverview : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class ValuationOverview : Infrastructure.View.BaseUserControlView
     {
         /// <summary>
         /// 业务逻辑类

@@ -9,7 +9,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 using System.Windows.Controls.Primitives;
 using WorkBook.UI.Infrastructure;
 using WorkBook.UI.Helpers;

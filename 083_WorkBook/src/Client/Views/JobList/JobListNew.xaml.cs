@@ -28,7 +28,7 @@ namespace WorkBook.Client.Views.JobList
     using WorkBook.Client.Controls;
     using WorkBook.Client.Controls.Location;
     using WorkBook.Client.Controls.Menu;
-    using WorkBook.Client.Resources;
+    using WorkBook.SharedResources.Language;
     using WorkBook.Client.Views.Selvovo;
     using WorkBook.Client.Views.Selvovo.BasicData;
     using WorkBook.Server.Services.JobBook.Job;

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.ReportingCentre;
 using WorkBook.Server.Services.TaskControl;
 using WorkBook.Server.Services.Authentication;

@@ -15,7 +15,7 @@ using WorkBook.Client.Converter;
 
 namespace WorkBook.Client.Views.JobSheduling
 {
-    public partial class PlanAndPhases : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class PlanAndPhases : Infrastructure.View.BaseUserControlView
     {
         #region Properties and Fields
 

@@ -17,7 +17,7 @@ namespace WorkBook.Client.Views.JobSheduling
     using WorkBook.Client.Controls;
     using WorkBook.Client.Controls.CustomChildWindow;
     using WorkBook.Client.Helper;
-    using WorkBook.Client.Resources;
+    using WorkBook.SharedResources.Language;
     using WorkBook.Client.Views;
     using WorkBook.Server.Services.JobBook.Scheduling;
     using WorkBook.UI.Controls.CustomControls;

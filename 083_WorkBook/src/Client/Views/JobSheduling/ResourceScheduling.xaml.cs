@@ -1,7 +1,7 @@
 using System.Windows.Controls;
 using WorkBook.Client.Controllers;
 using WorkBook.Client.Infrastructure.Controllers;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 
 namespace WorkBook.Client.Views.JobSheduling
 {

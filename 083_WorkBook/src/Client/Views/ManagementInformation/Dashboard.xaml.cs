@@ -17,7 +17,7 @@ using Divelements.SandDock.Rendering;
 using WorkBook.Client.Controls.Widgets;
 using WorkBook.Client.Helper;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.Widget;
 using WorkBook.Server.Services;
 

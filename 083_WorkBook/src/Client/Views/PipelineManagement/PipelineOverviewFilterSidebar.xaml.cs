@@ -12,7 +12,7 @@ using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.Authentication;
 using System.Globalization;
 using WorkBook.UI.ContentDialog;

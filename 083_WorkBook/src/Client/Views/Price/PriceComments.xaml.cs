@@ -13,7 +13,7 @@ using WorkBook.Server.Views.UsedView;
 
 namespace WorkBook.Client.Views.Price
 {
-    public partial class PriceComments : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class PriceComments : Infrastructure.View.BaseUserControlView
     {
         /// <summary>
         /// Price id whose notes are in the grid; 0 means nothing loaded yet, so the next load

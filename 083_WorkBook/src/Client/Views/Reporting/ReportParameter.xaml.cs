@@ -13,7 +13,7 @@ using System.Windows.Interactivity;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Reporting;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Report;

@@ -28,7 +28,7 @@ namespace WorkBook.Client.Views.Reporting
 	/// Treeview für das Menu im Hauptfenster.
 	/// Momentan können nur 2 Ebenen dargestellt werden.
 	/// </summary>
-	public partial class ReportTreeView : WorkBook.Client.Infrastructure.View.BaseUserControlView
+	public partial class ReportTreeView : Infrastructure.View.BaseUserControlView
 	{
 		#region Fields (1) 
 

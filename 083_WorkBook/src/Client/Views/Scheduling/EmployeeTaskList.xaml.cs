@@ -17,7 +17,7 @@ using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.Scheduling
 {

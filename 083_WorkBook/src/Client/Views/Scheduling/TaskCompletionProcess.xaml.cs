@@ -9,7 +9,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.Todo.Approval;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View;

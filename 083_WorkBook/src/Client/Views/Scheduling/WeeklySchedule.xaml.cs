@@ -25,7 +25,7 @@ using Infrastructure.View.UriMapper;
 namespace WorkBook.Client.Views.Scheduling
 {
     [UriMapping("Scheduling/SchedulingViews/Weekschedule")]
-    public partial class WeeklySchedule : WorkBook.Client.Infrastructure.View.BasePageView
+    public partial class WeeklySchedule : Infrastructure.View.BasePageView
     {
         public static readonly DependencyProperty IsLeftGridLoadingProperty = DependencyProperty.Register("IsLeftGridLoading", typeof(bool), typeof(WeeklySchedule), new PropertyMetadata(false));
 

@@ -11,7 +11,7 @@ using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 
 namespace WorkBook.Client.Views.Scheduling

@@ -7,7 +7,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.Collections.Generic;
 using System.Linq;
 
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;

@@ -6,7 +6,7 @@ using Infrastructure.View;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Extensions.UIDataSource;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views.Accounting;
 using WorkBook.Client.Views.JobCosting;
 using WorkBook.Client.Views.Setup.Activity;

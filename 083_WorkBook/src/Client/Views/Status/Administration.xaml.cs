@@ -5,7 +5,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Messages;
 using WorkBook.Client.Views.Parts;
 using WorkBook.Server.Services.JobBook;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using System;
 using System.Linq;
 using System.ServiceModel.DomainServices.Client;

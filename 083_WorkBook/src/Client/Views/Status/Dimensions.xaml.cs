@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.JobBook.Status;
 
 namespace WorkBook.Client.Views.Status

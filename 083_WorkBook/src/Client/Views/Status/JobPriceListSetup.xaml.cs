@@ -7,7 +7,7 @@ using WorkBook.Server.Services.Format;
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.Setup.PriceList;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 using System.ServiceModel.DomainServices.Client;
 using System.Linq;
 

@@ -1,4 +1,4 @@
-using Infrastructure.SL.Controls.Extensions;
+// using Infrastructure.SL.Controls.Extensions; (namespace held by no part)
 using Infrastructure.View;
 using System;
 using System.ComponentModel;

@@ -9,7 +9,7 @@ using WorkBook.UI.Common.Dialog;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.UI.Controls;
 using WorkBook.Client.Services;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using DevExpress.Xpf.RichEdit;
 using DevExpress.Office;
 namespace WorkBook.Client.Views.Development.TicketSystem

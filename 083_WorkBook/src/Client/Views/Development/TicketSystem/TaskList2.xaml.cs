@@ -11,7 +11,7 @@ using WorkBook.UI.Controls;
 using WorkBook.Client.Services;
 using WorkBook.Client.Views.Development.TicketSystem.PropertySidebar;
 using WorkBook.UI.Controls.Sidebars;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 namespace WorkBook.Client.Views.Development.TicketSystem
 {
     [Infrastructure.View.UriMapper.UriMapping("Dev/TicketSystem/TaskList2")]

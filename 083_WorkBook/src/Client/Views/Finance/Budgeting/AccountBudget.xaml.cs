@@ -14,7 +14,7 @@ using WorkBook.Client.Controls;
 
 namespace WorkBook.Client.Views.Finance.Budgeting
 {
-    public partial class AccountBudget : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class AccountBudget : Infrastructure.View.BaseUserControlView
     {
         /// <summary>
         /// The company is read once when the view is built, so every query and popup here uses that

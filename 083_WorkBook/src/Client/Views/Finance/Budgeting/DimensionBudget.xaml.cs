@@ -11,7 +11,7 @@ using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.Finance.Budgeting;
 
 namespace WorkBook.Client.Views.Finance.Budgeting

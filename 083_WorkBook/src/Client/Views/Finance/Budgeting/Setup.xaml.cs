@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.Finance.Budgeting;
 
 namespace WorkBook.Client.Views.Finance.Budgeting

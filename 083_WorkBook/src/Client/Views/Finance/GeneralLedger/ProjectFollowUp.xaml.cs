@@ -27,7 +27,7 @@ using WorkBook.Client.Views.Finance.AccountingDocument;
 using WorkBook.Client.Views.Finance.DlgSettlement;
 using WorkBook.Client.Views.FinanceAdministration.Daily.MasterData.CreditorAllocAndInterest;
 using WorkBook.Server.Services.FinanceAdministrator;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Data.ModelView;
 using WorkBook.Client.Data.ModelView.FinanceAdministration;
 using WorkBook.Client.Data.Finance.Common;

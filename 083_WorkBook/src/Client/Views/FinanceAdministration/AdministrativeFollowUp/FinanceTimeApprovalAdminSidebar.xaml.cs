@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.UI.Controls.Sidebars;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 
 namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 {

@@ -15,7 +15,7 @@ using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.Server.Services.QuickEmailTeamSupport;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Controls.CustomControls.Helpers;
-using WorkBook.Client.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 {

@@ -13,7 +13,7 @@ using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily
 {
-    public partial class BasicDebtorSettings : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class BasicDebtorSettings : Infrastructure.View.BaseUserControlView
     {
 
         #region Properties

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Resource;
 using WorkBook.Server.Services.AccountsDebtor.Daily;
 using WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive;

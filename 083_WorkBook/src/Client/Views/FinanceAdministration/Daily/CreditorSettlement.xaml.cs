@@ -1,5 +1,5 @@
 using System.Windows;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.UI.Controls.Sidebars;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily {

@@ -10,7 +10,7 @@ using WorkBook.Client.Controls.UIHelper;
 using WorkBook.Client.Controls.WBDataForm;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Services.FinanceAdministrator.Creditor;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 

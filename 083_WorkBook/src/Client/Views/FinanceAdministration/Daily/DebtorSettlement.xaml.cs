@@ -7,7 +7,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.UIHelper;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Services.AppManager;
 using WorkBook.Client.Services.FinanceAdministrator.Debtor;
 using WorkBook.Client.Services.Graph;

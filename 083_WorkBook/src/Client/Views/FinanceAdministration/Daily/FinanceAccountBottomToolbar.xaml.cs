@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.SharedResources.Language;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily
 {

@@ -14,7 +14,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Infrastructure.Helper;
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily
 {

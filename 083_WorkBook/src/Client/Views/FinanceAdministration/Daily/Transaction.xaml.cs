@@ -11,7 +11,7 @@ using System.Windows.Threading;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 using WorkBook.SharedResources.Language;
 

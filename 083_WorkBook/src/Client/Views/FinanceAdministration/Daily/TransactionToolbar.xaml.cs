@@ -3,7 +3,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.SharedResources.Language;
 
 #endregion

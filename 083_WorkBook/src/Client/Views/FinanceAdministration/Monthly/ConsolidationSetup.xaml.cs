@@ -11,7 +11,7 @@ using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Resources.Converters;
 using WorkBook.Client.Resources.Styles;
 using WorkBook.Server.Services.Setup;

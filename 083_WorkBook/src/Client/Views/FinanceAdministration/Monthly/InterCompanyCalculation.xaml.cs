@@ -7,7 +7,7 @@ using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Data;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using Infrastructure.View.UriMapper;
 using System.Linq;

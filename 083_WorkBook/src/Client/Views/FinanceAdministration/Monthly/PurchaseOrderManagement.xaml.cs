@@ -7,7 +7,7 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Resources.Images;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.EventLog;

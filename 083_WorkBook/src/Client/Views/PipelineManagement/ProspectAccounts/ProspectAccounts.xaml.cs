@@ -49,7 +49,7 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using Infrastructure.View.Navigation;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.Navigation;
+using Infrastructure.View.Navigation;
 using WorkBook.Client.Views.PipelineManagement.ActivityFollowUp;
 using WorkBook.Client.Views.Selvovo.BasicData;
 using WorkBook.SharedResources;

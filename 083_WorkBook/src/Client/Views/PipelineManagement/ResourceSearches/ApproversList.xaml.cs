@@ -14,7 +14,7 @@ using WorkBook.Client.Helper;
 
 namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
 {
-    public partial class ApproversList : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class ApproversList : Infrastructure.View.BaseUserControlView
     {
         /// <summary>
         /// Each instance owns its own domain context, so approvals loaded here are not shared with

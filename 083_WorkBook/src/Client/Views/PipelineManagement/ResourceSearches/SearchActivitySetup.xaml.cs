@@ -9,7 +9,7 @@ using System.Windows.Data;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Services;
 using WorkBook.Client.Views.PipelineManagement;
 using WorkBook.Server.Entities.PipelineManagement;

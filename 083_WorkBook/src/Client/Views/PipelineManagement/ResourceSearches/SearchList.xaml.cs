@@ -10,7 +10,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.PipelineManagement.ResourceSearches;
 using WorkBook.UI.Controls.CustomControls;
 

@@ -23,7 +23,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
     /// <summary>
     /// Interaction logic for SearchSetupDetail.xaml
     /// </summary>
-    public partial class SearchSetupDetail : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class SearchSetupDetail : Infrastructure.View.BaseUserControlView
     {
         #region FIELDS
         public event SearchExpressionCriteriaHandler SearchExpressionCriteriaAdded;

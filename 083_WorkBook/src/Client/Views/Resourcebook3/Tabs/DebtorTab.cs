@@ -8,7 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services.Selvovo;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Views.Selvovo.BasicData;

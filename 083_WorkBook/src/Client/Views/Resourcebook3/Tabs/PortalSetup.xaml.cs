@@ -17,7 +17,7 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
 {
     using WorkBook.Server.Services.Setup.Portal;
 
-    public partial class PortalSetup : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class PortalSetup : Infrastructure.View.BaseUserControlView
     {
         ContactRessourceDomainContext domainContext;
         PortalDomainContext domainContextPortal = new PortalDomainContext();

@@ -9,7 +9,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Selvovo.ProjectSetup;
 
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.UI.Infrastructure.View.HotKeys;
 using WorkBook.UI.Infrastructure.Model;
 

@@ -14,7 +14,7 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views.Selvovo.Control;
 using WorkBook.Client.Views.Selvovo.Control.SubpageContact;
 using WorkBook.Client.Views.Setup.Portals;

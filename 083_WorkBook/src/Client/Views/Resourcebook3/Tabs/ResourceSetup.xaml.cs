@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.ViewModels;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 
 namespace WorkBook.Client.Views.Resourcebook3.Tabs
 {

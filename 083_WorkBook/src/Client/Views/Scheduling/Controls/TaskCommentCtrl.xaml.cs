@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.Scheduling.Controls

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.ServiceAgent.Selvovo.BasicData;
 using WorkBook.Server.Services.Selvovo;
 

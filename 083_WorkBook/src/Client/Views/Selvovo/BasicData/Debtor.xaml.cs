@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Views.Invoice;
 using WorkBook.Server.Services.Selvovo;
 

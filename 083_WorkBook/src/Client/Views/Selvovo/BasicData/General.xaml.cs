@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.ServiceAgent.Selvovo.BasicData;
 
 namespace WorkBook.Client.Views.Selvovo.BasicData

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Infrastructure.Database;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.Authentication;
 
 #endregion

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.Roles;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Helper;
 
 namespace WorkBook.Client.Views.Setup.AccessRightsForRoles

@@ -1,7 +1,7 @@
 using System.Windows.Controls;
 using WorkBook.Client.Common.Utilities;
-using WorkBook.Client.Infrastructure.View.Navigation;
-using WorkBook.Client.Infrastructure.View.UriMapper;
+using Infrastructure.View.Navigation;
+using Infrastructure.View.UriMapper;
 using System.Windows;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Controls;

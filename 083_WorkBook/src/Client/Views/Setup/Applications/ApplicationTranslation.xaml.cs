@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls.WBDataGridColumns;
-using WorkBook.Client.Infrastructure.View.Navigation;
+using Infrastructure.View.Navigation;
 using WorkBook.Client.Views.BaseViewController;
 using WorkBook.Server.Services.Setup.Applications;
 

@@ -12,7 +12,7 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.AlertWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views.Setup.UserPermissions;
 using WorkBook.Server.Services.Setup.CalendarParamSettings;
 using WorkBook.Server.Services.Setup.MileageSettings;

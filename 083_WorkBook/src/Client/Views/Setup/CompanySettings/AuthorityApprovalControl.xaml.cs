@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace WorkBook.Client.Views.Setup.CompanySettings
 {
-	public partial class AuthorityApprovalControl : WorkBook.Client.Infrastructure.View.BaseUserControlView
+	public partial class AuthorityApprovalControl : Infrastructure.View.BaseUserControlView
 	{
 		
 		WorkBook.Server.Services.Setup.CompanySettings.CreditorInvoiceApproval.CreditorInvoiceApprovalSettingDomainContext domainContext = new WorkBook.Server.Services.Setup.CompanySettings.CreditorInvoiceApproval.CreditorInvoiceApprovalSettingDomainContext();

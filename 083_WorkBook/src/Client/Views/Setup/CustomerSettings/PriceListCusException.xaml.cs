@@ -12,7 +12,7 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
     using System.Windows;    
     using WorkBook.UI.Infrastructure.View.HotKeys;
 
-    public partial class PriceListCusException : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class PriceListCusException : Infrastructure.View.BaseUserControlView
     {
         private int? currentCustomerId;
         private bool isAddNew = false;
@@ -106,7 +106,7 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
         {
             this.pricelistCusDomainservice.PropertyChanged += new PropertyChangedEventHandler(this.PricelistCusDomainservice_PropertyChanged);
 
-            this.PressHotKeys += new WorkBook.Client.Infrastructure.View.PressHotKeys(PriceListCusException_PressHotKeys);
+            this.PressHotKeys += new Infrastructure.View.PressHotKeys(PriceListCusException_PressHotKeys);
             this.dgPriceList.KeyDown += new KeyEventHandler(this.DgPriceList_KeyDown);
         }
 

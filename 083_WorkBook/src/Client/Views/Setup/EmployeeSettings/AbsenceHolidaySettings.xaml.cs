@@ -12,7 +12,7 @@ using WorkBook.Client.Helper;
 
 namespace WorkBook.Client.Views.Setup.EmployeeSettings
 {
-    public partial class AbsenceHolidaySettings : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class AbsenceHolidaySettings : Infrastructure.View.BaseUserControlView
     {
         /// <summary>
         /// Holds the holiday-period and company-holiday collections; its loading and submitting

@@ -8,7 +8,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile;
 using WorkBook.Client.Launcher;
 using WorkBook.UI.Controls.FormControls;

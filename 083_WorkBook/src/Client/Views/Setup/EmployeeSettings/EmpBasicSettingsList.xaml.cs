@@ -27,7 +27,7 @@ using WorkBook.Resources;
 using MimeFen.Core;
 using WorkBook.Client.Authentication;
 using WorkBook.Client.Helper.ExtentionMethods;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Views.Selvovo.BasicData;
 using WorkBook.Client.Controls.DeactivateEmployee;
 

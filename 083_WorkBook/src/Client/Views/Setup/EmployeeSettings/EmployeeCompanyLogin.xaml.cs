@@ -17,7 +17,7 @@ using Infrastructure;
 using WorkBook.Client.Managers;
 using WorkBook.Client.Views.Setup.EmpCert.Tabs;
 using System.Windows.Controls.Primitives;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.TimeRecording.WBSchedulerControl;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Setup.EmployeeSettings;

@@ -8,7 +8,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Controls;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Server;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Server.Authentication;
 using Infrastructure.ApplicationServices;
 using Infrastructure.Constants;

@@ -6,7 +6,7 @@ using System.Windows.Browser;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services.Employees;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Infrastructure.Core;
 using WorkBook.Client.Model.Employees;
 using WorkBook.Client.Controls;
@@ -20,7 +20,7 @@ using System.Windows.Threading;
 
 namespace WorkBook.Client.Views.Setup.EmployeeSettings
 {
-    public partial class FlexTimeSurchargeGrid : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class FlexTimeSurchargeGrid : Infrastructure.View.BaseUserControlView
     {
         /// <summary>
         /// One context holds the grid's rows and every submit; the grid is bound to its

@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using WorkBook.Client.Views;
 using WorkBook.Client.Controls;

@@ -13,7 +13,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.DataGridExtensions;
 using WorkBook.Client.Controls.GridColumnsEditors;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Resources.Lang;
 using WorkBook.Client.Resources.MessageBox;
 using WorkBook.Client.Resources.Style;

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 #pragma warning disable 1591
 
 namespace WorkBook.Client.Views.Setup.FinanceSettings

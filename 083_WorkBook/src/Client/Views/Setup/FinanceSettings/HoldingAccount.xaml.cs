@@ -9,7 +9,7 @@ using System.Windows.Input;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Converter.Setup.HoldingAccount;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.Setup.Finance;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.SharedResources.Language;

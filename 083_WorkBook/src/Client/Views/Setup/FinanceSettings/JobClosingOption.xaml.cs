@@ -4,7 +4,7 @@ using WorkBook.Client.Helper;
 using System.ServiceModel.DomainServices.Client;
 using System.ComponentModel;
 using System.Windows.Controls;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.Setup.Finance;
 using System.Windows.Controls.Primitives;
 using Infrastructure.View.UriMapper;

@@ -9,7 +9,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.MaterialSettings;
 using WorkBook.UI.Infrastructure;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.Setup.MaterialSettings
 {

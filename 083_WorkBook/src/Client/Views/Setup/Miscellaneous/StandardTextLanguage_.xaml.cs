@@ -7,7 +7,7 @@ using System.Windows.Input;
 using System.Windows.Navigation;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.Miscellaneous.StandardTextLanguage;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.Setup.Miscellaneous
 {

@@ -24,20 +24,20 @@ using WorkBook.Client.Controls.RichTextEditor;
 using WorkBook.Client.Controls.Sidebars.Topbar;
 using WorkBook.Client.FileWrapper;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Properties;
-using WorkBook.Client.Resource;
+// using WorkBook.Client.Properties; (namespace held by no part)
+// using WorkBook.Client.Resource; (namespace held by no part)
 using WorkBook.Client.Views.Setup.CalendarSyncSetup;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.Hubs;
-using WorkBook.Server.Services.Hubs.Models;
+// using WorkBook.Server.Services.Hubs; (namespace held by no part)
+// using WorkBook.Server.Services.Hubs.Models; (namespace held by no part)
 using WorkBook.Server.Services.Report;
 using WorkBook.Server.Services.ResourceImage;
 using WorkBook.Server.Services.Setup.Finance;
 using WorkBook.Server.Services.Topbar.MySettings;
-using WorkBook.UI.Helper.RichTextEditor;
-using WorkBook.UI.ValidationRules;
-using WorkBook.UI.Views.Modules;
+// using WorkBook.UI.Helper.RichTextEditor; (namespace held by no part)
+// using WorkBook.UI.ValidationRules; (namespace held by no part)
+// using WorkBook.UI.Views.Modules; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.MySettings
 {

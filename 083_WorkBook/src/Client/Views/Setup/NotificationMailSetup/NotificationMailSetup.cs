@@ -6,7 +6,7 @@ namespace WorkBook.Client.Views.Setup.NotificationMailSetup {
     /// NotificationMailSetup
     /// </summary>
     [Infrastructure.View.UriMapper.UriMappingAttribute("Setup/NotificationMailText")]
-    public class NotificationMailSetup : WorkBook.Client.Infrastructure.View.BasePageView {
+    public class NotificationMailSetup : Infrastructure.View.BasePageView {
         
         /// <summary>
         /// One-shot timer that defers placeholder insertion until the list box selection has
@@ -112,7 +112,7 @@ namespace WorkBook.Client.Views.Setup.NotificationMailSetup {
         
         private int languageType;
 
-        internal WorkBook.Client.Infrastructure.View.BasePageView root;
+        internal Infrastructure.View.BasePageView root;
         internal System.Windows.Controls.Grid LayoutRoot;
         internal WorkBook.UI.Controls.CustomControls.WBAutoCompleteComboBox wbAcbMailType;
         internal WorkBook.UI.Controls.CustomControls.WBAutoCompleteComboBox wbAcbLanguage;
@@ -356,7 +356,7 @@ namespace WorkBook.Client.Views.Setup.NotificationMailSetup {
             _contentLoaded = true;
             System.Windows.Application.LoadComponent(this, new System.Uri("/WorkBook.Client;component/Views/Setup/NotificationMailSetup/NotificationMailSetup.xa" +
                         "ml", System.UriKind.Relative));
-            this.root = ((WorkBook.Client.Infrastructure.View.BasePageView)(this.FindName("root")));
+            this.root = ((Infrastructure.View.BasePageView)(this.FindName("root")));
             this.LayoutRoot = ((System.Windows.Controls.Grid)(this.FindName("LayoutRoot")));
             this.wbAcbMailType = ((WorkBook.UI.Controls.CustomControls.WBAutoCompleteComboBox)(this.FindName("wbAcbMailType")));
             this.wbAcbLanguage = ((WorkBook.UI.Controls.CustomControls.WBAutoCompleteComboBox)(this.FindName("wbAcbLanguage")));

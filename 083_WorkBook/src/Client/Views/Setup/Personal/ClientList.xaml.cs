@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Infrastructure.Navigation;
 using WorkBook.Server.Services.SetupPersonal;
 using WorkBook.Server.Services;

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.IO.IsolatedStorage;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.SharedResources.ThemeBrowser;
 using WorkBook.Client.Helper;
 using System.ComponentModel.DataAnnotations;

@@ -10,7 +10,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Views.Setup.Portal;
 using WorkBook.Server.Services.Setup.Portal;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 using WorkBook.UI.Infrastructure.Views;
 
 namespace WorkBook.Client.Views.Setup.Portals

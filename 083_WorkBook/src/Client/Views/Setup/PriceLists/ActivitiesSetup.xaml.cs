@@ -10,7 +10,7 @@ using System.Windows.Controls.DataVisualization.Charting;
 using System.ServiceModel.DomainServices.Client;
 using Infrastructure.View;
 using System.Windows.Navigation;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.BLL.Elements.Setup.PriceList;
 using WorkBook.Client.BLL.Elements.Setup;
 using WorkBook.UI.Infrastructure.Interfaces;

@@ -20,7 +20,7 @@ using System.Windows.Controls.DataVisualization;
 using System.Windows.Controls.DataVisualization.Charting;
 using System.ServiceModel.DomainServices.Client;
 using Infrastructure.View;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.BLL.Elements.Setup.PriceList;
 using WorkBook.Client.BLL.Elements.Setup;
 using WorkBook.UI.Infrastructure.Interfaces;

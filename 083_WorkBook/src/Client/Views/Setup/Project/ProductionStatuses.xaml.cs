@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 using WorkBook.UI.Infrastructure.View;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Setup;

@@ -36,7 +36,7 @@ using WorkBook.Server.Services.Signalr;
 using WorkBook.Server.Services.Staff;
 using WorkBook.Server.Services.Supplier;
 using WorkBook.Server.Services.Supplier.Contact;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Helper.ReportHelper;
 using WorkBook.Server.Services.Home.SimpleTaskView;

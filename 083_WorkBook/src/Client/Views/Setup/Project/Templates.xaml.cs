@@ -15,7 +15,7 @@ using WorkBook.Server.Services.Setup.JobTypes;
 using WorkBook.Server.Services.Setup.Projects;
 using WorkBook.UI;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.Setup.Project
 {

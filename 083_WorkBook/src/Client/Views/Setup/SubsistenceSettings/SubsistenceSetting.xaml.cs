@@ -2,9 +2,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.Infrastructure.View;
-using WorkBook.Client.Infrastructure.View.Navigation;
-using WorkBook.Client.Infrastructure.View.UriMapper;
+using Infrastructure.View;
+using Infrastructure.View.Navigation;
+using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services.Setup.CompanySettings.SubsistenceAllowance;
 using WorkBook.UI.Infrastructure.View;
 

@@ -9,7 +9,7 @@ using System.Windows.Media.Animation;
 using Workbook.SharedResources;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.Setup.Tax;
 
 namespace WorkBook.Client.Views.Setup.Tax

@@ -12,7 +12,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Customization;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Infrastructure.Commands;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Models;
 using WorkBook.Server.Services.Setup.Tax;
 using WorkBook.Client.Infrastructure;

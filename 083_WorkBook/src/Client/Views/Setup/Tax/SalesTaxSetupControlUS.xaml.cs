@@ -5,7 +5,7 @@ using System.Windows.Media.Animation;
 using Workbook.SharedResources;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.Setup.Tax;
 using WorkBook.UI.Controls.CustomControls;
 using System.ServiceModel.DomainServices.Client;

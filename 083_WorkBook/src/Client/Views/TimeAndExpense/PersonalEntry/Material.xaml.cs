@@ -17,7 +17,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 using System.ComponentModel;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;

@@ -11,7 +11,7 @@ using System.Windows.Media;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.UI.Infrastructure.View;
 

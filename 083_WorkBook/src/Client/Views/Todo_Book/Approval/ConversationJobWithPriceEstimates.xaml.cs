@@ -10,7 +10,7 @@ using WorkBook.Server.Services.ConversationCenter;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {
-    public partial class ConversationJobWithPriceEstimates : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class ConversationJobWithPriceEstimates : Infrastructure.View.BaseUserControlView
     {
         private ConversationFollowupDomainContext domainContext = new ConversationFollowupDomainContext();
         private WBDataGridJobStatusPopup contextMenu;

@@ -8,7 +8,7 @@ using WorkBook.UI.Infrastructure.ViewModel;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {
-    public partial class ConversationJobsWhereYouAreResponsible : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class ConversationJobsWhereYouAreResponsible : Infrastructure.View.BaseUserControlView
     {
         /// <summary>
         /// Each screen owns its own domain context, so edits submitted here never mix with entities

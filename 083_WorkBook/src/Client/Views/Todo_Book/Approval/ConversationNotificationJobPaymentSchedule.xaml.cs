@@ -11,7 +11,7 @@ using WorkBook.UI.Infrastructure.ViewModel;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {
-    public partial class ConversationNotificationJobPaymentSchedule : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class ConversationNotificationJobPaymentSchedule : Infrastructure.View.BaseUserControlView
     {
         /// <summary>
         /// A separate context per screen keeps this screen's pending edits and submits apart from

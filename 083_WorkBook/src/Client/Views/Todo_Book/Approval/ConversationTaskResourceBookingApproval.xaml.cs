@@ -15,7 +15,7 @@ using System.Windows.Resources;
 using WorkBook.Server.Services;
 using WorkBook.Client;
 using WorkBook.Client.Infrastructure;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using System.Windows.Browser;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Topping;

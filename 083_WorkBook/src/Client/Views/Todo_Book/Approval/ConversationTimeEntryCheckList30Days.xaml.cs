@@ -13,7 +13,7 @@ using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using WorkBook.UI.Infrastructure;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Infrastructure.Server;
-using WorkBook.Client.Infrastructure.Helper;
+using Infrastructure.Helper;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Infrastructure;

@@ -10,7 +10,7 @@ using DevExpress.Xpf.Scheduler.Reporting;
 using DevExpress.Xpf.Scheduler.UI;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views.TimeRegistration.Timeregistrationpage;
 using WorkBook.Client.Windows;
 using WorkBook.Server.Services.Todo.Approval;

@@ -9,7 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Navigation;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.Todo.Approval;

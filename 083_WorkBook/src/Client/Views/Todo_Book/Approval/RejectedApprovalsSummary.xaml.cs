@@ -10,7 +10,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Controls.Menu.SubMenu;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry;
 using WorkBook.Client.Views.TimeRegistration.Timeregistrationpage;
 using WorkBook.Client.Windows;

@@ -13,7 +13,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.RichTextEditor;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views.Scheduling;
 using WorkBook.Client.Views.Todo_Book.TaskAndActivities;
 using WorkBook.Client.Views.Todo_Book.TaskAndActivities.TaskListContent;

@@ -10,7 +10,7 @@ using WorkBook.Client.Controls.MessageBox;
 using WorkBook.Client.Controls.Sidebars.Topbar.FinancialAccountSidebar;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Helper.Generics;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Views.FinanceAdministration.Accounting.AccountChart;
 using WorkBook.Client.Views.FinanceAdministration.Daily;
 using WorkBook.Client.Views.FinanceAdministration.Setup;

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using WorkBook.Client.Common;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.ViewModel;
 using WorkBook.Client.Views;
 using WorkBook.Server.Services.CrossCompany;

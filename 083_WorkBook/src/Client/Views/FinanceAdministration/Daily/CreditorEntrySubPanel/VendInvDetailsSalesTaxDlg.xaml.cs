@@ -9,7 +9,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Controls.VisibilityControl;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Infrastructure;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Resource;
 using WorkBook.Client.Resource.Language;
 using WorkBook.Client.Resource.UIElements;

@@ -20,7 +20,7 @@ using System.Threading;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation
 {
-    public partial class AutoReconciled : WorkBook.Client.Infrastructure.View.BaseUserControlView
+    public partial class AutoReconciled : Infrastructure.View.BaseUserControlView
     {
         /// <summary>
         /// Debounces selection changes: each change restarts a one-shot 200 ms timer, so fast

@@ -9,7 +9,7 @@ using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.UI.Infrastructure.Constant;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation
 {

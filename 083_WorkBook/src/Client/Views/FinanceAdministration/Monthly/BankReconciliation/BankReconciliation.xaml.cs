@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.UI.Infrastructure;
-using WorkBook.UI.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Helper;

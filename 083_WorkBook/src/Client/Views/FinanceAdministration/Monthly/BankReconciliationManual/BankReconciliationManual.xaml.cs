@@ -10,7 +10,7 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Views.Prepayment.Payment;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
-using WorkBook.Client.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 
 
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliationManual

@@ -11,7 +11,7 @@ using WorkBook.Client.ViewModels;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.UI.Controls.CustomControls.Helpers;
 using IconBlock = WorkBook.Client.Controls.IconBlock;
-using WorkBook.Client.Infrastructure.View.UriMapper;
+using Infrastructure.View.UriMapper;
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliationReports

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.Infrastructure.Helpers;
+// using WorkBook.Client.Infrastructure.Helpers; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.Home.SimpleTaskView.Sidebar

@@ -9,7 +9,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.UI.Controls.CustomControls;
 using System.ComponentModel;

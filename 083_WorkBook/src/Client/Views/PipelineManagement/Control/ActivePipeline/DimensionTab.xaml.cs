@@ -10,7 +10,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Dimensions;
 using WorkBook.Server.Services.PipelineManagement;

@@ -2,7 +2,7 @@
 
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.PipelineManagement;
 

@@ -17,7 +17,7 @@ using WorkBook.Client.ViewModels.Data;
 using WorkBook.Client.Infrastructure.Security;
 using WorkBook.Client.Controls.CustomAttribute;
 using WorkBook.Client.Pages.GeneralMaster;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Views.PipelineManagement.ResourceSearches;
 using WorkBook.Client.ViewModel.PipelineManagement;

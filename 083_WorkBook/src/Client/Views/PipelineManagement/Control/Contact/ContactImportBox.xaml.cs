@@ -5,7 +5,7 @@ using System.Windows.Media.Animation;
 using RadiantQ.GanttControls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using System.Windows.Browser;
-using WorkBook.Client.Resources;
+using WorkBook.SharedResources.Language;
 
 namespace WorkBook.Client.Views.PipelineManagement.Control.Contact
 {

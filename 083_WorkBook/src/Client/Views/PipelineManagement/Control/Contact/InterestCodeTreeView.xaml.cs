@@ -6,7 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.View;
+using Infrastructure.View;
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.Client.Controls;
 

@@ -1,0 +1,26 @@
+// Stand-in for DevExpress's rich-text editor commands (DevExpress.DalratraRichEdit.Commands) as the client calls them:
+// the spell checker that the editors and text boxes share, and the spell-check command that the command listener
+// intercepts.
+namespace DevExpress.DalratraRichEdit.Commands
+{
+    using DevExpress.DalratraSpellChecker;
+
+    public static class SpellCheckerHelper
+    {
+        private static readonly SpellChecker spellChecker = new SpellChecker();
+
+        /// <summary>The one spell checker of the application.</summary>
+        public static SpellChecker SpellChecker
+        {
+            get { return spellChecker; }
+        }
+    }
+
+    public class CheckSpellingCommand : DevExpress.Utils.Commands.Command
+    {
+        protected override void ExecuteCore()
+        {
+            // The editor's check runs on its text through the shared checker; with no editor there is nothing to check.
+        }
+    }
+}
