@@ -160,7 +160,10 @@ public enum NotificationChannel
     UsersSettingsUpdated = 127,
     // The channels 047's mail service sends on (as SocketChannelEnum); the next free values.
     MailDraftUpdated = 128,
-    MailImportUpdated = 129
+    MailImportUpdated = 129,
+    // The channels 029's expense entry service sends on (as Notifications / TargetName); the next free values.
+    ExpenseApproverUpdated = 130,
+    ExpenseEntryImportMappedCardUpdated = 131
 }
 
 

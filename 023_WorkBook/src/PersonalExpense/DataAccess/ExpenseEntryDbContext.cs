@@ -5,13 +5,13 @@ using WorkBook.PersonalExpense.DataAccess;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.ServiceModel.DTO.Activity;
+// using WorkBook.Shared.ServiceModel.DTO.Activity; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
-using WorkBook.Shared.ServiceModel.Http.Requests;
+// using WorkBook.Shared.ServiceModel.Http.Requests; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.DataAccess;
 

@@ -2,7 +2,7 @@ using ServiceStack;
 using WorkBook.PersonalExpense.Module.Services;
 using WorkBook.PersonalExpense.Module.Services.CostEntries;
 using WorkBook.PersonalExpense.Module.Services.Visualization;
-// using WorkBook.PersonalModule.Services.CostEntries; (namespace only in files left out of the build)
+using WorkBook.PersonalModule.Services.CostEntries;
 
 namespace WorkBook.PersonalExpense.Module
 {
@@ -19,7 +19,7 @@ namespace WorkBook.PersonalExpense.Module
         {
             appHost.RegisterService(typeof(CostEntryService));
             // appHost.RegisterService(typeof(TimeEntryService)); (service left out of the build)
-            // appHost.RegisterService(typeof(ExpenseEntryService)); (service left out of the build)
+            appHost.RegisterService(typeof(ExpenseEntryService));
             appHost.RegisterService(typeof(MileageEntryService));
             // appHost.RegisterService(typeof(MaterialEntryService)); (service left out of the build)
             appHost.RegisterService(typeof(SubsistenceAllowanceEntryService));
@@ -34,7 +34,7 @@ namespace WorkBook.PersonalExpense.Module
             appHost.RegisterService(typeof(ExpenseEntryVisualizationService));
             // appHost.RegisterService(typeof(TimeEntryVisualizationService)); (service left out of the build)
 
-            // appHost.RegisterService(typeof(ExpenseEntryJustificationService)); (service left out of the build)
+            appHost.RegisterService(typeof(ExpenseEntryJustificationService));
         }
     }
 }

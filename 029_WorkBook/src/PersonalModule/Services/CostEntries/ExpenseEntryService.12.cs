@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using ServiceStack;
+using Notifications = WorkBook.Shared.Constants.NotificationChannel;
 // using WorkBook.PersonalExpense.Logic.ExpenseEntry.Services; (namespace held by no part)
-using WorkBook.Resources.Module;
+// using WorkBook.Resources.Module; (namespace of 091, the resources module above this part; nothing of it is used here)
 // using WorkBook.Resources.Module.Resources; (namespace held by no part)
 // using WorkBook.Shared.Constants.Paths; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
@@ -66,116 +68,17 @@ namespace WorkBook.PersonalModule.Services.CostEntries
         #endregion
 
         #region Delete
-        [Obsolete("This request is outdated and needs to be deprecated from the API")]
-        public async Task<bool> Delete(DeleteExpenseEntryRequest request)
-        {
-            await CreateTransactionAsync(() => DbExtensions.DeleteExpenseEntryByIdAsync(Db, request));
-
-            SendToChannel("ExpenseEntryUpdated", new { Id = request.Id, Operation = Operations.Delete });
-
-            if (!(request.SkipConversationRemovalCheck ?? false))
-            {
-                var expensePending = await ResolveAsync<List<ExpenseEntry>>(new ExpenseEntriesRequest()
-                {
-                    ResourceIds = new List<int> { this.UserSession.UserId },
-                    StatusId = (int)ExpenseEntryStatus.Draft
-                });
-
-                if (expensePending.Count == 0)
-                {
-                    var conversation =
-                        await ResolveAsync<WorkBook.Shared.ServiceModel.DTO.Conversation.ConversationDTO>(
-                            new WorkBook.Shared.ServiceModel.Requests.Conversation.ConversationRequest()
-                            {
-                                ReferenceType = (int)ResourceType.Expense,
-                                ReferenceId = null
-                            });
-
-                    if (conversation != null)
-                    {
-                        this.SendToUser(this.UserSession.UserId, Notifications.ConversationApprovalNotification,
-                            conversation.Id);
-                        this.SendToUser(this.UserSession.UserId, "ApprovalsUpdated",
-                            new
-                            {
-                                ResourceId = request.Id,
-                                Operation = Operations.Remove,
-                                ConversationId = conversation.Id,
-                                ReferenceType = (int)ResourceType.Expense
-                            });
-
-                        await ResolveAsync(new WorkBook.Shared.ServiceModel.Requests.Conversation.RemoveConversationRequest()
-                        {
-                            ConversationId = conversation.Id,
-                            ResourceId = this.UserSession.UserId
-                        });
-                    }
-                }
-            }
-
-
-
-            return true;
-        }
         #endregion
 
         #region ExpenseEntryApprover
 
-        public async Task<bool> Delete(ExpenseEntryApproverDeleteRequest request)
-        {
-            ExpenseEntryApprover entryApprover = await this.getExpenseEntryApprover(request.Id);
-
-            if (entryApprover == null)
-                throw MessageException(MessageEnum.EXPENSE_ENTRY_APPROVER_NOT_FOUND);
-
-            /* Validation */
-            if (!(entryApprover.RoleId == ApproverRoleType.OneTimeApprover && entryApprover.AddedByResourceId == UserSession.UserId))
-                throw MessageException(MessageEnum.NOT_ALLOWED_TO_DELETE_EXPENSE_APPROVER);
-
-            /* Delete */
-            await Db.DeleteByIdAsync<ExpenseEntryApprover>(request.Id);
-
-            var sendToUsers = new List<int> { UserSession.UserId };
-
-            if (UserSession.UserId != entryApprover.ResourceId)
-                sendToUsers.Add(entryApprover.ResourceId);
-
-            SendToUser(sendToUsers, Notifications.ExpenseApproverUpdated,
-                new { ExpenseEntryId = request.Id, ResourceId = entryApprover.ResourceId, Operation = Operations.Delete });
-
-            return true;
-        }
         #endregion
 
         #region ExpenseEntryType
 
-        public async Task<bool> Delete(DeleteExpenseEntryTypeRequest request)
-        {
-            if (request == null)
-                throw new ArgumentNullException("request");
-
-            if (request.Id <= 0)
-                throw new ArgumentException("Id is required");
-
-            using (var command = Db.SqlProc("ExpenseEntryTypeDelete", new { UID = UserSession.UserId, Id = request.Id }))
-                await command.ExecuteNonQueryAsync();
-
-            return true;
-        }
-
         #endregion
 
         #region ExpenseEntryRecieptfile
-
-        public async Task<int> Delete(DeleteRecieptfileRequest request)
-        {
-            var empId = request.EmployeeId.HasValue ? request.EmployeeId.Value : UserSession.UserId;
-
-            await Db.SqlScalarAsync<int>("EXEC ExpenseEntryRecieptFileDelete @UID,@RecId",
-                new { UID = empId, RecId = request.Id });
-
-            return 1;
-        }
 
         public async Task<bool> Delete(ExpenseEntryReceiptFile request)
         {

@@ -29,24 +29,6 @@ public partial class ExpenseEntryService : WorkBookService
         return await this.Db.SingleByIdAsync<ExpenseEntryType>(request.Id);
     }
 
-    public async Task<IEnumerable<ExpenseEntryType>> Get(ExpenseEntryTypesRequest request)
-    {
-        var q = this.Db.From<ExpenseEntryType>();
-        if (request.Active != null)
-        {
-            q.Where(x => x.Active == request.Active.Value);
-            if (request.Active.Value && request.CompanyId != null)
-            {
-                // join
-                q.LeftJoin<ExpenseEntryType, ExpenseEntryTypeCompany>((x, y) => x.Id == y.ExpenseEntryTypeId && y.CompanyId == request.CompanyId.Value);
-                // and active on the linking table
-                q.Where<ExpenseEntryType, ExpenseEntryTypeCompany>((eet, eetc) => eetc.Active);
-            }
-        }
-        q.OrderByDescending(x => x.Active).ThenBy(x => x.ExpensePostType).ThenBy(x => x.Title);
-        return await this.Db.SelectAsync(q);
-    }
-
     public async Task<List<ExpenseEntryApprovalVisualization>> Get(
         ExpenseEntryApprovalsVisualizationRequest request)
     {
@@ -102,20 +84,4 @@ public partial class ExpenseEntryService : WorkBookService
                 new { resourceId = request.ResourceId, jobId = request.JobId });
     }
 
-    public async Task<List<Shared.ServiceModel.DTO.Core.Company>> Get(ExpenseEntryCompaniesRequest request)
-    {
-        if (request == null)
-        {
-            throw new ArgumentNullException(nameof(request));
-        }
-
-        var q = this.Db.From<EmployeeCreditorAccount>();
-        q.Join<FinancialPartner>((x, y) => x.ArpAccId == y.Id);
-        q.Join<FinancialPartner, Shared.ServiceModel.DTO.Core.Company>((x, y) => x.CompanyId == y.Id);
-        q.Where(x => x.EmployeeId == request.ResourceId);
-        q.Where<FinancialPartner>(x => !x.Blocked);
-        q.SelectDistinct();
-
-        return await this.Db.SelectAsync<Shared.ServiceModel.DTO.Core.Company>(q);
-    }
 }

@@ -13,13 +13,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
   [Authenticate]
   public partial class ExpenseEntryService : WorkBookService
   {
-    public async Task<IEnumerable<ExpenseEntryType>> Get(ExpenseEntryTypesRequest request)
-    {
-      var query = Db.From<ExpenseEntryType>()
-        .OrderByDescending(x => x.Id);
-
-      return await Db.SelectAsync(query);
-    }
 
     public async Task<ExpenseEntryType> Get(ExpenseEntryTypeRequest request)
     {
@@ -87,18 +80,5 @@ namespace WorkBook.PersonalModule.Services.CostEntries
       return await Db.SelectAsync(query);
     }
 
-    public async Task<List<ExpenseEntryMerchantCategoryCode>> Get(ExpenseEntryMerchantCategoryCodeRequest request)
-    {
-      var query = Db.From<ExpenseEntryMerchantCategoryCode>();
-
-      return await Db.SelectAsync(query);
-    }
-
-    public async Task<List<MerchantCategoryCode>> Get(MerchantCategoryCodeRequest request)
-    {
-      var query = Db.From<MerchantCategoryCode>();
-
-      return await Db.SelectAsync(query);
-    }
   }
 }

@@ -17,14 +17,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
         #region ExpenseEntryType
 
 
-        public async Task<List<MerchantCategoryCode>> Any(AllMerchantCategoryCodesRequest request)
-        {
-            var q = Db.From<MerchantCategoryCode>();
-
-            var results = await Db.SelectAsync(q);
-            return results;
-        }
-
 
 
 
@@ -47,24 +39,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
         #endregion
 
         #region ExpenseEntryReceiptFile
-
-        public async Task<List<ExpenseEntryReceiptFile>> Get(ExpenseEntryFileArchivesRequest request)
-        {
-            var q = Db.From<ExpenseEntryReceiptFile>();
-
-            if (request.ResourceId != null)
-                q.Where(x => x.ResourceId == request.ResourceId);
-
-
-            if ((request.ResourceId ?? UserSession.UserId) != UserSession.UserId
-                && (UserSession.UserAccountType ?? 4) > 2)
-            {
-                throw HttpError.Forbidden("Access Denied");
-            }
-
-            var rs = await Db.SelectAsync(q).ConfigureAwait(false);
-            return rs;
-        }
 
         #endregion
 
@@ -93,33 +67,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             }
 
             return ee;
-        }
-
-        public async Task<HttpResult> Get(ExpenseEntryFileRequest request)
-        {
-            //0:- check vfapth and receiptfile path exists
-            //1:- Get filename and relative path from DB
-            //4 fetch data from the DMS with new (constructed) request
-
-            var voucherFileRelPath = await Db.SingleAsync<VoucherFolderUncList>(
-                    "SELECT VoucherFileArchivePath,VoucherFileArchivePathStorageProviderId FROM comp where compid = @compid"
-                    , new { compid = request.CompanyId }).ConfigureAwait(false);
-
-            if (voucherFileRelPath == null)
-                throw new Exception("CompanyId is not valid");
-
-            var filename =
-                await Db.ScalarAsync<string>(
-                    "SELECT ReceiptFile FROM ExpenseEntry WHERE ExpenseEntry.RecID=@id", new { id = request.Id }).ConfigureAwait(false);
-            if (filename == null)
-                throw new Exception("Filename is not valid");
-
-            return await ResolveAsync<HttpResult>(new DocumentsFileRequest()
-            {
-                Id = voucherFileRelPath.StorageProviderId,
-                DirectoryPath = voucherFileRelPath.UNC,
-                FileName = filename
-            }).ConfigureAwait(false);
         }
 
 

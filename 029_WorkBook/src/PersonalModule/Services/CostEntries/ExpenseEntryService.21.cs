@@ -73,9 +73,9 @@ namespace WorkBook.PersonalModule.Services.CostEntries
 
             if (!accessEmployees)
             {
-                var company = await Db.From<Company>().Join<Company, Employee>((c, e) => e.CompanyId == c.Id)
+                var company = await Db.ScalarAsync<string>(Db.From<Company>().Join<Company, Employee>((c, e) => e.CompanyId == c.Id)
                     .Where<Employee>(e => e.Id == ee.ResourceId)
-                    .Select(x => x.Name).ScalarAsync<string>();
+                    .Select(x => x.Name));
                 throw MessageException(MessageEnum.EmployeeCompanyIsNotInYourFinanceScope, company);
             }
 

@@ -152,29 +152,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             return await Db.SingleAsync<ExpenseEntryVisualization>(sqlExp);
         }
 
-        public Task<List<ExpenseEntryVisualization>> Get(ExpenseEntriesVisualizationRequest request)
-        {
-            return Get([request]);
-        }
-
-        [RequiredRole(RoleName.Administrator)]
-        public async Task<List<ExpenseEntryCreditCardVisualization>> Get(ExpenseEntryCreditCardNameRequest request)
-        {
-            // Unlike the other queries, these joins filter out deleted or inactive rows in the
-            // join condition itself. The expense entry stays in the result, and the joined columns
-            // come back null.
-            SqlExpression<ExpenseEntry> sqlExp = await GetExpenseEntryExpression().ConfigureAwait(false);
-            sqlExp.LeftJoin<CreditCardName>((x, creditCardName) => x.CreditCardNameId == creditCardName.Id && creditCardName.Deleted == false && creditCardName.Active == true);
-            sqlExp.LeftJoin<ExpenseEntry, EmployeeCreditorMapping>((ee, emp) => ee.CreditorId == emp.AccountId && ee.ResourceId == emp.EmployeeId && emp.Deleted == false);
-            sqlExp.LeftJoin<Resource>((x, employee) => x.ResourceId == employee.Id);
-            sqlExp.LeftJoin<WorkBook.Shared.ServiceModel.DTO.Job.Job>((x, j) => x.JobId == j.JobID && j.Deleted == false);
-            sqlExp.WBIn(x => x.CreditCardNameId, request.Ids.ToList());
-            sqlExp.Where(x => x.PaymentType == request.PaymentTypeId);
-            sqlExp.Where(x => x.ApprovalStatus == request.StatusId);
-
-            return await Db.SelectAsync<ExpenseEntryCreditCardVisualization>(sqlExp);
-        }
-
         private async Task<ExpenseEntryApprover> getExpenseEntryApprover(int id)
         {
             // Zero is treated as "no id given".

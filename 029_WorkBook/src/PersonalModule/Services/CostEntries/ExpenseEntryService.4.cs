@@ -44,6 +44,7 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 // using WorkBook.Shared.ServiceModel.Requests.FinanceAdmin.CreditorInvoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
 // using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.Visualization; (namespace held by no part)
+using TargetName = WorkBook.Shared.Constants.NotificationChannel;
 using ExpenseEntryTypeRequest = WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryTypeRequest;
 using ExpenseEntryTypesRequest = WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntryTypesRequest;
 
@@ -82,43 +83,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             return true;
         }
 
-        public async Task<List<ExpenseEntryApprovalVisualization>> Get(ExpenseEntryApprovalsVisualizationRequest request)
-        {
-            request.ResourceId = request.ResourceId ?? UserSession.UserId;
-            if (request.ResourceId != UserSession.UserId && !Request.IsInProcessRequest())
-            {
-                throw new WorkBookServerException("You are not allowed to externally get approval entries for other users.");
-            }
-
-            // check if userId exists
-            if (!await Db.ExistsAsync<Resource>(x => x.Id == request.ResourceId))
-            {
-                throw new WorkBookServerException("Resource doesn't exist");
-            }
-
-            SqlExpression<ExpenseEntry> query = Db.From<ExpenseEntry>();
-
-            query.Where(x => x.ApprovalStatus == ExpenseApprovalStatus.AwaitingApproval);
-
-            query.LeftJoin<ExpenseEntry, Job>((x, y) => x.JobId == y.JobID);
-            query.LeftJoin<Job, CustomerProject>((j, cp) => j.ProjectId == cp.Id);
-            query.LeftJoin<ExpenseEntry, EmployeeCreditorMappingVisualization>((expenseEntry, employeeCreditor) => expenseEntry.CreditorId == employeeCreditor.AccountId && expenseEntry.ResourceId == employeeCreditor.EmployeeId);
-            query.LeftJoin<ExpenseEntry, ExpenseEntryTypeCompany>((expenseEntry, expenseEntryTypeCompany) => expenseEntry.ExpenseEntryTypeId == expenseEntryTypeCompany.ExpenseEntryTypeId && expenseEntry.CompanyId == expenseEntryTypeCompany.CompanyId);
-            query.CustomJoin($@"INNER JOIN ( SELECT	eea.ExpenseEntryRecId, eea.ResourceID, MIN(RoleId) AS RoleId 
-						                    FROM	dbo.ExpenseEntryApprover eea  
-						                    WHERE	eea.IsApproved=0 AND eea.IsDeleted=0 AND eea.ResourceID = {request.ResourceId}
-						                    AND		NOT EXISTS (SELECT	'' 
-										                    FROM	dbo.ExpenseEntryApprover AS eea2
-										                    WHERE	eea2.ExpenseEntryRecId = eea.ExpenseEntryRecId 
-										                    AND		eea2.Priority < eea.Priority 
-										                    AND		eea2.IsApproved = 0 
-										                    AND     eea2.IsDeleted = 0)
-						                    GROUP BY ExpenseEntryRecId, eea.ResourceID) AS EA
-				                    ON EA.ExpenseEntryRecId = {query.Column<ExpenseEntry>(x => x.Id, true)}");
-
-            return await Db.SelectAsync<ExpenseEntryApprovalVisualization>(query);
-        }
-
         public async Task<List<Company>> Get(ExpenseEntryCompaniesRequest request)
         {
             if (request == null)
@@ -155,21 +119,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             }
         }
 
-        public async Task<List<JobListDTO>> Get(ExpenseEntryJobRequest request)
-        {
-            return await Db.SelectAsync<JobListDTO>("select * from GetJobListAdvancedForExpenseEntry(@ResourceId) where JobId = @JobId", new { ResourceId = request.ResourceId, JobId = request.JobId });
-        }
-
-        public async Task<ExpenseEntryType> Get(ExpenseEntryTypeSingleRequest request)
-        {
-            if (request == null)
-            {
-                throw new ArgumentNullException(nameof(request));
-            }
-
-            return await Db.SingleByIdAsync<ExpenseEntryType>(request.Id);
-        }
-
         public async Task<IEnumerable<ExpenseEntryType>> Get(ExpenseEntryTypesRequest request)
         {
             SqlExpression<ExpenseEntryType> query = Db.From<ExpenseEntryType>();
@@ -201,12 +150,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             return await Db.SelectAsync(query);
         }
 
-        public async Task<ExpenseEntryType> Get(ExpenseEntryTypeRequest request)
-        {
-            return await Db.SingleAsync<ExpenseEntryType>(x => x.Id == request.Id);
-        }
-
-        [RequiredRole(SecurityRoles.DepartmentManager)]
+        [RequiredRole("2")]
         public async Task<ExpenseEntryType> Put(InsertExpenseEntryTypeRequest request)
         {
             if (request == null)
@@ -229,7 +173,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             }
         }
 
-        [RequiredRole(SecurityRoles.DepartmentManager)]
+        [RequiredRole("2")]
         public async Task<bool> Delete(DeleteExpenseEntryTypeRequest request)
         {
             if (request == null)
@@ -251,7 +195,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             return true;
         }
 
-        [RequiredRole(SecurityRoles.DepartmentManager)]
+        [RequiredRole("2")]
         public async Task<ExpenseEntryType> Patch(UpdateExpenseEntryTypeRequest request)
         {
             if (request == null)
@@ -267,48 +211,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
 
             await po.Execute(false);
             return po.Current;
-        }
-
-        public async Task<EmployeeCreditorMappingVisualization> Get(EmployeeCreditorVisualizationRequest request)
-        {
-            return await Db.SingleAsync<EmployeeCreditorMappingVisualization>(x => x.Id == request.Id);
-        }
-
-        public async Task<List<EmployeeCreditorMappingVisualization>> Get(EmployeeCreditorVisualizationsRequest request)
-        {
-            SqlExpression<EmployeeCreditorMappingVisualization> query = Db.From<EmployeeCreditorMappingVisualization>();
-            query.Where(x => !x.Blocked);
-            query.Where(x => x.UseExpenseEntry && !x.OnlyImportedExpenseEntry);
-            if (request.EmployeeId.HasValue)
-            {
-                query.Where(x => x.EmployeeId == request.EmployeeId.Value);
-            }
-
-            if (request.CompanyId.HasValue)
-            {
-                query.Where(x => x.CompanyId == request.CompanyId.Value);
-            }
-            return await Db.SelectAsync(query);
-        }
-
-        // All expense entry recipt file
-        public async Task<ReciptFileDTO> Get(RecieptfileRequest request)
-        {
-            return await Db.SingleAsync<ReciptFileDTO>(x => x.Id == request.Id);
-        }
-
-        public async Task<List<ReciptFileDTO>> Get(RecieptfilesRequest request)
-        {
-            List<ReciptFileDTO> reciptFile = await Db.SelectAsync<ReciptFileDTO>(@"select r2.EmployeeId, r2.ExpenseEntryRecId,r2.RecId ,r2.Id,r2.CreatedTime,r2.CreatedBy, (SELECT SUM(FileSize)/1024 FROM dbo.ExpenseEntryRecieptfile r WHERE r.EmployeeId  =  r2.EmployeeId  AND r.ExpenseEntryRecId  =  r2.ExpenseEntryRecId GROUP BY  r.EmployeeId  ,r.ExpenseEntryRecId) as FileSize, r2.FileName
-										from ExpenseEntryRecieptfile r2 where EmployeeId = @EmployeeId and ExpenseEntryRecId = @ExpenseEntryRecId and RecId > @RecId",
-                new
-                {
-                    EmployeeId = request.EmployeeId,
-                    ExpenseEntryRecId = request.ExpenseEntryRecId,
-                    RecId = (request.Mode == WorkBookModeConstants.Copy ? 0 : request.RecId)
-                });
-
-            return reciptFile;
         }
 
         public async Task<int> Delete(DeleteRecieptfileRequest request)

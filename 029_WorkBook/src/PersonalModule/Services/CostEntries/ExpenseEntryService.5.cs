@@ -433,20 +433,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             }
         }
 
-        public async Task<List<ExpenseEntryTypeCompany>> Get(ExpenseEntryTypeCompanySettingsRequest request)
-        {
-            if (request is null)
-                throw new ArgumentNullException(nameof(request));
-            // Ids of zero or less are refused before any query runs.
-            if (request.Id <= 0)
-                throw new WorkBookMessageException("Id is required");
-
-            var q = Db.From<ExpenseEntryTypeCompany>();
-            q.Where(x => x.ExpenseEntryTypeId == request.Id);
-
-            return await Db.SelectAsync(q);
-        }
-
         [RequiredRole("2")]
         public async Task<ExpenseEntryTypeCompany> Patch(UpdateExpenseEntryTypeCompanySettingsRequest request)
         {

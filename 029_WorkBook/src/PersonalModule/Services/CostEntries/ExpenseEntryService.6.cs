@@ -178,13 +178,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             return rf;
         }
 
-        public async Task<bool> Delete(ExpenseEntryReceiptFile request)
-        {
-            await Db.DeleteByIdAsync<ExpenseEntryReceiptFile>(request.Id);
-            SendToChannel(new ExpenseEntryReceiptFileDeletedNotification(request.Id));
-            return true;
-        }
-
         public async Task<List<ExpenseEntryReceiptFile>> Get(ExpenseEntryFileArchivesRequest request)
         {
             var expression = Db.From<ExpenseEntryReceiptFile>();
@@ -205,32 +198,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
                 
             }
             return await Db.SelectAsync(expression);
-        }
-
-        /// <summary>
-        ///     Method returns information about a file stored
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<ExpenseEntryReceiptFile> Get(ExpenseEntryFileArchiveRequest request)
-        {
-            ReuseConnection();
-            var r = await Db.SingleByIdAsync<ExpenseEntryReceiptFile>(request.Id);
-            if (r == null)
-            {
-                SendToChannel(new ExpenseEntryReceiptFileDeletedNotification(request.Id));
-                throw MessageException(MessageEnum.FileDoesNotExist);
-            }
-            if (r.ResourceId != UserSession.UserId)
-            {
-                //check if authorized
-                if (UserSession.UserAccountType.GetValueOrDefault(4) > 2)
-                {
-                    throw HttpError.Forbidden("Access Denied");
-                }
-            }
-
-            return r;
         }
 
         /// <summary>

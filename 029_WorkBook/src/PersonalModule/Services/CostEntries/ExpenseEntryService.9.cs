@@ -38,7 +38,7 @@ public partial class ExpenseEntryService : WorkBookService
         return true;
     }
     
-    private SqlExpression<Employee> getExpenseEntryAllowedEmployeesListSqlExpression(int? resourceId, bool? active)
+    private SqlExpression<Employee> getExpenseEntryAllowedEmployeesListSqlExpression(int? resourceId, bool? active = null)
     {
         var allowedEmployees = Db.From<Employee>();
 
@@ -61,102 +61,4 @@ public partial class ExpenseEntryService : WorkBookService
         return allowedEmployees;
     }
 
-    public async Task<ExpenseEntry> Post(ExpenseEntryFillEntryPurchaseOrder request)
-    {
-        PurchaseOrder purchaseOrder;
-        if (request.PurchaseOrderId is { } po)
-        {
-            purchaseOrder = await Db.SingleByIdAsync<PurchaseOrder>(po);
-        }
-        else if (request.JobId is { } jobId)
-        {
-            purchaseOrder = await Db.SingleAsync<PurchaseOrder>(x =>
-                x.EmployeeId == request.EmployeeId
-                && x.JobId == jobId
-                && (new List<int>() { 1, 2, 3, 4 }.Contains(x.Status)));
-            if (purchaseOrder == null)
-                throw MessageException(MessageEnum.EmployeeHasntTheRightPo);
-        }
-        else
-            throw MessageException(MessageEnum.EmptyJobAndPurchaseOrder);
-        
-        var ee = new ExpenseEntry();
-        
-        ee.EmployeeId = request.EmployeeId;
-        ee.Type = 2;
-        ee.JobId = purchaseOrder.JobId;
-        ee.JobDivisionPhaseId = purchaseOrder.JobDivisionPhaseId;
-        ee.Exchange = 1;
-        ee.Finalized = purchaseOrder.TotalAmount == 0;
-        ee.OriginalAmount = 0;
-        ee.Status = ((UserSession.UserAccountType == 2 || UserSession.UserAccountType == 3) && ee.Finalized) ? 1 : 0;
-        ee.Date = DateTime.Now;
-        ee.CurrencyId = purchaseOrder.CurrencyId;
-        ee.Bill = new Bill
-        {
-            Date = DateTime.Now,
-            IssueDate = DateTime.Now,
-            CreditorId = purchaseOrder.CurrentCreditorId,
-            Currency = purchaseOrder.CurrencyId,
-        };
-        
-        var manualApprovers = new List<ExpenseEntryApprover>();
-        if (!ee.Finalized)
-        {
-            manualApprovers.Add(new ExpenseEntryApprover { Id = 0, ResourceId = UserSession.UserId, RejectComment = "", Read = false });
-            manualApprovers.Add(new ExpenseEntryApprover { Id = 0, ResourceId = purchaseOrder.ApproverResourceId, RejectComment = "", Read = false });
-            
-            var consumedTotalAmount = await Db.ScalarAsync<decimal>(Db.From<ExpenseEntry>()
-                .Where(x => x.PurchaseOrderId == purchaseOrder.Id 
-                            && x.Status != 4
-                            && x.Status != 9
-                            )
-                .Select(x => Sql.Sum(x.Bill.Amount))
-            );
-            
-            var purchaseOrderApprovers = Db.From<PurchaseOrderApprover>()
-                .Where(x => x.PurchaseOrderId == purchaseOrder.Id
-                            && (consumedTotalAmount * x.CurrencyExchange >= x.AmountFrom)
-                            && (consumedTotalAmount * x.CurrencyExchange <= x.AmountUntil || x.AmountUntil == 0)
-                )
-                .Select(x => x.ResourceId);
-            
-            var purchaseOrderApproverIds = await Db.ColumnAsync<int>(purchaseOrderApprovers);
-            if (purchaseOrderApproverIds.Count == 0)
-                throw this.MessageException(MessageEnum.ExpenseEntryFillEntryNoPurchaseOrderApproverFound);
-            
-            foreach(var resourceId in purchaseOrderApproverIds)
-                manualApprovers.Add(new ExpenseEntryApprover { Id = 0, ResourceId = resourceId, RejectComment = "", Read = false });
-        }
-        
-        using (var dbTrans = Db.OpenTransaction())
-        {
-            try
-            {
-                await Db.InsertAsync(ee);
-
-                await processApprover(manualApprovers);
-
-                dbTrans.Commit();
-            }
-            catch
-            {
-                dbTrans.Rollback();
-                throw;
-            }
-        }
-
-        return await getExpenseEntry(ee.Id);
-
-        async Task processApprover(List<ExpenseEntryApprover> manualApprovers)
-        {
-            foreach (var approver in manualApprovers)
-                await Put(new ExpenseEntryApproverInsertInternalRequest
-                {
-                    EntryId = ee.Id,
-                    ResourceId = approver.ResourceId,
-                    RejectComment = approver.RejectComment,
-                });
-        }
-    }
 }

@@ -23,6 +23,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.Expe
     {
         [ApiMember(Name = "Id", ParameterType = "Query", DataType = "integer", Format = "int32", IsRequired = true)]
         public int Id { get; set; }
+
+        // The company whose finance access 029's ExpenseEntryService checks before it returns the import.
+        [ApiMember(Name = "CompanyId", ParameterType = "Query", DataType = "integer", Format = "int32", IsRequired = false)]
+        public int CompanyId { get; set; }
     }
 
     [Route("/personalexpense/expenseentry/import", HttpMethods.Delete)]

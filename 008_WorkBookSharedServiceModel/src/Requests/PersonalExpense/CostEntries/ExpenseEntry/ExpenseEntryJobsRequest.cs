@@ -37,5 +37,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.Expe
 	    /// </summary>
 	    [ApiMember(Name = "JobId", Description = "Used to check if specific job id is allowed.", DataType = "integer", Format = "int32", IsRequired = false)]
         public int? JobId { get; set; }	=	null;
+        // The validity window of the jobs that 029's ExpenseEntryService passes to GetJobListExpenseEntry (ValidFrom /
+        // ValidTo); null leaves the window open.
+        public System.DateTime? FromDate { get; set; }
+        public System.DateTime? UntillDate { get; set; }
     }
 }

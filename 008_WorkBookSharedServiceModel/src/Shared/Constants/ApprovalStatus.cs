@@ -1,0 +1,13 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// Approval status ids of an expense entry (ExpenseEntry.ApprovalStatus, wbEnum 680: 10 under preparation, 20 for
+	/// approval, 40 approved, 60 booked), as int constants because the requests carry them as int? (029
+	/// ExpenseEntryService: `StatusId = ApprovalStatus.NotApproved`). NotApproved is the entry that waits for approval
+	/// (20, the status the approval lists of the same service select).
+	/// </summary>
+	public static class ApprovalStatus
+	{
+		public const int NotApproved = 20;
+	}
+}
