@@ -6515,6 +6515,17 @@ namespace WorkBook.Shared.Constants
         ExpenseJustificationTemplateMissing = 50001233,
         ExpenseJustificationTemplateNotExists = 50001234,
         ExpenseJustificationTemplateNotFound = 50001235,
+        // 020 ExpenseEntryJustificationLogic (through ExpenseEntryJustificationTemplateMessages); no value in the tree: own values.
+        ExpenseJustificationTemplateNameMandatory = 50021001,
+        ExpenseJustificationTemplateNameExceededMaxLength = 50021002,
+        ExpenseJustificationTemplateInstructionExceededMaxLength = 50021003,
+        ExpenseJustificationTemplateAtLeastOneActiveField = 50021004,
+        ExpenseJustificationTemplateCannotDeactivateAsUsed = 50021005,
+        ExpenseJustificationTemplateCannotDeleteAsUsed = 50021006,
+        ExpenseJustificationTemplateDetailLabelMandatory = 50021007,
+        ExpenseJustificationTemplateDetailNotFound = 50021008,
+        ExpenseJustificationTemplateDetailLabelExceededMaxLength = 50021009,
+        ExpenseJustificationTemplateDetailDescriptionExceededMaxLength = 50021010,
         ExpenseNotFound = 50001236,
         ExpenseRejectConversationMessage = 50001237,
         ExportImportNotFound = 50001238,
@@ -8807,6 +8818,14 @@ namespace WorkBook.Shared.Constants
         ImapStringEditNotAllowed = 50009008,
         ImapStringIsEmpty = 50009009,
         ImapUnableToConnect = 50009010,
-        ImapUnableToRetrieveMessages = 50009011
+        ImapUnableToRetrieveMessages = 50009011,
+        // The messages of 058's conversation groups and of the unsubscription policy (UnsubscriptionMessageEnum);
+        // values of their own, in a range apart from the others.
+        ConversationGroupDoesNotExist = 50009101,
+        ConversationSubscriberExists = 50009102,
+        ConversationUnsubscribeNoOneElse = 50009103,
+        ConversationUnsubscribeNotCommenters = 50009104,
+        ConversationUnsubscribeOnlyAuthor = 50009105,
+        ConversationUnsubscribeCommentersOnlyByAuthor = 50009106
     }
 }
