@@ -16,7 +16,7 @@ namespace WorkBook.Report.Module
         public void Register(IAppHost appHost)
         {
             // appHost.RegisterService(typeof(ReportService)); (ReportService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(ReportParameterService)); (ReportParameterService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(ReportParameterService));
             appHost.RegisterService(typeof(ReportParameterOptionsService));
             appHost.RegisterService(typeof(ReportDesignService));
             appHost.RegisterService(typeof(ReportAttachmentService));

@@ -1,5 +1,6 @@
 using Microsoft.Data.SqlClient;
 using ServiceStack;
+using ServiceStack.OrmLite;
 using ServiceStack.Text;
 using System;
 using System.Collections.Generic;
@@ -47,6 +48,15 @@ public partial class ReportParameterService : WorkBookService
         }
         .ToList()
         .AsReadOnly();
+
+    /// <summary>
+    /// The query of the report parameter rows, which the callers narrow by report or by parameter id. No file of the
+    /// first commit declares it; written from its callers.
+    /// </summary>
+    private SqlExpression<ReportParameter> GetReportParameterRow()
+    {
+        return Db.From<ReportParameter>();
+    }
 
     public async Task<List<ReportParameter>> Get(ReportParametersRequet request)
     {
@@ -192,7 +202,7 @@ public partial class ReportParameterService : WorkBookService
         var reportParameterData = GetOrCreateReportParameterDataForUser(Db, request.Id, UserSession.UserId);
 
         // NameNoControl keys the result by Name, falling back to ControlSource when Name is null.
-        var keySelector = request.NameNoControl.GetValueOrDefault()
+        Func<ReportParameter, string> keySelector = request.NameNoControl.GetValueOrDefault()
             ? (ReportParameter parm) => parm.Name ?? parm.ControlSource
             : (ReportParameter parm) => parm.ControlSource;
 
