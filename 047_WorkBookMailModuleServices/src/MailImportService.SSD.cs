@@ -58,6 +58,8 @@ using DTOMail = WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using DTOJob = WorkBook.Shared.ServiceModel.DTO.Job;
 using DTOResources = WorkBook.Shared.ServiceModel.DTO.Resources;
 using DTOTask = WorkBook.Shared.ServiceModel.DTO.Task;
+using ConversationRefTypeEnum = WorkBook.Shared.Constants.ConversationReferenceType;
+using WorkBook.Shared.ServiceModel.DTO.FolderManagement;
 
 namespace WorkBook.Mail.Module.Services
 {
@@ -688,7 +690,7 @@ namespace WorkBook.Mail.Module.Services
                             DraftId = maildraft.Id,
                             Name = attachment.Filename,
                             Type = attachment.ContentType,
-                            Size = (long)attachment.Filesize,
+                            Size = (int)attachment.Filesize,
                             UploadDone = true
                         };
 
@@ -772,7 +774,7 @@ namespace WorkBook.Mail.Module.Services
                             DraftId = maildraft.Id,
                             Name = attachment.Filename,
                             Type = attachment.ContentType,
-                            Size = (long)attachment.Filesize,
+                            Size = (int)attachment.Filesize,
                             UploadDone = true
                         };
 
@@ -1277,7 +1279,7 @@ namespace WorkBook.Mail.Module.Services
             await this.Get(new MailImportRequest() { Id = request.Id });
 
             // Get first choversation comment from ticket
-            var Comment = await this.ResolveAsync(new ConversationGetFirstComment() { ReferenceId = request.TicketId, ReferenceType = (int)EnumsEnum.ConversationRefTypeEnum.Ticket }, "GET");
+            var Comment = await this.ResolveAsync(new ConversationGetFirstComment() { ReferenceId = request.TicketId, ReferenceType = (int)ConversationRefTypeEnum.Ticket }, "GET");
             if (Comment == null)
             {
                 throw new Exception("Conversation comment was not found.");

@@ -75,6 +75,10 @@ namespace WorkBook.Shared.Constants
 		PO = 60,
 		ResourceChat = 61,
 		VendorInvoice = 62,
-		WhiteboardEvent = 63
+		WhiteboardEvent = 63,
+		// Names 047's mail import uses (ConversationRefTypeEnum): a ticket is a task (its conversation is the task's);
+		// the mail correction conversation has a value of its own.
+		Ticket = Task,
+		MailCorrection = 64
 	}
 }
