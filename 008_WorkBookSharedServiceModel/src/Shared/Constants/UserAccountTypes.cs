@@ -8,5 +8,7 @@ namespace WorkBook.Shared.Constants
 	public static class UserAccountTypes
 	{
 		public const int TeamMemberApplicationSettings = 4;
+		// The administrator, as 047's calendar synchronization compares the session's account type with it.
+		public const int Administrator = (int)UserAccountType.Administrator;
 	}
 }
