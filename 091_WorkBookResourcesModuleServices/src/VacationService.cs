@@ -346,16 +346,16 @@ namespace WorkBook.Resources.Module.Services
                     // 1) The two accrual periods involved when holiday was missed
                     // 2) Name of resource who triggered the transfer
                     var currentHoliday = currentVacations.FirstOrDefault(y => y.ResourceId == employeeId);
-                    var transferredHoliday = affectedHolidaysTo.FirstOrDefault(y => y.EmployeeId == employeeId);
+                    var transferredHolidayTo = affectedHolidaysTo.FirstOrDefault(y => y.EmployeeId == employeeId);
                     
                     // Only employees whose holiday was actually added to a destination period get
                     // a conversation.
-                    if (currentHoliday != null && transferredHoliday != null)
+                    if (currentHoliday != null && transferredHolidayTo != null)
                     {
                         var currentCompanyHoliday = await Db.SingleByIdAsync<CompanyHolidayPeriod>(currentHoliday.CompanyHolidayPeriodId);
-                        var transCompanyHoliday = await Db.SingleByIdAsync<CompanyHolidayPeriod>(transferredHoliday.CompanyHolidayPeriodId);
+                        var transCompanyHoliday = await Db.SingleByIdAsync<CompanyHolidayPeriod>(transferredHolidayTo.CompanyHolidayPeriodId);
                     
-                        if (currentHoliday != null && transferredHoliday != null && currentCompanyHoliday != null && transCompanyHoliday != null)
+                        if (currentHoliday != null && transferredHolidayTo != null && currentCompanyHoliday != null && transCompanyHoliday != null)
                         {
                             comment = comment.Replace("¤T1¤", currentHoliday.HolidaysRemainingTotal.ToString());
                             comment = comment.Replace("¤T2¤", currentCompanyHoliday.Description);
@@ -422,7 +422,7 @@ namespace WorkBook.Resources.Module.Services
             ids.Join<EmployeeHolidayPeriodDetailsVisualization, Employee>((ehpdv, e) => (e.Id == ehpdv.ResourceId));
             ids.Join<Employee, ResourceSetting>((e, compvar) => compvar.ResourceId == e.CompanyId);
             // Restricts the result to employees whose company has this holiday-law setting value.
-            ids.Where<ResourceSetting>(x => x.SettingId == (int)CompanyVariableEnum.HolidayLawEnum && x.Value == "4");
+            ids.Where<ResourceSetting>(x => x.SettingId == CompanyVariableEnum.HolidayLawEnum && x.Value == "4");
 
             if (!request.EmployeeIds.IsNullOrEmpty())
             {
@@ -651,6 +651,69 @@ namespace WorkBook.Resources.Module.Services
             }
 
             return res;
+        }
+
+        /// <summary>
+        /// The company holiday periods of the employees' companies that have begun by the calculation date (all periods
+        /// when no date is given), each with the employee's own period row where there is one (EmployeeHolidayPeriodId
+        /// null where there is none), the employee's hire and expiry dates and, with includeUsedHoliday, the earned
+        /// holiday used in the period (the period details view). Every null filter is left off.
+        /// </summary>
+        private async Task<List<HolidayInfoVirtualization>> GetHolidayPeriodInfo(List<int> employeeIds, DateTime? dateForCalculation, List<int> employeeHolidayPeriodIds, bool? hiddenPeriod, List<int> companyIds, bool includeUsedHoliday = false, bool onlyOpenPeriods = false)
+        {
+            var query = Db.From<Employee>()
+                .Join<Employee, CompanyHolidayPeriod>((e, p) => p.CompanyId == e.CompanyId)
+                .LeftJoin<Employee, EmployeeHolidayPeriod, CompanyHolidayPeriod>((e, ep, p) => ep.EmployeeId == e.Id && ep.CompanyHolidayPeriodId == p.Id);
+
+            if (employeeIds != null)
+                query.WBIn(e => e.Id, employeeIds);
+            if (companyIds != null)
+                query.WBIn(e => e.CompanyId, companyIds);
+            if (employeeHolidayPeriodIds != null)
+                query.Where<EmployeeHolidayPeriod>(ep => Sql.In(ep.Id, employeeHolidayPeriodIds));
+            if (hiddenPeriod.HasValue)
+                query.Where<CompanyHolidayPeriod>(p => p.HiddenPeriod == hiddenPeriod.Value);
+            if (onlyOpenPeriods)
+                query.Where<CompanyHolidayPeriod>(p => !p.ClosedPeriod);
+            if (dateForCalculation.HasValue)
+                query.Where<CompanyHolidayPeriod>(p => p.StartDate <= dateForCalculation.Value);
+
+            query.Select<Employee, CompanyHolidayPeriod, EmployeeHolidayPeriod>((e, p, ep) => new
+            {
+                EmployeeHolidayPeriodId = ep.Id,
+                CompanyHolidayPeriodId = p.Id,
+                EmployeeId = e.Id,
+                EarnedHoliday = ep.HolidayEarned,
+                ep.HolidayCorrectionContract,
+                ep.HolidayTransferred,
+                ep.HolidayPayDeducted,
+                ep.DayQuantity,
+                e.HireDate,
+                e.ExpiryDate,
+                PeriodStartDate = p.StartDate,
+                PeriodEndDate = p.EndDate,
+                WorkDayAverageHours = ep.WorkDayAverageHrs,
+                HolidayDescription = p.Description,
+                Closed = p.ClosedPeriod,
+                Hidden = p.HiddenPeriod
+            });
+            query.OrderBy<CompanyHolidayPeriod>(p => p.StartDate);
+
+            var periods = await Db.SelectAsync<HolidayInfoVirtualization>(query);
+
+            if (includeUsedHoliday)
+            {
+                var periodIds = periods.Where(x => x.EmployeeHolidayPeriodId.HasValue).Select(x => x.EmployeeHolidayPeriodId.Value).ToList();
+                var used = periodIds.Count == 0
+                    ? new List<EmployeeHolidayPeriodDetailsVisualization>()
+                    : await Db.SelectAsync(Db.From<EmployeeHolidayPeriodDetailsVisualization>().Where(x => Sql.In(x.EmployeeHolidayPeriodId, periodIds)));
+                foreach (var period in periods.Where(x => x.EmployeeHolidayPeriodId.HasValue))
+                {
+                    period.UsedHoliday = used.FirstOrDefault(x => x.EmployeeHolidayPeriodId == period.EmployeeHolidayPeriodId)?.EarnedUsed;
+                }
+            }
+
+            return periods;
         }
 
         private async Task<EmployeeHolidayPeriodDetailsVisualization> GetUsedAbsenceForEmployee(int employeeId, int? employeeHolidayPeriodId)

@@ -16,7 +16,7 @@ namespace WorkBook.Resources.Module.Services
         /// <param name="calculateFromDate"></param>
         /// <param name="calculateToDate"></param>
         /// <returns></returns>
-        public static HolidayInfoVirtualization GetEarnedHolidays(HolidayInfoVirtualization item, DateTime calculateFromDate, DateTime calculateToDate)
+        public static HolidayInfoVirtualization GetEarnedHolidays(this HolidayInfoVirtualization item, DateTime calculateFromDate, DateTime calculateToDate)
         {
             var isStartedFirstOfMonth = true;
             if (calculateFromDate.Day != 1)

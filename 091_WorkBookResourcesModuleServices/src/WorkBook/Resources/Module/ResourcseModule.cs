@@ -23,7 +23,7 @@ namespace WorkBook.Resources.Module
             // appHost.RegisterService(typeof(ResourcesService)); (service left out of the build)
             appHost.RegisterService(typeof(EmployeeService));
             appHost.RegisterService(typeof(CustomerService));
-            // appHost.RegisterService(typeof(VacationService)); (service left out of the build)
+            appHost.RegisterService(typeof(VacationService));
             appHost.RegisterService(typeof(ResourceAccessService));
             appHost.RegisterService(typeof(ResourceProjectService));
             appHost.RegisterService(typeof(SkillsService));
