@@ -22,7 +22,7 @@ namespace WorkBook.Tasks.Module
             // appHost.RegisterService(typeof(TaskVisualizationService)); (service left out of the build)
             // appHost.RegisterService(typeof(BookingVisualizationService)); (service left out of the build)
             // appHost.RegisterService(typeof(TaskGanttVisualizationService)); (service left out of the build)
-            // appHost.RegisterService(typeof(TaskResourceVisualizationService)); (service left out of the build)
+            appHost.RegisterService(typeof(TaskResourceVisualizationService));
             // appHost.RegisterService(typeof(ScrumService)); (service left out of the build)
             // appHost.RegisterService(typeof(TaskRecurrenceService)); (service left out of the build)
             appHost.RegisterService(typeof(TaskBacklogPriorityService));

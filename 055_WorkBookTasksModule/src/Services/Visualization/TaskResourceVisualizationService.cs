@@ -1,5 +1,7 @@
 using ServiceStack;
+using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 
@@ -19,5 +21,17 @@ public partial class TaskResourceVisualizationService : WorkBookService
             throw new ArgumentNullException(nameof(request));
         }
         return await Get(new[] { request });
+    }
+
+    /// <summary>
+    /// The resources of the requested tasks: each task resource row with its resource's id and name.
+    /// </summary>
+    public async Task<List<TaskResourceVisualization>> Get(TaskResourcesVisualizationRequest[] requests)
+    {
+        var taskIds = requests.Select(x => x.Id).Distinct().ToList();
+        var query = Db.From<TaskResDTO>()
+            .Join<TaskResDTO, Resource>((tr, r) => tr.ResId == r.Id)
+            .Where(tr => Sql.In(tr.TaskId, taskIds));
+        return await Db.SelectAsync<TaskResourceVisualization>(query);
     }
 }

@@ -360,7 +360,7 @@ namespace ServiceStack.OrmLite
                 if (f.BelongToModelName != null)
                 {
                     var def = tableDefs.FirstOrDefault(t => t.ModelName == f.BelongToModelName);
-                    var match = def?.GetFieldDefinition(f.Name);
+                    var match = def?.GetFieldDefinition(f.Name) ?? def?.GetFieldDefinition(f.FieldName);
                     if (match != null) col = ColumnSql(def, match, null, true);
                 }
                 if (col == null)
