@@ -48,14 +48,14 @@ public class CustomerEmployeeAccessService : WorkBookService
         if (request.IncludeSystemAdministrators == null ||
             request.IncludeSystemAdministrators.Value == false)
         {
-            q.Where(x => x.UserAccountType != UserAccountType.SystemUser);
+            q.Where(x => x.UserAccountType != (int)UserAccountType.SystemUser);
         }
 
         if (request.EmployeeAccess != null)
         {
             // System users pass this filter whatever their access level, so they stay listed when
             // included above.
-            q.Where(x => x.AccessLevel == request.EmployeeAccess || x.UserAccountType == UserAccountType.SystemUser);
+            q.Where(x => x.AccessLevel == request.EmployeeAccess || x.UserAccountType == (int)UserAccountType.SystemUser);
         }
 
         q.OrderBy(x => x.EmployeeName);
@@ -149,7 +149,7 @@ public class CustomerEmployeeAccessService : WorkBookService
 
                     // Only user-type resources with an account type above SystemUser are counted,
                     // so system users never add to the difference.
-                    accessQuery.Where<Resource>(x => x.UserAccountType > UserAccountType.SystemUser &&
+                    accessQuery.Where<Resource>(x => x.UserAccountType > (int)UserAccountType.SystemUser &&
                                                      x.TypeId == (int)ResourceType.User);
                     var numberProjectAccess = await Db.CountAsync(accessQuery);
 

@@ -24,6 +24,8 @@ namespace WorkBook.Shared.Constants
 		// The names 059's access check uses for the advanced / basic user flags.
 		Advanced = AdvancedUser,
 		Basic = BasicUser,
+		// The name the customer employee access service (091) uses for the system administrators it hides unless asked.
+		SystemUser = Internal,
 		Staff = 101,
 		RiskManager = 102,
 		AccountingFirmUser = 103,

@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.Resources.Module.Services;
-// using WorkBook.Resources.Module.Services.CustomerEmployeeAccessService; (its files are left out of the build)
+using WorkBook.Resources.Module.Services.CustomerEmployeeAccessService;
 using WorkBook.Resources.Module.Services.Capacities;
 using WorkBook.Resources.Module.Services.Capacities.Visualization;
 using WorkBook.Resources.Module.Services.Statistics;
@@ -29,7 +29,7 @@ namespace WorkBook.Resources.Module
             appHost.RegisterService(typeof(SkillsService));
             // appHost.RegisterService(typeof(ResourcePictureService)); (service left out of the build)
             appHost.RegisterService(typeof(ResourceGroupService));
-            // appHost.RegisterService(typeof(CustomerEmployeeAccessService)); (service left out of the build)
+            appHost.RegisterService(typeof(CustomerEmployeeAccessService));
             appHost.RegisterService(typeof(ResourceSettingService));
             // appHost.RegisterService(typeof(CapacityService)); (service left out of the build)
             // appHost.RegisterService(typeof(CapacityUsedService)); (service left out of the build)
