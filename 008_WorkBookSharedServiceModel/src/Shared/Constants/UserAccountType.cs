@@ -30,6 +30,12 @@ namespace WorkBook.Shared.Constants
 		RiskManager = 102,
 		AccountingFirmUser = 103,
 		CredentialUserAccount = 104,
-		ApiOnly = 105
+		ApiOnly = 105,
+		// The highest account type that may still edit a job price (070 JtalteVoLogic refuses types above it as
+		// customer users); no file shows its id: a value of its own, the first above the basic user.
+		POUser = 4,
+		// 020's EmployeeDefaultSettingsLogic (as UserAccountTypesEnum.External; its comment calls it 1, which the tree
+		// gives to the administrator): a value of its own.
+		External = 106
 	}
 }
