@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.Resources.Module.Services;
-// using WorkBook.Resources.Module.Services.CustomerEmployeeAccessService; (its files are left out of the build)
+using WorkBook.Resources.Module.Services.CustomerEmployeeAccessService;
 using WorkBook.Resources.Module.Services.Capacities;
 using WorkBook.Resources.Module.Services.Capacities.Visualization;
 using WorkBook.Resources.Module.Services.Statistics;
@@ -23,13 +23,13 @@ namespace WorkBook.Resources.Module
             // appHost.RegisterService(typeof(ResourcesService)); (service left out of the build)
             appHost.RegisterService(typeof(EmployeeService));
             appHost.RegisterService(typeof(CustomerService));
-            // appHost.RegisterService(typeof(VacationService)); (service left out of the build)
+            appHost.RegisterService(typeof(VacationService));
             appHost.RegisterService(typeof(ResourceAccessService));
             appHost.RegisterService(typeof(ResourceProjectService));
             appHost.RegisterService(typeof(SkillsService));
             // appHost.RegisterService(typeof(ResourcePictureService)); (service left out of the build)
             appHost.RegisterService(typeof(ResourceGroupService));
-            // appHost.RegisterService(typeof(CustomerEmployeeAccessService)); (service left out of the build)
+            appHost.RegisterService(typeof(CustomerEmployeeAccessService));
             appHost.RegisterService(typeof(ResourceSettingService));
             // appHost.RegisterService(typeof(CapacityService)); (service left out of the build)
             // appHost.RegisterService(typeof(CapacityUsedService)); (service left out of the build)
