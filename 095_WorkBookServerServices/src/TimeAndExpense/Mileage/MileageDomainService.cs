@@ -55,7 +55,7 @@ namespace WorkBook.Server.Services.TimeAndExpense.Mileage
                         
                         entityToUpdate.DriveDate = originalDriveRegistration.DriveDate;
                         DataContext.SubmitChanges();
-                        throw new WorkBookError(Utilities.GetMessageByID(60897));
+                        throw new WorkBookError(BusinessLogic.Utilities.GetMessageByID(60897));
                     }
                 }
                 if (entityToUpdate.ApprovedUser && !originalDriveRegistration.ApprovedUser)
