@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Service.Utility;
+// using WorkBook.Service.Utility; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.InvoiceApporval;
 using System.ComponentModel.DataAnnotations;
 using WorkBook.Utility;
