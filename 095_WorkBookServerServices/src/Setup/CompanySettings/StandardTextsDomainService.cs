@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Common.DTO.Service;
+// using WorkBook.Common.DTO.Service; (namespace held by no part)
+using CompText = WorkBook.Server.Services.FinanceAdministrator.CompText;
 
 namespace WorkBook.Server.Services.Setup.CompanySettings
 {
