@@ -3,20 +3,20 @@ using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.DomainService;
+// using WorkBook.Server.DomainService; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Maintenance;
 using WorkBook.Utility;
 using System.ComponentModel.DataAnnotations;
-using WorkBook.Server.Services.Common;
+// using WorkBook.Server.Services.Common; (namespace held by no part)
 using System.ServiceModel.DomainServices.EntityFramework;
 using System.ServiceModel.DomainServices.Hosting;
-using WorkBook.Server.Data.wbMaster;
-using WorkBook.Server.Data.FNA;
-using WorkBook.Server.Services.GeneralJob;
-using Microsoft.Data.OData;
-using WorkBook.Server.Utility;
-using ceTe.DynamicPDF;
-using WorkBook.Server.Services.ProjectManager.ResourcePlanner;
+// using WorkBook.Server.Data.wbMaster; (namespace held by no part)
+// using WorkBook.Server.Data.FNA; (namespace held by no part)
+// using WorkBook.Server.Services.GeneralJob; (namespace held by no part)
+// using Microsoft.Data.OData; (namespace held by no part)
+// using WorkBook.Server.Utility; (namespace held by no part)
+// using ceTe.DynamicPDF; (the DynamicPDF stand-in is not referenced by this part; nothing of it is used here)
+// using WorkBook.Server.Services.ProjectManager.ResourcePlanner; (namespace held by no part)
 using System.Transactions;
 using WorkBook.Server.Services.StorageProvider;
 

@@ -8,7 +8,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Maintenance.JobDimension
     using System.Reflection;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
-    using WorkBook.Server.Entities;
+    // using WorkBook.Server.Entities; (namespace held by no part)
     using System.Data.Linq;
 
     // Implements application logic using the JobDimensionDataClassesDataContext context.
