@@ -12,6 +12,13 @@ namespace MailBee.ImapMail
     {
         private ImapClient client;
 
+        /// <summary>Takes the licence key as MailBee.NET does; this stand-in only keeps it (see <see cref="Global.LicenseKey"/>).</summary>
+        public static string LicenseKey
+        {
+            get { return Global.LicenseKey; }
+            set { Global.LicenseKey = value; }
+        }
+
         public bool ThrowExceptions { get; set; } = true;
 
         /// <summary>Milliseconds.</summary>

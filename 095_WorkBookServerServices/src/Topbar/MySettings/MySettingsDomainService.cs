@@ -8,7 +8,7 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
     using System.Linq;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
-    using WorkBook.Server.Repositories;
+    // using WorkBook.Server.Repositories; (namespace held by no part)
     using System.Runtime.Serialization;
 
     using MailBee;
@@ -287,7 +287,7 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
                 int port = 143;
                 try {
                     if (server.StartsWith("ssl://")) {
-                        imapClient.SslMode = SslStartupMode.OnConnection;
+                        imapClient.SslMode = SslStartupMode.OnConnect;
                         serverName = serverName.Remove(0, 6);
                         port = 993;
                     }
