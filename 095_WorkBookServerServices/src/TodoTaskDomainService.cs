@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.ServiceModel.DomainServices.Server.ApplicationServices;
-using WorkBook.Server.Utils;
+// using WorkBook.Server.Utils; (namespace held by no part)
 using WorkBook.Server.Services.TodoTask;
 
 namespace WorkBook.Server.Services
