@@ -7,9 +7,9 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.JobBook.JobScheduling;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.Controls.UICustomExtender;
+// using WorkBook.Client.Controls.UICustomExtender; (namespace held by no part)
 using WorkBook.SharedResources.Language;
-using WorkBook.Server.Services.MasterData;
+// using WorkBook.Server.Services.MasterData; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client

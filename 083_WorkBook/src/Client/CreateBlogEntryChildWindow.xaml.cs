@@ -9,7 +9,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.PresentationModel.Blog;
 using WorkBook.Server.Services.Blog;
 using WorkBook.Client.Controls;
-using Infrastructure.Controls;
+// using Infrastructure.Controls; (namespace held by no part)
 
 namespace WorkBook.Client
 {

@@ -2,14 +2,14 @@ using System;
 using System.IO.IsolatedStorage;
 using System.Windows;
 using System.Windows.Controls;
-using Infrastructure.CrossCutting.Logging;
+// using Infrastructure.CrossCutting.Logging; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Server.BusinessLogic;
 using WorkBook.Server.Services.FinanceAdministrator.AccountChart;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Views.FinanceAdministration.Daily;
-using WorkBook.Client.Views.General;
+// using WorkBook.Client.Views.General; (namespace held by no part)
 using Infrastructure.View;
 
 namespace WorkBook.Client

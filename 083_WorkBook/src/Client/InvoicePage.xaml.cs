@@ -1,5 +1,5 @@
 using System.IO.IsolatedStorage;
-using Infrastructure.CrossCutting.Logging;
+// using Infrastructure.CrossCutting.Logging; (namespace held by no part)
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
@@ -8,7 +8,7 @@ using WorkBook.Server.Services.FinanceAdministrator.AccountChart;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Views.FinanceAdministration.Daily;
-using WorkBook.Client.Views.General;
+// using WorkBook.Client.Views.General; (namespace held by no part)
 using WorkBook.Server.Services.Setup.CompanySettings.CreditorInvoiceApproval;
 using Infrastructure.View;
 using System.Collections.Generic;

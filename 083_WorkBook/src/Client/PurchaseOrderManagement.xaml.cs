@@ -8,7 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.CommonFunctionality;
+// using WorkBook.Client.CommonFunctionality; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.FinanceAdministration;

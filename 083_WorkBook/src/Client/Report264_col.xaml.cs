@@ -9,7 +9,7 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Setup.FinanceReports;
 using System.Threading;
 using WorkBook.Client.Helper;
-using Infrastructure.Util;
+// using Infrastructure.Util; (namespace held by no part)
 using System.ComponentModel;
 
 namespace WorkBook.Client

@@ -20,12 +20,12 @@ using Infrastructure.View.Navigation;
 
 using WorkBook.Client.Common;
 using WorkBook.Client.Common.ErrorReporting;
-using WorkBook.Client.Common.Log;
+// using WorkBook.Client.Common.Log; (namespace held by no part)
 using WorkBook.Client.ErrorReporting.API;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Resources.Language.ClientMessageBasicSetting;
+// using WorkBook.Resources.Language.ClientMessageBasicSetting; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.LinqLogging;
 

@@ -1,15 +1,15 @@
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription;
-using WorkBook.UI.Controls.General;
+// using WorkBook.UI.Controls.General; (namespace held by no part)
 using WorkBook.Client.Views.FinanceAdministration.Monthly.Subscription;
-using WorkBook.UI.Controls.Misc;
+// using WorkBook.UI.Controls.Misc; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.ComponentModel;
-using WorkBook.Client.Helpers;
+// using WorkBook.Client.Helpers; (namespace held by no part)
 using System;
 using WorkBook.Client.Views.FinanceAdministration.Monthly;
-using WorkBook.Common.Extensions;
+// using WorkBook.Common.Extensions; (namespace held by no part)
 
 namespace WorkBook.Client
 {

@@ -6,15 +6,15 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.SignalR;
+// using WorkBook.Client.SignalR; (namespace held by no part)
 using WorkBook.Client.Controls;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Server.Services.JobBook.JobDetail;
+// using WorkBook.Server.Services.JobBook.JobDetail; (namespace held by no part)
 using WorkBook.Server.BusinessLogic;
 using WorkBook.Server.Services.JobBook.JobScheduling;
-using WorkBook.Server.Services.Security;
-using WorkBook.Utilities.Entity;
-using WorkBook.Utilities.Core;
+// using WorkBook.Server.Services.Security; (namespace held by no part)
+// using WorkBook.Utilities.Entity; (namespace held by no part)
+// using WorkBook.Utilities.Core; (namespace held by no part)
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.Miscellaneous;

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Threading;
-using System.Windows.Printing;
+// using System.Windows.Printing; (namespace held by no part)
 using System.Windows.Messaging;
 
 namespace WorkBook.Views

@@ -103,7 +103,8 @@ namespace DevExpress.DalratraSpellChecker
     public class SpellChecker : ISpellChecker
     {
         private static readonly Regex WordPattern = new Regex(@"\p{L}+(?:'\p{L}+)?", RegexOptions.Compiled);
-        private Control checkedControl;
+        // Held as object so that the checker can be made where no UI assembly loads (its dictionaries and culture).
+        private object checkedControl;
 
         public SpellChecker()
         {

@@ -4,14 +4,14 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using WorkBook.Client.Common.CrashReporting;
-using WorkBook.Client.Common.Dates;
-using WorkBook.Client.Common.Exceptions;
-using WorkBook.Client.Common.Logging;
-using WorkBook.Client.Common.Security;
+// using WorkBook.Client.Common.CrashReporting; (namespace held by no part)
+// using WorkBook.Client.Common.Dates; (namespace held by no part)
+// using WorkBook.Client.Common.Exceptions; (namespace held by no part)
+// using WorkBook.Client.Common.Logging; (namespace held by no part)
+// using WorkBook.Client.Common.Security; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views;
-using WorkBook.Client.Controllers;
+// using WorkBook.Client.Controllers; (namespace held by no part)
 using WorkBook.Client.Controls;
 using System.Windows;
 using System.Diagnostics;

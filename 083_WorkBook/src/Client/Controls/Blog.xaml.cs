@@ -7,7 +7,7 @@ using System.Windows.Input;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views;
 using WorkBook.Client.Views.Selvovo;
-using WorkBook.Infrastructure.View;
+// using WorkBook.Infrastructure.View; (namespace held by no part)
 using WorkBook.Server.BusinessLogic.Blog;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Blog;

@@ -2,12 +2,12 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.Blog;
-using WorkBook.UI.Infrastructure.DataContracts;
+// using WorkBook.UI.Infrastructure.DataContracts; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Client.Common.BusinessLogic;
+// using WorkBook.Client.Common.BusinessLogic; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Server.PresentationModel.Job;
-using WorkBook.Client.Views.JobBoard;
+// using WorkBook.Server.PresentationModel.Job; (namespace held by no part)
+// using WorkBook.Client.Views.JobBoard; (namespace held by no part)
 using WorkBook.Client.Views;
 using System.Linq;
 using System.Windows.Controls.DataVisualization;

@@ -5,13 +5,13 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.ServiceModel.DomainServices.Client;
-using Divelements.SandDock;
+// using Divelements.SandDock; (namespace held by no part)
 using System.Windows.Resources;
 using ImageTools;
 using ImageTools.IO.Png;
-using WorkBook.Client.View;
+// using WorkBook.Client.View; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.SharedResources.Constants;
+// using WorkBook.SharedResources.Constants; (namespace held by no part)
 using WorkBook.Server.Services.Help;
 
 namespace WorkBook.Client.Controls

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using Divelements.SandDock;
+// using Divelements.SandDock; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Help;
 

@@ -14,12 +14,12 @@ namespace WorkBook.Client.Controls
     using System.Windows.Interactivity;
     using System.Windows.Media;
     using System.Windows.Media.Animation;
-    using Client.Controls.ChildWindows;
+    // using Client.Controls.ChildWindows; (namespace held by no part)
     using Client.Controls.CustomChildWindow;
     using Client.Controls.RichTextEditor;
     using Client.FileWrapper;
     using Client.Helper;
-    using Client.Interactivity;
+    // using Client.Interactivity; (namespace held by no part)
     using Server.Services;
     using Server.Services.Authentication;
     using Server.Services.StorageProvider;

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
-using System.Windows.Printing;
+// using System.Windows.Printing; (namespace held by no part)
 
 namespace WorkBook.Client.Controls
 {

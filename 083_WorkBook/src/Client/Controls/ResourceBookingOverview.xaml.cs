@@ -5,20 +5,20 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Views;
-using Infrastructure.Extensions;
+// using Infrastructure.Extensions; (namespace held by no part)
 using Infrastructure.View;
-using WorkBook.Client.Base.Modules;
-using WorkBook.Client.Base.Modules.FeatureAssignments;
-using WorkBook.Client.Base.ViewModels.TaskBilling;
-using WorkBook.Client.Converters;
+// using WorkBook.Client.Base.Modules; (namespace held by no part)
+// using WorkBook.Client.Base.Modules.FeatureAssignments; (namespace held by no part)
+// using WorkBook.Client.Base.ViewModels.TaskBilling; (namespace held by no part)
+// using WorkBook.Client.Converters; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Models.Scheduling;
-using WorkBook.Client.Models.TaskBilling;
-using WorkBook.Client.Views.Controls;
-using WorkBook.Client.Views.TaskBilling.Billing;
+// using WorkBook.Client.Models.Scheduling; (namespace held by no part)
+// using WorkBook.Client.Models.TaskBilling; (namespace held by no part)
+// using WorkBook.Client.Views.Controls; (namespace held by no part)
+// using WorkBook.Client.Views.TaskBilling.Billing; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Views.Scheduling;
-using Microsoft.Windows.Controls;
+// using Microsoft.Windows.Controls; (namespace held by no part)
 using System.Linq;
 using WorkBook.Server.Services.SchedulingBook.ResourceBooking;
 using System.Windows.Data;

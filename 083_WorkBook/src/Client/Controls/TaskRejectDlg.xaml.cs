@@ -2,11 +2,11 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Helpers;
+// using WorkBook.Client.Helpers; (namespace held by no part)
 using WorkBook.Server.BusinessLogic;
 using WorkBook.Server.Services.JobBook.JobScheduling;
-using WorkBook.Server.BusinessLogic.Translations;
-using WorkBook.SilverlightUtilities;
+// using WorkBook.Server.BusinessLogic.Translations; (namespace held by no part)
+// using WorkBook.SilverlightUtilities; (namespace held by no part)
 
 namespace WorkBook.Client.Controls
 {

@@ -7,7 +7,7 @@ namespace WorkBook.Client.Controls
     using System.Windows.Media;
     using WorkBook.Client.Helper;
     using WorkBook.Server.Services.JobBook.JobScheduling;
-    using WorkBookWSC.Business.Tables;
+    // using WorkBookWSC.Business.Tables; (namespace held by no part)
 
     /// <summary>
     /// Turns a booking's ColorRGB text into a solid brush; an empty colour gives no brush.

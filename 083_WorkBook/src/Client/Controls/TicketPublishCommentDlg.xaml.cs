@@ -7,8 +7,8 @@ using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.Server.Services.Documents;
 using WorkBook.Server.Services.TaskControl;
 using System.Linq;
-using WorkBook.Server.DomainObjects;
-using WorkBook.Client.Helpers;
+// using WorkBook.Server.DomainObjects; (namespace held by no part)
+// using WorkBook.Client.Helpers; (namespace held by no part)
 using System;
 using System.IO.IsolatedStorage;
 using System.Collections.Generic;

@@ -3,8 +3,8 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 
 using Infrastructure.View;
-using Infrastructure.Security;
-using Infrastructure.Navigation;
+// using Infrastructure.Security; (namespace held by no part)
+// using Infrastructure.Navigation; (namespace held by no part)
 
 namespace WorkBook.Client.Controls
 {

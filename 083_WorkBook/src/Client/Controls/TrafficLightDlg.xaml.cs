@@ -1,4 +1,4 @@
-using Infrastructure.SL.Controls.Extensions;
+// using Infrastructure.SL.Controls.Extensions; (namespace held by no part)
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -7,8 +7,8 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.TaskHelper;
 using System.Windows.Browser;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.UI.Helper;
-using WorkBook.Constant;
+// using WorkBook.UI.Helper; (namespace held by no part)
+// using WorkBook.Constant; (namespace held by no part)
 
 namespace WorkBook.Client.Controls
 {

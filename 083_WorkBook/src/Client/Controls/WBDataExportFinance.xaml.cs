@@ -6,7 +6,7 @@ namespace WorkBook.Client.Controls {
     using System.Windows.Media.Animation;
     using WorkBook.Client.Views.FinanceAdministration.Maintenance;
     using Helper;
-    using DevExpress.Spreadsheet;
+    // using DevExpress.Spreadsheet; (namespace held by no part)
     using WorkBook.Client.Controls.CustomChildWindow;
 
     /// <summary>

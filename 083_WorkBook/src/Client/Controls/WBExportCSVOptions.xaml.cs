@@ -6,7 +6,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Utils;
-using DevExpress.DalratraSpreadsheet.Export;
+// using DevExpress.DalratraSpreadsheet.Export; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Topbar.MySettings;
 

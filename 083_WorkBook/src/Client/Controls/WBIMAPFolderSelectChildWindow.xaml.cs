@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.UI.Controls.CustomChildWindow;
+// using WorkBook.UI.Controls.CustomChildWindow; (namespace held by no part)
 using WorkBook.Server.Services.Topbar.MySettings;
 using WorkBook.Client.Helper;
 

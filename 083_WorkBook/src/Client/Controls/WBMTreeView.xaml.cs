@@ -9,7 +9,7 @@ using System.Windows.Media.Animation;
 using System.Collections;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.TimeAndExpense.Disbursement;
-using WorkBook.Server.Services.TimeAndExpense.TimeAllocation.Timesheet;
+// using WorkBook.Server.Services.TimeAndExpense.TimeAllocation.Timesheet; (namespace held by no part)
 #endregion
 
 namespace WorkBook.Client.Controls

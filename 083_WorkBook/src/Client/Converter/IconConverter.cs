@@ -14,7 +14,7 @@ using System.Windows;
 using WorkBook.Client.StorageProvider2WCF;
 using System.Windows.Controls;
 using WorkBook.Server.Services;
-using WorkBook.Client.ServiceReference;
+// using WorkBook.Client.ServiceReference; (namespace held by no part)
 
 
 namespace WorkBook.Client.Converter

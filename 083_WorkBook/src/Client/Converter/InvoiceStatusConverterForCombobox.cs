@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Data;
 using WorkBook.Server.Services.JobBook;
-using WorkBook.Client.Common.SL;
+// using WorkBook.Client.Common.SL; (namespace held by no part)
 
 namespace WorkBook.Client.Converter
 {   

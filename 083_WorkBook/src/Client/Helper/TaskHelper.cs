@@ -5,12 +5,12 @@ using System.ServiceModel.DomainServices.Client;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Threading;
-using Microsoft.Runtime.CompilerServices;
+// using Microsoft.Runtime.CompilerServices; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Views.Documents;
 using WorkBook.Client.Views.Home.SimpleTaskView;
 using WorkBook.Client.Views.Scheduling;
-using WorkBook.Server.Services.Employee.TimeEntryWeek;
+// using WorkBook.Server.Services.Employee.TimeEntryWeek; (namespace held by no part)
 using WorkBook.Server.Services.Home.SimpleTaskView;
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Server.Services.TaskControl;

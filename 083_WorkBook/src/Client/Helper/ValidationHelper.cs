@@ -5,13 +5,13 @@ using System.ComponentModel.Design;
 using WorkBook.Client.Controls;
 
 using System.Text.RegularExpressions;
-using WorkBook.Client.Localization;
+// using WorkBook.Client.Localization; (namespace held by no part)
 namespace WorkBook.Client.Helper
 {
     using System;
     using System.Windows;
 
-    using WorkBook.Client.Localization;
+    // using WorkBook.Client.Localization; (namespace held by no part)
 
     /// <summary>
     /// Helper class for error validation in UI.

@@ -8,13 +8,13 @@ using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Client.Controls;
 using System.Globalization;
 using WorkBook.Server.Services;
-using WorkBook.Client.Controls.Reporting;
+// using WorkBook.Client.Controls.Reporting; (namespace held by no part)
 using WorkBook.Server.Services.Report;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Browser;
-using WorkBook.Server.Services.ReporzentaTec;
+// using WorkBook.Server.Services.ReporzentaTec; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.ReportBook.Reports;
+// using WorkBook.Client.Views.ReportBook.Reports; (namespace held by no part)
 namespace WorkBook.Client.Reporting
 {
     /// <summary>

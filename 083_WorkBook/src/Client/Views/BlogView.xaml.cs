@@ -5,12 +5,12 @@ using System.Windows.Media.Animation;
 using System.Windows.Browser;
 using Infrastructure.View.UriMapper;
 using Infrastructure.View;
-using WorkBook.Client.Views.Proxies;
-using WorkBook.Client.Costants;
-using WorkBook.Client.Web;
-using WorkBook.Client.Web.Controllers;
-using WorkBook.Models.WorkFlows;
-using WorkBook.Client.Core.Lookups;
+// using WorkBook.Client.Views.Proxies; (namespace held by no part)
+// using WorkBook.Client.Costants; (namespace held by no part)
+// using WorkBook.Client.Web; (namespace held by no part)
+// using WorkBook.Client.Web.Controllers; (namespace held by no part)
+// using WorkBook.Models.WorkFlows; (namespace held by no part)
+// using WorkBook.Client.Core.Lookups; (namespace held by no part)
 
 
 namespace WorkBook.Client.Views

@@ -7,8 +7,8 @@ using Infrastructure.View;
 using Infrastructure.View.MenuFactory;
 using WorkBook.Client;
 using WorkBook.Client.Controls;
-using WorkBook.Server.Services.LinkDocument;
-using WorkBook.Server.Services.Core;
+// using WorkBook.Server.Services.LinkDocument; (namespace held by no part)
+// using WorkBook.Server.Services.Core; (namespace held by no part)
 using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Help;

@@ -9,7 +9,7 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Navigation;
 using WorkBook.Client.Helper;
-using WorkBook.Client.MainSite;
+// using WorkBook.Client.MainSite; (namespace held by no part)
 
 namespace WorkBook.Client.Views
 {

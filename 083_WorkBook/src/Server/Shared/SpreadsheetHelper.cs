@@ -1,5 +1,5 @@
 using System.Windows.Media;
-using DevExpress.Spreadsheet;
+// using DevExpress.Spreadsheet; (namespace held by no part)
 
 namespace WorkBook.Server.Shared
 {

@@ -1,29 +1,29 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.Common.UriMapping;
+// using WorkBook.Client.Common.UriMapping; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Notification;
 using WorkBook.Client.Controls.WBWidgets;
-using WorkBook.Client.Converters;
+// using WorkBook.Client.Converters; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.HR.StaffPayroll3.Views;
-using WorkBook.Client.Infrastructure;
-using WorkBook.Client.Messaging;
-using WorkBook.Client.Parameters;
-using WorkBook.Client.SaveUiStateData.Managers;
-using WorkBook.Client.SaveUiStateData.Serials;
-using WorkBook.Client.SilverlightManagers.UiStateRelatedSettings;
-using WorkBook.Client.ViewModels;
+// using WorkBook.Client.HR.StaffPayroll3.Views; (namespace held by no part)
+// using WorkBook.Client.Infrastructure; (namespace held by no part)
+// using WorkBook.Client.Messaging; (namespace held by no part)
+// using WorkBook.Client.Parameters; (namespace held by no part)
+// using WorkBook.Client.SaveUiStateData.Managers; (namespace held by no part)
+// using WorkBook.Client.SaveUiStateData.Serials; (namespace held by no part)
+// using WorkBook.Client.SilverlightManagers.UiStateRelatedSettings; (namespace held by no part)
+// using WorkBook.Client.ViewModels; (namespace held by no part)
 using WorkBook.Client.Views;
-using WorkBook.Client.Views.Employee.Main;
-using WorkBook.Client.Views.FinanceAdministration.DocumentsAndMails;
-using WorkBook.Client.Views.Popups.Popup.FinanceAdministration.DocumentsAndMails;
+// using WorkBook.Client.Views.Employee.Main; (namespace held by no part)
+// using WorkBook.Client.Views.FinanceAdministration.DocumentsAndMails; (namespace held by no part)
+// using WorkBook.Client.Views.Popups.Popup.FinanceAdministration.DocumentsAndMails; (namespace held by no part)
 using WorkBook.Client.Views.Resourcebook3.Tabs;
-using WorkBook.UI.Controls.CustomControls.Dialogs;
-using WorkBook.UI.Controls.CustomControls.Frames;
+// using WorkBook.UI.Controls.CustomControls.Dialogs; (namespace held by no part)
+// using WorkBook.UI.Controls.CustomControls.Frames; (namespace held by no part)
 using WorkBook.UI.Controls.Widget;
-using WorkBook.UI.Infrastructure.Extensions;
+// using WorkBook.UI.Infrastructure.Extensions; (namespace held by no part)
 
 namespace WorkBook.Client.Common.GlobalSessionNotificationHandlers
 {

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Net;
+using System.ServiceModel.DomainServices.Client;
 using DevExpress.DalratraRichEdit.Commands;
 using DevExpress.DalratraSpellChecker;
 using WorkBook.Client.Helper;
@@ -98,7 +100,10 @@ namespace WorkBook.Client.Common.SpellChecking
             if (Configuration == null)
                 throw new InvalidOperationException("The spell-checking configuration has not been loaded.");
 
-            var installed = SupportedLanguages.Where(l => Configuration.InstalledLanguages.Contains(l.CultureName)).ToList();
+            var installed = Configuration.InstalledLanguages
+                .Select(cultureName => SupportedLanguages.FirstOrDefault(l => l.CultureName == cultureName))
+                .Where(l => l != null)
+                .ToList();
             var userLanguage = string.IsNullOrEmpty(userCultureName) ? string.Empty : userCultureName.Split('-')[0];
 
             CheckingLanguage = installed.FirstOrDefault(l => string.Equals(l.CultureName, userCultureName, StringComparison.OrdinalIgnoreCase))
@@ -115,8 +120,8 @@ namespace WorkBook.Client.Common.SpellChecking
         }
 
         /// <summary>
-        /// Downloads the dictionary of the language (a word list, one word a line) from the WorkBook page's site
-        /// (Dictionaries/{culture}.dic relative to App.PageAddress, the host page's address), stores it in isolated storage, adds it to the configuration and the checker.
+        /// Downloads the dictionary of the language (a word list, one word a line) from the application server
+        /// (Dictionaries/{culture}.dic under the DomainServiceBaseAddress setting that the domain contexts use), stores it in isolated storage, adds it to the configuration and the checker.
         /// progress gets the state as text; done gets null, or the error that stopped the install.
         /// </summary>
         public void InstallLanguage(SupportedLanguage language, Action<string> progress, Action<Exception> done)
@@ -124,7 +129,8 @@ namespace WorkBook.Client.Common.SpellChecking
             if (Configuration == null)
                 LoadConfiguration();
 
-            var address = new Uri(new Uri(((App)System.Windows.Application.Current).PageAddress), "Dictionaries/" + language.CultureName + ".dic");
+            var baseAddress = ConfigurationManager.AppSettings[WebDomainClient<object>.BaseAddressSetting] ?? string.Empty;
+            var address = new Uri(new Uri(baseAddress.EndsWith("/") ? baseAddress : baseAddress + "/"), "Dictionaries/" + language.CultureName + ".dic");
             var client = new WebClient();
             client.DownloadProgressChanged += (s, e) => progress(string.Format("Downloading {0}: {1}%", language.Name, e.ProgressPercentage));
             client.DownloadDataCompleted += (s, e) =>

@@ -1,4 +1,4 @@
-using CG.Core;
+// using CG.Core; (namespace held by no part)
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -15,13 +15,13 @@ using WorkBook.Client.Helper;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.SharedResources.Language;
 using System.Windows.Input;
-using WorkBook.Client.Controls.Base;
+// using WorkBook.Client.Controls.Base; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.Linq;
 using System.Reflection;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.UI.Controls;
-using System.Windows.Ext;
+// using System.Windows.Ext; (namespace held by no part)
 using System.Text;
 using Microsoft.Win32;
 

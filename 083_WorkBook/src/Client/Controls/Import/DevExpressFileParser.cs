@@ -1,4 +1,4 @@
-using DevExpress.Spreadsheet;
+// using DevExpress.Spreadsheet; (namespace held by no part)
 using DevExpress.Utils;
 using System;
 using System.Collections.Generic;

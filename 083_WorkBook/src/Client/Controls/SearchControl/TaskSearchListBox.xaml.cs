@@ -12,7 +12,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.Search;
 using WorkBook.Client.Views.Home.SimpleTaskView;
-using WorkBook.Client.MenuItems.CommandBase;
+// using WorkBook.Client.MenuItems.CommandBase; (namespace held by no part)
 
 
 namespace WorkBook.Client.Controls.SearchControl

@@ -5,10 +5,10 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services;
-using WorkBook.Server.Services.Problem;
+// using WorkBook.Server.Services.Problem; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.UI.Controls.CustomControls.Validation;
-using WorkBook.UI.Controls.CustomControls.Buttons;
+// using WorkBook.UI.Controls.CustomControls.Buttons; (namespace held by no part)
 using System.Linq;
 using Validation = WorkBook.UI.Controls.CustomControls.Validation.Validation;
 

@@ -10,9 +10,9 @@ using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry;
 
-using WorkBook.Server.Enums;
-using WorkBook.Server.Services.Basics;
-using WorkBook.Server.Services.Domain;
+// using WorkBook.Server.Enums; (namespace held by no part)
+// using WorkBook.Server.Services.Basics; (namespace held by no part)
+// using WorkBook.Server.Services.Domain; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services;
 using WorkBook.UI.Controls.CustomControls;

@@ -13,7 +13,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Views.Todo_Book.TaskAndActivities;
 using WorkBook.Server.Services.Menu;
 using WorkBook.Server.Services.Todo.WeekView;
-using WorkBook.Client.Views.TimeAndExpense.Entities;
+// using WorkBook.Client.Views.TimeAndExpense.Entities; (namespace held by no part)
 
 
 namespace WorkBook.Client.Controls.Todo

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media.Imaging;
 using System.Windows.Controls.Primitives;
-using System.Windows.Controls.Data;
+// using System.Windows.Controls.Data; (namespace held by no part)
 
 
 namespace WorkBook.Client.Controls.WBDataGridColumns

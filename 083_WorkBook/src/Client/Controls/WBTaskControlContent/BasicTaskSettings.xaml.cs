@@ -4,11 +4,11 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Common;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.TaskControl;
-using WorkBook.Client.Views.TicketControl;
-using WorkBook.Client.Views.TicketControlAsync;
-using WorkBook.Control;
-using WorkBook.Server.Services.JobBook.General;
+// using WorkBook.Client.Views.TaskControl; (namespace held by no part)
+// using WorkBook.Client.Views.TicketControl; (namespace held by no part)
+// using WorkBook.Client.Views.TicketControlAsync; (namespace held by no part)
+// using WorkBook.Control; (namespace held by no part)
+// using WorkBook.Server.Services.JobBook.General; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobScheduling;
 using WorkBook.Server.Services.SchedulingBook.TaskSchedule;
 using WorkBook.Server.Services.TaskControl;

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls.RichTextEditor;
-using WorkBook.Client.Model;
+// using WorkBook.Client.Model; (namespace held by no part)
 using WorkBook.Client.Views.ConversationCenter;
 using WorkBook.Client.Views.Portal.PortalJob.JobContent;
 using WorkBook.Server.Services.Portal.PortalJob;

@@ -9,7 +9,7 @@ using System.Windows.Input;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views;
-using WorkBook.Client.Views.Administration.JobBook;
+// using WorkBook.Client.Views.Administration.JobBook; (namespace held by no part)
 using WorkBook.Client.Views.Home.SimpleTaskView;
 using WorkBook.Client.Views.JobSheduling;
 using WorkBook.Client.Views.Status;

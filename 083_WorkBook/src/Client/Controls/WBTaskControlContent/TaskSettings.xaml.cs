@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using DevExpress.Xpf.Editors;
+// using DevExpress.Xpf.Editors; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Todo.TaskAndActivities;

@@ -8,14 +8,14 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 
-using Workbook.SharedResources;
+// using Workbook.SharedResources; (namespace held by no part)
 
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.TimeAndExpenses;
+// using WorkBook.Client.Views.TimeAndExpenses; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense;
-using WorkBook.UI.Infrastructure.Command;
+// using WorkBook.UI.Infrastructure.Command; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Controls.WBTaskControlContent

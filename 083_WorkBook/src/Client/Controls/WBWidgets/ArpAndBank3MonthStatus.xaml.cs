@@ -5,8 +5,8 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services.Development.GanttChart;
-using C1.Silverlight.Data;
-using WorkBook.Client.Cache;
+// using C1.Silverlight.Data; (namespace held by no part)
+// using WorkBook.Client.Cache; (namespace held by no part)
 using WorkBook.Client.Helper;
 
 

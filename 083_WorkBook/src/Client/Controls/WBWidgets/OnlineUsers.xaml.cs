@@ -6,12 +6,12 @@ namespace WorkBook.Client.Controls.WBWidgets
     using System.Windows.Controls;
     using System.Windows.Threading;
     using Client.Helper;
-    using ComponentModel;
+    // using ComponentModel; (namespace held by no part)
     using Infrastructure.View;
     using Server.Services.Widget;
-    using Server.Services.WorkBook;
+    // using Server.Services.WorkBook; (namespace held by no part)
     using UI.Controls.Widget;
-    using UI.Helper;
+    // using UI.Helper; (namespace held by no part)
 
     /// <summary>
     /// Widget that shows all users that are logged on currently

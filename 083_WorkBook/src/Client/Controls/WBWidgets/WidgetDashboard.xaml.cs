@@ -10,7 +10,7 @@ using System.Windows.Media.Imaging;
 using WorkBook.UI.Controls.Widget;
 using WorkBook.Server.Services.Widget;
 using System.ComponentModel;
-using Infrastructure.Exceptions;
+// using Infrastructure.Exceptions; (namespace held by no part)
 
 namespace WorkBook.Client.Controls.WBWidgets
 {

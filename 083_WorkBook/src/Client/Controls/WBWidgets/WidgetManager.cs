@@ -8,8 +8,8 @@ using WorkBook.Server.Services.Widget;
 using System.Windows.Data;
 using WorkBook.UI.Controls.Widget;
 using System.Windows.Controls;
-using WorkBook.UI.Shell;
-using Infrastructure.Controls.LoadingIndicator;
+// using WorkBook.UI.Shell; (namespace held by no part)
+// using Infrastructure.Controls.LoadingIndicator; (namespace held by no part)
 using System.Reflection;
 
 namespace WorkBook.Client.Controls.WBWidgets

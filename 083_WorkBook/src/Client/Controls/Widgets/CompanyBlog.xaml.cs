@@ -3,9 +3,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using WorkBook.Client.ViewModel.Framework;
+// using WorkBook.Client.ViewModel.Framework; (namespace held by no part)
 using System.ComponentModel;
-using MimeFen.Silverlight.Controls;
+// using MimeFen.Silverlight.Controls; (namespace held by no part)
 using WorkBook.Server.Services.Blog;
 using WorkBook.Client.Helper;
 using WorkBook.Server.PresentationModel.Blog;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using WorkBook.Client.ViewModel.Framework;
+// using WorkBook.Client.ViewModel.Framework; (namespace held by no part)
 using WorkBook.Client.Converter;
 using WorkBook.Server.Services.DashBoard;
 using WorkBook.Client.Helper;

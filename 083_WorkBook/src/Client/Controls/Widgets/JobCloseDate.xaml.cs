@@ -4,10 +4,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Server.Services.MainService;
+// using WorkBook.Server.Services.MainService; (namespace held by no part)
 using WorkBook.Server.Services.DashBoard;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Controls.Workspace;
+// using WorkBook.Client.Controls.Workspace; (namespace held by no part)
 using RadiantQ.GanttControls;
 
 namespace WorkBook.Client.Controls.Widgets

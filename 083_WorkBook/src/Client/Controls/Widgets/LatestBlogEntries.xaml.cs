@@ -5,7 +5,7 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services.Blog;
 using WorkBook.Server.PresentationModel.Blog;
-using WorkBook.Client.Common.Controls;
+// using WorkBook.Client.Common.Controls; (namespace held by no part)
 
 namespace WorkBook.Client.Controls.Widgets
 {

@@ -9,7 +9,7 @@ using System.Windows.Input;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Security;
+// using WorkBook.Client.Security; (namespace held by no part)
 using WorkBook.Server.Services.Todo.WeekView;
 
 

@@ -12,9 +12,9 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.UserControls.SideBar.Contents.JobBook;
-using WorkBook.Client.Views.DetailSchedule;
-using WorkBook.Client.Views.Utility;
+// using WorkBook.Client.UserControls.SideBar.Contents.JobBook; (namespace held by no part)
+// using WorkBook.Client.Views.DetailSchedule; (namespace held by no part)
+// using WorkBook.Client.Views.Utility; (namespace held by no part)
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.JobBook.JobDetailedDescription;
 using WorkBook.UI.Controls.CustomControls;

@@ -7,7 +7,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.JobBook.DetailedDescription;
 using WorkBook.SharedResources.Language;
-using System.Windows.Controls.Data;
+// using System.Windows.Controls.Data; (namespace held by no part)
 using WorkBook.Client.Controls;
 
 namespace WorkBook.Client.Views.DetailedDescription

@@ -8,11 +8,11 @@ using WorkBook.Server.Services.JobBook.JobDetailedDescription;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
 using System.ComponentModel;
-using DevExpress.Xpf.RichEdit.Services.Implementation;
+// using DevExpress.Xpf.RichEdit.Services.Implementation; (namespace held by no part)
 using System.Windows.Browser;
-using DevExpress.DalratraRichEdit.Services;
-using DevExpress.Xpf.RichEdit.Services;
-using WorkBook.Client.Views.SystemManage;
+// using DevExpress.DalratraRichEdit.Services; (namespace held by no part)
+// using DevExpress.Xpf.RichEdit.Services; (namespace held by no part)
+// using WorkBook.Client.Views.SystemManage; (namespace held by no part)
 
 
 

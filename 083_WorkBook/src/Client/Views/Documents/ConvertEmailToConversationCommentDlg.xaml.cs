@@ -7,7 +7,7 @@ using System.Windows.Threading;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Documents;
-using WorkBook.Server.Services.Common;
+// using WorkBook.Server.Services.Common; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Documents
 {

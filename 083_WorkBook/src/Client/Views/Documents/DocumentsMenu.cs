@@ -5,11 +5,11 @@ using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Controls.Primitives;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
-using Infrastructure.Model;
+// using Infrastructure.Model; (namespace held by no part)
 using Infrastructure.View.MenuFactory;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Model;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Model; (namespace held by no part)
+// using WorkBook.Client.Services; (namespace held by no part)
 using WorkBook.Client.Controls.Menu;
 
 namespace WorkBook.Client.Views.Documents

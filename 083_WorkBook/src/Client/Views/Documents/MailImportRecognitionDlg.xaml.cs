@@ -7,10 +7,10 @@ using System.Windows.Media.Animation;
 using System.Collections.Generic;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
-using WorkBook.ServiceReference;
+// using WorkBook.ServiceReference; (namespace held by no part)
 using System.Linq;
 using WorkBook.Server.Services.Documents;
-using WorkBook.Client.GeneralControls;
+// using WorkBook.Client.GeneralControls; (namespace held by no part)
 using WorkBook.UI.Controls.Converters;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Server.Services;

@@ -11,7 +11,7 @@ using System.Windows.Media;
 using Infrastructure.View.UriMapper;
 using System.IO;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Server.Services.System;
+// using WorkBook.Server.Services.System; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
 
 namespace WorkBook.Client.Views.Documents

@@ -13,10 +13,10 @@ namespace WorkBook.Client.Views.Expenditures
     using System.Windows.Media.Imaging;
     using WorkBook.Client.Controls;
     using WorkBook.Client.Helper;
-    using WorkBook.Server.Phrase.JobBook;
-    using WorkBook.Server.Phrase.Roles;
-    using WorkBook.Server.Phrase.Roles.Authorisation;
-    using WorkBook.Server.Services.Corporation.Contract;
+    // using WorkBook.Server.Phrase.JobBook; (namespace held by no part)
+    // using WorkBook.Server.Phrase.Roles; (namespace held by no part)
+    // using WorkBook.Server.Phrase.Roles.Authorisation; (namespace held by no part)
+    // using WorkBook.Server.Services.Corporation.Contract; (namespace held by no part)
     using WorkBook.Server.Services.JobBook.JobExpenditure;
     using WorkBook.Server.Services.Roles;
     using WorkBook.UI.Controls.CustomControls;

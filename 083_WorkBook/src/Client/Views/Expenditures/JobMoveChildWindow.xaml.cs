@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Browser;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Enums;
+// using WorkBook.Client.Enums; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 

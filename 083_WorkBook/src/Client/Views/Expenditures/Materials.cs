@@ -9,7 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.JobBookSvc;
+// using WorkBook.Client.JobBookSvc; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;

@@ -6,8 +6,8 @@ namespace WorkBook.Client.Views.Expenditures
     using System.Windows.Data;
     using WorkBook.Client.Helper;
     using WorkBook.Server.Services.Authentication;
-    using WorkBook.Server.Services.CostManagement.CommitmentIssuance;
-    using WorkBook.Server.Services.FinanceAdministration.Invoice;
+    // using WorkBook.Server.Services.CostManagement.CommitmentIssuance; (namespace held by no part)
+    // using WorkBook.Server.Services.FinanceAdministration.Invoice; (namespace held by no part)
     using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 
     public class StatusToolTipConverter : IValueConverter

@@ -6,7 +6,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 using WorkBook.Server.Services.JobBook.Job;
 using WorkBook.Client.Helper;
-using WorkBook.UI.Infrastructure.ViewModel;
+// using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using System.Windows.Media.Imaging;
 using System.IO;
@@ -14,17 +14,17 @@ using WorkBook.Client.Controls;
 using RadiantQ.Gantt.Core.CalcEngine;
 using RadiantQ.Gantt;
 using System.Linq;
-using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Charts;
+// using DevExpress.Xpf.Grid; (namespace held by no part)
+// using DevExpress.Xpf.Charts; (namespace held by no part)
 using System.Windows.Controls.DataVisualization.Charting;
 using WorkBook.UI.Controls.CustomControls;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
-using WorkBook.Server.Services.Accounting.Accounting;
-using WorkBook.SharedResources.Factories;
-using WorkBook.Client.Infrastructure.MessagingService;
-using WorkBook.Server.Services.Accounting.DailyAccountForecast;
+// using WorkBook.Server.Services.Accounting.Accounting; (namespace held by no part)
+// using WorkBook.SharedResources.Factories; (namespace held by no part)
+// using WorkBook.Client.Infrastructure.MessagingService; (namespace held by no part)
+// using WorkBook.Server.Services.Accounting.DailyAccountForecast; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 namespace WorkBook.Client.Views.Expenditures
 {

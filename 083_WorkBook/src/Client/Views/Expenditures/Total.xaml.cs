@@ -9,7 +9,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
-using WorkBook.Server.Utils;
+// using WorkBook.Server.Utils; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Expenditures
 {

@@ -6,7 +6,7 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Common.Utilities;
-using WorkBook.Client.Common.Constants;
+// using WorkBook.Client.Common.Constants; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Client.Controls;
 

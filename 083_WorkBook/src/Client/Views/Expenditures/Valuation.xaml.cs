@@ -10,10 +10,10 @@ using WorkBook.Client.Controls;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.UI.Infrastructure.View;
-using C1.Silverlight.Data;
+// using C1.Silverlight.Data; (namespace held by no part)
 using System.Collections;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.JobBook.JobGantt;
+// using WorkBook.Server.Services.JobBook.JobGantt; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Expenditures
 {

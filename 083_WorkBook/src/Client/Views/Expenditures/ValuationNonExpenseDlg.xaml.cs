@@ -7,7 +7,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 using WorkBook.Server.Services.JobBook.Job;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.UI.Infrastructure.ViewModel;
+// using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
 using System.Windows.Controls.Primitives;
 
 

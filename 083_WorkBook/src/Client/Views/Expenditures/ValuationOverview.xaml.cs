@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Globalization;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Services; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 using WorkBook.Client.Helper;

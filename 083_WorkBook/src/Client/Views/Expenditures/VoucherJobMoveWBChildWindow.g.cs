@@ -9,7 +9,7 @@ namespace WorkBook.Client.Views.Expenditures {
     using System.Windows.Media.Animation;
     using WorkBook.Client.Controls;
     using WorkBook.Client.Controls.CustomChildWindow;
-    using WorkBook.Client.Controls.CustomPager;
+    // using WorkBook.Client.Controls.CustomPager; (namespace held by no part)
     using WorkBook.Client.Controls.WBDataGridColumns;
     using WorkBook.UI.Controls.CustomControls;
     

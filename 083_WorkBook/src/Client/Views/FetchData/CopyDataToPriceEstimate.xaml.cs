@@ -5,13 +5,13 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.UI.Web.Resources;
+// using WorkBook.UI.Web.Resources; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Client.Views.NewJobBook;
+// using WorkBook.Client.Views.NewJobBook; (namespace held by no part)
 using System.Windows.Interactivity;
 using System.Windows.Controls.DataVisualization.Charting;
 using WorkBook.Client.Helper;

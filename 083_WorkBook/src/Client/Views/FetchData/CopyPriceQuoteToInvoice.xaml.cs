@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Navigation;
+// using System.Windows.Controls.Navigation; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.FetchData;
 using WorkBook.Client.Controls.CustomChildWindow;
 

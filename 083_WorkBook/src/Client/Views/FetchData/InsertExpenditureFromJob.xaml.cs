@@ -9,10 +9,10 @@ using System.ComponentModel.DataAnnotations;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using System.Windows.Browser;
-using WorkBook.Client.View.Template.EntityData;
+// using WorkBook.Client.View.Template.EntityData; (namespace held by no part)
 using ImageTools.IO.Png;
-using ImageTools.Utils;
-using DevExpress.Docs.Localization;
+// using ImageTools.Utils; (namespace held by no part)
+// using DevExpress.Docs.Localization; (namespace held by no part)
 using System.Collections.Generic;
 using WorkBook.Client.Controls;
 using System.Linq;

@@ -12,7 +12,7 @@ using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using System.Windows.Controls.Primitives;
 using WorkBook.UI.Infrastructure;
-using WorkBook.UI.Helpers;
+// using WorkBook.UI.Helpers; (namespace held by no part)
 using NavigationHelper = WorkBook.Client.Helper.NavigationHelper;
 
 namespace WorkBook.Client.Views.FinanceAdministration

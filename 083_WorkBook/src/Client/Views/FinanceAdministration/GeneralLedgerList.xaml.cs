@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Extensions.System_Windows_Controls;
+// using WorkBook.Client.Extensions.System_Windows_Controls; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;

@@ -6,7 +6,7 @@ using WorkBook.Server.Services.FinanceAdministrator;
 using Infrastructure.View;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.UI.Controls.CallbackService;
+// using WorkBook.UI.Controls.CallbackService; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.FinanceAdministration

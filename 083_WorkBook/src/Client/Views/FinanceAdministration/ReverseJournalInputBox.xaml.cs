@@ -2,10 +2,10 @@ using System;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Resources.Images;
+// using WorkBook.Client.Resources.Images; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator;
 using System.Windows.Media;
-using WorkBook.Server.Services.Generic;
+// using WorkBook.Server.Services.Generic; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration
 {

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using Infrastructure.ViewModel;
+// using Infrastructure.ViewModel; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription;
 using System.Collections;
@@ -24,10 +24,10 @@ using System.IO;
 using System.Windows.Browser ;
 using System.ComponentModel;
 using System.Windows.Controls.Primitives;
-using WorkBook.Client.Views.ResourceRelatedMenus.Roster;
+// using WorkBook.Client.Views.ResourceRelatedMenus.Roster; (namespace held by no part)
 using System.Windows.Input;
 using WorkBook.Client;
-using WorkBook.Server.Services.RootAdministrator;
+// using WorkBook.Server.Services.RootAdministrator; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration
 {

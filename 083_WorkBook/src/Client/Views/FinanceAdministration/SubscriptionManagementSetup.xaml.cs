@@ -7,8 +7,8 @@ using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.UI.Services;
-using WorkBook.Server.Services.Admin.Message;
+// using WorkBook.Client.UI.Services; (namespace held by no part)
+// using WorkBook.Server.Services.Admin.Message; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup;
 using WorkBook.UI.Controls.CustomControls;

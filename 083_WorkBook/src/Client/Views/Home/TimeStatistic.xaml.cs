@@ -12,7 +12,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Controls.DataVisualization;
 using WorkBook.Client.Helper;
-using DevExpress.Xpf.Scheduler;
+// using DevExpress.Xpf.Scheduler; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Home
 {

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows;
 
 using WorkBook.Client.Helper;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Services; (namespace held by no part)
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.JobBook.Invoice;
 using WorkBook.UI.Infrastructure.View;

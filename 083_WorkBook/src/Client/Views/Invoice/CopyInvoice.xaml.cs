@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.DTO;
+// using WorkBook.Client.DTO; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.JobBook.Invoice;

@@ -6,7 +6,7 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Ink;
 using System.Windows.Controls.Primitives;
-using WorkBook.Server.Model;
+// using WorkBook.Server.Model; (namespace held by no part)
 
 #endregion
 

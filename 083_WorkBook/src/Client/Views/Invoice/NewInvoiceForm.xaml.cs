@@ -10,7 +10,7 @@ using System.Linq;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.Server.Errors;
+// using WorkBook.Server.Errors; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Invoice
 {

@@ -10,7 +10,7 @@ using WorkBook.Server.Services.JobBook.Invoice;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Messages;
+// using WorkBook.Client.Messages; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using WorkBook.Server;
 using WorkBook.Server.Services.JobBook;

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using System.Linq;
-using WorkbookClient.Web.Data;
+// using WorkbookClient.Web.Data; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Client.Helper;
 

@@ -9,7 +9,7 @@ namespace WorkBook.Client.Views.JobList
     using System.Windows.Controls;
     using WorkBook.Client.Common;
     using WorkBook.Client.Controls;
-    using WorkBook.Client.Dialogs;
+    // using WorkBook.Client.Dialogs; (namespace held by no part)
     using WorkBook.Client.Helper;
     using WorkBook.Client.Views.JobList.EntityModel;
     using WorkBook.Client.Views.Status;

@@ -7,11 +7,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Job;
+// using WorkBook.Client.Views.Job; (namespace held by no part)
 using WorkBook.Client.Views.JobList.EntityModel;
-using WorkBook.Client.Views.Job.EntityModel;
+// using WorkBook.Client.Views.Job.EntityModel; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobList;
-using WorkBook.Client.Views.CompanyManagement.EntityModel;
+// using WorkBook.Client.Views.CompanyManagement.EntityModel; (namespace held by no part)
 using System.Windows.Browser;
 using System.ComponentModel;
 using JobBookEMs = WorkBook.Client.Views.JobList.EntityModel;

@@ -7,9 +7,9 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Views.JobBook.JobList;
 using WorkBook.Server.Services.JobBook.JobList;
 using System.Windows.Media.Animation;
-using WorkBook.Client.Helper.ViewComponent;
+// using WorkBook.Client.Helper.ViewComponent; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Helper.Print;
+// using WorkBook.Client.Helper.Print; (namespace held by no part)
 
 namespace WorkBook.Client.Views.JobList
 {

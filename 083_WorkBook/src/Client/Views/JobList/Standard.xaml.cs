@@ -8,7 +8,7 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.JobList.EntityModel;
 using WorkBook.Server.Services.JobBook.JobList;
-using WorkBook.Server.Services.JobBook.Internal;
+// using WorkBook.Server.Services.JobBook.Internal; (namespace held by no part)
 using WorkBook.Client.Controls;
 using System.Windows.Data;
 using WorkBook.Client.Converter;

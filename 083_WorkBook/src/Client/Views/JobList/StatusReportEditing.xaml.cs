@@ -8,7 +8,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Models.JobBook;
+// using WorkBook.Client.Models.JobBook; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook.JobList;
 

@@ -7,7 +7,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook.JobScheduling;
-using WorkBook.Client.MainPages;
+// using WorkBook.Client.MainPages; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Server.BusinessLogic;
 

@@ -5,7 +5,7 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
-using WorkBook.Server.Services.ReportingCentre;
+// using WorkBook.Server.Services.ReportingCentre; (namespace held by no part)
 using WorkBook.Server.Services.TaskControl;
 using WorkBook.Server.Services.Authentication;
 using System.Linq;

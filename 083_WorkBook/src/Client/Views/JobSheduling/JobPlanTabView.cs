@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.JobBook.Scheduling;
-using WorkBook.Server.Services.Scheduling;
+// using WorkBook.Server.Services.Scheduling; (namespace held by no part)
 
 namespace WorkBook.Client.Views.JobSheduling
 {

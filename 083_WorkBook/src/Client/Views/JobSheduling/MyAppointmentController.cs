@@ -1,7 +1,7 @@
-using DevExpress.Xpf.Scheduler;
-using DevExpress.Xpf.Scheduler.UI;
-using DevExpress.DalratraScheduler;
-using DevExpress.Xpf.Scheduler.Internal;
+// using DevExpress.Xpf.Scheduler; (namespace held by no part)
+// using DevExpress.Xpf.Scheduler.UI; (namespace held by no part)
+// using DevExpress.DalratraScheduler; (namespace held by no part)
+// using DevExpress.Xpf.Scheduler.Internal; (namespace held by no part)
 using System.Windows;
 
 namespace WorkBook.Client.Views.JobSheduling

@@ -1,6 +1,6 @@
 using System.Windows.Controls;
-using WorkBook.Client.Controllers;
-using WorkBook.Client.Infrastructure.Controllers;
+// using WorkBook.Client.Controllers; (namespace held by no part)
+// using WorkBook.Client.Infrastructure.Controllers; (namespace held by no part)
 using Infrastructure.View;
 
 namespace WorkBook.Client.Views.JobSheduling

@@ -13,26 +13,26 @@ using System.Windows.Media;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Services; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Controls.WBTaskControlContent;
-using WorkBook.Client.Services.WPSService;
-using WorkBook.Client.Views.Activity;
+// using WorkBook.Client.Services.WPSService; (namespace held by no part)
+// using WorkBook.Client.Views.Activity; (namespace held by no part)
 using WorkBook.Client.Views.ConversationCenter.Controls;
 using WorkBook.Client.Views.Home.SimpleTaskView.Sidebar;
-using WorkBook.Client.Views.ReplicatorService.Dialogs;
-using WorkBook.Client.Views.TimeBook.ResourceAvailability;
-using WorkBook.Infrastructure.View;
+// using WorkBook.Client.Views.ReplicatorService.Dialogs; (namespace held by no part)
+// using WorkBook.Client.Views.TimeBook.ResourceAvailability; (namespace held by no part)
+// using WorkBook.Infrastructure.View; (namespace held by no part)
 using WorkBook.Server.BusinessLogic;
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.Common.Controls;
-using WorkBook.Client.Utilities;
+// using WorkBook.Client.Common.Controls; (namespace held by no part)
+// using WorkBook.Client.Utilities; (namespace held by no part)
 using Task = WorkBook.Server.Services.JobBook.JobScheduling.Task;
 using WorkBook.Server.Services.JobBook.JobScheduling;
-using WorkBook.Server.Services.JobMaster;
-using WorkBook.Server.Services.JobMaster.Membership;
-using WorkBook.Server.Services.ResourcePlanning;
+// using WorkBook.Server.Services.JobMaster; (namespace held by no part)
+// using WorkBook.Server.Services.JobMaster.Membership; (namespace held by no part)
+// using WorkBook.Server.Services.ResourcePlanning; (namespace held by no part)
 using WorkBook.UI.Controls;
 using DevExpress.Xpf.Core;
 

@@ -7,7 +7,7 @@ namespace WorkBook.Client.Views.JobSheduling
     using WorkBook.Client.Helper;
     using WorkBook.Server.Services.JobBook.JobScheduling.TabsControl;
     using WorkBook.SharedResources.Language;
-    using WorkBookWSC.Business.Tables;
+    // using WorkBookWSC.Business.Tables; (namespace held by no part)
     using WorkBook.UI.Infrastructure.View;
 
     public partial class WBSchedulingTabsControl : BaseUserControlView

@@ -14,7 +14,7 @@ using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Converter.PipelineManagement;
-using WorkBook.Client.Enumerations;
+// using WorkBook.Client.Enumerations; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Client.Reporting;
 using WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline;

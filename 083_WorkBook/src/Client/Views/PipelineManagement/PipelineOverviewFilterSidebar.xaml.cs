@@ -15,7 +15,7 @@ using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.Authentication;
 using System.Globalization;
-using WorkBook.UI.ContentDialog;
+// using WorkBook.UI.ContentDialog; (namespace held by no part)
 using WorkBook.Client.Controls;
 #endregion
 

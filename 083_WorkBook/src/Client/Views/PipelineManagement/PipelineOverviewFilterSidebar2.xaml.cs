@@ -7,12 +7,12 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.UI.Controls.Sidebars;
-using WorkBook.Client.Views.SupportManagement;
+// using WorkBook.Client.Views.SupportManagement; (namespace held by no part)
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Client.Helper;
-using WorkBook.UI.Controls.ModalWindows;
-using WorkBook.UI.Controls.Tabs;
+// using WorkBook.UI.Controls.ModalWindows; (namespace held by no part)
+// using WorkBook.UI.Controls.Tabs; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 
 

@@ -13,21 +13,21 @@ namespace WorkBook.Client.Views.Price
     using System.Windows.Data;
     using System.Windows.Input;
     using System.Windows.Media;
-    using Core;
+    // using Core; (namespace held by no part)
     using Helper;
     using Infrastructure.View;
     using WorkBook.Client.Controls;
     using WorkBook.Client.Controls.WBDataGridColumns;
     using WorkBook.Client.Converter;
-    using WorkBook.Client.JobBookOverview;
-    using WorkBook.Client.Settings;
-    using WorkBook.Client.Views.Common.AutomaticMaterialPriceCalculation;
+    // using WorkBook.Client.JobBookOverview; (namespace held by no part)
+    // using WorkBook.Client.Settings; (namespace held by no part)
+    // using WorkBook.Client.Views.Common.AutomaticMaterialPriceCalculation; (namespace held by no part)
     using WorkBook.Server.Services.JobBook.JobPrice;
     using WorkBook.Server.Services.Setup.PriceList;
     using WorkBook.UI.Controls.CustomControls;
     using WorkBook.UI.Infrastructure.View;
     using WorkBook.UI.Infrastructure.View.HotKeys;
-    using WorkBook.UI.Infrastructure.View.ViewState;
+    // using WorkBook.UI.Infrastructure.View.ViewState; (namespace held by no part)
     #endregion
 
     public partial class ActivityLines : BaseUserControlView

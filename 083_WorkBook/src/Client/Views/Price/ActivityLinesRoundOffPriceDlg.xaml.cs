@@ -3,17 +3,17 @@ using System.Windows.Browser;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.SignalR;
+// using WorkBook.Client.SignalR; (namespace held by no part)
 using WorkBook.Client.Controls;
-using WorkBook.Server.Services.JobBook.JobDetail;
+// using WorkBook.Server.Services.JobBook.JobDetail; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Services; (namespace held by no part)
 using WorkBook.Server.BusinessLogic;
 using WorkBook.Server.Services.JobBook.JobPrice;
-using WorkBook.Server.Services.AccountBook.Account;
-using WorkBook.Utilities.Entity;
-using WorkBook.Utilities.Core;
+// using WorkBook.Server.Services.AccountBook.Account; (namespace held by no part)
+// using WorkBook.Utilities.Entity; (namespace held by no part)
+// using WorkBook.Utilities.Core; (namespace held by no part)
 using WorkBook.Client.Controls.CustomChildWindow;
 using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Controls.Primitives;

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.JobManagement.Programming;
+// using WorkBook.Client.Views.JobManagement.Programming; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobPrice;
 
 namespace WorkBook.Client.Views.Price

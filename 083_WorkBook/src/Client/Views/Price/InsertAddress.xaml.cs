@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook.JobPrice;
-using WorkBook.Shared.ConstantsAndMessages;
+// using WorkBook.Shared.ConstantsAndMessages; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Price
 {

@@ -9,7 +9,7 @@ using WorkBook.Server.Services.JobBook.JobPrice.Approval;
 using Infrastructure.View;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.PurchaseOrder;
-using WorkBook.Server.Services.JobBook.Purchase;
+// using WorkBook.Server.Services.JobBook.Purchase; (namespace held by no part)
 namespace WorkBook.Client.Views.Price
 {
     public partial class InternalApproval : BaseUserControlView

@@ -10,24 +10,24 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Web.Controls;
+// using WorkBook.Client.Web.Controls; (namespace held by no part)
 using WorkBook.Client.Views.FetchData;
-using WorkBook.Server.Services.BusinessPartners;
+// using WorkBook.Server.Services.BusinessPartners; (namespace held by no part)
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.JobBook.FetchData;
-using WorkBook.Server.Services.JobBook.JobHeader;
+// using WorkBook.Server.Services.JobBook.JobHeader; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.JobBook.JobPrice;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Client.Controls;
 using WorkBook.UI.Controls.Sidebars;
-using WorkBook.UI.Infrastructure.Helper;
+// using WorkBook.UI.Infrastructure.Helper; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Server.Services;
 using System.Windows.Controls.Primitives;
-using WorkBook.Client.Views.Scheedule;
-using WorkBook.Server.Services.JobBook.AutoMail;
+// using WorkBook.Client.Views.Scheedule; (namespace held by no part)
+// using WorkBook.Server.Services.JobBook.AutoMail; (namespace held by no part)
 using WorkBook.Client.Views.Invoice;
 using Newtonsoft.Json.Linq;
 

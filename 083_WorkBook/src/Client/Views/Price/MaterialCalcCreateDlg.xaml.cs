@@ -9,7 +9,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook.JobPrice;
 using WorkBook.UI.Infrastructure;
-using WorkBookWSC.Business.Tables;
+// using WorkBookWSC.Business.Tables; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Price
 {

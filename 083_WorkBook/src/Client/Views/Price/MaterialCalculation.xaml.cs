@@ -8,12 +8,12 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.NPlusOneHelper;
-using WorkBook.Client.Views.Scheduler.Menu_Dialogs;
-using WorkBook.Server.Services.JobBook.JobMain;
+// using WorkBook.Client.NPlusOneHelper; (namespace held by no part)
+// using WorkBook.Client.Views.Scheduler.Menu_Dialogs; (namespace held by no part)
+// using WorkBook.Server.Services.JobBook.JobMain; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobPrice;
-using WorkBook.Server.Services.SettingsApp;
-using WorkBook.Shared.General.Images;
+// using WorkBook.Server.Services.SettingsApp; (namespace held by no part)
+// using WorkBook.Shared.General.Images; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using System.Windows.Controls.Primitives;
 

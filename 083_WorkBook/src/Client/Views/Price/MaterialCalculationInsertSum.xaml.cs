@@ -5,7 +5,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook.JobPrice;
-using WorkBook.Words;
+// using WorkBook.Words; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.Price

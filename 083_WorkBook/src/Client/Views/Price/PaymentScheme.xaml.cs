@@ -7,14 +7,14 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Calendar.CalendarControl;
+// using WorkBook.Client.Controls.Calendar.CalendarControl; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Modules;
-using WorkBook.Common;
-using WorkBook.Common.Constants;
+// using WorkBook.Client.Modules; (namespace held by no part)
+// using WorkBook.Common; (namespace held by no part)
+// using WorkBook.Common.Constants; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobPrice;
-using WorkBook.UI.Helper;
+// using WorkBook.UI.Helper; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Price
 {

@@ -11,9 +11,9 @@ using System.Windows.Threading;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Container;
+// using WorkBook.Container; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobPrice;
-using WorkBook.UI.Infrastructure.Commands;
+// using WorkBook.UI.Infrastructure.Commands; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View.HotKeys;
 using System.ComponentModel;
 

@@ -8,8 +8,8 @@ using System.Windows.Browser;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Managers;
-using WorkBook.Client.Views.Controls;
+// using WorkBook.Client.Managers; (namespace held by no part)
+// using WorkBook.Client.Views.Controls; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobPrice;
 using WorkBook.UI.Controls.CustomControls;
 

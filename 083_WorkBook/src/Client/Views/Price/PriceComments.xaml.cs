@@ -9,7 +9,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook.JobPrice;
 using WorkBook.UI.Infrastructure.View;
 using System.ComponentModel;
-using WorkBook.Server.Views.UsedView;
+// using WorkBook.Server.Views.UsedView; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Price
 {

@@ -1,13 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.JobBook;
-using WorkBook.Server.Services.JobBook.Data;
+// using WorkBook.Server.Services.JobBook.Data; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobPrice;
 using System.ServiceModel.DomainServices.Client;
 using DevExpress.Xpf.Ribbon;
-using DevExpress.Xpf.Grid;
+// using DevExpress.Xpf.Grid; (namespace held by no part)
 using WorkBook.Server.Shared;
-using WorkBook.Client.ExtendToWorkbook.WindowManager;
+// using WorkBook.Client.ExtendToWorkbook.WindowManager; (namespace held by no part)
 using WorkBook.Client.StorageProviderWCF;
 
 namespace WorkBook.Client.Views.Price

@@ -7,7 +7,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using C1.Silverlight.Data;
+// using C1.Silverlight.Data; (namespace held by no part)
 using WorkBook.Client;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook.JobPurchaseOrder;

@@ -10,27 +10,27 @@ using System.Globalization;
 using WorkBook.Server.Services.JobBook.JobPrice;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Business.Common;
+// using WorkBook.Server.Business.Common; (namespace held by no part)
 using WorkBook.Client.Views.JobBook.PurchaseOrder;
-using DevExpress.Spreadsheet;
-using C1.Silverlight.Data;
+// using DevExpress.Spreadsheet; (namespace held by no part)
+// using C1.Silverlight.Data; (namespace held by no part)
 using WorkBook.Server.Services;
-using WorkBook.Server.Services.Attachment;
+// using WorkBook.Server.Services.Attachment; (namespace held by no part)
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using DevExpress.Xpf.Scheduler;
-using WorkBook.UI.Controls.Ribbon;
-using WorkBook.Server.Services.JobBook.Activity;
+// using DevExpress.Xpf.Scheduler; (namespace held by no part)
+// using WorkBook.UI.Controls.Ribbon; (namespace held by no part)
+// using WorkBook.Server.Services.JobBook.Activity; (namespace held by no part)
 using WorkBook.Client.Views.Price;
 using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Threading;
 using System.Windows.Media.Animation;
-using WorkBook.Server.Services.JobBook.Material;
-using WorkBook.Client.Views.ProjectPortal;
-using WorkBook.Client.Helper.Tile;
+// using WorkBook.Server.Services.JobBook.Material; (namespace held by no part)
+// using WorkBook.Client.Views.ProjectPortal; (namespace held by no part)
+// using WorkBook.Client.Helper.Tile; (namespace held by no part)
 using WorkBook.Client.Views;
-using WorkBook.Client.Helper.Menu;
-using WorkBook.Server.Services.Admin.Documents1;
+// using WorkBook.Client.Helper.Menu; (namespace held by no part)
+// using WorkBook.Server.Services.Admin.Documents1; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using System.Windows.Controls.Primitives;
 using WorkBook.Client.Views.JobBook.Purchase;

@@ -3,14 +3,14 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Data;
-using Infrastructure.Converter;
+// using System.Windows.Controls.Data; (namespace held by no part)
+// using Infrastructure.Converter; (namespace held by no part)
 using Infrastructure.Helper;
 using Infrastructure.View;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.PurchaseOrder;
-using WorkBook.Client.Views.SalesQuotationFinancials;
+// using WorkBook.Client.Views.SalesQuotationFinancials; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobPurchaseOrder;
 using WorkBook.UI.Controls.CustomControls;
 using System.ComponentModel;

@@ -5,7 +5,7 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services.PurchaseOrderApporval;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Core.Views.ChildWindows;
+// using WorkBook.Client.Core.Views.ChildWindows; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.JobBook.InvoiceApporval;
 using WorkBook.Server.Services.JobBook.JobPrice.Approval;

@@ -2,7 +2,7 @@
 
 namespace WorkBook.Client.Views.Resourcebook3
 {
-    using Infrastructure.Language;
+    // using Infrastructure.Language; (namespace held by no part)
     using Infrastructure.View.UriMapper;
     using System;
     using System.Linq;
@@ -19,7 +19,7 @@ namespace WorkBook.Client.Views.Resourcebook3
     using WorkBook.Server;
     using WorkBook.Server.Services.Selvovo;
     using WorkBook.Server.Services.Authentication;
-    using WorkBook.Client.Views.Selvovo.BasicData.Selvovo.List;
+    // using WorkBook.Client.Views.Selvovo.BasicData.Selvovo.List; (namespace held by no part)
     using WorkBook.Client.Controls;
     using WorkBook.UI.Infrastructure.View;
     using System.Windows.Controls.Primitives;
@@ -31,7 +31,7 @@ namespace WorkBook.Client.Views.Resourcebook3
     using WorkBook.Client.Views.Selvovo.BasicData;
     using System.Windows.Data;
     using System.Windows.Controls;
-    using WorkBook.UI.Infrastructure.Language;
+    // using WorkBook.UI.Infrastructure.Language; (namespace held by no part)
 
     [UriMapping("Resourcebook3/List")]
     public partial class ResourceList : BaseUserControlView

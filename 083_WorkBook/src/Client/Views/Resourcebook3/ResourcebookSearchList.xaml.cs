@@ -24,7 +24,7 @@ namespace WorkBook.Client.Views.Resourcebook3
     using WorkBook.UI.Controls.CustomControls;
     using WorkBook.UI.Infrastructure.View;
     using Infrastructure.View;
-    using Service.ChangeLog.Service;
+    // using Service.ChangeLog.Service; (namespace held by no part)
     using Views.Setup.CustomerSettings;
     using Microsoft.AspNet.SignalR.Client;
     using WorkBook.Client.Common.Export;

@@ -7,7 +7,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Xml.Serialization;
 using WorkBook.Client.Common.Utilities;
-using WorkBook.Client.ApplicationModel;
+// using WorkBook.Client.ApplicationModel; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.UI.Controls.CustomControls;

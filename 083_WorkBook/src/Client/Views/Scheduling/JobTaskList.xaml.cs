@@ -13,32 +13,32 @@ using System.Windows.Media.Animation;
 using System.Windows.Data;
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Client.Controls;
-using WorkBook.Resources.Images;
-using WorkBook.Client.Controls.Messages;
-using WorkBook.Client.CustomDialogs;
+// using WorkBook.Resources.Images; (namespace held by no part)
+// using WorkBook.Client.Controls.Messages; (namespace held by no part)
+// using WorkBook.Client.CustomDialogs; (namespace held by no part)
 using WorkBook.SharedResources.Language;
-using WorkBook.Server.Services.Miscellaneous;
-using WorkBook.Server.Services.Catalog;
+// using WorkBook.Server.Services.Miscellaneous; (namespace held by no part)
+// using WorkBook.Server.Services.Catalog; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Documents;
-using WorkBook.Server.Services.TimeAccess;
-using WorkBook.Client.Windows.Export;
-using WorkBook.Client.Command;
-using WorkBook.Server.Services.Commands;
+// using WorkBook.Server.Services.TimeAccess; (namespace held by no part)
+// using WorkBook.Client.Windows.Export; (namespace held by no part)
+// using WorkBook.Client.Command; (namespace held by no part)
+// using WorkBook.Server.Services.Commands; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Client.UserControls.WorkBook.Client.UserControls;
+// using WorkBook.Client.UserControls.WorkBook.Client.UserControls; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.UI.Controls;
-using WorkBook.Client.RIA;
+// using WorkBook.Client.RIA; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.UI.Infrastructure.ServiceModel;
+// using WorkBook.UI.Infrastructure.ServiceModel; (namespace held by no part)
 using WorkBook.Server.Services.Utilities;
-using WorkBook.UI.Infrastructure.ViewModel;
-using WorkBook.Client.UIModel;
+// using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
+// using WorkBook.Client.UIModel; (namespace held by no part)
 using Infrastructure.View.UriMapper;
-using WorkBook.Server.Services.Catalog.InvoiceScheduling;
+// using WorkBook.Server.Services.Catalog.InvoiceScheduling; (namespace held by no part)
 using WorkBook.Client.Converter;
-using WorkBook.Client.Controls.DatacodeEntities;
+// using WorkBook.Client.Controls.DatacodeEntities; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
 
 #endregion Using Directives

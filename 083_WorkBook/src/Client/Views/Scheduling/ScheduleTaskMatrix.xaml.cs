@@ -14,14 +14,14 @@ using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.DataQuery;
+// using WorkBook.Server.Services.DataQuery; (namespace held by no part)
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Controls.Sidebars.Topbar;
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.Server.Model.DataQuery;
-using WorkBook.Server.Model;
-using WorkBook.Server.Model.Scheduling;
+// using WorkBook.Server.Model.DataQuery; (namespace held by no part)
+// using WorkBook.Server.Model; (namespace held by no part)
+// using WorkBook.Server.Model.Scheduling; (namespace held by no part)
 using WorkBook.Server.Services.SchedulingBook.TaskSchedule;
 using WorkBook.Server.Services.SchedulingBook.ScheduleTaskMatrix;
 using System.Windows.Data;

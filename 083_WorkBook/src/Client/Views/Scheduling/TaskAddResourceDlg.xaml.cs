@@ -4,23 +4,23 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services;
-using WorkBook.Server.Services.Customer.Customer;
-using WorkBook.Server.Services.Project.Projects;
-using WorkBook.Server.Services.Resource;
+// using WorkBook.Server.Services.Customer.Customer; (namespace held by no part)
+// using WorkBook.Server.Services.Project.Projects; (namespace held by no part)
+// using WorkBook.Server.Services.Resource; (namespace held by no part)
 using WorkBook.Server.Services.Todo.TaskAndActivities;
-using WorkBook.Server.Services.WBFunctions;
-using WorkBook.Client.CustomBindings;
-using WorkBook.Server.Services.FortnoxIntegrator;
+// using WorkBook.Server.Services.WBFunctions; (namespace held by no part)
+// using WorkBook.Client.CustomBindings; (namespace held by no part)
+// using WorkBook.Server.Services.FortnoxIntegrator; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Common.Settings;
-using WorkBook.Server.Services.Common.UserSettingsService;
-using WorkBook.Server.Services.Common.Generic;
-using WorkBook.Server.Services.JobBook.JobLines;
-using WorkBook.Server.Services.TimeManegement.Pay;
-using WorkBook.Server.Services.Timereporting.PayRows;
-using WorkBook.Server.Services.JobBook.Jobs;
-using WorkBook.Server.Services.Income.Income;
-using WorkBook.Server.Services.Intrastat;
+// using WorkBook.Common.Settings; (namespace held by no part)
+// using WorkBook.Server.Services.Common.UserSettingsService; (namespace held by no part)
+// using WorkBook.Server.Services.Common.Generic; (namespace held by no part)
+// using WorkBook.Server.Services.JobBook.JobLines; (namespace held by no part)
+// using WorkBook.Server.Services.TimeManegement.Pay; (namespace held by no part)
+// using WorkBook.Server.Services.Timereporting.PayRows; (namespace held by no part)
+// using WorkBook.Server.Services.JobBook.Jobs; (namespace held by no part)
+// using WorkBook.Server.Services.Income.Income; (namespace held by no part)
+// using WorkBook.Server.Services.Intrastat; (namespace held by no part)
 
 
 namespace WorkBook.Client.Views.Scheduling

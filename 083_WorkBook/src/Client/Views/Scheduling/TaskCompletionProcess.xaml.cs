@@ -14,8 +14,8 @@ using WorkBook.Server.Services.Todo.Approval;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using System.Windows.Controls.Navigation;
-using Infrastructure.Navigation;
+// using System.Windows.Controls.Navigation; (namespace held by no part)
+// using Infrastructure.Navigation; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Scheduling
 {

@@ -10,7 +10,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Navigation;
-using DevExpress.Xpf.Scheduler;
+// using DevExpress.Xpf.Scheduler; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.Navigation;
 using Infrastructure.View.UriMapper;
@@ -21,7 +21,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.SchedulingBook.TaskList;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Controls.Sidebars;
-using WorkBook.UI.Controls.WorkBookControl;
+// using WorkBook.UI.Controls.WorkBookControl; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Scheduling
 {

@@ -12,7 +12,7 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources.Themes;
+// using WorkBook.Client.Resources.Themes; (namespace held by no part)
 using WorkBook.Client.Views.Scheduling.Controls;
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.SharedResources.Language;

@@ -9,7 +9,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 using RadiantQ.Gantt.Collections;
 using WorkBook.Client.Common.Utilities;
-using WorkBook.Client.Goal.Models.Reports;
+// using WorkBook.Client.Goal.Models.Reports; (namespace held by no part)
 using WorkBook.Client.Helper;
 
 namespace WorkBook.Client.Views.Scheduling

@@ -8,7 +8,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Data;
 using WorkBook.Server.Services.SchedulingBook.WeeklySchedule;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Client.Processes.Scheduling;
+// using WorkBook.Client.Processes.Scheduling; (namespace held by no part)
 using WorkBook.Client.Views.Scheduling.Dialogs;
 using WorkBook.Server.Services.SchedulingBook;
 using System.ServiceModel.DomainServices.Client;

@@ -16,7 +16,7 @@ using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Controls.Time;
 using WorkBook.Client.Controls.Todo;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Scheduling.SchedulingControls;
+// using WorkBook.Client.Views.Scheduling.SchedulingControls; (namespace held by no part)
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.UI.Controls.Sidebars;

@@ -12,11 +12,11 @@ namespace WorkBook.Client.Views.Scheduling
     using System.Windows.Markup;
     using System.Windows.Shapes;
 
-    using Microsoft.Windows.Controls;
+    // using Microsoft.Windows.Controls; (namespace held by no part)
     using Infrastructure.View;
     using Infrastructure.View.UriMapper;
 
-    using ServiceReference;
+    // using ServiceReference; (namespace held by no part)
     using SharedResources.Language;
 
     using WorkBook.Client.Controls;
@@ -24,10 +24,10 @@ namespace WorkBook.Client.Views.Scheduling
     using WorkBook.Client.Converter;
 
     using WorkBook.Server.Services.SchedulingBook;
-    using WorkBook.Server.Services.AuthenticationBook;
-    using WorkBook.Server.Services.SecurityBook;
+    // using WorkBook.Server.Services.AuthenticationBook; (namespace held by no part)
+    // using WorkBook.Server.Services.SecurityBook; (namespace held by no part)
     using System.Text;
-    using WorkBook.Server.Services.DataSet;
+    // using WorkBook.Server.Services.DataSet; (namespace held by no part)
     using WorkBook.UI.Infrastructure.View;
    
     #endregion

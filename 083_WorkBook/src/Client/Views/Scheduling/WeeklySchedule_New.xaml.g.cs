@@ -5,9 +5,9 @@ namespace WorkBook.Client.Views.Scheduling {
     using System.Windows.Controls;
     using Infrastructure.View.UriMapper;
     using WorkBook.Client.Controls.Menu;
-    using WorkBook.Client.Controls.Views;
-    using WorkBook.Infrastructure.Service.WorkflowService;
-    using WorkBook.UI.Infrastructure.MessageBox;
+    // using WorkBook.Client.Controls.Views; (namespace held by no part)
+    // using WorkBook.Infrastructure.Service.WorkflowService; (namespace held by no part)
+    // using WorkBook.UI.Infrastructure.MessageBox; (namespace held by no part)
     using WorkBook.UI.Infrastructure.View;
     
     

@@ -1,10 +1,10 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using MimeFen.Silverlight.Service;
+// using MimeFen.Silverlight.Service; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.Navigation;
-using Workbook.SharedResources;
+// using Workbook.SharedResources; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.Selvovo.ProjectSetup;

@@ -4,14 +4,14 @@ using System.Windows;
 using System.Windows.Controls;
 using Infrastructure.View;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Extensions.UIDataSource;
+// using WorkBook.Client.Extensions.UIDataSource; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.Views.Accounting;
-using WorkBook.Client.Views.JobCosting;
-using WorkBook.Client.Views.Setup.Activity;
-using WorkBook.Server.Services.Contracts.Accounting.Invoices;
-using WorkBook.Server.Services.Contracts.Accounting.Quotations;
+// using WorkBook.Client.Views.Accounting; (namespace held by no part)
+// using WorkBook.Client.Views.JobCosting; (namespace held by no part)
+// using WorkBook.Client.Views.Setup.Activity; (namespace held by no part)
+// using WorkBook.Server.Services.Contracts.Accounting.Invoices; (namespace held by no part)
+// using WorkBook.Server.Services.Contracts.Accounting.Quotations; (namespace held by no part)
 using WorkBook.Server.Services.Setup.PriceList;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Infrastructure.View;

@@ -5,7 +5,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Core.Logging;
+// using WorkBook.Client.Core.Logging; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.Status;
 using WorkBook.Client.Helper;
 

@@ -3,18 +3,18 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.Datasources;
-using WorkBook.Client.Views.Status.JobChange;
-using WorkBook.Server.Domain.Common;
+// using WorkBook.Client.Datasources; (namespace held by no part)
+// using WorkBook.Client.Views.Status.JobChange; (namespace held by no part)
+// using WorkBook.Server.Domain.Common; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.Format;
+// using WorkBook.Server.Services.Format; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.JobBook.Status;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.ViewModel;
+// using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
 using WorkBook.Client.Helper;
 using System.Windows.Controls.DataVisualization.Charting;
-using WorkBook.Server.Services.Calender;
+// using WorkBook.Server.Services.Calender; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Status
 {

@@ -11,11 +11,11 @@ using WorkBook.Client.Common;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Job;
+// using WorkBook.Client.Job; (namespace held by no part)
 using WorkBook.Client.Views.JobList.EntityModel;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.StorageProvider;
-using WorkBook.Shared.Services.Common;
+// using WorkBook.Shared.Services.Common; (namespace held by no part)
 
 #endregion
 

@@ -1,9 +1,9 @@
 using System.Windows.Controls;
 using System.Windows.Navigation;
-using WorkBook.Client.Datasources;
-using WorkBook.Client.Infrastructure.Helpers;
-using WorkBook.Client.Views.Setup.JobTemplate;
-using WorkBook.Server.Services.Format;
+// using WorkBook.Client.Datasources; (namespace held by no part)
+// using WorkBook.Client.Infrastructure.Helpers; (namespace held by no part)
+// using WorkBook.Client.Views.Setup.JobTemplate; (namespace held by no part)
+// using WorkBook.Server.Services.Format; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.Setup.PriceList;
 using WorkBook.UI.Infrastructure.View;

@@ -5,11 +5,11 @@ namespace WorkBook.Client.Views.Status {
     using System.Windows.Controls;
     using Infrastructure.View.UriMapper;
     using WorkBook.Client.Controls.Menu;
-    using WorkBook.Client.Controls.Views;
+    // using WorkBook.Client.Controls.Views; (namespace held by no part)
     using WorkBook.Client.Helper;
-    using WorkBook.Infrastructure.Service.WorkflowService;
+    // using WorkBook.Infrastructure.Service.WorkflowService; (namespace held by no part)
     using WorkBook.Server.Services.JobBook.JobTeam;
-    using WorkBook.UI.Infrastructure.MessageBox;
+    // using WorkBook.UI.Infrastructure.MessageBox; (namespace held by no part)
     using WorkBook.UI.Infrastructure.View;
 
     public class JobTeam : Infrastructure.View.BaseUserControlView {

@@ -3,10 +3,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.ViewModels.JobBook.JobList;
-using WorkBook.Client.ViewModels.JobBook.Status;
-using WorkBook.Infrastructure.View;
-using WorkBook.Server.Model.JobBook.Status;
+// using WorkBook.Client.ViewModels.JobBook.JobList; (namespace held by no part)
+// using WorkBook.Client.ViewModels.JobBook.Status; (namespace held by no part)
+// using WorkBook.Infrastructure.View; (namespace held by no part)
+// using WorkBook.Server.Model.JobBook.Status; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.JobBook.Status;
 using WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup;

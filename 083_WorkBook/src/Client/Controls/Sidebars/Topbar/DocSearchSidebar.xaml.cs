@@ -1,4 +1,4 @@
-using Infrastructure.SL.Controls.Extensions;
+// using Infrastructure.SL.Controls.Extensions; (namespace held by no part)
 using WorkBook.Client.Common;
 using WorkBook.Client.Helper;
 using WorkBook.UI.Controls.Sidebars;

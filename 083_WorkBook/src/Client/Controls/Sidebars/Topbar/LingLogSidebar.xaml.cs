@@ -5,13 +5,13 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using WorkBook.Client.Controls.MessageBoxControl;
+// using WorkBook.Client.Controls.MessageBoxControl; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
 using System.Windows.Threading;
 using WorkBook.UI;
 using ImageTools;
 using System.Windows.Data;
-using Workbook.SharedResources.Helper;
+// using Workbook.SharedResources.Helper; (namespace held by no part)
 using WorkBook.Server.Services.LinqLogging;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar

@@ -7,8 +7,8 @@ using System.ServiceModel.DomainServices.Client;
 using DevExpress.DalratraRichEdit;
 using DevExpress.DalratraRichEdit.API.Native;
 using ImageTools.IO.Png;
-using ImageTools.Utils;
-using SharedResources;
+// using ImageTools.Utils; (namespace held by no part)
+// using SharedResources; (namespace held by no part)
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views;
@@ -21,7 +21,7 @@ using WorkBook.Server.Shared;
 using MessageBoxType = WorkBook.Client.Helper.MessageBoxType;
 using WorkBook.Client.Views.Home.SimpleTaskView;
 using WorkBook.Client.Views.PipelineManagement.ActivityFollowUp;
-using WorkBook.Client.Views.PipelineManagement.PipelineEdit;
+// using WorkBook.Client.Views.PipelineManagement.PipelineEdit; (namespace held by no part)
 using WorkBook.Client.Views.PipelineManagement;
 using WorkBook.Client.Views.Selvovo;
 using WorkBook.Client.Views.PipelineManagement.ProspectAccounts;

@@ -14,30 +14,30 @@ using WorkBook.Server.Services;
 using WorkBook.Client.Helper;
 using WorkBook.UI.Controls.Sidebars;
 using System.ServiceModel.DomainServices.Client;
-using RiaServicesContrib;
+// using RiaServicesContrib; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using System.ComponentModel.DataAnnotations;
 using WorkBook.Client.Controls.RichTextEditor;
 using System.Windows.Controls.Primitives;
 using WorkBook.Client.Views.Setup.CalendarSyncSetup;
-using WorkBook.Client.Views.SelectWindows;
+// using WorkBook.Client.Views.SelectWindows; (namespace held by no part)
 using System.Windows.Data;
-using WorkBook.UI.Controls.Dialog;
-using WorkBook.Client.Views.SelectWindows.SelectClientWindow;
+// using WorkBook.UI.Controls.Dialog; (namespace held by no part)
+// using WorkBook.Client.Views.SelectWindows.SelectClientWindow; (namespace held by no part)
 using System.ComponentModel;
 
 using Connector = MimeFen.Silverlight.Connector;
 using Connection = MimeFen.Silverlight.Connector.Connection;
-using WorkBook.Client.Controls.Dialogs;
-using WorkBook.Client.Views.Jobbook;
-using WorkBook.Client.HttpDownloadService;
+// using WorkBook.Client.Controls.Dialogs; (namespace held by no part)
+// using WorkBook.Client.Views.Jobbook; (namespace held by no part)
+// using WorkBook.Client.HttpDownloadService; (namespace held by no part)
 using WorkBook.Client;
-using MimeFen.Silverlight.Core;
-using MimeFen.Silverlight.Olap;
+// using MimeFen.Silverlight.Core; (namespace held by no part)
+// using MimeFen.Silverlight.Olap; (namespace held by no part)
 using System.Xml.Linq;
 using RadiantQ.SwitchControl;
 using System.Windows.Browser;
-using WorkBook.UI.Controls.TopbarBackstage;
+// using WorkBook.UI.Controls.TopbarBackstage; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using System.Globalization;
 

@@ -8,11 +8,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Controls.Sidebars.Mdi.Activity.WorkGroup.Dlg.UtilityControl;
-using WorkBook.Client.Controls.Sidebars.Mdi.Projects.Dlgs.Customer.Project.Customer;
+// using WorkBook.Client.Controls.Sidebars.Mdi.Activity.WorkGroup.Dlg.UtilityControl; (namespace held by no part)
+// using WorkBook.Client.Controls.Sidebars.Mdi.Projects.Dlgs.Customer.Project.Customer; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Services;
-using WorkBook.Client.UserControls;
+// using WorkBook.Client.Services; (namespace held by no part)
+// using WorkBook.Client.UserControls; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
 

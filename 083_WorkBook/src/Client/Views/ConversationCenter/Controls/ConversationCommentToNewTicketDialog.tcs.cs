@@ -8,8 +8,8 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.Server.Services.Documents;
 using WorkBook.Server.Services.Ticket;
-using C1.Silverlight.Data;
-using WorkBook.Client.Helper.Constanten;
+// using C1.Silverlight.Data; (namespace held by no part)
+// using WorkBook.Client.Helper.Constanten; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.ConversationCenter.Controls

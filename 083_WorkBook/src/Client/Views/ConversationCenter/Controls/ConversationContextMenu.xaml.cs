@@ -5,11 +5,11 @@ using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using System.IO;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Diagnostics;
-using System.Windows.Printing;
+// using WorkBook.Diagnostics; (namespace held by no part)
+// using System.Windows.Printing; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Controls.CustomControls;
+// using WorkBook.Client.Controls.CustomControls; (namespace held by no part)
 using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.UI.Controls.CustomControls;
 

@@ -15,21 +15,21 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using DevExpress.Xpf.Core;
-using DevExpress.Xpf.RichEdit;
+// using DevExpress.Xpf.RichEdit; (namespace held by no part)
 using DevExpress.DalratraRichEdit;
 using WorkBook.Client;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Events;
+// using WorkBook.Client.Events; (namespace held by no part)
 using WorkBook.Client.FileWrapper;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Models;
-using WorkBook.Client.ServiceCalls;
+// using WorkBook.Client.Models; (namespace held by no part)
+// using WorkBook.Client.ServiceCalls; (namespace held by no part)
 using WorkBook.Client.Views;
 using WorkBook.Client.Views.ConversationCenter.Controls;
 using WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs;
-using WorkBook.Controls;
-using WorkBook.Interfaces;
-using WorkBook.Server.Models;
+// using WorkBook.Controls; (namespace held by no part)
+// using WorkBook.Interfaces; (namespace held by no part)
+// using WorkBook.Server.Models; (namespace held by no part)
 using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.UI.Controls.CustomControls;
 

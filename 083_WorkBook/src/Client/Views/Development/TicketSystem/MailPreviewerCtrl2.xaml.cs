@@ -4,12 +4,12 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using WorkBook.SharedResources.Models;
+// using WorkBook.SharedResources.Models; (namespace held by no part)
 
-using WorkBook.UI.Common.Dialog;
+// using WorkBook.UI.Common.Dialog; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.UI.Controls;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Services; (namespace held by no part)
 namespace WorkBook.Client.Views.Development.TicketSystem
 {
     public partial class MailPreviewerCtrl2 : Infrastructure.View.BaseUserControlView

@@ -2,13 +2,13 @@ using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using Infrastructure.UIContext;
+// using Infrastructure.UIContext; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Development;
-using WorkBook.Server.Services.Enums;
+// using WorkBook.Server.Services.Enums; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Controls.CustomControls.Validation;
 using WorkBook.UI.Infrastructure.View;

@@ -11,7 +11,7 @@ using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.Development.WBDataGrid;
 using WorkBook.Server.Services.Development;
-using WorkBook.Server.Services.Enums;
+// using WorkBook.Server.Services.Enums; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
 

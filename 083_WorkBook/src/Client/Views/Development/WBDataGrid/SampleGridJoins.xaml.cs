@@ -5,10 +5,10 @@ using System.Windows;
 using System.Windows.Controls;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.Controls.WBDataGridColumnsSupport;
+// using WorkBook.Client.Controls.WBDataGridColumnsSupport; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Development;
-using WorkBook.Server.Services.Enums;
+// using WorkBook.Server.Services.Enums; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
 

@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.UI.Helper;
+// using WorkBook.UI.Helper; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using System.ServiceModel.DomainServices.Client;

@@ -5,12 +5,12 @@ using System.Windows.Controls;
 
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Forms.Finance;
-using WorkBook.Client.Base;
-using WorkBook.Client.Tools;
+// using WorkBook.Client.Forms.Finance; (namespace held by no part)
+// using WorkBook.Client.Base; (namespace held by no part)
+// using WorkBook.Client.Tools; (namespace held by no part)
 
 using WorkBook.Server.Services.Finance.Budgeting;
-using WorkBook.Server.Services.Setup.Bases;
+// using WorkBook.Server.Services.Setup.Bases; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Finance.Budgeting
 {

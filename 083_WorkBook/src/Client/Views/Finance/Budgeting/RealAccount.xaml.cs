@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Infrastructure;
+// using WorkBook.Infrastructure; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Finance.Budgeting;
 using WorkBook.Client.Controls.CustomChildWindow;
@@ -11,7 +11,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Common.Utilities;
 using System.Windows.Media;
 using System.Windows.Controls.Primitives;
-using WorkBook.Client.Views.Finance.Budgeting.ExpenditureItem;
+// using WorkBook.Client.Views.Finance.Budgeting.ExpenditureItem; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Finance.Budgeting
 {

@@ -4,7 +4,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.Server.Services.Purchasing;
+// using WorkBook.Server.Services.Purchasing; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.EmployeeExpenditureEntries;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;

@@ -8,10 +8,10 @@ using WorkBook.Client.Converter;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services.FinanceAdministrator.Followup;
-using WorkBook.Client.ServiceHelper;
-using Silverlight.Common.Attachment;
-using WorkBook.Client.BusyIndicator;
-using DevExpress.Xpf.Grid;
+// using WorkBook.Client.ServiceHelper; (namespace held by no part)
+// using Silverlight.Common.Attachment; (namespace held by no part)
+// using WorkBook.Client.BusyIndicator; (namespace held by no part)
+// using DevExpress.Xpf.Grid; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 {

@@ -1,7 +1,7 @@
 using System.Windows.Controls;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.HelperClasses;
+// using WorkBook.Client.HelperClasses; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 {

@@ -5,16 +5,16 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure;
-using WorkBook.Client.ViewModels;
-using WorkBook.Client.Views.Popups.UserControls.UserControls;
+// using WorkBook.Client.Infrastructure; (namespace held by no part)
+// using WorkBook.Client.ViewModels; (namespace held by no part)
+// using WorkBook.Client.Views.Popups.UserControls.UserControls; (namespace held by no part)
 using WorkBook.Server;
-using WorkBook.Server.Services.FinanceAdministrator.Detail;
+// using WorkBook.Server.Services.FinanceAdministrator.Detail; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Followup;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
-using WorkBook.Server.Services.QuickEmailTeamSupport;
+// using WorkBook.Server.Services.QuickEmailTeamSupport; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.UI.Controls.CustomControls.Helpers;
+// using WorkBook.UI.Controls.CustomControls.Helpers; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp

@@ -9,8 +9,8 @@ using System.Windows.Media.Imaging;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.ConversationCenter;
-using WorkBook.Server.Services.JobRequest;
-using WorkBook.Server.Services.CompanySetup;
+// using WorkBook.Server.Services.JobRequest; (namespace held by no part)
+// using WorkBook.Server.Services.CompanySetup; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 

@@ -9,7 +9,7 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services.FinanceAdministrator.Followup;
 using System.Windows.Data;
-using WorkBook.Server.Infrastructure.Implementation;
+// using WorkBook.Server.Infrastructure.Implementation; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.ComponentModel;
 

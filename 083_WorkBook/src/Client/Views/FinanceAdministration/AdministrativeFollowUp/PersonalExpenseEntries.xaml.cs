@@ -8,7 +8,7 @@ using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.Navigation.UriMapper;
+// using WorkBook.Client.Infrastructure.Navigation.UriMapper; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Followup;
 using System.Collections.ObjectModel;
 using WorkBook.Server.Services.Setup.Finance;

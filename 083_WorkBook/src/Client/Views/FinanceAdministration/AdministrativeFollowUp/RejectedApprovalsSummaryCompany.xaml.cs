@@ -3,16 +3,16 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.Infrastructure.Navigation.UriMapper;
-using WorkBook.Client.Infrastructure;
+// using WorkBook.Client.Infrastructure.Navigation.UriMapper; (namespace held by no part)
+// using WorkBook.Client.Infrastructure; (namespace held by no part)
 using WorkBook.Server.Services.Todo.Approval;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
-using WorkBook.Server.Services.Todo.Workflow;
+// using WorkBook.Server.Services.Todo.Workflow; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
-using WorkBook.Server.LayoutConfiguration.DataContract;
-using WorkBook.Client.Models;
+// using WorkBook.Server.LayoutConfiguration.DataContract; (namespace held by no part)
+// using WorkBook.Client.Models; (namespace held by no part)
 using ACL = WorkBook.Server.Services.Authorization.AuthorizationConfigurationConstant;
 using FormPosition = WorkBook.Server.LayoutConfiguration.DataContract.EnumLayoutConfiguration.FormPosition;
 using GridRow = WorkBook.Client.Controls.Grid.GridRow;

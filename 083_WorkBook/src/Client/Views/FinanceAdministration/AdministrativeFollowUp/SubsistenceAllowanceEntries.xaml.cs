@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Ink;
-using WorkBook.Client.Infrastructure.Navigation.UriMapper;
+// using WorkBook.Client.Infrastructure.Navigation.UriMapper; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.Followup;
 using WorkBook.Client.Controls;

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.FinanceAdministrator.Finaccinf;
+// using WorkBook.Server.Services.FinanceAdministrator.Finaccinf; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Followup;
 using WorkBook.UI.Infrastructure.View;
 

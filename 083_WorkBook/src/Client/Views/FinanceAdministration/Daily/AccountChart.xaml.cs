@@ -10,9 +10,9 @@ using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.AccountChart;
 using System.Windows.Input;
-using WorkBook.Client.Controls.BCheckBox;
+// using WorkBook.Client.Controls.BCheckBox; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Common.Enums;
+// using WorkBook.Client.Common.Enums; (namespace held by no part)
 using System.Windows.Media;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

@@ -16,7 +16,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
     using WorkBook.Client.Controls;
     using WorkBook.Server.Services.Authentication;
     using WorkBook.Server.Services.FinanceAdministrator.AccountChart;
-    using WorkBook.Server.Services.FinanceAdministrator.ServiceContracts.Application;
+    // using WorkBook.Server.Services.FinanceAdministrator.ServiceContracts.Application; (namespace held by no part)
     using WorkBook.SharedResources.Language;
     using WorkBook.UI.Controls.Sidebars;
     using Client.Controls.Sidebars.Topbar.FinancialAccountPropertySidebar;

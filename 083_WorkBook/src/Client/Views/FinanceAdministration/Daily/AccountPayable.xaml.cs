@@ -6,23 +6,23 @@ using System.Windows;
 using System.Windows.Browser;
 using System.Windows.Controls;
 using System.Windows.Navigation;
-using Controls;
+// using Controls; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.Navigation;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.AreaSpecific.Preferences;
-using WorkBook.Client.Controls.Common;
-using WorkBook.Client.Controls.FinancialAdministration.NewDesigns;
+// using WorkBook.Client.Controls.AreaSpecific.Preferences; (namespace held by no part)
+// using WorkBook.Client.Controls.Common; (namespace held by no part)
+// using WorkBook.Client.Controls.FinancialAdministration.NewDesigns; (namespace held by no part)
 using WorkBook.Client.Controls.Sidebars;
 using WorkBook.Client.Helper;
-using WorkBook.Common.Services;
+// using WorkBook.Common.Services; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
-using WorkBook.UI.Controls.GridEditors;
-using WorkBook.UI.Controls.Navigation;
+// using WorkBook.UI.Controls.GridEditors; (namespace held by no part)
+// using WorkBook.UI.Controls.Navigation; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
-using WorkBook.UI.Core.Helper;
-using WorkBook.UI.Core.Navigation;
+// using WorkBook.UI.Core.Helper; (namespace held by no part)
+// using WorkBook.UI.Core.Navigation; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

@@ -1,12 +1,12 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.DataModel;
+// using WorkBook.Client.DataModel; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Model;
-using WorkBook.Client.Helpers;
-using Infrastructure.Mvvm;
-using Infrastructure.Mvvm.Interfaces;
+// using WorkBook.Client.Model; (namespace held by no part)
+// using WorkBook.Client.Helpers; (namespace held by no part)
+// using Infrastructure.Mvvm; (namespace held by no part)
+// using Infrastructure.Mvvm.Interfaces; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily
 {

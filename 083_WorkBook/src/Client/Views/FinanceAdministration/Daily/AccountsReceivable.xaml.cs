@@ -9,7 +9,7 @@ using System.Windows.Input;
 using Infrastructure.View;
 using Infrastructure.View.Navigation;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.Context;
+// using WorkBook.Client.Context; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;

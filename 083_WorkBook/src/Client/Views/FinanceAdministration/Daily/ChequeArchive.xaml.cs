@@ -5,13 +5,13 @@ using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using Infrastructure.View;
-using WorkBook.Client.Resource;
-using WorkBook.Server.Services.AccountsDebtor.Daily;
+// using WorkBook.Client.Resource; (namespace held by no part)
+// using WorkBook.Server.Services.AccountsDebtor.Daily; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive;
-using Workbook.SharedResources.ErrorResources;
+// using Workbook.SharedResources.ErrorResources; (namespace held by no part)
 using WorkBook.Client.Controls.CustomChildWindow;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Resource.Language;
+// using WorkBook.Client.Resource.Language; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily
 {

@@ -10,7 +10,7 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using MimeFen.Silverlight.Core.Helpers;
+// using MimeFen.Silverlight.Core.Helpers; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.FileWrapper;

@@ -4,7 +4,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
 {
     using System.Windows;
     using WorkBook.Server.Services.FinanceAdministrator.Creditor;
-    using WorkBook.UI.Helper;
+    // using WorkBook.UI.Helper; (namespace held by no part)
     using WorkBook.UI.Infrastructure.View;
     using MessageBoxButton = WorkBook.Client.Controls.MessageBoxButtons;
     using WorkBook.Client.Helper;

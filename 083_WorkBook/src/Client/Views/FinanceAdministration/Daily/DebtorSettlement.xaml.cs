@@ -1,21 +1,21 @@
-using DevExpress.Xpf.Editors.Settings;
+// using DevExpress.Xpf.Editors.Settings; (namespace held by no part)
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.UIHelper;
+// using WorkBook.Client.Controls.UIHelper; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 using Infrastructure.View;
-using WorkBook.Client.Services.AppManager;
-using WorkBook.Client.Services.FinanceAdministrator.Debtor;
-using WorkBook.Client.Services.Graph;
-using WorkBook.Client.Views.HumanResources;
-using WorkBook.Client.Views.UserControls;
-using WorkBook.Client.Views.UserControls.Task;
-using WorkBook.Server.Services.FinanceAdministrator.Debtor;
-using WorkBook.Server.Services.HumanResources;
+// using WorkBook.Client.Services.AppManager; (namespace held by no part)
+// using WorkBook.Client.Services.FinanceAdministrator.Debtor; (namespace held by no part)
+// using WorkBook.Client.Services.Graph; (namespace held by no part)
+// using WorkBook.Client.Views.HumanResources; (namespace held by no part)
+// using WorkBook.Client.Views.UserControls; (namespace held by no part)
+// using WorkBook.Client.Views.UserControls.Task; (namespace held by no part)
+// using WorkBook.Server.Services.FinanceAdministrator.Debtor; (namespace held by no part)
+// using WorkBook.Server.Services.HumanResources; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

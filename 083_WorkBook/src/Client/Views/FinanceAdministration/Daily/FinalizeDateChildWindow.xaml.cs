@@ -5,7 +5,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.ServiceProxies;
+// using WorkBook.Client.ServiceProxies; (namespace held by no part)
 using WorkBook.Server.Services;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

@@ -13,9 +13,9 @@ using System.Windows.Data;
 using WorkBook.Client.Controls;
 using System.IO;
 using System.Windows.Browser;
-using WorkBook.Client.Services.Finance;
-using WorkBook.Client.Controls.BankConnect;
-using WorkBook.Server.Services.BankConnect;
+// using WorkBook.Client.Services.Finance; (namespace held by no part)
+// using WorkBook.Client.Controls.BankConnect; (namespace held by no part)
+// using WorkBook.Server.Services.BankConnect; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 using WorkBook.Server.Services;
 using WorkBook.Server.Shared;

@@ -11,7 +11,7 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Infrastructure.Helper;
+// using WorkBook.Infrastructure.Helper; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View.UriMapper;

@@ -5,7 +5,7 @@ using System.Windows.Navigation;
 using WorkBook.Client.Views;
 using Infrastructure.View.UriMapper;
 
-using WorkBook.Server.Services.Shared;
+// using WorkBook.Server.Services.Shared; (namespace held by no part)
 
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

@@ -6,9 +6,9 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Controls.DataVisualization.Charting;
-using System.Windows.Controls.DomainServices;
+// using System.Windows.Controls.DomainServices; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.Shared;
+// using WorkBook.Server.Services.Shared; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

@@ -6,16 +6,16 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Common;
-using WorkBook.Client.Common.MessageBus;
+// using WorkBook.Client.Common.MessageBus; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Server;
-using WorkBook.Client.UserSession;
-using WorkBook.Client.Views.FinanceAdministration.Annually;
+// using WorkBook.Client.Server; (namespace held by no part)
+// using WorkBook.Client.UserSession; (namespace held by no part)
+// using WorkBook.Client.Views.FinanceAdministration.Annually; (namespace held by no part)
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.Services.CustomerManager;
+// using WorkBook.Server.Services.CustomerManager; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator;
-using WorkBook.Server.Services.FinanceAdministrator.InvoiceManagement;
+// using WorkBook.Server.Services.FinanceAdministrator.InvoiceManagement; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
 
 #endregion

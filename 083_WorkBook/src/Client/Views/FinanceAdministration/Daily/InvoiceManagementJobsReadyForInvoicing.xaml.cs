@@ -5,14 +5,14 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Helper.Controls;
+// using WorkBook.Client.Helper.Controls; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 using WorkBook.Server.Services.JobBook.JobScheduling;
-using WorkBook.UI.Controls.CustomControls.Helper;
+// using WorkBook.UI.Controls.CustomControls.Helper; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.Service.View;
+// using WorkBook.UI.Infrastructure.Service.View; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Controls.DataVisualization.Charting;
 using RadiantQ.Controls.Gantt;

@@ -13,7 +13,7 @@ using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Views.JobBook.Schedular.Dialogs;
-using WorkBook.UI.Controls.CustomControls.Helper;
+// using WorkBook.UI.Controls.CustomControls.Helper; (namespace held by no part)
 using System.Windows.Controls.Primitives;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

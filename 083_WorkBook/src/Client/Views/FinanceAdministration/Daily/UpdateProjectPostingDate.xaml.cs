@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Helpers;
+// using WorkBook.Client.Helpers; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.SharedResources.Language;

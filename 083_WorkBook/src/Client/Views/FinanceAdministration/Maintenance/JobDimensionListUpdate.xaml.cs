@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.Controls.WBControlStates;
+// using WorkBook.Client.Controls.WBControlStates; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.Maintenance.JobDimensions;
 using WorkBook.UI.Infrastructure.View;

@@ -10,9 +10,9 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Helper.Extensions;
-using WorkBook.Client.Model.Common;
-using WorkBook.Client.Views.Common;
-using WorkBook.Server.Services.Common;
+// using WorkBook.Client.Model.Common; (namespace held by no part)
+// using WorkBook.Client.Views.Common; (namespace held by no part)
+// using WorkBook.Server.Services.Common; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.SharedResources.Language;
 

@@ -11,7 +11,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Data;
 using System.ServiceModel.DomainServices.Client;
 
-using MimeFen.Silverlight.Messaging.Messages;
+// using MimeFen.Silverlight.Messaging.Messages; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Import;
 using WorkBook.Client.Controls.WBDataGridColumns;
@@ -20,7 +20,7 @@ using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Client.FileWrapper;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Views.AdminWorkflow;
+// using WorkBook.Client.Views.AdminWorkflow; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;

@@ -12,7 +12,7 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.Account;
+// using WorkBook.Server.Services.Account; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;

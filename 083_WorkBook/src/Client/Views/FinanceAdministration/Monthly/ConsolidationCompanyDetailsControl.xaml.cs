@@ -5,16 +5,16 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly
     using Infrastructure.View;
     using WorkBook.Client.Helper;
     using WorkBook.Server.Services.FinanceAdministrator.Monthly;
-    using IOC;
+    // using IOC; (namespace held by no part)
     using WorkBook.Client;
     using System.Windows.Controls;
     using System.Linq;
-    using Infrastructure.Service;
-    using Infrastructure.Service.ResourceProxyService;
+    // using Infrastructure.Service; (namespace held by no part)
+    // using Infrastructure.Service.ResourceProxyService; (namespace held by no part)
     using System.ServiceModel.DomainServices.Client;
-    using WorkBook.Client.Common.FilterExpresssions;
+    // using WorkBook.Client.Common.FilterExpresssions; (namespace held by no part)
     using System.Windows;
-    using WorkBook.Constants;
+    // using WorkBook.Constants; (namespace held by no part)
     using System.ComponentModel;
 
     public partial class ConsolidationCompanyDetailsControl : BaseUserControlView

@@ -6,14 +6,14 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Infrastructure.View;
-using WorkBook.Client.Common.Navigator;
+// using WorkBook.Client.Common.Navigator; (namespace held by no part)
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.Resources.Converters;
-using WorkBook.Client.Resources.Styles;
+// using WorkBook.Client.Resources.Converters; (namespace held by no part)
+// using WorkBook.Client.Resources.Styles; (namespace held by no part)
 using WorkBook.Server.Services.Setup;
 using WorkBook.Server.Services.Setup.CompanySettings;
 using Infrastructure.View.UriMapper;

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using Infrastructure.View;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Data;
+// using WorkBook.Client.Data; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;

@@ -8,22 +8,22 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.Resources.Images;
+// using WorkBook.Client.Resources.Images; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.EventLog;
-using WorkBook.Server.Services.Common;
-using WorkBook.Server.Services.Common.Infrastructure.BaseClasses;
+// using WorkBook.Server.Services.EventLog; (namespace held by no part)
+// using WorkBook.Server.Services.Common; (namespace held by no part)
+// using WorkBook.Server.Services.Common.Infrastructure.BaseClasses; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.SharedResources.Language;
-using WorkBook.UI.Controls.DataGrids;
+// using WorkBook.UI.Controls.DataGrids; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
 using System.Collections.Generic;
 using System.ComponentModel;
-using WorkBook.Server.Services.Generic;
+// using WorkBook.Server.Services.Generic; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Server.Services.Job;
+// using WorkBook.Server.Services.Job; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
-using WorkBook.Server.Services.Quality;
+// using WorkBook.Server.Services.Quality; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly
 {

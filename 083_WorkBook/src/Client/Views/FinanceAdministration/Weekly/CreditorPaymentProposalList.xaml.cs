@@ -9,7 +9,7 @@ using System.Windows.Data;
 using Infrastructure.View;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.FinanceAdministration.Weekly.Dialogs;
+// using WorkBook.Client.Views.FinanceAdministration.Weekly.Dialogs; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Weekly

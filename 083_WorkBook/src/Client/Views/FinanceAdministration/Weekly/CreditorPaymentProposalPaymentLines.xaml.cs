@@ -9,15 +9,15 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.Common;
-using WorkBook.Client.Templates;
+// using WorkBook.Client.Infrastructure.Common; (namespace held by no part)
+// using WorkBook.Client.Templates; (namespace held by no part)
 using WorkBook.Client.Views.FinanceAdministration.Daily;
 using Infrastructure.View;
 using System.ComponentModel;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Models;
-using WorkBook.Client.Constant;
+// using WorkBook.Client.Models; (namespace held by no part)
+// using WorkBook.Client.Constant; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Weekly

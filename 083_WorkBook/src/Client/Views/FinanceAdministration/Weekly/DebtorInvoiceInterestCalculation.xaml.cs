@@ -12,7 +12,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows.Controls.Primitives;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
-using WorkBook.Server.Entities;
+// using WorkBook.Server.Entities; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Weekly;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Weekly

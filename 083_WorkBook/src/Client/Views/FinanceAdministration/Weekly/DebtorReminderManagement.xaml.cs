@@ -7,12 +7,12 @@ using WorkBook.Client.Controls;
 using System.Linq;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using DevExpress.Xpf.Editors;
+// using DevExpress.Xpf.Editors; (namespace held by no part)
 using WorkBook.Client.Helper;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.UI.Controls.CustomControls;
-using DevExpress.Xpf.Grid;
+// using DevExpress.Xpf.Grid; (namespace held by no part)
 using System.Windows.Data;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Weekly

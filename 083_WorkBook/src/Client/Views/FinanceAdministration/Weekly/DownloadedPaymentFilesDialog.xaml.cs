@@ -8,7 +8,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
-using WorkBook.Server.Services.FinanceAdministrator.InvoiceOut;
+// using WorkBook.Server.Services.FinanceAdministrator.InvoiceOut; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Weekly
 {

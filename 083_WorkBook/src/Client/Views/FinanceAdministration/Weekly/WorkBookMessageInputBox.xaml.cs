@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.UI.Helper;
+// using WorkBook.UI.Helper; (namespace held by no part)
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 
-using WorkBook.Server.LINQDataBase;
+// using WorkBook.Server.LINQDataBase; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;

@@ -1,37 +1,37 @@
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Client.Infrastructure.Helpers;
-using WorkBook.Redesign.Services.Diarys.UserdiaryS;
-using WorkBook.Client.Common.Controls;
+// using WorkBook.Client.Infrastructure.Helpers; (namespace held by no part)
+// using WorkBook.Redesign.Services.Diarys.UserdiaryS; (namespace held by no part)
+// using WorkBook.Client.Common.Controls; (namespace held by no part)
 using Diary = WorkBook.UI.Models.Diarys.Diary;
-using WorkBook.Client.Common.Resources;
-using WorkBook.UI.Services;
-using WorkBook.UI.Services.Diarys;
-using WorkBook.UI.Services.Employees;
-using WorkBook.UI.Queries.Diarys;
-using WorkBook.UI.Queries.Employees;
+// using WorkBook.Client.Common.Resources; (namespace held by no part)
+// using WorkBook.UI.Services; (namespace held by no part)
+// using WorkBook.UI.Services.Diarys; (namespace held by no part)
+// using WorkBook.UI.Services.Employees; (namespace held by no part)
+// using WorkBook.UI.Queries.Diarys; (namespace held by no part)
+// using WorkBook.UI.Queries.Employees; (namespace held by no part)
 using System.Windows.Controls;
 using WorkBook.UI.Controls.CustomControls;
-using DevExpress.Xpf.Data;
-using WorkBook.UI.Queries;
-using DevExpress.Xpf.Core.Native;
-using WorkBook.UI.Queries.Hours_and_Expenses;
-using WorkBook.UI.Services.Hours_and_Expenses;
-using WorkBook.UI.Models.Expenses;
-using WorkBook.Workflow;
-using WorkBook.Client.Controls.WizardPanel;
-using WorkBook.UI.Models.Hours_and_Expenses;
-using WorkBook.Workflow.Model.Expenses;
-using WorkBook.UI.Models.Employees;
-using WorkBook.Client.Views.Printing;
-using WorkBook.Common.ExchangeFormats.Excel;
-using WorkBook.Client.Views.Print;
-using WorkBook.Client.Views.Fi;
-using WorkBook.Client.Views.Hse.ProtectiveEquipment;
-using WorkBook.UI.Controls.CustomEditors;
-using WorkBook.Client.Common.Extentions;
-using WorkBook.Workflow.ViewModel.Diaries.Diary;
-using WorkBook.Workflow.ViewModel.Hours_and_Expenses.RegHoursOverview;
-using WorkBook.UI.Models;
+// using DevExpress.Xpf.Data; (namespace held by no part)
+// using WorkBook.UI.Queries; (namespace held by no part)
+// using DevExpress.Xpf.Core.Native; (namespace held by no part)
+// using WorkBook.UI.Queries.Hours_and_Expenses; (namespace held by no part)
+// using WorkBook.UI.Services.Hours_and_Expenses; (namespace held by no part)
+// using WorkBook.UI.Models.Expenses; (namespace held by no part)
+// using WorkBook.Workflow; (namespace held by no part)
+// using WorkBook.Client.Controls.WizardPanel; (namespace held by no part)
+// using WorkBook.UI.Models.Hours_and_Expenses; (namespace held by no part)
+// using WorkBook.Workflow.Model.Expenses; (namespace held by no part)
+// using WorkBook.UI.Models.Employees; (namespace held by no part)
+// using WorkBook.Client.Views.Printing; (namespace held by no part)
+// using WorkBook.Common.ExchangeFormats.Excel; (namespace held by no part)
+// using WorkBook.Client.Views.Print; (namespace held by no part)
+// using WorkBook.Client.Views.Fi; (namespace held by no part)
+// using WorkBook.Client.Views.Hse.ProtectiveEquipment; (namespace held by no part)
+// using WorkBook.UI.Controls.CustomEditors; (namespace held by no part)
+// using WorkBook.Client.Common.Extentions; (namespace held by no part)
+// using WorkBook.Workflow.ViewModel.Diaries.Diary; (namespace held by no part)
+// using WorkBook.Workflow.ViewModel.Hours_and_Expenses.RegHoursOverview; (namespace held by no part)
+// using WorkBook.UI.Models; (namespace held by no part)
 using WorkBook.Server.Services.Home.SimpleTaskView;
 using RadiantQ.Windows.Controls;
 using RadiantQ.Windows.Controls.Gantt;
@@ -42,11 +42,11 @@ using System.ServiceModel.DomainServices.Client;
 using Newtonsoft.Json;
 using System.Windows;
 using WorkBook.UI;
-using WorkBook.Client.Infrastructure.Import;
-using WorkBook.UI.Messaging;
+// using WorkBook.Client.Infrastructure.Import; (namespace held by no part)
+// using WorkBook.UI.Messaging; (namespace held by no part)
 using WorkBook.Client.Controls;
 using ImageTools;
-using WorkBook.Infrastructure.SignalR;
+// using WorkBook.Infrastructure.SignalR; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Home.SimpleTaskView
 {

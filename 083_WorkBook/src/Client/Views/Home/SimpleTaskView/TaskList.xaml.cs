@@ -10,13 +10,13 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using System.Windows.Controls.Navigation;
+// using System.Windows.Controls.Navigation; (namespace held by no part)
 
-using WorkBook.Client.Common.Consts;
+// using WorkBook.Client.Common.Consts; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.Todo;
-using WorkBook.Client.Controls.Chart;
+// using WorkBook.Client.Controls.Chart; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
@@ -25,9 +25,9 @@ using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Todo.TaskAndActivities;
 using WorkBook.Server.Services.Home.SimpleTaskView;
-using WorkBook.Client.Controls.Projects;
+// using WorkBook.Client.Controls.Projects; (namespace held by no part)
 using WorkBook.Server.Services.SchedulingBook;
-using WorkBook.Client.Helper.Text;
+// using WorkBook.Client.Helper.Text; (namespace held by no part)
 using WorkBook.Client.Views.Scheduling;
 
 namespace WorkBook.Client.Views.Home.SimpleTaskView

@@ -1,19 +1,19 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.UI.Messaging;
+// using WorkBook.UI.Messaging; (namespace held by no part)
 using WorkBook.Server.Services.Todo.Approval.PersonalCalendar;
-using WorkBook.Server.Services.Todo.Approval.PersonalCalendar.Query_Responses;
+// using WorkBook.Server.Services.Todo.Approval.PersonalCalendar.Query_Responses; (namespace held by no part)
 using WorkBook.Client.Controls;
 using System.Windows.Input;
 using System.Windows.Controls.Primitives;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WBCCW=WorkBook.Client.Common.Controls.CustomChildWindow;
 using System.Windows.Media.Animation;
-using DevExpress.Xpf.Ribbon.ViewEditors;
-using WorkBook.UI.Models.Todo.Approval.PersonalCalendar;
+// using DevExpress.Xpf.Ribbon.ViewEditors; (namespace held by no part)
+// using WorkBook.UI.Models.Todo.Approval.PersonalCalendar; (namespace held by no part)
 using System.Net.Mail;
-using WorkBook.Workflow;
+// using WorkBook.Workflow; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.Home.SimpleTaskView

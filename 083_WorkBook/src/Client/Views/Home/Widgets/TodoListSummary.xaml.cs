@@ -7,7 +7,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.DashBoard;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Utils;
+// using WorkBook.Server.Utils; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Home.Widgets
 {

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.WBDataGridColumns;
-using WorkBook.Client.MainPages;
+// using WorkBook.Client.MainPages; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.Scheduling.DataCopy;
 using WorkBook.Client.Helper;
 

@@ -8,7 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Workbook.SharedResources;
+// using Workbook.SharedResources; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.UI.Controls.Sidebars;
@@ -20,10 +20,10 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Reporting;
-using WorkBook.Client.Interfaces;
-using WorkBook.Client.Views.Opportunity;
-using WorkBook.UI.Controls.Dialogs;
-using WorkBook.Server.Services.HumanResources;
+// using WorkBook.Client.Interfaces; (namespace held by no part)
+// using WorkBook.Client.Views.Opportunity; (namespace held by no part)
+// using WorkBook.UI.Controls.Dialogs; (namespace held by no part)
+// using WorkBook.Server.Services.HumanResources; (namespace held by no part)
 
 #endregion
 

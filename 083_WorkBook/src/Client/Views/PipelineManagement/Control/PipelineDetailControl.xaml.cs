@@ -7,7 +7,7 @@ using WorkBook.Server.Services;
 using WorkBook.Server.Services.StorageProvider;
 using System.Windows.Threading;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Rights.Base;
+// using WorkBook.Client.Views.Rights.Base; (namespace held by no part)
 using Infrastructure.View;
 using WorkBook.Client.Controls;
 

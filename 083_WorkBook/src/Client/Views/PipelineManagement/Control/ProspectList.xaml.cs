@@ -6,12 +6,12 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Rights.Base;
+// using WorkBook.Client.Views.Rights.Base; (namespace held by no part)
 using Infrastructure.View;
-using Client.Views.Contacts;
+// using Client.Views.Contacts; (namespace held by no part)
 using System.Windows.Controls.Primitives;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Helper.Infrastructure.AsyncHelper;
+// using WorkBook.Client.Helper.Infrastructure.AsyncHelper; (namespace held by no part)
 
 namespace WorkBook.Client.Views.PipelineManagement.Control
 {

@@ -13,15 +13,15 @@ using Infrastructure.View.UriMapper;
 
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.Client.Views.PipelineManagement.Control;
-using WorkBook.UI.Factory;
-using WorkBook.UI.Utils.Extensions;
-using WorkBook.Client.Utils;
+// using WorkBook.UI.Factory; (namespace held by no part)
+// using WorkBook.UI.Utils.Extensions; (namespace held by no part)
+// using WorkBook.Client.Utils; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Client.Reporting;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.PageBox;
+// using WorkBook.Client.Controls.PageBox; (namespace held by no part)
 
 namespace WorkBook.Client.Views.PipelineManagement.PipelineLog
 {

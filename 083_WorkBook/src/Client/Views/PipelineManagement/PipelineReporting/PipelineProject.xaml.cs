@@ -3,15 +3,15 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Browser;
-using Infrastructure.Events;
+// using Infrastructure.Events; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 using System.Collections.Generic;
-using Infrastructure.Messages;
-using Workbook.Client.Views.Archive.FileAttachment;
+// using Infrastructure.Messages; (namespace held by no part)
+// using Workbook.Client.Views.Archive.FileAttachment; (namespace held by no part)
 using DevExpress.Xpf.Core;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Messages.EventMessages;
+// using WorkBook.Client.Messages.EventMessages; (namespace held by no part)
 using WorkBook.Server.Services.PipelineManagement.PipelineReporting;
 using System.Windows.Data;
 using System.Globalization;

@@ -10,10 +10,10 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Interfaces;
+// using WorkBook.Interfaces; (namespace held by no part)
 using WorkBook.Server.Services.PipelineManagement.PipelineReporting;
 using WorkBook.SharedResources.Language;
-using WorkBook.UI.Infrastructure.Core;
+// using WorkBook.UI.Infrastructure.Core; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.PipelineManagement.PipelineReporting

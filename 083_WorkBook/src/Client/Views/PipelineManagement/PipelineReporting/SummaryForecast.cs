@@ -8,11 +8,11 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Reporting;
-using WorkBook.Interfaces;
+// using WorkBook.Interfaces; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.PipelineManagement.PipelineReporting;
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.UI.Infrastructure.Core;
+// using WorkBook.UI.Infrastructure.Core; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.PipelineManagement.PipelineReporting

@@ -20,24 +20,24 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Common;
 using WorkBook.Client.Common.Utilities;
-using WorkBook.Client.Controls.DocumentBrowser;
-using WorkBook.Client.Controls.DocumentBrowserBaseClasses;
-using WorkBook.Client.Controls.DocumentBrowser.DocumentItems;
-using WorkBook.Client.Controls.DocumentBrowser.FolderItems;
+// using WorkBook.Client.Controls.DocumentBrowser; (namespace held by no part)
+// using WorkBook.Client.Controls.DocumentBrowserBaseClasses; (namespace held by no part)
+// using WorkBook.Client.Controls.DocumentBrowser.DocumentItems; (namespace held by no part)
+// using WorkBook.Client.Controls.DocumentBrowser.FolderItems; (namespace held by no part)
 
-using WorkBook.Client.Controls.MessageFramework;
-using WorkBook.Client.Controls.QueryFramework;
-using WorkBook.Client.Controls.QueryFramework.LanguageTranslation;
-using WorkBook.Client.Services;
-using WorkBook.Client.Scheduler;
-using WorkBook.Client.Scheduler._Serializables;
-using WorkBook.Client.ViewClasses;
-using WorkBook.Client.Views.CompanyProfile._Excel.DataSource;
-using WorkBook.Server.Services.Extensions;
-using WorkBook.Server.Workflows;
-using WorkBook.Client.Scheduler.Components;
-using WorkBook.Client.Common.SolvencyReports;
-using WorkBook.Client.Common.SolvencyReports.Dialogs;
+// using WorkBook.Client.Controls.MessageFramework; (namespace held by no part)
+// using WorkBook.Client.Controls.QueryFramework; (namespace held by no part)
+// using WorkBook.Client.Controls.QueryFramework.LanguageTranslation; (namespace held by no part)
+// using WorkBook.Client.Services; (namespace held by no part)
+// using WorkBook.Client.Scheduler; (namespace held by no part)
+// using WorkBook.Client.Scheduler._Serializables; (namespace held by no part)
+// using WorkBook.Client.ViewClasses; (namespace held by no part)
+// using WorkBook.Client.Views.CompanyProfile._Excel.DataSource; (namespace held by no part)
+// using WorkBook.Server.Services.Extensions; (namespace held by no part)
+// using WorkBook.Server.Workflows; (namespace held by no part)
+// using WorkBook.Client.Scheduler.Components; (namespace held by no part)
+// using WorkBook.Client.Common.SolvencyReports; (namespace held by no part)
+// using WorkBook.Client.Common.SolvencyReports.Dialogs; (namespace held by no part)
 using WorkBook.Client.Reporting;
 using System.ComponentModel.DataAnnotations;
 
@@ -55,7 +55,7 @@ using WorkBook.Client.Views.Selvovo.BasicData;
 using WorkBook.SharedResources;
 using System.Xml.Linq;
 using System.Windows.Controls.Primitives;
-using DevExpress.DalratraScheduler;
+// using DevExpress.DalratraScheduler; (namespace held by no part)
 
 
 namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts

@@ -7,9 +7,9 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using System.ComponentModel;
 using WorkBook.Server.Services.PipelineManagement.ResourceSearches;
-using WorkBook.Client.Resources.Common;
+// using WorkBook.Client.Resources.Common; (namespace held by no part)
 using WorkBook.Client.Controls;
-using WorkBook.Client.Models.PipelineManagement;
+// using WorkBook.Client.Models.PipelineManagement; (namespace held by no part)
 using WorkBook.Client.Helper;
 
 namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches

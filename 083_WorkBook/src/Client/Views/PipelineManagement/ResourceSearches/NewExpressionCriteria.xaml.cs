@@ -12,7 +12,7 @@ using WorkBook.Client.Helper;
 using System.ServiceModel.DomainServices.Client;
 using System.Globalization;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Resources.Text;
+// using WorkBook.Client.Resources.Text; (namespace held by no part)
 
 namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
 {

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Xpf.Grid;
-using WorkBook.Client.ExtendToWorkbook.WindowManager;
+// using DevExpress.Xpf.Grid; (namespace held by no part)
+// using WorkBook.Client.ExtendToWorkbook.WindowManager; (namespace held by no part)
 using WorkBook.Server.Services.PipelineManagement.ResourceSearches;
-using WorkBook.UI.Controls.Grid.Views.GridView;
+// using WorkBook.UI.Controls.Grid.Views.GridView; (namespace held by no part)
 
 namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
 {

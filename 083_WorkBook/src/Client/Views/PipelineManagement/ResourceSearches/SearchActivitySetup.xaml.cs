@@ -10,9 +10,9 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
 using Infrastructure.View;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Services; (namespace held by no part)
 using WorkBook.Client.Views.PipelineManagement;
-using WorkBook.Server.Entities.PipelineManagement;
+// using WorkBook.Server.Entities.PipelineManagement; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.Server.Services.PipelineManagement.ResourceSearches;

@@ -12,9 +12,9 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Views.Portal.PortalJob.JobContent;
 using System.Windows.Data;
-using WorkBook.Client.ApplicationLayer;
-using WorkBook.Client.Events;
-using WorkBook.Client.ApplicationLayer.Models;
+// using WorkBook.Client.ApplicationLayer; (namespace held by no part)
+// using WorkBook.Client.Events; (namespace held by no part)
+// using WorkBook.Client.ApplicationLayer.Models; (namespace held by no part)
 
 
 using System.ServiceModel.DomainServices.Client;

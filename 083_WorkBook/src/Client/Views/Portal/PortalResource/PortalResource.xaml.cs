@@ -2,13 +2,13 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.UI.Infrastructure.UriMapper;
+// using WorkBook.UI.Infrastructure.UriMapper; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Client.ViewModels.Portal.PortalJob.JobList;
+// using WorkBook.Client.ViewModels.Portal.PortalJob.JobList; (namespace held by no part)
 
 using System.Windows.Browser;
 using DevExpress.Xpf.Core;
-using WorkBook.Client.Views.Portal.PortalResource.ResourceWindow;
+// using WorkBook.Client.Views.Portal.PortalResource.ResourceWindow; (namespace held by no part)
 using WorkBook.Client.Controls;
 using System.Windows.Controls.Primitives;
 

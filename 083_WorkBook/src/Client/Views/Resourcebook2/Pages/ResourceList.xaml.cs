@@ -8,33 +8,33 @@ using System.Windows.Data;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Selvovo;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
-using WorkBook.Server.Services.Selvovo.CustomerCreation;
+// using WorkBook.Server.Services.Selvovo.CustomerCreation; (namespace held by no part)
 using System.Windows.Browser;
 using System.Windows.Navigation;
 using WorkBook.Server.Services.Setup;
 using WorkBook.Server.Services;
 using System.Windows.Controls.Primitives;
-using WorkBook.Server.Services.ProjectPlanning;
-using DevExpress.Data.ODataLinq.Helpers;
-using WorkBook.Client.Controls.ProfileManagement;
+// using WorkBook.Server.Services.ProjectPlanning; (namespace held by no part)
+// using DevExpress.Data.ODataLinq.Helpers; (namespace held by no part)
+// using WorkBook.Client.Controls.ProfileManagement; (namespace held by no part)
 using WorkBook.Client.Views.Setup.Portals;
-using C1.Silverlight.Data;
+// using C1.Silverlight.Data; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.Selvovo.Security;
-using WorkBook.Server.Resources;
+// using WorkBook.Server.Services.Selvovo.Security; (namespace held by no part)
+// using WorkBook.Server.Resources; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Selvovo;
-using WorkBook.Client.Controls.DataGrid;
-using WorkBook.Client.Controls.MessageDialogue;
+// using WorkBook.Client.Controls.Selvovo; (namespace held by no part)
+// using WorkBook.Client.Controls.DataGrid; (namespace held by no part)
+// using WorkBook.Client.Controls.MessageDialogue; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Resourcebook2.Pages
 {
     using Infrastructure.View.UriMapper;
-    using WorkBook.Client.Controls.BasicData;
-    using WorkBook.Client.Controls.Resourcebook;
-    using WorkBook.Client.Services;
+    // using WorkBook.Client.Controls.BasicData; (namespace held by no part)
+    // using WorkBook.Client.Controls.Resourcebook; (namespace held by no part)
+    // using WorkBook.Client.Services; (namespace held by no part)
     using WorkBook.Client.Views.Selvovo.BasicData;
     using WorkBook.UI.Controls.CustomControls;
 

@@ -1,13 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Views.ResourceBook;
+// using WorkBook.Client.Views.ResourceBook; (namespace held by no part)
 using WorkBook.Server.Services;
 using RadiantQ.GanttControls;
-using ReportManager;
-using WorkBook.Server.Services.Sysmandats;
+// using ReportManager; (namespace held by no part)
+// using WorkBook.Server.Services.Sysmandats; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.UI.Helper;
+// using WorkBook.UI.Helper; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Resourcebook3.Controls
 {

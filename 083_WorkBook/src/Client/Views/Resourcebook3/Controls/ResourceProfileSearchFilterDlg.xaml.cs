@@ -10,7 +10,7 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Views.CrossSearch;
+// using WorkBook.Client.Views.CrossSearch; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Selvovo;
 using WorkBook.Client.Controls;

@@ -13,7 +13,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Views.Selvovo.BasicData;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources.Selvovo;
+// using WorkBook.Client.Resources.Selvovo; (namespace held by no part)
 using WorkBook.Client.Views.Invoice;
 
 namespace WorkBook.Client.Views.Resourcebook3.Tabs

@@ -12,11 +12,11 @@ using WorkBook.Client.Controls;
 
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
-using WorkBook.Client.Infrastructure.Contacts;
-using WorkBook.Client.Infrastructure.Commands;
+// using WorkBook.Client.Infrastructure.Contacts; (namespace held by no part)
+// using WorkBook.Client.Infrastructure.Commands; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.UI.Infrastructure;
-using WorkBook.UI.Infrastructure.Command;
+// using WorkBook.UI.Infrastructure.Command; (namespace held by no part)
 
 using System.Windows.Threading;
 using System.ServiceModel.DomainServices.Client;

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Styles;
+// using WorkBook.Client.Styles; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Views.Setup;
 using System.ServiceModel.DomainServices.Client;

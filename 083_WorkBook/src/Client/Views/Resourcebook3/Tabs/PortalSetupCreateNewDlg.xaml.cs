@@ -7,7 +7,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using MimeFen.Silverlight.Core;
+// using MimeFen.Silverlight.Core; (namespace held by no part)
 using WBLayout = WorkBook.Server.Services.Setup.Portal;
 
 namespace WorkBook.Client.Views.Resourcebook3.Tabs

@@ -11,7 +11,7 @@ using WorkBook.Server.Services.Selvovo.ProjectSetup;
 
 using Infrastructure.View;
 using WorkBook.UI.Infrastructure.View.HotKeys;
-using WorkBook.UI.Infrastructure.Model;
+// using WorkBook.UI.Infrastructure.Model; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Resourcebook3.Tabs
 {

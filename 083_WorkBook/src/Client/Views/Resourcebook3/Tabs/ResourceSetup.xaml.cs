@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.ViewModels;
+// using WorkBook.Client.ViewModels; (namespace held by no part)
 using Infrastructure.View;
 
 namespace WorkBook.Client.Views.Resourcebook3.Tabs

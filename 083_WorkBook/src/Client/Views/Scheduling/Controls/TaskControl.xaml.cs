@@ -10,8 +10,8 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry;
-using WorkBook.Infrastructure.UI;
-using WorkBook.Server.CustomCode;
+// using WorkBook.Infrastructure.UI; (namespace held by no part)
+// using WorkBook.Server.CustomCode; (namespace held by no part)
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Server.Services.SchedulingBook.WeeklySchedule;
 using WorkBook.UI.Infrastructure.View;

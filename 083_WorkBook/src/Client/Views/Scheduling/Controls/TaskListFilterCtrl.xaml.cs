@@ -8,10 +8,10 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using RadiantQ.GanttControls;
-using WorkBook.Client.DomainContextProviders;
-using WorkBook.Client.Views.Scheduling.DialogWindows;
-using WorkBook.Server.CustomCode;
-using WorkBook.Server.Resources;
+// using WorkBook.Client.DomainContextProviders; (namespace held by no part)
+// using WorkBook.Client.Views.Scheduling.DialogWindows; (namespace held by no part)
+// using WorkBook.Server.CustomCode; (namespace held by no part)
+// using WorkBook.Server.Resources; (namespace held by no part)
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Server.Services.SchedulingBook.WeeklySchedule;
 using WorkBook.UI.Infrastructure.View;

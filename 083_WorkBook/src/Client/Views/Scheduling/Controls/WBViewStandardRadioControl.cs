@@ -9,8 +9,8 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Xml.Serialization;
-using WorkBook.Client.Ariane.Services;
-using WorkBook.Client.ApplicationModel;
+// using WorkBook.Client.Ariane.Services; (namespace held by no part)
+// using WorkBook.Client.ApplicationModel; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.UI.Controls.CustomControls;

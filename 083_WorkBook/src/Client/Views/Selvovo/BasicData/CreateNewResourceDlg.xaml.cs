@@ -8,8 +8,8 @@ namespace WorkBook.Client.Views.Selvovo.BasicData
     using System.Windows.Media.Animation;
 
     using WorkBook.Client.Controls.CustomChildWindow;
-    using WorkBook.UI.Controls.Input.WorkBookInputControls;
-    using WorkBook.UI.Controls.Validators;
+    // using WorkBook.UI.Controls.Input.WorkBookInputControls; (namespace held by no part)
+    // using WorkBook.UI.Controls.Validators; (namespace held by no part)
     #endregion
 
     public partial class CreateNewResourceDlg : WBChildWindow

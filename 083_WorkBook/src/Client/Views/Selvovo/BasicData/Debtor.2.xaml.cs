@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services;
-using WorkBook.Server.Services.Log;
+// using WorkBook.Server.Services.Log; (namespace held by no part)
 using WorkBook.Server.Services.Selvovo;
 
 namespace WorkBook.Client.Views.Selvovo.BasicData

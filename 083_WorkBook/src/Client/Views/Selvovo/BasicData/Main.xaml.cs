@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.Database;
+// using WorkBook.Client.Infrastructure.Database; (namespace held by no part)
 using Infrastructure.View;
 using WorkBook.Server.Services.Authentication;
 

@@ -7,23 +7,23 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using DevExpress.Spreadsheet;
+// using DevExpress.Spreadsheet; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
-using WorkBook.Client.Controls.WBSpreadSheet;
+// using WorkBook.Client.Controls.WBSpreadSheet; (namespace held by no part)
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Client.ServerEnumDescription;
+// using WorkBook.Client.ServerEnumDescription; (namespace held by no part)
 using WorkBook.Client.Views.Selvovo.BasicData;
 using WorkBook.Client.Views.Setup.Portals;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
-using WorkBook.Server.Utils;
+// using WorkBook.Server.Utils; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.BasicData;
-using WorkBook.UI.Infrastructure.View.Selvovo;
+// using WorkBook.UI.Infrastructure.View.BasicData; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.View.Selvovo; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Selvovo.Control
 {

@@ -10,7 +10,7 @@ using WorkBook.Client.Views.Setup.Portals;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Setup.Portal;
 using WorkBook.UI.Infrastructure.View;
-using Workbook.SharedResources.Constants;
+// using Workbook.SharedResources.Constants; (namespace held by no part)
 using Entity = System.ServiceModel.DomainServices.Client.Entity;
 
 #endregion

@@ -9,13 +9,13 @@ using ContentControl = Infrastructure.View.ContentControl;
 using DataGrid = System.Windows.Controls.DataGrid;
 using PropertyChangedEventArgs = System.ComponentModel.PropertyChangedEventArgs;
 using RowEditEndedEventArgs = System.Windows.Controls.DataGridRowEditEndedEventArgs;
-using Workbook.Silverlight.Controls;
+// using Workbook.Silverlight.Controls; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Selvovo.ProjectSetup;
 using WorkBook.UI.Infrastructure.View.HotKeys;
 using WorkBook.Server.Services.StorageProvider;
-using WorkBook.Client.Controls.AppSettings;
+// using WorkBook.Client.Controls.AppSettings; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Selvovo.ProjectSetup
 {

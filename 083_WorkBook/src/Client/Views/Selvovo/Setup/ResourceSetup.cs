@@ -1,5 +1,5 @@
 using System.Windows;
-using WorkBook.Infrastructure.View;
+// using WorkBook.Infrastructure.View; (namespace held by no part)
 using WorkBook.Server.Services;
 
 namespace WorkBook.Client.Views.Selvovo.Setup

@@ -7,13 +7,13 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services.Roles;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Helper.AgentInternalCommunication;
+// using WorkBook.Client.Helper.AgentInternalCommunication; (namespace held by no part)
 using WorkBook.Client.Controls;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls.CustomChildWindow;
-using Infrastructure.DataAccess;
+// using Infrastructure.DataAccess; (namespace held by no part)
 using System.Windows.Interactivity;
-using WorkBook.UI.Controls.CustomControls.Interactivity;
+// using WorkBook.UI.Controls.CustomControls.Interactivity; (namespace held by no part)
 using System.Collections.ObjectModel;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;

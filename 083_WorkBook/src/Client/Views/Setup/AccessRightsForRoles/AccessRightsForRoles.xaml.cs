@@ -15,7 +15,7 @@ namespace WorkBook.Client.Views.Setup.AccessRightsForRoles
     using Controls;
     using Controls.WBDataGridColumns;
 
-    using MimeFen.Silverlight.Core;
+    // using MimeFen.Silverlight.Core; (namespace held by no part)
     using Infrastructure.View;
     using Infrastructure.View.UriMapper;
     using Server.Services.Roles;

@@ -14,14 +14,14 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Roles;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
-using C1.Silverlight.Data;
+// using C1.Silverlight.Data; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using Infrastructure.View;
-using WorkBook.Server.Helper;
+// using WorkBook.Server.Helper; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 using System.Windows.Interactivity;
-using WorkBook.UI.Controls.CustomControls.Interactivity;
-using WorkBook.Client.Helper.AgentInternalCommunication;
+// using WorkBook.UI.Controls.CustomControls.Interactivity; (namespace held by no part)
+// using WorkBook.Client.Helper.AgentInternalCommunication; (namespace held by no part)
 using System.Windows.Media.Imaging;
 using System.IO;
 

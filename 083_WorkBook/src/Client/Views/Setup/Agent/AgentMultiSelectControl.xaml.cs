@@ -5,7 +5,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.Setup.Agent;
-using WorkBook.UI.Abstraction.ViewAbstraction;
+// using WorkBook.UI.Abstraction.ViewAbstraction; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.Agent
 {

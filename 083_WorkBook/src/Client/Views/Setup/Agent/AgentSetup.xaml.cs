@@ -4,7 +4,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Collections.Generic;
-using WorkBook.Client.Views.Security.UserEditor;
+// using WorkBook.Client.Views.Security.UserEditor; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services.Setup.Agent;
@@ -13,13 +13,13 @@ using WorkBook.Client.Controls;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Data;
-using WorkBook.Client.MVVM;
+// using WorkBook.Client.MVVM; (namespace held by no part)
 using System.Windows.Input;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Server.BusinessLogic;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Shared;
+// using WorkBook.Client.Views.Shared; (namespace held by no part)
 
 #endregion
 

@@ -16,7 +16,7 @@ using System.Windows.Data;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using System.Windows.Controls.DataVisualization.Charting;
-using WorkBook.Client.Controls.AcbDropDown.Templates;
+// using WorkBook.Client.Controls.AcbDropDown.Templates; (namespace held by no part)
 using System.ComponentModel;
 using System.Windows.Browser;
 using WorkBook.UI.Infrastructure.View;

@@ -14,10 +14,10 @@ using WorkBook.Server.BusinessLogic;
 using System.Windows.Data;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.UI.Abstraction.ViewAbstraction;
-using WorkBook.UI.Infrastructure.View.DataGridHelpers;
-using WorkBook.UI.Controls.CustomChildWindow;
-using WorkBook.UI.Controls.WorkflowHelper;
+// using WorkBook.UI.Abstraction.ViewAbstraction; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.View.DataGridHelpers; (namespace held by no part)
+// using WorkBook.UI.Controls.CustomChildWindow; (namespace held by no part)
+// using WorkBook.UI.Controls.WorkflowHelper; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.Agent
 {

@@ -11,10 +11,10 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Setup.Translation;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.Views.BaseViewController;
+// using WorkBook.Client.Views.BaseViewController; (namespace held by no part)
 using System.ComponentModel;
-using WorkBook.Client.DomainDataSources;
-using System.Windows.Controls.Data;
+// using WorkBook.Client.DomainDataSources; (namespace held by no part)
+// using System.Windows.Controls.Data; (namespace held by no part)
 using System.Windows.Input;
 using WorkBook.Client.Helper;
 using WorkBook.UI.Infrastructure.View;

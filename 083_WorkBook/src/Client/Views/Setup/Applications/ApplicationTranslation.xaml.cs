@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using Infrastructure.View.Navigation;
-using WorkBook.Client.Views.BaseViewController;
+// using WorkBook.Client.Views.BaseViewController; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Applications;
 
 namespace WorkBook.Client.Views.Setup.Applications

@@ -9,21 +9,21 @@ using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
 using Infrastructure.View;
-using Infrastructure.View.Mvvm;
+// using Infrastructure.View.Mvvm; (namespace held by no part)
 using Infrastructure.View.Navigation;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Helper;
+// using WorkBook.Client.Controls.Helper; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Client.Language;
-using WorkBook.Client.Views.Contract;
-using WorkBook.Client.Views.Flowchart;
-using WorkBook.Client.Views.Setup.Applications.Resources.History;
-using WorkBook.Client.Views.v2.Projects.Scheduling;
+// using WorkBook.Client.Views.Contract; (namespace held by no part)
+// using WorkBook.Client.Views.Flowchart; (namespace held by no part)
+// using WorkBook.Client.Views.Setup.Applications.Resources.History; (namespace held by no part)
+// using WorkBook.Client.Views.v2.Projects.Scheduling; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Setup.Applications;
-using WorkBook.Server.Services.Setup.Processes;
+// using WorkBook.Server.Services.Setup.Processes; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using DataGridRow = System.Windows.Controls.DataGridRow;
 

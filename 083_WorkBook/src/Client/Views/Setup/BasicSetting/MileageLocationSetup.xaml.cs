@@ -10,14 +10,14 @@ using System.Windows.Navigation;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.AlertWindow;
+// using WorkBook.Client.Controls.AlertWindow; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.Views.Setup.UserPermissions;
-using WorkBook.Server.Services.Setup.CalendarParamSettings;
+// using WorkBook.Client.Views.Setup.UserPermissions; (namespace held by no part)
+// using WorkBook.Server.Services.Setup.CalendarParamSettings; (namespace held by no part)
 using WorkBook.Server.Services.Setup.MileageSettings;
-using WorkBook.Server.Services.Setup.UserSettings;
-using WorkBook.Client.Controls.RadBusyIndicator;
+// using WorkBook.Server.Services.Setup.UserSettings; (namespace held by no part)
+// using WorkBook.Client.Controls.RadBusyIndicator; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using SelectionMode = System.Windows.Controls.SelectionMode;
 using WorkBook.Client.Controls.WBDataGridColumns;

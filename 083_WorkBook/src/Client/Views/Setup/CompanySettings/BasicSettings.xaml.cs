@@ -14,22 +14,22 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Proxy;
-using WorkBook.Client.Services;
-using WorkBook.Client.Services.ServicePack;
-using WorkBook.Client.Views.UserControls;
-using WorkBook.Common.Enums;
+// using WorkBook.Client.Proxy; (namespace held by no part)
+// using WorkBook.Client.Services; (namespace held by no part)
+// using WorkBook.Client.Services.ServicePack; (namespace held by no part)
+// using WorkBook.Client.Views.UserControls; (namespace held by no part)
+// using WorkBook.Common.Enums; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.Organization.Employees;
-using WorkBook.Server.Services.Root;
+// using WorkBook.Server.Services.Organization.Employees; (namespace held by no part)
+// using WorkBook.Server.Services.Root; (namespace held by no part)
 using WorkBook.Server.Services.Setup;
 using WorkBook.Server.Services.Setup.BasicSettings;
 using WorkBook.Server.Services.Setup.CompanySettings;
 using WorkBook.Server.Services.Setup.Finance;
-using WorkBook.Server.Services.Setup.FormLayout;
-using WorkBook.Server.Services.Setup.LicenseOption;
-using WorkBook.Server.Services.Setup.ResourcesWebsite;
-using WorkBook.Server.Services.Setup.TaxCalc;
+// using WorkBook.Server.Services.Setup.FormLayout; (namespace held by no part)
+// using WorkBook.Server.Services.Setup.LicenseOption; (namespace held by no part)
+// using WorkBook.Server.Services.Setup.ResourcesWebsite; (namespace held by no part)
+// using WorkBook.Server.Services.Setup.TaxCalc; (namespace held by no part)
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.UI.Controls.CustomControls;
 using DataGrid = System.Windows.Controls.DataGrid;

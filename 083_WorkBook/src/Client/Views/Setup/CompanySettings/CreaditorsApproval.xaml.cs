@@ -7,7 +7,7 @@ using WorkBook.UI.Infrastructure.View;
 using System.Windows.Markup;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Resource.Windows;
+// using WorkBook.Client.Controls.Resource.Windows; (namespace held by no part)
 using System.Windows.Controls.DataVisualization.Charting;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Setup;

@@ -8,11 +8,11 @@ using System.Windows.Data;
 using System.Windows.Input;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.Company;
+// using WorkBook.Server.Services.Company; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive;
 using WorkBook.Server.Services.Setup.CompanySettings.CreditorPayment;
 using WorkBook.UI.Controls;
-using WorkBook.UI.Helper;
+// using WorkBook.UI.Helper; (namespace held by no part)
 
 #endregion
 

@@ -8,7 +8,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
     using System.Windows.Data;
 
     using Infrastructure.View;
-    using Infrastructure.View.MessageBasic;
+    // using Infrastructure.View.MessageBasic; (namespace held by no part)
     using Infrastructure.View.UriMapper;
 
     using WorkBook.Client.Controls;

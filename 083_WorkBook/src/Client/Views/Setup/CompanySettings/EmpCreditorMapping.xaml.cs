@@ -13,7 +13,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
     using Infrastructure.View;
     using Infrastructure.View.UriMapper;
     using UI.Infrastructure.View;
-    using Workbook.SharedResources.Helper;
+    // using Workbook.SharedResources.Helper; (namespace held by no part)
     using WorkBook.Server.Services.Setup.CompanySettings;
 
     [UriMapping("Setup/CompanySettings/EmpCreditorMapping")]

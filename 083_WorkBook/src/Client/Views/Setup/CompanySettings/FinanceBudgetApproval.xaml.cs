@@ -1,7 +1,7 @@
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.UIOperates;
+// using WorkBook.Client.UIOperates; (namespace held by no part)
 using WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove;
 using WorkBook.UI.Infrastructure.View;
 namespace WorkBook.Client.Views.Setup.CompanySettings

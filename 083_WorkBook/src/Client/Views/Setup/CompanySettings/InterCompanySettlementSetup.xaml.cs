@@ -4,10 +4,10 @@ using System.Windows.Navigation;
 using Infrastructure.View;
 using Infrastructure.View.Navigation;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.Controls.FinanceAdministrator.Monthly;
-using WorkBook.Client.Controls.GAR.Monthly;
-using WorkBook.Client.Controls.GAR.Monthly.Company.GARAllocation;
-using WorkBook.Client.Controls.GAR.Monthly.Sales;
+// using WorkBook.Client.Controls.FinanceAdministrator.Monthly; (namespace held by no part)
+// using WorkBook.Client.Controls.GAR.Monthly; (namespace held by no part)
+// using WorkBook.Client.Controls.GAR.Monthly.Company.GARAllocation; (namespace held by no part)
+// using WorkBook.Client.Controls.GAR.Monthly.Sales; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 
 namespace WorkBook.Client.Views.Setup.CompanySettings

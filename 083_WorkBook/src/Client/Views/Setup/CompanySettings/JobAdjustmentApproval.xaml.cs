@@ -2,7 +2,7 @@
 
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.UIOperates;
+// using WorkBook.Client.UIOperates; (namespace held by no part)
 using WorkBook.Server.Services.Setup.CompanySettings;
 using WorkBook.UI.Infrastructure.View;
 

@@ -11,7 +11,7 @@ using WorkBook.Server.Services;
 using WorkBook.Server.Services.Setup.CompanySettings;
 using Infrastructure.View;
 using WorkBook.Client.Helper;
-using WorkBook.Client.ChildWindows;
+// using WorkBook.Client.ChildWindows; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.CompanySettings
 {

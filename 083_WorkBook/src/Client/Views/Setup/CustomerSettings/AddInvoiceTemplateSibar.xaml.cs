@@ -6,16 +6,16 @@ using System.ServiceModel.DomainServices.Client;
 
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Menu;
-using WorkBook.Client.Controls.Grid;
-using WorkBook.Client.ViewModels.Wiki;
+// using WorkBook.Client.Controls.Grid; (namespace held by no part)
+// using WorkBook.Client.ViewModels.Wiki; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Helper.MessageBox;
-using WorkBook.Client.Controls.Grid.GridViewCell;
+// using WorkBook.Client.Helper.MessageBox; (namespace held by no part)
+// using WorkBook.Client.Controls.Grid.GridViewCell; (namespace held by no part)
 using WorkBook.Server.Services.Setup.CustomerSettings;
 using WorkBook.Server.Services.Setup.CustomerSettings.PriceQuote;
 using WorkBook.Client.Controls.Time;
-using WorkBook.Server.Entities;
-using WorkBook.Server.Helper;
+// using WorkBook.Server.Entities; (namespace held by no part)
+// using WorkBook.Server.Helper; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.UI.Controls.Sidebars;
 

@@ -5,7 +5,7 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Helper;
 using WorkBook.Resources;
-using WorkBook.Server.Services.Account;
+// using WorkBook.Server.Services.Account; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Setup.CustomerSettings.PriceQuote;
 using WorkBook.UI.Controls.Sidebars;

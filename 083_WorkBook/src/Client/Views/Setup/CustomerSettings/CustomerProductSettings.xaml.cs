@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.CustomerSettings;
-using WorkBook.SharedResources.Constants;
+// using WorkBook.SharedResources.Constants; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View.HotKeys;
 using Infrastructure.View;
 using SR = WorkBook.SharedResources;

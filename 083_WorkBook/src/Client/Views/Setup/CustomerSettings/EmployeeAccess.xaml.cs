@@ -5,11 +5,11 @@ using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.SetupAndUser;
+// using WorkBook.Client.Views.SetupAndUser; (namespace held by no part)
 using WorkBook.Server.Services.Setup.CustomerSettings;
 using SR = WorkBook.SharedResources;
 using Infrastructure.View;
-using WorkBook.SharedResources.Enum;
+// using WorkBook.SharedResources.Enum; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View.HotKeys;
 
 namespace WorkBook.Client.Views.Setup.CustomerSettings

@@ -6,8 +6,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using WorkBook.Infrastructure.CaseConverter;
-using WorkBook.Infrastructure.View;
+// using WorkBook.Infrastructure.CaseConverter; (namespace held by no part)
+// using WorkBook.Infrastructure.View; (namespace held by no part)
 using System.Windows.Data;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;

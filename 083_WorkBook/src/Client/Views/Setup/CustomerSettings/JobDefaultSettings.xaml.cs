@@ -9,9 +9,9 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.CustomerSettings;
 using System.Windows.Data;
-using WorkBook.Resources.Resources.Customer;
-using WorkBook.Resources.Resources.Input;
-using WorkBook.UI.Controls.DataGridColumns;
+// using WorkBook.Resources.Resources.Customer; (namespace held by no part)
+// using WorkBook.Resources.Resources.Input; (namespace held by no part)
+// using WorkBook.UI.Controls.DataGridColumns; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
 namespace WorkBook.Client.Views.Setup.CustomerSettings
 {

@@ -10,15 +10,15 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
     using System.Windows.Controls.Primitives;
     using System.ComponentModel;
     using WorkBook.Client.Controls;
-    using WorkBook.Client.DomainServices;
+    // using WorkBook.Client.DomainServices; (namespace held by no part)
     using WorkBook.Client.Helper;
-    using WorkBook.Client.Views.Setup.PrepClinic;
-    using WorkBook.Infrastructure.View;
-    using WorkBook.Infrastructure.View.UriMapper;
-    using WorkBook.Server.Services.Setup.Common;
+    // using WorkBook.Client.Views.Setup.PrepClinic; (namespace held by no part)
+    // using WorkBook.Infrastructure.View; (namespace held by no part)
+    // using WorkBook.Infrastructure.View.UriMapper; (namespace held by no part)
+    // using WorkBook.Server.Services.Setup.Common; (namespace held by no part)
     using WorkBook.Server.Services.Setup.CustomerSettings;
     using WorkBook.UI.Controls.CustomControls;
-    using WorkBook.UI.Controls.DataGridControls;
+    // using WorkBook.UI.Controls.DataGridControls; (namespace held by no part)
 
     [UriMapping("Setup/CustomerSettings/ResourceProfiles")]
     public partial class ResourceProfiles : BasePageView, INotifyPropertyChanged

@@ -13,8 +13,8 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.FileWrapper;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
-using WorkBook.Server.Services.Connection;
-using WorkBook.Client.FileSystem;
+// using WorkBook.Server.Services.Connection; (namespace held by no part)
+// using WorkBook.Client.FileSystem; (namespace held by no part)
 using WorkBook.Server.Services.Setup.DataImport;
 
 namespace WorkBook.Client.Views.Setup.DataImport

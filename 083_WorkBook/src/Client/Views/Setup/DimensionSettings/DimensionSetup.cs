@@ -6,7 +6,7 @@ namespace WorkBook.Client.Views.Setup.DimensionSettings
 	using System.Windows;
 	using System.Windows.Controls;
 	using System.ComponentModel;
-	using System.Windows.Printing;
+	// using System.Windows.Printing; (namespace held by no part)
 	using System.Windows.Browser;
 	using System.Windows.Media;
 	using System.Windows.Media.Animation;

@@ -7,11 +7,11 @@ using WorkBook.Client.Controls;
 using Controls = WorkBook.Client.Controls;
 using System;
 using System.Collections;
-using WorkBook.UI.Helper;
+// using WorkBook.UI.Helper; (namespace held by no part)
 using WorkBook.Client.Helper;
 using System.Linq;
 using WorkBook.UI.Infrastructure.View;
-using Infrastructure.View.Localization;
+// using Infrastructure.View.Localization; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services.Setup.DimensionSettings;
 using Infrastructure.View;

@@ -10,32 +10,32 @@ using WorkBook.SharedResources.Language;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile;
-using WorkBook.Client.Launcher;
-using WorkBook.UI.Controls.FormControls;
-using WorkBook.UI.FormControls;
+// using WorkBook.Client.Launcher; (namespace held by no part)
+// using WorkBook.UI.Controls.FormControls; (namespace held by no part)
+// using WorkBook.UI.FormControls; (namespace held by no part)
 using System.Windows.Data;
 using System.ComponentModel;
-using WorkBook.Server.Services.Person;
+// using WorkBook.Server.Services.Person; (namespace held by no part)
 using WorkBook.Client.Converter;
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.Client.Views.Dialogs;
+// using WorkBook.Client.Views.Dialogs; (namespace held by no part)
 using WorkBook.Client.Views.Setup.Miscellaneous.HolidayAbsence;
-using WorkBook.Client.Views.Calendar.JobReport;
+// using WorkBook.Client.Views.Calendar.JobReport; (namespace held by no part)
 using System.Windows.Media.Imaging;
-using WorkBook.Client.Views.Camps;
+// using WorkBook.Client.Views.Camps; (namespace held by no part)
 using WorkBook.Client.Views.Setup.Miscellaneous;
-using WorkBook.Client.Helper.DialogService;
-using MimeFen.Silverlight.Core.ViewModel;
+// using WorkBook.Client.Helper.DialogService; (namespace held by no part)
+// using MimeFen.Silverlight.Core.ViewModel; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using System.Windows.Input;
-using WorkBook.Client.Interface;
-using WorkBook.Client.Controls.ConfirmChildWindow;
-using WorkBook.Client.Views.Common.ConfirmSaveLog;
-using WorkBook.Server.Services.Calendar.JobReport;
-using WorkBook.Client.Converter.ApplicationCodeHandlers;
+// using WorkBook.Client.Interface; (namespace held by no part)
+// using WorkBook.Client.Controls.ConfirmChildWindow; (namespace held by no part)
+// using WorkBook.Client.Views.Common.ConfirmSaveLog; (namespace held by no part)
+// using WorkBook.Server.Services.Calendar.JobReport; (namespace held by no part)
+// using WorkBook.Client.Converter.ApplicationCodeHandlers; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.EmployeeSettings
 {

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile;
 using WorkBook.Client.Helper;
-using DevExpress.Xpf.Grid;
+// using DevExpress.Xpf.Grid; (namespace held by no part)
 using System.Windows.Input;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls.CustomChildWindow;

@@ -7,29 +7,29 @@ using System.Windows.Media.Animation;
 using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Data;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.Data;
+// using System.Windows.Controls.Data; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using System.Windows.Controls.Primitives;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using System.ComponentModel;
-using WorkBook.Client.Views.BasicSettings;
+// using WorkBook.Client.Views.BasicSettings; (namespace held by no part)
 using System.Resources;
 using System.Collections;
 using System.Windows.Controls.DataVisualization;
 using WorkBook.Server.Services.Roles;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Client.Helper.DataGridHelper;
-using WorkBook.Client.Helper.DataGridHelper.DataGridSelection;
-using WorkBook.UI.Common.Helper.EnumHelper;
+// using WorkBook.Client.Helper.DataGridHelper; (namespace held by no part)
+// using WorkBook.Client.Helper.DataGridHelper.DataGridSelection; (namespace held by no part)
+// using WorkBook.UI.Common.Helper.EnumHelper; (namespace held by no part)
 using WorkBook.Resources;
 using MimeFen.Core;
-using WorkBook.Client.Authentication;
-using WorkBook.Client.Helper.ExtentionMethods;
+// using WorkBook.Client.Authentication; (namespace held by no part)
+// using WorkBook.Client.Helper.ExtentionMethods; (namespace held by no part)
 using Infrastructure.View;
 using WorkBook.Client.Views.Selvovo.BasicData;
-using WorkBook.Client.Controls.DeactivateEmployee;
+// using WorkBook.Client.Controls.DeactivateEmployee; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.EmployeeSettings
 {

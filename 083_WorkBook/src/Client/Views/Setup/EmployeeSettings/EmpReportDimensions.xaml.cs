@@ -7,12 +7,12 @@ using System;
 using WorkBook.Client.Views;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.UI.Infrastructure.Services.Message;
-using WorkBook.Domain.Setup.EmployeeSettings;
+// using WorkBook.UI.Infrastructure.Services.Message; (namespace held by no part)
+// using WorkBook.Domain.Setup.EmployeeSettings; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.Services.DataServiceClient;
-using WorkBook.Server.Services.Common.Common;
+// using WorkBook.UI.Infrastructure.Services.DataServiceClient; (namespace held by no part)
+// using WorkBook.Server.Services.Common.Common; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.Setup.EmployeeSettings

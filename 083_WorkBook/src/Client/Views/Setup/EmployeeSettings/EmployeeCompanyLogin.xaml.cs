@@ -4,21 +4,21 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Infrastructure.Navigation;
+// using Infrastructure.Navigation; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.ViewModels;
+// using WorkBook.Client.ViewModels; (namespace held by no part)
 using WorkBook.Server;
-using WorkBook.Server.Authentication;
-using WorkBook.Client.Views.Setup.EmpCert;
-using WorkBook.Client.Views.ModuleSelect;
+// using WorkBook.Server.Authentication; (namespace held by no part)
+// using WorkBook.Client.Views.Setup.EmpCert; (namespace held by no part)
+// using WorkBook.Client.Views.ModuleSelect; (namespace held by no part)
 using Infrastructure;
-using WorkBook.Client.Managers;
-using WorkBook.Client.Views.Setup.EmpCert.Tabs;
+// using WorkBook.Client.Managers; (namespace held by no part)
+// using WorkBook.Client.Views.Setup.EmpCert.Tabs; (namespace held by no part)
 using System.Windows.Controls.Primitives;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.TimeRecording.WBSchedulerControl;
+// using WorkBook.Client.TimeRecording.WBSchedulerControl; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 

@@ -5,16 +5,16 @@ using System.Windows.Controls;
 using System.Windows.Browser;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Server.Services.Employees;
+// using WorkBook.Server.Services.Employees; (namespace held by no part)
 using Infrastructure.View;
-using WorkBook.Client.Infrastructure.Core;
-using WorkBook.Client.Model.Employees;
+// using WorkBook.Client.Infrastructure.Core; (namespace held by no part)
+// using WorkBook.Client.Model.Employees; (namespace held by no part)
 using WorkBook.Client.Controls;
-using WorkBook.Client.Model.Comp;
+// using WorkBook.Client.Model.Comp; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Model.Projects;
-using WorkBook.Client.Model.Planner;
-using WorkBook.Client.Views.Employees;
+// using WorkBook.Client.Model.Projects; (namespace held by no part)
+// using WorkBook.Client.Model.Planner; (namespace held by no part)
+// using WorkBook.Client.Views.Employees; (namespace held by no part)
 using WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile;
 using System.Windows.Threading;
 

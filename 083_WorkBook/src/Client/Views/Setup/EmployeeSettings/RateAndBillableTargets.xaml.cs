@@ -4,9 +4,9 @@ using Infrastructure.View;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using WorkBook.Client.Views;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Excel;
+// using WorkBook.Client.Controls.Excel; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.UI.Infrastructure.Services.Message;
+// using WorkBook.UI.Infrastructure.Services.Message; (namespace held by no part)
 using System;
 using WorkBook.Server.Services;
 
@@ -15,7 +15,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Controls.CustomExcel;
+// using WorkBook.Client.Controls.CustomExcel; (namespace held by no part)
 
 
 namespace WorkBook.Client.Views.Setup.EmployeeSettings

@@ -7,12 +7,12 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.UserControls.Unloadable;
-using WorkBook.Controls;
+// using WorkBook.Client.UserControls.Unloadable; (namespace held by no part)
+// using WorkBook.Controls; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Setup.FinanceReports;
-using WorkBook.Server.Services.Setup.Users;
-using WorkBook.Server.Services.SharedResources;
+// using WorkBook.Server.Services.Setup.Users; (namespace held by no part)
+// using WorkBook.Server.Services.SharedResources; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using DataGridColumn = System.Windows.Controls.DataGridColumn;
 using System.ServiceModel.DomainServices.Client;

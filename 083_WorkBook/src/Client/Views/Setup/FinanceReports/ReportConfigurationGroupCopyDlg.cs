@@ -5,9 +5,9 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.FinanceReports;
-using WorkBook.Client.Model.Setup;
+// using WorkBook.Client.Model.Setup; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Infrastructure.Core;
+// using WorkBook.Client.Infrastructure.Core; (namespace held by no part)
 
 
 namespace WorkBook.Client.Views.Setup.FinanceReports

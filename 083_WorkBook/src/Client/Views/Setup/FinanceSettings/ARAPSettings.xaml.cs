@@ -11,31 +11,31 @@ using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Navigation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.DataGridExtensions;
-using WorkBook.Client.Controls.GridColumnsEditors;
+// using WorkBook.Client.Controls.GridColumnsEditors; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.Resources.Lang;
-using WorkBook.Client.Resources.MessageBox;
-using WorkBook.Client.Resources.Style;
-using WorkBook.Client.Resources.UserControls;
-using WorkBook.Client.Represents;
-using WorkBook.Client.Service;
-using WorkBook.Infrastructure.Utility;
-using WorkBook.Infrastructure.View;
-using WorkBook.Infrastructure.View.UriMapper;
-using WorkBook.Server.Services.Common;
-using WorkBook.Server.Services.Common.Entities;
+// using WorkBook.Client.Resources.Lang; (namespace held by no part)
+// using WorkBook.Client.Resources.MessageBox; (namespace held by no part)
+// using WorkBook.Client.Resources.Style; (namespace held by no part)
+// using WorkBook.Client.Resources.UserControls; (namespace held by no part)
+// using WorkBook.Client.Represents; (namespace held by no part)
+// using WorkBook.Client.Service; (namespace held by no part)
+// using WorkBook.Infrastructure.Utility; (namespace held by no part)
+// using WorkBook.Infrastructure.View; (namespace held by no part)
+// using WorkBook.Infrastructure.View.UriMapper; (namespace held by no part)
+// using WorkBook.Server.Services.Common; (namespace held by no part)
+// using WorkBook.Server.Services.Common.Entities; (namespace held by no part)
 using WorkBook.Server.Services.Setup;
 using WorkBook.Server.Services.Setup.Activity;
-using WorkBook.Server.Services.Setup.Company;
+// using WorkBook.Server.Services.Setup.Company; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Finance;
-using WorkBook.Server.Services.Setup.FinanceSettings;
-using Resources;
+// using WorkBook.Server.Services.Setup.FinanceSettings; (namespace held by no part)
+// using Resources; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
-using WorkBook.Client.Views.Setup.ActivitySettings;
+// using WorkBook.Client.Views.Setup.ActivitySettings; (namespace held by no part)
 using System.ComponentModel;
 using WorkBook.Client.Common;
-using WorkBook.Infrastructure.Utility.Res;
+// using WorkBook.Infrastructure.Utility.Res; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 
 

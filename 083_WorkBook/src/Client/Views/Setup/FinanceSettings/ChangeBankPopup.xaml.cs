@@ -7,9 +7,9 @@ using System.ServiceModel.DomainServices.Client;
 using System.ComponentModel.DataAnnotations;
 using WorkBook.Server.Services.Setup.CompanySettings;
 using WorkBook.Client.Controls;
-using WorkBook.Client.UserSession;
+// using WorkBook.Client.UserSession; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Controls;
+// using WorkBook.Controls; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 
 namespace WorkBook.Client.Views.Setup.FinanceSettings

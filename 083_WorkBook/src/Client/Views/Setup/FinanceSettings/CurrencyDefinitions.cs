@@ -13,10 +13,10 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.Finance.CurrencyDefinitions;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.Controls.HelpLink;
-using WorkBook.UI.Infrastructure.Globalization.EnumResource.BasicSetting;
+// using WorkBook.Client.Controls.HelpLink; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.Globalization.EnumResource.BasicSetting; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View.HotKeys;
-using WorkBook.SharedResources.Resurces;
+// using WorkBook.SharedResources.Resurces; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.FinanceSettings
 {

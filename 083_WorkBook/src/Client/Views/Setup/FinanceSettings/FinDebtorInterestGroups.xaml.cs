@@ -6,19 +6,19 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
-using ComponentGizmo.Shared;
+// using ComponentGizmo.Shared; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Setup.Company;
-using WorkBook.Resources.Errors;
+// using WorkBook.Client.Views.Setup.Company; (namespace held by no part)
+// using WorkBook.Resources.Errors; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Setup;
 using WorkBook.Server.Services.Setup.Finance;
-using WorkBook.Server.Services.Setup.SystemManager;
-using WorkBook.ServiceCallers.Modules.Finance.GeneralLedger;
+// using WorkBook.Server.Services.Setup.SystemManager; (namespace held by no part)
+// using WorkBook.ServiceCallers.Modules.Finance.GeneralLedger; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 
 namespace WorkBook.Client.Views.Setup.FinanceSettings

@@ -8,7 +8,7 @@ using Infrastructure.View;
 using System.Windows.Data;
 using WorkBook.Server.Services.Setup.Finance;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.WBCompany;
+// using WorkBook.Server.Services.WBCompany; (namespace held by no part)
 using WorkBook.Client.Views.Setup.FinanceSettings;
 using WorkBook.Client.Views.Setup;
 

@@ -9,17 +9,17 @@ using System.Windows.Navigation;
 using System.ServiceModel.DomainServices.Client;
 using Infrastructure.View.UriMapper;
 using Infrastructure.View;
-using Microsoft.Windows.Data.DomainServices;
+// using Microsoft.Windows.Data.DomainServices; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
-using WorkBook.Client.DataGridExporterHelper;
-using WorkBook.Client.Exporter.Pdf.Settings;
+// using WorkBook.Client.DataGridExporterHelper; (namespace held by no part)
+// using WorkBook.Client.Exporter.Pdf.Settings; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Security;
-using WorkBook.Client.Services.Infrastructure;
+// using WorkBook.Client.Security; (namespace held by no part)
+// using WorkBook.Client.Services.Infrastructure; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Finance;
-using WorkBook.Server.Services.Session;
-using WorkBook.Client.Views.Setup.Customers;
+// using WorkBook.Server.Services.Session; (namespace held by no part)
+// using WorkBook.Client.Views.Setup.Customers; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.Setup.FinanceSettings

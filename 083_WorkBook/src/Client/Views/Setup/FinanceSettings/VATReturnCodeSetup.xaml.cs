@@ -8,23 +8,23 @@ using System.Windows.Media.Animation;
 using System.Collections;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.Helper;
+// using WorkBook.Server.Services.Helper; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.Setup.Finance;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Server.Services.ModuleUserInterface.Common;
-using WorkBook.Client.Views.Setup.Company;
+// using WorkBook.Server.Services.ModuleUserInterface.Common; (namespace held by no part)
+// using WorkBook.Client.Views.Setup.Company; (namespace held by no part)
 using System.ComponentModel;
 using Infrastructure.View;
 using Microsoft.AspNet.SignalR.Client;
-using WorkBook.Server.Services.Live.Logging;
+// using WorkBook.Server.Services.Live.Logging; (namespace held by no part)
 using WorkBook.Server.Services;
-using WorkBook.Resources.Errors;
-using WorkBook.SharedResources.ObjectManagers;
-using WorkBook.Server.Services.Setup.SystemManager;
-using WorkBook.ServiceCallers.Modules.Common;
-using WorkBook.ServiceCallers.Modules.Finance.GeneralLedger;
-using WorkBook.ServiceCallers.Modules.Finance;
+// using WorkBook.Resources.Errors; (namespace held by no part)
+// using WorkBook.SharedResources.ObjectManagers; (namespace held by no part)
+// using WorkBook.Server.Services.Setup.SystemManager; (namespace held by no part)
+// using WorkBook.ServiceCallers.Modules.Common; (namespace held by no part)
+// using WorkBook.ServiceCallers.Modules.Finance.GeneralLedger; (namespace held by no part)
+// using WorkBook.ServiceCallers.Modules.Finance; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 namespace WorkBook.Client.Views.Setup.FinanceSettings
 {

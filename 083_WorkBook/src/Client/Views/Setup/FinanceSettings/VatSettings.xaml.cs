@@ -14,9 +14,9 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Views.Setup.FinanceSettings;
 using WorkBook.Server.Services.Setup.Finance;
 using WorkBook.Server.Shared;
-using WorkBook.Client.Converter.ValueConverter;
+// using WorkBook.Client.Converter.ValueConverter; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
-using WorkBook.Client.Views.Setup.FinanceSettings.Subgrids;
+// using WorkBook.Client.Views.Setup.FinanceSettings.Subgrids; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.FinanceSettings
 {

@@ -1,7 +1,7 @@
 namespace WorkBook.Client.Views.Setup.FolderReportDocument
 {
     using Infrastructure.View;
-    using Microsoft.Runtime.CompilerServices;
+    // using Microsoft.Runtime.CompilerServices; (namespace held by no part)
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ServiceModel.DomainServices.Client;

@@ -9,13 +9,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Views.BaseView;
+// using WorkBook.Client.Views.BaseView; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using System.Windows.Navigation;
 using WorkBook.Client.Views.Setup.FolderReportDocument;
-using WorkBook.Client.Views.Setup.FolderReportDocument.Lib;
-using WorkBook.Client.Views.Setup.Maintenance.SecurityGroups.Lib;
+// using WorkBook.Client.Views.Setup.FolderReportDocument.Lib; (namespace held by no part)
+// using WorkBook.Client.Views.Setup.Maintenance.SecurityGroups.Lib; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.FolderReportDocument
 {

@@ -9,12 +9,12 @@ using System.Windows.Media.Imaging;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Models.ViewModels;
+// using WorkBook.Client.Models.ViewModels; (namespace held by no part)
 using WorkBook.Server;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Setup.Watermark;
 using WorkBook.Client.FileWrapper;
-using WorkBook.Messages.UI.Shared;
+// using WorkBook.Messages.UI.Shared; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.Setup.FolderReportDocument

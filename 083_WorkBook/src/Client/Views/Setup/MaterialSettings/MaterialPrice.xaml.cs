@@ -11,8 +11,8 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Infrastructure.Navigation;
-using WorkBook.Infrastructure.View;
+// using WorkBook.Infrastructure.Navigation; (namespace held by no part)
+// using WorkBook.Infrastructure.View; (namespace held by no part)
 using WorkBook.Server.Services.Setup.MaterialSettings;
 using WorkBook.SharedResources.Language;
 using WorkBook.UI.Infrastructure.View;

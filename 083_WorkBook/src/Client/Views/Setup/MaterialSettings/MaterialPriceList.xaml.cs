@@ -9,7 +9,7 @@ using System.Linq;
 using WorkBook.Server.Services.Setup.MaterialSettings;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
-using WorkBook.Server.Views;
+// using WorkBook.Server.Views; (namespace held by no part)
 
 
 

@@ -4,9 +4,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Infrastructure.View;
-using WorkBook.Infrastructure.View.UriMapper;
-using WorkBook.Infrastructure.Navigation;
+// using WorkBook.Infrastructure.View; (namespace held by no part)
+// using WorkBook.Infrastructure.View.UriMapper; (namespace held by no part)
+// using WorkBook.Infrastructure.Navigation; (namespace held by no part)
 using WorkBook.Client.Helper;
 
 #endregion

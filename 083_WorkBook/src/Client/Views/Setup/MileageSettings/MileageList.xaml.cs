@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.OvertimeSetting;
+// using WorkBook.Client.Views.OvertimeSetting; (namespace held by no part)
 using WorkBook.Server.Services.Setup.MileageSettings;
 using WorkBook.SharedResources.Language;
 using WorkBook.UI.Infrastructure.View;

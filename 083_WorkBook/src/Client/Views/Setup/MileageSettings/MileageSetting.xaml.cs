@@ -7,7 +7,7 @@ using System.Windows.Navigation;
 using WorkBook.Client.Helper;
 using WorkBook.UI.Controls;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Resources.ControlResources;
+// using WorkBook.Client.Resources.ControlResources; (namespace held by no part)
 using WorkBook.Server.Services.Setup.MaterialSettings;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View;

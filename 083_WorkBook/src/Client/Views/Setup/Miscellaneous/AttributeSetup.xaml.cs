@@ -9,7 +9,7 @@ using System.Windows.Data;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Helper;
-using WorkBook.Infrastructure.View.UriMapper;
+// using WorkBook.Infrastructure.View.UriMapper; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Setup.Miscellaneous;
 using WorkBook.UI;

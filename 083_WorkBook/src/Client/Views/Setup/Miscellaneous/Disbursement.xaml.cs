@@ -6,11 +6,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Infrastructure;
+// using WorkBook.Client.Infrastructure; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Events;
+// using WorkBook.Client.Views.Events; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Miscellaneous;
 
 namespace WorkBook.Client.Views.Setup.Miscellaneous

@@ -11,8 +11,8 @@ using WorkBook.Server.Services.Setup.Miscellaneous;
 using WorkBook.Client.Controls;
 using System.ComponentModel;
 using WorkBook.Client.Helper;
-using WorkBook.UI.Infrastructure.View.DataGrid;
-using WorkBook.Client.DataServices;
+// using WorkBook.UI.Infrastructure.View.DataGrid; (namespace held by no part)
+// using WorkBook.Client.DataServices; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.Setup.Miscellaneous

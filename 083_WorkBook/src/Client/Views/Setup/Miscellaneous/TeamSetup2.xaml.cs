@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.Process;
+// using WorkBook.Server.Services.Process; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.Setup.Miscellaneous

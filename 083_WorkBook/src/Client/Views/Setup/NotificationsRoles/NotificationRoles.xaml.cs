@@ -4,18 +4,18 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using WorkBook.UI.Controls;
 using WorkBook.UI.Controls.Sidebars;
-using WorkBook.UI.Infrastructure.Sidebars;
-using WorkBook.UI.Infrastructure.View.Header;
+// using WorkBook.UI.Infrastructure.Sidebars; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.View.Header; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.Setup.Notifications;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Controls.DataGrid.Context;
+// using WorkBook.Client.Controls.DataGrid.Context; (namespace held by no part)
 using System.Collections.Generic;
 using System.Linq;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.WBDataGridColumns;
-using WorkBook.UI.Infrastructure.View.DataGrid.Context;
+// using WorkBook.UI.Infrastructure.View.DataGrid.Context; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 
 namespace WorkBook.Client.Views.Setup.NotificationsRoles

@@ -5,7 +5,7 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
 using Infrastructure.View;
-using WorkBook.Client.Infrastructure.Navigation;
+// using WorkBook.Client.Infrastructure.Navigation; (namespace held by no part)
 using WorkBook.Server.Services.SetupPersonal;
 using WorkBook.Server.Services;
 

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.IO.IsolatedStorage;
 using Infrastructure.View;
-using WorkBook.SharedResources.ThemeBrowser;
+// using WorkBook.SharedResources.ThemeBrowser; (namespace held by no part)
 using WorkBook.Client.Helper;
 using System.ComponentModel.DataAnnotations;
 

@@ -9,7 +9,7 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Setup.Portal;
+// using WorkBook.Client.Views.Setup.Portal; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Portal;
 using WorkBook.UI.Infrastructure.View;
 

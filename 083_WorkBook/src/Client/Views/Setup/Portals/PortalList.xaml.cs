@@ -6,11 +6,11 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Setup.Portal;
+// using WorkBook.Client.Views.Setup.Portal; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Portal;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.UI.Infrastructure.Views;
+// using WorkBook.UI.Infrastructure.Views; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.Portals
 {	

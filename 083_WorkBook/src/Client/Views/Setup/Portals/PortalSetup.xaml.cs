@@ -6,7 +6,7 @@ using WorkBook.Client.Views.Setup.Portals;
 using WorkBook.Server.Services.Setup.Portal;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.UI.Infrastructure.Views;
+// using WorkBook.UI.Infrastructure.Views; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.Portals
 {

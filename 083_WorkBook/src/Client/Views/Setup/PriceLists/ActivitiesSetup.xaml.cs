@@ -11,20 +11,20 @@ using System.ServiceModel.DomainServices.Client;
 using Infrastructure.View;
 using System.Windows.Navigation;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.BLL.Elements.Setup.PriceList;
-using WorkBook.Client.BLL.Elements.Setup;
-using WorkBook.UI.Infrastructure.Interfaces;
+// using WorkBook.Client.BLL.Elements.Setup.PriceList; (namespace held by no part)
+// using WorkBook.Client.BLL.Elements.Setup; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.Interfaces; (namespace held by no part)
 using WorkBook.Client.Controls;
-using WorkBook.Client.DAL;
-using WorkBook.Client.Functions;
+// using WorkBook.Client.DAL; (namespace held by no part)
+// using WorkBook.Client.Functions; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Models;
-using WorkBook.Client.Translation;
-using WorkBook.Client.Views.Actions.ResourceRequests;
-using WorkBook.Client.Views.Employees.Information;
-using WorkBook.Client.Views.Setup.Basic_Settings.KPI;
+// using WorkBook.Client.Models; (namespace held by no part)
+// using WorkBook.Client.Translation; (namespace held by no part)
+// using WorkBook.Client.Views.Actions.ResourceRequests; (namespace held by no part)
+// using WorkBook.Client.Views.Employees.Information; (namespace held by no part)
+// using WorkBook.Client.Views.Setup.Basic_Settings.KPI; (namespace held by no part)
 using WorkBook.Server.Services;
-using WorkBook.Server.Services.Setup.KPI;
+// using WorkBook.Server.Services.Setup.KPI; (namespace held by no part)
 using WorkBook.Server.Services.Setup.PriceList;
 using Microsoft.AspNet.SignalR.Client;
 using ImageTools.IO.Png;

@@ -1,5 +1,5 @@
 #region
-using Infrastructure.Helper.DebugHelper;
+// using Infrastructure.Helper.DebugHelper; (namespace held by no part)
 using System;
 using System.Windows;
 using System.Windows.Controls;

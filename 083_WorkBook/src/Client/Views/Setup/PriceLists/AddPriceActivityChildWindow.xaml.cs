@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.BLL.Elements.Setup.PriceList;
+// using WorkBook.Client.BLL.Elements.Setup.PriceList; (namespace held by no part)
 using WorkBook.Client.Controls.CustomChildWindow;
 
 using System.ServiceModel.DomainServices.Client;
@@ -11,7 +11,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using ImageTools.IO.Png;
 using ImageTools;
-using WorkBook.Client.DAL.RiaServices.Employee;
+// using WorkBook.Client.DAL.RiaServices.Employee; (namespace held by no part)
 using WorkBook.Server.Services.Setup.PriceList;
 using WorkBook.Client.Controls;
 using System.Windows.Controls.Primitives;
@@ -20,7 +20,7 @@ using WorkBook.UI.Controls.CustomControls;
 using Infrastructure.View;
 using System.Windows.Controls.DataVisualization;
 using System.Windows.Controls.DataVisualization.Charting;
-using DevExpress.Office.Model;
+// using DevExpress.Office.Model; (namespace held by no part)
 using System.ComponentModel.DataAnnotations;
 using System.Windows.Browser;
 using System.Windows.Controls;
@@ -31,23 +31,23 @@ using System.Windows.Controls.DataVisualization.Charting;
 using System.ServiceModel.DomainServices.Client;
 using Infrastructure.View;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.BLL.Elements.Setup.PriceList;
-using WorkBook.Client.BLL.Elements.Setup;
-using WorkBook.UI.Infrastructure.Interfaces;
+// using WorkBook.Client.BLL.Elements.Setup.PriceList; (namespace held by no part)
+// using WorkBook.Client.BLL.Elements.Setup; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.Interfaces; (namespace held by no part)
 using WorkBook.Client.Controls;
-using WorkBook.Client.DAL;
-using WorkBook.Client.Functions;
+// using WorkBook.Client.DAL; (namespace held by no part)
+// using WorkBook.Client.Functions; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Models;
-using WorkBook.Client.Translation;
-using WorkBook.Client.Views.Actions.ResourceRequests;
-using WorkBook.Client.Views.Employees.Information;
-using WorkBook.Client.Views.Setup.Basic_Settings.KPI;
+// using WorkBook.Client.Models; (namespace held by no part)
+// using WorkBook.Client.Translation; (namespace held by no part)
+// using WorkBook.Client.Views.Actions.ResourceRequests; (namespace held by no part)
+// using WorkBook.Client.Views.Employees.Information; (namespace held by no part)
+// using WorkBook.Client.Views.Setup.Basic_Settings.KPI; (namespace held by no part)
 using WorkBook.Server.Services;
-using WorkBook.Server.Services.Setup.KPI;
+// using WorkBook.Server.Services.Setup.KPI; (namespace held by no part)
 using WorkBook.Server.Services.Setup.PriceList;
-using WorkBook.Client.BLL.Elements.Setup.PriceList;
-using WorkBook.Client.DAL.RiaServices.Employee;
+// using WorkBook.Client.BLL.Elements.Setup.PriceList; (namespace held by no part)
+// using WorkBook.Client.DAL.RiaServices.Employee; (namespace held by no part)
 using System.Windows.Browser;
 using Microsoft.AspNet.SignalR.Client;
 

@@ -1,8 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.BLL.Elements.Setup.PriceList;
+// using WorkBook.Client.BLL.Elements.Setup.PriceList; (namespace held by no part)
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Server.Services.RulesHelperClasses;
+// using WorkBook.Server.Services.RulesHelperClasses; (namespace held by no part)
 using System;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Browser;
@@ -10,7 +10,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using ImageTools.IO.Png;
 using ImageTools;
-using WorkBook.Client.DAL.RiaServices.Employee;
+// using WorkBook.Client.DAL.RiaServices.Employee; (namespace held by no part)
 using WorkBook.Server.Services.Setup.PriceList;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;

@@ -1,5 +1,5 @@
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.DAL.RiaServices.Employee;
+// using WorkBook.Client.DAL.RiaServices.Employee; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.PriceList;

@@ -7,12 +7,12 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
-using WorkBook.Client.Controls.WorkBookExport;
+// using WorkBook.Client.Controls.WorkBookExport; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Resources;
 using WorkBook.Server.Services.Setup.PriceList;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Resources.NotificationMessages;
+// using WorkBook.Resources.NotificationMessages; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.CustomWindows;
+// using WorkBook.Client.CustomWindows; (namespace held by no part)
 using WorkBook.Server.Services.Setup.PriceList;
 
 using WorkBook.UI.Infrastructure.View;
@@ -11,7 +11,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using System.Windows.Controls.Primitives;
 using System.Windows.Controls.DataVisualization.Charting;
-using WorkBook.Client.Controls.DataGrid;
+// using WorkBook.Client.Controls.DataGrid; (namespace held by no part)
 using System.ComponentModel;
 
 namespace WorkBook.Client.Views.Setup.PriceLists

@@ -5,16 +5,16 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Entities.SetupEntities.PriceList;
+// using WorkBook.Client.Entities.SetupEntities.PriceList; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.View.Setup;
+// using WorkBook.Client.View.Setup; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Setup.PriceList;
-using WorkBook.Server.Services.Setup.Project;
+// using WorkBook.Server.Services.Setup.Project; (namespace held by no part)
 using WorkBook.UI;
-using WorkBook.UI.Infrastructure.Helpers;
-using WorkBook.UI.Infrastructure.ViewModel;
+// using WorkBook.UI.Infrastructure.Helpers; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
 namespace WorkBook.Client.Views.Setup.PriceLists
 {
     [WorkBook.UI.Infrastructure.View.UriMapper.UriMapping("JobBook/Status/PriceList")]

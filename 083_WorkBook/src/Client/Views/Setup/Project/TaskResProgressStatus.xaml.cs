@@ -13,37 +13,37 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.Customer;
-using WorkBook.Server.Services.Customer.Contact;
-using WorkBook.Server.Services.Customer.Invoice;
-using WorkBook.Server.Services.Home.HomePageItem;
-using WorkBook.Server.Services.Home.Timesheet;
-using WorkBook.Server.Services.Home.WorkflowItem;
-using WorkBook.Server.Services.Lookup;
-using WorkBook.Server.Services.Product;
-using WorkBook.Server.Services.Project.ProjectInfo;
-using WorkBook.Server.Services.Project.ProjectMilestone;
-using WorkBook.Server.Services.Project.ProjectQuestion;
-using WorkBook.Server.Services.Project.ProjectResource;
-using WorkBook.Server.Services.Project.ProjectResult;
-using WorkBook.Server.Services.Project.ProjectSection;
-using WorkBook.Server.Services.Project.ProjectTask;
-using WorkBook.Server.Services.Project.Purchase;
-using WorkBook.Server.Services.Project.Sales;
-using WorkBook.Server.Services.Project.Variations;
-using WorkBook.Server.Services.Resource;
-using WorkBook.Server.Services.Signalr;
-using WorkBook.Server.Services.Staff;
-using WorkBook.Server.Services.Supplier;
-using WorkBook.Server.Services.Supplier.Contact;
+// using WorkBook.Server.Services.Customer; (namespace held by no part)
+// using WorkBook.Server.Services.Customer.Contact; (namespace held by no part)
+// using WorkBook.Server.Services.Customer.Invoice; (namespace held by no part)
+// using WorkBook.Server.Services.Home.HomePageItem; (namespace held by no part)
+// using WorkBook.Server.Services.Home.Timesheet; (namespace held by no part)
+// using WorkBook.Server.Services.Home.WorkflowItem; (namespace held by no part)
+// using WorkBook.Server.Services.Lookup; (namespace held by no part)
+// using WorkBook.Server.Services.Product; (namespace held by no part)
+// using WorkBook.Server.Services.Project.ProjectInfo; (namespace held by no part)
+// using WorkBook.Server.Services.Project.ProjectMilestone; (namespace held by no part)
+// using WorkBook.Server.Services.Project.ProjectQuestion; (namespace held by no part)
+// using WorkBook.Server.Services.Project.ProjectResource; (namespace held by no part)
+// using WorkBook.Server.Services.Project.ProjectResult; (namespace held by no part)
+// using WorkBook.Server.Services.Project.ProjectSection; (namespace held by no part)
+// using WorkBook.Server.Services.Project.ProjectTask; (namespace held by no part)
+// using WorkBook.Server.Services.Project.Purchase; (namespace held by no part)
+// using WorkBook.Server.Services.Project.Sales; (namespace held by no part)
+// using WorkBook.Server.Services.Project.Variations; (namespace held by no part)
+// using WorkBook.Server.Services.Resource; (namespace held by no part)
+// using WorkBook.Server.Services.Signalr; (namespace held by no part)
+// using WorkBook.Server.Services.Staff; (namespace held by no part)
+// using WorkBook.Server.Services.Supplier; (namespace held by no part)
+// using WorkBook.Server.Services.Supplier.Contact; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Helper.ReportHelper;
 using WorkBook.Server.Services.Home.SimpleTaskView;
-using WorkBook.Client.Helper.RibbonManager;
+// using WorkBook.Client.Helper.RibbonManager; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using WorkBook.Client.Controls.WBDataGridColumns;
-using WorkBook.UI.Infrastructure.App;
+// using WorkBook.UI.Infrastructure.App; (namespace held by no part)
 using System.ServiceModel;
 using TaskResProgressStatusEntity = WorkBook.Server.Services.Home.SimpleTaskView.TaskResProgressStatus;
 using TaskResProgressEventEntity = WorkBook.Server.Services.Home.SimpleTaskView.TaskResProgressEvent;

@@ -7,7 +7,7 @@ using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.Setup.CompanySettings.SubsistenceAllowance;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Server.Services.Resource;
+// using WorkBook.Server.Services.Resource; (namespace held by no part)
 using WorkBook.Client.Helper;
 
 namespace WorkBook.Client.Views.Setup.SubsistenceSettings

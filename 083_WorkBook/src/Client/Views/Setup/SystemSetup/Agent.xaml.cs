@@ -2,12 +2,12 @@
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
-using DevExpress.Xpf.Ribbon.Internal;
-using Infrastructure.Base;
+// using DevExpress.Xpf.Ribbon.Internal; (namespace held by no part)
+// using Infrastructure.Base; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Auth;
+// using WorkBook.Server.Auth; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Setup;
 #endregion

@@ -2,16 +2,16 @@
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Xpf.Ribbon.Internal;
+// using DevExpress.Xpf.Ribbon.Internal; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Auth;
-using WorkBook.Server.Services.Proj;
+// using WorkBook.Server.Auth; (namespace held by no part)
+// using WorkBook.Server.Services.Proj; (namespace held by no part)
 using WorkBook.Server.Services.Setup;
-using WorkBook.Server.Services.TimeRapp;
+// using WorkBook.Server.Services.TimeRapp; (namespace held by no part)
 #endregion
 namespace WorkBook.Client.Views.Setup.SystemSetup
 {

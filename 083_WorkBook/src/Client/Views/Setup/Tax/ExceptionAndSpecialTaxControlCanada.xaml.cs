@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Workbook.SharedResources;
+// using Workbook.SharedResources; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using Infrastructure.View;

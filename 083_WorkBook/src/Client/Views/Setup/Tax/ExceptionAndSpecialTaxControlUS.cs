@@ -9,13 +9,13 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 using WorkBook.Client.Controls;
-using WorkBook.Client.Customization;
+// using WorkBook.Client.Customization; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.Commands;
+// using WorkBook.Client.Infrastructure.Commands; (namespace held by no part)
 using Infrastructure.View;
-using WorkBook.Server.Models;
+// using WorkBook.Server.Models; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Tax;
-using WorkBook.Client.Infrastructure;
+// using WorkBook.Client.Infrastructure; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 
 

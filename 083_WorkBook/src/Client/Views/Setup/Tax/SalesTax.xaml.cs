@@ -3,7 +3,7 @@ using System.Linq;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using System.Windows;
-using Infrastructure.Application;
+// using Infrastructure.Application; (namespace held by no part)
 using WorkBook.Client.Helper;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using WorkBook.Server.Services;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using Workbook.SharedResources;
+// using Workbook.SharedResources; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using Infrastructure.View;

@@ -10,16 +10,16 @@ namespace WorkBook.Client.Views.Setup.Ticket
     using System.Windows.Controls;
     using System.Windows.Data;
     using Helper;
-    using Infrastructure.Role;
+    // using Infrastructure.Role; (namespace held by no part)
     using Infrastructure.View.UriMapper;
-    using Server.Model.CustomQuerys;
+    // using Server.Model.CustomQuerys; (namespace held by no part)
     using Server.Services.Setup.Ticket;
     using WorkBook.Client.Controls;
     using WorkBook.Client.Controls.WBDataGridColumns;
     using UI.Infrastructure.View;
-    using UI.View;
+    // using UI.View; (namespace held by no part)
     using Server.Services.Documents;
-    using MimeFen.Silverlight.Controls.Documents;
+    // using MimeFen.Silverlight.Controls.Documents; (namespace held by no part)
     using System.Windows.Threading;
 	using UI.Infrastructure;
 

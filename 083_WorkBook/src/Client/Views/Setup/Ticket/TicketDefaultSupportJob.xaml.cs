@@ -6,9 +6,9 @@ namespace WorkBook.Client.Views.Setup.Ticket
     using System.Windows.Data;
     using System.Windows.Navigation;
     using Helper;
-    using Infrastructure.Role;
+    // using Infrastructure.Role; (namespace held by no part)
     using Infrastructure.View.UriMapper;
-    using Server.Model.CustomQuerys;
+    // using Server.Model.CustomQuerys; (namespace held by no part)
     using Server.Services.Setup.Ticket;
     using WorkBook.Client.Controls;
     using WorkBook.Client.Controls.WBDataGridColumns;

@@ -2,14 +2,14 @@
 
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.CommonFunctionality;
+// using WorkBook.Client.CommonFunctionality; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Woskers;
-using WorkBook.Server.Services.CrossCheck;
-using WorkBook.Server.Services.Job;
-using WorkBook.Server.Services.StaffableResources.Absence;
-using WorkBook.Server.Services.Voucher;
+// using WorkBook.Client.Woskers; (namespace held by no part)
+// using WorkBook.Server.Services.CrossCheck; (namespace held by no part)
+// using WorkBook.Server.Services.Job; (namespace held by no part)
+// using WorkBook.Server.Services.StaffableResources.Absence; (namespace held by no part)
+// using WorkBook.Server.Services.Voucher; (namespace held by no part)
 
 #endregion
 

@@ -9,7 +9,7 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.TimeAndExpense.Mileage;
-using WorkBook.Client.Views.TimeAndExpense.Entities;
+// using WorkBook.Client.Views.TimeAndExpense.Entities; (namespace held by no part)
 using WorkBook.Server.Helpers;
 
 namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry

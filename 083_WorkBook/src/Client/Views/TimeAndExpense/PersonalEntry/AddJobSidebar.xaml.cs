@@ -13,9 +13,9 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
     using WorkBook.Client.Controls.Menu;
     using WorkBook.Client.Controls.Time;
     using WorkBook.Client.Helper;
-    using WorkBook.Client.Views.TimeAndExpense.Entities;
-    using WorkBook.Server.Entities.Security;
-    using WorkBook.Server.Resources;
+    // using WorkBook.Client.Views.TimeAndExpense.Entities; (namespace held by no part)
+    // using WorkBook.Server.Entities.Security; (namespace held by no part)
+    // using WorkBook.Server.Resources; (namespace held by no part)
     using WorkBook.Server.Services.Authentication;
     using WorkBook.Server.Services.TimeAndExpense;
     using WorkBook.UI.Controls.Sidebars;

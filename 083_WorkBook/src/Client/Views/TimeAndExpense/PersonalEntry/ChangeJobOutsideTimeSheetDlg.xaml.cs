@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Views.TimeAndExpense.TimeSheet;
+// using WorkBook.Client.Views.TimeAndExpense.TimeSheet; (namespace held by no part)
 using WorkBook.Server;
 using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 using WorkBook.Server.Services.TimeAndExpense;

@@ -11,38 +11,38 @@ using System.ComponentModel.DataAnnotations;
 using System.Collections.ObjectModel;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.ChildWindowHelper;
+// using WorkBook.Client.Controls.ChildWindowHelper; (namespace held by no part)
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Controls.CustomChildWindow.Import;
-using WorkBook.Client.Controls.DataGridExtension;
+// using WorkBook.Client.Controls.CustomChildWindow.Import; (namespace held by no part)
+// using WorkBook.Client.Controls.DataGridExtension; (namespace held by no part)
 using WorkBook.Client.Controls.Menu;
-using WorkBook.Client.Controls.Menu.Timesheet;
+// using WorkBook.Client.Controls.Menu.Timesheet; (namespace held by no part)
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Reports.ES;
+// using WorkBook.Client.Reports.ES; (namespace held by no part)
 using WorkBook.Client.StorageProvider2WCF;
-using WorkBook.Client.Views.Common.ConversationCenter;
-using WorkBook.Client.Views.Common.Sidebar;
-using WorkBook.Client.Views.SearchResult;
+// using WorkBook.Client.Views.Common.ConversationCenter; (namespace held by no part)
+// using WorkBook.Client.Views.Common.Sidebar; (namespace held by no part)
+// using WorkBook.Client.Views.SearchResult; (namespace held by no part)
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Controls;
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Sidebar;
-using WorkBook.Client.Views.Timesheet.MyTemporaryTimesheets.Controls;
-using WorkBook.Client.Views.TimeSheet.JobDisbursementBudget.JobDisbursementBudgetEntrySidebar;
-using WorkBook.Client.Views.TimesheetEntrySidebar.Controls;
-using WorkBook.Server.Services.Administration.AuditLog;
+// using WorkBook.Client.Views.Timesheet.MyTemporaryTimesheets.Controls; (namespace held by no part)
+// using WorkBook.Client.Views.TimeSheet.JobDisbursementBudget.JobDisbursementBudgetEntrySidebar; (namespace held by no part)
+// using WorkBook.Client.Views.TimesheetEntrySidebar.Controls; (namespace held by no part)
+// using WorkBook.Server.Services.Administration.AuditLog; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.ClientDesktop;
-using WorkBook.Server.Services.Common;
-using WorkBook.Server.Services.FinanceAdministrator.ArpApinterface;
+// using WorkBook.Server.Services.ClientDesktop; (namespace held by no part)
+// using WorkBook.Server.Services.Common; (namespace held by no part)
+// using WorkBook.Server.Services.FinanceAdministrator.ArpApinterface; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.SalesTax;
 using WorkBook.Server.Services.JobBook;
-using WorkBook.Server.Services.Setup.Activities;
+// using WorkBook.Server.Services.Setup.Activities; (namespace held by no part)
 using WorkBook.Server.Services.Setup.CompanySettings;
 using WorkBook.Server.Services.Setup.Finance;
 using WorkBook.Server.Services.Setup.Miscellaneous;
-using WorkBook.Server.Services.SetupAdministrator;
+// using WorkBook.Server.Services.SetupAdministrator; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense;
-using WorkBook.Server.Services.Timeentry.Entities;
+// using WorkBook.Server.Services.Timeentry.Entities; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using WorkBook.UI;
 using WorkBook.UI.Controls;
@@ -57,9 +57,9 @@ using Infrastructure.View.UriMapper;
 using System.Windows.Controls.Primitives;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Controls.Finance;
-using WorkBook.Client.Controls.UploadFileChildWindow;
+// using WorkBook.Client.Controls.UploadFileChildWindow; (namespace held by no part)
 using WorkBook.Client.FileWrapper;
-using WorkBook.Client.Views.FinancialAdministrator.CoreEntry;
+// using WorkBook.Client.Views.FinancialAdministrator.CoreEntry; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense.Disbursement;
 using EntryConfigurationDomainContext = WorkBook.Server.Services.Setup.Finance.EntryConfigurationDomainContext;
 using BatchLoader = WorkBook.Client.Helper.BatchLoader;

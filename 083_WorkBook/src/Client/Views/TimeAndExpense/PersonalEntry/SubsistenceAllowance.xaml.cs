@@ -16,8 +16,8 @@ using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.ViewModel;
-using WorkBook.UI.Infrastructure.ViewModel.JobBook;
+// using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.ViewModel.JobBook; (namespace held by no part)
 using System.Linq;
 
 namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry

@@ -11,8 +11,8 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using System.Collections;
 using WorkBook.Server.Services.TimeAndExpense;
-using WorkBook.Client.Views.TimeAndExpense.Entities;
-using WorkBook.Client.UserControls;
+// using WorkBook.Client.Views.TimeAndExpense.Entities; (namespace held by no part)
+// using WorkBook.Client.UserControls; (namespace held by no part)
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls.Time;
 using WorkBook.Client.Controls.Time.JobSelector;
@@ -20,9 +20,9 @@ using WorkBook.Server.Services.Setup.Miscellaneous;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using Infrastructure.View;
-using Infrastructure.Attributes.NavigationAttributes;
+// using Infrastructure.Attributes.NavigationAttributes; (namespace held by no part)
 using WorkBook.Client.Converter;
-using WorkBook.Client.Controls.Menu.SubMenu;
+// using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using Infrastructure.View.UriMapper;
 using WorkBook.UI.Controls.Sidebars;

@@ -8,18 +8,18 @@ using System.Windows.Data;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Menu.SubMenu;
+// using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.Todo_Book.Approval;
-using WorkBook.Client.Views.TimeAndExpense.Conversation_Center;
+// using WorkBook.Client.Views.TimeAndExpense.Conversation_Center; (namespace held by no part)
 using WorkBook.Server.Services.ConversationCenter;
-using MimeFen.Silverlight.Resources;
+// using MimeFen.Silverlight.Resources; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense;
-using WorkBook.Server.Services.TodoBook;
+// using WorkBook.Server.Services.TodoBook; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using WorkBook.UI.Infrastructure.View;
 using System.Collections;
-using WorkBook.Client.Views.Dashboard;
+// using WorkBook.Client.Views.Dashboard; (namespace held by no part)
 
 namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
 {

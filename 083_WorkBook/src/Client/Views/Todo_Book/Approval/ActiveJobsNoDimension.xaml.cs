@@ -5,12 +5,12 @@ using System.Windows.Media.Animation;
 using System.Windows.Navigation;
 using System.Windows.Data;
 using System.ComponentModel;
-using WorkBook.Infrastructure;
+// using WorkBook.Infrastructure; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Views;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.Server.Web;
+// using WorkBook.Server.Web; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;

@@ -9,9 +9,9 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Server.Services.ProgressReporting;
+// using WorkBook.Server.Services.ProgressReporting; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Core.Interface;
+// using WorkBook.Client.Core.Interface; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {

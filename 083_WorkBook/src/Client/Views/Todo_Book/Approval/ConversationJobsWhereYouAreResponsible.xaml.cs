@@ -4,7 +4,7 @@ using System.Windows.Input;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.ConversationCenter;
-using WorkBook.UI.Infrastructure.ViewModel;
+// using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {

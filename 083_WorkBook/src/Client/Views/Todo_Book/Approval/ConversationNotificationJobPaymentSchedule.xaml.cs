@@ -7,7 +7,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.ConversationCenter;
-using WorkBook.UI.Infrastructure.ViewModel;
+// using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {

@@ -14,11 +14,11 @@ using System.Windows.Media.Animation;
 using System.Windows.Resources;
 using WorkBook.Server.Services;
 using WorkBook.Client;
-using WorkBook.Client.Infrastructure;
+// using WorkBook.Client.Infrastructure; (namespace held by no part)
 using Infrastructure.View;
 using System.Windows.Browser;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Topping;
+// using WorkBook.Client.Topping; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.SharedResources.Language;

@@ -12,19 +12,19 @@ using System.Collections.ObjectModel;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using WorkBook.UI.Infrastructure;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Client.Infrastructure.Server;
+// using WorkBook.Client.Infrastructure.Server; (namespace held by no part)
 using Infrastructure.Helper;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Infrastructure;
-using WorkBook.Server.Services.ResourceAllocationControl;
+// using WorkBook.Client.Infrastructure; (namespace held by no part)
+// using WorkBook.Server.Services.ResourceAllocationControl; (namespace held by no part)
 using WorkBook.Client.Converter;
-using WorkBook.Server.Services.ControlPanel;
-using WorkBook.Server.Services.ProjectControl.Project;
-using WorkBook.Server.Services.EmployeeControl;
-using WorkBook.Server.Services.Conversation;
-using WorkBook.UI.Infrastructure.Messages;
-using WorkBook.Client.Infrastructure.Commands;
+// using WorkBook.Server.Services.ControlPanel; (namespace held by no part)
+// using WorkBook.Server.Services.ProjectControl.Project; (namespace held by no part)
+// using WorkBook.Server.Services.EmployeeControl; (namespace held by no part)
+// using WorkBook.Server.Services.Conversation; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.Messages; (namespace held by no part)
+// using WorkBook.Client.Infrastructure.Commands; (namespace held by no part)
 using WorkBook.Server.Services.ConversationCenter;
 
 

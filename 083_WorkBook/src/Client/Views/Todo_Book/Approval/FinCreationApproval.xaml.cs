@@ -9,11 +9,11 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Navigation;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Menu.SubMenu;
+// using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Todo.Approval;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.UI.Linq;
+// using WorkBook.UI.Linq; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {

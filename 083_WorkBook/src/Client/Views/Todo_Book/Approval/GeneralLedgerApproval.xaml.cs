@@ -10,10 +10,10 @@ using System.Windows.Ink;
 using System.Windows.Navigation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Menu;
-using WorkBook.Client.Events;
+// using WorkBook.Client.Events; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server;
-using WorkBook.Server.BO;
+// using WorkBook.Server.BO; (namespace held by no part)
 using WorkBook.Server.Services.Todo.Approval;
 using WorkBook.UI.Infrastructure.View;
 

@@ -10,9 +10,9 @@ using System.Windows.Ink;
 using System.Windows.Navigation;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Menu;
-using WorkBook.Client.Events;
+// using WorkBook.Client.Events; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.Financials;
+// using WorkBook.Server.Services.Financials; (namespace held by no part)
 using WorkBook.Server.Services.Todo.Approval;
 using WorkBook.UI.Infrastructure.View;
 

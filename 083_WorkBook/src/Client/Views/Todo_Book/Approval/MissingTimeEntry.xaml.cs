@@ -12,14 +12,14 @@ using System.Windows.Threading;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Office;
+// using WorkBook.Client.Views.Office; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.SharedResources.Language;
-using WorkBook.UI.Infrastructure.Framework;
+// using WorkBook.UI.Infrastructure.Framework; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Server.Services.TimeAndExpense;
-using WorkBook.Client.Controls.Dialogs;
+// using WorkBook.Client.Controls.Dialogs; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {

@@ -7,10 +7,10 @@ using System.Windows.Data;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.BusinessInterfaces;
-using WorkBook.Client.Views.Resources.Job_Phase_and_Activity;
+// using WorkBook.Client.Infrastructure.BusinessInterfaces; (namespace held by no part)
+// using WorkBook.Client.Views.Resources.Job_Phase_and_Activity; (namespace held by no part)
 using WorkBook.Server.Services.Todo.Approval;
-using WorkBook.Client.Views.Todo_Book.Functions;
+// using WorkBook.Client.Views.Todo_Book.Functions; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using System.Collections;
 using System.ComponentModel;
@@ -22,12 +22,12 @@ using System.Reflection;
 using ImageTools;
 using ImageTools.IO.Png;
 using System.Windows.Media.Imaging;
-using WorkBook.Client.Common.Utilities.Layout;
+// using WorkBook.Client.Common.Utilities.Layout; (namespace held by no part)
 using RadiantQ.Controls.ProgressControls;
 using System.ServiceModel.DomainServices.Client;
-using DevExpress.Spreadsheet;
-using WorkBook.ErrorReport.Client.Dlg;
-using WorkBook.Server.Services.TimeEntry.TimeEntryActivity;
+// using DevExpress.Spreadsheet; (namespace held by no part)
+// using WorkBook.ErrorReport.Client.Dlg; (namespace held by no part)
+// using WorkBook.Server.Services.TimeEntry.TimeEntryActivity; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval

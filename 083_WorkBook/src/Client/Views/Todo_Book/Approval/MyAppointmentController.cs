@@ -2,17 +2,17 @@ using System.Windows;
 using System.Windows.Media.Animation;
 
 
-using DevExpress.DalratraScheduler;
-using DevExpress.Xpf.Scheduler;
-using DevExpress.Xpf.Scheduler.Drawing;
-using DevExpress.Xpf.Scheduler.Internal;
-using DevExpress.Xpf.Scheduler.Reporting;
-using DevExpress.Xpf.Scheduler.UI;
+// using DevExpress.DalratraScheduler; (namespace held by no part)
+// using DevExpress.Xpf.Scheduler; (namespace held by no part)
+// using DevExpress.Xpf.Scheduler.Drawing; (namespace held by no part)
+// using DevExpress.Xpf.Scheduler.Internal; (namespace held by no part)
+// using DevExpress.Xpf.Scheduler.Reporting; (namespace held by no part)
+// using DevExpress.Xpf.Scheduler.UI; (namespace held by no part)
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.Views.TimeRegistration.Timeregistrationpage;
-using WorkBook.Client.Windows;
+// using WorkBook.Client.Views.TimeRegistration.Timeregistrationpage; (namespace held by no part)
+// using WorkBook.Client.Windows; (namespace held by no part)
 using WorkBook.Server.Services.Todo.Approval;
 
 

@@ -8,19 +8,19 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
     using System.Windows.Input;
     using System.Windows.Media.Imaging;
-    using Microsoft.Windows.Controls;
+    // using Microsoft.Windows.Controls; (namespace held by no part)
 
     using WorkBook.Client.Controls;
     using WorkBook.Client.Helper;
-    using WorkBook.Client.Helper.ReportHelpers;
+    // using WorkBook.Client.Helper.ReportHelpers; (namespace held by no part)
     using WorkBook.Server.Services.Authentication;
     using WorkBook.Server.Services.ConversationCenter;
     using WorkBook.Server.Services.Report;
-    using WorkBook.Infrastructure.Service.Context;
+    // using WorkBook.Infrastructure.Service.Context; (namespace held by no part)
     using WorkBook.UI.Infrastructure.View;
 
 
-    using Silverlight.Common;
+    // using Silverlight.Common; (namespace held by no part)
 
     public partial class OpenSalesInvoice
     {

@@ -8,12 +8,12 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-using DevExpress.Xpf.Scheduler;
+// using DevExpress.Xpf.Scheduler; (namespace held by no part)
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.TimeEntry;
+// using WorkBook.Client.Controls.TimeEntry; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.Authentication.TimeReg;
+// using WorkBook.Server.Services.Authentication.TimeReg; (namespace held by no part)
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Server.Services.SchedulingBook.TaskSchedule;
 using WorkBook.Server.Services.Todo.Approval.PersonalCalendar;
@@ -23,12 +23,12 @@ using WorkBook.SharedResources.Language;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
 using System.Windows.Controls.Primitives;
-using DevExpress.Xpf.Scheduler.UI;
+// using DevExpress.Xpf.Scheduler.UI; (namespace held by no part)
 using DevExpress.Xpf.Bars;
-using DevExpress.Xpf.Scheduler.Menu;
-using DevExpress.Xpf.Scheduler.Drawing;
-using DevExpress.DalratraScheduler;
-using DevExpress.DalratraScheduler.UI;
+// using DevExpress.Xpf.Scheduler.Menu; (namespace held by no part)
+// using DevExpress.Xpf.Scheduler.Drawing; (namespace held by no part)
+// using DevExpress.DalratraScheduler; (namespace held by no part)
+// using DevExpress.DalratraScheduler.UI; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Media.Imaging;
 using DevExpress.Xpf.Core;
@@ -38,10 +38,10 @@ using System.Windows.Resources;
 using WorkBook.Client.Views.Scheduling;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.Views.Job;
+// using WorkBook.Client.Views.Job; (namespace held by no part)
 using WorkBook.UI.Controls;
-using WorkBook.Client.Helper.TimeEntry;
-using DevExpress.Printing.Core;
+// using WorkBook.Client.Helper.TimeEntry; (namespace held by no part)
+// using DevExpress.Printing.Core; (namespace held by no part)
 using System.Globalization;
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.ReferenceInfo;
+// using WorkBook.ReferenceInfo; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
 
 

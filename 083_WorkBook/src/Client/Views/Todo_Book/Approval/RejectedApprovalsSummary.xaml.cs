@@ -4,16 +4,16 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Navigation;
-using DevExpress.Xpf.Grid;
+// using DevExpress.Xpf.Grid; (namespace held by no part)
 using Infrastructure.View;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Controls.Menu.SubMenu;
+// using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry;
-using WorkBook.Client.Views.TimeRegistration.Timeregistrationpage;
-using WorkBook.Client.Windows;
+// using WorkBook.Client.Views.TimeRegistration.Timeregistrationpage; (namespace held by no part)
+// using WorkBook.Client.Windows; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 using WorkBook.Server.Services.Todo.Approval;
 using WorkBook.UI.Infrastructure.View;

@@ -12,7 +12,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Report;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.Client.Controls.Sidebars.Topbar;
-using WorkBook.Client.Styles;
+// using WorkBook.Client.Styles; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.UI.Infrastructure.View;

@@ -2,12 +2,12 @@ using System.Windows;
 using System.Windows.Controls;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.Data.ModelView;
-using WorkBook.Client.Data.ModelView.ResourceKey;
-using WorkBook.Client.Helper.ChildWindow;
-using WorkBook.Client.Views.Todo_Book.Approval.DlgApproval;
-using WorkBook.Client.Web;
-using WorkBook.Server.Services.Workflows;
+// using WorkBook.Client.Data.ModelView; (namespace held by no part)
+// using WorkBook.Client.Data.ModelView.ResourceKey; (namespace held by no part)
+// using WorkBook.Client.Helper.ChildWindow; (namespace held by no part)
+// using WorkBook.Client.Views.Todo_Book.Approval.DlgApproval; (namespace held by no part)
+// using WorkBook.Client.Web; (namespace held by no part)
+// using WorkBook.Server.Services.Workflows; (namespace held by no part)
 using InformationForRequester = WorkBook.Client.Views.Todo_Book.Approval.Common.InformationForRequester;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval

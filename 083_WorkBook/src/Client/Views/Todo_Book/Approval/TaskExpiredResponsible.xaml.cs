@@ -12,7 +12,7 @@ using System.Windows.Media.Imaging;
 using DevExpress.Xpf.Core;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Utils.Converters;
+// using WorkBook.Client.Utils.Converters; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.ConversationCenter;

@@ -15,7 +15,7 @@ using WorkBook.Client.Helper;
 using System.Windows.Media.Imaging;
 using System.Collections.Generic;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Client.Controls.Menu.SubMenu;
+// using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using WorkBook.Server.Services;
 using System.Reflection;
 

@@ -20,7 +20,7 @@ using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 using WorkBook.Client.Views.Expenditures;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.Controls.Menu.SubMenu;
+// using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using Newtonsoft.Json.Linq;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval

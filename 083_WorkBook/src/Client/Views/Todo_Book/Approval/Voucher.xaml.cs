@@ -13,7 +13,7 @@ using System.Windows.Controls.DataVisualization.Charting;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Services; (namespace held by no part)
 using WorkBook.Client.Views.Todo_Book;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;

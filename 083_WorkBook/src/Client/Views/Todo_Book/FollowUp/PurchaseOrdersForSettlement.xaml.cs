@@ -6,12 +6,12 @@ using System.Windows;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Menu.SubMenu;
+// using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.CustomValidation;
+// using WorkBook.Client.CustomValidation; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Todo;
-using WorkBook.Server.Services.JobBook.PurchaseOrder;
+// using WorkBook.Server.Services.JobBook.PurchaseOrder; (namespace held by no part)
 using WorkBook.Server.Services.Report;
 using System.Windows.Data;
 using System.Windows.Controls;

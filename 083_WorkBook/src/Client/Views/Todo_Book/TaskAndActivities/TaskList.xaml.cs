@@ -17,7 +17,7 @@ using WorkBook.SharedResources.Language;
 using WorkBook.Client.Views.Scheduling;
 using WorkBook.Client.Views.Todo_Book.TaskAndActivities;
 using WorkBook.Client.Views.Todo_Book.TaskAndActivities.TaskListContent;
-using WorkBook.Client.Views.TodoBook.TaskAndActivities;
+// using WorkBook.Client.Views.TodoBook.TaskAndActivities; (namespace held by no part)
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services.Todo.TaskAndActivities;

@@ -7,8 +7,8 @@ namespace WorkBook.Server.Services.Setup.PriceList
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.ServiceModel.DomainServices.Client;
-    using WorkBook.Server.Entities;
-    using WorkBook.Server.Web.Models;
+    // using WorkBook.Server.Entities; (namespace held by no part)
+    // using WorkBook.Server.Web.Models; (namespace held by no part)
     
     
     /// <summary>

@@ -7,7 +7,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using MimeFen.Silverlight.Core;
+// using MimeFen.Silverlight.Core; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using System.Runtime.Serialization;

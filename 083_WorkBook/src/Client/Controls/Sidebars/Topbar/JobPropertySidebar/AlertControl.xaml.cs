@@ -1,16 +1,16 @@
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.Common.Common;
-using WorkBook.Client.Common.Helper;
+// using WorkBook.Client.Common.Common; (namespace held by no part)
+// using WorkBook.Client.Common.Helper; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Server.Helper.BusinessLogic.JobBook.JobList;
-using WorkBook.Server.PresentationModel.Job;
-using WorkBook.Server.PresentationModel.ResourceList;
+// using WorkBook.Server.Helper.BusinessLogic.JobBook.JobList; (namespace held by no part)
+// using WorkBook.Server.PresentationModel.Job; (namespace held by no part)
+// using WorkBook.Server.PresentationModel.ResourceList; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobList;
-using WorkBook.Server.Services.ResourceList;
-using WorkBook.UI.Infrastructure.DataContracts;
-using WorkBook.Client.Common.BusinessLogic;
+// using WorkBook.Server.Services.ResourceList; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.DataContracts; (namespace held by no part)
+// using WorkBook.Client.Common.BusinessLogic; (namespace held by no part)
 using WorkBook.Server.Services.Topbar.JobProperty;
 
 

@@ -8,7 +8,7 @@ using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using WorkBook.SharedResources;
-using WorkBook.UI.Controls.Calc;
+// using WorkBook.UI.Controls.Calc; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar;
 using WorkBook.Client.Controls.WBDataGridColumns;
@@ -16,11 +16,11 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Dimensions;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.JobBook.JobList;
-using WorkBook.Client.Controls.DataGridColumns;
+// using WorkBook.Client.Controls.DataGridColumns; (namespace held by no part)
 using WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar;
 
-using WorkBook.SharedResources.WorkBook_SharedResources;
-using System.Windows.Controls.Input;
+// using WorkBook.SharedResources.WorkBook_SharedResources; (namespace held by no part)
+// using System.Windows.Controls.Input; (namespace held by no part)
 using System.Windows.Controls.Primitives;
 
 

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using WorkBook.Client.Helper;
-using Workbook.SharedResources.Helper;
+// using Workbook.SharedResources.Helper; (namespace held by no part)
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
 {

@@ -5,7 +5,7 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources.Languages;
+// using WorkBook.Client.Resources.Languages; (namespace held by no part)
 using WorkBook.Server.Services.Topbar.JobProperty;
 
 

@@ -7,11 +7,11 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using Infrastructure.View;
-using Infrastructure.Security;
-using WorkBook.Toolkit.Controls;
-using Infrastructure.Navigation;
-using Infrastructure.Processing;
-using Infrastructure.ViewService.Confirmation;
+// using Infrastructure.Security; (namespace held by no part)
+// using WorkBook.Toolkit.Controls; (namespace held by no part)
+// using Infrastructure.Navigation; (namespace held by no part)
+// using Infrastructure.Processing; (namespace held by no part)
+// using Infrastructure.ViewService.Confirmation; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using WorkBook.Client.Helper;
@@ -22,7 +22,7 @@ using WorkBook.Client.Views.Price;
 using WorkBook.Client.Views.Invoice;
 using WorkBook.Client.Views.DetailedDescription;
 using WorkBook.Client.Views.PurchaseOrder;
-using WorkBook.Client.Views.UIPopContainer;
+// using WorkBook.Client.Views.UIPopContainer; (namespace held by no part)
 using WorkBook.Client.Views.ConversationCenter;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar

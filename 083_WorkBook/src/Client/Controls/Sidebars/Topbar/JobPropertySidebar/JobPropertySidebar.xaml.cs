@@ -8,15 +8,15 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.Topbar.JobProperty;
-using WorkBook.UI.Controls.Navigation;
-using WorkBook.UI.Infrastructure.Control;
-using WorkBook.UI.Infrastructure.Navigation;
+// using WorkBook.UI.Controls.Navigation; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.Control; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.Navigation; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Views;
 using System.ComponentModel;
 using WorkBook.UI.Controls.Sidebars;
-using WorkBook.UI.Infrastructure.Utilities;
+// using WorkBook.UI.Infrastructure.Utilities; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using Job = WorkBook.Server.Services.JobBook.JobList.Job;
 

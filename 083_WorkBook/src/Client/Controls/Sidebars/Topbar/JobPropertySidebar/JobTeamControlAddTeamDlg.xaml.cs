@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Resources.Languages;
+// using WorkBook.Client.Resources.Languages; (namespace held by no part)
 using WorkBook.Server.Services.Topbar.JobProperty;
 
 

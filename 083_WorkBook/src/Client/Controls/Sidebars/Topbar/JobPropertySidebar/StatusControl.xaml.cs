@@ -4,13 +4,13 @@ using WorkBook.Client.Common;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using Infrastructure.View;
-using WorkBook.Client.ViewModel;
+// using WorkBook.Client.ViewModel; (namespace held by no part)
 using WorkBook.Client.Views;
-using WorkBook.Server.Services.CrossCompany;
+// using WorkBook.Server.Services.CrossCompany; (namespace held by no part)
 using WorkBook.Server.Services.Documents;
 using WorkBook.Server.Services.JobBook.JobList;
-using WorkBook.Server.Services.WorkFlow;
-using WorkBook.UI.Framework;
+// using WorkBook.Server.Services.WorkFlow; (namespace held by no part)
+// using WorkBook.UI.Framework; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar

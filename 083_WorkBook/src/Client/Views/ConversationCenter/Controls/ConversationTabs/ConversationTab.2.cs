@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Server.Services.Scheduling;
+// using WorkBook.Server.Services.Scheduling; (namespace held by no part)
 
 namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
 {

@@ -11,10 +11,10 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Common;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Common.ChildWindows;
+// using WorkBook.Client.Common.ChildWindows; (namespace held by no part)
 
 using System.Linq.Expressions;
-using WorkBook.Client.Views.ConversationCenter.Controls.Dialogs;
+// using WorkBook.Client.Views.ConversationCenter.Controls.Dialogs; (namespace held by no part)
 using System.Collections;
 using WorkBook.Server.Services.ConversationCenter;
 

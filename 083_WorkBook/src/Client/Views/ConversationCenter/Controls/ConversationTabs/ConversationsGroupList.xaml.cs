@@ -9,8 +9,8 @@ using WorkBook.Client.Controls;
 using WorkBook.Server.Services.ConversationCenter;
 using System.ComponentModel;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Models;
-using WorkBook.Client.Models.DataPortal;
+// using WorkBook.Client.Models; (namespace held by no part)
+// using WorkBook.Client.Models.DataPortal; (namespace held by no part)
 
 namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
 {

@@ -10,11 +10,11 @@ using System.Windows.Data;
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Models;
+// using WorkBook.Client.Models; (namespace held by no part)
 using FrameworkElement = System.Windows.FrameworkElement;
 using FocusManager = System.Windows.Input.FocusManager;
 using MouseButtonEventArgs = System.Windows.Input.MouseButtonEventArgs;
-using WorkBook.Client.Models.DataPortal;
+// using WorkBook.Client.Models.DataPortal; (namespace held by no part)
 
 namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
 {

@@ -10,7 +10,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
-using WCF_ServiceProxy;
+// using WCF_ServiceProxy; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Notification;
 using WorkBook.Client.FileWrapper;

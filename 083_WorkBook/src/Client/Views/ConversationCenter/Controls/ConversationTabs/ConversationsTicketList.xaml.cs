@@ -8,18 +8,18 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Data;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.DialogBoxes;
+// using WorkBook.Client.Controls.DialogBoxes; (namespace held by no part)
 using WorkBook.Server.Services.ConversationCenter;
-using WorkBook.Server.Services.InboxService;
-using WorkBook.Server.Services.Tickets;
+// using WorkBook.Server.Services.InboxService; (namespace held by no part)
+// using WorkBook.Server.Services.Tickets; (namespace held by no part)
 using WorkBook.Client.Controls.Tags;
-using WorkBook.Server.Core.Data;
-using WorkBook.Server.Services.Tasks;
+// using WorkBook.Server.Core.Data; (namespace held by no part)
+// using WorkBook.Server.Services.Tasks; (namespace held by no part)
 using WorkBook.SharedResources.Language;
-using WorkBook.SharedResources.ServerEnums;
-using WorkBook.Server.Core.Helper;
+// using WorkBook.SharedResources.ServerEnums; (namespace held by no part)
+// using WorkBook.Server.Core.Helper; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.FileHandler;
+// using WorkBook.Client.FileHandler; (namespace held by no part)
 using WorkBook.Client.Helper;
 using System.ComponentModel;
 using WorkBook.Client.Common;

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Data;
 using System.Windows.Media;
-using DevExpress.Xpf.Data;
+// using DevExpress.Xpf.Data; (namespace held by no part)
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.ViewModels;
+// using WorkBook.Client.ViewModels; (namespace held by no part)
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;
@@ -14,7 +14,7 @@ using WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs;
 using WorkBook.Client.Controls;
 using System.Windows.Input;
 using DevExpress.Xpf.Core;
-using WorkBook.Server.Domain;
+// using WorkBook.Server.Domain; (namespace held by no part)
 
 
 namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs

@@ -1,12 +1,12 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Printing;
-using DevExpress.Spreadsheet;
+// using System.Windows.Printing; (namespace held by no part)
+// using DevExpress.Spreadsheet; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.ConversationCenter.Controls;
 using WorkBook.Server.Services.ConversationCenter;
-using WorkBook.Client.ViewModels;
+// using WorkBook.Client.ViewModels; (namespace held by no part)
 
 namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
 {

@@ -2,10 +2,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.UI.Common.Dialog;
+// using WorkBook.UI.Common.Dialog; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.UI.Controls;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Services; (namespace held by no part)
 namespace WorkBook.Client.Views.Development.TicketSystem.PropertySidebar
 {
     public partial class CustomerProfileInfoCtrl : Infrastructure.View.BaseUserControlView

@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Views.General;
+// using WorkBook.Client.Views.General; (namespace held by no part)
 using WorkBook.Server.BusinessLogic;
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.FinanceAdministrator.TimeEntryStatistics;

@@ -6,16 +6,16 @@ using System.Windows.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.Data.Input;
-using System.Windows.Controls.Input;
+// using System.Windows.Controls.Data.Input; (namespace held by no part)
+// using System.Windows.Controls.Input; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Server.Services.Dimensions;
-using WorkBook.Client.Helper.ModalWindows;
+// using WorkBook.Client.Helper.ModalWindows; (namespace held by no part)
 using DimensionsHelper = WorkBook.Client.Helper.DimensionsHelper;
 using WorkBook.Client.Controls;
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.Server.Services.Configuration;
-using WorkBook.Server.Services.Framework;
+// using WorkBook.Server.Services.Configuration; (namespace held by no part)
+// using WorkBook.Server.Services.Framework; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Client.Controls.Finance;
 using System.Windows;

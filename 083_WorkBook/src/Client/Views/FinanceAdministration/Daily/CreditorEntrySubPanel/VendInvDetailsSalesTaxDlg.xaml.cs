@@ -1,22 +1,22 @@
 using System.ComponentModel.DataAnnotations;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Data.Input;
+// using System.Windows.Controls.Data.Input; (namespace held by no part)
 using System.Windows.Controls.Primitives;
-using DevExpress.Xpf.Scheduler;
+// using DevExpress.Xpf.Scheduler; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Controls.VisibilityControl;
+// using WorkBook.Client.Controls.VisibilityControl; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure;
+// using WorkBook.Client.Infrastructure; (namespace held by no part)
 using Infrastructure.View;
-using WorkBook.Client.Resource;
-using WorkBook.Client.Resource.Language;
-using WorkBook.Client.Resource.UIElements;
-using WorkBook.Client.Views.CalendarScheduler;
-using WorkBook.Server.Services.FinanceAdministrator.Daily.CreditorEntrySubPanel;
-using Workbook.SharedResources.ErrorResources;
-using WorkBook.UI.SharedUtilities;
+// using WorkBook.Client.Resource; (namespace held by no part)
+// using WorkBook.Client.Resource.Language; (namespace held by no part)
+// using WorkBook.Client.Resource.UIElements; (namespace held by no part)
+// using WorkBook.Client.Views.CalendarScheduler; (namespace held by no part)
+// using WorkBook.Server.Services.FinanceAdministrator.Daily.CreditorEntrySubPanel; (namespace held by no part)
+// using Workbook.SharedResources.ErrorResources; (namespace held by no part)
+// using WorkBook.UI.SharedUtilities; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily.CreditorEntrySubPanel
 {

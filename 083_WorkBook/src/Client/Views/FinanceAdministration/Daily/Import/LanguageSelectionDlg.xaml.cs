@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.Data.Helper;
+// using WorkBook.Client.Data.Helper; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily.Import
 {

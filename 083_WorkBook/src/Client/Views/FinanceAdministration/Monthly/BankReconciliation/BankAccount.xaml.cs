@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
-using WorkBook.UI.Infrastructure.Constant;
+// using WorkBook.UI.Infrastructure.Constant; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View;
 using Infrastructure.View;

@@ -5,7 +5,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation
     using System.Windows;
     using System.Windows.Controls;
     using WorkBook.Client;
-    using IOC;
+    // using IOC; (namespace held by no part)
 
     public partial class ConsolidateDlg : WBChildWindow
     {

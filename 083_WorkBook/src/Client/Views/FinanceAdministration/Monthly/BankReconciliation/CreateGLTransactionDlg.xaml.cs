@@ -7,7 +7,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation
     using System.Windows.Input;
     using System.ComponentModel;
     using System.Linq;
-    using IOC;
+    // using IOC; (namespace held by no part)
     using WorkBook.Server.Services.FinanceAdministrator.Monthly;
     using WorkBook.Client;
     using WorkBook.Client.Helper;

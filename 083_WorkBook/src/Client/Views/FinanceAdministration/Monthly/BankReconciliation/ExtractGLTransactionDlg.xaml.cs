@@ -4,7 +4,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation
     using WorkBook.Client.Controls.CustomChildWindow;
     using System.Windows;
     using System.Windows.Controls;
-    using IOC;
+    // using IOC; (namespace held by no part)
     using System.ComponentModel;
     using System.ServiceModel.DomainServices.Client;
     using WorkBook.Server.Services.FinanceAdministrator.Monthly;

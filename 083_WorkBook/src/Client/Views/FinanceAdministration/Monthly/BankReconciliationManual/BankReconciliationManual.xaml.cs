@@ -7,7 +7,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Client.Views.Prepayment.Payment;
+// using WorkBook.Client.Views.Prepayment.Payment; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using Infrastructure.View.UriMapper;

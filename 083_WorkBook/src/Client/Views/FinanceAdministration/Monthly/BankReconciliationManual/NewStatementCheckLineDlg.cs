@@ -7,14 +7,14 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Server.Services.Generic.FilterObjects;
+// using WorkBook.Server.Services.Generic.FilterObjects; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.Client.Controls.Busy;
+// using WorkBook.Client.Controls.Busy; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.UI.Helpers;
+// using WorkBook.UI.Helpers; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Server.Services.Infrastructure;
+// using WorkBook.Server.Services.Infrastructure; (namespace held by no part)
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliationManual
 {
   public partial class NewStatementCheckLineDlg : WBChildWindow

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Server.Services.Generic.FilterObjects;
+// using WorkBook.Server.Services.Generic.FilterObjects; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.Client.Controls;
 using System.ComponentModel;
@@ -12,7 +12,7 @@ using WorkBook.UI.Infrastructure;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Client.Helper;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Server.Services.Infrastructure;
+// using WorkBook.Server.Services.Infrastructure; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliationManual
 {

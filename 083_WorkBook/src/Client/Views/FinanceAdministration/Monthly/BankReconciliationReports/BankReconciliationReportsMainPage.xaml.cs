@@ -6,10 +6,10 @@ using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Import;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure;
-using WorkBook.Client.ViewModels;
+// using WorkBook.Client.Infrastructure; (namespace held by no part)
+// using WorkBook.Client.ViewModels; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
-using WorkBook.UI.Controls.CustomControls.Helpers;
+// using WorkBook.UI.Controls.CustomControls.Helpers; (namespace held by no part)
 using IconBlock = WorkBook.Client.Controls.IconBlock;
 using Infrastructure.View.UriMapper;
 using WorkBook.UI.Infrastructure.View;

@@ -7,7 +7,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription;
-using WorkBook.Server.Services.Project;
+// using WorkBook.Server.Services.Project; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using System.Windows.Controls.Primitives;
 using WorkBook.Server.Services.Topbar;

@@ -4,7 +4,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.FinanceAdministrator.Subscription;
-using WorkBook.Server.Client;
+// using WorkBook.Server.Client; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.ComponentModel.DataAnnotations;
 using WorkBook.Server;

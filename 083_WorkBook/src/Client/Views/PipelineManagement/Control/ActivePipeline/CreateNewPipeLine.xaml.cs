@@ -6,7 +6,7 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.PipelineManagement;
-using WorkBook.Server.Services.SalesOps;
+// using WorkBook.Server.Services.SalesOps; (namespace held by no part)
 using WorkBook.Client.Controls;
 using System.ComponentModel.DataAnnotations;
 

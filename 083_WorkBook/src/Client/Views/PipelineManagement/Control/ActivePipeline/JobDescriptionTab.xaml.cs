@@ -10,8 +10,8 @@ using Infrastructure.View;
 using WorkBook.Client.Controls;
 using WorkBook.SharedResources.Language;
 using WorkBook.Client.Helper;
-using WorkBook.Client.PipelineManagementWCF;
-using WorkBook.Client.SecurityWCF;
+// using WorkBook.Client.PipelineManagementWCF; (namespace held by no part)
+// using WorkBook.Client.SecurityWCF; (namespace held by no part)
 using WorkBook.Client.StorageProvider2WCF;
 using WorkBook.Server.Services;
 

@@ -16,9 +16,9 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
     using WorkBook.Client.Controls.WBDataGridColumns;
     using WorkBook.Client.Converter;
     using WorkBook.Client.Helper;
-    using WorkBook.Client.RiaServices;
-    using WorkBook.Client.ViewModels.PipelineManagement;
-    using WorkBook.Infrastructure.View;
+    // using WorkBook.Client.RiaServices; (namespace held by no part)
+    // using WorkBook.Client.ViewModels.PipelineManagement; (namespace held by no part)
+    // using WorkBook.Infrastructure.View; (namespace held by no part)
     using WorkBook.Server.Services.PipelineManagement;
     using WorkBook.Server.Services.Dimensions;
     using WorkBook.UI.Controls.CustomControls;

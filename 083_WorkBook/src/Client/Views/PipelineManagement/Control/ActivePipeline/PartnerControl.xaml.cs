@@ -5,11 +5,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.PipelineManagement.Dialogs;
-using WorkBook.Infrastructure.View;
+// using WorkBook.Client.Views.PipelineManagement.Dialogs; (namespace held by no part)
+// using WorkBook.Infrastructure.View; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.PipelineManagement;
-using WorkBook.Server.Services.PipelineManagement.Status;
+// using WorkBook.Server.Services.PipelineManagement.Status; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline

@@ -9,9 +9,9 @@ using System.Windows.Resources;
 using WorkBook.Client;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Infrastructure.View;
+// using WorkBook.Infrastructure.View; (namespace held by no part)
 using WorkBook.Server.Services.PipelineManagement;
-using WorkBook.UI.Configuration;
+// using WorkBook.UI.Configuration; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline

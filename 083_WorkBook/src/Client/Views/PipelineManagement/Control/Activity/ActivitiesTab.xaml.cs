@@ -6,22 +6,22 @@ using System.Windows.Data;
 using System.Collections.Generic;
 
 using WorkBook.UI;
-using WorkBook.UI.Infrastructure.Event;
+// using WorkBook.UI.Infrastructure.Event; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Converter;
-using WorkBook.Client.Infrastructure.Resource;
-using WorkBook.Client.ViewModels.Data;
-using WorkBook.Client.Infrastructure.Security;
-using WorkBook.Client.Controls.CustomAttribute;
-using WorkBook.Client.Pages.GeneralMaster;
+// using WorkBook.Client.Infrastructure.Resource; (namespace held by no part)
+// using WorkBook.Client.ViewModels.Data; (namespace held by no part)
+// using WorkBook.Client.Infrastructure.Security; (namespace held by no part)
+// using WorkBook.Client.Controls.CustomAttribute; (namespace held by no part)
+// using WorkBook.Client.Pages.GeneralMaster; (namespace held by no part)
 using Infrastructure.View;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Views.PipelineManagement.ResourceSearches;
-using WorkBook.Client.ViewModel.PipelineManagement;
-using WorkBook.Client.Views.PipelineManagement.SourceSearches;
+// using WorkBook.Client.ViewModel.PipelineManagement; (namespace held by no part)
+// using WorkBook.Client.Views.PipelineManagement.SourceSearches; (namespace held by no part)
 using WorkBook.Client.Views.PipelineManagement.ActivityFollowUp;
 
 using WorkBook.Server.Services.PipelineManagement;

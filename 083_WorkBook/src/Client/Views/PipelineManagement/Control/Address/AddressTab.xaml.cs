@@ -11,10 +11,10 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.DocumentBrowser;
-using WorkBook.UI.Controls.InfoBoxes.Helper;
+// using WorkBook.Client.Controls.DocumentBrowser; (namespace held by no part)
+// using WorkBook.UI.Controls.InfoBoxes.Helper; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.Client.Properties;
+// using WorkBook.Client.Properties; (namespace held by no part)
 using WorkBook.Client.Views.PipelineManagement.Control.Address;
 
 namespace WorkBook.Client.Views.PipelineManagement.Control.Address

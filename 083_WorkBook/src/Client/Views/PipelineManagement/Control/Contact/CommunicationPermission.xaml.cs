@@ -3,9 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Infrastructure.View;
+// using WorkBook.Infrastructure.View; (namespace held by no part)
 using WorkBook.Server.Services.PipelineManagement;
-using RiaServicesContrib.Extensions;
+// using RiaServicesContrib.Extensions; (namespace held by no part)
 
 namespace WorkBook.Client.Views.PipelineManagement.Control.Contact
 {

@@ -8,8 +8,8 @@ using System.Windows.Browser;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
-using RiaServicesContrib;
-using RiaServicesContrib.Extensions;
+// using RiaServicesContrib; (namespace held by no part)
+// using RiaServicesContrib.Extensions; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;

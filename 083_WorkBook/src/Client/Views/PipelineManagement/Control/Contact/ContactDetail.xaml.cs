@@ -10,7 +10,7 @@ using Infrastructure.View;
 using WorkBook.Server.Services.PipelineManagement;
 using System.ComponentModel;
 using WorkBook.Client.Helper;
-using RiaServicesContrib.Extensions;
+// using RiaServicesContrib.Extensions; (namespace held by no part)
 using WorkBook.UI.Controls.CommonControls;
 using System.Net.NetworkInformation;
 using System.ServiceModel.DomainServices.Client;

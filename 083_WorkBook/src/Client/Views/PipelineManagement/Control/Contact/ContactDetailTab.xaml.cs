@@ -10,7 +10,7 @@ using Infrastructure.View;
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
-using RiaServicesContrib.Extensions;
+// using RiaServicesContrib.Extensions; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.PipelineManagement.Control.Contact

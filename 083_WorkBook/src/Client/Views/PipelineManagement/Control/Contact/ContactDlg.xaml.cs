@@ -6,7 +6,7 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.PipelineManagement;
-using WorkBook.Infrastructure.MVVM;
+// using WorkBook.Infrastructure.MVVM; (namespace held by no part)
 using WorkBook.Server.Services;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;

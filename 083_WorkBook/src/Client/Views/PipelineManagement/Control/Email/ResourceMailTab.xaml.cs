@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System;
 using WorkBook.Client.Controls;
-using ClientCommon.Helper;
+// using ClientCommon.Helper; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.PipelineManagement;
 using Infrastructure.View;

@@ -10,10 +10,10 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Views.Portal.PortalJob.JobContent;
 using WorkBook.Server.Services.JobBook.JobDetailedDescription;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.Events;
-using WorkBook.Client.Events.Portal;
-using WorkBook.Client.Events.FlyoutWindowOpen.Render;
-using WorkBook.Client.Events.Input;
+// using WorkBook.UI.Infrastructure.Events; (namespace held by no part)
+// using WorkBook.Client.Events.Portal; (namespace held by no part)
+// using WorkBook.Client.Events.FlyoutWindowOpen.Render; (namespace held by no part)
+// using WorkBook.Client.Events.Input; (namespace held by no part)
 using System.Windows.Controls.Primitives;
 using WorkBook.Client.Controls;
 using WorkBook.UI;
@@ -26,8 +26,8 @@ using Schedule8X5 = RadiantQ.Windows.Controls.Gantt.WorkTimeSchedule.Schedule8X5
 using GttimeLine = RadiantQ.Windows.Controls.Gantt.Timeline;
 using RadiantQ.Windows.Controls.Gantt.Model;
 using RadiantQ.Windows.Controls.Gantt.WpfPrintPreview;
-using WorkBook.Client.ViewModels.Portal.PortalJob.Activity;
-using System.Windows.Printing;
+// using WorkBook.Client.ViewModels.Portal.PortalJob.Activity; (namespace held by no part)
+// using System.Windows.Printing; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
 
 

@@ -10,7 +10,7 @@ namespace WorkBook.Client.Views.Portal.PortalJob.JobContent
     using WorkBook.UI.Controls.CustomControls.Validation;
     using Server.Services;
     using Server.Services.Portal.PortalJob;
-    using Framework.Framework;
+    // using Framework.Framework; (namespace held by no part)
     using Server.Services.Dimensions;
 
 

@@ -3,9 +3,9 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Infrastructure.View;
-using WorkBook.Client.Common.Infrastructure;
+// using WorkBook.Client.Common.Infrastructure; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.Profile;
+// using WorkBook.Server.Services.Profile; (namespace held by no part)
 using WorkBook.Server.Services.Setup.CompanySettings;
 
 namespace WorkBook.Client.Views.Setup.CompanySettings.PaymentMethod

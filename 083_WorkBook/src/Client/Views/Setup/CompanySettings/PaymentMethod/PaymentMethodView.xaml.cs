@@ -11,7 +11,7 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Settings;
+// using WorkBook.Client.Settings; (namespace held by no part)
 using WorkBook.Server.Services.Setup.CompanySettings;
 
 namespace WorkBook.Client.Views.Setup.CompanySettings.PaymentMethod

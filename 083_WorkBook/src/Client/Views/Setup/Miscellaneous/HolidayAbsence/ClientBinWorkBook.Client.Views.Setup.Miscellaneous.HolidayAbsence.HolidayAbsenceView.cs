@@ -1,15 +1,15 @@
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Resources.Client.Client.Client;
-using WorkBook.Client.Resources.Client;
-using WorkBook.Infrastructure.View.UriMapper;
+// using WorkBook.Client.Resources.Client.Client.Client; (namespace held by no part)
+// using WorkBook.Client.Resources.Client; (namespace held by no part)
+// using WorkBook.Infrastructure.View.UriMapper; (namespace held by no part)
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.Services.ProjectManagement.Projects;
+// using WorkBook.Server.Services.ProjectManagement.Projects; (namespace held by no part)
 using System.Windows.Controls;
 using WorkBook.Server.Services.Authentication;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
-using WorkBook.Server.Services.Core;
+// using WorkBook.Server.Services.Core; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.Miscellaneous.HolidayAbsence
 {

@@ -7,15 +7,15 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Collections.Generic;
 using System.Linq;
-using WorkBook.Client.Helper.Logging;
+// using WorkBook.Client.Helper.Logging; (namespace held by no part)
 using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Controls;
-using WorkBook.Client.SL;
+// using WorkBook.Client.SL; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense;
-using WorkBook.Server.Services.TimeAndExpense.LinqToEntities;
-using WorkBook.Server.Services.TimeAndExpense.BusinessLogicTypes;
-using WorkBook.Client.UI;
+// using WorkBook.Server.Services.TimeAndExpense.LinqToEntities; (namespace held by no part)
+// using WorkBook.Server.Services.TimeAndExpense.BusinessLogicTypes; (namespace held by no part)
+// using WorkBook.Client.UI; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Browser;

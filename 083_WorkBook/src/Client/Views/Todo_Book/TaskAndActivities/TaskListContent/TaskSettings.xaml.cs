@@ -4,12 +4,12 @@ using System.Windows.Controls;
 using Infrastructure.View;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Menu.SubMenu;
+// using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.CustomValidation;
+// using WorkBook.Client.CustomValidation; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Todo.TaskAndActivities;
-using WorkBook.Server.Services.JobBook.PurchaseOrder;
+// using WorkBook.Server.Services.JobBook.PurchaseOrder; (namespace held by no part)
 using System.Windows.Data;
 using WorkBook.Server.Services.Todo;
 
