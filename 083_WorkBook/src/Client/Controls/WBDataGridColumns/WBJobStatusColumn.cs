@@ -16,6 +16,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
     /// </summary>
     public class WBJobStatusColumn : DataGridBoundColumn<Image, WBDataGridJobStatusPopup>
     {
+        // The text block of the last display cell made (see GenerateElement).
+        private TextBlock textBlock;
+
         #region Constructors
 
         /// <summary>
