@@ -160,7 +160,10 @@ public enum NotificationChannel
     UsersSettingsUpdated = 127,
     // The channels 047's mail service sends on (as SocketChannelEnum); the next free values.
     MailDraftUpdated = 128,
-    MailImportUpdated = 129
+    MailImportUpdated = 129,
+    // The channels 029's expense entry service sends on (as Notifications / TargetName); the next free values.
+    ExpenseApproverUpdated = 130,
+    ExpenseEntryImportMappedCardUpdated = 131
 }
 
 
@@ -620,7 +623,9 @@ public enum ResourceType
     Technical = TechnicalResources,
     TechnicalResource = 39,
     User = 40,
-    WorkBook = 41
+    WorkBook = 41,
+    // The name 058 compares a portal session's resource type with: the client type.
+    ClientType = Client
 }
 
 
@@ -654,7 +659,11 @@ public enum SalesTaxMethod
     NewRetailTaxModel = 6,
     NoTaxNoVATLedger = 7,
     NonExciseDuty = 8,
-    USA = 9
+    USA = 9,
+    // 031's InterCompanyService (as SalesTaxMethodEnum); each with a value of its own.
+    InputVatMethod = 10,
+    RelativeMethod = 11,
+    CollectedMethod = 12
 }
 
 
