@@ -6,45 +6,45 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.FinanceJournal;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.FinanceJournal; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Tax;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Tax; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Enums;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Vat;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Vat; (namespace held by no part)
 using WorkBook.Report.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.Dimensions;
-using WorkBook.Shared.ServiceModel.Enums.DimensionCheckEnums;
+// using WorkBook.Shared.ServiceModel.Dimensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Enums.DimensionCheckEnums; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.ServiceModel.Enums.Attributes;
+// using WorkBook.Shared.ServiceModel.Enums.Attributes; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
 using WorkBook.Shared.Constants;
-using WorkBook.Report.DataAccess.ReportBuilder;
-using WorkBook.Shared.Constants.Constants;
+// using WorkBook.Report.DataAccess.ReportBuilder; (namespace held by no part)
+// using WorkBook.Shared.Constants.Constants; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
-using WorkBook.Shared.ServiceModel.DimensionCheck.Interface;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.Visualization;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.General;
+// using WorkBook.Shared.ServiceModel.DimensionCheck.Interface; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.Visualization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.General; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension.Visualization;
 using System.Linq.Expressions;
 using Newtonsoft.Json;
-using WorkBook.Logic.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.VAT;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Salary;
+// using WorkBook.Logic.FinanceAdministration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.VAT; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Salary; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.Responses.Dimension;
-using WorkBook.FinanceAdministration.Logic.Dimensions;
+// using WorkBook.Shared.ServiceModel.Responses.Dimension; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Dimensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.Core;
-using WorkBook.Shared.ServiceModel.DTO.Order;
-using WorkBook.Shared.ServiceModel.DTO.Order.Order;
-using WorkBook.Shared.ServiceModel.InAccount;
-using WorkBook.FinanceAdministration.Logic.DTOBuilder;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.ProductionOrder;
+// using WorkBook.Shared.ServiceModel.DTO.Order; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Order.Order; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.InAccount; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.DTOBuilder; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.ProductionOrder; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.General
 {
@@ -99,7 +99,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
         {
             // Relies on the numeric order of UserAccountType: any account type ranked above
             // SupportStandard is refused, so reordering the enum changes who gets through.
-            if (UserSession.UserAccountType > UserAccountType.SupportStandard)
+            if (UserSession.UserAccountType > (int)UserAccountType.SupportStandard)
                 throw HttpError.MethodNotAllowed("Insufficient access");
             
             // The journal is found through its entry, matching on both CompanyId and
@@ -125,6 +125,26 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
         {
             // Refuses every request regardless of its contents.
             throw new WorkBookServerException("Finance postings cannot be edited");
+        }
+
+        /// <summary>
+        /// Throws when the journal may not be edited: not found, booked or cancelled (the rules and messages of the
+        /// journal edit validation); with the new-journal check also while it waits on approval (approval status above
+        /// 10), when it must be rejected before it is edited.
+        /// </summary>
+        private void checkEditJournal(FinanceJournal journal, bool withNewJournalCheck = true)
+        {
+            if (journal == null)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceJournalNotFound), MessageEnum.FinanceJournalNotFound);
+
+            if (journal.Booked)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceJournalBookedCannotBeEdited), MessageEnum.FinanceJournalBookedCannotBeEdited);
+
+            if (journal.Cancelled)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceJournalCancelledCannotBeEdited), MessageEnum.FinanceJournalCancelledCannotBeEdited);
+
+            if (withNewJournalCheck && journal.ApprovalStatus > 10)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceJournalMustBeEditedAsRejected), MessageEnum.FinanceJournalMustBeEditedAsRejected);
         }
     }
 }

@@ -24,6 +24,8 @@ namespace WorkBook.Shared.Constants
 		// The names 059's access check uses for the advanced / basic user flags.
 		Advanced = AdvancedUser,
 		Basic = BasicUser,
+		// The highest account type 087's journal dimension edit check lets through (its journal-entry check uses "> 2").
+		SupportStandard = AdvancedUser,
 		Staff = 101,
 		RiskManager = 102,
 		AccountingFirmUser = 103,
