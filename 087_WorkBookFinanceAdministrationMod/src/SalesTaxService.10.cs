@@ -9,7 +9,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
     using ServiceStack.Web;
 
     using WorkBook.FinanceAdministration.BusinessModel;
-    using WorkBook.FinanceAdministration.Logic.SalesTax;
+    // using WorkBook.FinanceAdministration.Logic.SalesTax; (namespace held by no part)
     using WorkBook.FinanceAdministration.Module.Extensions;
     using WorkBook.RestEngine;
     using WorkBook.RestEngine.Patching;

@@ -584,6 +584,21 @@ namespace WorkBook.RestEngine
 
         public async Task<bool> CheckAccessToFinance(int? companyId, bool RaiseError = true) => await _settingsAccessChecker.CheckAccessToFinance(companyId, RaiseError);
 
+        /// <summary>
+        /// Finance access to the given company; without one, finance access to any company is enough (as
+        /// CheckAccessToSettings does for settings).
+        /// </summary>
+        public async Task<bool> CheckForFinanceAccessInAnyCompanyAsync(int? companyId = null, bool RaiseError = true)
+        {
+            if (companyId != null)
+                return await CheckAccessToFinance(companyId, RaiseError);
+
+            var hasAccess = (await CheckAccessToFinance(false, true)).Count > 0;
+            if (RaiseError && !hasAccess)
+                throw MessageException(MessageEnum.userAccountTypeNoAccess);
+            return hasAccess;
+        }
+
         public async Task<bool> CheckAccessToSettings(int? companyId = null, bool RaiseError = true) => await _settingsAccessChecker.CheckAccessToSettings(companyId, RaiseError);
 
         public async Task<bool> CheckAccessToSettings(IEnumerable<int> companyIds, bool RaiseError = true) => await _settingsAccessChecker.CheckAccessToSettings(companyIds, RaiseError);
@@ -647,7 +662,9 @@ namespace WorkBook.RestEngine
             Rethrow,
             IgnoreError,
             // The name 048's development tests pass (a message to the user); a value of its own.
-            User
+            User,
+            // The name 087's subscription invoicing and 074's dirty-job strategy pass; a value of its own.
+            Ignore
         }
 
         /// <summary>

@@ -20,19 +20,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
     public partial class SubscriptionService : WorkBookService
     {
         /// <summary>
-        /// Returns null in Value when the database function finds no recipient.
-        /// </summary>
-        public async Task<GenericStringResponse> Get(InvoiceEmailRecipientRequest request)
-        {
-            var invoiceEmailRecipient = await Db.SqlScalarAsync<string>("SELECT dbo.GetInvoiceEmailRecipient(@InvoiceId)", new {InvoiceId = request.Id});
-
-            return new GenericStringResponse
-                   {
-                       Value = invoiceEmailRecipient
-                   };
-        }
-
-        /// <summary>
         /// Preview runs the procedure with OutputOnly set, so no invoice is created and no folders
         /// are queued.
         /// </summary>
