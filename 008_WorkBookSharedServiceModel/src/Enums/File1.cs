@@ -620,7 +620,9 @@ public enum ResourceType
     Technical = TechnicalResources,
     TechnicalResource = 39,
     User = 40,
-    WorkBook = 41
+    WorkBook = 41,
+    // The name 058 compares a portal session's resource type with: the client type.
+    ClientType = Client
 }
 
 
@@ -654,7 +656,11 @@ public enum SalesTaxMethod
     NewRetailTaxModel = 6,
     NoTaxNoVATLedger = 7,
     NonExciseDuty = 8,
-    USA = 9
+    USA = 9,
+    // 031's InterCompanyService (as SalesTaxMethodEnum); each with a value of its own.
+    InputVatMethod = 10,
+    RelativeMethod = 11,
+    CollectedMethod = 12
 }
 
 
