@@ -59,7 +59,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
         public async Task<DebtorReminderTextLanguageVisulizaion> Get(FinanceDebtorRemindersTextLanguageVisulizaionRequest request)
         {
-            return await Db.SingleAsync<DebtorReminderTextLanguageVisulizaion>(x => x.Id == request.DebtorReminderTextId && x.DebtorGroupId == request.DebtorGroupId);
+            return await Db.SingleAsync<DebtorReminderTextLanguageVisulizaion>(x => x.Id == request.Id && x.DebtorGroupId == request.DebtorGroupId);
         }
         
         public async Task<List<DebtorReminderTextLanguageVisulizaion>> Get(FinanceDebtorRemindersTextLanguagesVisulizaionRequest request)

@@ -18,5 +18,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization
         public string ReminderSubject { get; set; }
         public string ReminderBody { get; set; }
         public string ReportReminderDescriptionText { get; set; }
+
+        /// <summary>The reminder text and the debtor group the translation belongs to (087's DebtorService filters on both).</summary>
+        public int DebtorReminderTextId { get; set; }
+        public int DebtorGroupId { get; set; }
     }
 }

@@ -217,6 +217,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor
     {
         [ApiMember(Description = "the selected reminder text translation id", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "path")]
         public int Id { get; set; }
+
+        /// <summary>The debtor group whose translation is read (087's DebtorService filters on it).</summary>
+        public int DebtorGroupId { get; set; }
     }
 
     /// <summary>
@@ -227,6 +230,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor
     {
         [ApiMember(Description = "the selected reminder text id", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "query")]
         public int DebtorReminderTextId { get; set; }
+
+        /// <summary>The debtor group whose translations are listed (087's DebtorService filters on it).</summary>
+        public int DebtorGroupId { get; set; }
     }
 
     /// <summary>
