@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Text;
 using System.Threading.Tasks;
 using System.Web;
@@ -66,5 +67,18 @@ public partial class CreditorService : WorkBookService
         }
         };
         return result;
+    }
+
+    /// <summary>
+    /// The payment proposals the user may see: those of the companies the user has finance access to, narrowed by
+    /// where when given (the query normal approval goes through; administrative approval reads the proposals directly).
+    /// </summary>
+    private async Task<ServiceStack.OrmLite.SqlExpression<FinancialPartnerPaymentHeaderVisualization>> paymentproposalSqlExpression(Expression<Func<FinancialPartnerPaymentHeaderVisualization, bool>> where = null)
+    {
+        var companyIds = await CheckAccessToFinance(false, true);
+        var q = Db.From<FinancialPartnerPaymentHeaderVisualization>().WBIn(x => x.CompanyId, companyIds);
+        if (where != null)
+            q.And(where);
+        return q;
     }
 }
