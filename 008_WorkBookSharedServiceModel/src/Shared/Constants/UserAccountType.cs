@@ -26,6 +26,8 @@ namespace WorkBook.Shared.Constants
 		Basic = BasicUser,
 		// The name the customer employee access service (091) uses for the system administrators it hides unless asked.
 		SystemUser = Internal,
+		// The highest account type 087's journal dimension edit check lets through (its journal-entry check uses "> 2").
+		SupportStandard = AdvancedUser,
 		Staff = 101,
 		RiskManager = 102,
 		AccountingFirmUser = 103,
