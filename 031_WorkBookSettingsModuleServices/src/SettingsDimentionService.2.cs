@@ -41,7 +41,7 @@ namespace WorkBook.Settings.Module.Services
         [RequiredRole("2")]
         public async Task<QualityLevel> Patch(QualityLevelPatchRequest request)
         {
-            await CheckAccessToSettings(checkReadAccess: true);
+            await CheckAccessToSettings();
             // Execute(true) applies the patch built from the request and returns the updated
             // entity.
             return await (await this.PatchObject<QualityLevel>(_userSessionProvider, request.Patch)).Execute(true);
@@ -50,7 +50,7 @@ namespace WorkBook.Settings.Module.Services
         [RequiredRole("2")]
         public async Task<QualityLevel> Put(QualityLevelPutRequest request)
         {
-            await CheckAccessToSettings(checkReadAccess: true);
+            await CheckAccessToSettings();
 
             if (string.IsNullOrWhiteSpace(request.Name))
                 throw new WorkBookMessageException(GetMessage(MessageEnum.MissingValue), MessageEnum.MissingValue);
@@ -77,7 +77,7 @@ namespace WorkBook.Settings.Module.Services
         [RequiredRole("2")]
         public async Task<bool> Delete(QualityLevelDeleteRequest request)
         {
-            await CheckAccessToSettings(checkReadAccess: true);
+            await CheckAccessToSettings();
 
             // The stored procedure removes the quality level and moves references to it onto
             // ReplacementId; the value parameters are sent empty because this object type is
@@ -126,14 +126,14 @@ namespace WorkBook.Settings.Module.Services
         [RequiredRole("2")]
         public async Task<ConsultingCenter> Patch(ConsultingCenterPatchRequest request)
         {
-            await CheckAccessToSettings(checkReadAccess: true);
+            await CheckAccessToSettings();
             return await (await this.PatchObject<ConsultingCenter>(_userSessionProvider, request.Patch)).Execute(true);
         }
 
         [RequiredRole("2")]
         public async Task<ConsultingCenter> Put(ConsultingCenterPutRequest request)
         {
-            await CheckAccessToSettings(checkReadAccess: true);
+            await CheckAccessToSettings();
 
             if (string.IsNullOrWhiteSpace(request.Name))
                 throw new WorkBookMessageException(GetMessage(MessageEnum.MissingValue), MessageEnum.MissingValue);
@@ -152,7 +152,7 @@ namespace WorkBook.Settings.Module.Services
         [RequiredRole("2")]
         public async Task<bool> Delete(ConsultingCenterDeleteRequest request)
         {
-            await CheckAccessToSettings(checkReadAccess: true);
+            await CheckAccessToSettings();
 
             // Unlike quality levels, no replacement is applied; rows are deleted by id, and a
             // missing id still returns true.

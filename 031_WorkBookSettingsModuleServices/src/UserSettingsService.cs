@@ -313,7 +313,7 @@ internal partial class UserSettingsService : WorkBookService
             var patchDict = CreatePatchDictionary(request);
             // The existing row's Id is added so the patch updates that row instead of creating a
             // new one.
-            patchDict.Add(nameof(UserSettingDefaultPatchRequest.Id), existingRecord.Id.ToString());
+            patchDict.Add(nameof(UserSettingDefault.Id), existingRecord.Id.ToString());
 
             return await Patch(new UserSettingDefaultPatchRequest { Patch = patchDict });
         }

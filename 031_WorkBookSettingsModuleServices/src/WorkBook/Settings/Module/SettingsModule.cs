@@ -41,7 +41,7 @@ namespace WorkBook.Settings.Module
         /// </summary>
         public void Register(IAppHost appHost)
         {
-            // appHost.RegisterService<UserSettingsService>(); (service left out of the build)
+            appHost.RegisterService<UserSettingsService>();
             // appHost.RegisterService<SettingsService>(); (service left out of the build)
             appHost.RegisterService<FilterSettingsService>();
             appHost.RegisterService<MaterialPriceListService>();
