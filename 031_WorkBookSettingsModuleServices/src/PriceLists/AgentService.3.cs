@@ -116,7 +116,7 @@ namespace WorkBook.Settings.Module.Services.PriceLists
 
 		#region Insert
 
-		public override async Task AfterInsertAsync(Agent targetAgent, AgentInsertRequest request)
+		public async Task AfterInsertAsync(Agent targetAgent, AgentInsertRequest request)
 		{
 			var agentSetup = await Db.SingleByIdAsync<AgentSetup>(request.AgentSetupId);
 

@@ -16,35 +16,6 @@ namespace WorkBook.Settings.Module.Services.PriceLists
     [RequiresAnyRole(Roles.Employee, Roles.Agent)]
     public partial class AgentService : WorkBookService
     {
-        /// <summary>
-        /// Deletes the agent.
-        /// </summary>
-        /// <param name="request">request.</param>
-        public async Task<bool> Delete(AgentDeleteRequest request)
-        {
-            await CheckAccessToSettings();
-
-            // Deletion order matters: dependents first, then the agent.
-            async Task DeleteAgentWithDependencies()
-            {
-                // Deletes agent schedules
-                var agentSchedules = await Get(new AgentSchedulesRequest { AgentId = request.Id });
-                // Schedules and parameters are removed before the agent row itself, so no
-                // dependent row is left pointing at a deleted agent when the final delete runs.
-                await Db.WBDeleteByIdsAsync<AgentSchedule>(agentSchedules.Select(s => s.Id), false);
-
-                // Deletes agent parameterization
-                var agentParameters = await Get(new AgentParametersRequest { AgentId = request.Id });
-                await Db.WBDeleteByIdsAsync<AgentParameter>(agentParameters.Select(s => s.Id), false);
-
-                // Runs last; if any earlier delete throws, the agent row stays in place.
-                await Db.DeleteByIdAsync<WorkBook.Shared.ServiceModel.DTO.Agent.Agent>(request.Id);
-            }
-
-            await DeleteAgentWithDependencies();
-
-            return true;
-        }
 
         /// <summary>
         /// Deletes the agent schedule.

@@ -63,18 +63,6 @@ public partial class AgentService : WorkBookService
     
     [AddHeader(ContentType = MimeTypes.Json)]
     [Authenticate]
-    public async Task<AgentSetup> Get(AgentSetupRequest request)
-    {
-        if (request is null)
-        {
-            throw new ArgumentNullException(nameof(request));
-        }
-
-        return await Db.SingleByIdAsync<AgentSetup>(request.Id);
-    }
-
-    [AddHeader(ContentType = MimeTypes.Json)]
-    [Authenticate]
     public async Task<List<AgentSetup>> Get(AgentSetupsRequest request)
     {
         var items = Db.From<AgentSetup>();
@@ -93,24 +81,6 @@ public partial class AgentService : WorkBookService
 
         items.OrderBy(x => x.Name);
         return await Db.SelectAsync(items);
-    }
-
-    [AddHeader(ContentType = MimeTypes.Json)]
-    [Authenticate]
-    public async Task<List<ConversationsAndNotificationsSetup>> Get(ConversationsAndNotificationsRequest request)
-    {
-        var items = await Db.SelectAsync<ConversationsAndNotificationsSetup>();
-        List<ConversationsAndNotificationsSetup> retValue = new();
-
-        foreach (var item in items)
-        {
-            if (!retValue.Any(x => x.ReferenceType == item.ReferenceType))
-            {
-                retValue.Add(item);
-            }
-        }
-
-        return retValue;
     }
 
     [AddHeader(ContentType = MimeTypes.Json)]
@@ -139,16 +109,4 @@ public partial class AgentService : WorkBookService
         }
     }
 
-    [AddHeader(ContentType = MimeTypes.Json)]
-    [Authenticate]
-    public async Task<AgentSchedule> Get(AgentScheduleRequest request)
-    {
-        if (request is null)
-        {
-            throw new ArgumentNullException(nameof(request));
-        }
-
-        var response = await Db.SingleByIdAsync<AgentSchedule>(request.Id);
-        return convertAgentScheduleFromServerTimeToUtc(response);
-    }
 }

@@ -23,72 +23,7 @@ namespace WorkBook.Settings.Module.Services.PriceLists
     [RequiresAnyRole("Employee", "Agent")]
     public partial class AgentService : WorkBookService
     {
-        public async Task<List<AgentSchedule>> Get(AgentSchedulesRequest request)
-        {
-            if (request == null) throw new ArgumentNullException(nameof(request));
 
-            var expr = Db.From<AgentSchedule>();
-            expr.Where(x => x.AgentId == request.AgentId);
-        
-            List<AgentSchedule> result = await Db.SelectAsync(expr);
-            var tempResult = new List<AgentSchedule>();
-
-            foreach (var a in result)
-                tempResult.Add(convertAgentScheduleFromServerTimeToUtc(a));
-
-            return tempResult;
-
-        }
-
-        public async Task<AgentSchedule> Patch(AgentScheduleUpdateRequest request)
-        {
-            await CheckAccessToSettings();
-
-            if (request.Patch.ContainsKey("NextRunDate") && !request.Patch["NextRunDate"].IsNullOrEmpty())
-            {
-                DateTime date = (DateTime) JsonSerializer.DeserializeFromString(request.Patch["NextRunDate"], typeof(DateTime));
-                // The client sends NextRunDate in UTC while the stored value is in server local
-                // time, so it is converted before patching; the result is converted back to UTC
-                // before returning, keeping the round trip symmetric.
-                date = TimeZoneInfo.ConvertTimeFromUtc(date, TimeZoneInfo.Local);
-                request.Patch["NextRunDate"] = JsonSerializer.SerializeToString(date);
-            }
-
-            var po = await this.PatchObject<AgentSchedule>(_userSessionProvider, request.Patch);
-
-            if (!await Db.ExistsAsync<Agent>(x  => x.Id == po.Current.AgentId))
-            {
-                throw new WorkBookMessageException(this.GetMessage(MessageEnum.AgentIdNotValid),MessageEnum.AgentIdNotValid);
-            }
-
-            await CanModifyAgent(po.Current.AgentId);
-
-            var changedFields = po.GetChangedFields();
-
-            // Only these schedule fields may change; any other changed field rejects the whole
-            // request before anything is written.
-            if (changedFields.Except(GetFieldNames<AgentSchedule>(x => new {x.Active, x.Comment, x.Running, x.NextRunDate, x.RepeatInterval, x.RepeatLevel, x.MaxExecutionTime})).Any())
-            {
-                throw new WorkBookServerException("Fields cannot be changed");
-            }
-
-            // Conflicts are resolved against the patched values, before the Running check and
-            // before the save.
-            await resolveAgentScheduleConflicts(po.Current);
-
-            // A schedule cannot be switched into the running state through a patch; a change that
-            // leaves it not running is allowed.
-            if (po.Current.Running && changedFields.Contains("Running"))
-            {
-                throw new WorkBookMessageException(this.GetMessage(MessageEnum.CantGroupState),MessageEnum.CantGroupState);
-            }
-
-            AgentSchedule result = await po.Execute();
-            result = convertAgentScheduleFromServerTimeToUtc(result);
-  
-            return result;
-        }   
-        
         public async Task<AgentParameter> Patch(AgentParameterUpdateRequest request)
         {
             await CheckAccessToSettings();
@@ -194,35 +129,5 @@ namespace WorkBook.Settings.Module.Services.PriceLists
             return parameter;
         }
         
-        public async Task<AgentVisualization> Patch(AgentUpdateRequest request)
-        {
-            await CheckAccessToSettings();
-            
-            var po = await this.PatchObject<Agent>(_userSessionProvider, request.Patch);
-            
-            if (!await Db.ExistsAsync<Agent>(x  => x.Id == po.Current.Id))
-            {
-                throw new WorkBookMessageException(this.GetMessage(MessageEnum.AgentIdNotValid),MessageEnum.AgentIdNotValid);
-            }
-
-            await CanModifyAgent(po.Current.Id);
-
-            var changedFields = po.GetChangedFields();
-
-            // Only Description and Active may change on an agent; any other changed field rejects
-            // the request.
-            if (changedFields.Except(GetFieldNames<Agent>(x => new {x.Description, x.Active})).Any())
-            {
-                throw new WorkBookServerException("Fields cannot be changed");
-            }
-
-            Agent agent =  await po.Execute();
-                
-            // The returned view is reloaded by the request's Id after saving, so it reflects the
-            // stored state rather than the patched object.
-            var statement = await Db.LoadSingleAsync<AgentVisualization>(x => x.Id == request.Id);
-            
-            return statement;
-        }
     }
 }

@@ -87,7 +87,7 @@ namespace WorkBook.Settings.Module.Services.PriceLists
 
 		public async Task<Agent> Put(AgentInsertRequest request)
 		{
-			await CheckAccessToSettings(treatMasterAsMaintainer: true);
+			await CheckAccessToSettings();
 			var agentSetup = await Get(new AgentSetupRequest{ Id = request.AgentSetupId});
 			if (agentSetup is null)
 			{
@@ -178,8 +178,8 @@ namespace WorkBook.Settings.Module.Services.PriceLists
 
 		public async Task<AgentVisualization> Patch(AgentUpdateRequest request)
 		{
-			await CheckAccessToSettings(treatMasterAsMaintainer: true);
-			var po = await PatchObject<Agent>(this, _userSessionProvider, request.Patch);
+			await CheckAccessToSettings();
+			var po = await PatchObject<Agent>(request.Patch);
 
 			if (!await Db.ExistsAsync<Agent>(agent => agent.Id == po.Current.Id))
 			{
@@ -201,7 +201,7 @@ namespace WorkBook.Settings.Module.Services.PriceLists
 
 		public async Task<bool> Delete(AgentDeleteRequest request)
 		{
-			await CheckAccessToSettings(treatMasterAsMaintainer: true);
+			await CheckAccessToSettings();
             // When only one agent row exists in total, it can never be deleted.
             if (await Db.CountAsync<Agent>() == 1)
             {
@@ -300,7 +300,7 @@ namespace WorkBook.Settings.Module.Services.PriceLists
 		/// </summary>
 		private async Task<AgentSchedule> insertAgentScheduleInternal(AgentScheduleInsertRequest request, string comment = null)
 		{
-			await CheckAccessToSettings(treatMasterAsMaintainer: true);
+			await CheckAccessToSettings();
 			if (!await Db.ExistsAsync<Agent>(x => x.Id == request.AgentId))
 			{
 				throw new WorkBookMessageException(GetMessage(MessageEnum._70200_NoSuchAgent), MessageEnum._70200_NoSuchAgent);

@@ -300,6 +300,18 @@ namespace WorkBook.Shared.ServiceModel.Requests.Agent
     public class AgentLogRequest : IReturn<List<AgentLogVisualization>>
     {
         /// <summary>
+        /// The agent and the inclusive run-time range (UTC) as 031's AgentService reads the log of one agent.
+        /// </summary>
+        [ApiMemberAttribute(Name = "AgentId", DataType = "integer", Format = "int32", ParameterType = "Body", IsRequired = false, Description = "Id of the agent whose log is requested.")]
+        public int AgentId { get; set; }
+
+        [ApiMemberAttribute(Name = "FromDateUtc", DataType = "string", Format = "date-time", ParameterType = "Body", IsRequired = false, Description = "Earliest log time (UTC).")]
+        public DateTime FromDateUtc { get; set; }
+
+        [ApiMemberAttribute(Name = "ToDateUtc", DataType = "string", Format = "date-time", ParameterType = "Body", IsRequired = false, Description = "Latest log time (UTC).")]
+        public DateTime ToDateUtc { get; set; }
+
+        /// <summary>
         /// Plain DateTime and required; a missing value binds as DateTime.MinValue, which puts no
         /// lower bound on the run date.
         /// </summary>

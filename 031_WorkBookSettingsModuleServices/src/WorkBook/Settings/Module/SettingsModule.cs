@@ -89,7 +89,7 @@ namespace WorkBook.Settings.Module
             // approval area. Each one must be registered on its own, because registering one does
             // not register the others.
             // appHost.RegisterService<ApproverUpdateService>(); (service left out of the build)
-            // appHost.RegisterService<AgentService>(); (service left out of the build)
+            appHost.RegisterService<AgentService>();
             appHost.RegisterService<SystemVariableChangeLogService>();
             // appHost.RegisterService<TaskResourceDoneApproverUpdateService>(); (service left out of the build)
             appHost.RegisterService<FinanceAccountCreationApproverUpdateService>();
