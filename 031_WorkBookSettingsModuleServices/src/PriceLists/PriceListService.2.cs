@@ -91,19 +91,6 @@ public partial class PriceListService : WorkBookService
 
     #endregion
 
-    public async Task<List<PricelistCustomerAccess>> Get(PriceListCustomerAccessesRequest request)
-    {
-        return await Db.SelectAsync<PricelistCustomerAccess>();
-    }
-
-    public async Task<List<PricelistCustomerAccess>> Get(PriceListSpecificCustomerAccessesRequest request)
-    {
-        var query = Db.From<PricelistCustomerAccess>();
-        query = query.Where(x => x.PriceListId == request.PriceListId);
-
-        return await Db.SelectAsync(query);
-    }
-
     public async Task<List<PriceListCompanyAccess>> Get(PriceListCompanyAccessesRequest request)
     {
         return await Db.SelectAsync<PriceListCompanyAccess>();
@@ -184,7 +171,7 @@ public partial class PriceListService : WorkBookService
     {
         // Fills the activity access rows for this price list before reading them, so the result
         // also covers activities with no stored row yet.
-        await fillPriceListActivityAccessTable(request.PricelistId);
+        await AddMissingPricelistActivityAccess(request.PricelistId);
         return await Db.SelectAsync<PricelistActivityAccess>(x => x.PricelistId == request.PricelistId);
     }
 
@@ -210,22 +197,6 @@ public partial class PriceListService : WorkBookService
         await updatePricelistActivityAccess(patchObject.Current.PricelistId, patchObject.Current.ActivityId, patchObject.Current.AllowPriceScheduleInvoice);
         SendToChannel(new ActivityUpdated(patchObject.Current.ActivityId));
         return await patchObject.Execute();
-    }
-
-    private async Task updatePricelistActivityAccess(int priceListId, int activityId, bool allowPriceScheduleInvoice)
-    {
-        var priceListLines = await Db.SelectAsync<PriceListData>(x => x.PricelistId == priceListId && x.ActivityId == activityId);
-        // add activity access to priceList 
-        foreach (var priceListLine in priceListLines)
-        {
-            var patch = new Dictionary<string, string>();
-            patch.Add(nameof(PriceListData.Id), priceListLine.Id.ToString());
-            // Each line is patched through the regular price list data update request so that its
-            // own checks and side effects apply per line.
-            patch.Add("EnabledActivityAccess", allowPriceScheduleInvoice.ToString());
-
-            var resolve = await ResolveAsync(new PriceListDataUpdateRequest { Patch = patch }, "PATCH");
-        }
     }
 
     [RequiredRole("2")]

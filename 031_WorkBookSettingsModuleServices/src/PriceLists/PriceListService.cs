@@ -32,23 +32,6 @@ namespace WorkBook.Settings.Module.Services.PriceLists
                 await AllowEditPrice(MessageEnum.Invalid_PricelistEmployeeEdit);
         }
         
-        private async Task AllowEditPrice(MessageEnum msgId = MessageEnum.Invalid_PricelistEmployeeEdit)
-        {
-            // Only accounts with UserAccountType above 1 are checked. They are also let through
-            // when the system variable grants company-admin price list access. Otherwise they need
-            // a finance-enabled employee/company link.
-            if (UserSession.UserAccountType > 1 && !GetSystemVariable<bool>(SystemVariableEnum.AllowCompanyAdminPricelistAccess))
-            {
-                var q = Db.From<EmployeeCompany>()
-                    .Where(x => x.AllowFinance == true && x.EmployeeId == UserSession.UserId);
-
-                // msgId lets each caller report its own refusal message while sharing the same
-                // rule.
-                if (!await Db.ExistsAsync(q))
-                    throw new WorkBookMessageException(GetMessage(msgId), msgId);
-            }
-        }
-
         private async Task PriceListInUse(ResourceType accessType, int priceListId, int resourceId)
         {
             switch (accessType)
@@ -189,26 +172,6 @@ namespace WorkBook.Settings.Module.Services.PriceLists
             return myLists;
         }
 
-        public async Task<bool> Delete(PriceListDeleteRequest request)
-        {
-            // Blocking needs the same finance permission as editing, but reports the
-            // delete-specific message.
-            await AllowEditPrice(MessageEnum.PricelistPermanentDeleteNotAllowed);
-
-            var priceList = await Db.SingleByIdAsync<PriceList>(request.Id);
-
-            // Deleting only blocks the list. A missing or already blocked list still returns true,
-            // so repeated calls succeed.
-            if (priceList == null || priceList.Blocked)
-            {
-                return true;
-            }
-
-            priceList.Blocked = true;
-            await Db.UpdateAsync(priceList);
-            return true;
-        }
-
         public async Task<PriceList> Patch(PriceListUpdateRequest request)
         {
             await AllowEditPrice(MessageEnum.PricelistUpdateNotAllowed);
@@ -219,7 +182,7 @@ namespace WorkBook.Settings.Module.Services.PriceLists
 
             return await CreateTransactionAsync(async () =>
             {
-                var priceList = pci.EntityDTO as PriceList;
+                var priceList = pci.Current;
                 
                 await Db.UpdateAsync(priceList);
                 return priceList;
