@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Enums;
+// using WorkBook.Enums; (namespace held by no part)
 using ServiceStack.OrmLite;
 using System.Data;
 using WorkBook.Shared.DataAccess;

@@ -7,15 +7,15 @@ using System.Threading.Tasks;
 using WorkBook.Core.Module.Services.Tags;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Shared.Agnostic.Constants;
-using WorkBook.Shared.Agnostic.DataAccess.Core.Helper;
+// using WorkBook.Shared.Agnostic.Constants; (namespace held by no part)
+// using WorkBook.Shared.Agnostic.DataAccess.Core.Helper; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Conversations;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Tags;
 using WorkBook.Shared.DataAccess.Tasks;
-using WorkBook.Shared.DataAccess.Users;
+// using WorkBook.Shared.DataAccess.Users; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
@@ -316,7 +316,7 @@ namespace WorkBook.Core.Module.Services
 
             var mergeTags = new List<TagDTO>();
 
-            foreach (var id in request.mergeTagIds)
+            foreach (var id in request.MergeIds)
             {
                 var mergeTagStmt = Db.From<TagDTO>();
 
@@ -338,7 +338,7 @@ namespace WorkBook.Core.Module.Services
             //get the merge tag
             var tagStmt = Db.From<TagDTO>();
 
-            tagStmt.Where(x => x.Id == request.tagId);
+            tagStmt.Where(x => x.Id == request.Id);
 
             var tag = await Db.SingleAsync(tagStmt);
 
@@ -346,7 +346,7 @@ namespace WorkBook.Core.Module.Services
             if (mergeTags.Count() > 0 && tag != null)
             {
 
-                var batch = mergeTags.Batch(100);
+                var batch = mergeTags.Chunk(100);
 
                 foreach (var subset in batch)
                 {

@@ -650,7 +650,9 @@ namespace WorkBook.RestEngine
             User,
             // Names 009's company logic and 061's company service pass; values of their own.
             CompanyPatchError,
-            EmailErrorOnly
+            EmailErrorOnly,
+            // The name 061's tag service passes; a value of its own.
+            NotAllowed
         }
 
         /// <summary>

@@ -51,5 +51,11 @@ namespace WorkBook.Shared.DataAccess.Tags
         /// </summary>
         /// <returns></returns>
         Task<IEnumerable<int>> GetAllTagIdsInUse();
+
+        /// <summary>
+        /// Returns all tag ids that no reference points to
+        /// </summary>
+        /// <returns></returns>
+        Task<IEnumerable<int>> GetAllUnusedTagIds();
     }
 }

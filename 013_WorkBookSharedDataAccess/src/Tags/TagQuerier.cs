@@ -44,6 +44,15 @@ namespace WorkBook.Shared.DataAccess.Tags
             return await _dbConnector.Db.ColumnDistinctAsync<int>(sqlExpr);
         }
 
+        public async Task<IEnumerable<int>> GetAllUnusedTagIds()
+        {
+            var inUse = await GetAllTagIdsInUse();
+            var sqlExpr = _dbConnector.Db.From<TagDTO>().Select(x => x.Id);
+
+            // Every tag id that appears in no tag reference.
+            return (await _dbConnector.Db.ColumnAsync<int>(sqlExpr)).Except(inUse);
+        }
+
         public async Task<IEnumerable<TagDTO>> GetTagsByIds(IEnumerable<int> tagIds)
         {
             return await _dbConnector.Db.SelectByIdsAsync<TagDTO>(tagIds);

@@ -1,4 +1,5 @@
 using ServiceStack.OrmLite;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
@@ -22,7 +23,7 @@ namespace WorkBook.Shared.DataAccess.Tasks
 
             query.Join<ConversationDTO>((task, conv) => task.Id == conv.ReferenceId);
             // Only conversations that reference a task, so ReferenceId is compared to a task id.
-            query.Where<ConversationDTO>(x => x.ReferenceType == ConversationReferenceType.Task);
+            query.Where<ConversationDTO>(x => x.ReferenceType == (int)ConversationReferenceType.Task);
             query.Where<ConversationDTO>(x => x.Id == conversationId);
 
             // Returns null when no task matches the conversation.

@@ -16,7 +16,7 @@ namespace WorkBook.Core.Module.Services.Statistics
 
         public async System.Threading.Tasks.Task<object?> GetReport()
         {
-            var info = await _dbConnector.ReadOnly.SelectAsync<CompanySettings>();
+            var info = await _dbConnector.SecondaryDb.SelectAsync<CompanySettings>();
             var data = info.Select(x => new
             {
                 x.CompanyId,

@@ -22,8 +22,8 @@ namespace WorkBook.Core.Module.Services.Statistics
             var data = _bulkRequestStatistics.Flush()
                 .Select(g => new
                 {
-                    g.Client,
-                    g.Endpoint,
+                    g.Verb,
+                    g.OperationName,
                     g.Count
                 }).ToArray();
 

@@ -17,8 +17,8 @@ namespace WorkBook.Core.Module.Services.Statistics
 
         public async System.Threading.Tasks.Task<object?> GetReport()
         {
-            var info = await _dbConnector.ReadOnly.SelectAsync<SystemVariableInfo>();
-            var definitions = await _dbConnector.ReadOnly.SelectAsync<Shared.ServiceModel.DTO.Core.SystemVariablesDefinition>();
+            var info = await _dbConnector.SecondaryDb.SelectAsync<SystemVariableInfo>();
+            var definitions = await _dbConnector.SecondaryDb.SelectAsync<Shared.ServiceModel.DTO.Core.SystemVariablesDefinition>();
             // ToDictionary throws on duplicate definition names, which stops this report.
             var defs = definitions.ToDictionary(x => x.Name);
 

@@ -13,4 +13,5 @@ public interface ITagDeleteService
     /// </summary>
     Task<bool> Delete(UpdateTagDeleteRequest request);
     Task<TagDeleteResponse> Delete(TagDeleteRequest request);
+    Task DeleteAllUnused();
 }

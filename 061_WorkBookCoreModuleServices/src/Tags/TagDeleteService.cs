@@ -150,5 +150,30 @@ namespace WorkBook.Core.Module.Services.Tags
                 Success = true
             };
         }
+
+        /// <summary>
+        /// Deletes every tag that no task, conversation or other reference uses, with the same
+        /// notification per id as the delete of chosen tags.
+        /// </summary>
+        public async Task DeleteAllUnused()
+        {
+            var unusedTagIds = (await _tagQuerier.GetAllUnusedTagIds()).ToHashSet();
+
+            if (unusedTagIds.Count == 0)
+            {
+                return;
+            }
+
+            await _deleteTag.Execute(unusedTagIds);
+
+            foreach (var id in unusedTagIds)
+            {
+                _notifier.SendToChannel("TagUpdated", new
+                {
+                    Id = id,
+                    ChangeType = "Delete"
+                });
+            }
+        }
     }
 }

@@ -14,7 +14,7 @@ public class CoreModule : IPlugin
         appHost.RegisterService(typeof(Services.CoreService));
         appHost.RegisterService(typeof(Services.NavigationService));
         appHost.RegisterService(typeof(Services.HelpAndErrorService));
-        // appHost.RegisterService(typeof(Services.TagHelperService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.TagHelperService));
         appHost.RegisterService(typeof(Services.Visualization.TagVisualizationService));
         appHost.RegisterService(typeof(Services.NoteService));
         // appHost.RegisterService(typeof(Services.MailService)); (service left out of the build)
@@ -41,7 +41,7 @@ public class CoreModule : IPlugin
         // service class itself, so removing a line here takes its endpoints off the host.
         appHost.RegisterService(typeof(Services.DomainVerificationService));
         appHost.RegisterService(typeof(Services.DataGridStateDefaultService));
-        // appHost.RegisterService(typeof(Services.DiagnosticService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.DiagnosticService));
         appHost.RegisterService(typeof(Services.ExternalReferenceService));
         appHost.RegisterService(typeof(Services.MobileService));
         // appHost.RegisterService(typeof(FrontendTranslationService)); (service left out of the build)
