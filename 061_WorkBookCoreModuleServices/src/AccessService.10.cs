@@ -41,26 +41,6 @@ namespace WorkBook.Core.Module.Services
             return response;
         }
         /// <summary>
-        /// Gets all of the application access request types
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<ApplicationAccessRoleAccessRequest>> Get(ApplicationAccessRoleAccessRequest request)
-        {
-            // Get the list of application access requests
-            var response = default(List<ApplicationAccessRoleAccessRequest>);
-            // An id of 0 means no role was chosen, so every mapping row is returned. Any other
-            // value, including one that matches no role, returns only the rows for that id, which
-            // may be none.
-            if (request.ApplicationAccessRoleId == 0) // return all
-                response = await Db.SelectAsync<ApplicationAccessRoleAccessRequest>();
-            else // return based on the access role
-                response = await Db.SelectAsync<ApplicationAccessRoleAccessRequest>(Db.From<ApplicationAccessRoleAccessRequest>()
-                    .Where(x => x.ApplicationAccessRoleId == request.ApplicationAccessRoleId));
-            // Return the response
-            return response;
-        }
-        /// <summary>
         /// Gets a single application access role
         /// A pre-defined set of access rights
         /// </summary>
@@ -93,29 +73,6 @@ namespace WorkBook.Core.Module.Services
             // Get the instances
             var response = await Db.SelectAsync<AccessRole>(sqlExpression);
             // Return the instance to the caller
-            return response;
-        }
-        /// <summary>
-        /// Returns a list of application access rules
-        /// This is a list of the rules that apply to the application access
-        /// for each mobile application
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<ApplicationAccessRoleApplicationGroupStructure>> Get(ApplicationAccessRoleApplicationGroupStructureRequest request)
-        {
-            // Get the application structure list
-            var response = default(List<ApplicationAccessRoleApplicationGroupStructure>);
-            // Get the list of application rules
-            var sqlExpression = Db.From<ApplicationAccessRoleApplicationGroupStructure>();
-            // Check for the access role ID
-            if (request.ApplicationAccessRoleId != null)
-                sqlExpression.Where(x => x.ApplicationAccessRoleId == request.ApplicationAccessRoleId);
-            // Get only the rules that grant access
-            sqlExpression.Where(x => x.Access == true);
-            // Get the response
-            response = await Db.SelectAsync<ApplicationAccessRoleApplicationGroupStructure>(sqlExpression);
-            // Send the response
             return response;
         }
     }

@@ -1,4 +1,5 @@
 using ServiceStack;
+using ServiceStack.Caching;
 using WorkBook.Shared.DataAccess.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
 using WorkBook.Shared.ServiceModel.Requests.Core.Access;
@@ -51,7 +52,7 @@ namespace WorkBook.Core.Module.Services
         public async Task<List<ApplicationStructureAccess>> Get(ApplicationAccessRequest request)
         {
             var rtn = await Db.SelectAsync(Db.From<ApplicationStructureAccess>()
-                        .Where(x => x.AccessRoleId == request.AccessRoleId));
+                        .Where(x => x.AccessRoleId == request.Id));
 
             return rtn;
         }
@@ -149,7 +150,7 @@ namespace WorkBook.Core.Module.Services
         [RequiredRole("1")]
         public async Task<ApplicationStructureAccess> Patch(ApplicationStructureAccessPatchRequest request)
         {
-            var def = await this.PatchObject(_userSessionProvider, request.Patch);
+            var def = await this.PatchObject<ApplicationStructureAccess>(_userSessionProvider, request.Patch);
 
             // Only Access may change through this patch.
             def.CheckForAllowedChanges(x => new { x.Access });

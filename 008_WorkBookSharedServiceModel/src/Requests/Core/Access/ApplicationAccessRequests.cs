@@ -150,6 +150,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.Core.Access
         /// </summary>
         [ApiMember(Description = "Delete existing overrides for the elements in the group. Default is false", ParameterType = "query", DataType = "boolean", IsRequired = true)]
         public bool DeleteOverrides { get; set; }
+
+        public int GroupId { get; set; }
+
+        public int ElementId { get; set; }
     }
 
     /// <summary>
