@@ -652,7 +652,12 @@ namespace WorkBook.RestEngine
             CompanyPatchError,
             EmailErrorOnly,
             // The name 061's tag service passes; a value of its own.
-            NotAllowed
+            NotAllowed,
+            // Names 058's conversation service reports how a mail notification went out (SentToAll, or only as the
+            // conversation comment) and how a failed comment is logged; values of their own.
+            SentToAll,
+            SentAsConversationComment,
+            Logging
         }
 
         /// <summary>
