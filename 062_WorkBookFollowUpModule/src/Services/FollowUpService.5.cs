@@ -1,5 +1,6 @@
 using System.Data;
 using ServiceStack;
+using ServiceStack.OrmLite;
 // using WorkBook.FinanceAdministration.Module.Logic; (namespace held by no part)
 // using WorkBook.FollowUp.Module.Logic; (namespace held by no part)
 // using WorkBook.Follow_Up.Module.Helpers; (namespace held by no part)
@@ -138,7 +139,7 @@ namespace WorkBook.FollowUp.Module.Services
                                              ids
                                          }))
             {
-                var result = await proc.SelectAsync<GeneralLedgerApproveVisualizationResponse>();
+                var result = await proc.ConvertToListAsync<GeneralLedgerApproveVisualizationResponse>();
                 response.AddRange(result);
 
                 var batches = new List<FollowUpGeneralLedgerDTO>();
@@ -311,9 +312,9 @@ namespace WorkBook.FollowUp.Module.Services
             var openSalesInvoicesQuery = Db.From<FollowupSalesInvoicesOpenVisualization>().Where(x => x.InvoiceDate >= fromDate
                                                                                                       && x.InvoiceDate <= toDate);
 
-            if (request.ResourceId.HasValue)
+            if (request.ResponsibleResourceId.HasValue)
             {
-                openSalesInvoicesQuery.Where(x => x.ResponsibleResourceId == request.ResourceId);
+                openSalesInvoicesQuery.Where(x => x.ResponsibleResourceId == request.ResponsibleResourceId);
             }
 
             return await Db.SelectAsync(openSalesInvoicesQuery);

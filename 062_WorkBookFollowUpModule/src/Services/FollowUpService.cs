@@ -10,6 +10,7 @@ using WorkBook.FinanceAdministration.Module.Services.General.Validators;
 using WorkBook.FollowUp.DataAccess;
 using WorkBook.Follow_Up.Module.Logic;
 using WorkBook.Shared.Constants;
+using ConversationReferenceTypeEnum = WorkBook.Shared.Constants.ConversationReferenceType;
 using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.Shared.DataAccess.Core;
 using WorkBook.Shared.DataAccess.Extensions;

@@ -88,5 +88,22 @@ namespace WorkBook.Shared.ServiceModel.Requests.FollowUp
         /// </summary>
         [ApiMember(Name = "Today", DataType = "string", Format = "date", Description = "Datetime to used to get remaning holidays", IsRequired = false)]
         public DateTime? Today { get; set; }
+
+        /// <summary>
+        /// Which absence requests the list holds (062 FollowUpService): the user's drafts, or every status.
+        /// </summary>
+        public int DraftStatus { get; set; }
+
+        /// <summary>
+        /// Whose absence requests the list holds (062 FollowUpService).
+        /// </summary>
+        public int HasAccess { get; set; }
+
+        public const int USER_DRAFT_STATUS = 1;
+        public const int ALL_DRAFT_STATUS = 2;
+
+        public const int DISPLAY_ONLY_USER_ABSENCE_REQUESTS = 1;
+        public const int DISPLAY_USER_ABSENCE_REQUESTS_WITH_ALL_APPROVERS = 2;
+        public const int DISPLAY_WITHOUT_DRAFTS = 3;
     }
 }

@@ -19,6 +19,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.FollowUp
 		public int? ResponsibleResourceId { get; set; }
 
 		/// <summary>
+		/// Days from today of the invoice date to list (062 FollowUpService); null is today.
+		/// </summary>
+		public int? DaysToAdd { get; set; }
+
+		/// <summary>
 		/// Filters on the invoice StatusId; null leaves statuses unfiltered.
 		/// </summary>
 		[ApiMember(Name = "InvoiceStatus", Description = "Filter by StatusId.", IsRequired = false, DataType = "integer", Format = "int32", ParameterType = "Query")]

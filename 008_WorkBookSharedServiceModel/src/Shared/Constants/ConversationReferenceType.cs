@@ -75,6 +75,10 @@ namespace WorkBook.Shared.Constants
 		PO = 60,
 		ResourceChat = 61,
 		VendorInvoice = 62,
-		WhiteboardEvent = 63
+		WhiteboardEvent = 63,
+		// Names 062's follow-up service uses (as ConversationReferenceTypeEnum); values of their own.
+		AbsenceRequest = 64,
+		MaterialEntryApprovalRequest = 65,
+		MaterialEntryLinkedToUser = 66
 	}
 }

@@ -23,6 +23,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization
 
         public int InvoiceStatus { get; set; }
         public int? ResponsibleResourceId { get; set; }
+        public System.DateTime? InvoiceDate { get; set; }
         public int CurrencyId { get; set; }
         /// <summary>
         /// The net amount is held in invoice, display and company currency, each paired with its
