@@ -3,10 +3,10 @@ using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Crew;
-using WorkBook.Shared.ServiceModel.DTO.Core.Schedule;
-using WorkBook.Shared.ServiceModel.DTO.Core.Security;
-using WorkBook.Shared.ServiceModel.DTO.Core.Users;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Crew; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Schedule; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Security; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Users; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Visualization;
 using System.Linq;
 using ServiceStack.OrmLite;
@@ -31,7 +31,7 @@ public class HolidayVisualizationService : WorkBookService
         {
             // The session's PersonId is used as the Employee key; an unknown id leaves emp null,
             // and the next line then throws.
-            var emp = await Db.SingleByIdAsync<Employee>(SessionAs<PelreTiaSessionUser>().PersonId);
+            var emp = await Db.SingleByIdAsync<Employee>(SessionAs<WorkBookUserSession>().UserId);
 
             var ssy = await Db.SingleByIdAsync<Company>(emp.CompanyId);
             

@@ -386,6 +386,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         /// </summary>
         [ForeignKeyInformation(typeof(wbEnum), "HeaderId", "", 339)]
         public int DayTypeId { get; set; }
+        [ForeignKeyInformation(typeof(Company), "Id", "")]
+        public int? CompanyId { get; set; }
     }
     /// <summary>
     /// Read shape for holiday days. It adds an optional CompanyId, and a null means the day is not

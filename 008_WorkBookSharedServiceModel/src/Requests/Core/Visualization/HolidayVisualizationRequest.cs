@@ -23,6 +23,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.Core.Visualization
         [ApiMember(Name = "CompanyId", Description = "Company id to get the holiday calendar for.", IsRequired = false, ParameterType = "query")]
         public int? CompanyId { get; set; }
 
+        /// <summary>
+        /// True keeps only the holidays of the signed-in employee's company (061 HolidayVisualizationService).
+        /// </summary>
+        public bool? EmployeesOnly { get; set; }
+
         [ApiMember(Name = "ResourceId", Description = "Resource id to get the holiday calendar for.", IsRequired = false, ParameterType = "query")]
         public int? ResourceId { get; set; }
 

@@ -31,7 +31,7 @@ public class CoreModule : IPlugin
         // FrontendTranslationService is resolved the same way, through the plain namespace.
         // appHost.RegisterService(typeof(TranslationService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.CurrencyService));
-        // appHost.RegisterService(typeof(Services.Visualization.HolidayVisualizationService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.Visualization.HolidayVisualizationService));
         // appHost.RegisterService(typeof(Services.DataGridStatePresetService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.GuideService));
         appHost.RegisterService(typeof(Services.ProxyService));
