@@ -66,7 +66,7 @@ public class DataGridStatePresetService : WorkBookService
 
         if (isGlobalPreset(model))
         {
-            if (UserSession.UserAccountType != UserAccountType.Developer)
+            if (UserSession.UserAccountType != (int)UserAccountType.Developer)
             {
                 throw new System.UnauthorizedAccessException("Not allowed to change global presets");
             }
@@ -88,7 +88,7 @@ public class DataGridStatePresetService : WorkBookService
 
         if (isGlobalPreset(existing))
         {
-            if (UserSession.UserAccountType != UserAccountType.Developer)
+            if (UserSession.UserAccountType != (int)UserAccountType.Developer)
             {
                 throw new System.UnauthorizedAccessException("Not allowed to change global presets");
             }
@@ -120,7 +120,7 @@ public class DataGridStatePresetService : WorkBookService
 
         if (isGlobalPreset(model))
         {
-            if (UserSession.UserAccountType != UserAccountType.Developer)
+            if (UserSession.UserAccountType != (int)UserAccountType.Developer)
             {
                 throw new System.UnauthorizedAccessException("Not allowed to create global presets");
             }
@@ -152,7 +152,7 @@ public class DataGridStatePresetService : WorkBookService
 
         if (isGlobalPreset(preset))
         {
-            if (UserSession.UserAccountType != UserAccountType.Developer)
+            if (UserSession.UserAccountType != (int)UserAccountType.Developer)
             {
                 throw new System.UnauthorizedAccessException("Not allowed to delete global presets");
             }

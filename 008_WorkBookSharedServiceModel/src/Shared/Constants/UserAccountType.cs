@@ -24,6 +24,9 @@ namespace WorkBook.Shared.Constants
 		// The names 059's access check uses for the advanced / basic user flags.
 		Advanced = AdvancedUser,
 		Basic = BasicUser,
+		// The account type 061's grid preset service lets change the factory presets; no file shows its id: a value
+		// of its own.
+		Developer = 106,
 		Staff = 101,
 		RiskManager = 102,
 		AccountingFirmUser = 103,

@@ -32,7 +32,7 @@ public class CoreModule : IPlugin
         // appHost.RegisterService(typeof(TranslationService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.CurrencyService));
         appHost.RegisterService(typeof(Services.Visualization.HolidayVisualizationService));
-        // appHost.RegisterService(typeof(Services.DataGridStatePresetService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.DataGridStatePresetService));
         appHost.RegisterService(typeof(Services.GuideService));
         appHost.RegisterService(typeof(Services.ProxyService));
         appHost.RegisterService(typeof(Services.HolidayCountryService));
