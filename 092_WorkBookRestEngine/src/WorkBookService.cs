@@ -666,6 +666,8 @@ namespace WorkBook.RestEngine
             // Names 009's company logic and 061's company service pass; values of their own.
             CompanyPatchError,
             EmailErrorOnly,
+            // The name 061's tag service passes; a value of its own.
+            NotAllowed,
             // Names 058's conversation service reports how a mail notification went out (SentToAll, or only as the
             // conversation comment) and how a failed comment is logged; values of their own.
             SentToAll,

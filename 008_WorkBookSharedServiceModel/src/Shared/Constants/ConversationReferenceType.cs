@@ -79,6 +79,10 @@ namespace WorkBook.Shared.Constants
 		// Names 047's mail import uses (ConversationRefTypeEnum): a ticket is a task (its conversation is the task's);
 		// the mail correction conversation has a value of its own.
 		Ticket = Task,
-		MailCorrection = 64
+		MailCorrection = 64,
+		// Names 062's follow-up service uses (as ConversationReferenceTypeEnum); values of their own.
+		AbsenceRequest = 65,
+		MaterialEntryApprovalRequest = 66,
+		MaterialEntryLinkedToUser = 67
 	}
 }

@@ -28,6 +28,9 @@ namespace WorkBook.Shared.Constants
 		SystemUser = Internal,
 		// The highest account type 087's journal dimension edit check lets through (its journal-entry check uses "> 2").
 		SupportStandard = AdvancedUser,
+		// The account type 061's grid preset service lets change the factory presets; no file shows its id: a value
+		// of its own.
+		Developer = 107,
 		Staff = 101,
 		RiskManager = 102,
 		AccountingFirmUser = 103,
