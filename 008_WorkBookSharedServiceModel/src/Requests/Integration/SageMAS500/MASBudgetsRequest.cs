@@ -52,5 +52,13 @@ namespace WorkBook.Shared.ServiceModel.Requests.Integration.SageMAS500
         /// </summary>
         [ApiMember(Name = nameof(ToDate), DataType = "string", Format = "date-time", IsRequired = false)]
         public DateTime? ToDate { get; set; }
+        [ApiMember(Name = nameof(JobLabel), DataType = "string", IsRequired = false)]
+        public string JobLabel { get; set; }
+        [ApiMember(Name = nameof(CustomerId), DataType = "integer", Format = "int32", IsRequired = false)]
+        public int? CustomerId { get; set; }
+        [ApiMember(Name = nameof(LastUpdateDateFrom), DataType = "string", Format = "date-time", IsRequired = false)]
+        public DateTime? LastUpdateDateFrom { get; set; }
+        [ApiMember(Name = nameof(LastUpdateDateTo), DataType = "string", Format = "date-time", IsRequired = false)]
+        public DateTime? LastUpdateDateTo { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using ServiceStack;
 using WorkBook.Shared.ServiceModel.DTO.Integration.SageMAS500;
@@ -27,5 +28,13 @@ namespace WorkBook.Shared.ServiceModel.Requests.Integration.SageMAS500
         /// </summary>
         [ApiMember(Name = "JobId", DataType = "integer", Format = "int32", IsRequired = false)]
         public int? JobId { get; set; }
+        [ApiMember(Name = nameof(JobLabel), DataType = "string", IsRequired = false)]
+        public string JobLabel { get; set; }
+        [ApiMember(Name = nameof(CustomerId), DataType = "integer", Format = "int32", IsRequired = false)]
+        public int? CustomerId { get; set; }
+        [ApiMember(Name = nameof(LastUpdateDateFrom), DataType = "string", Format = "date-time", IsRequired = false)]
+        public DateTime? LastUpdateDateFrom { get; set; }
+        [ApiMember(Name = nameof(LastUpdateDateTo), DataType = "string", Format = "date-time", IsRequired = false)]
+        public DateTime? LastUpdateDateTo { get; set; }
     }
 }

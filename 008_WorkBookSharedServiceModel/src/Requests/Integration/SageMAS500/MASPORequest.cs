@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
@@ -38,5 +39,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.Integration.SageMAS500
         /// </summary>
         [ApiMember(Name = nameof(Id), DataType = "integer", Format = "int32", IsRequired = false)]
         public int? Id { get; set; }
+        [ApiMember(Name = nameof(FromDate), DataType = "string", Format = "date-time", IsRequired = false)]
+        public DateTime? FromDate { get; set; }
+        [ApiMember(Name = nameof(ToDate), DataType = "string", Format = "date-time", IsRequired = false)]
+        public DateTime? ToDate { get; set; }
     }
 }

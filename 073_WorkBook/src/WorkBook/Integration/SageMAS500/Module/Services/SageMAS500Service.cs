@@ -10,7 +10,7 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess.Extensions;
 using System.Data;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
-using WorkBook.Shared.DataAccess.Entities;
+// using WorkBook.Shared.DataAccess.Entities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
