@@ -14,9 +14,9 @@ using WorkBook.Core.Module.Services.Access;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Authentication;
 using WorkBook.RestEngine.Helpers;
-using WorkBook.RestEngine.Messaging.RedisMessaging;
+// using WorkBook.RestEngine.Messaging.RedisMessaging; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.CustomExceptions;
+// using WorkBook.Shared.Constants.CustomExceptions; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Access;
 using WorkBook.Shared.DataAccess.Extensions;
