@@ -16,7 +16,7 @@ namespace WorkBook.Scheduling.Module
             // appHost.RegisterService(typeof(SchedulingService)); (no file of the first commit holds this service)
             // appHost.RegisterService(typeof(SchedulingVisualizationService)); (no file of the first commit holds this service)
             appHost.RegisterService(typeof(ScheduleWeeklyService));
-            // appHost.RegisterService(typeof(ScheduleCalendarSelectTaskService)); (service left out of the build)
+            appHost.RegisterService(typeof(ScheduleCalendarSelectTaskService));
             appHost.RegisterService(typeof(ScheduleWeeklyVisualizationService));
             // appHost.RegisterService(typeof(ScheduleTaskMatrixVisualizationService)); (service left out of the build)
             appHost.RegisterService(typeof(ResourceFilterHelperService));
