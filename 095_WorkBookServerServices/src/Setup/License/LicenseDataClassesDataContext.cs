@@ -1,4 +1,3 @@
-using System.ComponentModel.DataAnnotations;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using WorkBook.Server.Services.Authentication;
@@ -8,7 +7,7 @@ namespace WorkBook.Server.Services.Setup.License
     /// <summary>
     /// The data context of the licence setup services (written from their callers): the menu items and their links to
     /// licence modules (entities of this namespace), the stored licence keys and the system variables (the entities that
-    /// the sign-in context maps for the same tables).
+    /// the sign-in context maps for the same tables; the licence values the service lists are its LicenseValue too).
     /// </summary>
     public class LicenseDataClassesDataContext : DataContext
     {
@@ -48,14 +47,5 @@ namespace WorkBook.Server.Services.Setup.License
         {
             get { return this.GetTable<SysVariabler>(); }
         }
-    }
-
-    /// <summary>One value of the loaded licence key, as the client's licence setup shows it (keyed by its name).</summary>
-    public class LicenseValue
-    {
-        [Key]
-        public string Key { get; set; }
-
-        public string Value { get; set; }
     }
 }
