@@ -3,7 +3,7 @@ using ServiceStack.Auth;
 using ServiceStack.Web;
 using WorkBook.Documents.DataAccess;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Authentication.Providers;
+// using WorkBook.RestEngine.Authentication.Providers; (namespace held by no part)
 using WorkBook.RestEngine.Helpers;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine.Shared.Configuration;
@@ -15,7 +15,7 @@ using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Static;
-using WorkBook.Shared.ServiceModel.Validation;
+// using WorkBook.Shared.ServiceModel.Validation; (namespace held by no part)
 
 namespace WorkBook.Documents.Logic
 {
@@ -119,7 +119,7 @@ namespace WorkBook.Documents.Logic
 
             if (string.IsNullOrEmpty(request.FullRelativePath))
             {
-                throw new ArgumentNullException(nameof(request.DirectoryPath));
+                throw new ArgumentNullException(nameof(request.FullRelativePath));
             }
 
             if (string.IsNullOrWhiteSpace(request.Description))

@@ -20,9 +20,9 @@ public class DocumentsModule : IPlugin
         // appHost.RegisterService<DocumentsRedirectionService>(); (DocumentsRedirectionService is left out of the build: see the csproj)
         appHost.RegisterService<DocumentsService>();
         appHost.RegisterService<StoredFilesService>();
-        // appHost.RegisterService<DocumentsLinkService>(); (DocumentsLinkService is left out of the build: see the csproj)
+        appHost.RegisterService<DocumentsLinkService>();
         appHost.RegisterService<DocumentTemplateCreationService>();
-        // appHost.RegisterService<FolderUNCService>(); (FolderUNCService is left out of the build: see the csproj)
+        appHost.RegisterService<FolderUNCService>();
         // appHost.RegisterService<StorageProviderAuthenticationService>(); (StorageProviderAuthenticationService is left out of the build: see the csproj)
 
         // (The disk cache client below is not registered: DocumentsDiskCacheClient.cs is left out of the build, see the csproj.)

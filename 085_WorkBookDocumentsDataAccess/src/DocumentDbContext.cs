@@ -256,7 +256,7 @@ public partial class DocumentDbContext : IDocumentDbContext
         return (await _dbConnector.Db.WBSelectAsync(expression)).ToDictionary(x => x.Id);
     }
 
-    public async Task<List<(int, int)>> GetJobsAndFolders(List<int> jobIds, List<int> jobStatusIds)
+    public async Task<List<(int JobId, int FolderId)>> GetJobsAndFolders(List<int> jobIds, List<int> jobStatusIds)
     {
         var queryParameters = new List <SqlParameter> { };
         // Each job id becomes a named parameter, e.g. ids [7, 9] give "@id0,@id1" with parameters

@@ -18,7 +18,7 @@ public interface IDocumentDbContext
     /// The tuple list returned here has the same shape GetJobFolderSetups accepts, so it can be
     /// passed straight through.
     /// </summary>
-    Task<List<(int id, int value)>> GetJobsAndFolders(List<int> jobIds, List<int> jobStatusIds);
+    Task<List<(int JobId, int FolderId)>> GetJobsAndFolders(List<int> jobIds, List<int> jobStatusIds);
     Task<List<JobFolderDataVisualization>?> GetJobFolderDataVisualization(int storageProviderId);
     /// <summary>
     /// The overload adds a directory path to narrow the overview beyond the storage provider.

@@ -19,7 +19,7 @@ using ServiceStack.Logging;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.Dapper;
 using ServiceStack.Text;
-using ServiceStack.VirtualPath;
+// using ServiceStack.VirtualPath; (namespace held by no part)
 using ServiceStack.Web;
 using WorkBook.Documents.DataAccess;
 using WorkBook.Documents.Logic;
@@ -45,10 +45,10 @@ using WorkBook.StorageProvider.Abstractions;
 using WorkBook.StorageProvider.GoogleDrive;
 using WorkBook.StorageProvider.ShareFile;
 using WorkBook.StorageProvider.SystemIO;
-using DocumentDTO = WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.IDocument;
-using DocumentsDownloadZipResponse = WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.DocumentsDownloadZipResponse;
+// using DocumentDTO = WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.IDocument; (type held by no part)
+// using DocumentsDownloadZipResponse = WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.DocumentsDownloadZipResponse; (type held by no part)
 using LogManager = ServiceStack.Logging.LogManager;
-using SearchDocumentResult = WorkBook.Shared.ServiceModel.Responses.DocumentsStorage.Documents.SearchDocumentResult;
+// using SearchDocumentResult = WorkBook.Shared.ServiceModel.Responses.DocumentsStorage.Documents.SearchDocumentResult; (type held by no part)
 
 namespace WorkBook.Documents.Module.Services
 {

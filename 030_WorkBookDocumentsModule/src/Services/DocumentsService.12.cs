@@ -38,7 +38,7 @@ using WorkBook.StorageProvider;
 
 namespace WorkBook.Documents.Module.Services
 {
-    [Authenticate, ErrorHandlingResponseFilter]
+    [Authenticate]
     public partial class DocumentsService : WorkBookService
     {
         /// <summary>

@@ -32,7 +32,6 @@ namespace WorkBook.Documents.Module.Services
     /// The service class
     /// </summary>
     [Authenticate]
-    [DocumentsService.ErrorHandlingResponseFilter]
     public partial class DocumentsService : WorkBookService
     {
         /// <summary>

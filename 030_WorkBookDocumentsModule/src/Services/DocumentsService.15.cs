@@ -31,7 +31,7 @@ using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using static WorkBook.Shared.Settings.WbConfigProvider;
+// using static WorkBook.Shared.Settings.WbConfigProvider; (type held by no part)
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using System.Net.Http;

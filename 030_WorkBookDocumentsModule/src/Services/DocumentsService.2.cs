@@ -18,6 +18,7 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.Requests.Pipeline;
 using WorkBook.Shared.ServiceModel.Static;
 using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using RolesEnum = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.Documents.Module.Services
 {

@@ -27,7 +27,6 @@ using WorkBook.StorageProvider.Abstractions;
 namespace WorkBook.Documents.Module.Services
 {
     [Authenticate]
-    [ErrorHandlingResponseFilter]
     public partial class DocumentsService : WorkBookService
     {
         #region Head

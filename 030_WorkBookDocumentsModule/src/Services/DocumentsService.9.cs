@@ -13,7 +13,7 @@ using WorkBook.Shared.Constants;
 // using WorkBook.Shared.DataAccess.Extensions.WBIds; (namespace held by no part)
 using WorkBook.Documents.Module.VoucherFile;
 // using WorkBook.Settings.BusinessModel.Static; (namespace held by no part)
-using static WorkBook.Shared.Constants.FinanceStatisticsConstants;
+// using static WorkBook.Shared.Constants.FinanceStatisticsConstants; (type held by no part)
 using WorkBook.Shared.Media;
 // using WorkBook.Shared.Media.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;

@@ -26,5 +26,7 @@ namespace WorkBook.RestEngine.Shared.Configuration
         SetupBackgroundWorkersCount,
         DisableStatistics,
         AllowedFileExtensionsValidatorForbiddenExtensions,
+        // The extensions 027's upload check always allows, added to system variable svFileViewerAllowExtensions.
+        RequiredAllowedFileExtensions,
     }
 }

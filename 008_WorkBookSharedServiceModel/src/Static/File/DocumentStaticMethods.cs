@@ -1,3 +1,5 @@
+using System;
+
 namespace WorkBook.Shared.ServiceModel.Static
 {
     /// <summary>
@@ -24,6 +26,46 @@ namespace WorkBook.Shared.ServiceModel.Static
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// True when both paths name the same folder: compared after PathCombine, with '/' read as '\', no trailing
+        /// separator and case ignored (the file servers' paths are not case-sensitive).
+        /// </summary>
+        public static bool IsSameFolder(string path, string otherPath)
+        {
+            if (path == null || otherPath == null)
+                return false;
+
+            return string.Equals(ComparablePath(path), ComparablePath(otherPath), StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// True when subfolderPath lies below folderPath (not the folder itself), compared as IsSameFolder compares.
+        /// </summary>
+        public static bool IsSubfolder(string folderPath, string subfolderPath)
+        {
+            if (folderPath == null || subfolderPath == null)
+                return false;
+
+            var folder = ComparablePath(folderPath);
+            var subfolder = ComparablePath(subfolderPath);
+
+            return subfolder.Length > folder.Length + 1
+                   && subfolder.StartsWith(folder + "\\", StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// True when path is folderPath itself or lies below it.
+        /// </summary>
+        public static bool IsSameOrSubFolder(string folderPath, string path)
+        {
+            return IsSameFolder(folderPath, path) || IsSubfolder(folderPath, path);
+        }
+
+        private static string ComparablePath(string path)
+        {
+            return PathCombine(path.Replace('/', '\\')).TrimEnd('\\');
         }
     }
 }

@@ -46,5 +46,16 @@ namespace WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents
         [StringLength(128)]
         public string IPAddress { get; set; }
         public string UserAgent { get; set; }
+
+        /// <summary>
+        /// What a log row records (the Action column): 085's link context writes Created when a link is made and counts
+        /// Downloaded rows against MaxDownloads. Own values; Downloaded is FileAction.Delete's value because 030's
+        /// PathAccessChecker counts a link's downloads by that action.
+        /// </summary>
+        public enum DocumentLinkAction
+        {
+            Created = 1,
+            Downloaded = (int)WorkBook.Shared.Constants.FileAction.Delete,
+        }
     }
 }
