@@ -12,7 +12,7 @@ namespace WorkBook.Integration.WorkBook.Module
     {
         public void Register(IAppHost appHost)
         {
-            // appHost.RegisterService(typeof(Services.WorkBookImportExportService)); (WorkBookImportExportService.cs is left out, see the project file)
+            appHost.RegisterService(typeof(Services.WorkBookImportExportService));
         }
     }
 }

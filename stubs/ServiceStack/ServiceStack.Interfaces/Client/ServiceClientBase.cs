@@ -144,6 +144,54 @@ namespace ServiceStack
             return SendRequestAsync<TResponse>(new HttpRequestMessage(HttpMethod.Get, url), CancellationToken.None).ConfigureAwait(false).GetAwaiter().GetResult();
         }
 
+        /// <summary>PUTs the request DTO to its reply endpoint and returns the response.</summary>
+        public virtual TResponse Put<TResponse>(object requestDto)
+        {
+            return SendWithCredentials<TResponse>(() => new HttpRequestMessage(HttpMethod.Put, SyncReplyBaseUri + requestDto.GetType().Name)
+            {
+                Content = new StringContent(SerializeToString(requestDto), Encoding.UTF8, ContentType),
+            });
+        }
+
+        /// <summary>GETs the request DTO from its reply endpoint, its non-null properties in the query string.</summary>
+        public virtual TResponse Get<TResponse>(object requestDto)
+        {
+            var url = SyncReplyBaseUri + requestDto.GetType().Name + ToQueryString(requestDto);
+            return SendWithCredentials<TResponse>(() => new HttpRequestMessage(HttpMethod.Get, url));
+        }
+
+        private static string ToQueryString(object requestDto)
+        {
+            var query = new StringBuilder();
+            foreach (var entry in requestDto.ToObjectDictionary())
+            {
+                if (entry.Value == null)
+                    continue;
+                var value = entry.Value as string ?? entry.Value.ToJsv();
+                query.Append(query.Length == 0 ? "?" : "&").Append(Uri.EscapeDataString(entry.Key)).Append('=').Append(Uri.EscapeDataString(value));
+            }
+            return query.ToString();
+        }
+
+        /// <summary>
+        /// Sends the request; when the service answers 401 and the client holds a user name it did not send yet, sends the
+        /// request again with the Basic credentials (the challenge the service gives).
+        /// </summary>
+        private TResponse SendWithCredentials<TResponse>(Func<HttpRequestMessage> createRequest)
+        {
+            try
+            {
+                return SendRequestAsync<TResponse>(createRequest(), CancellationToken.None).ConfigureAwait(false).GetAwaiter().GetResult();
+            }
+            catch (WebServiceException ex) when (ex.StatusCode == 401 && UserName != null && !AlwaysSendBasicAuthHeader)
+            {
+                var request = createRequest();
+                var credentials = Convert.ToBase64String(Encoding.UTF8.GetBytes(UserName + ":" + Password));
+                request.Headers.Authorization = new AuthenticationHeaderValue("Basic", credentials);
+                return SendRequestAsync<TResponse>(request, CancellationToken.None).ConfigureAwait(false).GetAwaiter().GetResult();
+            }
+        }
+
         private HttpClient GetHttpClient()
         {
             if (httpClient == null)

@@ -75,6 +75,8 @@ namespace ServiceStack.OrmLite
 
         public static string GetQuotedTableName<T>(this IOrmLiteDialectProvider dialect) => dialect.Table<T>();
 
+        public static string GetQuotedTableName<T>(this IDbConnection db) => db.GetDialectProvider().Table<T>();
+
         public static string GetQuotedColumnName(this IOrmLiteDialectProvider dialect, ModelDefinition tableDef, string fieldName) =>
             dialect.GetQuotedTableName(tableDef) + "." + dialect.GetQuotedColumnName(tableDef.GetFieldDefinition(fieldName)?.FieldName ?? fieldName);
 

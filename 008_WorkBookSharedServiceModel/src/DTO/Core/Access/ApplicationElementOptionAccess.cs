@@ -10,6 +10,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Access
 	/// </summary>
 	public class ApplicationElementOptionAccess
 	{
+		// The row's own key (066's access role import selects it); the database numbers it.
+		[AutoIncrement]
+		public int Id { get; set; }
+
 		[ForeignKeyInformation(typeof(ApplicationAccessRole), "Id", "", 0)]
 		public int ApplicationAccessRoleId { get; set; }
 
