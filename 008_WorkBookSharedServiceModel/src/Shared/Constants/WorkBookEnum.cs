@@ -38,7 +38,9 @@ namespace WorkBook.Shared.Constants
 			OnHold = 2,
 			Closed = 3,
 			// The name 058 checks a finished ticket task with: the closed status.
-			Completed = Closed
+			Completed = Closed,
+			// The name 048's task move test gives a new task: the new status.
+			NotStarted = New
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace WorkBook.DevelopmentTesting.Module
             appHost.RegisterService(typeof(DevelopmentAndTestingService));
             // Each service type is registered separately with the host.
             appHost.RegisterService(typeof(PokerPlanningService));
-            // appHost.RegisterService(typeof(TaskMoveTestService)); (TaskMoveTestService stays out, see the csproj)
+            appHost.RegisterService(typeof(TaskMoveTestService));
         }
     }
 }

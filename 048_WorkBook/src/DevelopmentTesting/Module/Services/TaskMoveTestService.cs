@@ -4,6 +4,7 @@ using System.Linq.Expressions;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
+using TaskStatus = WorkBook.Shared.Constants.WorkBookEnum.TaskStatusEnum;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
