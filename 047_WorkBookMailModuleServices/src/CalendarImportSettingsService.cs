@@ -12,11 +12,11 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-// using WorkBook.Shared.Helpers; (namespace held by no part)
+using WorkBook.Shared.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;

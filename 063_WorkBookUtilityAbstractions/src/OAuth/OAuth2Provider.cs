@@ -8,6 +8,8 @@ namespace WorkBook.Utility.Abstractions.OAuth {
 		Pagero = 3,
 		MicrosoftAzure = Microsoft,
 		Gmail = Google,
+		// The second Microsoft app 047's calendar import asks Azure tokens of (own value).
+		Microsoft2 = 4,
 	}
 	/// <summary>
 	/// ServiceStack stores this enum as its integer value instead of its name.
@@ -22,5 +24,7 @@ namespace WorkBook.Utility.Abstractions.OAuth {
 		PageroInvoice = Pagero,
 		GoogleCalendar = Calendar,
 		OutlookEmail = Email,
+		// The user's own context 047's calendar import signs in with (own value).
+		UserContext = 5,
 	}
 }

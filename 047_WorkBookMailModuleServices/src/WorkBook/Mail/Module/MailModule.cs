@@ -6,7 +6,7 @@ namespace WorkBook.Mail.Module
 {
     /// <summary>
     /// Plug-in that adds the mail endpoints to the host; the composition root adds it with the others.
-    /// The part's other services (MailImportSettingsService, CalendarImportSettingsService) are left out of the build (see the csproj) and so are not registered here.
+    /// The part's MailImportSettingsService is left out of the build (see the csproj) and so is not registered here.
     /// </summary>
     public class MailModule : IPlugin
     {
@@ -19,6 +19,7 @@ namespace WorkBook.Mail.Module
             appHost.RegisterService(typeof(IMAPService));
             appHost.RegisterService(typeof(MailImportService));
             appHost.RegisterService(typeof(MailResourceVisualizationService));
+            appHost.RegisterService(typeof(CalendarImportSettingsService));
         }
     }
 }
