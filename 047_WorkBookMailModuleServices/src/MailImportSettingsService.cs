@@ -18,7 +18,8 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2;
+using WbScope = WorkBook.Utility.Abstractions.OAuth.WorkBookScope;
 using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
 // using WorkBook.Shared.ServiceModel.DTO.CustomFolder; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Media; (namespace held by no part)

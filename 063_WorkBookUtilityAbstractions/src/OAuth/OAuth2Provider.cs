@@ -26,5 +26,7 @@ namespace WorkBook.Utility.Abstractions.OAuth {
 		OutlookEmail = Email,
 		// The user's own context 047's calendar import signs in with (own value).
 		UserContext = 5,
+		// The scope 047's mail import settings look up a user's mail sign-in by: the mail import scope.
+		MailCalendar = Email,
 	}
 }

@@ -6,7 +6,6 @@ namespace WorkBook.Mail.Module
 {
     /// <summary>
     /// Plug-in that adds the mail endpoints to the host; the composition root adds it with the others.
-    /// The part's MailImportSettingsService is left out of the build (see the csproj) and so is not registered here.
     /// </summary>
     public class MailModule : IPlugin
     {
@@ -20,6 +19,7 @@ namespace WorkBook.Mail.Module
             appHost.RegisterService(typeof(MailImportService));
             appHost.RegisterService(typeof(MailResourceVisualizationService));
             appHost.RegisterService(typeof(CalendarImportSettingsService));
+            appHost.RegisterService(typeof(MailImportSettingsService));
         }
     }
 }
