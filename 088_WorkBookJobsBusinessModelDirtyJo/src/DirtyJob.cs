@@ -25,7 +25,16 @@ namespace WorkBook.Jobs.BusinessModel.DirtyJobsContext
 
         JobRequisitions = 104,
 
-        JobTask = 105
+        JobTask = 105,
+
+        // Other names of the first four, as the dirty-jobs logic (070) names them.
+        ExternalPurchase = ExtPur,
+
+        TimeRegistration = Timereg,
+
+        JobReservation = ExtPurRes,
+
+        Material = MatCost
     }
 
     /// <summary>

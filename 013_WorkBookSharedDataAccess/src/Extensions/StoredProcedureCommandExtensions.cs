@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Data;
 using System.Data.Common;
 using ServiceStack.OrmLite;
@@ -35,6 +36,25 @@ namespace WorkBook.Shared.DataAccess.Extensions
         public static List<T> SqlListT<T>(this IDbConnection dbConn, IDataReader reader)
         {
             return reader.ConvertToList<T>();
+        }
+
+        /// <summary>
+        /// Runs a stored procedure with the properties of inParams as its parameters and reads its rows as T (089's
+        /// dirty-jobs handlers). A WBIdTable value goes as a table-valued parameter of unique ids.
+        /// </summary>
+        public static async Task<List<T>> ExecProcAsync<T>(this IDbConnection dbConn, string procedureName, object inParams)
+        {
+            using var command = dbConn.SqlProc(procedureName);
+            foreach (var property in inParams.GetType().GetProperties())
+            {
+                var value = property.GetValue(inParams);
+                if (value is WBIdTable idTable)
+                    command.Parameters.Add(WBIds.CreateUniqueIdsSqlParameter(property.Name, idTable.Ids));
+                else
+                    command.AddParam(property.Name, value);
+            }
+
+            return await command.ConvertToListAsync<T>();
         }
     }
 }

@@ -7,11 +7,11 @@ using WorkBook.Jobs.DataAccess.InterCompanySettlement;
 using WorkBook.Jobs.Logic;
 using WorkBook.Jobs.Logic.InterCompanySettlements;
 using WorkBook.Jobs.Logic.Invoices;
-using WorkBook.Jobs.Module.Caching;
+// using WorkBook.Jobs.Module.Caching; (namespace held by no part)
 using WorkBook.Jobs.Module.DirtyJobs;
-using WorkBook.Jobs.Module.Invoices;
+// using WorkBook.Jobs.Module.Invoices; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Shared.Auth;
+// using WorkBook.Shared.Auth; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility.Scaffolding;

@@ -9,7 +9,7 @@ using WorkBook.Jobs.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Background;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.DataAccess;
+// using WorkBook.Shared.DataAccess.DataAccess; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Job;
@@ -21,25 +21,13 @@ using WorkBook.Shared.ServiceModel.Requests.Job;
 namespace WorkBook.Jobs.Module.Services
 {
 	[Authenticate]
-    public class JtalteVo : WorkBookService
+    public partial class JtalteVo : WorkBookService
     {
 		public async Task Post(UpdateDirtyJobsBackgroundQueueMessage request)
 		{
 			await GetDirtyJobStrategy()
 				.PostAsync(request);
 		}
-
-		private readonly IJtaltevoLogic _jtalteVoLogic;
-
-		/// <summary>
-		/// The default value of the frequency
-		/// </summary>
-		private const int RecalculationJobFiguresFrequencyDefaultValue = 15;
-
-		/// <summary>
-		/// The number of results that can be shown.
-		/// </summary>
-		private readonly int _resultsCountLimit;
 
 		/// <summary>
 		///	Gets the recalculation job figures period.
