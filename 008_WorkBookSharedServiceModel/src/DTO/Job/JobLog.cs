@@ -54,5 +54,24 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
 
         [ForeignKeyInformation(typeof(wbEnum), nameof(wbEnum.HeaderId), "", 291)]
         public int? UpdateType { get; set; }
+
+        /// <summary>
+        /// JobObject values (enum header 290) as 074's invoice line service names them; an invoice is 7, the value
+        /// 074's InvoiceService.8 logs an invoice with.
+        /// </summary>
+        public enum Objects
+        {
+            Invoices = 7
+        }
+
+        /// <summary>
+        /// UpdateType values (enum header 291), the same as WorkBook.Shared.Constants.JobLogUpdateTypeEnum.
+        /// </summary>
+        public enum UpdateTypes
+        {
+            Insert = global::WorkBook.Shared.Constants.JobLogUpdateTypeEnum.Insert,
+            Update = global::WorkBook.Shared.Constants.JobLogUpdateTypeEnum.Update,
+            Delete = global::WorkBook.Shared.Constants.JobLogUpdateTypeEnum.Delete
+        }
     }
 }

@@ -15,6 +15,7 @@ using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
@@ -130,6 +131,109 @@ namespace WorkBook.Jobs.Module.Services.Invoices
                 throw new WorkBookServerException("Access denied!");
             }
             return await internalInvoiceLinePut(request, request.SkipAllowEditProfitMarginSetting.GetValueOrDefault(false), request.SkipCopyDimensions.GetValueOrDefault(false));
+        }
+
+        /// <summary>
+        /// Adds a line to an open invoice. The line is inserted with its invoice and line number (the next after the
+        /// invoice's highest when none is given), and its values then go through the line patch, so a new line gets the
+        /// same roundings, price defaults, description, tax code and VAT as an edited one. Prices are taken from the
+        /// price list only with AddDefaultValues (each UpdatePrice flag null = true; with UpdatePriceOnlyNullOrZero a
+        /// given non-zero value is kept). With skipAllowEditProfitMarginSetting the profit margin is stored with the
+        /// insert, so the customer's profit margin edit rule does not apply to it. Unless skipCopyDimensions, the line
+        /// gets the dimension values of its job's department (as the batch copy after MaterialService's lines does).
+        /// </summary>
+        private async Task<InvoiceLine> internalInvoiceLinePut(InvoiceLinePutRequestParameters request, bool skipAllowEditProfitMarginSetting = false, bool skipCopyDimensions = false)
+        {
+            var invoice = await this.ResolveAsync(new InvoiceRequest { Id = request.InvoiceId });
+            if (invoice == null)
+            {
+                throw MessageException(MessageEnum.InvoiceNotFound);
+            }
+
+            await this.CheckInvoiceStatus(request.InvoiceId);
+
+            var lineNumber = request.Line ?? (await this.Db.ScalarAsync<int?>(this.Db.From<InvoiceLine>()
+                .Where(x => x.InvoiceId == request.InvoiceId)
+                .Select(x => Sql.Max(x.Line))) ?? 0) + 1;
+
+            var newLine = new InvoiceLine { InvoiceId = request.InvoiceId, Line = lineNumber };
+            var patch = CreatePatchDictionary(request.ConvertTo<InvoiceLine>(), true);
+            if (skipAllowEditProfitMarginSetting)
+            {
+                newLine.ExternalProfit = request.ExternalProfit;
+                patch.Remove(nameof(InvoiceLine.ExternalProfit));
+            }
+
+            newLine.Id = (int)await this.Db.InsertAsync(newLine, selectIdentity: true);
+            patch[nameof(InvoiceLine.Id)] = newLine.Id.ToString();
+            patch.Remove(nameof(InvoiceLine.Line));
+
+            var onlyNullOrZero = request.UpdatePriceOnlyNullOrZero ?? false;
+            bool keepGivenPrice(bool? updatePrice, decimal? value) => !(updatePrice ?? true) || (onlyNullOrZero && (value ?? 0) != 0);
+
+            var line = await this.Patch(new InvoiceLinePatchRequest
+            {
+                Patch = patch,
+                SkipDefault = request.AddDefaultValues != true,
+                HoursSaleManuallyEdited = keepGivenPrice(request.UpdatePriceHours, request.HoursSale),
+                MaterialSaleCurrencyManuallyEdited = keepGivenPrice(request.UpdatePriceMaterials, request.MaterialSaleCurrency),
+                ExternalProfitManuallyEdited = keepGivenPrice(request.UpdatePriceProfitMargin, request.ExternalProfit),
+                PurchasesCurrencyManuallyEdited = keepGivenPrice(request.UpdatePricePurchases, request.PurchasesCurrency)
+            });
+
+            if (!skipCopyDimensions)
+            {
+                var job = await this.Db.SingleByIdAsync<Job>(invoice.JobId);
+                var dimensionValue = new Dictionary<int, int>();
+                if (job.CompanyDepartmentId != null)
+                {
+                    dimensionValue.Add(DimensionType.Department, job.CompanyDepartmentId.Value);
+                }
+
+                await this.RunInProcessAsync(async () => await this.ResolveAsync<bool>(new DimensionValuesDuplicateInternalRequest
+                {
+                    CompanyId = job.CompanyId,
+                    LineIdDictionary = new Dictionary<int, List<int>> { { newLine.Id, new List<int> { newLine.Id } } },
+                    FromLineType = DimensionReferenceKey.InvoiceLines,
+                    DimensionValueOverride = dimensionValue
+                }, HttpMethods.Post));
+            }
+
+            return line;
+        }
+
+        /// <summary>
+        /// The sales tax of a line amount (in company currency) under a tax code: the company, date and sales tax method
+        /// come from the invoice (its job's company, the invoice date), the rate is the tax code's rate in force on the
+        /// invoice date (the latest ValidFrom on or before it; SalesTaxCodeRate) and the VAT is the amount times the rate
+        /// (a fraction, as the finance module's VAT rates are), rounded to 2 decimals. No tax code or no rate gives no VAT.
+        /// </summary>
+        private async Task<TaxData> GetSalesTax(int invoiceId, int? taxCodeId, decimal? amount, int? activityId)
+        {
+            var taxData = await this.Db.SingleAsync<TaxData>(this.Db.From<Invoice>()
+                .Join<Invoice, Job>((i, j) => j.Id == i.JobId)
+                .Join<Job, Company>((j, c) => j.CompanyId == c.Id)
+                .Where(i => i.Id == invoiceId)
+                .Select<Invoice, Company>((i, c) => new { CompanyId = c.Id, i.Date, c.SalesTaxMethodID }));
+
+            taxData.TaxCodeId = taxCodeId;
+            if (taxCodeId == null)
+            {
+                return taxData;
+            }
+
+            var rate = await this.Db.SingleAsync(this.Db.From<SalesTaxCodeRate>()
+                .Where(x => x.TaxCodeId == taxCodeId && x.ValidFrom <= taxData.Date)
+                .OrderByDescending(x => x.ValidFrom)
+                .Take(1));
+
+            if (rate != null)
+            {
+                taxData.VATRate = rate.Rate;
+                taxData.AmountVAT = Math.Round((amount ?? 0) * rate.Rate, 2, MidpointRounding.AwayFromZero);
+            }
+
+            return taxData;
         }
 
         /// <summary>

@@ -8,8 +8,10 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 
 namespace WorkBook.Jobs.Module.Services.Invoices;
@@ -309,6 +311,35 @@ internal partial class InvoicePartialInvoiceService : WorkBookService
 		}
 
 		return true;
+	}
+
+	/// <summary>
+	/// The partial invoice lines (job expenditures on an invoice) with the invoice's currency: one line by its id, the
+	/// lines of an invoice, or the lines of a job. The job query keeps only lines of jobs the user may see, as the invoice
+	/// line service reads its lines.
+	/// </summary>
+	async Task<List<InvoicePartialInvoiceVisualization>> GetInvoicePartialLines(int id, IdType type = IdType.InvoicePartial)
+	{
+		var query = await ResolveAsync(new JobSqlExpressionRequest());
+		query.Join<Job, Invoice>((j, i) => j.Id == i.JobId);
+		query.Join<Invoice, InvoicePartialInvoice>((i, ipi) => i.Id == ipi.InvoiceId);
+
+		switch (type)
+		{
+			case IdType.Invoice:
+				query.Where<InvoicePartialInvoice>(x => x.InvoiceId == id);
+				break;
+			case IdType.Job:
+				query.Where<InvoicePartialInvoice>(x => x.JobId == id);
+				break;
+			default:
+				query.Where<InvoicePartialInvoice>(x => x.Id == id);
+				break;
+		}
+
+		query.Select<InvoicePartialInvoice, Invoice>((ipi, i) => new { ipi, i.CurrencyId });
+
+		return await Db.WBSelectAsync<Job, InvoicePartialInvoiceVisualization>(query);
 	}
 
 	enum IdType

@@ -116,6 +116,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
 
         public string ExternalReference { get; set; }
 
+        /// <summary>
+        /// The line's approval status; set only by the invoice approve / cancel approve requests (074's invoice line
+        /// patch refuses a change of it).
+        /// </summary>
+        public int? ApprovalStatus { get; set; }
+
         [Alias("VatRate")]
         public decimal? VATRate { get; set; }
 

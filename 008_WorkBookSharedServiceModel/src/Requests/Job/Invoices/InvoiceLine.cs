@@ -43,14 +43,12 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job.Invoices
 	}
 
 	/// <summary>
-	/// POST route that carries only InvoiceId. Any line data arrives outside this DTO's declared
-	/// properties.
+	/// POST route that carries the line's fields (an InvoiceLine, with its Id and InvoiceId); 074's invoice line service
+	/// patches the line with them.
 	/// </summary>
 	[Route("/invoice/{InvoiceId}/line", "POST", Summary = "Updates an invoice line")]
-	public class InvoiceLinesUpdateRequest : IReturn<InvoiceLine>
+	public class InvoiceLinesUpdateRequest : InvoiceLine, IReturn<InvoiceLine>
 	{ 
-		[ApiMember(Name = "InvoiceId", Description = "Invoice Id to get lines from")]
-		public int InvoiceId { get; set; }
 	}
 
 	[OpenApiExport]
