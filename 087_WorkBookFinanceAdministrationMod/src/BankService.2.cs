@@ -14,9 +14,10 @@ using System.Data;
 using System.Threading.Tasks;
 using System.Linq;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.FilterExtensions;
+// using WorkBook.Shared.DataAccess.FilterExtensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using System.Collections.Generic;
+using BankElimination = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.BankReconciliationElimination;
 
 namespace WorkBook.FinanceAdministration.Module.Services
 {
@@ -128,30 +129,6 @@ namespace WorkBook.FinanceAdministration.Module.Services
         #region Bank Reconciliation
 
         [RequiredRole("2")]
-        public async Task<List<BankReconciliation>> Get(BankReconciliationsRequest request)
-        {
-            await CheckAccessToFinance(true, true);
-
-            BankReconciliationHeader header = await Db.SingleByIdAsync<BankReconciliationHeader>(request.Id);
-
-            if (header == null) { throw new WorkBookMessageException(GetMessage(MessageEnum.MissingABRBankReconciliationHeader), MessageEnum.MissingABRBankReconciliationHeader); }
-
-            SqlExpression<BankReconciliation> query = Db.From<BankReconciliation>();
-            query.Where(x => x.BankReconcileHeaderId == request.Id);
-
-            if (request.Difference.HasValue && request.Difference == true)
-            {
-                query.And(q => (q.ABR == false && q.ReconcileSubTotal == false) || (q.ReconcileSubTotal == true && q.BankAmountSubTotal != q.ReconcileSubTotalAmount));
-            }
-
-            query.OrderBy(x => x.AccountingDate).ThenByDescending(x => x.SortOrder);
-
-            List<BankReconciliation> data = await Db.SelectAsync(query);
-
-            return data;
-        }
-
-        [RequiredRole("2")]
         public async Task<BankReconciliation> Patch(BankReconciliationPatchRequest request)
         {
             IPatchDataObject<BankReconciliation> po = await this.PatchObject(_userSessionProvider, request.Patch);
@@ -165,7 +142,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
             BankReconciliation model = await Db.GetModelAndCheckForAccess<Bank, BankReconciliation, BankReconciliationPatchRequest>(this, po.Current.Id);
 
             // We need to sum up the 
-            if (po.Patch.Count == 1 && po.Patch.Exists(x => x.Key == nameof(BankReconciliation.ReconcileSubTotal)) == true && po.Patch[nameof(BankReconciliation.ReconcileSubTotal)] is bool && (bool)po.Patch[nameof(BankReconciliation.ReconcileSubTotal)] == true)
+            if (po.Patch.Count == 1 && po.Patch.Any(x => x.Key == nameof(BankReconciliation.ReconcileSubTotal)) == true && po.Patch[nameof(BankReconciliation.ReconcileSubTotal)] is bool && (bool)po.Patch[nameof(BankReconciliation.ReconcileSubTotal)] == true)
             {
                 // Always clear out Reconcile subtotal in parent records
                 await Db.UpdateOnlyAsync(new BankReconciliation
@@ -176,7 +153,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
                 {
                     x.ReconcileSubTotal,
                     x.ReconcileSubTotalAmount
-                }, where: Db.From<BankReconciliation>().Where(x => x.BankReconcileHeaderId == model.BankReconcileHeaderId && x.ReconcileSubTotalParentId == model.ReconcileSubTotalParentId && x.Id != model.Id));
+                }, where: x => x.BankReconcileHeaderId == model.BankReconcileHeaderId && x.ReconcileSubTotalParentId == model.ReconcileSubTotalParentId && x.Id != model.Id);
 
                 // Retrieve the individual records
                 List<BankReconciliation> children = await Db.SelectAsync<BankReconciliation>(Db.From<BankReconciliation>().Where(x => x.BankReconcileHeaderId == model.BankReconcileHeaderId && x.ReconcileSubTotalParentId == model.ReconcileSubTotalParentId));
@@ -196,7 +173,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
 
             model = await po.Execute();
 
-            SendToChannel("BankReconciliationManualUpdated", new { id = request.Id, action = RestEngineAction.Patch }, excludeClientId: request.SubscriptionId); // Do not send back to source client.
+            SendToChannel("BankReconciliationManualUpdated", new { id = po.Current.Id, action = RestEngineAction.Patch }); // Do not send back to source client: the notifier sends the source client's communication id with it (092 has no exclude argument).
 
             return model;
         }
@@ -289,7 +266,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
                     data.ErrorNumber = null;
                 }
 
-                await Patch(new ABRImportDataPatchRequest { Patch = CreatePatchDictionary(data, autoRemoveIdField: false) });
+                await Patch(new ABRImportDataPatchRequest { Patch = CreatePatchDictionary(data) });
             }
 
             return data;
@@ -311,7 +288,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
             if (record == null)
                 throw new WorkBookMessageException(GetMessage(MessageEnum.MissingBank), MessageEnum.MissingBank);
 
-            await CheckFutureReconciliations(record.Id, request.CurrentDate);
+            await ValidateBankReconcileFromDate(record.Id, request.CurrentDate);
 
             using (IDbCommand sp = Db.SqlProc("ABRApproveReconciliation", new { UserId = UserSession.UserId, BankId = request.BankId }))
                 sp.ExecNonQuery();

@@ -3,8 +3,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.Logic.Core.Logic;
-using WorkBook.FinanceAdministration.Logic.Interfaces;
+// using WorkBook.FinanceAdministration.Logic.Core.Logic; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Interfaces; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -22,88 +22,6 @@ namespace WorkBook.FinanceAdministration.Module.Services
     [Authenticate]
     public partial class BankService : WorkBookService
     {
-        /// <summary>
-        /// Validates the references and short-code uniqueness, inserts the bank, then creates or
-        /// updates its holding-account partner.
-        /// </summary>
-        public async Task Post(Bank request)
-        {
-            if (!await Db.WBExistsAsync(Db.WBFrom<Company>().Where(x => x.Id == request.CompanyId)))
-            {
-                throw MessageException(MessageEnum.MERR_COMPANYREQUESTED);
-            }
-
-            if (request.CurrencyId == null)
-            {
-                // The company's currency is used when none is given. The currency check below then
-                // validates that value as well.
-                request.CurrencyId = await Db.ScalarAsync<int>(Db.From<Company>().Where(x => x.Id == request.CompanyId).Select(x => x.CurrencyID));
-            }
-
-            if (request.CurrencyId != null)
-            {
-                if (!await Db.WBExistsAsync(Db.WBFrom<CurrencyDTO>().Where(x => x.Id == request.CurrencyId)))
-                {
-                    throw MessageException(MessageEnum.MERR_CURRENCYNOTEXISTS);
-                }
-            }
-
-            if (request.AccountReceivablePayableVatId != null)
-            {
-                if (!await Db.WBExistsAsync(Db.WBFrom<AccountReceiveableOrPayableVAT>().Where(x => x.Id == request.AccountReceivablePayableVatId)))
-                {
-                    throw MessageException(MessageEnum.MERR_ACCRECPAYASVATREQUIREDGROUPREQUESTED);
-                }
-            }
-
-            if (request.BankNameId != null)
-            {
-                if (!await Db.WBExistsAsync(Db.WBFrom<BankName>().Where(x => x.Id == request.BankNameId)))
-                {
-                    throw new WorkBookServerException("BankName does not exist");
-                }
-            }
-
-            // BankCodeShort must be unique within a company. It also becomes the partner's
-            // AccountNumber.
-            if (await Db.WBExistsAsync(Db.WBFrom<Bank>().Where(x => x.BankCodeShort == request.BankCodeShort && x.CompanyId == request.CompanyId)))
-            {
-                throw MessageException(MessageEnum.MERR_BANKCODESHORTALREADYEXISTSONCOMPANY);
-            }
-
-            var bankid = (int)await Db.ParameterizeInsertAsync(request);
-
-            // The generated Id must be set before the account check and the partner sync, because
-            // both link to the bank by its Id.
-            request.Id = bankid;
-
-            // Opret/opdater finansiel partner for bank konto
-            if (request.AccountId != null)
-            {
-                await BankAccountAvailableCheck(request.Id, (int)request.AccountId, request.Active, request.UseReconsiliation);
-            }
-
-            await SynchroniseBankFinancialPartner(new List<Bank> { request });
-        }
-
-        /// <summary>
-        /// A bank that is still in use is refused with an error. Otherwise it is deleted and a
-        /// delete notification is sent on the channel.
-        /// </summary>
-        public async Task<bool> Delete(Bank bank, BankDeleteRequest request)
-        {
-            // Check if bank is used
-            if (await CheckBankInUse(bank.Id))
-            {
-                throw MessageException(MessageEnum.MERR_BANKISUSED);
-            }
-
-            await Db.DeleteByIdAsync<Bank>(request.Id);
-
-            SendToChannel(new BankUpdated(bank, NotificationType.Delete));
-            return true;
-        }
-        
         /// <summary>
         /// Synkroniserer bank til finansiel partner
         /// Opretter HOLDING_ACCOUNT finansiel partner hvis der ikke allerede findes en (linket via BankId)

@@ -10,6 +10,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
+using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;

@@ -1,13 +1,13 @@
-using WorkBook.FinanceAdministration.Logic.Logic;
+// using WorkBook.FinanceAdministration.Logic.Logic; (namespace held by no part)
 using System.Collections.Immutable;
 using Newtonsoft.Json;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Utility;
-using WorkBook.Settings.Logic.Logic.Core;
-using WorkBook.Settings.Logic.Logic;
+// using WorkBook.Settings.Logic.Logic.Core; (namespace held by no part)
+// using WorkBook.Settings.Logic.Logic; (namespace held by no part)
 using WorkBook.Report.Logic;
-using WorkBook.Report.DataAccess.DataModel;
+// using WorkBook.Report.DataAccess.DataModel; (namespace held by no part)
 using WorkBook.Integration.Skat.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared.Authentication;
@@ -28,11 +28,12 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.RestEngine.Patching;
-using WorkBook.StorageProvider.Shared;
+// using WorkBook.StorageProvider.Shared; (namespace held by no part)
 using WorkBook.StorageProvider;
-using BankCsvRecord = WorkBook.FinanceAdministration.Logic.ImportAndExportFunctionality.BankCsvRecord;
+// using BankCsvRecord = WorkBook.FinanceAdministration.Logic.ImportAndExportFunctionality.BankCsvRecord; (namespace held by no part)
 using System.Linq;
 using ResponseStatus = ServiceStack.ResponseStatus;
+using SqlServer = ServiceStack.OrmLite.SqlServer;
 
 namespace WorkBook.FinanceAdministration.Module.Services
 {
@@ -48,7 +49,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
         [RequiredRole(EmployeeGlobalRoles.MANAGEMENT)]
         public async Task<Bank> Patch(BankPatchRequest request)
         {
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await this.PatchObject<Bank>(_userSessionProvider, request.Patch);
             // Triggers are turned off for this patch. Only the listed fields may change, and any
             // other field in the patch is rejected.
             po.DisableTriggers = true;
@@ -111,7 +112,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
             {
                 if (po.Current.AccountId != null)
                 {
-                    await this.BankAccountAvailableCheck(po.Current.Id, po.Current.AccountId.Value, po.Current.Active, po.Current.UseReconsiliation);
+                    await this.ValidateBankLinkAccounts(po.Current.Id, po.Current.AccountId.Value, po.Current.Active, po.Current.UseReconsiliation);
                 }
             }
 
@@ -148,7 +149,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
                 // Runs again when reconciliation or Active is switched on, even if the account is
                 // unchanged, so the account is rechecked under the new flags. AccountId is taken
                 // with .Value here, so this path assumes the bank has an account set.
-                await this.BankAccountAvailableCheck(po.Current.Id, po.Current.AccountId.Value, po.Current.Active, po.Current.UseReconsiliation);
+                await this.ValidateBankLinkAccounts(po.Current.Id, po.Current.AccountId.Value, po.Current.Active, po.Current.UseReconsiliation);
             }
 
             if (po.Changed(x=>x.AccountReceivablePayableVatId))
@@ -295,7 +296,7 @@ namespace WorkBook.FinanceAdministration.Module.Services
                     {
                         // Runs after the insert so the check sees the new row. If it throws, the
                         // transaction rolls the insert back.
-                        await this.BankAccountAvailableCheck(request.Id, request.AccountId.Value, request.Active, request.UseReconsiliation);
+                        await this.ValidateBankLinkAccounts(request.Id, request.AccountId.Value, request.Active, request.UseReconsiliation);
                     }
 
                     await SynchroniseBankFinancialPartner(new List<Bank> { request });

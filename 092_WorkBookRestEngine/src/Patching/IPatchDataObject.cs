@@ -23,6 +23,10 @@ namespace WorkBook.RestEngine.Patching
 		/// </summary>
 		bool DisableTriggers { get; set; }
 		/// <summary>
+		/// The patched fields with their values converted to the fields' types (the keys left out)
+		/// </summary>
+		IReadOnlyDictionary<string, object> Patch { get; }
+		/// <summary>
 		/// AnyChanged method
 		/// </summary>
 		/// <param name="filterColumn">Expression Func T, object</param>

@@ -25,6 +25,7 @@ internal class PatchDataObject<T> : IPatchDataObject<T>
 	private readonly IPatchDataObjectRepository<T> repository;
 
 	public IReadOnlyDictionary<string, string> PatchDictionary => patchDictionary.RawPatch;
+	public IReadOnlyDictionary<string, object> Patch => patchDictionary.ConvertedPatch;
 	public T Original { get; set; }
 
 	public T Current { get; set; }

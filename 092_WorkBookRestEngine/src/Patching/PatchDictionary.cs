@@ -26,6 +26,12 @@ public class PatchDictionary<T> where T : new()
     /// </summary>
     public IReadOnlyDictionary<string, string> RawPatch { get; }
 
+    /// <summary>
+    ///     The patched fields' values converted to the fields' types (keys left out), as 087's bank
+    ///     reconciliation patch reads them through IPatchDataObject.Patch.
+    /// </summary>
+    public IReadOnlyDictionary<string, object> ConvertedPatch => convertedPatch;
+
     private PatchDictionary(PatchTypeDefinition<T> patchTypeDefinition, IReadOnlyDictionary<string, string> rawPatch)
     {
         PatchTypeDefinition = patchTypeDefinition

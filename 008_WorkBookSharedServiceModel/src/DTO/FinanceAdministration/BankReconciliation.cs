@@ -78,6 +78,14 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration
         public int? AccountId { get; set; }
 
         public bool? ReconcileSubTotal { get; set; }
+
+        /// <summary>
+        /// Written from 087's reconciliation patch: the lines of a subtotal share ReconcileSubTotalParentId, and the
+        /// line marked ReconcileSubTotal carries the sum of their BankAmount in ReconcileSubTotalAmount.
+        /// </summary>
+        public decimal? ReconcileSubTotalAmount { get; set; }
+        public int? ReconcileSubTotalParentId { get; set; }
+        public decimal? BankAmount { get; set; }
         public DateTime? BankDate { get; set; }
 
         /// <summary>

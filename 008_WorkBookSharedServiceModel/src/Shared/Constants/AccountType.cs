@@ -11,6 +11,13 @@ namespace WorkBook.Shared.Constants
 	{
 		Administrator = 2,
 		User = 3,
-		Portal = 10
+		Portal = 10,
+		// The account type of a financial partner (FinancialPartner.AccountType) under the same name, as 087's
+		// creditor and bank services write it: 1 debtor, 2 creditor (CreditorService.38 answers 1 with the debtor
+		// message, CreditorService.18 picks 2 for the creditor); a bank's holding account is the creditor partner
+		// that carries its BankId (CreditorService.2 tells it by BankId and patches it through the creditor patch).
+		Debtor = 1,
+		Creditor = 2,
+		HOLDING_ACCOUNT = Creditor
 	}
 }

@@ -55,9 +55,9 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(Services.Account.ChartOfAccountVisualizationService));
         appHost.RegisterService(typeof(Services.FinanceYears.FinanceYearService));
         appHost.RegisterService(typeof(Services.Import.GoogleAdWordsService));
+        appHost.RegisterService(typeof(Services.BankService));
 
         // Services of the part whose files stay out of the build (reasons in the csproj):
-        // appHost.RegisterService(typeof(Services.BankService)); // its pieces are other versions of the same handlers; none compiles here
         // appHost.RegisterService(typeof(Services.SkatService)); // SkatLogic, SkatVatReturnRepository, SkatIntegrationService: no built file holds them
         // appHost.RegisterService(typeof(Services.AccountReceivablePayable.AccountReceivablePayableService)); // pay-when-paid query members and AccountReceivableTransactions members no part declares
         // appHost.RegisterService(typeof(Services.Account.ChartOfAccountSubTypeService)); // 086's FinanceAccountSubTypeService: 086 leaves it out
