@@ -6,7 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
-using WorkBook.Integration.Skat.Logic.Providers.Debtor;
+// using WorkBook.Integration.Skat.Logic.Providers.Debtor; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
@@ -14,34 +14,34 @@ using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Options;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Options; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PriceBooks;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Vat;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PriceBooks; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Vat; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
-using WorkBook.Shared.ServiceModel.DTO.WorkLists;
+// using WorkBook.Shared.ServiceModel.DTO.WorkLists; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accrual;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorRecon;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accrual; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorRecon; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.DebtorRecon;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.DebtorRecon; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.PriceBook;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Vat;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.PriceBook; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Vat; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
-using WorkBook.Shared.ServiceModel.Requests.WorkLists;
+// using WorkBook.Shared.ServiceModel.Requests.WorkLists; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor;
 
 [Authenticate]
-public class DebtorService : WorkBookService
+public partial class DebtorService : WorkBookService
 {
     /// <summary>
     /// Finalisation of all debtor and creditor postings
@@ -87,7 +87,7 @@ public class DebtorService : WorkBookService
             }
         }
 
-        if (!Db.Exists<FinancePeriod>(x => x.CompanyId == request.CompanyId && request.PostDate >= x.StartDate && request.PostDate <= x.EndDate && x.AllowPosting is true))
+        if (!Db.Exists<FinancePeriod>(x => x.CompanyId == request.CompanyId && request.PostDate >= x.StartDate && request.PostDate <= x.EndDate && x.AllowPosting == true))
         {
             throw new WorkBookMessageException(GetMessage(MessageEnum.FinancePosting), MessageEnum.FinancePosting);
         }
@@ -109,7 +109,7 @@ public class DebtorService : WorkBookService
 
         if(request.DimensionChanges.Any())
         {
-            var entryIds = await Db.SelectAsync(Db.From<FinanceJournalEntry>().Where(x => x.CompanyId == request.CompanyId && x.JournalNumber == journalNumber.Value).Select(x => x.Id));
+            var entryIds = await Db.ColumnAsync<int>(Db.From<FinanceJournalEntry>().Where(x => x.CompanyId == request.CompanyId && x.JournalNumber == journalNumber.Value).Select(x => x.Id));
 
             var dimensionValues = await ResolveAsync<List<DimensionValue>>(entryIds.Select(x => new LedgerDimensionValuesRequest { Id = x }).ToArray());
 
@@ -161,7 +161,7 @@ public class DebtorService : WorkBookService
 
             if (invoice.RetainerProjectDeliveryJobPriceId.HasValue)
             {
-                throw MessageException(MessageEnum.JobInvoice, invoice.Id);
+                throw MessageException(MessageEnum.JobInvoice, invoice.Id.ToString());
             }
         }
 

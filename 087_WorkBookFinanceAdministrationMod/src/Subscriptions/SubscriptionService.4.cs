@@ -4,32 +4,32 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscriptions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Dimensions.Enums;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Dimensions.Enums; (namespace held by no part)
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.SqlServer;
 using WorkBook.Shared.Constants;
-using WorkBook.RestEngine.Utilities;
+// using WorkBook.RestEngine.Utilities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Utility;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using WorkBook.StorageProvider;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions.PublicCredit;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions.PublicCredit; (namespace held by no part)
 using System.Linq.Expressions;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions.Enums;
-using WorkBook.Shared.ServiceModel.DTO.Attributes;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions.Enums; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Attributes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.DataAccess.Extensions;
-using static WorkBook.Utility.Constants.OrmLiteCache;
-using APK = WorkBook.Shared.ServiceModel.Constants.ProgramCache.DimensionDraftHelpers.KnownDimensionTypeIds;
-using WorkBook.Utility.Abstractions.Extensions;
+// using static WorkBook.Utility.Constants.OrmLiteCache; (namespace held by no part)
+// using APK = WorkBook.Shared.ServiceModel.Constants.ProgramCache.DimensionDraftHelpers.KnownDimensionTypeIds; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DimensionCheck;
-using WorkBook.Shared.Constants.Extensions;
-using static WorkBook.Utility.Constants.ProgramCache.Enums;
+// using WorkBook.Shared.Constants.Extensions; (namespace held by no part)
+// using static WorkBook.Utility.Constants.ProgramCache.Enums; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
 {
@@ -445,38 +445,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
             });
         }
         #endregion
-
-        /// <summary>
-        /// Lists subscriptions ready for invoicing. A missing CompanyId falls back to the session
-        /// company. When the caller asks for their own resources (ResourceId equals the session
-        /// user), the finance access check and the company filter are both skipped, so the result
-        /// can span every company where that user is responsible.
-        /// </summary>
-        public async Task<List<SubscriptionReadyForInvoiceVisualization>> Get(SubscriptionReadyForInvoiceVisualizationRequest request)
-        {
-            var query = Db.From<SubscriptionReadyForInvoiceVisualization>();
-
-            if (!request.CompanyId.HasValue)
-                request.CompanyId = UserSession.CompanyId;
-
-            // Runs for an empty ResourceId or anyone else's ResourceId. The caller then needs
-            // finance access to the company, and rows are limited to that company.
-            if (request.ResourceId is null || request.ResourceId.Value != UserSession.UserId)
-            {
-                //data access check
-                await CheckAccessToFinance(request.CompanyId.Value);
-
-                query.Where(s => s.CompanyId == request.CompanyId.Value);
-            }
-
-            // Matches the resource as either the responsible employee or the responsible financial
-            // employee, so one subscription appears once even if the user holds both roles.
-            if (request.ResourceId.HasValue)
-            {
-                query.Where(x => x.ResponsibleEmployeeId == request.ResourceId.Value || x.ResponsibleFinancialEmployeeId == request.ResourceId.Value);
-            }
-
-            return await Db.SelectAsync(query);
-        }
     }
 }

@@ -36,6 +36,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		Subscription = SubscriptionSetup,
 		CompanyFront = 13,
 		JobDefault = 14,
-		JobPriceActivity = JobPriceLine
+		JobPriceActivity = JobPriceLine,
+		// The key 087's subscription service names in its dimension notifications for a subscription's dimension
+		// rows (SubscriptionDimension); no stored value in the tree: own value.
+		SubscriptionSetupDimensionRowId = 15
 	}
 }
