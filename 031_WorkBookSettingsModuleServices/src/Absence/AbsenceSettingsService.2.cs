@@ -14,6 +14,8 @@ using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Absence;
 
+using DayTypes = WorkBook.Shared.Constants.DayTypeEnum;
+
 namespace WorkBook.Settings.Module.Services.Absence
 {
 
@@ -191,35 +193,6 @@ namespace WorkBook.Settings.Module.Services.Absence
             }
 
             return await patchObject.Execute(true).ConfigureAwait(false);
-        }
-
-        [RequiredRole(Roles.Admin)]
-        public async Task<bool> Delete(HolidayCalendarHeaderDeleteRequest request)
-        {
-            if (request.Id == 0)
-            {
-                throw new WorkBookMessageException("Calendar Id was not set");
-            }
-
-            await CheckAccessToSettings().ConfigureAwait(false);
-
-            // Any employee reference blocks the delete, active or not.
-            if (await ServiceStackHacks.ExistsAsync(Db, Db.From<Employee>().Where(x => x.HolidayCalendarId == request.Id)).ConfigureAwait(false))
-            {
-                throw new WorkBookMessageException("Cannot delete calendar since it is used by employee(s)");
-            }
-
-            if (await ServiceStackHacks.ExistsAsync(Db, Db.From<Company>().Where(x => x.HolidayCalendarId == request.Id)).ConfigureAwait(false))
-            {
-                throw new WorkBookMessageException("Cannot delete calendar since it is used by a company");
-            }
-
-            // Day rows are removed before the header, so no day row is left pointing at a removed
-            // header.
-            await Db.DeleteAsync<HolidayCalendar>(x => x.HolidayCalendarId == request.Id).ConfigureAwait(false);
-            await Db.DeleteAsync<HolidayCalendarHeader>(x => x.Id == request.Id).ConfigureAwait(false);
-
-            return true;
         }
 
         [RequiredRole(Roles.Admin)]

@@ -59,58 +59,5 @@ namespace WorkBook.Settings.Module.Services.Absence
             return true;
         }
 
-        public async Task<List<HolidayCalendarHeader>> Get(HolidayCalendarHeaderRequest request)
-        {
-            var q = Db.From<HolidayCalendarHeader>();
-            // A null Id returns every header; a set Id returns at most one.
-            if(request.Id != null)
-            {
-                q.Where(x => x.Id == request.Id);
-            }
-
-            return await Db.SelectAsync(q);
-        }
-
-        public async Task<CompanyHolidayPeriod> Get(CompanyHolidayPeriodRequest request)
-        {
-            if (request == null) throw new ArgumentNullException(nameof(request));
-            return await Db.SingleByIdAsync<CompanyHolidayPeriod>(request.Id);
-        }
-
-        /// <summary>
-        /// Returns true whether or not a row with that Id existed.
-        /// </summary>
-        public async Task<bool> Delete(AbsenceCodeLimitationDeleteRequest request)
-        {
-            await this.CheckAccessToSettings();
-            await Db.DeleteByIdAsync<AbsenceCodeLimitation>(request.Id);
-
-            return true;
-        }
-
-        public async Task<bool> Delete(AbsenceCodeNotificationDeleteRequest request)
-        {
-            await this.CheckAccessToSettings();
-            await Db.DeleteByIdAsync<AbsenceCodeNotification>(request.Id);
-
-            return true;
-        }
-
-        /// <summary>
-        /// No settings access check is made for reads here, unlike the deletes.
-        /// </summary>
-        public async Task<AbsenceCodeNotification> Get(AbsenceCodeNotificationRequest request)
-        {
-            return await Db.SingleByIdAsync<AbsenceCodeNotification>(request.Id);
-        }
-
-        public async Task<List<AbsenceCodeNotification>> Get(AbsenceCodeNotificationsRequest request)
-        {
-            var q = Db.From<AbsenceCodeNotification>();
-            // Only notifications for the requested absence code are returned.
-            q.Where(x => x.AbsenceCodeId == request.AbsenceCodeId);
-
-            return await Db.SelectAsync(q);
-        }
     }
 }

@@ -201,17 +201,14 @@ namespace WorkBook.Settings.Module.Services.Absence
                     StartDate = startDate,
                     EndDate = endDate,
                     HiddenPeriod = request.MarkAsHidden,
-                    Locked = request.Locked,
-                    HolidayPeriodDescription = request.Description,
+                    ClosedPeriod = request.Locked,
+                    Description = request.Description,
                     UserCreated = UserSession.UserId,
                     DateCreated = DateTime.UtcNow,
                     LastUpdatedOn = DateTime.UtcNow,
                     LastUpdatedById = UserSession.UserId
                 };
-                maxId = (int)(await Db.InsertAsync(hp, s =>
-                {
-                    s.Insert = true;
-                }));
+                maxId = (int)(await Db.InsertAsync(hp, selectIdentity: true));
             });
             return await Db.SingleByIdAsync<CompanyHolidayPeriod>(maxId);
         }

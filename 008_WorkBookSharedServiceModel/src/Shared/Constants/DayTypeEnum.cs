@@ -10,5 +10,12 @@ namespace WorkBook.Shared.Constants
 	{
 		Weekend = 10,
 		Holiday = 101,
+		// 031's AbsenceSettingsService (as DayTypes) admits only these four on a holiday calendar. The client's Gantt views
+		// treat a calendar row of DayTypeId 4 as a company holiday (no working time): FullAbsenceDayHoliday. The others have
+		// no value in the tree, so values of their own.
+		FullAbsenceDayHoliday = 4,
+		FullAbsenceDay = 102,
+		HalfAbsenceDayFirst = 103,
+		HalfAbsenceDaySecond = 104,
 	}
 }

@@ -43,5 +43,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Company
 		public bool HiddenPeriod { get; set; }
 
 		public decimal LeaveDays { get; set; }
+
+		// Who created the period and when, and who changed it last and when: 031's AbsenceSettingsService sets these on
+		// insert (column names as the members).
+		public int? UserCreated { get; set; }
+
+		public DateTime? DateCreated { get; set; }
+
+		public DateTime? LastUpdatedOn { get; set; }
+
+		public int? LastUpdatedById { get; set; }
 	}
 }

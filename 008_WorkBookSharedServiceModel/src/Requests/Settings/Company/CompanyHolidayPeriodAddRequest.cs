@@ -45,5 +45,14 @@ namespace WorkBook.Shared.ServiceModel.Requests.Settings.Company
         /// </summary>
         [ApiMember(Name = "LeaveDays", IsRequired = false, ParameterType = "decimal", Description = "The number of leave days")]
         public decimal? LeaveDays { get; set; }
+
+        [ApiMember(Name = "MarkAsCurrent", IsRequired = false, ParameterType = "boolean", Description = "Make the new period the current one")]
+        public bool MarkAsCurrent { get; set; }
+
+        [ApiMember(Name = "MarkAsHidden", IsRequired = false, ParameterType = "boolean", Description = "Hide the new period")]
+        public bool MarkAsHidden { get; set; }
+
+        [ApiMember(Name = "Locked", IsRequired = false, ParameterType = "boolean", Description = "Create the period closed")]
+        public bool Locked { get; set; }
     }
 }
