@@ -39,6 +39,7 @@ using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
 // using WorkBook.Shared.ServiceModel.Requests.Violation; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Responses.Violation; (namespace held by no part)
 using WorkBook.Utility;
+using EmployeeTitle = WorkBook.Shared.ServiceModel.DTO.Resources.Employee.EmployeePositionDTO;
 
 
 namespace WorkBook.Settings.Module.Services.Employees
@@ -170,7 +171,7 @@ namespace WorkBook.Settings.Module.Services.Employees
         [RequiredRole("2")]
         public async Task<object> Post(EmployeeHoursPrice request)
         {
-            var patch = CreatePatchDictionary(request, applyAllPropertiesInRequest: false);
+            var patch = CreatePatchDictionary(request, true);
             return await Patch(new EmployeePriceHourPatchRequest { Patch = patch } );
         }
 
@@ -316,7 +317,7 @@ namespace WorkBook.Settings.Module.Services.Employees
         public async Task<EmployeePriceGroup> Patch(EmployeePriceGroupPatchRequest request)
         {
             // Price groups are system settings, so the settings check is limited to those.
-            await CheckAccessToSettings(checkOnlyForSystemSettings: true);
+            await CheckAccessToSettings();
 
             var dataObject = await this.PatchObject<EmployeePriceGroup>(_userSessionProvider, request.Patch);
 
@@ -329,7 +330,7 @@ namespace WorkBook.Settings.Module.Services.Employees
         [RequiredRole("2")]
         public async Task<bool> Post(EmployeePriceGroupDeactivateRequest request)
         {
-            await CheckAccessToSettings(checkOnlyForSystemSettings: true);
+            await CheckAccessToSettings();
             using (var proc = Db.SqlProc("EmpPriceGroupDeactivate", new { UserId = base.UserSession.UserId, EmpHPGroupID = request.Id }, false))
             {
                 await proc.ExecuteNonQueryAsync();
@@ -343,7 +344,7 @@ namespace WorkBook.Settings.Module.Services.Employees
         [RequiredRole("2")]
         public async Task<EmployeePriceGroup> Put(EmployeePriceGroup request)
         {
-            await CheckAccessToSettings(checkOnlyForSystemSettings: true);
+            await CheckAccessToSettings();
             // InsertAsync returns the identity as a long, which is narrowed to the int id. The row
             // is then re-read so the caller gets the stored values.
             var pricegroupId = Convert.ToInt32(await Db.InsertAsync(request, selectIdentity: true));
@@ -419,7 +420,7 @@ namespace WorkBook.Settings.Module.Services.Employees
             //Set fields in select.
             expr.UnsafeSelect(CrossCompanyAccessSelectStatement());
 
-            var cca = await Db.SingleAsync(expr);
+            var cca = await Db.SingleAsync<EmployeeCompanyVisualization>(expr);
 
             // The deputy is loaded in a separate query and only when an id is set.
             if (cca != null && cca.DeputyEmployeeId.HasValue)
@@ -453,7 +454,7 @@ namespace WorkBook.Settings.Module.Services.Employees
             else
             {
                 // The default ordering by long name is used only when no filter is given.
-                expr.OrderBy<Employee>(x => x.LongName);
+                expr.OrderBy<Employee>(x => x.EmployeeName);
             }
 
             // Set paging information on request
@@ -462,7 +463,7 @@ namespace WorkBook.Settings.Module.Services.Employees
             //Set fields in select.
             expr.UnsafeSelect(CrossCompanyAccessSelectStatement());
 
-            return await Db.SelectAsync(expr);
+            return await Db.SelectAsync<EmployeeCompanyVisualization>(expr);
         }
 
         /// <summary>
@@ -473,7 +474,7 @@ namespace WorkBook.Settings.Module.Services.Employees
         {
             var expr = GetCrossCompanyAccessSqlExpression(false);
 
-            expr.Where<Employee>(x => x.Id == request.Id);
+            expr.Where<Employee>(x => x.Id == request.EmployeeId);
             expr.Select(Constants.ALL + ", EmpComp.AccessRoleId AS AccessRoleId"); // Fix issue when record has same name in multiply tables.
 
             return await Db.SelectAsync<EmployeeCompanyVisualization>(expr);
@@ -483,7 +484,7 @@ namespace WorkBook.Settings.Module.Services.Employees
         {
             var expr = Db.From<EmployeeCompany>();
             expr.Join<EmployeeCompany, Employee>((ec, em) => ec.EmployeeId == em.Id);
-            expr.Join<Employee, EmployeeTitle>((em, et) => em.EmployeeTitleId == et.Id);
+            expr.Join<Employee, EmployeeTitle>((em, et) => em.EmployeePosition == et.Id);
             expr.LeftJoin<Employee, EmployeeAdditionals>((em, ea) => em.Id == ea.EmployeeId && ea.DisplayName == "DepartmentNumber");
             expr.LeftJoin<EmployeeCompany, Employee, EmployeeAdditionals>((ec, em, ea) => em.Id == ea.EmployeeId && ea.DisplayName == "DepartmentNumber");
             // This inner join drops access rows whose access role has no matching record.
@@ -504,7 +505,7 @@ namespace WorkBook.Settings.Module.Services.Employees
             // Placeholders in the shared select text are replaced with the aliased title, role
             // name and role active columns.
             return Constants.EMPLOYEE_ALL_GENERIC
-                                .Replace(Constants.EMPLOYEE_TITLE_ALIAS, AliasColumn<EmployeeTitle>(x => x.Name, Constants.EMPLOYEE_TITLE_ALIAS))
+                                .Replace(Constants.EMPLOYEE_TITLE_ALIAS, AliasColumn<EmployeeTitle>(x => x.Title, Constants.EMPLOYEE_TITLE_ALIAS))
                                 .Replace(ALIAS_EMPLOYEE_COMPANY_ACCESSROLE_NAME, AliasColumn<EmployeeCompanyAccessRole>(x => x.Name, ALIAS_EMPLOYEE_COMPANY_ACCESSROLE_NAME))
                                 .Replace(ALIAS_EMPLOYEE_COMPANY_INACTIVE_ACCESSROLE, AliasColumn<EmployeeCompanyAccessRole>(x => x.Active, ALIAS_EMPLOYEE_COMPANY_INACTIVE_ACCESSROLE));
         }

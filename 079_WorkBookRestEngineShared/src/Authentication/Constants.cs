@@ -5,6 +5,17 @@ namespace WorkBook.RestEngine.Shared.Authentication
     /// </summary>
     public static class Constants
     {
+        /// <summary>
+        /// Select fragments of 031's cross company access queries (EmployeeSettingsService), written from those callers:
+        /// ALL selects every column of the joined tables; EMPLOYEE_ALL_GENERIC selects the access row (EmpComp) with its
+        /// id as EmployeeCompanyId and the employee's deputy (Emp.SubstituteEmpId), and holds the column aliases that
+        /// the service replaces with the title, access role name and access role active columns ("EmployeeTitle" here,
+        /// "AccessRoleName" and "AccessRoleActive" in the service).
+        /// </summary>
+        public const string ALL = "*";
+        public const string EMPLOYEE_TITLE_ALIAS = "EmployeeTitle";
+        public const string EMPLOYEE_ALL_GENERIC = "EmpComp.*, EmpComp.RecId AS EmployeeCompanyId, Emp.SubstituteEmpId AS DeputyEmployeeId, EmployeeTitle, AccessRoleName, AccessRoleActive";
+
         public static class Providers
         {
             public const string Agent = "agent";

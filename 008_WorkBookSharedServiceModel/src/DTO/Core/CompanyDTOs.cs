@@ -91,6 +91,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         public bool AllowTaskBooking { get; set; }
         public bool AllowPipelineAccess { get; set; }
         public bool AllowSettingAccess { get; set; }
+        /// <summary>
+        /// The cross company access role of the row (EmployeeCompanyAccessRole); 031's cross company access queries
+        /// join and select EmpComp.AccessRoleId.
+        /// </summary>
+        public int? AccessRoleId { get; set; }
     }
 
     [Alias("CompVariables")]

@@ -16,6 +16,14 @@ public class EmployeeCompanyVisualization : EmployeeCompany
 
     public int CurrentUserAccountType { get; set; }
 
+    /// <summary>
+    /// The employee's deputy (Emp.SubstituteEmpId), and the deputy as 031's EmployeeSettingsService loads it.
+    /// </summary>
+    public int? DeputyEmployeeId { get; set; }
+
+    [ServiceStack.DataAnnotations.Ignore]
+    public Employee DeputyEmployee { get; set; }
+
     public bool All => AllowTime && AllowMileage && AllowMaterial && AllowExpense && AllowSubsistence && AllowVoucherRegistration && 
                        AllowJobAccess && AllowJobCreate &&
                        AllowJobStatus0 && AllowJobStatus1 && AllowJobStatus2 && AllowJobStatus3 && AllowJobStatus4 && AllowJobStatus5 && 

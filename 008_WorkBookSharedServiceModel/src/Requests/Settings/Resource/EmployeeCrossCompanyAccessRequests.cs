@@ -17,6 +17,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.Settings.Resource
     {
         [ApiMember(Name = "Id", ParameterType = "Path", DataType = "integer", Format = "int32", IsRequired = true)]
         public int Id { get; set; }
+
+        [ApiMember(Name = "ShowInactiveRoles", ParameterType = "Query", DataType = "boolean", IsRequired = false, Description = "Include accesses whose access role is inactive")]
+        public bool ShowInactiveRoles { get; set; }
     }
 
     /// <summary>
@@ -107,6 +110,15 @@ namespace WorkBook.Shared.ServiceModel.Requests.Settings.Resource
         [ApiMember(Name = "CompanyFilter", DataType = "string", IsRequired = false, ParameterType = "query",
             Description = "Filter for target copmany. All companies included if not defined. The format is '<parentId>;<childId>,<parentId>;<childId>")]
         public string CompanyFilter { get; set; }
+
+        [ApiMember(Name = "ShowInactiveRoles", DataType = "boolean", IsRequired = false, ParameterType = "query", Description = "Include accesses whose access role is inactive")]
+        public bool ShowInactiveRoles { get; set; }
+
+        [ApiMember(Name = "Skip", DataType = "integer", Format = "int32", IsRequired = false, ParameterType = "query", Description = "Rows to skip")]
+        public int? Skip { get; set; }
+
+        [ApiMember(Name = "Take", DataType = "integer", Format = "int32", IsRequired = false, ParameterType = "query", Description = "Rows to return")]
+        public int? Take { get; set; }
     }
 
     /// <summary>

@@ -16,5 +16,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.Settings.Resource
         /// type.
         /// </summary>
         public Dictionary<string, string> Patch { get; set; }
+
+        /// <summary>
+        /// The id of the row to change, as the Patch dictionary carries it.
+        /// </summary>
+        public int Id => Patch != null && Patch.TryGetValue("Id", out var id) ? int.Parse(id) : 0;
     }
 }
