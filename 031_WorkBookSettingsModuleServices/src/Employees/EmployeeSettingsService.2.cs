@@ -15,7 +15,7 @@ using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
-using ServiceStack.Script;
+// using ServiceStack.Script; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

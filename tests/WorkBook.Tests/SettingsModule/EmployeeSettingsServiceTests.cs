@@ -67,6 +67,22 @@ public class EmployeeSettingsServiceTests
         Assert.Equal(new object[] { 3, 12, 3, 15 }, command.Values.Values.Where(v => v is int).ToArray());
     }
 
+    [Fact]
+    public async Task The_company_filter_lists_each_company_the_caller_sets_up_with_its_active_employees()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+        host.Connection.Answer = c => RecordingConnection.Table(new[] { "CompId", "EmpId" },
+            new object[] { 1, 10 }, new object[] { 1, 11 }, new object[] { 2, 12 });
+
+        var companies = await host.SendAsync<List<EmployeeCrossCompanyAccessFilterCompanyVisualization>>(new EmployeeCrossCompanyAccessFilterCompanyRequest(), "GET");
+
+        Assert.Equal(new[] { 1, 2 }, companies.Select(x => x.CompanyId).ToArray());
+        Assert.Equal(new[] { 10, 11 }, companies[0].EmployeeIds.ToArray());
+        Assert.Equal(new[] { 12 }, companies[1].EmployeeIds.ToArray());
+        var command = Assert.Single(host.Connection.Commands);
+        Assert.Contains(1, command.Values.Values); // the caller's own EmployeeCompany rows (session user 1)
+    }
+
     private sealed class RecordingSink : INotificationSinkFactory, INotificationSink
     {
         public List<string> Channels { get; } = new();

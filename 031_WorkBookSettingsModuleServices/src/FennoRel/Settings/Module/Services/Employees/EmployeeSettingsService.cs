@@ -1,50 +1,50 @@
 using Microsoft.Extensions.Logging;
 using ServiceStack;
-// using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 // using FennoRel.Shared.ServiceModel.RequestMappings; (namespace held by no part)
-// using FennoRel.RestEngine; (namespace held by no part)
-// using FennoRel.RestEngine.Patching; (namespace held by no part)
-// using FennoRel.RestEngine.Shared.Authentication; (namespace held by no part)
-// using FennoRel.Settings.BusinessModel; (namespace held by no part)
-// using FennoRel.Shared.Constants; (namespace held by no part)
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
+using WorkBook.RestEngine.Shared.Authentication;
+using WorkBook.Settings.BusinessModel;
+using WorkBook.Shared.Constants;
 // using FennoRel.Shared.DataAccess.Reports; (namespace held by no part)
 // using FennoRel.Shared.DataAccess.Reports.Dapper; (namespace held by no part)
 // using FennoRel.Shared.Discovery; (namespace held by no part)
 // using FennoRel.Shared.DataAccess.Utility; (namespace held by no part)
-using FennoRel.Shared.DataAccess;
-// using FennoRel.Shared.DataAccess.Helpers; (namespace held by no part)
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.DataAccess.Helpers;
 // using FennoRel.Shared.Emails; (namespace held by no part)
-using FennoRel.Shared.Media;
-// using FennoRel.Shared.ServiceModel; (namespace held by no part)
-// using FennoRel.Shared.ServiceModel.DTO.Core; (namespace held by no part)
-// using FennoRel.Shared.ServiceModel.DTO.Core.Visualization; (namespace held by no part)
+using WorkBook.Shared.Media;
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Visualization;
 // using FennoRel.Shared.ServiceModel.DTO.Finance.Constants; (namespace held by no part)
 // using FennoRel.Shared.ServiceModel.DTO.JobCosting; (namespace held by no part)
-// using FennoRel.Shared.ServiceModel.DTO.Resources; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 // using FennoRel.Shared.ServiceModel.DTO.Settings.Components; (namespace held by no part)
 // using FennoRel.Shared.ServiceModel.DTO.Settings.General; (namespace held by no part)
 // using FennoRel.Shared.ServiceModel.DTO.Settings.Integration; (namespace held by no part)
-// using FennoRel.Shared.ServiceModel.DTO.Settings.Resource; (namespace held by no part)
-// using FennoRel.Shared.ServiceModel.Enums; (namespace held by no part)
-// using FennoRel.Shared.ServiceModel.Exceptions; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;
+using WorkBook.Shared.ServiceModel.Enums;
+using WorkBook.Shared.ServiceModel.Exceptions;
 // using FennoRel.Shared.ServiceModel.Requests.Jobs.BlackBook; (namespace held by no part)
-// using FennoRel.Shared.ServiceModel.Requests.Resources; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Resources;
 // using FennoRel.Shared.ServiceModel.Requests.Resources.CalendarEvents; (namespace held by no part)
-// using FennoRel.Shared.ServiceModel.Requests.Resources.Employee; (namespace held by no part)
-// using FennoRel.Shared.ServiceModel.Requests.Settings.Resource; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
+using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
 // using FennoRel.Shared.ServiceModel.Requests.Settings.Services.Administration.Import; (namespace held by no part)
-// using FennoRel.Shared.ServiceModel.ShouldSerialize; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.ShouldSerialize;
 // using EmployeeList = FennoRel.Shared.ServiceModel.DTO.Settings.Resource.EmployeeList; (namespace held by no part)
 // using FinancialPartner = FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartner; (namespace held by no part)
 
-namespace FennoRel.Settings.Module.Services.Employees
+namespace WorkBook.Settings.Module.Services.Employees
 {
     [Authenticate]
-    public partial class EmployeeSettingsService : FennoRelService
+    public partial class EmployeeSettingsService : WorkBookService
     {
         public async Task<EmployeeCompanyVisualization> Patch(EmployeeCrossCompanyAccessPatchRequest request)
         {
-            var patchResource = await this.PatchObject(_userSessionProvider, request.Patch);
+            var patchResource = await this.PatchObject<EmployeeCompany>(_userSessionProvider, request.Patch);
 
             // EmployeeId and CompanyId identify the access row, and the later checks rely on them
             // staying fixed.
@@ -60,7 +60,7 @@ namespace FennoRel.Settings.Module.Services.Employees
                 if (UserSession.UserAccountType != (int)ResourceUserAccountTypeEnum.Supervisor)
                     throw MessageException(MessageEnum.MSG66988);
                 if (!await this.Db.ExistsAsync(this.Db.From<Resource>().Where(x =>
-                    x.Id == patchResource.Original.EmployeeId && x.TypeId == (int)ResourceTypeEnum.Employee && x.UserAccountType == (int)ResourceUserAccountTypeEnum.Administrator)))
+                    x.Id == patchResource.Original.EmployeeId && x.TypeId == (int)ResourceType.Employees && x.UserAccountType == (int)ResourceUserAccountTypeEnum.Administrator)))
                     throw MessageException(MessageEnum.MSG66989);
             }
 
@@ -80,7 +80,7 @@ namespace FennoRel.Settings.Module.Services.Employees
                     // account type of 3 or lower. A missing resource gets the same message as an
                     // ineligible one.
                     if (approver == null || !approver.Active || approver.UserAccountType > 3 || approver.TypeId != 2)
-                        throw new FennoRelMessageException(GetMessage(MessageEnum.MSG11000074), MessageEnum.MSG11000074);
+                        throw new WorkBookMessageException(GetMessage(MessageEnum.MSG11000074), MessageEnum.MSG11000074);
                 }
 
                 if (patchResource.Changed(x => x.VoucherNonJobApproverId))
@@ -89,7 +89,7 @@ namespace FennoRel.Settings.Module.Services.Employees
                     // was set to null.
                     var approver = await this.ResolveAsync<Resource>(new ResourceRequest { Id = (int)patchResource.Current.VoucherNonJobApproverId });
                     if (approver == null || !approver.Active || approver.UserAccountType > 3 || approver.TypeId != 2)
-                        throw new FennoRelMessageException(GetMessage(MessageEnum.MSG11000074), MessageEnum.MSG11000074);
+                        throw new WorkBookMessageException(GetMessage(MessageEnum.MSG11000074), MessageEnum.MSG11000074);
                 }
 
                 // All four amounts are checked against their current values, not only the changed
@@ -97,7 +97,7 @@ namespace FennoRel.Settings.Module.Services.Employees
                 // is corrected.
                 if (patchResource.Current.VoucherJobAmount < 0 || patchResource.Current.VoucherNonJobAmount < 0 || patchResource.Current.MoveJobVoucherAmount < 0 ||
                     patchResource.Current.TALRATORAdjustmentAmount < 0)
-                    throw new FennoRelMessageException(GetMessage(MessageEnum.MSG65572), MessageEnum.MSG65572);
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.MSG65572), MessageEnum.MSG65572);
             }
 
             if (patchResource.Changed(x => x.AllowEmployeeSetup) && !patchResource.Current.AllowEmployeeSetup)
@@ -110,7 +110,7 @@ namespace FennoRel.Settings.Module.Services.Employees
                     .Where<Resource>(x => x.UserAccountType == (int)ResourceUserAccountTypeEnum.Supervisor && x.Active == true));
                 if (!hasEmployee)
                 {
-                    throw new FennoRelMessageException(GetMessage(MessageEnum.MSG66248), MessageEnum.MSG66248);
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.MSG66248), MessageEnum.MSG66248);
                 }
             }
 
@@ -136,37 +136,5 @@ namespace FennoRel.Settings.Module.Services.Employees
             return await Get(new EmployeeCrossCompanyAccessSingleRequest { Id = patchResource.Current.Id });
         }
 
-        public async Task<EmployeeCreditorMapping> Patch(EmployeeCreditorMappingPatchRequest request)
-        {
-            var patchResource = await this.PatchObject(_userSessionProvider, request.Patch);
-
-            // The partner is looked up with the current company and partner id, and this happens
-            // before the access checks. Mapping to an employee-type partner is rejected.
-            var financialPartner = await ResolveAsync<FinancialPartner>(FinancePartnerRequestMapping.Map(patchResource.Current.CompanyId,patchResource.Current.FinancialPartnerId));
-            if (financialPartner.Type == (int) FinancialPartnerType.Employee)
-                throw MessageException(MessageEnum.MSG67380);
-
-            await CheckAccessToSettings(patchResource.Original.CompanyId, true);
-            // Check to check if current user has highter setup access level
-            await ResolveAsync<bool>(new EmployeeSetupAccessCheckRequest { Id = patchResource.Current.EmployeeId });
-            await patchResource.Execute();
-
-            // The response is reloaded from the request's own ids, not from the patched object.
-            return await Get(new EmployeeCreditorMappingRequest(request.CompanyId, request.Id, request.EmployeeId, request.FinancialPartnerId));
-        }
-
-        public async Task<EmployeeShaCalculationGroup> Patch(EmployeeShaCalculationGroupPatchRequest request)
-        {
-            var patchResource = await this.PatchObject(_userSessionProvider, request.Patch);
-            // Key fields are locked. The access checks below are therefore made against the
-            // company and employee that are actually stored.
-            patchResource.CheckForDisallowedChanges(x => new { x.Id, x.CompanyId, x.EmployeeId });
-            await CheckAccessToSettings(patchResource.Original.CompanyId, true);
-            // Check to check if current user has highter setup access level
-            await ResolveAsync<bool>(new EmployeeSetupAccessCheckRequest { Id = patchResource.Current.EmployeeId });
-            await patchResource.Execute();
-            
-            return await Get(new EmployeeShaCalculationGroupRequest(request.CompanyId, request.Id, request.EmployeeId)); ;
-        }
     }
 }
