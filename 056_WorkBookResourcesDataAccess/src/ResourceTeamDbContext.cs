@@ -43,9 +43,8 @@ namespace WorkBook.Resources.DataAccess
             var query = _dbConnector.Db.From<ScrumSprint>()
                         .WBIn(x => x.Id, scrumSprintIds);
 
-            // Change publishing is skipped for this bulk clear, so listeners see no update events
-            // for the sprints.
-            await _dbConnector.Db.ParameterizeUpdateAsync<ScrumSprint>(new { TeamId = (int?)null }, query, skipPublishChanges: true);
+            // No part publishes changes, so listeners see no update events for the sprints.
+            await _dbConnector.Db.ParameterizeUpdateAsync<ScrumSprint>(new { TeamId = (int?)null }, query);
 
             // True means the update ran, not that any sprint changed.
             return true;

@@ -215,7 +215,7 @@ public partial class ResourcesService : WorkBookService
 
     public async Task<ResourceBusiness> Patch(ResourceBusinessPatchRequest request)
     {
-        var po = await this.PatchObject<ResourceBusiness>(_userSessionProvider, request.Patch);
+        var po = await PatchObject<ResourceBusiness>(request.Patch);
 
         if (po.GetChangedFields().Contains(nameof(Resource.Name)))
         {
@@ -297,7 +297,7 @@ public partial class ResourcesService : WorkBookService
     
     public async Task<ResourceSecondaryEmail>? Patch(SecondaryEmailPatchRequest request)
     {
-        var po = await this.PatchObject<ResourceSecondaryEmail>(_userSessionProvider, request.Patch);
+        var po = await PatchObject<ResourceSecondaryEmail>(request.Patch);
 
         await ResourceForSetupAccess(po.Current.ResourceId); // Auth
 

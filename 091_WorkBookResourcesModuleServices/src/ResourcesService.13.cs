@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using WorkBook.Pipelines.Module.Services;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.Resources.BusinessModel;
-// using WorkBook.Resources.BusinessModel.Access; (namespace held by no part)
+using WorkBook.Resources.BusinessModel.Access;
 using WorkBook.Resources.DataAccess.Access;
 // using WorkBook.Resources.DataAccess.BusinessRules; (namespace held by no part)
 using WorkBook.Resources.Logic;

@@ -1,5 +1,10 @@
 using WorkBook.Shared.Constants;
 using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 
 namespace WorkBook.Resources.Module.Services;
@@ -130,7 +135,7 @@ public partial class ResourcesService
     [RequiredRole([WorkBookStatics.EmployeeSetupAccessLevel])]
     public async Task<SetupResourceProfileSubject> Patch(SetupResourceProfileSubjectPatchRequest request)
     {
-        var po = await this.PatchObject<SetupResourceProfileSubject>(_userSessionProvider, request.Patch);
+        var po = await PatchObject<SetupResourceProfileSubject>(request.Patch);
 
         // Title is validated only when the patch changes it, so patches to other fields leave an
         // existing title untouched.

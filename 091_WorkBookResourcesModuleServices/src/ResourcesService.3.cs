@@ -1,5 +1,11 @@
 using WorkBook.Shared.Constants;
 using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Requests.Resources;
 namespace WorkBook.Resources.Module.Services;
 
 public partial class ResourcesService

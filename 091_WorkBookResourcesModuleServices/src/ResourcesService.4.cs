@@ -1,5 +1,5 @@
 using ServiceStack;
-// using WorkBook.Resources.BusinessModel.Access; (namespace held by no part)
+using WorkBook.Resources.BusinessModel.Access;
 // using WorkBook.Resources.BusinessModel.Access.Enums; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
@@ -63,7 +63,7 @@ public partial class ResourcesService : WorkBookService
             throw new ArgumentNullException(nameof(request.Patch));
         }
 
-        var po = await this.PatchObject<ResourceProfile>(_userSessionProvider, request.Patch);
+        var po = await PatchObject<ResourceProfile>(request.Patch);
         var resource = await ResourceForSetupAccess(po.Current.ResourceId);
 
         var userSession = await GetUserSessionAsync();
@@ -213,7 +213,7 @@ public partial class ResourcesService : WorkBookService
             throw new ArgumentNullException(nameof(request.Patch));
         }
 
-        var po = await this.PatchObject<SetupRessourceProfile>(_userSessionProvider, request.Patch);
+        var po = await PatchObject<SetupRessourceProfile>(request.Patch);
 
         if (po.Changed(x => x.Title) && string.IsNullOrEmpty(po.Current.Title))
         {

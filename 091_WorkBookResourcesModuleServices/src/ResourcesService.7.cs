@@ -158,7 +158,7 @@ public partial class ResourcesService : WorkBookService
   {
     if (request == null) throw new ArgumentNullException(nameof(request));
 
-    IPatchDataObject<Contact> po = await this.PatchObject(_userSessionProvider, request.Patch);
+    IPatchDataObject<Contact> po = await PatchObject<Contact>(request.Patch);
     await ResourceForSetupAccess(po.Current.Id);
     await po.Execute();
 
@@ -250,7 +250,7 @@ public partial class ResourcesService : WorkBookService
         throw new WorkBookMessageException("Please provide a valid customer Id.");
     }
 
-    IPatchDataObject<ContactCustomerAccess> po = await this.PatchObject(_userSessionProvider, request.Patch);
+    IPatchDataObject<ContactCustomerAccess> po = await PatchObject<ContactCustomerAccess>(request.Patch);
     await ResourceForSetupAccess(po.Current.ResourceId);
     await po.Execute();
 

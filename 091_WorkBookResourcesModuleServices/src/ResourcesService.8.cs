@@ -207,7 +207,7 @@ namespace WorkBook.Resources.Module.Services
             if (request == null)
                 throw new ArgumentNullException(nameof(request));
 
-            IPatchDataObject<ContactCustomerAccessSetting> po = await this.PatchObject<ContactCustomerAccessSetting>(_userSessionProvider, request.Patch);
+            IPatchDataObject<ContactCustomerAccessSetting> po = await PatchObject<ContactCustomerAccessSetting>(request.Patch);
             // Setup access is checked against the contact the setting belongs to, before any
             // change is allowed.
             await ResourceForSetupAccess(po.Current.ResourceId);
@@ -414,7 +414,7 @@ namespace WorkBook.Resources.Module.Services
                 || request.Patch == null)
                 throw new WorkBookMessageException(GetMessage(MessageEnum.Common_InvalidRequestMessage), MessageEnum.Common_InvalidRequestMessage);
 
-            IPatchDataObject<Supplier> po = await this.PatchObject<Supplier>(_userSessionProvider, request.Patch);
+            IPatchDataObject<Supplier> po = await PatchObject<Supplier>(request.Patch);
             // Setup access on the supplier is checked before the patch runs.
             await ResourceForSetupAccess(po.Current.Id);
             await po.Execute(false);

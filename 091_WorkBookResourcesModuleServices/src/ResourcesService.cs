@@ -39,7 +39,6 @@ namespace WorkBook.Resources.Module.Services
 
         private readonly ResourceMentionSearch _resourceMentionSearchLogic;
         private readonly IResourcesLogic _resourcesLogic;
-        private readonly IResourceTeamLogic _resourceTeamLogic;
         private readonly IResourceTypeDbContext _resourceTypeDbContext;
         private readonly IMailer _mailer;
 
@@ -200,14 +199,15 @@ namespace WorkBook.Resources.Module.Services
                 {
                     using (var pipelineService = ResolveService<PipelineService>())
                     {
-                        await pipelineService.Put(new PipelineNewRequest
+                        // Sent through the pipeline service's route: its Put handler stands in 064's left-out PipelineService.3.cs.
+                        await pipelineService.ResolveAsync<object>(new PipelineNewRequest
                         {
                             ResourceId = prospect.Id,
                             CompanyId = null,
                             ResponsibleEmployeeId = prospect.ResponsibleResourceId,
                             Title = prospect.Title,
                             ContactResourceId = prospect.PrimaryContactId
-                        });
+                        }, "PUT");
                     }
                 }
             }

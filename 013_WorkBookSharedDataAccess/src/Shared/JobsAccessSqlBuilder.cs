@@ -65,6 +65,87 @@ namespace WorkBook.Shared.DataAccess.Shared
         }
 
         /// <summary>
+        /// Employee access: an EmployeeCompany row for the job's company that allows job access and a customer access
+        /// row (resaccess) for the job's customer, both of the same employee; an access type with a column of its own on
+        /// EmployeeCompany asks for that column too. loadAllEmployeeAccess keeps only the always-loaded joins.
+        /// </summary>
+        public IJobsAccessSqlBuilder WithEmployeeJobAccessFilter(int? resourceId, int? resourceTypeId, int? accountType, bool? customerDisplay, CompanyEmployeeAccess accessType, bool fullJobAccessLimitToTeamMembers, List<JobAccessAlwaysJoinTabel> alwaysLoadedTabels = null, bool loadAllEmployeeAccess = false)
+        {
+            if (loadAllEmployeeAccess)
+                return this;
+
+            var query = _sqlExpression.Value;
+            var loadAllAccess = !resourceId.HasValue;
+            if (alwaysLoadedTabels == null || !alwaysLoadedTabels.Contains(JobAccessAlwaysJoinTabel.EmployeeCompany))
+                JobSqlExpressionJoinEmployeeCompany(query, resourceId, loadAllAccess);
+            if (alwaysLoadedTabels == null || !alwaysLoadedTabels.Contains(JobAccessAlwaysJoinTabel.ResourceAccess))
+                JobSqlExpressionJoinResourceAccess(query, resourceId, loadAllAccess);
+
+            query.Where<EmployeeCompany, ResourceAccessDTO>((ec, ra) => ec.EmployeeId == ra.ResourceId && ec.AllowJobAccess == true);
+            if (!loadAllAccess)
+                query.Where<EmployeeCompany>(ec => ec.EmployeeId == resourceId);
+            if (customerDisplay.HasValue)
+                query.Where<ResourceAccessDTO>(ra => ra.Display == customerDisplay.Value);
+            if (EmployeeAccessColumns.TryGetValue(accessType, out var column))
+                query.Where(column);
+
+            // Full job access through the company roles is limited to the jobs whose team holds the employee.
+            if (fullJobAccessLimitToTeamMembers && resourceId.HasValue)
+            {
+                if (alwaysLoadedTabels == null || !alwaysLoadedTabels.Contains(JobAccessAlwaysJoinTabel.JobTeam))
+                    query.Join<Job, JobTeam>((x, y) => x.Id == y.JobId);
+                query.Where<JobTeam>(x => x.ResourceId == resourceId);
+            }
+            return this;
+        }
+
+        /// <summary>
+        /// The EmployeeCompany flag that an access type asks for (the columns JobAccessCheckRequest names).
+        /// </summary>
+        private static readonly Dictionary<CompanyEmployeeAccess, System.Linq.Expressions.Expression<System.Func<EmployeeCompany, bool>>> EmployeeAccessColumns = new()
+        {
+            { CompanyEmployeeAccess.Time, ec => ec.AllowTime == true },
+            { CompanyEmployeeAccess.Material, ec => ec.AllowMaterial == true },
+            { CompanyEmployeeAccess.Mileage, ec => ec.AllowMileage == true },
+            { CompanyEmployeeAccess.Expense, ec => ec.AllowExpense == true },
+            { CompanyEmployeeAccess.Subsistence, ec => ec.AllowSubsistence == true },
+            { CompanyEmployeeAccess.VoucherRegistration, ec => ec.AllowVoucherRegistration == true },
+            { CompanyEmployeeAccess.PipelineAccess, ec => ec.AllowPipelineAccess == true },
+            { CompanyEmployeeAccess.JobCreate, ec => ec.AllowJobCreate == true },
+            { CompanyEmployeeAccess.FinancialData, ec => ec.AllowFinance == true },
+            { CompanyEmployeeAccess.JobStatus0, ec => ec.AllowJobStatus0 == true },
+            { CompanyEmployeeAccess.JobStatus1, ec => ec.AllowJobStatus1 == true },
+            { CompanyEmployeeAccess.JobStatus2, ec => ec.AllowJobStatus2 == true },
+            { CompanyEmployeeAccess.JobStatus3, ec => ec.AllowJobStatus3 == true },
+            { CompanyEmployeeAccess.JobStatus4, ec => ec.AllowJobStatus4 == true },
+            { CompanyEmployeeAccess.JobStatus5, ec => ec.AllowJobStatus5 == true },
+        };
+
+        /// <summary>
+        /// Portal users: the jobs of their ContactUserJobAccess rows (every user's rows for load types above zero), in
+        /// the allowed statuses.
+        /// </summary>
+        public IJobsAccessSqlBuilder WithPortalUserAccessFilter(int? resourceId, List<JobAccessAlwaysJoinTabel> alwaysLoadedTabels, JobAccessLoadingType loadType, List<int> allowedStatuses)
+        {
+            var query = _sqlExpression.Value;
+            if (alwaysLoadedTabels == null || !alwaysLoadedTabels.Contains(JobAccessAlwaysJoinTabel.ContactUserJobAccess))
+                JobSqlExpressionJoinContactUserAccess(query, resourceId, loadType > 0);
+            query.Where(x => Sql.In(x.StatusId, allowedStatuses));
+            return this;
+        }
+
+        /// <summary>
+        /// A job flagged AdminOnly is seen by administrators (account types up to Administrator) only; load types above
+        /// Current list other resources' access, whose account type is not known here, and keep every job.
+        /// </summary>
+        public IJobsAccessSqlBuilder WithLoadType(JobAccessLoadingType loadType, int? accountType)
+        {
+            if (loadType <= JobAccessLoadingType.Current && (!accountType.HasValue || accountType.Value > (int)UserAccountType.Administrator))
+                _sqlExpression.Value.Where(x => x.AdminOnly == false);
+            return this;
+        }
+
+        /// <summary>
         /// The returned query is detached from the builder, so later calls to
         /// WithAlwaysLoadedTabels start again from the base joins.
         /// </summary>
@@ -132,7 +213,7 @@ namespace WorkBook.Shared.DataAccess.Shared
                 expression = (j, ec) => ec.CompanyId == j.CompanyId && ec.EmployeeId == resourceId;
             }
 
-            query.Join(expression);
+            query.Join<Job, EmployeeCompany>(expression);
         }
 
         private void JobSqlExpressionJoinContactUserAccess(SqlExpression<Job> query, int? resourceId, bool loadAllAccess)
@@ -149,7 +230,7 @@ namespace WorkBook.Shared.DataAccess.Shared
                 expression = (job, access) => job.Id == access.JobId && access.ResourceId == resourceId;
             }
 
-            query.Join(expression);
+            query.Join<Job, ContactUserJobAccess>(expression);
         }
 
     }

@@ -11,5 +11,7 @@ namespace WorkBook.Shared.DataAccess.Shared
     {
         public const int Employee = 2;
         public const int ResourceUser = 10;
+        // The related type of an agent's resource relations (DbAccess): the value of 008's ResourceType.Resource.
+        public const int Resource = (int)WorkBook.Shared.Constants.ResourceType.Resource;
     }
 }

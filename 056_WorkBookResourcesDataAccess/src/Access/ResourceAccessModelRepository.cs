@@ -28,13 +28,13 @@ namespace WorkBook.Resources.DataAccess.Access
         {
             // The final argument differs from the parent lookup below, so parents are loaded
             // through a separately built expression.
-            var sqlResourcesExpression = (await GetResourceSqlExpression(_dbConnector, contextUser.IsAgent, 4, contextUser.UserId, true));
+            var sqlResourcesExpression = (await GetResourceSqlExpression(_dbConnector, contextUser.IsAgent, _jobSqlExpressionProvider(), contextUser.UserId, true));
             var filteredResources =
                 await GetFilteredResources(resourceIds, sqlResourcesExpression);
             var parentResourceIds = filteredResources.Where(e => e.ParentResourceId.HasValue).Select(e => e.ParentResourceId.Value).ToList();
             // Parents not returned here later become NoAccess, so a contact whose parent is hidden
             // still gets a model.
-            var parentResources = await GetFilteredResources(parentResourceIds.ToHashSet(), (await GetResourceSqlExpression(_dbConnector, contextUser.IsAgent, 4, contextUser.UserId, false)));
+            var parentResources = await GetFilteredResources(parentResourceIds.ToHashSet(), (await GetResourceSqlExpression(_dbConnector, contextUser.IsAgent, _jobSqlExpressionProvider(), contextUser.UserId, false)));
             var companyIds = filteredResources.Where(x => x.CompanyId.HasValue).Select(x => x.CompanyId.Value).Distinct();
             var companiesDictionary = await _dbConnector.Db.DictionaryAsync<int, string>(_dbConnector.Db.From<Resource>().Where(c => companyIds.Contains(c.Id)).Select(c => new { c.Id, c.Name }));
             // Lists the user's current employments, meaning no quit date and a set company, for
@@ -43,7 +43,7 @@ namespace WorkBook.Resources.DataAccess.Access
             {
                 Id = x.Id,
                 EmployeeId = x.EmployeeId,
-                CompanyId = x.ResourceIdCompany,
+                CompanyId = (int)x.ResourceIdCompany,
                 AllowEmployeeSetup = x.AllowEmployeeSetup
             }));
 
@@ -151,7 +151,7 @@ namespace WorkBook.Resources.DataAccess.Access
         private async Task<List<RessEmpTemp>> GetFilteredResources(IReadOnlySet<int> resourceIds, SqlExpression<Resource> sqlResourcesExpression)
         {
             sqlResourcesExpression.Where().WBIn(x => x.Id, resourceIds);
-            return (await _dbConnector.Db.SelectAsync<RessEmpTemp>(sqlResourcesExpression.WBSelect(x => new RessEmpTemp { Id = x.Id, ParentResourceId = x.ParentResourceId, TypeId = (int)x.TypeId, EmployeeId = x.EmployeeId, CompanyId = x.CompanyId })));
+            return (await _dbConnector.Db.SelectAsync<RessEmpTemp>(sqlResourcesExpression.Select(x => new RessEmpTemp { Id = x.Id, ParentResourceId = x.ParentResourceId, TypeId = (int)x.TypeId, EmployeeId = x.EmployeeId, CompanyId = x.CompanyId })));
         }
     }
 }

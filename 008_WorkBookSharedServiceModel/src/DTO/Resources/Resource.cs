@@ -226,6 +226,26 @@ namespace WorkBook.Shared.ServiceModel.DTO.Resources
         [ForeignKeyInformation(typeof(Portal), "Id", "", 0)]
         public int? PortalId { get; set; }
 
+        /// <summary>
+        /// An agent with global access sees every resource its job access opens (DbAccess).
+        /// </summary>
+        public bool? GlobalAccess { get; set; }
+
+        /// <summary>
+        /// An agent whose job access follows its contacts in the jobs (DbAccess).
+        /// </summary>
+        public bool? AddJobAccessOnContactInJob { get; set; }
+
+        /// <summary>
+        /// The company of an employee (ResourceAccessModelRepository).
+        /// </summary>
+        public int? CompanyId { get; set; }
+
+        /// <summary>
+        /// The employee id of an employee resource (ResourceAccessModelRepository).
+        /// </summary>
+        public int? EmployeeId { get; set; }
+
         public int? StartPageSilverlight { get; set; }
         public int? StartPageTouch { get; set; }
 
