@@ -120,7 +120,7 @@ namespace WorkBook.Resources.Module.Services
 			var teamsQuery = Db
 				.From<ResourceTeam>()
 				.WBIn(x => x.Id, requests.Select(x => x.TeamId))
-				.Select(x => x.Id);
+				.Select(x => new { x.Id, x.StandardFlag });
 
 			var teams = (await Db.WBSelectAsync(teamsQuery))
 				.ToDictionary(x => x.Id, x => x);

@@ -10,6 +10,7 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.Resources.BusinessModel;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Core.InterestCode;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
@@ -22,6 +23,15 @@ namespace WorkBook.Resources.Module.Services;
 public partial class ResourcesService : WorkBookService
 {
     #region ResourceInterest
+
+    /// <summary>
+    /// Inserts one resource interest and returns it with its new id (written from the Put below).
+    /// </summary>
+    private static async Task<ResourceInterest> PutObject(IDbConnection db, ResourceInterest resourceInterest)
+    {
+        resourceInterest.Id = (int)await db.InsertAsync(resourceInterest, selectIdentity: true);
+        return resourceInterest;
+    }
 
     [RequiredRole("Employee")]
     public async Task<List<ResourceInterest>> Put(ResourceInterest[] requests)
@@ -55,7 +65,7 @@ public partial class ResourcesService : WorkBookService
             throw new WorkBookMessageException(GetMessage(MessageEnum.YouCanOnlyChangeInterestsForYourself), MessageEnum.YouCanOnlyChangeInterestsForYourself);
         }
         
-        var x = From<ResourceInterest>();
+        var x = Db.From<ResourceInterest>();
 
         foreach (var request in requests)
         {
@@ -64,7 +74,7 @@ public partial class ResourcesService : WorkBookService
 
         var records = await Db.SelectAsync(x);
 
-        await Db.WBDeleteByIdsAsync<ResourceInterest>(records.Select(r => r.Id), hardDelete: false);
+        await Db.WBDeleteByIdsAsync<ResourceInterest>(records.Select(r => r.Id));
 
         foreach (var ev in records)
             SendToChannel("ResourceInterestUpdated", new { Id = ev.Id, ResourceId = ev.ResourceId, InterestId = ev.InterestId, Action = "Delete" });
@@ -76,13 +86,13 @@ public partial class ResourcesService : WorkBookService
     {
         if (request.InterestIds == null || request.InterestIds.Length == 0)
         {
-            return await Db.ColumnAsync<int>(From<ResourceInterest>()
+            return await Db.ColumnAsync<int>(Db.From<ResourceInterest>()
                 .Select("DISTINCT resourceId"));
         }
 
-        return await Db.ColumnAsync<int>(From<Interest>()
+        return await Db.ColumnAsync<int>(Db.From<Interest>()
             .Join<ResourceInterest>((i, ri) => i.Id == ri.InterestId)
-            .Where(x => x.Id, request.InterestIds)
+            .Where(x => Sql.In(x.Id, request.InterestIds))
             .Select(nameof(ResourceInterest.ResourceId)));
     }
 
@@ -97,7 +107,7 @@ public partial class ResourcesService : WorkBookService
         if (request.OwnerResourceId == null)
             request.OwnerResourceId = UserSession.UserId;
 
-        var query = From<ResourceFavorite>();
+        var query = Db.From<ResourceFavorite>();
         if (request.FavoriteResourceId.HasValue)
         {
             query.Where(x => x.OwnerResourceId == UserSession.UserId && x.FavoriteResourceId == request.FavoriteResourceId);
@@ -130,7 +140,7 @@ public partial class ResourcesService : WorkBookService
         if (favoriteResource == null)
             throw new Exception("Invalid favorite resource id");
 
-        var cond = From<ResourceFavorite>();
+        var cond = Db.From<ResourceFavorite>();
         cond.Where(x => x.FavoriteResourceId == request.FavoriteResourceId && x.OwnerResourceId == request.OwnerResourceId);
         var existingFavorite = await Db.SingleAsync(cond);
         if (existingFavorite != null)
@@ -150,7 +160,7 @@ public partial class ResourcesService : WorkBookService
 
         ResourceFavorite? existing = null;
 
-        var cond = From<ResourceFavorite>();
+        var cond = Db.From<ResourceFavorite>();
         cond.Where(x => x.Id == request.Id);
         existing = await Db.SingleAsync(cond);
         if (existing != null)
@@ -170,7 +180,7 @@ public partial class ResourcesService : WorkBookService
         if (request == null)
             throw new ArgumentNullException(nameof(request));
 
-        var q = From<ResourceFavorite>();
+        var q = Db.From<ResourceFavorite>();
         q.Where(x => x.OwnerResourceId == request.ResourceId || x.FavoriteResourceId == request.ResourceId);
 
         var items = await Db.SelectAsync(q);
@@ -286,7 +296,7 @@ public partial class ResourcesService : WorkBookService
         foreach (var resourceId in records.Select(r => r.ResourceId).Distinct())
             await ResourceForSetupAccess(resourceId); // Auth
 
-        await Db.WBDeleteByIdsAsync<ResourceSecondaryEmail>(ids, hardDelete: false);
+        await Db.WBDeleteByIdsAsync<ResourceSecondaryEmail>(ids);
         return true;
     }
 
@@ -325,7 +335,7 @@ public partial class ResourcesService : WorkBookService
         if (request == null)
             throw new ArgumentNullException(nameof(request));
 
-        var q = From<ResourceRequiredApproval>();
+        var q = Db.From<ResourceRequiredApproval>();
         q.Join<ResourceSimpleDTO>((x, y) => x.Id == y.Id);
 
         if (request.TypeId.HasValue)

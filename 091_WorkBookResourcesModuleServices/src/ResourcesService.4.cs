@@ -344,4 +344,96 @@ public partial class ResourcesService : WorkBookService
         q.Select(x => x.Id);
         return await Db.WBSelectAsync<Resource, int>(q);
     }
+
+    /// <summary>
+    /// The resource query of a resources filter request (written from its two callers and the request's
+    /// documentation): the user's resource query, always limited by the resource types (2 and 10 when none are given,
+    /// 10 left out with DefaultAddContacts false; company ids add 2), Active, ContactName and ResourceIds; the other
+    /// filters given apply together, or with Union any one of them.
+    /// </summary>
+    private async Task<SqlExpression<Resource>> ResourcesRequestFilter(ResourcesRequestParameters request)
+    {
+        var q = await GetResourceSqlExpression();
+        var types = request.ResourceType is { Count: > 0 } ? request.ResourceType.ToList() : request.DefaultAddContacts == false ? [2] : [2, 10];
+        if (request.CompanyIds is { Length: > 0 } && !types.Contains(2))
+            types.Add(2);
+        q.Where(x => Sql.In(x.TypeId, types));
+        if (request.Active.HasValue)
+            q.Where(x => x.Active == request.Active.Value);
+        if (!string.IsNullOrEmpty(request.ContactName))
+            q.Where(x => Sql.In(x.Id, Db.From<Resource>().Where(c => c.Name.Contains(request.ContactName)).Select(c => c.ParentResourceId)));
+        if (request.ResourceIds != null)
+            q.Where(x => Sql.In(x.Id, request.ResourceIds));
+
+        var userId = UserSession.UserId;
+        var filters = new List<System.Linq.Expressions.Expression<Func<Resource, bool>>>();
+        if (request.ApplicationAccessRoleId is { Count: > 0 })
+            filters.Add(x => Sql.In(x.ApplicationAccessRoleId, request.ApplicationAccessRoleId));
+        if (request.LeadSource.HasValue)
+            filters.Add(x => x.IsLeadSource == request.LeadSource.Value);
+        if (request.Partner.HasValue)
+            filters.Add(x => x.IsPartner == request.Partner.Value);
+        if (request.ResourceBusinessId is { Count: > 0 })
+            filters.Add(x => Sql.In(x.ResourceBusinessId, request.ResourceBusinessId));
+        if (request.CountryId is { Count: > 0 })
+            filters.Add(x => Sql.In(x.Country, request.CountryId.Select(c => c.ToString()).ToList()));
+        if (request.StateId is { Count: > 0 })
+            filters.Add(x => Sql.In(x.CountryStateId, request.StateId));
+        if (request.CountyId is { Count: > 0 })
+            filters.Add(x => Sql.In(x.CountryCountyId, request.CountyId));
+        if (request.ResponsibleResourceId is { Count: > 0 })
+            filters.Add(x => Sql.In(x.ResponsibleResourceId, request.ResponsibleResourceId));
+        if (request.Favorite.HasValue)
+        {
+            var favorites = Db.From<ResourceFavorite>().Where(f => f.OwnerResourceId == userId).Select(f => f.FavoriteResourceId);
+            filters.Add(request.Favorite.Value ? x => Sql.In(x.Id, favorites) : x => !Sql.In(x.Id, favorites));
+        }
+        if (request.CompanyIds is { Length: > 0 })
+            filters.Add(x => Sql.In(x.Id, Db.From<WorkBook.Shared.ServiceModel.DTO.Core.EmployeeCompany>().Where(ec => Sql.In(ec.CompanyId, request.CompanyIds)).Select(ec => ec.EmployeeId)));
+        if (request.Email is { Count: > 0 })
+            filters.Add(x => Sql.In(x.Email, request.Email));
+        if (request.UserAccountType is { Count: > 0 })
+            filters.Add(x => Sql.In(x.UserAccountType, request.UserAccountType));
+        if (request.Bookable.HasValue)
+            filters.Add(x => x.ResourceBookable == request.Bookable.Value);
+        if (request.UsedAsSupplier)
+            filters.Add(x => x.UsedAsSupplier == true);
+        if (request.TeamIds is { Length: > 0 })
+            filters.Add(x => Sql.In(x.Id, Db.From<WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup.ResourceTeamMember>().Where(m => Sql.In(m.TeamId, request.TeamIds)).Select(m => m.ResourceId)));
+        if (request.ProfileSubjectIds is { Count: > 0 })
+            filters.Add(x => Sql.In(x.Id, Db.From<ResourceProfile>().Where(p => Sql.In(p.SubjectId, request.ProfileSubjectIds)).Select(p => p.ResourceId)));
+        if (!string.IsNullOrEmpty(request.ProfileText))
+            filters.Add(x => Sql.In(x.Id, Db.From<ResourceProfile>().Where(p => p.ProfileText.Contains(request.ProfileText)).Select(p => p.ResourceId)));
+        if (request.InterestCodes != null && request.InterestCodes.Any())
+            filters.Add(x => Sql.In(x.Id, Db.From<ResourceInterest>().Where(i => Sql.In(i.InterestId, request.InterestCodes.ToList())).Select(i => i.ResourceId)));
+        if (request.Names is { Count: > 0 })
+            filters.Add(x => Sql.In(x.Name, request.Names));
+        if (request.Initials is { Count: > 0 })
+            filters.Add(x => Sql.In(x.Initials, request.Initials));
+        if (request.LastLoginDateBefore.HasValue)
+            filters.Add(x => x.LastLoginDate < request.LastLoginDateBefore.Value);
+        if (request.ParentResourceId.HasValue)
+            filters.Add(x => x.ParentResourceId == request.ParentResourceId.Value);
+        if (request.OtherContactsOnMyParentResource)
+            filters.Add(x => Sql.In(x.ParentResourceId, Db.From<Resource>().Where(r => r.Id == userId).Select(r => r.ParentResourceId)));
+
+        if (filters.Count > 0)
+        {
+            // One lambda over the filters' bodies, joined by OR (Union) or AND.
+            var parameter = filters[0].Parameters[0];
+            var body = filters.Select(f => new System.Linq.Expressions.Expression[] { f.Body, f.Parameters[0] })
+                .Select(b => ReferenceEquals(b[1], parameter) ? b[0] : new ParameterSwap((System.Linq.Expressions.ParameterExpression)b[1], parameter).Visit(b[0]))
+                .Aggregate((a, b) => request.Union ? System.Linq.Expressions.Expression.OrElse(a, b) : System.Linq.Expressions.Expression.AndAlso(a, b));
+            q.Where(System.Linq.Expressions.Expression.Lambda<Func<Resource, bool>>(body, parameter));
+        }
+        return q;
+    }
+
+    /// <summary>
+    /// Puts one lambda parameter in place of another (ResourcesRequestFilter joins the filters' bodies).
+    /// </summary>
+    private sealed class ParameterSwap(System.Linq.Expressions.ParameterExpression from, System.Linq.Expressions.ParameterExpression to) : System.Linq.Expressions.ExpressionVisitor
+    {
+        protected override System.Linq.Expressions.Expression VisitParameter(System.Linq.Expressions.ParameterExpression node) => node == from ? to : node;
+    }
 }

@@ -175,7 +175,8 @@ namespace WorkBook.Resources.Module.Services
 
         public async Task<Resource> Patch(ResourcePatchRequest request)
         {
-            return await Patch(new ResourcePatchInternalRequest { Patch = request.Patch, ChangeResourceFolder = request.ChangeResourceFolder });
+            // Sent through its route: this version's ResourcePatchInternalRequest handler stands in no built piece.
+            return await ResolveAsync<Resource>(new ResourcePatchInternalRequest { Patch = request.Patch, ChangeResourceFolder = request.ChangeResourceFolder }, "PATCH");
         }
 
         public async Task Post(ResourceContactNotifyRequest request)

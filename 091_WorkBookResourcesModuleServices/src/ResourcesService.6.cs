@@ -62,7 +62,7 @@ namespace WorkBook.Resources.Module.Services
 
             // Single throws when the id matches no employee, and also when an employee has no
             // company row to join.
-            return (await cmd.SelectAsync<int>()).Single();
+            return (await Db.SelectAsync<int>(cmd)).Single();
         }
 
         public async Task<List<ResourceWithEmployeeVisualization>> Get(ResourceWithEmployeesVisualizationRequest request)
@@ -250,7 +250,7 @@ namespace WorkBook.Resources.Module.Services
                 {
                     foreach (var groupId in request.GroupIds)
                     {
-                        await this.ResolveAsync(new ResourceGroupReference() { GroupId = groupId, ResourceId = id });
+                        await this.ResolveAsync<ResourceGroupReference>(new ResourceGroupReference() { GroupId = groupId, ResourceId = id }, "PUT");
                     }
                 });
             }

@@ -194,7 +194,8 @@ public partial class ResourcesService : WorkBookService
     if (request == null)
       throw new ArgumentNullException(nameof(request));
 
-    var c = await Get(new ResourceContactRequest() { Id = request.Id });
+    // Sent through its route: the ResourceContactRequest handler stands in the left-out ResourcesService.v3.cs.
+    var c = await ResolveAsync<ResourceContact>(new ResourceContactRequest() { Id = request.Id });
     if (c == null)
       throw new WorkBookMessageException("Please provide a valid contact Id.");
 
@@ -202,7 +203,8 @@ public partial class ResourcesService : WorkBookService
     if (customer == null)
       throw new WorkBookMessageException("Please provide a valid customer Id.");
 
-    var existing = await Get(new ContactCustomersAccessRequest()
+    // Sent through its route: the ContactCustomersAccessRequest handler stands in the left-out ResourcesService.17.cs.
+    var existing = await ResolveAsync<List<ContactCustomerAccessVisualization>>(new ContactCustomersAccessRequest()
     {
       ResourceId = request.Id,
       CustomerId = request.CustomerId
@@ -302,7 +304,8 @@ public partial class ResourcesService : WorkBookService
         MessageEnum.YouDoNotHavePermissionToAddOrRemoveContactCustomerJobAccess
       );
 
-    ContactCustomerAccessSetting row = await Get(new ContactCustomerAccessSettingRequest()
+    // Sent through its route: the ContactCustomerAccessSettingRequest handler stands in the left-out ResourcesService.8.cs.
+    ContactCustomerAccessSetting row = await ResolveAsync<ContactCustomerAccessSetting>(new ContactCustomerAccessSettingRequest()
     {
       Id = id
     });

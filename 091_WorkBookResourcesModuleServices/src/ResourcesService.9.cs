@@ -177,7 +177,7 @@ namespace WorkBook.Resources.Module.Services
         {
             // The name check below runs only when the patch changes Name, so an unchanged name is
             // never compared against itself.
-            var po = await (this as PelreTiaService).PatchObject(_userSessionProvider, request.Patch);
+            var po = await PatchObject<ResourceTeam>(request.Patch);
 
             //Hvis værdien er ændret ud af alle mulige, test om den allerede findes.
             if (po.Changed(x => x.Name))

@@ -16,21 +16,12 @@ namespace WorkBook.Tests.ResourcesModule;
 [Collection(ModuleHostCollection.Name)]
 public class CustomerEmployeeAccessServiceTests
 {
-    /// <summary>Answers the single resource lookup (its service, ResourcesService, is not built yet).</summary>
-    public class ResourceLookup : Service
-    {
-        public Resource Get(ResourceRequest request) => new Resource { Id = request.Id };
-    }
-
-    private sealed class ResourceLookupPlugin : IPlugin
-    {
-        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(ResourceLookup));
-    }
-
     [Fact]
     public async Task A_team_scope_without_a_team_is_refused_before_the_procedure_and_a_team_grant_runs_it_with_the_scope()
     {
-        using var host = new ModuleTestHost(new ResourcseModule(), new ResourceLookupPlugin());
+        using var host = ResourcesServiceTests.NewHost(out _);
+        host.Connection.Answer = cmd => cmd.CommandText.Contains("FROM \"Ress\"")
+            ? RecordingConnection.Table(new[] { "RessId", "RessTypeID" }, new object[] { 9, (short)3 }) : null;
         host.Connection.RowsAffected = 0;
 
         await Assert.ThrowsAnyAsync<Exception>(() =>

@@ -6,5 +6,7 @@ namespace WorkBook.Shared.Constants
 	public static class DimensionType
 	{
 		public const int Department = (int)DimensionEnum.Department;
+		// The resource team dimension: ResourcesService keeps teams in DimensionDetailCompany under dimension number 22.
+		public const int ResourceTeam = 22;
 	}
 }

@@ -3,7 +3,7 @@ namespace WorkBook.Resources.BusinessModel.Access
     /// <summary>
     /// An employee: editable when the context user's employment in the employee's company allows employee setup.
     /// </summary>
-    public class EmployeeAccess(int id, Company company) : ResourceAccess(id)
+    public class EmployeeAccess(int id, Company company) : ResourceAccess(id, ResourceTypes.Employee)
     {
         public Company Company { get; } = company;
 

@@ -9,6 +9,11 @@ namespace WorkBook.Resources.BusinessModel.Access
         int Id { get; }
 
         /// <summary>
+        /// The resource's type id (Resource.TypeId).
+        /// </summary>
+        int ResourceTypeId { get; }
+
+        /// <summary>
         /// Whether the context user may edit the resource (ResourcesService asks it of employee users).
         /// </summary>
         bool CanBeEdited();

@@ -20,7 +20,7 @@ namespace WorkBook.Resources.Module
         /// </summary>
         public void Register(IAppHost appHost)
         {
-            // appHost.RegisterService(typeof(ResourcesService)); (service left out of the build)
+            appHost.RegisterService(typeof(ResourcesService));
             appHost.RegisterService(typeof(EmployeeService));
             appHost.RegisterService(typeof(CustomerService));
             appHost.RegisterService(typeof(VacationService));
