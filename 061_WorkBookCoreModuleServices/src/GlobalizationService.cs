@@ -242,8 +242,8 @@ namespace WorkBook.Core.Module.Services
           Description = pt.Description,
           Name = pt.Name,
           IsTranslated = false,
-          PaymentTermsId = pt.Id,
-          LanguageId = request.LanguageId
+          PaymentTermId = pt.Id,
+          LCID = request.Id
         });
       }
       await Db.BulkInsertAsync(paymentTermTranslationInsertList);
@@ -277,9 +277,9 @@ namespace WorkBook.Core.Module.Services
         activityLanguageInsertList.Add(new ActivityLanguage()
         {
           ActivityType = au.ActivityType,
-          Name = au.Name,
+          Description = au.Description,
           ActivityId = au.ActivityId,
-          LanguageId = request.LanguageId,
+          LanguageId = request.Id,
           IsTranslated = false,
         });
       }
@@ -294,8 +294,8 @@ namespace WorkBook.Core.Module.Services
         {
           Description = ap.Description,
           Name = ap.Name,
-          ActivityPhaseId = ap.ActivityPhaseId,
-          LanguageId = request.LanguageId,
+          PhaseId = ap.PhaseId,
+          LanguageInterfaceId = request.Id,
           IsTranslated = false,
         });
       }
@@ -310,7 +310,7 @@ namespace WorkBook.Core.Module.Services
           Name = pml.Name,
           IsTranslated = false,
           PayModeId = pml.Id,
-          LanguageId = request.LanguageId
+          LCID = request.Id
         });
       }
       await Db.BulkInsertAsync(payModeLanguageInsertList);
@@ -321,11 +321,11 @@ namespace WorkBook.Core.Module.Services
       {
         financeAccountLanguageInsertList.Add(new FinanceAccountLanguage()
         {
-          Description = fal.Description,
+          AccountDescriptionTranslation = fal.AccountDescription,
           Name = fal.Name,
-          AccountingType = fal.AccountingType,
-          FinanceAccountId = fal.Id,
-          LanguageId = request.LanguageId,
+          AccountingType = fal.AccountType,
+          AccountId = fal.Id,
+          LCID = request.Id,
           IsTranslated = false,
         });
       }
@@ -342,7 +342,7 @@ namespace WorkBook.Core.Module.Services
           Header = sit.Header,
           InvoiceDate = sit.InvoiceDate,
           IsTranslated = false,
-          LanguageId = request.LanguageId,
+          LanguageCodeId = request.Id,
           Name = sit.Name
         });
       }
@@ -354,9 +354,9 @@ namespace WorkBook.Core.Module.Services
         expenseEntryTypeLanguageInsertList.Add(new ExpenseEntryTypeLanguage()
         {
           Description = ml.Description,
-          Name = ml.Name,
+          Title = ml.Title,
           IsTranslated = false,
-          LanguageId = request.LanguageId,
+          LCID = request.Id,
           ExpenseEntryTypeId = ml.Id
         });
       }

@@ -1,5 +1,5 @@
 using ServiceStack;
-// using WorkBook.Core.Module.Services; (its only file here, ReminderService.cs, is left out of the build)
+using WorkBook.Core.Module.Services;
 
 namespace WorkBook.Conversation.Module
 {
@@ -11,7 +11,7 @@ namespace WorkBook.Conversation.Module
         public void Register(IAppHost appHost)
         {
             appHost.RegisterService<Services.ConversationService>();
-            // appHost.RegisterService<ReminderService>(); (ReminderService.cs is left out of the build: see the csproj)
+            appHost.RegisterService<ReminderService>();
         }
     }
 }

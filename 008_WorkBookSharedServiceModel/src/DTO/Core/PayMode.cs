@@ -44,6 +44,11 @@ public class PayMode
 	[Alias("PayLabel")]
 	public string? Label { get; set; }
 
+	/// <summary>
+	/// Copied into each language's PayModeLanguage when a language is activated.
+	/// </summary>
+	public string? Comment { get; set; }
+
 	[Alias("PayAccNo")]
 	[StringLength(50)]
 	public string? AccountNumber{ get; set; }

@@ -45,6 +45,16 @@ namespace WorkBook.Shared.ServiceModel.DTO.PayModes
         public string AnnotationLayout { get; set; }
 
         public int? CurrencyId { get; set; }
+
+        /// <summary>
+        /// The pay mode's name and comment copied when a language is activated; IsTranslated stays
+        /// false until the copy is edited.
+        /// </summary>
+        public string Name { get; set; }
+
+        public string Comment { get; set; }
+
+        public bool IsTranslated { get; set; }
     }
 
 }

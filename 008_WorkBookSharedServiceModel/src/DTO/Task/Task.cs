@@ -210,6 +210,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.Task
         [ForeignKeyInformation(typeof(TicketType), nameof(TicketType.Id))]
         public int? TicketTypeId { get; set; }
 
+        /// <summary>
+        /// 0 for a task that is not hidden; see TaskHiddenStateEnum (a template task).
+        /// </summary>
+        public int HiddenStateId { get; set; }
+
         [ApiMember(Name = "TicketReceived", DataType = "string", Format = "date-time", IsRequired = false, Description = "The date and time stamp for when the ticket was received.")]
         public DateTime? TicketReceived { get; set; }
 

@@ -261,6 +261,14 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Activities
         public string Description { get; set; }
 
         /// <summary>
+        /// Copied with the text when a language is activated; IsTranslated stays false until the
+        /// copy is edited.
+        /// </summary>
+        public int ActivityType { get; set; }
+
+        public bool IsTranslated { get; set; }
+
+        /// <summary>
         /// RecId is auto-incremented and also marked PrimaryKey, so the table key is effectively
         /// composite with ActivityId and LanguageId.
         /// </summary>

@@ -66,5 +66,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Activities
 
         [Alias("PhaseDescription")]
         public string Description { get; set; }
+
+        /// <summary>
+        /// False for the copy written when a language is activated, until it is edited.
+        /// </summary>
+        public bool IsTranslated { get; set; }
     }
 }

@@ -25,6 +25,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account
         public string AccountNumber { get; set; }
         [Alias("AccDesc")] [ApiMember(Name = "AccountDescription", DataType = "string", IsRequired = true, Description = "The description of the associated account.")]
         public string AccountDescription { get; set; }
+        /// <summary>
+        /// Copied into each language's FinanceAccountLanguage when a language is activated.
+        /// </summary>
+        public string Name { get; set; }
         [Alias("RespEmpId")] [ForeignKeyInformation(typeof(Employee), nameof(Employee.Id))] [ApiMember(Name = "ResponsibleEmployeeId", DataType = "integer", Format = "int32", IsRequired = false, Description = "The identifier of the associated employee who is held responsible.")]
         public int? ResponsibleEmployeeId { get; set; }
         [Alias("AllowVendInv")] [ApiMember(Name = "AllowVendorInvoice", DataType = "boolean", IsRequired = true, Description = "The flag that indicates whether or not it allows vendor invoice. If true, the finance account allows vendor invoice. Otherwise, it does not.")]

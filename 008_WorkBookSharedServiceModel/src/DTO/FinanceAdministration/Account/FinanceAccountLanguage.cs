@@ -28,5 +28,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account
 
         [Alias("AccDescTranslation")]
         public string AccountDescriptionTranslation { get; set; }
+
+        /// <summary>
+        /// Name and AccountingType are copied from the account when a language is activated;
+        /// IsTranslated stays false until the copy is edited.
+        /// </summary>
+        public string Name { get; set; }
+
+        public int AccountingType { get; set; }
+
+        public bool IsTranslated { get; set; }
     }
 }

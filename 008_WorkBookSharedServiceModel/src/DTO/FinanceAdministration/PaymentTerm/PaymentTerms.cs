@@ -55,6 +55,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerm
         public string Description { get; set; }
 
         /// <summary>
+        /// Copied into each language's PaymentTermTranslation when a language is activated.
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
         /// Days and Months are non-nullable ints, so an unset term reads as 0 and not as missing.
         /// </summary>
         [ApiMember(

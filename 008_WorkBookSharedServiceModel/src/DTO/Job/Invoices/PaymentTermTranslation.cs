@@ -27,5 +27,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         public int LCID { get; set; }
 
         public string InvoiceText { get; set; }
+
+        /// <summary>
+        /// Name, Description and IsTranslated are the translatable copy that activating a language
+        /// writes (GlobalizationService); IsTranslated stays false until the text is edited.
+        /// </summary>
+        public string Name { get; set; }
+
+        public string Description { get; set; }
+
+        public bool IsTranslated { get; set; }
     }
 }

@@ -44,6 +44,16 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
         public int InvoiceTypeId { get; set; }
         [ForeignKeyInformation(typeof(LanguageDTO), "Id"), AliasAttribute("LCID")]
         public int LanguageCodeId { get; set; }
+
+        /// <summary>
+        /// The title's wording (name, header, footer, invoice-date label) that activating a
+        /// language copies; IsTranslated stays false until the copy is edited.
+        /// </summary>
+        public string Name { get; set; }
+        public string Header { get; set; }
+        public string Footer { get; set; }
+        public string InvoiceDate { get; set; }
+        public bool IsTranslated { get; set; }
         public string TypeTitle { get; set; }
         public bool IsDefault { get; set; }
     }

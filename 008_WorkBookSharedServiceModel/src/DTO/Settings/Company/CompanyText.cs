@@ -37,5 +37,25 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Company
 
 		[Alias("TextVal")]
 		public string Value { get; set; }
+
+		/// <summary>
+		/// The translatable company texts that activating a language copies (GlobalizationService);
+		/// IsTranslated stays false until the copy is edited.
+		/// </summary>
+		public string Name { get; set; }
+
+		public string Longname { get; set; }
+
+		public string Description { get; set; }
+
+		public string Footer { get; set; }
+
+		public string BankDetails { get; set; }
+
+		public string FiscalDetails { get; set; }
+
+		public string TradeRegistryData { get; set; }
+
+		public bool IsTranslated { get; set; }
 	}
 }

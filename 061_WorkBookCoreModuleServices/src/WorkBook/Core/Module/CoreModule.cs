@@ -19,7 +19,7 @@ public class CoreModule : IPlugin
         appHost.RegisterService(typeof(Services.NoteService));
         // appHost.RegisterService(typeof(Services.MailService)); (service left out of the build)
         appHost.RegisterService(typeof(Services.CheckList.CheckListService));
-        // appHost.RegisterService(typeof(Services.GlobalizationService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.GlobalizationService));
         appHost.RegisterService(typeof(Services.AccessService));
         appHost.RegisterService(typeof(Services.Visualization.ColorService));
         appHost.RegisterService(typeof(Services.GridStateService));

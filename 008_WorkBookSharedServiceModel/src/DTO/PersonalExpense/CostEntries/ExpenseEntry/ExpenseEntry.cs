@@ -354,6 +354,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEn
         public string Title { get; set; }
 
         /// <summary>
+        /// Copied into each language's ExpenseEntryTypeLanguage when a language is activated.
+        /// </summary>
+        public string Description { get; set; }
+
+        /// <summary>
         /// The ApiMember Name on this property is "Title", a copy of the Title member above, so the
         /// documented name does not match the property. Valid values come from enum 806.
         /// </summary>

@@ -23,5 +23,13 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEn
         public int LCID { get; set; }
 
         public string Title { get; set; }
+
+        /// <summary>
+        /// Copied from the type when a language is activated; IsTranslated stays false until the
+        /// copy is edited.
+        /// </summary>
+        public string Description { get; set; }
+
+        public bool IsTranslated { get; set; }
     }
 }

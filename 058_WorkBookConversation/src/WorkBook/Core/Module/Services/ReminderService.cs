@@ -8,6 +8,7 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Exceptions;
 // using WorkBook.Shared.ServiceModel.VisualizationDTO.Resources; (namespace held by no part)
@@ -410,7 +411,7 @@ namespace WorkBook.Core.Module.Services
             {
                 var q = Db.From<ReminderTaskClosure>();
                 q.Join<ReminderTaskClosure, Shared.ServiceModel.DTO.Task.Task>((x, y) => x.TaskId == y.Id);
-                q.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(x => x.StateId == Shared.ServiceModel.DTO.Task.WbTaskState.FinishedTaskState.Id 
+                q.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(x => x.TaskStatus == (short)WorkBookEnum.TaskStatusEnum.Completed 
                                                                          && x.HiddenStateId != (int)TaskHiddenStateEnum.Template
                                                                          && x.TicketTypeId == null);
                 q.Select<ReminderTaskClosure>(x => new
@@ -422,7 +423,7 @@ namespace WorkBook.Core.Module.Services
                     CreateResourceId = x.CreateResourceId,
                     Private = x.Private,
                     ResourceIdList = x.ResourceIdList,
-                    CreatedDate = x.CreatedDate,
+                    CreatedDate = x.CreateDate,
                 });
 
                 remindersOnClosedTasks = await Db.SelectAsync<Reminder>(q);
