@@ -111,11 +111,11 @@ namespace WorkBook.Core.Module.Services
 					"{CRL.FromCurrency} = R.Id2 AND " +
 					"{CRL.ToCurrency} = R.Id3 AND " +
 					"R.Date4 BETWEEN {CRL.FromDate} AND {CRL.ToDate}"
-					.Replace("{CRL.CurrencyTableId}", query1.Column<CurrencyRateLookup>(x => x.CurrencyTableId, caseInsensitive: true))
-					.Replace("{CRL.FromCurrency}", query1.Column<CurrencyRateLookup>(x => x.FromCurrencyId, caseInsensitive: true))
-					.Replace("{CRL.ToCurrency}", query1.Column<CurrencyRateLookup>(x => x.ToCurrencyId, caseInsensitive: true))
-					.Replace("{CRL.FromDate}", query1.Column<CurrencyRateLookup>(x => x.FromDate, caseInsensitive: true))
-					.Replace("{CRL.ToDate}", query1.Column<CurrencyRateLookup>(x => x.ToDate, caseInsensitive: true)));
+					.Replace("{CRL.CurrencyTableId}", query1.Column<CurrencyRateLookup>(x => x.CurrencyTableId, true))
+					.Replace("{CRL.FromCurrency}", query1.Column<CurrencyRateLookup>(x => x.FromCurrencyId, true))
+					.Replace("{CRL.ToCurrency}", query1.Column<CurrencyRateLookup>(x => x.ToCurrencyId, true))
+					.Replace("{CRL.FromDate}", query1.Column<CurrencyRateLookup>(x => x.FromDate, true))
+					.Replace("{CRL.ToDate}", query1.Column<CurrencyRateLookup>(x => x.ToDate, true)));
 
 
 				query1.Params.Add(WBIds.CreateMultiUniqueValuesSqlParameter("CurrencyRates", multiValues));
@@ -165,25 +165,6 @@ namespace WorkBook.Core.Module.Services
 				}
 			}
 			return results;
-		}
-
-		/// <summary>
-		/// Can also return a single Curreny rate, given a specific ID.
-		/// </summary>
-		public async Task<CurrencyRate> Get(CurrencyRateRequest request)
-		{
-			if (request == null)
-			{
-				throw new ArgumentNullException(nameof(request));
-			}
-
-			return await Db.SingleAsync<CurrencyRate>(x => x.Id == request.Id);
-		}
-
-		public async Task<List<CurrencyRate>> Get(CurrencyRatesRequest request)
-		{
-			var query = Db.From<CurrencyRate>();
-			return await Db.SelectAsync(query);
 		}
 
 		[RequiredRole(new[] { "2" })]
@@ -276,7 +257,7 @@ namespace WorkBook.Core.Module.Services
 			// removed rate.
 			await CreateTransactionAsync(async () =>
 				{
-					await Db.From<CurrencyRate>().Where(x => x.Id == rate.Id).ParameterizeDeleteAsync();
+					await Db.ParameterizeDeleteAsync(Db.From<CurrencyRate>().Where(x => x.Id == rate.Id));
 
 					await Post(new InsertJobIsDirtyCurrencyRequest
 					{
@@ -285,7 +266,7 @@ namespace WorkBook.Core.Module.Services
 						FromDate = rate.StartDate
 					});
 
-					await Post(new CurrencyRateLookupTableRebuildRequest { CurrencyTableId = rate.CurrencyTableId, CurrencyId = rate.CurrencyId, FromDate = rate.StartDate });
+					await Any(new CurrencyRateLookupTableRebuildRequest { CurrencyTableId = rate.CurrencyTableId, CurrencyId = rate.CurrencyId, FromDate = rate.StartDate });
 				});
 
 			SendToChannel("CurrencyRateUpdated", new { Id = request.Id, Status = "Delete" });

@@ -7,10 +7,10 @@ using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
-using WorkBook.Shared.ServiceModel.Requests.Abstract;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Abstract; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Security;
+// using WorkBook.Shared.ServiceModel.Security; (namespace held by no part)
 using WorkBook.RestEngine;
 
 namespace WorkBook.Core.Module.Services
@@ -260,7 +260,7 @@ namespace WorkBook.Core.Module.Services
 
                             (existingRate, bool changedRate) = await PatchInternal(new CurrencyRatesPatchRequest
                             {
-                                Patch = CreatePatchDictionary(existingRate, reset: false) // Means only send non null and non empty values
+                                Patch = CreatePatchDictionary(existingRate, ignoreDefaultValues: true) // Means only send non null and non empty values
                             }, false);
 
                             newRates.Add(existingRate);
@@ -376,7 +376,7 @@ namespace WorkBook.Core.Module.Services
 
 				if (!skipRebuild)
                 {
-                    await Post(new CurrencyRateLookupTableRebuildRequest
+                    await Any(new CurrencyRateLookupTableRebuildRequest
                     {
                         CurrencyTableId     = request.CurrencyTableId,
                         CurrencyId          = request.CurrencyId,

@@ -16,153 +16,49 @@ using ARSoft.Tools.Net.Spf;
 using Microsoft.Azure.NotificationHubs;
 using Microsoft.Data.SqlClient;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.FileStorage;
-using WorkBook.ServiceModel;
-using WorkBook.ServiceModel.Requests.Admin;
+// using WorkBook.RestEngine.FileStorage; (namespace held by no part)
+// using WorkBook.ServiceModel; (namespace held by no part)
+// using WorkBook.ServiceModel.Requests.Admin; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Client.Configuration;
-using WorkBook.Shared.DataAccess.POCO;
-using WorkBook.Shared.DataAccess.POCO.DTO;
-using WorkBook.Shared.DataAccess.POCO.DTO.LookupData;
-using WorkBook.Shared.DataAccess.POCO.Helper;
-using WorkBook.Shared.DataAccess.POCO.Helper.Client.Configuration;
-using WorkBook.Shared.DataAccess.POCO.Interfaces.ProjectManagement;
-using WorkBook.Shared.DataAccess.POCO.Requests;
-using WorkBook.Shared.DataAccess.POCO.Responses;
-using WorkBook.Shared.DataAccess.POCO.Validation;
-using WorkBook.Shared.Extensions.BulkExtensions;
+// using WorkBook.Shared.DataAccess.Client.Configuration; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.POCO; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.POCO.DTO; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.POCO.DTO.LookupData; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.POCO.Helper; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.POCO.Helper.Client.Configuration; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.POCO.Interfaces.ProjectManagement; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.POCO.Requests; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.POCO.Responses; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.POCO.Validation; (namespace held by no part)
+// using WorkBook.Shared.Extensions.BulkExtensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Lookups;
-using WorkBook.Shared.ServiceModel.DTO.File;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Lookups; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.File; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Module;
-using WorkBook.Shared.ServiceModel.DTO.Search;
+// using WorkBook.Shared.ServiceModel.DTO.Module; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Search; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Lookup;
-using WorkBook.Shared.ServiceModel.Requests.Module;
-using WorkBook.Shared.ServiceModel.Requests.Module.Plan;
-using WorkBook.Shared.ServiceModel.Requests.Module.Sales;
+// using WorkBook.Shared.ServiceModel.Requests.Lookup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Module; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Module.Plan; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Module.Sales; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Report;
 using WorkBook.Shared.ServiceModel.Responses.Core;
-using WorkBook.Shared.ServiceModel.Responses.Job;
-using WorkBook.Shared.ServiceModel.Responses.Lookup;
+// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Lookup; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Extensions;
-using WorkBook.Shared.Extensions.Events;
-using WorkBook.Shared.File;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
+// using WorkBook.Shared.Extensions.Events; (namespace held by no part)
+// using WorkBook.Shared.File; (namespace held by no part)
 using WorkBook.Shared.Media;
 
 namespace WorkBook.Core.Module.Services
 {
     public partial class CurrencyService : WorkBookService
     {
-        /// <summary>
-        /// Deletes a single exchange rate. It refuses to delete a rate for the table's base
-        /// currency, or the sentinel-dated first rate of a currency that has no other rate in the
-        /// table, because the lookup rebuild needs at least one rate per currency to compute any
-        /// pair.
-        /// </summary>
-        public async Task<bool> Any(CurrencyRatesDeleteRequest request)
-        {
-            var rate = await Db.SingleByIdAsync<CurrencyRate>(request.Id);
-
-            if (rate == null)
-            {
-                // A rate that is already gone counts as deleted, so repeating the request still
-                // reports success.
-                return true;
-            }
-
-            // The base currency of a table defines the denominator for every other rate in that
-            // table. Its own rate can therefore never be removed while the table names it as base.
-            var currencyTableUsingBaseCurrency =
-                await Db.ExistsAsync(
-                    Db.From<CurrencyTable>().Where(
-                        x => x.Id == rate.CurrencyTableId && x.BaseCurrencyId == rate.CurrencyId));
-
-            if (currencyTableUsingBaseCurrency)
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.GLE1999));
-            }
-
-            // A rate starting on this fixed sentinel date is treated as the opening rate of the
-            // currency in the table, covering every date before the next rate.
-            var isFirstRate = rate.StartDate == new DateTime(1900, 1, 1);
-
-            if (isFirstRate)
-            {
-                // The count includes the rate being deleted, so a count below 2 means this is the
-                // only rate left for the currency in this table.
-                var rateCount = await Db.CountAsync<CurrencyRate>(x =>
-                    x.CurrencyTableId == rate.CurrencyTableId && x.CurrencyId == rate.CurrencyId);
-
-                if (rateCount < 2)
-                {
-                    throw this.MessageException(MessageEnum.GLE1848);
-                }
-            }
-
-            // Only the row is removed here. The cached lookup rows are not rebuilt in this method.
-            await CreateTransactionAsync(async () =>
-            {
-                await Db.DeleteByIdAsync<CurrencyRate>(rate.Id);
-            });
-
-            // The event is sent only after the transaction completes. Listeners never see a delete
-            // that was rolled back, because a failure throws before this point.
-            SendToChannel(
-                EventChannelEnum.CurrencyRateUpdated.ToString(),
-                new
-                {
-                    currencyRateId = request.Id,
-                    action = "Delete"
-                }
-            );
-            return true;
-        }
-
-        /// <summary>
-        /// Deletes a currency table only when no company uses it and the caller asks for Cascade.
-        /// Otherwise it returns false and leaves the table in place.
-        /// </summary>
-        public async Task<bool> Any(CurrencyTableDeleteRequest request)
-        {
-            // Any company pointing at the table blocks the delete, and the error message lists
-            // those companies' codes.
-            var companies = await Db.SelectAsync<Company>(x => x.CurrencyTableId == request.CurrencyTableId);
-
-            if (companies != null && companies.Any())
-            {
-                throw this.MessageException(MessageEnum.GLE1004, companies.Select(x => x.Code).ToList().AsCsv());
-            }
-
-            try
-            {
-                return await CreateTransactionAsync(async () =>
-                {
-                    var count = 0;
-
-                    // Without Cascade the count stays 0, so the method returns false and nothing
-                    // is deleted.
-                    if (request.Cascade)
-                    {
-                        count += await Db.DeleteByIdAsync<CurrencyTable>(request.CurrencyTableId);
-                    }
-
-                    return count;
-                }) > 0;
-            }
-            catch (Exception e)
-            {
-                // Any failure inside the transaction is rethrown through HandleException, so
-                // callers get the service's usual error shape.
-                throw this.HandleException(e);
-            }
-        }
-
         /// <summary>
         /// Rebuilds lookup table for currency rates.
         /// </summary>
