@@ -91,15 +91,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             return results;
         }
 
-        public async Task<ExpenseEntryImport> Get(ExpenseEntryImportRequest request)
-        {
-            var result = await Db.SingleByIdAsync<ExpenseEntryImport>(request.Id).ConfigureAwait(false);
-
-            await CheckAccessToFinance(request.CompanyId).ConfigureAwait(false);
-
-            return result;
-        }
-
 
         #endregion
     }

@@ -38,52 +38,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
 {
 	public partial class ExpenseEntryService : WorkBookService
 	{
-		#region Expense Journal File Import
-		public async Task<FinanceJournalFileImportSpecification> Get(ExpenseEntryImportSpecificationRequest request)
-		{
-			return await Db.SingleByIdAsync<FinanceJournalFileImportSpecification>(
-				request.Id,
-				default
-				);
-		}
-
-        public async Task<List<FinanceJournalFileImportScript>> Get(ExpenseEntryImportSpecificationScriptsRequest request)
-        {
-            var scripts = Db.From<FinanceJournalFileImportScript>();
-
-            if (request.ImportId.HasValue)
-            {
-				scripts.Where(x => x.ImportId == request.ImportId.Value);
-            }
-
-            return await Db.SelectAsync(scripts,default);
-        }
-
-        public async Task<FinanceJournalFileImportScript> Get(ExpenseEntryImportSpecificationScriptRequest request)
-        {
-            return await Db.SingleByIdAsync<FinanceJournalFileImportScript>(
-                request.Id,
-                default
-                );
-        }
-        #endregion
-
-        #region Import Data Routines
-        public async Task<List<ImportDataRoutines>> Get(ExpenseEntryImportSpecificationScriptRoutinesRequest request)
-        {
-            var routines = Db.From<ImportDataRoutines>();
-
-            return await Db.SelectAsync(routines, default);
-        }
-        public async Task<ImportDataRoutines> Get(ExpenseEntryImportSpecificationScriptRoutineRequest request)
-        {
-            return await Db.SingleByIdAsync<ImportDataRoutines>(
-                request.Id,
-                default
-                );
-        }
-        #endregion
-
 		public async Task<List<EmployeeCreditCard>> Get(ExpenseEntryImportMappedCardsRequest request)
 		{
 			await this.CheckAccessToFinance(
@@ -112,26 +66,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
 					expenseCards,
 					default
 					);
-		}
-
-		public async Task<EmployeeCreditCard> Get(ExpenseEntryImportMappedCardRequest request)
-		{
-			await this.CheckAccessToFinance(
-				request.CompanyId
-				);
-
-			var card =
-				await Db.SingleByIdAsync<EmployeeCreditCard>(
-					request.Id,
-					default
-					);
-
-			if (card != null && card.CompanyId != null && card.CompanyId != request.CompanyId)
-			{
-				return null;
-			}
-
-			return card;
 		}
 	}
 }

@@ -17,6 +17,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
@@ -206,21 +207,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
 
         #region Expense Entry Import
         /// <summary>
-        /// Get the expense entry imports of the given company.
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<ExpenseEntryImport>> Get(ExpenseEntryImportsRequest request)
-        {
-            await CheckAccessToFinance(request.CompanyId);
-
-            SqlExpression<ExpenseEntryImport> e = Db.From<ExpenseEntryImport>();
-            e.Where(x => x.CompanyId == request.CompanyId);
-
-            return await Db.SelectAsync<ExpenseEntryImport>(e);
-        }
-
-        /// <summary>
         /// Get an expense entry import by id.
         /// returns a single DTO record from the database
         /// </summary>
@@ -316,7 +302,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
                 throw new ArgumentNullException(nameof(request));
             }
 
-            var po = await this.PatchObject(_userSessionProvider, request.Patch, null);
+            IPatchDataObject<ExpenseEntryImportDetail> po = await this.PatchObject(_userSessionProvider, request.Patch, null);
 
             await FinanceAccessExpenseEntryDetailCheckAsync(new List<int> { po.Original.Id});
 
@@ -472,7 +458,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
         {
             await FinanceAccessExpenseEntryDetailCheckAsync(new List<int> { request.Id });
 
-            var po = await this.PatchObject(_userSessionProvider,
+            IPatchDataObject<ExpenseEntryImportDetail> po = await this.PatchObject(_userSessionProvider,
                 new Dictionary<string, string> {
                     { PATCH_Field_ExpenseEntryImportDetail.Id, request.Id.ToString() },
                     { PATCH_Field_ExpenseEntryImportDetail.ReceiptFile,  request.ReceiptFile }

@@ -43,7 +43,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
         public async Task<FinanceJournalFileImportSpecification> Patch(ExpenseEntryImportSpecificationPatchRequest request)
         {
             if (request == null) throw new ArgumentNullException("request");
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            IPatchDataObject<FinanceJournalFileImportSpecification> po = await this.PatchObject(_userSessionProvider, request.Patch);
 
             if (po.Changed(x => x.DropFirstLinesQuantity))
             {
@@ -97,7 +97,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             var id = 0;
             // Only name, import type and file type are set on creation; all other fields keep
             // their defaults until patched.
-            id = await this.Db.InsertAsync(new FinanceJournalFileImportSpecification() { ImportName = request.ImportName, ImportTypeId = request.ImportTypeId, FileTypeId = request.FileTypeId },selectIdentity:true);
+            id = (int)await this.Db.InsertAsync(new FinanceJournalFileImportSpecification() { ImportName = request.ImportName, ImportTypeId = request.ImportTypeId, FileTypeId = request.FileTypeId },selectIdentity:true);
 
             // Read back by the new identity so the caller gets the row as stored, including
             // defaults filled by the database.
@@ -134,7 +134,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             // Clean references on Bank Account
             await this.Db.WBUpdateOnlyAsync(new Bank { ABRImportFormat = null },
                                                 onlyFields: x => new { x.ABRImportFormat },
-                                                where: this.Db.From<Bank>().Where(x => x.ABRImportFormat == request.Id), returnAffectedRowsCount: false);
+                                                fromExpression: this.Db.From<Bank>().Where(x => x.ABRImportFormat == request.Id));
 
             // Removed last, after its loaded data and the bank references to it have been cleared.
             await this.Db.DeleteByIdAsync<FinanceJournalFileImportSpecification>(request.Id);
@@ -179,7 +179,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
         public async Task<FinanceJournalFileImportScript> Patch(ExpenseEntryImportSpecificationScriptPatchRequest request)
         {
             if (request == null) throw new ArgumentNullException("request");
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            IPatchDataObject<FinanceJournalFileImportScript> po = await this.PatchObject(_userSessionProvider, request.Patch);
 
             await po.Execute();
             return po.Current;
@@ -228,7 +228,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
 
             // The script stores the routine's procedure name, not the routine id, so it is copied
             // from the chosen ImportDataRoutines row at creation.
-            id = await this.Db.InsertAsync(new FinanceJournalFileImportScript() { ScriptName = fromScript.ScriptProcedureName, Parameter = request.Parameter, ScriptType = request.ScriptType, FieldNumber=request.FieldNumber, SequenceNumber=request.SequenceNumber,ImportId = request.ImportId }, selectIdentity: true);
+            id = (int)await this.Db.InsertAsync(new FinanceJournalFileImportScript() { ScriptName = fromScript.ScriptProcedureName, Parameter = request.Parameter, ScriptType = request.ScriptType, FieldNumber=request.FieldNumber, SequenceNumber=request.SequenceNumber,ImportId = request.ImportId }, selectIdentity: true);
 
             return await this.Db.SingleByIdAsync<FinanceJournalFileImportScript>(id);
         }
@@ -293,7 +293,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
         {
             if (request == null) throw new ArgumentNullException("request");
             var remap = false;
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            IPatchDataObject<EmployeeCreditCard> po = await this.PatchObject(_userSessionProvider, request.Patch);
 
             // Access is checked against the stored company first, so a user cannot take over a
             // card from a company they have no finance access to.
@@ -399,7 +399,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             // Finance access to the target company is required before anything is inserted.
             await this.CheckAccessToFinance(request.CompanyId, true);
 
-            id = await this.Db.InsertAsync(new EmployeeCreditCard() { CardNumber = request.CardNumber, CompanyId = request.CompanyId, CardHolderName = request.CardHolderName, Comment = request.Comment, EmployeeId = request.EmployeeId, FinanceAccountId = request.FinanceAccountId, CardName = request.CardName }, selectIdentity: true);
+            id = (int)await this.Db.InsertAsync(new EmployeeCreditCard() { CardNumber = request.CardNumber, CompanyId = request.CompanyId, CardHolderName = request.CardHolderName, Comment = request.Comment, EmployeeId = request.EmployeeId, FinanceAccountId = request.FinanceAccountId, CardName = request.CardName }, selectIdentity: true);
 
             this.SendToUser(this.UserSession.UserId, "ExpenseEntryImportMappedCardUpdated", new { Id = id, Action = "Insert" });
 
