@@ -13,6 +13,8 @@ namespace WorkBook.Shared.Constants
 		FinalInvoice = 2,
 		Closed = 3,
 		Closed_3 = Closed,
+		// 029's mileage job list names the closed status in Danish.
+		Afsluttet = Closed,
 		Quote = 0,
 		WaitingForApproval = 6,
 		ApprovedForWork = 7,

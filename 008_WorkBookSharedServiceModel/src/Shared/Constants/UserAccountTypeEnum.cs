@@ -17,6 +17,8 @@ namespace WorkBook.Shared.Constants
 		EndUser = UserAccountType.AdvancedUser,
 		Finance = 101,
 		// The name 058 compares the administrator account type with.
-		Administrator = UserAccountType.Administrator
+		Administrator = UserAccountType.Administrator,
+		// The name 029's mileage job list and change check give the system administrator (SysAdmin).
+		SystemAdministrator = UserAccountType.Internal
 	}
 }

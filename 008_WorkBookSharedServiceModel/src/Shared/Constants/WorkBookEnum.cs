@@ -38,7 +38,10 @@ namespace WorkBook.Shared.Constants
 			OnHold = 2,
 			Closed = 3,
 			// The name 058 checks a finished ticket task with: the closed status.
-			Completed = Closed
+			Completed = Closed,
+			// The name 029's mileage job list (and 047) give an open task: the new status, the one status before
+			// on hold and closed.
+			Active = New
 		}
 	}
 }

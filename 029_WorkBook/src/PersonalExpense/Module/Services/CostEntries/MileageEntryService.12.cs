@@ -18,39 +18,6 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
     [Authenticate]
     public partial class MileageEntryService : WorkBookService
     {
-        public async Task<MileageDirveLocationReference> Get(MileageDistanceRequest request)
-        {
-            // A stored pair matches in either direction, so A to B and B to A read the same row
-            // and need only be saved once.
-            var reference = await Db.From<MileageDirveLocationReference>()
-                .Where(x =>
-                    (x.LocationA == request.StartLocationId && x.LocationB == request.EndLocationId) ||
-                    (x.LocationB == request.StartLocationId && x.LocationA == request.EndLocationId)).SingleAsync();
-
-            // A missing row or a row without a distance comes back unchanged (null or no
-            // distance), with no doubling or conversion.
-            if (reference is { Distance: not null })
-            {
-                // Null counts as a round trip, so only an explicit true skips the doubling.
-                if (request.OneWay != true)
-                {
-                    reference.Distance *= 2;
-                }
-
-                // Only an explicit true converts; null or false leaves the stored unit.
-                if (request.DistanceInMiles == true)
-                {
-                    // Doubling happens before conversion, so a round trip in miles is the doubled
-                    // distance converted once and rounded to 2 decimals. Example: 10 one way gives
-                    // 20, then 20 * 0.621371192 = 12.43. The decimal cast keeps the rounding from
-                    // float error.
-                    reference.Distance = (float?)(decimal.Round((decimal)reference.Distance.Value * 0.621371192M,2));
-                }
-            }
-
-            return reference;
-        }
-
         /// <summary>
         /// get car registrations....
         /// * without a resource the cars linked to the current employee

@@ -15,10 +15,6 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {
     public partial class MileageEntryService : WorkBookService
     {
-        public async Task<MileageApprover> Get(MileageApproverRequest request)
-        {
-            return await Db.SingleByIdAsync<MileageApprover>(request.Id);
-        }
         
        
         public async Task<List<MileageApprover>> Get(MileageApproversRequest[] requests)
@@ -85,10 +81,5 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             return await Db.WBSelectAsync(query);
         }
 
-        public async Task<List<int>> Get(MileageEntryAllowedEmployeesListRequest request)
-        {
-            return await MileageEntryExtensions.GetAllowedEmployeesAsync(Db, job: request.Project, vehicle: request.Vehicle, transactionCode: request.TransactionCode,
-            waypoints: request.Waypoints, fuel: request.Fuel);
-        }
     }
 }

@@ -37,7 +37,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
                 throw new ArgumentNullException(nameof(request));
             }
 
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            IPatchDataObject<MileageDTO> po = await this.PatchObject(_userSessionProvider, request.Patch);
             var changes = po.GetChangedFields();
             // Rejects the patch unless the entry is leaving or staying a regular entry. Allowed
             // pairs of original to current status are regular to any status up to the initial

@@ -24,7 +24,7 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.PersonalExpense.Module.Services.CostEntries;
-// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
+using WorkBook.Conversation.Module.Services;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 
@@ -225,6 +225,37 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 		{
 			return await GetMileages(request, false);
 		}
+
+		/// <summary>
+		/// The mileage entries of the request's employees, job and status. Unless the access check is skipped, only the
+		/// entries of employees whose mileage the user may handle (the allowed employee list) are read.
+		/// </summary>
+		private async Task<List<MileageDTO>> GetMileages(MileagesRequest request, bool skipAccessCheck)
+		{
+			SqlExpression<MileageDTO> query = Db.From<MileageDTO>();
+
+			if (request.EmployeeIds != null && request.EmployeeIds.Count > 0)
+			{
+				query.WBIn(x => x.EmployeeId, request.EmployeeIds);
+			}
+
+			if (request.JobId != null)
+			{
+				query.Where(x => x.JobId == request.JobId);
+			}
+
+			if (request.Status != null)
+			{
+				query.Where(x => x.ApprovalStatus == request.Status);
+			}
+
+			if (!skipAccessCheck)
+			{
+				query.WBIn(x => x.EmployeeId, await Get(new MileageEntryAllowedEmployeesListRequest()));
+			}
+
+			return await Db.SelectAsync(query);
+		}
 		#endregion
 
         #region Mileage Rates		
@@ -249,38 +280,6 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 			return await Db.SelectAsync(query);	
         }
 
-		/// <summary>
-		/// GET
-		/// </summary>
-		/// <param name="request"></param>
-		/// <returns></returns>
-		public async Task<List<MileageRate>> Get(MileageRateOnListRequest request)
-		{
-			SqlExpression<MileageRate> query = Db.From<MileageRate>();
-
-			SqlExpression<MileageRateGroupData> notInquery = Db.From<MileageRateGroupData>();
-			notInquery.Where(x => x.MileageRateGroupId == request.MileageRateGroupId);
-			notInquery.Select(x => x.MileageRateId);
-			List<int> notInlistMileageRates = await Db.ColumnAsync<int>(notInquery);
-
-			query = query.Where(x => x.CompanyId == request.CompanyId);
-
-			query.WBIn(x => x.Id, notInlistMileageRates);
-			
-			return await Db.SelectAsync(query);	
-        }
-
-        public async Task<List<MileageRate>> Get(MileageRateRequest request)
-        {
-            SqlExpression<MileageRate> query = Db.From<MileageRate>();
-                
-            if (request.CompanyId != null)
-            {
-                query.Where(x => x.CompanyId == request.CompanyId);
-            }
-
-			return await Db.SelectAsync(query);
-        }
         #endregion
 
         #region Post

@@ -32,18 +32,17 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.DataAccess.Extensions;
 
 using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using TaskStatusEnum = WorkBook.Shared.Constants.WorkBookEnum.TaskStatusEnum;
 
 namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {
     [Authenticate]
     public partial class MileageEntryService : WorkBookService
     {
-        private readonly IMileageEntryLogic _mileageEntryLogic;
-
         [RequiredRole("2")]
         public async Task<MileageRate> Patch(MileageRatePatchRequest request)
         {
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            IPatchDataObject<MileageRate> po = await this.PatchObject(_userSessionProvider, request.Patch);
             // Reference and company are fixed once the rate exists; the company check below relies
             // on CompanyId not moving to a company the caller cannot administer.
             po.CheckForDisallowedChanges(x => new { x.ReferenceType, x.ReferenceId, x.CompanyId });
@@ -124,7 +123,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 
                     // Only balance sheet and profit-and-loss accounts are accepted; any other type
                     // raises a server error rather than a message code.
-                    var accountTypeRules = new List<int> { (int)FinanceAdministration.FinanceAccountType.BalanceSheetAccount, (int)FinanceAdministration.FinanceAccountType.ProfitAndLossAccount };
+                    var accountTypeRules = new List<int> { (int)FinanceAccountType.BalanceSheetAccount, (int)FinanceAccountType.ProfitAndLossAccount };
 
                     if(!accountTypeRules.Contains(expenditureAccountId.AccountType))
                     {
@@ -154,7 +153,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
                         throw new WorkBookMessageException(GetMessage(MessageEnum.FMMP_Co_MissmatchError), MessageEnum.FMMP_Co_MissmatchError);
                     }
 
-                    var accountTypeRules = new List<int> { (int)FinanceAdministration.FinanceAccountType.BalanceSheetAccount, (int)FinanceAdministration.FinanceAccountType.ProfitAndLossAccount };
+                    var accountTypeRules = new List<int> { (int)FinanceAccountType.BalanceSheetAccount, (int)FinanceAccountType.ProfitAndLossAccount };
 
                     if (!accountTypeRules.Contains(equalisationAccountId.AccountType))
                     {

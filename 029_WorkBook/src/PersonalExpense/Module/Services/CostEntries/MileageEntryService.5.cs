@@ -28,40 +28,6 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             => (await Get(new MileageCarsRequest()))
                 .SingleOrDefault(x => x.Id == request.Id);
 
-        public async Task<List<MileageCarRegistration>> Get(MileageCarRegistrationsRequest request)
-        {
-            var q = Db.From<MileageCarRegistration>();
-            
-            if (!request.ResourceId.HasValue)
-            {
-                q.Where(x => x.EmployeeId == UserSession.UserId);
-
-                return await Db.SelectAsync(q);
-
-            }
-            
-            if(await allowChange(request.ResourceId.Value))
-            {
-                q.Where(x => x.EmployeeId == request.ResourceId.Value);
-                
-                return await Db.SelectAsync(q);
-            }
-
-            throw new WorkBookServerException("You do not have access");
-        }
-
-        public async Task<MileageCarRegistration> Get(MileageCarRegistrationRequest request)
-        {
-            var item = await Db.SingleAsync<MileageCarRegistration>(x => x.RecordId == request.Id);
-
-            if (item == null)
-                throw new WorkBookServerException("Item not found");
-            
-            if(await allowChange(item.EmployeeId))
-                return item;
-            
-            throw new WorkBookServerException("You do not have access");
-        }
         public async Task<MileageCarRegistration> Patch(MileageCarRegistrationPatchRequest request)
         {
             if (request.Patch == null)
@@ -145,19 +111,6 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             await Db.ParameterizeDeleteAsync(q);
 
             return true;
-        }
-
-        public async Task<List<MileageRateSimple>> Get(MileageTypesSimpleRequest request)
-        {
-            var q = Db.From<MileageRateSimple>();
-
-            if (request.CompanyId.HasValue)
-                q.Where(x => x.CompanyId == request.CompanyId);
-
-            if (request.Active.HasValue)
-                q.Where(x => x.Active == request.Active);
-
-            return await Db.SelectAsync(q);
         }
 
         public async Task<MileageRateSimple> Get(MileageTypeSimpleRequest request)

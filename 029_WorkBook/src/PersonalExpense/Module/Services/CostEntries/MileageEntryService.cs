@@ -86,25 +86,6 @@ public partial class MileageEntryService : WorkBookService
         return mileageDirveLocationReference;
     }
 
-    public async Task<bool> PUT(MileageDistancePutRequest request)
-    {
-        using (IDbCommand proc = Db.SqlProc("JobMileageLocationCombinatiponAdd", new
-               {
-                   ResourceId = UserSession.UserId,
-                   LocationA = request.LocationA,
-                   LocationB = request.LocationB,
-                   Distance = request.Distance,
-               }))
-        {
-            // The procedure expects the RecId output parameter, but its value is never read and
-            // the call always returns true.
-            proc.AddParam("RecId", direction: ParameterDirection.Output);
-            await proc.ExecuteNonQueryAsync();
-
-            return true;
-        }
-    }
-
     public async Task<bool> Delete(MileageDistanceDeleteRequest request)
     {
         if (request.Ids == null)
