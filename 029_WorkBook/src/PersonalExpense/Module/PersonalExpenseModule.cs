@@ -21,7 +21,7 @@ namespace WorkBook.PersonalExpense.Module
             // appHost.RegisterService(typeof(TimeEntryService)); (service left out of the build)
             appHost.RegisterService(typeof(ExpenseEntryService));
             appHost.RegisterService(typeof(MileageEntryService));
-            // appHost.RegisterService(typeof(MaterialEntryService)); (service left out of the build)
+            appHost.RegisterService(typeof(MaterialEntryService));
             appHost.RegisterService(typeof(SubsistenceAllowanceEntryService));
             // appHost.RegisterService(typeof(Services.FollowUp.TimeEntryFollowUpService)); (service left out of the build)
             appHost.RegisterService(typeof(Services.FollowUp.BillableJobsService));

@@ -7,9 +7,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
+using WorkBook.Conversation.Module.Services;
 using WorkBook.PersonalExpense.Logic;
-using WorkBook.Resources.Module.Services;
+// using WorkBook.Resources.Module.Services; (091's namespace; nothing of it is used here, and 091 is above this part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
@@ -29,6 +29,7 @@ using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MaterialEntry;
+using JobStatus = WorkBook.Shared.Constants.WorkBookEnum.JobStatus;
 
 #endregion
 

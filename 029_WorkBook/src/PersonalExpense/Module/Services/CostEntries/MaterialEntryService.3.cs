@@ -276,7 +276,7 @@ public partial class MaterialEntryService : WorkBookService
 		SqlExpression<MaterialExpenseDTO> materialApprovalsQuery = Db.From<MaterialExpenseDTO>();
 
 		materialApprovalsQuery.Where(x => x.ApprovalStatus == 20 && x.JournalNumber == 0);
-		materialApprovalsQuery.CustomJoin($"INNER JOIN ( SELECT	jmea.JobMatExpId FROM dbo.JobMatExpApprover jmea WHERE jmea.IsApproved = 0 AND jmea.IsDeleted = 0 AND jmea.ResourceId = {request.ResourceId} AND NOT EXISTS (SELECT '' FROM dbo.JobMatExpApprover AS jmea2 WHERE jmea2.JobMatExpId = jmea.JobMatExpId AND jmea2.Priority < jmea.Priority AND jmea2.IsApproved = 0 AND jmea2.IsDeleted = 0) GROUP BY JobMatExpId, jmea.ResourceId) AS ma ON ma.JobMatExpId = {materialApprovalsQuery.Column<MaterialExpenseDTO>(x => x.Id, tablePrefix: true)}");
+		materialApprovalsQuery.CustomJoin($"INNER JOIN ( SELECT	jmea.JobMatExpId FROM dbo.JobMatExpApprover jmea WHERE jmea.IsApproved = 0 AND jmea.IsDeleted = 0 AND jmea.ResourceId = {request.ResourceId} AND NOT EXISTS (SELECT '' FROM dbo.JobMatExpApprover AS jmea2 WHERE jmea2.JobMatExpId = jmea.JobMatExpId AND jmea2.Priority < jmea.Priority AND jmea2.IsApproved = 0 AND jmea2.IsDeleted = 0) GROUP BY JobMatExpId, jmea.ResourceId) AS ma ON ma.JobMatExpId = {materialApprovalsQuery.Column<MaterialExpenseDTO>(x => x.Id, prefixTable: true)}");
 
 		return await Db.SelectAsync(materialApprovalsQuery);
 	}

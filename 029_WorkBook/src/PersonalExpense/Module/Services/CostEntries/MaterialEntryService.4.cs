@@ -105,10 +105,9 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 
             var po = await this.PatchObject<MaterialCompany>(_userSessionProvider, request.Patch);
 
-            // The patch runs with commitTransaction: false, so this call alone does not commit;
-            // the re-read that follows sees the change only within the same connection or
-            // transaction scope.
-            await po.Execute(commitTransaction: false);
+            // Execute saves the changed fields and opens or commits no transaction of its own; the
+            // re-read that follows sees the change within the same connection or transaction scope.
+            await po.Execute();
 
             return await Get(new MaterialCompanyAccessSingleRequest { Id = id });
         }
@@ -196,8 +195,8 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 
             var po = await this.PatchObject<MaterialLanguage>(_userSessionProvider, request.Patch);
 
-            // Not committed here; see the company patch above.
-            await po.Execute(commitTransaction: false);
+            // No transaction of its own; see the company patch above.
+            await po.Execute();
 
             return await Get(new MaterialLanguageSingleRequest { Id = id });
         }
