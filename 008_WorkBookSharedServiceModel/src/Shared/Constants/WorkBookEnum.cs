@@ -41,7 +41,9 @@ namespace WorkBook.Shared.Constants
 			Completed = Closed,
 			// The name 029's mileage job list (and 047) give an open task: the new status, the one status before
 			// on hold and closed.
-			Active = New
+			Active = New,
+			// The name 048's task move test gives a new task: the new status.
+			NotStarted = New
 		}
 	}
 }
