@@ -119,6 +119,8 @@ namespace DevExpress.DalratraRichEdit.API.Native
     public class Hyperlink
     {
         public string NavigateUri { get; set; }
+        /// <summary>The window or frame the link opens in.</summary>
+        public string Target { get; set; }
         public DocumentRange Range { get; internal set; }
     }
 

@@ -65,5 +65,6 @@ namespace DevExpress.DalratraRichEdit
         WordML = 6,
         OpenDocument = 7,
         Doc = 9,
+        ePub = 10,
     }
 }

@@ -63,6 +63,18 @@ namespace DevExpress.Xpf.Bars
     {
     }
 
+    public class BarButtonItemLink : BarItemLink
+    {
+    }
+
+    public class BarCheckItemLink : BarItemLink
+    {
+    }
+
+    public class BarListItemLink : BarItemLink
+    {
+    }
+
     public class BarItemLinkCollection : ObservableCollection<BarItemLinkBase>
     {
     }

@@ -1,6 +1,11 @@
-// Stand-in for DevExpress.Xpf.Bars bar items (BarItem, BarSplitButtonItem, BarSubItem, BarEditItem) (no registry serves DevExpress).
+// Stand-in for DevExpress.Xpf.Bars bar items (BarItem, BarButtonItem, BarCheckItem, BarSplitButtonItem, BarSubItem, BarEditItem,
+// BarListItem) (no registry serves DevExpress).
+using System.Collections.ObjectModel;
 using System.Windows;
+using System.Windows.Input;
+using System.Windows.Markup;
 using System.Windows.Media;
+using DevExpress.Xpf.Editors.Settings;
 
 namespace DevExpress.Xpf.Bars
 {
@@ -24,6 +29,63 @@ namespace DevExpress.Xpf.Bars
             get { return (ImageSource)GetValue(GlyphProperty); }
             set { SetValue(GlyphProperty, value); }
         }
+
+        public static readonly DependencyProperty CommandProperty =
+            DependencyProperty.Register("Command", typeof(ICommand), typeof(BarItem), new PropertyMetadata(null));
+
+        public static readonly DependencyProperty CommandParameterProperty =
+            DependencyProperty.Register("CommandParameter", typeof(object), typeof(BarItem), new PropertyMetadata(null));
+
+        /// <summary>The command run when a link of the item is clicked.</summary>
+        public ICommand Command
+        {
+            get { return (ICommand)GetValue(CommandProperty); }
+            set { SetValue(CommandProperty, value); }
+        }
+
+        public object CommandParameter
+        {
+            get { return GetValue(CommandParameterProperty); }
+            set { SetValue(CommandParameterProperty, value); }
+        }
+
+        /// <summary>Raised when a link of the item is clicked.</summary>
+        public event ItemClickEventHandler ItemClick;
+
+        /// <summary>Raises ItemClick for a click on one of the item's links.</summary>
+        public void PerformClick(BarItemLink link)
+        {
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+        }
+    }
+
+    public class BarButtonItem : BarItem
+    {
+    }
+
+    /// <summary>An item that is checked or not.</summary>
+    public class BarCheckItem : BarItem
+    {
+        public static readonly DependencyProperty IsCheckedProperty =
+            DependencyProperty.Register("IsChecked", typeof(bool?), typeof(BarCheckItem), new PropertyMetadata(false));
+
+        public bool? IsChecked
+        {
+            get { return (bool?)GetValue(IsCheckedProperty); }
+            set { SetValue(IsCheckedProperty, value); }
+        }
+    }
+
+    /// <summary>An item that shows a list of entries as links of their own.</summary>
+    public class BarListItem : BarItem
+    {
+        private readonly ObservableCollection<object> items = new ObservableCollection<object>();
+
+        /// <summary>The entries shown.</summary>
+        public ObservableCollection<object> Items
+        {
+            get { return items; }
+        }
     }
 
     /// <summary>An item that holds links of its own.</summary>
@@ -43,6 +105,7 @@ namespace DevExpress.Xpf.Bars
         public IPopupControl PopupControl { get; set; }
     }
 
+    [ContentProperty("ItemLinks")]
     public class BarSubItem : BarItem, ILinksHolder
     {
         private readonly BarItemLinkCollection links = new BarItemLinkCollection();
@@ -61,5 +124,11 @@ namespace DevExpress.Xpf.Bars
     public class BarEditItem : BarItem
     {
         public object EditValue { get; set; }
+
+        /// <summary>Width of the editor shown.</summary>
+        public double EditWidth { get; set; } = double.NaN;
+
+        /// <summary>The editor shown (a combo box for ComboBoxEditSettings).</summary>
+        public BaseEditSettings EditSettings { get; set; }
     }
 }

@@ -1,11 +1,13 @@
 // Stand-in for DevExpress.Xpf.Ribbon.RibbonPage / RibbonPageGroup / BarButtonGroup (no registry serves DevExpress).
 using System.Collections.ObjectModel;
 using System.Windows;
+using System.Windows.Markup;
 using DevExpress.Xpf.Bars;
 
 namespace DevExpress.Xpf.Ribbon
 {
     /// <summary>A tab of the ribbon, holding groups.</summary>
+    [ContentProperty("Groups")]
     public class RibbonPage : FrameworkContentElement
     {
         public static readonly DependencyProperty CaptionProperty =
@@ -35,6 +37,7 @@ namespace DevExpress.Xpf.Ribbon
     }
 
     /// <summary>A group of item links on a ribbon page.</summary>
+    [ContentProperty("ItemLinks")]
     public class RibbonPageGroup : FrameworkContentElement
     {
         public static readonly DependencyProperty CaptionProperty =
@@ -55,6 +58,7 @@ namespace DevExpress.Xpf.Ribbon
     }
 
     /// <summary>Several buttons shown as one block.</summary>
+    [ContentProperty("ItemLinks")]
     public class BarButtonGroup : BarItem, ILinksHolder
     {
         private readonly BarItemLinkCollection itemLinks = new BarItemLinkCollection();
@@ -68,5 +72,12 @@ namespace DevExpress.Xpf.Ribbon
         {
             get { return itemLinks; }
         }
+    }
+}
+
+namespace DevExpress.Xpf.Ribbon
+{
+    public class BarButtonGroupLink : BarItemLink
+    {
     }
 }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Net;
+// The browser runtime's request class, which the client HTTP stack makes (stand-in).
+using HttpWebRequest = System.Net.Browser.HttpWebRequest;
 using System.Windows;
 using System.Windows.Messaging;
 using System.IO;

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+// The browser runtime's request and response classes, which the wrappers derive from (stand-ins).
+using HttpWebRequest = System.Net.Browser.HttpWebRequest;
+using HttpWebResponse = System.Net.Browser.HttpWebResponse;
 using System.Text;
 // using WorkBook.Client.Common.CrashReporting; (namespace held by no part)
 // using WorkBook.Client.Common.Dates; (namespace held by no part)
@@ -24,10 +27,10 @@ namespace WorkBook.Client.Common
     /// </summary>
     public class WorkBookHttpRequest : HttpWebRequest
     {
-        System.Net.HttpWebRequest orginal;
+        HttpWebRequest orginal;
         WebRequestCreate creator;
         
-        public WorkBookHttpRequest(System.Net.HttpWebRequest orginal, WebRequestCreate creator)
+        public WorkBookHttpRequest(HttpWebRequest orginal, WebRequestCreate creator)
         {
             this.orginal = orginal;
             this.creator = creator;
@@ -73,7 +76,7 @@ namespace WorkBook.Client.Common
             // The wrapper passes itself so the response can reach the creator's
             // GZipCompressionStatistics. The cast assumes the wrapped request always returns an
             // HttpWebResponse.
-            return new WorkBookHttpWebResponse((System.Net.HttpWebResponse)orginal.EndGetResponse(asyncResult),this);
+            return new WorkBookHttpWebResponse((HttpWebResponse)orginal.EndGetResponse(asyncResult),this);
         }
 
         public override System.Net.WebHeaderCollection Headers

@@ -6,7 +6,7 @@ namespace WorkBook.Client.Converter
     /// <summary>
     /// The lookup row is matched on EnumVal, and its EnumDescr is displayed.
     /// </summary>
-    [ConverterInfo(conditionprop: "EnumVal")]
+    [ConverterInfo(bindingProperty: "EnumVal")]
     public class EnumTableConverter : TemplateConverter<EnumTableResult>
     {
         private UIElement typeOf;

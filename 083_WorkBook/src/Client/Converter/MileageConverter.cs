@@ -6,7 +6,7 @@ namespace WorkBook.Client.Converter
     /// <summary>
     /// The template picks the item by EnumVal, and the cell shows its description.
     /// </summary>
-    [ConverterInfo(conditionprop: "EnumVal")]
+    [ConverterInfo(bindingProperty: "EnumVal")]
     public class MileageConverter : TemplateConverter<EnumTableResult>
     {
         private UIElement typeOf;

@@ -17,6 +17,8 @@ namespace WorkBook.Client.Helper
         {
             public DomainContext DomainContext { get; set; }
             public Action Action { get; set; }
+            public Action TimeoutAction { get; set; }
+            public DateTime? Deadline { get; set; }
         }
         
         static List<ActionsAwating> actions = new List<ActionsAwating>();
@@ -37,6 +39,23 @@ namespace WorkBook.Client.Helper
             }
         }
 
+        /// <summary>
+        /// As DoWhenReady, but waits at most timeoutSeconds: when the context is still busy by then, the action is
+        /// dropped and timeoutAction (if any) runs in its place.
+        /// </summary>
+        public static void DoWhenReady(this DomainContext domainContext, Action action, Action timeoutAction, int timeoutSeconds)
+        {
+            actions.Add(new ActionsAwating { Action = action, DomainContext = domainContext, TimeoutAction = timeoutAction, Deadline = DateTime.UtcNow.AddSeconds(timeoutSeconds) });
+            lock (threadLock)
+            {
+                if (!threadRunning)
+                {
+                    threadRunning = true;
+                    ThreadPool.QueueUserWorkItem(o => DoNext());
+                }
+            }
+        }
+
         private static void DoNext()
         {
             lock (threadLock)
@@ -47,6 +66,12 @@ namespace WorkBook.Client.Helper
                     // Takes the first action whose context is idle, so actions for different
                     // contexts may run out of order.
                     var action = actions.FirstOrDefault(x => !x.DomainContext.IsBusy());
+                    var expired = actions.FirstOrDefault(x => x.Deadline.HasValue && x.Deadline.Value <= DateTime.UtcNow && x.DomainContext.IsBusy());
+                    if (action == null && expired != null)
+                    {
+                        actions.Remove(expired);
+                        action = new ActionsAwating { DomainContext = expired.DomainContext, Action = expired.TimeoutAction ?? (() => { }) };
+                    }
                     if (action != null)
                     {
                         actions.Remove(action);

@@ -6,7 +6,7 @@ namespace System.Net.Browser
 {
     public static class WebRequestCreator
     {
-        /// <summary>Requests through the client's own HTTP stack (here .NET's HttpWebRequest).</summary>
+        /// <summary>Requests through the client's own HTTP stack (ClientHttpWebRequest over .NET's HttpWebRequest).</summary>
         public static IWebRequestCreate ClientHttp { get; } = new ClientHttpCreator();
 
         /// <summary>
@@ -19,9 +19,7 @@ namespace System.Net.Browser
         {
             public WebRequest Create(Uri uri)
             {
-                // CreateDefault bypasses the registered prefixes, so registering this creator for
-                // "http://" does not call back into itself.
-                return WebRequest.CreateDefault(uri);
+                return new ClientHttpWebRequest(uri);
             }
         }
 

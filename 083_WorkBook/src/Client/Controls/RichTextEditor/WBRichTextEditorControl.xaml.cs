@@ -11,7 +11,7 @@ using System.Threading;
 using System.Windows.Markup;
 using System.ServiceModel.DomainServices.Client;
 using DevExpress.Xpf.Bars;
-using WorkBook.Extensions;
+// using WorkBook.Extensions; (namespace held by no part)
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.Client.Helper;
 

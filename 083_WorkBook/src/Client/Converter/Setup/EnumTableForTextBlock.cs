@@ -8,7 +8,7 @@ namespace WorkBook.Client.Converter.Setup
     /// Unlike the other EnumTable converters, this one returns null when no matching row is found
     /// instead of throwing.
     /// </summary>
-    [ConverterInfo(conditionprop: "EnumVal")]
+    [ConverterInfo(bindingProperty: "EnumVal")]
     public class EnumTableForTextBlock : TemplateConverter<EnumTableResult>
     {
         protected override object DisplayFormat(ConverterInfo<EnumTableResult> converterInfo)
