@@ -17,7 +17,7 @@ using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Controls
 {
-    public partial class TwoFactorAuthenticationSettings : WorkBook.UI.Infrastructure.View.BaseUserControlView
+    public partial class TwoFactorAuthenticationSettings : global::Infrastructure.View.BaseUserControlView
     {
         #region DEPENDENCY PROPERTIES
 

@@ -39,7 +39,7 @@ namespace WorkBook.Client.Views.Price
     /// Defines the <see cref="JobPrice"/> class
     /// ViewModel for linking those element Price
     /// </summary>
-    public partial class JobPrice : WorkBook.UI.Infrastructure.View.BaseUserControlView
+    public partial class JobPrice : global::Infrastructure.View.BaseUserControlView
     {
         #region Declaration Region
         public List<Currency> CurrencyList { get; set; }
@@ -131,7 +131,7 @@ namespace WorkBook.Client.Views.Price
         {
             foreach (TabItem tabItem in subTabPrice.Items)
             {
-                (tabItem.Content as WorkBook.UI.Infrastructure.View.BaseUserControlView).IsReadOnly = (job.JobStatusID >= 4) ? false : true;
+                (tabItem.Content as global::Infrastructure.View.BaseUserControlView).IsReadOnly = (job.JobStatusID >= 4) ? false : true;
                 // status keeps the last job's editability for EnableSubTab, which combines it with
                 // the quote status.
                 status = (job.JobStatusID >= 4) ? false : true;
@@ -276,7 +276,7 @@ namespace WorkBook.Client.Views.Price
             this.priceListDomainContext.Refresh(this.priceListDomainContext.GetJobPriceListQuery(JobBook.Instance.CurrentJob.JobID)).Completed += new System.EventHandler(this.LoadJobPrices_Completed);
         }
 
-        protected override void OnLoadData(WorkBook.UI.Infrastructure.View.LoadDataOperationArgs e)
+        protected override void OnLoadData(global::Infrastructure.View.LoadDataOperationArgs e)
         {
             this.Action = ActionType.RefreshForm;
 

@@ -14,7 +14,7 @@ using System.Linq;
 namespace WorkBook.Client.Views.Status
 {
     [UriMapping("JobBook/Status/PriceList")]
-    public partial class JobPriceListSetup : global::WorkBook.UI.Infrastructure.View.BaseUserControlView
+    public partial class JobPriceListSetup : global::Infrastructure.View.BaseUserControlView
     {
         #region public properties
 
@@ -40,7 +40,7 @@ namespace WorkBook.Client.Views.Status
         #endregion
 
         #region overridden methods
-        protected override void OnLoadData(WorkBook.UI.Infrastructure.View.LoadDataOperationArgs e)
+        protected override void OnLoadData(global::Infrastructure.View.LoadDataOperationArgs e)
         {
             if (JobBook.Instance.CurrentJob != null)
             {

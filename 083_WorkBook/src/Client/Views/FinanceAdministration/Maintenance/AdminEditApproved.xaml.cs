@@ -11,7 +11,7 @@ using WorkBook.Server.Services.FinanceAdministrator.Maintenance;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
 using System.Linq;
-using UriMapperNS = WorkBook.UI.Infrastructure.View.UriMapper;
+using UriMapperNS = Infrastructure.View.UriMapper;
 
 #endregion
 

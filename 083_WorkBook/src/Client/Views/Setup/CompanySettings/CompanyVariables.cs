@@ -17,7 +17,7 @@ using System.Text.RegularExpressions;
 
 namespace WorkBook.Client.Views.Setup.CompanySettings
 {
-    [WorkBook.UI.Infrastructure.View.UriMapper.UriMapping("Settings/CompanySettings/CompanyVariables")]
+    [global::Infrastructure.View.UriMapper.UriMapping("Settings/CompanySettings/CompanyVariables")]
     public partial class CompanyVariables : BasePageView
     {
 

@@ -6,7 +6,7 @@ using WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove;
 using WorkBook.UI.Infrastructure.View;
 namespace WorkBook.Client.Views.Setup.CompanySettings
 {
-    [WorkBook.UI.Infrastructure.View.UriMapper.UriMapping("Setup/FinanceBudgetApproval")]
+    [global::Infrastructure.View.UriMapper.UriMapping("Setup/FinanceBudgetApproval")]
     public partial class FinanceBudgetApproval : BasePageView
     {
         /// <summary>

@@ -10,7 +10,7 @@ using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.Setup.CompanySettings
 {
-    [WorkBook.UI.Infrastructure.View.UriMapper.UriMapping("Setup/JobAdjustmentApprovalSetup")]
+    [global::Infrastructure.View.UriMapper.UriMapping("Setup/JobAdjustmentApprovalSetup")]
     public partial class JobAdjustmentApproval : BasePageView
     {
         /// <summary>

@@ -4,7 +4,7 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Helper;
-using WorkBook.Resources;
+// using WorkBook.Resources; (namespace held by no part)
 // using WorkBook.Server.Services.Account; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Setup.CustomerSettings.PriceQuote;

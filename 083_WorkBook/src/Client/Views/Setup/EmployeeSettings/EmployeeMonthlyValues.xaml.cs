@@ -18,7 +18,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
     using System.Windows.Data;
     using System.Globalization;
 
-    public partial class EmployeeMonthlyValues : WorkBook.Client.Views.Infrastructure.View.BaseUserControlView
+    public partial class EmployeeMonthlyValues : global::Infrastructure.View.BaseUserControlView
     {
         #region Properties
         /// <summary>

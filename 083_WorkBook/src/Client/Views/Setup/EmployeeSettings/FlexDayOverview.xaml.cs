@@ -17,7 +17,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
     /// The FlexDayOverview view.
     /// </summary>
     public partial class FlexDayOverview
-        : WorkBook.Client.Views.Infrastructure.View.BaseUserControlView
+        : global::Infrastructure.View.BaseUserControlView
     {
         #region Fields
         /// <summary>

@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Resources;
+// using WorkBook.Resources; (namespace held by no part)
 using WorkBook.Server.Services.Setup.PriceList;
 
 

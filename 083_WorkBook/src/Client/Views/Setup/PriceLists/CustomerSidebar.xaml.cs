@@ -10,7 +10,7 @@ using System.Windows.Data;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
-using WorkBook.Resources;
+// using WorkBook.Resources; (namespace held by no part)
 using WorkBook.Server.Services.Setup.CompanySettings.PermanentCustomers;
 using WorkBook.Server.Services.Setup.PriceList;
 using WorkBook.UI.Controls.Sidebars;

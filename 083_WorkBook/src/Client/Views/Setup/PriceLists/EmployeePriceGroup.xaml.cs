@@ -9,7 +9,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 // using WorkBook.Client.Controls.WorkBookExport; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Resources;
+// using WorkBook.Resources; (namespace held by no part)
 using WorkBook.Server.Services.Setup.PriceList;
 using WorkBook.UI.Infrastructure.View;
 // using WorkBook.Resources.NotificationMessages; (namespace held by no part)

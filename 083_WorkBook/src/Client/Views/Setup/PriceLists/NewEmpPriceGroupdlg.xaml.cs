@@ -3,7 +3,7 @@
 using System.Windows;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Resources;
+// using WorkBook.Resources; (namespace held by no part)
 using WorkBook.Server.Services.Setup.PriceList;
 
 #endregion

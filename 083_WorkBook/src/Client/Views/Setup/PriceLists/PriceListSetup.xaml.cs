@@ -17,8 +17,8 @@ using WorkBook.UI;
 // using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
 namespace WorkBook.Client.Views.Setup.PriceLists
 {
-    [WorkBook.UI.Infrastructure.View.UriMapper.UriMapping("JobBook/Status/PriceList")]
-    public partial class PriceListSetup : WorkBook.UI.Infrastructure.View.BaseUserControlView
+    [global::Infrastructure.View.UriMapper.UriMapping("JobBook/Status/PriceList")]
+    public partial class PriceListSetup : global::Infrastructure.View.BaseUserControlView
     {
         private PriceListDomainContext domainContext;
         private DataGridColumn errorColumn;
@@ -87,7 +87,7 @@ namespace WorkBook.Client.Views.Setup.PriceLists
             // priority check while busy.
             this.IsBusy = this.domainContext.IsLoading || this.domainContext.IsSubmitting;
         }
-        protected override void OnLoadData(WorkBook.UI.Infrastructure.View.LoadDataOperationArgs e)
+        protected override void OnLoadData(global::Infrastructure.View.LoadDataOperationArgs e)
         {
         }
         private void DomainDataSource_LoadingData(object sender, LoadingDataEventArgs e)

@@ -13,7 +13,7 @@ using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.Setup.Tax
 {
-    [WorkBook.Infrastructure.View.UriMapper.UriMapping("Setup/Tax/JurisdictionSetup")]
+    [global::Infrastructure.View.UriMapper.UriMapping("Setup/Tax/JurisdictionSetup")]
     public partial class JurisdictionSetup
     {
         /// <summary>

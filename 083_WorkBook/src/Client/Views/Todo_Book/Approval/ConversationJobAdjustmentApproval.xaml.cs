@@ -81,7 +81,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             IsBusy = domainContext.IsLoading || domainContext.IsSubmitting;
         }
 
-        protected override void OnLoadData(WorkBook.UI.Infrastructure.View.LoadDataOperationArgs e)
+        protected override void OnLoadData(global::Infrastructure.View.LoadDataOperationArgs e)
         {
             LoadOperation dataOperation = domainContext.Refresh(domainContext.GetJobAdjustmentForApprovalQuery(MainPage.Instance.CurrentAccount.UserID));
         }

@@ -17,7 +17,7 @@ using WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Controls;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {
-    public partial class MissingTimeEntrySubGridControl : WorkBook.UI.Infrastructure.View.BaseUserControlView
+    public partial class MissingTimeEntrySubGridControl : global::Infrastructure.View.BaseUserControlView
     {
         #region Private/Protected Fields and Properties
 

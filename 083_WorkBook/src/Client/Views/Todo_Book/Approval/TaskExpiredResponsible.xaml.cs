@@ -22,7 +22,7 @@ using WorkBook.UI.Infrastructure.View;
 #endregion
 
 namespace WorkBook.Client.Views.Todo_Book.Approval {
-    public partial class TaskExpiredResponsible : WorkBook.UI.Infrastructure.View.BaseUserControlView {
+    public partial class TaskExpiredResponsible : global::Infrastructure.View.BaseUserControlView {
         /// <summary>
         /// The popup is rebuilt on every right-click by ChangeJobStatusContextMenu; the fields
         /// below carry the clicked row and its JobStatusID property over to menuItem_Click.

@@ -28,6 +28,25 @@ namespace WorkBook.UI.Controls.CustomControls
             set { SetValue(ValueMemberPathProperty, value); }
         }
 
+        /// <summary>
+        /// Written from its callers: re-applies the bindings of the selection. With updateTarget the selection is read
+        /// again from the bound source (after the items changed); without, the current selection (also an empty one) is
+        /// written to the bound source.
+        /// </summary>
+        public void UpdateBindings(bool updateTarget = true)
+        {
+            foreach (var property in new[] { SelectedValueProperty, SelectedItemProperty, TextProperty })
+            {
+                var expression = GetBindingExpression(property);
+                if (expression == null)
+                    continue;
+                if (updateTarget)
+                    expression.UpdateTarget();
+                else
+                    expression.UpdateSource();
+            }
+        }
+
         private static void OnValueMemberPathChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var comboBox = (WBAutoCompleteComboBox)d;

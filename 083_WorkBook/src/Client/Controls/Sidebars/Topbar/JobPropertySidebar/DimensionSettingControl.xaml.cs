@@ -15,7 +15,7 @@ using System.Windows.Controls.Primitives;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
 {
-    public partial class DimensionSettingControl : WorkBook.Infrastructure.View.BaseUserControlView
+    public partial class DimensionSettingControl : global::Infrastructure.View.BaseUserControlView
     {
         /// <summary>
         /// One domain context serves every list, the job and the saves, so its PropertyChanged
