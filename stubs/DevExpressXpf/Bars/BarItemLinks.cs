@@ -1,4 +1,5 @@
 // Stand-in for DevExpress.Xpf.Bars bar item links (BarItemLinkBase, BarItemLink, separators and typed links) (no registry serves DevExpress).
+using System.Collections;
 using System.Collections.ObjectModel;
 using System.Windows;
 
@@ -75,7 +76,14 @@ namespace DevExpress.Xpf.Bars
     {
     }
 
-    public class BarItemLinkCollection : ObservableCollection<BarItemLinkBase>
+    /// <summary>The links of a bar, menu or group; an item put among them (in markup) gets a link of its own.</summary>
+    public class BarItemLinkCollection : ObservableCollection<BarItemLinkBase>, IList
     {
+        int IList.Add(object value)
+        {
+            var item = value as BarItem;
+            Add(item != null ? new BarItemLink { Item = item } : (BarItemLinkBase)value);
+            return Count - 1;
+        }
     }
 }

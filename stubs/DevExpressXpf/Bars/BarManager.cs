@@ -1,20 +1,61 @@
-// Stand-in for DevExpress.Xpf.Bars.BarManager, BarManagerHelper and the bar item collection (no registry serves DevExpress).
+// Stand-in for DevExpress.Xpf.Bars.BarManager (its items and docked bars), BarManagerHelper and the bar item collection
+// (no registry serves DevExpress).
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
 namespace DevExpress.Xpf.Bars
 {
-    /// <summary>Holds the bar items of a window.</summary>
+    /// <summary>Holds the bar items of a window, and the bars it docks around its content (as WPF tool bars).</summary>
     public class BarManager : ContentControl
     {
         private readonly BarItemCollection items = new BarItemCollection();
+        private readonly BarCollection bars = new BarCollection();
+        private bool barsShown;
+
+        public BarManager()
+        {
+            Loaded += (s, e) => ShowBars();
+        }
 
         public BarItemCollection Items
         {
             get { return items; }
+        }
+
+        public BarCollection Bars
+        {
+            get { return bars; }
+        }
+
+        /// <summary>Whether the manager lays its bars out around its content itself (it always does).</summary>
+        public bool CreateStandardLayout { get; set; }
+
+        private void ShowBars()
+        {
+            if (barsShown || bars.Count == 0)
+                return;
+            barsShown = true;
+            var content = Content;
+            Content = null;
+            var dock = new DockPanel();
+            foreach (var bar in bars)
+            {
+                var toolBar = new ToolBar { Header = bar.Caption };
+                foreach (var element in BarItemPresenter.Elements(bar.ItemLinks, this, null))
+                    toolBar.Items.Add(element);
+                toolBar.SetBinding(VisibilityProperty, new Binding("Visible") { Source = bar, Converter = new BooleanToVisibilityConverter() });
+                var side = bar.DockInfo == null ? BarContainerType.Top : bar.DockInfo.ContainerType;
+                DockPanel.SetDock(toolBar, side == BarContainerType.Bottom ? Dock.Bottom : side == BarContainerType.Left ? Dock.Left : side == BarContainerType.Right ? Dock.Right : Dock.Top);
+                dock.Children.Add(toolBar);
+            }
+            if (content is UIElement element2)
+                dock.Children.Add(element2);
+            Content = dock;
         }
     }
 

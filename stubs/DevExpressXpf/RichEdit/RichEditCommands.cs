@@ -39,6 +39,38 @@ namespace DevExpress.Xpf.RichEdit
             { "ToggleParagraphAlignmentJustify", EditingCommands.AlignJustify },
         };
 
+        /// <summary>The commands known under a second name (the bars' names for the ribbon's commands).</summary>
+        private static readonly Dictionary<string, string> SameAs = new Dictionary<string, string>
+        {
+            { "FormatFontBold", "ToggleFontBold" },
+            { "FormatFontItalic", "ToggleFontItalic" },
+            { "FormatFontUnderline", "ToggleFontUnderline" },
+            { "FormatFontStrikeout", "ToggleFontStrikeout" },
+            { "FormatFontSubscript", "ToggleFontSubscript" },
+            { "FormatFontSuperscript", "ToggleFontSuperscript" },
+            { "FormatIncreaseFontSize", "IncreaseFontSize" },
+            { "FormatDecreaseFontSize", "DecreaseFontSize" },
+            { "FormatClearFormatting", "ClearFormatting" },
+            { "FormatFontName", "ChangeFontName" },
+            { "FormatFontSize", "ChangeFontSize" },
+            { "FormatFontForeColor", "ChangeFontColor" },
+            { "FormatFontBackColor", "ChangeFontBackColor" },
+            { "FormatBulletedList", "ToggleBulletedList" },
+            { "FormatNumberingList", "ToggleSimpleNumberingList" },
+            { "FormatIncreaseIndent", "IncrementIndent" },
+            { "FormatDecreaseIndent", "DecrementIndent" },
+            { "FormatParagraphAlignLeft", "ToggleParagraphAlignmentLeft" },
+            { "FormatParagraphAlignCenter", "ToggleParagraphAlignmentCenter" },
+            { "FormatParagraphAlignRight", "ToggleParagraphAlignmentRight" },
+            { "FormatParagraphAlignJustify", "ToggleParagraphAlignmentJustify" },
+            { "FormatParagraphLineSpacingSingle", "SetSingleParagraphSpacing" },
+            { "FormatParagraphLineSpacingSesquialteral", "SetSesquialteralParagraphSpacing" },
+            { "FormatParagraphLineSpacingDouble", "SetDoubleParagraphSpacing" },
+            { "EditMakeUpperCase", "MakeTextUpperCase" },
+            { "EditMakeLowerCase", "MakeTextLowerCase" },
+            { "EditToggleCase", "ToggleTextCase" },
+        };
+
         private static readonly HashSet<string> Own = new HashSet<string>
         {
             "FileOpen", "FilePrint", "ZoomIn", "ZoomOut", "ClearFormatting", "MakeTextUpperCase", "MakeTextLowerCase",
@@ -49,6 +81,9 @@ namespace DevExpress.Xpf.RichEdit
 
         public static bool CanExecute(RichEditControl control, string name)
         {
+            string same;
+            if (SameAs.TryGetValue(name, out same))
+                name = same;
             if (!control.IsEnabled)
                 return false;
             RoutedUICommand routed;
@@ -59,6 +94,9 @@ namespace DevExpress.Xpf.RichEdit
 
         public static void Execute(RichEditControl control, string name, object value)
         {
+            string same;
+            if (SameAs.TryGetValue(name, out same))
+                name = same;
             var box = control.TextBox;
             RoutedUICommand routed;
             if (Routed.TryGetValue(name, out routed))

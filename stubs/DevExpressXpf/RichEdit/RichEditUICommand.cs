@@ -52,11 +52,19 @@ namespace DevExpress.Xpf.RichEdit
 
         public ICommand DecrementIndent { get { return Get("DecrementIndent"); } }
 
+        public ICommand EditChangeCase { get { return Get("EditChangeCase"); } }
+
+        public ICommand EditMakeLowerCase { get { return Get("EditMakeLowerCase"); } }
+
+        public ICommand EditMakeUpperCase { get { return Get("EditMakeUpperCase"); } }
+
         public ICommand EditPageFooter { get { return Get("EditPageFooter"); } }
 
         public ICommand EditPageHeader { get { return Get("EditPageHeader"); } }
 
         public ICommand EditRedo { get { return Get("EditRedo"); } }
+
+        public ICommand EditToggleCase { get { return Get("EditToggleCase"); } }
 
         public ICommand EditUndo { get { return Get("EditUndo"); } }
 
@@ -66,7 +74,79 @@ namespace DevExpress.Xpf.RichEdit
 
         public ICommand FilePrintPreview { get { return Get("FilePrintPreview"); } }
 
+        public ICommand FileSaveAs { get { return Get("FileSaveAs"); } }
+
         public ICommand Find { get { return Get("Find"); } }
+
+        public ICommand FormatBulletedList { get { return Get("FormatBulletedList"); } }
+
+        public ICommand FormatClearFormatting { get { return Get("FormatClearFormatting"); } }
+
+        public ICommand FormatDecreaseFontSize { get { return Get("FormatDecreaseFontSize"); } }
+
+        public ICommand FormatDecreaseIndent { get { return Get("FormatDecreaseIndent"); } }
+
+        public ICommand FormatFont { get { return Get("FormatFont"); } }
+
+        public ICommand FormatFontBackColor { get { return Get("FormatFontBackColor"); } }
+
+        public ICommand FormatFontBold { get { return Get("FormatFontBold"); } }
+
+        public ICommand FormatFontDoubleStrikeout { get { return Get("FormatFontDoubleStrikeout"); } }
+
+        public ICommand FormatFontDoubleUnderline { get { return Get("FormatFontDoubleUnderline"); } }
+
+        public ICommand FormatFontForeColor { get { return Get("FormatFontForeColor"); } }
+
+        public ICommand FormatFontItalic { get { return Get("FormatFontItalic"); } }
+
+        public ICommand FormatFontName { get { return Get("FormatFontName"); } }
+
+        public ICommand FormatFontSize { get { return Get("FormatFontSize"); } }
+
+        public ICommand FormatFontStrikeout { get { return Get("FormatFontStrikeout"); } }
+
+        public ICommand FormatFontSubscript { get { return Get("FormatFontSubscript"); } }
+
+        public ICommand FormatFontSuperscript { get { return Get("FormatFontSuperscript"); } }
+
+        public ICommand FormatFontUnderline { get { return Get("FormatFontUnderline"); } }
+
+        public ICommand FormatIncreaseFontSize { get { return Get("FormatIncreaseFontSize"); } }
+
+        public ICommand FormatIncreaseIndent { get { return Get("FormatIncreaseIndent"); } }
+
+        public ICommand FormatMultilevelList { get { return Get("FormatMultilevelList"); } }
+
+        public ICommand FormatNumberingList { get { return Get("FormatNumberingList"); } }
+
+        public ICommand FormatParagraph { get { return Get("FormatParagraph"); } }
+
+        public ICommand FormatParagraphAddSpacingAfter { get { return Get("FormatParagraphAddSpacingAfter"); } }
+
+        public ICommand FormatParagraphAddSpacingBefore { get { return Get("FormatParagraphAddSpacingBefore"); } }
+
+        public ICommand FormatParagraphAlignCenter { get { return Get("FormatParagraphAlignCenter"); } }
+
+        public ICommand FormatParagraphAlignJustify { get { return Get("FormatParagraphAlignJustify"); } }
+
+        public ICommand FormatParagraphAlignLeft { get { return Get("FormatParagraphAlignLeft"); } }
+
+        public ICommand FormatParagraphAlignRight { get { return Get("FormatParagraphAlignRight"); } }
+
+        public ICommand FormatParagraphLineSpacing { get { return Get("FormatParagraphLineSpacing"); } }
+
+        public ICommand FormatParagraphLineSpacingCustomize { get { return Get("FormatParagraphLineSpacingCustomize"); } }
+
+        public ICommand FormatParagraphLineSpacingDouble { get { return Get("FormatParagraphLineSpacingDouble"); } }
+
+        public ICommand FormatParagraphLineSpacingSesquialteral { get { return Get("FormatParagraphLineSpacingSesquialteral"); } }
+
+        public ICommand FormatParagraphLineSpacingSingle { get { return Get("FormatParagraphLineSpacingSingle"); } }
+
+        public ICommand FormatParagraphRemoveSpacingAfter { get { return Get("FormatParagraphRemoveSpacingAfter"); } }
+
+        public ICommand FormatParagraphRemoveSpacingBefore { get { return Get("FormatParagraphRemoveSpacingBefore"); } }
 
         public ICommand GoToNextHeaderFooter { get { return Get("GoToNextHeaderFooter"); } }
 
@@ -255,6 +335,8 @@ namespace DevExpress.Xpf.RichEdit
         public ICommand ViewDraft { get { return Get("ViewDraft"); } }
 
         public ICommand ViewPrintLayout { get { return Get("ViewPrintLayout"); } }
+
+        public ICommand ViewShowWhitespace { get { return Get("ViewShowWhitespace"); } }
 
         public ICommand ViewSimple { get { return Get("ViewSimple"); } }
 

@@ -9,7 +9,7 @@ using DevExpress.Xpf.Editors.Settings;
 
 namespace DevExpress.Xpf.RichEdit.UI
 {
-    public class FontComboBoxEditSettings : ComboBoxEditSettings
+    public class FontComboBoxEditSettings : RichEditComboBoxEditSettings
     {
         public FontComboBoxEditSettings()
         {
@@ -20,6 +20,15 @@ namespace DevExpress.Xpf.RichEdit.UI
         protected override Freezable CreateInstanceCore()
         {
             return new FontComboBoxEditSettings();
+        }
+    }
+
+    /// <summary>The font names, as FontComboBoxEditSettings.</summary>
+    public class FontNameComboBoxEditSettings : FontComboBoxEditSettings
+    {
+        protected override Freezable CreateInstanceCore()
+        {
+            return new FontNameComboBoxEditSettings();
         }
     }
 
