@@ -4,6 +4,7 @@ using System.ServiceModel.DomainServices.Server;
 using WorkBook.Utility;
 using System.Data.Linq;
 using System.Linq.Expressions;
+using PayModeDb = WorkBook.Server.Services.Setup.Finance.PayModeDb;
 
 namespace WorkBook.Server.Services.Setup.CompanySettings
 {

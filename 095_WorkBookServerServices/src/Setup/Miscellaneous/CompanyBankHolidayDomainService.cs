@@ -3,6 +3,10 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.BusinessLogic;
+using AbsenceCode = WorkBook.Server.Services.TimeAndExpense.AbsenceCode;
+using CompHoli = WorkBook.Server.Services.SchedulingBook.CompHoli;
+using EnumDescr = WorkBook.Server.Services.Setup.CompanySettings.EnumDescr;
+using HoliPeriod = WorkBook.Server.Services.TimeAndExpense.HoliPeriod;
 
 namespace WorkBook.Server.Services.Setup.Miscellaneous
 {

@@ -11,6 +11,7 @@ namespace WorkBook.Server.Services.Setup.Miscellaneous
 	using global::System.Linq.Expressions;
 	using global::System.ComponentModel;
 	using global::System;
+	using FinAccount = WorkBook.Server.Services.Setup.Activity.FinAccount;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
 	public class MiscellaneousDataClassesDataContext : System.Data.Linq.DataContext

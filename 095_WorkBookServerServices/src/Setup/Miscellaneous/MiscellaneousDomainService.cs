@@ -4,6 +4,7 @@ using System.Web;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Shared;
+using FinAccount = WorkBook.Server.Services.Setup.Activity.FinAccount;
 
 namespace WorkBook.Server.Services.Setup.Miscellaneous
 {
@@ -61,7 +62,7 @@ namespace WorkBook.Server.Services.Setup.Miscellaneous
             int? matId = 0;
             try
             {
-                return this.DataContext.ReimbTypeAddNew(SimpleMembershipProvider.GetCurrentUser().UserID, matDescription, ref matId, compId);
+                return this.DataContext.ReimbTypeAddNew(WorkBook.Utility.Authentication.WorkBookMembershipProvider.GetCurrentUser().UserID, matDescription, ref matId, compId);
             }
             catch (Exception e)
             {
@@ -75,7 +76,7 @@ namespace WorkBook.Server.Services.Setup.Miscellaneous
         {
             try
             {
-                return this.DataContext.ReimbTypeDelete(SimpleMembershipProvider.GetCurrentUser().UserID, matId, comId);
+                return this.DataContext.ReimbTypeDelete(WorkBook.Utility.Authentication.WorkBookMembershipProvider.GetCurrentUser().UserID, matId, comId);
             }
             catch (Exception e)
             {
@@ -89,7 +90,7 @@ namespace WorkBook.Server.Services.Setup.Miscellaneous
         {
             try
             {
-                return this.DataContext.MaterialListSetIndexOrder(SimpleMembershipProvider.GetCurrentUser().UserID, compId, matType);
+                return this.DataContext.MaterialListSetIndexOrder(WorkBook.Utility.Authentication.WorkBookMembershipProvider.GetCurrentUser().UserID, compId, matType);
             }
             catch (Exception e)
             {
