@@ -304,8 +304,7 @@ public partial class ResourcesService : WorkBookService
         MessageEnum.YouDoNotHavePermissionToAddOrRemoveContactCustomerJobAccess
       );
 
-    // Sent through its route: the ContactCustomerAccessSettingRequest handler stands in the left-out ResourcesService.8.cs.
-    ContactCustomerAccessSetting row = await ResolveAsync<ContactCustomerAccessSetting>(new ContactCustomerAccessSettingRequest()
+    ContactCustomerAccessSetting row = await Get(new ContactCustomerAccessSettingRequest()
     {
       Id = id
     });
