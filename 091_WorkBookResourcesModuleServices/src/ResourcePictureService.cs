@@ -18,6 +18,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Resources.ResourcePicture;
 using WorkBook.Shared.Media;
+using FennoRel.Shared.Media;
 using WorkBook.Shared.ServiceModel;
 // using WorkBook.Shared.ServiceModel.Core; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Calendar; (namespace held by no part)
@@ -49,10 +50,9 @@ public class ResourcePictureService : WorkBookService
 	{
 		if (request == null) throw new ArgumentNullException(nameof(request));
 		if (request.Id <= 0) throw new ArgumentOutOfRangeException(nameof(request.Id), request.Id, "Resource Id must be larger then 0");
-		var picture = await Db.From<ResourcePictureDTO>()
+		var picture = await Db.ScalarAsync<DateTime?>(Db.From<ResourcePictureDTO>()
 							  .Where(x => x.ImageOriginal != null && x.ResourceId == request.Id)
-							  .Select(x => x.LastUpdated)
-							  .ScalarAsync<DateTime?>();
+							  .Select(x => x.LastUpdated));
 
 		if (picture != null)
 		{
@@ -66,10 +66,9 @@ public class ResourcePictureService : WorkBookService
 	{
 		if (request == null) throw new ArgumentNullException(nameof(request));
 
-		var pictures = await Db.From<ResourcePictureDTO>()
+		var pictures = await Db.DictionaryAsync<int, DateTime>(Db.From<ResourcePictureDTO>()
 							   .Where(x => x.ImageOriginal != null)
-							   .Select(x => new { x.ResourceId, x.LastUpdated })
-							   .DictionaryAsync<int, DateTime>();
+							   .Select(x => new { x.ResourceId, x.LastUpdated }));
 
 		return pictures.Select(x => new ResourcePictureCacheValueVisualization { Id = x.Key, Value = ((int) x.Value.Subtract(SubstractFromCachValue).TotalSeconds).ToString() })
 				.ToList();
@@ -231,7 +230,7 @@ public class ResourcePictureService : WorkBookService
 		}
 
 		bool allowEmployeeSetup;
-		if (resource.TypeId == ResourceType.Employee)
+		if (resource.TypeId == (int)ResourceType.Employee)
 		{
 			var employeeTask = Db.SingleByIdAsync<Employee>(request.Id);
 			var employee = await employeeTask;
@@ -252,7 +251,7 @@ public class ResourcePictureService : WorkBookService
 		var data = await Db.SingleAsync<ResourcePictureDTO>(x => x.ResourceId == request.Id);
 
 		if (resource.Id != UserSession.UserId &&
-			(!(UserSession.UserAccountType == (short) UserAccountTypeEnum.OTAdmin && allowEmployeeSetup) || resource.TypeId != ResourceType.Employee && data != null && data.ImageOriginal != null))
+			(!(UserSession.UserAccountType == (short) UserAccountTypeEnum.OTAdmin && allowEmployeeSetup) || resource.TypeId != (int)ResourceType.Employee && data != null && data.ImageOriginal != null))
 		{
 			if (UserSession.UserAccountType != (short) UserAccountTypeEnum.OTGodMode)
 			{
@@ -260,7 +259,7 @@ public class ResourcePictureService : WorkBookService
 			}
 		}
 
-		if (UserSession.ResourceTypeId == ResourceType.PortalUser && request.Id != UserSession.UserId)
+		if (UserSession.ResourceTypeId == (int)ResourceType.PortalUser && request.Id != UserSession.UserId)
 		{
 			if (UserSession.UserAccountType != (short) UserAccountTypeEnum.OTGodMode)
 			{
@@ -354,7 +353,7 @@ public class ResourcePictureService : WorkBookService
 		}
 
 
-		if (request.Id != UserSession.UserId && UserSession.ResourceTypeId == ResourceType.PortalUser)
+		if (request.Id != UserSession.UserId && UserSession.ResourceTypeId == (int)ResourceType.PortalUser)
 		{
 			if (UserSession.UserAccountType != (short) UserAccountTypeEnum.OTGodMode)
 			{
@@ -363,7 +362,7 @@ public class ResourcePictureService : WorkBookService
 		}
 
 		bool allowEmployeeSetup;
-		if (resource.TypeId == ResourceType.Employee)
+		if (resource.TypeId == (int)ResourceType.Employee)
 		{
 			var employeeTask = Db.SingleByIdAsync<Employee>(request.Id);
 			var employee = await employeeTask;
@@ -381,7 +380,7 @@ public class ResourcePictureService : WorkBookService
 			allowEmployeeSetup = true;
 		}
 
-		if (resource.Id != UserSession.UserId && (!(UserSession.UserAccountType == (short) UserAccountTypeEnum.OTAdmin && allowEmployeeSetup) || resource.TypeId != ResourceType.Employee))
+		if (resource.Id != UserSession.UserId && (!(UserSession.UserAccountType == (short) UserAccountTypeEnum.OTAdmin && allowEmployeeSetup) || resource.TypeId != (int)ResourceType.Employee))
 		{
 			if (UserSession.UserAccountType != (short) UserAccountTypeEnum.OTGodMode)
 			{

@@ -674,7 +674,10 @@ namespace WorkBook.RestEngine
             SentAsConversationComment,
             Logging,
             // The name 087's subscription invoicing and 074's dirty-job strategy pass; a value of its own.
-            Ignore
+            Ignore,
+            // The name 091's resource picture service passes (a failed picture job told on the notification channel); a
+            // value of its own.
+            SendToNotificationChannel
         }
 
         /// <summary>

@@ -17,6 +17,9 @@ namespace WorkBook.Shared.Constants
 		EndUser = UserAccountType.AdvancedUser,
 		Finance = 101,
 		// The name 058 compares the administrator account type with.
-		Administrator = UserAccountType.Administrator
+		Administrator = UserAccountType.Administrator,
+		// The names 091's resource picture service compares with: the administrator and the system's own account type.
+		OTAdmin = UserAccountType.Administrator,
+		OTGodMode = UserAccountType.Internal
 	}
 }

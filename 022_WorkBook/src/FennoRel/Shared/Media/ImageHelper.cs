@@ -124,7 +124,7 @@ public static class ImageHelper
     /// <summary>
     /// Output is always PNG, whatever the input format.
     /// </summary>
-    public static byte[] CenterResizeAndGetBytes(Stream imageSource, uint size)
+    public static byte[] CenterResizeAndGetBytes(this Stream imageSource, uint size)
     {
         using var imgToResize = new MagickImage(imageSource);
         TakeCenterAndResizeImage(imgToResize, size);
@@ -135,7 +135,7 @@ public static class ImageHelper
         return streamOut.ToArray();
     }
 
-    public static byte[] ResizeAndGetBytes(Stream imageSource, uint size)
+    public static byte[] ResizeAndGetBytes(this Stream imageSource, uint size)
     {
         using var imgToResize = new MagickImage(imageSource);
         TakeCenterAndResizeImage(imgToResize, size);

@@ -27,7 +27,7 @@ namespace WorkBook.Resources.Module
             appHost.RegisterService(typeof(ResourceAccessService));
             appHost.RegisterService(typeof(ResourceProjectService));
             appHost.RegisterService(typeof(SkillsService));
-            // appHost.RegisterService(typeof(ResourcePictureService)); (service left out of the build)
+            appHost.RegisterService(typeof(ResourcePictureService));
             appHost.RegisterService(typeof(ResourceGroupService));
             appHost.RegisterService(typeof(CustomerEmployeeAccessService));
             appHost.RegisterService(typeof(ResourceSettingService));
