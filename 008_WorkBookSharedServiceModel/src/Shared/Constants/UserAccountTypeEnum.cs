@@ -18,6 +18,8 @@ namespace WorkBook.Shared.Constants
 		Finance = 101,
 		// The name 058 compares the administrator account type with.
 		Administrator = UserAccountType.Administrator,
+		// The name 029's mileage job list and change check give the system administrator (SysAdmin).
+		SystemAdministrator = UserAccountType.Internal,
 		// The names 091's resource picture service compares with: the administrator and the system's own account type.
 		OTAdmin = UserAccountType.Administrator,
 		OTGodMode = UserAccountType.Internal

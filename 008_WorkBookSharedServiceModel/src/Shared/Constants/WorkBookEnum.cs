@@ -38,7 +38,12 @@ namespace WorkBook.Shared.Constants
 			OnHold = 2,
 			Closed = 3,
 			// The name 058 checks a finished ticket task with: the closed status.
-			Completed = Closed
+			Completed = Closed,
+			// The name 029's mileage job list (and 047) give an open task: the new status, the one status before
+			// on hold and closed.
+			Active = New,
+			// The name 048's task move test gives a new task: the new status.
+			NotStarted = New
 		}
 	}
 }
