@@ -460,6 +460,7 @@ namespace WorkBook.RestService
             host.Plugins.Add(new IntegrationModule());
             host.Plugins.Add(new NavisionModule());
             host.Plugins.Add(new HmrcModule());
+            host.Plugins.Add(new WorkBook.DevelopmentTesting.Module.DevelopmentAndTestingModule());
 
             // validation
             host.Plugins.Add(new ValidationFeature());
