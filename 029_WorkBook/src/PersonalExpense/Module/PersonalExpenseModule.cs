@@ -28,7 +28,7 @@ namespace WorkBook.PersonalExpense.Module
             // appHost.RegisterService(typeof(Services.FollowUp.FinanceService)); (no file of the first commit holds this service)
             appHost.RegisterService(typeof(Services.Visualization.TimeEntryDetailsService));
 
-            // appHost.RegisterService(typeof(AbsenceService)); (service left out of the build)
+            appHost.RegisterService(typeof(AbsenceService));
             // appHost.RegisterService(typeof(AbsenceVisualizationService)); (service left out of the build)
 
             appHost.RegisterService(typeof(ExpenseEntryVisualizationService));

@@ -26,6 +26,7 @@ using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Absence;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
+using JobStatus = WorkBook.Shared.Constants.WorkBookEnum.JobStatus;
 
 namespace WorkBook.PersonalExpense.Module.Services
 {
