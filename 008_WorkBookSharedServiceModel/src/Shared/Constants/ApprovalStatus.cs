@@ -9,5 +9,8 @@ namespace WorkBook.Shared.Constants
 	public static class ApprovalStatus
 	{
 		public const int NotApproved = 20;
+		// 029's subsistence allowance entries (enum 680: 20 for approval, 40 approved).
+		public const int WaitingForApproval = 20;
+		public const int Approved = 40;
 	}
 }

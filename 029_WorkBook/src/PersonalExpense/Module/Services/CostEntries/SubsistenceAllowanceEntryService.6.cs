@@ -112,29 +112,5 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             return subsistanceAllowance;
         }
 
-        public async Task<List<SubsistenceAllowance>> Get(SubsistenceAllowanceSetupEntriesRequest request)
-        {
-            var sql = Db.From<SubsistenceAllowance>();
-            // A null IncludeInactive counts as false, so inactive setups are returned only when it
-            // is explicitly true.
-            if (request.IncludeInactive != true)
-            {
-                sql.Where(x => x.Active == true);
-            }
-            if (request.CompanyId != null)
-            {
-                sql.Where(x => x.CompanyId == request.CompanyId);
-            }
-
-            var result = await Db.SelectAsync(sql);
-
-            return result;
-        }
-
-        public async Task<SubsistenceAllowance> Get(SubsistenceAllowanceSetupEntryRequest request)
-        {
-            // Returns null when no setup has this id.
-            return await Db.SingleByIdAsync<SubsistenceAllowance>(request.Id);
-        }
     }
 }

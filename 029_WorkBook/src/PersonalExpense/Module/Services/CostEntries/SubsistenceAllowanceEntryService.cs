@@ -46,7 +46,7 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 
         #region Patch
 
-        [RequiredRole(RoleNames.Employee)]
+        [RequiredRole("Employee")]
         public async Task<JobSubsistenceAllowance> Patch(SubsistenceAllowanceEntryUpdateRequest request)
         {
             if (request == null)
@@ -209,30 +209,11 @@ namespace WorkBook.PersonalExpense.Module.Services.CostEntries
             return await po.Execute(true);
         }
 
-        [RequiredRole(RoleNames.Employee)]
-        public async Task<JobSubsistenceAllowance> Put(SubsistenceAllowanceEntryInsertRequest request)
-        {
-            var allowance = new JobSubsistenceAllowance()
-            {
-                ResourceId = !request.ResourceId.HasValue ? request.ResourceId = UserSession.UserId : request.ResourceId.Value
-            };
-
-            await employeeAccessCheck(request.ResourceId.Value);
-            allowance.PostDate = DateTime.UtcNow;
-            allowance.ApprovalStatus = ApprovalStatus.WaitingForApproval;
-
-            allowance.Id = (int)await Db.InsertAsync<JobSubsistenceAllowance>(allowance, true);
-
-            SendToUser(UserSession.UserId, "SubsistenceAllowanceEntryUpdated", new { id = allowance.Id, type = "Insert" });
-
-            return allowance;
-        }
-
         #endregion
 
         #region Post
 
-        [RequiredRole(RoleNames.Employee)]
+        [RequiredRole("Employee")]
         public async Task<JobSubsistenceAllowance> Post(JobSubsistenceAllowance request)
         {
             if (request == null)
