@@ -145,7 +145,8 @@ namespace ServiceStack.Host
                 ? methodName.Substring(0, methodName.Length - "Async".Length)
                 : methodName;
             var verb = name.ToUpperInvariant();
-            return ActionVerbs.Contains(verb) && name.Length > 0 && char.IsUpper(name[0]) && name.Substring(1).ToLowerInvariant() == name.Substring(1)
+            // "Put" and "PUT" alike: services of the tree name their methods both ways.
+            return ActionVerbs.Contains(verb) && name.Length > 0 && char.IsUpper(name[0]) && (name.Substring(1).ToLowerInvariant() == name.Substring(1) || name == verb)
                 ? verb
                 : null;
         }
