@@ -6,7 +6,7 @@ using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Core.DataAccess;
-using WorkBook.Core.Logic.MaterialGroup;
+// using WorkBook.Core.Logic.MaterialGroup; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;

@@ -1,11 +1,15 @@
-// Stand-in for ServiceStack's DictionaryExtensions.GetOrAdd / TryRemove (no registry serves ServiceStack).
+// Stand-in for ServiceStack's DictionaryExtensions.GetOrAdd / TryRemove / IsNullOrEmpty (no registry serves ServiceStack).
 using System;
+using System.Collections;
 using System.Collections.Generic;
 
 namespace ServiceStack
 {
     public static class DictionaryExtensions
     {
+        /// <summary>True for a null dictionary or one without entries.</summary>
+        public static bool IsNullOrEmpty(this IDictionary dictionary) => dictionary == null || dictionary.Count == 0;
+
         /// <summary>The value stored under <paramref name="key"/>; when there is none, the value
         /// <paramref name="createFn"/> makes for the key, stored first.</summary>
         public static TValue GetOrAdd<TKey, TValue>(this Dictionary<TKey, TValue> map, TKey key, Func<TKey, TValue> createFn)
