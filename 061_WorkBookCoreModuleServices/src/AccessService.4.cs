@@ -5,19 +5,20 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Core.Module.Logic;
-using WorkBook.Core.Module.System;
+// using WorkBook.Core.Module.Logic; (namespace held by no part)
+// using WorkBook.Core.Module.System; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Access;
+using WBUserType = WorkBook.Shared.Constants.UserType;
 
 namespace WorkBook.Core.Module.Services
 {
     [Authenticate]
-    public class AccessService : WorkBookService
+    public partial class AccessService : WorkBookService
     {
         #region Private Functions
         /// <summary>
@@ -181,21 +182,6 @@ namespace WorkBook.Core.Module.Services
 
         #region Get Functions
 
-        public async Task<List<AccessRole>> Get(AccessRolesRequest request)
-        {
-            // Roles are returned sorted by name so lists stay stable between calls.
-            var exp = Db.From<AccessRole>();
-            exp.OrderBy(x => x.Name);
-            return await Db.SelectAsync<AccessRole>(exp);
-        }
-
-        [RequiredRole("1")]
-        public async Task<List<AccessRequest>> Get(AccessRequestRequest request)
-        {
-            var exp = Db.From<AccessRequest>();
-            exp.OrderBy(x => x.GroupName);
-            return await Db.SelectAsync<AccessRequest>(exp);
-        }
         #endregion
     }
 }

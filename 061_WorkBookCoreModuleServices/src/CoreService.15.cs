@@ -13,6 +13,7 @@ using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Attribute;
 using WorkBook.Shared.ServiceModel.Requests.Core.InterestCode;
+using ResourceTypeEnum = WorkBook.Shared.Constants.ResourceType;
 
 namespace WorkBook.Core.Module.Services
 {
