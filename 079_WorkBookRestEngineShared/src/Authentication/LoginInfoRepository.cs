@@ -323,6 +323,44 @@ namespace WorkBook.RestEngine.Shared.Authentication
         }
 
         /// <summary>
+        /// The active resource with its employee row and the employee's company, for the mail about a new API key;
+        /// null when there is none.
+        /// </summary>
+        public async Task<ApiUserInfo?> GetApiUser(int resourceId)
+        {
+            var q =
+                _dbConnector.Db.From<LoginResourceDTO>()
+                .Join<LoginResourceDTO, Employee>((lr, emp) =>
+                    lr.Id == emp.Id)
+                .Join<Employee, Company>((emp, c) =>
+                    emp.CompanyId == c.Id)
+                .Where(lr => lr.Id == resourceId && lr.Active);
+
+            var resultList =
+                await _dbConnector.Db.SelectMultiAsync<
+                    LoginResourceDTO
+                    , Employee
+                    , Company>(q);
+
+            if (resultList.Count == 0)
+            {
+                return null;
+            }
+
+            var (loginResource, employee, company) = resultList.Single();
+
+            return new ApiUserInfo
+            {
+                EffectiveLoginId = loginResource.Id,
+                Nickname = loginResource.UserLogin,
+                Email = loginResource.Email,
+                EffectiveCompanyId = employee.CompanyId,
+                CompanyName = company.Name,
+                ApiKeyExpiryDate = employee.ExpiryDate
+            };
+        }
+
+        /// <summary>
         /// An Id of 0 is treated as no employee, covering a left join that matched nothing.
         /// </summary>
         private static UserEmployee? MakeEmployee(Employee? employee)

@@ -213,12 +213,12 @@ public class PersonalApiKeyService : WorkBookService
     {
         var mail = (await ResolveAsync<List<NotificationMail>>(new NotificationMailsRequest
         {
-            ReferenceType = (int)ReferenceTypes.NotificationMail.GeneratedAPIKey,
+            ReferenceType = (int)NotificationMailReferenceTypeEnum.GeneratedAPIKey,
             LanguageId = UserSession.InterfaceLCID
         })).FirstOrDefault();
         mail ??= (await ResolveAsync<List<NotificationMail>>(new NotificationMailsRequest
         {
-            ReferenceType = (int)ReferenceTypes.NotificationMail.GeneratedAPIKey,
+            ReferenceType = (int)NotificationMailReferenceTypeEnum.GeneratedAPIKey,
             LanguageId = 0
         })).FirstOrDefault();
 

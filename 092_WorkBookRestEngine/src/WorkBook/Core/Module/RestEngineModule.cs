@@ -22,7 +22,7 @@ public class RestEngineModule : IPlugin
         appHost.RegisterService(typeof(AuthenticationService));
         appHost.RegisterService(typeof(CommunicationService));
         appHost.RegisterService(typeof(ErrorService));
-        // appHost.RegisterService(typeof(PersonalApiKeyService)); (service left out of the build: written against another version of the API-key sign-in code, see WorkBook.RestEngine.csproj)
+        appHost.RegisterService(typeof(PersonalApiKeyService));
         // appHost.RegisterService(typeof(SessionService)); (service left out of the build: written against another version of 008's login-session DTOs, see WorkBook.RestEngine.csproj)
         appHost.RegisterService(typeof(LicenseService));
     }
