@@ -4,25 +4,10 @@ using WorkBook.Settings.BusinessModel;
 namespace WorkBook.Settings.DataAccess.WhereAbout.Handlers;
 
 // The results of the where-about queries whose handler files stay out of the build (other versions of the
-// handlers: GetEmployeeQueryHandler.cs, GetEmployeeTimeEntryAndWhereaboutQueryHandler.cs,
+// handlers: GetEmployeeTimeEntryAndWhereaboutQueryHandler.cs,
 // GetEmployeeWhereAboutQueryHandler.cs, GetEmployeeWhereAboutsQueryHandler.cs, WhereaboutLogsQueryHandler.cs).
 // The queries and their callers use these result classes, which stood only in those files; they are the same
 // classes, one copy each. Remove a class from here when its handler file comes back into the build.
-
-/// <summary>
-/// Employee id paired with whether time tracking is enabled for that employee.
-/// </summary>
-public class GetEmployeeQueryResult
-{
-    public GetEmployeeQueryResult(int employeeId, bool timeTrackingEnabled)
-    {
-        EmployeeId = employeeId;
-        TimeTrackingEnabled = timeTrackingEnabled;
-    }
-
-    public int EmployeeId { get; set; }
-    public bool TimeTrackingEnabled { get; set; }
-}
 
 public class GetEmployeeTimeEntryAndWhereaboutQueryResult
 {
