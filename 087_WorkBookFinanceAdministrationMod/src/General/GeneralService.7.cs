@@ -211,13 +211,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             return regex.IsMatch(voucherNumber);
         }
 
-        private sealed record FinanceJournalEntryError(string ErrorMessage, int JournalNumber, int? ErrorNumber = null)
-        {
-            public override string ToString()
-            {
-                return $"{ErrorNumber} - {ErrorMessage}";
-            }
-        }
         #endregion
     }
 }

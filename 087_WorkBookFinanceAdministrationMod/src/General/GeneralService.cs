@@ -5,9 +5,9 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.DataAccess.Repositories;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.FinanceJournalEntry;
-using WorkBook.FinanceAdministration.Module.Services.Core;
+// using WorkBook.FinanceAdministration.Module.Services.Core; (namespace held by no part)
 using WorkBook.FinanceAdministration.Module.Services.General.Validators;
-using WorkBook.FinanceAdministration.Module.Services.GeneralLedger.Validators;
+// using WorkBook.FinanceAdministration.Module.Services.GeneralLedger.Validators; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
@@ -90,20 +90,6 @@ public partial class GeneralService : WorkBookService
     public async Task<FinanceJournal> Get(FinanceJournalRequest request)
     {
         return (await Get(new[] { request })).SingleOrDefault();
-    }
-
-    public async Task<List<FinanceJournal>> Get(FinanceJournalsRequest request)
-    {
-        SqlExpression<FinanceJournal> ev = Db.From<FinanceJournal>()
-            .Join<EmployeeCompany>((x, y) => x.CompanyId == y.CompanyId && y.EmployeeId == UserSession.UserId && y.AllowFinance == true);
-
-        if (request.CompanyId.HasValue)
-        {
-            await CheckAccessToFinance(request.CompanyId.Value);
-            ev.Where(x => x.CompanyId == request.CompanyId);
-        }
-        
-        return await Db.SelectAsync(ev);
     }
 
     [RequiredRole("2")]
@@ -307,6 +293,15 @@ public partial class GeneralService : WorkBookService
         sqlCommand.Parameters.AddWithValue("SkipProjectCheck", false);
 
         return sqlCommand;
+    }
+
+    // Moved from the left-out GeneralService.7.cs, which declared it and did not use it.
+    private sealed record FinanceJournalEntryError(string ErrorMessage, int JournalNumber, int? ErrorNumber = null)
+    {
+        public override string ToString()
+        {
+            return $"{ErrorNumber} - {ErrorMessage}";
+        }
     }
 
     private static FinanceJournalEntryError ReadEntry(SqlDataReader reader)
