@@ -22,22 +22,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor;
 
 public partial class CreditorService : WorkBookService
 {
-    public async Task<List<FinancialPartnerPaymentHeaderVisualization>> Any(FinancialPartnerPaymentHeaderVisualization[] requests)
-    {
-        var q = await paymentproposalSqlExpression(null);
-        q.WBIn(x => x.Id, requests.Select(x => x.Id));
-        return await Db.WBSelectAsync(q);
-    }
-
-    public async Task<FinancialPartnerPaymentHeaderVisualization> Any(FinancialPartnerPaymentHeaderVisualizationRequest request)
-    {
-        await CheckAccessToFinance(request.CompanyId);
-        
-        var q = Db.SingleAsync<FinancialPartnerPaymentHeaderVisualization>(x => x.CompanyId == request.CompanyId && x.Id == request.Id);
-            
-        return await q;
-    }
-
     public async Task<HttpResult> Any(PaymentFileDownloadRequest request)
     {
         await CheckAccessToFinance(request.CompanyId);

@@ -1,7 +1,7 @@
 using System.Data;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.Module.ServiceModel.Requests;
+// using WorkBook.FinanceAdministration.Module.ServiceModel.Requests; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
@@ -21,6 +21,8 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using System.Text;
 using System.IO;
+using WorkBook.Utility.Enums;
+using DocumentReferenceTypeEnum = WorkBook.Shared.Constants.RefTypeEnum;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Creditor
 {
@@ -227,7 +229,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                         {
                             RefType = (int)DocumentReferenceTypeEnum.MailDraft,
                             RefId = maildraft.Id,
-                            InsertMode = (int)DocumentsUploadModeEnum.Insert,
+                            InsertMode = (int)DocumentInsertModesEnum.OverrideExisting,
                             Format = "text", // save as text
                             RequestStream = stream
                         });
