@@ -26,6 +26,11 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
+using GENERATEDUserRolesEnum = WorkBook.Shared.Constants.Roles;
+using GENERATEDUserAccountTypeEnum = WorkBook.Shared.Constants.UserAccountType;
+using GENERATEDResourceTypeEnum = WorkBook.Shared.Constants.ResourceTypeEnum;
+using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
+using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
 namespace WorkBook.Jobs.Module.Services
 {
@@ -37,7 +42,7 @@ namespace WorkBook.Jobs.Module.Services
         {
             _dateTimeProvider = dateTimeProvider;
         }
-        private bool JobKeyFigureVisualizationRequestSnapshotIsolation => _applicationSettings.Get<bool>(ApplicationSettingsNameEnum.JobKeyFigureVisualizationRequestSnapshotIsolation);
+        private bool JobKeyFigureVisualizationRequestSnapshotIsolation => _applicationSettings.Get<bool>(ApplicationSettingsNameEnum.JobKeyFigureSnapshotIsolationEnabled);
 
         public async Task<List<JobListTreeView>> Get(JobListTreeViewRequest request) 
         {
@@ -292,13 +297,13 @@ namespace WorkBook.Jobs.Module.Services
         }
         private bool CheckBasicUserAccess(bool basicUserAccess)
         {
-            if (UserSession.ResourceTypeId == (int)GENERATEDResourceTypeEnum.Employee &&
+            if (UserSession.ResourceTypeId == GENERATEDResourceTypeEnum.Employee &&
                UserSession.UserAccountType <= (int)GENERATEDUserAccountTypeEnum.Normal)
             {
                 return true;
             }
             else if (basicUserAccess && UserSession.UserAccountType == (int)GENERATEDUserAccountTypeEnum.ProjectUser
-                && UserSession.ResourceTypeId == (int)GENERATEDResourceTypeEnum.Employee)
+                && UserSession.ResourceTypeId == GENERATEDResourceTypeEnum.Employee)
             {
                 //Project User is allow to access key figure visualization
                 return true;
@@ -472,10 +477,10 @@ namespace WorkBook.Jobs.Module.Services
             // current month and year
             var prevMonthDateRange = MonthDateHelper.GetPreviousAndCurrentMonthFirstAndLastDate(_dateTimeProvider.Now.Date);
 
-            var previousmonthstart = prevMonthDateRange.PreviousMonth.First;
-            var previousmonthend = prevMonthDateRange.PreviousMonth.Last;
-            var currentmonthstart = prevMonthDateRange.CurrentMonth.First;
-            var currentmonthend = prevMonthDateRange.CurrentMonth.Last;
+            var previousmonthstart = prevMonthDateRange.Earlier.First;
+            var previousmonthend = prevMonthDateRange.Earlier.Last;
+            var currentmonthstart = prevMonthDateRange.Current.First;
+            var currentmonthend = prevMonthDateRange.Current.Last;
 
             var sqlHours = OrmLiteReadExpressionsApi.From<TimeRegDTO>(Db);
 
@@ -520,6 +525,129 @@ namespace WorkBook.Jobs.Module.Services
             }
 
             return value;
+        }
+
+        // A display currency must be a reporting currency (as JobEACExpressionRequest checks its CurrencyId); null is allowed.
+        private async Task<bool> CheckCurrencies(JobKeyFigureNoEmployeeAccessInternalRequest[] requests)
+        {
+            var currencyIds = requests.Where(x => !x.IgnoreCurrencyCheck && x.DisplayCurrencyId != null).Select(x => x.DisplayCurrencyId!.Value).Distinct().ToList();
+
+            if (currencyIds.Count == 0)
+                return true;
+
+            var sql = OrmLiteReadExpressionsApi.From<CurrencyDTO>(Db);
+            sql.WBIn(x => x.Id, currencyIds);
+            sql.Where(x => x.ReportingCurrency == true);
+
+            var reportingCurrencies = await Db.SelectAsync<CurrencyDTO>(sql);
+
+            return currencyIds.All(id => reportingCurrencies.Any(x => x.Id == id));
+        }
+
+        // The planned hours not yet completed: the remaining planned hours of the job's scheduling overview (and their sale
+        // value in the key figure's currency).
+        private async Task<List<JobKeyFigureVisualization>> GetNonCompletedHours(List<JobKeyFigureVisualization> value)
+        {
+            var ids = value.Select(x => x.Id).Distinct().ToList();
+
+            var hours = await Db.SelectByIdsAsync<JobSchedulingOverview>(ids);
+            var sales = await Db.SelectByIdsAsync<JobSchedulingOverviewSaleVisualization>(ids);
+
+            foreach (var item in value)
+            {
+                item.NonCompletedPlannedHours = hours.FirstOrDefault(x => x.JobId == item.Id)?.PlanRemaningHours;
+                item.NonCompletedPlannedSale = sales.FirstOrDefault(x => x.Id == item.Id && x.CurrencyId == item.CurrencyId)?.PlanRemaningHoursSale;
+            }
+
+            return value;
+        }
+
+        // Every job with its customer; JobAccess tells whether the job is among the jobs the resource sees (GetJobViewJobIds,
+        // the function JobListJobIdsRequest reads).
+        private Task<SqlExpression<JobAccessVirtualization>> getJobAccessVirtualizationSqlExpression(int resourceId)
+        {
+            var jobs = OrmLiteReadExpressionsApi.From<Job>(Db);
+            jobs.Join<Job, CustomerProject>((j, p) => j.ProjectId == p.Id);
+            jobs.Join<CustomerProject, Customer>((p, c) => p.ResourceId == c.Id);
+            jobs.UnsafeSelect($@"{jobs.Column<Job>(x => x.Id, true)} AS Id, {jobs.Column<Job>(x => x.JobName, true)} AS JobName, {jobs.Column<Customer>(x => x.Name, true)} AS CustomerName, CAST(CASE WHEN {jobs.Column<Job>(x => x.Id, true)} IN (SELECT * FROM [GetJobViewJobIds](@ResourceId, null, null, 0, null, null, null)) THEN 1 ELSE 0 END AS bit) AS JobAccess, {jobs.Column<Job>(x => x.StatusId, true)} AS StatusId");
+
+            var query = OrmLiteReadExpressionsApi.From<JobAccessVirtualization>(Db);
+            query.FromExpression = $"FROM ({jobs.ToSelectStatement()}) AS {query.Table<JobAccessVirtualization>()}";
+            query.Params.Add(CreateSqlParameter("ResourceId", SqlDbType.Int, resourceId, ParameterDirection.Input, 0, 0, 0));
+
+            return Task.FromResult(query);
+        }
+
+        // Per job: its tasks counted (with their booked and registered hours) as done, on hold, or - the active ones - overdue
+        // (ended before today), future (starting after today), started (hours registered) or not started.
+        public async Task<List<TaskCalulatedProgressSummaryVisualization>> Get(TaskCalculatedProgressSummaryRequest[] requests)
+        {
+            var jobIds = requests.Select(x => x.Id).Distinct().ToList();
+
+            var tasks = OrmLiteReadExpressionsApi.From<TaskDTO>(Db);
+            tasks.Join<TaskDTO, JobPlan>((t, p) => t.PlanId == p.Id);
+            tasks.Join<JobPlan, Job>((p, j) => p.JobId == j.Id);
+            tasks.LeftJoin<TaskDTO, TaskResourceInfoVisualization>((t, r) => t.Id == r.Id);
+            tasks.WBIn<TaskDTO, JobPlan>(x => x.JobId, jobIds);
+            tasks.UnsafeSelect($@"{tasks.Column<JobPlan>(x => x.JobId, true)} AS JobId, {tasks.Column<TaskDTO>(x => x.Id, true)} AS TaskId, {tasks.Column<Job>(x => x.StatusId, true)} AS JobStatus, {tasks.Column<TaskDTO>(x => x.TaskStatus, true)} AS TaskStatus, {tasks.Column<TaskDTO>(x => x.StartDate, true)} AS TaskStartDate, {tasks.Column<TaskDTO>(x => x.EndDate, true)} AS TaskEndDate, ISNULL({tasks.Column<TaskResourceInfoVisualization>(x => x.Hours, true)}, 0) AS BookedHours, ISNULL({tasks.Column<TaskResourceInfoVisualization>(x => x.TimeRegistration, true)}, 0) AS UsedHours");
+
+            var sql = OrmLiteReadExpressionsApi.From<TaskProgressInternalSummaryItem>(Db);
+            sql.FromExpression = $"FROM ({tasks.ToSelectStatement()}) AS {sql.Table<TaskProgressInternalSummaryItem>()}";
+            foreach (var param in tasks.Params)
+                sql.Params.Add(param);
+
+            var items = await Db.SelectAsync<TaskProgressInternalSummaryItem>(sql);
+            var today = _dateTimeProvider.Now.Date;
+            var result = new List<TaskCalulatedProgressSummaryVisualization>();
+
+            foreach (var jobId in jobIds)
+            {
+                var summary = new TaskCalulatedProgressSummaryVisualization { JobId = jobId };
+
+                foreach (var item in items.Where(x => x.JobId == jobId))
+                {
+                    summary.Total++; summary.TotalBookedHours += item.BookedHours; summary.TotalUsedHours += item.UsedHours;
+
+                    if (item.TaskStatus == (int)WorkBookEnum.TaskStatusEnum.Closed)
+                    {
+                        summary.Done++; summary.DoneBookedHours += item.BookedHours; summary.DoneUsedHours += item.UsedHours;
+                    }
+                    else if (item.TaskStatus == (int)WorkBookEnum.TaskStatusEnum.OnHold)
+                    {
+                        summary.OnHold++; summary.OnHoldBookedHours += item.BookedHours; summary.OnHoldUsedHours += item.UsedHours;
+                    }
+                    else
+                    {
+                        summary.Active++; summary.ActiveBookedHours += item.BookedHours; summary.ActiveUsedHours += item.UsedHours;
+
+                        if (item.TaskEndDate.Date < today)
+                        {
+                            summary.Overdue++; summary.OverdueBookedHours += item.BookedHours; summary.OverdueUsedHours += item.UsedHours;
+                        }
+                        else if (item.TaskStartDate.Date > today)
+                        {
+                            summary.Future++; summary.FutureBookedHours += item.BookedHours; summary.FutureUsedHours += item.UsedHours;
+                        }
+                        else if (item.UsedHours > 0)
+                        {
+                            summary.Started++; summary.StartedBookedHours += item.BookedHours; summary.StartedUsedHours += item.UsedHours;
+                        }
+                        else
+                        {
+                            summary.NotStarted++; summary.NotStartedBookedHours += item.BookedHours; summary.NotStartedUsedHours += item.UsedHours;
+                        }
+                    }
+                }
+
+                result.Add(summary);
+            }
+
+            return result;
+        }
+
+        public async Task<List<JobSchedulingOverviewSaleVisualization>> Get(JobSchedulingOverviewSaleVisualizationRequest[] requests)
+        {
+            return await Db.SelectByIdsAsync<JobSchedulingOverviewSaleVisualization>(requests.Select(x => x.Id).Distinct().ToList());
         }
 
         public async Task<JobAccessVirtualization> Get(JobAccessRequest request)

@@ -39,6 +39,10 @@ namespace WorkBook.Shared.Constants
 		// The highest account type that may still edit a job price (070 JtalteVoLogic refuses types above it as
 		// customer users); no file shows its id: a value of its own, the first above the basic user.
 		POUser = 4,
+		// The names 074's JobVirtualizationService uses for the same thresholds (prices hidden above the project user;
+		// basic access up to the normal user).
+		ProjectUser = POUser,
+		Normal = BasicUser,
 		// 020's EmployeeDefaultSettingsLogic (as UserAccountTypesEnum.External; its comment calls it 1, which the tree
 		// gives to the administrator): a value of its own.
 		External = 106
