@@ -12,8 +12,8 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using ServiceStack.Text;
 using WorkBook.AI.Interfaces;
-using WorkBook.Integration.Pagero.Logic.API;
-using WorkBook.Integration.Skat.Logic.API;
+// using WorkBook.Integration.Pagero.Logic.API; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.API; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.Media;
 using WorkBook.FinanceAdministration.DataAccess;
@@ -36,32 +36,15 @@ using WorkBook.Shared.ServiceModel.DTO.Settings;
 using WorkBook.Settings.DataAccess;
 using WorkBook.Report.Logic;
 using WorkBook.Report.DataAccess;
-using WorkBook.RestEngine.Shared.API.Media;
+// using WorkBook.RestEngine.Shared.API.Media; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services
 {
     public partial class BankService : WorkBookService
     {
-        public async Task<List<ABRImportData>> Get(ABRImportsDataRequest request)
-        {
-            await CheckAccessToFinance(CheckEdit: true);
-            var query = Db.From<ABRImportData>()
-                .Where(x => x.ABRBankStatementImportId == request.ABRBankStatementImportId);
-
-            if (request.Error.HasValue)
-            {
-                if (request.Error.Value)
-                    query.Where(x => x.DoubletError == true);
-                else
-                    query.Where(x => x.DoubletError != true);
-            }
-            var result = await query.SelectAsync();
-            return result;
-        }
-
         public async Task<bool> AccessToBank(BankAccessRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId, CheckEdit: true);
+            await CheckAccessToFinance(request.CompanyId, true);
             var bank = await Db.SingleAsync<Bank>(x => x.Id == request.BankId);
             if (bank == null)
                 throw new WorkBookMessageException(GetMessage(MessageEnum.BankDoesNotExistCheckFile).Fmt(request.CompanyId), MessageEnum.BankDoesNotExistCheckFile);
@@ -73,27 +56,20 @@ namespace WorkBook.FinanceAdministration.Module.Services
 
         public async Task<List<ABRBankStatementImport>> Get(ABRBankStatementImportsRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId, CheckEdit: true);
+            await CheckAccessToFinance(request.CompanyId, true);
             var query = Db.From<ABRBankStatementImport>()
                 .Where(x => x.BankId == request.BankId && x.CompanyId == request.CompanyId);
 
-            var result = await query.SelectAsync();
+            var result = await Db.SelectAsync(query);
             return result;
         }
 
 
-        public async Task<List<ElectronicInvoiceCustomVisualization>> Any(ElectronicInvoiceVisualizationsRequest request)
+        public async Task<List<ElectronicInvoiceCustomVisualization>> Any(ElectronicInvoiceRequest request)
         {
             var dbAgreements = await this.Db.SqlListAsync<ElectronicInvoiceCustomVisualization>("SELECT right(name, len(name)-18) as Id, right(name, len(name)-18) as Name from sys.procedures where left(name, 18) = 'ElectronicInvoice_'");
 
             return dbAgreements;
-        }
-
-        public async Task<List<Bank>> Get(BankRequest[] requests)
-        {
-            var result = await Db.SelectByIdsAsync<Bank>(requests.Select(x => x.Id));
-
-            return result;
         }
     }
 }
