@@ -108,7 +108,7 @@ namespace WorkBook.Settings.Module.Services
 
             SendToChannel(MessageMetadata.TaskColorUpdated);
 
-            return await Db.SelectByIdAsync<DTO.Settings.Task.TaskColor>(result);
+            return await Db.SingleByIdAsync<DTO.Settings.Task.TaskColor>(result);
         }
 
         public async Task<DTO.Settings.Task.TaskColor> Post(DTO.Settings.Task.TaskColor request)
@@ -117,7 +117,7 @@ namespace WorkBook.Settings.Module.Services
 
             SendToChannel(MessageMetadata.TaskColorUpdated);
 
-            return await Db.SelectByIdAsync<DTO.Settings.Task.TaskColor>(request.Id);
+            return await Db.SingleByIdAsync<DTO.Settings.Task.TaskColor>(request.Id);
         }
 
         public async Task<bool> Post(TaskColorSortDuplicate request)
@@ -134,7 +134,7 @@ namespace WorkBook.Settings.Module.Services
 
         public async Task<List<WhereAbout>> Get(WhereAboutsRequest request)
         {
-            var whereAboutTypes = await _whereAboutLogic.GetWhereAbouts(companyId: request.CompanyId, fetchActiveTypesOnly: request.IsActive ?? false, 
+            var whereAboutTypes = await _whereAboutLogic.GetWhereAbouts(companyId: request.CompanyId, isActive: request.IsActive ?? false, 
                 employeeId: request.EmployeeId, disregardIsTimeRequired: request.DisregardIsTimeRequired ?? false);
 
             return whereAboutTypes.Select(x => x.ConvertTo<WhereAbout>()).ToList();
@@ -178,7 +178,7 @@ namespace WorkBook.Settings.Module.Services
         {
             await CheckAccessToSettings();
 
-            var result = await this.PatchObject(_userSessionProvider, request.Patch);
+            var result = await this.PatchObject<WhereAbout>(_userSessionProvider, request.Patch);
 
             if (result.Changed((WhereAbout x) => x.Title) && string.IsNullOrWhiteSpace(result.Current.Title))
             {
@@ -262,7 +262,7 @@ namespace WorkBook.Settings.Module.Services
         {
             await CheckAccessToSettings();
 
-            var result = await this.PatchObject(_userSessionProvider, request.Patch);
+            var result = await this.PatchObject<SettingsPlatforms>(_userSessionProvider, request.Patch);
 
             if (result.Changed((SettingsPlatforms x) => x.Name) && string.IsNullOrEmpty(result.Current.Name))
             {
@@ -323,7 +323,7 @@ namespace WorkBook.Settings.Module.Services
         {
             await CheckAccessToSettings();
 
-            var result = await this.PatchObject(_userSessionProvider, request.Patch);
+            var result = await this.PatchObject<CustomerSegment>(_userSessionProvider, request.Patch);
 
             if (string.IsNullOrWhiteSpace(request.Patch["Title"]))
             {

@@ -163,7 +163,9 @@ public enum NotificationChannel
     MailImportUpdated = 129,
     // The channels 029's expense entry service sends on (as Notifications / TargetName); the next free values.
     ExpenseApproverUpdated = 130,
-    ExpenseEntryImportMappedCardUpdated = 131
+    ExpenseEntryImportMappedCardUpdated = 131,
+    // The channel 031's settings service sends task colour changes on; the next free value.
+    TaskColorUpdated = 132
 }
 
 

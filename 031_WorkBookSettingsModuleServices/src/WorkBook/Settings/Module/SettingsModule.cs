@@ -42,7 +42,7 @@ namespace WorkBook.Settings.Module
         public void Register(IAppHost appHost)
         {
             appHost.RegisterService<UserSettingsService>();
-            // appHost.RegisterService<SettingsService>(); (service left out of the build)
+            appHost.RegisterService<SettingsService>();
             appHost.RegisterService<FilterSettingsService>();
             appHost.RegisterService<MaterialPriceListService>();
             appHost.RegisterService<MileagePriceListService>();
