@@ -33,7 +33,7 @@ namespace WorkBook.Jobs.Logic
 		/// <summary>
 		/// Each tuple pairs a batch with its company, so a caller can work per company.
 		/// </summary>
-		public Task<List<(int CompanyId, int InvoicesBatchId)>> GetScheduledInvoicesBatch();
+		public Task<List<(int InvoicesBatchId, int CreateResourceId)>> GetScheduledInvoicesBatch();
 		public Task CancelInvoicesBatch(int invoicesBatchId);
 	}
 }

@@ -3,18 +3,18 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Security;
+// using WorkBook.RestEngine.Security; (namespace held by no part)
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.DataAccess.DTO;
-using WorkBook.Jobs.Logic.Helpers;
-using WorkBook.Jobs.Logic.Validators;
+// using WorkBook.Jobs.Logic.Helpers; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Validators; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Exceptions;
+// using WorkBook.Shared.DataAccess.Exceptions; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -31,10 +31,11 @@ using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.RestEngine.Notification;
+// using WorkBook.RestEngine.Notification; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Helpers;
 using ServiceStack;
+using CompanyType = WorkBook.Shared.Constants.CompanyTypeEnum;
 
 namespace WorkBook.Jobs.Logic
 {
@@ -220,7 +221,7 @@ namespace WorkBook.Jobs.Logic
             await ValidateSearchCriteria(request.SearchCriteria);
         }
 
-        public async Task<List<(int BatchId, int CompanyId)>> GetScheduledInvoicesBatch()
+        public async Task<List<(int InvoicesBatchId, int CreateResourceId)>> GetScheduledInvoicesBatch()
         {
             return await _dbContext.GetScheduledInvoicesBatch();
         }

@@ -5,7 +5,7 @@ using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Settings;
+// using WorkBook.Shared.DataAccess.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Requests.Job;

@@ -40,7 +40,7 @@ namespace WorkBook.Jobs.DataAccess
         ///  Get scheduled batch for processing 
         /// </summary>
         /// <returns></returns>
-        public async Task<List<(int Id, int CreateResourceId)>> GetScheduledInvoicesBatch()
+        public async Task<List<(int invoiceBatchId, int createdById)>> GetScheduledInvoicesBatch()
         {
             // A batch is due when its status is 0 and its scheduled date is set and not after the
             // current UTC time; unscheduled batches never appear here.

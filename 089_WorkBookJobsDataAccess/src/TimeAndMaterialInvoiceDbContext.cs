@@ -1,6 +1,8 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Jobs.DataAccess.DTO;
+using InvoicingType = WorkBook.Shared.Constants.BatchInvoiceProcessFlowType;
+using CreditorInvoiceVoucherStatusEnum = WorkBook.Shared.Constants.VoucherStatusEnum;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
@@ -155,8 +157,8 @@ namespace WorkBook.Jobs.DataAccess
             query.Where<CustomerProject>(project => project.ProjectRetainer == false);
             // The status and accessible-job filters are always applied; client and project-manager
             // filters only narrow the result when a list is given.
-            query.WBIn((Job job) => job.StatusId, batchInvoicesParams.JobStatusIds.Cast<int>());
-            query.WBIn((Job job) => job.Id, batchInvoicesParams.AccessibleJobIds);
+            query.WBIn<Job>((Job job) => job.StatusId, batchInvoicesParams.JobStatusIds.Cast<int>());
+            query.WBIn<Job, List<int>>((Job job) => job.Id, batchInvoicesParams.AccessibleJobIds);
             if (!batchInvoicesParams.ClientIds.IsNullOrEmpty())
             {
                 query.WBIn((Customer customer) => customer.Id, batchInvoicesParams.ClientIds);
@@ -164,7 +166,7 @@ namespace WorkBook.Jobs.DataAccess
 
             if (!batchInvoicesParams.ProjectManagerIds.IsNullOrEmpty())
             {
-                query.WBIn((Job job) => job.ResponsibleId, batchInvoicesParams.ProjectManagerIds);
+                query.WBIn<Job, List<int>>((Job job) => job.ResponsibleId, batchInvoicesParams.ProjectManagerIds);
             }
 
             // Unless invoicing non-billable jobs is allowed, only billable jobs are returned.

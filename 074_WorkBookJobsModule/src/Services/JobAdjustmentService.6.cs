@@ -8,25 +8,26 @@ using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Adjustment;
 using WorkBook.Shared.ServiceModel.Requests.Job.Expenditure;
-using WorkBook.Shared.ServiceModel.Responses.Job;
+// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
 using WorkBook.Shared;
-using WorkBook.Shared.ServiceModel.DTO.Items;
-using IUser = WorkBook.Shared.Constants.IUser;
+// using WorkBook.Shared.ServiceModel.DTO.Items; (namespace held by no part)
+// using IUser = WorkBook.Shared.Constants.IUser; (namespace held by no part)
 using WorkBook.Shared.Constants;
+using CompanySettingsEnum = WorkBook.Shared.Constants.CompanyVariableEnum;
 using WorkBook.Shared.ServiceModel.DTO.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.Constants.Cacheing;
-using WorkBook.Shared.ServiceModel.Responses.Delegation;
-using WorkBook.Shared.ServiceModel.DTO.Job.ReservedHours;
-using WorkBook.Shared.DataAccess.Utility.Common;
-using WorkBook.Shared.ServiceModel.Requests.Delegation;
+// using WorkBook.Shared.Constants.Cacheing; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Delegation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.ReservedHours; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Delegation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
-using WorkBook.Shared.ServiceModel.DTO.Items.UnitValuation;
-using WorkBook.Shared.ServiceModel.DTO.Job.Expense;
-using WorkBook.Shared.ServiceModel.DTO.Job.Resource;
-using WorkBook.Shared.ServiceModel.DTO.Job.Order;
+// using WorkBook.Shared.ServiceModel.DTO.Items.UnitValuation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Expense; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Resource; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Order; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 
 namespace WorkBook.Jobs.Module.Services {

@@ -6,46 +6,46 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.User.Logging;
+// using WorkBook.Shared.ServiceModel.DTO.User.Logging; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Jobs.BusinessModel;
-using WorkBook.Jobs.Logic.Services;
+// using WorkBook.Jobs.Logic.Services; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.User;
-using WorkBook.Shared.ServiceModel.Requests.System.Settings;
-using WorkBook.Utility.Abstractions.Extensions;
-using WorkBook.Utility.Abstractions.Helpers;
+// using WorkBook.Shared.ServiceModel.DTO.User; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.System.Settings; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Extensions; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Helpers; (namespace held by no part)
 using WorkBook.Conversation.Module.Services;
-using WorkBook.Jobs.DataAccess.Services;
+// using WorkBook.Jobs.DataAccess.Services; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.DataAccess.Interfaces;
-using WorkBook.Shared.DataAccess.Model;
-using WorkBook.Shared.DataAccess.Model.Enums;
-using WorkBook.Shared.Media.Delegates;
-using WorkBook.Shared.ServiceModel.DTO.AI;
+// using WorkBook.Shared.DataAccess.Interfaces; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Model; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Model.Enums; (namespace held by no part)
+// using WorkBook.Shared.Media.Delegates; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.AI; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
-using WorkBook.Shared.ServiceModel.DTO.User.Logon;
+// using WorkBook.Shared.ServiceModel.DTO.User.Logon; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.AI.Selvomex;
+// using WorkBook.Shared.ServiceModel.Requests.AI.Selvomex; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Adjustment;
-using WorkBook.Shared.ServiceModel.Requests.Job.Item;
-using WorkBook.Shared.ServiceModel.Requests.Job.Materialise;
-using WorkBook.Shared.ServiceModel.Requests.Job.State;
-using WorkBook.Shared.ServiceModel.Requests.User;
-using WorkBook.Settings.DataAccess.Services;
-using WorkBook.Shared.ServiceModel.Requests.Conversation.Collaborator;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Item; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Materialise; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.State; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.User; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.Services; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Conversation.Collaborator; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Resource;
+// using WorkBook.Shared.ServiceModel.Requests.Resource; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services
 {
     [Authenticate]
-    public class JobAdjustmentService : WorkBookService
+    public partial class JobAdjustmentService : WorkBookService
     {
         public async Task ExecuteJobAdjustmentApprovalNotification(JobTALRATORAdjustmentApproveRequest request)
         {
@@ -177,23 +177,6 @@ namespace WorkBook.Jobs.Module.Services
                 }
             }
         }
-
-        public async Task<List<JobAdjustmentDetails>> Get(JobAdjustmentsDetailsRequest request)
-        {
-            var frJobAdjustments = this.Db.QuerySql("exec dbo.usp_GetRequestedJobAdjustmentDetails ");
-
-            foreach (var fr in frJobAdjustments)
-            {
-                // When Authorise comes back as the text "False", the previous amount is shown in
-                // place of the requested one.
-                if (fr.Authorise == "False")
-                {
-                    fr.Amount = fr.AmountPrev;
-                }
-            }
-            return frJobAdjustments;
-        }
-
 
         [RequiredRole("2")]
         public async Task<List<JobAdjustment>> Get(JobAdjustmentsRequest request)

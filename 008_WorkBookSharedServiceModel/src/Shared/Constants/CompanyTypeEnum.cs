@@ -11,6 +11,8 @@ namespace WorkBook.Shared.Constants
 		Supplier = 4,
 		// Names 061's company service filters by: Operating as the server reads it, Internal a value of its own.
 		Operating = 1,
-		Internal = 5
+		Internal = 5,
+		// 070's batch invoice logic accepts only an operating company (CompanyType.Company).
+		Company = Operating
 	}
 }

@@ -80,6 +80,8 @@ namespace WorkBook.Shared.Constants
 		UseVendorInvoiceVatLineCode = 72,
 		VendorInvoiceAccountVATIncluded = 73,
 		WhereaboutWithTimeAllowOnlyRegularIntervals = 74,
-		WhereaboutWithTimeOption = 75
+		WhereaboutWithTimeOption = 75,
+		// Configuration/Job/ValorationLevel: which amounts a job adjustment line carries over (074 JobAdjustmentService.6: "0".."4").
+		JobValorationLevel = 76
 	}
 }

@@ -45,6 +45,9 @@ namespace WorkBook.Shared.Constants
 		Normal = BasicUser,
 		// 020's EmployeeDefaultSettingsLogic (as UserAccountTypesEnum.External; its comment calls it 1, which the tree
 		// gives to the administrator): a value of its own.
-		External = 106
+		External = 106,
+		// 070's batch invoice logic: the active project members are the users, super users and administrators.
+		User = BasicUser,
+		SuperUser = AdvancedUser
 	}
 }

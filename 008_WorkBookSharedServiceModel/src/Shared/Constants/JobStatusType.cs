@@ -1,0 +1,16 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// Job statuses as Job.StatusId's description lists them (enum 33): 0 Quotation, 1 In process, 2 On hold, 3 For invoicing,
+	/// 4 Invoiced/Finalized, 5 Cancelled. The batch invoice logic accepts the statuses below Cancelled.
+	/// </summary>
+	public enum JobStatusType
+	{
+		Quotation = 0,
+		InProcess = 1,
+		OnHold = 2,
+		ForInvoicing = 3,
+		Invoiced = 4,
+		Cancelled = 5
+	}
+}
