@@ -12,6 +12,7 @@ using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using Task = System.Threading.Tasks.Task;
 using TaskEntity = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using TemplateType = WorkBook.Shared.Constants.TemplateTypeEnum;
 
 namespace WorkBook.Jobs.DataAccess;
 
@@ -74,7 +75,7 @@ public partial class JobPlanDbContext : IJobPlanDbContext
     public async Task<List<TagRefDTO>> GetTagReferences(IEnumerable<int> taskIds)
     {
         // Only tag references with type 7 are read; the ids given are matched against ReferenceId.
-        var tagReferences = await DbConnection.SelectAsync<TagRefDTO>(e => taskIds.Contains(e.ReferenceId) && e.TypeId == 7);
+        var tagReferences = await DbConnection.SelectAsync<TagRefDTO>(e => taskIds.Contains(e.ReferenceId) && e.ReferenceType == 7);
         return tagReferences;
     }
 
@@ -112,7 +113,7 @@ public partial class JobPlanDbContext : IJobPlanDbContext
         q.Where(tp => tp.PlanId == planId);
         
         if(phasesNo is not null)
-            q.WBIn(tp => tp.PhaseNo, phasesNo);
+            q.WBIn(tp => tp.PhsNo, phasesNo);
         
         var result = await DbConnection.SelectAsync(q);
         
@@ -132,7 +133,7 @@ public partial class JobPlanDbContext : IJobPlanDbContext
         
         q.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
         // Only templates of type JobPlan whose ReferenceId is the plan id are joined.
-        q.Join<JobPlan, Template>((jp, t) => t.ReferenceId == jp.Id && t.Type == TemplateType.JobPlan);
+        q.Join<JobPlan, Template>((jp, t) => t.ReferenceId == jp.Id && t.Type == (int)TemplateType.JobPlan);
         
         q.Where(j => j.CompanyId == companyId);
 
@@ -159,7 +160,7 @@ public partial class JobPlanDbContext : IJobPlanDbContext
         var q = _jobsAccessSqlBuilder.Build();
 
         q.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
-        q.Join<JobPlan, Template>((jp, t) => t.ReferenceId == jp.Id && t.Type == TemplateType.JobPlan);
+        q.Join<JobPlan, Template>((jp, t) => t.ReferenceId == jp.Id && t.Type == (int)TemplateType.JobPlan);
 
         q.Where<Template>(t => t.Id == templateId);
 
