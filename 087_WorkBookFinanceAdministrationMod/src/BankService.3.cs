@@ -18,24 +18,24 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 using WorkBook.FinanceAdministration.DataAccess;
 using WorkBook.StorageProvider;
 using WorkBook.Utility;
-using WorkBook.Shared.ServiceModel.Requests.Common;
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.OrmLite;
-using Integration.Help;
+// using Integration.Help; (namespace held by no part)
 using System.Threading.Tasks;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Settings.DataAccess;
-using WorkBook.Settings.Logic.V2;
-using WorkBook.Integration.Pagero.Logic;
-using WorkBook.Integration.Pagero.Logic.Mapper;
-using WorkBook.FinanceAdministration.Support.Bank;
+// using WorkBook.Settings.Logic.V2; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.Mapper; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Support.Bank; (namespace held by no part)
 using ServiceStack.Text;
 using ServiceStack.Web;
 using System.Security.Cryptography;
 using System.Data;
 using WorkBook.FinanceAdministration.Logic;
-using WorkBook.FinanceAdministration.Support.ElectronicInvoice;
+// using WorkBook.FinanceAdministration.Support.ElectronicInvoice; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services
 {
@@ -152,133 +152,6 @@ namespace WorkBook.FinanceAdministration.Module.Services
 
 
         [RequiredRole("2")]
-        public async Task<bool> Post(BankReconciliationHeaderAddRequest request)
-        {
-
-            // to activate reconciliation booking we need an account number
-            // this is authorized for updating as the button (in bank general) 
-            // is only available when companies have data for the general account number
-            if (request.UseReconsiliation.Value)
-            {
-                // Bank Account
-                await BankAccountAvailableCheck(request.Id.Value, request.AccountId.Value, request.Active.Value, request.UseReconsiliation.Value);
-            }
-
-            // use patch request to get fields that are actually sent
-            IPatchDataObject<BankReconciliation> po = Db.PatchDataObject(request);
-
-            // granted all went well execute the patch
-            await CreateTransactionAsync(async () =>
-            {
-                await Db.PatchAsync(po);
-                await CheckFutureReconciliations(request.Id.Value, request.FromDate);
-            });
-
-            // raise on complete event
-            // - we can raise our internal event handler here because it's safe
-            // - to fetch the dto because the transaction has ended
-
-            BankReconciliation bankReconciliation = await ResolveAsync<BankReconciliation>(new BankReconciliationRequest() { BankId = (int)request.Id });
-            NotifyPatchComplete(request.Id, bankReconciliation, BankService.ProcessBankReconciliationTransactionsQueue);
-
-            // done
-            return true;
-        }
-
-        [RequiredRole("2")]
-        public async Task<bool> Delete(BankReconciliationDeleteEntryRequest request)
-        {
-            if (request.ReconciliationId <= 0)
-                throw new WorkBookServerException("Could not delete reconciliation due to an invalid reconciliation id. Please try again.");
-
-            //check if the reconciliation is cleared
-            string sqlClearedReconciliation = $@"SELECT Id FROM FADBankReconciliationClearing WHERE ReconciliationId = {request.ReconciliationId}";
-            Int64 clearedId = await Db.SqlScalarAsync<Int64>(sqlClearedReconciliation);
-
-            //cannot delete a cleared reconciliation
-            if (clearedId > 0)
-                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceCannotDeleteClearedReconciliation), MessageEnum.FinanceCannotDeleteClearedReconciliation);
-
-            //find parent or child references.
-            string sqlFindReferences = $@"SELECT Id FROM FADBankReconciliation WHERE ParentReconciliationId = {request.ReconciliationId} OR ChildReconciliationId = {request.ReconciliationId}";
-            Int64 id = await Db.SqlScalarAsync<Int64>(sqlFindReferences);
-
-            if (id > 0)
-                //raise an informative exception
-                //the query funtime complexity this would require is not wortj the added robustness, therefore
-                //we raise an exception instead of deleting all.
-                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceCannotDeleteReconciliationWithChildren));
-
-            // query - remove link and delete namespace from dimension created
-            string sqlReconciliationDimension = $@"
-DELETE FROM CommonDimensionNamespace 
-WHERE Id IN (
-	SELECT tn.Id from FADBankReconciliation t
-	JOIN CommonDimensionValue tv ON (tv.UpdatorPK = t.Id)
-	JOIN CommonDimensionNamespace tn ON (tv.CommonDimensionNamespaceId = tn.Id)
-	WHERE tn.DimensionReferenceKey = {(int)DimensionReferenceKey.BankReconciliation}
-	AND t.Id = {request.ReconciliationId}
-);";
-
-            //this will not execute if there is a link created from the sql query above
-            //query - clear the dimension value
-            string sqlDimensionPosting = $@"DELETE FROM CommonDimensionValue WHERE UpdatorPK = {request.ReconciliationId}";
-
-            //delete query
-            string sqlDeleteReconciliation = $@"DELETE FROM FADBankReconciliation WHERE Id = {request.ReconciliationId}";
-
-            await CreateTransactionAsync(async () =>
-            {
-                //this will throw an exception if the that is not authorized is called.
-                //there is also permission checking a layer higher.
-                await Db.ExecuteSqlAsync(sqlReconciliationDimension);
-
-                await Db.ExecuteSqlAsync(sqlDimensionPosting);
-
-                await Db.ExecuteSqlAsync(sqlDeleteReconciliation);
-            });
-
-            //done
-            return true;
-        }
-
-        [RequiredRole("2")]
-        public async Task<bool> Post(ABRBankReconciliationHeaderAddRequest request)
-        {
-            bool dataReturn;
-            await CreateTransactionAsync(async () =>
-            {
-                ABRBankStatementImport? fileImport = await Db.SingleByIdAsync<ABRBankStatementImport>(request.ABRFileImportId);
-                if (request.ActiveReconciliation)
-                {
-                    fileImport.Status = (int)ABRStatusEnum.ProceedReconciliation;
-                    var connectBankReconciliationTransaction = new WorkBook.FinanceAdministration.Logic.ABR.ABRManagement(Request);
-
-                    await connectBankReconciliationTransaction.ConnectBankReconciliationTransaction(request.AccountId);
-                }
-                else
-                {
-                    fileImport.Status = (int)ABRStatusEnum.DraftReconciliation;
-                }
-
-                await Db.UpdateAsync(fileImport);
-            });
-            dataReturn = true;
-            return dataReturn;
-        }
-
-
-        [RequiredRole("2")]
-        public async Task<List<ABRBankStatementImport>> Get(ABRBankStatementImportsRequest request)
-        {
-            await CheckAccessToFinance(request.CompanyId);
-
-            var query = Db.From<ABRBankStatementImport>();
-            query.Where(x => x.BankId == request.BankId && x.CompanyId == request.CompanyId);
-            return await Db.SelectAsync(query);
-        }
-
-        [RequiredRole("2")]
         public async Task<ABRBankStatementImport> Post(ABRBankStatementImportUpdateBalanceRequest request)
         {
             // We get the transaction list
@@ -328,75 +201,6 @@ WHERE Id IN (
                 }
             });
             return true;
-        }
-
-        public async Task<List<ElectronicInvoiceCustomVisualization>> Get(ElectronicInvoiceRequest request)
-        {
-            return await Db.SqlListAsync<ElectronicInvoiceCustomVisualization>(@"SELECT right(name, len(name)-18) as Id, right(name, len(name)-18) as Name from sys.procedures where left(name, 18) = 'ElectronicInvoice_'");
-        }
-
-        // validate that no other bank exists that uses the account and has both 'active' and 'use reconciliation' set to true
-
-        // also validate that the account can be used as a ledger account, and that said account does not belong to another company
-
-        private async Task BankAccountAvailableCheck(Int32 bankId, Int32 accountId, Boolean active, Boolean useReconciliation)
-        {
-            // get bank first
-
-            Bank bank = await Get(new BankRequest() { Id = bankId });
-
-            if (bank == null)
-                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceNoBankSelected), MessageEnum.FinanceNoBankSelected);
-
-            // verify that FADBankAccounnt.AccountId points to an account
-            // verify that FADAccount.CompanyId = FADBank.CompanyId
-            // verify that FADAccount.AccountType = 1 only account type allowed on a bank account, balance account type
-            FinanceAccount account = await ResolveAsync<FinanceAccount>(new FinanaceAccountRequest() { Id = accountId });
-
-            if (account == null)
-                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceAccountNotFound), MessageEnum.FinanceAccountNotFound);
-
-            if (account.CompanyId != bank.CompanyId)
-                throw new WorkBookServerException("Finance account belongs to a different company than the holding account");
-
-            if (account.AccountType != (int)FinanceAccountType.Balance)
-                throw new WorkBookServerException("Finance account type is invalid for use on holding accounts. Only balance (account type 1) is allowed");
-
-            SqlExpression<Bank> query = Db.From<Bank>()
-                .Where(x => x.Id != bankId && x.AccountId == accountId && x.Active == true && x.UseReconsiliation == true);
-
-            // if active and useReconciliation are set, then perform the database query
-            if (active && useReconciliation && await ServiceStackHacks.ExistsAsync(Db, query))
-                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceAccountAlreadyInUse), MessageEnum.FinanceAccountAlreadyInUse);
-        }
-
-        // This method makes a new attempt to build the reconsiliation for the specified bank
-        // against bank reconciliation transactions later than the specified date or all
-        // bank reconciliation transactions for the specified bank, if the specified date is null
-        private async Task CheckFutureReconciliations(Int32 bankId, DateTime? currentDate)
-        {
-            //we always get the nuall item.
-            SqlExpression<BankReconciliation> query = Db.From<BankReconciliation>()
-                .Where(x => x.BankId == bankId && x.ChildReconciliationId == null && x.DataType == (int)BankReconciliationRequestDataType.Clearing);
-
-            if (currentDate != null)
-                query = query.Where(x => x.CurrentDate >= currentDate);
-
-            // iterate transactions and for null dates, regenerate the date based on the (potentially new value of) the bank reconciliation date
-            foreach (BankReconciliation x in await Db.SelectAsync(query))
-            {
-                if (x.CurrentDate == null)
-                {
-                    await Db.UpdateAsync(new BankReconciliation { CurrentDate = await GetBankReconsiliationCurrentDateAt(x.Id) }, j => j.Id == x.Id);
-                }
-
-                // we skip the last item here because it will yield CalculateBankReconciliationTransaction.NoConnectedTransaction as a result when we go back and calculate this
-                // it should be calculated if we trigger a recalculation such as if the original journal entry is updated (for example, we cbange the account from a to b)
-                if (x.ChildReconciliationId != null)
-                {
-                    await CalculateBankReconciliationTransaction(x.Id);
-                }
-            }
         }
 
 

@@ -1,35 +1,35 @@
 using ServiceStack;
-using WorkBook.Bank.Logic;
-using WorkBook.Bank.Logic.Services;
-using WorkBook.Company.Logic;
+// using WorkBook.Bank.Logic; (namespace held by no part)
+// using WorkBook.Bank.Logic.Services; (namespace held by no part)
+// using WorkBook.Company.Logic; (namespace held by no part)
 using WorkBook.Settings.Logic;
 using  WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.TrailBalance.Logic;
-using WorkBook.Utility.Abstractions.Autonumber;
+// using WorkBook.TrailBalance.Logic; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Autonumber; (namespace held by no part)
 using WorkBook.Shared;
-using WorkBook.Shared.BusinessModel;
-using WorkBook.Shared.DataAccess.GenericRepository;
-using WorkBook.Shared.DataAccess.GenericRepository.ExpressionCriterias;
+// using WorkBook.Shared.BusinessModel; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.GenericRepository; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.GenericRepository.ExpressionCriterias; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Persistence;
-using WorkBook.Shared.ServiceModel.Requests.Forensic;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Persistence; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Forensic; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration;
 using WorkBook.Utility;
-using WorkBook.Utility.Validation;
-using Entities = WorkBook.Settings.DataAccess.Models;
+// using WorkBook.Utility.Validation; (namespace held by no part)
+// using Entities = WorkBook.Settings.DataAccess.Models; (namespace held by no part)
 using BusinessModel = WorkBook.Settings.BusinessModel;
 using ServiceStack.OrmLite;
 using System.Data;
-using System.Net.Http.Handlers;
+// using System.Net.Http.Handlers; (namespace held by no part)
 using WorkBook.Integration.Skat.Logic;
-using WorkBook.Settings.Logic.Persistence;
-using static WorkBook.StorageProvider.AssetPersistenceLayer;
-using Pagero.Service;
-using WorkBook.Bank.Logic.BankImport.CFMablab.Serialization;
-using WorkBook.BankReconcilation.Logic.Services;
-using WorkBook.Shared.ServiceModel.Requests.MultiProcess;
+// using WorkBook.Settings.Logic.Persistence; (namespace held by no part)
+// using static WorkBook.StorageProvider.AssetPersistenceLayer; (namespace held by no part)
+// using Pagero.Service; (namespace held by no part)
+// using WorkBook.Bank.Logic.BankImport.CFMablab.Serialization; (namespace held by no part)
+// using WorkBook.BankReconcilation.Logic.Services; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.MultiProcess; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services;
 
@@ -90,46 +90,6 @@ public partial class BankService : WorkBook.RestEngine.WorkBookService
 
         await Db.DeleteByIdAsync<WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.BankReconciliation>(request.Id);
         
-        return true;
-    }
-
-    [Authenticate]
-    public async Task<bool> Delete(ABRBankStatementImportDeleteRequest request)
-    {
-        var bredb = BankReconcilationService.GetBankReconcilationDB(Db);
-
-        var abrbankstatementimport = await bredb.SingleByIdAsync<ABRBankStatementImport>(request.Id);
-
-        if(abrbankstatementimport is not null)
-        {
-            var isMultiProcessed = await bredb.ExistsAsync(new SqlExpressionBuilder<ABRBankStatementImport>()
-                 .Where(x => x.Id == abrbankstatementimport.Id && x.IsMultiFile == true));
-
-            if(!isMultiProcessed)
-            {
-                var result = await bredb.ColumnAsync<int>(new SqlExpressionBuilder<ABRBankStatementFile>()
-                            .Where(x => x.ABRBankStatementImportId == abrbankstatementimport.Id)
-                            .Select(x => x.Id));
-
-                if(result is not null)
-                {
-                    foreach(var id in result)
-                    {
-
-                        await bredb.DeleteByIdAsync<ABRBankStatementFile>(id);
-                    }
-                }
-                await bredb.DeleteByIdAsync<ABRBankStatementImport>(abrbankstatementimport.Id);
-            }
-            else
-            {
-                await ProcessMultiBankImportStatement(abrbankstatementimport);
-                if(abrbankstatementimport != null)
-                    await BackgroundJob.Queue( bredb ,new MultiBankImpotStatementRequest()
-                        {ImportStatementFileId= abrbankstatementimport.Id}) ;
-            }
-            bredb.Dispose();
-        }
         return true;
     }
 

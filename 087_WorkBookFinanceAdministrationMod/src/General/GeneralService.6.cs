@@ -237,20 +237,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                 CreateException(new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherNumberIsNotInUnitSequence).Replace("¤T1¤", VoucherNumber).Replace("¤T2¤", newNumber), MessageEnum.FinanceVoucherNumberIsNotInUnitSequence), showCreateException: true);
             return newNumber;
         }
-        private async Task<bool> ReleaseVoucherNumberInSequenceByIdOnJournal(FinanceJournal journal, List<string> VoucherNumbers)
-        {
-            if (VoucherNumbers.Count == 0)
-                return true;
-
-            if (journal == null)
-                return false;
-
-            var header = await Db.SingleByIdAsync<FinanceJournalHeader>(journal.HeaderId);
-            if (header?.FinanceSequenceId == null)
-                return false;
-
-            return await ResolveAsync<bool>(new VoucherNumberUninterruptedSequenceUpdateRequest { VoucherNumbers = VoucherNumbers, SequenceId = header.FinanceSequenceId.Value });
-        }
         private async Task<string> FindMostUsedVoucherNumberOnJournal(int journalNumber, int companyId)
         {
             var sq = Db.From<FinanceJournalEntry>()

@@ -39,6 +39,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		JobPriceActivity = JobPriceLine,
 		// The key 087's subscription service names in its dimension notifications for a subscription's dimension
 		// rows (SubscriptionDimension); no stored value in the tree: own value.
-		SubscriptionSetupDimensionRowId = 15
+		SubscriptionSetupDimensionRowId = 15,
+		// The key 087's bank service gives the dimensions of the journal entry it creates for an imported bank line;
+		// no stored value in the tree: own value.
+		FinanceJournalEntryPosting = 16
 	}
 }
