@@ -74,7 +74,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
             if (changesForEveryone.Any())
             {
-                if (UserSession.UserAccountType != AccountType.Administrator)
+                if (UserSession.UserAccountType != (int)UserAccountType.Administrator)
                 {
                     throw new InvalidOperationException("The following fields cannot be modified directly:" + Environment.NewLine + changesForEveryone.Join(","));
                 }

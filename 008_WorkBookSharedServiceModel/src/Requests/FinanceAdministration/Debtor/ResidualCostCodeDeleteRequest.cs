@@ -13,5 +13,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor
         [ApiMember(Description = "the id of the record",
             IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "path")]
         public int Id { get; set; }
+
+        /// <summary>
+        /// The percentage limit 087's delete handler checks (0 to 1, as on ResidualCostCode); null passes.
+        /// </summary>
+        public decimal? MaxPct { get; set; }
     }
 }
