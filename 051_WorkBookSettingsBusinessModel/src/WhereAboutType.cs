@@ -5,6 +5,12 @@ namespace WorkBook.Settings.BusinessModel;
 /// </summary>
 public class WhereAboutType
 {
+	/// <summary>
+	/// The where-about type (WhereAbout row id) of being in the office; own value, no file shows it
+	/// (EmployeeWhereAboutService leaves it out when only those out of office are asked for).
+	/// </summary>
+	public const int InOffice = 1;
+
 	public int Id { get; set; }
 	public int CompanyId { get; set; }
 	public string Title { get; set; }

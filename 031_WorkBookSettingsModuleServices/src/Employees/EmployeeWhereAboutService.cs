@@ -275,7 +275,7 @@ public class EmployeeWhereAboutService : WorkBookService
 
         if (response.IsError)
         {
-            throw new WorkBookMessageException(GetMessage(response.MessageExceptionId), response.MessageExceptionId);
+            throw new WorkBookMessageException(GetMessage((MessageEnum)response.MessageExceptionId), (MessageEnum)response.MessageExceptionId);
         }
 
         foreach (var whereAbout in response.Value)
@@ -303,7 +303,7 @@ public class EmployeeWhereAboutService : WorkBookService
 
         if (response.IsError)
         {
-            throw new WorkBookMessageException(GetMessage(response.MessageExceptionId), response.MessageExceptionId);
+            throw new WorkBookMessageException(GetMessage((MessageEnum)response.MessageExceptionId), (MessageEnum)response.MessageExceptionId);
         }
 
         return response.Value.ConvertTo<EmployeeWhereabout>();
@@ -327,7 +327,7 @@ public class EmployeeWhereAboutService : WorkBookService
 
         if (response.IsError)
         {
-            throw new WorkBookMessageException(GetMessage(response.MessageExceptionId), response.MessageExceptionId);
+            throw new WorkBookMessageException(GetMessage((MessageEnum)response.MessageExceptionId), (MessageEnum)response.MessageExceptionId);
         }
 
         await updateUsersWhereabouts(po.Current.EmployeeId);
@@ -573,8 +573,8 @@ public class EmployeeWhereAboutService : WorkBookService
 
         if (result.IsError)
         {
-            throw new WorkBookMessageException(GetMessage(result.MessageExceptionId),
-                                               result.MessageExceptionId);
+            throw new WorkBookMessageException(GetMessage((MessageEnum)result.MessageExceptionId),
+                                               (MessageEnum)result.MessageExceptionId);
         }
 
         return result.Value.Select(x => x.ConvertTo<EmployeeWhereaboutVisualization>()).ToList();
@@ -594,8 +594,8 @@ public class EmployeeWhereAboutService : WorkBookService
 
         if (result.IsError)
         {
-            throw new WorkBookMessageException(GetMessage(result.MessageExceptionId),
-                                               result.MessageExceptionId);
+            throw new WorkBookMessageException(GetMessage((MessageEnum)result.MessageExceptionId),
+                                               (MessageEnum)result.MessageExceptionId);
         }
 
         return

@@ -16,4 +16,14 @@ public static class DateTimeWeekExtensions
         var daysBack = (7 + (date.DayOfWeek - weekStart)) % 7;
         return date.Date.AddDays(-daysBack);
     }
+
+    /// <summary>
+    /// The last day (at midnight) of the week that holds <paramref name="date"/>, weeks beginning on the weekday numbered
+    /// <paramref name="weekStart"/> (the session's WeekStart; written from 031's EmployeeWhereAboutService, which takes the
+    /// day after it as the end of "this week").
+    /// </summary>
+    public static DateTime GetLastDayOfWeek(this DateTime date, int weekStart)
+    {
+        return date.GetFirstDayOfWeek((DayOfWeek)weekStart).AddDays(6);
+    }
 }

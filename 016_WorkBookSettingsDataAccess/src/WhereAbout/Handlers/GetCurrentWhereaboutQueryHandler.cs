@@ -48,13 +48,13 @@ public class GetCurrentWhereaboutQueryHandler : Handler<GetCurrentWhereaboutQuer
              (ewa.AllDay == false && ewa.From <= now && now <= ewa.To)) && ewa.EmployeeId == res.Id);
         q.LeftJoin<ResourceHolidayModel, DayTypeColorModel>((rh, dtc) => dtc.Id == rh.DayTypeId);
         q.LeftJoin<ResourceHolidayModel, wbEnum>((rh, e) =>
-            (CbxSource)e.HeaderId == CbxSource.DayTypes && e.Value == rh.DayTypeId);
+            e.HeaderId == WBEnumsEnum.ResDayType && e.Value == rh.DayTypeId);
         // A resource counts as online when a session for it was seen within the last minute.
         q.LeftJoin<ResourceModel, LoginSessionModel>((res, log) =>
             log.ResourceId == res.Id && log.LastSeen > now.AddMinutes(-1));
         q.LeftJoin<ResourceModel, EmployeeModel>((res, emp) => emp.Id == res.Id);
         q.LeftJoin<EmployeeModel, CompanySettingsModel>((emp, compvar) =>
-            (CompanySettingsEnum)compvar.Id == CompanySettingsEnum.CreateTimeData &&
+            compvar.Id == CompanyVariableEnum.TimeTracking &&
             compvar.CompanyId == emp.CompanyId);
 
         // The raw filter uses database table and column names, not model names, so renaming a

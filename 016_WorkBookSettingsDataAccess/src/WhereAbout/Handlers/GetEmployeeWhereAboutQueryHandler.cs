@@ -23,10 +23,10 @@ public class GetEmployeeWhereAboutQueryHandler : Handler<GetEmployeeWhereAboutQu
     {
         // Looks up one whereabout entry by its own id, not by employee id.
         var query = _dbConnector.Db.From<EmployeeWhereaboutModel>()
-            .Where(e=>e.Id==request.EmployeeWhereAboutId);
+            .Where(e=>e.Id==request.Id);
 
         // The result is passed on as is, with no check for a missing row.
-        var result = await query.WBSingleAsync();
+        var result = await _dbConnector.Db.SingleAsync<EmployeeWhereAbout>(query);
 
         return new GetEmployeeWhereAboutQueryResult(result);
     }

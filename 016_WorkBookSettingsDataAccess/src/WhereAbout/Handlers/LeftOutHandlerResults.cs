@@ -4,8 +4,8 @@ using WorkBook.Settings.BusinessModel;
 namespace WorkBook.Settings.DataAccess.WhereAbout.Handlers;
 
 // The results of the where-about queries whose handler files stay out of the build (other versions of the
-// handlers: GetEmployeeTimeEntryAndWhereaboutQueryHandler.cs,
-// GetEmployeeWhereAboutQueryHandler.cs, GetEmployeeWhereAboutsQueryHandler.cs, WhereaboutLogsQueryHandler.cs).
+// handlers: GetEmployeeTimeEntryAndWhereaboutQueryHandler.cs, GetEmployeeWhereAboutsQueryHandler.cs; their handlers
+// are written from their callers in the .Sql.cs files beside them).
 // The queries and their callers use these result classes, which stood only in those files; they are the same
 // classes, one copy each. Remove a class from here when its handler file comes back into the build.
 
@@ -19,16 +19,6 @@ public class GetEmployeeTimeEntryAndWhereaboutQueryResult
     public IReadOnlyCollection<TimeEntryAndWhereaboutHours> Result { get; }
 }
 
-public class GetEmployeeWhereAboutQueryResult
-{
-    public GetEmployeeWhereAboutQueryResult(EmployeeWhereAbout employeeWhereAbout)
-    {
-        EmployeeWhereAbout = employeeWhereAbout;
-    }
-
-    public EmployeeWhereAbout EmployeeWhereAbout { get; }
-}
-
 public class GetEmployeeWhereAboutsQueryResult
 {
     public GetEmployeeWhereAboutsQueryResult(IReadOnlyCollection<EmployeeWhereAbout> employeeWhereAbouts)
@@ -37,14 +27,4 @@ public class GetEmployeeWhereAboutsQueryResult
     }
 
     public IReadOnlyCollection<EmployeeWhereAbout> EmployeeWhereAbouts { get; }
-}
-
-public class WhereaboutLogsQueryResult
-{
-    public IReadOnlyCollection<EmployeeWhereAbout> EmployeeWhereAbouts { get; }
-
-    public WhereaboutLogsQueryResult(IReadOnlyCollection<EmployeeWhereAbout> employeeWhereAbouts)
-    {
-        EmployeeWhereAbouts = employeeWhereAbouts;
-    }
 }

@@ -27,12 +27,12 @@ namespace WorkBook.Settings.DataAccess.WhereAbout.Handlers
       var columns = _dbConnector.Db.From<EmployeeWhereaboutModel>()
         .Join<EmployeeWhereaboutModel, EmployeeWhereaboutLogModel>((ew, ewl) => ew.Id == ewl.EmployeeWhereaboutId)
         .Where<EmployeeWhereaboutModel>(x => x.EmployeeId == request.EmployeeId)
-        .And<EmployeeWhereaboutLogModel>(x => x.ChangeDate >= request.Start && x.ChangeDate <= request.End)
+        .And<EmployeeWhereaboutLogModel>(x => x.ChangeDate >= request.From && x.ChangeDate <= request.To)
         .Select<EmployeeWhereaboutModel, EmployeeWhereaboutLogModel>((ew, ewl) => new
         {
           EmployeeWhereaboutId = ew.Id,
           ew.EmployeeId,
-          ETC = request.UserResourceId == request.AssignedToResourceId || request.AssignedToResourceId == null,
+          ETC = request.CurrentEmployeeId == request.AssignedToResourceId || request.AssignedToResourceId == null,
           ew.WhereType,
           ewl.ChangeDate,
           ewl.ChangeType,

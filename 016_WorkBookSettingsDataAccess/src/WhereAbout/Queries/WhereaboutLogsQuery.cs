@@ -29,4 +29,9 @@ public class WhereaboutLogsQuery : IRequest<WhereaboutLogsQueryResult>
     public int EmployeeId { get; set; }
 
     public int CurrentEmployeeId { get; internal set; }
+
+    /// <summary>
+    /// The resource the entry is assigned to; null when none is given (WhereaboutLogsQueryHandler then marks every row ETC).
+    /// </summary>
+    public int? AssignedToResourceId { get; set; }
 }

@@ -207,6 +207,14 @@ namespace ServiceStack.OrmLite
             if (type.IsValueType) return Activator.CreateInstance(type);
             var ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             if (ctor != null) return ctor.Invoke(null);
+            // A class with no public constructor at all (an entity built through its own factory) is made without one,
+            // as ServiceStack.Text makes such types, and its columns are set through their (private) setters.
+            if (type.GetConstructors().Length == 0)
+#if NETFRAMEWORK
+                return System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
+#else
+                return System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+#endif
             // Anonymous types and records without a default constructor are filled through their constructor.
             return null;
         }
@@ -250,7 +258,8 @@ namespace ServiceStack.OrmLite
         }
 
         private static bool CreateInstanceAllowed(Type type) =>
-            type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
+            type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+            || type.GetConstructors().Length == 0;
 
         /// <summary>The values of an anonymous object or dictionary as name/value pairs.</summary>
         internal static List<KeyValuePair<string, object>> ToNameValues(object anonType)

@@ -61,7 +61,7 @@ namespace WorkBook.Settings.Module
             appHost.RegisterService<JobSettingsService>();
             appHost.RegisterService<DocumentService>();
             appHost.RegisterService<EmployeeSettingsService>();
-            // appHost.RegisterService<EmployeeWhereAboutService>(); (service left out of the build)
+            appHost.RegisterService<EmployeeWhereAboutService>();
             appHost.RegisterService<CompanyStandardTextService>();
             // appHost.RegisterService<ReportAndWatermarkService>(); (service left out of the build)
             appHost.RegisterService<ApprovalRoleService>();
