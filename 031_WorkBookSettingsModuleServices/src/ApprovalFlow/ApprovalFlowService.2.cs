@@ -17,6 +17,7 @@ namespace WorkBook.Settings.Module.Services.ApprovalFlow
     // using WorkBook.Settings.BusinessModel.Infrastructure; (namespace held by no part)
     // using WorkBook.Settings.BusinessModel.Infrastructure.Utilities; (namespace held by no part)
     using WorkBook.Settings.Logic;
+    using WorkBook.Shared.Constants;
     // using WorkBook.Settings.Logic.Security; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Conversation;
 

@@ -61,45 +61,6 @@ public partial class ApprovalFlowService : WorkBookService
 		}
 	}
 
-	public async Task<ApprovalFlowSchedule> Put(ApprovalFlowSchedule request)
-	{
-		if (request == null)
-			throw new ArgumentNullException(nameof(request));
-
-		//allow only schedule for which approvaltype exist
-		var q = Db.From<ConversationReferenceDTO>();
-
-		q.Join<ConversationReferenceDTO, ApprovalRole>((cr, ar) => cr.ApprovalTypeId == ar.ApprovalTypeId);
-		q.Where<ApprovalRole>(x => x.Active == true);
-		
-		if (request.CompanyId != null) //when in company use case
-		{
-			q.Join<ApprovalRole, Company>((ar, c) => ar.CompanyId == c.Id);
-			q.Where<Company>(x =>
-				x.Id == request.CompanyId &&
-				x.Active == true);
-		}
-
-		q.Where(x => x.ApprovalTypeId == request.ApprovalTypeId);
-		if (!await ServiceStackHacks.ExistsAsync(Db, q))
-			throw MessageException(MessageEnum.TypeNotFoundError);
-
-		await CheckAccessToSettings(request.CompanyId, true);
-		
-		var newrow = new ApprovalFlowSchedule
-		{
-			ApprovalTypeId = request.ApprovalTypeId,
-			ExecuteLevel = 4,
-			ExecuteInterval = 1,
-			SendEmailNotification = false
-		};
-		
-		return await CreateTransactionAsync(async() => 
-		{
-			return await Db.SingleByIdAsync<ApprovalFlowSchedule>(Db.Insert(newrow, selectIdentity: true));
-		});
-	}
-
 	public async Task<List<int>> Get(ApprovalTypesFilterRequest request)
 	{
 		//get all approvaltypes per company

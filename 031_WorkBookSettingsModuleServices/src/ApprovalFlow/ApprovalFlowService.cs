@@ -9,6 +9,7 @@ using WorkBook.Shared.DataAccess.Validation;
 // using WorkBook.Shared.DataAccess.Validation.Exceptions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.Visualization;
@@ -40,34 +41,6 @@ namespace WorkBook.Settings.Module.Services.ApprovalFlow
     [RequiresAnyRole("2", "Agent")]
     public partial class ApprovalFlowService : WorkBookService
     {
-        public async Task<List<ApprovalFlowSchedule>> Get(ApprovalFlowSchedulesRequest request)
-        {
-            var schedules = await Db.SelectAsync<ApprovalFlowSchedule>(CreateExpression(request), request.ToPaging());
-
-            if (request.IncludeEnums)
-            {
-                var enums = await Dataset(
-                    new WBEnumsRequest
-                    {
-                        IncludeValues = true,
-                        Ids = new List<WBEnumsEnum> { WBEnumsEnum.Status_of_follow_up_schedule_recurring_weekly_monthly_yearly }
-                    });
-
-                foreach (var schedule in schedules)
-                {
-                    schedule.ExecuteLevelEnum = enums.FirstOrDefault(x => x.FirstOrDefault().WBEnumsId == WBEnumsEnum.Status_of_follow_up_schedule_recurring_weekly_monthly_yearly.GetHashCode())?.FirstOrDefault()
-                                                     ?.values.FirstOrDefault(x => x.Value == schedule.ExecuteLevel);
-                }
-            }
-
-            return schedules;
-        }
-
-        public async Task<ApprovalFlowSchedule> Get(ApprovalFlowScheduleRequest request)
-        {
-            return await Db.SingleByIdAsync<ApprovalFlowSchedule>(request.Id);
-        }
-
         [RequiredRole("2")]
         public async Task<ApprovalFlowSchedule> Patch(ApprovalFlowSchedulePatchRequest request)
         {
@@ -95,7 +68,7 @@ namespace WorkBook.Settings.Module.Services.ApprovalFlow
 
             if (changes.Contains("NextExecution"))
             {
-                patch.Current.NextExecution.ValidateDateTime(nameof(ApprovalFlowSchedule.NextExecution));
+                SqlParametersValidator.ValidateDateTime(patch.Current.NextExecution, nameof(ApprovalFlowSchedule.NextExecution));
             }
 
             // An explicitly cleared NextExecution is rejected, so once set a schedule cannot be
@@ -129,39 +102,6 @@ namespace WorkBook.Settings.Module.Services.ApprovalFlow
             SendToChannel("ApprovalFlowScheduleUpdated", new { Id = patch.Current.Id, Verb = "Update" });
 
             return await Get(new ApprovalFlowScheduleRequest { Id = patch.Current.Id });
-        }
-
-        public async Task<List<int>> Get(ApprovalTypesFilterRequest request)
-        {
-            var jobCloseSql = Db.From<ConversationReferenceDTO>()
-                .Join<ApprovalRole>((cr, ar) => cr.ApprovalTypeId == ar.ApprovalTypeId);
-
-            jobCloseSql.Where<ApprovalRole>(x => x.Active == true);
-
-            // OnlyGlobal overrides any given company and restricts to roles whose CompanyId is
-            // null, so a request with both set returns only global approval types.
-            if (request.OnlyGlobal)
-            {
-                request.CompanyId = null;
-            }
-
-            // With neither a company nor OnlyGlobal, roles of every company and the global ones
-            // are counted together.
-            if (request.CompanyId != null || request.OnlyGlobal)
-            {
-                jobCloseSql.Where<ApprovalRole>(x => x.CompanyId == request.CompanyId);
-            }
-
-            // Grouping by ApprovalTypeId returns each type once, however many active roles
-            // reference it.
-            jobCloseSql.GroupBy<ConversationReferenceDTO>(x => new { x.ApprovalTypeId });
-
-
-            jobCloseSql.Select<ConversationReferenceDTO>(x => new { x.ApprovalTypeId });
-
-            var result = await Db.SelectAsync<int>(jobCloseSql);
-
-            return result;
         }
 
         [RequiredRole("2")]
@@ -256,50 +196,6 @@ namespace WorkBook.Settings.Module.Services.ApprovalFlow
             // The copy goes through the normal create path, so it gets a new identity and the same
             // validation as a new schedule.
             return await Put(row);
-        }
-
-        [RequiredRole("2")]
-        public async Task<bool> Delete(ApprovalFlowScheduleDeleteRequest request)
-        {
-            // Access is checked against the company of the stored schedule; First throws if the Id
-            // matches nothing, so deleting an unknown Id fails before any delete is attempted.
-            await CheckAccessToSettings(
-                (await ResolveAsync<ApprovalFlowScheduleListing>(new ApprovalFlowScheduleRequest { Id = request.Id }
-                )).Current.First().CompanyId, true);
-
-            return await base.Delete<ApprovalFlowSchedule>(request);
-        }
-
-        public async Task<bool> Post(ApprovalFlowScheduleExecuteRequest request)
-        {
-            await CheckAccessToSettings(request.CompanyId, true);
-
-            var conversationCheck = Db.From<ConversationReferenceDTO>();
-
-            // An empty or null type list leaves the existence check unfiltered, so it only fails
-            // when no conversation references exist at all.
-            if (request.ApprovalTypeId != null && request.ApprovalTypeId.Count != 0)
-            {
-                conversationCheck.WBIn(x => x.ApprovalTypeId, request.ApprovalTypeId);
-            }
-
-            if (!await Db.ExistsAsync(conversationCheck))
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.WorkBookGeneralException).Fmt("Approval type does not exist"), MessageEnum.WorkBookGeneralException);
-            }
-
-            using (var cmd = Db.SqlProc("ApprovalFlowNotification", new { UserId = UserSession.UserId, CompanyId = request.CompanyId }))
-            {
-                if (request.ApprovalTypeId != null && request.ApprovalTypeId.Count != 0)
-                {
-                    // The type filter is passed only when given; otherwise the procedure receives
-                    // no @ApprovalTypeId parameter and runs with its own default.
-                    cmd.Parameters.Add(WBIds.CreateUniqueIdsSqlParameter("@ApprovalTypeId", request.ApprovalTypeId));
-                }
-
-                await cmd.ExecuteNonQueryAsync();
-                return true;
-            }
         }
 
         public async Task<bool> Post(ApprovalFlowNotificationRemoveEmptyFollowups request)
