@@ -14,14 +14,14 @@ namespace WorkBook.Tasks.Module
         /// </summary>
         public void Register(IAppHost appHost)
         {
-            // appHost.RegisterService(typeof(TaskService)); (service left out of the build)
+            appHost.RegisterService(typeof(TaskService));
             appHost.RegisterService(typeof(TicketVisualizationService));
             appHost.RegisterService(typeof(TicketService));
             appHost.RegisterService(typeof(TaskSchedulingService));
             appHost.RegisterService(typeof(TaskLogVisualizationService));
             // appHost.RegisterService(typeof(TaskVisualizationService)); (service left out of the build)
             // appHost.RegisterService(typeof(BookingVisualizationService)); (service left out of the build)
-            // appHost.RegisterService(typeof(TaskGanttVisualizationService)); (service left out of the build)
+            appHost.RegisterService(typeof(TaskGanttVisualizationService));
             appHost.RegisterService(typeof(TaskResourceVisualizationService));
             // appHost.RegisterService(typeof(ScrumService)); (service left out of the build)
             // appHost.RegisterService(typeof(TaskRecurrenceService)); (service left out of the build)

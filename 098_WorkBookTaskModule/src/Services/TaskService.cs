@@ -3,40 +3,47 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
-using WorkBook.Core.Module.Services;
-using WorkBook.Core.ServiceModel.DTO;
-using WorkBook.Core.ServiceModel.Requests;
-using WorkBook.Core.ServiceModel.Requests.Communication;
-using WorkBook.Core.ServiceModel.Requests.Communication.Validate;
-using WorkBook.Core.ServiceModel.Requests.Conversations;
-using WorkBook.Core.ServiceModel.Requests.Global;
-using WorkBook.Core.ServiceModel.Requests.ObjectReference;
-using WorkBook.Core.ServiceModel.Requests.Structure;
-using WorkBook.Core.ServiceModel.Requests.UserSettings;
-using WorkBook.Core.ServiceModel.Results;
-using WorkBook.Core.ServiceModel.ObjectReference.DTO;
-using WorkBook.Job.ServiceModel.DTO;
-using WorkBook.Job.ServiceModel.DTOEnrich;
-using WorkBook.Job.ServiceModel.Requests;
-using WorkBook.RestEngine.Services.Common;
-using WorkBook.Task.ServiceModel.DTO;
-using WorkBook.Task.ServiceModel.Requests;
-using WorkBook.Utilities;
+// using WorkBook.Core.Module.Services; (part 061, which this part does not reference)
+// using WorkBook.Core.ServiceModel.DTO; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.Requests; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.Requests.Communication; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.Requests.Communication.Validate; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.Requests.Conversations; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.Requests.Global; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.Requests.ObjectReference; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.Requests.Structure; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.Requests.UserSettings; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.Results; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.ObjectReference.DTO; (namespace held by no part)
+// using WorkBook.Job.ServiceModel.DTO; (namespace held by no part)
+// using WorkBook.Job.ServiceModel.DTOEnrich; (namespace held by no part)
+// using WorkBook.Job.ServiceModel.Requests; (namespace held by no part)
+// using WorkBook.RestEngine.Services.Common; (namespace held by no part)
+// using WorkBook.Task.ServiceModel.DTO; (namespace held by no part)
+// using WorkBook.Task.ServiceModel.Requests; (namespace held by no part)
+// using WorkBook.Utilities; (namespace held by no part)
 using ServiceStack;
-using WorkBook.Core.ServiceModel.DTO.Create;
-using WorkBook.Core.ServiceModel.DTO.Enum;
-using WorkBook.Core.ServiceModel.DTO.Settings;
-using WorkBook.Resources.ServiceModel.DTO;
-using WorkBook.StorageManager;
-using WorkBook.Task.ServiceModel.DTO.Visualization;
-using WorkBook.Task.ServiceModel.Requests.Planning;
-using WorkBook.Task.ServiceModel.Requests.Visualization;
+// using WorkBook.Core.ServiceModel.DTO.Create; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.DTO.Enum; (namespace held by no part)
+// using WorkBook.Core.ServiceModel.DTO.Settings; (namespace held by no part)
+// using WorkBook.Resources.ServiceModel.DTO; (namespace held by no part)
+// using WorkBook.StorageManager; (namespace held by no part)
+// using WorkBook.Task.ServiceModel.DTO.Visualization; (namespace held by no part)
+// using WorkBook.Task.ServiceModel.Requests.Planning; (namespace held by no part)
+// using WorkBook.Task.ServiceModel.Requests.Visualization; (namespace held by no part)
 using WorkBook.RestEngine;
-using EmailRequest = WorkBook.Core.ServiceModel.Requests.Communication.EmailRequest;
+// using EmailRequest = WorkBook.Core.ServiceModel.Requests.Communication.EmailRequest; (namespace held by no part)
 using WorkBook.RestEngine.ErrorHandeling;
 using ServiceStack.OrmLite;
+using ServiceStack.OrmLite.Legacy;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
+using WorkBook.Shared.ServiceModel.Requests.Task;
+using WorkBook.Shared.ServiceModel.Requests.Task.Visualization;
+using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using TaskResProgressStatusDTO = WorkBook.Shared.ServiceModel.DTO.Task.TaskProgressStatus;
 
-namespace WorkBook.Task.Module.Services
+namespace WorkBook.Tasks.Module.Services
 {
     [Authenticate]
     public class TaskService : WorkBookService
@@ -140,26 +147,27 @@ namespace WorkBook.Task.Module.Services
 
         public List<TaskDTO> Get(JobTasksRequest request)
         {
-            return Db.SelectFmt<TaskDTO>($@"select Task.*,Cast(Task.TNo as nvarchar(20))+isnull(' - '+Task.TName,'') as TaskText from Job inner join JobPlan on Job.JobID = JobPlan.JobId inner join Task on Task.PlanId = JobPlan.PlanId where Job.JobID = {request.id}");
+            return Db.SelectFmt<TaskDTO>($@"select Task.*,Cast(Task.TNo as nvarchar(20))+isnull(' - '+Task.TName,'') as TaskText from Job inner join JobPlan on Job.JobID = JobPlan.JobId inner join Task on Task.PlanId = JobPlan.PlanId where Job.JobID = {request.Id}");
         }
 	
         public bool Post(TaskDoneRequest request)
         {	
-            if (request.Id.HasValue)
+            int? taskResourceId = null;
+            if (request.Id != 0)
             {
-               var taskRes = Db.Single<TaskResDTO>(x => x.TaskId == request.Id.Value && x.ResId == (request.taskResourceId ?? UserSession.UserId));
+               var taskRes = Db.Single<TaskResDTO>(x => x.TaskId == request.Id && x.ResId == (request.ResourceId != 0 ? request.ResourceId : UserSession.UserId));
                 if(taskRes == null)
     	        {
     		        throw new WorkBookMessageException($"User not found on task {request.Id}");
     	        }
 
-                request.taskResourceId = taskRes.Id;
+                taskResourceId = taskRes.Id;
             }
             
             Db.SqlScalar<int>("EXEC [dbo].[TaskResSetToDone] @UID, @TaskResId, @Done", new {
                     UID=UserSession.UserId,
-                    TaskResId=request.taskResourceId,
-                    Done = request.done
+                    TaskResId=taskResourceId,
+                    Done = request.Done
                     });
 
             return true;
@@ -185,74 +193,15 @@ namespace WorkBook.Task.Module.Services
         public void Post(UpdateTaskStatus request)
         {
             var current = Db.Single<TaskDTO>(x => x.Id == request.Id);
-            current.TStatus = request.StatusId;
+            current.TaskStatus = (short)request.StatusId;
             Db.Update(current, x => x.Id == request.Id);
-        }
-
-        public List<TaskViewDTO> Get(TasksViewRequest request)
-        {           
-            if( ! request.Scope.HasValue)
-            {
-                request.Scope = 2;
-            }
-            Db.SqlProc(
-                "TaskViewFilterUserTaskList2",
-                new
-                {
-                    UID = UserSession.UserId,
-                    ResourceId = request.ResourceId,
-                    SessionId = UserSession.SessionId,
-                    Scope = request.Scope,
-                    Tickets = request.Tickets,
-                    Tasks = request.Tasks,
-                    LowPrio = request.LowPrio,
-                    WithoutTimeBookingToday = request.WithoutTimeBookingToday,
-	                ImportedCalenderItems = request.ImportedCalenderItems,
-                    TaskWithReminder = request.TaskWithReminder,
-                    TemporalyParkedTasks = request.TemporalyParkedTasks,
-                    UntilNewComment = request.UntilNewComment,
-                    AwaitingAnswer = request.AwaitingAnswer,
-                    UserProgressStatusIds = request.UserProgressStatusIds == null ? null : String.Join(";", request.UserProgressStatusIds),
-                    ClosedTaskFromForward = request.ClosedTaskFromForward
-                }, false).ExecuteScalar();
-
-            SqlExpression<TaskViewUserDTO> taskList = Db.From<TaskViewUserDTO>();
-            
-            taskList.Join<TaskViewUserDTO, TaskViewFilterDTO>((taskView, taskfilter) => taskView.Id == taskfilter.TaskId);
-            taskList.Join<TaskViewUserDTO, TaskResDTO>((taskView, taskRes) => taskView.Id == taskRes.TaskId && request.ResourceId == taskRes.ResId);
-
-            taskList.LeftJoin<TaskResDTO, CapUsedDTO>((taskres, cap) => taskres.Id == cap.RefId && DateTime.Now.Date == cap.DayDate);
-
-            taskList.LeftJoin<TaskResDTO, WorkBook.Resources.ServiceModel.DTO.Resource>((taskres, resource) => taskres.ResId == resource.Id);
-
-            taskList.LeftJoin<TaskResDTO, ObjectReferenceIconColorSchemeDTO>((taskres, objref) => taskres.TaskId == objref.RefId);
-
-            taskList.Where<ObjectReferenceIconColorSchemeDTO>(x => x.Reftype == (int)ObjectReferenceType.Task);
-
-            if (!request.TaskId.HasValue)
-            {
-                taskList.Where<TaskViewFilterDTO>(x => x.LoginSessionId == UserSession.SessionId && x.TaskView == 2);
-            }
-            else
-            {
-                taskList.Where<TaskViewFilterDTO>(x => x.LoginSessionId == UserSession.SessionId && x.TaskView == 2 && x.TaskId == request.TaskId);
-            }
-
-            taskList.OrderBy<TaskViewUserDTO>(x => x.PriorityID).OrderBy<TaskViewUserDTO>(x => x.TaskEndDate);
-
-            return Db.Select<TaskViewDTO>(taskList);
-        }
-
-        public void Post(TasksViewRequest request)
-        {
-            throw new NotImplementedException("Please post to /task instead");
         }
 
         public List<TaskResProgressStatusDTO> Get(TaskProgressStatusRequest request)
         {
             var sql = Db.From<TaskResProgressStatusDTO>();
 
-            if (request.Id.HasValue)
+            if (request.Id != 0)
             {
                 sql = sql.Where(x => x.Id == request.Id);
             }
@@ -305,7 +254,7 @@ namespace WorkBook.Task.Module.Services
 
             Db.Delete<TaskResDTO>(x => x.Id == taskRes.Id && x.ResId == request.ResourceId && x.TaskId == request.Id);
             
-            Communication.SendToUser(UserSession.UserId,
+            SendToUser(UserSession.UserId,
             "TaskResourceUpdated", new
 		    {
 		        TaskResId = taskRes.Id,
@@ -329,12 +278,12 @@ namespace WorkBook.Task.Module.Services
 
             if (TaskRes.Id == 0)
             {
-                TaskRes = this.Put(new TaskResourceRequest { ResourceId = TaskRes.ResId, Id = TaskRes.TaskId });
+                TaskRes = this.Put(new TaskResourceRequest { ResourceId = TaskRes.ResId ?? 0, Id = TaskRes.TaskId });
             }
 
             Db.Update<TaskResDTO>(TaskRes, x => x.Id == TaskRes.Id);
 
-            Communication.SendToUser(UserSession.UserId, "TaskResourceUpdated", new
+            SendToUser(UserSession.UserId, "TaskResourceUpdated", new
             {
                 TaskResId = TaskRes.Id,
                 ResourceId = TaskRes.ResId,
@@ -348,7 +297,7 @@ namespace WorkBook.Task.Module.Services
 
         public TaskResDTO Put(TaskResourceRequest request)
         {
-            if (!request.ResourceId.HasValue)
+            if (request.ResourceId == 0)
             {
                 request.ResourceId = UserSession.UserId;
             }
@@ -367,7 +316,7 @@ namespace WorkBook.Task.Module.Services
 
                 TaskResDTO taskRes = Db.Single<TaskResDTO>(x => x.Id == (int)outparm.Value);
 
-			    Communication.SendToUser(UserSession.UserId, "TaskResourceUpdated", new
+			    SendToUser(UserSession.UserId, "TaskResourceUpdated", new
 			    {
 			        TaskResId = taskRes.Id,
 			        ResourceId = taskRes.ResId,
@@ -378,19 +327,6 @@ namespace WorkBook.Task.Module.Services
 			    			
                 return taskRes;
 			}
-        }
-
-        public int Post(TaskResourceHoursUpdateRequest request)
-        {
-            TaskResDTO taskRes = Db.Single<TaskResDTO>(x => x.Id == request.TaskResourceId);
-
-            taskRes.HoursTimeRegistration = request.Hours;
-            List<string> update = new List<string>();
-            update.Add("HrsTimeReg");
-
-
-                int updated = Db.UpdateOnly(taskRes, u => u.Update(update).Where(x => x.Id == request.TaskResourceId));
-            return updated;
         }
 
         public List<TaskPhaseDTO> Get(TaskPhaseRequest request)
@@ -417,139 +353,10 @@ namespace WorkBook.Task.Module.Services
             Db.SqlScalar<int>("EXEC TaskFavouriteUpdate @UID, @ResourceId, @TaskId", new { UID = UserSession.UserId, ResourceId = UserSession.UserId, TaskId = request.Id });
         }
 
-        public ReminderDTO Get(TaskReminderRequest request)
-        {
-            return Db.Single<ReminderDTO>(x => x.Id == request.Id && x.ReferenceId == request.TaskId && x.ReferenceType == (int)ReminderReferenceType.Task);
-        }
-
-        public List<ReminderDTO> Get(TaskRemindersRequest request)
-        {
-            return Db.Select<ReminderDTO>(x => x.ReferenceId == request.Id && x.ReferenceType == (int)ReminderReferenceType.Task);
-        }
-
-        public bool Delete(TaskReminderRequest request)
-        {           
-            Db.Delete<ReminderDTO>(x => x.Id == request.Id && x.ReferenceId == request.TaskId && x.CreateResourceId == UserSession.UserId);
-            
-            return true;
-            
-        }
-
-        public ReminderDTO Post(UpdateTaskReminderRequest request)
-        {
-            var reminder = Db.Single<ReminderDTO>(x => x.Id == request.Id && x.CreateResourceId == UserSession.UserId);
-
-            if(reminder == null)
-            {
-                return Put(request);
-            }
-
-            var deliminator = new[] { ' ', ',', '.', '\t', '\n', ';', '(', ')' };
-            var mentions = new List<string>();
-            var textParts = request.Text.Split(deliminator);
-
-            textParts.Where(x => x.Contains('@')).ToList().ForEach(x => { mentions.Add(x.ToLower()); });
-
-            var resourceIdList = new List<int>();
-            foreach (var g in mentions.GroupBy(x => x))
-            {
-                var mention = g.Key.Trim().Replace("@@", "@");
-                if (!mention.StartsWith("@"))
-                {
-                    continue;
-                }
-                var resourceId = Db.SqlScalar<int>("select ressid from ress where ResInitials like @initials", new { initials = mention.Substring(1,mention.Length-1) });
-
-                if (resourceId != 0 && !resourceIdList.Contains(resourceId))
-                {
-                    resourceIdList.Add(resourceId);
-                }
-            }
-
-            if (request.Date < DateTime.UtcNow.AddDays(-1))
-            {
-                request.Date = DateTime.UtcNow.AddDays(7);
-            }
-
-            if (!request.Private.HasValue)
-            {
-                request.Private = true;
-            }
-
-            reminder.ResourceIdList = String.Join(";", resourceIdList);
-            reminder.Text = request.Text;
-            reminder.Date = request.Date;
-            reminder.ReferenceType = (int)ReminderReferenceType.Task;
-            reminder.ReferenceId = request.TaskId;
-            reminder.Private = request.Private.Value;
-            Db.Update(reminder);            
-
-            return reminder;
-
-        }
-
-
-        public ReminderDTO Put(UpdateTaskReminderRequest request)
-        {
-            char[] deliminator = { ' ', ',', '.', '\t', '\n', ';', '(', ')' };
-            List<string> mentions = new List<string>();
-            var textParts = request.Text.Split(deliminator);
-
-            textParts.Where(x => x.Contains('@')).ToList().ForEach(x => { mentions.Add(x.ToLower()); });
-
-            List<int> resourceIdList = new List<int>();
-            foreach (var g in mentions.GroupBy(x => x))
-            {
-                var mention = g.Key.Trim().Replace("@@", "@");
-                if (!mention.StartsWith("@"))
-                {
-                    continue;
-                }
-                var resourceId = Db.SqlScalar<int>("select ressid from ress where ResInitials like @initials", new { initials = mention.Substring(1, mention.Length - 1) });
-
-                if (resourceId != 0 && !resourceIdList.Contains(resourceId))
-                {
-                    resourceIdList.Add(resourceId);
-                }
-            }
-
-            ReminderDTO reminder = new ReminderDTO
-            {
-                ResourceIdList = String.Join(";", resourceIdList),
-                Text = request.Text
-            };
-
-            if (request.Date < DateTime.UtcNow.AddDays(-1))
-            {
-                request.Date = DateTime.UtcNow.AddDays(7);
-            }
-
-            if (!request.Private.HasValue)
-            {
-                request.Private = true;
-            }
-
-            reminder.Date = request.Date;
-            reminder.ReferenceType = (int)ReminderReferenceType.Task;
-            reminder.ReferenceId = request.TaskId;
-            reminder.CreatedDate = DateTime.UtcNow;
-            reminder.CreateResourceId = UserSession.UserId;
-            reminder.Private = request.Private.Value;
-
-            reminder.Id = (int)Db.Insert(reminder, true);
-            
-            return reminder;
-        }
-
         public IEnumerable<TimeEntrySummaryEmployeeAndTotalDTO> Get(TaskTimeEntrySummaryRequest request)
         {            
             return Db.Select<TimeEntrySummaryEmployeeAndTotalDTO>(x => x.JobId == request.JobId).OrderBy(x => x.SortOrder).ThenBy(x => x.ResourceName);
 
-        }
-
-        public List<TaskActivity> Get(TaskActivityRequests request)
-        {
-            return Db.Select<TaskActivity>(x => x.Active == true);
         }
 
         public List<TaskPhaseDTO> Get(TaskPhasesRequest request)

@@ -622,6 +622,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task
     {
         public int Id { get; set; }
         public int ResourceId { get; set; }
+        public int? TaskResId { get; set; }
     }
 
     [Route("/task/resource/{Id}", "GET")]

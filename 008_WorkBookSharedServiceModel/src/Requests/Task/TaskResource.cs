@@ -6,19 +6,6 @@ using ServiceStack.DataAnnotations;
 namespace WorkBook.Shared.ServiceModel.Requests.Task
 {
     /// <summary>
-    /// The request inherits every TaskResDTO field, so the booking itself is sent as the body, with
-    /// only the skip flag added on top.
-    /// </summary>
-    [Route("/task/resource", "PUT", Summary = "Insert task resource")]
-    public class TaskResourceInsertRequest : TaskResDTO, IReturn<TaskResDTO>
-    {
-        /// <summary>
-        /// Used to skip validation of hours estimated, max hours per day and date range. I.e. create dirty data.
-        /// </summary>
-        public bool SkipCapDoSched { get; set; }
-    }
-
-    /// <summary>
     /// For internal use
     /// </summary>
     [Restrict(VisibilityTo = RequestAttributes.None)]
@@ -74,6 +61,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task
         /// </summary>
         [ApiMember(Name = "TaskId", Description = "Task id", ParameterType = "path", DataType = "integer", Format = "int32", IsRequired = true)]
         public int Id { get; set; }
+
+        /// <summary>
+        /// Plan id (the phases of that plan; all phases when not set)
+        /// </summary>
+        public int? PlanId { get; set; }
     }
 
     /// <summary>

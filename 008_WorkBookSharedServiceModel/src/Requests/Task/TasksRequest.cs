@@ -13,6 +13,21 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task
     {
         [ApiMember(Name="Id", DataType="integer", Format="int32", IsRequired=true, ParameterType="path")]
 		public int Id { get; set; }
+
+        // The task to add (PUT): the fields the handler passes to the PlanTaskAdd procedure.
+        public int PlanId { get; set; }
+        public int PhaseNumber { get; set; }
+        public string TaskName { get; set; }
+        public int? ActivityId { get; set; }
+        public DateTime StartDate { get; set; }
+        public int WorkDays { get; set; }
+        public DateTime EndDate { get; set; }
+        public DateTime? StartTime { get; set; }
+        public DateTime? EndTime { get; set; }
+        public int PriorityId { get; set; }
+        public int? ResourceId { get; set; }
+        public decimal Hours { get; set; }
+        public int? BookingLevel { get; set; }
     }
 
     [Route("/task/{Id}", "DELETE")]

@@ -32,7 +32,9 @@ using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.Exceptions;
 // using WorkBook.Shared.Constants.Extensions; (namespace held by no part)
-using ReturnItemIdRequest = WorkBook.Shared.ServiceModel.Requests.ReturnItemIdRequest;
+// using ReturnItemIdRequest = WorkBook.Shared.ServiceModel.Requests.ReturnItemIdRequest; (type held by no part)
+using Activity = WorkBook.Shared.ServiceModel.DTO.Core.Activities.Activity;
+using TaskPhaseDTO = WorkBook.Shared.ServiceModel.DTO.Task.TaskPhaseDTO;
 
 namespace WorkBook.Tasks.Module.Services.Visualization
 {
@@ -43,7 +45,7 @@ namespace WorkBook.Tasks.Module.Services.Visualization
         {
             List<GanttItemVisualization> items = new List<GanttItemVisualization>();
 
-            var query = Db.From<Task.Task>();
+            var query = Db.From<Shared.ServiceModel.DTO.Task.Task>();
             if (request.PlanId == null  && request.TaskIds == null)
                 throw new WorkBookServerException("PlanId or TaskIds should be set");
             if (request.PlanId != null)
@@ -53,15 +55,15 @@ namespace WorkBook.Tasks.Module.Services.Visualization
 
             query.Select(x => x.Id);
 
-            var ids =         await Db.WBSelectAsync<Task.Task,int>(query);
+            var ids =         await Db.WBSelectAsync<Shared.ServiceModel.DTO.Task.Task,int>(query);
 
 
             var reqJob = await ResolveAsync(new JobSqlExpressionRequest());
             reqJob.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
-            reqJob.Join<JobPlan, Task.Task>((jp, t) => jp.Id == t.PlanId);
-            reqJob.WBIn<Job, Task.Task>(x => x.Id, ids);
+            reqJob.Join<JobPlan, Shared.ServiceModel.DTO.Task.Task>((jp, t) => jp.Id == t.PlanId);
+            reqJob.WBIn<Job, Shared.ServiceModel.DTO.Task.Task>(x => x.Id, ids);
 
-            var tasks = await Db.WBSelectAsync<Job, Task.Task>(reqJob);
+            var tasks = await Db.WBSelectAsync<Job, Shared.ServiceModel.DTO.Task.Task>(reqJob);
 
 
 
@@ -173,7 +175,7 @@ namespace WorkBook.Tasks.Module.Services.Visualization
 
         }
 
-        private GanttItemVisualization AddPhases(TaskPhaseDTO taskPhase, List<Task.Task> tasks, bool showPlans)
+        private GanttItemVisualization AddPhases(TaskPhaseDTO taskPhase, List<Shared.ServiceModel.DTO.Task.Task> tasks, bool showPlans)
         {
             var ftasks = tasks.Where(x => x.PhaseNumber == taskPhase.PhsNo && x.PlanId == taskPhase.PlanId);
             var result = new GanttItemVisualization()

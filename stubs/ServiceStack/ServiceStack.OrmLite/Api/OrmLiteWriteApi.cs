@@ -448,6 +448,8 @@ namespace ServiceStack.OrmLite
             Sync(UpdateFieldsCore(dbConn, model, onlyFields, where, commandFilter, false, default));
         public static int UpdateOnly<T>(this IDbConnection dbConn, T model, SqlExpression<T> onlyFields, Action<IDbCommand> commandFilter = null) =>
             Sync(UpdateFieldsCore(dbConn, model, onlyFields, commandFilter, false, default));
+        public static int UpdateOnly<T>(this IDbConnection dbConn, T model, Func<SqlExpression<T>, SqlExpression<T>> onlyFields, Action<IDbCommand> commandFilter = null) =>
+            UpdateOnly(dbConn, model, onlyFields(dbConn.From<T>()), commandFilter);
         public static int UpdateOnly<T>(this IDbConnection dbConn, Expression<Func<T>> updateFields, Expression<Func<T, bool>> where = null, Action<IDbCommand> commandFilter = null) =>
             Sync(OrmLiteWriteCore.UpdateSet(dbConn, OrmLiteWriteCore.AssignedValues(updateFields), dbConn.From<T>().Where(where), commandFilter, false, default));
         public static int UpdateOnly<T>(this IDbConnection dbConn, Expression<Func<T>> updateFields, SqlExpression<T> q, Action<IDbCommand> commandFilter = null) =>

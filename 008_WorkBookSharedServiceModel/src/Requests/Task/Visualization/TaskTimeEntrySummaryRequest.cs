@@ -13,6 +13,8 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task.Visualization
 	{
 		[ApiMember(Name="TaskId", Description="Task Id", ParameterType="path", DataType="integer", Format="int32", IsRequired=true)]
 		public int TaskId { get; set; }
+
+		public int JobId { get; set; }
 	}
 
 	/// <summary>

@@ -10,6 +10,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Task.Visualization
 		plan = 2,
 		phase = 3,
 		task = 4,
-		milestone = 5
+		milestone = 5,
+		Plan = 6,
+		Phase = 7,
+		Span = 8,
+		Milestone = 9
 	}
 }
