@@ -20,7 +20,7 @@ namespace WorkBook.Tasks.Module
             appHost.RegisterService(typeof(TaskSchedulingService));
             appHost.RegisterService(typeof(TaskLogVisualizationService));
             // appHost.RegisterService(typeof(TaskVisualizationService)); (service left out of the build)
-            // appHost.RegisterService(typeof(BookingVisualizationService)); (service left out of the build)
+            appHost.RegisterService(typeof(BookingVisualizationService));
             appHost.RegisterService(typeof(TaskGanttVisualizationService));
             appHost.RegisterService(typeof(TaskResourceVisualizationService));
             // appHost.RegisterService(typeof(ScrumService)); (service left out of the build)

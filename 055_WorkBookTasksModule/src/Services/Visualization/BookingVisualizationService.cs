@@ -48,9 +48,9 @@ namespace WorkBook.Tasks.Module.Services.Visualization
 				bookingApprovalVisualization = bookingApprovalVisualization.Where(x => inFilterTasks.Contains(x.TaskId)).ToList();
 			}
 
-			if (request.RequesterResourceIds is not null)
+			if (request.FilterResources is not null)
             {
-				var inFilterResources = request.RequesterResourceIds.ToHashSet();
+				var inFilterResources = request.FilterResources.ToHashSet();
 				bookingApprovalVisualization = bookingApprovalVisualization.Where(x => inFilterResources.Contains(x.ResourceId)).ToList();
 			}
 
@@ -65,9 +65,10 @@ namespace WorkBook.Tasks.Module.Services.Visualization
 
 			sqlExpression.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
 
-			sqlExpression.Join<JobPlan, Task.Task>((jp, t) => jp.Id == t.PlanId);
+			sqlExpression.Join<JobPlan, Shared.ServiceModel.DTO.Task.Task>((jp, t) => jp.Id == t.PlanId);
 
-			sqlExpression.Join<Task.Task, TaskResourceBookingApprover>((t, trba) => t.Id == trba.TaskId);
+			sqlExpression.Join<Shared.ServiceModel.DTO.Task.Task, TaskResDTO>((t, tr) => t.Id == tr.TaskId);
+			sqlExpression.Join<TaskResDTO, TaskResourceBookingApprover>((tr, trba) => tr.Id == trba.TaskResourceId);
 
 			return sqlExpression;
 		}

@@ -17,6 +17,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task.Visualization
     {
         [ApiMember(Name = "ApproverResourceId", Description = "Filter on approver resource id", DataType = "integer", Format = "int32", ParameterType = "Body", IsRequired = false)]
         public int? ApproverResourceId { get; set; }
+
+        /// <summary>
+        /// Only the bookings on tasks of this job
+        /// </summary>
+        public int? JobId { get; set; }
         
         /// <summary>
         /// Null or empty imposes no resource restriction.
