@@ -271,8 +271,8 @@ namespace WorkBook.Core.Module.Services
 			{
 				IDUser = UserSession.UserId,
 				AllowEditSystemTypes = 1,
-				request.TypeId,
-				request.TypeName,
+				TypeId = request.Type,
+				TypeName = request.Name,
 				request.TypeDescribtion,
 				request.TypeStart,
 				request.LockTypeDate
@@ -282,7 +282,7 @@ namespace WorkBook.Core.Module.Services
 			// row.
 			using (var cmd = Db.SqlProc("MatSetupTypeAddEdit", parameter))
 			{
-				materialTypeId = await cmd.ExecuteScalarAsync<int>();
+				materialTypeId = await cmd.ScalarAsync<int>();
 			}
 			// OrmLite's SingleAsync returns null when no row has that id.
 			return await Db.SingleAsync<MaterialTypedDTO>(x => x.Id == materialTypeId);

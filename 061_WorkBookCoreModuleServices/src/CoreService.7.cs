@@ -12,7 +12,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Request.Resources;
+// using WorkBook.Shared.ServiceModel.Request.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Attribute;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
@@ -24,6 +24,7 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using ServiceStack.Text;
 using Attribute = WorkBook.Shared.ServiceModel.DTO.Core.Attribute.Attribute;
+using ResourceTypesEnum = WorkBook.Shared.Constants.ResourceType;
 
 namespace WorkBook.Core.Module.Services
 {
@@ -206,11 +207,6 @@ namespace WorkBook.Core.Module.Services
             return await Db.SingleByIdAsync<CustomCodeJobCreation>(request.Id);
         }
 
-        public async Task<List<CustomCodeJobCreation>> Get(CustomCodeJobCreationsRequest request)
-        {
-            return await Db.SelectAsync<CustomCodeJobCreation>(x => x.ReferenceId == request.ReferenceId && x.ReferenceType == request.ReferenceType);
-        }
-
         [RequiredRole("2")]        
         public async Task<CustomCodeJobCreation> Put(CustomCodeJobCreation request)
         {
@@ -253,81 +249,6 @@ namespace WorkBook.Core.Module.Services
         {
             await Db.DeleteAsync<CustomCodeJobCreation>(request);
             return true;
-        }
-
-        public async Task<Attribute> Get(AttributeRequest request)
-        {     
-            if (request == null) 
-            {
-                throw new ArgumentNullException("request");
-            }
-
-            Attribute response = await Db.SingleByIdAsync<Attribute>(request.Id);
-
-            // Only data types 2 to 5 have their default value reformatted. Other types are
-            // returned as stored.
-            List<int> dataTypesFormatting = new List<int> { 2, 3, 4, 5 };
-
-            if(response != null && dataTypesFormatting.Contains(response.DataType)){
-                response.DefaultValue = response.DefaultValue.GetCorrectFormat(response.DataType, false);
-            }
-
-            return response;
-        }
-
-        public async Task<List<Attribute>> Get(AttributeRequest[] requests)
-        {
-            if (requests == null)
-            {
-                throw new ArgumentNullException("requests");
-            }
-
-            // An empty array returns at once without querying.
-            if (!requests.Any())
-            {
-                return new List<Attribute>();
-            }
-
-            List<Attribute> response = await Db.WBSelectAsync<Attribute>(Db.From<Attribute>()
-                .WBIn(x => x.Id, requests.Select(x=>x.Id).Distinct()));
-
-            List<int> dataTypesFormatting = new List<int> { 2, 3, 4, 5 };
-
-            IEnumerable<Attribute> FormatNeeded = response.Where(x => dataTypesFormatting.Contains(x.DataType));
-            
-            if(FormatNeeded.Any()) {
-                AttributeStaticMethods.ApplyCorrectFormatToCollection(false, FormatNeeded.Select(x => (x.DefaultValue, x.DataType)).ToArray());
-            }
-
-            return response;
-        }
-
-        public async Task<List<Attribute>> Get(AttributesRequest request)
-        { 
-            if (request == null) 
-            {
-                throw new ArgumentNullException("request");
-            }
-
-            SqlExpression<Attribute> query = Db.From<Attribute>();
-
-            if (request.Active.HasValue) 
-            {
-                query.Where(x => x.Active == request.Active.Value);
-            }
-
-            List<Attribute> response = await Db.SelectAsync<Attribute>(query);
-
-            List<int> dataTypesFormatting = new List<int> { 2, 3, 4, 5 };
-            
-            foreach(Attribute attrib in response) 
-            {
-                if(dataTypesFormatting.Contains(attrib.DataType)){
-                    attrib.DefaultValue = attrib.DefaultValue.GetCorrectFormat(attrib.DataType, false);
-                }
-            }
-
-            return response;
         }
 
         [RequiredRole("Employee")]

@@ -11,18 +11,18 @@ using System.Threading.Tasks;
 using Microsoft.Azure.NotificationHubs;
 using WorkBook;
 using WorkBook.Core.Module.Services.SysAndCompVariables;
-using WorkBook.Core.Module.Validators;
+// using WorkBook.Core.Module.Validators; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Core;
 using WorkBook.Shared.DataAccess.Helpers;
-using WorkBook.Shared.HttpAbstractions;
-using WorkBook.Shared.Media.Helpers;
+// using WorkBook.Shared.HttpAbstractions; (namespace held by no part)
+// using WorkBook.Shared.Media.Helpers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Core.IconandColor;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Request;
+// using WorkBook.Shared.ServiceModel.Request; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Core.IconandColor;
@@ -30,7 +30,7 @@ using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.Text;
-using ArrayExtensions = ServiceStack.ArrayExtensions;
+// using ArrayExtensions = ServiceStack.ArrayExtensions; (type held by no part)
 using StringExtensions = ServiceStack.StringExtensions;
 using WorkBookService = WorkBook.RestEngine.WorkBookService;
 
@@ -48,7 +48,7 @@ public partial class CoreService : WorkBookService
     public async Task<bool> Post(SystemVariableValueRequest request)
     {
         if (request.Id != SystemVariableConstants.SYSTEM_VARIABLE_RECOVER_PASSWORD_URI)
-            if (UserSession.UserAccountType != UserAccountTypeEnum.Dev)
+            if (UserSession.UserAccountType != (int)UserAccountTypeEnum.Dev)
                 throw new WorkBookMessageException("Access not allowed");
         
         var item = await Db.SingleAsync<SystemVariablesDefinition>(x => x.Id == request.Id).ConfigureAwait(false);
@@ -208,7 +208,7 @@ public partial class CoreService : WorkBookService
             {
                 if (request.Value == "****")
                     return new SystemVariableDataTypeValidityResult
-                    { MessageId = MessageEnum.Il_newValue_non_può_corrispondere_alla_maschera_della_password };
+                    { MessageId = MessageEnum.Il_newValue_non_pu };
                 if (request.Value.Any(x => invalidChars.Contains(x)))
                     return new SystemVariableDataTypeValidityResult
                         { MessageId = MessageEnum.PARAMETRO_CON_VALORE_NON_VALIDO_contenente_caratteri_non_validi };

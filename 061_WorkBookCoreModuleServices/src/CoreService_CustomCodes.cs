@@ -11,22 +11,23 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
-using WorkBook.Shared.ServiceModel.DTO.Core.DataStorage;
+// using WorkBook.Shared.ServiceModel.DTO.Core.DataStorage; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Core.Membership;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Membership; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Resources.QA;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Rate;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.QA; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Rate; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.DataStorage;
+// using WorkBook.Shared.ServiceModel.Requests.DataStorage; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Quality;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Rate;
-using WorkBook.Core.Module.Extras;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Quality; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Rate; (namespace held by no part)
+// using WorkBook.Core.Module.Extras; (namespace held by no part)
+using Role = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.Core.Module.Services
 {
@@ -120,7 +121,7 @@ namespace WorkBook.Core.Module.Services
 			{
 				throw new WorkBookMessageException("ReferenceType is required!");
 			}
-			await CheckAccessToSettings(null);
+			await CheckAccessToSettings();
 			CustomCodeType customCodeType = new CustomCodeType
 			{
 				Name = request.Name,
@@ -197,7 +198,7 @@ namespace WorkBook.Core.Module.Services
 				throw new WorkBookMessageException(GetMessage(MessageEnum.PatchContainNoChanges), MessageEnum.PatchContainNoChanges);
 			}
 
-			await CheckAccessToSettings(null);
+			await CheckAccessToSettings();
 
 			var systemVariableDataTypes = (await ResolveAsync<List<wbEnum>>(new WBEnumRequest { Id = WBEnumsEnum.SystemVariableDataType })).ToDictionary(x => x.Value);
 
@@ -259,7 +260,7 @@ namespace WorkBook.Core.Module.Services
 				throw new ArgumentNullException("Ids");
 			}
 
-			await CheckAccessToSettings(null);
+			await CheckAccessToSettings();
 
 			// Ids are handled one at a time. Types earlier in the list stay deleted when a later
 			// Id throws.

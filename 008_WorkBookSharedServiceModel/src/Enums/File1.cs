@@ -596,6 +596,7 @@ public enum ResourceType
     // Members the callers use that had no line here: other names of the members above take
     // their values; the rest have values of their own.
     CLIENT = Client,
+    CUSTOMERS = Client,
     Comp = Company,
     Contact = Contacts,
     ContactPerson = 14,

@@ -39,6 +39,13 @@ namespace WorkBook.Shared.ServiceModel.Requests.Core.Material {
 
 		[ApiMember(Name = "CurrencyId", Description = "the material type", ParameterType = "Path", DataType = "integer", Format = "int32", IsRequired = true)]
 		public int CurrencyId { get; set; }
+
+		// What 061's Put(MaterialTypesPutRequest) hands the procedure MatSetupTypeAddEdit beside the type and name.
+		public string TypeDescribtion { get; set; }
+
+		public DateTime? TypeStart { get; set; }
+
+		public DateTime? LockTypeDate { get; set; }
 	}
 
 	[Route("/core/material/types", "PATCH", Summary = "Updates a material type")]
@@ -79,6 +86,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.Core.Material {
 	[Route("/core/material/group", "PUT", Summary = "Insert a material group")]
 	[RetryOnDeadlock]
 	public class MaterialGroupPutRequest : IReturn<MaterialGroup> {
+		// The group that 061's Put(MaterialGroupPutRequest) saves (procedure MaterialGroupOverviewSaveMateriel) and reloads.
+		public int Id { get; set; }
+
 		/// <summary>
 		/// If this is set, the group is duplicated, and Name and CurrencyId are both optional.
 		/// </summary>
