@@ -6,12 +6,12 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Structures.Core;
+// using WorkBook.Shared.ServiceModel.Structures.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Material;
 using WorkBook.Shared.ServiceModel.DTO.Core.Material;
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
-using WorkBook.Shared.ServiceModel.Requests.Core.CustomCode;
-using WorkBook.Shared.ServiceModel.Structures.Core.Enums;
+// using WorkBook.Shared.ServiceModel.Requests.Core.CustomCode; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Structures.Core.Enums; (namespace held by no part)
 
 namespace WorkBook.Core.Module.Services;
 
@@ -22,7 +22,7 @@ public partial class CoreService : WorkBookService
     public async Task<MaterialGroup> Patch(MaterialGroupPatchRequest request)
     {
         // Current already holds the patched values, so the checks below validate the new state.
-        var patchRequest = await this.PatchObject(_userSessionProvider, request.Patch);
+        var patchRequest = await this.PatchObject<MaterialGroup>(_userSessionProvider, request.Patch);
 
         // The Id cannot be changed through a patch.
         patchRequest.CheckForDisallowedChanges(x => new { x.Id });
@@ -58,130 +58,11 @@ public partial class CoreService : WorkBookService
         return result;
     }
 
-    public async Task Patch(CustomCodeRequest request)
-    {
-        var patchRequest = await this.PatchObject(_userSessionProvider, request.Patch);
-
-        var codeType = await Db.SingleByIdAsync<CustomCodeType>(patchRequest.Current.CodeId);
-
-        // Only the listed types are coerced. Any other value type, or a null one, keeps the
-        // submitted value as it is.
-        switch ((CustomCodeTypeEnum?)codeType.ValueType)
-        {
-            case CustomCodeTypeEnum.Logic:
-                // An unparsable value is replaced, not rejected. A required code gets DefaultValue
-                // as stored, without parsing it. An optional code gets null.
-                if (!bool.TryParse(patchRequest.Current.Value, out bool boolvalue))
-                {
-                    if (codeType.ValueRequired)
-                    {
-                        patchRequest.Current.Value = codeType.DefaultValue;
-                    }
-                    else
-                    {
-                        patchRequest.Current.Value = null;
-                    }
-                }
-                break;
-
-            case CustomCodeTypeEnum.DateTime:
-                if (!DateTime.TryParse(patchRequest.Current.Value, out DateTime dtvalue))
-                {
-                    if (codeType.ValueRequired)
-                    {
-                        patchRequest.Current.Value = codeType.DefaultValue;
-                    }
-                    else
-                    {
-                        patchRequest.Current.Value = null;
-                    }
-                }
-                break;
-
-            // This uses DateTime.TryParse, so a value that includes a time of day also passes.
-            case CustomCodeTypeEnum.Date:
-                if (!DateTime.TryParse(patchRequest.Current.Value, out DateTime dvalue))
-                {
-                    if (codeType.ValueRequired)
-                    {
-                        patchRequest.Current.Value = codeType.DefaultValue;
-                    }
-                    else
-                    {
-                        patchRequest.Current.Value = null;
-                    }
-                }
-                break;
-
-            case CustomCodeTypeEnum.Number:
-                // Only whole numbers within Int32 range pass. For example, "12.5" or "3000000000"
-                // falls back to the default or null.
-                if (!Int32.TryParse(patchRequest.Current.Value, out int intvalue))
-                {
-                    if (codeType.ValueRequired)
-                    {
-                        patchRequest.Current.Value = codeType.DefaultValue;
-                    }
-                    else
-                    {
-                        patchRequest.Current.Value = null;
-                    }
-                }
-                break;
-
-            case CustomCodeTypeEnum.Decimal:
-                // Decimal.TryParse reads the value using the current culture.
-                if (!Decimal.TryParse(patchRequest.Current.Value, out decimal decvalue))
-                {
-                    if (codeType.ValueRequired)
-                    {
-                        patchRequest.Current.Value = codeType.DefaultValue;
-                    }
-                    else
-                    {
-                        patchRequest.Current.Value = null;
-                    }
-                }
-                break;
-        }
-
-        // This catches empty input and also values nulled above. A required code whose
-        // DefaultValue is empty ends up here too.
-        if (patchRequest.Current.Value.IsNullOrEmpty())
-        {
-            // See if this code type has a Required flag set
-            var queryCheck = Db.From<CustomCode>()
-                .Join<CustomCodeType>((code, type) => code.CodeId == type.Id)
-                .Where(x => x.Id == patchRequest.Current.Id)
-                .Where<CustomCodeType>(x => x.ValueRequired == true);
-
-            // The required flag is read through the stored code's CodeId, joined by Id.
-            if (await ServiceStackHacks.ExistsAsync(Db, queryCheck))
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.EntryRequired), MessageEnum.EntryRequired);
-            }
-        }
-
-        await this.CheckCustomCode(patchRequest.Current.ReferenceType, patchRequest.Current.ReferenceId);
-
-        // Clients are notified only after this succeeds, so a failed save sends nothing.
-        await patchRequest.Execute(true);
-
-        // Notify any active clients of a change which will have to be reflected in their editor.
-        SendToChannel("CustomCodeUpdated", new
-        {
-            patchRequest.Current.Id,
-            patchRequest.Current.ReferenceType,
-            patchRequest.Current.ReferenceId,
-            Action = "Update"
-        });
-    }
-
     // Department Methods
 
     public async Task<Department> Patch(DepartmentPatchRequest request)
     {
-        var patchRequest = await this.PatchObject(_userSessionProvider, request.Patch);
+        var patchRequest = await this.PatchObject<Department>(_userSessionProvider, request.Patch);
 
         patchRequest.CheckForDisallowedChanges(x => new { x.Id });
 

@@ -10,25 +10,25 @@ using ARSoft.Tools.Net;
 using ARSoft.Tools.Net.Dns;
 using System.Net.Mail;
 using WorkBook.Core.Logic;
-using WorkBook.Core.Logic.Private;
+// using WorkBook.Core.Logic.Private; (namespace held by no part)
 using WorkBook.Resources.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.SqlServer;
-using WorkBook.Shared.Extensions;
+// using WorkBook.Shared.DataAccess.SqlServer; (namespace held by no part)
+// using WorkBook.Shared.Extensions; (namespace held by no part)
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ServiceModel.DTO.Account;
-using WorkBook.Shared.ServiceModel.DTO.Auth;
+// using WorkBook.Shared.ServiceModel.DTO.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Auth; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
-using WorkBook.Shared.ServiceModel.DTO.Core.Enums;
-using WorkBook.Shared.ServiceModel.DTO.Lists;
-using WorkBook.Shared.ServiceModel.DTO.Notifications;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Enums; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Lists; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Notifications; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.Constants.Config;
+// using WorkBook.Shared.Constants.Config; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.Config;
+// using WorkBook.Shared.ServiceModel.Config; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Helpers;
 using WorkBook.License.Shared;
 

@@ -2,31 +2,33 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ServiceStack;
-using WorkBook.Core.Logic.Services.Job;
-using WorkBook.Core.Module.Engine.Tasks.CustomCode;
+// using WorkBook.Core.Logic.Services.Job; (namespace held by no part)
+// using WorkBook.Core.Module.Engine.Tasks.CustomCode; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Dictionaries.Job;
+// using WorkBook.Shared.DataAccess.Dictionaries.Job; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Models;
-using WorkBook.Shared.Media.Engine;
+// using WorkBook.Shared.DataAccess.Models; (namespace held by no part)
+// using WorkBook.Shared.Media.Engine; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
-using WorkBook.Shared.ServiceModel.DTO.Core.Group;
-using WorkBook.Shared.ServiceModel.DTO.Core.Notification;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Group; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Notification; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Mapping;
+// using WorkBook.Shared.ServiceModel.DTO.Mapping; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Core.Login;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Login; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Mapping;
+// using WorkBook.Shared.ServiceModel.Requests.Mapping; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Responses.Core;
+using CustomCodeTypeEnum = WorkBook.Shared.Constants.CustomCodeReferenceType;
+using ServiceModel = WorkBook.Shared.ServiceModel;
 
 namespace WorkBook.Core.Module.Services
 {
 	[Authenticate]
-	public class CoreService : WorkBookService
+	public partial class CoreService : WorkBookService
 	{
 		/// <summary>
 		/// Handles a batch of filters. Each request goes into exactly one bucket, chosen by which

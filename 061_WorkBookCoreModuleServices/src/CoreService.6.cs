@@ -4,38 +4,38 @@ using ServiceStack.OrmLite;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Core.Logic.Managers.Access;
-using WorkBook.Core.Logic.Managers.Core;
-using WorkBook.Core.Logic.Managers.Job;
-using WorkBook.Core.Logic.Managers.Visual;
-using WorkBook.DataAccess.DAO.Core;
+// using WorkBook.Core.Logic.Managers.Access; (namespace held by no part)
+// using WorkBook.Core.Logic.Managers.Core; (namespace held by no part)
+// using WorkBook.Core.Logic.Managers.Job; (namespace held by no part)
+// using WorkBook.Core.Logic.Managers.Visual; (namespace held by no part)
+// using WorkBook.DataAccess.DAO.Core; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
-using WorkBook.ResourceManagers.Managers;
+// using WorkBook.ResourceManagers.Managers; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Documents;
-using WorkBook.Shared.ServiceModel.DTO.Visual;
+// using WorkBook.Shared.ServiceModel.DTO.Documents; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Visual; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Core.ActivationCode;
-using WorkBook.Shared.ServiceModel.Requests.Core.Authentication;
+// using WorkBook.Shared.ServiceModel.Requests.Core.ActivationCode; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Authentication; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.Documents;
+// using WorkBook.Shared.ServiceModel.Requests.Documents; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Utility;
-using WorkBook.Shared.ServiceModel.Requests.Visual;
-using WorkBook.Shared.Utility;
-using WorkBook.Utility.Abstractions.Managers.Core;
+// using WorkBook.Shared.ServiceModel.Requests.Utility; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Visual; (namespace held by no part)
+// using WorkBook.Shared.Utility; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Managers.Core; (namespace held by no part)
 using CultureInfo = System.Globalization.CultureInfo;
-using DetachedQuery = WorkBook.Core.Logic.Managers.Core.DetachedQuery;
+// using DetachedQuery = WorkBook.Core.Logic.Managers.Core.DetachedQuery; (type held by no part)
 using System.Data;
 
 namespace WorkBook.Core.Module.Services
