@@ -57,7 +57,7 @@ namespace WorkBook.Pipelines.Module.Services
             var pipelines = (await Db.WBSelectAsync(sqlPipeline)).Map(x => (PipelineVisualization)x);
             var pipelineIds = pipelines.Select(x => x.Id).ToList();
 
-            var jobs = (await GetJobs(pipelineIds)).Select(x => new { x.Id, x.StatusId, x.StartDate, x.EndDate, x.CompanyId, x.PipelineId });
+            var jobs = (await _GetPipelineJobs(pipelineIds)).Select(x => new { x.Id, x.StatusId, x.StartDate, x.EndDate, x.CompanyId, x.PipelineId });
             // Taken before cancelled jobs are removed, so a pipeline whose only jobs are cancelled
             // still counts as having a job.
             var pipelinesWithJob = jobs.Select(x => x.PipelineId.Value).ToWBHashSet();
@@ -69,7 +69,7 @@ namespace WorkBook.Pipelines.Module.Services
             var companyCurrencyTables = await GetCompanyCurrencyTable(companyIds);
 
             var resourceIds = pipelines.Select(x => x.ResourceId).ToList();
-            var resources = await GetResources(resourceIds);
+            var resources = await _GetResources(resourceIds);
             var resourceLookup = resources.ToDictionary(x => x.Id, x => new { x.Id, x.TypeId, x.ResponsibleResourceId });
 
             // PRICE FIGURES: Init
@@ -94,7 +94,7 @@ namespace WorkBook.Pipelines.Module.Services
                 jobs.Where(x => inProcessJobStatus.Contains(x.StatusId)).SelectMany(x => approvedStatus.Select(st => new WBMultiIds { Id1 = x.Id, Id2 = st }))
             );// Only active jobs or approved jobs (note there can be multiple PriceQuotes per job so we need to SUM them all)
 
-            var jobPrices = (await GetJobPrices(priceQuotes)).Select(x => new
+            var jobPrices = (await _GetJobPrices(priceQuotes)).Select(x => new
             {
                 x.Id,
                 x.JobId,
@@ -141,10 +141,10 @@ namespace WorkBook.Pipelines.Module.Services
             if (usePaymentPlan)
             {
                 //get any Pipeline Payments
-                var plans = await GetPipelinePayments(pipelineIds);
+                var plans = await _GetVouchersCount(pipelineIds);
                 pipelinePaymentsLookup = plans;
 
-                priceQuotePayments = await GetJobPricePayments(jobPriceActivitiesIds);
+                priceQuotePayments = await GetNumberOfPriceActivitiesPerMonthByJobInternal(jobPriceActivitiesIds);
             }
 
             // Final logic (to avoid sending more data to middle tier)

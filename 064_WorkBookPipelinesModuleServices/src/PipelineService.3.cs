@@ -266,11 +266,11 @@ namespace WorkBook.Pipelines.Module.Services
 
                         if (request.DimensionValues != null && request.DimensionValues.Count > 0)
                         {
-                            await this.ResolveAsync(new DimensionValue { Id = id, Key = DimensionReferenceKey.Pipeline, Data = request.DimensionValues });
+                            await this.ResolveAsync(new DimensionValue { Id = id, Key = DimensionReferenceKey.Pipeline, Data = request.DimensionValues }, "POST");
                         }
 
                         // DEFAULT J2E
-                        await Patch(new PipelinePatchRequest { Patch = new Dictionary<string, string> { { nameof(request.Id), id.ToString() } } });
+                        await Patch(new PipelinePatchRequest { Patch = new Dictionary<string, string> { { nameof(Pipeline.Id), id.ToString() } } });
 
                         // WebSocket - will notify all resources browser instances subscriptions
                         SendToChannel("PipelineUpdated", new
@@ -437,9 +437,9 @@ namespace WorkBook.Pipelines.Module.Services
                     // Message parameters: the awarded stage name, the job id and the awarded job
                     // status name, in that order.
                     var parms = new string[] {
-                        (await ResolveAsync<wbEnum>(new WBEnumSingleRequest { Id = (int)WBEnumsEnum.PipelineStage, Value = (int)PipelineStageEnum.AwardedJob })).Description,
+                        (await ResolveAsync<wbEnum>(new WBEnumSingleRequest { Id = WBEnumsEnum.PipelineStage, Value = (int)PipelineStageEnum.AwardedJob })).Description,
                         request.JobId.ToString(),
-                        (await ResolveAsync<wbEnum>(new WBEnumSingleRequest { Id = (int)WBEnumsEnum.SellOrder, Value = (int)JobStatusEnum.Awarded })).Description
+                        (await ResolveAsync<wbEnum>(new WBEnumSingleRequest { Id = WBEnumsEnum.SellOrder, Value = (int)JobStatusEnum.Awarded })).Description
                     };
 
                     throw new WorkBookMessageException(string.Format(this.GetMessage(MessageEnum.PipelineJobDeleteRequests), parms), MessageEnum.PipelineJobDeleteRequests);

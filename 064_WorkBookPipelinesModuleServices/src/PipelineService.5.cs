@@ -418,19 +418,6 @@ namespace WorkBook.Pipelines.Module.Services
             return await Db.WBSelectByIdsAsync<PipelineCompetitor>(request.Select(x => x.Id));
         }
 
-        public async Task<bool> Delete(PipelineCompetitorDeleteRequest request)
-        {
-            await this.CreateTransactionAsync(async () =>
-            {
-          
-                await Db.DeleteByIdAsync<PipelineCompetitor>(request.Id);
-            });
-
-            SendToChannel("PipelineCompetitorUpdated", new { request.Id, type = "Delete" });
-
-            return true;
-        }
-
         public async Task<PipelineCompetitor> Put(PipelineCompetitor request)
         {
             var data = new PipelineCompetitor();

@@ -82,6 +82,33 @@ public partial class PipelineService : WorkBookService
         return resources;
     }
 
+    /// <summary>
+    /// The price quote figures of each job price (PipelineService.2 converts and sums them per pipeline): its
+    /// activity lines in the record currency, hours and purchases at sale value, the external cost as cost, gross
+    /// revenue the sum of hours and purchases before the extras and discounts are spread on them, net the line's net
+    /// amount.
+    /// </summary>
+    private async Task<ILookup<int, DTO.Pipeline.Visualization.PriceQuoteFiguresDTO>> GetJobPriceActivities(List<int> jobPriceIds)
+    {
+        SqlExpression<DTO.Job.Price.JobPriceActivityFigures> sqlExpression = Db.From<DTO.Job.Price.JobPriceActivityFigures>();
+
+        sqlExpression.WBIn(x => x.PriceQuouteId, jobPriceIds);
+
+        List<DTO.Job.Price.JobPriceActivityFigures> lines = await Db.WBSelectAsync(sqlExpression);
+
+        return lines.Select(x => new DTO.Pipeline.Visualization.PriceQuoteFiguresDTO
+        {
+            PriceQuouteId = x.PriceQuouteId,
+            Hours = x.HourlyRate ?? 0,
+            Purchases = x.MaterialSale ?? 0,
+            GrossRevenue = (x.HourlyRate ?? 0) + (x.MaterialSale ?? 0),
+            Cost = x.Purchases ?? 0,
+            NetAmount = x.GrossAmount ?? 0,
+            ExtraSale = x.ExtraSale ?? 0,
+            Discount = x.Discount ?? 0
+        }).ToLookup(x => x.PriceQuouteId);
+    }
+
     private async Task<List<DTO.Job.Job>> _GetPipelineJobs(List<int> pipelineIds)
     {
         SqlExpression<DTO.Job.Job> sqlExpression = Db.From<DTO.Job.Job>();

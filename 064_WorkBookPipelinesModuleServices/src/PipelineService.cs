@@ -96,7 +96,7 @@ public partial class PipelineService : WorkBookService
         q.Where(x => x.Id == request.PipelineId);
         q.Select<EmployeeCompany>(x => x.EmployeeId);
 
-        return await Db.WBSelectAsync(q);
+        return await Db.WBSelectAsync<Pipeline, int>(q);
     }
 
     public async Task<PipelineVisualization?> Get(PipelineRequest request)
@@ -115,7 +115,7 @@ public partial class PipelineService : WorkBookService
 
         var p = await PipelineFilter(request);
         p.Select(x => x.Id);
-        var ids = await Db.WBSelectAsync(p);
+        var ids = await Db.WBSelectAsync<Pipeline, int>(p);
 
         return await RunInProcessAsync(async () => await GetPipelineVisualizations(ids.Select(x => new PipelineRequest { Id = x }).ToArray()));
     }
@@ -166,9 +166,9 @@ public partial class PipelineService : WorkBookService
 
         var p = await PipelineFilter(request, skipAccessCheck);
         p.Select(x => x.Id);
-        var ids = await Db.WBSelectAsync(p);
+        var ids = await Db.WBSelectAsync<Pipeline, int>(p);
 
-        return await RunInProcessAsync(async () => await GetPipelineVisualizations(ids.Select(x => new PipelineInternalRequest { Id = x, SkipAccessCheck = skipAccessCheck }).ToArray()));
+        return await RunInProcessAsync(async () => await Get(ids.Select(x => new PipelineInternalRequest { Id = x, SkipAccessCheck = skipAccessCheck }).ToArray()));
     }
 
     public async Task<List<int>> Post(PipelineIdsRequest request)
@@ -177,7 +177,7 @@ public partial class PipelineService : WorkBookService
             throw new ArgumentNullException("requests");
 
         var p = await PipelineFilter(request);
-        return (await Db.WBSelectAsync(p.Select(x => x.Id))).ToList();
+        return (await Db.WBSelectAsync<Pipeline, int>(p.Select(x => x.Id))).ToList();
     }
 
     public async Task<SqlExpression<Pipeline>> PipelineFilter(PipelineIdsPostParameters request, bool skipAccessCheck = false)
@@ -191,21 +191,21 @@ public partial class PipelineService : WorkBookService
 
         if (request.ActiveJobs == ActiveJobs.Inactive)
         {
-            q.Where(x => x.Id.NotIn(queryfromJob()));
+            q.Where(x => !Sql.In(x.Id, queryfromJob()));
         }
         else if (request.ActiveJobs == ActiveJobs.Active)
         {
-            q.Where(x => x.Id.In(queryfromJob()));
+            q.Where(x => Sql.In(x.Id, queryfromJob()));
         }
 
         if (request.CompanyId is not null)
         {
-            q.Where(x => x.CompanyId == request.CompanyId);
+            q.Where(x => Sql.In(x.CompanyId, request.CompanyId));
         }
 
         if (request.ResourceId is not null)
         {
-            q.Where(x => x.ResourceId == request.ResourceId);
+            q.Where(x => Sql.In(x.ResourceId, request.ResourceId));
         }
 
         if (request.ResourceAccessId is not null)
@@ -213,11 +213,11 @@ public partial class PipelineService : WorkBookService
             q.Where<EmployeeCompany>(x => x.EmployeeId == request.ResourceAccessId);
         }
 
-        if (!String.IsNullOrEmpty(request.Name))
+        if (!String.IsNullOrEmpty(request.SearchString))
         {
             // The name is passed as a parameter, but any % or _ it contains still acts as a LIKE
             // wildcard.
-            q.Where(x => Sql.Like(x.Name, $"%{request.Name}%"));
+            q.Where(x => Sql.Like(x.Title, $"%{request.SearchString}%"));
         }
 
         if (request.Id is not null)
@@ -253,7 +253,7 @@ public partial class PipelineService : WorkBookService
                 case PipelineOrderByEnum.Alphabetically:
                     // The name and customer name are concatenated into one sort key, so the
                     // customer name only breaks ties between equal name prefixes.
-                    q.OrderBy(x => x.Name + x.CustomerName);
+                    q.OrderBy<Pipeline, Resource>((x, r) => x.Title + r.Name);
                     break;
                 default:
                     break;
@@ -275,7 +275,7 @@ public partial class PipelineService : WorkBookService
         q.PrefixFieldWithTableName = true;
         // Excluding null PipelineId keeps NOT IN usable, because a single NULL in the list would
         // make NOT IN match no rows.
-        q.Where(x => x.StatusId != JobStatusEnum.DeletedFailed && x.PipelineId != null);
+        q.Where(x => x.StatusId != (int)JobStatusEnum.DeletedFailed && x.PipelineId != null);
         //The default behaviour (if `q.Select( x => x.Id)` is not used) of Ormlite is to select a large collection of fields, even though we only want Id
         q.Select(x => x.PipelineId);
         q.GroupBy(x => x.PipelineId);
@@ -284,7 +284,7 @@ public partial class PipelineService : WorkBookService
     private SqlExpression<Pipeline> queryfromPipeline()
     {
         var q = Db.From<Pipeline>();
-        q.LeftJoin<Job>((p, j) => p.Id == j.PipelineId && j.StatusId != JobStatusEnum.DeletedFailed);
+        q.LeftJoin<Job>((p, j) => p.Id == j.PipelineId && j.StatusId != (int)JobStatusEnum.DeletedFailed);
         q.Where<Job>(x => (int?)x.Id == null);
 
         q.Select(x => x.Id);

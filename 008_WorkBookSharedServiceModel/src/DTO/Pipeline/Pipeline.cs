@@ -1,5 +1,6 @@
 namespace WorkBook.Shared.ServiceModel.DTO.Pipeline
 {
+    using System;
     using Attributes;
     using DTO.Pipeline;
     using DTO.Resources;
@@ -9,6 +10,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Pipeline
     [Alias("Pipeline")]
     public class Pipeline : PipelineBase
     {
+        // Read by 064 PipelineService.PipelineFilter (written from it): a deactivated pipeline is left out of the
+        // lists; the state decides the active-only filter.
+        public DateTime? DeactivationDate { get; set; }
+
+        public WorkBook.Shared.Constants.PipelineStateEnum? PipelineStateId { get; set; }
+
         /// <summary>
         /// Explicit cast, so callers must write (PipelineVisualization)p. It builds a new object
         /// and copies each listed member one for one. A null p throws NullReferenceException on the

@@ -4,6 +4,7 @@ using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 using System.Linq;
 using System;
+using WorkBook.Shared.Constants;
 // using WorkBook.Shared.ServiceModel.DTO.CustomerType; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.ResourceGroup; (namespace held by no part)
 
@@ -180,6 +181,27 @@ namespace WorkBook.Shared.ServiceModel.Requests.Pipeline
 			DataType = "array", ParameterType = "query")]
 
 		public HashSet<int> CustomerType { get; set; }
+
+		// Filters that 064 PipelineService.PipelineFilter reads (written from it).
+		public int? Id { get; set; }
+
+		/// <summary>
+		/// An employee whose company access (EmployeeCompany) the pipelines must pass.
+		/// </summary>
+		public int? ResourceAccessId { get; set; }
+
+		public ActiveJobs? ActiveJobs { get; set; }
+
+		public int? PipelineStateId { get; set; }
+
+		/// <summary>
+		/// Leaves out archived and on-hold pipelines (ignored when PipelineStateId is set).
+		/// </summary>
+		public bool? ActiveOnly { get; set; }
+
+		public int? Top { get; set; }
+
+		public PipelineOrderByEnum? OrderBy { get; set; }
 	}
 
 	/// <summary>

@@ -20,6 +20,11 @@ namespace WorkBook.Shared.Constants
 		ApprovedForWork = 7,
 		ApprovedForWorkTrial = 8,
 		IncompleteJob = 9,
-		CompleteJob = 10
+		CompleteJob = 10,
+		// 064's pipelines: Job.StatusId's enum 33 names 5 "Cancelled" (PipelineService.2 drops jobs of status 5 as
+		// cancelled, PipelineService lists jobs "not in DeletedFailed state"); a job leaves the quote and is awarded
+		// when it goes in process (1, "In process").
+		DeletedFailed = 5,
+		Awarded = InProgress
 	}
 }
