@@ -15,7 +15,7 @@ namespace WorkBook.Report.Module
         /// </summary>
         public void Register(IAppHost appHost)
         {
-            // appHost.RegisterService(typeof(ReportService)); (ReportService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(ReportService));
             appHost.RegisterService(typeof(ReportParameterService));
             appHost.RegisterService(typeof(ReportParameterOptionsService));
             appHost.RegisterService(typeof(ReportDesignService));

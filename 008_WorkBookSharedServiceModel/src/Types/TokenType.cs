@@ -12,5 +12,8 @@ namespace WorkBook.Shared.ServiceModel.Types
 		CloudReport = 2,
 		Report = CloudReport,
 		ReportDesigner = 101,
+		// 045 ReportService's print token: its value is the report parameter record, which Document.aspx/Export.ashx
+		// read from a type 2 token (as Report).
+		ReportPrint = CloudReport,
 	}
 }

@@ -33,6 +33,8 @@ using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using ServiceStack.IO;
 // using WorkBook.Report.Logic.News; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static;
+using WorkBook.Shared.ServiceModel.Types;
+using ImageHelper = FennoRel.Shared.Media.ImageHelper;
 
 namespace WorkBook.Report.Module.Services
 {
@@ -100,7 +102,7 @@ namespace WorkBook.Report.Module.Services
             await Db.InsertAsync(new OneTimeToken
             {
                 TokenId = tokenId,
-                TokenType = TokenType.ReportPrint,
+                TokenType = (int)TokenType.ReportPrint,
                 // TokenValue1 contains the reportParameters id for this report
                 TokenValue1 = reportParameters.Id.ToString(),
                 TokenValue2 = UserSession.UserName,
@@ -554,7 +556,7 @@ namespace WorkBook.Report.Module.Services
 
         private static bool ValidateImageFormat(byte[] image)
         {
-            return ImageHelper.ValidateImageByBytes(image, new[] { ImageHelper.ImageFormat.JPEG, ImageHelper.ImageFormat.PNG });
+            return ImageHelper.ValidateImageByBytes(image, new[] { ImageHelper.ImageFormat.jpeg, ImageHelper.ImageFormat.png });
         }
 
         private bool ValidateImageDimensions(byte[] imageData)
@@ -763,6 +765,18 @@ namespace WorkBook.Report.Module.Services
 
 
             return data;
+        }
+
+        /// <summary>
+        /// The report link log rows with the report of their link (ReportLinkLogVisualization); the country is
+        /// looked up by the callers.
+        /// </summary>
+        private SqlExpression<ReportLinkLog> getReportLinkLogVisualizationExpression()
+        {
+            var query = Db.From<ReportLinkLog>();
+            query.Join<ReportLinkLog, ReportLink>((log, link) => log.ReportLinkId == link.Id);
+            query.Select<ReportLinkLog, ReportLink>((log, link) => new { log.Id, log.UserId, log.Date, log.IPAddress, log.UserAgent, link.ReportId });
+            return query;
         }
 
         #endregion

@@ -1,0 +1,12 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// Report ids (Rep.RepId) that the services name. Written from 045 ReportService (its invoice reports get the
+	/// partial invoice vouchers attached); the tree shows no ids: values of their own.
+	/// </summary>
+	public enum ReportEnum
+	{
+		ProForma = 1001,
+		Invoice = 1002
+	}
+}
