@@ -17,7 +17,7 @@ public class DocumentsModule : IPlugin
     public void Register(IAppHost appHost)
     {
         appHost.RegisterService<DocumentsUtilityService>();
-        // appHost.RegisterService<DocumentsRedirectionService>(); (DocumentsRedirectionService is left out of the build: see the csproj)
+        appHost.RegisterService<DocumentsRedirectionService>();
         appHost.RegisterService<DocumentsService>();
         appHost.RegisterService<StoredFilesService>();
         appHost.RegisterService<DocumentsLinkService>();
@@ -25,23 +25,22 @@ public class DocumentsModule : IPlugin
         appHost.RegisterService<FolderUNCService>();
         // appHost.RegisterService<StorageProviderAuthenticationService>(); (StorageProviderAuthenticationService is left out of the build: see the csproj)
 
-        // (The disk cache client below is not registered: DocumentsDiskCacheClient.cs is left out of the build, see the csproj.)
-        // //Register Documents module cache client as singleton for using in RestEngine
-        // Func<Task<IDiskCacheClient>> func = async () =>
-        // {
-        //     try
-        //     {
-        //         return await DocumentsDiskCacheClient.From(appHost.GetContainer().Resolve<IDbConnectionFactory>());
-        //     }
-        //     catch (StorageProviderConfigurationException ex)
-        //     {
-        //         // A storage provider configuration error is wrapped so the failure is reported
-        //         // against this module.
-        //         throw new ModuleConfigurationFailedException(nameof(DocumentsModule), ex.Message, ex);
-        //     }
-        // };
+        //Register Documents module cache client as singleton for using in RestEngine
+        Func<Task<IDiskCacheClient>> func = async () =>
+        {
+            try
+            {
+                return await DocumentsDiskCacheClient.From(appHost.GetContainer().Resolve<IDbConnectionFactory>());
+            }
+            catch (StorageProviderConfigurationException ex)
+            {
+                // A storage provider configuration error is wrapped so the failure is reported
+                // against this module.
+                throw new ModuleConfigurationFailedException(nameof(DocumentsModule), ex.Message, ex);
+            }
+        };
 
-        // appHost.GetContainer().Register<IDiskCacheClient>(new DiskCacheClientAsync(func));
+        appHost.GetContainer().Register<IDiskCacheClient>(new DiskCacheClientAsync(func));
     }
 }
 

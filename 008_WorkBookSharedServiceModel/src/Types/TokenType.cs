@@ -5,12 +5,14 @@ namespace WorkBook.Shared.ServiceModel.Types
 	/// issues CloudReport tokens for the report server, whose pages (025 ReportPage, Export, PDFExport) accept tokens of
 	/// type 2. Report is the token of a downloaded report link (045 ReportLinkService: its value is the report parameter
 	/// record that the PDF page reads), so the PDF page's type 2; ReportDesigner (045 ReportDesignService, the report
-	/// designer's sign-in) has no value in the tree, so one of its own.
+	/// designer's sign-in) has no value in the tree, so one of its own; so has ZipDownload (030's DocumentsService: a zip of files
+	/// to download once, its file list in TokenValue1).
 	/// </summary>
 	public enum TokenType
 	{
 		CloudReport = 2,
 		Report = CloudReport,
 		ReportDesigner = 101,
+		ZipDownload = 102,
 	}
 }

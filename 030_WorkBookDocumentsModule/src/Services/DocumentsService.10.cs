@@ -27,7 +27,7 @@ using WorkBook.Documents.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Error_Handeling;
 using WorkBook.Shared.Constants;
-// using WorkBook.Shared.Exceptions; (namespace held by no part)
+using WorkBook.Shared.Exceptions;
 // using WorkBook.Shared.Helpers; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Authentication.Settings.Embedded.Permission.Other; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;

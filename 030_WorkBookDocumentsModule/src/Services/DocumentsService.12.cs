@@ -66,12 +66,12 @@ namespace WorkBook.Documents.Module.Services
             else if (taskId.HasValue)
             {
                 readConversationComAttach.Where<ConversationDTO>(x =>
-                    x.ReferenceType == ConversationReferenceTypeEnum.Task && x.ReferenceId == taskId);
+                    x.ReferenceType == (int)ConversationReferenceTypeEnum.Task && x.ReferenceId == taskId);
             }
             else if (resourceId.HasValue)
             {
                 readConversationComAttach.Where<ConversationDTO>(x =>
-                    x.ReferenceType == ConversationReferenceTypeEnum.Resource && x.ReferenceId == resourceId);
+                    x.ReferenceType == (int)ConversationReferenceTypeEnum.Resource && x.ReferenceId == resourceId);
             }
             else
             {

@@ -6,6 +6,8 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
+using WorkBook.Documents.Module.DTO;
+using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;

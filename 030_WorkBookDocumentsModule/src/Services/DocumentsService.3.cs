@@ -22,6 +22,7 @@ using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Static;
 using WorkBook.StorageProvider;
 using WorkBook.StorageProvider.Abstractions;
+using Directory = WorkBook.StorageProvider.Abstractions.Directory;
 // using WorkBook.StorageProvider.StorageProviders.Local; (namespace held by no part)
 
 namespace WorkBook.Documents.Module.Services
@@ -222,7 +223,7 @@ namespace WorkBook.Documents.Module.Services
             return CheckAccessToPath(storageProviderId, path, null, action);
         }
 
-        private Task CheckAccessToFile(int storageProviderId, string path, string filename, FileAction action)
+        private Task CheckAccessToFile(int storageProviderId, string path, string filename, FileAction action = FileAction.ReadFile)
         {
             return CheckAccessToPath(storageProviderId, path, filename, action);
         }

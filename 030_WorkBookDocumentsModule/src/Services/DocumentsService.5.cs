@@ -2,6 +2,8 @@
 #region
 
 using System.Net;
+using ServiceStack;
+using ServiceStack.OrmLite;
 using WorkBook.Documents.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
@@ -19,6 +21,7 @@ using Enumerable = System.Linq.Enumerable;
 using FileInfo = WorkBook.StorageProvider.Abstractions.FileInfo;
 using HttpResult = ServiceStack.HttpResult;
 using MimeTypes = WorkBook.StorageProvider.MimeTypes;
+using TokenTypeEnum = WorkBook.Shared.ServiceModel.Types.TokenType;
 
 #endregion
 

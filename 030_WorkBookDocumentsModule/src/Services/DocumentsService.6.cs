@@ -205,7 +205,7 @@ namespace WorkBook.Documents.Module.Services
             return await HasAccessToPath(request.Id, request.DirectoryPath, request.FileName, action: request.Upload.GetValueOrDefault() ? FileAction.UploadFile : FileAction.ReadFile);
         }
 
-        private async Task<bool> HasAccessToPath(int storageProviderId, string directoryPath, string fileName, Guid? link = null, FileAction action = FileAction.ReadFile)
+        private async Task<bool> HasAccessToPath(int storageProviderId, string directoryPath, string fileName = null, Guid? link = null, FileAction action = FileAction.ReadFile)
         {
             return await GetPathAccessChecker(storageProviderId, directoryPath).HasAccessToPath(directoryPath, fileName, link, action);
         }

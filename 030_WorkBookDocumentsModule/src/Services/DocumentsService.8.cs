@@ -43,16 +43,16 @@ using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
 // using WorkBook.StorageProvider.Abstractions.AzureBlob; (namespace held by no part)
 // using WorkBook.StorageProvider.Abstractions.LocalFiles; (namespace held by no part)
 using Environment = System.Environment;
-using StorageProvider = WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.StorageProvider;
 
 namespace WorkBook.Documents.Module.Services
 {
+    using StorageProvider = WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.StorageProvider;
     public partial class DocumentsService : WorkBookService
     {
         [RequiredRole("2")]
         public async Task<JobFolderSetup> Patch(JobFolderPatchRequest request)
         {
-            var patch = await this.PatchObject(user: _userSessionProvider, dto: request.Patch);
+            var patch = await this.PatchObject<JobFolderSetup>(_userSessionProvider, request.Patch);
             if (patch.Changed(x => x.StorageProviderId))
             {
                 // Value is read without a check, so clearing the storage provider to null throws
@@ -180,7 +180,7 @@ namespace WorkBook.Documents.Module.Services
                         {
                             try
                             {
-                                await GetOrCreateTypeDirectory(jobFolder.StorageProviderId.Value, CleanPath(jobFolder.UNC), CleanPath(jobFolder.JobSubFolderStructurePath), ForceTemplateCreation.GetValueOrDefault(false), rootFolder: jobFolder.RootFolderPath);
+                                await GetOrCreateTypeDirectory(jobFolder.StorageProviderId.Value, CleanPath(jobFolder.UNC), CleanPath(jobFolder.JobSubFolderStructurePath), ForceTemplateCreation.GetValueOrDefault(false), rootFolderPath: jobFolder.RootFolderPath);
                             }
                             catch (Exception ex)
                             {
@@ -293,7 +293,7 @@ namespace WorkBook.Documents.Module.Services
                         {
                             try
                             {
-                                await GetOrCreateTypeDirectory(resourceFolder.StorageProviderId.Value, CleanPath(resourceFolder.UNC), CleanPath(resourceFolder.SubFolderStructurePath), request.ForceTemplateCreation.GetValueOrDefault(false), subFoldersToIgnore: subFoldersToIgnore, rootFolder: resourceFolder.RootFolderPath);
+                                await GetOrCreateTypeDirectory(resourceFolder.StorageProviderId.Value, CleanPath(resourceFolder.UNC), CleanPath(resourceFolder.SubFolderStructurePath), request.ForceTemplateCreation.GetValueOrDefault(false), subFoldersToIgnore: subFoldersToIgnore, rootFolderPath: resourceFolder.RootFolderPath);
                             }
                             catch (Exception ex)
                             {

@@ -29,6 +29,8 @@ using WorkBook.Shared.ServiceModel.Static;
 namespace WorkBook.Documents.Module.Services;
 
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.DataAccess.Extensions;
+using StorageProvider = WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents.StorageProvider;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
 
@@ -270,7 +272,7 @@ public partial class DocumentsService : WorkBookService
                         Dictionary<string, string> additionalInformation = null;
                         if (!string.IsNullOrWhiteSpace(documentInformationBox))
                         {
-                            additionalInformation = await GetVoucherDocumentInformationBox(stampToken.CompanyId, stampToken.VoucherNumber, stampToken.FinanceJournalEntryId);
+                            additionalInformation = await Any_LoadDocumentParameters(stampToken.VoucherNumber, stampToken.CompanyId, stampToken.FinanceJournalEntryId);
                         }
 
                         voucherDocument.VoucherNumber = stampToken.VoucherNumber;
@@ -459,7 +461,7 @@ public partial class DocumentsService : WorkBookService
                 {
                     {HttpHeaders.ContentDisposition, "attachment; filename=\"{0}\"".Fmt("files.zip".UrlEncode())},
                     {HttpHeaders.CacheControl, "no-cache, no-store"},
-                    {HttpHeaders.ContentType, MimeTypes.Zip}
+                    {HttpHeaders.ContentType, MimeTypes.GetMimeType("zip")}
                 };
             }
         }

@@ -1,4 +1,5 @@
 using ServiceStack;
+using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.StorageProvider.Abstractions;

@@ -6,6 +6,8 @@ using Workbook.Documents.DataAccess;
 using Workbook.Documents.Logic;
 using WorkBook.Jobs.Logic;
 using WorkBook.RestEngine;
+using GetTaskFolderUncListResultDTO = WorkBook.Shared.ServiceModel.DTO.FolderManagement.GetTaskFolderUncListResultDTO;
+using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
@@ -100,6 +102,7 @@ namespace WorkBook.Documents.Module.Services
                                                                  request.IncludeDirectories.GetValueOrDefault(true),
                                                                  request.IncludeFiles.GetValueOrDefault(true),
                                                                  rootFolderPath: j.RootFolderPath);
+                        j.UniqueId = dto.UniqueId;
                         result.Add(dto);
                     }
 

@@ -18,6 +18,7 @@ using WorkBook.RestEngine.Shared.Configuration;
 // using WorkBook.RestEngine.Shared.Data; (namespace held by no part)
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Shared.Constants;
+using WorkBook.Shared.Constants.Document;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;

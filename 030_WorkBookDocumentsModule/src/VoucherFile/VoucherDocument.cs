@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using ImageMagick;
 using WorkBook.Shared.Media;
+using PdfDocumentStamper = FennoRel.Shared.Media.PdfDocumentStamper;
+using PdfStampOptions = FennoRel.Shared.Media.PdfStampOptions;
 
 namespace WorkBook.Documents.Module.VoucherFile;
 

@@ -35,6 +35,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.FolderManagement
         public string RootFolderPath { get; set; }
 
         /// <summary>
+        /// The storage id of the folder's root directory, once 030's DocumentsService has listed it (not a column).
+        /// </summary>
+        [Ignore]
+        public string UniqueId { get; set; }
+
+        /// <summary>
         /// Prints e.g. "3: \\server\share, Primary: True"; a null provider prints as an empty
         /// string before the colon.
         /// </summary>

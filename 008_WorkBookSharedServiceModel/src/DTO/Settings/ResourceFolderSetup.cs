@@ -55,6 +55,16 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings
         [ApiMember(Name = "StorageProviderId", DataType = "integer", Format = "int32", IsRequired = false, Description = "The identifier of the associated storage provider.")]
         public int? StorageProviderId { get; set; }
 
+        /// <summary>
+        /// A read-only (template) folder: 030's PathAccessChecker lets only administrators create or delete under it.
+        /// </summary>
+        public bool ReadonlyFolder { get; set; }
+
+        /// <summary>
+        /// The location of a read-only folder, as 030's PathAccessChecker compares paths with it.
+        /// </summary>
+        public string FolderLocation { get; set; }
+
 
     }
 }
