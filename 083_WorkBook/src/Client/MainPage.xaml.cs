@@ -48,6 +48,7 @@ namespace WorkBook.Client
     using Infrastructure.View.MenuFactory;
     using Infrastructure.View.Navigation;
     using Infrastructure.View.PageFactory;
+    using PageFactory = Infrastructure.View.PageFactory.PageFactory;
     using Infrastructure.View.UriMapper;
     // using Microsoft.Lync.Model; (namespace held by no part)
     using Server.Services;

@@ -12,6 +12,9 @@ namespace System.Windows.Controls
         public static readonly DependencyProperty BusyContentProperty = DependencyProperty.Register(
             "BusyContent", typeof(object), typeof(BusyIndicator), new PropertyMetadata("Please wait...", (d, e) => ((BusyIndicator)d).UpdateOverlay()));
 
+        public static readonly DependencyProperty BusyContentTemplateProperty = DependencyProperty.Register(
+            "BusyContentTemplate", typeof(DataTemplate), typeof(BusyIndicator), new PropertyMetadata(null, (d, e) => ((BusyIndicator)d).UpdateOverlay()));
+
         private readonly Grid root = new Grid();
         private readonly ContentPresenter presenter = new ContentPresenter();
         private readonly Border overlay = new Border { Background = new SolidColorBrush(Color.FromArgb(0x80, 0xFF, 0xFF, 0xFF)), Visibility = Visibility.Collapsed };
@@ -38,6 +41,13 @@ namespace System.Windows.Controls
             set { SetValue(BusyContentProperty, value); }
         }
 
+        /// <summary>The template the busy content is shown with (none: the content as it is).</summary>
+        public DataTemplate BusyContentTemplate
+        {
+            get { return (DataTemplate)GetValue(BusyContentTemplateProperty); }
+            set { SetValue(BusyContentTemplateProperty, value); }
+        }
+
         protected override void OnContentChanged(object oldContent, object newContent)
         {
             base.OnContentChanged(oldContent, newContent);
@@ -47,6 +57,7 @@ namespace System.Windows.Controls
         private void UpdateOverlay()
         {
             busyContent.Content = BusyContent;
+            busyContent.ContentTemplate = BusyContentTemplate;
             overlay.Visibility = IsBusy ? Visibility.Visible : Visibility.Collapsed;
         }
 

@@ -39,7 +39,7 @@ using WorkBook.Client.Common;
 using WorkBook.Client.Views.Home.SimpleTaskView.Sidebar;
 using WorkBook.Client.Views.ConversationCenter.Controls;
 using DevExpress.Office.Utils;
-using Ressource = WorkBook.Server.Services.TaskControl.Ressource;
+using Ressource = WorkBook.Server.Services.Ressource;
 using WorkBook.Server.Services.Authentication;
 
 namespace WorkBook.Client.Controls

@@ -17,7 +17,7 @@ namespace WorkBook.Client.Helper
         {
             public DomainContext DomainContext { get; set; }
             public Action Action { get; set; }
-            public Action TimeoutAction { get; set; }
+            public Func<bool> Condition { get; set; }
             public DateTime? Deadline { get; set; }
         }
         
@@ -40,12 +40,12 @@ namespace WorkBook.Client.Helper
         }
 
         /// <summary>
-        /// As DoWhenReady, but waits at most timeoutSeconds: when the context is still busy by then, the action is
-        /// dropped and timeoutAction (if any) runs in its place.
+        /// As DoWhenReady, but the action also waits until condition (if any) holds, and at most timeoutSeconds:
+        /// when the context is still busy or the condition still false by then, the action is dropped.
         /// </summary>
-        public static void DoWhenReady(this DomainContext domainContext, Action action, Action timeoutAction, int timeoutSeconds)
+        public static void DoWhenReady(this DomainContext domainContext, Action action, Func<bool> condition, int timeoutSeconds)
         {
-            actions.Add(new ActionsAwating { Action = action, DomainContext = domainContext, TimeoutAction = timeoutAction, Deadline = DateTime.UtcNow.AddSeconds(timeoutSeconds) });
+            actions.Add(new ActionsAwating { Action = action, DomainContext = domainContext, Condition = condition, Deadline = DateTime.UtcNow.AddSeconds(timeoutSeconds) });
             lock (threadLock)
             {
                 if (!threadRunning)
@@ -65,12 +65,10 @@ namespace WorkBook.Client.Helper
                     Action infiniteAction = null;
                     // Takes the first action whose context is idle, so actions for different
                     // contexts may run out of order.
-                    var action = actions.FirstOrDefault(x => !x.DomainContext.IsBusy());
-                    var expired = actions.FirstOrDefault(x => x.Deadline.HasValue && x.Deadline.Value <= DateTime.UtcNow && x.DomainContext.IsBusy());
-                    if (action == null && expired != null)
+                    var action = actions.FirstOrDefault(x => !x.DomainContext.IsBusy() && (x.Condition == null || x.Condition()));
+                    if (action == null)
                     {
-                        actions.Remove(expired);
-                        action = new ActionsAwating { DomainContext = expired.DomainContext, Action = expired.TimeoutAction ?? (() => { }) };
+                        actions.RemoveAll(x => x.Deadline.HasValue && x.Deadline.Value <= DateTime.UtcNow);
                     }
                     if (action != null)
                     {

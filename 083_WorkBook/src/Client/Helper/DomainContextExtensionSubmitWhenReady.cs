@@ -20,5 +20,12 @@ namespace WorkBook.Client.Helper
         {
             domainContext.DoWhenReady(() => domainContext.SubmitChanges(callback, null));
         }
+
+        /// <summary>Submits the context's changes once it is not busy, with RIAHelper's error handling
+        /// (SubmitChangesAndHandleErrors).</summary>
+        public static void SubmitChangesWhenReadyAndHandleErrors(this DomainContext domainContext)
+        {
+            domainContext.DoWhenReady(() => domainContext.SubmitChangesAndHandleErrors());
+        }
     }
 }

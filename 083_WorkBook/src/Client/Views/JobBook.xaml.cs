@@ -39,6 +39,8 @@ using Infrastructure.View.Navigation;
 using WorkBook.Client.Controls.Sidebars.Topbar;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Infrastructure.View;
+using Job = WorkBook.Server.Services.JobBook.JobList.Job;
+using JobExpenditureDomainContext = WorkBook.Server.Services.JobBook.JobExpenditure.JobExpenditureDomainContext;
 
 namespace WorkBook.Client.Views
 {

@@ -12,6 +12,7 @@ using WorkBook.Server.Services.Documents;
 using WorkBook.Server.Services.Ticket;
 using WorkBook.UI.Infrastructure.View;
 using TicketEntity = WorkBook.Server.Services.Ticket.Ticket;
+using Task = WorkBook.Server.Services.Ticket.Task;
 
 namespace WorkBook.Client.Controls.WBTaskControlContent
 {

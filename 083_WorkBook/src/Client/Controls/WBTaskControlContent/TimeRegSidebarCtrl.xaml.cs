@@ -11,6 +11,7 @@ using WorkBook.Server.Services.TaskControl;
 using WorkBook.Server.Services.Todo.TaskAndActivities;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.UI.Infrastructure.View;
+using Task = WorkBook.Server.Services.TaskControl.Task;
 
 namespace WorkBook.Client.Controls.WBTaskControlContent
 {

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Infrastructure.View.UriMapper;
 
 namespace Infrastructure.View.PageFactory
@@ -35,6 +37,29 @@ namespace Infrastructure.View.PageFactory
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Drops the page made for an address, so that the next navigation to it makes the page anew.
+        /// </summary>
+        public void SetReloadPage(string mappingKey)
+        {
+            if (Exist(mappingKey))
+            {
+                mapper[mappingKey].Control = null;
+            }
+        }
+
+        /// <summary>
+        /// The pages already made for an address and the addresses beneath it ("Setup/PriceList" relates to
+        /// "Setup/PriceList/Customer").
+        /// </summary>
+        public IEnumerable<IPageView> GetRelatedPages(string mappingKey)
+        {
+            return mapper.Where(x => x.Key == mappingKey || x.Key.StartsWith(mappingKey + "/"))
+                .Select(x => x.Value.Control as IPageView)
+                .Where(x => x != null)
+                .ToList();
         }
     }
 }
