@@ -1,9 +1,9 @@
 namespace WorkBook.Shared.Constants
 {
 	/// <summary>
-	/// Invoice types (InvoiceNewRequest.InvoiceType; the ids of InvoiceService.10's private InvoiceTypes).
+	/// Invoice types (InvoiceNewRequest.InvoiceType, Invoice.TypeId; the ids of InvoiceService.10's private InvoiceTypes).
 	/// TimeAndMaterial is the partial invoice (4): the batch makes it from the job's selected time, material and purchase
-	/// entries, as a partial invoice is made.
+	/// entries, as a partial invoice is made. ProForma (045 ReportService): the tree shows no value; a value of its own.
 	/// </summary>
 	public enum InvoiceTypeEnum
 	{
@@ -13,6 +13,7 @@ namespace WorkBook.Shared.Constants
 		PartialInvoice = 4,
 		TimeAndMaterial = PartialInvoice,
 		ConsolidatedInvoice = 10,
-		EliminationOfPartialInvoice = 20
+		EliminationOfPartialInvoice = 20,
+		ProForma = 101
 	}
 }
