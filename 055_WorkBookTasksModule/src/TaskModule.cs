@@ -19,7 +19,7 @@ namespace WorkBook.Tasks.Module
             appHost.RegisterService(typeof(TicketService));
             appHost.RegisterService(typeof(TaskSchedulingService));
             appHost.RegisterService(typeof(TaskLogVisualizationService));
-            // appHost.RegisterService(typeof(TaskVisualizationService)); (service left out of the build)
+            appHost.RegisterService(typeof(TaskVisualizationService));
             appHost.RegisterService(typeof(BookingVisualizationService));
             appHost.RegisterService(typeof(TaskGanttVisualizationService));
             appHost.RegisterService(typeof(TaskResourceVisualizationService));

@@ -237,5 +237,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Task.Visualization
 
         public DateTime ? StartDate { get; set; }
         public DateTime ? EndDate { get; set; }
+
+        public int? StartDateSetBy { get; set; }
+        public DateTime? StartDateSetOn { get; set; }
+        public int? EndDateSetBy { get; set; }
+        public DateTime? EndDateSetOn { get; set; }
     }
 }
