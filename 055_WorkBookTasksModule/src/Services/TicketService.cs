@@ -46,7 +46,7 @@ namespace WorkBook.Tasks.Module.Services
 {
     [Authenticate]
     // ReSharper disable once InconsistentNaming
-    public class TicketService : WorkBookService
+    public partial class TicketService : WorkBookService
     {
         const int TAG = 1;
         const int MENTION = 2;

@@ -44,6 +44,23 @@ public class TaskServiceTests
     }
 
     [Fact]
+    public async Task A_new_ticket_goes_to_the_create_procedure_with_its_assignment()
+    {
+        using var host = new ModuleTestHost(new TaskModule());
+
+        await host.SendAsync<WorkBook.Shared.ServiceModel.DTO.Task.Task>(
+            new TicketRequest { Name = "Printer", JobId = 12, AssignedResourceId = 5, StatusId = 2, Hours = 1.5m }, "PUT");
+
+        var create = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("TicketCreate"));
+        Assert.Equal(1, create.Values["UID"]);
+        Assert.Equal(5, create.Values["ResourceId"]);
+        Assert.Equal(5, create.Values["AssignedResourceId"]);
+        Assert.Equal("Printer", create.Values["Name"]);
+        Assert.Equal(12, create.Values["JobId"]);
+        Assert.Equal(2, create.Values["TicketStatusId"]);
+    }
+
+    [Fact]
     public async Task Gantt_without_plan_or_tasks_is_refused_before_any_read()
     {
         using var host = new ModuleTestHost(new TaskModule());
