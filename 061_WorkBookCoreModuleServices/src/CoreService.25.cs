@@ -299,20 +299,6 @@ namespace WorkBook.Core.Module.Services
 
         #region Interest
 
-        #region Method: Get(InterestRequest request)
-
-        /// <summary>
-        /// Gets the specified request.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns></returns>
-        /// <exception cref="System.ArgumentNullException">request</exception>
-        public async Task<Interest> Get(InterestRequest request)
-        {
-            return await this.Db.SingleByIdAsync<Interest>(request.Id);
-        }
-
-        #endregion
         #endregion
     }
 }

@@ -16,11 +16,11 @@ using WorkBook.Shared.ServiceModel.Interfaces;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Core.Material;
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
-using WorkBook.Shared.ServiceModel.Interfaces.sqlObjects;
-using WorkBook.Shared.ServiceModel.Interfaces.InterestCode;
+// using WorkBook.Shared.ServiceModel.Interfaces.sqlObjects; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Interfaces.InterestCode; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.Core.Job;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Material;
 
 using WorkBook.Resources.Logic;
@@ -31,8 +31,8 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using System.Data;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using Microsoft.Extensions.Logging;
-using WorkBook.Shared.ServiceModel.DTO.Core.SystemNotification;
-using WorkBook.Shared.ServiceModel.Interfaces.Core.Attribute;
+// using WorkBook.Shared.ServiceModel.DTO.Core.SystemNotification; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Interfaces.Core.Attribute; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Attribute;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
@@ -40,7 +40,7 @@ using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Core.IconandColor;
 using Microsoft.Data.SqlClient;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.Requests.Core.Admin;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Admin; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Attribute;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.Constants;

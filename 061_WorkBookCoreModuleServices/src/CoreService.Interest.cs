@@ -10,7 +10,7 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess;
-using WorkBook.RestEngine.Data;
+// using WorkBook.RestEngine.Data; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Core.InterestCode;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
@@ -154,13 +154,6 @@ public partial class CoreService : WorkBookService
     #endregion
         
     #region InterestGroup
-
-    public async Task<InterestGroup> Get(InterestGroupRequest request)
-    {
-        if (request == null) throw new ArgumentNullException(nameof(request));
-        var result = await Db.SingleByIdAsync<InterestGroup>(request.Id);
-        return result;
-    }
 
     public async Task<List<InterestGroup>> Get(InterestGroupsRequest request)
     {
