@@ -1,34 +1,25 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
-using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
-using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries;
 using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
-using FennoRel.PersonalExpense.Module.Services;
-using FennoRel.Shared.ServiceModel.Exceptions;
-using FennoRel.Shared.ServiceModel.DTO.Resources;
-using FennoRel.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
+using WorkBook.PersonalExpense.Module.Services;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
 using System;
 using System.Collections.Generic;
-using FennoRel.RestEngine;
-using FennoRel.RestEngine.Patching;
-using FennoRel.Shared.DataAccess.Extensions;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
+using WorkBook.Shared.DataAccess.Extensions;
 using System.Threading.Tasks;
 
-namespace FennoRel.PersonalExpense.Module.Services.CostEntries
+namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {
-    public partial class MileageEntryService : FennoRelService
+    public partial class MileageEntryService : WorkBookService
     {
-        public async Task<List<MileageApprover>> Get(MileageApproversRequest[] requests)
-        {
-            var query = Db.From<MileageApprover>();
-
-            query.WBMultiIn(k => k.MileageId, k => k.Deleted, requests.Select(a => new WBMultiValues { Id1 = a.MileageId, Bool2 = a.Deleted }));
-
-            return await Db.WBSelectAsync(query);
-        }
-
         public async Task<List<MileageApprover>> Get(MileageApproversRequest request)
         {
             return await Get(new MileageApproversRequest[] { request});
@@ -70,7 +61,7 @@ namespace FennoRel.PersonalExpense.Module.Services.CostEntries
         {
             if (!Request.IsInProcessRequest())
             {
-                throw new FennoRelServerException("This request is made for internal use only");
+                throw new WorkBookServerException("This request is made for internal use only");
             }
 
             if (request == null)
@@ -119,69 +110,9 @@ namespace FennoRel.PersonalExpense.Module.Services.CostEntries
             return await Get(new MileageApproverRequest() { Id = po.Current.Id });
         }
 
-        public async Task<bool> Delete(MileageApproverDeleteRequest request)
-        {
-            SqlExpression<MileageApprover> query = Db.From<MileageApprover>();
-            query.Where(x => x.Id == request.Id);
-
-            var ee = await Db.SingleByIdAsync<MileageApprover>(request.Id);
-            if (ee.RoleId != 30)
-            {
-                throw new FennoRelMessageException("Only manually added approvers can be removed.");
-            }
-            if (ee.AddedByResourceId != UserSession.UserId)
-            {
-                throw new FennoRelMessageException("Approver was added by another user, and cannot be deleted.");
-            }
-
-            await Db.DeleteAsync(query);
-            return true;
-        }
-
-        public async Task<List<MileageDTO>> Get(MileageApprovalFollowupRequest request)
-        {
-            request.ResourceId = request.ResourceId ?? UserSession.UserId;
-            if (request.ResourceId != UserSession.UserId && !Request.IsInProcessRequest())
-            {
-                throw new FennoRelServerException("You are not allowed to externally get approval entries for other users.");
-            }
-            if (!(await Db.ExistsAsync<Resource>(x => x.Id == request.ResourceId)))
-            {
-                throw new FennoRelServerException("Resource doesn't exist");
-            }
-
-            SqlExpression<MileageDTO> sq = Db.From<MileageDTO>();
-                       
-            sq.Where(x => x.ApprovalStatus == 20);
-
-            sq.CustomJoin(("INNER JOIN ( SELECT	jma.JobMileageId, jma.ResourceId, MIN(RoleId) AS RoleId " +
-                                        "                    FROM	dbo.JobMileageApprover jma " +
-                                        "                    WHERE	jma.IsApproved=0 AND jma.IsDeleted=0 AND jma.ResourceId = {0}" +
-                                        "                    AND		NOT EXISTS (SELECT	'' " +
-                                        "\t\t\t\t\t\t\t                    FROM	dbo.JobMileageApprover AS jma2" +
-                                        "\t\t\t\t\t\t\t                    WHERE	jma2.JobMileageId = jma.JobMileageId " +
-                                        "\t\t\t\t\t\t\t                    AND		jma2.Priority < jma.Priority " +
-                                        "\t\t\t\t\t\t\t                    AND		jma2.IsApproved = 0 " +
-                                        "\t\t\t\t\t\t\t                    AND     jma2.IsDeleted = 0)" +
-                                        "                    GROUP BY JobMileageId, jma.ResourceId) AS ma " +
-                                        "                    ON ma.JobMileageId = {1}").Fmt(request.ResourceId, sq.Column<MileageDTO>(x => x.Id)));
-
-            return await Db.SelectAsync(sq);
-        }
-
         public async Task<List<MileageRateGroupData>> Get(MileageRateGroupDataRequest request)
         {
             return await Get(new MileageRateGroupDataRequest[] { request });
-        }
-
-        public async Task<List<MileageRateGroupData>> Get(MileageRateGroupDataRequest[] requests)
-        {
-            if (requests == null || requests.Length == 0) 
-                return new List<MileageRateGroupData>();
-
-            SqlExpression<MileageRateGroupData> sq = Db.From<MileageRateGroupData>();
-            sq.WBIn(x => x.MileageRateId, requests.Select(x => x.MileageRateId));
-            return await Db.WBSelectAsync(sq);
         }
 
         [RequiredRole("2")]
@@ -197,13 +128,6 @@ namespace FennoRel.PersonalExpense.Module.Services.CostEntries
             mileageRate.Id = (int)await Db.InsertAsync(mileageRate, selectIdentity: true);
 
             return mileageRate;
-        }
-
-        [RequiredRole("2")]
-        public async Task<bool> Delete(MileageRateGroupDataDeleteRequest request)
-        {
-            await Db.DeleteAsync<MileageRateGroupData>(x => x.MileageRateId == request.MileageRateId && x.MileageRateGroupId == request.MileageRateGroupId);
-            return true;
         }
     }
 }
