@@ -20,7 +20,7 @@ namespace WorkBook.Report.Module
             appHost.RegisterService(typeof(ReportParameterOptionsService));
             appHost.RegisterService(typeof(ReportDesignService));
             appHost.RegisterService(typeof(ReportAttachmentService));
-            // appHost.RegisterService(typeof(ReportProfileService)); (ReportProfileService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(ReportProfileService));
             appHost.RegisterService(typeof(ReportLinkService));
             // Each numbered report data service gets its own line. A new report service is not
             // reachable until a line for it is added to this list.

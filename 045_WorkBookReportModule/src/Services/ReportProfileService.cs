@@ -14,6 +14,7 @@ using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Report;
+using ReportVisualizationDTO = WorkBook.Shared.ServiceModel.DTO.Report.ReportProfileVisualization;
 
 namespace WorkBook.Report.Module.Services
 {
@@ -45,7 +46,7 @@ namespace WorkBook.Report.Module.Services
             var reportsEligibleForProfile = Db.SqlList<ReportVisualizationDTO>("RepSetupByProfileIdGet", new
             {
                 UserId = UserSession.UserId,
-                ReportProfileId = request.ProfileId
+                ReportProfileId = request.Id
             });
 
             return await reportsEligibleForProfile.ToResultAsync(reportsEligibleForProfile =>
@@ -70,7 +71,7 @@ namespace WorkBook.Report.Module.Services
 
             await Db.ParameterizeUpdateAsync<ReportProfileDefinition>(new
                 {
-                    Access = request.Access
+                    HasAccess = request.Access
                 },
                 sqlexp);
             return true;
@@ -134,7 +135,7 @@ namespace WorkBook.Report.Module.Services
                     ProfileId = (int)profileId,
                     ReportId = id,
                     InclVal = true,
-                    Access = false,
+                    HasAccess = false,
                     AddRepProfileDefinedby = UserSession.UserId,
                     AddRepProfileDefined = Db.DateTimeNow()
                 };

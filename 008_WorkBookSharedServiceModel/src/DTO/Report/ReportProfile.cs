@@ -1,3 +1,4 @@
+using System;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
@@ -30,6 +31,13 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         /// 拥有权限
         /// </summary>
         public bool HasAccess { get; set; }
+
+        // Written from 045 ReportProfileService, which fills them for each report of a new profile.
+        public bool InclVal { get; set; }
+
+        public int? AddRepProfileDefinedby { get; set; }
+
+        public DateTime? AddRepProfileDefined { get; set; }
     }
 
     /// <summary>
@@ -57,6 +65,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         /// </summary>
         [ApiMember(Name = "AutoAddNewReports", DataType = "boolean", Format = "boolean", IsRequired = false, Description = "The flag that indicates whether or not it allows the adding of new reports automatically. If true, the report profile allows the adding of new reports automatically. Otherwise, it does not.")]
         public bool? AutoAddNewReports { get; set; }
+
+        // Written from 045 ReportProfileService: the user who made the profile (its name must be new among that
+        // user's profiles) and when.
+        public int? CreatedBy { get; set; }
+
+        public DateTime? AddRepProfileDefined { get; set; }
     }
 
     /// <summary>

@@ -89,6 +89,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.Report
         /// </summary>
         [ApiMember(Name = "ReportProfileName", IsRequired = true, Description = "Report new profile name.", ParameterType = "body", DataType = "string")]
         public string ReportProfileName { get; set; }
+
+        // Written from 045 ReportProfileService: the new profile's setting and its reports.
+        public bool? AutoAddNewReports { get; set; }
+
+        public List<int> ReportIds { get; set; }
     }
 
     /// <summary>
