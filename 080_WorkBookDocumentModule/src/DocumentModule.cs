@@ -13,8 +13,8 @@ namespace WorkBook.Document.Module
         {
             // Each RegisterService call exposes that service's request handlers on the host.
             appHost.RegisterService<DocumentService>();
-            // appHost.RegisterService<DocumentCreationService>(); (DocumentCreationService is left out of the build: see the csproj)
-            // appHost.RegisterService<RichTextApprovalService>(); (RichTextApprovalService is left out of the build: see the csproj)
+            appHost.RegisterService<DocumentCreationService>();
+            appHost.RegisterService<RichTextApprovalService>();
         }
     }
 }

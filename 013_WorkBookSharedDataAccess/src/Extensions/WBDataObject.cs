@@ -39,6 +39,12 @@ namespace WorkBook.Shared.DataAccess.Extensions
         public OperatorType Operator { get; set; }
 
         /// <summary>
+        /// Every value of the list goes into the VALUES table with no other condition (the default options); 080's
+        /// RichTextApprovalService names it so for its list of ids.
+        /// </summary>
+        public static readonly WBMultiOption AppendAll = default;
+
+        /// <summary>
         /// Converts a single-clause option into the first slot of the multi-clause options type.
         /// </summary>
         public static implicit operator WBMultiOptions(WBMultiOption option)

@@ -7,6 +7,7 @@ using Task = System.Threading.Tasks.Task;
 using ServiceStack;
 using ServiceStack.OrmLite;
 // using WorkBook.Document.Module.DTO; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;

@@ -45,6 +45,9 @@ namespace WorkBook.Shared.Constants
 		Normal = BasicUser,
 		// 020's EmployeeDefaultSettingsLogic (as UserAccountTypesEnum.External; its comment calls it 1, which the tree
 		// gives to the administrator): a value of its own.
-		External = 106
+		External = 106,
+		// 080's RichTextApprovalService takes as approvers only resources of an account type below it (the
+		// internal account types 0-4); no file shows its id: a value of its own, the first above the PO user.
+		TradeReadOnly = 5
 	}
 }
