@@ -7,26 +7,27 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
-using WorkBook.Common;
-using WorkBook.FinanceAdministration.Contracts.Query;
+// using WorkBook.Common; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Contracts.Query; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess;
 using WorkBook.FinanceAdministration.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Settings.DataAccess;
 using WorkBook.Settings.Logic;
-using WorkBook.Settings.Logic.Core;
+// using WorkBook.Settings.Logic.Core; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Extensions;
-using WorkBook.Shared.Linq;
-using WorkBook.Shared.ServiceModel.DTO.Configuration;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
+// using WorkBook.Shared.Linq; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Configuration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Debtor;
-using WorkBook.Shared.ServiceModel.Responses.Generic;
-using WorkBook.StorageProvider.Shared.Requests;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ReceivablePayable;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Debtor; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Generic; (namespace held by no part)
+// using WorkBook.StorageProvider.Shared.Requests; (namespace held by no part)
 using WorkBook.Utility;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor
@@ -113,16 +114,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             }
 
             return operation;
-        }
-
-        public async Task<List<FinancialPartner>> Post(DebtorRequest[] requests)
-        {
-            if (requests == null || requests.Length == 0) return new List<FinancialPartner>();
-
-            await CheckAccessToFinance(companyIds: requests.Select(x => x.CompanyId).ToArray());
-
-            string[] financialPartnerIds = requests.Select(x => x.FinaId).ToArray();
-            return await Db.WBSelectAsync<FinancialPartner>(x => x.InternalNo.WBIn(financialPartnerIds) && x.Debtor == true);
         }
     }
 }

@@ -3,19 +3,20 @@ using ServiceStack.OrmLite;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.FinanceAdministration.BusinessModel.PatchFinance.Debtor;
-using WorkBook.FinanceAdministration.Logic.Utility;
+// using WorkBook.FinanceAdministration.BusinessModel.PatchFinance.Debtor; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Utility; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.Shared.Config.DefaultConfigurations;
+// using WorkBook.Shared.Config.DefaultConfigurations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
-using WorkBook.Shared.ServiceModel.WorkBookAccessRequired;
-using WorkBook.Shared.ServiceModel.Response.FinanceAdministration;
-using WorkBook.Shared.DataAccess.FinanceAdminsitration;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ReceivablePayable;
+// using WorkBook.Shared.ServiceModel.WorkBookAccessRequired; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Response.FinanceAdministration; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.FinanceAdminsitration; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 {
@@ -32,7 +33,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
         {
             // Only account types ordered at or below WorkBook in the enum may read full partner
             // records; every other account type gets a message exception instead of data.
-            if (this.UserSession.UserAccountType <= UserAccountType.WorkBook)
+            if (this.UserSession.UserAccountType <= (int)UserAccountType.WorkBook)
                 return await this.Db.SelectByIdsAsync<FinancialPartner>(requests.Select(x => x.Id));
             else
                 throw new WorkBookMessageException("You're not permitted to see expanded debtor information.");
@@ -111,29 +112,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
         #endregion
 
-        #region Activity Log
-
-        public async Task<ActivityLog> Post(FinanceActivityLogPatchRequest request)
-        {
-            await CheckAccessToFinance(request);
-
-            IPatchDataObject<ActivityLog> patch = await PrepareModelProperties.PrepareDataObjectPatchAsync<ActivityLog>(Request);
-
-            // This check returns the partner whose ids are then forced onto the patch, so the
-            // caller cannot set CompanyId, OwnerId or WorkBookCustomerId.
-            FinancialPartner financialPartner = await this.CheckAccessToFinance(request.Id);
-
-            patch.SetProperty(x => x.CompanyId, financialPartner.CompanyId);
-            patch.SetProperty(x => x.OwnerId, financialPartner.OwnerId);
-            patch.SetProperty(x => x.WorkBookCustomerId, financialPartner.WorkBookCustomerId);
-
-            // The patch must hold these overrides before this call, because the update is written
-            // from the patch.
-            ActivityLog activityLog = await this.UpdateWithLog(patch, this.UserSession);
-
-            return activityLog;
-        }
-
-        #endregion
     }
 }

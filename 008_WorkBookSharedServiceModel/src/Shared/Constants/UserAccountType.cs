@@ -43,6 +43,9 @@ namespace WorkBook.Shared.Constants
 		// basic access up to the normal user).
 		ProjectUser = POUser,
 		Normal = BasicUser,
+		// The highest account type 087's debtor batch read (DebtorService.18) lets read full partner records: the
+		// product's own user types (administrator to PO user), not the customer / external / API types above them.
+		WorkBook = POUser,
 		// 020's EmployeeDefaultSettingsLogic (as UserAccountTypesEnum.External; its comment calls it 1, which the tree
 		// gives to the administrator): a value of its own.
 		External = 106,
