@@ -5,35 +5,36 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 using ServiceStack;
-using WorkBook.FinanceAdministration.Logic.Constant;
-using WorkBook.Integration.Pagero.Logic;
+// using WorkBook.FinanceAdministration.Logic.Constant; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Utility;
+// using WorkBook.RestEngine.Utility; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Settings;
+// using WorkBook.Shared.Constants.Settings; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.UnitOfWork;
-using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.Logic;
+// using WorkBook.Shared.DataAccess.UnitOfWork; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility; (namespace held by no part)
+// using WorkBook.Shared.Logic; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DataAccess;
-using WorkBook.Shared.ServiceModel.DataAccess.Utility;
+// using WorkBook.Shared.ServiceModel.DataAccess; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DataAccess.Utility; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
-using WorkBook.Shared.ServiceModel.Responses.Core.Fonts;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Debtor;
-using WorkBook.Shared.ServiceModel.Responses.Global;
-using WorkBook.Shared.Storage.Access;
-using WorkBook.StorageProvider.DataAccess;
-using WorkBook.StorageProvider.Logic;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ReceivablePayable;
+// using WorkBook.Shared.ServiceModel.Responses.Core.Fonts; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Debtor; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Global; (namespace held by no part)
+// using WorkBook.Shared.Storage.Access; (namespace held by no part)
+// using WorkBook.StorageProvider.DataAccess; (namespace held by no part)
+// using WorkBook.StorageProvider.Logic; (namespace held by no part)
 using WorkBook.Utility;
-using Dumbo = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Dumbo;
+// using Dumbo = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Dumbo; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 {
@@ -43,20 +44,20 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
     using System.Reflection;
     using System.Security.Cryptography;
     using WorkBook.AI.Interfaces;
-    using WorkBook.FinanceAdministration.Logic.Collections;
-    using WorkBook.Report.Interfaces;
+    // using WorkBook.FinanceAdministration.Logic.Collections; (namespace held by no part)
+    // using WorkBook.Report.Interfaces; (namespace held by no part)
     using WorkBook.Report.Logic;
-    using WorkBook.Settings.Interfaces;
+    // using WorkBook.Settings.Interfaces; (namespace held by no part)
     using WorkBook.Settings.Logic;
-    using WorkBook.Shared.DataAccess.ORM;
-    using WorkBook.Shared.Logic.VATOSS;
-    using WorkBook.Shared.ServiceModel.DTO.Company;
-    using WorkBook.Shared.ServiceModel.DTO.Core.Directory;
-    using WorkBook.Shared.ServiceModel.Exceptions.Enums;
+    // using WorkBook.Shared.DataAccess.ORM; (namespace held by no part)
+    // using WorkBook.Shared.Logic.VATOSS; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.DTO.Company; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.DTO.Core.Directory; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Exceptions.Enums; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Requests.Core;
-    using WorkBook.Shared.ServiceModel.Responses.Common;
-    using WorkBook.Shared.ServiceModel.Responses.Global.Directory;
-    using WorkBook.Shared.Storage.Access.Container;
+    // using WorkBook.Shared.ServiceModel.Responses.Common; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Responses.Global.Directory; (namespace held by no part)
+    // using WorkBook.Shared.Storage.Access.Container; (namespace held by no part)
 
     /// <summary>
     /// The finance debtor service class
@@ -97,33 +98,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             return new GenericBoolResponse { Success = true };
         }
 
-        /// <summary>
-        /// Patches the CRUD.
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<ActivityLog> Patch(FinanceActivityLogPatchRequest request)
-        {
-            var dataObject = await this.PatchObject(this._userSessionProvider, request.Patch);
-            dataObject.CheckForAllowedChanges<ActivityLog>(x => new { x.ActivityContact, x.ActivityDate, x.ActivityDescription, x.ActivitySubject, x.Done, x.InvoiceId, x.ResponsibleEmployeeId });
-
-            FinancialPartner debtor = await this.Db.SingleByIdAsync<FinancialPartner>(dataObject.Current.AccountId);
-
-            if (debtor == null)
-            {
-                throw MessageException(MessageEnum.DebtorNotFound);
-            }
-
-            await CheckAccessToFinance(debtor.CompanyId);
-            
-            SendToChannel("CommunicationLogUpdated", new { Id = dataObject.Current.Id, AccountId = dataObject.Current.AccountId, Action = "Update" });
-
-            return await dataObject.Execute(true);
-        }
-
         public async Task<AccountReceivableTransactions> Patch(AccountReceivableTransactionInternalPatchRequest request)
         {
-            var dataObject = await PatchObject(this._userSessionProvider, request.Patch);
+            var dataObject = await this.PatchObject<AccountReceivableTransactions>(this._userSessionProvider, request.Patch);
             
             await CheckAccessToFinance(dataObject.Original.CompanyId);
 
@@ -169,7 +146,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             if (changedFields.Count > 0)
                 await dataObject.Execute(true);
 
-            return await Get(new AccountReceivableTransactionRequest { Id = dataObject.Current.Id });
+            return await Any(new AccountReceivableTransactionRequest { Id = dataObject.Current.Id });
         }
 
         /// <summary>
