@@ -9,7 +9,10 @@ namespace System.Windows.Controls
     {
         public static readonly DependencyProperty ValueProperty = DependencyProperty.Register(
             "Value", typeof(DateTime?), typeof(TimePicker),
-            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((TimePicker)d).ShowValue()));
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => ((TimePicker)d).OnValueChanged((DateTime?)e.OldValue, (DateTime?)e.NewValue)));
+
+        public static readonly RoutedEvent ValueChangedEvent = EventManager.RegisterRoutedEvent(
+            "ValueChanged", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<DateTime?>), typeof(TimePicker));
 
         private readonly TextBox textBox = new TextBox();
 
@@ -33,6 +36,13 @@ namespace System.Windows.Controls
                     textBox.Focus();
                 }
             };
+        }
+
+        /// <summary>Raised when Value changed (typed or set).</summary>
+        public event RoutedPropertyChangedEventHandler<DateTime?> ValueChanged
+        {
+            add { AddHandler(ValueChangedEvent, value); }
+            remove { RemoveHandler(ValueChangedEvent, value); }
         }
 
         public DateTime? Value
@@ -61,6 +71,12 @@ namespace System.Windows.Controls
                 Value = date + parsed.TimeOfDay;
             }
             ShowValue();
+        }
+
+        private void OnValueChanged(DateTime? oldValue, DateTime? newValue)
+        {
+            ShowValue();
+            RaiseEvent(new RoutedPropertyChangedEventArgs<DateTime?>(oldValue, newValue, ValueChangedEvent));
         }
 
         private void ShowValue()

@@ -9,6 +9,7 @@ namespace WorkBook.Client.Controls.WBDataGridColumns {
     using System.Reflection;
     using System.Windows.Media.Imaging;
     using WorkBook.Client.Helper;
+    using DataGridBoundColumn = System.Windows.Controls.BrowserRuntime.DataGridBoundColumn;
 
     /// <summary>
     /// A DataGridColumn that shows a clickable button beside its bound text. 

@@ -17,6 +17,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
     /// </summary>
     public class WBDevColumn : DataGridBoundColumn<Grid, TextBox>, WorkBook.UI.Controls.CustomControls.ISearchableColumn
     {
+        // The text block of the last display cell made (see OnCreateElementCompleted).
+        private TextBlock textBlock;
+
         #region Constructors
         /// <summary>
         /// Constructor
@@ -39,6 +42,8 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
         /// </summary>
         public bool IsEnable { get; set; }
 
+        public Style TextBlockStyle { get; set; }
+
 
         /// <summary>
         /// Evevt handler when cell style is created
@@ -50,6 +55,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
             if (!e.EditElement)
             {
+                // The display grid shows the text in a text block of TextBlockStyle.
+                textBlock = new TextBlock { Style = TextBlockStyle };
+                ((Grid)e.Control).Children.Add(textBlock);
                 // If textBlock has not been set, display cells are left without text; the editing
                 // TextBox is bound either way.
                 if (this.textBlock != null && this.Binding != null)

@@ -14,6 +14,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
     /// </summary>
     public class WBTimePickerColumn : DataGridBoundColumn<Grid, TimePicker>, ISearchableColumn, IAllowCopyPreviousValue
     {
+        // The text block of the last display cell made (see OnCreateElementCompleted).
+        private TextBlock textBlock;
+
         public WBTimePickerColumn() : base()
         {
             AllowCopyPreviousValue = true;
@@ -30,6 +33,8 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
         public bool IsEnable { get; set; }
 
+        public Style TextBlockStyle { get; set; }
+
         private void OnCreateElementCompleted(object sender, DataGridCellEventArgs e)
         {
             // The display element gets a short-time text binding and the editing element gets a
@@ -37,6 +42,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
             // format and converter.
             if (e.EditElement == false)
             {
+                // The display grid shows the time in a text block of TextBlockStyle.
+                textBlock = new TextBlock { Style = TextBlockStyle };
+                ((Grid)e.Control).Children.Add(textBlock);
                 if (textBlock != null && this.Binding != null)
                 {
                     var binding = base.CopyBinding(this.Binding);

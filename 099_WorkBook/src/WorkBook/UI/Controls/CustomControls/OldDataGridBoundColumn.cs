@@ -30,6 +30,16 @@ namespace WorkBook.UI.Controls.CustomControls
         #region Properties
 
         /// <summary>
+        /// The binding of the column's cells, as the Binding it is (WPF's column holds it as a BindingBase; the
+        /// columns read its Path, as the browser runtime's Binding property let them).
+        /// </summary>
+        public new Binding Binding
+        {
+            get { return base.Binding as Binding; }
+            set { base.Binding = value; }
+        }
+
+        /// <summary>
         /// Holds the last cell passed to CreateElement with a non-null item, whichever row that
         /// cell belongs to.
         /// </summary>
