@@ -13,7 +13,7 @@ using WorkBook.Settings.Logic.Oauth2;
 // using WorkBook.Settings.Module.Services.Core.Helpers; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Utility.Scaffolding;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Mail;
@@ -60,7 +60,7 @@ namespace WorkBook.Settings.Module.Services.Oauth2
             _stateManager = new Oauth2StateManager(this.TryResolve<ServiceStack.Caching.ICacheClient>());
         }
 
-        [RequiredRole(((int)SecurityRoleEnum.Admin).ToString())]
+        [RequiredRole(Roles.Admin)]
         public async Task<IReadOnlyCollection<OAuth2SettingsVisualization>> Get(Oauth2AllSettingsRequest request)
         {
             await CheckAccessToSettings();
@@ -79,7 +79,7 @@ namespace WorkBook.Settings.Module.Services.Oauth2
                 .ToList();
         }
 
-        [RequiredRole(((int)SecurityRoleEnum.Admin).ToString())]
+        [RequiredRole(Roles.Admin)]
         public async Task<IReadOnlyCollection<Oauth2ProviderSettings>> Get(Oauth2ProvidersRequest request)
         {
             await CheckAccessToSettings();
@@ -87,7 +87,7 @@ namespace WorkBook.Settings.Module.Services.Oauth2
             return (await _logic.GetOauthProviders()).Select(x => x.ConvertTo<Oauth2ProviderSettings>()).ToList();
         }
 
-        [RequiredRole(((int)SecurityRoleEnum.Admin).ToString())]
+        [RequiredRole(Roles.Admin)]
         public async Task<IReadOnlyCollection<Oauth2Scope>> Get(Oauth2ScopesRequest request)
         {
             await CheckAccessToSettings();
@@ -95,7 +95,7 @@ namespace WorkBook.Settings.Module.Services.Oauth2
             return (await _logic.GetOauthScopes()).Select(x => new Oauth2Scope {Id = x.Id, Name = x.Name, ProviderId = x.ProviderId }).ToList();
         }
 
-        [RequiredRole(((int)SecurityRoleEnum.Admin).ToString())]
+        [RequiredRole(Roles.Admin)]
         public async Task<OAuth2SettingsVisualization> Patch(Oauth2SettingsPatchRequest request)
         {
             if (request.Patch == null || !request.Patch.Any())
@@ -204,7 +204,7 @@ namespace WorkBook.Settings.Module.Services.Oauth2
             };
         }
 
-        [RequiredRole(((int)SecurityRoleEnum.Admin).ToString())]
+        [RequiredRole(Roles.Admin)]
         public async Task<bool> Delete(Oauth2SettingsDeleteRequest request)
         {
             await CheckAccessToSettings();
@@ -212,7 +212,7 @@ namespace WorkBook.Settings.Module.Services.Oauth2
             return true;
         }
 
-        [RequiredRole(((int)SecurityRoleEnum.Admin).ToString())]
+        [RequiredRole(Roles.Admin)]
         public async Task<OAuth2SettingsVisualization> Post(Oauth2SettingsAddRequest request)
         {
             await CheckAccessToSettings();

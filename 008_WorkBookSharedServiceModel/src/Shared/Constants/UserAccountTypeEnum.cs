@@ -22,6 +22,8 @@ namespace WorkBook.Shared.Constants
 		SystemAdministrator = UserAccountType.Internal,
 		// The names 091's resource picture service compares with: the administrator and the system's own account type.
 		OTAdmin = UserAccountType.Administrator,
-		OTGodMode = UserAccountType.Internal
+		OTGodMode = UserAccountType.Internal,
+		// The name 031's OAuth2 settings service compares the staff account type with.
+		Staff = UserAccountType.Staff
 	}
 }

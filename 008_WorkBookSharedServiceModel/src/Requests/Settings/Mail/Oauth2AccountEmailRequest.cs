@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ServiceStack;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2;
 using WorkBook.Utility.Abstractions.OAuth;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.Mail

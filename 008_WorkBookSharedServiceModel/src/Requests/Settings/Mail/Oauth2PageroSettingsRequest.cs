@@ -1,5 +1,5 @@
 using ServiceStack;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Oauth2;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.Mail
 {

@@ -19,20 +19,19 @@ namespace WorkBook.Settings.DataAccess.Oauth2.Handlers.CommandHandlers
 			var userSettingsScopesQuery = OrmLiteReadExpressionsApi
 									.From<Oauth2UserSettingsModel>(_dbConnector.Db)
 									.Join<Oauth2UserSettingsModel, OAuth2ProviderScope>((x, y) => x.ScopeProviderId == y.Id)
-									.Where(x => x.ResourceId == command.ResourceId && x.Oauth2SettingsId == command.SettingId);
+									.Where(x => x.ResourceId == command.ResourceId);
 
 			var userSettingsScopes = await _dbConnector.Db.SelectAsync<Oauth2UserResults, Oauth2UserSettingsModel>(userSettingsScopesQuery);
 
-			// These are Oauth2UserIds that appear in exactly one row matching this resource and
-			// setting. The count has to be taken before the delete below, because afterwards those
+			// These are Oauth2UserIds that appear in exactly one row matching this resource. The count has to be taken before the delete below, because afterwards those
 			// rows are gone.
 			var oauth2UsersWithOnlyOneSetting = (from userSettingsScope in userSettingsScopes
 												group userSettingsScope by userSettingsScope.Oauth2UserId into setting
 												where setting.Count() == 1
 												select setting.Key).ToList();
 
-			// Removes every user setting row for this resource and setting, across all scopes.
-			await _dbConnector.Db.DeleteAsync<Oauth2UserSettingsModel>(x => x.ResourceId == command.ResourceId && x.Oauth2SettingsId == command.SettingId);
+			// Removes every user setting row for this resource, across all settings and scopes.
+			await _dbConnector.Db.DeleteAsync<Oauth2UserSettingsModel>(x => x.ResourceId == command.ResourceId);
 
 			// Oauth2UserModel rows are deleted only after their user setting rows. An id found on
 			// two or more matching rows is kept.

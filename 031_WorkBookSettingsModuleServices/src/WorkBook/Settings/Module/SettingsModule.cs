@@ -14,7 +14,7 @@ using WorkBook.Settings.Module.Services.InterCompany;
 using WorkBook.Settings.Module.Services.Mail;
 using WorkBook.Settings.Module.Services.Material;
 using WorkBook.Settings.Module.Services.Mileage;
-// using WorkBook.Settings.Module.Services.Oauth2; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.Oauth2;
 using WorkBook.Settings.Module.Services.Jobs;
 using WorkBook.Settings.Module.Services.KeyMappings;
 using WorkBook.Settings.Module.Services.PriceLists;
@@ -99,7 +99,7 @@ namespace WorkBook.Settings.Module
             // appHost.RegisterService<CreditorPaymentProposalApprovalService>(); (service left out of the build)
             // appHost.RegisterService<FinancialPartnerChangeRequestApproverUpdateService>(); (service left out of the build)
             // appHost.RegisterService<CostingCodeService>(); (service left out of the build)
-            // appHost.RegisterService<Oauth2SettingsService>(); (service left out of the build)
+            appHost.RegisterService<Oauth2SettingsService>();
             appHost.RegisterService<EmployeeDefaultSettingsService>();
             appHost.RegisterService<ExpenseJustificationTemplateService>();
             // Add any new settings service to this list, or its operations will not be reachable
