@@ -23,6 +23,8 @@ namespace WorkBook.Shared.Constants
 		// The names 091's resource picture service compares with: the administrator and the system's own account type.
 		OTAdmin = UserAccountType.Administrator,
 		OTGodMode = UserAccountType.Internal,
+		// The name 061's system variable value change compares with (only a developer may change other variables).
+		Dev = UserAccountType.Developer,
 		// The name 031's OAuth2 settings service compares the staff account type with.
 		Staff = UserAccountType.Staff
 	}
