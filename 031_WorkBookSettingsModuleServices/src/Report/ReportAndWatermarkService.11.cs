@@ -20,7 +20,7 @@ internal partial class ReportAndWatermarkService : WorkBookService
     /// </summary>
     public async Task<ReportDefaultLayouts> Patch(ReportLayoutPatchUpdateRequest request)
     {
-        var patchObject = await this.PatchObject(_userSessionProvider, request.Patch);
+        var patchObject = await this.PatchObject<ReportDefaultLayouts>(_userSessionProvider, request.Patch);
         // Only priority, active flag, invoice type and layout may change; any other changed field
         // is rejected here.
         patchObject.CheckForAllowedChanges(x => new { x.Priority, x.Active, x.InvoiceTypeId, x.LayoutId });

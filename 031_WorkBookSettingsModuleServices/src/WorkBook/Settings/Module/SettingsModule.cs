@@ -19,7 +19,7 @@ using WorkBook.Settings.Module.Services.Jobs;
 using WorkBook.Settings.Module.Services.KeyMappings;
 using WorkBook.Settings.Module.Services.PriceLists;
 using WorkBook.Settings.Module.Services.Products;
-// using WorkBook.Settings.Module.Services.Report; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.Report;
 using WorkBook.Settings.Module.Services.ResourceProfile;
 using WorkBook.Settings.Module.Services.StandardDescriptions;
 using WorkBook.Settings.Module.Services.Subsistence;
@@ -63,7 +63,7 @@ namespace WorkBook.Settings.Module
             appHost.RegisterService<EmployeeSettingsService>();
             appHost.RegisterService<EmployeeWhereAboutService>();
             appHost.RegisterService<CompanyStandardTextService>();
-            // appHost.RegisterService<ReportAndWatermarkService>(); (service left out of the build)
+            appHost.RegisterService<ReportAndWatermarkService>();
             appHost.RegisterService<ApprovalRoleService>();
             appHost.RegisterService<DimensionsSetupService>();
             appHost.RegisterService<InterCompanyService>();
