@@ -24,6 +24,8 @@ namespace WorkBook.Shared.Constants
 		OTAdmin = UserAccountType.Administrator,
 		OTGodMode = UserAccountType.Internal,
 		// The name 061's system variable value change compares with (only a developer may change other variables).
-		Dev = UserAccountType.Developer
+		Dev = UserAccountType.Developer,
+		// The name 031's OAuth2 settings service compares the staff account type with.
+		Staff = UserAccountType.Staff
 	}
 }

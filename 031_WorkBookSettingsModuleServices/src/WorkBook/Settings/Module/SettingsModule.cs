@@ -14,12 +14,12 @@ using WorkBook.Settings.Module.Services.InterCompany;
 using WorkBook.Settings.Module.Services.Mail;
 using WorkBook.Settings.Module.Services.Material;
 using WorkBook.Settings.Module.Services.Mileage;
-// using WorkBook.Settings.Module.Services.Oauth2; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.Oauth2;
 using WorkBook.Settings.Module.Services.Jobs;
 using WorkBook.Settings.Module.Services.KeyMappings;
 using WorkBook.Settings.Module.Services.PriceLists;
 using WorkBook.Settings.Module.Services.Products;
-// using WorkBook.Settings.Module.Services.Report; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.Report;
 using WorkBook.Settings.Module.Services.ResourceProfile;
 using WorkBook.Settings.Module.Services.StandardDescriptions;
 using WorkBook.Settings.Module.Services.Subsistence;
@@ -63,7 +63,7 @@ namespace WorkBook.Settings.Module
             appHost.RegisterService<EmployeeSettingsService>();
             appHost.RegisterService<EmployeeWhereAboutService>();
             appHost.RegisterService<CompanyStandardTextService>();
-            // appHost.RegisterService<ReportAndWatermarkService>(); (service left out of the build)
+            appHost.RegisterService<ReportAndWatermarkService>();
             appHost.RegisterService<ApprovalRoleService>();
             appHost.RegisterService<DimensionsSetupService>();
             appHost.RegisterService<InterCompanyService>();
@@ -99,7 +99,7 @@ namespace WorkBook.Settings.Module
             // appHost.RegisterService<CreditorPaymentProposalApprovalService>(); (service left out of the build)
             // appHost.RegisterService<FinancialPartnerChangeRequestApproverUpdateService>(); (service left out of the build)
             // appHost.RegisterService<CostingCodeService>(); (service left out of the build)
-            // appHost.RegisterService<Oauth2SettingsService>(); (service left out of the build)
+            appHost.RegisterService<Oauth2SettingsService>();
             appHost.RegisterService<EmployeeDefaultSettingsService>();
             appHost.RegisterService<ExpenseJustificationTemplateService>();
             // Add any new settings service to this list, or its operations will not be reachable
