@@ -1,6 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Core.Module;
+using WorkBook.RestEngine.Communication;
+using WorkBook.RestEngine.ServiceTools;
+using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Core.CustomCode;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
@@ -53,5 +57,30 @@ public class CustomCodeTypeTests
         await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<bool>(new CustomCodeReferenceRequest { Id = 5 }, "DELETE"));
 
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
+    }
+    [Fact]
+    public async Task An_integer_type_takes_an_integer_default_and_refuses_another()
+    {
+        using var host = new ModuleTestHost(new CoreModule());
+        host.Container.Register<INotificationSinkFactory>(new Channels());   // where SendToChannel's notifications go
+        host.Connection.Answer = c =>
+            c.CommandText.StartsWith("INSERT INTO") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 9 })
+            : c.CommandText.Contains("FROM \"CustomCodeType\"") && c.Values.Values.Contains(9) ? RecordingConnection.Table(new[] { "Id", "Name", "ValueType", "DefaultValue" }, new object[] { 9, "Floor", 5, "12" })
+            : c.CommandText.Contains("Comp") ? RecordingConnection.Table(new[] { "Id", "CompanyId", "CompId" }, new object[] { 1, 1, 1 })   // the settings access check
+            : null;
+
+        await host.SendAsync<CustomCodeType>(new CustomCodeTypeInsertRequest { Name = "Floor", ValueType = 5, DefaultValue = "12", ReferenceType = new[] { 3 } }, "PUT");
+        var insert = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"CustomCodeType\""));
+        Assert.Equal("12", insert.Values["DefaultValue"]);
+
+        await Assert.ThrowsAsync<WorkBookMessageException>(() =>
+            host.SendAsync<CustomCodeType>(new CustomCodeTypeInsertRequest { Name = "Room", ValueType = 5, DefaultValue = "twelve", ReferenceType = new[] { 3 } }, "PUT"));
+        Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"CustomCodeType\""));
+    }
+
+    private sealed class Channels : INotificationSinkFactory, INotificationSink
+    {
+        public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
+        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) { }
     }
 }
