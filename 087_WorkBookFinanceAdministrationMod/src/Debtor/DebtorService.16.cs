@@ -1,8 +1,8 @@
 using ServiceStack.OrmLite;
 using ServiceStack;
-using WorkBook.Constants.Services.FinanceAdministration;
-using WorkBook.FinanceAdministration.BusinessModel.Debtor;
-using WorkBook.FinanceAdministration.DataAccess.Interfaces.Debtor;
+// using WorkBook.Constants.Services.FinanceAdministration; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.Debtor; (namespace held by no part)
+// using WorkBook.FinanceAdministration.DataAccess.Interfaces.Debtor; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -12,23 +12,24 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.Utility;
 using static ServiceStack.OrmLite.OrmLiteReadApiAsync;
-using static ServiceStack.OrmLite.OrmLiteResultsFilterExtensions;
-using static ServiceStack.OrmLite.OrmLiteResultsFilterExtensionsAsync;
-using WorkBook.FinanceAdministration.DataAccess.Interfaces;
-using WorkBook.Shared.ServiceModel.Responses.Companies.Division;
+// using static ServiceStack.OrmLite.OrmLiteResultsFilterExtensions; (namespace held by no part)
+// using static ServiceStack.OrmLite.OrmLiteResultsFilterExtensionsAsync; (namespace held by no part)
+// using WorkBook.FinanceAdministration.DataAccess.Interfaces; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Companies.Division; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.FinanceAdministration.Logic.Services;
+// using WorkBook.FinanceAdministration.Logic.Services; (namespace held by no part)
 using static ServiceStack.OrmLite.SqlExpressionExtensions;
-using WorkBook.FinanceAdministration.Logic.MessageProducers;
-using WorkBook.Integration.Skat.Logic.Models.Response;
-using WorkBook.FinanceAdministration.DataAccess.Logic.Debtor;
+// using WorkBook.FinanceAdministration.Logic.MessageProducers; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.Models.Response; (namespace held by no part)
+// using WorkBook.FinanceAdministration.DataAccess.Logic.Debtor; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Accounting.DimensionAPI;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting;
-using WorkBook.FinanceAdministration.Logic.Services.Accounting;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ReceivablePayable;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Accounting.DimensionAPI; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Services.Accounting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor; (namespace held by no part)
 using ServiceStack.OrmLite.SqlServer.Data;
-using WorkBook.FinanceAdministration.DataAccess.Logic.Creditor;
+// using WorkBook.FinanceAdministration.DataAccess.Logic.Creditor; (namespace held by no part)
 using System.Linq.Expressions;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor;
@@ -38,7 +39,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor;
 /// </summary>
 public partial class DebtorService : WorkBookService
 {
-    public async Task<List<DebtorCustomersVisualization>> Post(DebtorCustomersVisualizationRequest request)
+    public async Task<List<DebtorCustomersVisualization>> Get(DebtorCustomersVisualizationRequest request)
     {
         // Check if debtor exists.
         if (!await ServiceStackHacks.ExistsAsync(Db,
@@ -71,7 +72,7 @@ public partial class DebtorService : WorkBookService
     /// <summary>
     /// BC - Equalization visualization for entire account transaction
     /// </summary>
-    public async Task<List<FinanceDebtorEqualizationVisualization>> Post(FinanceDebtorEqualizationsRequest request)
+    public async Task<List<FinanceDebtorEqualizationVisualization>> Get(FinanceDebtorEqualizationsRequest request)
     {
         // A missing parent transaction falls through to the server exception below.
         var parentAccountTransaction = await Db.SingleByIdAsync<AccountReceivableTransactions>(request.ParentAccountTransactionId);
@@ -100,7 +101,7 @@ public partial class DebtorService : WorkBookService
         }
     }
 
-    public async Task<IEnumerable<Company>> Get(AllCompaniesWithFinanceAccessRequest request)
+    public async Task<IEnumerable<Company>> Get(AccountReceivableCompaniesFinanceAccessRequest request)
     {
         var query = Db.From<Company>();
         // The join and both filters limit the result to companies where the current user has
@@ -121,13 +122,5 @@ public partial class DebtorService : WorkBookService
         // when the caller enumerates the result.
         var orderedCompanies = allCompanies.OrderBy(x => x.Name);
         return orderedCompanies;
-    }
-
-    /// <summary>
-    /// BC - Get an overview of company for Accounts Receivable ledger view
-    /// </summary>
-    public async Task<Company> Get(AccountReceivableCompanyFinanceAccessRequest request)
-    {
-        return await GetCompanyAccessToFinance(request.CompanyId);
     }
 }

@@ -68,45 +68,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
     public partial class GeneralService : WorkBookService
     {
         /// <summary>
-        /// Loads the entries whose ids are in the requests, then runs the journal access request
-        /// for the current user against every journal those entries belong to.
-        /// </summary>
-        public async Task<List<GeneralDto.FinanceJournalEntry>> Get(FinanceJournalEntryRequest[] requests)
-        {
-            var query = getJournalEntries();
-            query.WBIn<GeneralDto.FinanceJournalEntry>(x => x.Id, requests.Select(x => x.Id));
-            var result = await Db.WBSelectAsync(query);
-            // Each distinct company and journal number pair gets one access request, so many
-            // entries from one journal cause only one check. The list is returned only after every
-            // check has run.
-            foreach (var journal in result.Select(x => new { x.CompanyId, x.JournalNumber }).Distinct())
-            {
-                await Get(new FinanceJournalAccessRequest { EmployeeId = UserSession.UserId, CompanyId = journal.CompanyId, JournalNumber = journal.JournalNumber });
-            }
-            return result;
-        }
-
-        public async Task<GeneralDto.FinanceJournalEntry> Get(FinanceJournalEntryRequest request)
-        {
-            // The single-entry form reuses the batch path, so the same access requests apply.
-            // SingleOrDefault yields null when no entry has the id, and then no further lookup
-            // happens.
-            var result = (await Get(new FinanceJournalEntryRequest[] { request })).SingleOrDefault();
-            if (result != null)
-            {
-                // The company and journal number for this second access request come from a
-                // separate read of the entry by id.
-                var journal = await Db.SingleAsync(Db.From<GeneralDto.FinanceJournalEntry>()
-                    .Where(x => x.Id == request.Id));
-                if (journal != null)
-                {
-                    await Get(new FinanceJournalAccessRequest { EmployeeId = UserSession.UserId, CompanyId = journal.CompanyId, JournalNumber = journal.JournalNumber });
-                }
-            }
-            return result;
-        }
-
-        /// <summary>
         /// Returns the next voucher number from the number sequence of a journal header. The header
         /// is given directly or taken from a journal.
         /// </summary>

@@ -7,36 +7,83 @@ using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReconciliationMatch;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReconciliationMatch; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests;
-using WorkBook.Shared.ServiceModel.ReqRes.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.ReqRes.General;
-using WorkBook.Shared.ServiceModel.ReqRes.Import;
-using WorkBook.Shared.ServiceModel.ReqRes.Media;
+// using WorkBook.Shared.ServiceModel.ReqRes.FinanceAdministration.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ReqRes.General; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ReqRes.Import; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ReqRes.Media; (namespace held by no part)
 
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.DataAccess.FinanceAdministration.Dto;
+// using WorkBook.DataAccess.FinanceAdministration.Dto; (namespace held by no part)
 
 using System.Data;
 using Microsoft.Data.SqlClient;
 
 using System.Net.Http.Headers;
-using WorkBook.Shared.ServiceInterface.ReqRes;
-using WorkBook.Logic.Report;
-using WorkBook.Shared.Utilities;
-using WorkBook.Integration.Pagero.Logic;
+// using WorkBook.Shared.ServiceInterface.ReqRes; (namespace held by no part)
+// using WorkBook.Logic.Report; (namespace held by no part)
+// using WorkBook.Shared.Utilities; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic; (namespace held by no part)
 
 using WorkBook.Integration.Skat.Logic;
 using WorkBook.Shared.DataAccess.Validation;
+using GeneralDto = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 
 namespace WorkBook.FinanceAdministration.Module.Services.General
 {
-	[Authenticate]
-    [RequiredRole(RoleNames.Employee)]
 	public partial class GeneralService : WorkBookService
 	{
+
+        /// <summary>
+        /// The journal entries the batch read starts from; the callers check access journal by journal
+        /// (FinanceJournalAccessRequest), which also lets a journal's approver read its entries.
+        /// </summary>
+        private SqlExpression<GeneralDto.FinanceJournalEntry> getJournalEntries()
+        {
+            return Db.From<GeneralDto.FinanceJournalEntry>();
+        }
+
+        /// <summary>
+        /// Loads the entries whose ids are in the requests, then runs the journal access request
+        /// for the current user against every journal those entries belong to.
+        /// </summary>
+        public async Task<List<GeneralDto.FinanceJournalEntry>> Get(FinanceJournalEntryRequest[] requests)
+        {
+            var query = getJournalEntries();
+            query.WBIn<GeneralDto.FinanceJournalEntry>(x => x.Id, requests.Select(x => x.Id));
+            var result = await Db.WBSelectAsync(query);
+            // Each distinct company and journal number pair gets one access request, so many
+            // entries from one journal cause only one check. The list is returned only after every
+            // check has run.
+            foreach (var journal in result.Select(x => new { x.CompanyId, x.JournalNumber }).Distinct())
+            {
+                await Get(new FinanceJournalAccessRequest { EmployeeId = UserSession.UserId, CompanyId = journal.CompanyId, JournalNumber = journal.JournalNumber });
+            }
+            return result;
+        }
+
+        public async Task<GeneralDto.FinanceJournalEntry> Get(FinanceJournalEntryRequest request)
+        {
+            // The single-entry form reuses the batch path, so the same access requests apply.
+            // SingleOrDefault yields null when no entry has the id, and then no further lookup
+            // happens.
+            var result = (await Get(new FinanceJournalEntryRequest[] { request })).SingleOrDefault();
+            if (result != null)
+            {
+                // The company and journal number for this second access request come from a
+                // separate read of the entry by id.
+                var journal = await Db.SingleAsync(Db.From<GeneralDto.FinanceJournalEntry>()
+                    .Where(x => x.Id == request.Id));
+                if (journal != null)
+                {
+                    await Get(new FinanceJournalAccessRequest { EmployeeId = UserSession.UserId, CompanyId = journal.CompanyId, JournalNumber = journal.JournalNumber });
+                }
+            }
+            return result;
+        }
 
 		public async Task<List<FinanceJournalEntryAccountSumVisualization>> Get(FinanceJournalEntryAccountBalanceRequest request)
 		{
@@ -58,20 +105,20 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
 
 				using (var cmd = Db.SqlProc("FinEntryGetInfoAccSums", new { row.CompanyId, row.JournalNumber, request.FinanceAccountId, request.Id, Debug = false, ErrorMessage = (string)null, Language = (string)null }))
 				{
-					var entrySum = cmd.AddDecimalSqlParameter("InfoTotSum");
-					var journSum = cmd.AddDecimalSqlParameter("InfoJournSum");
-					var VATSum = cmd.AddDecimalSqlParameter("VatSum");
-					var totSumAcc = cmd.AddDecimalSqlParameter("TotSumAcc");
-					var totSumOffAcc = cmd.AddDecimalSqlParameter("TotSumOffAcc");
-					var journSumAcc = cmd.AddDecimalSqlParameter("JournSumAcc");
-					var journSumOffAcc = cmd.AddDecimalSqlParameter("JournSumOffAcc");
+					var entrySum = cmd.AddDecimalSqlParameter("InfoTotSum", null, ParameterDirection.Output, 18, 2);
+					var journSum = cmd.AddDecimalSqlParameter("InfoJournSum", null, ParameterDirection.Output, 18, 2);
+					var VATSum = cmd.AddDecimalSqlParameter("VatSum", null, ParameterDirection.Output, 18, 2);
+					var totSumAcc = cmd.AddDecimalSqlParameter("TotSumAcc", null, ParameterDirection.Output, 18, 2);
+					var totSumOffAcc = cmd.AddDecimalSqlParameter("TotSumOffAcc", null, ParameterDirection.Output, 18, 2);
+					var journSumAcc = cmd.AddDecimalSqlParameter("JournSumAcc", null, ParameterDirection.Output, 18, 2);
+					var journSumOffAcc = cmd.AddDecimalSqlParameter("JournSumOffAcc", null, ParameterDirection.Output, 18, 2);
 
 					cmd.AddSqlParameter("AccEntryType", SqlDbType.Int, null, ParameterDirection.Output);
 					cmd.AddSqlParameter("OffAccEntryType", SqlDbType.Int, null, ParameterDirection.Output);
 
-					var currentSum = cmd.AddDecimalSqlParameter("InfoCurrentSum");
-					var currentSumAcc = cmd.AddDecimalSqlParameter("CurrentSumAcc");
-					var currentSumOffAcc = cmd.AddDecimalSqlParameter("CurrentSumOffAcc");
+					var currentSum = cmd.AddDecimalSqlParameter("InfoCurrentSum", null, ParameterDirection.Output, 18, 2);
+					var currentSumAcc = cmd.AddDecimalSqlParameter("CurrentSumAcc", null, ParameterDirection.Output, 18, 2);
+					var currentSumOffAcc = cmd.AddDecimalSqlParameter("CurrentSumOffAcc", null, ParameterDirection.Output, 18, 2);
 
 					await cmd.ExecuteNonQueryAsync();
 
@@ -112,26 +159,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
 			}
 		}
 
-		public async Task<bool> Get(FinanceJournalAccessRequest request)
-		{
-			try
-			{
-				if (request.EmployeeId == null)
-					request.EmployeeId = UserSession.UserId;
-
-				if (request.CompanyId == null)
-					request.CompanyId = UserSession.CompanyId;
-
-				if (await ServiceStackHacks.ExistsAsync<FinanceJournal>(Db, getJournalForApproval(request.EmployeeId).Where<FinanceJournal>(x => x.JournalNumber == request.JournalNumber && request.CompanyId == (int?)x.CompanyId)))
-					return true;
-				return await CheckAccessToFinance(request.CompanyId ?? UserSession.CompanyId, true);
-			}
-			catch (Exception)
-			{
-				throw;
-			}
-		}
-
 		public async Task<FinancePeriodCheckList> Get(FinancePeriodCheckListRequest request)
 		{
 			try
@@ -147,29 +174,49 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
 			}
 		}
 
-		public async Task<List<FinancePeriodCheckList>> Get(FinancePeriodCheckListsRequest request)
-		{
-			try
-			{
-				var query = Db.From<FinancePeriodCheckList>();
+        /// <summary>
+        /// Get the financial period check list entries for a specified financial period
+        /// 
+        /// one row contains resource responsible information for a specific check - ie there will be > 1 row for a period and
+        /// there will be many rows const for a resolved check entry when rolling up for checking
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<FinancePeriodCheckList>> Get(FinancePeriodCheckListsRequest request) {
 
-				if (request.FinancePeriodId != null)
-					query.Where(x => x.FinancePeriodId == request.FinancePeriodId);
+            // Check access
+            await CheckAccessToFinance(request.CompanyId);
 
-				if (request.FinancePeriodGroupId != null)
-					query.Where(x => x.FinancePeriodGroupId == request.FinancePeriodGroupId);
+            // resolve the checklist list for the supplied finance period id
+            SqlExpression<FinancePeriodCheckList> q = Db.From<FinancePeriodCheckList>();
+            q.Where(x => x.FinancePeriodId == request.Id && x.CompanyId == request.CompanyId);
 
-				if (request.CompanyId != null)
-					query.And(x => x.CompanyId == request.CompanyId);
-				else
-					query.And(x => x.CompanyId == UserSession.CompanyId);
-				
-					return await Db.SelectAsync(query);
-			}
-			catch (Exception)
-			{
-				throw;
-			}
-		}
+            // Add resource
+            SqlExpression<FinancePeriodCheckList> qResource = Db.From<FinancePeriodCheckList>();
+            // Rows with FinancePeriodId 0 hold the company-wide default responsible resource for
+            // each check number. The period rows below take their Responsible value from these
+            // rows.
+            qResource.Where(x => x.FinancePeriodId == 0 && x.CompanyId == request.CompanyId);
+
+            List<FinancePeriodCheckList> FinancePeriodDatas = await Db.SelectAsync(q);
+            List<FinancePeriodCheckList> ResourcesDatas = await Db.SelectAsync(qResource);
+            foreach (FinancePeriodCheckList data in FinancePeriodDatas) {
+
+                foreach (FinancePeriodCheckList res in ResourcesDatas) {
+
+                    // A period row matching a default row by CheckNumber has its Responsible
+                    // overwritten, even when the period row has its own value. If several default
+                    // rows share a check number, the last one wins.
+                    if (data.CheckNumber == res.CheckNumber) {
+
+                        data.Responsible = res.Responsible;
+                    }
+                }
+            }
+                
+            // Period rows with no matching default keep their own Responsible. Default rows
+            // themselves are not returned unless the requested period id is 0.
+            return FinancePeriodDatas;
+        }
 	}
 }

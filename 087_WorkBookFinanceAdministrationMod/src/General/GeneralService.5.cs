@@ -25,51 +25,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General {
     public partial class GeneralService : WorkBookService {
 
         /// <summary>
-        /// Get the financial period check list entries for a specified financial period
-        /// 
-        /// one row contains resource responsible information for a specific check - ie there will be > 1 row for a period and
-        /// there will be many rows const for a resolved check entry when rolling up for checking
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<FinancePeriodCheckList>> Get(FinancePeriodCheckListsRequest request) {
-
-            // Check access
-            await CheckAccessToFinance(request.CompanyId);
-
-            // resolve the checklist list for the supplied finance period id
-            SqlExpression<FinancePeriodCheckList> q = Db.From<FinancePeriodCheckList>();
-            q.Where(x => x.FinancePeriodId == request.Id && x.CompanyId == request.CompanyId);
-
-            // Add resource
-            SqlExpression<FinancePeriodCheckList> qResource = Db.From<FinancePeriodCheckList>();
-            // Rows with FinancePeriodId 0 hold the company-wide default responsible resource for
-            // each check number. The period rows below take their Responsible value from these
-            // rows.
-            qResource.Where(x => x.FinancePeriodId == 0 && x.CompanyId == request.CompanyId);
-
-            List<FinancePeriodCheckList> FinancePeriodDatas = await Db.SelectAsync(q);
-            List<FinancePeriodCheckList> ResourcesDatas = await Db.SelectAsync(qResource);
-            foreach (FinancePeriodCheckList data in FinancePeriodDatas) {
-
-                foreach (FinancePeriodCheckList res in ResourcesDatas) {
-
-                    // A period row matching a default row by CheckNumber has its Responsible
-                    // overwritten, even when the period row has its own value. If several default
-                    // rows share a check number, the last one wins.
-                    if (data.CheckNumber == res.CheckNumber) {
-
-                        data.Responsible = res.Responsible;
-                    }
-                }
-            }
-                
-            // Period rows with no matching default keep their own Responsible. Default rows
-            // themselves are not returned unless the requested period id is 0.
-            return FinancePeriodDatas;
-        }
-
-        /// <summary>
         /// Get journal entry equalization
         /// </summary>
         /// <param name="request"></param>
@@ -322,21 +277,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General {
             // The new row is re-read through the single-item request so the caller receives the
             // stored record.
             return await ResolveAsync<FinancePeriodCheckList>(new FinancePeriodCheckListRequest { Id = newId });
-        }
-
-        [RequiredRole("2")]
-        public async Task<bool> Delete(FinancePeriodCheckListDeleteRequest request) {
-            FinancePeriodCheckList existing = await Db.SingleByIdAsync<FinancePeriodCheckList>(request.Id);
-            if (existing == null) {
-                // An unknown id returns false without an access check.
-                return false;
-            }
-
-            // Check access to finance module for company
-            await this.CheckAccessToFinance(existing.CompanyId);
-
-            // Returns true only when exactly one row was removed.
-            return await Db.DeleteByIdAsync<FinancePeriodCheckList>(request.Id) == 1;
         }
 
         /// <summary>
