@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Microsoft.Data.SqlClient;
 using ServiceStack;
-using WorkBook.FinanceAdministration.DataAccess.Repositories.Account;
+// using WorkBook.FinanceAdministration.DataAccess.Repositories.Account; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess.Repositories.CompanyBasicFinanceSettings;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.ServiceTools;
@@ -51,7 +51,7 @@ namespace WorkBook.FinanceAdministration.Logic.CompanyBasicFinanceSettings
         {
             var patchObject = await _objectPatcher.PatchObjectAsync<CompanyBasicFinanceSettingsModel>(patch);
             // The access check uses the Id from the patched object, so it runs after patching.
-            await _settingsAccessChecker.CheckAccessToSettings(patchObject.Current.Id, checkDemoOnly: true);
+            await _settingsAccessChecker.CheckAccessToSettings(patchObject.Current.Id);
             await ValidateSettings(patchObject);
 
             await patchObject.Execute(false);
@@ -66,17 +66,18 @@ namespace WorkBook.FinanceAdministration.Logic.CompanyBasicFinanceSettings
         private async Task ValidateSuspenseAccount(IPatchDataObject<CompanyBasicFinanceSettingsModel> patchObject)
         {
             // Clearing the suspense account needs no validation.
-            if (!patchObject.Current.SuspenseAccountId.HasValue)
+            if (!patchObject.Current.FixedAssetsSuspenseAccountId.HasValue)
                 return;
 
-            // Validation runs only on a new record or when the suspense account itself changed, so
-            // saving other fields never fails on an account that was valid when chosen.
-            if (patchObject.IsNew || patchObject.IsPatched(x => x.SuspenseAccountId))
+            // Validation runs only when the suspense account itself changed, so saving other fields
+            // never fails on an account that was valid when chosen. (The object patcher patches a
+            // stored company row only, so the row is never new.)
+            if (patchObject.Changed(x => x.FixedAssetsSuspenseAccountId))
             {
                 // The balance must be zero before the account becomes the suspense account; a
                 // non-zero balance rejects the update.
-                await this.CheckIfAccountBalanceIsZero(patchObject.Current.SuspenseAccountId.Value, patchObject.Current.CompanyId);
-                await this.CheckIfAccountIsAutomaticBalanceSheetAccount(patchObject.Current.SuspenseAccountId.Value, patchObject.Current.CompanyId);
+                await this.CheckIfAccountBalanceIsZero(patchObject.Current.FixedAssetsSuspenseAccountId.Value, patchObject.Current.Id);
+                await this.CheckIfAccountIsAutomaticBalanceSheetAccount(patchObject.Current.FixedAssetsSuspenseAccountId.Value, patchObject.Current.Id);
             }
         }
 

@@ -2,16 +2,16 @@ using Microsoft.Extensions.Logging;
 using ServiceStack;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.CompanyBasicFinanceSettings;
 using WorkBook.FinanceAdministration.Logic.CompanyBasicFinanceSettings;
-using WorkBook.Report.Logic.WorkBookReports;
-using WorkBook.Report.Logic.WorkBookReports.InvalidatorGenerator;
+// using WorkBook.Report.Logic.WorkBookReports; (namespace held by no part)
+// using WorkBook.Report.Logic.WorkBookReports.InvalidatorGenerator; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Settings.DataAccess.Repository.RestEngine;
-using WorkBook.Settings.Logic.SettingsRead;
+// using WorkBook.Settings.DataAccess.Repository.RestEngine; (namespace held by no part)
+// using WorkBook.Settings.Logic.SettingsRead; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Attributes;
-using WorkBook.Shared.DataAccess.Authentication;
+// using WorkBook.Shared.DataAccess.Attributes; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Authentication; (namespace held by no part)
 using WorkBook.Shared.DataAccess.RestEngine;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CompanyBasicFinanceSettings;

@@ -15,6 +15,16 @@ public class CompanyBasicFinanceSettingsRepository : Repository<CompanyBasicFina
 
     public CompanyBasicFinanceSettingsRepository(IDbConnector dbConnector) : base(dbConnector) => _dbConnector = dbConnector;
 
+    public async Task<bool> AccountBalanceIsNotZero(int accountId, int companyId)
+    {
+        // The balance is the sum of the account's postings in the company.
+        var balance = await _dbConnector.Db.ScalarAsync<decimal?>(Db.From<FinancePosting>()
+            .Where(x => x.FinanceAccountId == accountId && x.CompanyId == companyId)
+            .Select(x => Sql.Sum(x.Amount)));
+
+        return (balance ?? 0m) != 0m;
+    }
+
     public async Task<FinanceAccountValidationData> GetFinanceAccountDataForValidation(int accountId)
     {
         // Only the five listed columns are selected, and they map onto

@@ -1,0 +1,10 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// The reference kind of a finance posting (FinancePosting.ReferenceType, wbEnum header 2).
+	/// Its members come with the files that name them: the tree does not show their values.
+	/// </summary>
+	public enum RefType
+	{
+	}
+}
