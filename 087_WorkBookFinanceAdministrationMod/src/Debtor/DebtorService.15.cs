@@ -7,13 +7,13 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Account;
-using WorkBook.Shared.ServiceModel.DTO.Customer;
+// using WorkBook.Shared.ServiceModel.DTO.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Customer; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Person;
-using WorkBook.Shared.ServiceModel.Requests.Account;
-using WorkBook.Shared.ServiceModel.Requests.Customer;
+// using WorkBook.Shared.ServiceModel.DTO.Person; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Customer; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 
@@ -89,40 +89,5 @@ public partial class DebtorService : WorkBookService
             sqlExpression.Where<DebtorDueInvVisualizationList>(x => x.AccountId == request.AccountId);
 
         return await Db.SelectAsync<DebtorDueInvVisualizationList>(sqlExpression);
-    }
-
-    /// <summary>
-    ///     GetCustomersInDebtorVisualization
-    /// </summary>
-    /// <param name="request"></param>
-    /// <returns></returns>
-    public async Task<List<DebtorCustomersVisualization>> Get(DebtorCustomersVisualizationRequest request)
-    {
-        // The access check happens only when a company is given; with no company, results are
-        // limited only by what the job expression resolves.
-        if (request.CompanyId != null)
-            await CheckAccessToFinance(request.CompanyId.Value);
-
-        SqlExpression<WorkBook.Shared.ServiceModel.DTO.Job.Job> sqlExpressionJob = await ResolveAsync<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest()
-            {
-                AccessType = CompanyEmployeeAccess.Inv,
-                AccessTypeFullCrew = true,
-                CompanyId = request.CompanyId
-            });
-
-
-        // The join on CustomerId keeps only customers that have at least one job visible under
-        // full-crew invoice access.
-        sqlExpressionJob
-            .Join<
-                WorkBook.Shared.ServiceModel.DTO.Job.Job,
-                DebtorCustomersVisualization>((j, fp) => j.CustomerId == fp.CustomerId);
-
-        // Accounts are limited through a subselect of customer ids, so the job query runs inside
-        // the same SQL statement rather than as a separate call.
-        SqlExpression<Account> sqlExpressionAccount = Db.From<Account>()
-            .Where(x => sqlExpressionJob.Subselect<int>(x => x.CustomerId).Contains(x.Id));
-            
-        return await Db.SelectAsync<DebtorCustomersVisualization>(sqlExpressionAccount);
     }
 }
