@@ -8,6 +8,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 
 namespace WorkBook.Jobs.DataAccess
 {
@@ -26,7 +27,7 @@ namespace WorkBook.Jobs.DataAccess
         /// Returns one (JobId, PriceId) pair per distinct job and billing plan connected to the
         /// batch.
         /// </summary>
-        public async Task<List<(int JobId, int PriceId)>> GetJobAndBillingPlanIdsForBatchInvoiceConnection(
+        public async Task<List<(int jobId, int jobPriceBillingPlanId)>> GetJobAndBillingPlanIdsForBatchInvoiceConnection(
             JobInvoicesBatchParameter jobInvoicesBatchParameter)
         {
             var query = DbConnection.From<JobInvoicesBatchConnection>();
@@ -46,44 +47,40 @@ namespace WorkBook.Jobs.DataAccess
             // This select replaces the earlier one, so the output columns are JobId and the
             // schedule's PriceId, while the grouping stays.
             query.Select<JobInvoicesBatchConnection, JobPricePaymentSchedule>((jbc, pps) => new { JobId = jbc.JobId, PriceId = pps.PriceId });
-            return await DbConnection.SelectAsync<(int JobId, int PriceId)>(query).ConfigureAwait(false);
+            return await DbConnection.SelectAsync<(int jobId, int jobPriceBillingPlanId)>(query).ConfigureAwait(false);
         }
 
         public async Task<List<JobPaymentScheduleInvoiceDTO>> GetJobPricePaymentScheduleForInvoicing(int jobInvoicesBatchId)
         {
             var query = _dbConnector.Db.From<JobInvoicesBatchConnection>();
 
-            // All joins are inner, so a connection whose schedule, price, job number, job or job
-            // status row is missing drops out.
+            // All joins are inner, so a connection whose schedule, price, job or customer row is
+            // missing drops out.
             query.Join<JobInvoicesBatchConnection, JobPricePaymentSchedule>((jobinvoicesbatchconnection, jobpriceschedule) => jobinvoicesbatchconnection.JobBillingPlanId == jobpriceschedule.Id);
             query.Join<JobPricePaymentSchedule, JobPrice>((jobpriceschedule, jobprice) => jobpriceschedule.PriceId == jobprice.Id);
-            query.Join<JobPrice, JobNumber>((jobprice, jobnumber) => jobprice.JobNumberId == jobnumber.Id);
             query.Join<JobPrice, Job>((jobprice, job) => jobprice.JobId == job.Id);
-            query.Join<Job, JobStatus>((job, jobstatus) => job.JobStatusId == jobstatus.Id);
+            query.Join<Job, CustomerProject>((job, project) => job.ProjectId == project.Id);
+            query.Join<CustomerProject, Customer>((project, customer) => project.ResourceId == customer.Id);
 
             query.Where<JobInvoicesBatchConnection>(jicbc => jicbc.JobInvoicesBatchId == jobInvoicesBatchId);
 
-            // Registers the output mapping for the DTO before the raw column list below is used.
-            _dbConnector.Db.MapOutput<JobPaymentScheduleInvoiceDTO>();
-
-            // The raw select uses the table aliases OrmLite gives the joined tables, so reordering
-            // the joins changes what a, b and c refer to. When the reference number is null the
-            // concatenation is null and COALESCE falls back to the description alone, e.g. "R12"
-            // and "Fee" give "R12 - Fee" but null gives "Fee".
-            query.Select(@"a.""Id"", 
-                            b.""InvoicingCompanyId"",
-                            b.""DivisionId"", 
-                            COALESCE(a.""InvoicingReferenceNumber"" || ' - ' || b.""Description"", b.""Description"") AS InvoiceDescription,
-                            ""JobNumberId"",
-                            a.""PriceTypeId"" AS JobPricePaymentScheduleTypeId,
-                            a.""PriceConfigurationId"",
-                            ""JobStatusId"", 
-                            a.""IsInvoicingAmountIndependent"", 
-                            a.""JobCacheId"", 
-                            a.""IsJobPriceActive"",
-                            a.""InvoicingReferenceNumber"",
-                            a.""PriceId"",
-                            c.""JobId""");
+            // The payment's own text goes on the invoice; the debtor is the job's (the logic
+            // checks it against the job's unblocked debtors).
+            query.Select<JobInvoicesBatchConnection, JobPricePaymentSchedule, JobPrice, Job, Customer>((jobinvoicesbatchconnection, jobpriceschedule, jobprice, job, customer) => new
+            {
+                jobpriceschedule.Id,
+                JobId = job.JobID,
+                jobpriceschedule.PriceId,
+                CustomerId = customer.Id,
+                job.CompanyId,
+                jobpriceschedule.InvoiceType,
+                jobprice.LCID,
+                jobprice.CurrencyId,
+                job.DebtorId,
+                InvoiceText = jobpriceschedule.Description,
+                PaymentId = jobpriceschedule.Id,
+                InvoicesBatchConnectionId = jobinvoicesbatchconnection.Id
+            });
 
             return await _dbConnector.Db.SelectAsync<JobPaymentScheduleInvoiceDTO>(query);
         }

@@ -6,95 +6,95 @@ using System.Threading.Tasks;
 using WorkBook.Jobs.Logic;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
-using WorkBook.Shared.ServiceModel.Responses.Job.Invoices;
-using WorkBook.Shared.DataAccess.ValueObjects;
+// using WorkBook.Shared.ServiceModel.Responses.Job.Invoices; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.ValueObjects; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
-using WorkBook.Jobs.BusinessModel.Entities;
+// using WorkBook.Jobs.BusinessModel.Entities; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Jobs.DataAccess.StoredProcedures;
+// using WorkBook.Jobs.DataAccess.StoredProcedures; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Jobs.BusinessModel.Services.Job.Calculation.ManagedType;
+// using WorkBook.Jobs.BusinessModel.Services.Job.Calculation.ManagedType; (namespace held by no part)
 using System.Net.Mail;
 using System.Reflection;
 using WorkBook.Shared.ServiceModel.Converters;
-using WorkBook.Jobs.DataAccess.Entities;
+// using WorkBook.Jobs.DataAccess.Entities; (namespace held by no part)
 using System.Data;
-using WorkBook.Shared.ServiceModel.Requests.Media;
-using WorkBook.Shared.ServiceModel.ValueObjects;
+// using WorkBook.Shared.ServiceModel.Requests.Media; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ValueObjects; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Jobs.ServiceModel.DTO.Invoices;
-using WorkBook.Shared.DataAccess.Positions;
-using WorkBook.Shared.ServiceModel.Responses.Job.Price;
+// using WorkBook.Shared.DataAccess.Positions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Job.Price; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.DataAccess.Configs;
-using WorkBook.Shared.DataAccess.CompanyNo;
+// using WorkBook.Shared.DataAccess.Configs; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.CompanyNo; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
-using WorkBook.Shared.ServiceModel.Exceptions.CompanyNo;
-using WorkBook.Shared.ServiceModel.Requests.Job.TimeRegistrations;
-using WorkBook.Shared.Extensions;
-using Dummy = WorkBook.Jobs.DataAccess.Entities.Dummy;
+// using WorkBook.Shared.ServiceModel.Exceptions.CompanyNo; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.TimeRegistrations; (namespace held by no part)
+// using WorkBook.Shared.Extensions; (namespace held by no part)
+// using Dummy = WorkBook.Jobs.DataAccess.Entities.Dummy; (namespace held by no part)
 using WorkBook.Settings.Logic;
-using WorkBook.Shared.DataAccess.Videos;
-using WorkBook.Shared.ServiceModel.DTO.Job.TimeRegistrations;
-using Manifestation = WorkBook.Shared.DataAccess.Entities.Manifestation;
-using WorkBook.Shared.DataAccess.AI;
+// using WorkBook.Shared.DataAccess.Videos; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.TimeRegistrations; (namespace held by no part)
+// using Manifestation = WorkBook.Shared.DataAccess.Entities.Manifestation; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.AI; (namespace held by no part)
 using ServiceStack.OrmLite.Legacy;
 using ServiceStack.Text;
 using System.IO.Compression;
 using ServiceStack.Data;
-using WorkBook.Jobs.BusinessModel.Services.PricingPartner;
-using WorkBook.Jobs.BusinessModel.SystemVariables;
-using WorkBook.Jobs.BusinessModel.Constants;
+// using WorkBook.Jobs.BusinessModel.Services.PricingPartner; (namespace held by no part)
+// using WorkBook.Jobs.BusinessModel.SystemVariables; (namespace held by no part)
+// using WorkBook.Jobs.BusinessModel.Constants; (namespace held by no part)
 using WorkBook.Jobs.DataAccess;
-using Facility = WorkBook.Shared.DataAccess.Entities.Facility;
+// using Facility = WorkBook.Shared.DataAccess.Entities.Facility; (namespace held by no part)
 using WorkBook.AI.Interfaces;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using Microsoft.Extensions.Logging;
-using WorkBook.Jobs.Logic.Services.Invoice;
+// using WorkBook.Jobs.Logic.Services.Invoice; (namespace held by no part)
 using Convert = System.Convert;
-using WorkBook.Shared.DataAccess.Events;
+// using WorkBook.Shared.DataAccess.Events; (namespace held by no part)
 using Microsoft.Extensions.Logging.Abstractions;
 using System.Runtime.Intrinsics.Arm;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Responses;
-using WorkBook.Shared.DataAccess.LegalEntities;
-using WorkBook.Shared.ServiceModel.Requests.Job.Delivery;
-using WorkBook.Shared.ServiceModel.DTO.Job.Delivery;
-using WorkBook.Shared.ServiceModel.Extensions.Job.Invoices;
-using WorkBook.Shared.ServiceModel.DTO.Job.SalesOrders;
-using WorkBook.Shared.ServiceModel.Responses.Job.SalesOrders;
-using WorkBook.Shared.ServiceModel.Requests.Job.SalesOrders;
-using WorkBook.Shared.ServiceModel.Requests.Job.Quotes;
-using WorkBook.Jobs.ServiceModel.Extensions.Invoices;
-using Setup = WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Setup;
-using WorkBook.Jobs.BusinessModel.Services.Job.Invoicing.Setup;
-using CompanyInfo = WorkBook.Shared.ServiceModel.DTO.Job.Invoices.CompanyInfo;
-using WorkBook.Utility.Abstractions.Extensions;
+// using WorkBook.Shared.DataAccess.LegalEntities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Delivery; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Delivery; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Extensions.Job.Invoices; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.SalesOrders; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Job.SalesOrders; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.SalesOrders; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Quotes; (namespace held by no part)
+// using WorkBook.Jobs.ServiceModel.Extensions.Invoices; (namespace held by no part)
+// using Setup = WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Setup; (namespace held by no part)
+// using WorkBook.Jobs.BusinessModel.Services.Job.Invoicing.Setup; (namespace held by no part)
+// using CompanyInfo = WorkBook.Shared.ServiceModel.DTO.Job.Invoices.CompanyInfo; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using ExchangeRateJson = WorkBook.Jobs.DataAccess.Entities.ExchangeRateJson;
-using ExchangeRateRecord = WorkBook.Jobs.DataAccess.Entities.ExchangeRateRecord;
-using WorkBook.Shared.ServiceModel.Requests.Job.Quotes.JobCostArchives;
-using WorkBook.Jobs.BusinessModel.BusinessLogic;
-using WorkBook.Shared.ServiceModel.DTO.Manifest.Deliverables;
-using WorkBook.Shared.ServiceModel.ValueObjects.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.Quotes.JobCostArchives;
-using WorkBook.Shared.ServiceModel.Responses.Delivery;
-using WorkBook.Utility.Abstractions.Servicestack;
-using WorkBook.Shared.ServiceModel.DTO.Job.Quotes.ProjectDelivery;
-using WorkBook.Jobs.ServiceModel.DTO.JobDelivery;
-using WorkBook.Jobs.ServiceModel.Requests.Job.Invoices;
-using WorkBook.AI.Selvomex.Core;
-using WorkBook.Shared.DataAccess.JobJobPriceArchives;
-using WorkBook.AI.Interfaces.Core;
-using WorkBook.AI.Interfaces.Models;
-using WorkBook.Shared.ServiceModel.DTO.Job.AssetOrder;
-using WorkBook.Shared.DataAccess.ExpenseClaimBatches;
-using WorkBook.Job.Module.Services.AI;
+// using ExchangeRateJson = WorkBook.Jobs.DataAccess.Entities.ExchangeRateJson; (namespace held by no part)
+// using ExchangeRateRecord = WorkBook.Jobs.DataAccess.Entities.ExchangeRateRecord; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Quotes.JobCostArchives; (namespace held by no part)
+// using WorkBook.Jobs.BusinessModel.BusinessLogic; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Manifest.Deliverables; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ValueObjects.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Quotes.JobCostArchives; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Delivery; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Servicestack; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Quotes.ProjectDelivery; (namespace held by no part)
+// using WorkBook.Jobs.ServiceModel.DTO.JobDelivery; (namespace held by no part)
+// using WorkBook.Jobs.ServiceModel.Requests.Job.Invoices; (namespace held by no part)
+// using WorkBook.AI.Selvomex.Core; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.JobJobPriceArchives; (namespace held by no part)
+// using WorkBook.AI.Interfaces.Core; (namespace held by no part)
+// using WorkBook.AI.Interfaces.Models; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.AssetOrder; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.ExpenseClaimBatches; (namespace held by no part)
+// using WorkBook.Job.Module.Services.AI; (namespace held by no part)
 using Invoice = WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice;
 
 namespace WorkBook.Jobs.Module.Services.Invoices
@@ -308,6 +308,41 @@ namespace WorkBook.Jobs.Module.Services.Invoices
             return await Post(request);
         }
 
+        /// <summary>
+        /// Copies a price quote into an unlocked invoice through JobInvCopyBdg (the procedure the
+        /// application server runs for the same copy: invoice, user, price quote, and what to copy),
+        /// then recalculates the invoice.
+        /// </summary>
+        [RequiredRole("2")]
+        public async Task<bool> Post(CopyPriceToInvoiceRequest request)
+        {
+            var invoice = request.Id.HasValue ? await Get(new InvoiceRequest() { Id = request.Id.Value }) : null;
+
+            if (invoice == null)
+            {
+                throw MessageException(MessageEnum.NotFound);
+            }
+
+            checkInvoiceLocked(invoice);
+
+            await CreateTransactionAsync(async () =>
+            {
+                using IDbCommand sp = Db.SqlProc("JobInvCopyBdg", new
+                {
+                    InvId = invoice.Id,
+                    UID = UserSession.UserId,
+                    BdgId = request.PriceId,
+                    CopyHead = request.CopyHeader,
+                    CopyDtl = request.CopyDetails,
+                    CopyNote = request.CopyNotes
+                });
+                await sp.ExecuteNonQueryAsync();
+                await recalculateInvoice(invoice.Id);
+            });
+
+            return true;
+        }
+
         [RequiredRole("2")]
         public async Task<bool> Post(CopyPriceQuotePaymentSchemeToInvoiceRequest request)
         {
@@ -402,6 +437,28 @@ namespace WorkBook.Jobs.Module.Services.Invoices
         {
             // Put and Post behave the same; Put only forwards.
             return await Post(request);
+        }
+
+        /// <summary>
+        /// The pay mode's text for the invoice (written: no file holds it): the credit note text for a credit note, else
+        /// the invoice text, from the pay mode's row for the invoice's language (PayModeDbLang) — the row for the currency
+        /// when there is one, else the one without a currency — or the pay mode's own text when the language has no row.
+        /// </summary>
+        private async Task<string> GetCompanyDescription(short typeId, int? payModeId, int languageId, int currencyId)
+        {
+            var isCreditNote = typeId == (short)InvoiceTypeEnum.CreditNote;
+
+            var languageRows = await Db.SelectAsync<WorkBook.Shared.ServiceModel.DTO.PayModes.PayModeLanguage>(x =>
+                x.PayModeId == payModeId && x.LCID == languageId && (x.CurrencyId == currencyId || x.CurrencyId == null));
+            var languageRow = languageRows.FirstOrDefault(x => x.CurrencyId == currencyId) ?? languageRows.FirstOrDefault();
+
+            if (languageRow != null)
+            {
+                return isCreditNote ? languageRow.CreditNoteText : languageRow.InvoiceText;
+            }
+
+            var payMode = await Db.SingleByIdAsync<PayMode>(payModeId);
+            return isCreditNote ? payMode?.CreditnoteText : payMode?.InvoiceText;
         }
 
         public async Task<Invoice> Post(InvoiceChangeCurrencyRequest request)

@@ -4,7 +4,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Threading.Tasks;
-	using DataAccess.CustomQueries;
+	// using DataAccess.CustomQueries; (namespace held by no part)
 	using Logic;
 	using RestEngine;
 	using RestEngine.Patching;
@@ -16,12 +16,12 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 	using Shared.ServiceModel.DTO.Core.Activities;
 	using Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 	using Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
-	using Shared.ServiceModel.DTO.FinanceAdministration.FinancialItems;
+	// using Shared.ServiceModel.DTO.FinanceAdministration.FinancialItems; (namespace held by no part)
 	using Shared.ServiceModel.DTO.Job;
 	using Shared.ServiceModel.DTO.Job.Invoices;
 	using Shared.ServiceModel.DTO.Job.PurchaseOrders;
 	using Shared.ServiceModel.Requests.Core.Activities;
-	using Shared.ServiceModel.Requests.FinanceAdministration.FinancialItems;
+	// using Shared.ServiceModel.Requests.FinanceAdministration.FinancialItems; (namespace held by no part)
 	using Shared.ServiceModel.Requests.Job;
 	using Shared.ServiceModel.Requests.Job.Invoices;
 	using Shared.ServiceModel.Requests.Job.PurchaseOrders;
@@ -414,6 +414,36 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 		public async Task<List<SupplierInvoiceSummarizationVisualization>> Get(SupplierInvoicesSumVisualizationRequest request)
 		{
 			return await SumSupplierInvoices(null, request.PurchaseOrderIds);
+		}
+
+		/// <summary>
+		/// The supplier invoice lines' net amounts (company currency) summed per purchase order: of the purchase orders of
+		/// the given jobs, or of the given purchase orders (written: no file holds it; the lines are CreditorInvoiceDetail
+		/// rows as the per-order list reads them).
+		/// </summary>
+		private async Task<List<SupplierInvoiceSummarizationVisualization>> SumSupplierInvoices(List<int> jobIds, List<int> purchaseOrderIds)
+		{
+			var q = Db.From<CreditorInvoiceDetail>();
+			q.Join<CreditorInvoiceDetail, PurchaseOrder>((vid, po) => vid.RequisitionId == po.Id);
+
+			if (jobIds != null)
+			{
+				q.WBIn<CreditorInvoiceDetail, PurchaseOrder>(po => po.JobId, jobIds);
+			}
+
+			if (purchaseOrderIds != null)
+			{
+				q.WBIn<CreditorInvoiceDetail, PurchaseOrder>(po => po.Id, purchaseOrderIds);
+			}
+
+			q.GroupBy<PurchaseOrder>(po => po.Id);
+			q.Select<PurchaseOrder, CreditorInvoiceDetail>((po, vid) => new
+			{
+				RequisitionId = po.Id,
+				NetAmount = Sql.Sum(vid.NetAmount)
+			});
+
+			return await Db.SelectAsync<SupplierInvoiceSummarizationVisualization>(q);
 		}
 
 		[RequiredRole("2")]

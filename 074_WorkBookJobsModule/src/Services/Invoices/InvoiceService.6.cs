@@ -4,61 +4,61 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.Conversation.ServiceModel.DTO.Conversations;
+// using WorkBook.Conversation.ServiceModel.DTO.Conversations; (namespace held by no part)
 using WorkBook.Jobs.DataAccess.DTO;
-using WorkBook.Jobs.DataAccessLogic;
+// using WorkBook.Jobs.DataAccessLogic; (namespace held by no part)
 using WorkBook.Jobs.Logic;
 using WorkBook.RestEngine;
-using WorkBook.Settings.ServiceModel.DTO.Application;
-using WorkBook.Settings.ServiceModel.DTO.System;
+// using WorkBook.Settings.ServiceModel.DTO.Application; (namespace held by no part)
+// using WorkBook.Settings.ServiceModel.DTO.System; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.SearchContext;
-using WorkBook.Shared.DataAccess.DTO.MetaData;
-using WorkBook.Shared.DataAccess.ServiceModel;
-using WorkBook.Shared.DataAccess.ServiceModel.Requests;
+// using WorkBook.Shared.Constants.SearchContext; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.DTO.MetaData; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.ServiceModel; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.ServiceModel.Requests; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ServiceModel.DTO.Application.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Application.Settings;
+// using WorkBook.Shared.ServiceModel.DTO.Application.Activities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Application.Settings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.Comments;
-using WorkBook.Shared.ServiceModel.DTO.Core.Documents;
-using WorkBook.Shared.ServiceModel.DTO.Core.Phase;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Comments; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Documents; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Phase; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartner;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartner.Relation;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartner; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartner.Relation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.DTO.Job.RetainerScope;
-using WorkBook.Shared.ServiceModel.DTO.NewsFeed;
+// using WorkBook.Shared.ServiceModel.DTO.Job.RetainerScope; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.NewsFeed; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.System.CountrySubdivision;
+// using WorkBook.Shared.ServiceModel.DTO.System.CountrySubdivision; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Interfaces;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Background;
-using WorkBook.Shared.ServiceModel.Requests.Core.Resources;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-using WorkBook.Shared.ServiceModel.Requests.Job.TimeRegistrations;
-using WorkBook.Shared.ServiceModel.Validators.Job.Invoices;
-using WorkBook.Shared.Utility;
-using EmailAddress = WorkBook.Settings.ServiceModel.DTO.Application.Email.EmailAddress;
-using ExportFieldsConfiguration = WorkBook.Settings.ServiceModel.DTO.Application.Export.ExportFieldsConfiguration;
-using PhaseStructure = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GridView.PhaseStructure;
-using TimeEntry = WorkBook.Shared.ServiceModel.DTO.Job.InvoiceBasis.TimeEntry;
-using TimeEntryCompactView = WorkBook.Shared.ServiceModel.DTO.Job.InvoiceBasis.TimeEntryCompactView;
-using TimeEntryStatus = WorkBook.Shared.Constants.Context.TimeEntryStatus;
-using WorkBook.Shared.ServiceModel.Requests.Core.MetaData;
+// using WorkBook.Shared.ServiceModel.Requests.Job.TimeRegistrations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Validators.Job.Invoices; (namespace held by no part)
+// using WorkBook.Shared.Utility; (namespace held by no part)
+// using EmailAddress = WorkBook.Settings.ServiceModel.DTO.Application.Email.EmailAddress; (namespace held by no part)
+// using ExportFieldsConfiguration = WorkBook.Settings.ServiceModel.DTO.Application.Export.ExportFieldsConfiguration; (namespace held by no part)
+// using PhaseStructure = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GridView.PhaseStructure; (namespace held by no part)
+// using TimeEntry = WorkBook.Shared.ServiceModel.DTO.Job.InvoiceBasis.TimeEntry; (namespace held by no part)
+// using TimeEntryCompactView = WorkBook.Shared.ServiceModel.DTO.Job.InvoiceBasis.TimeEntryCompactView; (namespace held by no part)
+// using TimeEntryStatus = WorkBook.Shared.Constants.Context.TimeEntryStatus; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.MetaData; (namespace held by no part)
 using WorkBook.Jobs.ServiceModel.DTO.Invoices;
-using WorkBook.Jobs.StandardLedgerLogic;
-using WorkBook.Shared.Constants.Context;
-using WorkBook.Shared.ServiceModel.DTO.Core.TimeRegistrations;
-using WorkBook.Shared.ServiceModel.DTO.Job.InvoiceBasis.ElectronicInvoice;
-using WorkBook.Shared.ServiceModel.DTO.Job.TimeRegistrations;
-using WorkBook.Shared.ServiceModel.DTO.Job.TimeRollup;
-using WorkBook.Shared.ServiceModel.DTO.System.Currency;
+// using WorkBook.Jobs.StandardLedgerLogic; (namespace held by no part)
+// using WorkBook.Shared.Constants.Context; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.TimeRegistrations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.InvoiceBasis.ElectronicInvoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.TimeRegistrations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.TimeRollup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.System.Currency; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services.Invoices
 {
@@ -124,7 +124,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 					Request = nameof(InvoicesBatchBackgroundRequest),
 					Verb = "Post",
 					Parameters = invoicesBatchBackgroundRequest.ToObjectDictionary()
-				}, method: "PUT");
+				}, verb: "PUT");
 			}
 
 			return batch;
@@ -173,7 +173,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 							Request = nameof(InvoicesBatchBackgroundRequest),
 							Verb = "Post",
 							Parameters = invoicesBatchBackgroundRequest.ToObjectDictionary()
-						}, method: "PUT");
+						}, verb: "PUT");
 					});
 				}
 				catch (Exception ex)

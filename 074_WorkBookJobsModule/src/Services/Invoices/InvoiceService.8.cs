@@ -1,9 +1,12 @@
 using ServiceStack;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
@@ -15,6 +18,48 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 {
 	public partial class InvoiceService : WorkBookService
 	{
+        /// <summary>
+        /// Patches an invoice (the patch that Post(Invoice) and Patch(InvoicesPatchRequest) hand on to; written, no
+        /// file holds it). An open invoice takes any field. A locked invoice (a number, or status above 10) takes a
+        /// patch only through edit after dark (request.AfterDark), and then only the fields that
+        /// FinalizedInvoiceChangableFields lists plus the payment fields the payment-term setting grants. A new payment
+        /// term gives a new due date unless the patch sets one; the change is logged on the job.
+        /// </summary>
+        private async Task<Invoice> PatchInternal(InvoicesPatchRequest request)
+        {
+            var po = await this.PatchObject<Invoice>(_userSessionProvider, request.Patch);
+
+            await ResolveAsync(new JobAccessCheckRequest { Id = po.Original.JobId });
+
+            var changes = po.GetChangedFields();
+
+            if (!string.IsNullOrEmpty(po.Original.Number) || po.Original.Status > 10)
+            {
+                if (!request.AfterDark)
+                {
+                    checkInvoiceLocked(po.Original);
+                }
+
+                var allowedFields = await Get(new FinalizedInvoiceChangableFields { Id = po.Original.Id });
+                allowedFields.AddRange(sysvar773AllowedFields());
+
+                if (changes.Any(x => !allowedFields.Contains(x)))
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.InvoiceIsLocked), MessageEnum.InvoiceIsLocked);
+                }
+            }
+
+            if (changes.Contains(nameof(Invoice.PayTermId)) && !changes.Contains(nameof(Invoice.DueDate)) && po.Current.PayTermId.HasValue)
+            {
+                await SetDueDateAsync(po);
+            }
+
+            var invoice = await po.Execute(true);
+            await AddInvoiceJobLogAsync(invoice);
+
+            return invoice;
+        }
+
         /// <summary>
         /// Copies dimension values from the invoice lines mapped in linelookup, which is passed
         /// through as given.
@@ -32,8 +77,8 @@ namespace WorkBook.Jobs.Module.Services.Invoices
             await ResolveAsync(new DimensionValuesDuplicateInternalRequest
             {
                 CompanyId = job.CompanyId,
-                LineIdDictionary = linelookup,
-                FromLineType = DimensionReferenceKey.Invoice,
+                LineIdDictionary = linelookup.ToDictionary(x => x.Key, x => new List<int> { x.Value }),
+                FromLineType = DimensionReferenceKey.InvoiceLine,
                 DimensionValueOverride = dictionarynew
             }, "POST");
         }

@@ -6,15 +6,15 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Conversation.Module.ServiceInterface.Events;
-using WorkBook.Jobs.BusinessModel.JobInvoices;
+// using WorkBook.Conversation.Module.ServiceInterface.Events; (namespace held by no part)
+// using WorkBook.Jobs.BusinessModel.JobInvoices; (namespace held by no part)
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
 using WorkBook.Jobs.Logic.Invoices;
-using WorkBook.Jobs.Module.Commands.Invoicing.Utility;
+// using WorkBook.Jobs.Module.Commands.Invoicing.Utility; (namespace held by no part)
 using WorkBook.Jobs.ServiceModel.DTO.Invoices;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.ServiceInterface.Events;
+// using WorkBook.RestEngine.ServiceInterface.Events; (namespace held by no part)
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
@@ -23,7 +23,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Jobs;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.Debtor;
+// using WorkBook.Shared.ServiceModel.DTO.Debtor; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Plan;
@@ -62,13 +62,13 @@ namespace WorkBook.Jobs.Module.Services.Invoices
                 timeAndMaterialInvoiceDbContext,
                 jobBillingPlanInvoiceDbContext,
                 jobQuerier,
-                workBookResolver: _workbookResolver,
-                configurationFromDb: _configurationFromDb);
+                wbResolver: _workbookResolver,
+                configurationFromDbGetter: _configurationFromDb);
             var jobBillingPlanInvoiceLogic = new JobBillingPlanInvoiceLogic(
-                workBookResolver: _workbookResolver,
-                jobBillingPlanInvoiceDbContext: jobBillingPlanInvoiceDbContext,
-                configurationFromDb: _configurationFromDb,
-                databaseConnector: _dbConnector,
+                wbResolver: _workbookResolver,
+                dbContext: jobBillingPlanInvoiceDbContext,
+                configurationFromDbGetter: _configurationFromDb,
+                dbConnector: _dbConnector,
                 jobInvoicesBatchConnectionLogic: jobInvoicesBatchConnectionLogic,
                 connectionReuser: _connectionReuser);
 
@@ -80,24 +80,24 @@ namespace WorkBook.Jobs.Module.Services.Invoices
                 _connectionReuser);
 
             this._invoicesBatchLogic = new InvoicesBatchLogic(
-                userSessionProvider: _userSessionProvider,
-                invoicesBatchDbContext: invoiceBatchDbContext,
+                wbUserSession: _userSessionProvider,
+                dbContext: invoiceBatchDbContext,
                 dateTimeProvider: dateTimeProvider,
                 settingsAccessChecker: _settingsAccessChecker,
                 workBookResolver: _workbookResolver,
-                databaseConnector: _dbConnector,
+                dbConnector: _dbConnector,
                 messageProvider: _messageProvider,
                 notifier: _notifier,
                 jobInvoicesBatchConnectionLogic: jobInvoicesBatchConnectionLogic,
                 jobBillingPlanInvoiceLogic: jobBillingPlanInvoiceLogic,
                 timeAndMaterialInvoiceLogic: timeAndMaterialInvoiceLogic,
                 employeeCompanyQuerier: employeeCompanyQuerier,
-                configurationFromDb: _configurationFromDb);
+                configurationFromDbGetter: _configurationFromDb);
 
             this._invoiceLogic = new InvoiceLogic(
-                workbookResolver: _workbookResolver,
-                invoiceDbContext: jobInvoiceDbContext,
-                configurationFromDb: _configurationFromDb,
+                workBookResolver: _workbookResolver,
+                dbContext: jobInvoiceDbContext,
+                configurationFromDbGetter: _configurationFromDb,
                 _messageProvider
             );
 
@@ -154,7 +154,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
                 expression.Join<WorkBook.Shared.ServiceModel.DTO.Job.Job, Invoice>((j, i) => j.Id == i.JobId);
                 expression.Where<Invoice>(x => x.Number == request.Number);
 
-                return await Db.SingleAsync(expression);
+                return await Db.SingleAsync<Invoice>(expression);
             }
             else
             {
@@ -175,7 +175,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
             expression.Join<WorkBook.Shared.ServiceModel.DTO.Job.Job, Invoice>((j, i) => j.Id == i.JobId);
             expression.WBIn<WorkBook.Shared.ServiceModel.DTO.Job.Job, Invoice>(x => x.Id, requests.Select(x => x.Id));
 
-            return await Db.WBSelectAsync(expression);
+            return await Db.WBSelectAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job, Invoice>(expression);
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
 
             expression.Join<WorkBook.Shared.ServiceModel.DTO.Job.Job, Invoice>((j, i) => j.Id == i.JobId);
             expression.WBIn(x => x.Id, requests.Select(x => x.JobId.Value));
-            return await Db.WBSelectAsync(expression);
+            return await Db.WBSelectAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job, Invoice>(expression);
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
         /// <returns>WorkBook result model.</returns>
         public async Task<List<Invoice>> Get(InvoicesRequest request)
         {
-            return await Get(
+            return await Get(new[] {
                 new InvoicesFilterRequest
                 {
                     JobId = request.JobId,
@@ -213,7 +213,7 @@ namespace WorkBook.Jobs.Module.Services.Invoices
                     IncludeCurrencyAmount = request.IncludeCurrencyAmount,
                     ExternalKeys = request.ExternalKeys,
                     SetupNames = request.SetupNames,
-                }
+                } }
             );
         }
 

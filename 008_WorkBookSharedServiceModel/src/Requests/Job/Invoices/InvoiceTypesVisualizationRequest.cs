@@ -1,6 +1,6 @@
 using ServiceStack;
 using System.Collections.Generic;
-// using WorkBook.Jobs.ServiceModel.DTO.Invoices; (namespace held by no part)
+using WorkBook.Jobs.ServiceModel.DTO.Invoices;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Job.Invoices
 {

@@ -48,6 +48,7 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(InvoiceNoteService));
             appHost.RegisterService(typeof(InvoiceLineService));
             appHost.RegisterService(typeof(InvoicePartialInvoiceService));
+            appHost.RegisterService(typeof(InvoiceService));
             appHost.RegisterService(typeof(JobVirtualizationService));
             appHost.RegisterService(typeof(JobAdjustmentService));
             appHost.RegisterService(typeof(FennoRel.Jobs.Module.Services.PriceQuote.JobPriceQuotePhasesService));
