@@ -9,7 +9,7 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBookJob = WorkBook.Shared.ServiceModel.DTO.Job.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.ResourceBooking;
+// using WorkBook.Shared.ServiceModel.DTO.ResourceBooking; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Task;

@@ -1,40 +1,42 @@
-using JsonSchema.Net.Generation;
+// using JsonSchema.Net.Generation; (namespace held by no part)
 using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.Logging;
 using Polly;
 using Polly.Retry;
+using ServiceStack;
 using ServiceStack.Text;
 using System.Net.Http.Headers;
 using System.Text;
 using System.Text.Json;
-using WorkBook.AI.BusinessModel;
-using WorkBook.AI.Selvomex.Models;
+// using WorkBook.AI.BusinessModel; (namespace held by no part)
+// using WorkBook.AI.Selvomex.Models; (namespace held by no part)
 using WorkBook.AI.Interfaces;
-using WorkBook.AI.Interfaces.Providers;
-using WorkBook.Company.BusinessModel.Enums;
+// using WorkBook.AI.Interfaces.Providers; (namespace held by no part)
+// using WorkBook.Company.BusinessModel.Enums; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Background;
 using WorkBook.RestEngine.ServiceTools;
-using WorkBook.Settings.DataAccess.AiConfiguration;
+// using WorkBook.Settings.DataAccess.AiConfiguration; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Abstractions;
+// using WorkBook.Shared.DataAccess.Abstractions; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Plan;
-using WorkBook.Shared.ServiceModel.DTO.Price;
+// using WorkBook.Shared.ServiceModel.DTO.Price; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Models;
+// using WorkBook.Shared.ServiceModel.Models; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Plan;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Utilities;
+using Task = System.Threading.Tasks.Task;
+// using WorkBook.Shared.ServiceModel.Utilities; (namespace held by no part)
 
 // ReSharper disable InconsistentlySynchronizedField
 
@@ -247,7 +249,7 @@ public class JobPlanLogic : IJobPlanLogic
         
         await _resolver.ResolveAsync(new SaveDocumentRequest
         {
-            RefId = taskId, RefType = DocumentsReferenceType.Task, Format = "html", RequestStream = ms
+            RefId = taskId, RefType = (int)Shared.Constants.Document.DocumentReferenceType.Task, Format = "html", RequestStream = ms
         }, "POST");
     }
 
@@ -298,10 +300,10 @@ public class JobPlanLogic : IJobPlanLogic
             // Completed and cancelled target jobs reject the copy. Any other status is allowed.
             switch (targetJob.StatusId)
             {
-                case (int)JobStatus.Completed:
+                case (int)JobStatusType.Complete:
                     var messageException4 = _wbService.GetMessage(MessageEnum.m_125_brf_UI_messages_not_allowed_WID2622);
                     throw new WorkBookMessageException(messageException4, MessageEnum.m_125_brf_UI_messages_not_allowed_WID2622); //Cannot perform operation when job is finished
-                case (int)JobStatus.Cancelled:
+                case (int)JobStatusType.Cancelled:
                     var messageException5 = _wbService.GetMessage(MessageEnum.m_095_brf_UI_messages_not_allowed_WID2185);
                     throw new WorkBookMessageException(messageException5, MessageEnum.m_095_brf_UI_messages_not_allowed_WID2185); //Cannot perform operation when job is canceled
             }

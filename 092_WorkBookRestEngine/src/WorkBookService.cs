@@ -677,7 +677,9 @@ namespace WorkBook.RestEngine
             Ignore,
             // The name 091's resource picture service passes (a failed picture job told on the notification channel); a
             // value of its own.
-            SendToNotificationChannel
+            SendToNotificationChannel,
+            // The name 070's job plan logic passes for its queued task briefings and resource copies; a value of its own.
+            RestClientError
         }
 
         /// <summary>

@@ -11,6 +11,8 @@ namespace WorkBook.Shared.Constants
 		OnHold = 2,
 		ForInvoicing = 3,
 		Invoiced = 4,
-		Cancelled = 5
+		Cancelled = 5,
+		// 070's job plan data preparation: plans cannot be added to completed jobs, the finalized status.
+		Complete = Invoiced
 	}
 }

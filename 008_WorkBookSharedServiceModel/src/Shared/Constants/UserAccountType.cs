@@ -54,6 +54,8 @@ namespace WorkBook.Shared.Constants
 		SuperUser = AdvancedUser,
 		// 080's RichTextApprovalService takes as approvers only resources of an account type below it (the
 		// internal account types 0-4); no file shows its id: a value of its own, the first above the PO user.
-		TradeReadOnly = 5
+		TradeReadOnly = 5,
+		// 070's job plan copy (IsCompanyUserAllowedToCopyPlan): the company's ordinary user, the basic user.
+		CompanyUser = BasicUser
 	}
 }
