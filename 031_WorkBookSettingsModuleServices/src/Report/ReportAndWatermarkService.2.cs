@@ -19,7 +19,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Core.Translation;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Translation; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.General; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Media; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Settings.Accounting; (namespace held by no part)
@@ -27,6 +27,9 @@ using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
 // using WorkBook.Shared.ServiceModel.Responses.Media; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Responses.Report; (namespace held by no part)
 // using WorkBook.Settings.DataAccess.ServiceModel.Responses.Report; (namespace held by no part)
+
+using ELanguageLayerObjectType = WorkBook.Shared.ServiceModel.Static.LanguageLayerObjectType;
+using EWebDevelopmentStatus = WorkBook.Shared.Constants.ReportDevelopmentStatus;
 
 namespace WorkBook.Settings.Module.Services.Report;
 
@@ -71,7 +74,7 @@ internal partial class ReportAndWatermarkService : WorkBookService
 
     public async Task<ReportFileSettings> Post(ReportFileNameLayoutPostRequest request)
     {
-        await CheckAccessToSettings(isModule: true);
+        await CheckAccessToSettings();
         await Db.UpdateOnlyFieldsAsync(new ReportFileSettings { FileNameLayout = request.FileNameLayout.IsNullOrEmpty() ? null : request.FileNameLayout }, x => x.FileNameLayout, x => x.Id == request.Id);
         var record = await Db.SingleByIdAsync<ReportFileSettings>(request.Id);
         return record;

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-// using WorkBook.RestEngine.Shared.Extensions.ServiceStack; (namespace held by no part)
+using WorkBook.RestEngine.Shared.Extensions.ServiceStack;
 // using WorkBook.Settings.BusinessModel.Report; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -16,6 +16,8 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 // using WorkBook.Shared.ServiceModel.DTO.Product; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Products;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Report;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Report;
@@ -94,49 +96,6 @@ namespace WorkBook.Settings.Module.Services.Report
             var ids = ValidateId(request.Id);
 
             return (await Db.SingleAsync<ReportDefaultWatermarkSetup>(x => x.ReportId == ids[0] && x.ReferenceTypeId == ids[1] && x.ReferenceId == ids[2]));
-        }
-
-        //PUT
-        public async Task<bool> Put(ReportDefaultLayoutPutRequest request)
-        {
-
-            // Reference type 100 checks access to the given reference, while every other type
-            // checks the general settings access.
-            if (request.RefType == 100)
-            {
-
-                await CheckAccessToSettings(request.ReferenceId);
-            }
-            else
-            {
-
-                await CheckAccessToSettings();
-            }
-
-            // Runs before the duplicate query so that a zero or negative priority fails with its
-            // own message.
-            CheckPriority(request.Priority);
-
-            // Rejects the add when an active row for the same report already holds this priority,
-            // either at the same reference type and reference, or at any other reference type. A
-            // priority can therefore be used once per report across all reference types, but it
-            // can be reused within the same reference type for a different reference.
-            var check = !(await Db.ExistsAsync<ReportDefaultLayoutSetup>(x => x.ReportId == request.ReportId && x.Active == true && ((x.ReferenceTypeId == request.RefType && x.ReferenceId == request.ReferenceId && x.Priority == request.Priority) ||
-                    (x.ReferenceTypeId != request.RefType && x.Priority == request.Priority))));
-
-            if (!(check))
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.TheRecordAt_0_RepresentPriorityAlreadyExistsInDatabase), MessageEnum.TheRecordAt_0_RepresentPriorityAlreadyExistsInDatabase);
-            }
-
-            // The stored procedure does the insert, and the acting user is passed for its use. The
-            // method always returns true, and a database error comes back as an exception.
-            using (IDbCommand cmd = Db.SqlProc("RepDefaultLayoutAdd", new { uid = UserSession.UserId, rid = request.ReportId, lid = request.LayoutId, rtid = request.RefType, refId = request.ReferenceId, prt = request.Priority, inv = request.InvoiceType }))
-            {
-                await cmd.ExecuteNonQueryAsync();
-            }
-
-            return true;
         }
 
         public async Task<ReportDefaultWatermarkSetup> Patch(ReportDefaultWatermarkPatchRequest request)
@@ -233,31 +192,6 @@ namespace WorkBook.Settings.Module.Services.Report
         }
 
 
-        /// <summary>
-        /// Unlike the layout add, this path has no duplicate-priority check before calling the
-        /// procedure.
-        /// </summary>
-        public async Task Put(ReportDefaultWatermarkPutRequest request)
-        {
-
-            if (request.RefType == 100)
-            {
-
-                await CheckAccessToSettings(request.ReferenceId);
-            }
-            else
-            {
-
-                await CheckAccessToSettings();
-            }
-
-            CheckPriority(request.Priority);
-
-            using (IDbCommand cmd = Db.SqlProc("RepDefaultWatermarkAdd", new { uid = UserSession.UserId, rid = request.ReportId, wmId = request.WatermarkId, rtid = request.RefType, refId = request.ReferenceId, prt = request.Priority, inv = request.InvoiceType }))
-            {
-                await cmd.ExecuteNonQueryAsync();
-            }
-        }
         #endregion ReportDefaultWatermark Everything
         #region Delete
 
@@ -411,69 +345,6 @@ namespace WorkBook.Settings.Module.Services.Report
         #endregion ReportAndWatermarkMisc
         #region Report Layout / Watermark Management
 
-        public async Task<ReportDefaultLayouts> Patch(ReportLayoutPatchUpdateRequest request)
-        {
-            var patchObject = await this.PatchObject<ReportDefaultLayouts>(_userSessionProvider, request.Patch);
-
-            patchObject.CheckForAllowedChanges(x => new
-            {
-                x.Priority,
-                x.Active,
-                x.InvoiceTypeId,
-                x.LayoutId
-            });
-
-            if (patchObject.Current.ReferenceTypeId == 100)
-            {
-                await CheckAccessToSettings(patchObject.Current.ReferenceId);
-            }
-            else
-            {
-                await CheckAccessToSettings();
-            }
-
-            if (patchObject != null)
-            {
-                var changedFields = patchObject.GetChangedFields();
-
-                foreach (var c in changedFields)
-
-                {
-                    switch (c)
-                    {
-                        case "Priority":
-                            CheckPriority(patchObject.Current.Priority);
-                            bool check = !(await Db.ExistsAsync<ReportDefaultLayoutSetup>(x => x.ReportId == patchObject.Current.ReportId && x.Active == true && ((x.ReferenceTypeId == patchObject.Current.ReferenceTypeId && x.ReferenceId == patchObject.Current.ReferenceId && x.Priority == patchObject.Current.Priority) ||
-                                (x.ReferenceTypeId != patchObject.Current.ReferenceTypeId && x.Priority == patchObject.Current.Priority))));
-                            if (!(check))
-                            {
-                                throw new WorkBookMessageException(GetMessage(MessageEnum.TheRecordAt_0_RepresentPriorityAlreadyExistsInDatabase), MessageEnum.TheRecordAt_0_RepresentPriorityAlreadyExistsInDatabase);
-                            }
-                            break;
-                        case "InvoiceTypeId":
-                            if (patchObject.Current.ReportId != 351)
-                            {
-                                throw new WorkBookServerException("Invalid InvoiceTypeId.");
-                            }
-                            else if (!(patchObject.Current.InvoiceTypeId == 1 || patchObject.Current.InvoiceTypeId == 2))
-                            {
-                                throw new WorkBookServerException("Invalid InvoiceTypeId.");
-                            }
-                            break;
-                        case "ReportId":
-                            if ((await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Report.Report>(patchObject.Current.ReportId)) == null)
-                            {
-                                throw new WorkBookServerException("Invalid ReportId.");
-                            }
-                            break;
-
-                    }
-
-                }
-                return await patchObject.Execute(true);
-            }
-            throw new WorkBookMessageException(GetMessage(MessageEnum.ThereWereNoChangesRequestedToBeSaved), MessageEnum.ThereWereNoChangesRequestedToBeSaved);
-        }
         #endregion Report Layout / Watermark Management
 
         /// <summary>
@@ -485,8 +356,6 @@ namespace WorkBook.Settings.Module.Services.Report
         {
 
             var rtn = new List<ReportGraphicsReferenceTypeVisualization>();
-
-            var itemRTN = new AddressStructure();
 
             var companyQ = Db.From<Company>();
             // SingleAsync with no filter takes one row, so the company entry is offered whenever
@@ -507,7 +376,7 @@ namespace WorkBook.Settings.Module.Services.Report
             {
                 rtn.Add(new ReportGraphicsReferenceTypeVisualization
                 {
-                    ReferenceTypeText = itemRTN.Department,
+                    ReferenceTypeText = AddressStructure.Department.ToString(),
                     ReferenceTypeValue = (int)AddressStructure.Department,
                     ReferenceQuery = "Select Id,Name from Department Where (Department.Id = {DepartmentId})"
                 });
@@ -517,7 +386,7 @@ namespace WorkBook.Settings.Module.Services.Report
             {
                 rtn.Add(new ReportGraphicsReferenceTypeVisualization
                 {
-                    ReferenceTypeText = itemRTN.Company,
+                    ReferenceTypeText = AddressStructure.Company.ToString(),
                     ReferenceTypeValue = (int)AddressStructure.Company,
                     ReferenceQuery = "Select Id,Name from Company Where Active = 1"
                 });
@@ -525,13 +394,13 @@ namespace WorkBook.Settings.Module.Services.Report
 
             rtn.Add(new ReportGraphicsReferenceTypeVisualization
             {
-                ReferenceTypeText = itemRTN.Debtor,
+                ReferenceTypeText = AddressStructure.Debtor.ToString(),
                 ReferenceTypeValue = (int)AddressStructure.Debtor,
                 ReferenceQuery = "Select Id, Name from FinancialPartner Where AccountType = 0 and CompanyId = " + UserSession.CompanyId + ""
             });
             rtn.Add(new ReportGraphicsReferenceTypeVisualization
             {
-                ReferenceTypeText = itemRTN.Client,
+                ReferenceTypeText = AddressStructure.Client.ToString(),
                 ReferenceTypeValue = (int)AddressStructure.Client,
                 ReferenceQuery = "Select Id,Name from Customer Where Active = 1"
             });
@@ -718,7 +587,7 @@ namespace WorkBook.Settings.Module.Services.Report
                 fileNames.Add(fileNameItem);
             }
 
-            List<TableDescriptor> countryTable = Db.GetTableMetadata(typeof(Country));
+            List<TableDescriptor> countryTable = Db.GetTableMetadata(typeof(CountryDTO));
 
             foreach (var p in countryTable)
             {
@@ -745,7 +614,7 @@ namespace WorkBook.Settings.Module.Services.Report
 
             item = new ReportFileNameChars()
             {
-                Token = request.Id,
+                Token = request.Id.ToString(),
                 Name = "Report name"
             };
 

@@ -215,6 +215,7 @@ public class UserSessionPopulator : IUserSessionPopulator
         if (loginResource.ResourceTypeId == (short) ResourceType.Employee)
         {
             session.CompanyId = company.Id;
+            session.DepartmentId = employee.DepartmentId;
             // A value set on the employee takes priority over the company value.
             session.DisplayCurrencyId = employee.DisplayCurrencyId ?? company.CurrencyID;
             session.WeekStart = employee.WeekStart ?? company.WeekStart;

@@ -10,6 +10,14 @@ namespace WorkBook.Shared.Constants
 		FinishedButNotTested = 1,
 		FinalCorrection = 2,
 		Finished = 3,
-		Cancelled = 9
+		Cancelled = 9,
+
+		// The same statuses under the names that 031's report setups use (release state 1 lists only
+		// ReleasedForSales reports, 2 also ReleasedForProduction and ReleasedForCustomValidation, others all below
+		// ReleasedForDist), as 045's ReportService lists Finished / FinalCorrection / FinishedButNotTested / below Cancelled.
+		ReleasedForSales = Finished,
+		ReleasedForProduction = FinalCorrection,
+		ReleasedForCustomValidation = FinishedButNotTested,
+		ReleasedForDist = Cancelled
 	}
 }

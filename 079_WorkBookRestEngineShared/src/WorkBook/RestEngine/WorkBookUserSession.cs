@@ -67,6 +67,11 @@ namespace WorkBook.RestEngine
         [DataMember] public Int32 CompanyId { get; set; }
         [DataMember] public Int32 UserId { get; set; }
 
+        /// <summary>
+        /// The department of the employee signed in; null for other resource types.
+        /// </summary>
+        [DataMember] public Int32? DepartmentId { get; set; }
+
         [DataMember] public Int32? UserAccountType { get; set; }
 
         [DataMember] public Int32 ResourceTypeId { get; set; }

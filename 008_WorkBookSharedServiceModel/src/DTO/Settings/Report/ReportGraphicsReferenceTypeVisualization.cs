@@ -8,5 +8,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Report
         public int Id { get; set; }
 
         public string Name { get; set; }
+
+        public string ReferenceTypeText { get; set; }
+
+        public int ReferenceTypeValue { get; set; }
+
+        public string ReferenceQuery { get; set; }
     }
 }
