@@ -258,7 +258,8 @@ namespace WorkBook.Settings.Module.Services.Report
 		  ReportSetupGroupDetail newObj = null;
 		  await CreateTransactionAsync(async () =>
 		  {
-			  newObj = await Db.InsertOnlyAsync(request);
+			  request.Id = (int)await Db.InsertAsync(request, selectIdentity: true);
+			  newObj = request;
 		  });
 
 		  return await Db.SingleByIdAsync<ReportSetupGroupDetail>(newObj.Id);

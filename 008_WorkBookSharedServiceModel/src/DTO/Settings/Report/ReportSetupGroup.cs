@@ -12,6 +12,20 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Report
     [Alias("RepSetupGrp")]
     public class ReportSetupGroup
     {
+        /// <summary>
+        /// The amount format (enum 829) that a group may not take: 2 (the report setup's own setting).
+        /// </summary>
+        public const int SettingsAmountFormatValue = 2;
+
+        /// <summary>
+        /// The detail types of a group (DtlType). 031's report setups set BalanceAbs on every group they write.
+        /// No file shows the ids: a value of its own.
+        /// </summary>
+        public static class DetailTypes
+        {
+            public const int BalanceAbs = 1;
+        }
+
         [AutoIncrement]
         [PrimaryKey]
         [Alias("GrpId")]
