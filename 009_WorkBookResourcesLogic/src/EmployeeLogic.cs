@@ -380,7 +380,7 @@ namespace WorkBook.Resources.Logic
 		{
 			// The LDAP flag is decided from the stored account type and system settings, not taken
 			// from the request as is.
-			bool LDAP = await GetLDAPSetting(empId, request.LDAP);
+			bool LDAP = await GetLDAPSetting(empId, request.ForceSso);
 
 			await _dbContext.UpdateLDAPSetting(empId, LDAP);
 			await _dbContext.UpdateFieldsOnEmployee(empId, request.EmploymentType, request.DomainLogin);

@@ -4,6 +4,8 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Tasks.DataAccess.DTO;
+using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Tasks.DataAccess;
 
@@ -242,5 +244,27 @@ public class ScrumSprintConfigurationStatusDbContext : IScrumSprintConfiguration
             .Where<ScrumSprint>(x => x.Id == sprintId && x.ScrumSprintConfigurationId == null);
 
         return await ServiceStackHacks.ExistsAsync<Shared.ServiceModel.DTO.Task.Task>(_dbConnector.Db, query);
+    }
+    /// <summary>
+    /// One row per given task and progress status its sprint's configuration allows: the task, its sprint, that
+    /// sprint's configuration and the status (a task outside a sprint, or in a sprint without configuration or
+    /// statuses, gives one row with nulls), as ScrumSprintConfigurationStatusLogic groups them per task.
+    /// </summary>
+    public async Task<List<ScrumSprintConfigurationStatusDTO>> GetScrumSprintConfigurationStatusesByTaskIds(List<int> taskIds)
+    {
+        var query = _dbConnector.Db.From<Shared.ServiceModel.DTO.Task.Task>()
+            .LeftJoin<Shared.ServiceModel.DTO.Task.Task, ScrumSprint>((task, sprint) => task.ScrumSprintId == sprint.Id)
+            .LeftJoin<ScrumSprint, ScrumSprintConfigurationStatus>((sprint, status) =>
+                sprint.ScrumSprintConfigurationId == status.ScrumSprintConfigurationId)
+            .WBIn(task => task.Id, taskIds)
+            .Select<Shared.ServiceModel.DTO.Task.Task, ScrumSprint, ScrumSprintConfigurationStatus>((task, sprint, status) => new
+            {
+                TaskId = task.Id,
+                task.ScrumSprintId,
+                sprint.ScrumSprintConfigurationId,
+                status.TaskProgressStatusId
+            });
+
+        return await _dbConnector.Db.WBSelectAsync<Shared.ServiceModel.DTO.Task.Task, ScrumSprintConfigurationStatusDTO>(query);
     }
 }

@@ -13,6 +13,7 @@ using WorkBook.Tasks.DataAccess;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.RestEngine.Patching;
+using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Tasks.Logic
 {

@@ -23,7 +23,7 @@ namespace WorkBook.Tasks.Module
             appHost.RegisterService(typeof(BookingVisualizationService));
             appHost.RegisterService(typeof(TaskGanttVisualizationService));
             appHost.RegisterService(typeof(TaskResourceVisualizationService));
-            // appHost.RegisterService(typeof(ScrumService)); (service left out of the build)
+            appHost.RegisterService(typeof(ScrumService));
             // appHost.RegisterService(typeof(TaskRecurrenceService)); (service left out of the build)
             appHost.RegisterService(typeof(TaskBacklogPriorityService));
         }

@@ -10,6 +10,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
+using CompanySetting = WorkBook.Shared.Constants.CompanyVariableEnum;
 
 namespace WorkBook.Resources.DataAccess;
 

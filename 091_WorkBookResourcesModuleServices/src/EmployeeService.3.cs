@@ -35,6 +35,7 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
+using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 // using WorkBook.Shared.ServiceModel.Requests.Services; (namespace held by no part)
 // using WorkBook.Utility.Abstractions.ExternalServices; (namespace held by no part)
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ServiceStack;
 
 using WorkBook.RestEngine;
@@ -19,10 +20,36 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.DataAccess.Extensions;
 
 namespace WorkBook.Resources.Module.Services
 {
     public partial class EmployeeService : WorkBookService
     {
+        /// <summary>
+        /// The batch form that Get(EmployeeRequest) runs with one request: the employees of the requested ids (unknown
+        /// ids give no entry), as Get(EmployeePositionRequest[]) reads its positions.
+        /// </summary>
+        public async System.Threading.Tasks.Task<System.Collections.Generic.List<Employee>> Get(EmployeeRequest[] requests)
+        {
+            var ids = requests.Select(x => x.Id);
+            var responseModels = Db.From<Employee>()
+                                    .WBIn(x => x.Id, ids);
+
+            return await Db.WBSelectAsync(responseModels);
+        }
+
+        /// <summary>
+        /// Refuses a value that the given wbEnum header does not define, with the given message; no value (null) is not
+        /// checked.
+        /// </summary>
+        private System.Threading.Tasks.Task enumCheck(WBEnumsEnum id, int? value, MessageEnum message)
+        {
+            if (value.HasValue && !EnumValueCheck(id, value.Value))
+                throw new WorkBookMessageException(GetMessage(message), message);
+
+            return System.Threading.Tasks.Task.CompletedTask;
+        }
     }
 }

@@ -25,7 +25,6 @@ namespace WorkBook.Resources.Module.Services
     [Authenticate]
     public partial class EmployeeService : WorkBookService
     {
-        private readonly EmployeeDeactivateRequestExecutor employeeDeactivateRequestExecutor;
         private readonly IEmployeeLogic _employeeLogic;
 
         public EmployeeService()
@@ -34,7 +33,6 @@ namespace WorkBook.Resources.Module.Services
             var employeeDbContext = new EmployeeDbContext(_dbConnector);
             var doesItExistsQuerier = new DoesItExistsQuerier(_dbConnector);
 
-            employeeDeactivateRequestExecutor = new EmployeeDeactivateRequestExecutor(this, _dbConnector);
             _employeeLogic = new EmployeeLogic(this, _userSessionProvider, employeeDbContext, _workbookResolver, _notifier, _messageProvider, _runInProcessExecutor, _configurationFromDb, doesItExistsQuerier);
         }
 

@@ -10,5 +10,9 @@ namespace WorkBook.Resources.DataAccess.DTO
         public bool? CompanyIsActive { get; set; }
         public int? DepartmentId { get; set; }
         public bool? DepartmentIsActive { get; set; }
+        /// <summary>Where the department row comes from (DepartmentType), as EmployeeDbContext selects it.</summary>
+        public int? DepartmentTypeId { get; set; }
+        public bool? IsDepartmentApproveForCompany { get; set; }
+        public bool? IsDepartmentShowByDefaultForCompany { get; set; }
     }
 }

@@ -82,6 +82,8 @@ namespace WorkBook.Shared.Constants
 		WhereaboutWithTimeAllowOnlyRegularIntervals = 74,
 		WhereaboutWithTimeOption = 75,
 		// Configuration/Job/ValorationLevel: which amounts a job adjustment line carries over (074 JobAdjustmentService.6: "0".."4").
-		JobValorationLevel = 76
+		JobValorationLevel = 76,
+		// The company's calendar conflicts setting (056 EmployeeDbContext.GetCompVar20Value: "4" locks a holiday period's HolidayEarned).
+		CalendarsConflicts = 77
 	}
 }

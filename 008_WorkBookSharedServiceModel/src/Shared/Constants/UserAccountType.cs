@@ -54,6 +54,10 @@ namespace WorkBook.Shared.Constants
 		SuperUser = AdvancedUser,
 		// 080's RichTextApprovalService takes as approvers only resources of an account type below it (the
 		// internal account types 0-4); no file shows its id: a value of its own, the first above the PO user.
-		TradeReadOnly = 5
+		TradeReadOnly = 5,
+		// An employee's own user account (091 EmployeeService: manager / approver / substitute must be of it; 009
+		// EmployeeLogic lets its LDAP flag follow the request): the basic user, the highest account type that 091's
+		// flex adjustment still takes as an employee (UserAccountType > 3 is refused).
+		Employee = BasicUser
 	}
 }

@@ -26,6 +26,8 @@ namespace WorkBook.Shared.Constants
 		// The name 061's system variable value change compares with (only a developer may change other variables).
 		Dev = UserAccountType.Developer,
 		// The name 031's OAuth2 settings service compares the staff account type with.
-		Staff = UserAccountType.Staff
+		Staff = UserAccountType.Staff,
+		// The name 091's employee flex adjustments compare with (other users' flex is hidden above it).
+		BasicUser = UserAccountType.BasicUser
 	}
 }
