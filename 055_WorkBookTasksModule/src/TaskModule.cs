@@ -24,7 +24,7 @@ namespace WorkBook.Tasks.Module
             appHost.RegisterService(typeof(TaskGanttVisualizationService));
             appHost.RegisterService(typeof(TaskResourceVisualizationService));
             appHost.RegisterService(typeof(ScrumService));
-            // appHost.RegisterService(typeof(TaskRecurrenceService)); (service left out of the build)
+            appHost.RegisterService(typeof(TaskRecurrenceService));
             appHost.RegisterService(typeof(TaskBacklogPriorityService));
         }
     }

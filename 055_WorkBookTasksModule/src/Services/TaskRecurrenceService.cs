@@ -1,5 +1,6 @@
 using System.Data;
 using WorkBook.RestEngine;
+using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -395,19 +396,19 @@ namespace WorkBook.Tasks.Module.Services
         {
             // Load the "parent" task recurrence
             var sqlexp = Db.From<TaskRecurrenceBooking>();
-            sqlexp.Where(x => x.TaskRecurrenceId == request.TaskRecurrenceId);
+            sqlexp.Where(x => x.TaskRecurrenceId == request.Id);
 
             // If desired limit GetConflict query
             if (request.LastRecordAmount)
             {
-                sqlexp.Join<Shared.ServiceModel.DTO.Task.Task, TaskRecurrence>((x, y) => x.TaskId == y.TaskId);
-                sqlexp.Where<TaskRecurrence>(x => x.Id == request.TaskRecurrenceId);
+                sqlexp.Join<Shared.ServiceModel.DTO.Task.Task, TaskRecurrence>((x, y) => x.Id == y.TaskId);
+                sqlexp.Where<TaskRecurrence>(x => x.Id == request.Id);
                 // Filters to recurrences whose date range spans at least LastRecordAmount days.
                 sqlexp.Where<TaskRecurrence>(x => x.ToDate >= x.FromDate.AddDays(x.LastRecordAmount - 1));
             }
 
             // Check the task recurrence specfied exists
-            var item = await ResolveAsync<TaskRecurrence>(new TaskRecurrenceRequest { Id = request.TaskRecurrenceId });
+            var item = await ResolveAsync<TaskRecurrence>(new TaskRecurrenceRequest { Id = request.Id });
             if (item == null)
                 throw MessageException(MessageEnum.TaskRecurrenceNotFound);
 
@@ -849,13 +850,13 @@ namespace WorkBook.Tasks.Module.Services
                 if (recurrenceIds != null)
                 {
                     // Get bookings via taskrecurrencereferenceid if recurrenceIds is not null
-                    var rows = await Db.SelectAsync<CapacityUsed>(x => recurrenceIds.Contains(x.TaskRecurrenceReferenceId.Value));
+                    var rows = await Db.SelectAsync<CapacityUsed>(x => Sql.In(x.TaskRecurrenceBookingId, Db.From<TaskRecurrenceBooking>().Where(b => Sql.In(b.TaskRecurrenceId, recurrenceIds)).Select(b => b.Id)));
 
                     bookings = rows;
                 }
 
                 // Remove capacity used
-                await bookings.Select(x => DeleteBooking(new CapacityUsedDeleteBookingRequest { ReferenceId = x.ReferenceId, ResourceId = x.ResourceId, DayDate = x.DayDate, TaskId = taskId })).WhenAllAsync();
+                await bookings.Select(x => ResolveAsync<bool>(new CapacityUsedDeleteBookingRequest { ReferenceId = x.ReferenceId, ResourceId = x.ResourceId, DayDate = x.DayDate, TaskId = taskId }, "DELETE")).WhenAllAsync();
             });
         }
 
@@ -875,8 +876,8 @@ namespace WorkBook.Tasks.Module.Services
 
             // Rows with Conflict of 2 or more (capacity or fixed overlap) count as conflicted;
             // code 1 does not.
-            var withConflict = await q.Clone().Where<TaskRecurrenceBookingConflict>(x => x.Conflict >= 2).WBCountAsync<TaskRecurrenceBookingConflict>(Db);
-            var noConflict = await q.WBCountAsync<TaskRecurrenceBookingConflict>(Db);
+            var withConflict = await Db.WBCountAsync(q.Clone().Where<TaskRecurrenceBookingConflict>(x => x.Conflict >= 2));
+            var noConflict = await Db.WBCountAsync(q);
 
             // Every generated booking is conflicted
             if (withConflict == noConflict && noConflict != 0)

@@ -53,4 +53,17 @@ public static class EnumerableAsyncExtensions
         }
         return default;
     }
+    /// <summary>
+    /// Awaits every task of the sequence (055 TaskRecurrenceService removes its bookings so:
+    /// <c>await bookings.Select(x => ...).WhenAllAsync()</c>). A lazy sequence is awaited item by item as it is
+    /// enumerated, so that calls sharing one database connection never overlap.
+    /// </summary>
+    public static async Task WhenAllAsync(this IEnumerable<Task> tasks)
+    {
+        if (tasks == null) throw new ArgumentNullException(nameof(tasks));
+        foreach (var task in tasks)
+        {
+            await task.ConfigureAwait(false);
+        }
+    }
 }

@@ -50,9 +50,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Task
         public int RecurrenceInterval { get; set; }
 
         /// <summary>
-        /// Only for pattern 2, Weekly recurrence
+        /// The days of the week (DayOfWeek numbers, comma separated) of a daily recurrence; empty: every day. 055's
+        /// TaskRecurrenceService, the one reader, splits it so (it was a bool here, which no file read).
         /// </summary>
-        public bool DailyWeekdays { get; set; } = true;
+        public string DailyWeekdays { get; set; }
 
         /// <summary>
         /// Only for pattern 3, Monthly recurrence
@@ -144,5 +145,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.Task
         /// Internal flag, must be false when saving recurrence
         /// </summary>
         public bool BookingDone { get; set; }
+
+        /// <summary>
+        /// The number of days a recurrence spans at least for its bookings to be listed with LastRecordAmount (055's
+        /// TaskRecurrenceService compares ToDate with FromDate plus it).
+        /// </summary>
+        public int LastRecordAmount { get; set; }
     }
 }

@@ -51,5 +51,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Task
         /// whether or not the time of this booking is adjust, when overlapping/overbooking
         /// </summary>
         public bool Adjusted { get; set; }
+
+        /// <summary>
+        /// Set when the booking's capacity used has been made (055's TaskRecurrenceService resets it on every generation).
+        /// </summary>
+        public bool BookingDone { get; set; }
     }
 }

@@ -12,5 +12,15 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task.Visualization
     {
         [ApiMember(Name="Id", DataType="integer", Format="int32", IsRequired=true, ParameterType="path", Description="Id of the task recurrence record to visualize")]
         public int Id { get; set; }
+
+        /// <summary>
+        /// Limits the bookings to recurrences that span at least their LastRecordAmount days (055's TaskRecurrenceService).
+        /// </summary>
+        public bool LastRecordAmount { get; set; }
+
+        /// <summary>
+        /// Keeps only the conflicts on the recurrence's daily weekdays (055's TaskRecurrenceService).
+        /// </summary>
+        public bool OnlyDays { get; set; }
     }
 }
