@@ -416,5 +416,20 @@ namespace WorkBook.Resources.Logic
 				_ => requestLDAP.GetValueOrDefault()
 			};
 		}
+
+		/// <summary>
+		/// Saves the patch; when it sets an expiry date, the employee's capacity used (bookings) on the days after it are
+		/// deleted and their ids given back in bookingsRemoved (the caller tells of them and notifies the booking views).
+		/// </summary>
+		public async Task updateRelatedData(IPatchDataObject<Employee> po, List<int> bookingsRemoved)
+		{
+			await po.Execute();
+
+			if (po.GetChangedFields().Contains(nameof(Employee.ExpiryDate)) && po.Current.ExpiryDate != null)
+			{
+				var removed = await _dbContext.DeleteBookingsAfter(po.Current.Id, po.Current.ExpiryDate.Value.Date.AddDays(1));
+				bookingsRemoved.AddRange(removed);
+			}
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
@@ -60,4 +61,9 @@ public interface IEmployeeLogic
     /// Runs after creation, applying request values to the employee with id empId.
     /// </summary>
     Task UpdateNewEmployee(EmployeeCreateRequest request, int empId);
+    /// <summary>
+    /// Writes a patched employee with what goes with it (091's EmployeeService runs it in its transaction): the bookings
+    /// the employee has after a new expiry date are removed and their ids added to bookingsRemoved.
+    /// </summary>
+    Task updateRelatedData(IPatchDataObject<Employee> po, List<int> bookingsRemoved);
 }

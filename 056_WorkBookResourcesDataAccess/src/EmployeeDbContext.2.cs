@@ -1,6 +1,7 @@
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 
 namespace WorkBook.Resources.DataAccess;
 
@@ -53,5 +54,16 @@ public partial class EmployeeDbContext
         });
 
         return query;
+    }
+    public async Task<List<int>> DeleteBookingsAfter(int employeeId, DateTime fromDate)
+    {
+        var query = dbConnector.Db.From<CapacityUsed>()
+            .Where(x => x.ResourceId == employeeId && x.DayDate >= fromDate);
+
+        var ids = await dbConnector.Db.SelectAsync<int>(query.Clone().Select(x => x.Id));
+        if (ids.Count > 0)
+            await dbConnector.Db.DeleteAsync(query);
+
+        return ids;
     }
 }

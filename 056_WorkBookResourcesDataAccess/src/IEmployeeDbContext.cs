@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using WorkBook.Resources.DataAccess.DTO;
@@ -67,5 +68,10 @@ namespace WorkBook.Resources.DataAccess
         Task<UserAccountType?> GetEmployeeAcountType(int employeeId);
 
 		Task<CompanyAndDepartmentValidationData> GetCompanyAndDepartmentValidationData(int companyId, int departmentId);
+
+		/// <summary>
+		/// Deletes the employee's capacity used (bookings) from the given day on and returns their ids.
+		/// </summary>
+		Task<List<int>> DeleteBookingsAfter(int employeeId, DateTime fromDate);
 	}
 }

@@ -62,7 +62,7 @@ namespace WorkBook.Resources.Module.Services
             var employee = await Db.SingleByIdAsync<Employee>(request.Patch["Id"]);
             if (employee == null)
                 throw new WorkBookMessageException(GetMessage(MessageEnum.EmployeePatchNotFound), MessageEnum.EmployeePatchNotFound);
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await PatchObject<Employee>(request.Patch);
 
             // Self-edits by anyone other than an administrator, or a customer administrator with
             // employee setup rights in this employee's company, may change only DomainLoginName

@@ -51,5 +51,29 @@ namespace WorkBook.Resources.Module.Services
 
             return System.Threading.Tasks.Task.CompletedTask;
         }
+
+        /// <summary>
+        /// A resource the employee refers to (manager, approver, substitute, ...) must exist with an account type up to
+        /// the given one; no id (null) is not checked.
+        /// </summary>
+        private async System.Threading.Tasks.Task checkExistingResource(int? resourceId, MessageEnum message, UserAccountType accountType)
+        {
+            if (resourceId == null)
+                return;
+
+            var highest = (int)accountType;
+            if (!await Db.ExistsAsync(Db.From<Resource>().Where(x => x.Id == resourceId.Value && x.UserAccountType <= highest)))
+                throw new WorkBookMessageException(GetMessage(message), message);
+        }
+
+        /// <summary>
+        /// Tells the user who set the employee's expiry date which of the employee's bookings after it were removed
+        /// (channel "EmployeeExpiredBookingsRemoved", a name of its own).
+        /// </summary>
+        private System.Threading.Tasks.Task SendMessageRegardingExpiredResource(System.Collections.Generic.List<int> bookingIds, int resourceId, System.DateTime expiryDate)
+        {
+            SendToUser(UserSession.UserId, "EmployeeExpiredBookingsRemoved", new { ResourceId = resourceId, ExpiryDate = expiryDate, BookingIds = bookingIds });
+            return System.Threading.Tasks.Task.CompletedTask;
+        }
     }
 }

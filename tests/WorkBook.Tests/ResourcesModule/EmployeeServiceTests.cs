@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using WorkBook.Tests.Support;
 using Xunit;
@@ -32,5 +33,22 @@ public class EmployeeServiceTests
 
         Assert.Equal(2, host.Connection.Commands.Count);
         Assert.DoesNotContain("\"SysTeamData\"", host.Connection.Commands[1].CommandText);
+    }
+    [Fact]
+    public async Task A_user_who_is_not_an_administrator_may_change_only_the_domain_login_and_display_currency_of_the_own_employee()
+    {
+        using var host = ResourcesServiceTests.NewHost(out _);
+        host.Session.UserAccountType = 3;
+        host.Connection.Answer = cmd => cmd.CommandText.Contains("FROM \"Emp\"")
+            ? RecordingConnection.Table(new[] { "EmpId", "CompId", "EmpName" }, new object[] { 1, 4, "Ann" }) : null;
+
+        var refused = await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<object>(new EmployeePatchRequest
+        {
+            Patch = new Dictionary<string, string> { ["Id"] = "1", ["EmployeeName"] = "Anne" }
+        }, "PATCH"));
+
+        Assert.Equal(WorkBook.Shared.Constants.MessageEnum.EmployeeNotAllowedToEditThemselves, refused.MessageEnum);
+        Assert.DoesNotContain(host.Connection.Sql, sql => sql.StartsWith("UPDATE"));
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("AllowEmpSetup") && c.Values.Values.Contains(4));
     }
 }

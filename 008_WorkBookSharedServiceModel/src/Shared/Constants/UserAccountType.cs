@@ -58,6 +58,9 @@ namespace WorkBook.Shared.Constants
 		// An employee's own user account (091 EmployeeService: manager / approver / substitute must be of it; 009
 		// EmployeeLogic lets its LDAP flag follow the request): the basic user, the highest account type that 091's
 		// flex adjustment still takes as an employee (UserAccountType > 3 is refused).
-		Employee = BasicUser
+		Employee = BasicUser,
+		// A customer's own administrator (091 EmployeeService lets one with employee setup rights edit its own employee
+		// fully, as an administrator): no file shows its id, a value of its own.
+		CustomerAdministrator = 108
 	}
 }
