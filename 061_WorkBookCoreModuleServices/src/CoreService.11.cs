@@ -5,44 +5,44 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DataAccess.Entities;
-using WorkBook.Shared.Constants.Core;
-using WorkBook.Shared.Constants.Invoice;
-using WorkBook.Shared.Constants.Job;
-using WorkBook.Shared.Constants.Utility;
+// using WorkBook.Shared.ServiceModel.DataAccess.Entities; (namespace held by no part)
+// using WorkBook.Shared.Constants.Core; (namespace held by no part)
+// using WorkBook.Shared.Constants.Invoice; (namespace held by no part)
+// using WorkBook.Shared.Constants.Job; (namespace held by no part)
+// using WorkBook.Shared.Constants.Utility; (namespace held by no part)
 using WorkBook.Core.DataAccess;
-using WorkBook.RestEngine.Shared.Modules.Media;
+// using WorkBook.RestEngine.Shared.Modules.Media; (namespace held by no part)
 using WorkBook.Resources.Logic;
-using WorkBook.Core.Logic.Core;
-using WorkBook.Core.Logic.Core.Authentication;
-using WorkBook.Core.Logic.FormId.Attaching;
-using WorkBook.Core.Logic.FormId.Attaching.Params;
-using WorkBook.Core.Logic.Job;
-using WorkBook.Core.Logic.Media;
-using WorkBook.Core.Module.Mappings;
-using WorkBook.Shared.ServiceModel.DataAccess;
-using WorkBook.Shared.ServiceModel.DataAccess.Entities.SMS;
-using WorkBook.Shared.ServiceModel.DataAccess.Entities.Utility;
+// using WorkBook.Core.Logic.Core; (namespace held by no part)
+// using WorkBook.Core.Logic.Core.Authentication; (namespace held by no part)
+// using WorkBook.Core.Logic.FormId.Attaching; (namespace held by no part)
+// using WorkBook.Core.Logic.FormId.Attaching.Params; (namespace held by no part)
+// using WorkBook.Core.Logic.Job; (namespace held by no part)
+// using WorkBook.Core.Logic.Media; (namespace held by no part)
+// using WorkBook.Core.Module.Mappings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DataAccess; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DataAccess.Entities.SMS; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DataAccess.Entities.Utility; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.InterestCode;
-using WorkBook.Shared.ServiceModel.DTO.Invoice;
+// using WorkBook.Shared.ServiceModel.DTO.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Utility;
+// using WorkBook.Shared.ServiceModel.DTO.Utility; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Mediafile;
+// using WorkBook.Shared.ServiceModel.Mediafile; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Notifications;
-using WorkBook.Shared.ServiceModel.Requests.Control;
+// using WorkBook.Shared.ServiceModel.Requests.Control; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.InterestCode;
-using WorkBook.Shared.ServiceModel.Requests.Invoice;
+// using WorkBook.Shared.ServiceModel.Requests.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.KBF;
-using WorkBook.Shared.ServiceModel.Requests.KBF.Administrations;
-using WorkBook.Shared.ServiceModel.Requests.Media.Resources;
+// using WorkBook.Shared.ServiceModel.Requests.KBF; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.KBF.Administrations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Media.Resources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Shared;
-using WorkBook.Shared.ServiceModel.Requests.Utility;
+// using WorkBook.Shared.ServiceModel.Requests.Shared; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Utility; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.Core;
 
 namespace WorkBook.Core.Module.Services
@@ -95,7 +95,6 @@ namespace WorkBook.Core.Module.Services
         }
 
         [Authenticate]
-        [Route("/core/department/delete")]
         public async Task<bool> Post(DepartmentDeleteRequest request)
         {
             var result = false;
@@ -112,13 +111,13 @@ namespace WorkBook.Core.Module.Services
                 var validCompany = await Db.ExistsAsync(employeeCompanyExpression);
                 if (!validCompany)
                 {
-                    throw new WorkBookMessageException(GetMessage(StatusJobEnum.NoAccess),StatusJobEnum.NoAccess);
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.AccessDenied),MessageEnum.AccessDenied);
                 }
 
                 await CreateTransactionAsync(async () =>
                 {
                     result = await ResolveAsync<bool>(request, HttpMethods.Delete) && 
-                             await Db.DeleteByIdAsync<Shared.ServiceModel.DataAccess.Entities.Core.Department>(request.Id) > 0;
+                             await Db.DeleteByIdAsync<Shared.ServiceModel.DTO.Core.Department>(request.Id) > 0;
                 });
                 if (result)
                 {
@@ -131,35 +130,6 @@ namespace WorkBook.Core.Module.Services
                 }
             }
             return result;
-        }
-        
-        [Route("/core/interest/delete", HttpMethods.Delete)]
-        public async Task<bool> Delete(InterestDeleteRequest request)
-        {
-            if (request == null)
-                throw new ArgumentNullException(nameof(request));
-
-            var expression = Db.From<ResourceInterest>();
-            expression.Where(x => x.InterestId == request.Id);
-
-            if (!request.DeleteIfUsed)
-            {
-                var result = await Db.CountAsync(expression);
-                if (result > 0)
-                {
-                    throw new WorkBookMessageException(
-                        $"The interest code is still in use on {result} resources.");
-                }
-            }
-
-            var resourceInterest = await Db.SelectAsync(expression);
-            await this.ResolveAsync<bool>(resourceInterest.ToArray(), HttpMethods.Delete);
-
-            await Db.DeleteByIdAsync<WorkBook.Shared.ServiceModel.DTO.Core.InterestCode.Interest>(request.Id);
-
-            SendToChannel("InterestUpdated", new { InterestId = request.Id, Action = "Delete" });
-            
-            return true;
         }
     }
 }

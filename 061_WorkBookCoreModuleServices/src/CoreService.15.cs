@@ -21,43 +21,6 @@ namespace WorkBook.Core.Module.Services
     {
         #region "Attribute"
 
-        public async Task<bool> Delete(AttributeDeleteRequest request)
-        {
-            // Each table that can reference the attribute is checked in turn. The first match
-            // throws AttributeInUse, so nothing is broadcast and the method does not return true.
-            if (await Db.ExistsAsync<PipelineActivityAttribute>(x => x.AttributeId == request.Id))
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.AttributeInUse), MessageEnum.AttributeInUse);
-            }
-            else if (await Db.ExistsAsync<ResourceSearchAttribute>(x => x.AttributeId == request.Id))
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.AttributeInUse), MessageEnum.AttributeInUse);
-            }
-            else if (await Db.ExistsAsync<SubscriptionAttribute>(x => x.AttributeId == request.Id))
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.AttributeInUse), MessageEnum.AttributeInUse);
-            }
-            else if (await Db.ExistsAsync<SubscriptionCustomerAttribute>(x => x.AttributeId == request.Id))
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.AttributeInUse), MessageEnum.AttributeInUse);
-            }
-
-            await CreateTransactionAsync(async () =>
-            {
-
-            });
-
-            // This is reached only when no table references the attribute. Listeners get the
-            // attribute id with status "Delete".
-            SendToChannel("PipelineAttributeUpdated", new
-            {
-                Id = request.Id,
-                Status = "Delete"
-            });
-
-            return true;
-        }
-
         public async Task<bool> DeleteDetail(AttributeDetailDeleteRequest request)
         {
             // The detail id must belong to the given attribute, otherwise no row matches. The

@@ -8,62 +8,34 @@ using WorkBook.Core.Logic;
 using WorkBook.Shared;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Utilities;
+// using WorkBook.Utilities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using ServiceStack.OrmLite.Dapper;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Requests;
-using ServiceStack.Script;
+// using ServiceStack.Script; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.IconandColor;
 using System.Web;
-using WorkBook.Ipc;
+// using WorkBook.Ipc; (namespace held by no part)
 using Newtonsoft.Json;
-using WorkBook.Shared.Tool;
+// using WorkBook.Shared.Tool; (namespace held by no part)
 using System.Data;
 using Microsoft.AspNetCore.Http.Features;
 using WorkBook.Shared.ServiceModel.Requests.Core.Material;
 using WorkBook.Shared.ServiceModel.DTO.Core.Material;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.User;
+// using WorkBook.Shared.ServiceModel.DTO.Core.User; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.IconandColor;
 using Microsoft.Extensions.Logging;
-using RestSharp;
+// using RestSharp; (namespace held by no part)
 
 namespace WorkBook.Core.Module.Services
 {
     [Authenticate]
     public partial class CoreService : WorkBookService
     {
-        //
-        //       #   #          #      #       
-        //  ##    ##  #   ###   ####  ####   ## 
-        // #  #    #  #  #   # #       #    #   #
-        // #  #    #  #  ##### #       #     ### 
-        // #  #    #  #  #     #   #   #   ##   ##
-        // #  #   ### #   ### #    ##  ##  ##    #
-        //  ###                                 ##
 
-        #region Material
-        public async Task<List<MaterialGroup>> Get(MaterialTypesRequest request) 
-        {
-            // Every group with Id 1 or lower is excluded, so the default group must keep an Id no
-            // higher than 1.
-            return await Db.SelectAsync<MaterialGroup>((x) => x.Id > 1); // Ignore Default Material Group
-        }
-        public async Task<MaterialTypedDTO> Get(MaterialTypeRequest request)
-        {
-            // Returns null when no row matches the id.
-            return await Db.SingleAsync<MaterialTypedDTO>((x) => x.Id == request.Id);
-        }
-        public async Task<List<MaterialGroupDataVisualization>> Get(MaterialGroupMaterialsRequest request)
-        {
-            // The company is looked up by the caller's subscription. If no company has that id,
-            // null is passed on to the logic call.
-            var Company = await Db.SingleByIdAsync<Company>(Context.Subscription);
-            return await CoreLogic.GetMaterialsByGroup(Db, request.MaterialGroupId, Company);
-        }
-        #endregion
 
         //  ##                                                        
         //   #                                                        
@@ -96,51 +68,8 @@ namespace WorkBook.Core.Module.Services
             return await Db.SingleByIdAsync<Department>(request.Id);
         }
         #endregion
-        //                                                         
-        //                   #                                     
-        // #   # # #    ### ####    ####   ###  # ##   #### ### ## 
-        //  # #  # #  #   #  #     #      #   # ##  #      #  # # 
-        //   #   # #  #   #  #      ###   #   # # #   ###   #  #  
-        //  # #  # #  #   #  #         #  #   # #  # #      #  #  
-        // #   #  #    ###    ##  #####    ### #   #  #### ### ###
-
-        #region ICON and COLOR
-        public async Task<List<DayTypeColor>> Get(DayTypeColorsRequest request)
-        {
-            return await Db.SelectAsync<DayTypeColor>();
-        }
-        public async Task<DayTypeColor> Get(DayTypeColorRequest request)
-        {
-            // Returns null when no colour has this id.
-            return await Db.SingleByIdAsync<DayTypeColor>(request.Id);
-        }
-        #endregion
-
-        //  ##                 #    ###                              
-        // #  #                #    #  #                             
-        // #  #    ###    ### ###  #  #   ##   # #    ###  ###    ## 
-        // #  #   #  #   #  #  #   #  #  #  #  ####  #  #  #  #  # ##
-        //  ##    ##     ##   #   ####   ##   #  #  # ##  #     ##  
-        //       #         ##                                 ###   
-        #region COUNTRY
-        public async Task<List<CountryDTO>> Get(CountryListRequest request)
-        {
-            var sql = Db.From<CountryDTO>();
-            // Only countries that have at least one holiday calendar are listed.
-            var reservedSQL = Db.From<HolidayCountryCalendar>().Select(x => x.CountryId);
-            var reservedIds = new List<int>();
-            // The ids are distinct, so a country with several calendars still appears once.
-            reservedIds.AddRange(await Db.ColumnDistinctAsync<int>(reservedSQL));
-            sql.WBIn(x => x.Id, reservedIds);
-            return await Db.WBSelectAsync(sql);
 
 
-        }
-        public async Task<Tuple<int?, int?, int?>> Get(CountryValidationCheckRequest request)
-        {
-            return await CoreLogic.CheckForValidCountryByCompanyorId(Db, (int)request.CompanyId, (int)request.DepartmentId, 0);
-        }
-        #endregion
 
 
     }

@@ -11,14 +11,14 @@ using ServiceStack;
 using ServiceStack.Data;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Data;
+// using WorkBook.RestEngine.Data; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core.Attribute;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Attribute;
-using WorkBook.Shared.ServiceModel.Response.Core.Attribute;
+// using WorkBook.Shared.ServiceModel.Response.Core.Attribute; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Static.Attribute;
 using static System.Net.Mime.MediaTypeNames;
 using static ServiceStack.Diagnostics.Events;
@@ -28,6 +28,7 @@ using static ServiceStack.DtoUtils;
 namespace WorkBook.Core.Module.Services;
 
 using WorkBook.Shared.Channel;
+using EmployeeRoles = WorkBook.Shared.Constants.Roles;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 using Attribute = WorkBook.Shared.ServiceModel.DTO.Core.Attribute.Attribute;
@@ -50,7 +51,7 @@ public partial class CoreService : WorkBookService
 
         // The patch is only applied to po.Current here. Nothing is written until po.Execute runs
         // below.
-        var po = await this.PatchObject(_userSessionProvider, request.Patch);
+        var po = await this.PatchObject<Attribute>(_userSessionProvider, request.Patch);
 
         if (po.Changed(x => x.DefaultValue))
         {
@@ -200,14 +201,14 @@ public partial class CoreService : WorkBookService
         var result = await Db.InsertAsync(new AttributeDetail
         {
             Active = request.Active.Value,
-            AttributeId = request.AttributeId,
-            Text = request.Text,
+            AttributeId = request.Id,
+            Name = request.DetailName,
             UpdateResourceId = UserSession.UserId,
             UpdateDate = DateTime.Now
         }, true);
 
         // The key sent is the attribute id, not the new option's id.
-        SendToChannel("PipelineAttributeDetailUpdated", new av<int, string>(request.AttributeId, "Insert"));
+        SendToChannel("PipelineAttributeDetailUpdated", new av<int, string>(request.Id, "Insert"));
 
         // The row is reloaded by its generated id so the caller gets the stored values.
         return await Db.SingleByIdAsync<AttributeDetail>(result);
@@ -216,7 +217,7 @@ public partial class CoreService : WorkBookService
     [RequiredRole("2")]
     public async Task<AttributeDetail> Patch(AttributeDetailPatchRequest request)
     {
-        var po = await this.PatchObject(_userSessionProvider, request.Patch);
+        var po = await this.PatchObject<AttributeDetail>(_userSessionProvider, request.Patch);
 
         // Deactivating an option clears the attribute's default whenever the default is non-empty,
         // whichever option it names. This write happens before po.Execute and outside any

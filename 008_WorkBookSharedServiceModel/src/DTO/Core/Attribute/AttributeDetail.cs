@@ -42,4 +42,14 @@ public class AttributeDetail
 	/// </summary>
 	[Alias("IsActive")]
 	public bool Active { get; set; }
+
+	/// <summary>
+	/// The resource who last wrote the option (061's attribute detail insert sets it).
+	/// </summary>
+	public int? UpdateResourceId { get; set; }
+
+	/// <summary>
+	/// When the option was last written (061's attribute detail insert sets it).
+	/// </summary>
+	public System.DateTime? UpdateDate { get; set; }
 }
