@@ -15,7 +15,7 @@ using ServiceStack.OrmLite;
 namespace WorkBook.Core.Module.Services;
 
 [Authenticate]
-public class CurrencyService : WorkBookService {
+public partial class CurrencyService : WorkBookService {
 	public async Task<CurrencyDTO> Put(CurrenciesPutRequest request) {
 		//Is the currency already in the database?
 		bool exists = await this.Db.ExistsAsync<CurrencyDTO>(x => x.IsoCode == request.IsoCode);
@@ -65,7 +65,7 @@ public class CurrencyService : WorkBookService {
 		// currency behind.
 		int id = await this.CreateTransactionAsync(async delegate() {
 			//Store the currency
-			CurrencyDTO currency = new() {IsoCode = request.IsoCode, IsoName = request.IsoName, ISO4127 = iso4127, Symbol = request.Symbol, Formatting = request.Formatting ?? string.Empty, PreviousExchange = string.Empty, Deleted = request.Deleted, Offline = request.Offline, IsReportingCurrency = request.IsReportingCurrency};
+			CurrencyDTO currency = new() {IsoCode = request.IsoCode, Name = request.Name, Iso4127 = iso4127, CurrencySymbol = request.Symbol, Formatting = request.Formatting ?? string.Empty, PreviousExchange = string.Empty, Deleted = request.Deleted, Offline = request.Offline, ReportingCurrency = request.IsReportingCurrency};
 			int _id = (int)this.Db.Insert(currency, selectIdentity: true);
 			foreach(CurrencyRate rate in request.Rates) {
 				// Rates take the new identity, so any CurrencyId sent by the caller is
@@ -82,51 +82,11 @@ public class CurrencyService : WorkBookService {
 		// The currency is read back after the broadcast, so the caller gets it as stored.
 		return await this.Get(new CurrencyRequest { Id = id });
 	}
-	public async Task<CurrencyRate> Put(CurrencyRatePutRequest request, bool insertJobIsDirty = false, bool skipRebuild = false, bool allowInsertBaseCurrency = false) {
-		SqlParametersValidator.ValidateDateTime(request.StartDate, nameof(CurrencyRatePutRequest.StartDate));
-		// The time part is dropped so the duplicate check below matches on the calendar day only.
-		request.StartDate = request.StartDate.Date;
-
-		//We need to check it's not the base currency - the base currency does not take rates in its own table.
-		if(!allowInsertBaseCurrency) {
-			// With allowInsertBaseCurrency unset, a table is rejected when its base currency is
-			// the one being rated.
-			bool tableExists = await ServiceStackHacks.ExistsAsync(this.Db, this.Db.From<CurrencyTable>().Where(x => x.Id == request.CurrencyTableId && x.BaseCurrencyId == request.CurrencyId));
-			if(tableExists) {
-				throw new WorkBookMessageException(this.GetMessage(MessageEnum.ErrorCurrencyValidTableRequiredToSave));
-			}
-		}
-
-		//Is the rate already in the database?
-		bool existsRate = await ServiceStackHacks.ExistsAsync(this.Db, this.Db.From<CurrencyRate>().Where(x => x.CurrencyTableId == request.CurrencyTableId && x.CurrencyId == request.CurrencyId && x.StartDate == request.StartDate));
-		if(existsRate) {
-			throw new WorkBookMessageException(this.GetMessage(MessageEnum.ErrorCurrencyRateDuplicate));
-		}
-		if(request.Rate == 0m) {
-			throw new WorkBookMessageException(this.GetMessage(MessageEnum.ValidationZeroNotAllowed));
-		}
-
-		int id = await this.CreateTransactionAsync(async delegate() {
-			//Store the currency rate
-			if(request.Id > 0) {
-				// A zero Id lets the database assign the identity instead of reusing the caller's
-				// value.
-				request.Id = 0; //Should not be coming in here - should have come in with a Post
-			}
-
-			//Do the insert
-			int _id = (int)this.Db.Insert(request, selectIdentity: true);
-
-			return _id;
-		});
-
-		return await this.Get(new CurrencyRateRequest { Id = id });
-	}
 	public async Task Revalue(CurrencyRevaluation current) {
 		//Check to see if the revaluation has already been set.
 		//Doing this before the transaction means the original revaluation stands. i.e. it won't change over-rides
 		//If the revaluation request comes in wrapped in a transaction then it's up to the coder to make sure the over-ride works appropriately.
-		bool revaluationSet = await this.Db.ExistsAsync<CurrencyRevaluation>(x => x.CurrencyId == current.CurrencyId && x.CurrencyTableId == current.CurrencyTableId && x.Period == current.Period);
+		bool revaluationSet = await this.Db.ExistsAsync<CurrencyRevaluation>(x => x.CurrencyId == current.CurrencyId && x.CurrencyTableId == current.CurrencyTableId && x.Date == current.Date);
 		// Only the first revaluation for a currency, table and period is kept. Later ones are
 		// ignored, not merged.
 		if(!revaluationSet) {

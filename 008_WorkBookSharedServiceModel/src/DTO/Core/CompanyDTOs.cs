@@ -251,6 +251,18 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
 
         [ApiMember(Name = "CurrencySymbol", DataType = "string", IsRequired = false, Description = "The symbol of the currency.")]
         public string CurrencySymbol { get; set; }
+
+        /// <summary>The display format of amounts in the currency (061's currency insert stores it; empty when none is sent).</summary>
+        public string Formatting { get; set; }
+
+        /// <summary>The previous exchange text (061's currency insert stores it empty).</summary>
+        public string PreviousExchange { get; set; }
+
+        /// <summary>Whether the currency is deleted (061's currency insert stores it from the request).</summary>
+        public bool Deleted { get; set; }
+
+        /// <summary>Whether the currency is offline (061's currency insert stores it from the request).</summary>
+        public bool Offline { get; set; }
     }
 
     [Alias("CurrencyRate")]
@@ -390,6 +402,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         public int JournalNumber { get; set; }
         [Alias("CurrencyID")]
         public int? CurrencyId { get; set; }
+        /// <summary>The currency table the revaluation belongs to (061's Revalue keeps one per currency, table and period).</summary>
+        public int? CurrencyTableId { get; set; }
         /// <summary>
         /// PerDate is the period date used for the revaluation.
         /// </summary>

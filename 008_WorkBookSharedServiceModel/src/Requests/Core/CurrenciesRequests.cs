@@ -70,5 +70,15 @@ namespace WorkBook.Shared.ServiceModel.Requests.Core
         /// <inheritdoc cref="CurrencyDTO.Rates" />
         [ApiMember(Description = "List of currency rates to import. Rate or factor must be provided, factor takes precedence if both are provided.", IsRequired = true, ParameterType = "body")]
         public List<CurrencyRate> Rates { get; set; }
+        /// <summary>The symbol of the currency (061's currency insert stores it).</summary>
+        public string Symbol { get; set; }
+        /// <summary>The display format of amounts in the currency.</summary>
+        public string Formatting { get; set; }
+        /// <summary>Whether the currency is stored as deleted.</summary>
+        public bool Deleted { get; set; }
+        /// <summary>Whether the currency is stored as offline.</summary>
+        public bool Offline { get; set; }
+        /// <summary>Whether the currency is a reporting currency.</summary>
+        public bool IsReportingCurrency { get; set; }
     }
 }
