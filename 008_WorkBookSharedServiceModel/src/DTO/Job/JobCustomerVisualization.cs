@@ -33,5 +33,18 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
         [BelongTo(typeof(Job))]
         [ForeignKeyInformation(typeof(Core.Company))]
         public int CompanyId { get; set; }
+        /// <summary>
+        /// The employee the job is offered to (the subsistence allowance employee jobs list reads the rows of one
+        /// employee).
+        /// </summary>
+        public int EmployeeId { get; set; }
+        /// <summary>
+        /// The row is a job (the subsistence allowance employee jobs list keeps only jobs).
+        /// </summary>
+        public bool IsJob { get; set; }
+        /// <summary>
+        /// The job is marked not to be used; null counts as in use.
+        /// </summary>
+        public bool? NoUse { get; set; }
     }
 }

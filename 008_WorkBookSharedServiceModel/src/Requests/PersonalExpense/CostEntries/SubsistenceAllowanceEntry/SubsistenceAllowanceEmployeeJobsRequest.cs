@@ -18,5 +18,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.Subs
         /// </summary>
         [ApiMember(Name = "JobMode", Description = "Which jobs to return. 1: own, 2: team, 3: all. Defaults to 2.", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = false)]
         public int? JobMode { get; set; }
+
+        /// <summary>
+        /// Further conditions on the jobs (field name → value); they narrow the list, never widen it.
+        /// </summary>
+        [ApiMember(Name = "CustomQuery", Description = "Further conditions on the jobs: field name and value.", ParameterType = "query", IsRequired = false)]
+        public Dictionary<string, string> CustomQuery { get; set; }
     }
 }

@@ -6,7 +6,7 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Exceptions;
 using WorkBook.RestEngine.Patching;
-// using WorkBook.RestEngine.Results.Query; (namespace held by no part)
+using WorkBook.RestEngine.Results.Query;
 // using WorkBook.RestEngine.Shared.Prototypes.Provider; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -29,73 +29,6 @@ public partial class SubsistenceAllowanceEntryService : WorkBookService
 {
     #region Get - Subsistence
 
-    /// <summary>
-    /// Returns the setup entry for request.Id, overlaid with values from the job's allowance group
-    /// when the group's row for it is active and not marked DoNotUse; otherwise the setup values
-    /// come back unchanged.
-    /// </summary>
-    public async Task<SubsistenceAllowance> Get(SubsistenceAllowanceJobSubsistanceRequest request)
-    {
-        var job = await Db.SingleByIdAsync<Job>(request.JobId) ?? throw new WorkBookMessageException(
-            GetMessage(MessageEnum.JobCouldNotBeFoundForTheItemWithTheId), MessageEnum.JobCouldNotBeFoundForTheItemWithTheId);
-
-        var subsistence = await Get(new SubsistenceAllowanceSetupEntryRequest { Id = request.Id });
-
-        if (subsistence is null)
-        {
-            throw new WorkBookMessageException(GetMessage(MessageEnum.SubSistanceNoEntryFound),
-                MessageEnum.SubSistanceNoEntryFound);
-        }
-
-        if (job.SubsistenceAllowanceGrpId.HasValue)
-        {
-            var subsistenceSetup = await
-                ResolveAsync<SubsistenceAllowanceGroupDataVisualization>(
-                    new SubsistenceAllowanceSetupAllowanceEntriesSingleRequest
-                    {
-                        CompanyId = job.CompanyId, GroupId = job.SubsistenceAllowanceGrpId.Value,
-                        SubsistenceId = request.Id
-                    });
-
-            // A null DoNotUse counts as false, so only an explicit true suppresses the group
-            // values.
-            if (subsistenceSetup is { Active: true } && !subsistenceSetup.DoNotUse.GetValueOrDefault())
-            {
-                if (subsistenceSetup.CurrencyId.HasValue)
-                {
-                    subsistence.CurrencyId = subsistenceSetup.CurrencyId.Value;
-                }
-
-                if (subsistenceSetup.UnitRate.HasValue)
-                {
-                    subsistence.UnitRate = subsistenceSetup.UnitRate.Value;
-                }
-
-                // CalculatorUnit is copied even when null, unlike the other fields, which keep the
-                // setup value when the group has none.
-                subsistence.CalculatorUnit = subsistenceSetup.CalculatorUnit;
-
-                // Cost prefers the group's Cost, then its DefaultCost; with neither, the setup
-                // cost stays.
-                if (subsistenceSetup.Cost.HasValue)
-                {
-                    subsistence.Cost = subsistenceSetup.Cost.Value;
-                }
-                else if (subsistenceSetup.DefaultCost.HasValue)
-                {
-                    subsistence.Cost = subsistenceSetup.DefaultCost.Value;
-                }
-
-                if (subsistenceSetup.UnitRateSale.HasValue)
-                {
-                    subsistence.Sale = subsistenceSetup.UnitRateSale.Value;
-                }
-            }
-        }
-
-        return subsistence;
-    }
-
     [RequiredRole("Employee")]
     public async Task<SubsistenceAllowanceApprover> Patch(SubsistenceAllowanceApproverRequest request)
     {
@@ -108,7 +41,7 @@ public partial class SubsistenceAllowanceEntryService : WorkBookService
         // changes SubsistenceId is still checked against the entry the approver belonged to.
         var po = await this.PatchObject(_userSessionProvider, request.Patch);
 
-        var entry = await Db.SingleByIdAsync<JobSubsistenceAllowance>(po.Original.SubsistenceId) ??
+        var entry = await Db.SingleByIdAsync<JobSubsistenceAllowance>((object)po.Original.SubsistenceId) ??
                     throw new WorkBookMessageException(GetMessage(MessageEnum.SubSistanceNoEntryFound),
                         MessageEnum.SubSistanceNoEntryFound);
 
@@ -172,35 +105,6 @@ public partial class SubsistenceAllowanceEntryService : WorkBookService
 
         return true;
     }
-    public async Task<List<EmployeeCreditorMappingVisualization>> Get(SubsistenceAllowanceEmployeeCreditorsRequest request)
-    {
-        // An unknown employee raises an error instead of returning an empty list, so callers can
-        // tell the two apart.
-        if (!await Db.ExistsAsync<Employee>(x => x.Id == request.EmployeeId))
-        {
-            throw new WorkBookMessageException(GetMessage(MessageEnum.EmployeeCouldNotBeFound),
-                MessageEnum.EmployeeCouldNotBeFound);
-        }
-
-        var expr = Db.From<EmployeeCreditorMappingVisualization>();
-
-        // Only unblocked creditor mappings flagged for subsistence allowance are offered.
-        // CompanyId and CreditorId narrow the list further when given.
-        expr.Where(x => !x.Blocked && x.UseSubsistenceAllowance && x.EmployeeId == request.EmployeeId);
-
-        if (request.CompanyId.HasValue)
-        {
-            expr.Where(x => x.CompanyId == request.CompanyId.Value);
-        }
-
-        if (request.CreditorId.HasValue)
-        {
-            expr.Where(x => x.AccountId == request.CreditorId.Value);
-        }
-
-        return await Db.SelectAsync(expr);
-    }
-
     public async Task<List<JobCustomerVisualization>> Get(SubsistenceAllowanceEmployeeJobsRequest request)
     {
         var job = request.CustomQuery
