@@ -18,7 +18,7 @@ namespace WorkBook.PersonalExpense.Module
         public void Register(IAppHost appHost)
         {
             appHost.RegisterService(typeof(CostEntryService));
-            // appHost.RegisterService(typeof(TimeEntryService)); (service left out of the build)
+            appHost.RegisterService(typeof(TimeEntryService));
             appHost.RegisterService(typeof(ExpenseEntryService));
             appHost.RegisterService(typeof(MileageEntryService));
             appHost.RegisterService(typeof(MaterialEntryService));

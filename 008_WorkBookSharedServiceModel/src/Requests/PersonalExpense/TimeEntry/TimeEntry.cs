@@ -45,6 +45,24 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry
         /// </summary>
         [ApiMember(Name = "Id", Description = "The Id of the job to get the time entry.", ParameterType = "Path", DataType = "integer", Format = "int32", IsRequired = true)]
         public int Id { get; set; }
+
+        /// <summary>
+        /// The employee whose time entries are summed; the current user when not given.
+        /// </summary>
+        [ApiMember(Name = "EmployeeId", Description = "The employee whose entries are summed. Defaults to the current user.", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = false)]
+        public int? EmployeeId { get; set; }
+
+        /// <summary>
+        /// First registration date summed; no lower bound when not given.
+        /// </summary>
+        [ApiMember(Name = "StartDate", Description = "First registration date summed.", ParameterType = "query", DataType = "string", Format = "date-time", IsRequired = false)]
+        public DateTime? StartDate { get; set; }
+
+        /// <summary>
+        /// Last registration date summed; no upper bound when not given.
+        /// </summary>
+        [ApiMember(Name = "EndDate", Description = "Last registration date summed.", ParameterType = "query", DataType = "string", Format = "date-time", IsRequired = false)]
+        public DateTime? EndDate { get; set; }
     }
 
     /// <summary>

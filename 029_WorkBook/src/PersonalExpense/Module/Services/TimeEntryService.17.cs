@@ -44,15 +44,6 @@ namespace WorkBook.PersonalExpense.Module.Services
             return await Db.SingleByIdAsync<Tariff>(request.Id);
         }
 
-        public async Task<List<Tariff>> Get(TariffsRequest request) 
-        { 
-            var query = Db.From<Tariff>();
-            if(request.Active != null)
-                query.Where(x => x.Active == request.Active.Value);
-            query.OrderBy(x => x.Name);
-            return await Db.SelectAsync(query);
-        }
-
         public async Task<TimeRegDTO> Get(RawTimeEntryRequest request)
         {
             return await Db.SingleByIdAsync<TimeRegDTO>(request.Id);

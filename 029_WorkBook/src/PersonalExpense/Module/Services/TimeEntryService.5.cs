@@ -16,6 +16,7 @@ using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 // using WorkBook.Shared.ServiceModel.Enums.PersonalExpense; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.ExpressionVisitors;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 // using WorkBook.Shared.ServiceModel.Responses.Common; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Responses.PersonalExpense; (namespace held by no part)
@@ -192,33 +193,6 @@ public partial class TimeEntryService : WorkBookService
     #region TimeEntry Requests
 
     /// <summary>
-    ///     Get Employee Ids according to the Allow TimeEntry for Any Employee Manager user right on ResourceType Page.
-    /// </summary>
-    /// <param name="request"></param>
-    /// <returns></returns>
-    public async Task<List<int>> Get(TimeEntryAllowedEmployeesListRequest request)
-    {
-        var query = Db.From<Employee>();
-
-        query.Join<Employee, Resource>((e, r) => e.Id == r.Id);
-        // Limits results to companies the current user is linked to. The access filter below
-        // narrows this further.
-        query.Join<Employee, EmployeeCompany>((e, ec) => ec.EmployeeId == UserSession.UserId
-                                                         && e.CompanyId == ec.CompanyId);
-        if (request.CompanyId.HasValue)
-            query.Where<EmployeeCompany>(ec => ec.CompanyId == request.CompanyId.Value);
-
-        if (request.Active.HasValue) query.Where<Employee>(e => e.Active == request.Active);
-
-        query
-            .Where<EmployeeCompany, Employee>(GetAccessFunc())
-            .Where<Resource>(r => r.UserAccountType < (int)UserAccountType.DefaultAccount)
-            .Select(x => x.Id);
-
-        return await Db.ColumnAsync<int>(query);
-    }
-
-    /// <summary>
     ///     Copy entries from a task
     /// </summary>
     /// <param name="request"></param>
@@ -238,6 +212,59 @@ public partial class TimeEntryService : WorkBookService
     {
         return await AutoAddTimeEntries(request.Id, request.Scope, request.DateRegistered,
             request.OverrideEmployeeTimeReg);
+    }
+
+    /// <summary>
+    ///     Adds to the time sheet of the week of <paramref name="date"/> (today when not given) the tasks that the list of
+    ///     tasks to add (TimeEntryListAddJobAndTask, with the given scope) offers the resource, for the resource or, without
+    ///     one, every active employee; an employee who need not enter time is skipped unless the override is set.
+    ///     Each task goes in through the in-process TimeRegistrationAddTaskWeek request.
+    /// </summary>
+    private async Task<bool> AutoAddTimeEntries(int? resourceId, int scope, DateTime? date, bool? overrideEmployeeTimeReg)
+    {
+        var employees = Db.From<Employee>().Where(x => x.Active);
+        if (resourceId.HasValue)
+            employees.Where(x => x.Id == resourceId.Value);
+        if (overrideEmployeeTimeReg != true)
+            employees.Where(x => x.TimeRegistration);
+        employees.Select(x => x.Id);
+
+        var registrationDate = (date ?? DateTime.Now).Date;
+        foreach (var employeeId in await Db.ColumnAsync<int>(employees))
+        {
+            var tasks = await Db.SqlListAsync<TimeEntryAllowedEntryDTO>("exec TimeEntryListAddJobAndTask @UID,  @EmpId, @Scope, @ShowCompletedTask, @ShowFutureTask ",
+                new { UID = UserSession.UserId, EmpId = employeeId, Scope = scope, ShowCompletedTask = false, ShowFutureTask = false });
+
+            foreach (var task in tasks.Where(x => x.TaskId.HasValue))
+            {
+                await ResolveAsync<int>(new TimeRegistrationAddTaskWeek
+                {
+                    EmployeeId = employeeId,
+                    JobId = task.JobId,
+                    TaskId = task.TaskId,
+                    Date = registrationDate
+                }, "POST");
+            }
+        }
+
+        return true;
+    }
+
+    /// <summary>
+    ///     Refuses access to another employee's time entries unless the user has the time or finance right for that
+    ///     employee (<see cref="GetAccessFunc" />); one's own entries need no right.
+    /// </summary>
+    private async Task employeeAccessCheck(int? employeeId)
+    {
+        if (employeeId == UserSession.UserId)
+            return;
+
+        var query = Db.From<EmployeeCompany>()
+            .Join<EmployeeCompany, Employee>((ec, e) => ec.CompanyId == e.CompanyId)
+            .Where<EmployeeCompany, Employee>(GetAccessFunc(employeeId));
+
+        if (!await ServiceStackHacks.ExistsAsync(Db, query))
+            throw MessageException(MessageEnum.TimeEntry_AdministratorRightsNeeded_92807811_ID);
     }
 
     //Get Basic Access Function
@@ -268,9 +295,12 @@ public partial class TimeEntryService : WorkBookService
             var basicAccessFunc = GetBasicAccessFunc();
 
             // Builds one filter that requires both the specific resource match and the basic
-            // access rule for the current user.
+            // access rule for the current user; the basic rule's parameters are bound to those of
+            // the resource match, so the one lambda declares every parameter its body reads.
+            var basicAccessBody = new ReplaceExpressionVisitor(basicAccessFunc.Parameters[0], managerEmployeeFunc.Parameters[0]).Visit(
+                new ReplaceExpressionVisitor(basicAccessFunc.Parameters[1], managerEmployeeFunc.Parameters[1]).Visit(basicAccessFunc.Body));
             return Expression.Lambda<Func<EmployeeCompany, Employee, bool>>
-            (Expression.AndAlso(managerEmployeeFunc.Body, basicAccessFunc.Body), managerEmployeeFunc.Parameters);
+            (Expression.AndAlso(managerEmployeeFunc.Body, basicAccessBody), managerEmployeeFunc.Parameters);
         }
 
         return GetBasicAccessFunc();
