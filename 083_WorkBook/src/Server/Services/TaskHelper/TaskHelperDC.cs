@@ -1,6 +1,7 @@
 namespace WorkBook.Server.Services.TaskHelper {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
     

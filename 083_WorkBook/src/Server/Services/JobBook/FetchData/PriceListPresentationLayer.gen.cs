@@ -17,6 +17,19 @@ namespace WorkBook.Server.Services.JobBook.FetchData
         "ta")]
     public sealed partial class PriceListPresentationLayer : Entity
     {
+        #region Extensibility Method Definitions
+        partial void OnActivityIdChanging(System.Nullable<int> value);
+        partial void OnActivityIdChanged();
+        partial void OnEmployeeGroupingIdChanging(System.Nullable<int> value);
+        partial void OnEmployeeGroupingIdChanged();
+        partial void OnEmployeeGroupingTypeChanging(System.Nullable<int> value);
+        partial void OnEmployeeGroupingTypeChanged();
+        partial void OnPriceListIdChanging(System.Nullable<int> value);
+        partial void OnPriceListIdChanged();
+        partial void OnRecordIdChanging(int value);
+        partial void OnRecordIdChanged();
+        #endregion
+
         /// <summary>
         /// Backing field for the 'ActivityId' property.
         /// </summary>

@@ -3,6 +3,7 @@ namespace WorkBook.Server.Services.PipelineManagement.PipelineReporting {
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using System.Linq;
     using System.Runtime.Serialization;
     using System.ServiceModel;
@@ -145,6 +146,7 @@ namespace WorkBook.Server.Services.PipelineManagement.ResourceSearches {
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
+    using System.ComponentModel.DataAnnotations.Schema;
     using System.Linq;
     using System.Runtime.Serialization;
     using System.ServiceModel;

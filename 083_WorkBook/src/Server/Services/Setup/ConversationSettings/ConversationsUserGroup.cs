@@ -35,7 +35,7 @@ namespace WorkBook.Server.Services.Setup.ConversationSettings
         /// </summary>
         [Key()]
         [DataMember()]
-        [DatabaseGenerated(value=DatabaseGeneratedOption.Identity)]
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Editable(false, AllowInitialValue=true)]
         [RoundtripOriginal()]
         [ConcurrencyCheck()]

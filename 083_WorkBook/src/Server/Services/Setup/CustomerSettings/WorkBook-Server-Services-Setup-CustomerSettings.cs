@@ -35,7 +35,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
         /// </summary>
         [Key()]
         [DataMember()]
-        [DatabaseGenerated(value=DatabaseGeneratedOption.Identity)]
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [ConcurrencyCheck()]
         [RoundtripOriginal()]
         public Nullable<int> CurrencyID
@@ -546,7 +546,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
         /// </summary>
         [Key()]
         [DataMember()]
-        [DatabaseGenerated(value=DatabaseGeneratedOption.Identity)]
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Editable(false, AllowInitialValue=true)]
         [RoundtripOriginal()]
         [ConcurrencyCheck()]

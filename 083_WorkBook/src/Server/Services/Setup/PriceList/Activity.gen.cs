@@ -16,6 +16,13 @@ namespace WorkBook.Server.Services.Setup.PriceList
     [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.Setup.PriceList")]
     public sealed partial class Activity : Entity
     {
+        #region Extensibility Method Definitions
+        partial void OnActivittyTextChanging(string value);
+        partial void OnActivittyTextChanged();
+        partial void OnActivityIdChanging(int value);
+        partial void OnActivityIdChanged();
+        #endregion
+
         /// <summary>
         /// Backing field for the 'ActivittyText' property.
         /// </summary>

@@ -17,6 +17,31 @@ namespace WorkBook.Server.Services.Setup.PriceList
     [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.Setup.PriceList")]
     public sealed partial class PricelistPresentationLayer : Entity
     {
+        #region Extensibility Method Definitions
+        partial void OnActivityIdChanging(System.Nullable<int> value);
+        partial void OnActivityIdChanged();
+        partial void OnEmployeeGroupingIdChanging(System.Nullable<int> value);
+        partial void OnEmployeeGroupingIdChanged();
+        partial void OnEmployeeGroupingTypeChanging(System.Nullable<int> value);
+        partial void OnEmployeeGroupingTypeChanged();
+        partial void OnExternalCostChanging(System.Nullable<decimal> value);
+        partial void OnExternalCostChanged();
+        partial void OnExternalProfitFactorChanging(System.Nullable<decimal> value);
+        partial void OnExternalProfitFactorChanged();
+        partial void OnHourSaleChanging(System.Nullable<decimal> value);
+        partial void OnHourSaleChanged();
+        partial void OnMaterialsUnitSaleChanging(System.Nullable<decimal> value);
+        partial void OnMaterialsUnitSaleChanged();
+        partial void OnMaxPerTimeEntryChanging(System.Nullable<decimal> value);
+        partial void OnMaxPerTimeEntryChanged();
+        partial void OnPricelistChanging(Pricelist value);
+        partial void OnPricelistChanged();
+        partial void OnPriceListIdChanging(System.Nullable<int> value);
+        partial void OnPriceListIdChanged();
+        partial void OnRecordIdChanging(int value);
+        partial void OnRecordIdChanged();
+        #endregion
+
         /// <summary>
         /// Backing field for the 'ActivityId' property.
         /// </summary>

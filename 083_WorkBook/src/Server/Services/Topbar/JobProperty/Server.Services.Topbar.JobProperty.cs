@@ -3,6 +3,7 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
+    using DataAnnotations = System.ComponentModel.DataAnnotations;
     using System.Diagnostics.CodeAnalysis;
     using System.ServiceModel.DomainServices.Client;
     using System.Runtime.Serialization;
