@@ -1337,5 +1337,59 @@ namespace WorkBook.Server.Services.JobBook
             // adds nothing.
             return (this.JobID.ToString() + (" - " + this.JobNavn));
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityCollection<AcJobStatusBudgetTimeInfo> _acJobStatusBudgetTimeInfos;
+
+        /// <summary>
+        /// Gets the collection of associated <see cref="AcJobStatusBudgetTimeInfo"/> entities (the other side of 'Job_AcJobStatusBudgetTimeInfo').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("Job_AcJobStatusBudgetTimeInfo", "JobID", "JobId")]
+        public global::System.ServiceModel.DomainServices.Client.EntityCollection<AcJobStatusBudgetTimeInfo> AcJobStatusBudgetTimeInfos {
+            get {
+                if ((this._acJobStatusBudgetTimeInfos == null)) {
+                    this._acJobStatusBudgetTimeInfos = new global::System.ServiceModel.DomainServices.Client.EntityCollection<AcJobStatusBudgetTimeInfo>(this, "AcJobStatusBudgetTimeInfos", this.FilterAcJobStatusBudgetTimeInfos, this.AttachAcJobStatusBudgetTimeInfos, this.DetachAcJobStatusBudgetTimeInfos);
+                }
+                return this._acJobStatusBudgetTimeInfos;
+            }
+        }
+
+        private void AttachAcJobStatusBudgetTimeInfos(AcJobStatusBudgetTimeInfo entity) {
+            entity.Job = this;
+        }
+
+        private void DetachAcJobStatusBudgetTimeInfos(AcJobStatusBudgetTimeInfo entity) {
+            entity.Job = null;
+        }
+
+        private bool FilterAcJobStatusBudgetTimeInfos(AcJobStatusBudgetTimeInfo entity) {
+            return (entity.JobId == this.JobID);
+        }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityCollection<RessSel> _ressSels;
+
+        /// <summary>
+        /// Gets the collection of associated <see cref="RessSel"/> entities (the other side of 'Job_RessSel').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("Job_RessSel", "SelID", "SelID")]
+        public global::System.ServiceModel.DomainServices.Client.EntityCollection<RessSel> RessSels {
+            get {
+                if ((this._ressSels == null)) {
+                    this._ressSels = new global::System.ServiceModel.DomainServices.Client.EntityCollection<RessSel>(this, "RessSels", this.FilterRessSels, this.AttachRessSels, this.DetachRessSels);
+                }
+                return this._ressSels;
+            }
+        }
+
+        private void AttachRessSels(RessSel entity) {
+            entity.Job = this;
+        }
+
+        private void DetachRessSels(RessSel entity) {
+            entity.Job = null;
+        }
+
+        private bool FilterRessSels(RessSel entity) {
+            return (entity.SelID == this.SelID);
+        }
     }
 }

@@ -469,6 +469,67 @@ namespace WorkBook.Server.Services.JobBook {
         public override string ToString() {
             return this.ProjektNavn.ToString();
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<RessProdukt> _ressProdukts;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="RessProdukt"/> entity (the other side of 'RessProjekter_RessProdukt').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("RessProjekter_RessProdukt", "ProjektID", "ProduktID")]
+        public RessProdukt RessProdukts {
+            get {
+                if ((this._ressProdukts == null)) {
+                    this._ressProdukts = new global::System.ServiceModel.DomainServices.Client.EntityRef<RessProdukt>(this, "RessProdukts", this.FilterRessProdukts);
+                }
+                return this._ressProdukts.Entity;
+            }
+            set {
+                RessProdukt previous = this.RessProdukts;
+                if ((previous != value)) {
+                    this.ValidateProperty("RessProdukts", value);
+                    if ((previous != null)) {
+                        this._ressProdukts.Entity = null;
+                        previous.RessProjekter = null;
+                    }
+                    this._ressProdukts.Entity = value;
+                    if ((value != null)) {
+                        value.RessProjekter = this;
+                    }
+                    this.RaisePropertyChanged("RessProdukts");
+                }
+            }
+        }
+
+        private bool FilterRessProdukts(RessProdukt entity) {
+            return (entity.ProduktID == this.ProjektID);
+        }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityCollection<RessProdukt> _ressProdukts1;
+
+        /// <summary>
+        /// Gets the collection of associated <see cref="RessProdukt"/> entities (the other side of 'RessProjekter_RessProdukt1').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("RessProjekter_RessProdukt1", "RessID", "RessID")]
+        public global::System.ServiceModel.DomainServices.Client.EntityCollection<RessProdukt> RessProdukts1 {
+            get {
+                if ((this._ressProdukts1 == null)) {
+                    this._ressProdukts1 = new global::System.ServiceModel.DomainServices.Client.EntityCollection<RessProdukt>(this, "RessProdukts1", this.FilterRessProdukts1, this.AttachRessProdukts1, this.DetachRessProdukts1);
+                }
+                return this._ressProdukts1;
+            }
+        }
+
+        private void AttachRessProdukts1(RessProdukt entity) {
+            entity.RessProjekter1 = this;
+        }
+
+        private void DetachRessProdukts1(RessProdukt entity) {
+            entity.RessProjekter1 = null;
+        }
+
+        private bool FilterRessProdukts1(RessProdukt entity) {
+            return (entity.RessID == this.RessID);
+        }
     }
 
     [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.JobBook")]

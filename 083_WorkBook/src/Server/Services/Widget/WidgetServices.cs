@@ -315,6 +315,33 @@ namespace WorkBook.Server.Services.Widget
             // DashboadId is 0.
             return (entity.DashboadId == this.DashBoardId);
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityCollection<DashboardProfileDetail> _dashboardProfileDetail;
+
+        /// <summary>
+        /// Gets the collection of associated <see cref="DashboardProfileDetail"/> entities (the other side of 'Dashboard_DashboardProfileDetail').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("Dashboard_DashboardProfileDetail", "DashBoardId", "DashboardId")]
+        public global::System.ServiceModel.DomainServices.Client.EntityCollection<DashboardProfileDetail> DashboardProfileDetail {
+            get {
+                if ((this._dashboardProfileDetail == null)) {
+                    this._dashboardProfileDetail = new global::System.ServiceModel.DomainServices.Client.EntityCollection<DashboardProfileDetail>(this, "DashboardProfileDetail", this.FilterDashboardProfileDetail, this.AttachDashboardProfileDetail, this.DetachDashboardProfileDetail);
+                }
+                return this._dashboardProfileDetail;
+            }
+        }
+
+        private void AttachDashboardProfileDetail(DashboardProfileDetail entity) {
+            entity.Dashboard = this;
+        }
+
+        private void DetachDashboardProfileDetail(DashboardProfileDetail entity) {
+            entity.Dashboard = null;
+        }
+
+        private bool FilterDashboardProfileDetail(DashboardProfileDetail entity) {
+            return (entity.DashboardId == this.DashBoardId);
+        }
     }
 }
 namespace WorkBook.Server.Services.Widget

@@ -621,5 +621,39 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
         {
             return _chequeId;
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<ArpPaySettle> _arpPaySettle;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="ArpPaySettle"/> entity (the other side of 'ArpPaySettle_ArpPayCheque').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("ArpPaySettle_ArpPayCheque", "ArpPayPaymentId", "ArpPayPaymentId")]
+        public ArpPaySettle ArpPaySettle {
+            get {
+                if ((this._arpPaySettle == null)) {
+                    this._arpPaySettle = new global::System.ServiceModel.DomainServices.Client.EntityRef<ArpPaySettle>(this, "ArpPaySettle", this.FilterArpPaySettle);
+                }
+                return this._arpPaySettle.Entity;
+            }
+            set {
+                ArpPaySettle previous = this.ArpPaySettle;
+                if ((previous != value)) {
+                    this.ValidateProperty("ArpPaySettle", value);
+                    if ((previous != null)) {
+                        this._arpPaySettle.Entity = null;
+                        previous.ArpPayCheque = null;
+                    }
+                    this._arpPaySettle.Entity = value;
+                    if ((value != null)) {
+                        value.ArpPayCheque = this;
+                    }
+                    this.RaisePropertyChanged("ArpPaySettle");
+                }
+            }
+        }
+
+        private bool FilterArpPaySettle(ArpPaySettle entity) {
+            return (entity.ArpPayPaymentId == this.ArpPayPaymentId);
+        }
     }
 }

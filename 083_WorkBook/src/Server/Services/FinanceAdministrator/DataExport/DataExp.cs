@@ -274,5 +274,32 @@ namespace WorkBook.Server.Services.FinanceAdministrator.DataExport
         {
             return string.Format("{0} ({1})", this.ExpName, this.ExpId);
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityCollection<ReportColumn> _reportColumns;
+
+        /// <summary>
+        /// Gets the collection of associated <see cref="ReportColumn"/> entities (the other side of 'DataExp_ReportColumn').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("DataExp_ReportColumn", "ExpId", "Id")]
+        public global::System.ServiceModel.DomainServices.Client.EntityCollection<ReportColumn> ReportColumns {
+            get {
+                if ((this._reportColumns == null)) {
+                    this._reportColumns = new global::System.ServiceModel.DomainServices.Client.EntityCollection<ReportColumn>(this, "ReportColumns", this.FilterReportColumns, this.AttachReportColumns, this.DetachReportColumns);
+                }
+                return this._reportColumns;
+            }
+        }
+
+        private void AttachReportColumns(ReportColumn entity) {
+            entity.DataExp = this;
+        }
+
+        private void DetachReportColumns(ReportColumn entity) {
+            entity.DataExp = null;
+        }
+
+        private bool FilterReportColumns(ReportColumn entity) {
+            return (entity.Id == this.ExpId);
+        }
     }
 }

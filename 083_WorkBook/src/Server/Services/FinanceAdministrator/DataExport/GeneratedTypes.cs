@@ -787,5 +787,56 @@ namespace WorkBook.Server.Services.FinanceAdministrator.DataExport
             // entities.
             return EntityKey.Create(this._columnId, this._rowId);
         }
+
+        private EntityRef<ReportColumn> _reportColumn;
+
+        /// <summary>
+        /// Gets or sets the column this cell belongs to (the cell's side of 'ReportColumn_ReportCell': ColumnId to the
+        /// column's Id), as ReportColumn's ReportCells attach and detach it.
+        /// </summary>
+        [Association("ReportColumn_ReportCell", "ColumnId", "Id", IsForeignKey=true)]
+        public ReportColumn ReportColumn
+        {
+            get
+            {
+                if ((this._reportColumn == null))
+                {
+                    this._reportColumn = new EntityRef<ReportColumn>(this, "ReportColumn", this.FilterReportColumn);
+                }
+                return this._reportColumn.Entity;
+            }
+            set
+            {
+                ReportColumn previous = this.ReportColumn;
+                if ((previous != value))
+                {
+                    this.ValidateProperty("ReportColumn", value);
+                    if ((previous != null))
+                    {
+                        this._reportColumn.Entity = null;
+                        previous.ReportCells.Remove(this);
+                    }
+                    if ((value != null))
+                    {
+                        this.ColumnId = value.Id;
+                    }
+                    else
+                    {
+                        this.ColumnId = default(int);
+                    }
+                    this._reportColumn.Entity = value;
+                    if ((value != null))
+                    {
+                        value.ReportCells.Add(this);
+                    }
+                    this.RaisePropertyChanged("ReportColumn");
+                }
+            }
+        }
+
+        private bool FilterReportColumn(ReportColumn entity)
+        {
+            return (entity.Id == this.ColumnId);
+        }
     }
 }

@@ -108,6 +108,40 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour {
             // This returns null while EmpName has not been set.
             return this.EmpName;
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<TimeReg> _timeReg;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="TimeReg"/> entity (the other side of 'TimeReg_Emp').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("TimeReg_Emp", "EmpId", "EmpId")]
+        public TimeReg TimeReg {
+            get {
+                if ((this._timeReg == null)) {
+                    this._timeReg = new global::System.ServiceModel.DomainServices.Client.EntityRef<TimeReg>(this, "TimeReg", this.FilterTimeReg);
+                }
+                return this._timeReg.Entity;
+            }
+            set {
+                TimeReg previous = this.TimeReg;
+                if ((previous != value)) {
+                    this.ValidateProperty("TimeReg", value);
+                    if ((previous != null)) {
+                        this._timeReg.Entity = null;
+                        previous.Emp = null;
+                    }
+                    this._timeReg.Entity = value;
+                    if ((value != null)) {
+                        value.Emp = this;
+                    }
+                    this.RaisePropertyChanged("TimeReg");
+                }
+            }
+        }
+
+        private bool FilterTimeReg(TimeReg entity) {
+            return (entity.EmpId == this.EmpId);
+        }
     }
     
     /// <summary>
@@ -499,6 +533,40 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour {
         /// <returns>A string representation of this instance</returns>
         public override string ToString() {
             return this.JobNavn;
+        }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<TimeReg> _timeReg;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="TimeReg"/> entity (the other side of 'TimeReg_Job').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("TimeReg_Job", "JobID", "JobId")]
+        public TimeReg TimeReg {
+            get {
+                if ((this._timeReg == null)) {
+                    this._timeReg = new global::System.ServiceModel.DomainServices.Client.EntityRef<TimeReg>(this, "TimeReg", this.FilterTimeReg);
+                }
+                return this._timeReg.Entity;
+            }
+            set {
+                TimeReg previous = this.TimeReg;
+                if ((previous != value)) {
+                    this.ValidateProperty("TimeReg", value);
+                    if ((previous != null)) {
+                        this._timeReg.Entity = null;
+                        previous.Job = null;
+                    }
+                    this._timeReg.Entity = value;
+                    if ((value != null)) {
+                        value.Job = this;
+                    }
+                    this.RaisePropertyChanged("TimeReg");
+                }
+            }
+        }
+
+        private bool FilterTimeReg(TimeReg entity) {
+            return (entity.JobId == this.JobID);
         }
     }
 }

@@ -2735,5 +2735,39 @@ namespace WorkBook.Server.Services.JobBook.JobList
             return this._jobID;
         }
         #endregion
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<Pricelist> _pricelist;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="Pricelist"/> entity (the other side of 'Job_Pricelist').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("Job_Pricelist", "PricelistID", "PriceListId")]
+        public Pricelist Pricelist {
+            get {
+                if ((this._pricelist == null)) {
+                    this._pricelist = new global::System.ServiceModel.DomainServices.Client.EntityRef<Pricelist>(this, "Pricelist", this.FilterPricelist);
+                }
+                return this._pricelist.Entity;
+            }
+            set {
+                Pricelist previous = this.Pricelist;
+                if ((previous != value)) {
+                    this.ValidateProperty("Pricelist", value);
+                    if ((previous != null)) {
+                        this._pricelist.Entity = null;
+                        previous.Job = null;
+                    }
+                    this._pricelist.Entity = value;
+                    if ((value != null)) {
+                        value.Job = this;
+                    }
+                    this.RaisePropertyChanged("Pricelist");
+                }
+            }
+        }
+
+        private bool FilterPricelist(Pricelist entity) {
+            return (entity.PriceListId == this.PricelistID);
+        }
     }
 }

@@ -1045,5 +1045,239 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
                 }
             }
         }
+
+        private System.Nullable<decimal> _amtCM;
+
+        /// <summary>
+        /// Gets or sets the 'AmtCM' value (a column of JobPriceActivity that PriceActivityCalculation reads and writes).
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        public System.Nullable<decimal> AmtCM
+        {
+            get
+            {
+                return this._amtCM;
+            }
+            set
+            {
+                if ((this._amtCM != value))
+                {
+                    this.RaiseDataMemberChanging("AmtCM");
+                    this.ValidateProperty("AmtCM", value);
+                    this._amtCM = value;
+                    this.RaiseDataMemberChanged("AmtCM");
+                }
+            }
+        }
+
+        private System.Nullable<decimal> _amtGP;
+
+        /// <summary>
+        /// Gets or sets the 'AmtGP' value (a column of JobPriceActivity that PriceActivityCalculation reads and writes).
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        public System.Nullable<decimal> AmtGP
+        {
+            get
+            {
+                return this._amtGP;
+            }
+            set
+            {
+                if ((this._amtGP != value))
+                {
+                    this.RaiseDataMemberChanging("AmtGP");
+                    this.ValidateProperty("AmtGP", value);
+                    this._amtGP = value;
+                    this.RaiseDataMemberChanged("AmtGP");
+                }
+            }
+        }
+
+        private System.Nullable<decimal> _amtGrs;
+
+        /// <summary>
+        /// Gets or sets the 'AmtGrs' value (a column of JobPriceActivity that PriceActivityCalculation reads and writes).
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        public System.Nullable<decimal> AmtGrs
+        {
+            get
+            {
+                return this._amtGrs;
+            }
+            set
+            {
+                if ((this._amtGrs != value))
+                {
+                    this.RaiseDataMemberChanging("AmtGrs");
+                    this.ValidateProperty("AmtGrs", value);
+                    this._amtGrs = value;
+                    this.RaiseDataMemberChanged("AmtGrs");
+                }
+            }
+        }
+
+        private System.Nullable<decimal> _amtGrsCurr;
+
+        /// <summary>
+        /// Gets or sets the 'AmtGrsCurr' value (a column of JobPriceActivity that PriceActivityCalculation reads and writes).
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        public System.Nullable<decimal> AmtGrsCurr
+        {
+            get
+            {
+                return this._amtGrsCurr;
+            }
+            set
+            {
+                if ((this._amtGrsCurr != value))
+                {
+                    this.RaiseDataMemberChanging("AmtGrsCurr");
+                    this.ValidateProperty("AmtGrsCurr", value);
+                    this._amtGrsCurr = value;
+                    this.RaiseDataMemberChanged("AmtGrsCurr");
+                }
+            }
+        }
+
+        private System.Nullable<decimal> _extraSale;
+
+        /// <summary>
+        /// Gets or sets the 'ExtraSale' value (a column of JobPriceActivity that PriceActivityCalculation reads and writes).
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        public System.Nullable<decimal> ExtraSale
+        {
+            get
+            {
+                return this._extraSale;
+            }
+            set
+            {
+                if ((this._extraSale != value))
+                {
+                    this.RaiseDataMemberChanging("ExtraSale");
+                    this.ValidateProperty("ExtraSale", value);
+                    this._extraSale = value;
+                    this.RaiseDataMemberChanged("ExtraSale");
+                }
+            }
+        }
+
+        private System.Nullable<decimal> _matCost;
+
+        /// <summary>
+        /// Gets or sets the 'MatCost' value (a column of JobPriceActivity that PriceActivityCalculation reads and writes).
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        public System.Nullable<decimal> MatCost
+        {
+            get
+            {
+                return this._matCost;
+            }
+            set
+            {
+                if ((this._matCost != value))
+                {
+                    this.RaiseDataMemberChanging("MatCost");
+                    this.ValidateProperty("MatCost", value);
+                    this._matCost = value;
+                    this.RaiseDataMemberChanged("MatCost");
+                }
+            }
+        }
+
+        private System.Nullable<decimal> _matSale;
+
+        /// <summary>
+        /// Gets or sets the 'MatSale' value (a column of JobPriceActivity that PriceActivityCalculation reads and writes).
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        public System.Nullable<decimal> MatSale
+        {
+            get
+            {
+                return this._matSale;
+            }
+            set
+            {
+                if ((this._matSale != value))
+                {
+                    this.RaiseDataMemberChanging("MatSale");
+                    this.ValidateProperty("MatSale", value);
+                    this._matSale = value;
+                    this.RaiseDataMemberChanged("MatSale");
+                }
+            }
+        }
+
+        private System.Nullable<decimal> _tCost;
+
+        /// <summary>
+        /// Gets or sets the 'TCost' value (a column of JobPriceActivity that PriceActivityCalculation reads and writes).
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        public System.Nullable<decimal> TCost
+        {
+            get
+            {
+                return this._tCost;
+            }
+            set
+            {
+                if ((this._tCost != value))
+                {
+                    this.RaiseDataMemberChanging("TCost");
+                    this.ValidateProperty("TCost", value);
+                    this._tCost = value;
+                    this.RaiseDataMemberChanged("TCost");
+                }
+            }
+        }
+
+        private System.Nullable<decimal> _tSale;
+
+        /// <summary>
+        /// Gets or sets the 'TSale' value (a column of JobPriceActivity that PriceActivityCalculation reads and writes).
+        /// </summary>
+        [DataMember()]
+        [RoundtripOriginal()]
+        [ConcurrencyCheck()]
+        public System.Nullable<decimal> TSale
+        {
+            get
+            {
+                return this._tSale;
+            }
+            set
+            {
+                if ((this._tSale != value))
+                {
+                    this.RaiseDataMemberChanging("TSale");
+                    this.ValidateProperty("TSale", value);
+                    this._tSale = value;
+                    this.RaiseDataMemberChanged("TSale");
+                }
+            }
+        }
     }
 }

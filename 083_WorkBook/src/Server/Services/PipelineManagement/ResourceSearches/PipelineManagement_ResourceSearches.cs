@@ -361,5 +361,59 @@ namespace WorkBook.Server.Services.PipelineManagement.ResourceSearches {
         public override string ToString() {
             return this.Name;
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityCollection<SearchResult> _searchResults;
+
+        /// <summary>
+        /// Gets the collection of associated <see cref="SearchResult"/> entities (the other side of 'Resource_SearchResult').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("Resource_SearchResult", "ID", "ContactResourceId")]
+        public global::System.ServiceModel.DomainServices.Client.EntityCollection<SearchResult> SearchResults {
+            get {
+                if ((this._searchResults == null)) {
+                    this._searchResults = new global::System.ServiceModel.DomainServices.Client.EntityCollection<SearchResult>(this, "SearchResults", this.FilterSearchResults, this.AttachSearchResults, this.DetachSearchResults);
+                }
+                return this._searchResults;
+            }
+        }
+
+        private void AttachSearchResults(SearchResult entity) {
+            entity.ContactResource = this;
+        }
+
+        private void DetachSearchResults(SearchResult entity) {
+            entity.ContactResource = null;
+        }
+
+        private bool FilterSearchResults(SearchResult entity) {
+            return (entity.ContactResourceId == this.ID);
+        }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityCollection<SearchResult> _searchResults1;
+
+        /// <summary>
+        /// Gets the collection of associated <see cref="SearchResult"/> entities (the other side of 'Resource_SearchResult1').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("Resource_SearchResult1", "ID", "ParentResourceId")]
+        public global::System.ServiceModel.DomainServices.Client.EntityCollection<SearchResult> SearchResults1 {
+            get {
+                if ((this._searchResults1 == null)) {
+                    this._searchResults1 = new global::System.ServiceModel.DomainServices.Client.EntityCollection<SearchResult>(this, "SearchResults1", this.FilterSearchResults1, this.AttachSearchResults1, this.DetachSearchResults1);
+                }
+                return this._searchResults1;
+            }
+        }
+
+        private void AttachSearchResults1(SearchResult entity) {
+            entity.ParentResource = this;
+        }
+
+        private void DetachSearchResults1(SearchResult entity) {
+            entity.ParentResource = null;
+        }
+
+        private bool FilterSearchResults1(SearchResult entity) {
+            return (entity.ParentResourceId == this.ID);
+        }
     }
 }

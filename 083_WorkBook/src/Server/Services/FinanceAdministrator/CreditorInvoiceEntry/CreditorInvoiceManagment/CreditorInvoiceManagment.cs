@@ -577,6 +577,40 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             }
             return "";
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<PayModeList> _payModeList;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="PayModeList"/> entity (the other side of 'PayModeCrMethod_PayModeList').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("PayModeCrMethod_PayModeList", "PayMethodId", "PayMethodId")]
+        public PayModeList PayModeList {
+            get {
+                if ((this._payModeList == null)) {
+                    this._payModeList = new global::System.ServiceModel.DomainServices.Client.EntityRef<PayModeList>(this, "PayModeList", this.FilterPayModeList);
+                }
+                return this._payModeList.Entity;
+            }
+            set {
+                PayModeList previous = this.PayModeList;
+                if ((previous != value)) {
+                    this.ValidateProperty("PayModeList", value);
+                    if ((previous != null)) {
+                        this._payModeList.Entity = null;
+                        previous.PayModeCrMethod = null;
+                    }
+                    this._payModeList.Entity = value;
+                    if ((value != null)) {
+                        value.PayModeCrMethod = this;
+                    }
+                    this.RaisePropertyChanged("PayModeList");
+                }
+            }
+        }
+
+        private bool FilterPayModeList(PayModeList entity) {
+            return (entity.PayMethodId == this.PayMethodId);
+        }
     }
     
     [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.FinanceAdministrator" +

@@ -242,5 +242,39 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive
         {
             return _arpPayPaymentId;
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<ArpPayCheck> _arpPayCheck;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="ArpPayCheck"/> entity (the other side of 'ArpPayCheck_ArpPayPayment').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("ArpPayCheck_ArpPayPayment", "ArpPayPaymentId", "ArpPayPaymentId")]
+        public ArpPayCheck ArpPayCheck {
+            get {
+                if ((this._arpPayCheck == null)) {
+                    this._arpPayCheck = new global::System.ServiceModel.DomainServices.Client.EntityRef<ArpPayCheck>(this, "ArpPayCheck", this.FilterArpPayCheck);
+                }
+                return this._arpPayCheck.Entity;
+            }
+            set {
+                ArpPayCheck previous = this.ArpPayCheck;
+                if ((previous != value)) {
+                    this.ValidateProperty("ArpPayCheck", value);
+                    if ((previous != null)) {
+                        this._arpPayCheck.Entity = null;
+                        previous.ArpPayPayments = null;
+                    }
+                    this._arpPayCheck.Entity = value;
+                    if ((value != null)) {
+                        value.ArpPayPayments = this;
+                    }
+                    this.RaisePropertyChanged("ArpPayCheck");
+                }
+            }
+        }
+
+        private bool FilterArpPayCheck(ArpPayCheck entity) {
+            return (entity.ArpPayPaymentId == this.ArpPayPaymentId);
+        }
     }
 }

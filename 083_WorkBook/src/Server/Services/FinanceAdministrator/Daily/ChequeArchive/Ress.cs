@@ -197,5 +197,73 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive
         {
             return this._ressID;
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<ArpPayCheck> _arpPayCheck;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="ArpPayCheck"/> entity (the other side of 'ArpPayCheck_Ress').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("ArpPayCheck_Ress", "RessID", "PrintedRessId")]
+        public ArpPayCheck ArpPayCheck {
+            get {
+                if ((this._arpPayCheck == null)) {
+                    this._arpPayCheck = new global::System.ServiceModel.DomainServices.Client.EntityRef<ArpPayCheck>(this, "ArpPayCheck", this.FilterArpPayCheck);
+                }
+                return this._arpPayCheck.Entity;
+            }
+            set {
+                ArpPayCheck previous = this.ArpPayCheck;
+                if ((previous != value)) {
+                    this.ValidateProperty("ArpPayCheck", value);
+                    if ((previous != null)) {
+                        this._arpPayCheck.Entity = null;
+                        previous.PrintedRess = null;
+                    }
+                    this._arpPayCheck.Entity = value;
+                    if ((value != null)) {
+                        value.PrintedRess = this;
+                    }
+                    this.RaisePropertyChanged("ArpPayCheck");
+                }
+            }
+        }
+
+        private bool FilterArpPayCheck(ArpPayCheck entity) {
+            return (entity.PrintedRessId == this.RessID);
+        }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<ArpPayCheck> _arpPayCheck1;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="ArpPayCheck"/> entity (the other side of 'ArpPayCheck_Ress1').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("ArpPayCheck_Ress1", "RessID", "VoidRessId")]
+        public ArpPayCheck ArpPayCheck1 {
+            get {
+                if ((this._arpPayCheck1 == null)) {
+                    this._arpPayCheck1 = new global::System.ServiceModel.DomainServices.Client.EntityRef<ArpPayCheck>(this, "ArpPayCheck1", this.FilterArpPayCheck1);
+                }
+                return this._arpPayCheck1.Entity;
+            }
+            set {
+                ArpPayCheck previous = this.ArpPayCheck1;
+                if ((previous != value)) {
+                    this.ValidateProperty("ArpPayCheck1", value);
+                    if ((previous != null)) {
+                        this._arpPayCheck1.Entity = null;
+                        previous.VoidRess = null;
+                    }
+                    this._arpPayCheck1.Entity = value;
+                    if ((value != null)) {
+                        value.VoidRess = this;
+                    }
+                    this.RaisePropertyChanged("ArpPayCheck1");
+                }
+            }
+        }
+
+        private bool FilterArpPayCheck1(ArpPayCheck entity) {
+            return (entity.VoidRessId == this.RessID);
+        }
     }
 }

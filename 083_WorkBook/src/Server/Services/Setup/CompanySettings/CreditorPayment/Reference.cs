@@ -589,6 +589,40 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorPayment {
         public override object GetIdentity() {
             return this._recId;
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<PayModeCr> _payModeCr;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="PayModeCr"/> entity (the other side of 'PayModeCrComp_PayModeCr').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("PayModeCrComp_PayModeCr", "PayModeId", "PayModeId")]
+        public PayModeCr PayModeCr {
+            get {
+                if ((this._payModeCr == null)) {
+                    this._payModeCr = new global::System.ServiceModel.DomainServices.Client.EntityRef<PayModeCr>(this, "PayModeCr", this.FilterPayModeCr);
+                }
+                return this._payModeCr.Entity;
+            }
+            set {
+                PayModeCr previous = this.PayModeCr;
+                if ((previous != value)) {
+                    this.ValidateProperty("PayModeCr", value);
+                    if ((previous != null)) {
+                        this._payModeCr.Entity = null;
+                        previous.PayModeCrComp = null;
+                    }
+                    this._payModeCr.Entity = value;
+                    if ((value != null)) {
+                        value.PayModeCrComp = this;
+                    }
+                    this.RaisePropertyChanged("PayModeCr");
+                }
+            }
+        }
+
+        private bool FilterPayModeCr(PayModeCr entity) {
+            return (entity.PayModeId == this.PayModeId);
+        }
     }
     
     /// <summary>
