@@ -3241,5 +3241,51 @@ namespace WorkBook.Server.Services.FinanceAdministrator
         {
             return _journEntryId;
         }
+
+        private EntityRef<FinJournalEntryOffAccount> _finJournalEntryOffAccount;
+
+        /// <summary>
+        /// Gets or sets the off-account record of this entry (the other side of
+        /// 'FinJournalEntry_FinJournalEntryOffAccount': CompId, OffAccNo and OffEntryType to the record's CompId, AccNo and
+        /// EntryType), as FinJournalEntryOffAccount.FinJournalEntry sets it.
+        /// </summary>
+        [Association("FinJournalEntry_FinJournalEntryOffAccount", "CompId,OffAccNo,OffEntryType", "CompId,AccNo,EntryType")]
+        public FinJournalEntryOffAccount FinJournalEntryOffAccount
+        {
+            get
+            {
+                if ((this._finJournalEntryOffAccount == null))
+                {
+                    this._finJournalEntryOffAccount = new EntityRef<FinJournalEntryOffAccount>(this, "FinJournalEntryOffAccount", this.FilterFinJournalEntryOffAccount);
+                }
+                return this._finJournalEntryOffAccount.Entity;
+            }
+            set
+            {
+                FinJournalEntryOffAccount previous = this.FinJournalEntryOffAccount;
+                if ((previous != value))
+                {
+                    this.ValidateProperty("FinJournalEntryOffAccount", value);
+                    if ((previous != null))
+                    {
+                        this._finJournalEntryOffAccount.Entity = null;
+                        previous.FinJournalEntry = null;
+                    }
+                    this._finJournalEntryOffAccount.Entity = value;
+                    if ((value != null))
+                    {
+                        value.FinJournalEntry = this;
+                    }
+                    this.RaisePropertyChanged("FinJournalEntryOffAccount");
+                }
+            }
+        }
+
+        private bool FilterFinJournalEntryOffAccount(FinJournalEntryOffAccount entity)
+        {
+            return ((entity.CompId == this.CompId)
+                        && (entity.AccNo == this.OffAccNo)
+                        && (entity.EntryType == this.OffEntryType));
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice {
         /// Entity container that holds only the two result types this service returns, one entity
         /// set per type.
         /// </summary>
-        internal sealed class CurrencyDomainContextEntityContainer : EntityContainer
+        internal sealed partial class CurrencyDomainContextEntityContainer : EntityContainer
         {
             #region Extensibility Method Definitions
 

@@ -361,11 +361,11 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.Department
             {
                 // None forbids adding, editing or removing Emp entities on the client, so they
                 // serve only as a read-only lookup.
-                EntitySet<Emp> empEntitySet = this.CreateEntitySet<Emp>(EntitySetOperations.None);
+                this.CreateEntitySet<Emp>(EntitySetOperations.None);
 
                 // Edit allows changing loaded departments but not adding or removing them through
                 // the set; creation and deletion go through CompDepCreate and CompDepDelete.
-                EntitySet<RessSelAfd> ressSelAfdEntitySet = this.CreateEntitySet<RessSelAfd>(EntitySetOperations.Edit);
+                this.CreateEntitySet<RessSelAfd>(EntitySetOperations.Edit);
             }
             #endregion
         }
