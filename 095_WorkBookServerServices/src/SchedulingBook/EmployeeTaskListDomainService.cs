@@ -9,7 +9,7 @@ using WorkBook.Server.Helpers;
 using WorkBook.Server.BusinessLogic;
 using System.Data.SqlClient;
 using System.Security;
-using WorkBook.Server.Security;
+// using WorkBook.Server.Security; (namespace held by no part)
 
 namespace WorkBook.Server.Services.SchedulingBook
 {
