@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using Microsoft.WindowsAzure.ServiceRuntime;
-using WorkBook.Utility.Logger;
-using WorkBook.Server.Web;
+// using Microsoft.WindowsAzure.ServiceRuntime; (namespace held by no part)
+// using WorkBook.Utility.Logger; (namespace held by no part)
+// using WorkBook.Server.Web; (namespace held by no part)
 
 namespace WorkBook.Server.Services.Setup
 {
