@@ -9,6 +9,11 @@ namespace WorkBook.Server.Services.JobBook.Status
 	using System.Linq;
 	using System.Linq.Expressions;
 	using System;
+	using CustComp = WorkBook.Server.Services.Setup.CompanySettings.CustComp;
+	using CustGrp = WorkBook.Server.Services.Topbar.JobProperty.CustGrp;
+	using CustSegment = WorkBook.Server.Services.Topbar.JobProperty.CustSegment;
+	using DimResult = WorkBook.Server.Services.Topbar.JobProperty.DimResult;
+	using ResAccess = WorkBook.Server.Services.JobBook.JobExpenditure.ResAccess;
 	
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
 	public partial class StatusDataClassesDataContext : System.Data.Linq.DataContext
