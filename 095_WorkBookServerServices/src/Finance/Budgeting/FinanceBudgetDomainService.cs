@@ -31,6 +31,32 @@ namespace WorkBook.Server.Services.Finance.Budgeting
             }
         }
 
+        /// <summary>
+        /// The budgets of a company as the budget list shows them: each with its company's name, its finance year's
+        /// number and the names of its responsible, its approver and its creator (the approver and creator may be
+        /// missing), in title order.
+        /// </summary>
+        public IQueryable<FinanceBudget> GetFinanceBudgets(Int32 compId)
+        {
+            var rows = (from f in DataContext.FinBuds
+                        join c in DataContext.Comps on f.CompId equals c.CompID
+                        join y in DataContext.FinYears on f.FinYearId equals y.FinYearId
+                        join r in DataContext.Resses on f.RespResId equals r.RessID
+                        join a in DataContext.Resses on f.ApprResId equals (int?)a.RessID into approvers
+                        from a in approvers.DefaultIfEmpty()
+                        join cr in DataContext.Resses on f.CreateResId equals (int?)cr.RessID into creators
+                        from cr in creators.DefaultIfEmpty()
+                        where f.CompId == compId
+                        orderby f.Title
+                        select new { f.FbId, c.CompName, y.FinYearNo, f.Title, Responsible = r.RessNavn, f.IsActive, f.ApprDate, ApprovedBy = a.RessNavn, f.CreateDate, CreatedBy = cr.RessNavn, f.ApprResId, f.CreateResId, f.FinYearId }).ToList();
+
+            return rows.Select(b => new FinanceBudget
+            {
+                FbId = b.FbId, CompName = b.CompName, FinYearNo = b.FinYearNo, Title = b.Title, ResponsibleResource = b.Responsible, IsActive = b.IsActive,
+                ApprDate = b.ApprDate, ApprovedBy = b.ApprovedBy, CreateDate = b.CreateDate, CreatedBy = b.CreatedBy, ApprResId = b.ApprResId, CreateResId = b.CreateResId, FinYearId = b.FinYearId
+            }).AsQueryable();
+        }
+
         public IQueryable<FinanceBudget> GetFinanceBudgetsById(Int32 compId,Int32 fbId)
         {
             return  GetFinanceBudgets( compId).Where(f => f.FbId == fbId);

@@ -44,6 +44,8 @@ namespace WorkBook.Server.Services.Finance.Budgeting {
         
         private System.Nullable<int> _RespResId;
         
+        private EntityRef<Ress> _Ress;
+        
         private System.Nullable<int> _ApprResId;
         
         private System.Nullable<System.DateTime> _ApprDate;
@@ -200,6 +202,7 @@ namespace WorkBook.Server.Services.Finance.Budgeting {
         /// constructor returns, so the hook cannot read loaded data.
         /// </summary>
         public FinBudAccDtl() {
+            this._Ress = default(EntityRef<Ress>);
             OnCreated();
         }
         
@@ -886,6 +889,24 @@ namespace WorkBook.Server.Services.Finance.Budgeting {
         /// is still in place. If a setter assigned the field first, the context would keep the new
         /// value as the original and could miss the change when submitting.
         /// </summary>
+        /// <summary>
+        /// The budget line's responsible resource (dbo.Ress by RespResId), which the responsible lists group by.
+        /// </summary>
+        [global::System.Data.Linq.Mapping.AssociationAttribute(Name="Ress_FinBudAccDtl", Storage="_Ress", ThisKey="RespResId", OtherKey="RessID", IsForeignKey=true)]
+        public Ress Ress {
+            get {
+                return this._Ress.Entity;
+            }
+            set {
+                if ((this._Ress.Entity != value)) {
+                    this.SendPropertyChanging();
+                    this._Ress.Entity = value;
+                    this._RespResId = ((value != null) ? value.RessID : default(System.Nullable<int>));
+                    this.SendPropertyChanged("Ress");
+                }
+            }
+        }
+        
         protected virtual void SendPropertyChanging() {
             if ((this.PropertyChanging != null)) {
                 this.PropertyChanging(this, emptyChangingEventArgs);
