@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WorkBook.Server.Properties;
+// using WorkBook.Server.Properties; (namespace held by no part)
 using System.Web;
 using System.ServiceModel.DomainServices.Server;
 using System.ServiceModel.DomainServices.Hosting;

@@ -1,11 +1,11 @@
-namespace FennoRel.Server.Services.FinanceAdministrator.AccountChart {
+namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart {
     using System;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
     using System.Data.Linq;
     using System.Data.Linq.Mapping;
-    using FennoRel.Server.Services.Warehouse;
-    using FennoRel.Server.Services.Shared;
+    // using FennoRel.Server.Services.Warehouse; (namespace held by no part)
+    // using FennoRel.Server.Services.Shared; (namespace held by no part)
     using System.ServiceModel.DomainServices.Server;
     
     
