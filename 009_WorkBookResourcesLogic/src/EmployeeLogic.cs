@@ -380,7 +380,7 @@ namespace WorkBook.Resources.Logic
 		{
 			// The LDAP flag is decided from the stored account type and system settings, not taken
 			// from the request as is.
-			bool LDAP = await GetLDAPSetting(empId, request.LDAP);
+			bool LDAP = await GetLDAPSetting(empId, request.ForceSso);
 
 			await _dbContext.UpdateLDAPSetting(empId, LDAP);
 			await _dbContext.UpdateFieldsOnEmployee(empId, request.EmploymentType, request.DomainLogin);
@@ -415,6 +415,21 @@ namespace WorkBook.Resources.Logic
 				2 => false,
 				_ => requestLDAP.GetValueOrDefault()
 			};
+		}
+
+		/// <summary>
+		/// Saves the patch; when it sets an expiry date, the employee's capacity used (bookings) on the days after it are
+		/// deleted and their ids given back in bookingsRemoved (the caller tells of them and notifies the booking views).
+		/// </summary>
+		public async Task updateRelatedData(IPatchDataObject<Employee> po, List<int> bookingsRemoved)
+		{
+			await po.Execute();
+
+			if (po.GetChangedFields().Contains(nameof(Employee.ExpiryDate)) && po.Current.ExpiryDate != null)
+			{
+				var removed = await _dbContext.DeleteBookingsAfter(po.Current.Id, po.Current.ExpiryDate.Value.Date.AddDays(1));
+				bookingsRemoved.AddRange(removed);
+			}
 		}
 	}
 }
