@@ -4,18 +4,19 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Jobs.BusinessModel.Invoice;
+// using WorkBook.Jobs.BusinessModel.Invoice; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Shared.Data;
+// using WorkBook.RestEngine.Shared.Data; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Extensions;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
-using WorkBook.Utility.Private.Converters;
+// using WorkBook.Utility.Private.Converters; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services.PriceQuote;
 
@@ -96,5 +97,56 @@ internal partial class JobPriceQuoteActivityService : WorkBookService
         {
             await Delete(new JobPriceQuoteActivitiesDeleteInternalRequest { Ids = activityLinesToDelete });
         });
+    }
+
+    /// <summary>
+    /// Deletes price quote activity lines (written: no file holds it; the delete of one line in JobPriceActivityService
+    /// shows the order): the lines' resource rows and purchase currencies, then the lines, in one transaction; then,
+    /// unless SkipNotification, one delete notification per line on its job and price quote. Ids that match no line
+    /// are passed over.
+    /// </summary>
+    [RequiredRole("2")]
+    public async Task Delete(JobPriceQuoteActivitiesDeleteInternalRequest request)
+    {
+        if (request.Ids == null || request.Ids.Count == 0)
+        {
+            return;
+        }
+
+        var ids = request.Ids.ToList();
+        var lines = await Db.SelectAsync<JobPriceActivity>(jpa => Sql.In(jpa.Id, ids));
+
+        if (lines.Count == 0)
+        {
+            return;
+        }
+
+        var lineIds = lines.Select(x => x.Id).ToList();
+
+        await CreateTransactionAsync(async () =>
+        {
+            await Db.DeleteAsync<JobPriceActivityResources>(jpar => Sql.In(jpar.ActivityId, lineIds));
+            await Db.DeleteAsync<JobPriceActivityPurchaseCurrency>(jpapc => Sql.In(jpapc.JobPriceActivityId, lineIds));
+            await Db.DeleteAsync<JobPriceActivity>(jpa => Sql.In(jpa.Id, lineIds));
+        });
+
+        if (request.SkipNotification == true)
+        {
+            return;
+        }
+
+        var priceIds = lines.Select(x => x.PriceId).Distinct().ToList();
+        var prices = (await Db.SelectAsync<JobPrice>(jp => Sql.In(jp.Id, priceIds))).ToDictionary(x => x.Id);
+
+        foreach (var line in lines)
+        {
+            SendToChannel(new PriceQuoteActivityNotification
+            {
+                Id = line.Id,
+                JobId = prices.TryGetValue(line.PriceId, out var price) ? price.JobId : 0,
+                PriceId = line.PriceId,
+                Type = NotificationType.Delete
+            });
+        }
     }
 }

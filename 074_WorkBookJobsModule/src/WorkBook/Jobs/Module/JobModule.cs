@@ -44,6 +44,7 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(JobDetailService));
             appHost.RegisterService(typeof(MaterialService));
             appHost.RegisterService(typeof(JobPriceQuoteService));
+            appHost.RegisterService(typeof(WorkBook.Jobs.Module.Services.PriceQuote.JobPriceQuoteActivityService));
             appHost.RegisterService(typeof(JobPriceNoteService));
             appHost.RegisterService(typeof(InvoiceNoteService));
             appHost.RegisterService(typeof(InvoiceLineService));
