@@ -7,6 +7,7 @@ namespace WorkBook.Server.Services.JobBook.Scheduling.DataCopy {
     using System.Linq.Expressions;
     using System.ComponentModel;
     using System;
+    using EnumTableResult = WorkBook.Server.Services.JobBook.EnumTableResult;
 
     [global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
 	public partial class JobSchedulingTaskDataCopyDataClassesDataContext : System.Data.Linq.DataContext {
