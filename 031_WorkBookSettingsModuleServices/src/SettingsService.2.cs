@@ -18,6 +18,8 @@ using WorkBook.Shared.ServiceModel.Requests.Settings.Dimensions;
 using WorkBook.Shared.ServiceModel.Requests.Settings.ExportImport;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
 
+using UpdateType = WorkBook.Shared.DataAccess.Enums.EUpdateType;
+
 namespace WorkBook.Settings.Module.Services;
 
 public partial class SettingsService : WorkBookService
@@ -37,7 +39,7 @@ public partial class SettingsService : WorkBookService
     {
         await CheckAccessToSettings();
 
-        var patch = await this.PatchObject(_userSessionProvider, request.Patch);
+        var patch = await this.PatchObject<SettingsDivisionDTO>(_userSessionProvider, request.Patch);
 
         var divisionExistsQuery = Db.From<SettingsDivisionDTO>();
 
@@ -133,7 +135,7 @@ public partial class SettingsService : WorkBookService
     {
         await CheckAccessToSettings();
 
-        var patch = await this.PatchObject(_userSessionProvider, request.Patch);
+        var patch = await this.PatchObject<SettingsTechnology>(_userSessionProvider, request.Patch);
 
         // Only the name in the patch is validated for technologies. There is no duplicate check.
         if (string.IsNullOrWhiteSpace(request.Patch["Name"]))
@@ -277,7 +279,7 @@ public partial class SettingsService : WorkBookService
     {
         await CheckAccessToSettings();
 
-        var patchedFields = await this.PatchObject(_userSessionProvider, request.Patch);
+        var patchedFields = await this.PatchObject<ResourceRequiredField>(_userSessionProvider, request.Patch);
 
         // Id and PropertyId are fixed once a required field exists, and a patch that changes
         // either is rejected before anything is executed.

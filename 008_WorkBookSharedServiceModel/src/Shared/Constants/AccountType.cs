@@ -18,6 +18,9 @@ namespace WorkBook.Shared.Constants
 		// that carries its BankId (CreditorService.2 tells it by BankId and patches it through the creditor patch).
 		Debtor = 1,
 		Creditor = 2,
-		HOLDING_ACCOUNT = Creditor
+		HOLDING_ACCOUNT = Creditor,
+		// The name 031's export settings compare the session's user account type with: the system administrator
+		// (UserAccountType.Internal, as UserAccountTypeEnum.SystemAdministrator).
+		SystemAdministrator = UserAccountType.Internal
 	}
 }
