@@ -12,58 +12,29 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
-using WorkBook.Shared.ServiceModel.DTO.Core.Access.Enums;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Access.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Access;
-using WorkBook.Shared.ServiceModel.Requests.Core.Grids;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Grids; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Navigation;
-using WorkBook.Shared.ServiceModel.Requests.Guides;
+// using WorkBook.Shared.ServiceModel.Requests.Guides; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Utility.Abstractions;
 using ServiceStack.OrmLite;
-using WorkBook.Core.Logic.Core.TaskResource.Manager;
-using WorkBook.Shared.Constants.PluginTerminology;
+// using WorkBook.Core.Logic.Core.TaskResource.Manager; (namespace held by no part)
+// using WorkBook.Shared.Constants.PluginTerminology; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
+
+using UserTypeEnum = WorkBook.Shared.Constants.UserType;
 
 namespace WorkBook.Core.Module.Services
 {
     public partial class AccessService : WorkBookService
     {
         #region Requests
-
-        public async Task<List<ApplicationAccessRole>> Get(ApplicationAccessRolesRequest request)
-        {
-            var expression = Db.From<ApplicationAccessRole>();
-            // System admin roles are never listed, whatever filters the request carries.
-            expression.Where(x => x.UserType != (int)UserTypeEnum.SystemAdmin);
-
-            if (request.Id.HasValue)
-                expression.Where(x => x.Id == request.Id.Value);
-
-            if (request.UserType.HasValue)
-                expression.Where(x => x.UserType == request.UserType.Value);
-
-            if (request.ApiRole.HasValue)
-                expression.Where(x => x.API == request.ApiRole.Value);
-
-            var response = await Db.SelectAsync(expression);
-
-            return response;
-        }
-
-        public async Task<ApplicationAccessRole?> Get(ApplicationAccessRoleRequest request)
-        {
-            var response = await Db.SingleByIdAsync<ApplicationAccessRole>(request.Id);
-
-            // A system admin role is reported as not found, exactly like a missing Id.
-            if (response is not null && response.UserType != (int)UserTypeEnum.SystemAdmin)
-                return response;
-
-            return null;
-        }
 
         [RequiredRole("1")]
         public async Task<ApplicationAccessRole?> Post(ApplicationAccessRole role)
@@ -119,7 +90,7 @@ namespace WorkBook.Core.Module.Services
                     await ResolveAsync<Resource>(new ResourcePatchRequest
                     {
                         Patch = patch
-                    }, method: HttpMethods.Patch);
+                    }, HttpMethods.Patch);
                 }
 
                 // By this point no users still point at the old role, so Delete clears its

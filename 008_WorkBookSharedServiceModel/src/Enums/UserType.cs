@@ -12,6 +12,9 @@ namespace WorkBook.Shared.Constants
 		SystemAdmin = 0,
 		Portal = 1,
 		Advanced = 2,
-		Basic = 3
+		Basic = 3,
+		// The names 061's AccessService.3.cs gives the same user types (as UserTypeEnum).
+		AdvancedUser = Advanced,
+		BasicUser = Basic
 	}
 }
