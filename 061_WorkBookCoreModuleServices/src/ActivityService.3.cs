@@ -9,10 +9,10 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Core.DataAccess.Activities;
-using WorkBook.Core.Logic.Core;
-using WorkBook.Core.Logic.ExportAdministration;
-using WorkBook.Core.Logic.Modules;
+// using WorkBook.Core.DataAccess.Activities; (namespace held by no part)
+// using WorkBook.Core.Logic.Core; (namespace held by no part)
+// using WorkBook.Core.Logic.ExportAdministration; (namespace held by no part)
+// using WorkBook.Core.Logic.Modules; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Patching;
@@ -23,24 +23,24 @@ using WorkBook.Shared.DataAccess.DoesItExists;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.PaymentTerms;
-using WorkBook.Shared.ServiceModel.DTO.Core.ResourceItems;
+// using WorkBook.Shared.ServiceModel.DTO.Core.PaymentTerms; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.ResourceItems; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
-using WorkBook.Shared.ServiceModel.DTO.Project;
-using WorkBook.Shared.ServiceModel.DTO.Resource;
+// using WorkBook.Shared.ServiceModel.DTO.Project; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Responses.Core.Activities;
-using WorkBook.Shared.ServiceModel.Responses.Core.Users.CompanyAccessControl.UserRestrictions;
+// using WorkBook.Shared.ServiceModel.Responses.Core.Activities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Core.Users.CompanyAccessControl.UserRestrictions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Depositions;
-using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.MileageEntry;
-using WorkBook.Shared.ServiceModel.Responses.Resource.UserCompanyResources;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Depositions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.CostEntries.MileageEntry; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Resource.UserCompanyResources; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
 
 #endregion

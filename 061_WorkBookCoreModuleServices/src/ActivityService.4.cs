@@ -6,44 +6,44 @@ using ServiceStack;
 using ServiceStack.Auth;
 using ServiceStack.Caching;
 using ServiceStack.OrmLite;
-using WorkBook.Core.DataAccess.Repositories;
+// using WorkBook.Core.DataAccess.Repositories; (namespace held by no part)
 using WorkBook.Resources.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Shared.ActivityUsage;
+// using WorkBook.Shared.ActivityUsage; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.Logic.Invoice.Core.InvoiceSenders;
-using WorkBook.Shared.Logic.Invoice.Core.Tracking;
-using WorkBook.Shared.Logic.Tracking;
+// using WorkBook.Shared.Logic.Invoice.Core.InvoiceSenders; (namespace held by no part)
+// using WorkBook.Shared.Logic.Invoice.Core.Tracking; (namespace held by no part)
+// using WorkBook.Shared.Logic.Tracking; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Shared.ServiceModel.Responses;
-using WorkBook.Shared.ServiceModel.CacheKey;
+// using WorkBook.Shared.ServiceModel.CacheKey; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.Common_Definitions;
-using WorkBook.Shared.ServiceModel.DTO.Core.Department;
-using WorkBook.Shared.ServiceModel.DTO.Core.Employee;
-using WorkBook.Shared.ServiceModel.DTO.Core.VAT;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Common_Definitions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Department; (a type, not a namespace)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Employee; (a type, not a namespace)
+// using WorkBook.Shared.ServiceModel.DTO.Core.VAT; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.General;
-using WorkBook.Shared.ServiceModel.DTO.Location;
-using WorkBook.Shared.ServiceModel.DTO.Sales.Document.OrderDocument;
-using WorkBook.Shared.ServiceModel.DTO.Sales.Document.OrderDocument.QESPExtension;
-using WorkBook.Shared.ServiceModel.DTO.Sales.Document.OrderDocument.Invoicing;
-using WorkBook.Shared.ServiceModel.DTO.Sales.PriceListExtensions;
+// using WorkBook.Shared.ServiceModel.DTO.General; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Location; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Sales.Document.OrderDocument; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Sales.Document.OrderDocument.QESPExtension; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Sales.Document.OrderDocument.Invoicing; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Sales.PriceListExtensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
-using WorkBook.Shared.ServiceModel.Requests.Core.Document;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Document; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.HumanResource.Employee;
-using WorkBook.Shared.Tracking.Configuration;
-using WorkBook.Shared.VariantElements;
+// using WorkBook.Shared.ServiceModel.Requests.HumanResource.Employee; (namespace held by no part)
+// using WorkBook.Shared.Tracking.Configuration; (namespace held by no part)
+// using WorkBook.Shared.VariantElements; (namespace held by no part)
 
 namespace WorkBook.Core.Module.Services
 {
@@ -85,7 +85,7 @@ namespace WorkBook.Core.Module.Services
                     throw new WorkBookServerException("The finance account belongs to another company than the row you are trying to update");
                 }
 
-                if (foundAccount.AccountType != FinanceAccountTypeEnum.BalanceSheet && foundAccount.AccountType != FinanceAccountTypeEnum.Operational)
+                if (foundAccount.AccountType != (int)FinanceAccountTypeEnum.BalanceSheet && foundAccount.AccountType != (int)FinanceAccountTypeEnum.Operational)
                 {
                     throw MessageException(MessageEnum.S66347);
                 }
@@ -121,7 +121,7 @@ namespace WorkBook.Core.Module.Services
         public async Task<DimensionEditCheckResponse> Get(DimensionEditCheckActivityDefaultRequest request)
         {
 
-            if (UserSession.UserAccountType.GetValueOrDefault(UserAccountTypeEnum.PortalAccount) > UserAccountTypeEnum.UserPowerAccount)
+            if (UserSession.UserAccountType.GetValueOrDefault((int)UserAccountTypeEnum.PortalAccount) > (int)UserAccountTypeEnum.UserPowerAccount)
             {
                 throw HttpError.MethodNotAllowed("Insufficient access");
             }
@@ -189,7 +189,7 @@ namespace WorkBook.Core.Module.Services
         {
             var patchObject = await this.PatchObject<ActivityDepartmentCost>(_userSessionProvider, request.Patch);
 
-            await patchObject.Execute(saveToDb: true);
+            await patchObject.Execute(true);
 
             return patchObject.Current;
         }

@@ -1,37 +1,37 @@
 using System.Dynamic;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using NGettext;
+// using NGettext; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.Abstractions.Simple;
+// using WorkBook.Shared.Abstractions.Simple; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Client;
+// using WorkBook.Shared.DataAccess.Client; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DataAccess;
+// using WorkBook.Shared.ServiceModel.DataAccess; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.FixedAccounting.HourAndKmSpecification;
+// using WorkBook.Shared.ServiceModel.DTO.Core.FixedAccounting.HourAndKmSpecification; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
-using WorkBook.Shared.ServiceModel.Requests.Core.FixedAccounting.HourKmSpecification;
-using WorkBook.Shared.ServiceModel.Requests.Core.HourKm;
-using WorkBook.Shared.ServiceModel.Requests.System;
+// using WorkBook.Shared.ServiceModel.Requests.Core.FixedAccounting.HourKmSpecification; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.HourKm; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.System; (namespace held by no part)
 using WorkBook.Resources.Logic;
-using WorkBook.Shared.ServiceModel.DTO.System;
+// using WorkBook.Shared.ServiceModel.DTO.System; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
-using WorkBook.Shared.ServiceModel.Requests.Core.Administration;
-using WorkBook.Shared.ServiceModel.Requests.Core.Economy.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.Requests.Core.Economy.FinanceAdministration.Account.Update;
-using WorkBook.Shared.ServiceModel.Requests.Core.Economy.FinanceAdministration.CostCenter;
-using WorkBook.Shared.ServiceModel.Requests.Core.Economy.FinanceAdministration.CostCenter.Update;
-using WorkBook.Shared.ServiceModel.Requests.Core.FixedAccounting.Activity;
-using WorkBook.Shared.ServiceModel.Requests.Core.FixedAccounting.Activity.Update;
-using WorkBook.Shared.ServiceModel.Requests.Public.Base;
-using WorkBook.Shared.ServiceModel.Requests.Public.Core;
-using WorkBook.Shared.ServiceModel.Requests.System.Simple;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Administration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Economy.FinanceAdministration.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Economy.FinanceAdministration.Account.Update; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Economy.FinanceAdministration.CostCenter; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Economy.FinanceAdministration.CostCenter.Update; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.FixedAccounting.Activity; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.FixedAccounting.Activity.Update; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Public.Base; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Public.Core; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.System.Simple; (namespace held by no part)
 
 namespace WorkBook.Core.Module.Services
 {

@@ -26,6 +26,10 @@ namespace WorkBook.Shared.Constants
 		// The name 061's system variable value change compares with (only a developer may change other variables).
 		Dev = UserAccountType.Developer,
 		// The name 031's OAuth2 settings service compares the staff account type with.
-		Staff = UserAccountType.Staff
+		Staff = UserAccountType.Staff,
+		// The names 061's activity dimension edit check compares with: the power user is the super user (AdvancedUser), the
+		// portal account the external user.
+		UserPowerAccount = UserAccountType.SuperUser,
+		PortalAccount = UserAccountType.External
 	}
 }
