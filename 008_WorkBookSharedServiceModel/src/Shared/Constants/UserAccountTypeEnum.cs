@@ -27,6 +27,8 @@ namespace WorkBook.Shared.Constants
 		Dev = UserAccountType.Developer,
 		// The name 031's OAuth2 settings service compares the staff account type with.
 		Staff = UserAccountType.Staff,
+		// The name 091's employee flex adjustments compare with (other users' flex is hidden above it).
+		BasicUser = UserAccountType.BasicUser,
 		// The names 061's activity dimension edit check compares with: the power user is the super user (AdvancedUser), the
 		// portal account the external user.
 		UserPowerAccount = UserAccountType.SuperUser,
