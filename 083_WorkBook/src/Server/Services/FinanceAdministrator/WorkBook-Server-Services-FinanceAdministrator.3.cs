@@ -4,7 +4,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
     using System.ComponentModel.DataAnnotations;
     using System.Runtime.Serialization;
     using System.ServiceModel.DomainServices.Client;
-    using WorkBook.Server.Services.Business;
+    // using WorkBook.Server.Services.Business; (namespace held by no part)
     
     
     /// <summary>
@@ -203,7 +203,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
         
         private System.Nullable<int> _infoErrorNo;
         
-        private System.Collections.Generic.List<WorkBook.Server.Services.Business.FinProjectPostingSimulationSnot> _stuff;
+        private System.Collections.Generic.List<FinProjectPostingSimulationSnot> _stuff;
         
         public GetFinProjectPostingStuff() {
         }
@@ -247,7 +247,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
         
         [DataMember()]
         [Display(AutoGenerateField=false)]
-        public System.Collections.Generic.List<WorkBook.Server.Services.Business.FinProjectPostingSimulationSnot> Stuff {
+        public System.Collections.Generic.List<FinProjectPostingSimulationSnot> Stuff {
             get {
                 return this._stuff;
             }

@@ -588,6 +588,88 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart {
             // instances.
             return this._accId;
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<ActVat> _actVat;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="ActVat"/> entity (this side of 'ActVat_FinanceAccount': ActVatId to its ActVatId),
+        /// as ActVat.FinanceAccounts attaches and detaches it.
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("ActVat_FinanceAccount", "ActVatId", "ActVatId", IsForeignKey=true)]
+        public ActVat ActVat {
+            get {
+                if ((this._actVat == null)) {
+                    this._actVat = new global::System.ServiceModel.DomainServices.Client.EntityRef<ActVat>(this, "ActVat", this.FilterActVat);
+                }
+                return this._actVat.Entity;
+            }
+            set {
+                ActVat previous = this.ActVat;
+                if ((previous != value)) {
+                    this.ValidateProperty("ActVat", value);
+                    if ((previous != null)) {
+                        this._actVat.Entity = null;
+                        previous.FinanceAccounts.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.ActVatId = value.ActVatId;
+                    }
+                    else {
+                        this.ActVatId = default(int?);
+                    }
+                    this._actVat.Entity = value;
+                    if ((value != null)) {
+                        value.FinanceAccounts.Add(this);
+                    }
+                    this.RaisePropertyChanged("ActVat");
+                }
+            }
+        }
+
+        private bool FilterActVat(ActVat entity) {
+            return (entity.ActVatId == this.ActVatId);
+        }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<EmpListBasic> _empListBasic;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="EmpListBasic"/> entity (this side of 'EmpListBasic_FinanceAccount': RespEmpId to its EmpId),
+        /// as EmpListBasic.FinanceAccounts attaches and detaches it.
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("EmpListBasic_FinanceAccount", "RespEmpId", "EmpId", IsForeignKey=true)]
+        public EmpListBasic EmpListBasic {
+            get {
+                if ((this._empListBasic == null)) {
+                    this._empListBasic = new global::System.ServiceModel.DomainServices.Client.EntityRef<EmpListBasic>(this, "EmpListBasic", this.FilterEmpListBasic);
+                }
+                return this._empListBasic.Entity;
+            }
+            set {
+                EmpListBasic previous = this.EmpListBasic;
+                if ((previous != value)) {
+                    this.ValidateProperty("EmpListBasic", value);
+                    if ((previous != null)) {
+                        this._empListBasic.Entity = null;
+                        previous.FinanceAccounts.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.RespEmpId = value.EmpId;
+                    }
+                    else {
+                        this.RespEmpId = default(int?);
+                    }
+                    this._empListBasic.Entity = value;
+                    if ((value != null)) {
+                        value.FinanceAccounts.Add(this);
+                    }
+                    this.RaisePropertyChanged("EmpListBasic");
+                }
+            }
+        }
+
+        private bool FilterEmpListBasic(EmpListBasic entity) {
+            return (entity.EmpId == this.RespEmpId);
+        }
     }
     
     /// <summary>

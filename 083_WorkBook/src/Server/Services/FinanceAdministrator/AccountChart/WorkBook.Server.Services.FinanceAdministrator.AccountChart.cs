@@ -365,6 +365,57 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
         {
             return this._rowId;
         }
+
+        private EntityRef<Rec> _rec;
+
+        /// <summary>
+        /// Gets or sets the Rec this dimension setting belongs to (this side of the one-to-one 'Rec_FinAccountDim': AccId to
+        /// the Rec's UseMethod), as Rec.FinAccountDims sets it.
+        /// </summary>
+        [Association("Rec_FinAccountDim", "AccId", "UseMethod", IsForeignKey=true)]
+        public Rec Rec
+        {
+            get
+            {
+                if ((this._rec == null))
+                {
+                    this._rec = new EntityRef<Rec>(this, "Rec", this.FilterRec);
+                }
+                return this._rec.Entity;
+            }
+            set
+            {
+                Rec previous = this.Rec;
+                if ((previous != value))
+                {
+                    this.ValidateProperty("Rec", value);
+                    if ((previous != null))
+                    {
+                        this._rec.Entity = null;
+                        previous.FinAccountDims = null;
+                    }
+                    if ((value != null))
+                    {
+                        this.AccId = value.UseMethod;
+                    }
+                    else
+                    {
+                        this.AccId = default(int);
+                    }
+                    this._rec.Entity = value;
+                    if ((value != null))
+                    {
+                        value.FinAccountDims = this;
+                    }
+                    this.RaisePropertyChanged("Rec");
+                }
+            }
+        }
+
+        private bool FilterRec(Rec entity)
+        {
+            return (entity.UseMethod == this.AccId);
+        }
     }
     
     /// <summary>

@@ -268,6 +268,47 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor {
             // this leaves the entity set tracking the wrong value.
             return _rowId;
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<EmpListBasic> _empListBasic;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="EmpListBasic"/> entity (this side of 'EmpListBasic_ArpActivityLog': RespEmpId to its EmpId),
+        /// as EmpListBasic.ArpActivityLogs attaches and detaches it.
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("EmpListBasic_ArpActivityLog", "RespEmpId", "EmpId", IsForeignKey=true)]
+        public EmpListBasic EmpListBasic {
+            get {
+                if ((this._empListBasic == null)) {
+                    this._empListBasic = new global::System.ServiceModel.DomainServices.Client.EntityRef<EmpListBasic>(this, "EmpListBasic", this.FilterEmpListBasic);
+                }
+                return this._empListBasic.Entity;
+            }
+            set {
+                EmpListBasic previous = this.EmpListBasic;
+                if ((previous != value)) {
+                    this.ValidateProperty("EmpListBasic", value);
+                    if ((previous != null)) {
+                        this._empListBasic.Entity = null;
+                        previous.ArpActivityLogs.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.RespEmpId = value.EmpId;
+                    }
+                    else {
+                        this.RespEmpId = default(System.Nullable<int>);
+                    }
+                    this._empListBasic.Entity = value;
+                    if ((value != null)) {
+                        value.ArpActivityLogs.Add(this);
+                    }
+                    this.RaisePropertyChanged("EmpListBasic");
+                }
+            }
+        }
+
+        private bool FilterEmpListBasic(EmpListBasic entity) {
+            return (entity.EmpId == this.RespEmpId);
+        }
     }
     
     /// <summary>

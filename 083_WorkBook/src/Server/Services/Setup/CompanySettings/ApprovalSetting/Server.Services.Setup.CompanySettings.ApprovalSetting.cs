@@ -171,6 +171,47 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.ApprovalSetting {
         public override object GetIdentity() {
             return this._rowId;
         }
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<Resource> _resource;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="Resource"/> entity (this side of 'Resource_CompApprAdditional': ResId to its RessID),
+        /// as Resource.CompApprAdditionals attaches and detaches it.
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("Resource_CompApprAdditional", "ResId", "RessID", IsForeignKey=true)]
+        public Resource Resource {
+            get {
+                if ((this._resource == null)) {
+                    this._resource = new global::System.ServiceModel.DomainServices.Client.EntityRef<Resource>(this, "Resource", this.FilterResource);
+                }
+                return this._resource.Entity;
+            }
+            set {
+                Resource previous = this.Resource;
+                if ((previous != value)) {
+                    this.ValidateProperty("Resource", value);
+                    if ((previous != null)) {
+                        this._resource.Entity = null;
+                        previous.CompApprAdditionals.Remove(this);
+                    }
+                    if ((value != null)) {
+                        this.ResId = value.RessID;
+                    }
+                    else {
+                        this.ResId = default(int?);
+                    }
+                    this._resource.Entity = value;
+                    if ((value != null)) {
+                        value.CompApprAdditionals.Add(this);
+                    }
+                    this.RaisePropertyChanged("Resource");
+                }
+            }
+        }
+
+        private bool FilterResource(Resource entity) {
+            return (entity.RessID == this.ResId);
+        }
     }
     
     /// <summary>
