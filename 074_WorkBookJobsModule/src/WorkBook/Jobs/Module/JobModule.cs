@@ -44,10 +44,12 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(JobDetailService));
             appHost.RegisterService(typeof(MaterialService));
             appHost.RegisterService(typeof(JobPriceQuoteService));
+            appHost.RegisterService(typeof(WorkBook.Jobs.Module.Services.PriceQuote.JobPriceQuoteActivityService));
             appHost.RegisterService(typeof(JobPriceNoteService));
             appHost.RegisterService(typeof(InvoiceNoteService));
             appHost.RegisterService(typeof(InvoiceLineService));
             appHost.RegisterService(typeof(InvoicePartialInvoiceService));
+            appHost.RegisterService(typeof(InvoiceService));
             appHost.RegisterService(typeof(JobVirtualizationService));
             appHost.RegisterService(typeof(JobAdjustmentService));
             appHost.RegisterService(typeof(FennoRel.Jobs.Module.Services.PriceQuote.JobPriceQuotePhasesService));
