@@ -17,7 +17,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
-using WorkBook.Shared.ServiceModel.DTO.Job.JobData;
+// using WorkBook.Shared.ServiceModel.DTO.Job.JobData; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
@@ -68,8 +68,8 @@ namespace WorkBook.Core.Module.Services
             case (int)FinanceElementSearchSources.Creditors:
                //Get Filter
                   int accountType;
-                  if (request.Source == (int)FinanceElementSearchSources.Debitors) { accountType = (int)AccountTypes.Debitor; }
-                  else { accountType = (int)AccountTypes.Creditor; }
+                  if (request.Source == (int)FinanceElementSearchSources.Debitors) { accountType = (int)AccountType.Debtor; }
+                  else { accountType = (int)AccountType.Creditor; }
 
                   var financialPartnersQuery = Db.From<FinancialPartner>().WBIn(x => x.CompanyId, associatedCompanies).Where(x => x.AccountType == accountType).Select(x => x.Id);
 

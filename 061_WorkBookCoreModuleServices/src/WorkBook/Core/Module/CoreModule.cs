@@ -25,7 +25,7 @@ public class CoreModule : IPlugin
         appHost.RegisterService(typeof(Services.GridStateService));
         appHost.RegisterService(typeof(Services.CompanyService));
         appHost.RegisterService(typeof(Services.ActivityService));
-        // appHost.RegisterService(typeof(Services.SearchService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.SearchService));
         appHost.RegisterService(typeof(Services.PostCodeService));
         // TranslationService is imported by namespace, so it is named without the Services prefix.
         // FrontendTranslationService is resolved the same way, through the plain namespace.
