@@ -72,17 +72,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
             return response.Booked;
         }
 
-        private async Task checkCopyReverseJournalType(int journalType, int companyId)
-        {
-            FinanceJournalHeader multipleJournalType = await Db.SingleByIdAsync<FinanceJournalHeader>(journalType);
-            if (multipleJournalType == null)
-                throw new WorkBookServerException($"Invalid journal type {journalType}");
-            if (multipleJournalType.CompanyId != companyId)
-                throw new WorkBookServerException($"Journal type {journalType} does not belong to company {companyId}");
-            if (multipleJournalType.Automatic || multipleJournalType.Blocked)
-                throw new WorkBookMessageException(GetMessage(MessageEnum.JournalTypeNotValid), MessageEnum.JournalTypeNotValid);
-        }
-
         [RequiredRole("2")]
         public async Task<FinanceJournalVisualizationList> Post(FinanceJournalCopyRequest request)
         {

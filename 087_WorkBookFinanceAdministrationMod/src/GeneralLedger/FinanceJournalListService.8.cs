@@ -156,4 +156,15 @@ public partial class FinanceJournalListService : WorkBookService
     }
 
     #endregion
+
+    private async Task checkCopyReverseJournalType(int journalType, int companyId)
+    {
+        FinanceJournalHeader multipleJournalType = await Db.SingleByIdAsync<FinanceJournalHeader>(journalType);
+        if (multipleJournalType == null)
+            throw new WorkBookServerException($"Invalid journal type {journalType}");
+        if (multipleJournalType.CompanyId != companyId)
+            throw new WorkBookServerException($"Journal type {journalType} does not belong to company {companyId}");
+        if (multipleJournalType.Automatic || multipleJournalType.Blocked)
+            throw new WorkBookMessageException(GetMessage(MessageEnum.JournalTypeNotValid), MessageEnum.JournalTypeNotValid);
+    }
 }
