@@ -378,11 +378,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             return journalExceptions;
         }
         #endregion
-
-        #region FinanceJournalHeaderVisualization
-
-        public async Task<FinanceJournalHeaderVisualization> Get(FinanceJournalHeaderVisualizationRequest request) => (await Get(new[] { request })).SingleOrDefault();
-
-        #endregion
     }
 }

@@ -6,17 +6,17 @@ using System.Linq.Expressions;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using ServiceStack.Events;
+// using ServiceStack.Events; (namespace held by no part)
 using System.Data;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTOExtensions;
+// using WorkBook.Shared.ServiceModel.DTOExtensions; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using ServiceStack.OrmLite;
 
-using static WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SQLStoredProcedures.SQLStoredProcedures;
+// using static WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SQLStoredProcedures.SQLStoredProcedures; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Object;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Object; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
@@ -48,6 +48,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             var res = await Db.WBSelectAsync<FinanceJournalHeader, FinanceJournalHeaderVisualization>(idCondition);
             return res;
         }
+
+        public async Task<FinanceJournalHeaderVisualization> Get(FinanceJournalHeaderVisualizationRequest request) => (await Get(new[] { request })).SingleOrDefault();
 
         public async Task<bool> Post(CleanUpJournalAfterImportRequest request)
         {
