@@ -19,6 +19,10 @@ namespace WorkBook.Shared.Constants
 		Debtor = 1,
 		Creditor = 2,
 		HOLDING_ACCOUNT = Creditor,
+		// The same two under the names 087's debtor / creditor create (DebtorService.26) gives them: the customer is the
+		// debtor, the supplier the creditor.
+		CUSTOMER = Debtor,
+		SUPPLIER = Creditor,
 		// The name 031's export settings compare the session's user account type with: the system administrator
 		// (UserAccountType.Internal, as UserAccountTypeEnum.SystemAdministrator).
 		SystemAdministrator = UserAccountType.Internal
