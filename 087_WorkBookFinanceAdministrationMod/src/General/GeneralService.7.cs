@@ -21,6 +21,8 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.Exceptions;
 
 namespace WorkBook.FinanceAdministration.Module.Services.General
 {
@@ -126,5 +128,133 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
         }
 
         #endregion
-    }
+    
+        #region Check Voucher Number
+        public async Task<bool> Get(CheckVoucherNumberPrefixRequest request)
+        {
+            if (string.IsNullOrEmpty(request.Prefix))
+                return true;
+
+            if (CheckVoucherNumber(request.Prefix))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherPrefixContains), MessageEnum.FinanceVoucherPrefixContains);
+
+            if (CheckVoucherNumberPrefix(request.Prefix))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherPrefixMissing), MessageEnum.FinanceVoucherPrefixMissing);
+
+            return true;
+        }
+        public async Task<bool> Get(CheckVoucherNumberSuffixRequest request)
+        {
+            if (string.IsNullOrEmpty(request.Suffix))
+                return true;
+
+            if (CheckVoucherNumber(request.Suffix))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherSuffixContains), MessageEnum.FinanceVoucherSuffixContains);
+
+            if (CheckVoucherNumberSuffix(request.Suffix))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherSuffixMissing), MessageEnum.FinanceVoucherSuffixMissing);
+
+            return true;
+        }
+        public async Task<bool> Get(CheckVoucherNumberRequest request)
+        {
+            if (string.IsNullOrEmpty(request.VoucherNumber))
+                return true;
+
+            if (CheckVoucherNumber(request.VoucherNumber))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherNumberContains), MessageEnum.FinanceVoucherNumberContains);
+
+            if (CheckVoucherNumberPrefix(request.VoucherNumber) || CheckVoucherNumberSuffix(request.VoucherNumber))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherNumberIsNotValidInSequence), MessageEnum.FinanceVoucherNumberIsNotValidInSequence);
+
+            return true;
+        }
+        #endregion
+
+        #region JournalCanEdit
+
+        public async Task<List<GenericBoolResponse>> Get(JournalCanEditRequest request)
+        {
+            if (!request.JournalId.HasValue)
+            {
+                if (!request.CompanyId.HasValue || !request.JournalNumber.HasValue)
+                    throw new WorkBookServerException("CompanyId or JournalNumber is not defined but are required when JournalId is not set.");
+                var journalByNumber = await Get(new FinanceJournalByJournalNumberRequest { CompanyId = request.CompanyId.Value, JournalNumber = request.JournalNumber.Value });
+                if (journalByNumber == null)
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.FinancejournalNotFound), MessageEnum.FinancejournalNotFound);
+                request.JournalId = journalByNumber.Id;
+            }
+            else
+            {
+                var journalByNumber = await Get(new FinanceJournalRequest { Id = request.JournalId.Value });
+                if (journalByNumber == null)
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.FinancejournalNotFound), MessageEnum.FinancejournalNotFound);
+                request.CompanyId = journalByNumber.CompanyId;
+                request.JournalNumber = journalByNumber.JournalNumber;
+            }
+
+            FinanceJournalHeaderVisualization journalHeader = null;
+
+            if (request.JournalId.HasValue)
+                journalHeader = await Get(new FinanceJournalHeaderVisualizationRequest { JournalId = request.JournalId.Value });
+
+            var journalExceptions = new List<GenericBoolResponse>();
+
+            if (journalHeader == null)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinancejournalNotFound });
+            }
+
+            if (await Db.SingleByIdAsync<Company>(request.CompanyId) == null)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.CompanyDoesntExists });
+            }
+            else
+            {
+                await this.CheckAccessToFinance(journalHeader.CompanyId, true);
+            }
+
+            if (journalHeader.Automatic)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceYouCanNotEdit_HeaderUsedForAutomaticPosting });
+            }
+
+            if (journalHeader.Booked)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceJournalIsBooked });
+            }
+
+            if (journalHeader.Cancelled)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceJournalIsCancelled });
+            }
+
+            if (journalHeader.SourceType != (int)JournalSourceType.FinancePortal)//1
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceJournalIsNotFinancePortal });
+            }
+
+            if (!request.IsDeleting && journalHeader.SourceType != (int)JournalSourceType.FinancePortal && journalHeader.SourceType != (int)JournalSourceType.Import)//1
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceJournalIsNotFinancePortal });
+            }
+            if (journalHeader.ApprovalStatus > (int)ApprovalStatus.NotInProcess)
+            {
+                journalExceptions.Add(new GenericBoolResponse { Error = true, MessageId = MessageEnum.FinanceAlreadyCheckedAndApproved });
+            }
+
+            var journalException = journalExceptions.FirstOrDefault();
+
+            if (journalException != null)
+            {
+                if (journalException.MessageId != null)
+                {
+                    throw this.MessageException(journalException.MessageId.Value, journalException.Message);
+                }
+            }
+
+            return journalExceptions;
+        }
+        #endregion
+}
 }

@@ -12,5 +12,8 @@ namespace WorkBook.Shared.Constants
 		// 029's subsistence allowance entries (enum 680: 20 for approval, 40 approved).
 		public const int WaitingForApproval = 20;
 		public const int Approved = 40;
+		// Not (yet) sent for approval, 10 (under preparation): the status above which 087's journal checks
+		// (GeneralService.14's checkEditJournal, GeneralService.7's JournalCanEditRequest) count a journal as in approval.
+		public const int NotInProcess = 10;
 	}
 }
