@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
-using WorkBook.FinanceAdministration.Logic.AnnualSubscriptions;
+// using WorkBook.FinanceAdministration.Logic.AnnualSubscriptions; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Requests;
+// using WorkBook.RestEngine.Requests; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -199,43 +199,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
             await patchObject.Execute(false);
             SendToUser(UserSession.UserId, "SubscriptionUpdated", new {Id=patchObject.Current.Id, Action="Update" });
             return await Db.SingleByIdAsync<Subscription>(patchObject.Original.Id);
-        }
-
-        [RequiredRole("2")]
-        public async Task<SubscriptionItem> Get(SubscriptionItemRequest request)
-        {
-
-            SubscriptionItem item = await Db.SingleByIdAsync<SubscriptionItem>(request.Id);
-            return item;
-        }
-
-        [RequiredRole("2")]
-        public async Task<List<SubscriptionItem>> Get(SubscriptionItemsRequest request)
-        {
-            var exp = Db.From<SubscriptionItem>().Where(x => x.SubscriptionId == request.SubscriptionId);
-
-            List<SubscriptionItem> response = await Db.SelectAsync<SubscriptionItem>(exp);
-            if (request.SubscriptionItemListId.HasValue)
-            {
-                foreach (var item in response)
-                {
-                    var exp2 = Db.From<SubscriptionItemForList>().Where(x => x.SubscriptionItemListId == request.SubscriptionItemListId.Value);
-                    exp2.And(x=>x.SubscriptionItemId==item.Id);
-                    item.ItemSelected = await Db.ExistsAsync<SubscriptionItemForList>(exp2);
-                }
-            }
-
-            return response;
-        }
-
-        [RequiredRole("2")]
-        public async Task<SubscriptionItem> Put(SubscriptionItem request)
-        {
-            await CheckAccess(CompanyEmployeeAccess.Finance);
-            int count = (int)await Db.CountAsync<SubscriptionItem>(x => x.SubscriptionId == request.SubscriptionId);
-            request.ItemSequence = count + 1;
-            int id = (int)await Db.InsertAsync(request, true);
-            return await Db.SingleByIdAsync<SubscriptionItem>(id);
         }
 
         [RequiredRole("2")]
