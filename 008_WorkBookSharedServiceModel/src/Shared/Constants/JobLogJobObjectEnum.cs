@@ -6,6 +6,7 @@ namespace WorkBook.Shared.Constants
 	/// </summary>
 	public enum JobLogJobObjectEnum
 	{
-		JobDetail = 1
+		JobDetail = 1,
+		TaskPlan = 2
 	}
 }

@@ -9,6 +9,9 @@ namespace WorkBook.Shared.Constants
 		InPreperation = 10,
 		ForApproval = 20,
 		Approved = 40,
-		Cancelled = 90
+		Cancelled = 90,
+		// A plan made as a copy of another (074's JobPlanService): no file gives it a value of its own, and PlanStat
+		// takes only the four above; a new plan is under preparation (070's JobPlanDataPreparationHandler).
+		Normal = InPreperation
 	}
 }

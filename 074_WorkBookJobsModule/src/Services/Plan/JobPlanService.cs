@@ -9,6 +9,7 @@ using ServiceStack.OrmLite;
 using WorkBook.Conversation.Module;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
+using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -28,8 +29,10 @@ using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Plan;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Utility;
+// using WorkBook.Shared.ServiceModel.Utility; (namespace held by no part)
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using LogObject = WorkBook.Shared.Constants.JobLogJobObjectEnum;
+using LogUpdateType = WorkBook.Shared.Constants.JobLogUpdateTypeEnum;
 
 namespace WorkBook.Jobs.Module.Services.Plan;
 
@@ -68,24 +71,11 @@ public class JobPlanService : WorkBookService
         }
 
         // --- Cost ---
-        var taskTotalSales = await ResolveAsync<List<TaskPlanTotalSaleVisualization>>(new TaskPlanTotalSalesRequest() { Id = plan.Id });
+        var taskTotalSales = await Db.SelectAsync<TaskPlanTotalSaleVisualization>(x => x.PlanId == plan.Id);
 
-        result.Cost = taskTotalSales.Sum(z => z.TotalSale ?? 0);
-
-        // --- Resource & Equipment cost --- //
-        var taskIds = await ResolveAsync<List<int>>(new DtoMapsTaskIdsRequest { Id = NEnhActiveTypes.PlanId, Ids = NList.OfOne(plan.Id), MapId = NEnhActiveTypes.TaskId });
-
-        var subTotalSplit = await ResolveAsync<string>(new TasksCostRequest() { TaskIds = taskIds });
-
-        if (!string.IsNullOrEmpty(subTotalSplit))
-        {
-            var splits = subTotalSplit.Split(';');
-
-            result.ResourcePrice = NN(splits[0]);
-            result.EquipmentPrice = NN(splits[1]);
-            result.ActivityRessPrice = NN(splits[2]);
-            result.ActivityEquipmentPrice = NN(splits[3]);
-        }
+        result.PlanId = plan.Id;
+        result.IsoCode = taskTotalSales.Select(z => z.IsoCode).FirstOrDefault();
+        result.TotalSale = taskTotalSales.Sum(z => z.TotalSale ?? 0);
 
         return result;
     }
@@ -280,7 +270,7 @@ public class JobPlanService : WorkBookService
                 ObjectId = plan.Id,
                 Status = 0
             };
-            await ResolveAsync(jobLog, Verbs.PUT);
+            await ResolveAsync(jobLog, Verbs.Put);
         });
         
         SendToChannel("JobPlanUpdated", new { id = request.Id, deleted = result.Deleted, isLastPlan = result.IsLastPlan, channelType = "Delete" });
@@ -512,9 +502,9 @@ public class JobPlanService : WorkBookService
                 await ResolveAsync(new DuplicateDocumentRequest
                 {
                     RefId = (int)t.TemporaryId,
-                    RefType = (int)WBDocumentType.TaskBriefing,
+                    RefType = RichTextStorageReferenceTypes.TaskBriefing,
                     DestinationRefId = t.Id,
-                    DestinationRefType = (int)WBDocumentType.TaskBriefing,
+                    DestinationRefType = RichTextStorageReferenceTypes.TaskBriefing,
                     ErrorIfNotFound = false,
                     Overwrite = false
                 });
@@ -717,7 +707,7 @@ public class JobPlanService : WorkBookService
                 tasks[i].TaskNumber = taskNumber;
                 var patch = new Dictionary<string, string> { { nameof(Task.Id), tasks[i].Id.ToString() }, { nameof(Task.TaskNumber), tasks[i].TaskNumber.ToString() } };
 
-                await (await this.PatchObject<Task>(_userSessionProvider, patch)).Execute(saveObjects: false);
+                await (await this.PatchObject<Task>(_userSessionProvider, patch)).Execute(refreshCurrentItem: false);
 
                 taskIds.Add(tasks[i].Id);
             }

@@ -1,0 +1,69 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Logging.Abstractions;
+using ServiceStack;
+using WorkBook.Jobs.Module;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.Providers;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.Tests.JobsModule;
+
+/// <summary>074's job plan service, through JobModule, on a recording connection.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class JobPlanServiceTests
+{
+    /// <summary>Answers PlanRequest (its handler, 074's JtalteVo, is not built): plan 3 of job 12, active when the id is 4.</summary>
+    public class PlanAnswer : Service
+    {
+        public JobPlan Get(PlanRequest request) => new JobPlan { Id = request.Id, JobId = 12, Title = "Plan", Active = request.Id == 4 };
+    }
+
+    private sealed class PlanPlugin : IPlugin
+    {
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(PlanAnswer));
+    }
+
+    private static ModuleTestHost Host()
+    {
+        var host = new ModuleTestHost(new JobModule(), new PlanPlugin());
+        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
+        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
+        return host;
+    }
+
+    [Fact]
+    public async Task The_plan_total_sums_the_plans_task_sales()
+    {
+        using var host = Host();
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"TaskPlanTotalSale\"")
+            ? RecordingConnection.Table(new[] { "PlanId", "IsoCode", "TotalSale" }, new object[] { 3, "DKK", 100.5m }, new object[] { 3, "DKK", null })
+            : null;
+
+        var total = await host.SendAsync<PlanSumInfo>(new JobPlanTotalRequest { Id = 3 }, "GET");
+
+        Assert.Equal(100.5m, total.TotalSale);
+        Assert.Equal("DKK", total.IsoCode);
+        Assert.Equal(3, total.PlanId);
+        Assert.Equal(3, Assert.Single(host.Connection.Commands).Values.Values.Single());
+    }
+
+    [Fact]
+    public async Task An_active_plan_or_one_used_as_a_template_is_not_deleted()
+    {
+        using var host = Host();
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"PicListTemplate\"")
+            ? RecordingConnection.Table(new[] { "RecId", "PicID", "PicType" }, new object[] { 1, 3, 3 })
+            : null;
+
+        await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<object>(new JobPlanDeleteRequest { Id = 4 }, "DELETE"));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("PicListTemplate"));
+
+        await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<object>(new JobPlanDeleteRequest { Id = 3 }, "DELETE"));
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("\"PicListTemplate\""));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE") || c.CommandText.Contains("\"Task\""));
+    }
+}
