@@ -35,7 +35,7 @@ internal class JobPricePhaseService : WorkBookService
         query.Join<JobPrice, JobPricePhase>((jp, jpa) => jp.Id == jpa.PriceId);
         query.Where<JobPricePhase>(x => x.Id == request.Id);
 
-        return await this.Db.SingleAsync(query);
+        return await this.Db.SingleAsync<JobPricePhase>(query);
     }
 
     [RequiredRole(Roles.Employee)]
@@ -43,7 +43,7 @@ internal class JobPricePhaseService : WorkBookService
     {
         var query = Db.From<JobPricePhase>();
         query.Join<JobPrice>((t1, t2) => t2.Id == t1.PriceId);
-        query.Where<JobPrice>(x => x.JobId == request.JobId);
+        query.Where<JobPrice>(x => x.JobId == request.Id);
         return await this.Db.SelectAsync(query);
     }
 
@@ -51,27 +51,13 @@ internal class JobPricePhaseService : WorkBookService
     public async Task<List<JobPricePhaseVisualization>> Get(JobPricePhasesRequest request)
     {
         var query = Db.From<JobPrice>();
-        // PriceId takes precedence over JobId. With only a JobId, the chosen quote of that job is
-        // used.
-        if (request.PriceId.HasValue)
+        // PriceId takes precedence over JobId. With only a JobId, the quotes of that job are used.
+        if (request.PriceId != 0)
             query.Where(x => x.Id == request.PriceId);
-        else if (request.JobId.HasValue)
-            query.Where(x => x.JobId == request.JobId && x.IsChoosen == true);
-
-        // When IncludeDeleted is true, only deleted prices are returned, not both deleted and
-        // undeleted ones.
-        if (request.IncludeDeleted.HasValue && request.IncludeDeleted.Value)
-            query.Where(x => x.IsDeleted == true);
-        else
-            query.Where(x => x.IsDeleted == false);
+        else if (request.JobId != 0)
+            query.Where(x => x.JobId == request.JobId);
 
         query.Join<JobPricePhase>((o, l) => l.PriceId == o.Id);
-        // Material and purchase order phases are left out only when explicitly set to false. A
-        // missing value includes them.
-        if (request.IncludeMaterial.HasValue && request.IncludeMaterial.Value == false)
-            query.Where<JobPricePhase>(l => l.IsMaterialPhase == false);
-        if (request.IncludePurchase.HasValue && request.IncludePurchase.Value == false)
-            query.Where<JobPricePhase>(l => l.IsPurchaseOrderPhase == false);
         // The join can repeat a phase, so the rows are made distinct by phase id.
         query.SelectDistinct<JobPricePhase>(x => x.Id);
 
@@ -129,7 +115,7 @@ internal class JobPricePhaseService : WorkBookService
             }
             // RecId is the procedure's output parameter. Without a returned id no row can be
             // loaded, and that is reported as a failed add.
-            var newId = storedProc.ParseDbParameter(RecId, (int?)null);
+            var newId = RecId.ParseDbParameter((int?)null);
             var newPhase = newId.HasValue ? await this.Db.SingleByIdAsync<JobPricePhase>(newId) : null;
 
             if (newPhase is null)
@@ -320,7 +306,7 @@ internal class JobPricePhaseService : WorkBookService
         // number is 0.
         if (newPhaseNumber == 0)
         {
-            throw new ArgumentOutOfRangeException(nameof(request.PhaseNumber), newPhaseNumber, "Phase number must be larger then 0");
+            throw new ArgumentOutOfRangeException(nameof(JobPricePhase.PhaseNumber), newPhaseNumber, "Phase number must be larger then 0");
         }
         var newPhase = await Db.SingleAsync<JobPricePhase>(x => x.PriceId == oldPhase.PriceId && x.PhaseNumber == newPhaseNumber);
         if (newPhase is null)

@@ -54,6 +54,7 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(JobAdjustmentService));
             appHost.RegisterService(typeof(FennoRel.Jobs.Module.Services.PriceQuote.JobPriceQuotePhasesService));
             appHost.RegisterService(typeof(JobPlanService));
+            appHost.RegisterService(typeof(JobPricePhaseService));
             // Answers the AI job plan requests with FeatureIsNotAvailable; JobPlanAIService is left out of the build.
             appHost.RegisterService(typeof(JobPlanAIStubService));
         }
