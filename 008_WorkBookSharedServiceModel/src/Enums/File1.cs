@@ -340,7 +340,9 @@ public enum PriceQuoteStatus
     Proposed = 96,
     ReadyForCustomer = 97,
     Sent = 98,
-    Won = 99
+    Won = 99,
+    // 074's JobPriceService.16 (a status above it locks the quote's header fields); no file shows its id: a value of its own.
+    InDelivery = 100
 }
 
 

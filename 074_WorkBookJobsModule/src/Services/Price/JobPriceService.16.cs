@@ -13,6 +13,8 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
+using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
+using PriceQuoteStatusEnum = WorkBook.Shared.Constants.PriceQuoteStatus;
 
 namespace WorkBook.Jobs.Module.Services.Price
 {
@@ -192,15 +194,16 @@ namespace WorkBook.Jobs.Module.Services.Price
             {
                 if (reapplyVATOrTaxBasedOnMethod)
                 {
-                    await AppHost.ResolveService<JobPriceService>(Request).Any(new JobPriceReapplyVATAndTaxBasedOnMethod
+                    await RunInProcessAsync(async () => await ResolveAsync(new JobPriceQuoteChangeVATOrTaxMethodInternalRequest
                     {
                         Id = requestPatchObject.Current.Id,
-                        ForceVATRate = reapplyVATOrTaxForcedRate
-                    });
+                        MethodId = requestPatchObject.Current.VATAndTaxMethod,
+                        ForcedRate = reapplyVATOrTaxForcedRate
+                    }));
                 }
                 
                 // This runs after the reapply, so fields in the patch are written last.
-                await requestPatchObject.ProcessAync(true);
+                await requestPatchObject.Execute(true);
             });
             
             // The saved row is read back so notifications and the response reflect what the

@@ -11,22 +11,23 @@ using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Core.AvailableTime;
-using WorkBook.Shared.ServiceModel.DTO.Core.Leave;
+// using WorkBook.Shared.ServiceModel.DTO.Core.AvailableTime; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Leave; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.Budget;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Budget; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.DTO.Job.Quote;
-using WorkBook.Shared.ServiceModel.DTO.Job.VariationOrders;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Quote; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.VariationOrders; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Interfaces;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-using WorkBook.Shared.ServiceModel.Responses.Job.Price;
+// using WorkBook.Shared.ServiceModel.Responses.Job.Price; (namespace held by no part)
+using UserRoles = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.Jobs.Module.Services.Price
 {
@@ -247,68 +248,6 @@ namespace WorkBook.Jobs.Module.Services.Price
                 amount.VATOrTaxAmountCurrency = Convert.ToDecimal(VATOrTaxAmountCurrency.Value == DBNull.Value ? 0 : VATOrTaxAmountCurrency.Value);
 
                 return amount;
-            }
-        }
-
-        [RequiredRole(UserRoles.Employee)]
-        public async Task<JobPrice> Patch(JobPricePatchRequest request)
-        {
-        
-            var Id = request.Id;
-            // RecalculateVat is passed through on its own, while doRecalc drives both the margin
-            // check and the tax recalculation flags.
-            bool recalculateVat = request.RecalculateVat;
-            this.doRecalc = request.DoRecalc;
-            // A JobQuoteId of 0 or below is sent as null, so the procedure gets no quote link
-            // rather than id 0.
-            int? id = request.JobQuoteId > 0 ? request.JobQuoteId : null;
-            // The request is reduced to one table, column, type and value, which the procedure
-            // then applies to the quote.
-            var req = ((IPatchDbByAlias)request).ToPatchTarget();
-
-            // This lookup runs the job access check before the update; its result is not used.
-            await Get(new JobPriceRequest { Id = Id });
-
-            using (var sp = Db.SqlProc("JobPricePatch", new
-            {
-                UserId = UserSession.UserId,
-                Id = Id,
-                Table = req.Table,
-                req.Column,
-                req.Type,
-                req.Value,
-                Add = req.IsCommaCollection,
-                RecalculateVat = recalculateVat,
-                RecalculateMarginCheck = Convert.ToByte(this.doRecalc),
-                RecalculateTax = Convert.ToByte(this.doRecalc),
-                JobQuoteId = id
-            }))
-            {
-            await sp.ExecuteNonQueryAsync();
-
-            // The quote is read again after the procedure so that both the response and the
-            // notification carry the updated status.
-            var price = await Get(new JobPriceRequest { Id = Id });
-            var notification = new PriceQuoteUpdateNotification()
-            {
-                Id = price.Id,
-                JobId = price.JobId,
-                StatusId = price.Status,
-                Type = NotificationType.Updated
-            };
-            // The calculated sale amounts are read only when a margin type was sent, on the
-            // expectation that the procedure fills these output parameters in that case; a null
-            // value would make the decimal cast throw.
-            if(request.CalculatedMarginType != null)
-            {
-                notification.CalculatedSaleAmount = (decimal)sp.GetOutputParam("CalculatedSaleAmount");
-                notification.CalculatedSaleAmountCurrency = (decimal)sp.GetOutputParam("CalculatedSaleAmountCurrency");
-            }
-            SendToChannel(notification);
-
-
-
-            return price;
             }
         }
     }
