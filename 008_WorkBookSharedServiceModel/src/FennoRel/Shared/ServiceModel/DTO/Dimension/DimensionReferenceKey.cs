@@ -42,6 +42,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		SubscriptionSetupDimensionRowId = 15,
 		// The key 087's bank service gives the dimensions of the journal entry it creates for an imported bank line;
 		// no stored value in the tree: own value.
-		FinanceJournalEntryPosting = 16
+		FinanceJournalEntryPosting = 16,
+		// The key of the dimensions a client has (031's post specification service allows its dimension rules only
+		// on those); no stored value in the tree: own value.
+		Client = 17
 	}
 }

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
 // using WorkBook.FinanceAdministration.BusinessLogic; (namespace held by no part)
-using WorkBook.FinanceAdministration.DataAccess;
+// using WorkBook.FinanceAdministration.DataAccess; (held by 018, which this part does not reference; nothing of it is used here)
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
@@ -30,49 +30,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
             return postSpecification;
         }
 
-        public async Task<List<PostSpecification>> Get(PostSpecificationsRequest request)
-        {
-            var q = Db.From<PostSpecification>();
-            if (request.Keyword.IsNotEmpty())
-                q.WhereContains(postSpecification => postSpecification.Title, request.Keyword);
-
-            var postSpecifications = await Db.WBLoadListAsync(q);
-            var postSpecificationCo = await Db.LoadSelectAsync<PostSpecificationAccount>(x => Sql.In(x.PostSpecificationId, postSpecifications.Ids()));
-            foreach ( var o in postSpecifications ) o.Organizations = postSpecificationCo.Where(v => v.PostSpecificationId == o.Id).Ids();
-
-            var id = request.Id == 0 ? postSpecifications.Select(c => (int?)c.Id).FirstOrDefault() : request.Id;
-            if (request.Clear || postSpecifications.Count == 0)
-                this.RemoveItems(nameof(PostSpecification));
-            else
-                this.AddItems(nameof(PostSpecification), id);
-
-            return postSpecifications;
-        }
-
-        public async Task<bool> Put(PostSpecificationUpdateRequest request)
-        {
-            await CheckAccess(request.CompanyId);
-
-            var patch = request as IPatchDataObject<PostSpecification>;
-
-            if (!patch.Patch.Any((x) => x.Column == nameof(PostSpecification.Title)))
-                throw this.MessageException(MessageEnum.BasePatchInvalidRequest, nameof(PostSpecification.Title));
-
-            var existing = await Db.SingleByIdAsync<PostSpecification>(patch.Data.Id);
-            if (existing != null)
-                await CheckAccess(existing.CompanyId);
-
-            await CreateTransactionAsync(async () =>
-            {
-                await Db.UpdateOnlyAsync(patch.Data, patch.Patch.Fields());
-            });
-
-            return true;
-        }
-
         public async Task<bool> Post(PostSpecificationCreateRequest request)
         {
-            await CheckAccess(request.CompanyId);
+            await CheckAccess(request.CompanyId, CompanyEmployeeAccess.AccessLevel);
 
             var newSpecification = new PostSpecification() { Title = request.Title, CompanyId = request.CompanyId };
             long id = 0;
@@ -95,11 +55,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
 
         public async Task<bool> Delete(PostSpecificationDeleteRequest request)
         {
-            await CheckAccess(request.CompanyId);
+            await CheckAccess(request.CompanyId, CompanyEmployeeAccess.AccessLevel);
 
             var existing = await Db.SingleByIdAsync<PostSpecification>(request.Id);
             if (existing != null)
-                await CheckAccess(existing.CompanyId);
+                await CheckAccess(existing.CompanyId, CompanyEmployeeAccess.AccessLevel);
 
             await CreateTransactionAsync(async () =>
             {
@@ -123,20 +83,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
 
                 await Db.DeleteAsync(Db.From<PostSpecificationAccount>().Where(x => x.PostSpecificationId == request.Id));
                 await Db.DeleteAsync(Db.From<PostSpecification>().Where(x => x.Id == request.Id));
-            });
-
-            return true;
-        }
-
-        public async Task<bool> Delete(FinancePostingConfigurationDimensionDeleteRequest request)
-        {
-            var item = await Get(new FinancePostingConfigurationDimensionRequest() { Id = request.Id });
-            if (item == null) return true;
-
-            await CheckAccess(item.CompanyId);
-            await CreateTransactionAsync(async () =>
-            {
-                await Db.DeleteByIdAsync<FinancePostingConfigurationDimension>(request.Id);
             });
 
             return true;

@@ -25,6 +25,7 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 // using WorkBook.Shared.ServiceModel.Requests.Settings.Project.Process; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
 using System.Linq;
+using Role = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
 {
@@ -155,7 +156,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
         [RequiredRole(Role.Administrator)]
         public async Task<PostSpecificationAccount> Patch(PostSpecificationAccountPatchRequest request)
         {
-            var moddedRecord = await this.PatchObject(_userSessionProvider, request.Patch);
+            var moddedRecord = await this.PatchObject<PostSpecificationAccount>(_userSessionProvider, request.Patch);
 
             moddedRecord.CheckForDisallowedChanges(x => new { x.PostSpecificationId, x.JobAccountNumber, });
 
@@ -175,7 +176,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
                         }
 
                         //These are the allowed ones
-                        if (account.AccountType != AccountTypeEnum.Expenses && account.AccountType != AccountTypeEnum.PurchaseVatAccount)
+                        if (account.AccountType != (int)AccountTypeEnum.Expenses && account.AccountType != (int)AccountTypeEnum.PurchaseVatAccount)
                         {
                             throw new WorkBookMessageException(GetMessage(MessageEnum.MSG_CANNOT_USE_PROVIDED_ACCOUNT_TYPE_POST_SPEC_ACCOUNT), MessageEnum.MSG_CANNOT_USE_PROVIDED_ACCOUNT_TYPE_POST_SPEC_ACCOUNT);
                         }

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.Tests.SettingsModule;
+
+/// <summary>031's PostSpecificationService (.cs, .2, .3, .4, .6), run through the service as SettingsModule registers it.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class PostSpecificationServiceTests
+{
+    [Fact]
+    public async Task An_unused_specification_is_deleted_with_its_accounts_first_and_one_a_job_uses_is_kept()
+    {
+        var usedByJob = false;
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+        host.Connection.Answer = c => c.CommandText.StartsWith("SELECT TOP 1 1")
+            ? (usedByJob && c.CommandText.Contains("\"Job\"") ? RecordingConnection.Table(new[] { "x" }, new object[] { 1 }) : RecordingConnection.Table(new[] { "x" }))
+            : RecordingConnection.Table(new[] { "Id", "CompanyId", "CompId" }, new object[] { 1, 1, 1 });
+
+        Assert.True(await host.SendAsync<bool>(new PostSpecificationDeleteRequest { Id = 7, CompanyId = 1 }, "DELETE"));
+        var deletes = host.Connection.Commands.Where(c => c.CommandText.StartsWith("DELETE")).ToList();
+        Assert.Equal(2, deletes.Count);
+        Assert.Contains("\"PostSpecificationAccount\"", deletes[0].CommandText);
+        Assert.Contains("\"PostSpecification\"", deletes[1].CommandText);
+        Assert.Contains(7, deletes[1].Values.Values);
+
+        usedByJob = true;
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<bool>(new PostSpecificationDeleteRequest { Id = 7, CompanyId = 1 }, "DELETE"));
+        Assert.Equal(2, host.Connection.Commands.Count(c => c.CommandText.StartsWith("DELETE")));
+    }
+
+    [Fact]
+    public async Task A_number_another_specification_of_the_company_has_is_refused()
+    {
+        var numberTaken = false;
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+        host.Connection.Answer = c => c.CommandText.StartsWith("SELECT CASE WHEN EXISTS")
+            ? RecordingConnection.Table(new[] { "x" }, new object[] { numberTaken ? 1 : 0 })
+            : c.CommandText.Contains("FROM \"PostSpecification\"")
+                ? RecordingConnection.Table(new[] { "Id", "CompanyId", "Number", "Title" }, new object[] { 7, 1, "P1", "Standard" })
+                : RecordingConnection.Table(new[] { "Id", "CompanyId", "CompId" }, new object[] { 1, 1, 1 });
+
+        await host.SendAsync<PostSpecification>(new PostSpecificationPatchRequest { Patch = new Dictionary<string, string> { { "Id", "7" }, { "Number", "P2" } } }, "PATCH");
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+        Assert.Contains("P2", update.Values.Values);
+        var check = host.Connection.Commands.Last(c => c.CommandText.StartsWith("SELECT CASE WHEN EXISTS"));
+        Assert.Contains("P2", check.Values.Values);
+
+        numberTaken = true;
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<PostSpecification>(new PostSpecificationPatchRequest { Patch = new Dictionary<string, string> { { "Id", "7" }, { "Number", "P3" } } }, "PATCH"));
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<PostSpecification>(new PostSpecificationPatchRequest { Patch = new Dictionary<string, string> { { "Id", "7" }, { "Number", "" } } }, "PATCH"));
+        Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+    }
+
+    [Fact]
+    public async Task A_dimension_rule_on_dimension_11_or_a_specification_of_another_company_is_refused()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"PostSpecification\"")
+            ? RecordingConnection.Table(new[] { "Id", "CompanyId" }, new object[] { 3, 2 })
+            : RecordingConnection.Table(new[] { "Id", "CompanyId", "CompId" }, new object[] { 1, 1, 1 }, new object[] { 2, 2, 2 });
+
+        var dimension = await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<FinancePostingConfigurationDimension>(
+            new FinancePostingConfigurationDimension { Title = "Retainers", CompanyId = 2, FinancePostingConfigurationId = 3, DimensionNumber = 11, DimensionDetailId = 4 }, "PUT"));
+        Assert.Equal(MessageEnum.Module1ErrInvalidDimension, dimension.MessageEnum);
+        var company = await Assert.ThrowsAsync<WorkBookServerException>(() => host.SendAsync<FinancePostingConfigurationDimension>(
+            new FinancePostingConfigurationDimension { Title = "Retainers", CompanyId = 1, FinancePostingConfigurationId = 3, DimensionNumber = 2, DimensionDetailId = 4 }, "PUT"));
+        Assert.Contains("different company", company.Message);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("INSERT"));
+    }
+}
