@@ -458,6 +458,16 @@ namespace WorkBook.RestEngine
             }
         }
 
+        // A batch of requests whose answers the caller does not read (031's approver update service passes arrays of
+        // IReturn<bool> update requests), resolved one after another with the verb the in-process gateway picks.
+        public async Task ResolveAsync(object[] requests)
+        {
+            foreach (var request in requests)
+            {
+                await this.ResolveAsync(request, InProcessServiceGateway.GetVerb(request));
+            }
+        }
+
         public Task<T> ResolveAsync<T>(Object request) => this.ResolveAsync<T>(request, InProcessServiceGateway.GetVerb(request));
 
         // PatchObject(request.Patch) without a session provider, as 064's PipelineResourceSearchService calls it from inside

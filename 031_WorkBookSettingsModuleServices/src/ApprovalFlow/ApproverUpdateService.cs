@@ -28,6 +28,7 @@ using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.Settings.ApprovalFlow;
+using Approval = WorkBook.Shared.Constants.ApprovalStatus;
 
 namespace WorkBook.Settings.Module.Services.ApprovalFlow
 {

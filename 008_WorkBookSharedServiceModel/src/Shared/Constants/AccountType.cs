@@ -21,6 +21,9 @@ namespace WorkBook.Shared.Constants
 		HOLDING_ACCOUNT = Creditor,
 		// The name 031's export settings compare the session's user account type with: the system administrator
 		// (UserAccountType.Internal, as UserAccountTypeEnum.SystemAdministrator).
-		SystemAdministrator = UserAccountType.Internal
+		SystemAdministrator = UserAccountType.Internal,
+		// The names 031's approver update service gives the debtor and creditor change requests' account type.
+		DEBTOR = Debtor,
+		CREDITOR = Creditor
 	}
 }

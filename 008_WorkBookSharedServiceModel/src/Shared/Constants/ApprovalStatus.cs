@@ -12,5 +12,8 @@ namespace WorkBook.Shared.Constants
 		// 029's subsistence allowance entries (enum 680: 20 for approval, 40 approved).
 		public const int WaitingForApproval = 20;
 		public const int Approved = 40;
+		// The name 031's approver update service gives the item that waits for approval (as Approval.Pending), beside
+		// the time entries and purchase orders it selects with status 20.
+		public const int Pending = 20;
 	}
 }

@@ -88,7 +88,7 @@ namespace WorkBook.Settings.Module
             // This and the other ApproverUpdate services that follow each cover a separate
             // approval area. Each one must be registered on its own, because registering one does
             // not register the others.
-            // appHost.RegisterService<ApproverUpdateService>(); (service left out of the build)
+            appHost.RegisterService<ApproverUpdateService>();
             appHost.RegisterService<AgentService>();
             appHost.RegisterService<SystemVariableChangeLogService>();
             // appHost.RegisterService<TaskResourceDoneApproverUpdateService>(); (service left out of the build)
