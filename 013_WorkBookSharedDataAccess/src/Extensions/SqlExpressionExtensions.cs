@@ -99,5 +99,15 @@ namespace WorkBook.Shared.DataAccess.Extensions
             // member name, without alias or quoting.
             return expression.UnsafeWhere($"{value} IN (SELECT value from OPENJSON({memberExpression.Member.Name}, '$.{escapedJsonPath}'))");
         }
+
+        /// <summary>
+        /// Appends raw text to the WHERE clause as it stands, without an AND/OR of its own: 016's costing code query opens a
+        /// group with " AND (1=0 ", lets each Or join it, and closes it with ")". The text is SQL of the caller, no values.
+        /// </summary>
+        public static SqlExpression<T> AddCondition<T>(this SqlExpression<T> expression, string condition)
+        {
+            expression.WhereExpression += condition;
+            return expression;
+        }
     }
 }

@@ -475,6 +475,13 @@ namespace WorkBook.Settings.Logic.CostingCodes
             };
         }
 
+        // The interface's check whether a purchase order's stored costing code passes the purchase order validation (the
+        // same validation as ValidatePurchaseOrderCostingCodes, for one purchase order).
+        public async Task<bool> IsPurchaseOrderWithValidCostingCode(int purchaseOrder)
+        {
+            return (await ValidatePurchaseOrderCostingCodes(new[] { purchaseOrder })).Single().IsValid;
+        }
+
         /// <summary>
         /// Shared static options: client and company access are checked but expense entry kinds are
         /// not, which keeps single-item checks from querying entries.

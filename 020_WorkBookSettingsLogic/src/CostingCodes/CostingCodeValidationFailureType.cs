@@ -68,6 +68,14 @@ namespace WorkBook.Settings.Logic.CostingCodes
         CodeIsLevel1ButUsageOnTaskNotSet = 20,
         CodeIsLevel2WithTaskUsageSet = 21,
         CodeIsAnInvalidLevel = 22,
+
+        // The names CostingCodeLogic's setup validation gives the same setup failures.
+        MissingParent = CodeIsLevel2WithNoParent,
+        NonExistantParent = CodeHasInvalidParent,
+        AllowTaskUseShouldNotExistOnLevelTwo = CodeIsLevel2WithTaskUsageSet,
+        ParentShouldNotExistOnLevelOne = CodeIsLevel1WithParent,
+        AllowTaskUseMustExistOnLevelOne = CodeIsLevel1ButUsageOnTaskNotSet,
+        InvalidCostingCodeLevel = CodeIsAnInvalidLevel,
         
     }
 }

@@ -1,5 +1,5 @@
 using WorkBook.Settings.DataAccess.CostingCodes.DTO;
-using WorkBook.Settings.Logic.Extensions;
+// using WorkBook.Settings.Logic.Extensions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using System.Collections.Generic;
 using System.Linq;
