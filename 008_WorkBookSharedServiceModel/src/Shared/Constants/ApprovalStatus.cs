@@ -15,5 +15,8 @@ namespace WorkBook.Shared.Constants
 		// Not (yet) sent for approval, 10 (under preparation): the status above which 087's journal checks
 		// (GeneralService.14's checkEditJournal, GeneralService.7's JournalCanEditRequest) count a journal as in approval.
 		public const int NotInProcess = 10;
+		// The name 031's approver update service gives the item that waits for approval (as Approval.Pending), beside
+		// the time entries and purchase orders it selects with status 20.
+		public const int Pending = 20;
 	}
 }
