@@ -290,7 +290,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 			var sqe = Db.From<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.Capacity>();
 			sqe.Join<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.Capacity, Employee>((c, e) => c.ResourceId == e.Id);
 			sqe.Join<Employee, WorkBook.Shared.ServiceModel.DTO.Resources.Resource>((e, r) => e.Id == r.Id);
-			sqe.Join<Employee, WorkBook.Shared.ServiceModel.DTO.Core.EmployeeCompany>((e, ec) => e.CompanyId == ec.CompanyId && ec.EmployeeId == base.UserSession.UserId);
+			sqe.Join<Employee, WorkBook.Shared.ServiceModel.DTO.Core.EmployeeCompany>((e, ec) => e.CompanyId == ec.CompanyId && ec.EmployeeId == UserSession.UserId);
 
 
 			List<int> timeApproverAndManagers = new List<int>();
@@ -512,7 +512,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 			if (request is null)
 				throw new WorkBookMessageException(GetMessage(MessageEnum.REQUEST_IS_EMPTY_65032), MessageEnum.REQUEST_IS_EMPTY_65032);
 
-			var update = await this.PatchObject(_userSessionProvider, request.Patch);
+			var update = await this.PatchObject<CapacityException>(_userSessionProvider, request.Patch);
 
 			await ResolveAsync<bool>(new EmployeeSetupAccessCheckRequest { Id = update.Current.ResourceId });
 
@@ -564,14 +564,14 @@ namespace WorkBook.Resources.Module.Services.Capacities
 			if (request.RelevantPeriods is null)
 				throw new ArgumentNullException(nameof(request.RelevantPeriods));
 			if (request.EmployeeToGSRDictionary is null)
-				request.EmployeeToGSRDictionary = await Get(new CapacityPlanResponsibleInternalRequest { EmployeeIds = request.RelevantPeriods.Select(x => x.employeeId).ToList() });
+				request.EmployeeToGSRDictionary = await Get(new CapacityPlanResponsibleInternalRequest { EmployeeIds = request.RelevantPeriods.Select(x => x.resourceId).ToList() });
 
 			Dictionary<int, (DateTime? fromDate, DateTime? toDate)> gsrUpdateDictionary = new Dictionary<int, (DateTime?, DateTime?)>();
 			foreach(var period in request.RelevantPeriods)
 			{
-				var resourceId = period.employeeId;
-				var startDate = period.fromDate;
-				var endDate = period.toDate;
+				var resourceId = period.resourceId;
+				var startDate = period.startDate;
+				var endDate = period.endDate;
 
 				if (request.EmployeeToGSRDictionary.ContainsKey(resourceId))
 				{

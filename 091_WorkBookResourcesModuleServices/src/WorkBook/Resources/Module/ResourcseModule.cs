@@ -31,7 +31,7 @@ namespace WorkBook.Resources.Module
             appHost.RegisterService(typeof(ResourceGroupService));
             appHost.RegisterService(typeof(CustomerEmployeeAccessService));
             appHost.RegisterService(typeof(ResourceSettingService));
-            // appHost.RegisterService(typeof(CapacityService)); (service left out of the build)
+            appHost.RegisterService(typeof(CapacityService));
             // appHost.RegisterService(typeof(CapacityUsedService)); (service left out of the build)
             appHost.RegisterService(typeof(CapacityProfileService));
             appHost.RegisterService(typeof(FlexDayVisualizationService));
