@@ -379,6 +379,38 @@ public class CapacityUsedLogic : ICapacityUsedLogic
 		return new Dictionary<int, bool>();
 	}
 
+	/// <summary>
+	/// Written for the build from its callers: a booking of a task resource for a resource on a day that already has a
+	/// stored row of the same task resource, resource and day is merged into it (BookingMergePatch; flag true); else a new
+	/// row is stored (flag false).
+	/// </summary>
+	public async Task<List<(CapacityUsed, bool)>> InsertOrMergeBookings(List<(TaskResDTO booking, decimal hoursUsed, DateTime dayDate, int? recurrenceId, int resourceId, int? bookingLevel, DateTime? occuranceDate)> bookings)
+	{
+		var result = new List<(CapacityUsed, bool)>(bookings.Count);
+		foreach (var booking in bookings)
+		{
+			var existing = await _dbContext.GetCapacityUsedByMultiValues(booking.booking.Id, booking.resourceId, booking.dayDate);
+			if (existing is not null)
+			{
+				result.Add((await BookingMergePatch(existing, booking.hoursUsed, booking.dayDate, booking.recurrenceId), true));
+				continue;
+			}
+
+			var capacityUsed = new CapacityUsed
+			{
+				ReferenceId = booking.booking.Id,
+				ResourceId = booking.resourceId,
+				DayDate = FixEndOfDayBooking(booking.dayDate, booking.hoursUsed),
+				HoursUsed = booking.hoursUsed,
+				CreateDate = DateTime.Now,
+				TaskRecurrenceBookingId = booking.recurrenceId,
+			};
+			capacityUsed.Id = await _dbContext.InsertCapacityUseds(capacityUsed, true, false);
+			result.Add((capacityUsed, false));
+		}
+		return result;
+	}
+
 	public async Task<CapacityUsed> BookingMergePatch(CapacityUsed existing, decimal hoursUsed, DateTime dayDate, int? recurrenceId)
 	{
 		var usedHours = existing.HoursUsed + hoursUsed;

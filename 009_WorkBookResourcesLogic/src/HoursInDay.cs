@@ -8,4 +8,12 @@ public struct HoursInDay
     public DateTime Date { get; set; }
     public decimal Hours { get; set; }
     public bool IsOffDay { get; set; }
+
+    // The constructor CapacityUsedLogic builds the days with.
+    public HoursInDay(DateTime date, decimal hours, bool isOffDay)
+    {
+        Date = date;
+        Hours = hours;
+        IsOffDay = isOffDay;
+    }
 }

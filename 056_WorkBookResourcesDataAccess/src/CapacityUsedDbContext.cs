@@ -5,10 +5,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.Data.SqlClient;
 using ServiceStack.OrmLite;
-using WorkBook.Resources.BusinessModel.Contracts.Capacity;
+// using WorkBook.Resources.BusinessModel.Contracts.Capacity; (namespace held by no part)
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Commitment;
+// using WorkBook.Shared.ServiceModel.DTO.Commitment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
@@ -16,9 +17,10 @@ using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Static.OrmLite;
-using WorkBook.Shared.ServiceModel.Static.Providers;
+// using WorkBook.Shared.ServiceModel.Static.Providers; (namespace held by no part)
 using Core = WorkBook.Shared.ServiceModel.DTO.Core;
 using OrmLiteExtensions = WorkBook.Shared.ServiceModel.Static.OrmLite.OrmLiteExtensions;
+using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Resources.DataAccess
 {
@@ -56,8 +58,8 @@ namespace WorkBook.Resources.DataAccess
             // Employees count only if their own resource row is active and is not a scheduling
             // resource.
             var qe = _dbConnector.Db.From<EmployeePositionDTO>()
-                .Join<Core.Employee>((ep, e) => ep.Id == e.EmployeePosition)
-                .Join<Core.Employee, Resource>((e, r) => e.Id == r.Id && r.UserAccountType != schedulingResource && r.Active == true)
+                .Join<Employee>((ep, e) => ep.Id == e.EmployeePosition)
+                .Join<Employee, Resource>((e, r) => e.Id == r.Id && r.UserAccountType != schedulingResource && r.Active == true)
                 .WBIn(x => x.CapacityPlanEmployeeId, actualGSR)
                 .GroupBy(ep => ep.CapacityPlanEmployeeId)
                 .Select(ep => ep.CapacityPlanEmployeeId);
@@ -79,11 +81,11 @@ namespace WorkBook.Resources.DataAccess
                 return new Dictionary<int, int>();
             }
 
-            var q = _dbConnector.Db.From<Core.Employee>()
+            var q = _dbConnector.Db.From<Employee>()
                 .WBIn(x => x.Id, employeeIds)
                 .Select(x => new {x.Id, x.CompanyId});
 
-            return (await _dbConnector.Db.WBSelectAsync<Core.Employee>(q)).ToDictionary(x => x.Id, x => x.CompanyId);
+            return (await _dbConnector.Db.WBSelectAsync<Employee>(q)).ToDictionary(x => x.Id, x => x.CompanyId);
         }
 
 
@@ -183,7 +185,7 @@ namespace WorkBook.Resources.DataAccess
         public async Task<CapacityUsed> GetCapacityUsedByMultiValues(int referenceId, int ResourceId, DateTime dayDate)
         {
             var q = _dbConnector.Db.From<CapacityUsed>()
-                .Where(x => x.ResourceId == referenceId && x.ReferenceId == ResourceId && x.DayDate >= dayDate.Date &&
+                .Where(x => x.ResourceId == ResourceId && x.ReferenceId == referenceId && x.DayDate >= dayDate.Date &&
                             x.DayDate <= dayDate.Date.AddDays(1).AddSeconds(-1))
                 .Select(x => new { x.Id, x.ReferenceId, x.DayDate, x.HoursUsed, x.ResourceId });
 
@@ -238,7 +240,7 @@ namespace WorkBook.Resources.DataAccess
         }
 
         /// <summary>
-        /// Removes bookings dated before an assignment's start date or after its end date,
+        /// Removes bookings dated before their task's start date or after its end date,
         /// comparing date parts only. The two sides run as separate deletes; both counts are
         /// discarded.
         /// </summary>
@@ -246,15 +248,17 @@ namespace WorkBook.Resources.DataAccess
         {
             // Cleanup - cap used outside of task dates
             var query_capTaskOutside = _dbConnector.Db.From<CapacityUsed>()
-                .Join<TaskResDTO>((capUsed, taskRes) =>
-                     capUsed.ReferenceId == taskRes.Id && capUsed.DayDate < taskRes.StartDate.Value.Date)
+                .Join<TaskResDTO>((capUsed, taskRes) => capUsed.ReferenceId == taskRes.Id)
+                .Join<TaskResDTO, WorkBook.Shared.ServiceModel.DTO.Task.Task>((taskRes, task) => taskRes.TaskId == task.Id)
+                .Where<CapacityUsed, WorkBook.Shared.ServiceModel.DTO.Task.Task>((capUsed, task) => capUsed.DayDate < task.StartDate)
                 .Where<TaskResDTO>(taskRes => taskIds.Contains(taskRes.TaskId));
 
             var deleteCountBefore = await _dbConnector.Db.ParameterizeDeleteAsync(query_capTaskOutside);
 
             var query_capTaskOutsideAfter = _dbConnector.Db.From<CapacityUsed>()
-                .Join<TaskResDTO>((capUsed, taskRes) => capUsed.ReferenceId == taskRes.Id &&
-                     capUsed.DayDate > taskRes.EndDate.Value.Date)
+                .Join<TaskResDTO>((capUsed, taskRes) => capUsed.ReferenceId == taskRes.Id)
+                .Join<TaskResDTO, WorkBook.Shared.ServiceModel.DTO.Task.Task>((taskRes, task) => taskRes.TaskId == task.Id)
+                .Where<CapacityUsed, WorkBook.Shared.ServiceModel.DTO.Task.Task>((capUsed, task) => capUsed.DayDate > task.EndDate.Date)
                 .Where<TaskResDTO>(taskRes => taskIds.Contains(taskRes.TaskId));
 
             var deleteCountAfter = await _dbConnector.Db.ParameterizeDeleteAsync(query_capTaskOutsideAfter);

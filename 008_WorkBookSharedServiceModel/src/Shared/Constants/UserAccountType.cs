@@ -63,6 +63,9 @@ namespace WorkBook.Shared.Constants
 		Employee = BasicUser,
 		// A customer's own administrator (091 EmployeeService lets one with employee setup rights edit its own employee
 		// fully, as an administrator): no file shows its id, a value of its own.
-		CustomerAdministrator = 108
+		CustomerAdministrator = 108,
+		// A group scheduling resource (GSR: the capacity plan employee that employees' positions point to; 056
+		// CapacityUsedDbContext finds them by this account type): no file shows its id, a value of its own.
+		SchedulingResource = 109
 	}
 }

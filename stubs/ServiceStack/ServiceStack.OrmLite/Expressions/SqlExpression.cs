@@ -196,6 +196,17 @@ namespace ServiceStack.OrmLite
             return Params.First(x => x.ParameterName == name);
         }
 
+        /// <summary>Creates (does not add) a parameter of the dialect named @name holding the value; the caller adds it to Params.</summary>
+        public virtual IDbDataParameter CreateParam(string name, object value = null, ParameterDirection direction = ParameterDirection.Input, DbType? dbType = null)
+        {
+            var p = DialectProvider.CreateParam();
+            p.ParameterName = name.StartsWith(DialectProvider.ParamString) ? name : DialectProvider.ParamString + name;
+            DialectProvider.InitDbParam(p, value?.GetType() ?? typeof(string), value);
+            p.Direction = direction;
+            if (dbType.HasValue) p.DbType = dbType.Value;
+            return p;
+        }
+
         /// <summary>Adds a parameter (@0, @1, ...) holding the value in the column's database form; returns its name.</summary>
         internal string AddParamName(object value, Type columnType)
         {

@@ -32,7 +32,7 @@ namespace WorkBook.Resources.Module
             appHost.RegisterService(typeof(CustomerEmployeeAccessService));
             appHost.RegisterService(typeof(ResourceSettingService));
             appHost.RegisterService(typeof(CapacityService));
-            // appHost.RegisterService(typeof(CapacityUsedService)); (service left out of the build)
+            appHost.RegisterService(typeof(CapacityUsedService));
             appHost.RegisterService(typeof(CapacityProfileService));
             appHost.RegisterService(typeof(FlexDayVisualizationService));
             appHost.RegisterService(typeof(ResourceStatisticsService));
