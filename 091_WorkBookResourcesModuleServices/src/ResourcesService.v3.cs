@@ -20,7 +20,7 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 // using WorkBook.Shared.ServiceModel.Responses.Core.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Pipelines.Module.Services;
-// using WorkBook.Shared.DataAccess.WBRaw; (namespace held by no part)
+using WorkBook.Shared.DataAccess.WBRaw;
 using WorkBook.Shared.ServiceModel.DTO.Core.Access;
 // using WorkBook.Shared.ServiceModel.DTO.Core.Configuration; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Prices; (namespace held by no part)
@@ -30,7 +30,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Utility;
 using WorkBook.Resources.Logic;
-// using WorkBook.Resources.BusinessModel.Communications; (namespace held by no part)
+using WorkBook.Resources.BusinessModel.Communications;
 // using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
 
 using ServiceStack.OrmLite.SqlServer.Data;
@@ -92,7 +92,7 @@ namespace WorkBook.Resources.Module.Services
         public async Task<List<Resource>> Get(PipelineShareResourcesRequest request)
         {
             var sqlExp = await PipelineShareResourcesFilter();
-            return await sqlExp.SelectAsync();
+            return await Db.SelectAsync(sqlExp);
         }
 
         public async Task<List<int>> Get(PipelineShareResourceIdsRequest request)
@@ -104,7 +104,7 @@ namespace WorkBook.Resources.Module.Services
 
         private async Task<SqlExpression<Resource>> PipelineShareResourcesFilter()
         {
-            var sqlExp = await GetResourceSqlExpression(null, includeReferences: false);
+            var sqlExp = await GetResourceSqlExpression(null, false);
 
             // Active employees below Administrator, or any active lead source of any type. &&
             // binds tighter than ||, so the type and account checks apply only to the employee
@@ -290,7 +290,7 @@ namespace WorkBook.Resources.Module.Services
             // kept.
             var link = new Uri(new Uri(domain), $"/OutlookResources/Contacts/Submit_Activation.aspx?contactid={contactId}");
 
-            var r = await Resolve.ExecuteAsync(new GetMailDataAccessRequest()
+            var r = await new WBRawResolver(Db).ExecuteAsync(new GetMailDataAccessRequest()
             {
                 Id1 = contactId,
                 StrParam1 = CommunicationTypeCustom.ResourceValues.AccountActivation.Path
@@ -318,13 +318,13 @@ namespace WorkBook.Resources.Module.Services
 
                     TemplateText = TemplateText.Replace("!!LINK!!", link.ToString());
 
-                    queue_mail(FromAddr, FromName, ToAddr, ToName, TemplateSubject, TemplateText, 0, null, null, comschedulestatus: true);
+                    await queue_mail(FromAddr, FromName, ToAddr, ToName, TemplateSubject, TemplateText, 0, null, null, comschedulestatus: true);
 
 
                 }
                 else
                 {
-                    await Resolve.ExecuteAsync(new QueueMailRequest()
+                    await new WBRawResolver(Db).ExecuteAsync(new QueueMailRequest()
                     {
                         Id1 = contactId,
                         StrParam1 = CommunicationTypeCustom.ResourceValues.AccountActivation.Path,
@@ -345,7 +345,7 @@ namespace WorkBook.Resources.Module.Services
                 throw new WorkBookMessageException("Please provide a valid ResourceId.");
             }
 
-            var sqlExp = await GetResourceSqlExpression(null, includeReferences: false);
+            var sqlExp = await GetResourceSqlExpression(null, false);
 
             sqlExp.Where(x => x.TypeId == (short)ResourceType.Contact && x.ParentResourceId == request.ResourceId);
 
@@ -373,7 +373,7 @@ namespace WorkBook.Resources.Module.Services
 
         public async Task<List<ResourceContact>> Get(ResourceContactsRequest request)
         {
-            var sqlExp = await GetResourceSqlExpression(null, includeReferences: false);
+            var sqlExp = await GetResourceSqlExpression(null, false);
 
             sqlExp.Where(x => x.TypeId == (short)ResourceType.Contact && request.Ids.Contains(x.Id));
 
@@ -391,7 +391,8 @@ namespace WorkBook.Resources.Module.Services
                 { $"{nameof(Resource.Active)}",  $"{request.Enable}"},
             };
 
-            return (await Patch(new ResourcePatchInternalRequest() { Patch = patch }))?.ConvertTo<ResourceContact>();
+            // Sent through its route: this version's ResourcePatchInternalRequest handler stands in no built piece (as Patch(ResourcePatchRequest)).
+            return (await ResolveAsync<Resource>(new ResourcePatchInternalRequest() { Patch = patch }, "PATCH"))?.ConvertTo<ResourceContact>();
         }
     }
 }

@@ -15,6 +15,11 @@ namespace WorkBook.Shared.Constants
 		Basic = 3,
 		// The names 061's AccessService.3.cs gives the same user types (as UserTypeEnum).
 		AdvancedUser = Advanced,
-		BasicUser = Basic
+		BasicUser = Basic,
+		// 091's ResourcesService.v3: the employees that share pipelines are those of an account type below Administrator
+		// (the product's own users, administrator to basic user), and a new contact gets the access role of user type
+		// Contact. No file shows their ids: values of their own, Administrator the first above the basic user.
+		Administrator = 4,
+		Contact = 5
 	}
 }

@@ -265,6 +265,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.Resources
     public class ResourceContactsRequest : IReturn<List<ResourceContact>>
     {
         /// <summary>
+        /// The contacts to return (091's ResourcesService.v3 reads them by these ids).
+        /// </summary>
+        public List<int> Ids { get; set; }
+
+        /// <summary>
         /// A filter parameter which is used to return only active contacts
         /// </summary>
         [ApiMember(Name = "Active", IsRequired = false, DataType = "boolean",

@@ -12,6 +12,9 @@ namespace WorkBook.Shared.Constants
 		Alpha = 3,
 		Demo = 4,
 		All = 5,
-		OfficialRelease = Public
+		OfficialRelease = Public,
+		// The release state of a contact created without a release (091's ResourcesService.v3); no file shows its id: a
+		// value of its own.
+		NotReleased = 0
 	}
 }
