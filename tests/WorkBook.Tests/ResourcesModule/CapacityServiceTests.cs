@@ -35,4 +35,25 @@ public class CapacityServiceTests
         Assert.Equal(new object[] { 0m, 0m, 6m }, days.Select(d => d["HrsHoli"]));
         Assert.Equal(new object[] { 1, 1, 4 }, days.Select(d => d["DayTypeId"]));
     }
+    [Fact]
+    public async Task Generating_capacity_that_changed_marks_the_group_scheduling_resource_for_planning_over_the_period()
+    {
+        using var host = new ModuleTestHost(new ResourcseModule());
+        host.Session.Roles = new List<string> { "Agent" };
+        var capacityReads = 0;
+        host.Connection.Answer = c =>
+            c.CommandText.StartsWith("SELECT") && c.CommandText.Contains("FROM \"Cap\"")
+                ? (capacityReads++ == 0 ? RecordingConnection.Table(new[] { "RecId", "ResId", "DayDate", "HrsNorm" })
+                    : RecordingConnection.Table(new[] { "RecId", "ResId", "DayDate", "HrsNorm" }, new object[] { 1L, 5, new DateTime(2026, 3, 2), 7.5m }))
+            : c.CommandText.Contains("FROM \"EmpPost\"") ? RecordingConnection.Table(new[] { "EmployeeId", "CapacityPlanEmployeeId" }, new object[] { 5, 77 })
+            : null;
+
+        var changed = await host.SendAsync<bool>(new CapacityEmployeeGenerateRequest { ResourceId = 5, FromDate = new DateTime(2026, 3, 2), ToDate = new DateTime(2026, 3, 6) }, "POST");
+
+        Assert.True(changed);
+        var plan = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"CapPlanEmp\""));
+        Assert.Equal(77, plan.Values["CapPlanEmpId"]);
+        Assert.Equal(new DateTime(2026, 3, 2), plan.Values["FromDate"]);
+        Assert.Equal(new DateTime(2026, 3, 6), plan.Values["ToDate"]);
+    }
 }
