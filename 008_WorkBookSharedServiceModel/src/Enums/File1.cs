@@ -165,7 +165,13 @@ public enum NotificationChannel
     ExpenseApproverUpdated = 130,
     ExpenseEntryImportMappedCardUpdated = 131,
     // The channel 031's settings service sends task colour changes on; the next free value.
-    TaskColorUpdated = 132
+    TaskColorUpdated = 132,
+    // The channels 062's follow-up approvals send on (as ChannelEnum); the next free values.
+    ApprovalsUpdated = 133,
+    ConversationApprovalNotification = 134,
+    InvoiceApproversUpdated = 135,
+    InvoiceUpdated = 136,
+    PurchaseOrderUpdated = 137
 }
 
 

@@ -20,6 +20,7 @@ using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using WorkBook.RestEngine;
+using ChannelEnum = WorkBook.Shared.Constants.NotificationChannel;
 
 namespace WorkBook.FollowUp.Module.Services
 {
@@ -42,7 +43,7 @@ namespace WorkBook.FollowUp.Module.Services
 				ConversationDTO conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest
 					{
 						ReferenceId = null,
-						ReferenceType = ReferenceTypeEnum.InvoiceApproval
+						ReferenceType = (int)ReferenceTypeEnum.InvoiceApproval
 					}
 					, HttpMethods.Get);
 
@@ -53,7 +54,7 @@ namespace WorkBook.FollowUp.Module.Services
 						id= request.Id,
 						action= "Remove",
 							conversationId= conversation.Id,
-							referenceType = ReferenceTypeEnum.InvoiceApproval
+							referenceType = (int)ReferenceTypeEnum.InvoiceApproval
 					});
 					await ResolveAsync(new RemoveConversationRequest
 					{
@@ -86,7 +87,7 @@ namespace WorkBook.FollowUp.Module.Services
 			ConversationDTO conversationInformation = await ResolveAsync<ConversationDTO>(new ConversationRequest()
 			{
 				ReferenceId = request.Id,
-				ReferenceType = ReferenceTypeEnum.Invoice
+				ReferenceType = (int)ConversationReferenceType.Invoice
 			}, HttpMethods.Get);
 			
 			if (conversationInformation == null && invoice != null)
@@ -97,7 +98,7 @@ namespace WorkBook.FollowUp.Module.Services
 					PrivateComment = true,
 					JobId = invoice.JobId,
 					ReferenceId = request.Id,
-					ReferenceType = ReferenceTypeEnum.Invoice,
+					ReferenceType = (int)ConversationReferenceType.Invoice,
 					AutomatedComment = true
 				}, HttpMethods.Put);
 				
@@ -108,7 +109,7 @@ namespace WorkBook.FollowUp.Module.Services
 					GroupId = newConv.Conversation.GroupId,
 					Id = newConv.Id,
 					ReferenceId = newConv.ReferenceId,
-					ReferenceType = ReferenceTypeEnum.Invoice,
+					ReferenceType = (int)ConversationReferenceType.Invoice,
 					IsDraft = newConv.Conversation.IsDraft,
 					IsPrivate = newConv.Conversation.IsPrivate,
 					JobId = newConv.Conversation.JobId,
@@ -274,8 +275,8 @@ namespace WorkBook.FollowUp.Module.Services
 					PurchaseOrder po = await Db.SingleByIdAsync<PurchaseOrder>(request.Id, HttpRequest.GetCancellationToken());
 					if (po.ApprovalPhasesRequired == 0)
 					{
-						if (await Db.ExistsAsync<PurchaseOrderApprover>(x => x.JReqId == request.Id
-							&& x.AccDate == null
+						if (await Db.ExistsAsync<PurchaseOrderApprover>(x => x.PurchaseId == request.Id
+							&& x.ApproveDate == null
 							&& x.Deleted != true && x.RejectDate == null
 							&& x.NoApprovalFlow != true, HttpRequest.GetCancellationToken()))
 						{
@@ -293,26 +294,26 @@ namespace WorkBook.FollowUp.Module.Services
 					}
 					else
 					{
-						PurchaseOrderApprover approverAcc = await Db.SingleAsync<PurchaseOrderApprover>(x => x.JReqId == request.Id
+						PurchaseOrderApprover approverAcc = await Db.SingleAsync<PurchaseOrderApprover>(x => x.PurchaseId == request.Id
 							&& x.ApprovalPhaseId == po.ApprovalPhasesRequired
-							&& x.AccDate == null
+							&& x.ApproveDate == null
 							&& x.Deleted != true && x.RejectDate == null
 							&& x.NoApprovalFlow != true
-							&& x.AccOrder > (Db.Select<PurchaseOrderApprover>(y => y.JReqId == request.Id
+							&& x.AccOrder > (Db.Select<PurchaseOrderApprover>(y => y.PurchaseId == request.Id
 							&& y.ApprovalPhaseId == po.ApprovalPhasesRequired
-							&& y.AccDate != null
+							&& y.ApproveDate != null
 							&& y.RejectDate == null
 							&& y.NoApprovalFlow != true).OrderBy(z => z.AccOrder).Select(y => y.AccOrder).FirstOrDefault()), HttpRequest.GetCancellationToken());
 						if (approverAcc != null)
 						{
-							approverAcc.AccDate = DateTime.Now;
+							approverAcc.ApproveDate = DateTime.Now;
 							await Db.SaveAsync(approverAcc, HttpRequest.GetCancellationToken());
 						}
 					}
 					((IHasTransaction)this).CommitTransaction();
 
-					if (await Db.ExistsAsync<PurchaseOrderApprover>(x => x.JReqId == request.Id
-						&& x.AccDate == null
+					if (await Db.ExistsAsync<PurchaseOrderApprover>(x => x.PurchaseId == request.Id
+						&& x.ApproveDate == null
 						&& x.Deleted != true && x.RejectDate == null
 						&& x.NoApprovalFlow != true, HttpRequest.GetCancellationToken()))
 					{
@@ -334,7 +335,7 @@ namespace WorkBook.FollowUp.Module.Services
 							conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest
 								{
 									ReferenceId = null,
-									ReferenceType = ReferenceTypeEnum.PurchaseOrderApproval
+									ReferenceType = (int)ConversationReferenceType.PurchaseOrderApprovalFollowup
 								}
 							, HttpMethods.Get);
 
@@ -346,7 +347,7 @@ namespace WorkBook.FollowUp.Module.Services
 									id = request.Id,
 									action = "Remove",
 									conversationId = conversation.Id,
-									referenceType = ReferenceTypeEnum.PurchaseOrderApproval
+									referenceType = (int)ConversationReferenceType.PurchaseOrderApprovalFollowup
 								});
 								await ResolveAsync(new RemoveConversationRequest
 								{
@@ -367,7 +368,7 @@ namespace WorkBook.FollowUp.Module.Services
 					ConversationDTO conversationInformation = await ResolveAsync<ConversationDTO>(new ConversationRequest()
 					{
 						ReferenceId = request.Id,
-						ReferenceType = ReferenceTypeEnum.PurchaseOrder
+						ReferenceType = (int)ConversationReferenceType.PO
 					}, HttpMethods.Get);
 					
 					PurchaseOrder purchaseorder = await Db.SingleByIdAsync<PurchaseOrder>(request.Id, HttpRequest.GetCancellationToken());
@@ -381,7 +382,7 @@ namespace WorkBook.FollowUp.Module.Services
 								PrivateComment = true,
 								JobId = purchaseorder.JobId,
 								ReferenceId = request.Id,
-								ReferenceType = ReferenceTypeEnum.PurchaseOrder,
+								ReferenceType = (int)ConversationReferenceType.PO,
 								AutomatedComment = true
 							}, HttpMethods.Put);
 							
@@ -392,7 +393,7 @@ namespace WorkBook.FollowUp.Module.Services
 								GroupId = newConv.Conversation.GroupId,
 								Id = newConv.Id,
 								ReferenceId = newConv.ReferenceId,
-								ReferenceType = ReferenceTypeEnum.PurchaseOrder,
+								ReferenceType = (int)ConversationReferenceType.PO,
 								IsDraft = newConv.Conversation.IsDraft,
 								IsPrivate = newConv.Conversation.IsPrivate,
 								JobId = newConv.Conversation.JobId,
@@ -481,7 +482,7 @@ namespace WorkBook.FollowUp.Module.Services
 			{
 				conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest
 					{
-						ReferenceType = ReferenceTypeEnum.PurchaseOrderApproval
+						ReferenceType = (int)ConversationReferenceType.PurchaseOrderApprovalFollowup
 					}
 				, HttpMethods.Get);
 
@@ -493,7 +494,7 @@ namespace WorkBook.FollowUp.Module.Services
 						id = request.Id,
 						action = "Remove",
 						conversationId = conversation.Id,
-						referenceType = ReferenceTypeEnum.PurchaseOrderApproval
+						referenceType = (int)ConversationReferenceType.PurchaseOrderApprovalFollowup
 					});
 					await ResolveAsync(new RemoveConversationRequest
 					{
@@ -516,7 +517,7 @@ namespace WorkBook.FollowUp.Module.Services
 			ConversationDTO conversationInformation = await ResolveAsync<ConversationDTO>(new ConversationRequest()
 			{
 				ReferenceId = request.Id,
-				ReferenceType = ReferenceTypeEnum.PurchaseOrder
+				ReferenceType = (int)ConversationReferenceType.PO
 			}, HttpMethods.Get);
 			
 			PurchaseOrder po = await Db.SingleByIdAsync<PurchaseOrder>(request.Id);
@@ -530,7 +531,7 @@ namespace WorkBook.FollowUp.Module.Services
 					PrivateComment = true,
 					JobId = purchaseorder.JobId,
 					ReferenceId = request.Id,
-					ReferenceType = ReferenceTypeEnum.PurchaseOrder,
+					ReferenceType = (int)ConversationReferenceType.PO,
 					AutomatedComment = true
 				}, HttpMethods.Put);
 				
@@ -541,7 +542,7 @@ namespace WorkBook.FollowUp.Module.Services
 					GroupId = newConv.Conversation.GroupId,
 					Id = newConv.Id,
 					ReferenceId = newConv.ReferenceId,
-					ReferenceType = ReferenceTypeEnum.PurchaseOrder,
+					ReferenceType = (int)ConversationReferenceType.PO,
 					IsDraft = newConv.Conversation.IsDraft,
 					IsPrivate = newConv.Conversation.IsPrivate,
 					JobId = newConv.Conversation.JobId,
@@ -703,7 +704,7 @@ namespace WorkBook.FollowUp.Module.Services
 				{
 					ConversationDTO conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest
 						{
-							ReferenceType = ReferenceTypeEnum.TaskCompletion,
+							ReferenceType = (int)ConversationReferenceType.TaskCompletionApprovalFollowup,
 							ReferenceId = null
 						}
 						,HttpMethods.Get);
@@ -718,7 +719,7 @@ namespace WorkBook.FollowUp.Module.Services
 									id = requests[z].Id,
 									action = "Remove",
 									conversationId = conversation.Id,
-									referenceType = ReferenceTypeEnum.TaskCompletion
+									referenceType = (int)ConversationReferenceType.TaskCompletionApprovalFollowup
 								});
 						}
 

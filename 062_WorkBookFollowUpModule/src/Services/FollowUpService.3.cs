@@ -233,7 +233,7 @@ namespace WorkBook.FollowUp.Module.Services
                 // adds no parameter.
                 if (keyPair.Value.Count > 0)
                 {
-                    cmd.Parameters.Add(keyPair.Key.CreateUniqueIdsSqlParameter(keyPair.Value));
+                    cmd.Parameters.Add(WBIds.CreateUniqueIdsSqlParameter(keyPair.Key, keyPair.Value));
                 }
             }
 

@@ -23,5 +23,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.FollowUp
 		/// </summary>
 		[ApiMember(Name = "Invoice id", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = false, Description = "Filter a specific invoice.")]                
         public Int32? InvoiceId { get; set; }
+
+		/// <summary>
+		/// Optional; the job whose invoices are listed (the follow-up handler passes it to JobInvoicesForApproval).
+		/// </summary>
+		[ApiMember(Name = "JobId", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = false, Description = "Filter the invoices of a job.")]
+        public Int32? JobId { get; set; }
     }
 }

@@ -13,6 +13,18 @@ namespace WorkBook.Shared.ServiceModel.Requests.FollowUp
         [ApiMember(Name = "Id", ParameterType = "path", DataType = "integer", Format = "int32", IsRequired = true,
              Description = "Purchase order record id")]
         public int Id { get; set; }
+
+        /// <summary>
+        /// Added to the approval message posted in the purchase order's conversation.
+        /// </summary>
+        [ApiMember(Name = "Comment", ParameterType = "body", DataType = "string", IsRequired = false, Description = "Comment to the approval")]
+        public string Comment { get; set; }
+
+        /// <summary>
+        /// The approver the approval is made for; the current user when omitted.
+        /// </summary>
+        [ApiMember(Name = "ResourceId", ParameterType = "body", DataType = "integer", Format = "int32", IsRequired = false, Description = "Approver resource id; defaults to the current user")]
+        public int? ResourceId { get; set; }
     }
 
     /// <summary>

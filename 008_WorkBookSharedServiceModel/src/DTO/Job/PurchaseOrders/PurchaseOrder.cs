@@ -789,5 +789,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders
             Description = "Costing code Id")]
         [ForeignKeyInformation(typeof(CostingCode), nameof(CostingCode.Id), "")]
         public int? CostingCodeId { get; set; }
+
+        /// <summary>
+        /// The approval phase whose approvers approve the purchase order in their order; 0 when the order has no
+        /// approval phases (the follow-up approval then needs every approver).
+        /// </summary>
+        public int ApprovalPhasesRequired { get; set; }
     }
 }

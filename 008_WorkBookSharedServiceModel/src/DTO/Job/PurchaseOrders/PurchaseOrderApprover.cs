@@ -77,4 +77,19 @@ public class PurchaseOrderApprover
     public bool Notified { get; set; }
     
     public string Comment { get; set; }
+
+    /// <summary>
+    /// The approval phase the approver belongs to (compared with the purchase order's ApprovalPhasesRequired).
+    /// </summary>
+    public int? ApprovalPhaseId { get; set; }
+
+    /// <summary>
+    /// The approver's place in the order of approval within the phase.
+    /// </summary>
+    public int? AccOrder { get; set; }
+
+    /// <summary>
+    /// True when the approver stands outside the approval flow (not waited for).
+    /// </summary>
+    public bool? NoApprovalFlow { get; set; }
 }
