@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.FollowUp.Module.Services;
-// using WorkBook.FollowUp.Module.Services.Visualization; (namespace held by no built file of this part)
+using WorkBook.FollowUp.Module.Services.Visualization;
 
 namespace WorkBook.FollowUp.Module
 {
@@ -13,7 +13,7 @@ namespace WorkBook.FollowUp.Module
         public void Register(IAppHost appHost)
         {
             appHost.RegisterService(typeof(FollowUpService));
-            // appHost.RegisterService(typeof(FollowUpVisualization)); (FollowUpVisualization is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(FollowUpVisualization));
             // appHost.RegisterService(typeof(AgentNotificationFrameworkService)); (AgentNotificationFrameworkService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(AgentNotificationService)); (AgentNotificationService is left out of the build: see the csproj)
         }

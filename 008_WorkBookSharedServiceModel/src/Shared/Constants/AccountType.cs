@@ -21,6 +21,9 @@ namespace WorkBook.Shared.Constants
 		HOLDING_ACCOUNT = Creditor,
 		// The name 031's export settings compare the session's user account type with: the system administrator
 		// (UserAccountType.Internal, as UserAccountTypeEnum.SystemAdministrator).
-		SystemAdministrator = UserAccountType.Internal
+		SystemAdministrator = UserAccountType.Internal,
+		// The account type 062's rejection summaries compare with to show cost and sales values (administrators and
+		// editors, or those above editors): the next type after the administrator, the user's; no file shows it.
+		Editor = User
 	}
 }

@@ -36,6 +36,7 @@ using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
 // using WorkBook.Shared.ServiceModel.DTO.Trade; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
+using UserAccountTypes = WorkBook.Shared.Constants.UserAccountType;
 
 namespace WorkBook.FollowUp.Module.Services.Visualization;
 

@@ -153,31 +153,6 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
             return results;
         }
 
-        public async Task<List<RejectionSummaryVisualization>> Get(RejectionSummariesVisualizationRequest request)
-        {
-            if (request.UserId.HasValue == false)
-            {
-                request.UserId = UserSession.UserId;
-            }
-
-            SqlExpression<RejectionSummaryVisualization> q = Db.From<RejectionSummaryVisualization>();
-
-            q.Where(rsv => rsv.AuthorResourceId == request.UserId);
-            if (request.CompanyId.HasValue)
-            {
-                q.Where(rsv => rsv.CompanyId == request.CompanyId.Value);
-            }
-
-            var results = await Db.SelectAsync<RejectionSummaryVisualization>(q);
-
-            if (UserSession.UserAccountType != (int)AccountType.Administrator)
-            {
-                ShowCostSale(results);
-            }
-
-            return results;
-        }
-
         List<RejectionSummaryVisualization> ShowCostSale(List<RejectionSummaryVisualization> data)
         {
             bool showCost = false, showValue = false;
@@ -314,23 +289,6 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
             return adjustments;
         }
 
-        public async Task<List<JobRequisitionSettlement>> Get(JobRequisitionsSettlementsVisualizationRequest request)
-        {
-            bool isSystemJobsRequisitionEnabled = GetSystemVariable<bool>(SystemVariableEnum.EnableResourceTransferToJob);
-            if (isSystemJobsRequisitionEnabled == false)
-            {
-                throw new WorkBookServerException("System Jobs Requisition is not activated.");
-            }
-
-            var query = await ResolveAsync<SqlExpression<JobRequisitionSettlement>>(request);
-
-            if (request.RequisitionType.HasValue)
-            {
-                query.WBJoin<JobRequisitionSettlement, JobRequisition>((s,r) => s.Id == r.Id && r.RequisitionType == request.RequisitionType);
-            }
-
-            return await Db.SelectAsync(query);
-        }
         public async Task<JobRequisitionSettlement> Get(JobRequisitionSettlementVisualizationRequest request)
         {
             return await Db.SingleByIdAsync<JobRequisitionSettlement>(request.Id);
@@ -361,9 +319,9 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
                 return new List<PurchaseOrderApprover>();
             }
 
-            return await ToList(Db.SqlListAsync<PurchaseOrderApprover>($@"
+            return await Db.SqlListAsync<PurchaseOrderApprover>($@"
                             SELECT * FROM PurchaseOrderApprover
-                            WHERE PurchaseId IN ( {string.Join(",", requests.Select(x => x.Id))})"));
+                            WHERE PurchaseId IN ( {string.Join(",", requests.Select(x => x.Id))})");
         }
         #endregion
     }
