@@ -28,6 +28,9 @@ namespace WorkBook.Shared.Constants
 		SystemAdministrator = UserAccountType.Internal,
 		// The names 031's approver update service gives the debtor and creditor change requests' account type.
 		DEBTOR = Debtor,
-		CREDITOR = Creditor
+		CREDITOR = Creditor,
+		// The account type 062's rejection summaries compare with to show cost and sales values (administrators and
+		// editors, or those above editors): the next type after the administrator, the user's; no file shows it.
+		Editor = User
 	}
 }
