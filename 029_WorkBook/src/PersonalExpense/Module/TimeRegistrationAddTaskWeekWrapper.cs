@@ -50,20 +50,20 @@ namespace WorkBook.PersonalExpense.Module
             int weekStart = await _timeEntryQuerier.GetWeekStart(request.EmployeeId);
 
             // With this system variable on, adding time to a day the employee already has approved
-            // sets that day back to NotApproved. SkipAutoSum is then forced on, so the revoked day
-            // always takes the sequence-number path below.
+            // sets that day back to NotApproved (revoke scope 1, the day). SkipAutoSum is then forced
+            // on, so the revoked day always takes the sequence-number path below.
             if (_configurationFromDb.GetSystemVariable<bool>(SystemVariableEnum.T_S23_RevokeApprovalDayWhenTimeRegEqualsZero))
             {
                 if (await _timeEntryQuerier.CheckEmployeeDailyApproval(request.EmployeeId, request.Date.Value))
                 {
-                    await _timeEntryExecutor.RevokeTimeEntry(request.EmployeeId, request.Date.Value, approvalStatus: ApprovalStatus.NotApproved);
+                    await _timeEntryExecutor.RevokeTimeEntry(request.EmployeeId, request.Date.Value, scope: 1);
 
                     request.SkipAutoSum = true;
                 }
             }
 
-            // Default path: the executor handles the auto-sum itself and marks the entry
-            // ReadyForTransfer.
+            // Default path: the executor handles the auto-sum itself; an approved entry it adds to
+            // is revoked for the day (scope 1).
             if (!request.SkipAutoSum)
                 return await _timeEntryExecutor.ExecuteWhenSkipAutoSumIsFalse(
                     request.Traffic,
@@ -77,23 +77,23 @@ namespace WorkBook.PersonalExpense.Module
                     request.RegisteredDescription,
                     request.InternalDescription,
                     request.TariffId,
-                    ExpenseEntryTransferStatus.ReadyForTransfer,
+                    1,
                     weekStart,
                     request.AbsenceRegistration,
                     request.Billable,
                     request.ForceUseActivity,
                     request.SequenceNumber);
 
-            // On the skip path the activity is resolved against the task first. id 0 is passed
-            // because the entry does not exist yet. The result must have a value, since
+            // On the skip path the activity is resolved against the task first. No job is added
+            // and no task is known to exist yet (false, 0). The result must have a value, since
             // ActivityId.Value is read next.
             request.ActivityId = await _timeEntryExecutor.ValidateTimeRegistryOnActivityAndTaskId(
                 request.AbsenceRegistration,
                 currentUserId,
                 request.EmployeeId,
                 request.JobId.Value,
-                updateInvoiceAmount: false,
-                id: 0,
+                allowAddJob: false,
+                taskExists: 0,
                 request.TaskId,
                 request.ActivityId);
 

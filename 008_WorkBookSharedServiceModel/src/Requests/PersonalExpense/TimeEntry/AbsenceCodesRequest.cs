@@ -1,3 +1,4 @@
+using System;
 using ServiceStack;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
@@ -48,6 +49,17 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry
 			Format = "int32",
 			ParameterType = "query")]
 		public int? ResourceId { get; set; }
+
+		/// <summary>
+		/// The day the codes must be valid on (029's TimeEntryService passes it on to AbsenceCodesDBRequest); today when
+		/// none.
+		/// </summary>
+		[ApiMember(Description = "Date the absence codes must be valid on (default today)",
+			IsRequired = false,
+			DataType = "string",
+			Format = "date",
+			ParameterType = "query")]
+		public DateTime? Date { get; set; }
 	}
 
 	/// <summary>
@@ -86,5 +98,22 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry
 			Format = "int32",
 			ParameterType = "query")]
 		public string Scope { get; set; }
+
+		/// <summary>
+		/// The resources whose codes are listed (029's TimeEntryService passes them on to
+		/// AbsenceCodesMultiResourceDBRequest).
+		/// </summary>
+		[ApiMember(Description = "Resource ids",
+			IsRequired = false,
+			DataType = "array",
+			ParameterType = "query")]
+		public List<int> ResourceIds { get; set; }
+
+		[ApiMember(Description = "Date the absence codes must be valid on (default today)",
+			IsRequired = false,
+			DataType = "string",
+			Format = "date",
+			ParameterType = "query")]
+		public DateTime? Date { get; set; }
 	}
 }

@@ -25,6 +25,7 @@ using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Absence;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using JobStatus = WorkBook.Shared.Constants.WorkBookEnum.JobStatus;
 
@@ -356,6 +357,51 @@ namespace WorkBook.PersonalExpense.Module.Services
             var q = Db.From<AbsenceCode>();
             q.WBIn<AbsenceCode>(x => x.Id, request.Select(x => x.Id));
             return await Db.WBSelectAsync(q);
+        }
+        /// <summary>
+        /// The codes the resource (default the session user) may register on the date (default today): codes of the
+        /// employee's company, not blocked, valid on the date, and either limited to no resource or limited to this one.
+        /// </summary>
+        public async Task<List<AbsenceCode>> Get(AbsenceCodesDBRequest request)
+        {
+            var resourceId = request.ResourceId ?? UserSession.UserId;
+            var date = (request.Date ?? DateTime.Now).Date;
+
+            var companyId = await Db.ScalarAsync<int>(Db.From<Employee>().Where(x => x.Id == resourceId).Select(x => x.CompanyId));
+
+            var limitedCodeIds = await Db.ColumnAsync<int>(Db.From<AbsenceCodeLimitation>()
+                .Where(x => x.ResourceId != null && x.ResourceId != resourceId)
+                .Select(x => x.AbsenceCodeId));
+            var ownCodeIds = await Db.ColumnAsync<int>(Db.From<AbsenceCodeLimitation>()
+                .Where(x => x.ResourceId == resourceId)
+                .Select(x => x.AbsenceCodeId));
+            var otherResourcesOnly = limitedCodeIds.Except(ownCodeIds).ToList();
+
+            var q = Db.From<AbsenceCode>();
+            q.Where(x => x.CompanyId == companyId && x.Blocked == false);
+            q.Where(x => x.ValidFrom == null || x.ValidFrom <= date);
+            q.Where(x => x.ValidThru == null || x.ValidThru >= date);
+            if (otherResourcesOnly.Count > 0)
+            {
+                q.Where(x => !otherResourcesOnly.Contains(x.Id));
+            }
+            q.OrderBy(x => x.Description);
+            return await Db.SelectAsync(q);
+        }
+
+        /// <summary>
+        /// The codes that every one of the resources may register on the date (the codes each resource gets from
+        /// AbsenceCodesDBRequest, kept where all have them).
+        /// </summary>
+        public async Task<List<AbsenceCode>> Get(AbsenceCodesMultiResourceDBRequest request)
+        {
+            List<AbsenceCode> codes = null;
+            foreach (var resourceId in request.ResourceIds ?? new List<int>())
+            {
+                var resourceCodes = await Get(new AbsenceCodesDBRequest { ResourceId = resourceId, Date = request.Date });
+                codes = codes == null ? resourceCodes : codes.Where(c => resourceCodes.Any(r => r.Id == c.Id)).ToList();
+            }
+            return codes ?? new List<AbsenceCode>();
         }
         #endregion
         #region Delete

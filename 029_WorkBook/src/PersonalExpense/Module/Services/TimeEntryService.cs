@@ -5,11 +5,18 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
+using WorkBook.PersonalExpense.Module.Services.Commander;
+using WorkBook.PersonalExpense.Module.Services.Executors;
+using WorkBook.PersonalExpense.Module.Services.Queriers;
+using WorkBook.PersonalExpense.Module.Services.Validators;
 // using WorkBook.Resources.Module.Services.Activity; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Jobs;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
@@ -29,6 +36,22 @@ namespace WorkBook.PersonalExpense.Module.Services
 {
     public partial class TimeEntryService : WorkBookService
     {
+        private readonly ICostingCodeCostEntryValidator _codeCostEntryValidator;
+        private readonly TimeRegistrationAddTaskWeekWrapper _timeRegistrationAddTaskWeekWrapper;
+
+        public TimeEntryService()
+        {
+            _codeCostEntryValidator = new CostingCodeCostEntryValidator(_messageProvider, _configurationFromDb,
+                new CostingCodeQuerier(_dbConnector), new CompanyQuerier(_dbConnector), new JobQuerier(_dbConnector));
+
+            var timeEntryQuerier = new TimeEntryQuerier(_dbConnector);
+            var timeEntryValidator = new TimeEntryValidator(timeEntryQuerier, _messageProvider);
+            var timeEntryExecutor = new TimeEntryExecutor(_workbookResolver, timeEntryValidator, timeEntryQuerier,
+                _configurationFromDb, _runInProcessExecutor, _dbConnector, _connectionReuser, new TimeEntryCommander(_dbConnector));
+            _timeRegistrationAddTaskWeekWrapper = new TimeRegistrationAddTaskWeekWrapper(_configurationFromDb,
+                timeEntryQuerier, timeEntryValidator, timeEntryExecutor);
+        }
+
         #region Methods
 
 

@@ -159,7 +159,7 @@ public class TimeEntryCommander : ITimeEntryCommander
         // in a different week depending on weekStart; weekStart must be a valid DayOfWeek value
         // (0-6), as the cast does not check the range.
         var startDate = date.GetFirstDayOfWeek((DayOfWeek)weekStart);
-        var endDate = date.GetLastDayOfWeek((DayOfWeek)weekStart);
+        var endDate = date.GetLastDayOfWeek(weekStart);
 
         using var cmd = _dbConnector.Db.SqlProc(
                                                          "TimeRegAddTask",

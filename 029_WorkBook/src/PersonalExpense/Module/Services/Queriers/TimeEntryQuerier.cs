@@ -26,7 +26,7 @@ namespace WorkBook.PersonalExpense.Module.Services.Queriers
 			var selectExpression = _dbConnector.Db
 				.From<Activity>()
 				.Join<Job>((a, j) => j.Id == jobId)
-				.Join<CompanyActivity, Job>((a, ca, j) => ca.ActivityId == a.Id && ca.CompanyId == j.CompanyId)
+				.Join<Activity, CompanyActivity, Job>((a, ca, j) => ca.ActivityId == a.Id && ca.CompanyId == j.CompanyId)
 				.Where<CompanyActivity, Activity>((ca, a) => a.Id == activityId && (ca.AllowTimeRegistration.HasValue ? !ca.AllowTimeRegistration.Value : !a.AllowTimeRegistration));
 
 			return await _dbConnector.Db.ExistsAsync(selectExpression);
@@ -206,7 +206,7 @@ namespace WorkBook.PersonalExpense.Module.Services.Queriers
 				.From<Employee>()
 				.Join<Employee, Company>((e, c) => e.CompanyId == c.Id)
 				.Where<Employee>(e => e.Id == employeeId)
-				.Select((e, c) => e.WeekStart.HasValue ? e.WeekStart : c.WeekStart);
+				.Select<Employee, Company>((e, c) => e.WeekStart.HasValue ? e.WeekStart : c.WeekStart);
 
 			return await _dbConnector.Db.ScalarAsync<int>(selectExpression, token: default);
 		}
