@@ -29,7 +29,7 @@ namespace WorkBook.PersonalExpense.Module
             appHost.RegisterService(typeof(Services.Visualization.TimeEntryDetailsService));
 
             appHost.RegisterService(typeof(AbsenceService));
-            // appHost.RegisterService(typeof(AbsenceVisualizationService)); (service left out of the build)
+            appHost.RegisterService(typeof(AbsenceVisualizationService));
 
             appHost.RegisterService(typeof(ExpenseEntryVisualizationService));
             // appHost.RegisterService(typeof(TimeEntryVisualizationService)); (service left out of the build)

@@ -36,6 +36,22 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization
             Format = "int32",
             IsRequired = false)]
         public int? HolidayPeriodId { get; set; }
+
+        /// <summary>
+        /// The resource whose holidays are shown when no existing period Id is given (029's AbsenceVisualizationService;
+        /// default the current user).
+        /// </summary>
+        [ApiMember(Name = "ResourceId", Description = "Resource id, defaults to current user.", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = false)]
+        public int? ResourceId { get; set; }
+
+        /// <summary>
+        /// First day of the overview (required when no Id is given; the months from StartDate to EndDate are shown).
+        /// </summary>
+        [ApiMember(Name = "StartDate", Description = "Start of the overview.", ParameterType = "query", DataType = "string", Format = "date", IsRequired = false)]
+        public DateTime StartDate { get; set; }
+
+        [ApiMember(Name = "EndDate", Description = "End of the overview.", ParameterType = "query", DataType = "string", Format = "date", IsRequired = false)]
+        public DateTime? EndDate { get; set; }
     }
 
     /// <summary>

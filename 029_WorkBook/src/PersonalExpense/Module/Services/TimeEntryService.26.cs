@@ -53,7 +53,7 @@ namespace WorkBook.PersonalExpense.Module.Services {
 			if (request.TaskId != null)
 				request.JobId = await Db.ScalarAsync<int>(Db.From<Task>().Join<Task, JobPlan>((t, jp) => t.PlanId == jp.Id).Where<Task>(t => t.Id == request.TaskId).Select<JobPlan>(jp => jp.JobId));
 
-			if (request.JobId != null && request.TaskId != null && !skipCostingCodeCheck) {
+			if (request.JobId != null && request.TaskId != null && !request.SkipCostingCodeCheck) {
 				var costingCodeCompanyId = await Db.ScalarAsync<int>(_dbConnector.Db.From<Job>().Where<Job>(j => j.Id == request.JobId).Select<Job>(j => j.CompanyId));
 				await _codeCostEntryValidator.ValidateCostingCodes(costingCodeCompanyId, CostingCodeExpenseTypeAccess.Action, request.JobId, request.TaskId, true, true);
 			}
@@ -150,8 +150,8 @@ namespace WorkBook.PersonalExpense.Module.Services {
 				}
 			} else {
 				var newSequenceNumber = await RunInProcessAsync<int>(async () => {
-					// Hours must be set on this path; a missing activity becomes 0.
-					return await JobHoursService.Add(UserSession.UserId, request.ResourceId, request.Date.Value, request.JobId, request.TaskId, AId.GetValueOrDefault(), TimeRegTimeOptionEnum.HourTategory, "PC", true, request.Hours!.Value, request.Description, request.InternalDescription, this.Db, this, true, seqNo, request.TariffId, request.Billable, request.Timer);
+					// The week insert of the main piece (in-process TimeRegistrationAddTaskWeek) adds the entry.
+					return await ResolveAsync<int>(new TimeRegistrationAddTaskWeek() { EmployeeId = request.ResourceId, JobId = request.JobId, TaskId = request.TaskId, ActivityId = AId, Date = request.Date, RegisteredHours = request.Hours, RegisteredDescription = request.Description, InternalDescription = request.InternalDescription, Billable = request.Billable, TariffId = request.TariffId, Traffic = request.Timer.Value, SequenceNumber = seqNo });
 				});
 
 				var newTimeEntry = await ResolveAsync(new TimeEntryVisualizationRequest() { SequenceNumber = newSequenceNumber, Date = request.Date, ResourceId = request.ResourceId });

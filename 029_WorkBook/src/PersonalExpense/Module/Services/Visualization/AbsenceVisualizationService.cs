@@ -129,4 +129,19 @@ public class AbsenceVisualizationService : WorkBookService
             
         return await this.Db.SelectAsync<WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization.AbsenceVisualizationChart>(q);
     }
+
+    /// <summary>
+    /// The holidays (not deleted) of the resources; none asked, none read.
+    /// </summary>
+    private async Task<List<ResourceHoliday>> Get(GetHolidays request)
+    {
+        if (request.ResourceIds.Count == 0)
+        {
+            return new List<ResourceHoliday>();
+        }
+
+        var q = this.Db.From<ResourceHoliday>();
+        q.Where(x => request.ResourceIds.Contains(x.ResourceId) && x.Deleted == false);
+        return await this.Db.SelectAsync(q);
+    }
 }
