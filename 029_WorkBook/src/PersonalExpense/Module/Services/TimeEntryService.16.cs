@@ -122,7 +122,7 @@ namespace WorkBook.PersonalExpense.Module.Services
             var company = await Db.SingleAsync<Employee>(resourceEmployeeExp);
             if (company == null) throw new WorkBookMessageException(GetMessage(MessageEnum.EmployeeNotFound), MessageEnum.EmployeeNotFound);
             
-            return await this.CountWorkDays(request.Start, request.End, resourceId: request.ResourceId);
+            return await this.CountWorkDays(request.Start, request.End, false, null, employeeId: request.ResourceId, companyId: null);
         }
     }
 }
