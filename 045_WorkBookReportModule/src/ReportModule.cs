@@ -29,7 +29,7 @@ namespace WorkBook.Report.Module
             appHost.RegisterService(typeof(Report115DataService));
             // appHost.RegisterService(typeof(Report188DataService)); (Report188DataService is held by no part of the first commit)
             // appHost.RegisterService(typeof(Report123DataService)); (Report123DataService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(Report216DataService)); (Report216DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report216DataService));
             // appHost.RegisterService(typeof(Report263DataService)); (Report263DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report395DataService)); (Report395DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report442DataService)); (Report442DataService is left out of the build: see the csproj)
@@ -39,14 +39,14 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(Report549DataService)); (Report549DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report552DataService)); (Report552DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report570DataService)); (Report570DataService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(Report571DataService)); (Report571DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report571DataService));
             // appHost.RegisterService(typeof(Report572DataService)); (Report572DataService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(Report573DataService)); (Report573DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report573DataService));
             // appHost.RegisterService(typeof(Report574DataService)); (Report574DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report575DataService)); (Report575DataService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(Report576DataService)); (Report576DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report576DataService));
             // appHost.RegisterService(typeof(Report577DataService)); (Report577DataService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(Report578DataService)); (Report578DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report578DataService));
             // appHost.RegisterService(typeof(Report563DataService)); (Report563DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report109DataService)); (Report109DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report100DataService));

@@ -67,6 +67,36 @@ namespace WorkBook.Report.Module.Extensions
             return balanceLookup;
         }
 
+        /// <summary>
+        /// The balance of each account: the sum of the company's postings on it with a posting date up to ToDate (from
+        /// FromDate when given), in the company currency, times the currency rate factor when a CurrencyId is given.
+        /// Accounts without postings are not in the lookup. (Declared by no file of the first commit; written from its
+        /// callers here and in FinanceReportExtensions.)
+        /// </summary>
+        public async static Task<Dictionary<int, decimal>> GetAccountBalanceLookup(this WorkBookService service, InputParameters inputParameters)
+        {
+            var query = service.Db.From<FinancePosting>();
+            query.Where(x => x.CompanyId == inputParameters.CompanyId && x.PostDate <= inputParameters.ToDate);
+            if (inputParameters.FromDate != null)
+                query.Where(x => x.PostDate >= inputParameters.FromDate);
+            query.WBIn(x => x.FinanceAccountId, inputParameters.AccountIds);
+            query.GroupBy(x => x.FinanceAccountId);
+            query.Select(x => new { x.FinanceAccountId, Amount = Sql.Sum(x.Amount) });
+
+            var balances = await service.Db.SelectAsync<(int FinanceAccountId, decimal Amount)>(query);
+            var factor = await service.GetCurrencyRateFactor(inputParameters);
+            return balances.ToDictionary(x => x.FinanceAccountId, x => x.Amount * factor);
+        }
+
+        /// <summary>
+        /// The sum of the balances of the accounts (only posting accounts carry postings, so a summation account among
+        /// the ids adds nothing of its own).
+        /// </summary>
+        public async static Task<decimal> GetTotalAccountBalance(this WorkBookService service, InputParameters inputParameters)
+        {
+            return (await service.GetAccountBalanceLookup(inputParameters)).Values.Sum();
+        }
+
         public async static Task<Dictionary<int, List<int>>> SummationAccountsBalance(this WorkBookService service, IEnumerable<int> accountIds)
         {
             var query = service.Db.From<FinanceAccountSummationVisualization>();

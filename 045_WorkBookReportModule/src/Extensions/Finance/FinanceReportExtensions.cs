@@ -269,8 +269,8 @@ namespace WorkBook.Report.Module.Extensions.Finance
 			query.Select(account => new T
 			{
 				AccountId = account.Id,
-				AccountDescription = account.Description,
-				LineNumber = account.LineNumber,
+				AccountDescription = account.AccountDescription,
+				LineNumber = (int)account.LineNumber,
 				AccountType = account.AccountType,
 			});
 
@@ -520,7 +520,7 @@ namespace WorkBook.Report.Module.Extensions.Finance
 				.Select(x => new
 				{
 					AccountId = x.Id,
-					AccountDescription = x.Description,
+					AccountDescription = x.AccountDescription,
 					LineNumber = x.LineNumber
 				}));
 
