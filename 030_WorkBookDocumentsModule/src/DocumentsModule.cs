@@ -23,7 +23,7 @@ public class DocumentsModule : IPlugin
         appHost.RegisterService<DocumentsLinkService>();
         appHost.RegisterService<DocumentTemplateCreationService>();
         appHost.RegisterService<FolderUNCService>();
-        // appHost.RegisterService<StorageProviderAuthenticationService>(); (StorageProviderAuthenticationService is left out of the build: see the csproj)
+        appHost.RegisterService<StorageProviderAuthenticationService>();
 
         //Register Documents module cache client as singleton for using in RestEngine
         Func<Task<IDiskCacheClient>> func = async () =>
