@@ -10,7 +10,7 @@ public class ImportModule : IPlugin
 {
     public void Register(IAppHost appHost)
     {
-        // appHost.RegisterService(typeof(AdHocImportService)); (AdHocImportService.cs is left out: DevExpress Spreadsheet, which the DevExpress stand-in does not hold)
+        appHost.RegisterService(typeof(AdHocImportService));
         appHost.RegisterService(typeof(GravityImportService));
     }
 }
