@@ -218,7 +218,7 @@ namespace WorkBook.Mail.Module.Services
 
             // The order is delete, then update, then add, then move. Moves run last because they
             // refer to task ids that were kept during the update pass.
-            var deleteCount = await deleteUpdates(delete_task, delete_tel, taskResources);
+            var deleteCount = await del_task_tel(delete_task, delete_tel, taskResources);
             if (detailLog) {
                 await insertLog("Import: Deletion complete.", userId, sessionId);
             }

@@ -17,6 +17,7 @@ using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
+using Task = System.Threading.Tasks.Task;
 // using WorkBook.Shared.ServiceModel.DTO.WorkList; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
@@ -170,7 +171,7 @@ namespace WorkBook.Mail.Module.Services
 		private async Task updateTaskHours(int userId, string sessionId, DateTime today)
 		{
 			// Step 1: Relevant tasks
-			var tasks = await getAllFutureExternalTasks(userId);
+			var tasks = await get_tasks(userId);
 
 			// Step 2: Relevant Task Resources
 			var taskResources = await getAllRelevantTaskResources(userId, tasks);
@@ -195,7 +196,7 @@ namespace WorkBook.Mail.Module.Services
 		/// taskResources must be sorted by TaskId, because the lookup is a binary search with that
 		/// comparer.
 		/// </summary>
-		private List<TaskUpdateData> getDataToUpdate(List<Task> tasks, List<TaskResRaw> taskResources, DateTime today)
+		private List<TaskUpdateData> getDataToUpdate(List<WorkBook.Shared.ServiceModel.DTO.Task.Task> tasks, List<TaskResRaw> taskResources, DateTime today)
 		{
 			List<TaskUpdateData> r = new List<TaskUpdateData>();
 
@@ -227,7 +228,7 @@ namespace WorkBook.Mail.Module.Services
 		/// <summary>
 		/// Only Id and Hours are sent in the patch; other fields are left as stored.
 		/// </summary>
-		private async Task commitTaskHourChange(Task task, TaskResRaw taskRes, decimal newHours, int userId)
+		private async Task commitTaskHourChange(WorkBook.Shared.ServiceModel.DTO.Task.Task task, TaskResRaw taskRes, decimal newHours, int userId)
 		{
 			var patch = new Dictionary<string, string>();
 
@@ -254,7 +255,7 @@ namespace WorkBook.Mail.Module.Services
 		/// entry marked for deletion is not also queued as changed or new.
 		/// </summary>
 		private async Task handleWorkbookToExternal(
-			List<CalendarImport> imports, List<TaskExternalLink> links, List<Task> tasks, List<TaskResRaw> taskResources,
+			List<CalendarImport> imports, List<TaskExternalLink> links, List<WorkBook.Shared.ServiceModel.DTO.Task.Task> tasks, List<TaskResRaw> taskResources,
 			List<CapacityUsed> bookings, List<int> syncActivities, List<Capacity> capacities, List<CalendarImportLabels> labels,
 			List<AbsenceExternalLink> absenceLinks, List<ResourceHoliday> vacations, List<CalendarImportAbsenceLabels> absenceLabels,
 			List<ResourceActivityExternalLink> activityLinks, List<ResourceActivityCalendarSync> activityCalendarSyncs,

@@ -13,6 +13,8 @@ using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Core.Navigation;
 using WorkBook.RestEngine;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using WorkBook.Shared.Constants;
+using TaskStatusEnum = WorkBook.Shared.Constants.WorkBookEnum.TaskStatusEnum;
 
 namespace WorkBook.Mail.Module.Services
 {
@@ -119,7 +121,7 @@ namespace WorkBook.Mail.Module.Services
             {
                 // Tasks that came from an external source are never exported back, so the calendar
                 // does not receive its own entries again.
-                if (task.TaskStatus == TaskStatusEnum.Active && !task.FromExternal)
+                if (task.TaskStatus == (short)TaskStatusEnum.Active && !task.FromExternal)
                 {
                     // An empty syncActivities list means every activity is synced. A non-empty
                     // list also drops tasks that have no activity.

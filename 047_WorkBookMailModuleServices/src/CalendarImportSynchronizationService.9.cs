@@ -6,7 +6,7 @@ using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using ErrHandling = WorkBook.Shared.ServiceModel.Validation.ErrHandling;
+// using ErrHandling = WorkBook.Shared.ServiceModel.Validation.ErrHandling; (namespace held by no part)
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
@@ -26,7 +26,7 @@ namespace WorkBook.Mail.Module.Services
         {
             // Selects external tasks where this user has an assignment with unbooked hours,
             // ordered by task Id.
-            var q = Db.From<Task>().LeftJoin<Task, TaskResRaw>((t, tr) => t.Id == tr.TaskId && tr.ResourceId == userId).Where((t, tr) => tr.Id != null && tr.HoursNotBooked > 0 && t.FromExternal == true).OrderBy(x => x.Id);
+            var q = Db.From<Task>().LeftJoin<Task, TaskResRaw>((t, tr) => t.Id == tr.TaskId && tr.ResourceId == userId).Where<Task, TaskResRaw>((t, tr) => tr.Id != null && tr.HoursNotBooked > 0 && t.FromExternal == true).OrderBy(x => x.Id);
             var delete_task = await Db.SelectAsync(q);
             return delete_task;
         }

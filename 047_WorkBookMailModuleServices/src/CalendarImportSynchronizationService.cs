@@ -43,14 +43,14 @@ using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 // using WorkBook.Shared.ServiceModel.DTO.Resources.Settings; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Settings.Workflow.Shared; (namespace held by no part)
 using System.Security.Policy;
-using Microsoft.EntityFrameworkCore.Scaffolding;
+// using Microsoft.EntityFrameworkCore.Scaffolding; (namespace held by no part)
 using Microsoft.Extensions.Options;
 using ServiceStack.Auth;
 // using WorkBook.Mail.Module.Messages; (namespace held by no part)
-using ModuleMessageEnum = WorkBook.Shared.ServiceModel.DTO.Messages.ModuleMessageEnum;
-using MessageHeader = WorkBook.Mail.Module.Messages.MessageHeader;
-using MessageLanguageSource = WorkBook.Mail.Module.Messages.MessageLanguageSource;
-using DefaultSource = WorkBook.Mail.Module.Messages.DefaultSource;
+// using ModuleMessageEnum = WorkBook.Shared.ServiceModel.DTO.Messages.ModuleMessageEnum; (namespace held by no part)
+// using MessageHeader = WorkBook.Mail.Module.Messages.MessageHeader; (namespace held by no part)
+// using MessageLanguageSource = WorkBook.Mail.Module.Messages.MessageLanguageSource; (namespace held by no part)
+// using DefaultSource = WorkBook.Mail.Module.Messages.DefaultSource; (namespace held by no part)
 using ServiceStack.Host;
 // using WorkBook.Shared.Media.Notifications; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Gamification; (namespace held by no part)
@@ -58,13 +58,13 @@ using ServiceStack.Host;
 // using WorkBook.Core.Module.Requests; (namespace held by no part)
 // using WorkBook.Core.Module.Messages; (namespace held by no part)
 using MessageEnum = WorkBook.Shared.Constants.MessageEnum;
-using ConvertToEnum = WorkBook.Shared.Constants.ConvertToEnum;
+// using ConvertToEnum = WorkBook.Shared.Constants.ConvertToEnum; (namespace held by no part)
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 using WorkBook.Core.Module;
 using System.Net.Http.Headers;
 using System.Web;
 using Microsoft.Extensions.Primitives;
-using MailBee.HtmlConverter;
+// using MailBee.HtmlConverter; (namespace held by no part)
 using MailBee.Mime;
 using MailBee.SmtpMail;
 using System.Collections.Concurrent;
@@ -184,7 +184,7 @@ namespace WorkBook.Mail.Module.Services
 					int? activityId = null;
 					if (sys_AddActivityAsTask)
 					{
-						activityId = await Db.SqlScalarAsync<int?>(Db
+						activityId = await Db.ScalarAsync<int?>(Db
 							.From<Employee>()
 							.Where(x => x.Id == request.UserId)
 							.Select(x => x.DefaultActivityId));
@@ -298,7 +298,7 @@ namespace WorkBook.Mail.Module.Services
 
 						List<CalendarImportLabels> calendarImportLabels = await getAllRelevantCalendarImportLabels(taskResources);
 
-						List<CapacityUsed> bookings = await getAllRelevantBookings(taskResources, filterStart, filterEnd);
+						List<CapacityUsed> bookings = await GetCalendarData(taskResources, filterStart, filterEnd);
 						
 						List<AbsenceExternalLink> absenceLinks = await getAbsenceExternalLinks(request.UserId);
 						

@@ -6,6 +6,9 @@ namespace WorkBook.Shared.Constants
 	/// </summary>
 	public enum ApprovalTypeEnum
 	{
-		Approved = 1
+		Approved = 1,
+		// The booking approval flow's approval type (055's IsBookingApprovalFlowExist reads approval roles of type 30),
+		// whose roles 047's calendar export reads.
+		BookingInCapacity = 30
 	}
 }
