@@ -27,6 +27,7 @@ namespace WorkBook.Server.Services.Setup.PriceList
         private EntityRef<Job> _job;
         private int? _jobId;
         private EntityCollection<PricelistCustomerAccess> _pricelistCustomerAccesses;
+        private EntityCollection<PricelistPresentationLayer> _pricelistPresentationLayers;
         private string _priceListDescription;
         private int _priceListId;
         private string _priceListName;
@@ -248,6 +249,22 @@ namespace WorkBook.Server.Services.Setup.PriceList
         }
 
         /// <summary>
+        /// Gets the collection of associated <see cref="PricelistPresentationLayer"/> entity instances.
+        /// </summary>
+        [Association("Pricelist_PricelistPresentationLayer", "PriceListId", "PriceListId")]
+        public EntityCollection<PricelistPresentationLayer> PricelistPresentationLayers
+        {
+            get
+            {
+                if ((this._pricelistPresentationLayers == null))
+                {
+                    this._pricelistPresentationLayers = new EntityCollection<PricelistPresentationLayer>(this, "PricelistPresentationLayers", this.FilterPricelistPresentationLayers, this.AttachPricelistPresentationLayers, this.DetachPricelistPresentationLayers);
+                }
+                return this._pricelistPresentationLayers;
+            }
+        }
+
+        /// <summary>
         /// Gets or sets the 'PriceListDescription' value.
         /// </summary>
         [DataMember()]
@@ -362,6 +379,21 @@ namespace WorkBook.Server.Services.Setup.PriceList
         private void DetachPricelistCustomerAccesses(PricelistCustomerAccess entity)
         {
             entity.Pricelist = null;
+        }
+        
+        private void AttachPricelistPresentationLayers(PricelistPresentationLayer entity)
+        {
+            entity.Pricelist = this;
+        }
+        
+        private void DetachPricelistPresentationLayers(PricelistPresentationLayer entity)
+        {
+            entity.Pricelist = null;
+        }
+        
+        private bool FilterPricelistPresentationLayers(PricelistPresentationLayer entity)
+        {
+            return object.Equals(entity.PriceListId, this.PriceListId);
         }
         
         private bool FilterPricelistCustomerAccesses(PricelistCustomerAccess entity)
