@@ -14,6 +14,34 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
     [System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.FinanceAdministrator.Subscription")]
     public sealed class Attribute : Entity
     {
+
+        private global::System.ServiceModel.DomainServices.Client.EntityCollection<WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsAttribute> _subsAttributes;
+
+        /// <summary>
+        /// Gets the collection of associated <see cref="SubsAttribute"/> entity instances (the other side of 'Attribute_SubsAttribute').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("Attribute_SubsAttribute", "AttributeId", "AttributeId")]
+        public global::System.ServiceModel.DomainServices.Client.EntityCollection<WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsAttribute> SubsAttributes {
+            get {
+                if ((this._subsAttributes == null)) {
+                    this._subsAttributes = new global::System.ServiceModel.DomainServices.Client.EntityCollection<WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsAttribute>(this, "SubsAttributes", this.FilterSubsAttributes, this.AttachSubsAttributes, this.DetachSubsAttributes);
+                }
+                return this._subsAttributes;
+            }
+        }
+
+        private void AttachSubsAttributes(WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsAttribute entity) {
+            entity.Attribute = this;
+        }
+
+        private void DetachSubsAttributes(WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsAttribute entity) {
+            entity.Attribute = null;
+        }
+
+        private bool FilterSubsAttributes(WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsAttribute entity) {
+            return object.Equals(entity.AttributeId, this.AttributeId);
+        }
+
         /// <summary>
         /// Client-side record of one configurable attribute; every data member is sent back with
         /// its original value, so the server can detect concurrent edits.

@@ -13,6 +13,41 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.FinanceAdministrator.Subscription")]
     public sealed class JobInvoice : Entity
     {
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.FinanceAdministrator.Subscription.Job> _jobs;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="Job"/> entity (the other side of 'JobInvoice_Job').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("JobInvoice_Job", "JobID", "JobID")]
+        public WorkBook.Server.Services.FinanceAdministrator.Subscription.Job Jobs {
+            get {
+                if ((this._jobs == null)) {
+                    this._jobs = new global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.FinanceAdministrator.Subscription.Job>(this, "Jobs", this.FilterJobs);
+                }
+                return this._jobs.Entity;
+            }
+            set {
+                WorkBook.Server.Services.FinanceAdministrator.Subscription.Job previous = this.Jobs;
+                if ((previous != value)) {
+                    this.ValidateProperty("Jobs", value);
+                    if ((previous != null)) {
+                        this._jobs.Entity = null;
+                        previous.JobInvoice = null;
+                    }
+                    this._jobs.Entity = value;
+                    if ((value != null)) {
+                        value.JobInvoice = this;
+                    }
+                    this.RaisePropertyChanged("Jobs");
+                }
+            }
+        }
+
+        private bool FilterJobs(WorkBook.Server.Services.FinanceAdministrator.Subscription.Job entity) {
+            return object.Equals(entity.JobID, this.JobID);
+        }
+
         
         private int? _accountNumber;
         

@@ -12,6 +12,41 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
     [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.FinanceAdministr" +
         "ator.Subscription")]
     public sealed class SubsCust : Entity {
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.FinanceAdministrator.Subscription.CustPx> _custPx;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="CustPx"/> entity (the other side of 'SubsCust_CustPx').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("SubsCust_CustPx", "CustId", "CustId")]
+        public WorkBook.Server.Services.FinanceAdministrator.Subscription.CustPx CustPx {
+            get {
+                if ((this._custPx == null)) {
+                    this._custPx = new global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.FinanceAdministrator.Subscription.CustPx>(this, "CustPx", this.FilterCustPx);
+                }
+                return this._custPx.Entity;
+            }
+            set {
+                WorkBook.Server.Services.FinanceAdministrator.Subscription.CustPx previous = this.CustPx;
+                if ((previous != value)) {
+                    this.ValidateProperty("CustPx", value);
+                    if ((previous != null)) {
+                        this._custPx.Entity = null;
+                        previous.SubsCust = null;
+                    }
+                    this._custPx.Entity = value;
+                    if ((value != null)) {
+                        value.SubsCust = this;
+                    }
+                    this.RaisePropertyChanged("CustPx");
+                }
+            }
+        }
+
+        private bool FilterCustPx(WorkBook.Server.Services.FinanceAdministrator.Subscription.CustPx entity) {
+            return object.Equals(entity.CustId, this.CustId);
+        }
+
         
         /// <summary>
         /// The backing fields below are written only through their property setters, so change

@@ -11,7 +11,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
         private System.Nullable<System.DateTime> _createDate;
         private System.Nullable<int> _createUID;
         private int _invId;
-        private System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.JobInvoice> _jobInvoices;
+        private System.ServiceModel.DomainServices.Client.EntityRef<JobInvoice> _jobInvoices;
         private System.Nullable<System.DateTime> _periodBegin;
         private System.Nullable<System.DateTime> _periodEnd;
         private int _recId;
@@ -111,7 +111,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
         /// same pair when resolving the reference.
         /// </summary>
         [global::System.ComponentModel.DataAnnotations.AssociationAttribute("SubsCustInvoice_JobInvoice", "InvId", "InvoiceId")]
-        public WorkBook.JobInvoice JobInvoices
+        public JobInvoice JobInvoices
         {
             get
             {
@@ -119,7 +119,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
                 // FilterJobInvoices. After that it is reused for the life of the entity.
                 if ((this._jobInvoices == null))
                 {
-                    this._jobInvoices = new System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.JobInvoice>(this, "JobInvoices", this.FilterJobInvoices);
+                    this._jobInvoices = new System.ServiceModel.DomainServices.Client.EntityRef<JobInvoice>(this, "JobInvoices", this.FilterJobInvoices);
                 }
                 return this._jobInvoices.Entity;
             }
@@ -127,7 +127,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
             {
                 // Reading through the property, not the field, makes sure the EntityRef exists
                 // before the old value is compared or detached.
-                WorkBook.JobInvoice previousValue = this.JobInvoices;
+                JobInvoice previousValue = this.JobInvoices;
                 if ((previousValue != value))
                 {
                     // Validation runs before either side of the link is touched, so a rejected
@@ -257,7 +257,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
         /// equals this record's InvId, the same key pair the association names. If InvId changes,
         /// the matching invoice changes with it.
         /// </summary>
-        private bool FilterJobInvoices(WorkBook.JobInvoice entity)
+        private bool FilterJobInvoices(JobInvoice entity)
         {
             return (entity.InvoiceId == this.InvId);
         }

@@ -921,6 +921,41 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.FinanceAdministrator.Subscription")]
     public sealed class DimensionPx : Entity
     {
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsDim> _subsDim;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="SubsDim"/> entity (the other side of 'SubsDim_DimensionPx').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("SubsDim_DimensionPx", "DimNum", "DimId")]
+        public WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsDim SubsDim {
+            get {
+                if ((this._subsDim == null)) {
+                    this._subsDim = new global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsDim>(this, "SubsDim", this.FilterSubsDim);
+                }
+                return this._subsDim.Entity;
+            }
+            set {
+                WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsDim previous = this.SubsDim;
+                if ((previous != value)) {
+                    this.ValidateProperty("SubsDim", value);
+                    if ((previous != null)) {
+                        this._subsDim.Entity = null;
+                        previous.Dimensions = null;
+                    }
+                    this._subsDim.Entity = value;
+                    if ((value != null)) {
+                        value.Dimensions = this;
+                    }
+                    this.RaisePropertyChanged("SubsDim");
+                }
+            }
+        }
+
+        private bool FilterSubsDim(WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsDim entity) {
+            return object.Equals(entity.DimId, this.DimNum);
+        }
+
         /// <summary>
         /// Required, up to 255 characters.
         /// </summary>

@@ -20,6 +20,41 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup
         "tion.Setup")]
     public sealed class SubsItemList : Entity
     {
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsItemPx> _subsItemPxes;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="SubsItemPx"/> entity (the other side of 'SubsItemList_SubsItemPx').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("SubsItemList_SubsItemPx", "ItemId", "ItemId")]
+        public WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsItemPx SubsItemPxes {
+            get {
+                if ((this._subsItemPxes == null)) {
+                    this._subsItemPxes = new global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsItemPx>(this, "SubsItemPxes", this.FilterSubsItemPxes);
+                }
+                return this._subsItemPxes.Entity;
+            }
+            set {
+                WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsItemPx previous = this.SubsItemPxes;
+                if ((previous != value)) {
+                    this.ValidateProperty("SubsItemPxes", value);
+                    if ((previous != null)) {
+                        this._subsItemPxes.Entity = null;
+                        previous.SubsItemList = null;
+                    }
+                    this._subsItemPxes.Entity = value;
+                    if ((value != null)) {
+                        value.SubsItemList = this;
+                    }
+                    this.RaisePropertyChanged("SubsItemPxes");
+                }
+            }
+        }
+
+        private bool FilterSubsItemPxes(WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsItemPx entity) {
+            return object.Equals(entity.ItemId, this.ItemId);
+        }
+
         
         /// <summary>
         /// Backing fields hold the current values. Nullable ones may arrive as null from the server

@@ -11,6 +11,41 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup {
     [global::System.Runtime.Serialization.DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.FinanceAdministrator" +
         ".Subscription.Setup")]
     public sealed class SubsItemDependent : Entity {
+
+        private global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsItemPx> _subsItemPxes;
+
+        /// <summary>
+        /// Gets or sets the associated <see cref="SubsItemPx"/> entity (the other side of 'SubsItemDependent_SubsItemPx').
+        /// </summary>
+        [global::System.ComponentModel.DataAnnotations.Association("SubsItemDependent_SubsItemPx", "DependentItemId", "ItemId")]
+        public WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsItemPx SubsItemPxes {
+            get {
+                if ((this._subsItemPxes == null)) {
+                    this._subsItemPxes = new global::System.ServiceModel.DomainServices.Client.EntityRef<WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsItemPx>(this, "SubsItemPxes", this.FilterSubsItemPxes);
+                }
+                return this._subsItemPxes.Entity;
+            }
+            set {
+                WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsItemPx previous = this.SubsItemPxes;
+                if ((previous != value)) {
+                    this.ValidateProperty("SubsItemPxes", value);
+                    if ((previous != null)) {
+                        this._subsItemPxes.Entity = null;
+                        previous.SubsItemDependent = null;
+                    }
+                    this._subsItemPxes.Entity = value;
+                    if ((value != null)) {
+                        value.SubsItemDependent = this;
+                    }
+                    this.RaisePropertyChanged("SubsItemPxes");
+                }
+            }
+        }
+
+        private bool FilterSubsItemPxes(WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup.SubsItemPx entity) {
+            return object.Equals(entity.ItemId, this.DependentItemId);
+        }
+
         
         /// <summary>
         /// Both plain item ids are ConcurrencyCheck members whose original values are sent with an
