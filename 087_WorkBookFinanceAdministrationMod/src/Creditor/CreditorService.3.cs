@@ -5,6 +5,7 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.Constants;
@@ -235,6 +236,86 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                         });
                     }
                 }
+            }
+        }
+
+        [RequiredRoleAttribute("2")]
+        public async Task<List<PaymentModeCreditorType>> Get(CreditorPaymentModeTypesRequest request)
+        {
+            SqlExpression<PaymentModeCreditorType> paymentmodecreditortypeQuery = Db.From<PaymentModeCreditorType>();
+
+            return await Db.SelectAsync<PaymentModeCreditorType>(paymentmodecreditortypeQuery);
+        }
+
+        [RequiredRoleAttribute("2")]
+        public async Task<PaymentModeCreditorCompany> Get(DefaultCompanyCreditorPaymentDefinitionRequest request)
+        {
+            if(request is null)
+            {
+                throw new ArgumentException("Request is null", nameof(request));
+            }
+
+            // Finance access for the company is checked before any data is read.
+            await CheckAccessToFinance(request.CompanyId, true);
+
+            // OrmLite's SingleAsync returns null when no row matches. With several matches it
+            // returns only the first.
+            return await Db.SingleAsync<PaymentModeCreditorCompany>(x => x.CompanyId == request.CompanyId && x.Default);
+        }
+
+        [RequiredRoleAttribute("2")]
+        public async Task<PaymentModeVisualization> Get(DefaultCompanyCreditorPaymentMethodRequest request)
+        {
+            if(request is null)
+            {
+                throw new ArgumentException("Request is null", nameof(request));
+            }
+
+            await CheckAccessToFinance(request.CompanyId, true);
+
+            return await Db.SingleAsync<PaymentModeVisualization>(x => x.CompanyId == request.CompanyId && x.ReferenceType == request.DefinitionId);
+        }
+
+        [RequiredRoleAttribute("2")]
+        public async Task<List<PaymentModeCreditorCompany>> Get(CompanyCreditorPaymentMethodsRequest request)
+        {
+            SqlExpression<PaymentModeCreditorCompany> paymentmethodQuery = Db.From<PaymentModeCreditorCompany>()
+                                                                              .Where(x => x.CompanyId == request.CompanyId);
+
+            // The query is only built at this point. It runs after the access check passes.
+            await CheckAccessToFinance(request.CompanyId, true);
+
+            // When Active is false, no filter is added, so both active and inactive methods are
+            // returned.
+            if(request.Active)
+            {
+                paymentmethodQuery.Where(x => x.Active == request.Active);
+            }
+
+            return await Db.SelectAsync<PaymentModeCreditorCompany>(paymentmethodQuery);
+        }
+
+        [RequiredRoleAttribute("2")]
+        public async Task<PaymentModeCreditorCompany> Get(CompanyDefaultPaymentMethodRequest request)
+        {
+            if (request is null)
+            {
+                throw new ArgumentException("Request is null", nameof(request));
+            }
+            
+            await CheckAccessToFinance(request.CompanyId, true);
+
+            // Prefers the row with DefaultPaymentMethodId 1. Otherwise it falls back to any row
+            // for the company, or null if the company has none.
+            var paymentMethodCompanyDefaultPaymentMethod = await Db.SingleAsync<PaymentModeCreditorCompany>(x => x.CompanyId == request.CompanyId && x.DefaultPaymentMethodId == 1);
+
+            if (paymentMethodCompanyDefaultPaymentMethod is not null)
+            {
+                return paymentMethodCompanyDefaultPaymentMethod;
+            }
+            else
+            {
+                return await Db.SingleAsync<PaymentModeCreditorCompany>(x => x.CompanyId == request.CompanyId);
             }
         }
     }
