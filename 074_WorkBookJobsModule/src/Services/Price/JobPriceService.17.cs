@@ -205,7 +205,7 @@ public partial class JobPriceService : WorkBookService
             }
         }
 
-        await Db.CreateTransactionAsync(async () =>
+        await CreateTransactionAsync(async () =>
         {
         });
     }

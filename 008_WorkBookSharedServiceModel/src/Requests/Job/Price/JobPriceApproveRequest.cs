@@ -32,6 +32,12 @@ public abstract class JobPriceApproveBaseRequest
     /// </summary>
     [ApiMember(Name = "RemoveLinks", IsRequired = false, DataType = "boolean", ParameterType = "query", Description = "If there is a link between PO and PQ and the status of PQ is being set to cancelled, if RemoveLinks is true the link will be deleted, otherwise will throw an error.")]
     public bool? RemoveLinks { get; set; }
+
+    /// <summary>
+    /// The job log type to write in place of the one the status change gives (enum JobPriceQuoteAndPriceLogType); 074's
+    /// JobPriceService.17 rejects a value outside it.
+    /// </summary>
+    public int? ForcedJobLogType { get; set; }
 }
 
 /// <summary>
