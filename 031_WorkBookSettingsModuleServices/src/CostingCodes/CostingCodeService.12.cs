@@ -26,7 +26,7 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
             foreach (var request in requests)
             {
                 //Patch
-                var po = await this.PatchObject(_userSessionProvider, request.Patch);
+                var po = await this.PatchObject<CostingCode>(_userSessionProvider, request.Patch);
                 pos.Add(po);
 
                 //Validate
@@ -82,9 +82,7 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
                 //Update
                 foreach (var po in pos)
                 {
-                    await po.PatchDataAccess(x => x.Id);
-
-                    var ret2 = po.GetUpdateResults();
+                    var ret2 = await po.Execute(true);
                     ret.Add(ret2);
                     notifications.Add(new { ret2.Id, Action = "Update" });
                 }
@@ -122,58 +120,6 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
                 SendToChannel("CostingCodeUpdated", notifications);
             }
             return true;
-        }
-
-        public async Task<CostingCode> Post(CostingCodeInsertRequest request)
-        {
-            CodeLengthCheck(request.Code);
-
-            if (string.IsNullOrWhiteSpace(request.Description))
-                request.Description = null;
-            // Active defaults to true before ParentCheck, which needs a concrete value.
-            if (request.Active == null)
-                request.Active = true;
-
-            LevelCheck(request.Level);
-            await ParentCheck(request.ParentId, request.Level, request.Active.Value);
-
-            AllowTaskUsageCheck(request.AllowTaskUse, request.Level);
-
-            await CodeExistsCheck(request.Code);
-
-            // All allowance flags except AllowTaskUse start false on a new code.
-            var obj = new CostingCode
-            {
-                Code = request.Code,
-                Description = request.Description,
-                Active = request.Active.Value,
-                Level = request.Level,
-                AllowTaskUse = request.AllowTaskUse,
-                ParentId = request.ParentId,
-                AllowTimeEntry = false,
-                AllowVendorCost = false,
-                AllowPersonalExpense = false,
-                AllowMileageEntry = false,
-                AllowMaterialEntry = false,
-                UpdateDate = DateTime.UtcNow.Date,
-                UpdateEmployeeId = UserSession.UserId
-            };
-
-            try
-            {
-                // Error 2627 is a unique-key violation. It covers a code inserted by another
-                // request after CodeExistsCheck passed, and reports it the same way as the earlier
-                // check.
-                obj.Id = (int)await Db.InsertAsync(obj, selectIdentity: true);
-            }
-            catch (Microsoft.Data.SqlClient.SqlException sqlx) when (sqlx.Number == 2627)
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.CodeAlreadyExists), MessageEnum.CodeAlreadyExists);
-            }
-
-            SendToChannel("CostingCodeUpdated", new { Id = obj.Id, Action = "Insert" });
-
-            return obj;
         }
 
         #region Companies

@@ -170,45 +170,6 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
         /// Sets DateUpdated and UpdatedBy on the given codes and sends one "Update" entry per id on
         /// the CostingCodeUpdated channel.
         /// </summary>
-        public async Task<bool> Post(CostingCodeMarkUpdatedRequest request)
-        {
-            if (!this.Request.IsInProcessRequest())
-            {
-                throw new WorkBookServerException("This request can only be called internally");
-            }
-
-            // A null list is a caller error; an empty list is accepted as nothing to do.
-            if (request.Ids == null)
-            {
-                throw new ArgumentNullException(nameof(request.Ids));
-            }
-
-            if (!request.Ids.Any())
-            {
-                return true;
-            }
-
-            var costingCodeQuery = Db.From<CostingCode>();
-            costingCodeQuery.WBIn(x => x.Id, request.Ids);
-            await Db.ParameterizeUpdateAsync<CostingCode>(new
-            {
-                DateUpdated = DateTime.UtcNow.Date,
-                UpdatedBy = UserSession.UserId,
-            }, costingCodeQuery);
-
-            var response = new List<dynamic>();
-            // One entry is sent per requested id, including ids that matched no row and repeated
-            // ids.
-            foreach (var id in request.Ids)
-            {
-                response.Add(new { Id = id, Condition = "Update" });
-            }
-
-            this.SendToChannel("CostingCodeUpdated", response);
-
-            return true;
-        }
-
         public async Task<bool> Get(CostingCodeAllowedJobCheckRequest request)
         {
             if (!this.Request.IsInProcessRequest())
@@ -283,7 +244,7 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
             costingCodeQuery.Select(x => new { x.Id, x.Level, x.AllowTaskUse, x.ParentId, x.Active });
             // Ids with no matching row return no record, so the loop below cannot report them as
             // not found.
-            var costingCodes = await costingCodeQuery.WBSelectAsync<CostingCode>();
+            var costingCodes = await Db.WBSelectAsync(costingCodeQuery);
 
             // All requests are checked against the job of the first request; a JobId on any later
             // request is not read.
@@ -333,7 +294,7 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
             return true;
         }
 
-        private async Task<(int, int, int?)> GetJobData(int jobId)
+        private async Task<(int clientId, int linkedCompanyId, int? companyId)> GetJobData(int jobId)
         {
             var job = Db.From<Job>();
             job.Join<Job, CustomerProject>((x, y) => x.ProjectId == y.Id);
@@ -371,7 +332,7 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
             multiCostingCodeCheck.WBMultiIn(x => x.CostingCodeId, x => x.CompanyId, multiIds);
             multiCostingCodeCheck.Select(x => new { x.CostingCodeId, x.CompanyId });
 
-            var accessResults = (await multiCostingCodeCheck.WBSelectAsync<CostingCodeCompanyAccess>()).Select(x => (x.CostingCodeId, x.CompanyId)).ToWBHashSet();
+            var accessResults = (await Db.WBSelectAsync(multiCostingCodeCheck)).Select(x => (x.CostingCodeId, x.CompanyId)).ToWBHashSet();
             foreach (var id in ids)
             {
                 // The first id without an access row stops the check; with returnBooleanResponse
@@ -404,7 +365,7 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
             multiCostingCodeCheck.WBMultiIn(x => x.CostingCodeId, x => x.ClientId, multiIds);
             multiCostingCodeCheck.Select(x => new { x.CostingCodeId, x.ClientId });
 
-            var accessResults = (await multiCostingCodeCheck.WBSelectAsync<CostingCodeClientAccess>()).Select(x => (x.CostingCodeId, x.ClientId)).ToWBHashSet();
+            var accessResults = (await Db.WBSelectAsync(multiCostingCodeCheck)).Select(x => (x.CostingCodeId, x.ClientId)).ToWBHashSet();
             foreach (var id in ids)
             {
                 if (!accessResults.Contains((id, clientId)))

@@ -370,7 +370,7 @@ public partial class CostingCodeService : WorkBookService
 
             if (active)
             {
-                await IsParentActiveCheck(parent.Value);
+                await IsParentActiveCheck(parent.Value, true);
             }
         }
     }

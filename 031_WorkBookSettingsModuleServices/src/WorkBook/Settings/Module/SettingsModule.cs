@@ -5,7 +5,7 @@ using WorkBook.Settings.Module.Services.Finance;
 using WorkBook.Settings.Module.Services.PayModes;
 using WorkBook.Settings.Module.Services.ApprovalFlow;
 using WorkBook.Settings.Module.Services.Companies;
-// using WorkBook.Settings.Module.Services.CostingCodes; (namespace only in files left out of the build)
+using WorkBook.Settings.Module.Services.CostingCodes;
 using WorkBook.Settings.Module.Services.CustomerResource;
 using WorkBook.Settings.Module.Services.Dimensions;
 using WorkBook.Settings.Module.Services.Document;
@@ -98,7 +98,7 @@ namespace WorkBook.Settings.Module
             // appHost.RegisterService<PurchaseOrderApproverUpdateService>(); (service left out of the build)
             // appHost.RegisterService<CreditorPaymentProposalApprovalService>(); (service left out of the build)
             // appHost.RegisterService<FinancialPartnerChangeRequestApproverUpdateService>(); (service left out of the build)
-            // appHost.RegisterService<CostingCodeService>(); (service left out of the build)
+            appHost.RegisterService<CostingCodeService>();
             appHost.RegisterService<Oauth2SettingsService>();
             appHost.RegisterService<EmployeeDefaultSettingsService>();
             appHost.RegisterService<ExpenseJustificationTemplateService>();
