@@ -281,7 +281,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
             {
                 var expression = Db.From<WorkBook.Shared.ServiceModel.DTO.Task.Task>();
                 expression.Where(x => taskIds.Contains(x.Id));
-                expression.Select(x => new {x.Id, x.BookingLevel, x.ProjectId});
+                expression.Select(x => new {x.Id, x.BookingLevel, x.PlanId});
                 tasks = (await Db.SelectAsync(expression)).ToDictionary(x => x.Id, x => x);
             }
 
@@ -294,10 +294,11 @@ namespace WorkBook.Resources.Module.Services.Capacities
                 // caller, or the indexer throws.
                 var task = tasks[taskId];
                 //Get booking level from associated plan
-                if (!planBookingLevels.TryGetValue(task.ProjectId, out var bookingLevel))
+                if (!planBookingLevels.TryGetValue(task.PlanId, out var bookingLevel))
                 {
-                    var plan = await Db.ScalarAsync<Project, string>(x => x.DistributionSettingLevelAndMethod,
-                        x => x.Id == task.ProjectId);
+                    // The task's plan keeps its level and method in JobPlan.BookingLevel / BookingMethod; read as "level;method".
+                    var jobPlan = await Db.SingleAsync<WorkBook.Shared.ServiceModel.DTO.Job.JobPlan>(x => x.Id == task.PlanId);
+                    var plan = jobPlan?.BookingLevel is int planLevel ? $"{planLevel};{jobPlan.BookingMethod}" : "";
                     // An empty plan setting is taken as "3;3". The part before the semicolon is
                     // the level, so a plan value without a semicolon is parsed whole.
                     if (plan.Length == 0)
@@ -305,7 +306,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
                     bookingLevel = plan;
 
                     // Cached per project so each plan is read only once per call.
-                    planBookingLevels[task.ProjectId] = bookingLevel;
+                    planBookingLevels[task.PlanId] = bookingLevel;
                 }
 
                 var parsedLevel = GetBookingLevel(task.BookingLevel, int.Parse(bookingLevel.Split(';')[0]));

@@ -33,4 +33,23 @@ public class CapacityUsedServiceTests
         Assert.Equal(new DateTime(2026, 3, 2, 15, 0, 0), command.Values["date"]);
         Assert.Equal(new[] { 4, 9 }, found.Select(x => x.ResourceId));
     }
+    [Fact]
+    public async Task Filling_empty_capacity_plans_each_gap_in_a_scheduling_resources_capacity()
+    {
+        using var host = new ModuleTestHost(new ResourcseModule());
+        host.Container.RegisterAs<DateTimeProvider, IDateTimeProvider>();
+        host.Session.Roles = new List<string> { "Agent" };
+        host.Connection.Answer = c => c.CommandText.Contains("LEAD(")
+            ? RecordingConnection.Table(new[] { "ResId", "FromDate", "ToDate" }, new object[] { 9, new DateTime(2026, 3, 4), new DateTime(2026, 3, 6) })
+            : null;
+
+        Assert.True(await host.SendAsync<bool>(new CapacityFillEmptyCapacityRequest(), "POST"));
+
+        var gap = host.Connection.Commands.Single(c => c.CommandText.Contains("LEAD("));
+        Assert.Equal(DateTime.Today, gap.Values["Today"]);
+        var plan = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"CapPlanEmp\""));
+        Assert.Equal(9, plan.Values["CapPlanEmpId"]);
+        Assert.Equal(new DateTime(2026, 3, 4), plan.Values["FromDate"]);
+        Assert.Equal(new DateTime(2026, 3, 6), plan.Values["ToDate"]);
+    }
 }
