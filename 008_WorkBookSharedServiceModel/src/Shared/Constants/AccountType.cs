@@ -19,8 +19,18 @@ namespace WorkBook.Shared.Constants
 		Debtor = 1,
 		Creditor = 2,
 		HOLDING_ACCOUNT = Creditor,
+		// The same two under the names 087's debtor / creditor create (DebtorService.26) gives them: the customer is the
+		// debtor, the supplier the creditor.
+		CUSTOMER = Debtor,
+		SUPPLIER = Creditor,
 		// The name 031's export settings compare the session's user account type with: the system administrator
 		// (UserAccountType.Internal, as UserAccountTypeEnum.SystemAdministrator).
-		SystemAdministrator = UserAccountType.Internal
+		SystemAdministrator = UserAccountType.Internal,
+		// The names 031's approver update service gives the debtor and creditor change requests' account type.
+		DEBTOR = Debtor,
+		CREDITOR = Creditor,
+		// The account type 062's rejection summaries compare with to show cost and sales values (administrators and
+		// editors, or those above editors): the next type after the administrator, the user's; no file shows it.
+		Editor = User
 	}
 }
