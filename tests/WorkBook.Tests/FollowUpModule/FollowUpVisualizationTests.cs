@@ -35,4 +35,24 @@ public class FollowUpVisualizationTests
         await Assert.ThrowsAsync<WorkBookServerException>(() =>
             host.SendAsync<List<JobListTicketCouponVisualization>>(new JobListTicketCouponsVisualizationRequest { ProjectManagerResourceId = 7 }, "GET"));
     }
+
+    [Fact]
+    public async Task A_weekly_job_checklist_reads_the_employees_time_entries_of_the_whole_weeks_around_the_dates()
+    {
+        using var host = new ModuleTestHost(new WorkBook.FollowUp.Module.FollowUpModule());
+
+        // Wednesday 10 June to Tuesday 16 June 2026: the weeks run Monday 8 June to Sunday 21 June.
+        await host.SendAsync<List<FollowUpTimeEntryChecklistJobSummaryVisualizationItemHolder>>(new FollowUpTimeEntryChecklistJobRequests
+        {
+            EmployeeId = 5,
+            StartDate = new System.DateTime(2026, 6, 10, 13, 0, 0),
+            EndDate = new System.DateTime(2026, 6, 16),
+            DisplayType = (int)DisplayType.WEEK,
+        }, "GET");
+
+        var query = Assert.Single(host.Connection.Commands);
+        Assert.Contains(5, query.Values.Values);
+        Assert.Contains(new System.DateTime(2026, 6, 8), query.Values.Values);
+        Assert.Contains(new System.DateTime(2026, 6, 21), query.Values.Values);
+    }
 }

@@ -1,5 +1,6 @@
 using System.Linq;
 using ServiceStack;
+using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 // using WorkBook.RestEngine.Interfaces; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Employees; (namespace held by no part)
@@ -62,7 +63,7 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
 
         public async Task<List<FollowUpTimeEntryChecklistJobSummaryVisualizationItemHolder>> Get(FollowUpTimeEntryChecklistJobRequests request)
         {
-            var checklistDates = GetChecklistDates(request.DisplayType, request.StartDate, request.EndDate);
+            var checklistDates = GetChecklistDates((DisplayType)request.DisplayType, request.StartDate, request.EndDate);
             // The request is overwritten with the widened dates, so the query filters below and
             // anything reading the request afterwards see whole days, weeks or months.
             request.StartDate = checklistDates.StartDate.Date;
@@ -110,7 +111,7 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
 
         public async Task<List<FollowUpTimeEntryChecklistCustomerTypeSummaryVisualizationItemHolder>> Get(FollowUpTimeEntryChecklistCustomerTypeRequests request)
         {
-            var checklistDates = GetChecklistDates(request.DisplayType, request.StartDate, request.EndDate);
+            var checklistDates = GetChecklistDates((DisplayType)request.DisplayType, request.StartDate, request.EndDate);
             request.StartDate = checklistDates.StartDate.Date;
             request.EndDate = checklistDates.EndDate.Date;
 
