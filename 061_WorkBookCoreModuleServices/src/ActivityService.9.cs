@@ -11,9 +11,6 @@ namespace WorkBook.Core.Module.Services;
 [Authenticate]
 public partial class ActivityService : WorkBookService
 {
-    public Task<IEnumerable<MessageEnum>> Get(ActivityMessageRequest request) 
-        => GetMessageEnumsByType("activityManagement");
-
     public async Task<List<ActivityPhase>> Get(ActivityPhasesRequest request)
         => await Db.SelectAsync<ActivityPhase>();
 
@@ -76,27 +73,5 @@ public partial class ActivityService : WorkBookService
         var query = Db.From<CompanyActivity>();
         query.Where(x => x.CompanyId == request.CompanyId && x.ActivityId == request.ActivityId);
         return await Db.SingleAsync(query);
-    }
-
-    /// <summary>
-    /// Returns true whether or not a row with this id existed, since the affected-row count from
-    /// the delete is discarded.
-    /// </summary>
-    public async Task<bool> Delete(ActivityDepartmentCostDeleteRequest request)
-    {
-        await Db.DeleteByIdAsync<ActivityDepartmentCost>(request.Id);
-        return true;
-    }
-    
-    /// <summary>
-    /// Each id is deleted in its own awaited call with no shared transaction, so a failure partway
-    /// leaves the earlier rows deleted. An empty array deletes nothing and still returns true.
-    /// </summary>
-    public async Task<bool> Delete(ActivityDepartmentCostDeleteRequest[] requests)
-    {
-        foreach (var request in requests)
-            await Db.DeleteByIdAsync<ActivityDepartmentCost>(request.Id);
-
-        return true;
     }
 }
