@@ -9,6 +9,8 @@ using WorkBook.RestEngine.Communication;
 using WorkBook.Shared.DataAccess;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Settings.BusinessModel.Oauth2;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Tests.Support;
 using Xunit;
@@ -41,6 +43,24 @@ public class StorageProviderAuthenticationServiceTests
         Assert.Contains("TenantId", update.Values.Values);
         Assert.Contains(12, update.Values.Values);
         Assert.Equal("StorageProviderSettingsUpdated", Assert.Single(channels.Sent));
+    }
+
+    [Fact]
+    public async Task Only_the_SharePoint_provider_can_start_the_SharePoint_sign_in()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Documents.Module.DocumentsModule());
+        host.Container.Register<IAppSettings>(new NetCoreAppSettings(new ConfigurationBuilder().Build()));
+        host.Container.Register<ICacheClient>(new MemoryCacheClient());
+        host.Connection.Answer = c => c.CommandText.StartsWith("SELECT") && c.CommandText.Contains("\"StorageProvider\"")
+            ? RecordingConnection.Table(new[] { "Id", "ClassName" }, new object[] { 12, "WorkBook.StorageProvider.SystemIO.IOStorageProvider" })
+            : c.CommandText.Contains("GetMsgTxt") ? RecordingConnection.Table(new[] { "Text" }, new object[] { "Not from this provider" })
+            : null;
+
+        var ex = await Assert.ThrowsAsync<WorkBookMessageException>(() =>
+            host.SendAsync<HttpResult>(new StorageProviderOauthV2Request { StorageProviderId = 12 }, "GET"));
+
+        Assert.Equal(MessageEnum.THIS_METHOD_CANNOT_BE_TRIGGERED_FROM_STORAGE_PROVIDER, ex.MessageEnum);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
     }
 
     private sealed class Channels : INotificationSinkFactory, INotificationSink

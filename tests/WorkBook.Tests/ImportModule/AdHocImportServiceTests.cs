@@ -38,6 +38,19 @@ public class AdHocImportServiceTests
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("CREATE TABLE"));
     }
 
+    [Fact]
+    public async Task Only_workbook_files_have_sheets_to_list_and_nothing_is_downloaded_for_others()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Import.Module.ImportModule());
+        host.RegisterService<UploadedFiles>();
+        UploadedFiles.Asked = null;
+
+        await Assert.ThrowsAsync<System.ArgumentOutOfRangeException>(() =>
+            host.SendAsync<object>(new AdHocImportListSheetsRequest { FileName = "in/budget.csv", StorageProviderId = 2 }));
+
+        Assert.Null(UploadedFiles.Asked);
+    }
+
     public class UploadedFiles : Service
     {
         public static string Content = "";
