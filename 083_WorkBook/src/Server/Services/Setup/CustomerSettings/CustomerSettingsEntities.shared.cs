@@ -305,10 +305,10 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
 		
 		#region Currencies
 
-		private EntityRef<Server.Services.Setup.CustomerSettings.GeneralSetup.Currency> _currencies;
+		private EntityRef<Server.Services.Setup.CustomerSettings.Currency> _currencies;
 
 		[Association("wbMatGrp_Currency", "CurrencyID", "CurrencyID", IsForeignKey=false)]
-		public Server.Services.Setup.CustomerSettings.GeneralSetup.Currency Currencies
+		public Server.Services.Setup.CustomerSettings.Currency Currencies
 		{
 			get
 			{
@@ -317,7 +317,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
 					// The reference is built lazily on first read. FilterCurrencies picks, from
 					// loaded Currency entities, the one whose CurrencyID equals this group's
 					// CurrencyID. If no such currency is loaded, Entity is null.
-					this._currencies = new EntityRef<Server.Services.Setup.CustomerSettings.GeneralSetup.Currency>(this, "Currencies", this.FilterCurrencies);
+					this._currencies = new EntityRef<Server.Services.Setup.CustomerSettings.Currency>(this, "Currencies", this.FilterCurrencies);
 				}
 				return this._currencies.Entity;
 			}
@@ -325,7 +325,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
 			{
 				// Reading through the getter, not the field, makes sure _currencies exists before
 				// the setter writes to it below.
-				Server.Services.Setup.CustomerSettings.GeneralSetup.Currency previous = this.Currencies;
+				Server.Services.Setup.CustomerSettings.Currency previous = this.Currencies;
 				if ((previous != value))
 				{
 					this.ValidateProperty("Currencies", value);
@@ -351,7 +351,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
 			}
 		}
 
-		private bool FilterCurrencies(Server.Services.Setup.CustomerSettings.GeneralSetup.Currency entity)
+		private bool FilterCurrencies(Server.Services.Setup.CustomerSettings.Currency entity)
 		{
 			// Nullable.Equals treats two nulls as equal and null against a value as unequal. A
 			// group with a null CurrencyID never matches a Currency, because Currency.CurrencyID
