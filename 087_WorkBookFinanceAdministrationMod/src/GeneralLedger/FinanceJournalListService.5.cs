@@ -1,12 +1,12 @@
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.Logic.Controllers.GeneralLedger.FinanceJournal;
-using WorkBook.FinanceAdministration.Logic.Controllers.GeneralLedger.FinanceJournalVisualizations;
+// using WorkBook.FinanceAdministration.Logic.Controllers.GeneralLedger.FinanceJournal; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Controllers.GeneralLedger.FinanceJournalVisualizations; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.DTO.Shared;
+// using WorkBook.Shared.ServiceModel.DTO.Shared; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
@@ -19,7 +19,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
 {
         [RequiredRole("Employee")]
-        public class FinanceJournalListService : WorkBookService
+        public partial class FinanceJournalListService : WorkBookService
         {
                 /// <summary>
                 /// Delete an existing finance journal
@@ -77,49 +77,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
                         await storedProcedure.ExecuteNonQueryAsync();
 
                         return true;
-                }
-
-                /// <summary>
-                /// Get a FinanceJournalVisualizationList which is a grouping object of journal lines by month with values.
-                /// </summary>
-                /// <returns>A FinanceJournalVisualizationList async</returns>
-                public async Task<List<FinanceJournalVisualizationList>> Get(FinanceJournalVisualizationListRequests request)
-                {
-                        if (!string.IsNullOrEmpty(request.SqlWhere)) { _ = SqlExpressionHelper.CheckForImproperKeywords(request.SqlWhere); }
-                        if (request.TotalsOnly == 1)
-                        {
-                                request.PageSize = 13;
-                        }
-                        var query = Db.From<FinanceJournalVisualizationList>()
-                                .Where(request.SqlWhere)
-                                .OrderBy(request.SortBySqlExpression)
-                                ;
-
-                        if ((request.Offset) > 0)
-                        {
-                                if (request.PageSize > 0)
-                                {
-                                        query.Offset(request.Offset).Limit(request.PageSize);
-                                }
-                                else
-                                {
-                                        query.Offset(request.Offset);
-                                }
-                        }
-                        else
-                        {
-                                if (request.PageSize > 0)
-                                {
-                                        query.Limit(request.PageSize);
-                                }
-                        }
-
-                        if (!string.IsNullOrEmpty(request.UserSearch))
-                        {
-                                query.Where("FullName LIKE {0}", request.UserSearch + "%");
-                        }
-
-                        return await Db.SelectAsync(query);
                 }
 
                 /// <summary>

@@ -5,15 +5,15 @@ using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.Logic;
-using WorkBook.FinanceAdministration.Logic.GeneralLedger;
+// using WorkBook.FinanceAdministration.Logic.GeneralLedger; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.GeneralLedger;
+// using WorkBook.Shared.DataAccess.GeneralLedger; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GeneralLedger;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GeneralLedger; (namespace held by no part)
 
 
 namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
