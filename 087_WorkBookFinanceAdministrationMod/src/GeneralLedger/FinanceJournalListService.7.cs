@@ -5,39 +5,39 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GeneralLedger;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GeneralLedger; (namespace held by no part)
 using System.Linq;
 using System.Collections.Generic;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.Logic.Services.Approvals;
-using WorkBook.FinanceAdministration.Logic.Services.Calculation;
-using WorkBook.FinanceAdministration.Logic.Services.GeneralLedger;
-using WorkBook.FinanceAdministration.Logic.Services.Logic.Common;
-using WorkBook.Settings.Logic.Access;
-using WorkBook.Settings.Logic.Security;
-using WorkBook.Shared.Media.Logic;
-using WorkBook.Shared.ServiceModel.Security;
-using WorkBook.Utility.Abstractions.Services;
-using WorkBook.Shared.Validation;
-using WorkBook.Shared.ModuleTypes;
+// using WorkBook.FinanceAdministration.Logic.Services.Approvals; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Services.Calculation; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Services.GeneralLedger; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Services.Logic.Common; (namespace held by no part)
+// using WorkBook.Settings.Logic.Access; (namespace held by no part)
+// using WorkBook.Settings.Logic.Security; (namespace held by no part)
+// using WorkBook.Shared.Media.Logic; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Security; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Services; (namespace held by no part)
+// using WorkBook.Shared.Validation; (namespace held by no part)
+// using WorkBook.Shared.ModuleTypes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SquareGalleonI;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SquareGalleonI; (namespace held by no part)
 using System.Linq.Expressions;
 using System.Reflection;
-using WorkBook.FinanceAdministration.Logic.Services;
-using WorkBook.FinanceAdministration.Logic.Services.GeneralLedger.RecurringEntries;
-using WorkBook.RestEngine.Data;
+// using WorkBook.FinanceAdministration.Logic.Services; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Services.GeneralLedger.RecurringEntries; (namespace held by no part)
+// using WorkBook.RestEngine.Data; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Utility;
+// using WorkBook.RestEngine.Utility; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Enums;
-using WorkBook.Shared.DataAccess.Models.Pagination;
-using WorkBook.Shared.DataAccess.Models.Sorting;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Admin;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Administration;
+// using WorkBook.Shared.DataAccess.Models.Pagination; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Models.Sorting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Admin; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Administration; (namespace held by no part)
 using WorkBook.Utility;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting;
-using WorkBook.Shared.ServiceModel.Settings;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Settings; (namespace held by no part)
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
 {
