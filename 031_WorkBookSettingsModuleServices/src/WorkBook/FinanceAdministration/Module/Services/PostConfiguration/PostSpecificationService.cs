@@ -11,6 +11,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.Job;
 // using WorkBook.Shared.ServiceModel.DTO.FieldAdministration.Field; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.FieldAdministration.Field.Text; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
@@ -24,6 +25,7 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 // using WorkBook.Shared.ServiceModel.Requests.Settings.Dimension; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Settings.Project.Process; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
+using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using System.Linq;
 using Role = WorkBook.Shared.Constants.Roles;
 
@@ -202,6 +204,38 @@ namespace WorkBook.FinanceAdministration.Module.Services.PostConfiguration
         public async Task<List<FinancePostingConfigurationDimension>> Get(FinancePostingConfigurationDimensionsRequest request)
         {
             return (await Get(new[] { request }));
+        }
+
+        public async Task<FinancePostingConfigurationDimensionResponse> Get(GetPostSpecificationForJobByJobIdRequest request)
+        {
+            return (await Get([request])).Values.SingleOrDefault()!;
+        }
+
+        public async Task<Dictionary<int, FinancePostingConfigurationDimensionResponse>> Get(GetPostSpecificationForJobByJobIdRequest[] requests)
+        {
+            IEnumerable<int> jobids = requests.Select(x => x.JobId).Distinct();
+
+            SqlExpression<Job> jobsqry = Db.From<Job>();
+            jobsqry.Join<Job, CustomerProject>((j, cp) => j.ProjectId == cp.Id);
+            jobsqry.Join<CustomerProject, Customer>((cp, c) => cp.ResourceId == c.Id);
+            jobsqry.WBIn(x => x.Id, jobids);
+            jobsqry.Select<Job, Customer>((j, c) => new { j.Id, j.CompanyId, CustomerId = c.Id, j.Billable, j.ProjectRetainerDeliveryJob });
+            List<(int, int, int, bool, bool)> jobs = await Db.WBSelectAsync<Job, (int, int, int, bool, bool)>(jobsqry);
+            var q = await ResolveAsync<List<DimensionValue>>(jobids.Select(x => new JobDimensionValuesRequest { Id = x }).ToArray());
+            var jobdims = q.ToDictionary(x => x.Id);
+
+            // call getPostingConfigurationForJob which only accepts requests instead of entity IDs and construct a dictionary with job ID as the key 
+            return (await getPostingConfigurationForJob([.. jobs.Select(job => (job.Item1, new GetPostSpecificationForJobRequest { CompanyId = job.Item2, CustomerId = job.Item3, Billable = job.Item4, ProjectRetainerDeliveryJob = job.Item5, DimensionValues = jobdims[job.Item1] }))])).ToDictionary(x => x.item, y => y.postConfig);
+        }
+
+        public async Task<FinancePostingConfigurationDimensionResponse> Get(GetPostSpecificationForJobRequest request)
+        {
+            return (await Get([request])).SingleOrDefault().Item2;
+        }
+
+        public async Task<List<(GetPostSpecificationForJobRequest, FinancePostingConfigurationDimensionResponse)>> Get(GetPostSpecificationForJobRequest[] requests)
+        {
+            return await getPostingConfigurationForJob<GetPostSpecificationForJobRequest>([.. requests.Select(x => (x, x))]);
         }
     }
 }
