@@ -109,7 +109,7 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
                 //even if all are duplicate, we mark the codes as updated
                 await RunInProcessAsync(async () =>
                 {
-                    await Post(new CostingCodeMarkUpdatedRequest()
+                    await Patch(new CostingCodeMarkUpdatedRequest()
                     {
                         Ids = dict.Values.Select(x => x.CostingCodeId).ToList()
                     });
@@ -172,7 +172,7 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
             //success, we mark the codes as updated
             await RunInProcessAsync(async () =>
             {
-                await Post(new CostingCodeMarkUpdatedRequest()
+                await Patch(new CostingCodeMarkUpdatedRequest()
                 {
                     Ids = costingCodesIds
                 });
@@ -249,7 +249,7 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
             //success, we mark the codes as updated
             await RunInProcessAsync(async () =>
             {
-                await Post(new CostingCodeMarkUpdatedRequest()
+                await Patch(new CostingCodeMarkUpdatedRequest()
                 {
                     Ids = costingCodesIds
                 });
