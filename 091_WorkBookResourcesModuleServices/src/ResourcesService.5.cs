@@ -175,7 +175,7 @@ namespace WorkBook.Resources.Module.Services
 
         public async Task<Resource> Patch(ResourcePatchRequest request)
         {
-            // Sent through its route: this version's ResourcePatchInternalRequest handler stands in no built piece.
+            // Sent through its route (ResourcesService.ResourcePatchScope.cs).
             return await ResolveAsync<Resource>(new ResourcePatchInternalRequest { Patch = request.Patch, ChangeResourceFolder = request.ChangeResourceFolder }, "PATCH");
         }
 

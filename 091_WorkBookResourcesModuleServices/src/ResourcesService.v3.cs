@@ -391,7 +391,7 @@ namespace WorkBook.Resources.Module.Services
                 { $"{nameof(Resource.Active)}",  $"{request.Enable}"},
             };
 
-            // Sent through its route: this version's ResourcePatchInternalRequest handler stands in no built piece (as Patch(ResourcePatchRequest)).
+            // Sent through its route (ResourcesService.ResourcePatchScope.cs), as Patch(ResourcePatchRequest) is.
             return (await ResolveAsync<Resource>(new ResourcePatchInternalRequest() { Patch = patch }, "PATCH"))?.ConvertTo<ResourceContact>();
         }
     }

@@ -689,7 +689,9 @@ namespace WorkBook.RestEngine
             // value of its own.
             SendToNotificationChannel,
             // The name 070's job plan logic passes for its queued task briefings and resource copies; a value of its own.
-            RestClientError
+            RestClientError,
+            // The name 091's resource patch passes for the contact notification it queues; a value of its own.
+            None
         }
 
         /// <summary>
