@@ -294,6 +294,25 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
             return await Db.SingleByIdAsync<JobRequisitionSettlement>(request.Id);
         }
 
+        public async Task<List<JobRequisitionSettlement>> Any(JobRequisitionsSettlementsVisualizationRequest request)
+        {
+            var sqlLaw = OrmLiteReadExpressionsApi.From<JobRequisitionSettlement>(Db);
+
+            if (request.ResponsibleId != null)
+            {
+                sqlLaw = sqlLaw.Where(jrs => jrs.ResponsibleId == request.ResponsibleId);
+            }
+
+            // Partial means some cost has been settled but not all: remaining differs from the
+            // full cost and is not zero.
+            if (request.OnlyPartial == true)
+            {
+                sqlLaw = sqlLaw.Where(jrs => jrs.RequisitionCost != jrs.CostRemaining && jrs.CostRemaining != 0);
+            }
+
+            return await Db.SelectAsync(sqlLaw);
+        }
+
         #region Open PO's
 
         public async Task<List<OpenPurchaseOrder>> Get(OpenPurchaseOrdersVisualizationRequest request)
