@@ -45,32 +45,6 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
     public partial class FollowUpVisualization : WorkBookService
     {
         /// <summary>
-        /// Only the first request's Deleted flag applies to the whole batch; the rest contribute
-        /// only their Id.
-        /// </summary>
-        public async Task<List<PurchaseOrderApprover>> Any(OpenPurchaseOrderApproversVisualizationRequest[] requests)
-        {
-            // An empty or null batch returns an empty list without querying.
-            if (requests == null || requests.Length == 0)
-                return new List<PurchaseOrderApprover>();
-
-            var sql = OrmLiteReadExpressionsApi.From<PurchaseOrderApprover>(Db);
-            sql.WBIn(x => x.PurchaseId, requests.Select(x => x.Id));
-
-            if (requests[0].Deleted != null)
-            {
-                sql = sql.Where(x => x.Deleted == requests[0].Deleted);
-            }
-            else
-            {
-                // With no flag given, only approvers not marked deleted are returned.
-                sql = sql.Where(x => x.Deleted == false);
-            }
-
-            return await Db.WBSelectAsync(sql);
-        }
-
-        /// <summary>
         /// Builds an employee's time-entry checklist for the period chosen by DisplayType, dropping
         /// rows whose job is fully settled.
         /// </summary>
