@@ -44,51 +44,6 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
 {
     public partial class FollowUpVisualization : WorkBookService
     {
-        public async Task<List<JobRequisitionSettlement>> Any(JobRequisitionsSettlementsVisualizationRequest request)
-        {
-            var sqlLaw = OrmLiteReadExpressionsApi.From<JobRequisitionSettlement>(Db);
-
-            if (request.ResponsibleId != null)
-            {
-                sqlLaw = sqlLaw.Where(jrs => jrs.ResponsibleId == request.ResponsibleId);
-            }
-
-            // Partial means some cost has been settled but not all: remaining differs from the
-            // full cost and is not zero.
-            if (request.OnlyPartial == true)
-            {
-                sqlLaw = sqlLaw.Where(jrs => jrs.RequisitionCost != jrs.CostRemaining && jrs.CostRemaining != 0);
-            }
-
-            return await Db.SelectAsync(sqlLaw);
-        }
-
-        /// <summary>
-        /// Only the first request's Deleted flag applies to the whole batch; the rest contribute
-        /// only their Id.
-        /// </summary>
-        public async Task<List<PurchaseOrderApprover>> Any(OpenPurchaseOrderApproversVisualizationRequest[] requests)
-        {
-            // An empty or null batch returns an empty list without querying.
-            if (requests == null || requests.Length == 0)
-                return new List<PurchaseOrderApprover>();
-
-            var sql = OrmLiteReadExpressionsApi.From<PurchaseOrderApprover>(Db);
-            sql.WBIn(x => x.PurchaseId, requests.Select(x => x.Id));
-
-            if (requests[0].Deleted != null)
-            {
-                sql = sql.Where(x => x.Deleted == requests[0].Deleted);
-            }
-            else
-            {
-                // With no flag given, only approvers not marked deleted are returned.
-                sql = sql.Where(x => x.Deleted == false);
-            }
-
-            return await Db.WBSelectAsync(sql);
-        }
-
         /// <summary>
         /// Builds an employee's time-entry checklist for the period chosen by DisplayType, dropping
         /// rows whose job is fully settled.
