@@ -28,62 +28,6 @@ namespace WorkBook.Resources.Module.Services.Capacities
     [Authenticate]
     public partial class CapacityUsedService : WorkBookService
     {
-        /// <summary>
-        /// With no profile, the whole day from 00:00 to 23:59 counts as working time. Otherwise the
-        /// profile must have both the start and the end set for that weekday, or reading Value
-        /// throws.
-        /// </summary>
-        private void GetWeekStart(DateTime dateStart, CapacityProfile profile, out TimeSpan workStart, out TimeSpan workEnd)
-        {
-            if (profile == null)
-            {
-                workStart = new TimeSpan(0, 0, 0);
-                workEnd = new TimeSpan(23, 59, 0);
-                return;
-            }
-
-            switch (dateStart.DayOfWeek)
-            {
-                case DayOfWeek.Monday:
-                    workStart = profile.OfficeHoursMondayStart.Value.TimeOfDay;
-                    workEnd = profile.OfficeHoursMondayEnd.Value.TimeOfDay;
-                    return;
-
-                case DayOfWeek.Tuesday:
-                    workStart = profile.OfficeHoursTuesdayStart.Value.TimeOfDay;
-                    workEnd = profile.OfficeHoursTuesdayEnd.Value.TimeOfDay;
-                    return;
-
-                case DayOfWeek.Wednesday:
-                    workStart = profile.OfficeHoursWednesdayStart.Value.TimeOfDay;
-                    workEnd = profile.OfficeHoursWednesdayEnd.Value.TimeOfDay;
-                    return;
-
-                case DayOfWeek.Thursday:
-                    workStart = profile.OfficeHoursThursdayStart.Value.TimeOfDay;
-                    workEnd = profile.OfficeHoursThursdayEnd.Value.TimeOfDay;
-                    return;
-
-                case DayOfWeek.Friday:
-                    workStart = profile.OfficeHoursFridayStart.Value.TimeOfDay;
-                    workEnd = profile.OfficeHoursFridayEnd.Value.TimeOfDay;
-                    return;
-
-                case DayOfWeek.Saturday:
-                    workStart = profile.OfficeHoursSaturdayStart.Value.TimeOfDay;
-                    workEnd = profile.OfficeHoursSaturdayEnd.Value.TimeOfDay;
-                    return;
-
-                case DayOfWeek.Sunday:
-                    workStart = profile.OfficeHoursSundayStart.Value.TimeOfDay;
-                    workEnd = profile.OfficeHoursSundayEnd.Value.TimeOfDay;
-                    return;
-
-                default:
-                    throw new ArgumentException("Type of day");
-            }
-        }
-
         private bool AllowReorder(DateTime dayDate, decimal hoursUsed, DateTime startDate, DateTime? startTime, DateTime endDate, DateTime? endTime)
         {
             var allowReorder = true;

@@ -11,7 +11,8 @@ using Task = System.Threading.Tasks.Task;
 namespace WorkBook.Resources.Module.Services.Capacities
 {
     /// <summary>
-    /// Written for the build: names CapacityUsedService.12 calls that no piece declares.
+    /// Names CapacityUsedService.12 calls that no built piece declares: DeleteBookingsInternal, written for the build, and
+    /// GetWeekStart, moved here from the left-out CapacityUsedService.10.
     /// </summary>
     public partial class CapacityUsedService
     {
@@ -32,23 +33,59 @@ namespace WorkBook.Resources.Module.Services.Capacities
         }
 
         /// <summary>
-        /// The working day of the profile on the weekday of time: its office hours' start and end (time of day); a day
-        /// with no office hours runs from midnight to midnight.
+        /// With no profile, the whole day from 00:00 to 23:59 counts as working time. Otherwise the
+        /// profile must have both the start and the end set for that weekday, or reading Value
+        /// throws.
         /// </summary>
-        private static void GetWeekStart(DateTime time, CapacityProfile capacityProfile, out TimeSpan workingStart, out TimeSpan workingEnd)
+        private void GetWeekStart(DateTime dateStart, CapacityProfile profile, out TimeSpan workStart, out TimeSpan workEnd)
         {
-            var (start, end) = time.DayOfWeek switch
+            if (profile == null)
             {
-                DayOfWeek.Monday => (capacityProfile.OfficeHoursMondayStart, capacityProfile.OfficeHoursMondayEnd),
-                DayOfWeek.Tuesday => (capacityProfile.OfficeHoursTuesdayStart, capacityProfile.OfficeHoursTuesdayEnd),
-                DayOfWeek.Wednesday => (capacityProfile.OfficeHoursWednesdayStart, capacityProfile.OfficeHoursWednesdayEnd),
-                DayOfWeek.Thursday => (capacityProfile.OfficeHoursThursdayStart, capacityProfile.OfficeHoursThursdayEnd),
-                DayOfWeek.Friday => (capacityProfile.OfficeHoursFridayStart, capacityProfile.OfficeHoursFridayEnd),
-                DayOfWeek.Saturday => (capacityProfile.OfficeHoursSaturdayStart, capacityProfile.OfficeHoursSaturdayEnd),
-                _ => (capacityProfile.OfficeHoursSundayStart, capacityProfile.OfficeHoursSundayEnd),
-            };
-            workingStart = start?.TimeOfDay ?? TimeSpan.Zero;
-            workingEnd = end?.TimeOfDay ?? TimeSpan.FromDays(1);
+                workStart = new TimeSpan(0, 0, 0);
+                workEnd = new TimeSpan(23, 59, 0);
+                return;
+            }
+
+            switch (dateStart.DayOfWeek)
+            {
+                case DayOfWeek.Monday:
+                    workStart = profile.OfficeHoursMondayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursMondayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Tuesday:
+                    workStart = profile.OfficeHoursTuesdayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursTuesdayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Wednesday:
+                    workStart = profile.OfficeHoursWednesdayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursWednesdayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Thursday:
+                    workStart = profile.OfficeHoursThursdayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursThursdayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Friday:
+                    workStart = profile.OfficeHoursFridayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursFridayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Saturday:
+                    workStart = profile.OfficeHoursSaturdayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursSaturdayEnd.Value.TimeOfDay;
+                    return;
+
+                case DayOfWeek.Sunday:
+                    workStart = profile.OfficeHoursSundayStart.Value.TimeOfDay;
+                    workEnd = profile.OfficeHoursSundayEnd.Value.TimeOfDay;
+                    return;
+
+                default:
+                    throw new ArgumentException("Type of day");
+            }
         }
     }
 }

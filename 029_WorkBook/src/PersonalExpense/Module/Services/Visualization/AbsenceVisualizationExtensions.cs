@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Absence;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
+using WorkBook.Shared.ServiceModel.Static.Date;
 
 namespace WorkBook.PersonalExpense.Module.Services.Visualization;
 
@@ -20,10 +21,10 @@ public static class AbsenceVisualizationExtensions
     public static List<(DateTime FirstDayOfHolidayMonth, DateTime LastDayOfHolidayMonth)> GetMonthsBetweenDates(this DateTime startDate, DateTime endDate)
     {
         var months = new List<(DateTime, DateTime)>();
-        var month = new DateTime(startDate.Year, startDate.Month, 1);
+        var month = startDate.FirstDayOfMonth();
         do
         {
-            months.Add((month, month.AddMonths(1).AddDays(-1)));
+            months.Add((month, month.GetLastDayOfMonth()));
             month = month.AddMonths(1);
         } while (month <= endDate.Date);
         return months;
