@@ -6,6 +6,8 @@ namespace WorkBook.Server.Services.Translation
 	using System.Data.Linq.Mapping;
 	using System.Data;
 	using System.Linq.Expressions;
+	using Lang = WorkBook.Server.Services.Authentication.Lang;
+	using LanguageLayer = WorkBook.Server.Services.Authentication.LanguageLayer;
 	
 	/// <summary>
 	/// Maps to the database named wbMaster. Every constructor passes the one shared mappingSource,

@@ -1,6 +1,6 @@
 using DevExpress.Xpf.Printing;
-using StorageProvider.Shared;
-using StorageProvider.WCFServices;
+// using StorageProvider.Shared; (namespace held by no part)
+// using StorageProvider.WCFServices; (namespace held by no part)
 using System;
 using System.Data;
 using System.Data.Linq;
@@ -10,6 +10,7 @@ using System.ServiceModel.DomainServices.Server;
 using System.Web.Security;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Shared;
+using SimpleMembershipProvider = WorkBook.Utility.Authentication.WorkBookMembershipProvider;
 
 namespace WorkBook.Server.Services.Translation
 {
