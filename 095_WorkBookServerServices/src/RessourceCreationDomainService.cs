@@ -4,7 +4,9 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.BusinessLogic.WebUtilities;
+// using WorkBook.Server.BusinessLogic.WebUtilities; (namespace held by no part)
+using WorkBook.Server.Services.Selvovo.RessourceCreateion;
+using SimpleMembershipProvider = WorkBook.Utility.Authentication.WorkBookMembershipProvider;
 using System.Web.Security;
 using System.Web;
 
@@ -14,7 +16,7 @@ namespace WorkBook.Server.Services
     [EnableClientAccess()]
     public class RessourceCreationDomainService : WorkBookDomainService<RessourceCreationDataContext>
     {
-        private int lcid = (int)SimpleMembershipProvider.GetCurrentUser().LanguageLCID;
+        private int lcid = (int)SimpleMembershipProvider.GetCurrentUser().InterfaceLCID;
 
         private int userID = SimpleMembershipProvider.GetCurrentUser().UserID;
 

@@ -141,6 +141,16 @@ namespace WorkBook.Server.Services
             return value;
         }
 
+        /// <summary>
+        /// Get value from BasicSetting table, null when the setting has no value (the clients' domain contexts call it
+        /// beside GetBasicSetting)
+        /// </summary>
+        [Invoke]
+        public string GetBasicSettingAcceptNullValue(string nameOrNumber)
+        {
+            return GetBasicSetting(nameOrNumber, false);
+        }
+
         public string GetMessageByIDWithLcid(int messageID, int lcid)
         {
             return utilityContext.GetMsgTxt(messageID, lcid);

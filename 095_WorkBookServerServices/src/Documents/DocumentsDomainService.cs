@@ -4,10 +4,11 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Dispatch.Services.SuplyPlan;
-using WorkBook.Server.Documents;
-using WorkBook.Server.DomainService;
-using WorkBook.Server.SharedServices.Verification;
+// using WorkBook.Server.Dispatch.Services.SuplyPlan; (namespace held by no part)
+// using WorkBook.Server.Documents; (namespace held by no part)
+// using WorkBook.Server.DomainService; (namespace held by no part)
+// using WorkBook.Server.SharedServices.Verification; (namespace held by no part)
+using SimpleMembershipProvider = WorkBook.Utility.Authentication.WorkBookMembershipProvider;
 
 
 
@@ -22,7 +23,7 @@ namespace WorkBook.Server.Services.Documents
         /// was current at that moment and are not refreshed afterwards.
         /// </summary>
         private int uid = SimpleMembershipProvider.GetCurrentUser().UserID;
-        private int lcid = SimpleMembershipProvider.GetCurrentUser().LanguageLCID;
+        private int lcid = SimpleMembershipProvider.GetCurrentUser().InterfaceLCID;
 
         [RequiresAuthentication]
         public IQueryable<JobFolderList> GetJobFolderLists()

@@ -3,9 +3,13 @@ using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Linq;
 using System.Web;
-using System.Web.DomainServices;
-using System.Web.Ria;
-using System.Web.DomainServices.Providers;
+// using System.Web.DomainServices; (namespace held by no part)
+// using System.Web.Ria; (namespace held by no part)
+// using System.Web.DomainServices.Providers; (namespace held by no part)
+using System.ServiceModel.DomainServices.Hosting;
+using System.ServiceModel.DomainServices.Server;
+using Microsoft.ServiceModel.DomainServices.LinqToSql;
+using SimpleMembershipProvider = WorkBook.Utility.Authentication.WorkBookMembershipProvider;
 using System.Globalization;
 using System.Reflection;
 
@@ -13,6 +17,8 @@ using System.Reflection;
 
 namespace WorkBook.Server.Services.Utilities
 {
+    using UtilityDataClassesDataContext = global::FennoRel.Server.Services.Utilities.UtilityDataClassesDataContext;
+
     [EnableClientAccess()]
     public class UtilityDomainService : LinqToSqlDomainService<UtilityDataClassesDataContext>
     {
@@ -26,7 +32,7 @@ namespace WorkBook.Server.Services.Utilities
         /// </summary>
         public static string GetConnectionStringWithUserId(string originalString)
         {
-            var retVal = originalString + "; APP='WorkBook Silverlight UID " + SimpleMembershipProvider.UserID.ToString() + "'";
+            var retVal = originalString + "; APP='WorkBook Silverlight UID " + SimpleMembershipProvider.GetCurrentUser().UserID.ToString() + "'";
             return retVal;
         }
 
@@ -166,7 +172,7 @@ namespace WorkBook.Server.Services.Utilities
         {
             // The text is localized by the signed-in user's LCID, so the same ID can return
             // different text for different users.
-            return DataContext.GetMsgTxt(messageID, SimpleMembershipProvider.LCID);
+            return DataContext.GetMsgTxt(messageID, SimpleMembershipProvider.GetCurrentUser().InterfaceLCID);
         }
 
         [RequiresAuthentication]
