@@ -26,7 +26,7 @@ namespace WorkBook.Server.Services.Help {
                 from help in helpPageList  //help page
                 join uri in this.DataContext.URIFragments on help.URIPath equals uri.FullURIPath into JoinTable
                 from j in JoinTable.DefaultIfEmpty()  //default empty
-                select new { help.RecordID, help.PageID, help.Title, help.ApprovalStatus, help.VideoID, HelpPageWorkBookLCID = CurrentUser.LanguageLCID, help.URIPath, UriFragmentID = j == null ? 0 : j.UriFragmentID, FragmentName = j == null ? string.Empty : (j.FragmentName == null ? string.Empty : j.FragmentName), FriendlyName = j == null ? string.Empty : (string.IsNullOrEmpty(j.FriendlyName) ? (j.FragmentName ?? string.Empty) : j.FriendlyName), ParentID = j == null ? (int?)null : j.ParentID, FragmenzentaTecLCID = j == null ? (int?)null : j.WorkBookLCID };
+                select new { help.RecordID, help.PageID, help.Title, help.ApprovalStatus, help.VideoID, HelpPageWorkBookLCID = CurrentUser.InterfaceLCID, help.URIPath, UriFragmentID = j == null ? 0 : j.UriFragmentID, FragmentName = j == null ? string.Empty : (j.FragmentName == null ? string.Empty : j.FragmentName), FriendlyName = j == null ? string.Empty : (string.IsNullOrEmpty(j.FriendlyName) ? (j.FragmentName ?? string.Empty) : j.FriendlyName), ParentID = j == null ? (int?)null : j.ParentID, FragmenzentaTecLCID = j == null ? (int?)null : j.WorkBookLCID };
             List<HelpPageURIFragment> result = new List<HelpPageURIFragment>();
             if (joinResult != null)
             {
