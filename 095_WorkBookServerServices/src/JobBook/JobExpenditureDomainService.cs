@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Services.JobBook.JobExpenditureDS.CXL;
+// using WorkBook.Server.Services.JobBook.JobExpenditureDS.CXL; (namespace held by no part)
+using WorkBook.Server.Services.JobBook.JobExpenditure;
+using SimpleMembershipProvider = WorkBook.Utility.Authentication.WorkBookMembershipProvider;
 
 namespace WorkBook.Server.Services.JobBook
 {
