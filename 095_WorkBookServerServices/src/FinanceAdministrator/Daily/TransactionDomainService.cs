@@ -6,6 +6,8 @@ using System.ServiceModel.DomainServices.Server;
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Daily
 {
+    using WorkBook.Server.Services.FinanceAdministrator.Creditor;
+
     [RequiresRole("Employee")]
     [EnableClientAccess]
     [RequiresAuthentication]

@@ -9,6 +9,7 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
     using System.Linq;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
+    using WorkBook.Server.Services.JobBook.Scheduling;
 
     #endregion
 

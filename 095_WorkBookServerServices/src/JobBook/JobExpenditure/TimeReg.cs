@@ -25,6 +25,16 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
 		
 		private bool _RecCustVis;
 		
+		private int _JobId;
+		
+		private System.DateTime _RegDate;
+		
+		private System.Nullable<decimal> _RegHrs;
+		
+		private System.Nullable<decimal> _Cost;
+		
+		private System.Nullable<decimal> _Sale;
+		
 		public TimeReg()
 		{
 		}
@@ -68,6 +78,99 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
 					this.SendPropertyChanging();
 					this._RecCustVis = value;
 					this.SendPropertyChanged("RecCustVis");
+				}
+			}
+		}
+
+		
+		// The columns of dbo.TimeReg that JobExpenditureHourDomainService groups the hours by (mapped as the
+		// JobExpenditureHour context's TimeReg maps them).
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_JobId", DbType="Int NOT NULL")]
+		public int JobId
+		{
+			get
+			{
+				return this._JobId;
+			}
+			set
+			{
+				if ((this._JobId != value))
+				{
+					this.SendPropertyChanging();
+					this._JobId = value;
+					this.SendPropertyChanged("JobId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RegDate", DbType="DateTime NOT NULL")]
+		public System.DateTime RegDate
+		{
+			get
+			{
+				return this._RegDate;
+			}
+			set
+			{
+				if ((this._RegDate != value))
+				{
+					this.SendPropertyChanging();
+					this._RegDate = value;
+					this.SendPropertyChanged("RegDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RegHrs", DbType="Money")]
+		public System.Nullable<decimal> RegHrs
+		{
+			get
+			{
+				return this._RegHrs;
+			}
+			set
+			{
+				if ((this._RegHrs != value))
+				{
+					this.SendPropertyChanging();
+					this._RegHrs = value;
+					this.SendPropertyChanged("RegHrs");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Cost", DbType="Money")]
+		public System.Nullable<decimal> Cost
+		{
+			get
+			{
+				return this._Cost;
+			}
+			set
+			{
+				if ((this._Cost != value))
+				{
+					this.SendPropertyChanging();
+					this._Cost = value;
+					this.SendPropertyChanged("Cost");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Sale", DbType="Money")]
+		public System.Nullable<decimal> Sale
+		{
+			get
+			{
+				return this._Sale;
+			}
+			set
+			{
+				if ((this._Sale != value))
+				{
+					this.SendPropertyChanging();
+					this._Sale = value;
+					this.SendPropertyChanged("Sale");
 				}
 			}
 		}

@@ -13,6 +13,8 @@ using WorkBook.Server.BusinessLogic;
 
 namespace WorkBook.Server.Services.JobBook.JobPrice
 {
+    using JobInvoice = WorkBook.Server.Services.JobBook.FetchData.JobInvoice;
+
 	[RequiresAuthentication, RequiresRole("Employee")]
     [EnableClientAccess]
     public class JobPriceDomainService : WorkBookDomainService<JobPriceDataClassesDataContext>
