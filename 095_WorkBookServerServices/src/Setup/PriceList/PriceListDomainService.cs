@@ -10,9 +10,9 @@ using System.Data.SqlClient;
 using System.Data;
 using WorkBook.Utility;
 using System.ServiceModel.DomainServices.Server.ApplicationServices;
-using WorkBook.Server.Services.Hubs;
+// using WorkBook.Server.Services.Hubs; (namespace held by no part)
 using WorkBook.Server.Services;
-using WorkBook.Utility.EventArguments;
+// using WorkBook.Utility.EventArguments; (namespace held by no part)
 using WorkBook.StorageProvider;
 
 
@@ -177,7 +177,7 @@ namespace WorkBook.Server.Services.Setup.PriceList
         {
             // Rows are sorted by level, then source type, then source name, so entries for the
             // same level stay together.
-            IOrderedQueryable<GetPricelistDataSetupListResult> PriceListSetupList = from dataSetup in  this.DataContext.GetPricelistDataSetupList(priceListId).OrderBy(x=> x.DataLevel).ThenBy(x=> x.SourceType).ThenBy(x=> x.SourceRefName) select dataSetup;
+            IQueryable<GetPricelistDataSetupListResult> PriceListSetupList = from dataSetup in  this.DataContext.GetPricelistDataSetupList(priceListId).OrderBy(x=> x.DataLevel).ThenBy(x=> x.SourceType).ThenBy(x=> x.SourceRefName) select dataSetup;
             return PriceListSetupList;  
         }
 
