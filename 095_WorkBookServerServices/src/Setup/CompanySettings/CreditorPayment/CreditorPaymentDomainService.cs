@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Classes;
+// using WorkBook.Server.Classes; (namespace held by no part)
 using System.Data.Linq;
 using WorkBook.Utility;
 namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorPayment
@@ -15,7 +15,7 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorPayment
     {
         #region Banks
 
-        public IQueryable<WorkBook.Server.Services.Setup.Bank> GetBanks()
+        public IQueryable<Bank> GetBanks()
         {
             return DataContext.Banks;
         }
@@ -24,15 +24,15 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorPayment
         {
             return DataContext.Banks.Where(x => x.CompId == compId);
         }
-        public void InsertBank(WorkBook.Server.Services.Setup.Bank bank)
+        public void InsertBank(Bank bank)
         {
             DataContext.Banks.InsertOnSubmit(bank);
         }
-        public void UpdateBank(WorkBook.Server.Services.Setup.Bank currentBank)
+        public void UpdateBank(Bank currentBank)
         {
             DataContext.Banks.Attach(currentBank, ChangeSet.GetOriginal(currentBank));
         }
-        public void DeleteBank(WorkBook.Server.Services.Setup.Bank bank)
+        public void DeleteBank(Bank bank)
         {
             DataContext.Banks.Attach(bank);
             DataContext.Banks.DeleteOnSubmit(bank);
@@ -41,22 +41,22 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorPayment
 
         #region PayMethods
 
-        public IQueryable<WorkBook.Server.Services.Setup.PayMethod> GetPayMethods()
+        public IQueryable<PayMethod> GetPayMethods()
         {
             return DataContext.PayMethods;
         }
 
-        public void InsertPayMethod(WorkBook.Server.Services.Setup.PayMethod payMethod)
+        public void InsertPayMethod(PayMethod payMethod)
         {
             DataContext.PayMethods.InsertOnSubmit(payMethod);
         }
 
-        public void UpdatePayMethod(WorkBook.Server.Services.Setup.PayMethod currentPayMethod)
+        public void UpdatePayMethod(PayMethod currentPayMethod)
         {
             DataContext.PayMethods.Attach(currentPayMethod, ChangeSet.GetOriginal(currentPayMethod));
         }
 
-        public void DeletePayMethod(WorkBook.Server.Services.Setup.PayMethod payMethod)
+        public void DeletePayMethod(PayMethod payMethod)
         {
             DataContext.PayMethods.Attach(payMethod);
             DataContext.PayMethods.DeleteOnSubmit(payMethod);
@@ -65,22 +65,22 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.CreditorPayment
 
         #region PayModeCrType
 
-        public IQueryable<WorkBook.Server.Services.Setup.PayModeCrType> GetPayModeCrs()
+        public IQueryable<PayModeCrType> GetPayModeCrs()
         {
             return DataContext.PayModeCrTypes;
         }
 
-        public void InsertPayModeCr(WorkBook.Server.Services.Setup.PayModeCrType payModeCr)
+        public void InsertPayModeCr(PayModeCrType payModeCr)
         {
             DataContext.PayModeCrTypes.InsertOnSubmit(payModeCr);
         }
 
-        public void UpdatePayModeCr(WorkBook.Server.Services.Setup.PayModeCrType currentPayModeCr)
+        public void UpdatePayModeCr(PayModeCrType currentPayModeCr)
         {
             DataContext.PayModeCrTypes.Attach(currentPayModeCr, ChangeSet.GetOriginal(currentPayModeCr));
         }
 
-        public void DeletePayModeCr(WorkBook.Server.Services.Setup.PayModeCrType payModeCr)
+        public void DeletePayModeCr(PayModeCrType payModeCr)
         {
             DataContext.PayModeCrTypes.Attach(payModeCr);
             DataContext.PayModeCrTypes.DeleteOnSubmit(payModeCr);
