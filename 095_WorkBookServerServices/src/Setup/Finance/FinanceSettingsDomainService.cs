@@ -8,6 +8,9 @@ namespace WorkBook.Server.Services.Setup.Finance
     using System.Linq;
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
+    using FinYear = WorkBook.Server.Services.FinanceAdministrator.FinYear;
+    using FinPeriod = WorkBook.Server.Services.FinanceAdministrator.FinPeriod;
+    using FinPeriodCheckList = WorkBook.Server.Services.FinanceAdministrator.Monthly.FinPeriodCheckList;
 
     // Implements application logic using the FinanceSettingsDataClassesDataContext context.
     [RequiresAuthentication]
