@@ -100,9 +100,10 @@ namespace ServiceStack.OrmLite
             {
                 if (pi.GetIndexParameters().Length > 0) continue;
                 var fieldDef = FieldDefinition.Create(def, pi, hasIdField, order++);
+                // [Ignore] keeps a member out of the table; [IgnoreDataMember] only keeps it out of the
+                // serialized output, so such a member is still a column that is read and written.
                 var ignore = pi.IsDefined(typeof(IgnoreAttribute), true)
                     || (isDataContract && !pi.IsDefined(typeof(DataMemberAttribute), true))
-                    || pi.IsDefined(typeof(IgnoreDataMemberAttribute), true)
                     || fieldDef.IsReference
                     || pi.GetGetMethod() == null;
                 if (ignore) def.IgnoredFieldDefinitions.Add(fieldDef);

@@ -11,6 +11,9 @@ using ServiceStack.OrmLite;
 // using WorkBook.PersonalExpense.Logic.TimeEntry; (namespace held by no part)
 // using WorkBook.PersonalExpense.Module.Models; (namespace held by no part)
 using WorkBook.RestEngine;
+using WorkBook.RestEngine.Extensions;
+using WorkBook.PersonalExpense.Module.Services.Queriers;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.Constants;
 // using WorkBook.Shared.DataAccess.Pagination.Models; (namespace held by no part)
 // using WorkBook.Shared.DataAccess.Session; (namespace held by no part)
@@ -151,5 +154,31 @@ namespace WorkBook.PersonalExpense.Module.Services
 			throw new WorkBookMessageException(GetMessage(MessageEnum.NoCustomerJobOrTaskAvailable), MessageEnum.NoCustomerJobOrTaskAvailable);
 		}
 		#endregion
+
+		/// <summary>
+		/// The financial period check for one employee and date: null when a finance period that allows time
+		/// registration (of the given company, when one is given) covers the date, or with <paramref name="checkWeek"/>
+		/// the first or the last day of the employee's week; else the details with the given message. No file of the
+		/// first commit declares this form; written from its caller and the list form beside the tree's other version.
+		/// </summary>
+		private async Task<TimeEntryAllowedDetailsVisualization> timeEntryPeriodCheck(bool checkWeek, int employeeId, DateTime date, int? companyId, MessageEnum errorMessage)
+		{
+			var days = new List<DateTime> { date.Date };
+			if (checkWeek)
+			{
+				var weekStart = await new TimeEntryQuerier(_dbConnector).GetWeekStart(employeeId);
+				var firstDay = date.GetFirstDayOfWeek((DayOfWeek)weekStart);
+				days = new List<DateTime> { firstDay, firstDay.AddDays(6) };
+			}
+
+			foreach (var day in days)
+			{
+				var periods = Db.From<FinancePeriod>().Where(x => x.AllowTimeRegistration == true && x.StartDate <= day && x.EndDate >= day);
+				if (companyId.HasValue) periods.Where(x => x.CompanyId == companyId);
+				if (await ServiceStackHacks.ExistsAsync(Db, periods)) return null;
+			}
+
+			return new TimeEntryAllowedDetailsVisualization { Details = GetMessage(errorMessage), MessageId = errorMessage };
+		}
 	}
 }
