@@ -25,8 +25,8 @@ using WorkBook.Settings.Logic;
 // using WorkBook.PersonalExpense.DataAccess.TimeEntryQuickId; (namespace held by no part)
 // using WorkBook.PersonalExpense.Logic.TimeSheet.Period; (namespace held by no part)
 // using WorkBook.PersonalExpense.Logic.TimeSheet.Period.SendToManager; (namespace held by no part)
-using Project = WorkBook.Shared.ServiceModel.DTO.Resources.Project;
-using ResCapacityDto = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.ResCapacityDto;
+// using Project = WorkBook.Shared.ServiceModel.DTO.Resources.Project; (type held by no part)
+// using ResCapacityDto = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.ResCapacityDto; (type held by no part)
 using WorkBook.FinanceAdministration.Module.Services;
 // using WorkBook.FinanceAdministration.DataAccess.TaskResProgressStatus; (namespace held by no part)
 // using WorkBook.PersonalExpense.DataAccess.TimeSheetPeriodApproval; (namespace held by no part)
@@ -119,59 +119,6 @@ namespace WorkBook.PersonalExpense.Module.Services
                 q.Where(x => x.Pinned == request.Pinned.Value);
             }
 
-            return await Db.SelectAsync(q);
-        }
-
-        public async Task<List<AbsenceCode>> GetAbsenceCodesAsync(AbsenceCodesRequest request)
-        {
-            var q = Db.From<AbsenceCode>();
-
-            var deactivatedAbsenceCodeIds = await Db.ColumnAsync<int>(Db.From<ResAbsenceCode>()
-                .Where(x => x.ResId == UserSession.UserId)
-                .Select(x => x.AbsenceCodeId));
-
-            q.Where(x => !deactivatedAbsenceCodeIds.Contains(x.Id));
-
-            if (request.ResourceDepartmentId != null)
-            {
-                var resourceDepartment = await Db.SingleByIdAsync<ResourceDepartment>(request.ResourceDepartmentId);
-
-                if (resourceDepartment != null)
-                {
-                    q.Where(x => x.OrganizationUnit == null || x.OrganizationUnit == resourceDepartment.OrganizationUnit);
-                }
-            }
-
-            return await Db.SelectAsync(q);
-        }
-
-        public async Task<List<AbsenceCode>> GetAbsenceCodesMultiResource(AbsenceCodesMultiResourceRequest request)
-        {
-            var q = Db.From<AbsenceCode>();
-
-            var deactivatedAbsenceCodeIds = await Db.ColumnAsync<int>(Db.From<ResAbsenceCode>()
-                .Where(x => x.ResId == UserSession.UserId)
-                .Select(x => x.AbsenceCodeId));
-
-            q.Where(x => !deactivatedAbsenceCodeIds.Contains(x.Id));
-
-            if (request.ResourceDepartmentIds is { Count: > 0 })
-            {
-                var resourceDepartments = await ResourceDepartmentLogic.GetResourceDepartmentsWithClosestUpdateDateAsync(
-                    Db,
-                    request.ResourceDepartmentIds,
-                    request.ActualHrsDate);
-
-                if (resourceDepartments.Count > 0)
-                {
-                    var usedOrganizationUnits = resourceDepartments
-                        .Select(x => x.OrganizationUnit)
-                        .Distinct();
-                
-                    q.Where(x => x.OrganizationUnit == null || usedOrganizationUnits.Contains((int)x.OrganizationUnit));
-                }
-            }
-            
             return await Db.SelectAsync(q);
         }
     }
