@@ -11,7 +11,7 @@ namespace WorkBook.PersonalExpense.Module.Services
     [RequiredPermission]
     public partial class TimeEntryService : WorkBookService
     {
-        public async Task<List<TimeEntryCustomerListWithActiveJobs>> Get(TimeEntryWithActiveJobsRequest request)
+        public async Task<List<TimeEntryCustomerListWithActiveJobs>> Get(TimeEntryAllowedCustomersRequest request)
         {
             // Rows are limited to the signed-in user's own id, so one user never receives another
             // user's entries; the request object adds no filter of its own.
