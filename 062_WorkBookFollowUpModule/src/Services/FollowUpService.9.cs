@@ -80,7 +80,7 @@ public partial class FollowUpService : WorkBookService
         // This is a two-step load. The database function decides which registrations match the
         // status and approver, and their IDs then drive the detailed query. An empty match returns
         // an empty list through the guard in the array overload.
-        return await Get(followUpVisualizationRequests.Select(x => new FollowUpTimeRegistrationVisualizationRequest { Id = x.TimeRecId }).ToArray());
+        return await Get(followUpVisualizationRequests.Select(x => new FollowUpTimeRegistrationVisualizationRequest { Id = x.Id }).ToArray());
     }
 
     public async Task<AdminFollowUpTimeRegistrationVisualization> Get(FollowUpTimeRegistrationVisualizationRequest request)
@@ -101,7 +101,7 @@ public partial class FollowUpService : WorkBookService
         }
 
         var q = await getAdministrativeTimeEntryRegistrationQuery();
-        q.WBIn<TimeRegDTO>(x => x.Id, requests.Select(x => x.Id));
+        q.WBIn<Job, TimeRegDTO>(x => x.Id, requests.Select(x => x.Id));
         return await Db.WBSelectAsync<Job, AdminFollowUpTimeRegistrationVisualization>(q);
     }
 
@@ -116,7 +116,7 @@ public partial class FollowUpService : WorkBookService
         q.LeftJoin<TimeRegDTO, TaskDTO>((x, y) => x.TaskId == y.Id);
         // The enum join is limited to the administrative approval header. Without this, the same
         // numeric value from another enum list could match and repeat rows.
-        q.LeftJoin<TimeRegDTO, wbEnum>((x, y) => x.ApprovalStatus == y.Value && (int)y.HeaderId == (int)WBEnumHeaders.PropertyListApprovalAdministrative);
+        q.LeftJoin<TimeRegDTO, wbEnum>((x, y) => x.ApprovalStatus == y.Value && (int)y.HeaderId == (int)WbEnumHeaders.PropertyListApprovalAdministrative);
         // Employee is already joined for the registration owner, so the rejecting employee needs
         // its own alias. RejectEmp is the name the select list uses.
         q.LeftJoin<TimeRegDTO, Employee>((tr, emp2) => tr.ApprovalRejectResourceId == emp2.Id, Db.TableAlias("RejectEmp"));
@@ -171,7 +171,7 @@ public partial class FollowUpService : WorkBookService
     {
         // Returns the employees linked as approvers, found through the approver expression joined
         // on resource ID.
-        return await Db.SelectAsync(TimeRegistrationApproversExpression(request).Join<Employee>((x,y) => x.ResourceId == y.Id));
+        return await Db.SelectAsync<Employee, TimeRegistrationApprover>(TimeRegistrationApproversExpression(request).Join<Employee>((x,y) => x.ResourceId == y.Id));
     }
     public async Task<Employee> Get(FollowUpTimeRegistrationsApproverRequests request)
     {
@@ -273,7 +273,7 @@ public partial class FollowUpService : WorkBookService
     /// </summary>
     private async Task<bool> AdministrativeApprovalInternal(int approvalType, HashSet<int> refIds = null)
     {
-        if (!GetSystemVariable<bool>((int)SystemVariableEnum.Finance_Administrative_Approval))
+        if (!GetSystemVariable<bool>(SystemVariableEnum.Finance_Administrative_Approval))
         {
             throw this.MessageException(MessageEnum.ApplyAdministrativeApprovalSystemVariableHasNotBeenApplied);
         }
@@ -402,7 +402,7 @@ public partial class FollowUpService : WorkBookService
             {
                 var visu = new ResourceRequiredApprovalFollowupVisualization
                            {
-                               Administrations = (List<Employee>)await ResolveAsync(rs.TranslateList<Employee>(), "post") //gets warnings about employee emails etc
+                               Administrations = rs.TranslateList<Employee>() // the in-process post of the list (for warnings about employee emails etc) went: no service of the tree takes a List<Employee>
                            };
                 if (await rs.NextResultAsync() && await rs.ReadAsync())
                 {

@@ -95,6 +95,14 @@ public class AdminFollowUpTimeRegistrationResourcesVisualization
     [ApiMember(Name = "ApprovalResourceIds", DataType = "array", IsRequired = false,
         Description = "A list of time entry approver IDs")]
     public List<int>? ApprovalResourceIds { get; set; }    
+
+    /// <summary>
+    /// The approver resource asked for and its administrative time registrations, as 062's FollowUpService.9 fills
+    /// them; written from that caller.
+    /// </summary>
+    public int? EmployeeId { get; set; }
+
+    public List<AdminFollowUpTimeRegistration>? Administratives { get; set; }
 }
 
 /// <summary>

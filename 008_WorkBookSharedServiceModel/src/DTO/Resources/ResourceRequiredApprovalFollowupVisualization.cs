@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ServiceStack.DataAnnotations;
 using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
@@ -49,4 +50,12 @@ public class ResourceRequiredApprovalFollowupVisualization
 
     [Description("The most recent rejection comment of the record.")]
     public string RejectionComment { get; set; }
+
+    /// <summary>
+    /// The employees of the procedure AdministrativeApprovalRequired's first result set and the count of its second,
+    /// as 062's FollowUpService.9 reads them; written from that caller.
+    /// </summary>
+    public List<DTO.Core.Employee> Administrations { get; set; }
+
+    public int RegistratedTimeEntryCount { get; set; }
 }

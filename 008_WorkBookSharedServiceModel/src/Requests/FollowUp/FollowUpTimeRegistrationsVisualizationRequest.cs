@@ -45,6 +45,16 @@ namespace WorkBook.Shared.ServiceModel.Requests.FollowUp
                 "Filter for specific ids. When used in combination with the other parameters you'll be able to test whether the tasks with the given ids passes the filter with the given options."
             )]
         public int[] Ids { get; set; }
+
+        /// <summary>
+        /// The approver resource, the company and the approval status as 062's FollowUpService.9 reads them (it hands
+        /// them on as FollowUpTimeRegistrationsRequests' ResourceId, CompanyId and StatusId); written from that caller.
+        /// </summary>
+        public int? EmployeeId { get; set; }
+
+        public int? CompanyId { get; set; }
+
+        public int? StatusId { get; set; }
     }
 
     /// <summary>
@@ -62,6 +72,16 @@ namespace WorkBook.Shared.ServiceModel.Requests.FollowUp
         [ApiMember(Name = "StatusIds", ParameterType = "query", DataType = "Int[]", 
             IsRequired = false, Description = "Filters the time entry resources based on time entries in the provided status IDs. Based on enum 491 (Time entry approval status)")]
         public List<int> StatusIds { get; set; }
+
+        /// <summary>
+        /// The approver resource, the company and the approval status as 062's FollowUpService.9 reads them (it hands
+        /// them on as FollowUpTimeRegistrationsRequests' ResourceId, CompanyId and StatusId); written from that caller.
+        /// </summary>
+        public int? EmployeeId { get; set; }
+
+        public int? CompanyId { get; set; }
+
+        public int? StatusId { get; set; }
     }
 
     /// <summary>

@@ -5,7 +5,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job
     /// <summary>
     /// Raises the approved event of a purchase order once its approval is complete. Written from its caller, the
     /// follow-up purchase order approval (062 FollowUpService.2.cs); in-process only, as the internal approve request.
-    /// No file of the tree handles it.
+    /// Handled by 062's FollowUpService (FollowUpService.PurchaseOrderApprovedEvent.cs), written from the same caller.
     /// </summary>
     [Restrict(AccessTo = RequestAttributes.InProcess, VisibilityTo = RequestAttributes.None)]
     public class SetPurchaseOrderApprovedEventRequest : IReturn<bool>

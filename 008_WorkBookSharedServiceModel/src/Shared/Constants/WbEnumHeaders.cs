@@ -7,5 +7,9 @@ namespace WorkBook.Shared.Constants
 	public static class WbEnumHeaders
 	{
 		public const int ProjectRetainerJobType = 1001;
+
+		// The list a time registration's approval status (TimeReg.ApprovalStatus) takes its values from, as 062's
+		// FollowUpService.9 joins it: enum 491 (time entry approval status), as TimeRegDTO.ApprovalStatus's description gives.
+		public const int PropertyListApprovalAdministrative = 491;
 	}
 }

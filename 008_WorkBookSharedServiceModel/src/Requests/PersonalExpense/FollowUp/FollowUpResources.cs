@@ -22,6 +22,12 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.FollowUp
         /// </summary>
         [ApiMember(Name = "ApprovalStatus", Description = "The approval status to filter on. Defaults to status 20 - For approval. Only status 10 and 20 can be filtered on.", ParameterType = "query")]
         public int? ApprovalStatus { get; set; }
+
+        /// <summary>
+        /// The resource whose administrative follow-up is read (none or 0: the signed-in user), as 062's
+        /// FollowUpService.9 hands it to the procedure AdministrativeApprovalRequired; written from that caller.
+        /// </summary>
+        public int? ResourceId { get; set; }
     }
 
     /// <summary>
