@@ -1,4 +1,6 @@
 using ServiceStack;
+using ServiceStack.Data;
+using ServiceStack.OrmLite;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel;
@@ -21,7 +23,9 @@ namespace WorkBook.Core.Module.Services
 
             // Whatever the mailer returns becomes the response body, and the status is always 200,
             // whatever that value holds.
-            var retValue = await _mailer.SendMail(request.Template, request.Url, request.Content);
+            var retValue = await _mailer.SendMail(request.ToAddress, request.Subject, request.Body,
+                (HostContext.TryResolve<IDbConnectionFactory>() as OrmLiteConnectionFactory)?.ConnectionString, _applicationSettings.Get,
+                request.IsBodyHtml, request.FromAddress, request.ReplyToAddress, request.CCAddress, request.BCCAddress);
 
                 return new HttpResult() { Status = 200, Response = retValue };
         }

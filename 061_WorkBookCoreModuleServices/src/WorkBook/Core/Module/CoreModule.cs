@@ -17,7 +17,7 @@ public class CoreModule : IPlugin
         appHost.RegisterService(typeof(Services.TagHelperService));
         appHost.RegisterService(typeof(Services.Visualization.TagVisualizationService));
         appHost.RegisterService(typeof(Services.NoteService));
-        // appHost.RegisterService(typeof(Services.MailService)); (service left out of the build)
+        appHost.RegisterService(typeof(Services.MailService));
         appHost.RegisterService(typeof(Services.CheckList.CheckListService));
         appHost.RegisterService(typeof(Services.GlobalizationService));
         appHost.RegisterService(typeof(Services.AccessService));
