@@ -299,19 +299,19 @@ internal partial class PurchaseOrderApproverUpdateService : WorkBookService
 		var poOriginListQuery = Db.From<PurchaseOrder>();
 		poOriginListQuery.WBIn(po => po.Id, ids);
 		poOriginListQuery.Join<PurchaseOrder, PurchaseOrderApprover>((po, poa) => po.Id == poa.PurchaseId);
-		poOriginListQuery.Where<PurchaseOrder>(po => po.Status == PurchaseOrderStatus.NoFinApproved);
+		poOriginListQuery.Where<PurchaseOrder>(po => po.Status == (int)PurchaseOrderStatus.NoFinApproved);
 		poOriginListQuery.Where<PurchaseOrderApprover>(poa => poa.Approved == false && poa.Deleted == false);
-		await Db.WBUpdateOnlyAsync(new PurchaseOrder { Status = PurchaseOrderStatus.PoSendingOrigin }, po => new { po.Status }, poOriginListQuery);
+		await Db.WBUpdateOnlyAsync(new PurchaseOrder { Status = (int)PurchaseOrderStatus.PoSendingOrigin }, po => new { po.Status }, poOriginListQuery);
 
 		// all approvals cleared state
 		var poAllCleared = Db.From<PurchaseOrder>();
 		poAllCleared.WBIn(po => po.Id, ids);
-		poAllCleared.Where<PurchaseOrder>(po => po.Status == PurchaseOrderStatus.PoSendingOrigin);
+		poAllCleared.Where<PurchaseOrder>(po => po.Status == (int)PurchaseOrderStatus.PoSendingOrigin);
 		// The Approved and Deleted conditions sit in the join rather than in WHERE, so orders
 		// without open approvers still produce a null-joined row.
 		poAllCleared.LeftJoin<PurchaseOrder, PurchaseOrderApprover>((po, poa) => po.Id == poa.PurchaseId && poa.Approved == false && poa.Deleted == false);
 		poAllCleared.Where<PurchaseOrderApprover>(poa => poa.Id == null); // containing no "unapproved approvers"
 
-		await Db.WBUpdateOnlyAsync(new PurchaseOrder { Status = PurchaseOrderStatus.NoFinApproved }, po => new { po.Status }, poAllCleared);
+		await Db.WBUpdateOnlyAsync(new PurchaseOrder { Status = (int)PurchaseOrderStatus.NoFinApproved }, po => new { po.Status }, poAllCleared);
 	}
 }

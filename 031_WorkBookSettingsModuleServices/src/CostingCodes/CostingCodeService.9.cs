@@ -21,52 +21,6 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
     [Authenticate]
     public partial class CostingCodeService : WorkBookService
     {
-        public async Task<IList<CostingCodeClientAccess>> Get(CostingCodeClientAccessRequest request)
-        {
-            var q = Db.From<CostingCodeClientAccess>();
-            // A null or empty id list adds no condition, so every access row is returned rather
-            // than none.
-            if (request.ClientIds != null && request.ClientIds.Any())
-                q.WBIn(x => x.ClientId, request.ClientIds);
-            // Both filters may apply at once, narrowing the rows to the given clients and codes
-            // together.
-            if (request.CodeIds != null && request.CodeIds.Any())
-                q.WBIn(x => x.CostingCodeId, request.CodeIds);
-            var result = await Db.SelectAsync(q);
-            return result;
-        }
-
-        public async Task<IList<CostingCodeCompanyAccess>> Get(CostingCodeCompanyAccessRequest request)
-        {
-            var q = Db.From<CostingCodeCompanyAccess>();
-            // A null or empty id list adds no condition, so every company access row is returned.
-            if (request.CompanyIds != null && request.CompanyIds.Any())
-                q.WBIn(x => x.CompanyId, request.CompanyIds);
-            if (request.CodeIds != null && request.CodeIds.Any())
-                q.WBIn(x => x.CostingCodeId, request.CodeIds);
-            var result = await Db.SelectAsync(q);
-            return result;
-        }
-
-        public async Task<IList<CostingCode>> Get(CostingCodeRequest[] requests)
-        {
-            var q = Db.From<CostingCode>();
-            // Every request in the batch adds its id to one IN list, so the whole batch is read in
-            // a single query.
-            q.WBIn(x => x.Id, requests.Select(x => x.Id));
-            var result = await Db.WBSelectAsync(q);
-            return result;
-        }
-
-        public async Task<IList<CostingCode>> Get(CostingCodeCodeRequest[] requests)
-        {
-            var q = Db.From<CostingCode>();
-            // Codes are matched by their code text rather than by id, all through one IN list.
-            q.WBIn(x => x.Code, requests.Select(x => x.Code));
-            var result = await Db.WBSelectAsync(q);
-            return result;
-        }
-
         public async Task<List<CostingCodeValidation>> Get(CostingCodesValidationRequest request)
         {
             var validations = new List<CostingCodeValidation>();
@@ -94,9 +48,9 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
                 // passes a null filter for that side.
                 var clientFilter = filters.ContainsKey("Customers") ? filters["Customers"] : null;
                 var companyFilter = filters.ContainsKey("Companies") ? filters["Companies"] : null;
-                // Usage failures that carry neither a client id nor a company id report -1 as
-                // their reference id, so callers always receive a non-null value.
-                int? missingCostingCodeId = -1;
+                // Usage failures of a job, task or purchase order that has no costing code report -1 as
+                // their code id, so callers always receive a value.
+                int missingCostingCodeId = -1;
 
                 var failures = (await _costingCodeLogic.ValidateCostingCodeUsages(
                     new CostingCodeUsageBulkValidationOptions
@@ -132,9 +86,11 @@ namespace WorkBook.Settings.Module.Services.CostingCodes
                 validations.AddRange(failures.Select(x => new CostingCodeValidation
                 {
                     Type = (int)x.Type,
-                    CodeId = x.CostingCodeId,
-                    ReferenceId = x.ClientId ?? x.CompanyId ?? missingCostingCodeId,
-                    TransactionRowId = x.TransactionRowId
+                    CodeId = x.CostingCodeId ?? missingCostingCodeId,
+                    ReferenceId = x.ReferenceId,
+                    JobId = x.JobId,
+                    TaskId = x.TaskId,
+                    PurchaseOrderId = x.PurchaseOrderId
                 }));
             }
 

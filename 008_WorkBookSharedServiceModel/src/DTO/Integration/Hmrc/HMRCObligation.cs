@@ -14,5 +14,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Integration.Hmrc
 		public int Id { get; set; }
 
 		public int ApprovalStatus { get; set; }
+
+		// The company the obligation is filed for (057's HmrcService reads it; 031's approver update finds the company's
+		// approval roles by it).
+		public int CompanyId { get; set; }
 	}
 }

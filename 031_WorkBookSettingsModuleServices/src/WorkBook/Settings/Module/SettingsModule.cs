@@ -93,11 +93,11 @@ namespace WorkBook.Settings.Module
             appHost.RegisterService<SystemVariableChangeLogService>();
             // appHost.RegisterService<TaskResourceDoneApproverUpdateService>(); (service left out of the build)
             appHost.RegisterService<FinanceAccountCreationApproverUpdateService>();
-            // appHost.RegisterService<HMRCApproverUpdateService>(); (service left out of the build)
-            // appHost.RegisterService<RequiredResourceFieldApproverUpdateService>(); (service left out of the build)
-            // appHost.RegisterService<PurchaseOrderApproverUpdateService>(); (service left out of the build)
-            // appHost.RegisterService<CreditorPaymentProposalApprovalService>(); (service left out of the build)
-            // appHost.RegisterService<FinancialPartnerChangeRequestApproverUpdateService>(); (service left out of the build)
+            appHost.RegisterService<HMRCApproverUpdateService>();
+            appHost.RegisterService<RequiredResourceFieldApproverUpdateService>();
+            appHost.RegisterService<PurchaseOrderApproverUpdateService>();
+            appHost.RegisterService<CreditorPaymentProposalApprovalService>();
+            appHost.RegisterService<FinancialPartnerChangeRequestApproverUpdateService>();
             appHost.RegisterService<CostingCodeService>();
             appHost.RegisterService<Oauth2SettingsService>();
             appHost.RegisterService<EmployeeDefaultSettingsService>();
