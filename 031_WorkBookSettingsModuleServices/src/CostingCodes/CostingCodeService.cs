@@ -21,9 +21,32 @@ namespace WorkBook.Settings.Module.Services.CostingCodes;
 public partial class CostingCodeService : WorkBookService
 {
     private readonly ICostingCodeLogic _costingCodeLogic;
-    private static readonly CostingCodeValidationFailureType[] accessFailureTypes;
-    private static readonly CostingCodeValidationFailureType[] inactiveFailureTypes;
-    private static readonly CostingCodeValidationFailureType[] usageFailureTypes;
+    // The failure groups that Get(CostingCodesValidationRequest) (.9) filters by: the missing client / company access of
+    // a code on a job or task; a code used on a job or task that is inactive; and the usage failures (codes on jobs, tasks
+    // and purchase orders that do not exist, are inactive, misplaced or required but not set), which are not access or
+    // expense entry failures.
+    private static readonly CostingCodeValidationFailureType[] accessFailureTypes =
+    [
+        CostingCodeValidationFailureType.CodeOnJobIsMissingClientAccess, CostingCodeValidationFailureType.CodeOnTaskIsMissingClientAccess,
+        CostingCodeValidationFailureType.CodeOnJobIsMissingCompanyAccess, CostingCodeValidationFailureType.CodeOnTaskIsMissingCompanyAccess
+    ];
+    private static readonly CostingCodeValidationFailureType[] inactiveFailureTypes =
+    [
+        CostingCodeValidationFailureType.CodeUsedOnJobIsInactive, CostingCodeValidationFailureType.CodeUsedOnTaskIsInactive
+    ];
+    private static readonly CostingCodeValidationFailureType[] usageFailureTypes =
+    [
+        CostingCodeValidationFailureType.CodeUsedOnJobDoesNotExist, CostingCodeValidationFailureType.CodeUsedOnJobIsInactive,
+        CostingCodeValidationFailureType.CodeUsedOnJobIsLevel2, CostingCodeValidationFailureType.CodeIsRequiredButNotSetOnJob,
+        CostingCodeValidationFailureType.CodeUsedOnTaskDoesNotExist, CostingCodeValidationFailureType.CodeUsedOnTaskIsInactive,
+        CostingCodeValidationFailureType.CodeUsedOnTaskNotAllowedOnTasks, CostingCodeValidationFailureType.CodeIsRequiredButNotSetOnTask,
+        CostingCodeValidationFailureType.CodeUsedOnTaskDoesNotHaveCodeUsedOnJobAsParent,
+        CostingCodeValidationFailureType.CodeUsedOnTaskCannotBeUsedOnTheAssociatedJob,
+        CostingCodeValidationFailureType.CodeIsRequiredButNotSetOnPurchaseOrder, CostingCodeValidationFailureType.CodeUsedOnPurchaseOrderDoesNotExist,
+        CostingCodeValidationFailureType.CodeUsedOnPurchaseCannotBeUsedOnTheAssociatedTaskOrJob,
+        CostingCodeValidationFailureType.CodeUsedOnPurchaseOrderNotAllowedOnVendorCostsOrPersonalExpense,
+        CostingCodeValidationFailureType.CodeUsedOnPurchaseOrderDoesNotMatchWithCodeUsedOnRelatedTask
+    ];
 
     public CostingCodeService()
     {
