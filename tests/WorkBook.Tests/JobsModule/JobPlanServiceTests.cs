@@ -36,11 +36,14 @@ public class JobPlanServiceTests
     }
 
     [Fact]
-    public async Task The_plan_total_sums_the_plans_task_sales()
+    public async Task The_plan_total_sums_the_plans_task_sales_and_splits_the_resource_sale()
     {
         using var host = Host();
-        host.Connection.Answer = c => c.CommandText.Contains("FROM \"TaskPlanTotalSale\"")
-            ? RecordingConnection.Table(new[] { "PlanId", "IsoCode", "TotalSale" }, new object[] { 3, "DKK", 100.5m }, new object[] { 3, "DKK", null })
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"TaskPlanTotalSale\"")
+                ? RecordingConnection.Table(new[] { "PlanId", "IsoCode", "TotalSale" }, new object[] { 3, "DKK", 100.5m }, new object[] { 3, "DKK", null })
+            : c.CommandText.Contains("FROM \"Task\"") ? RecordingConnection.Table(new[] { "TaskId" }, new object[] { 7 }, new object[] { 8 })
+            : c.CommandText.Contains("FROM TaskRes") ? RecordingConnection.Table(new[] { "ResourcePrice", "EquipmentPrice", "ActivityRessPrice", "ActivityEquipmentPrice" }, new object[] { 60.25m, 40m, 10m, null })
             : null;
 
         var total = await host.SendAsync<PlanSumInfo>(new JobPlanTotalRequest { Id = 3 }, "GET");
@@ -48,7 +51,10 @@ public class JobPlanServiceTests
         Assert.Equal(100.5m, total.TotalSale);
         Assert.Equal("DKK", total.IsoCode);
         Assert.Equal(3, total.PlanId);
-        Assert.Equal(3, Assert.Single(host.Connection.Commands).Values.Values.Single());
+        Assert.Equal(3, host.Connection.Commands[0].Values.Values.Single());
+        Assert.Equal((60.25m, 40m, 10m, 0m), (total.ResourcePrice, total.EquipmentPrice, total.ActivityRessPrice, total.ActivityEquipmentPrice));
+        var cost = host.Connection.Commands.Last();
+        Assert.Equal(new object[] { 2, 7, 7, 8 }, cost.Values.Values.ToArray());
     }
 
     [Fact]

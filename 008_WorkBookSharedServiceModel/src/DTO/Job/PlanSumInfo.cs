@@ -10,4 +10,8 @@ public class PlanSumInfo
 	public int PlanId { get; set; }
 	public string? IsoCode { get; set; }
 	public decimal TotalSale { get; set; }
+	public decimal ResourcePrice { get; set; }
+	public decimal EquipmentPrice { get; set; }
+	public decimal ActivityRessPrice { get; set; }
+	public decimal ActivityEquipmentPrice { get; set; }
 }

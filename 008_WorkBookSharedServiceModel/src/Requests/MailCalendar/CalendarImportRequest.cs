@@ -104,7 +104,7 @@ namespace WorkBook.Shared.ServiceModel.Requests.MailCalendar
         /// at once, because it picks which grant to remove.
         /// </summary>
         [ApiMember(Name = "Provider", Description = "OAuth 2.0 Provider - mandatory if there can be many active", ParameterType = "query", DataType = "Int32", IsRequired = true)]
-        public Utility.Abstractions.OAuth.OAuth2Provider Provider { get; set; }
+        public WorkBook.Utility.Abstractions.OAuth.OAuth2Provider Provider { get; set; }
     }
 
     /// <summary>

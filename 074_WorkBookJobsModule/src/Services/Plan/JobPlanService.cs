@@ -29,7 +29,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Plan;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-// using WorkBook.Shared.ServiceModel.Utility; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Utility;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 using LogObject = WorkBook.Shared.Constants.JobLogJobObjectEnum;
 using LogUpdateType = WorkBook.Shared.Constants.JobLogUpdateTypeEnum;
@@ -77,9 +77,27 @@ public class JobPlanService : WorkBookService
         result.IsoCode = taskTotalSales.Select(z => z.IsoCode).FirstOrDefault();
         result.TotalSale = taskTotalSales.Sum(z => z.TotalSale ?? 0);
 
+        // --- Resource & Equipment cost --- //
+        var taskIds = await ResolveAsync<List<int>>(new DtoMapsTaskIdsRequest { Id = NEnhActiveTypes.PlanId, Ids = NList.OfOne(plan.Id), MapId = NEnhActiveTypes.TaskId });
+
+        var subTotalSplit = await ResolveAsync<string>(new TasksCostRequest() { TaskIds = taskIds });
+
+        if (!string.IsNullOrEmpty(subTotalSplit))
+        {
+            var splits = subTotalSplit.Split(';');
+
+            result.ResourcePrice = NN(splits[0]);
+            result.EquipmentPrice = NN(splits[1]);
+            result.ActivityRessPrice = NN(splits[2]);
+            result.ActivityEquipmentPrice = NN(splits[3]);
+        }
+
         return result;
     }
     
+    /// <summary>A price of TasksCostRequest's answer (invariant culture); 0 when it is empty.</summary>
+    private static decimal NN(string value) => string.IsNullOrEmpty(value) ? 0 : decimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+
     public async Task<List<TaskResourceInfoSimpleVisualization>> Get(TaskResourceInfoVisualizationSimpleRequest request)
     {
         var sql = Db.From<TaskResourceInfoSimpleVisualization>().WithSnapshotIsolationLevel().Where(x => x.PlanId == request.Id);

@@ -55,6 +55,7 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(FennoRel.Jobs.Module.Services.PriceQuote.JobPriceQuotePhasesService));
             appHost.RegisterService(typeof(JobPlanService));
             appHost.RegisterService(typeof(JobPricePhaseService));
+            appHost.RegisterService(typeof(TasksCostService));
             // Answers the AI job plan requests with FeatureIsNotAvailable; JobPlanAIService is left out of the build.
             appHost.RegisterService(typeof(JobPlanAIStubService));
         }
