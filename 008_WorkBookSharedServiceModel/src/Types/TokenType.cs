@@ -17,5 +17,7 @@ namespace WorkBook.Shared.ServiceModel.Types
 		// read from a type 2 token (as Report).
 		ReportPrint = CloudReport,
 		ZipDownload = 102,
+		// 074 JobExpenditureService's instant print of a report (its value is the report parameter record); own value.
+		InstantPrint = 103,
 	}
 }

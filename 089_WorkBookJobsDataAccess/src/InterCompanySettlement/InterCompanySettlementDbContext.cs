@@ -10,6 +10,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 
 namespace WorkBook.Jobs.DataAccess.InterCompanySettlement
 {
@@ -111,7 +112,7 @@ namespace WorkBook.Jobs.DataAccess.InterCompanySettlement
                                                                     int? jobId,
                                                                     IEnumerable<int> finPeriodIds)
         {
-            var data = await GetTimeRegDataSql(companyId, postDate, vendorCompanyId, jobId, finPeriodIds).WBSelectAsync<TimeRegData>(_dbConnector.Db);
+            var data = await _dbConnector.Db.WBSelectAsync<TimeRegDTO, TimeRegData>(GetTimeRegDataSql(companyId, postDate, vendorCompanyId, jobId, finPeriodIds));
 
             // Rows are grouped by finance period. Looking up a period with no rows gives an empty
             // sequence, not an error.
@@ -125,7 +126,7 @@ namespace WorkBook.Jobs.DataAccess.InterCompanySettlement
                                                                           int? jobId,
                                                                           IEnumerable<int> finPeriodIds)
         {
-            var data = await GetTimeRegDataSql(companyId, postDate, vendorCompanyId, jobId, finPeriodIds, true).WBSelectAsync<TimeRegData>(_dbConnector.Db);
+            var data = await _dbConnector.Db.WBSelectAsync<TimeRegDTO, TimeRegData>(GetTimeRegDataSql(companyId, postDate, vendorCompanyId, jobId, finPeriodIds, true));
 
             // ToDictionary throws if two rows share the same job and vendor company pair. The
             // query is expected to return one row per pair.
@@ -143,7 +144,7 @@ namespace WorkBook.Jobs.DataAccess.InterCompanySettlement
             var sql = _dbConnector.Db.WBFrom<JobElements>()
                 .Join<JobInterCompanyBilling>((j, ic) => j.Id == ic.JobId)
                 .WBIn(j => j.Id, jobIds)
-                .WBIn<JobElements>(ic => ic.Company, vendorCompanies)
+                .WBIn<JobElements, JobInterCompanyBilling>(ic => ic.Company, vendorCompanies)
                 .Select(j => new { j.Id, j.ExceedActMarginConsumption, j.TreatNegativeExpendituresAsCost })
                 .Select<JobInterCompanyBilling>(ic => new { ic.WithTimeRegistration, ic.WithMaterialRegistration, ic.WithSalesInvoices, ic.WithPurchaseInvoices, ic.WithExpenseRegistration })
                 .Select<JobInterCompanyBilling>(ic => ic.Company);

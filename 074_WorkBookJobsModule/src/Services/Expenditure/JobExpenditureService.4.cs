@@ -18,10 +18,10 @@ public partial class JobExpenditureService : WorkBookService
         if (request.AdjustmentIds == null)
             throw new ArgumentNullException(nameof(request.AdjustmentIds));
 
-        var expression = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new Shared.ServiceModel.Requests.Job.JobSqlExpressionRequest(), type: "GET");
+        var expression = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new Shared.ServiceModel.Requests.Job.JobSqlExpressionRequest(), verb: "GET");
         expression.Join<Shared.ServiceModel.DTO.Job.Job, JobAdjustment>((j, ja) => j.Id == ja.JobId)
-            .WBIn(ja => ja.Id, request.AdjustmentIds)
-            .Select((j, ja) => new {
+            .WBIn<Shared.ServiceModel.DTO.Job.Job, JobAdjustment>(ja => ja.Id, request.AdjustmentIds)
+            .Select<Shared.ServiceModel.DTO.Job.Job, JobAdjustment>((j, ja) => new {
                 ja.Id,
                 ja.JobId,
                 j.StatusId

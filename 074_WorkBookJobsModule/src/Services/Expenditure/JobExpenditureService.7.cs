@@ -27,68 +27,6 @@ namespace WorkBook.Jobs.Module.Services.Expenditure
 {
     public partial class JobExpenditureService : WorkBookService
     {
-        /// <summary>
-        /// Moves a purchase voucher to another job, then re-creates the links between the moved
-        /// purchase order lines and their invoice lines.
-        /// </summary>
-        public async Task JobVouchMove(ExpendituresPurchasesVoucherMoveRequest request)
-        {
-            // This must run before the query below. The query reads the move rows keyed by this
-            // voucher id and the current user, and this procedure runs first so the query can see
-            // them.
-            using (var cmd = Db.SqlProc("JobVouchMoveExecute", new
-                                                               {
-                                                                               StaffId = UserSession.UserId,
-                                                                               VoucherId = request.Id,
-                                                                               request.JobId,
-                                                                               request.PostDate,
-                                                                               request.Comment,
-                                                                               request.RequisitionId
-                                                                   }))
-            {
-                // If this throws, the method ends here and no links are re-created.
-                await cmd.ExecuteNonQueryAsync();
-            }
-
-            // Picks invoice lines whose invoice is tied to a move row for this voucher and this
-            // user. Only rows with a purchase order line count, and only invoice lines with the
-            // requested requisition. A null RequisitionId on the request matches no row.
-            var cidQ = Db.From<CreditorInvoiceDetail>();
-            cidQ.Join<CreditorInvoiceDetail, CreditorInvoice>((cid, ci) => cid.InvoiceId == (int?)ci.Id)
-                .Join<CreditorInvoice, CreditorInvoiceDetailMove>((ci, cidm) => ci.VendorInvoiceDetailMovedId == (int?)cidm.Id)
-                .Where<CreditorInvoiceDetailMove, CreditorInvoiceDetail>((cidm, cid) =>
-                                                                                 cidm.SessionNumber == request.Id &&
-                                                                                 cidm.SessionEmployeeId == UserSession.UserId &&
-                                                                                 cidm.PurchaseOrderDetailId != null &&
-                                                                                 cid.RequisitionId != null && cid.RequisitionId == request.RequisitionId)
-                .Select<CreditorInvoiceDetail, CreditorInvoiceDetailMove>((cid, cidm) => new
-                                                                                        {
-                                                                                                        PurchaseOrderDetailId = cidm.PurchaseOrderDetailId,
-                                                                                                        VendorInvoiceDetailId = cid.Id,
-                                                                                                        cid.ActivityId
-                                                                                           });
-
-            // Each row becomes one link to insert. An empty result means nothing is linked, and
-            // that is not an error.
-            var CreditorInvoiceDetailListIds = await Db.WBSelectAsync<CreditorInvoiceDetail, (int PurchaseOrderDetailId, int VendorInvoiceDetailId, int ActivityId)>(cidQ);
-
-            // Links are inserted one at a time, in result order. If one insert fails, the ones
-            // already inserted stay, and the later ones are not attempted.
-            foreach(var voucher in CreditorInvoiceDetailListIds)
-            {
-                // Each insert goes through the in-process PUT handler, so it is resolved
-                // in-process rather than written to the table directly.
-                await RunInProcessAsync(async () =>
-                                        {
-                                            await ResolveAsync<PurchaseOrderDetailCreditorInvoiceDetail>(new PurchaseOrderDetailVendorInvoiceDetailInsertInternalRequest
-                                                                                   {
-                                                                                                   PurchaseOrderDetailId = voucher.PurchaseOrderDetailId,
-                                                                                                   VendorInvoiceDetailId = voucher.VendorInvoiceDetailId,
-                                                                                                   ActivityId = voucher.ActivityId
-                                                                                   }, "PUT");
-                                        });
-            }
-        }
 
         /// <summary>
         /// Lists the job's purchase orders. When a supplier is given, it also flags each order that

@@ -11,7 +11,7 @@ using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.Exceptions; 
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Requests; 
-using WorkBook.Shared.ServiceModel.Requests.Shared; 
+// using WorkBook.Shared.ServiceModel.Requests.Shared; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
@@ -21,19 +21,19 @@ using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Jobs.Logic; 
 using WorkBook.Jobs.Logic.InterCompanySettlements; 
 using WorkBook.Jobs.Logic.Invoices; 
-using WorkBook.Jobs.Logic.Pqmpq.CommonLogic; 
-using WorkBook.Jobs.Logic.Pqmpq.TimeEntriesLogic; 
+// using WorkBook.Jobs.Logic.Pqmpq.CommonLogic; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Pqmpq.TimeEntriesLogic; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices; 
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.DTO.Job.Price.All;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Price.All; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Shared.ServiceModel.DTO.Task.ProcedureTemplate;
+// using WorkBook.Shared.ServiceModel.DTO.Task.ProcedureTemplate; (namespace held by no part)
 using WorkBook.Shared.Constants; 
 using System.Data; 
 using WorkBook.Jobs.DataAccess; 
 using WorkBook.Jobs.DataAccess.InterCompanySettlement; 
-using WorkBook.Settings.Logic.Administration.Indexes;
+// using WorkBook.Settings.Logic.Administration.Indexes; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions; 
 
 namespace WorkBook.Jobs.Module.Services.Expenditure
@@ -304,7 +304,7 @@ namespace WorkBook.Jobs.Module.Services.Expenditure
             {
                 // For a price quote, the only check is that the caller can edit the target price.
                 // The invoice branch below loads the invoice instead.
-                await ResolveAsync<JtalteVo>(new CanEditJobPriceRequest {Id = request.ParameterValue});
+                await ResolveAsync(new CanEditJobPriceRequest {Id = request.ParameterValue});
             }
             else
             {

@@ -72,5 +72,13 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears
 
         public bool AllowFinancePostingOfAccrualVouchers { get; set; }
 
+        /// <summary>
+        /// The period's default inter-company accounts, read by 089's InterCompanySettlementDbContext.GetFinancePeriods.
+        /// </summary>
+        public int? DefaultICInvoiceRevenueAccountId { get; set; }
+        public int? DefaultICPurchaseInvoiceCostAccountId { get; set; }
+        public int? DefaultInvoiceContraRevenueAccountId { get; set; }
+        public int? DefaultInvoiceContraCostAccountId { get; set; }
+
     }
 }

@@ -75,5 +75,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job.Expenditure
         /// </summary>
         [ApiMember(Name = "TargetCurrency", Description = "The currency to display", IsRequired = false, ParameterType = "query", DataType = "integer", Format = "int32")]
         public int? TargetCurrency { get; set; }
+
+        /// <summary>
+        /// "Price" reads the price list copy table, anything else the invoice one (074's JobExpenditureService).
+        /// </summary>
+        public string ParameterType { get; set; }
     }
 }

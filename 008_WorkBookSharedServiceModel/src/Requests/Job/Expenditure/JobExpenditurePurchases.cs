@@ -165,6 +165,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.Job.Expenditure
         /// </summary>
         [ApiMember(Name = "RequisitionId", Description = "ID of the purchase order to link with", IsRequired = false, ParameterType = "query", DataType = "integer", Format = "int32")]
         public int? RequisitionId { get; set; }
+
+        /// <summary>
+        /// The job the voucher moves to; 074's JobExpenditureService checks the finance access on it as on JobId.
+        /// </summary>
+        public int? JobIdNewItem { get; set; }
     }
 
     /// <summary>
