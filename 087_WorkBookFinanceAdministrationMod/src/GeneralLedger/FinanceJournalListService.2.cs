@@ -190,28 +190,36 @@ namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger
             return await po.Execute();
         }
 
-        [RequiredRole("2")]
-        public async Task<FinanceJournalHeader> Put(FinanceJournalHeaderPutRequest request)
+        public async Task<FinanceJournalHeader> Post(FinanceJournalHeaderPutRequest request)
         {
-            if (request == null)
-                throw new WorkBookMessageException(GetMessage(MessageEnum.PayloadIsMissing),MessageEnum.PayloadIsMissing);
-
-            await CheckAccess(request.CompanyId, CompanyEmployeeAccess.EditFinanceAdjustments);
-
-            if (string.IsNullOrEmpty(request.JournalName))
-                throw new WorkBookMessageException("Please provide a valid journal name.");
-
-            long recordCreated = await Db.InsertAsync(new FinanceJournalHeader { JournalName = request.JournalName, CompanyId = request.CompanyId }, selectIdentity: true);
-            var newID = (int)recordCreated;
-
-            using (IDbCommand sp = Db.SqlProc("FinBasicUpdCompSettings", new { UserId = UserSession.UserId, CompanyId = request.CompanyId }))
+            var model = await this.CreateTransactionAsync(async () =>
             {
-                await sp.ExecuteNonQueryAsync();
-            }
+                if (request.Id == 0)
+                {
+                    var res = await this.ResolveAsync<GenericIdResponse>(new FinanceJournalHeaderCreateRequest
+                    {
+                        Model = new FinanceJournalHeaderModel
+                        {
+                            Name = (string)request.Input.Name,
+                            CompanyId = request.CompanyId,
+                            ActionTypeId = (int)request.Input.ActionType,
+                            JournalTypeId = (int)request.Input.JournalTypeId,
+                            SystemHeader = (bool)request.Input.SystemHeader,
+                            HeaderPositive = (bool)request.Input.HeaderPositive
+                        }
+                    });
+                    request.Id = res.Id;
+                }
+                return await this.ResolveAsync<FinanceJournalHeader>(new FinanceJournalHeaderListRequest
+                {
+                    Ids = new[] { request.Id },
+                    CompanyId = request.CompanyId,
+                    Language = request.Language,
+                    Context = FinanceJournalHeaderContext.Id
+                });
+            });
 
-            SendToChannel("JournalTypeUpdated", new { Id = newID, CompanyId = request.CompanyId, Action = "Insert" });
-
-            return await Db.SingleAsync<FinanceJournalHeader>(x => x.Id == newID);
+            return model;
         }
 
         [RequiredRole("2")]

@@ -10,6 +10,8 @@ namespace WorkBook.Shared.Constants
 	public enum JournalSourceType
 	{
 		FinancePortal = 1,
-		Import = 11
+		Import = 11,
+		// The manual journal under the name 087's journal create uses (WBFinJournalSource.Manual): FinancePortal.
+		Manual = FinancePortal
 	}
 }

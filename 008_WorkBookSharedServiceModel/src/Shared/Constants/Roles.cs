@@ -21,5 +21,7 @@ namespace WorkBook.Shared.Constants
 		public const string Accountant = Finance;
 		// "All", which 030's documents service names beside Agent and Report (nameof(Roles.All)).
 		public const string All = "All";
+		// The finance user of 087's journal list (RequiredRole(WBRolesEnum.FinanceUser)): the finance role.
+		public const string FinanceUser = Finance;
 	}
 }
