@@ -8826,6 +8826,21 @@ namespace WorkBook.Shared.Constants
         ConversationUnsubscribeNoOneElse = 50009103,
         ConversationUnsubscribeNotCommenters = 50009104,
         ConversationUnsubscribeOnlyAuthor = 50009105,
-        ConversationUnsubscribeCommentersOnlyByAuthor = 50009106
+        ConversationUnsubscribeCommentersOnlyByAuthor = 50009106,
+        // The messages of 087's VAT service (086's ExceptionDefinitions.Vat / .Generic, the E.Vat.X / E.Generic.X names it uses);
+        // the tree shows no values for them, so values of their own in a range apart from the others.
+        UnknownVatHeader84095 = 50009201,
+        UnknownARPVat84208 = 50009202,
+        NotNullable26085 = 50009203,
+        NotNullable26086 = 50009204,
+        NotUnique11054 = 50009205,
+        LastTimeIntervalNotDeletable14645 = 50009206,
+        Negative29793 = 50009207,
+        Negative53170 = 50009208,
+        NoTbound23490 = 50009209,
+        OutOf53391 = 50009210,
+        ReplacementIsManualCorrectionCode16673 = 50009211,
+        UnknownVatActivity72443 = 50009212,
+        ThisEntityIsReadOnly = 50009213
     }
 }

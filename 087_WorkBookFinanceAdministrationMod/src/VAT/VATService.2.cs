@@ -13,12 +13,13 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Shared.ServiceModel.DTO.WorkFlow;
+// using WorkBook.Shared.ServiceModel.DTO.WorkFlow; (namespace held by no part)
 using WorkBook.Shared.Media;
 using Microsoft.Extensions.Logging;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Responses;
+using Role = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.FinanceAdministration.Module.Services.VAT;
 
@@ -117,48 +118,6 @@ public partial class VATService : WorkBookService {
     #region Account receivables and payables VAT
     #region Queries
     [RequiredRole(Role.Employee)]
-    public async Task<List<AccountReceiveableOrPayableVAT>> Get(ARPVATsRequest request) {
-        var sqlExpression = Db.From<AccountReceiveableOrPayableVAT>();
-        if (request.CompanyId.HasValue) {
-            sqlExpression.Where(x => x.CompanyId == request.CompanyId.Value);
-        }
-
-        // Both flags false would filter to codes used for neither side, which is rejected; one
-        // false and the other null is allowed.
-        if (request.Creditor != null || request.Debtor != null) {
-            if (request.Debtor == false && request.Creditor == false) {
-                throw new WorkBookServerException("You cannot pass false to both the creditor and debtor parameters, as that would fetch accounts that has no usage");
-            }
-        }
-        if (request.Creditor != null) {
-            sqlExpression.Where(x => x.Creditor == request.Creditor.Value);
-        }
-
-        if (request.Debtor != null) {
-            sqlExpression.Where(x => x.Debtor == request.Debtor.Value);
-        }
-
-        if (request.VendorInvoiceVatLine != null) {
-            sqlExpression.Where(x => x.VendorInvoiceVatLine == request.VendorInvoiceVatLine.Value);
-        }
-
-        if (request.ManualCorrectionCode != null) {
-            sqlExpression.Where(x => x.ManualCorrectionCode == request.ManualCorrectionCode.Value);
-        }
-        
-        return await Db.SelectAsync(sqlExpression);
-    }
-
-    [RequiredRole(Role.Employee)]
-    public async Task<AccountReceiveableOrPayableVAT> Get(ARPVATRequest request) {
-        var sqlExpression = Db.From<AccountReceiveableOrPayableVAT>();
-        sqlExpression.Where(x => x.Id == request.Id);
-
-        // Returns null when no row has the id; Delete relies on that.
-        return await Db.SingleAsync(sqlExpression);
-    }
-
-    [RequiredRole(Role.Employee)]
     public async Task<List<AccountReceiveableOrPayableVATVisualization>> Get(ARPVATsVisualizationRequest request) {
         var sqlExpression = Db.From<AccountReceiveableOrPayableVAT>();
         if (request.CompanyId.HasValue) {
@@ -238,7 +197,7 @@ public partial class VATService : WorkBookService {
 
 
     #endregion
-    [RequiredRole(GUID.Role.AccountingSetup)]
+    [RequiredRole(Role.Finance)]
     public async Task<AccountReceiveableOrPayableVAT> Put(ARPVATInsertRequest request) {
         await CheckAccessToFinance(request.CompanyId, true);
 
@@ -272,7 +231,7 @@ public partial class VATService : WorkBookService {
         });
     }
 
-    [RequiredRole(GUID.Role.AccountingSetup)]
+    [RequiredRole(Role.Finance)]
     public async Task<GenericBoolResponse> Delete(ARPVATDeleteRequest request) {
         var toDelete = await Get(new ARPVATRequest { Id = request.Id });
         var replacement = await Get(new ARPVATRequest { Id = request.ReplacementId });

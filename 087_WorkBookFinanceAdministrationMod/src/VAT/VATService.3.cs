@@ -4,7 +4,7 @@ using ServiceStack.OrmLite.SqlServer;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.FinanceAdministration.LogicServices.VAT;
+// using WorkBook.FinanceAdministration.LogicServices.VAT; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
@@ -14,7 +14,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.Responses.Core;
@@ -174,36 +174,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.VAT
                 return await po.Execute(true);
             });
         }
-
-        [RequiredRole("2")]
-        public async Task<GenericBoolResponse> Delete(VATReturnCodeDeleteRequest request)
-        {
-            await CheckAccess(CompanyEmployeeAccess.FinanceAdmin);
-
-            return await CreateTransactionAsync(async () =>
-            {
-                // Reads the row inside the transaction so its code and description are still
-                // available for the delete log after the row is gone.
-                var obj = await Get(new[] { new VATReturnCodeRequest { Id = request.Id } });
-                if (obj.Count == 0)
-                {
-                    throw new WorkBookException("Object does not exist. You may already have deleted it");
-                }
-
-                await Db.DeleteByIdAsync<VATReturnCode>(request.Id);
-                // Cached return code lists are dropped after the delete so later reads do not
-                // return the removed code.
-                await Cache.RemoveAllAsync(CacheKeys.VATReturnCode());
-
-                var deleteLogRequest = new CreateDeleteObjectDescriptionRequest();
-                deleteLogRequest.Title = "Slet afregningskode";
-                deleteLogRequest.DeleteObject = obj.Select(x => new CreateDeleteObjectDescriptionObject() { Id = x.Id, Title = x.Code + " - " + x.Description }).ToArray();
-                await Post(deleteLogRequest);
-
-                return new GenericBoolResponse();
-            });
-        }
-
 
         /// <summary>
         /// Code must be non-blank and at most 50 characters, and unique per ReverseSign ignoring

@@ -14,9 +14,10 @@ using ServiceStack.OrmLite.SqlServer;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Core;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Core; (namespace held by no part)
 using E = WorkBook.FinanceAdministration.Logic.ExceptionDefinitions;
 using WorkBook.FinanceAdministration.Logic;
+using SecurityRoles = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.FinanceAdministration.Module.Services.VAT
 {
@@ -38,6 +39,33 @@ namespace WorkBook.FinanceAdministration.Module.Services.VAT
 				.WBIn(x => x.Id, requests.Select(x => x.Id));
 
 			return await Db.WBSelectAsync(q);
+		}
+
+		[RequiredRole(SecurityRoles.Employee)]
+		public async Task<VATRate> Get(VATRateRequest request)
+		{
+			return (await Get(new VATRateRequest[] { request })).FirstOrDefault();
+		}
+
+		[RequiredRole(SecurityRoles.Employee)]
+		public async Task<VATHeader> Get(VATHeaderRequest request)
+		{
+			return (await Get(new VATHeaderRequest[] { request })).FirstOrDefault();
+		}
+
+		public async Task<List<VATHeader>> Get(VATHeaderRequest[] request)
+		{
+			if (request == null) throw new System.ArgumentException("Request is null", nameof(request));
+
+			// Early return for empty array
+			if (request.Length == 0)
+			{
+				return new List<VATHeader>();
+			}
+
+			var expression = Db.From<VATHeader>();
+			expression.WBIn(x => x.Id, request.Select(x => x.Id));
+			return await Db.WBSelectAsync<VATHeader>(expression);
 		}
 
 		[RequiredRole("2")]
@@ -83,7 +111,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.VAT
 			if (request.Patch == null)
 				throw new ArgumentNullException("patch");
 
-			var po = await this.PatchObject(_userSessionProvider, request.Patch, E.Generic.ThisEntityIsReadOnly);
+			var po = await this.PatchObject<VATRate>(_userSessionProvider, request.Patch, E.Generic.ThisEntityIsReadOnly);
 			// The header cannot change, so the header and company checked below are the ones the
 			// rate belongs to.
 			po.CheckForDisallowedChanges(x => new { x.VATHeaderId });
@@ -212,80 +240,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.VAT
 		#region ActivityVATs
 
 		[RequiredRole(SecurityRoles.Employee)]
-		public async Task<List<ActivityVAT>> Get(ActivityVATsRequest request)
-		{
-			var q = Db.From<ActivityVAT>();
-
-			if (request.CompanyId.HasValue)
-				q.Where(x => x.CompanyId == request.CompanyId.Value);
-
-			if (request.ManualCorrectionCode.HasValue)
-				q.Where(x => x.ManualCorrectionCode == request.ManualCorrectionCode.Value);
-
-			return await Db.SelectAsync(q);
-		}
-
-		[RequiredRole(SecurityRoles.Employee)]
-		public async Task<ActivityVAT> Get(ActivityVATRequest request)
-		{
-			var q = Db.From<ActivityVAT>()
-				.Where(x => x.Id == request.Id);
-
-			return await Db.SingleAsync(q);
-		}
-
-		[RequiredRole(SecurityRoles.Employee)]
-		public async Task<List<ActivityVATVisualization>> Get(ActivityVATsVisualizationRequest request)
-		{
-			var q = Db.From<ActivityVAT>();
-
-			if (request.CompanyId.HasValue)
-				q.Where(x => x.CompanyId == request.CompanyId.Value);
-
-			if (request.ManualCorrectionCode.HasValue)
-				q.Where(x => x.ManualCorrectionCode == request.ManualCorrectionCode.Value);
-
-			// When manual corrections are not shown, codes flagged as manual corrections are
-			// marked not visible but still returned.
-			var showManualCorrections = GetSystemVariable<bool>(SystemVariableEnum.ShowManualCorrections);
-
-			var vats = await Db.SelectAsync<ActivityVATVisualization>(q);
-			foreach (var item in vats)
-			{
-				item.Visible = showManualCorrections || !item.ManualCorrectionCode;
-			}
-
-			return vats;
-		}
-
-		[RequiredRole(SecurityRoles.Employee)]
 		public async Task<ActivityVATVisualization> Get(ActivityVATVisualizationRequest request)
 		{
 			return (await Get(new ActivityVATVisualizationRequest[] { request })).FirstOrDefault();
-		}
-
-		[RequiredRole(SecurityRoles.Employee)]
-		public async Task<List<ActivityVATVisualization>> Get(ActivityVATVisualizationRequest[] request)
-		{
-			if (request == null)
-				throw new ArgumentException("Request is null", "request");
-
-			if (request.Length == 0)
-				return new List<ActivityVATVisualization>();
-
-			var q = Db.From<ActivityVAT>()
-				.WBIn(x => x.Id, request.Select(x => x.Id));
-
-			var showManualCorrections = GetSystemVariable<bool>(SystemVariableEnum.ShowManualCorrections);
-
-			var vats = await Db.WBSelectAsync<ActivityVAT, ActivityVATVisualization>(q);
-
-			foreach (var item in vats)
-			{
-				item.Visible = showManualCorrections || !item.ManualCorrectionCode;
-			}
-
-			return vats;
 		}
 
 		[RequiredRole("2")]
