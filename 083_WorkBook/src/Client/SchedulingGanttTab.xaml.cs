@@ -31,10 +31,10 @@ using WorkBook.UI.Controls.CustomControls;
 using System.Windows.Data;
 using System.Windows.Media;
 // using System.Windows.Controls.DataVisualization.Charting; (namespace held by no part)
-// using RadiantQ.Windows.Controls.Gantt; (namespace held by no part)
-// using RadiantQ.Windows.Controls.Gantt.Model; (namespace held by no part)
+using RadiantQ.Windows.Controls.Gantt;
+using RadiantQ.Windows.Controls.Gantt.Model;
 // using RadiantQ.Windows.Controls.Gantt.Utils; (namespace held by no part)
-// using RadiantQ.Windows.Controls.Gantt.View; (namespace held by no part)
+using RadiantQ.Windows.Controls.Gantt.View;
 // using WorkBook.Client.Controls.WbCalendar; (namespace held by no part)
 using System.Text.RegularExpressions;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Data;
 using WorkBook.Server.Services.PipelineManagement.PipelineReporting;
-using RadiantQ.Windows.Controls.Gantt.WorkTimeSchedule;
+using static RadiantQ.Windows.Controls.Gantt.WorkTimeSchedule;
 using WorkBook.Client.Controls;
 
 namespace WorkBook.Client.Converter.Sheduling

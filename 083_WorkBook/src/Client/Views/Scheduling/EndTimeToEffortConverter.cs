@@ -5,7 +5,7 @@ namespace WorkBook.Client.Views.Scheduling
     using System.Globalization;
     using System.Windows.Data;
 
-    using RadiantQ.Windows.Controls.Gantt.WorkTimeSchedule;
+    using static RadiantQ.Windows.Controls.Gantt.WorkTimeSchedule;
 
     using WorkBook.Client.Controls;
     using WorkBook.Server.Services.SchedulingBook.GanttView;

@@ -20,7 +20,7 @@ using WorkBook.UI;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Portal.PortalJob;
 using RadiantQ.Windows.Controls.Gantt;
-using RadiantQ.Windows.Controls.Gantt.WorkTimeSchedule;
+using static RadiantQ.Windows.Controls.Gantt.WorkTimeSchedule;
 using ActivityDurationUnit = RadiantQ.Windows.Controls.Gantt.Model.ActivityDurationUnit;
 using Schedule8X5 = RadiantQ.Windows.Controls.Gantt.WorkTimeSchedule.Schedule8X5;
 using GttimeLine = RadiantQ.Windows.Controls.Gantt.Timeline;
