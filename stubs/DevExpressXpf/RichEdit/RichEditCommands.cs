@@ -173,7 +173,12 @@ namespace DevExpress.Xpf.RichEdit
                     selection.ApplyPropertyValue(Block.LineHeightProperty, box.FontSize * 1.15 * 2);
                     break;
                 case "CheckSpelling":
-                    box.SpellCheck.IsEnabled = true;
+                    // Runs as a command, so that a command execution listener added to the control sees it first.
+                    var check = new DevExpress.DalratraRichEdit.Commands.CheckSpellingCommand(() => box.SpellCheck.IsEnabled = true)
+                    {
+                        Listener = control.GetService(typeof(DevExpress.Services.ICommandExecutionListenerService)) as DevExpress.Services.Implementation.CommandExecutionListenerService,
+                    };
+                    check.Execute();
                     break;
             }
         }

@@ -45,6 +45,7 @@ namespace DevExpress.Xpf.RichEdit
                     Modified = true;
             };
             box.AddHandler(Hyperlink.RequestNavigateEvent, new RequestNavigateEventHandler(OnRequestNavigate));
+            box.ContextMenuOpening += OnContextMenuOpening;
             Content = box;
             Document = new RichEditControlDocument(box);
         }
@@ -187,6 +188,35 @@ namespace DevExpress.Xpf.RichEdit
         public void ExecuteCommand(string name, object value)
         {
             RichEditCommands.Execute(this, name, value);
+        }
+
+        /// <summary>Raised before the editor's context menu opens; a handler may change the menu or cancel it.</summary>
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+
+        private void OnContextMenuOpening(object sender, ContextMenuEventArgs e)
+        {
+            var handler = PopupMenuShowing;
+            if (handler == null)
+                return;
+            var args = new PopupMenuShowingEventArgs(box.ContextMenu);
+            handler(this, args);
+            if (args.Cancel)
+                e.Handled = true;
+        }
+
+        private readonly System.Collections.Generic.Dictionary<Type, object> services = new System.Collections.Generic.Dictionary<Type, object>();
+
+        /// <summary>Puts a service in place of the control's own of that type (a command execution listener, for one).</summary>
+        public void AddService(Type serviceType, object serviceInstance)
+        {
+            services[serviceType] = serviceInstance;
+        }
+
+        /// <summary>The service added for that type, or null.</summary>
+        public object GetService(Type serviceType)
+        {
+            object service;
+            return services.TryGetValue(serviceType, out service) ? service : null;
         }
 
         internal void Zoom(double factor)

@@ -18,9 +18,23 @@ namespace DevExpress.DalratraRichEdit.Commands
 
     public class CheckSpellingCommand : DevExpress.Utils.Commands.Command
     {
+        private readonly System.Action check;
+
+        public CheckSpellingCommand()
+        {
+        }
+
+        /// <summary>A check of an editor: the action turns the editor's checking on.</summary>
+        public CheckSpellingCommand(System.Action check)
+        {
+            this.check = check;
+        }
+
         protected override void ExecuteCore()
         {
             // The editor's check runs on its text through the shared checker; with no editor there is nothing to check.
+            if (check != null)
+                check();
         }
     }
 }

@@ -42,11 +42,24 @@ namespace DevExpress.Utils.Commands
     }
 }
 
+namespace DevExpress.Services
+{
+    using DevExpress.Utils.Commands;
+
+    /// <summary>Told of each command before and after it runs.</summary>
+    public interface ICommandExecutionListenerService
+    {
+        void BeginCommandExecution(Command command, ICommandUIState state);
+
+        void EndCommandExecution(Command command, ICommandUIState state);
+    }
+}
+
 namespace DevExpress.Services.Implementation
 {
     using DevExpress.Utils.Commands;
 
-    public class CommandExecutionListenerService
+    public class CommandExecutionListenerService : DevExpress.Services.ICommandExecutionListenerService
     {
         public virtual void BeginCommandExecution(Command command, ICommandUIState state)
         {

@@ -63,6 +63,13 @@ namespace RadiantQ.Windows.Controls.Gantt
             set { isGridVisible = value; Render(); }
         }
 
+        /// <summary>Keeps the progress of the activities from being edited (the table's progress column is read-only).</summary>
+        public bool IsProgressPercentReadOnly
+        {
+            get { return Owner.GanttTable.ProgressColumn.IsReadOnly; }
+            set { Owner.GanttTable.ProgressColumn.IsReadOnly = value; }
+        }
+
         /// <summary>The dependencies shown, one view each of the model's dependencies.</summary>
         public ObservableCollection<GanttDependencyView> DependencyViews { get; private set; }
 

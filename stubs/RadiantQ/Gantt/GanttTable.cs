@@ -30,12 +30,15 @@ namespace RadiantQ.Windows.Controls.Gantt
             Columns.Add(Column("Start", "Activity.StartTime", false));
             Columns.Add(Column("Effort", "Activity.Effort", false));
             Columns.Add(Column("End", "Activity.EndTime", false));
-            Columns.Add(Column("Progress", "Activity.ProgressPercent", false));
+            ProgressColumn = Column("Progress", "Activity.ProgressPercent", false);
+            Columns.Add(ProgressColumn);
             Columns.Add(Column("Predecessors", "Activity.PredecessorIndexString", false));
             Columns.Add(Column("ID", "Activity.ID", true));
         }
 
         internal GanttControl Owner { get; private set; }
+
+        internal DataGridColumn ProgressColumn { get; private set; }
 
         public event SelectedRowsDragEventHandler SelectedRowsDrag;
 

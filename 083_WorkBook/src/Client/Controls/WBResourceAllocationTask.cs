@@ -14,6 +14,7 @@ using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.Home.SimpleTaskView;
 using WorkBook.Server.Services.JobBook.JobScheduling;
 using WorkBook.Server.Services.TaskControl;
+using Task = WorkBook.Server.Services.TaskControl.Task;
 // using WorkBook.Server.Services.DataBook.Setup; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;

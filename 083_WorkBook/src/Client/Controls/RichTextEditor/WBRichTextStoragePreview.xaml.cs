@@ -10,15 +10,15 @@ using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using WorkBook.SharedResources;
 using DevExpress.Xpf.Bars;
-using DevExpress.Xpf.Editors.Controls;
+// using DevExpress.Xpf.Editors.Controls; (namespace held by no part)
 using DevExpress.Xpf.RichEdit;
-using DevExpress.Xpf.RichEdit.Controls.Internal;
+// using DevExpress.Xpf.RichEdit.Controls.Internal; (namespace held by no part)
 using DevExpress.DalratraRichEdit;
 using DevExpress.DalratraRichEdit.Commands;
 using DevExpress.DalratraSpellChecker;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Controls.MessageBox.WorkBookMessageBox;
+// using WorkBook.Client.Controls.MessageBox.WorkBookMessageBox; (namespace held by no part)
 using WorkBook.Client.Controls.Sidebars.Topbar;
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;

@@ -8,7 +8,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Server.Services.DashBoard;
 using WorkBook.Client.Helper;
 // using WorkBook.Client.Controls.Workspace; (namespace held by no part)
-using RadiantQ.GanttControls;
+// using RadiantQ.GanttControls; (namespace held by no part)
 
 namespace WorkBook.Client.Controls.Widgets
 {

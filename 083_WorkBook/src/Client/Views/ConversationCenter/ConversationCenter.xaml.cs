@@ -7,7 +7,7 @@ namespace WorkBook.Client.Views.ConversationCenter
   using System.Windows;
   using System.Windows.Controls;
   using System.Windows.Media;
-  using global::Workbook.SharedResources;
+  // using global::Workbook.SharedResources; (namespace held by no part)
   using WorkBook.Client.Controls;
   using WorkBook.Client.Controls.Menu;
   using WorkBook.Client.Helper;

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
-using RadiantQ.Gantt.Collections;
+// using RadiantQ.Gantt.Collections; (namespace held by no part)
 using WorkBook.Client.Common.Utilities;
 // using WorkBook.Client.Goal.Models.Reports; (namespace held by no part)
 using WorkBook.Client.Helper;

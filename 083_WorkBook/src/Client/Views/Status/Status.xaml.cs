@@ -10,6 +10,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.JobBook.Status;
 using WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup;
+using Job = WorkBook.Server.Services.JobBook.JobList.Job;
 
 namespace WorkBook.Client.Views.Status
 {

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 
-using RadiantQ.GanttControls;
+// using RadiantQ.GanttControls; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar

@@ -18,7 +18,7 @@ using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.Server.Services.Topbar;
 using WorkBook.Server.Shared;
-using MessageBoxType = WorkBook.Client.Helper.MessageBoxType;
+using MessageBoxType = WorkBook.Client.Controls.MessageBoxType;
 using WorkBook.Client.Views.Home.SimpleTaskView;
 using WorkBook.Client.Views.PipelineManagement.ActivityFollowUp;
 // using WorkBook.Client.Views.PipelineManagement.PipelineEdit; (namespace held by no part)
@@ -604,7 +604,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
                                     // Ignore the errors of no configurations and no rich text editor system variable.
                                     if (loadOperation.HasError)
                                     {
-                                        WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage(MessageRow.SidebarMail_Add_Configuration_Missing_RTE_Config) + Environment.NewLine + Environment.NewLine + loadOperation.Error.Message, "WorkBook", MessageBoxButtons.OK, Helper.MessageBoxType.Warning);
+                                        WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage(MessageRow.SidebarMail_Add_Configuration_Missing_RTE_Config) + Environment.NewLine + Environment.NewLine + loadOperation.Error.Message, "WorkBook", MessageBoxButtons.OK, MessageBoxType.Warning);
                                         loadOperation.MarkErrorAsHandled();
                                     }
 

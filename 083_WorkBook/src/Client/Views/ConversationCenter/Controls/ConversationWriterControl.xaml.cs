@@ -14,8 +14,9 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.FileWrapper;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.ConversationCenter;
-using WorkBook.Server.Services.EnumMessageAndBasicSetting;
+// using WorkBook.Server.Services.EnumMessageAndBasicSetting; (namespace held by no part)
 using WorkBook.Server.Services.TaskControl;
+using Task = WorkBook.Server.Services.TaskControl.Task;
 using WorkBook.Server.Services.Ticket;
 using WorkBook.UI.Controls.CustomControls;
 

@@ -15,7 +15,7 @@ using WorkBook.UI.Infrastructure.View;
 // using WorkBook.UI.Infrastructure.Service.View; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Controls.DataVisualization.Charting;
-using RadiantQ.Controls.Gantt;
+// using RadiantQ.Controls.Gantt; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily
 {

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using WorkBook.Client.Controls;
 // using WorkBook.Client.Views.ResourceBook; (namespace held by no part)
 using WorkBook.Server.Services;
-using RadiantQ.GanttControls;
+// using RadiantQ.GanttControls; (namespace held by no part)
 // using ReportManager; (namespace held by no part)
 // using WorkBook.Server.Services.Sysmandats; (namespace held by no part)
 using WorkBook.Client.Helper;

@@ -9,7 +9,7 @@ using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Menu;
 using WorkBook.UI.Infrastructure.View;
-using ContentControl = Infrastructure.View.ContentControl;
+// using ContentControl = Infrastructure.View.ContentControl; (type held by no part; nothing here names it)
 using WorkBook.Server.Services.Authentication;
 
 namespace WorkBook.Client.Views.Scheduling.Controls

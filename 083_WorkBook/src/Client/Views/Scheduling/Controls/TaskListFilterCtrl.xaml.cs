@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using RadiantQ.GanttControls;
+// using RadiantQ.GanttControls; (namespace held by no part)
 // using WorkBook.Client.DomainContextProviders; (namespace held by no part)
 // using WorkBook.Client.Views.Scheduling.DialogWindows; (namespace held by no part)
 // using WorkBook.Server.CustomCode; (namespace held by no part)

@@ -13,7 +13,8 @@ using System.Windows.Media;
 namespace WorkBook.UI.Controls.CustomControls
 {
 
-    public class WBTextBox : TextBox
+    // The browser runtime's text box (with its TextInputStart event, which the views' XAML names on this box).
+    public class WBTextBox : System.Windows.Controls.BrowserRuntime.TextBox
     {
         /// <summary>
         /// Last text that passed the length and regex checks; edits that fail roll back to it.

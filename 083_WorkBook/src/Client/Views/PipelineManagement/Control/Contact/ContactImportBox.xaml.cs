@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using RadiantQ.GanttControls;
+// using RadiantQ.GanttControls; (namespace held by no part)
 using WorkBook.Client.Controls.CustomChildWindow;
 using System.Windows.Browser;
 using WorkBook.SharedResources.Language;
