@@ -7,56 +7,56 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 
-using FennoRel.Conversation.Module;
-using FennoRel.FinanceAdministration.Module;
-using FennoRel.Resources.Module;
-using FennoRel.PersonalExpense.BusinessModel;
-using FennoRel.PersonalExpense.DataAccess.UserExports;
-using FennoRel.PersonalExpense.Logic;
-using FennoRel.PersonalExpense.Logic.TimeEntries;
-using FennoRel.RestEngine;
-using FennoRel.RestEngine.Extensions.AutomaticNumbering;
-using FennoRel.RestEngine.Filters;
-using FennoRel.RestEngine.OrmLiteExtensions;
-using FennoRel.RestEngine.Patching;
-using FennoRel.RestEngine.Shared;
-using FennoRel.RestEngine.Shared.Authentication;
-using FennoRel.Settings;
-using FennoRel.Settings.DataAccess.Language;
-using FennoRel.Settings.Shared;
-using FennoRel.Shared.Constants;
-using FennoRel.Shared.DataAccess;
-using FennoRel.Shared.ServiceModel;
-using FennoRel.Shared.ServiceModel.DTO.Conversation;
-using FennoRel.Shared.ServiceModel.DTO.Core;
-using FennoRel.Shared.ServiceModel.DTO.Extensibles;
-using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration;
-using FennoRel.Shared.ServiceModel.DTO.GlobalSettings;
-using FennoRel.Shared.ServiceModel.DTO.Job;
-using FennoRel.Shared.ServiceModel.DTO.Other;
-using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
-using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
-using FennoRel.Shared.ServiceModel.DTO.Task;
-using FennoRel.Shared.ServiceModel.Requests.Job.Virtualization;
-using FennoRel.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
-using FennoRel.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
-using FennoRel.Shared.ServiceModel.Resolving;
-using FennoRel.Shared.ServiceModel.Exceptions;
-using FennoRel.Shared.ServiceModel.Responses.Job;
-using FennoRel.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry;
+using WorkBook.Conversation.Module;
+using WorkBook.FinanceAdministration.Module;
+// using WorkBook.Resources.Module; (namespace of part 091, which this part does not reference; nothing of it is used here)
+// using WorkBook.PersonalExpense.BusinessModel; (namespace held by no part)
+// using WorkBook.PersonalExpense.DataAccess.UserExports; (namespace held by no part)
+using WorkBook.PersonalExpense.Logic;
+// using WorkBook.PersonalExpense.Logic.TimeEntries; (namespace held by no part)
+using WorkBook.RestEngine;
+// using WorkBook.RestEngine.Extensions.AutomaticNumbering; (namespace held by no part)
+// using WorkBook.RestEngine.Filters; (namespace held by no part)
+// using WorkBook.RestEngine.OrmLiteExtensions; (namespace held by no part)
+using WorkBook.RestEngine.Patching;
+using WorkBook.RestEngine.Shared;
+using WorkBook.RestEngine.Shared.Authentication;
+// using WorkBook.Settings; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.Language; (namespace held by no part)
+// using WorkBook.Settings.Shared; (namespace held by no part)
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DTO.Conversation;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+// using WorkBook.Shared.ServiceModel.DTO.Extensibles; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+// using WorkBook.Shared.ServiceModel.DTO.GlobalSettings; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Job;
+// using WorkBook.Shared.ServiceModel.DTO.Other; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
+// using WorkBook.Shared.ServiceModel.Resolving; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Exceptions;
+// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.PersonalExpense.TimeEntry; (namespace held by no part)
 
 
-namespace FennoRel.PersonalExpense.Module.Services
+namespace WorkBook.PersonalExpense.Module.Services
 {
     #region Defines
 
-    public partial class TimeEntryService : FennoRelService
+    public partial class TimeEntryService : WorkBookService
     {
         public async Task<TimeRegDTO> Patch(TimeEntryPatchRequest request)
         {
             if (request == null) throw new ArgumentNullException("request");
             // Builds the patch state: Original holds the stored entry and Current holds it with
-            // the request's changes applied. Nothing is written until PatchObjectCommit runs.
+            // the request's changes applied. Nothing is written until Execute runs.
             var po = await this.PatchObject<TimeRegDTO>(_userSessionProvider, request.Patch, null);
 
             // The access check uses the stored owner, not the patched one, so the caller must be
@@ -72,7 +72,7 @@ namespace FennoRel.PersonalExpense.Module.Services
                 // A description is required only when the entry has non-zero hours. Null hours
                 // count as zero, so an empty description is accepted on them.
                 if ((po.Current.Hours.GetValueOrDefault() != 0) && (string.IsNullOrEmpty(po.Current.Description)))
-                    throw new FennoRelMessageException(GetMessage(MessageEnum.TimeRegistrationDescRequired), MessageEnum.TimeRegistrationDescRequired);
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.TimeRegistrationDescRequired), MessageEnum.TimeRegistrationDescRequired);
             }
 
             // This is true when any of Description, Hours, TaskId or Billable differs from the
@@ -95,7 +95,7 @@ namespace FennoRel.PersonalExpense.Module.Services
             var employee = await Db.SingleByIdAsync<Employee>(po.Current.ResourceId);
 
 
-            FennoRel.Shared.ServiceModel.DTO.Task.Task task = po.Current.TaskId.HasValue ? await Db.SingleByIdAsync<FennoRel.Shared.ServiceModel.DTO.Task.Task>(po.Current.TaskId) : null;
+            WorkBook.Shared.ServiceModel.DTO.Task.Task task = po.Current.TaskId.HasValue ? await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Task.Task>(po.Current.TaskId) : null;
 
             // Blank or whitespace-only text is stored as null, but only when the patch touched the
             // field. Untouched values keep their stored form.
@@ -106,10 +106,10 @@ namespace FennoRel.PersonalExpense.Module.Services
                 po.Current.InternalDescription = null;
 
             if (po.Current.TaskId.HasValue && task == null)
-                throw new FennoRelServerException("Time registration is invalid; invalid task ID specified");
+                throw new WorkBookServerException("Time registration is invalid; invalid task ID specified");
 
             if (employee == null)
-                throw new FennoRelServerException("Time registration is invalid; invalid employee ID specified");
+                throw new WorkBookServerException("Time registration is invalid; invalid employee ID specified");
 
             int softLockSystemVariable = GetSystemVariable<int>(SystemVariableEnum.TimeRegistrationSoftLock);
 
@@ -119,18 +119,18 @@ namespace FennoRel.PersonalExpense.Module.Services
             // The task's plan must belong to the entry's job. This catches a TaskId patched to a
             // task from another job.
             if ((task != null) && !(await Db.ExistsAsync<JobPlan>(x => x.JobId == po.Current.JobId && x.Id == task.PlanId)))
-                throw new FennoRelServerException("Job ID and task ID do not match. The task must belong to the job");
+                throw new WorkBookServerException("Job ID and task ID do not match. The task must belong to the job");
 
             // When the soft-lock variable is 1, a day with a completed daily approval for this
             // employee is locked against edits.
             if ((softLockSystemVariable == 1) && (await Db.ExistsAsync<TimeRegistrationDailyApproval>(x => x.EmployeeId == employee.Id && x.Date == po.Current.RegistrationDate && x.Completed == true)))
-                throw new FennoRelMessageException(GetMessage(MessageEnum.TimeRegistrationDailyApprovalCategoryLocked), MessageEnum.TimeRegistrationDailyApprovalCategoryLocked);
+                throw new WorkBookMessageException(GetMessage(MessageEnum.TimeRegistrationDailyApprovalCategoryLocked), MessageEnum.TimeRegistrationDailyApprovalCategoryLocked);
 
             // Only the commit runs in the transaction. All checks above happen before it and read
             // outside it.
             await this.CreateTransactionAsync(async () =>
                     {
-                        await this.PatchObjectCommit(po);
+                        await po.Execute();
                     });
 
             // The entry is read again after commit so the response carries stored values such as
