@@ -6,8 +6,8 @@ using System.Data;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Auth;
-using WorkBook.Server.Utility;
+// using WorkBook.Server.Auth; (namespace held by no part)
+// using WorkBook.Server.Utility; (namespace held by no part)
 
 namespace WorkBook.Server.Services.JobBook.JobPrice
 {
@@ -17,7 +17,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 	[RequiresAuthentication]
     public class JobPriceActivityDomainService : WorkBookDomainService<JobPriceDataClassesDataContext>
     {
-        public IQueryable<WorkBook.Server.JobBook.JobPrice.JobPriceActivity> GetJobPriceActivities(int priceId)
+        public IQueryable<WorkBook.Server.Services.JobBook.JobPrice.JobPriceActivity> GetJobPriceActivities(int priceId)
         {
            
            // The sort order sets the sequence for renumbering below, so it must stay deterministic
@@ -31,7 +31,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
             // so stored gaps or duplicates never reach the client.
             int i = 1;
             var f = new List<JobPriceActivity>();
-            foreach (WorkBook.Server.JobBook.JobPrice.JobPriceActivity item in q)
+            foreach (WorkBook.Server.Services.JobBook.JobPrice.JobPriceActivity item in q)
             {
                 // New objects are built so the renumbered LineNum stays off the tracked entities
                 // and is never written back. Fields not listed here reach the client as defaults.
@@ -66,12 +66,12 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
             return f.AsQueryable<JobPriceActivity>();
         }
 
-        public WorkBook.Server.JobBook.JobPrice.JobPriceActivity GetJobPriceActivity(int recId)
+        public WorkBook.Server.Services.JobBook.JobPrice.JobPriceActivity GetJobPriceActivity(int recId)
         {
             return this.DataContext.JobPriceActivities.SingleOrDefault(item => item.RecId == recId);
         }
 
-        public void InsertJobPriceActivity(WorkBook.Server.JobBook.JobPrice.JobPriceActivity priceActivity)
+        public void InsertJobPriceActivity(WorkBook.Server.Services.JobBook.JobPrice.JobPriceActivity priceActivity)
         {
             this.DataContext.JobPriceActivities.InsertOnSubmit(priceActivity);
             this.DataContext.SubmitChanges();
@@ -82,13 +82,13 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
             ProceedJobPrice(priceActivity);
         }
 
-        public void UpdateJobPriceActivity(WorkBook.Server.JobBook.JobPrice.JobPriceActivity currentJobPriceActivity)
+        public void UpdateJobPriceActivity(WorkBook.Server.Services.JobBook.JobPrice.JobPriceActivity currentJobPriceActivity)
         {            
             var action =  CheckUpdate(currentJobPriceActivity);
             this.UpdateJobPriceActivity(currentJobPriceActivity, action);
         }
 
-        public void DeleteJobPriceActivity(WorkBook.Server.JobBook.JobPrice.JobPriceActivity jobPriceActivity)
+        public void DeleteJobPriceActivity(WorkBook.Server.Services.JobBook.JobPrice.JobPriceActivity jobPriceActivity)
         {                                    
             // The deleted line is attached first because each request uses a new context that does
             // not track it yet.
@@ -130,11 +130,11 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
                     where item.InvoiceOnAccountEnabled == true
                     select item;
 
-            IList<WorkBook.Server.JobBook.Act> res = new List<WorkBook.Server.JobBook.Act>();
+            IList<WorkBook.Server.Services.JobBook.JobPrice.Act> res = new List<WorkBook.Server.Services.JobBook.JobPrice.Act>();
             foreach (var item in q)
             {
                 // Only AID and ActTxt are filled, so every other Act field keeps its default.
-                res.Add(new WorkBook.Server.JobBook.Act { AID = item.AID, ActTxt = item.ActTxt});
+                res.Add(new WorkBook.Server.Services.JobBook.JobPrice.Act { AID = item.AID, ActTxt = item.ActTxt});
             }
 
             return res;
@@ -148,11 +148,11 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 
         public IList<JobPriceActDtlResult> GetActDtlbyJobID(int? jobID, int? resID, DateTime? regDate)
         {
-            IList<WorkBook.Server.JobBook.JobPrice.JobPriceActDtlResult> res = new List<WorkBook.Server.JobBook.JobPrice.JobPriceActDtlResult>();
+            IList<WorkBook.Server.Services.JobBook.JobPrice.JobPriceActDtlResult> res = new List<WorkBook.Server.Services.JobBook.JobPrice.JobPriceActDtlResult>();
             return res;
         }
 
-        public IQueryable<WorkBook.Server.JobBook.JobPrice.CustJobPrice> GetCustById(int custId)
+        public IQueryable<WorkBook.Server.Services.JobBook.JobPrice.CustJobPrice> GetCustById(int custId)
         {
             return this.DataContext.CustJobPrices.Where(c => c.CustId == custId);
         }              
@@ -277,7 +277,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
         /// <summary>
         /// The None path does no recalculation; the entity is only attached with its original.
         /// </summary>
-        void UpdateJobPriceActivity(WorkBook.Server.JobBook.JobPrice.JobPriceActivity priceActivity, ActionType action)
+        void UpdateJobPriceActivity(WorkBook.Server.Services.JobBook.JobPrice.JobPriceActivity priceActivity, ActionType action)
         {                     
             switch (action)
             {                
@@ -313,7 +313,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
             this.DataContext.JobPriceActivities.Attach(priceActivity, this.ChangeSet.GetOriginal(priceActivity));
         }
 
-        void ResetFieldsValue(WorkBook.Server.JobBook.JobPrice.JobPriceActivity priceActivity)
+        void ResetFieldsValue(WorkBook.Server.Services.JobBook.JobPrice.JobPriceActivity priceActivity)
         {
             priceActivity.ExtCostCurr = default(Nullable<decimal>);
             priceActivity.TSaleCurr = default(Nullable<decimal>);
@@ -324,10 +324,10 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 
         void OnPriceActivityPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            WorkBook.Server.JobBook.JobPrice.JobPriceActivity priceActivity = sender as WorkBook.Server.JobBook.JobPrice.JobPriceActivity;
+            WorkBook.Server.Services.JobBook.JobPrice.JobPriceActivity priceActivity = sender as WorkBook.Server.Services.JobBook.JobPrice.JobPriceActivity;
             if (priceActivity != null)
             {
-                WorkBook.Server.JobBook.JobPrice.JobPrice jpr = this.DataContext.JobPrices.SingleOrDefault(item => item.PriceId == priceActivity.PriceId);
+                WorkBook.Server.Services.JobBook.JobPrice.JobPrice jpr = this.DataContext.JobPrices.SingleOrDefault(item => item.PriceId == priceActivity.PriceId);
                 if (jpr != null)
                 {
                 }
@@ -341,7 +341,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
         /// both AId and AmtNetCurr is handled only as an activity change. With no original in the
         /// change set, the result is None.
         /// </summary>
-        private ActionType CheckUpdate(WorkBook.Server.JobBook.JobPrice.JobPriceActivity activity)
+        private ActionType CheckUpdate(WorkBook.Server.Services.JobBook.JobPrice.JobPriceActivity activity)
         {
             var origin = this.ChangeSet.GetOriginal(activity);
 
