@@ -6,6 +6,12 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
 using ServiceStack;
 using WorkBook.Jobs.Module;
+using WorkBook.RestEngine.Communication;
+using WorkBook.RestEngine.ServiceTools;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.DTO.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Requests.Job;
@@ -19,10 +25,18 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class JobExpenditureServiceTests
 {
-    /// <summary>Answers the job access check (its handler, 074's JtalteVo, is not built).</summary>
+    /// <summary>Answers the job access check and the job read (their handler, 074's JtalteVo, is not built): job 13 posts time manually.</summary>
     public class JobAccessAnswer : Service
     {
         public bool Get(JobAccessCheckRequest request) => true;
+        public JobViewVisualization Get(JobRequest request) => new JobViewVisualization { Id = request.Id, StatusId = 1, PostMethodTime = request.Id == 13 ? (int)PostMethodTimeEnum.Manual : (int)PostMethodTimeEnum.Allowed };
+    }
+
+    private sealed class Channels : INotificationSinkFactory, INotificationSink
+    {
+        public List<object> Sent { get; } = new();
+        public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
+        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) => Sent.Add(data);
     }
 
     private sealed class JobAccessPlugin : IPlugin
@@ -35,6 +49,7 @@ public class JobExpenditureServiceTests
         var host = new ModuleTestHost(new JobModule(), new JobAccessPlugin());
         host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
         host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
+        host.Container.Register<INotificationSinkFactory>(new Channels());
         return host;
     }
 
@@ -79,5 +94,23 @@ public class JobExpenditureServiceTests
         var insert = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT") && c.CommandText.Contains("\"JobIcSettle\""));
         Assert.Equal(150m, insert.Values["PostCompAmt"]);
         Assert.Equal(4m, insert.Values["VendorHours"]);
+    }
+
+    [Fact]
+    public async Task Hours_move_to_another_job_by_the_procedure_unless_the_target_posts_time_manually_and_the_user_may_not()
+    {
+        using var host = Host();
+
+        await host.SendAsync<object>(new ExpendituresHoursMoveRequest { JobId = 12, MoveToJobId = 14, Explanation = "wrong job", TargetTaskId = 7 }, "POST");
+
+        var move = Assert.Single(host.Connection.Commands);
+        Assert.Equal("JobManTimeregMoveHoursExecute", move.CommandText);
+        Assert.Equal((12, 14, "wrong job", false, 7), ((int)move.Values["JobId"], (int)move.Values["MoveToJobId"], (string)move.Values["ExplainationOfMovement"], (bool)move.Values["UpdateSaleprice"], (int)move.Values["TargetTaskId"]));
+
+        host.Connection.Answer = c => c.CommandText.Contains("BuildNo") ? RecordingConnection.Table(new[] { "BuildNo" }, new object[] { 1010001 })
+            : c.CommandText.Contains("\"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "AllowPostNoLabourByEmployee", "0" })
+            : c.CommandText.Contains("GetMsgTxt") ? RecordingConnection.Table(new[] { "Text" }, new object[] { "No permission" }) : null;
+        await Assert.ThrowsAsync<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(() => host.SendAsync<object>(new ExpendituresHoursMoveRequest { JobId = 12, MoveToJobId = 13 }, "POST"));
+        Assert.DoesNotContain(host.Connection.Commands.Skip(1), c => c.CommandText == "JobManTimeregMoveHoursExecute");
     }
 }

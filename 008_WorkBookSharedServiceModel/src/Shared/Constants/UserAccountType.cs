@@ -66,6 +66,8 @@ namespace WorkBook.Shared.Constants
 		CustomerAdministrator = 108,
 		// A group scheduling resource (GSR: the capacity plan employee that employees' positions point to; 056
 		// CapacityUsedDbContext finds them by this account type): no file shows its id, a value of its own.
-		SchedulingResource = 109
+		SchedulingResource = 109,
+		// 074's JobExpenditureService (as UserAccountTypesEnum.ProjectManager, beside Employee, the basic user): the advanced user.
+		ProjectManager = AdvancedUser
 	}
 }

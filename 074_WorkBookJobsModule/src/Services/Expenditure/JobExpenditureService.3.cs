@@ -5,8 +5,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Conversation.Module.MessagesToUsers;
-using WorkBook.Jobs.Logic.Job;
+// using WorkBook.Conversation.Module.MessagesToUsers; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Job; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
@@ -24,6 +24,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.Task;
+using UserAccountTypesEnum = WorkBook.Shared.Constants.UserAccountType;
 
 namespace WorkBook.Jobs.Module.Services.Expenditure
 {

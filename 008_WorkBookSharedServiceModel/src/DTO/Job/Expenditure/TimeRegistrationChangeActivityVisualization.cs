@@ -38,5 +38,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Expenditure
         /// activity that currently holds the hours.
         /// </summary>
         public int? NewActivityId { get; set; }
+
+        /// <summary>
+        /// Written to each moved time entry's RegTime (074's JobExpenditureService).
+        /// </summary>
+        public int? Seconds { get; set; }
     }
 }

@@ -322,6 +322,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry
         public DateTime PostDate { get; set; }
 
         /// <summary>
+        /// The registered time in seconds; 074's JobExpenditureService sets it when it moves entries to another activity.
+        /// </summary>
+        public int? RegTime { get; set; }
+
+        /// <summary>
         /// Correction Note
         /// </summary>
         [ApiMember(Description = "Correctional note/comment for when the time entry has been to or from a job.",
