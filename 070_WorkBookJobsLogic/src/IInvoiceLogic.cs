@@ -37,5 +37,11 @@ namespace WorkBook.Jobs.Logic
 		/// Removes a single invoice and quote pair. The bool result tells the caller how it went.
 		/// </summary>
 		public Task<bool> DeletePriceQuoteInvoiceLink(int invoiceId, int priceQuoteId);
+
+		/// <summary>
+		/// Creates the invoice of a retainer delivery job (of every such job when jobId is null) once the job has reached
+		/// the status its project's trigger names.
+		/// </summary>
+		public Task CreateInvoiceIfToBeDone(int? jobId);
 	}
 }

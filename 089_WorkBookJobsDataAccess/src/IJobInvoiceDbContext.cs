@@ -27,4 +27,13 @@ public interface IJobInvoiceDbContext
     /// The bool is the outcome of removing a single invoice and price quote link.
     /// </summary>
     Task<bool> DeletePriceQuoteInvoiceLink(int invoiceId, int priceQuoteId);
+    /// <summary>
+    /// The retainer delivery jobs (the one job, or all when jobId is null) that stand at the status their project's
+    /// invoice trigger (enum 1006) names: 2 at status 3 (for invoicing), 3 at status 4 (invoiced/finalized).
+    /// </summary>
+    Task<List<int>> GetDeliveryJobsAtInvoiceTrigger(int? jobId);
+    /// <summary>
+    /// Those of the jobs that have an invoice.
+    /// </summary>
+    Task<List<int>> GetJobsWithInvoice(List<int> jobIds);
 }

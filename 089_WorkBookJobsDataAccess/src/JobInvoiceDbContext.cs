@@ -98,6 +98,29 @@ namespace WorkBook.Jobs.DataAccess
             return await _dbConnector.Db.SelectAsync(query).ConfigureAwait(false);
         }
 
+        public async Task<List<int>> GetDeliveryJobsAtInvoiceTrigger(int? jobId)
+        {
+            var query = _dbConnector.Db.From<Job>();
+            query.Join<Job, CustomerProject>((job, project) => project.Id == job.ProjectId);
+            query.Where<Job, CustomerProject>((job, project) => job.ProjectRetainerDeliveryJob
+                && ((project.ProjectRetainerDeliveryJobInvoiceTrigger == 2 && job.StatusId == 3)
+                    || (project.ProjectRetainerDeliveryJobInvoiceTrigger == 3 && job.StatusId == 4)));
+            if (jobId.HasValue)
+                query.Where<Job>(job => job.Id == jobId.Value);
+            query.Select<Job>(job => job.Id);
+
+            return await _dbConnector.Db.ColumnAsync<int>(query);
+        }
+
+        public async Task<List<int>> GetJobsWithInvoice(List<int> jobIds)
+        {
+            var query = _dbConnector.Db.From<Invoice>()
+                .WBIn<Invoice, List<int>>(x => x.JobId, jobIds)
+                .Select(x => x.JobId);
+
+            return (await _dbConnector.Db.ColumnDistinctAsync<int>(query)).ToList();
+        }
+
         public async Task<bool> DeletePriceQuoteInvoiceLink(int invoiceId, int priceQuoteId)
         {
             // Deleting a link that does not exist removes nothing and still reports true.

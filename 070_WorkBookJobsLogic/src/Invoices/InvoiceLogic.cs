@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.RestEngine.Shared.Configuration;
@@ -200,6 +201,30 @@ namespace WorkBook.Jobs.Logic.Invoices
         public async Task<bool> DeletePriceQuoteInvoiceLink(int invoiceId, int priceQuoteId)
         {
             return await _dbContext.DeletePriceQuoteInvoiceLink(invoiceId, priceQuoteId);
+        }
+
+        /// <summary>
+        /// The project's trigger (enum 1006): 2 invoices the delivery job at status 3 (for invoicing), 3 at status 4
+        /// (invoiced/finalized); 0 (no invoice) and 1 (price quote approved) create none here. A job that already has
+        /// an invoice gets no second one. The invoice has the default type for new invoices and today's date; null
+        /// stands for every delivery job.
+        /// </summary>
+        public async Task CreateInvoiceIfToBeDone(int? jobId)
+        {
+            var jobIds = await _dbContext.GetDeliveryJobsAtInvoiceTrigger(jobId);
+            if (jobIds.Count == 0)
+                return;
+
+            var invoiced = await _dbContext.GetJobsWithInvoice(jobIds);
+            foreach (var id in jobIds.Except(invoiced))
+            {
+                await _workBookResolver.ResolveAsync<Invoice>(new InvoiceNewRequest
+                {
+                    JobId = id,
+                    InvoiceType = _configurationFromDbGetter.GetSystemVariable<int>(SystemVariableEnum.InvoiceCreateNewDefaultType),
+                    InvoiceDate = DateTime.Today
+                }, "PUT");
+            }
         }
     }
 }

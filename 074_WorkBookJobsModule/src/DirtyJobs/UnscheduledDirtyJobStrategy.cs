@@ -13,7 +13,7 @@ using WorkBook.Jobs.Logic;
 using WorkBook.RestEngine.Background;
 using WorkBook.RestEngine.Shared;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.RestEngine.WorkBookService;
+using static WorkBook.RestEngine.WorkBookService;
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;

@@ -4,6 +4,7 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.DataAccess.InterCompanySettlement;
+using WorkBook.Jobs.DataAccess.InterCompanySettlement.DTO;
 using WorkBook.Jobs.Logic;
 using WorkBook.Jobs.Logic.InterCompanySettlements;
 using WorkBook.Jobs.Logic.Invoices;
@@ -20,6 +21,13 @@ using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
+using WorkBook.RestEngine.Background;
+using WorkBook.RestEngine.Db;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using Resource = WorkBook.Shared.ServiceModel.DTO.Resources.Resource;
+using ResourceTypeEnum = WorkBook.Shared.Constants.ResourceType;
 using DirtyJobsHandlers = WorkBook.Jobs.DataAccess.DirtyJobsContext.Handlers;
 using DirtyJobsModel = WorkBook.Jobs.BusinessModel.DirtyJobsContext;
 
@@ -446,6 +454,69 @@ public partial class JtalteVo : WorkBookService
         else
         {
             await _dirtyJobsLogic.UpdateDirtyJobs(jobId);
+        }
+    }
+
+    public async Task Post(UpdateDirtyJobsBackgroundQueueMessage request)
+    {
+        await GetDirtyJobStrategy()
+            .PostAsync(request);
+    }
+
+    /// <summary>
+    ///	Gets the recalculation job figures period.
+    /// </summary>
+    /// <example>GetRecalculationJobFiguresPeriod()</example>
+    /// <returns>
+    ///	Returns the recalculation job figures period.
+    /// </returns>
+    private int GetRecalculationJobFiguresPeriod()
+    {
+        var period = GetSystemVariable<int?>(SystemVariableEnum.RecalculationJobFiguresFrequency);
+        // An unset variable uses the default of 15; a negative value is clamped to 0.
+        return !period.HasValue
+            ? RecalculationJobFiguresFrequencyDefaultValue
+            : Math.Max(0, period.Value);
+    }
+
+    // Temporary until we can complete the C# version.
+    private bool UseSpForUpdateDirtyJobs()
+    {
+        // The stored procedure path is used when the application setting says "Sp" or when any
+        // UseSp header is present, whatever its value.
+        return (_applicationSettings.TryGet("UpdateDirtyJobsExecution", out string updateDirtyJobsExecutionMethod) && updateDirtyJobsExecutionMethod == "Sp")
+            || Request.Headers["UseSp"] != null;
+    }
+
+    // This is a potentially very expensive SP. While it is still faster than the legacy version, 
+    // we should endeavour to replicate in C#.
+    private async Task UpdateDirtyJobsFromSp(int? jobId)
+    {
+        // A null JobId is passed through to the procedure as is.
+        using var cmd = PrimaryDb.SqlProc("UpdateDirtyJobs", new { JobId = jobId, SendResult = true });
+        await cmd.ExecuteNonQueryAsync();
+    }
+
+    /// <summary>
+    /// With the C# settlement switched on, the pending (not posted) settlements of a job billed between companies (of
+    /// every such job when jobId is null) are calculated anew up to today, company by company; the settlement logic
+    /// replaces the pending rows. Jobs with no inter-company billing are left alone.
+    /// </summary>
+    private async Task ManageInterCompanySettlementOfAccruals(int? jobId)
+    {
+        if (!GetSystemVariable<bool>(SystemVariableEnum.UseNewInterCompanyCalculationProcedure))
+            return;
+
+        var query = Db.From<Job>()
+            .Join<Job, JobInterCompanyBilling>((job, billing) => billing.JobId == job.Id);
+        if (jobId.HasValue)
+            query.Where(x => x.Id == jobId.Value);
+        query.Select(x => x.CompanyId);
+
+        var today = _dateTimeProvider.UtcNow;
+        foreach (var companyId in await Db.ColumnDistinctAsync<int>(query))
+        {
+            await _interCompanySettlementLogic.CalculateSettlements(companyId, today, today, jobId: jobId);
         }
     }
 

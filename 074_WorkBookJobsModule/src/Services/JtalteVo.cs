@@ -23,46 +23,6 @@ namespace WorkBook.Jobs.Module.Services
 	[Authenticate]
     public partial class JtalteVo : WorkBookService
     {
-		public async Task Post(UpdateDirtyJobsBackgroundQueueMessage request)
-		{
-			await GetDirtyJobStrategy()
-				.PostAsync(request);
-		}
-
-		/// <summary>
-		///	Gets the recalculation job figures period.
-		/// </summary>
-		/// <example>GetRecalculationJobFiguresPeriod()</example>
-		/// <returns>
-		///	Returns the recalculation job figures period.
-		/// </returns>
-		private int GetRecalculationJobFiguresPeriod()
-		{
-			var period = GetSystemVariable<int?>(SystemVariableEnum.RecalculationJobFiguresFrequency);
-			// An unset variable uses the default of 15; a negative value is clamped to 0.
-			return !period.HasValue
-				? RecalculationJobFiguresFrequencyDefaultValue
-				: Math.Max(0, period.Value);
-		}
-
-		// Temporary until we can complete the C# version.
-		private bool UseSpForUpdateDirtyJobs()
-		{
-			// The stored procedure path is used when the application setting says "Sp" or when any
-			// UseSp header is present, whatever its value.
-			return (_applicationSettings.TryGet("UpdateDirtyJobsExecution", out string updateDirtyJobsExecutionMethod) && updateDirtyJobsExecutionMethod == "Sp")
-				|| Request.Headers["UseSp"] != null;
-		}
-
-		// This is a potentially very expensive SP. While it is still faster than the legacy version, 
-		// we should endeavour to replicate in C#.
-		private async Task UpdateDirtyJobsFromSp(int? jobId)
-		{
-			// A null JobId is passed through to the procedure as is.
-			using var cmd = PrimaryDb.SqlProc("UpdateDirtyJobs", new { JobId = jobId, SendResult = true });
-			await cmd.ExecuteNonQueryAsync();
-		}
-
 		/// <summary>
 		/// Method to get details of a job, or if detailed view is set, get additional details for a job.
 		/// </summary>

@@ -19,7 +19,7 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class InvoiceServiceTests
 {
-    /// <summary>Answers the job access check and the job log the invoice handlers call (their service, 074's JtalteVo, is not built).</summary>
+    /// <summary>Answers the job access check and the job log the invoice handlers call (registered ahead of JobModule, so it answers in place of 074's JtalteVo where JtalteVo is built).</summary>
     public class JobAccessCheckAndLog : Service
     {
         public bool Get(JobAccessCheckRequest request) => true;
@@ -41,7 +41,7 @@ public class InvoiceServiceTests
     [Fact]
     public async Task A_finalized_invoice_takes_only_the_after_dark_fields_and_only_after_dark()
     {
-        using var host = new ModuleTestHost(new JobModule(), new JobAccessCheckPlugin());
+        using var host = new ModuleTestHost(new JobAccessCheckPlugin(), new JobModule());
         Register(host);
         // The invoice is finalized (a number, status 30); every system variable reads "0" (so the layout setting offers no
         // layout fields after dark).

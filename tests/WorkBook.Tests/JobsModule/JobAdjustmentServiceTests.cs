@@ -15,7 +15,7 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class JobAdjustmentServiceTests
 {
-    /// <summary>Answers the job access check the adjustment handlers make first (its service, 074's JtalteVo, is not built).</summary>
+    /// <summary>Answers the job access check the adjustment handlers make first (registered ahead of JobModule, so it answers in place of 074's JtalteVo).</summary>
     public class JobAccessCheck : Service
     {
         public bool Get(JobAccessCheckRequest request) => true;
@@ -29,7 +29,7 @@ public class JobAdjustmentServiceTests
     [Fact]
     public async Task Adjustment_lines_without_an_adjustment_are_the_jobs_lines_not_yet_tied_to_one()
     {
-        using var host = new ModuleTestHost(new JobModule(), new JobAccessCheckPlugin());
+        using var host = new ModuleTestHost(new JobAccessCheckPlugin(), new JobModule());
         host.Connection.Answer = c => c.CommandText.Contains("FROM \"JobAdjustmentLine\"")
             ? RecordingConnection.Table(new[] { "Id", "JobId", "PriceLineId", "CompletionRate" }, new object[] { 3, 12, 40, 0.5m })
             : null;

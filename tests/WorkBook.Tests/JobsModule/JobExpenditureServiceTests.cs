@@ -25,7 +25,7 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class JobExpenditureServiceTests
 {
-    /// <summary>Answers the job access check and the job read (their handler, 074's JtalteVo, is not built): job 13 posts time manually.</summary>
+    /// <summary>Answers the job access check and the job read (registered ahead of JobModule, so it answers in place of 074's JtalteVo where JtalteVo is built): job 13 posts time manually.</summary>
     public class JobAccessAnswer : Service
     {
         public bool Get(JobAccessCheckRequest request) => true;
@@ -46,7 +46,7 @@ public class JobExpenditureServiceTests
 
     private static ModuleTestHost Host()
     {
-        var host = new ModuleTestHost(new JobModule(), new JobAccessPlugin());
+        var host = new ModuleTestHost(new JobAccessPlugin(), new JobModule());
         host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
         host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Container.Register<INotificationSinkFactory>(new Channels());

@@ -17,7 +17,7 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class JobPriceServiceTests
 {
-    /// <summary>Answers the job access check (its handler, 074's JtalteVo, is not built).</summary>
+    /// <summary>Answers the job access check (registered ahead of JobModule, so it answers in place of 074's JtalteVo).</summary>
     public class JobAccessAnswer : Service
     {
         public bool Get(JobAccessCheckRequest request) => true;
@@ -31,7 +31,7 @@ public class JobPriceServiceTests
     [Fact]
     public async Task A_price_quote_is_deleted_by_the_procedure_only_when_no_revision_names_it()
     {
-        using var host = new ModuleTestHost(new JobModule(), new JobAccessPlugin());
+        using var host = new ModuleTestHost(new JobAccessPlugin(), new JobModule());
         var channels = new Channels();
         host.Container.Register<INotificationSinkFactory>(channels);   // where SendToChannel's notifications go
         var revision = true;

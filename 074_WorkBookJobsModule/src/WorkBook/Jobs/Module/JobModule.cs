@@ -24,6 +24,7 @@ namespace WorkBook.Jobs.Module
     {
         public void Register(IAppHost appHost)
         {
+            appHost.RegisterService(typeof(JtalteVo));
             appHost.RegisterService(typeof(JobArchiveService));
             appHost.RegisterService(typeof(JobFavouriteService));
             appHost.RegisterService(typeof(LogService));
