@@ -270,5 +270,152 @@ namespace WorkBook.FinanceAdministration.Module.Services
 
         }
 
+
+    [RequiredRole(AdminUserRole.DeveloperAndDataAdministrator)]
+    public async Task<List<SalesTaxCodeAccount>> Put(SalesTaxCodeAccountPutRequest request)
+    {
+      await CheckForFinanceAccessInAnyCompanyAsync(request.CompanyId);
+
+      //Check Activity Exists
+      if (!await Db.ExistsAsync(Db.From<Activity>().Where(x => x.Id == request.ActivityId)))
+      {
+        throw new WorkBookServerException("ActivityId does not exist");
+      }
+
+      //Check MOMS Exists
+      if (!await Db.ExistsAsync(Db.From<WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VatCalculation.TransactionVatCalculationMethod>().Where(x => x.Id == request.MomsCodeId)))
+      {
+        throw new WorkBookServerException("MomsCodeId does not exist");
+      }
+
+      //Check SalesTaxCode Exists
+      if (!await Db.ExistsAsync(Db.From<SalesTaxCodeDTO>().Where(x => x.Id == request.TaxCodeId)))
+      {
+        throw new WorkBookServerException("TaxCodeId does not exist");
+      }
+
+      if (!EnumValueCheck(WBEnumsEnum.UsedOnEnum, request.UsedOnEnum))
+      {
+        throw new WorkBookServerException(string.Format("See enum {0} for valid UsedOn enum.", (int)WBEnumsEnum.UsedOnEnum));
+      }
+
+      //Check Debtor
+      if (request.DebtorAccountId != null)
+      {
+        if (!await Db.ExistsAsync(Db.From<FinanceAccount>().Where(x => x.Id == request.DebtorAccountId && x.CompanyId == request.CompanyId)))
+        {
+          throw new WorkBookServerException("DebtorAccount does not exist");
+        }
+      }
+
+      //Check Creditor
+      if (request.CreditorAccountId != null)
+      {
+        if (!await Db.ExistsAsync(Db.From<FinanceAccount>().Where(x => x.Id == request.CreditorAccountId && x.CompanyId == request.CompanyId)))
+        {
+          throw new WorkBookServerException("CreditorAccount does not exist");
+        }
+      }
+
+      SqlParametersValidator.ValidateDateTime(request.ValidFrom, nameof(request.ValidFrom));
+
+      if (request.CostCenterIdGroup.Any())
+      {
+        if (request.CostCenterIdGroupMonths == null ||
+            request.CostCenterIdGroupMonths.Count() < request.CostCenterIdGroup.Length ||
+            request.CostCenterIdGroupMonths.Any(x => x < 0))
+        {
+          throw new WorkBookServerException("CostCenterIdGroupMonths must contain a non-negative number of months for each CostCenterIdGroup");
+        }
+      }
+
+      var activities = await Db.WBSelectAsync(Db.WBIn(Db.From<SalesTaxCodeActivity>(),
+                                                      x => x.ActivityId,
+                                                      request.Activities));
+
+      activities.ForEach(x => x.ActivityId = null);
+      await Db.UpdateRangeAsync(activities);
+      await Db.DeleteByIdsAsync<SalesTaxCodeActivity>(activities.Select(x => x.Id));
+
+      foreach (var item in request.Activities)
+      {
+        item.UsedOnEnum = request.UsedOnEnum;
+      }
+
+      await Db.InsertAllAsync(request.Activities);
+
+      List<SalesTaxCodeAccount> salesTaxCodeAccounts = [];
+
+      var costCenterGroupCounter = 0;
+      var costCenterCountOnCurrentCostCenterGroup = request.CostCenterIdGroup.Any() ? request.CostCenterIdGroup[costCenterGroupCounter] : 0;
+      var costCenterCounter = 0;
+      for (DateTime date = request.ValidFrom; date <= DateTime.Now; date = date.AddMonths(1))
+      {
+        foreach (var costCenterId in request.CostCenterId)
+        {
+          salesTaxCodeAccounts.Add(new SalesTaxCodeAccount()
+          {
+            CompanyId = request.CompanyId,
+            TaxCodeId = request.TaxCodeId,
+            ActivityId = request.ActivityId,
+            ProductId = request.ProductId,
+            ProjectId = request.ProjectId,
+            CostCenterId = costCenterId,
+            MomsCodeId = request.MomsCodeId,
+            DebtorAccountId = request.DebtorAccountId,
+            CreditorAccountId = request.CreditorAccountId,
+            ValidFrom = date,
+            UsedOnEnum = request.UsedOnEnum
+          });
+
+          if (request.CostCenterIdGroup.Any() && ++costCenterCounter >= costCenterCountOnCurrentCostCenterGroup)
+          {
+            date = date.AddMonths(request.CostCenterIdGroupMonths[costCenterGroupCounter]);
+
+            if (++costCenterGroupCounter >= request.CostCenterIdGroup.Length)
+            {
+              costCenterGroupCounter = 0;
+            }
+
+            costCenterCountOnCurrentCostCenterGroup = request.CostCenterIdGroup[costCenterGroupCounter];
+            costCenterCounter = 0;
+          }
+        }
+      }
+
+      await CreateTransactionAsync(async () =>
+      {
+        var dbSalesTaxCodeAccounts = await Db.WBSelectAsync(Db.WBIn(Db.From<SalesTaxCodeAccount>()
+                                                                      .WithTableHint(SqlServerTableHint.Serializable),
+                                                                     x => x.TaxCodeId,
+                                                                     [request.TaxCodeId])
+                                                              .WBIn(x => x.CompanyId,
+                                                                    [request.CompanyId])
+                                                              .Where(x => x.MomsCodeId != request.MomsCodeId &&
+                                                                          x.TaxCodeId == request.TaxCodeId &&
+                                                                          x.CompanyId == request.CompanyId &&
+                                                                          x.ActivityId == request.ActivityId &&
+                                                                          x.ProductId == request.ProductId &&
+                                                                          x.ProjectId == request.ProjectId &&
+                                                                          x.ValidFrom == request.ValidFrom));
+
+        foreach (var item in dbSalesTaxCodeAccounts)
+        {
+          item.MomsCodeId = request.MomsCodeId;
+        }
+
+        await Db.InsertAllAsync(salesTaxCodeAccounts);
+
+        if (dbSalesTaxCodeAccounts.Count > 0)
+          await Db.UpdateRangeAsync(dbSalesTaxCodeAccounts);
+      });
+
+      foreach (var item in salesTaxCodeAccounts)
+      {
+        SendToChannel(new SalesTaxCodeAccountNotification(item, WorkBook.Shared.Constants.NotificationType.Update));
+      }
+
+      return salesTaxCodeAccounts;
+    }
     }
 }
