@@ -7,6 +7,8 @@ using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 // using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReconciliationMatch; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests;
@@ -217,6 +219,98 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             // Period rows with no matching default keep their own Responsible. Default rows
             // themselves are not returned unless the requested period id is 0.
             return FinancePeriodDatas;
+        }
+
+        [RequiredRole("2")]
+        public async Task Post(FinancePeriodCheckListsInitializeRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId, true);
+
+            using (IDbCommand sp = Db.SqlProc("FinPeriodCheckListInitialize", new
+            {
+                UserId = UserSession.UserId,
+                request.CompanyId,
+                request.Id,
+                request.AddMissingLines,
+            }))
+                await sp.ExecuteNonQueryAsync();
+        }
+
+        /// <summary>
+        /// Helper to get new check number for a financial period for a company
+        /// </summary>
+        /// <param name="periodId"></param>
+        /// <param name="companyId"></param>
+        /// <returns></returns>
+        private async Task<int> getNewCheckNumber(int periodId, int companyId) {
+
+            // Check numbers are not unique - they are used as a sequence for each periodId
+            // so we need to make it unique for the company id
+
+            SqlExpression<FinancePeriodCheckList> q = Db.From<FinancePeriodCheckList>();
+            q.Where(x => x.FinancePeriodId == periodId && x.CompanyId == companyId);
+            q.OrderByDescending(x => x.CheckNumber);
+
+            // The query is ordered by CheckNumber descending, so the single row taken is the
+            // highest. One more than it becomes the next number, or 1 when the period has no
+            // checks. For example, checks 1, 2 and 5 give 6. Two concurrent creates can compute
+            // the same number.
+            FinancePeriodCheckList existing = await Db.SingleAsync(q);
+
+            return existing == null ? 1 : existing.CheckNumber + 1;
+        }
+
+        /// <summary>
+        /// Create a finance period check list record
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        [RequiredRole("2")]
+        public async Task<FinancePeriodCheckList> Put(FinancePeriodCheckListPutRequest request) {
+            // A FinancePeriodId of 0 or less is not checked against FinancePeriod, so default rows
+            // (period 0) can be created.
+            if (request.FinancePeriodId > 0 && (!await Db.ExistsAsync<FinancePeriod>(period => period.Id == request.FinancePeriodId))) {
+                throw new WorkBookServerException(GetMessage(MessageEnum.FinanceInvalidFinancePeriodID));
+            }
+
+            if (!await Db.ExistsAsync<Company>(company => company.Id == request.CompanyId)) {
+                throw new WorkBookServerException(GetMessage(MessageEnum.CompanyNotFound));
+            }
+
+            // Check access to finance module for company
+            await this.CheckAccessToFinance(request.CompanyId);
+
+            // A null CheckNumber fails no comparison here. It is generated later by
+            // getNewCheckNumber.
+            if (request.CheckNumber < 1) {
+                throw new WorkBookServerException(GetMessage(MessageEnum.CheckIsNotValid));
+            }
+
+            if (request.Responsible != null && (!await Db.ExistsAsync<Resource>(res => res.Id == request.Responsible))) {
+                throw new WorkBookServerException(GetMessage(MessageEnum.ResourceNotFound));
+            }
+            
+            if (request.DueDate != null) {
+                SqlParametersValidator.ValidateDateTime(request.DueDate, nameof(request.DueDate));
+            }
+
+            // Active defaults to true when it is not given. UpdateType and the audit fields are
+            // not set on create.
+            FinancePeriodCheckList newChecklist = new FinancePeriodCheckList {
+                FinancePeriodId = request.FinancePeriodId,
+                CompanyId = request.CompanyId,
+                CheckNumber = request.CheckNumber ?? await getNewCheckNumber(request.FinancePeriodId, request.CompanyId),
+                CheckDescription = request.CheckDescription,
+                Active = request.Active == null ? true : (bool)request.Active,
+                DueDate = request.DueDate,
+                Responsible = request.Responsible
+            };
+
+            int newId = (int)await Db.InsertAsync(newChecklist, selectIdentity: true);
+
+            // The new row is re-read through the single-item request so the caller receives the
+            // stored record.
+            return await ResolveAsync<FinancePeriodCheckList>(new FinancePeriodCheckListRequest { Id = newId });
         }
 	}
 }

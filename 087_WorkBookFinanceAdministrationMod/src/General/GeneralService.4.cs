@@ -355,21 +355,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             return await Db.SingleByIdAsync<FinancePeriodCheckList>(request.Id);
         }
 
-        [RequiredRole("2")]
-        public async Task Post(FinancePeriodCheckListsInitializeRequest request)
-        {
-            await CheckAccessToFinance(request.CompanyId, true);
-
-            using (IDbCommand sp = Db.SqlProc("FinPeriodCheckListInitialize", new
-            {
-                UserId = UserSession.UserId,
-                request.CompanyId,
-                request.Id,
-                request.AddMissingLines,
-            }))
-                await sp.ExecuteNonQueryAsync();
-        }
-
         #endregion Financial period check list
     }
 }
