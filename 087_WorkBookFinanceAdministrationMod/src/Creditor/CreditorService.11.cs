@@ -38,6 +38,38 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor;
 
 public partial class CreditorService : WorkBookService
 {
+    private readonly IDateTimeProvider _dateTimeProvider;
+    private readonly IPageroInboundInvoiceLogic _pageroInboundInvoiceLogic;
+
+    /// <summary>
+    /// The dependencies for incoming invoice handling are built here from the base service's
+    /// members.
+    /// </summary>
+    public CreditorService(IDateTimeProvider dateTimeProvider) : base()
+    {
+        _dateTimeProvider = dateTimeProvider;
+        // One FinanceDocumentsService instance is shared by the conversation service and the
+        // inbound invoice logic.
+        var _financeDocumentsService = new FinanceDocumentsService(_runInProcessExecutor, _workbookResolver, _configurationFromDb);
+        _pageroInboundInvoiceLogic = new PageroInboundInvoiceLogic(new PageroClientFactory(),
+            new PageroAuthenticationLogic(_workbookResolver, _runInProcessExecutor, _dbConnector, new PageroOauth2ClientAdapter()),
+            _messageProvider,
+            new FinanceConversationService(_workbookResolver, _configurationFromDb, _dbConnector, _runInProcessExecutor,
+            new UserRepository(_dbConnector),
+            _financeDocumentsService),
+            new SPExecutor(_dbConnector),
+            new FinanceRepositoriesContainer(_dbConnector, _workbookResolver),
+            _workbookResolver,
+            _runInProcessExecutor,
+            _dbConnector,
+            _connectionReuser,
+            new PageroInboundInvoiceDataLogic(new PageroInboundInvoiceDataRepository(_dbConnector), _settingsAccessChecker),
+            _configurationFromDb,
+            new PageroAgentsService(_runInProcessExecutor, _workbookResolver),
+            _financeDocumentsService,
+            _applicationSettings);
+    }
+
     [RequiredRole("2")]
     public async Task<string> Get(CreditorInvoiceGeneratePaymentIdentificationNumberRequest request)
     {
@@ -142,12 +174,6 @@ public partial class CreditorService : WorkBookService
         }
 
         return response;
-    }
-
-    [RequiredRole("2")]
-    public async Task<FinanceJournalPaymentFile> Patch(FinanceJournalPaymentFilePatchRequest request)
-    {
-        return await (await this.PatchObject<FinanceJournalPaymentFile>(_userSessionProvider, request.Patch)).Execute(true);
     }
 
     [RequiredRole("2")]
@@ -283,30 +309,6 @@ public partial class CreditorService : WorkBookService
         if (await Db.ExistsAsync(query) == false)
         {
             throw MessageException(MessageEnum.SalesTaxCodeNotValidForUnit);
-        }
-    }
-
-    private async Task validatePaymentDefinitionId(int companyId, int paymentModeId)
-    {
-        // The lookup is by payment mode id alone, so the company is compared only afterwards. The
-        // checks run in order: not found, then wrong company, then inactive.
-        var paymentMode = await Db.SingleAsync<PaymentModeCreditorCompany>(x =>
-            x.PaymentModeId == paymentModeId);
-
-        if (paymentMode == null)
-        {
-            throw MessageException(MessageEnum.PaymentModeNotFound);
-        }
-
-        if (companyId != paymentMode.CompanyId)
-        {
-            throw new WorkBookServerException(
-                "Company Id for the payment mode does not match the company Id of the creditor.");
-        }
-
-        if (!paymentMode.Active)
-        {
-            throw MessageException(MessageEnum.PaymentModeIsLocked);
         }
     }
 

@@ -27,6 +27,20 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor;
 
 public partial class CreditorService : WorkBookService
 {
+    public async Task<FinancialPartner?> Patch(CreditorPatchRequest request)
+    {
+        // External callers get every override off: company access check, account number change
+        // and holding account edit.
+        return await patchInternalRequest(request, false, false, false, false);
+    }
+
+    public async Task<FinancialPartner?> Patch(CreditorPatchInternalRequest request)
+    {
+        // Only in-process callers may pass the override flags carried by this request.
+        if (!Request.IsInProcessRequest()) throw new WorkBookServerException("Access denied!");
+        return await patchInternalRequest(new CreditorPatchRequest { Patch = request.Patch }, true, request.SkipCompanyAccessCheck, request.AllowChangeAccountNumber, request.AllowEditHoldingAccount);
+    }
+
 
 
     #region Privates

@@ -3,21 +3,23 @@ using System.Security.Cryptography;
 using System.Text;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.BusinessModel.Creditor;
+// using WorkBook.FinanceAdministration.BusinessModel.Creditor; (namespace held by no part)
 using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Constants;
-using WorkBook.Shared.ServiceModel.DTO.Finance;
+// using WorkBook.Shared.ServiceModel.DTO.Finance; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Balance;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Balance; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdmininstration.Account;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdmininstration.Account; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Creditor
@@ -112,7 +114,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
         /// </summary>
         /// <param name="request">The creation request, which includes parameters such as company ID, payment mode ID, currency ID, payment until date, and other relevant fields.</param>
         /// <returns>Returns the ID of the newly created creditor payment.</returns>  
-        public async Task<int> Post(FinancialPartnerPayableHeaderCreateRequest request)
+        public async Task<int> Put(FinancialPartnerPayableHeaderCreateRequest request)
         {
             await this.CheckAccessToFinance(request.CompanyId);
             // tjek for forespørgslens rigtighed
@@ -152,6 +154,36 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                 });
 
                 return id;
+            }
+        }
+
+        [RequiredRole("2")]
+        public async Task<FinanceJournalPaymentFile> Patch(FinanceJournalPaymentFilePatchRequest request)
+        {
+            return await (await this.PatchObject<FinanceJournalPaymentFile>(_userSessionProvider, request.Patch)).Execute(true);
+        }
+
+        private async Task validatePaymentDefinitionId(int companyId, int paymentModeId)
+        {
+            // The lookup is by payment mode id alone, so the company is compared only afterwards. The
+            // checks run in order: not found, then wrong company, then inactive.
+            var paymentMode = await Db.SingleAsync<PaymentModeCreditorCompany>(x =>
+                x.PaymentModeId == paymentModeId);
+
+            if (paymentMode == null)
+            {
+                throw MessageException(MessageEnum.PaymentModeNotFound);
+            }
+
+            if (companyId != paymentMode.CompanyId)
+            {
+                throw new WorkBookServerException(
+                    "Company Id for the payment mode does not match the company Id of the creditor.");
+            }
+
+            if (!paymentMode.Active)
+            {
+                throw MessageException(MessageEnum.PaymentModeIsLocked);
             }
         }
     }

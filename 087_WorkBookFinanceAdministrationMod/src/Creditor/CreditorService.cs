@@ -4,81 +4,51 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.BusinessModel.CreditorInv.CreditorInvoiceDefinition.CreditorPayment;
-using WorkBook.FinanceAdministration.BusinessModel.CreditorInv.CreditorInvoiceDefinition.IncomingInvoiceData;
-using WorkBook.FinanceAdministration.BusinessModel.CreditorInv.CreditorInvoiceDefinition.PaymentType;
-using WorkBook.FinanceAdministration.BusinessModel.Posting;
+// using WorkBook.FinanceAdministration.BusinessModel.CreditorInv.CreditorInvoiceDefinition.CreditorPayment; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.CreditorInv.CreditorInvoiceDefinition.IncomingInvoiceData; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.CreditorInv.CreditorInvoiceDefinition.PaymentType; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.Posting; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.FinanceAccount;
-using WorkBook.FinanceAdministration.DataAccess.Repositories.Posting;
+// using WorkBook.FinanceAdministration.DataAccess.Repositories.Posting; (namespace held by no part)
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Pagero;
-using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PageroInboundInvoice;
+// using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PageroInboundInvoice; (namespace only in files left out of the build)
 using WorkBook.FinanceAdministration.Logic.External;
 using WorkBook.FinanceAdministration.Logic.External.ConversationService;
 using WorkBook.FinanceAdministration.Logic.External.PageroAgents;
-using WorkBook.FinanceAdministration.Logic.Mappers;
-using WorkBook.FinanceAdministration.Logic.Posting;
-using WorkBook.FinanceAdministration.Logic.Shared;
-using WorkBook.Integration.Pagero.Logic.Client;
-using WorkBook.Integration.Pagero.Logic.Client.PageroClient;
+// using WorkBook.FinanceAdministration.Logic.Mappers; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Posting; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Shared; (namespace only in files left out of the build)
+// using WorkBook.Integration.Pagero.Logic.Client; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.Client.PageroClient; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Extensions.Finance;
-using WorkBook.RestEngine.Filters;
-using WorkBook.RestEngine.Middleware;
+// using WorkBook.RestEngine.Extensions.Finance; (namespace held by no part)
+// using WorkBook.RestEngine.Filters; (namespace held by no part)
+// using WorkBook.RestEngine.Middleware; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Media.Extensions;
+// using WorkBook.Shared.Media.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PostingRule;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PostingRule; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Providers;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.AccountsReceivablePayable;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.AccountsReceivablePayable; (namespace held by no part)
 using WorkBook.Utility.Oauth2Connection.Impl;
+using BasicUserRoles = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Creditor
 {
     [Authenticate]
     public partial class CreditorService : WorkBookService
     {
-        private readonly IDateTimeProvider _dateTimeProvider;
-        private readonly IPageroInboundInvoiceLogic _pageroInboundInvoiceLogic;
-
-        /// <summary>
-        /// The dependencies for incoming invoice handling are built here from the base service's
-        /// members.
-        /// </summary>
-        public CreditorService(IDateTimeProvider dateTimeProvider) : base()
-        {
-            _dateTimeProvider = dateTimeProvider;
-            // One FinanceDocumentsService instance is shared by the conversation service and the
-            // inbound invoice logic.
-            var _financeDocumentsService = new FinanceDocumentsService(_runInProcessExecutor, _workbookResolver, _configurationFromDb);
-            _pageroInboundInvoiceLogic = new PageroInboundInvoiceLogic(new PageroClientFactory(),
-                new PageroAuthenticationLogic(_workbookResolver, _runInProcessExecutor, _dbConnector, new PageroOauth2ClientAdapter()),
-                _messageProvider,
-                new FinanceConversationService(_workbookResolver, _configurationFromDb, _dbConnector, _runInProcessExecutor,
-                new UserRepository(_dbConnector),
-                _financeDocumentsService),
-                new SPExecutor(_dbConnector),
-                new FinanceRepositoriesContainer(_dbConnector, _workbookResolver),
-                _workbookResolver,
-                _runInProcessExecutor,
-                _dbConnector,
-                _connectionReuser,
-                new PageroInboundInvoiceDataLogic(new PageroInboundInvoiceDataRepository(_dbConnector), _settingsAccessChecker),
-                _configurationFromDb,
-                new PageroAgentsService(_runInProcessExecutor, _workbookResolver),
-                _financeDocumentsService,
-                _applicationSettings);
-        }
-
         /// <summary>
         /// Returns a FinancialPartner query limited to companies where the given resource has
         /// AllowFinance set. The resource defaults to the session user when none is passed.
@@ -227,7 +197,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             var result = await this.getAccountReceivablePayableBalanceVisualizationAsync(request.Id);
             // A missing account is passed on as null. A debtor account is an error, not a result.
             if (result == null) return null;
-            if (result.ArpAccountType == AccountType.Debtor) throw new WorkBookServerException("Account is a debtor. Validate input or use DebtorBalenceRequest instead.");
+            if (result.ArpAccountType == (int)AccountType.Debtor) throw new WorkBookServerException("Account is a debtor. Validate input or use DebtorBalenceRequest instead.");
             return result;
         }
 
@@ -263,20 +233,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             query.Where<FinancialPartner>(x => x.SupplierResourceID == request.Id);
             query.OrderBy<FinancialPartner>(x => x.SupplierResourceID);
             return await Db.SelectAsync<CreditorSupplierVisualization>(query);
-        }
-
-        public async Task<FinancialPartner?> Patch(CreditorPatchRequest request)
-        {
-            // External callers get every override off: company access check, account number change
-            // and holding account edit.
-            return await patchInternalRequest(request, false, false, false, false);
-        }
-
-        public async Task<FinancialPartner?> Patch(CreditorPatchInternalRequest request)
-        {
-            // Only in-process callers may pass the override flags carried by this request.
-            if (!Request.IsInProcessRequest()) throw new WorkBookServerException("Access denied!");
-            return await patchInternalRequest(new CreditorPatchRequest { Patch = request.Patch }, true, request.SkipCompanyAccessCheck, request.AllowChangeAccountNumber, request.AllowEditHoldingAccount);
         }
     }
 }

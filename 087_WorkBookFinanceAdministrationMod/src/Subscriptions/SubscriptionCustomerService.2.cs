@@ -9,25 +9,25 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Languages;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Languages; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtors;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtors; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Inventory;
+// using WorkBook.Shared.ServiceModel.Inventory; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Debtors;
-using WorkBook.Shared.ServiceModel.Requests.Finance;
+// using WorkBook.Shared.ServiceModel.Requests.Debtors; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Finance; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscriptions;
-using WorkBook.Shared.ServiceModel.Requests.Inventory;
+// using WorkBook.Shared.ServiceModel.Requests.Inventory; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Template;
+// using WorkBook.Shared.ServiceModel.Template; (namespace held by no part)
 using static WorkBook.RestEngine.Patching.PatchDataObjectExtensions;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
@@ -37,65 +37,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
     /// </summary>
     public partial class SubscriptionCustomerService : WorkBookService
     {
-        /// <summary>
-        /// Copies the subscription's default items onto one customer subscription. Items with a
-        /// null Quantity are left out. Inserts are not checked for duplicates, so calling this
-        /// twice for the same pair doubles the items.
-        /// </summary>
-        private async Task DefaultSubscriptionCustomerItemAdd(int subscriptionId, int subscriptionCustomerId)
-        {
-            // The read happens before the transaction, and only the inserts are grouped. An empty
-            // result inserts nothing.
-            var subsItems = await Db.SelectAsync(Db.From<SubscriptionItemList>().Where(x => x.SubscriptionId == subscriptionId && x.Quantity != null));
-
-            await CreateTransactionAsync(async () =>
-            {
-                foreach (var subsItem in subsItems)
-                {
-                    SubscriptionCustomerItem subscriptionCustomerItem = new SubscriptionCustomerItem();
-
-                    subscriptionCustomerItem.SubscriptionCustomerId = subscriptionCustomerId;
-                    subscriptionCustomerItem.ItemId = subsItem.ItemId;
-                    subscriptionCustomerItem.Quantity = subsItem.Quantity;
-                    subscriptionCustomerItem.CurrencyId = subsItem.CurrencyId;
-                    // The one-off default price becomes Price, and the default subscription fee
-                    // becomes Fee.
-                    subscriptionCustomerItem.Price = subsItem.DefaultPriceOneOff;
-                    subscriptionCustomerItem.Fee = subsItem.DefaultSubscriptionFeePrice;
-                    subscriptionCustomerItem.Dependent = subsItem.Dependent;
-                    subscriptionCustomerItem.PriceModel = subsItem.PriceModel;
-                    subscriptionCustomerItem.CostPrice = subsItem.CostPrice;
-                    subscriptionCustomerItem.CreditorId = subsItem.CreditorId;
-                    subscriptionCustomerItem.MinimumQuantity = subsItem.MinimumQuantity;
-                    subscriptionCustomerItem.Deleted = false;
-                    
-                    await Db.InsertAsync(subscriptionCustomerItem);
-                }
-            });
-        }
-
-        /// <summary>
-        /// Copies every dimension of the subscription onto the customer subscription, all in one
-        /// transaction. There is no filter here and no duplicate check.
-        /// </summary>
-        private async Task DefaultSubscriptionCustomerDimensionAdd(int subscriptionId, int subscriptionCustomerId)
-        {
-            var subsDims = await Db.SelectAsync(Db.From<SubscriptionDimension>().Where(x => x.SubscriptionId == subscriptionId));
-
-            await CreateTransactionAsync(async () =>
-            {
-                foreach (var subsDim in subsDims)
-                {
-                    SubscriptionCustomerDimension subscriptionCustomerDimension = new SubscriptionCustomerDimension();
-                    subscriptionCustomerDimension.SubscriptionCustomerId = subscriptionCustomerId;
-                    subscriptionCustomerDimension.DimensionId = subsDim.DimensionId;
-                    subscriptionCustomerDimension.DimensionValue = subsDim.DimensionValue;
-
-                    await Db.InsertAsync(subscriptionCustomerDimension);
-                }
-            });
-        }
-
         /// <summary>
         /// Patch an existing <see cref="SubscriptionCustomer"/> on <see cref="HttpMethods.Patch"/> partial update
         /// </summary>
@@ -117,7 +58,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
         [RequiredRole("2")]
         public async Task<SubscriptionCustomer> Patch(SubscriptionCustomerPatchRequest request)
         {
-            var partialPatch = await PatchObject<SubscriptionCustomer>(this, _userSessionProvider, request.Patch);
+            var partialPatch = await PatchDataObjectExtensions.PatchObject<SubscriptionCustomer>(this, _userSessionProvider, request.Patch);
 
             // The result is thrown away. This call runs the same lookup and access checks as a
             // plain read, so a patch to a subscription the caller can't read fails before any
@@ -550,7 +491,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
         [RequiredRole("2")]
         public async Task<SubscriptionCustomerNote> Patch(SubscriptionCustomerNotePatchRequest request)
         {
-            var patchObject = await PatchObject<SubscriptionCustomerNote>(this, _userSessionProvider, request.Patch);
+            var patchObject = await PatchDataObjectExtensions.PatchObject<SubscriptionCustomerNote>(this, _userSessionProvider, request.Patch);
 
             patchObject.CheckForAllowedChanges(x => new
             {

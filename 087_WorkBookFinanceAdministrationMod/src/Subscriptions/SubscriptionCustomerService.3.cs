@@ -7,8 +7,8 @@ using System.Threading.Tasks;
 using Microsoft.Data.SqlClient;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ExtensionMethods.Assembler;
-using WorkBook.Shared.ExtensionMethods.ConversionMethods;
+// using WorkBook.Shared.ExtensionMethods.Assembler; (namespace held by no part)
+// using WorkBook.Shared.ExtensionMethods.ConversionMethods; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions;
@@ -21,7 +21,7 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.Validation;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
-using WorkBook.Shared.ServiceModel.Exceptions.FinanceAdministration.SubscriptionCustomer;
+// using WorkBook.Shared.ServiceModel.Exceptions.FinanceAdministration.SubscriptionCustomer; (namespace held by no part)
 using WorkBook.RestEngine;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions;
@@ -87,11 +87,11 @@ public partial class SubscriptionCustomerService : WorkBookService
     [RequiredRole("2")]
     public async Task<List<SubscriptionCustomerItemHistoryLogVisualization>> Get(SubscriptionCustomerHistoryLogVisualizationRequest request)
     {
-        await Get(new SubscriptionCustomerRequest { Id = request.SubscriptionCustomerId });
+        await Get(new SubscriptionCustomerRequest { Id = request.Id });
 
         var query = Db.From<SubscriptionCustomerItemHistoryLogVisualization>();
 
-        query.Where(x => x.SubscriptionCustomerId == request.SubscriptionCustomerId);
+        query.Where(x => x.SubscriptionCustomerId == request.Id);
 
         // Newest changes first.
         query.OrderByDescending(x => x.UpdateDate);

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.Utility.Abstractions;
-using WorkBook.FinanceAdministration.Logic.BusinessLogic.Subscriptions;
+// using WorkBook.FinanceAdministration.Logic.BusinessLogic.Subscriptions; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
@@ -160,7 +160,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
         #endregion
         private async Task<List<SubscriptionCustomerItem>> getSubscriptionCustomerItems(int? subscriptionCustomerId, bool includeDeleted, int? subscriptionCustomerItemId, bool filterOnQuantity = false)
         {
-            var customerItemQuery = Db.From<SubscriptionCustomerItem>().LeftJoin<SubscriptionCustomerItem, Shared.ServiceModel.DTO.Item.Item>().Where(x => x.SubscriptionCustomerId == subscriptionCustomerId);
+            var customerItemQuery = Db.From<SubscriptionCustomerItem>().LeftJoin<SubscriptionCustomerItem, SubscriptionItem>().Where(x => x.SubscriptionCustomerId == subscriptionCustomerId);
 
             if (!includeDeleted)
                 customerItemQuery = customerItemQuery.And(x => x.Deleted == false);

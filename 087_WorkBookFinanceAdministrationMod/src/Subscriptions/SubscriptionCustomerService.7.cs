@@ -4,36 +4,38 @@ using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.IO;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.BusinessModel.Sales;
+// using WorkBook.FinanceAdministration.BusinessModel.Sales; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess;
 using WorkBook.FinanceAdministration.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.ServiceModel.DTO.Condition;
+// using WorkBook.Shared.ServiceModel.DTO.Condition; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions;
-using WorkBook.FinanceAdministration.BusinessModel.Products;
-using WorkBook.Integration.Pagero.Logic;
+// using WorkBook.FinanceAdministration.BusinessModel.Products; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
 using WorkBook.Utility;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscriptions;
-using WorkBook.Shared.ServiceModel.Result.Tracking;
-using WorkBook.Shared.ServiceModel.Requests.Common.Tracking;
+// using WorkBook.Shared.ServiceModel.Result.Tracking; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Common.Tracking; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Constants;
+// using WorkBook.Constants; (namespace held by no part)
 using CsvHelper;
 using System.Formats.Asn1;
-using WorkBook.FinanceAdministration.DataAccess.Sales;
-using WorkBook.Shared.ServiceModel.DTO.MultiCurrency;
+// using WorkBook.FinanceAdministration.DataAccess.Sales; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.MultiCurrency; (namespace held by no part)
 using WorkBook.Shared.Media;
 using WorkBook.StorageProvider;
-using WorkBook.FinanceAdministration.DataAccess.Subscriptions;
-using WorkBook.Configuration;
+// using WorkBook.FinanceAdministration.DataAccess.Subscriptions; (namespace held by no part)
+// using WorkBook.Configuration; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Requests.Resources;
 using ServiceStack.Text;
-using WorkBook.FinanceAdministration.DataAccess.PricingRule;
+// using WorkBook.FinanceAdministration.DataAccess.PricingRule; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
 {
@@ -51,64 +53,6 @@ public partial class SubscriptionCustomerService : WorkBookService
         });
     }
 
-     public async Task<GenericBoolResponse> Delete(SubscriptionCustomerNoteDeleteRequest request)
-    {
-        // The result is not used, so this lookup only applies whatever checks Get runs for a note
-        // request before the delete.
-        var customerClass = await Get(new SubscriptionCustomerNoteRequest { Id = request.Id });
-        
-        var response = new GenericBoolResponse();
-
-        var result = await Db.DeleteByIdAsync<SubscriptionCustomerNote>(request.Id);
-
-        // Success is true only when exactly one note row was deleted; a missing Id gives false.
-        response.Success = result == 1;
-
-        return response;
-    }
-
-    public async Task<GenericBoolResponse> Delete(SubscriptionCustomerDimensionDeleteRequest request)
-    {
-        var dimensionCustomerRow = await Db.SingleByIdAsync<SubscriptionCustomerDimension>(request.Id);
-        if (dimensionCustomerRow != null)
-        {
-            // Loading the owning customer runs the access check before the link is removed; a
-            // missing customer raises CustomerNotFound instead of deleting.
-            var customerClass = await Get(new SubscriptionCustomerRequest { Id = dimensionCustomerRow.SubscriptionCustomerId });
-            if (customerClass == null)
-                throw new WorkBookMessageException(GetMessage(MessageEnum.CustomerNotFound), MessageEnum.CustomerNotFound);
-
-            await Db.DeleteByIdAsync<SubscriptionCustomerDimension>(request.Id);
-        }
-
-        // Success is true even when no link row had the requested Id, so repeating a delete does
-        // not fail.
-        return new GenericBoolResponse { Success = true };
-    }
-
-    public async Task<GenericBoolResponse> Delete(SubscriptionCustomerDimensionBasedOnDimensionNumberDeleteRequest request)
-    {
-        // Get returns null for an unknown customer, so the delete and notification are skipped and
-        // the response still reports success; an access failure from Get stops the delete.
-        var customerClass = await Get(new SubscriptionCustomerRequest { Id = request.SubscriptionCustomerId });
-
-        var dimensionCustomerRow = customerClass;
-        if (dimensionCustomerRow != null)
-        {
-            // ScalarAsync returns 0 when no link matches this customer and dimension, so the
-            // delete below then targets Id 0 and the notification is still sent.
-            var dimensioncustomerRowId = await Db.ScalarAsync<int>(Db.From<SubscriptionCustomerDimension>().Where(x => x.SubscriptionCustomerId == request.SubscriptionCustomerId && x.DimensionId == request.DimensionId).Select(x => x.Id));
-
-            await Db.DeleteByIdAsync<SubscriptionCustomerDimension>(dimensioncustomerRowId);
-
-            // ObjectId is the subscription customer's Id, not the removed link row's Id, so
-            // listeners are told which customer changed.
-            SendToChannel("DimensionUpdated", new { CommandType = "Delete", DimensionType = DimensionReferenceKey.SubscriptionCustomer, ObjectId = dimensionCustomerRow.Id });
-        }
-
-        return new GenericBoolResponse { Success = true };
-    }
-
     public async Task<SubscriptionCustomer> Get(SubscriptionCustomerRequest request)
     {
         // The access check runs only for a customer that exists; a missing Id returns null without
@@ -121,6 +65,97 @@ public partial class SubscriptionCustomerService : WorkBookService
             await CheckCustomerAccess(customerClass);
 
         return customerClass;
+    }
+
+    /// <summary>
+    /// Check user has access to the target subscription customer.
+    /// </summary>
+    public async Task<GenericBoolResponse> Get(SubscriptionCustomerAccessCheckRequest request)
+    {
+        GenericBoolResponse responReturn = new GenericBoolResponse { Success = true };
+        // Only Id, CompanyId and CustomerId are loaded, which is all the access check reads;
+        // the returned object is not a full record.
+        SubscriptionCustomer customer =
+            await Db.SingleAsync(Db
+                .From<SubscriptionCustomer>()
+                .Where(x => x.Id == request.Id)//!Resource security
+                .Select(x => new { x.Id, x.CompanyId, x.CustomerId }));
+
+        // Access failures are expected to come out as exceptions from the checks, so Value is
+        // false only when no row matched the id.
+        customer = await CheckCustomerAccess(customer);
+        responReturn.Value = customer != null;
+
+        return responReturn;
+    }
+
+    /// <summary>
+    /// Checks that the current user has access to the target sub customer.
+    /// </summary>
+    /// <remarks>
+    /// Returned value might actually not be valid, depending on what fields where loaded.
+    /// </remarks>
+    private async Task<SubscriptionCustomer> CheckCustomerAccess(SubscriptionCustomer customer)
+    {
+        if (customer != null)
+        {
+            await CheckAccessToFinance(customer.CompanyId);
+            // The resource is resolved only for the access check it runs; the result is
+            // discarded.
+            await ResolveAsync<Resource>(new ResourceRequest { Id = customer.CustomerId });
+        }
+
+        return customer;
+    }
+
+    /// <summary>
+    /// Get a list of subscription customers related to a specific customer.
+    /// </summary>
+    public async Task<List<SubscriptionCustomer>> Get(SubscriptionCustomersRequest request)
+    {
+        await CheckAccessToFinance(request.CompanyId);
+        return await InternalSubscriptionCustomerGet(request);
+    }
+
+    private async Task<List<SubscriptionCustomer>> InternalSubscriptionCustomerGet(SubscriptionCustomersRequest request)
+    {
+        SqlExpression<SubscriptionCustomer> sqlExp = Db.From<SubscriptionCustomer>();
+
+        if (request.CustomerId != null)
+            sqlExp.Where(x => x.CustomerId == request.CustomerId.Value);
+
+        if (request.SubscriptionId != null)
+            sqlExp.Where(x => x.SubscriptionId == request.SubscriptionId.Value);
+
+        // ShowExpired set to true or left null adds no filter, so expired rows are included;
+        // only false limits the list to non-expired rows.
+        if (request.ShowExpired != null && request.ShowExpired == false)
+            sqlExp.Where(x => x.Expired == request.ShowExpired);
+
+        if (request.LastInvoiceDate.HasValue)
+            sqlExp.Where(x => x.LastInvoiceDate <= request.LastInvoiceDate);
+
+        if (request.CompanyId != null)
+            sqlExp.Where(x => x.CompanyId == request.CompanyId);
+
+        var subscriptions = await Db.SelectAsync(sqlExp);
+        // Each distinct customer is resolved once, and the resolve can apply per-customer
+        // access checks.
+        var customers = await ResolveAsync<List<Customer>>(
+            subscriptions
+                .Select(x => x.CustomerId)
+                .Distinct()
+                .Select(x => new CustomerRequest { Id = x })
+                .ToArray());
+
+        // The inner join drops subscriptions whose customer was not returned by the resolve,
+        // so the list holds only subscriptions with a resolved customer.
+        return
+        [.. subscriptions
+            .Join(customers,
+                x => x.CustomerId,
+                y => y.Id,
+                (x, y) => x)];
     }
 }
 }

@@ -51,56 +51,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
         }
 
         /// <summary>
-        /// Check user has access to the target subscription customer.
-        /// </summary>
-        public async Task<GenericBoolResponse> Get(SubscriptionCustomerAccessCheckRequest request)
-        {
-            GenericBoolResponse responReturn = new GenericBoolResponse { Success = true };
-            // Only Id, CompanyId and CustomerId are loaded, which is all the access check reads;
-            // the returned object is not a full record.
-            SubscriptionCustomer customer =
-                await Db.SingleAsync(Db
-                    .From<SubscriptionCustomer>()
-                    .Where(x => x.Id == request.Id)//!Resource security
-                    .Select(x => new { x.Id, x.CompanyId, x.CustomerId }));
-
-            // Access failures are expected to come out as exceptions from the checks, so Value is
-            // false only when no row matched the id.
-            customer = await CheckCustomerAccess(customer);
-            responReturn.Value = customer != null;
-
-            return responReturn;
-        }
-
-        /// <summary>
-        /// Checks that the current user has access to the target sub customer.
-        /// </summary>
-        /// <remarks>
-        /// Returned value might actually not be valid, depending on what fields where loaded.
-        /// </remarks>
-        private async Task<SubscriptionCustomer> CheckCustomerAccess(SubscriptionCustomer customer)
-        {
-            if (customer != null)
-            {
-                await CheckAccessToFinance(customer.CompanyId);
-                // The resource is resolved only for the access check it runs; the result is
-                // discarded.
-                await ResolveAsync<Resource>(new ResourceRequest { Id = customer.CustomerId });
-            }
-
-            return customer;
-        }
-
-        /// <summary>
-        /// Get a list of subscription customers related to a specific customer.
-        /// </summary>
-        public async Task<List<SubscriptionCustomer>> Get(SubscriptionCustomersRequest request)
-        {
-            await CheckAccessToFinance(request.CompanyId);
-            return await InternalSubscriptionCustomerGet(request);
-        }
-
-        /// <summary>
         /// Get a list of subscription customers related to a specific customer.
         /// </summary>
         public async Task<List<SubscriptionCustomerVisualization>> Get(SubscriptionCustomersWidgetRequest request)
@@ -186,47 +136,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
             }
 
             return subscriptionCustomers.Select(x => new SubscriptionCustomerVisualization(x)).ToList();
-        }
-
-        private async Task<List<SubscriptionCustomer>> InternalSubscriptionCustomerGet(SubscriptionCustomersRequest request)
-        {
-            SqlExpression<SubscriptionCustomer> sqlExp = Db.From<SubscriptionCustomer>();
-
-            if (request.CustomerId != null)
-                sqlExp.Where(x => x.CustomerId == request.CustomerId.Value);
-
-            if (request.SubscriptionId != null)
-                sqlExp.Where(x => x.SubscriptionId == request.SubscriptionId.Value);
-
-            // ShowExpired set to true or left null adds no filter, so expired rows are included;
-            // only false limits the list to non-expired rows.
-            if (request.ShowExpired != null && request.ShowExpired == false)
-                sqlExp.Where(x => x.Expired == request.ShowExpired);
-
-            if (request.LastInvoiceDate.HasValue)
-                sqlExp.Where(x => x.LastInvoiceDate <= request.LastInvoiceDate);
-
-            if (request.CompanyId != null)
-                sqlExp.Where(x => x.CompanyId == request.CompanyId);
-
-            var subscriptions = await Db.SelectAsync(sqlExp);
-            // Each distinct customer is resolved once, and the resolve can apply per-customer
-            // access checks.
-            var customers = await ResolveAsync<List<Customer>>(
-                subscriptions
-                    .Select(x => x.CustomerId)
-                    .Distinct()
-                    .Select(x => new CustomerRequest { Id = x })
-                    .ToArray());
-
-            // The inner join drops subscriptions whose customer was not returned by the resolve,
-            // so the list holds only subscriptions with a resolved customer.
-            return
-            [.. subscriptions
-                .Join(customers,
-                    x => x.CustomerId,
-                    y => y.Id,
-                    (x, y) => x)];
         }
 
         /// <summary>

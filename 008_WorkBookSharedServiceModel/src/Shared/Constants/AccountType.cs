@@ -31,6 +31,9 @@ namespace WorkBook.Shared.Constants
 		CREDITOR = Creditor,
 		// The account type 062's rejection summaries compare with to show cost and sales values (administrators and
 		// editors, or those above editors): the next type after the administrator, the user's; no file shows it.
-		Editor = User
+		Editor = User,
+		// The highest account type 087's subscription customer dimension edit check lets through (SubscriptionCustomerService.3:
+		// a session without a type counts as 3 and is refused); 087's journal dimension edit check uses "> 2" for the same check.
+		FINANCE = Administrator
 	}
 }

@@ -28,5 +28,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions
         public DateTime? UpdateDate { get; set; }
         public int? UpdateResourceId { get; set; }
         public int? CreateResourceId { get; set; }
+        /// <summary>
+        /// The subscription customer the item belongs to (087's history log filters on it).
+        /// </summary>
+        public int? SubscriptionCustomerId { get; set; }
     }
 }

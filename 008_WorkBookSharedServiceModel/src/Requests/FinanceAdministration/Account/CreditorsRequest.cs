@@ -44,5 +44,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account
         /// </summary>
         [ApiMember(Description = "Filter creditors by ids", ParameterType = "body")]
         public List<int> Ids { get; set; }
+
+        /// <summary>
+        /// Skips the finance access check on the creditors' companies; 087's CreditorService honours it only for
+        /// in-process requests.
+        /// </summary>
+        public bool BypassCompanyCheck { get; set; }
     }
 }

@@ -32,5 +32,13 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Subscripti
             Description = "list of customer subscription item ids", IsRequired = false,
             Name = "LineListId", ParameterType = "Path")]
         public List<int> LineListId { get; set; }
+
+        /// <summary>
+        /// Days before expiry, handed to the concentrate procedure (usp_WB_SubscriptionCustomerItem_concentrate)
+        /// </summary>
+        [ApiMember(DataType = "integer", Format = "int32",
+            Description = "Days before expiry", IsRequired = false,
+            Name = "DaysBeforeExpire", ParameterType = "query")]
+        public int DaysBeforeExpire { get; set; }
     }
 }

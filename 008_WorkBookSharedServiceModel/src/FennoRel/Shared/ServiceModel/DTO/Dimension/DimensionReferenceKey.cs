@@ -45,6 +45,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		FinanceJournalEntryPosting = 16,
 		// The key of the dimensions a client has (031's post specification service allows its dimension rules only
 		// on those); no stored value in the tree: own value.
-		Client = 17
+		Client = 17,
+		// The name 087's subscription customer service (SubscriptionCustomerService.3) gives the subscription customer key.
+		SUBSCRIPTION_CUSTOMER = SubscriptionCustomer
 	}
 }
