@@ -79,6 +79,61 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
     [Authenticate]
     public partial class DebtorService : WorkBookService
     {
+        [RequiredRole(Enumerations.ERole.ControlUser)]
+        public async Task<List<Transactions>> Get(DebtorTransactionsRequest request)
+        {
+            return Db.Select(Db.From<ArpTrans>()
+                  .Where(x => x.CompanyId == request.CompanyId && x.ClosedDate == null)
+                  .Where(x => x.AccountType == (int)Enumerations.EAccountType.DEBITOR)
+                  .WhereIf(request.AccountId.HasValue, x => x.AccountId == request.AccountId)
+                  .WhereIf(request.Currency.HasValue, x => x.Currency == request.Currency)
+                  .WhereIf(request.FromCutoffDate.HasValue, x => x.ArpTransDate >= request.FromCutoffDate)
+                  .WhereIf(request.ToCutoffDate.HasValue, x => x.ArpTransDate <= request.ToCutoffDate)
+                  .WhereIf(request.MethodId.HasValue, x => x.PayGroupId == request.MethodId)
+                  .WhereIf(request.PayIdentifyingNumber != null, x => x.PayIdentifyingNumber == request.PayIdentifyingNumber)
+                  .WhereIf((request.Overdue ?? false) && request.FromOverdueDate.HasValue && string.IsNullOrEmpty(request.DueDateCalc), x => x.DueDate <= request.FromOverdueDate)
+                  .WhereIf((request.Overdue ?? false) && request.ToOverdueDate.HasValue && string.IsNullOrEmpty(request.DueDateCalc), x => x.DueDate >= request.ToOverdueDate)
+                  .WhereIf((request.Overdue ?? false), x => x.RemainingAmount != 0 || x.DueDate <= DateTime.Now)
+                  .WhereIf(!string.IsNullOrEmpty(request.DueDateCalc) && request.Overdue == true, x => x.DueDateCalc <= request.ToOverdueDate)
+                  .WhereIf(request.PostingGroup.HasValue, x => x.PostingGroup == request.PostingGroup)
+                  .WhereIfElse(request.Duedate.HasValue,
+                    (x) => x.DueDateCalc <= request.Duedate,
+                    (request.MinDueday != null || request.MaxDueday != null) ? (SqlExpression<ArpTrans> x) => (x.DueDate.BetweenIf(request.MinDueday, request.MaxDueday) || x.DueDateCalc.BetweenIf(request.MinDueday, request.MaxDueday)) : null)
+                  );
+        }
+
+        [RequiredRole(Enumerations.ERole.ControlUser)]
+        public async Task<TransactionVisualizationAmountSum> Get(DebtorTransactionsVisualizationAmountsRequest request)
+        {
+            var accountSum = Db.Select<TransactionVisualizationAmountSum>(q => q
+            .Select(Db.Column<ArpTrans>(x => x.CompanyId))
+            .Select($"SUM({Db.Column<ArpTrans>(x => x.RemainingAmountCompanyCurrency)})", "RemainingAmountCompanyCurrency")
+            .Select($"SUM({Db.Column<ArpTrans>(x => x.OriginalAmountCompanyCurrency)})", "OriginalAmountCompanyCurrency")
+            .Select($"SUM({Db.Column<ArpTrans>(x => x.RemainingAccountCurrency)})", "RemainingAccountCurrency")
+            .Select($"SUM({Db.Column<ArpTrans>(x => x.OriginalAccountCurrency)})", "OriginalAccountCurrency")
+            .From<ArpTrans>()
+            .WhereValueInsensitive(x => x.CompanyId, request.CompanyId)
+            .Where(x => x.ClosedDate == null)
+            .Where(x => x.AccountType == (int)Enumerations.EAccountType.DEBITOR)
+            .WhereValueInsensitive(x => x.AccountId, request.AccountId)
+            .WhereValueInsensitive(x => x.Currency, request.Currency)
+            .WhereIf(request.FromDueDate.HasValue, x => x.ArpTransDate >= request.FromDueDate || x.ArpDueDate >= request.FromDueDate)
+            .WhereIf(request.ToDueDate.HasValue, x => x.ArpTransDate <= request.ToDueDate || x.ArpDueDate <= request.ToDueDate)
+            .WhereIf(request.FromOverdueDate.HasValue && string.IsNullOrEmpty(request.DueDateCalc), x => x.DueDate >= request.FromOverdueDate)
+            .WhereIf(request.ToOverdueDate.HasValue && string.IsNullOrEmpty(request.DueDateCalc), x => x.DueDate <= request.ToOverdueDate)
+            .WhereIf(!string.IsNullOrEmpty(request.DueDateCalc), x => x.DueDateCalc <= request.ToOverdueDate)
+            .WhereValueInsensitive(x => x.PayModeId, request.PaymentModeId)
+            .WhereValueInsensitive(x => x.PayGroupId, request.PaymentMethodId)
+            .WhereValueInsensitive(x => x.PayIdentifyingNumber, request.PayIdentifyingNumber)
+            .WhereValueInsensitive(x => x.PostingGroup, request.PostingGroup)
+            .WhereIfElse(request.Duedate.HasValue,
+            (x) => x.DueDateCalc <= request.Duedate,
+            (request.MinDueday != null || request.MaxDueday != null) ? (SqlExpression<ArpTrans> x) => (x.DueDate.BetweenIf(request.MinDueday, request.MaxDueday) || x.DueDateCalc.BetweenIf(request.MinDueday, request.MaxDueday)) : null)
+            .GroupBy(x => x.CompanyId)
+            .ToSelectStatement());
+            return accountSum.FirstOrDefault();
+        }
+
         /// <summary>
         /// Applies a partial update to a debtor account and returns the result of executing the
         /// patch. Callers may skip the company access check and, with skipChangeRequest, the

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Creditor; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Responses;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
@@ -18,72 +18,17 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Creditor;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.PaymentMode;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Shared;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Shared; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.EmployeePortal;
-using WorkBook.Shared.ServiceModel.Shared;
-using static WorkBook.Shared.ServiceModel.Shared.Enumerations;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.EmployeePortal; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Shared; (namespace held by no part)
+// using static WorkBook.Shared.ServiceModel.Shared.Enumerations; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 {
     public partial class DebtorService : WorkBookService
     {
-        [RequiredRole(Enumerations.ERole.ControlUser)]
-        public async Task<List<Transactions>> Get(DebtorTransactionsRequest request)
-        {
-            return Db.Select(Db.From<ArpTrans>()
-                  .Where(x => x.CompanyId == request.CompanyId && x.ClosedDate == null)
-                  .Where(x => x.AccountType == (int)Enumerations.EAccountType.DEBITOR)
-                  .WhereIf(request.AccountId.HasValue, x => x.AccountId == request.AccountId)
-                  .WhereIf(request.Currency.HasValue, x => x.Currency == request.Currency)
-                  .WhereIf(request.FromCutoffDate.HasValue, x => x.ArpTransDate >= request.FromCutoffDate)
-                  .WhereIf(request.ToCutoffDate.HasValue, x => x.ArpTransDate <= request.ToCutoffDate)
-                  .WhereIf(request.MethodId.HasValue, x => x.PayGroupId == request.MethodId)
-                  .WhereIf(request.PayIdentifyingNumber != null, x => x.PayIdentifyingNumber == request.PayIdentifyingNumber)
-                  .WhereIf((request.Overdue ?? false) && request.FromOverdueDate.HasValue && string.IsNullOrEmpty(request.DueDateCalc), x => x.DueDate <= request.FromOverdueDate)
-                  .WhereIf((request.Overdue ?? false) && request.ToOverdueDate.HasValue && string.IsNullOrEmpty(request.DueDateCalc), x => x.DueDate >= request.ToOverdueDate)
-                  .WhereIf((request.Overdue ?? false), x => x.RemainingAmount != 0 || x.DueDate <= DateTime.Now)
-                  .WhereIf(!string.IsNullOrEmpty(request.DueDateCalc) && request.Overdue == true, x => x.DueDateCalc <= request.ToOverdueDate)
-                  .WhereIf(request.PostingGroup.HasValue, x => x.PostingGroup == request.PostingGroup)
-                  .WhereIfElse(request.Duedate.HasValue,
-                    (x) => x.DueDateCalc <= request.Duedate,
-                    (request.MinDueday != null || request.MaxDueday != null) ? (SqlExpression<ArpTrans> x) => (x.DueDate.BetweenIf(request.MinDueday, request.MaxDueday) || x.DueDateCalc.BetweenIf(request.MinDueday, request.MaxDueday)) : null)
-                  );
-        }
-
-        [RequiredRole(Enumerations.ERole.ControlUser)]
-        public async Task<TransactionVisualizationAmountSum> Get(DebtorTransactionsVisualizationAmountsRequest request)
-        {
-            var accountSum = Db.Select<TransactionVisualizationAmountSum>(q => q
-            .Select(Db.Column<ArpTrans>(x => x.CompanyId))
-            .Select($"SUM({Db.Column<ArpTrans>(x => x.RemainingAmountCompanyCurrency)})", "RemainingAmountCompanyCurrency")
-            .Select($"SUM({Db.Column<ArpTrans>(x => x.OriginalAmountCompanyCurrency)})", "OriginalAmountCompanyCurrency")
-            .Select($"SUM({Db.Column<ArpTrans>(x => x.RemainingAccountCurrency)})", "RemainingAccountCurrency")
-            .Select($"SUM({Db.Column<ArpTrans>(x => x.OriginalAccountCurrency)})", "OriginalAccountCurrency")
-            .From<ArpTrans>()
-            .WhereValueInsensitive(x => x.CompanyId, request.CompanyId)
-            .Where(x => x.ClosedDate == null)
-            .Where(x => x.AccountType == (int)Enumerations.EAccountType.DEBITOR)
-            .WhereValueInsensitive(x => x.AccountId, request.AccountId)
-            .WhereValueInsensitive(x => x.Currency, request.Currency)
-            .WhereIf(request.FromDueDate.HasValue, x => x.ArpTransDate >= request.FromDueDate || x.ArpDueDate >= request.FromDueDate)
-            .WhereIf(request.ToDueDate.HasValue, x => x.ArpTransDate <= request.ToDueDate || x.ArpDueDate <= request.ToDueDate)
-            .WhereIf(request.FromOverdueDate.HasValue && string.IsNullOrEmpty(request.DueDateCalc), x => x.DueDate >= request.FromOverdueDate)
-            .WhereIf(request.ToOverdueDate.HasValue && string.IsNullOrEmpty(request.DueDateCalc), x => x.DueDate <= request.ToOverdueDate)
-            .WhereIf(!string.IsNullOrEmpty(request.DueDateCalc), x => x.DueDateCalc <= request.ToOverdueDate)
-            .WhereValueInsensitive(x => x.PayModeId, request.PaymentModeId)
-            .WhereValueInsensitive(x => x.PayGroupId, request.PaymentMethodId)
-            .WhereValueInsensitive(x => x.PayIdentifyingNumber, request.PayIdentifyingNumber)
-            .WhereValueInsensitive(x => x.PostingGroup, request.PostingGroup)
-            .WhereIfElse(request.Duedate.HasValue,
-            (x) => x.DueDateCalc <= request.Duedate,
-            (request.MinDueday != null || request.MaxDueday != null) ? (SqlExpression<ArpTrans> x) => (x.DueDate.BetweenIf(request.MinDueday, request.MaxDueday) || x.DueDateCalc.BetweenIf(request.MinDueday, request.MaxDueday)) : null)
-            .GroupBy(x => x.CompanyId)
-            .ToSelectStatement());
-            return accountSum.FirstOrDefault();
-        }
-
-        [RequiredRole(Enumerations.ERole.ControlUser)]
+        [RequiredRole(RoleEnum.Controller)]
         public async Task<Transactions> Post(DebtorTransactionsUpdatePaymentInformationRequest request)
         {
             var Trans = await Db.SingleAsync<Transactions>(Db.From<Transactions>().Where(x => x.Id == request.Id));
@@ -94,7 +39,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             {
                 var PayMode = await ResolveAsync<PayModeCreditorVisualization>(new CreditorPaymentModeVisualizationRequest { Id = request.PayModeId.Value, CompanyId = Trans.CompanyId });
                 if (PayMode == null) throw new WorkBookServerException("Invalid payment mode id");
-                if (!PayMode.Active) throw MessageException((int)MessageEnum.InactiveRecordNotAllowedForBooking);
+                if (!PayMode.Active) throw MessageException(MessageEnum.InactiveRecordNotAllowedForBooking);
             }
             if (request.PayMethodId.HasValue && request.PayMethodId != Trans.PayMethodId)
             {
@@ -114,7 +59,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             }
         }
 
-        [RequiredRole(Enumerations.ERole.ControlUser)]
+        [RequiredRole(RoleEnum.Controller)]
         public async Task<List<Elimination>> Get(EliminationsRequest request)
         {
             await CheckAccessToFinance(request.CompanyId, true);
@@ -136,7 +81,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             }
         }
 
-        [RequiredRole(Enumerations.ERole.ControlUser)]
+        [RequiredRole(RoleEnum.Controller)]
         public async Task Post(RemindersClearTransactionRequest request)
         {
             await CheckAccessToFinance(request.CompanyId, true);
@@ -147,7 +92,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             await Db.ParameterizeDeleteAsync(sp);
         }
 
-        [RequiredRole(Enumerations.ERole.ControlUser)]
+        [RequiredRole(RoleEnum.Controller)]
         public async Task<bool> Post(RemindersCostCodeTransactionRequest request)
         {
             var cost = await Db.SingleByIdAsync<ResidualCostCode>(request.CostId);
@@ -160,7 +105,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             }
         }
 
-        [RequiredRole(Enumerations.ERole.ControlUser)]
+        [RequiredRole(RoleEnum.Controller)]
         public async Task Post(RemindersCostCodeTransactionsRequest request)
         {
             if (request.TransactionIds == null) throw new ArgumentNullException(nameof(request.TransactionIds));
@@ -171,7 +116,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
             if (arpEqCost.AdminOnly)
             {
-                if(UserSession.UserAccountType != (int)EAccountType.SYSTEM_ADMIN)
+                if(UserSession.UserAccountType != (int)UserAccountTypeEnum.SysAdmin)
                 {
                     throw new WorkBookMessageException(GetMessage(MessageEnum.AccessToAddingCheckChecklistDenied), MessageEnum.AccessToAddingCheckChecklistDenied);
                 }

@@ -160,7 +160,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
         #endregion
         private async Task<List<SubscriptionCustomerItem>> getSubscriptionCustomerItems(int? subscriptionCustomerId, bool includeDeleted, int? subscriptionCustomerItemId, bool filterOnQuantity = false)
         {
-            var customerItemQuery = Db.From<SubscriptionCustomerItem>().LeftJoin<SubscriptionCustomerItem, SubscriptionItem>().Where(x => x.SubscriptionCustomerId == subscriptionCustomerId);
+            var customerItemQuery = Db.From<SubscriptionCustomerItem>().LeftJoin<SubscriptionCustomerItem, SubscriptionItem>((x, y) => x.ItemId == y.Id).Where(x => x.SubscriptionCustomerId == subscriptionCustomerId);
 
             if (!includeDeleted)
                 customerItemQuery = customerItemQuery.And(x => x.Deleted == false);
