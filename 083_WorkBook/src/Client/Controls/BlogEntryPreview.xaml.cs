@@ -14,7 +14,7 @@ using WorkBook.Client.Views;
 using System.ComponentModel;
 using WorkBook.Client.Views.Selvovo;
 using WorkBook.Server.Services;
-using WorkBook.Server.Services.Helper;
+// using WorkBook.Server.Services.Helper; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Helper;
 

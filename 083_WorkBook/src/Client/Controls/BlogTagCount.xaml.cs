@@ -8,7 +8,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Blog;
 using WorkBook.Server.BusinessLogic.Blog;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.DataContracts;
+// using WorkBook.UI.Infrastructure.DataContracts; (namespace held by no part)
 
 namespace WorkBook.Client.Controls
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Windows;
-using Infrastructure.SL.Controls.Extensions;
+// using Infrastructure.SL.Controls.Extensions; (namespace held by no part)
 using Infrastructure.View;
 using WorkBook.Client.Helper;
-using WorkBook.Resources;
+// using WorkBook.Resources; (namespace held by no part)
 
 namespace WorkBook.Client.Controls.Sidebars
 {

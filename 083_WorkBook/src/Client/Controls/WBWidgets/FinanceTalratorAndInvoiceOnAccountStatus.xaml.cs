@@ -6,12 +6,12 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Model.Common.Dashboard;
-using WorkBook.Client.Services.ExportImport;
-using WorkBook.Client.ViewModels.Development;
-using WorkBook.Server.Services.Development.Dashboard;
+// using WorkBook.Client.Model.Common.Dashboard; (namespace held by no part)
+// using WorkBook.Client.Services.ExportImport; (namespace held by no part)
+// using WorkBook.Client.ViewModels.Development; (namespace held by no part)
+// using WorkBook.Server.Services.Development.Dashboard; (namespace held by no part)
 using WorkBook.UI.Controls;
-using WorkBook.UI.Helper;
+// using WorkBook.UI.Helper; (namespace held by no part)
 
 namespace WorkBook.Client.Controls.WBWidgets
 {

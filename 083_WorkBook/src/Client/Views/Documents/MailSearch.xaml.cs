@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Model;
+// using WorkBook.Server.Model; (namespace held by no part)
 using WorkBook.Server.Services.Documents;
 using WorkBook.UI.Controls;
 using WorkBook.UI.Infrastructure.View;

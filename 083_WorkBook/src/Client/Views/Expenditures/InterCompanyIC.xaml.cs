@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.Controls.CustomGrid;
+// using WorkBook.Client.Controls.CustomGrid; (namespace held by no part)
 using Infrastructure.View;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 

@@ -4,7 +4,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Infrastructure.View.UriMapper;
 
-using WorkBook.Resources.Resources_Views;
+// using WorkBook.Resources.Resources_Views; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Finance
 {

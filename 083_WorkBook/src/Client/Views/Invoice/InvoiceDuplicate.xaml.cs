@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using WorkBook.Assets.Resources;
+// using WorkBook.Assets.Resources; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook;

@@ -2,8 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Messages;
-using WorkBook.Client.Views.Parts;
+// using WorkBook.Client.Messages; (namespace held by no part)
+// using WorkBook.Client.Views.Parts; (namespace held by no part)
 using WorkBook.Server.Services.JobBook;
 using Infrastructure.View;
 using System;

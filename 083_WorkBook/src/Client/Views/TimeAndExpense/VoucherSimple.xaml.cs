@@ -4,9 +4,9 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Navigation;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.Framework;
+// using WorkBook.Client.Framework; (namespace held by no part)
 
-using WorkBook.Resources.Resources_Views;
+// using WorkBook.Resources.Resources_Views; (namespace held by no part)
 
 namespace WorkBook.Client.Views.TimeAndExpense
 {

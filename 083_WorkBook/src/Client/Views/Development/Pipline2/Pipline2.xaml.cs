@@ -2,10 +2,10 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.Views.Development.Pipline2.Sidebar;
+// using WorkBook.Client.Views.Development.Pipline2.Sidebar; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.View.Host;
+// using WorkBook.UI.Infrastructure.View.Host; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Development.Pipline2
 {

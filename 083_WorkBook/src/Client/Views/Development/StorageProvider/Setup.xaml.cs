@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
-using WorkBook.Server.Services.Development.StorageProvider;
+// using WorkBook.Server.Services.Development.StorageProvider; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Infrastructure.View;
 

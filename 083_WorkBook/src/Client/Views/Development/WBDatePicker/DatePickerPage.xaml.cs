@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.UI.Helper;
+// using WorkBook.UI.Helper; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Development.WBDatePicker
 {

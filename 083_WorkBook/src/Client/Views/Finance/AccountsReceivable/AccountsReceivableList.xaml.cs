@@ -1,6 +1,6 @@
 using Infrastructure.View.UriMapper;
 
-using WorkBook.Resources.Resources_Views;
+// using WorkBook.Resources.Resources_Views; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Finance.AccountsReceivable
 {

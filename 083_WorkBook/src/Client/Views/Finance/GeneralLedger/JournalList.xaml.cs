@@ -1,12 +1,12 @@
 using System.Windows;
 using System.Windows.Controls;
-using WorkBook.Client.Framework;
+// using WorkBook.Client.Framework; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Helper.Export.Excel;
+// using WorkBook.Client.Helper.Export.Excel; (namespace held by no part)
 using WorkBook.Client.Views.TimeAndExpense;
 using Infrastructure.View.UriMapper;
 
-using WorkBook.Resources.Resources_Views;
+// using WorkBook.Resources.Resources_Views; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Finance.GeneralLedger
 {

@@ -1,5 +1,5 @@
 using Infrastructure.View.UriMapper;
-using WorkBook.Resources.Resources_Views;
+// using WorkBook.Resources.Resources_Views; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Finance.VoucherManagement
 {

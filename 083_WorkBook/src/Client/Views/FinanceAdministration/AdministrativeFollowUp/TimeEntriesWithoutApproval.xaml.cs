@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Navigation;
 using WorkBook.Client;
-using WorkBook.Server.Services.SalaryAdministration;
+// using WorkBook.Server.Services.SalaryAdministration; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using Infrastructure.View.UriMapper;
 

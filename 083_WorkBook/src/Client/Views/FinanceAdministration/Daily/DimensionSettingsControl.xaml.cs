@@ -5,7 +5,7 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views;
-using WorkBook.Client.Views.Controls;
+// using WorkBook.Client.Views.Controls; (namespace held by no part)
 using System.Windows.Browser;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

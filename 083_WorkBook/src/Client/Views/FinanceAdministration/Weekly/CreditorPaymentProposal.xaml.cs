@@ -9,8 +9,8 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.FinanceAdministration.Weekly.Dialogs;
-using WorkBook.Client.Views.HelperDialogs;
+// using WorkBook.Client.Views.FinanceAdministration.Weekly.Dialogs; (namespace held by no part)
+// using WorkBook.Client.Views.HelperDialogs; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Weekly

@@ -5,7 +5,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Server.Services.Home.SimpleTaskService;
+// using WorkBook.Server.Services.Home.SimpleTaskService; (namespace held by no part)
 using WorkBook.Client.Helper;
 
 namespace WorkBook.Client.Views.Home.SimpleTaskView

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.UI.Infrastructure.Exceptions;
+// using WorkBook.UI.Infrastructure.Exceptions; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Scheduling.Controls
 {

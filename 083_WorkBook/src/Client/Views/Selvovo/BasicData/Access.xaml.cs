@@ -6,7 +6,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
 using Infrastructure.View;
-using WorkBook.Client.ServiceAgent.Selvovo.BasicData;
+// using WorkBook.Client.ServiceAgent.Selvovo.BasicData; (namespace held by no part)
 using WorkBook.Server.Services.Selvovo;
 
 #endregion

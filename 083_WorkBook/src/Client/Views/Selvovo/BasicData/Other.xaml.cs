@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Infrastructure.View;
-using WorkBook.Client.ServiceAgent.Selvovo.BasicData;
+// using WorkBook.Client.ServiceAgent.Selvovo.BasicData; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Selvovo.BasicData
 {

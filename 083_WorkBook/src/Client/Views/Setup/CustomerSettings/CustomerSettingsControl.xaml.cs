@@ -2,10 +2,10 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Views.Selvovo.BasicData;
-using WorkBook.Infrastructure.Const;
+// using WorkBook.Infrastructure.Const; (namespace held by no part)
 using Infrastructure.View;
-using WorkBook.Infrastructure.Resource.IMG;
-using WorkBook.UI.Infrastructure.Authentication;
+// using WorkBook.Infrastructure.Resource.IMG; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.Authentication; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.CustomerSettings
 {

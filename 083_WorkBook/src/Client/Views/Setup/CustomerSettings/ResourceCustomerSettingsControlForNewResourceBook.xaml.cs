@@ -1,16 +1,16 @@
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;
-using WorkBook.Client.ViewModel.Resourcebook;
-using WorkBook.Client.Views.Shared;
+// using WorkBook.Client.ViewModel.Resourcebook; (namespace held by no part)
+// using WorkBook.Client.Views.Shared; (namespace held by no part)
 using WorkBook.Client.Views.Resourcebook3;
-using WorkBook.Enums;
-using WorkBook.Enums.Resourcebook;
-using WorkBook.Server.Services.Customer.Settings;
-using WorkBook.Server.Services.Jobs;
-using WorkBook.Server.Services.Resource;
+// using WorkBook.Enums; (namespace held by no part)
+// using WorkBook.Enums.Resourcebook; (namespace held by no part)
+// using WorkBook.Server.Services.Customer.Settings; (namespace held by no part)
+// using WorkBook.Server.Services.Jobs; (namespace held by no part)
+// using WorkBook.Server.Services.Resource; (namespace held by no part)
 
-using WorkBook.Client.Views.CustomerSettings.PriceQuote;
+// using WorkBook.Client.Views.CustomerSettings.PriceQuote; (namespace held by no part)
 
 
 namespace WorkBook.Client.Views.Setup.CustomerSettings

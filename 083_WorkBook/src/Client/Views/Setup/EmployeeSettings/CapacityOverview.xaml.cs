@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Infrastructure.Service;
+// using WorkBook.Client.Infrastructure.Service; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile;
 using WorkBook.Client.Helper;

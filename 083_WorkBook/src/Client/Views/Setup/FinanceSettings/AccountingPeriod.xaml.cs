@@ -4,7 +4,7 @@ using System.Windows.Navigation;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.Setup.FinanceSetting;
+// using WorkBook.Server.Services.Setup.FinanceSetting; (namespace held by no part)
 using Microsoft.Windows;
 using WorkBook.UI.Infrastructure.View.HotKeys;
 using System.ServiceModel.DomainServices.Client;

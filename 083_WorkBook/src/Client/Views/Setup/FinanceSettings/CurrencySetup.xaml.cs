@@ -5,7 +5,7 @@ using System.Windows.Media.Animation;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Helper;
-using WorkBook.UI.Infrastructure.Events;
+// using WorkBook.UI.Infrastructure.Events; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Finance.CurrencyDefinitions;
 
 namespace WorkBook.Client.Views.Setup.FinanceSettings

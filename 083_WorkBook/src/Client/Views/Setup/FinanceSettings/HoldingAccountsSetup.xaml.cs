@@ -1,8 +1,8 @@
 using System.Windows.Controls;
 using System.Windows.Navigation;
-using WorkBook.Client.DataVisualization.Charting;
+// using WorkBook.Client.DataVisualization.Charting; (namespace held by no part)
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.Views.Setup.Company;
+// using WorkBook.Client.Views.Setup.Company; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Finance;
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;

@@ -5,7 +5,7 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
-using Infrastructure.Base;
+// using Infrastructure.Base; (namespace held by no part)
 using WorkBook.Server.Services.Setup;
 #endregion
 namespace WorkBook.Client.Views.Setup.Project

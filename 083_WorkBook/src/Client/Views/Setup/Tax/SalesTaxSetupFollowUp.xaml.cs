@@ -10,7 +10,7 @@ namespace WorkBook.Client.Views.Setup.Tax
     using System.Windows.Navigation;
     using Helper;
     using Infrastructure.View.UriMapper;
-    using Server.Model.CustomQuerys;
+    // using Server.Model.CustomQuerys; (namespace held by no part)
     using Server.Services.Setup.Tax;
     using UI.Controls;
     using UI.Infrastructure.View;

@@ -6,12 +6,12 @@ using System.Windows.Navigation;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Layout;
+// using WorkBook.Client.Controls.Layout; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Woskers;
+// using WorkBook.Client.Woskers; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator;
-using WorkBook.Server.Services.TxLogging;
-using WorkBook.Server.Services.Voucher;
+// using WorkBook.Server.Services.TxLogging; (namespace held by no part)
+// using WorkBook.Server.Services.Voucher; (namespace held by no part)
 using WorkBook.UI.Controls;
 
 #endregion

@@ -1,15 +1,15 @@
-using Infrastructure.SL.Controls.Extensions;
+// using Infrastructure.SL.Controls.Extensions; (namespace held by no part)
 using System.Windows.Controls;
-using WorkBook.UI.Common;
+// using WorkBook.UI.Common; (namespace held by no part)
 using Infrastructure.View;
 using WorkBook.Client.Common;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.BaseData.Components.EMail;
-using WorkBook.UI.Helper;
+// using WorkBook.Server.Services.BaseData.Components.EMail; (namespace held by no part)
+// using WorkBook.UI.Helper; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Client.Constant;
-using WorkBook.UI.Controls.CustomChildWindow;
-using WorkBook.Client.Locale;
+// using WorkBook.Client.Constant; (namespace held by no part)
+// using WorkBook.UI.Controls.CustomChildWindow; (namespace held by no part)
+// using WorkBook.Client.Locale; (namespace held by no part)
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
 {

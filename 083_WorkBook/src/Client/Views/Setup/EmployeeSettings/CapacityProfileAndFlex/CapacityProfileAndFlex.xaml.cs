@@ -2,8 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.UI.Infrastructure.Presenter;
-using WorkBook.Server.Services.Setup.EmployeeSettings.FlexTimeProfile;
+// using WorkBook.UI.Infrastructure.Presenter; (namespace held by no part)
+// using WorkBook.Server.Services.Setup.EmployeeSettings.FlexTimeProfile; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.Setup.EmployeeSettings.CapacityProfileAndFlex
