@@ -3,9 +3,9 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
-using WorkBook.Client.HR.Widget;
-using WorkBook.Client.ViewModels;
-using WorkBook.Server.ClientToServices;
+// using WorkBook.Client.HR.Widget; (namespace held by no part)
+// using WorkBook.Client.ViewModels; (namespace held by no part)
+// using WorkBook.Server.ClientToServices; (namespace held by no part)
 using WorkBook.Server.Services.DashBoard;
 using WorkBook.UI.Controls.Widget;
 

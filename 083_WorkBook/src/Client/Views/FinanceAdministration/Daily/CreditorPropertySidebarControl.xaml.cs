@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Helpers.Controls;
+// using WorkBook.Client.Helpers.Controls; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

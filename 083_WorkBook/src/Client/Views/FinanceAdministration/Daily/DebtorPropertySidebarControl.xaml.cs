@@ -1,9 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Helpers.Controls;
-using WorkBook.Server.Services.FinanceAdministrator.Debtor;
-using WorkBook.Client.Helpers;
+// using WorkBook.Client.Helpers.Controls; (namespace held by no part)
+// using WorkBook.Server.Services.FinanceAdministrator.Debtor; (namespace held by no part)
+// using WorkBook.Client.Helpers; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator;
 using System.ServiceModel.DomainServices.Client;
 

@@ -1,8 +1,8 @@
 using System.Windows.Controls;
 using WorkBook.UI.Controls;
 using WorkBook.UI.Controls.Sidebars;
-using WorkBook.UI.Infrastructure.Sidebars;
-using WorkBook.UI.Infrastructure.View.Header;
+// using WorkBook.UI.Infrastructure.Sidebars; (namespace held by no part)
+// using WorkBook.UI.Infrastructure.View.Header; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.UI.Infrastructure;
 
