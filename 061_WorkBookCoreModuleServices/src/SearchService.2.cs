@@ -1,20 +1,21 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Advisory;
-using WorkBook.Shared.ServiceModel.DTO.Core.Base;
+// using WorkBook.Shared.ServiceModel.DTO.Advisory; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Resource;
+// using WorkBook.Shared.ServiceModel.DTO.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Responses;
 using System.Linq.Expressions;
 using static WorkBook.Shared.DataAccess.Extensions.WBIds;
-using NotesHelper = WorkBook.Shared.ServiceModel.DTO.Core.Helpers.NotesHelper;
+// using NotesHelper = WorkBook.Shared.ServiceModel.DTO.Core.Helpers.NotesHelper; (namespace held by no part)
 
 namespace WorkBook.Core.Module.Services
 {

@@ -7,7 +7,7 @@ using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Resources.Logic.Services;
+// using WorkBook.Resources.Logic.Services; (namespace held by no part)
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,6 +19,9 @@ namespace WorkBook.Core.Module.Services
     using WorkBook.Shared.ServiceModel.DTO.Resources;
     using WorkBook.Shared.DataAccess.Extensions;
     using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+    using ConversationReferenceTypes = WorkBook.Shared.Constants.ConversationReferenceType;
+    using TaskStatusTypes = WorkBook.Shared.Constants.WorkBookEnum.TaskStatusEnum;
+    using JobStatusTypes = WorkBook.Shared.Constants.JobStatusType;
     [Authenticate()]
 
     public partial class SearchService : WorkBookService
@@ -27,7 +30,7 @@ namespace WorkBook.Core.Module.Services
         /// Narrows conversation ids filter by filter; each stage only keeps ids from the previous
         /// stage, and any stage that finds nothing returns the empty list at once.
         /// </summary>
-        public async Task<List<int>> Any(MainSearchRequest request)
+        private async Task<List<int>> GetConversationIds(MainSearchRequest request, Dictionary<string, List<int>> data)
         {
             // Null means no filter has run yet, so no id restriction is applied; an empty list
             // means nothing matched.

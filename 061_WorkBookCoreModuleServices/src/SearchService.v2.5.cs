@@ -10,42 +10,43 @@ using ServiceStack.OrmLite.SqlServer.Data;
 using ServiceStack.Text;
 
 using WorkBook.Core.Logic;
-using WorkBook.Core.Module.Assemblers;
-using WorkBook.Core.Module.Assemblers.DataExport;
+// using WorkBook.Core.Module.Assemblers; (namespace held by no part)
+// using WorkBook.Core.Module.Assemblers.DataExport; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Resources.Logic.Receivers;
+// using WorkBook.Resources.Logic.Receivers; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.helpers;
-using WorkBook.Shared.Logic.Community.Member;
-using WorkBook.Shared.Logic.Core;
-using WorkBook.Shared.Logic.Enumerators;
-using WorkBook.Shared.Logic.Resources.Member;
-using WorkBook.Shared.Logic.Security;
+// using WorkBook.Shared.helpers; (namespace held by no part)
+// using WorkBook.Shared.Logic.Community.Member; (namespace held by no part)
+// using WorkBook.Shared.Logic.Core; (namespace held by no part)
+// using WorkBook.Shared.Logic.Enumerators; (namespace held by no part)
+// using WorkBook.Shared.Logic.Resources.Member; (namespace held by no part)
+// using WorkBook.Shared.Logic.Security; (namespace held by no part)
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ReturnModel.Core;
+// using WorkBook.Shared.ReturnModel.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO;
-using WorkBook.Shared.ServiceModel.DTO.Community;
+// using WorkBook.Shared.ServiceModel.DTO.Community; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.Home;
+// using WorkBook.Shared.ServiceModel.DTO.Home; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Search;
-using WorkBook.Shared.ServiceModel.DTO.Security;
-using WorkBook.Shared.ServiceModel.DTO.Webform;
-using WorkBook.Shared.ServiceModel.Requests.Community.Member;
+// using WorkBook.Shared.ServiceModel.DTO.Search; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Security; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Webform; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Community.Member; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.Home.Enquiry;
+// using WorkBook.Shared.ServiceModel.Requests.Home.Enquiry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Resources.Member;
-using WorkBook.Shared.ServiceModel.Requests.Security;
-using WorkBook.Shared.ServiceModel.Requests.Webform;
-using WorkBook.Shared.ServiceModel.Requests.Webform.Member;
-using NgWebform = WorkBook.Shared.ServiceModel.DTO.Webform.NgWebform;
+// using WorkBook.Shared.ServiceModel.Requests.Resources.Member; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Security; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Webform; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Webform.Member; (namespace held by no part)
+// using NgWebform = WorkBook.Shared.ServiceModel.DTO.Webform.NgWebform; (namespace held by no part)
 
-using static WorkBook.Shared.Logic.Enumerators.EnumQuery;
-using static WorkBook.Shared.Logic.Enumerators.EnumQuerySearch;
+// using static WorkBook.Shared.Logic.Enumerators.EnumQuery; (namespace held by no part)
+// using static WorkBook.Shared.Logic.Enumerators.EnumQuerySearch; (namespace held by no part)
+using TagProfile = WorkBook.Shared.Constants.TagReferenceType;
 
 namespace WorkBook.Core.Module.Services
 {
@@ -71,7 +72,7 @@ namespace WorkBook.Core.Module.Services
                 // Only tag references of the resource profile kind are joined, so tag ids attached
                 // to other record kinds never match here.
                 search.Join<Resource, TagRefDTO>((r, tr) => r.Id == tr.ReferenceId && tr.ReferenceType == (int)TagProfile.Resource);
-                search.WBIn(tr => tr.TagId, data["Tags"]);
+                search.WBIn<Resource, TagRefDTO>(tr => tr.TagId, data["Tags"]);
 
                 // Always null at this point since tags run first, but kept so the steps can be
                 // reordered without changing their shape.
@@ -92,7 +93,7 @@ namespace WorkBook.Core.Module.Services
             {
                 var search = Db.From<Resource>();
                 search.Join<Resource, SkillsReference>((r, sr) => r.Id == sr.ResourceId);
-                search.WBIn(sr => sr.SkillsId, data["Skills"]);
+                search.WBIn<Resource, SkillsReference>(sr => sr.SkillsId, data["Skills"]);
 
                 if (currentIds != null)
                 {
@@ -125,7 +126,7 @@ namespace WorkBook.Core.Module.Services
             {
                 var search = Db.From<Resource>();
                 search.Join<Resource, ResourceGroupReference>((r, rgr) => r.Id == rgr.ResourceId);
-                search.WBIn(rgr => rgr.GroupId, data["ResourceGroups"]);
+                search.WBIn<Resource, ResourceGroupReference>(rgr => rgr.GroupId, data["ResourceGroups"]);
 
                 if (currentIds != null)
                 {
@@ -142,7 +143,7 @@ namespace WorkBook.Core.Module.Services
             {
                 var search = Db.From<Resource>();
                 search.Join<Resource, ResourceInterest>((r, ri) => r.Id == ri.ResourceId);
-                search.WBIn(ri => ri.InterestId, data["InterestCodes"]);
+                search.WBIn<Resource, ResourceInterest>(ri => ri.InterestId, data["InterestCodes"]);
 
                 if (currentIds != null)
                 {

@@ -83,6 +83,10 @@ namespace WorkBook.Shared.Constants
 		// Names 062's follow-up service uses (as ConversationReferenceTypeEnum); values of their own.
 		AbsenceRequest = 65,
 		MaterialEntryApprovalRequest = 66,
-		MaterialEntryLinkedToUser = 67
+		MaterialEntryLinkedToUser = 67,
+		// Names 061's main search (SearchService.5) uses (as ConversationReferenceTypes); values of their own: the tag
+		// reference type of a conversation's tags, and the upper end of the "other" conversations it searches above Job.
+		TopLevel = 68,
+		InventorySettlement = 69
 	}
 }

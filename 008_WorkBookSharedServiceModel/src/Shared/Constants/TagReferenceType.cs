@@ -8,6 +8,9 @@ namespace WorkBook.Shared.Constants
 	{
 		Conversation = 2,
 		// The name 058 gives the same reference type elsewhere.
-		CONVERSATION = Conversation
+		CONVERSATION = Conversation,
+		// A resource's (profile's) tags, as 061's main search (SearchService.v2.5, as TagProfile.Resource) joins them;
+		// no value in the tree: 3, a value of its own.
+		Resource = 3
 	}
 }

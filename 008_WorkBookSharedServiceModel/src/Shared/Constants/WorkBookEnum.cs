@@ -43,7 +43,9 @@ namespace WorkBook.Shared.Constants
 			// on hold and closed.
 			Active = New,
 			// The name 048's task move test gives a new task: the new status.
-			NotStarted = New
+			NotStarted = New,
+			// The name 061's main search (SearchService.5, as TaskStatusTypes) gives an open task: the new status, as Active.
+			UnderWay = New
 		}
 	}
 }
