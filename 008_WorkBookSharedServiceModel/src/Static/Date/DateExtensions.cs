@@ -40,5 +40,14 @@ namespace WorkBook.Shared.ServiceModel.Static.Date
     {
       return date.HasValue ? date.Value.LatestTimeOfTheDay() : null;
     }
+
+    /// <summary>
+    /// The day and month of a date ("dd-MM", the day and month of the simple date pattern dd-MM-yyyy), as 062's customer
+    /// checklist shows an entry's date; written from that caller.
+    /// </summary>
+    public static string ToFormatedDateMonth(this DateTime date)
+    {
+      return date.ToString("dd-MM", System.Globalization.CultureInfo.InvariantCulture);
+    }
   }
 }

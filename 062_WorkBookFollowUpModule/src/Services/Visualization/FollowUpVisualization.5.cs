@@ -95,54 +95,6 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
         }
 
         /// <summary>
-        /// Groups the checklist rows by customer, one holder per distinct CustomerId, in first-seen
-        /// order.
-        /// </summary>
-        public async Task<List<FollowUpTimeEntryChecklistCustomerSummaryVisualizationItemHolder>> Any(FollowUpTimeEntryChecklistCustomerRequests request)
-        {
-            var dates = GetChecklistDates(request.DisplayType, request.StartDate, request.EndDate);
-            
-            request.StartDate = dates.Item1.Date;
-            request.EndDate = dates.Item2.Date;
-
-            var sql = OrmLiteReadExpressionsApi.From<TimeRegDTO>(Db);
-
-            sql
-                .Join<TimeRegDTO, Job>((t, j) => t.JobId == j.Id)
-                .Join<Job, CustomerProject>((j, cp) => j.ProjectId == cp.Id)
-                .Join<CustomerProject, Customer>((cp, c) => cp.ResourceId == c.Id)
-                .Where(x => x.ResourceId == request.EmployeeId && x.Hours != null)
-                .Where(x => x.RegistrationDate >= request.StartDate.Date && x.RegistrationDate <= request.EndDate.Date);
-
-            var timeRegData = await Db.WBSelectAsync<TimeRegDTO, FollowUpTimeEntryChecklistCustomerSummaryVisualization>(sql);
-
-            var data = timeRegData
-                .Select(x => x.CustomerId)
-                .Distinct()
-                .ToList()
-                .Select(x => new FollowUpTimeEntryChecklistCustomerSummaryVisualizationItemHolder()
-                {
-                    CustomerId = x,
-                    Details = new List<FollowUpTimeEntryChecklistCustomerSummaryVisualization>()
-                })
-                .ToList();
-
-            data.ForEach(x =>
-            {
-                // Each holder rescans all rows, so the cost is holders times rows.
-                x.Details = timeRegData.Where(t => t.CustomerId == x.CustomerId).ToList();
-                foreach (var det in x.Details)
-                {
-                    // LastEntry is built per row from its own date and activity, so each row shows
-                    // its own entry rather than the group's latest.
-                    det.LastEntry = det.RegistrationDate.ToFormatedDateMonth() + " - " + det.ActivityDescription;
-                }
-            });
-
-            return data;
-        }
-
-        /// <summary>
         /// Same grouping as the customer summary but by activity; only the activity join applies,
         /// so entries without a job are still counted.
         /// </summary>

@@ -16,6 +16,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.DataAccess.Extensions;
 using System;
 using System.Threading.Tasks;
+using WorkBook.Shared.ServiceModel.Static.Date;
 
 namespace WorkBook.FollowUp.Module.Services.Visualization
 {
@@ -151,6 +152,54 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
             });
 
             return result;
+        }
+
+        /// <summary>
+        /// Groups the checklist rows by customer, one holder per distinct CustomerId, in first-seen
+        /// order.
+        /// </summary>
+        public async Task<List<FollowUpTimeEntryChecklistCustomerSummaryVisualizationItemHolder>> Any(FollowUpTimeEntryChecklistCustomerRequests request)
+        {
+            var dates = GetChecklistDates((DisplayType)request.DisplayType, request.StartDate, request.EndDate);
+            
+            request.StartDate = dates.Item1.Date;
+            request.EndDate = dates.Item2.Date;
+
+            var sql = OrmLiteReadExpressionsApi.From<TimeRegDTO>(Db);
+
+            sql
+                .Join<TimeRegDTO, Job>((t, j) => t.JobId == j.Id)
+                .Join<Job, CustomerProject>((j, cp) => j.ProjectId == cp.Id)
+                .Join<CustomerProject, Customer>((cp, c) => cp.ResourceId == c.Id)
+                .Where(x => x.ResourceId == request.EmployeeId && x.Hours != null)
+                .Where(x => x.RegistrationDate >= request.StartDate.Date && x.RegistrationDate <= request.EndDate.Date);
+
+            var timeRegData = await Db.WBSelectAsync<TimeRegDTO, FollowUpTimeEntryChecklistCustomerSummaryVisualization>(sql);
+
+            var data = timeRegData
+                .Select(x => x.CustomerId)
+                .Distinct()
+                .ToList()
+                .Select(x => new FollowUpTimeEntryChecklistCustomerSummaryVisualizationItemHolder()
+                {
+                    CustomerId = x,
+                    Details = new List<FollowUpTimeEntryChecklistCustomerSummaryVisualization>()
+                })
+                .ToList();
+
+            data.ForEach(x =>
+            {
+                // Each holder rescans all rows, so the cost is holders times rows.
+                x.Details = timeRegData.Where(t => t.CustomerId == x.CustomerId).ToList();
+                foreach (var det in x.Details)
+                {
+                    // LastEntry is built per row from its own date and activity, so each row shows
+                    // its own entry rather than the group's latest.
+                    det.LastEntry = det.RegistrationDate.ToFormatedDateMonth() + " - " + det.ActivityDescription;
+                }
+            });
+
+            return data;
         }
 
         /// <summary>

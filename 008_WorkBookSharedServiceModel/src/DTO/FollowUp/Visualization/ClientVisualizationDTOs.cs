@@ -37,6 +37,14 @@ namespace WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization
         [ForeignKeyInformation(typeof(DTO.Resources.Customer), "Id", "", 0)]
         public int CustomerId { get; set; }
 
+        /// <summary>
+        /// The activity of the entry and the entry's line ("day-month - activity"), as 062's customer checklist
+        /// (FollowUpVisualization.6, from .5) reads and fills them; written from that caller.
+        /// </summary>
+        public string ActivityDescription { get; set; }
+
+        public string LastEntry { get; set; }
+
     }
 
     /// <summary>
