@@ -831,14 +831,6 @@ public partial class FollowUpVisualization : WorkBookService
         return jobTicketCoupons;
     }
 
-    /// <summary>
-    /// OrmLite's SingleById returns null when no row has the id.
-    /// </summary>
-    public async Task<JobListTicketCouponVisualization> Get(JobListTicketCouponVisualizationRequest request)
-    {
-        return await Db.SingleByIdAsync<JobListTicketCouponVisualization>(request.Id);
-    }
-
     [Obsolete("Use TimeEntryIncompleteListVisualizationRequest instead. Removed from version 9.5.0")]
     public async Task<List<MissingTimeRegistrationVisualization>> Get(FollowupMissingTimeRegistrationRequest request)
     {

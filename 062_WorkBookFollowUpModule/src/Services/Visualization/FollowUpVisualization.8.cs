@@ -16,6 +16,14 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
 {
     [Authenticate]
     public partial class FollowUpVisualization :WorkBookService {
+        /// <summary>
+        /// OrmLite's SingleById returns null when no row has the id.
+        /// </summary>
+        public async Task<JobListTicketCouponVisualization> Get(JobListTicketCouponVisualizationRequest request)
+        {
+            return await Db.SingleByIdAsync<JobListTicketCouponVisualization>(request.Id);
+        }
+
         public async Task<List<JobListTicketCouponVisualization>> Get(JobListTicketCouponsVisualizationRequest request) {
             var query = Db.From<JobListTicketCouponVisualization>();
             // The join is limited to the current user's employee-company rows, so the finance
