@@ -15,13 +15,13 @@ public interface ITimeEntryApprovalLogic
     /// Each request pairs an optional job with an employee and a period whose end may be open. The
     /// result maps an int key to whether that approval succeeded.
     /// </summary>
-    Task<IDictionary<int, bool>> ApproveTimeEntryDayApprovalApproveCombination(IEnumerable<(int? JobId, int EmployeeId, DateTime ApprovalStart, DateTime? ApprovalEnd, string Comment)> requests, bool? confirmPolicy);
+    Task<IDictionary<int, bool>> ApproveTimeEntryDayApprovalApproveCombination(IEnumerable<(int? Id, int ResourceId, DateTime RegistrationDate, DateTime? RegistrationEndDate, string Comment)> requests, bool? confirmPolicy);
     Task<IEnumerable<TimeRegDTO>> ApproveTimeEntryDayApprovalApproveItems(IEnumerable<int> toApprove, bool? confirmPolicy);
     /// <summary>
     /// Splits the time entries of the approved days into a valid set and an invalid set.
     /// </summary>
-    Task<(IEnumerable<TimeRegDTO> Valid, IEnumerable<TimeRegDTO> Invalid)> ApproveTimeEntryDayApprovalApproveDays(IEnumerable<(int EmployeeId, DateTime ApprovalStart, DateTime? ApprovalEnd, string Comment)> toApprove, bool? confirmPolicy);
-    Task<bool> TimeEntryPeriodApprovalIsCommentRequired(IEnumerable<(int EmployeeId, DateTime ApprovalStart, DateTime? ApprovalEnd)> periods);
+    Task<(IEnumerable<TimeRegDTO> approvableTimeEntries, IEnumerable<TimeRegDTO> removedTimeEntries)> ApproveTimeEntryDayApprovalApproveDays(IEnumerable<(int ResourceId, DateTime RegistrationDate, DateTime? RegistrationEndDate, string Comment)> toApprove, bool? confirmPolicy);
+    Task<bool> TimeEntryPeriodApprovalIsCommentRequired(IEnumerable<(int ResourceId, DateTime RegistrationDate, DateTime? RegistrationEndDate)> periods);
     Task<bool> CheckCommentRequired(IEnumerable<TimeEntryDayApprovalInputDescription> periods, IDictionary<int, ICollection<Capacity>> capacitiesDictionary, IDictionary<int, ICollection<TimeRegDTO>> timeEntriesDictionary);
     Task<IEnumerable<TimeRegDTO>> RemoveEmptyTimeEntry(IEnumerable<TimeRegDTO> timeEntries);
     Task<bool> ApproveTimeEntries(IEnumerable<TimeRegDTO> timeEntries, int currentUser, DateTime now);
@@ -29,7 +29,7 @@ public interface ITimeEntryApprovalLogic
     /// Returns the approvers for the current user, plus a map from each int key to a set of ids
     /// approved on someone's behalf.
     /// </summary>
-    Task<(List<TimeRegistrationApprover> CurrentUser, Dictionary<int, HashSet<int>> OnBehalf)> GetOnBehalfApproverLists(IEnumerable<TimeRegDTO> timeEntries, int currentUser, DateTime now);
+    Task<(List<TimeRegistrationApprover> newApprovers, Dictionary<int, HashSet<int>> approvedOnBehalf)> GetOnBehalfApproverLists(IEnumerable<TimeRegDTO> timeEntries, int currentUser, DateTime now);
     /// <summary>
     /// Ids in the complete set and the not-complete set should refer to keys of the records
     /// dictionary.
@@ -39,10 +39,10 @@ public interface ITimeEntryApprovalLogic
     /// Returns the loaded records by id together with the ids marked complete and not complete, in
     /// the form that UpdateApprovals takes.
     /// </summary>
-    Task<(IDictionary<int, TimeRegistrationDailyApproval> recordsDictionary, HashSet<int> markedAsComplete, HashSet<int> markedAsNotComplete)> GetApprovalRecords(IEnumerable<TimeEntryApprovalDayItem> recordsToLoad, DateTime now);
+    Task<(IDictionary<int, TimeRegistrationDailyApproval> ApprovalRecords, HashSet<int> MarkedAsComplete, HashSet<int> MarkedAsNotComplete)> GetApprovalRecords(IEnumerable<TimeEntryApprovalDayItem> recordsToLoad, DateTime now);
     Task<bool> HandleApprovalNotifications(IEnumerable<TimeRegDTO> approvableTimeEntries, IEnumerable<TimeRegDTO> removedTimeEntries);
     Task<int?> RemoveTimeEntryApprovalConversation();
-    Task<bool> ValidateTimeEntryAllowed(IEnumerable<(int? JobId, int EmployeeId, DateTime ApprovalStart, DateTime? ApprovalEnd)> timeEntryPeriods);
+    Task<bool> ValidateTimeEntryAllowed(IEnumerable<(int? Id, int ResourceId, DateTime RegistrationDate, DateTime? RegistrationEndDate)> timeEntryPeriods);
     /// <summary>
     /// When no current user is given, the parameter defaults to null.
     /// </summary>

@@ -4,7 +4,7 @@ using System.Text;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.FinanceAccount;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
 using WorkBook.PersonalExpense.DataAccess;
-using WorkBook.Properties;
+// using WorkBook.Properties; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Extensions.Approve;
 using WorkBook.RestEngine.Shared.Authentication;
@@ -15,7 +15,7 @@ using WorkBook.Settings.DataAccess.PriceLists;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.Shared.ServiceModel.ApiResponse.PersonalExpense.TimeEntry;
+// using WorkBook.Shared.ServiceModel.ApiResponse.PersonalExpense.TimeEntry; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.ApprovalFlow;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;

@@ -45,8 +45,8 @@ namespace WorkBook.PersonalExpense.DataAccess
         /// <summary>
         /// For each entry, the previous and current approver ids.
         /// </summary>
-        Task<IEnumerable<(int timeEntryId, IEnumerable<int> prev, IEnumerable<int> current)>> GetTimeEntryApproverInitials(IEnumerable<int> timeEntryIds);
-        Task<IEnumerable<(int resourceId, string initials)>> LoadResourceInitials(IEnumerable<int> resourceIds);
+        Task<IEnumerable<(int Id, IEnumerable<int> prev, IEnumerable<int> current)>> GetTimeEntryApproverInitials(IEnumerable<int> timeEntryIds);
+        Task<IEnumerable<(int Id, string Initials)>> LoadResourceInitials(IEnumerable<int> resourceIds);
         /// <summary>
         /// Stores previous and current approver initials as strings per entry.
         /// </summary>
@@ -63,9 +63,9 @@ namespace WorkBook.PersonalExpense.DataAccess
         Task<IEnumerable<TimeRegDTO>> LoadTimeEntryCurrentUserIsApprover(HashSet<int> timeEntryIds, int currentUser);
         Task<List<TimeRegistrationApprover>> GetTimeRegistrationApprovers(int timRegId);
         Task<IReadOnlyCollection<ApprovalRole>> GetCompaniesWithTimeEntryAuthorApproval();
-        Task<IReadOnlyCollection<(int Id, int CompanyId)>> GetTimeEntriesWithCompanies(IReadOnlyCollection<int> timeEntryIds);
+        Task<IReadOnlyCollection<(int TimeEntryId, int CompanyId)>> GetTimeEntriesWithCompanies(IReadOnlyCollection<int> timeEntryIds);
         Task BulkInsertApprovers(IReadOnlyCollection<TimeRegistrationApprover> approversToAdd);
-        Task<IReadOnlyCollection<(int TimeEntryId, bool IsComplete, int ApprovalStatus)>> LoadTimeEntryApprovalInformation(IReadOnlyCollection<int> timeEntryIds);
+        Task<IReadOnlyCollection<(int Id, bool JobIsBillable, int CustomerId)>> LoadTimeEntryApprovalInformation(IReadOnlyCollection<int> timeEntryIds);
         /// <summary>
         /// DelayMinutes holds back entries newer than that age from agent approval.
         /// </summary>

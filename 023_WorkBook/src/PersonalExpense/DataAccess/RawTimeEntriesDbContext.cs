@@ -140,6 +140,7 @@ public class TimeEntryWithEmployeeCompany
     public int JobId                { get; set; }
     public DateTime RegistrationDate{ get; set; }
     public int ActivityId           { get; set; }
+    public DateTime CommitDateTime  { get; set; }
 
     /// <summary>
     /// CompanyId and JobCompanyId are not carried into the TimeRegDTO.

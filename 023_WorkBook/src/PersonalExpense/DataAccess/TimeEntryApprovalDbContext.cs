@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using WorkBook.RestEngine.Services;
+// using WorkBook.RestEngine.Services; (namespace held by no part)
 using WorkBook.RestEngine.Static.ApproverUpdate;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
@@ -148,7 +148,7 @@ namespace WorkBook.PersonalExpense.DataAccess
                 q = _dbConnector.Db.From<TimeRegDTO>();
                 q.WBIn(x => x.Id, finalLookedUp.Select(x => x.Id));
 
-                await _dbConnector.Db.ParameterizeDeleteAsync(q, track: true);
+                await _dbConnector.Db.ParameterizeDeleteAsync(q);
             }
 
             return finalLookedUp;
@@ -188,7 +188,7 @@ namespace WorkBook.PersonalExpense.DataAccess
                 var q = _dbConnector.Db.From<TimeRegistrationDailyApproval>();
                 q.Where(x => x.EmployeeId == record.EmployeeId && x.Date >= record.FromDate && x.Date <= record.ToDate && x.Completed == false);
 
-                await _dbConnector.Db.ParameterizeUpdateAsync(new { Completed = true, CompletedDate = currentTime, CompletedResourceId = currentUser, Comment = record.Description }, q, track: true);
+                await _dbConnector.Db.ParameterizeUpdateAsync(new { Completed = true, CompletedDate = currentTime, CompletedResourceId = currentUser, Comment = record.Description }, q);
             }
 
             return true;
@@ -246,7 +246,7 @@ namespace WorkBook.PersonalExpense.DataAccess
                     CompletedDate = approvalRecord.CompletedDate,
                     CompletedResourceId = approvalRecord.CompletedResourceId,
                     Comment = approvalRecord.Comment
-                }, q, track: true);
+                }, q);
             }
 
             return true;
@@ -289,7 +289,7 @@ namespace WorkBook.PersonalExpense.DataAccess
                 UpdateResourceId = currentUser,
                 UpdateDate = currentTime,
                 UpdateId = updateTo
-            }, updateQuery, track: true);
+            }, updateQuery);
 
             return notCompleteTimeEntries;
         }
@@ -314,7 +314,7 @@ namespace WorkBook.PersonalExpense.DataAccess
                 UpdateResourceId = currentUser,
                 UpdateDate = currentTime,
                 UpdateId = updateTo
-            }, updateQuery, track: true);
+            }, updateQuery);
 
             return true;
         }     
@@ -384,7 +384,7 @@ namespace WorkBook.PersonalExpense.DataAccess
                 {
                     ApproveResources = approvedResources,
                     RejectResources = rejectedResources
-                }, q, track: true);
+                }, q);
             }
 
             return true;
@@ -519,7 +519,7 @@ namespace WorkBook.PersonalExpense.DataAccess
             await _dbConnector.Db.BulkInsertAsync(approversToAdd.ToList());
         }
 
-        public async Task<IReadOnlyCollection<(int TimeEntryId, bool Billable, int ResourceId)>> LoadTimeEntryApprovalInformation(IReadOnlyCollection<int> timeEntryIds)
+        public async Task<IReadOnlyCollection<(int Id, bool JobIsBillable, int CustomerId)>> LoadTimeEntryApprovalInformation(IReadOnlyCollection<int> timeEntryIds)
         {
             if (timeEntryIds == null)
             {
@@ -549,7 +549,7 @@ namespace WorkBook.PersonalExpense.DataAccess
             // bound taken from JournalExported.
             object parameters = new
             {
-                CompaniesTVP = WBIds.CreateUniqueIdsSqlParameter(validCompanies, "CompaniesTVP"),
+                CompaniesTVP = WBIds.CreateUniqueIdsSqlParameter("CompaniesTVP", validCompanies),
                 ApprovalStatusLessThan = TimeEntryStatus.JournalExported.ToId(),
                 DelayMinutes = delayMinutes,
             };
@@ -566,7 +566,7 @@ namespace WorkBook.PersonalExpense.DataAccess
                 {
                     resultList.Add(new TimeEntryWithEmployeeCompany
                     {
-                        TimeEntryId = await reader.GetFieldValueAsync<int>(0),
+                        Id = await reader.GetFieldValueAsync<int>(0),
                         EmployeeId = await reader.GetFieldValueAsync<int>(1),
                         CommitDateTime = await reader.GetFieldValueAsync<DateTime>(2),
                     }
@@ -624,7 +624,8 @@ namespace WorkBook.PersonalExpense.DataAccess
             // entries without a resource are dropped afterwards.
             q.Where(x => x.ApprovalStatus == 30 && x.ActivationDate < SystemTime.Now());
             q.WBIn(x => x.Id, ids);
-            q.Select<TimeRegDTO, Job>((x, y) => new { Id = x.Id, CompanyId = y.CompanyId, ApprovalFlowLimitationClientId = y.CustomerId, ApprovalFlowLimitationJobId = y.Id, ResourceId = x.ResourceId, ApprovalFlowLimitationJobIsBillable = y.Billable });
+            q.Join<Job, CustomerProject>((j, cp) => j.ProjectId == cp.Id);
+            q.Select<TimeRegDTO, Job, CustomerProject>((x, y, cp) => new { Id = x.Id, CompanyId = y.CompanyId, ApprovalFlowLimitationClientId = cp.ResourceId, ApprovalFlowLimitationJobId = y.Id, ResourceId = x.ResourceId, ApprovalFlowLimitationJobIsBillable = y.Billable });
 
             var items = await _dbConnector.Db.WBSelectAsync<TimeRegDTO, GenericApprovalItem>(q);
 
@@ -747,7 +748,7 @@ namespace WorkBook.PersonalExpense.DataAccess
             deleteQuery.WBIn(tra => tra.TimeRecordId, timeEntryIds);
             deleteQuery.WBNotIn(tra => tra.Id, approverIdsToKeep);
 
-            await _dbConnector.Db.ParameterizeDeleteAsync(deleteQuery, track: false);
+            await _dbConnector.Db.ParameterizeDeleteAsync(deleteQuery);
 
             // This query has no Deleted filter, so a soft-deleted row that matches a wanted
             // approver at any priority is still counted as kept and is not soft-deleted again.
@@ -764,7 +765,7 @@ namespace WorkBook.PersonalExpense.DataAccess
             updateQuery.WBIn(tra => tra.TimeRecordId, timeEntryIds);
             updateQuery.WBNotIn(tra => tra.Id, inIdsToKeep);
 
-            await _dbConnector.Db.WBUpdateOnlyAsync(new TimeRegistrationApprover { Deleted = true, UpdateDate = updateDate, UpdateResourceId = updateId }, tra => new { tra.Deleted, tra.UpdateDate, tra.UpdateResourceId }, updateQuery, track: false);
+            await _dbConnector.Db.WBUpdateOnlyAsync(new TimeRegistrationApprover { Deleted = true, UpdateDate = updateDate, UpdateResourceId = updateId }, tra => new { tra.Deleted, tra.UpdateDate, tra.UpdateResourceId }, updateQuery);
         }
 
         private SqlExpression<TimeRegistrationApprover> TimeEntryApproversToKeep(IEnumerable<GenericApprover> approvers)
@@ -796,7 +797,7 @@ namespace WorkBook.PersonalExpense.DataAccess
 
             // The inner join matches one row per open approver, and every matched entry gets the
             // same value, so an entry with several open approvers is still updated once in effect.
-            await _dbConnector.Db.WBUpdateOnlyAsync(new TimeRegDTO { ApprovalStatus = 20 }, x => new { x.ApprovalStatus }, q11, track: false);
+            await _dbConnector.Db.WBUpdateOnlyAsync(new TimeRegDTO { ApprovalStatus = 20 }, x => new { x.ApprovalStatus }, q11);
 
             var q12 = _dbConnector.Db.From<TimeRegDTO>();
             q12.WBIn(tr => tr.Id, ids);
@@ -806,7 +807,7 @@ namespace WorkBook.PersonalExpense.DataAccess
             q12.LeftJoin<TimeRegDTO, TimeRegistrationApprover>((tr, tra) => tr.Id == tra.TimeRecordId && tra.Approved == false && tra.Deleted == false);
             q12.Where<TimeRegistrationApprover>(tra => tra.Id == null);
 
-            await _dbConnector.Db.WBUpdateOnlyAsync(new TimeRegDTO { ApprovalStatus = 40 }, tr => new { tr.ApprovalStatus }, q12, track: false);
+            await _dbConnector.Db.WBUpdateOnlyAsync(new TimeRegDTO { ApprovalStatus = 40 }, tr => new { tr.ApprovalStatus }, q12);
         }
 
 

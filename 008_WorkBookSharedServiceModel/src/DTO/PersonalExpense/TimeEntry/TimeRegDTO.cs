@@ -686,6 +686,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry
         public DateTime? UpdateDate { get; set; }
 
         /// <summary>
+        /// When the entry becomes due for approval (023's TimeEntryApprovalDbContext takes entries whose activation time has passed).
+        /// </summary>
+        public DateTime? ActivationDate { get; set; }
+
+        /// <summary>
         /// Type of last update.
         /// </summary>
         [ApiMember(Description = "The type of the update that has been made on the time entry. The values of the enum 291 hold log information regarding what type of update has happened to the entry.",
