@@ -1296,6 +1296,22 @@ namespace WorkBook.Server.Services.Setup
 			}
 		}
 		
+		private EntityRef<Ress> _Ress;
+
+		/// <summary>The employee's resource row (dbo.Ress, RessID = EmpId), as the company settings service loads it with the employee.</summary>
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Ress_Emp", Storage="_Ress", ThisKey="EmpId", OtherKey="RessID", IsForeignKey=true)]
+		public Ress Ress
+		{
+			get
+			{
+				return this._Ress.Entity;
+			}
+			set
+			{
+				this._Ress.Entity = value;
+			}
+		}
+
 		/// <summary>
 		/// The DataContext subscribes to this event to defer its snapshot until the first change.
 		/// Without subscribers, no snapshot is taken and changes are found only by comparison.
