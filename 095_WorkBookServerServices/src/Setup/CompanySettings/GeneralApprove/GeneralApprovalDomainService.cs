@@ -1,7 +1,7 @@
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Classes;
+// using WorkBook.Server.Classes; (namespace held by no part)
 
 namespace WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove
 {
