@@ -10,9 +10,9 @@ namespace WorkBook.Server.Services.Portal.Topbar {
 	using System.Linq.Expressions;
 	using System.ServiceModel.DomainServices.Hosting;
 	using System.ServiceModel.DomainServices.Server;
-	using WorkBook.Server.Models;
-	using WorkBook.Server.Utilities;
-	using WorkBook.Report;
+	// using WorkBook.Server.Models; (namespace held by no part)
+	// using WorkBook.Server.Utilities; (namespace held by no part)
+	// using WorkBook.Report; (namespace held by no part)
 
     #region MySettingDataContext
     [global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
