@@ -136,7 +136,7 @@ public static class ApproveStaticMethods<TApprover, TItem>
           .Select(x => approver.Constructor(new ApproverBase{
             ItemId = x,
             ReferenceType = approveOptions.ReferenceType ?? 0,
-            RoleId = (int) RoleEnum.Administrator,
+            RoleId = int.Parse(RoleEnum.Administrator),
             Priority = 1,
             ResourceId = approvingUser.UserId,
             AddedByResourceId = approvingUser.AddedByUserId
@@ -185,7 +185,7 @@ public static class ApproveStaticMethods<TApprover, TItem>
       // This reads the approvers that are still open after all approval updates of this
       // transaction. Only the presence of such rows decides the new status.
       exprAllItems.Where(notApprovedNotDeleted);
-      exprAllItems.WBIn(nullableItemIdExpr, idsToApprove);
+      exprAllItems.WBIn<TApprover>(nullableItemIdExpr, idsToApprove);
       if (approver.ItemIdAndReferenceTypeExpr.ReferenceTypeExpr != null)
       {
         if (approveOptions.ReferenceType != null)
