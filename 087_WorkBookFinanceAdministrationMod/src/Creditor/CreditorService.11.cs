@@ -277,25 +277,6 @@ public partial class CreditorService : WorkBookService
     }
     
     
-    private SqlExpression<FinancialPartnerPaymentProposalSettlement>
-        FinancialPartnerPaymentProposalSettlementExpression()
-    {
-        var query = Db.From<FinancialPartnerPaymentProposalSettlement>();
-
-        // The inner join drops settlements that have no matching transaction. The left joins keep
-        // rows whose reference is neither an invoice nor a credit note. The ReferenceType
-        // condition sits inside each join, so a transaction links to at most the table matching
-        // its type.
-        query.Join<FinancialPartnerPaymentProposalSettlement, AccountReceivableTransactions>((fppps, art) =>
-            fppps.FinancialPartnerTransactionId == art.Id);
-        query.LeftJoin<AccountReceivableTransactions, CreditorInvoice>((art, vi) =>
-            vi.Id == art.ReferenceId && art.ReferenceType == (int)AccountReceivableTransactions.ReferenceTypeEnum.CreditorInvoice);
-        query.LeftJoin<AccountReceivableTransactions, FinanceJournalEntry>((art, fje) =>
-            fje.Id == art.ReferenceId && art.ReferenceType ==
-            (int)AccountReceivableTransactions.ReferenceTypeEnum.CreditorCreditNote);
-
-        return query;
-    }
     
     private async Task validateSalesTaxCode(int salesTaxCodeId, int companyId)
     {
@@ -310,20 +291,5 @@ public partial class CreditorService : WorkBookService
         {
             throw MessageException(MessageEnum.SalesTaxCodeNotValidForUnit);
         }
-    }
-
-    /// <summary>
-    /// Returns false only when the pay method requires a check number and the amount is zero or
-    /// positive. For example, required with amount 0 gives false, and with amount -5 gives true. A
-    /// null CheckNumberRequired always gives true.
-    /// </summary>
-    private bool IsNegativePaymentAllowed(FinancialPartnerPaymentProposal paymentProposal, PayMethod payment)
-    {
-        bool res = true;
-
-        if (payment.CheckNumberRequired.HasValue && (payment.CheckNumberRequired.Value && paymentProposal.Amount >= 0))
-            res = false;
-
-        return res;
     }
 }

@@ -53,160 +53,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
 
 
         [RequiredRole(RoleEnum.LoggedInUser)]
-        public async Task<List<PaymentFile>> Post(GeneratePaymentFileRequest request)
-        {
-            // Check if user has access
-            await CheckAccessToFinance(request.CompanyId, true);
-
-            // Generate the payment Files
-            IDbCommand sp = Db.SqlProc("FinJournalPayFileGenerate", new { ResourceId = this.UserSession.UserId, request.CompanyId, JournalNumber = request.JournalNumber, PaymodeId = request.PaymodeId });
-            await sp.ExecuteNonQueryAsync();
-
-            List<PaymentFile> files = new List<PaymentFile>();
-
-            // Fetch the payment files
-            var queryFile = Db.From<FinanceJournalPaymentFile>();
-            queryFile.Where(x => x.JournalNumber == request.JournalNumber && x.PayModeId == request.PaymodeId);
-            var filesindb = await Db.SelectAsync(queryFile);
-            var encoding = (await Db.SingleAsync<PaymentModeCreditorCompany>(x => x.PaymentModeId == request.PaymodeId && x.CompanyId == request.CompanyId)).FileEncoding.GetValueOrDefault((int)FileEncodingEnum.ISO8859_1);
-            string encodingReturnValue = (await ResolveAsync<wbEnum>(new WBEnumSingleRequest { Id = WBEnumsEnum.ADCFTEncoding_906, Value = encoding })).Name;
-            Encoding fileEncoding = Encoding.GetEncoding(encodingReturnValue);
-            int index = 1;
-            foreach (var file in filesindb)
-            {
-                // Fetch the lines for each file
-
-                SqlExpression<FinanceJournalPaymentFileLine> query = Db.From<FinanceJournalPaymentFileLine>();
-                query.Where(x => x.PaymentFileId == file.Id);
-                query.OrderBy(x => x.Number);
-                var lines = await Db.SelectAsync(query);
-
-                StringBuilder stringBuilder = new StringBuilder();
-                foreach (var line in lines)
-                {
-                    stringBuilder.Append(line.LineString);
-                }
-
-                byte[] binaryData = fileEncoding.GetBytes(stringBuilder.ToString());
-
-                //Calculate file md5
-                using (var md5 = MD5.Create())
-                {
-                    var fileString = stringBuilder.ToString();
-                    string md5Hash = BitConverter.ToString(md5.ComputeHash(fileEncoding.GetBytes(fileString))).Replace("-", "");
-                    file.MD5 = md5Hash;
-
-                    var dic = new Dictionary<string, string>();
-                    dic.Add("Id", file.Id.ToString());
-                    dic.Add("MD5", file.MD5);
-                    await Patch(new FinanceJournalPaymentFilePatchRequest { Patch = dic });
-                }
-
-
-                PaymentFile pfile = new PaymentFile
-                {
-                    Id = file.Id,
-                    Number = index,
-                    Name = file.Name,
-                    Data = binaryData
-                };
-                index++;
-                files.Add(pfile);
-            }
-
-
-            return files;
-        }
-
-
-        [RequiredRole(RoleEnum.LoggedInUser)]
-        public async Task<HttpResult> Get(PaymentFileDownloadRequest request)
-        {
-            // Check if user has access
-            await CheckAccessToFinance(request.CompanyId, true);
-
-            var file = await Db.SingleByIdAsync<FinanceJournalPaymentFile>(request.FileId);
-            var encoding = (await Db.SingleAsync<PaymentModeCreditorCompany>(x => x.PaymentModeId == request.PaymodeId && x.CompanyId == request.CompanyId)).FileEncoding.GetValueOrDefault((int)FileEncodingEnum.ISO8859_1);
-            string encodingReturnValue = (await ResolveAsync<wbEnum>(new WBEnumSingleRequest { Id = WBEnumsEnum.ADCFTEncoding_906, Value = encoding })).Name;
-            Encoding fileEncoding = Encoding.GetEncoding(encodingReturnValue);
-
-            // Fetch the lines for the file
-            SqlExpression<FinanceJournalPaymentFileLine> query = Db.From<FinanceJournalPaymentFileLine>();
-            query.Where(x => x.PaymentFileId == request.FileId);
-            query.OrderBy(x => x.Number);
-            var lines = await Db.SelectAsync(query);
-
-            StringBuilder stringBuilder = new StringBuilder();
-            foreach (var line in lines)
-            {
-                stringBuilder.Append(line.LineString);
-            }
-
-            byte[] binaryData = fileEncoding.GetBytes(stringBuilder.ToString());
-
-            // Return the file as a download
-            return new HttpResult(new MemoryStream(binaryData), WorkBook.StorageProvider.MimeTypes.Resolve(Path.GetExtension(Uri.EscapeDataString(file.Name))))
-            {
-                Headers =
-                {
-                    { HttpHeaders.ContentLength, binaryData.Length.ToString()},
-                    // first attempt to improve compatibility with older browsers
-                    { HttpHeaders.ContentDisposition, $"attachment; filename=\"{HttpUtility.UrlPathEncode(file.Name)}\";" + $" filename*=UTF-8''{Uri.EscapeDataString(file.Name)}" }
-                }
-            };
-        }
-
-        [RequiredRole(RoleEnum.LoggedInUser)]
-        public async Task<List<FinancialPartnerPaymentProposalSettlementVizulization>> Get(FinancialPartnerPaymentProposalSettlementsRequest request)
-        {
-            SqlExpression<FinancialPartnerPaymentProposalSettlementVizulization> query = Db.From<FinancialPartnerPaymentProposalSettlementVizulization>();
-            query.Where(x => x.FinancialPartnerProposalId == request.FinancialPartnerProposalId && x.FinancialPartnerPaymentProposalId == request.FinancialPartnerPaymentPayId);
-            query.Join<EmployeeCompany>((x, y) => x.CompanyId == y.CompanyId
-                                 && y.EmployeeId == UserSession.UserId
-                                 && y.AllowFinance == true);
-
-            return await Db.SelectAsync(query);
-        }
-
-        [RequiredRole(RoleEnum.LoggedInUser)]
-        public async Task<FinancialPartnerPaymentProposalSettlementVizulization> Get(FinancialPartnerPaymentProposalSettlementRequest request)
-        {
-            var data = (await Db.SingleAsync<FinancialPartnerPaymentProposalSettlementVizulization>(x => x.Id == request.Id));
-            if (data != null)
-            {
-                if (data.CompanyId != null)
-                    await CheckAccessToFinance(data.CompanyId.Value, true);
-                return data;
-            }
-            return null;
-        }
-
-        [RequiredRole(RoleEnum.LoggedInUser)]
-        public async Task<List<FinancialPartnerPaymentProposalSettlementVizulization>> Get(FinancialPartnerPaymentProposalVizulizationSettlementsRequest request)
-        {
-            var settlementQuery = Db.From<FinancialPartnerPaymentProposalSettlementVizulization>();
-            settlementQuery.Where(x => x.FinancialPartnerProposalId == request.FinancialPartnerProposalId && x.FinancialPartnerPaymentProposalId == request.FinancialPartnerPaymentPayId);
-            settlementQuery.Join<EmployeeCompany>((x, y) => x.CompanyId == y.CompanyId
-                                 && y.EmployeeId == UserSession.UserId
-                                 && y.AllowFinance == true);
-
-            return await Db.SelectAsync(settlementQuery);
-        }
-
-        [RequiredRole(RoleEnum.LoggedInUser)]
-        public async Task<FinancialPartnerPaymentProposalSettlementVizulization> Get(FinancialPartnerPaymentProposalVizulizationSettlementRequest request)
-        {
-            var settlement = await Db.SingleAsync<FinancialPartnerPaymentProposalSettlementVizulization>(x => x.Id == request.Id);
-            if (settlement == null)
-            {
-                return null;
-            }
-            if (settlement.CompanyId != null)
-                await CheckAccessToFinance(settlement.CompanyId.Value, true);
-            return settlement;
-        }
-
-        [RequiredRole(RoleEnum.LoggedInUser)]
         public async Task<List<FinancialPartnerPaymentProposalVisualizationSettlement>> Get(FinancialPartnerPaymentProposalVisualizationSettlementsRequest request)
         {
             var query = FinancialPartnerPaymentProposalSettlementExpression();
@@ -224,6 +70,26 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             return (await Db.SelectAsync<FinancialPartnerPaymentCreditorSummationVisualization>(x => x.Id == request.FinancialPartnerPaymentPayId));
         }
 
+
+        private SqlExpression<FinancialPartnerPaymentProposalSettlement>
+            FinancialPartnerPaymentProposalSettlementExpression()
+        {
+            var query = Db.From<FinancialPartnerPaymentProposalSettlement>();
+
+            // The inner join drops settlements that have no matching transaction. The left joins keep
+            // rows whose reference is neither an invoice nor a credit note. The ReferenceType
+            // condition sits inside each join, so a transaction links to at most the table matching
+            // its type.
+            query.Join<FinancialPartnerPaymentProposalSettlement, AccountReceivableTransactions>((fppps, art) =>
+                fppps.FinancialPartnerTransactionId == art.Id);
+            query.LeftJoin<AccountReceivableTransactions, CreditorInvoice>((art, vi) =>
+                vi.Id == art.ReferenceId && art.ReferenceType == (int)AccountReceivableTransactions.ReferenceTypeEnum.CreditorInvoice);
+            query.LeftJoin<AccountReceivableTransactions, FinanceJournalEntry>((art, fje) =>
+                fje.Id == art.ReferenceId && art.ReferenceType ==
+                (int)AccountReceivableTransactions.ReferenceTypeEnum.CreditorCreditNote);
+
+            return query;
+        }
 
         #endregion
         #region Approvers

@@ -6,28 +6,28 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using CsvHelper;
 using CsvHelper.Configuration;
-using WorkBook.FinanceAdministration.Contracts;
+// using WorkBook.FinanceAdministration.Contracts; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess;
 using WorkBook.FinanceAdministration.Logic;
-using WorkBook.Integration.Pagero.Logic;
+// using WorkBook.Integration.Pagero.Logic; (namespace held by no part)
 using WorkBook.Integration.Skat.Logic;
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Caching;
+// using WorkBook.RestEngine.Caching; (namespace held by no part)
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Extensions.Approve;
-using WorkBook.RestEngine.Extensions.Approve.Subsystems;
+// using WorkBook.RestEngine.Extensions.Approve.Subsystems; (namespace held by no part)
 using WorkBook.RestEngine.Shared;
-using WorkBook.RestEngine.Shared.Caching.Interfaces;
-using WorkBook.RestEngine.Shared.DataSecurity;
-using WorkBook.RestEngine.Shared.DataSecurity.Interfaces;
+// using WorkBook.RestEngine.Shared.Caching.Interfaces; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.DataSecurity; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.DataSecurity.Interfaces; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Media.Enums;
+// using WorkBook.Shared.Media.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO;
-using WorkBook.Shared.ServiceModel.DTO.Company;
+// using WorkBook.Shared.ServiceModel.DTO.Company; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentTerm;
@@ -35,16 +35,17 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.Requests.Integration.Pagero;
-using WorkBook.Shared.ServiceModel.Requests.Reports;
+// using WorkBook.Shared.ServiceModel.Requests.Integration.Pagero; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Reports; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.ApprovalFlow;
-using WorkBook.Shared.ServiceModel.Response;
-using WorkBook.Shared.ServiceModel.StorageProvider.DTO;
-using WorkBook.Shared.ServiceModel.StorageProvider.Requests;
-using WorkBook.StorageProvider.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Response; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.StorageProvider.DTO; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.StorageProvider.Requests; (namespace held by no part)
+// using WorkBook.StorageProvider.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Utility;
 using WorkBook.Utility.Abstractions;
-using WorkBook.Utility.Extensions;
+using CreditorPaymentProposalApprovalNotification = WorkBook.Shared.ServiceModel.Notifications.CreditorPaymentProposalApprovalNotification;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.Creditor;
 
@@ -211,6 +212,21 @@ public partial class CreditorService : WorkBookService
             return false;
         }
         return await rejectPaymentProposal(request.RejectionLookup);
+    }
+
+    /// <summary>
+    /// Returns false only when the pay method requires a check number and the amount is zero or
+    /// positive. For example, required with amount 0 gives false, and with amount -5 gives true. A
+    /// null CheckNumberRequired always gives true.
+    /// </summary>
+    private bool IsNegativePaymentAllowed(FinancialPartnerPaymentProposal paymentProposal, PayMethod payment)
+    {
+        bool res = true;
+
+        if (payment.CheckNumberRequired.HasValue && (payment.CheckNumberRequired.Value && paymentProposal.Amount >= 0))
+            res = false;
+
+        return res;
     }
 
 }
