@@ -11,39 +11,42 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Web;
 using WorkBook.FinanceAdministration.Logic;
-using WorkBook.FinanceAdministration.Module.Services.AR.Accounting;
+// using WorkBook.FinanceAdministration.Module.Services.AR.Accounting; (namespace held by no part)
 using WorkBook.Integration.Skat.Logic;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Exceptions;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Extensions.Approve;
-using WorkBook.RestEngine.Extensions.FinanceImport;
-using WorkBook.RestEngine.Extensions.WBAccessControl;
-using WorkBook.RestEngine.Extensions.WBODataExt;
-using WorkBook.RestEngine.Extensions.WBSmartSearch;
-using WorkBook.Settings.Logic.Extensions;
+// using WorkBook.RestEngine.Extensions.FinanceImport; (namespace held by no part)
+// using WorkBook.RestEngine.Extensions.WBAccessControl; (namespace held by no part)
+// using WorkBook.RestEngine.Extensions.WBODataExt; (namespace held by no part)
+// using WorkBook.RestEngine.Extensions.WBSmartSearch; (namespace held by no part)
+// using WorkBook.Settings.Logic.Extensions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Extensions.DataImport;
-using WorkBook.Shared.ServiceModel.DTO.BankAccount;
+// using WorkBook.Shared.DataAccess.Extensions.DataImport; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.BankAccount; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
-using WorkBook.Shared.ServiceModel.DTO.EntityRelation;
+// using WorkBook.Shared.ServiceModel.DTO.EntityRelation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.Requests.ImportExport;
-using WorkBook.Shared.ServiceModel.Requests.ODataModel;
-using WorkBook.Shared.ServiceModel.Requests.ODataModel.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.Report.Creation;
-using WorkBook.Shared.ServiceModel.Requests.SmartSearch;
-using WorkBook.Shared.ServiceModel.SmartSearch;
+// using WorkBook.Shared.ServiceModel.Requests.ImportExport; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.ODataModel; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.ODataModel.Helpers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Report.Creation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.SmartSearch; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.SmartSearch; (namespace held by no part)
 using WorkBook.StorageProvider;
 using WorkBook.Utility.Abstractions;
-using static WorkBook.FinanceAdministration.Module.AccountModuleEnums;
+// using static WorkBook.FinanceAdministration.Module.AccountModuleEnums; (class held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.Creditor
 {
@@ -83,10 +86,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             query.Join<FinancialPartnerPaymentProposalSettlement, AccountReceivableTransactions>((fppps, art) =>
                 fppps.FinancialPartnerTransactionId == art.Id);
             query.LeftJoin<AccountReceivableTransactions, CreditorInvoice>((art, vi) =>
-                vi.Id == art.ReferenceId && art.ReferenceType == (int)AccountReceivableTransactions.ReferenceTypeEnum.CreditorInvoice);
+                vi.Id == art.ReferenceId && art.ReferenceType == (int)ReferenceTypeEnum.CreditorInvoice);
             query.LeftJoin<AccountReceivableTransactions, FinanceJournalEntry>((art, fje) =>
                 fje.Id == art.ReferenceId && art.ReferenceType ==
-                (int)AccountReceivableTransactions.ReferenceTypeEnum.CreditorCreditNote);
+                (int)ReferenceTypeEnum.CreditorCreditNote);
 
             return query;
         }
