@@ -149,48 +149,6 @@ public partial class CostingCodeService : WorkBookService
         return validationResults;
     }
 
-    public async Task<ValidatedJobCostingCode> Get(ValidatedJobCostingCodeRequest request)
-    {
-        // The single-item overloads wrap the request in a one-element array and reuse the batch
-        // path. They return null when the batch yields nothing.
-        return (await Get(new ValidatedJobCostingCodeRequest[]
-        {
-            request
-        })).FirstOrDefault();
-    }
-
-    public async Task<IReadOnlyCollection<ValidatedJobCostingCode>> Get(ValidatedJobCostingCodeRequest[] requests)
-    {
-        // Only the job ids are passed on. Any other field of the requests is not used.
-        return await _costingCodeLogic.ValidateJobCostingCodes(requests.Select(x => x.JobId).ToList());
-    }
-
-    public async Task<ValidatedTaskCostingCode> Get(ValidatedTaskCostingCodeRequest request)
-    {
-        return (await Get(new ValidatedTaskCostingCodeRequest[]
-        {
-            request
-        })).FirstOrDefault();
-    }
-
-    public async Task<IReadOnlyCollection<ValidatedTaskCostingCode>> Get(ValidatedTaskCostingCodeRequest[] requests)
-    {
-        return await _costingCodeLogic.ValidateTaskCostingCodes(requests.Select(x => x.TaskId).ToList());
-    }
-
-    public async Task<ValidatedPurchaseOrderCostingCode> Get(ValidatedPurchaseOrderCostingCodeRequest request)
-    {
-        return (await Get(new ValidatedPurchaseOrderCostingCodeRequest[]
-        {
-            request
-        })).FirstOrDefault();
-    }
-
-    public async Task<IReadOnlyCollection<ValidatedPurchaseOrderCostingCode>> Get(ValidatedPurchaseOrderCostingCodeRequest[] requests)
-    {
-        return await _costingCodeLogic.ValidatePurchaseOrderCostingCodes(requests.Select(x => x.PurchaseOrderId).ToList());
-    }
-
     /// <summary>
     /// This log covers only the Account table. It is limited to accounts linked to the requested
     /// costing code through CostingCodeAccount, and each account id is counted once.
