@@ -191,36 +191,4 @@ public partial class PostSpecificationService : FennoRelService
     {
         return await Patch(new PostSpecificationPatchRequest { Patch = CreatePatchDictionary(Request) });
     }
-
-    public async Task<FinancePostingConfigurationDimensionResponse> Get(GetPostSpecificationForJobByJobIdRequest request)
-    {
-        return (await Get([request])).Values.SingleOrDefault()!;
-    }
-
-    public async Task<Dictionary<int, FinancePostingConfigurationDimensionResponse>> Get(GetPostSpecificationForJobByJobIdRequest[] requests)
-    {
-        IEnumerable<int> jobids = requests.Select(x => x.JobId).Distinct();
-
-        SqlExpression<Job> jobsqry = Db.From<Job>();
-        jobsqry.Join<Job, CustomerProject>((j, cp) => j.ProjectId == cp.Id);
-        jobsqry.Join<CustomerProject, Customer>((cp, c) => cp.ResourceId == c.Id);
-        jobsqry.WBIn(x => x.Id, jobids);
-        jobsqry.Select<Job, Customer>((j, c) => new { j.Id, j.CompanyId, CustomerId = c.Id, j.Billable, j.ProjectRetainerDeliveryJob });
-        List<(int, int, int, bool, bool)> jobs = await Db.WBSelectAsync<Job, (int, int, int, bool, bool)>(jobsqry);
-        var q = await ResolveAsync<List<DimensionValue>>(jobids.Select(x => new JobDimensionValuesRequest { Id = x }).ToArray());
-        var jobdims = q.ToDictionary(x => x.Id);
-
-        // call getPostingConfigurationForJob which only accepts requests instead of entity IDs and construct a dictionary with job ID as the key 
-        return (await getPostingConfigurationForJob([.. jobs.Select(job => (job.Item1, new GetPostSpecificationForJobRequest { CompanyId = job.Item2, CustomerId = job.Item3, Billable = job.Item4, ProjectRetainerDeliveryJob = job.Item5, DimensionValues = jobdims[job.Item1] }))])).ToDictionary(x => x.Id, y => y.Response);
-    }
-
-    public async Task<FinancePostingConfigurationDimensionResponse> Get(GetPostSpecificationForJobRequest request)
-    {
-        return (await Get([request])).SingleOrDefault().Item2;
-    }
-
-    public async Task<List<(GetPostSpecificationForJobRequest, FinancePostingConfigurationDimensionResponse)>> Get(GetPostSpecificationForJobRequest[] requests)
-    {
-        return await getPostingConfigurationForJob<GetPostSpecificationForJobRequest>([.. requests.Select(x => (x, x))]);
-    }
 }
