@@ -2,7 +2,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.AccountReceivablePayabl
 {
     using ServiceStack;
     using ServiceStack.OrmLite;
-    using WorkBook.FinanceAdministration.Module.Logic.AccountReceivablePayable;
+    // using WorkBook.FinanceAdministration.Module.Logic.AccountReceivablePayable; (namespace held by no part)
     using WorkBook.RestEngine;
     using WorkBook.Shared.Constants;
     using WorkBook.Shared.DataAccess.Extensions;
@@ -21,8 +21,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.AccountReceivablePayabl
     using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ReceivablePayable;
     using WorkBook.Shared.ServiceModel.Requests.Job;
     using WorkBook.Utility;
-    using WorkBook.Utility.Extensions;
+    // using WorkBook.Utility.Extensions; (namespace held by no part)
     using static WorkBook.RestEngine.WorkBookExtensions;
+    using Role = WorkBook.Shared.Constants.Roles;
 
     [Authenticate]
     [RequiredRole(Role.Employee)]
@@ -712,6 +713,33 @@ namespace WorkBook.FinanceAdministration.Module.Services.AccountReceivablePayabl
                   .GroupBy<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => new { JobId = cid.JobId, Id = ci.Id })
                   .Select<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => new { JobId = cid.JobId, CreditorInvoiceId = ci.Id })
                 ;
+        }
+
+        /// <summary>
+        /// The pairs of pay-when-paid job id and invoice id of the shared base query whose invoice is already on hold
+        /// for pay-when-paid: putting another of its jobs on hold lists the invoice under that job too.
+        /// </summary>
+        public SqlExpression<AccountReceivableTransactions> CreditorInvoicesAffectedByPayWhenPaidExpression()
+        {
+            return
+                CreditorInvoicesForPayWhenPaidExpression()
+                  .Where<CreditorInvoice>(ci => ci.PaymentOnHold == true && ci.PaymentOnHoldStatus == (int)PaymentOnHoldReason.PayWhenPaid);
+        }
+
+        /// <summary>
+        /// The pay-when-paid jobs that a journal reaches through the creditor invoices its entries refer to (the
+        /// invoice lines' jobs, also those of another company), beside the entries' own jobs.
+        /// </summary>
+        private SqlExpression<FinanceJournalEntry> CrossCompanyCreditorInvoicesPayWhenPaidJobQuery(int journalNumber, int companyId)
+        {
+            return
+                Db
+                    .From<FinanceJournalEntry>()
+                    .Join<CreditorInvoice>((fje, ci) => fje.ReferenceType == (int)AccountReceivableTransactionReferenceTypes.VendorInvoice && fje.ReferenceId == ci.Id)
+                    .Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.VoucherNumber == cid.VoucherNumber && ci.CompanyId == cid.CompanyId)
+                    .Join<CreditorInvoiceDetail, WorkBook.Shared.ServiceModel.DTO.Job.Job>((cid, j) => cid.JobId == j.Id && j.PayWhenPaid == true)
+                    .Where(x => x.JournalNumber == journalNumber && x.CompanyId == companyId)
+                    .Select<WorkBook.Shared.ServiceModel.DTO.Job.Job>(x => x.Id);
         }
 
         private SqlExpression<FinanceJournal> FinanceJournalPayWhenPaidJobQuery(int journalNumber, int companyId)

@@ -48,6 +48,16 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayab
         [ForeignKeyInformation(typeof(wbEnum),2)]
         public int? ReferenceType { get; set; }
 
+        /// <summary>
+        /// The referenced creditor invoice of a vendor-invoice row (ReferenceType VendorInvoice): the RefId column under the
+        /// name 087's pay-when-paid queries filter and group on. Expressions only: inserts and updates skip it, and a read
+        /// fills ReferenceId (declared after it, so it takes the column).
+        /// </summary>
+        [Alias("RefId")]
+        [IgnoreOnInsert]
+        [IgnoreOnUpdate]
+        public int? CreditorInvoiceId { get; set; }
+
         [Alias("RefId")]
 
         public int? ReferenceId { get; set; }

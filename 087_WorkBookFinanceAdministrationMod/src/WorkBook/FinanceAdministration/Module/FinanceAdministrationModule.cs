@@ -59,7 +59,7 @@ public class FinanceAdministrationModule : IPlugin
 
         // Services of the part whose files stay out of the build (reasons in the csproj):
         // appHost.RegisterService(typeof(Services.SkatService)); // SkatLogic, SkatVatReturnRepository, SkatIntegrationService: no built file holds them
-        // appHost.RegisterService(typeof(Services.AccountReceivablePayable.AccountReceivablePayableService)); // pay-when-paid query members and AccountReceivableTransactions members no part declares
+        appHost.RegisterService(typeof(Services.AccountReceivablePayable.AccountReceivablePayableService));
         // appHost.RegisterService(typeof(Services.Account.ChartOfAccountSubTypeService)); // 086's FinanceAccountSubTypeService: 086 leaves it out
         // appHost.RegisterService(typeof(Services.Account.SecondaryChartOfAccountService)); // 086's SecondaryChartAccountLogic and the secondary chart report logic: left out there
         // appHost.RegisterService(typeof(Services.Account.ConsolidationAccountService)); // RoleConstants.FINANCEADMIN / another version of 008's consolidation requests
