@@ -34,6 +34,7 @@ using ServiceStack.Text;
 using ServiceStack.Web;
 using System.Security.Cryptography;
 using System.Data;
+using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.FinanceAdministration.Logic;
 // using WorkBook.FinanceAdministration.Support.ElectronicInvoice; (namespace held by no part)
 
@@ -202,6 +203,36 @@ namespace WorkBook.FinanceAdministration.Module.Services
             });
             return true;
         }
+
+        public async Task<bool> Post(BankReconciliationHeaderAddRequest request)
+        {
+                // The company access the other version's EnforceAccessFilter attribute named (declared by no part),
+                // checked in the body as the part's built handlers check company access.
+                await this.CheckAccess(request.CompanyId, CompanyEmployeeAccess.FinanceAdministratorAccess |
+                                CompanyEmployeeAccess.EconomyAccess);
+                await CheckAccessToFinance(request.CompanyId);
+
+                SqlParametersValidator.ValidateDateTime((request.UntilDate, nameof(request.UntilDate)));
+
+                if (request.UntilDate == null)
+                {
+                        throw new WorkBookServerException("UntilDate is required");
+                }
+                if (request.Amount == null)
+                {
+                        var bankReconcilationTransactions = await this.Db.SelectAsync(this.Db.From<BankReconciliation>()
+                                .Where(x => x.PostDate <= request.UntilDate &&
+                                                x.BankId == request.BankId &&
+                                                (x.ABR == true || x.BankReconcileHeaderId != null)));
+
+                        request.Amount = bankReconcilationTransactions.Sum(x => x.Amount);
+                }
+
+                await CreateTransactionAsync(() => new ComboBankTransactionUpdate(this.Db, UserSession.UserId).Execute(request));
+
+                return true;
+        }
+
 
 
     }
