@@ -7,7 +7,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Repository;
 using WorkBook.FinanceAdministration.DataAccess.Models.User;
 using WorkBook.RestEngine.Extensions;
-using WorkBook.Shared.ServiceModel.Config.DefaultValues;
+// using WorkBook.Shared.ServiceModel.Config.DefaultValues; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 
@@ -39,7 +39,7 @@ namespace WorkBook.FinanceAdministration.DataAccess.Repositories
             var query = Db.From<CompanyModel>()
                 .LeftJoin<UserModel>((c, u) => c.AccountingOperationsResponsibleId == u.Id)
                 .WBIn(x => x.Id, companyIds)
-                .Select((c, u) => new
+                .Select<CompanyModel, UserModel>((c, u) => new
                 {
                     c.Id,
                     c.AccountingOperationsResponsibleId,

@@ -17,12 +17,12 @@ namespace WorkBook.FinanceAdministration.DataAccess.Repositories
         /// <summary>
         /// The tuple pairs a nullable int with an int for each company.
         /// </summary>
-        Task<Dictionary<int, (int?, int)>> GetResponsiblesPerCompany(List<int> companyIds);
+        Task<Dictionary<int, (int? responsibleId, int companyResponsibleId)>> GetResponsiblesPerCompany(List<int> companyIds);
 
         /// <summary>
         /// Returns a list of tuples for the given public registration numbers.
         /// </summary>
-        Task<IReadOnlyList<(int, string, string, string)>> GetCompaniesByPublicRegNumber(List<string> registrationNumbers);
+        Task<IReadOnlyList<(int companyId, string regNo, string iso2, string name)>> GetCompaniesByPublicRegNumber(List<string> registrationNumbers);
 
         Task<HashSet<int>> GetActiveResponsiblesFromAllCompanies();
 

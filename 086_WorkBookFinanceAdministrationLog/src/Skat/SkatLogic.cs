@@ -15,7 +15,7 @@ namespace WorkBook.FinanceAdministration.Logic.Skat
     using WorkBook.FinanceAdministration.DataAccess.Repositories.SKAT;
     using WorkBook.FinanceAdministration.Logic.External;
     using WorkBook.Integration.Skat.Logic;
-    using WorkBook.Integration.Skat.Logic.GetVatReceipt.Request;
+    // using WorkBook.Integration.Skat.Logic.GetVatReceipt.Request; (namespace held by no part)
     using WorkBook.Integration.Skat.Logic.SubmitVatReturns;
     using WorkBook.Integration.Skat.Logic.Types.GetCalendar.Response;
     using WorkBook.Integration.Skat.Logic.Types.GetVatReceipt.Response;
@@ -24,14 +24,16 @@ namespace WorkBook.FinanceAdministration.Logic.Skat
     using WorkBook.RestEngine.Shared.Authentication;
     using WorkBook.RestEngine.Shared.Configuration;
     using WorkBook.RestEngine.Shared.ServiceTools;
-    using WorkBook.RestEngine.Shared.Workflow;
+    // using WorkBook.RestEngine.Shared.Workflow; (namespace held by no part)
     using WorkBook.Shared.Constants;
     using WorkBook.Shared.DataAccess;
     using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Skat;
     using WorkBook.Shared.ServiceModel.Exceptions;
-    using WorkBook.Shared.ServiceModel.Extensions;
+    // using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Skat;
 
+    // SkatLogicPeriodHelper stands under the FennoRel name of this namespace.
+    using FennoRel.FinanceAdministration.Logic.Skat;
     using ResourceModel = WorkBook.FinanceAdministration.DataAccess.Models.ResourceModel;
 
     public class SkatLogic : ISkatLogic

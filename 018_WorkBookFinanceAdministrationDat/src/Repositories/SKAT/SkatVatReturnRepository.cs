@@ -20,13 +20,14 @@ public class SkatVatReturnRepository : Repository<SkatVatReturnModel>, ISkatVatR
     }
 
     /// <summary>
-    /// Deletes only returns still marked NotReported, so reported ones survive. Both period bounds
+    /// Deletes only returns not yet reported (status ReadyForSubmission, the rows 086's Skat logic queues again from the
+    /// calendar), so reported ones survive. Both period bounds
     /// are inclusive on DeadlineStartDate.
     /// </summary>
     public async Task RemoveForDeadlinesInGivenPeriod(int companyId, DateTime from, DateTime to)
     {
         await Db.DeleteAsync<SkatVatReturnModel>(x =>
-            x.CompanyId == companyId && x.Status == (int)SkatVatReturnModel.StatusType.NotReported &&
+            x.CompanyId == companyId && x.Status == (int)SkatVatReturnStatus.ReadyForSubmission &&
             x.DeadlineStartDate >= from && x.DeadlineStartDate <= to);
     }
 
