@@ -6,6 +6,7 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Utility;
+using WorkBook.Shared.Constants;
 
 namespace WorkBook.FinanceAdministration.Module.Services
 {

@@ -6,7 +6,7 @@ using ServiceStack;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Modules.FinanceAdministration.SalesTaxes;
+// using WorkBook.Shared.DataAccess.Modules.FinanceAdministration.SalesTaxes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
@@ -270,5 +270,240 @@ namespace WorkBook.FinanceAdministration.Module.Services
             // to the caller.
             return await Db.SingleByIdAsync<CreditorInvoiceSalesTax>(request.Id);
         }
+
+        // Moved in from the left-out SalesTaxService.4.cs (its only copy), which the expense entry patch here calls.
+        List<SalesTaxVisualization> CalculateSalesTaxChanges(SalesTaxVisualization afterChange, SalesTaxVisualization beforeChange, List<SalesTaxVisualization> entries, int basedOnAmount, decimal netCurrencyAmount, decimal totalCurrencyAmount)
+        {
+            int maxRate = 1;
+            int minRate = 0;
+
+            // Check is TaxRate is more than 1
+            if (afterChange.TaxRate > maxRate)
+            {
+                afterChange.TaxRate = 1;
+            }
+
+            // Check is TaxRate is less than 0
+            if (afterChange.TaxRate < minRate)
+            {
+                afterChange.TaxRate = 0;
+            }
+
+            if (afterChange.Deductable > maxRate)
+            {
+                afterChange.Deductable = 1;
+            }
+
+            if (afterChange.Deductable < minRate)
+            {
+                afterChange.Deductable = 0;
+            }
+
+            var beforeValues = beforeChange;
+            decimal baseAmount = 0, difAmount = 0, totalRate = 0, sumRate = 0, baseCalcAmount = 0, sumOtherRates = 0;
+
+            if (basedOnAmount == 0) // Net Amount
+            {
+                baseAmount = netCurrencyAmount;
+            }
+            else if (basedOnAmount == 1) // Total Amount
+            {
+                baseAmount = totalCurrencyAmount;
+            }
+
+            // An amount edit takes precedence; a rate change is only looked at when the amount is
+            // unchanged or null.
+            if (afterChange.TaxAmount != null && afterChange.TaxAmount != beforeValues.TaxAmount)
+            {
+                foreach (var entry in entries)
+                {
+                    if (entry.Id == afterChange.Id)
+                    {
+                        entry.TaxAmount = afterChange.TaxAmount;
+                    }
+
+                    // Every tax amount is forced to the sign of the base, so a credit line keeps
+                    // negative tax and a normal line keeps positive tax.
+                    if (baseAmount >= 0 && entry.TaxAmount != null && entry.TaxAmount < 0)
+                    {
+                        entry.TaxAmount = Math.Abs((decimal)entry.TaxAmount);
+                    }
+                    else if (baseAmount < 0 && entry.TaxAmount != null && entry.TaxAmount > 0)
+                    {
+                        entry.TaxAmount = ((decimal)entry.TaxAmount) * -1;
+                    }
+
+                    sumRate += entry.TaxAmount ?? 0;
+                }
+
+                // With net as the base, the summed tax may not exceed the base; the edited entry
+                // absorbs the excess so the sum equals the base.
+                if (basedOnAmount == 0 && Math.Abs(sumRate) > Math.Abs(baseAmount) && Math.Abs(baseAmount) > 0) // Net Amount
+                {
+                    afterChange.TaxAmount -= (sumRate - baseAmount);
+                    sumRate = baseAmount;
+                }
+                else if (basedOnAmount == 1 && Math.Abs(baseAmount - sumRate) > 0 && Math.Abs(sumRate) / Math.Abs(baseAmount - sumRate) > 1) // Total Amount
+                {
+                    // With total as the base, tax above the net part is trimmed back either to the
+                    // whole base or to half of it, whichever the sum is closer to.
+                    if(Math.Abs(sumRate - baseAmount) <= Math.Abs(sumRate - (baseAmount / 2)))
+                    {
+                        afterChange.TaxAmount -= (sumRate - baseAmount);
+                        sumRate = baseAmount;
+                    }
+                    else
+                    {
+                        // The edited amount may only be reduced to fit half the base if it keeps
+                        // the same sign as the base; otherwise the edit is rejected and null is
+                        // returned.
+                        if(Math.Sign((decimal)afterChange.TaxAmount - (sumRate - (baseAmount / 2))) == Math.Sign(baseAmount))
+                        {
+                            afterChange.TaxAmount -= (sumRate - (baseAmount / 2));
+                            sumRate = (baseAmount / 2); 
+                        }  
+                        else
+                        {
+                            return null;
+                        }
+                    }
+
+                    
+                }
+
+                if (basedOnAmount == 0) // Net Amount
+                {
+                    difAmount = baseAmount;
+                }
+                else
+                {
+                    // With total as the base, the net part is the base minus all tax, so a rate is
+                    // amount over net. Example: total 125, tax 25 gives net 100 and a rate of
+                    // 0.25.
+                    difAmount = baseAmount - sumRate;
+                }
+
+                if (difAmount != 0)
+                {
+                    // The edited entry's rate is stored as a positive fraction, while the other
+                    // entries' rates below keep the sign of amount over net.
+                    afterChange.TaxRate = Math.Abs((decimal)afterChange.TaxAmount / difAmount);
+                }
+                else
+                {
+                    afterChange.TaxRate = 0;
+                }
+
+                foreach (var entry in entries)
+                {
+                    if (entry.Id == afterChange.Id)
+                    {
+                        entry.TaxAmount = afterChange.TaxAmount;
+                    }
+
+                    if (difAmount != 0)
+                    {
+                        entry.TaxRate = (entry.TaxAmount ?? 0) / difAmount;
+                    }
+                    else
+                    {
+                        entry.TaxRate = 0;
+                    }
+                }
+            }
+            else if (afterChange.TaxRate != null && afterChange.TaxRate != beforeValues.TaxRate)
+            {
+                // Share left for the other entries when the combined rate would pass 100 percent;
+                // it is used to rescale them proportionally.
+                decimal maxRateValue = 1 - (decimal)afterChange.TaxRate;
+
+                foreach (var entry in entries)
+                {
+                    // Entries are matched by TaxReferenceId here, not by Id, so every entry
+                    // sharing the edited entry's tax reference gets the new rate.
+                    if (entry.TaxReferenceId == afterChange.TaxReferenceId)
+                    {
+                        entry.TaxRate = (decimal)afterChange.TaxRate;
+                    }
+
+                    totalRate += entry.TaxRate ?? 0;
+
+                    if (afterChange.TaxReferenceId != entry.TaxReferenceId)
+                    {
+                        sumOtherRates += entry.TaxRate ?? 0;
+                    }
+                }
+
+                if (basedOnAmount == 0) // Net Amount
+                {
+                    difAmount = baseAmount; // Net Amount
+                }
+                else if (totalRate >= 1) // Total Rate is over or equal 100%
+                {
+                    difAmount = baseAmount / 2; // Half of the amount
+                }
+                else if (1 + totalRate == 0)
+                {
+                    difAmount = baseAmount;
+                }
+                else
+                {
+                    // Net part of a total-based amount. Example: total 110 with a combined rate of
+                    // 0.10 gives 110 / 1.10 = 100.
+                    difAmount = baseAmount / (1 + totalRate);
+                }
+                foreach (var entry in entries)
+                {
+                    if (afterChange.TaxReferenceId != entry.TaxReferenceId)
+                    {
+                        if (totalRate == 0)
+                        {
+                            entry.TaxRate = 0;
+                        }
+                        else if (totalRate > 1)
+                        {
+                            entry.TaxRate = (entry.TaxRate / sumOtherRates) * maxRateValue;
+                        }
+                    }
+                }
+
+                if (basedOnAmount == 0) // Net Amount
+                {
+                    // Net-based branch: tax is the rounded base times the capped rate, and
+                    // difAmount ends up as the net base again. Example: net 100 at 0.25 gives tax
+                    // 25, gross 125 and difAmount 100.
+                    baseCalcAmount = Math.Round(baseAmount * Math.Min(totalRate, 1), 2, MidpointRounding.AwayFromZero);
+                    baseAmount = Math.Round(baseAmount + baseCalcAmount, 2, MidpointRounding.AwayFromZero);
+                    difAmount = baseAmount - baseCalcAmount;
+                }
+                else
+                {
+                    difAmount = Math.Round(baseAmount / (1 + Math.Min(totalRate, 1)), 2, MidpointRounding.AwayFromZero);
+                }
+
+                // Every entry's amount is recomputed from its rate and rounded to two decimals, so
+                // the individual amounts may not add up exactly to the rounded total.
+                foreach (var entry in entries)
+                {
+                    entry.TaxAmount = Math.Round(difAmount * (entry.TaxRate ?? 0), 2, MidpointRounding.AwayFromZero);
+                }
+            }
+
+            // A deductible change is applied by Id and is independent of the amount or rate
+            // branches above, so it is handled even when one of those ran.
+            if (afterChange.Deductable != null && afterChange.Deductable != beforeValues.Deductable)
+            {
+                foreach (var entry in entries)
+                {
+                    if (entry.Id == afterChange.Id)
+                    {
+                        entry.Deductable = afterChange.Deductable;
+                    }
+                }
+            }
+
+            return entries;
+        }
+
     }
 }
