@@ -1,27 +1,27 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Data;
-using WorkBook.FinanceAdministration.Integration.FileGeneration.Interfaces;
-using WorkBook.Integration.Pagero.Logic.Models.Response;
-using WorkBook.Integration.Skat.Logic.Models.Response;
-using WorkBook.RestEngine.Controllers;
-using WorkBook.RestEngine.Interfaces;
+// using WorkBook.FinanceAdministration.Integration.FileGeneration.Interfaces; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.Models.Response; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.Models.Response; (namespace held by no part)
+// using WorkBook.RestEngine.Controllers; (namespace held by no part)
+// using WorkBook.RestEngine.Interfaces; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Constants;
-using WorkBook.Shared.DataAccess.Extensions.RestEngine;
+// using WorkBook.Shared.DataAccess.Constants; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Extensions.RestEngine; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
-using WorkBook.Shared.ServiceModel.Enums.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Models.FinanceAdministration;
+// using WorkBook.Shared.ServiceModel.Enums.FinanceAdministration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Models.FinanceAdministration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Notifications;
-using WorkBook.Shared.ServiceModel.Payloads;
-using WorkBook.Shared.ServiceModel.Payloads.FinanceAdministration.Account;
+// using WorkBook.Shared.ServiceModel.Payloads; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Payloads.FinanceAdministration.Account; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
-using WorkBook.Shared.StorageProvider.Interfaces;
+// using WorkBook.Shared.StorageProvider.Interfaces; (namespace held by no part)
 using WorkBook.Utility;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.Creditor
 {
@@ -40,15 +40,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
 
             var approvalQueue = new List<FinancialPartnerPayableApprover>();
 
-            var whole = true;
-
             // A payment under preparation is first moved to ReadyForApproval by the current user,
-            // and only the new requester entry is passed on, with approveAll false; payments
-            // already in approval use approveAll true.
+            // and the new requester entry is passed on to be added with the approval.
             if (payment.ApprovalStatus == (int)ApprovalStateEnum.UnderPreparation)
             {
-                whole = false;
-
                 payment.ApprovalStatus = (int)ApprovalStateEnum.ReadyForApproval;
                 payment.CreateResourceId = UserSession.UserId;
 
@@ -72,7 +67,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             // preparation is approved in this same call, with the requester entry from the queue.
             if (payment.ApprovalStatus < (int)ApprovalStateEnum.ApprovedForExecution)
             {
-                await ApproveInternal(new List<int> { payment.Id }, false, approvalList: approvalQueue, approveAll: whole);
+                await ApproveInternal(new List<int> { payment.Id }, false, approversToAdd: approvalQueue);
             }
 
             // Reloads the header because ApproveInternal may have changed the approval status in
