@@ -1,14 +1,17 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
+using WorkBook.Shared.ServiceModel.Requests.Job;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 {
@@ -55,6 +58,54 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
         public async Task<List<DebtorListJob>> Get(DebtorsJobRequest request)
         {
             return await Db.SelectAsync<DebtorListJob>(x => x.JobId == request.JobId && (!x.Blocked || request.IncludeBlocked));
+        }
+
+        /// <summary>
+        /// For debtors visualization.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        public async Task<DebtorListJob> Get(JobDebtorRequest request)
+        {
+            var debtor = await Db.SingleAsync<DebtorListJob>(x => x.Id == request.Id && x.JobId == request.JobId);
+
+            if (debtor != null)
+            {
+                if (debtor.JobId == request.JobId)
+                {
+                    await ResolveAsync<bool>(new JobAccessCheckRequest() { Id = request.JobId });
+                    return debtor;
+                }
+
+                throw new WorkBookMessageException($"Debtor: {request.Id} Does not belong to JobId{request.JobId}");
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Gets a debtor.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        public async Task<FinancialPartner> Get(DebtorRequest request)
+        {
+            return (await Get(new DebtorRequest[1] { request })).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Gets debtors.
+        /// </summary>
+        /// <param name="requests">The request.</param>
+        /// <returns></returns>
+        public async Task<List<FinancialPartner>> Get(DebtorRequest[] requests)
+        {
+            if (UserSession.UserAccountType <= 4)
+            {
+                return await Db.SelectByIdsAsync<FinancialPartner>(requests.Select(x => x.Id));
+            }
+
+            throw new WorkBookMessageException("You're not permitted to see expanded debtor information.");
         }
 
         public async Task<DebtorReminderTextLanguageVisulizaion> Get(FinanceDebtorRemindersTextLanguageVisulizaionRequest request)

@@ -60,29 +60,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
         }
 
         /// <summary>
-        /// For debtors visualization.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns></returns>
-        public async Task<DebtorListJob> Get(JobDebtorRequest request)
-        {
-            var debtor = await Db.SingleAsync<DebtorListJob>(x => x.Id == request.Id && x.JobId == request.JobId);
-
-            if (debtor != null)
-            {
-                if (debtor.JobId == request.JobId)
-                {
-                    await ResolveAsync<bool>(new JobAccessCheckRequest() { Id = request.JobId });
-                    return debtor;
-                }
-
-                throw new WorkBookMessageException($"Debtor: {request.Id} Does not belong to JobId{request.JobId}");
-            }
-
-            return null;
-        }
-
-        /// <summary>
         /// Gets the debtors.
         /// </summary>
         /// <param name="request">The request.</param>
@@ -145,31 +122,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             }
 
             throw new WorkBookMessageException(GetMessage(Shared.Constants.MessageEnum.Financeadministration_Debtor_Invoicing_Email_Validation_Failed), Shared.Constants.MessageEnum.Financeadministration_Debtor_Invoicing_Email_Validation_Failed);
-        }
-
-        /// <summary>
-        /// Gets a debtor.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns></returns>
-        public async Task<FinancialPartner> Get(DebtorRequest request)
-        {
-            return (await Get(new DebtorRequest[1] { request })).FirstOrDefault();
-        }
-
-        /// <summary>
-        /// Gets debtors.
-        /// </summary>
-        /// <param name="requests">The request.</param>
-        /// <returns></returns>
-        public async Task<List<FinancialPartner>> Get(DebtorRequest[] requests)
-        {
-            if (UserSession.UserAccountType <= 4)
-            {
-                return await Db.SelectByIdsAsync<FinancialPartner>(requests.Select(x => x.Id));
-            }
-
-            throw new WorkBookMessageException("You're not permitted to see expanded debtor information.");
         }
 
         /// <summary>
