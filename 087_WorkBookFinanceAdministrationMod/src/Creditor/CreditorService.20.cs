@@ -62,87 +62,63 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
     public partial class CreditorService : WorkBookService
     {
         /// <summary>
-        /// Removes the unapproved, unposted payment proposals of one payable line. Returns true
-        /// even when there is nothing to delete.
+        /// Clears payment lines for every proposal under the given payable header. An unknown header
+        /// returns true with no effect.
         /// </summary>
         public async Task<bool> Delete(FinancialPartnerPayableLineNotSelectedDeleteRequest request)
         {
-                // A proposal counts as posted when its header has a nonzero JournalNumber.
-                var preqRequest = Db.From<FinancialPartnerPaymentProposal>()
-                    .Join<FinancialPartnerPaymentProposal, FinancialPartnerPayableHeader>((proposal, header) => proposal.AccountReceivablePayablePayId == header.Id)
-                    .Where<FinancialPartnerPaymentProposal, FinancialPartnerPayableHeader>((x, y) => x.AccountReceivablePayablePayId == request.Id && y.JournalNumber != 0);
+        	FinancialPartnerPayableHeader payable = await Db.SingleAsync<FinancialPartnerPayableHeader>(x => x.Id == request.FinancialPartnerPayableHeaderId);
+        	if (payable != null)
+        	{
+        		await CheckAccessToFinance(payable.CompanyId, true).NoContext();
+        		
+        		List<FinancialPartnerPaymentProposal> ids = await Db.SelectAsync<FinancialPartnerPaymentProposal>(Db.From<FinancialPartnerPaymentProposal>()
+        			.Where(x => x.FinancialPartnerPayableHeaderId == request.FinancialPartnerPayableHeaderId));
+        		
+        		if (ids.Count > 0)
+        		{
+        			foreach (var proposal in ids)
+        			{
+        				int pId = proposal.Id;
+        				
+        				var lines = await Db.SelectMultiAsync<FinancialPartnerPaymentLineSummary, GenericNotSelectedObject>(Db.From<FinancialPartnerPaymentLineSummary>()
+        					.LeftJoin<FinancialPartnerPaymentLineSummary, FinancialPartnerPaymentProposal>((a, b) => a.FinancialPartnerPaymentId == b.FinancialPartnerPayableHeaderId)
+        					.Where(x => x.FinancialPartnerPaymentId == pId));
+        				
+        				if (lines.Count > 0)
+        				{
+        					// Only the first returned row is acted on for each proposal.
+        					FinancialPartnerPaymentLineSummary line = lines[0].Item1;
+        					GenericNotSelectedObject hash = lines[0].Item2;
+        					
+        					// Only a row whose HashId is set is deleted. When the joined row has no
+        					// HashId, nothing is deleted and no notification is sent.
+        					if (hash.HashId != null)
+        					{
+        						await Db.SqlProc("ArpCrPayDeletePaymentLine",
+        						                    new
+        						                    {
+        							                    ByUserId = UserSession.UserId,
+        							                    FinancialPartnerPaymentLineId = line.Id,
+        							                    FinancialPartnerAccountId = line.FinancialPartnerId,
+        							                    FinancialPartnerPaymentId = lines[0].Item1.FinancialPartnerPaymentId
+        						                    }).ExecuteNonQueryAsync().NoContext();
 
-                // If any proposal is already posted, nothing is deleted at all. The check runs
-                // before any delete, so a partly posted line is never partly removed.
-                if (await Db.ExistsAsync(preqRequest))
-                {
-                    throw new WorkBookMessageException(GetMessage((MessageEnum)62428), (MessageEnum)62428);
-                }
+        						// Each deleted line sends its own notification, using the payable's
+        						// company.
+        						SendToChannel(new CreditorPaymentNotification
+        						              {
+        							              Id = line.Id,
+        							              CompanyId = payable.CompanyId,
+        							              ResourceId = UserSession.UserId
+        						              });
+        					}
+        				}
+        			}
+        		}
+        	}
 
-                // Only unapproved proposals on unposted headers are picked. Approved ones are left
-                // in place without an error.
-                var preqRequestWithSel = Db.From<FinancialPartnerPaymentProposal>()
-                    .Join<FinancialPartnerPaymentProposal, FinancialPartnerPayableHeader>((proposal, header) => proposal.AccountReceivablePayablePayId == header.Id)
-                    .Where<FinancialPartnerPaymentProposal, FinancialPartnerPayableHeader>((x, y) => x.AccountReceivablePayablePayId == request.Id && x.Approved == false && y.JournalNumber == 0);
-
-                var paymentProposals = await Db.SelectAsync(preqRequestWithSel);
-
-                if (paymentProposals.Count() > 0)
-                {
-                    // Check tilladelse til selskaberne - hvis ikke adgang smid exception, ellers slet den fortsat
-                    var postData = new List<FinancialPartnerPaymentProposal>();
-                    var postDataNoAccess = new List<FinancialPartnerPaymentProposal>();
-
-                    {
-                        // Companies where the current user has finance access. An empty list means
-                        // no finance access anywhere and stops the whole request.
-                        var companyIds = await Db.ColumnDistinctAsync<int>(Db.From<EmployeeCompany>().Where(x => x.EmployeeId == UserSession.UserId && x.AllowFinance == true).Select(x => x.CompanyId));
-
-                        if (companyIds.Count > 0)
-                        {
-                            foreach (var item in paymentProposals)
-                            {
-                                // A proposal with no CompanyId is never treated as permitted. It
-                                // goes to the no-access list, and the later filter drops it again.
-                                if (item.CompanyId.HasValue && companyIds.Contains(item.CompanyId.Value))
-                                {
-                                    postData.Add(item);
-                                }
-                                else
-                                {
-                                    postDataNoAccess.Add(item);
-                                }
-                            }
-                        }
-                        else
-                        {
-                            throw new WorkBookMessageException(GetMessage((MessageEnum)66206), (MessageEnum)66206);
-                        }
-                    }
-
-                    // Slet alle
-                    if (postData.Count() > 0)
-                    {
-                        foreach (var line in postData)
-                        {
-                            // Each permitted proposal is deleted through the single-line delete,
-                            // keyed by the line id, its account and its own payment id.
-                            await Delete(new FinancialPartnerPayableLineDeleteRequest { Id = request.Id, FinancialPartnerAccountId = line.AccountReceivablePayableAccountId, FinancialPartnerPaymentId = line.Id });
-                        }
-                    }
-
-                    // Runs after the permitted deletes, so those stay deleted even if this check
-                    // then throws.
-                    if (postDataNoAccess.Count() > 0)
-                    {
-                        // The second argument is passed as true here, unlike the false in the
-                        // settlement delete. That makes the outcome of this check the only result
-                        // for proposals outside the permitted companies.
-                        await CheckAccessToFinance(postDataNoAccess.Where(x => x.CompanyId.HasValue).Select(x => x.CompanyId.Value), true);
-                    }
-                }
-
-        return true;
+        	return true;
         }
 
         public async Task<bool> Delete(FinancialPartnerPaymentProposalSettlementDeleteRequest request)
