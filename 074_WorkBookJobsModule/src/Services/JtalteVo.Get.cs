@@ -17,6 +17,9 @@ using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility.Scaffolding;
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Constants;
+using WorkBook.Shared.ServiceModel.Helpers;
+using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Job;
@@ -537,6 +540,178 @@ public partial class JtalteVo : WorkBookService
         await this.ManageInterCompanySettlementOfAccruals(request.JobId);
         await this._invoiceLogic.CreateInvoiceIfToBeDone(request.JobId);
     }
+
+		/// <summary>
+		/// Method to get details of a job, or if detailed view is set, get additional details for a job.
+		/// </summary>
+		/// <example>~/job/101</example>
+		/// <acceptverb>GET</acceptverb>
+		/// <returns>Job View Visual DTO object.</returns>
+		public async Task<JobViewVisualization> Get(JobRequest request)
+		{
+			if (request == null)
+				throw new ArgumentNullException(nameof(request));
+
+			// The access check runs first and throws if the caller may not see the job, so the
+			// query below needs no further access filter.
+			await Get(new JobAccessCheckRequest { Id = request.Id, AccessType = request.AccessType });
+
+			var query = await _jtalteVoLogic.GetJobs();
+
+			query = query.Where(x => x.Id == request.Id);
+			if (request.Status != null)
+				query.WBIn(x => x.StatusId, request.Status);
+			// Prefixing fields with the table name keeps column names unambiguous when the job
+			// query joins other tables.
+			query.PrefixFieldWithTableName = true;
+			return (await Db.WBSelectAsync<Job, JobViewVisualization>(query))
+				.FirstOrDefault();
+		}
+
+		/// <summary>
+		/// Method to get details about the jobs.
+		/// </summary>
+		/// <example>~/jobs/101</example>
+		/// <acceptverb>GET</acceptverb>
+		/// <returns>List of all the job View Visual DTO objects.</returns>
+		public async Task<List<JobViewVisualization>> Get(JobRequest[] requests)
+		{
+			if (requests == null)
+				throw new ArgumentNullException(nameof(requests));
+			// An empty array returns early so no query with an empty IN list is built.
+			if (requests.Length == 0)
+				return new List<JobViewVisualization>();
+
+			var query = await _jtalteVoLogic.GetJobs();
+
+			query.WBIn(x => x.Id, requests.Select(y => y.Id));
+			return await Db.WBSelectAsync<Job, JobViewVisualization>(query);
+		}
+
+		public async Task<List<JobViewVisualization>> Post(JobsPostRequest request)
+		{
+			// Unlike the array overload, an empty or missing id list yields null, not an empty
+			// list.
+			if (request.Ids == null || request.Ids.Count() == 0)
+				return null;
+
+			var query = await _jtalteVoLogic.GetJobs();
+
+			query.WBIn(x => x.Id, request.Ids);
+			return await Db.WBSelectAsync<Job, JobViewVisualization>(query);
+		}
+
+		public async Task<List<JobViewVisualization>> Get(JobsRequest request)
+		{
+			var query = await CreateJobQuery(request);
+			if (request.Search != null)
+			{
+				// A numeric search is an exact id match; any other text is a substring match on
+				// the job name.
+				if (int.TryParse(request.Search, out var jobId))
+					query.Where(x => x.Id == jobId);
+				else
+					query.Where(x => x.JobName.Contains(request.Search));
+			}
+			// Ordering by id gives callers a stable result order.
+			query.OrderBy(x => x.Id);
+			return await Db.WBSelectAsync<Job, JobViewVisualization>(query);
+		}
+
+		/// <summary>
+		/// Returns a list of up to _resultsCountLimit jobs matching jobs that
+		/// * start with number if the search term is a number.
+		/// * start with letter if not a number
+		/// </summary>
+		/// <param name="request"></param>
+		/// <returns></returns>
+		public async Task<List<JobViewSearchVisualization>> Get(JobsSearchRequest request)
+		{
+			var term = string.IsNullOrEmpty(request.SearchTerm) ? "" : request.SearchTerm.Trim();
+			// A blank or whitespace-only term returns an empty list instead of every job.
+			if (term.Length == 0) return new List<JobViewSearchVisualization>();
+			var query = await CreateJobQuery(request.ConvertTo<JobsRequest>());
+
+			List<int> jobIds = null;
+			// Narrows to ids whose number or name matches the term before the access-filtered
+			// query is applied, so a user only sees matches among jobs they can view.
+			jobIds = Db.TableStringComparison<Job>(term, jobIds,
+				r => r.Id,
+				(true, r => r.Id),
+				(false, r => r.JobName));
+			// No candidate ids means nothing to search; returning early avoids an IN clause over
+			// an empty list.
+			if (jobIds.Count == 0) return new List<JobViewSearchVisualization>();
+
+			query.WBIn(x => x.Id, jobIds);
+			query.Select(x => new
+			{
+				x.Id,
+				x.JobName
+			});
+
+			return (await Db.SelectAsync(query))
+				.Select(r => new JobViewSearchVisualization()
+				{
+					Id = r.Id,
+					Name = r.JobName,
+					Score = Math.Min(DistanceMeasurement.Levenshtein(request.SearchTerm, r.Id.ToString()), DistanceMeasurement.Levenshtein(request.SearchTerm, r.JobName) + 1)
+				})
+				.OrderBy(rs => rs.Score)
+				.ThenBy(rs => rs.Id)
+				.ThenBy(rs => rs.Name)
+				.Take(_resultsCountLimit)
+				.ToList();
+		}
+		private async Task<SqlExpression<Job>> CreateJobQuery(JobsRequest request)
+		{
+			var resourceId = request.ResourceId ?? UserSession.UserId;
+			// Only admins may list jobs on behalf of another resource; a null ResourceId falls
+			// back to the caller.
+			if (resourceId != UserSession.UserId && UserSession.UserAccountType != (int)UserAccountType.Admin)
+				throw new ArgumentException(nameof(JobsRequest.ResourceId), "You can only request jobs for another resource if your Systems Administrator");
+
+			var query = await _jtalteVoLogic.GetJobs(resourceId, CompanyEmployeeAccess.View);
+
+			if (request.Status != null)
+				query.WBIn(x => x.StatusId, request.Status);
+			if (request.EndDate.HasValue)
+				query.Where(x => x.EndDate >= request.EndDate);
+			if (request.CreateDate.HasValue)
+				query.Where(x => x.CreateDate >= request.CreateDate);
+			if (request.StartDate.HasValue)
+				query.Where(x => x.StartDate >= request.StartDate);
+			if (request.TicketEnabled != null)
+				query.Where(x => x.SupportTicketEnable == request.TicketEnabled);
+			if (request.ExpenditureAccountMethodIds != null && request.ExpenditureAccountMethodIds.Length > 0)
+				query.WBIn(x => x.ExpAccMtd, request.ExpenditureAccountMethodIds);
+			if (request.JobIds != null && request.JobIds.Length > 0)
+				query.WBIn(x => x.Id, request.JobIds);
+			if (request.PipelineIds != null && request.PipelineIds.Length > 0)
+				query.WBIn(x => x.PipelineId, request.PipelineIds);
+			if (request.CustomerTypes != null && !request.CustomerTypes.IsEmpty())
+				query.WBIn<Job, Shared.ServiceModel.DTO.Resources.Customer>(x => (int)x.TypeId, request.CustomerTypes);
+			if (request.VoucherRegistrationAllowed != null)
+				query.Where(x => x.VoucherRegistrationAllowed == request.VoucherRegistrationAllowed.Value);
+			if (request.CompanyId != null)
+				query.Where(x => x.CompanyId == request.CompanyId.Value);
+			if (request.ProjectId != null)
+				query.Where(x => x.ProjectId == request.ProjectId.Value);
+			return query;
+		}
+
+		/// <summary>
+		/// Get Job Method.
+		/// </summary>
+		/// <param name="request"></param>
+		/// <returns></returns>
+		public async Task<SqlExpression<Job>> Get(JobSqlExpressionRequest request)
+		{
+			// Defaults to view access when the caller gives none.
+			request.AccessType ??= CompanyEmployeeAccess.View;
+			return await _jtalteVoLogic.GetJobs(request.ResourceId,
+				   request.AccessType.Value, request.CustomerDisplay, request.AlwaysLoadedTabels, request.AccessLoadingType);
+		}
 }
 
 #pragma warning restore CS1591 // Missing XML comment for publicly visible type or member
