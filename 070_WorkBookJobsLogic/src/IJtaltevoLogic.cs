@@ -29,5 +29,11 @@ namespace WorkBook.Jobs.Logic
 		/// Takes only a company id, so the result covers that whole company.
 		/// </summary>
 		public Task<List<int>> GetJobProjectManagerIds(int companyId);
+
+		/// <summary>
+		/// True when a retainer project of the company has a delivery job whose price list differs
+		/// from its master job's.
+		/// </summary>
+		public Task<bool> CheckMasterDeliveryJobsPriceLists(CheckMasterDeliveryJobsPriceListsRequest request);
 	}
 }

@@ -240,4 +240,15 @@ public class JtalteVoLogic : IJtaltevoLogic
             ResourceId = resourceId
         });
     }
+
+    public async Task<bool> CheckMasterDeliveryJobsPriceLists(CheckMasterDeliveryJobsPriceListsRequest request)
+    {
+        // A delivery job is compared with the master job of its own project; a project without a
+        // master job has nothing to differ from.
+        var masterPriceLists = (await _dbContext.GetRetainerJobsPriceLists(request.CompanyId, true))
+            .GroupBy(x => x.ProjectId)
+            .ToDictionary(x => x.Key, x => x.First().PricelistID);
+        var deliveryJobs = await _dbContext.GetRetainerJobsPriceLists(request.CompanyId, false);
+        return deliveryJobs.Any(x => masterPriceLists.TryGetValue(x.ProjectId, out var masterPriceList) && masterPriceList != x.PricelistID);
+    }
 }

@@ -48,4 +48,10 @@ public interface IJtalteVoDbContext
     /// Runs the prepared job query, narrowed to the given company.
     /// </summary>
     Task<List<int>> GetJobProjectManagerIds(SqlExpression<JobDTO> jobQuery, int companyId);
+
+    /// <summary>
+    /// The company's retainer master jobs (masters true) or delivery jobs (masters false), as
+    /// project id and price list id.
+    /// </summary>
+    Task<List<(int ProjectId, int PricelistID)>> GetRetainerJobsPriceLists(int companyId, bool masters);
 }

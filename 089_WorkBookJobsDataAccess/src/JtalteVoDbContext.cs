@@ -331,4 +331,16 @@ public class JtalteVoDbContext : IJtalteVoDbContext
         jobQuery.Where<EmployeeCompany>(x => x.AllowEmployee == true);
         return await DbConnection.WBSelectAsync<Job, int>(jobQuery);
     }
+
+    public async Task<List<(int ProjectId, int PricelistID)>> GetRetainerJobsPriceLists(int companyId, bool masters)
+    {
+        var query = DbConnection.From<Job>()
+            .Where(x => x.CompanyId == companyId);
+        if (masters)
+            query.Where(x => x.ProjectRetainerMasterJob == true);
+        else
+            query.Where(x => x.ProjectRetainerDeliveryJob == true);
+        query.Select(x => new { x.ProjectId, x.PricelistID });
+        return await DbConnection.SelectAsync<(int ProjectId, int PricelistID)>(query);
+    }
 }

@@ -17,6 +17,13 @@ namespace WorkBook.Shared.DataAccess.Extensions
         private const string Serializable = "SERIALIZABLE";
         private const string Snapshot = "SNAPSHOT";
 
+        /// <summary>
+        /// Opens a transaction at snapshot isolation, so the reads inside it see one consistent
+        /// state of the data without taking shared locks (074's price-list check of retainer jobs).
+        /// </summary>
+        public static IDbTransaction ReadSnapshotTransaction(this IDbConnection db)
+            => ServiceStack.OrmLite.OrmLiteTransactionExtensions.OpenTransaction(db, IsolationLevel.Snapshot);
+
         public static string IsolationLevelToString(this IsolationLevel isolationLevel)
         {
             switch (isolationLevel)

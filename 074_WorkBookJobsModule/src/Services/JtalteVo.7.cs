@@ -2,19 +2,21 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Jobs.BusinessModel;
-using WorkBook.Jobs.BusinessModel.ProjectRetainer;
+// using WorkBook.Jobs.BusinessModel.ProjectRetainer; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.Headline;
-using WorkBook.Shared.ServiceModel.DTO.Job.Plan.BookingStatus;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Headline; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Plan.BookingStatus; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using TaskResDTO = WorkBook.Shared.ServiceModel.DTO.Task.TaskResDTO;
+using PlanTask = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.Project;
-using WorkBook.Shared.ServiceModel.Requests.Job.Headline;
-using WorkBook.Shared.ServiceModel.Requests.Job.Plan.BookingStatus;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Project; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Headline; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Plan.BookingStatus; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
 
@@ -91,7 +93,7 @@ namespace WorkBook.Jobs.Module.Services
             // Picks a snapshot-isolation read transaction only when the setting parses as true; a
             // missing, unparsable or false setting falls back to an ordinary transaction. The
             // transaction stays open until the awaited check completes.
-            using (snapshotIsolation ? _db.ReadSnapshotTransaction() : _db.OpenTransaction())
+            using (snapshotIsolation ? Db.ReadSnapshotTransaction() : Db.OpenTransaction())
             {
                 return await _jtalteVoLogic.CheckMasterDeliveryJobsPriceLists(request);
             }
@@ -268,7 +270,7 @@ namespace WorkBook.Jobs.Module.Services
             sqlExpression2.Where(x => x.CustomerId == request.CustomerId);
 
             sqlExpression2.Select(x => new { PriceListId = x.PriceListId });
-            var customerPriceListAccess = await sqlExpression2.WBSelectAsync<PricelistCustomerAccess, Int32>(Db);
+            var customerPriceListAccess = await Db.WBSelectAsync<PricelistCustomerAccess, Int32>(sqlExpression2);
 
             foreach (var priceList in priceLists)
             {
@@ -303,9 +305,9 @@ namespace WorkBook.Jobs.Module.Services
             sqlExpression.Where<WorkBook.Shared.ServiceModel.DTO.Resources.Resource>(x => x.Active == true && x.TypeId == 10);
             sqlExpression.Select<WorkBook.Shared.ServiceModel.DTO.Resources.Resource>(x => new { Id = x.Id });
 
-            var contactIds = await sqlExpression.WBSelectAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job, Int32>(Db);
+            var contactIds = await Db.WBSelectAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job, Int32>(sqlExpression);
 
-            return await contactIds.WBSelectByIdsAsync<WorkBook.Shared.ServiceModel.DTO.Resources.Resource>(Db);
+            return await Db.WBSelectByIdsAsync<WorkBook.Shared.ServiceModel.DTO.Resources.Resource>(contactIds);
         }
 
         public async Task Get(CanEditJobPriceRequest request)
@@ -349,6 +351,99 @@ namespace WorkBook.Jobs.Module.Services
             // request.
             return (await Get(new JobPlanBookingStatusByJobRequest[] { request })).SingleOrDefault();
         }
+        public async Task<List<JobPlanBookingStatusByJobVisualization>> Get(JobPlanBookingStatusByJobRequest[] requests)
+        {
+            // Starting from GetJobs before filtering by the requested ids limits the result to
+            // jobs that query returns, and ids outside it are dropped quietly.
+            var jobExp = await _jtalteVoLogic.GetJobs();
+            jobExp.WBIn(x => x.Id, requests.Select(x => x.Id));
+            jobExp.Select(x => x.Id);
+
+            // Snapshot isolation is applied only when the setting is on; it is set on the query
+            // before it runs.
+            var useSnapshotIsolation = GetJobKeyFigureVisualizationRequestSnapshotIsolationSetting();
+
+            if (useSnapshotIsolation)
+            {
+                jobExp.WithSnapshotIsolationLevel();
+            }
+
+            var jobids = await Db.WBSelectAsync<Job, int>(jobExp);
+            
+            var jobsPlanBookingStatus = await GetJobsPlanBookingStatus(jobids);
+            
+            // Ensure all job id's returned.
+            // If jobs (or it's resources) have not plan bookigns, it will not be picked up within GetJobsPlanBookingStatus.
+            foreach (var jobId in jobids)
+            {
+                if (jobsPlanBookingStatus.ContainsKey(jobId))
+                {
+                    var item = jobsPlanBookingStatus[jobId];
+                    
+                    // When both are zero, or only the completed hours are zero, Progress keeps
+                    // whatever GetJobsPlanBookingStatus set.
+                    if (item.Hours != 0 && item.HoursCompleted != 0)
+                    {
+                        // Ratio of completed to planned hours. Worked example: 30 completed of 40
+                        // planned gives 0.75. Completed hours above the plan give a value over 1.
+                        item.Progress = item.HoursCompleted / item.Hours;
+                    }
+                    else if (item.Hours == 0 && item.HoursCompleted != 0)
+                    {
+                        // Hours completed with no planned hours count as fully done, which also
+                        // avoids a division by zero.
+                        item.Progress = 1;
+                    }
+                    
+                    continue;
+                }
+                    
+                // Jobs with no plan bookings still get an entry holding only the id, so every job
+                // visible to the caller comes back.
+                jobsPlanBookingStatus.Add(jobId, new JobPlanBookingStatusByJobVisualization
+                {
+                    Id = jobId,
+                });
+            }
+            
+            return jobsPlanBookingStatus.Values.ToList();
+        }
+
+        /// <summary>
+        /// Planned and completed hours per job, from the task resource lines of the jobs' plans
+        /// (JobPlan -> Task -> TaskRes). A line's time so far is its hours less the estimated
+        /// remaining hours; BookingStatusCalculation counts a done line or a finished task (status 3)
+        /// as its full hours. Jobs without lines are left out; the caller adds them with their id.
+        /// </summary>
+        private async Task<Dictionary<int, JobPlanBookingStatusByJobVisualization>> GetJobsPlanBookingStatus(List<int> jobIds)
+        {
+            if (jobIds.Count == 0)
+                return new Dictionary<int, JobPlanBookingStatusByJobVisualization>();
+
+            var q = Db.From<JobPlan>()
+                .Join<JobPlan, PlanTask>((p, t) => t.PlanId == p.Id)
+                .Join<PlanTask, TaskResDTO>((t, tr) => tr.TaskId == t.Id)
+                .Where<JobPlan>(p => Sql.In(p.JobId, jobIds))
+                .Select<JobPlan, PlanTask, TaskResDTO>((p, t, tr) => new
+                {
+                    JobId = p.JobId,
+                    TaskId = t.Id,
+                    ResourceId = tr.ResId,
+                    TaskStatus = t.TaskStatus,
+                    Done = tr.Done,
+                    Hours = tr.Hours,
+                    Time = tr.Hours - tr.HoursEstimatedRemaining
+                });
+            var lines = await Db.SelectAsync<BookingStatusCalculation>(q);
+
+            return lines.GroupBy(x => x.JobId).ToDictionary(g => g.Key, g => new JobPlanBookingStatusByJobVisualization
+            {
+                Id = g.Key,
+                Hours = g.Sum(x => x.Hours),
+                HoursCompleted = g.Sum(x => x.HoursCompleted)
+            });
+        }
+
         private bool GetJobKeyFigureVisualizationRequestSnapshotIsolationSetting()
         {
             // The setting value must parse with bool.TryParse, so "true" in any letter case

@@ -10,6 +10,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.RestEngine.Patching;
@@ -20,64 +21,6 @@ namespace WorkBook.Jobs.Module.Services
 {
     public partial class JtalteVo : WorkBookService
     {
-        public async Task<List<JobPlanBookingStatusByJobVisualization>> Get(JobPlanBookingStatusByJobRequest[] requests)
-        {
-            // Starting from GetJobs before filtering by the requested ids limits the result to
-            // jobs that query returns, and ids outside it are dropped quietly.
-            var jobExp = await _jtalteVoLogic.GetJobs();
-            jobExp.WBIn(x => x.Id, requests.Select(x => x.Id));
-            jobExp.Select(x => x.Id);
-
-            // Snapshot isolation is applied only when the setting is on; it is set on the query
-            // before it runs.
-            var useSnapshotIsolation = GetJobKeyFigureVisualizationRequestSnapshotIsolationSetting();
-
-            if (useSnapshotIsolation)
-            {
-                jobExp.WithSnapshotIsolationLevel();
-            }
-
-            var jobids = await Db.WBSelectAsync<Job, int>(jobExp);
-            
-            var jobsPlanBookingStatus = await GetJobsPlanBookingStatus(jobids);
-            
-            // Ensure all job id's returned.
-            // If jobs (or it's resources) have not plan bookigns, it will not be picked up within GetJobsPlanBookingStatus.
-            foreach (var jobId in jobids)
-            {
-                if (jobsPlanBookingStatus.ContainsKey(jobId))
-                {
-                    var item = jobsPlanBookingStatus[jobId];
-                    
-                    // When both are zero, or only the completed hours are zero, Progress keeps
-                    // whatever GetJobsPlanBookingStatus set.
-                    if (item.Hours != 0 && item.HoursCompleted != 0)
-                    {
-                        // Ratio of completed to planned hours. Worked example: 30 completed of 40
-                        // planned gives 0.75. Completed hours above the plan give a value over 1.
-                        item.Progress = item.HoursCompleted / item.Hours;
-                    }
-                    else if (item.Hours == 0 && item.HoursCompleted != 0)
-                    {
-                        // Hours completed with no planned hours count as fully done, which also
-                        // avoids a division by zero.
-                        item.Progress = 1;
-                    }
-                    
-                    continue;
-                }
-                    
-                // Jobs with no plan bookings still get an entry holding only the id, so every job
-                // visible to the caller comes back.
-                jobsPlanBookingStatus.Add(jobId, new JobPlanBookingStatusByJobVisualization
-                {
-                    Id = jobId,
-                });
-            }
-            
-            return jobsPlanBookingStatus.Values.ToList();
-        }
-
         public async Task<decimal> Get(JobHoursBookedOnResourcesRequest request)
         {
             var q = Db.From<TimeEntry>();

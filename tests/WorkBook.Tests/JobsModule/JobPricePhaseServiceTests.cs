@@ -15,7 +15,7 @@ namespace WorkBook.Tests.JobsModule;
 [Collection(ModuleHostCollection.Name)]
 public class JobPricePhaseServiceTests
 {
-    /// <summary>Answers CanEditJobPriceRequest (its handler, 074's JtalteVo.7, is not built): every price may be edited.</summary>
+    /// <summary>Answers CanEditJobPriceRequest (registered ahead of JobModule, whose JtalteVo.7 handles it from the price's data): every price may be edited.</summary>
     public class CanEditAnswer : Service
     {
         public void Get(CanEditJobPriceRequest request) { }
@@ -29,7 +29,7 @@ public class JobPricePhaseServiceTests
     [Fact]
     public async Task Deleting_unused_phases_deletes_the_phases_whose_numbers_no_line_uses()
     {
-        using var host = new ModuleTestHost(new JobModule(), new CanEditPlugin());
+        using var host = new ModuleTestHost(new CanEditPlugin(), new JobModule());
         // The price's lines use phase 1; phases 5 and 6 of the price have other numbers.
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"JobPriceActivity\"") ? RecordingConnection.Table(new[] { "PhaseNum" }, new object[] { 1 })
