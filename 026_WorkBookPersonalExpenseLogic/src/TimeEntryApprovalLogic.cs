@@ -960,7 +960,7 @@ namespace WorkBook.PersonalExpense.Logic
                     //Moreover, check that the item has not yet expired
                     if (jobToPriceListDataDictionary.TryGetValue(timeEntry.JobId, out var priceListsActivityData)
                         && latestDateInSequences.TryGetValue(timeEntry.SequenceNumber, out var latestDateInSequence)
-                        && priceListsActivityData.Exists(x => timeEntry.ActivityId == x.Activity && latestDateInSequence > x.DateTo))
+                        && priceListsActivityData.Exists(x => timeEntry.ActivityId == x.ActivityId && latestDateInSequence > x.StartDate))
                     {
                         //Mark as usable time entry
                         priceListCheck.Add(timeEntry.Id);

@@ -17,5 +17,13 @@ namespace WorkBook.RestEngine
 
 		public static Task<T> ResolveAsync<T>(this PelreTiaResolver resolver, object request) =>
 			resolver.ResolveAsync<T>(request, InProcessServiceGateway.GetVerb(request));
+
+		// A batch of void requests (026's time entry approval validates its periods as one array), resolved one after
+		// another, as WorkBookService.ResolveAsync(IReturnVoid[]) does.
+		public static async Task ResolveAsync(this PelreTiaResolver resolver, IReturnVoid[] requests)
+		{
+			foreach (var request in requests)
+				await resolver.ResolveAsync(request);
+		}
 	}
 }

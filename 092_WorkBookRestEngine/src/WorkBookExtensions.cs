@@ -93,6 +93,13 @@ namespace WorkBook.RestEngine
             return new HashSet<T>(items);
         }
 
+        // Batches of at most `size` items, in order (026's time entry approval approves and checks price lists 1000
+        // entries at a time; its callers take each batch as an ICollection / IList).
+        public static IEnumerable<List<T>> BatchesOf<T>(this IEnumerable<T> items, int size)
+        {
+            return items.Chunk(size).Select(batch => batch.ToList());
+        }
+
         public static string GetCurrentURL(this IDbConnection connection, IRequest httpRequest)
         {
             return connection.GetSysVariable(SystemVariableEnum.CoreURL);

@@ -1,5 +1,6 @@
 using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.DataAccess.Extensions;
 
 namespace WorkBook.Settings.DataAccess.PriceLists
 {
@@ -13,26 +14,23 @@ namespace WorkBook.Settings.DataAccess.PriceLists
     }
 
     /// <summary>
-    /// Groups daily data rows by job, keeping only rows whose job has a production group and whose
-    /// activity is a work item with an external id.
+    /// Groups the price list data rows of each job's price lists by job, keeping only active rows
+    /// that name an activity.
     /// </summary>
-    public async Task<Dictionary<int, List<(int Hour, DateTime Date)>>> LoadJobToPricelistActivityData(IEnumerable<int> jobIds)
+    public async Task<Dictionary<int, List<(int ActivityId, DateTime StartDate)>>> LoadJobToPricelistActivityData(IEnumerable<int> jobIds)
     {
-      var dailyDataByJobId = (await _dbConnector.Db.SelectAsync<PriceListDataActivityVisualization>(_dbConnector.Db.From<DailyDataModel>()
-        .Join<DailyDataModel, ActivityModel>((dd, a) => a.Id == dd.ActivityId)
-        .Join<DailyDataModel, JobModel>((dd, j) => j.Id == dd.JobId)
-        .Where(new[] { DailyDataModel.StatusReady, DailyDataModel.StatusReadyChanged }, JobModel.JobStatusDoneStatusId, jobIds)
-        .And<JobModel>(x => x.ProductionGroupId.HasValue)
-        .And<ActivityModel>(x => x.ActivityTypeId == WorkItemConstants.WorkItemActivityType && x.ExternalId.HasValue)
-        .Select(x => new PriceListDataActivityVisualization
-        {
-          ActivityId = x.ExternalId,
-          FromDate = x.Date,
-          JobId = x.JobId
-        })
-      .OrderBy(x => x.ActivityId)))
+      // The job's price lists come from dbo.GetJobPricelists (as the job module reads them); their
+      // PricelistData rows give the activity and the date it applies from.
+      var dailyDataByJobId = (await _dbConnector.Db.SelectAsync<PriceListDataActivityVisualization>(
+        @"SELECT ids.IDValue AS JobId, pd.ActivityID AS ActivityId, pd.FromDate AS FromDate
+FROM @JobIds ids
+CROSS APPLY dbo.GetJobPricelists(ids.IDValue) pl
+JOIN PricelistData pd ON pd.PricelistId = pl.PriceListId
+WHERE pd.ActivityID IS NOT NULL AND pd.IsActive = 1
+ORDER BY pd.ActivityID",
+        new { JobIds = WBIds.CreateUniqueIdsSqlParameter("JobIds", jobIds) }))
         .GroupBy(x => x.JobId)
-      .ToDictionary(x => x.Key, d => d.Select(x => (Hour: x.ActivityId ?? 0, Date: x.FromDate)).ToList());
+      .ToDictionary(x => x.Key, d => d.Select(x => (ActivityId: x.ActivityId ?? 0, StartDate: x.FromDate)).ToList());
 
       return dailyDataByJobId;
     }
