@@ -6,12 +6,13 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Linq;
 using System.Threading.Tasks;
-// using WorkBook.Conversation.Module.Services; (namespace only in files left out of the build)
+using WorkBook.Conversation.Module.Services;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
@@ -69,161 +70,6 @@ namespace WorkBook.PersonalExpense.Module.Services
         }
 
         /// <summary>
-        /// Retrieve tasks as child entities for presentation in time entry visualization
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<TasksForTimeEntryVisualization>> Get(TasksTimeRegistrationRequest request)
-        {
-            // Zero or negative ids mean no filter and are passed on as null.
-            int? jobId = request.JobId > 0 ? request.JobId : (int?)null;
-            int? planId = request.PlanId > 0 ? request.PlanId : (int?)null;
-            int? phaseNo = request.PhaseNumber > 0 ? request.PhaseNumber : (int?)null;
-            // A false Active is sent as null, so it removes the active filter rather than asking
-            // for inactive tasks.
-            bool? active = request.Active ? request.Active : (bool?)null;
-            // This falls back to the caller. It is used only to filter external tasks, while the
-            // output echoes request.ResourceId unchanged.
-            var resourceId = request.ResourceId > 0 ? request.ResourceId : UserSession.UserId;
-            HashSet<int> statusIds = new();
-
-            if (active == null || active == true)
-            {
-                statusIds.Add(1);
-            }
-
-            // Status 2 is added only for the on-hold flag and status 3 only for the closed flag.
-            if (request.IncludeOnHoldTasks == true)
-            {
-                statusIds.Add(2);
-            }
-
-            if (request.IncludeClosedTasks == true)
-            {
-                statusIds.Add(3);
-            }
-
-            var retReq = await ResolveAsync<List<Shared.ServiceModel.DTO.Task.Task>>(new TasksRequest
-            {
-                JobId = jobId,
-                PlanId = planId,
-                PhaseNumber = phaseNo,
-                Active = active,
-                StatusIds = statusIds.Count > 0 ? statusIds.ToArray() : null,
-                AllowTimeRegistration = true,
-                IncludeExpiredTasks = request.IncludeExpiredTasks,
-                IncludeFutureTasks = request.IncludeFutureTasks
-            });
-
-            var ret = new List<TasksForTimeEntryVisualization>();
-
-            var externalTasks = new List<int>();
-            // External tasks are kept only if this resource has a TaskResDTO row for them.
-            // Non-external tasks are always kept, and the query is skipped when there are no
-            // external tasks.
-            foreach (var task in retReq)
-            {
-                if (task.FromExternal)
-                {
-                    externalTasks.Add(task.Id);
-                }
-            }
-
-            if (externalTasks.Count > 0)
-            {
-                var qal = Db.From<TaskResDTO>();
-                qal.WBIn(x => x.TaskId, externalTasks);
-                qal.Where(x => x.ResId == resourceId);
-                qal.Select(x => x.TaskId);
-                var q = await Db.WBSelectAsync<TaskResDTO, int>(qal);
-                var validTasks = q.ToWBHashSet();
-
-                retReq = retReq.Where(x => x.FromExternal == false || validTasks.Contains(x.Id)).ToList();
-            }
-
-            // Costing code filtering needs a job, so it is skipped when no JobId is given.
-            if (jobId.HasValue)
-            {
-                retReq = await _codeCostEntryValidator.FilterCostingCodesForTasks(retReq, jobId.Value);
-            }
-
-            foreach (var x in retReq)
-            {
-                ret.Add(new TasksForTimeEntryVisualization
-                {
-                    Id = x.Id,
-                    TaskName = x.TaskName,
-                    TaskNumber = x.TaskNumber,
-                    PhaseNumber = (request.PhaseNumber > 0 || !(request.SimplifiedCache != null && request.SimplifiedCache.GetValueOrDefault())) ? request.PhaseNumber : x.PhaseNumber,
-                    PlanId = (request.PlanId > 0 || !(request.SimplifiedCache != null && request.SimplifiedCache.GetValueOrDefault())) ? request.PlanId : x.PlanId,
-                    ResourceId = request.ResourceId,
-                    JobId = request.JobId,
-                    TaskStatus = (int)x.TaskStatus,
-                    Active = request.Active,
-                    ShowExpiredTasks = request.IncludeExpiredTasks,
-                    ShowFutureTasks = request.IncludeFutureTasks,
-                    ShowOnHoldTasks = request.IncludeOnHoldTasks,
-                    ShowClosedTasks = request.IncludeClosedTasks,
-                    SupplementaryTextRequested = x.SupplementaryTextRequested,
-                    
-                });
-            }
-
-            return ret;
-        }
-
-        /// <summary>
-        /// Retrieve TimeEntryAllowed(also known as TimeEntryJobRestriction) that makes it possible to do a paging/range select of entries
-        /// in a service such as BSJCostReport, BSCSJCostReport, BSCSPCostReport etc.
-        /// </summary>
-        public async Task<List<TimeEntryAllowedEntryDTO>> Get(TimeEntryAllowedHistoryRequest request)
-        {
-            // A missing ResourceId means the calling user.
-            request.ResourceId ??= UserSession.UserId;
-
-            // Create a select much like the timeentry/validate one to join people with allowed jobs
-            var query = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest
-            {
-                AccessType = CompanyEmployeeAccess.TimeRegistration,
-                ResourceId = request.ResourceId.Value
-            });
-
-            // Must prefix fields with table name since query to database not yet built, use subselect query in different variants (such as set) 
-            query.PrefixFieldWithTableName = true;
-
-            return await Db.SelectAsync<TimeEntryAllowedEntryDTO>(query);
-        }
-
-        /// <summary>
-        /// Count the number of workdays for a resource calculating according to company holiday and weekend settings.
-        /// </summary>
-        /// <param name="request">Start and end date. Resourceid can only be taken from this request.</param>
-        public async Task<int> Get(TimeEntryResoureWorkDaysRequest request)
-        {
-            // This lookup only confirms that the resource exists as an employee. The count itself
-            // is made by CountWorkDays.
-            var query = await ResolveAsync<SqlExpression<Resource>>(new ResourceSQLExpressionRequest());
-            query.Join<Resource, Employee>((r, e) => r.Id == e.Id);
-            query.Where<Employee>(x => x.Id == request.ResourceId);
-            query.Select<Employee>(x => new
-            {
-                x.HolidayCalendarId,
-                x.WeekendType,
-                x.CompanyId
-            });
-
-            var resp = await Db.SingleAsync<Employee>(query);
-
-            if (resp == null)
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.EmployeeDoesNotExistAsEmployee), MessageEnum.EmployeeDoesNotExistAsEmployee);
-            }
-
-            var count = await this.CountWorkDays(request.Start, request.End, false, null, request.ResourceId, null, false, true);
-            return count;
-        }
-
-        /// <summary>
         /// Count the number of workdays for company calculating according to company holiday and weekend settings.
         /// </summary>
         /// <param name="request">Start and end date. CompanyId can only be taken from this request.</param>
@@ -233,27 +79,6 @@ namespace WorkBook.PersonalExpense.Module.Services
             response.Value = await this.CountWorkDays(request.Start, request.End, false, null, null, request.CompanyId, false, false);
             response.Success = true;
             return response;
-        }
-
-        /// <summary>
-        /// Copy the TimeRegistrations from the copy date to the new date
-        /// </summary>
-        public async Task<bool> Post(TimeEntryCopyRequest request)
-        {
-            // dbo.TimeRegCopyWeek
-            await Db.SqlScalarAsync<int>("EXEC dbo.TimeRegCopyWeek @UID, @EmpId, @CopyDate, @NewDate",
-                new { UID = UserSession.UserId, EmpId = request.ResourceId.HasValue ? request.ResourceId.Value : UserSession.UserId, request.CopyDate, request.NewDate });
-
-            return true;
-        }
-
-        public async Task<List<TimeRegistrationDailyApproval>> Get(TimeRegistrationDailyApprovalRequest request)
-        {
-            var query = await ResolveAsync<SqlExpression<TimeRegistrationDailyApproval>>(request);
-
-            List<TimeRegistrationDailyApproval> records = await Db.SelectAsync(query);
-
-            return records;
         }
 
         public async Task<TimeRegistrationDailyApproval> Post(TimeRegistrationDailyApprovalUpdateRequest request)
@@ -311,7 +136,7 @@ namespace WorkBook.PersonalExpense.Module.Services
                 // The check is scoped to the calling user, not the record's employee. When it
                 // passes, the user's unapproved time entries conversation is removed and both UI
                 // notifications are pushed first.
-                if (await Get(new TimeRegDaySummaryIncompleteListIsEmptyRequest { Scope = (int)TimeRegDayResultSummaryScope.User, ResourceId = UserSession.UserId }))
+                if (await ResolveAsync<bool>(new TimeRegDaySummaryIncompleteListIsEmptyRequest { Scope = (int)TimeRegDayResultSummaryScope.User, ResourceId = UserSession.UserId }))
                 {
                     // remove conversation bell icon
                     using var conversationService = ResolveService<ConversationService>();
@@ -382,6 +207,25 @@ namespace WorkBook.PersonalExpense.Module.Services
             }
         }
 
+        /// <summary>
+        /// Validates a day (or range) of an employee's time entries before they are approved; a failure is an error (the
+        /// request returns nothing). No file holds this handler: written from its callers (026's approval logic resolves
+        /// it for every period before approving, .24 posts it before the approval procedure): the dates must be valid SQL
+        /// dates and the range may not end before it starts, the caller needs access to the employee's time entries, and a
+        /// given entry must be one of that employee's.
+        /// </summary>
+        public async System.Threading.Tasks.Task Post(ValidateApproveTimeEntryDayDataRequest request)
+        {
+            SqlParametersValidator.ValidateDateTime((request.RegistrationDate, nameof(request.RegistrationDate)), (request.RegistrationEndDate, nameof(request.RegistrationEndDate)));
+            if (request.RegistrationEndDate.HasValue && request.RegistrationEndDate.Value < request.RegistrationDate)
+                throw MessageException(MessageEnum.TimeEntryDateRangeEndBeforeStart);
+
+            await this.employeeAccessCheck(request.ResourceId);
+
+            if (request.Id.HasValue && !await Db.ExistsAsync<TimeRegDTO>(x => x.Id == request.Id.Value && x.ResourceId == request.ResourceId))
+                throw MessageException(MessageEnum.TimeRegDoNotExist);
+        }
+
         public async Task<int> Post(TimeSheetDuplicateSequenceRequest request)
         {
             // The procedure returns the new sequence number through the SeqNo output parameter,
@@ -392,16 +236,5 @@ namespace WorkBook.PersonalExpense.Module.Services
             return (int)seqNo.Value;
         }
 
-        /// <summary>
-        /// Retrieve a tariff by its id.
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<Tariff> Get(TariffRequest request)
-        {
-            // OrmLite returns null when no tariff has this id.
-            var tariff = await Db.SingleByIdAsync<Tariff>(request.Id);
-            return tariff;
-        }
     }
 }

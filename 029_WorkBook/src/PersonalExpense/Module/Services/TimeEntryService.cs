@@ -7,6 +7,9 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.FinanceAccount;
+using WorkBook.PersonalExpense.DataAccess;
+using WorkBook.PersonalExpense.Logic;
 using WorkBook.PersonalExpense.Module.Services.Commander;
 using WorkBook.PersonalExpense.Module.Services.Executors;
 using WorkBook.PersonalExpense.Module.Services.Queriers;
@@ -17,6 +20,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Jobs;
+using WorkBook.Settings.DataAccess.PriceLists;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
@@ -38,6 +42,8 @@ namespace WorkBook.PersonalExpense.Module.Services
     {
         private readonly ICostingCodeCostEntryValidator _codeCostEntryValidator;
         private readonly TimeRegistrationAddTaskWeekWrapper _timeRegistrationAddTaskWeekWrapper;
+        // The daily approval update (.4) approves through 026's logic, made here as the follow-up service makes it.
+        private readonly ITimeEntryApprovalLogic _timeEntryApprovalLogic;
 
         public TimeEntryService()
         {
@@ -50,6 +56,9 @@ namespace WorkBook.PersonalExpense.Module.Services
                 _configurationFromDb, _runInProcessExecutor, _dbConnector, _connectionReuser, new TimeEntryCommander(_dbConnector));
             _timeRegistrationAddTaskWeekWrapper = new TimeRegistrationAddTaskWeekWrapper(_configurationFromDb,
                 timeEntryQuerier, timeEntryValidator, timeEntryExecutor);
+            _timeEntryApprovalLogic = new TimeEntryApprovalLogic(new TimeEntryApprovalDbContext(_dbConnector), new PriceListDataDbContext(_dbConnector),
+                new ConfirmationLogDbContext(_dbConnector), _codeCostEntryValidator, _messageProvider, this, _userSessionProvider, _configurationFromDb,
+                new UserRepository(this), _workbookResolver);
         }
 
         #region Methods
