@@ -12,7 +12,8 @@ namespace WorkBook.Tests.PersonalExpenseModule;
 /// <summary>029's TimeEntryService.4 daily approval update as PersonalExpenseModule registers it, through 026's
 /// TimeEntryApprovalLogic and 023's approval data context: a comment on the user's own day is validated (the day through
 /// the validate-approve handler) and written to the day's record; a day record that does not exist is a concurrency error
-/// before anything is written.</summary>
+/// before anything is written; the approval validation (written from its callers) refuses an entry that is not the
+/// employee's and a range that ends before it starts.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class TimeEntryDailyApprovalUpdateTests
 {
@@ -42,9 +43,26 @@ public class TimeEntryDailyApprovalUpdateTests
     {
         using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
 
-        await Assert.ThrowsAnyAsync<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(() => host.SendAsync<TimeRegistrationDailyApproval>(
+        var refused = await Assert.ThrowsAnyAsync<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(() => host.SendAsync<TimeRegistrationDailyApproval>(
             new TimeRegistrationDailyApprovalUpdateRequest { Id = 8, Completed = true }, "POST"));
 
+        Assert.Equal(WorkBook.Shared.Constants.MessageEnum.ConcurrencyExceptionOnRead, refused.MessageEnum);
         Assert.All(host.Connection.Commands, c => Assert.StartsWith("SELECT", c.CommandText.TrimStart()));
+    }
+
+    [Fact]
+    public async Task The_approval_validation_refuses_an_entry_that_is_not_the_employees_and_a_range_ending_before_it_starts()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+
+        var notTheirs = await Assert.ThrowsAnyAsync<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(() => host.SendAsync<object>(
+            new ValidateApproveTimeEntryDayDataRequest { ResourceId = 1, RegistrationDate = new DateTime(2026, 3, 2), Id = 5 }, "POST"));
+        Assert.Equal(WorkBook.Shared.Constants.MessageEnum.TimeRegDoNotExist, notTheirs.MessageEnum);
+        var lookup = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("\"TimeReg\""));
+        Assert.Contains(5, lookup.Values.Values);
+
+        var backwards = await Assert.ThrowsAnyAsync<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(() => host.SendAsync<object>(
+            new ValidateApproveTimeEntryDayDataRequest { ResourceId = 1, RegistrationDate = new DateTime(2026, 3, 2), RegistrationEndDate = new DateTime(2026, 3, 1) }, "POST"));
+        Assert.Equal(WorkBook.Shared.Constants.MessageEnum.TimeEntryDateRangeEndBeforeStart, backwards.MessageEnum);
     }
 }
