@@ -14,7 +14,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media;
-using System.Xml;
 using RadiantQ.Windows.Controls.Gantt.Model;
 using RadiantQ.Windows.Controls.Gantt.View;
 
@@ -176,48 +175,10 @@ namespace RadiantQ.Windows.Controls.Gantt
             GanttChart.Render();
         }
 
-        /// <summary>Asks for a file and writes the activities and their dependencies to it as XML.</summary>
-        public void SaveToXMLFile()
+        /// <summary>The views of the activities in table order.</summary>
+        public IEnumerable<IActivityView> ActivityViews
         {
-            var dialog = new Microsoft.Win32.SaveFileDialog { Filter = "XML files (*.xml)|*.xml", DefaultExt = ".xml" };
-            if (dialog.ShowDialog() != true)
-            {
-                return;
-            }
-            using (var writer = XmlWriter.Create(dialog.FileName, new XmlWriterSettings { Indent = true }))
-            {
-                WriteXml(writer);
-            }
-        }
-
-        public void WriteXml(XmlWriter writer)
-        {
-            writer.WriteStartElement("Project");
-            writer.WriteStartElement("Tasks");
-            foreach (var view in views)
-            {
-                var activity = view.Activity;
-                writer.WriteStartElement("Task");
-                writer.WriteElementString("UID", activity.ID.ToString(CultureInfo.InvariantCulture));
-                writer.WriteElementString("ID", view.DisplayNumber.ToString(CultureInfo.InvariantCulture));
-                writer.WriteElementString("Name", activity.ActivityName ?? string.Empty);
-                writer.WriteElementString("OutlineLevel", (activity.IndentLevel + 1).ToString(CultureInfo.InvariantCulture));
-                writer.WriteElementString("Start", activity.StartTime.ToString("s", CultureInfo.InvariantCulture));
-                writer.WriteElementString("Finish", activity.EndTime.ToString("s", CultureInfo.InvariantCulture));
-                writer.WriteElementString("Work", XmlConvert.ToString(activity.Effort));
-                writer.WriteElementString("PercentComplete", activity.ProgressPercent.ToString(CultureInfo.InvariantCulture));
-                foreach (var dependency in Model.Dependencies.Where(d => d.EndActivity == activity))
-                {
-                    writer.WriteStartElement("PredecessorLink");
-                    writer.WriteElementString("PredecessorUID", dependency.StartActivity.ID.ToString(CultureInfo.InvariantCulture));
-                    writer.WriteElementString("Type", ((int)dependency.Type).ToString(CultureInfo.InvariantCulture));
-                    writer.WriteElementString("Lag", XmlConvert.ToString(dependency.Lag));
-                    writer.WriteEndElement();
-                }
-                writer.WriteEndElement();
-            }
-            writer.WriteEndElement();
-            writer.WriteEndElement();
+            get { return views; }
         }
 
         /// <summary>A time edited in the chart, rounded as RoundTimeEditsTo says.</summary>
@@ -228,6 +189,7 @@ namespace RadiantQ.Windows.Controls.Gantt
                 case RoundToOptions.RoundToMinutes:
                     return new DateTime(time.Year, time.Month, time.Day, time.Hour, time.Minute, 0, time.Kind);
                 case RoundToOptions.RoundToHours:
+                case RoundToOptions.OneHour:
                     return new DateTime(time.Year, time.Month, time.Day, time.Hour, 0, 0, time.Kind);
                 case RoundToOptions.RoundToDays:
                     return time.Date;

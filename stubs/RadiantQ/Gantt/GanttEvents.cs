@@ -21,7 +21,9 @@ namespace RadiantQ.Windows.Controls.Gantt
         None,
         RoundToMinutes,
         RoundToHours,
-        RoundToDays
+        RoundToDays,
+        /// <summary>To whole hours (the name the exports use).</summary>
+        OneHour
     }
 
     /// <summary>Where a context menu of the Gantt control was asked for.</summary>

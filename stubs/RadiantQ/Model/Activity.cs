@@ -111,6 +111,13 @@ namespace RadiantQ.Windows.Controls.Gantt.Model
             set { predecessorIndexString = value; OnPropertyChanged("PredecessorIndexString"); }
         }
 
+        public TimeSpan Duration
+        {
+            get { return endTime - startTime; }
+        }
+
+        public virtual int SortOrder { get; set; }
+
         private DateTime EndFor(DateTime start, TimeSpan effort)
         {
             return WorkTimeSchedule == null || effort == TimeSpan.Zero ? start + effort : WorkTimeSchedule.GetEnd(start, effort);

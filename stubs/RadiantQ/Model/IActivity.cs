@@ -59,6 +59,12 @@ namespace RadiantQ.Windows.Controls.Gantt.Model
         /// <summary>The predecessors' 1-based display indices, comma-separated.</summary>
         string PredecessorIndexString { get; set; }
 
+        /// <summary>The elapsed time from start to end.</summary>
+        TimeSpan Duration { get; }
+
+        /// <summary>The place of the activity among its siblings as the source orders them.</summary>
+        int SortOrder { get; set; }
+
         event AdjustStartTimeForConstraintsEventHandler AdjustStartTimeForConstraints;
     }
 }

@@ -38,7 +38,8 @@ namespace System.ServiceModel.DomainServices.Client
         {
         }
 
-        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        /// <summary>Public, as the client's screens subscribe to an entity's changes directly (entity.PropertyChanged += ...).</summary>
+        public event PropertyChangedEventHandler PropertyChanged
         {
             add { propertyChanged += value; }
             remove { propertyChanged -= value; }

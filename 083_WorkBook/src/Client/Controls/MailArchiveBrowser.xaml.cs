@@ -17,6 +17,7 @@ using WorkBook.Client.Views.Documents;
 using WorkBook.Server.Services.Documents;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Infrastructure.View;
+using MailImport = WorkBook.Server.Services.Documents.MailImport;
 
 namespace WorkBook.Client.Controls
 {

@@ -18,7 +18,7 @@ namespace WorkBook.Client.Helper
         public delegate void SetSelectedTaskReadState(bool read);
 
         public event SetSelectedTaskReadState SetSelectedTaskReadStateEvent;
-        public event EventHandler<WBTaskControlContent.TicketChangedEventArgs> TicketChanged;
+        public event EventHandler<Controls.WBTaskControlContent.TicketChangedEventArgs> TicketChanged;
         public event EventHandler<TaskChangedEventArgs> TaskChanged;
 
         public class TaskChangedEventArgs : EventArgs

@@ -13,6 +13,8 @@ using WorkBook.Server.Services.JobBook.JobScheduling;
 using WorkBook.Server.Services.SchedulingBook.TaskSchedule;
 using WorkBook.Server.Services.TaskControl;
 using WorkBook.UI.Infrastructure.View;
+using Task = WorkBook.Server.Services.TaskControl.Task;
+using TagRef = WorkBook.Server.Services.TaskControl.TagRef;
 
 namespace WorkBook.Client.Controls.WBTaskControlContent
 {

@@ -30,6 +30,7 @@ using DevExpress.DalratraRichEdit;
 using WorkBook.Server.Services.Search;
 using WorkBook.Client.Views.ConversationCenter.Controls;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
+using RessourceCreationDomainContext = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessourceCreationDomainContext;
 using WorkBook.Client.Views.Selvovo.BasicData;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.UI.Controls.CustomControls;

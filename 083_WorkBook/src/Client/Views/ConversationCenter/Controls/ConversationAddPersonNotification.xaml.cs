@@ -5,11 +5,11 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Data;
 using System.Globalization;
-using WorkBook.Client.ViewModels;
+// using WorkBook.Client.ViewModels; (namespace held by no part)
 using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.ConversationCenter;
-using WorkBook.Server.Domain;
+// using WorkBook.Server.Domain; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 namespace WorkBook.Client.Views.ConversationCenter.Controls
 {

@@ -22,10 +22,9 @@ using WorkBook.Server.Services.Portal.PortalJob;
 using RadiantQ.Windows.Controls.Gantt;
 using static RadiantQ.Windows.Controls.Gantt.WorkTimeSchedule;
 using ActivityDurationUnit = RadiantQ.Windows.Controls.Gantt.Model.ActivityDurationUnit;
-using Schedule8X5 = RadiantQ.Windows.Controls.Gantt.WorkTimeSchedule.Schedule8X5;
-using GttimeLine = RadiantQ.Windows.Controls.Gantt.Timeline;
+// using GttimeLine = RadiantQ.Windows.Controls.Gantt.Timeline; (type held by no part; nothing here names the alias)
 using RadiantQ.Windows.Controls.Gantt.Model;
-using RadiantQ.Windows.Controls.Gantt.WpfPrintPreview;
+// using RadiantQ.Windows.Controls.Gantt.WpfPrintPreview; (namespace held by no part)
 // using WorkBook.Client.ViewModels.Portal.PortalJob.Activity; (namespace held by no part)
 // using System.Windows.Printing; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
