@@ -134,6 +134,14 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             return journalHdrs.OrderBy(p => p.JournName).AsQueryable<FinancialJournalHdr>();
         }
 
+        /// <summary>
+        /// The company's journal types for a dropdown (the client's reverse-journal box loads them), without the "<*>" entry
+        /// </summary>
+        public IQueryable<FinancialJournalHdr> GetFinancialJournalHdrForDropdown(int compId)
+        {
+            return this.DataContext.FinancialJournalHdrs.Where(hdr => hdr.CompId == compId).OrderBy(p => p.JournName);
+        }
+
         [Invoke]
         public int[] CreateFinancialJournal(int? companyId, int? journalHdrId)
         {

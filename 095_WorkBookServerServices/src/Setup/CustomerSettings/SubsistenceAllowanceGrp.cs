@@ -6,6 +6,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
 	using System.Linq.Expressions;
 	using System.ComponentModel;
 	using System;
+	using Currency = WorkBook.Server.Services.Topbar.JobProperty.Currency;
 
 	/// <summary>
 	/// Maps one row of dbo.SubsistenceAllowanceGrp; unlike material groups the key is an identity

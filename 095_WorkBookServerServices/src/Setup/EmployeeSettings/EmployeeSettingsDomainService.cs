@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.DataClasses;
+// using WorkBook.Server.DataClasses; (namespace held by no part)
 
 namespace WorkBook.Server.Services.Setup.EmployeeSettings
 {
+    using EmpComp = WorkBook.Server.Services.Authentication.EmpComp;
+    using SysTeam = WorkBook.Server.Services.JobBook.SysTeam;
 
 
     [RequiresRole("Employee")]

@@ -4,6 +4,8 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
     using System.Data.Linq.Mapping;
     using System;
     using System.ComponentModel;
+    using SubsistenceAllowanceGrp = WorkBook.Server.Services.Setup.CustomerSettings.SubsistenceAllowanceGrp;
+    using wbMatGrp = WorkBook.Server.Services.Setup.CustomerSettings.wbMatGrp;
     
 
 	// Summary:

@@ -3,12 +3,17 @@ using System.Linq;
 using WorkBook.Server.Shared;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Shared;
+// using WorkBook.Shared; (namespace held by no part)
 using System.Collections.Generic;
 using System.Data.Linq;
 
 namespace WorkBook.Server.Services.Topbar.JobProperty
 {
+    using GetDimensionDefaultJobValueListResult = WorkBook.Server.Services.Setup.CustomerSettings.GetDimensionDefaultJobValueListResult;
+    using SubsistenceAllowanceGrp = WorkBook.Server.Services.Setup.CustomerSettings.SubsistenceAllowanceGrp;
+    using SysTeam = WorkBook.Server.Services.JobBook.Scheduling.SysTeam;
+    using wbMatGrp = WorkBook.Server.Services.Setup.CustomerSettings.wbMatGrp;
+
     [EnableClientAccess()]
     [RequiresAuthentication]
     [RequiresRole("Employee")]
