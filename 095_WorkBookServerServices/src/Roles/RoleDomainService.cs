@@ -4,10 +4,10 @@ using System.Linq;
 using System.Web;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Services.Creation;
+// using WorkBook.Server.Services.Creation; (namespace held by no part)
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.Service.ObjectData;
-using eGlobalAccess.DomainServices.AccessControl;
+// using WorkBook.Server.Service.ObjectData; (namespace held by no part)
+// using eGlobalAccess.DomainServices.AccessControl; (namespace held by no part)
 using System.Data.Linq;
 
 namespace WorkBook.Server.Services.Roles
