@@ -5,14 +5,14 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.Web.Security;
-using WorkBook.Server.Services.Employee.Todo;
-using WorkBook.Server.Services.TimeReg;
-using DevExpress.Web.ASPxGridView;
+// using WorkBook.Server.Services.Employee.Todo; (namespace held by no part)
+// using WorkBook.Server.Services.TimeReg; (namespace held by no part)
+// using DevExpress.Web.ASPxGridView; (in no DevExpress stand-in; nothing of it is used)
 using System.Transactions;
 using WorkBook.Server.Services.Todo;
-using WorkBook.Permissions;
+// using WorkBook.Permissions; (namespace held by no part)
 using ServiceStack.ServiceInterface.ServiceModel;
-using WorkBook.Utils;
+// using WorkBook.Utils; (namespace held by no part)
 using ServiceStack.Text;
 
 namespace WorkBook.Server.Services.Todo.Approval
