@@ -231,6 +231,14 @@ public class UserSessionPopulator : IUserSessionPopulator
                 await db.SqlScalarAsync<int>("select top 1 WeekStart from comp where comp.IsActive = 1");
         }
 
+        // The resource's employee-company rows, as EmployeeCompanyQuerier reads them: its access in each company (the
+        // field filter reads them through GetCompaniesAccess), and its administration right in the session's company
+        // (062's required-fields follow-up), which is its employee setup access there (CHOSEN: no column holds another).
+        session.CompaniesAccess = await db.SelectAsync(db.From<EmployeeCompany>().Where(x => x.EmployeeId == resourceId));
+        var sessionCompanyAccess = session.CompaniesAccess.FirstOrDefault(x => x.CompanyId == session.CompanyId);
+        session.AccessRightsForCompany = new CompanyAccessRights();
+        session.AccessRightsForCompany.AccessRights.Add(new CompanyAccessRight { Access = CompanyEmployeeAccess.Administration, AccessLevel = sessionCompanyAccess?.AllowEmployeeSetup == true ? 1 : 0 });
+
         // Note: Weekstart in session is 0-based enum across all logic
         if (session.WeekStart == 7)
         {

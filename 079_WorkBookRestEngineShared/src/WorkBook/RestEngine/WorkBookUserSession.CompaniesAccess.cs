@@ -6,8 +6,8 @@ namespace WorkBook.RestEngine
 {
     /// <summary>
     /// The member of the partial session class that GetCompaniesAccessInternal reads and no file of the first commit
-    /// declares, written from that caller: the employee-company rows of the signed-in user. Nothing in the tree fills
-    /// it, so by default it is empty and every requested company comes back as a no-access entry.
+    /// declares, written from that caller: the employee-company rows of the signed-in user, filled at sign-in
+    /// (UserSessionPopulator.PopulateFromResource); a company without a row comes back as a no-access entry.
     /// </summary>
     public partial class WorkBookUserSession
     {

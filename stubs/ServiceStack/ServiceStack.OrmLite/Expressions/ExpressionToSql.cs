@@ -216,6 +216,16 @@ namespace ServiceStack.OrmLite
 
         private static object Evaluate(Expression e) => ExpressionUtils.Evaluate(e);
 
+        /// <summary>
+        /// C# 14 binds array.Contains(x.Col) to MemoryExtensions.Contains(ReadOnlySpan&lt;T&gt;, T), the array passed through an
+        /// implicit conversion to a span, which cannot be evaluated as an object: the array behind the span is the list.
+        /// </summary>
+        private static Expression SpanSource(Expression e) =>
+            e is MethodCallExpression { Method.Name: "op_Implicit" } conversion && IsSpan(conversion.Type) ? conversion.Arguments[0]
+            : e is UnaryExpression { NodeType: ExpressionType.Convert } convert && IsSpan(convert.Type) ? convert.Operand : e;
+
+        private static bool IsSpan(Type type) => type.Name == "ReadOnlySpan`1" || type.Name == "Span`1";
+
         // ---------------------------------------------------------------- visiting
 
         private object Visit(Expression e)
@@ -509,7 +519,7 @@ namespace ServiceStack.OrmLite
                 if (m.Object != null && m.Arguments.Count == 1 && m.Object.Type != typeof(string) && IsIndependent(m.Object))
                     return InList(m.Arguments[0], Evaluate(m.Object));
                 if (m.Object == null && m.Arguments.Count == 2 && m.Arguments[0].Type != typeof(string) && IsIndependent(m.Arguments[0]))
-                    return InList(m.Arguments[1], Evaluate(m.Arguments[0]));
+                    return InList(m.Arguments[1], Evaluate(SpanSource(m.Arguments[0])));
             }
             if (method.Name == "In" && m.Object == null && m.Arguments.Count >= 2)
                 return InArgs(m.Arguments[0], m.Arguments.Skip(1).ToList());
