@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using ServiceStack;
 // using WorkBook.ServiceModel; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 // using WorkBook.Shared.ServiceModel.DTO.Core.Invoicing; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
@@ -153,5 +154,66 @@ public partial class ActivityService : WorkBookService
         // Subscribers are notified only after the create steps have completed without throwing.
         SendToChannel(new ActivityInserted(request.Id));
         return request;
+    }
+
+    [RequiredRole("2")]
+    public async Task<Activity> Put(Activity request)
+    {
+      // The create is refused if the id is already taken.
+      if (await Db.CountAsync<Activity>(x => x.Id == request.Id) > 0)
+      {
+        throw new WorkBookMessageException(base.GetMessage(MessageEnum.ActivityAlreadyExists), MessageEnum.ActivityAlreadyExists);
+      }
+
+			// Zero is rejected as an id, so the caller must supply a nonzero id.
+			if (request.Id == 0) 
+			{
+				throw new WorkBookMessageException(base.GetMessage(MessageEnum.ActivityIdIsZero), MessageEnum.ActivityIdIsZero);
+			}
+
+      // Both null and empty text fall back to the default text.
+      if (string.IsNullOrEmpty(request.ActivityText))
+      {
+        request.ActivityText = "NEW ACTIVITY";
+      }
+
+
+      request.UpdateDate = DateTime.UtcNow;
+      // The activity row and all its per-company and per-language rows are written in one
+      // transaction, so a failed insert leaves none of them behind.
+      await CreateTransactionAsync(async () =>
+
+      {
+        await Db.InsertAsync<Activity>(request);
+
+        List<Company> Companies = await Db.SelectAsync<Company>();
+
+        // Each existing company gets one CompanyActivity row and one DimensionActivityDefault row
+        // for the new id.
+        foreach(var company in  Companies)
+        {
+          await Db.InsertAsync(new CompanyActivity { CompanyId=company.Id,ActivityId=request.Id});
+
+          // Table should be filled upforeach new company 
+          await Db.InsertAsync(new DimensionActivityDefault { CompanyId = company.Id, ActivityId = request.Id });
+        }
+
+
+        // The table ActivityLanguage should be filled up for all supported language 
+
+        List<ActivatedLanguage> languages = await Db.SelectAsync<ActivatedLanguage>();
+
+        foreach(var language in languages)
+        {
+          await Db.InsertAsync(new ActivityLanguage { ActivityId = request.Id,  LanguageId = language.Id});
+        }
+
+      });
+
+
+        // The insert notification is sent only after the transaction has finished.
+        base.SendToChannel(new ActivityInserted(request.Id));
+
+      return request;
     }
 }

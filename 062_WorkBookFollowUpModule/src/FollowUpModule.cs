@@ -14,8 +14,8 @@ namespace WorkBook.FollowUp.Module
         {
             appHost.RegisterService(typeof(FollowUpService));
             appHost.RegisterService(typeof(FollowUpVisualization));
-            // appHost.RegisterService(typeof(AgentNotificationFrameworkService)); (AgentNotificationFrameworkService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(AgentNotificationService)); (AgentNotificationService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(AgentNotificationFrameworkService));
+            appHost.RegisterService(typeof(AgentNotificationService));
         }
     }
 }

@@ -348,7 +348,12 @@ public enum PriceQuoteStatus
     Sent = 98,
     Won = 99,
     // 074's JobPriceService.16 (a status above it locks the quote's header fields); no file shows its id: a value of its own.
-    InDelivery = 100
+    InDelivery = 100,
+    // 062's price quote approval (FollowUpService.3, as JobPriceService.PriceStatuses): a closed quote is not approved
+    // through the approval procedure but set to approved, waiting for the customer's signature. No file shows their ids:
+    // values of their own.
+    Closed = 101,
+    ApprovedWaitingForSingin = 102
 }
 
 
@@ -636,7 +641,9 @@ public enum ResourceType
     User = 40,
     WorkBook = 41,
     // The name 058 compares a portal session's resource type with: the client type.
-    ClientType = Client
+    ClientType = Client,
+    // 062's agent notifications (an AI agent resource comments and is always kept as a follower): a value of its own.
+    AIAgent = 42
 }
 
 

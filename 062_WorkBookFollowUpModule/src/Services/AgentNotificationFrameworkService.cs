@@ -16,6 +16,7 @@ using WorkBook.Shared.ServiceModel.Enums;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
+using ResourceTypeEnums = WorkBook.Shared.Constants.ResourceType;
 
 namespace WorkBook.FollowUp.Module.Services
 {
@@ -228,10 +229,10 @@ namespace WorkBook.FollowUp.Module.Services
 
             var query = Db.From<Resource>().Where(r =>
             r.Id == commentUserId && r.Active == true &&
-            (r.TypeId == ResourceTypeEnums.User && (r.UserAccountType == UserAccountTypeEnum.Administrator
-                                                    || r.UserAccountType == UserAccountTypeEnum.Normal
-                                                    || r.UserAccountType == UserAccountTypeEnum.Coach)
-            || r.TypeId == ResourceTypeEnums.AIAgent));
+            (r.TypeId == (short)ResourceTypeEnums.User && (r.UserAccountType == (int)UserAccountTypeEnum.Administrator
+                                                    || r.UserAccountType == (int)UserAccountTypeEnum.Normal
+                                                    || r.UserAccountType == (int)UserAccountTypeEnum.Coach)
+            || r.TypeId == (short)ResourceTypeEnums.AIAgent));
             if (!await Db.ExistsAsync(query))
             {
                 // If it does not qualify, the first follow-up resource ordered by account type,
@@ -256,7 +257,7 @@ namespace WorkBook.FollowUp.Module.Services
                 throw new WorkBookServerException("This request is made for internal use only");
 
             var q = Db.From<Resource>().WBIn(r => r.Id, request.FollowupResourceIds);
-            q.Where(r => r.TypeId == ResourceTypeEnums.AIAgent);
+            q.Where(r => r.TypeId == (short)ResourceTypeEnums.AIAgent);
             q.Select(r => r.Id);
 
             var contactUsers = (await Db.WBSelectAsync<Resource, int>(q)).ToWBHashSet();

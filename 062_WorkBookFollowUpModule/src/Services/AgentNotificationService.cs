@@ -28,7 +28,7 @@ class AgentNotificationService : WorkBookService
         return await RunInProcessAsync(async () =>
         {
             // get the invoices without PD together with the resource responsible for the debtor
-            var invoices = await Dbs.Reader.SelectAsync<dynamic>(Db.From<FA_InvoiceHeaderView>()
+            var invoices = await SecondaryDb.SelectAsync<dynamic>(Db.From<FA_InvoiceHeaderView>()
                 .Join<FA_ClientView>((i, c) => i.DebtorId == c.ClientId)
                 .Where(x => Sql.In(x.InvoiceStatus, 2, 3, 4, 5, 6, 7))
                 .Select<FA_InvoiceHeaderView, FA_ClientView>((i, c) => new { i.Amount, i.InvoiceStatus, c.ResponsibleResourceId }));

@@ -10,11 +10,14 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
+using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using Job = WorkBook.Shared.ServiceModel.DTO.Job;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
@@ -321,6 +324,82 @@ namespace WorkBook.FollowUp.Module.Services
             // The join keeps just the quotes whose job is visible, in the order the function
             // returned them.
             return data.Join(dataJobIds, x => x.JobId, y => y, (x, y)=>x).ToList();
+        }
+
+        /// <summary>
+        /// מאשר הצעת מחיר
+        /// </summary>
+        /// <returns>האם ההצעת מחיר אושרה</returns>
+        public async Task<bool> Post(FollowupPriceQuoteApprove request)
+        {
+            var price = await Db.SingleAsync<JobPrice>(z => z.Id == request.Id);
+
+            // Only a price that is not Closed goes through the approval procedure and returns
+            // true. A Closed price is routed to the internal approve request with the
+            // waiting-for-sign-in status and the method returns false.
+            if (price.Status != (int)PriceQuoteStatus.Closed)
+            {
+                await RunInProcessAsync(async () =>
+                {
+                    // A default comment naming the approving user and the contact is built only
+                    // when a contact is given and the caller sent no comment; an explicit comment
+                    // is never overwritten.
+                    if (string.IsNullOrEmpty(request.Comment) && request.ContactId != null)
+                        request.Comment = GetMessage(MessageEnum.Engage66940, UserSession.UserId.ToString(), request.ContactId.ToString());
+
+                    using var dbCmd = Db.SqlProc("JobPriceApproveSet", new { currentUser = UserSession.UserId, id = request.Id, contactId = request.ContactId, note = request.Comment });
+                    await dbCmd.ExecuteNonQueryAsync();
+                });
+
+                // Once no price quotes are left pending, the shared quote-approval conversation is
+                // pushed to the user, then flagged as removed from their approval list, then
+                // removed. The check runs after the procedure so the approval just made is already
+                // counted out.
+                if ((await Get(new FollowUpPriceQuotesRequest())).Count == 0)
+                {
+                    await RunInProcessAsync(async () =>
+                    {
+                        var conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest()
+                        {
+                            ReferenceType = (int)ConversationReferenceType.PriceQuoteApprovalRequired,
+                            ReferenceId = null
+                        });
+
+                        if (conversation != null)
+                        {
+                            SendToUser(UserSession.UserId, "ConversationApprovalNotification", conversation.Id);
+                            SendToUser(UserSession.UserId, "ApprovalsUpdated", new { approvalId = request.Id, action = "Remove", replacementId = conversation.Id, referenceType = (int)ConversationReferenceType.PriceQuoteApprovalRequired });
+
+                            await ResolveAsync(new RemoveConversationRequest() { ConversationId = conversation.Id, ResourceId = UserSession.UserId });
+                        }
+                    });
+                }
+
+                // The price row is read again because JobPriceApproveSet may change its status; a
+                // status notification is sent only when it differs from the value read before the
+                // approval.
+                var updatedPrice = await Db.SingleByIdAsync<JobPrice>(price.Id);
+                if (price.Status != updatedPrice.Status)
+                    SendToChannel(new PriceQuoteUpdateNotification() {  Id = updatedPrice.Id, JobId = updatedPrice.JobId, StatusId = updatedPrice.Status });
+
+                SendToChannel(new JobPriceQuoteApproversUpdateNotification { JobId = price.JobId, PriceId = price.Id });
+                
+                return true;
+            }
+            else
+            {
+                await RunInProcessAsync(async () =>
+                {
+                    await ResolveAsync(new JobPriceApproveInternalRequest
+                    {
+                        PriceId = price.Id,
+                        Approve = true,
+                        NewStat = (int)PriceQuoteStatus.ApprovedWaitingForSingin
+                    });
+                });
+                
+                return false;
+            }
         }
     }
 }

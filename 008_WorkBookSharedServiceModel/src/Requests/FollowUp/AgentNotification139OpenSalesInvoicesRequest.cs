@@ -15,5 +15,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.FollowUp
         /// </summary>
         [ApiMember(Name = "CompanyId", DataType = "integer", Format = "int32", IsRequired = false, ParameterType = "query", Description = "Limit the notification to selected company")]
         public int? CompanyId { get; set; }
+
+        /// <summary>
+        /// The agent (resource) the notification is checked for: true when it is responsible for a client with open
+        /// sales invoices (062's AgentNotificationService reads it).
+        /// </summary>
+        public int PersonId { get; set; }
     }
 }

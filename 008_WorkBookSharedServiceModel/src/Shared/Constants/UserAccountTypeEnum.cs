@@ -32,6 +32,11 @@ namespace WorkBook.Shared.Constants
 		// The names 061's activity dimension edit check compares with: the power user is the super user (AdvancedUser), the
 		// portal account the external user.
 		UserPowerAccount = UserAccountType.SuperUser,
-		PortalAccount = UserAccountType.External
+		PortalAccount = UserAccountType.External,
+		// The names 062's agent notification comment user check compares with (an active user of type administrator,
+		// normal or coach): normal is the basic user (as UserAccountType.Normal); coach has no id in the tree: a value
+		// of its own, free in UserAccountType too.
+		Normal = UserAccountType.Normal,
+		Coach = 110
 	}
 }

@@ -209,5 +209,73 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
         {
             return await Task.FromResult(new List<int>());
         }
+
+        /// <summary>
+        /// Exposes one end of the computed range: the start when DateType is true, otherwise the end.
+        /// </summary>
+        public async Task<DateTime> Get(FollowUpTimeEntryChecklistDatesRequests request)
+        {
+            var dates = GetChecklistDates(request.DisplayType, request.StartDate, request.EndDate);
+            return request.DateType ? dates.Item1 : dates.Item2;
+        }
+
+        /// <summary>
+        /// Converts a display type into a start and end date. Any value not listed keeps the passed
+        /// dates unchanged. Callers use .Date, so the time of day carried by DateTime.Now is dropped.
+        /// </summary>
+        private (DateTime,DateTime) GetChecklistDates(int? displayType, DateTime startDate, DateTime endDate)
+        {
+            var sd = startDate;
+            var ed = endDate;
+            var today = DateTime.Today;
+
+            switch (displayType)
+            {
+                case null:
+                case 1:
+                    // With DateTime.Now minus 29 days, the date range spans 30 calendar days including
+                    // today.
+                    ed = DateTime.Today;
+                    sd = DateTime.Now.AddDays(-29);
+                    break;
+                case 2:
+                    // This range spans 7 calendar days including today.
+                    ed = DateTime.Today;
+                    sd = DateTime.Now.AddDays(-6);
+                    break;
+                case 3:
+                    // DayOfWeek counts Sunday as 0. On a Wednesday (3) the start is today minus 9,
+                    // which is the Monday of the previous week, and the end is the Sunday after it. On
+                    // a Sunday (0) the start is today minus 6, which is the Monday of the week ending
+                    // today.
+                    sd = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek - 6);
+                    ed = sd.AddDays(6);
+                    break;
+                case 4:
+                    // On a Wednesday the start is today minus 3 (Sunday), plus 1 gives Monday, and the
+                    // end is the following Sunday. On a Sunday the start becomes the next day's
+                    // Monday.
+                    sd = DateTime.Today.AddDays(-1 * (int)DateTime.Today.DayOfWeek);
+                    sd = sd.AddDays(1);
+                    ed = sd.AddDays(6);
+                    break;
+                case 5:
+                    // For any day in month M, the range runs from the first to the last day of month
+                    // M-1. AddMonths handles the step back across a year boundary.
+                    var prevMonth = new DateTime(today.Year, today.Month, 1);
+                    sd = prevMonth.AddMonths(-1);
+                    ed = prevMonth.AddDays(-1);
+                    break;
+                case 6:
+                    // The range covers the whole current month, from the 1st to the day before the 1st
+                    // of the next month.
+                    sd = new DateTime(today.Year, today.Month, 1);
+                    var nextMonth = sd.AddMonths(1);
+                    ed = nextMonth.AddDays(-1);
+                    break;
+            }
+
+            return (sd, ed);
+        }
     }
 }
