@@ -87,6 +87,9 @@ namespace WorkBook.Shared.Constants
 		// Names 061's main search (SearchService.5) uses (as ConversationReferenceTypes); values of their own: the tag
 		// reference type of a conversation's tags, and the upper end of the "other" conversations it searches above Job.
 		TopLevel = 68,
-		InventorySettlement = 69
+		InventorySettlement = 69,
+		// 062's calendar-imported tasks follow-up (FollowUpVisualization, as ReferencedTypeEnum.ExternalAppointments): the
+		// approval conversation of external appointments on the default import job. A value of its own.
+		ExternalAppointments = 70
 	}
 }

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Conversation;
 // using WorkBook.Shared.ServiceModel.DTO.Debtors; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Draft; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
@@ -12,10 +13,12 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Conversation;
 // using WorkBook.Shared.ServiceModel.Requests.Debtors; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
@@ -357,5 +360,118 @@ namespace WorkBook.FollowUp.Module.Services.Visualization
             return await Db.WBSelectAsync(sql);
         }
         #endregion
+
+        [RequiredRole(nameof(RoleEnum.Employee))]
+        public async Task<List<TaskWithInefficientBookingCapacityVisualization>> Get(TasksWithInefficientBookingCapacitiesTasksVisualizationRequest request)
+        {
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.Join<Job, TaskWithInefficientBookingCapacityVisualization>((j, t) => t.JobId == j.Id);
+
+            q.WBIn<Job, TaskWithInefficientBookingCapacityVisualization>(x => x.TaskId, request.TaskIds);
+            return await Db.WBSelectAsync<Job, TaskWithInefficientBookingCapacityVisualization>(q);
+        }
+
+
+        public async Task<List<TaskWithInefficientBookingCapacityVisualization>> Get(TasksWithInefficientBookingCapacitiesRequest request)
+        {
+            var q = Db.From<TaskWithInefficientBookingCapacityVisualization>();
+
+            if(request.ProjectManagerId != null)
+            {
+                q.Where(x => x.JobProjectManagerId == request.ProjectManagerId);
+            }
+            if(request.ResponsibleId != null)
+            {
+                q.Or(x => x.ResponsibleId == request.ResponsibleId);
+            }
+
+            return await Db.SelectAsync(q);
+        }
+
+        public async Task<List<TaskWithInefficientBookingCapacityVisualization>> Get(TaskWithInefficientBookingCapacitesRequest request)
+        {
+            var q = Db.From<TaskWithInefficientBookingCapacityVisualization>();
+            q.Where(x => x.TaskId == request.TaskId);
+            return await Db.SelectAsync(q);
+        }
+
+        public async Task<TaskWithInefficientBookingCapacityVisualization> Get(TaskWithInefficientBookingCapacityRequest request)
+        {
+            var q = Db.From<TaskWithInefficientBookingCapacityVisualization>();
+            q.Where(x => x.Id == request.Id);
+            return await Db.SingleAsync(q);
+        }
+
+        public async Task<List<int>> Get(TasksImportetFromCalenderVisualizationRequest request)
+        {
+            if (request == null) throw new ArgumentNullException(nameof(request));
+
+            var ctv = Db.From<ExternalAppointmentsOnDefaultImportJobVisualization>();
+
+            if (request.ResourceId != null)
+            {
+                ctv.Where(x => x.ResourceId == request.ResourceId.Value);
+            }
+
+            ctv.Select(x => x.TaskId);
+
+            var ids = new List<int>();
+            foreach (var id in await Db.ColumnDistinctAsync<int>(ctv))
+            {
+                ids.Add(id);
+            }
+
+            if (ids.Count == 0)
+            {
+                var conversationRequest = new ConversationRequest()
+                {
+                    ReferenceType = (int)ConversationReferenceType.ExternalAppointments,
+                    ReferenceId = null
+                };
+
+                var conversation = await ResolveAsync<ConversationDTO>(conversationRequest);
+                if (conversation != null)
+                {
+                    SendToUser(UserSession.UserId, "ConversationApprovalNotification", new
+                    {
+                        ConversationId = conversation.Id,
+                        EntryType = "Remove",
+                        ApprovalId = conversation.Id,
+                        ApprovalReferenceTypeId = conversation.ReferenceType
+                    });
+
+                    SendToUser(UserSession.UserId, "ApprovalsUpdated", new
+                    {
+                        ConversationId = conversation.Id,
+                        EntryType = "Remove",
+                        ApprovalId = conversation.Id,
+                        ApprovalReferenceTypeId = conversation.ReferenceType
+                    });
+
+                    await ResolveAsync(new RemoveConversationRequest { ConversationId = conversation.Id, ResourceId = UserSession.UserId });
+                }
+            }
+
+            return ids;
+        }
+
+        public async Task<IEnumerable<JobInvoicesReadyForPrintVisualization>> Get(JobInvoicesReadyForPrintVisualizationRequest request)
+        {
+            return (await Db.SelectAsync<JobInvoicesReadyForPrintVisualization>(x => 
+                x.JobProjectManagerId == UserSession.UserId || 
+                x.ResponsibleResourceId == UserSession.UserId ||
+                x.AccountingOperationsResponsibleId == UserSession.UserId))
+                .OrderBy(x => x.CustomerName).ThenBy(x => x.InvoiceDate);
+        }
+        public async Task<JobInvoicesReadyForPrintVisualization> Get(JobInvoiceReadyForPrintVisualizationRequest request)
+        {
+            return await Db.SingleAsync<JobInvoicesReadyForPrintVisualization>(x => x.Id == request.Id);
+        }
+
+        public async Task<bool> Post(JobInvoiceReadyForPrintVisualizationRequest request)
+        {
+            await Db.UpdateAsync<Invoice>(new { LastPrinted = DateTime.UtcNow }, x => x.Id == request.Id);
+            return true;
+        }
     }
 }

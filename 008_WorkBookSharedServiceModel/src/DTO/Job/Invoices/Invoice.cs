@@ -1396,5 +1396,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Invoices
             IsRequired = true,
             Description = "The flag that indicates whether Invoice lines can have a date of supply")]
         public bool TimeOfSupplyOnLines { get; set; }
+
+        /// <summary>
+        /// When the invoice was last marked printed (UTC): 062's invoices-ready-for-print follow-up writes it.
+        /// </summary>
+        public DateTime? LastPrinted { get; set; }
     }
 }
