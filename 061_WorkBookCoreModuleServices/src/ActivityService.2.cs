@@ -44,19 +44,6 @@ public partial class ActivityService : WorkBookService
     }
 
     [RequiredRole("2")]
-    public async Task<ActivityPhase?> Patch(ActivityPhasePatchRequest request)
-    {
-        // The patch is built against the caller's session; identifier changes are rejected before
-        // anything is written.
-        var patch = await this.PatchObject<ActivityPhase>(_userSessionProvider, request.Patch);
-
-        if (patch.Changed(x => x.Id))
-            throw new WorkBookServerException("You cannot change the id");
-
-        return await patch.Execute(true);
-    }
-
-    [RequiredRole("2")]
     public async Task<ActivityPhase> Put(ActivityPhase request)
     {
         // Gathers the names already stored for this phase, then appends every incoming language
@@ -85,28 +72,6 @@ public partial class ActivityService : WorkBookService
 
         await Db.SaveAsync(request);
         return request;
-    }
-
-    [RequiredRole("2")]
-    public async Task<bool> Post(ActivityPhaseReplaceRequest request)
-    {
-        // The stored procedure receives the acting user, the phase to delete and the phase that
-        // takes its place.
-        using (var proc = Db.SqlProc("ActPhaseDelete", new
-                                                       {
-                                                           UserId        = UserSession.UserId,
-                                                           Id            = request.Id,
-                                                           ReplacementId = request.ReplacementId
-                                                       }))
-        {
-            await proc.ExecuteNonQueryAsync();
-        }
-
-        // Clients are notified only after the procedure completes; if it throws, no deletion
-        // message is sent.
-        SendToChannel(new ActivityDeleted(request.Id, request.ReplacementId));
-
-        return true;
     }
 
     [RequiredRole("2")]
@@ -155,22 +120,6 @@ public partial class ActivityService : WorkBookService
         return await Db.SelectAsync(q);
     }
 
-    [RequiredRole("2")]
-    public async Task<ActivityPhaseLanguage?> Patch(ActivityPhaseLanguagePatchRequest request)
-    {
-        // A phase translation is keyed by phase and language, so neither may be changed through a
-        // patch.
-        var patch = await this.PatchObject<ActivityPhaseLanguage>(_userSessionProvider, request.Patch);
-
-        if (patch.Changed(x => x.PhaseId))
-            throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityImmutablePhaseId));
-
-        if (patch.Changed(x => x.LanguageInterfaceId))
-            throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityImmutableLanguageId));
-
-        return await patch.Execute(true);
-    }
-
     //ACTIVITY - LANGUAGE
     public async Task<ActivityLanguage?> Get(ActivityLanguageRequest request)
     {
@@ -198,34 +147,6 @@ public partial class ActivityService : WorkBookService
         return await Db.SelectAsync(q);
     }
 
-    [RequiredRole("2")]
-    public async Task<ActivityLanguage?> Patch(ActivityLanguagePatchRequest request)
-    {
-        // An activity translation is keyed by activity and language, so neither may be changed
-        // through a patch.
-        var patch = await this.PatchObject<ActivityLanguage>(_userSessionProvider, request.Patch);
-
-        if (patch.Changed(x => x.ActivityId))
-            throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityImmutableActivityId));
-
-        if (patch.Changed(x => x.LanguageId))
-            throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityImmutableLanguageId));
-
-        return await patch.Execute(true);
-    }
-
-    [RequiredRole("2")]
-    public async Task<List<ActivityLanguage>> Patch(ActivityLanguagePatchRequest[] requests)
-    {
-        List<ActivityLanguage> items = new List<ActivityLanguage>();
-        // Each patch runs in turn, awaited one after another; an exception stops the batch with
-        // earlier patches already applied.
-        foreach (var i in requests)
-            items.Add(await Patch(i));
-
-        return items;
-    }
-
     public async Task<CompanyActivity?> Get(CompanyActivityRequest request)
     {
         var q = Db.From<CompanyActivity>();
@@ -233,19 +154,5 @@ public partial class ActivityService : WorkBookService
         // them.
         q.Where(x => x.CompanyId == request.CompanyId && x.ActivityId == request.ActivityId);
         return await Db.SingleAsync(q);
-    }
-
-    public async Task<List<CompanyActivity>> Get(CompanyActivitiesRequest request)
-    {
-        var q = Db.From<CompanyActivity>();
-
-        // Each filter is optional; with neither set, every company-activity link is returned.
-        if (request.CompanyId.HasValue)
-            q.Where(x => x.CompanyId == request.CompanyId.Value);
-
-        if (request.ActivityId.HasValue)
-            q.Where(x => x.ActivityId == request.ActivityId.Value);
-
-        return await Db.SelectAsync(q);
     }
 }
