@@ -174,4 +174,124 @@ public partial class CreditorService : WorkBookService
         // messages joined one per line.
         return new EmptyResponse {ErrorCode = paymentProposalAmount.ErrorCode, Message = string.Join(Environment.NewLine, paymentProposalAmount.Messages ?? [])};
     }
+
+    // Moved from CreditorService.21.cs (another version: requests no part declares, and a payment mode delete that the built CreditorService.9.cs handles).
+    // Creditor Payment Journal Line Details Add
+    public async Task<bool> Any(FinancialPartnerPaymentProposalLinesDetailAddRequest request)
+    {
+      await Db.SqlProcAsync("ArpCrPayProsesPosLineInsertDetail", new
+      {
+        UserId = UserSession.UserId,
+        request.MyBankAccountId,
+        CrdExchangeCurrencyId = request.ExchangeId,
+        request.FinancialPartnerProposalId,
+        request.DocNo,
+        request.DocName,
+        request.DocType,
+        request.Description,
+        request.TransactionDate,
+        request.TermsPaymentDate,
+        request.CurrencyId,
+        request.ExchangeRate,
+        request.CurrencyAmount,
+        request.LocalAmount,
+        request.AmountSettle,
+        request.ReceivableAccountNo,
+        request.KvitteringRefAccountNo,
+        request.CashRefAccountNo,
+        request.UnpaidRefAccountNo,
+        request.FinancialPartnerPayId,
+        request.MinPaytax,
+        request.InterestCosts,
+      }).SingleAsync<FinancialPartnerProposalLinesDetail>();
+
+      await Db.ExecuteNonQueryAsync("exec ArpCrPayProsesPosLineMainTotalValue @FinancialPartnerProposalId", new { request.FinancialPartnerProposalId });
+
+      await Db.ExecuteNonQueryAsync("exec ArpCrPayProsesLineDetailDebitCreditTotalAmount @FinancialPartnerProposalId", new { request.FinancialPartnerProposalId });
+
+      // Send message to the channel that record might have changed.
+      SendToChannel(new CreditorPaymentLineNotification()
+      {
+        Id = request.FinancialPartnerProposalId,
+        Resource = UserSession.UserId,
+        Type = NotificationType.LineInsert
+      });
+
+      return true;
+    }
+
+    // Creditor Payment Journal Line Details Update
+    public async Task<bool> Any(FinancialPartnerPaymentProposalLinesDetailUpdateRequest request)
+    {
+      await Db.SqlProcAsync("ArpCrPayProsesPosLineUpdateDetail", new
+      {
+        UserId = UserSession.UserId,
+        request.FinancialPartnerProposalLinesDetailId,
+        request.TransactionDate,
+        request.TermsPaymentDate,
+        request.ExchangeId,
+        request.ExchangeRate,
+        request.LocalAmount,
+        request.CurrencyAmount,
+        request.Description,
+        request.AmountSettle,
+        request.MinPaytax,
+        request.InterestCosts,
+      }).SingleAsync<FinancialPartnerProposalLinesDetail>();
+
+      await Db.ExecuteNonQueryAsync("exec ArpCrPayProsesPosLineMainTotalValue @FinancialPartnerProposalId", new { request.FinancialPartnerProposalId });
+
+      await Db.ExecuteNonQueryAsync("exec ArpCrPayProsesLineDetailDebitCreditTotalAmount @FinancialPartnerProposalId", new { request.FinancialPartnerProposalId });
+
+      // Send message to the channel that record might have changed.
+      SendToChannel(new CreditorPaymentLineNotification()
+      {
+        Id = request.FinancialPartnerProposalId,
+        Resource = UserSession.UserId,
+        Type = NotificationType.LineUpdate
+      });
+
+      return true;
+    }
+
+    #region Payment Mode
+
+    public async Task<bool> Any(PaymentModeCreditorCompanyDeleteRequest request)
+    {
+      var payCompany = await Db.SingleAsync<PaymentModeCreditorCompany>(x => x.Id == request.PaymentModeCreditorCompanyId);
+      if (payCompany.AccountPayableAccountId != null || payCompany.PaymentModeCashAccountId != null || payCompany.UnpaidAccountId != null)
+        return false;
+
+      var pPprop = Db.From<FinancialPartnerPaymentProposal>().Where(x => x.PaymentModeCreditorCompanyId == request.PaymentModeCreditorCompanyId);
+      if (await Db.CountAsync(pPprop) > 0)
+        return false;
+
+      var pDRow = Db.From<AccountReceivableTransactions>().Where(x => x.PaymentModeCreditorCompanyId == request.PaymentModeCreditorCompanyId);
+      if (await Db.CountAsync(pDRow) > 0)
+        return false;
+
+      var flxp = Db.From<FinanceJournalEntry>().Where(x => x.PaymentModeCreditorCompanyId == request.PaymentModeCreditorCompanyId);
+      if (await Db.CountAsync(flxp) > 0)
+        return false;
+
+      var lRow = Db.From<CreditorInvoice>().Where(x => x.PaymentModeCreditorCompanyId == request.PaymentModeCreditorCompanyId);
+      if (await Db.CountAsync(lRow) > 0)
+        return false;
+
+      var payCrdComp = await Db.From<FinancialPartner>().Where(x => x.PaymentModeCreditorCompanyId == request.PaymentModeCreditorCompanyId).SingleAsync();
+
+      if (payCrdComp != null)
+      {
+        await Db.UpdateOnlyAsync(() => new FinancialPartner
+        {
+          PaymentModeCreditorCompanyId = null,
+        }, where: x => x.Id == payCrdComp.Id);
+      }
+
+      await Db.DeleteByIdAsync<PaymentModeCreditorCompany>(request.PaymentModeCreditorCompanyId);
+
+      return true;
+    }
+
+    #endregion Payment Mode
 }
