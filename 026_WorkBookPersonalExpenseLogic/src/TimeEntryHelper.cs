@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 
@@ -57,6 +58,19 @@ namespace WorkBook.PersonalExpense.Logic
                     TaskHours(item, hours ?? 0);
                 }
             }
+        }
+
+        /// <summary>
+        /// The time entries of the given jobs (every job when JobIds is null) that are booked on a
+        /// task, with their resource, task and hours: the sums above key on the task id.
+        /// </summary>
+        private static async Task<List<TimeRegDTO>> GetRelatedTimeEntry(IDbConnector dbConnector, IEnumerable<int> JobIds)
+        {
+            var query = dbConnector.Db.From<TimeRegDTO>().Where(x => x.TaskId != null);
+            if (JobIds != null)
+                query.Where(x => Sql.In(x.JobId, JobIds));
+            query.Select(x => new { x.ResourceId, x.TaskId, x.Hours });
+            return await dbConnector.Db.SelectAsync(query);
         }
     }
 }

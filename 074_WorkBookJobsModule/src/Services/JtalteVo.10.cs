@@ -7,12 +7,12 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.AI.Interfaces;
-using WorkBook.Conversation.Module.Logic;
+// using WorkBook.Conversation.Module.Logic; (namespace held by no part)
 using WorkBook.Jobs.BusinessModel;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
 using WorkBook.Jobs.Logic.InterCompanySettlements;
-using WorkBook.Jobs.Logic.Mapping;
+// using WorkBook.Jobs.Logic.Mapping; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Settings.Logic;
@@ -20,7 +20,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.Media.Resizer;
+// using WorkBook.Shared.Media.Resizer; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -30,28 +30,27 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Providers;
-using WorkBook.Shared.ServiceModel.Requests.AI;
-using WorkBook.Shared.ServiceModel.Requests.Attachment;
+// using WorkBook.Shared.ServiceModel.Requests.AI; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Attachment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.Invoice;
+// using WorkBook.Shared.ServiceModel.Requests.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceStack;
-using WorkBook.Utility.Abstractions.Configuration;
-using WorkBook.Utility.Abstractions.Operations;
+// using WorkBook.Shared.ServiceStack; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Configuration; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Operations; (namespace held by no part)
+
+using DTO = WorkBook.Shared.ServiceModel.DTO;
+using JobStatus = WorkBook.Shared.Constants.JobStatusEnum;
 
 namespace WorkBook.Jobs.Module.Services
 {
     [Authenticate]
-    public class JtalteVo : WorkBookService
+    public partial class JtalteVo : WorkBookService
     {
-        private readonly IJtaltevoLogic _jtalteVoLogic;
-        private readonly IInterCompanySettlementLogic _interCompanySettlementLogic;
-        private readonly IDateTimeProvider _dateTimeProvider;
-
         public async Task<int> Get(JobWeekendTypeRequest request)
         {
             if (request == null)
@@ -204,7 +203,7 @@ namespace WorkBook.Jobs.Module.Services
             query.GroupBy(summaryGroupBy);
 
             var ret = await this.Db.SelectAsync<JobTaskAndResourceSummaryVisualization>(query);
-            await TimeEntryHelper.AddTimeEntrySummarized(this, ret, (d, h) => d.HoursUsed = h, d => d.ResourceId, null, new List<int> { request.Id });
+            await TimeEntryHelper.AddTimeEntrySummarized(_dbConnector, ret, (d, h) => d.HoursUsed = h, d => d.ResourceId, null, new List<int> { request.Id });
             return ret;
         }
 
@@ -215,7 +214,7 @@ namespace WorkBook.Jobs.Module.Services
         {
             var ret = new List<JobHolidayAndAbsenceVisualization>();
             var jobQuery = await _jtalteVoLogic.GetJobs();
-            jobQuery.Where<DTO.Job.Job>(x => x.Id == request.Id);
+            jobQuery.Where<DTO.Job.Job>(x => x.Id == request.JobId);
             return ret;
         }
         public async Task<DimensionEditCheckResponse> Get(DimensionEditCheckJobRequest request)
@@ -253,17 +252,6 @@ namespace WorkBook.Jobs.Module.Services
             };
         }
 
-
-        public async Task<GenericBoolResponse> Post(DimensionEditChangedEventJobRequest[] requests)
-        {
-            var postconfigs = await ResolveAsync<Dictionary<int, FinancePostingConfigurationDimensionResponse>>(requests.Select(x => new GetPostSpecificationForJobByJobIdRequest() { JobId = x.Id }).ToArray(), HttpMethods.Get);
-            foreach (var request in requests)
-            {
-                if (postconfigs!.ContainsKey(request.Id))
-                    await changePostingConfiguration(request.Id, postconfigs[request.Id], request.Changes);
-            }
-            return new GenericBoolResponse() { Success = true };
-        }
 
         public async Task<bool> Get(DimensionAccessCheckJobRequest[] requests)
         {

@@ -73,6 +73,17 @@ using WorkBook.Shared.DataAccess.Utility.Delegates;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.Media.ServiceModels.DocumentProperty;
 
+        public async Task<GenericBoolResponse> Post(DimensionEditChangedEventJobRequest[] requests)
+        {
+            var postconfigs = await ResolveAsync<Dictionary<int, FinancePostingConfigurationDimensionResponse>>(requests.Select(x => new GetPostSpecificationForJobByJobIdRequest() { JobId = x.Id }).ToArray(), HttpMethods.Get);
+            foreach (var request in requests)
+            {
+                if (postconfigs!.ContainsKey(request.Id))
+                    await changePostingConfiguration(request.Id, postconfigs[request.Id], request.Changes);
+            }
+            return new GenericBoolResponse() { Success = true };
+        }
+
 namespace WorkBook.Jobs.Module.Services
 {
     /// <summary>

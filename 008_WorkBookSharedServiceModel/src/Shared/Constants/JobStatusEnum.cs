@@ -25,6 +25,11 @@ namespace WorkBook.Shared.Constants
 		// cancelled, PipelineService lists jobs "not in DeletedFailed state"); a job leaves the quote and is awarded
 		// when it goes in process (1, "In process").
 		DeletedFailed = 5,
-		Awarded = InProgress
+		Awarded = InProgress,
+		// 074's job task-and-resource summary (JtalteVo.10, as JobStatus) accepts the open statuses under these
+		// names: ongoing = in process, delivered = final invoice, done = closed.
+		Ongoing = InProgress,
+		Delivered = FinalInvoice,
+		Done = Closed
 	}
 }
