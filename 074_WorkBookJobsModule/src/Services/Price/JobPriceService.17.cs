@@ -5,6 +5,7 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
@@ -13,6 +14,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
@@ -209,4 +211,154 @@ public partial class JobPriceService : WorkBookService
         {
         });
     }
+
+    [RequiredRole("2")]
+    public async Task Put(JobPriceAdjustLinesRequest request)
+    {
+        var price = await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.Id });
+        if (price == null)
+        {
+            throw MessageException(MessageEnum.JobPriceNotFound);
+        }
+
+        var lines = await Db.SelectAsync(Db.From<JobPriceActivity>().Where(jpa => jpa.PriceId == request.Id));
+        for (var i = 0; i < lines.Count(); i++)
+        {
+            var hours = lines[i].Hours!.Value * request.Value;
+            var amountNetCurrency = Math.Round((
+                                                   (lines[i].Hours!.Value + hours) *
+                                                   lines[i].HoursSaleCurrency!.Value) +
+                                               lines[i].MaterialSaleCurrency!.Value +
+                                               (lines[i].ExternalProfit!.Value * lines[i].ExternalCostCurrency!.Value *
+                                                (lines[i].ExternalUnitNumber ?? 1)) + lines[i].ExtraSaleCurrency!.Value +
+                                               lines[i].DiscountCurrency!.Value
+                                               , 2);
+            var amountContingency = hours;
+
+            await ResolveAsync<JobPriceActivity>(
+                new PriceActivityPatchRequest
+                    { Patch = new Dictionary<string, string?>
+                        {
+                            { "Id", lines[i].Id.ToString() },
+                            { "AmountNetCurrency", amountNetCurrency.ToString() },
+                            { "ContingencyAmount", amountContingency.ToString() }
+                        }
+                    }
+            );
+        }
+
+
+        var ev = new PriceQuoteUpdateNotification
+            { Id = price.Id, JobId = price.JobId, StatusId = price.Status, Type = NotificationType.JobAction };
+        SendToChannel(ev);
+    }
+
+    [RequiredRole("2")]
+    public async Task Put(JobPriceAdjustLinesContingencyRequest request)
+    {
+        var price = await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.Id });
+        if (price == null)
+        {
+            throw MessageException(MessageEnum.JobPriceNotFound);
+        }
+
+        var lines = await Db.SelectAsync(Db.From<JobPriceActivity>().Where(jpa => jpa.PriceId == request.Id));
+        for (var i = 0; i < lines.Count(); i++)
+        {
+            var amountContingency = (lines[i].Hours ?? 0) * request.Value;
+            var amountNetCurrency = Math.Round((((lines[i].Hours ?? 0) + amountContingency) * (lines[i].HoursSaleCurrency ?? 0)) +
+                                                (lines[i].MaterialSaleCurrency ?? 0) +
+                                                ((lines[i].ExternalProfit ?? 0) *
+                                                 (lines[i].ExternalCostCurrency ?? 0) * (lines[i].ExternalUnitNumber ?? 1)) +
+                                                (lines[i].ExtraSaleCurrency ?? 0) + (lines[i].DiscountCurrency ?? 0)
+                , 2);
+
+            await ResolveAsync<JobPriceActivity>(
+                new PriceActivityPatchRequest
+                    { Patch = new Dictionary<string, string?>
+                        {
+                            { "Id", lines[i].Id.ToString() },
+                            { "AmountNetCurrency", amountNetCurrency.ToString() },
+                            { "ContingencyAmount", amountContingency.ToString() }
+                        }
+                    }
+            );
+        }
+
+        var ev = new PriceQuoteUpdateNotification
+            { Id = price.Id, JobId = price.JobId, StatusId = price.Status, Type = NotificationType.JobAction };
+        SendToChannel(ev);
+    }
+
+    [RequiredRole("Employee")]
+    public async Task Post(JobPriceCurrencyRequest request)
+    {
+        var price = await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.PriceId });
+        if (price == null)
+        {
+            throw MessageException(MessageEnum.JobPriceNotFound);
+        }
+
+        if (!await Db.ExistsAsync<CurrencyDTO>(c => c.Id == request.CurrencyId && c.Blocked == false))
+        {
+            throw MessageException(MessageEnum.CurrencyIsBlocked);
+        }
+
+        if (request.ConvertLines is null ||
+            !await Db.ExistsAsync<JobPriceActivity>(jpa => jpa.PriceId == request.PriceId))
+        {
+            request.ConvertLines = false;
+        }
+
+        using var sp = Db.SqlProc("JobPriceCurrencyConvert",
+            new { priceid = request.PriceId, currencyid = request.CurrencyId, convertlines = request.ConvertLines.Value }
+        );
+        await sp.ExecuteNonQueryAsync();
+
+        if (request.ConvertLines.GetValueOrDefault())
+        {
+            var ev = new PriceQuoteUpdateNotification
+                { Id = request.PriceId, JobId = price.JobId, StatusId = price.Status, Type = NotificationType.JobAction };
+            SendToChannel(ev);
+        }
+
+        var id = new PriceQuoteCurrencyChangeNotification
+        {
+            Id = request.PriceId,
+            JobId = price.JobId,
+            PriceQuoteCurrencyId = request.CurrencyId,
+            Type = NotificationType.JobAction
+        };
+        SendToChannel(id);
+    }
+
+    [RequiredRole("Employee")]
+    public async Task<JobPrice> Post(JobPriceRecalculateRequest request)
+    {
+        await ResolveAsync(new CanEditJobPriceRequest { Id = request.Id });
+
+        using var sp = Db.SqlProc("JobPriceRecalc",
+            new { priceIdParam = false, logOfferNumbersParam = true }
+        );
+        sp.Parameters.Add(WBIds.CreateUniqueIdsSqlParameter("IdCollection", new List<int> { request.Id }));
+        await sp.ExecuteNonQueryAsync();
+
+        var price = await Db.SingleByIdAsync<JobPrice>(request.Id);
+        var ev = new PriceQuoteUpdateNotification
+        {
+            Id = price.Id, StatusId = price.Status, JobId = price.JobId, Type = NotificationType.JobAction
+        };
+
+        SendToChannel(ev);
+        return price;
+    }
+
+    public async Task<PriceQuoteDisplaySetting?> Get(JobPriceDisplaySettingsRequest request)
+    {
+        return await Db.SingleAsync<PriceQuoteDisplaySetting>(x => x.ReferenceType == request.ReferenceType &&
+                                                                   x.ReferenceId == request.ReferenceId);
+    }
+
+    public async Task<PriceQuoteDisplaySetting> Get(JobPriceDisplaySettingRequest request) =>
+        await Db.SingleByIdAsync<PriceQuoteDisplaySetting>(request.Id);
 }
