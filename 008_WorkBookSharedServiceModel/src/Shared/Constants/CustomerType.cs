@@ -6,6 +6,9 @@ namespace WorkBook.Shared.Constants
 	/// </summary>
 	public enum CustomerType
 	{
+		// 029's time entry allowed check refuses projects of customers above the internal type; its list of jobs with
+		// time entry (TimeEntryService.14) takes customers with TypeId below 5 as customers: value from the tree.
+		Internal = 4,
 		Absence = 101,
 		Illness = 102
 	}

@@ -17,6 +17,9 @@ namespace WorkBook.Shared.Constants
 		// 061's main search (SearchService.2 as CLOSED, SearchService.5 as JobStatusTypes.Claimed): open jobs lie below
 		// it, closed jobs at or above it; the finalized status, as Complete.
 		CLOSED = Invoiced,
-		Claimed = Invoiced
+		Claimed = Invoiced,
+		// 029's time entry allowed check refuses invoiced jobs and then closed ones, each with its own message: the
+		// cancelled status, the one status above invoiced.
+		Closed = Cancelled
 	}
 }

@@ -45,7 +45,9 @@ namespace WorkBook.Shared.Constants
 			// The name 048's task move test gives a new task: the new status.
 			NotStarted = New,
 			// The name 061's main search (SearchService.5, as TaskStatusTypes) gives an open task: the new status, as Active.
-			UnderWay = New
+			UnderWay = New,
+			// The name 029's time entry allowed check gives the job's budget tasks; the tree shows no value, so one of its own.
+			Budget = 4
 		}
 	}
 }

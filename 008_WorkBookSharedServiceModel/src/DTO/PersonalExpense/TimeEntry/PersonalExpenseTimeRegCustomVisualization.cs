@@ -434,6 +434,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry
     /// </summary>
     public class TimeEntryAllowedVisualization
     {
+        /// <summary>
+        /// The caller's own number for the element; the allowed check matches its financial period results back to the
+        /// elements by it.
+        /// </summary>
+        public int Id { get; set; }
+
         [ForeignKeyInformationAttribute(typeof(DTO.Job.Job), "Id")]
         public int? JobId { get; set; }
         public int? TaskId { get; set; }

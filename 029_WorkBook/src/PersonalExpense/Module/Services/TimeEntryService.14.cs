@@ -156,6 +156,48 @@ namespace WorkBook.PersonalExpense.Module.Services
 		#endregion
 
 		/// <summary>
+		/// Whether time may be entered on the job or task for the employee (the current user when none is given) on the
+		/// date: the first refusal of the allowed check (.27), or null when the entry is allowed. No file holds this
+		/// handler: written from the DTO and the check. SkipAccountingPeriodCheck = true leaves out the check's financial
+		/// period refusals; a request naming neither job nor task is refused as the check refuses such an element.
+		/// </summary>
+		public async Task<TimeEntryAllowedDetailsVisualization> Get(TimeEntryAllowedCheckDetailsRequest request)
+		{
+			return await timeEntryAllowedCheckFirst(request.EmployeeId, request.JobId, request.TaskId, request.ActivityId, request.Date, request.CheckWeek, request.SkipAccountingPeriodCheck);
+		}
+
+		/// <summary>
+		/// The allowed check that the quick insert, the time entry patch, 074's hours patch and 058's conversation
+		/// resolve before they write: a refusal is a message error (the first refusal's message), an allowed entry
+		/// answers null. No file holds this handler: written from its callers, which read nothing back.
+		/// </summary>
+		public async Task<TimeEntryAllowedDetailsVisualization> Get(TimeEntryAllowedCheckVisualizationRequest request)
+		{
+			var refusal = await timeEntryAllowedCheckFirst(request.EmployeeId, request.JobId, request.TaskId, request.ActivityId, request.Date, request.CheckWeek, request.SkipAccountingPeriodCheck);
+			if (refusal != null) throw new WorkBookMessageException(refusal.Details, refusal.MessageId ?? MessageEnum.Custom);
+			return null;
+		}
+
+		private async Task<TimeEntryAllowedDetailsVisualization> timeEntryAllowedCheckFirst(int? employeeId, int? jobId, int? taskId, int? activityId, DateTime date, bool? checkWeek, bool? skipAccountingPeriodCheck)
+		{
+			var element = new ElementPostRegistrationRequest
+			{
+				ResourceId = employeeId ?? UserSession.UserId,
+				JobId = jobId,
+				TaskId = taskId,
+				ActivityId = activityId,
+				Date = date,
+				CheckWeek = checkWeek ?? false,
+				SkipAccountingPeriodCheck = skipAccountingPeriodCheck ?? false
+			};
+			if (jobId == null && taskId == null)
+				return new TimeEntryAllowedDetailsVisualization { Element = element, Type = 1, Details = "JobId or TaskId most be set" };
+
+			var details = await timeEntryAllowedCheck(new List<ElementPostRegistrationRequest> { element });
+			return details.FirstOrDefault(x => !(element.SkipAccountingPeriodCheck && x.MessageId == MessageEnum.timereg_financial_1_locked));
+		}
+
+		/// <summary>
 		/// The financial period check for one employee and date: null when a finance period that allows time
 		/// registration (of the given company, when one is given) covers the date, or with <paramref name="checkWeek"/>
 		/// the first or the last day of the employee's week; else the details with the given message. No file of the
@@ -179,6 +221,47 @@ namespace WorkBook.PersonalExpense.Module.Services
 			}
 
 			return new TimeEntryAllowedDetailsVisualization { Details = GetMessage(errorMessage), MessageId = errorMessage };
+		}
+
+		/// <summary>
+		/// The list form the allowed check (.27) calls: the financial period check of each element, the failures with
+		/// their element. No piece declares this form; written over the single form above.
+		/// </summary>
+		private async Task<List<TimeEntryAllowedDetailsVisualization>> timeEntryPeriodCheck(List<TimeEntryAllowedFinanceVisualization> checks, MessageEnum errorMessage)
+		{
+			var ret = new List<TimeEntryAllowedDetailsVisualization>();
+			foreach (var check in checks)
+			{
+				var detail = await timeEntryPeriodCheck(check.CheckWeek, check.EmployeeId, check.Date, check.CompanyId, errorMessage);
+				if (detail == null) continue;
+				detail.Element = check.Element;
+				detail.Type = 3;
+				ret.Add(detail);
+			}
+			return ret;
+		}
+
+		/// <summary>
+		/// The message text of the allowed check (.27), read once per message. No piece declares it; written from its calls.
+		/// </summary>
+		private string getMessageCached(Dictionary<MessageEnum, string> dictMessages, MessageEnum message)
+		{
+			if (!dictMessages.TryGetValue(message, out var text))
+			{
+				text = GetMessage(message);
+				dictMessages[message] = text;
+			}
+			return text;
+		}
+
+		/// <summary>
+		/// The position of <paramref name="date"/> in the ascending list of approved days (.27 reads the seven days from
+		/// there), or null when the day is not in the list. No piece declares it; written from its call.
+		/// </summary>
+		private int? binarySearchDatePosition(DateTime date, List<DateTime> dates)
+		{
+			var position = dates.BinarySearch(date);
+			return position < 0 ? (int?)null : position;
 		}
 	}
 }

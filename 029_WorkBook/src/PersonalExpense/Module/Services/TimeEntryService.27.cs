@@ -23,6 +23,8 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using static WorkBook.RestEngine.WorkBookExtensions;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using JobStatus = WorkBook.Shared.Constants.JobStatusType;
+using TaskStatusEnum = WorkBook.Shared.Constants.WorkBookEnum.TaskStatusEnum;
 
 namespace WorkBook.PersonalExpense.Module.Services
 {

@@ -236,5 +236,15 @@ namespace WorkBook.PersonalExpense.Module.Services
             return (int)seqNo.Value;
         }
 
+        /// <summary>
+        /// Runs the automatic time entry approval (010's maintenance agents post this request); true when the run was
+        /// made, false when the system variable leaves it off. No file holds this handler: written from its callers and
+        /// 026's approval logic, which does the whole run (DelayMinutes null takes the logic's default delay).
+        /// </summary>
+        [RequiredRole(nameof(RoleEnum.Agent))]
+        public async Task<bool> Post(ApproveTimeEntriesAutomaticInternalRequest request)
+        {
+            return await _timeEntryApprovalLogic.RunAutomaticTimeEntryApproval(request.DelayMinutes);
+        }
     }
 }
