@@ -8,7 +8,7 @@ namespace WorkBook.Server.Services
 
 	/// <summary>
 	/// LINQ to SQL context of the utility tables and functions every domain service uses: the
-	/// current company, the error log, basic settings (dbo.GetSysVal), message texts (dbo.GetMsgTxt)
+	/// current company, the error log, basic settings (dbo.GetSysVal), company settings (dbo.GetCompanySetting), message texts (dbo.GetMsgTxt)
 	/// and enum tables (dbo.EnumTable).
 	/// </summary>
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
@@ -61,6 +61,12 @@ namespace WorkBook.Server.Services
 		public string GetBasicSetting([global::System.Data.Linq.Mapping.ParameterAttribute(Name="NameOrNumber", DbType="VarChar(255)")] string nameOrNumber)
 		{
 			return ((string)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), nameOrNumber).ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetCompanySetting", IsComposable=true)]
+		public string GetCompanySetting([global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompanyId", DbType="Int")] System.Nullable<int> companyId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="NameOrNumber", DbType="VarChar(255)")] string nameOrNumber)
+		{
+			return ((string)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), companyId, nameOrNumber).ReturnValue));
 		}
 
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetMsgTxt", IsComposable=true)]

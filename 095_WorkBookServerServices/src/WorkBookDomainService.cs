@@ -151,6 +151,28 @@ namespace WorkBook.Server.Services
             return GetBasicSetting(nameOrNumber, false);
         }
 
+        /// <summary>
+        /// Get a company's value of a company setting (dbo.GetCompanySetting, as the REST engine reads a company variable)
+        /// </summary>
+        [Invoke]
+        public string GetCompanySetting(int compId, string nameOrNumber, bool throwException = true)
+        {
+            var value = utilityContext.GetCompanySetting(compId, nameOrNumber);
+            if (value == null)
+                if (throwException)
+                    throw new WorkBookError(string.Format("Company setting \"{0}\" could not be loaded.", nameOrNumber));
+            return value;
+        }
+
+        /// <summary>
+        /// Get a resource's value of a setting from the ResSetting table, null when the resource has none
+        /// </summary>
+        [Invoke]
+        public string GetResourceSetting(int resourceId, int settingId)
+        {
+            return utilityContext.GetTable<Authentication.ResSetting>().Where(s => s.ResId == resourceId && s.SettingId == settingId).Select(s => s.SettingValue).FirstOrDefault();
+        }
+
         public string GetMessageByIDWithLcid(int messageID, int lcid)
         {
             return utilityContext.GetMsgTxt(messageID, lcid);

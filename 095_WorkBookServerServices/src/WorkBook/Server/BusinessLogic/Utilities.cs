@@ -88,7 +88,7 @@ namespace WorkBook.Server.BusinessLogic
             return (entity == null ? new T[0] : new[] { entity }).AsQueryable();
         }
 
-        public static IQueryable<TResult> ApplyActionToIQueryable<TSource, TResult>(IQueryable<TSource> source, Func<TSource, TResult> action)
+        public static IQueryable<TResult> ApplyActionToIQueryable<TSource, TResult>(this IQueryable<TSource> source, Func<TSource, TResult> action)
         {
             return source.AsEnumerable().Select(action).ToList().AsQueryable();
         }

@@ -4,6 +4,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
 	using System.Data.Linq.Mapping;
 	using System.Data;
 	using System.Linq.Expressions;
+	using Comment = WorkBook.Server.Services.Comment.Comment;
 
 	/// <summary>
 	/// Used as the database name only when the connection does not name one, for example by

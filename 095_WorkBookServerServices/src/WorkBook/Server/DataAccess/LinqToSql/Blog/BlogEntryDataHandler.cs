@@ -8,11 +8,11 @@ using WorkBook.Server.BusinessLogic;
 using WorkBook.Server.Services;
 using WorkBook.Server.BusinessLogic.Blog;
 using WorkBook.Utility.Authentication;
-using WorkBook.Server.DataModel.Authentication;
+// using WorkBook.Server.DataModel.Authentication; (namespace held by no part)
 
 namespace WorkBook.Server.DataAccess.LinqToSql.Blog
 {
-    internal class BlogEntryDataHandler : IDataHandler<BlogEntry>, IDisposable
+    internal class BlogEntryDataHandler : IDataHandler<DataModel.Blog.BlogEntry>, IDisposable
     {
 
         private BlogDataClassesDataContext dataContext;
@@ -27,7 +27,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
         /// entries whose parent type and ID match one of the current user's subscriptions are
         /// returned.
         /// </summary>
-        public IQueryable<BlogEntry> GetNewestBlogEntries(int count, bool onlyUserSubscribed)
+        public IQueryable<DataModel.Blog.BlogEntry> GetNewestBlogEntries(int count, bool onlyUserSubscribed)
         {
             IQueryable<DataAccess.LinqToSql.Blog.BlogEntry> query;
 
@@ -49,10 +49,10 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
             query = query.Take(count);
 
             // Each converted entry runs two more queries for its subscribers and tags.
-            return query.ApplyActionToIQueryable<DataAccess.LinqToSql.Blog.BlogEntry, BlogEntry>(FromDBML);
+            return query.ApplyActionToIQueryable<DataAccess.LinqToSql.Blog.BlogEntry, DataModel.Blog.BlogEntry>(FromDBML);
         }
 
-        public IQueryable<BlogEntry> GetData(bool doRefreshDataContext)
+        public IQueryable<DataModel.Blog.BlogEntry> GetData(bool doRefreshDataContext)
         {
 
             if (doRefreshDataContext)
@@ -63,10 +63,10 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
                 this.dataContext = new BlogDataClassesDataContext(Utilities.GetConnectionString());
             }
           
-            return this.dataContext.BlogEntries.ApplyActionToIQueryable<DataAccess.LinqToSql.Blog.BlogEntry, BlogEntry>(FromDBML);
+            return this.dataContext.BlogEntries.ApplyActionToIQueryable<DataAccess.LinqToSql.Blog.BlogEntry, DataModel.Blog.BlogEntry>(FromDBML);
         }
 
-        public BlogEntry GetSingleEntity(bool doRefreshDataContext, params object[] key)
+        public DataModel.Blog.BlogEntry GetSingleEntity(bool doRefreshDataContext, params object[] key)
         {
             if (doRefreshDataContext)
             {
@@ -82,7 +82,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
         }
 
 
-        public BlogEntry Update(BlogEntry modified)
+        public DataModel.Blog.BlogEntry Update(DataModel.Blog.BlogEntry modified)
         {
             DataAccess.LinqToSql.Blog.BlogEntry entry = this.dataContext.BlogEntries.SingleOrDefault(b => b.BlogEntryID == modified.BlogEntryID);
 
@@ -167,7 +167,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
         }
 
 
-        public BlogEntry Insert(BlogEntry inserted)
+        public DataModel.Blog.BlogEntry Insert(DataModel.Blog.BlogEntry inserted)
         {
             DataAccess.LinqToSql.Blog.BlogEntry entry = new DataAccess.LinqToSql.Blog.BlogEntry()
             {
@@ -216,7 +216,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
         }
 
 
-        public void Delete(BlogEntry deleted)
+        public void Delete(DataModel.Blog.BlogEntry deleted)
         {
 
             this.dataContext.BlogEntries.DeleteOnSubmit(this.dataContext.BlogEntries.SingleOrDefault
@@ -230,11 +230,11 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
         }
 
 
-        private BlogEntry FromDBML(DataAccess.LinqToSql.Blog.BlogEntry data)
+        private DataModel.Blog.BlogEntry FromDBML(DataAccess.LinqToSql.Blog.BlogEntry data)
         {
             // ParentType and ParentID must be non-null, since .Value throws. The other nullable
             // fields fall back to defaults.
-            return new BlogEntry((BlogParentType)data.ParentType.Value, data.ParentID.GetValueOrDefault(), data.Headline, data.Content, data.CreatorResourceID.GetValueOrDefault(),
+            return new DataModel.Blog.BlogEntry((BlogParentType)data.ParentType.Value, data.ParentID.GetValueOrDefault(), data.Headline, data.Content, data.CreatorResourceID.GetValueOrDefault(),
                         data.CreationDate.GetValueOrDefault(), GetSubscriberIDs(data.ParentID.Value), GetTags(data.BlogEntryID))
             {
                 BlogEntryID = data.BlogEntryID

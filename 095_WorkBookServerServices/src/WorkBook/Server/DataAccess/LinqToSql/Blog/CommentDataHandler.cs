@@ -44,7 +44,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
                 this.dataContext = new BlogDataClassesDataContext(Utilities.GetConnectionString(true, false));
             }
 
-            return this.dataContext.Comments.ApplyActionToIQueryable<WorkBook.Server.DataAccess.LinqToSql.Comment, Comment>(this.FromDBML);
+            return this.dataContext.Comments.ApplyActionToIQueryable<WorkBook.Server.Services.Comment.Comment, Comment>(this.FromDBML);
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
         /// <returns>The inserted Comment.</returns>
         public Comment Insert(Comment inserted)
         {
-            var createdData = new WorkBook.Server.DataAccess.LinqToSql.Comment()
+            var createdData = new WorkBook.Server.Services.Comment.Comment()
             {
                 ParentType = (int)inserted.ParentType,
                 ParentID = inserted.ParentID,
@@ -136,7 +136,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
         /// </summary>
         /// <param name="data">LinqToSql Comment Entity to convert.</param>
         /// <returns>Resulting Comment.</returns>
-        private Comment FromDBML(WorkBook.Server.DataAccess.LinqToSql.Comment data)
+        private Comment FromDBML(WorkBook.Server.Services.Comment.Comment data)
         {
             // A null ParentID or CreatorResourceID becomes 0, and a null CreationDate becomes
             // DateTime.MinValue. ParentType is cast from int without a range check.
