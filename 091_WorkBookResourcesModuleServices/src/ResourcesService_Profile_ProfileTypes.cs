@@ -23,7 +23,7 @@ namespace WorkBook.Resources.Module.Services
 
       // Lower enum values are higher roles, so any account type ranked below team leadership is
       // refused before anything is read or changed.
-      if (session.UserAccountType > UserAccountTypeEnum.TeamLeadership)
+      if (session.UserAccountType > (int)UserAccountTypeEnum.TeamLeadership)
         throw new WorkBookMessageException(GetMessage(MessageEnum.InsufficientPermissionsForAction), MessageEnum.InsufficientPermissionsForAction);
 
       var idCommand = Db.From<SetupResourceProfileTypeReference>();
@@ -45,13 +45,13 @@ namespace WorkBook.Resources.Module.Services
       // neither does.
       updated = await CreateTransactionAsync(async tx =>
       {
+        // The profiles are read before they are moved, so that the notices name the moved profiles (read after the move,
+        // no profile has the old type any more).
+        var results =await (tx.WBSelectAsync(tx.From<ResourceProfile>().Where(x => x.ProfileId == request.FromId)));
+
         var update = tx.From<ResourceProfile>();
 
-        update.Where(x => x.ProfileTypeId == request.FromId)
-        .WBUpdate(w => w
-          .Set(s => s.ProfileTypeId !, request.ToId));
-
-        var results =await (tx.WBSelectAsync(tx.From<ResourceProfile>().Where(x => x.ProfileTypeId == request.FromId)));
+        await tx.UpdateOnlyAsync(() => new ResourceProfile { ProfileId = request.ToId }, update.Where(x => x.ProfileId == request.FromId));
 
         var delete = tx.From<SetupResourceProfileTypeReference>();
         delete.Where(x => x.Id == request.FromId);

@@ -359,6 +359,9 @@ namespace WorkBook.RestEngine
 
         public async Task CreateTransactionAsync(Func<Task> action) => await _dbConnector.CreateTransactionAsync(action);
 
+        /// <summary>The transaction above, handing its connection to the action (091's profile type merge writes through it).</summary>
+        public async Task<TResult> CreateTransactionAsync<TResult>(Func<IDbConnection, Task<TResult>> action) => await _dbConnector.CreateTransactionAsync(() => action(Db));
+
         public void ExecuteNowOrAfterTransactionCommits(Action action) => _dbConnector.ExecuteNowOrAfterTransactionCommits(action);
 
         public async Task AuthenticationSpoofAsync(int userId, Func<Task> action) => await _authenticationSpoofer.AuthenticationSpoofAsync(userId, action);

@@ -32,6 +32,9 @@ namespace WorkBook.Shared.Constants
 		// The names 061's activity dimension edit check compares with: the power user is the super user (AdvancedUser), the
 		// portal account the external user.
 		UserPowerAccount = UserAccountType.SuperUser,
-		PortalAccount = UserAccountType.External
+		PortalAccount = UserAccountType.External,
+		// The rank 091's profile type merge requires at least (a lower value is a higher rank): the team leadership, taken as
+		// the advanced user (CHOSEN: no file shows its value).
+		TeamLeadership = UserAccountType.AdvancedUser
 	}
 }
