@@ -33,6 +33,11 @@ namespace WorkBook.Shared.Constants
 		// portal account the external user.
 		UserPowerAccount = UserAccountType.SuperUser,
 		PortalAccount = UserAccountType.External,
+		// The names 062's agent notification comment user check compares with (an active user of type administrator,
+		// normal or coach): normal is the basic user (as UserAccountType.Normal); coach has no id in the tree: a value
+		// of its own, free in UserAccountType too.
+		Normal = UserAccountType.Normal,
+		Coach = 110,
 		// The rank 091's profile type merge requires at least (a lower value is a higher rank): the team leadership, taken as
 		// the advanced user (CHOSEN: no file shows its value).
 		TeamLeadership = UserAccountType.AdvancedUser
