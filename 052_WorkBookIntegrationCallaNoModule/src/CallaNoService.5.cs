@@ -6,10 +6,12 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.CallaNo.Module.Extensions;
+using static WorkBook.CallaNo.Module.Extensions.CallaNoFileImportExtensions;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
@@ -59,125 +61,21 @@ public partial class CallaNoService : WorkBookService
                                             {
                                                 // The generated id is needed before the lines can be
                                                 // linked, so the header must be inserted first.
-                                                var importId = (int)await Db.InsertAsync(import, true).ConfigAwait(true);
+                                                var importId = (int)await Db.InsertAsync(import, true).ConfigureAwait(true);
                                                 import.Id = importId;
                                                 foreach (var line in parsedLines)
                                                 {
                                                     line.CallaNoCreditorInvoiceImportId = importId;
                                                 }
 
-                                                await Db.BulkInsertAsync(parsedLines).ConfigAwait(true);
+                                                await Db.BulkInsertAsync(parsedLines).ConfigureAwait(true);
                                                 // The notification is sent from inside the
                                                 // transaction, so clients can be told of an import
                                                 // that is later rolled back.
                                                 SendToChannel(new CallaNoCreditorInvoiceImportNotification(import));
 
                                                 return import;
-                                            }).ConfigAwait(false);
-    }
-
-    public async Task<GenericStringResponse> Post(CallaNoCreditorInvoiceImportConfirmImportRequest request)
-    {
-        WorkBookMessageException                               exception = null;
-        IPatchDataObject<CallaNoCreditorInvoiceImport>      po        = null;
-        List<CallaNoCreditorInvoiceImportDetail>            details   = null;
-        var                     crediotorInvoices = new List<CreditorInvoice>();
-        var                     creditorInvoiceDetails = new List<CreditorInvoiceDetail>();
-        try
-        {
-            // Only the confirm call runs inside the transaction. Results are copied out so
-            // notifications are sent after it ends and are skipped when it fails.
-            await CreateTransactionAsync(async () =>
-                                         {
-                                             (po, var tempDeatils, var tempCreditors, var tempCreditorDetails) = await _repository.Confirm(request);
-
-                                             if (tempDeatils != null)
-                                             {
-                                                 details = tempDeatils;
-                                             }
-
-                                             if (tempCreditors != null)
-                                             {
-                                                 crediotorInvoices.AddRange(tempCreditors);
-                                             }
-
-                                             if (tempCreditorDetails != null)
-                                             {
-                                                 creditorInvoiceDetails.AddRange(tempCreditorDetails);
-                                             }
-                                         }).ConfigAwait(true);
-        }
-        catch (HttpError e) when (e.GetBaseException() is WorkBookMessageException messageException)
-        {
-            exception = messageException;
-        }
-        catch (WorkBookMessageException messageException)
-        {
-            // Invalid creditor and already-imported errors are rethrown to the caller and leave
-            // the import row unchanged. Every other message error marks the import as failed.
-            switch (messageException.MessageId)
-            {
-                case (int)MessageEnum.CallaNo_InvalidCreditor:
-                case (int)MessageEnum.CallaNo_ImportAlreadyImported:
-                    throw;
-                default:
-                    exception = messageException;
-                    break;
-            }
-        }
-        catch (WorkBookServerException e)
-        {
-            // A server exception is wrapped as a general server error message so it is stored on
-            // the import and returned like any other failure.
-            exception = new WorkBookMessageException(GetMessage(MessageEnum.General_ServerError, e.Message)
-              , MessageEnum.General_ServerError);
-        }
-
-        // On any captured failure the import is patched to Failed, its confirmation fields are
-        // cleared and the error text is saved.
-        if (exception != null) //error occurred
-        {
-            // When confirm threw before returning a patch object, a fresh one is loaded by the
-            // request id so the failure can still be recorded.
-            if (po == null)
-            {
-                po = await this.PatchObject<CallaNoCreditorInvoiceImport>(_userSessionProvider, new()
-                                                                                                   {
-                                                                                                       { "Id", request.Id.ToString() }
-                                                                                                   }).ConfigAwait(false);
-            }
-
-            po.Current.ConfirmedById   = null;
-            po.Current.ConfirmationDate = null;
-
-            // The first "###" and "$$$" in the message are turned into "(" and ")" before the text
-            // is saved.
-            po.Current.ErrorMessage = exception.Message.ReplaceFirst("###", "(").ReplaceFirst("$$$", ")");
-            po.Current.ImportStatus = (int)CallaNoImportStatus.Failed;
-
-            await po.Execute().ConfigAwait(false);
-        }
-
-        //send notifications
-        SendToChannel(new CallaNoCreditorInvoiceImportNotification(po.Current, NotificationType.Update));
-
-        // The import notification is sent a second time on success, followed by updates for the
-        // import lines and creations for the new creditor invoices and their details.
-        if (exception == null)
-        {
-            SendToChannel(new CallaNoCreditorInvoiceImportNotification(po.Current, NotificationType.Update));
-            SendToChannel([.. details.Select(x => new CallaNoCreditorInvoiceImportDetailNotification(x, NotificationType.Update))]);
-            SendToChannel([.. crediotorInvoices.Select(x => new CreditorInvoiceNotification(x, NotificationType.New))]);
-            SendToChannel([.. creditorInvoiceDetails.Select(x => new CreditorInvoiceDetailNotification(x, NotificationType.New))]);
-        }
-
-        //return response
-        return new()
-               {
-                   MessageId = exception != null ? (MessageEnum)exception.MessageId : null,
-                   Message   = exception?.Message,
-                   Success   = exception == null
-               };
+                                            }).ConfigureAwait(false);
     }
 
     public async Task<GenericBoolResponse> Delete(CallaNoCreditorInvoiceImportDeleteRequest request)
@@ -189,7 +87,7 @@ public partial class CallaNoService : WorkBookService
                        };
 
         // A missing id counts as success, so deleting the same import twice is harmless.
-        var record = await Db.SingleByIdAsync<CallaNoCreditorInvoiceImport>(request.Id).ConfigAwait(true);
+        var record = await Db.SingleByIdAsync<CallaNoCreditorInvoiceImport>(request.Id).ConfigureAwait(true);
 
         if (record == null)
         {
@@ -207,11 +105,81 @@ public partial class CallaNoService : WorkBookService
         // Deletion is a soft delete. Only the status column is updated, and the queries below hide
         // these rows.
         record.ImportStatus = (int)CallaNoImportStatus.Deleted;
-        await Db.UpdateOnlyFieldsAsync(record, x => x.ImportStatus, where: x => x.Id == record.Id).ConfigAwait(false);
+        await Db.UpdateOnlyFieldsAsync(record, x => x.ImportStatus, where: x => x.Id == record.Id).ConfigureAwait(false);
 
         SendToChannel(new CallaNoCreditorInvoiceImportNotification(record, NotificationType.Delete));
 
         return response;
+    }
+
+    public async Task<CallaNoCreditorInvoiceImport> Get(CallaNoCreditorInvoiceImportRequest request)
+    {
+        // Reuses the batch lookup with a single id; no match raises the not-found message rather
+        // than returning null.
+        var result = (await Get(new[] { request })).SingleOrDefault();
+        if (result == null)
+        {
+            throw MessageException(MessageEnum.NoCallaNoCreditorInvoiceImportFoundById);
+        }
+        return result;
+    }
+
+    public async Task<List<CallaNoCreditorInvoiceImport>> Get(CallaNoCreditorInvoiceImportRequest[] requests)
+    {
+        var baseSqlExpression = await this.CallaNoCreditorInvoiceSqlExpression();
+        baseSqlExpression
+            .WBIn(x => x.Id, requests.Select(x => x.Id));
+        return await Db.WBSelectAsync(baseSqlExpression);
+    }
+
+    public async Task<List<int>> Get(CallaNoCreditorInvoiceImportIdsRequest request)
+    {
+        // Results are always limited to the requested company; the date and status filters are
+        // optional and added on top.
+        var callaNoCreditorInvoiceSqlExpression = await this.CallaNoCreditorInvoiceSqlExpression();
+        callaNoCreditorInvoiceSqlExpression
+            .Where(x =>
+                x.CompanyId == request.CompanyId);
+
+        if (request.From.HasValue || request.To.HasValue)
+        {
+            // The dates are validated only when at least one is supplied.
+            SqlParametersValidator.ValidateDateTime((request.From, "From"), (request.To, "To"));
+
+            // Both bounds are inclusive. With only one given, the range is open on the other side.
+            if (request.From.HasValue && request.To.HasValue)
+            {
+                callaNoCreditorInvoiceSqlExpression
+                    .Where(x =>
+                        x.ImportDate >= request.From && x.ImportDate <= request.To);
+            }
+            else if (request.From.HasValue)
+            {
+                callaNoCreditorInvoiceSqlExpression
+                    .Where(x =>
+                        x.ImportDate >= request.From);
+            }
+            else if (request.To.HasValue)
+            {
+                callaNoCreditorInvoiceSqlExpression
+                    .Where(x =>
+                        x.ImportDate <= request.To);
+            }
+        }
+
+        if (request.Status.HasValue)
+        {
+            // The status enum is cast to int here so the filter compares against the stored
+            // integer column.
+            var status = (int)request.Status.Value;
+
+            callaNoCreditorInvoiceSqlExpression
+                .Where(x =>
+                    x.ImportStatus == status);
+        }
+
+        return (await Db.WBSelectAsync(callaNoCreditorInvoiceSqlExpression))
+            .Select(x => x.Id).ToList();
     }
 
     /// <summary>
@@ -259,7 +227,7 @@ public partial class CallaNoService : WorkBookService
 
         query.WBIn(x => x.Id, requests.Select(x => x.Id));
 
-        return await Db.WBSelectAsync(query).ConfigAwait(false);
+        return await Db.WBSelectAsync(query).ConfigureAwait(false);
     }
 
     /// <summary>
@@ -277,7 +245,7 @@ public partial class CallaNoService : WorkBookService
 
         query.Select(x => x.Id);
 
-        return await Db.WBSelectAsync<CallaNoCreditorInvoiceImportDetail, int>(query).ConfigAwait(false);
+        return await Db.WBSelectAsync<CallaNoCreditorInvoiceImportDetail, int>(query).ConfigureAwait(false);
     }
 
     /// <summary>
@@ -307,7 +275,7 @@ public partial class CallaNoService : WorkBookService
     //Common methods
     public async Task<bool> CheckAccessToCallaNo(int companyId, bool raiseError = true)
     {
-        return await this.CheckAccessToFinance(companyId, raiseError).ConfigAwait(false);
+        return await this.CheckAccessToFinance(companyId, raiseError).ConfigureAwait(false);
     }
 
     /// <summary>

@@ -14,6 +14,8 @@ using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Notifications.Integration;
+using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoCreditorInvoice;
 
 namespace WorkBook.Integration.CallaNo.Module.Services;
@@ -374,5 +376,109 @@ public partial class CallaNoService : WorkBookService
         po.Current.ConfirmationDate = DateTime.UtcNow;
         po.Current.ErrorMessage = null;
         await po.Execute(false);
+    }
+
+    public async Task<GenericStringResponse> Post(CallaNoCreditorInvoiceImportConfirmImportRequest request)
+    {
+        WorkBookMessageException                               exception = null;
+        IPatchDataObject<CallaNoCreditorInvoiceImport>      po        = null;
+        List<CallaNoCreditorInvoiceImportDetail>            details   = null;
+        var                     crediotorInvoices = new List<CreditorInvoice>();
+        var                     creditorInvoiceDetails = new List<CreditorInvoiceDetail>();
+        try
+        {
+            // Only the confirm call runs inside the transaction. Results are copied out so
+            // notifications are sent after it ends and are skipped when it fails.
+            await CreateTransactionAsync(async () =>
+                                         {
+                                             (po, var tempDeatils, var tempCreditors, var tempCreditorDetails) = await _repository.Confirm(request);
+
+                                             if (tempDeatils != null)
+                                             {
+                                                 details = tempDeatils;
+                                             }
+
+                                             if (tempCreditors != null)
+                                             {
+                                                 crediotorInvoices.AddRange(tempCreditors);
+                                             }
+
+                                             if (tempCreditorDetails != null)
+                                             {
+                                                 creditorInvoiceDetails.AddRange(tempCreditorDetails);
+                                             }
+                                         }).ConfigAwait(true);
+        }
+        catch (HttpError e) when (e.GetBaseException() is WorkBookMessageException messageException)
+        {
+            exception = messageException;
+        }
+        catch (WorkBookMessageException messageException)
+        {
+            // Invalid creditor and already-imported errors are rethrown to the caller and leave
+            // the import row unchanged. Every other message error marks the import as failed.
+            switch (messageException.MessageId)
+            {
+                case (int)MessageEnum.CallaNo_InvalidCreditor:
+                case (int)MessageEnum.CallaNo_ImportAlreadyImported:
+                    throw;
+                default:
+                    exception = messageException;
+                    break;
+            }
+        }
+        catch (WorkBookServerException e)
+        {
+            // A server exception is wrapped as a general server error message so it is stored on
+            // the import and returned like any other failure.
+            exception = new WorkBookMessageException(GetMessage(MessageEnum.General_ServerError, e.Message)
+              , MessageEnum.General_ServerError);
+        }
+
+        // On any captured failure the import is patched to Failed, its confirmation fields are
+        // cleared and the error text is saved.
+        if (exception != null) //error occurred
+        {
+            // When confirm threw before returning a patch object, a fresh one is loaded by the
+            // request id so the failure can still be recorded.
+            if (po == null)
+            {
+                po = await this.PatchObject<CallaNoCreditorInvoiceImport>(_userSessionProvider, new()
+                                                                                                   {
+                                                                                                       { "Id", request.Id.ToString() }
+                                                                                                   }).ConfigAwait(false);
+            }
+
+            po.Current.ConfirmedById   = null;
+            po.Current.ConfirmationDate = null;
+
+            // The first "###" and "$$$" in the message are turned into "(" and ")" before the text
+            // is saved.
+            po.Current.ErrorMessage = exception.Message.ReplaceFirst("###", "(").ReplaceFirst("$$$", ")");
+            po.Current.ImportStatus = (int)CallaNoImportStatus.Failed;
+
+            await po.Execute().ConfigAwait(false);
+        }
+
+        //send notifications
+        SendToChannel(new CallaNoCreditorInvoiceImportNotification(po.Current, NotificationType.Update));
+
+        // The import notification is sent a second time on success, followed by updates for the
+        // import lines and creations for the new creditor invoices and their details.
+        if (exception == null)
+        {
+            SendToChannel(new CallaNoCreditorInvoiceImportNotification(po.Current, NotificationType.Update));
+            SendToChannel([.. details.Select(x => new CallaNoCreditorInvoiceImportDetailNotification(x, NotificationType.Update))]);
+            SendToChannel([.. crediotorInvoices.Select(x => new CreditorInvoiceNotification(x, NotificationType.New))]);
+            SendToChannel([.. creditorInvoiceDetails.Select(x => new CreditorInvoiceDetailNotification(x, NotificationType.New))]);
+        }
+
+        //return response
+        return new()
+               {
+                   MessageId = exception != null ? (MessageEnum)exception.MessageId : null,
+                   Message   = exception?.Message,
+                   Success   = exception == null
+               };
     }
 }

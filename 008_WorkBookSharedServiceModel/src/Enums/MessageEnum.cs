@@ -5720,6 +5720,9 @@ namespace WorkBook.Shared.Constants
         CallaNo_ImportDetailsMissing = 50000438,
         CallaNo_InvalidCreditor = 50000439,
         CallaNo_ParsedLinesZero = 50000440,
+        // 052's CallaNo creditor invoice import read (as GaleForceMediaMessageEnum.NoCallaNoCreditorInvoiceImportFoundById): no
+        // file shows its id, a value of its own in a range apart.
+        NoCallaNoCreditorInvoiceImportFoundById = 50009301,
         CanNotBeNegative = 50000441,
         CanNotChangeApprovedProfitForecast = 50000442,
         CanNotDecodePatch = 50000443,
