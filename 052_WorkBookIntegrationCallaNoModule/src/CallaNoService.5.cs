@@ -20,6 +20,10 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Notifications.Integration;
 using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoCreditorInvoice;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Core;
+using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPriceQuote;
 
 namespace WorkBook.Integration.CallaNo.Module.Services;
 
@@ -297,4 +301,116 @@ public partial class CallaNoService : WorkBookService
 
         return type;
     }
+
+public Task<List<CallaNoBuyOrderImport>> Get(CallaNoBuyOrderImportsRequest request)
+{
+using (new InvariantCultureBlock())
+{
+// Lists only active imports still in status New. An ImportId of 0 or less returns all of them.
+SqlExpression<CallaNoBuyOrderImport> imports = Db.From<CallaNoBuyOrderImport>().Where(x => x.IsActive == true && x.StatusId == (int)CallaNoBuyOrderImport.Status.New);
+if (request.ImportId > 0)
+{
+imports = imports.And(x => x.Id == request.ImportId);
+}
+
+return Db.SelectAsync(imports);
+}
+}
+
+	/// <summary>
+	/// Lets the user through when every company behind the jobs is returned by the finance access
+	/// lookup and the account type is above 2. Otherwise a single job falls back to the regular job
+	/// access check, and several jobs are refused.
+	/// </summary>
+	private async Task CheckUserAccessImportToJobIds(int[] jobIds)
+	{
+		SqlExpression<Job> jobIdsQry = Db.From<Job>();
+		jobIdsQry.WBIn(x => x.Id, jobIds);
+		jobIdsQry.Select(x => x.CompanyId);
+		List<int> by = await Db.WBSelectAsync<Job, int>(jobIdsQry);
+		List<int> companyIds = by.Distinct().ToList();
+		List<Company> companies = (await ResolveAsync<IEnumerable<Company>>(companyIds.Select(x => new FinanceAccessCompanyRequest
+		{
+			Id = x
+		}).ToArray())).ToList();
+
+		// The counts are compared because a company the user cannot access is assumed to drop out
+		// of the returned list.
+		if (companyIds.Count() == companies.Count() && UserSession.UserAccountType > 2)
+		{
+			return;
+		}
+
+		if (jobIds.Length == 1)
+		{
+			await ResolveAsync<bool>(new JobAccessCheckRequest
+			{
+				Id = jobIds.First()
+			});
+		}
+		else
+		{
+			throw MessageException(MessageEnum.CallaNoAPIMissingCompanies);
+		}
+	}
+
+	/// <summary>
+	/// Throws when the import does not exist. Otherwise it checks access against the distinct
+	/// project numbers on the import's lines.
+	/// </summary>
+	private async Task CheckUserAccessToBuyImport(int importId)
+	{
+		if (!await Db.ExistsAsync<CallaNoBuyOrderImport>(x => x.Id == importId))
+		{
+			throw new WorkBookServerException("The specified GaleForceMedia import ID does not exist");
+		}
+
+		SqlExpression<CallaNoBuyOrderImportLineParsed> jobIdsQry = Db.From<CallaNoBuyOrderImportLineParsed>();
+		jobIdsQry.Where(x => x.CallaNoBuyOrderImportId == importId);
+		jobIdsQry.Select(x => x.ProjectNumber);
+		IEnumerable<int> importProjectIds = (await Db.ColumnAsync<int>(jobIdsQry)).Distinct();
+		await CheckUserAccessImportToJobIds(importProjectIds.ToArray());
+	}
+	public async Task<List<CallaNoBuyOrderImportLineParsed>> Get(CallaNoBuyOrderImportLinesParsedRequest request)
+	{
+		await CheckUserAccessToBuyImport(request.Id);
+		// The deleted status is checked after the access check, so a caller without access gets an
+		// access error rather than "deleted".
+		if (await Db.ExistsAsync<CallaNoBuyOrderImport>(x => x.StatusId == (int)CallaNoBuyOrderImport.Status.Deleted && x.Id == request.Id))
+		{
+			throw MessageException(MessageEnum.CallaNoAPIImportDeleted);
+		}
+
+		return await Db.SelectAsync<CallaNoBuyOrderImportLineParsed>(x => x.CallaNoBuyOrderImportId == request.Id);
+	}
+	/// <summary>
+	/// Marks an import as deleted without removing its rows. Imports already imported or already
+	/// deleted are refused.
+	/// </summary>
+	public async Task<GenericBoolResponse> Delete(CallaNoBuyOrderImportDeleteRequest request)
+	{
+		await CheckUserAccessToBuyImport(request.Id);
+		CallaNoBuyOrderImport import = await Db.SingleByIdAsync<CallaNoBuyOrderImport>(request.Id);
+		if (import == null)
+		{
+			throw new WorkBookServerException("The import (ID: " + request.Id + ") does not exist");
+		}
+		if (import.StatusId == (int)CallaNoBuyOrderImport.Status.Imported)
+		{
+			throw MessageException(MessageEnum.CallaNoAPIMarkAsDeletedFailure);
+		}
+
+		if (import.StatusId == (int)CallaNoBuyOrderImport.Status.Deleted)
+		{
+			throw MessageException(MessageEnum.CallaNoAPIImportAlreadyDeleted);
+		}
+		import.StatusId = (int)CallaNoBuyOrderImport.Status.Deleted;
+		await Db.UpdateAsync(import);
+		SendToChannel(new CallaNoBuyOrderImportNotification(import, Shared.Constants.NotificationType.Delete));
+		return new GenericBoolResponse
+		{
+			Success = true,
+			Value = true
+		};
+	}
 }

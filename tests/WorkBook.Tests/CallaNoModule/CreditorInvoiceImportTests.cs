@@ -5,13 +5,15 @@ using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoCreditorInvoice;
+using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPriceQuote;
 using WorkBook.Tests.Support;
 using Xunit;
 
 namespace WorkBook.Tests.CallaNoModule;
 
-/// <summary>052's CallaNo creditor invoice imports (CallaNoService.5, with the reads moved from .4), run as CallaNoModule
+/// <summary>052's CallaNo creditor invoice imports (CallaNoService.5, with the reads moved from .4) and buy order imports (moved from .2), run as CallaNoModule
 /// registers the service.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class CreditorInvoiceImportTests
@@ -36,6 +38,20 @@ public class CreditorInvoiceImportTests
         Assert.Contains("\"ImportStatus\"", update.CommandText);
         Assert.Contains(2, update.Values.Values);
         Assert.Single(channels.Sent);
+    }
+
+    [Fact]
+    public async Task The_buy_order_import_list_reads_active_new_imports_and_narrows_to_the_import_asked_for()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Integration.CallaNo.Module.CallaNoModule());
+
+        await host.SendAsync<List<CallaNoBuyOrderImport>>(new CallaNoBuyOrderImportsRequest { ImportId = 7 }, "GET");
+
+        var query = Assert.Single(host.Connection.Commands);
+        Assert.Contains("FROM \"CallaNoBuyImport\"", query.CommandText);
+        Assert.Contains("\"IsActive\"", query.CommandText);
+        Assert.Contains((int)CallaNoBuyOrderImport.Status.New, query.Values.Values);
+        Assert.Contains(7, query.Values.Values);
     }
 
     private sealed class Channels : INotificationSinkFactory, INotificationSink

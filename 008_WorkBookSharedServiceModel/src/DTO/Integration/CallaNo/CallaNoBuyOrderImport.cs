@@ -38,5 +38,20 @@ namespace WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo
         public int? ExecutedByResourceId { get; set; }
         [Description("The name of the file from which the import was created")]
         public string FileName { get; set; }
+        /// <summary>
+        /// Whether the import is listed (052's buy order import list reads only active imports).
+        /// </summary>
+        public bool IsActive { get; set; }
+
+        /// <summary>
+        /// The import statuses (StatusId) as the description numbers them: New is the draft status 1.
+        /// </summary>
+        public enum Status
+        {
+            New = 1,
+            Imported = 2,
+            Failed = 3,
+            Deleted = 4
+        }
     }
 }

@@ -38,5 +38,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPrice
         /// </summary>
         [ApiMember(Name = nameof(ImportStatus), IsRequired = false, DataType = "array", ParameterType = "query", Description = "Filter records based on the import status. Available status: (1) Draft, (2) Imported, (3) Failed, (4) Deleted. Defaults to return status 1, 2 and 3.")]
         public List<int> ImportStatus { get; set; }
+        /// <summary>
+        /// One import by id (052's buy order import list narrows to it when above 0).
+        /// </summary>
+        public int ImportId { get; set; }
     }
 }
