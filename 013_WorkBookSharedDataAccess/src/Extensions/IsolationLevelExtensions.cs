@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Text;
+using System.Threading.Tasks;
+using ServiceStack.OrmLite;
 
 namespace WorkBook.Shared.DataAccess.Extensions
 {
@@ -23,6 +25,26 @@ namespace WorkBook.Shared.DataAccess.Extensions
         /// </summary>
         public static IDbTransaction ReadSnapshotTransaction(this IDbConnection db)
             => ServiceStack.OrmLite.OrmLiteTransactionExtensions.OpenTransaction(db, IsolationLevel.Snapshot);
+
+        /// <summary>
+        /// Runs the reads of <paramref name="action"/> inside a snapshot transaction (087's journal import data read).
+        /// </summary>
+        public static async Task<T> SnapshotAsync<T>(this IDbConnection db, Func<Task<T>> action)
+        {
+            using (var transaction = db.ReadSnapshotTransaction())
+            {
+                var result = await action();
+                transaction.Commit();
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Reads the first column of the first row of the query that <paramref name="query"/> builds, as an int, inside a
+        /// snapshot transaction; with no rows it is 0 (087's latest import sequence number).
+        /// </summary>
+        public static Task<int> SnapshotAsync<T>(this IDbConnection db, Func<IDbConnection, SqlExpression<T>> query)
+            => db.SnapshotAsync(() => db.ScalarAsync<int>(query(db)));
 
         public static string IsolationLevelToString(this IsolationLevel isolationLevel)
         {

@@ -11,7 +11,7 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.Constants;
 using System.Linq;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.BudgetAdministration;
+// using WorkBook.Shared.ServiceModel.DTO.BudgetAdministration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.RestEngine.Extensions.JournalEntryImport;

@@ -47,6 +47,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		// on those); no stored value in the tree: own value.
 		Client = 17,
 		// The name 087's subscription customer service (SubscriptionCustomerService.3) gives the subscription customer key.
-		SUBSCRIPTION_CUSTOMER = SubscriptionCustomer
+		SUBSCRIPTION_CUSTOMER = SubscriptionCustomer,
+		// The name 087's journal import service (GeneralLedgerEntryImportService) gives the ledger dimension structure.
+		DimensionsLedgerUsage = Ledger
 	}
 }
