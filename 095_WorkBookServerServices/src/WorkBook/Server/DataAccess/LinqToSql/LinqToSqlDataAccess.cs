@@ -13,7 +13,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql
         /// Gets our BlogEntryDataHandle. This come from LinqToSql.
         /// </summary>
         /// <returns>Returns our IDataHandle for BlogEntry objects.</returns>
-        public IDataHandler<BlogEntry> GetBlogEntryDataHandler()
+        public IDataHandler<DataModel.Blog.BlogEntry> GetBlogEntryDataHandler()
         {
             // Every call returns a new handler, and nothing here keeps or reuses it.
             return new BlogEntryDataHandler();
