@@ -44,37 +44,6 @@ public partial class ActivityService : WorkBookService
     }
 
     [RequiredRole("2")]
-    public async Task<ActivityPhase> Put(ActivityPhase request)
-    {
-        // Gathers the names already stored for this phase, then appends every incoming language
-        // key not marked for deletion, so a name appearing twice in the combined list is a
-        // duplicate.
-        var existingActivityNames = Db.Column<string>(Db.From<ActivityPhaseLanguage>()
-                                                          .Where(ll => ll.PhaseId == request.Id)).ToList();
-        existingActivityNames.AddRange(request.ActivityPhaseLanguages?.OfType<IMerge>()
-                                              .Where(x => x.MergeState != MergeState.Delete)
-                                              .Select(x => (string)x.Key) ?? Enumerable.Empty<string>());
-
-        //Ensure names do not already exist
-        if (request.ActivityPhaseLanguages != null)
-        {
-            // A name counts as duplicate when it occurs more than once, e.g. stored ["Design"]
-            // plus incoming ["Design","Build"] reports "Design". An incoming entry that updates
-            // its own stored row is counted twice as well.
-            var commonNames = existingActivityNames.GroupBy(x => x)
-                                                   .Where(g => g.Count() > 1)
-                                                   .Select(y => y.Key)
-                                                   .ToList();
-
-            if (commonNames.Any())
-                throw new DuplicateException($"The following named activities already exist {string.Join(",", commonNames)}");
-        }
-
-        await Db.SaveAsync(request);
-        return request;
-    }
-
-    [RequiredRole("2")]
     public async Task<ActivityPhase?> Post(ActivityPhaseRenumRequest request)
     {
         using (var proc = Db.SqlProc("ActPhaseRenumMove", new

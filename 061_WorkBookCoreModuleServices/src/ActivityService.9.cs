@@ -7,6 +7,8 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Exceptions.Common;
+using WorkBook.Shared.ServiceModel;
 using WorkBook.RestEngine.Patching;
 
 namespace WorkBook.Core.Module.Services;
@@ -19,6 +21,38 @@ public partial class ActivityService : WorkBookService
 
     public async Task<ActivityPhase> Get(ActivityPhaseRequest request)
         => await Db.SingleByIdAsync<ActivityPhase>(request.Id);
+
+    [RequiredRole("2")]
+    public async Task<ActivityPhase> Put(ActivityPhase request)
+    {
+        // Gathers the names already stored for this phase, then appends every incoming language
+        // key not marked for deletion, so a name appearing twice in the combined list is a
+        // duplicate.
+        var existingActivityNames = Db.Column<string>(Db.From<ActivityPhaseLanguage>()
+                                                          .Where(ll => ll.PhaseId == request.Id)
+                                                          .Select(ll => ll.Name)).ToList();
+        existingActivityNames.AddRange(request.ActivityPhaseLanguages?.OfType<IMerge>()
+                                              .Where(x => x.MergeState != MergeState.Delete)
+                                              .Select(x => (string)x.Key) ?? Enumerable.Empty<string>());
+
+        //Ensure names do not already exist
+        if (request.ActivityPhaseLanguages != null)
+        {
+            // A name counts as duplicate when it occurs more than once, e.g. stored ["Design"]
+            // plus incoming ["Design","Build"] reports "Design". An incoming entry that updates
+            // its own stored row is counted twice as well.
+            var commonNames = existingActivityNames.GroupBy(x => x)
+                                                   .Where(g => g.Count() > 1)
+                                                   .Select(y => y.Key)
+                                                   .ToList();
+
+            if (commonNames.Any())
+                throw new DuplicateException($"The following named activities already exist {string.Join(",", commonNames)}");
+        }
+
+        await Db.SaveAsync(request);
+        return request;
+    }
 
     public async Task<Activity> Get(ActivityRequest request)
         => await Db.SingleByIdAsync<Activity>(request.Id);

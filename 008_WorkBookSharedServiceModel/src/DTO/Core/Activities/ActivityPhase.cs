@@ -6,6 +6,7 @@ using System.ComponentModel.DataAnnotations;
 // using WorkBook.Shared.ServiceModel.DTO.ProjectAdministration.Company; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Attributes;
 using System;
+using System.Collections.Generic;
 
 namespace WorkBook.Shared.ServiceModel.DTO.Core.Activities
 {
@@ -34,13 +35,19 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Activities
         /// </summary>
         [ApiMember(Name = "AutoAdd", DataType = "Boolean", Format = "bool", IsRequired = true, Description = "Flags whether the phase should be auto added or not")]
         public bool AutoAdd { get; set; }
+
+        /// <summary>
+        /// The phase's translations sent with it; their names are checked for duplicates when the phase is saved.
+        /// </summary>
+        [Ignore]
+        public List<ActivityPhaseLanguage> ActivityPhaseLanguages { get; set; }
     }
 
     /// <summary>
     /// Translated phase name and description, one row per phase and LCID.
     /// </summary>
     [Alias("ActPhaseLang")]
-    public class ActivityPhaseLanguage
+    public class ActivityPhaseLanguage : IMerge
     {
         [PrimaryKey]
         [Ignore]
@@ -71,5 +78,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Activities
         /// False for the copy written when a language is activated, until it is edited.
         /// </summary>
         public bool IsTranslated { get; set; }
+
+        [Ignore]
+        public MergeState MergeState { get; set; }
+
+        object IMerge.Key => Name;
     }
 }
