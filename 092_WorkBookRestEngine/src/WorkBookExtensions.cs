@@ -93,11 +93,11 @@ namespace WorkBook.RestEngine
             return new HashSet<T>(items);
         }
 
-        // Batches of at most `size` items, in order (026's time entry approval approves and checks price lists 1000
-        // entries at a time; its callers take each batch as an ICollection / IList).
+        // Batches of at most `size` items, in order: 013's ChunkBy under the name 026's time entry approval calls
+        // (it approves and checks price lists 1000 entries at a time).
         public static IEnumerable<List<T>> BatchesOf<T>(this IEnumerable<T> items, int size)
         {
-            return items.Chunk(size).Select(batch => batch.ToList());
+            return items.ChunkBy(size);
         }
 
         public static string GetCurrentURL(this IDbConnection connection, IRequest httpRequest)
