@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using JetBrains.Annotations;
 using WorkBook.FinanceAdministration.DataAccess;
-using WorkBook.FinanceAdministration.DataAccess.CreditorInvoices;
+// using WorkBook.FinanceAdministration.DataAccess.CreditorInvoices; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess.Queries;
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Shared.Constants;

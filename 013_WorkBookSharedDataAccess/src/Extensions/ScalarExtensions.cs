@@ -41,6 +41,19 @@ namespace WorkBook.Shared.DataAccess.Extensions
             return scalarResult != null;
         }
 
+        /// <summary>
+        /// The first row the expression selects, or null when it selects none (OrmLite's Single).
+        /// </summary>
+        public static async Task<T> WBSingleAsync<T>(this IDbConnection db, SqlExpression<T> expression)
+        {
+            return await db.SingleAsync(expression);
+        }
+
+        public static async Task<T> WBSingleAsync<T>(this IDbConnection db, System.Linq.Expressions.Expression<Func<T, bool>> predicate)
+        {
+            return await db.WBSingleAsync(db.From<T>().Where(predicate));
+        }
+
         public static async Task<bool> WBExistsAsync<T>(this IDbConnection db, SqlExpression<T> expression)
         {
             PrepareSqlExpressionForWBExists<T>(expression);

@@ -22,7 +22,7 @@ public class CreditorInvoiceLockHandler : Handler<CreditorInvoiceLockQuery,Credi
     public override async Task<CreditorInvoiceLockResult> Handle(CreditorInvoiceLockQuery query)
     {
         // lockRecords is passed so the access expression takes row locks while checking.
-        var expResult = _creditorInvoiceHasAccess.GetCreditorInvoiceSqlExpression(query.UserId,lockRecords:true)
+        var expResult = _creditorInvoiceHasAccess.GetCreditorInvoiceSqlExpression(query.UserId, updatelock: true)
             .Where(x=>x.Id == query.Id);
 
         // True only if the invoice exists, the user has access, and the locked query returns it.

@@ -21,18 +21,18 @@ public class RenameCreditorInvoiceForDeleteHandler : Handler<RenameCreditorInvoi
     {
         // Throws or returns null per WBSingleAsync if the invoice is missing; invoice is
         // dereferenced without a check.
-        var invoice = await dbConnector.Db.WBSingleAsync<CreditorInvoiceBasicModel>(x => x.Id == command.Id);
+        var invoice = await dbConnector.Db.WBSingleAsync<CreditorInvoiceBasicModel>(x => x.Id == command.CreditorInvoiceId);
 
-        // The voucher number is replaced before deletion, presumably so the original number no
-        // longer matches this record.
-        var newVoucherNumber = GetCreditorInvoiceDeleteVoucherNumber(invoice.VoucherNumber);
+        // The voucher number is replaced before deletion, so the original number no longer matches
+        // this record; the command carries the free deleted / cancelled number to use.
+        var newVoucherNumber = (string)command.VoucherNumber;
 
         // Only VoucherNumber is written; other columns stay untouched.
         await dbConnector.Db.UpdateOnlyAsync(() => new CreditorInvoiceModel
                                                    {
                                                        VoucherNumber = newVoucherNumber
                                                    },
-                                             ev => ev.Id == command.Id);
+                                             ev => ev.Id == command.CreditorInvoiceId);
         return new RenameCreditorInvoiceForDeleteResult();
     }
 }

@@ -6,7 +6,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Budgets;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Budgets; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
@@ -16,6 +16,8 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Products;
 using WorkBook.Shared.ServiceModel.DTO.Task;
+using AccountReceiveableOrPayableVATModel = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT.AccountReceiveableOrPayableVAT;
+using ActivityVATModel = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT.ActivityVAT;
 
 namespace WorkBook.FinanceAdministration.DataAccess.Models
 {

@@ -327,6 +327,9 @@ namespace ServiceStack.OrmLite
         {
             if (m.Expression is ParameterExpression p && parameters.Contains(p))
                 return ColumnOf(p, m.Member);
+            // A member of a generic parameter constrained to an interface comes as Convert(x, IFace).Member: still x's column.
+            if (m.Expression is UnaryExpression { NodeType: ExpressionType.Convert, Operand: ParameterExpression cp } && parameters.Contains(cp))
+                return ColumnOf(cp, m.Member);
 
             var inner = m.Expression != null ? Visit(m.Expression) : null;
             var innerSql = AsSql(inner);

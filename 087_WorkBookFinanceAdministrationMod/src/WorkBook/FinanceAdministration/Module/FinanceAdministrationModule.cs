@@ -56,6 +56,8 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(Services.FinanceYears.FinanceYearService));
         appHost.RegisterService(typeof(Services.Import.GoogleAdWordsService));
         appHost.RegisterService(typeof(Services.BankService));
+        appHost.RegisterService(typeof(FennoRel.FinanceAdministration.Module.Services.CreditorInvoices.CreditorInvoiceApproverService));
+        appHost.RegisterService(typeof(FennoRel.FinanceAdministration.Module.Services.CreditorInvoices.CreditorInvoiceAccessService));
 
         // Services of the part whose files stay out of the build (reasons in the csproj):
         appHost.RegisterService(typeof(Services.SkatService));

@@ -2,52 +2,22 @@ using System;
 using System.Data.Common;
 using System.Threading.Tasks;
 using ServiceStack;
-using FennoRel.FinanceAdministration.Logic.CreditorInvoice.Access;
-using FennoRel.RestEngine;
-using FennoRel.Shared.Constants;
-using FennoRel.Shared.DataAccess.Extensions;
-using FennoRel.Shared.ServiceModel.Exceptions;
-using FennoRel.Shared.ServiceModel.Requests.Accounting;
-using FennoRel.Shared.ServiceModel.Requests.Accounting.Access;
-using FennoRel.Shared.ServiceModel.Requests.FinanceAdministration;
-using FennoRel.Shared.ServiceModel.Requests.Infrastructure.Media.Payables;
-using FennoRel.Shared.ServiceModel.Requests.SalesInvoicing.Access;
+// using FennoRel.FinanceAdministration.Logic.CreditorInvoice.Access; (namespace held by no part)
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
+using WorkBook.RestEngine;
+using WorkBook.RestEngine.Shared.ServiceTools;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.Exceptions;
+// using FennoRel.Shared.ServiceModel.Requests.Accounting; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.Accounting.Access; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+// using FennoRel.Shared.ServiceModel.Requests.Infrastructure.Media.Payables; (namespace held by no part)
+// using FennoRel.Shared.ServiceModel.Requests.SalesInvoicing.Access; (namespace held by no part)
+using FennoRelService = WorkBook.RestEngine.WorkBookService;
 
 namespace FennoRel.FinanceAdministration.Module.Services.CreditorInvoices
 {
-
-    /// <summary>
-    /// Holds only the invoice fields copied here, and as a struct it is copied by value on
-    /// assignment.
-    /// </summary>
-    public struct InvoiceStruct
-    {
-        /// <summary>
-        /// Only these nine fields are taken from the invoice, and nothing else from it is carried.
-        /// </summary>
-        public InvoiceStruct(Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice invoice)
-        {
-            Id = invoice.Id;
-            CompanyId = invoice.CompanyId;
-            VendorId = invoice.VendorId;
-            CurrencyId = invoice.CurrencyId;
-            VoucherType = invoice.VoucherType;
-            VoucherStatusId = invoice.VoucherStatusId;
-            InvoiceDate = invoice.InvoiceDate;
-            CurrencyDate = invoice.CurrencyDate;
-            CurrencyFactor = invoice.CurrencyFactor;
-        }
-
-        public int Id { get; set; }
-        public int CompanyId { get; set; }
-        public int? VendorId { get; set; }
-        public int? CurrencyId { get; set; }
-        public int VoucherType { get; set; }
-        public int VoucherStatusId { get; set; }
-        public DateTime? InvoiceDate { get; set; }
-        public DateTime? CurrencyDate { get; set; }
-        public decimal? CurrencyFactor { get; set; }
-    }
 
     public class CreditorInvoiceAccessService : FennoRelService
     {

@@ -1,11 +1,12 @@
 using System.Threading.Tasks;
 using System.Transactions;
 using ServiceStack;
-using FennoRel.FinanceAdministration.DataAccess;
-using FennoRel.FinanceAdministration.Logic.CreditorInvoice.Approver;
-using FennoRel.RestEngine;
-using FennoRel.Shared.ServiceModel.DTO.Core;
-using FennoRel.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.FinanceAdministration.DataAccess;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Approver;
+using WorkBook.RestEngine;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using FennoRelService = WorkBook.RestEngine.WorkBookService;
 
 namespace FennoRel.FinanceAdministration.Module.Services.CreditorInvoices
 {
