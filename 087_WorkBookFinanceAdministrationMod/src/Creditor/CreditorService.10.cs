@@ -7,22 +7,22 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using WorkBook.Integration.Pagero.Logic;
-using WorkBook.Report.BusinessLogic.BusinessLogic;
+// using WorkBook.Integration.Pagero.Logic; (namespace held by no part)
+// using WorkBook.Report.BusinessLogic.BusinessLogic; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.RestEngine.Shared.Database;
-using WorkBook.Shared.Constants.Common;
-using WorkBook.Shared.Constants.Finance;
-using WorkBook.Shared.Constants.ML.AI.OCR;
-using WorkBook.Shared.Constants.Shared;
+// using WorkBook.RestEngine.Shared.Database; (namespace held by no part)
+// using WorkBook.Shared.Constants.Common; (namespace held by no part)
+// using WorkBook.Shared.Constants.Finance; (namespace held by no part)
+// using WorkBook.Shared.Constants.ML.AI.OCR; (namespace held by no part)
+// using WorkBook.Shared.Constants.Shared; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Media;
-using WorkBook.Shared.DataAccess.User;
-using WorkBook.Shared.Logic;
-using WorkBook.Shared.Media.Interface;
-using WorkBook.Shared.Media.Interface.Base;
+// using WorkBook.Shared.DataAccess.Media; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.User; (namespace held by no part)
+// using WorkBook.Shared.Logic; (namespace held by no part)
+// using WorkBook.Shared.Media.Interface; (namespace held by no part)
+// using WorkBook.Shared.Media.Interface.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
@@ -140,10 +140,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                 patcher.Current.FilePath = fixFileName(patcher.Current.FilePath, true);
 
             if (patcher.Changed(x => x.EntryFileName))
-                patcher.Current.EntryFileName = fixFileName(patcher.Current.EntryFileName);
+                patcher.Current.EntryFileName = fixFileName(patcher.Current.EntryFileName, false);
 
             if (patcher.Changed(x => x.DefinitionFileName))
-                patcher.Current.DefinitionFileName = fixFileName(patcher.Current.DefinitionFileName);
+                patcher.Current.DefinitionFileName = fixFileName(patcher.Current.DefinitionFileName, false);
 
             // A null encoding clears the setting. A set value must be listed under
             // WBEnumsEnum.FileEncoding.
@@ -259,6 +259,52 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             // The saved row is reloaded by the Id taken from the patch body, so the caller gets
             // the stored state after the write.
             return await Get(new CreditorPaymentProposalSetupVisualizationRequest { CompanyId = request.CompanyId, Id = request.Patch["Id"].ToInt() });
+        }
+
+        /// <summary>
+        /// The character check runs on the untrimmed input, while the trimmed value is returned. Spaces
+        /// are allowed, but tabs and other whitespace are rejected. char.IsLetterOrDigit also accepts
+        /// non-ASCII letters.
+        /// </summary>
+        private string fixFileName(string stringIn, bool isPath)
+        {
+            string stringOut = stringIn?.Trim(' ');
+
+            if (stringIn.IsNullOrEmpty())
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.NameToFixIsNullOrEmpty),
+                    MessageEnum.NameToFixIsNullOrEmpty);
+            }
+
+            List<char> allowedChars = new List<char>
+            {
+                ' ',
+                '<',
+                '>',
+                '-',
+                '.',
+                '_'
+            };
+            // Path separators and the drive colon are accepted only when the value is a path, never
+            // for a bare file name.
+            if (isPath)
+            {
+                allowedChars.Add('/');
+                allowedChars.Add('\\');
+                allowedChars.Add(':');
+            }
+
+            foreach (char iChar in stringIn)
+            {
+                if (char.IsLetterOrDigit(iChar) == false && allowedChars.Contains(iChar) == false)
+                {
+                    throw new WorkBookMessageException(
+                        GetMessage(MessageEnum.NameCannotContainPathUnsafeCharactersAndSpaces),
+                        MessageEnum.NameCannotContainPathUnsafeCharactersAndSpaces);
+                }
+            }
+
+            return stringOut;
         }
 
         /// <summary>

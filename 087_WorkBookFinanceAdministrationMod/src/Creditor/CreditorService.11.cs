@@ -230,51 +230,6 @@ public partial class CreditorService : WorkBookService
         return await _pageroInboundInvoiceLogic.FetchInvoicesFromPagero(request);
     }
 
-    /// <summary>
-    /// The character check runs on the untrimmed input, while the trimmed value is returned. Spaces
-    /// are allowed, but tabs and other whitespace are rejected. char.IsLetterOrDigit also accepts
-    /// non-ASCII letters.
-    /// </summary>
-    private string fixFileName(string stringIn, bool isPath)
-    {
-        string stringOut = stringIn?.Trim(' ');
-
-        if (stringIn.IsNullOrEmpty())
-        {
-            throw new WorkBookMessageException(GetMessage(MessageEnum.NameToFixIsNullOrEmpty),
-                MessageEnum.NameToFixIsNullOrEmpty);
-        }
-
-        List<char> allowedChars = new List<char>
-        {
-            ' ',
-            '<',
-            '>',
-            '-',
-            '.',
-            '_'
-        };
-        // Path separators and the drive colon are accepted only when the value is a path, never
-        // for a bare file name.
-        if (isPath)
-        {
-            allowedChars.Add('/');
-            allowedChars.Add('\\');
-            allowedChars.Add(':');
-        }
-
-        foreach (char iChar in stringIn)
-        {
-            if (char.IsLetterOrDigit(iChar) == false && allowedChars.Contains(iChar) == false)
-            {
-                throw new WorkBookMessageException(
-                    GetMessage(MessageEnum.NameCannotContainPathUnsafeCharactersAndSpaces),
-                    MessageEnum.NameCannotContainPathUnsafeCharactersAndSpaces);
-            }
-        }
-
-        return stringOut;
-    }
     
     
     

@@ -14,6 +14,8 @@ using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Requests.Report;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.PaymentMode;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Account; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.Creditor;
 
@@ -193,5 +195,54 @@ public partial class CreditorService : WorkBookService
 		var layout = await Get(new CreditorPaymentProposalSetupVisualizationRequest { CompanyId = request.CompanyId, Id = request.Patch["Id"].ToInt() });
 
 		return layout;
+	}
+
+	public async Task<CreditorPaymentProposalSetupVisualization> Patch(CreditorPaymentProposalPatchRequest request)
+	{
+		var po = await request.Patch.PatchSingleObject<PaymentModeCreditorCompany>(_userSessionProvider);
+
+		// The setup and its payment mode types are saved in one transaction, so a failing type
+		// leaves the setup unchanged.
+		await CreateTransactionAsync(async () =>
+		{
+			await po.PatchChangesAsync();
+
+			foreach (var paymentModeType in request.PaymentModeTypes)
+			{
+				// Each type is created new under the payment mode of the saved setup.
+				await new PaymentModeTypePatchRequest().SetPatch(new PatchCreate()
+				{
+					PaymentModeTypeId = null,
+					PaymentModeType = new()
+					{
+						PaymentMethodCode = paymentModeType.PaymentMethodCode,
+						Payload = paymentModeType.Payload,
+						PaymentModeId = po.Current.PaymentModeId
+					}
+				}).PatchLoggedOn(_userSessionProvider);
+			}
+		});
+
+		// With no bank id, result.Bank stays unset.
+		var bank = new Bank();
+		var result = new CreditorPaymentProposalSetupVisualization();
+
+		if (po.Current.BankId.HasValue)
+		{
+			bank = await Db.SingleByIdAsync<Bank>(po.Current.BankId.Value);
+
+			result.Bank = new Response<Bank>(new Metadata<Bank>(this, x => x.Name, x => x.StreetName, x => x.Country), bank);
+		}
+
+		if (po.Current.ReportLayoutId.HasValue)
+		{
+			result.ReportLayouts =
+				await Db.SelectAsync<ReportLayout>(x => x.Id == po.Current.ReportLayoutId.Value);
+		}
+
+		result.FinancialPartnerLimiteds = await Db.SelectAsync<FinancialPartnerLimitedVisualization>(x => x.FinancialPartnerId == po.Current.FinancialPartnerId);
+		result.PaymentModeCreditorCompany = po.Current;
+
+		return result;
 	}
 }

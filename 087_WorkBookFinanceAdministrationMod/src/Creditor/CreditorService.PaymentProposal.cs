@@ -2,10 +2,10 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Shared.Attributes;
+// using WorkBook.RestEngine.Shared.Attributes; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Account;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Account; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
@@ -22,7 +22,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
     {
         public async Task<FinancialPartnerPaymentProposalSettlement> Patch(FinancialPartnerPaymentProposalSettlementPatchRequest request)
         {
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            IPatchDataObject<FinancialPartnerPaymentProposalSettlement> po = await this.PatchObject(_userSessionProvider, request.Patch);
             // Access is checked only when the stored line belongs to a company.
             if (po.Original.CompanyId != null)
             {
@@ -70,7 +70,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             // the amount.
             po.Current.Difference = po.Current.OriginalAmount - po.Current.Amount;
             
-            await CreateTransactionAsync(async () => { await po.PatchChangesAsync(); });
+            await CreateTransactionAsync(async () => { await po.Execute(); });
             
             // The notification is sent only after the transaction commits, so listeners never see
             // an uncommitted change.
@@ -81,55 +81,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                                   Resource = UserSession.UserId
                               });
             return po.Current;
-        }
-
-        public async Task<CreditorPaymentProposalSetupVisualization> Patch(CreditorPaymentProposalPatchRequest request)
-        {
-            var po = await request.Patch.PatchSingleObject<PaymentModeCreditorCompany>(_userSessionProvider);
-
-            // The setup and its payment mode types are saved in one transaction, so a failing type
-            // leaves the setup unchanged.
-            await CreateTransactionAsync(async () =>
-            {
-                await po.PatchChangesAsync();
-
-                foreach (var paymentModeType in request.PaymentModeTypes)
-                {
-                    // Each type is created new under the payment mode of the saved setup.
-                    await new PaymentModeTypePatchRequest().SetPatch(new PatchCreate()
-                    {
-                        PaymentModeTypeId = null,
-                        PaymentModeType = new()
-                        {
-                            PaymentMethodCode = paymentModeType.PaymentMethodCode,
-                            Payload = paymentModeType.Payload,
-                            PaymentModeId = po.Current.PaymentModeId
-                        }
-                    }).PatchLoggedOn(_userSessionProvider);
-                }
-            });
-
-            // With no bank id, result.Bank stays unset.
-            var bank = new Bank();
-            var result = new CreditorPaymentProposalSetupVisualization();
-
-            if (po.Current.BankId.HasValue)
-            {
-                bank = await Db.SingleByIdAsync<Bank>(po.Current.BankId.Value);
-                
-                result.Bank = new Response<Bank>(new Metadata<Bank>(this, x => x.Name, x => x.StreetName, x => x.Country), bank);
-            }
-            
-            if (po.Current.ReportLayoutId.HasValue)
-            {
-                result.ReportLayouts =
-                    await Db.SelectAsync<ReportLayout>(x => x.Id == po.Current.ReportLayoutId.Value);
-            }
-
-            result.FinancialPartnerLimiteds = await Db.SelectAsync<FinancialPartnerLimitedVisualization>(x => x.FinancialPartnerId == po.Current.FinancialPartnerId);
-            result.PaymentModeCreditorCompany = po.Current;
-
-            return result;
         }
     }
 }

@@ -7,6 +7,10 @@ namespace WorkBook.Shared.Constants
 	public enum ReportEnum
 	{
 		ProForma = 1001,
-		Invoice = 1002
+		Invoice = 1002,
+		// The cheque layouts a creditor payment setup may use (087 CreditorService.10); no id in the tree: own values.
+		ChequeOneBillp = 1003,
+		Cheque_Fi = 1004,
+		Cheque_Fi_AS = 1005
 	}
 }
