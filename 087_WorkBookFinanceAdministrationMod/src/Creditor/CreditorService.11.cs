@@ -71,36 +71,6 @@ public partial class CreditorService : WorkBookService
     }
 
     [RequiredRole("2")]
-    public async Task<string> Get(CreditorInvoiceGeneratePaymentIdentificationNumberRequest request)
-    {
-        // The creditor is loaded before the access check because the company to check comes from
-        // the creditor record.
-        var creditor = await Db.SingleByIdAsync<FinancialPartner>(request.Id);
-        if (creditor == null)
-            throw new WorkBookMessageException(GetMessage(MessageEnum.CreditorIsNotAValidCreditor), MessageEnum.CreditorIsNotAValidCreditor);
-
-        await CheckAccessToFinance(creditor.CompanyId);
-
-        // The anonymous object's property names become the procedure parameter names, so renaming
-        // one breaks the call.
-        using var cmd = Db.SqlProc("VendInvCheckCreditorPayIdentifyingNum", new
-        {
-            UserId = this.UserSession.UserId,
-            CompanyId = creditor.CompanyId,
-            CreditorId = creditor.Id,
-            PaymentMethodId = request.PaymentMethodId,
-            CreditorRefId = request.InvoiceNumber
-        });
-
-        // The output value is only populated after the command has executed.
-        var identificationNumber = cmd.AddParam("PayIdentifyingNum", direction: ParameterDirection.Output);
-
-        await cmd.ExecuteNonQueryAsync();
-
-        return SqlParametersValidator.ParseDbParameter<string>(identificationNumber);
-    }
-
-    [RequiredRole("2")]
     public async Task<List<CreditorPayableChequeVisualization>> Get(CreditorPayableChequeVisualizationRequest request)
     {
         await CheckAccessToFinance(request.CompanyId);
@@ -207,21 +177,6 @@ public partial class CreditorService : WorkBookService
     public async Task Post(BlockCreditorsWithoutRecentTransactionsRequest request)
     {
         await BlockCreditorsWithoutRecentTransactions();
-    }
-
-    public async Task<bool> Post(ValidateSocialSecurityNumberRequest request)
-    {
-        // The pattern is not anchored, so any input that contains ddd-dd-dddd somewhere passes,
-        // e.g. "ID 123-45-6789 x". A null number makes Regex.IsMatch throw ArgumentNullException
-        // before the message exception is reached.
-        var regex = new Regex(@"\d{3}-\d{2}-\d{4}");
-        if (!regex.IsMatch(request.SocialSecurityNumber))
-        {
-            throw new WorkBookMessageException(GetMessage(MessageEnum.TheSocialSecurityNumberIsInvalid),
-                MessageEnum.TheSocialSecurityNumberIsInvalid);
-        }
-
-        return true;
     }
 
     [RequiredRole("Agent")]

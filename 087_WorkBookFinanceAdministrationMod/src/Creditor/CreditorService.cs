@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
@@ -28,6 +30,7 @@ using WorkBook.RestEngine;
 // using WorkBook.RestEngine.Filters; (namespace held by no part)
 // using WorkBook.RestEngine.Middleware; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Validation;
 // using WorkBook.Shared.Media.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
@@ -37,6 +40,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
 // using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PostingRule; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
@@ -233,6 +237,122 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             query.Where<FinancialPartner>(x => x.SupplierResourceID == request.Id);
             query.OrderBy<FinancialPartner>(x => x.SupplierResourceID);
             return await Db.SelectAsync<CreditorSupplierVisualization>(query);
+        }
+
+        /// <summary>
+        /// this request checks if the account is allowed to edit the PostingGroupId and BalanceAccountId on
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns>true if it is allowed, else false</returns>
+        public async Task<bool> Get(CreditorPostingGroupChangeAllowedRequest request)
+        {
+            var account = await Db.SingleAsync<FinancialPartner>(x => x.Id == request.Id);
+            return await CheckPostingGroupChange(account);
+        }
+
+        /// <summary>
+        /// Checks the balancetotal, if 0, then it is allowed to change the PostingGroupId and BalanceAccountId
+        /// </summary>
+        /// <param name="creditor"></param>
+        /// <returns></returns>
+        private async Task<bool> CheckPostingGroupChange(FinancialPartner creditor)
+        {
+            // The remaining total is read from the balance visualization for this account. For
+            // example, a balance of 0.00 allows the change and 12.50 refuses it.
+            var balance = await Db.ScalarAsync<decimal>(Db.From<AccountReceivablePayableBalanceVisualization>()
+                .Where(x => x.Id == creditor.Id).Select(x => x.RemainingAmountTotal));
+
+            //check if the balance is not different from 0 then we can change the value
+            if (balance == 0)
+                return true;
+            else
+                return false;
+        }
+
+        /// <summary>
+        /// Deletes a financial partner account
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        /// <exception cref="WorkBookMessageException"></exception>
+        public async Task<bool> Delete(AccountDeleteRequest request)
+        {
+            var data = await Db.SingleByIdAsync<FinancialPartner>(request.Id);
+
+            // An unknown id is not treated as an error. The method returns true either way.
+            if (data is not null)
+            {
+                // Accounts linked to a bank are internal accounts and are never deleted here.
+                if ((data.BankId is not null))
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.DeletionNotAllowedForInternalAccounts), MessageEnum.DeletionNotAllowedForInternalAccounts);
+                }
+
+                await CheckAccessToFinance(data.CompanyId);
+
+                // The stored procedure performs the deletion. Notifications go out only after it has
+                // executed, and the notification type follows the account type.
+                using (var c = Db.SqlProc("ArpAccountDelete", new { Userid = UserSession.UserId, CompanyID = data.CompanyId, AccountID = request.Id }))
+                {
+                    await c.ExecuteNonQueryAsync();
+
+                    //Notify other sessions that the accountll needs to be reloaded
+                    if (data.AccountType == (int)AccountType.Debtor)
+                        SendToChannel(new FinanceDebtorUpdatedNotification(data, NotificationType.Delete));
+                    else
+                        SendToChannel(new CreditorUpdatedNotification(data, NotificationType.Delete));
+
+                    //Notify all other users that a account has been updated
+                    SendToChannel("AccountUpdated", new { request.Id, data.CompanyId, data.AccountType, State = "Delete" });
+                }
+            }
+
+            return true;
+        }
+
+        [RequiredRole("2")]
+        public async Task<string> Get(CreditorInvoiceGeneratePaymentIdentificationNumberRequest request)
+        {
+            // The creditor is loaded before the access check because the company to check comes from
+            // the creditor record.
+            var creditor = await Db.SingleByIdAsync<FinancialPartner>(request.Id);
+            if (creditor == null)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CreditorIsNotAValidCreditor), MessageEnum.CreditorIsNotAValidCreditor);
+
+            await CheckAccessToFinance(creditor.CompanyId);
+
+            // The anonymous object's property names become the procedure parameter names, so renaming
+            // one breaks the call.
+            using var cmd = Db.SqlProc("VendInvCheckCreditorPayIdentifyingNum", new
+            {
+                UserId = this.UserSession.UserId,
+                CompanyId = creditor.CompanyId,
+                CreditorId = creditor.Id,
+                PaymentMethodId = request.PaymentMethodId,
+                CreditorRefId = request.InvoiceNumber
+            });
+
+            // The output value is only populated after the command has executed.
+            var identificationNumber = cmd.AddParam("PayIdentifyingNum", direction: ParameterDirection.Output);
+
+            await cmd.ExecuteNonQueryAsync();
+
+            return SqlParametersValidator.ParseDbParameter<string>(identificationNumber);
+        }
+
+        public async Task<bool> Post(ValidateSocialSecurityNumberRequest request)
+        {
+            // The pattern is not anchored, so any input that contains ddd-dd-dddd somewhere passes,
+            // e.g. "ID 123-45-6789 x". A null number makes Regex.IsMatch throw ArgumentNullException
+            // before the message exception is reached.
+            var regex = new Regex(@"\d{3}-\d{2}-\d{4}");
+            if (!regex.IsMatch(request.SocialSecurityNumber))
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.TheSocialSecurityNumberIsInvalid),
+                    MessageEnum.TheSocialSecurityNumberIsInvalid);
+            }
+
+            return true;
         }
     }
 }
