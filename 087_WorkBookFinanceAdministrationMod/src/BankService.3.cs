@@ -233,6 +233,26 @@ namespace WorkBook.FinanceAdministration.Module.Services
                 return true;
         }
 
+        public async Task Post(ABRBankReconciliationHeaderAddRequest request)
+        {
+                // The permission the other version's Authorize(ApplicationPermission.FinansBankafstemningHeader) named (declared
+                // by no part), checked in the body as the bank reconciliation header add above checks it.
+                await this.CheckAccess(request.CompanyId, CompanyEmployeeAccess.FinanceAdministratorAccess |
+                                CompanyEmployeeAccess.EconomyAccess);
+                await CheckAccessToFinance(request.CompanyId);
+
+                //Execute with dynamic sp need to return type
+                using(var proc = Db.SqlProc("ABRBankReconciliationHdrAdd", new {UserId = UserSession.UserId, request.CompanyId , request.BankId , request.UntilDate ,request.Amount ,request.Description}))
+                {
+
+                    var returnValue = proc.AddParam("BankReconcileHdrId", direction:System.Data.ParameterDirection.Output, dbType:System.Data.DbType.Int32);
+
+                    await proc.ExecuteNonQueryAsync();
+
+                    SendToChannel("BankReconciliationHeaderUpdated", new {returnValue, request.CompanyId});
+                }
+        }
+
 
 
     }

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.Logic.Comparing;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.ServiceTools;
@@ -20,6 +23,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CompanyBasicFinance
 // using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Ledger; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Period; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Static;
 using WorkBook.Utility.Abstractions;
 
@@ -82,5 +86,125 @@ public class ConsolidationJournalLogic : IConsolidationJournalLogic
         }
 
         return Result.Success(true);
+    }
+
+    // The journals of a company with the start of their first and the end of their last period (the columns the
+    // visualization's FromDate / ToDate read).
+    private const string JournalVisualizationsSql = @"SELECT cj.ConsolidationJournalId, cj.CompId, cj.ConsolidationCurrencyId, cj.JournalNumber, cj.TransactionResourceId,
+       cj.TransactionDate, fromPeriod.StartDate, toPeriod.EndDate, cj.OperatingCompanyId
+FROM ConsolidationJournal cj
+LEFT JOIN FinPeriod fromPeriod ON fromPeriod.FinPeriodId = cj.FromFinPeriodId
+LEFT JOIN FinPeriod toPeriod ON toPeriod.FinPeriodId = cj.ToFinPeriodId
+WHERE cj.CompId = @CompanyId";
+
+    // A journal's postings joined with the operating posting they carry (company, currency, journal and voucher number).
+    private const string PostingVisualizationsSql = @"SELECT cjp.ConsolidationJournalPostingId, cjp.ConsolidationJournalId, cjp.OperatingPostId, fp.CompId AS OperatingCompanyId,
+       cjp.OperatingAccountId, fp.CurrencyID AS OperatingCurrencyId, fp.JournNo AS OperatingJournalNumber, fp.VouchNo AS OperatingVoucherNumber,
+       cjp.OperatingAmount, cjp.ConsolidationPostingJournalNumber, cjp.ConsolidationPostingId, cjp.ConsolidationAccountId,
+       cjp.ConsolidationCurrencyId, cjp.ConsolidationAmount, cjp.PostDate
+FROM ConsolidationJournalPosting cjp
+JOIN FinPosting fp ON fp.PostId = cjp.OperatingPostId
+WHERE cjp.ConsolidationJournalId = @ConsolidationJournalId
+  AND (@AccountId IS NULL OR cjp.ConsolidationAccountId = @AccountId)
+  AND (@PostingDate IS NULL OR cjp.PostDate = @PostingDate)";
+
+    // A journal's postings with the voucher number of their operating posting, as the voucher balance check groups them.
+    private const string VoucherPostingsSql = @"SELECT cjp.*, fp.VouchNo AS VoucherNumber
+FROM ConsolidationJournalPosting cjp
+JOIN FinPosting fp ON fp.PostId = cjp.OperatingPostId
+WHERE cjp.ConsolidationJournalId = @ConsolidationJournalId";
+
+    private const string JournalAggregationsSql = @"SELECT ConsolidationJournalId, ConsolidationAccountId, PostDate AS PostingDate, ConsolidationCurrencyId,
+       SUM(ConsolidationAmount) AS ConsolidationAmount, ConsolidationPostingJournalNumber
+FROM ConsolidationJournalPosting
+WHERE ConsolidationJournalId = @ConsolidationJournalId
+GROUP BY ConsolidationJournalId, ConsolidationAccountId, PostDate, ConsolidationCurrencyId, ConsolidationPostingJournalNumber";
+
+    /// <summary>
+    /// The procedure ConsolidationCreateAccountConsolidation (parameters as 095's ConsolidationCompanyLedgerDataClasses
+    /// maps them) makes the journal and its postings; the newest journal of the pair over that range is answered.
+    /// </summary>
+    public async Task<WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account.ConsolidationJournal> Save(ConsolidationJournalCreateRequest request, IDbConnection db, int userId)
+    {
+        using (var proc = db.SqlProc("ConsolidationCreateAccountConsolidation", new
+        {
+            UID = userId,
+            request.ConsolidationCompanyId,
+            request.OperatingCompanyId,
+            FromFinPeriodId = request.FromFinancePeriodId,
+            ToFinPeriodId = request.ToFinancePeriodId
+        }))
+        {
+            await proc.ExecuteNonQueryAsync();
+        }
+
+        var created = db.From<WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account.ConsolidationJournal>()
+            .Where(x => x.CompanyId == request.ConsolidationCompanyId && x.OperatingCompanyId == request.OperatingCompanyId
+                        && x.FromFinancePeriodId == request.FromFinancePeriodId && x.ToFinancePeriodId == request.ToFinancePeriodId)
+            .OrderByDescending(x => x.Id)
+            .Take(1);
+
+        return (await db.SelectAsync(created)).FirstOrDefault();
+    }
+
+    public async Task<List<ConsolidationJournalAggregationVisualization>> GetJournalAggregationVisualizations(int consolidationJournalId, IDbConnection db)
+    {
+        return await db.SqlListAsync<ConsolidationJournalAggregationVisualization>(JournalAggregationsSql, new { ConsolidationJournalId = consolidationJournalId });
+    }
+
+    /// <summary>
+    /// Checks the balance per voucher (its cent corrections are written back to the postings), sets the journal's
+    /// transaction date to the payment date when one is given, then books through the procedure ConsolidationPost.
+    /// </summary>
+    public async Task<List<string>> Book(int companyId, int consolidationJournalId, DateTime? paymentDate, int userId, IDbConnection db)
+    {
+        var consolidationCompany = await db.SingleByIdAsync<Company>(companyId);
+        var postings = await db.SqlListAsync<ConsolidationJournalPostingVoucherNumberVisualization>(VoucherPostingsSql, new { ConsolidationJournalId = consolidationJournalId });
+        var amountsBefore = postings.ToDictionary(x => x.Id, x => x.ConsolidationAmount);
+
+        var balance = ValidateBalancePerVoucher(consolidationCompany, postings);
+        if (balance.IsError)
+        {
+            return balance.ErrorDetails != null && balance.ErrorDetails.Any()
+                ? balance.ErrorDetails.ToList()
+                : new List<string> { ((MessageEnum)balance.MessageExceptionId).ToString() };
+        }
+
+        foreach (var corrected in postings.Where(x => x.ConsolidationAmount != amountsBefore[x.Id]))
+        {
+            await db.UpdateOnlyAsync(() => new ConsolidationJournalPosting { ConsolidationAmount = corrected.ConsolidationAmount }, x => x.Id == corrected.Id);
+        }
+
+        if (paymentDate != null)
+        {
+            await db.UpdateOnlyAsync(() => new WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account.ConsolidationJournal { TransactionDate = paymentDate }, x => x.Id == consolidationJournalId);
+        }
+
+        using (var proc = db.SqlProc("ConsolidationPost", new { UID = userId, CompId = companyId, ConsolidationJournalId = consolidationJournalId }))
+        {
+            proc.AddParam("JournNo", direction: ParameterDirection.InputOutput, dbType: DbType.Int32);
+            await proc.ExecuteNonQueryAsync();
+        }
+
+        return new List<string>();
+    }
+
+    public async Task<List<ConsolidationJournalVisualization>> GetVisualizations(int companyId, List<int> consolidationJournalIds, IDbConnection db)
+    {
+        var journals = await db.SqlListAsync<ConsolidationJournalVisualization>(JournalVisualizationsSql, new { CompanyId = companyId });
+
+        return consolidationJournalIds == null || consolidationJournalIds.Count == 0
+            ? journals
+            : journals.Where(x => consolidationJournalIds.Contains(x.Id)).ToList();
+    }
+
+    public async Task<List<ConsolidationJournalPostingVisualization>> GetPostingVisualizations(int consolidationJournalId, int? accountId, DateTime? postingDate, IDbConnection db)
+    {
+        return await db.SqlListAsync<ConsolidationJournalPostingVisualization>(PostingVisualizationsSql, new
+        {
+            ConsolidationJournalId = consolidationJournalId,
+            AccountId = accountId,
+            PostingDate = postingDate
+        });
     }
 }

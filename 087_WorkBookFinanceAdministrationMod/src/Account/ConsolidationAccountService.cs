@@ -16,7 +16,7 @@ using WorkBook.RestEngine;
 namespace WorkBook.FinanceAdministration.Module.Services.Account
 {
     [Authenticate]
-    [RequiredRole(RoleConstants.FINANCEADMIN)]
+    [RequiredRole(Roles.Finance)]
     public partial class ConsolidationAccountService : WorkBookService
     {
         private readonly IConsolidationJournalLogic _consolidationJournalLogic;
@@ -27,7 +27,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
         }
 
         #region ConsolidationAccount
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<List<ConsolidationAccount>> Get(ConsolidationAccountsRequest request)
         {
             await CheckAccessToFinance(request.CompanyId);
@@ -45,7 +45,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
             return await Db.SelectAsync(consolidationAccountQuery);
         }
 
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task Post(PopulateNewAccountsToConsolidationCompaniesRequest request)
         {
             await CheckAccessToFinance(request.CompanyId);
@@ -61,7 +61,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
         #endregion
 
         #region OperatingCompany
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<List<ConsolidationOperatingCompany>> Get(ConsolidationOperatingCompanyRequest request)
         {
             await CheckAccessToFinance(request.CompanyId);
@@ -71,7 +71,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
             return await Db.SelectAsync(operatingCompaniesQuery);
         }
 
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<ConsolidationOperatingCompany> Put(ConsolidationOperatingCompany request)
         {
             await CheckAccessToFinance(new List<int> { request.CompanyId, request.OperatingCompanyId });
@@ -107,7 +107,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
             return await Db.SingleByIdAsync<ConsolidationOperatingCompany>(recordId);
         }
 
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<GenericBoolResponse> Delete(ConsolidationOperatingCompanyDeleteRequest request)
         {
             var success = new GenericBoolResponse { Success = true };
@@ -141,29 +141,29 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
 
         #region Journal
 
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<ConsolidationJournal> Put(ConsolidationJournalCreateRequest request)
         {
-            return await _consolidationJournalLogic.Save(request, Db);
+            return await _consolidationJournalLogic.Save(request, Db, UserSession.UserId);
         }
 
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<List<ConsolidationJournalAggregationVisualization>> Get(ConsolidationJournalAggregationVisualizationRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId);
-            return await _consolidationJournalLogic.GetJournalAggregationVisualizations(request.CompanyId, request.OperatingCompanyId, request.FiscalYearId);
+            var consolidationJournal = await Get(new ConsolidationJournalRequest { Id = request.ConsolidationJournalId });
+            return await _consolidationJournalLogic.GetJournalAggregationVisualizations(consolidationJournal.Id, Db);
         }
 
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<ConsolidationJournalVisualization> Post(BookConsolidationJournalRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId);
-            var errors = await _consolidationJournalLogic.Book(request.CompanyId, request.Id, request.PaymentDate, ServerEventUser.Email);
+            var consolidationJournal = await Get(new ConsolidationJournalRequest { Id = request.ConsolidationJournalId });
+            var errors = await _consolidationJournalLogic.Book(consolidationJournal.CompanyId, consolidationJournal.Id, request.PaymentDate, UserSession.UserId, Db);
             return new()
             {
-                Id = request.Id,
-                ConcernCompanyId = request.CompanyId,
-                OperatingCompanyId = request.OperatingCompanyId,
+                Id = consolidationJournal.Id,
+                ConsolidationCompanyId = consolidationJournal.CompanyId,
+                OperatingCompanyId = consolidationJournal.OperatingCompanyId,
                 Messages = errors,
             };
         }
@@ -174,10 +174,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
         /// </summary>
         public async Task<List<ConsolidationJournalVisualization>> Get(ConsolidationJournalVisualizationsRequest request)
         {
-            return await _consolidationJournalLogic.GetVisualizations(request.CompanyId, request.FiscalYearId, request.OperatingCompanyId);
+            return await _consolidationJournalLogic.GetVisualizations(request.CompanyId, request.ConsolidationJournalIds, Db);
         }
 
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<List<ConsolidationJournal>> Get(ConsolidationJournalsRequest request)
         {
             await CheckAccessToFinance(new List<int> { request.CompanyId, request.OperatingCompanyId });
@@ -188,7 +188,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
             return await Db.SelectAsync(query);
         }
 
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<ConsolidationJournal> Get(ConsolidationJournalRequest request)
         {
             var data = await Db.SingleByIdAsync<ConsolidationJournal>(request.Id);
@@ -204,14 +204,14 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
             return data;
         }
 
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<List<ConsolidationJournalPostingVisualization>> Get(ConsolidationJournalPostingsRequest request)
         {
-            await CheckAccessToFinance(request.CompanyId);
-            return await _consolidationJournalLogic.GetPostingVisualizations(request.CompanyId, request.Ids);
+            var consolidationJournal = await Get(new ConsolidationJournalRequest { Id = request.ConsolidationJournalId });
+            return await _consolidationJournalLogic.GetPostingVisualizations(consolidationJournal.Id, request.AccountId, request.PostingDate, Db);
         }
 
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<ConsolidationJournalPosting> Get(ConsolidationJournalPostingRequest request)
         {
             var data = await Db.SingleByIdAsync<ConsolidationJournalPosting>(request.Id);
@@ -220,7 +220,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
             return data;
         }
 
-        [RequiredRole(RoleConstants.FINANCEADMIN)]
+        [RequiredRole(Roles.Finance)]
         public async Task<GenericBoolResponse> Delete(ConsolidationJournalDeleteRequest request)
         {
             var success = new GenericBoolResponse { Success = true };
@@ -245,6 +245,31 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
         }
 
         #endregion
+
+        /// <summary>
+        /// Brings the accounts of the operating companies into the consolidation companies that the given companies
+        /// belong to (on either side of a link): the procedure ConsolidationAddOperatingAccounts (parameters as 095's
+        /// CompanySettingsDataClasses maps them) runs once per consolidation company.
+        /// </summary>
+        private async Task PopulateMissingAccounts(int companyId)
+        {
+            await PopulateMissingAccounts(new List<int> { companyId });
+        }
+
+        private async Task PopulateMissingAccounts(IEnumerable<int> companiesIds)
+        {
+            var ids = companiesIds.ToList();
+            var links = await Db.SelectAsync(Db.From<ConsolidationOperatingCompany>()
+                .Where(x => Sql.In(x.CompanyId, ids) || Sql.In(x.OperatingCompanyId, ids)));
+
+            foreach (var consolidationCompanyId in links.Select(x => x.CompanyId).Distinct())
+            {
+                using (var proc = Db.SqlProc("ConsolidationAddOperatingAccounts", new { UID = UserSession.UserId, ConsolidationCompanyId = consolidationCompanyId }))
+                {
+                    await proc.ExecuteNonQueryAsync();
+                }
+            }
+        }
 
         private async Task<FinanceAccount> ValidateAccount(int accountId, int companyId, int type, bool skipBlockedCheck = false)
         {

@@ -27,5 +27,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account
         [Alias("EndDate")]
         public DateTime? ToDate { get; set; }
         public int? OperatingCompanyId { get; set; }
+
+        /// <summary>
+        /// Messages of a booking that was refused (a voucher out of balance); empty when the journal was booked.
+        /// </summary>
+        [Ignore]
+        public System.Collections.Generic.List<string> Messages { get; set; }
     }
 }

@@ -15,5 +15,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account
         /// </summary>
         [ApiMember(Name = "JournalId", Description = "JournalId of consolidation journal to book", IsRequired = true, DataType = "integer", Format = "int32", ParameterType = "query")]
         public int ConsolidationJournalId { get; set; }
+
+        /// <summary>
+        /// Date the booking is made on; without it the journal keeps its transaction date.
+        /// </summary>
+        [ApiMember(Name = "PaymentDate", Description = "Date to book the consolidation journal on", IsRequired = false, DataType = "string", Format = "date-time", ParameterType = "query")]
+        public System.DateTime? PaymentDate { get; set; }
     }
 }

@@ -62,7 +62,7 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(Services.AccountReceivablePayable.AccountReceivablePayableService));
         // appHost.RegisterService(typeof(Services.Account.ChartOfAccountSubTypeService)); // 086's FinanceAccountSubTypeService: 086 leaves it out
         // appHost.RegisterService(typeof(Services.Account.SecondaryChartOfAccountService)); // 086's SecondaryChartAccountLogic and the secondary chart report logic: left out there
-        // appHost.RegisterService(typeof(Services.Account.ConsolidationAccountService)); // RoleConstants.FINANCEADMIN / another version of 008's consolidation requests
+        appHost.RegisterService(typeof(Services.Account.ConsolidationAccountService));
         // appHost.RegisterService(typeof(Services.Account.CompanyBasicFinanceSettingsService)); // another version of the registered CompanyBasicFinanceSettings service (same DTOs)
         appHost.RegisterService(typeof(Services.CompanyBasicFinanceSettings.CompanyBasicFinanceSettingsService));
         // appHost.RegisterService(typeof(Services.CreditorInvoices.CreditorInvoiceOcrService)); // CreditorInvoiceOcrLogic: 086 leaves it out
