@@ -27,17 +27,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                                                            x.Id == request.Id);
         }
         
-        public async Task<Transactions> Get(DebtorTransactionRequest request)
-        {
-            await CheckAccessToFinance(request.CompanyId);
-
-            var query = Db.From<Transactions>();
-            query.Where(x => x.CompanyId == request.CompanyId);
-            query.Where(x => x.Id == request.Id);
-
-            return await Db.SingleAsync(query);
-        }
-
         public async Task<DebtorReminder> Delete(FinanceDebtorReminderDeleteRequest request)
         {
             var reminder = await Db.SingleByIdAsync<DebtorReminder>(request.Id);
@@ -53,11 +42,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             }
 
             throw new WorkBookServerException("DebtorReminder does not exist");
-        }
-
-        public async Task<List<DebtorListJob>> Get(DebtorsJobRequest request)
-        {
-            return await Db.SelectAsync<DebtorListJob>(x => x.JobId == request.JobId && (!x.Blocked || request.IncludeBlocked));
         }
 
         /// <summary>
@@ -116,6 +100,35 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
         public async Task<List<DebtorReminderTextLanguageVisulizaion>> Get(FinanceDebtorRemindersTextLanguagesVisulizaionRequest request)
         {
             return await Db.SelectAsync<DebtorReminderTextLanguageVisulizaion>(x => x.DebtorReminderTextId == request.DebtorReminderTextId && x.DebtorGroupId == request.DebtorGroupId);
+        }
+
+
+        public async Task<List<Shared.ServiceModel.DTO.Job.Invoices.Invoice>> Get(CommunicationInvoicesRequest request)
+        {
+            var debtor = await Db.SingleByIdAsync<FinancialPartner>(request.DebtorId);
+            if (debtor == null) throw new WorkBookServerException("Parameter {0} is not valid.".Fmt("DebtorId"));
+            await this.CheckAccessToFinance(debtor.CompanyId);
+
+            var result = await Db.SelectAsync<Shared.ServiceModel.DTO.Job.Invoices.Invoice>(Db.From<Shared.ServiceModel.DTO.Job.Invoices.Invoice>()
+                .Where(x => x.Number != null
+                && x.DebtorId == request.DebtorId
+                && x.MainInvoiceId == null
+                && x.Internal == false));
+
+            return result;
+        }
+
+
+        public async Task<IEnumerable<CommunicationVisualization>> Get(CommunicationVisualizationRequests request)
+        {
+            await this.CheckAccessToFinance();
+
+            return await Db.SelectAsync<CommunicationVisualization>(@"SELECT Top(200) ActivityLog.ActivityDate, ActivityLog.FinancialPartnerId, FinancialPartner.Name, ActivityLog.Id, ActivityLog.CreationDate, ActivityLog.AccountId, ((CASE WHEN CAST(ActivityLog.CreationDate AS DATE) >= CAST(GETDATE() AS DATE) THEN 0 ELSE 1 END)) AS PastCreationDate
+FROM
+ActivityLog
+INNER JOIN FinancialPartner ON FinancialPartner.Id = ActivityLog.FinancialPartnerId
+ORDER BY PastCreationDate ASC");
+
         }
 
         #endregion

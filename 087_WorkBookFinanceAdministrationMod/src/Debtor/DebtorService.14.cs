@@ -74,35 +74,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             return activityLog;
         }
 
-        public async Task<List<Shared.ServiceModel.DTO.Job.Invoices.Invoice>> Get(CommunicationInvoicesRequest request)
-        {
-            var debtor = await Db.SingleByIdAsync<FinancialPartner>(request.DebtorId);
-            if (debtor == null) throw new WorkBookServerException("Parameter {0} is not valid.".Fmt("DebtorId"));
-            await this.CheckAccessToFinance(debtor.CompanyId);
-
-            var result = await Db.SelectAsync<Shared.ServiceModel.DTO.Job.Invoices.Invoice>(Db.From<Shared.ServiceModel.DTO.Job.Invoices.Invoice>()
-                .Where(x => x.Number != null
-                && x.DebtorId == request.DebtorId
-                && x.MainInvoiceId == null
-                && x.Internal == false));
-
-            return result;
-        }
-
-
-        public async Task<IEnumerable<CommunicationVisualization>> Get(CommunicationVisualizationRequests request)
-        {
-            await this.CheckAccessToFinance();
-
-            return await Db.SelectAsync<CommunicationVisualization>(@"SELECT Top(200) ActivityLog.ActivityDate, ActivityLog.FinancialPartnerId, FinancialPartner.Name, ActivityLog.Id, ActivityLog.CreationDate, ActivityLog.AccountId, ((CASE WHEN CAST(ActivityLog.CreationDate AS DATE) >= CAST(GETDATE() AS DATE) THEN 0 ELSE 1 END)) AS PastCreationDate
-FROM
-ActivityLog
-INNER JOIN FinancialPartner ON FinancialPartner.Id = ActivityLog.FinancialPartnerId
-ORDER BY PastCreationDate ASC");
-
-        }
-
-
         public async Task<List<FinancialPartnerVisualization>> Get(DebtorsVisualizationRequest request)
         {
             SqlExpression<FinancialPartner> sqlExpression = Db.From<FinancialPartner>()

@@ -3,36 +3,38 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Data;
 using System.Linq.Expressions;
-using WorkBook.FinanceAdministration.Logic.Extensions.Account;
+// using WorkBook.FinanceAdministration.Logic.Extensions.Account; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Extensions.Finance;
-using WorkBook.RestEngine.Extensions.Settings;
+// using WorkBook.RestEngine.Extensions.Finance; (namespace held by no part)
+// using WorkBook.RestEngine.Extensions.Settings; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
-using WorkBook.RestEngine.Patching.Storage;
-using WorkBook.RestEngine.Shared.Constants;
-using WorkBook.Settings.Logic.Extensions.Jobs;
+// using WorkBook.RestEngine.Patching.Storage; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.Constants; (namespace held by no part)
+// using WorkBook.Settings.Logic.Extensions.Jobs; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.Shared.ServiceModel.Common;
-using WorkBook.Shared.ServiceModel.DTO.Common;
+// using WorkBook.Shared.ServiceModel.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Available;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Available; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.HoldingAccountExplode;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.HoldingAccountExplode; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
-using WorkBook.Shared.ServiceModel.DTO.Report.Financial;
-using WorkBook.Shared.ServiceModel.DTO.Report.Standard;
+// using WorkBook.Shared.ServiceModel.DTO.Report.Financial; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Report.Standard; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Financial;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Financial; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ARP;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ARP; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ReceivablePayable;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
+using UserSessionAccessLevel = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 {
@@ -84,7 +86,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
             // The type check uses Current. AccountType cannot change, so this is also the stored
             // type.
-            if (patchObject.Current.AccountType == AccountType.Creditor)
+            if (patchObject.Current.AccountType == (int)AccountType.Creditor)
                 throw new WorkBookServerException("Use CreditorPatchRequest to patch a creditor.");
 
             if (patchObject.Changed(x => x.Name))
@@ -126,11 +128,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             // setting a DefaultJobId forces Product. The order means a patch that both sets
             // Service and sends a job ends with the job cleared, and the supply type stays
             // Service.
-            if (patchObject.Changed(x => x.PrimarySupplyType) && patchObject.Current.PrimarySupplyType == PrimarySupplyType.Service)
+            if (patchObject.Changed(x => x.PrimarySupplyType) && patchObject.Current.PrimarySupplyType == (int)PrimarySupplyType.Service)
                 patchObject.Current.DefaultJobId = null;
 
             if (patchObject.Changed(x => x.DefaultJobId) && patchObject.Current.DefaultJobId != null)
-                patchObject.Current.PrimarySupplyType = PrimarySupplyType.Product;
+                patchObject.Current.PrimarySupplyType = (int)PrimarySupplyType.Product;
 
             // Amounts must fit a SQL decimal(18,2). For example, 12.345 has too many decimal
             // places, and a value with more than 16 digits before the point is too large.
@@ -155,7 +157,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                     ReportingGroupId      = patchObject.Current.ReportingGroupId!.Value
                 };
                 
-                await Post(validateFinancialPartnerReportingGroupRequest);
+                await Any(validateFinancialPartnerReportingGroupRequest);
 
                 if (!wasinprocess)
                     Request.ReleaseIfInProcessRequest();
@@ -294,6 +296,36 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             return await patchObject.Execute();
         }
 
+        /// <summary>
+        /// Patches an account, internal call that has no validation but a company fk is required.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        public async Task<FinancialPartner> Patch(AccountPatchRequestInternalRequest request)
+        {
+            if (!Request.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("Access denied!");
+            }
+
+            return await patchInternalRequest(new AccountPatchRequest()
+            {
+                Patch = request.Patch
+            },skipChangeRequest: true,
+            skipCompanyAccessCheck: request.SkipCompanyAccessCheck);
+        }
+
+        /// <summary>
+        /// Base method to patch accounts.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns></returns>
+        [RequiredRoleAttribute("2")]
+        public async Task<FinancialPartner> Patch(AccountPatchRequest request)
+        {
+            return await patchInternalRequest(request);
+        }
+
         public async Task<List<DebtorListJob>> Get(DebtorsJobRequest request)
         {
             // Blocked jobs are excluded unless IncludeBlocked is set.
@@ -324,7 +356,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
                 if (account == null)
                 {
-                    if (request.AccountType == AccountType.Debtor)
+                    if (request.AccountType == (int)AccountType.Debtor)
                         throw new WorkBookMessageException(GetMessage(MessageEnum.ErrorDebNotFound), MessageEnum.ErrorDebNotFound);
                     throw new WorkBookMessageException(GetMessage(MessageEnum.DirectCreInvCanNotFind_TheCreditorAccountNumber_1_Was_NotFound), MessageEnum.DirectCreInvCanNotFind_TheCreditorAccountNumber_1_Was_NotFound);
                 }
@@ -333,7 +365,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                 // and a creditor may share a number.
                 if (await Db.CountAsync<FinancialPartner>(x => x.CompanyId == request.CompanyId && x.AccountNumber == request.NewAccountNumber && x.AccountType == request.AccountType) > 0)
                 {
-                    if (request.AccountType == AccountType.Debtor)
+                    if (request.AccountType == (int)AccountType.Debtor)
                         throw new WorkBookMessageException(GetMessage(MessageEnum.ERROR_DEB_ALREADY_EXISTING), MessageEnum.ERROR_DEB_ALREADY_EXISTING);
                     // ReSharper disable once StringLiteralTypo
                     throw new WorkBookMessageException(GetMessage(MessageEnum.OpCreatorOpdaterMedlemsnrTheNewCreditorAccountNumberAlreadyExists).Replace("¤T1¤", request.NewAccountNumber), MessageEnum.OpCreatorOpdaterMedlemsnrTheNewCreditorAccountNumberAlreadyExists);
@@ -345,7 +377,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                 // stored.
                 await Db.UpdateOnlyFieldsAsync(account, x => new { x.AccountNumber }, x => x.Id == account.Id);
 
-                if (request.AccountType == AccountType.Debtor)
+                if (request.AccountType == (int)AccountType.Debtor)
                     SendToChannel(new FinanceDebtorUpdatedNotification(account, NotificationType.Update));
                 else
                     SendToChannel(new CreditorUpdatedNotification(account, NotificationType.Update));
@@ -364,7 +396,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             if (debtor == null)
                 return null;
 
-            if (debtor.ArpAccountType == AccountType.Creditor)
+            if (debtor.ArpAccountType == (int)AccountType.Creditor)
                 throw new WorkBookServerException("Account is a creditor. Validate input or use CreditorBalanceVisualizationRequest instead.");
 
             return debtor;
@@ -373,7 +405,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
         [RequiredRole(UserSessionAccessLevel.Administrator)]
         public async Task<List<AccountReceivablePayableBalanceVisualization>> Get(DebtorsBalenceRequest request)
         {
-            return await this.getAccountsReceivablePayableBalanceVisualizationAsync(request.CompanyId, request.Blocked, AccountType.Debtor);
+            return await this.getAccountsReceivablePayableBalanceVisualizationAsync(request.CompanyId, request.Blocked, (int)AccountType.Debtor);
         }
 
         [RequiredRole(UserSessionAccessLevel.Administrator)]

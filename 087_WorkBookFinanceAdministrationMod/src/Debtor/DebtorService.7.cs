@@ -10,7 +10,7 @@ using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Extensions.OrmLite;
+// using WorkBook.Shared.DataAccess.Extensions.OrmLite; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
@@ -20,10 +20,14 @@ using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ReceivablePayable;
 using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
 using WorkBook.Shared.ServiceModel.Requests.Report;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
+using AccessRightsEnum = WorkBook.Shared.Constants.Roles;
+using DocumentInsertModeEnum = WorkBook.Shared.Constants.DocumentInsertModesEnum;
+using EnumLcid = WorkBook.Shared.Constants.LanguageVersionEnum;
 
 
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor
@@ -127,7 +131,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                 if (request.IncludeInvoices.GetValueOrDefault())
                 {
                     //hente invoices
-                    var invoicelist = await Get(new FinanceDebtorReminderOperationInvoicesRequest()
+                    var invoicelist = await Any(new FinanceDebtorReminderOperationInvoicesRequest()
                     {
                         DebtorReminderId = reminderOperation.DebtorReminderId,
                         DebtorId = debtor.Id,
@@ -180,30 +184,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             }
         }
 
-        [RequiredRole(AccessRightsEnum.View)]
-        public async Task<DebtorReminderOperationInvoice> Get(FinanceDebtorReminderOperationInvoiceRequest request)
-        {
-            return await Db.SingleByIdAsync<DebtorReminderOperationInvoice>(request.Id);
-        }
 
-        [RequiredRole(AccessRightsEnum.View)]
-        public async Task<List<DebtorReminderOperationInvoice>> Get(FinanceDebtorReminderOperationInvoicesRequest request)
-        {
-
-            if (request.OperationInclude != null)
-            {
-                return await Db.SelectAsync<DebtorReminderOperationInvoice>(x =>
-                    x.DebtorReminderId == request.DebtorReminderId &&
-                    x.DebtorId == request.DebtorId &&
-                    x.OperationInclude == request.OperationInclude);
-            }
-            else
-            {
-                return await Db.SelectAsync<DebtorReminderOperationInvoice>(x =>
-                    x.DebtorReminderId == request.DebtorReminderId &&
-                    x.DebtorId == request.DebtorId);
-            }
-        }
         [RequiredRole(AccessRightsEnum.Update)]
         public async Task<DebtorReminderOperationInvoice> Post(DebtorReminderOperationInvoice request)
         {
@@ -216,7 +197,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             var po = await this.PatchObject<DebtorReminderOperationInvoice>(_userSessionProvider, request.Patch);
             await po.Execute(false);
 
-            return await Get(new FinanceDebtorReminderOperationInvoiceRequest() { Id = po.Current.Id });
+            return await Any(new FinanceDebtorReminderOperationInvoiceRequest() { Id = po.Current.Id });
         }
 
 
@@ -233,107 +214,12 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             });
         }
 
-        [RequiredRole(AccessRightsEnum.Update)]
-        public async Task<AccountReceivableTransactions> Patch(AccountReceivableTransactionInternalPatchRequest request)
-        {
-            var po = await this.PatchObject<AccountReceivableTransactions>(_userSessionProvider, request.Patch);
-
-            await CheckAccessToFinance(po.Original.CompanyId, true);
-
-            DateTime? recalculateDueDatePostings = null;
-
-            var changes = po.GetChangedFields();
-            var allowedChanges = GetFieldNames<AccountReceivableTransactions>(x => new
-            {
-                x.TransactionType,
-                x.InvoiceDueDate
-            });
-            var dis = changes.Except(allowedChanges);
-            if (dis.Any())
-            {
-                throw new InvalidOperationException($"The following fields cannot be modified directly:{System.Environment.NewLine}{dis.Join(",")}");
-            }
-
-            if (changes.Contains(nameof(AccountReceivableTransactions.InvoiceDueDate)))
-            {
-                if (po.Original.InvoiceDueDate != po.Current.InvoiceDueDate)
-                {
-                    // Date was changed
-                    recalculateDueDatePostings = po.Current.InvoiceDueDate;
-                }
-
-            }
 
 
 
-            if (recalculateDueDatePostings != null)
-            {
-                using (var sp = Db.SqlProc("ArpTransChangeDueDate", new {  @sArpTAutoId = UserSession.UserId, @lArpTId = po.Current.Id, dtInvoiceDueDate = recalculateDueDatePostings.Value ,btpPostFile = true   }))
-                {
-                    await sp.ExecuteNonQueryAsync();
-                    SendToChannel("CommunicationLogUpdated", new { Id = po.Current.Id, AccountId = po.Current.AccountId, Action = "Insert" });
-                }
-            }
-
-            if (changes.Count > 0)
-            {
-                await po.Execute(true);
-            }
-
-            return await Get(new AccountReceivableTransactionRequest() { Id = po.Current.Id });
-        }
-
-        /// <summary>
-        /// get  account receivable transaction  data 
-        /// </summary>
-        [RequiredRole(AccessRightsEnum.Update)]
-        public async Task<AccountReceivableTransactions> Get(AccountReceivableTransactionRequest request)
-        {
-            var data = await Db.SingleByIdAsync<AccountReceivableTransactions>(request.Id);
-
-            if (data != null)
-            {
-                await CheckAccessToFinance(data.CompanyId, true);
-                return data;
-            }
-
-            // Else
-            throw new WorkBookServerException("AccountReceivableTransactions does not exist");
-        }
 
 
 
-        /// <summary>
-        /// to get a single debtor reminder text data
-        /// </summary>
-        [RequiredRole(AccessRightsEnum.View)]
-        public async Task<DebtorReminderText> Get(FinanceDebtorRemindersTextRequest request)
-        {
-
-
-            var data = await Db.SingleByIdAsync<DebtorReminderText>(request.Id);
-
-            if (data != null)
-            {
-                await CheckAccessToFinance(data.CompanyId, true);
-                return data;
-            }
-
-            // Else
-            throw new WorkBookServerException("DebtorReminderText does not exist");
-        }
-
-
-        /// <summary>
-        /// get debtor reminder text datas
-        /// </summary>
-        [RequiredRole(AccessRightsEnum.Update)]
-        public async Task<List<DebtorReminderText>> Get(FinanceDebtorRemindersTextsRequest request)
-        {
-            await CheckAccessToFinance(request.CompanyId, true);
-            return await Db.SelectAsync<DebtorReminderText>(x => x.CompanyId == request.CompanyId);
-
-        }
 
 
         /// <summary>
@@ -360,7 +246,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             }
 
             await po.Execute(false);
-            return await Get(new FinanceDebtorRemindersTextRequest() { Id = po.Current.Id });
+            return await Any(new FinanceDebtorRemindersTextRequest() { Id = po.Current.Id });
         }
 
 
@@ -394,24 +280,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
 
 
-        /// <summary>
-        /// debtor reminder text data delete
-        /// </summary>
-        [RequiredRole(AccessRightsEnum.Update)]
-        public async Task<bool> Delete(DebtorReminderText request)
-        {
-            var data = await Db.SingleByIdAsync<DebtorReminderText>(request.Id);
-
-            if (data != null)
-            {
-                await CheckAccessToFinance(data.CompanyId, true);
-                await Db.DeleteByIdAsync<DebtorReminderText>(request.Id);
-                return true;
-            }
-
-            // Else
-            throw new WorkBookServerException("DebtorReminderText does not exist");
-        }
 
         /// <summary>
         /// debtor reminder text datas delete
@@ -426,95 +294,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
             return true;
 
-        }
-
-
-        /// <summary>
-        /// get  debtor reminder text visualization data
-        /// </summary>
-        [RequiredRole(AccessRightsEnum.View)]
-        public async Task<DebtorReminderTextLanguageVisulizaion> Get(FinanceDebtorRemindersTextLanguageVisulizaionRequest request)
-        {
-            var data = await Db.SingleByIdAsync<DebtorReminderTextLanguage>(request.Id);
-
-            if (data != null)
-            {
-                await CheckAccessToFinance(data.CompanyId, true);
-                var localdr = await Db.SingleByIdAsync<DebtorReminderText>(data.DebtorReminderId);
-                var language = await Db.SingleByIdAsync<Language>(data.LanguageId);
-
-                return new DebtorReminderTextLanguageVisulizaion()
-                {
-                    Id = data.Id,
-                    DebtorReminderId = data.DebtorReminderId,
-                    LanguageId = data.LanguageId,
-                    ReminderSubject = data.ReminderSubject,
-                    ReminderBody = data.ReminderBody,
-                    ReportReminderDescriptionText = data.ReportReminderDescriptionText,
-                    CompanyId = data.CompanyId,
-                    ReminderText = localdr,
-                    Language = language
-                };
-            }
-
-            throw new WorkBookServerException($"{typeof(DebtorReminderTextLanguage).Name} does not exist");
-        }
-
-        /// <summary>
-        /// to get debtor reminder text languages visualization datas
-        /// </summary>
-        [RequiredRole(AccessRightsEnum.View)]
-        public async Task<List<DebtorReminderTextLanguageVisulizaion>> Get(FinanceDebtorRemindersTextLanguagesVisulizaionRequest request)
-        {
-            await CheckAccessToFinance(request.CompanyId, true);
-            var sqr = Db.From<DebtorReminderTextLanguage>();
-            sqr.Where(x => x.CompanyId == request.CompanyId && x.DebtorReminderId == request.DebtorReminderId);
-            var locallist = await Db.SelectAsync<DebtorReminderTextLanguageVisulizaion>(sqr);
-
-            foreach (var item in locallist)
-            {
-                item.ReminderText = await Db.SingleByIdAsync<DebtorReminderText>(item.DebtorReminderId);
-                item.Language = await Db.SingleByIdAsync<Language>(item.LanguageId);
-            }
-
-            return locallist;
-        }
-
-
-        /// <summary>
-        /// update debtor reminder text language 
-        /// </summary>
-        [RequiredRole(AccessRightsEnum.Update)]
-        public async Task<DebtorReminderTextLanguage> Post(FinanceDebtorRemindersTextLanguageUpdageRequest request)
-        {
-            var reminderTextLang = await Db.SingleByIdAsync<DebtorReminderTextLanguage>(request.Id);
-
-            if (reminderTextLang == null)
-            {
-                throw new InvalidOperationException("The debtor reminder text does not exist");
-            }
-
-            await CheckAccessToFinance(reminderTextLang.CompanyId, true);
-
-            if (reminderTextLang.ReminderSubject != request.ReminderSubject)
-            {
-                reminderTextLang.ReminderSubject = request.ReminderSubject;
-            }
-
-            if (reminderTextLang.ReminderBody != request.ReminderBody)
-            {
-                reminderTextLang.ReminderBody = request.ReminderBody;
-            }
-
-            if (reminderTextLang.ReportReminderDescriptionText != request.ReportReminderDescriptionText)
-            {
-                reminderTextLang.ReportReminderDescriptionText = request.ReportReminderDescriptionText;
-            }
-
-            var po = await this.PatchObject<DebtorReminderTextLanguage>(_userSessionProvider, CreatePatchDictionary(reminderTextLang, false));
-            await po.Execute(false);
-
-            return reminderTextLang;
         }
     }
 

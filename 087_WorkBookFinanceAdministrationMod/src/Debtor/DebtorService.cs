@@ -124,36 +124,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             throw new WorkBookMessageException(GetMessage(Shared.Constants.MessageEnum.Financeadministration_Debtor_Invoicing_Email_Validation_Failed), Shared.Constants.MessageEnum.Financeadministration_Debtor_Invoicing_Email_Validation_Failed);
         }
 
-        /// <summary>
-        /// Patches an account, internal call that has no validation but a company fk is required.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns></returns>
-        public async Task<FinancialPartner> Patch(AccountPatchRequestInternalRequest request)
-        {
-            if (!Request.IsInProcessRequest())
-            {
-                throw new WorkBookServerException("Access denied!");
-            }
-
-            return await patchInternalRequest(new AccountPatchRequest()
-            {
-                Patch = request.Patch
-            },internalRequest: true,
-            skipCompanyAccessCheck: request.SkipCompanyAccessCheck);
-        }
-
-        /// <summary>
-        /// Base method to patch accounts.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns></returns>
-        [RequiredRoleAttribute("2")]
-        public async Task<FinancialPartner> Patch(AccountPatchRequest request)
-        {
-            return await patchInternalRequest(request);
-        }
-
         #region StatementOfAccounts
         [RequiredRole("2")]
         public async Task<BackgroundWorkResponse> PUT(GenerationOfStatementOfAccountReportsBackgroundRequest request)

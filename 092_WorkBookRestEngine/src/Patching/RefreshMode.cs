@@ -20,6 +20,8 @@ namespace WorkBook.RestEngine.Patching
 		// The names 048's refresh test uses: Dynamic and Changed keep the pending changes over the reloaded row, All takes the reloaded row.
 		Dynamic = KeepChanges,
 		Changed = KeepChanges,
-		All = OverwriteCurrentValues
+		All = OverwriteCurrentValues,
+		// The name 087's debtor patch uses after a change request is saved: Current is reloaded from storage.
+		CurrentFromStorage = OverwriteCurrentValues
 	}
 }

@@ -8,6 +8,9 @@ namespace WorkBook.Shared.Constants
 	{
 		OverrideExisting = 0,
 		AppendFile = 1,
-		PrependFile = 2
+		PrependFile = 2,
+		// The mode 087's debtor reminder mail saves its body with (DocumentInsertModeEnum.Latest, DebtorService.7): the stored
+		// body becomes the upload, i.e. overwritten.
+		Latest = OverrideExisting
 	}
 }

@@ -5,6 +5,9 @@ namespace WorkBook.Shared.Constants
 	/// </summary>
 	public enum LanguageVersionEnum
 	{
-		English = 1033
+		English = 1033,
+		// The default language of 087's debtor reminder mails (EnumLcid.UK, DebtorService.7): the FennoRel copy of the same
+		// send (FennoRel DebtorService.2) defaults to 1033.
+		UK = English
 	}
 }

@@ -23,5 +23,9 @@ namespace WorkBook.Shared.Constants
 		public const string All = "All";
 		// The finance user of 087's journal list (RequiredRole(WBRolesEnum.FinanceUser)): the finance role.
 		public const string FinanceUser = Finance;
+		// The view and update rights of 087's debtor reminder handlers (RequiredRole(AccessRightsEnum.View / Update),
+		// DebtorService.7): the finance role, which the built reminder handlers (DebtorService.6) carry.
+		public const string View = Finance;
+		public const string Update = Finance;
 	}
 }
