@@ -299,5 +299,126 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
 			return await getDebtorInvoiceManagementsByIds(request.InvoiceIds);
 		}
+
+		/// <summary>
+		/// Changes watermark for selected invoice ids.
+		/// </summary>
+		public async Task<List<DebtorInvoiceManagement>> Post(DebtorInvoiceManagementChangeWatermarkRequest request)
+		{
+			if (request.InvoiceIds == null || request.InvoiceIds.Count == 0)
+			{
+				return new List<DebtorInvoiceManagement>();
+			}
+
+			int? watermarkId = request.NewWatermarkId != 0 ? request.NewWatermarkId : null;
+
+			if(watermarkId != null && !await ServiceStackHacks.ExistsAsync(Db, Db.From<ReportWatermark>().Where(x => x.Id == request.NewWatermarkId)))
+			{
+				throw MessageException(MessageEnum.FinanceAdministration_NoCompanyForUser);
+			}
+
+			request.InvoiceIds = await filterInvoiceIds(request.InvoiceIds, request.Scope, false, false);
+
+			await Db.WBUpdateOnlyAsync(
+				new Invoice
+				{
+					ReportWatermarkId = watermarkId
+				},
+				x => new
+				{
+					x.ReportWatermarkId
+				},
+				Db.From<Invoice>().WBIn(x => x.Id, request.InvoiceIds),
+				true);
+
+			SendToChannel("InvoiceManagementUpdated", new { Data = request.InvoiceIds, Action = "Update"});
+
+			return await getDebtorInvoiceManagementsByIds(request.InvoiceIds);
+		}
+
+		/// <summary>
+		/// Sets or clears the electronic transfer status for selected invoice ids.
+		/// </summary>
+		public async Task<List<DebtorInvoiceManagement>> Post(AccountInvoiceElectronicStatusRequest request)
+		{
+			if(request.InvoiceIds == null || request.InvoiceIds.Count == 0)
+			{
+				return new List<DebtorInvoiceManagement>();
+			}
+
+			request.InvoiceIds = await filterInvoiceIds(request.InvoiceIds, request.Scope, true, true);
+
+			if (!request.ElectronicFileFlag)
+			{
+				if (await _pageroInvoiceManagementLogic.IncludesPageroInvoice(request.InvoiceIds.ToWBHashSet()))
+				{
+					throw new ArgumentException(GetMessage(MessageEnum.FinanceAdministration_E_Invoice_Pagero_Sent));
+				}
+			}
+
+			await CreateTransactionAsync(async () =>
+			{
+				await Db.WBUpdateOnlyAsync(
+				new Invoice
+				{
+					eTransferDate = (!request.ElectronicFileFlag ? null : DateTime.UtcNow),
+					eTransferResId = (!request.ElectronicFileFlag ? null : UserSession.UserId)
+				},
+				x => new
+				{
+					x.eTransferDate,
+					x.eTransferResId
+				},
+				Db.From<Invoice>().WBIn(x => x.Id, request.InvoiceIds),
+				false);
+			});
+
+			return await getDebtorInvoiceManagementsByIds(request.InvoiceIds);
+		}
+
+		/// <summary>
+		/// Create electronic files
+		/// </summary>
+		public async Task<List<ElectronicInvoice>> Post(AccountInvoiceElectronicFilesRequest request)
+		{
+			var result = new List<ElectronicInvoice>();
+
+			if(request == null || request.Ids == null || request.Ids.Count == 0)
+			{
+				return null;
+			}
+
+			var ids = await filterInvoiceIds(request.Ids, null, true, false);
+
+			var qry = Db.From<DebtorInvoiceManagement>().WBIn(x => x.Id, ids)
+				.GroupBy(x => x.CompanyId).Select(x => x.CompanyId);
+
+			if ((await Db.WBSelectAsync(qry)).Count() != 1)
+			{
+				throw new WorkBookServerException("Company does not match all provided Ids");
+			}
+
+			foreach(var InvoiceId in ids)
+			{
+				using (var sp = Db.SqlProc("xml_invoice", new { Auth = UserSession.UserId, request.CompanyId, InvoiceId }))
+				{
+					var tmpFileName = sp.AddParam("XML_File", direction: System.Data.ParameterDirection.Output, dbType: System.Data.DbType.String);
+					var tmpFileNo = sp.AddParam("XML_File_No", direction: System.Data.ParameterDirection.Output, dbType: System.Data.DbType.Int32);
+
+					await sp.ExecuteNonQueryAsync();
+
+					var item = new ElectronicInvoice
+					{
+						Id = InvoiceId,
+						FileName = Convert.ToString(tmpFileName.Value),
+						XMLId = Convert.ToInt32(tmpFileNo.Value)
+					};
+
+					result.Add(item);
+				}
+			}
+
+			return result;
+		}
 	}
 }
