@@ -1,11 +1,11 @@
-using Microsoft.ApplicationBlocks.Data;
+// using Microsoft.ApplicationBlocks.Data; (namespace held by no part)
 using ServiceStack;
 using WorkBook.Jobs.BusinessModel;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.DTO.System.Messages;
+// using WorkBook.Shared.ServiceModel.DTO.System.Messages; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Jobs.Misc.Import.SOJ;
+// using WorkBook.Jobs.Misc.Import.SOJ; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.Configuration;
@@ -17,7 +17,7 @@ using WorkBook.Jobs.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.DTO.Core.PriceQuotes;
+// using WorkBook.Shared.ServiceModel.DTO.Core.PriceQuotes; (namespace held by no part)
 
 namespace WorkBook.Jobs.Logic;
 

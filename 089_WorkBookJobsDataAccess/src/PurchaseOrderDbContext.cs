@@ -5,8 +5,8 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Purchase;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.DTO.Purchase;
-using WorkBook.Shared.ServiceModel.Requests.Job.Purchase;
+// using WorkBook.Shared.ServiceModel.DTO.Purchase; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Purchase; (namespace held by no part)
 using ServiceStack.OrmLite;
 using Pqdb = WorkBook.Shared.ServiceModel.DTO.Job.PriceQuoteDB.DTO;
 
@@ -34,7 +34,7 @@ public class PurchaseOrderDbContext : IPurchaseOrderDbContext
     /// Returns budget totals from locked price quotes, grouped by component variance category.
     /// ActualAmount is always 0 here so the rows fit the same tuple as purchase order spends.
     /// </summary>
-    public async Task<List<(int VarianceId, decimal ActualAmount, decimal BudgetAmount)>> GetPriceQuoteBudgets(int pqIncludeCompVar, int jobId)
+    public async Task<List<(int quoteId, decimal budgetCostCurrency, decimal budgetSaleCurrency)>> GetPriceQuoteBudgets(int pqIncludeCompVar, int jobId)
     {
         SqlExpression<Pqdb.Price> qx = _dbConnector.Db
             .From<Pqdb.Price>(TableAlias.None)
@@ -42,9 +42,9 @@ public class PurchaseOrderDbContext : IPurchaseOrderDbContext
             .Join<Pqdb.Price, Pqdb.PriceComponent>((p, pc) => pc.PriceId == p.Id && pc.IncludeCompVariance == pqIncludeCompVar)
             .Join<Pqdb.PriceComponent, Component>((pc, c) => c.Id == pc.CompId)
             .Join<Pqdb.PriceComponent, Pqdb.PriceComponentDetail>((pc, pcd) => pcd.PriceCompId == pc.Id)
-            .Where((p, j, pc, c, pcd) => j.Id == jobId && p.IsLocked == true && pc.IncludeCompVariance == pqIncludeCompVar)
-            .GroupBy((p, j, pc, c, pcd) => new { c.VarianceCategory })
-            .Select((p, j, pc, c, pcd) => new
+            .Where<Pqdb.Price, Job, Pqdb.PriceComponent, Component, Pqdb.PriceComponentDetail>((p, j, pc, c, pcd) => j.Id == jobId && p.IsLocked == true && pc.IncludeCompVariance == pqIncludeCompVar)
+            .GroupBy<Pqdb.Price, Job, Pqdb.PriceComponent, Component, Pqdb.PriceComponentDetail>((p, j, pc, c, pcd) => new { c.VarianceCategory })
+            .Select<Pqdb.Price, Job, Pqdb.PriceComponent, Component, Pqdb.PriceComponentDetail>((p, j, pc, c, pcd) => new
             {
                 c.VarianceCategory,
                 BudgetAmount = Sql.Sum(pcd.UnitCost * pcd.Qty),
@@ -60,7 +60,7 @@ public class PurchaseOrderDbContext : IPurchaseOrderDbContext
     /// Only accruals of the given purchase order are counted, and only when that order is locked
     /// and belongs to the job. Otherwise the list is empty.
     /// </summary>
-    public async Task<List<(int VarianceId, decimal ActualAmount, decimal BudgetAmount)>> GetPurchaseOrderSpends(int purchaseOrderId, int jobId)
+    public async Task<List<(int purchaseOrderlineId, decimal invoiceAmountCost, decimal invoiceAmountPrice)>> GetPurchaseOrderSpends(int purchaseOrderId, int jobId)
     {
         var query = _dbConnector.Db
             .From<PurchaseJobAccrual>()

@@ -538,6 +538,9 @@ public enum PurchaseOrderStatus
     Ordered = 70,
     Settled = 80,
     Cancelled = 90,
+    // The last status in which an order may be edited (074's purchase order patch refuses edits above it; the
+    // Status member documents status 10 as the only editable one).
+    Authorized = UnderPreparation,
     // Members the callers use that had no line here; each with a value of its own.
     Closed = 91,
     Finished = 92,

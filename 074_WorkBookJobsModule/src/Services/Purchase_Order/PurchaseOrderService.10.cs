@@ -4,12 +4,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Conversation.Logic;
-using WorkBook.Jobs.Logic.PurchaseOrders.Models;
+// using WorkBook.Conversation.Logic; (namespace held by no part)
+// using WorkBook.Jobs.Logic.PurchaseOrders.Models; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Settings.ServiceModel.Responses;
+// using WorkBook.Settings.ServiceModel.Responses; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Query;
+// using WorkBook.Shared.DataAccess.Query; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
@@ -20,8 +20,8 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.JobReports;
-using WorkBook.Shared.ServiceModel.DTO.Job.JobRequisition;
+// using WorkBook.Shared.ServiceModel.DTO.Job.JobReports; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.JobRequisition; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
@@ -32,11 +32,11 @@ using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
-using WorkBook.Shared.ServiceModel.Requests.Job.JobPrice;
-using WorkBook.Shared.ServiceModel.Requests.Job.JobReports;
+// using WorkBook.Shared.ServiceModel.Requests.Job.JobPrice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.JobReports; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.Requests.Settlements;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Shared.ServiceModel.Requests.Settlements; (namespace held by no part)
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services.Purchase_Order;
 
@@ -480,4 +480,61 @@ public partial class PurchaseOrderService : WorkBookService
     }
 
     #endregion
+
+    // Moved unchanged from PurchaseOrderService.4.cs: the status change routes call the internal status handler above.
+    /// <summary>
+    /// Changes the status of a purchase order and returns the updated purchase order
+    /// </summary>
+    /// <param name="request"></param>
+    /// <returns></returns>
+    [RequiredRole("3")]
+    public async Task<DTO.PurchaseOrder> Post(PurchaseOrderStatusRequest request)
+    {
+        // The public status change always passes IsCallaNoPurchaseOrder false. The internal
+        // request does the work.
+        return await RunInProcessAsync(async () =>
+        {
+            return await Post(new PurchaseOrderInternalStatusRequest()
+            {
+                IsCallaNoPurchaseOrder = false,
+                StatusRequest = request
+            });
+        });
+    }
+
+    /// <summary>
+    /// Batch status change. Every id is checked against the jobs visible to the caller before any
+    /// status is changed, so one unknown id aborts the whole batch with nothing updated.
+    /// </summary>
+    [RequiredRole("3")]
+    public async Task<List<DTO.PurchaseOrder>> Post(PurchaseOrderStatusRequest[] requests)
+    {
+        var purchaseOrders = new List<DTO.PurchaseOrder>();
+
+        var companyJobIdsSqlExpression = await ResolveAsync<SqlExpression<Job.Job>>(new JobSqlExpressionRequest());
+        _ = companyJobIdsSqlExpression.Join<Job.Job, DTO.PurchaseOrder>((j, po) => j.Id == po.JobId);
+        // Only purchase order ids that come from the requests and sit on visible jobs are
+        // selected. Despite the variable name, the list holds purchase order ids.
+        companyJobIdsSqlExpression.WBIn<Job.Job, DTO.PurchaseOrder>(po => po.Id, requests.Select(x => x.Id));
+        companyJobIdsSqlExpression.Select<DTO.PurchaseOrder>(x => x.Id);
+        List<int> companyJobIds = await Db.WBSelectAsync<Job.Job, int>(companyJobIdsSqlExpression);
+
+        foreach (var request in requests)
+        {
+            if (!companyJobIds.Contains(request.Id))
+            {
+                throw MessageException(MessageEnum.RelatedPurchaseOrderErrorMsg1);
+            }
+        }
+
+
+        // Updates run one at a time in request order. A duplicate id passes the check above and is
+        // updated twice.
+        foreach (var request in requests)
+        {
+            purchaseOrders.Add(await Post(request));
+        }
+
+        return purchaseOrders;
+    }
 }

@@ -9,29 +9,30 @@ using System;
 using Microsoft.Data.SqlClient;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.E;
+// using WorkBook.Shared.DataAccess.E; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
-using WorkBook.Shared.ServiceModel.DTO.Integration.SAP.RFC;
+// using WorkBook.Shared.ServiceModel.DTO.Integration.SAP.RFC; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.Supplier;
+using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Supplier; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Core;
-using WorkBook.Shared.ServiceModel.Requests.dbo;
-using WorkBook.Shared.ServiceModel.Requests.Integrations.SAP.RFC;
+// using WorkBook.Shared.ServiceModel.Requests.dbo; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Integrations.SAP.RFC; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.PODocuments;
-using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrderItemAdjustmentTemplates;
+// using WorkBook.Shared.ServiceModel.Requests.Job.PODocuments; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrderItemAdjustmentTemplates; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.Requests.Job.Supplier;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Supplier; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses;
 using WorkBook.Shared.ServiceModel.Responses.Core;
-using WorkBook.Shared.ServiceModel.Responses.dbo;
-using WorkBook.Shared.ServiceModel.Responses.Logistics;
-using WorkBook.Shared.ServiceModel.Responses.CallaNo.AccountBilling;
-using WorkBook.Shared.ServiceModel.Responses.Job;
+// using WorkBook.Shared.ServiceModel.Responses.dbo; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Logistics; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.CallaNo.AccountBilling; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services.Purchase_Order
 {

@@ -6,37 +6,37 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Settings.DataAccess;
-using WorkBook.Shared.ConfigurationModel.Patching;
+// using WorkBook.Shared.ConfigurationModel.Patching; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.DTO.AI;
+// using WorkBook.Shared.ServiceModel.DTO.AI; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Core.Jobs;
-using WorkBook.Shared.ServiceModel.DTO.Core.MasterData;
-using WorkBook.Shared.ServiceModel.DTO.Core.Media;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Jobs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.MasterData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Media; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.Equipment;
+// using WorkBook.Shared.ServiceModel.DTO.Equipment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.PriceQuotes;
+// using WorkBook.Shared.ServiceModel.DTO.Job.PriceQuotes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.DTO.Job.ProjectSummary;
+// using WorkBook.Shared.ServiceModel.DTO.Job.ProjectSummary; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Interfaces;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
-using WorkBook.Shared.ServiceModel.Requests.Core.Jobs;
-using WorkBook.Shared.ServiceModel.Requests.Core.MasterData;
-using WorkBook.Shared.ServiceModel.Requests.Core.Media;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Jobs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.MasterData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Media; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.Equipment;
+// using WorkBook.Shared.ServiceModel.Requests.Equipment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuotes;
+// using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuotes; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.Requests.Job.ProjectSummary;
+// using WorkBook.Shared.ServiceModel.Requests.Job.ProjectSummary; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Task;
@@ -97,12 +97,12 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
             {
                 // DeliveryCompleted may only be set from Approved upward, and never on a cancelled
                 // order.
-                if (currentObj.Original.Status < (int)PurchaseOrder.StateEnum.Approved || currentObj.Original.Status == (int)PurchaseOrder.StateEnum.Cancelled)
+                if (currentObj.Original.Status < (int)PurchaseOrderStatus.Approved || currentObj.Original.Status == (int)PurchaseOrderStatus.Cancelled)
                 {
                     throw new WorkBookMessageException(GetMessage(MessageEnum.OnlyApprovedOrDeliveredPurchaseOrdersCanSetDeliveryCompleted));
                 }
             }
-            else if (currentObj.Original.Status > (int)PurchaseOrder.StateEnum.Authorized)
+            else if (currentObj.Original.Status > (int)PurchaseOrderStatus.Authorized)
             {
                 throw new WorkBookMessageException(GetMessage(MessageEnum.CannotMakeChangesToApprovedPurchaseOrder));
             }
@@ -220,7 +220,7 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
                     // Matches a rate row from the job company's currency to the order currency
                     // whose FromDate..ToDate range contains lookupDate; with no matching row the
                     // edit is rejected below, so an order cannot be saved without a rate.
-                    CurrencyRateLookup currencyRate = await Db.SingleAsync(sql);
+                    CurrencyRateLookup currencyRate = await Db.SingleAsync<CurrencyRateLookup>(sql);
 
                     if (currencyRate != null)
                     {
@@ -316,7 +316,7 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
 
                     // A supplier whose approval was finally or temporarily rejected cannot take
                     // new cost.
-                    var isTerminated = await Db.ExistsAsync<ResourceRequiredApproval>(rra => rra.Id == currentObj.Current.VendorResourceId && (rra.ApprovalStatus == (int)ResourceRequiredApproval.ApprovalStatusEnum.FinalReject || rra.ApprovalStatus == (int)ResourceRequiredApproval.ApprovalStatusEnum.TemporaryReject));
+                    var isTerminated = await Db.ExistsAsync<ResourceRequiredApproval>(rra => rra.Id == currentObj.Current.VendorResourceId && (rra.ApprovalStatus == (int)ApprovalStatusEnum.FinalReject || rra.ApprovalStatus == (int)ApprovalStatusEnum.TemporaryReject));
 
                     if (isTerminated)
                     {
@@ -327,7 +327,7 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
                     // error.
                     switch (resourceData.TypeId)
                     {
-                        case (int)WorkBook.Shared.Constants.Resource.ResourceTypeEnum.Customer:
+                        case (int)WorkBook.Shared.Constants.ResourceTypeEnum.Customer:
                             CustomerRequest request3 = new CustomerRequest();
                             request3.Id = currentObj.Current.VendorResourceId.Value;
                             var customerData = await ResolveAsync<Customer>(request3);
@@ -338,7 +338,7 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
 
                             break;
 
-                        case (int)WorkBook.Shared.Constants.Resource.ResourceTypeEnum.Supplier:
+                        case (int)WorkBook.Shared.Constants.ResourceTypeEnum.Supplier:
 
                             var supplier = await Db.SingleByIdAsync<Supplier>(currentObj.Current.VendorResourceId ?? 0);
                             if (supplier == null)

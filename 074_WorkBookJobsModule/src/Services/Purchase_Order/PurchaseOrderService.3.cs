@@ -232,7 +232,7 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
                     // is never given a vendor that fails the checks new orders must pass.
                     po.Current.VendorResourceId = null;
                     po.Current.VendorAddressLabel = null;
-                    if (await Db.ExistsAsync<Resource>(x => x.Id == sourcePO.VendorResourceId && x.Active && (x.TypeId == ResourceType.Supplier || x.TypeId == ResourceType.Company && x.UsedAsSupplier)))
+                    if (await Db.ExistsAsync<Resource>(x => x.Id == sourcePO.VendorResourceId && x.Active && (x.TypeId == ResourceTypeEnum.Supplier || x.TypeId == ResourceTypeEnum.Company && x.UsedAsSupplier)))
                     {
                         po.Current.VendorResourceId = sourcePO.VendorResourceId;
                         po.Current.VendorAddressLabel = sourcePO.VendorAddressLabel;
@@ -285,7 +285,7 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
             if (request.VendorResourceId.HasValue)
             {
                 if (!await Db.ExistsAsync<Resource>(r => r.Id == request.VendorResourceId
-                                           && (r.TypeId == ResourceType.Supplier || (r.TypeId == ResourceType.Company && r.UsedAsSupplier))))
+                                           && (r.TypeId == ResourceTypeEnum.Supplier || (r.TypeId == ResourceTypeEnum.Company && r.UsedAsSupplier))))
                 {
                     throw MessageException(MessageEnum.NotValidVendorResource_65810);
                 }

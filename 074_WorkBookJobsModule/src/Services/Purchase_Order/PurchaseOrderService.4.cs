@@ -5,44 +5,45 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Core;
+// using WorkBook.Shared.Constants.Core; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.SubJobs;
-using WorkBook.Shared.ServiceModel.DTO.Job.VendorResources;
+// using WorkBook.Shared.ServiceModel.DTO.Job.SubJobs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.VendorResources; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.CostingCodes;
-using WorkBook.Shared.ServiceModel.DTO.Settings.VATCode;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.VATCode; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.Job.Activities;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Activities; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.LaborCostTracking;
+// using WorkBook.Shared.ServiceModel.Requests.Job.LaborCostTracking; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.Requests.Job.SubJobs;
+// using WorkBook.Shared.ServiceModel.Requests.Job.SubJobs; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using DTO = WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
+using SubRole = WorkBook.Shared.Constants.Roles;
 using WorkBook.Shared.ServiceModel.Requests;
-using WorkBook.Shared.ServiceModel.DTO.Settings.AccountCodeGroup;
-using WorkBook.Shared.ServiceModel.DTO.Settings.AccountCode;
-using WorkBook.Shared.ServiceModel.DTO.Job.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Analytics.Measurements;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Lookup;
-using WorkBook.Shared.ServiceModel.DTO.Settings.BusinessUnitDisbursement;
-using WorkBook.Shared.ServiceModel.DTO.Settings.PurchaseOrderLinkedItem;
-using WorkBook.Shared.ServiceModel.DTO.Settings.SubJobCodeGroup;
-using WorkBook.Shared.ServiceModel.Requests.Purchase_Order;
-using WorkBook.Jobs.Logic.Analytics.Measurements;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.AccountCodeGroup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.AccountCode; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Activities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Analytics.Measurements; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Lookup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.BusinessUnitDisbursement; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.PurchaseOrderLinkedItem; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.SubJobCodeGroup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Purchase_Order; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Analytics.Measurements; (namespace held by no part)
 using WorkBook.Jobs.Logic;
-using WorkBook.Jobs.Logic.Helpers.ResourceLogic;
+// using WorkBook.Jobs.Logic.Helpers.ResourceLogic; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Jobs.Logic.Helpers;
+// using WorkBook.Jobs.Logic.Helpers; (namespace held by no part)
 using WorkBook.Settings.Logic.CostingCodes;
-using WorkBook.Shared.ServiceModel.DTO.BookKeeping.LeadTimeLevel;
+// using WorkBook.Shared.ServiceModel.DTO.BookKeeping.LeadTimeLevel; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services.Purchase_Order;
 
@@ -67,7 +68,7 @@ public partial class PurchaseOrderService : WorkBookService
                 IsCopyLinksAllowed = request.IsCopyLinksAllowed,
                 IsCallaNoPurchaseOrderRevision = false
             };
-            return await Put(internalRequest);
+            return await Post(internalRequest);
         });
     }
 
@@ -176,26 +177,6 @@ public partial class PurchaseOrderService : WorkBookService
     }
 
     /// <summary>
-    /// Changes the status of a purchase order and returns the updated purchase order
-    /// </summary>
-    /// <param name="request"></param>
-    /// <returns></returns>
-    [RequiredRole("3")]
-    public async Task<DTO.PurchaseOrder> Post(PurchaseOrderStatusRequest request)
-    {
-        // The public status change always passes IsCallaNoPurchaseOrder false. The internal
-        // request does the work.
-        return await RunInProcessAsync(async () =>
-        {
-            return await Post(new PurchaseOrderInternalStatusRequest()
-            {
-                IsCallaNoPurchaseOrder = false,
-                StatusRequest = request
-            });
-        });
-    }
-
-    /// <summary>
     /// Internal-only endpoint: callers outside the process are rejected before any overspend lookup
     /// runs.
     /// </summary>
@@ -228,7 +209,7 @@ public partial class PurchaseOrderService : WorkBookService
             throw new WorkBookMessageException("Invalid purchase order ID");
         }
 
-        if (await Db.SingleByIdAsync<Job.Job>(po.JobId) == null)
+        if (await Db.SingleByIdAsync<Job>(po.JobId) == null)
         {
             throw new WorkBookMessageException("Invalid job ID");
         }
@@ -350,53 +331,17 @@ public partial class PurchaseOrderService : WorkBookService
     }
 
     /// <summary>
-    /// Batch status change. Every id is checked against the jobs visible to the caller before any
-    /// status is changed, so one unknown id aborts the whole batch with nothing updated.
-    /// </summary>
-    [RequiredRole("3")]
-    public async Task<List<DTO.PurchaseOrder>> Post(PurchaseOrderStatusRequest[] requests)
-    {
-        var purchaseOrders = new List<DTO.PurchaseOrder>();
-
-        var companyJobIdsSqlExpression = await ResolveAsync<SqlExpression<Job.Job>>(new JobSqlExpressionRequest());
-        _ = companyJobIdsSqlExpression.Join<Job.Job, DTO.PurchaseOrder>((j, po) => j.Id == po.JobId);
-        // Only purchase order ids that come from the requests and sit on visible jobs are
-        // selected. Despite the variable name, the list holds purchase order ids.
-        companyJobIdsSqlExpression.WBIn<Job.Job, DTO.PurchaseOrder>(po => po.Id, requests.Select(x => x.Id));
-        companyJobIdsSqlExpression.Select<DTO.PurchaseOrder>(x => x.Id);
-        List<int> companyJobIds = await Db.WBSelectAsync<Job.Job, int>(companyJobIdsSqlExpression);
-
-        foreach (var request in requests)
-        {
-            if (!companyJobIds.Contains(request.Id))
-            {
-                throw MessageException(MessageEnum.RelatedPurchaseOrderErrorMsg1);
-            }
-        }
-
-
-        // Updates run one at a time in request order. A duplicate id passes the check above and is
-        // updated twice.
-        foreach (var request in requests)
-        {
-            purchaseOrders.Add(await Post(request));
-        }
-
-        return purchaseOrders;
-    }
-
-    /// <summary>
     /// Fetches all ResponsibleIds for existing Purchase Orders for a company
     /// </summary>
     /// <param name="request"></param>
     /// <returns></returns>
     public async Task<List<int>> Get(PurchaseOrderResponsibles request)
     {
-        var sqlExpression = await ResolveAsync<SqlExpression<Job.Job>>(new JobSqlExpressionRequest());
+        var sqlExpression = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
 
         // The company filter defaults to the session company when CompanyId is null. DISTINCT
         // returns each responsible employee once.
-        sqlExpression.Join<Job.Job, DTO.PurchaseOrder>((j, p) => j.Id == p.JobId && j.CompanyId == (request.CompanyId ?? UserSession.CompanyId));
+        sqlExpression.Join<Job, DTO.PurchaseOrder>((j, p) => j.Id == p.JobId && j.CompanyId == (request.CompanyId ?? UserSession.CompanyId));
 
         sqlExpression.UnsafeSelect($"DISTINCT({sqlExpression.Column<DTO.PurchaseOrder>(x => x.ResponsibleEmployeeId, true)})");
 
@@ -411,8 +356,8 @@ public partial class PurchaseOrderService : WorkBookService
     public async Task<List<int>> Get(PurchaseOrderProjectManagers request)
     {
 
-        SqlExpression<Job.Job> sqlExpression = await ResolveAsync<SqlExpression<Job.Job>>(new JobSqlExpressionRequest());
-        _ = sqlExpression.Join<Job.Job, DTO.PurchaseOrder>((j, p) => j.Id == p.JobId && j.CompanyId == (request.CompanyId ?? UserSession.CompanyId));
+        SqlExpression<Job> sqlExpression = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+        _ = sqlExpression.Join<Job, DTO.PurchaseOrder>((j, p) => j.Id == p.JobId && j.CompanyId == (request.CompanyId ?? UserSession.CompanyId));
         // The column name is raw SQL and must match the joined tables. DISTINCT returns each
         // project manager once.
         sqlExpression.UnsafeSelect($"DISTINCT(JobAnsvarID)");
@@ -428,9 +373,9 @@ public partial class PurchaseOrderService : WorkBookService
     public async Task<List<int>> Get(PurchaseOrderSuppliers request)
     {
 
-        var sqlExpression = await ResolveAsync<SqlExpression<Job.Job>>(new JobSqlExpressionRequest());
+        var sqlExpression = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
 
-        _ = sqlExpression.Join<Job.Job, DTO.PurchaseOrder>((j, p) => j.Id == p.JobId && j.CompanyId == (request.CompanyId ?? UserSession.CompanyId));
+        _ = sqlExpression.Join<Job, DTO.PurchaseOrder>((j, p) => j.Id == p.JobId && j.CompanyId == (request.CompanyId ?? UserSession.CompanyId));
         // Orders without a supplier are excluded, so no null ends up in the int list.
         sqlExpression.Where<DTO.PurchaseOrder>(x => x.VendorResourceId != null);
         sqlExpression.UnsafeSelect($"DISTINCT(JobReq.VendResId)");

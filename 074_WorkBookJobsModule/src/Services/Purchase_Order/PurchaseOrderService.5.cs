@@ -19,7 +19,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Expenditure;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders.Virtual;
+// using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders.Virtual; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Core;

@@ -10,57 +10,57 @@ using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.Media.Enums;
-using WorkBook.Shared.ServiceModel.DTO.Jobs;
+// using WorkBook.Shared.Media.Enums; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Jobs; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.DTO.Laborcost;
+// using WorkBook.Shared.ServiceModel.DTO.Laborcost; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Jobs.Purchase_Order;
+// using WorkBook.Shared.ServiceModel.DTO.Jobs.Purchase_Order; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.Requests.Job.Line_Item.Custom_Values;
-using WorkBook.Shared.ServiceModel.Requests.Job.Line_Items;
-using WorkBook.Shared.ServiceModel.Requests.Job.Line_Item.External_Data;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Line_Item.Custom_Values; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Line_Items; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Line_Item.External_Data; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Report;
 using WorkBook.Shared.ServiceModel.Requests.Scheduling;
-using WorkBook.Shared.ServiceModel.Requests.Security.Approvals;
+// using WorkBook.Shared.ServiceModel.Requests.Security.Approvals; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.Estimates;
-using WorkBook.Shared.ServiceModel.Requests.Scheduling.Activities;
-using WorkBook.Shared.ServiceModel.Responses.Jobs;
-using WorkBook.Shared.ServiceModel.ServiceExtensions;
-using WorkBook.Shared.Utility.Mail;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Estimates; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Scheduling.Activities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Jobs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ServiceExtensions; (namespace held by no part)
+// using WorkBook.Shared.Utility.Mail; (namespace held by no part)
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using WorkBook.AI.Interfaces;
-using WorkBook.AI.Interfaces.DTOs;
-using WorkBook.Conversation.BusinessModel.Cache;
-using WorkBook.Conversation.BusinessModel.Extensions.Core.ExtensionMethods.ConversationExtensions.Part;
-using WorkBook.Conversation.BusinessModel.Extensions.Core.ExtensionMethods.UserExtensions.Part;
-using WorkBook.Conversation.BusinessModel.Extensions.Module.Extensions.MailExtensions;
-using WorkBook.Conversation.Module.Service.QueryRequests;
-using WorkBook.Conversation.ServiceModel.DTO.Conversation;
+// using WorkBook.AI.Interfaces.DTOs; (namespace held by no part)
+// using WorkBook.Conversation.BusinessModel.Cache; (namespace held by no part)
+// using WorkBook.Conversation.BusinessModel.Extensions.Core.ExtensionMethods.ConversationExtensions.Part; (namespace held by no part)
+// using WorkBook.Conversation.BusinessModel.Extensions.Core.ExtensionMethods.UserExtensions.Part; (namespace held by no part)
+// using WorkBook.Conversation.BusinessModel.Extensions.Module.Extensions.MailExtensions; (namespace held by no part)
+// using WorkBook.Conversation.Module.Service.QueryRequests; (namespace held by no part)
+// using WorkBook.Conversation.ServiceModel.DTO.Conversation; (namespace held by no part)
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
-using WorkBook.Jobs.Module.Extensions;
-using WorkBook.Jobs.Module.Services.Dimensions;
+// using WorkBook.Jobs.Module.Extensions; (namespace held by no part)
+// using WorkBook.Jobs.Module.Services.Dimensions; (namespace held by no part)
 using WorkBook.RestEngine.Shared;
 using WorkBook.Settings.BusinessModel;
 using WorkBook.Settings.Logic;
-using WorkBook.Settings.Logic.Cache;
+// using WorkBook.Settings.Logic.Cache; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Scheduling;
-using WorkBook.Shared.ServiceModel.DTO.Security.Role;
-using WorkBook.Shared.ServiceModel.Requests.Core.LineCostTracking;
+// using WorkBook.Shared.ServiceModel.DTO.Security.Role; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.LineCostTracking; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Expenditure;
-using WorkBook.Shared.ServiceModel.Requests.Job.LaborCost;
-using WorkBook.Shared.ServiceModel.Requests.Job.Line_Item.Options;
-using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders.CAPEX;
+// using WorkBook.Shared.ServiceModel.Requests.Job.LaborCost; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Line_Item.Options; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders.CAPEX; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
 namespace WorkBook.Jobs.Module.Services.Purchase_Order;
 
@@ -82,7 +82,7 @@ public partial class PurchaseOrderService : WorkBookService
 	    
 	    jobC.Join<Job>((comp, j) => j.CompanyId == comp.Id);
 		jobC.WBIn<Company, Job>(x => x.Id, purchaseOrderJobLookup.Select(x => x.Key));
-		jobC.Select((comp, j) => new { JobId = j.Id, CurrencyTableId = comp.CurrencyTableID, CurrencyId = comp.CurrencyID });
+		jobC.Select<Company, Job>((comp, j) => new { JobId = j.Id, CurrencyTableId = comp.CurrencyTableID, CurrencyId = comp.CurrencyID });
 		
 		// The tuple is read as (JobId, CurrencyTableId, CurrencyId), matching the order of the
 		// projection above.

@@ -4,8 +4,8 @@ using System.Linq;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Threading.Tasks;
-using WorkBook.Job.Module.Services.Job;
-using WorkBook.Job.Module.Services.RequestPolicy;
+// using WorkBook.Job.Module.Services.Job; (namespace held by no part)
+// using WorkBook.Job.Module.Services.RequestPolicy; (namespace held by no part)
 using WorkBook.RestEngine.Exceptions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Requests;
@@ -14,38 +14,38 @@ using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Jobs.Logic;
 
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Conversation.Module.Services.Conversation;
+// using WorkBook.Conversation.Module.Services.Conversation; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
-using WorkBook.Job.Module.Services.Factory;
-using WorkBook.RestEngine.Filters.Request;
+// using WorkBook.Job.Module.Services.Factory; (namespace held by no part)
+// using WorkBook.RestEngine.Filters.Request; (namespace held by no part)
 using System.Data;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Jobs.Logic.DTO.Job;
+// using WorkBook.Jobs.Logic.DTO.Job; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.RestEngine.Filters.Response;
+// using WorkBook.RestEngine.Filters.Response; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Jobs.BusinessModel;
 using System.Dynamic;
 using Microsoft.Data.SqlClient;
-using WorkBook.Jobs.Logic.Job;
+// using WorkBook.Jobs.Logic.Job; (namespace held by no part)
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ServiceModel.DTO.Job.Jobs;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Jobs; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.Report;
-using WorkBook.Jobs.Logic.Job.Defaults;
-using WorkBook.Jobs.Logic.Counter.Job;
-using WorkBook.Jobs.Logic.Counter.PurchaseOrder;
-using WorkBook.Shared.ServiceModel.Requests.Report.ReportDesigner;
-using WorkBook.Shared.ServiceModel.DTO.Analysis;
+// using WorkBook.Jobs.Logic.Job.Defaults; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Counter.Job; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Counter.PurchaseOrder; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Report.ReportDesigner; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Analysis; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
-using WorkBook.Shared.ServiceModel.DTO.Job.JobMemo;
+// using WorkBook.Shared.ServiceModel.DTO.Job.JobMemo; (namespace held by no part)
 using System.Runtime.InteropServices;
-using WorkBook.Shared.Constants.LineCostTracking.PurchaseOrderDetailLink;
-using WorkBook.Shared.ServiceModel.Requests.Job.Jobs;
-using WorkBook.Shared.ServiceModel.DTO.Job.Expenses;
-using WorkBook.Shared.ServiceModel.Requests.Job.Expenses;
+// using WorkBook.Shared.Constants.LineCostTracking.PurchaseOrderDetailLink; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Jobs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Expenses; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Expenses; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Requests.Report;
 
@@ -67,7 +67,7 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
         public async Task<PurchaseOrder> Post(PurchaseOrderDublicateParmaters request)
         {
             //load source po
-            var sourcePO = await Get((PurchaseOrderRequest)request);
+            var sourcePO = await Get(new PurchaseOrderRequest { Id = request.Id });
             // The rate is looked up for the target job, not the source order's job. A missing
             // CurrencyId is passed as 0. Cost and Sale in the initializer below are recalculated
             // from CostCurrency with this rate rather than copied. For example, CostCurrency 100
@@ -236,7 +236,7 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
                         // the same handling and logging as a link made by hand.
                         await RunInProcessAsync(async () =>
                         {
-                            await ResolveAsync(new JobPriceActivityPurchaseOrderDetailInternalRequest()
+                            await ResolveAsync(new JobPriceActivityPurchaseOrderDetailInsertInternalRequest()
                             {
                                 ActivityId = item.ActivityId,
                                 JobPriceActivityId = item.JobPriceActivityId,

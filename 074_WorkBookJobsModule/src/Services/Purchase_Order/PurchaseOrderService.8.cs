@@ -24,7 +24,7 @@ using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Jobs.BusinessModel.Jobs;
+// using WorkBook.Jobs.BusinessModel.Jobs; (namespace held by no part)
 using WorkBook.Shared.Media;
 
 namespace WorkBook.Jobs.Module.Services.Purchase_Order

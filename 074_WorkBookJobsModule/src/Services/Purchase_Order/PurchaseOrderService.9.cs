@@ -4,14 +4,14 @@ using System.Linq;
 using System.Collections.Generic;
 using ServiceStack.OrmLite;
 using System.Threading.Tasks;
-using WorkBook.Jobs.Module.Logic.Cost_Entry;
-using WorkBook.Jobs.Module.Logic.Cost_Entry_Receipt;
-using WorkBook.Jobs.Module.Logic.Cost_Entry_Link;
-using WorkBook.Jobs.Module.Logic.Job_Voucher;
-using WorkBook.Jobs.Module.Validator.Job;
-using WorkBook.Jobs.Module.Validator.Job_Budget_Setup;
-using WorkBook.Jobs.Module.Validator.Job_Voucher;
-using WorkBook.Jobs.Module.Validator;
+// using WorkBook.Jobs.Module.Logic.Cost_Entry; (namespace held by no part)
+// using WorkBook.Jobs.Module.Logic.Cost_Entry_Receipt; (namespace held by no part)
+// using WorkBook.Jobs.Module.Logic.Cost_Entry_Link; (namespace held by no part)
+// using WorkBook.Jobs.Module.Logic.Job_Voucher; (namespace held by no part)
+// using WorkBook.Jobs.Module.Validator.Job; (namespace held by no part)
+// using WorkBook.Jobs.Module.Validator.Job_Budget_Setup; (namespace held by no part)
+// using WorkBook.Jobs.Module.Validator.Job_Voucher; (namespace held by no part)
+// using WorkBook.Jobs.Module.Validator; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using ConversationLibrary = WorkBook.Conversation.Module.ConversationLibrary;
@@ -19,38 +19,38 @@ using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using System.Reflection;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
-using WorkBook.Shared.Constants.Settings;
-using WorkBook.Jobs.Module.Logic.Purchase_Order;
-using WorkBook.Jobs.Module.Validator.Purchase_Orders;
-using WorkBook.Shared.ServiceModel.Helper.Constants.Jobs;
-using WorkBook.Jobs.Logic.Cost_Entry_Receipt;
-using WorkBook.Jobs.Logic.Cost_Entry_Link;
-using WorkBook.Jobs.Module.Enum.Jobs;
+// using WorkBook.Shared.Constants.Settings; (namespace held by no part)
+// using WorkBook.Jobs.Module.Logic.Purchase_Order; (namespace held by no part)
+// using WorkBook.Jobs.Module.Validator.Purchase_Orders; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Helper.Constants.Jobs; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Cost_Entry_Receipt; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Cost_Entry_Link; (namespace held by no part)
+// using WorkBook.Jobs.Module.Enum.Jobs; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
-using WorkBook.Shared.ServiceModel.Requests.Core.Activity;
-using WorkBook.Jobs.Module.Logic.Job_Budget_Setup;
-using WorkBook.Shared.ServiceModel.DTO.Accounts.InvoiceLines;
-using WorkBook.Shared.ServiceModel.Requests.Accounts.InvoiceLines;
-using WorkBook.Jobs.Module.Logic.Calendar;
-using WorkBook.Jobs.Logic.CalendarEvents;
-using WorkBook.AI.Module.Logic.Chat;
-using WorkBook.Jobs.Logic.CalendarEvents.Shared;
-using WorkBook.AI.Module.Logic.Agents;
-using WorkBook.AI.Module.Enum;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Activity; (namespace held by no part)
+// using WorkBook.Jobs.Module.Logic.Job_Budget_Setup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Accounts.InvoiceLines; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Accounts.InvoiceLines; (namespace held by no part)
+// using WorkBook.Jobs.Module.Logic.Calendar; (namespace held by no part)
+// using WorkBook.Jobs.Logic.CalendarEvents; (namespace held by no part)
+// using WorkBook.AI.Module.Logic.Chat; (namespace held by no part)
+// using WorkBook.Jobs.Logic.CalendarEvents.Shared; (namespace held by no part)
+// using WorkBook.AI.Module.Logic.Agents; (namespace held by no part)
+// using WorkBook.AI.Module.Enum; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FollowUp.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.ReviseHours;
+// using WorkBook.Shared.ServiceModel.DTO.ReviseHours; (namespace held by no part)
 using System.Text.Json;
-using WorkBook.Shared.Constants.Server;
+// using WorkBook.Shared.Constants.Server; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Jobs.Module.Enum.Jobs.CalendarEvent;
-using WorkBook.Jobs.Module.Services.Requisition.Shared.Item.Reconciliation;
-using WorkBook.Jobs.ServiceModel.Requests.Job.Requisition.Item.Reconciliation;
+// using WorkBook.Jobs.Module.Enum.Jobs.CalendarEvent; (namespace held by no part)
+// using WorkBook.Jobs.Module.Services.Requisition.Shared.Item.Reconciliation; (namespace held by no part)
+// using WorkBook.Jobs.ServiceModel.Requests.Job.Requisition.Item.Reconciliation; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Conversation.Module.BusinessModel.Conversation.Participant;
-using WorkBook.Conversation.Module.BusinessModel.Conversation.History;
-using WorkBook.Conversation.Module.BusinessModel.Message;
+// using WorkBook.Conversation.Module.BusinessModel.Conversation.Participant; (namespace held by no part)
+// using WorkBook.Conversation.Module.BusinessModel.Conversation.History; (namespace held by no part)
+// using WorkBook.Conversation.Module.BusinessModel.Message; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 
 namespace WorkBook.Jobs.Module.Services.Purchase_Order

@@ -11,6 +11,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
+using WorkBookRoles = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.Jobs.Module.Services.Purchase_Order
 {
@@ -116,7 +117,7 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
 			query.OrderBy<PurchaseOrder>(x => x.Status)
 				.ThenBy<Shared.ServiceModel.DTO.Job.Job>(x => x.Id);
 
-			return await Db.SelectAsync(query);
+			return await Db.WBSelectAsync<Shared.ServiceModel.DTO.Job.Job, PurchaseOrder>(query);
 		}
 
 		[RequiredRole(WorkBookRoles.Employee)]

@@ -795,5 +795,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders
         /// approval phases (the follow-up approval then needs every approver).
         /// </summary>
         public int ApprovalPhasesRequired { get; set; }
+
+        /// <summary>
+        /// True when the purchase order is locked; 089's overspend check counts the accruals of locked orders only.
+        /// </summary>
+        public bool IsLocked { get; set; }
     }
 }

@@ -41,6 +41,7 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(InvoicePhaseService));
             appHost.RegisterService(typeof(PurchaseOrderLogService));
             appHost.RegisterService(typeof(PurchaseOrderApproverService));
+            appHost.RegisterService(typeof(PurchaseOrderService));
             appHost.RegisterService(typeof(BonusService));
             appHost.RegisterService(typeof(JobDetailService));
             appHost.RegisterService(typeof(MaterialService));

@@ -49,6 +49,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		// The name 087's subscription customer service (SubscriptionCustomerService.3) gives the subscription customer key.
 		SUBSCRIPTION_CUSTOMER = SubscriptionCustomer,
 		// The name 087's journal import service (GeneralLedgerEntryImportService) gives the ledger dimension structure.
-		DimensionsLedgerUsage = Ledger
+		DimensionsLedgerUsage = Ledger,
+		// The name 074's purchase order service (PurchaseOrderService.5) gives the dimensions an activity carries: the
+		// activity's default dimensions.
+		Activity = ActivityDefault
 	}
 }
