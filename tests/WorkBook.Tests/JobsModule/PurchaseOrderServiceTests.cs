@@ -6,7 +6,10 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
 using ServiceStack;
 using WorkBook.Jobs.Module;
+using WorkBook.RestEngine.Communication;
+using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.Configuration;
+using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Requests.Job;
@@ -69,5 +72,29 @@ public class PurchaseOrderServiceTests
         var approval = host.Connection.Commands.Single(c => c.CommandText.Contains("ResourceRequiredApproval"));
         Assert.Contains(7, approval.Values.Values);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT"));
+    }
+
+    [Fact]
+    public async Task A_purchase_order_moves_to_another_job_through_the_move_procedure_and_an_unknown_order_is_refused()
+    {
+        using var host = new ModuleTestHost(new JobAccessPlugin(), new JobModule());
+        host.Container.Register<INotificationSinkFactory>(new Sink());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"JobReq\"") && c.Values.Values.Contains(31)
+            ? RecordingConnection.Table(new[] { "ReqId", "JobId", "ReqStat" }, new object[] { 31, 12, 10 }) : null;
+
+        await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<PurchaseOrder>(new PurchaseOrderMoveRequest { Id = 32, NewJobId = 14 }, "POST"));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("JobReqMove2Job"));
+
+        var moved = await host.SendAsync<PurchaseOrder>(new PurchaseOrderMoveRequest { Id = 31, NewJobId = 14 }, "POST");
+
+        var move = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("JobReqMove2Job"));
+        Assert.Equal((1, 31, 14), ((int)move.Values["ByUserId"]!, (int)move.Values["Id"]!, (int)move.Values["ToJobId"]!));
+        Assert.Equal(31, moved.Id);
+    }
+
+    private sealed class Sink : INotificationSinkFactory, INotificationSink
+    {
+        public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
+        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) { }
     }
 }

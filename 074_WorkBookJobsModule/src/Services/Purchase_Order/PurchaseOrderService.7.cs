@@ -68,13 +68,12 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
         {
             //load source po
             var sourcePO = await Get(new PurchaseOrderRequest { Id = request.Id });
-            // The rate is looked up for the target job, not the source order's job. A missing
-            // CurrencyId is passed as 0. Cost and Sale in the initializer below are recalculated
+            // The rate is looked up for the target job, not the source order's job. Cost and Sale in the initializer below are recalculated
             // from CostCurrency with this rate rather than copied. For example, CostCurrency 100
             // with Factor 0.5 gives Cost 50, and PriceFactor 1.2 then gives Sale 60. TaskId is
             // kept only when the copy stays in the same job, because a task from another job would
             // not belong to the target job.
-            var currencyRate = await this.GetCurrencyRateAsync(request.JobId, sourcePO.CurrencyId.GetValueOrDefault());
+            var currencyRate = await this.GetCurrencyRateAsync(request.JobId, sourcePO.CurrencyId);
 
             //insert new po
             var newPO = new PurchaseOrder()
@@ -238,7 +237,7 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
                         {
                             await ResolveAsync(new JobPriceActivityPurchaseOrderDetailInsertInternalRequest()
                             {
-                                ActivityId = item.ActivityId,
+                                ActivityId = item.ActivityId.GetValueOrDefault(),
                                 JobPriceActivityId = item.JobPriceActivityId,
                                 PurchaseOrderDetailId = item.PurchaseOrderDetailId
                             });
