@@ -90,6 +90,9 @@ namespace WorkBook.Shared.Constants
 		InventorySettlement = 69,
 		// 062's calendar-imported tasks follow-up (FollowUpVisualization, as ReferencedTypeEnum.ExternalAppointments): the
 		// approval conversation of external appointments on the default import job. A value of its own.
-		ExternalAppointments = 70
+		ExternalAppointments = 70,
+		// 029's time entry approval (TimeEntryService.24) removes the approval conversation of time entries; 026's
+		// TimeEntryApprovalLogic removes the same conversation with ReferenceType 138.
+		ApprovalsTimeEntital = 138
 	}
 }

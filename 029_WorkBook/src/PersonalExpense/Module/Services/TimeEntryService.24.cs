@@ -46,6 +46,8 @@ using ServiceStack.OrmLite.Dapper;
 
 namespace WorkBook.PersonalExpense.Module.Services
 {
+    using ConversationReferenceTypes = WorkBook.Shared.Constants.ConversationReferenceType;
+
     public partial class TimeEntryService : WorkBookService
     {
         public async Task<bool> Post(ApproveTimeEntryDayDataRequest request)
@@ -85,7 +87,7 @@ namespace WorkBook.PersonalExpense.Module.Services
                 }
 
                 //Remove Approve Time Entry Day Notification
-                if (await Get(new TimeRegDaySummaryIncompleteListIsEmptyRequest { Scope = (int)RegistrationScopeEnum.UserTotalListWeek, ResourceId = UserSession.UserId }))
+                if (await ResolveAsync<bool>(new TimeRegDaySummaryIncompleteListIsEmptyRequest { Scope = (int)RegistrationScopeEnum.UserTotalListWeek, ResourceId = UserSession.UserId }))
                 {
                     using var _conversationService = ResolveService<ConversationService>();
                     var conversation = await _conversationService.Get(new ConversationRequest { ReferenceType = (int)ConversationReferenceTypes.ApprovalsTimeEntital });
@@ -109,6 +111,13 @@ namespace WorkBook.PersonalExpense.Module.Services
                     ? approveRequests[request.Id.Value]
                     : true;
             }
+        }
+
+        public async Task<IDictionary<int, bool>> Post(ApproveTimeEntryDayDataRequest[] requests)
+        {
+            return await _timeEntryApprovalLogic.ApproveTimeEntryDayApprovalApproveCombination(
+                requests.Select(x => (x.Id, x.ResourceId, x.RegistrationDate, x.RegistrationEndDate, x.ApproveDescription)),
+                requests.First().ConfirmPolicy);
         }
 
         /// <summary>
@@ -189,30 +198,6 @@ namespace WorkBook.PersonalExpense.Module.Services
             }
 
             return errors;
-        }
-
-        public async Task<DateTime> Post(TimerStartRequest request)
-        {
-            var timeRegId = await Db.ScalarAsync<int>(Db.From<TimeRegDTO>().Where(q => q.ResourceId == request.ResourceId && q.StartTime == request.StartTime).Select(q => q.Id));
-
-            if (timeRegId != 0) return request.StartTime;
-
-            TaskResDTO tasks = await ResolveAsync<TaskResDTO>(new TaskStatusListRequest { JobId = request.JobId, ResourceId = request.ResourceId, OnlyFavorites = true, MaxResults = 1 }, HttpMethods.Get);
-
-            if (tasks.Results.Any())
-            {
-
-                await ResolveAsync(new SetTimeEntryRequest
-                {
-                    TaskId = tasks.Results.First().Id,
-                    JobId = request.JobId,
-                    ResourceId = request.ResourceId,
-                    StartTime = request.StartTime
-
-                }, HttpMethods.Post);
-            }
-
-            return request.StartTime;
         }
     }
 }
