@@ -49,26 +49,26 @@ namespace WorkBook.Report.Module.Services
 
         public async Task<List<Report504DTO>> Get(Report504DataRequest request)
         {
-            var inputParameters = await GetReportParameterValues();
+            var inputParameters = await GetParameterValues(request);
 
             var parameters = SetInputParameters(inputParameters);
 
             var taskSqlExpression = await GetTaskSqlExpression();
 
             if (parameters.ActiveJobPlanId != null)
-                taskSqlExpression.Where(x => x.PlanId == parameters.ActiveJobPlanId);
+                taskSqlExpression.Where<TaskModel>(x => x.PlanId == parameters.ActiveJobPlanId);
 
             if (parameters.ActiveJobId != null)
-                taskSqlExpression.Where(x => x.JobId == parameters.ActiveJobId);
+                taskSqlExpression.Where<JobPlan>(x => x.JobId == parameters.ActiveJobId);
 
             if (parameters.ShowTaskDone == false)
-                taskSqlExpression.Where(x => x.Done == false);
+                taskSqlExpression.Where<TaskModel>(x => x.TaskStatus != 3);
 
             if (!parameters.ShowTaskStandby)
-                taskSqlExpression.Where(x => x.TStatus != 5);
+                taskSqlExpression.Where<TaskModel>(x => x.TaskStatus != 5);
 
             if (!parameters.ShowLowPriority)
-                taskSqlExpression.Where(x => x.TPriority != 3);
+                taskSqlExpression.Where<TaskModel>(x => x.PriorityId != 3);
 
             if (parameters.ResLimitId > 0)
             {
@@ -77,11 +77,11 @@ namespace WorkBook.Report.Module.Services
                     .Select(y => y.TaskId);
                 // The resource limit is applied as a subquery, so a task matches if any of its
                 // resource rows has that resource.
-                taskSqlExpression.Where(x => Sql.In(x.TaskId, tasks));
+                taskSqlExpression.Where<TaskModel>(x => Sql.In(x.Id, tasks));
             }
 
             taskSqlExpression
-                .OrderBy(x => x.TStartDate);
+                .OrderBy<TaskModel>(x => x.StartDate);
 
             // Without an active plan id, plan 0 is looked up.
             var planData = await GetPlanInfo(parameters.ActiveJobPlanId ?? 0);
