@@ -51,7 +51,7 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(Report109DataService)); (Report109DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report100DataService));
             appHost.RegisterService(typeof(Report504DataService));
-            // appHost.RegisterService(typeof(Report192DataService)); (Report192DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report192DataService));
             // appHost.RegisterService(typeof(Report179DataService)); (Report179DataService is held by no part of the first commit)
             // appHost.RegisterService(typeof(Report151DataService)); (Report151DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report581DataService)); (Report581DataService is left out of the build: see the csproj)

@@ -246,5 +246,15 @@ namespace WorkBook.PersonalExpense.Module.Services
         {
             return await _timeEntryApprovalLogic.RunAutomaticTimeEntryApproval(request.DelayMinutes);
         }
+
+        /// <summary>
+        /// The time entry access check other modules resolve in process (045's report 192 before it reads an employee's
+        /// time entries); a refusal is an error. No file holds this handler: written from its caller and name as the
+        /// service's employee access check; EmployeeId defaults to the session user, as the request's text allows.
+        /// </summary>
+        public async System.Threading.Tasks.Task Any(TimeEntryResourceAccessCheckInternalRequest request)
+        {
+            await this.employeeAccessCheck(request.EmployeeId ?? UserSession.UserId);
+        }
     }
 }
