@@ -1092,7 +1092,7 @@ namespace WorkBook.Client
             }
         }
 
-        private void NavigationContentLoaderBase_Navigated(object sender, NavigateEventArgs e)
+        private void NavigationContentLoaderBase_Navigated(object sender, Infrastructure.View.Navigation.NavigateEventArgs e)
         {
             bool isBusy = false;
             if (this.NavigationContentLoaderBase.CurrentMenu != null)

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -9,6 +10,10 @@ namespace WorkBook.Client.Controls
     /// <see cref="MessageBoxType"/> and the buttons of its <see cref="MessageBoxButtons"/>. The button
     /// the user pressed is kept in <see cref="MessageBoxResult"/> and handed to <see cref="OnMessageBoxClosed"/>;
     /// OK and Yes also set DialogResult to true.
+    /// The input form (a message, an optional default text, whether an empty value is allowed and an
+    /// optional validation expression) shows the message above <see cref="InputTextBox"/> with OK and
+    /// Cancel; OK is enabled only while the text is allowed, and <see cref="Result"/> holds the text once
+    /// OK closed the box (null otherwise).
     /// </summary>
     public class WorkBookMessageInputBox : ChildWindow
     {
@@ -19,10 +24,46 @@ namespace WorkBook.Client.Controls
         private readonly TextBlock messageTextBlock;
         private readonly TextBlock iconTextBlock;
         private readonly StackPanel buttonPanel;
+        private readonly bool allowEmptyValue = true;
+        private readonly Regex validationExpression;
 
-        public WorkBookMessageInputBox(string caption, string message)
-            : this(caption, message, MessageBoxButtons.OK)
+        public WorkBookMessageInputBox(string message)
+            : this(message, string.Empty, true, null)
         {
+        }
+
+        public WorkBookMessageInputBox(string message, string defaultText)
+            : this(message, defaultText, true, null)
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, bool allowEmptyValue)
+            : this(message, string.Empty, allowEmptyValue, null)
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, bool allowEmptyValue, Regex validationExpression)
+            : this(message, string.Empty, allowEmptyValue, validationExpression)
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, string defaultText, bool allowEmptyValue)
+            : this(message, defaultText, allowEmptyValue, null)
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, string defaultText, bool allowEmptyValue, Regex validationExpression)
+            : this(string.Empty, message, MessageBoxButtons.OKCancel, MessageBoxType.None)
+        {
+            this.allowEmptyValue = allowEmptyValue;
+            this.validationExpression = validationExpression;
+            this.InputTextBox = new TextBox { Text = defaultText ?? string.Empty, MinWidth = 280, Margin = new Thickness(0, 0, 0, 12) };
+            this.InputTextBox.TextChanged += (s, e) => this.OKButton.IsEnabled = this.IsValueAllowed(this.InputTextBox.Text);
+            this.OKButton.IsEnabled = this.IsValueAllowed(this.InputTextBox.Text);
+            this.LayoutRoot.RowDefinitions.Insert(1, new RowDefinition { Height = GridLength.Auto });
+            Grid.SetRow(this.buttonPanel, 2);
+            Grid.SetRow(this.InputTextBox, 1);
+            this.LayoutRoot.Children.Add(this.InputTextBox);
         }
 
         public WorkBookMessageInputBox(string caption, string message, MessageBoxButtons buttons)
@@ -79,6 +120,12 @@ namespace WorkBook.Client.Controls
         public MessageBoxResult MessageBoxResult { get; private set; }
 
         public Grid LayoutRoot { get; private set; }
+
+        /// <summary>The text box of the input form; null in a message box.</summary>
+        public TextBox InputTextBox { get; private set; }
+
+        /// <summary>The text entered in the input form once OK closed it; null while open, after Cancel and in a message box.</summary>
+        public string Result { get; private set; }
 
         public Button OKButton { get; private set; }
 
@@ -164,9 +211,22 @@ namespace WorkBook.Client.Controls
             button.Click += (s, e) =>
             {
                 this.MessageBoxResult = result;
+                if (this.InputTextBox != null && result == MessageBoxResult.OK)
+                {
+                    this.Result = this.InputTextBox.Text;
+                }
                 this.DialogResult = result == MessageBoxResult.OK || result == MessageBoxResult.Yes;
             };
             return button;
+        }
+
+        private bool IsValueAllowed(string text)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return this.allowEmptyValue;
+            }
+            return this.validationExpression == null || this.validationExpression.IsMatch(text);
         }
 
         private void ArrangeButtons(MessageBoxButtons buttons)

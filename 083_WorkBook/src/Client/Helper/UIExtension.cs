@@ -291,7 +291,7 @@ namespace WorkBook.Client.Helper
         /// Loads the selected tab's view only when IsLoadFirstTime is not set; tabs that are not
         /// selected are left untouched.
         /// </summary>
-        public static void LoadDataSelectedTab(TabControl tab)
+        public static void LoadDataSelectedTab(this TabControl tab)
         {
             if (tab != null)
             {
@@ -308,7 +308,7 @@ namespace WorkBook.Client.Helper
         }
 
 
-        public static void LoadDataSelectedTab(TabControl tab, bool checkFirstLoad, bool reload = true)
+        public static void LoadDataSelectedTab(this TabControl tab, bool checkFirstLoad, bool reload = true)
         {
             if (tab != null)
             {
