@@ -168,6 +168,21 @@ namespace DevExpress.DalratraRichEdit.API.Native
 
         public DocumentRange AppendText(string text) => InsertText(Range.End, text);
 
+        /// <summary>Adds the content of the stream (in that format) at the end of the document.</summary>
+        public DocumentRange AppendDocumentContent(Stream stream, DocumentFormat format) =>
+            InsertDocumentContent(Range.End, stream, format);
+
+        /// <summary>Adds the HTML's content at the end of the document, with its own formatting.</summary>
+        public DocumentRange AppendHtmlText(string htmlText) =>
+            InsertHtmlText(Range.End, htmlText, InsertOptions.KeepSourceFormatting);
+
+        /// <summary>Writes the document to the stream in that format.</summary>
+        public void SaveDocument(Stream stream, DocumentFormat format) => DocumentFormats.Export(this, stream, format);
+
+        /// <summary>The position before the element at that offset (0 is the start); an offset past the end gives the end.</summary>
+        public DocumentPosition CreatePosition(int start) =>
+            new DocumentPosition(this, Items[Math.Max(0, Math.Min(start, Items.Count - 1))]);
+
         public DocumentRange InsertDocumentContent(DocumentPosition position, Stream stream, DocumentFormat format) =>
             InsertDocumentContent(position, stream, format, InsertOptions.KeepSourceFormatting);
 

@@ -113,6 +113,7 @@ namespace DevExpress.DalratraRichEdit.API.Native
 
         public string FontName { get => Format.FontName; set => Format.FontName = value; }
         public float? FontSize { get => Format.FontSize; set => Format.FontSize = value; }
+        public bool? Bold { get => Format.Bold; set => Format.Bold = value; }
         public Color? ForeColor { get => Format.ForeColor; set => Format.ForeColor = value; }
     }
 

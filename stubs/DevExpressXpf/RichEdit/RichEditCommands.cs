@@ -183,7 +183,7 @@ namespace DevExpress.Xpf.RichEdit
             }
         }
 
-        private static DocumentFormat FormatOf(string path)
+        internal static DocumentFormat FormatOf(string path)
         {
             switch (Path.GetExtension(path).ToLowerInvariant())
             {

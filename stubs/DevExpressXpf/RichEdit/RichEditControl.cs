@@ -1,7 +1,9 @@
 // Stand-in for DevExpress.Xpf.RichEdit.RichEditControl (no registry serves DevExpress): a rich text editor. The text
-// is edited in a WPF RichTextBox; RTF and plain text load and save through it, the other formats (HTML, MHT, DOCX, ODT)
-// are converted to and from RTF by the document server of the document-processing stand-in (RichEditDocumentServer).
-// The commands of RichEditUICommand run through ExecuteCommand.
+// is edited in a WPF RichTextBox; its Document is the document-processing stand-in's document (held by a
+// RichEditDocumentServer), kept in step with the box through RTF: edits in the box reach the document when it is next
+// read, and a document changed by code is shown in the box once the code that read it has run (a dispatcher pass).
+// The other formats (HTML, MHT, DOCX, ODT) go through the document server. The commands of RichEditUICommand run
+// through ExecuteCommand.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -11,7 +13,9 @@ using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Navigation;
 using DevExpress.DalratraRichEdit;
+using DevExpress.DalratraRichEdit.API.Native;
 using DevExpress.DalratraRichEdit.Export;
+using DevExpress.DalratraSpellChecker;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Ribbon;
 
@@ -27,8 +31,13 @@ namespace DevExpress.Xpf.RichEdit
 
         private readonly RichTextBox box;
         private readonly ScaleTransform zoom = new ScaleTransform(1, 1);
+        private readonly RichEditDocumentServer server = new RichEditDocumentServer();
         private bool modified;
         private bool loading;
+        private bool boxChanged;
+        private bool showPending;
+        private string shownRtf;
+        private ISpellChecker spellChecker;
 
         public RichEditControl()
         {
@@ -41,13 +50,16 @@ namespace DevExpress.Xpf.RichEdit
             };
             box.TextChanged += (s, e) =>
             {
-                if (!loading)
-                    Modified = true;
+                if (loading)
+                    return;
+                boxChanged = true;
+                Modified = true;
+                ContentChanged?.Invoke(this, EventArgs.Empty);
             };
-            box.AddHandler(Hyperlink.RequestNavigateEvent, new RequestNavigateEventHandler(OnRequestNavigate));
+            box.AddHandler(System.Windows.Documents.Hyperlink.RequestNavigateEvent, new RequestNavigateEventHandler(OnRequestNavigate));
             box.ContextMenuOpening += OnContextMenuOpening;
             Content = box;
-            Document = new RichEditControlDocument(box);
+            server.BeforeExport += (s, e) => BeforeExport?.Invoke(this, e);
         }
 
         /// <summary>The bar manager whose items act on this control.</summary>
@@ -70,7 +82,60 @@ namespace DevExpress.Xpf.RichEdit
                 ribbon.CommandTarget = d;
         }
 
-        public RichEditControlDocument Document { get; private set; }
+        /// <summary>
+        /// The document shown: what was typed in the box is in it; what code changes in it is shown in the box once
+        /// that code has run.
+        /// </summary>
+        public Document Document
+        {
+            get
+            {
+                TakeFromBox();
+                ShowLater();
+                return server.Document;
+            }
+        }
+
+        /// <summary>The document as OpenXml (DOCX) bytes; setting them loads that document.</summary>
+        public byte[] OpenXmlBytes
+        {
+            get
+            {
+                using (var stream = new MemoryStream())
+                {
+                    SaveDocument(stream, DocumentFormat.OpenXml);
+                    return stream.ToArray();
+                }
+            }
+            set
+            {
+                using (var stream = new MemoryStream(value ?? new byte[0]))
+                    LoadDocument(stream, DocumentFormat.OpenXml);
+            }
+        }
+
+        public bool ReadOnly
+        {
+            get { return box.IsReadOnly; }
+            set { box.IsReadOnly = value; }
+        }
+
+        /// <summary>The checker of the text; with one the box marks misspelt words, with none it does not.</summary>
+        public ISpellChecker SpellChecker
+        {
+            get { return spellChecker; }
+            set
+            {
+                spellChecker = value;
+                box.SpellCheck.IsEnabled = value != null;
+            }
+        }
+
+        /// <summary>Raised when the text changes, by typing or by loading.</summary>
+        public event EventHandler ContentChanged;
+
+        /// <summary>Raised when a document has been loaded.</summary>
+        public event EventHandler DocumentLoaded;
 
         /// <summary>Whether the text changed since it was loaded or Modified was last reset.</summary>
         public bool Modified
@@ -97,15 +162,8 @@ namespace DevExpress.Xpf.RichEdit
             get { return new TextRange(box.Document.ContentStart, box.Document.ContentEnd).Text; }
             set
             {
-                loading = true;
-                try
-                {
-                    box.Document = new FlowDocument(new Paragraph(new Run(value ?? string.Empty)));
-                }
-                finally
-                {
-                    loading = false;
-                }
+                server.Text = value;
+                Show();
             }
         }
 
@@ -116,27 +174,88 @@ namespace DevExpress.Xpf.RichEdit
 
         public void LoadDocument(Stream stream, DocumentFormat format)
         {
+            server.LoadDocument(stream, format);
+            Show();
+            ContentChanged?.Invoke(this, EventArgs.Empty);
+            DocumentLoaded?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Asks for a file and loads it, its format told by its extension.</summary>
+        public void LoadDocument()
+        {
+            ExecuteCommand("FileOpen", null);
+        }
+
+        public void SaveDocument(Stream stream, DocumentFormat format)
+        {
+            TakeFromBox();
+            server.SaveDocument(stream, format);
+        }
+
+        /// <summary>Asks for a file name and saves the document there, in the format its extension tells.</summary>
+        public void SaveDocumentAs()
+        {
+            var dialog = new Microsoft.Win32.SaveFileDialog { Filter = FileFilter, DefaultExt = ".docx" };
+            if (dialog.ShowDialog() != true)
+                return;
+            using (var stream = File.Create(dialog.FileName))
+                SaveDocument(stream, RichEditCommands.FormatOf(dialog.FileName));
+            Modified = false;
+        }
+
+        /// <summary>Prints the document through the print dialog.</summary>
+        public void BrowserPrint()
+        {
+            ExecuteCommand("FilePrint", null);
+        }
+
+        /// <summary>Forgets what could be undone.</summary>
+        public void ClearUndo()
+        {
+            box.IsUndoEnabled = false;
+            box.IsUndoEnabled = true;
+        }
+
+        private const string FileFilter = "Word documents (*.docx)|*.docx|Rich text (*.rtf)|*.rtf|Web pages (*.htm;*.html)|*.htm;*.html|Text (*.txt)|*.txt|OpenDocument text (*.odt)|*.odt";
+
+        /// <summary>Takes what was typed in the box into the document.</summary>
+        private void TakeFromBox()
+        {
+            if (!boxChanged)
+                return;
+            boxChanged = false;
+            using (var rtf = new MemoryStream())
+            {
+                new TextRange(box.Document.ContentStart, box.Document.ContentEnd).Save(rtf, DataFormats.Rtf);
+                rtf.Seek(0, SeekOrigin.Begin);
+                server.LoadDocument(rtf, DocumentFormat.Rtf);
+            }
+            shownRtf = null;
+        }
+
+        /// <summary>Shows the document in the box once the code that has it in hand has run, if it changed it.</summary>
+        private void ShowLater()
+        {
+            if (showPending)
+                return;
+            if (shownRtf == null)
+                shownRtf = RtfOf(server.Document);
+            showPending = true;
+            Dispatcher.BeginInvoke(new Action(() =>
+            {
+                showPending = false;
+                if (!boxChanged && RtfOf(server.Document) != shownRtf)
+                    Show();
+            }), System.Windows.Threading.DispatcherPriority.Background);
+        }
+
+        /// <summary>Shows the document in the box.</summary>
+        private void Show()
+        {
+            var rtf = RtfOf(server.Document);
             var document = new FlowDocument();
-            var range = new TextRange(document.ContentStart, document.ContentEnd);
-            if (format == DocumentFormat.Rtf)
-            {
-                range.Load(stream, DataFormats.Rtf);
-            }
-            else if (format == DocumentFormat.PlainText)
-            {
-                range.Load(stream, DataFormats.Text);
-            }
-            else
-            {
-                using (var server = new RichEditDocumentServer())
-                using (var rtf = new MemoryStream())
-                {
-                    server.LoadDocument(stream, format);
-                    server.SaveDocument(rtf, DocumentFormat.Rtf);
-                    rtf.Seek(0, SeekOrigin.Begin);
-                    range.Load(rtf, DataFormats.Rtf);
-                }
-            }
+            using (var stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(rtf)))
+                new TextRange(document.ContentStart, document.ContentEnd).Load(stream, DataFormats.Rtf);
             loading = true;
             try
             {
@@ -146,25 +265,16 @@ namespace DevExpress.Xpf.RichEdit
             {
                 loading = false;
             }
+            boxChanged = false;
+            shownRtf = rtf;
         }
 
-        public void SaveDocument(Stream stream, DocumentFormat format)
+        private static string RtfOf(Document document)
         {
-            var range = new TextRange(box.Document.ContentStart, box.Document.ContentEnd);
-            if (format == DocumentFormat.Rtf)
+            using (var stream = new MemoryStream())
             {
-                BeforeExport?.Invoke(this, new BeforeExportEventArgs(format, new RtfDocumentExporterOptions()));
-                range.Save(stream, DataFormats.Rtf);
-                return;
-            }
-            using (var server = new RichEditDocumentServer())
-            using (var rtf = new MemoryStream())
-            {
-                range.Save(rtf, DataFormats.Rtf);
-                rtf.Seek(0, SeekOrigin.Begin);
-                server.LoadDocument(rtf, DocumentFormat.Rtf);
-                server.BeforeExport += (s, e) => BeforeExport?.Invoke(this, e);
-                server.SaveDocument(stream, format);
+                document.SaveDocument(stream, DocumentFormat.Rtf);
+                return System.Text.Encoding.UTF8.GetString(stream.ToArray());
             }
         }
 
@@ -223,41 +333,6 @@ namespace DevExpress.Xpf.RichEdit
         {
             zoom.ScaleX *= factor;
             zoom.ScaleY *= factor;
-        }
-    }
-
-    /// <summary>The document of a RichEditControl as its users reach it.</summary>
-    public class RichEditControlDocument
-    {
-        public RichEditControlDocument(RichTextBox box)
-        {
-            DefaultCharacterProperties = new RichEditDefaultCharacterProperties(box);
-        }
-
-        public RichEditDefaultCharacterProperties DefaultCharacterProperties { get; private set; }
-    }
-
-    /// <summary>The font of text that has no font of its own.</summary>
-    public class RichEditDefaultCharacterProperties
-    {
-        private readonly RichTextBox box;
-
-        public RichEditDefaultCharacterProperties(RichTextBox box)
-        {
-            this.box = box;
-        }
-
-        /// <summary>Size in points.</summary>
-        public float? FontSize
-        {
-            get { return (float)(box.FontSize * 72.0 / 96.0); }
-            set { if (value.HasValue) box.FontSize = value.Value * 96.0 / 72.0; }
-        }
-
-        public string FontName
-        {
-            get { return box.FontFamily.Source; }
-            set { box.FontFamily = new FontFamily(value); }
         }
     }
 }

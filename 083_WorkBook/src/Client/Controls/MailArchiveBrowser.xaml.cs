@@ -6,7 +6,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-// using DevExpress.Xpf.RichEdit; (namespace held by no part)
+using DevExpress.Xpf.RichEdit;
 using DevExpress.DalratraRichEdit;
 using DevExpress.DalratraRichEdit.API.Native;
 

@@ -1,5 +1,5 @@
 using System.Windows.Media;
-// using DevExpress.Spreadsheet; (namespace held by no part)
+using DevExpress.Spreadsheet;
 
 namespace WorkBook.Server.Shared
 {

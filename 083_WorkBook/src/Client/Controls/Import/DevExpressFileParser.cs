@@ -1,4 +1,4 @@
-// using DevExpress.Spreadsheet; (namespace held by no part)
+using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Utils.Serializing;
-// using DevExpress.Xpf.RichEdit; (namespace held by no part)
+using DevExpress.Xpf.RichEdit;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.Documents;
 using System.IO;

@@ -21,7 +21,7 @@ using WorkBook.UI.Controls.Sidebars;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.UI.Infrastructure.View;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
-// using DevExpress.Xpf.RichEdit; (namespace held by no part)
+using DevExpress.Xpf.RichEdit;
 using WorkBook.Client.Common;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Sidebars.Topbar;

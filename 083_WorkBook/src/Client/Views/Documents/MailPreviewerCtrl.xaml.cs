@@ -13,6 +13,7 @@ using System.IO;
 using System.ServiceModel.DomainServices.Client;
 // using WorkBook.Server.Services.System; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
+using MailImport = WorkBook.Server.Services.Documents.MailImport;
 
 namespace WorkBook.Client.Views.Documents
 {

@@ -12,7 +12,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 // using WorkBook.Server.Business.Common; (namespace held by no part)
 using WorkBook.Client.Views.JobBook.PurchaseOrder;
-// using DevExpress.Spreadsheet; (namespace held by no part)
+using DevExpress.Spreadsheet;
 // using C1.Silverlight.Data; (namespace held by no part)
 using WorkBook.Server.Services;
 // using WorkBook.Server.Services.Attachment; (namespace held by no part)

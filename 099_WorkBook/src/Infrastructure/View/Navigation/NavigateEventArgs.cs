@@ -11,13 +11,13 @@ namespace Infrastructure.View.Navigation
         public NavigateEventArgs(object content, Uri targetUri, Uri currentUri)
         {
             this.Content = content;
-            this.TargetUri = targetUri;
+            this.Target = targetUri;
             this.CurrentUri = currentUri;
         }
 
         public object Content { get; private set; }
 
-        public Uri TargetUri { get; private set; }
+        public Uri Target { get; private set; }
 
         public Uri CurrentUri { get; private set; }
     }

@@ -15,7 +15,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using DevExpress.Xpf.Core;
-// using DevExpress.Xpf.RichEdit; (namespace held by no part)
+using DevExpress.Xpf.RichEdit;
 using DevExpress.DalratraRichEdit;
 using WorkBook.Client;
 using WorkBook.Client.Controls;

@@ -1,4 +1,4 @@
-// using DevExpress.Xpf.Editors.Settings; (namespace held by no part)
+using DevExpress.Xpf.Editors.Settings;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.DataVisualization.Charting;

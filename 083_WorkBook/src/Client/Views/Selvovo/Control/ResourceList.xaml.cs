@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-// using DevExpress.Spreadsheet; (namespace held by no part)
+using DevExpress.Spreadsheet;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 // using WorkBook.Client.Controls.WBSpreadSheet; (namespace held by no part)

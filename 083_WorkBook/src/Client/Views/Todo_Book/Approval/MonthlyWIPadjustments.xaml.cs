@@ -25,7 +25,7 @@ using System.Windows.Media.Imaging;
 // using WorkBook.Client.Common.Utilities.Layout; (namespace held by no part)
 using RadiantQ.Controls.ProgressControls;
 using System.ServiceModel.DomainServices.Client;
-// using DevExpress.Spreadsheet; (namespace held by no part)
+using DevExpress.Spreadsheet;
 // using WorkBook.ErrorReport.Client.Dlg; (namespace held by no part)
 // using WorkBook.Server.Services.TimeEntry.TimeEntryActivity; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 // using System.Windows.Printing; (namespace held by no part)
-// using DevExpress.Spreadsheet; (namespace held by no part)
+using DevExpress.Spreadsheet;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.ConversationCenter.Controls;
 using WorkBook.Server.Services.ConversationCenter;
