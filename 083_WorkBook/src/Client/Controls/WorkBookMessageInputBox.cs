@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
@@ -12,8 +14,11 @@ namespace WorkBook.Client.Controls
     /// OK and Yes also set DialogResult to true.
     /// The input form (a message, an optional default text, whether an empty value is allowed and an
     /// optional validation expression) shows the message above <see cref="InputTextBox"/> with OK and
-    /// Cancel; OK is enabled only while the text is allowed, and <see cref="Result"/> holds the text once
-    /// OK closed the box (null otherwise).
+    /// Cancel; OK refuses a blank text unless empty values are allowed, and a text the expression does not
+    /// match, and <see cref="Result"/> holds the text once OK closed the box (null otherwise).
+    /// The choice form (a message and key/text pairs) shows the texts in <see cref="cboInput"/>, the first
+    /// chosen; OK puts the chosen key in <see cref="ResultKey"/> (-1 when none, or when the keys are
+    /// strings) and <see cref="ResultKeyString"/>.
     /// </summary>
     public class WorkBookMessageInputBox : ChildWindow
     {
@@ -58,12 +63,40 @@ namespace WorkBook.Client.Controls
             this.allowEmptyValue = allowEmptyValue;
             this.validationExpression = validationExpression;
             this.InputTextBox = new TextBox { Text = defaultText ?? string.Empty, MinWidth = 280, Margin = new Thickness(0, 0, 0, 12) };
-            this.InputTextBox.TextChanged += (s, e) => this.OKButton.IsEnabled = this.IsValueAllowed(this.InputTextBox.Text);
-            this.OKButton.IsEnabled = this.IsValueAllowed(this.InputTextBox.Text);
-            this.LayoutRoot.RowDefinitions.Insert(1, new RowDefinition { Height = GridLength.Auto });
-            Grid.SetRow(this.buttonPanel, 2);
-            Grid.SetRow(this.InputTextBox, 1);
-            this.LayoutRoot.Children.Add(this.InputTextBox);
+            this.AddInputRow(this.InputTextBox);
+        }
+
+        public WorkBookMessageInputBox(string message, IEnumerable<KeyValuePair<int, string>> validValues)
+            : this(message, validValues, default(DisplayMode))
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, IEnumerable<KeyValuePair<int, string>> validValues, DisplayMode displayMode)
+            : this(message, (validValues ?? Enumerable.Empty<KeyValuePair<int, string>>()).Cast<object>().ToList(), displayMode)
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, IEnumerable<KeyValuePair<string, string>> validValues)
+            : this(message, validValues, default(DisplayMode))
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, IEnumerable<KeyValuePair<string, string>> validValues, DisplayMode displayMode)
+            : this(message, (validValues ?? Enumerable.Empty<KeyValuePair<string, string>>()).Cast<object>().ToList(), displayMode)
+        {
+        }
+
+        private WorkBookMessageInputBox(string message, List<object> validValues, DisplayMode displayMode)
+            : this(string.Empty, message, MessageBoxButtons.OKCancel, MessageBoxType.None)
+        {
+            this.DisplayMode = displayMode;
+            this.ResultKey = -1;
+            this.cboInput = new ComboBox { ItemsSource = validValues, DisplayMemberPath = "Value", MinWidth = 280, Margin = new Thickness(0, 0, 0, 12) };
+            if (validValues.Count > 0)
+            {
+                this.cboInput.SelectedIndex = 0;
+            }
+            this.AddInputRow(this.cboInput);
         }
 
         public WorkBookMessageInputBox(string caption, string message, MessageBoxButtons buttons)
@@ -126,6 +159,18 @@ namespace WorkBook.Client.Controls
 
         /// <summary>The text entered in the input form once OK closed it; null while open, after Cancel and in a message box.</summary>
         public string Result { get; private set; }
+
+        /// <summary>The choices of the choice form; null in the other forms.</summary>
+        public ComboBox cboInput { get; private set; }
+
+        /// <summary>How the choice form was asked to show its choices (they are shown in <see cref="cboInput"/>).</summary>
+        public DisplayMode DisplayMode { get; private set; }
+
+        /// <summary>The integer key chosen once OK closed the choice form; -1 otherwise.</summary>
+        public int ResultKey { get; private set; }
+
+        /// <summary>The key chosen (as text) once OK closed the choice form; null otherwise.</summary>
+        public string ResultKeyString { get; private set; }
 
         public Button OKButton { get; private set; }
 
@@ -210,23 +255,54 @@ namespace WorkBook.Client.Controls
             var button = new Button { Content = content, MinWidth = 75, Margin = new Thickness(6, 0, 0, 0) };
             button.Click += (s, e) =>
             {
-                this.MessageBoxResult = result;
-                if (this.InputTextBox != null && result == MessageBoxResult.OK)
+                if (result == MessageBoxResult.OK && !this.TakeInput())
                 {
-                    this.Result = this.InputTextBox.Text;
+                    return;
                 }
+                this.MessageBoxResult = result;
                 this.DialogResult = result == MessageBoxResult.OK || result == MessageBoxResult.Yes;
             };
             return button;
         }
 
-        private bool IsValueAllowed(string text)
+        private void AddInputRow(Control input)
         {
-            if (string.IsNullOrEmpty(text))
+            this.LayoutRoot.RowDefinitions.Insert(1, new RowDefinition { Height = GridLength.Auto });
+            Grid.SetRow(this.buttonPanel, 2);
+            Grid.SetRow(input, 1);
+            this.LayoutRoot.Children.Add(input);
+        }
+
+        /// <summary>
+        /// Takes what the input or choice form holds when OK is pressed; a refused text keeps the box open
+        /// and says so.
+        /// </summary>
+        private bool TakeInput()
+        {
+            if (this.InputTextBox != null)
             {
-                return this.allowEmptyValue;
+                var text = this.InputTextBox.Text;
+                if ((!this.allowEmptyValue && string.IsNullOrWhiteSpace(text))
+                    || (this.validationExpression != null && !this.validationExpression.IsMatch(text)))
+                {
+                    Show("Please provide a valid value.", "WorkBook");
+                    return false;
+                }
+                this.Result = text;
             }
-            return this.validationExpression == null || this.validationExpression.IsMatch(text);
+            if (this.cboInput != null && this.cboInput.SelectedItem != null)
+            {
+                if (this.cboInput.SelectedItem is KeyValuePair<int, string> intChoice)
+                {
+                    this.ResultKey = intChoice.Key;
+                    this.ResultKeyString = intChoice.Key.ToString();
+                }
+                else if (this.cboInput.SelectedItem is KeyValuePair<string, string> stringChoice)
+                {
+                    this.ResultKeyString = stringChoice.Key;
+                }
+            }
+            return true;
         }
 
         private void ArrangeButtons(MessageBoxButtons buttons)
