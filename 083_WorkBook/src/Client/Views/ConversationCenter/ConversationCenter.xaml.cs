@@ -42,6 +42,8 @@ namespace WorkBook.Client.Views.ConversationCenter
       JobBook = 3,
       ResourceBook = 4,
       TaskCardJob = 5,
+      Job = 6,
+      Conversation = 7,
     }
 
     #endregion

@@ -13,7 +13,6 @@ using System.IO;
 using System.ServiceModel.DomainServices.Client;
 // using WorkBook.Server.Services.System; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
-using MailImport = WorkBook.Server.Services.Documents.MailImport;
 
 namespace WorkBook.Client.Views.Documents
 {
@@ -27,9 +26,9 @@ namespace WorkBook.Client.Views.Documents
         StorageProviderDomainContext domainContext = new StorageProviderDomainContext();
         MailImportDomainContext mailImportDomainContext = new MailImportDomainContext();
 
-        public MailImport CurrentMailImport
+        public WorkBook.Server.Services.Documents.MailImport CurrentMailImport
         {
-            get { return (MailImport)GetValue(CurrentMailImportProperty); }
+            get { return (WorkBook.Server.Services.Documents.MailImport)GetValue(CurrentMailImportProperty); }
             set { SetValue(CurrentMailImportProperty, value); }
         }
 
@@ -38,7 +37,7 @@ namespace WorkBook.Client.Views.Documents
         /// preview and attachment list follow the bound record.
         /// </summary>
         public static readonly DependencyProperty CurrentMailImportProperty =
-            DependencyProperty.Register("CurrentMailImport", typeof(MailImport), typeof(MailPreviewerCtrl),
+            DependencyProperty.Register("CurrentMailImport", typeof(WorkBook.Server.Services.Documents.MailImport), typeof(MailPreviewerCtrl),
                 new PropertyMetadata(null, (ss, ee) => (ss as MailPreviewerCtrl).LoadRichText()));
 
         public DevExpress.DalratraRichEdit.API.Native.Document CurrentDocument
