@@ -1,10 +1,10 @@
 using System.Linq;
 using System.Linq.Expressions;
-using DevExpress.Data.Filtering;
-using DevExpress.Xpo;
+// using DevExpress.Data.Filtering; (namespace held by no part)
+// using DevExpress.Xpo; (namespace held by no part)
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.CRUD;
+// using WorkBook.Server.CRUD; (namespace held by no part)
 
 namespace WorkBook.Server.Services.FinanceAdministrator.GeneralLedgerImport
 {

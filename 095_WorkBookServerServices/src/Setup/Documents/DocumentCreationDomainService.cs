@@ -7,10 +7,10 @@ using Microsoft.ServiceModel.DomainServices.LinqToSql;
 using System.Data.Entity;
 using System.Data.Linq.SqlClient;
 using WorkBook.Server.Services.Setup.Documents;
-using WorkBook.Server.Services.Reports;
-using WorkBook.Server.Services.Reports.MergeDataSource;
-using WorkBook.Licensing;
-using ceTe.DynamicPDF;
+// using WorkBook.Server.Services.Reports; (namespace held by no part)
+// using WorkBook.Server.Services.Reports.MergeDataSource; (namespace held by no part)
+// using WorkBook.Licensing; (namespace held by no part)
+// using ceTe.DynamicPDF; (the DynamicPDF stand-in is not referenced by this part; nothing of it is used here)
 using System.Data.Linq;
 
 namespace WorkBook.Server.Services.Setup.Documents
@@ -103,7 +103,7 @@ namespace WorkBook.Server.Services.Setup.Documents
         /// </summary>
         public System.Linq.IQueryable<DocumentMergeDatasetResult> GetMergeFieldResult(int? jobId, int? resourceId, int? pipelineId)
         {
-            var x =  DataContext.DocumentMergeDataset(WorkBook.Server.CurrentUser.UserID, jobId, resourceId, pipelineId).AsQueryable();
+            var x =  DataContext.DocumentMergeDataset(CurrentUser.UserID, jobId, resourceId, pipelineId).AsQueryable();
             return x;
         }
     }
