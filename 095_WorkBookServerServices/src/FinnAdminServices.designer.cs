@@ -32,6 +32,12 @@ namespace WorkBook.Server.Services
 		{
 		}
 		
+		/// <summary>
+		/// The expense import detail that last named this currency, which ExpenseEntryImportDtl.Currency keeps in step
+		/// (FinanceAdministrator's expense import). Not mapped: dbo.Currency holds no column for it.
+		/// </summary>
+		internal WorkBook.Server.Services.FinanceAdministrator.ExpenseEntryImportDtl ExpenseEntryImportDtl { get; set; }
+		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CurrencyID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
 		public int CurrencyID
 		{

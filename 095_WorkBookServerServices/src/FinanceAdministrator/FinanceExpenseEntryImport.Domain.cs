@@ -4,8 +4,8 @@ using System.Web;
 using System.Web.Configuration;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Data;
-using WorkBook.Linq;
+// using WorkBook.Data; (namespace held by no part)
+// using WorkBook.Linq; (namespace held by no part)
 using WorkBook.Utility;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

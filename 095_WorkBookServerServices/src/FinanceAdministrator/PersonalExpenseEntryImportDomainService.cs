@@ -1,10 +1,10 @@
 using System.Data.Linq;
 using System.Linq.Expressions;
 using System.Linq;
-using System.Linq.Dynamic;
+// using System.Linq.Dynamic; (namespace held by no part)
 using System.ServiceModel.DomainServices.Server;
 using System.ServiceModel.DomainServices.Hosting;
-using WorkBook.Server.Common;
+// using WorkBook.Server.Common; (namespace held by no part)
 using WorkBook.Server.BusinessLogic;
 
 namespace WorkBook.Server.Services.FinanceAdministrator
