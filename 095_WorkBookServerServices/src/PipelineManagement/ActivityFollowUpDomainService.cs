@@ -4,6 +4,7 @@ using System.Data.Linq;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
+using ResourceActivityList = WorkBook.Server.Services.Setup.ResourceActivityList;
 namespace WorkBook.Server.Services.PipelineManagement
 {
     [RequiresRole(new string[] { "Employee" })]
