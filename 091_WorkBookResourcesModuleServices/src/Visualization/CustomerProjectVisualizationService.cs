@@ -8,6 +8,7 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Job;
@@ -198,6 +199,252 @@ namespace WorkBook.Resources.Module.Services.Visualization
             return returnData;
         }
         
+        /// <summary>
+        /// The rows every later step fills: one per retainer job with its job, project and client.
+        /// The figures are shown in the user's display currency, as the key figures are read in it.
+        /// </summary>
+        private async Task<List<ProjectRetainerKeyFiguresVisualization>> GetBasicRetainerData(HashSet<int> jobIds)
+        {
+            var query = Db.From<Job>();
+            query.PrefixFieldWithTableName = true;
+            query.Join<Job, CustomerProject>((j, cp) => j.ProjectId == cp.Id);
+            query.WBIn(j => j.Id, jobIds);
+            query.Select<Job, CustomerProject>((j, cp) => new
+            {
+                j.Id,
+                j.ProjectRetainerMasterJob,
+                j.ProjectRetainerDeliveryJob,
+                j.JobReferenceKey,
+                j.StartDate,
+                j.EndDate,
+                j.ResponsibleId,
+                j.CompanyId,
+                j.CompanyDepartmentId,
+                j.ProjectId,
+                ClientId = cp.ResourceId,
+                cp.ProjectRetainerIsMixedRetainer
+            });
+
+            return (await Db.WBSelectAsync<Job, RetainerJob>(query))
+                .Select(x => new ProjectRetainerKeyFiguresVisualization
+                {
+                    Id = x.Id,
+                    CurrencyId = UserSession.DisplayCurrencyId,
+                    // Job types of header ProjectRetainerJobType: the delivery job is 3 (the type the
+                    // DTO's invoicing remainder reads as delivery), the master job 2.
+                    ProjectRetainerJobType = x.ProjectRetainerDeliveryJob ? 3 : 2,
+                    JobReferenceKey = x.JobReferenceKey,
+                    StartDate = x.StartDate,
+                    EndDate = x.EndDate,
+                    ResponsibleId = x.ResponsibleId,
+                    CompanyId = x.CompanyId,
+                    CompanyDepartmentId = x.CompanyDepartmentId ?? 0,
+                    ProjectId = x.ProjectId,
+                    ClientId = x.ClientId,
+                    ProjectIsMixedRetainer = x.ProjectRetainerIsMixedRetainer
+                })
+                .ToList();
+        }
+
+        /// <summary>
+        /// The in-scope activities of each delivery job, as the master price quotes of its project
+        /// define them (ProjectScopedActivities).
+        /// </summary>
+        private async Task<Dictionary<int, HashSet<int>>> GetScopedActivities(HashSet<int> jobIds)
+        {
+            var scopedActivities = new Dictionary<int, HashSet<int>>();
+
+            foreach (var jobId in jobIds)
+            {
+                var activities = await ResolveAsync<List<RetainerScopedActivitiesVisualization>>(
+                    new ProjectScopedActivities { JobId = jobId });
+                scopedActivities[jobId] = new HashSet<int>(activities.Select(x => x.ActivityId));
+            }
+
+            return scopedActivities;
+        }
+
+        /// <summary>
+        /// The jobs' key figures in the user's display currency, read once for all the steps that
+        /// copy from them.
+        /// </summary>
+        private async Task<Dictionary<int, JobKeyFigureVisualization>> GetRetainerKeyFigures(HashSet<int> jobIds)
+        {
+            if (retainerKeyFigures != null)
+                return retainerKeyFigures;
+
+            var requests = jobIds.Select(x => new JobKeyFigureNoEmployeeAccessInternalRequest
+            {
+                Id = x,
+                DisplayCurrencyId = UserSession.DisplayCurrencyId,
+                IgnoreCurrencyCheck = true
+            }).ToArray();
+
+            List<JobKeyFigureVisualization> keyFigures = null;
+            await RunInProcessAsync(async () =>
+            {
+                keyFigures = await ResolveAsync<List<JobKeyFigureVisualization>>(requests);
+            });
+
+            retainerKeyFigures = keyFigures.ToDictionary(x => x.Id);
+            return retainerKeyFigures;
+        }
+
+        private Dictionary<int, JobKeyFigureVisualization> retainerKeyFigures;
+
+        private async Task<List<ProjectRetainerKeyFiguresVisualization>> ApplyPriceQuoteRetainerData(
+            HashSet<int> jobIds, List<ProjectRetainerKeyFiguresVisualization> returnData)
+        {
+            var sourceData = (await GetRetainerKeyFigures(jobIds)).ToDictionary(x => x.Key, x => new ProjectRetainerKeyFiguresVisualization
+            {
+                Id = x.Key,
+                MasterJobPriceQuoteOriginalHours = x.Value.ProjectRetainerOriginalHours,
+                MasterJobPriceQuoteOriginalAmount = x.Value.ProjectRetainerOriginalAmount,
+                MasterJobPriceQuoteEstimatedHours = x.Value.ProjectRetainerEstMasterHrs,
+                MasterJobPriceQuoteEstimatedHoursCost = x.Value.ProjectRetainerEstMasterHrsCost,
+                MasterJobPriceQuoteEstimatedHoursSale = x.Value.ProjectRetainerEstMasterHrsSale,
+                DeliveryJobPriceQuoteOriginalHours = x.Value.ProjectRetainerDeliveryOriginalHours,
+                DeliveryJobPriceQuoteOriginalAmount = x.Value.ProjectRetainerDeliveryOriginalAmount,
+                DeliveryJobPriceQuoteEstimatedHours = x.Value.ProjectRetainerEstDeliveryHrs,
+                DeliveryJobPriceQuoteEstimatedHoursCost = x.Value.ProjectRetainerEstDeliveryHrsCost,
+                // The key figures hold the delivery hour sale only per price status (40 and 50).
+                DeliveryJobPriceQuoteEstimatedHoursSale = x.Value.ProjectRetainerEstimatedDeliveryHoursSale40.GetValueOrDefault(0)
+                    + x.Value.ProjectRetainerEstimatedDeliveryHoursSale50.GetValueOrDefault(0)
+            });
+
+            return CombineRetainerData(CalculationType.PriceQuote, returnData, sourceData);
+        }
+
+        /// <summary>
+        /// The delivery jobs' price quote figures counting only the lines of in-scope activities, from
+        /// the job's price quotes at status 40 or 50. Original counts the quotes not tied to another
+        /// quote (ProjectRetainerDeliveryJobPriceId empty), estimated counts them all.
+        /// </summary>
+        private async Task<List<ProjectRetainerKeyFiguresVisualization>> ApplyPriceQuoteScopedRetainerData(
+            HashSet<int> jobIds, List<ProjectRetainerKeyFiguresVisualization> returnData, Dictionary<int, HashSet<int>> scopedActivities)
+        {
+            var query = Db.From<JobPrice>();
+            query.PrefixFieldWithTableName = true;
+            query.Join<JobPrice, JobPriceActivity>((jp, jpa) => jpa.PriceId == jp.Id);
+            query.WBIn(jp => jp.JobId, jobIds);
+            query.Where<JobPrice>(jp => jp.Status == 40 || jp.Status == 50);
+            query.Where<JobPriceActivity>(jpa => jpa.ActivityId != null);
+            query.Select<JobPrice, JobPriceActivity>((jp, jpa) => new
+            {
+                jp.JobId,
+                jp.ProjectRetainerDeliveryJobPriceId,
+                jpa.ActivityId,
+                jpa.Hours,
+                jpa.HoursCost,
+                jpa.HoursSale,
+                jpa.AmountNet
+            });
+
+            var sourceData = (await Db.WBSelectAsync<JobPrice, RetainerPriceLine>(query))
+                .Where(x => scopedActivities.TryGetValue(x.JobId, out var activities) && activities.Contains(x.ActivityId.GetValueOrDefault()))
+                .GroupBy(x => x.JobId)
+                .ToDictionary(x => x.Key, x => new ProjectRetainerKeyFiguresVisualization
+                {
+                    Id = x.Key,
+                    DeliveryJobPriceQuoteOriginalHoursScoped = x.Where(y => y.ProjectRetainerDeliveryJobPriceId == null).Sum(y => y.Hours.GetValueOrDefault(0)),
+                    DeliveryJobPriceQuoteOriginalAmountScoped = x.Where(y => y.ProjectRetainerDeliveryJobPriceId == null).Sum(y => y.AmountNet.GetValueOrDefault(0)),
+                    DeliveryJobPriceQuoteEstimatedHoursScoped = x.Sum(y => y.Hours.GetValueOrDefault(0)),
+                    DeliveryJobPriceQuoteEstimatedHoursCostScoped = x.Sum(y => y.HoursCost.GetValueOrDefault(0)),
+                    DeliveryJobPriceQuoteEstimatedHoursSaleScoped = x.Sum(y => y.HoursSale.GetValueOrDefault(0))
+                });
+
+            return CombineRetainerData(CalculationType.PriceQuoteScoped, returnData, sourceData);
+        }
+
+        private async Task<List<ProjectRetainerKeyFiguresVisualization>> ApplyInvoiceRetainerData(
+            HashSet<int> jobIds, List<ProjectRetainerKeyFiguresVisualization> returnData)
+        {
+            var sourceData = (await GetRetainerKeyFigures(jobIds)).ToDictionary(x => x.Key, x => new ProjectRetainerKeyFiguresVisualization
+            {
+                Id = x.Key,
+                InvoicedInternal = x.Value.ProjectRetainerInvoicedInternal,
+                InvoicedExternal = x.Value.ProjectRetainerInvoicedExternal
+            });
+
+            return CombineRetainerData(CalculationType.Invoice, returnData, sourceData);
+        }
+
+        private async Task<List<ProjectRetainerKeyFiguresVisualization>> ApplyBookingRetainerData(
+            HashSet<int> jobIds, List<ProjectRetainerKeyFiguresVisualization> returnData)
+        {
+            var sourceData = (await GetRetainerKeyFigures(jobIds)).ToDictionary(x => x.Key, x => new ProjectRetainerKeyFiguresVisualization
+            {
+                Id = x.Key,
+                HoursBooked = x.Value.PlanHours,
+                HoursBookedCost = x.Value.PlanCost,
+                HoursBookedSale = x.Value.PlanSale,
+                HoursNotBooked = x.Value.ProjectRetainerHoursNotBooked,
+                HoursBookedRemaining = x.Value.ProjectRetainerPlanHoursRemaining
+            });
+
+            return CombineRetainerData(CalculationType.Booking, returnData, sourceData);
+        }
+
+        private async Task<List<ProjectRetainerKeyFiguresVisualization>> ApplyTimeEntryRetainerData(
+            HashSet<int> jobIds, List<ProjectRetainerKeyFiguresVisualization> returnData)
+        {
+            var sourceData = (await GetRetainerKeyFigures(jobIds)).ToDictionary(x => x.Key, x => new ProjectRetainerKeyFiguresVisualization
+            {
+                Id = x.Key,
+                HoursUsed = x.Value.TimeHours,
+                HoursUsedPreviousMonth = x.Value.HoursPreviousMonth,
+                HoursUsedCurrentMonth = x.Value.HoursCurrentMonth
+            });
+
+            return CombineRetainerData(CalculationType.TimeEntry, returnData, sourceData);
+        }
+
+        private async Task<List<ProjectRetainerKeyFiguresVisualization>> ApplyExpenseRetainerData(
+            HashSet<int> jobIds, List<ProjectRetainerKeyFiguresVisualization> returnData)
+        {
+            var sourceData = (await GetRetainerKeyFigures(jobIds)).ToDictionary(x => x.Key, x => new ProjectRetainerKeyFiguresVisualization
+            {
+                Id = x.Key,
+                TotalExpenseCost = x.Value.TotalExpenseCost,
+                TotalExpenseSale = x.Value.TotalExpenseSale
+            });
+
+            return CombineRetainerData(CalculationType.Expense, returnData, sourceData);
+        }
+
+        /// <summary>
+        /// A retainer job with its project as GetBasicRetainerData reads it.
+        /// </summary>
+        private class RetainerJob
+        {
+            public int Id { get; set; }
+            public bool ProjectRetainerMasterJob { get; set; }
+            public bool ProjectRetainerDeliveryJob { get; set; }
+            public string JobReferenceKey { get; set; }
+            public DateTime StartDate { get; set; }
+            public DateTime EndDate { get; set; }
+            public int ResponsibleId { get; set; }
+            public int CompanyId { get; set; }
+            public int? CompanyDepartmentId { get; set; }
+            public int ProjectId { get; set; }
+            public int ClientId { get; set; }
+            public bool ProjectRetainerIsMixedRetainer { get; set; }
+        }
+
+        /// <summary>
+        /// A price quote line with its quote as ApplyPriceQuoteScopedRetainerData reads it.
+        /// </summary>
+        private class RetainerPriceLine
+        {
+            public int JobId { get; set; }
+            public int? ProjectRetainerDeliveryJobPriceId { get; set; }
+            public int? ActivityId { get; set; }
+            public decimal? Hours { get; set; }
+            public decimal? HoursCost { get; set; }
+            public decimal? HoursSale { get; set; }
+            public decimal? AmountNet { get; set; }
+        }
+
         /// <summary>
         /// This copies one group of figures from sourceData into the matching targetData rows by
         /// Id, changing the target rows in place. Rows with no source entry keep their current

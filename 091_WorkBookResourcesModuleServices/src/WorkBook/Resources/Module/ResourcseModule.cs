@@ -4,7 +4,7 @@ using WorkBook.Resources.Module.Services.CustomerEmployeeAccessService;
 using WorkBook.Resources.Module.Services.Capacities;
 using WorkBook.Resources.Module.Services.Capacities.Visualization;
 using WorkBook.Resources.Module.Services.Statistics;
-// using WorkBook.Resources.Module.Services.Visualization; (its files are left out of the build)
+using WorkBook.Resources.Module.Services.Visualization;
 
 namespace WorkBook.Resources.Module
 {
@@ -36,7 +36,7 @@ namespace WorkBook.Resources.Module
             appHost.RegisterService(typeof(CapacityProfileService));
             appHost.RegisterService(typeof(FlexDayVisualizationService));
             appHost.RegisterService(typeof(ResourceStatisticsService));
-            // appHost.RegisterService(typeof(CustomerProjectVisualizationService)); (service left out of the build)
+            appHost.RegisterService(typeof(CustomerProjectVisualizationService));
             appHost.RegisterService(typeof(ResourceFavoriteItemsService));
             appHost.RegisterService(typeof(ResourcePinnedItemsService));
             appHost.RegisterService(typeof(GenderTermService));
