@@ -13,7 +13,7 @@ namespace WorkBook.Resources.Module.Services.Capacities;
 
 public partial class CapacityUsedService : WorkBookService
 {
-    private async Task AdjustCapacityUsedHoursAgainstHistoricBookings(List<CapacityUsed> newBookings)
+    private async System.Threading.Tasks.Task AdjustCapacityUsedHoursAgainstHistoricBookings(List<CapacityUsed> newBookings)
     {
         var updatedNewBookings = new List<CapacityUsed>();
         var updatedHistoricBookings = new List<CapacityUsedHistory>();

@@ -71,7 +71,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 
                 // A collaboration account may only add other resources to tasks those resources
                 // are already on. Its own user id is exempt from this check.
-                if (UserSession.UserAccountType == UserAccountType.Collaboration)
+                if (UserSession.UserAccountType == (int)UserAccountType.Collaboration)
                 {
                     var otherResources = newTaskResources.Where(x => x.resourceId != UserSession.UserId).Select(x => new WBMultiIds { Id1 = x.resourceId, Id2 = x.taskId });
 
@@ -233,7 +233,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
             List<TaskResDTO> sumsTimeReg = taskResList.Where(x => x.ResId != null)
                 .Select(x => new TaskResDTO { Id = x.Id, TaskId = x.TaskId, ResId = x.ResId, Hours = 0.0M }).ToList();
             await TimeEntryHelper.AddTimeEntrySummarized(this, sumsTimeReg, (d, h) => d!.Hours = h,
-                (d) => d.ResId, (d) => d.TaskId, isExternal: false);
+                (d) => d.ResId, (d) => d.TaskId);
 
             return sumsTimeReg.ToDictionary(x => x.Id, x => x.Hours);
         }

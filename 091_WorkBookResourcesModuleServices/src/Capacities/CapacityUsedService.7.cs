@@ -71,7 +71,7 @@ public partial class CapacityUsedService : WorkBookService
             }
 
             await Db.WBUpdateOnlyValueAsync(capUsed.HoursUsed, x => new { x.HoursUsed },
-                Db.From<CapacityUsed>().Where(x => x.Id == capUsed.Id), allowEmptyWhere: true);
+                Db.From<CapacityUsed>().Where(x => x.Id == capUsed.Id));
         }
     }
     
@@ -92,7 +92,7 @@ public partial class CapacityUsedService : WorkBookService
                 else
                 {
                     await Db.WBUpdateOnlyValueAsync(capUsedHistory.Hours, x => new { x.Hours },
-                        Db.From<CapacityUsedHistory>().Where(x => x.Id == capUsedHistory.Id), allowEmptyWhere: true);
+                        Db.From<CapacityUsedHistory>().Where(x => x.Id == capUsedHistory.Id));
                 }
             }
         }

@@ -68,6 +68,9 @@ namespace WorkBook.Shared.Constants
 		// CapacityUsedDbContext finds them by this account type): no file shows its id, a value of its own.
 		SchedulingResource = 109,
 		// 074's JobExpenditureService (as UserAccountTypesEnum.ProjectManager, beside Employee, the basic user): the advanced user.
-		ProjectManager = AdvancedUser
+		ProjectManager = AdvancedUser,
+		// A collaboration account (091's booking engine, CapacityUsedService.6: it may only add other resources to tasks
+		// they are already on): no file shows its id, a value of its own (110 is UserAccountTypeEnum.Coach).
+		Collaboration = 111
 	}
 }
