@@ -114,48 +114,6 @@ namespace WorkBook.Resources.Module.Services
         }
 
         /// <summary>
-        /// Lists the customer-access rows for a customer, for a contact resource, or for both. At
-        /// least one of the two ids is required.
-        /// </summary>
-        public async Task<List<ContactCustomerAccessVisualization>> Get(ContactCustomersAccessRequest request)
-        {
-            if (request == null) throw new ArgumentNullException(nameof(request));
-            if (request.CustomerId == null && request.ResourceId == null) throw new System.ArgumentException("CustomerId and ResourceId");
-
-            var query = Db.From<ContactCustomerAccess>();
-
-            // Prefixing columns with table names keeps same-named columns from the joined Resource
-            // and Company tables distinct in the projection.
-            query.PrefixFieldWithTableName = true;
-            query.Join<Resource>((access, resource) => access.CustomerId == resource.Id);
-            // This is a left join because the default company is optional. Access rows with no
-            // default company are still returned.
-            query.LeftJoin<WorkBook.Shared.ServiceModel.DTO.Core.Company>((access, company) => access.CreateJobDefaultCompanyId != null && access.CreateJobDefaultCompanyId == company.Id);
-
-            if (request.CustomerId != null)
-            {
-                // The result of the access check is ignored here. The call only takes effect if
-                // the check itself throws.
-                await Get(new ResourceAccessCheckRequest { ResourceId = request.CustomerId.Value }).ConfigureAwait(false);
-                // When both ids are given the two Where calls are combined, so a row must match
-                // both the customer and the resource.
-                query.Where(x => x.CustomerId == request.CustomerId);
-            }
-
-            if (request.ResourceId != null)
-            {
-                await Get(new ResourceAccessCheckRequest { ResourceId = request.ResourceId.Value }).ConfigureAwait(false);
-                query.Where(x => x.ResourceId == request.ResourceId);
-            }
-
-            // Rows are ordered by the joined Resource's Name, which is the customer's name because
-            // of the join on CustomerId.
-            query.OrderBy<Resource>(x => x.Name);
-            var ids = await Db.SelectAsync<ContactCustomerAccessVisualization>(query).ConfigureAwait(false);
-            return ids;
-        }
-
-        /// <summary>
         /// Returns every active, non-standard person contact along with its access setting for the
         /// given resource and customer pair. IsAccessGiven is true only where a matching access row
         /// exists.
