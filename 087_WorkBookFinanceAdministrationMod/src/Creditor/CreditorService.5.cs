@@ -32,67 +32,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
     public partial class CreditorService : WorkBookService
     {
         [RequiredRole("2")]
-        public async Task<bool> Delete(FinancialPartnerPayableHeaderDeleteRequest request)
-        {
-            var query = Db.From<FinancialPartnerPaymentHeaderVisualization>()
-                .Where(x => x.Id == request.FinancialPartnerPayId);
-
-            var data = await Db.SingleAsync(query);
-
-            if (data != null)
-            {
-                await base.CheckAccessToFinance(data.CompanyId);
-
-                // The approver ids are read before the transaction starts. Inside it, the approver
-                // rows are removed before ArpCrPayDelete runs, in the same transaction callback.
-                var financialPartnerPayableApproverIds = await Db.ColumnDistinctAsync<int>(Db.From<FinancialPartnerPayableApprover>()
-                    .Where(x => x.ArpPayId == request.FinancialPartnerPayId)
-                    .Select(x => x.Id));
-
-                await CreateTransactionAsync(async () =>
-                {
-                    await Db.WBDeleteByIdsAsync<FinancialPartnerPayableApprover>(financialPartnerPayableApproverIds);
-
-                    using (var sp = Db.SqlProc(
-                        "ArpCrPayDelete",
-                        new
-                        {
-                            EmpId = base.UserSession.UserId,
-                            ArpPayId = request.FinancialPartnerPayId
-                        }))
-                    {
-                        await sp.ExecuteNonQueryAsync();
-                        // Linked conversations are kept, not deleted. Their ReferenceId is set to
-                        // null and their ModuleId to Finance, so they no longer point at the
-                        // removed payment.
-                        await Db.ParameterizeUpdateAsync<ConversationDTO>(
-                            new
-                            {
-                                ModuleId = (int)FunctionalityModuleType.Finance,
-                                ReferenceId = (int?)null
-                            },
-                            Db.From<ConversationDTO>().Where(x => x.ReferenceId == request.FinancialPartnerPayId && x.ReferenceType == (int)FunctionalityModuleType.FinanceCreditorPayment));
-                    }
-                });
-
-                // The notification is sent only after the transaction callback completes, and only
-                // when the header was found.
-                var notification = new CreditorPaymentNotification
-                {
-                    Id = request.FinancialPartnerPayId,
-                    CompanyId = data.CompanyId,
-                    ResourceId = base.UserSession.UserId,
-                    Type = NotificationType.Delete
-                };
-
-                base.SendToChannel(notification);
-            }
-
-            // An unknown FinancialPartnerPayId is not an error. Nothing is deleted and the result
-            // is still true.
-            return true;
-        }
-        [RequiredRole("2")]
         public async Task<bool> Delete(FinancialPartnerPayableLineDeleteRequest request)
         {
             var header = await Db.SingleAsync(Db.From<FinancialPartnerPayableHeader>().Where(x => x.Id == request.Id));

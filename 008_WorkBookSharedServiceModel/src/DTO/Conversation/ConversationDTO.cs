@@ -62,5 +62,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.Conversation
 
         [Alias("LastPublicConvComId")]
         public int? LastPublicCommentId { get; set; }
+
+        /// <summary>
+        /// The functionality module the conversation belongs to (087's payment proposal delete moves the proposal's
+        /// conversations to the finance module when the proposal goes).
+        /// </summary>
+        public int? ModuleId { get; set; }
     }
 }
