@@ -1,4 +1,4 @@
-namespace FennoRel.PersonalExpense.Module.Services.CostEntries
+namespace WorkBook.PersonalExpense.Module.Services.CostEntries
 {
     #region Usings
 
@@ -8,19 +8,19 @@ namespace FennoRel.PersonalExpense.Module.Services.CostEntries
     using ServiceStack;
     using ServiceStack.OrmLite;
 
-    using FennoRel.RestEngine;
-    using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
-    using FennoRel.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
+    using WorkBook.RestEngine;
+    using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
+    using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
 
     #endregion
 
-    public partial class MileageEntryService : FennoRelService
+    public partial class MileageEntryService : WorkBookService
     {
         /// <summary>
         /// Returns the stored location whose description matches, or a new one; repeated posts with
         /// the same description create no second row.
         /// </summary>
-        public async Task<MileageDriveLocationDTO> Post(MileageDriveLocationInsertRequest request)
+        public async Task<MileageDriveLocationDTO> Put(MileageDriveLocationInsertRequest request)
         {
             // The match is on description alone, so a different address or active flag in the
             // request is ignored when a location already exists.
