@@ -6,6 +6,7 @@ using ServiceStack.OrmLite;
 using WorkBook.Resources.Module;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
+using WorkBook.Shared.ServiceModel.DTO.Resources.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Visualization;
@@ -47,6 +48,25 @@ public class ProjectRetainerKeyFiguresTests
         Assert.Contains("\"Stat\"", lines);
     }
 
+    [Fact]
+    public async Task A_projects_client_PO_value_sums_its_jobs_figures_in_the_projects_currency_and_a_project_without_jobs_gets_zeros()
+    {
+        using var host = new ModuleTestHost(new ResourcseModule(), new JobsStandIn());
+        host.Session.DisplayCurrencyId = 4;
+        host.Connection.Answer = cmd => cmd.CommandText.Contains("FROM \"Job\"")
+            ? RecordingConnection.Table(new[] { "JobID", "ProjektID", "ClientPOValueCurrencyId" }, new object[] { 8, 2, 5 }, new object[] { 9, 2, 5 }) : null;
+
+        var values = await host.SendAsync<List<CustomerProjectClientPurchaseOrderValueVisualization>>(new[]
+        {
+            new CustomerProjectClientPurchaseOrderValueVisualizationRequest { ProjectId = 2 },
+            new CustomerProjectClientPurchaseOrderValueVisualizationRequest { ProjectId = 3 },
+        }, "GET");
+
+        // Each job: approved quotes 100 (status 40) + nothing at 50, expenditure 50; invoiced nothing.
+        Assert.Equal((5, 200m, 100m, 0m), (values[0].CurrencyId, values[0].ApprovedPriceQuotes, values[0].Expenditures, values[0].Invoiced));
+        Assert.Equal((3, 4, 0m), (values[1].ProjectId, values[1].CurrencyId, values[1].ApprovedPriceQuotes));
+    }
+
     /// <summary>Stands in for the Jobs module (074, not in this host): the job access query, the key figures in the
     /// requested display currency and the scoped activities of the master price quote.</summary>
     public class JobsStandInService : Service
@@ -58,6 +78,7 @@ public class ProjectRetainerKeyFiguresTests
             {
                 Id = x.Id, CurrencyId = x.DisplayCurrencyId ?? 0, ProjectRetainerDeliveryOriginalAmount = 120m,
                 ProjectRetainerInvoicedExternal = 50m, TimeHours = 150m, PlanHours = 0m,
+                PriceSale40 = 100m, TotalExpenseSale = 50m,
             })
             .ToList();
 
