@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -9,6 +12,13 @@ namespace WorkBook.Client.Controls
     /// <see cref="MessageBoxType"/> and the buttons of its <see cref="MessageBoxButtons"/>. The button
     /// the user pressed is kept in <see cref="MessageBoxResult"/> and handed to <see cref="OnMessageBoxClosed"/>;
     /// OK and Yes also set DialogResult to true.
+    /// The input form (a message, an optional default text, whether an empty value is allowed and an
+    /// optional validation expression) shows the message above <see cref="InputTextBox"/> with OK and
+    /// Cancel; OK refuses a blank text unless empty values are allowed, and a text the expression does not
+    /// match, and <see cref="Result"/> holds the text once OK closed the box (null otherwise).
+    /// The choice form (a message and key/text pairs) shows the texts in <see cref="cboInput"/>, the first
+    /// chosen; OK puts the chosen key in <see cref="ResultKey"/> (-1 when none, or when the keys are
+    /// strings) and <see cref="ResultKeyString"/>.
     /// </summary>
     public class WorkBookMessageInputBox : ChildWindow
     {
@@ -19,10 +29,74 @@ namespace WorkBook.Client.Controls
         private readonly TextBlock messageTextBlock;
         private readonly TextBlock iconTextBlock;
         private readonly StackPanel buttonPanel;
+        private readonly bool allowEmptyValue = true;
+        private readonly Regex validationExpression;
 
-        public WorkBookMessageInputBox(string caption, string message)
-            : this(caption, message, MessageBoxButtons.OK)
+        public WorkBookMessageInputBox(string message)
+            : this(message, string.Empty, true, null)
         {
+        }
+
+        public WorkBookMessageInputBox(string message, string defaultText)
+            : this(message, defaultText, true, null)
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, bool allowEmptyValue)
+            : this(message, string.Empty, allowEmptyValue, null)
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, bool allowEmptyValue, Regex validationExpression)
+            : this(message, string.Empty, allowEmptyValue, validationExpression)
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, string defaultText, bool allowEmptyValue)
+            : this(message, defaultText, allowEmptyValue, null)
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, string defaultText, bool allowEmptyValue, Regex validationExpression)
+            : this(string.Empty, message, MessageBoxButtons.OKCancel, MessageBoxType.None)
+        {
+            this.allowEmptyValue = allowEmptyValue;
+            this.validationExpression = validationExpression;
+            this.InputTextBox = new TextBox { Text = defaultText ?? string.Empty, MinWidth = 280, Margin = new Thickness(0, 0, 0, 12) };
+            this.AddInputRow(this.InputTextBox);
+        }
+
+        public WorkBookMessageInputBox(string message, IEnumerable<KeyValuePair<int, string>> validValues)
+            : this(message, validValues, default(DisplayMode))
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, IEnumerable<KeyValuePair<int, string>> validValues, DisplayMode displayMode)
+            : this(message, (validValues ?? Enumerable.Empty<KeyValuePair<int, string>>()).Cast<object>().ToList(), displayMode)
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, IEnumerable<KeyValuePair<string, string>> validValues)
+            : this(message, validValues, default(DisplayMode))
+        {
+        }
+
+        public WorkBookMessageInputBox(string message, IEnumerable<KeyValuePair<string, string>> validValues, DisplayMode displayMode)
+            : this(message, (validValues ?? Enumerable.Empty<KeyValuePair<string, string>>()).Cast<object>().ToList(), displayMode)
+        {
+        }
+
+        private WorkBookMessageInputBox(string message, List<object> validValues, DisplayMode displayMode)
+            : this(string.Empty, message, MessageBoxButtons.OKCancel, MessageBoxType.None)
+        {
+            this.DisplayMode = displayMode;
+            this.ResultKey = -1;
+            this.cboInput = new ComboBox { ItemsSource = validValues, DisplayMemberPath = "Value", MinWidth = 280, Margin = new Thickness(0, 0, 0, 12) };
+            if (validValues.Count > 0)
+            {
+                this.cboInput.SelectedIndex = 0;
+            }
+            this.AddInputRow(this.cboInput);
         }
 
         public WorkBookMessageInputBox(string caption, string message, MessageBoxButtons buttons)
@@ -79,6 +153,24 @@ namespace WorkBook.Client.Controls
         public MessageBoxResult MessageBoxResult { get; private set; }
 
         public Grid LayoutRoot { get; private set; }
+
+        /// <summary>The text box of the input form; null in a message box.</summary>
+        public TextBox InputTextBox { get; private set; }
+
+        /// <summary>The text entered in the input form once OK closed it; null while open, after Cancel and in a message box.</summary>
+        public string Result { get; private set; }
+
+        /// <summary>The choices of the choice form; null in the other forms.</summary>
+        public ComboBox cboInput { get; private set; }
+
+        /// <summary>How the choice form was asked to show its choices (they are shown in <see cref="cboInput"/>).</summary>
+        public DisplayMode DisplayMode { get; private set; }
+
+        /// <summary>The integer key chosen once OK closed the choice form; -1 otherwise.</summary>
+        public int ResultKey { get; private set; }
+
+        /// <summary>The key chosen (as text) once OK closed the choice form; null otherwise.</summary>
+        public string ResultKeyString { get; private set; }
 
         public Button OKButton { get; private set; }
 
@@ -163,10 +255,54 @@ namespace WorkBook.Client.Controls
             var button = new Button { Content = content, MinWidth = 75, Margin = new Thickness(6, 0, 0, 0) };
             button.Click += (s, e) =>
             {
+                if (result == MessageBoxResult.OK && !this.TakeInput())
+                {
+                    return;
+                }
                 this.MessageBoxResult = result;
                 this.DialogResult = result == MessageBoxResult.OK || result == MessageBoxResult.Yes;
             };
             return button;
+        }
+
+        private void AddInputRow(Control input)
+        {
+            this.LayoutRoot.RowDefinitions.Insert(1, new RowDefinition { Height = GridLength.Auto });
+            Grid.SetRow(this.buttonPanel, 2);
+            Grid.SetRow(input, 1);
+            this.LayoutRoot.Children.Add(input);
+        }
+
+        /// <summary>
+        /// Takes what the input or choice form holds when OK is pressed; a refused text keeps the box open
+        /// and says so.
+        /// </summary>
+        private bool TakeInput()
+        {
+            if (this.InputTextBox != null)
+            {
+                var text = this.InputTextBox.Text;
+                if ((!this.allowEmptyValue && string.IsNullOrWhiteSpace(text))
+                    || (this.validationExpression != null && !this.validationExpression.IsMatch(text)))
+                {
+                    Show("Please provide a valid value.", "WorkBook");
+                    return false;
+                }
+                this.Result = text;
+            }
+            if (this.cboInput != null && this.cboInput.SelectedItem != null)
+            {
+                if (this.cboInput.SelectedItem is KeyValuePair<int, string> intChoice)
+                {
+                    this.ResultKey = intChoice.Key;
+                    this.ResultKeyString = intChoice.Key.ToString();
+                }
+                else if (this.cboInput.SelectedItem is KeyValuePair<string, string> stringChoice)
+                {
+                    this.ResultKeyString = stringChoice.Key;
+                }
+            }
+            return true;
         }
 
         private void ArrangeButtons(MessageBoxButtons buttons)
