@@ -8844,6 +8844,11 @@ namespace WorkBook.Shared.Constants
         OutOf53391 = 50009210,
         ReplacementIsManualCorrectionCode16673 = 50009211,
         UnknownVatActivity72443 = 50009212,
-        ThisEntityIsReadOnly = 50009213
+        ThisEntityIsReadOnly = 50009213,
+        // The refusals of 086's FinanceAccountSubTypeService (its FinanceAccountSubTypeDeleteError / UpdateError name them);
+        // values of their own (the tree shows none), so the database has no text for them until someone adds it.
+        CannotDeletePredefinedSubType = 50009214,
+        SubTypeNotEmpty = 50009215,
+        SubTypeNotEmptyParentCanNotBeChanged = 50009216
     }
 }

@@ -6,8 +6,11 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Budgets;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Budgets; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
+// The VAT tables the foreign keys name stand in 008 as ActivityVAT / AccountReceiveableOrPayableVAT.
+using ActivityVATModel = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT.ActivityVAT;
+using AccountReceiveableOrPayableVATModel = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT.AccountReceiveableOrPayableVAT;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

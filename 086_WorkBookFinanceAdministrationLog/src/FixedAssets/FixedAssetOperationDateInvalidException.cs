@@ -8,7 +8,7 @@ namespace WorkBook.FinanceAdministration.Logic.FixedAssets
     public class FixedAssetOperationDateInvalidException : WorkBookMessageException
     {
         public FixedAssetOperationDateInvalidException()
-            :base(new TranslatableMessage(Shared.Constants.MessageEnum.FIXED_ASSET_OPERATION_DATE_INVALID))
+            :base(new TranslatableMessage(WorkBook.Shared.Constants.MessageEnum.FIXED_ASSET_OPERATION_DATE_INVALID))
         {
             
         }

@@ -9,7 +9,7 @@ namespace WorkBook.FinanceAdministration.Logic.FixedAssets
     public class FixedAssetsDisabledException : WorkBookMessageException
     {
         public FixedAssetsDisabledException()
-            : base(new TranslatableMessage(Shared.Constants.MessageEnum.FIXED_ASSET_OPERATION_INVALID))
+            : base(new TranslatableMessage(WorkBook.Shared.Constants.MessageEnum.FIXED_ASSET_OPERATION_INVALID))
         {
 
         }

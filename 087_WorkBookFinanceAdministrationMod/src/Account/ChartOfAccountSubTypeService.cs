@@ -11,6 +11,8 @@ using WorkBook.FinanceAdministration.Logic.FinanceAccount.SubType;
 using WorkBook.FinanceAdministration.Logic.FinanceAccount.SubType.Commands;
 using WorkBook.FinanceAdministration.Logic.Converting;
 using WorkBook.FinanceAdministration.Logic.Shared;
+// FinanceRepositoriesContainer stands under FennoRel.FinanceAdministration.Logic.Shared.
+using FennoRel.FinanceAdministration.Logic.Shared;
 using WorkBook.FinanceAdministration.Module.Extensions;
 using WorkBook.RestEngine;
 

@@ -41,5 +41,10 @@ namespace WorkBook.FinanceAdministration.DataAccess.Models.FinanceAccount
         /// Accessor for the <see cref="EnumValue"/>
         /// </summary>
         public int? EnumValue { get; set; }
+
+        /// <summary>
+        /// Language of the row: sub-types are stored per company and per language (LCID), as the repository reads them.
+        /// </summary>
+        public int LCID { get; set; }
     }
 }

@@ -16,13 +16,13 @@ public class WbEnumRepository : Repository<WbEnumState>, IWbEnumRepository
    /// </summary>
    public async Task<List<WbEnumState>> GetTranslatedEnum(WBEnumsEnum id, int lcid, int? value = null)
    {
-      SqlExpression<WbEnumState> query = Db.From<WbEnumState>()
-                                            .Where(x => x.EnumId == (int)id && x.LCID == lcid);
-      if (value != null)
-      {
-         query = query.Where(x => x.Value == value);
-      }
-
-      return await Db.SelectAsync(query);
+      // The wbEnum table holds one text per value; the translations stand in wbEnumLang (EnumHdrId, EnumVal, LangId,
+      // LangDesc: 095's mapping), whose text for the language is read as the description.
+      return await Db.SqlListAsync<WbEnumState>(TranslatedEnumSql, new { EnumHdrId = (int)id, LangId = lcid, EnumVal = value });
    }
+
+   private const string TranslatedEnumSql = @"SELECT e.EnumId, e.EnumHdrId, e.EnumVal, l.LangDesc AS EnumDesc, e.ValText, e.ImageName, e.SortIndex, e.EnumName, e.ValNum, e.ValCd
+FROM wbEnum e
+JOIN wbEnumLang l ON l.EnumHdrId = e.EnumHdrId AND l.EnumVal = e.EnumVal
+WHERE e.EnumHdrId = @EnumHdrId AND l.LangId = @LangId AND (@EnumVal IS NULL OR e.EnumVal = @EnumVal)";
 }

@@ -135,7 +135,7 @@ public class FinanceConversationService : IFinanceConversationService
         if (newConversationData.SendByAdmin)
         {
             // First try the configured system variable; fall back to the user table lookup
-            if (!int.TryParse(_configurationFromDb.GetSystemVariable<string>(Shared.Constants.SystemVariableEnum.SystemAdminUserId), out var adminUserId))
+            if (!int.TryParse(_configurationFromDb.GetSystemVariable<string>(WorkBook.Shared.Constants.SystemVariableEnum.SystemAdminUserId), out var adminUserId))
             {
                 // Used when the system variable is missing or not a whole number.
                 adminUserId = await _userRepository.GetAdminUserID();

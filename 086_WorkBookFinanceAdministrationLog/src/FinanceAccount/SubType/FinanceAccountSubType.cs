@@ -4,7 +4,9 @@ using WorkBook.FinanceAdministration.DataAccess.Models.FinanceAccount;
 using WorkBook.FinanceAdministration.DataAccess.Repositories;
 using WorkBook.FinanceAdministration.Logic.FinanceAccount.SubType.Commands;
 using WorkBook.FinanceAdministration.Logic.Shared;
-using WorkBook.RestEngine.ServiceModel.Requests.Base;
+// WbLazyAsync stands under FennoRel.FinanceAdministration.Logic.Shared.
+using FennoRel.FinanceAdministration.Logic.Shared;
+// using WorkBook.RestEngine.ServiceModel.Requests.Base; (namespace held by no part)
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Repository;

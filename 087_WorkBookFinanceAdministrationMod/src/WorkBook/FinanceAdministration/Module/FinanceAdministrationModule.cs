@@ -60,7 +60,7 @@ public class FinanceAdministrationModule : IPlugin
         // Services of the part whose files stay out of the build (reasons in the csproj):
         appHost.RegisterService(typeof(Services.SkatService));
         appHost.RegisterService(typeof(Services.AccountReceivablePayable.AccountReceivablePayableService));
-        // appHost.RegisterService(typeof(Services.Account.ChartOfAccountSubTypeService)); // 086's FinanceAccountSubTypeService: 086 leaves it out
+        appHost.RegisterService(typeof(Services.Account.ChartOfAccountSubTypeService));
         // appHost.RegisterService(typeof(Services.Account.SecondaryChartOfAccountService)); // 086's SecondaryChartAccountLogic and the secondary chart report logic: left out there
         appHost.RegisterService(typeof(Services.Account.ConsolidationAccountService));
         // appHost.RegisterService(typeof(Services.Account.CompanyBasicFinanceSettingsService)); // another version of the registered CompanyBasicFinanceSettings service (same DTOs)

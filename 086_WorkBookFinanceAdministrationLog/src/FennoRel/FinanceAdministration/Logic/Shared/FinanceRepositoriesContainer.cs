@@ -1,11 +1,12 @@
-using FennoRel.FinanceAdministration.DataAccess.Repositories;
-using FennoRel.FinanceAdministration.DataAccess.Repositories.Creditor;
-using FennoRel.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
-using FennoRel.FinanceAdministration.DataAccess.Repositories.Currency;
-using FennoRel.FinanceAdministration.DataAccess.Repositories.Enums;
-using FennoRel.FinanceAdministration.DataAccess.Repositories.FinanceAccount;
-using FennoRel.RestEngine.ServiceTools;
-using FennoRel.Shared.DataAccess;
+using WorkBook.FinanceAdministration.DataAccess.Repositories;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.Creditor;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.Currency;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.Enums;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.FinanceAccount;
+using WorkBook.RestEngine.ServiceTools;
+using WorkBook.Shared.DataAccess;
+using WorkBook.FinanceAdministration.Logic.Shared;
 
 namespace FennoRel.FinanceAdministration.Logic.Shared;
 

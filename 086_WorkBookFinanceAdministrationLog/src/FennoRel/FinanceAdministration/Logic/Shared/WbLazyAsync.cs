@@ -1,6 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using FennoRel.FinanceAdministration.BusinessModel.Shared.Exceptions;
+using WorkBook.FinanceAdministration.BusinessModel.Shared.Exceptions;
 
 namespace FennoRel.FinanceAdministration.Logic.Shared;
 
