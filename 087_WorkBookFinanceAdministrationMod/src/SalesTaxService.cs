@@ -207,5 +207,52 @@ namespace WorkBook.FinanceAdministration.Module.Services
 
       return request;
     }
+
+    // Moved in from the left-out SalesTaxService.2.cs (the same handler stands in SalesTaxService.8.cs and the FennoRel copy).
+    [RequiredRole("2")]
+    public async Task<bool> Delete(SalesTaxCodeActivityDeleteRequest request)
+    {
+      await CheckForFinanceAccessInAnyCompanyAsync();
+
+      bool exists = await Db.ExistsAsync(Db.From<SalesTaxCodeActivity>()
+          .Where(x => x.Id == request.Id)
+      );
+
+      if (exists)
+      {
+        await CreateTransactionAsync(async () =>
+        {
+          await Db.DeleteByIdAsync<SalesTaxCodeActivity>(request.Id);
+        });
+
+      }
+
+      return true;
+    }
+
+    // Moved in from the left-out SalesTaxService.2.cs (SalesTaxService.8.cs holds the same handler).
+    public async Task<ExpenseEntrySalesTax> Get(SalesTaxExpenseEntrySingleRequest request)
+    {
+      return await Db.SingleByIdAsync<ExpenseEntrySalesTax>(request.Id);
+    }
+
+    // Moved in from the left-out FennoRel SalesTaxService.2.cs (SalesTaxService.7.cs's version answers SalesTaxCodeRatesAndAccountDto,
+    // not the List<SalesTaxCodeRate> 008's request returns).
+    public async Task<List<SalesTaxCodeRate>> Get(SalesTaxCodeRatesRequest request)
+    {
+      var rates = new List<SalesTaxCodeRate>();
+
+      //check if they have finance access from one or more companies
+      if (await CheckForFinanceAccessInAnyCompanyAsync())
+      {
+        var q = Db.From<SalesTaxCodeRate>();
+        if (request.TaxCodeId != null)
+          q.Where(x => x.TaxCodeId == request.TaxCodeId);
+
+        rates = await Db.SelectAsync(q);
+      }
+
+      return rates;
+    }
   }
 }
