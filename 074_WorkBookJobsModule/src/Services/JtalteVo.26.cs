@@ -1,6 +1,8 @@
 using ServiceStack;
 using WorkBook.RestEngine;
 using System.Collections.Generic;
+using System.Data;
+using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -25,32 +27,32 @@ using WorkBook.Conversation.Module.Services;
 using WorkBook.Jobs.BusinessModel;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.Jobs.Logic;
-using WorkBook.Jobs.Module.Processes;
-using WorkBook.Jobs.Module.Utility;
+// using WorkBook.Jobs.Module.Processes; (namespace held by no part)
+// using WorkBook.Jobs.Module.Utility; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.Settings.DataAccess;
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.Requests;
-using WorkBook.Shared.ServiceModel.Requests.Accrual;
-using WorkBook.Shared.ServiceModel.Requests.Company;
-using WorkBook.Shared.ServiceModel.Requests.Customer;
-using WorkBook.Shared.ServiceModel.Requests.CustomerContact;
+// using WorkBook.Shared.ServiceModel.Requests.Accrual; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.CustomerContact; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Purchase;
+// using WorkBook.Shared.ServiceModel.Requests.Purchase; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Sales;
-using WorkBook.Shared.ServiceModel.Requests.Settings.WorkOrder;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Sales; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.WorkOrder; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
-using UnionLogic = WorkBook.Jobs.Logic.UnionLogic;
-using WorkBook.Job.Module.Processes;
-using WorkBook.Job.Module.Utility;
+// using UnionLogic = WorkBook.Jobs.Logic.UnionLogic; (namespace held by no part)
+// using WorkBook.Job.Module.Processes; (namespace held by no part)
+// using WorkBook.Job.Module.Utility; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 namespace WorkBook.Jobs.Module.Services
@@ -379,7 +381,7 @@ namespace WorkBook.Jobs.Module.Services
             var accessToCustomer = false;
             if (request.PricelistId != null)
             {
-                var customerCompanyPriceList = (await Get(new CustomerCompaniesVisualizationPriceListRequest{CustomerId = result.Project.ResourceId,CompanyId = request.CompanyId,CompanyAccess = true})).SingleOrDefault(x => x.Company == request.CompanyId);
+                var customerCompanyPriceList = (await Get(new CustomerCompaniesVisualizationPriceListRequest{CustomerId = result.Project.ResourceId,CompanyId = request.CompanyId,CompanyAccess = true})).SingleOrDefault(x => x.CompanyId == request.CompanyId);
 
                 if (customerCompanyPriceList != null && !customerCompanyPriceList.Blocked && customerCompanyPriceList.Access.GetValueOrDefault(false))
                 {
@@ -648,6 +650,40 @@ namespace WorkBook.Jobs.Module.Services
             result.EnableSupportTickets = (GetSystemVariable<int?>(SystemVariableEnum.EnableSupportTicketsForJobs) ?? 0) == 1;
 
             return result;
+        }
+
+        private async Task<bool> ValidateJobNumber(int jobId, int companyId, int clientId, int? userId = null)
+        {
+            var outValidationMessage = CreateSqlParameter("validationMessage", SqlDbType.NVarChar, (object)DBNull.Value,
+                size: -1);
+
+            var outValidation = CreateSqlParameter("isValidationValid", SqlDbType.TinyInt, (object)DBNull.Value);
+
+            // validating the number
+            using (var sp = Db.SqlProc("JobNumberValidateNumber",
+                       new
+                       {
+                           companyId = companyId,
+                           jobId = jobId,
+                           clientId = clientId,
+                           userId = userId,
+                           setValidationToValid =
+                               GetSystemVariable<int>(SystemVariableEnum.SetJobNumberValidationTrue)
+                       }))
+            {
+                sp.Parameters.Add(outValidationMessage);
+                sp.Parameters.Add(outValidation);
+
+                await sp.ExecuteNonQueryAsync();
+            }
+
+            // Any result other than 1 is treated as invalid, including a null output parsed to
+            // byte, and the procedure's message is passed on to the user.
+            if (outValidation.ParseDbParameter<byte>() != 1)
+                throw MessageException(MessageEnum.NumberIsNotWithinTheAllowedRange,
+                    outValidationMessage.ParseDbParameter<string>());
+
+            return true;
         }
     }
 }

@@ -279,40 +279,6 @@ namespace WorkBook.Jobs.Module.Services
             };
         }
 
-        private async Task<bool> ValidateJobNumber(int jobId, int companyId, int clientId, int? userId = null)
-        {
-            var outValidationMessage = CreateSqlParameter("validationMessage", SqlDbType.NVarChar, (object)DBNull.Value,
-                size: -1);
-
-            var outValidation = CreateSqlParameter("isValidationValid", SqlDbType.TinyInt, (object)DBNull.Value);
-
-            // validating the number
-            using (var sp = Db.SqlProc("JobNumberValidateNumber",
-                       new
-                       {
-                           companyId = companyId,
-                           jobId = jobId,
-                           clientId = clientId,
-                           userId = userId,
-                           setValidationToValid =
-                               GetSystemVariable<int>(SystemVariableEnum.SetJobNumberValidationTrue)
-                       }))
-            {
-                sp.Parameters.Add(outValidationMessage);
-                sp.Parameters.Add(outValidation);
-
-                await sp.ExecuteNonQueryAsync();
-            }
-
-            // Any result other than 1 is treated as invalid, including a null output parsed to
-            // byte, and the procedure's message is passed on to the user.
-            if (outValidation.ParseDbParameter<byte>() != 1)
-                throw MessageException(MessageEnum.NumberIsNotWithinTheAllowedRange,
-                    outValidationMessage.ParseDbParameter<string>());
-
-            return true;
-        }
-
         private async Task<JobContactVisualization> CreateJobContact(JobCreateContactRequest request)
         {
             if (request.Contact == null) return null;

@@ -406,6 +406,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Resources
         /// Nullable, with no foreign key information attached.
         /// </summary>
         public int? FinanceManagerId { get; set; }
+
+        /// <summary>
+        /// True when the customer is blocked in this company; 074's job create validation (JtalteVo.26) refuses such a
+        /// customer and company pair.
+        /// </summary>
+        public bool Blocked { get; set; }
     }
 
     #endregion CustomerCompanyPermission
