@@ -303,11 +303,4 @@ public partial class JtalteVo : WorkBookService
         // Both Closed and FinalInvoice count as closed.
         return new[] { (int)JobStatus.Closed, (int)JobStatus.FinalInvoice }.Contains(jobStatusId);
     }
-    public async Task<Int32> Get(JobCompanyIdRequest request)
-    {
-        // Returns 0 if the job does not exist, because the scalar query finds no row.
-        return await Db.ScalarAsync<Int32>(
-            Db.From<Company>().Join<Company, Job>((x, y) => x.Id == y.CompanyId)
-                .Where<Job>(x => x.Id == request.Id).Select<Company>(x => x.Id));
-    }
 }
