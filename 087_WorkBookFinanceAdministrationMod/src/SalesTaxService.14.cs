@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
@@ -46,6 +47,41 @@ public partial class SalesTaxService : WorkBookService
               // Read back only after the procedure has finished, so the result reflects the
               // recalculated lines.
               return await Db.SelectAsync(Db.From<ExpenseEntrySalesTax>().Where(x => x.ExpenseEntryId == request.Id));
+          }
+
+          public async Task<List<SalesTaxVisualization>> Get(SalesTaxExpenseEntryRequest request)
+          {
+              ExpenseEntry ee = await Db.SingleByIdAsync<ExpenseEntry>(request.Id);
+
+              IEnumerable<ExpenseEntrySalesTax> set = await Db.SelectAsync(Db.From<ExpenseEntrySalesTax>()
+                  .Where(x => x.ExpenseEntryId == request.Id));
+
+              if (ee.TaxManualEdited == 0)
+              {
+                  set = await Post(new SalesTaxExpenseEntryResetRequest { Id = request.Id });
+              }
+
+              return set.Select(x => new SalesTaxVisualization()
+              {
+                  TaxReferenceId = x.Id,
+                  ReferenceType = (int)WBPostingTypes.ExpensEntry,
+                  ReferenceId = x.ExpenseEntryId,
+                  SaleTaxCountryId = x.SaleTaxCountryId,
+                  LevelNumber = x.LevelNumber,
+                  JurisdictionId = x.JurisdictionId,
+                  TaxcodeId = x.TaxcodeId,
+                  TaxCode = x.TaxCode,
+                  TaxName = x.TaxName,
+                  TaxRate = x.TaxRate,
+                  TaxAmount = x.TaxAmount ?? 0,
+                  Deductable = x.Deductable ?? 1,
+                  TaxDate = x.TaxDate,
+                  TaxAccountId = x.TaxAccountId,
+                  TaxAmountEdited = x.TaxAmountEdited,
+                  TemporaryDeductable = (x.TaxAmount ?? 0) * (x.Deductable ?? 1)
+              })
+              .ToList();
+
           }
 
 

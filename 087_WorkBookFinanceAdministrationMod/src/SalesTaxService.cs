@@ -1,3 +1,4 @@
+using System.Data;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.SqlServer;
@@ -253,6 +254,113 @@ namespace WorkBook.FinanceAdministration.Module.Services
       }
 
       return rates;
+    }
+
+    public async Task<List<SalesTaxCodeDTO>> Get(SalesTaxCodesRequest request)
+    {
+      var q = await getFilteredExpression(request);
+      return await Db.SelectAsync<SalesTaxCodeDTO>(q);
+    }
+
+    async Task<SqlExpression<SalesTaxCodeDTO>> getFilteredExpression(SalesTaxCodesFilterParams request)
+    {
+      var condition = OrmLiteReadExpressionsApi.From<SalesTaxCodeDTO>(Db);
+
+      if (request.Active.HasValue)
+      {
+        condition.Where(x => x.Active == request.Active.Value);
+      }
+
+      if (request.CompanyId.HasValue)
+      {
+        var company = await Db.SingleByIdAsync<Company>(request.CompanyId.Value);
+        if (company is null)
+        {
+          throw new WorkBookMessageException("Company " + request.CompanyId.Value + " not found");
+        }
+
+        // A company filter overrides any tax method given in the request with the
+        // company's own method.
+        request.TaxMethod = company.SalesTaxMethodID;
+      }
+
+      if (request.TaxMethod.HasValue)
+      {
+        condition.Where(x => x.SalesTaxMethodId == request.TaxMethod);
+      }
+
+      if (request.CountyId.HasValue)
+      {
+        condition.Where(x => x.CountyId == request.CountyId);
+      }
+
+      if (request.LevelNumber.HasValue)
+      {
+        condition.Where(x => x.LevelNumber == request.LevelNumber);
+      }
+
+      if (request.ParentTaxCodeId.HasValue)
+      {
+        condition.Where(x => x.ParentTaxCodeId == request.ParentTaxCodeId);
+      }
+
+      if (request.HasRates.HasValue)
+      {
+        condition.Where(x => x.HasRates == request.HasRates);
+      }
+
+      // params for state taxes related tax codes
+      if (request.StateId.HasValue)
+      {
+        var taxCodeQuery = OrmLiteReadExpressionsApi.From<SalesTaxCodeDTO>(Db)
+          .Where(x => x.StateId == request.StateId)
+          .Select(x => x.Id);
+
+        // Ids found by state are appended to any ids already in the request, so the filter
+        // below keeps only codes in the combined list.
+        if (request.TaxCodeIds is not null)
+        {
+          request.TaxCodeIds.AddRange(await Db.SelectAsync<int>(taxCodeQuery));
+        }
+        else
+        {
+          request.TaxCodeIds = await Db.SelectAsync<int>(taxCodeQuery);
+        }
+      }
+
+      // Get tax codes which are related to state tax by tax code
+      if (request.StateTaxId.HasValue)
+      {
+        // Recursive query collecting the state tax code and every code beneath it through
+        // ParentTaxCodeId.
+        string sql = $$"""
+          ;with snot as (
+            select {{condition.Column<SalesTaxCodeDTO>(x => x.Id, false)}} from {{condition.Table<SalesTaxCodeDTO>()}} where {{condition.Column<SalesTaxCodeDTO>(x => x.Id, true)}} = @StateTaxId
+            union all
+            select s.{{condition.Column<SalesTaxCodeDTO>(x => x.Id, false)}} from {{condition.Table<SalesTaxCodeDTO>()}} s inner join snot on s.{{condition.Column<SalesTaxCodeDTO>(x => x.ParentTaxCodeId, false)}} = snot.{{condition.Column<SalesTaxCodeDTO>(x => x.Id, false)}})
+          select {{condition.Column<SalesTaxCodeDTO>(x => x.Id, false)}} from snot
+          """;
+        var stateTaxRelatedTaxCodes = await Db.SqlListAsync<int>(
+          sql, 
+          (IDbCommand dbCmd) => dbCmd.Parameters.Add(CreateSqlParameter("StateTaxId", SqlDbType.Int, request.StateTaxId, ParameterDirection.Input, 0, 0, 0)));
+
+        if (request.TaxCodeIds is not null)
+        {
+          request.TaxCodeIds.AddRange(stateTaxRelatedTaxCodes);
+        }
+        else
+        {
+          request.TaxCodeIds = stateTaxRelatedTaxCodes;
+        }
+      }
+
+      // An empty id list still filters, so a state with no matching codes yields no results.
+      if (request.TaxCodeIds is not null)
+      {
+        condition.WBIn(x => x.Id, request.TaxCodeIds);
+      }
+
+      return condition;
     }
   }
 }

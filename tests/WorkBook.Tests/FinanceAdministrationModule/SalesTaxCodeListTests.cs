@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalesTax;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.FinanceAdministration.Module.Tests;
+
+/// <summary>087's sales tax code list (SalesTaxService) and expense entry sales tax read (SalesTaxService.14), run as FinanceAdministrationModule registers the service.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class SalesTaxCodeListTests
+{
+    [Fact]
+    public async Task A_company_filter_lists_the_codes_of_the_companys_tax_method_not_the_requested_one()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"Comp\"") ? RecordingConnection.Table(new[] { "CompID", "SalesTaxMethodID" }, new object[] { 3, 2 })
+            : c.CommandText.Contains("FROM \"SalesTaxCode\"") ? RecordingConnection.Table(new[] { "TaxCodeId", "SalesTaxMethodId" }, new object[] { 7, 2 })
+            : null;
+
+        var codes = await host.SendAsync<List<SalesTaxCodeDTO>>(new SalesTaxCodesRequest { CompanyId = 3, TaxMethod = 1 }, "GET");
+
+        Assert.Equal(7, Assert.Single(codes).Id);
+        var select = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("FROM \"SalesTaxCode\""));
+        Assert.Contains("SalesTaxMethodId", select.CommandText);
+        Assert.Contains(2, select.Values.Values);
+        Assert.DoesNotContain(1, select.Values.Values);
+    }
+
+    [Fact]
+    public async Task A_hand_edited_expense_entry_answers_its_stored_tax_lines_without_recalculating()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"ExpenseEntrySalesTax\"") ? RecordingConnection.Table(new[] { "RecId", "ExpenseEntryId", "TaxAmount", "Deductable" }, new object[] { 5, 40, 100m, 0.5m })
+            : c.CommandText.Contains("FROM \"ExpenseEntry\"") ? RecordingConnection.Table(new[] { "Id", "TaxManualEdited" }, new object[] { 40, 1 })
+            : null;
+
+        var lines = await host.SendAsync<List<SalesTaxVisualization>>(new SalesTaxExpenseEntryRequest { Id = 40 }, "GET");
+
+        var line = Assert.Single(lines);
+        Assert.Equal((5, 1, 40, 50m), (line.TaxReferenceId, line.ReferenceType, line.ReferenceId, line.TemporaryDeductable));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("ExpenseEntrySetTax") || c.CommandText.StartsWith("UPDATE"));
+    }
+}
