@@ -10,6 +10,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 // using WorkBook.Shared.DataAccess.Extensions.DTO; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Validation;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
@@ -41,14 +42,14 @@ public partial class CallaNoService : WorkBookService
         // keys below.
         if (!callaNoReferenceKeys.Any())
         {
-            throw MessageException(GaleForceMediaMessageEnum.NoCallaNoOrderPurchaseOrderDetailsProvided);
+            throw MessageException(MessageEnum.NoCallaNoOrderPurchaseOrderDetailsProvided);
         }
 
         // Two lines with the same buy order number but different suppliers count as separate keys
         // and also end up here.
         if (callaNoReferenceKeys.Count() > 1)
         {
-            throw MessageException(GaleForceMediaMessageEnum.MultipleCallaNoBuyOrdersDetailsWereProvided, callaNoReferenceKeys.Count().ToString());
+            throw MessageException(MessageEnum.MultipleCallaNoBuyOrdersDetailsWereProvided, callaNoReferenceKeys.Count().ToString());
         }
 
         var callanoPurchaseOrderDetailCount = request.CallaNoPurchaseOrderDetails.Count();
@@ -59,7 +60,7 @@ public partial class CallaNoService : WorkBookService
         
         if (uniqueLineCount != callanoPurchaseOrderDetailCount)
         {
-            throw MessageException(GaleForceMediaMessageEnum.GfmLineIdWasNotUnique);
+            throw MessageException(MessageEnum.GfmLineIdWasNotUnique);
         }
 
         // Looks for any of these spot ids already linked under another buy order number or another
@@ -75,7 +76,7 @@ public partial class CallaNoService : WorkBookService
 
         if (await Db.WBExistsAsync(query))
         {
-            throw MessageException(GaleForceMediaMessageEnum.GfmLineIdWasAlreadyLinkedToADifferentPoOrGaleforceBuyOrderWasChanged);
+            throw MessageException(MessageEnum.GfmLineIdWasAlreadyLinkedToADifferentPoOrGaleforceBuyOrderWasChanged);
         }
 
         var poQuery = Db.From<CallaNoPurchaseOrderLink>();
@@ -85,7 +86,7 @@ public partial class CallaNoService : WorkBookService
         var purchaseOrderId = await Db.SingleAsync<int>(poQuery);
         if (purchaseOrderId == 0)
         {
-            throw MessageException(GaleForceMediaMessageEnum.CallaNoPoNotFound);
+            throw MessageException(MessageEnum.CallaNoPoNotFound);
         }
 
         var poJobIdQuery = Db.From<PurchaseOrder>();
@@ -140,14 +141,14 @@ public partial class CallaNoService : WorkBookService
                 // The quote line must belong to the same job as the purchase order.
                 if (priceQuoteLineId == 0 || priceQuoteLineJobId != purchaseOrderJobId)
                 {
-                    throw MessageException(GaleForceMediaMessageEnum.CallaNoSpotIdLinkNotFoundInThisJob);
+                    throw MessageException(MessageEnum.CallaNoSpotIdLinkNotFoundInThisJob);
                 }
 
                 // The item must map to the same activity that was quoted; an item that maps to
                 // nothing gives null and never matches.
                 if (priceQuoteActivityId != (await mapCallaNoActivity(callaNoPurchaseOrderDetail.ItemId))?.Id)
                 {
-                    throw MessageException(GaleForceMediaMessageEnum.CallaNoSpotIdActivityDoesNotMatchQuotedActivity);
+                    throw MessageException(MessageEnum.CallaNoSpotIdActivityDoesNotMatchQuotedActivity);
                 }
 
                 PurchaseOrderDetail? purchaseOrderDetail;
@@ -240,5 +241,47 @@ public partial class CallaNoService : WorkBookService
         {
             Patch = patchValues
         }, "PATCH");
+    }
+
+    /// <summary>
+    /// This is used to map a CallaNo ActivityCode/EventCode to an Activity in Workbook
+    /// </summary>
+    async Task<Activity> mapCallaNoActivity(string activityReference, int? LCID = null)
+    {
+        var ack = Db.From<Activity>();
+        ack.Where(a => a.ExternalReference == activityReference);
+        var activities = await Db.SelectAsync(ack);
+        // Attempt to find the activity in Workbook that matches the Activitycode received from CallaNo
+        if (activities.IsEmpty())
+        {
+            throw MessageException(MessageEnum.ActiveRequiredActivity, activityReference);
+        }
+
+        // The external reference must identify exactly one activity, so none and duplicates are
+        // both rejected.
+        if (activities.Count() > 1)
+        {
+            throw MessageException(MessageEnum.ActiveRequiredActivityMultiple, activityReference);
+        }
+
+        if (LCID != null)
+        {
+            var acl = Db.From<Activity>();
+            acl.Join<Activity, ActivityLanguage>((x, y) => x.Id == y.ActivityId);
+            // Looks up the translated text for the single matched activity in the requested
+            // language, falling back to the activity's own text.
+            acl.Where<ActivityLanguage, Activity>((x, y) => x.LanguageId == LCID && y.Id == activities.First().Id);
+            acl.Select<ActivityLanguage, Activity>((x, y) => new
+            {
+                Description = x.Description ?? y.ActivityText
+            });
+
+            var s2 = await Db.ScalarAsync<string>(acl);
+            // When the activity has no row for this language the scalar returns no value, and the
+            // activity text is overwritten with it.
+            activities.First().ActivityText = s2;
+
+        }
+        return activities?.First();
     }
 }

@@ -55,47 +55,6 @@ public partial class CallaNoService : WorkBookService
         return resource;
     }
     
-    /// <summary>
-    /// This is used to map a CallaNo ActivityCode/EventCode to an Activity in Workbook
-    /// </summary>
-    async Task<Activity> mapCallaNoActivity(string activityReference, int? LCID = null)
-    {
-        var ack = Db.From<Activity>();
-        ack.Where(a => a.ExternalReference == activityReference);
-        var activities = await Db.SelectAsync(ack);
-        // Attempt to find the activity in Workbook that matches the Activitycode received from CallaNo
-        if (activities.IsEmpty())
-        {
-            throw MessageException(MessageEnum.ActiveRequiredActivity, activityReference);
-        }
-
-        // The external reference must identify exactly one activity, so none and duplicates are
-        // both rejected.
-        if (activities.Count() > 1)
-        {
-            throw MessageException(MessageEnum.ActiveRequiredActivityMultiple, activityReference);
-        }
-
-        if (LCID != null)
-        {
-            var acl = Db.From<Activity>();
-            acl.Join<Activity, ActivityLanguage>((x, y) => x.Id == y.ActivityId);
-            // Looks up the translated text for the single matched activity in the requested
-            // language, falling back to the activity's own text.
-            acl.Where<ActivityLanguage, Activity>((x, y) => x.LanguageId == LCID && y.Id == activities.First().Id);
-            acl.Select<ActivityLanguage, Activity>((x, y) => new
-            {
-                Description = x.Description ?? y.ActivityText
-            });
-
-            var s2 = await Db.ScalarAsync<string>(acl);
-            // When the activity has no row for this language the scalar returns no value, and the
-            // activity text is overwritten with it.
-            activities.First().ActivityText = s2;
-
-        }
-        return activities?.First();
-    }
     #endregion
     
     /// <summary>

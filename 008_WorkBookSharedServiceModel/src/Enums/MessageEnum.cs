@@ -5723,6 +5723,15 @@ namespace WorkBook.Shared.Constants
         // 052's CallaNo creditor invoice import read (as GaleForceMediaMessageEnum.NoCallaNoCreditorInvoiceImportFoundById): no
         // file shows its id, a value of its own in a range apart.
         NoCallaNoCreditorInvoiceImportFoundById = 50009301,
+        // 052's CallaNo buy order purchase order line link (CallaNoService.4, as GaleForceMediaMessageEnum.*): no file shows
+        // their ids, values of their own beside the one above.
+        NoCallaNoOrderPurchaseOrderDetailsProvided = 50009302,
+        MultipleCallaNoBuyOrdersDetailsWereProvided = 50009303,
+        GfmLineIdWasNotUnique = 50009304,
+        GfmLineIdWasAlreadyLinkedToADifferentPoOrGaleforceBuyOrderWasChanged = 50009305,
+        CallaNoPoNotFound = 50009306,
+        CallaNoSpotIdLinkNotFoundInThisJob = 50009307,
+        CallaNoSpotIdActivityDoesNotMatchQuotedActivity = 50009308,
         CanNotBeNegative = 50000441,
         CanNotChangeApprovedProfitForecast = 50000442,
         CanNotDecodePatch = 50000443,
