@@ -341,5 +341,114 @@ namespace WorkBook.Integration.CallaNo.Module.Services
 			return import;
 		});
 	}
+
+    public async Task<List<JobPriceActivity>> Put(CallaNoBuyOrderPriceQuoteLinesCreateInternalRequest request)
+    {
+        // We are not using any Http gateway spec modifiers because this is an internal SP call between services.
+        if (!base.Request.IsInProcessRequest())
+        {
+            throw new WorkBookServerException("This request is made for internal use only");
+        }
+
+        if (request == null || request.PriceQuoteId == 0)
+        {
+            throw new WorkBookServerException("PriceId is required");
+        }
+
+        // Validation - Get the original request count submitted.
+        int callaNoLineCount = request.CallaNoPriceQuoteLines.Count();
+
+        // Validation - Get the distinct's count of the spot link ids in the request.
+        IEnumerable<string> callaNoPriceQuoteLineSpotLinkIds = request.CallaNoPriceQuoteLines.Select(mfpql => mfpql.SpotLinkId).Distinct();
+
+        // Validation - Compare the request count with the distinct to see if there are spot links that have been submitted more than once.
+        if (callaNoPriceQuoteLineSpotLinkIds.Count() != callaNoLineCount)
+        {
+            throw MessageException(MessageEnum.CallaNoPriceQuoteLineValidationDistinctLinkFail);
+        }
+
+        // Validation - Now validate that the price quote ids and job ids match on the database, otherwise this is spoofed (Join + Exists)
+        SqlExpression<Shared.ServiceModel.DTO.Job.Price.JobPrice> priceQuoteAuthorisationValidationSql = Db.From<Shared.ServiceModel.DTO.Job.Price.JobPrice>();
+        priceQuoteAuthorisationValidationSql.Join<CallaNoPriceQuoteLink>((jp, mfjpl) => jp.Id == mfjpl.PriceQuoteId);
+        // The quote must have a link row whose job matches its own job; a quote with no CallaNo
+        // link fails here as well.
+        priceQuoteAuthorisationValidationSql.Where<Shared.ServiceModel.DTO.Job.Price.JobPrice, CallaNoPriceQuoteLink>((jp, mfjpl) => mfjpl.PriceQuoteId == request.PriceQuoteId && jp.JobId == mfjpl.JobId);
+
+        // Validation - If the price quote does not match the job id, then exit here, as it is spoofed (Join + Exists)
+        if (!await Db.ExistsAsync(priceQuoteAuthorisationValidationSql))
+        {
+            throw MessageException(MessageEnum.NoJobForPriceQuote);
+        }
+
+        // Validation - Verify that the user has ability to create the and import the CallaNo spot links for the price quote.
+        await ResolveAsync(new CanEditJobPriceRequest { Id = request.PriceQuoteId }, "GET");
+
+        // Validation - Get the sql for validating spot link scenarios.
+        SqlExpression<CallaNoPriceQuoteLineLink> callaNoPriceQuoteLinesSql = Db.From<CallaNoPriceQuoteLineLink>();
+        callaNoPriceQuoteLinesSql.WBIn(mfpqll => mfpqll.SpotLinkId, callaNoPriceQuoteLineSpotLinkIds);
+
+        // Validation - Test for an update on a spot link
+        // Both the source (target in this sql scenario) AND target (is linked to) a different price quote (ineligible, need to unlink on source)
+        callaNoPriceQuoteLinesSql.Where(mfpqll => mfpqll.PriceQuoteId != request.PriceQuoteId);
+        if (await Db.WBExistsAsync(callaNoPriceQuoteLinesSql))
+        {
+            throw MessageException(MessageEnum.CallaNoPriceQuoteLineValidationAlreadyLinkFail);
+        }
+
+        HashSet<string> missingLinesBySpotLinkID = new();
+
+        // Validation - Check to see if we need to remove any stale spot links
+        if (request.CreateAsRevision.GetValueOrDefault(false))
+        {
+            // Check if there are stale records to be removed and we are performing an overwrite.
+            SqlExpression<CallaNoPriceQuoteLineLink> mfpqllSql = Db.From<CallaNoPriceQuoteLineLink>();
+            mfpqllSql.Where(mfpqll => mfpqll.PriceQuoteId == request.PriceQuoteId);
+            // Finds spot links already on this quote that the incoming import no longer contains;
+            // e.g. stored A, B, C against incoming A, C leaves B stale.
+            mfpqllSql.WBNotIn(mfpqll => mfpqll.SpotLinkId, callaNoPriceQuoteLineSpotLinkIds);
+            mfpqllSql.Select(mfpqll => mfpqll.SpotLinkId);
+
+            List<string> mfpqllSqlMissingLines = await Db.WBSelectAsync<CallaNoPriceQuoteLineLink, string>(mfpqllSql);
+            missingLinesBySpotLinkID = mfpqllSqlMissingLines.ToWBHashSet();
+        }
+
+        return await CreateTransactionAsync(async () =>
+        {
+            // Validation - perform stale line item validation.
+            if (missingLinesBySpotLinkID.Any())
+            {
+                // Stale links are only rejected inside the transaction, so nothing is written when
+                // a revision would leave existing spot links for this quote unmatched by the
+                // import.
+                throw MessageException(MessageEnum.CallaNoPriceQuoteLineValidationLinkMismatch, string.Join(", ", missingLinesBySpotLinkID.OrderBy(key => key)));
+            }
+
+            List<JobPriceActivity> priceQuoteLines = new List<JobPriceActivity>();
+
+            // Call the create method
+            foreach (var callaNoPriceQuoteLine in request.CallaNoPriceQuoteLines)
+            {
+                // Pass the information over to the worker.
+                priceQuoteLines.AddRange(await createOrUpdatePriceQuoteLine(callaNoPriceQuoteLine, request.PriceQuoteId));
+            }
+
+            //
+            // Validate front end and backend calcs are the same so not to break the back-flow imports
+            //
+            // Calculate on the back
+            var serverPriceQuoteLineNetCost = priceQuoteLines.Sum(x => (x.ExternalCostCurrency.GetValueOrDefault(0) * x.ExternalUnitNumber.GetValueOrDefault(0)) + x.ExtraSaleCurrency.GetValueOrDefault(0));
+            
+            // Calculate on the front
+            var clientPriceQuoteLineNetCost = request.CallaNoPriceQuoteLines.Sum(x => x.GrossAmount);
+
+            // Mismatch
+            if (clientPriceQuoteLineNetCost != serverPriceQuoteLineNetCost)
+            {
+                throw MessageException(MessageEnum.CallaNoPriceQuoteLineValidationClientServerMismatch, request.PriceQuoteId.ToString());
+            }
+
+            return priceQuoteLines;
+        });
+    }
 }
 }
