@@ -12,6 +12,7 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 using WorkBook.FinanceAdministration.Logic.ConsolidationJournal;
 using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Account
 {
@@ -57,6 +58,54 @@ namespace WorkBook.FinanceAdministration.Module.Services.Account
             {
                 await PopulateMissingAccounts(operatingCompanyIds);
             }
+        }
+
+        /// <summary>
+        /// Maps the consolidation company's account (AccountId, the only field that may change) to the operating account.
+        /// </summary>
+        [RequiredRole(Roles.Finance)]
+        public async Task<ConsolidationAccount> Patch(ConsolidationAccountPatchRequest request)
+        {
+            var accountPatch = await this.PatchObject<ConsolidationAccount>(_userSessionProvider, request.Patch);
+
+            accountPatch.CheckForAllowedChanges(x => new { x.AccountId });
+
+            await CheckAccessToFinance(new List<int> { accountPatch.Original.CompanyId, accountPatch.Current.OperatingCompanyId });
+
+            if (await Db.ExistsAsync(Db.From<ConsolidationAccount>().Where(x =>
+                    x.CompanyId == accountPatch.Current.CompanyId &&
+                    x.OperatingCompanyId == accountPatch.Current.OperatingCompanyId &&
+                    x.AccountId == accountPatch.Current.AccountId &&
+                    x.OperatingAccountId == accountPatch.Current.OperatingAccountId &&
+                    x.Id != accountPatch.Original.Id)))
+            {
+                throw MessageException(MessageEnum._63756);
+            }
+
+            if (!await Db.ExistsAsync(Db.From<ConsolidationOperatingCompany>().Where(x =>
+                    x.CompanyId == accountPatch.Current.CompanyId &&
+                    x.OperatingCompanyId == accountPatch.Current.OperatingCompanyId)))
+            {
+                throw MessageException(MessageEnum._63757);
+            }
+
+            FinanceAccount? account = null;
+            if (accountPatch.Current.AccountId is not null)
+            {
+                account = await ValidateAccount(accountPatch.Current.AccountId.Value, accountPatch.Current.CompanyId, 0);
+            }
+
+            var operatingAccount = await ValidateAccount(accountPatch.Current.OperatingAccountId, accountPatch.Current.OperatingCompanyId, 1);
+
+            // Expect the account types to be equal on both accounts, to ensure correct calculation
+            if (account != null && account.AccountType != operatingAccount.AccountType)
+            {
+                throw MessageException(MessageEnum._63765);
+            }
+
+            await accountPatch.Execute();
+
+            return accountPatch.Current;
         }
         #endregion
 
