@@ -3,16 +3,16 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.DatabaseIntegrations;
+// using WorkBook.Shared.DataAccess.DatabaseIntegrations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Vendors;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Vendors; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Paging;
+// using WorkBook.Shared.ServiceModel.Paging; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalesTax;
-using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.Deductable;
+// using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.Deductable; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.ExpenseEntry;
 
 namespace WorkBook.FinanceAdministration.Module.Services;
@@ -60,7 +60,7 @@ public partial class SalesTaxService : WorkBookService
             var resultLocal = CalculateSalesTaxChanges(salestaxconverted, salestaxoriginal, results, 1, expenseEntry.CurrencyAmount??0, expenseEntry.CurrencyAmount??0);
             foreach (var calculated in resultLocal)
             {
-                var patch = CreatePatchDictionary(calculated.ConvertToExpense(), excludeId:false);
+                var patch = CreatePatchDictionary(calculated.ConvertToExpense(), false);
                 // When the amount was edited, the rate is dropped from the recalculated patch so
                 // the rate does not overwrite the amount; when the rate was edited, the amount is
                 // dropped instead. If both changed, only the rate is removed.

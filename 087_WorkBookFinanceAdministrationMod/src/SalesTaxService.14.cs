@@ -10,6 +10,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalesTax;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
 using ExpenseEntry = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntry;
 
 namespace WorkBook.FinanceAdministration.Module.Services;
@@ -17,6 +18,28 @@ namespace WorkBook.FinanceAdministration.Module.Services;
 [Authenticate]
 public partial class SalesTaxService : WorkBookService
 {
+          private readonly ISalesTaxLineCalculator _salesTaxLineCalculator;
+
+          public SalesTaxService()
+          {
+              _salesTaxLineCalculator = new SalesTaxLineCalculator(this);
+          }
+
+          [RequiredRole("2")]
+          public async Task<List<SalesTaxLinesAdvanceVisualization>> Get(SalesTaxLinesSalesVisualizationRequest request)
+          {
+              await CheckForFinanceAccessInAnyCompanyAsync(request.CompanyId);
+              switch (request.Type)
+              {
+                  case (int)SalesTaxLinesAdvanceVisualizationRequestType.NetAmount:
+                      return await _salesTaxLineCalculator.GetSalesTaxLinesBasedOnNetAmount(request.TaxCodeId, request.Date, request.ActivityId, request.NetAmount, (TaxCodeUse)request.UseType, request.CompanyId);
+                  case (int)SalesTaxLinesAdvanceVisualizationRequestType.TotalAmount:
+                      return await _salesTaxLineCalculator.GetSalesTaxLinesBasedOnTotalAmount(request.TaxCodeId, request.Date, request.ActivityId, request.NetAmount, (TaxCodeUse)request.UseType, request.CompanyId);
+                  default:
+                      throw new WorkBookServerException("Type don't exist");
+              }
+          }
+
           /// <summary>
           /// Clears the manual-edit flag on an expense entry, reruns tax calculation and returns
           /// the entry's tax lines as stored afterwards.
