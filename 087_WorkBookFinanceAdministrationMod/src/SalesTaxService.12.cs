@@ -3,15 +3,15 @@ namespace WorkBook.FinanceAdministration.Module.Services;
 using ServiceStack;
 using ServiceStack.OrmLite;
 
-using WorkBook.FinanceAdministration.Logic.Core;
-using WorkBook.FinanceAdministration.Logic.SalesTax;
-using WorkBook.Integration.Pagero.Logic.SalesTax;
+// using WorkBook.FinanceAdministration.Logic.Core; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.SalesTax; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.SalesTax; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Json.Converter;
+// using WorkBook.RestEngine.Json.Converter; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
-using WorkBook.Settings.Logic.Settings;
+// using WorkBook.Settings.Logic.Settings; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.ServiceModel.Core;
+// using WorkBook.Shared.ServiceModel.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -29,7 +29,7 @@ public partial class SalesTaxService
 	/// </summary>
 	public async Task<SalesTaxCodeDTO> Patch(SalesTaxCodePatchRequest request)
 	{
-		var updateDataObject = await this.PatchObject(_userSessionProvider, request.Patch);
+		var updateDataObject = await this.PatchObject<SalesTaxCodeDTO>(_userSessionProvider, request.Patch);
 
 		// The access check comes after loading the patch, so a caller without finance access is
 		// rejected before any field is validated.

@@ -20,6 +20,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 // using WorkBook.Shared.ServiceModel.DTO.Administration; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
+using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
@@ -120,6 +121,20 @@ namespace WorkBook.FinanceAdministration.Module.Services
       taxCode.CountyId = parentTaxCode.CountyId;
       taxCode.StateId = parentTaxCode.StateId;
       return;
+    }
+
+    // Check Country Id with county id 
+    async Task CheckCountyId(int SalesTaxMethodId, int CountyId)
+    {
+      // The country is taken from the first row with this sales tax method; the county must
+      // belong to that country.
+      var selectCountry = OrmLiteReadExpressionsApi.From<CountryDTO>(Db).Where(x => x.SalestaxMethod == SalesTaxMethodId).Select(x => x.Id); ;
+      var CountryId = await Db.ScalarAsync<int>(selectCountry);
+
+      if (!await Db.ExistsAsync(OrmLiteReadExpressionsApi.From<CountyDTO>(Db).Where(x => x.Id == CountyId && x.CountryId == CountryId)))
+      {
+        throw new WorkBookServerException("CountyId does not exist for Country with this SalesTaxMethod");
+      }
     }
   }
 }
