@@ -1,7 +1,7 @@
 namespace WorkBook.FinanceAdministration.Module.Services;
 
-using DataAccess.DTO.FinanceAdministration.SalesTaxCode;
-using DataAccess.Sql.FinanceAdministration;
+// using DataAccess.DTO.FinanceAdministration.SalesTaxCode; (namespace held by no part)
+// using DataAccess.Sql.FinanceAdministration; (namespace held by no part)
 using Logic;
 using Microsoft.Data.SqlClient;
 using RestEngine;
@@ -12,8 +12,8 @@ using Shared.Constants;
 using Shared.ServiceModel.DTO.Core;
 using Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
 using Shared.ServiceModel.Exceptions;
-using Shared.ServiceModel.Extentions;
-using Shared.ServiceModel.Extentions.FinanceAdministration.SalesTax;
+// using Shared.ServiceModel.Extentions; (namespace held by no part)
+// using Shared.ServiceModel.Extentions.FinanceAdministration.SalesTax; (namespace held by no part)
 using Shared.ServiceModel.Notifications;
 using Shared.ServiceModel.Requests.FinanceAdministration.SalesTax;
 

@@ -262,6 +262,16 @@ namespace WorkBook.FinanceAdministration.Module.Services
       return await Db.SelectAsync<SalesTaxCodeDTO>(q);
     }
 
+    /// <summary>
+    /// One sales tax code by its id, null when there is none (its callers, SalesTaxService.15's create and 029's
+    /// mileage rate patch, test for null). The left-out SalesTaxService.7.cs reads it by TaxCodeId and CompanyId,
+    /// which 008's request lacks; like the list read above, this one reads the table.
+    /// </summary>
+    public async Task<SalesTaxCodeDTO> Get(SalesTaxCodeRequest request)
+    {
+      return await Db.SingleByIdAsync<SalesTaxCodeDTO>(request.Id);
+    }
+
     async Task<SqlExpression<SalesTaxCodeDTO>> getFilteredExpression(SalesTaxCodesFilterParams request)
     {
       var condition = OrmLiteReadExpressionsApi.From<SalesTaxCodeDTO>(Db);
