@@ -262,6 +262,14 @@ namespace WorkBook.FinanceAdministration.Module.Services
       return await Db.SelectAsync<SalesTaxCodeDTO>(q);
     }
 
+    // Moved in from the left-out FennoRel SalesTaxService.2.cs: the ids of the codes that the list read above would answer.
+    public async Task<List<int>> Get(SalesTaxCodesFilterRequest request)
+    {
+      var q = await getFilteredExpression(request);
+      q.Select(x => x.Id);
+      return (await Db.WBSelectAsync<SalesTaxCodeDTO, int>(q)).ToList();
+    }
+
     /// <summary>
     /// One sales tax code by its id, null when there is none (its callers, SalesTaxService.15's create and 029's
     /// mileage rate patch, test for null). The left-out SalesTaxService.7.cs reads it by TaxCodeId and CompanyId,

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace WorkBook.FinanceAdministration.Module.Tests;
 
-/// <summary>087's sales tax code list (SalesTaxService) and expense entry sales tax read (SalesTaxService.14), run as FinanceAdministrationModule registers the service.</summary>
+/// <summary>087's sales tax code list and id filter (SalesTaxService) and expense entry sales tax read (SalesTaxService.14), run as FinanceAdministrationModule registers the service.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class SalesTaxCodeListTests
 {
@@ -28,6 +28,21 @@ public class SalesTaxCodeListTests
         Assert.Contains("SalesTaxMethodId", select.CommandText);
         Assert.Contains(2, select.Values.Values);
         Assert.DoesNotContain(1, select.Values.Values);
+    }
+
+    [Fact]
+    public async Task The_filter_answers_only_the_ids_of_the_matching_codes()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"SalesTaxCode\"") ? RecordingConnection.Table(new[] { "TaxCodeId" }, new object[] { 7 }, new object[] { 9 }) : null;
+
+        var ids = await host.SendAsync<List<int>>(new SalesTaxCodesFilterRequest { Active = true, LevelNumber = 2 }, "GET");
+
+        Assert.Equal(new[] { 7, 9 }, ids);
+        var select = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("FROM \"SalesTaxCode\""));
+        Assert.StartsWith("SELECT \"TaxCodeId\"", select.CommandText.Replace("SELECT  ", "SELECT "));
+        Assert.Contains(2, select.Values.Values);
     }
 
     [Fact]
