@@ -18,7 +18,7 @@ using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Bank;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Bank; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
@@ -238,50 +238,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
             );
 
             return true;
-        }
-
-        [RequiredRole("2")]
-
-        public async Task<int> Put(FinancialPartnerPayableHeaderCreateRequest request)
-        {
-            await CheckAccessToFinance(request.CompanyId);
-
-            // The payment mode must be valid for the company before the procedure creates
-            // anything.
-            await validatePaymentDefinitionId(request.CompanyId, request.PaymentModeId);
-
-            using var sp = Db.SqlProc("ArpCrPayCreate", new
-            {
-                ArpId = UserSession.UserId,
-                VrtPartnerId = request.CompanyId,
-                ArpcrPayModeId = request.PaymentModeId,
-                CurrencyId = request.CurrencyId,
-                ArpPayDateUntil = request.PaymentUntilDate,
-                ArpPayFirstPayDate = request.FirstPaymentDate,
-                PayGroupId = request.PaymentGroupId,
-                AccReceivablePayableId = request.FinancialPartnerAccountId,
-                ArpPayFixPayDate = request.FixPaymentDate
-                
-            });
-
-            // The output parameter is added before execution and read only after it.
-            var paymentId = sp.AddParam("ArpPayId", direction: System.Data.ParameterDirection.Output, dbType: System.Data.DbType.Int32);
-            await sp.ExecuteNonQueryAsync();
-
-            // The procedure's output id is returned and used as the notification id.
-            var paymentGroupId = paymentId.Value.ConvertTo<int>();
-
-            var notification = new CreditorPaymentNotification()
-            {
-                Id = paymentGroupId,
-                CompanyId = request.CompanyId,
-                ResourceId = UserSession.UserId,
-                Type = NotificationType.Create
-            };
-
-            SendToChannel(notification);
-
-            return paymentGroupId;
         }
     }
 }

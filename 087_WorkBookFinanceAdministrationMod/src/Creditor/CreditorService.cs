@@ -53,6 +53,16 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
     [Authenticate]
     public partial class CreditorService : WorkBookService
     {
+        private readonly IDateTimeProvider _dateTimeProvider;
+
+        /// <summary>
+        /// CreditorService.11.cs's constructor without its Pagero inbound invoice logic (that piece stays out).
+        /// </summary>
+        public CreditorService(IDateTimeProvider dateTimeProvider) : base()
+        {
+            _dateTimeProvider = dateTimeProvider;
+        }
+
         /// <summary>
         /// Returns a FinancialPartner query limited to companies where the given resource has
         /// AllowFinance set. The resource defaults to the session user when none is passed.
