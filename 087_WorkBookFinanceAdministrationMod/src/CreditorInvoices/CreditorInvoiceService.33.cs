@@ -1,8 +1,157 @@
+using System;
+using System.Collections.Generic;
+using ServiceStack;
+using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Conversation;
+using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Core.Navigation;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
+using System.Threading.Tasks;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 {
+    // The class attribute, the constants and the approver notification handler were moved here from CreditorInvoiceService.cs
+    // (left out for its constructor); that file's notification helpers use the constants.
+    [Authenticate]
     public partial class CreditorInvoiceService : WorkBookService
     {
+        private const int ObjectReferenceType = 74;
+        private const int ObjectReferenceConversationType = 17;
+        private const string ApplicationElementInbox = "Inbox";
+
+        public async Task Post(CreditorInvoiceNotifyApproversRequest request)
+        {
+            // Approvers are matched to the invoice by voucher number plus company, not by invoice id.
+            // Only approvers with Approved == false are kept. ColumnDistinctAsync returns each
+            // resource once, even if it appears on several approver rows, so nobody gets two emails.
+            var approverResourceIds =
+                await Db.ColumnDistinctAsync<int>(Db.From<CreditorInvoiceApproversSimpleVisualization>()
+                    .Join<CreditorInvoice>(
+                        (x, y) => x.VoucherNumber == y.VoucherNumber && x.CompanyId == y.CompanyId)
+                    .Where<CreditorInvoice>(x => x.Id == request.Id)
+                    .Where<CreditorInvoiceApproversSimpleVisualization>(x => x.Approved == false)
+                    .Select(x => x.ResourceId));
+
+            // An invoice without a pending approver fails with a user-facing message. No follow-up
+            // items are created and no link is issued.
+            if (approverResourceIds.Count == 0)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.TheInvoiceHasNoApprover), MessageEnum.TheInvoiceHasNoApprover);
+            }
+
+            // if all of the approvers already have a follow-up on voucher approval, do not send another notification
+            var voucherApprovalConversationId = await Db.ScalarAsync<int?>(Db.From<ConversationDTO>()
+                .Where(x => x.ReferenceType == ObjectReferenceType));
+
+            // Follow-up items are regenerated unless every pending approver is already a member of the
+            // approval conversation. When no such conversation exists yet, the procedure always runs.
+            // Example: 3 pending approvers but only 2 membership rows means the counts differ, so it
+            // runs.
+            if (voucherApprovalConversationId == null
+                || await Db.WBCountAsync(Db.From<ConversationsResource>().WBIn(x => x.ResourceId, approverResourceIds)
+                    .Where(x => x.ConversationId == voucherApprovalConversationId))
+                != approverResourceIds.Count)
+            {
+                RunNotification74();
+            }
+
+            // Follow-up items are handled before this check, so they are refreshed even when the
+            // request asks for neither email nor conversation.
+            if (request.SendEmail == null && request.SendConversation == null)
+            {
+                return;
+            }
+
+            // The inbox page id is looked up by element name in the application structure. Without it
+            // no deep link can be built, so the request fails after the follow-up refresh has already
+            // run.
+            var inboxPageId = await Db.ScalarAsync<int?>(Db
+                .From<ApplicationStructure>()
+                .Join<ApplicationElements>((x, y) => x.ElementId == y.Id)
+                .Where<ApplicationElements>(x => x.ElementName == ApplicationElementInbox)
+                .Select(x => x.Id));
+
+            if (inboxPageId == null)
+            {
+                throw new WorkBookServerException("Could not find inbox conversation page id!");
+            }
+
+            // The conversation lookup is repeated only when the first query found nothing.
+            // RunNotification74 may have just created the conversation row, so the earlier null can be
+            // out of date.
+            voucherApprovalConversationId ??= await Db.ScalarAsync<int?>(Db
+                .From<ConversationDTO>()
+                .Where(x => x.ReferenceType == ObjectReferenceType));
+
+            if (voucherApprovalConversationId == null)
+            {
+                throw new WorkBookServerException(
+                    "Could not find the conversation id for the vouchers awaiting your approval follow-up!");
+            }
+
+            // One deep link is created and shared by all recipients in this call. It opens the inbox
+            // page on the approval conversation and expires seven days after creation, measured in
+            // UTC.
+            var deepLink = await ResolveAsync<Guid>(new InsertDeepLinkRequest
+            {
+                PageId = inboxPageId.Value,
+                ExpirationDate = DateTime.UtcNow.AddDays(7),
+                Parameters =
+                [
+                    new LinkParameter
+                    {
+                        Name = "ConversationId",
+                        Value = voucherApprovalConversationId.ToString()
+                    }
+                ]
+            }, "PUT");
+
+            if (request.SendEmail == true)
+            {
+                foreach (var resourceId in approverResourceIds)
+                {
+                    // Mails are sent one at a time and awaited in turn. A failure partway through
+                    // leaves earlier approvers already mailed.
+                    await ResolveAsync(new MailNotificationSendRequest
+                    {
+                        ReferenceId = request.Id,
+                        ReferenceType = 9,
+                        DeepLink = deepLink.ToString(),
+                        ReceivingUserId = resourceId,
+                        LanguageId = await Db.ScalarAsync<int>(Db.From<Resource>().Where(q => q.Id == resourceId)
+                            .Select(q => q.InterfaceLCID))
+                    });
+                }
+            }
+
+            if (request.SendConversation == true)
+            {
+                throw new NotImplementedException("SendConversation is not yet implemented!");
+            }
+        }
+
+        /// <summary>
+        /// Runs the NotificationFollowupItems stored procedure for the current user and the object
+        /// reference type. The command is disposed once it has executed.
+        /// </summary>
+        private void RunNotification74()
+        {
+            using (var sqlCommand = Db.SqlProc("NotificationFollowupItems", new
+            {
+                UserId = UserSession.UserId,
+                ObjectReferenceType
+            }))
+            {
+                sqlCommand.ExecNonQuery();
+            }
+        }
     }
 }
