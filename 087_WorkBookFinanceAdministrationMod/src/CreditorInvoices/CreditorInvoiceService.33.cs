@@ -8,6 +8,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -152,6 +153,35 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             {
                 sqlCommand.ExecNonQuery();
             }
+        }
+
+        // Moved here from CreditorInvoiceService.9.cs; the ResourceDTO it read, declared nowhere, is 008's Resource (Ress).
+        public async Task<long> Post(CreditorInvoiceApproverConversationMessageRequest request)
+        {
+            var fromRes = Db.SingleById<Resource>(UserSession.UserId).Initials;
+
+            var id = await Db.InsertAsync(new CreditorInvoiceApproverMessage
+            {
+                CompanyId = request.CompanyId,
+                VoucherNumber = request.VoucherNumber,
+                FromResourceId = UserSession.UserId,
+                ToResourceId = request.ToResourceId,
+                MessageText = request.MessageText,
+                MessageDate = DateTime.UtcNow
+            });
+
+            await Db.UpdateOnlyFieldsAsync(
+                    new CreditorInvoiceApprover { Comment = $"{fromRes}: {request.MessageText}" },
+                    x => x.Comment,
+                    x => x.CompanyId == request.CompanyId && x.VoucherNumber == request.VoucherNumber && x.ResourceId == request.ToResourceId && x.Deleted == false);
+
+            SendToChannel("VendorInvoiceApproverMessageNotification", new
+            {
+                request.ToResourceId,
+                ActionDone = "Update"
+            });
+
+            return id;
         }
     }
 }

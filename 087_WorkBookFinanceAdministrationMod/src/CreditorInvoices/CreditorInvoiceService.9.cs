@@ -143,34 +143,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return new { Success = true };
         }        
 
-        public async Task<long> Post(CreditorInvoiceApproverConversationMessageRequest request)
-        {
-            var fromRes = Db.SingleById<ResourceDTO>(UserSession.UserId).Initials;
-
-            var id = await Db.InsertAsync(new CreditorInvoiceApproverMessage
-            {
-                CompanyId = request.CompanyId,
-                VoucherNumber = request.VoucherNumber,
-                FromResourceId = UserSession.UserId,
-                ToResourceId = request.ToResourceId,
-                MessageText = request.MessageText,
-                MessageDate = DateTime.UtcNow
-            });
-
-            await Db.UpdateOnlyFieldsAsync(
-                    new CreditorInvoiceApprover { Comment = $"{fromRes}: {request.MessageText}" },
-                    x => x.Comment,
-                    x => x.CompanyId == request.CompanyId && x.VoucherNumber == request.VoucherNumber && x.ResourceId == request.ToResourceId && x.Deleted == false);
-
-            SendToChannel("VendorInvoiceApproverMessageNotification", new
-            {
-                request.ToResourceId,
-                ActionDone = "Update"
-            });
-
-            return id;
-        }
-
         public List<CreditorInvoiceApproverMessage> Post(CreditorInvoiceApproverConversationMessagesRequest request)
         {
             var res = Db.Select<CreditorInvoiceApproverMessage>(x => x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId && x.ToResourceId == request.ToResourceId || (x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId && x.FromResourceId == request.ToResourceId && x.ToResourceId == UserSession.UserId));
