@@ -98,40 +98,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             }
             return true;
         }
-
-        public async Task<
-            List<CreditorInvoiceImportReturnRoutine>
-        > Get(CreditorInvoiceImportRoutinesRequest request)
-        {
-            // Type is checked first so that the prefix lookups below never throw a key-not-found
-            // error; the message lists every valid type.
-            if (!CreditorInvoiceImportPrefixes.ContainsKey(request.Type))
-                throw new WorkBookServerException(
-                    $"Type must be one of these types: {CreditorInvoiceImportPrefixes.Keys.Join(" ,")}."
-                );
-
-            var storedProcedures = await Db.SqlListAsync<string>(
-                Db.From<StoredProcedure>()
-                    .Where(x => x.Name.StartsWith(CreditorInvoiceImportPrefixes[request.Type]))
-            );
-
-            var returnItems = new List<CreditorInvoiceImportReturnRoutine>();
-
-            foreach (var storedProcedure in storedProcedures)
-            {
-                returnItems.Add(
-                    new CreditorInvoiceImportReturnRoutine
-                    {
-                        Name = storedProcedure,
-                        Description = storedProcedure.Replace(
-                            CreditorInvoiceImportPrefixes[request.Type],
-                            ""
-                        )
-                    }
-                );
-            }
-
-            return returnItems;
-        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ServiceStack;
+using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
@@ -9,6 +11,7 @@ using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Responses;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -182,6 +185,60 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             });
 
             return id;
+        }
+
+        // Moved here: CreditorInvoiceImportPrefixes from CreditorInvoiceService.cs, StoredProcedure from the left-out .5 and
+        // Get(CreditorInvoiceImportRoutinesRequest) from the left-out .16.
+        /// <summary>
+        /// A new dictionary is built on every read, so callers cannot change a shared instance.
+        /// </summary>
+        public static IReadOnlyDictionary<int, string> CreditorInvoiceImportPrefixes => new Dictionary<int, string>
+        {
+            { 1, "CreditorInvoiceLineImport" }, { 2, "CreditorInvoiceImport" }
+        };
+
+        /// <summary>
+        /// Maps onto the wbSysStp table, with Name read from its StpName column.
+        /// </summary>
+        [Alias("wbSysStp")]
+        internal class StoredProcedure
+        {
+            [Alias("StpName")] public string Name { get; set; }
+        }
+
+        public async Task<
+            List<CreditorInvoiceImportReturnRoutine>
+        > Get(CreditorInvoiceImportRoutinesRequest request)
+        {
+            // Type is checked first so that the prefix lookups below never throw a key-not-found
+            // error; the message lists every valid type.
+            if (!CreditorInvoiceImportPrefixes.ContainsKey(request.Type))
+                throw new WorkBookServerException(
+                    $"Type must be one of these types: {CreditorInvoiceImportPrefixes.Keys.Join(" ,")}."
+                );
+
+            var storedProcedures = await Db.SqlListAsync<string>(
+                Db.From<StoredProcedure>()
+                    .Where(x => x.Name.StartsWith(CreditorInvoiceImportPrefixes[request.Type]))
+            );
+
+            var returnItems = new List<CreditorInvoiceImportReturnRoutine>();
+
+            foreach (var storedProcedure in storedProcedures)
+            {
+                returnItems.Add(
+                    new CreditorInvoiceImportReturnRoutine
+                    {
+                        Name = storedProcedure,
+                        Description = storedProcedure.Replace(
+                            CreditorInvoiceImportPrefixes[request.Type],
+                            ""
+                        )
+                    }
+                );
+            }
+
+            return returnItems;
         }
     }
 }

@@ -70,15 +70,6 @@ public partial class CreditorInvoiceService : WorkBookService
         "VendorInvoiceDetailNotification"
     };
 
-    /// <summary>
-    /// Maps onto the wbSysStp table, with Name read from its StpName column.
-    /// </summary>
-    [Alias("wbSysStp")]
-    internal class StoredProcedure
-    {
-        [Alias("StpName")] public string Name { get; set; }
-    }
-
     private readonly CreditorInvoiceSharedLogic _creditorInvoiceSharedLogic;
     private readonly ICreditorInvoicePurchaseOrderRemainingAmount _creditorInvoicePurchaseOrderRemainingAmount;
     private readonly ICreditorInvoiceApproveCheckLogic _creditorInvoiceApproveCheckLogic;

@@ -78,14 +78,6 @@ public partial class CreditorInvoiceService : WorkBookService
     private readonly IDateTimeProvider _dateTimeProvider;
 
     /// <summary>
-    /// A new dictionary is built on every read, so callers cannot change a shared instance.
-    /// </summary>
-    public static IReadOnlyDictionary<int, string> CreditorInvoiceImportPrefixes => new Dictionary<int, string>
-    {
-        { 1, "CreditorInvoiceLineImport" }, { 2, "CreditorInvoiceImport" }
-    };
-
-    /// <summary>
     /// All collaborators are built by hand from the base service's connector and providers. Order
     /// matters only where one object is passed to another: the querier before the validators and
     /// executor, the inbound data logic before delete and outbound logic, and outbound logic before

@@ -174,6 +174,10 @@ namespace ServiceStack.OrmLite
         public static Task<T> SingleAsync<T>(this IDbConnection dbConn, ISqlExpression expression, CancellationToken token = default) =>
             Run(dbConn, cmd => First<T>(Prepare(cmd, expression.SelectInto<T>(), expression.Params), true, token), true);
 
+        /// <summary>The rows of an expression read as T (a model or a single column's value), as SqlListAsync over its SQL and parameters.</summary>
+        public static Task<List<T>> SqlListAsync<T>(this IDbConnection dbConn, ISqlExpression sqlExpression, CancellationToken token = default) =>
+            Run(dbConn, cmd => List<T>(Prepare(cmd, sqlExpression.ToSelectStatement(), sqlExpression.Params), true, token), true);
+
         public static Task<T> ScalarAsync<T>(this IDbConnection dbConn, ISqlExpression sqlExpression, CancellationToken token = default) =>
             OrmLiteReadExpressionsApi.ScalarCore<T>(dbConn, sqlExpression, true, token);
         public static Task<TKey> ScalarAsync<T, TKey>(this IDbConnection dbConn, Expression<Func<T, object>> field, CancellationToken token = default) =>
