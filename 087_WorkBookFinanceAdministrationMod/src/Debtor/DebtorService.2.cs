@@ -1,9 +1,12 @@
+using FennoRel.FinanceAdministration.Logic.Shared;
 using Microsoft.Extensions.Logging;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Data;
 using System.Linq.Expressions;
 // using WorkBook.FinanceAdministration.Logic.Extensions.Account; (namespace held by no part)
+using WorkBook.FinanceAdministration.Logic.Validation;
+using WorkBook.FinanceAdministration.Logic.Validation.Debtors;
 using WorkBook.RestEngine;
 // using WorkBook.RestEngine.Extensions.Finance; (namespace held by no part)
 // using WorkBook.RestEngine.Extensions.Settings; (namespace held by no part)
@@ -34,6 +37,7 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ReceivablePayable;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
+using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Debtors;
 using UserSessionAccessLevel = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Debtor
@@ -44,6 +48,41 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
     [Authenticate]
     public partial class DebtorService : WorkBookService
     {
+        private readonly IDebtorValidationService _debtorsValidationService;
+
+        public DebtorService()
+        {
+            _debtorsValidationService = new DebtorValidationService(
+                new FinanceRepositoriesContainer(_dbConnector, _workbookResolver),
+                new EmailAddressValidationService());
+        }
+
+        /// <summary>
+        /// Validates, if all debtor's invoicing debtors have set email addresses for invoicing.
+        /// </summary>
+        /// <param name="request">The request.</param>
+        /// <returns><see cref="DebtorsInvoicingEmailValidationResponse"/></returns>
+        /// <exception cref="WorkBookMessageException"></exception>
+        public async Task<DebtorsInvoicingEmailValidationResponse> Post(DebtorsInvoiceEmailValidationRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId);
+
+            if (request.Ids != null && request.Ids.Any())
+            {
+                var validationResult = await _debtorsValidationService.ValidateInvoicingEmails(request.Ids);
+                if (validationResult.Any())
+                {
+                    return new DebtorsInvoicingEmailValidationResponse
+                    {
+                        ValidEmailDebtors = validationResult.Where(x => x.IsValid).ToDictionary(i => i.Debtor.Id, i => i.Debtor.Name),
+                        InvalidEmailDebtors = validationResult.Where(x => !x.IsValid).ToDictionary(i => i.Debtor.Id, i => i.Debtor.Name)
+                    };
+                }
+            }
+
+            throw new WorkBookMessageException(GetMessage(Shared.Constants.MessageEnum.Financeadministration_Debtor_Invoicing_Email_Validation_Failed), Shared.Constants.MessageEnum.Financeadministration_Debtor_Invoicing_Email_Validation_Failed);
+        }
+
         /// <summary>
         /// Applies a partial update to a debtor account. Order matters: validation and field
         /// normalisation run first, then fields that need approval are pulled out of the patch, and

@@ -30,7 +30,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
     public class DebtorService : WorkBookService
     {
         private readonly IDebtorStatementOfAccountReportsLogic _debtorStatementOfAccountReports;
-        private readonly IDebtorValidationService _debtorsValidationService;
 
         /// <summary>
         /// Initialize the Module specific dependencies.
@@ -53,10 +52,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                 _settingsAccessChecker,
                 financeRepositoriesContainerService,
                 new EmailAddressValidationService(), new AccountReceivableTransactionsQuerier(_dbConnector));
-
-            _debtorsValidationService = new DebtorValidationService(
-                new FinanceRepositoriesContainer(_dbConnector, _workbookResolver),
-                new EmailAddressValidationService());
         }
 
         /// <summary>
@@ -96,32 +91,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             }
 
 
-        }
-
-        /// <summary>
-        /// Validates, if all debtor's invoicing debtors have set email addresses for invoicing.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns><see cref="DebtorsInvoicingEmailValidationResponse"/></returns>
-        /// <exception cref="WorkBookMessageException"></exception>
-        public async Task<DebtorsInvoicingEmailValidationResponse> Post(DebtorsInvoiceEmailValidationRequest request)
-        {
-            await CheckAccessToFinance(request.CompanyId);
-
-            if (request.Ids != null && request.Ids.Any())
-            {
-                var validationResult = await _debtorsValidationService.ValidateInvoicingEmails(request.Ids);
-                if (validationResult.Any())
-                {
-                    return new DebtorsInvoicingEmailValidationResponse
-                    {
-                        ValidEmailDebtors = validationResult.Where(x => x.IsValid).ToDictionary(i => i.Debtor.Id, i => i.Debtor.Name),
-                        InvalidEmailDebtors = validationResult.Where(x => !x.IsValid).ToDictionary(i => i.Debtor.Id, i => i.Debtor.Name)
-                    };
-                }
-            }
-
-            throw new WorkBookMessageException(GetMessage(Shared.Constants.MessageEnum.Financeadministration_Debtor_Invoicing_Email_Validation_Failed), Shared.Constants.MessageEnum.Financeadministration_Debtor_Invoicing_Email_Validation_Failed);
         }
 
         #region StatementOfAccounts
