@@ -57,4 +57,21 @@ public class DebtorInvoiceManagementListTests
         Assert.Equal((int)MessageEnum._11000017, refused.MessageId);
         Assert.DoesNotContain(host.Connection.Sql, s => s.StartsWith("UPDATE"));
     }
+
+    [Fact]
+    public async Task An_invoice_mail_to_a_debtor_of_an_unknown_delivery_type_is_refused_before_a_draft()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule(), new JobAccessQueryPlugin());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"Job\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 5 })
+            : c.CommandText.Contains("FROM \"InvAdmList\"") ? RecordingConnection.Table(new[] { "InvId", "ArpAccId", "CompId" }, new object[] { 5, 40, 1 })
+            : c.CommandText.Contains("FROM \"ArpAccount\"") ? RecordingConnection.Table(new[] { "ArpAccId", "InvoiceDeliveryType" }, new object[] { 40, 10 })
+            : c.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 })
+            : c.CommandText.Contains("FROM \"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "any", "1" })
+            : null;
+
+        await Assert.ThrowsAsync<WorkBookServerException>(() => host.SendAsync<object>(new DebtorInvoiceMailRequest { InvoiceIds = new() { 5 } }, "POST"));
+
+        Assert.DoesNotContain(host.Connection.Sql, s => s.Contains("INSERT"));
+    }
 }

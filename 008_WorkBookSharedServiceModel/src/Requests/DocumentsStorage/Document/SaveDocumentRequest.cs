@@ -38,5 +38,14 @@ namespace WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document
         [ApiMember(Name = "InsertMode", Description = "Insert mode: 1: Overwrite, 2: Prepend, 3: Append, default: Overwrite", DataType = "integer", Format = "int32", ParameterType = "query", IsRequired = false)]
         [ApiAllowableValues("InsertMode", 1, 3)]
         public int? InsertMode { get; set; }
+
+        /// <summary>
+        /// InsertMode values that 087's invoice mail (DebtorInvoiceManagementService) names. InsertNewRow takes the mode that
+        /// the other version of that handler (DebtorInvoiceManagementService.7) passes at the same place for a new draft's body.
+        /// </summary>
+        public enum SaveDocumentInsertModeEnum
+        {
+            InsertNewRow = 2
+        }
     }
 }
