@@ -24,25 +24,6 @@ namespace WorkBook.Jobs.Module.Services.Price
 	{
 		
 
-		public async Task<List<JobPriceActivity>> Get(JobPriceActivitiesRequest request)
-		{
-			// Starting from the shared job expression keeps whatever job filters it applies, so
-			// only prices on jobs reachable through it are listed.
-			ServiceStack.OrmLite.SqlExpression<Shared.ServiceModel.DTO.Job.Job> sqlExpression = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest(), "GET");
-
-			sqlExpression.Join<Shared.ServiceModel.DTO.Job.Job, Shared.ServiceModel.DTO.Job.Price.JobPrice>((j, jp) => j.Id == jp.JobId);
-			sqlExpression.Join<Shared.ServiceModel.DTO.Job.Price.JobPrice, Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
-			sqlExpression.Where<Shared.ServiceModel.DTO.Job.Price.JobPrice>(x => x.Id == request.PriceId);
-			if (request.OnlyShowIncludingPurchases)
-			{
-				// A missing unit count is read as 1, so a line with a positive external cost
-				// counts as a purchase unless its unit count is explicitly 0.
-				sqlExpression.Where<Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>(x => (x.ExternalCostCurrency > 0 && (x.ExternalUnitNumber ?? 1) != 0));
-			}
-			
-			return await Db.SelectAsync<JobPriceActivity>(sqlExpression);
-		}
-		
 		public async Task<List<JobPriceActivity>> Get(JobPriceAllActivitiesRequest request)
 		{
 			// Null activities are passed as an empty list.
@@ -161,44 +142,6 @@ namespace WorkBook.Jobs.Module.Services.Price
 
 			await Jobs.Module.JobsModule.EventDataContext.JobPriceActivityDataContext.CopyPriceLineToPriceLineAsync(priceLine, copyPriceLine);
 			
-		}
-
-
-		public async Task<JobPriceActivityVisualization> Put(JobPriceActivityPurchaseCurrencyPutRequest request)
-		{
-			var line = await Jobs.Module.JobsModule.EventDataContext.JobPriceActivityDataContext.GetVisualizationAsync(new JobPriceActivityRequest(){Id = request.PriceActivityId});
-			
-			// With an existing purchase currency the request must carry its Id and the row is
-			// updated. Otherwise a new row is inserted.
-			if (line.PurchaseCurrency != null)
-			{
-				if (request.Id != line.PurchaseCurrency.Id)
-				{
-					throw new ArgumentException("ID must match existing record");
-				}
-				
-				await Db.UpdateAsync<JobPriceActivityPurchaseCurrency>(request);
-				
-			}
-			else
-			{
-				await Db.InsertAsync<JobPriceActivityPurchaseCurrency>(request);
-			}
-			
-			// The refresh uses the line Id from the visualization read before the write, and the
-			// line is then read again so the caller gets the refreshed values.
-			await RunInProcessAsync(async () =>
-			{
-				await this.Post(new JobPriceActivityRefreshPurchaseCurrencyInternalRequest()
-				{
-					Id = line.Line.Id
-				});
-			});
-			
-			// refresh line
-			line = await Jobs.Module.JobsModule.EventDataContext.JobPriceActivityDataContext.GetVisualizationAsync(new JobPriceActivityRequest(){Id = request.PriceActivityId});
-
-			return line;
 		}
 	}
 }

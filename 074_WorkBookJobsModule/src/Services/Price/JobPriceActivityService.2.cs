@@ -6,7 +6,6 @@ using ServiceStack;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Logger;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
@@ -23,11 +22,14 @@ using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using DTO = WorkBook.Shared.ServiceModel.DTO;
+using DTOJ = WorkBook.Shared.ServiceModel.DTO.Job.Job;
 
 namespace WorkBook.Jobs.Module.Services.Price;
 
 [Authenticate]
-internal class JobPriceActivityService : WorkBookService
+internal partial class JobPriceActivityService : WorkBookService
 {
     public async Task<JobPriceActivity> patchInternalPriceActivity(PriceActivityPatchRequest request, bool jobPriceActivityUpdatedNotification = true, bool skipAllowEditProfitMarginSetting = false, bool forceAllowUpdateExternalCost = false, bool SkipAllowEditHourlyRateSetting = false, bool SkipAllowEditMaterialSaleAndHours = false)
     {
@@ -522,5 +524,161 @@ internal class JobPriceActivityService : WorkBookService
             PriceId = po.Current.PriceId,
             JobId = jobPrice.JobId
         });
+    }
+
+    [RequiredRole(Roles.Employee)]
+    public async Task<JobPriceActivity> Get(JobPriceActivityRequest request)
+    {
+        // Returns null when the activity does not exist or belongs to a job the caller cannot
+        // see.
+        return (await Get(new JobPriceActivityRequest[] { request })).FirstOrDefault();
+    }
+
+    [RequiredRole(Roles.Employee)]
+    public async Task<List<JobPriceActivity>> Get(JobPriceActivityRequest[] requests)
+    {
+        // The base job expression decides which jobs the caller can see. Activities on jobs
+        // outside it are left out of the result, not reported as errors.
+        var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+        q.Join<Job, JobPrice>((j, jp) => j.Id == jp.JobId);
+        q.Join<JobPrice, JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
+        q.WBIn<Job, JobPriceActivity>(x => x.Id, requests.Select(x => x.Id));
+        return await Db.WBSelectAsync<Job, JobPriceActivity>(q);
+
+    }
+
+    public async Task<JobPriceActivity> Post(JobPriceActivity request)
+    {
+        // The price must be resolvable for the caller before the activity is converted into a
+        // patch dictionary and created through Patch.
+        JobPrice? jobPrice = await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.PriceId });
+        if (jobPrice == null)
+            throw MessageException(MessageEnum.MSG_NOT_FOUND);
+
+        var patch = CreatePatchDictionary(request);
+        return await Patch(new PriceActivityPatchRequest { Patch = patch });
+    }
+
+
+    //ONLY USED WHEN COPYING FROM AN ANOTHER PRICE
+    [RequiredRole("2")]
+    public async Task<List<JobPriceActivity>> Patch(PriceActivityPatchRequest[] requests)
+    {
+        return await CreateTransactionAsync(async () =>
+        {
+            // Batch patches run inside one transaction and send no per-line updated
+            // notification.
+            var tasks = requests.Select(request => PatchJobPriceInternal(request, false));
+            var responses = await Task.WhenAll(tasks);
+            return responses.ToList();
+        });
+    }
+    [RequiredRole("2")]
+    public async Task<JobPriceActivity> Patch(PriceActivityPatchRequest request)
+    {
+        return await PatchJobPriceInternal(request);
+    }
+
+
+    /// <summary>
+    /// Child method that copies the request over; items may contain nulls
+    /// </summary>
+    private async Task<JobPriceActivity> PatchJobPriceInternal(PriceActivityPatchRequest request, bool jobPriceActivityUpdatedNotification = true)
+    {
+        var activity = await patchInternalPriceActivity(new PriceActivityPatchRequest
+        {
+            Patch = request.Patch,
+            HoursSaleCurrencyManuallyEdited = request.HoursSaleCurrencyManuallyEdited,
+            MaterialSaleCurrencyManuallyEdited = request.MaterialSaleCurrencyManuallyEdited,
+            ExternalProfitManuallyEdited = request.ExternalProfitManuallyEdited,
+            ExternalCostCurrencyManuallyEdited = request.ExternalCostCurrencyManuallyEdited,
+            ExtraManuallyEdited = request.ExtraManuallyEdited,
+            DescriptionManuallyEdited = request.DescriptionManuallyEdited,
+            PurchaseCurrencyRequest = request.PurchaseCurrencyRequest
+        }, jobPriceActivityUpdatedNotification);
+        return activity;
+
+    }
+    [RequiredRole("2")]
+    public async Task<JobPriceActivity> Patch(PriceActivityPatchInternalRequest request)
+    {
+        // This overload is accepted only from in-process calls, because it can skip the hourly
+        // rate setting.
+        if (!Request!.IsInProcessRequest())
+        {
+            throw new WorkBookServerException("Access denied!");
+        } // accesss denied
+        // Going by the argument order of the call in the internal put, this sends the updated
+        // notification, skips copying dimensions and keeps the scoped activity check.
+        var activity = await patchInternalPriceActivity(new PriceActivityPatchRequest
+        {
+            Patch = request.Patch,
+            HoursSaleCurrencyManuallyEdited = request.HoursSaleCurrencyManuallyEdited,
+            MaterialSaleCurrencyManuallyEdited = request.MaterialSaleCurrencyManuallyEdited,
+            ExternalProfitManuallyEdited = request.ExternalProfitManuallyEdited,
+            ExternalCostCurrencyManuallyEdited = request.ExternalCostCurrencyManuallyEdited,
+            ExtraManuallyEdited = request.ExtraManuallyEdited,
+            DescriptionManuallyEdited = request.DescriptionManuallyEdited,
+            PurchaseCurrencyRequest = request.PurchaseCurrencyRequest
+        }, true, true
+         , false
+         , request.SkipAllowEditHourlyRateSetting.GetValueOrDefault(false));
+        return activity;
+    }
+
+    public async Task<List<JobPriceActivity>> Get(JobPriceActivitiesRequest request)
+    {
+        // Starting from the shared job expression keeps whatever job filters it applies, so
+        // only prices on jobs reachable through it are listed.
+        ServiceStack.OrmLite.SqlExpression<Shared.ServiceModel.DTO.Job.Job> sqlExpression = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest(), "GET");
+
+        sqlExpression.Join<Shared.ServiceModel.DTO.Job.Job, Shared.ServiceModel.DTO.Job.Price.JobPrice>((j, jp) => j.Id == jp.JobId);
+        sqlExpression.Join<Shared.ServiceModel.DTO.Job.Price.JobPrice, Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
+        sqlExpression.Where<Shared.ServiceModel.DTO.Job.Price.JobPrice>(x => x.Id == request.PriceId);
+        if (request.OnlyShowIncludingPurchases)
+        {
+            // A missing unit count is read as 1, so a line with a positive external cost
+            // counts as a purchase unless its unit count is explicitly 0.
+            sqlExpression.Where<Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>(x => (x.ExternalCostCurrency > 0 && (x.ExternalUnitNumber ?? 1) != 0));
+        }
+        
+        return await Db.SelectAsync<JobPriceActivity>(sqlExpression);
+    }
+
+    public async Task<JobPriceActivityVisualization> Put(JobPriceActivityPurchaseCurrencyPutRequest request)
+    {
+        var line = await ResolveAsync<JobPriceActivityVisualization>(new JobPriceActivityVisualizationRequest { Id = request.JobPriceActivityId });
+        
+        // With an existing purchase currency the request must carry its Id and the row is
+        // updated. Otherwise a new row is inserted.
+        if (line.PurchaseCurrency != null)
+        {
+            if (request.Id != line.PurchaseCurrency.Id)
+            {
+                throw new ArgumentException("ID must match existing record");
+            }
+            
+            await Db.UpdateAsync<JobPriceActivityPurchaseCurrency>(request);
+            
+        }
+        else
+        {
+            await Db.InsertAsync<JobPriceActivityPurchaseCurrency>(request);
+        }
+        
+        // The refresh uses the line Id from the visualization read before the write, and the
+        // line is then read again so the caller gets the refreshed values.
+        await RunInProcessAsync(async () =>
+        {
+            await this.Post(new JobPriceActivityRefreshPurchaseCurrencyInternalRequest()
+            {
+                Id = line.Line.Id
+            });
+        });
+        
+        // refresh line
+        line = await ResolveAsync<JobPriceActivityVisualization>(new JobPriceActivityVisualizationRequest { Id = request.JobPriceActivityId });
+
+        return line;
     }
 }

@@ -23,7 +23,7 @@ namespace WorkBook.Jobs.Module.Services.Price
         {
             // The quote lookup result is only checked for null here. Null means the quote could
             // not be resolved, so no defaults are applied.
-            if (await this.ResolveAsync(new JobPriceRequest { Id = InsertedData.PriceId }) == null)
+            if (await this.ResolveAsync<JobPrice>(new JobPriceRequest { Id = InsertedData.PriceId }) == null)
             {
                 throw new WorkBookServerException("Price quote is invalid for default value insertion");
             }
@@ -100,7 +100,7 @@ namespace WorkBook.Jobs.Module.Services.Price
             // Ids of zero or below are rejected before any lookup.
             if (request.PriceId <= 0) throw new ArgumentOutOfRangeException(nameof(request.PriceId), request.PriceId, "PriceId must be larger then 0");
 
-            var price = await this.ResolveAsync(new JobPriceRequest
+            var price = await this.ResolveAsync<JobPrice>(new JobPriceRequest
             {
                 Id = request.PriceId
             });
@@ -147,7 +147,7 @@ namespace WorkBook.Jobs.Module.Services.Price
 
         public async Task<List<JobPriceActivity>> Put(JobPriceFillLinesRequest request)
         {
-            var price = await this.ResolveAsync(new JobPriceRequest
+            var price = await this.ResolveAsync<JobPrice>(new JobPriceRequest
             {
                 Id = request.PriceId
             });
@@ -224,108 +224,5 @@ namespace WorkBook.Jobs.Module.Services.Price
                 return await this.Get(new JobPriceActivitiesRequest { PriceId = request.PriceId, JobId = JobPrice.JobId });
             }
         }
-
-        [RequiredRole("2")]
-        public async Task<List<JobPriceActivity>> Post(JobPriceActivityUpdatePriceRequest request)
-        {
-
-            ReuseConnection();
-            // The result is not used, so any effect comes only from the call itself.
-            await this.ResolveAsync(new CanEditJobPriceRequest { Id = request.PriceId });
-            var price = await this.ResolveAsync(new JobPriceRequest { Id = request.PriceId });
-
-            if (price == null)
-            {
-                throw MessageException(Shared.Constants.MessageEnum.Invalid);
-            }
-
-            // Both rate updates run in one transaction, so the resource language pass commits
-            // together with the main pass.
-            var JobPriceActivities = await CreateTransactionAsync(async () =>
-            {
-                var result = new List<JobPriceActivity >();
-                
-                // we got 5 flags to take care of, 1,2,4,8,16.
-                // if thre's no checkbox selected, that equals flag 0.      
-                int Flag = (request.UpdateResources ? 1 : 0) +
-                    (request.UpdateAmountsAndMargins ? 2 : 0) +
-                    (request.UpdateDepartments ? 4 : 0) +
-                    (request.UpdateActivityText ? 8 : 0) +
-                    (request.UpdateDescription ? 16 : 0);
-
-                var JobPriceActivityResult =
-                await ServiceStack.OrmLite.WbOrmLiteReadApi.UpdateLiveRatesInJobPriceActivitiesAsync(Db,
-                requestPriceId: request.PriceId,
-                requestResourceSettings: null,
-                inputFlag: Flag);
-
-                result.AddRange(JobPriceActivityResult);
-
-                if (request.UpdatePriceInResourceLanguage)
-                {
-
-                    var results = await ServiceStack.OrmLite.WbOrmLiteReadApi.UpdateLiveRatesInJobPriceActivitiesResourceLanguageAsync(Db, request.PriceId);
-
-                    // A null or empty result adds nothing to the returned list.
-                    if (results?.Count > 0)
-                        result.AddRange(results);
-                }
-
-                return result;
-            });
-
-            // Clients are notified only when at least one line was returned from the updates.
-            if (JobPriceActivities.Any())
-            {
-                this.SendToChannel(new PriceQuoteUpdateNotification
-                {
-                    Id = request.PriceId,
-                    JobId = price.JobId,
-                    StatusId = price.Status,
-                    Type = Shared.Constants.NotificationType.Change
-                });
-
-            }
-
-            return JobPriceActivities;
-        }
-
-        public async Task<List<PriceActivityWithAmounts>> Get(JobPriceActivityAmountsRequest request)
-        {
-            var query = await ResolveAsync(new JobSqlExpressionRequest());
-            query.Join<Job.Job, PriceActivityWithAmounts>((j, pawa) => j.Id == pawa.JobId);
-            query.Where<Job.Job>(x => x.Id == request.Id);
-            query.Where<PriceActivityWithAmounts>(x => x.CurrencyId == request.CurrencyId);
-           // The in-process state is remembered so it is released only when this call set it. A
-           // caller that was already in process keeps its state.
-           var Wasinprocess = Request.IsInProcessRequest();
-            Request.SetInProcessRequest();
-            // Dirty amounts for the job are recalculated before the select, so the amounts read
-            // below are current.
-            await this.ResolveAsync(new UpdateDirtyJobs { JobId = request.Id }, "POST");
-            if(!Wasinprocess)Request.ReleaseIfInProcessRequest();
-            return await Db.SelectAsync(query);
-        }
-
-        public async Task<List<PriceActivityWithAmounts>> Get(JobPriceActivityAmountsRequest[] requests)
-        {
-            var query = await ResolveAsync(new JobSqlExpressionRequest());
-            query.Join<Job.Job, PriceActivityWithAmounts>((j, pawa) => j.Id == pawa.JobId);
-            var ids = new List<WBMultiIds>();
-            foreach(var r in requests)
-            {
-                // Each request becomes one job and currency pair. Rows must match both values of
-                // the same pair, not any job with any currency.
-                ids.Add(new WBMultiIds() { Id1 = r.Id, Id2 = r.CurrencyId });
-            }
-            query.WBMultiIn((x) => x.JobId, (x) => x.CurrencyId, ids);    
-            var Wasinprocess = Request.IsInProcessRequest();
-            Request.SetInProcessRequest();
-            // Unlike the single request, no JobId is given here.
-            await this.ResolveAsync(new UpdateDirtyJobs(), "POST");
-            if (!Wasinprocess) Request.ReleaseIfInProcessRequest();
-            return await Db.WBSelectAsync(query);
-        }
-
     }
 }

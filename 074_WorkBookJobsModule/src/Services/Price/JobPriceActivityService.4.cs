@@ -182,60 +182,6 @@ internal partial class JobPriceActivityService : WorkBookService
     }
 
     /// <summary>
-    /// Returns multi resource lines for activity line
-    /// </summary>
-    /// <param name="request"></param>
-    /// <returns></returns>
-    /// <exception cref="WorkBookServerException"></exception>
-    public async Task<List<JobPriceActivityResources>> Get(JobPriceActivityResourcesRequest request)
-    {
-        // An id of 0 is rejected outright instead of returning an empty list.
-        if (request.Id == 0)
-        {
-            throw new WorkBookServerException("Invalid activity resource line id");
-        }
-
-        var sqlExpression = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
-        // Only quotes that allow multiple resources return rows; on any other quote the result is
-        // empty.
-        sqlExpression.Join<Job, JobPrice>((j, jp) => j.Id == jp.JobId && jp.AllowMultiResource == true);
-        sqlExpression.Join<JobPrice, JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
-        sqlExpression.Join<JobPriceActivity, JobPriceActivityResources>((jpa, jpar) => jpa.Id == jpar.ActivityId);
-        sqlExpression.Where<JobPriceActivity>(x => x.Id == request.Id);
-
-        // A ResourceId of null or 0 means no filter, so every resource on the line is returned.
-        if (request.ResourceId != null && request.ResourceId != 0)
-        {
-            sqlExpression.Where<JobPriceActivityResources>(x => x.ResourceId == request.ResourceId);
-        }
-
-        return await this.Db.SelectAsync<JobPriceActivityResources>(sqlExpression);
-    }
-
-    /// <summary>
-    /// Returns exact multi resource line for activity
-    /// </summary>
-    /// <param name="request"></param>
-    /// <returns></returns>
-    /// <exception cref="WorkBookServerException"></exception>
-    public async Task<JobPriceActivityResources> Get(JobPriceActivityResourceRequest request)
-    {
-        if (request.Id == 0)
-        {
-            throw new WorkBookServerException("Invalid activity resource line id");
-        }
-
-        var sqlExpression = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
-        // If the quote does not allow multiple resources, the result is null.
-        sqlExpression.Join<Job, JobPrice>((j, jp) => j.Id == jp.JobId && jp.AllowMultiResource == true);
-        sqlExpression.Join<JobPrice, JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
-        sqlExpression.Join<JobPriceActivity, JobPriceActivityResources>((jpa, jpar) => jpa.Id == jpar.ActivityId);
-        sqlExpression.Where<JobPriceActivityResources>(x => x.Id == request.Id);
-
-        return await this.Db.SingleAsync<JobPriceActivityResources>(sqlExpression);
-    }
-
-    /// <summary>
     /// Adding a resource line to a multi resource activity line
     /// </summary>
     /// <param name="request"></param>

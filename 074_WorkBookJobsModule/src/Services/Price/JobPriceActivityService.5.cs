@@ -6,8 +6,6 @@ using WorkBook.RestEngine.Serialization;
 using WorkBook.RestEngine.Shared;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Utility.AuthValidations;
-using WorkBook.Shared.DataAccess.Utility.Basic;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
@@ -23,7 +21,7 @@ namespace WorkBook.Jobs.Module.Services.Price;
 /// Service to manage the Activity line resources within the Price Quote module
 /// </summary>
 [Authenticate]
-internal class JobPriceActivityService : WorkBookService
+internal partial class JobPriceActivityService : WorkBookService
 {
   /// <summary>
   /// Service to delete a resource line from an activity line
@@ -219,7 +217,7 @@ internal class JobPriceActivityService : WorkBookService
       throw MessageException(MessageEnum.ER_Job65946, []); //Invalid id price activity line
 
     //Get flags for changing hourly rate
-    var PQ = await ResolveAsync(new JobPriceRequest() { Id = PQActivity.PriceId }, "GET");
+    var PQ = await ResolveAsync<JobPrice>(new JobPriceRequest() { Id = PQActivity.PriceId }, "GET");
     if (PQ is null)
       throw MessageException(MessageEnum.TX_Job65898, []); // The price quote is missing
 

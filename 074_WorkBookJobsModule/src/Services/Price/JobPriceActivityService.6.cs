@@ -1,30 +1,16 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Runtime.CompilerServices;
-using WorkBook.Jobs.BusinessModel.Interface.Convertor;
-using WorkBook.Jobs.BusinessModel.Interface.PriceActivity;
-using WorkBook.Jobs.DataAccess.Tables;
-using WorkBook.Jobs.Logic.Network.Services.Job;
-using WorkBook.Jobs.Module.Services.APSPro;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
-using WorkBook.RestEngine.SharedModel;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Contracts.Attributes;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Ai;
-using WorkBook.Shared.ServiceModel.DTO.Settings.APSPro;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Interface.StorageCache;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.BOM;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Ai;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Apspro;
-using WorkBook.Shared.ServiceModel.Settings.Price;
 using WorkBook.Shared.ServiceModel.Static;
 
 namespace WorkBook.Jobs.Module.Services.Price;
@@ -76,37 +62,6 @@ partial class JobPriceActivityService : WorkBookService
     }
 
     /// <summary>
-    /// Inserts a new commission line into the specified price quote, calculates the commission amount based on the provided criteria,
-    /// and returns the inserted activity line.
-    /// </summary>
-    public async Task<JobPriceActivity> Put(JobPriceInsertCommissionLineRequest request)
-    {
-        var linesBefore = await Get(new JobPriceActivitiesRequest { PriceId = request.PriceQuoteId });
-        // The total is taken from the lines that exist before the commission line is added. A
-        // missing unit number counts as 1 and a missing cost as 0.
-        decimal linesBeforeTotalSale = linesBefore.Sum(line => (line.ExternalCostCurrency ?? 0) * (line.ExternalUnitNumber ?? 1));
-        if (request.CommissionAmount is null && request.CommissionFactor is null) throw MessageException(MessageEnum.COMMISSION_REQUIRED_AMOUNT_OR_FACTOR);
-        if (request.CommissionAmount is not null && request.CommissionFactor is not null) throw MessageException(MessageEnum.COMMISSION_REQUIRED_AMOUNT_OR_FACTOR_ONLY_ONE_OF_TWO);
-        // A comparison with null is false, so only the value that was supplied gets checked.
-        if (request.CommissionAmount <= 0 || (request.CommissionFactor <= 0)) throw MessageException(MessageEnum.COMMISSION_MUST_BE_POSITIVE);
-        // The factor must stay below 1. For example, 0.25 is accepted and 1.0 is rejected.
-        if (request.CommissionFactor >= 1.0m) throw MessageException(MessageEnum.COMMISSION_MUST_BE_UNDER_90_PERCENT);
-
-        // To insert a new line with commission, an Activity must be provided.
-        if (request.ActivityId == 0) throw MessageException(MessageEnum.COMMISSION_ACTIVITY_WAS_NOT_SELECTED);
-        (decimal commissionSaleAmount, decimal commissionPercent) = Commission.GetCommissionValues(linesBeforeTotalSale, request.CommissionAmount, request.CommissionFactor);
-        // The percentage in the text is rounded to two decimals, away from zero. For example, a
-        // factor of 0.12345 shows as 12.35.
-        return await Put(new JobPriceActivityPutRequest
-        {
-            PriceId = request.PriceQuoteId,
-            ActivityId = request.ActivityId,
-            ExtraSaleCurrency = commissionSaleAmount,
-            ActivityText = GetMessage(MessageEnum.SALES_NOTIFICATION_COMMISSION, [Math.Round(commissionPercent * 100, 2, MidpointRounding.AwayFromZero).ToString()])
-        });
-    }
-
-    /// <summary>
     /// Delete a JobPriceActivityPurchaseCurrency.
     /// </summary>
     /// <param name="request"></param>
@@ -147,8 +102,8 @@ partial class JobPriceActivityService : WorkBookService
             {
                 Patch = new Dictionary<string, string>
                 {
-                    { nameof(PriceInternalActivityPatchRequest.Id),                              record.JobPriceActivityId.ToString() },
-                    { nameof(PriceInternalActivityPatchRequest.ExternalCostCurrency),            0.ToString() }
+                    { nameof(JobPriceActivity.Id),                              record.JobPriceActivityId.ToString() },
+                    { nameof(JobPriceActivity.ExternalCostCurrency),            0.ToString() }
                 }
             }, true, false, true, false, false);
         });
@@ -163,4 +118,58 @@ partial class JobPriceActivityService : WorkBookService
     /// <param name="request">Request containing list of line ids.</param>
     public async Task Post(JobPriceActivityRefreshPurchaseCurrencyInternalRequest request)
         => await Post([request]);
+
+    /// <summary>
+    /// Returns multi resource lines for activity line
+    /// </summary>
+    /// <param name="request"></param>
+    /// <returns></returns>
+    /// <exception cref="WorkBookServerException"></exception>
+    public async Task<List<JobPriceActivityResources>> Get(JobPriceActivityResourcesRequest request)
+    {
+        // An id of 0 is rejected outright instead of returning an empty list.
+        if (request.Id == 0)
+        {
+            throw new WorkBookServerException("Invalid activity resource line id");
+        }
+
+        var sqlExpression = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+        // Only quotes that allow multiple resources return rows; on any other quote the result is
+        // empty.
+        sqlExpression.Join<Job, JobPrice>((j, jp) => j.Id == jp.JobId && jp.AllowMultiResource == true);
+        sqlExpression.Join<JobPrice, JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
+        sqlExpression.Join<JobPriceActivity, JobPriceActivityResources>((jpa, jpar) => jpa.Id == jpar.ActivityId);
+        sqlExpression.Where<JobPriceActivity>(x => x.Id == request.Id);
+
+        // A ResourceId of null or 0 means no filter, so every resource on the line is returned.
+        if (request.ResourceId != null && request.ResourceId != 0)
+        {
+            sqlExpression.Where<JobPriceActivityResources>(x => x.ResourceId == request.ResourceId);
+        }
+
+        return await this.Db.SelectAsync<JobPriceActivityResources>(sqlExpression);
+    }
+
+    /// <summary>
+    /// Returns exact multi resource line for activity
+    /// </summary>
+    /// <param name="request"></param>
+    /// <returns></returns>
+    /// <exception cref="WorkBookServerException"></exception>
+    public async Task<JobPriceActivityResources> Get(JobPriceActivityResourceRequest request)
+    {
+        if (request.Id == 0)
+        {
+            throw new WorkBookServerException("Invalid activity resource line id");
+        }
+
+        var sqlExpression = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+        // If the quote does not allow multiple resources, the result is null.
+        sqlExpression.Join<Job, JobPrice>((j, jp) => j.Id == jp.JobId && jp.AllowMultiResource == true);
+        sqlExpression.Join<JobPrice, JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
+        sqlExpression.Join<JobPriceActivity, JobPriceActivityResources>((jpa, jpar) => jpa.Id == jpar.ActivityId);
+        sqlExpression.Where<JobPriceActivityResources>(x => x.Id == request.Id);
+
+        return await this.Db.SingleAsync<JobPriceActivityResources>(sqlExpression);
+    }
 }

@@ -37,27 +37,6 @@ namespace WorkBook.Jobs.Module.Services.Price
 
 
         [RequiredRole(DefaultRoles.Employee)]
-        public async Task<JobPriceActivity> Get(JobPriceActivityRequest request)
-        {
-            // Returns null when the activity does not exist or belongs to a job the caller cannot
-            // see.
-            return (await Get(new JobPriceActivityRequest[] { request })).FirstOrDefault();
-        }
-
-        [RequiredRole(DefaultRoles.Employee)]
-        public async Task<List<JobPriceActivity>> Get(JobPriceActivityRequest[] requests)
-        {
-            // The base job expression decides which jobs the caller can see. Activities on jobs
-            // outside it are left out of the result, not reported as errors.
-            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
-            q.Join<Job, JobPrice>((j, jp) => j.Id == jp.JobId);
-            q.Join<JobPrice, JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
-            q.WBIn<Job, JobPriceActivity>(x => x.Id, requests.Select(x => x.Id));
-            return await Db.WBSelectAsync<Job, JobPriceActivity>(q);
-
-        }
-
-        [RequiredRole(DefaultRoles.Employee)]
         public async Task<List<JobPriceActivity>> Get(JobPriceActivitiesRequest request)
         {
             // Both ids are required. The null-forgiving operator assumes the request already
@@ -314,84 +293,137 @@ namespace WorkBook.Jobs.Module.Services.Price
                 return cost;
         }
 
-
-        public async Task<JobPriceActivity> Post(JobPriceActivity request)
-        {
-            // The price must be resolvable for the caller before the activity is converted into a
-            // patch dictionary and created through Patch.
-            JobPrice? jobPrice = await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.PriceId });
-            if (jobPrice == null)
-                throw MessageException(MessageEnum.MSG_NOT_FOUND);
-
-            var patch = CreatePatchDictionary(request);
-            return await Patch(new PriceActivityPatchRequest { Patch = patch });
-        }
-
-
-        //ONLY USED WHEN COPYING FROM AN ANOTHER PRICE
         [RequiredRole("2")]
-        public async Task<List<JobPriceActivity>> Patch(PriceActivityPatchRequest[] requests)
+        public async Task<List<JobPriceActivity>> Post(JobPriceActivityUpdatePriceRequest request)
         {
-            return await CreateTransactionAsync(async () =>
+
+            ReuseConnection();
+            // The result is not used, so any effect comes only from the call itself.
+            await this.ResolveAsync(new CanEditJobPriceRequest { Id = request.PriceId });
+            var price = await this.ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.PriceId });
+
+            if (price == null)
             {
-                // Batch patches run inside one transaction and send no per-line updated
-                // notification.
-                var tasks = requests.Select(request => PatchJobPriceInternal(request, false));
-                var responses = await Task.WhenAll(tasks);
-                return responses.ToList();
+                throw MessageException(Shared.Constants.MessageEnum.Invalid);
+            }
+
+            // Both rate updates run in one transaction, so the resource language pass commits
+            // together with the main pass.
+            var JobPriceActivities = await CreateTransactionAsync(async () =>
+            {
+                var result = new List<JobPriceActivity >();
+                
+                // we got 5 flags to take care of, 1,2,4,8,16.
+                // if thre's no checkbox selected, that equals flag 0.      
+                int Flag = (request.UpdateResources ? 1 : 0) +
+                    (request.UpdateAmountsAndMargins ? 2 : 0) +
+                    (request.UpdateDepartments ? 4 : 0) +
+                    (request.UpdateActivityText ? 8 : 0) +
+                    (request.UpdateDescription ? 16 : 0);
+
+                var JobPriceActivityResult =
+                await ServiceStack.OrmLite.WbOrmLiteReadApi.UpdateLiveRatesInJobPriceActivitiesAsync(Db,
+                requestPriceId: request.PriceId,
+                requestResourceSettings: null,
+                inputFlag: Flag);
+
+                result.AddRange(JobPriceActivityResult);
+
+                if (request.UpdatePriceInResourceLanguage)
+                {
+
+                    var results = await ServiceStack.OrmLite.WbOrmLiteReadApi.UpdateLiveRatesInJobPriceActivitiesResourceLanguageAsync(Db, request.PriceId);
+
+                    // A null or empty result adds nothing to the returned list.
+                    if (results?.Count > 0)
+                        result.AddRange(results);
+                }
+
+                return result;
             });
-        }
-        [RequiredRole("2")]
-        public async Task<JobPriceActivity> Patch(PriceActivityPatchRequest request)
-        {
-            return await PatchJobPriceInternal(request);
+
+            // Clients are notified only when at least one line was returned from the updates.
+            if (JobPriceActivities.Any())
+            {
+                this.SendToChannel(new PriceQuoteUpdateNotification
+                {
+                    Id = request.PriceId,
+                    JobId = price.JobId,
+                    StatusId = price.Status,
+                    Type = Shared.Constants.NotificationType.Change
+                });
+
+            }
+
+            return JobPriceActivities;
         }
 
+        public async Task<List<PriceActivityWithAmounts>> Get(JobPriceActivityAmountsRequest request)
+        {
+            var query = await ResolveAsync(new JobSqlExpressionRequest());
+            query.Join<Job.Job, PriceActivityWithAmounts>((j, pawa) => j.Id == pawa.JobId);
+            query.Where<Job.Job>(x => x.Id == request.Id);
+            query.Where<PriceActivityWithAmounts>(x => x.CurrencyId == request.CurrencyId);
+           // The in-process state is remembered so it is released only when this call set it. A
+           // caller that was already in process keeps its state.
+           var Wasinprocess = Request.IsInProcessRequest();
+            Request.SetInProcessRequest();
+            // Dirty amounts for the job are recalculated before the select, so the amounts read
+            // below are current.
+            await this.ResolveAsync(new UpdateDirtyJobs { JobId = request.Id }, "POST");
+            if(!Wasinprocess)Request.ReleaseIfInProcessRequest();
+            return await Db.SelectAsync(query);
+        }
+
+        public async Task<List<PriceActivityWithAmounts>> Get(JobPriceActivityAmountsRequest[] requests)
+        {
+            var query = await ResolveAsync(new JobSqlExpressionRequest());
+            query.Join<Job.Job, PriceActivityWithAmounts>((j, pawa) => j.Id == pawa.JobId);
+            var ids = new List<WBMultiIds>();
+            foreach(var r in requests)
+            {
+                // Each request becomes one job and currency pair. Rows must match both values of
+                // the same pair, not any job with any currency.
+                ids.Add(new WBMultiIds() { Id1 = r.Id, Id2 = r.CurrencyId });
+            }
+            query.WBMultiIn((x) => x.JobId, (x) => x.CurrencyId, ids);    
+            var Wasinprocess = Request.IsInProcessRequest();
+            Request.SetInProcessRequest();
+            // Unlike the single request, no JobId is given here.
+            await this.ResolveAsync(new UpdateDirtyJobs(), "POST");
+            if (!Wasinprocess) Request.ReleaseIfInProcessRequest();
+            return await Db.WBSelectAsync(query);
+        }
 
         /// <summary>
-        /// Child method that copies the request over; items may contain nulls
+        /// Inserts a new commission line into the specified price quote, calculates the commission amount based on the provided criteria,
+        /// and returns the inserted activity line.
         /// </summary>
-        private async Task<JobPriceActivity> PatchJobPriceInternal(PriceActivityPatchRequest request, bool jobPriceActivityUpdatedNotification = true)
+        public async Task<JobPriceActivity> Put(JobPriceInsertCommissionLineRequest request)
         {
-            var activity = await patchInternalPriceActivity(new PriceActivityPatchRequest
-            {
-                Patch = request.Patch,
-                HoursSaleCurrencyManuallyEdited = request.HoursSaleCurrencyManuallyEdited,
-                MaterialSaleCurrencyManuallyEdited = request.MaterialSaleCurrencyManuallyEdited,
-                ExternalProfitManuallyEdited = request.ExternalProfitManuallyEdited,
-                ExternalCostCurrencyManuallyEdited = request.ExternalCostCurrencyManuallyEdited,
-                ExtraManuallyEdited = request.ExtraManuallyEdited,
-                DescriptionManuallyEdited = request.DescriptionManuallyEdited,
-                PurchaseCurrencyRequest = request.PurchaseCurrencyRequest
-            }, jobPriceActivityUpdatedNotification);
-            return activity;
+            var linesBefore = await Get(new JobPriceActivitiesRequest { PriceId = request.PriceQuoteId });
+            // The total is taken from the lines that exist before the commission line is added. A
+            // missing unit number counts as 1 and a missing cost as 0.
+            decimal linesBeforeTotalSale = linesBefore.Sum(line => (line.ExternalCostCurrency ?? 0) * (line.ExternalUnitNumber ?? 1));
+            if (request.CommissionAmount is null && request.CommissionFactor is null) throw MessageException(MessageEnum.COMMISSION_REQUIRED_AMOUNT_OR_FACTOR);
+            if (request.CommissionAmount is not null && request.CommissionFactor is not null) throw MessageException(MessageEnum.COMMISSION_REQUIRED_AMOUNT_OR_FACTOR_ONLY_ONE_OF_TWO);
+            // A comparison with null is false, so only the value that was supplied gets checked.
+            if (request.CommissionAmount <= 0 || (request.CommissionFactor <= 0)) throw MessageException(MessageEnum.COMMISSION_MUST_BE_POSITIVE);
+            // The factor must stay below 1. For example, 0.25 is accepted and 1.0 is rejected.
+            if (request.CommissionFactor >= 1.0m) throw MessageException(MessageEnum.COMMISSION_MUST_BE_UNDER_90_PERCENT);
 
-        }
-        [RequiredRole("2")]
-        public async Task<JobPriceActivity> Patch(PriceActivityPatchInternalRequest request)
-        {
-            // This overload is accepted only from in-process calls, because it can skip the hourly
-            // rate setting.
-            if (!Request!.IsInProcessRequest())
+            // To insert a new line with commission, an Activity must be provided.
+            if (request.ActivityId == 0) throw MessageException(MessageEnum.COMMISSION_ACTIVITY_WAS_NOT_SELECTED);
+            (decimal commissionSaleAmount, decimal commissionPercent) = Commission.GetCommissionValues(linesBeforeTotalSale, request.CommissionAmount, request.CommissionFactor);
+            // The percentage in the text is rounded to two decimals, away from zero. For example, a
+            // factor of 0.12345 shows as 12.35.
+            return await Put(new JobPriceActivityPutRequest
             {
-                throw new WorkBookServerException("Access denied!");
-            } // accesss denied
-            // Going by the argument order of the call in the internal put, this sends the updated
-            // notification, skips copying dimensions and keeps the scoped activity check.
-            var activity = await patchInternalPriceActivity(new PriceActivityPatchRequest
-            {
-                Patch = request.Patch,
-                HoursSaleCurrencyManuallyEdited = request.HoursSaleCurrencyManuallyEdited,
-                MaterialSaleCurrencyManuallyEdited = request.MaterialSaleCurrencyManuallyEdited,
-                ExternalProfitManuallyEdited = request.ExternalProfitManuallyEdited,
-                ExternalCostCurrencyManuallyEdited = request.ExternalCostCurrencyManuallyEdited,
-                ExtraManuallyEdited = request.ExtraManuallyEdited,
-                DescriptionManuallyEdited = request.DescriptionManuallyEdited,
-                PurchaseCurrencyRequest = request.PurchaseCurrencyRequest
-            }, true, true
-             , false
-             , request.SkipAllowEditHourlyRateSetting.GetValueOrDefault(false));
-            return activity;
+                PriceId = request.PriceQuoteId,
+                ActivityId = request.ActivityId,
+                ExtraSaleCurrency = commissionSaleAmount,
+                ActivityText = GetMessage(MessageEnum.SALES_NOTIFICATION_COMMISSION, [Math.Round(commissionPercent * 100, 2, MidpointRounding.AwayFromZero).ToString()])
+            });
         }
     }
 }

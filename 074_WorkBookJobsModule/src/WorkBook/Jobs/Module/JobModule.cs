@@ -30,6 +30,7 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(LogService));
             appHost.RegisterService(typeof(JobExpenditureService));
             appHost.RegisterService(typeof(JobPriceService));
+            appHost.RegisterService(typeof(JobPriceActivityService));
             appHost.RegisterService(typeof(JobPriceActivityVisualizationService));
             appHost.RegisterService(typeof(LineCostTrackingVisualizationService));
             appHost.RegisterService(typeof(LineCostTrackingService));

@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Logging.Abstractions;
+using WorkBook.Jobs.Module;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.Providers;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.Tests.JobsModule;
+
+/// <summary>074's price quote line service (JobPriceActivityService), through JobModule, on a recording connection.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class JobPriceActivityServiceTests
+{
+    [Fact]
+    public async Task Lines_of_a_price_with_only_purchases_filter_keep_lines_with_external_cost()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());   // JtalteVo's job query
+        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
+        host.Session.ResourceTypeId = 2; // an employee
+        host.Session.UserAccountType = 1;
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"JobPriceActivity\"") || c.CommandText.Contains("JOIN \"JobPriceActivity\"")
+            ? RecordingConnection.Table(new[] { "RecId", "PriceId" }, new object[] { 5, 9 })
+            : null;
+
+        var lines = await host.SendAsync<List<JobPriceActivity>>(new JobPriceActivitiesRequest { JobId = 3, PriceId = 9, OnlyShowIncludingPurchases = true }, "GET");
+
+        Assert.Equal(5, Assert.Single(lines).Id);
+        var select = host.Connection.Commands.Last(c => c.CommandText.Contains("JOIN \"JobPriceActivity\""));
+        Assert.Contains(9, select.Values.Values);
+        Assert.Contains("\"ExtCostCurr\" > ", select.CommandText);
+        Assert.Contains("\"ExtUnitNumber\"", select.CommandText);
+    }
+
+    [Fact]
+    public async Task Deleting_a_purchase_currency_needs_its_id_or_the_line_id()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+
+        await Assert.ThrowsAsync<ArgumentException>(() => host.SendAsync<bool>(new JobPriceActivityPurchaseCurrencyDeleteRequest(), "DELETE"));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
+    }
+}
