@@ -5,6 +5,9 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
 using WorkBook.Jobs.Module;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Providers;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
@@ -45,5 +48,22 @@ public class JobPriceActivityServiceTests
 
         await Assert.ThrowsAsync<ArgumentException>(() => host.SendAsync<bool>(new JobPriceActivityPurchaseCurrencyDeleteRequest(), "DELETE"));
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
+    }
+
+    [Fact]
+    public async Task Dimensions_of_a_line_on_a_quote_past_the_lost_status_cannot_be_edited()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
+        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
+        host.Session.ResourceTypeId = 2; // an employee
+        host.Session.UserAccountType = 2;
+        host.Connection.Answer = c => c.CommandText.Contains("JOIN \"JobPriceActivity\"")
+            ? RecordingConnection.Table(new[] { "PriceId", "JobId", "Stat" }, new object[] { 9, 3, 40 })   // approved internally
+            : null;
+
+        var refused = await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<object>(new DimensionEditCheckPriceRequest { Id = 5 }, "GET"));
+
+        Assert.Equal(MessageEnum.Price_quote_cannot_edit, refused.MessageEnum);
     }
 }

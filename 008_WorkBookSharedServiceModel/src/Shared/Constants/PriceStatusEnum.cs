@@ -9,6 +9,9 @@ namespace WorkBook.Shared.Constants
 	public enum PriceStatusEnum
 	{
 		RejectedByCustomer = 30,
+		// 074's price line dimension edit check (JobPriceActivityService.4, as JobPriceStatus.Lost): statuses above it are
+		// read-only, as above the rejected status in JtalteVoLogic; a quote the customer rejected is a lost one.
+		Lost = RejectedByCustomer,
 		Deleted = 90
 	}
 }

@@ -57,6 +57,9 @@ namespace WorkBook.Shared.Constants
 		TradeReadOnly = 5,
 		// 070's job plan copy (IsCompanyUserAllowedToCopyPlan): the company's ordinary user, the basic user.
 		CompanyUser = BasicUser,
+		// 074's price line dimension edit check (JobPriceActivityService.4, as WBUserAccountTypes.FullUser): types above it
+		// are refused; the same check on jobs (JtalteVo.10) writes `UserAccountType ?? 3) > 2`: the advanced user.
+		FullUser = AdvancedUser,
 		// An employee's own user account (091 EmployeeService: manager / approver / substitute must be of it; 009
 		// EmployeeLogic lets its LDAP flag follow the request): the basic user, the highest account type that 091's
 		// flex adjustment still takes as an employee (UserAccountType > 3 is refused).
