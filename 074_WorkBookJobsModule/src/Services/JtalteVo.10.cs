@@ -15,6 +15,7 @@ using WorkBook.Jobs.Logic.InterCompanySettlements;
 // using WorkBook.Jobs.Logic.Mapping; (namespace held by no part)
 using WorkBook.PersonalExpense.Logic;
 using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
 using WorkBook.Settings.Logic;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
@@ -26,6 +27,8 @@ using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -267,6 +270,181 @@ namespace WorkBook.Jobs.Module.Services
             return await Db.ScalarAsync<Int32>(
                 Db.From<Company>().Join<Company, Job>((x, y) => x.Id == y.CompanyId)
                     .Where<Job>(x => x.Id == request.Id).Select<Company>(x => x.Id));
+        }
+
+        public async Task<string> Get(JobNameSuggestRequest request)
+        {
+            // When the template variable is null, empty or whitespace, it is returned unchanged
+            // and no lookups are made.
+            var jobNameTemplate = GetSystemVariable<string>(SystemVariableEnum.JobNameTemplate);
+
+            if (!string.IsNullOrWhiteSpace(jobNameTemplate))
+            {
+                if (request.CompanyId != null)
+                {
+                    // Each lookup only runs when its id is given. A missing row yields null and
+                    // would fail on the property access below.
+                    var company = await Db.SingleByIdAsync<Company>(request.CompanyId.Value);
+
+                    jobNameTemplate = jobNameTemplate.Replace("<CompanyName>", company.Name);
+                    jobNameTemplate = jobNameTemplate.Replace("<CompanyInitials>", company.Initials);
+                }
+                if (request.CustomerId != null)
+                {
+                    var customer = await Db.SingleByIdAsync<Resource>(request.CustomerId.Value);
+
+                    jobNameTemplate = jobNameTemplate.Replace("<CustomerId>", customer.Id.ToString());
+                    jobNameTemplate = jobNameTemplate.Replace("<CustomerName>", customer.Name);
+                    jobNameTemplate = jobNameTemplate.Replace("<CustomerAddressLine1>", customer.Address1);
+                    jobNameTemplate = jobNameTemplate.Replace("<CustomerAddressLine2>", customer.Address2);
+                    jobNameTemplate = jobNameTemplate.Replace("<CustomerAddressPostcode>", customer.PostCode);
+                    jobNameTemplate = jobNameTemplate.Replace("<CustomerAddressCity>", customer.City);
+                    jobNameTemplate = jobNameTemplate.Replace("<CustomerAddressCountryCode>", customer.Country);
+                }
+                if (request.JobTypeId != null)
+                {
+                    var jobType = await Db.SingleByIdAsync<JobType>(request.JobTypeId.Value);
+
+                    jobNameTemplate = jobNameTemplate.Replace("<JobTypeName>", jobType.Name);
+                }
+                if (request.ProjectManagerId != null)
+                {
+                    var projectManager = await Db.SingleByIdAsync<Resource>(request.ProjectManagerId.Value);
+
+                    jobNameTemplate = jobNameTemplate.Replace("<ProjectManagerInitials>", projectManager.Initials);
+                    jobNameTemplate = jobNameTemplate.Replace("<ProjectManagerName>", projectManager.Name);
+                }
+
+                //Replace not inserted fields
+                jobNameTemplate = jobNameTemplate.Replace("<CompanyName>", string.Empty);
+                jobNameTemplate = jobNameTemplate.Replace("<CompanyInitials>", string.Empty);
+                jobNameTemplate = jobNameTemplate.Replace("<CustomerId>", string.Empty);
+                jobNameTemplate = jobNameTemplate.Replace("<CustomerName>", string.Empty);
+                jobNameTemplate = jobNameTemplate.Replace("<CustomerAddressLine1>", string.Empty);
+                jobNameTemplate = jobNameTemplate.Replace("<CustomerAddressLine2>", string.Empty);
+                jobNameTemplate = jobNameTemplate.Replace("<CustomerAddressPostcode>", string.Empty);
+                jobNameTemplate = jobNameTemplate.Replace("<CustomerAddressCity>", string.Empty);
+                jobNameTemplate = jobNameTemplate.Replace("<CustomerAddressCountryCode>", string.Empty);
+                jobNameTemplate = jobNameTemplate.Replace("<ProjectManagerInitials>", string.Empty);
+                jobNameTemplate = jobNameTemplate.Replace("<ProjectManagerName>", string.Empty);
+                jobNameTemplate = jobNameTemplate.Replace("<JobTypeName>", string.Empty);
+            }
+
+            return jobNameTemplate;
+        }
+        public async Task<JobStatusFlow> Get(JobStatusFlowRequest request)
+        {
+            return await Db.SingleAsync<JobStatusFlow>(x => x.Id == request.Id);
+        }
+
+        public async Task<List<JobStatusFlow>> Get(JobStatusFlowsRequest request)
+        {
+            var SQLFilter = Db.From<JobStatusFlow>();
+            SQLFilter.Where(x => x.CompanyId == request.CompanyId);
+            return await Db.SelectAsync<JobStatusFlow>(SQLFilter);
+        }
+
+        public async Task<JobStatusFlow> Put(JobStatusFlow request)
+        {
+            // The insert asks for the new identity, which comes back as a long and is narrowed to
+            // int before the row is read back.
+            var newStatus = (int)await Db.InsertAsync(request, true);
+            return await Get(new JobStatusFlowRequest { Id = newStatus });
+        }
+        public async Task<JobStatusFlow> Post(JobStatusFlow request)
+        {
+            // A full object posted here is turned into a patch dictionary, so it goes through the
+            // same patch path as a partial update.
+            return await Patch(new JobStatusFlowPatchRequest { Patch = CreatePatchDictionary(request) });
+        }
+
+        public async Task<JobStatusFlow> Patch(JobStatusFlowPatchRequest request)
+        {
+            // The patch is built with the user session provider so that Execute can apply it for
+            // the current user.
+            var patchObject = await this.PatchObject<JobStatusFlow>(_userSessionProvider, request.Patch);
+            return await patchObject.Execute(true);
+        }
+
+        [Obsolete("Deprecated as of version 13.0. Use JobStatusFlowDeleteRequest instead")]
+        public async Task<bool> Delete(JobStatusFlowRequest request)
+        {
+            // This kept for old callers and simply forwards to the delete-request overload.
+            return await Delete(new JobStatusFlowDeleteRequest { Id = request.Id });
+        }
+
+        public async Task<bool> Delete(JobStatusFlowDeleteRequest request)
+        {
+            // Deleting an id that does not exist still returns true.
+            await Db.DeleteByIdAsync<JobStatusFlow>(request.Id);
+            return true;
+        }
+
+        public async Task<List<JobDefaultValues>> Get(JobDefaultValuesRequest request)
+        {
+            // With no filter id at all, an empty list is returned and the database function is
+            // never called.
+            if (request.CompanyId == null &&
+                request.CustomerId == null &&
+                request.SubscriptionId == null &&
+                request.SubscriptionCustomerId == null &&
+                request.CustomerContactId == null)
+            {
+                return new List<JobDefaultValues>();
+            }
+
+            //Fetch all default values
+            return await Db.SqlListAsync<JobDefaultValues>(@"SELECT DimNum AS Id, DimName AS Name, RefColumnJob AS ColumnReference, DefaultValueId AS DefaultValue
+                                                    FROM GetDimensionDefaultJobValueList(@CompanyId, @CustomerId, @SubscriptionId, @SubscriptionCustomerId, @CustomerContactId)",
+                                                                                                    new
+                                                                                                    {
+                                                                                                        request.CompanyId,
+                                                                                                        request.CustomerId,
+                                                                                                        request.SubscriptionId,
+                                                                                                        request.SubscriptionCustomerId,
+                                                                                                        request.CustomerContactId
+                                                                                                    });
+        }
+
+        public async Task<List<JobNew>> Get(JobDuplicateSequenceRequest request)
+        {
+            // The stored procedure reserves the requested number range under the current user's
+            // record lock. The rows it locked are then read back by that lock.
+            using (var proc = Db.SqlProc("JobManDuplicateLockNumSerie",
+                new
+                {
+                    ResourceId = UserSession.UserId,
+                    request.CompanyId,
+                    request.CustomerId,
+                    request.FromNumber, 
+                    request.ToNumber,
+                    request.JobNamePrefix,
+                    request.SuffixName,
+                    request.SuffixNumber
+                }))
+            {
+                await proc.ExecuteNonQueryAsync();
+
+                // This selects every JobNew row locked by this user, including any left over from
+                // earlier reservations.
+                var selectNewJobsSql = Db.From<JobNew>()
+                                         .Where(x => x.RecordLockUserId == UserSession.UserId);
+
+                return await Db.SelectAsync(selectNewJobsSql);
+            }
+        }
+
+        public async Task<List<JobCustomerSequence>> Get(JobCustomerSequencesRequest request)
+        {
+            // The base job query comes from the shared job expression, so any filters it applies
+            // also limit which sequences are returned.
+            var sql = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+
+            sql.Join<Job, JobCustomerSequence>((j, jc) => j.Id == jc.JobId);
+            sql.Where<JobCustomerSequence>(x => x.CompanyId == request.CompanyId);
+            sql.Where<JobCustomerSequence>(x => x.CustomerId == request.CustomerId);
+
+            return await Db.SelectAsync<JobCustomerSequence>(sql);
         }
 }
 }
