@@ -24,25 +24,6 @@ namespace WorkBook.Jobs.Module.Services.Price
 	{
 		
 
-		public async Task<List<JobPriceActivity>> Get(JobPriceActivitiesRequest request)
-		{
-			// Starting from the shared job expression keeps whatever job filters it applies, so
-			// only prices on jobs reachable through it are listed.
-			ServiceStack.OrmLite.SqlExpression<Shared.ServiceModel.DTO.Job.Job> sqlExpression = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest(), "GET");
-
-			sqlExpression.Join<Shared.ServiceModel.DTO.Job.Job, Shared.ServiceModel.DTO.Job.Price.JobPrice>((j, jp) => j.Id == jp.JobId);
-			sqlExpression.Join<Shared.ServiceModel.DTO.Job.Price.JobPrice, Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
-			sqlExpression.Where<Shared.ServiceModel.DTO.Job.Price.JobPrice>(x => x.Id == request.PriceId);
-			if (request.OnlyShowIncludingPurchases)
-			{
-				// A missing unit count is read as 1, so a line with a positive external cost
-				// counts as a purchase unless its unit count is explicitly 0.
-				sqlExpression.Where<Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>(x => (x.ExternalCostCurrency > 0 && (x.ExternalUnitNumber ?? 1) != 0));
-			}
-			
-			return await Db.SelectAsync<JobPriceActivity>(sqlExpression);
-		}
-		
 		public async Task<List<JobPriceActivity>> Get(JobPriceAllActivitiesRequest request)
 		{
 			// Null activities are passed as an empty list.
@@ -163,42 +144,66 @@ namespace WorkBook.Jobs.Module.Services.Price
 			
 		}
 
-
-		public async Task<JobPriceActivityVisualization> Put(JobPriceActivityPurchaseCurrencyPutRequest request)
+		/// <summary>
+		/// Copies dimension values to a price quote activity
+		/// </summary>
+		/// <param name="request"></param>
+		/// <returns></returns>
+		/// <exception cref="WorkBookServerException"></exception>
+		[RequiredRole("2")]
+		public async Task<DimensionValue> Post(CopyInvoiceLineDimensionsToPriceActivityRequest request)
 		{
-			var line = await Jobs.Module.JobsModule.EventDataContext.JobPriceActivityDataContext.GetVisualizationAsync(new JobPriceActivityRequest(){Id = request.PriceActivityId});
-			
-			// With an existing purchase currency the request must carry its Id and the row is
-			// updated. Otherwise a new row is inserted.
-			if (line.PurchaseCurrency != null)
-			{
-				if (request.Id != line.PurchaseCurrency.Id)
-				{
-					throw new ArgumentException("ID must match existing record");
-				}
-				
-				await Db.UpdateAsync<JobPriceActivityPurchaseCurrency>(request);
-				
-			}
-			else
-			{
-				await Db.InsertAsync<JobPriceActivityPurchaseCurrency>(request);
-			}
-			
-			// The refresh uses the line Id from the visualization read before the write, and the
-			// line is then read again so the caller gets the refreshed values.
-			await RunInProcessAsync(async () =>
-			{
-				await this.Post(new JobPriceActivityRefreshPurchaseCurrencyInternalRequest()
-				{
-					Id = line.Line.Id
-				});
-			});
-			
-			// refresh line
-			line = await Jobs.Module.JobsModule.EventDataContext.JobPriceActivityDataContext.GetVisualizationAsync(new JobPriceActivityRequest(){Id = request.PriceActivityId});
+			var resultDimension = await CopyDimensions(DimensionReferenceKey.BillingMaterialLine, request.BillingMaterialId, DimensionReferenceKey.PriceActivityLine, request.ActivityLineId, request.CompanyId);
+			return resultDimension;
+		}
 
-			return line;
+		/// <summary>
+		/// Copies dimension values to a price quote activity
+		/// </summary>
+		/// <param name="request"></param>
+		/// <returns></returns>
+		/// <exception cref="WorkBookServerException"></exception>
+		[RequiredRole("2")]
+		public async Task<DimensionValue> Post(CopyPriceActivityDimensionsToPriceActivityRequest request)
+		{
+			// Resource-level dimensions are excluded from this copy in both directions.
+			if (request.FromReferenceKey == DimensionReferenceKey.JobPriceActivityResource
+				|| request.ToReferenceKey == DimensionReferenceKey.JobPriceActivityResource)
+			{
+				throw new WorkBookServerException("FromReferenceKey or ToReferenceKey cannot be Job Price Activity Resource");
+			}
+
+			var resultDimension = await CopyDimensions(request.FromReferenceKey, request.FromId, request.ToReferenceKey, request.ToId, request.CompanyId);
+
+			return resultDimension;
+		}
+
+		/// <summary>
+		/// The source dimensions are read, moved onto the target key and id, and sanitized against the
+		/// target company as active values before being posted. This keeps values that are invalid for
+		/// the target company from being copied.
+		/// </summary>
+		private async Task<DimensionValue> CopyDimensions(DimensionReferenceKey fromReferenceKey, int fromId, DimensionReferenceKey toReferenceKey, int toId, int toCompanyId)
+		{
+			var copydim = await ResolveAsync<DimensionValue>(new DimensionValuesRequest
+			{
+				Key = fromReferenceKey,
+				Id = fromId
+			});
+
+			copydim.Key = toReferenceKey;
+			copydim.Id = toId;
+
+			copydim.Data = await ResolveAsync<List<DimensionValueData>>(new DimensionValueSanitizeRequest
+			{
+				Values = copydim.Data,
+				Active = true,
+				CompanyId = toCompanyId
+			});
+
+			var resultDimension = await ResolveAsync<DimensionValue>(copydim, "POST");
+
+			return resultDimension;
 		}
 	}
 }
