@@ -740,64 +740,6 @@ public partial class TimeEntryService : WorkBookService
 		return await Db.DeleteByIdAsync<WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.Tariff>(request.Id) > 0;
 	}
 
-	public async Task<bool> Any(TimeEntryDeleteRequest request)
-	{
-		var timeReg =
-			await Db.SingleAsync<TimeRegDTO>(x => x.Id == request.Id || x.SequenceNumber == request.SequenceNumber);
-		if (timeReg != null)
-		{
-			await employeeAccessCheck(timeReg.ResourceId);
-
-			await using var timeRegDeleteCmd = OrmLiteReadApi.SqlProc(
-			                                                          Db,
-			                                                          "TimeRegDelete",
-			                                                          new
-			                                                          {
-				                                                          IdUser = UserSession.UserId,
-				                                                          SequenceNumber =
-					                                                          timeReg.SequenceNumber,
-				                                                          Update = 0
-			                                                          });
-			await timeRegDeleteCmd.ExecuteNonQueryAsync();
-
-			SendToUser(UserSession.UserId, "TimeEntryUpdated", new
-			{
-				timeReg.Id,
-				timeReg.SequenceNumber,
-				timeReg.RegistrationDate,
-				timeReg.JobId,
-				timeReg.TaskId,
-				timeReg.ApprovalStatus,
-				Type = "Delete"
-			});
-
-			await ResolveAsync(new JobKeyFiguresNotificationRequest
-			    { JobId = timeReg.JobId });
-
-			return true;
-		}
-
-		return false;
-	}
-
-	public async Task<bool> Any(TimeEntryDeleteEmptyRequest request)
-	{
-		await employeeAccessCheck(request.EmployeeId);
-
-		await using var timeRegDeleteEmptyCmd = OrmLiteReadApi.SqlProc(
-		                                                               Db,
-		                                                               "TimeRegDeleteEmpty",
-		                                                               new
-		                                                               {
-			                                                               IdUser = UserSession.UserId,
-			                                                               EmployeeId = request.EmployeeId,
-			                                                               Date = request.Date
-		                                                               });
-
-		await timeRegDeleteEmptyCmd.ExecuteNonQueryAsync();
-
-		return true;
-	}
 
 	#endregion Delete
 

@@ -163,5 +163,64 @@ namespace WorkBook.PersonalExpense.Module.Services {
 				return newTimeEntry;
 			}
 		}
+
+		public async Task<bool> Any(TimeEntryDeleteRequest request)
+		{
+			var timeReg =
+				await Db.SingleAsync<TimeRegDTO>(x => x.Id == request.Id || x.SequenceNumber == request.SequenceNumber);
+			if (timeReg != null)
+			{
+				await employeeAccessCheck(timeReg.ResourceId);
+
+				using var timeRegDeleteCmd = OrmLiteReadApi.SqlProc(
+				                                                          Db,
+				                                                          "TimeRegDelete",
+				                                                          new
+				                                                          {
+					                                                          IdUser = UserSession.UserId,
+					                                                          SequenceNumber =
+						                                                          timeReg.SequenceNumber,
+					                                                          Update = 0
+				                                                          });
+				await timeRegDeleteCmd.ExecuteNonQueryAsync();
+
+				SendToUser(UserSession.UserId, "TimeEntryUpdated", new
+				{
+					timeReg.Id,
+					timeReg.SequenceNumber,
+					timeReg.RegistrationDate,
+					timeReg.JobId,
+					timeReg.TaskId,
+					timeReg.ApprovalStatus,
+					Type = "Delete"
+				});
+
+				await ResolveAsync(new JobKeyFiguresNotificationRequest
+				    { JobId = timeReg.JobId });
+
+				return true;
+			}
+
+			return false;
+		}
+
+		public async Task<bool> Any(TimeEntryDeleteEmptyRequest request)
+		{
+			await employeeAccessCheck(request.EmployeeId);
+
+			using var timeRegDeleteEmptyCmd = OrmLiteReadApi.SqlProc(
+			                                                               Db,
+			                                                               "TimeRegDeleteEmpty",
+			                                                               new
+			                                                               {
+				                                                               IdUser = UserSession.UserId,
+				                                                               EmployeeId = request.EmployeeId,
+				                                                               Date = request.Date
+			                                                               });
+
+			await timeRegDeleteEmptyCmd.ExecuteNonQueryAsync();
+
+			return true;
+		}
 	}
 }
