@@ -30,7 +30,7 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(Report188DataService)); (Report188DataService is held by no part of the first commit)
             // appHost.RegisterService(typeof(Report123DataService)); (Report123DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report216DataService));
-            // appHost.RegisterService(typeof(Report263DataService)); (Report263DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report263DataService));
             // appHost.RegisterService(typeof(Report395DataService)); (Report395DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report442DataService)); (Report442DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report569DataService)); (Report569DataService is left out of the build: see the csproj)

@@ -108,6 +108,9 @@ namespace ServiceStack.OrmLite
 
         public static T Single<T>(this IDbConnection dbConn, Expression<Func<T, bool>> predicate) => Sync(SingleCore(dbConn, Q(dbConn, predicate), false, default));
         public static T Single<T>(this IDbConnection dbConn, SqlExpression<T> expression) => Sync(SingleCore(dbConn, expression, false, default));
+        /// <summary>The first row of an expression over another table, read as T (a model or a single column's value).</summary>
+        public static T Single<T>(this IDbConnection dbConn, ISqlExpression expression) =>
+            Sync(Run(dbConn, cmd => First<T>(Prepare(cmd, expression.SelectInto<T>(), expression.Params), false), false));
 
         public static T Scalar<T>(this IDbConnection dbConn, ISqlExpression sqlExpression) => Sync(ScalarCore<T>(dbConn, sqlExpression, false, default));
         public static TKey Scalar<T, TKey>(this IDbConnection dbConn, Expression<Func<T, object>> field) =>
