@@ -246,5 +246,15 @@ namespace WorkBook.PersonalExpense.Module.Services
 
             return lRegTypeCustomer;
         }
+
+        public async Task<FirstDayOfWeekVisualization> Get(TimeSheetFirstDayOfWeekVisualizationRequest request)
+        {
+            return (await Get(new[] { request })).FirstOrDefault();
+        }
+
+        public async Task<TimeRegistrationLockText> Get(TimeRegLockTextRequest request)
+        {
+            return(await Get(new[] { request })).FirstOrDefault();
+        }
     }
 }

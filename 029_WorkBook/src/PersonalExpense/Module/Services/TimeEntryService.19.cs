@@ -131,32 +131,6 @@ namespace WorkBook.PersonalExpense.Module.Services
             return await Db.SelectAsync<TimeRegDaySummaryListVisualization>(query);
         }
 
-        public async Task<List<TimeEntryCompletionListVisualization>> Get(TimeEntryIncompleteListVisualizationRequest request)
-        {
-            if (!Request.IsInProcessRequest())
-            {
-                throw new WorkBookServerException($"This request can only be called internally");
-            }
-
-            if (request.ResourceId == null)
-            {
-                request.ResourceId = UserSession.UserId;
-            }
-
-            SqlExpression<Capacity> query = GetScopedTimeEntryCompletionListExpression(request.ResourceId, request.Scope);
-            query.Where(c =>( c.HoursNormal + c.HoursHoliday  ) > 0);
-            var list = await Db.SelectAsync<TimeEntryCompletionListVisualization>(query);
-            if(list.Any())
-            {
-                await FillTimeEntry(list);
-
-                list = list.Where(x => x.Hours < x.BasicHours + x.HoursHoliday).ToList();
-                list = list.OrderByDescending(x => x.Date).ToList();
-            }
-
-            return list;
-        }
-
 
         public async Task<TimeRegDaySummaryListDTO> Get(TimeRegDaySummaryIncompleteListFirstRequest request)
         {

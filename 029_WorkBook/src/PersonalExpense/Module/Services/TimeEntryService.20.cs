@@ -98,5 +98,24 @@ namespace WorkBook.PersonalExpense.Module.Services
             jobExpr.WBIn(job => job.Id, idList);
             return await Db.WBSelectAsync(jobExpr);
         }
+
+        public async Task<TaskTimerStop> Post(TimerStopRequest request)
+        {
+            var stoppedTimer = (await Db.SqlListAsync<TaskTimerStop>("EXEC TaskTimerStop @uId, @resourceId, @taskId, @stopTime, @jobId, @preventTimeInput",
+                new { uId = base.UserSession.UserId, resourceId = base.UserSession.UserId, taskId = request.TaskId, stopTime = DateTime.UtcNow, jobId = request.JobId, preventTimeInput = request.PreventTimeInput }))[0];
+
+            SendToUser(UserSession.UserId, "TaskTimerNotification",
+                new
+                {
+                    taskTimerIdToDelete = stoppedTimer.Id,
+                    uId = base.UserSession.UserId,
+                    resourceId = base.UserSession.UserId,
+                    taskId = request.TaskId,
+                    jobId = request.JobId,
+                    stopTime = DateTime.UtcNow,
+                    commando = "Delete"
+                });
+            return stoppedTimer;
+        }
     }
 }

@@ -19,24 +19,6 @@ namespace WorkBook.PersonalExpense.Module.Services
 {
 	public partial class TimeEntryService : WorkBookService
 	{
-		public async Task<TaskTimerStop> Post(TimerStopRequest request)
-		{
-			var stoppedTimer = (await Db.SqlListAsync<TaskTimerStop>("EXEC TaskTimerStop @uId, @resourceId, @taskId, @stopTime, @jobId, @preventTimeInput",
-				new { uId = base.UserSession.UserId, resourceId = base.UserSession.UserId, taskId = request.TaskId, stopTime = DateTime.UtcNow, jobId = request.JobId, preventTimeInput = request.PreventTimeInput }))[0];
-
-			SendToUser(UserSession.UserId, "TaskTimerNotification",
-				new
-				{
-					taskTimerIdToDelete = stoppedTimer.Id,
-					uId = base.UserSession.UserId,
-					resourceId = base.UserSession.UserId,
-					taskId = request.TaskId,
-					jobId = request.JobId,
-					stopTime = DateTime.UtcNow,
-					commando = "Delete"
-				});
-			return stoppedTimer;
-		}
 
 		public async Task<TimeRegDaySummaryListDTO> Get(TimeRegDaySummaryRequest request)
 		{
@@ -128,6 +110,58 @@ namespace WorkBook.PersonalExpense.Module.Services
 			return sqlExpression;
 		}
 
+		/// <summary>
+		/// The employees' day summaries (the TimeRegDaySummaryList view), narrowed by the callers.
+		/// </summary>
+		private SqlExpression<TimeRegDaySummaryListDTO> getTimeRegDaySummaryListExpression()
+		{
+			return Db.From<TimeRegDaySummaryListDTO>();
+		}
+
+		/// <summary>
+		/// The employees' capacity days with their daily approval's completed mark, in the shape of
+		/// TimeEntryCompletionListVisualization (the columns its foreign key information names); a day without an
+		/// approval row is not completed. The registered hours are added by FillTimeEntry.
+		/// </summary>
+		private SqlExpression<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.Capacity> GetTimeEntryCompletionListExpression()
+		{
+			var sqlExpression = Db.From<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.Capacity>()
+				.LeftJoin<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.Capacity, TimeRegistrationDailyApproval>((c, trda) => c.ResourceId == trda.EmployeeId && c.DayDate == trda.Date);
+			sqlExpression.Select<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.Capacity, TimeRegistrationDailyApproval>((c, trda) => new
+			{
+				c.Id,
+				c.ResourceId,
+				Date = c.DayDate,
+				c.DayTypeId,
+				BasicHours = c.HoursNormal,
+				trda.Completed,
+				c.HoursHoliday
+			});
+			return sqlExpression;
+		}
+
+		/// <summary>
+		/// Sets each day's Hours to the hours the employee registered on that day (TimeReg); a day without entries gets 0.
+		/// </summary>
+		private async Task<List<TimeEntryCompletionListVisualization>> FillTimeEntry(List<TimeEntryCompletionListVisualization> data)
+		{
+			if (!data.Any())
+				return data;
+
+			var resourceIds = data.Select(x => x.ResourceId).Distinct().ToList();
+			var fromDate = data.Min(x => x.Date).Date;
+			var toDate = data.Max(x => x.Date).Date;
+			var entries = await Db.SelectAsync(Db.From<TimeRegDTO>()
+				.Where(x => resourceIds.Contains(x.ResourceId) && x.RegistrationDate >= fromDate && x.RegistrationDate <= toDate)
+				.Select(x => new { x.Id, x.ResourceId, x.RegistrationDate, x.Hours }));
+			var hours = entries
+				.GroupBy(x => (x.ResourceId, x.RegistrationDate.Date))
+				.ToDictionary(x => x.Key, x => x.Sum(y => y.Hours ?? 0m));
+
+			data.ForEach(x => x.Hours = hours.TryGetValue((x.ResourceId, x.Date.Date), out var registered) ? registered : 0m);
+			return data;
+		}
+
 		public async Task<TimeRegDaySummaryListDTO> Get(TimeRegDaySummaryIncompleteListFirstRequest request)
 		{
 			if (!request.ResourceId.HasValue)
@@ -157,6 +191,32 @@ namespace WorkBook.PersonalExpense.Module.Services
 				throw new WorkBookServerException("This request can only be called internally");
 			}
 			return (await Get(new TimeEntryIncompleteListVisualizationRequest { ResourceId = request.ResourceId, Scope = request.Scope })).FirstOrDefault();
+		}
+
+		public async Task<List<TimeEntryCompletionListVisualization>> Get(TimeEntryIncompleteListVisualizationRequest request)
+		{
+			if (!Request.IsInProcessRequest())
+			{
+				throw new WorkBookServerException($"This request can only be called internally");
+			}
+
+			if (request.ResourceId == null)
+			{
+				request.ResourceId = UserSession.UserId;
+			}
+
+			SqlExpression<Capacity> query = GetScopedTimeEntryCompletionListExpression(request.ResourceId, request.Scope);
+			query.Where(c =>( c.HoursNormal + c.HoursHoliday  ) > 0);
+			var list = await Db.SelectAsync<TimeEntryCompletionListVisualization>(query);
+			if(list.Any())
+			{
+				await FillTimeEntry(list);
+
+				list = list.Where(x => x.Hours < x.BasicHours + x.HoursHoliday).ToList();
+				list = list.OrderByDescending(x => x.Date).ToList();
+			}
+
+			return list;
 		}
 
 		public async Task<List<TimeRegDaySummaryListVisualization>> Get(TimeRegDaySummaryListVisualizationRequest request)
@@ -251,11 +311,6 @@ namespace WorkBook.PersonalExpense.Module.Services
 			return timeRegHeaderDtos;
 		}
 
-		public async Task<FirstDayOfWeekVisualization> Get(TimeSheetFirstDayOfWeekVisualizationRequest request)
-		{
-			return (await Get(new[] { request })).FirstOrDefault();
-		}
-
 		public async Task<List<TimeEntryAllowedEntryDTO>> Get(TimeEntryAlloweTodoRequest request)
 		{
 			if (!request.ResourceId.HasValue)
@@ -271,9 +326,5 @@ namespace WorkBook.PersonalExpense.Module.Services
 
 			return data;
 		}
-		public async Task<TimeRegistrationLockText> Get(TimeRegLockTextRequest request)
-		{
-            return(await Get(new[] { request })).FirstOrDefault();
-        }
 	}
 }
