@@ -18,6 +18,7 @@ using System.Windows.Controls.Primitives;
 using WorkBook.Server.Services.History;
 
 using WorkBook.Client.Controls.Menu;
+using Infrastructure.View.MenuFactory;
 namespace WorkBook.Client.Controls
 {
     public partial class MainMenu : UserControl
@@ -32,6 +33,10 @@ namespace WorkBook.Client.Controls
         /// Starts false, so the constructor's toggle makes the first raised state "collapsed".
         /// </summary>
         private bool isCollapsed;
+        /// <summary>
+        /// The sub menu that SetCurrentMenu shows last.
+        /// </summary>
+        private BaseSubMenu factorySubMenu;
         #endregion
         private ProfileSettingDomainContext profileContext = new ProfileSettingDomainContext();
         /// <summary>
@@ -173,6 +178,55 @@ namespace WorkBook.Client.Controls
                 }
             }
         }
+
+        /// <summary>
+        /// Set current menu item from the page being navigated to (MainPage.NavigateTo): the menu point of the page is
+        /// selected.
+        /// </summary>
+        public void SetCurrentItem(string urlNewPage)
+        {
+            SetCurrentItem(urlNewPage, true);
+        }
+
+        /// <summary>
+        /// Shows the menu points that the user's role gives access to (App.RoleAccessRights, loaded at sign-in), each
+        /// looked up by the address it opens (its Tag); called by App before the main page is shown.
+        /// </summary>
+        public void LoadMenuItems()
+        {
+            Dictionary<string, int> accessRights = ((App)Application.Current).RoleAccessRights;
+            foreach (TabItem item in this.MenuAccordion.Items)
+            {
+                int right;
+                if (item.Tag != null)
+                {
+                    item.Visibility = accessRights != null && accessRights.TryGetValue(item.Tag.ToString(), out right) && right > 0
+                        ? Visibility.Visible : Visibility.Collapsed;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the sub menu that the menu factory made for the page being opened (MainPage's MenuFactory_CreateNewObject)
+        /// in the selected menu point, in place of the one it made before.
+        /// </summary>
+        public void SetCurrentMenu(BaseSubMenu subMenu)
+        {
+            var selectedItem = MenuAccordion.SelectedItem as TabItem;
+            var panel = selectedItem != null ? selectedItem.Content as Panel : null;
+            if (panel == null || subMenu.Parent != null)
+            {
+                return;
+            }
+
+            if (this.factorySubMenu != null && this.factorySubMenu.Parent is Panel)
+            {
+                ((Panel)this.factorySubMenu.Parent).Children.Remove(this.factorySubMenu);
+            }
+
+            panel.Children.Add(subMenu);
+            this.factorySubMenu = subMenu;
+        }
         #endregion
 
         #region Event handlers
@@ -261,7 +315,7 @@ namespace WorkBook.Client.Controls
         /// </summary>
         /// <param name="sender">Source of event</param>
         /// <param name="e">Raised when the user clicks on navigate item</param>
-        private void OnMainMenuSelectionChanged(object sender, SelectionChangedEventArgs e)
+        public void OnMainMenuSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // Forcing true lets the toggle below always raise Collapse(false), so picking a tab
             // expands the menu.
