@@ -130,9 +130,9 @@ namespace System.Windows.Controls
             set { SetValue(LoadBehaviorProperty, value); }
         }
 
-        public ParameterCollection QueryParameters { get; private set; }
+        public ParameterCollection QueryParameters { get; }
 
-        public SortDescriptorCollection SortDescriptors { get; private set; }
+        public SortDescriptorCollection SortDescriptors { get; }
 
         /// <summary>The loaded entities (the same view as <see cref="DataView"/>).</summary>
         public IEnumerable Data
