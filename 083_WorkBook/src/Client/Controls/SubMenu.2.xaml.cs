@@ -178,7 +178,7 @@ namespace WorkBook.Client.Controls
             }
         }
 
-        private int EmpID
+        public int EmpID
         {
             get
             {
@@ -201,6 +201,72 @@ namespace WorkBook.Client.Controls
                     // used.
                     return MainPage.Instance.CurrentAccount.UserID;
                 }
+            }
+        }
+
+        /// <summary>
+        /// The employee chosen in the resource selector (a resource's employee for account type 1); null when none is chosen.
+        /// </summary>
+        private Emp SelectedEmp
+        {
+            get
+            {
+                var resource = this.ResourceSelector.SelectedItem as Resource;
+                return resource != null ? resource.Emp : this.ResourceSelector.SelectedItem as Emp;
+            }
+        }
+
+        /// <summary>
+        /// Name of the chosen resource or employee, else of the logged-in user (as EmpID).
+        /// </summary>
+        public string EmpName
+        {
+            get
+            {
+                var resource = this.ResourceSelector.SelectedItem as Resource;
+                if (resource != null)
+                {
+                    return resource.Name;
+                }
+
+                var emp = this.ResourceSelector.SelectedItem as Emp;
+                return emp != null ? emp.EmpName : MainPage.Instance.CurrentAccount.FullName;
+            }
+        }
+
+        /// <summary>
+        /// Company of the chosen employee, else the current company.
+        /// </summary>
+        public int CompId
+        {
+            get
+            {
+                var emp = this.SelectedEmp;
+                return emp != null ? emp.CompId : MainPage.Instance.CurrentCompany.CompID;
+            }
+        }
+
+        /// <summary>
+        /// Week start of the chosen employee; null when none is chosen (callers fall back to the account and company).
+        /// </summary>
+        public int? WeekStart
+        {
+            get
+            {
+                var emp = this.SelectedEmp;
+                return emp != null ? emp.WeekStart : null;
+            }
+        }
+
+        /// <summary>
+        /// Weekend type of the chosen employee; null when none is chosen (callers fall back to the company).
+        /// </summary>
+        public int? WeekendType
+        {
+            get
+            {
+                var emp = this.SelectedEmp;
+                return emp != null ? emp.WeekendType : null;
             }
         }
 
@@ -345,7 +411,7 @@ namespace WorkBook.Client.Controls
         {
             // Menu items load only after the follow-up counts arrive. AddChildren reads both
             // collections, so the counts must be present before the menu list is built.
-            this.dc.Load(this.dc.GetMenuItemsQuery(this.EmpID, this.MenuId)).Completed += this.MenuItemsLoad_Completed;
+            this.dc.Load(this.dc.GetMenuItemsQuery(this.EmpID, this.MenuId, this.CompId)).Completed += this.MenuItemsLoad_Completed;
         }
 
         /// <summary>
@@ -403,7 +469,7 @@ namespace WorkBook.Client.Controls
                 this.ResourceSelector.Visibility = Visibility.Collapsed;
                 // Without the selector, the menu loads straight away for the logged-in user, and
                 // no follow-up counts are loaded first.
-                this.dc.Load(this.dc.GetMenuItemsQuery(this.EmpID, this.MenuId)).Completed += this.MenuItemsLoad_Completed;
+                this.dc.Load(this.dc.GetMenuItemsQuery(this.EmpID, this.MenuId, this.CompId)).Completed += this.MenuItemsLoad_Completed;
             }
         }
 
