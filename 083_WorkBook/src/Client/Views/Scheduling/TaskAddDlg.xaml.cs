@@ -11,9 +11,9 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Controls;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.Server.Services.Resource;
+// using WorkBook.Server.Services.Resource; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.CustomBindings;
+// using WorkBook.Client.CustomBindings; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Scheduling
 {

@@ -4,8 +4,8 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services.Setup.CompanySettings;
-using WorkBook.Client.CmnQueryClases;
-using WorkBook.Client.UserSession;
+// using WorkBook.Client.CmnQueryClases; (namespace held by no part)
+// using WorkBook.Client.UserSession; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
 using System.Windows.Data;
