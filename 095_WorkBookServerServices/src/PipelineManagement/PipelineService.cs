@@ -15,8 +15,8 @@ namespace WorkBook.Server.Services.PipelineManagement
     using WorkBook.Server.Services;
     using System.ServiceModel;
     using WorkBook.License;
-    using WorkBook.Utility.Common;
-    using WorkBook.Utility.Extension;
+    // using WorkBook.Utility.Common; (namespace held by no part)
+    // using WorkBook.Utility.Extension; (namespace held by no part)
 
     
 

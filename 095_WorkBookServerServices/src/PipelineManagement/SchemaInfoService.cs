@@ -4,8 +4,8 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using ServiceStack.ServiceHost;
-using WorkBook.Server.Utility;
-using WorkBook.Tables;
+// using WorkBook.Server.Utility; (namespace held by no part)
+// using WorkBook.Tables; (namespace held by no part)
 
 namespace WorkBook.Server.Services.PipelineManagement
 {
