@@ -5,7 +5,7 @@ using System.Web;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Utility;
-using WorkBook.Utility.Data;
+// using WorkBook.Utility.Data; (namespace held by no part)
 
 namespace WorkBook.Server.Services
 {

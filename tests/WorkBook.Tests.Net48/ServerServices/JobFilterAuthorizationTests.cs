@@ -1,0 +1,52 @@
+// The job and project filter (095's JobFilterDomainService, which came in with issue #29) run as the RIA server
+// stand-in runs a query operation: its tree is only for signed-in employees, so a signed-in user without the Employee
+// role is refused before the tree reads anything (no database is opened).
+using System;
+using System.IO;
+using System.Security.Principal;
+using System.ServiceModel.DomainServices.Server;
+using System.Web;
+using WorkBook.Server.Services;
+using Xunit;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class JobFilterAuthorizationTests
+    {
+        private sealed class Caller : IServiceProvider
+        {
+            private readonly IPrincipal principal;
+            public Caller(IPrincipal principal) => this.principal = principal;
+            public object GetService(Type serviceType) => serviceType == typeof(IPrincipal) ? principal : null;
+        }
+
+        // The data context on a named database (never opened: the refusal comes first).
+        private sealed class JobFilterOnNamedDatabase : JobFilterDomainService
+        {
+            protected override JobProjectFilter.JobProjectFilterDataClassesDataContext CreateDataContext()
+                => new JobProjectFilter.JobProjectFilterDataClassesDataContext("Data Source=(none);Initial Catalog=wb");
+        }
+
+        [Fact]
+        public void Only_an_employee_gets_the_job_filter_tree()
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                using (var service = new JobFilterOnNamedDatabase())
+                {
+                    service.Initialize(new DomainServiceContext(new Caller(new GenericPrincipal(new GenericIdentity("jd"), new[] { "Customer" })), DomainOperationType.Query));
+                    var tree = DomainServiceDescription.GetDescription(typeof(JobFilterOnNamedDatabase)).GetQueryMethod("GetJobFilter");
+
+                    Assert.IsType<UnauthorizedAccessException>(Record.Exception(() => service.Query(new QueryDescription(tree, new object[] { 7 }), out _, out _)));
+                }
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+    }
+}
