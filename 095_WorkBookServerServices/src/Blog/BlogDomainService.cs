@@ -8,6 +8,8 @@ using System.Web;
 
 namespace WorkBook.Server.Services.Blog
 {
+    using Comment = WorkBook.Server.PresentationModel.Blog.Comment;
+
     /// <summary>
     /// Every operation requires a signed-in user in the "Employee" role; the attributes apply to
     /// the whole class, so no method here can be reached anonymously.

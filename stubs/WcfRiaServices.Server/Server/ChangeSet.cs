@@ -91,6 +91,36 @@ namespace System.ServiceModel.DomainServices.Server
             entry.Entity = returnedEntity;
         }
 
+        private readonly List<Action> associations = new List<Action>();
+
+        /// <summary>
+        /// Ties clientEntity to the stored entity it stands for: once the change set is persisted, storeToEntityTransform
+        /// runs with both (to copy the stored values, such as generated keys, back to the client's entity).
+        /// </summary>
+        public void Associate<TEntity, TStoreEntity>(TEntity clientEntity, TStoreEntity storeEntity, Action<TEntity, TStoreEntity> storeToEntityTransform)
+            where TEntity : class
+            where TStoreEntity : class
+        {
+            if (FindEntry(clientEntity) == null)
+            {
+                throw new ArgumentException("The entity is not part of the change set.", "clientEntity");
+            }
+            if (storeToEntityTransform == null)
+            {
+                throw new ArgumentNullException("storeToEntityTransform");
+            }
+            associations.Add(() => storeToEntityTransform(clientEntity, storeEntity));
+        }
+
+        /// <summary>Runs the transforms of Associate, after the change set was persisted.</summary>
+        internal void ApplyAssociations()
+        {
+            foreach (var association in associations)
+            {
+                association();
+            }
+        }
+
         private ChangeSetEntry FindEntry(object entity)
         {
             if (entity == null)

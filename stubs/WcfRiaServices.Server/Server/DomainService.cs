@@ -159,7 +159,12 @@ namespace System.ServiceModel.DomainServices.Server
                 {
                     return false;
                 }
-                return PersistChangeSet();
+                if (!PersistChangeSet())
+                {
+                    return false;
+                }
+                changeSet.ApplyAssociations();
+                return true;
             }
             catch (Exception ex)
             {

@@ -238,5 +238,13 @@ namespace WorkBook.Server.BusinessLogic
 
             return finalValue;
         }
+
+        /// <summary>
+        /// How often each distinct value occurs in the list (the blog's tag counts: a tag used on three entries counts 3).
+        /// </summary>
+        public static Dictionary<T, int> GetDuplicateCounts<T>(this IEnumerable<T> values)
+        {
+            return values.GroupBy(v => v).ToDictionary(g => g.Key, g => g.Count());
+        }
     }
 }

@@ -10,6 +10,7 @@ using WorkBook.Server.DataAccess.LinqToSql.Blog;
 using WorkBook.Server.PresentationModel.Blog;
 using WorkBook.Utility.Authentication;
 using BlogDb = WorkBook.Server.DataModel.Blog;
+using BlogEntry = WorkBook.Server.PresentationModel.Blog.BlogEntry;
 using RessDb = WorkBook.Server.Services.Selvovo;
 using CoreShared = WorkBook.Server.Shared;
 using System.ComponentModel;
@@ -72,7 +73,7 @@ namespace WorkBook.Server.BusinessLogic.Blog
 
             if (doSearchComments)
             {
-                var joinResult = blogEntryDataHandler.GetData(true).Join(commentDataHandler.GetData(true).Where(c => c.ParentType == DataModel.Blog.CommentParentType.Blog), b => b.BlogEntryID, c => c.ParentID, (b, c) => new { b, c });
+                var joinResult = blogEntryDataHandler.GetData(true).Join(commentDataHandler.GetData(true).Where(c => c.ParentType == CommentParentType.Blog), b => b.BlogEntryID, c => c.ParentID, (b, c) => new { b, c });
                 entries = joinResult.Where(h => (doSearchHeadlines && h.b.Headline.Contains(searchCriteriaString)) || (doSearchContent && h.b.Content.Contains(searchCriteriaString)) || (doSearchTags && h.b.Tags.Contains(searchCriteriaString)) || (doSearchComments && h.c.Content.Contains(searchCriteriaString))).Select(h => h.b).ToList();
             }
             else
@@ -87,7 +88,7 @@ namespace WorkBook.Server.BusinessLogic.Blog
         {
             #region check code
             //Hver medarbejder har egen blog
-            if (inserted.ParentType == BlogParentType.Employee)
+            if (inserted.ParentType == BlogParentType.Resource)
             {
                 var resource = resourceLogic.GetResourceByID(inserted.ParentID);
 
@@ -199,7 +200,7 @@ namespace WorkBook.Server.BusinessLogic.Blog
         [Query]
         public IQueryable<Comment> GetCommentsByBlogEntryID(int blogEntryID)
         {
-            return commentDataHandler.GetData(true).Where(c => c.ParentType == DataModel.Blog.CommentParentType.Blog && c.ParentID == blogEntryID).ApplyActionToIQueryable<BlogDb.Comment, Comment>(ToPresentationEntity);
+            return commentDataHandler.GetData(true).Where(c => c.ParentType == CommentParentType.Blog && c.ParentID == blogEntryID).ApplyActionToIQueryable<BlogDb.Comment, Comment>(ToPresentationEntity);
         }
 
         [Query]
@@ -321,12 +322,12 @@ namespace WorkBook.Server.BusinessLogic.Blog
             {
                 s += "Job blog: " + parentID.ToString() + " - " + jobLogic.GetJobNameByID(parentID);
             }
-            if (parentType == BlogParentType.Employee)
+            if (parentType == BlogParentType.Resource)
             {
                 RessDb.Ress res = resourceLogic.GetResourceByID(parentID);
                 if (res != null)
                 {
-                    s = Enum.GetName(typeof(CoreShared.ResourceTypes), res.RessTypeID) + " blog: ";
+                    s = Enum.GetName(typeof(WorkBook.Server.Services.RessourceType), res.RessTypeID) + " blog: ";
                     s += res.RessNavn; 
                 }
             }
@@ -335,7 +336,7 @@ namespace WorkBook.Server.BusinessLogic.Blog
 
         int GetCommentCount(int blogEntryID)
         {
-            return commentDataHandler.GetData(true).Count(c => c.ParentType == DataModel.Blog.CommentParentType.Blog && c.ParentID == blogEntryID);
+            return commentDataHandler.GetData(true).Count(c => c.ParentType == CommentParentType.Blog && c.ParentID == blogEntryID);
         }
 
         BlogEntry GetNewestEntry(BlogParentType parentType, int parentID)

@@ -68,7 +68,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
 			this.dataContext = new BlogDataClassesDataContext(Utilities.GetConnectionString(false, false));
 		}
 
-		public IQueryable<WorkBook.Server.DataModel.Blog.Blog> GetData(bool doRefreshDataContext)
+		public IQueryable<WorkBook.Server.DataModel.Blog.Blog> GetData(bool doRefreshDataContext = false)
 		{
 			if (doRefreshDataContext)
 			{

@@ -52,7 +52,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
             return query.ApplyActionToIQueryable<DataAccess.LinqToSql.Blog.BlogEntry, DataModel.Blog.BlogEntry>(FromDBML);
         }
 
-        public IQueryable<DataModel.Blog.BlogEntry> GetData(bool doRefreshDataContext)
+        public IQueryable<DataModel.Blog.BlogEntry> GetData(bool doRefreshDataContext = false)
         {
 
             if (doRefreshDataContext)

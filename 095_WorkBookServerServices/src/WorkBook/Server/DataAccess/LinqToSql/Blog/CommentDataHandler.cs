@@ -31,7 +31,7 @@ namespace WorkBook.Server.DataAccess.LinqToSql.Blog
         /// </summary>
         /// <param name="doRefreshDataContext">Whether to refresh our DataContext or not. This is important for bulk update, so we get back our previous updated values.</param>
         /// <returns>The updated list of Comments.</returns>
-        public IQueryable<Comment> GetData(bool doRefreshDataContext)
+        public IQueryable<Comment> GetData(bool doRefreshDataContext = false)
         {
             // Pending changes are submitted before the context is replaced, or they would be lost
             // with the old one. The new context has no cached rows, so reads return the stored
