@@ -92,58 +92,6 @@ namespace WorkBook.Resources.Module.Services.Capacities
         }
 
         /// <summary>
-        /// This request verifies the occupation of one or more resources, for one or more references (resources or tasks with the active type).
-        /// The date should not be send, if nothing is sent, it will bring all the use since 1 month ago. If just one date data is sent, will bring all the use since this date until 1 month fowards.
-        /// Even If a list of references is sent, only one visualization is returned (not one for each reference).
-        /// If a list of references is sent you must inform that some ideia that it will be a summarized visualization.
-        /// Always only the working hours of one repository are shown.
-        /// This visualization does nota take into account the availability of one resource, instead, it only considers the capacity use of that resource.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns></returns>
-        public async Task<List<CapacityVisualization>> Get(CapacityVisualizationRequest request)
-        {
-            return await this.InternalVisualizationHandler(
-                new List<TaskAndResource>
-                {
-                    new TaskAndResource { ResourceId = request.ResourceId, TaskId = request.TaskId, StartDate = request.StartDate, EndDate = request.EndDate }
-                },
-                request.SummarizeVisualization,
-                request.IgnorePast,
-                request.IncludeTotalApproval,
-                request.IncludeIdealAndFlex,
-                false,
-                request.IncludeAvailableCapacity,
-                request.IncludeAbsence,
-                request.PeriodType,
-                request.IncludeCurrentHours,
-                request.CapacityUseFlexWhenUnlimited);
-        }
-
-        /// <summary>
-        /// This request verifies the occupation of one or more resources, for up to one task.
-        /// Allways a general visualization (all the pair of resource/task sent) is returned. In this request is only possible to verify a list of tasks/resources.
-        /// </summary>
-        /// <param name="request">The request.</param>
-        /// <returns>A list of capacity visualization</returns>
-        public async Task<List<CapacityVisualization>> Post(CapacityVisualizationMultiRequest request)
-        {
-            return await this.InternalVisualizationHandler(
-                request.References,
-                request.SummarizeVisualization,
-                request.IgnorePast,
-                request.IncludeTotalApproval,
-                request.IncludeIdealAndFlex,
-                false,
-                request.IncludeAvailableCapacity,
-                request.IncludeAbsence,
-                request.PeriodType,
-                request.IncludeCurrentHours,
-                request.CapacityUseFlexWhenUnlimited,
-                request.IncludeEmptyCapacity);
-        }
-
-        /// <summary>
         /// This request verifies the occupation of one or more resources, for up to one task/operation.
         /// Allways a general visualization (all the pair of resource/task/operation sent) is returned. In this request is only possible to verify a list of tasks-operation/resources.
         /// </summary>

@@ -17,6 +17,59 @@ namespace WorkBook.Resources.Module.Services.Capacities;
 [Authenticate]
 public partial class CapacityUsedService : WorkBookService
 {
+    /// <summary>
+    /// This request verifies the occupation of one or more resources, for one or more references (resources or tasks with the active type).
+    /// The date should not be send, if nothing is sent, it will bring all the use since 1 month ago. If just one date data is sent, will bring all the use since this date until 1 month fowards.
+    /// Even If a list of references is sent, only one visualization is returned (not one for each reference).
+    /// If a list of references is sent you must inform that some ideia that it will be a summarized visualization.
+    /// Always only the working hours of one repository are shown.
+    /// This visualization does nota take into account the availability of one resource, instead, it only considers the capacity use of that resource.
+    /// </summary>
+    /// <param name="request">The request.</param>
+    /// <returns></returns>
+    public async Task<List<CapacityVisualization>> Get(CapacityVisualizationRequest request)
+    {
+        return await this.Get(
+            new List<TaskAndResource>
+            {
+                new TaskAndResource { ResourceId = request.ResourceId, TaskId = request.TaskId, StartDate = request.StartDate, EndDate = request.EndDate }
+            },
+            false,
+            request.IgnorePast,
+            request.PeriodType,
+            request.IncludeAbsence,
+            request.IncludeTotalApproval,
+            request.IncludeIdealAndFlex,
+            request.IncludeAvailableCapacity,
+            request.IncludeCurrentHours,
+            request.SummarizeVisualization,
+            request.CapacityUseFlexWhenUnlimited,
+            null);
+    }
+
+    /// <summary>
+    /// This request verifies the occupation of one or more resources, for up to one task.
+    /// Allways a general visualization (all the pair of resource/task sent) is returned. In this request is only possible to verify a list of tasks/resources.
+    /// </summary>
+    /// <param name="request">The request.</param>
+    /// <returns>A list of capacity visualization</returns>
+    public async Task<List<CapacityVisualization>> Post(CapacityVisualizationMultiRequest request)
+    {
+        return await this.Get(
+            request.References,
+            false,
+            request.IgnorePast,
+            request.PeriodType,
+            request.IncludeAbsence,
+            request.IncludeTotalApproval,
+            request.IncludeIdealAndFlex,
+            request.IncludeAvailableCapacity,
+            request.IncludeCurrentHours,
+            request.SummarizeVisualization,
+            request.CapacityUseFlexWhenUnlimited,
+            request.IncludeEmptyCapacity);
+    }
+
     public async Task<List<CapacityVisualization>> Get(List<TaskAndResource> references,
                                                        bool ignoreApproval,
                                                        bool? ignorePast,
@@ -53,6 +106,11 @@ public partial class CapacityUsedService : WorkBookService
         // Every referenced task is expected to be found here, because the clamping below indexes
         // this dictionary directly.
         var tasksDictionary = tasks.ToDictionary(x => x.Id, x => x);
+
+        // A pair is kept when its window, open ends taken as the task's own, meets the task's span.
+        bool DoesReferenceOverlaps(TaskAndResource reference) =>
+            (reference.StartDate == null || reference.StartDate <= tasksDictionary[reference.TaskId].EndDate) &&
+            (reference.EndDate == null || reference.EndDate >= tasksDictionary[reference.TaskId].StartDate);
 
         DateTime? now = null;
         if (ignorePast.HasValue && ignorePast.Value)
@@ -174,7 +232,7 @@ public partial class CapacityUsedService : WorkBookService
         var dictionary = new Dictionary<TaskAndResource, int>();
         var taskIdToBookingLevel = new Dictionary<int, int>();
 
-        (await GetBookingLevels(references.Select(x => x.TaskId).ToList(),tasksDictionary)).ForEach(x=>taskIdToBookingLevel[x.TaskId] = x.BookingLevel);
+        (await GetBookingLevels(references.Select(x => x.TaskId).ToList(),tasksDictionary)).ForEach(x=>taskIdToBookingLevel[x.taskId] = x.bookingLevel);
         
         foreach (var item in references)
         {
@@ -229,9 +287,7 @@ public partial class CapacityUsedService : WorkBookService
         // are reused instead of making a second HTTP call.
         await this.RunInProcessAsync(async () =>
         {
-            var request = new CapacityRequest { Capacities = capacityRequests};
-            var result = await ResourceService.Get(request);
-            capacities = result.Capacities;
+            capacities = await ResolveAsync<List<Capacity>>(new CapacityMultipleInternalRequest { CapacityRequests = capacityRequests, IncludeEmptyCapacity = includeEmptyCapacity }, "GET");
         });
 
         Dictionary<int, List<Capacity>> capacitiesDictionary = capacities.OrderBy(x => x.ResourceId)
