@@ -14,6 +14,7 @@ using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 // using WorkBook.Shared.ServiceModel.DTO.General; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Messaging; (namespace held by no part)
@@ -401,6 +402,101 @@ namespace WorkBook.Resources.Module.Services.Capacities
                 (int) BookingLevelEnum.Unlimited => !capacityUseFlexIfUnlimited ? 999999 : hoursNormal + hoursFlex,
                 _ => 0
             };
+        }
+
+        /// <summary>
+        /// Posts the specified request.
+        /// </summary>
+        /// <param name="request">The request with the user and the date you want to remove the CapacityUsed of trespassed tasks.</param>
+        /// <returns>The list of task-resources Ids adjusted</returns>
+        public async Task<List<int>> Post(RemoveBookingsPastDateInternalRequest request)
+        {
+            if (!base.Request.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("This request can only be called internally.");
+            }
+
+            SqlParametersValidator.ValidateDateTime(request.Date, nameof(request.Date));
+
+            DateTime dateStart = request.Date.Date;
+            // Bookings on the requested day itself are kept, and removal starts at midnight of the
+            // next day. A Date of 14:30 on some day removes bookings from 00:00 of the following
+            // day onward.
+            DateTime fromDate = dateStart.AddDays(1);
+
+            // Get CapacityUsed from the user in this period
+            var sqlCapacity = this.Db.From<CapacityUsed>();
+            sqlCapacity.Where(x => x.ResourceId == request.EmployeeId && x.DayDate >= fromDate);
+
+            // The clone is taken before the projection below, so the delete keeps the same
+            // resource and date filter but not the column list. Both queries therefore cover the
+            // same rows.
+            var deleteQuery = sqlCapacity.Clone();
+
+            sqlCapacity.Select(x => new { x.Id, x.ReferenceId, x.HoursUsed });
+            var capacityUseds = await this.Db.SelectAsync(sqlCapacity);
+
+            // No bookings after the date means there is nothing to delete or restore.
+            if (!capacityUseds.Any())
+            {
+                return new List<int>();
+            }
+
+            // Add up the values of capacity used+references on days with greater date or equal
+            Dictionary<int, decimal> taskResourceHoursDictionary = new();
+            HashSet<int> modifiedTaskResources = new();
+            foreach (var capacity in capacityUseds)
+            {
+                if (!taskResourceHoursDictionary.ContainsKey(capacity.ReferenceId))
+                {
+                    taskResourceHoursDictionary[capacity.ReferenceId] = 0;
+                }
+
+                // Hours are summed per task assignment across every removed day. A zero-hour row
+                // still creates a key, so its assignment is updated below, but it is not reported
+                // as modified.
+                taskResourceHoursDictionary[capacity.ReferenceId] += capacity.HoursUsed;
+                if (capacity.HoursUsed > 0)
+                {
+                    // Only assignments that lose at least one positive booking are returned to the
+                    // caller.
+                    modifiedTaskResources.Add(capacity.ReferenceId);
+                }
+            }
+
+            // Update hours not booked from tasks
+            var sqlTask = this.Db.From<TaskResDTO>();
+            sqlTask.WBIn(x => x.Id, taskResourceHoursDictionary.Keys);
+            sqlTask.Select(x => new { x.Id, x.HoursNotBooked });
+
+            var taskResourceToUpdate = await this.Db.WBSelectAsync<TaskResDTO>(sqlTask);
+
+            // The delete and the HoursNotBooked updates run in one transaction. This keeps the
+            // removed hours and the restored unbooked hours consistent if a step fails.
+            await this.CreateTransactionAsync(async () =>
+            {
+                // Remove capcityUsed
+                await this.Db.ParameterizeDeleteAsync<CapacityUsed>(deleteQuery);
+
+                foreach (var taskRes in taskResourceToUpdate)
+                {
+                    if (taskResourceHoursDictionary.ContainsKey(taskRes.Id))
+                    {
+                        var updateQuery = this.Db.From<TaskResDTO>();
+                        updateQuery.Where(x => x.Id == taskRes.Id);
+
+                        // The removed hours are added back to the unbooked hours. An assignment
+                        // with 2 unbooked hours that loses 6 booked hours ends with 8.
+                        await this.Db.ParameterizeUpdateAsync(new
+                        {
+                            HoursNotBooked = taskRes.HoursNotBooked + taskResourceHoursDictionary[taskRes.Id]
+                        }, updateQuery);
+                    }
+                }
+            });
+
+            // The order of the returned ids is not defined because they come from a HashSet.
+            return modifiedTaskResources.ToList();
         }
 
         public async Task<HashSet<int>> Get(GetEmptyGSRInternalRequest request)
