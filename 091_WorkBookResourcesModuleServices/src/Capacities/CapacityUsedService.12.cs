@@ -499,6 +499,38 @@ namespace WorkBook.Resources.Module.Services.Capacities
             return modifiedTaskResources.ToList();
         }
 
+        public async Task<bool> Delete(CapacityUsedDeleteBookingRequest request)
+        {
+            // The past-deletion rule comes from the system setting; notifications, recalculation
+            // and access checks stay on.
+            var deletePastBookingsSystemVariable = GetSystemVariable<bool>(SystemVariableEnum.DeletePastBookingsSetting);
+            return await DeleteBookingInternal(request, deletePastBookingsSystemVariable, false, false, false, false);
+        }
+
+        public async Task<bool> Delete(CapacityUsedDeleteBookingRequest[] requests)
+        {
+            var deletePastBookingsSystemVariable = GetSystemVariable<bool>(SystemVariableEnum.DeletePastBookingsSetting);
+            return await DeleteBookingsInternal(requests.ToList(), deletePastBookingsSystemVariable, false, false, false, false);
+        }
+
+        public async Task<bool> Delete(CapacityUsedDeleteBookingInternalRequest request)
+        {
+            // This overload can bypass access, past-date, recalculation and notification rules, so
+            // it is refused unless the request arrives in-process.
+            if (Request.IsInProcessRequest() == false)
+            {
+                throw new WorkBookServerException("Access denied");
+            }
+
+            return await DeleteBookingInternal(new CapacityUsedDeleteBookingRequest
+            {
+                ReferenceId = request.ReferenceId,
+                ResourceId = request.ResourceId,
+                TaskId = request.TaskId,
+                DayDate = request.DayDate
+            }, request.AllowPastDeletions ?? false, request.PreventRecalculation ?? false, request.PreventNotifications ?? false, request.IgnoreAccess ?? false, request.SkipGSR ?? false);
+        }
+
         public async Task<HashSet<int>> Get(GetEmptyGSRInternalRequest request)
         {
             // Only callable from inside the process; external callers are refused.

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using Task = System.Threading.Tasks.Task;
@@ -11,8 +13,9 @@ using Task = System.Threading.Tasks.Task;
 namespace WorkBook.Resources.Module.Services.Capacities
 {
     /// <summary>
-    /// Names CapacityUsedService.12 calls that no built piece declares: DeleteBookingsInternal, written for the build, and
-    /// GetWeekStart, moved here from the left-out CapacityUsedService.10.
+    /// Names CapacityUsedService.12 calls that no built piece declares: DeleteBookingsInternal (and DeleteBookingInternal with the
+    /// flags of the Delete handlers moved into .12 from the left-out .4), written for the build, and GetWeekStart, moved here from the
+    /// left-out CapacityUsedService.10.
     /// </summary>
     public partial class CapacityUsedService
     {
@@ -30,6 +33,51 @@ namespace WorkBook.Resources.Module.Services.Capacities
                 requests.Select(x => new WBMultiValues { Id1 = x.ReferenceId, Id2 = x.ResourceId, Date3 = x.DayDate.Date }).ToList(),
                 new WBMultiOptions { CastAsDate3 = true });
             await Db.ParameterizeDeleteAsync(expression);
+        }
+
+        private async Task<bool> DeleteBookingInternal(CapacityUsedDeleteBookingRequest request, bool allowPastDeletions, bool preventRecalculation,
+            bool preventNotifications, bool ignoreAccess, bool skipGSR)
+        {
+            return await DeleteBookingsInternal([request], allowPastDeletions, preventRecalculation, preventNotifications, ignoreAccess, skipGSR);
+        }
+
+        /// <summary>
+        /// Deletes the bookings of the requests as the Delete handlers ask: a booking before today only with allowPastDeletions, a
+        /// basic user's delete of another resource's booking only with ignoreAccess (the rule the booking patch holds); then, each
+        /// unless its flag says not to, the task resources' booked hours are recalculated, the group scheduling resources of the
+        /// deleted days updated and the channel told.
+        /// </summary>
+        private async Task<bool> DeleteBookingsInternal(List<CapacityUsedDeleteBookingRequest> requests, bool allowPastDeletions, bool preventRecalculation,
+            bool preventNotifications, bool ignoreAccess, bool skipGSR)
+        {
+            if (!allowPastDeletions && requests.Any(x => x.DayDate.Date < DateTime.Now.Date))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.Err_BookingInPastNotAllowed), MessageEnum.Err_BookingInPastNotAllowed);
+
+            if (!ignoreAccess && UserSession.UserAccountType == (int)UserAccountType.User && requests.Any(x => x.ResourceId != UserSession.UserId))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CapacityUsed_NoAccessToNotAssignedBookings), MessageEnum.CapacityUsed_NoAccessToNotAssignedBookings);
+
+            await DeleteBookingsInternal(requests);
+
+            if (!preventRecalculation)
+                await UpdateBookingHours(requests.Select(x => x.ReferenceId).Distinct().ToList(), skipGSR: skipGSR);
+
+            if (!skipGSR)
+                await RunInProcessAsync(async () => await ResolveAsync<bool>(new CapacityPlanUpdateSchedulingEmployeesInternalRequest
+                {
+                    RelevantPeriods = requests.Select(x => (x.ResourceId, (DateTime?)x.DayDate.Date, (DateTime?)x.DayDate.Date)).ToList()
+                }));
+
+            if (!preventNotifications)
+                SendToChannel("CapacityUsedMultipleUpdated", requests.Select(x => (object)new
+                {
+                    x.TaskId,
+                    x.ResourceId,
+                    x.ReferenceId,
+                    x.DayDate,
+                    ClientType = "Delete",
+                }).ToList());
+
+            return true;
         }
 
         /// <summary>
