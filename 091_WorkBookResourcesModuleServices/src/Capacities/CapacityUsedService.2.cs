@@ -91,7 +91,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
         if (!ignoreAccess)
         {
           if (UserSession.UserAccountType == (int)UserAccountTypeEnum.User &&
-            sys_allowUserAdd != (int)WorkBookBool.Yes)
+            sys_allowUserAdd != (int)WorkBookBoolean.True)
           {
             throw new WorkBookMessageException(GetMessage(MessageEnum.CapacityUsed_NoAccessToAddBookingsWithoutProjectManager), MessageEnum.CapacityUsed_NoAccessToAddBookingsWithoutProjectManager);
           }
@@ -168,7 +168,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
         // This check applies to the whole batch: one task owned by someone else rejects every
         // edit, even one that moves nothing.
         if (UserSession.UserAccountType == (int)UserAccountTypeEnum.User &&
-          sys_allowmoveTask != (int)WorkBookBool.Yes &&
+          sys_allowmoveTask != (int)WorkBookBoolean.True &&
           tasks.Values.Any(x => x.TaskResponsibleResouceId != UserSession.UserId))
         {
           throw new WorkBookMessageException(GetMessage(MessageEnum.CapacityUsedPatch_NoAccessToMoveTask), MessageEnum.CapacityUsedPatch_NoAccessToMoveTask);
@@ -236,7 +236,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
         await UpdateTaskPeriods(patchObjects.Select(x => (taskResources[x.patch.Original.ReferenceId].TaskId,
             x.patch.Current.DayDate,
             x.patch.Current.DayDate,
-            x.patch.Current.HoursUsed)).ToList(), true, updateCache: false, sendViRequestUpdated: false, setResendStatus: false);
+            x.patch.Current.HoursUsed)).ToList(), true, false, false);
       }
 
       foreach (var patch in patchObjects)
@@ -280,7 +280,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 
       if (!skipAdditionalActions && changedTaskRes.Count > 0)
       {
-        await UpdateBookingHours(changedTaskRes.Select(x => x.Id).ToList(), regenerate: false, updateCache: false, sendViRequestUpdated: false);
+        await UpdateBookingHours(changedTaskRes.Select(x => x.Id).ToList());
       }
 
       // Reordering runs only for edits that ask for ManualReorder and only when the day limit
@@ -295,8 +295,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
           x.patch.Current.Id,
           false,
           x.pattern)).ToList(),
-          allowBookingsInPast: allowBookingsInPast,
-          autoManual: true);
+          allowBookingsInPast: allowBookingsInPast);
       }
 
       List<object> channelDataTaskResource = new List<object>();

@@ -115,7 +115,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
             }
 
             // The task period is widened to the new day before the booking transaction starts.
-            await UpdateTaskPeriod(taskRes.TaskId, request.NewDayDate, request.NewDayDate, request.HoursUsed, true);
+            await UpdateTaskPeriod(taskRes.TaskId, request.NewDayDate, request.NewDayDate, request.HoursUsed, true, false, false);
 
             //Suppress notification channels while booking.
             var supressList = new List<string>() { "TaskResourceUpdated", "JobKeyFiguresUpdated" };
@@ -455,7 +455,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
         {
             // Only hours against demand are resolved, for resource types from INTERNAL upwards,
             // which is all the fit check needs.
-            var capacityAndReservations = await InternalVisualizationHandler(bookingsToCheck.Select(x =>
+            var capacityAndReservations = await Get(bookingsToCheck.Select(x =>
             new TaskAndResource()
             {
                 ResourceId = x.resourceId,
@@ -463,16 +463,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
                 StartDate = x.dayDate,
                 EndDate = x.dayDate
             }).ToList(),
-
-            resolveMilestones: false,
-            resolvePublicHolidays: false,
-            resolveOvertimeCapacity: false,
-            resolveHoursPerDayCapacity: false,
-            resolveHoursAgainstDemand: true,
-            resolveTaskResources: false,
-            resolveTasks: false,
-            minimumTypeId: (int)Shared.Constants.ResourceTypeTaskEnum.INTERNAL,
-            resolveOtherTaskResources: false);
+            true, null, null, null, null, null, null, null, null, null, null);
 
             List<(int taskId, int resourceId, DateTime dayDate, bool fits, decimal fittingHours)> ret = new List<(int taskId, int resourceId, DateTime dayDate, bool fits, decimal fittingHours)>();
             foreach (var booking in bookingsToCheck)
@@ -601,7 +592,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
             }
             else
             {
-                return (ret[0].res, ret[0].isNew);
+                return (ret[0].Item1, ret[0].Item2);
             }
         }
     }

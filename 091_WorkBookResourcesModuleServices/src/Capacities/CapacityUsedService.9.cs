@@ -16,6 +16,69 @@ namespace WorkBook.Resources.Module.Services.Capacities
 {
     public partial class CapacityUsedService : WorkBookService
     {
+        private bool AllowReorder(DateTime dayDate, decimal hoursUsed, DateTime startDate, DateTime? startTime, DateTime endDate, DateTime? endTime)
+        {
+            var allowReorder = true;
+
+            // A booking on the task's start day cannot be moved if it begins before the task's
+            // start time.
+            if (startTime.HasValue && dayDate.Date == startDate.Date && dayDate < startTime.Value)
+            {
+                allowReorder = false;
+            }
+
+            // On the task's end day, the booking's start plus its used hours must not pass the end
+            // time.
+            if (endTime.HasValue && dayDate.Date == endDate.Date)
+            {
+                // The fraction of an hour becomes minutes, and both parts are truncated to whole
+                // units. For 2.75 hours this gives 2 hours and 45 minutes after dayDate.
+                var minutesUsed = hoursUsed % 1 * 60;
+                var dayDateAdded = dayDate.AddHours((int)Math.Floor(hoursUsed));
+                var dayDateAddedweighted = dayDateAdded.AddMinutes((int)Math.Floor(minutesUsed));
+                if (dayDateAddedweighted > endTime.Value)
+                {
+                    allowReorder = false;
+                }
+            }
+
+            return allowReorder;
+        }
+
+        /// <summary>
+        /// Orders bookings by hours used from largest to smallest, and breaks ties by ascending Id
+        /// so the order is deterministic. Zero is never returned.
+        /// </summary>
+        private int BookingSorter(CapacityUsed x, CapacityUsed y)
+        {
+            if (x.HoursUsed < y.HoursUsed)
+            {
+                return 1;
+            }
+
+            if (x.HoursUsed > y.HoursUsed)
+            {
+                return -1;
+            }
+
+            if (x.Id < y.Id)
+            {
+                return -1;
+            }
+
+            return 1;
+        }
+
+        /// <summary>
+        /// startTime is read as hours from midnight of the booking's day. A value of 8.5 gives
+        /// 08:30 on that day.
+        /// </summary>
+        private DateTime ChangeCapacityUsed(CapacityUsed booking, decimal startTime)
+        {
+            var dateStart = booking.DayDate.Date;
+            return dateStart.AddHours((double)startTime);
+        }
+
         #region Reorder
 
         private async Task<bool> ReorderAll(List<(DateTime startDate, int resourceId, int taskResId, string userCode, int planId, bool forceReorder, CapacityProfile profile)> bookingsToReorder, bool allowBookingsInPast, bool sendNotifications = true, bool ignoreAccess = false)

@@ -40,6 +40,7 @@ namespace WorkBook.Shared.Constants
 		Coach = 110,
 		// The rank 091's profile type merge requires at least (a lower value is a higher rank): the team leadership, taken as
 		// the advanced user (CHOSEN: no file shows its value).
-		TeamLeadership = UserAccountType.AdvancedUser
+		TeamLeadership = UserAccountType.AdvancedUser,
+		User = UserAccountType.User
 	}
 }
