@@ -66,4 +66,20 @@ public class JobPriceActivityServiceTests
 
         Assert.Equal(MessageEnum.Price_quote_cannot_edit, refused.MessageEnum);
     }
+
+    [Fact]
+    public async Task A_line_that_purchase_order_lines_are_linked_to_is_not_deleted()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("\"JobReqDtlJobPriceActivity\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 12 })
+            : c.CommandText.Contains("FROM \"JobPriceActivity\"") ? RecordingConnection.Table(new[] { "RecId", "PriceId" }, new object[] { 31, 7 })
+            : null;
+
+        // Refused with message 67063, listing the linked orders (the recording connection holds no message texts to format).
+        await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<bool>(new JobPriceActivityRequest { Id = 31 }, "DELETE"));
+
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("JOIN \"JobReqDtlJobPriceActivity\""));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
+    }
 }

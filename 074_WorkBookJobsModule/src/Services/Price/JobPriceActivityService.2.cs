@@ -22,6 +22,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using DTO = WorkBook.Shared.ServiceModel.DTO;
 using DTOJ = WorkBook.Shared.ServiceModel.DTO.Job.Job;
@@ -680,5 +681,102 @@ internal partial class JobPriceActivityService : WorkBookService
         line = await ResolveAsync<JobPriceActivityVisualization>(new JobPriceActivityVisualizationRequest { Id = request.JobPriceActivityId });
 
         return line;
+    }
+
+    [RequiredRole("2")]
+    public async Task<bool> Delete(JobPriceActivityRequest[] requests)
+    {
+        // All job ids are checked for access before anything is deleted. One disallowed or
+        // unknown job rejects the whole batch, and no lines are removed.
+        ReuseConnection();
+        var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+        q.WBIn(x => x.Id, requests.Select(x => x.JobId));
+        q.Select(x => x.Id);
+        var allowedJobIds = await Db.WBSelectAsync<Job, int>(q);
+        foreach (var request in requests)
+        {
+            if (!allowedJobIds.Contains(request.JobId))
+                throw MessageException(ErrorsEnumMessage.JobNotFound_63472);
+        }
+
+        // The deletions share one transaction, so a failure on any line, such as a purchase
+        // order link, rolls back the lines already deleted.
+        await CreateTransactionAsync(async () =>
+        {
+            foreach (var request in requests)
+            {
+                await Delete(request);
+            }
+        });
+
+        return true;
+    }
+
+    [RequiredRole("2")]
+    public async Task<bool> Delete(JobPriceActivityRequest request)
+    {
+        ReuseConnection();
+        // The activity is loaded before deletion because its PriceId is still needed for the
+        // edit permission check and for the notification afterwards.
+        var activity = await Db.SingleByIdAsync<JobPriceActivity>(request.Id);
+
+        if (activity == null)
+            throw MessageException(ErrorsEnumMessage.JobRequestActivityNotFound_65498);
+
+        // Despite its name, a true value here means the line is linked to purchase order
+        // details and must not be deleted.
+        var canDelete = await Db.ExistsAsync<JobPriceActivityPurchaseOrderDetail>(x => x.JobPriceActivityId == request.Id);
+
+        if (canDelete)
+        {
+            // This error message shows the PO's that it is linked to
+            var q2 = Db
+                .From<PurchaseOrder>()
+                .Join<PurchaseOrder, PurchaseOrderDetail>((po, pod) => po.Id == pod.PurchaseId)
+                .Join<PurchaseOrderDetail, JobPriceActivityPurchaseOrderDetail>((pod, jpapod) =>
+                    pod.Id == jpapod.PurchaseOrderDetailId)
+                .Where<JobPriceActivityPurchaseOrderDetail>(jpapod => jpapod.JobPriceActivityId == request.Id)
+                .Select(po => po.Id);
+
+            var activityPurchases = await Db.WBSelectAsync<PurchaseOrder, int>(q2);
+
+            // The error lists the linked purchase order ids joined by ", ", for example "12,
+            // 40".
+            throw MessageException(ErrorsEnumMessage.CannotDeleteSourcingActivityConnectedWithPurchaseOrders_67063,
+                [string.Join(", ", activityPurchases)]);
+        }
+
+        // Throws if the parent price cannot be edited, so the check must stay before the
+        // delete transaction.
+        var canEditJobPriceRequest = new CanEditJobPriceRequest { Id = activity.PriceId };
+        await ResolveAsync(canEditJobPriceRequest);
+
+        // Resource and purchase currency rows reference the activity, so they are removed
+        // first and the activity row last, all in one transaction.
+        await CreateTransactionAsync(async () =>
+        {
+            // Delete associated resource activities records
+            await Db.DeleteAsync<JobPriceActivityResources>(jpar => jpar.ActivityId == request.Id);
+
+
+            // delete all purchase currency
+            await Db.DeleteAsync<JobPriceActivityPurchaseCurrency>(jpapc => jpapc.JobPriceActivityId == request.Id);
+
+            await Db.DeleteByIdAsync<JobPriceActivity>(request.Id);
+        });
+
+        // The price row itself is not deleted, so it can still be read after the activity is
+        // gone. The notification is sent only after the transaction has finished.
+        var jobPrice = await Db.SingleByIdAsync<JobPrice>(activity.PriceId);
+        var notification = new PriceQuoteActivityNotification
+        {
+            Id = request.Id,
+            JobId = jobPrice.JobId,
+            PriceId = jobPrice.Id,
+            Type = NotificationType.Delete
+        };
+        SendToChannel(notification);
+
+        return true;
     }
 }
