@@ -326,5 +326,56 @@ namespace WorkBook.PersonalExpense.Module.Services
 
 			return data;
 		}
+
+		/// <summary>
+		/// POST /timeentry/internal/update/activity
+		/// updates the activity passed as parameter in a time sheet registration
+		/// </summary>
+		public async Task Post(TimeEntryChangeActivityInternalRequest request)
+		{
+			if (!Request.IsInProcessRequest())
+			{
+				throw new WorkBookServerException("This request can only be used internally");
+			}
+
+			request.UserId ??= UserSession.UserId;
+
+			using var cmd = Db.SqlProc("TimeRegChangeAId",
+									   new
+									   {
+										   request.UserId,
+										   request.SequenceNumber,
+										   request.ActivityId,
+										   request.Admin,
+										   request.RecordId
+									   });
+
+			await cmd.ExecuteNonQueryAsync();
+		}
+
+		/// <summary>
+		/// POST /timeentry/internal/update/task
+		/// updates the task passed as parameter in a time sheet registration
+		/// </summary>
+		public async Task Post(TimeEntryChangeTaskInternalRequest request)
+		{
+			if (!Request.IsInProcessRequest())
+			{
+				throw new WorkBookServerException("This request can only be used internally");
+			}
+
+			request.UserId ??= UserSession.UserId;
+
+			using var cmd = Db.SqlProc("TimeRegUpdateTask",
+									   new
+									   {
+										   request.UserId,
+										   request.SequenceNumber,
+										   request.TaskId,
+										   request.RecordId
+									   });
+
+			await cmd.ExecuteNonQueryAsync();
+		}
 	}
 }

@@ -255,57 +255,6 @@ namespace FennoRel.PersonalExpense.Module.Services
         }
 
         /// <summary>
-        /// POST /timeentry/internal/update/activity
-        /// updates the activity passed as parameter in a time sheet registration
-        /// </summary>
-        public async Task Post(TimeEntryChangeActivityInternalRequest request)
-        {
-            if (!Request.IsInProcessRequest())
-            {
-                throw new FennoRelServerException("This request can only be used internally");
-            }
-
-            request.UserId ??= UserSession.UserId;
-
-            using var cmd = Db.SqlProc("TimeRegChangeAId",
-                                       new
-                                       {
-                                           request.UserId,
-                                           request.SequenceNumber,
-                                           request.ActivityId,
-                                           request.Admin,
-                                           request.RecordId
-                                       });
-
-            await cmd.ExecuteNonQueryAsync();
-        }
-
-        /// <summary>
-        /// POST /timeentry/internal/update/task
-        /// updates the task passed as parameter in a time sheet registration
-        /// </summary>
-        public async Task Post(TimeEntryChangeTaskInternalRequest request)
-        {
-            if (!Request.IsInProcessRequest())
-            {
-                throw new FennoRelServerException("This request can only be used internally");
-            }
-
-            request.UserId ??= UserSession.UserId;
-
-            using var cmd = Db.SqlProc("TimeRegUpdateTask",
-                                       new
-                                       {
-                                           request.UserId,
-                                           request.SequenceNumber,
-                                           request.TaskId,
-                                           request.RecordId
-                                       });
-
-            await cmd.ExecuteNonQueryAsync();
-        }
-
-        /// <summary>
         /// POST /timeentry/limiteddetail/change-activity-and-task
         /// updates activity and task passed as parameter in a time sheet registration
         /// </summary>
