@@ -27,6 +27,38 @@ namespace WorkBook.Resources.Module.Services.Capacities
   public partial class CapacityUsedService : WorkBookService
   {
     /// <summary>
+    /// Batch patch: every request is paired with a default profile, so the shared logic gets no
+    /// preselected capacity profile. Access checks stay on and the job figure notification is
+    /// sent.
+    /// </summary>
+    public async Task<List<CapacityUsed>> Patch(CapacityUsedPatchRequest[] requests)
+    {
+      // Read on each call, so a change to the past-bookings setting applies to the next
+      // request.
+      var allowBookingsInPast = GetSystemVariable<bool>(SystemVariableEnum.CAPACITY_ALLOW_PAST_BOOKINGS);
+
+      return await PatchBookings(requests.Select(x => (x, default(CapacityProfile))).ToList(), skipAdditionalActions: false, allowBookingsInPast, ignoreAccess: false, sendJobFigureNotification: true, skipGSR: false, skipReorder: false);
+    }
+
+    public async Task<CapacityUsed> Patch(CapacityUsedPatchRequest request)
+    {
+      var allowBookingsInPast = GetSystemVariable<bool>(SystemVariableEnum.CAPACITY_ALLOW_PAST_BOOKINGS);
+
+      return await PatchBooking(request, skipAdditionalActions: false, allowBookingsInPast: allowBookingsInPast, sendJobFigureNotification: true);
+    }
+
+
+    /// <summary>
+    /// Wraps the batch path so single and batch patches share one set of rules. Returns null
+    /// when the batch result is empty.
+    /// </summary>
+    async Task<CapacityUsed> PatchBooking(CapacityUsedPatchRequest request, CapacityProfile relevantProfile = default, bool skipAdditionalActions = false, bool allowBookingsInPast = false, bool ignoreAccess = false, bool sendJobFigureNotification = false, bool skipGSR = false, bool skipReorder = false)
+    {
+      return (await PatchBookings([(request, relevantProfile)], skipAdditionalActions, allowBookingsInPast, ignoreAccess,
+        sendJobFigureNotification, skipGSR, skipReorder)).FirstOrDefault();
+    }
+
+    /// <summary>
     /// Applies a batch of partial edits to bookings, each paired with a capacity profile that is
     /// passed on only to the reorder step. All bookings are validated before any is saved, so a
     /// failing check in the first loop leaves every booking in the batch unchanged.
