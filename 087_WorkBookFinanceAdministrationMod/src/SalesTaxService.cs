@@ -56,6 +56,13 @@ namespace WorkBook.FinanceAdministration.Module.Services
       return new GenericBoolResponse { Success = true };
     }
 
+    // The route's single delete (DELETE /finance/salestax/rate/{Id}) runs as a batch of one; the left-out
+    // SalesTaxService_Create.cs holds another version that answers without deleting.
+    public async Task<GenericBoolResponse> Delete(SalesTaxCodeRateDeleteRequest request)
+    {
+      return await Delete(new[] { request });
+    }
+
     public async Task UpdateHasRateStatusOfSalesTaxCodes(IEnumerable<int> ids)
     {
       if (ids.Count() == 0) return;
