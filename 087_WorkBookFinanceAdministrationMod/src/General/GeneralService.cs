@@ -67,6 +67,35 @@ public partial class GeneralService : WorkBookService
         return ev;
     }
 
+    // Moved in from the left-out FennoRel GeneralService.cs: the postings by id, of the companies the user has finance access to.
+    public async Task<List<FinancePosting>> Get(params FinancePostingRequest[] requests)
+    {
+        // One query for all requested ids; duplicates or unknown ids add no rows.
+        var qry = getFinancePostings().WBIn(x => x.Id, requests.Select(x => x.Id));
+        return await Db.WBSelectAsync(qry);
+    }
+
+    public async Task<FinancePosting> Get(FinancePostingRequest request)
+    {
+        var dbPst = (await Get(new FinancePostingRequest[] { request })).SingleOrDefault();
+        if (dbPst == null)
+        {
+            var qry = Db.From<FinancePosting>()
+                        .Where(x => x.Id == request.Id);
+            qry.Select(x => x.CompanyId);
+
+            // Nullable scalar so a missing row yields null rather than zero.
+            int? companyId = await Db.ScalarAsync<int?>(qry);
+
+            // When no posting came back, the access check runs against the owning company, or
+            // the session's company if the id matches no row, so the caller gets an access
+            // error instead of null when they lack rights.
+            await CheckAccessToFinance(companyId ?? UserSession.CompanyId, true);
+        }
+
+        return dbPst;
+    }
+
     public async Task<FinanceJournal> Get(FinanceJournalByJournalNumberRequest request)
     {
         SqlExpression<FinanceJournal> ev = Db.From<FinanceJournal>()
