@@ -244,7 +244,8 @@ public enum NotificationType
     Updated = 63,
     delete = 64,
     insert = 65,
-    update = 66
+    update = 66,
+    Remove = 67
 }
 
 

@@ -8858,6 +8858,8 @@ namespace WorkBook.Shared.Constants
         // values of their own (the tree shows none), so the database has no text for them until someone adds it.
         CannotDeletePredefinedSubType = 50009214,
         SubTypeNotEmpty = 50009215,
-        SubTypeNotEmptyParentCanNotBeChanged = 50009216
+        SubTypeNotEmptyParentCanNotBeChanged = 50009216,
+        // 087's CreditorInvoiceService park / unpark refuse an unknown invoice id with it; a value of its own (the tree shows none).
+        creditor_invoice_not_found = 50009217
     }
 }

@@ -79,57 +79,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
             return true;
         }
-
-        public async Task<bool> Post(CreditorVoucherParkRequest request)
-        {
-            _ = await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(
-                new  VendorInvoiceAccessCheckByIdRequest
-                {
-                    Id = request.Id
-                }, Request.IsInProcessRequest());
-
-            // A missing invoice raises a message exception before the procedure runs, so nothing
-            // is written for an unknown id.
-            var creditorInvoice = await Db.SingleAsync<CreditorInvoice>(x => x.Id == request.Id) ?? throw new WorkBookMessageException(GetMessage(creditor_invoice_not_found), creditor_invoice_not_found);
-
-            using var command = Db.SqlProc("VendInvUpdateApprovalOnHold", new
-            {
-                UserId = UserSession.UserId,
-                CompanyId = creditorInvoice.CompanyId,
-                creditorInvoice.VoucherNumber,
-                IsOnHold = true,
-                HoldComment = request.Comment,
-            });
-            await command.ExecuteNonQueryAsync();
-            // Once held, the invoice is sent as removed from channel lists.
-            SendToChannel(new CreditorInvoiceNotification(creditorInvoice, Remove));
-
-            return true;
-        }
-
-        public async Task<bool> Post(CreditorVoucherUnparkRequest request)
-        {
-            _ = await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(
-                new VendorInvoiceAccessCheckByIdRequest
-                {
-                    Id = request.Id
-                }, Request.IsInProcessRequest());
-
-            var creditorInvoice = await Db.SingleAsync<CreditorInvoice>(x => x.Id == request.Id) ?? throw new WorkBookMessageException(GetMessage(creditor_invoice_not_found), creditor_invoice_not_found);
-
-            using var command = Db.SqlProc("VendInvUpdateApprovalOnHold", new
-            {
-                UserId = UserSession.UserId,
-                CompanyId = creditorInvoice.CompanyId,
-                creditorInvoice.VoucherNumber,
-                IsOnHold = false,
-                HoldComment = default(string)
-            });
-            await command.ExecuteNonQueryAsync();
-            // Released invoices are sent as an update rather than an add.
-            SendToChannel(new CreditorInvoiceNotification(creditorInvoice, Update));
-
-            return true;
-        }
     }
 }

@@ -19,6 +19,10 @@ using WorkBook.Shared.ServiceModel.Requests.Core.Navigation;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
 using System.Threading.Tasks;
+using Microsoft.Extensions.Logging;
+using WorkBook.Shared.ServiceModel.Notifications;
+using static WorkBook.Shared.Constants.NotificationType;
+using static WorkBook.Shared.Constants.MessageEnum;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 {
@@ -30,6 +34,22 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         private const int ObjectReferenceType = 74;
         private const int ObjectReferenceConversationType = 17;
         private const string ApplicationElementInbox = "Inbox";
+
+        private readonly CreditorInvoiceSharedLogic _creditorInvoiceSharedLogic;
+
+        // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
+        // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
+        public CreditorInvoiceService() : base()
+        {
+            // The logger factory must be resolved from the container before CreditorInvoiceSharedLogic
+            // is constructed, because that class takes the factory itself rather than a typed logger.
+            var loggerFactory = this.Resolve<ILoggerFactory>();
+
+            _creditorInvoiceSharedLogic = new CreditorInvoiceSharedLogic(_dbConnector,
+                _userSessionProvider,
+                _messageProvider,
+                loggerFactory);
+        }
 
         public async Task Post(CreditorInvoiceNotifyApproversRequest request)
         {
@@ -239,6 +259,58 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             }
 
             return returnItems;
+        }
+
+        public async Task<bool> Post(CreditorVoucherParkRequest request)
+        {
+            _ = await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(
+                new  VendorInvoiceAccessCheckByIdRequest
+                {
+                    Id = request.Id
+                }, Request.IsInProcessRequest());
+
+            // A missing invoice raises a message exception before the procedure runs, so nothing
+            // is written for an unknown id.
+            var creditorInvoice = await Db.SingleAsync<CreditorInvoice>(x => x.Id == request.Id) ?? throw new WorkBookMessageException(GetMessage(creditor_invoice_not_found), creditor_invoice_not_found);
+
+            using var command = Db.SqlProc("VendInvUpdateApprovalOnHold", new
+            {
+                UserId = UserSession.UserId,
+                CompanyId = creditorInvoice.CompanyId,
+                creditorInvoice.VoucherNumber,
+                IsOnHold = true,
+                HoldComment = request.Comment,
+            });
+            await command.ExecuteNonQueryAsync();
+            // Once held, the invoice is sent as removed from channel lists.
+            SendToChannel(new CreditorInvoiceNotification(creditorInvoice, Remove));
+
+            return true;
+        }
+
+        public async Task<bool> Post(CreditorVoucherUnparkRequest request)
+        {
+            _ = await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(
+                new VendorInvoiceAccessCheckByIdRequest
+                {
+                    Id = request.Id
+                }, Request.IsInProcessRequest());
+
+            var creditorInvoice = await Db.SingleAsync<CreditorInvoice>(x => x.Id == request.Id) ?? throw new WorkBookMessageException(GetMessage(creditor_invoice_not_found), creditor_invoice_not_found);
+
+            using var command = Db.SqlProc("VendInvUpdateApprovalOnHold", new
+            {
+                UserId = UserSession.UserId,
+                CompanyId = creditorInvoice.CompanyId,
+                creditorInvoice.VoucherNumber,
+                IsOnHold = false,
+                HoldComment = default(string)
+            });
+            await command.ExecuteNonQueryAsync();
+            // Released invoices are sent as an update rather than an add.
+            SendToChannel(new CreditorInvoiceNotification(creditorInvoice, Update));
+
+            return true;
         }
     }
 }

@@ -60,7 +60,6 @@ public partial class CreditorInvoiceService : WorkBookService
     private readonly CreditorInvoiceCalculateAmountsExecutor _creditorInvoiceCalculateAmountsExecutor;
     private readonly CostingCodeCostEntryValidator _costingCodeCostEntryValidator;
     private readonly CostingCodeQuerier _costingCodeQuerier;
-    private readonly CreditorInvoiceSharedLogic _creditorInvoiceSharedLogic;
     private readonly CreditorInvoiceReportingCurrencyLogic _creditorInvoiceReportingCurrencyLogic;
     private readonly CreditorInvoiceSearchLogic _creditorInvoiceSearchLogic;
     private readonly CreditorInvoiceLogging _invoiceLogging;
@@ -117,15 +116,6 @@ public partial class CreditorInvoiceService : WorkBookService
             creditorInvoiceValidator,
             _companyQuerier, 
             creditorInvoiceVatQuerier);
-
-        // The logger factory must be resolved from the container before CreditorInvoiceSharedLogic
-        // is constructed, because that class takes the factory itself rather than a typed logger.
-        var loggerFactory = this.Resolve<ILoggerFactory>();
-
-        _creditorInvoiceSharedLogic = new CreditorInvoiceSharedLogic(_dbConnector,
-            _userSessionProvider,
-            _messageProvider,
-            loggerFactory);
 
         _creditorInvoiceReportingCurrencyLogic = new CreditorInvoiceReportingCurrencyLogic(_dbConnector,
             GetLogger<CreditorInvoiceReportingCurrencyLogic>());

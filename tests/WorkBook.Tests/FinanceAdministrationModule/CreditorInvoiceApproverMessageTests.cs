@@ -1,3 +1,5 @@
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Logging.Abstractions;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using WorkBook.RestEngine.Communication;
@@ -19,6 +21,7 @@ public class CreditorInvoiceApproverMessageTests
     {
         var channels = new Channels();
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c => c.CommandText.Contains("FROM \"Ress\"") ? RecordingConnection.Table(new[] { "RessId", "ResInitials" }, new object[] { 1, "AB" }) : null;
 

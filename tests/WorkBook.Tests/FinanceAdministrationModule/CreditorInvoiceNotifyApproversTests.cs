@@ -1,3 +1,5 @@
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Logging.Abstractions;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
@@ -14,6 +16,7 @@ public class CreditorInvoiceNotifyApproversTests
     private static ModuleTestHost Host(params object[][] approvers)
     {
         var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"VendInvApproverPrimaryList\"") ? RecordingConnection.Table(new[] { "ResourceID" }, approvers)
             : c.CommandText.Contains("GetMsgTxt") ? RecordingConnection.Table(new[] { "Txt" }, new object[] { "No approver" })
