@@ -63,63 +63,6 @@ namespace WorkBook.Jobs.Module.Services.Price
 			return await GetPriceLines(request.PriceId);
 		}
 
-		public async Task Put(JobPriceActivityRoundPriceRequest request)
-		{
-			await Task.Run(async () =>
-			{
-				await Db.Exec(async (dbCmd) =>
-				{
-					var dialectProvider = Db.GetDialectProvider();
-					dbCmd.CommandText = $"UPDATE {{PriceLine}} SET {{AmountNetCurrency}} = CAST(({(request.RoundUp ? "CEILING" : "FLOOR")}({{AmountNetCurrencyCalculation}}/@Round) * @Round) AS DECIMAL(18,2)),{{ExtraSaleCurrency}} = ({{ExtraSaleCurrencyCalculation}})WHERE {{PriceId}} = @PriceId";
-
-					// Extra sale is set to the rounded net amount minus the sum of the other
-					// parts, so the rounding difference moves into extra sale. The rounding
-					// expression is repeated here because SQL Server evaluates every SET item
-					// against the row as it was before the update. Example: a net of 1234.50
-					// rounded up to 100 gives 1300.00, and extra sale becomes 1300.00 minus the
-					// other parts.
-					dbCmd.CommandText = dbCmd.CommandText.ReplaceAll("{ExtraSaleCurrencyCalculation}", $"CAST(({(request.RoundUp ? "CEILING" : "FLOOR")}({{AmountNetCurrencyCalculation}}/@Round) * @Round) AS DECIMAL(18,2)) - (((ISNULL({{ContingencyAmount}},0) + ISNULL({{Hours}},0)) * ISNULL({{HoursSaleCurrency}},0)) + ISNULL({{MaterialSaleCurrency}},0) + (ISNULL({{ExternalUnitNumber}},1) * ISNULL({{ExternalProfit}},1) * ISNULL({{ExternalCostCurrency}},0)) + ISNULL({{DiscountCurrency}},0))");
-					if (request.ClearExtraSale == 1)
-					{
-						// When extra sale is cleared, rounding starts from the net amount minus
-						// the current extra sale. This must run before the default replacement
-						// below, which would otherwise turn the placeholder into the bare net
-						// amount.
-						dbCmd.CommandText = dbCmd.CommandText.ReplaceAll("{AmountNetCurrencyCalculation}", $"({{AmountNetCurrency}}-ISNULL({{ExtraSaleCurrency}},0))");
-					}
-
-					// The order of the replacements matters. The calculation placeholders contain
-					// {AmountNetCurrency} and the column placeholders, so they are expanded first
-					// and the column names are filled in after them.
-					dbCmd.CommandText = dbCmd.CommandText.ReplaceAll("{Hours}", dialectProvider.Column<JobPriceActivity>(x => x.Hours, true))
-						.ReplaceAll("{HoursSaleCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.HoursSaleCurrency, true))
-						.ReplaceAll("{ContingencyAmount}", dialectProvider.Column<JobPriceActivity>(x => x.ContingencyAmount, true))
-						.ReplaceAll("{MaterialSaleCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.MaterialSaleCurrency, true))
-						.ReplaceAll("{ExternalUnitNumber}", dialectProvider.Column<JobPriceActivity>(x => x.ExternalUnitNumber, true))
-						.ReplaceAll("{ExternalProfit}", dialectProvider.Column<JobPriceActivity>(x => x.ExternalProfit, true))
-						.ReplaceAll("{ExternalCostCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.ExternalCostCurrency, true))
-						.ReplaceAll("{DiscountCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.DiscountCurrency, true))
-						.ReplaceAll("{AmountNetCurrencyCalculation}","{AmountNetCurrency}")
-						.ReplaceAll("{PriceLine}", dialectProvider.Table<JobPriceActivity>())
-						.ReplaceAll("{AmountNetCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.AmountNetCurrency, true))
-						.ReplaceAll("{ExtraSaleCurrency}", dialectProvider.Column<JobPriceActivity>(x => x.ExtraSaleCurrency, true))
-						.ReplaceAll("{PriceId}", dialectProvider.Column<JobPriceActivity>(x => x.PriceId, true))
-						;
-
-					dbCmd.Parameters.Add(CreateSqlParameter("PriceId", SqlDbType.Int, request.PriceId));
-					// Round divides the net amount, so a RoundValue of zero makes SQL Server raise
-					// a divide-by-zero error. Because the parameter is an integer, rounding always
-					// goes to whole units.
-					dbCmd.Parameters.Add(CreateSqlParameter("Round", SqlDbType.Int, request.RoundValue));
-
-					await dbCmd.ExecNonQueryAsync();
-				});
-			});
-
-		}
-		
-
-
 		public async Task Put(CopyInvoiceLineDimensionsToPriceActivityRequest request)
 		{
 			// The organisation settings of the calling user are applied before the copy runs.
