@@ -23,7 +23,6 @@ public class ConversationServiceTests
         var host = new ModuleTestHost(new WorkBook.Conversation.Module.ConversationModule());
         // What the composition root (059) gives the services: the logger factory (ASP.NET Core's) and where
         // notifications go (here: kept by the test).
-        host.Container.Register<Microsoft.Extensions.Logging.ILoggerFactory>(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
         host.Container.Register<INotificationSinkFactory>(channels);
         return host;
     }

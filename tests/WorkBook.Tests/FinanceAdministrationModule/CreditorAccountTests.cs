@@ -18,7 +18,6 @@ public class CreditorAccountTests
     private static ModuleTestHost Host(Channels channels, object bankId)
     {
         var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"ArpAccount\"") ? RecordingConnection.Table(new[] { "ArpAccId", "CompId", "ArpAccType", "BankId" }, new object[] { 30, 1, 1, bankId })
@@ -68,7 +67,6 @@ public class CreditorAccountTests
     public async Task A_social_security_number_without_the_ddd_dd_dddd_form_is_refused()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
 
         Assert.True(await host.SendAsync<bool>(new ValidateSocialSecurityNumberRequest { SocialSecurityNumber = "123-45-6789" }, "POST"));
         await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<bool>(new ValidateSocialSecurityNumberRequest { SocialSecurityNumber = "12345-6789" }, "POST"));
@@ -80,7 +78,6 @@ public class CreditorAccountTests
         foreach (var (balance, allowed) in new[] { (0m, true), (12.5m, false) })
         {
             using var host = new ModuleTestHost(new FinanceAdministrationModule());
-            host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
             host.Connection.Answer = c =>
                 c.CommandText.Contains("FROM \"ArpListBalance\"") ? RecordingConnection.Table(new[] { "RemAmtTotal" }, new object[] { balance })
                 : c.CommandText.Contains("FROM \"ArpAccount\"") ? RecordingConnection.Table(new[] { "ArpAccId", "CompId", "ArpAccType" }, new object[] { 30, 1, 1 })

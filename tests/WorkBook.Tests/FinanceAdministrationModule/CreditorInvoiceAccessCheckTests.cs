@@ -17,7 +17,6 @@ public class CreditorInvoiceAccessCheckTests
     public async Task An_invoice_is_open_to_the_user_through_finance_access_approval_or_its_conversation()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Session.UserId = 12;
         host.Connection.Answer = c => c.CommandText.Contains("FROM \"VendInv\"") ? RecordingConnection.Table(new[] { "x" }, new object[] { 1 }) : null;
 
@@ -34,7 +33,6 @@ public class CreditorInvoiceAccessCheckTests
     public async Task An_invoice_the_user_may_not_see_is_refused_after_the_access_query()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Connection.Answer = c => c.CommandText.Contains("FROM \"VendInv\"") && !c.CommandText.Contains("\"EmpComp\"") ? RecordingConnection.Table(new[] { "x" }, new object[] { 1 }) : null;
 
         await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<bool>(new VendorInvoiceAccessCheckByIdRequest { Id = 5 }, "GET"));
@@ -45,7 +43,6 @@ public class CreditorInvoiceAccessCheckTests
     public async Task A_missing_invoice_is_refused_before_the_access_query()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
 
         await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<bool>(new VendorInvoiceAccessCheckByIdRequest { Id = 6 }, "GET"));
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("\"EmpComp\""));

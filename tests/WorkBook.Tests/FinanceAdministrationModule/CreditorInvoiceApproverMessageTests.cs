@@ -21,7 +21,6 @@ public class CreditorInvoiceApproverMessageTests
     {
         var channels = new Channels();
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c => c.CommandText.Contains("FROM \"Ress\"") ? RecordingConnection.Table(new[] { "RessId", "ResInitials" }, new object[] { 1, "AB" }) : null;
 

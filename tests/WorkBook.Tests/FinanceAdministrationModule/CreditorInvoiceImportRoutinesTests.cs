@@ -20,7 +20,6 @@ public class CreditorInvoiceImportRoutinesTests
     public async Task The_procedures_of_the_types_prefix_are_listed_with_the_prefix_cut_from_their_description()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Connection.Answer = c => c.CommandText.Contains("FROM \"wbSysStp\"")
             ? RecordingConnection.Table(new[] { "StpName" }, new object[] { "CreditorInvoiceImportStandard" }, new object[] { "CreditorInvoiceImportNordic" })
             : null;
@@ -35,7 +34,6 @@ public class CreditorInvoiceImportRoutinesTests
     public async Task An_unknown_type_is_refused_before_any_query()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
 
         await Assert.ThrowsAsync<WorkBookServerException>(() => host.SendAsync<List<CreditorInvoiceImportReturnRoutine>>(new CreditorInvoiceImportRoutinesRequest { Type = 3 }, "GET"));
 

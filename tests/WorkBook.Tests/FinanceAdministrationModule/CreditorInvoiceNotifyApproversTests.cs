@@ -16,7 +16,6 @@ public class CreditorInvoiceNotifyApproversTests
     private static ModuleTestHost Host(params object[][] approvers)
     {
         var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"VendInvApproverPrimaryList\"") ? RecordingConnection.Table(new[] { "ResourceID" }, approvers)
             : c.CommandText.Contains("GetMsgTxt") ? RecordingConnection.Table(new[] { "Txt" }, new object[] { "No approver" })

@@ -19,7 +19,6 @@ public class CreditorPaymentBookLineTests
     public async Task A_payment_approved_for_execution_is_booked_without_a_new_approval()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         var channels = new Channels();
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c =>

@@ -17,7 +17,6 @@ public class CreditorPaymentLineDeleteTests
     public async Task A_line_is_deleted_by_ArpCrPayDeletePaymentLine_for_the_requested_account_and_payment()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         var channels = new Channels();
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c =>

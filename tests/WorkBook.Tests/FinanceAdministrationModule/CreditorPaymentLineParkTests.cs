@@ -21,7 +21,6 @@ public class CreditorPaymentLineParkTests
     {
         var channels = new Channels();
         using var host = new ModuleTestHost(new FinanceAdministrationModule(), new CoreModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"ArpPaySettle\"") ? RecordingConnection.Table(new[] { "ArpPaySettleId", "ArpPayId", "ArpTransId", "CompId" }, new object[] { 8, 5, 12, 1 })

@@ -15,7 +15,6 @@ public class CreditorPaymentMethodTests
     public async Task Without_a_method_marked_default_the_company_default_is_any_method_of_the_company()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"PayModeCrComp\"") && !c.CommandText.Contains("\"DefaultPayMethodId\" =")
                 ? RecordingConnection.Table(new[] { "RecId", "PayModeId", "CompId" }, new object[] { 4, 17, 1 })

@@ -16,7 +16,6 @@ public class CreditorPaymentProposalApproversTests
     public async Task The_approvers_of_a_found_proposal_are_listed_without_deleted_ones()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"ArpPayHdrList\"") ? RecordingConnection.Table(new[] { "ArpPayId", "CompanyId" }, new object[] { 5, 1 })
             : c.CommandText.Contains("FROM \"ArpPayHdrApprover\"") ? RecordingConnection.Table(new[] { "Id", "ArpPayId", "ResourceId" }, new object[] { 8, 5, 3 })

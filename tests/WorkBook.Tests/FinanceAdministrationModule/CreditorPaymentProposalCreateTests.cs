@@ -22,7 +22,6 @@ public class CreditorPaymentProposalCreateTests
     private ModuleTestHost Host(int paymentModeCompany, bool active = true)
     {
         var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c =>
             c.CommandText == "ArpCrPayCreate" ? Created(c, 31)

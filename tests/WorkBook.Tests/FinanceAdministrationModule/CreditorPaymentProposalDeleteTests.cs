@@ -18,7 +18,6 @@ public class CreditorPaymentProposalDeleteTests
     public async Task A_proposal_is_deleted_by_ArpCrPayDelete_after_its_approvers_and_its_conversations_are_moved_to_finance()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         var channels = new Channels();
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c =>
@@ -40,7 +39,6 @@ public class CreditorPaymentProposalDeleteTests
     public async Task An_unknown_proposal_deletes_nothing()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
 
         Assert.True(await host.SendAsync<bool>(new FinancialPartnerPayableHeaderDeleteRequest { FinancialPartnerPayId = 9 }, "DELETE"));
 

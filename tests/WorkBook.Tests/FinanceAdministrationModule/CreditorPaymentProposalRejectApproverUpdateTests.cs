@@ -22,7 +22,6 @@ public class CreditorPaymentProposalRejectApproverUpdateTests
     public async Task A_rejection_resets_the_proposal_approvers_and_then_stamps_the_comment()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule(), new SettingsModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         var channels = new Channels();
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c =>

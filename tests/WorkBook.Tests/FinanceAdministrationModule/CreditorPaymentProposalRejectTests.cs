@@ -15,7 +15,6 @@ public class CreditorPaymentProposalRejectTests
     public async Task A_rejection_without_a_comment_or_of_an_unknown_proposal_is_refused_before_anything_is_written()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"ArpPayHdrList\"") ? RecordingConnection.Table(new[] { "ArpPayId", "CompanyId" }, new object[] { 5, 1 })
             : c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })

@@ -14,7 +14,6 @@ public class CreditorPaymentSettlementDeleteTests
     public async Task The_settlements_of_a_found_payment_are_deleted_by_ArpCrPayDeleteSettleErr_and_an_unknown_payment_deletes_nothing()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"ArpPayHdr\"") && c.Values.Values.Contains(7) ? RecordingConnection.Table(new[] { "ArpPayId", "CompId" }, new object[] { 7, 1 })
             : c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })

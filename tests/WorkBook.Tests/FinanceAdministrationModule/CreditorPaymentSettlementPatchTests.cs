@@ -20,7 +20,6 @@ public class CreditorPaymentSettlementPatchTests
     private static ModuleTestHost Host(Channels channels)
     {
         var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"ArpPaySettle\"") ? RecordingConnection.Table(new[] { "ArpPaySettleId", "CompId", "SettleAmt", "OrgSettleAmt", "ArpPayPaymentId" }, new object[] { 8, 1, 1000m, 1000m, 3 })
@@ -77,7 +76,6 @@ public class CreditorPaymentSetupPatchTests
     public async Task Cheque_fields_of_a_payment_mode_that_is_not_a_cheque_mode_are_refused_before_anything_is_written()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"PayModeCrComp\"") ? RecordingConnection.Table(new[] { "RecId", "PayModeId", "CompId", "PayModeTypeId" }, new object[] { 4, 9, 1, (int)WorkBook.Shared.Constants.PayModeTypeEnum.Cheque + 1 })
             : c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })

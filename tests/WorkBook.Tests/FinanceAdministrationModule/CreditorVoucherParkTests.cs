@@ -23,7 +23,6 @@ public class CreditorVoucherParkTests
     private ModuleTestHost Host()
     {
         var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Container.Register<INotificationSinkFactory>(_channels);
         host.Session.UserId = 12;
         host.Connection.Answer = c => c.CommandText.Contains("\"EmpComp\"") ? RecordingConnection.Table(new[] { "x" }, new object[] { 1 })
@@ -60,7 +59,6 @@ public class CreditorVoucherParkTests
     public async Task An_unknown_invoice_is_refused_before_the_hold()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
 
         await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<bool>(new CreditorVoucherParkRequest { Id = 6 }));
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("VendInvUpdateApprovalOnHold"));

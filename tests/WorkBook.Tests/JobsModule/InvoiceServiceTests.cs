@@ -34,8 +34,6 @@ public class InvoiceServiceTests
     /// <summary>What the composition root (and the ASP.NET Core host) registers and the service's constructor resolves.</summary>
     private static void Register(ModuleTestHost host)
     {
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
     }
 
     [Fact]

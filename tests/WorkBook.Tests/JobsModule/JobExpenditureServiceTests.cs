@@ -47,8 +47,6 @@ public class JobExpenditureServiceTests
     private static ModuleTestHost Host()
     {
         var host = new ModuleTestHost(new JobAccessPlugin(), new JobModule());
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Container.Register<INotificationSinkFactory>(new Channels());
         return host;
     }

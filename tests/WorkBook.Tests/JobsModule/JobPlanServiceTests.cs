@@ -30,8 +30,6 @@ public class JobPlanServiceTests
     private static ModuleTestHost Host()
     {
         var host = new ModuleTestHost(new JobModule(), new PlanPlugin());
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         return host;
     }
 

@@ -24,8 +24,6 @@ public class JobPriceActivityServiceTests
     public async Task Lines_of_a_price_with_only_purchases_filter_keep_lines_with_external_cost()
     {
         using var host = new ModuleTestHost(new JobModule());
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());   // JtalteVo's job query
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Session.ResourceTypeId = 2; // an employee
         host.Session.UserAccountType = 1;
         host.Connection.Answer = c => c.CommandText.Contains("FROM \"JobPriceActivity\"") || c.CommandText.Contains("JOIN \"JobPriceActivity\"")
@@ -54,8 +52,6 @@ public class JobPriceActivityServiceTests
     public async Task Dimensions_of_a_line_on_a_quote_past_the_lost_status_cannot_be_edited()
     {
         using var host = new ModuleTestHost(new JobModule());
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Session.ResourceTypeId = 2; // an employee
         host.Session.UserAccountType = 2;
         host.Connection.Answer = c => c.CommandText.Contains("JOIN \"JobPriceActivity\"")

@@ -21,8 +21,6 @@ public class JtalteVoJobCreateValidationTests
     public async Task Only_users_of_a_creating_account_type_get_past_the_user_check_and_an_unknown_project_is_refused()
     {
         using var host = new ModuleTestHost(new JobModule());
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Register<IApplicationSettings>(new ApplicationSettings(new NameValueCollection(), null));
         var accountType = 3;
         host.Connection.Answer = c => c.CommandText.Contains("FROM \"Ress\"")

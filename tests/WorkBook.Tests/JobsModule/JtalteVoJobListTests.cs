@@ -20,8 +20,6 @@ public class JtalteVoJobListTests
     private static ModuleTestHost Host()
     {
         var host = new ModuleTestHost(new JobModule());
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         return host;
     }
 

@@ -18,8 +18,6 @@ public class JtalteVoJobSettingsTests
     private static ModuleTestHost Host()
     {
         var host = new ModuleTestHost(new JobModule());
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         return host;
     }
 

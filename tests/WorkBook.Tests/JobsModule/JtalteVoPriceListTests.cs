@@ -19,8 +19,6 @@ public class JtalteVoPriceListTests
     private static ModuleTestHost Host()
     {
         var host = new ModuleTestHost(new JobModule());
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Register<IApplicationSettings>(new ApplicationSettings(new NameValueCollection(), null));
         host.Session.UserAccountType = 1;
         return host;

@@ -35,8 +35,6 @@ public class JtalteVoTests
     private static ModuleTestHost Host()
     {
         var host = new ModuleTestHost(new NewInvoicesPlugin(), new JobModule());
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         return host;
     }
 

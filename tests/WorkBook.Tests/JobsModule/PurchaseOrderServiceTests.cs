@@ -38,8 +38,6 @@ public class PurchaseOrderServiceTests
     public async Task The_purchase_orders_of_a_company_are_listed_by_status_through_the_job_query()
     {
         using var host = new ModuleTestHost(new JobModule());
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
-        host.Container.Register<ILoggerFactory>(NullLoggerFactory.Instance);
         host.Register<IApplicationSettings>(new ApplicationSettings(new NameValueCollection(), null));
         host.Session.ResourceTypeId = 2; // an employee
         host.Session.UserAccountType = 1;

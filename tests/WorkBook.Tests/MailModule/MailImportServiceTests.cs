@@ -19,7 +19,6 @@ public class MailImportServiceTests
     {
         using var host = new ModuleTestHost(new WorkBook.Mail.Module.MailModule());
         var channels = new Channels();
-        host.Container.Register<Microsoft.Extensions.Logging.ILoggerFactory>(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
         host.Container.Register<INotificationSinkFactory>(channels);
         // An unfiled mail of the signed-in user (so it may delete it; its private list is not empty afterwards).
         host.Connection.Answer = c => c.CommandText.StartsWith("SELECT") && c.CommandText.Contains("\"MailImport\"")
@@ -39,7 +38,6 @@ public class MailImportServiceTests
     public async Task A_job_draft_suggests_the_job_team_with_an_address()
     {
         using var host = new ModuleTestHost(new WorkBook.Mail.Module.MailModule());
-        host.Container.Register<Microsoft.Extensions.Logging.ILoggerFactory>(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
         // The draft is written about job 12 (MailDraftReferenceType.Job); the team's query answers one member.
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"MailDraft") ? RecordingConnection.Table(new[] { "DraftId", "RefType", "RefId", "UserId" }, new object[] { 3, (int)WorkBook.Shared.Constants.MailDraftReferenceType.Job, 12, 1 })

@@ -22,8 +22,6 @@ public class TimeEntryDeleteTests
         // The job key figures notification after a delete is answered by the jobs module, as in the REST service.
         var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule(), new WorkBook.Jobs.Module.JobModule());
         host.Container.Register<INotificationSinkFactory>(sink);
-        host.Container.Register<WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>(new WorkBook.Shared.ServiceModel.Providers.DateTimeProvider());
-        host.Container.Register<Microsoft.Extensions.Logging.ILoggerFactory>(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
         host.Connection.Answer = cmd =>
             entryFound && cmd.CommandText.Contains("FROM \"TimeReg\"") ? RecordingConnection.Table(new[] { "RecId", "EmpId", "JobId", "SeqNo", "RegDate" }, new object[] { 5, 1, 40, 12, new DateTime(2026, 3, 2) })
             : cmd.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 })

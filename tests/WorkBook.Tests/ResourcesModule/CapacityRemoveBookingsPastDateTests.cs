@@ -21,7 +21,6 @@ public class CapacityRemoveBookingsPastDateTests
     public async Task Bookings_from_the_next_day_on_are_deleted_and_their_hours_go_back_to_the_task_resources_not_booked_hours()
     {
         using var host = new ModuleTestHost(new ResourcseModule());
-        host.Container.RegisterAs<DateTimeProvider, IDateTimeProvider>();
         host.Connection.Answer = c =>
             c.CommandText.StartsWith("SELECT") && c.CommandText.Contains("FROM \"CapUsed\"") ? RecordingConnection.Table(new[] { "RecId", "RefId", "HrsUsed" },
                 new object[] { 1, 5, 2m }, new object[] { 2, 5, 3m }, new object[] { 3, 6, 0m }) :

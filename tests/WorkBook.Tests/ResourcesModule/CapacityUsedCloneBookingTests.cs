@@ -29,7 +29,6 @@ public class CapacityUsedCloneBookingTests
     private static ModuleTestHost Host(string systemVariables, Channels channels)
     {
         var host = new ModuleTestHost(new ResourcseModule());
-        host.Container.RegisterAs<DateTimeProvider, IDateTimeProvider>();
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 }) :

@@ -18,7 +18,6 @@ public class CapacityUsedPatchTests
     public async Task A_patch_may_not_move_the_booking_to_another_resource()
     {
         using var host = new ModuleTestHost(new ResourcseModule());
-        host.Container.RegisterAs<DateTimeProvider, IDateTimeProvider>();
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 }) :
             c.CommandText.Contains("FROM \"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "any", "1" }) :

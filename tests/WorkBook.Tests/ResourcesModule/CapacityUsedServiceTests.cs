@@ -19,7 +19,6 @@ public class CapacityUsedServiceTests
     public async Task Bookings_of_a_reference_on_a_day_are_read_with_the_day_as_a_parameter_and_come_back_by_resource_then_day()
     {
         using var host = new ModuleTestHost(new ResourcseModule());
-        host.Container.RegisterAs<DateTimeProvider, IDateTimeProvider>();
         host.Connection.Answer = c => c.CommandText.Contains("FROM \"CapUsed\"")
             ? RecordingConnection.Table(new[] { "RecId", "RefId", "ResId", "DayDate", "HrsUsed" },
                 new object[] { 1, 7, 9, new DateTime(2026, 3, 2, 12, 0, 0), 2m },
@@ -37,7 +36,6 @@ public class CapacityUsedServiceTests
     public async Task Filling_empty_capacity_plans_each_gap_in_a_scheduling_resources_capacity()
     {
         using var host = new ModuleTestHost(new ResourcseModule());
-        host.Container.RegisterAs<DateTimeProvider, IDateTimeProvider>();
         host.Session.Roles = new List<string> { "Agent" };
         host.Connection.Answer = c => c.CommandText.Contains("LEAD(")
             ? RecordingConnection.Table(new[] { "ResId", "FromDate", "ToDate" }, new object[] { 9, new DateTime(2026, 3, 4), new DateTime(2026, 3, 6) })

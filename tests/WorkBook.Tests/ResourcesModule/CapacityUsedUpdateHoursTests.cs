@@ -20,7 +20,6 @@ public class CapacityUsedUpdateHoursTests
     public async Task Stripping_hours_trims_the_bookings_above_the_open_hours_keeps_the_trimmed_hours_as_history_and_only_in_process()
     {
         using var host = new ModuleTestHost(new ResourcseModule());
-        host.Container.RegisterAs<DateTimeProvider, IDateTimeProvider>();
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 }) :
             c.CommandText.Contains("FROM \"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "any", "1" }) :

@@ -19,7 +19,6 @@ public class CapacityVisualizationTests
     public async Task Each_capacity_day_of_the_tasks_span_shows_the_booking_level_capacity_the_own_and_all_bookings_and_what_is_free()
     {
         using var host = new ModuleTestHost(new ResourcseModule());
-        host.Container.RegisterAs<DateTimeProvider, IDateTimeProvider>();
         var day1 = new DateTime(2099, 3, 2);
         var day2 = new DateTime(2099, 3, 3);
         host.Connection.Answer = c =>

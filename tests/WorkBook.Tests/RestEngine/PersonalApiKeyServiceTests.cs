@@ -18,8 +18,6 @@ public class PersonalApiKeyServiceTests
     {
         using var host = new ModuleTestHost(new RestEngineModule());
         host.Container.Register<IMailer>(new Mailer());
-        host.Container.Register<IDateTimeProvider>(new DateTimeProvider());
-        host.Container.Register<Microsoft.Extensions.Logging.ILoggerFactory>(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
 
         var response = await host.SendAsync<PersonalAPIKeysGetResponse>(new PersonalAPIKeysGetForCompanyRequest { CompanyId = 4 }, "GET");
 

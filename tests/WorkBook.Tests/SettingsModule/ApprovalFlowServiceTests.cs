@@ -82,7 +82,6 @@ public class ApprovalFlowServiceTests
     public async Task Removing_empty_follow_ups_reads_only_the_notification_conversations_of_the_listed_approval_types()
     {
         using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule(), new WorkBook.Conversation.Module.ConversationModule());
-        host.Container.Register<Microsoft.Extensions.Logging.ILoggerFactory>(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
         host.Connection.Answer = c => c.CommandText.Contains("FROM \"Conversations\"")
             ? RecordingConnection.Table(new[] { "ConversationId", "RefType" }, new object[] { 11, c.Values.Values.Single() })
             : RecordingConnection.Table(new[] { "ResourceId" });

@@ -20,7 +20,6 @@ public class EmployeeWhereAboutServiceTests
     private static ModuleTestHost NewHost()
     {
         var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
-        host.Container.Register<Microsoft.Extensions.Logging.ILoggerFactory>(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
         host.Container.Register<INotificationSinkFactory>(new Channels());
         return host;
     }

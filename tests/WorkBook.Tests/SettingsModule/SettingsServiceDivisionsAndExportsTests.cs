@@ -23,7 +23,6 @@ public class SettingsServiceDivisionsAndExportsTests
     private static ModuleTestHost Host()
     {
         var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
-        host.Container.Register<Microsoft.Extensions.Logging.ILoggerFactory>(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
         host.Container.Register<INotificationSinkFactory>(new Channels());   // where SendToChannel's notifications go
         return host;
     }

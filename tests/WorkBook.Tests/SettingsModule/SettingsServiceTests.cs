@@ -18,7 +18,6 @@ public class SettingsServiceTests
     public async Task A_new_task_colour_is_inserted_and_read_back_by_its_id()
     {
         using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
-        host.Container.Register<Microsoft.Extensions.Logging.ILoggerFactory>(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
         var channels = new Channels();
         host.Container.Register<INotificationSinkFactory>(channels);
         host.Connection.Answer = c => c.CommandText.StartsWith("SELECT")

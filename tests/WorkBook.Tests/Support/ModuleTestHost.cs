@@ -46,6 +46,9 @@ public sealed class ModuleTestHost : ServiceStackHost
         });
         // The services' message and configuration lookups go through the in-memory cache the composition root registers.
         container.Register(new WorkBook.Shared.DataAccess.Helpers.MemoryAccessCache());
+        // The clock and the logger factory, as the composition root and the host register them.
+        container.RegisterAs<WorkBook.Shared.ServiceModel.Providers.DateTimeProvider, WorkBook.Shared.ServiceModel.Providers.IDateTimeProvider>();
+        container.Register<Microsoft.Extensions.Logging.ILoggerFactory>(Microsoft.Extensions.Logging.Abstractions.NullLoggerFactory.Instance);
         Plugins.AddRange(plugins);
     }
 

@@ -16,7 +16,6 @@ public class ScrumServiceTests
     public async Task Moving_a_sprints_tasks_without_a_status_moves_them_then_clears_the_statuses_the_target_does_not_allow()
     {
         using var host = new ModuleTestHost(new TaskModule());
-        host.Container.RegisterAs<DateTimeProvider, IDateTimeProvider>();
         host.Connection.Answer = c =>
             c.CommandText.StartsWith("SELECT") && c.CommandText.Contains("FROM \"ScrumSprint\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
             : c.CommandText.StartsWith("SELECT") && c.CommandText.Contains("FROM \"Task\"") ? RecordingConnection.Table(new[] { "TaskId", "ScrumSprintId" }, new object[] { 21, 3 }, new object[] { 22, 3 })
