@@ -7,24 +7,24 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using WorkBook.FinanceAdministration.DataAccess;
-using WorkBook.FinanceAdministration.Logic.Abstractions.Creditors;
-using WorkBook.FinanceAdministration.Logic.Handlers.CreditorInvoices.CreditorApproval;
-using WorkBook.FinanceAdministration.Logic.Handlers.CreditorInvoices.MissingInformation;
-using WorkBook.FinanceAdministration.Logic.Services.SetCreditorData;
-using WorkBook.Integration.Skat.Logic.Abstractions;
-using WorkBook.Integration.Skat.Logic.Models.VatIntegration.Requests;
+// using WorkBook.FinanceAdministration.Logic.Abstractions.Creditors; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Handlers.CreditorInvoices.CreditorApproval; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Handlers.CreditorInvoices.MissingInformation; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Services.SetCreditorData; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.Abstractions; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.Models.VatIntegration.Requests; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Settings.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoicePaymentApproval;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoicePaymentApproval; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.PaymentBlock;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.PaymentBlock; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Attachments;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorPayment;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Attachments; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorPayment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration;
 using WorkBook.StorageProvider;
 using WorkBook.Utility;
@@ -89,45 +89,6 @@ public partial class CreditorInvoiceService : WorkBookService
                      .WBIn<CreditorInvoice, CreditorInvoiceDetail>(x => x.Id, requests.Select(x => x.Id));
 
         return await Db.WBSelectAsync<CreditorInvoice, CreditorInvoiceDetail>(sqlExpression);
-    }
-
-    /// <summary>
-    /// Used in navigation pages
-    /// </summary>
-    public async Task<List<CreditorInvoiceDetail>> Get(params VendorInvoiceDetailsRequest[] request)
-    {
-        // A null or empty request array returns an empty list without building or running a query.
-        if (request == null || request.Length == 0)
-        {
-            return [];
-        }
-
-        var sqlExpression = GetCreditorInvoiceSqlExpression();
-        sqlExpression.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber)
-                     .WBIn(x => x.Id, request.Select(x => x.Id));
-
-        var invPositions = await Db.WBSelectAsync<CreditorInvoice, CreditorInvoiceDetail>(sqlExpression);
-
-        foreach (var inv in invPositions)
-        {
-            // Each line is awaited in turn before its VAT defaults are applied, so the costing
-            // code is set on every returned line before the list goes back.
-            await SetCostingCodeForUnbookedInvoiceDetail(inv);
-
-            // A missing VAT amount becomes 0.00 so callers can add up lines without checking for
-            // null.
-            if (!inv.VATCurrencyAmount.HasValue)
-            {
-                inv.VATCurrencyAmount = 0.00m;
-            }
-
-            if (!inv.VATAmount.HasValue)
-            {
-                inv.VATAmount = 0.00m;
-            }
-        }
-
-        return invPositions;
     }
 
     public async Task<List<CreditorInvoiceDetail>> Get(CreditorVouchersDetailsRequest request)

@@ -8,6 +8,7 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
+using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval;
@@ -49,6 +50,40 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 _userSessionProvider,
                 _messageProvider,
                 loggerFactory);
+        }
+
+        // Declared in no piece of the class; its callers (.2, .3, .16, .17) read it as the base query of the invoices
+        // that the resource may see. Written after 018's CreditorInvoiceHasAccess: the invoices of a company where the
+        // resource has finance access, those it approves (a not deleted approver row; left out when withApproverStatus
+        // is false) and those whose approval conversation it takes part in. Without a resource id, the session user.
+        private SqlExpression<CreditorInvoice> GetCreditorInvoiceSqlExpression(int? resourceId = null, bool withApproverStatus = true)
+        {
+            var userId = resourceId ?? UserSession.UserId;
+
+            var financeCompanyIds = Db.From<EmployeeCompany>()
+                .Where(x => x.EmployeeId == userId && x.AllowFinance)
+                .Select(x => x.CompanyId);
+
+            var conversationInvoiceIds = Db.From<ConversationDTO>()
+                .Join<ConversationsResource>((c, r) => c.Id == r.ConversationId)
+                .Where<ConversationDTO>(c => c.ReferenceType == ObjectReferenceConversationType)
+                .And<ConversationsResource>(r => r.ResourceId == userId)
+                .Select(c => c.ReferenceId);
+
+            if (!withApproverStatus)
+            {
+                return Db.From<CreditorInvoice>().Where(x => Sql.In(x.CompanyId, financeCompanyIds)
+                                                             || Sql.In(x.Id, conversationInvoiceIds));
+            }
+
+            var approverInvoiceIds = Db.From<CreditorInvoice>()
+                .Join<CreditorInvoiceApprover>((ci, a) => ci.CompanyId == a.CompanyId && ci.VoucherNumber == a.VoucherNumber)
+                .Where<CreditorInvoiceApprover>(a => a.ResourceId == userId && a.Deleted == false)
+                .Select(ci => ci.Id);
+
+            return Db.From<CreditorInvoice>().Where(x => Sql.In(x.CompanyId, financeCompanyIds)
+                                                         || Sql.In(x.Id, approverInvoiceIds)
+                                                         || Sql.In(x.Id, conversationInvoiceIds));
         }
 
         public async Task Post(CreditorInvoiceNotifyApproversRequest request)

@@ -196,4 +196,44 @@ public partial class CreditorInvoiceService : WorkBookService
             await _creditorInvoiceDetailSetCostingCodeHandler.SetCostingCodeId(detail);
         }
     }
+
+    // Moved here from CreditorInvoiceService.17.cs: it calls SetCostingCodeForUnbookedInvoiceDetail above.
+    /// <summary>
+    /// Used in navigation pages
+    /// </summary>
+    public async Task<List<CreditorInvoiceDetail>> Get(params VendorInvoiceDetailsRequest[] request)
+    {
+        // A null or empty request array returns an empty list without building or running a query.
+        if (request == null || request.Length == 0)
+        {
+            return [];
+        }
+
+        var sqlExpression = GetCreditorInvoiceSqlExpression();
+        sqlExpression.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber)
+                     .WBIn(x => x.Id, request.Select(x => x.Id));
+
+        var invPositions = await Db.WBSelectAsync<CreditorInvoice, CreditorInvoiceDetail>(sqlExpression);
+
+        foreach (var inv in invPositions)
+        {
+            // Each line is awaited in turn before its VAT defaults are applied, so the costing
+            // code is set on every returned line before the list goes back.
+            await SetCostingCodeForUnbookedInvoiceDetail(inv);
+
+            // A missing VAT amount becomes 0.00 so callers can add up lines without checking for
+            // null.
+            if (!inv.VATCurrencyAmount.HasValue)
+            {
+                inv.VATCurrencyAmount = 0.00m;
+            }
+
+            if (!inv.VATAmount.HasValue)
+            {
+                inv.VATAmount = 0.00m;
+            }
+        }
+
+        return invPositions;
+    }
 }
