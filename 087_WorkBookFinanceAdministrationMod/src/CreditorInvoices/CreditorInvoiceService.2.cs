@@ -107,10 +107,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             throw new WorkBookMessageException(message, messageId);
         }
 
-        public async Task<SqlExpression<CreditorInvoice>> Get(VendorInvoiceSqlExpressionRequest request)
-        {
-            return GetCreditorInvoiceSqlExpression(resourceId: request.ResourceId, withApproverStatus: false);
-        }
         private async Task<CreditorInvoiceDetail> CreditorInvoiceDetailCheckActivityId(CreditorInvoiceDetail creditorInvDtl,
             CreditorInvoice creditorInv, bool skipPriceFactor)
         {
@@ -310,89 +306,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber
             }, Request);
             return await Db.SingleAsync<CreditorInvoice>(x => x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId);
-        }
-
-        [RequiredRole("Employee")]
-        public async Task<CreditorInvoice> Get(CreditorVoucherByIdRequest request)
-        {
-            var isInProcessRequest = Request.IsInProcessRequest();
-
-            if (UserSession.IsAgent())
-            {
-                isInProcessRequest = true;
-            }
-
-            return (await _creditorInvoiceSharedLogic.GetCreditorInvoiceById(request.Id, isInProcessRequest)).ConvertTo<CreditorInvoice>();
-        }
-
-        [RequiredRole("Employee")]
-        public async Task<IReadOnlyCollection<CreditorInvoice>> Get(CreditorVoucherByIdRequest[] requests)
-        {
-            if (requests == null) throw new ArgumentNullException(nameof(requests));
-            if (requests.Length == 0) return new List<CreditorInvoice>();
-
-            var ids = requests.Select(x => x.Id).ToArray();
-                
-            return (await _creditorInvoiceSharedLogic.GetCreditorInvoicesByIds(ids)).Select(x => x.ConvertTo<CreditorInvoice>()).ToList();
-        }
-
-        [RequiredRole("2")]
-        public async Task<IReadOnlyCollection<CreditorInvoice>> Get(CreditorVoucherSearchRequest request)
-        {
-            var result = await _creditorInvoiceSearchLogic.Search(request.VoucherNumber, request.CompanyId, request.CreditorInvoiceNumber);
-            return result.GetValue(_messageProvider).Invoices.Select(x => x.ConvertTo<CreditorInvoice>()).ToList();
-        }
-
-        [RequiredRole("Employee")]
-        public async Task<int> Post(CreditorVoucherByIdSetApproverPriorityRequest request)
-        {
-            if (request == null) throw new ArgumentException($"{nameof(request)} was null", nameof(request));
-
-            var invoice = await Db.SingleByIdAsync<CreditorInvoice>(request.Id);
-
-            if (invoice != null)
-                return await Post(new CreditorVoucherSetApproverPriorityRequest
-                {
-                    CompanyId = invoice.CompanyId,
-                    VoucherNumber = invoice.VoucherNumber,
-                    ResourceId = request.ResourceId,
-                    Priority = request.Priority
-                });
-
-            throw new WorkBookMessageException(GetMessage(MessageEnum.VoucherNotFound), MessageEnum.VoucherNotFound);
-        }
-
-        [RequiredRole("Employee")]
-        public async Task<int> Post(CreditorVoucherSetApproverPriorityRequest request)
-        {
-            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(new VendorInvoiceAccessCheckRequest
-            {
-                CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber
-            }, Request);
-
-            if (request.Priority < 1) request.Priority = 1;
-            else if (request.Priority > 99) request.Priority = 99;
-
-            var approver = await Db.SingleAsync<CreditorInvoiceApprover>(x =>
-                x.CompanyId == request.CompanyId && x.VoucherNumber == request.VoucherNumber &&
-                x.ResourceId == request.ResourceId);
-
-            var qryApprover = Db.From<CreditorInvoiceApprover>();
-            qryApprover.Where(x => x.ResourceId == request.ResourceId && x.VoucherNumber == request.VoucherNumber &&
-                                   x.CompanyId == request.CompanyId);
-            await Db.ParameterizeUpdateAsync(new { Priority = request.Priority }, qryApprover, false);
-
-            if (approver.RoleId == ObjectReferenceConversationType)
-            {
-                var qryManualApprovers = Db.From<CreditorInvoiceManualApprovers>();
-                qryManualApprovers.Where(x => x.ResourceId == request.ResourceId && x.VoucherNumber == request.VoucherNumber && 
-                                              x.CompanyId == request.CompanyId);
-                await Db.ParameterizeUpdateAsync(new { Priority = request.Priority }, qryManualApprovers, false);
-            }
-
-            await ExecuteCreditorVoucherApprovalNotification(approver, emailNotificationTypeEnum.Update);
-            
-            return request.Priority;
         }
 
         [RequiredRole("Employee")]

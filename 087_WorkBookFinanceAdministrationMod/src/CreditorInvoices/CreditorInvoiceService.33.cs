@@ -4,6 +4,7 @@ using System.Linq;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
+using WorkBook.FinanceAdministration.Logic;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -37,6 +38,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         private const string ApplicationElementInbox = "Inbox";
 
         private readonly CreditorInvoiceSharedLogic _creditorInvoiceSharedLogic;
+        // Moved here with its constructor line from CreditorInvoiceService.cs; .17's search handler (moved from .2) uses it.
+        private readonly CreditorInvoiceSearchLogic _creditorInvoiceSearchLogic;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
         // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
@@ -50,6 +53,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 _userSessionProvider,
                 _messageProvider,
                 loggerFactory);
+
+            _creditorInvoiceSearchLogic = new CreditorInvoiceSearchLogic(_dbConnector, _userSessionProvider, GetLogger<CreditorInvoiceSearchLogic>());
         }
 
         // Declared in no piece of the class; its callers (.2, .3, .16, .17) read it as the base query of the invoices
@@ -347,5 +352,45 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
             return true;
         }
+
+        // Declared in no piece; the notification helpers below read the invoice's Id and VoucherStatusId (null when
+        // no invoice has that voucher number in that company).
+        private async Task<CreditorInvoice> GetSimpleCreditorInvoice(string voucherNumber, int companyId)
+        {
+            return await Db.SingleAsync(Db.From<CreditorInvoice>()
+                .Where(x => x.VoucherNumber == voucherNumber && x.CompanyId == companyId)
+                .Select(x => new { x.Id, x.VoucherStatusId }));
+        }
+
+        // Moved here from CreditorInvoiceService.cs (left out for its constructor).
+        /// <summary>
+        /// Pushes an approver insert or update to subscribers of the approval channel. Any other type
+        /// string is rejected before the invoice is read. The invoice fields use null-propagation, so a
+        /// missing invoice sends null ids rather than failing.
+        /// </summary>
+        private async Task ExecuteCreditorVoucherApprovalNotification(CreditorInvoiceApprover vendInvApprover, string type, bool reloadPriorities = false)
+        {
+            // Only "Insert" and "Update" pass. Deletions go through
+            // ExecuteCreditorVoucherApproverDestroyedNotification, which sets type to "Delete" itself.
+            if (type != "Insert" && type != "Update")
+            {
+                throw new WorkBookMessageException("Vendor Invoice Update notification failed, notification type is not valid.");
+            }
+
+            var vendorInvoice = await GetSimpleCreditorInvoice(vendInvApprover.VoucherNumber, vendInvApprover.CompanyId);
+
+            SendToChannel("VendorInvoiceApprovalNotification", new
+            {
+                id = vendInvApprover.Id,
+                resourceId = vendInvApprover.ResourceId,
+                voucherNo = vendInvApprover.VoucherNumber,
+                companyId = vendInvApprover.CompanyId,
+                type,
+                reloadPriorities,
+                vendorInvoiceId = vendorInvoice?.Id,
+                vendorInvoiceStatusId = vendorInvoice?.VoucherStatusId
+            });
+        }
+
     }
 }

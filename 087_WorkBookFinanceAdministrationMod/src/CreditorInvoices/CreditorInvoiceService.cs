@@ -61,7 +61,6 @@ public partial class CreditorInvoiceService : WorkBookService
     private readonly CostingCodeCostEntryValidator _costingCodeCostEntryValidator;
     private readonly CostingCodeQuerier _costingCodeQuerier;
     private readonly CreditorInvoiceReportingCurrencyLogic _creditorInvoiceReportingCurrencyLogic;
-    private readonly CreditorInvoiceSearchLogic _creditorInvoiceSearchLogic;
     private readonly CreditorInvoiceLogging _invoiceLogging;
     private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
     private readonly CreditorInvoicePurchaseOrderRemainingAmount _creditorInvoicePurchaseOrderRemainingAmount;
@@ -119,8 +118,6 @@ public partial class CreditorInvoiceService : WorkBookService
 
         _creditorInvoiceReportingCurrencyLogic = new CreditorInvoiceReportingCurrencyLogic(_dbConnector,
             GetLogger<CreditorInvoiceReportingCurrencyLogic>());
-
-        _creditorInvoiceSearchLogic = new CreditorInvoiceSearchLogic(_dbConnector, _userSessionProvider, GetLogger<CreditorInvoiceSearchLogic>());
 
         _pageroInboundInvoiceDataLogic = new PageroInboundInvoiceDataLogic(
             new PageroInboundInvoiceDataRepository(_dbConnector),
@@ -188,35 +185,6 @@ public partial class CreditorInvoiceService : WorkBookService
         var costingCodeDbContext = new CostingCodeDbContext(_dbConnector);
         _costingCodeLogic = new CostingCodeLogic(costingCodeDbContext, _configurationFromDb);
         _logger = GetLogger<CreditorInvoiceService>();
-    }
-
-    /// <summary>
-    /// Pushes an approver insert or update to subscribers of the approval channel. Any other type
-    /// string is rejected before the invoice is read. The invoice fields use null-propagation, so a
-    /// missing invoice sends null ids rather than failing.
-    /// </summary>
-    private async Task ExecuteCreditorVoucherApprovalNotification(CreditorInvoiceApprover vendInvApprover, string type, bool reloadPriorities = false)
-    {
-        // Only "Insert" and "Update" pass. Deletions go through
-        // ExecuteCreditorVoucherApproverDestroyedNotification, which sets type to "Delete" itself.
-        if (type != "Insert" && type != "Update")
-        {
-            throw new WorkBookMessageException("Vendor Invoice Update notification failed, notification type is not valid.");
-        }
-
-        var vendorInvoice = await GetSimpleCreditorInvoice(vendInvApprover.VoucherNumber, vendInvApprover.CompanyId);
-
-        SendToChannel("VendorInvoiceApprovalNotification", new
-        {
-            id = vendInvApprover.Id,
-            resourceId = vendInvApprover.ResourceId,
-            voucherNo = vendInvApprover.VoucherNumber,
-            companyId = vendInvApprover.CompanyId,
-            type,
-            reloadPriorities,
-            vendorInvoiceId = vendorInvoice?.Id,
-            vendorInvoiceStatusId = vendorInvoice?.VoucherStatusId
-        });
     }
 
     /// <summary>
