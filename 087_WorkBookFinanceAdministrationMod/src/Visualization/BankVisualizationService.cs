@@ -7,9 +7,9 @@ using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Messages.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Visualization;
 

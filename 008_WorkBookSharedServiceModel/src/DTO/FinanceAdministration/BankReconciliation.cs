@@ -228,6 +228,18 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration
         [Alias("SortNum")]
         public int? SortNumber { get; set; }
 
+        // Columns of the row that the procedure ABRGetImportDataReconciliationList returns (BankVisualizationService).
+        public int? ReconsiledId { get; set; }
+        public int? PostingID { get; set; }
+        public int? Toid { get; set; }
+        public bool? Reconsiled { get; set; }
+        public DateTime? OperationDate { get; set; }
+        public int? BankAccountId { get; set; }
+        public int? CreditorID { get; set; }
+        public int? ReceiptID { get; set; }
+        public string RawData { get; set; }
+        public string ClassificationKey { get; set; }
+
     }
 
     /// <summary>

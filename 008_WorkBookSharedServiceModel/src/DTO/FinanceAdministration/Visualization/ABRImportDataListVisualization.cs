@@ -44,5 +44,23 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization
         public int? EliminationId { get; set; }
        
         public int? EliminationNumber { get; set; }
+
+        public int? Reconsiledid { get; set; }
+        public int? PostingID { get; set; }
+        public int? Toid { get; set; }
+        public bool? Reconsiled { get; set; }
+        public DateTime? OperationDate { get; set; }
+        public int? BankAccountId { get; set; }
+        public int? CreditorID { get; set; }
+        public int? ReceiptID { get; set; }
+        /// <summary>
+        /// The raw payload of the imported line, as stored.
+        /// </summary>
+        public string DataJson { get; set; }
+        /// <summary>
+        /// Guid.Empty's text when the line has no classification.
+        /// </summary>
+        public string ClassificationKey { get; set; }
+        public string RawData { get; set; }
     }
 }

@@ -18,5 +18,9 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Visualizat
         /// Gets or sets the id of the company in which the bank has been made in
         /// </summary>
         public int CompanyId { get; set; }
+        /// <summary>
+        /// Gets or sets the refresh flag.
+        /// </summary>
+        public bool Refresh { get; set; }
     }
 }

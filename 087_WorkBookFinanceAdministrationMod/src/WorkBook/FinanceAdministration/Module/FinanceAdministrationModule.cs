@@ -72,7 +72,7 @@ public class FinanceAdministrationModule : IPlugin
         // appHost.RegisterService(typeof(Services.FixedAssets.FixedAssetsService)); // 086's fixed-asset logic and its request DTOs are not in the build
         // appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService)); // FinancePostingVisualization / JournalBookingVisualizationRequests: 008 holds neither
         appHost.RegisterService(typeof(Services.GeneralLedger.GeneralLedgerEntryImportService));
-        // appHost.RegisterService(typeof(Services.Visualization.BankVisualizationService)); // another version of 008's bank-import DTOs (ABRImportData...)
+        appHost.RegisterService(typeof(Services.Visualization.BankVisualizationService));
         // appHost.RegisterService(typeof(Services.Visualization.VoucherVisualizationService)); // another version of 008's creditor-invoice visualization DTOs
     }
 }
