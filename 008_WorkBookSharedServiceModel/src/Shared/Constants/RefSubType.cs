@@ -6,5 +6,6 @@ namespace WorkBook.Shared.Constants
 	/// </summary>
 	public enum RefSubType
 	{
+		Sales = 1
 	}
 }

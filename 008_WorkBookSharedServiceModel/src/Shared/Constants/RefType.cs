@@ -6,5 +6,7 @@ namespace WorkBook.Shared.Constants
 	/// </summary>
 	public enum RefType
 	{
+		FixedAsset = 1,
+		InvoiceLine = 2
 	}
 }

@@ -1,20 +1,18 @@
 using System.Data;
 using System.Linq.Expressions;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.BusinessModel.Extensions;
 using WorkBook.FinanceAdministration.DataAccess.Extensions;
 using WorkBook.FinanceAdministration.DataAccess.Models;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Account;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Contact;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 
 namespace WorkBook.FinanceAdministration.DataAccess.Repositories.FixedAssets;
+using FinanceJournalEntry = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.FinanceJournalEntry;
 
 public partial class FixedAssetRepository : IFixedAssetRepository
 {

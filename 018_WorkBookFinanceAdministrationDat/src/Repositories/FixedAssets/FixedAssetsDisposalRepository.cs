@@ -9,6 +9,7 @@ using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
+using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 
 namespace WorkBook.FinanceAdministration.DataAccess.Repositories.FixedAssets;
@@ -115,6 +116,53 @@ public class FixedAssetsDisposalRepository : IFixedAssetsDisposalRepository
     private sealed record InvoiceLineAssetValue(int InvoiceLineId, decimal TotalValue);
 
     /// <summary>
+    /// The company's sales invoice with this number (its job, project, journal and currency); null
+    /// when the company has none.
+    /// </summary>
+    public async Task<FixedAssetsDisposalSalesInvoice?> GetSalesInvoice(int companyId, string invoiceNumber)
+    {
+        var selectExpression = _dbConnector.Db.From<Invoice>()
+            .Join<Invoice, Job>((i, j) => i.JobId == j.Id)
+            .Where<Invoice, Job>((i, j) => i.Number == invoiceNumber && j.CompanyId == companyId)
+            .Select<Invoice, Job>((i, j) => new
+            {
+                InvoiceId = i.Id,
+                j.JobName,
+                JobId = i.JobId,
+                j.ProjectId,
+                i.JournalNumber,
+                i.CurrencyId
+            });
+
+        var invoices = await _dbConnector.Db.WBSelectAsync<Invoice, FixedAssetsDisposalSalesInvoice>(selectExpression);
+        return invoices.FirstOrDefault();
+    }
+
+    /// <summary>
+    /// Sums, per sales invoice line, the postings of the line already tied to a fixed asset.
+    /// </summary>
+    public async Task<Dictionary<int, decimal>> GetSumOfAssetTransactionsFromSalesInvoiceLines(List<int> lineIds,
+        bool withLock = false)
+    {
+        var expression = (withLock
+                ? _dbConnector.Db.WBFrom<FinancePosting>(WBSqlServerTableHint.UpdateLockAndHoldLock)
+                : _dbConnector.Db.From<FinancePosting>())
+            .Where(x => x.ReferenceType == (int)RefType.InvoiceLine &&
+                        x.FixedAssetId != null)
+            .WBIn(x => x.ReferenceId, lineIds)
+            .GroupBy(x => x.ReferenceId)
+            .Select(x => new
+            {
+                InvoiceLineId = x.ReferenceId,
+                TotalValue = Sql.Sum(x.Amount)
+            });
+
+        var result = await _dbConnector.Db.WBSelectAsync<FinancePosting, InvoiceLineAssetValue>(expression);
+        return result.ToDictionary(x => x.InvoiceLineId, x => x.TotalValue);
+    }
+
+
+    /// <summary>
     /// Maps each sales invoice line to the account of its sales posting, ignoring postings already
     /// tied to a fixed asset.
     /// </summary>
@@ -122,8 +170,8 @@ public class FixedAssetsDisposalRepository : IFixedAssetsDisposalRepository
     {
         var expression = _dbConnector.Db
             .From<FinancePosting>()
-            .Where(x => x.ReferenceType == RefType.InvoiceLine &&
-                        x.ReferenceSubType == RefSubType.Sales &&
+            .Where(x => x.ReferenceType == (int)RefType.InvoiceLine &&
+                        x.ReferenceSubType == (int)RefSubType.Sales &&
                         x.FixedAssetId == null)
             .WBIn(x => x.ReferenceId, lineIds)
             .Select(x => new

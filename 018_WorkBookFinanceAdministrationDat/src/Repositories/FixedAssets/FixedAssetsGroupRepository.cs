@@ -71,7 +71,7 @@ public class FixedAssetsGroupRepository : IFixedAssetsGroupRepository
     public async Task<bool> AccountsHasTransactionsForAssetsGroup(int assetGroupId, List<int> accountIds)
     {
         var expression = _dbConnector.Db.From<FixedAsset>()
-            .Join<FinancePosting>((asset, posting) => posting.ReferenceType == RefType.FixedAsset && 
+            .Join<FinancePosting>((asset, posting) => posting.ReferenceType == (int)RefType.FixedAsset && 
                                                       posting.FixedAssetId == asset.Id)
             .Where(asset => asset.AssetGroupId == assetGroupId)
             .And<FinancePosting>(posting => accountIds.Contains(posting.FinanceAccountId))

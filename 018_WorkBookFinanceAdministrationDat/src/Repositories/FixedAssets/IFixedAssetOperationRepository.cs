@@ -2,6 +2,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 
 namespace WorkBook.FinanceAdministration.DataAccess.Repositories.FixedAssets;
+using FinanceJournalEntry = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.FinanceJournalEntry;
 
 /// <summary>
 /// Storage contract for the operation log of fixed assets and the journal entries those operations

@@ -1,11 +1,11 @@
 using WorkBook.FinanceAdministration.DataAccess.Models;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets.Request;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 
 namespace WorkBook.FinanceAdministration.DataAccess.Repositories.FixedAssets;
+using FinanceJournalEntry = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.FinanceJournalEntry;
 
 public interface IFixedAssetRepository
 {
@@ -116,7 +116,7 @@ public interface IFixedAssetRepository
     /// </summary>
     /// <param name="assetIds">Asset Id's</param>
     /// <returns>Returns asset id's and lifespan tuple</returns>
-    Task<List<(int, int?)>> GetLifespan(List<int> assetIds);
+    Task<List<(int FixedAssetId, int? Lifespan)>> GetLifespan(List<int> assetIds);
     /// <summary>
     /// Year and month name the depreciation period; the filter narrows the candidate set and may be
     /// null.
