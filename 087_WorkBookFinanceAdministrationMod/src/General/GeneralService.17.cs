@@ -54,6 +54,12 @@ public partial class GeneralService : WorkBookService {
         return await ReleaseVoucherNumberInSequenceByIdOnJournal(journal, request.VoucherNumber);
     }
 
+    public async Task<bool> Post(FinanceJournalVoucherNumberUninterruptedUpdateByJournalIdRequest request)
+    {
+        var financeJournalEntry = await Db.SingleByIdAsync<FinanceJournal>(request.Id);
+        return await ReleaseVoucherNumberInSequenceByIdOnJournal(financeJournalEntry, request.VoucherNumber);
+    }
+
     private async Task<bool> ReleaseVoucherNumberInSequenceByIdOnJournal(FinanceJournal journal, List<string> VoucherNumbers)
     {
         if (VoucherNumbers.Count == 0)

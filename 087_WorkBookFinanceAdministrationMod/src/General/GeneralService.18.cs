@@ -203,12 +203,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             return new HttpResult(request);
         }
 
-        public async Task<bool> Post(FinanceJournalVoucherNumberUninterruptedUpdateByJournalIdRequest request)
-        {
-            var financeJournalEntry = await Db.SingleByIdAsync<FinanceJournal>(request.Id);
-            return await ReleaseVoucherNumberInSequenceByIdOnJournal(financeJournalEntry, request.VoucherNumber);
-        }
-
         public async Task<bool> Get(FinanceJournalBookRequest request)
         {
             var bookedQuery = OrmLiteReadExpressionsApi.From<FinanceJournal>(Db);
