@@ -37,6 +37,17 @@ using WorkBook.Shared.DataAccess.Core;
 namespace WorkBook.FinanceAdministration.Module.Services.General {
     public partial class GeneralService : WorkBookService {
         /// <summary>
+        /// Insert or update a FinancePeriodCheckList DTO
+        /// </summary>
+        /// <param name="request">FinancePeriodCheckList DTO</param>
+        /// <returns></returns>
+        public async Task<FinancePeriodCheckList> Post(FinancePeriodCheckList request) {
+            // The whole DTO is turned into a patch dictionary, so every field goes through the
+            // same validation and audit stamping as a PATCH.
+            return await Patch(new FinancePeriodCheckListPatchRequest { Patch = CreatePatchDictionary(request) });
+        }
+
+        /// <summary>
         /// Gets list of items that need attention in a finance period for a given company's finance year belonging to the session user
         /// </summary>
         /// <param name="request">A request containing financeperiodid of a finance period a patch for the corresponding FinancePeriodCheckList row.</param>

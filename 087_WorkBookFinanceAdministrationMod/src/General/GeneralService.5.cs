@@ -92,17 +92,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General {
         }
 
         /// <summary>
-        /// Insert or update a FinancePeriodCheckList DTO
-        /// </summary>
-        /// <param name="request">FinancePeriodCheckList DTO</param>
-        /// <returns></returns>
-        public async Task<FinancePeriodCheckList> Post(FinancePeriodCheckList request) {
-            // The whole DTO is turned into a patch dictionary, so every field goes through the
-            // same validation and audit stamping as a PATCH.
-            return await Patch(new FinancePeriodCheckListPatchRequest { Patch = CreatePatchDictionary(request) });
-        }
-
-        /// <summary>
         /// Update a FinancePeriodCheckList DTO entry
         ///
         /// This method implementes the PATCH method
