@@ -248,43 +248,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             public decimal HoursBookedValue { get; set; }
             public decimal CumulatedAmount { get; set; }
         }
-        /// <summary>
-        /// Dictionary key for a forecast line; both company ids are part of its identity, and null
-        /// differs from any id.
-        /// </summary>
-        public struct ProfitForecastDataKey
-        {
-            // Create a constructor for the struct
-            public ProfitForecastDataKey(int referenceType, int referenceId, int? masterCompanyId = null, int? vendorCompanyId = null)
-            {
-                ReferenceType = referenceType;
-                ReferenceId = referenceId;
-                MasterCompanyId = masterCompanyId;
-                VendorCompanyId = vendorCompanyId;
-            }
-
-            // Properties
-            public int ReferenceType { get; }
-            public int ReferenceId { get; }
-            public int? MasterCompanyId { get; }
-            public int? VendorCompanyId { get; }
-
-            // Implement Equals and GetHashCode for proper comparison in the dictionary
-            public override bool Equals(object obj)
-            {
-                if (obj is ProfitForecastDataKey other)
-                {
-                    return other.ReferenceType == ReferenceType && other.ReferenceId == ReferenceId && other.MasterCompanyId == MasterCompanyId && other.VendorCompanyId == VendorCompanyId;
-                }
-                return false;
-            }
-
-            public override int GetHashCode()
-            {
-                // Combines all four fields with the usual 17/31 multiply and add pattern,
-                // consistent with Equals; a null company id contributes 0.
-                return (((17 * 31 + ReferenceType.GetHashCode()) * 31 + ReferenceId.GetHashCode()) * 31 + MasterCompanyId.GetHashCode()) * 31 + VendorCompanyId.GetHashCode();
-            }
-        }
     }
 }

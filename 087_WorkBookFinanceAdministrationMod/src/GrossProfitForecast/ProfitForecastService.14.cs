@@ -12,6 +12,7 @@ using ServiceStack.OrmLite.SqlServer.Data;
 using WorkBook.RestEngine;
 // using WorkBook.Settings.Logic.Interfaces; (namespace held by no part)
 // using WorkBook.Shared.Constants.Application; (namespace held by no part)
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Access;
 using WorkBook.Shared.DataAccess.Extensions;
 // using WorkBook.Shared.ReportModel; (namespace held by no part)
@@ -25,6 +26,8 @@ using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 // using WorkBook.Shared.ServiceModel.DTO.Pipeline.RDPartner; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.RestEngine.Patching;
 // using WorkBook.Shared.ServiceModel.Requests.Admin; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
 // using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast; (namespace held by no part)
@@ -35,6 +38,45 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 {
     public partial class ProfitForecastService : WorkBookService
     {
+        /// <summary>
+        /// Dictionary key for a forecast line; both company ids are part of its identity, and null
+        /// differs from any id.
+        /// </summary>
+        public struct ProfitForecastDataKey
+        {
+            // Create a constructor for the struct
+            public ProfitForecastDataKey(int referenceType, int referenceId, int? masterCompanyId = null, int? vendorCompanyId = null)
+            {
+                ReferenceType = referenceType;
+                ReferenceId = referenceId;
+                MasterCompanyId = masterCompanyId;
+                VendorCompanyId = vendorCompanyId;
+            }
+
+            // Properties
+            public int ReferenceType { get; }
+            public int ReferenceId { get; }
+            public int? MasterCompanyId { get; }
+            public int? VendorCompanyId { get; }
+
+            // Implement Equals and GetHashCode for proper comparison in the dictionary
+            public override bool Equals(object obj)
+            {
+                if (obj is ProfitForecastDataKey other)
+                {
+                    return other.ReferenceType == ReferenceType && other.ReferenceId == ReferenceId && other.MasterCompanyId == MasterCompanyId && other.VendorCompanyId == VendorCompanyId;
+                }
+                return false;
+            }
+
+            public override int GetHashCode()
+            {
+                // Combines all four fields with the usual 17/31 multiply and add pattern,
+                // consistent with Equals; a null company id contributes 0.
+                return (((17 * 31 + ReferenceType.GetHashCode()) * 31 + ReferenceId.GetHashCode()) * 31 + MasterCompanyId.GetHashCode()) * 31 + VendorCompanyId.GetHashCode();
+            }
+        }
+
         #region ReportExport
 
 
@@ -42,9 +84,198 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 
         #region GetData
 
+        public async Task<ProfitForecastMethod> Get(ProfitForecastMethodRequest request)
+        {
+            return await Db.SingleByIdAsync<ProfitForecastMethod>(request.Id);
+        }
+
+        public async Task<List<ProfitForecastMethod>> Get(ProfitForecastMethodsRequest request)
+        {
+            return await Db.SelectAsync<ProfitForecastMethod>();
+        }
+        public async Task<ProfitForecastMethod> Patch(ProfitForecastMethodPatchRequest request)
+        {
+            checkUserAccountType((int)UserAccountType.Normal);
+
+            var patchObject =
+                    await
+                        this.PatchObject<ProfitForecastMethod>(_userSessionProvider, request.Patch);
+
+            if (string.IsNullOrEmpty(patchObject.Current.Name))
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.ProjectErrorNameEmpty));
+            }
+
+            if (patchObject.Current.Name.Length > 255)
+            {
+                throw new WorkBookMessageException
+                    (GetMessage(MessageEnum.ProjectErrorNameSize)
+                    .Replace("¤T1¤", patchObject.Current.Name)
+                    .Replace("¤T2¤", "255"), MessageEnum.ProjectErrorNameSize);
+            }
+
+            if (patchObject.Changed(x => x.PricequoteForecastMethod))
+            {
+                checkPriceQuoteForecastMethod(patchObject.Current.PricequoteForecastMethod);
+            }
+
+            if (patchObject.Changed(x => x.PriceQuoteForecastMethodTimeAndMaterial))
+            {
+                checkPriceQuoteForecastMethod(patchObject.Current.PriceQuoteForecastMethodTimeAndMaterial, true);
+            }
+
+            if (patchObject.Changed(x => x.PriceQuoteLimitations))
+            {
+                checkPriceQuoteLimitationMethod(patchObject.Current.PriceQuoteLimitations);
+            }
+
+            if (patchObject.Changed(x => x.PriceQuoteLimitationsTimeAndMaterial))
+            {
+                checkPriceQuoteLimitationMethod(patchObject.Current.PriceQuoteLimitationsTimeAndMaterial);
+            }
+
+            if (patchObject.Changed(x => x.PiplineForecastMethod))
+            {
+                checkPipelineForecastMethod(patchObject.Current.PiplineForecastMethod);
+            }
+
+            return await patchObject.Execute();
+        }
+
         #endregion
 
         #region BackEndLogic
+
+        /// <summary>
+        /// Checks if the user's Account Type level lets them access the request. Allows access if user has no Account level.
+        /// </summary>
+        /// <param name="minimumAccountType">The minium level the user needs to have</param>
+        private void checkUserAccountType(int minimumAccountType = (int)MyAdmAccountTypes.ProfitForecast)
+        {
+            // If user has access level higher value than needed (lower level isn't allowed)
+            if (UserSession.UserAccountType > minimumAccountType)
+                throw new WorkBookMessageException("User does not have access to this request");
+            // Else, someone wanting a higher access level is allowed
+        }
+
+        /// <summary>
+        /// Check if the profit forecast exists. If not, returns NotFound exception.
+        /// </summary>
+        /// <param name="profitForecast">the profit forecast</param>
+        /// <param name="profitForecastDataIds">the specific profit forecast data ids</param>
+        /// <param name="publishView">Only checks if the employee has publish viewer access, defaults to false and checks for PF responsibility</param>
+        private async Task checkForecastFinanceAccessAsync(ProfitForecast profitForecast, HashSet<int> profitForecastDataIds = null, bool publishView = false)
+        {
+            // A missing forecast is reported as not found before any access rule is evaluated.
+            if (profitForecast == null)
+            {
+                throw MessageException(MessageEnum.ProfitForecastNotFound);
+            }
+
+            SqlExpression<ProfitForecastDataResponsibleEmployee> q = Db.From<ProfitForecastDataResponsibleEmployee>()
+                .Join<ProfitForecastData>((x, y) => x.ProfitForecastDataId == y.Id && y.ProfitForecastId == profitForecast.Id)
+                .Where(x => x.EmployeeId == UserSession.UserId);
+            // publishView selects which flag counts, PublishViewAccess or ReviewAccess; the two
+            // are never combined in one check.
+            if (publishView)
+            {
+                q.Where(x => x.PublishViewAccess);
+            }
+            else
+            {
+                q.Where(x => x.ReviewAccess);
+            }
+
+            // A null or empty set checks responsibility for any data row of the forecast; a
+            // non-empty set narrows the check to those rows.
+            if (profitForecastDataIds != null && profitForecastDataIds.Any())
+            {
+                q.WBIn(x => x.ProfitForecastDataId, profitForecastDataIds);
+            }
+
+            // A user without a matching responsibility row falls back to the general finance
+            // access check for the forecast's companies.
+            if (!await Db.ExistsAsync<ProfitForecastDataResponsibleEmployee>(q))
+            {
+                //If the user isn't a finance responsible user, verify they are a regular finance user
+                await CheckAccessToFinance(GetCompanies(profitForecast.Companies), true); //Check that user has access
+            }
+        }
+
+        /// <summary>
+        /// Check if the resource role is correct for a job. Throws exception if role is wrong.
+        /// </summary>
+        /// <param name="roleId">the responsible role id</param>
+        private void checkJobResponsibleRole(int roleId)
+        {
+            var validIds = new HashSet<int>() { (int)ResponsibleRole.ProjectLeader, (int)ResponsibleRole.AccountManager, (int)ResponsibleRole.ProjectManager, (int)ResponsibleRole.AssistantProjectManager, (int)ResponsibleRole.CalculationResponsible, (int)ResponsibleRole.ProjectResponsible, (int)ResponsibleRole.DisplayResponsible, (int)ResponsibleRole.Supporter1 };
+
+            // The role must pass both the job whitelist and the ProjectRole enum check. A role
+            // that is valid in the enum but not meant for jobs, such as PreliminaryResponsible, is
+            // still rejected.
+            if (!validIds.Contains(roleId) || !EnumValueCheck(WBEnumsEnum.ProjectRole, roleId))
+            {
+                throw new WorkBookServerException("Invalid job role, check enum 1078 and validate property: RoleId");
+            }
+        }
+
+        /// <summary>
+        /// Check if the resource role is correct for a pipeline. Throws exception if role is wrong.
+        /// </summary>
+        /// <param name="roleId">the responsible role id</param>
+        private void checkPipelineResponsibleRole(int roleId)
+        {
+            var validIds = new HashSet<int>() { (int)ResponsibleRole.PreliminaryResponsible, (int)ResponsibleRole.CalculationResponsible, (int)ResponsibleRole.ProjectResponsible, (int)ResponsibleRole.DisplayResponsible };
+
+            // Pipelines accept a narrower set than jobs; only these four roles pass, and they must
+            // also exist in the ProjectRole enum.
+            if (!validIds.Contains(roleId) || !EnumValueCheck(WBEnumsEnum.ProjectRole, roleId))
+            {
+                throw MessageException(MessageEnum.ProfitForecastInvalidPFRole);
+            }
+        }
+
+        /// <summary>
+        /// Check if the method id is correct for a pipeline. Throws exception if method is wrong.
+        /// </summary>
+        /// <param name="methodId">the forecast method id</param>
+        private void checkPipelineForecastMethod(int methodId)
+        {
+            var validIds = new HashSet<int>() { (int)ProfitForecastMethodPipeline.Financial, (int)ProfitForecastMethodPipeline.ExpectedSaleResult };
+
+            if (!validIds.Contains(methodId) || !EnumValueCheck(WBEnumsEnum.ProfitForecastMethodPipeline, methodId))
+            {
+                throw MessageException(MessageEnum.ProfitForecastInvalidPipelineMethod);
+            }
+        }
+
+        /// <summary>
+        /// Check if the method id is correct for a price quote. Throws exception if method is wrong.
+        /// </summary>
+        /// <param name="methodId">the forecast method</param>
+        /// <param name="timeAndMaterial">whether the price quote is time and material</param>
+        private void checkPriceQuoteForecastMethod(ProfitForecastMethodPriceQuote methodId, bool timeAndMaterial = false)
+        {
+            // PriceAsQuote is accepted only for time and material price quotes; any other method
+            // just has to pass the enum check.
+            if (!EnumValueCheck(WBEnumsEnum.ProfitForecastMethodPipeline, (int)methodId) || (!timeAndMaterial && methodId == ProfitForecastMethodPriceQuote.PriceAsQuote))
+            {
+                throw MessageException(MessageEnum.ProfitForecastInvalidPQMethod);
+            }
+        }
+
+        /// <summary>
+        /// Check if the price quote limitation method id is correct for a price quote. Throws exception if method is wrong.
+        /// </summary>
+        /// <param name="methodId">the price quote limitation method</param>
+        private void checkPriceQuoteLimitationMethod(ProfitForecastPriceQuoteLimitation methodId)
+        {
+            if (!EnumValueCheck(WBEnumsEnum.ProfitForecastPriceQuoteLimitation, (int)methodId))
+            {
+                throw MessageException(MessageEnum.ProfitForecastInvalidPQLimitation);
+            }
+        }
+
 
         #region SkatLogic
 

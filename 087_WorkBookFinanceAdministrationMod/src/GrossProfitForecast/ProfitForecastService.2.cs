@@ -386,5 +386,16 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
         {
             return await profitForecastDataDetailPatchInternalAsync(request);
         }
+
+        /// <summary>
+        /// Updates the profitforecast from the given request.
+        /// </summary>
+        /// <param name="request">The request to update from</param>
+        public async Task<ProfitForecast> Post(ProfitForecastUpdateRequest request)
+        {
+            await ForceUpdateDirtyJobs();
+
+            return await ProfitForecastUpdateInternal(request);
+        }
     }
 }

@@ -11,7 +11,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Logistic;
+// using WorkBook.Shared.ServiceModel.DTO.Logistic; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
 
@@ -23,7 +23,7 @@ public partial class ProfitForecastService : WorkBookService
 {
     public async Task<bool> Delete(ProfitForecastMethodDeleteRequest request)
     {
-        checkUserAccountType((int)WorkBookUserAccountType.Admin);
+        checkUserAccountType((int)UserAccountType.Admin);
         
         var linkedProfitForecasts = await Db.ColumnAsync<string>(
             Db.From<ProfitForecast>()
@@ -56,7 +56,7 @@ public partial class ProfitForecastService : WorkBookService
             else
             {
                 var query = Db.From<EmployeeCompany>().Where(x => x.EmployeeId == UserSession.UserId && x.AllowFinance);
-                if (UserSession.UserAccountType != (int)WorkBookUserAccountType.SuperAdmin)
+                if (UserSession.UserAccountType != (int)UserAccountType.SuperAdmin)
                 {
                     query.Where(x => x.AllowSettingAccess);
                 }
@@ -79,14 +79,14 @@ public partial class ProfitForecastService : WorkBookService
     
     public async Task<List<ProfitForecastMethodFinanceAccount>> Get(ProfitForecastMethodFinanceAccountRequest request) 
     {
-        checkUserAccountType((int)WorkBookUserAccountType.Admin);
+        checkUserAccountType((int)UserAccountType.Admin);
         
         return await Db.SelectAsync(Db.From<ProfitForecastMethodFinanceAccount>()
             .Where(x => x.ProfitForecastMethodId == request.ProfitForecastMethodId));
     }
 
     public async Task<ProfitForecastMethodFinanceAccount> Put(ProfitForecastMethodFinanceAccount request) {
-        checkUserAccountType((int)WorkBookUserAccountType.Admin);
+        checkUserAccountType((int)UserAccountType.Admin);
         
         if (request.CompanyId <= 0)
         {
@@ -122,7 +122,7 @@ public partial class ProfitForecastService : WorkBookService
 
     public async Task<bool> Delete(ProfitForecastMethodFinanceAccountDeleteRequest request)
     {
-        checkUserAccountType((int)WorkBookUserAccountType.Admin);
+        checkUserAccountType((int)UserAccountType.Admin);
         
         if (request.Id <= 0)
         {
@@ -145,7 +145,7 @@ public partial class ProfitForecastService : WorkBookService
 
     public async Task<ProfitForecastMethodFinanceAccount> Patch(ProfitForecastMethodFinanceAccountPatchRequest request)
     {
-        checkUserAccountType((int)WorkBookUserAccountType.Admin);
+        checkUserAccountType((int)UserAccountType.Admin);
         
         var patchObject = await this.PatchObject<ProfitForecastMethodFinanceAccount>(_userSessionProvider, request.Patch);
         
@@ -161,7 +161,7 @@ public partial class ProfitForecastService : WorkBookService
             {
                 if (patchObject.Current.FromAccountId != null)
                 {
-                    if (!await Db.ExistsAsync<FinanceAccount>(x => x.CompanyId == patchObject.Current.CompanyId && x.Id == patchObject.Current.FromAccountId && x.AccountType == FinanceAccountType.OperatingAccount && x.Blocked == false))
+                    if (!await Db.ExistsAsync<FinanceAccount>(x => x.CompanyId == patchObject.Current.CompanyId && x.Id == patchObject.Current.FromAccountId && x.AccountType == (int)FinanceAccountType.OperatingAccount && x.Blocked == false))
                     {
                         throw new WorkBookServerException("From account is not an operating account, is blocked or doesn't belong to the same company.");
                     }
@@ -171,7 +171,7 @@ public partial class ProfitForecastService : WorkBookService
             {
                 if (patchObject.Current.ToAccountId !=  null)
                 {
-                    if (!await Db.ExistsAsync<FinanceAccount>(x => x.CompanyId == patchObject.Current.CompanyId && x.Id == patchObject.Current.ToAccountId && x.AccountType == FinanceAccountType.OperatingAccount && x.Blocked == false))
+                    if (!await Db.ExistsAsync<FinanceAccount>(x => x.CompanyId == patchObject.Current.CompanyId && x.Id == patchObject.Current.ToAccountId && x.AccountType == (int)FinanceAccountType.OperatingAccount && x.Blocked == false))
                     {
                         throw new WorkBookServerException("To account is not an operating account, is blocked or doesn't belong to the same company.");
                     }

@@ -13,9 +13,9 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using static WorkBook.Shared.DataAccess.Extensions.WBIds;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Core;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Core; (namespace held by no part)
 using WorkBook.FinanceAdministration.Logic;
-using WorkBook.Utility.Abstractions.Exceptions;
+// using WorkBook.Utility.Abstractions.Exceptions; (namespace held by no part)
 using System.Linq;
 
 namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
@@ -226,45 +226,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             return true;
         }
 
-        private static void PopulateVisualizationDataDetailsTotals(ProfitForecastDataDimensionVirtualization dimTotal, ProfitForecastDataDetailVisualization detail)
-        {
-            // A missing amount counts as zero. TotalAmount includes every reference type, so it
-            // can exceed the sum of the three split totals when other types occur.
-            dimTotal.TotalAmount += detail.Amount ?? 0;
-            if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.Jobs)
-            {
-                dimTotal.TotalAmountJobs += detail.Amount ?? 0;
-            }
-            else if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.Pipelines)
-            {
-                dimTotal.TotalAmountPipelines += detail.Amount ?? 0;
-            }
-            else if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.IntercompanyCommission)
-            {
-                dimTotal.TotalAmountInterCompany += detail.Amount ?? 0;
-            }
-        }
-
-        private static void PopulateVisualizationDataDetails(ProfitForecastDataDetailVisualization detail, ProfitForecastDataDetailVisualization item, bool addAmounts = false)
-        {
-            // With addAmounts false the matching field is overwritten, not accumulated. A
-            // reference type other than the three listed leaves item unchanged.
-            decimal amount = detail.Amount ?? 0;
-
-            if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.Jobs)
-            {
-                item.JobAmount = addAmounts ? item.JobAmount + amount : amount;
-            }
-            else if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.Pipelines)
-            {
-                item.PipeAmount = addAmounts ? item.PipeAmount + amount : amount;
-            }
-            else if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.IntercompanyCommission)
-            {
-                item.ICAmount = addAmounts ? item.ICAmount + amount : amount;
-            }
-        }
-
         public List<int> GetCompanies(string companies)
         {
             // An empty or whitespace list throws, so every caller that reaches the access check
@@ -289,46 +250,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             }
 
             return true;
-        }
-
-        private async Task<List<ProfitForecastDataDetailVisualization>> GetDetails(int ForecastId, int? ReferenceTypeId, int? ExcludeReferenceTypeId, List<int> myPFDIds, Dictionary<int, List<int>> dimensionFilter)
-        {
-            var detailQuery = this.Db.From<ProfitForecastDataDetail>()
-                    .Join<ProfitForecastDataDetail, ProfitForecastData>((x, y) => x.ProfitForecastDataId == y.Id);
-
-            if(ReferenceTypeId.HasValue)
-            {
-                detailQuery.Where<ProfitForecastData>(x => x.ReferenceTypeId == ReferenceTypeId);
-            }
-            if (ExcludeReferenceTypeId.HasValue)
-            {
-                detailQuery.Where<ProfitForecastData>(x => x.ReferenceTypeId != ExcludeReferenceTypeId);
-            }
-            // A null or empty id list applies no filter instead of matching nothing.
-            if (myPFDIds != null && myPFDIds.Count > 0)
-            {
-                detailQuery.WBIn<ProfitForecastDataDetail, List<int>>(x => x.ProfitForecastDataId, myPFDIds);
-            }
-
-            DimensionFilterQuery(detailQuery, dimensionFilter);
-
-            // The forecast filter is always applied, so details never come from another forecast
-            // whatever the other filters are.
-            detailQuery.Where<ProfitForecastData>(x => x.ProfitForecastId == ForecastId);
-
-            detailQuery.Select<ProfitForecastDataDetail, ProfitForecastData>(
-                (x, y) => new
-                {
-                    Id = x.Id,
-                    ProfitForecastDataId = x.ProfitForecastDataId,
-                    MonthDate = x.MonthDate,
-                    Amount = x.Amount,
-                    ManualEdited = x.ManualEdited,
-                    ReferenceType = y.ReferenceTypeId,
-                    FinanceBudgetId = y.FinansBudgetId.Value
-                });
-
-            return await this.Db.WBSelectAsync<ProfitForecastDataDetail, ProfitForecastDataDetailVisualization>(detailQuery);
         }
     }
 }

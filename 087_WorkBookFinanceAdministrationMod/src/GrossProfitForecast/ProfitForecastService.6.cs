@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.BusinessModel.Models.GrossProfitForecast;
+// using WorkBook.FinanceAdministration.BusinessModel.Models.GrossProfitForecast; (namespace held by no part)
 using WorkBook.FinanceAdministration.Logic.GrossProfitForecast;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
@@ -371,136 +371,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
         }
 
         /// <summary>
-        /// Checks if the user's Account Type level lets them access the request. Allows access if user has no Account level.
-        /// </summary>
-        /// <param name="minimumAccountType">The minium level the user needs to have</param>
-        private void checkUserAccountType(int minimumAccountType = (int)MyAdmAccountTypes.ProfitForecast)
-        {
-            // If user has access level higher value than needed (lower level isn't allowed)
-            if (UserSession.UserAccountType > minimumAccountType)
-                throw new WorkBookMessageException("User does not have access to this request");
-            // Else, someone wanting a higher access level is allowed
-        }
-
-        /// <summary>
-        /// Check if the profit forecast exists. If not, returns NotFound exception.
-        /// </summary>
-        /// <param name="profitForecast">the profit forecast</param>
-        /// <param name="profitForecastDataIds">the specific profit forecast data ids</param>
-        /// <param name="publishView">Only checks if the employee has publish viewer access, defaults to false and checks for PF responsibility</param>
-        private async Task checkForecastFinanceAccessAsync(ProfitForecast profitForecast, HashSet<int> profitForecastDataIds = null, bool publishView = false)
-        {
-            // A missing forecast is reported as not found before any access rule is evaluated.
-            if (profitForecast == null)
-            {
-                throw MessageException(MessageEnum.ProfitForecastNotFound);
-            }
-
-            SqlExpression<ProfitForecastDataResponsibleEmployee> q = Db.From<ProfitForecastDataResponsibleEmployee>()
-                .Join<ProfitForecastData>((x, y) => x.ProfitForecastDataId == y.Id && y.ProfitForecastId == profitForecast.Id)
-                .Where(x => x.EmployeeId == UserSession.UserId);
-            // publishView selects which flag counts, PublishViewAccess or ReviewAccess; the two
-            // are never combined in one check.
-            if (publishView)
-            {
-                q.Where(x => x.PublishViewAccess);
-            }
-            else
-            {
-                q.Where(x => x.ReviewAccess);
-            }
-
-            // A null or empty set checks responsibility for any data row of the forecast; a
-            // non-empty set narrows the check to those rows.
-            if (profitForecastDataIds != null && profitForecastDataIds.Any())
-            {
-                q.WBIn(x => x.ProfitForecastDataId, profitForecastDataIds);
-            }
-
-            // A user without a matching responsibility row falls back to the general finance
-            // access check for the forecast's companies.
-            if (!await Db.ExistsAsync<ProfitForecastDataResponsibleEmployee>(q))
-            {
-                //If the user isn't a finance responsible user, verify they are a regular finance user
-                await CheckAccessToFinance(GetCompanies(profitForecast.Companies), true); //Check that user has access
-            }
-        }
-
-        /// <summary>
-        /// Check if the resource role is correct for a job. Throws exception if role is wrong.
-        /// </summary>
-        /// <param name="roleId">the responsible role id</param>
-        private void checkJobResponsibleRole(int roleId)
-        {
-            var validIds = new HashSet<int>() { (int)ResponsibleRole.ProjectLeader, (int)ResponsibleRole.AccountManager, (int)ResponsibleRole.ProjectManager, (int)ResponsibleRole.AssistantProjectManager, (int)ResponsibleRole.CalculationResponsible, (int)ResponsibleRole.ProjectResponsible, (int)ResponsibleRole.DisplayResponsible, (int)ResponsibleRole.Supporter1 };
-
-            // The role must pass both the job whitelist and the ProjectRole enum check. A role
-            // that is valid in the enum but not meant for jobs, such as PreliminaryResponsible, is
-            // still rejected.
-            if (!validIds.Contains(roleId) || !EnumValueCheck(WBEnumsEnum.ProjectRole, roleId))
-            {
-                throw new WorkBookServerException("Invalid job role, check enum 1078 and validate property: RoleId");
-            }
-        }
-
-        /// <summary>
-        /// Check if the resource role is correct for a pipeline. Throws exception if role is wrong.
-        /// </summary>
-        /// <param name="roleId">the responsible role id</param>
-        private void checkPipelineResponsibleRole(int roleId)
-        {
-            var validIds = new HashSet<int>() { (int)ResponsibleRole.PreliminaryResponsible, (int)ResponsibleRole.CalculationResponsible, (int)ResponsibleRole.ProjectResponsible, (int)ResponsibleRole.DisplayResponsible };
-
-            // Pipelines accept a narrower set than jobs; only these four roles pass, and they must
-            // also exist in the ProjectRole enum.
-            if (!validIds.Contains(roleId) || !EnumValueCheck(WBEnumsEnum.ProjectRole, roleId))
-            {
-                throw MessageException(MessageEnum.ProfitForecastInvalidPFRole);
-            }
-        }
-
-        /// <summary>
-        /// Check if the method id is correct for a pipeline. Throws exception if method is wrong.
-        /// </summary>
-        /// <param name="methodId">the forecast method id</param>
-        private void checkPipelineForecastMethod(int methodId)
-        {
-            var validIds = new HashSet<int>() { (int)ProfitForecastMethodPipeline.Financial, (int)ProfitForecastMethodPipeline.ExpectedSaleResult };
-
-            if (!validIds.Contains(methodId) || !EnumValueCheck(WBEnumsEnum.ProfitForecastMethodPipeline, methodId))
-            {
-                throw MessageException(MessageEnum.ProfitForecastInvalidPipelineMethod);
-            }
-        }
-
-        /// <summary>
-        /// Check if the method id is correct for a price quote. Throws exception if method is wrong.
-        /// </summary>
-        /// <param name="methodId">the forecast method</param>
-        /// <param name="timeAndMaterial">whether the price quote is time and material</param>
-        private void checkPriceQuoteForecastMethod(ProfitForecastMethodPriceQuote methodId, bool timeAndMaterial = false)
-        {
-            // PriceAsQuote is accepted only for time and material price quotes; any other method
-            // just has to pass the enum check.
-            if (!EnumValueCheck(WBEnumsEnum.ProfitForecastMethodPipeline, (int)methodId) || (!timeAndMaterial && methodId == ProfitForecastMethodPriceQuote.PriceAsQuote))
-            {
-                throw MessageException(MessageEnum.ProfitForecastInvalidPQMethod);
-            }
-        }
-
-        /// <summary>
-        /// Check if the price quote limitation method id is correct for a price quote. Throws exception if method is wrong.
-        /// </summary>
-        /// <param name="methodId">the price quote limitation method</param>
-        private void checkPriceQuoteLimitationMethod(ProfitForecastPriceQuoteLimitation methodId)
-        {
-            if (!EnumValueCheck(WBEnumsEnum.ProfitForecastPriceQuoteLimitation, (int)methodId))
-            {
-                throw MessageException(MessageEnum.ProfitForecastInvalidPQLimitation);
-            }
-        }
-
-        /// <summary>
         /// Get jobs from a profit forecast
         /// </summary>
         /// <param name="profitForecast">the profit forecast</param>
@@ -698,6 +568,85 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             }
 
             return statuses;
+        }
+
+        private static void PopulateVisualizationDataDetailsTotals(ProfitForecastDataDimensionVirtualization dimTotal, ProfitForecastDataDetailVisualization detail)
+        {
+            // A missing amount counts as zero. TotalAmount includes every reference type, so it
+            // can exceed the sum of the three split totals when other types occur.
+            dimTotal.TotalAmount += detail.Amount ?? 0;
+            if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.Jobs)
+            {
+                dimTotal.TotalAmountJobs += detail.Amount ?? 0;
+            }
+            else if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.Pipelines)
+            {
+                dimTotal.TotalAmountPipelines += detail.Amount ?? 0;
+            }
+            else if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.IntercompanyCommission)
+            {
+                dimTotal.TotalAmountInterCompany += detail.Amount ?? 0;
+            }
+        }
+
+        private static void PopulateVisualizationDataDetails(ProfitForecastDataDetailVisualization detail, ProfitForecastDataDetailVisualization item, bool addAmounts = false)
+        {
+            // With addAmounts false the matching field is overwritten, not accumulated. A
+            // reference type other than the three listed leaves item unchanged.
+            decimal amount = detail.Amount ?? 0;
+
+            if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.Jobs)
+            {
+                item.JobAmount = addAmounts ? item.JobAmount + amount : amount;
+            }
+            else if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.Pipelines)
+            {
+                item.PipeAmount = addAmounts ? item.PipeAmount + amount : amount;
+            }
+            else if (detail.ReferenceType == ProfitForecastDetailReferenceTypeIdEnum.IntercompanyCommission)
+            {
+                item.ICAmount = addAmounts ? item.ICAmount + amount : amount;
+            }
+        }
+
+        private async Task<List<ProfitForecastDataDetailVisualization>> GetDetails(int ForecastId, int? ReferenceTypeId, int? ExcludeReferenceTypeId, List<int> myPFDIds, Dictionary<int, List<int>> dimensionFilter)
+        {
+            var detailQuery = this.Db.From<ProfitForecastDataDetail>()
+                    .Join<ProfitForecastDataDetail, ProfitForecastData>((x, y) => x.ProfitForecastDataId == y.Id);
+
+            if(ReferenceTypeId.HasValue)
+            {
+                detailQuery.Where<ProfitForecastData>(x => x.ReferenceTypeId == ReferenceTypeId);
+            }
+            if (ExcludeReferenceTypeId.HasValue)
+            {
+                detailQuery.Where<ProfitForecastData>(x => x.ReferenceTypeId != ExcludeReferenceTypeId);
+            }
+            // A null or empty id list applies no filter instead of matching nothing.
+            if (myPFDIds != null && myPFDIds.Count > 0)
+            {
+                detailQuery.WBIn<ProfitForecastDataDetail, List<int>>(x => x.ProfitForecastDataId, myPFDIds);
+            }
+
+            DimensionFilterQuery(detailQuery, dimensionFilter);
+
+            // The forecast filter is always applied, so details never come from another forecast
+            // whatever the other filters are.
+            detailQuery.Where<ProfitForecastData>(x => x.ProfitForecastId == ForecastId);
+
+            detailQuery.Select<ProfitForecastDataDetail, ProfitForecastData>(
+                (x, y) => new
+                {
+                    Id = x.Id,
+                    ProfitForecastDataId = x.ProfitForecastDataId,
+                    MonthDate = x.MonthDate,
+                    Amount = x.Amount,
+                    ManualEdited = x.ManualEdited,
+                    ReferenceType = y.ReferenceTypeId,
+                    FinanceBudgetId = y.FinansBudgetId.Value
+                });
+
+            return await this.Db.WBSelectAsync<ProfitForecastDataDetail, ProfitForecastDataDetailVisualization>(detailQuery);
         }
     }
 }

@@ -8,7 +8,7 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Extensions;
+// using WorkBook.Shared.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
@@ -17,16 +17,16 @@ using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Utility;
 using WorkBook.Utility.Abstractions;
-using static WorkBook.Shared.ServiceModel.DTO.Debtor.FinancialAdministrationObjectTypeDefinitions;
+// using static WorkBook.Shared.ServiceModel.DTO.Debtor.FinancialAdministrationObjectTypeDefinitions; (namespace held by no part)
 using System.Data;
 using Microsoft.Extensions.Logging;
-using WorkBook.FinanceAdministration.Logic.Invoice;
+// using WorkBook.FinanceAdministration.Logic.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Responses.Core;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast;
-using WorkBook.Shared.ServiceModel.Responses.WBCore.Price;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast.Agreement;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast.Budget;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.WBCore.Price; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast.Agreement; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast.Budget; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 {
@@ -121,7 +121,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 
         public async Task<ProfitForecast?> Patch(ProfitForecastPatchRequest request)
         {
-            base.checkUserAccountType(AccountType.Employee);
+            checkUserAccountType((int)UserAccountType.Employee);
             var po = await this.PatchObject<ProfitForecast>(_userSessionProvider, request.Patch);
 
             // Access is checked against the companies of the stored forecast, before the patch is
@@ -132,7 +132,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             // patch are rejected.
             po.CheckForAllowedChanges(x=> new {x.Title, x.Active,x.Publish });
 
-            var result = await po.Execute(useTransaction: true);
+            var result = await CreateTransactionAsync(async () => await po.Execute());
 
             SendToChannel("ProfitForecastUpdated", new
             {
@@ -229,17 +229,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             });
 
             return new GenericBoolResponse { Success = true, Value = true };
-        }
-
-        /// <summary>
-        /// Updates the profitforecast from the given request.
-        /// </summary>
-        /// <param name="request">The request to update from</param>
-        public async Task<ProfitForecast> Post(ProfitForecastUpdateRequest request)
-        {
-            await ForceUpdateDirtyJobs();
-
-            return await ProfitForecastUpdateInternal(request);
         }
 
         public static void SetMonthValuesForBillingPlan(

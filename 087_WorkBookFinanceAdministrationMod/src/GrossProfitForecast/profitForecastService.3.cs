@@ -167,16 +167,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 
         }
 
-        public async Task<ProfitForecastMethod> Get(ProfitForecastMethodRequest request)
-        {
-            return await Db.SingleByIdAsync<ProfitForecastMethod>(request.Id);
-        }
-
-        public async Task<List<ProfitForecastMethod>> Get(ProfitForecastMethodsRequest request)
-        {
-            return await Db.SelectAsync<ProfitForecastMethod>();
-        }
-
         public async Task<ProfitForecastMethod> Put(ProfitForecastMethod request)
         {
             checkUserAccountType((int)UserAccountConstants.Type.Normal);
@@ -239,55 +229,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             });
 
             return request;
-        }
-
-        public async Task<ProfitForecastMethod> Patch(ProfitForecastMethodPatchRequest request)
-        {
-            checkUserAccountType((int)UserAccountConstants.Type.Normal);
-
-            var patchObject =
-                    await
-                        PatchObject<ProfitForecastMethod>(_userSessionProvider, request.Patch);
-
-            if (string.IsNullOrEmpty(patchObject.Current.Name))
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.ProjectErrorNameEmpty));
-            }
-
-            if (patchObject.Current.Name.Length > 255)
-            {
-                throw new WorkBookMessageException
-                    (GetMessage(MessageEnum.ProjectErrorNameSize)
-                    .Replace("¤T1¤", patchObject.Current.Name)
-                    .Replace("¤T2¤", "255"), MessageEnum.ProjectErrorNameSize);
-            }
-
-            if (patchObject.Changed(x => x.PricequoteForecastMethod))
-            {
-                checkPriceQuoteForecastMethod(patchObject.Current.PricequoteForecastMethod);
-            }
-
-            if (patchObject.Changed(x => x.PriceQuoteForecastMethodTimeAndMaterial))
-            {
-                checkPriceQuoteForecastMethod(patchObject.Current.PriceQuoteForecastMethodTimeAndMaterial, true);
-            }
-
-            if (patchObject.Changed(x => x.PriceQuoteLimitations))
-            {
-                checkPriceQuoteLimitationMethod(patchObject.Current.PriceQuoteLimitations);
-            }
-
-            if (patchObject.Changed(x => x.PriceQuoteLimitationsTimeAndMaterial))
-            {
-                checkPriceQuoteLimitationMethod(patchObject.Current.PriceQuoteLimitationsTimeAndMaterial);
-            }
-
-            if (patchObject.Changed(x => x.PiplineForecastMethod))
-            {
-                checkPipelineForecastMethod(patchObject.Current.PiplineForecastMethod);
-            }
-
-            return await patchObject.Execute();
         }
     }
 }

@@ -18,5 +18,8 @@ namespace WorkBook.Shared.Constants
 		// The name 031's approver update service gives the item that waits for approval (as Approval.Pending), beside
 		// the time entries and purchase orders it selects with status 20.
 		public const int Pending = 20;
+		// A profit forecast that is not yet approved: 087 creates forecasts with status 10 (ProfitForecastService.37) and
+		// deletes only those (ProfitForecastService.cs, as ApprovalStatus.Draft).
+		public const int Draft = NotInProcess;
 	}
 }

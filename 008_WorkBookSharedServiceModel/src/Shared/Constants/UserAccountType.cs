@@ -74,6 +74,9 @@ namespace WorkBook.Shared.Constants
 		ProjectManager = AdvancedUser,
 		// A collaboration account (091's booking engine, CapacityUsedService.6: it may only add other resources to tasks
 		// they are already on): no file shows its id, a value of its own (110 is UserAccountTypeEnum.Coach).
-		Collaboration = 111
+		Collaboration = 111,
+		// 087's profit forecast method delete (ProfitForecastService.4, as WorkBookUserAccountType.SuperAdmin): the super
+		// administrator, as 008's AccountTypes.SuperAdmin.
+		SuperAdmin = Internal
 	}
 }
