@@ -694,7 +694,10 @@ namespace WorkBook.RestEngine
             // The name 070's job plan logic passes for its queued task briefings and resource copies; a value of its own.
             RestClientError,
             // The name 091's resource patch passes for the contact notification it queues; a value of its own.
-            None
+            None,
+            // The name 087's project posting passes for the background jobs it queues after a booking (their errors
+            // are reported by e-mail); a value of its own.
+            Email
         }
 
         /// <summary>

@@ -8839,6 +8839,16 @@ namespace WorkBook.Shared.Constants
         ConversationUnsubscribeNotCommenters = 50009104,
         ConversationUnsubscribeOnlyAuthor = 50009105,
         ConversationUnsubscribeCommentersOnlyByAuthor = 50009106,
+        // The refusals of 087's project posting run (ProjectPostingsSuggestionsService.2: an unknown posting kind or action,
+        // a job given with a kind that cannot be limited to one, a failed FinProjectPosting call or output parameter, an
+        // unexpected result); the tree shows no values for them, so values of their own in a range apart from the others.
+        WrongPostType = 50019301,
+        WrongActionType = 50019302,
+        WrongParameters = 50019303,
+        ProcedureFailed = 50019304,
+        ParameterNotReturned = 50019305,
+        UnexpectedReturn = 50019306,
+        AppRuntimeError = 50019307,
         // The messages of 087's VAT service (086's ExceptionDefinitions.Vat / .Generic, the E.Vat.X / E.Generic.X names it uses);
         // the tree shows no values for them, so values of their own in a range apart from the others.
         UnknownVatHeader84095 = 50009201,

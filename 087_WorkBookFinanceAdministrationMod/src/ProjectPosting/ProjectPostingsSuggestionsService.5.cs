@@ -121,5 +121,68 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
 
 
         }
+
+        [RequiredRole("2")]
+        /// <summary>
+        /// Suggestions related to project costing. Order has to be retained, as later suggestions
+        /// depends on earlier processing.
+        /// </summary>
+        public async Task<List<TimeEntriesEditDateVisualization>> Get(TimeEntriesEditDateVisualizationRequest request)
+        {
+            List<TimeEntriesEditDateVisualization> data;
+            var dataItems = new List<TimeEntriesEditDateVisualization>();
+
+            // Update all batches that have editdate less than request.editdate
+            var q = Db.From<TimeEntryBatch>();
+            q.Where<TimeEntryBatch>(x => x.JournalNumber == request.JournalNumber);
+            q.Where<TimeEntryBatch>(x => x.EditDate <= request.Date);
+            var batches = await Db.SelectAsync(q);
+
+            foreach (var batch in batches)
+            {
+                batch.EditDate = request.Date.Value;
+                await LegacyProjectsUpdateTimeEntryBatch(batch.Id, new { PostDate = request.Date.Value.ToShortDateString() }, "process vouchers");
+            }
+
+
+            // Loop all data
+            var q2 = Db.From<TimeEntry>();
+            q2.Join<TimeEntryBatch>((x, y) => x.BatchId == y.Id);
+            q2.Where<TimeEntryBatch>(x => x.JournalNumber == request.JournalNumber);
+
+            data = await Db.SelectAsync<TimeEntriesEditDateVisualization>(q2);
+
+            await stripJobAndCustomerNames<TimeEntriesEditDateVisualization>(data);
+
+            var timeSuggestionsXc = new TimeSuggestionsXc();
+            await timeSuggestionsXc.Init(Db);
+
+            foreach (var dataItem in data)
+            {
+                TimeSuggestionsEdit timeSuggestions = new TimeSuggestionsEdit();
+                await timeSuggestions.Init(Db, dataItem.TimeStampTypeId.Value, timeSuggestionsXc);
+
+                // timeStampTypeId_1
+                timeSuggestions.TimeStampIdSuggestions1(dataItem);
+                await timeSuggestions.TimeStampIdSuggestions2(Db, dataItem);
+                timeSuggestions.TimeStampIdSuggestions3(dataItem);
+                timeSuggestions.TimeStampIdSuggestions4(dataItem);
+                timeSuggestions.TimeStampIdSuggestions5(dataItem);
+
+                if (dataItem.TimeStampId.HasValue
+                    && dataItem.TimeSuggestions.Contains(Strings.ErrorNoAccountingModel)
+                )
+                {
+                    timeSuggestions.TimeStampIdSuggestions1(dataItem, true);
+                    await timeSuggestions.TimeStampIdSuggestions2(Db, dataItem);
+                    timeSuggestions.TimeStampIdSuggestions3(dataItem);
+                    timeSuggestions.TimeStampIdSuggestions4(dataItem);
+                    timeSuggestions.TimeStampIdSuggestions5(dataItem);
+                }
+                dataItem.Message = timeSuggestions.GetMessage();
+                dataItems.Add(dataItem);
+            }
+            return dataItems;
+        }
     }
 }

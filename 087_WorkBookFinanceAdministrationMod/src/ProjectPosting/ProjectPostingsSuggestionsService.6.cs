@@ -95,4 +95,33 @@ public partial class ProjectPostingsSuggestionsService : WorkBookService
 
         return results;
     }
+
+    [RequiredRole("2")]
+    public async Task<List<SalesInvoicesEditDateVisualization>> Get(SalesEditDateVisualizationRequest request)
+    {
+        await CheckAccessToFinance(request.CompanyId);
+
+        var q = Db.From<Invoice>();
+        q.Join<Job.Job>((i, j) => i.JobId == j.Id);
+        q.Where<Invoice>(x => x.Number != null);
+        q.Where<Invoice>(x => x.JournalNumber == request.JournalNumber);
+        q.Where<Invoice>(x => x.PostDate <= request.Date);
+        q.Where<Job.Job>(x => x.CompanyId == request.CompanyId);
+
+        var data = await Db.SelectAsync<SalesInvoicesEditDateVisualization>(q);
+
+        // Need to adjust the data for general invoices differently from invoices belonging to a job
+        var messageEliminatePartInvoicesGeneral = GetMessage(MessageEnum.EliminatePartInvoicesGeneral);
+        foreach (var fp in data)
+        {
+            if (fp.InvoiceTypeId == (int)InvoiceType.General && fp.EliminatePartInvoice)
+            {
+                fp.Message = messageEliminatePartInvoicesGeneral;
+            }
+        }
+
+        await stripJobAndCustomerNames<SalesInvoicesEditDateVisualization>(data);
+
+        return data;
+    }
 }

@@ -34,7 +34,7 @@ using VouchersAllVisualization = WorkBook.Shared.ServiceModel.DTO.FinanceAdminis
 namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
 {
 	[Authenticate] 
-	public class ProjectPostingsSuggestionsService : WorkBookService
+	public partial class ProjectPostingsSuggestionsService : WorkBookService
 	{
 		private readonly IProjectPostingsSuggestionsLogic _logic;
 
@@ -42,119 +42,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
 		{
 			var dbcontext = new DataAccess.DbContext.ProjectPosting.ProjectPostingsSuggestionsDbContext(_dbConnector);
 			this._logic = new ProjectPostingsSuggestionsLogic(dbcontext, _settingsAccessChecker);
-		}
-
-		/// <summary>
-		/// Blanks JobName and CustomerName on rows whose job or customer id is not returned by the
-		/// user's own job or customer query, so names the user may not see are never sent. Ids are
-		/// read first and checked in one query per kind, not one per row. A name pair is only
-		/// handled when its name property is given; the id property must then also be given, must
-		/// exist on T and must be int or int?, and the name property must be a string, otherwise it
-		/// throws before any row is touched.
-		/// </summary>
-		private async Task stripJobAndCustomerNames<T>(IEnumerable<T> list, string jobid = null, string jobname = null, string customerid = null, string customername = null)
-		{
-			Type type = typeof(T);
-
-			var jobIds = new List<int>();
-			var custIds = new List<int>();
-			
-			System.Reflection.PropertyInfo jobprop = null;
-			System.Reflection.PropertyInfo jobnameprop = null;
-			System.Reflection.PropertyInfo custprop = null;
-			System.Reflection.PropertyInfo customernameprop = null;
-
-			if (!string.IsNullOrEmpty(jobname))
-			{
-				if (string.IsNullOrEmpty(jobid)) { throw new ArgumentNullException(nameof(jobid)); }
-				jobprop = type.GetProperty(jobid);
-				if (jobprop == null) { throw new ArgumentOutOfRangeException(nameof(jobid)); }
-				Type jobidtype = Nullable.GetUnderlyingType(jobprop.PropertyType) ?? jobprop.PropertyType;
-				if (jobidtype != typeof(int)) { throw new InvalidCastException(nameof(jobid)); }
-
-				jobnameprop = type.GetProperty(jobname);
-				if (jobnameprop == null) { throw new ArgumentOutOfRangeException(nameof(jobname)); }
-				if (jobnameprop.PropertyType != typeof(string)) { throw new InvalidCastException(nameof(jobname)); }
-			}
-
-			if (!string.IsNullOrEmpty(customername))
-			{
-				if (string.IsNullOrEmpty(customerid)) { throw new ArgumentNullException(nameof(customerid)); }
-				custprop = type.GetProperty(customerid);
-				if (custprop == null) { throw new ArgumentOutOfRangeException(nameof(customerid)); }
-				Type custidtype = Nullable.GetUnderlyingType(custprop.PropertyType) ?? custprop.PropertyType;
-				if (custidtype != typeof(int)) { throw new InvalidCastException(nameof(customerid)); }
-
-				customernameprop = type.GetProperty(customername);
-				if (customernameprop == null) { throw new ArgumentOutOfRangeException(nameof(customername)); }
-				if (customernameprop.PropertyType != typeof(string)) { throw new InvalidCastException(nameof(customername)); }
-			}
-
-			// Empty list typed like the anonymous rows added below; Take(0) only lets the compiler
-			// infer that type, and the source sequence supplies no elements here.
-			var data = list.Take(0).Select(x => new { Item = x, JobId = (int?) null, CustomerId = (int?) null }).ToList();
-
-			// The list is enumerated only here, and the results are kept with their ids, so later
-			// steps do not enumerate it again and do not need reflection to read ids.
-			foreach (var item in list)
-			{
-				int? jobidvalue = null;
-				int? custidvalue = null;
-				
-				if (jobnameprop != null)
-				{
-					jobidvalue = (int?) jobprop.GetValue(item);
-					// Rows with a null id are not looked up and keep their name.
-					if (jobidvalue.HasValue) { jobIds.Add(jobidvalue.Value); }
-				}
-
-				if (customernameprop != null)
-				{
-					custidvalue = (int?) custprop.GetValue(item);
-					if (custidvalue.HasValue) { custIds.Add(custidvalue.Value); }
-				}
-
-				data.Add(new { Item = item, JobId = jobidvalue, CustomerId = custidvalue });
-			}
-
-
-			// The job expression comes from the job request handler, so it is expected to carry
-			// that handler's visibility filter; only jobs this user may see come back. Every row
-			// id is sent to WBIn, so duplicates may be sent as well.
-			var jobexp = await base.ResolveAsync(new JobSqlExpressionRequest(), "GET", null);
-			jobexp.WBIn(x => x.Id, jobIds);
-			jobexp.Select(x => x.Id);
-			var jobsids = await Db.WBSelectAsync<Job, int>(jobexp);
-			
-			// ToDictionary is used only as a set here. It throws on a repeated key, so the query
-			// must return each job id only once.
-			var myJobsDict = jobsids.ToDictionary(x => x);
-
-
-			// Same check for customers. This query always runs, even when no customer property was
-			// given.
-			var customerexp = await base.ResolveAsync(new CustomerSqlExpressionRequest(), "GET", null);
-			customerexp.WBIn(x => x.Id, custIds);
-			customerexp.Select(x => x.Id);
-			var customersids = await Db.WBSelectAsync<Customer, int>(customerexp);
-
-			var customerDict = customersids.ToDictionary(x => x);
-
-
-			for (int i = 0; i < data.Count; i++)
-			{
-				if (jobnameprop != null && data[i].JobId.HasValue)
-				{
-					// Only the name is cleared; the id remains, so the row still links to the job.
-					if (!myJobsDict.ContainsKey(data[i].JobId.Value)) { jobnameprop.SetValue(data[i].Item, null); }
-				}
-
-				if (customernameprop != null && data[i].CustomerId.HasValue)
-				{
-					if (!customerDict.ContainsKey(data[i].CustomerId.Value)) { customernameprop.SetValue(data[i].Item, null); }
-				}
-			}
-			
 		}
 
 
@@ -362,5 +249,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
 
 			return await Db.SelectAsync<VouchersEditDateVisualization>(ujep);
 		}
+
+        [RequiredRole("2")]
+        public async Task<bool> Get(IntercompanyTransactionsIsBookingFirstRequest request)
+        {
+            return await _logic.GetIntercompanyTransactionsIsBookingFirst(request.CompanyId, request.EndDate);
+        }
 	}
 }

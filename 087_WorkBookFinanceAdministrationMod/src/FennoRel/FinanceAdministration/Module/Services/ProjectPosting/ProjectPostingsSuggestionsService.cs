@@ -1,22 +1,24 @@
-using FennoRel.FinanceAdministration.Logic.ProjectPosting;
+using WorkBook.FinanceAdministration.Logic.ProjectPosting;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using FennoRel.RestEngine;
+using WorkBook.RestEngine;
 using ServiceStack;
-using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.ProjectPosting;
-using FennoRel.Shared.ServiceModel.Requests.FinanceAdministration.ProjectPosting;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ProjectPosting;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ProjectPosting;
 using System;
 using ServiceStack.OrmLite;
-using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.TimeEntry;
-using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
-using FennoRel.Shared.Enums;
-using FennoRel.Shared.Constants;
-using FennoRel.Shared.ServiceModel.DTO.Job.Invoices;
+// using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.TimeEntry; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
+// using FennoRel.Shared.Enums; (namespace held by no part)
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using System.Linq;
-using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
-using Job = FennoRel.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using Job = WorkBook.Shared.ServiceModel.DTO.Job;
 
-namespace FennoRel.FinanceAdministration.Module.Services.ProjectPosting
+using FennoRelService = WorkBook.RestEngine.WorkBookService;
+
+namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
 {
     public partial class ProjectPostingsSuggestionsService : FennoRelService
     {
@@ -28,74 +30,11 @@ namespace FennoRel.FinanceAdministration.Module.Services.ProjectPosting
             await CheckAccessToFinance(request.CompanyId);
 
             var q = Db.From<CreditorInvoice>();
-            q.Join<FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartner>((x, y) => x.VendorId == y.Id);
+            q.Join<WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartner>((x, y) => x.VendorId == y.Id);
             q.Where<CreditorInvoice>(x => x.CompanyId == request.CompanyId && x.VoucherStatusId == request.VoucherStatusId
                                 && x.JournalNumber == request.JournalNumber && x.CrossCompany == true && x.PostDate <= request.Date);
 
             return await Db.SelectAsync<VouchersEditDateVisualization>(q);
-        }
-
-        [RequiredRole("2")]
-        /// <summary>
-        /// Suggestions related to project costing. Order has to be retained, as later suggestions
-        /// depends on earlier processing.
-        /// </summary>
-        public async Task<List<TimeEntriesEditDateVisualization>> Get(TimeEntriesEditDateVisualizationRequest request)
-        {
-            List<TimeEntriesEditDateVisualization> data;
-            var dataItems = new List<TimeEntriesEditDateVisualization>();
-
-            // Update all batches that have editdate less than request.editdate
-            var q = Db.From<TimeEntryBatch>();
-            q.Where<TimeEntryBatch>(x => x.JournalNumber == request.JournalNumber);
-            q.Where<TimeEntryBatch>(x => x.EditDate <= request.Date);
-            var batches = await Db.SelectAsync(q);
-
-            foreach (var batch in batches)
-            {
-                batch.EditDate = request.Date.Value;
-                await LegacyProjectsUpdateTimeEntryBatch(batch.Id, new { PostDate = request.Date.Value.ToShortDateString() }, "process vouchers");
-            }
-
-
-            // Loop all data
-            var q2 = Db.From<TimeEntry>();
-            q2.Join<TimeEntryBatch>((x, y) => x.BatchId == y.Id);
-            q2.Where<TimeEntryBatch>(x => x.JournalNumber == request.JournalNumber);
-
-            data = await Db.SelectAsync<TimeEntriesEditDateVisualization>(q2);
-
-            await stripJobAndCustomerNames<TimeEntriesEditDateVisualization>(data);
-
-            var timeSuggestionsXc = new TimeSuggestionsXc();
-            await timeSuggestionsXc.Init(Db);
-
-            foreach (var dataItem in data)
-            {
-                TimeSuggestionsEdit timeSuggestions = new TimeSuggestionsEdit();
-                await timeSuggestions.Init(Db, dataItem.TimeStampTypeId.Value, timeSuggestionsXc);
-
-                // timeStampTypeId_1
-                timeSuggestions.TimeStampIdSuggestions1(dataItem);
-                await timeSuggestions.TimeStampIdSuggestions2(Db, dataItem);
-                timeSuggestions.TimeStampIdSuggestions3(dataItem);
-                timeSuggestions.TimeStampIdSuggestions4(dataItem);
-                timeSuggestions.TimeStampIdSuggestions5(dataItem);
-
-                if (dataItem.TimeStampId.HasValue
-                    && dataItem.TimeSuggestions.Contains(Strings.ErrorNoAccountingModel)
-                )
-                {
-                    timeSuggestions.TimeStampIdSuggestions1(dataItem, true);
-                    await timeSuggestions.TimeStampIdSuggestions2(Db, dataItem);
-                    timeSuggestions.TimeStampIdSuggestions3(dataItem);
-                    timeSuggestions.TimeStampIdSuggestions4(dataItem);
-                    timeSuggestions.TimeStampIdSuggestions5(dataItem);
-                }
-                dataItem.Message = timeSuggestions.GetMessage();
-                dataItems.Add(dataItem);
-            }
-            return dataItems;
         }
 
         [RequiredRole("2")]
@@ -110,35 +49,6 @@ namespace FennoRel.FinanceAdministration.Module.Services.ProjectPosting
             List<MaterialEditDateVisualization> data = await Db.SelectAsync<MaterialEditDateVisualization>(q);
 
             await stripJobAndCustomerNames<MaterialEditDateVisualization>(data);
-
-            return data;
-        }
-
-        [RequiredRole("2")]
-        public async Task<List<SalesInvoicesEditDateVisualization>> Get(SalesEditDateVisualizationRequest request)
-        {
-            await CheckAccessToFinance(request.CompanyId);
-
-            var q = Db.From<Invoice>();
-            q.Join<Job.Job>((i, j) => i.JobId == j.Id);
-            q.Where<Invoice>(x => x.Number != null);
-            q.Where<Invoice>(x => x.JournalNumber == request.JournalNumber);
-            q.Where<Invoice>(x => x.PostDate <= request.Date);
-            q.Where<Job.Job>(x => x.CompanyId == request.CompanyId);
-
-            var data = await Db.SelectAsync<SalesInvoicesEditDateVisualization>(q);
-
-            // Need to adjust the data for general invoices differently from invoices belonging to a job
-            var messageEliminatePartInvoicesGeneral = GetMessage(MessageEnum.EliminatePartInvoicesGeneral);
-            foreach (var fp in data)
-            {
-                if (fp.InvoiceTypeId == (int)InvoiceType.General && fp.EliminatePartInvoice)
-                {
-                    fp.Message = messageEliminatePartInvoicesGeneral;
-                }
-            }
-
-            await stripJobAndCustomerNames<SalesInvoicesEditDateVisualization>(data);
 
             return data;
         }
@@ -422,12 +332,6 @@ namespace FennoRel.FinanceAdministration.Module.Services.ProjectPosting
                 throw new Exception(GetMessage(MessageEnum.NoSuggestions));
             }
             return (int)jobClosure;
-        }
-
-        [RequiredRole("2")]
-        public async Task<bool> Get(IntercompanyTransactionsIsBookingFirstRequest request)
-        {
-            return await _logic.GetIntercompanyTransactionsIsBookingFirst(request.CompanyId, request.EndDate);
         }
 
         [RequiredRole("2")]
