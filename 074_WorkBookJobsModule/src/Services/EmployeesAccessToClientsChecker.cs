@@ -39,7 +39,8 @@ namespace WorkBook.Jobs.Module.Services
         private static async Task<IDictionary<int, int>> CreateJobToResourceIdMap(IDbConnection db, IEnumerable<int> jobIds = null)
         {
             var q = db.From<Job>();
-            q.Select(x => new { x.Id, x.ResourceId });
+            q.Join<CustomerProject>((j, cp) => j.ProjectId == cp.Id);
+            q.Select<Job, CustomerProject>((j, cp) => new { j.Id, cp.ResourceId });
             if (jobIds != null)
             {
                 q.WBIn(x => x.Id, jobIds);

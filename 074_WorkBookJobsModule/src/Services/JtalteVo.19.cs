@@ -86,6 +86,42 @@ namespace WorkBook.Jobs.Module.Services
     [Authenticate]
     public partial class JtalteVo : WorkBookService
     {
+        public async Task<List<JobTeam>> Put(JobTeamAddTeamRequest request)
+        {
+            // The team id is stored on the job first, before the members are added.
+            await Patch(new JobPatchRequest
+            {
+                Patch = CreatePatchDictionary(
+                    new JobViewVisualization { Id = request.JobId, TeamId = request.TeamId }, true)
+            });
+
+            var responses = await Db.SelectAsync(
+                Db
+                    .From<SystemTeamData>()
+                    .Where(x => x.TeamId == request.TeamId)
+                    .Select(x => x.ResourceId));
+
+            // Every current member of the team is added to the job with job access enabled.
+            var jobTeamAddRequests =
+                responses.Select(x => new JobTeamAddRequest { ResourceId = x.ResourceId, JobId = request.JobId, JobAccess = true });
+
+            await RunInProcessAsync(async () =>
+            {
+                // FilterInvalid drops members who fail the existence, activity or access checks
+                // instead of failing the whole request, and IgnoreUserAccess lets the resolver see
+                // resources hidden from the caller.
+                await ResolveAsync<List<JobTeam>>(new JobTeamAddInternalRequest
+                {
+                    Requests = jobTeamAddRequests.ToArray(),
+                    FilterInvalid = true,
+                    IgnoreUserAccess = true
+                }, "PUT");
+            });
+
+            // Returns the job's full team, which also includes members that were already on the job.
+            return await Db.SelectAsync<JobTeam>(x => x.JobId == request.JobId);
+        }
+
         /// <summary>
         /// Applies a partial update to one job. Side effects run in a fixed order around
         /// po.Execute, and any job logs collected along the way are saved only after the patch has

@@ -353,29 +353,6 @@ namespace WorkBook.Jobs.Module.Services
             return jobData;
         }
 
-        public async Task<JobTeam> Put(JobTeamAddRequest request)
-        {
-            // The single add goes through the batch path, so it gets the same duplicate and access
-            // checks. It returns null when the member was filtered out or already existed.
-            return (await Put(new JobTeamAddRequest[] {request})).FirstOrDefault();
-        }
-
-        public async Task<List<JobTeam>> Put(JobTeamAddRequest[] requests)
-        {
-            return await batchAddUserToJobTeamInternal(requests);
-        }
-
-        public async Task<List<JobTeam>> Put(JobTeamAddInternalRequest request)
-        {
-            if (!Request.IsInProcessRequest())
-                throw new WorkBookServerException("This request can only be called internally.");
-
-            return await batchAddUserToJobTeamInternal(request.Requests,
-                                                       request.IgnoreUserAccess ?? false,
-                                                       request.FilterInvalid ?? false,
-                                                       guardForDeadlocks: request.GuardForDeadlocks ?? false);
-        }
-
         public async Task<Task> Put(JobPlanCopyJobTeamAddRequest[] requests)
         {
             if (requests == null || requests.Length == 0)
@@ -453,96 +430,6 @@ namespace WorkBook.Jobs.Module.Services
             return Task.CompletedTask;
         }
 
-        public async Task Put(JobTeamAddChunkParallelRequest request)
-        {
-            try
-            {
-                await PutInternal(request);
-            }
-            catch (SqlException ex) when(ex.Number == 2627)
-            {
-                //Retry the insert after removing entries that already has been inserted.
-                if (!request.RetryOnDuplicateKeyInsert)
-                    throw;
-                request.RetryOnDuplicateKeyInsert = false;
-                await Put(request);
-            }
-        }
-
-        private async Task PutInternal(JobTeamAddChunkParallelRequest request)
-        {
-            ValidateRequest(request);
-            var (employees, contacts) = await GetJobTeamsToAdd(request);
-
-            // The check is on employees, which holds every row to insert and not only employees.
-            // Contacts are a subset of it. Inserting the rows and updating the contacts share one
-            // transaction, so a duplicate-key failure rolls both back.
-            if (employees.Count > 0)
-            {
-                await CreateTransactionAsync(async () =>
-                {
-                    await BulkInsertJobTeams(employees);
-                    await UpdateContacts(contacts);
-                });
-            }
-
-            // Progress is reported with the full request count, even when rows were skipped as
-            // duplicates or filtered out.
-            SendToUser(UserSession.UserId, "JobTeamAddProgressNotification", request.Requests.Length);
-        }
-
-        private async Task<(List<JobTeam>, List<JobTeam>)> GetJobTeamsToAdd(JobTeamAddChunkParallelRequest request)
-        {
-            var newRequests = RemoveDuplicates(request.Requests);
-            var remainingRequests = await RemoveExistingEntries(newRequests);
-            var insertObjects = remainingRequests.Select(x => new JobTeam
-            {
-                ResourceId = x.ResourceId,
-                JobId = x.JobId,
-                JobAccess = x.JobAccess,
-                PortalAccessType = x.PortalAccessType
-            }).ToList();
-
-            // This returns early so that the job and access queries never run on an empty set.
-            if (insertObjects.Count == 0)
-                return (new List<JobTeam>(), new List<JobTeam>());
-
-            // The steps run in this order: job existence, job access, resource state, client
-            // access, cross-company access. Each access step either throws or, when filterInvalid
-            // is set, drops the rows that fail it.
-            await CheckIfJobsExist(insertObjects);
-            insertObjects =
-                await CheckAccessToJobs(request.IgnoreUserAccess, request.GuardForDeadlocks, request.FilterInvalid, insertObjects);
-
-            insertObjects =
-                await CheckIfResourcesExistAndAreActive(request.IgnoreUserAccess, request.FilterInvalid, insertObjects);
-
-            var resourcesMap = await CreateResourceMap(request.IgnoreUserAccess, insertObjects);
-
-            insertObjects =
-                await CheckEmployeesAccessToClients(request.FilterInvalid, insertObjects, resourcesMap);
-
-            insertObjects =
-                await CheckCrossCompanyAccess(request.FilterInvalid, insertObjects, resourcesMap);
-            // Every remaining resource must be in resourcesMap, or the indexer throws.
-            var contacts = insertObjects.Where(x => resourcesMap[x.ResourceId].type == ResourceType.Contact).ToList();
-
-            return (insertObjects, contacts);
-        }
-
-        private async Task BulkInsertJobTeams(List<JobTeam> insertObjects)
-        {
-            await Db.BulkInsertAsync(insertObjects);
-        }
-
-        private static void ValidateRequest(JobTeamAddChunkParallelRequest request)
-        {
-            if (request?.Requests == null || request.Requests.Length == 0)
-            {
-                throw new WorkBookServerException("Requests are null or empty.");
-            }
-        }
-
         private async Task<IEnumerable<JobTeamAddRequest>> RemoveExistingEntries(JobTeamAddRequest[] requests)
         {
             var ids = requests.Select(r => new { r.JobId, r.ResourceId });
@@ -563,30 +450,6 @@ namespace WorkBook.Jobs.Module.Services
             // still be added to other jobs.
             return requests.Where(r =>
                 existingEntries.Any(er => er.ResourceId == r.ResourceId && r.JobId == er.JobId) != true);
-        }
-
-        private async Task<List<JobTeam>> CheckAccessToJobs(bool ignoreUserAccess, bool guardForDeadlocks, bool filterInvalid, List<JobTeam> insertObjects)
-        {
-            if (ignoreUserAccess)
-                return insertObjects;
-
-            var teamJobIds = new HashSet<int>(insertObjects.Select(x => x.JobId));
-            var expr = (await PrepareJobQuery(false, guardForDeadlocks, teamJobIds))
-                .Select(x => x.Id);
-            var jobAccessIds = (await Db.WBSelectAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job, int>(expr)).ToWBHashSet();
-
-            // This compares counts of distinct job ids. Any job that is missing, deleted or not
-            // accessible makes the counts differ.
-            if (jobAccessIds.Count != teamJobIds.Count)
-            {
-                if (!filterInvalid)
-                    throw new WorkBookMessageException(GetMessage(MessageEnum.NotAllowedToManageTeamForJob),
-                        MessageEnum.NotAllowedToManageTeamForJob);
-
-                insertObjects = insertObjects.Where(x => jobAccessIds.Contains(x.JobId)).ToList();
-            }
-
-            return insertObjects;
         }
 
         private async Task<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Job.Job>> PrepareJobQuery(bool ignoreUserAccess, bool guardForDeadlocks, IEnumerable<int> jobIds)

@@ -4,21 +4,22 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using ServiceStack.Messaging;
 using ServiceStack.OrmLite;
-using WorkBook.Jobs.BusinessModel.Contracts;
+// using WorkBook.Jobs.BusinessModel.Contracts; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Background;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Employees;
-using WorkBook.Shared.ServiceModel.DTO.Finance;
+// using WorkBook.Shared.ServiceModel.DTO.Employees; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Finance; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Profiles;
+// using WorkBook.Shared.ServiceModel.DTO.Profiles; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
@@ -192,7 +193,7 @@ public partial class JtalteVo : WorkBookService
             // ToDictionary throws on duplicate ids, so the resolver must return each resource once
             // even if the request repeats an id. Resources it does not return, for example those
             // hidden by user access, are left out of the map.
-            return resolvedResourceRequest.ToDictionary(x => x.Id, x => (x.Type, x.Role));
+            return resolvedResourceRequest.ToDictionary(x => x.Id, x => ((ResourceType)x.TypeId, (UserAccountType?)x.UserAccountType));
         }
     }
 
@@ -218,42 +219,6 @@ public partial class JtalteVo : WorkBookService
         }
     }
     
-    public async Task<List<JobTeam>> Put(JobTeamAddTeamRequest request)
-    {
-        // The team id is stored on the job first, before the members are added.
-        await Patch(new JobPatchRequest
-        {
-            Patch = CreatePatchDictionary(
-                new JobViewVisualization { Id = request.JobId, TeamId = request.TeamId }, true)
-        });
-
-        var responses = await Db.SelectAsync(
-            Db
-                .From<SystemTeamData>()
-                .Where(x => x.TeamId == request.TeamId)
-                .Select(x => x.ResourceId));
-
-        // Every current member of the team is added to the job with job access enabled.
-        var jobTeamAddRequests =
-            responses.Select(x => new JobTeamAddRequest { ResourceId = x.ResourceId, JobId = request.JobId, JobAccess = true });
-
-        await RunInProcessAsync(async () =>
-        {
-            // FilterInvalid drops members who fail the existence, activity or access checks
-            // instead of failing the whole request, and IgnoreUserAccess lets the resolver see
-            // resources hidden from the caller.
-            await ResolveAsync<List<JobTeam>>(new JobTeamAddInternalRequest
-            {
-                Requests = jobTeamAddRequests.ToArray(),
-                FilterInvalid = true,
-                IgnoreUserAccess = true
-            }, "PUT");
-        });
-
-        // Returns the job's full team, which also includes members that were already on the job.
-        return await Db.SelectAsync<JobTeam>(x => x.JobId == request.JobId);
-    }
-
     public async Task<bool> Post(JobTeamCleanupRequest request)
     {
         // Fails before any change when the caller cannot access the job.
@@ -417,5 +382,169 @@ public partial class JtalteVo : WorkBookService
         var q = Db.From<Job>().Where(job => job.Id == jobid && job.ContactId == resid);
 
         return await ServiceStackHacks.ExistsAsync(Db, q);
+    }
+
+    public async Task<JobTeam> Put(JobTeamAddRequest request)
+    {
+        // The single add goes through the batch path, so it gets the same duplicate and access
+        // checks. It returns null when the member was filtered out or already existed.
+        return (await Put(new JobTeamAddRequest[] {request})).FirstOrDefault();
+    }
+
+    public async Task<List<JobTeam>> Put(JobTeamAddRequest[] requests)
+    {
+        return await batchAddUserToJobTeamInternal(requests);
+    }
+
+    public async Task<List<JobTeam>> Put(JobTeamAddInternalRequest request)
+    {
+        if (!Request.IsInProcessRequest())
+            throw new WorkBookServerException("This request can only be called internally.");
+
+        return await batchAddUserToJobTeamInternal(request.Requests,
+                                                   request.IgnoreUserAccess ?? false,
+                                                   request.FilterInvalid ?? false,
+                                                   guardForDeadlocks: request.GuardForDeadlocks ?? false);
+    }
+
+    public async Task Put(JobTeamAddChunkParallelRequest request)
+    {
+        try
+        {
+            await PutInternal(request);
+        }
+        catch (SqlException ex) when(ex.Number == 2627)
+        {
+            //Retry the insert after removing entries that already has been inserted.
+            if (!request.RetryOnDuplicateKeyInsert)
+                throw;
+            request.RetryOnDuplicateKeyInsert = false;
+            await Put(request);
+        }
+    }
+
+    private async Task PutInternal(JobTeamAddChunkParallelRequest request)
+    {
+        ValidateRequest(request);
+        var (employees, contacts) = await GetJobTeamsToAdd(request);
+
+        // The check is on employees, which holds every row to insert and not only employees.
+        // Contacts are a subset of it. Inserting the rows and updating the contacts share one
+        // transaction, so a duplicate-key failure rolls both back.
+        if (employees.Count > 0)
+        {
+            await CreateTransactionAsync(async () =>
+            {
+                await BulkInsertJobTeams(employees);
+                await UpdateContacts(contacts);
+            });
+        }
+
+        // Progress is reported with the full request count, even when rows were skipped as
+        // duplicates or filtered out.
+        SendToUser(UserSession.UserId, "JobTeamAddProgressNotification", request.Requests.Length);
+    }
+
+    private async Task<(List<JobTeam>, List<JobTeam>)> GetJobTeamsToAdd(JobTeamAddChunkParallelRequest request)
+    {
+        var newRequests = RemoveDuplicates(request.Requests);
+        var remainingRequests = await RemoveExistingEntries(newRequests);
+        var insertObjects = remainingRequests.Select(x => new JobTeam
+        {
+            ResourceId = x.ResourceId,
+            JobId = x.JobId,
+            JobAccess = x.JobAccess,
+            PortalAccessType = x.PortalAccessType
+        }).ToList();
+
+        // This returns early so that the job and access queries never run on an empty set.
+        if (insertObjects.Count == 0)
+            return (new List<JobTeam>(), new List<JobTeam>());
+
+        // The steps run in this order: job existence, job access, resource state, client
+        // access, cross-company access. Each access step either throws or, when filterInvalid
+        // is set, drops the rows that fail it.
+        await CheckIfJobsExist(insertObjects);
+        insertObjects =
+            await CheckAccessToJobs(request.IgnoreUserAccess, request.GuardForDeadlocks, request.FilterInvalid, insertObjects);
+
+        insertObjects =
+            await CheckIfResourcesExistAndAreActive(request.IgnoreUserAccess, request.FilterInvalid, insertObjects);
+
+        var resourcesMap = await CreateResourceMap(request.IgnoreUserAccess, insertObjects);
+
+        insertObjects =
+            await CheckEmployeesAccessToClients(request.FilterInvalid, insertObjects, resourcesMap);
+
+        insertObjects =
+            await CheckCrossCompanyAccess(request.FilterInvalid, insertObjects, resourcesMap);
+        // Every remaining resource must be in resourcesMap, or the indexer throws.
+        var contacts = insertObjects.Where(x => resourcesMap[x.ResourceId].Type == ResourceType.Contact).ToList();
+
+        return (insertObjects, contacts);
+    }
+
+    private async Task BulkInsertJobTeams(List<JobTeam> insertObjects)
+    {
+        await Db.BulkInsertAsync(insertObjects);
+    }
+
+    private static void ValidateRequest(JobTeamAddChunkParallelRequest request)
+    {
+        if (request?.Requests == null || request.Requests.Length == 0)
+        {
+            throw new WorkBookServerException("Requests are null or empty.");
+        }
+    }
+
+    /// <summary>
+    /// Written (the left-out .3's copy asks this REST service over HTTP, through JobTeamGetRequest, RequestHelper and a
+    /// service client that no part declares): the requests whose (resource, job) pair already has a JobTeam row are
+    /// dropped; the rows are read with one query, as batchAddUserToJobTeamInternal reads them back.
+    /// </summary>
+    private async Task<IEnumerable<JobTeamAddRequest>> RemoveExistingEntries(JobTeamAddRequest[] requests)
+    {
+        var query = Db.From<JobTeam>()
+            .WBMultiIn(x => x.ResourceId, x => x.JobId, requests.Select(x => new WBMultiIds { Id1 = x.ResourceId, Id2 = x.JobId }));
+        var existingEntries = await Db.WBSelectAsync(query);
+
+        return requests.Where(r => !existingEntries.Any(er => er.ResourceId == r.ResourceId && er.JobId == r.JobId));
+    }
+
+    private async Task<List<JobTeam>> CheckAccessToJobs(bool ignoreUserAccess, bool guardForDeadlocks, bool filterInvalid, List<JobTeam> insertObjects)
+    {
+        if (ignoreUserAccess)
+            return insertObjects;
+
+        var teamJobIds = new HashSet<int>(insertObjects.Select(x => x.JobId));
+        var expr = (await PrepareJobQuery(false, guardForDeadlocks, teamJobIds))
+            .Select(x => x.Id);
+        var jobAccessIds = (await Db.WBSelectAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job, int>(expr)).ToWBHashSet();
+
+        // This compares counts of distinct job ids. Any job that is missing, deleted or not
+        // accessible makes the counts differ.
+        if (jobAccessIds.Count != teamJobIds.Count)
+        {
+            if (!filterInvalid)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.NotAllowedToManageTeamForJob),
+                    MessageEnum.NotAllowedToManageTeamForJob);
+
+            insertObjects = insertObjects.Where(x => jobAccessIds.Contains(x.JobId)).ToList();
+        }
+
+        return insertObjects;
+    }
+
+    /// <summary>
+    /// Written (the left-out .3's copy is another version's access model: session level codes, a JobReference table and
+    /// join aliases, which stand nowhere in the tree): the given jobs among those the user can see (IJtaltevoLogic.GetJobs,
+    /// this part's job access), or among all jobs when user access is ignored. guardForDeadlocks only chose the join
+    /// aliases there; here it has nothing to choose.
+    /// </summary>
+    private async Task<SqlExpression<Job>> PrepareJobQuery(bool ignoreUserAccess, bool guardForDeadlocks, IEnumerable<int> jobIds)
+    {
+        var query = ignoreUserAccess ? Db.From<Job>() : await _jtalteVoLogic.GetJobs();
+        query.WBIn(x => x.Id, jobIds);
+        return query;
     }
 }

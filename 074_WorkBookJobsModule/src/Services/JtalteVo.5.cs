@@ -294,7 +294,7 @@ namespace WorkBook.Jobs.Module.Services
         /// </summary>
         public async Task<WorkBook.Shared.ServiceModel.DTO.Job.JobTeam> Patch(JobTeamPatchRequest request)
         {
-            var patchObject = await this.PatchObject<WorkBook.Shared.ServiceModel.DTO.Job.JobTeam>(_userSessionProvider, request.Patch);
+            var patchObject = await this.PatchObject<WorkBook.Shared.ServiceModel.DTO.Job.JobTeam>(request.Patch);
             await Get(new JobAccessCheckRequest { Id = patchObject.Current.JobId });
             return await patchObject.Execute(true);
         }
@@ -310,6 +310,45 @@ namespace WorkBook.Jobs.Module.Services
                 await sp.ExecuteNonQueryAsync();
                 return true;
             }
+        }
+
+        /// <summary>
+        /// The resources of a job team as JobTeamListVisualization rows (the callers select them from the returned Resource
+        /// query). Written: the left-out .6's copy is another version's T-SQL (a Resource table with resid/ResType columns)
+        /// over helpers no part declares. With a job, or with OnlyBooked, the rows are the team's (the JobTeamList view:
+        /// type text and role), for the given job (the callers check its access) or else for any job the user can see
+        /// (IJtaltevoLogic.GetJobs). Without either, the resources the user may see (013's resource access query, as the
+        /// resources service reads it) with no team data. OnlyActive keeps active resources; ResourceType matches the
+        /// resource's type id.
+        /// </summary>
+        private async Task<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Resources.Resource>> getJobTeamList(int? jobId, bool? onlyActive, bool? onlyBooked, int? resType)
+        {
+            var jobs = await _jtalteVoLogic.GetJobs();
+            SqlExpression<WorkBook.Shared.ServiceModel.DTO.Resources.Resource> query;
+            if (jobId != null || onlyBooked == true)
+            {
+                query = Db.From<WorkBook.Shared.ServiceModel.DTO.Resources.Resource>();
+                query.Join<WorkBook.Shared.ServiceModel.DTO.Resources.Resource, JobTeamList>((r, jt) => jt.Id == r.Id);
+                if (jobId != null)
+                    query.Where<JobTeamList>(jt => jt.JobId == jobId.Value);
+                else
+                    query.Where<JobTeamList>(jt => Sql.In(jt.JobId, jobs.Select(x => x.Id)));
+                query.Select<WorkBook.Shared.ServiceModel.DTO.Resources.Resource, JobTeamList>((r, jt) => new
+                {
+                    jt.JobId, ResourceId = r.Id, r.TypeId, jt.TypeDescription, r.Name, r.Initials, jt.RoleId, r.Active
+                });
+            }
+            else
+            {
+                query = await WorkBook.Shared.DataAccess.Shared.DbAccess.GetResourceSqlExpression(_dbConnector, UserSession.IsAgent(), jobs, UserSession.UserId);
+                query.Select(r => new { ResourceId = r.Id, r.TypeId, r.Name, r.Initials, r.Active });
+            }
+
+            if (onlyActive == true)
+                query.Where(r => r.Active);
+            if (resType != null)
+                query.Where(r => (int)r.TypeId == resType.Value);
+            return query;
         }
 
         /// <summary>
