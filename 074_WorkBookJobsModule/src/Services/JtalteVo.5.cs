@@ -16,6 +16,17 @@ using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Jobs.Logic;
+using Microsoft.Extensions.Logging;
+using WorkBook.RestEngine.Patching;
+using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
+using WorkBook.Shared.ServiceModel.Interfaces;
+using WorkBook.Shared.ServiceModel.Requests.Job.Invoices;
+using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
+using JobTask = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using Task = System.Threading.Tasks.Task;
+using ObjectEnum = WorkBook.Shared.Constants.JobLogJobObjectEnum;
+using UpdateTypeEnum = WorkBook.Shared.Constants.JobLogUpdateTypeEnum;
+using ServiceStack.OrmLite.Dapper;
 
 namespace WorkBook.Jobs.Module.Services
 {
@@ -378,6 +389,522 @@ namespace WorkBook.Jobs.Module.Services
             // SingleAsync yields null when the resource is not matched by the filters.
             var list = await Db.SingleAsync<WorkBook.Shared.ServiceModel.DTO.Job.JobTeamListVisualization>(q);
             return list;
+        }
+
+        public async Task<JobTeam?> Get(JobTeamSpecificRawRequest request)
+        {
+            await Get(new JobAccessCheckRequest { Id = request.JobId });
+
+            return await Db.SingleAsync<JobTeam>(x => x.JobId      == request.JobId &&
+                                                      x.ResourceId == request.ResourceId);
+        }
+
+        #region Jobs
+
+        public async Task<CustomerVisualization> Get(JobCustomerRequest request)
+        {
+            //Sql is only used her, to get Teleno and webaddress from job
+            var result =
+                await Db.SingleAsync<CustomerVisualization>(
+                                                            @"SELECT R1.RessId as Id, R2.CurrencyID as CurrencyId, R2.LCID as LanguageId, R1.RessNavn as CustomerName, R1.Tel1 as TeleFone, R1.Webadr as WebAddress,
+                                                                 R3.RessNavn as ContactName, R3.Tel1 as ContactPhone, R3.TelMobil as ContactMobile, R3.Email
+                                                                 FROM Job as J
+                                                                 INNER JOIN RessProjekter as RP ON RP.ProjektID = J.ProjektID
+                                                                 INNER JOIN Ress as R1 on RP.RessID = R1.RessID
+                                                                 INNER JOIN Cust as R2 on RP.RessID = R2.CustId
+                                                                 LEFT JOIN Ress as R3 ON R1.RessAnsvar = R3.RessID
+                                                                 WHERE J.JobID = @id",
+                                                            new { id = request.Id });
+
+            if (result != null && !result.WebAddress.IsNullOrEmpty())
+            {
+                result.WebAddress = result.WebAddress.StartsWith("http")
+                                        ? result.WebAddress
+                                        : $"http://{result.WebAddress}";
+            }
+
+            return result;
+        }
+
+        public async Task<List<int>> Get(JobProjectManagerRequest request)
+        {
+            return await _jtalteVoLogic.GetJobProjectManagerIds(request.CompanyId);
+        }
+
+        private async Task<SqlExpression<Job>> TaskAwaitingClosureFilters()
+        {
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
+            q.Join<JobPlan, JobTask>((jp, t) => t.PlanId == jp.Id && jp.Active == true);
+            // The MIN over Done cast to int is 1 only when every TaskRes row of the task is done. A
+            // task with any undone resource row is dropped by the TaskRessDone=1 join condition.
+            q.CustomJoin("INNER JOIN (SELECT task.TaskId, MIN(CAST(TaskRes.Done AS INT)) TaskRessDone " +
+                         "FROM task INNER JOIN TaskRes ON TaskRes.TaskId = Task.TaskId " +
+                         $"GROUP BY task.taskid) TaskRessStatus ON {q.Column<JobTask>(x => x.Id, true)}=TaskRessStatus.TaskId AND TaskRessStatus.TaskRessDone=1");
+            q.Where<JobTask>(x => x.TaskStatus == 1); // Task must be send in
+            // Ordering on the numeric status assumes that every open state is below Completed.
+            q.Where<Job>(x => x.StatusId < (int)JobStatusEnum.Completed); // Job must be In-Progress or Close Pending
+            return q;
+        }
+
+        public async Task<List<int>> Get(TaskAwaitingClosureProjectManagerRequest request)
+        {
+            var q = await TaskAwaitingClosureFilters();
+            // Different jobs can share a manager, so distinct removes duplicate ids.
+            q.SelectDistinct(j => j.ResponsibleId);
+            return await Db.SelectAsync<int>(q);
+        }
+
+        public async Task<List<int>> Get(TaskAwaitingClosureCustomerRequest request)
+        {
+            var q = await TaskAwaitingClosureFilters();
+            q.SelectDistinct<Job, CustomerProject>((j, cp) => cp.ResourceId);
+            return await Db.SelectAsync<int>(q);
+        }
+
+        public async Task<List<JobPlanResourceCapacity>> Get(JobResourceCapacityRequest request)
+        {
+            // The stored procedure takes six positional arguments. The only difference between the two
+            // branches is whether the resource is passed or null.
+            if (request.ResourceId != null)
+            {
+                // DataAccessMethod: GetPlanResourceCapacityData:[int,int,int?,DateTime?,DateTime?,int?]
+                return await Db.SqlListAsync<JobPlanResourceCapacity>(@"exec GetPlanResourceCapacityData @UID, @PlanId, @ResourceId, @StartDate, @EndDate, @BookingLevel",
+                                                                      new
+                                                                      {
+                                                                          UID         = UserSession.UserId,
+                                                                          PlanId      = request.Id,
+                                                                          ResourceId  = request.ResourceId,
+                                                                          StartDate   = request.StartDate,
+                                                                          EndDate     = request.EndDate,
+                                                                          BookingLevel = request.BookingLevel
+                                                                      });
+            }
+            else
+            {
+                return await Db.SqlListAsync<JobPlanResourceCapacity>(@"exec GetPlanResourceCapacityData @UID, @PlanId, null, @StartDate, @EndDate, @BookingLevel",
+                                                                      new
+                                                                      {
+                                                                          UID         = UserSession.UserId,
+                                                                          PlanId      = request.Id,
+                                                                          StartDate   = request.StartDate,
+                                                                          EndDate     = request.EndDate,
+                                                                          BookingLevel = request.BookingLevel
+                                                                      });
+            }
+        }
+
+        #endregion
+
+        #region crud services
+
+        #region Plan
+
+        public async Task<JobPlan?> Get(PlanRequest request)
+        {
+            // Skipping the access check is allowed only for in-process calls. An external request that
+            // sets the flag is rejected before any read.
+            if (request.SkipAccessCheck == true && !Request.IsInProcessRequest())
+            {
+                throw new Exception("Access denied");
+            }
+
+            // When no plan is found, null is returned without an access check, because there is no job
+            // id to check against.
+            var plan = await Db.SingleAsync<JobPlan>(x => x.Id == request.Id);
+
+            // we need int jobID, so we get back 1 level
+            if (plan != null && request.SkipAccessCheck != true)
+            {
+                await Get(new JobAccessCheckRequest { Id = plan.JobId });
+            }
+
+            return plan;
+        }
+
+        public async Task<List<JobPlan>> Get(PlanRequest[] requests)
+        {
+            var results = new List<JobPlan>();
+
+            // An empty request list returns at once, before an empty IN clause is built.
+            if (requests.Length == 0)
+            {
+                return results;
+            }
+
+            SqlExpression<JobPlan> query = Db.From<JobPlan>();
+            query.WBIn(x => x.Id, requests.Select(y => y.Id));
+            var plans = await Db.SelectAsync(query);
+
+            // The access check is skipped only if every request asks for that and the call is in
+            // process. One request without the flag forces checks for all jobs.
+            var skipAccessCheck = requests.All(y => y.SkipAccessCheck == true) && Request.IsInProcessRequest();
+            if (!skipAccessCheck)
+            {
+                // Access is checked once per distinct job, not once per plan. A plan on a job the user
+                // cannot access makes the access request fail for the whole batch.
+                foreach (var jobId in plans.Select(plan => plan.JobId).Distinct())
+                {
+                    await Get(new JobAccessCheckRequest { Id = jobId });
+                }
+            }
+
+            return plans;
+        }
+
+        public async Task<bool> Post(JobPlanCopyRequest request)
+        {
+            var invoice = await ResolveAsync<Invoice>(new InvoiceRequest { Id = request.InvoiceId }, "Get");
+
+            if (invoice is null)
+            {
+                throw MessageException(MessageEnum.IdNotFoundMessage);
+            }
+
+            // An invoice linked to a retainer project delivery price is rejected before any plan is
+            // copied.
+            if (invoice.RetainerProjectDeliveryJobPriceId != null)
+            {
+                throw MessageException(MessageEnum.JI26953, invoice.Id.ToString());
+            }
+
+            var supplyDate = await _invoiceLogic.GetSupplyDate(invoice);
+
+            // The copy is done entirely by the JobInvCopyPlan procedure. The supply date is worked out
+            // first, from the invoice.
+            using (var sp = Db.SqlProc("JobInvCopyPlan",
+                                       new
+                                       {
+                                           UID        = UserSession.UserId,
+                                           InvID      = request.InvoiceId,
+                                           sourcePlan = request.PlanId,
+                                           opt        = request.Mode,
+                                           SupplyDate = supplyDate
+                                       }))
+            {
+                await sp.ExecuteNonQueryAsync();
+                return true;
+            }
+        }
+
+        public async Task<bool> Put(JobPlanCopyRequest request)
+        {
+            return await Post(request);
+        }
+
+        public async Task<List<JobPlan>> Get(JobPlansRequest[] requests)
+        {
+            if (requests.Count() == 0)
+            {
+                return new();
+            }
+
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
+
+            // Only the Active value of the first request decides the filter, and any non-null value
+            // filters to active plans. Even Active = false returns only active plans.
+            if (requests.First()
+                        .Active != null)
+            {
+                q.Where<JobPlan>(x => x.Active);
+            }
+
+            q.WBIn<Job, JobPlan>(x => x.JobId,
+                                 requests.Select(y => y.Id));
+            return await Db.WBSelectAsync<Job, JobPlan>(q);
+        }
+
+        public async Task<JobPlan> Patch(JobPlanPatchRequest request)
+        {
+            return await InternalJobPlanPatchRequest(request.Patch);
+        }
+
+        // private methods running without a real user login (can only run in process)
+        public async Task<JobPlan?> Patch(JobPlanPatchInternalRequest request)
+        {
+            // Requests that skip access or capacity recalculation are refused unless they come from
+            // inside the process.
+            if (!Request.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("Access to request was denied.");
+            }
+
+            return await InternalJobPlanPatchRequest(request.Patch,
+                                                     request.SkipAccessCheck == true,
+                                                     request.SkipCapacityRecalculation == true);
+        }
+
+        private async Task<JobPlan?> InternalJobPlanPatchRequest(Dictionary<string, string>? patch, bool ignoreAccess = false, bool ignoreCapacityRecalculation = false)
+        {
+            if (patch == null)
+            {
+                throw new WorkBookServerException("Patch object is null");
+            }
+
+            // PatchObject loads the stored plan as Original and applies the patch to Current. Change
+            // detection and logging rely on the two being compared.
+            var po = await this.PatchObject<JobPlan>(patch);
+
+            if (!ignoreAccess)
+            {
+                // Access is checked against the stored job id, so a patch that changes JobId cannot
+                // move past the check.
+                await Get(new JobAccessCheckRequest { Id = po.Original.JobId });
+            }
+
+            var changes = po.GetChangedFields();
+
+            if (changes.Count > 0)
+            {
+                IEnumerable<string> differenceInChanges = new List<string>();
+                var                 allowedFields = new List<string>
+                                                    {
+                                                        nameof(JobPlan.Title),
+                                                        nameof(JobPlan.Description),
+                                                        nameof(JobPlan.Status),
+                                                        nameof(JobPlan.StartDate),
+                                                        nameof(JobPlan.FinishDate),
+                                                        nameof(JobPlan.AllowUseOffDay),
+                                                        nameof(JobPlan.AutoExpandTask),
+                                                        nameof(JobPlan.BookingLevel),
+                                                        nameof(JobPlan.BookingMethod),
+                                                        nameof(JobPlan.SchedLock),
+                                                        nameof(JobPlan.Backwards),
+                                                        nameof(JobPlan.Active),
+                                                        nameof(JobPlan.IsSimulation),
+                                                        nameof(JobPlan.UDC1),
+                                                        nameof(JobPlan.UDC2),
+                                                        nameof(JobPlan.UDC3),
+                                                        nameof(JobPlan.UDC4),
+                                                        nameof(JobPlan.UDC5),
+                                                        nameof(JobPlan.GeneralTaskApproverResourceId),
+                                                        nameof(JobPlan.EtcEnabled),
+                                                        nameof(JobPlan.ActivationProbability)
+                                                    };
+
+                // Do not allow update on other then allowed properties
+                differenceInChanges = changes.Except(allowedFields);
+
+                // Any changed field outside the allowed list rejects the whole patch, and every
+                // offending field is named in the message.
+                if (differenceInChanges.Count() > 0)
+                {
+                    throw new WorkBookServerException($"The following fields may not be updated manually:{Environment.NewLine}" + differenceInChanges.Join(", "));
+                }
+
+                #region Validate ETC
+
+                // ETC validation runs only when EtcEnabled is switched on. Turning it off is always
+                // allowed.
+                if (po.Changed(x => x.EtcEnabled) &&
+                    po.Current.EtcEnabled)
+                {
+                    switch (GetSystemVariable<int>(SystemVariableEnum.AITaskPlanBooking))
+                    {
+                        // Unknown setting values fall through to default and are treated the same as
+                        // AllowNoGenerally.
+                        case (int)SystemVariableOptionsAITaskPlanBooking.AllowNoGenerally:
+                        default:
+                            throw new WorkBookMessageException(GetMessage(MessageEnum.CannotActivateETC), MessageEnum.CannotActivateETC);
+                        case (int)SystemVariableOptionsAITaskPlanBooking.AllowOnlyBillableJobs:
+                        {
+                            // Validate this job plan is on an billable job
+                            if (!await Db.ExistsAsync<Job>(x => x.Id == po.Current.JobId &&
+                                                                x.Billable == true))
+                            {
+                                throw new WorkBookMessageException(GetMessage(MessageEnum.CannotActivateETC), MessageEnum.CannotActivateETC);
+                            }
+
+                            break;
+                        }
+                        case (int)SystemVariableOptionsAITaskPlanBooking.AllowAll:
+                            break;
+                    }
+                }
+
+                #endregion
+            }
+
+            // This check applies only when the title is part of the patch. Existing plans with an
+            // empty title can still be patched in other fields.
+            if (changes.Contains(nameof(JobPlan.Title)) &&
+                string.IsNullOrEmpty(po.Current.Title))
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.JI26562), MessageEnum.JI26562);
+            }
+
+            // The connection is reused so that the log writes and the patch run in the same
+            // transaction.
+            ReuseConnection();
+
+            await CreateTransactionAsync(async () =>
+                                         {
+                                             foreach (var change in changes)
+                                             {
+                                                 // Every changed name passed the allowed-field check
+                                                 // above, so the property lookup is expected to
+                                                 // succeed.
+                                                 var propertyType = po.Original.GetType().GetProperty(change)!;
+
+                                                 // Null values are logged as empty text.
+                                                 var original = (propertyType.GetValue(po.Original) ?? "").ToString();
+                                                 var current  = (propertyType.GetValue(po.Current)  ?? "").ToString();
+
+                                                 var changedComment = GetMessage(MessageEnum.JI26793, change, original!, current!);
+
+                                                 var comment = GetMessage(MessageEnum.JI23707, po.Current.Title);
+
+                                                 await RunInProcessAsync(async () =>
+                                                                         {
+                                                                             // One JobLog entry is written per changed field.
+                                                                             // Each entry holds the plan title and the old and
+                                                                             // new value.
+                                                                             await Put(new JobLog
+                                                                                       {
+                                                                                           JobId = po.Original.JobId,
+                                                                                           JobObject = (int)ObjectEnum.JobPlan,
+                                                                                           UpdateType = (int)UpdateTypeEnum.Update,
+                                                                                           Comment = comment + " - " + changedComment,
+                                                                                           ObjectId = po.Original.Id,
+                                                                                           Status = (int)StatusEnum.Completed
+                                                                                       });
+                                                                         });
+                                             }
+
+                                             // Triggers are disabled for this update. Capacity is
+                                             // recalculated explicitly below.
+                                             po.DisableTriggers = true;
+                                             await po.Execute(false);
+
+                                             // Update job plan capacity in/out
+                                             if (!ignoreCapacityRecalculation && changes.Contains(nameof(JobPlan.Active)))
+                                             {
+                                                 // This recalculation changes the Active flag of every
+                                                 // job in the project that holds the plan, not only
+                                                 // the plan's own job.
+                                                 await JobPlanActiveCapacityUsedRecalculate(po.Original.Id,
+                                                                                            po.Current.Active);
+                                             }
+                                         });
+
+            // Send to web channels that this job has been updated
+            SendToChannel($"JobPlanUpdated", new
+                                             {
+                                                 Id     = po.Original.Id,
+                                                 Action = "Update"
+                                             });
+
+            // Key figure notifications are sent only when Active changed, and only after the
+            // transaction has completed.
+            if (changes.Contains(nameof(JobPlan.Active)))
+            {
+                await ResolveAsync(new JobKeyFiguresNotificationRequest { JobId = po.Current.JobId });
+            }
+
+            // The plan is read again, so the caller receives the stored state and access is checked
+            // again.
+            return await Get(new PlanRequest { Id = po.Original.Id });
+        }
+
+        private async Task JobPlanActiveCapacityUsedRecalculate(int planId, bool active)
+        {
+            // Update job plan capacity in/out
+            await Db.ExecuteAsync(@"UPDATE 
+                                          [dbo].[Job] 
+                                        SET 
+                                          [Active] = @active 
+                                        WHERE 
+                                          [ProjektID] = (select projektId from job where JobId=(select top 1 jobid from jobplan where Jobplan.RefId=@planid))",
+                                  new { active, planId });
+        }
+
+        #endregion
+
+        #region Job project
+
+        public async Task<CustomerProject?> Get(JobProjectRequest request)
+        {
+            //returns null if id does not exist
+
+            if (0 >= request.JobId)
+            {
+                // Zero and negative job ids are rejected before the access check.
+                throw new ArgumentOutOfRangeException(nameof(request.JobId),
+                                                      request.JobId,
+                                                      "Job ids must be larger then 0");
+            }
+
+            await Get(new JobAccessCheckRequest { Id = request.JobId });
+
+            // SingleByIdAsync returns null for a missing job, and reading ProjectId from it then
+            // throws. The "returns null" note above applies only when the project is not accessible.
+            var projectId = (await Db.SingleByIdAsync<Job>(request.JobId)).ProjectId;
+
+            return (await Get(new[] { new ProjectRequest { Id = projectId } }))?.FirstOrDefault();
+        }
+
+        public async Task<List<CustomerProject>?> Get(ProjectRequest[] requests)
+        {
+            return await _jtalteVoLogic.GetAccessibleProjects(requests);
+        }
+
+        public async Task<CustomerProject?> Get(ProjectRequest requests)
+        {
+            return (await Get(new[] { requests }))?.FirstOrDefault();
+        }
+        #endregion
+
+        #endregion
+
+        public async Task<JobLog> Put(JobLog request)
+        {
+            // Only requests raised inside the server process may write log entries.
+            if (!Request.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("Not allowed");
+            }
+
+            if (request.JobId == null)
+            {
+                throw new WorkBookServerException("Job id needs to be set");
+            }
+
+            if (!await Db.ExistsAsync<Job>(x => x.JobID == request.JobId))
+            {
+                throw new WorkBookServerException("Job id not found");
+            }
+
+            if (request.JobObject == null)
+            {
+                throw new WorkBookServerException("Job object needs to be set");
+            }
+
+            if (!EnumValueCheck(WBEnumsEnum.JobLogJobObject, request.JobObject.Value))
+            {
+                throw new WorkBookServerException("Job object is not valid, see enum 290");
+            }
+
+            if (request.UpdateType == null)
+            {
+                throw new WorkBookServerException("Update type needs to be set");
+            }
+
+            if (!EnumValueCheck(WBEnumsEnum.JobLogUpdateType, request.UpdateType.Value))
+            {
+                throw new WorkBookServerException("Update type is not valid, see enum 291");
+            }
+
+            // The resource and log date are always set here, so any values sent by the caller are
+            // overwritten.
+            request.ResourceId = UserSession.UserId;
+            request.LogDate = DateTime.UtcNow;
+            // The comment is truncated to 255 characters; a null comment stays null.
+            request.Comment = request.Comment?.Substring(0, Math.Min(255, request.Comment.Length));
+
+            request.Id = (int)await Db.InsertAsync(request, selectIdentity: true);
+
+            return request;
         }
     }
 }

@@ -326,55 +326,5 @@ namespace WorkBook.Jobs.Module.Services
 
             return await Db.SingleAsync<JobDebtorList>(x => x.JobId == request.JobId && x.Id == request.Id);
         }
-
-        public async Task<JobLog> Put(JobLog request)
-        {
-            // Only requests raised inside the server process may write log entries.
-            if (!Request.IsInProcessRequest())
-            {
-                throw new WorkBookServerException("Not allowed");
-            }
-
-            if (request.JobId == null)
-            {
-                throw new WorkBookServerException("Job id needs to be set");
-            }
-
-            if (!await Db.ExistsAsync<Job>(x => x.JobID == request.JobId))
-            {
-                throw new WorkBookServerException("Job id not found");
-            }
-
-            if (request.JobObject == null)
-            {
-                throw new WorkBookServerException("Job object needs to be set");
-            }
-
-            if (!EnumValueCheck(WBEnumsEnum.JobLogJobObject, request.JobObject.Value))
-            {
-                throw new WorkBookServerException("Job object is not valid, see enum 290");
-            }
-
-            if (request.UpdateType == null)
-            {
-                throw new WorkBookServerException("Update type needs to be set");
-            }
-
-            if (!EnumValueCheck(WBEnumsEnum.JobLogUpdateType, request.UpdateType.Value))
-            {
-                throw new WorkBookServerException("Update type is not valid, see enum 291");
-            }
-
-            // The resource and log date are always set here, so any values sent by the caller are
-            // overwritten.
-            request.ResourceId = UserSession.UserId;
-            request.LogDate = DateTime.UtcNow;
-            // The comment is truncated to 255 characters; a null comment stays null.
-            request.Comment = request.Comment?.Substring(0, Math.Min(255, request.Comment.Length));
-
-            request.Id = (int)await Db.InsertAsync(request, selectIdentity: true);
-
-            return request;
-        }
     }
 }

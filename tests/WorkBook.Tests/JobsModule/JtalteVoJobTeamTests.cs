@@ -1,6 +1,9 @@
 using System.Linq;
 using System.Threading.Tasks;
+using System.Collections.Generic;
 using WorkBook.Jobs.Module;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Tests.Support;
@@ -8,7 +11,7 @@ using Xunit;
 
 namespace WorkBook.Tests.JobsModule;
 
-/// <summary>074's JtalteVo job team reads (JtalteVo.5), through JobModule, on a recording connection.</summary>
+/// <summary>074's JtalteVo job team and job plan handlers (JtalteVo.5), through JobModule, on a recording connection.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class JtalteVoJobTeamTests
 {
@@ -35,5 +38,27 @@ public class JtalteVoJobTeamTests
         Assert.Contains(12, read.Values.Values);   // the job
         Assert.Contains(7, read.Values.Values);    // the resource
         Assert.Contains(2, read.Values.Values);    // its type
+    }
+
+    [Fact]
+    public async Task ETC_is_not_switched_on_for_a_plan_of_a_job_that_is_not_billable_when_only_billable_jobs_allow_it()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+        host.Session.ResourceTypeId = 2; // an employee
+        host.Session.UserAccountType = 1;
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("BuildNo") ? RecordingConnection.Table(new[] { "BuildNo" }, new object[] { 1010001 })
+            : c.CommandText.Contains("\"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "AITaskPlanBooking", "1" })
+            : c.CommandText.Contains("FROM \"JobPlan\"") ? RecordingConnection.Table(new[] { "PlanId", "JobId", "Title", "EtcEnabled" }, new object[] { 5, 12, "Plan", false })
+            : c.CommandText.Contains("\"DebitFlg\"") ? null   // the job is not billable
+            : c.CommandText.Contains("FROM \"Job\"") ? RecordingConnection.Table(new[] { "Id", "CompanyId" }, new object[] { 12, 1 })
+            : null;
+
+        var refused = await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<JobPlan>(
+            new JobPlanPatchRequest { Patch = new Dictionary<string, string> { ["Id"] = "5", ["EtcEnabled"] = "true" } }, "PATCH"));
+
+        Assert.Equal(MessageEnum.CannotActivateETC, refused.MessageEnum);
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("\"DebitFlg\""));   // the billable branch of the setting
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
     }
 }

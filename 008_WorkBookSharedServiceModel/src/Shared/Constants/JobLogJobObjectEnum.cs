@@ -7,6 +7,8 @@ namespace WorkBook.Shared.Constants
 	public enum JobLogJobObjectEnum
 	{
 		JobDetail = 1,
-		TaskPlan = 2
+		TaskPlan = 2,
+		// 074's job plan patch logs a plan change as ObjectEnum.JobPlan: the job (task) plan.
+		JobPlan = TaskPlan
 	}
 }

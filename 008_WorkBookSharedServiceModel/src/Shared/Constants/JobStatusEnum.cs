@@ -30,6 +30,9 @@ namespace WorkBook.Shared.Constants
 		// names: ongoing = in process, delivered = final invoice, done = closed.
 		Ongoing = InProgress,
 		Delivered = FinalInvoice,
-		Done = Closed
+		Done = Closed,
+		// 074's JtalteVo.5/.6 (tasks awaiting closure, job team adds): a job "must be In-Progress or Close Pending",
+		// i.e. below Completed, the closed status.
+		Completed = Closed
 	}
 }

@@ -6,6 +6,11 @@ namespace WorkBook.Shared.Constants
     /// </summary>
     public enum StatusEnum
     {
-        Current = InvoiceStatus.Open
+        Current = InvoiceStatus.Open,
+        /// <summary>
+        /// The status 074's job plan patch gives its JobLog entries (JobLog.Status, column Stat). No file shows the id:
+        /// an own value, the next after Current.
+        /// </summary>
+        Completed = 20
     }
 }
