@@ -489,6 +489,56 @@ namespace WorkBook.Jobs.Module.Services
             }
 
 
+            // Moved from JtalteVo.8 (another version of this route: it reads FromDate/ToDate/ResourceIds/NullIsoNot, which the
+            // DTO lacks, and TimeEntry/JobOperation tables, Job.ParentJobId and WBSumAsync, which stand nowhere in the tree).
+            public async Task<decimal> Get(JobHoursBookedOnResourcesRequest request)
+            {
+                var q = Db.From<TimeEntry>();
+
+                q.LeftJoin<Job>((te, j) => j.Id == te.JobId);
+                q.LeftJoin<JobOperation>((te, j, jo) => jo.Id == te.JobOperationId);
+
+                // Time entries on the job itself and on jobs whose parent is this job are counted.
+                // Administration operations count only when they book forecast.
+                q.Where<Job, JobOperation>((j, jo) =>
+                    (j.Id == request.JobId || j.ParentJobId == request.JobId) &&
+                    (!jo.AdministrationOperation || (jo.AdministrationOperation && jo.BookForecast))
+                );
+
+                bool boolVal;
+                // NullIsoNot comes in as text; anything that does not parse as a boolean leaves this
+                // filter off.
+                if (bool.TryParse(request.NullIsoNot, out boolVal))
+                {
+                    q.Where<Job>(x => x.NullIsoNot == boolVal);
+                }
+
+                if (request.FromDate.HasValue)
+                {
+                    q.Where(x => x.DateFrom >= request.FromDate.Value);
+                }
+
+                if (request.ToDate.HasValue)
+                {
+                    // Both date bounds compare DateFrom, so the range is inclusive at both ends on the
+                    // entry's start date.
+                    q.Where(x => x.DateFrom <= request.ToDate);
+                }
+
+                if (request.ResourceIds != null && request.ResourceIds.Count > 0)
+                {
+                    q.WBIn<TimeEntry, List<int>>(x => x.ResourceId, request.ResourceIds);
+                }
+                else
+                {
+                    // An empty or missing resource list returns zero rather than summing all resources
+                    // on the job.
+                    return 0m;
+                }
+
+                return await Db.WBSumAsync(q, x => x.Quantity);
+            }
+
             /// <summary>
             /// Method that returns the booking days of each job, filtering by resource dimension
             /// </summary>

@@ -16,59 +16,12 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.RestEngine.Patching;
 using System.Threading.Tasks;
 using WorkBook.Jobs.Logic;
+using CompanyType = WorkBook.Shared.Constants.CompanyTypeEnum;
 
 namespace WorkBook.Jobs.Module.Services
 {
     public partial class JtalteVo : WorkBookService
     {
-        public async Task<decimal> Get(JobHoursBookedOnResourcesRequest request)
-        {
-            var q = Db.From<TimeEntry>();
-
-            q.LeftJoin<Job>((te, j) => j.Id == te.JobId);
-            q.LeftJoin<JobOperation>((te, j, jo) => jo.Id == te.JobOperationId);
-
-            // Time entries on the job itself and on jobs whose parent is this job are counted.
-            // Administration operations count only when they book forecast.
-            q.Where<Job, JobOperation>((j, jo) =>
-                (j.Id == request.JobId || j.ParentJobId == request.JobId) &&
-                (!jo.AdministrationOperation || (jo.AdministrationOperation && jo.BookForecast))
-            );
-
-            bool boolVal;
-            // NullIsoNot comes in as text; anything that does not parse as a boolean leaves this
-            // filter off.
-            if (bool.TryParse(request.NullIsoNot, out boolVal))
-            {
-                q.Where<Job>(x => x.NullIsoNot == boolVal);
-            }
-
-            if (request.FromDate.HasValue)
-            {
-                q.Where(x => x.DateFrom >= request.FromDate.Value);
-            }
-
-            if (request.ToDate.HasValue)
-            {
-                // Both date bounds compare DateFrom, so the range is inclusive at both ends on the
-                // entry's start date.
-                q.Where(x => x.DateFrom <= request.ToDate);
-            }
-
-            if (request.ResourceIds != null && request.ResourceIds.Count > 0)
-            {
-                q.WBIn<TimeEntry, List<int>>(x => x.ResourceId, request.ResourceIds);
-            }
-            else
-            {
-                // An empty or missing resource list returns zero rather than summing all resources
-                // on the job.
-                return 0m;
-            }
-
-            return await Db.WBSumAsync(q, x => x.Quantity);
-        }
-
         public async Task<JobInterCompanySetting> Get(JobInterCompanySingleRequest request)
         {
             var q = Db.From<JobInterCompanySetting>();
@@ -100,7 +53,7 @@ namespace WorkBook.Jobs.Module.Services
             var q = Db.From<JobInterCompanySetting>();
             // The inner join drops settings whose vendor company is inactive or not a financial
             // company.
-            q.Join<Company>((icSetting, comp) => icSetting.VendorCompId == comp.Id && comp.Active == true && comp.CompanyType == CompanyType.Financial);
+            q.Join<Company>((icSetting, comp) => icSetting.VendorCompId == comp.Id && comp.Active == true && comp.CompanyType == (int)CompanyType.Financial);
             q.Where(x => x.JobId == request.JobId).OrderBy<Company>(x => x.Name);
 
             return await Db.SelectAsync(q);
@@ -278,7 +231,7 @@ namespace WorkBook.Jobs.Module.Services
                 compId = await Db.ScalarAsync<int>(q);
             }
 
-            await base.CheckAccessToFinance(compId, haveAccess: true);
+            await base.CheckAccessToFinance(compId, true);
         }
 
         public async Task<List<JobPriceLists>> Get(JobPriceListsRequest request)
