@@ -489,5 +489,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry
         public int ResourceId { get; set; }
         public DateTime OriginalDate { get; set; }
         public DateTime Date { get; set; }
+
+        // Set by the time sheet's first-day-of-week handler (TimeEntryService), one entry a calendar day: the
+        // employee's name, the English weekday name and the normal hours of that day.
+        public string UserResource { get; set; }
+        public string DayOfWeek { get; set; }
+        public double WorkingHours { get; set; }
     }
 }

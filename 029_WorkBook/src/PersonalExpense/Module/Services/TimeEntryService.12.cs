@@ -88,110 +88,6 @@ namespace WorkBook.PersonalExpense.Module.Services
         }
 
         /// <summary>
-        /// Gets list of FirstDayOfWeekVisualization
-        /// </summary>
-        /// <param name="request">Input parameters</param>
-        /// <returns>List of FirstDayOfWeekVisualization</returns>
-        [ClearCalculationCache(KeyGroupTimeEntry.ClearTimeSheetCalculationCache)]
-        public async Task<List<FirstDayOfWeekVisualization>> Get(TimeSheetFirstDayOfWeekVisualizationRequest[] requests)
-        {
-            var lRes = new List<FirstDayOfWeekVisualization>();
-
-            var employees = await ResolveAsync<List<Employee>>(new EmployeeRequest());
-            foreach (var request in requests)
-            {
-                // Day 1 of the month holding request.Date, with the time dropped; e.g. 2024-02-14
-                // minus 13 days gives 2024-02-01.
-                DateTime calendarMonthStart = request.Date.AddDays(-(request.Date.Day - 1)).Date;
-                // Last day of that month, so the loop below runs 28 to 31 times; e.g. 2024-02-01
-                // plus one month minus one day gives 2024-02-29.
-                DateTime calendarMonthEnd = calendarMonthStart.AddMonths(1).AddDays(-1).Date;
-
-                var lWorkingHourRelations = new WorkBook.PersonalExpense.Logic.TimeEntry.WorkingHoursRelationLogic(Db).Read(new WorkBook.PersonalExpense.Logic.TimeEntry.Requests.WorkingHoursRelationRequest()
-                {
-                    EmployeeId = request.EmployeeId,
-                    StartDate = calendarMonthStart,
-                    EndDate = calendarMonthEnd,
-                    DefaultIfEmpty = false,
-                });
-
-                // With no relation for the month, a Monday to Friday week of 7.5 hours covering
-                // the whole month is used, so every day in the loop finds a match.
-                if (lWorkingHourRelations.Count == 0)
-                {
-                    lWorkingHourRelations.Add(new WorkingHourRelationDTO() { 
-                        StartDate=calendarMonthStart,
-                        EndDate = calendarMonthEnd,
-                        Sunday=0,
-                        Monday=7.5,
-                        Tuesday=7.5,
-                        Wednesday=7.5,
-                        Thursday=7.5,
-                        Friday=7.5,
-                        Saturday=0,
-                    });
-                }
-
-                // One entry per calendar day of the month, for each request in turn, all added to
-                // a single flat list.
-                for (int i = 1; i <= calendarMonthEnd.Day; i++)
-                {
-                    var calendarDate = calendarMonthStart.AddDays(i - 1).Date;
-                    // First throws if some day of the month is covered by none of the returned
-                    // relations; where ranges overlap, the first in list order wins.
-                    WorkingHourRelationDTO workingHourRelation = lWorkingHourRelations.First(x => x.StartDate.Date <= calendarDate && x.EndDate.Date >= calendarDate);
-
-                    FirstDayOfWeekVisualization visualization = new FirstDayOfWeekVisualization();
-
-                    visualization.Date = calendarDate;
-                    visualization.ResourceId = request.EmployeeId;
-                    // Null when the employee is not in the list; the day is still added.
-                    visualization.UserResource = employees.Find(x => x.EmployeeId == request.EmployeeId)?._LastNameFirstName;
-                    // DayOfWeek.ToString gives the English enum name whatever the culture, so the
-                    // three-letter prefix checks below always match exactly one branch.
-                    visualization.DayOfWeek = calendarDate.DayOfWeek.ToString();
-
-                    if (visualization.DayOfWeek.ToLower().StartsWith(("Mon").ToLower())) visualization.WorkingHours = workingHourRelation.Monday;
-                    else if (visualization.DayOfWeek.ToLower().StartsWith(("Tue").ToLower())) visualization.WorkingHours = workingHourRelation.Tuesday;
-                    else if (visualization.DayOfWeek.ToLower().StartsWith(("Wed").ToLower())) visualization.WorkingHours = workingHourRelation.Wednesday;
-                    else if (visualization.DayOfWeek.ToLower().StartsWith(("Thu").ToLower())) visualization.WorkingHours = workingHourRelation.Thursday;
-                    else if (visualization.DayOfWeek.ToLower().StartsWith(("Fri").ToLower())) visualization.WorkingHours = workingHourRelation.Friday;
-                    else if (visualization.DayOfWeek.ToLower().StartsWith(("Sat").ToLower())) visualization.WorkingHours = workingHourRelation.Saturday;
-                    else if (visualization.DayOfWeek.ToLower().StartsWith(("Sun").ToLower())) visualization.WorkingHours = workingHourRelation.Sunday;
-
-                    lRes.Add(visualization);
-                }
-            }
-            return lRes;
-
-        }
-
-        /// <summary>
-        /// Gets list of TimeRegistrationLockText
-        /// </summary>
-        /// <param name="requests">Input parameters</param>
-        /// <returns>List of TimeRegistrationLockText</returns>
-        [ClearCalculationCache(KeyGroupTimeEntry.ClearTimeSheetCalculationCache)]
-        public async Task<List<TimeRegistrationLockText>> Get(TimeRegLockTextRequest[] requests)
-        {
-            // An empty array returns an empty list without touching the database.
-            if (requests.Count() == 0) return new List<TimeRegistrationLockText>();
-
-            var q = Db.From<TimeRegistrationLockText>();
-
-            // Only the first request decides the filter: when it has an Id, all requests are
-            // filtered by Id and their sequence numbers are ignored. When it has neither, no
-            // filter is added and every lock text is read.
-            if (requests.First().Id.HasValue)
-                q.WBIn(x => x.Id, requests.Where(x => x.Id.HasValue).Select(x => x.Id.Value));
-            else if (requests.First().SequenceNumber.HasValue)
-                q.WBIn(x => x.SequenceNumber, requests.Where(x => x.SequenceNumber.HasValue).Select(y => y.SequenceNumber.Value));
-
-            var res = await Db.WBSelectAsync(q);
-            return res;
-        }
-
-        /// <summary>
         /// All the main tasks and jobs
         /// </summary>
         /// <param name="request">Input parameters</param>
@@ -245,16 +141,6 @@ namespace WorkBook.PersonalExpense.Module.Services
             );
 
             return lRegTypeCustomer;
-        }
-
-        public async Task<FirstDayOfWeekVisualization> Get(TimeSheetFirstDayOfWeekVisualizationRequest request)
-        {
-            return (await Get(new[] { request })).FirstOrDefault();
-        }
-
-        public async Task<TimeRegistrationLockText> Get(TimeRegLockTextRequest request)
-        {
-            return(await Get(new[] { request })).FirstOrDefault();
         }
     }
 }
