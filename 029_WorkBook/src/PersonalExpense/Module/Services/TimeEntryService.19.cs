@@ -95,20 +95,6 @@ namespace WorkBook.PersonalExpense.Module.Services
     public partial class TimeEntryService : WorkBookService
     {
 
-        public async Task<bool> Get(TimeEntryPeriodApprovalIsCommentRequiredRequest request)
-        {
-            if (Request.Headers["UseSp"] != null)
-            {
-                return await Db.ScalarAsync<bool>("SELECT dbo.TimeEntryPeriodApprovalIsCommentRequired(@EmpId, @FromDate, @ToDate)", new { EmpId = request.ResourceId, FromDate = request.RegistrationDate, ToDate = request.RegistrationEndDate } );
-            }
-
-            SqlParametersValidator.ValidateDateTime((request.RegistrationDate, nameof(request.RegistrationDate)), (request.RegistrationEndDate, nameof(request.RegistrationEndDate)));
-
-            await ResolveAsync<GenericBoolResponse>(new ResourceAccessCheckRequest() {ResourceId = request.ResourceId});
-            return await _timeEntryApprovalLogic.TimeEntryPeriodApprovalIsCommentRequired(new List<(int, DateTime, DateTime?)>()
-                { (request.ResourceId, request.RegistrationDate, request.RegistrationEndDate) });
-        }
-
         public async Task<TaskTimerDTO> Get(TaskTimerGetByResourceRequest request)
         {
             return await Db.SingleAsync<TaskTimerDTO>(x => x.ResourceId == UserSession.UserId&&x.TaskId != default);
