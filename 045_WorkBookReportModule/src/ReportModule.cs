@@ -34,7 +34,7 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(Report395DataService)); (Report395DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report442DataService)); (Report442DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report569DataService)); (Report569DataService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(Report500DataService)); (Report500DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report500DataService));
             // appHost.RegisterService(typeof(Report542DataService)); (Report542DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report549DataService)); (Report549DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report552DataService)); (Report552DataService is left out of the build: see the csproj)

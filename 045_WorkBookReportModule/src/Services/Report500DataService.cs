@@ -6,6 +6,8 @@ using Shared.ServiceModel.Requests.Report;
 using RestEngine;
 // using RestEngine.Shared.Extensions; (namespace held by no part)
 using ServiceStack;
+using ServiceStack.OrmLite;
+using WorkBook.Shared.ServiceModel.Static.Date;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.Report.Module.Extensions;
 using WorkBook.Report.Module.Extensions.Finance;

@@ -24,7 +24,7 @@ namespace WorkBook.Report.Module.Extensions.Finance
 		/// value n gets n blank rows numbered 1..n in LineNumDraw. The input list is modified and
 		/// returned. With no valid value, maxLine is null and nothing is added.
 		/// </summary>
-		public static List<T> AddExtraEmptyLines<T>(List<T> reports)
+		public static List<T> AddExtraEmptyLines<T>(this List<T> reports)
 			where T : GenericFinanceAccountReport, new()
 		{
 			var maxLine = reports.Where(x => x.ReportLineFeed.HasValue)
@@ -377,6 +377,20 @@ namespace WorkBook.Report.Module.Extensions.Finance
 			sum = sum - yearlySum;
 
 			return sum;
+		}
+
+		/// <summary>
+		/// The company's finance accounts (FinAccount). Its columns AccId, AccNo, AccDesc, AccType, LineNum,
+		/// ReportLineFeed, ReportIndentation, ReportPageBreak and LineStyle carry the names of the account members of the
+		/// finance report rows (GenericFinanceAccountReport), so the rows are selected straight from it. Written from
+		/// Report500's caller, which narrows it by line number.
+		/// </summary>
+		public static SqlExpression<FinanceAccount> GetFinanceAccountsExpression(
+			this WorkBookService service,
+			int companyId)
+		{
+			return service.Db.From<FinanceAccount>()
+				.Where(x => x.CompanyId == companyId);
 		}
 
 		public static async Task<int> GetAccountLineNumber(

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using WorkBook.Shared.ServiceModel.DTO.Report;
+using WorkBook.Shared.ServiceModel.Requests.Report;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.Tests.ReportModule;
+
+/// <summary>
+/// 045's finance report 500 as ReportModule registers it: the company's accounts between the line numbers of the from
+/// and to accounts are read from FinAccount (GetFinanceAccountsExpression), get their period balance rounded to even
+/// cents and split into debit / credit; with "InclZero" set, posting accounts without a balance are dropped while sum
+/// lines stay and get their line feed.
+/// </summary>
+[Collection(ModuleHostCollection.Name)]
+public class Report500DataServiceTests
+{
+    [Fact]
+    public async Task Accounts_of_the_line_range_get_their_balances_and_those_without_are_dropped()
+    {
+        using var host = new ModuleTestHost(new Report.Module.ReportModule());
+        host.Connection.Answer = cmd =>
+        {
+            var sql = cmd.CommandText;
+            if (sql.StartsWith("SELECT \"RepId\""))
+                return RecordingConnection.Table(new[] { "RepId" }, new object[] { 500 });
+            if (sql.Contains("FROM \"RepParmData\""))
+                return RecordingConnection.Table(new[] { "RepParmDataId", "UID", "RepId", "LCID", "OutputCurrencyID", "ActiveCompId", "Date1", "Date2", "Num1", "Num2", "Num3", "Num4", "Num5", "Num6", "Money1" },
+                    new object[] { 7, 1, 500, 1033, 2, 5, new DateTime(2024, 1, 1), new DateTime(2024, 3, 31), 1, 1, 0, 100, 300, 0, 0m });
+            if (sql.Contains("FROM \"RepParm\""))
+                return RecordingConnection.Table(new[] { "ParmId", "RepId", "CtlSource", "ParmName" },
+                    new object[] { 1, 500, "ActiveCompId", "CompId" }, new object[] { 2, 500, "Date1", "FromDate" },
+                    new object[] { 3, 500, "Date2", "ToDate" }, new object[] { 6, 500, "Num1", "InclZero" },
+                    new object[] { 7, 500, "Num2", "ReportPageBreak" }, new object[] { 8, 500, "Num3", "SignTurnAround" },
+                    new object[] { 9, 500, "Num4", "FromAccount" }, new object[] { 10, 500, "Num5", "ToAccount" },
+                    new object[] { 11, 500, "Num6", "ShowComparisonColumn" }, new object[] { 12, 500, "Money1", "ShowSumOnly" });
+            if (sql.Contains("DevStatus"))
+                return RecordingConnection.Table(new[] { "Id", "Name" }, new object[] { 500, "Profit and loss" });
+            if (sql.StartsWith("SELECT \"CompID\""))
+                return RecordingConnection.Table(new[] { "CompID" }, new object[] { 5 });
+            if (sql.Contains("FROM \"EmpComp\""))
+                return RecordingConnection.Table(new[] { "CompId" }, new object[] { 5 });
+            if (sql.StartsWith("SELECT \"CurrencyID\"") && sql.Contains("FROM \"Comp\""))
+                return RecordingConnection.Table(new[] { "CurrencyID", "CurrencyTableID" }, new object[] { 2, 1 });
+            if (sql.Contains("FROM \"Currency\""))
+                return RecordingConnection.Table(new[] { "CurrencyID", "IsoCode", "IsReportingCurrency" }, new object[] { 2, "DKK", true });
+            if (sql.StartsWith("SELECT \"LineNum\"") && sql.Contains("FROM \"FinAccount\""))
+                return RecordingConnection.Table(new[] { "LineNum" }, new object[] { cmd.Values.Values.Contains(100) ? 10 : 30 });
+            if (sql.Contains("FROM \"FinAccount\""))
+                return RecordingConnection.Table(new[] { "AccId", "AccNo", "AccDesc", "AccType", "LineNum", "ReportLineFeed" },
+                    new object[] { 100, "1000", "Sales", 0, 10, null }, new object[] { 200, "2000", "Unused", 0, 20, null },
+                    new object[] { 250, "2500", "Total", 3, 25, null });
+            if (sql.Contains("FROM \"FinYear\""))
+                return RecordingConnection.Table(new[] { "StartDate" }, new object[] { new DateTime(2024, 1, 1) });
+            if (sql.Contains("FROM \"FinPosting\""))
+                return RecordingConnection.Table(new[] { "FinanceAccountId", "Amount" }, new object[] { 100, -1234.565m });
+            return null;
+        };
+
+        var rows = await host.SendAsync<List<Report500DTO>>(new Report500DataRequest { ReportParameterDataId = 7 }, "GET");
+
+        Assert.Equal(new[] { (100, false), (250, false), (250, true) }, rows.Select(x => (x.AccId, x.IsLineFeed)));
+        Assert.Equal((-1234.56m, (decimal?)null, 1234.56m), (rows[0].PerBal.Value, rows[0].PerBalDb, rows[0].PerBalCr.Value));
+        var accounts = host.Connection.Commands.Single(x => x.CommandText.Contains("FROM \"FinAccount\"") && x.CommandText.Contains("\"AccDesc\""));
+        Assert.Equal(new object[] { 5, 10, 30 }, accounts.Values.Values.ToArray());
+    }
+}
