@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Report.DataAccess;
-// using WorkBook.Report.Logic.Finance.FinanceReports; (namespace held by no part)
+using WorkBook.Report.Logic.Finance.FinanceReports;
 using WorkBook.Report.Module.Extensions;
 using WorkBook.Report.Module.Extensions.Finance;
 using WorkBook.Shared.ServiceModel.DTO.Report;
@@ -85,10 +85,15 @@ public class Report575DataService : TemplateReportService
         {
             throw MessageException(WorkBook.Shared.Constants.MessageEnum.BOK_valid_Rapport27);
         }
-        currencyCode = await this.GetReportCurrencyIsoCode(parameters.CompanyId, null);
+        currencyCode = await this.ValidateReportCurrency(parameters.CompanyId, null);
         List<Report575DTO> reportColumns = await GetFinanceQueryResult<Report575DTO>(new Report575FinanceAccountPeriodBalance(parameters.CompanyId, parameters.LCID, parameters.CurrentDate, accountFilter: null));
         // This is deferred; each ToList below builds its own list of ids from reportColumns.
         IEnumerable<int> accountIds = reportColumns.Select((Report575DTO x) => x.AccountId);
+        accountDescriptionsLookup = await this.AccountDescriptionsByLanguage(new FinanceReportExtensions.GeneralFinanceMethodParameters
+        {
+            AccountIds = accountIds,
+            LCID = parameters.LCID
+        });
         balanceLookup = await this.GetFinancePostingSumAmount(new FinancePostingFixedAccountSum.InputParameters
         {
             CompanyId = parameters.CompanyId,

@@ -11,6 +11,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Report;
@@ -141,6 +142,70 @@ namespace WorkBook.Report.Module.Services
             request[controlSource] = value_s;
 
             await _runInProcessExecutor.RunInProcessAsync(() => ResolveAsync<int>(request, "POST"));
+        }
+
+        /// <summary>
+        /// The rows of a finance report's account query. (Declared by no file of the first commit; written from
+        /// Report575's call.)
+        /// </summary>
+        protected async Task<List<T>> GetFinanceQueryResult<T>(WorkBook.Report.Logic.Finance.FinanceReports.Report575FinanceAccountPeriodBalance query)
+        {
+            return await Db.SelectAsync<T>(query.GetQuery(Db));
+        }
+
+        /// <summary>
+        /// The company's accounts that stand for the given account types. The retained earnings are the company's
+        /// equity account, as the trial balance adds the year's result to it (FinanceReportExtensions); a type whose
+        /// account is not set (0) gets none. (Declared by no file of the first commit; written from Report575's call.)
+        /// </summary>
+        protected async Task<FinanceAccountsMappedToTypes> GetFinanceAccountMappedToTypes(int companyId, List<FinanceAccountType> accountTypes)
+        {
+            var mapped = new FinanceAccountsMappedToTypes();
+            if (accountTypes.Contains(FinanceAccountType.RetainedEarnings))
+            {
+                var equityAccountId = await Extensions.Finance.FinanceReportExtensions.GetEquityAccountId(this, companyId);
+                if (equityAccountId != 0)
+                    mapped.RetainedEarnings.Add(new MappedFinanceAccount { AccountId = equityAccountId });
+            }
+            return mapped;
+        }
+
+        protected class FinanceAccountsMappedToTypes
+        {
+            public List<MappedFinanceAccount> RetainedEarnings { get; } = new List<MappedFinanceAccount>();
+        }
+
+        protected class MappedFinanceAccount
+        {
+            public int AccountId { get; set; }
+        }
+
+        /// <summary>
+        /// Splits a finance report's rows for the folding of earlier results into retained earnings: Item1 the result
+        /// accounts of the rows (result line numbers, the operating account left out, as CurrentYearRetainedEarnings
+        /// takes them), Item2 the rows' retained earnings accounts and the summation accounts that sum one of them.
+        /// (Declared by no file of the first commit; written from Report575's call.)
+        /// </summary>
+        protected async Task<(List<int>, List<int>)> SeparateRetainedEarnings<T>(List<T> rows, List<int> retainedEarningAccountIds)
+            where T : PeriodBalanceAccountBase
+        {
+            var rowIds = rows.Select(x => x.AccountId).ToList();
+            var companyId = await Db.ScalarAsync<int>(Db.From<FinanceAccount>().Where(x => Sql.In(x.Id, rowIds)).Select(x => x.CompanyId));
+            var operatingAccountId = await Extensions.Finance.FinanceReportExtensions.GetOperatingAccountId(this, companyId);
+
+            var resultAccountIds = rows
+                .Where(x => x.AccountType == (int)FinanceAccountType.Result
+                    && x.LineNumber >= (int)Extensions.Finance.FinanceAccountLineNumbers.ResultAccountLineNumberStart
+                    && x.AccountId != operatingAccountId)
+                .Select(x => x.AccountId)
+                .ToList();
+
+            var summations = await Extensions.FinancePostingFixedAccountSum.SummationAccountsBalance(this, retainedEarningAccountIds);
+            var retainedRowIds = rowIds
+                .Where(id => retainedEarningAccountIds.Contains(id) || (summations.ContainsKey(id) && summations[id].Any(retainedEarningAccountIds.Contains)))
+                .ToList();
+
+            return (resultAccountIds, retainedRowIds);
         }
 
         protected T NullIfZero<T>(T value)
