@@ -15,6 +15,7 @@ using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 using WorkBook.Utility.Abstractions;
 
 namespace WorkBook.Resources.Logic;
@@ -409,6 +410,16 @@ public class CapacityUsedLogic : ICapacityUsedLogic
 			result.Add((capacityUsed, false));
 		}
 		return result;
+	}
+
+	public (CapacityUsed, CapacityUsed) Create(CapacityUsedNewBookingRequest request)
+	{
+		// The caller (091 CapacityUsedService.4) books synchronously inside its transaction.
+		var taskResourceId = _dbContext.GetTaskResourceId(request.ResourceId, request.TaskId).GetAwaiter().GetResult()
+			?? throw new WorkBookServerException("The resource is not on the task");
+		var booked = InsertOrMergeBookings([(new TaskResDTO { Id = taskResourceId }, request.HoursUsed, request.DayDate, request.RecurrenceId, request.ResourceId, (int?)null, (DateTime?)null)])
+			.GetAwaiter().GetResult()[0];
+		return booked.Item2 ? (booked.Item1, null) : (null, booked.Item1);
 	}
 
 	public async Task<CapacityUsed> BookingMergePatch(CapacityUsed existing, decimal hoursUsed, DateTime dayDate, int? recurrenceId)

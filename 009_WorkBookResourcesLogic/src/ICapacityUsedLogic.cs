@@ -1,6 +1,7 @@
 using WorkBook.Resources.Logic.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 
 namespace WorkBook.Resources.Logic;
 
@@ -77,6 +78,12 @@ public interface ICapacityUsedLogic
             DateTime? occuranceDate
         )> bookings
     );
+
+    /// <summary>
+    /// Stores one new booking of the request's resource on its task: merged into the task resource's booking of that
+    /// day where there is one (Item1, the updated row), else inserted (Item2, the new row).
+    /// </summary>
+    (CapacityUsed, CapacityUsed) Create(CapacityUsedNewBookingRequest request);
 
     /// <summary>
     /// Merges new hours into an existing capacity-used row for the same day.

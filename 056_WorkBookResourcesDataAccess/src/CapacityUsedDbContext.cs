@@ -193,6 +193,16 @@ namespace WorkBook.Resources.DataAccess
             return await _dbConnector.Db.SingleAsync(q);
         }
 
+        public async Task<int?> GetTaskResourceId(int resourceId, int taskId)
+        {
+            var q = _dbConnector.Db.From<TaskResDTO>()
+                .Where(x => x.ResId == resourceId && x.TaskId == taskId)
+                .Select(x => x.Id);
+
+            var ids = await _dbConnector.Db.WBSelectAsync<TaskResDTO, int>(q);
+            return ids.Count > 0 ? ids[0] : null;
+        }
+
         public async Task<List<CapacityUsed>> GetAllCapacityUsedsByIds(List<int> ids)
         {
             var q = _dbConnector.Db.From<CapacityUsed>()

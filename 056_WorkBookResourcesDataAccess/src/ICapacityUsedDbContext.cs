@@ -22,6 +22,11 @@ namespace WorkBook.Resources.DataAccess
 
         Task<IEnumerable<CapacityUsed>> GetAllCapacityUsedsByMultiValues(IEnumerable<WBMultiValues> multiValues, bool castAsDate);
         Task<CapacityUsed> GetCapacityUsedByMultiValues(int referenceId, int ResourceId, DateTime dayDate);
+
+        /// <summary>
+        /// The id of the task resource (TaskRes) of the resource on the task, or null where the resource is not on it.
+        /// </summary>
+        Task<int?> GetTaskResourceId(int resourceId, int taskId);
         Task<List<CapacityUsed>> GetAllCapacityUsedsByIds(List<int> ids);
 
         /// <summary>

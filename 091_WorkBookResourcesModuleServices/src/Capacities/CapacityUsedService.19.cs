@@ -8,17 +8,40 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
+using WorkBook.Shared.ServiceModel.DTO.Task;
 using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Resources.Module.Services.Capacities
 {
     /// <summary>
-    /// Names CapacityUsedService.12 calls that no built piece declares: DeleteBookingsInternal (and DeleteBookingInternal with the
+    /// Names CapacityUsedService.12 (and .4: ObtainBookingNotifications) calls that no built piece declares: DeleteBookingsInternal (and DeleteBookingInternal with the
     /// flags of the Delete handlers moved into .12 from the left-out .4), written for the build, and GetWeekStart, moved here from the
     /// left-out CapacityUsedService.10.
     /// </summary>
     public partial class CapacityUsedService
     {
+        /// <summary>
+        /// Written for .4's CreateNewBookings: before a batch of new bookings is stored, the bookings they will merge
+        /// into (each request's task resource's booking of its resource on its day, date part), paired as
+        /// CreateNewBookings pairs its results (true: an update; no profile).
+        /// </summary>
+        private async Task<List<(CapacityUsed, bool, CapacityUsedNewBookingRequest, CapacityProfile)>> ObtainBookingNotifications(List<CapacityUsedNewBookingRequest> requests)
+        {
+            var result = new List<(CapacityUsed, bool, CapacityUsedNewBookingRequest, CapacityProfile)>();
+            foreach (var request in requests)
+            {
+                var dayStart = request.DayDate.Date;
+                var dayEnd = dayStart.AddDays(1);
+                var query = Db.From<CapacityUsed>()
+                    .Join<CapacityUsed, TaskResDTO>((c, t) => c.ReferenceId == t.Id)
+                    .Where<CapacityUsed, TaskResDTO>((c, t) => t.ResId == request.ResourceId && t.TaskId == request.TaskId
+                        && c.ResourceId == request.ResourceId && c.DayDate >= dayStart && c.DayDate < dayEnd);
+                foreach (var booking in await Db.SelectAsync(query))
+                    result.Add((booking, true, request, null));
+            }
+            return result;
+        }
+
         /// <summary>
         /// Deletes the bookings of each request: the rows of its reference (task resource) and resource on its day (date
         /// part), in one statement.

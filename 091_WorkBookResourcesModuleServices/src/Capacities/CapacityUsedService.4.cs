@@ -24,7 +24,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 // using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities.Modifiers; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Responses.Resources.Capacities; (namespace held by no part)
-// using WorkBook.Shared.Utility.Extensions; (namespace held by no part)
+using WorkBook.Shared.Utility.Extensions;
 using Domain = WorkBook.Shared.ServiceModel.DTO.Task;
 
 namespace WorkBook.Resources.Module.Services.Capacities
@@ -60,7 +60,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
             var taskresQuery1 = Db.From<TaskResDTO>().WBMultiIn(x => x.ResId, x => x.TaskId, resourceMultiId)
                 .Select(x => x.Id)
                 ;
-            var taskresses1 = await Db.WBSelectAsync(taskresQuery1);
+            var taskresses1 = await Db.WBSelectAsync<TaskResDTO, int>(taskresQuery1);
             var taskresses = new List<TaskResDTO>();
             // The second query runs only when there are ids, which avoids building an IN clause
             // from an empty list.
@@ -79,7 +79,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 
             // A missing account type counts as SuperUser, so only an explicit ViewAccess session
             // is restricted here.
-            if ((UserSession.UserAccountType ?? UserAccountType.SuperUser) == UserAccountType.ViewAccess && !ignoreAccess)
+            if ((UserSession.UserAccountType ?? (int)UserAccountType.SuperUser) == (int)UserAccountType.ViewAccess && !ignoreAccess)
             {
                 if (GetSystemVariable<int>(SystemVariableEnum.SystemVariableSpecialAccessRights) != 1)
                     throw new WorkBookMessageException(GetMessage(MessageEnum.Err_NotAllowedExternal), MessageEnum.Err_NotAllowedExternal);
@@ -142,7 +142,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 
             if (!ignoreAccess)
             {
-                if ((UserSession.UserAccountType ?? UserAccountType.SuperUser) == UserAccountType.ViewAccess && GetSystemVariable<int>(SystemVariableEnum.BookingsApplyChangesToAllPeopleInExternalTask) != 1)
+                if ((UserSession.UserAccountType ?? (int)UserAccountType.SuperUser) == (int)UserAccountType.ViewAccess && GetSystemVariable<int>(SystemVariableEnum.BookingsApplyChangesToAllPeopleInExternalTask) != 1)
                 {
                     // Under this setting a view-access user may not book on any task where someone
                     // else is the responsible person.
@@ -190,7 +190,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
 
                     // Outside an in-process gateway, no booking is created, so the result list,
                     // the reorder and the channel payloads stay empty for this batch.
-                    if (ServiceGatewayFactory.GetType().Name.Contains("InProcess") == false)
+                    if (Gateway.GetType().Name.Contains("InProcess") == false)
                     {
                         continue;
                     }
@@ -215,7 +215,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
             {
                 // Totals are recalculated from fresh data after the commit so the new hours are
                 // included.
-                await UpdateBookingHours(taskresses.Select(x => x.Id).ToList(), skipValidation: false, skipAdditionalActions: false, skipRe_calculateCosting: false, requestFreshData: true);
+                await UpdateBookingHours(taskresses.Select(x => x.Id).ToList());
             }
 
             int sys_dayLimit = GetSystemVariable<int>(SystemVariableEnum.AllowMaxDayReorder);
@@ -253,15 +253,11 @@ namespace WorkBook.Resources.Module.Services.Capacities
                         {
                             if (employee.Value > 0)
                             {
-                                var gsrAMsg = new GlobalScheduleRequest();
-
-                                GSR_ADD_BOOKING_NOTIFICATION_METHOD(employee.Key, 0, 0, 0, "", 0, FacadeContext.UserSessionAs_WBUserSessionDTO.UserId.Value, GlobalScheduleRequest.Vendor.CapacityModule);
                                 // A failing schedule notification is swallowed so it cannot undo
                                 // bookings that are already committed.
                                 try
                                 {
-                                    GSR(gsrAMsg);
-                                    var gsrAResponse = gsrAMsg.GetResult<GSRAllResponse>();
+                                    await DoGSR(newBookings.Where(x => x.Item1.ResourceId == employee.Key).Select(x => x.Item1).ToList());
                                 }
                                 catch (Exception)
                                 { }

@@ -74,6 +74,9 @@ namespace WorkBook.Shared.Constants
 		ProjectManager = AdvancedUser,
 		// A collaboration account (091's booking engine, CapacityUsedService.6: it may only add other resources to tasks
 		// they are already on): no file shows its id, a value of its own (110 is UserAccountTypeEnum.Coach).
-		Collaboration = 111
+		Collaboration = 111,
+		// A view-access account (091's booking engine, CapacityUsedService.4: it may only book itself, and only where the
+		// special access rights system variable is on): no file shows its id, a value of its own.
+		ViewAccess = 112
 	}
 }
