@@ -11,7 +11,7 @@ using Xunit;
 
 namespace WorkBook.Tests.SettingsModule;
 
-/// <summary>031's PostSpecificationService (.cs, .2, .3, .4, .6), run through the service as SettingsModule registers it.</summary>
+/// <summary>031's PostSpecificationService (.cs, .2, .3, .4, .6; .6's Post(PostSpecification) moved in from the FennoRel copy), run through the service as SettingsModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class PostSpecificationServiceTests
 {
@@ -57,6 +57,23 @@ public class PostSpecificationServiceTests
         await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<PostSpecification>(new PostSpecificationPatchRequest { Patch = new Dictionary<string, string> { { "Id", "7" }, { "Number", "P3" } } }, "PATCH"));
         await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<PostSpecification>(new PostSpecificationPatchRequest { Patch = new Dictionary<string, string> { { "Id", "7" }, { "Number", "" } } }, "PATCH"));
         Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+    }
+
+    [Fact]
+    public async Task A_posted_specification_is_saved_as_a_patch_of_its_members()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Settings.Module.SettingsModule());
+        host.Connection.Answer = c => c.CommandText.StartsWith("SELECT CASE WHEN EXISTS")
+            ? RecordingConnection.Table(new[] { "x" }, new object[] { 0 })
+            : c.CommandText.Contains("FROM \"PostSpecification\"")
+                ? RecordingConnection.Table(new[] { "Id", "CompanyId", "Number", "Title" }, new object[] { 7, 1, "P1", "Standard" })
+                : RecordingConnection.Table(new[] { "Id", "CompanyId", "CompId" }, new object[] { 1, 1, 1 });
+
+        await host.SendAsync<PostSpecification>(new PostSpecification { Id = 7, CompanyId = 1, Number = "P2", Title = "Retainers" }, "POST");
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+        Assert.Contains("P2", update.Values.Values);
+        Assert.Contains("Retainers", update.Values.Values);
     }
 
     [Fact]

@@ -75,6 +75,16 @@ public partial class PostSpecificationService : WorkBookService
       return await patch.Execute(false);
    }
 
+   /// <summary>
+   /// Moved here from the left-out FennoRel copy of this service: a posted specification is saved as a patch of its members
+   /// (through Patch above, with its checks). CreatePatchDictionary takes the posted DTO, as this version's other Post-as-patch
+   /// handlers pass it (the FennoRel copy passes its Request).
+   /// </summary>
+   public async Task<PostSpecification> Post(PostSpecification request)
+   {
+      return await Patch(new PostSpecificationPatchRequest { Patch = CreatePatchDictionary(request) });
+   }
+
    public async Task<FinancePostingConfigurationDimension> Post(FinancePostingConfigurationDimension request)
    {
       if (String.IsNullOrWhiteSpace(request.Title))
