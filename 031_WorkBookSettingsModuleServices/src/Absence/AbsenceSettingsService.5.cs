@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Settings.BusinessModel;
+using WorkBook.Settings.BusinessModel.Absence;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Requests.Core;
@@ -19,6 +20,26 @@ namespace WorkBook.Settings.Module.Services.Absence
     [Authenticate]
     public partial class AbsenceSettingsService : WorkBookService
     {
+        // Post / Delete(HolidayCalendarHeader), the handlers of 008's HolidayCalendarHeader, moved here from the left-out .7.
+        public async Task<HolidayCalendarHeader> Post(HolidayCalendarHeader request)
+        {
+            var holidayCalendarBm = new HolidayCalendarHeaderBm(this);
+            await CheckAccessToSettings();
+
+            return await holidayCalendarBm.Add(request);
+
+        }
+
+
+        public async Task<HolidayCalendarHeader> Delete(HolidayCalendarHeader request)
+        {
+            var holidayCalendarBm = new HolidayCalendarHeaderBm(this);
+            await CheckAccessToSettings();
+
+            var deletedEntity = await holidayCalendarBm.StartDelete(request).DeleteInstance();
+            return deletedEntity;
+        }
+
         /// <summary>
         /// Removes a holiday calendar header and its holidays. Throws for an unset Id or a calendar
         /// still in use; otherwise returns true.
