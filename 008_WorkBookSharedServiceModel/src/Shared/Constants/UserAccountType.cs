@@ -77,6 +77,9 @@ namespace WorkBook.Shared.Constants
 		Collaboration = 111,
 		// 087's profit forecast method delete (ProfitForecastService.4, as WorkBookUserAccountType.SuperAdmin): the super
 		// administrator, as 008's AccountTypes.SuperAdmin.
-		SuperAdmin = Internal
+		SuperAdmin = Internal,
+		// A view-access account (091's booking engine, CapacityUsedService.4: it may only book itself, and only where the
+		// special access rights system variable is on): no file shows its id, a value of its own.
+		ViewAccess = 112
 	}
 }
