@@ -9,7 +9,10 @@ using System.ServiceModel.DomainServices.Server;
 using System.Data.Linq.SqlClient;
 using System.Data.Linq;
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.Utility;
+// using WorkBook.Server.Utility; (namespace held by no part)
+using CapUsed = WorkBook.Server.Services.JobBook.Scheduling.CapUsed;
+using CompHoli = WorkBook.Server.Services.JobBook.Scheduling.CompHoli;
+using ResCapProfile = WorkBook.Server.Services.SchedulingBook.TaskSchedule.ResCapProfile;
 
 namespace WorkBook.Server.Services.JobBook.JobScheduling
 {

@@ -9,6 +9,14 @@ namespace WorkBook.Server.BusinessLogic
 	[Table(Name="dbo.TagRef")]
 	public partial class TagRef : INotifyPropertyChanging, INotifyPropertyChanged
 	{
+		/// <summary>
+		/// What a tag reference's RefType points at (006's TagReferencesType: 1 a task, 2 a job).
+		/// </summary>
+		public enum TagRefTypes
+		{
+			Task = 1,
+			Job = 2,
+		}
 		
 		/// <summary>
 		/// Same shared empty-name argument as in the other records: listeners are told a change is
