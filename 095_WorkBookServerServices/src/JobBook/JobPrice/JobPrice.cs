@@ -98,6 +98,8 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 
         private System.Nullable<decimal> _AmountSaleCurrency;
 
+        private System.Nullable<decimal> _CurrencyRate;
+
         private System.Nullable<int> _ReportLayoutId;
 
         private System.Nullable<int> _ReportWatermarkId;
@@ -810,6 +812,40 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
             }
         }
         
+        /// <summary>
+        /// The rate of the price's currency to the company currency (dbo.JobPrice.CurrencyRate, as 008's JobPrice maps it),
+        /// which CurrencyDomainService reads.
+        /// </summary>
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CurrencyRate")]
+        public System.Nullable<decimal> CurrencyRate
+        {
+            get
+            {
+                return this._CurrencyRate;
+            }
+            set
+            {
+                if ((this._CurrencyRate != value))
+                {
+                    this.SendPropertyChanging();
+                    this._CurrencyRate = value;
+                    this.SendPropertyChanged("CurrencyRate");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The ISO code of the price's currency (its Currency by CurrencyID), which CurrencyDomainService reads as the
+        /// price's currency code; not a column: dbo.JobPrice keeps the currency by id.
+        /// </summary>
+        public string CurrencyCode
+        {
+            get
+            {
+                return this.Currency == null ? null : this.Currency.IsoCode;
+            }
+        }
+
         [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AmountSaleCurrency", DbType="Decimal(18,2)")]
         public System.Nullable<decimal> AmountSaleCurrency
         {

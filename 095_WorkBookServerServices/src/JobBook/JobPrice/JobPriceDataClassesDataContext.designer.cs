@@ -479,6 +479,23 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 			return ((string)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), debtorId, includeContactPerson).ReturnValue));
 		}
 		
+		// The company's currencies with their rates on a date and the company's standard currency code (CurrencyDomainService,
+		// the client's CurrencyDomainContext); the tree shows neither mapping: the parameters are named after what the
+		// service passes (the company, the rate date).
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.CompanyCurrencyRateList")]
+		public ISingleResult<CompanyCurrencyRateListResult> CompanyCurrencyRateList([global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RateDate", DbType="DateTime")] System.Nullable<System.DateTime> rateDate)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), compId, rateDate);
+			return ((ISingleResult<CompanyCurrencyRateListResult>)(result.ReturnValue));
+		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetStandardCurrencyCode", IsComposable=true)]
+		[return: global::System.Data.Linq.Mapping.ParameterAttribute(DbType="NVarChar(10)")]
+		public string GetStandardCurrencyCode()
+		{
+			return ((string)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod()))).ReturnValue));
+		}
+		
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.JobPriceMatAddition")]
 		public int JobPriceMatAddition(
 					[global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, 

@@ -1,0 +1,52 @@
+// The price's currencies (095's CurrencyDomainService, which came in with issue #29) run as the RIA server stand-in runs
+// a query operation: the company's currency list is for signed-in users only, so an anonymous caller is refused before
+// the database is read.
+using System;
+using System.IO;
+using System.Security.Principal;
+using System.ServiceModel.DomainServices.Server;
+using System.Web;
+using WorkBook.Server.Services.JobBook.JobPrice;
+using Xunit;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class CurrencyAuthorizationTests
+    {
+        private sealed class Caller : IServiceProvider
+        {
+            private readonly IPrincipal principal;
+            public Caller(IPrincipal principal) => this.principal = principal;
+            public object GetService(Type serviceType) => serviceType == typeof(IPrincipal) ? principal : null;
+        }
+
+        // The data context on a named database (never opened: the refusal comes first).
+        private sealed class CurrencyOnNamedDatabase : CurrencyDomainService
+        {
+            protected override JobPriceDataClassesDataContext CreateDataContext()
+                => new JobPriceDataClassesDataContext("Data Source=(none);Initial Catalog=wb");
+        }
+
+        [Fact]
+        public void An_anonymous_caller_is_refused_the_currency_list()
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                using (var service = new CurrencyOnNamedDatabase())
+                {
+                    service.Initialize(new DomainServiceContext(new Caller(new GenericPrincipal(new GenericIdentity(""), new string[0])), DomainOperationType.Query));
+                    var currencies = DomainServiceDescription.GetDescription(typeof(CurrencyOnNamedDatabase)).GetQueryMethod("GetCurrency");
+
+                    Assert.Throws<UnauthorizedAccessException>(() => service.Query(new QueryDescription(currencies, new object[0]), out var errors, out var count));
+                }
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+    }
+}
