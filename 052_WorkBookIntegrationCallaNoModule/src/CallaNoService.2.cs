@@ -282,66 +282,6 @@ namespace WorkBook.Integration.CallaNo.Module.Services
 		return await createOrUpdatePurchaseOrder(request.CallaNoPurchaseOrder, false);
 	}
 
-	/// <summary>
-	/// Parses the uploaded CSV into lines and checks the user's access and the items used. Lines
-	/// with zero or negative spots are rejected. The import header and its lines are then stored in
-	/// one transaction.
-	/// </summary>
-	public async Task<CallaNoBuyOrderImport> Put(CallaNoBuyOrderCreateImportFromCSVRequest request)
-	{
-		List<CallaNoBuyOrderImportLineParsed> lines;
-		try
-		{
-			lines = Request.Files.ParseCSVFiles<CallaNoBuyOrderImportLineParsed, CallaNoFileImportExtensions.CallaNoBuyLineCSVMapping>(request.ColumnSeparator);
-		}
-		catch (CallaNoFileImportExtensions.CallaNoFileParsingException e)
-		{
-			throw MessageException(MessageEnum.IncomingCallaNoFileParsingFailed, e.Message);
-		}
-		catch (ArgumentOutOfRangeException)
-		{
-			// The parser's ArgumentOutOfRangeException is reported as a "no single file" error.
-			throw MessageException(MessageEnum.CallaNoAPINoSingleFile);
-		}
-
-		await CheckUserAccessImportToJobIds(lines.Select(x => x.ProjectNumber).Distinct().ToArray());
-		checkInvalidUseOfCommissionActivity(lines.Select(x => x.ItemId).Distinct().ToArray());
-
-		if (lines.Where(x => x.Spots <= 0).Any())
-		{
-			throw new WorkBookServerException("The GaleForceMedia import failed as one or more lines has zero or negative amount of spots.");
-		}
-
-		return await CreateTransactionAsync(async () =>
-		{
-			// The header is inserted first because its identity is the foreign key stamped on
-			// every parsed line before the bulk insert. The created date stores only the UTC date.
-			long widx = await Db.InsertAsync<CallaNoBuyOrderImport>(new CallaNoBuyOrderImport
-			{
-				ImportedByResourceId = UserSession.UserId,
-				StatusId = (int)CallaNoBuyOrderImport.Status.New,
-				FileName = Request.Files.First().FileName,
-				CreatedDate = DateTime.UtcNow.Date,
-				ExecutedDate = null,
-				ExecutedByResourceId = null
-			}, selectIdentity: true);
-
-			int importRecordId = (int)widx;
-			foreach (CallaNoBuyOrderImportLineParsed ml in lines)
-			{
-				ml.CallaNoBuyOrderImportId = importRecordId;
-			}
-
-			await Db.BulkInsertAsync((IEnumerable<CallaNoBuyOrderImportLineParsed>)lines);
-			CallaNoBuyOrderImport import = await Db.SingleByIdAsync<CallaNoBuyOrderImport>(importRecordId);
-
-			// The notification is sent inside the transaction body, so it goes out before the
-			// commit completes.
-			SendToChannel(new CallaNoBuyOrderImportNotification(import, Shared.Constants.NotificationType.Insert));
-			return import;
-		});
-	}
-
     public async Task<List<JobPriceActivity>> Put(CallaNoBuyOrderPriceQuoteLinesCreateInternalRequest request)
     {
         // We are not using any Http gateway spec modifiers because this is an internal SP call between services.
