@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using System.Windows.Ria;
+using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Menu;
