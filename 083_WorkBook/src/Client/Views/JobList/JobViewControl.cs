@@ -15,8 +15,8 @@ using WorkBook.Server.Services.JobBook.JobList;
 using System.Windows.Browser;
 using System.ComponentModel;
 using JobBookEMs = WorkBook.Client.Views.JobList.EntityModel;
-using JobInfoEMs = WorkBook.Client.Views.Job.EntityModel;
-using CompanyManagementEMs = WorkBook.Client.Views.CompanyManagement.EntityModel;
+// using JobInfoEMs = WorkBook.Client.Views.Job.EntityModel; (namespace held by no part)
+// using CompanyManagementEMs = WorkBook.Client.Views.CompanyManagement.EntityModel; (namespace held by no part)
 
 namespace WorkBook.Client.Views.JobList
 {

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.JobBook.JobList;
+// using WorkBook.Client.Views.JobBook.JobList; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobList;
 using System.Windows.Media.Animation;
 // using WorkBook.Client.Helper.ViewComponent; (namespace held by no part)

@@ -19,7 +19,7 @@ using WorkBook.Client.Views.JobSheduling.DataCopy;
 using System.ComponentModel;
 using WorkBook.Server.Services;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
-using WorkBook.Client.Views.JobBook.JobSheduling;
+// using WorkBook.Client.Views.JobBook.JobSheduling; (namespace held by no part)
 
 namespace WorkBook.Client.Views.JobSheduling
 {

@@ -30,6 +30,8 @@ using System.Windows.Controls.Primitives;
 // using WorkBook.Server.Services.JobBook.AutoMail; (namespace held by no part)
 using WorkBook.Client.Views.Invoice;
 using Newtonsoft.Json.Linq;
+using Cust = WorkBook.Server.Services.JobBook.JobPrice.Cust;
+using Currency = WorkBook.Server.Services.JobBook.JobPrice.Currency;
 
 #endregion
 
@@ -127,7 +129,7 @@ namespace WorkBook.Client.Views.Price
         }
         #endregion
 
-        void Instance_currentJobChanged(JobList.Job job)
+        void Instance_currentJobChanged(WorkBook.Server.Services.JobBook.JobList.Job job)
         {
             foreach (TabItem tabItem in subTabPrice.Items)
             {
@@ -276,7 +278,7 @@ namespace WorkBook.Client.Views.Price
             this.priceListDomainContext.Refresh(this.priceListDomainContext.GetJobPriceListQuery(JobBook.Instance.CurrentJob.JobID)).Completed += new System.EventHandler(this.LoadJobPrices_Completed);
         }
 
-        protected override void OnLoadData(global::Infrastructure.View.LoadDataOperationArgs e)
+        protected override void OnLoadData(LoadDataOperationArgs e)
         {
             this.Action = ActionType.RefreshForm;
 
