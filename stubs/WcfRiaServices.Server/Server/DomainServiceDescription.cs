@@ -64,7 +64,7 @@ namespace System.ServiceModel.DomainServices.Server
             }
         }
 
-        /// <summary>The kind of operation that the method's attributes or, failing those, its name make it; None for a method that is none.</summary>
+        /// <summary>The kind of operation that the method's attributes or, failing those, its name make it, or its signature (one entity: a singleton query; anything else: an invoke); None for an ignored one.</summary>
         internal static DomainOperation Classify(MethodInfo method)
         {
             if (method.IsDefined(typeof(IgnoreAttribute), true)) return DomainOperation.None;
@@ -93,7 +93,16 @@ namespace System.ServiceModel.DomainServices.Server
                 // A method that returns IQueryable<T> is a query whatever its name (as MailSearchDomainService.Search).
                 return DomainOperation.Query;
             }
-            return DomainOperation.None;
+            if (method.ReturnType.IsClass && method.ReturnType != typeof(string)
+                && !typeof(System.Collections.IEnumerable).IsAssignableFrom(method.ReturnType)
+                && method.ReturnType.GetProperties().Any(p => p.IsDefined(typeof(System.ComponentModel.DataAnnotations.KeyAttribute), true)
+                    || p.GetCustomAttributes(typeof(System.Data.Linq.Mapping.ColumnAttribute), true).Cast<System.Data.Linq.Mapping.ColumnAttribute>().Any(c => c.IsPrimaryKey)))
+            {
+                // A method that returns one entity (a key member, or a LINQ to SQL primary key column) is a singleton query.
+                return DomainOperation.Query;
+            }
+            // Any other method is an invoke operation, as the framework infers one from its signature.
+            return DomainOperation.Invoke;
         }
     }
 
@@ -107,7 +116,7 @@ namespace System.ServiceModel.DomainServices.Server
             DomainServiceType = domainServiceType;
             DomainOperationEntries = domainServiceType
                 .GetMethods(BindingFlags.Public | BindingFlags.Instance)
-                .Where(m => !m.IsSpecialName && m.DeclaringType != typeof(object) && m.DeclaringType != typeof(DomainService) && !m.IsGenericMethodDefinition)
+                .Where(m => !m.IsSpecialName && m.DeclaringType != typeof(object) && m.DeclaringType.Assembly != typeof(DomainService).Assembly && !m.IsGenericMethodDefinition)
                 .Select(m => new { Method = m, Operation = DomainOperationEntry.Classify(m) })
                 .Where(x => x.Operation != DomainOperation.None)
                 .Select(x => new DomainOperationEntry(domainServiceType, x.Method, x.Operation))

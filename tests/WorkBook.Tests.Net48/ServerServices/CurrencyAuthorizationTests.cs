@@ -1,6 +1,7 @@
 // The price's currencies (095's CurrencyDomainService, which came in with issue #29) run as the RIA server stand-in runs
 // a query operation: the company's currency list is for signed-in users only, so an anonymous caller is refused before
-// the database is read.
+// the database is read. The price's currency rate, which carries no [Invoke], is served as the invoke operation that the
+// client's CurrencyDomainContext calls, and is refused the same way.
 using System;
 using System.IO;
 using System.Security.Principal;
@@ -28,7 +29,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void An_anonymous_caller_is_refused_the_currency_list()
+        public void An_anonymous_caller_is_refused_the_currency_list_and_the_rate_of_a_price()
         {
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
@@ -41,6 +42,8 @@ namespace WorkBook.Tests.Net48.ServerServices
                     var currencies = DomainServiceDescription.GetDescription(typeof(CurrencyOnNamedDatabase)).GetQueryMethod("GetCurrency");
 
                     Assert.Throws<UnauthorizedAccessException>(() => service.Query(new QueryDescription(currencies, new object[0]), out var errors, out var count));
+                    var rate = DomainServiceDescription.GetDescription(typeof(CurrencyOnNamedDatabase)).GetInvokeOperation("GetCurrencyRate");
+                    Assert.Throws<UnauthorizedAccessException>(() => service.Invoke(new InvokeDescription(rate, new object[] { 1 }), out var invokeErrors));
                 }
             }
             finally
