@@ -446,5 +446,26 @@ namespace WorkBook.Jobs.Module.Services
 
             return await Db.SelectAsync<JobCustomerSequence>(sql);
         }
+
+        public async Task<int?> Get(JobAttachedToSinglePipelineRequest request)
+        {
+            var job = await Get(new JobRequest { Id = request.Id});
+
+            if (job is null) return null;
+
+            // The pipeline id is returned only when this job is its sole user. The count covers all
+            // jobs, not only those visible to the user.
+            if (job.PipelineId.HasValue)
+            {
+                var q = Db.From<Shared.ServiceModel.DTO.Job.Job>();
+                q.Where(x => x.PipelineId == job.PipelineId!.Value);
+                if (await Db.CountAsync(q) == 1)
+                {
+                    return job.PipelineId.Value;
+                }
+            }
+
+            return null;
+        }
 }
 }

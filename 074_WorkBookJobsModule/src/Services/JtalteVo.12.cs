@@ -416,25 +416,4 @@ public partial class JtalteVo : WorkBookService
             }
         }
     }
-
-    public async Task<int?> Get(JobAttachedToSinglePipelineRequest request)
-    {
-        var job = await Get(new JobRequest { Id = request.Id});
-
-        if (job is null) return null;
-        
-        // The pipeline id is returned only when this job is its sole user. The count covers all
-        // jobs, not only those visible to the user.
-        if (job.PipelineId.HasValue)
-        {
-            var q = Db.From<Shared.ServiceModel.DTO.Job.Job>();
-            q.Where(x => x.PipelineId == job.PipelineId!.Value);
-            if (await Db.CountAsync(q) == 1)
-            {
-                return job.PipelineId.Value;
-            }
-        }
-
-        return null;
-    }
 }
