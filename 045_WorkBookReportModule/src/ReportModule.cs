@@ -42,7 +42,7 @@ namespace WorkBook.Report.Module
             appHost.RegisterService(typeof(Report571DataService));
             // appHost.RegisterService(typeof(Report572DataService)); (Report572DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report573DataService));
-            // appHost.RegisterService(typeof(Report574DataService)); (Report574DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report574DataService));
             appHost.RegisterService(typeof(Report575DataService));
             appHost.RegisterService(typeof(Report576DataService));
             // appHost.RegisterService(typeof(Report577DataService)); (Report577DataService is left out of the build: see the csproj)

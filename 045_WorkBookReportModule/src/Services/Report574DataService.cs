@@ -132,7 +132,7 @@ public class Report574DataService : TemplateReportService
             {
                 // In sum-only mode, only Operating rows with zero in both periods are removed.
                 // Other account types stay even when zero.
-                report574Data.RemoveAll(x => x.AccountType == FinanceAccountType.Operating
+                report574Data.RemoveAll(x => x.AccountType == (int)FinanceAccountType.Operating
                                              && x.PeriodBalance == 0 && x.ComparisonPeriodBalance == 0);
             }
             else
@@ -177,7 +177,8 @@ public class Report574DataService : TemplateReportService
             LCID = inputParameters.Get<int>("LCID"),
             OnlyShowAccountsWithBalance= inputParameters.Get<bool>("InclZero"),
             SignTurnAround = inputParameters.Get<bool>("SignTurnAround"),
-            ShowOnlySumAccounts = inputParameters.Get<bool>("ShowSumOnly")
+            ShowOnlySumAccounts = inputParameters.Get<bool>("ShowSumOnly"),
+            CurrencyId = inputParameters.Get<int?>("CurrencyId")
         };
     }
     
@@ -200,6 +201,8 @@ public class Report574DataService : TemplateReportService
         public bool SignTurnAround { get; set; }
         
         public bool ShowOnlySumAccounts { get; set; }
+
+        public int? CurrencyId { get; set; }
         
 
     }

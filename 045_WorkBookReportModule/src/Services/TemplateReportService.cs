@@ -15,6 +15,8 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Report;
+using WorkBook.Report.Module.Extensions;
+using WorkBook.Report.Module.Extensions.Finance;
 
 namespace WorkBook.Report.Module.Services
 {
@@ -260,6 +262,55 @@ namespace WorkBook.Report.Module.Services
 
         protected TemplateReportService()
         { }
+
+        /// <summary>
+        /// Runs the SQL with its named parameters and reads the rows as T. Written from its caller (report 574).
+        /// </summary>
+        protected Task<List<T>> RawSqlCommandList<T>(string sql, object parameters) => Db.SqlListAsync<T>(sql, parameters);
+
+        /// <summary>
+        /// A requested report currency must be one of the reporting currencies (as ValidateReportCurrency checks it).
+        /// Written from its caller (report 574).
+        /// </summary>
+        protected async Task CheckAccessToCurrency(int companyId, int currencyId) => await this.ValidateReportCurrency(companyId, currencyId);
+
+        /// <summary>
+        /// The company (Comp row) and the start of its finance year that holds today. With throwIfNotFound a missing
+        /// company is refused. Written from its caller (report 574).
+        /// </summary>
+        protected async Task<ReportCompany> GetCompany(int companyId, bool throwIfNotFound)
+        {
+            var company = await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Core.Company>(companyId);
+            if (company == null && throwIfNotFound)
+                throw MessageException(MessageEnum.CompanyNotFound);
+            var fromDate = await this.GetYearlyStartDate(new Extensions.Finance.FinanceReportExtensions.GeneralFinanceMethodParameters { CompanyId = companyId, ToDate = DateTime.Today });
+            return new ReportCompany(company, new ReportFinanceYear(fromDate));
+        }
+
+        protected sealed record ReportCompany(WorkBook.Shared.ServiceModel.DTO.Core.Company Company, ReportFinanceYear FinanceYear);
+
+        protected sealed record ReportFinanceYear(DateTime FromDate);
+
+        /// <summary>
+        /// The currency look-ups of the finance reports. Written from its caller (report 574).
+        /// </summary>
+        protected ReportCurrencies CommonService => new(this);
+
+        protected sealed class ReportCurrencies(TemplateReportService service)
+        {
+            public Task<WorkBook.Shared.ServiceModel.DTO.Core.CurrencyDTO> GetCurrency(int companyId, int currencyId)
+                => service.Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Core.CurrencyDTO>(currencyId);
+
+            /// <summary>
+            /// The company's own currency (Comp.CurrencyID).
+            /// </summary>
+            public async Task<WorkBook.Shared.ServiceModel.DTO.Core.CurrencyDTO> GetCompanyCurrency(int companyId)
+            {
+                var currencyId = await service.Db.ScalarAsync<int>(service.Db.From<WorkBook.Shared.ServiceModel.DTO.Core.Company>()
+                    .Where(x => x.Id == companyId).Select(x => x.CurrencyID));
+                return await GetCurrency(companyId, currencyId);
+            }
+        }
 
         public static string FormatToDateMonth(DateTime date, int LCID)
         {

@@ -78,5 +78,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         /// </summary>
         public DateTime ComparisonFromDate { get; set; }
         public DateTime ComparisonToDate { get; set; }
+        /// <summary>
+        /// Kind of the account plan row: posting account or sum account; only posting accounts get summed postings.
+        /// </summary>
+        public WorkBook.Shared.Constants.FirmTypes Firm { get; set; }
     }
 }
