@@ -133,14 +133,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             return invalidReferenceIds;
         }
 
-        public async Task<List<ProfitForecastDataResponsibleEmployee>> Get(ProfitForecastDataResourcesRequest request)
-        {
-            checkUserAccountType((int)AccountType.EmployeeAccount);
-
-            var query = Db.From<ProfitForecastDataResponsibleEmployee>()
-                    .Where(x => x.ProfitForecastDataId == request.Id && x.PublishViewAccess == true);
-
-            return await Db.WBSelectAsync(query);
-        }
     }
 }

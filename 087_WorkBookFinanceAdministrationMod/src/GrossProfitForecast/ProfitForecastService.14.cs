@@ -282,5 +282,98 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
         #endregion
 
         #endregion
+
+        public async Task<List<ProfitForecast>> Get(ProfitForecastsCompatibleRequest request)
+        {
+            checkUserAccountType(2);
+            var compatibleForecasts = new List<ProfitForecast>();
+
+            var idsToGet = new List<int>();
+            // Without a method or any companies there is nothing to match against, so an empty
+            // list is returned.
+            if (request.MethodId > 0 && request.Companies != null && request.Companies.Count > 0)
+            {
+                var forecastssWithCompanies = new Dictionary<int, List<int>>();
+
+                // Only forecasts with the same method and currency and a non-null Companies value
+                // are candidates. The company match is done in memory because Companies is parsed
+                // by GetCompanies.
+                forecastssWithCompanies = (await Db.SelectAsync<ProfitForecast>(x =>
+                    x.MethodId == request.MethodId && x.Companies != null && x.CurrencyId == request.CurrencyId))
+                    .ToDictionary(
+                        x => x.Id,
+                        x => GetCompanies(x.Companies)
+                    );
+
+                if (forecastssWithCompanies.Count > 0)
+                {
+                    foreach (var forecast in forecastssWithCompanies)
+                    {
+                        // Compatibility means the exact same company set: equal count plus every
+                        // stored company being in the request. This assumes neither list holds
+                        // duplicates; with duplicates a differing set could still pass the count
+                        // check.
+                        if (forecast.Value.Count == request.Companies.Count)
+                        {
+                            if (forecast.Value.All(request.Companies.Contains))
+                                idsToGet.Add(forecast.Key);
+                        }
+                    }
+
+                    // The second query is skipped when nothing matched, avoiding an IN clause with
+                    // an empty list.
+                    if (idsToGet.Count > 0)
+                    {
+                        compatibleForecasts = await Db.WBSelectAsync(
+                            Db.From<ProfitForecast>().WBIn(x => x.Id, idsToGet));
+                    }
+                }
+            }
+
+            return compatibleForecasts;
+        }
+
+        public async Task<List<ProfitForecastDataPrice>> Get(ProfitForecastDataPricesRequest request)
+        {
+            var profitForecast = await Db.SingleByIdAsync<ProfitForecast>(request.ProfitForecastId);
+            if (profitForecast is null)
+            {
+                throw MessageException(MessageEnum.CouldNotUpdateProfitForecast);
+            }
+
+            var data = await Db.SelectAsync<ProfitForecastDataPrice>(x =>
+                x.ProfitForecastId == request.ProfitForecastId && x.JobId == request.JobId);
+
+            // With no prices there is nothing to protect, so the empty list returns before the
+            // finance access check.
+            if (data.Any() == false)
+            {
+                return data;
+            }
+
+            var profitForecastDataIdsExpression =
+                OrmLiteReadExpressionsApi.From<ProfitForecastData>(Db).Where(x =>
+                    x.ProfitForecastId == request.ProfitForecastId && x.ReferenceTypeId == 1 &&
+                    x.ReferenceId == request.JobId)
+                    .Select(x => x.Id);
+
+            var profitForecastDataIds = await Db.ColumnDistinctAsync<int>(profitForecastDataIdsExpression);
+
+            // Access is checked against the forecast data rows of type 1 (jobs) for this job.
+            // Prices are returned only if this check does not throw.
+            await checkForecastFinanceAccessAsync(profitForecast, profitForecastDataIds, false);
+
+            return data;
+        }
+
+        public async Task<List<ProfitForecastDataResponsibleEmployee>> Get(ProfitForecastDataResourcesRequest request)
+        {
+            checkUserAccountType((int)UserAccountType.Employee);
+
+            var query = Db.From<ProfitForecastDataResponsibleEmployee>()
+                    .Where(x => x.ProfitForecastDataId == request.Id && x.PublishViewAccess == true);
+
+            return await Db.WBSelectAsync(query);
+        }
     }
 }
