@@ -262,26 +262,6 @@ namespace WorkBook.Integration.CallaNo.Module.Services
 		return priceQuoteLine;
 	}
 
-	public async Task<PurchaseOrder> Put(CallaNoBuyOrderPurchaseOrderCreateInternalRequest request)
-	{
-		if (string.IsNullOrEmpty(request.CallaNoPurchaseOrder.CallaNoBuyOrderNumber))
-		{
-			throw MessageException(MessageEnum.CallaNoPurchaseOrderNoBuyOrderNumber);
-		}
-
-		return await createOrUpdatePurchaseOrder(request.CallaNoPurchaseOrder, true);
-	}
-
-	public async Task<PurchaseOrder> Put(CallaNoBuyOrderPurchaseOrderCreateRevisionInternalRequest request)
-	{
-		if (string.IsNullOrEmpty(request.CallaNoPurchaseOrder.CallaNoBuyOrderNumber))
-		{
-			throw MessageException(MessageEnum.CallaNoPurchaseOrderNoBuyOrderNumber);
-		}
-
-		return await createOrUpdatePurchaseOrder(request.CallaNoPurchaseOrder, false);
-	}
-
     public async Task<List<JobPriceActivity>> Put(CallaNoBuyOrderPriceQuoteLinesCreateInternalRequest request)
     {
         // We are not using any Http gateway spec modifiers because this is an internal SP call between services.

@@ -261,5 +261,25 @@ namespace WorkBook.Integration.CallaNo.Module.Services
                 }, "POST");
             });
         }
+
+	public async Task<PurchaseOrder> Put(CallaNoBuyOrderPurchaseOrderCreateInternalRequest request)
+	{
+		if (string.IsNullOrEmpty(request.CallaNoPurchaseOrder.CallaNoBuyOrderNumber))
+		{
+			throw MessageException(MessageEnum.CallaNoPurchaseOrderNoBuyOrderNumber);
+		}
+
+		return await createOrUpdatePurchaseOrder(request.CallaNoPurchaseOrder, true);
+	}
+
+	public async Task<PurchaseOrder> Put(CallaNoBuyOrderPurchaseOrderCreateRevisionInternalRequest request)
+	{
+		if (string.IsNullOrEmpty(request.CallaNoPurchaseOrder.CallaNoBuyOrderNumber))
+		{
+			throw MessageException(MessageEnum.CallaNoPurchaseOrderNoBuyOrderNumber);
+		}
+
+		return await createOrUpdatePurchaseOrder(request.CallaNoPurchaseOrder, false);
+	}
     }
 }

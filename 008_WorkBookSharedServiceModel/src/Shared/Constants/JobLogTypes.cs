@@ -1,0 +1,12 @@
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// JobLog.UpdateType values (enum header 291) under the name 052's purchase order import logs with: StatusUpdate, a
+	/// change of status. JobLogUpdateTypeEnum gives insert, update and delete 1 to 3; no file shows a status update's id: 4,
+	/// a value of its own.
+	/// </summary>
+	public enum JobLogTypes
+	{
+		StatusUpdate = 4,
+	}
+}
