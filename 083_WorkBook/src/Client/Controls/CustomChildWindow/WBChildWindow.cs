@@ -133,7 +133,7 @@ namespace WorkBook.Client.Controls.CustomChildWindow
 			this.Language = XmlLanguage.GetLanguage(System.Threading.Thread.CurrentThread.CurrentCulture.Name);
 			if (!System.ComponentModel.DesignerProperties.GetIsInDesignMode(System.Windows.Application.Current.RootVisual))
 			{
-				if (App.Current.MainPageInstanceCreated)
+				if (((App)App.Current).MainPageInstanceCreated)
 				{
 					// Registered with handledEventsToo so the click is recorded on MainPage even
 					// when a child control handled it.
