@@ -467,5 +467,62 @@ namespace WorkBook.Jobs.Module.Services
 
             return null;
         }
+
+        public async Task<JobSimpleVisualization?> Get(JobSimpleVisualizationRequest request)
+        {
+            // This goes through the batch overload so that a single lookup gets the same access
+            // filtering. It returns null when the job is missing or not visible to the user.
+            return (await Get([request])).FirstOrDefault();
+        }
+
+        public async Task<List<JobSimpleVisualization>> Get(JobSimpleVisualizationRequest[] request)
+        {
+            var jobsQ = await _jtalteVoLogic.GetJobs(UserSession.UserId, CompanyEmployeeAccess.Status);
+
+            jobsQ = AddSimpleSelection(jobsQ);
+
+            // Ids are added to the access-filtered query, so ids the user cannot see simply drop out
+            // and raise no error.
+            jobsQ.WBIn(x => x.Id, request.Select(x => x.Id));
+
+            return await Db.WBSelectAsync<Shared.ServiceModel.DTO.Job.Job, JobSimpleVisualization>(jobsQ);
+        }
+
+        public async Task<List<JobSimpleVisualization>> Get(JobSimpleVisualizationsRequest request)
+        {
+            var jobsQ = await _jtalteVoLogic.GetJobs(UserSession.UserId, CompanyEmployeeAccess.Status);
+
+            jobsQ = AddSimpleSelection(jobsQ);
+
+            return await Db.WBSelectAsync<Shared.ServiceModel.DTO.Job.Job, JobSimpleVisualization>(jobsQ);
+        }
+
+        /// <summary>
+        /// Selects the JobSimpleVisualization columns on the job query; the customer comes through the
+        /// CustomerProject and Customer joins the job query already holds.
+        /// </summary>
+        private SqlExpression<Shared.ServiceModel.DTO.Job.Job> AddSimpleSelection(SqlExpression<Shared.ServiceModel.DTO.Job.Job> jobsQ)
+        {
+            jobsQ.Select<Shared.ServiceModel.DTO.Job.Job, CustomerProject, Customer>((j, cp, c) => new
+            {
+                j.Id,
+                j.JobName,
+                CustomerId = cp.ResourceId,
+                CustomerName = c.Name,
+                j.Billable,
+                j.ProjectId,
+                j.StatusId,
+                j.CompanyId,
+                j.EndDate,
+                j.StartDate,
+                j.JobTypeId,
+                JobRessAnsvarID = j.JobResponsibleId,
+                j.ResponsibleId,
+                j.ProstatusId,
+                j.CompanyDepartmentId,
+                j.CostingCodeId
+            });
+            return jobsQ;
+        }
 }
 }

@@ -274,35 +274,6 @@ public partial class JtalteVo : WorkBookService
         return true;
     }
 
-    public async Task<JobSimpleVisualization?> Get(JobSimpleVisualizationRequest request)
-    {
-        // This goes through the batch overload so that a single lookup gets the same access
-        // filtering. It returns null when the job is missing or not visible to the user.
-        return (await Get([request])).FirstOrDefault();
-    }
-
-    public async Task<List<JobSimpleVisualization>> Get(JobSimpleVisualizationRequest[] request)
-    {
-        var jobsQ = await _jtalteVoLogic.GetJobs(UserSession.UserId, CompanyEmployeeAccess.Status);
-
-        jobsQ = AddSimpleSelection(jobsQ);
-
-        // Ids are added to the access-filtered query, so ids the user cannot see simply drop out
-        // and raise no error.
-        jobsQ.WBIn(x => x.Id, request.Select(x => x.Id));
-
-        return await Db.WBSelectAsync<Shared.ServiceModel.DTO.Job.Job, JobSimpleVisualization>(jobsQ);
-    }
-
-    public async Task<List<JobSimpleVisualization>> Get(JobSimpleVisualizationsRequest request)
-    {
-        var jobsQ = await _jtalteVoLogic.GetJobs(UserSession.UserId, CompanyEmployeeAccess.Status);
-
-        jobsQ = AddSimpleSelection(jobsQ);
-
-        return await Db.WBSelectAsync<Shared.ServiceModel.DTO.Job.Job, JobSimpleVisualization>(jobsQ);
-    }
-
     private async Task MoveJobFolders(List<GetJobFolderUncListResultDTO>? oldJobFolders, List<GetJobFolderUncListResultDTO>? newJobFolders)
     {
         if (oldJobFolders.IsNullOrEmpty() || newJobFolders.IsNullOrEmpty())
