@@ -6,6 +6,10 @@ namespace WorkBook.Shared.Constants
 	/// </summary>
 	public enum RefSubType
 	{
-		Sales = 1
+		Sales = 1,
+		AssetValueAttribution = 2,
+		CurrentYearAssetDepreciation = 3,
+		AccumulatedDepreciation = 4,
+		Disposal = 5
 	}
 }

@@ -7,6 +7,11 @@ namespace WorkBook.Shared.Constants
 	public enum RefType
 	{
 		FixedAsset = 1,
-		InvoiceLine = 2
+		InvoiceLine = 2,
+		Voucher = 3,
+		CreditorInvoice = 4,
+		FixedAssetVoucher = 5,
+		FixedAssetCreditorInvoice = 6,
+		OtherAccounting = 7
 	}
 }

@@ -13,6 +13,9 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 
 namespace WorkBook.FinanceAdministration.DataAccess.Repositories.FixedAssets;
 using FinanceJournalEntry = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.FinanceJournalEntry;
+// The company row (Comp) carries the currency, and a creditor invoice line is a creditor invoice detail (VendInvDtl).
+using Contact = WorkBook.FinanceAdministration.DataAccess.Models.CompanyModel;
+using CreditorInvoiceLine = WorkBook.FinanceAdministration.DataAccess.Models.CreditorInvoiceDetailModel;
 
 public partial class FixedAssetRepository : IFixedAssetRepository
 {
@@ -26,9 +29,9 @@ public partial class FixedAssetRepository : IFixedAssetRepository
     public async Task<CurrencyModel> GetCompanyCurrency(int companyId)
     {
         var query = _dbConnector.Db.From<Contact>()
-            .LeftJoin<Contact, CurrencyModel>((c, curr) => c.CurrencyId == curr.Id)
+            .LeftJoin<Contact, CurrencyModel>((c, curr) => c.CurrencyID == curr.Id)
             .Where(c => c.Id == companyId)
-            .Select((c, curr) => new
+            .Select<Contact, CurrencyModel>((c, curr) => new
             {
                 CurrencyId = curr.Id,
                 CurrencyIsoCode = curr.IsoCode
@@ -335,7 +338,7 @@ public partial class FixedAssetRepository : IFixedAssetRepository
 
         if (refSubTypes.Count > 0)
         {
-            query = query.And(x => refSubTypes.Contains(x.ReferenceSubType));
+            query = query.And(x => refSubTypes.Contains(x.ReferenceSubType.Value));
         }
 
         if (date != null)
@@ -790,6 +793,23 @@ public partial class FixedAssetRepository : IFixedAssetRepository
     }
 
     private sealed record AssetLifespan(int FixedAssetId, int? Lifespan);
+
+    /// <summary>
+    /// The asset rows hold no lifespan of their own, so each asset's lifespan is its group's useful life in months.
+    /// </summary>
+    private async Task<List<AssetLifespan>> GetLifespans(List<int> assetIds)
+    {
+        var query = _dbConnector.Db.From<FixedAsset>()
+            .Join<FixedAsset, FixedAssetsGroup>((asset, group) => asset.AssetGroupId == group.Id)
+            .WBIn(x => x.Id, assetIds.Distinct().ToList())
+            .Select<FixedAsset, FixedAssetsGroup>((asset, group) => new
+            {
+                FixedAssetId = asset.Id,
+                Lifespan = group.UsefulLifeMonths
+            });
+
+        return await _dbConnector.Db.WBSelectAsync<FixedAsset, AssetLifespan>(query);
+    }
 
     public sealed record CreditorInvoiceLineToInvoice(int CreditorInvoiceLineId, int CreditorInvoiceId, string Description);
 }

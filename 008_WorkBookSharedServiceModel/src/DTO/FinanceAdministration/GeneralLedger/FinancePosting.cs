@@ -66,6 +66,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger
 		/// <summary>Pseudonom for Amount</summary>
 		public decimal Amount { get; set; }
 
+		/// <summary>Posted value, as the fixed-asset repository sums it per asset</summary>
+		public decimal Value { get; set; }
+
 		/// <summary>Beløb i valuta</summary>
 		[Alias("AmountCurr")]
 		public decimal AmountCurrency { get; set; }
