@@ -11,9 +11,12 @@ using System.Reflection;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Report;
+using WorkBook.Report.Module.Extensions;
+using WorkBook.Report.Module.Extensions.Finance;
 
 namespace WorkBook.Report.Module.Services
 {
@@ -143,6 +146,70 @@ namespace WorkBook.Report.Module.Services
             await _runInProcessExecutor.RunInProcessAsync(() => ResolveAsync<int>(request, "POST"));
         }
 
+        /// <summary>
+        /// The rows of a finance report's account query. (Declared by no file of the first commit; written from
+        /// Report575's call.)
+        /// </summary>
+        protected async Task<List<T>> GetFinanceQueryResult<T>(WorkBook.Report.Logic.Finance.FinanceReports.Report575FinanceAccountPeriodBalance query)
+        {
+            return await Db.SelectAsync<T>(query.GetQuery(Db));
+        }
+
+        /// <summary>
+        /// The company's accounts that stand for the given account types. The retained earnings are the company's
+        /// equity account, as the trial balance adds the year's result to it (FinanceReportExtensions); a type whose
+        /// account is not set (0) gets none. (Declared by no file of the first commit; written from Report575's call.)
+        /// </summary>
+        protected async Task<FinanceAccountsMappedToTypes> GetFinanceAccountMappedToTypes(int companyId, List<FinanceAccountType> accountTypes)
+        {
+            var mapped = new FinanceAccountsMappedToTypes();
+            if (accountTypes.Contains(FinanceAccountType.RetainedEarnings))
+            {
+                var equityAccountId = await Extensions.Finance.FinanceReportExtensions.GetEquityAccountId(this, companyId);
+                if (equityAccountId != 0)
+                    mapped.RetainedEarnings.Add(new MappedFinanceAccount { AccountId = equityAccountId });
+            }
+            return mapped;
+        }
+
+        protected class FinanceAccountsMappedToTypes
+        {
+            public List<MappedFinanceAccount> RetainedEarnings { get; } = new List<MappedFinanceAccount>();
+        }
+
+        protected class MappedFinanceAccount
+        {
+            public int AccountId { get; set; }
+        }
+
+        /// <summary>
+        /// Splits a finance report's rows for the folding of earlier results into retained earnings: Item1 the result
+        /// accounts of the rows (result line numbers, the operating account left out, as CurrentYearRetainedEarnings
+        /// takes them), Item2 the rows' retained earnings accounts and the summation accounts that sum one of them.
+        /// (Declared by no file of the first commit; written from Report575's call.)
+        /// </summary>
+        protected async Task<(List<int>, List<int>)> SeparateRetainedEarnings<T>(List<T> rows, List<int> retainedEarningAccountIds)
+            where T : PeriodBalanceAccountBase
+        {
+            var rowIds = rows.Select(x => x.AccountId).ToList();
+            var companyId = await Db.ScalarAsync<int>(Db.From<FinanceAccount>().Where(x => Sql.In(x.Id, rowIds)).Select(x => x.CompanyId));
+            var operatingAccountId = await Extensions.Finance.FinanceReportExtensions.GetOperatingAccountId(this, companyId);
+
+            var resultAccountIds = rows
+                .Where(x => x.AccountType == (int)FinanceAccountType.Result
+                    && x.LineNumber >= (int)Extensions.Finance.FinanceAccountLineNumbers.ResultAccountLineNumberStart
+                    && x.AccountId != operatingAccountId)
+                .Select(x => x.AccountId)
+                .ToList();
+
+            var summations = await Extensions.FinancePostingFixedAccountSum.SummationAccountsBalance(this, retainedEarningAccountIds);
+            var retainedRowIds = rowIds
+                .Where(id => retainedEarningAccountIds.Contains(id) || (summations.ContainsKey(id) && summations[id].Any(retainedEarningAccountIds.Contains)))
+                .ToList();
+
+            return (resultAccountIds, retainedRowIds);
+        }
+
         protected T NullIfZero<T>(T value)
         {
             var type = typeof(T);
@@ -195,6 +262,55 @@ namespace WorkBook.Report.Module.Services
 
         protected TemplateReportService()
         { }
+
+        /// <summary>
+        /// Runs the SQL with its named parameters and reads the rows as T. Written from its caller (report 574).
+        /// </summary>
+        protected Task<List<T>> RawSqlCommandList<T>(string sql, object parameters) => Db.SqlListAsync<T>(sql, parameters);
+
+        /// <summary>
+        /// A requested report currency must be one of the reporting currencies (as ValidateReportCurrency checks it).
+        /// Written from its caller (report 574).
+        /// </summary>
+        protected async Task CheckAccessToCurrency(int companyId, int currencyId) => await this.ValidateReportCurrency(companyId, currencyId);
+
+        /// <summary>
+        /// The company (Comp row) and the start of its finance year that holds today. With throwIfNotFound a missing
+        /// company is refused. Written from its caller (report 574).
+        /// </summary>
+        protected async Task<ReportCompany> GetCompany(int companyId, bool throwIfNotFound)
+        {
+            var company = await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Core.Company>(companyId);
+            if (company == null && throwIfNotFound)
+                throw MessageException(MessageEnum.CompanyNotFound);
+            var fromDate = await this.GetYearlyStartDate(new Extensions.Finance.FinanceReportExtensions.GeneralFinanceMethodParameters { CompanyId = companyId, ToDate = DateTime.Today });
+            return new ReportCompany(company, new ReportFinanceYear(fromDate));
+        }
+
+        protected sealed record ReportCompany(WorkBook.Shared.ServiceModel.DTO.Core.Company Company, ReportFinanceYear FinanceYear);
+
+        protected sealed record ReportFinanceYear(DateTime FromDate);
+
+        /// <summary>
+        /// The currency look-ups of the finance reports. Written from its caller (report 574).
+        /// </summary>
+        protected ReportCurrencies CommonService => new(this);
+
+        protected sealed class ReportCurrencies(TemplateReportService service)
+        {
+            public Task<WorkBook.Shared.ServiceModel.DTO.Core.CurrencyDTO> GetCurrency(int companyId, int currencyId)
+                => service.Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Core.CurrencyDTO>(currencyId);
+
+            /// <summary>
+            /// The company's own currency (Comp.CurrencyID).
+            /// </summary>
+            public async Task<WorkBook.Shared.ServiceModel.DTO.Core.CurrencyDTO> GetCompanyCurrency(int companyId)
+            {
+                var currencyId = await service.Db.ScalarAsync<int>(service.Db.From<WorkBook.Shared.ServiceModel.DTO.Core.Company>()
+                    .Where(x => x.Id == companyId).Select(x => x.CurrencyID));
+                return await GetCurrency(companyId, currencyId);
+            }
+        }
 
         public static string FormatToDateMonth(DateTime date, int LCID)
         {

@@ -16,59 +16,12 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.RestEngine.Patching;
 using System.Threading.Tasks;
 using WorkBook.Jobs.Logic;
+using CompanyType = WorkBook.Shared.Constants.CompanyTypeEnum;
 
 namespace WorkBook.Jobs.Module.Services
 {
     public partial class JtalteVo : WorkBookService
     {
-        public async Task<decimal> Get(JobHoursBookedOnResourcesRequest request)
-        {
-            var q = Db.From<TimeEntry>();
-
-            q.LeftJoin<Job>((te, j) => j.Id == te.JobId);
-            q.LeftJoin<JobOperation>((te, j, jo) => jo.Id == te.JobOperationId);
-
-            // Time entries on the job itself and on jobs whose parent is this job are counted.
-            // Administration operations count only when they book forecast.
-            q.Where<Job, JobOperation>((j, jo) =>
-                (j.Id == request.JobId || j.ParentJobId == request.JobId) &&
-                (!jo.AdministrationOperation || (jo.AdministrationOperation && jo.BookForecast))
-            );
-
-            bool boolVal;
-            // NullIsoNot comes in as text; anything that does not parse as a boolean leaves this
-            // filter off.
-            if (bool.TryParse(request.NullIsoNot, out boolVal))
-            {
-                q.Where<Job>(x => x.NullIsoNot == boolVal);
-            }
-
-            if (request.FromDate.HasValue)
-            {
-                q.Where(x => x.DateFrom >= request.FromDate.Value);
-            }
-
-            if (request.ToDate.HasValue)
-            {
-                // Both date bounds compare DateFrom, so the range is inclusive at both ends on the
-                // entry's start date.
-                q.Where(x => x.DateFrom <= request.ToDate);
-            }
-
-            if (request.ResourceIds != null && request.ResourceIds.Count > 0)
-            {
-                q.WBIn<TimeEntry, List<int>>(x => x.ResourceId, request.ResourceIds);
-            }
-            else
-            {
-                // An empty or missing resource list returns zero rather than summing all resources
-                // on the job.
-                return 0m;
-            }
-
-            return await Db.WBSumAsync(q, x => x.Quantity);
-        }
-
         public async Task<JobInterCompanySetting> Get(JobInterCompanySingleRequest request)
         {
             var q = Db.From<JobInterCompanySetting>();
@@ -100,7 +53,7 @@ namespace WorkBook.Jobs.Module.Services
             var q = Db.From<JobInterCompanySetting>();
             // The inner join drops settings whose vendor company is inactive or not a financial
             // company.
-            q.Join<Company>((icSetting, comp) => icSetting.VendorCompId == comp.Id && comp.Active == true && comp.CompanyType == CompanyType.Financial);
+            q.Join<Company>((icSetting, comp) => icSetting.VendorCompId == comp.Id && comp.Active == true && comp.CompanyType == (int)CompanyType.Financial);
             q.Where(x => x.JobId == request.JobId).OrderBy<Company>(x => x.Name);
 
             return await Db.SelectAsync(q);
@@ -278,7 +231,7 @@ namespace WorkBook.Jobs.Module.Services
                 compId = await Db.ScalarAsync<int>(q);
             }
 
-            await base.CheckAccessToFinance(compId, haveAccess: true);
+            await base.CheckAccessToFinance(compId, true);
         }
 
         public async Task<List<JobPriceLists>> Get(JobPriceListsRequest request)
@@ -325,56 +278,6 @@ namespace WorkBook.Jobs.Module.Services
             _ = await this.Get(new JobAccessCheckRequest { Id = request.JobId });
 
             return await Db.SingleAsync<JobDebtorList>(x => x.JobId == request.JobId && x.Id == request.Id);
-        }
-
-        public async Task<JobLog> Put(JobLog request)
-        {
-            // Only requests raised inside the server process may write log entries.
-            if (!Request.IsInProcessRequest())
-            {
-                throw new WorkBookServerException("Not allowed");
-            }
-
-            if (request.JobId == null)
-            {
-                throw new WorkBookServerException("Job id needs to be set");
-            }
-
-            if (!await Db.ExistsAsync<Job>(x => x.JobID == request.JobId))
-            {
-                throw new WorkBookServerException("Job id not found");
-            }
-
-            if (request.JobObject == null)
-            {
-                throw new WorkBookServerException("Job object needs to be set");
-            }
-
-            if (!EnumValueCheck(WBEnumsEnum.JobLogJobObject, request.JobObject.Value))
-            {
-                throw new WorkBookServerException("Job object is not valid, see enum 290");
-            }
-
-            if (request.UpdateType == null)
-            {
-                throw new WorkBookServerException("Update type needs to be set");
-            }
-
-            if (!EnumValueCheck(WBEnumsEnum.JobLogUpdateType, request.UpdateType.Value))
-            {
-                throw new WorkBookServerException("Update type is not valid, see enum 291");
-            }
-
-            // The resource and log date are always set here, so any values sent by the caller are
-            // overwritten.
-            request.ResourceId = UserSession.UserId;
-            request.LogDate = DateTime.UtcNow;
-            // The comment is truncated to 255 characters; a null comment stays null.
-            request.Comment = request.Comment?.Substring(0, Math.Min(255, request.Comment.Length));
-
-            request.Id = (int)await Db.InsertAsync(request, selectIdentity: true);
-
-            return request;
         }
     }
 }

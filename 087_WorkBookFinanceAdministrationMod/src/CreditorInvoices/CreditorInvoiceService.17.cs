@@ -7,24 +7,28 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using WorkBook.FinanceAdministration.DataAccess;
-using WorkBook.FinanceAdministration.Logic.Abstractions.Creditors;
-using WorkBook.FinanceAdministration.Logic.Handlers.CreditorInvoices.CreditorApproval;
-using WorkBook.FinanceAdministration.Logic.Handlers.CreditorInvoices.MissingInformation;
-using WorkBook.FinanceAdministration.Logic.Services.SetCreditorData;
-using WorkBook.Integration.Skat.Logic.Abstractions;
-using WorkBook.Integration.Skat.Logic.Models.VatIntegration.Requests;
+// using WorkBook.FinanceAdministration.Logic.Abstractions.Creditors; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Handlers.CreditorInvoices.CreditorApproval; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Handlers.CreditorInvoices.MissingInformation; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Services.SetCreditorData; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.Abstractions; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.Models.VatIntegration.Requests; (namespace held by no part)
+using WorkBook.FinanceAdministration.Module.Extensions;
 using WorkBook.RestEngine;
 using WorkBook.Settings.DataAccess;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoicePaymentApproval;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoicePaymentApproval; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.PaymentBlock;
+using WorkBook.Shared.ServiceModel.Exceptions;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.PaymentBlock; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Attachments;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorPayment;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Attachments; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorPayment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration;
 using WorkBook.StorageProvider;
 using WorkBook.Utility;
@@ -91,45 +95,6 @@ public partial class CreditorInvoiceService : WorkBookService
         return await Db.WBSelectAsync<CreditorInvoice, CreditorInvoiceDetail>(sqlExpression);
     }
 
-    /// <summary>
-    /// Used in navigation pages
-    /// </summary>
-    public async Task<List<CreditorInvoiceDetail>> Get(params VendorInvoiceDetailsRequest[] request)
-    {
-        // A null or empty request array returns an empty list without building or running a query.
-        if (request == null || request.Length == 0)
-        {
-            return [];
-        }
-
-        var sqlExpression = GetCreditorInvoiceSqlExpression();
-        sqlExpression.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber)
-                     .WBIn(x => x.Id, request.Select(x => x.Id));
-
-        var invPositions = await Db.WBSelectAsync<CreditorInvoice, CreditorInvoiceDetail>(sqlExpression);
-
-        foreach (var inv in invPositions)
-        {
-            // Each line is awaited in turn before its VAT defaults are applied, so the costing
-            // code is set on every returned line before the list goes back.
-            await SetCostingCodeForUnbookedInvoiceDetail(inv);
-
-            // A missing VAT amount becomes 0.00 so callers can add up lines without checking for
-            // null.
-            if (!inv.VATCurrencyAmount.HasValue)
-            {
-                inv.VATCurrencyAmount = 0.00m;
-            }
-
-            if (!inv.VATAmount.HasValue)
-            {
-                inv.VATAmount = 0.00m;
-            }
-        }
-
-        return invPositions;
-    }
-
     public async Task<List<CreditorInvoiceDetail>> Get(CreditorVouchersDetailsRequest request)
     {
         // Lines are selected by voucher and company on the invoice side of the join. Rows are not
@@ -156,5 +121,93 @@ public partial class CreditorInvoiceService : WorkBookService
         }
 
         return invPositions;
+    }
+
+    // Moved here from CreditorInvoiceService.2.cs (left out for its dimension-check handlers).
+    public async Task<SqlExpression<CreditorInvoice>> Get(VendorInvoiceSqlExpressionRequest request)
+    {
+        return GetCreditorInvoiceSqlExpression(resourceId: request.ResourceId, withApproverStatus: false);
+    }
+    [RequiredRole("Employee")]
+    public async Task<CreditorInvoice> Get(CreditorVoucherByIdRequest request)
+    {
+        var isInProcessRequest = Request.IsInProcessRequest();
+
+        if (UserSession.IsAgent())
+        {
+            isInProcessRequest = true;
+        }
+
+        return (await _creditorInvoiceSharedLogic.GetCreditorInvoiceById(request.Id, isInProcessRequest)).ConvertTo<CreditorInvoice>();
+    }
+
+    [RequiredRole("Employee")]
+    public async Task<IReadOnlyCollection<CreditorInvoice>> Get(CreditorVoucherByIdRequest[] requests)
+    {
+        if (requests == null) throw new ArgumentNullException(nameof(requests));
+        if (requests.Length == 0) return new List<CreditorInvoice>();
+
+        var ids = requests.Select(x => x.Id).ToArray();
+                
+        return (await _creditorInvoiceSharedLogic.GetCreditorInvoicesByIds(ids)).Select(x => x.ConvertTo<CreditorInvoice>()).ToList();
+    }
+
+    [RequiredRole("2")]
+    public async Task<IReadOnlyCollection<CreditorInvoice>> Get(CreditorVoucherSearchRequest request)
+    {
+        var result = await _creditorInvoiceSearchLogic.Search(request.VoucherNumber, request.CompanyId, request.CreditorInvoiceNumber);
+        return result.GetValue(_messageProvider).Invoices.Select(x => x.ConvertTo<CreditorInvoice>()).ToList();
+    }
+
+    [RequiredRole("Employee")]
+    public async Task<int> Post(CreditorVoucherByIdSetApproverPriorityRequest request)
+    {
+        if (request == null) throw new ArgumentException($"{nameof(request)} was null", nameof(request));
+
+        var invoice = await Db.SingleByIdAsync<CreditorInvoice>(request.Id);
+
+        if (invoice != null)
+            return await Post(new CreditorVoucherSetApproverPriorityRequest
+            {
+                CompanyId = invoice.CompanyId,
+                VoucherNumber = invoice.VoucherNumber,
+                ResourceId = request.ResourceId,
+                Priority = request.Priority
+            });
+
+        throw new WorkBookMessageException(GetMessage(MessageEnum.VoucherNotFound), MessageEnum.VoucherNotFound);
+    }
+
+    [RequiredRole("Employee")]
+    public async Task<int> Post(CreditorVoucherSetApproverPriorityRequest request)
+    {
+        await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(new VendorInvoiceAccessCheckRequest
+        {
+            CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber
+        }, Request);
+
+        if (request.Priority < 1) request.Priority = 1;
+        else if (request.Priority > 99) request.Priority = 99;
+
+        var approver = await Db.SingleAsync<CreditorInvoiceApprover>(x =>
+            x.CompanyId == request.CompanyId && x.VoucherNumber == request.VoucherNumber &&
+            x.ResourceId == request.ResourceId);
+
+        var qryApprover = Db.From<CreditorInvoiceApprover>();
+        qryApprover.Where(x => x.ResourceId == request.ResourceId && x.VoucherNumber == request.VoucherNumber &&
+                               x.CompanyId == request.CompanyId);
+        await Db.ParameterizeUpdateAsync(new { Priority = request.Priority }, qryApprover, false);
+
+        if (approver.RoleId == ObjectReferenceConversationType)
+        {
+            var qryManualApprovers = Db.From<CreditorInvoiceManualApprovers>();
+            qryManualApprovers.Where(x => x.ResourceId == request.ResourceId && x.VoucherNumber == request.VoucherNumber && 
+                                          x.CompanyId == request.CompanyId);
+            await Db.ParameterizeUpdateAsync(new { Priority = request.Priority }, qryManualApprovers, false);
+        }
+
+        await ExecuteCreditorVoucherApprovalNotification(approver, emailNotificationTypeEnum.Update);
+            
+        return request.Priority;
     }
 }
