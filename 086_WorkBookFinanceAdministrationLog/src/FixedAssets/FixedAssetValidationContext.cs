@@ -20,7 +20,7 @@ internal class FixedAssetValidationContext
     /// Used for edits; FieldChanged reports only names in the supplied list, so checks gated on it
     /// run only for fields the caller listed.
     /// </summary>
-    public static FixedAssetValidationContext Create(FixedAsset? original, FixedAsset current, List<string> changedFields) => new()
+    public static FixedAssetValidationContext Create(FixedAsset? original, FixedAsset current, ICollection<string> changedFields) => new()
     {
         Original = original,
         Current = current,

@@ -6,6 +6,7 @@ using WorkBook.FinanceAdministration.DataAccess.Repositories.FixedAssets;
 using WorkBook.RestEngine.Extensions;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
+using WorkBook.Shared.ServiceModel.Static.Date;
 
 namespace WorkBook.FinanceAdministration.Logic.FixedAssets;
 

@@ -10,6 +10,10 @@ namespace WorkBook.Shared.Constants
 		AssetValueAttribution = 2,
 		CurrentYearAssetDepreciation = 3,
 		AccumulatedDepreciation = 4,
-		Disposal = 5
+		Disposal = 5,
+		FixedAssetsDepreciationAccrualDebit = 6,
+		FixedAssetsDepreciationAccrualCredit = 7,
+		FixedAssetsImprovementsDebit = 8,
+		FixedAssetsImprovementsCredit = 9
 	}
 }

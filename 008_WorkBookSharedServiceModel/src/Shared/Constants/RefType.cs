@@ -12,6 +12,9 @@ namespace WorkBook.Shared.Constants
 		CreditorInvoice = 4,
 		FixedAssetVoucher = 5,
 		FixedAssetCreditorInvoice = 6,
-		OtherAccounting = 7
+		OtherAccounting = 7,
+		FixedAssets = 8,
+		FixedAssetsOperationForward = 9,
+		FixedAssetsOperationBackward = 10
 	}
 }
