@@ -104,25 +104,6 @@ namespace WorkBook.Settings.Module.Services.Absence
             return updateItem;
         }
 
-        public async Task<HolidayCalendarHeader> Post(HolidayCalendarHeader request)
-        {
-            var holidayCalendarBm = new HolidayCalendarHeaderBm(this);
-            await CheckAccessToSettings();
-
-            return await holidayCalendarBm.Add(request);
-
-        }
-
-
-        public async Task<HolidayCalendarHeader> Delete(HolidayCalendarHeader request)
-        {
-            var holidayCalendarBm = new HolidayCalendarHeaderBm(this);
-            await CheckAccessToSettings();
-
-            var deletedEntity = await holidayCalendarBm.StartDelete(request).DeleteInstance();
-            return deletedEntity;
-        }
-
         /// <summary>
         /// Recalculates the capacity of all active employees that use this holiday calendar,
         /// either directly or through their company.
