@@ -266,38 +266,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return true;
         }
 
-        [RequiresAnyRole("Employee", "Agent")]
-        public async Task<List<CreditorInvoice>> Get(CreditorVouchersRequest request)
-        {
-            var qryInvoiceHead = GetCreditorInvoiceSqlExpression();
-
-            qryInvoiceHead.Where(x => x.CompanyId == request.CompanyId);
-
-            if (request.CreditorInvoiceNumber != null)
-                qryInvoiceHead.Where(x => x.InvoiceNumber == request.CreditorInvoiceNumber.Trim());
-
-            if (request.CreditorInvoiceNumber == null && request.VoucherNumber != null)
-                qryInvoiceHead.Where(x =>
-                    x.VoucherNumber.Contains(request.VoucherNumber.Trim()));
-
-            if (PagingHelper.IsPagingRequest(
-                    forceUseOfPagingMethodsDefaultPageSize: UserSession.ForceUseOfPagingMethodsDefaultPageSize,
-                    request: request, defaultPageSize: UserSession.PageSizeCreditorInvoiceSearch
-                ))
-
-            {
-                var qryInvoiceHeadPaged = GetPagedSqlExpression(sqlExpression: qryInvoiceHead,
-                    defaultPageSize: UserSession.PageSizeCreditorInvoiceSearch);
-                return await Db.SelectAsync(qryInvoiceHeadPaged);
-            }
-            else
-            {
-                var pagedResult = await GetPagedResultAsync(sqlExpression: qryInvoiceHead,
-                    defaultPageSize: UserSession.PageSizeCreditorInvoiceSearch);
-                return pagedResult.Results;
-            }
-        }
-
         [RequiredRole("Employee")]
         public async Task<CreditorInvoice> Get(CreditorVoucherRequest request)
         {

@@ -20,6 +20,7 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Navigation;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
+using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using WorkBook.Shared.ServiceModel.Notifications;
@@ -392,5 +393,103 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             });
         }
 
+
+        [RequiresAnyRole("Employee", "Agent")]
+        public async Task<List<CreditorInvoice>> Get(CreditorVouchersRequest request)
+        {
+            var qryInvoiceHead = GetCreditorInvoiceSqlExpression();
+
+            qryInvoiceHead.Where(x => x.CompanyId == request.CompanyId);
+
+            if (request.CreditorInvoiceNumber != null)
+                qryInvoiceHead.Where(x => x.InvoiceNumber == request.CreditorInvoiceNumber.Trim());
+
+            if (request.CreditorInvoiceNumber == null && request.VoucherNumber != null)
+                qryInvoiceHead.Where(x =>
+                    x.VoucherNumber.Contains(request.VoucherNumber.Trim()));
+
+            if (PagingHelper.IsPagingRequest(
+                    forceUseOfPagingMethodsDefaultPageSize: UserSession.ForceUseOfPagingMethodsDefaultPageSize,
+                    request: request, defaultPageSize: UserSession.PageSizeCreditorInvoiceSearch
+                ))
+
+            {
+                var qryInvoiceHeadPaged = GetPagedSqlExpression(sqlExpression: qryInvoiceHead,
+                    defaultPageSize: UserSession.PageSizeCreditorInvoiceSearch);
+                return await Db.SelectAsync(qryInvoiceHeadPaged);
+            }
+            else
+            {
+                var pagedResult = await GetPagedResultAsync(sqlExpression: qryInvoiceHead,
+                    defaultPageSize: UserSession.PageSizeCreditorInvoiceSearch);
+                return pagedResult.Results;
+            }
+        }
+
+        private async Task ExecuteCreditorVoucherConversationRemove()
+        {
+            // check for existing approvals is gone
+            var invoices = await Get(new CreditorVouchersRequest
+            {
+                ResourceIds = new List<int> { UserSession.UserId },
+                CompanyId = UserSession.CompanyId,
+                CrossCompany = true,
+                Approved = false,
+                StatusIds = new List<int> { 20 }
+            });
+            // Any unapproved invoice still waiting on this user, in any company, keeps the
+            // conversation in place. It is removed only when that list is empty.
+            if (invoices.Count > 0)
+            {
+                return;
+            }
+
+            // check if a current conversation exists
+            var voucherApprovalConversation = await ResolveAsync<ConversationDTO>(new ConversationRequest
+            {
+                ReferenceType = ObjectReferenceType
+            });
+
+            if (voucherApprovalConversation == null)
+            {
+                return;
+            }
+
+            // The user is notified before the conversation is removed. If the removal request throws,
+            // the client has already been told.
+            SendToUser(UserSession.UserId, "ConversationApprovalNotification",
+                voucherApprovalConversation.Id);
+
+            // Only this user is taken out of the conversation. The conversation itself is not deleted
+            // here, so other approvers keep their membership.
+            await ResolveAsync(new RemoveConversationRequest
+            {
+                ConversationId = voucherApprovalConversation.Id,
+                ResourceId = UserSession.UserId
+            });
+        }
+
+        // Paging from the query string (PageNumber, 1-based, and PageSize); the page size falls back to the given default, no size (0) reads all.
+        private (int Skip, int Take) GetPagingFromRequest(int defaultPageSize)
+        {
+            var pageNumber = Request?.QueryString["PageNumber"]?.ToInt() ?? 1;
+            var pageSize = Request?.QueryString["PageSize"]?.ToInt() ?? defaultPageSize;
+            if (pageSize <= 0) pageSize = defaultPageSize;
+            return (Math.Max(pageNumber - 1, 0) * pageSize, pageSize);
+        }
+
+        private SqlExpression<T> GetPagedSqlExpression<T>(SqlExpression<T> sqlExpression, int defaultPageSize)
+        {
+            var (skip, take) = GetPagingFromRequest(defaultPageSize);
+            return take > 0 ? sqlExpression.Limit(skip, take) : sqlExpression;
+        }
+
+        private async Task<(List<T> Results, long Total)> GetPagedResultAsync<T>(SqlExpression<T> sqlExpression, int defaultPageSize)
+        {
+            var total = await Db.CountAsync(sqlExpression);
+            var (skip, take) = GetPagingFromRequest(defaultPageSize);
+            var results = await Db.SelectAsync(take > 0 ? sqlExpression.Limit(skip, take) : sqlExpression);
+            return (results, total);
+        }
     }
 }

@@ -235,47 +235,4 @@ public partial class CreditorInvoiceService : WorkBookService
             type = "Delete"
         });
     }
-
-    private async Task ExecuteCreditorVoucherConversationRemove()
-    {
-        // check for existing approvals is gone
-        var invoices = await Get(new CreditorVouchersRequest
-        {
-            ResourceIds = new List<int> { UserSession.UserId },
-            CompanyId = UserSession.CompanyId,
-            CrossCompany = true,
-            Approved = false,
-            StatusIds = new List<int> { 20 }
-        });
-        // Any unapproved invoice still waiting on this user, in any company, keeps the
-        // conversation in place. It is removed only when that list is empty.
-        if (invoices.Count > 0)
-        {
-            return;
-        }
-
-        // check if a current conversation exists
-        var voucherApprovalConversation = await ResolveAsync<ConversationDTO>(new ConversationRequest
-        {
-            ReferenceType = ObjectReferenceType
-        });
-
-        if (voucherApprovalConversation == null)
-        {
-            return;
-        }
-
-        // The user is notified before the conversation is removed. If the removal request throws,
-        // the client has already been told.
-        SendToUser(UserSession.UserId, "ConversationApprovalNotification",
-            voucherApprovalConversation.Id);
-
-        // Only this user is taken out of the conversation. The conversation itself is not deleted
-        // here, so other approvers keep their membership.
-        await ResolveAsync(new RemoveConversationRequest
-        {
-            ConversationId = voucherApprovalConversation.Id,
-            ResourceId = UserSession.UserId
-        });
-    }
 }

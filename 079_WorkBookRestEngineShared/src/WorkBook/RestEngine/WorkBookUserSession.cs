@@ -151,6 +151,12 @@ namespace WorkBook.RestEngine
         [DataMember]
         public String CSRFToken { get; set; }
 
+        [DataMember]
+        public Int32 PageSizeCreditorInvoiceSearch { get; set; }
+
+        [DataMember]
+        public Boolean ForceUseOfPagingMethodsDefaultPageSize { get; set; }
+
         /// <summary>
         /// Per user db version number 
         /// In charge of managing which versions to be used when calling in to the database.
