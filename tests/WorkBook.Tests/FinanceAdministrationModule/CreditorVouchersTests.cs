@@ -3,13 +3,16 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Tests.Support;
 using Xunit;
 
 namespace WorkBook.FinanceAdministration.Module.Tests;
 
 /// <summary>087's Get(CreditorVouchersRequest) (moved from the left-out .2 into the built .33), as
-/// FinanceAdministrationModule registers the service: without a forced page size it reads a counted page.</summary>
+/// FinanceAdministrationModule registers the service: without a forced page size it reads a counted page. .26's reject runs
+/// the creditor invoice access check first: a voucher of a company that does not exist is refused before the reject procedure.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class CreditorVouchersTests
 {
@@ -28,5 +31,17 @@ public class CreditorVouchersTests
         var select = host.Connection.Commands.Last();
         Assert.Contains(3, select.Values.Values);
         Assert.Contains("%V1%", select.Values.Values);
+    }
+
+    [Fact]
+    public async Task A_reject_of_a_voucher_of_a_company_that_does_not_exist_is_refused_before_the_reject_procedure()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+
+        var refused = await Assert.ThrowsAnyAsync<WorkBookMessageException>(() =>
+            host.SendAsync<bool>(new CreditorVoucherReject { CompanyId = 3, VoucherNumber = "V100", Comment = "wrong supplier" }, "POST"));
+
+        Assert.Equal((int)MessageEnum.CompanyNotExist, refused.MessageId);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("VendInvReject"));
     }
 }
