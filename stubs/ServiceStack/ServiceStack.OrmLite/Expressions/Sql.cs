@@ -1,6 +1,7 @@
 // Stand-in for ServiceStack.OrmLite's Sql marker functions used inside expressions (no registry serves ServiceStack).
 using System;
 using System.Collections.Generic;
+using System.Linq.Expressions;
 
 namespace ServiceStack.OrmLite
 {
@@ -32,6 +33,9 @@ namespace ServiceStack.OrmLite
         public static string Min(string value) => value;
         public static T Max<T>(T value) => value;
         public static string Max(string value) => value;
+        /// <summary>MAX over the column that <paramref name="field"/> names, as a select expression of its table
+        /// (TResult is the type the caller reads the scalar as).</summary>
+        public static string Max<T, TResult>(Expression<Func<T, object>> field) => Aggregate("MAX", field);
         public static T Avg<T>(T value) => value;
         public static string Avg(string value) => value;
         public static T Count<T>(T value) => value;
@@ -56,6 +60,15 @@ namespace ServiceStack.OrmLite
         public static T JoinAlias<T>(T property, string tableAlias) => property;
         public static T TableAlias<T>(T property, string tableAlias) => property;
         public static string JoinAlias(string property, string tableAlias) => tableAlias + "." + property;
+
+        private static string Aggregate<T>(string function, Expression<Func<T, object>> field)
+        {
+            var name = Expressions.ExpressionUtils.GetMemberName(field);
+            var modelDef = typeof(T).GetModelDefinition();
+            var dialect = OrmLiteConfig.DialectProvider;
+            var columnName = modelDef.GetFieldDefinition(name)?.FieldName ?? name;
+            return function + "(" + dialect.GetQuotedTableName(modelDef) + "." + dialect.GetQuotedColumnName(columnName) + ")";
+        }
 
         /// <summary>The SQL Server type a .NET type is cast to by <see cref="Convert{T}"/>.</summary>
         internal static string SqlTypeOf(Type type)
