@@ -88,6 +88,12 @@ namespace DevExpress.Spreadsheet
             }
         }
 
+        // Values assigned to a cell as they are (cell.Value = "text", = 12, = 1.5m, = date); a null gives an empty cell.
+        public static implicit operator CellValue(string value) => FromObject(value);
+        public static implicit operator CellValue(int? value) => FromObject(value);
+        public static implicit operator CellValue(decimal? value) => FromObject(value);
+        public static implicit operator CellValue(DateTime? value) => FromObject(value);
+
         public override string ToString()
         {
             switch (Type)

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress Spreadsheet's Workbook, WorksheetCollection, DocumentOptions and DocumentFormat (no registry
-// serves DevExpress). XLS and XLSX are read with ExcelDataReader; CSV and text files by the delimited text reader below.
+// serves DevExpress). XLS and XLSX are read with ExcelDataReader; CSV and text files by the delimited text reader below;
+// XLSX is written by XlsxWriter (DocumentFormat.OpenXml).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -58,6 +59,12 @@ namespace DevExpress.Spreadsheet
 #endif
         }
 
+        /// <summary>A new workbook holds one empty worksheet, "Sheet1".</summary>
+        public Workbook()
+        {
+            Worksheets.Add(new Worksheet(this, "Sheet1"));
+        }
+
         public DocumentOptions Options { get; } = new DocumentOptions();
 
         public WorksheetCollection Worksheets { get; } = new WorksheetCollection();
@@ -82,6 +89,15 @@ namespace DevExpress.Spreadsheet
                 default:
                     throw new ArgumentOutOfRangeException(nameof(format), format, "Unsupported document format.");
             }
+        }
+
+        /// <summary>Writes the workbook to the stream: its sheets, values, fonts, fills, column widths and number formats (XLSX).</summary>
+        public void SaveDocument(Stream stream, DocumentFormat format)
+        {
+            if (stream == null) throw new ArgumentNullException(nameof(stream));
+            if (format != DocumentFormat.OpenXml)
+                throw new ArgumentOutOfRangeException(nameof(format), format, "Unsupported document format.");
+            XlsxWriter.Write(this, stream);
         }
 
         private void LoadExcel(Stream stream, DocumentFormat format)

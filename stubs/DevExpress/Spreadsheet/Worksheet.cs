@@ -1,9 +1,11 @@
 // Stand-in for DevExpress Spreadsheet's worksheet model: Worksheet, CellRange, Cell, Row, Column and their collections
-// (no registry serves DevExpress). Cells are kept sparse, by row and column index.
+// (no registry serves DevExpress). Cells are kept sparse, by row and column index, and so are their fonts and fills.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Globalization;
 using System.Linq;
 
 namespace DevExpress.Spreadsheet
@@ -56,6 +58,42 @@ namespace DevExpress.Spreadsheet
             get => Worksheet.GetValue(RowIndex, ColumnIndex);
             set => Worksheet.SetValue(RowIndex, ColumnIndex, value);
         }
+
+        /// <summary>The cell's font; what is set on it is kept by the worksheet.</summary>
+        public SpreadsheetFont Font => new SpreadsheetFont(Worksheet.FormatOf(RowIndex, ColumnIndex));
+
+        /// <summary>The cell's fill (its background).</summary>
+        public Fill Fill => new Fill(Worksheet.FormatOf(RowIndex, ColumnIndex));
+    }
+
+    /// <summary>The font and fill of one cell as the worksheet keeps them.</summary>
+    internal class CellFormat
+    {
+        public bool Bold;
+        public bool Italic;
+        public Color? FontColor;
+        public Color? FillColor;
+    }
+
+    public class SpreadsheetFont
+    {
+        private readonly CellFormat _format;
+        internal SpreadsheetFont(CellFormat format) { _format = format; }
+
+        public bool Bold { get => _format.Bold; set => _format.Bold = value; }
+        public bool Italic { get => _format.Italic; set => _format.Italic = value; }
+
+        /// <summary>The text colour (empty: the automatic colour).</summary>
+        public Color Color { get => _format.FontColor ?? Color.Empty; set => _format.FontColor = value.IsEmpty ? (Color?)null : value; }
+    }
+
+    public class Fill
+    {
+        private readonly CellFormat _format;
+        internal Fill(CellFormat format) { _format = format; }
+
+        /// <summary>The solid background colour (empty: no fill).</summary>
+        public Color BackgroundColor { get => _format.FillColor ?? Color.Empty; set => _format.FillColor = value.IsEmpty ? (Color?)null : value; }
     }
 
     /// <summary>One row, over the columns the worksheet uses.</summary>
@@ -80,6 +118,20 @@ namespace DevExpress.Spreadsheet
         public int Index => LeftColumnIndex;
 
         public override string Name => ColumnLetters(LeftColumnIndex);
+
+        /// <summary>The number format of the column's cells ("#,##0.00", "0", "@" for text; null: General).</summary>
+        public string NumberFormat
+        {
+            get => Worksheet.GetColumnNumberFormat(Index);
+            set => Worksheet.SetColumnNumberFormat(Index, value);
+        }
+
+        /// <summary>The width in characters of the default font; 0 until set (the sheet's default width).</summary>
+        public double Width
+        {
+            get => Worksheet.GetColumnWidth(Index);
+            set => Worksheet.SetColumnWidth(Index, value);
+        }
     }
 
     public class RowCollection
@@ -94,6 +146,17 @@ namespace DevExpress.Spreadsheet
         private readonly Worksheet _worksheet;
         internal ColumnCollection(Worksheet worksheet) { _worksheet = worksheet; }
         public Column this[int index] => new Column(_worksheet, index);
+
+        /// <summary>Widens each column from first to last (inclusive) to its longest text as the cells show it.</summary>
+        public void AutoFit(int firstColumnIndex, int lastColumnIndex)
+        {
+            for (var c = firstColumnIndex; c <= lastColumnIndex; c++)
+            {
+                var longest = _worksheet.DisplayTexts(c).Select(t => t.Length).DefaultIfEmpty(0).Max();
+                if (longest > 0)
+                    _worksheet.SetColumnWidth(c, Math.Min(longest + 2, 255));
+            }
+        }
     }
 
     public class RangeProvider
@@ -108,6 +171,9 @@ namespace DevExpress.Spreadsheet
     public class Worksheet
     {
         private readonly Dictionary<long, CellValue> _cells = new Dictionary<long, CellValue>();
+        private readonly Dictionary<long, CellFormat> _formats = new Dictionary<long, CellFormat>();
+        private readonly Dictionary<int, string> _columnNumberFormats = new Dictionary<int, string>();
+        private readonly Dictionary<int, double> _columnWidths = new Dictionary<int, double>();
 
         internal Worksheet(Workbook workbook, string name)
         {
@@ -141,6 +207,58 @@ namespace DevExpress.Spreadsheet
                 _cells.Remove(Key(rowIndex, columnIndex));
             else
                 _cells[Key(rowIndex, columnIndex)] = value;
+        }
+
+        internal CellFormat FormatOf(int rowIndex, int columnIndex)
+        {
+            var key = Key(rowIndex, columnIndex);
+            if (!_formats.TryGetValue(key, out var format))
+                _formats[key] = format = new CellFormat();
+            return format;
+        }
+
+        internal CellFormat GetFormat(int rowIndex, int columnIndex) =>
+            _formats.TryGetValue(Key(rowIndex, columnIndex), out var format) ? format : null;
+
+        internal string GetColumnNumberFormat(int columnIndex) =>
+            _columnNumberFormats.TryGetValue(columnIndex, out var format) ? format : null;
+
+        internal void SetColumnNumberFormat(int columnIndex, string format)
+        {
+            if (string.IsNullOrEmpty(format))
+                _columnNumberFormats.Remove(columnIndex);
+            else
+                _columnNumberFormats[columnIndex] = format;
+        }
+
+        internal double GetColumnWidth(int columnIndex) =>
+            _columnWidths.TryGetValue(columnIndex, out var width) ? width : 0d;
+
+        internal void SetColumnWidth(int columnIndex, double width) => _columnWidths[columnIndex] = width;
+
+        internal IReadOnlyDictionary<int, string> ColumnNumberFormats => _columnNumberFormats;
+        internal IReadOnlyDictionary<int, double> ColumnWidths => _columnWidths;
+
+        /// <summary>Every cell that holds a value or a font / fill, by row then column.</summary>
+        internal IEnumerable<(int Row, int Column)> UsedCells() =>
+            _cells.Keys.Union(_formats.Keys)
+                .Select(k => (Row: (int)(k >> 32), Column: (int)(k & 0xFFFFFFFF)))
+                .OrderBy(x => x.Row).ThenBy(x => x.Column);
+
+        /// <summary>The texts a column's cells show: numbers in the column's number format, dates as yyyy-MM-dd.</summary>
+        internal IEnumerable<string> DisplayTexts(int columnIndex)
+        {
+            var format = GetColumnNumberFormat(columnIndex);
+            foreach (var pair in _cells.Where(p => (int)(p.Key & 0xFFFFFFFF) == columnIndex))
+            {
+                var value = pair.Value;
+                if (value.IsNumeric && format != null && format != "@")
+                    yield return value.NumericValue.ToString(format, CultureInfo.InvariantCulture);
+                else if (value.IsDateTime)
+                    yield return value.DateTimeValue.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                else
+                    yield return value.ToString();
+            }
         }
 
         /// <summary>The smallest range that holds every non-empty cell (A1 alone when the sheet is empty).</summary>
