@@ -38,6 +38,14 @@ namespace WorkBook.Shared.ServiceModel.Notifications
             Ids = ids;
             CompanyId = companyId;
         }
+
+        /// <summary>
+        /// 086's capitalization names no type: a capitalization turns purchases into assets, the Conversion that the undo
+        /// of a capitalization also sends.
+        /// </summary>
+        public FixedAssetsUpdatedNotification(List<int> ids, int companyId) : this(ids, companyId, FixedAssetNotificationType.Conversion)
+        {
+        }
     }
 
     /// <summary>
@@ -70,6 +78,13 @@ namespace WorkBook.Shared.ServiceModel.Notifications
             Id = group.Id;
             CompanyId = group.CompanyId;
             Type = type;
+        }
+
+        /// <summary>
+        /// 086's fixed-asset import names no type: it sends one for each group that its rows created.
+        /// </summary>
+        public FixedAssetGroupUpdatedNotification(FixedAssetsGroup group) : this(group, NotificationType.Created)
+        {
         }
     }
 }

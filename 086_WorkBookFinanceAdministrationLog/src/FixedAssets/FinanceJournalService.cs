@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using ServiceStack;
-using WorkBook.FinanceAdministration.Logic.Exceptions;
+// using WorkBook.FinanceAdministration.Logic.Exceptions; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;

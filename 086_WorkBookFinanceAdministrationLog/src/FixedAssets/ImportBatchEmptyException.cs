@@ -12,7 +12,7 @@ public class ImportBatchEmptyException : WorkBookMessageException
 {
     public ImportBatchEmptyException() :
         base(new TranslatableMessage(MessageEnum.FIXED_ASSETS_IMPORT_NO_ASSETS, [
-            ImportBatchSizeExceededException.GetErrorCodeString(FixedAssetsImportErrorCode.IMPORT_BATCH_EMPTY)]))
+            ImportBatchSizeExceededException.GetErrorCodeString(FixedAssetsImportErrorCode.EmptyImport)]))
     {
     }
 }

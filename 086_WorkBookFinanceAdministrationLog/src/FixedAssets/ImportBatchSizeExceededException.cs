@@ -12,7 +12,7 @@ namespace WorkBook.FinanceAdministration.Logic.FixedAssets
     {
         public ImportBatchSizeExceededException(int currentSize, int maxSize)
             : base(new TranslatableMessage(MessageEnum.FIXED_ASSET_IMPORT_BATCH_SIZE_EXCEEDED,
-                [GetErrorCodeString(FixedAssetsImportErrorCode.IMPORT_BATCH_SIZE_EXCEEDED), currentSize.ToString(), maxSize.ToString()]))
+                [GetErrorCodeString(FixedAssetsImportErrorCode.BatchTooLarge), currentSize.ToString(), maxSize.ToString()]))
         {
         }
 

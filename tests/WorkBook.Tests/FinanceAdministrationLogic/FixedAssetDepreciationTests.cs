@@ -11,8 +11,7 @@ namespace WorkBook.Tests.FinanceAdministration;
 // the straight-line / sum-of-years-digits expense, the period numbering and the history's checks.
 public class FixedAssetDepreciationTests
 {
-    // The chain that DepreciationExpenseCalculator.CreateDepreciationMethod builds around each method
-    // (that file is left out until its DoubleDecliningBalanceDepreciation builds).
+    // The chain that DepreciationExpenseCalculator.CreateDepreciationMethod builds around each method.
     private static IDepreciationMethod Chain(IDepreciationMethod method) =>
         new CapExpenseToBookValue(new RoundExpense(new ClampExpenseForOverDepreciatedAssets(method)));
 
@@ -59,6 +58,18 @@ public class FixedAssetDepreciationTests
         // 12 / (1 + 2 + ... + 12) = 12 / 78 of the cost in the first month.
         Assert.Equal(1, first.Period);
         Assert.Equal(1200m, first.Amount);
+    }
+
+    [Fact]
+    public void DoubleDecliningBalance_takes_twice_the_straight_line_rate_of_the_remaining_book_value()
+    {
+        var history = Capitalized(DepreciationMethod.DoubleDecliningBalance, 1200m, 12);
+
+        var first = DepreciationExpenseCalculator.CalculateNextDepreciationExpense(history);
+
+        // 2 / 12 of the whole cost in the first month.
+        Assert.Equal(1, first.Period);
+        Assert.Equal(200m, first.Amount);
     }
 
     [Fact]

@@ -14,6 +14,17 @@ namespace WorkBook.Shared.Constants
 		FixedAssetsDepreciationAccrualDebit = 6,
 		FixedAssetsDepreciationAccrualCredit = 7,
 		FixedAssetsImprovementsDebit = 8,
-		FixedAssetsImprovementsCredit = 9
+		FixedAssetsImprovementsCredit = 9,
+		BalanceAdjustForDepreciation = 10,
+		DebitorPosting = 11,
+		SaleOfFixedAsset = 12,
+		SaleFixedAssetAcquisition = 13,
+		FixedAssetJournal = 14,
+		FixedAssetsRevaluationGainLoss = 15,
+		FixedAssetsRevaluation = 16,
+		AdministerAnlaeggsaktiverAnskaffelseskost = 17,
+		AdministerAnlaeggsaktiverAkkumulertAvskrivning = 18,
+		AdministerAnlaeggsaktiverKontantKortsiktigGjeld = 19,
+		AdministerAnlaeggsaktiverOrdinerAvskrivning = 20
 	}
 }

@@ -15,6 +15,8 @@ namespace WorkBook.Shared.Constants
 		OtherAccounting = 7,
 		FixedAssets = 8,
 		FixedAssetsOperationForward = 9,
-		FixedAssetsOperationBackward = 10
+		FixedAssetsOperationBackward = 10,
+		FixedAssetSale = 11,
+		AdministerAnlaeggsaktiver = 12
 	}
 }

@@ -15,6 +15,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Static.Date;
 
 namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Capitalization
 {
@@ -116,7 +117,7 @@ namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Capitalization
 			var transactions = await _assetRepository.GetTransactionsForAssetCapitalization(companyId, suspenseAccountId);
 
 			var creditorInvoiceLineIds = transactions
-				.Where(x => x.ReferenceType == (int)RefType.CreditorInvoiceLine)
+				.Where(x => x.ReferenceType == (int)RefType.CreditorInvoice)
 				.Select(x => x.ReferenceId)
 				.ToList();
 
@@ -140,7 +141,7 @@ namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Capitalization
 		{
 			// Postings that are not creditor invoice lines, or whose line was not found, get null
 			// for the invoice id and the description.
-			return x.ReferenceType == (int)RefType.CreditorInvoiceLine && creditorInvoiceLineDetails.TryGetValue(x.ReferenceId,
+			return x.ReferenceType == (int)RefType.CreditorInvoice && creditorInvoiceLineDetails.TryGetValue(x.ReferenceId,
 				out var details)
 				? details
 				: null;
@@ -576,7 +577,7 @@ namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Capitalization
 				Amount = op.Amount.Value,
 				ReferenceType = RefType.FixedAsset,
 				ReferenceId = op.FixedAssetId,
-				ReferenceSubType = RefSubType.FixedAsset,
+				ReferenceSubType = RefSubType.AssetValueAttribution,
 				OperationId = op.Id
 			}).ToList();
 
@@ -601,7 +602,7 @@ namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Capitalization
 				Amount = -op.Amount.Value, // Reverse the journaled amount towards suspense account
 				ReferenceType = GetMatchingRefType(transactionMap[op.RelatedTransactionId.Value].ReferenceType),
 				ReferenceId = transactionMap[op.RelatedTransactionId.Value].ReferenceId,
-				ReferenceSubType = RefSubType.FixedAsset,
+				ReferenceSubType = RefSubType.AssetValueAttribution,
 				OperationId = op.Id
 			}).ToList();
 		
@@ -616,10 +617,10 @@ namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Capitalization
 		{
 			switch (refType)
 			{
-				case RefType.FinancePosting:
-					return RefType.FinancePostingFaAccount;
-				case RefType.CreditorInvoiceLine:
-					return RefType.CreditorInvoiceLineFaAccount;
+				case RefType.Voucher:
+					return RefType.FixedAssetVoucher;
+				case RefType.CreditorInvoice:
+					return RefType.FixedAssetCreditorInvoice;
 				default:
 					throw new UnsupportedReferenceTypeForCapitalizationException();
 			}

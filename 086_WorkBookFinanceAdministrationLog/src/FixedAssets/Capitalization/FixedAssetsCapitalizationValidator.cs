@@ -11,6 +11,7 @@ namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Capitalization
     using WorkBook.Shared.Constants;
     using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
     using WorkBook.Shared.ServiceModel.Exceptions;
+    using WorkBook.Shared.ServiceModel.Static.Date;
 
     internal class FixedAssetsCapitalizationValidator
     {

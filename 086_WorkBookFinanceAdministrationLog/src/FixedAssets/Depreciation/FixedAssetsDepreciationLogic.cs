@@ -203,7 +203,7 @@ public class FixedAssetsDepreciationLogic
 			CreateEntry(asset.Id, postingDate, -expense.Amount,
 				depreciationContext.AssetToAccDeprAccountMap[asset.Id],
 				depreciationContext.FinanceAccountMap[depreciationContext.AssetToAccDeprAccountMap[asset.Id]].AccountNumber,
-				RefSubType.BalanceAdjustForAccruedDepreciation, fixedAssetOperation.Id)
+				RefSubType.AccumulatedDepreciation, fixedAssetOperation.Id)
 		];
 	}
 

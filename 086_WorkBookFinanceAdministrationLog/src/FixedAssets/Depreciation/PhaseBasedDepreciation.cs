@@ -39,7 +39,9 @@ public abstract class PhaseBasedDepreciation : IDepreciationMethod
     /// Builds the phase after the last reset: cost, remaining life and depreciation posted since
     /// then.
     /// </summary>
-    protected static DepreciationPhase BuildActivePhaseFromHistory(FixedAssetHistory history, bool breakOnPositiveRevaluation = true)
+    /// <param name="considerPartialSalvageValue">Asked for by the double declining balance method. No asset, group or
+    /// operation of the tree carries a salvage value, so there is none to leave undepreciated and the phase is the same.</param>
+    protected static DepreciationPhase BuildActivePhaseFromHistory(FixedAssetHistory history, bool breakOnPositiveRevaluation = true, bool considerPartialSalvageValue = false)
     {
         var period = history.NextDepreciationPeriod ?? throw new InvalidOperationException("No next depreciation period available.");
 

@@ -3,7 +3,7 @@ using WorkBook.FinanceAdministration.Logic.FixedAssets.Depreciation;
 using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
-using WorkBook.Shared.ServiceModel.DTO.Reporting;
+// using WorkBook.Shared.ServiceModel.DTO.Reporting; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Disposal;
 

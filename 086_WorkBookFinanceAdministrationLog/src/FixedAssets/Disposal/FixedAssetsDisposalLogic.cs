@@ -1,6 +1,6 @@
 using WorkBook.FinanceAdministration.Logic.FixedAssets.Depreciation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
-using WorkBook.RestEngine.Collection.ReadModelHelpers;
+// using WorkBook.RestEngine.Collection.ReadModelHelpers; (namespace held by no part)
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.ServiceTools;
@@ -245,7 +245,7 @@ public class FixedAssetsDisposalLogic : IFixedAssetsDisposalLogic
             .With(x => x.DepreciationsLeft, null)
             .Build();
 
-        var dataObject = await _objectPatcher.PatchObjectAsync(patch);
+        var dataObject = await _objectPatcher.PatchObjectAsync<FixedAsset>(patch);
 
         // Set current book value and accumulated depreciation to zero
         if (dataObject.Current.CurrentBookValue.HasValue)

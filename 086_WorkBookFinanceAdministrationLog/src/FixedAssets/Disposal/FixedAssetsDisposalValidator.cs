@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.FixedAssets;
 using WorkBook.RestEngine.ServiceTools;
-using WorkBook.Shared.Constants.Errors.Enums;
-using WorkBook.Shared.Data;
+// using WorkBook.Shared.Constants.Errors.Enums; (namespace held by no part)
+// using WorkBook.Shared.Data; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets;
 
 namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Disposal;

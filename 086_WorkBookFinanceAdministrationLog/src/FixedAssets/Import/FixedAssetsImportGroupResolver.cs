@@ -164,7 +164,7 @@ internal sealed class FixedAssetsImportGroupResolver
         {
             return new ValidationError
             {
-                ErrorCodeEnum = FixedAssetsImportErrorCode.AssetGroupInvalidGroupId,
+                ErrorCodeEnum = FixedAssetsImportErrorCode.AssetGroupNotFound,
                 Message = "Invalid asset group ID",
                 Field = nameof(asset.AssetGroupId)
             };
@@ -177,7 +177,7 @@ internal sealed class FixedAssetsImportGroupResolver
 
         return new ValidationError
         {
-            ErrorCodeEnum = FixedAssetsImportErrorCode.GroupIdParameterMismatch,
+            ErrorCodeEnum = FixedAssetsImportErrorCode.AssetGroupConflict,
             Message = "Asset group parameters do not match the existing group with the specified ID",
             Field = nameof(asset.AssetGroupId)
         };

@@ -49,7 +49,7 @@ internal sealed class FixedAssetsImportGroupValidator
                 new ValidationError
                 {
                     Field = initialValue.Id > 0 ? nameof(FixedAssetImportItem.AssetGroupId) : nameof(FixedAssetImportItem.AssetAccountNumber),
-                    ErrorCodeEnum = FixedAssetsImportErrorCode.RequiredMissing,
+                    ErrorCodeEnum = FixedAssetsImportErrorCode.MissingAccountInGroup,
                     Message = initialValue.Id > 0 ? groupMisses.Value : groupIsSpecified.Value,
                 });
         }
@@ -60,7 +60,7 @@ internal sealed class FixedAssetsImportGroupValidator
                 new ValidationError
                 {
                     Field = initialValue.Id > 0 ? nameof(FixedAssetImportItem.AssetGroupId) : nameof(FixedAssetImportItem.AccumulatedDepreciationAccountNumber),
-                    ErrorCodeEnum = FixedAssetsImportErrorCode.RequiredMissing,
+                    ErrorCodeEnum = FixedAssetsImportErrorCode.MissingAccountInGroup,
                     Message = initialValue.Id > 0 ? groupMisses.Value : groupIsSpecified.Value,
                 });
         }
@@ -71,7 +71,7 @@ internal sealed class FixedAssetsImportGroupValidator
                 new ValidationError
                 {
                     Field = initialValue.Id > 0 ? nameof(FixedAssetImportItem.AssetGroupId) : nameof(FixedAssetImportItem.DepreciationExpenseAccountNumber),
-                    ErrorCodeEnum = FixedAssetsImportErrorCode.RequiredMissing,
+                    ErrorCodeEnum = FixedAssetsImportErrorCode.MissingAccountInGroup,
                     Message = initialValue.Id > 0 ? groupMisses.Value : groupIsSpecified.Value,
                 });
         }
@@ -82,7 +82,7 @@ internal sealed class FixedAssetsImportGroupValidator
                 new ValidationError
                 {
                     Field = initialValue.Id > 0 ? nameof(FixedAssetImportItem.AssetGroupId) : nameof(FixedAssetImportItem.DisposalAccountNumber),
-                    ErrorCodeEnum = FixedAssetsImportErrorCode.RequiredMissing,
+                    ErrorCodeEnum = FixedAssetsImportErrorCode.MissingAccountInGroup,
                     Message = initialValue.Id > 0 ? groupMisses.Value : groupIsSpecified.Value,
                 });
         }
@@ -93,7 +93,7 @@ internal sealed class FixedAssetsImportGroupValidator
                 new ValidationError
                 {
                     Field = initialValue.Id > 0 ? nameof(FixedAssetImportItem.AssetGroupId) : nameof(FixedAssetImportItem.RevaluationAccountNumber),
-                    ErrorCodeEnum = FixedAssetsImportErrorCode.RequiredMissing,
+                    ErrorCodeEnum = FixedAssetsImportErrorCode.MissingAccountInGroup,
                     Message = initialValue.Id > 0 ? groupMisses.Value : groupIsSpecified.Value,
                 });
         }

@@ -1,4 +1,5 @@
 #nullable enable
+using ServiceStack;
 using WorkBook.FinanceAdministration.DataAccess.Models;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.FinanceAccount;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.FixedAssets;

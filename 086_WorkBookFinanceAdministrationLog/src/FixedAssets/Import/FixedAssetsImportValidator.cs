@@ -95,7 +95,7 @@ internal sealed class FixedAssetsImportValidator
         importedAsset.Errors.Add(new()
         {
           Field = nameof(FixedAssetImportItem.CurrentBookValue),
-          ErrorCodeEnum = FixedAssetsImportErrorCode.InconsistentValues,
+          ErrorCodeEnum = FixedAssetsImportErrorCode.BookValueMismatch,
           Message = Translate(new TranslatableMessage(MessageEnum.FIXEDASSETS_IMPORT_INCONSISTENT_VALUES,
             importItem.CurrentBookValue.Value.ToString(), importItem.InitialValue.Value.ToString(),
             importItem.AccumulatedDepreciation.Value.ToString()))
@@ -115,7 +115,7 @@ internal sealed class FixedAssetsImportValidator
         importedAsset.Errors.Add(new()
         {
           Field = importItemFieldName,
-          ErrorCodeEnum = FixedAssetsImportErrorCode.AccountNumberNotFound,
+          ErrorCodeEnum = FixedAssetsImportErrorCode.AccountNotFound,
           Message = Translate(new TranslatableMessage(MessageEnum.FIXEDASSETS_ACCOUNT_NOT_FOUND,
             accountNumberString.ToString()))
         });
@@ -175,13 +175,13 @@ internal sealed class FixedAssetsImportValidator
   {
     return importItemPropertyName switch
     {
-      nameof(FixedAssetImportItem.AssetAccountNumber) => nameof(FixedAssetsGroupModel.AssetAccountId),
-      nameof(FixedAssetImportItem.AccumulatedDepreciationAccountNumber) => nameof(FixedAssetsGroupModel
+      nameof(FixedAssetImportItem.AssetAccountNumber) => nameof(FixedAssetsGroup.AssetAccountId),
+      nameof(FixedAssetImportItem.AccumulatedDepreciationAccountNumber) => nameof(FixedAssetsGroup
         .AccumulatedDepreciationAccountId),
-      nameof(FixedAssetImportItem.DepreciationExpenseAccountNumber) => nameof(FixedAssetsGroupModel
+      nameof(FixedAssetImportItem.DepreciationExpenseAccountNumber) => nameof(FixedAssetsGroup
         .DepreciationExpenseAccountId),
-      nameof(FixedAssetImportItem.RevaluationAccountNumber) => nameof(FixedAssetsGroupModel.RevaluationAccountId),
-      nameof(FixedAssetImportItem.DisposalAccountNumber) => nameof(FixedAssetsGroupModel.DisposalAccountId),
+      nameof(FixedAssetImportItem.RevaluationAccountNumber) => nameof(FixedAssetsGroup.RevaluationAccountId),
+      nameof(FixedAssetImportItem.DisposalAccountNumber) => nameof(FixedAssetsGroup.DisposalAccountId),
       _ => null
     };
   }
@@ -209,7 +209,7 @@ internal sealed class FixedAssetsImportValidator
       importedAsset.Errors.Add(new()
       {
         Field = nameof(FixedAssetImportItem.Name),
-        ErrorCodeEnum = FixedAssetsImportErrorCode.RequiredField,
+        ErrorCodeEnum = FixedAssetsImportErrorCode.RequiredFieldMissing,
         Message = Translate(new TranslatableMessage(MessageEnum.FIXEDASSETS_VALIDATION_NAME_REQUIRED))
       });
     }
@@ -218,7 +218,7 @@ internal sealed class FixedAssetsImportValidator
       importedAsset.Errors.Add(new()
       {
         Field = nameof(FixedAssetImportItem.Name),
-        ErrorCodeEnum = FixedAssetsImportErrorCode.TooLongValue,
+        ErrorCodeEnum = FixedAssetsImportErrorCode.FieldTooLong,
         Message = Translate(new TranslatableMessage(MessageEnum.FIXEDASSETS_VALIDATION_NAME_TOO_LONG,
           $"{MAX_NAME_LENGTH}"))
       });
@@ -234,7 +234,7 @@ internal sealed class FixedAssetsImportValidator
       importedAsset.Errors.Add(new()
       {
         Field = nameof(FixedAssetImportItem.Description),
-        ErrorCodeEnum = FixedAssetsImportErrorCode.TooLongValue,
+        ErrorCodeEnum = FixedAssetsImportErrorCode.FieldTooLong,
         Message = Translate(new TranslatableMessage(MessageEnum.FIXEDASSETS_VALIDATION_DESCRIPTION_TOO_LONG,
           $"{MAX_DESCRIPTION_LENGTH}"))
       });
@@ -250,7 +250,7 @@ internal sealed class FixedAssetsImportValidator
       importedAsset.Errors.Add(new()
       {
         Field = nameof(FixedAssetImportItem.AssetTag),
-        ErrorCodeEnum = FixedAssetsImportErrorCode.TooLongValue,
+        ErrorCodeEnum = FixedAssetsImportErrorCode.FieldTooLong,
         Message = Translate(new TranslatableMessage(MessageEnum.FIXEDASSETS_VALIDATION_ASSET_TAG_TOO_LONG,
           $"{MAX_ASSET_TAG_LENGTH}"))
       });
@@ -268,7 +268,7 @@ internal sealed class FixedAssetsImportValidator
         importedAsset.Errors.Add(new()
         {
           Field = nameof(FixedAssetImportItem.AssetTag),
-          ErrorCodeEnum = FixedAssetsImportErrorCode.Duplicate,
+          ErrorCodeEnum = FixedAssetsImportErrorCode.DuplicateAssetTag,
           Message = Translate(new TranslatableMessage(MessageEnum.FIXEDASSETS_VALIDATION_ASSET_TAG_DUPLICATE,
             trimmedTag))
         });
@@ -332,7 +332,7 @@ internal sealed class FixedAssetsImportValidator
     importedAsset.Errors.Add(new()
     {
       Field = nameof(FixedAssetImportItem.ExistingAssetAccountNumber),
-      ErrorCodeEnum = FixedAssetsImportErrorCode.RequiredField,
+      ErrorCodeEnum = FixedAssetsImportErrorCode.RequiredFieldMissing,
       Message = Translate(new TranslatableMessage(MessageEnum.FIXEDASSETS_IMPORT_EXISTINGASSETACCOUNT_REQUIRED))
     });
   }
@@ -394,7 +394,7 @@ internal sealed class FixedAssetsImportValidator
       importedAsset.Errors.Add(new()
       {
         Field = nameof(FixedAssetImportItem.ExistingAccumulatedDepreciationAccountNumber),
-        ErrorCodeEnum = FixedAssetsImportErrorCode.RequiredField,
+        ErrorCodeEnum = FixedAssetsImportErrorCode.RequiredFieldMissing,
         Message = Translate(new TranslatableMessage(MessageEnum
           .FIXEDASSETS_IMPORT_EXISTINGACCUMULATEDDEPRECIATIONACCOUNT_REQUIRED_WITH_VALUE))
       });

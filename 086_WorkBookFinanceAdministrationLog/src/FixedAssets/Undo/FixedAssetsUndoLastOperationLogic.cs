@@ -11,7 +11,7 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.ServiceTools;
 using System.Diagnostics;
-using WorkBook.FinanceAdministration.Logic.FixedAssets.Command;
+// using WorkBook.FinanceAdministration.Logic.FixedAssets.Command; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Logic.FixedAssets.Undo;
 
@@ -65,7 +65,7 @@ public class FixedAssetsUndoLastOperationLogic(
             var journal = _fixedAssetsJournalFactory.CreateFixedAssetsJournal(
                 context.Company, 
                 context.PostingDate, 
-                postingTextLogic: null);
+                description: null);
 
             await journal.AddEntries(journalEntries);
             await journal.PostJournal();

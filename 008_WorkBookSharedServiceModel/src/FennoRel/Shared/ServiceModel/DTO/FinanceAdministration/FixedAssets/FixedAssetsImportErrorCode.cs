@@ -33,6 +33,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FixedAssets
 		MissingAccountInGroup = 17,
 		AccountAlreadyInUse = 18,
 
+		// Named by 086's fixed-asset import (validator, group resolver, account exclusion, operations preview); the tree
+		// gives no numbers for them: own values after the account range.
+		AccountBlocked = 19,
+		ConditionallyRequiredField = 20,
+		NotAllowedField = 21,
+		NewGroupUsesExcludedAccount = 22,
+		MissingDepreciationTime = 23,
+		GroupRequiredParametersNotSpecified = 24,
+
 		// System errors (400+)
 		BatchTooLarge = 400,
 		EmptyImport = 401
