@@ -472,8 +472,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.FixedAssets
             var dateRange = await _fixedAssetsDisposalLogic.GetDisposalDateRange(request.CompanyId, request.AssetIds);
             return new DatesForFixedAssetOperationResponse
             {
-                DateFrom = dateRange?.minDate,
-                DateTo = dateRange?.maxDate
+                DateFrom = dateRange?.MinDate,
+                DateTo = dateRange?.MaxDate
             };
         }
 

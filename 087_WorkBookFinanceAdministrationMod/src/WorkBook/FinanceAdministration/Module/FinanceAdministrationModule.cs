@@ -69,7 +69,7 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(Services.CompanyBasicFinanceSettings.CompanyBasicFinanceSettingsService));
         // appHost.RegisterService(typeof(Services.CreditorInvoices.CreditorInvoiceOcrService)); // CreditorInvoiceOcrLogic: 086 leaves it out
         appHost.RegisterService(typeof(Services.Debtor.DebtorInvoiceManagementService));
-        // appHost.RegisterService(typeof(Services.FixedAssets.FixedAssetsService)); // 086's fixed-asset logic is not in the build
+        appHost.RegisterService(typeof(Services.FixedAssets.FixedAssetsService));
         // appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService)); // FinancePostingVisualization / JournalBookingVisualizationRequests: 008 holds neither
         appHost.RegisterService(typeof(Services.GeneralLedger.GeneralLedgerEntryImportService));
         appHost.RegisterService(typeof(Services.Visualization.BankVisualizationService));
