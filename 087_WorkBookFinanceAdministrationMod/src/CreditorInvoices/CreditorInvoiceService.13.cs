@@ -8,6 +8,8 @@ using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
+using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Responses.Voucher;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
@@ -25,7 +27,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         /// succeeded or failed with a parsed server message. throwErrors, or ThrowOnError on a
         /// request, makes the first failure propagate instead of being collected.
         /// </summary>
-        public async Task<List<CreditorVoucherApprovalResponse>> Post(CreditorVoucherSetStatusRequest[] requests, bool throwErrors = false)
+        // The batch that .3's Post(CreditorVoucherSetStatusRequest[]) / Post(CreditorVoucherSetStatusRequest) call as
+        // CreditorSetStatusRequestBatchInternal (declared in no other piece): this handler under that name, so the
+        // request is routed once, to .3's handler.
+        private async Task<List<CreditorVoucherApprovalResponse>> CreditorSetStatusRequestBatchInternal(CreditorVoucherSetStatusRequest[] requests, bool throwErrors = false)
         {
             var responses = new List<CreditorVoucherApprovalResponse>();
             var allIds = requests.Select(x => x.Id).Distinct();
@@ -138,6 +143,57 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         #endregion POST
 
         #endregion Controller methods
+
+        // Declared in no piece; written from its callers (.3's approve, this piece's status batch, .32): before invoices
+        // move to approval or beyond (status 20 and up, where the batch above also checks costing codes), every purchase
+        // order that one of their lines is linked to (RequisitionId) must be approved at least, the rule and message
+        // of .29's Post(CreditorInvoiceAddPurchaseOrderLine). It runs before the status procedure, so a refusal leaves
+        // the invoices as they were.
+        private async Task ValidatePurchaseOrderStatus(IEnumerable<(int invoiceId, int newStatus)> invoiceStatuses)
+        {
+            var invoiceIds = invoiceStatuses.Where(x => x.newStatus >= 20).Select(x => x.invoiceId).Distinct().ToList();
+            if (invoiceIds.Count == 0)
+            {
+                return;
+            }
+
+            var hasUnapprovedPurchaseOrder = await Db.ExistsAsync(Db.From<CreditorInvoice>()
+                .Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber)
+                .Join<CreditorInvoiceDetail, PurchaseOrder>((cid, po) => cid.RequisitionId == po.Id)
+                .WBIn(x => x.Id, invoiceIds)
+                .And<PurchaseOrder>(po => po.Status < (int)PurchaseOrderStatus.Approved));
+
+            if (hasUnapprovedPurchaseOrder)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum._65587), MessageEnum._65587);
+            }
+        }
+
+        // Declared in no piece; written from its callers (.3, .25 and the batch above) with .5's task and purchase order
+        // checks, moved beside it into .33: the invoice's lines are read by company and voucher number, and the costing
+        // codes of their tasks and of their linked purchase orders are validated.
+        private async Task<bool> InvoiceHasInvalidCostingCodes(CreditorInvoice invoice)
+        {
+            var details = await Db.SelectAsync<CreditorInvoiceDetail>(x => x.CompanyId == invoice.CompanyId && x.VoucherNumber == invoice.VoucherNumber);
+            var taskIds = details.Where(x => x.TaskId.HasValue).Select(x => x.TaskId!.Value).Distinct().ToList();
+            var purchaseOrderIds = details.Where(x => x.RequisitionId.HasValue).Select(x => x.RequisitionId!.Value).Distinct().ToList();
+
+            return (taskIds.Count > 0 && await HasInvalidTaskCostingCodes(taskIds))
+                   || (purchaseOrderIds.Count > 0 && await HasInvalidPurchaseOrderCostingCodes(purchaseOrderIds));
+        }
+
+        // Declared in no piece; written for .3's Post(VendorInvoiceForceApproveInternalRequest) (sent in process by 052's
+        // CallaNo approval with one status for all ids): the force-approve path of the status batch above, one request
+        // per id, the first failure thrown.
+        private async Task ForceApproveCreditorInvoices(List<int> ids, int status)
+        {
+            await CreditorSetStatusRequestBatchInternal(ids.Select(id => new CreditorVoucherSetStatusRequest
+            {
+                Id = id,
+                Status = status,
+                ForceApprove = true,
+            }).ToArray(), throwErrors: true);
+        }
     }
 
 }

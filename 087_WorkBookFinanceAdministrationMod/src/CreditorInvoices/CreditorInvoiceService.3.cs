@@ -7,7 +7,7 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.BusinessModel;
 using WorkBook.RestEngine;
-using WorkBook.Settings.DataAccess.Queriers;
+// using WorkBook.Settings.DataAccess.Queriers; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel;
@@ -21,7 +21,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoices; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Virtualization;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
@@ -145,7 +145,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 // The id is looked up by company and voucher number because the request carries no
                 // invoice id.
                 int id = await Db.ScalarAsync<int>(Db.From<CreditorInvoice>().Where(x => x.CompanyId == request.CompanyId && x.VoucherNumber == request.VoucherNumber).Select(x => x.Id));
-                CreditorInvoice invoice = await _creditorInvoiceQuerier.GetCreditorInvoiceById(id);
+                // The querier of the left-out main file is another version (CreditorInvoiceQuerier); the invoice is read through
+                // the shared logic as .17 reads it, without its access check (the querier made none).
+                CreditorInvoice invoice = (await _creditorInvoiceSharedLogic.GetCreditorInvoiceById(id, true)).ConvertTo<CreditorInvoice>();
                 // Permission and costing code checks run per invoice. A refused invoice is
                 // recorded with its message and the loop moves on to the next one.
                 bool canApprove = await CanApproveInvoice(invoice);
@@ -262,127 +264,14 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             throw new WorkBookMessageException(GetMessage(MessageEnum.Vouchers_RejectVoucher_Error), MessageEnum.Vouchers_RejectVoucher_Error);
         }
 
-        [RequiredRole("Employee")]
-        public async Task<bool> Post(CreditorVoucherReject request)
-        {
-            //Access Check
-            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(new VendorInvoiceAccessCheckRequest
-            {
-                CompanyId = request.CompanyId,
-                VoucherNumber = request.VoucherNumber
-            }, Request);
-
-            // Job ids are read before VendInvReject runs, so they reflect the invoice lines as
-            // they were before the rejection.
-            var details = await Get(new CreditorVouchersDetailsRequest
-            {
-                CompanyId = request.CompanyId,
-                VoucherNumber = request.VoucherNumber
-            });
-
-            var jobIds = details.Where(x => x.JobId.HasValue).Select(x => x.JobId.Value).ToWBHashSet();
-
-            var session = UserSession;
-
-            var parameters = new
-            {
-                UserId = session.UserId,
-                request.CompanyId,
-                request.VoucherNumber,
-                request.Comment, 
-            };
-
-            using var cmd = Db.SqlProc("VendInvReject", parameters);
-            await cmd.ExecuteNonQueryAsync();
-
-            // The approver row is read after the rejection, so it shows the state the procedure
-            // left behind.
-            var voucher = await Db.SingleAsync<CreditorInvoiceApprover>(x => x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId && x.ResourceId == UserSession.UserId);
-
-            if (voucher != null)
-            {
-                await ExecuteCreditorVoucherApprovalNotification(voucher, "Update");
-                // The current user is told to remove the item from their approvals list. The
-                // approver's id is used when one exists, otherwise the invoice id.
-                SendToUser(UserSession.UserId, "ApprovalsUpdated", new { voucher.Id, Type = "Remove" });
-                await ExecuteCreditorVoucherConversationRemove();
-            }
-            else
-            {
-                var creditorInvoice = await Db.SingleAsync<CreditorInvoice>(x => x.CompanyId == request.CompanyId && x.VoucherNumber == request.VoucherNumber);
-                // If the invoice can no longer be found, no user or channel notification is sent,
-                // but the job key figures are still refreshed.
-                if (creditorInvoice != null)
-                {
-                    SendToUser(UserSession.UserId, "ApprovalsUpdated", new { creditorInvoice.Id, Type = "Remove" });
-                    await ExecuteCreditorVoucherConversationRemove();
-                    SendToChannel(new CreditorInvoiceNotification(creditorInvoice, NotificationType.Update));
-                }
-            }
-
-            // Key figures are refreshed for every distinct job that had lines on the rejected
-            // invoice. If none did, the set is empty.
-            await ResolveAsync(new JobKeyFiguresNotificationRequest
-            {
-                JobIds = jobIds,
-            });
-
-            return true;
-        }
-
-
-        [RequiredRole("Employee")]
-        public async Task<List<int>> Get(VendorInvoiceDetailsFilterRequest request)
-        {   
-            var sqlExpressionDetails = GetCreditorInvoiceSqlExpression(includeDetails: false);
-
-            sqlExpressionDetails.Join<CreditorInvoice,CreditorInvoiceDetail>((ci,cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber);
-
-            // A null InvoiceIds list means no id filter, so detail ids from every invoice in the
-            // base expression are returned.
-            if (request.InvoiceIds != null)
-                sqlExpressionDetails.WBIn(x => x.Id, request.InvoiceIds);
-
-            // Only detail ids are selected, and ColumnDistinct drops any duplicates the join
-            // produces.
-            sqlExpressionDetails.Select<CreditorInvoiceDetail>(x => x.Id);
-
-            return (await Db.ColumnDistinctAsync<int>(sqlExpressionDetails)).ToList();  
-        }
-
+        // Its Post(CreditorVoucherReject), Get(VendorInvoiceDetailsFilterRequest) and Get(CreditorInvoiceDetailRequest[]) were
+        // other versions of the built .26's and .17's (one copy kept, there); its Get(VendorInvoiceDetailsRequest) moved
+        // into the left-out .5, beside the array handler it calls.
         [RequiredRole("Employee")]
         public async Task<CreditorInvoiceDetail> Get(CreditorInvoiceDetailRequest request)
         {
             // Returns the first match, or null when the id matches no detail.
             return (await Get(new[] { request })).FirstOrDefault();
-        }
-
-        [RequiredRole("Employee")]
-        public async Task<List<CreditorInvoiceDetail>> Get(CreditorInvoiceDetailRequest[] requests)
-        {
-            var sqlExpressionDetails = GetCreditorInvoiceSqlExpression(includeDetails: false);
-
-            sqlExpressionDetails.Join<CreditorInvoice,CreditorInvoiceDetail>((ci,cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber);
-
-            // Filters on the invoice Id taken from each request. An empty request array gives an
-            // empty IN set.
-            sqlExpressionDetails.WBIn<CreditorInvoice, CreditorInvoiceDetail>(x => x.Id, requests.Select(x => x.Id));
-
-            return await Db.WBSelectAsync<CreditorInvoice, CreditorInvoiceDetail>(sqlExpressionDetails);    
-        }
-
-        [RequiredRole("Employee")]
-        public async Task<List<CreditorInvoiceDetail>> Get(VendorInvoiceDetailsRequest request)
-        {
-            return  await Get(new[]
-            {
-                new VendorInvoiceDetailsRequest
-                {
-                    // Only the Id is copied into the new request. Any other fields on the incoming
-                    // request are not passed on.
-                    Id = request.Id
-                }
-            });
         }
     }
 }

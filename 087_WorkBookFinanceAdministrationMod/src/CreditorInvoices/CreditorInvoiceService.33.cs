@@ -5,6 +5,13 @@ using ServiceStack;
 using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.Logic;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PurchaseOrder;
+using WorkBook.FinanceAdministration.Logic.Cqrs.CreditorInvoiceCqrs;
+using WorkBook.FinanceAdministration.Logic.External;
+using FennoRel.FinanceAdministration.Logic.Shared;
+using WorkBook.FinanceAdministration.Module.Extensions;
+using WorkBook.Settings.DataAccess.CostingCodes;
+using WorkBook.Settings.Logic.CostingCodes;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -41,6 +48,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         private readonly CreditorInvoiceSharedLogic _creditorInvoiceSharedLogic;
         // Moved here with its constructor line from CreditorInvoiceService.cs; .17's search handler (moved from .2) uses it.
         private readonly CreditorInvoiceSearchLogic _creditorInvoiceSearchLogic;
+        // Moved here from the left-out CreditorInvoiceService.5.cs with the approval, costing code and purchase order
+        // members below (their constructor lines from CreditorInvoiceService.cs): .3 and .13 use them.
+        private readonly ICreditorInvoicePurchaseOrderRemainingAmount _creditorInvoicePurchaseOrderRemainingAmount;
+        private readonly ICreditorInvoiceApproveCheckLogic _creditorInvoiceApproveCheckLogic;
+        private readonly ICostingCodeLogic _costingCodeLogic;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
         // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
@@ -56,6 +68,19 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 loggerFactory);
 
             _creditorInvoiceSearchLogic = new CreditorInvoiceSearchLogic(_dbConnector, _userSessionProvider, GetLogger<CreditorInvoiceSearchLogic>());
+
+            _creditorInvoicePurchaseOrderRemainingAmount = new CreditorInvoicePurchaseOrderRemainingAmount(
+                _configurationFromDb,
+                new PurchaseOrderCqrsBus(_dbConnector),
+                new LineCostTrackingVisualizationServiceResolver(_workbookResolver),
+                _messageProvider,
+                GetLogger<CreditorInvoicePurchaseOrderRemainingAmount>()
+            );
+
+            _creditorInvoiceApproveCheckLogic = new CreditorInvoiceApproveCheckLogic(new FinanceRepositoriesContainer(_dbConnector, _workbookResolver));
+
+            var costingCodeDbContext = new CostingCodeDbContext(_dbConnector);
+            _costingCodeLogic = new CostingCodeLogic(costingCodeDbContext, _configurationFromDb);
         }
 
         // Declared in no piece of the class; its callers (.2, .3, .16, .17) read it as the base query of the invoices
@@ -90,6 +115,50 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return Db.From<CreditorInvoice>().Where(x => Sql.In(x.CompanyId, financeCompanyIds)
                                                          || Sql.In(x.Id, approverInvoiceIds)
                                                          || Sql.In(x.Id, conversationInvoiceIds));
+        }
+
+        // Moved here from the left-out CreditorInvoiceService.5.cs.
+        /// <summary>
+        /// A task counts as invalid when validation fails or when its costing code validates but does
+        /// not allow vendor cost. Returns false for an empty id collection because Any finds nothing.
+        /// </summary>
+        private async Task<bool> HasInvalidTaskCostingCodes(IReadOnlyCollection<int> taskIds)
+        {
+            return (await _costingCodeLogic.ValidateTaskCostingCodes(taskIds)).Any(x =>
+                x.IsValid == false || x is { IsValid: true, ValidatedCostingCode.AllowVendorCost: false });
+        }
+
+        /// <summary>
+        /// Same rule as the task check, applied to purchase order costing codes: a failed validation or
+        /// a valid code with AllowVendorCost false makes the whole set invalid.
+        /// </summary>
+        private async Task<bool> HasInvalidPurchaseOrderCostingCodes(
+            IReadOnlyCollection<int> purchaseOrderIds)
+        {
+            return (await _costingCodeLogic.ValidatePurchaseOrderCostingCodes(purchaseOrderIds)).Any(x =>
+                x.IsValid == false || x is { IsValid: true, ValidatedCostingCode.AllowVendorCost: false });
+        }
+
+        /// <summary>
+        /// ShowPopup tells the client whether to warn that the purchase order's remaining amount is
+        /// exceeded; MessageId identifies the text to show.
+        /// </summary>
+        public async Task<GenericBoolResponse> Get(CheckPurchaseOrderRemainingAmountInternalRequest request)
+        {
+            var response =
+                (await _creditorInvoicePurchaseOrderRemainingAmount.CheckRemainingAmount(request.Id)).GetValue(
+                    _messageProvider);
+            return new GenericBoolResponse { Value = response.ShowPopup, MessageId = response.MessageId };
+        }
+
+        /// <summary>
+        /// Passes the invoice's current voucher status so the approval rules can depend on the workflow
+        /// state.
+        /// </summary>
+        private async Task<bool> CanApproveInvoice(CreditorInvoice invoice)
+        {
+            return (await _creditorInvoiceApproveCheckLogic.CanApproveInvoice(invoice.VoucherNumber, invoice.CompanyId,
+                invoice.VoucherStatusId)).Value;
         }
 
         public async Task Post(CreditorInvoiceNotifyApproversRequest request)

@@ -71,33 +71,9 @@ public partial class CreditorInvoiceService : WorkBookService
     };
 
     private readonly CreditorInvoiceSharedLogic _creditorInvoiceSharedLogic;
-    private readonly ICreditorInvoicePurchaseOrderRemainingAmount _creditorInvoicePurchaseOrderRemainingAmount;
-    private readonly ICreditorInvoiceApproveCheckLogic _creditorInvoiceApproveCheckLogic;
     private readonly IPageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
-    private readonly ICostingCodeLogic _costingCodeLogic;
     private readonly PageroApplicationResponseLogic _applicationResponseLogic;
     private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
-
-    /// <summary>
-    /// A task counts as invalid when validation fails or when its costing code validates but does
-    /// not allow vendor cost. Returns false for an empty id collection because Any finds nothing.
-    /// </summary>
-    private async Task<bool> HasInvalidTaskCostingCodes(IReadOnlyCollection<int> taskIds)
-    {
-        return (await _costingCodeLogic.ValidateTaskCostingCodes(taskIds)).Any(x =>
-            x.IsValid == false || x is { IsValid: true, ValidatedCostingCode.AllowVendorCost: false });
-    }
-
-    /// <summary>
-    /// Same rule as the task check, applied to purchase order costing codes: a failed validation or
-    /// a valid code with AllowVendorCost false makes the whole set invalid.
-    /// </summary>
-    private async Task<bool> HasInvalidPurchaseOrderCostingCodes(
-        IReadOnlyCollection<int> purchaseOrderIds)
-    {
-        return (await _costingCodeLogic.ValidatePurchaseOrderCostingCodes(purchaseOrderIds)).Any(x =>
-            x.IsValid == false || x is { IsValid: true, ValidatedCostingCode.AllowVendorCost: false });
-    }
 
     /// <summary>
     /// Truncates the old number so the result never exceeds 40 plus the "_cancelled" marker length;
@@ -108,18 +84,6 @@ public partial class CreditorInvoiceService : WorkBookService
     internal static string GetCancelledInvoiceNumber(string oldInvoiceNumber, string suffix = "")
     {
         return oldInvoiceNumber[..Math.Min(oldInvoiceNumber.Length, 40 - suffix.Length)] + "_cancelled" + suffix;
-    }
-
-    /// <summary>
-    /// ShowPopup tells the client whether to warn that the purchase order's remaining amount is
-    /// exceeded; MessageId identifies the text to show.
-    /// </summary>
-    public async Task<GenericBoolResponse> Get(CheckPurchaseOrderRemainingAmountInternalRequest request)
-    {
-        var response =
-            (await _creditorInvoicePurchaseOrderRemainingAmount.CheckRemainingAmount(request.Id)).GetValue(
-                _messageProvider);
-        return new GenericBoolResponse { Value = response.ShowPopup, MessageId = response.MessageId };
     }
 
     /// <summary>
@@ -164,16 +128,6 @@ public partial class CreditorInvoiceService : WorkBookService
     public async Task<bool> Post(CreditorInvoicesCheckPageroProductionModeRequest request)
     {
         return await _pageroInboundInvoiceDataLogic.AnyInvoiceHasProductionIntegrationMode(request.InvoiceIds);
-    }
-
-    /// <summary>
-    /// Passes the invoice's current voucher status so the approval rules can depend on the workflow
-    /// state.
-    /// </summary>
-    private async Task<bool> CanApproveInvoice(CreditorInvoice invoice)
-    {
-        return (await _creditorInvoiceApproveCheckLogic.CanApproveInvoice(invoice.VoucherNumber, invoice.CompanyId,
-            invoice.VoucherStatusId)).Value;
     }
 
     /// <summary>
@@ -235,5 +189,20 @@ public partial class CreditorInvoiceService : WorkBookService
         }
 
         return invPositions;
+    }
+
+    // Moved here from CreditorInvoiceService.3.cs (built): it calls the array handler above.
+    [RequiredRole("Employee")]
+    public async Task<List<CreditorInvoiceDetail>> Get(VendorInvoiceDetailsRequest request)
+    {
+        return  await Get(new[]
+        {
+            new VendorInvoiceDetailsRequest
+            {
+                // Only the Id is copied into the new request. Any other fields on the incoming
+                // request are not passed on.
+                Id = request.Id
+            }
+        });
     }
 }

@@ -63,14 +63,11 @@ public partial class CreditorInvoiceService : WorkBookService
     private readonly CreditorInvoiceReportingCurrencyLogic _creditorInvoiceReportingCurrencyLogic;
     private readonly CreditorInvoiceLogging _invoiceLogging;
     private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
-    private readonly CreditorInvoicePurchaseOrderRemainingAmount _creditorInvoicePurchaseOrderRemainingAmount;
-    private readonly CreditorInvoiceApproveCheckLogic _creditorInvoiceApproveCheckLogic;
     private readonly PageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
     private readonly ICompanyQuerier _companyQuerier;
     private readonly ILogger<CreditorInvoiceService> _logger;
     private readonly PageroOutboundLogic _pageroOutboundLogic;
     private readonly FinanceAccountTypeLogic _financeAccountTypeLogic;
-    private readonly ICostingCodeLogic _costingCodeLogic;
     private readonly PageroApplicationResponseLogic _applicationResponseLogic;
     private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
     private readonly IDateTimeProvider _dateTimeProvider;
@@ -139,16 +136,6 @@ public partial class CreditorInvoiceService : WorkBookService
 
         _invoiceLogging = new CreditorInvoiceLogging(_dbConnector, _userSessionProvider, GetLogger<CreditorInvoiceLogging>());
 
-        _creditorInvoicePurchaseOrderRemainingAmount = new CreditorInvoicePurchaseOrderRemainingAmount(
-            _configurationFromDb,
-            new PurchaseOrderCqrsBus(_dbConnector),
-            new LineCostTrackingVisualizationServiceResolver(_workbookResolver),
-            _messageProvider,
-            GetLogger<CreditorInvoicePurchaseOrderRemainingAmount>()
-        );
-
-        _creditorInvoiceApproveCheckLogic = new CreditorInvoiceApproveCheckLogic(new FinanceRepositoriesContainer(_dbConnector, _workbookResolver));
-
         var authenticationLogic = new PageroAuthenticationLogic(
             _workbookResolver,
             _runInProcessExecutor,
@@ -182,8 +169,6 @@ public partial class CreditorInvoiceService : WorkBookService
             new DateTimeProvider()
         );
         _creditorInvoiceDetailSetCostingCodeHandler = new CreditorInvoiceDetailSetCostingCodeHandler(_workbookResolver, _creditorInvoiceQuerier);
-        var costingCodeDbContext = new CostingCodeDbContext(_dbConnector);
-        _costingCodeLogic = new CostingCodeLogic(costingCodeDbContext, _configurationFromDb);
         _logger = GetLogger<CreditorInvoiceService>();
     }
 
