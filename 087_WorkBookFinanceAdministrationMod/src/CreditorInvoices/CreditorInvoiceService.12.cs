@@ -1,4 +1,6 @@
 using System;
+using WorkBook.FinanceAdministration.DataAccess;
+using WorkBook.FinanceAdministration.DataAccess.DTO;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ServiceStack;
@@ -91,6 +93,23 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             }
 
             return creditorInvDtl;
+        }
+
+        // Declared in no piece; written from its callers (this piece, .2, .4, .19, .31): the expense account of a voucher
+        // line for its company, creditor, job and activity (the line's own account as the fallback), through 018's
+        // SPExecutor.GetVouchExpAccId (the SQL function dbo.GetVouchExpAccId); fieldActivityId marks a lookup made for a
+        // changed activity. Null when the function finds none.
+        private Task<int?> GetVoucherExpenditudeAccountId(int companyId, int? vendorId, int? jobId, int? activityId, int? accountId, bool fieldActivityId = false)
+        {
+            return new SPExecutor(_dbConnector).GetVouchExpAccId(new GetVouchExpAccIdDTO
+            {
+                CompanyId = companyId,
+                VendorId = vendorId,
+                JobId = jobId,
+                ActivityId = activityId,
+                AccountId = accountId,
+                FieldActivityId = fieldActivityId,
+            });
         }
     }
 }

@@ -275,11 +275,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             }, Request);
             return await Db.SingleAsync<CreditorInvoice>(x => x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId);
         }
-
-        [RequiredRole("Employee")]
-        public async Task<CreditorInvoiceApprovalResult> Post(CreditorVoucherApprove request)
-        {
-            return (await Post(new CreditorVoucherApprove[] { request })).SingleOrDefault();
-        }
     }
 }

@@ -227,6 +227,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return approvedVouchers;
         }
 
+        // Moved here from the left-out CreditorInvoiceService.2.cs: it runs the array handler above.
+        [RequiredRole("Employee")]
+        public async Task<CreditorInvoiceApprovalResult> Post(CreditorVoucherApprove request)
+        {
+            return (await Post(new CreditorVoucherApprove[] { request })).SingleOrDefault();
+        }
+
         public async Task<CreditorInvoiceDaysForApprovalVisualization> Get(CreditorInvoiceDaysForApprovalVisualizationRequest request)
         {
             if (request == null)
