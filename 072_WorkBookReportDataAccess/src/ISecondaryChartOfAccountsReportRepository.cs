@@ -5,7 +5,7 @@ namespace WorkBook.Report.DataAccess;
 public interface ISecondaryChartOfAccountsReportRepository
 {
     Task<List<string>> TranslateAccountIdsToAccountNumbers(IEnumerable<int> accountIds);
-    Task<List<(int Id, int? SecondaryChartOfAccountsId)>> GetSecondaryChartOfAccountMapping(int companyId);
+    Task<List<(int AccountId, int? SecondaryChartOfAccountId)>> GetSecondaryChartOfAccountMapping(int companyId);
     Task<Dictionary<int, string>> GetCustomerLookup(IEnumerable<int> customerIds);
     Task<Dictionary<int, string>> GetEmployeeLookup(IEnumerable<int> employeeIds);
     Task<Dictionary<int, string>> GetDepartmentLookup(IEnumerable<int> departmentIds);

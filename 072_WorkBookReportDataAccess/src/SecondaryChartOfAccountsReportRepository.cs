@@ -1,10 +1,12 @@
 using ServiceStack.OrmLite;
 using System.Threading.Tasks;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
@@ -18,9 +20,9 @@ public class SecondaryChartOfAccountsReportRepository(IDbConnector dbConnector) 
     /// Only operating and balance accounts are returned; an unmapped account comes back with a null
     /// SecondaryChartOfAccountsId.
     /// </summary>
-    public async Task<List<(int Id, int? SecondaryChartOfAccountsId)>> GetSecondaryChartOfAccountMapping(int companyId)
+    public async Task<List<(int AccountId, int? SecondaryChartOfAccountId)>> GetSecondaryChartOfAccountMapping(int companyId)
     {
-        var operatingAndBalance = new[] {(int)FinanceAccountTypeEnum.Operating, (int)FinanceAccountTypeEnum.Balance};
+        var operatingAndBalance = new[] {(int)FinanceAccountType.Operating, (int)FinanceAccountType.Balance};
         var sqlExpr = dbConnector.Db.From<FinanceAccount>();
         sqlExpr.Where(x => operatingAndBalance.Contains(x.AccountType))
                .Where(x => x.CompanyId == companyId)
@@ -30,7 +32,7 @@ public class SecondaryChartOfAccountsReportRepository(IDbConnector dbConnector) 
                    x.SecondaryChartOfAccountsId
                });
         
-        return await dbConnector.Db.SelectAsync<(int Id, int? SecondaryChartOfAccountsId)>(sqlExpr);
+        return await dbConnector.Db.SelectAsync<(int AccountId, int? SecondaryChartOfAccountId)>(sqlExpr);
     }
 
     public Task<List<string>> TranslateAccountIdsToAccountNumbers(IEnumerable<int> accountIds)
@@ -165,65 +167,52 @@ public class SecondaryChartOfAccountsReportRepository(IDbConnector dbConnector) 
     /// <summary>
     /// Keyset paging: pass the last JournalEntryId of the previous batch as fromId and null for the
     /// first batch. A batch shorter than take means the range is exhausted.
+    /// The rows are the company's finance postings (FinancePosting, the table whose columns 008's
+    /// SecondaryChartOfAccountTransactionDTO carries) posted within the inclusive date range, in Id order.
     /// </summary>
     public async Task<List<SecondaryChartOfAccountTransactionDTO>> GetSecondaryChartOfAccountTransactionsBatch(int companyId, DateTime fromDate, DateTime toDate, int? fromId, int take)
     {
-        var sqlExpr = dbConnector.Db.From<FinanceJournalEntry>();
-        // The subquery picks entries whose account belongs to the company and whose transfer date
-        // falls within the inclusive range.
-        var lookupTable = dbConnector.Db.From<FinanceJournalEntry>()
-                                 .Join<FinanceAccount>((x, y) => y.Id == x.AccountId)
-                                 .Where<FinanceAccount>(x => x.CompanyId == companyId)
-                                 .Where(x => x.TransferDate >= fromDate && x.TransferDate <= toDate);
-        
+        var sqlExpr = dbConnector.Db.From<FinancePosting>()
+                                 .Where(x => x.CompanyId == companyId)
+                                 .Where(x => x.PostDate >= fromDate && x.PostDate <= toDate);
+
         if (fromId.HasValue)
         {
-            // Strictly greater than, so the entry used as the cursor is not returned again.
-            lookupTable.Where(x => x.Id > fromId.Value);
+            // Strictly greater than, so the posting used as the cursor is not returned again.
+            sqlExpr.Where(x => x.Id > fromId.Value);
         }
 
-        // Distinct keeps the id set free of duplicates from the account join.
-        var matchingIds = lookupTable.SelectDistinct(entry => entry.Id);
-        
-        // Both joins are left joins so entries without a daily register still appear, with null
-        // register fields.
-        sqlExpr.LeftJoin<FinanceJournalEntry, FinanceDailyRegister>((journalEntry, dailyRegister) => journalEntry.CompanyId == dailyRegister.CompanyId && journalEntry.DailyRegisterId == dailyRegister.Number)
-               .LeftJoin<FinanceJournalEntry, FinanceDailyRegister, FinanceDailyRegisterEntry>((journalEntry, dailyRegister, xRef) => xRef.DailyRegisterId == dailyRegister.Id && xRef.JournalEntryId == journalEntry.Number)
-               .Where<FinanceJournalEntry, FinanceDailyRegisterEntry>((x, xRef) => Sql.In(x.Id, matchingIds) || Sql.In(xRef.Id, matchingIds)) // Only include entries that have a matching account entry and where CompanyId matches and TransferDate is within the date range
-               .OrderBy(x => x.Id)
-               .Take(take)
-               .Select<FinanceJournalEntry, FinanceDailyRegister, FinanceDailyRegisterEntry>((x, dailyRegister, xRef) => new
-               {
-                   JournalEntryId = x.Id,
-                   x.Number,
-                   x.Debit,
-                   x.Credit,
-                   x.CompanyId,
-                   x.TransferDate,
-                   x.MonthOfTransaction,
-                   x.TransferText,
-                   x.DailyRegisterId,
-                   x.DailyRegisterText,
-                   x.DailyRegisterLineText,
-                   x.AccountId,
-                   x.ProjectId,
-                   x.DebitAccountId,
-                   x.CreditAccountId,
-                   x.DebitProjectId,
-                   x.CreditProjectId,
-                   x.DebitJobId,
-                   x.CreditJobId,
-                   DailyRegisterNumber = dailyRegister.Number,
-                   DailyRegisterEntryNumber = xRef.JournalEntryId,
-                   x.JournalNumber,
-                   x.CurrencyID,
-                   x.CurrencyRate,
-                   x.DebitCurrencyId,
-                   x.CreditCurrencyId,
-                   x.DebitCurrencyRate,
-                   x.CreditCurrencyRate
-               });
-        
-        return await dbConnector.Db.SelectAsync<SecondaryChartOfAccountTransactionDTO>(sqlExpr);
+        sqlExpr.OrderBy(x => x.Id)
+               .Take(take);
+
+        return (await dbConnector.Db.SelectAsync(sqlExpr)).Select(x => new SecondaryChartOfAccountTransactionDTO
+        {
+            Id = x.Id,
+            AccountId = x.FinanceAccountId,
+            CompanyId = x.CompanyId,
+            JournalNumber = x.JournalNumber,
+            PostDate = x.PostDate,
+            VoucherNumber = x.VoucherNumber,
+            VoucherDate = x.VoucherDate,
+            RegistrationDate = x.RegistrationDate,
+            Amount = x.Amount,
+            CurrencyId = x.CurrencyId,
+            AmountCurrency = x.AmountCurrency,
+            PostText = x.PostText,
+            ReferenceType = x.ReferenceType,
+            ReferenceId = x.ReferenceId,
+            JobId = x.JobId,
+            VATReferenceAmount = x.VATReferenceAmount,
+            ActivityId = x.ActivityId,
+            CustomerId = x.CustomerId,
+            EmployeeId = x.EmployeeId,
+            DepartmentId = x.DepartmentId,
+            EmployeeDepartmentId = x.EmployeeDepartmentId,
+            ProjectId = x.ProjectId,
+            JobTypeId = x.JobTypeId,
+            DebtorId = x.DebtorId,
+            CreditorId = x.CreditorId,
+            JournalEntryId = x.JournEntryId
+        }).ToList();
     }
 }

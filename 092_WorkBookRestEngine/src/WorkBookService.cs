@@ -598,6 +598,23 @@ namespace WorkBook.RestEngine
         public async Task<bool> CheckAccessToFinance(int? companyId, bool RaiseError = true) => await _settingsAccessChecker.CheckAccessToFinance(companyId, RaiseError);
 
         /// <summary>
+        /// Finance access to the company for a handler that demands the Controller role (hasRoleController, as
+        /// SecondaryChartOfAccountService's [RequiredRole(RoleEnum.Controller)] handlers pass it): the session must hold
+        /// that role as well.
+        /// </summary>
+        public async Task<bool> CheckAccessToFinance(int? companyId, bool hasRoleController, bool RaiseError = true)
+        {
+            if (hasRoleController && !UserSession.HasRole(WorkBook.Shared.Constants.RoleEnum.Controller))
+            {
+                if (RaiseError)
+                    throw _messageProvider.MessageException(MessageEnum.userAccountTypeNoAccess);
+                return false;
+            }
+
+            return await CheckAccessToFinance(companyId, RaiseError);
+        }
+
+        /// <summary>
         /// Finance access to the given company; without one, finance access to any company is enough (as
         /// CheckAccessToSettings does for settings).
         /// </summary>

@@ -1,9 +1,10 @@
 using WorkBook.FinanceAdministration.Logic.FinanceAccount.SecondaryChartAccount;
 using WorkBook.Report.DataAccess;
 using WorkBook.RestEngine.Shared.ServiceTools;
+using WorkBook.RestEngine;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.DataAccess.Core;
-using WorkBook.Shared.DataAccess.Exceptions;
+// using WorkBook.Shared.DataAccess.Exceptions; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.Report;
@@ -13,12 +14,12 @@ using System.Globalization;
 using System.Runtime.CompilerServices;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Companies;
-using WorkBook.Shared.ServiceModel.DataLoader;
+// using WorkBook.Shared.ServiceModel.DataLoader; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.Report585;
+// using WorkBook.Shared.ServiceModel.DTO.Report585; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Extensions;
+// using WorkBook.Shared.ServiceModel.Extensions; (namespace held by no part)
 
 namespace WorkBook.Report.Logic.SecondaryChartOfAccounts
 {

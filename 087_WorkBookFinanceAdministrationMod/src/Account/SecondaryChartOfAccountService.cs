@@ -4,10 +4,10 @@ using ServiceStack;
 using System.Globalization;
 using System.Runtime;
 using WorkBook.FinanceAdministration.DataAccess.Models;
-using WorkBook.FinanceAdministration.DataAccess.Repositories.Account;
+// using WorkBook.FinanceAdministration.DataAccess.Repositories.Account; (namespace held by no part)
 using WorkBook.FinanceAdministration.Logic.FinanceAccount.SecondaryChartAccount;
 using WorkBook.FinanceAdministration.Module.Extensions;
-using WorkBook.FinanceAdministration.BusinessModel.Requests;
+// using WorkBook.FinanceAdministration.BusinessModel.Requests; (namespace held by no part)
 using WorkBook.Report.DataAccess;
 using WorkBook.Report.Logic.SecondaryChartOfAccounts;
 using WorkBook.RestEngine;
@@ -15,7 +15,7 @@ using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.Shared.DataAccess.Core;
-using WorkBook.Shared.ServiceModel.DTO.Account;
+// using WorkBook.Shared.ServiceModel.DTO.Account; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 

@@ -63,7 +63,7 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(Services.SkatService));
         appHost.RegisterService(typeof(Services.AccountReceivablePayable.AccountReceivablePayableService));
         appHost.RegisterService(typeof(Services.Account.ChartOfAccountSubTypeService));
-        // appHost.RegisterService(typeof(Services.Account.SecondaryChartOfAccountService)); // 086's SecondaryChartAccountLogic and the secondary chart report logic: left out there
+        appHost.RegisterService(typeof(Services.Account.SecondaryChartOfAccountService));
         appHost.RegisterService(typeof(Services.Account.ConsolidationAccountService));
         // appHost.RegisterService(typeof(Services.Account.CompanyBasicFinanceSettingsService)); // another version of the registered CompanyBasicFinanceSettings service (same DTOs)
         appHost.RegisterService(typeof(Services.CompanyBasicFinanceSettings.CompanyBasicFinanceSettingsService));
