@@ -27,6 +27,79 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
                                                            x.Id == request.Id);
         }
         
+        /// <summary>
+        /// The sums of one debtor's transactions (ArpTransVw) on the route's own filters, as the transactions list
+        /// reads them: showType 1 open (an amount remains), 2 closed (nothing remains), 3 due (open and past its due
+        /// date by the server's time), null all; SubInvoices the transactions' sub-invoice; StartDate exclusive and
+        /// ToDate inclusive on the posting date.
+        /// </summary>
+        public async Task<TransactionVisualizationAmountSum> Get(DebtorTransactionsVisualizationAmountsRequest request)
+        {
+            await CheckAccessToFinance(request.CompanyId);
+
+            var query = Db.From<Transactions>().Where(x => x.CompanyId == request.CompanyId && x.AccountId == request.Id);
+            if (request.showType == 1) query.Where(x => x.RemainingAmount != 0);
+            if (request.showType == 2) query.Where(x => x.RemainingAmount == 0);
+            if (request.showType == 3)
+            {
+                var now = System.DateTime.Now;
+                query.Where(x => x.RemainingAmount != 0 && x.DueDate < now);
+            }
+            if (request.SubInvoices != null) query.Where(x => x.SubInvoice == request.SubInvoices.Value);
+            if (request.StartDate != null) query.Where(x => x.PostDate > request.StartDate);
+            if (request.ToDate != null) query.Where(x => x.PostDate <= request.ToDate);
+
+            var transactions = await Db.SelectAsync(query);
+            return new TransactionVisualizationAmountSum
+            {
+                Id = request.Id,
+                OriginalAmount = transactions.Sum(x => x.OriginalAmount),
+                RemainingAmount = transactions.Sum(x => x.RemainingAmount ?? 0)
+            };
+        }
+
+        /// <summary>
+        /// The debtors (ArpAccount rows of account type debtor) of the company asked for, or of every company the user
+        /// has finance access to; Blocked and HasOutstandingAmount (an open transaction in ArpTransVw) narrow them when
+        /// given.
+        /// </summary>
+        public async Task<List<FinancialPartner>> Get(DebtorsRequest request)
+        {
+            return await getDebtors<FinancialPartner>(request.CompanyId, request.Blocked, request.HasOutstandingAmount);
+        }
+
+        public async Task<List<FinancialPartnerVisualization>> Get(DebtorsVisualizationRequest request)
+        {
+            return await getDebtors<FinancialPartnerVisualization>(request.CompanyId, request.Blocked, request.HasOutstandingAmount);
+        }
+
+        private async Task<List<T>> getDebtors<T>(int? companyId, bool? blocked, bool? hasOutstandingAmount) where T : class
+        {
+            var companyIds = new List<int>();
+            if (companyId != null)
+            {
+                await CheckAccessToFinance(companyId);
+                companyIds.Add(companyId.Value);
+            }
+            else
+            {
+                companyIds = await CheckAccessToFinance(false, true);
+            }
+
+            var query = Db.From<FinancialPartner>().Where(x => x.AccountType == (int)WorkBook.Shared.Constants.AccountType.Debtor);
+            query.WBIn(x => x.CompanyId, companyIds);
+            if (blocked != null) query.Where(x => x.Blocked == blocked.Value);
+
+            if (hasOutstandingAmount != null)
+            {
+                var withOpenTransactions = Db.From<Transactions>().Where(x => x.RemainingAmount != 0).Select(x => x.AccountId);
+                if (hasOutstandingAmount.Value) query.Where(x => Sql.In(x.Id, withOpenTransactions));
+                else query.Where(x => !Sql.In(x.Id, withOpenTransactions));
+            }
+
+            return await Db.SelectAsync<T, FinancialPartner>(query);
+        }
+
         public async Task<DebtorReminder> Delete(FinanceDebtorReminderDeleteRequest request)
         {
             var reminder = await Db.SingleByIdAsync<DebtorReminder>(request.Id);
