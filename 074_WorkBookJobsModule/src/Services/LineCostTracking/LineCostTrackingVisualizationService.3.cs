@@ -75,7 +75,7 @@ namespace WorkBook.Jobs.Module.Services.LineCostTracking
                 .Join<WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId)
                 .Join<WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPriceActivity, WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking.JobPriceActivityPurchaseOrderDetail>((jpa, jpapod) => jpa.Id == jpapod.JobPriceActivityId)
                 .WBIn<WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPrice, WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking.JobPriceActivityPurchaseOrderDetail>(x => x.PurchaseOrderDetailId, purchaseOrderDetails.Select(x => x.Id))
-                .Select((jp, jpa, jpapod) => new
+                .Select<WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPrice, WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPriceActivity, WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking.JobPriceActivityPurchaseOrderDetail>((jp, jpa, jpapod) => new
                 {
                     PurchaseOrderDetailId = jpapod.PurchaseOrderDetailId,
                     JobPriceText = jp.PriceTitle,
@@ -173,6 +173,91 @@ namespace WorkBook.Jobs.Module.Services.LineCostTracking
             });
 
             return results.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Budget of each requested purchase order line: its amount in the order currency and, where the line is
+        /// linked to a price quote line, that line's budget (units times external cost, in the quote currency) and
+        /// the sum of the order lines linked to it, converted into the quote currency at each order's currency
+        /// date. Cancelled orders count in no sum. Lines that do not exist are left out.
+        /// </summary>
+        public async Task<List<PurchaseOrderDetailsPriceQuoteBudgetVisualization>> Get(PurchaseOrderDetailsPriceQuoteBudgetVisualizationInternalRequest[] requests)
+        {
+            if (!Request.IsInProcessRequest())
+                throw new WorkBookServerException("This request can only be called internally");
+
+            var lineQuery = Db.From<PurchaseOrderDetail>()
+                .Join<PurchaseOrder>((pod, po) => pod.PurchaseId == po.Id)
+                .WBIn(x => x.Id, requests.Select(x => x.Id))
+                .Select<PurchaseOrderDetail, PurchaseOrder>((pod, po) => new { pod.Id, po.CurrencyId, Amount = pod.UnitCostTotal });
+            var lines = await Db.WBSelectAsync<PurchaseOrderDetail, (int Id, int CurrencyId, decimal? Amount)>(lineQuery);
+
+            var links = (await Db.WBSelectAsync(Db.From<JobPriceActivityPurchaseOrderDetail>()
+                .WBIn(x => x.PurchaseOrderDetailId, lines.Select(x => x.Id))))
+                .ToDictionary(x => x.PurchaseOrderDetailId, x => x.JobPriceActivityId);
+
+            var budgets = await priceQuoteDetailBudgets(links.Values.Distinct().ToArray());
+
+            return lines.Select(x => new PurchaseOrderDetailsPriceQuoteBudgetVisualization
+            {
+                Id = x.Id,
+                CurrencyId = x.CurrencyId,
+                PurchaseOrderDetailAmount = x.Amount ?? 0m,
+                PriceQuoteDetailBudgetData = links.TryGetValue(x.Id, out var jobPriceActivityId) ? budgets.GetValueOrDefault(jobPriceActivityId) : null,
+            }).ToList();
+        }
+
+        private async Task<Dictionary<int, PriceQuoteDetailPurchaseOrderCostsVisualization>> priceQuoteDetailBudgets(int[] jobPriceActivityIds)
+        {
+            if (jobPriceActivityIds.Length == 0)
+                return new Dictionary<int, PriceQuoteDetailPurchaseOrderCostsVisualization>();
+
+            var activityQuery = Db.From<JobPriceActivity>()
+                .Join<JobPrice>((jpa, jp) => jpa.PriceId == jp.Id)
+                .Join<JobPrice, WorkBook.Shared.ServiceModel.DTO.Job.Job>((jp, j) => jp.JobId == j.Id)
+                .Join<WorkBook.Shared.ServiceModel.DTO.Job.Job, WorkBook.Shared.ServiceModel.DTO.Core.Company>((j, c) => j.CompanyId == c.Id)
+                .WBIn(x => x.Id, jobPriceActivityIds)
+                .Select<JobPriceActivity, JobPrice, WorkBook.Shared.ServiceModel.DTO.Core.Company>((jpa, jp, c) => new
+                {
+                    jpa.Id, jp.CurrencyId, c.CurrencyTableID, jpa.ExternalUnitNumber, jpa.ExternalCostCurrency
+                });
+            var activities = await Db.WBSelectAsync<JobPriceActivity, (int Id, int CurrencyId, int? CurrencyTableId, decimal? ExternalUnitNumber, decimal? ExternalCostCurrency)>(activityQuery);
+
+            var linkedQuery = Db.From<JobPriceActivityPurchaseOrderDetail>()
+                .Join<PurchaseOrderDetail>((link, pod) => link.PurchaseOrderDetailId == pod.Id)
+                .Join<PurchaseOrderDetail, PurchaseOrder>((pod, po) => pod.PurchaseId == po.Id)
+                .Where<PurchaseOrder>(po => po.Status != (int)PurchaseOrderStatus.Cancelled)
+                .WBIn(x => x.JobPriceActivityId, jobPriceActivityIds)
+                .Select<JobPriceActivityPurchaseOrderDetail, PurchaseOrderDetail, PurchaseOrder>((link, pod, po) => new
+                {
+                    link.JobPriceActivityId, po.CurrencyId, po.CurrencyDate, Amount = pod.UnitCostTotal
+                });
+            var linked = (await Db.WBSelectAsync<JobPriceActivityPurchaseOrderDetail, (int JobPriceActivityId, int CurrencyId, DateTime? CurrencyDate, decimal? Amount)>(linkedQuery))
+                .Where(x => activities.Any(a => a.Id == x.JobPriceActivityId))
+                .ToList();
+
+            var activityById = activities.ToDictionary(x => x.Id);
+            var rates = linked.Count == 0
+                ? new List<CurrencyRateLookupResult>()
+                : await ResolveAsync<List<CurrencyRateLookupResult>>(linked.Select(x => new CurrencyRateLookupRequest
+                {
+                    FromCurrency = x.CurrencyId,
+                    ToCurrency = activityById[x.JobPriceActivityId].CurrencyId,
+                    CurrencyTableId = activityById[x.JobPriceActivityId].CurrencyTableId ?? 1,
+                    Date = x.CurrencyDate,
+                }).ToArray());
+
+            // The rate results come back in the order of the requests, one per linked line.
+            var linkedAmounts = linked.Select((x, i) => (x.JobPriceActivityId, Amount: (x.Amount ?? 0m) * rates[i].Factor))
+                .ToLookup(x => x.JobPriceActivityId, x => x.Amount);
+
+            return activities.ToDictionary(x => x.Id, x => new PriceQuoteDetailPurchaseOrderCostsVisualization
+            {
+                Id = x.Id,
+                CurrencyId = x.CurrencyId,
+                PriceQuoteDetailAmount = (x.ExternalUnitNumber ?? 1m) * (x.ExternalCostCurrency ?? 0m),
+                PurchaseOrderDetailsSum = linkedAmounts.Contains(x.Id) ? linkedAmounts[x.Id].Sum() : null,
+            });
         }
 
         public async Task<PurchaseOrderLineBudgetOverviewVisualization> Get(PurchaseOrderLineBudgetOverviewVisualizationInternalRequest request)

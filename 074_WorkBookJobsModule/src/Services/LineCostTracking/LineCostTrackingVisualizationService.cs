@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Extensions.WBIds;
+// using WorkBook.Shared.DataAccess.Extensions.WBIds; (a class of 013, not a namespace; its extensions come with WorkBook.Shared.DataAccess.Extensions)
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
