@@ -38,4 +38,17 @@ public class LineCostTrackingVisualizationServiceTests
         Assert.Equal((5, 120.5m), (remaining.Single().Id, remaining.Single().RemainingCost));
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("CreditorInvoice") || c.CommandText.Contains("PurchaseOrderDetailCreditorInvoiceDetail"));
     }
+
+    [Fact]
+    public async Task The_budget_overview_of_purchase_orders_is_refused_to_a_request_from_outside()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+
+        var refused = await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<List<PurchaseOrderLineBudgetOverviewVisualization>>(
+            new[] { new PurchaseOrderLineBudgetOverviewVisualizationInternalRequest { Id = 31 } }, "GET"));
+
+        Assert.Contains("only be called internally", refused.Message);
+
+        Assert.Empty(host.Connection.Commands);
+    }
 }
