@@ -33,44 +33,6 @@ namespace WorkBook.Jobs.Module.Services.Price;
 
 partial class JobPriceActivityService : WorkBookService
 {
-    public async Task<List<JobPriceActivity>> Get(JobPriceRemoveNullValuesRequest request)
-    {
-        ReuseConnection();
-
-        await ResolveAsync(new CanEditJobPriceRequest { Id = request.PriceId });
-
-        // This filter must match the one on the resource query below, so that resource rows are
-        // removed together with the same activity lines, whose amount is null or zero.
-        var lineQuery = Db.From<JobPriceActivity>()
-            .Where(x => x.PriceId == request.PriceId && (x.AmountNetCurrency == null || x.AmountNetCurrency == 0));
-
-        var resourceLineQuery = Db.From<JobPriceActivityResources>();
-
-        // Resource rows carry no PriceId of their own, so they are joined to their activity line
-        // to filter by quote and amount.
-        resourceLineQuery.LeftJoin<JobPriceActivityResources, JobPriceActivity>((jpar, jpa) => jpa.Id == jpar.ActivityId);
-
-        resourceLineQuery.Where<JobPriceActivity>(jpa => (jpa.PriceId == request.PriceId && (jpa.AmountNetCurrency == null || jpa.AmountNetCurrency == 0)));
-
-        await CreateTransactionAsync(async () =>
-        {
-            await DataAccessJobPrice.RemoveNullActivitiesFromJobPrice(ConnectionString, lineQuery, resourceLineQuery);
-        });
-
-        // The quote is loaded after the removal because the notification needs its JobId and
-        // status. A missing quote is only detected here, after the transaction has already run.
-        var priceQuote = await Db.SingleByIdAsync<JobPrice>(request.PriceId);
-
-        if (priceQuote == null)
-        {
-            throw new WorkBookServerException("The price quote could not be found");
-        }
-
-        SendToChannel(new PriceQuoteUpdateNotification { Id = request.PriceId, JobId = priceQuote.JobId, StatusId = priceQuote.Status, Type = NotificationType.PriceQuoteUpdated });
-
-        return await Get(new JobPriceActivitiesRequest { PriceId = request.PriceId, JobId = priceQuote.JobId });
-    }
-
     /// <summary>
     /// Rounds all activity prices of a draft quote, then returns the refreshed lines.
     /// </summary>

@@ -781,6 +781,51 @@ internal partial class JobPriceActivityService : WorkBookService
         return true;
     }
 
+    // Moved from the left-out JobPriceActivityService.12 as Post (its Get), the route of the request being POST only.
+    public async Task<List<JobPriceActivity>> Post(JobPriceRemoveNullValuesRequest request)
+    {
+        ReuseConnection();
+
+        await ResolveAsync(new CanEditJobPriceRequest { Id = request.PriceId });
+
+        // This filter must match the one on the resource query below, so that resource rows are
+        // removed together with the same activity lines, whose amount is null or zero.
+        var lineQuery = Db.From<JobPriceActivity>()
+            .Where(x => x.PriceId == request.PriceId && (x.AmountNetCurrency == null || x.AmountNetCurrency == 0));
+
+        var resourceLineQuery = Db.From<JobPriceActivityResources>();
+
+        // Resource rows carry no PriceId of their own, so they are joined to their activity line
+        // to filter by quote and amount.
+        resourceLineQuery.LeftJoin<JobPriceActivityResources, JobPriceActivity>((jpar, jpa) => jpa.Id == jpar.ActivityId);
+
+        resourceLineQuery.Where<JobPriceActivity>(jpa => (jpa.PriceId == request.PriceId && (jpa.AmountNetCurrency == null || jpa.AmountNetCurrency == 0)));
+
+        await CreateTransactionAsync(async () =>
+        {
+            await WorkBook.Jobs.Module.DataAccess.Price.DataAccessJobPrice.RemoveNullActivitiesFromJobPrice(ConnectionString, lineQuery, resourceLineQuery);
+        });
+
+        // The quote is loaded after the removal because the notification needs its JobId and
+        // status. A missing quote is only detected here, after the transaction has already run.
+        var priceQuote = await Db.SingleByIdAsync<JobPrice>(request.PriceId);
+
+        if (priceQuote == null)
+        {
+            throw new WorkBookServerException("The price quote could not be found");
+        }
+
+        SendToChannel(new PriceQuoteUpdateNotification { Id = request.PriceId, JobId = priceQuote.JobId, StatusId = priceQuote.Status, Type = NotificationType.PriceQuoteUpdated });
+
+        return await Get(new JobPriceActivitiesRequest { PriceId = request.PriceId, JobId = priceQuote.JobId });
+    }
+
+    /// <summary>
+    /// The connection string of the registered connection factory (as 061's MailService reads it), which the
+    /// price quote data access opens its own connection on.
+    /// </summary>
+    private static string ConnectionString => (HostContext.TryResolve<ServiceStack.Data.IDbConnectionFactory>() as OrmLiteConnectionFactory)?.ConnectionString;
+
 		public async Task Post(JobPriceActivityRoundPriceRequest request)
 		{
 			await Task.Run(async () =>
