@@ -9,5 +9,9 @@ namespace WorkBook.Shared.Constants
 		JobDetails = 1,
 		JobPrice = 2,
 		JobPlan = 3,
+		// The names 074's JobPriceService.2 gives them (job description templates refer to the job detail).
+		PriceQuote = JobPrice,
+		JobDescription = JobDetails,
+		Plan = JobPlan,
 	}
 }

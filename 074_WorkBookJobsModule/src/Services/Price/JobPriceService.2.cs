@@ -165,20 +165,6 @@ namespace WorkBook.Jobs.Module.Services.Price
             }
         }
 
-        public async Task<string> Get(JobPriceTitleRequest request)
-        {
-            // A zero job id is rejected before the access check and the database function are
-            // called.
-            if (request.JobId == 0)
-            {
-                throw new Shared.ServiceModel.Exceptions.WorkBookServerException("Invalid job id.");
-            }
-            await ResolveAsync(new JobAccessCheckRequest { Id = request.JobId });
-            // The title is computed by a database function from the job id alone.
-            string title = await Db.SqlScalarAsync<string>("SELECT dbo.JobPriceGetPriceTitleFromJobId(@JobId)", new { JobId = request.JobId });
-            return title;
-        }
-
         public async Task<JobPrice> Put(JobPriceDuplicateInternalRequest request)
         {
             var jpQ = Db.From<JobPrice>();
@@ -265,78 +251,6 @@ namespace WorkBook.Jobs.Module.Services.Price
 
                 return await Put(input);
             });
-        }
-
-        /// <summary>
-        /// Templates specifically for job and all pricequotes underneath the job.
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<JobListTemplate>> Get(JobPriceTemplatesForJobRequest request)
-        {
-            // Starts from the shared job expression, so any filtering it applies also limits which
-            // templates are returned.
-            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
-
-            q.Join<Job, JobPrice>((job, jobPrice) => job.Id == jobPrice.JobId); //Join the pricequotes
-            // Inner joins mean only quotes that actually have templates produce rows.
-            q.Join<JobPrice, Template>((jobPrice, template) => jobPrice.Id == template.ReferenceId); //Templates for job pricequotes only
-            q.Where(x => x.Id == request.JobId); //jobId given in request               
-            // Only price quote templates are returned, sorted by name.
-            q.Where<Template>(x => x.Type == (int)TemplateType.PriceQuote).
-                OrderBy<Template>(x => x.Name);
-
-            return await Db.SelectAsync<JobListTemplate>(q);
-        }
-
-        [RequiredRole("Employee")] //Employees only
-        public async Task<bool> Put(JobDescriptionNewTemplatesRequest request)
-        {
-            await ResolveAsync(new JobAccessCheckRequest { Id = request.JobId });
-            return await jobCreateNewTemplate((int)TemplateType.JobDescription, request.Id, request.TemplateName);
-        }
-
-        [RequiredRole("Employee")] //Employees only
-        public async Task<bool> Put(JobPriceNewTemplatesRequest request)
-        {
-            // The quote is loaded first because its job id is what the access check needs.
-            var price = await Db.SingleByIdAsync<JobPrice>(request.Id);
-            await ResolveAsync(new JobAccessCheckRequest { Id = price.JobId });
-            // The template refers to the loaded quote's id.
-            return await jobCreateNewTemplate((int)TemplateType.PriceQuote, price.Id, request.TemplateName);
-        }
-
-        [RequiredRole("Employee")] //Employees only
-        public async Task<bool> Put(JobPlanNewTemplatesRequest request)
-        {
-            await ResolveAsync(new JobAccessCheckRequest { Id = request.JobId });
-            return await jobCreateNewTemplate((int)TemplateType.Plan, request.Id, request.TemplateName);
-        }
-
-        private async Task<bool> jobCreateNewTemplate(int templateType, int refId, string templateName)
-        {
-            // Only employees whose flag is explicitly true may save templates; a null flag counts
-            // as not allowed.
-            if (await Db.ExistsAsync<Employee>(e => e.Id == UserSession.UserId && e.AllowSaveNewJobTemplates == true))
-            {
-                using (var sp = Db.SqlProc("JobTemplateListUpdate",
-                    new
-                    {
-                        LoggedInUserId = UserSession.UserId,
-                        TemplateType = templateType,
-                        RefId = refId,
-                        NewTemplateName = templateName
-                    }))
-                {
-                    await sp.ExecuteNonQueryAsync();
-                }
-            }
-            else
-            {
-                throw MessageException(MessageEnum.AccessDeniedJobNewTemplates);
-            }
-            // True is the only value returned; refusal is reported by the exception above.
-            return true;
         }
 
         public async Task Put(JobPriceCopyLinesInternalRequest request)
