@@ -48,6 +48,9 @@ using WorkBook.Shared.ServiceModel.Requests.Task;
 
 using DTO = WorkBook.Shared.ServiceModel.DTO;
 using JobStatus = WorkBook.Shared.Constants.JobStatusEnum;
+// For the element templates read moved from JtalteVo.11.
+using JobDetail = WorkBook.Shared.ServiceModel.DTO.Job.Detail.JobDetail;
+using JobPrice = WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPrice;
 
 namespace WorkBook.Jobs.Module.Services
 {
@@ -524,5 +527,103 @@ namespace WorkBook.Jobs.Module.Services
             });
             return jobsQ;
         }
-}
+
+        // Moved, unchanged, from the left-out JtalteVo.11: the element templates, the job folder path and the main folder reads.
+        [RequiredRole("2")]
+        public async Task<List<Template>> Get(JobElementTemplatesRequest request)
+        {
+            // Type selects which element the template references: 1 for detail, 2 for price, 3 for
+            // plan. The inner join keeps only templates whose referenced row exists. Any other
+            // type throws.
+            return request.Type switch
+            {
+                1 => await Db.SelectAsync<Template>(Db.From<JobDetail>().Join<Template>((x, y) => x.Id == y.ReferenceId).
+                Where<Template>(x => x.Type == 1)),
+                2 => await Db.SelectAsync<Template>(Db.From<JobPrice>().Join<Template>((x, y) => x.Id == y.ReferenceId).
+                        Where<Template>(x => x.Type == 2)),
+                3 => await Db.SelectAsync<Template>(Db.From<JobPlan>().Join<Template>((x, y) => x.Id == y.ReferenceId).
+                        Where<Template>(x => x.Type == 3)),
+                _ => throw new WorkBookServerException("Please provide a type of 1, 2, or 3."),
+            };
+        }
+
+        public async Task<string> Get(JobFolderPathRequest request)
+        {
+            // Verify the user has access to the job before returning the path.
+            await Get(new JobAccessCheckRequest { Id = request.Id });
+
+            // This returns only the primary folder's UNC path, or null if no row is marked
+            // primary.
+            return await Db.ScalarAsync<string>("SELECT UNC FROM [GetJobFolderUncList](@JobId, 0) WHERE IsPrimary = 1", new { JobId = request.Id });
+        }
+
+        /// <summary>
+        /// Return the main shared folder for the job/task
+        /// </summary>
+        /// <param name="request">
+        /// Type = 1: Task, Type = 2: Job, hence type must both be sent and the id depending on the type</param>
+        /// <returns>The main job folder</returns>
+        public async Task<JobFolder> Get(JobMainFolderRequest request)
+        {
+            // A task id is mapped to its job id first, so the access check always runs against a
+            // job.
+            int jobId = 0;
+
+            if (request.Type == 1) // Task
+            {
+                // The task lookup ignores access rights and runs in process. Access is enforced
+                // afterwards by the job access check.
+                await RunInProcessAsync(async () =>
+                {
+                    var taskJob = await ResolveAsync<WorkBook.Shared.ServiceModel.DTO.Task.Visualization.TaskJobIdVisualization>
+                        (new WorkBook.Shared.ServiceModel.Requests.Task.GetTaskJobIdInternalRequest { Id = request.Id, IgnoreAccessRights = true });
+
+                    if (taskJob == null)
+                    {
+                        var msg = GetMessage(MessageEnum.TaskNotFound);
+                        throw new WorkBookMessageException(msg, MessageEnum.TaskNotFound);
+                    }
+
+                    jobId = taskJob.JobId;
+                });
+            }
+            else
+                jobId = request.Id; // Work order
+
+            await Get(new JobAccessCheckRequest { Id = jobId });
+
+            SqlExpression<JobFolder> query = Db.From<JobFolder>();
+            // Field prefixes avoid ambiguous column names once the job, plan and task tables are
+            // joined.
+            query.PrefixFieldWithTableName = true;
+
+            switch (request.Type)
+            {
+                case 1:
+                    {
+                        // For a task, the folder is reached through job, then plan, then task, and
+                        // filtered on the task id.
+                        query.Join<Job>((jf, j) => jf.JobId == j.Id);
+                        query.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
+                        query.Join<JobPlan, WorkBook.Shared.ServiceModel.DTO.Task.Task>((jp, t) => jp.Id == t.PlanId);
+                        query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(x => x.Id == request.Id);
+                        break;
+                    }
+                case 2:
+                    {
+                        query.Where(x => x.JobId == request.Id);
+                        break;
+                    }
+                default: throw new WorkBookServerException("Unexpected reference type");
+            }
+
+            // The inner join drops folders without a setup row.
+            query.Join<JobFolderSetup>((jf, jfs) => jf.JobFolderId == jfs.Id);
+            // Primary folders sort first, so the single row returned is the primary one when one
+            // exists.
+            query.OrderByDescending(x => x.Primary);
+
+            return await Db.SingleAsync<JobFolder>(query);
+        }
+    }
 }
