@@ -8,6 +8,9 @@ namespace WorkBook.Shared.Constants
 	{
 		// 029's time entry allowed check refuses projects of customers above the internal type; its list of jobs with
 		// time entry (TimeEntryService.14) takes customers with TypeId below 5 as customers: value from the tree.
+		// 029's time entry visualization passes CustomerType == 1 as the customer (external) flag of a task type and counts
+		// customer types 1 and 2 as work hours: value from the tree.
+		External = 1,
 		Internal = 4,
 		Absence = 101,
 		Illness = 102

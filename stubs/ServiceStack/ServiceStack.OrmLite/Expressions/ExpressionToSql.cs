@@ -524,6 +524,10 @@ namespace ServiceStack.OrmLite
                 if (m.Object == null && m.Arguments.Count == 2 && m.Arguments[0].Type != typeof(string) && IsIndependent(m.Arguments[0]))
                     return InList(m.Arguments[1], Evaluate(SpanSource(m.Arguments[0])));
             }
+            // x.Ids.Contains(v) on a list member that a [CustomSelect] gives as comma-separated ids: v is one of them
+            if (method.Name == "Contains" && m.Object != null && m.Arguments.Count == 1 && m.Object.Type != typeof(string)
+                && IsIndependent(m.Arguments[0]) && Visit(m.Object) is Part { Field.CustomSelect: not null } ids)
+                return new Part { Sql = ctx.AddParam(Evaluate(m.Arguments[0]), m.Arguments[0].Type) + " IN (SELECT value FROM STRING_SPLIT(" + ids.Sql + ", ','))", Type = typeof(bool), IsPredicate = true };
             if (method.Name == "In" && m.Object == null && m.Arguments.Count >= 2)
                 return InArgs(m.Arguments[0], m.Arguments.Skip(1).ToList());
 

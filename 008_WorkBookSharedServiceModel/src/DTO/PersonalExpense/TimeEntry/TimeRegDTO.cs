@@ -766,6 +766,44 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry
       Name = "TariffAdditionalPercentIcSale")]
         public decimal? TariffAdditionalPercentIcSale { get; set; }
 
+        // Five values of the entry that no column of TimeReg holds; 029's time entry day list (GetTimeEntryDayListSqlExpression)
+        // filters on them, so each is read from the tables the tree's joins name (Job, RessProjekter, Cust, resaccess, Task).
+
+        /// <summary>
+        /// True for an entry that a correction has replaced (its CorrectionRefId points at the correcting entry).
+        /// </summary>
+        [CustomSelect("CAST(CASE WHEN TimeReg.CorrectionRefId IS NOT NULL THEN 1 ELSE 0 END AS bit)")]
+        [IgnoreDataMember]
+        public bool IsRelatedToCorrectionEntry { get; set; }
+
+        /// <summary>
+        /// The customer type (Cust.CustTypeId) of the job's project customer.
+        /// </summary>
+        [CustomSelect("(SELECT c.CustTypeId FROM Job j JOIN RessProjekter p ON p.ProjektID = j.ProjektID JOIN Cust c ON c.CustId = p.RessID WHERE j.JobID = TimeReg.JobId)")]
+        [IgnoreDataMember]
+        public int? CustomerType { get; set; }
+
+        /// <summary>
+        /// The entry's employee's access level to the job's customer (resaccess); true where no access row limits it.
+        /// </summary>
+        [CustomSelect("COALESCE((SELECT TOP 1 a.AccessLevel FROM Job j JOIN RessProjekter p ON p.ProjektID = j.ProjektID JOIN resaccess a ON a.CustId = p.RessID WHERE j.JobID = TimeReg.JobId AND a.ResId = TimeReg.EmpId), CAST(1 AS bit))")]
+        [IgnoreDataMember]
+        public bool? Access { get; set; }
+
+        /// <summary>
+        /// The job's project manager and account manager (comma-separated ids in SQL).
+        /// </summary>
+        [CustomSelect("(SELECT STRING_AGG(CAST(m.Id AS varchar(12)), ',') FROM (SELECT j.JobAnsvarID FROM Job j WHERE j.JobID = TimeReg.JobId UNION SELECT j.JobRessAnsvarID FROM Job j WHERE j.JobID = TimeReg.JobId) m(Id))")]
+        [IgnoreDataMember]
+        public System.Collections.Generic.List<int> ManagerIds { get; set; }
+
+        /// <summary>
+        /// The resource responsible for the entry's task (comma-separated ids in SQL).
+        /// </summary>
+        [CustomSelect("(SELECT STRING_AGG(CAST(t.TaskResponsibleResouceId AS varchar(12)), ',') FROM Task t WHERE t.TaskId = TimeReg.TaskId)")]
+        [IgnoreDataMember]
+        public System.Collections.Generic.List<int> TaskOwnerIds { get; set; }
+
         /// <summary>
         /// The property is not used anywhere.
         /// </summary>

@@ -9,6 +9,7 @@ using WorkBook.PersonalExpense.Logic.TimeEntry.Requests;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
@@ -491,6 +492,122 @@ namespace WorkBook.PersonalExpense.Module.Services
         public async Task<TimeRegistrationLockText> Get(TimeRegLockTextRequest request)
         {
             return(await Get(new[] { request })).FirstOrDefault();
+        }
+
+        // Moved from the left-out TimeEntryVisualizationService: the day list expression and its two handlers, which the
+        // handlers of TimeEntryDaysRequest / TimeEntryDayRequest above resolve.
+        private async Task<SqlExpression<TimeRegDTO>> GetTimeEntryDayListSqlExpression(int employeeId, bool? includeCorrections)
+        {
+            var ev = await ResolveAsync<SqlExpression<TimeRegDTO>>(new TimeEntrySqlExpressionInternalRequest());
+
+            if (includeCorrections != true)
+            {
+                ev.Where(x => x.IsRelatedToCorrectionEntry == false);
+            }
+
+            ev.And(
+                x => (x.CustomerType == (int)CustomerType.External && x.Access != false)
+                || (x.CustomerType != (int)CustomerType.External && (x.ManagerIds.Contains(employeeId) || x.TaskOwnerIds.Contains(employeeId))));
+
+            return ev;
+        }
+
+        /// <summary>
+        /// Gets the timeentry day list sql expression. For performance purposes only for implicitly in process calls.
+        /// </summary>
+        /// <param name="request">Parameters for employee id and include corrections</param>
+        public async Task<SqlExpression<TimeRegDTO>> Get(TimeEntryDayListSqlExpressionInternalRequest request)
+        {
+            if(!this.Request.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("This request can only be called internally");
+            }
+
+            return await GetTimeEntryDayListSqlExpression(request.EmployeeId, request.IncludeCorrections);
+        }
+
+        /// <summary>
+        /// Gets time entry visualization. If date or task is specified it will be filtered by these.
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<TimeEntryVisualization> Get(TimeEntryVisualizationRequest request)
+        {
+            if (request.Date == null && request.SequenceNumber == null && request.Id == null || (request.Date == null || request.SequenceNumber == null) && request.Id == null)
+                throw new WorkBookServerException("Please provide Date and SequenceNumber or Id");
+
+            var userId = request.ResourceId ?? UserSession.UserId;
+            var ev = await GetTimeEntryDayListSqlExpression(userId, request.IncludeCorrections);
+
+            if (request.Id != null)
+            {
+                ev.Where(x => x.Id == request.Id.Value);
+            }
+            else
+            {
+                ev.Where(x => x.RegistrationDate == request.Date.Value && x.SequenceNumber == request.SequenceNumber.Value);
+            }
+
+            return await Db.SingleAsync<TimeEntryVisualization>(ev);
+        }
+
+        /// <summary>
+        /// Gets time entry for specific day. If date is default value the first registration is returned. If subsequence is defined the specified subsequence is returned.
+        /// </summary>
+        /// <param name="request">The time entry visualization request.</param>
+        /// <returns>The matched TimeEntryVisualization.</returns>
+        public async Task<List<TimeEntryVisualization>> Get(TimeEntriesVisualizationRequest request)
+        {
+            var userId = request.ResourceId ?? UserSession.UserId;
+            var ev = await GetTimeEntryDayListSqlExpression(userId, request.IncludeCorrections);
+
+            if (request.Date != null)
+            {
+                SqlParametersValidator.ValidateDateTime(request.Date.Value);
+
+                if (request.Week == true)
+                {
+                    DateTime? firstDayOfWeek = (await ResolveAsync<FirstDayOfWeekVisualization>(new TimeSheetFirstDayOfWeekVisualizationRequest()
+                    {
+                        EmployeeId = request.ResourceId ?? UserSession.UserId,
+                        Date = request.Date.Value,
+                    }))?.Date;
+
+                    if (firstDayOfWeek == null)
+                    {
+                        firstDayOfWeek = new FirstDayOfWeekVisualization
+                        {
+                            ResourceId = request.ResourceId ?? UserSession.UserId,
+                            Date = DateTime.Now.Date
+                        }.Date;
+                    }
+
+                    request.Date = firstDayOfWeek.Value;
+
+                    ev.Where(x => x.RegistrationDate >= request.Date.Value && x.RegistrationDate < request.Date.Value.AddDays(7).Date);
+                }
+                else
+                {
+                    ev.Where(x => x.RegistrationDate == request.Date.Value);
+                }
+            }
+
+            if (request.Id != null)
+            {
+                ev.Where(x => x.Id == request.Id.Value);
+            }
+
+            if (request.TaskId != null)
+            {
+                ev.Where(x => x.TaskId == request.TaskId.Value);
+            }
+
+            if (request.SequenceNumber != null)
+            {
+                ev.Where(x => x.SequenceNumber == request.SequenceNumber.Value);
+            }
+
+            return await Db.SelectAsync<TimeEntryVisualization>(ev);
         }
 	}
 }
