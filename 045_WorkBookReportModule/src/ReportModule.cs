@@ -53,7 +53,7 @@ namespace WorkBook.Report.Module
             appHost.RegisterService(typeof(Report504DataService));
             appHost.RegisterService(typeof(Report192DataService));
             // appHost.RegisterService(typeof(Report179DataService)); (Report179DataService is held by no part of the first commit)
-            // appHost.RegisterService(typeof(Report151DataService)); (Report151DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report151DataService));
             // appHost.RegisterService(typeof(Report581DataService)); (Report581DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report582DataService)); (Report582DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report583DataService)); (Report583DataService is left out of the build: see the csproj)

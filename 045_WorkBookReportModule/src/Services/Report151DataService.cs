@@ -19,6 +19,7 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Report;
+using WorkBook.Shared.ServiceModel.Static.Date;
 
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
@@ -451,7 +452,7 @@ public partial class Report151DataService : TemplateReportService
         var clientLookup = await GetClientLookup(data, parameters);
         // The no-job text is used only when grouping by task, for rows whose task id has no lookup
         // entry.
-        var noJobText = GetMessage(MessageEnum.TimeRegistration_NoJobSelected, languageId: parameters.LanguageId);
+        var noJobText = GetMessage(MessageEnum.TimeRegistration_NoJobSelected, LCID: parameters.LanguageId);
 
         foreach (var row in data)
         {

@@ -41,6 +41,10 @@ namespace WorkBook.Shared.Constants
 		// The rank 091's profile type merge requires at least (a lower value is a higher rank): the team leadership, taken as
 		// the advanced user (CHOSEN: no file shows its value).
 		TeamLeadership = UserAccountType.AdvancedUser,
-		User = UserAccountType.User
+		User = UserAccountType.User,
+		// 045's report 151 price visibility: "allowed" up to the employee, "not customers" below it (the employee's own
+		// account type, as UserAccountType.Employee); "only users" the user (as UserAccountType.User).
+		Employee = UserAccountType.Employee,
+		Mentor = UserAccountType.User
 	}
 }
