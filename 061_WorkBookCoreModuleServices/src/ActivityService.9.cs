@@ -10,6 +10,10 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Exceptions.Common;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.RestEngine.Patching;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
+using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
+using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
 
 namespace WorkBook.Core.Module.Services;
 
@@ -203,5 +207,69 @@ public partial class ActivityService : WorkBookService
             q.Where(x => x.ActivityId == request.ActivityId.Value);
 
         return await Db.SelectAsync(q);
+    }
+
+    public async Task<List<ActivityVisualization>> Get(ActivityPriceListTimeEntryVisualizationRequest request)
+    {
+      List<ActivityVisualization> activities = new List<ActivityVisualization>();
+      // The job's company and price list drive both branches below.
+      Job job= await Db.SingleByIdAsync<Job>(request.JobId);
+
+      // Get PriceList time entry visualization when activated
+      if (GetCompanyVariable<bool>(job.CompanyId,  CompanyVariableEnum.UsePricelistTimeEntry) && request.TaskId == null)
+      {
+    
+          activities = await ResolveAsync<List<ActivityVisualization>>(new ActivityVisualizationsRequest { CompanyId = job.CompanyId, JobId=request.JobId, AllowTimeEntry = true, Active = true,PriceListId = job.PricelistID });
+
+          List<PriceListData> priceListSetUp = await ResolveAsync<List<PriceListData>>(new PriceListDatasRequest {PriceListId= job.PricelistID });
+          // A null or zero sequence number skips the date filter and leaves the whole price list
+          // in play.
+          if (request.SequenceNumber != null && request.SequenceNumber != 0)
+          {
+            // If there are registered time entry anywhere from time entry date forward, 
+            // only non closed price list rows can be selected in the coming categories, meaning that
+            // already selected prices can be used as prices are closed.
+            SqlExpression<TimeRegDTO> timeEntryDatesSqlExpression = Db.From<TimeRegDTO>();
+            timeEntryDatesSqlExpression.Where(tr => tr.SequenceNumber == request.SequenceNumber.Value);
+            timeEntryDatesSqlExpression.Select(tr => tr.RegistrationDate);
+            List<DateTime> timeEntryDates = await Db.ColumnAsync<DateTime>(timeEntryDatesSqlExpression);
+            // Keeps only price list rows whose start date is strictly before the date of at least
+            // one registration with this sequence number. If that sequence has no registrations,
+            // every row is removed and the activity list below comes back empty.
+            priceListSetUp = priceListSetUp.Where(x => timeEntryDates.Any(y => y.Date > x.FromDate.Date)).ToList();
+          }
+     
+          // An activity stays only if the job's price list has an active row for it, so inactive
+          // rows never make an activity selectable.
+          activities = activities.Where(x => priceListSetUp.Any(y => y.ActivityId == x.Id && y.Active == true)).ToList();
+
+      }
+      else
+      {
+        activities = await ResolveAsync<List<ActivityVisualization>>(new ActivityVisualizationsRequest { CompanyId = job.CompanyId, Active = true, AllowTimeEntry = true });
+
+      }
+
+
+      return activities;
+    }
+
+
+    public async Task<List<ActivityVisualization>> Get(ActivityRequest[] request)
+    {
+
+      // An empty array returns at once, so an empty Ids filter never reaches the visualization
+      // query.
+      if (request.Length == 0)
+      {
+        return new List<ActivityVisualization>();
+      }
+      return await this.Get(
+        new ActivityVisualizationsRequest
+        {
+          Ids = request.Select(x => x.Id).ToArray()
+
+        }
+        );
     }
 }
