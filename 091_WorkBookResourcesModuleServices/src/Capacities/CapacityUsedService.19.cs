@@ -158,5 +158,30 @@ namespace WorkBook.Resources.Module.Services.Capacities
                     throw new ArgumentException("Type of day");
             }
         }
+
+        /// <summary>
+        /// Written for 008's CapacityVisualizationTaskMultiRequest (the left-out .10 and .18 read TaskResId / ResId /
+        /// IncludeEmptyCapacity, members of other versions of it): every task resource of the tasks, as a resource and
+        /// task pair over the request's period (open ends: the task's own), through the built visualization of .17.
+        /// </summary>
+        public async Task<List<CapacityVisualization>> Post(CapacityVisualizationTaskMultiRequest request)
+        {
+            if (request.TaskIds == null || request.TaskIds.Count == 0)
+            {
+                return new List<CapacityVisualization>();
+            }
+
+            var query = Db.From<TaskResDTO>();
+            query.WBIn(x => x.TaskId, request.TaskIds);
+            query.Where(x => x.ResId != null);
+            query.Select(x => new { x.TaskId, x.ResId });
+            var references = (await Db.WBSelectAsync(query))
+                .Select(x => new TaskAndResource { TaskId = x.TaskId, ResourceId = x.ResId.Value, StartDate = request.StartDate, EndDate = request.EndDate })
+                .ToList();
+
+            return await Get(references, false, request.IgnorePast, request.PeriodType, request.IncludeAbsence, request.IncludeTotalApproval,
+                request.IncludeIdealAndFlex, request.IncludeAvailableCapacity, request.IncludeCurrentHours, request.SummarizeVisualization,
+                request.CapacityUseFlexWhenUnlimited, null);
+        }
     }
 }
