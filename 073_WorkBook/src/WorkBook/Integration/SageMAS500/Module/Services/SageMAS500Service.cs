@@ -566,76 +566,6 @@ namespace WorkBook.Integration.SageMAS500.Module.Services
         }
 
         /// <summary>
-        /// Marks the sales invoices matching an accounting invoice number as paid. Only the MAS
-        /// user may call it, and the keys must resolve to exactly one company.
-        /// </summary>
-        [RequiredRole("2")]
-        public async Task<bool> Post(MASARInvoicePaidRequest request)
-        {
-            ReuseConnection();
-
-            checkMASUser();
-
-            if (String.IsNullOrEmpty(request.Instance) || String.IsNullOrEmpty(request.Company) || String.IsNullOrEmpty(request.Division))
-                throw new WorkBookServerException("Instance, company and division is required");
-
-            var compids = await getCompIds(request.Instance, request.Company, request.Division);
-
-            // Zero or several matching companies are both rejected, which is why the later
-            // Keys.Single() call is safe.
-            if (compids.Count != 1)
-                throw new WorkBookServerException("Could not identify the WorkBook company based on instance, company and division");
-
-            var q = Db.From<Invoice>();
-            q.Join<Invoice, Job>((i, j) => i.JobId == j.Id);
-            // The number must start with the given value and the external reference must equal it
-            // exactly. An empty InvoiceNumber therefore matches only an empty external reference.
-            q.Where(x => x.Number.StartsWith(request.InvoiceNumber) && x.ExternalReference == request.InvoiceNumber);
-            q.WBIn<Invoice, Job>(x => x.CompanyId, compids.Keys);
-            q.Select(x => new { x.Id, x.PaymentStatusForSystemsWithoutFinance });
-
-            var invoices = await Db.SelectAsync<Invoice>(q);
-
-            if (invoices.Count == 0)
-                throw new WorkBookServerException("No invoice found with invoice number {0} for company {1}".Fmt(request.InvoiceNumber, compids.Keys.Single()));
-
-            List<int> invoiceNotifications = new List<int>();
-
-            // All payment changes share one transaction, so one failure leaves none applied.
-            await CreateTransactionAsync(async () =>
-            {
-                foreach (var invoice in invoices)
-                {
-                    // Invoices already at payment status 70 are skipped, so repeating the call has
-                    // no further effect and sends no notification.
-                    if (invoice.PaymentStatusForSystemsWithoutFinance.GetValueOrDefault() != 70)
-                    {
-                        await ResolveAsync<Invoice>(new InvoiceChangePaymentRequest { Id = invoice.Id }, "POST", null);
-
-                        invoiceNotifications.Add(invoice.Id);
-                    }
-                }
-            });
-
-            // Statuses are read again after the transaction, so the notification carries the
-            // values the payment change left behind; an id that is no longer found gets a null
-            // status.
-            if (invoiceNotifications.Any())
-            {
-                var invQuery = Db.From<Invoice>();
-                invQuery.Select(x => new { x.Id, x.Status });
-                invQuery.WBIn(x => x.Id, invoiceNotifications);
-                invoices = await Db.WBSelectAsync(invQuery);
-
-                var invoiceStatusIds = invoices.ToDictionary(x => x.Id, y => y.Status);
-
-                SendToChannel("InvoiceUpdated", invoiceNotifications.Select(x => new { Id = x, Status = invoiceStatusIds.TryGetValue(x, out var _i) ? _i : default(int?), Type = "Update" }));
-            }
-
-            return true;
-        }
-
-        /// <summary>
         /// With an Id, this returns that one purchase order regardless of company. Without one, it
         /// returns orders in the status-date window for the allowed companies. Each order is then
         /// checked, and problems are recorded in Error and ErrorMessages.
@@ -1106,14 +1036,6 @@ namespace WorkBook.Integration.SageMAS500.Module.Services
         {
             invoice.Error = true;
             invoice.ErrorMessages = (String.IsNullOrEmpty(invoice.ErrorMessages) ? string.Empty : invoice.ErrorMessages + Environment.NewLine) + message;
-        }
-
-        private void checkMASUser()
-        {
-            // When the system variable is not set it is null, so no user matches and every call is
-            // refused.
-            if (UserSession.UserId != GetSystemVariable<int?>(SystemVariableEnum.SageMASUserId))
-                throw HttpError.MethodNotAllowed("Only allowed for the user configured in system variable 1130 - MASIntegrationUserId");
         }
 
         /// <summary>
