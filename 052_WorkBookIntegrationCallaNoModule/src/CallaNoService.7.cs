@@ -1,6 +1,7 @@
 using System.Data;
 using ServiceStack;
 using ServiceStack.OrmLite;
+using ServiceStack.Text;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
@@ -27,7 +28,7 @@ public partial class CallaNoService : WorkBookService
     /// <summary>
     ///   Confirms a CallaNoCreditorInvoiceImport to create a CreditorInvoice as per the import.
     /// </summary>
-    public async Task ConfirmRecord(CallaNoCreditorInvoiceImportRequest request)
+    public async Task<(IPatchDataObject<CallaNoCreditorInvoiceImport>, List<CallaNoCreditorInvoiceImportDetail>, List<CreditorInvoice>, List<CreditorInvoiceDetail>)> ConfirmRecord(CallaNoCreditorInvoiceImportRequest request)
     {
         var creditorInvoices = new List<CreditorInvoice>();
         List<CreditorInvoiceDetail> creditorInvoiceDetails = null;
@@ -300,7 +301,7 @@ public partial class CallaNoService : WorkBookService
 
         // The loaded details carry TemporaryCode, which was set from each import line's
         // SpotLinkId.
-        await RunInProcessAsync(async () => creditorInvoiceDetails = await LoadCreditorInvoiceDetailsAsync(creditorInvoiceDetailrequestsDictionary));
+        await RunInProcessAsync(async () => creditorInvoiceDetails = await PerformCreditorInvoiceDetailCreationAsync(creditorInvoiceDetailrequestsDictionary));
 
         var purchaseOrderDetailsSqlExpression = Db.From<CallaNoPurchaseOrderDetailLink>();
         purchaseOrderDetailsSqlExpression.Join<PurchaseOrderDetail>((link, pod) => link.PurchaseOrderDetailId == pod.Id);
@@ -324,10 +325,10 @@ public partial class CallaNoService : WorkBookService
             throw MessageException(MessageEnum.CallaNoCouldNotMapFromSpotLinkToPODId);
         }
 
-        creditorInvoiceDetails.ForEach(x => FixupTemporaryCode(x, purchaseOrderDetailRecords));
+        creditorInvoiceDetails.ForEach(x => ValidateActivity(x, purchaseOrderDetailRecords));
 
         await Db.BulkInsertAsync(
-            creditorInvoiceDetails.Select(x => ToPurchaseOrderDetailCreditorInvoiceDetail(x, purchaseOrderDetailRecords)).ToList());
+            creditorInvoiceDetails.Select(x => GetLineCostTracking(x, purchaseOrderDetailRecords)).ToList());
 
         foreach (var detail in details)
         {
@@ -368,7 +369,7 @@ public partial class CallaNoService : WorkBookService
 
         // The import rows are updated in one command with the purchase order id and voucher number
         // of each detail.
-        await Db.Exec((IDbCommand cmd) => UpdateDetails(cmd, multivalues, detailTable, idColumn, purchaseOrderIdColumn, voucherNumberColumn));
+        await Db.Exec((IDbCommand cmd) => UpdateCreditorInvoiceDetailWithPurchaseOrderDetailIdAsync(cmd, multivalues, detailTable, purchaseOrderIdColumn, voucherNumberColumn, idColumn));
         // Confirmed is set last, after all other writes. Because of the Read check at the top, a
         // confirmed import cannot be confirmed again.
         po.Current.ImportStatus = (int)CallaNoImportStatus.Confirmed;
@@ -376,6 +377,8 @@ public partial class CallaNoService : WorkBookService
         po.Current.ConfirmationDate = DateTime.UtcNow;
         po.Current.ErrorMessage = null;
         await po.Execute(false);
+
+        return (po, details, creditorInvoices, creditorInvoiceDetails);
     }
 
     public async Task<GenericStringResponse> Post(CallaNoCreditorInvoiceImportConfirmImportRequest request)
@@ -391,7 +394,7 @@ public partial class CallaNoService : WorkBookService
             // notifications are sent after it ends and are skipped when it fails.
             await CreateTransactionAsync(async () =>
                                          {
-                                             (po, var tempDeatils, var tempCreditors, var tempCreditorDetails) = await _repository.Confirm(request);
+                                             (po, var tempDeatils, var tempCreditors, var tempCreditorDetails) = await ConfirmRecord(new CallaNoCreditorInvoiceImportRequest { Id = request.Id });
 
                                              if (tempDeatils != null)
                                              {

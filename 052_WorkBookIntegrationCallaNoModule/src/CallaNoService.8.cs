@@ -82,6 +82,16 @@ namespace WorkBook.Integration.CallaNo.Module.Services
             await dbCmd.ExecNonQueryAsync();
         }
 
+        /// <summary>
+        /// Clears the in-memory cache once a confirm has written its creditor invoices and lines, so that no later read
+        /// answers from entries cached before them; nothing to clear when no cache is registered.
+        /// </summary>
+        private Task ProcessCacheClearRequest()
+        {
+            GetInMemoryCache()?.FlushAll();
+            return Task.CompletedTask;
+        }
+
         private static bool IsCurrencyCodeNotRetrieved(HashSet<string> currencyCodeCurrencyHashSet, string x)
         {
             return !currencyCodeCurrencyHashSet.Contains(x);

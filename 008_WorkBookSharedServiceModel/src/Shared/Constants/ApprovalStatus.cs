@@ -21,5 +21,8 @@ namespace WorkBook.Shared.Constants
 		// A profit forecast that is not yet approved: 087 creates forecasts with status 10 (ProfitForecastService.37) and
 		// deletes only those (ProfitForecastService.cs, as ApprovalStatus.Draft).
 		public const int Draft = NotInProcess;
+		// An approved creditor (FinancialPartner.RequestStatus, enum group 21), as 052's CallaNoService.6 compares it: 1, the
+		// value 091's ResourcesService.8 compares RequestStatus with (Enums.WB_Status.Approved).
+		public const int APPROVED = 1;
 	}
 }
