@@ -5,8 +5,8 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Data;
-// using DevExpress.DalratraScheduler; (namespace held by no part)
-// using DevExpress.Xpf.Scheduler.Drawing; (namespace held by no part)
+using DevExpress.DalratraScheduler;
+using DevExpress.Xpf.Scheduler.Drawing;
 
 namespace WorkBook.Client.Views.JobSheduling
 {

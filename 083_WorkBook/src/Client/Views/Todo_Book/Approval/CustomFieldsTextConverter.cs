@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
-// using DevExpress.Xpf.Scheduler.Drawing; (namespace held by no part)
+using DevExpress.Xpf.Scheduler.Drawing;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {

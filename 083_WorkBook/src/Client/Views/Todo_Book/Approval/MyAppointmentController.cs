@@ -2,12 +2,12 @@ using System.Windows;
 using System.Windows.Media.Animation;
 
 
-// using DevExpress.DalratraScheduler; (namespace held by no part)
-// using DevExpress.Xpf.Scheduler; (namespace held by no part)
-// using DevExpress.Xpf.Scheduler.Drawing; (namespace held by no part)
+using DevExpress.DalratraScheduler;
+using DevExpress.Xpf.Scheduler;
+using DevExpress.Xpf.Scheduler.Drawing;
 // using DevExpress.Xpf.Scheduler.Internal; (namespace held by no part)
 // using DevExpress.Xpf.Scheduler.Reporting; (namespace held by no part)
-// using DevExpress.Xpf.Scheduler.UI; (namespace held by no part)
+using DevExpress.Xpf.Scheduler.UI;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;

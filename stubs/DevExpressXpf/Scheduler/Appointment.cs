@@ -1,0 +1,77 @@
+// Stand-in for DevExpress's scheduler appointment (DevExpress.DalratraScheduler): an appointment's subject, start and
+// end, and its custom fields (values by name; a name never set reads as null), as the client's scheduler converters
+// and appointment form read them. Copy makes the independent copy that an appointment form edits.
+using System;
+using System.Collections.Generic;
+
+namespace DevExpress.DalratraScheduler
+{
+    public class Appointment
+    {
+        public Appointment()
+        {
+            CustomFields = new CustomFieldCollection();
+        }
+
+        public string Subject { get; set; }
+
+        public DateTime Start { get; set; }
+
+        public DateTime End { get; set; }
+
+        public CustomFieldCollection CustomFields { get; private set; }
+
+        public Appointment Copy()
+        {
+            var copy = new Appointment { Subject = Subject, Start = Start, End = End };
+            copy.CustomFields.Assign(CustomFields);
+            return copy;
+        }
+
+        public void Assign(Appointment source)
+        {
+            Subject = source.Subject;
+            Start = source.Start;
+            End = source.End;
+            CustomFields.Assign(source.CustomFields);
+        }
+    }
+
+    public class CustomFieldCollection
+    {
+        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+        public object this[string name]
+        {
+            get
+            {
+                object value;
+                return values.TryGetValue(name, out value) ? value : null;
+            }
+            set
+            {
+                values[name] = value;
+            }
+        }
+
+        public void Assign(CustomFieldCollection source)
+        {
+            values.Clear();
+            foreach (var pair in source.values)
+            {
+                values.Add(pair.Key, pair.Value);
+            }
+        }
+    }
+
+    /// <summary>The scheduler's views (the values are this stand-in's own; the client stores and compares them as numbers).</summary>
+    public enum SchedulerViewType
+    {
+        Day = 0,
+        Week = 1,
+        Month = 2,
+        WorkWeek = 3,
+        Timeline = 4,
+        Gantt = 5
+    }
+}
