@@ -1,5 +1,5 @@
 // Stand-in for WCF RIA Services' operation types (OperationBase, LoadOperation, InvokeOperation, SubmitOperation,
-// DomainOperationException, LoadBehavior) on the client side: no registry serves them.
+// DomainOperationException, DomainException, LoadBehavior) on the client side: no registry serves them.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -24,6 +24,19 @@ namespace System.ServiceModel.DomainServices.Client
         ServerError = 3,
         ValidationFailed = 4,
         Conflicts = 5,
+    }
+
+    /// <summary>An unrecoverable error in the client's handling of a domain operation.</summary>
+    public sealed class DomainException : Exception
+    {
+        public DomainException()
+        {
+        }
+
+        public DomainException(string message)
+            : base(message)
+        {
+        }
     }
 
     /// <summary>A domain operation failed: on the server, in the transport, or by validation.</summary>

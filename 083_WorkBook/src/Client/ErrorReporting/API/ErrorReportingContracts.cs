@@ -24,12 +24,30 @@ namespace WorkBook.Client.ErrorReporting.API {
     [GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [DataContractAttribute(Name="KeyData", Namespace="http://schemas.datacontract.org/2004/07/ErrorReporting")]
     public partial class KeyData {
+
+        [DataMemberAttribute()]
+        public string Key { get; set; }
+
+        [DataMemberAttribute()]
+        public DateTime Occurence { get; set; }
     }
 
     [DebuggerStepThroughAttribute()]
     [GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [DataContractAttribute(Name="MouseClickData", Namespace="http://schemas.datacontract.org/2004/07/ErrorReporting")]
     public partial class MouseClickData {
+
+        [DataMemberAttribute()]
+        public string Element { get; set; }
+
+        [DataMemberAttribute()]
+        public double X { get; set; }
+
+        [DataMemberAttribute()]
+        public double Y { get; set; }
+
+        [DataMemberAttribute()]
+        public DateTime Occurence { get; set; }
     }
 
     [DebuggerStepThroughAttribute()]
