@@ -1,8 +1,9 @@
 // Stand-in for the browser-hosted XAML runtime's SDK DataGrid members that WPF's DataGrid lacks: the CellEditEnded
 // event (raised after a cell edit has been committed or cancelled, with its column, row and edit action), likewise
-// RowEditEnded for a row edit, and the
+// RowEditEnded for a row edit, the group header styles (RowGroupHeaderStyles, as WPF group styles), and the
 // OnTextInputStart hook (text input before it reaches the grid). The class derives from WPF's DataGrid; a
 // project that uses these members names it `DataGrid` through a project-level using alias.
+using System.Collections.ObjectModel;
 using System.Windows.Input;
 using System.Windows.Threading;
 
@@ -24,6 +25,11 @@ namespace System.Windows.Controls
         public DataGridEditAction EditAction { get; private set; }
     }
 
+    /// <summary>The header of a group of rows; its data is the group (CollectionViewGroup: Name, ItemCount) and its look the style given.</summary>
+    public class DataGridRowGroupHeader : Control
+    {
+    }
+
     public class DataGridRowEditEndedEventArgs : EventArgs
     {
         public DataGridRowEditEndedEventArgs(DataGridRow row, DataGridEditAction editAction)
@@ -42,7 +48,42 @@ namespace System.Windows.Controls.BrowserRuntime
 {
     public class DataGrid : System.Windows.Controls.DataGrid
     {
+        private ObservableCollection<Style> rowGroupHeaderStyles;
+
         public event EventHandler<DataGridCellEditEndedEventArgs> CellEditEnded;
+
+        /// <summary>
+        /// The styles of the group headers (DataGridRowGroupHeader, whose data is the group: Name, ItemCount), one a
+        /// grouping level; WPF uses the last one for deeper levels. Each becomes a GroupStyle of the grid.
+        /// </summary>
+        public ObservableCollection<Style> RowGroupHeaderStyles
+        {
+            get
+            {
+                if (rowGroupHeaderStyles == null)
+                {
+                    rowGroupHeaderStyles = new ObservableCollection<Style>();
+                    rowGroupHeaderStyles.CollectionChanged += (s, e) => ApplyRowGroupHeaderStyles();
+                }
+
+                return rowGroupHeaderStyles;
+            }
+        }
+
+        private void ApplyRowGroupHeaderStyles()
+        {
+            GroupStyle.Clear();
+            foreach (var style in rowGroupHeaderStyles)
+            {
+                var header = new FrameworkElementFactory(typeof(DataGridRowGroupHeader));
+                if (style != null)
+                {
+                    header.SetValue(StyleProperty, style);
+                }
+
+                GroupStyle.Add(new GroupStyle { HeaderTemplate = new DataTemplate { VisualTree = header } });
+            }
+        }
 
         public event EventHandler<DataGridRowEditEndedEventArgs> RowEditEnded;
 

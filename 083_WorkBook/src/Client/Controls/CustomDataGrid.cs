@@ -1,12 +1,11 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media;
+using WorkBook.Client.Helper;
 
 namespace WorkBook.Client.Controls
 {
@@ -92,7 +91,7 @@ namespace WorkBook.Client.Controls
             }
 
             var source = this.ItemsSource is PagedCollectionView ? ((PagedCollectionView)this.ItemsSource).SourceCollection : this.ItemsSource;
-            var itemType = GetItemType(source);
+            var itemType = TypeHelper.GetItemType(source);
             if (itemType == null || itemType.IsAbstract || itemType.GetConstructor(Type.EmptyTypes) == null)
             {
                 return;
@@ -165,23 +164,6 @@ namespace WorkBook.Client.Controls
             {
                 this.LoadDataForSubgrid();
             }
-        }
-
-        private static Type GetItemType(IEnumerable source)
-        {
-            if (source == null)
-            {
-                return null;
-            }
-
-            if (source is EntitySet)
-            {
-                return ((EntitySet)source).EntityType;
-            }
-
-            var enumerable = source.GetType().GetInterfaces().Concat(new[] { source.GetType() })
-                .FirstOrDefault(x => x.IsGenericType && x.GetGenericTypeDefinition() == typeof(IEnumerable<>));
-            return enumerable == null ? null : enumerable.GetGenericArguments()[0];
         }
 
         private static CustomDataGrid FindChild(DependencyObject parent)

@@ -47,6 +47,21 @@ namespace WorkBook.UI.Controls.CustomControls
             }
         }
 
+        /// <summary>
+        /// Written from its caller: puts text typed into a grid cell into the box as the start of the search, with the
+        /// caret after it (WBDataGrid, when a cell edit starts with typing).
+        /// </summary>
+        public void SetText(string text)
+        {
+            Text = text;
+            var editor = GetTemplateChild("PART_EditableTextBox") as TextBox;
+            if (editor != null)
+            {
+                editor.SelectionStart = text == null ? 0 : text.Length;
+                editor.SelectionLength = 0;
+            }
+        }
+
         private static void OnValueMemberPathChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var comboBox = (WBAutoCompleteComboBox)d;
