@@ -2,15 +2,16 @@ namespace WorkBook.Shared.Constants
 {
 	/// <summary>
 	/// How a fixed asset is depreciated.
-	/// The members are the names the callers use; each has a value of its own.
+	/// The members are the names the callers use; 1 to 4 are the values that FixedAssetImportItem's
+	/// description gives, the other two have values of their own.
 	/// </summary>
 	public enum DepreciationMethod
 	{
-		DecliningBalance = 1,
-		DoubleDecliningBalance = 2,
-		ReducingBalance = 3,
-		StraightLine = 4,
-		SumOfDigitsBalance = 5,
-		SumOfYearsDigits = 6
+		StraightLine = 1,
+		ReducingBalance = 2,
+		DoubleDecliningBalance = 3,
+		SumOfYearsDigits = 4,
+		DecliningBalance = 5,
+		SumOfDigitsBalance = 6
 	}
 }
