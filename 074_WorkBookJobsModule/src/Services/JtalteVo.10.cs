@@ -625,5 +625,58 @@ namespace WorkBook.Jobs.Module.Services
 
             return await Db.SingleAsync<JobFolder>(query);
         }
+
+        // Moved, unchanged, from the left-out JtalteVo.2: the adjustment values of a job and the internal job check they use.
+    /// <summary>
+    /// Returns the adjustment figures for a job. The access check runs first and throws for a job
+    /// the caller may not see, before the job row is loaded.
+    /// </summary>
+    public async Task<JobAdjustmentCheckValues> Get(JobAdjustmentCheckValuesRequest request)
+    {
+        await Get(new JobAccessCheckRequest { Id = request.Id });
+
+        var job = await Db.SingleByIdAsync<Job>(request.Id);
+
+        if (job == null)
+            throw new Exception("Invalid job ID");
+
+        // Same demotion rule as in Post: only administrators can ask for values with admin
+        // approval.
+        if (request.AdminApproval && UserSession.UserAccountType != (int)UserAccountTypeEnum.Administrator)
+        {
+            request.AdminApproval = false;
+        }
+
+        // The table function takes the user, the job and the approval flag. The result therefore
+        // depends on who asks, not on the job alone.
+        var AdjustmentValues = await Db.SingleAsync<JobAdjustmentCheckValues>($"SELECT * FROM dbo.JobAdjustmentCheckValues(@userid, @id, @adminapproval)", new { UserId = UserSession.UserId, Id = request.Id, AdminApproval = request.AdminApproval });
+
+        // The dialog is hidden under the same company setting rule that lets Post add an automatic
+        // comment. A client that skips the dialog can therefore post without a comment.
+        if (AdjustmentValues.RaiseAdjustmentDialog && !AdjustmentValues.ApprovalRequired)
+        {
+            var settingValue = GetCompanyVariable<string>(job.CompanyId, CompanyVariableEnum.RaiseAdjustmentDialog);
+            if (settingValue == "1" || 
+                (await IsInternalJob(job.Id) && 
+                settingValue == "2"))
+                AdjustmentValues.RaiseAdjustmentDialog = false;
+        }
+
+        return AdjustmentValues;
+    }
+
+    /// <summary>
+    /// A job counts as internal when its customer type is greater than CustomerType.EU.
+    /// </summary>
+    public async Task<bool> IsInternalJob(int jobId)
+    {
+        var exprJob = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest(), "GET");
+
+        exprJob.Where(x => x.Id == jobId);
+
+        exprJob.Where<Customer>(y => y.TypeId > (int)CustomerType.EU);
+
+        return await Db.ExistsAsync(exprJob);
+    }
     }
 }

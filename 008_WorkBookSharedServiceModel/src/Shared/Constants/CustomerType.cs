@@ -9,6 +9,8 @@ namespace WorkBook.Shared.Constants
 		// 029's time entry allowed check refuses projects of customers above the internal type; its list of jobs with
 		// time entry (TimeEntryService.14) takes customers with TypeId below 5 as customers: value from the tree.
 		Internal = 4,
+		// 074's JtalteVo counts a job as internal when its customer's type is above EU: the type just below Internal.
+		EU = 3,
 		Absence = 101,
 		Illness = 102
 	}
