@@ -26,42 +26,6 @@ public partial class JtalteVo : WorkBookService
     private readonly IJobFolderConverter _jobFolderConverter;
     private readonly IJtaltevoLogic _jtalteVoLogic;
 
-    public async Task<List<JobFolder>> Put(JobFolderAddRequest request)
-    {
-        await Get(new JobAccessCheckRequest { Id = request.Id });
-
-        var addFolders = new List<JobFolder>();
-        if (request.FolderIds.Count > 0)
-        {
-            var folderList = await Db.SelectAsync<JobFolder>(x => x.JobId == request.Id);
-            var folderIds = request.FolderIds;
-            foreach (var folderId in folderIds)
-            {
-                // Ids the job already has are skipped, so repeating the request inserts no
-                // duplicates. folderList is not refreshed inside the loop, so a duplicate id
-                // within one request can be inserted twice.
-                if (!folderList.Exists(x => x.JobFolderId == folderId))
-                {
-                    // Setups without a storage provider are ignored without any error. The
-                    // returned list holds only the folders actually inserted.
-                    var folderSetup = await Db.SingleAsync<JobFolderSetup>(x => x.Id == folderId && x.StorageProviderId != null);
-                    if (folderSetup != null)
-                    {
-                        // The new folder is marked as the default only when the job had no folders
-                        // before this call and this id is the first one requested. A first id that
-                        // is skipped as already present or without a storage provider leaves no
-                        // folder marked.
-                        var jobFolder = _jobFolderConverter.ConvertToJobFolder(folderSetup, request.Id, folderList.Count == 0 && request.FolderIds.First() == folderId, 1, UserSession.UserId, DateTime.UtcNow);
-                        await Db.InsertAsync(jobFolder);
-                        addFolders.Add(jobFolder);
-                    }
-                }
-            }
-        }
-
-        return addFolders;
-    }
-
     [RequiredRole("3")]
     public async Task Post(JobFolderRenameRequest request)
     {
