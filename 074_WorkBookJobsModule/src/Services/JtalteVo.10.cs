@@ -715,5 +715,42 @@ namespace WorkBook.Jobs.Module.Services
 
         return addFolders;
     }
+
+        // Moved, unchanged, from the left-out JtalteVo.cs: the status change check.
+        /// <summary>
+        /// Method to update the status of a job.
+        /// </summary>
+        /// <example>~/job/job</example>
+        /// <acceptverb>POST</acceptverb>
+        /// <returns>Check DTO Object</returns>
+        public async Task<int> Post(JobStatusChangeCheckRequest request)
+        {
+            var job = await Get(new JobRequest { Id = request.Id });
+            if (job == null)
+            {
+                throw new Exception("Invalid job ID");
+            }
+            // The procedure call can throw to block a status change that is not allowed, before
+            // any check values are read.
+            using (var proc = Db.SqlProc("JobManJobStatusChangeChk", new { JobManID = UserSession.UserId, JobId = request.Id, JobStatus = request.Status }))
+            {
+                await proc.ExecuteNonQueryAsync();
+            }
+            var checkValues = await Get((new JobAdjustmentCheckValuesRequest { Id = request.Id, AdminApproval = false }));
+
+            // Retainer jobs take the retainer path even when an adjustment dialog would also
+            // apply.
+            if (job.RetainerJob)
+            {
+                return (int)JobStatusChangeRequestType.Retainer;
+            }
+            else
+            if (checkValues != null && checkValues.RaiseAdjustmentDialog)
+            {
+                return (int)JobStatusChangeRequestType.CheckValues;
+            }
+
+            return (int)JobStatusChangeRequestType.ChangeStatus;
+        }
     }
 }
