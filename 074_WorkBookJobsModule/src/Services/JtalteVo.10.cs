@@ -625,5 +625,132 @@ namespace WorkBook.Jobs.Module.Services
 
             return await Db.SingleAsync<JobFolder>(query);
         }
+
+        // Moved, unchanged, from the left-out JtalteVo.2: the adjustment values of a job and the internal job check they use.
+    /// <summary>
+    /// Returns the adjustment figures for a job. The access check runs first and throws for a job
+    /// the caller may not see, before the job row is loaded.
+    /// </summary>
+    public async Task<JobAdjustmentCheckValues> Get(JobAdjustmentCheckValuesRequest request)
+    {
+        await Get(new JobAccessCheckRequest { Id = request.Id });
+
+        var job = await Db.SingleByIdAsync<Job>(request.Id);
+
+        if (job == null)
+            throw new Exception("Invalid job ID");
+
+        // Same demotion rule as in Post: only administrators can ask for values with admin
+        // approval.
+        if (request.AdminApproval && UserSession.UserAccountType != (int)UserAccountTypeEnum.Administrator)
+        {
+            request.AdminApproval = false;
+        }
+
+        // The table function takes the user, the job and the approval flag. The result therefore
+        // depends on who asks, not on the job alone.
+        var AdjustmentValues = await Db.SingleAsync<JobAdjustmentCheckValues>($"SELECT * FROM dbo.JobAdjustmentCheckValues(@userid, @id, @adminapproval)", new { UserId = UserSession.UserId, Id = request.Id, AdminApproval = request.AdminApproval });
+
+        // The dialog is hidden under the same company setting rule that lets Post add an automatic
+        // comment. A client that skips the dialog can therefore post without a comment.
+        if (AdjustmentValues.RaiseAdjustmentDialog && !AdjustmentValues.ApprovalRequired)
+        {
+            var settingValue = GetCompanyVariable<string>(job.CompanyId, CompanyVariableEnum.RaiseAdjustmentDialog);
+            if (settingValue == "1" || 
+                (await IsInternalJob(job.Id) && 
+                settingValue == "2"))
+                AdjustmentValues.RaiseAdjustmentDialog = false;
+        }
+
+        return AdjustmentValues;
+    }
+
+    /// <summary>
+    /// A job counts as internal when its customer type is greater than CustomerType.EU.
+    /// </summary>
+    public async Task<bool> IsInternalJob(int jobId)
+    {
+        var exprJob = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest(), "GET");
+
+        exprJob.Where(x => x.Id == jobId);
+
+        exprJob.Where<Customer>(y => y.TypeId > (int)CustomerType.EU);
+
+        return await Db.ExistsAsync(exprJob);
+    }
+
+        // Moved, unchanged, from the left-out JtalteVo.12: the folder add of a job.
+    public async Task<List<JobFolder>> Put(JobFolderAddRequest request)
+    {
+        await Get(new JobAccessCheckRequest { Id = request.Id });
+
+        var addFolders = new List<JobFolder>();
+        if (request.FolderIds.Count > 0)
+        {
+            var folderList = await Db.SelectAsync<JobFolder>(x => x.JobId == request.Id);
+            var folderIds = request.FolderIds;
+            foreach (var folderId in folderIds)
+            {
+                // Ids the job already has are skipped, so repeating the request inserts no
+                // duplicates. folderList is not refreshed inside the loop, so a duplicate id
+                // within one request can be inserted twice.
+                if (!folderList.Exists(x => x.JobFolderId == folderId))
+                {
+                    // Setups without a storage provider are ignored without any error. The
+                    // returned list holds only the folders actually inserted.
+                    var folderSetup = await Db.SingleAsync<JobFolderSetup>(x => x.Id == folderId && x.StorageProviderId != null);
+                    if (folderSetup != null)
+                    {
+                        // The new folder is marked as the default only when the job had no folders
+                        // before this call and this id is the first one requested. A first id that
+                        // is skipped as already present or without a storage provider leaves no
+                        // folder marked.
+                        var jobFolder = _jobFolderConverter.ConvertToJobFolder(folderSetup, request.Id, folderList.Count == 0 && request.FolderIds.First() == folderId, 1, UserSession.UserId, DateTime.UtcNow);
+                        await Db.InsertAsync(jobFolder);
+                        addFolders.Add(jobFolder);
+                    }
+                }
+            }
+        }
+
+        return addFolders;
+    }
+
+        // Moved, unchanged, from the left-out JtalteVo.cs: the status change check.
+        /// <summary>
+        /// Method to update the status of a job.
+        /// </summary>
+        /// <example>~/job/job</example>
+        /// <acceptverb>POST</acceptverb>
+        /// <returns>Check DTO Object</returns>
+        public async Task<int> Post(JobStatusChangeCheckRequest request)
+        {
+            var job = await Get(new JobRequest { Id = request.Id });
+            if (job == null)
+            {
+                throw new Exception("Invalid job ID");
+            }
+            // The procedure call can throw to block a status change that is not allowed, before
+            // any check values are read.
+            using (var proc = Db.SqlProc("JobManJobStatusChangeChk", new { JobManID = UserSession.UserId, JobId = request.Id, JobStatus = request.Status }))
+            {
+                await proc.ExecuteNonQueryAsync();
+            }
+            var checkValues = await Get((new JobAdjustmentCheckValuesRequest { Id = request.Id, AdminApproval = false }));
+
+            // Retainer jobs take the retainer path even when an adjustment dialog would also
+            // apply.
+            if (job.RetainerJob)
+            {
+                return (int)JobStatusChangeRequestType.Retainer;
+            }
+            else
+            if (checkValues != null && checkValues.RaiseAdjustmentDialog)
+            {
+                return (int)JobStatusChangeRequestType.CheckValues;
+            }
+
+            return (int)JobStatusChangeRequestType.ChangeStatus;
+        }
     }
 }
