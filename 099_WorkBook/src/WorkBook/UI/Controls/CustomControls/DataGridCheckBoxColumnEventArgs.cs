@@ -20,5 +20,8 @@ namespace WorkBook.UI.Controls.CustomControls
         public object DataItem { get; private set; }
 
         public bool Handled { get; set; }
+
+        /// <summary>The column of the cell (set by CustomDataGridCheckBoxColumn, whose callers make the cell current).</summary>
+        public DataGridColumn Column { get; set; }
     }
 }
