@@ -143,6 +143,77 @@ namespace WorkBook.UI.Controls.CustomControls
         }
 
         /// <summary>
+        /// Written from its callers (views bind it two-way to a number): the number the text shows, in the user's
+        /// culture; empty text is no value, text that is not (yet) a number leaves it as it was. Setting it shows the
+        /// number as text.
+        /// </summary>
+        public static readonly DependencyProperty ValueProperty =
+            DependencyProperty.Register("Value", typeof(decimal?), typeof(WBNumericBox),
+                new PropertyMetadata(null, OnValueChanged));
+
+        private bool updatingValue;
+
+        public decimal? Value
+        {
+            get { return (decimal?)GetValue(ValueProperty); }
+            set { SetValue(ValueProperty, value); }
+        }
+
+        private static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var box = (WBNumericBox)d;
+            if (box.updatingValue)
+            {
+                return;
+            }
+
+            box.updatingValue = true;
+            try
+            {
+                var value = (decimal?)e.NewValue;
+                box.Text = value.HasValue ? value.Value.ToString(CultureInfo.CurrentCulture) : string.Empty;
+            }
+            finally
+            {
+                box.updatingValue = false;
+            }
+        }
+
+        protected override void OnTextChanged(TextChangedEventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (updatingValue)
+            {
+                return;
+            }
+
+            decimal parsed;
+            decimal? value;
+            if (string.IsNullOrEmpty(Text))
+            {
+                value = null;
+            }
+            else if (decimal.TryParse(Separators.Any(separator => Text.StartsWith(separator)) ? "0" + Text : Text, NumberStyles.Number, CultureInfo.CurrentCulture, out parsed))
+            {
+                value = parsed;
+            }
+            else
+            {
+                return;
+            }
+
+            updatingValue = true;
+            try
+            {
+                Value = value;
+            }
+            finally
+            {
+                updatingValue = false;
+            }
+        }
+
+        /// <summary>
         /// Runs with the default flags (no negatives, no decimals); the change callbacks rebuild
         /// the regex when XAML sets either flag.
         /// </summary>
