@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -45,6 +46,23 @@ namespace WorkBook.UI.Controls.CustomControls
                 else
                     expression.UpdateSource();
             }
+        }
+
+        /// <summary>
+        /// Written from its callers: raised as the drop-down list closes (IsDropDownOpen from true to false), as the
+        /// browser runtime's auto-complete box raised it; WPF's combo box closes the list without asking, so the change
+        /// cannot be cancelled.
+        /// </summary>
+        public event RoutedPropertyChangingEventHandler<bool> DropDownClosing;
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            if (DropDownClosing != null)
+            {
+                DropDownClosing(this, new RoutedPropertyChangingEventArgs<bool>(IsDropDownOpenProperty, true, false, false));
+            }
+
+            base.OnDropDownClosed(e);
         }
 
         /// <summary>
