@@ -9,46 +9,47 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
     using System.Threading.Tasks;
 
     using WorkBook.FinanceAdministration.BusinessModel;
-    using WorkBook.FinanceAdministration.BusinessModel.Services;
-    using WorkBook.FinanceAdministration.Logic.Repositories;
-    using WorkBook.FinanceAdministration.Logic.Synchronization;
-    using WorkBook.FinanceAdministration.Logic.Validators;
-    using WorkBook.Integration.Pagero;
-    using WorkBook.Integration.Pagero.Logic.Repositories;
-    using WorkBook.Integration.Skat.Logic.Exceptions;
+    // using WorkBook.FinanceAdministration.BusinessModel.Services; (namespace held by no part)
+    // using WorkBook.FinanceAdministration.Logic.Repositories; (namespace held by no part)
+    // using WorkBook.FinanceAdministration.Logic.Synchronization; (namespace held by no part)
+    // using WorkBook.FinanceAdministration.Logic.Validators; (namespace held by no part)
+    // using WorkBook.Integration.Pagero; (namespace held by no part)
+    // using WorkBook.Integration.Pagero.Logic.Repositories; (namespace held by no part)
+    // using WorkBook.Integration.Skat.Logic.Exceptions; (namespace held by no part)
     using WorkBook.RestEngine;
-    using WorkBook.Shared.ApplicationLogging;
+    // using WorkBook.Shared.ApplicationLogging; (namespace held by no part)
     using WorkBook.Shared.Constants;
     using WorkBook.Shared.DataAccess;
     using WorkBook.Shared.DataAccess.Extensions;
-    using WorkBook.Shared.Media.Helpers;
-    using WorkBook.Shared.Model.Helpers;
+    // using WorkBook.Shared.Media.Helpers; (namespace held by no part)
+    // using WorkBook.Shared.Model.Helpers; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+    using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval;
     using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
-    using WorkBook.Shared.ServiceModel.DTO.Ledger;
+    // using WorkBook.Shared.ServiceModel.DTO.Ledger; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Exceptions;
     using WorkBook.Shared.ServiceModel.Notifications;
     using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-    using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.CreditorInvoices;
-    using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.CreditorInvoices.Details;
-    using WorkBook.Shared.ServiceModel.Responses.Ledger;
+    // using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.CreditorInvoices; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.CreditorInvoices.Details; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Responses.Ledger; (namespace held by no part)
 
     using ServiceStack;
     using ServiceStack.OrmLite;
 
-    using WorkBook.FinanceAdministration.DataAccess.Synchronization.CreditorInvoice;
+    // using WorkBook.FinanceAdministration.DataAccess.Synchronization.CreditorInvoice; (namespace held by no part)
     using WorkBook.StorageProvider;
     using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
     using WorkBook.Shared.ServiceModel.Requests.Core;
-    using WorkBook.Utility.Extensions;
+    // using WorkBook.Utility.Extensions; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Job;
-    using WorkBook.Shared.Constants.Report;
-    using WorkBook.Shared.ServiceModel.Requests.Reports;
-    using WorkBook.Shared.ServiceModel.Responses.Reports;
-    using WorkBook.Shared.Model.Enums;
-    using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.VendorInvoices.Details;
-    using WorkBook.Shared.ServiceModel.Responses.Core.LineCostTracking;
-    using WorkBook.Shared.ServiceModel.Notifications.Job;
+    // using WorkBook.Shared.Constants.Report; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Requests.Reports; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Responses.Reports; (namespace held by no part)
+    // using WorkBook.Shared.Model.Enums; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.VendorInvoices.Details; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Responses.Core.LineCostTracking; (namespace held by no part)
+    // using WorkBook.Shared.ServiceModel.Notifications.Job; (namespace held by no part)
     #endregion
 
     public partial class CreditorInvoiceService : WorkBookService
@@ -66,11 +67,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
             // Only lines reachable through the invoice filter expression and matching a requested
             // id are deleted; unknown ids are dropped here rather than failing.
-            var ids = await Db.WBSelectAsync(
+            var ids = (await Db.WBSelectAsync(
                    this.GetCreditorInvoiceSqlExpression()
                     .Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber)
                     .WBIn<CreditorInvoice, CreditorInvoiceDetail>(x => x.Id, requests.Select(x => x.Id))
-                    .Select<CreditorInvoiceDetail>(x => x.Id));
+                    .Select<CreditorInvoiceDetail>(x => x.Id))).Select(x => x.Id);
 
             var creditorInvoiceDetails = new List<CreditorInvoiceDetail>();
 
@@ -141,11 +142,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             var creditorInvoiceRepo = Db.From<CreditorInvoice>();
             creditorInvoiceRepo.WBMultiIn(x => x.CompanyId, x => x.VoucherNumber, creditorInvoiceDetails.Select(x => new WBMultiValues { Id1 = x.CompanyId, Text2 = x.VoucherNumber }));
             var creditorInvoices = await Db.WBSelectAsync(creditorInvoiceRepo);
-            await SendLineType3Notifications(creditorInvoices);
+            await SendLineType3Notification(creditorInvoices);
 
             // Deleted lines are announced as Updated, as are their purchase-order links.
             SendToChannel(creditorInvoiceDetails.Select(x=>new CreditorInvoiceDetailNotification(x, NotificationType.Updated)).ToArray());
-            SendToChannel(purchaseOrderDetailCreditorInvoiceDetails.Select(x => new PurchaseOrderDetailVendorInvoiceDetailNotification {Id= x.Id, PurchaseOrderDetailId= x.PurchaseOrderDetailId,VendorInvoiceDetailId=x.VendorInvoiceDetailId, Type = NotificationType.Updated }).ToArray());
+            SendToChannel(purchaseOrderDetailCreditorInvoiceDetails.Select(x => new WorkBook.Shared.ServiceModel.Notifications.PurchaseOrderDetailVendorInvoiceDetailNotification {Id= x.Id, PurchaseOrderDetailId= x.PurchaseOrderDetailId,VendorInvoiceDetailId=x.VendorInvoiceDetailId, Type = NotificationType.Updated }).ToArray());
             return linesToDelete;
             }
 
@@ -165,6 +166,52 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             // Reached only when no invoice has the given id.
             throw new WorkBookMessageException(GetMessage(MessageEnum.CreditorInvoiceCouldNotBeLocated), MessageEnum.CreditorInvoiceCouldNotBeLocated);
             }
+
+
+        // Declared in no piece of the class (008 routes the request; the by-id delete above hands on to it); written after
+        // .17's Post(CreditorVoucherSetApproverPriorityRequest): the invoice access check, then the resource's approver row
+        // of the voucher is marked deleted (IsDeleted, the flag the approver reads of the class filter on), and the approval
+        // channel is told through the destroyed notification below. False when the resource approves nothing on the voucher.
+        [RequiredRole("Employee")]
+        public async Task<bool> Delete(CreditorVoucherDestroyApproverRequest request)
+            {
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(new VendorInvoiceAccessCheckRequest
+                {
+                CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber
+                }, Request);
+
+            var approver = await Db.SingleAsync<CreditorInvoiceApprover>(x => x.CompanyId == request.CompanyId && x.VoucherNumber == request.VoucherNumber
+                                                                              && x.ResourceId == request.ResourceId && x.Deleted == false);
+            if (approver == null)
+                {
+                return false;
+                }
+
+            await Db.UpdateOnlyFieldsAsync(new CreditorInvoiceApprover { Deleted = true }, x => x.Deleted, x => x.Id == approver.Id);
+            await ExecuteCreditorVoucherApproverDestroyedNotification(approver.Id, request.VoucherNumber, request.CompanyId);
+            return true;
+            }
+
+        // Moved here from CreditorInvoiceService.cs (left out for its constructor): the delete above sends it.
+        /// <summary>
+        /// Sends the same channel message as insert and update, but with type "Delete", and repeats the
+        /// approver id as approverId.
+        /// </summary>
+        private async Task ExecuteCreditorVoucherApproverDestroyedNotification(int vendInvApproverId, string voucherNumber, int companyId)
+        {
+            var vendorInvoice = await GetSimpleCreditorInvoice(voucherNumber, companyId);
+
+            SendToChannel("VendorInvoiceApprovalNotification", new
+            {
+                id = vendInvApproverId,
+                voucherNo = voucherNumber,
+                companyId,
+                approverId = vendInvApproverId,
+                type = "Delete",
+                vendorInvoiceId = vendorInvoice.Id,
+                vendorInvoiceStatusId = vendorInvoice.VoucherStatusId
+            });
+        }
 
         #endregion
         }

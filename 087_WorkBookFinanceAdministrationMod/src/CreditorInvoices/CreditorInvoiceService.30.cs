@@ -97,7 +97,7 @@ public partial class CreditorInvoiceService : WorkBookService
             await command.ExecuteNonQueryAsync();
         }
 
-        await SendLineType3Notification(invoice);
+        await SendLineType3Notification([invoice]);
     }
 
     /// <summary>

@@ -173,26 +173,6 @@ public partial class CreditorInvoiceService : WorkBookService
     }
 
     /// <summary>
-    /// Sends the same channel message as insert and update, but with type "Delete", and repeats the
-    /// approver id as approverId.
-    /// </summary>
-    private async Task ExecuteCreditorVoucherApproverDestroyedNotification(int vendInvApproverId, string voucherNumber, int companyId)
-    {
-        var vendorInvoice = await GetSimpleCreditorInvoice(voucherNumber, companyId);
-
-        SendToChannel("VendorInvoiceApprovalNotification", new
-        {
-            id = vendInvApproverId,
-            voucherNo = voucherNumber,
-            companyId,
-            approverId = vendInvApproverId,
-            type = "Delete",
-            vendorInvoiceId = vendorInvoice.Id,
-            vendorInvoiceStatusId = vendorInvoice.VoucherStatusId
-        });
-    }
-
-    /// <summary>
     /// Goes on a separate channel. Here id is the invoice id, not an approver id, and both the
     /// previous and the new resource are sent so clients can move the entry between users.
     /// </summary>

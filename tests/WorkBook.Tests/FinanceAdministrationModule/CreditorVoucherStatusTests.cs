@@ -17,7 +17,8 @@ namespace WorkBook.FinanceAdministration.Module.Tests;
 /// registers the service: an invoice with a line linked to a purchase order that is not approved yet is not sent for
 /// approval; the purchase order check refuses it before the status procedure. Post(CreditorVoucherApprove) (moved from .2 into
 /// .3) runs the approve batch: an invoice with a line of an inactive department is not approved and not sent to the
-/// status procedure.</summary>
+/// status procedure. Delete(CreditorVoucherDestroyApproverRequest) (written in .14) marks the resource's approver row of the
+/// voucher deleted and tells the approval channel.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class CreditorVoucherStatusTests
 {
@@ -57,9 +58,32 @@ public class CreditorVoucherStatusTests
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("VendInvChangeStatus"));
     }
 
+    [Fact]
+    public async Task Removing_an_approver_marks_its_row_deleted()
+    {
+        var channels = new Channels();
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Container.Register<INotificationSinkFactory>(channels);
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("\"EmpComp\"") ? RecordingConnection.Table(new[] { "x" }, new object[] { 1 })
+            : c.CommandText.Contains("FROM \"VendInvApprover\"") ? RecordingConnection.Table(new[] { "RecordID", "CompId", "VouchNo", "ResourceID" }, new object[] { 8, 3, "V7", 4 })
+            : c.CommandText.Contains("FROM \"VendInv\"") ? RecordingConnection.Table(new[] { "RecId", "CompId", "VouchNo" }, new object[] { 5, 3, "V7" })
+            : c.CommandText.StartsWith("SELECT") ? RecordingConnection.Table(new[] { "x" }, new object[] { 1 })
+            : null;
+
+        Assert.True(await host.SendAsync<bool>(new CreditorVoucherDestroyApproverRequest { CompanyId = 3, VoucherNumber = "V7", ResourceId = 4 }, "DELETE"));
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE \"VendInvApprover\""));
+        Assert.Contains("\"IsDeleted\"", update.CommandText);
+        Assert.Contains(true, update.Values.Values);
+        Assert.Contains(8, update.Values.Values);
+        Assert.Equal(new[] { "VendorInvoiceApprovalNotification" }, channels.Sent);
+    }
+
     private sealed class Channels : INotificationSinkFactory, INotificationSink
     {
+        public List<string> Sent { get; } = new();
         public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
-        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) { }
+        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) => Sent.Add(channel);
     }
 }
