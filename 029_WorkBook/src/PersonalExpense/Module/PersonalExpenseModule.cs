@@ -32,7 +32,7 @@ namespace WorkBook.PersonalExpense.Module
             appHost.RegisterService(typeof(AbsenceVisualizationService));
 
             appHost.RegisterService(typeof(ExpenseEntryVisualizationService));
-            // appHost.RegisterService(typeof(TimeEntryVisualizationService)); (service left out of the build)
+            appHost.RegisterService(typeof(TimeEntryVisualizationService));
 
             appHost.RegisterService(typeof(ExpenseEntryJustificationService));
         }

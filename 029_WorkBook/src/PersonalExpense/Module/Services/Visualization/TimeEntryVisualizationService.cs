@@ -45,49 +45,8 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
     /// The time entry visualization service.
     /// </summary>
     [Authenticate]
-    public class TimeEntryVisualizationService : WorkBookService
+    public partial class TimeEntryVisualizationService : WorkBookService
     {
-        private readonly TimeEntryVisualizationLogic _timeEntryVisualizationLogic;
-        private readonly CostingCodeQuerier _costingCodeQuerier;
-        private readonly CostingCodeCostEntryValidator _costingCodeValidator;
-        private readonly ICompanyQuerier _companyQuerier;
-        private readonly IJobQuerier _jobQuerier;
-
-        /// <inheritdoc />
-        public TimeEntryVisualizationService()
-        {
-            var dbQueries = new Dictionary<Type, Handler>()
-            {
-                { typeof(IRequest<CheckIfJobsExistsResult>), new CheckIfJobsExistsHandler(this) },
-                { typeof(IRequest<GetJobDescriptionRequiredQueryResult>), new GetJobDescriptionRequiredHandler(this) },
-                { typeof(IRequest<GetTaskDescriptionRequiredQueryResult>), new GetTaskDescriptionRequiredHandler(this) }
-            };
-
-            ICqrsRequestBus busQuerier = new CqrsRequestBus(x => dbQueries[x]);
-            _timeEntryVisualizationLogic = new TimeEntryVisualizationLogic(
-                _workbookResolver,
-                _messageProvider,
-                busQuerier,
-                _configurationFromDb);
-            _costingCodeQuerier = new CostingCodeQuerier(_dbConnector);
-            _jobQuerier = new JobQuerier(_dbConnector);
-            _companyQuerier = new CompanyQuerier(_dbConnector);
-            _costingCodeValidator = new CostingCodeCostEntryValidator(_messageProvider, _configurationFromDb, _costingCodeQuerier, _companyQuerier, _jobQuerier);
-        }
-
-        /// <summary>
-        /// Returns Timeentry distribution for resource, used to check what tasks can be booked and information for default task
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<TimeEntryDistributionDTO>> Get(TimeEntryDistributionRequest request)
-        {
-            if (request.ResourceId == null)
-                request.ResourceId = UserSession.UserId;
-
-            return await Db.SqlListAsync<TimeEntryDistributionDTO>("exec [TimeEntryDistribution] @UID", new { UID = request.ResourceId });
-        }
-
         /// <summary>
         /// Returns Timeentry suggestions for resource based on date interval.
         /// </summary>
@@ -998,97 +957,5 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
             return res;
         }
 
-        /// <summary>
-        /// Finds out if task description is required for it's task type
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<bool> Get(TimeEntryTaskDescriptionRequiredCheckRequest request)
-        {
-            if (request == null)
-            {
-                throw new ArgumentNullException("request");
-            }
-
-            return (await Get(new TimeEntryDescriptionRequiredVisualizationRequestSync() { TaskId = (int)request.Id })).Required;
-        }
-
-        /// <summary>
-        /// Finds out if a job description is required.
-        /// </summary>
-        /// <param name="request">The request</param>
-        /// <returns></returns>
-        public async Task<bool> Get(TimeEntryJobDescriptionRequiredCheckRequest request)
-        {
-            if (request == null)
-            {
-                throw new ArgumentNullException("request");
-            }
-
-            return (await Get(new TimeEntryDescriptionRequiredVisualizationRequestSync() { JobId = (int)request.Id })).Required;
-        }
-
-        /// <summary>
-        /// Finds out if task and job description is required for time entry with these task and job ids
-        /// </summary>
-        /// <param name="request">The request, should contain only one of TimeEntryId, TaskId, JobId</param>
-        /// <returns>The result of request containing if the description is required</returns>
-        public async Task<TimeEntryDescriptionRequiredVisualization> Get(TimeEntryDescriptionRequiredVisualizationRequest request)
-        {
-            return (await Get(new[] { request }).ConfigureAwait(false))[0];
-        }
-
-        /// <summary>
-        /// Finds out if task and job description is required for time entries with these task and job ids
-        /// </summary>
-        /// <param name="requests">The requests, should contain only one of TimeEntryId, TaskId, JobId</param>
-        /// <returns>The result of request containing if the description is required</returns>
-        public async Task<List<TimeEntryDescriptionRequiredVisualization>> Get(TimeEntryDescriptionRequiredVisualizationRequest[] requests)
-        {
-            if (requests == null)
-            {
-                throw new ArgumentNullException("requests");
-            }
-
-            if (requests.Length == 0)
-            {
-                return new List<TimeEntryDescriptionRequiredVisualization>();
-            }
-
-            var dtoList = requests.ConvertCollectionTo<TimeEntryDescriptionRequiredVisualizationRequest, GetAllTimeEntryDescriptionDto>();
-            var result = await _timeEntryVisualizationLogic.GetAll(dtoList);
-
-            return result.Select(resultValue => new TimeEntryDescriptionRequiredVisualization
-            {
-                TimeEntryId = resultValue.Id,
-                JobId = resultValue.JobId,
-                TaskId = resultValue.TaskId,
-                Required = resultValue.DescriptionRequired
-            }).ToList();
-        }
-
-        /// <summary>
-        /// Finds out if task and job description is required for time entries with these task and job ids
-        /// </summary>
-        /// <param name="request">The request, should contain only one of TimeEntryId, TaskId, JobId</param>
-        /// <returns>The result of request containing if the description is required</returns>
-        public async Task<TimeEntryDescriptionRequiredVisualization> Get(TimeEntryDescriptionRequiredVisualizationRequestSync request)
-        {
-            TimeEntryDescriptionRequiredVisualizationRequest syncRequest = request.ConvertTo<TimeEntryDescriptionRequiredVisualizationRequest>();
-
-            return await Get(syncRequest);
-        }
-
-        /// <summary>
-        /// Finds out if task and job description is required for time entries with these task and job ids
-        /// </summary>
-        /// <param name="requests">The requests, should contain only one of TimeEntryId, TaskId, JobId</param>
-        /// <returns>The result of request containing if the description is required</returns>
-        public async Task<List<TimeEntryDescriptionRequiredVisualization>> Get(TimeEntryDescriptionRequiredVisualizationRequestSync[] requests)
-        {
-            var syncRequests = requests.ConvertCollectionTo<TimeEntryDescriptionRequiredVisualizationRequestSync, TimeEntryDescriptionRequiredVisualizationRequest>();
-
-            return await Get(syncRequests.ToArray()).ConfigureAwait(false);
-        }
     }
 }

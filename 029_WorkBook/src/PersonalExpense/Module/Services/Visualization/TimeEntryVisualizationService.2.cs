@@ -1,0 +1,187 @@
+using System.Text.RegularExpressions;
+
+namespace WorkBook.PersonalExpense.Module.Services.Visualization
+{
+    using ServiceStack;
+    using ServiceStack.OrmLite;
+
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Linq.Expressions;
+    using System.Threading.Tasks;
+    using System.Transactions;
+
+    using WorkBook.PersonalExpense.BusinessModel.ReadOnlyModels;
+    using WorkBook.PersonalExpense.Logic;
+    using WorkBook.PersonalExpense.Logic.DTO;
+    using WorkBook.PersonalExpense.Module.Logic;
+    using WorkBook.RestEngine;
+    using WorkBook.RestEngine.Extensions;
+    using WorkBook.Shared.DataAccess.Companies;
+    using WorkBook.Shared.DataAccess.Extensions;
+    using WorkBook.Shared.DataAccess.Jobs;
+    using WorkBook.Shared.DataAccess.Utility.Scaffolding;
+    using WorkBook.Shared.DataAccess.Validation;
+    using WorkBook.Shared.ServiceModel.DTO.Core;
+    using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
+    using WorkBook.Shared.ServiceModel.DTO.Job;
+    // using WorkBook.Shared.ServiceModel.DTO.Jobs; (namespace held by no part)
+    using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
+    // using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization.TimeSheets; (namespace held by no part)
+    using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
+    using WorkBook.Shared.ServiceModel.DTO.Resources;
+    using WorkBook.Shared.ServiceModel.Exceptions;
+    using WorkBook.Shared.ServiceModel.Requests.Core.Visualization;
+    using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
+    using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
+    using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers;
+    using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
+    using WorkBook.Shared.DataAccess.Jobs.QueryExecutors;
+    using WorkBook.Shared.DataAccess.Jobs.Queries;
+    // using WorkBook.Shared.DataAccess.Companies.QueryExecutors; (namespace held by no part)
+
+    using WorkBook.Utility;
+
+    /// <summary>
+    /// The piece of the time entry visualization service that builds: its constructor, the time entry distribution and the
+    /// description-required checks, moved from the main piece (left out: see the csproj).
+    /// </summary>
+    [Authenticate]
+    public partial class TimeEntryVisualizationService : WorkBookService
+    {
+        private readonly TimeEntryVisualizationLogic _timeEntryVisualizationLogic;
+        private readonly CostingCodeQuerier _costingCodeQuerier;
+        private readonly CostingCodeCostEntryValidator _costingCodeValidator;
+        private readonly ICompanyQuerier _companyQuerier;
+        private readonly IJobQuerier _jobQuerier;
+
+        /// <inheritdoc />
+        public TimeEntryVisualizationService()
+        {
+            var dbQueries = new Dictionary<Type, Handler>()
+            {
+                { typeof(IRequest<CheckIfJobsExistsResult>), new CheckIfJobsExistsHandler(this) },
+                { typeof(IRequest<GetJobDescriptionRequiredQueryResult>), new GetJobDescriptionRequiredHandler(this) },
+                { typeof(IRequest<GetTaskDescriptionRequiredQueryResult>), new GetTaskDescriptionRequiredHandler(this) }
+            };
+
+            ICqrsRequestBus busQuerier = new CqrsRequestBus(x => dbQueries[x]);
+            _timeEntryVisualizationLogic = new TimeEntryVisualizationLogic(
+                _workbookResolver,
+                _messageProvider,
+                busQuerier,
+                _configurationFromDb);
+            _costingCodeQuerier = new CostingCodeQuerier(_dbConnector);
+            _jobQuerier = new JobQuerier(_dbConnector);
+            _companyQuerier = new CompanyQuerier(_dbConnector);
+            _costingCodeValidator = new CostingCodeCostEntryValidator(_messageProvider, _configurationFromDb, _costingCodeQuerier, _companyQuerier, _jobQuerier);
+        }
+
+        /// <summary>
+        /// Returns Timeentry distribution for resource, used to check what tasks can be booked and information for default task
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<TimeEntryDistributionDTO>> Get(TimeEntryDistributionRequest request)
+        {
+            if (request.ResourceId == null)
+                request.ResourceId = UserSession.UserId;
+
+            return await Db.SqlListAsync<TimeEntryDistributionDTO>("exec [TimeEntryDistribution] @UID", new { UID = request.ResourceId });
+        }
+
+        /// <summary>
+        /// Finds out if task description is required for it's task type
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<bool> Get(TimeEntryTaskDescriptionRequiredCheckRequest request)
+        {
+            if (request == null)
+            {
+                throw new ArgumentNullException("request");
+            }
+
+            return (await Get(new TimeEntryDescriptionRequiredVisualizationRequestSync() { TaskId = (int)request.Id })).Required;
+        }
+
+        /// <summary>
+        /// Finds out if a job description is required.
+        /// </summary>
+        /// <param name="request">The request</param>
+        /// <returns></returns>
+        public async Task<bool> Get(TimeEntryJobDescriptionRequiredCheckRequest request)
+        {
+            if (request == null)
+            {
+                throw new ArgumentNullException("request");
+            }
+
+            return (await Get(new TimeEntryDescriptionRequiredVisualizationRequestSync() { JobId = (int)request.Id })).Required;
+        }
+
+        /// <summary>
+        /// Finds out if task and job description is required for time entry with these task and job ids
+        /// </summary>
+        /// <param name="request">The request, should contain only one of TimeEntryId, TaskId, JobId</param>
+        /// <returns>The result of request containing if the description is required</returns>
+        public async Task<TimeEntryDescriptionRequiredVisualization> Get(TimeEntryDescriptionRequiredVisualizationRequest request)
+        {
+            return (await Get(new[] { request }).ConfigureAwait(false))[0];
+        }
+
+        /// <summary>
+        /// Finds out if task and job description is required for time entries with these task and job ids
+        /// </summary>
+        /// <param name="requests">The requests, should contain only one of TimeEntryId, TaskId, JobId</param>
+        /// <returns>The result of request containing if the description is required</returns>
+        public async Task<List<TimeEntryDescriptionRequiredVisualization>> Get(TimeEntryDescriptionRequiredVisualizationRequest[] requests)
+        {
+            if (requests == null)
+            {
+                throw new ArgumentNullException("requests");
+            }
+
+            if (requests.Length == 0)
+            {
+                return new List<TimeEntryDescriptionRequiredVisualization>();
+            }
+
+            var dtoList = requests.ConvertCollectionTo<TimeEntryDescriptionRequiredVisualizationRequest, GetAllTimeEntryDescriptionDto>();
+            var result = await _timeEntryVisualizationLogic.GetAll(dtoList);
+
+            return result.Select(resultValue => new TimeEntryDescriptionRequiredVisualization
+            {
+                TimeEntryId = resultValue.Id,
+                JobId = resultValue.JobId,
+                TaskId = resultValue.TaskId,
+                Required = resultValue.DescriptionRequired
+            }).ToList();
+        }
+
+        /// <summary>
+        /// Finds out if task and job description is required for time entries with these task and job ids
+        /// </summary>
+        /// <param name="request">The request, should contain only one of TimeEntryId, TaskId, JobId</param>
+        /// <returns>The result of request containing if the description is required</returns>
+        public async Task<TimeEntryDescriptionRequiredVisualization> Get(TimeEntryDescriptionRequiredVisualizationRequestSync request)
+        {
+            TimeEntryDescriptionRequiredVisualizationRequest syncRequest = request.ConvertTo<TimeEntryDescriptionRequiredVisualizationRequest>();
+
+            return await Get(syncRequest);
+        }
+
+        /// <summary>
+        /// Finds out if task and job description is required for time entries with these task and job ids
+        /// </summary>
+        /// <param name="requests">The requests, should contain only one of TimeEntryId, TaskId, JobId</param>
+        /// <returns>The result of request containing if the description is required</returns>
+        public async Task<List<TimeEntryDescriptionRequiredVisualization>> Get(TimeEntryDescriptionRequiredVisualizationRequestSync[] requests)
+        {
+            var syncRequests = requests.ConvertCollectionTo<TimeEntryDescriptionRequiredVisualizationRequestSync, TimeEntryDescriptionRequiredVisualizationRequest>();
+
+            return await Get(syncRequests.ToArray()).ConfigureAwait(false);
+        }
+    }
+}
