@@ -7,7 +7,8 @@ using Xunit;
 namespace WorkBook.Tests.PersonalExpenseModule;
 
 /// <summary>029's TimeEntryVisualizationService (its built piece) as PersonalExpenseModule registers it: with mandatory
-/// descriptions on, a time entry on a job needs a description where the job asks for supplementary text.</summary>
+/// descriptions on, a time entry on a job needs a description where the job asks for supplementary text; the time entry
+/// distribution is the user's where no resource is given.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class TimeEntryDescriptionRequiredTests
 {
@@ -26,5 +27,18 @@ public class TimeEntryDescriptionRequiredTests
 
         Assert.True(required);
         Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("SuppTxtRequested") && c.Values.Values.Contains(40));
+    }
+
+    [Fact]
+    public async Task The_time_entry_distribution_is_read_for_the_user_when_no_resource_is_given()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+
+        await host.SendAsync<System.Collections.Generic.List<WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization.TimeEntryDistributionDTO>>(
+            new TimeEntryDistributionRequest(), "GET");
+
+        var exec = Assert.Single(host.Connection.Commands);
+        Assert.Contains("[TimeEntryDistribution]", exec.CommandText);
+        Assert.Equal(1, exec.Values["UID"]);
     }
 }
