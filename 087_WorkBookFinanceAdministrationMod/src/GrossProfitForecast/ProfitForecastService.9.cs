@@ -127,55 +127,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             return await ChangeProfitForecastDatasReviewStatus(request.ProfitForecastId, (int)ProfitForecastReviewStatus.FollowUp, null, request.Ids, false, true, null);
         }
 
-        public async Task<bool> Post(ProfitForecastSendClientNotifications request)
-        {
-            // A null or empty id list skips the lookup and sends no notification, yet still
-            // returns true.
-            if (request.ProfitForecastId >= 0 && request.ProfitForecastDataIds != null && request.ProfitForecastDataIds.Any())
-            {
-
-                var responsibleEmployees = await Db.WBSelectAsync<ProfitForecastDataResponsibleEmployee>(
-                    Db.WBIn<ProfitForecastDataResponsibleEmployee, List<int>>(
-                        Db.From<ProfitForecastDataResponsibleEmployee>().Where(x => x.ReviewAccess == true)
-                    .Join<ProfitForecastData>((x, y) => x.ProfitForecastDataId == y.Id && y.ProfitForecastId == request.ProfitForecastId), x => x.ProfitForecastDataId, request.ProfitForecastDataIds
-                    ).SelectDistinct<ProfitForecastDataResponsibleEmployee>(x => new { ProfitForecastDataId = x.ProfitForecastDataId, EmployeeId = x.EmployeeId }));
-
-                // The client is dimension Client of each data row. ToDictionary likewise throws if
-                // a data row has more than one distinct client.
-                var clientIds = (await Db.WBSelectAsync<ProfitForecastDataDimension>(
-                    Db.WBIn<ProfitForecastDataDimension, List<int>>(
-                    Db.From<ProfitForecastDataDimension>()
-                        .Join<ProfitForecastData>((x, y) => x.ProfitForecastDataId == y.Id && y.ProfitForecastId == request.ProfitForecastId)
-                        , x => x.ProfitForecastDataId, request.ProfitForecastDataIds
-                        ).Where(x => x.DimensionNumber == (int)ProfitForecastDatasDimension.Client).SelectDistinct<ProfitForecastDataDimension>(x => new { ProfitForecastDataId = x.ProfitForecastDataId, DimensionDetailId = x.DimensionDetailId })
-                    )).ToDictionary(x => x.ProfitForecastDataId, x => x.DimensionDetailId);
-
-                // ToDictionary throws on a duplicate key. A data id must therefore have at most
-                // one review-access employee.
-                var responsibleEmployeesUserIdMapping = responsibleEmployees.ToDictionary(x => x.ProfitForecastDataId, x => x.EmployeeId);
-
-                Dictionary<int, List<int>> returnVal = new Dictionary<int, List<int>>();
-
-                foreach (var user in responsibleEmployeesUserIdMapping)
-                {
-                    if (!returnVal.TryGetValue(user.Value, out var userClientIds))
-                    {
-                        userClientIds = new List<int>();
-                        returnVal[user.Value] = userClientIds;
-                    }
-                    // Collects the client ids of every data row this employee reviews. A data row
-                    // without a client adds nothing, which leaves the employee with an empty list.
-                    userClientIds.AddRange(clientIds.Where(x => x.Key == user.Key).Select(x => x.Value));
-                }
-
-                // The payload maps employee id to a list of client ids, for example {7: [101,
-                // 102]}.
-                SendToChannel("ProfitForecastDataClientUpdated", new { request.ProfitForecastId, ClientIds = returnVal, Action = "Update" });
-            }
-
-            return true;
-        }
-
         private async Task UpdateProfitForecastApprovalStatus(int ForecastId, int Status)
         {
             // Only ApprovalStatus is written; the rest of the new ProfitForecast instance is
