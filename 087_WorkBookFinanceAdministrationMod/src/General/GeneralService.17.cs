@@ -1,4 +1,5 @@
 using ServiceStack;
+using ServiceStack.OrmLite;
 // using WorkBook.FinanceAdministration.Logic.Commands.General; (namespace held by no part)
 // using WorkBook.FinanceAdministration.Logic.Commands.PrinterSetup; (namespace held by no part)
 // using WorkBook.FinanceAdministration.Logic.Commands.Reports; (namespace held by no part)
@@ -45,6 +46,18 @@ using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration;
 namespace WorkBook.FinanceAdministration.Module.Services.General;
 
 public partial class GeneralService : WorkBookService {
+    /// <summary>
+    /// Whether the journal with the number is booked (the route's verb, POST; moved from the left-out .18's Get).
+    /// </summary>
+    public async Task<bool> Post(FinanceJournalBookRequest request)
+    {
+        var bookedQuery = OrmLiteReadExpressionsApi.From<FinanceJournal>(Db);
+        bookedQuery.Where(x => x.JournalNumber == request.JournalNumber);
+        bookedQuery.Select(x => x.Booked);
+
+        return await Db.ScalarAsync<bool>(bookedQuery);
+    }
+
     public async Task<bool> Post(FinanceJournalVoucherNumberUninterruptedUpdateByJournalNumberRequest request) {
         var qry = Db.From<FinanceJournal>()
             .Where(x => x.JournalNumber == request.JournalNumber &&

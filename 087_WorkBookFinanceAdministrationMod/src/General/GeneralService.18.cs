@@ -203,15 +203,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             return new HttpResult(request);
         }
 
-        public async Task<bool> Get(FinanceJournalBookRequest request)
-        {
-            var bookedQuery = OrmLiteReadExpressionsApi.From<FinanceJournal>(Db);
-            bookedQuery.Where(x => x.JournalNumber == request.JournalNumber);
-            bookedQuery.Select(x => x.Booked);
-
-            return await Db.ScalarAsync<bool>(bookedQuery);
-        }
-
         public async Task<IActionResult> Put(FinanceJournalBookRequest request)
         {
             if (!await CanEditFinanceJournal(request.JournalNumber))
