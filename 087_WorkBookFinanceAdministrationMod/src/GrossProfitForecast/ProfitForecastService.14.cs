@@ -424,5 +424,69 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 
             return await Db.WBSelectAsync(query);
         }
+
+        public async Task<ProfitForecastMethod> Put(ProfitForecastMethod request)
+        {
+            checkUserAccountType((int)UserAccountType.Normal);
+
+            if (string.IsNullOrEmpty(request.Name))
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.ProjectErrorNameEmpty));
+            }
+
+            if (request.Name.Length > 255)
+            {
+                throw new WorkBookMessageException
+                    (GetMessage(MessageEnum.ProjectErrorNameSize)
+                    .Replace("¤T1¤", request.Name)
+                    .Replace("¤T2¤", "255"), MessageEnum.ProjectErrorNameSize);
+            }
+
+            await this.CreateTransactionAsync(async () =>
+            {
+                checkPriceQuoteForecastMethod(request.PricequoteForecastMethod);
+
+                checkPriceQuoteForecastMethod(request.PriceQuoteForecastMethodTimeAndMaterial, true);
+
+                checkPipelineForecastMethod(request.PiplineForecastMethod);
+
+                checkPriceQuoteLimitationMethod(request.PriceQuoteLimitations);
+
+                checkPriceQuoteLimitationMethod(request.PriceQuoteLimitationsTimeAndMaterial);
+
+                var response = request;
+
+                var insertResult = await Db.InsertAsync(request, true);
+
+                response.Id = insertResult.ConvertTo<int>();
+
+                await Put
+                    (
+                        new ProfitForecastMethodResponsibleRoleCreateRequest
+                        {
+                            ProfitForecastMethodId = request.Id,
+                            ReferenceTypeId = 1,
+                            PublishViewAccess = false,
+                            ReviewAccess = true,
+                            RoleId = (int)Roles.ProfitForecastManagementSetup
+                        }
+                    );
+
+                await Put
+                    (
+                        new ProfitForecastMethodResponsibleRoleCreateRequest
+                        {
+                            ProfitForecastMethodId = request.Id,
+                            ReferenceTypeId = 2,
+                            PublishViewAccess = false,
+                            ReviewAccess = true,
+                            RoleId = (int)Roles.TechnicalManagementCivilEngineer
+                        }
+                    );
+
+            });
+
+            return request;
+        }
     }
 }

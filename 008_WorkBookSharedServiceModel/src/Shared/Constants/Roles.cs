@@ -27,5 +27,9 @@ namespace WorkBook.Shared.Constants
 		// DebtorService.7): the finance role, which the built reminder handlers (DebtorService.6) carry.
 		public const string View = Finance;
 		public const string Update = Finance;
+		// The role ids (not names) that 087's Put(ProfitForecastMethod) gives a new profit forecast method as its default
+		// responsible roles ((int)Roles.X, reference types 1 and 2); no file shows their values: own values.
+		public const int ProfitForecastManagementSetup = 1;
+		public const int TechnicalManagementCivilEngineer = 2;
 	}
 }
