@@ -9,7 +9,7 @@ using Xunit;
 
 namespace WorkBook.Tests.FollowUpModule;
 
-/// <summary>062's time entry checklist of 008's deprecated GET request (FollowUpVisualization.TimeEntryChecklist.cs), run as FollowUpModule registers it.</summary>
+/// <summary>062's time entry checklist of 008's GET and POST requests (FollowUpVisualization.TimeEntryChecklist.cs), run as FollowUpModule registers it.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class TimeEntryChecklistTeamTests
 {
@@ -36,5 +36,25 @@ public class TimeEntryChecklistTeamTests
         Assert.Contains(7, read.Values.Values);
         Assert.Contains(8, read.Values.Values);
         Assert.Contains(new DateTime(2026, 3, 4), read.Values.Values);
+    }
+
+    [Fact]
+    public async Task Only_employees_below_their_basic_hours_are_kept_with_their_capacity_days()
+    {
+        using var host = new ModuleTestHost(new WorkBook.FollowUp.Module.FollowUpModule());
+        var day = new DateTime(2026, 3, 4);
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"Emp\"") ? RecordingConnection.Table(new[] { "EmpId" }, new object[] { 7 }, new object[] { 8 })
+            : c.CommandText.Contains("FROM \"TimeReg\"") ? RecordingConnection.Table(new[] { "Id", "EmployeeId", "Hours" }, new object[] { 40, 7, 7.5m }, new object[] { 41, 8, 3m })
+            : c.CommandText.Contains("FROM \"Cap\"") ? RecordingConnection.Table(new[] { "RecId", "ResId", "DayDate", "HrsNorm" }, new object[] { 1L, 7, day, 7.5m }, new object[] { 2L, 8, day, 7.5m })
+            : null;
+
+        var found = await host.SendAsync<FollowUpTimeEntryChecklistCombiedVisualization>(new FollowUpTimeEntryChecklistVisualizationEmployeeRequest
+        {
+            ResourceFilter = "1;5", OnlyLessThanBasicHours = true, StartDate = day, EndDate = day, DisplayType = 0,
+        });
+
+        Assert.Equal(41, Assert.Single(found.TimeEntries).Id);
+        Assert.Equal(8, Assert.Single(found.Capacities).ResourceId);
     }
 }
