@@ -16,7 +16,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
     /// <summary>
     /// Names CapacityUsedService.12 (and .4: ObtainBookingNotifications) calls that no built piece declares: DeleteBookingsInternal (and DeleteBookingInternal with the
     /// flags of the Delete handlers moved into .12 from the left-out .4), written for the build, and GetWeekStart, moved here from the
-    /// left-out CapacityUsedService.10.
+    /// left-out CapacityUsedService.10; and the handler of 008's CapacityVisualizationTaskMultiRequest, written for it.
     /// </summary>
     public partial class CapacityUsedService
     {
