@@ -63,13 +63,13 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(Services.SkatService));
         appHost.RegisterService(typeof(Services.AccountReceivablePayable.AccountReceivablePayableService));
         appHost.RegisterService(typeof(Services.Account.ChartOfAccountSubTypeService));
-        // appHost.RegisterService(typeof(Services.Account.SecondaryChartOfAccountService)); // 086's SecondaryChartAccountLogic and the secondary chart report logic: left out there
+        appHost.RegisterService(typeof(Services.Account.SecondaryChartOfAccountService));
         appHost.RegisterService(typeof(Services.Account.ConsolidationAccountService));
         // appHost.RegisterService(typeof(Services.Account.CompanyBasicFinanceSettingsService)); // another version of the registered CompanyBasicFinanceSettings service (same DTOs)
         appHost.RegisterService(typeof(Services.CompanyBasicFinanceSettings.CompanyBasicFinanceSettingsService));
         // appHost.RegisterService(typeof(Services.CreditorInvoices.CreditorInvoiceOcrService)); // CreditorInvoiceOcrLogic: 086 leaves it out
         appHost.RegisterService(typeof(Services.Debtor.DebtorInvoiceManagementService));
-        // appHost.RegisterService(typeof(Services.FixedAssets.FixedAssetsService)); // 086's fixed-asset logic is not in the build
+        appHost.RegisterService(typeof(Services.FixedAssets.FixedAssetsService));
         // appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService)); // FinancePostingVisualization / JournalBookingVisualizationRequests: 008 holds neither
         appHost.RegisterService(typeof(Services.GeneralLedger.GeneralLedgerEntryImportService));
         appHost.RegisterService(typeof(Services.Visualization.BankVisualizationService));
