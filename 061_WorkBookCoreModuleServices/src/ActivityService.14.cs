@@ -67,7 +67,7 @@ public partial class ActivityService : WorkBookService
         return request.MoveUp == true ? await Db.SingleByIdAsync<ActivityPhase>(request.Id + 1) : await Db.SingleByIdAsync<ActivityPhase>(request.Id - 1);
     }
 
-    public async Task<bool> Patch(ActivityReplaceRequest request)
+    public async Task<bool> Post(ActivityReplaceRequest request)
     {
         using var cmd = Db.SqlProc("ActReplace", new { UserId = UserSession.UserId, Id = request.Id, NewId = request.NewId, IsUpdated = 0 });
         // Registers IsUpdated as an output parameter so the procedure can report whether the
