@@ -8,11 +8,11 @@ using WorkBook.Utility.Abstractions;
 namespace WorkBook.FinanceAdministration.Logic;
 
 /// <summary>
-/// Declared in no file; written from its callers (087's CreditorInvoiceService constructor and its
-/// Get(CreditorVoucherSearchRequest)). Searches, within one company, the invoices that the session user may see
+/// The implementation of ICreditorInvoiceSearchLogic, which no file held; written from its callers (087's
+/// CreditorInvoiceService constructor and its Get(CreditorVoucherSearchRequest)). Searches, within one company, the invoices that the session user may see
 /// (018's CreditorInvoiceSearchHandler through the finance bus).
 /// </summary>
-public class CreditorInvoiceSearchLogic
+public class CreditorInvoiceSearchLogic : ICreditorInvoiceSearchLogic
 {
     private readonly IFinanceCqrsBus _bus;
     private readonly IUserSessionProvider _userSessionProvider;

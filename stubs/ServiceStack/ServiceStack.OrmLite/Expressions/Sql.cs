@@ -35,7 +35,7 @@ namespace ServiceStack.OrmLite
         public static string Max(string value) => value;
         /// <summary>MAX over the column that <paramref name="field"/> names, as a select expression of its table
         /// (TResult is the type the caller reads the scalar as).</summary>
-        public static string Max<T, TResult>(Expression<Func<T, object>> field) => Aggregate("MAX", field);
+        public static string Max<T, TResult>(Expression<Func<T, object>> field) => "MAX(" + OrmLiteConfig.DialectProvider.Column<T>(field, prefixTable: true) + ")";
         public static T Avg<T>(T value) => value;
         public static string Avg(string value) => value;
         public static T Count<T>(T value) => value;
@@ -60,15 +60,6 @@ namespace ServiceStack.OrmLite
         public static T JoinAlias<T>(T property, string tableAlias) => property;
         public static T TableAlias<T>(T property, string tableAlias) => property;
         public static string JoinAlias(string property, string tableAlias) => tableAlias + "." + property;
-
-        private static string Aggregate<T>(string function, Expression<Func<T, object>> field)
-        {
-            var name = Expressions.ExpressionUtils.GetMemberName(field);
-            var modelDef = typeof(T).GetModelDefinition();
-            var dialect = OrmLiteConfig.DialectProvider;
-            var columnName = modelDef.GetFieldDefinition(name)?.FieldName ?? name;
-            return function + "(" + dialect.GetQuotedTableName(modelDef) + "." + dialect.GetQuotedColumnName(columnName) + ")";
-        }
 
         /// <summary>The SQL Server type a .NET type is cast to by <see cref="Convert{T}"/>.</summary>
         internal static string SqlTypeOf(Type type)
