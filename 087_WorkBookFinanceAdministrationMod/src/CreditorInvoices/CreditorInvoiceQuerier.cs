@@ -82,7 +82,7 @@ public class CreditorInvoiceQuerier : ICreditorInvoiceQuerier
                 .From<ArpActPair>()
                 .LeftJoin<CreditorInvoiceDetail>(
                     (arp, voucher) =>
-                        arp.Id == voucher.ArpVATId || arp.Id == voucher.ReverseChargeArpVatId ||
+                        arp.Id == voucher.CreditorVATId /* 008 holds the ArpVatId column as CreditorVATId */ || arp.Id == voucher.ReverseChargeArpVatId ||
                         arp.Id == voucher.PrepaidArpVatId)
                 .LeftJoin<ArpActPair, CreditorInvoiceDetail, ActivityVAT>((arp, arpVat, activityVat) =>
                     arp.ActivityVATId == activityVat.Id ||
@@ -186,7 +186,7 @@ public class CreditorInvoiceQuerier : ICreditorInvoiceQuerier
                     (a, b) => a.Id == b.VoucherDetailId)
                 .Where<CreditorInvoiceDetail>(a => a.Id == id)
                 .GroupBy<CreditorInvoiceDetail>(a => a.Id)
-                .Select<CreditorInvoiceSalesTax>(a => Sql.Sum(a.TaxAmount)));
+                .Select<CreditorInvoiceSalesTax>(a => Sql.Sum(a.Amount)));
         return DetailAndTheirTaxAmountSum;
     }
 

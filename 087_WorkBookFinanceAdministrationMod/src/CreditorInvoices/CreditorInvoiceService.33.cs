@@ -20,6 +20,8 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.CreditorInvoiceSetCostingCode;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Responses;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
@@ -53,6 +55,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         private readonly ICreditorInvoicePurchaseOrderRemainingAmount _creditorInvoicePurchaseOrderRemainingAmount;
         private readonly ICreditorInvoiceApproveCheckLogic _creditorInvoiceApproveCheckLogic;
         private readonly ICostingCodeLogic _costingCodeLogic;
+        // Moved here from CreditorInvoiceService.cs (the querier, its constructor line) and the left-out .5 (the costing code
+        // handler, its constructor line from CreditorInvoiceService.cs): the detail handlers below use them.
+        private readonly CreditorInvoiceQuerier _creditorInvoiceQuerier;
+        private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
         // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
@@ -81,6 +87,9 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
             var costingCodeDbContext = new CostingCodeDbContext(_dbConnector);
             _costingCodeLogic = new CostingCodeLogic(costingCodeDbContext, _configurationFromDb);
+
+            _creditorInvoiceQuerier = new CreditorInvoiceQuerier(_dbConnector);
+            _creditorInvoiceDetailSetCostingCodeHandler = new CreditorInvoiceDetailSetCostingCodeHandler(_workbookResolver, _creditorInvoiceQuerier);
         }
 
         // Declared in no piece of the class; its callers (.2, .3, .16, .17) read it as the base query of the invoices
@@ -559,6 +568,83 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             var (skip, take) = GetPagingFromRequest(defaultPageSize);
             var results = await Db.SelectAsync(take > 0 ? sqlExpression.Limit(skip, take) : sqlExpression);
             return (results, total);
+        }
+
+        // Moved here from the left-out CreditorInvoiceService.5.cs with the two Get(VendorInvoiceDetailsRequest) handlers below.
+        /// <summary>
+        /// Fills in a costing code only for details that have none and whose voucher status is below
+        /// 50. Details that already carry a code, or whose voucher has reached status 50 or higher, are
+        /// left unchanged. A null detail is ignored.
+        /// </summary>
+        private async Task SetCostingCodeForUnbookedInvoiceDetail(CreditorInvoiceDetail detail)
+        {
+            if (detail == null)
+            {
+                return;
+            }
+
+            // The status is looked up before the costing code check, so this lookup runs even when the
+            // detail already has a costing code.
+            var voucherStatusId = await _creditorInvoiceDetailSetCostingCodeHandler.GetVoucherStatusId(detail);
+            if (!detail.CostingCodeId.HasValue && voucherStatusId < 50)
+            {
+                await _creditorInvoiceDetailSetCostingCodeHandler.SetCostingCodeId(detail);
+            }
+        }
+
+        // Moved here (through the left-out .5) from CreditorInvoiceService.17.cs: it calls SetCostingCodeForUnbookedInvoiceDetail above.
+        /// <summary>
+        /// Used in navigation pages
+        /// </summary>
+        public async Task<List<CreditorInvoiceDetail>> Get(params VendorInvoiceDetailsRequest[] request)
+        {
+            // A null or empty request array returns an empty list without building or running a query.
+            if (request == null || request.Length == 0)
+            {
+                return [];
+            }
+
+            var sqlExpression = GetCreditorInvoiceSqlExpression();
+            sqlExpression.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber)
+                         .WBIn(x => x.Id, request.Select(x => x.Id));
+
+            var invPositions = await Db.WBSelectAsync<CreditorInvoice, CreditorInvoiceDetail>(sqlExpression);
+
+            foreach (var inv in invPositions)
+            {
+                // Each line is awaited in turn before its VAT defaults are applied, so the costing
+                // code is set on every returned line before the list goes back.
+                await SetCostingCodeForUnbookedInvoiceDetail(inv);
+
+                // A missing VAT amount becomes 0.00 so callers can add up lines without checking for
+                // null.
+                if (!inv.VATCurrencyAmount.HasValue)
+                {
+                    inv.VATCurrencyAmount = 0.00m;
+                }
+
+                if (!inv.VATAmount.HasValue)
+                {
+                    inv.VATAmount = 0.00m;
+                }
+            }
+
+            return invPositions;
+        }
+
+        // Moved here (through the left-out .5) from CreditorInvoiceService.3.cs: it calls the array handler above.
+        [RequiredRole("Employee")]
+        public async Task<List<CreditorInvoiceDetail>> Get(VendorInvoiceDetailsRequest request)
+        {
+            return  await Get(new[]
+            {
+                new VendorInvoiceDetailsRequest
+                {
+                    // Only the Id is copied into the new request. Any other fields on the incoming
+                    // request are not passed on.
+                    Id = request.Id
+                }
+            });
         }
     }
 }

@@ -73,7 +73,6 @@ public partial class CreditorInvoiceService : WorkBookService
     private readonly CreditorInvoiceSharedLogic _creditorInvoiceSharedLogic;
     private readonly IPageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
     private readonly PageroApplicationResponseLogic _applicationResponseLogic;
-    private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
 
     /// <summary>
     /// Truncates the old number so the result never exceeds 40 plus the "_cancelled" marker length;
@@ -128,81 +127,5 @@ public partial class CreditorInvoiceService : WorkBookService
     public async Task<bool> Post(CreditorInvoicesCheckPageroProductionModeRequest request)
     {
         return await _pageroInboundInvoiceDataLogic.AnyInvoiceHasProductionIntegrationMode(request.InvoiceIds);
-    }
-
-    /// <summary>
-    /// Fills in a costing code only for details that have none and whose voucher status is below
-    /// 50. Details that already carry a code, or whose voucher has reached status 50 or higher, are
-    /// left unchanged. A null detail is ignored.
-    /// </summary>
-    private async Task SetCostingCodeForUnbookedInvoiceDetail(CreditorInvoiceDetail detail)
-    {
-        if (detail == null)
-        {
-            return;
-        }
-
-        // The status is looked up before the costing code check, so this lookup runs even when the
-        // detail already has a costing code.
-        var voucherStatusId = await _creditorInvoiceDetailSetCostingCodeHandler.GetVoucherStatusId(detail);
-        if (!detail.CostingCodeId.HasValue && voucherStatusId < 50)
-        {
-            await _creditorInvoiceDetailSetCostingCodeHandler.SetCostingCodeId(detail);
-        }
-    }
-
-    // Moved here from CreditorInvoiceService.17.cs: it calls SetCostingCodeForUnbookedInvoiceDetail above.
-    /// <summary>
-    /// Used in navigation pages
-    /// </summary>
-    public async Task<List<CreditorInvoiceDetail>> Get(params VendorInvoiceDetailsRequest[] request)
-    {
-        // A null or empty request array returns an empty list without building or running a query.
-        if (request == null || request.Length == 0)
-        {
-            return [];
-        }
-
-        var sqlExpression = GetCreditorInvoiceSqlExpression();
-        sqlExpression.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber)
-                     .WBIn(x => x.Id, request.Select(x => x.Id));
-
-        var invPositions = await Db.WBSelectAsync<CreditorInvoice, CreditorInvoiceDetail>(sqlExpression);
-
-        foreach (var inv in invPositions)
-        {
-            // Each line is awaited in turn before its VAT defaults are applied, so the costing
-            // code is set on every returned line before the list goes back.
-            await SetCostingCodeForUnbookedInvoiceDetail(inv);
-
-            // A missing VAT amount becomes 0.00 so callers can add up lines without checking for
-            // null.
-            if (!inv.VATCurrencyAmount.HasValue)
-            {
-                inv.VATCurrencyAmount = 0.00m;
-            }
-
-            if (!inv.VATAmount.HasValue)
-            {
-                inv.VATAmount = 0.00m;
-            }
-        }
-
-        return invPositions;
-    }
-
-    // Moved here from CreditorInvoiceService.3.cs (built): it calls the array handler above.
-    [RequiredRole("Employee")]
-    public async Task<List<CreditorInvoiceDetail>> Get(VendorInvoiceDetailsRequest request)
-    {
-        return  await Get(new[]
-        {
-            new VendorInvoiceDetailsRequest
-            {
-                // Only the Id is copied into the new request. Any other fields on the incoming
-                // request are not passed on.
-                Id = request.Id
-            }
-        });
     }
 }

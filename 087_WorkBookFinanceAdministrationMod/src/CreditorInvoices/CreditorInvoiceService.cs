@@ -56,7 +56,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
 public partial class CreditorInvoiceService : WorkBookService
 {
     private readonly CreditorInvoiceFileHandler _creditorInvoiceFileHandler;
-    private readonly CreditorInvoiceQuerier _creditorInvoiceQuerier;
     private readonly CreditorInvoiceCalculateAmountsExecutor _creditorInvoiceCalculateAmountsExecutor;
     private readonly CostingCodeCostEntryValidator _costingCodeCostEntryValidator;
     private readonly CostingCodeQuerier _costingCodeQuerier;
@@ -69,7 +68,6 @@ public partial class CreditorInvoiceService : WorkBookService
     private readonly PageroOutboundLogic _pageroOutboundLogic;
     private readonly FinanceAccountTypeLogic _financeAccountTypeLogic;
     private readonly PageroApplicationResponseLogic _applicationResponseLogic;
-    private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
     private readonly IDateTimeProvider _dateTimeProvider;
 
     /// <summary>
@@ -81,7 +79,6 @@ public partial class CreditorInvoiceService : WorkBookService
     public CreditorInvoiceService(IDateTimeProvider dateTimeProvider) : base()
     {
         _dateTimeProvider = dateTimeProvider;
-        _creditorInvoiceQuerier = new CreditorInvoiceQuerier(_dbConnector);
         _costingCodeQuerier = new CostingCodeQuerier(_dbConnector);
         _companyQuerier = new CompanyQuerier(_dbConnector);
 
@@ -168,7 +165,6 @@ public partial class CreditorInvoiceService : WorkBookService
             creditorInvoiceRepository,
             new DateTimeProvider()
         );
-        _creditorInvoiceDetailSetCostingCodeHandler = new CreditorInvoiceDetailSetCostingCodeHandler(_workbookResolver, _creditorInvoiceQuerier);
         _logger = GetLogger<CreditorInvoiceService>();
     }
 

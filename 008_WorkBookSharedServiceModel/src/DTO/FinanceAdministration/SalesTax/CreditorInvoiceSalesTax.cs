@@ -93,6 +93,14 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax
 
         public decimal? Deductable { get; set; }
 
+        /// <summary>
+        /// The deductible part of the tax amount (TaxAmount times the deductible share, a missing share
+        /// counting as fully deductible, as 087's CreditorInvoiceCalculateAmountsExecutor works it out for
+        /// lines it calculates). Read by CreditorInvoiceQuerier for manually edited tax; computed, not stored.
+        /// </summary>
+        [CustomSelect("VendInvdtlsalestax.TaxAmount * ISNULL(VendInvdtlsalestax.Deductable, 1)")]
+        public decimal? DeductableAmount { get; set; }
+
 
         /// <summary>
         /// Set when the tax amount was typed in by hand instead of worked out from the rate.

@@ -584,5 +584,22 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoice
         [ForeignKeyInformation(typeof(CostingCode), "Id")]
         [ApiMember(Name = "CostingCodeId", IsRequired = false, DataType = "integer", Format = "int32", Description = "The identifier of the associated costing code.")]
         public int? CostingCodeId { get; set; }
+
+        /// <summary>
+        /// The identifier of the creditor VAT used for the reverse charge part of the line. Read by 087's
+        /// CreditorInvoiceQuerier (price factor of the line's VAT pair); the column name is the member's
+        /// (no SQL of the tree shows it).
+        /// </summary>
+        [ForeignKeyInformation(typeof(AccountReceiveableOrPayableVAT), "Id")]
+        [ApiMember(Name = "ReverseChargeArpVatId", IsRequired = false, DataType = "integer", Format = "int32", Description = "The identifier of the creditor VAT used for reverse charge.")]
+        public int? ReverseChargeArpVatId { get; set; }
+
+        /// <summary>
+        /// The identifier of the creditor VAT used for the prepaid part of the line. Read by 087's
+        /// CreditorInvoiceQuerier; the column name is the member's (no SQL of the tree shows it).
+        /// </summary>
+        [ForeignKeyInformation(typeof(AccountReceiveableOrPayableVAT), "Id")]
+        [ApiMember(Name = "PrepaidArpVatId", IsRequired = false, DataType = "integer", Format = "int32", Description = "The identifier of the prepaid creditor VAT.")]
+        public int? PrepaidArpVatId { get; set; }
     }
 }
