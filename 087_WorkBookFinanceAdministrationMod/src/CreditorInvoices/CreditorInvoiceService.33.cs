@@ -6,6 +6,8 @@ using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.Logic;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PurchaseOrder;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PageroInboundInvoice;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
 using WorkBook.FinanceAdministration.Logic.Cqrs.CreditorInvoiceCqrs;
 using WorkBook.FinanceAdministration.Logic.External;
 using FennoRel.FinanceAdministration.Logic.Shared;
@@ -59,6 +61,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         // handler, its constructor line from CreditorInvoiceService.cs): the detail handlers below use them.
         private readonly CreditorInvoiceQuerier _creditorInvoiceQuerier;
         private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
+        private readonly IPageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
         // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
@@ -90,6 +93,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
             _creditorInvoiceQuerier = new CreditorInvoiceQuerier(_dbConnector);
             _creditorInvoiceDetailSetCostingCodeHandler = new CreditorInvoiceDetailSetCostingCodeHandler(_workbookResolver, _creditorInvoiceQuerier);
+
+            _pageroInboundInvoiceDataLogic = new PageroInboundInvoiceDataLogic(
+                new PageroInboundInvoiceDataRepository(_dbConnector),
+                _settingsAccessChecker
+            );
         }
 
         // Declared in no piece of the class; its callers (.2, .3, .16, .17) read it as the base query of the invoices
@@ -645,6 +653,16 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                     Id = request.Id
                 }
             });
+        }
+
+        // Moved here from the left-out CreditorInvoiceService.5.cs (with its field; the constructor line from CreditorInvoiceService.cs).
+        /// <summary>
+        /// True when any of the given invoices came in through a production-mode integration; the
+        /// caller can use this to warn before acting on live network invoices.
+        /// </summary>
+        public async Task<bool> Post(CreditorInvoicesCheckPageroProductionModeRequest request)
+        {
+            return await _pageroInboundInvoiceDataLogic.AnyInvoiceHasProductionIntegrationMode(request.InvoiceIds);
         }
     }
 }

@@ -71,7 +71,6 @@ public partial class CreditorInvoiceService : WorkBookService
     };
 
     private readonly CreditorInvoiceSharedLogic _creditorInvoiceSharedLogic;
-    private readonly IPageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
     private readonly PageroApplicationResponseLogic _applicationResponseLogic;
 
     /// <summary>
@@ -118,14 +117,5 @@ public partial class CreditorInvoiceService : WorkBookService
             new VendorInvoiceAccessCheckRequest { CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber }, Request);
 
         return await _applicationResponseLogic.GetApplicationResponseLogs(request.CompanyId, request.VoucherNumber);
-    }
-
-    /// <summary>
-    /// True when any of the given invoices came in through a production-mode integration; the
-    /// caller can use this to warn before acting on live network invoices.
-    /// </summary>
-    public async Task<bool> Post(CreditorInvoicesCheckPageroProductionModeRequest request)
-    {
-        return await _pageroInboundInvoiceDataLogic.AnyInvoiceHasProductionIntegrationMode(request.InvoiceIds);
     }
 }

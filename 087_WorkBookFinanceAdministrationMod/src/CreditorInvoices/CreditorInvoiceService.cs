@@ -62,7 +62,6 @@ public partial class CreditorInvoiceService : WorkBookService
     private readonly CreditorInvoiceReportingCurrencyLogic _creditorInvoiceReportingCurrencyLogic;
     private readonly CreditorInvoiceLogging _invoiceLogging;
     private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
-    private readonly PageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
     private readonly ICompanyQuerier _companyQuerier;
     private readonly ILogger<CreditorInvoiceService> _logger;
     private readonly PageroOutboundLogic _pageroOutboundLogic;
@@ -112,11 +111,6 @@ public partial class CreditorInvoiceService : WorkBookService
 
         _creditorInvoiceReportingCurrencyLogic = new CreditorInvoiceReportingCurrencyLogic(_dbConnector,
             GetLogger<CreditorInvoiceReportingCurrencyLogic>());
-
-        _pageroInboundInvoiceDataLogic = new PageroInboundInvoiceDataLogic(
-            new PageroInboundInvoiceDataRepository(_dbConnector),
-            _settingsAccessChecker
-        );
 
         _creditorInvoiceDeleteLogic = new CreditorInvoiceDeleteLogic(
             _dbConnector,

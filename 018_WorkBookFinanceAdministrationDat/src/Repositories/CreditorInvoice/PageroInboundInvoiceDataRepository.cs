@@ -5,10 +5,11 @@ using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.DataAccess.Models.CreditorInvoice;
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.DataAccess.Extensions.Collections;
+// using WorkBook.Shared.DataAccess.Extensions.Collections; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Repository;
-using static WorkBook.Shared.DataAccess.Extensions.WB;
-using WorkBook.Shared.DataAccess.Extensions.Linq;
+// using static WorkBook.Shared.DataAccess.Extensions.WB; (class declared by no part)
+// using WorkBook.Shared.DataAccess.Extensions.Linq; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Extensions;
 using static WorkBook.Shared.DataAccess.Extensions.WBIds;
 
 namespace WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice
@@ -27,13 +28,15 @@ namespace WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice
         }
 
         /// <inheritdoc/>
+        // The model has no CreatedOn: the date stored on each record is SynchronizationDate (SaveData sets it).
+        // WithPopulatedTimeZone / WBFirstOrDefaultAsync are declared nowhere (an expression holds no connection
+        // here): the first row's value is read through 013's WBScalarAsync, dates as stored.
         public async Task<DateTime?> GetLastSynchronizationDate() =>
-            await Db
+            await Db.WBScalarAsync<PageroInboundInvoiceDataModel, DateTime?>(Db
                 .From<PageroInboundInvoiceDataModel>()
-                .Select(x => (DateTime?) x.CreatedOn)
-                .OrderByDescending(x => x.CreatedOn)
-                .WithPopulatedTimeZone(null)
-                .WBFirstOrDefaultAsync();
+                .Select(x => (DateTime?) x.SynchronizationDate)
+                .OrderByDescending(x => x.SynchronizationDate)
+                .Take(1));
         /// <inheritdoc/>
         public async Task UpdateRecordOnError(int id, string error, bool excludeFromRetry = false) =>
             await Db.UpdateOnlyAsync<PageroInboundInvoiceDataModel>(() => new PageroInboundInvoiceDataModel
