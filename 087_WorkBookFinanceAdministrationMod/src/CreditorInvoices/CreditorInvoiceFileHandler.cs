@@ -10,7 +10,7 @@ using DocumentsFileUploadSimpleRequest = WorkBook.Shared.ServiceModel.Requests.D
 using DocumentsRedirectorRequest = WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents.DocumentsRedirectorRequest;
 using CreditorInvoiceNotification = WorkBook.Shared.ServiceModel.Notifications.CreditorInvoiceNotification;
 using CreditorInvoice = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice;
-using WorkBook.FinanceAdministration.DataAccess.Querier.CreditorInvoices;
+// using WorkBook.FinanceAdministration.DataAccess.Querier.CreditorInvoices; (namespace held by no part)
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;

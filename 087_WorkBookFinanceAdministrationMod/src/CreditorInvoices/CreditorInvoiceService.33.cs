@@ -15,6 +15,7 @@ using WorkBook.FinanceAdministration.Module.Extensions;
 using WorkBook.Settings.DataAccess.CostingCodes;
 using WorkBook.Settings.Logic.CostingCodes;
 using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
@@ -57,11 +58,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         private readonly ICreditorInvoicePurchaseOrderRemainingAmount _creditorInvoicePurchaseOrderRemainingAmount;
         private readonly ICreditorInvoiceApproveCheckLogic _creditorInvoiceApproveCheckLogic;
         private readonly ICostingCodeLogic _costingCodeLogic;
-        // Moved here from CreditorInvoiceService.cs (the querier, its constructor line) and the left-out .5 (the costing code
-        // handler, its constructor line from CreditorInvoiceService.cs): the detail handlers below use them.
+        // Moved here from CreditorInvoiceService.cs (the querier and the file handler, their constructor lines) and the
+        // left-out .5 (the costing code handler and the inbound invoice data logic, their constructor lines from
+        // CreditorInvoiceService.cs): the handlers below use them.
         private readonly CreditorInvoiceQuerier _creditorInvoiceQuerier;
         private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
         private readonly IPageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
+        private readonly CreditorInvoiceFileHandler _creditorInvoiceFileHandler;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
         // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
@@ -93,6 +96,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
             _creditorInvoiceQuerier = new CreditorInvoiceQuerier(_dbConnector);
             _creditorInvoiceDetailSetCostingCodeHandler = new CreditorInvoiceDetailSetCostingCodeHandler(_workbookResolver, _creditorInvoiceQuerier);
+            _creditorInvoiceFileHandler = new CreditorInvoiceFileHandler(this, _dbConnector, _messageProvider);
 
             _pageroInboundInvoiceDataLogic = new PageroInboundInvoiceDataLogic(
                 new PageroInboundInvoiceDataRepository(_dbConnector),
@@ -663,6 +667,27 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         public async Task<bool> Post(CreditorInvoicesCheckPageroProductionModeRequest request)
         {
             return await _pageroInboundInvoiceDataLogic.AnyInvoiceHasProductionIntegrationMode(request.InvoiceIds);
+        }
+
+        // Moved here with its field and constructor line from CreditorInvoiceService.cs. CreditorInvoiceFileHandler holds
+        // the upload / delete of an invoice's voucher file; no piece of the service passed 008's two requests on to it.
+        public async Task Put(CreditorInvoiceUploadFileRequest request) => await _creditorInvoiceFileHandler.Put(request);
+
+        public async Task Delete(CreditorInvoiceDeleteFileRequest request) => await _creditorInvoiceFileHandler.Delete(request);
+
+        // Declared in no piece of the class: CreditorInvoiceFileHandler calls it to set and clear the invoice's
+        // VoucherFileName. The vendor invoice patch it is named after stands in no file (the left-out .20's
+        // Patch(CreditorVoucherPatchRequest) is another version); written after .20's first steps: the invoice read
+        // through PatchObject, the access check on the stored invoice (skipped for in-process calls and agents, as
+        // there), the changed fields written and the invoice read back.
+        internal async Task<CreditorInvoice> PatchCreditorInvoiceInternalRequest(VendorInvoicePatchRequest request)
+        {
+            var po = await this.PatchObject<CreditorInvoice>(_userSessionProvider, request.Patch);
+
+            var isInProcessRequest = Request.IsInProcessRequest() || UserSession.IsAgent();
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(new VendorInvoiceAccessCheckByIdRequest { Id = po.Original.Id }, isInProcessRequest);
+
+            return await po.Execute(true);
         }
     }
 }

@@ -55,7 +55,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
 
 public partial class CreditorInvoiceService : WorkBookService
 {
-    private readonly CreditorInvoiceFileHandler _creditorInvoiceFileHandler;
     private readonly CreditorInvoiceCalculateAmountsExecutor _creditorInvoiceCalculateAmountsExecutor;
     private readonly CostingCodeCostEntryValidator _costingCodeCostEntryValidator;
     private readonly CostingCodeQuerier _costingCodeQuerier;
@@ -97,8 +96,6 @@ public partial class CreditorInvoiceService : WorkBookService
             _companyQuerier, 
             jobQuerier
             );
-
-        _creditorInvoiceFileHandler = new CreditorInvoiceFileHandler(this, _dbConnector, _messageProvider);
 
         _creditorInvoiceCalculateAmountsExecutor = new CreditorInvoiceCalculateAmountsExecutor(
             _workbookResolver,
