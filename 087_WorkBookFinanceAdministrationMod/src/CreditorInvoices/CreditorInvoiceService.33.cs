@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
@@ -336,6 +337,37 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             });
 
             return id;
+        }
+
+        // Moved here from CreditorInvoiceService.9.cs beside the message handler above. 008 routes both requests as GET only:
+        // the handlers answered POST, their verb is mended; the channel name and change kind read, declared nowhere
+        // (DatabaseUpdateConstants, DbChanges), are the ones the message handler above sends; the parameter is added
+        // through 013's AddSqlParameter (the IDbCommand.CreateParameter(name, value, type) it called is declared nowhere).
+        public object Get(VendorInvoiceApproverMessageAccessCheck request)
+        {
+            return new { Success = true };
+        }        
+
+        public List<CreditorInvoiceApproverMessage> Get(CreditorInvoiceApproverConversationMessagesRequest request)
+        {
+            var res = Db.Select<CreditorInvoiceApproverMessage>(x => x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId && x.ToResourceId == request.ToResourceId || (x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId && x.FromResourceId == request.ToResourceId && x.ToResourceId == UserSession.UserId));
+
+            var lastMessage = res.OrderByDescending(x => x.MessageDate).FirstOrDefault();
+
+            if (lastMessage != null && lastMessage.ToResourceId == UserSession.UserId)
+            {
+                var cmd = Db.CreateCommand();
+                cmd.CommandText = "DECLARE @RecordId BIGINT = @CreditorInvoiceApproverMessageId UPDATE Accounting_CreditorInvoices_Approval_Messages SET Seen = 1 WHERE Id <= @RecordId";
+                cmd.AddSqlParameter("@CreditorInvoiceApproverMessageId", SqlDbType.BigInt, lastMessage.Id);
+                cmd.ExecuteNonQuery();
+                SendToChannel("VendorInvoiceApproverMessageNotification", new
+                {
+                    request.ToResourceId,
+                    ActionDone = "Update"
+                });
+            }
+
+            return res;
         }
 
         // Moved here: CreditorInvoiceImportPrefixes from CreditorInvoiceService.cs, StoredProcedure from the left-out .5 and

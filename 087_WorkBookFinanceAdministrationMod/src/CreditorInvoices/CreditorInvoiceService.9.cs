@@ -138,33 +138,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             }
         }
 
-        public object Post(VendorInvoiceApproverMessageAccessCheck request)
-        {
-            return new { Success = true };
-        }        
-
-        public List<CreditorInvoiceApproverMessage> Post(CreditorInvoiceApproverConversationMessagesRequest request)
-        {
-            var res = Db.Select<CreditorInvoiceApproverMessage>(x => x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId && x.ToResourceId == request.ToResourceId || (x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId && x.FromResourceId == request.ToResourceId && x.ToResourceId == UserSession.UserId));
-
-            var lastMessage = res.OrderByDescending(x => x.MessageDate).FirstOrDefault();
-
-            if (lastMessage != null && lastMessage.ToResourceId == UserSession.UserId)
-            {
-                var cmd = Db.CreateCommand();
-                cmd.CommandText = "DECLARE @RecordId BIGINT = @CreditorInvoiceApproverMessageId UPDATE Accounting_CreditorInvoices_Approval_Messages SET Seen = 1 WHERE Id <= @RecordId";
-                cmd.Parameters.Add(cmd.CreateParameter("@CreditorInvoiceApproverMessageId", lastMessage.Id, DbType.Int64));
-                cmd.ExecuteNonQuery();
-                SendToChannel(DatabaseUpdateConstants.VendorInvoiceApproverMessageNotification, new
-                {
-                    request.ToResourceId,
-                    ActionDone = DbChanges.Update
-                });
-            }
-
-            return res;
-        }
-
         public async Task Post(AccrualVoucherFirstPeriodRequest request)
         {
             var maxDate = await Db.ScalarAsync<DateTime?>(Db.From<AccrualDetail>()
