@@ -14,90 +14,10 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Visualization;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Visualization
 {
-    /// <summary>
-    /// Shows who must approve a supplier invoice and who already has. Callers must be authenticated
-    /// and hold the Employee role.
-    /// </summary>
-    [Authenticate]
-    [RequiredRole("Employee")]
-    [SuppressMessage("Security", "CA5360:Do Not Call Dangerous Methods In Deserialization", Justification = "<Pending>")]
-    [SuppressMessage("Design", "CA1031:Do not catch general exception types", Justification = "<Pending>")]
-    internal class VoucherVisualizationService : WorkBookService
+    // Its class attributes and the four approver visualization handlers were moved into the built
+    // VoucherVisualizationService.Approvers.cs; what stays here are the two handlers of another version.
+    internal partial class VoucherVisualizationService : WorkBookService
     {
-        public async Task<List<CreditorInvoiceApproversDetailVisualization>> Get(VoucherApproversDetailVisualizationRequest request)
-        {
-            // The approver views are keyed by company and voucher number rather than invoice id,
-            // so the invoice is loaded first to get both values. An unknown id throws instead of
-            // returning an empty list.
-            var invoice = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice>(request.Id);
-            if (invoice == null)
-            {
-                throw new WorkBookMessageException(this.GetMessage(MessageEnum.TheVendorInvoiceCouldNotBeCancelled), MessageEnum.TheVendorInvoiceCouldNotBeCancelled);
-            }
-
-            var result = Db.From<CreditorInvoiceApproversDetailVisualization>();
-            result.Where(x => x.CompanyId == invoice.CompanyId && x.VoucherNumber == invoice.VoucherNumber);
-
-            // A missing ShowDeleted counts as false, so deleted approver rows are returned only
-            // when the caller explicitly sends true.
-            if(!request.ShowDeleted.HasValue || (request.ShowDeleted.HasValue && !request.ShowDeleted.Value))
-            {
-                result.Where(x => x.Deleted == false);
-            }
-
-            return await Db.SelectAsync(result);
-        }
-        public async Task<List<CreditorInvoiceApproversSimpleVisualization>> Get(VoucherApproversSimpleVisualizationRequest request)
-        {
-            var invoice = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice>(request.Id);
-            if (invoice == null)
-            {
-                throw new WorkBookMessageException(this.GetMessage(MessageEnum.TheVendorInvoiceCouldNotBeCancelled), MessageEnum.TheVendorInvoiceCouldNotBeCancelled);
-            }
-
-            var result = Db.From<CreditorInvoiceApproversSimpleVisualization>();
-
-            // Column names are qualified with the table name so they cannot be ambiguous in the
-            // generated SQL.
-            result.PrefixFieldWithTableName = true;
-            result.Where<CreditorInvoiceApproversSimpleVisualization>(x => x.CompanyId == invoice.CompanyId && x.VoucherNumber == invoice.VoucherNumber);
-
-            // SelectDistinct collapses identical rows, so each approver appears once in the simple
-            // view.
-            return await Db.SelectAsync(result.SelectDistinct());
-        }
-
-        public async Task<CreditorInvoiceApproversSimpleVisualization> Get(VoucherApproverSimpleVisualizationRequest request)
-        {
-            var invoice = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice>(request.Id);
-            if (invoice == null)
-            {
-                throw new WorkBookMessageException(this.GetMessage(MessageEnum.TheVendorInvoiceCouldNotBeCancelled), MessageEnum.TheVendorInvoiceCouldNotBeCancelled);
-            }
-
-            var result = Db.From<CreditorInvoiceApproversSimpleVisualization>();
-
-            result.PrefixFieldWithTableName = true;
-            result.Where<CreditorInvoiceApproversSimpleVisualization>(x => x.CompanyId == invoice.CompanyId && x.VoucherNumber == invoice.VoucherNumber && x.ResourceId == request.ResourceId);
-
-            // Returns null when the resource is not an approver on this voucher.
-            return await Db.SingleAsync(result.SelectDistinct());
-        }
-
-        public async Task<CreditorInvoiceApproversDetailVisualization> Get(VoucherApproverDetailVisualizationRequest request)
-        {
-            var invoice = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice>(request.Id);
-            if (invoice == null)
-            {
-                throw new WorkBookMessageException(this.GetMessage(MessageEnum.TheVendorInvoiceCouldNotBeCancelled), MessageEnum.TheVendorInvoiceCouldNotBeCancelled);
-            }
-
-            var result = Db.From<CreditorInvoiceApproversDetailVisualization>();
-            result.Where(x => x.CompanyId == invoice.CompanyId && x.VoucherNumber == invoice.VoucherNumber && x.ResourceId == request.ResourceId);
-
-            return await Db.SingleAsync(result);
-        }
-
         public async Task<List<CreditorInvoiceAccruedVouchersVisualization>> Get(AccruedVouchersVisualizationRequest request)
         {
             var result = await Db.ReadQueryV2<CreditorInvoiceAccruedVouchersVisualization, CreditorInvoiceAccruedVouchersVisualizationGridFilter>(request);

@@ -73,6 +73,6 @@ public class FinanceAdministrationModule : IPlugin
         // appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService)); // FinancePostingVisualization / JournalBookingVisualizationRequests: 008 holds neither
         appHost.RegisterService(typeof(Services.GeneralLedger.GeneralLedgerEntryImportService));
         appHost.RegisterService(typeof(Services.Visualization.BankVisualizationService));
-        // appHost.RegisterService(typeof(Services.Visualization.VoucherVisualizationService)); // another version of 008's creditor-invoice visualization DTOs
+        appHost.RegisterService(typeof(Services.Visualization.VoucherVisualizationService));
     }
 }
