@@ -39,29 +39,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 {
     public partial class CreditorInvoiceService : WorkBookService
     {
-        #region DETAIL
-        public async Task<CreditorInvoiceDetail?> Any(CreditorVoucherDetailRequest request)
-        {
-            var vouchers = this.GetCreditorInvoiceSqlExpression(join: false);
-
-            vouchers.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber);
-            vouchers.Where<CreditorInvoiceDetail>(x => x.Id == request.Id);
-
-            var detail = await this.Db.SingleAsync(vouchers);
-
-            if (detail is null) return null;
-
-            // A line can carry no VAT in either currency; callers receive 0.00 instead of null, so
-            // the VAT fields of a returned detail are never null.
-            if (!detail.VATCurrencyAmount.HasValue)
-                detail.VATCurrencyAmount = 0.00m;
-
-            if (!detail.VATAmount.HasValue)
-                detail.VATAmount = 0.00m;
-
-            return detail;
-        }
-        #endregion
 
         /// <summary>
         /// Returns the dimension column names that a line type uses, or with exclude set, the ones

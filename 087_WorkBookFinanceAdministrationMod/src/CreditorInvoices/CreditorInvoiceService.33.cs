@@ -370,6 +370,33 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return res;
         }
 
+        // Moved here from the left-out CreditorInvoiceService.18.cs. Called in another form there: the built
+        // GetCreditorInvoiceSqlExpression has no join parameter (it never joins the lines itself), and the line is read
+        // as CreditorInvoiceDetail from the joined invoice query, as .17's Get(CreditorVouchersDetailsRequest) reads them.
+        #region DETAIL
+        public async Task<CreditorInvoiceDetail?> Any(CreditorVoucherDetailRequest request)
+        {
+            var vouchers = this.GetCreditorInvoiceSqlExpression();
+
+            vouchers.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber);
+            vouchers.Where<CreditorInvoiceDetail>(x => x.Id == request.Id);
+
+            var detail = await this.Db.SingleAsync<CreditorInvoiceDetail>(vouchers);
+
+            if (detail is null) return null;
+
+            // A line can carry no VAT in either currency; callers receive 0.00 instead of null, so
+            // the VAT fields of a returned detail are never null.
+            if (!detail.VATCurrencyAmount.HasValue)
+                detail.VATCurrencyAmount = 0.00m;
+
+            if (!detail.VATAmount.HasValue)
+                detail.VATAmount = 0.00m;
+
+            return detail;
+        }
+        #endregion
+
         // Moved here: CreditorInvoiceImportPrefixes from CreditorInvoiceService.cs, StoredProcedure from the left-out .5 and
         // Get(CreditorInvoiceImportRoutinesRequest) from the left-out .16.
         /// <summary>

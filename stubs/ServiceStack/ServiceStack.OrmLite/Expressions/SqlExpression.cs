@@ -367,6 +367,8 @@ namespace ServiceStack.OrmLite
             var intoDef = typeof(TModel).GetModelDefinition();
             var cols = new List<string>();
             var prefix = UseTablePrefix;
+            // A result type that is one of the joined tables takes its own columns first (then the others by name).
+            var orderedDefs = tableDefs.OrderBy(t => t.ModelType == typeof(TModel) ? 0 : 1).ToList();
             foreach (var f in intoDef.FieldDefinitions)
             {
                 string col = null;
@@ -378,7 +380,7 @@ namespace ServiceStack.OrmLite
                 }
                 if (col == null)
                 {
-                    foreach (var def in tableDefs)
+                    foreach (var def in orderedDefs)
                     {
                         var match = def.FieldDefinitions.FirstOrDefault(x => x.Name == f.Name) ?? def.GetFieldDefinition(f.FieldName);
                         if (match == null) continue;
