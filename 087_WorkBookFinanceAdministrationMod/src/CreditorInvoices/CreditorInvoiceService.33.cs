@@ -39,6 +39,7 @@ using Microsoft.Extensions.Logging;
 using WorkBook.Shared.ServiceModel.Notifications;
 using static WorkBook.Shared.Constants.NotificationType;
 using static WorkBook.Shared.Constants.MessageEnum;
+using BackendUserType = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 {
@@ -396,6 +397,30 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return detail;
         }
         #endregion
+
+        // Moved here from the left-out CreditorInvoiceService.4.cs: they run the built .14's Delete(CreditorVoucherDetailDeleteRequest[]).
+        // BackendUserType, declared nowhere, is 008's Roles (Employee, Agent; alias above).
+        /// <summary>
+        /// The public endpoint always runs the access check. Only internal callers can pass
+        /// skipAccessCheck.
+        /// </summary>
+        [RequiredRole(BackendUserType.Employee)]
+        public async Task<int> Delete(CreditorVoucherDetailDeleteRequest request)
+        {
+            return await DeleteCreditorInvoiceDetailInternal(request, false);
+        }
+
+        /// <summary>
+        /// The access check runs before the delete and is expected to throw when access is denied.
+        /// Single assumes the batch delete returns exactly one count for the one request.
+        /// </summary>
+        public async Task<int> DeleteCreditorInvoiceDetailInternal(CreditorVoucherDetailDeleteRequest request,
+            bool skipAccessCheck = false)
+        {
+            await this._creditorInvoiceSharedLogic.CreditorInvoiceDetailAccessCheckById(new VendorInvoiceDetailAccessCheckByIdRequest{Id = request.Id, SkipAccessCheck = skipAccessCheck});
+
+            return (await this.Delete(new[] {request})).Single();
+        }
 
         // Moved here: CreditorInvoiceImportPrefixes from CreditorInvoiceService.cs, StoredProcedure from the left-out .5 and
         // Get(CreditorInvoiceImportRoutinesRequest) from the left-out .16.

@@ -578,27 +578,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 CalcAmounts = true
             };
         }
-
-        /// <summary>
-        /// The public endpoint always runs the access check. Only internal callers can pass
-        /// skipAccessCheck.
-        /// </summary>
-        [RequiredRole(BackendUserType.Employee)]
-        public async Task<int> Delete(CreditorVoucherDetailDeleteRequest request)
-        {
-            return await DeleteCreditorInvoiceDetailInternal(request, false);
-        }
-
-        /// <summary>
-        /// The access check runs before the delete and is expected to throw when access is denied.
-        /// Single assumes the batch delete returns exactly one count for the one request.
-        /// </summary>
-        public async Task<int> DeleteCreditorInvoiceDetailInternal(CreditorVoucherDetailDeleteRequest request,
-            bool skipAccessCheck = false)
-        {
-            await this._creditorInvoiceSharedLogic.CreditorInvoiceDetailAccessCheckById(new VendorInvoiceDetailAccessCheckByIdRequest{Id = request.Id, SkipAccessCheck = skipAccessCheck});
-
-            return (await this.Delete(new[] {request})).Single();
-        }
     }
 }
