@@ -188,21 +188,6 @@ public partial class CreditorService : WorkBookService
     
     
     
-    private async Task validateSalesTaxCode(int salesTaxCodeId, int companyId)
-    {
-        // The code must be active and belong to the sales tax method of the given company. A code
-        // from another method fails even if it is active.
-        var query = Db
-            .From<SalesTaxCodeDTO>()
-            .Join<Shared.ServiceModel.DTO.Core.Company>((stc, c) => stc.SalesTaxMethodId == c.SalesTaxMethodID)
-            .Where<SalesTaxCodeDTO, Shared.ServiceModel.DTO.Core.Company>((stc, c) => stc.Id == salesTaxCodeId && c.Id == companyId && stc.Active == true);
-
-        if (await Db.ExistsAsync(query) == false)
-        {
-            throw MessageException(MessageEnum.SalesTaxCodeNotValidForUnit);
-        }
-    }
-
     // Moved here from CreditorService.4.cs: another version of the built CreditorService.36.cs's Put (other procedure
     // parameter names, NotificationType.Create).
     [RequiredRole("2")]

@@ -10,7 +10,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Log;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Log; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;
 using WorkBook.Shared.ServiceModel.Exceptions;
@@ -20,7 +20,12 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Log;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ReceivablePayable;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Company;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
+// The partner's account type and the company's sales tax method under the names this piece uses.
+using DebtorCreditorType = WorkBook.Shared.Constants.AccountType;
+using WBSalesTaxMethodEnum = WorkBook.Shared.Constants.SalesTaxMethod;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Creditor;
 
@@ -411,6 +416,22 @@ public partial class CreditorService : WorkBookService
         // Current is returned. After approval routing, it holds the original values for the routed
         // fields.
         return data.Current;
+    }
+
+    // Moved here from CreditorService.11.cs (left out), for this piece's patch.
+    private async Task validateSalesTaxCode(int salesTaxCodeId, int companyId)
+    {
+        // The code must be active and belong to the sales tax method of the given company. A code
+        // from another method fails even if it is active.
+        var query = Db
+            .From<SalesTaxCodeDTO>()
+            .Join<Shared.ServiceModel.DTO.Core.Company>((stc, c) => stc.SalesTaxMethodId == c.SalesTaxMethodID)
+            .Where<SalesTaxCodeDTO, Shared.ServiceModel.DTO.Core.Company>((stc, c) => stc.Id == salesTaxCodeId && c.Id == companyId && stc.Active == true);
+
+        if (await Db.ExistsAsync(query) == false)
+        {
+            throw MessageException(MessageEnum.SalesTaxCodeNotValidForUnit);
+        }
     }
 
     #endregion

@@ -19,6 +19,49 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor;
 [Authenticate]
 public partial class CreditorService : WorkBookService
 {
+    /// <summary>
+    ///   <para>Convenience service for creating Payment mode configurations for creditors.</para>
+    ///   <para>This service creates a payment mode with the required data for the type and Id of subsequently created method for the new creditor setup.</para>
+    ///   <para>The default method for the new setup is set when the type has exactly one method.</para>
+    /// <para>Moved here from CreditorService.37.cs (left out), under the route's verb (PUT; there it stood as Post).</para>
+    /// </summary>
+    public async Task<CreditorPaymentProposalSetupVisualization> Put(PaymentModeCreditorCompanyPutRequest request)
+    {
+        await CheckAccess(request.CompanyId, CompanyEmployeeAccess.Accounting);
+        // The existence check comes first so that an unknown type id produces the specific
+        // finance message, not a generic not-found error.
+        var typeExists = await Db.ExistsAsync<PaymentModeCreditorType>(x => x.Id == request.TypeId);
+        if(!typeExists)
+            throw new WorkBookMessageException(GetMessage(MessageEnum.FinanceInvalidPaymentModeCreditorType), MessageEnum.FinanceInvalidPaymentModeCreditorType);
+        var type = await Db.SingleByIdAsync<PaymentModeCreditorType>(request.TypeId);
+        var newObject = new PaymentModeCreditorCompany()
+                        {
+                            PaymentModeTypeId = type.Id,
+                            PaymentModeName = type.PaymentModeName,
+                            FilePath = type.DefaultFilePath,
+                            EntryFileName = type.DefaultEntryFileName,
+                            DefinitionFileName = type.DefaultDefinitionFileName,
+                            CompanyId = request.CompanyId,
+                        };
+        // A default method is set only when the type has exactly one method. With zero or
+        // several, DefaultPaymentMethodId stays unset for the user to choose.
+        if (await Db.CountAsync<PaymentModeCreditorMethod>(x => x.PayModeTypeId == type.Id) == 1)
+        {
+            var method = await Db.SingleAsync<PaymentModeCreditorMethod>(x => x.PayModeTypeId == type.Id);
+            newObject.DefaultPaymentMethodId = method.Id;
+        }
+
+        // The setup is saved in a transaction, and the new id is used to return the full
+        // visualization, not the raw entity.
+        var id = await CreateTransactionAsync(() => Db.SavePaymentModeCreditorCompanyAsync(request.CompanyId, newObject));
+        var result = await Get(new CreditorPaymentProposalSetupVisualizationRequest
+         {
+                 CompanyId = request.CompanyId,
+                 Id = id,
+         });
+        return result;
+    }
+
     [RequiredRole("2")]
     public async Task<bool> Delete(PaymentModeCreditorCompanyDeleteRequest request)
     {

@@ -34,6 +34,9 @@ namespace WorkBook.Shared.Constants
 		Editor = User,
 		// The highest account type 087's subscription customer dimension edit check lets through (SubscriptionCustomerService.3:
 		// a session without a type counts as 3 and is refused); 087's journal dimension edit check uses "> 2" for the same check.
-		FINANCE = Administrator
+		FINANCE = Administrator,
+		// A finance account's profit and loss type (FinanceAccount.AccountType, wbEnum header 101), which 087's creditor
+		// patch requires of the default accrual account: 086's FinanceAccountTypeLogic gives 0 operating, 1 balance sheet.
+		PAndL = 0
 	}
 }

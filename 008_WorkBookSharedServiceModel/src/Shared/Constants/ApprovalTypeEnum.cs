@@ -9,6 +9,9 @@ namespace WorkBook.Shared.Constants
 		Approved = 1,
 		// The booking approval flow's approval type (055's IsBookingApprovalFlowExist reads approval roles of type 30),
 		// whose roles 047's calendar export reads.
-		BookingInCapacity = 30
+		BookingInCapacity = 30,
+		// The approval of changes to a creditor's setup (087's creditor patch asks for roles of it before it holds changed
+		// fields back for approval): the debtor patch of the same partner table asks for ApprovalType.FinancialPartner.
+		ChangeSetupCreditor = (int)ApprovalType.FinancialPartner
 	}
 }

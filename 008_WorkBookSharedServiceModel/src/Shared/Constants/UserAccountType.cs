@@ -80,6 +80,9 @@ namespace WorkBook.Shared.Constants
 		SuperAdmin = Internal,
 		// A view-access account (091's booking engine, CapacityUsedService.4: it may only book itself, and only where the
 		// special access rights system variable is on): no file shows its id, a value of its own.
-		ViewAccess = 112
+		ViewAccess = 112,
+		// The highest account type 087's creditor patch (CreditorService.2) lets patch; the debtor patch of the same
+		// partner table (DebtorService.2) refuses "UserAccountType > 3": the basic user.
+		Approver = BasicUser
 	}
 }
