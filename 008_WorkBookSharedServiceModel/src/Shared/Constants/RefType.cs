@@ -17,6 +17,9 @@ namespace WorkBook.Shared.Constants
 		FixedAssetsOperationForward = 9,
 		FixedAssetsOperationBackward = 10,
 		FixedAssetSale = 11,
-		AdministerAnlaeggsaktiver = 12
+		AdministerAnlaeggsaktiver = 12,
+		// A job's postings (018's project posting suggestions tag the intercompany settlement rows of a job with it): a value
+		// of its own, the next free one.
+		Job = 13
 	}
 }
