@@ -360,60 +360,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
         }
 
 
-        public async Task<bool> Post(IntercompanyTransactionsBookingCreateConversationRequest request)
-        {
-            var ownerCompany = await Db.SingleByIdAsync<Company>(request.OwnerCompanyId);
-            if (ownerCompany == null)
-            {
-                return false;
-            }
-
-            var currentEmployee = await Db.SingleByIdAsync<Employee>(UserSession.UserId);
-
-            var query = Db.From<JobInterCompanySettlement>();
-            query.Where(jic => jic.OwnerCompanyId == request.OwnerCompanyId && jic.OwnerJournalNumber == request.OwnerJournalNumber);
-            query.Select(x => new { x.VendorCompanyId, x.VendorJournalNumber });
-            query.GroupBy(x => new { x.VendorCompanyId, x.VendorJournalNumber });
-
-            var receivers = await Db.SelectAsync(query);
-
-            foreach (var d in receivers)
-            {
-                var VendorcompanyName = await Db.ScalarAsync<string>(Db.From<Company>().Where(x => x.Id == d.VendorCompanyId)
-               .Select(x => x.Name));
-                if (VendorcompanyName != null)
-                {
-                    var employees = Db.From<Employee>().Join<Employee, EmployeeCompany>((e, ec) => e.Id == ec.EmployeeId)
-                        .Join<Employee, Shared.ServiceModel.DTO.Resources.Resource>((e, r) => e.Id == r.Id)
-                        .Where((e, ec, r) => ec.AllowFinance == true && e.Active == true &&
-                        r.UserAccountType < UserAccountTypeEnum.Internal &&
-                        (
-                        ec.CompanyId == d.VendorCompanyId
-                        || ec.CompanyId == ownerCompany.Id))
-                        .SelectDistinct(x => x.Id);
-
-
-                    var employeesdata = await Db.ColumnAsync<int>(employees);
-                    var fullConversaiton = await ResolveAsync<FullConversationDTOVisualization>(new InsertConversationRequest
-                    {
-                        Comment = GetMessage(MessageEnum.IntercompanyTransactionsBookingDoneToOtherCompany).Replace("¤T1¤", currentEmployee.EmployeeName).Replace("¤T2¤", VendorcompanyName)
-                                .Replace("¤T3¤", d.VendorJournalNumber.ToString()).Replace("¤T4¤", ownerCompany.Name).Replace("¤T5¤", request.OwnerJournalNumber.ToString()),
-                        PrivateComment = true,
-                        ReferenceType = ConversationReferenceType.Finance,
-                        AutomatedComment = true
-                    }, method: "PUT");
-
-                    await ResolveAsync(employeesdata.Select(employeeId => new ConversationAddResourceRequest
-                    {
-                        ConversationId = fullConversaiton.Id,
-                        ResourceId = employeeId
-                    }).ToArray(), "PUT");
-
-                }
-            }
-            return true;
-
-        }
         #endregion
 
         #region Open transactions suggestions

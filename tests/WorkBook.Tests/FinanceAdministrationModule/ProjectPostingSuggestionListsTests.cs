@@ -49,4 +49,15 @@ public class ProjectPostingSuggestionListsTests
         Assert.Contains("INNER JOIN \"ArpAccount\"", read.CommandText);
         Assert.Equal(new object[] { 1, 2, 40, false, new DateTime(2026, 3, 31), false }, read.Values.Values.ToArray());
     }
+
+    [Fact]
+    public async Task No_intercompany_booking_conversation_is_made_for_an_unknown_owner_company()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+
+        Assert.False(await host.SendAsync<bool>(new IntercompanyTransactionsBookingCreateConversationRequest { OwnerCompanyId = 9, OwnerJournalNumber = 40 }, "POST"));
+
+        Assert.Contains(host.Connection.Sql, s => s.Contains("FROM \"Comp\""));
+        Assert.DoesNotContain(host.Connection.Sql, s => s.Contains("JobIcSettle"));
+    }
 }

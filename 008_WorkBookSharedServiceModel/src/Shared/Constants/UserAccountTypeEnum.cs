@@ -45,6 +45,10 @@ namespace WorkBook.Shared.Constants
 		// 045's report 151 price visibility: "allowed" up to the employee, "not customers" below it (the employee's own
 		// account type, as UserAccountType.Employee); "only users" the user (as UserAccountType.User).
 		Employee = UserAccountType.Employee,
-		Mentor = UserAccountType.User
+		Mentor = UserAccountType.User,
+		// 087's intercompany booking conversation takes as recipients the finance employees of an account type below it:
+		// the internal account types 0-4 (administrator to PO user), so the first type above them (as 080's approvers
+		// below UserAccountType.TradeReadOnly).
+		Internal = UserAccountType.TradeReadOnly
 	}
 }
