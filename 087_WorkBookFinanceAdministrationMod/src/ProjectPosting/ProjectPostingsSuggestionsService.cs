@@ -13,6 +13,7 @@ using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ProjectPosting;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ProjectPosting;
@@ -314,6 +315,41 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
 			}
 			return true;
 
+		}
+
+		// Moved here from ProjectPostingsSuggestionsService.6.cs (left out).
+		public async Task<List<SalesInvoicesEditDateVisualization>> Get(SalesEditDateVisualizationRequest request)
+		{
+			await CheckAccessToFinance(request.CompanyId, true);
+
+			// Unnumbered invoices are excluded, so only invoices that already carry a number can
+			// conflict with the journal's posting date.
+			SqlExpression<Invoice> q = Db.From<Invoice>()
+				.Join<WorkBook.Shared.ServiceModel.DTO.Job.Job>((i, j) => i.JobId == j.Id)
+				.Where(x=>x.Number != null)
+				.Where(x => x.JournalNumber == request.JournalNumber)
+				.Where(x => x.PostDate <= request.Date)
+				.Where<WorkBook.Shared.ServiceModel.DTO.Job.Job>(x => x.CompanyId == request.CompanyId);
+
+			List<SalesInvoicesEditDateVisualization> results = await Db.SelectAsync<SalesInvoicesEditDateVisualization>(q);
+
+			// The message is looked up once and shared by every matching row instead of once per row.
+			string message = GetMessage(MessageEnum.SalesInvoicesEditDate);
+			foreach (SalesInvoicesEditDateVisualization item in results)
+			{
+				// Only type 2 invoices flagged to eliminate part invoices get the message; all other
+				// rows keep whatever Message the query mapped.
+				if (item.InvoiceTypeId == 2 && item.EliminatePartInvoice)
+				{
+					item.Message = message;
+				}
+			}
+
+			// Names are stripped after the message loop and just before returning, so every row that
+			// leaves this method has them hidden.
+			await stripJobAndCustomerNames(results);
+
+			return results;
 		}
 }
 }
