@@ -61,37 +61,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
 
         }
 
-        public async Task<List<TimeEntriesEditDateVisualization>> Get(TimeEntriesEditDateVisualizationRequest request)
-        {
-
-            await CheckAccessToFinance(request.CompanyId, true);
-            var query = Db.From<TimeRegDTO>()
-                .Join<TimeRegDTO, Job>((tr, j) => tr.JobId == j.Id)
-                .Join<TimeRegDTO, WorkBook.Shared.ServiceModel.DTO.Core.Employee>((x, y) => x.ResourceId == y.Id)
-                .Where(x => x.ApprovalStatus == 40 && x.JournalNumber == 0 && x.Hours != null)
-                .Where<Job>(x => x.CompanyId == request.CompanyId)
-        .Where(x => x.PostDate <= request.Date);
-
-            // A null JobId leaves the query across every job in the company. A value narrows it to
-            // that one job.
-            if (request.JobId != null)
-            {
-                query = query.Where(x => x.JobId == request.JobId);
-            }
-           
-
-            var test = await Db.SelectAsync<TimeEntriesEditDateVisualization>(query);
-            // Names are stripped after the select, so the filtering above always sees every row,
-            // and only the returned list is changed.
-            await stripJobAndCustomerNames(test, "JobId", "JobName");
-
-
-
-            return test;
-
-
-        }
-
         public async Task<List<MaterialEditDateVisualization>> Get(MaterialsEditDateVisualizationRequest request)
         {
 
