@@ -392,6 +392,20 @@ public partial class DebtorService : WorkBookService
         return dig;
     }
 
+    /// <summary>
+    /// Adds a debtor interest group carrying the title that the route sends (its only field) and
+    /// returns the stored row with its new id.
+    /// </summary>
+    [RequiredRole("2")]
+    public async Task<DebtorInterestGroup> Put(DebtorInterestPutRequest request)
+    {
+        var dig = new DebtorInterestGroup { Title = request.Title };
+
+        dig.Id = Convert.ToInt32(await Db.InsertAsync(dig, true));
+
+        return dig;
+    }
+
     public async Task<DebtorInterestGroup> Patch(DebtorInterestPatchRequest request)
     {
         var results = await this.PatchObject<DebtorInterestGroup>(_userSessionProvider, request.Patch);

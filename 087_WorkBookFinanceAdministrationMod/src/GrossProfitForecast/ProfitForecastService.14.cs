@@ -26,6 +26,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 // using WorkBook.Shared.ServiceModel.DTO.Pipeline.RDPartner; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.RestEngine.Patching;
 // using WorkBook.Shared.ServiceModel.Requests.Admin; (namespace held by no part)
@@ -487,6 +488,98 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             });
 
             return request;
+        }
+
+        public async Task<bool> Post(ProfitForecastDataRecalculateRequest request)
+        {
+            checkUserAccountType(2);
+
+            // A zero or negative id is rejected before any database access.
+            if (request.Id <= 0)
+            {
+                throw new WorkBookServerException("Id is null");
+            }
+
+            if (await Db.ExistsAsync<ProfitForecastData>(x => x.Id == request.Id))
+            {
+                // The same expression is used both to find manually edited details and to limit
+                // the update, so only those detail rows are reset.
+                var detailExpression = OrmLiteReadExpressionsApi
+                    .From<ProfitForecastDataDetail>(Db)
+                    .Where(x => x.ProfitForecastDataId == request.Id && x.ManualEdited == true);
+
+                var res = (await Db.SelectAsync(detailExpression)).Select(x => x.Id);
+
+                // The detail update runs only when at least one detail was manually edited; the
+                // header flag below is reset regardless.
+                if (res is not null && res.Count() > 0)
+                {
+                    await Db.ParameterizeUpdateAsync(
+                        new
+                        {
+                            ManualEdited = false,
+                        },
+                        detailExpression
+                    );
+                }
+
+                // The header flag is spelled ManuelEdited on ProfitForecastData, unlike
+                // ManualEdited on the detail rows.
+                await Db.UpdateOnlyAsync<ProfitForecastData>(
+                    () => new ProfitForecastData()
+                    {
+                        ManuelEdited = false,
+                    },
+                    where: x => x.Id == request.Id
+                );
+            }
+            else
+            {
+                throw MessageException(MessageEnum.CouldNotFindProfitForecastDataItem);
+            }
+
+            // Listeners are notified only after the flags are reset, so they read the reset state.
+            await UpdateProfitForecastData(request.Id);
+
+            return true;
+        }
+
+        private async Task UpdateProfitForecastData(int profitForecastDataId)
+        {
+            var profitData = await Db.SingleByIdAsync<ProfitForecastData>(profitForecastDataId);
+            if (profitData is null)
+            {
+                throw MessageException(MessageEnum.CouldNotFindProfitForecastDataItem);
+            }
+
+            var resourceId = 0;
+            var resourceAssociation =
+                OrmLiteReadExpressionsApi.From<Resource>(Db);
+            // ReferenceTypeId 1 resolves the resource through the job's customer project, and 2
+            // through the pipeline. Any other value adds no join or filter, so the scalar takes
+            // the first resource row.
+            if (profitData.ReferenceTypeId == 1)
+            {
+                resourceAssociation.Join<Resource, WorkBook.Shared.ServiceModel.DTO.Job.CustomerProject>((res, project) =>
+                    res.Id == project.ResourceId);
+                resourceAssociation.Join<WorkBook.Shared.ServiceModel.DTO.Job.CustomerProject, WorkBook.Shared.ServiceModel.DTO.Job.Job>(
+                    (project, job) => project.Id == job.ProjectId);
+                resourceAssociation.Where<WorkBook.Shared.ServiceModel.DTO.Job.Job>(x => x.JobID == profitData.JobId);
+            }
+            else if (profitData.ReferenceTypeId == 2)
+            {
+                resourceAssociation.Join<Pipeline>((r, p) => r.Id == p.ResourceId);
+                resourceAssociation.Where<Pipeline>(x => x.Id == profitData.ReferenceId);
+            }
+
+            resourceAssociation.Select(x => x.Id);
+            // ScalarAsync returns only the first Id; a missing match gives 0.
+            resourceId = await Db.ScalarAsync<int>(resourceAssociation);
+
+            // The message carries the forecast id rather than the data id, so listeners refresh at
+            // forecast level.
+            SendToChannel("ProfitForecastUpdated",
+                new { ForecastId = profitData.ProfitForecastId, profitData.ReferenceTypeId, resourceId, action = "Update" });
         }
     }
 }
