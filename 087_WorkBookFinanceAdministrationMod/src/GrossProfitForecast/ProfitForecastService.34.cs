@@ -7,8 +7,8 @@ using WorkBook.Shared.Constants;
 using WorkBook.RestEngine;
 using Microsoft.Data.SqlClient;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.Logic.Services.GrossProfitForecast;
-using WorkBook.Shared.ServiceModel.DTO.Employee;
+// using WorkBook.FinanceAdministration.Logic.Services.GrossProfitForecast; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Employee; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
