@@ -22,6 +22,16 @@ namespace WorkBook.Shared.DataAccess.Extensions
             return fromExpression;
         }
 
+        /// <summary>
+        /// Prefixes the expression's field names with their table names and hands the expression back for
+        /// chaining (written for 087's profit forecast detail reads, whose joined tables both have an Id column).
+        /// </summary>
+        public static SqlExpression<T> Prefix<T>(this SqlExpression<T> expression)
+        {
+            expression.PrefixFieldWithTableName = true;
+            return expression;
+        }
+
         internal static void CheckSqlExpressionCompliance<T>(this SqlExpression<T> fromExpression)
         {
             // Check against incorrectly supplied SqlExpressions

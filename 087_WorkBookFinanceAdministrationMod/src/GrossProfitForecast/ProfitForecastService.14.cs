@@ -581,5 +581,44 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             SendToChannel("ProfitForecastUpdated",
                 new { ForecastId = profitData.ProfitForecastId, profitData.ReferenceTypeId, resourceId, action = "Update" });
         }
+
+        public async Task<ProfitForecastDataDetail> Put(ProfitForecastDataDetail request)
+        {
+            var companies =
+            Db.From<ProfitForecast>()
+            .Prefix()
+            .Join<ProfitForecast, ProfitForecastData>((x, y) => y.ProfitForecastId == x.Id)
+            .Where<ProfitForecastData>(x => x.Id == request.ProfitForecastDataId)
+            .Select(x => x.Companies);
+
+            var accessQuery =
+                Db.From<ProfitForecastDataResponsibleEmployee>()
+                .Where<ProfitForecastDataResponsibleEmployee>(x => x.ProfitForecastDataId == request.ProfitForecastDataId)
+                .Where(x => x.EmployeeId == UserSession.UserId)
+                .Where(x => x.ReviewAccess)
+                .Select(x => x.Id);
+
+            if (!await Db.ExistsAsync(accessQuery))
+            {
+                var comps = await Db.ScalarAsync<string>(companies);
+
+                if (!comps.IsNullOrEmpty())
+                {
+                    // check if you have access to the company
+                    await CheckAccessToFinance(GetCompanies(comps), true);
+                }
+            }
+
+            var response = request;
+
+            var insertResult = await Db.InsertAsync(request, true);
+
+            response.Id = insertResult.ConvertTo<int>();
+
+            SendToChannel("ProfitForecastDataDetailCreated", new { objId = request.Id, objState = "Insert" });
+
+            return request;
+
+        }
     }
 }
