@@ -2,58 +2,58 @@ using System.Collections.Concurrent;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.Dapper;
-using WorkBook.CalendarIntegration.Logic.Microsoft;
-using WorkBook.Collaborate.Logic;
-using WorkBook.Collaborate.Logic.Employee.Notification;
-using WorkBook.Collaborate.Logic.Job.FirmJobs;
-using WorkBook.Collaborate.Logic.Job.Job;
-using WorkBook.Collaborate.Logic.Notification;
+// using WorkBook.CalendarIntegration.Logic.Microsoft; (namespace held by no part)
+// using WorkBook.Collaborate.Logic; (namespace held by no part)
+// using WorkBook.Collaborate.Logic.Employee.Notification; (namespace held by no part)
+// using WorkBook.Collaborate.Logic.Job.FirmJobs; (namespace held by no part)
+// using WorkBook.Collaborate.Logic.Job.Job; (namespace held by no part)
+// using WorkBook.Collaborate.Logic.Notification; (namespace held by no part)
 using WorkBook.FinanceAdministration;
 using WorkBook.FinanceAdministration.Logic;
-using WorkBook.FinanceAdministration.Logic.Budget;
-using WorkBook.FinanceAdministration.Logic.Deposit;
-using WorkBook.FinanceAdministration.Logic.ImportSalesBook;
-using WorkBook.FinanceAdministration.Logic.Invoice;
-using WorkBook.FinanceAdministration.Logic.Invoice.SpecialImport;
-using WorkBook.Integration.Pagero.Logic;
-using WorkBook.Integration.Pagero.Logic.Invoice;
-using WorkBook.Integration.Pagero.Logic.InvoiceSending;
-using WorkBook.Integration.Pagero.Logic.RemoteFile;
+// using WorkBook.FinanceAdministration.Logic.Budget; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Deposit; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.ImportSalesBook; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Invoice; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Invoice.SpecialImport; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.Invoice; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.InvoiceSending; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.RemoteFile; (namespace held by no part)
 using WorkBook.Integration.Skat.Logic;
-using WorkBook.Integration.Skat.Logic.VatSubmissions;
-using WorkBook.ReportModel;
+// using WorkBook.Integration.Skat.Logic.VatSubmissions; (namespace held by no part)
+// using WorkBook.ReportModel; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Settings.Logic.Csv;
-using WorkBook.Settings.Logic.Deposit;
-using WorkBook.Settings.Logic.Employee;
-using WorkBook.Settings.Logic.Financials;
-using WorkBook.Settings.Logic.Invoice;
-using WorkBook.Settings.Logic.Resource;
-using WorkBook.Settings.Logic.Variants;
+// using WorkBook.Settings.Logic.Csv; (namespace held by no part)
+// using WorkBook.Settings.Logic.Deposit; (namespace held by no part)
+// using WorkBook.Settings.Logic.Employee; (namespace held by no part)
+// using WorkBook.Settings.Logic.Financials; (namespace held by no part)
+// using WorkBook.Settings.Logic.Invoice; (namespace held by no part)
+// using WorkBook.Settings.Logic.Resource; (namespace held by no part)
+// using WorkBook.Settings.Logic.Variants; (namespace held by no part)
 using WorkBook.Shared;
-using WorkBook.Shared.ClientNotifications.Calendar;
+// using WorkBook.Shared.ClientNotifications.Calendar; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Company;
-using WorkBook.Shared.Constants.FinanceAdministration;
-using WorkBook.Shared.Constants.FinanceAdministration.Budget;
-using WorkBook.Shared.Constants.FinanceAdministration.Csv;
-using WorkBook.Shared.Constants.FinanceAdministration.GrossProfitForecast;
-using WorkBook.Shared.Constants.FinanceAdministration.Invoice;
-using WorkBook.Shared.Constants.Job;
+// using WorkBook.Shared.Constants.Company; (namespace held by no part)
+// using WorkBook.Shared.Constants.FinanceAdministration; (namespace held by no part)
+// using WorkBook.Shared.Constants.FinanceAdministration.Budget; (namespace held by no part)
+// using WorkBook.Shared.Constants.FinanceAdministration.Csv; (namespace held by no part)
+// using WorkBook.Shared.Constants.FinanceAdministration.GrossProfitForecast; (namespace held by no part)
+// using WorkBook.Shared.Constants.FinanceAdministration.Invoice; (namespace held by no part)
+// using WorkBook.Shared.Constants.Job; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Company;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Csv;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.InvoiceStatusMail;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Invoices;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Journal;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Reports;
+// using WorkBook.Shared.ServiceModel.DTO.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Csv; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.InvoiceStatusMail; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Invoices; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Journal; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Reports; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Shared.ServiceModel.MVT;
+// using WorkBook.Shared.ServiceModel.MVT; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration;
 using WorkBook.StorageProvider;
-using WorkBook.Utility.Time;
+// using WorkBook.Utility.Time; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
 
 namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
@@ -90,6 +90,140 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             // data ids those rows reference. Rows of different data ids that share a key end up in
             // one list.
             return responsibles.ToLookup(x => pfdIdKeyDictionary[x.ProfitForecastDataId], y => y).ToDictionary(x => x.Key, y => y.ToList());
+        }
+
+        /// <summary>
+        /// Review progress of a forecast's jobs (reference type 1) and pipelines (2). An item counts as sent when it
+        /// has a reviewer (a responsible employee with review access, or with publish view access in the publish
+        /// view) and as reviewed once its ReviewStatus has left DoNotPublish (the status under which its reviewer may
+        /// still be changed). With a resource, only the items that employee reviews count; rows of closed jobs do not
+        /// count. A forecast that does not exist gives null.
+        /// </summary>
+        private async Task<ProfitForecastReviewItemsVisualization> GetProfitForecastReviewItems(int profitForecastId, int? resourceId, HashSet<int> closedJobsPFDIds, ProfitForecastViewMode viewMode)
+        {
+            if (!await Db.ExistsAsync<ProfitForecast>(x => x.Id == profitForecastId))
+            {
+                return null;
+            }
+
+            var items = (await Db.SelectAsync(Db.From<ProfitForecastData>()
+                    .Where(x => x.ProfitForecastId == profitForecastId && (x.ReferenceTypeId == 1 || x.ReferenceTypeId == 2))))
+                .Where(x => closedJobsPFDIds == null || !closedJobsPFDIds.Contains(x.Id))
+                .ToList();
+
+            var reviewersQuery = Db.From<ProfitForecastDataResponsibleEmployee>()
+                .Join<ProfitForecastData>((x, y) => x.ProfitForecastDataId == y.Id && y.ProfitForecastId == profitForecastId);
+            if (viewMode == ProfitForecastViewMode.PublishView)
+            {
+                reviewersQuery.Where(x => x.PublishViewAccess);
+            }
+            else
+            {
+                reviewersQuery.Where(x => x.ReviewAccess);
+            }
+
+            var reviewers = (await Db.SelectAsync(reviewersQuery)).ToLookup(x => x.ProfitForecastDataId, x => x.EmployeeId);
+
+            if (resourceId != null)
+            {
+                items = items.Where(x => reviewers[x.Id].Contains(resourceId.Value)).ToList();
+            }
+
+            var sent = items.Where(x => reviewers[x.Id].Any()).ToList();
+            var reviewed = items.Where(x => x.ReviewStatus != (int)ProfitForecastReviewStatus.DoNotPublish).ToList();
+
+            return new ProfitForecastReviewItemsVisualization
+            {
+                TotalItems = items.Count,
+                TotalSent = sent.Count,
+                TotalReviewedItems = reviewed.Count,
+                TotalJobs = items.Count(x => x.ReferenceTypeId == 1),
+                SentJobs = sent.Count(x => x.ReferenceTypeId == 1),
+                ReviewedJobs = reviewed.Count(x => x.ReferenceTypeId == 1),
+                TotalPipelines = items.Count(x => x.ReferenceTypeId == 2),
+                SentPipelines = sent.Count(x => x.ReferenceTypeId == 2),
+                ReviewedPipelines = reviewed.Count(x => x.ReferenceTypeId == 2),
+                CurrentUserProfitForecastDataIds = items.Where(x => reviewers[x.Id].Contains(UserSession.UserId)).Select(x => x.Id).ToList()
+            };
+        }
+
+        /// <summary>
+        /// Sets the review status of a forecast's rows: all of them, or those among the given ids, customers (the
+        /// client dimension) and dimension details; within a follow-up only rows that were already reviewed. A user
+        /// without finance access to the forecast's companies changes only the rows they review. An approved forecast
+        /// is read-only.
+        /// </summary>
+        private async Task<bool> ChangeProfitForecastDatasReviewStatus(int profitForecastId, int reviewStatus, List<int> customerIds, List<int> ids, bool all, bool followUp, Dictionary<int, List<int>> dimensionsFilter)
+        {
+            var profitForecast = await Db.SingleByIdAsync<ProfitForecast>(profitForecastId);
+            if (profitForecast == null)
+            {
+                throw MessageException(MessageEnum.ProfitForecastNotFound);
+            }
+
+            if (profitForecast.ApprovalStatus == (int)ProfitForecastApprovalStatus.Approved)
+            {
+                throw MessageException(MessageEnum.ProfitForecastErrorFutureReadOnly);
+            }
+
+            var rows = await Db.SelectAsync(Db.From<ProfitForecastData>().Where(x => x.ProfitForecastId == profitForecastId));
+            var selected = rows
+                .Where(x => !followUp || x.ReviewStatus != (int)ProfitForecastReviewStatus.DoNotPublish)
+                .Select(x => x.Id)
+                .ToHashSet();
+
+            if (!all)
+            {
+                if (ids != null && ids.Any())
+                {
+                    selected.IntersectWith(ids);
+                }
+
+                var dimensions = new Dictionary<int, List<int>>();
+                if (customerIds != null && customerIds.Any())
+                {
+                    dimensions[(int)ProfitForecastDatasDimension.Client] = customerIds;
+                }
+
+                foreach (var dimension in (dimensionsFilter ?? new()).Where(x => x.Value != null && x.Value.Any()))
+                {
+                    dimensions[dimension.Key] = dimension.Value;
+                }
+
+                foreach (var dimension in dimensions)
+                {
+                    selected.IntersectWith(await Db.ColumnDistinctAsync<int>(Db.From<ProfitForecastDataDimension>()
+                        .Join<ProfitForecastData>((x, y) => x.ProfitForecastDataId == y.Id && y.ProfitForecastId == profitForecastId)
+                        .Where(x => x.DimensionNumber == dimension.Key && dimension.Value.Contains(x.DimensionDetailId))
+                        .Select(x => x.ProfitForecastDataId)));
+                }
+            }
+
+            if (!await CheckAccessToFinance(GetCompanies(profitForecast.Companies), false))
+            {
+                var reviewed = await Db.ColumnDistinctAsync<int>(Db.From<ProfitForecastDataResponsibleEmployee>()
+                    .Join<ProfitForecastData>((x, y) => x.ProfitForecastDataId == y.Id && y.ProfitForecastId == profitForecastId)
+                    .Where(x => x.EmployeeId == UserSession.UserId && x.ReviewAccess)
+                    .Select(x => x.ProfitForecastDataId));
+
+                // Neither a reviewer of the forecast nor a finance user: refused with the finance access message.
+                if (!reviewed.Any())
+                {
+                    await CheckAccessToFinance(GetCompanies(profitForecast.Companies), true);
+                }
+
+                selected.IntersectWith(reviewed);
+            }
+
+            if (selected.Any())
+            {
+                var update = Db.From<ProfitForecastData>();
+                update.WBIn(x => x.Id, selected);
+
+                await Db.ParameterizeUpdateAsync<ProfitForecastData>(new { ReviewStatus = reviewStatus }, update);
+            }
+
+            return true;
         }
         #endregion
 
