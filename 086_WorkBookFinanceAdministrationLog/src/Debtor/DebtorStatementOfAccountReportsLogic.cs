@@ -1,4 +1,4 @@
-using WorkBook.Shared.ServiceModel.DTO.Debtor;
+// using WorkBook.Shared.ServiceModel.DTO.Debtor; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using WorkBook.Utility.Abstractions;
 using WorkBook.Shared.ServiceModel.DTO.Report;
@@ -73,9 +73,9 @@ public class DebtorStatementOfAccountReportsLogic : IDebtorStatementOfAccountRep
         // The request's company is added because report 223 looks up its currency by
         // requestData.CompanyId, not by the debtor's company.
         companies.Add(requestData.CompanyId);
-        // Edit access is required for every company involved before any draft or report is
-        // created.
-        await _settingsAccessChecker.CheckAccessToFinance(checkForEditAccess: true, checkForCreateAccess: false, companyIds: companies);
+        // Finance access is required for every company involved before any draft or report is
+        // created (the checker holds no separate finance edit / create right).
+        await _settingsAccessChecker.CheckAccessToFinance(companyIds: companies);
 
         _companyCurrencies = await _financeRepositories.CompanyRepository.GetCompanyCurrencyLookupAsync(companies);
 

@@ -5,8 +5,11 @@ using ServiceStack.OrmLite;
 using System.Data;
 using System.Linq.Expressions;
 // using WorkBook.FinanceAdministration.Logic.Extensions.Account; (namespace held by no part)
+using WorkBook.FinanceAdministration.Logic.Debtor;
+using WorkBook.FinanceAdministration.Logic.External;
 using WorkBook.FinanceAdministration.Logic.Validation;
 using WorkBook.FinanceAdministration.Logic.Validation.Debtors;
+using WorkBook.FinanceAdministration.Module.Extensions;
 using WorkBook.RestEngine;
 // using WorkBook.RestEngine.Extensions.Finance; (namespace held by no part)
 // using WorkBook.RestEngine.Extensions.Settings; (namespace held by no part)
@@ -15,6 +18,8 @@ using WorkBook.RestEngine.Patching;
 // using WorkBook.RestEngine.Shared.Constants; (namespace held by no part)
 // using WorkBook.Settings.Logic.Extensions.Jobs; (namespace held by no part)
 using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Constants;
+using WorkBook.Shared.DataAccess.Finance_and_Administration;
 using WorkBook.Shared.DataAccess.Validation;
 // using WorkBook.Shared.ServiceModel.Common; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
@@ -29,6 +34,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;
 // using WorkBook.Shared.ServiceModel.DTO.Settings.Financial; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Interfaces;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
@@ -49,12 +55,36 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
     public partial class DebtorService : WorkBookService
     {
         private readonly IDebtorValidationService _debtorsValidationService;
+        private readonly IDebtorStatementOfAccountReportsLogic _debtorStatementOfAccountReports;
+
+        /// <summary>
+        /// The reports whose parameters need the statement's from date (DebtorStatementOfAccountReportsLogic's
+        /// SetReport225Or522Parameters refuses a missing FromDate); the statement-of-account PUT asks for it up front.
+        /// </summary>
+        private readonly HashSet<int> _reportsRequiresFromDate = [(int)ReportTypeEnum.DebtorAgingReport, (int)ReportTypeEnum.DebtorPaymentAndAdvanceHistoryReport];
 
         public DebtorService()
         {
             _debtorsValidationService = new DebtorValidationService(
                 new FinanceRepositoriesContainer(_dbConnector, _workbookResolver),
                 new EmailAddressValidationService());
+
+            var financeReportService = new FinanceReportService(_runInProcessExecutor, _workbookResolver);
+
+            var financeDocumentsService = new FinanceDocumentsService(_runInProcessExecutor, _workbookResolver, _configurationFromDb);
+
+            var financeMailDraftService = new FinanceMailDraftService(_runInProcessExecutor, _workbookResolver);
+            var financeRepositoriesContainerService = new FinanceRepositoriesContainer(_dbConnector, _workbookResolver);
+
+            _debtorStatementOfAccountReports = new DebtorStatementOfAccountReportsLogic(
+                financeReportService,
+                financeDocumentsService,
+                financeMailDraftService,
+                _configurationFromDb,
+                _userSessionProvider,
+                _settingsAccessChecker,
+                financeRepositoriesContainerService,
+                new EmailAddressValidationService(), new AccountReceivableTransactionsQuerier(_dbConnector));
         }
 
         /// <summary>
@@ -460,5 +490,54 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
             return await Db.SingleAsync(query);
         }
+
+        #region StatementOfAccounts
+        [RequiredRole("2")]
+        public async Task<BackgroundWorkResponse> PUT(GenerationOfStatementOfAccountReportsBackgroundRequest request)
+        {
+            var reportCreateData = new StatementOfAccountReportsCreate
+            {
+                DebtorIds = request.Data.DebtorIds.ToWBHashSet(),
+                ReportIds = request.Data.ReportIds.ToWBHashSet(),
+                Subject = request.Data.Subject,
+                Body = request.Data.Body ?? string.Empty,
+                IncludeSignature = request.Data.AppendSignature,
+                CcMe = request.Data.Cc,
+                From = request.Data.From,
+                IncludeOpenInvoices = request.Data.IncludeOpenInvoices,
+                FromDate = request.Data.FromDate,
+                ToDate = request.Data.ToDate,
+                CompanyId = request.Data.CompanyId,
+                InvoicesMessage = GetMessage(MessageEnum.FinanceReports_Message_IncludeOpenInvoices)
+            };
+
+            if (reportCreateData.FromDate == null && reportCreateData.ReportIds.Any(x => _reportsRequiresFromDate.Contains(x)))
+            {
+                throw new WorkBookMessageException((WorkBookMessage)_messageProvider.GetMessage(MessageEnum.FinanceReports_Message_ReportNeedsDateFrom));
+            }
+
+            var skippedDebtors = (await _debtorStatementOfAccountReports.GenerateDebtorStatementOfAccountReportsEmails(reportCreateData)).GetValue(_messageProvider).SkippedDebtors;
+
+            return new BackgroundWorkResponse
+            {
+                Message = GetResponseMessage(skippedDebtors, reportCreateData.DebtorIds.Count)
+            };
+        }
+
+        private string GetResponseMessage(List<string> skippedDebtors, int inputDebtorsCount)
+        {
+            if(skippedDebtors.Count == inputDebtorsCount)
+            {
+                return _messageProvider.GetMessage(MessageEnum.FinanceReports_Message_AllEmailsSkipped) + " " + string.Join(", ", skippedDebtors);
+            }
+
+            if (skippedDebtors.Any())
+            {
+                return _messageProvider.GetMessage(MessageEnum.FinanceReports_Message_SomeEmailsSkipped) + " " + string.Join(", ", skippedDebtors);
+            }
+
+            return _messageProvider.GetMessage(MessageEnum.FinanceReports_Message_StatementOfAccountSending);
+        }
+        #endregion
     }
 }

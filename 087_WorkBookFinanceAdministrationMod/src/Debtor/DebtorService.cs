@@ -29,29 +29,12 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
     [Authenticate]
     public class DebtorService : WorkBookService
     {
-        private readonly IDebtorStatementOfAccountReportsLogic _debtorStatementOfAccountReports;
 
         /// <summary>
         /// Initialize the Module specific dependencies.
         /// </summary>
         public DebtorService()
         {
-            var financeReportService = new FinanceReportService(_runInProcessExecutor, _workbookResolver);
-
-            var financeDocumentsService = new FinanceDocumentsService(_runInProcessExecutor, _workbookResolver, _configurationFromDb);
-
-            var financeMailDraftService = new FinanceMailDraftService(_runInProcessExecutor, _workbookResolver);
-            var financeRepositoriesContainerService = new FinanceRepositoriesContainer(_dbConnector, _workbookResolver);
-
-            _debtorStatementOfAccountReports = new DebtorStatementOfAccountReportsLogic(
-                financeReportService,
-                financeDocumentsService,
-                financeMailDraftService,
-                _configurationFromDb,
-                _userSessionProvider,
-                _settingsAccessChecker,
-                financeRepositoriesContainerService,
-                new EmailAddressValidationService(), new AccountReceivableTransactionsQuerier(_dbConnector));
         }
 
         /// <summary>
@@ -93,53 +76,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
 
         }
 
-        #region StatementOfAccounts
-        [RequiredRole("2")]
-        public async Task<BackgroundWorkResponse> PUT(GenerationOfStatementOfAccountReportsBackgroundRequest request)
-        {
-            var reportCreateData = new StatementOfAccountReportsCreate
-            {
-                DebtorIds = request.Data.DebtorIds.ToWBHashSet(),
-                ReportIds = request.Data.ReportIds.ToWBHashSet(),
-                Subject = request.Data.Subject,
-                Body = request.Data.Body ?? string.Empty,
-                IncludeSignature = request.Data.AppendSignature,
-                CcMe = request.Data.Cc,
-                From = request.Data.From,
-                IncludeOpenInvoices = request.Data.IncludeOpenInvoices,
-                FromDate = request.Data.FromDate,
-                ToDate = request.Data.ToDate,
-                CompanyId = request.Data.CompanyId,
-                InvoicesMessage = GetMessage(MessageEnum.FinanceReports_Message_IncludeOpenInvoices)
-            };
-
-            if (reportCreateData.FromDate == null && reportCreateData.ReportIds.Any(x => _reportsRequiresFromDate.Contains(x)))
-            {
-                throw new WorkBookMessageException((WorkBookMessage)_messageProvider.GetMessage(MessageEnum.FinanceReports_Message_ReportNeedsDateFrom));
-            }
-
-            var skippedDebtors = (await _debtorStatementOfAccountReports.GenerateDebtorStatementOfAccountReportsEmails(reportCreateData)).GetValue(_messageProvider).SkippedDebtors;
-
-            return new BackgroundWorkResponse
-            {
-                Message = GetResponseMessage(skippedDebtors, reportCreateData.DebtorIds.Count)
-            };
-        }
-
-        private string GetResponseMessage(List<string> skippedDebtors, int inputDebtorsCount)
-        {
-            if(skippedDebtors.Count == inputDebtorsCount)
-            {
-                return _messageProvider.GetMessage(MessageEnum.FinanceReports_Message_AllEmailsSkipped) + " " + string.Join(", ", skippedDebtors);
-            }
-
-            if (skippedDebtors.Any())
-            {
-                return _messageProvider.GetMessage(MessageEnum.FinanceReports_Message_SomeEmailsSkipped) + " " + string.Join(", ", skippedDebtors);
-            }
-
-            return _messageProvider.GetMessage(MessageEnum.FinanceReports_Message_StatementOfAccountSending);
-        }
-        #endregion
     }
 }
