@@ -421,11 +421,12 @@ public enum ProfitForecastPriceQuoteLimitation
     NRFandPQAmountMustBalance = 1,
     FlexibleButDoNotAllowToExceedTotalPQamount = 2,
     FlexibleNoLimitations = 3,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here. 086's ProfitForecastPriceQuoteLimitationsLogic checks the
+    // three limitations above under these names: the amounts must match (balance), must not exceed, or are free.
     Actual = 4,
-    LessThanSpecifiedAmount = 5,
-    MatchAmount = 6,
-    NoLimitation = 7
+    LessThanSpecifiedAmount = FlexibleButDoNotAllowToExceedTotalPQamount,
+    MatchAmount = NRFandPQAmountMustBalance,
+    NoLimitation = FlexibleNoLimitations
 }
 
 

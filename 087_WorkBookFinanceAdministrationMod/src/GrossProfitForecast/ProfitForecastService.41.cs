@@ -7,6 +7,7 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
+using WorkBook.Utility.Abstractions;
 
 namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 {
@@ -85,5 +86,63 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 
 			return patchObject.Current;
 		}
+
+		/// <summary>
+		/// Checks a month amount of a forecast row against the price quote limitation of its forecast (the time and
+		/// material one for a time and material row): the new amount, the row's other months and its following years
+		/// together against the row's remaining amount. Only job rows (reference type 1) come from a price quote; other
+		/// rows are not limited.
+		/// </summary>
+		private async Task CheckForecastMethod(int profitForecastDataDetailId, int profitForecastDataId, decimal? amount)
+		{
+			var data = await Db.SingleByIdAsync<ProfitForecastData>(profitForecastDataId);
+			if (data == null)
+			{
+				throw MessageException(MessageEnum.CouldNotFindProfitForecastDataItem);
+			}
+
+			if (data.ReferenceTypeId != 1)
+			{
+				return;
+			}
+
+			var limitations = await GetPriceQuoteLimitations(data.ProfitForecastId, data.TimeAndMaterial);
+
+			var otherMonths = await Db.ScalarAsync<decimal?>(Db.From<ProfitForecastDataDetail>()
+				.Where(x => x.ProfitForecastDataId == profitForecastDataId && x.Id != profitForecastDataDetailId)
+				.Select(x => Sql.Sum(x.Amount)));
+
+			CheckPriceQuoteLimitations(limitations, new ProfitForecastDataDetail { Id = profitForecastDataDetailId, ProfitForecastDataId = profitForecastDataId, Amount = amount }, otherMonths, data.RemainingFollowingYears, data.RemainingAmount);
+		}
+
+
+        private async Task<ProfitForecastPriceQuoteLimitation> GetPriceQuoteLimitations(int profitForecastId, bool timeAndMaterial)
+        {
+            // An unknown forecast id is reported as not found instead of returning a default
+            // limitation.
+            ProfitForecast pf = await Db.SingleByIdAsync<ProfitForecast>(profitForecastId);
+            if (pf == null)
+            {
+                throw MessageException(MessageEnum.ProfitForecastNotFound);
+            }
+
+            // A forecast keeps separate limitation settings for time and material price quotes and
+            // for other price quotes.
+            return (timeAndMaterial)
+                ? pf.PriceQuoteLimitationsTimeAndMaterial
+                : pf.PriceQuoteLimitations;
+        }
+
+        private void CheckPriceQuoteLimitations(ProfitForecastPriceQuoteLimitation limitations, ProfitForecastDataDetail detail, decimal? inputAmount = 0, decimal? remainingFollowingYears = 0, decimal? remainingAmount = 0)
+        {
+            // The limitation logic reports a problem as a message id instead of throwing; it is
+            // turned into the matching message exception here. Nullable amounts default to zero
+            // when the caller leaves them out.
+            var result = _profitForecastPriceQuoteLimitationsLogic.PriceQuoteLimitationsCheck(limitations, detail, inputAmount, remainingFollowingYears, remainingAmount);
+            if (result.MessageExceptionIdExists())
+            {
+                throw MessageException((MessageEnum)result.MessageExceptionId);
+            }
+        }
 	}
 }

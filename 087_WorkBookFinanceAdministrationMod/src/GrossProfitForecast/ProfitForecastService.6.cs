@@ -440,35 +440,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             return await Db.WBSelectAsync<JobResponsible, JobResponsibleVisualization>(responsibleApi); ;
         }
 
-        private async Task<ProfitForecastPriceQuoteLimitation> GetPriceQuoteLimitations(int profitForecastId, bool timeAndMaterial)
-        {
-            // An unknown forecast id is reported as not found instead of returning a default
-            // limitation.
-            ProfitForecast pf = await Db.SingleByIdAsync<ProfitForecast>(profitForecastId);
-            if (pf == null)
-            {
-                throw MessageException(MessageEnum.ProfitForecastNotFound);
-            }
-
-            // A forecast keeps separate limitation settings for time and material price quotes and
-            // for other price quotes.
-            return (timeAndMaterial)
-                ? pf.PriceQuoteLimitationsTimeAndMaterial
-                : pf.PriceQuoteLimitations;
-        }
-
-        private void CheckPriceQuoteLimitations(ProfitForecastPriceQuoteLimitation limitations, ProfitForecastDataDetail detail, decimal? inputAmount = 0, decimal? remainingFollowingYears = 0, decimal? remainingAmount = 0)
-        {
-            // The limitation logic reports a problem as a message id instead of throwing; it is
-            // turned into the matching message exception here. Nullable amounts default to zero
-            // when the caller leaves them out.
-            var result = _profitForecastPriceQuoteLimitationsLogic.PriceQuoteLimitationsCheck(limitations, detail, inputAmount, remainingFollowingYears, remainingAmount);
-            if (result.MessageExceptionIdExists())
-            {
-                throw MessageException((MessageEnum)result.MessageExceptionId);
-            }
-        }
-
         /// <summary>
         /// Get customerTypes from a profit forecast
         /// </summary>
