@@ -13,6 +13,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
@@ -450,4 +451,146 @@ public partial class JobPriceService : WorkBookService
             // True is the only value returned; refusal is reported by the exception above.
             return true;
         }
+
+    [RequiredRole("Employee")] //Employees only
+    public async Task<JobPrice> Put(JobPriceAddRequest request)
+    {
+        // Resource types above 3 are rejected even though the role check passed.
+        if(this.UserSession.ResourceTypeId > 3) //Not a resource -> Not employee or customer
+        {
+            throw MessageException(MessageEnum.AccessDeniedCannotCreatePriceQuote);
+        }
+        // The access check throws on its own, so the rest of the method only runs for a job
+        // the user can reach.
+        await ResolveAsync(new JobAccessCheckRequest { Id = request.JobId });
+
+        if (!request.LCID.HasValue) //Set language if wasn't provided in the request
+        {
+            // The company permission language is tried first; the customer's own language is
+            // only used when no permission row with an LCID exists for this job's customer.
+            SqlExpression<Job> customerCompanyLanguageQ = Db.From<Job>(); //Get customer company's language if they have customer permissions (not guest)
+            customerCompanyLanguageQ.Join<CustomerProject>((job, custproj) => custproj.Id == job.ProjectId);
+            customerCompanyLanguageQ.Join<CustomerCompanyPermission>((job, custcomp) => custcomp.CompanyId == job.CompanyId);
+            customerCompanyLanguageQ.Where<Job, CustomerProject, CustomerCompanyPermission>((job, custproj, custcomp) => job.Id == request.JobId && custproj.ResourceId == custcomp.CustomerId && custcomp.LCID.HasValue);
+            customerCompanyLanguageQ.Select<CustomerCompanyPermission>(c => c.LCID);
+
+            // Fallback path for guest customers, who have a language but no company permission
+            // row.
+            SqlExpression<Customer> customerLanguageQ = Db.From<Customer>(); //Get customer's language if they don't have customer permissions (guest)
+            customerLanguageQ.Join<CustomerProject>((cust, custproj) => cust.Id == custproj.ResourceId);
+            customerLanguageQ.Join<CustomerProject, Job>((custproj, job) => custproj.Id == job.ProjectId);
+            customerLanguageQ.Where<Job, Customer>((job, cust) => job.Id == request.JobId && cust.LanguageId.HasValue);
+            customerLanguageQ.Select(c => c.LanguageId);
+
+            // The existence check runs on a clone so that the LCID select on the original
+            // expression can still be used for the scalar read below.
+            if (await Db.ExistsAsync<Job>(customerCompanyLanguageQ.Clone())) //Customer permission exists, get language
+            {
+                request.LCID = await Db.ScalarAsync<int?>(customerCompanyLanguageQ);
+            }
+            else if (await Db.ExistsAsync<Customer>(customerLanguageQ.Clone())) //Guest project exists, get language
+            {
+                 request.LCID = await Db.ScalarAsync<int?>(customerLanguageQ);
+            }
+            else //No existing permission found, should not happen if from UI.
+            {
+                // Reached when neither lookup finds a language, so a quote is never created
+                // without an LCID unless the caller gave one.
+                throw MessageException(MessageEnum.AccessDeniedCannotCreatePriceQuoteNoCustomerFound);
+            }
+        }
+
+        // Any LCID, supplied or looked up, must be an activated language before the procedure
+        // is called.
+        if (request.LCID.HasValue)
+        {
+            var lQ2 = Db.From<ActivatedLanguage>();
+            lQ2.Where(al => al.Id == request.LCID);
+            if (!await Db.ExistsAsync(lQ2))
+            {
+                throw MessageException(MessageEnum.LanguageNotFound, request.LCID.Value.ToString());
+            }
+        }
+
+        // The job's company is needed only to read the company default VAT and tax method when
+        // the request leaves it empty.
+        int companyId = await Db.ScalarAsync<int>(Db.From<Job>().Where(j => j.Id == request.JobId).Select(j => j.CompanyId));
+
+        //Create pricequote.
+        using (var sp = Db.SqlProc("JobPriceCreateNew",
+            new
+            {
+                LoggedInUserId = UserSession.UserId,
+                request.JobId,
+                request.PriceDate,
+                request.CurrencyId,
+                request.Title,
+                request.HeadLine,
+                request.LCID,
+                AllowLineCurrencies = request.AllowLineCurrencies ?? false,
+                SkipTemplateOnCreation = request.SkipTemplateOnCreation ?? false,
+                VATAndTaxMethod = request.VATAndTaxMethod.GetValueOrDefault(GetCompanyVariable<int>(companyId, CompanyVariableEnum.DefaultVATAndTaxMethodId))
+            }))
+        {
+            // The output parameter must be added before execution; its value holds the new
+            // quote id afterwards.
+            var priceIdOut = sp.AddParam("PriceId", dbType: System.Data.DbType.Int32, direction: System.Data.ParameterDirection.Output);
+            await sp.ExecuteNonQueryAsync();
+
+            //Fetch pricequote
+            var createdPriceQuote = await Db.SingleByIdAsync<JobPrice>(Convert.ToInt32(priceIdOut.Value));
+
+            #region Prices on activity purchase currencies
+            // Line currencies are only refreshed when the created quote allows them; otherwise
+            // the purchase currency rows are left alone.
+            if (createdPriceQuote.AllowLineCurrencies)
+            {
+                //If allow line currencies, need to refresh activities with currencies    
+                var q = Db.From<JobPriceActivityPurchaseCurrency>();
+                q.Join<JobPriceActivityPurchaseCurrency, JobPriceActivity>((jpapc, jpa) => jpapc.JobPriceActivityId == jpa.Id);
+                q.Where<JobPriceActivity>(jpa => jpa.PriceId == createdPriceQuote.Id);
+                q.Select(jpapc => jpapc.JobPriceActivityId);
+                var lineIds = await Db.WBSelectAsync<JobPriceActivityPurchaseCurrency, int>(q);
+                // Joining purchase currency rows gives one row per currency, so the same line
+                // id can repeat; the set keeps one refresh per line.
+                var refreshLineIds = lineIds.ToWBHashSet();
+                if (refreshLineIds.Any())
+                {
+                    // All refresh requests are resolved in one in-process call; with no
+                    // matching lines this is skipped.
+                    await RunInProcessAsync(async () =>
+                    {
+                        await ResolveAsync(refreshLineIds.Select(id => new JobPriceActivityRefreshPurchaseCurrencyInternalRequest { Id = id }).ToArray());
+                    });
+                }
+            }
+            #endregion
+
+            //Send notification that the vat and tax method has been updated
+            var vatAndTaxMethodNotification = new PriceQuoteVATAndTaxMethodNotification
+            {
+                Id = createdPriceQuote.Id,
+                MethodId = createdPriceQuote.VATAndTaxMethod,
+                Type = NotificationType.DataRowUpdate
+            };
+
+            // The VAT and tax method notification is sent before the quote update
+            // notification, and both use values read back from the database rather than the
+            // request.
+            SendToChannel(vatAndTaxMethodNotification);
+
+            //Send notification that the pricequote has been created
+            PriceQuoteUpdateNotification priceQuoteUpdateNotification = new PriceQuoteUpdateNotification
+            {
+                Id = createdPriceQuote.Id,
+                JobId = request.JobId,
+                StatusId = createdPriceQuote.Status,
+                Type = NotificationType.DataRowUpdate
+            };
+
+            SendToChannel(priceQuoteUpdateNotification);
+
+            return createdPriceQuote;
+        }
+    }
 }
