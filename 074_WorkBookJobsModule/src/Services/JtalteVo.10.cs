@@ -40,6 +40,7 @@ using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 // using WorkBook.Shared.ServiceModel.Requests.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 // using WorkBook.Shared.ServiceStack; (namespace held by no part)
@@ -751,6 +752,146 @@ namespace WorkBook.Jobs.Module.Services
             }
 
             return (int)JobStatusChangeRequestType.ChangeStatus;
+        }
+    
+
+        [RequiredRole("2")]
+        public async Task<bool> Post(JobDimensionUpdateRequest request)
+        {
+            // Check access to the selected company
+            if (!await ServiceStackHacks.ExistsAsync(Db, Db.From<Company>().Where(x => x.Id == request.CompanyId && x.Active == true)))
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.MS_65854), MessageEnum.MS_65854);
+            }
+
+            await CheckAccessToFinance(request.CompanyId, true);
+
+            // Check whether list is blank
+            if (request.JobStatus.Count() <= 0)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.MS_66280), MessageEnum.MS_66280);
+            }
+
+            // Check user has assess to customer checked
+            if (request.CustomerId != null)
+            {
+                await ResolveAsync<Resource>(new ResourceRequest { Id = request.CustomerId.Value });
+
+                if (!await ServiceStackHacks.ExistsAsync(Db, Db.From<Resource>().Where(x => x.Id == request.CustomerId && x.TypeId == 3)))
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.MS_62114), MessageEnum.MS_62114);
+                }
+            }
+
+            // Check from date or to date inconsistance.
+            if ((request.EndDateFrom != null && request.EndDateTo != null) &&
+                request.EndDateFrom > request.EndDateTo)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.MS_63841), MessageEnum.MS_63841);
+            }
+
+            if (request.JobId != null)
+            {
+                // Check that the user has access to the job
+                if (!await ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId.Value }))
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.MS_66345).Replace("¤T1¤", $"{request.JobId}"), MessageEnum.MS_66345);
+                }
+
+                // Check that the job has one of the chosen statuses - select the job for this
+                var job = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.Job.Job>(request.JobId);
+                // A job id that no longer exists passes this check. The stored procedure then filters
+                // by that id.
+                if (job != null && !request.JobStatus.Contains(job.StatusId))
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.MS_66281), MessageEnum.MS_66281);
+                }
+            }
+
+            // Check that whether the selected dimension is used
+            if (request.DimensionNumber != null)
+            {
+                await CheckDimensionNumber(request.DimensionNumber.Value);
+
+                JobDimensionUpdateCheck(request.DimensionNumber.Value);
+            }
+
+            // Check that whether the selected filter dimension is used
+            if (request.FilterDimensionNumber != null)
+            {
+                await CheckDimensionNumber(request.FilterDimensionNumber);
+
+                JobDimensionUpdateCheck(request.FilterDimensionNumber);
+            }
+
+            // Check dimension detail id
+            if (request.DimensionDetailId != null)
+            {
+                // Each detail id is checked against the dimension it belongs to, so the matching
+                // dimension number is required alongside it.
+                if (request.DimensionNumber == null)
+                {
+                    throw new WorkBookServerException("If DimensionDetailId is provided, you must also provide DimensionNumber");
+                }
+
+                await CheckDimensionValue(request.CompanyId, request.DimensionNumber.Value, request.DimensionDetailId);
+            }
+
+            // Check filter dimension detail Id
+            if (request.FilterDimensionDetailId != null)
+            {
+                if (request.FilterDimensionNumber == null)
+                {
+                    throw new WorkBookServerException("If FilterDimensionDetailId is provided, you must also provide FilterDimensionNumber");
+                }
+
+                await CheckDimensionValue(request.CompanyId, request.FilterDimensionNumber.Value, request.FilterDimensionDetailId);
+            }
+
+            // Check Dimension restrict detail ID
+            if (request.DimensionRestrictDetailId != null)
+            {
+                if (request.DimensionNumber == null)
+                {
+                    throw new WorkBookServerException("If DimensionRestrictDetailId is provided, you must also provide DimensionNumber");
+                }
+
+                await CheckDimensionValue(request.CompanyId, request.DimensionNumber.Value, request.DimensionRestrictDetailId);
+            }
+
+
+            // Status ids 0 to 5 map to the separate flags below. Any other value in JobStatus is
+            // ignored here, even though it passed the non-empty check.
+            using var cmd = Db.SqlProc("JobDimensionUpdateMulti", new
+            {
+                UserId = UserSession.UserId,
+                request.CompanyId,
+                request.CustomerId,
+                request.JobId,
+                EndDateFrom = request.EndDateFrom?.Date,
+                EndDateTo = request.EndDateTo?.Date,
+
+                JobStatusFilterNew = request.JobStatus.Contains(0),
+                JobStatusFilterOngoing = request.JobStatus.Contains(1),
+                JobStatusFilterExecuted = request.JobStatus.Contains(2),
+                JobStatusFilterFinished = request.JobStatus.Contains(3),
+                JobStatusFilterCancelled = request.JobStatus.Contains(4),
+                JobStatusFilterTransferred = request.JobStatus.Contains(5),
+                request.DimensionNumber,
+                request.DimensionDetailId,
+                request.DimensionRestrictDetailId,
+
+                request.OverwriteExistingDimensionValue,
+                request.RemoveExistingDimensionValueIfNotDefault,
+                request.FilterDimensionNumber,
+                request.FilterDimensionDetailId
+            });
+            // The timeout is in seconds, as with ADO.NET, because the bulk update can run across many
+            // jobs.
+            cmd.CommandTimeout = 3600000;
+            await cmd.ExecuteNonQueryAsync();
+
+            return true;
         }
     }
 }

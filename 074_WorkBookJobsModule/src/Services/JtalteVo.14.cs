@@ -11,80 +11,80 @@ namespace WorkBook.Jobs.Module.Services
 
     using ServiceStack.OrmLite;
     using ServiceStack.OrmLite.Dapper;
-    using WorkBook.Database;
-    using WorkBook.Database.Tables;
+// using WorkBook.Database; (namespace held by no part)
+// using WorkBook.Database.Tables; (namespace held by no part)
     using WorkBook.RestEngine;
     using WorkBook.RestEngine.Patching;
     using WorkBook.Settings.DataAccess;
-    using WorkBook.Settings.DataAccess.Tables.System;
-    using WorkBook.Settings.Logic.Company;
+// using WorkBook.Settings.DataAccess.Tables.System; (namespace held by no part)
+// using WorkBook.Settings.Logic.Company; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Exceptions;
-    using WorkBook.Shared.ServiceModel.DTO.TimeRecord;
-    using WorkBook.Shared.ServiceModel.Requests.Calendar;
-    using WorkBook.Shared.ServiceModel.Requests.Company;
-    using WorkBook.Shared.ServiceModel.Requests.Configuration;
+// using WorkBook.Shared.ServiceModel.DTO.TimeRecord; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Calendar; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Configuration; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Requests.Dimension;
-    using WorkBook.Shared.ServiceModel.Requests.TimeRecord;
-    using WorkBook.Shared.ServiceModel.Responses.Job;
+// using WorkBook.Shared.ServiceModel.Requests.TimeRecord; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Job;
-    using WorkBook.Shared.ServiceModel.Responses.Stat;
+// using WorkBook.Shared.ServiceModel.Responses.Stat; (namespace held by no part)
     using System;
     using System.Linq;
     using System.Collections.Generic;
     using System.Threading.Tasks;
-    using WorkBook.Shared.ServiceModel.ReferenceValues;
-    using WorkBook.Shared.ServiceModel.Responses.Resource;
-    using WorkBook.Jobs.DataAccess.Tables.Stat;
-    using WorkBook.RestEngine.DynamicFigures;
-    using WorkBook.Settings.DataAccess.Tables.Security;
-    using WorkBook.Settings.DataAccess.Tables.Resource;
-    using WorkBook.Shared.ServiceModel.Requests.Workflow;
+// using WorkBook.Shared.ServiceModel.ReferenceValues; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Resource; (namespace held by no part)
+// using WorkBook.Jobs.DataAccess.Tables.Stat; (namespace held by no part)
+// using WorkBook.RestEngine.DynamicFigures; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.Tables.Security; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.Tables.Resource; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Workflow; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.DTO.Dimension;
-    using WorkBook.Shared.ServiceModel.DTO.Customer;
-    using WorkBook.Shared.ServiceModel.DTO.Connectors;
-    using WorkBook.Shared.ServiceModel.Requests.Statistics;
-    using WorkBook.Shared.ServiceModel.DTO.Resource;
-    using WorkBook.Shared.ServiceModel.Requests.Invoice;
+// using WorkBook.Shared.ServiceModel.DTO.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Connectors; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Statistics; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Resource; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Invoice; (namespace held by no part)
     using ServiceStack.Messaging;
     using WorkBook.AI.Selvomex;
     using WorkBook.AI.Interfaces;
-    using WorkBook.Json;
-    using WorkBook.AI.Interfaces.DTO.Skill;
-    using WorkBook.AI.Logic.DTO.Skill;
+// using WorkBook.Json; (namespace held by no part)
+// using WorkBook.AI.Interfaces.DTO.Skill; (namespace held by no part)
+// using WorkBook.AI.Logic.DTO.Skill; (namespace held by no part)
     using WorkBook.Shared.DataAccess;
     using WorkBook.Shared.DataAccess.Utility;
-    using WorkBook.Shared.ServiceModel.DTO.OptionalCalculations;
+// using WorkBook.Shared.ServiceModel.DTO.OptionalCalculations; (namespace held by no part)
     using Microsoft.Data.SqlClient;
-    using WorkBook.Conversation.Logic;
-    using WorkBook.DataMigration.DataMigration;
-    using WorkBook.DataMigration.Core;
-    using WorkBook.RestEngine.ServiceStackExtensions;
-    using WorkBook.RestEngine.Utility;
-    using WorkBook.RestEngine.Logging;
-    using WorkBook.Module.WorkBookModule.NewsFeed.Services;
-    using WorkBook.Shared.ServiceModel.DTO.NewsFeed;
-    using WorkBook.Shared.ServiceModel.Responses.SalesOpportunity;
-    using WorkBook.Shared.ServiceModel.ReferenceValues.Job;
-    using WorkBook.Shared.ServiceModel.DTO.SalesOpportunity;
-    using WorkBook.RestEngine.Interfaces;
+// using WorkBook.Conversation.Logic; (namespace held by no part)
+// using WorkBook.DataMigration.DataMigration; (namespace held by no part)
+// using WorkBook.DataMigration.Core; (namespace held by no part)
+// using WorkBook.RestEngine.ServiceStackExtensions; (namespace held by no part)
+// using WorkBook.RestEngine.Utility; (namespace held by no part)
+// using WorkBook.RestEngine.Logging; (namespace held by no part)
+// using WorkBook.Module.WorkBookModule.NewsFeed.Services; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.NewsFeed; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.SalesOpportunity; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.ReferenceValues.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SalesOpportunity; (namespace held by no part)
+// using WorkBook.RestEngine.Interfaces; (namespace held by no part)
     using WorkBook.Shared.ServiceModel.Requests.Conversation;
-    using WorkBook.Shared.Configuration;
-    using WorkBook.Jobs.Logic.DTO;
-    using WorkBook.Shared.ServiceModel.Requests.WorkLog;
-    using WorkBook.Shared.ServiceModel.DTO.DimensionMetaData;
-    using WorkBook.Shared.ServiceModel.DTO.Budget;
-    using WorkBook.Shared.ServiceModel.DTO.ContractJobAllocation;
-    using WorkBook.Integration.DataAccess.Tables.Integration;
+// using WorkBook.Shared.Configuration; (namespace held by no part)
+// using WorkBook.Jobs.Logic.DTO; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.WorkLog; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.DimensionMetaData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Budget; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.ContractJobAllocation; (namespace held by no part)
+// using WorkBook.Integration.DataAccess.Tables.Integration; (namespace held by no part)
     using ServiceStack.OrmLite.SqlServer.Data;
-    using WorkBook.Jobs.Logic.ServiceStackExtensions;
-    using WorkBook.Workflow.Logic.ServiceStackExtensions;
-    using WorkBook.DataMigration.Core.ServiceStackExtensions;
-    using WorkBook.Shared.ServiceModel.Requests.GenericSystemTables;
-    using WorkBook.Shared.ServiceModel.DTO.GenericSystemTables;
+// using WorkBook.Jobs.Logic.ServiceStackExtensions; (namespace held by no part)
+// using WorkBook.Workflow.Logic.ServiceStackExtensions; (namespace held by no part)
+// using WorkBook.DataMigration.Core.ServiceStackExtensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.GenericSystemTables; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.GenericSystemTables; (namespace held by no part)
     using WorkBook.Settings.Logic;
-    using WorkBook.AI.Logic.ServiceStackExtensions;
-    using WorkBook.Shared.ServiceModel.DTO.Security;
-    using WorkBook.Shared.ServiceModel.Requests.Security;
+// using WorkBook.AI.Logic.ServiceStackExtensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Security; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Security; (namespace held by no part)
 
     public partial class JtalteVo : WorkBookService
     {
