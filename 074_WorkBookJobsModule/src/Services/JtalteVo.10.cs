@@ -35,6 +35,7 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Providers;
 // using WorkBook.Shared.ServiceModel.Requests.AI; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Attachment; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
@@ -892,6 +893,77 @@ namespace WorkBook.Jobs.Module.Services
             await cmd.ExecuteNonQueryAsync();
 
             return true;
+        }
+    
+
+        /// <summary>
+        /// This method is called when a job has changed posting configuration, but the change is not applied to the job
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<GenericBoolResponse> Put(NotifyPostSpecificationNotChangedRequest request)
+        {
+            // Subscribers are the current user, both job responsibles and the customer's
+            // responsible employee. The accounting operations responsible is added only when set.
+            // Duplicates are not removed.
+            var subscribers = new List<int>();
+            subscribers.Add(this.UserSession.UserId);
+            var chatParticipants = this.Db.From<Job>();
+            chatParticipants.Join<Job, Company>((j, c) => j.CompanyId == c.Id);
+            chatParticipants.Where<Job>(x => x.Id == request.JobId);
+            chatParticipants.Select<Job, Company>((j, c) => new { ResponsibleId = j.ResponsibleId, JobResponsibleId = j.JobResponsibleId, ResponsibleEmployeeID = c.ResponsibleEmployeeID, AccountingOperationsResponsibleId = c.AccountingOperationsResponsibleId });
+            // The job must exist and be joined to a company. SingleAsync returns one row for the
+            // job id.
+            var chat = await this.Db.SingleAsync<(int ResponsibleId, int JobResponsibleId, int ResponsibleEmployeeID, int? AccountingOperationsResponsibleId)>(chatParticipants);
+            subscribers.Add(chat.ResponsibleId);
+            subscribers.Add(chat.JobResponsibleId);
+            subscribers.Add(chat.ResponsibleEmployeeID);
+            if (chat.AccountingOperationsResponsibleId != null)
+                subscribers.Add(chat.AccountingOperationsResponsibleId.Value);
+            // The connection is reused so the conversation calls below run on the same connection
+            // inside the transaction.
+            ReuseConnection();
+            await this.CreateTransactionAsync(async () =>
+            {
+                // ReferenceType 2 refers to a work order. This reuses the job's existing
+                // conversation if there is one.
+                var conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest { ReferenceType = 2, ReferenceId = request.JobId });
+                int? conversationId = conversation?.Id;
+                if (conversationId != null)
+                {
+                    // The comment is added as private and auto-inserted, so it is visible only to
+                    // conversation participants.
+                    await ResolveAsync<ConversationsCommentsDTO>(new PutConversationCommentRequest
+                    {
+                        AutoInserted = true,
+                        ConversationId = conversationId.Value,
+                        IsPrivate = true,
+                        Text = request.Comment
+                    }, HttpMethods.Put);
+                }
+                else
+                {
+                    // If no conversation exists yet, one is created with the comment as its first
+                    // private entry.
+                    var conv = await ResolveAsync<FullConversationDTOVisualization>(new InsertConversationRequest
+                    {
+                        AutomatedComment = true,
+                        Comment = request.Comment,
+                        CreateResourceId = this.UserSession.UserId,
+                        JobId = request.JobId,
+                        PrivateComment = true,
+                        ReferenceType = 2,
+                        ReferenceId = request.JobId
+                    }, HttpMethods.Put);
+                    conversationId = conv.Id;
+                }
+                // All subscribers are added in one batched call inside the same transaction as the
+                // comment.
+                await ResolveAsync(
+                    subscribers.Select(x => new ConversationAddResourceRequest { ConversationId = conversationId.Value, ResourceId = x }).ToArray(), HttpMethods.Put);
+            });
+
+            return new GenericBoolResponse { Success = true };
         }
     }
 }
