@@ -26,7 +26,27 @@ namespace WorkBook.Jobs.Module.Services.Price;
 
 public partial class JobPriceService : WorkBookService
 {
-    public async Task Any(JobPriceApproveBaseRequest request)
+    [RequiredRole("Employee")]
+    public async Task Post(JobPriceApproveRequest request)
+    {
+        var priceDto = await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.PriceId });
+        var job = await Db.SingleByIdAsync<Job>(priceDto.JobId);
+        var sysVar76 = GetCompanyVariable<int>(job.CompanyId, CompanyVariableEnum.SysVar76);
+
+        await RunInProcessAsync(async () =>
+        {
+            await Any(new JobPriceApproveInternalRequest
+            {
+                PriceId = request.PriceId,
+                NewStat = await _jobPriceLogic.GetStatusBasedOnExtendedAccess(request.NewStat, sysVar76),
+                Approve = request.Approve,
+                RemoveLinks = request.RemoveLinks,
+                SkipSysvar1058 = false
+            });
+        });
+    }
+
+    public async Task Any(JobPriceApproveInternalRequest request)
     {
         // Calls from outside the process are refused before any lookup takes place.
         if (!Request.IsInProcessRequest())

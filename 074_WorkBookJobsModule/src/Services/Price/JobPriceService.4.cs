@@ -94,26 +94,6 @@ public partial class JobPriceService : WorkBookService
         });
     }
 
-    [RequiredRole("Employee")]
-    public async Task Post(JobPriceApproveRequest request)
-    {
-        var priceDto = await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.PriceId });
-        var job = await Db.SingleByIdAsync<Job>(priceDto.JobId);
-        var sysVar76 = GetCompanyVariable<int>(job.CompanyId, CompanyVariableEnum.SysVar76);
-
-        await RunInProcessAsync(async () =>
-        {
-            await Post(new JobPriceApproveInternalRequest
-            {
-                PriceId = request.PriceId,
-                NewStat = await _jobPriceLogic.GetStatusBasedOnExtendedAccess(request.NewStat, sysVar76),
-                Approve = request.Approve,
-                RemoveLinks = request.RemoveLinks,
-                SkipSysvar1058 = false
-            });
-        });
-    }
-
     public async Task Post(JobPriceApproveInternalRequest request)
     {
         await RunInProcessAsync(async () =>
