@@ -50,6 +50,8 @@ using WorkBook.Shared.ServiceModel.Requests.Task;
 
 using DTO = WorkBook.Shared.ServiceModel.DTO;
 using JobStatus = WorkBook.Shared.Constants.JobStatusEnum;
+// The job conversation reference type under the name JtalteVo.9 gave it (as 058's ConversationService.14 imports it).
+using ReferenceTypesEnum = WorkBook.Shared.Constants.ConversationReferenceType;
 // For the element templates read moved from JtalteVo.11.
 using JobDetail = WorkBook.Shared.ServiceModel.DTO.Job.Detail.JobDetail;
 using JobPrice = WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPrice;
@@ -964,6 +966,42 @@ namespace WorkBook.Jobs.Module.Services
             });
 
             return new GenericBoolResponse { Success = true };
+        }
+    
+
+        public async Task<bool> Post(JobMovedToClientConversationCommentRequest request)
+        {
+            //Get any conversation on job
+            var conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest { ReferenceType = (int)ReferenceTypesEnum.JobHead,
+                                                                                             ReferenceId = request.JobId });
+
+            //Exists - send message to converstion
+            if (conversation?.Id != null)
+            {
+                await ResolveAsync(new PutConversationCommentRequest
+                {
+                    AutoInserted = true,
+                    ConversationId = conversation.Id,
+                    IsPrivate = true,
+                    Text = request.Comment
+                }, "PUT");
+            }
+            //Not - create converstion and post comment
+            else
+            {
+                await ResolveAsync<FullConversationDTOVisualization>(new InsertConversationRequest
+                {
+                    AutomatedComment = true,
+                    Comment = request.Comment,
+                    CreateResourceId = UserSession.UserId,
+                    JobId = request.JobId,
+                    PrivateComment = true,
+                    ReferenceType = (int)ReferenceTypesEnum.JobHead,
+                    ReferenceId = request.JobId
+                }, "PUT");
+            }
+
+            return true;
         }
     }
 }

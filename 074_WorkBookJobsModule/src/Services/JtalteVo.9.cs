@@ -428,41 +428,6 @@ namespace WorkBook.Jobs.Module.Services
             return dbJob;
         }
 
-        public async Task<bool> Post(JobMovedToClientConversationCommentRequest request)
-        {
-            //Get any conversation on job
-            var conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest { ReferenceType = (int)ReferenceTypesEnum.JobHead,
-                                                                                             ReferenceId = request.JobId });
-
-            //Exists - send message to converstion
-            if (conversation?.Id != null)
-            {
-                await ResolveAsync(new PutConversationCommentRequest
-                {
-                    AutoInserted = true,
-                    ConversationId = conversation.Id.Value,
-                    IsPrivate = true,
-                    Text = request.Comment
-                }, "PUT");
-            }
-            //Not - create converstion and post comment
-            else
-            {
-                await ResolveAsync<FullConversationDTOVisualization>(new InsertConversationRequest
-                {
-                    AutomatedComment = true,
-                    Comment = request.Comment,
-                    CreateResourceId = UserSession.UserId,
-                    JobId = request.JobId,
-                    PrivateComment = true,
-                    ReferenceType = (int)ReferenceTypesEnum.JobHead,
-                    ReferenceId = request.JobId
-                }, "PUT");
-            }
-
-            return true;
-        }
-
         private async Task<string> getJobMoveCustLogMessage(int fromCustomerId, int toCustomerId)
         {
             // The message holds the placeholders ¤T1¤ (old customer) and ¤T2¤ (new customer). A

@@ -93,6 +93,10 @@ namespace WorkBook.Shared.Constants
 		ExternalAppointments = 70,
 		// 029's time entry approval (TimeEntryService.24) removes the approval conversation of time entries; 026's
 		// TimeEntryApprovalLogic removes the same conversation with ReferenceType 138.
-		ApprovalsTimeEntital = 138
+		ApprovalsTimeEntital = 138,
+		// 074's JtalteVo.9 opens a job's own conversation as JobHead: reference type 2, the one the first commit's SQL gives
+		// a job's conversation (JtalteVo.2 reads "conversation WHERE referenceid = @id and referencetype = 2 and jobid = @id";
+		// JtalteVo.11 asks ConversationRequest for ReferenceType 2 and the job).
+		JobHead = 2
 	}
 }
