@@ -35,11 +35,13 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Providers;
 // using WorkBook.Shared.ServiceModel.Requests.AI; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Attachment; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 // using WorkBook.Shared.ServiceModel.Requests.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 // using WorkBook.Shared.ServiceStack; (namespace held by no part)
@@ -48,6 +50,8 @@ using WorkBook.Shared.ServiceModel.Requests.Task;
 
 using DTO = WorkBook.Shared.ServiceModel.DTO;
 using JobStatus = WorkBook.Shared.Constants.JobStatusEnum;
+// The job conversation reference type under the name JtalteVo.9 gave it (as 058's ConversationService.14 imports it).
+using ReferenceTypesEnum = WorkBook.Shared.Constants.ConversationReferenceType;
 // For the element templates read moved from JtalteVo.11.
 using JobDetail = WorkBook.Shared.ServiceModel.DTO.Job.Detail.JobDetail;
 using JobPrice = WorkBook.Shared.ServiceModel.DTO.Job.Price.JobPrice;
@@ -751,6 +755,253 @@ namespace WorkBook.Jobs.Module.Services
             }
 
             return (int)JobStatusChangeRequestType.ChangeStatus;
+        }
+    
+
+        [RequiredRole("2")]
+        public async Task<bool> Post(JobDimensionUpdateRequest request)
+        {
+            // Check access to the selected company
+            if (!await ServiceStackHacks.ExistsAsync(Db, Db.From<Company>().Where(x => x.Id == request.CompanyId && x.Active == true)))
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.MS_65854), MessageEnum.MS_65854);
+            }
+
+            await CheckAccessToFinance(request.CompanyId, true);
+
+            // Check whether list is blank
+            if (request.JobStatus.Count() <= 0)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.MS_66280), MessageEnum.MS_66280);
+            }
+
+            // Check user has assess to customer checked
+            if (request.CustomerId != null)
+            {
+                await ResolveAsync<Resource>(new ResourceRequest { Id = request.CustomerId.Value });
+
+                if (!await ServiceStackHacks.ExistsAsync(Db, Db.From<Resource>().Where(x => x.Id == request.CustomerId && x.TypeId == 3)))
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.MS_62114), MessageEnum.MS_62114);
+                }
+            }
+
+            // Check from date or to date inconsistance.
+            if ((request.EndDateFrom != null && request.EndDateTo != null) &&
+                request.EndDateFrom > request.EndDateTo)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.MS_63841), MessageEnum.MS_63841);
+            }
+
+            if (request.JobId != null)
+            {
+                // Check that the user has access to the job
+                if (!await ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId.Value }))
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.MS_66345).Replace("¤T1¤", $"{request.JobId}"), MessageEnum.MS_66345);
+                }
+
+                // Check that the job has one of the chosen statuses - select the job for this
+                var job = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.Job.Job>(request.JobId);
+                // A job id that no longer exists passes this check. The stored procedure then filters
+                // by that id.
+                if (job != null && !request.JobStatus.Contains(job.StatusId))
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.MS_66281), MessageEnum.MS_66281);
+                }
+            }
+
+            // Check that whether the selected dimension is used
+            if (request.DimensionNumber != null)
+            {
+                await CheckDimensionNumber(request.DimensionNumber.Value);
+
+                JobDimensionUpdateCheck(request.DimensionNumber.Value);
+            }
+
+            // Check that whether the selected filter dimension is used
+            if (request.FilterDimensionNumber != null)
+            {
+                await CheckDimensionNumber(request.FilterDimensionNumber);
+
+                JobDimensionUpdateCheck(request.FilterDimensionNumber);
+            }
+
+            // Check dimension detail id
+            if (request.DimensionDetailId != null)
+            {
+                // Each detail id is checked against the dimension it belongs to, so the matching
+                // dimension number is required alongside it.
+                if (request.DimensionNumber == null)
+                {
+                    throw new WorkBookServerException("If DimensionDetailId is provided, you must also provide DimensionNumber");
+                }
+
+                await CheckDimensionValue(request.CompanyId, request.DimensionNumber.Value, request.DimensionDetailId);
+            }
+
+            // Check filter dimension detail Id
+            if (request.FilterDimensionDetailId != null)
+            {
+                if (request.FilterDimensionNumber == null)
+                {
+                    throw new WorkBookServerException("If FilterDimensionDetailId is provided, you must also provide FilterDimensionNumber");
+                }
+
+                await CheckDimensionValue(request.CompanyId, request.FilterDimensionNumber.Value, request.FilterDimensionDetailId);
+            }
+
+            // Check Dimension restrict detail ID
+            if (request.DimensionRestrictDetailId != null)
+            {
+                if (request.DimensionNumber == null)
+                {
+                    throw new WorkBookServerException("If DimensionRestrictDetailId is provided, you must also provide DimensionNumber");
+                }
+
+                await CheckDimensionValue(request.CompanyId, request.DimensionNumber.Value, request.DimensionRestrictDetailId);
+            }
+
+
+            // Status ids 0 to 5 map to the separate flags below. Any other value in JobStatus is
+            // ignored here, even though it passed the non-empty check.
+            using var cmd = Db.SqlProc("JobDimensionUpdateMulti", new
+            {
+                UserId = UserSession.UserId,
+                request.CompanyId,
+                request.CustomerId,
+                request.JobId,
+                EndDateFrom = request.EndDateFrom?.Date,
+                EndDateTo = request.EndDateTo?.Date,
+
+                JobStatusFilterNew = request.JobStatus.Contains(0),
+                JobStatusFilterOngoing = request.JobStatus.Contains(1),
+                JobStatusFilterExecuted = request.JobStatus.Contains(2),
+                JobStatusFilterFinished = request.JobStatus.Contains(3),
+                JobStatusFilterCancelled = request.JobStatus.Contains(4),
+                JobStatusFilterTransferred = request.JobStatus.Contains(5),
+                request.DimensionNumber,
+                request.DimensionDetailId,
+                request.DimensionRestrictDetailId,
+
+                request.OverwriteExistingDimensionValue,
+                request.RemoveExistingDimensionValueIfNotDefault,
+                request.FilterDimensionNumber,
+                request.FilterDimensionDetailId
+            });
+            // The timeout is in seconds, as with ADO.NET, because the bulk update can run across many
+            // jobs.
+            cmd.CommandTimeout = 3600000;
+            await cmd.ExecuteNonQueryAsync();
+
+            return true;
+        }
+    
+
+        /// <summary>
+        /// This method is called when a job has changed posting configuration, but the change is not applied to the job
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<GenericBoolResponse> Put(NotifyPostSpecificationNotChangedRequest request)
+        {
+            // Subscribers are the current user, both job responsibles and the customer's
+            // responsible employee. The accounting operations responsible is added only when set.
+            // Duplicates are not removed.
+            var subscribers = new List<int>();
+            subscribers.Add(this.UserSession.UserId);
+            var chatParticipants = this.Db.From<Job>();
+            chatParticipants.Join<Job, Company>((j, c) => j.CompanyId == c.Id);
+            chatParticipants.Where<Job>(x => x.Id == request.JobId);
+            chatParticipants.Select<Job, Company>((j, c) => new { ResponsibleId = j.ResponsibleId, JobResponsibleId = j.JobResponsibleId, ResponsibleEmployeeID = c.ResponsibleEmployeeID, AccountingOperationsResponsibleId = c.AccountingOperationsResponsibleId });
+            // The job must exist and be joined to a company. SingleAsync returns one row for the
+            // job id.
+            var chat = await this.Db.SingleAsync<(int ResponsibleId, int JobResponsibleId, int ResponsibleEmployeeID, int? AccountingOperationsResponsibleId)>(chatParticipants);
+            subscribers.Add(chat.ResponsibleId);
+            subscribers.Add(chat.JobResponsibleId);
+            subscribers.Add(chat.ResponsibleEmployeeID);
+            if (chat.AccountingOperationsResponsibleId != null)
+                subscribers.Add(chat.AccountingOperationsResponsibleId.Value);
+            // The connection is reused so the conversation calls below run on the same connection
+            // inside the transaction.
+            ReuseConnection();
+            await this.CreateTransactionAsync(async () =>
+            {
+                // ReferenceType 2 refers to a work order. This reuses the job's existing
+                // conversation if there is one.
+                var conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest { ReferenceType = 2, ReferenceId = request.JobId });
+                int? conversationId = conversation?.Id;
+                if (conversationId != null)
+                {
+                    // The comment is added as private and auto-inserted, so it is visible only to
+                    // conversation participants.
+                    await ResolveAsync<ConversationsCommentsDTO>(new PutConversationCommentRequest
+                    {
+                        AutoInserted = true,
+                        ConversationId = conversationId.Value,
+                        IsPrivate = true,
+                        Text = request.Comment
+                    }, HttpMethods.Put);
+                }
+                else
+                {
+                    // If no conversation exists yet, one is created with the comment as its first
+                    // private entry.
+                    var conv = await ResolveAsync<FullConversationDTOVisualization>(new InsertConversationRequest
+                    {
+                        AutomatedComment = true,
+                        Comment = request.Comment,
+                        CreateResourceId = this.UserSession.UserId,
+                        JobId = request.JobId,
+                        PrivateComment = true,
+                        ReferenceType = 2,
+                        ReferenceId = request.JobId
+                    }, HttpMethods.Put);
+                    conversationId = conv.Id;
+                }
+                // All subscribers are added in one batched call inside the same transaction as the
+                // comment.
+                await ResolveAsync(
+                    subscribers.Select(x => new ConversationAddResourceRequest { ConversationId = conversationId.Value, ResourceId = x }).ToArray(), HttpMethods.Put);
+            });
+
+            return new GenericBoolResponse { Success = true };
+        }
+    
+
+        public async Task<bool> Post(JobMovedToClientConversationCommentRequest request)
+        {
+            //Get any conversation on job
+            var conversation = await ResolveAsync<ConversationDTO>(new ConversationRequest { ReferenceType = (int)ReferenceTypesEnum.JobHead,
+                                                                                             ReferenceId = request.JobId });
+
+            //Exists - send message to converstion
+            if (conversation?.Id != null)
+            {
+                await ResolveAsync(new PutConversationCommentRequest
+                {
+                    AutoInserted = true,
+                    ConversationId = conversation.Id,
+                    IsPrivate = true,
+                    Text = request.Comment
+                }, "PUT");
+            }
+            //Not - create converstion and post comment
+            else
+            {
+                await ResolveAsync<FullConversationDTOVisualization>(new InsertConversationRequest
+                {
+                    AutomatedComment = true,
+                    Comment = request.Comment,
+                    CreateResourceId = UserSession.UserId,
+                    JobId = request.JobId,
+                    PrivateComment = true,
+                    ReferenceType = (int)ReferenceTypesEnum.JobHead,
+                    ReferenceId = request.JobId
+                }, "PUT");
+            }
+
+            return true;
         }
     }
 }
