@@ -58,7 +58,7 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(Report582DataService)); (Report582DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report583DataService)); (Report583DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report584DataService)); (Report584DataService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(Report585DataService)); (Report585DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report585DataService));
         }
     }
 }

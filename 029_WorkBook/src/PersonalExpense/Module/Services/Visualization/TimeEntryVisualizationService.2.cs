@@ -183,5 +183,78 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
 
             return await Get(syncRequests.ToArray()).ConfigureAwait(false);
         }
+
+        /// <summary>
+        /// Returns summarized hours for all time entries for the specified date. 
+        /// </summary>
+        /// <param name="request">Get time entries today request</param>
+        /// <returns>Summarized time entry hours for today</returns>
+        public async Task<decimal> Get(TimeEntryTodaySummarizedVisualizationRequest request)
+        {
+            DateTime d = request.Date.GetValueOrDefault(DateTime.Now).Date;
+
+            decimal? sum = await Db.SqlScalarAsync<decimal?>(
+                @"select 
+                    sum(t.hours) 
+                    from TimeReg t 
+                    where 
+                    cast(convert(varchar(50), t.RegistrationDate, 105) as datetime) = @d",
+                new { d = d.SynchronisedWithServerDateTimeKind() });
+
+            if (sum != null)
+            {
+                return sum.Value;
+            }
+
+            return 0;
+        }
+
+        /// <summary>
+        /// Get time registration approval long term statistics (Excluded vacation and request).
+        /// </summary>
+        /// <param name="request">The visualization request</param>
+        /// <returns>The list of TimeEntryApproverVisualization</returns>
+        [RequiredRole("3")]
+        public async Task<List<TimeEntryApproverVisualization>> Get(TimeEntryApproversVisualizationRequest request)
+        {
+            return await Get(new[] { request });
+        }
+
+        /// <summary>
+        /// Get bulk time registration approval long term statistics (Excluded vacation and request).
+        /// </summary>
+        /// <param name="requests">The visualization bulk request</param>
+        /// <returns>The list of TimeEntryApproverVisualization</returns>
+        [RequiredRole("3")]
+        public async Task<List<TimeEntryApproverVisualization>> Get(TimeEntryApproversVisualizationRequest[] requests)
+        {
+            return await Db.SqlListAsync<TimeEntryApproverVisualization>(
+                @"select * from fnTimeregDailyOverview(@to, @resourceIds)",
+                new { to = DateTime.UtcNow, resourceIds = requests.Select(x => x.Id).ToArray().ToTvp() });
+        }
+
+        /// <summary>
+        /// Get material registration approval long term statistics.
+        /// </summary>
+        /// <param name="request">The visualization request</param>
+        /// <returns>The list of MaterialExpenseApproverVisualization</returns>
+        [RequiredRole("3")]
+        public async Task<List<MaterialExpenseApproverVisualization>> Get(MaterialExpenseApproverVisualizationRequest request)
+        {
+            return await Get(new[] { request });
+        }
+
+        /// <summary>
+        /// Get bulk material registration approval long term statistics.
+        /// </summary>
+        /// <param name="requests">The visualization bulk request</param>
+        /// <returns>The list of MaterialExpenseApproverVisualization</returns>
+        [RequiredRole("3")]
+        public async Task<List<MaterialExpenseApproverVisualization>> Get(MaterialExpenseApproverVisualizationRequest[] requests)
+        {
+            return await Db.SqlListAsync<MaterialExpenseApproverVisualization>(
+                @"select * from fnMaterialExpenseDailyOverview(@to, @resourceId)",
+                new { to = DateTime.UtcNow, resourceId = requests.Select(x => x.Id).ToArray().ToTvp() });
+        }
     }
 }
