@@ -9,6 +9,9 @@ namespace WorkBook.Shared.Constants
 		Approved = 1,
 		// The booking approval flow's approval type (055's IsBookingApprovalFlowExist reads approval roles of type 30),
 		// whose roles 047's calendar export reads.
-		BookingInCapacity = 30
+		BookingInCapacity = 30,
+		// The approval type of absence (holiday) requests whose roles 029's absence insert looks for: the absence approval
+		// type of ApprovalType (ExpenseItemAbsenceRegistry, itself a value of its own).
+		HolidayRequestApprovalNeedsToMatchHolidayType = ApprovalType.ExpenseItemAbsenceRegistry
 	}
 }

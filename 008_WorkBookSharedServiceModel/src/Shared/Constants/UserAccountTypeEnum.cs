@@ -45,6 +45,11 @@ namespace WorkBook.Shared.Constants
 		// 045's report 151 price visibility: "allowed" up to the employee, "not customers" below it (the employee's own
 		// account type, as UserAccountType.Employee); "only users" the user (as UserAccountType.User).
 		Employee = UserAccountType.Employee,
-		Mentor = UserAccountType.User
+		Mentor = UserAccountType.User,
+		// The names 029's absence insert compares with: the master account may enter absence for others (taken as the
+		// administrator, CHOSEN: no file shows its id); the reader account may not enter absence at all (a value of its
+		// own, free in UserAccountType too: 111 and 112 are taken there).
+		Master = UserAccountType.Administrator,
+		Reader = 113
 	}
 }

@@ -48,9 +48,9 @@ using WorkBook.PersonalExpense.Module.Services;
 // using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry.Update; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Resources.Expression; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings;
-using static WorkBook.PersonalExpense.Module.Services.AbsenceService.AbsenceRequestsValidations;
+// using static WorkBook.PersonalExpense.Module.Services.AbsenceService.AbsenceRequestsValidations; (a type held by no part)
 // using static WorkBook.PersonalExpense.Module.Services.Redmine.ActivityHelper; (namespace held by no part)
-using static WorkBook.PersonalExpense.Module.Services.TimeEntryService.TimeEntryDistributionHelper;
+// using static WorkBook.PersonalExpense.Module.Services.TimeEntryService.TimeEntryDistributionHelper; (a type held by no part)
 using static WorkBook.RestEngine.WorkBookService;
 
 
