@@ -12,6 +12,9 @@ namespace WorkBook.Shared.Constants
 		BookingInCapacity = 30,
 		// The approval of changes to a creditor's setup (087's creditor patch asks for roles of it before it holds changed
 		// fields back for approval): the debtor patch of the same partner table asks for ApprovalType.FinancialPartner.
-		ChangeSetupCreditor = (int)ApprovalType.FinancialPartner
+		ChangeSetupCreditor = (int)ApprovalType.FinancialPartner,
+		// The approval type of absence (holiday) requests whose roles 029's absence insert looks for: the absence approval
+		// type of ApprovalType (ExpenseItemAbsenceRegistry, itself a value of its own).
+		HolidayRequestApprovalNeedsToMatchHolidayType = ApprovalType.ExpenseItemAbsenceRegistry
 	}
 }
