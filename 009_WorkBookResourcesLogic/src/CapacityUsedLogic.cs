@@ -338,6 +338,37 @@ public class CapacityUsedLogic : ICapacityUsedLogic
 		return result;
 	}
 
+	public async Task<WorkBookMessageException> CheckResourceOverbooking(DateTime startDate, DateTime endDate, int resourceId, decimal hoursToBook,
+		bool manualReorder, int taskId, List<CapacityProfile> relevantProfiles)
+	{
+		var bookedOnOtherTasks = await _dbContext.GetHoursBookedOnOtherTasks(resourceId, taskId, startDate, endDate);
+
+		decimal available = 0;
+		for (var day = startDate.Date; day <= endDate.Date; day = day.AddDays(1))
+		{
+			// The profile in force on the day: the newest one valid from it or earlier.
+			var profile = relevantProfiles?.FirstOrDefault(x => x.ValidFrom.Date <= day);
+			if (profile == null)
+			{
+				continue;
+			}
+
+			var capacity = day.DayOfWeek switch
+			{
+				DayOfWeek.Monday => profile.HoursNormalMonday,
+				DayOfWeek.Tuesday => profile.HoursNormalTuesday,
+				DayOfWeek.Wednesday => profile.HoursNormalWednesday,
+				DayOfWeek.Thursday => profile.HoursNormalThursday,
+				DayOfWeek.Friday => profile.HoursNormalFriday,
+				DayOfWeek.Saturday => profile.HoursNormalSaturday,
+				_ => profile.HoursNormalSunday
+			} ?? 0;
+			available += Math.Max(capacity - bookedOnOtherTasks.GetValueOrDefault(day), 0);
+		}
+
+		return hoursToBook > available ? _messageProvider.MessageException(MessageEnum.MSG_OVERBOOKING) : null;
+	}
+
 	public async Task<IEnumerable<int>> FindEmptyGSRs(IEnumerable<int> groupSchedulingResourceIds)
 	{
 		return await _dbContext.LoadEmptyGSRs(groupSchedulingResourceIds);

@@ -1,6 +1,7 @@
 using WorkBook.Resources.Logic.DTO;
 using WorkBook.Shared.ServiceModel.DTO.Resources.Capacities;
 using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
 
 namespace WorkBook.Resources.Logic;
@@ -59,6 +60,13 @@ public interface ICapacityUsedLogic
     /// <param name="groupSchedulingResourceIds"></param>
     /// <returns></returns>
     Task<IEnumerable<int>> FindEmptyGSRs(IEnumerable<int> groupSchedulingResourceIds);
+
+    /// <summary>
+    /// Checks whether hoursToBook fit into the resource's normal capacity from startDate to endDate (its profiles,
+    /// newest first) beside its bookings on other tasks; returns the overbooking message where they do not, else null.
+    /// </summary>
+    Task<WorkBookMessageException> CheckResourceOverbooking(DateTime startDate, DateTime endDate, int resourceId, decimal hoursToBook,
+        bool manualReorder, int taskId, List<CapacityProfile> relevantProfiles);
     Task<IDictionary<int, bool>> GetCompanyVariables78ForEmployees(IEnumerable<int> bookedResourceIds);
     Task<bool> PlanForMissingCapacities();
 

@@ -193,6 +193,19 @@ namespace WorkBook.Resources.DataAccess
             return await _dbConnector.Db.SingleAsync(q);
         }
 
+        public async Task<Dictionary<DateTime, decimal>> GetHoursBookedOnOtherTasks(int resourceId, int taskId, DateTime startDate, DateTime endDate)
+        {
+            var q = _dbConnector.Db.From<CapacityUsed>()
+                .Join<CapacityUsed, TaskResDTO>((c, tr) => c.ReferenceId == tr.Id)
+                .Where<CapacityUsed, TaskResDTO>((c, tr) => c.ResourceId == resourceId && tr.TaskId != taskId
+                    && c.DayDate >= startDate.Date && c.DayDate < endDate.Date.AddDays(1))
+                .Select(x => new { x.DayDate, x.HoursUsed });
+
+            return (await _dbConnector.Db.WBSelectAsync(q))
+                .GroupBy(x => x.DayDate.Date)
+                .ToDictionary(x => x.Key, x => x.Sum(y => y.HoursUsed));
+        }
+
         public async Task<int?> GetTaskResourceId(int resourceId, int taskId)
         {
             var q = _dbConnector.Db.From<TaskResDTO>()

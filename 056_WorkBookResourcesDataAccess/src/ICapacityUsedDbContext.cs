@@ -27,6 +27,11 @@ namespace WorkBook.Resources.DataAccess
         /// The id of the task resource (TaskRes) of the resource on the task, or null where the resource is not on it.
         /// </summary>
         Task<int?> GetTaskResourceId(int resourceId, int taskId);
+
+        /// <summary>
+        /// The hours the resource is booked on other tasks than the given one, per day from startDate to endDate (dates only).
+        /// </summary>
+        Task<Dictionary<DateTime, decimal>> GetHoursBookedOnOtherTasks(int resourceId, int taskId, DateTime startDate, DateTime endDate);
         Task<List<CapacityUsed>> GetAllCapacityUsedsByIds(List<int> ids);
 
         /// <summary>

@@ -32,6 +32,123 @@ namespace WorkBook.Resources.Module.Services.Capacities
     public partial class CapacityUsedService : WorkBookService
     {
         /// <summary>
+        /// Adds the specified request.
+        /// </summary>
+        /// <param name="request">A single request.</param>
+        /// <returns>Booked hours.</returns>
+        /// <exception cref="Exception">
+        /// This exception is thrown when there is no resource, person or the signed user can't select this person.
+        /// </exception>
+        /// <exception cref="System.Exception">Number of hours in a day exceded.</exception>
+        public async Task<List<CapacityUsed>> Post(CapacityUsedMultiDayRequest request)
+        {
+            // Runs the array overload with one element and returns that element's bookings.
+            return (await this.Post(new[] { request }))[0];
+        }
+
+        /// <summary>
+        /// Post CapacityUsed request that allow multiple sort ids.
+        /// </summary>
+        /// <param name="requests">Request.</param>
+        /// <returns>List of the CapacityUsed.</returns>
+        public async Task<List<List<CapacityUsed>>> Post(CapacityUsedMultiDayRequest[] requests)
+        {
+            var resultCapacity = await this.CapacityUsedBookMultiple(requests, false, true, false, false, false, false, false, false);
+
+            return resultCapacity;
+        }
+
+        /// <summary>
+        /// Schedules the capacity. Remove bookings for any reason.
+        /// Throws exception in the event that there are bookings in the past.
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<bool> Post(CapacityUsedScheduleRequest request)
+        {
+            // The in-process scope lets the internal request below pass its caller check. Bookings
+            // in the past always raise an error on this path.
+            using (this.RunInProcessScope())
+            {
+                var result = await this.Post(new CapacityUsedScheduleInternalRequest { Ids = request.Ids, ThrowOnBookingInPast = true, SkipRunAutomaticCapacityCalculation = false });
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Schedules the capacity. Remove bookings for any reason.
+        /// You can throw an exception in the event that there are bookings in the past.
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<bool> Post(CapacityUsedScheduleInternalRequest request)
+        {
+            // This request is accepted only from inside the process, so outside callers cannot
+            // pass the override flags it carries.
+            if (!base.Request.IsInProcessRequest())
+            {
+                throw new WorkBookServerException("This request can only be called internally.");
+            }
+
+            // An empty or missing id list succeeds without doing any work.
+            if (request.Ids == null || request.Ids.Count == 0)
+            {
+                return true;
+            }
+
+            SqlExpression<Job> sqlJob = Db.From<Job>();
+            sqlJob.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
+            sqlJob.Join<JobPlan, WorkBook.Shared.ServiceModel.DTO.Task.Task>((jp, t) => jp.Id == t.PlanId);
+            sqlJob.Join<WorkBook.Shared.ServiceModel.DTO.Task.Task, TaskResDTO>((t, tr) => t.Id == tr.TaskId);
+
+            // The ids are job ids. Only assignments that are still open and have a resource, on
+            // in-progress tasks of active plans and jobs with an eligible status, are rebooked.
+            sqlJob.WBIn<Job, TaskResDTO>(x => x.Id, request.Ids);
+            sqlJob.Where<TaskResDTO>(tr => tr.Done == false && (tr.ResId != null));
+            sqlJob.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.TaskStatus == (int)WorkBookEnum.TaskStatusEnum.Active);
+            if(request.AllowExternal == null || !request.AllowExternal.Value)
+            {
+                sqlJob.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.FromExternal == false);
+            }
+            sqlJob.Where<JobPlan, Job>((jp, j) => jp.Active == true && (j.StatusId == (int)JobStatusEnum.Open || j.StatusId == (int)JobStatusEnum.CapacityConcluded || j.StatusId == (int)JobStatusEnum.TaskComplete));
+
+            sqlJob.Select<TaskResDTO>(
+                x => new
+                {
+                    Id = x.Id,
+                    TaskId = x.TaskId,
+                    ResId = x.ResId,
+                    Hours = x.Hours,
+                });
+
+            var taskResList = await this.Db.WBSelectAsync<Job, TaskResDTO>(sqlJob);
+
+            // With no assignment to rebook, only the booking hours of the jobs are updated.
+            if (taskResList.Count == 0)
+            {
+                await this.UpdateBookingHours(request.Ids, request.SkipRunAutomaticCapacityCalculation != true, request.AllowExternal ?? false);
+                return true;
+            }
+
+            // Create list of calls to the service return it and unwrap it here
+            var requests = taskResList.Select(x => new CapacityUsedMultiDayRequest
+            {
+                TaskId = x.TaskId,
+                ResourceId = x.ResId.Value,
+                HoursUsed = x.Hours,
+                CheckOverbooking = true,
+                CleanPastBookings = true,
+                MaintainTaskPeriod = true,
+                ManualReorder = false,
+                Reschedule = true,
+                AllowGroupScheduleResourceOverride = true
+            }).ToArray();
+            await this.CapacityUsedBookMultiple(requests, request.SkipRunAutomaticCapacityCalculation != true, request.ThrowOnBookingInPast ?? true, request.LimitNotifications ?? false, request.AllowExternal ?? false, request.IgnoreAccess ?? false, request.AvoidPastBookings ?? false, request.ForceCleanOutsideBookings ?? false, request.SkipGSR ?? false);
+
+            return true;
+        }
+
+        /// <summary>
         /// Books hours for many (resource, task) requests in one pass and returns one result list
         /// per request, in request order; entries for requests with no resource or nothing to book
         /// are empty lists. The checks run before the transaction opens, and the hours,
@@ -208,10 +325,9 @@ namespace WorkBook.Resources.Module.Services.Capacities
             // booking object is built, so the call must finish first.
             ICollection<int> emptyGSRs = null;
             
-            await RunInProcessAsync(() =>
+            await RunInProcessAsync(async () =>
             {
-                emptyGSRs = _capacityUsedLogic.GetResourcesWithEmptyGSR(resourceIds.ToList(), true);
-                return null;
+                emptyGSRs = await Get(new GetEmptyGSRInternalRequest { ResourceIds = resourceIds.ToList() });
             });
 
             // avoidPastBookings wins over the system setting: when it is set, past bookings are
@@ -228,7 +344,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
             // Existing bookings are loaded only when past hours must be subtracted, or when a
             // multi-day reschedule has no end date. currentBookingList stays null otherwise, so a
             // request with AddBooking would fail when it reads the list.
-            if (preventPastRescheduling ||  requests.Any(x => x.EndDayDate == null && x.Reschedule == ReschedulingEnum.MultiDay))
+            if (preventPastRescheduling ||  requests.Any(x => x.EndDayDate == null && x.Reschedule == true))
             {
                 currentBookingList = await GetCurrentBookings(requests);
             }
@@ -388,7 +504,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
                 {
                     var resourceReaderSchedulingResourcesOnly = Db.From<Resource>();
                     resourceReaderSchedulingResourcesOnly.WBIn(x => x.Id, resourceIdsToCheckForSchedulingResourceOverride);
-                    resourceReaderSchedulingResourcesOnly.Where(x => x.UserAccountType == UserAccountTypeEnum.Consultant);
+                    resourceReaderSchedulingResourcesOnly.Where(x => x.UserAccountType == (int)UserAccountTypeEnum.Consultant);
                     resourceReaderSchedulingResourcesOnly.Select(x => x.Id);
                     var schedulingResourceIdsSchedulingResourcesOnly = (await Db.WBSelectAsync<Resource, int>(resourceReaderSchedulingResourcesOnly)).ToWBHashSet();
 
@@ -436,10 +552,9 @@ namespace WorkBook.Resources.Module.Services.Capacities
             });
 
             List<CapacityProfile> profiles = null;
-            await RunInProcessAsync(() =>
+            await RunInProcessAsync(async () =>
             {
-                profiles = _capacityUsedLogic.GetCapacityProfileUsingCache(capacityProfileIds);
-                return null;
+                profiles = await ResolveAsync<List<CapacityProfile>>(new CapacityProfilesInternalRequest { Ids = capacityProfileIds });
             });
             
             var resourceCapacityProfileDictionary = new Dictionary<int, List<CapacityProfile>>();
@@ -559,34 +674,32 @@ namespace WorkBook.Resources.Module.Services.Capacities
 
             if (!skipGSR)
             {
-                await RunInProcessAsync(() =>
+                await RunInProcessAsync(async () =>
                 {
-                    employeeToGSRDictonary = _gsrLogic.GetEmployeeToGSRDictionaryMain(resourceIds, earliestDate?.Date ?? DateTime.MinValue);
-
-                    return null;
+                    employeeToGSRDictonary = await ResolveAsync<Dictionary<int, int>>(new CapacityPlanResponsibleInternalRequest { EmployeeIds = resourceIds.ToList() });
                 });
             }
 
             // Task dates, overbooking checks and bookings are saved together in one transaction.
             // Overbooking does not throw; the error ids are collected and returned in a response
             // header.
-            await CreateTransactionAsync(() =>
+            await CreateTransactionAsync(async () =>
             {
                 foreach (var taskUpdateObject in taskUpdateObjects)
                 {
-                    SaveTaskDateTimes(taskUpdateObject, false);
+                    await SaveTaskDateTimes(taskUpdateObject, false);
                 }
 
                 foreach (var bookingObject in bookingObjects)
                 {
                     if (bookingObject.ResourceId > 0 && bookingObject.HoursBooked > 0 && bookingObject.CheckOverbooking == true)
                     {
-                        var e = _capacityUsedLogic.CheckResourceOverbooking(bookingObject.InitialStartDate, bookingObject.EndDate,
+                        var e = await _capacityUsedLogic.CheckResourceOverbooking(bookingObject.InitialStartDate, bookingObject.EndDate,
                             bookingObject.ResourceId, bookingObject.HoursBooked, bookingObject.ManualReorder ?? false, bookingObject.TaskId, bookingObject.RelevantProfiles);
                         
                         if (e != null)
                         {
-                            errorMessages.Add((int)e.ErrorMessageId);
+                            errorMessages.Add(e.MessageId);
                         }
                     }
 
@@ -602,7 +715,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
                         }
                         else
                         {
-                            response = HandleCapacityUpdate(bookingObject);
+                            response = await HandleCapacityUpdate(bookingObject);
                         }
 
                         var resultBookingList = new List<CapacityUsed>();
@@ -622,8 +735,8 @@ namespace WorkBook.Resources.Module.Services.Capacities
                 // This fills taskResources and taskResourceIds, which everything after the
                 // transaction reads. It must therefore run inside the transaction, before those
                 // reads.
-                UpsertTaskResources();
-                return null;
+                await UpsertTaskResources();
+                return true;
             });
 
             if (tasksMoved.Count > 0)
@@ -640,13 +753,14 @@ namespace WorkBook.Resources.Module.Services.Capacities
 
             if (!skipGSR)
             {
-                await RunInProcessAsync(() =>
+                await RunInProcessAsync(async () =>
                 {
-                    // The grouped-resource update uses the plan of the first request's task for
-                    // the whole batch.
-                    _gsrLogic.OnMultidayBookingChanges(taskDictionary[requests[0].TaskId].PlanId, resourceIds, allResultBookings, taskResources, taskResIdToTaskId);
-
-                    return null;
+                    // The grouped-resource update covers the days booked for every request of the batch.
+                    await ResolveAsync<bool>(new CapacityPlanUpdateSchedulingEmployeesInternalRequest
+                    {
+                        RelevantPeriods = allResultBookings.SelectMany(x => x).Select(x => (x.ResourceId, (DateTime?)x.DayDate.Date, (DateTime?)x.DayDate.Date)).ToList(),
+                        EmployeeToGSRDictionary = employeeToGSRDictonary
+                    });
                 });
             }
 
@@ -765,6 +879,143 @@ namespace WorkBook.Resources.Module.Services.Capacities
             }
 
             return allResultBookings;
+
+            // Widens the task's saved period to the booking range; tasks that moved are cleaned of
+            // bookings outside their period after the transaction.
+            async System.Threading.Tasks.Task SaveTaskDateTimes(TaskUpdateObject taskUpdateObject, bool allowUpdateTime)
+            {
+                tasksMoved.UnionWith(await UpdateTaskPeriods([(taskUpdateObject.TaskId, taskUpdateObject.StartTime, taskUpdateObject.EndTime, taskUpdateObject.HoursUsedLast)],
+                    allowUpdateTime, ignoreAccess, allowExternal, !allowAutomaticBookings));
+            }
+
+            // Links the resource to the task (the task resource is created where none exists) and
+            // returns the task resource id that the bookings reference.
+            async Task<int> GetReferenceId(int resourceId, int taskId)
+            {
+                if (taskAndResToTaskId.TryGetValue((resourceId, taskId), out var referenceId))
+                {
+                    return referenceId;
+                }
+
+                var (taskResource, isNew) = await InsertOrGetTaskRes(null, resourceId, taskId, !allowAutomaticBookings);
+                if (isNew)
+                {
+                    newTaskResources.Add(taskResource.Id);
+                }
+                taskResIdToTaskId[taskResource.Id] = taskResource.TaskId;
+                taskAndResToTaskId[(resourceId, taskId)] = taskResource.Id;
+                return taskResource.Id;
+            }
+
+            // Books one request's hours over its range: the free hours per day come from the capacity
+            // visualization, the allocation from the booking method, and existing bookings of the day
+            // are patched instead of duplicated. Returns the first booking of the range.
+            async Task<CapacityUsed> HandleCapacityUpdate(MultiDayBookingObject bookingObject)
+            {
+                bookingObject.ReferenceId = await GetReferenceId(bookingObject.ResourceId, bookingObject.TaskId);
+                var task = taskDictionary[bookingObject.TaskId];
+
+                var visualization = await Post(new CapacityVisualizationMultiRequest
+                {
+                    References = [new TaskAndResource { ResourceId = bookingObject.ResourceId, TaskId = bookingObject.TaskId, StartDate = bookingObject.StartDate.Date, EndDate = bookingObject.EndDate.Date }],
+                    SummarizeVisualization = false,
+                    IncludeIdealAndFlex = true,
+                    CapacityUseFlexWhenUnlimited = true,
+                    IncludeAbsence = true
+                });
+                bookingObject.AvailableTimes = GetAvailableTimesLayered(visualization.Where(x => x.DayDate.Date >= bookingObject.StartDate.Date && x.DayDate.Date <= bookingObject.EndDate.Date),
+                    bookingObject.GSROverrideOffday);
+
+                if (bookingObject.BookingMethod == (int)BookingMethodEnum.EvenDistribution && bookingObject.StartDate.Date != bookingObject.EndDate.Date)
+                {
+                    bookingObject.BookingAllocation = _capacityUsedLogic.BookEvenDistribution(bookingObject.AvailableTimes, bookingObject.HoursBooked, minEvenDistributionMinutes,
+                        bookingObject.CheckOverbooking.GetValueOrDefault(), bookingObject.Reschedule.GetValueOrDefault(),
+                        bookingObject.AllowUseOffday, bookingObject.BookingLevel, bookingObject.BookBackwards, bookingObject.EmptyGSROverride, out _);
+                }
+                else
+                {
+                    bookingObject.BookingAllocation = _capacityUsedLogic.BookFirstAvailable(bookingObject.AvailableTimes, bookingObject.HoursBooked,
+                        bookingObject.CheckOverbooking.GetValueOrDefault(), bookingObject.Reschedule.GetValueOrDefault(),
+                        bookingObject.AllowUseOffday, bookingObject.BookingLevel, bookingObject.BookBackwards, bookingObject.EmptyGSROverride);
+                }
+
+                var existingBookings = await GetRelevantBookings([(bookingObject.ReferenceId, bookingObject.StartDate, bookingObject.EndDate)]);
+
+                // A reschedule moves the hours: bookings of the range on days the allocation leaves
+                // empty are removed.
+                if (bookingObject.Reschedule == true)
+                {
+                    var allocatedDays = bookingObject.BookingAllocation.Where(x => x.Hours > 0).Select(x => x.Date.Date).ToWBHashSet();
+                    var removed = existingBookings.Where(x => !allocatedDays.Contains(x.DayDate.Date)).ToList();
+                    if (removed.Count > 0)
+                    {
+                        await DeleteBookingsInternal(removed.Select(x => new CapacityUsedDeleteBookingRequest
+                        {
+                            DayDate = x.DayDate,
+                            ReferenceId = x.ReferenceId,
+                            ResourceId = bookingObject.ResourceId,
+                            TaskId = bookingObject.TaskId
+                        }).ToList(), allowBookingsInPast, true, true, ignoreAccess, skipGSR);
+                        existingBookings = existingBookings.Except(removed).ToList();
+                    }
+                }
+
+                TimeSpan? expectedTime = null;
+                // The task's start time applies only when the booking begins on the task's start day.
+                if (bookingObject.StartDate.Date == task.StartDate.Date && task.StartTime.HasValue)
+                {
+                    expectedTime = task.StartTime.Value.TimeOfDay;
+                }
+
+                var (newBookings, patches) = await GetBookingRequests(bookingObject,
+                    new Dictionary<int, List<CapacityUsed>> { [bookingObject.ReferenceId] = existingBookings }, expectedTime, task.FromExternal);
+
+                var resultBookings = new List<CapacityUsed>();
+                if (newBookings.Count > 0)
+                {
+                    resultBookings.AddRange(await CreateNewBookings(newBookings, true, allowAutomaticBookings, allowBookingsInPast, ignoreAccess, false, skipGSR));
+                }
+                if (patches.Count > 0)
+                {
+                    resultBookings.AddRange(await PatchBookings(patches, true, allowBookingsInPast, ignoreAccess, false, skipGSR, false, allowAutomaticBookings));
+                }
+
+                // Past days are cleaned only when the range was moved forward from its requested
+                // start and no hours were already taken off for the past.
+                if (bookingObject.CleanPastBookings == true && bookingObject.InitialStartDate.Date < bookingObject.StartDate.Date
+                    && !pastBookingHours.ContainsKey((bookingObject.ResourceId, bookingObject.TaskId)))
+                {
+                    await CleanPastBooking(bookingObject.InitialStartDate, bookingObject.StartDate, bookingObject.ReferenceId, bookingObject.ResourceId, bookingObject.TaskId);
+                }
+
+                return resultBookings.OrderBy(x => x.DayDate).FirstOrDefault();
+            }
+
+            // Links every request's resource to its task (also those that booked nothing) and loads
+            // the task resources that the hours update and the notifications read.
+            async System.Threading.Tasks.Task UpsertTaskResources()
+            {
+                var missing = bookingObjects.Where(x => x.ResourceId > 0 && !taskAndResToTaskId.ContainsKey((x.ResourceId, x.TaskId)))
+                    .Select(x => ((TaskResDTO)null, x.ResourceId, x.TaskId)).Distinct().ToList();
+                if (missing.Count > 0)
+                {
+                    foreach (var (taskResource, isNew) in await InsertOrGetTaskResMulti(missing, !allowAutomaticBookings))
+                    {
+                        if (isNew)
+                        {
+                            newTaskResources.Add(taskResource.Id);
+                        }
+                        taskResIdToTaskId[taskResource.Id] = taskResource.TaskId;
+                        taskAndResToTaskId[(taskResource.ResId.Value, taskResource.TaskId)] = taskResource.Id;
+                    }
+                }
+
+                taskResourceIds.Clear();
+                taskResourceIds.AddRange(taskResIdToTaskId.Keys);
+                taskResources = taskResourceIds.Count == 0
+                    ? new List<TaskResDTO>()
+                    : await Db.WBSelectAsync(Db.From<TaskResDTO>().WBIn(x => x.Id, taskResourceIds));
+            }
         }
     }
 }

@@ -33,6 +33,11 @@ namespace WorkBook.Shared.Constants
 		Done = Closed,
 		// 074's JtalteVo.5/.6 (tasks awaiting closure, job team adds): a job "must be In-Progress or Close Pending",
 		// i.e. below Completed, the closed status.
-		Completed = Closed
+		Completed = Closed,
+		// 091's capacity schedule (CapacityUsedService, Post(CapacityUsedScheduleInternalRequest)) rebooks jobs that are open
+		// (in process), capacity concluded or task complete; the last two have no id in the tree: values of their own.
+		Open = InProgress,
+		CapacityConcluded = 11,
+		TaskComplete = 12
 	}
 }

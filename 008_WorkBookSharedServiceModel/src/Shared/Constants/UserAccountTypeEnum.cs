@@ -45,6 +45,9 @@ namespace WorkBook.Shared.Constants
 		// 045's report 151 price visibility: "allowed" up to the employee, "not customers" below it (the employee's own
 		// account type, as UserAccountType.Employee); "only users" the user (as UserAccountType.User).
 		Employee = UserAccountType.Employee,
-		Mentor = UserAccountType.User
+		Mentor = UserAccountType.User,
+		// 091's multi-day booking (CapacityUsedService.11) gives the group scheduling resources the off-day override under
+		// this name ("a scheduling resource"): the scheduling resource account type.
+		Consultant = UserAccountType.SchedulingResource
 	}
 }
