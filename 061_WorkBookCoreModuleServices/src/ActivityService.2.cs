@@ -24,14 +24,6 @@ namespace WorkBook.Core.Module.Services;
 
 public partial class ActivityService : WorkBookService
 {
-    [RequiredRole("2")]
-    public async Task<ActivityVisualization?> Patch(ActivityPatchRequest request)
-    {
-        // Wraps the single request in an array and delegates to the batch overload, returning null
-        // when that yields nothing.
-        return (await Patch([request])).SingleOrDefault();
-    }
-
     //PHASES------------------------------------------------------------------
     public async Task<ActivityPhase?> Get(ActivityPhaseRequest request)
     {

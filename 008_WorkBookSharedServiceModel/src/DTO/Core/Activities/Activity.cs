@@ -83,6 +83,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Activities
         [Alias("AllowMileage")]
         [ApiMember(Name = "AllowMileageRegistration", DataType = "boolean", Format = "boolean", IsRequired = true, Description = "The flag that indicates whether or not it allows mileage registration. If true, the activity allows mileage registration. Otherwise, it does not.")]
         public bool AllowMileageRegistration { get; set; }
+
+        // The flags 061's activity batch patch reads (ActivityService.14: a change of the first two refreshes the company
+        // activity lists; turning the third off deletes the module control values of the activity's assembled materials).
+        // No SQL of the tree shows their columns: named after the members.
+        public bool AllowExpenseJustification { get; set; }
+
+        public bool AllowDimension { get; set; }
+
+        public bool AllowAssembledMaterialRegistration { get; set; }
         
         [Alias("IsActive")]
         [ApiMember(Name = "Active", DataType = "boolean", Format = "boolean", IsRequired = true, Description = "The flag that indicates whether or not it is active. If true, the activity is active. Otherwise, it is not.")]

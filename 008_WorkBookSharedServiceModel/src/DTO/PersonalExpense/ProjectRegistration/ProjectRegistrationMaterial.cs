@@ -1,0 +1,18 @@
+using ServiceStack.DataAnnotations;
+
+namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.ProjectRegistration
+{
+    /// <summary>
+    /// A material line of a project registration (061's activity patch clears MaterialId where the activity no longer
+    /// allows material registration). No SQL of the tree shows the table: it is named after the class, its columns after
+    /// the members.
+    /// </summary>
+    public class ProjectRegistrationMaterial
+    {
+        [PrimaryKey]
+        [AutoIncrement]
+        public int Id { get; set; }
+
+        public int? MaterialId { get; set; }
+    }
+}
