@@ -885,7 +885,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
             async System.Threading.Tasks.Task SaveTaskDateTimes(TaskUpdateObject taskUpdateObject, bool allowUpdateTime)
             {
                 tasksMoved.UnionWith(await UpdateTaskPeriods([(taskUpdateObject.TaskId, taskUpdateObject.StartTime, taskUpdateObject.EndTime, taskUpdateObject.HoursUsedLast)],
-                    allowUpdateTime, ignoreAccess, allowExternal, !allowAutomaticBookings));
+                    allowUpdateTime, false, allowExternal, false));
             }
 
             // Links the resource to the task (the task resource is created where none exists) and
@@ -897,7 +897,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
                     return referenceId;
                 }
 
-                var (taskResource, isNew) = await InsertOrGetTaskRes(null, resourceId, taskId, !allowAutomaticBookings);
+                var (taskResource, isNew) = await InsertOrGetTaskRes(null, resourceId, taskId, false);
                 if (isNew)
                 {
                     newTaskResources.Add(taskResource.Id);
@@ -999,7 +999,7 @@ namespace WorkBook.Resources.Module.Services.Capacities
                     .Select(x => ((TaskResDTO)null, x.ResourceId, x.TaskId)).Distinct().ToList();
                 if (missing.Count > 0)
                 {
-                    foreach (var (taskResource, isNew) in await InsertOrGetTaskResMulti(missing, !allowAutomaticBookings))
+                    foreach (var (taskResource, isNew) in await InsertOrGetTaskResMulti(missing, false))
                     {
                         if (isNew)
                         {
