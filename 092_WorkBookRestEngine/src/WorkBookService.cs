@@ -714,7 +714,9 @@ namespace WorkBook.RestEngine
             None,
             // The name 087's project posting passes for the background jobs it queues after a booking (their errors
             // are reported by e-mail); a value of its own.
-            Email
+            Email,
+            // The name 055's task patch passes for the conversation members it adds in the background; a value of its own.
+            DoNotCreate
         }
 
         /// <summary>

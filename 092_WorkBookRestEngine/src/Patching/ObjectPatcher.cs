@@ -52,6 +52,32 @@ namespace WorkBook.RestEngine.Patching
 			var patchDataObj = await PatchDataObject<T>.InitializeAsync(resourceId, patchDictionary, customMessageId, repo);
 			return patchDataObj;
 		}
+		/// <summary>Set by <see cref="PatchService"/> from <see cref="PatchRequest.ExcludePatchFieldsRelatedToResource"/>.</summary>
+		public bool ExcludePatchFieldsRelatedToResource { get; set; }
+
+		/// <summary>
+		/// Writes the patch and answers the patched object (null when <see cref="ObjectPatchInternalOptions.ReturnData"/>
+		/// is false). With <see cref="ExcludePatchFieldsRelatedToResource"/> the patch's fields that are foreign keys to the
+		/// Resource table are dropped first.
+		/// </summary>
+		public async Task<T> PatchToReturnDTOAsync<T>(Dictionary<string, string> patch, ObjectPatchInternalOptions options) where T : new()
+		{
+			if (ExcludePatchFieldsRelatedToResource && patch != null)
+			{
+				var resourceFields = typeof(T).GetProperties()
+					.Where(p => p.GetCustomAttributes(typeof(WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformationAttribute), true)
+						.Cast<WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformationAttribute>()
+						.Any(a => a.ForeignKeyInformation == typeof(WorkBook.Shared.ServiceModel.DTO.Resources.Resource)))
+					.Select(p => p.Name)
+					.ToHashSet(StringComparer.OrdinalIgnoreCase);
+				patch.Keys.Where(resourceFields.Contains).ToList().ForEach(x => patch.Remove(x));
+			}
+
+			var patchDataObject = await PatchObjectAsync<T>(patch);
+			var patched = await patchDataObject.Execute(options?.ReturnData ?? true);
+			return options == null || options.ReturnData ? patched : default;
+		}
+
 		private static (string whereClause, IReadOnlyCollection<IDbDataParameter> parameters) BuildWhereClause<T>(PatchDictionary<T> patch, IDbConnection dbConnection) where T : new()
 		{
 			var dialect = OrmLiteConfig.GetDialectProvider(dbConnection);

@@ -46,7 +46,8 @@ using TaskResProgressStatusDTO = WorkBook.Shared.ServiceModel.DTO.Task.TaskProgr
 namespace WorkBook.Tasks.Module.Services
 {
     [Authenticate]
-    public class TaskService : WorkBookService
+    // On 055's TaskServiceBase, as 055's own TaskService is (its internal task patch and move handlers come with it).
+    public class TaskService : TaskServiceBase
     {
 	    public TaskDTO Get(TaskDTO request)
         {
