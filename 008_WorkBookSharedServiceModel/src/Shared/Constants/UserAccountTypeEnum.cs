@@ -54,6 +54,9 @@ namespace WorkBook.Shared.Constants
 		// administrator, CHOSEN: no file shows its id); the reader account may not enter absence at all (a value of its
 		// own, free in UserAccountType too: 111 and 112 are taken there).
 		Master = UserAccountType.Administrator,
-		Reader = 113
+		Reader = 113,
+		// 091's multi-day booking (CapacityUsedService.11) gives the group scheduling resources the off-day override under
+		// this name ("a scheduling resource"): the scheduling resource account type.
+		Consultant = UserAccountType.SchedulingResource
 	}
 }
