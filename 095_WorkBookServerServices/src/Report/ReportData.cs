@@ -22,6 +22,8 @@ namespace WorkBook.Server.Services.Report
 
 		private bool _EnableWatermarkOption;
 
+		private bool _NewDataLoad;
+
 		private string _FontName;
 
 		private System.Nullable<int> _LayoutID;
@@ -111,6 +113,27 @@ namespace WorkBook.Server.Services.Report
 					this.SendPropertyChanging();
 					this._EnableWatermarkOption = value;
 					this.SendPropertyChanged("EnableWatermarkOption");
+				}
+			}
+		}
+
+		/// <summary>
+		/// Whether the report's data is loaded the new way (the report's IsXMLOutput), as GetReportData sets it.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_NewDataLoad", DbType="Bit NOT NULL")]
+		public bool NewDataLoad
+		{
+			get
+			{
+				return this._NewDataLoad;
+			}
+			set
+			{
+				if ((this._NewDataLoad != value))
+				{
+					this.SendPropertyChanging();
+					this._NewDataLoad = value;
+					this.SendPropertyChanged("NewDataLoad");
 				}
 			}
 		}
