@@ -7,7 +7,7 @@ using System.Linq.Expressions;
 using System.ServiceModel.DomainServices.Server;
 using System.ServiceModel.DomainServices.Hosting;
 using WorkBook.Server.Shared;
-using WorkBook.Server.Services.PipelineManagement.Resources;
+// using WorkBook.Server.Services.PipelineManagement.Resources; (namespace held by no part)
 
 namespace WorkBook.Server.Services.PipelineManagement.ResourceSearches {
     // Implements application logic using the ResourceSearchDataClassesDataContext context.
