@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using System.Data.Entity.Infrastructure;
+// using System.Data.Entity.Infrastructure; (namespace held by no part)
 using System.Data.Linq.Mapping;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;

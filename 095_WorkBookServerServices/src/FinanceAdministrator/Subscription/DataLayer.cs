@@ -5,16 +5,16 @@ using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.Data.Linq.Mapping;
 using System.Data.Linq;
-using System.Data.Entity.Infrastructure;
+// using System.Data.Entity.Infrastructure; (namespace held by no part)
 using Funq;
 using ServiceStack.ServiceHost;
 using ServiceStack.ServiceInterface;
-using WorkBook.Server.WorkBookSv;
+// using WorkBook.Server.WorkBookSv; (namespace held by no part)
 using System.Collections.Generic;
 using WorkBook.Utility;
 using System.Data.Entity;
 using ceTe.DynamicPDF;
-using WorkBook.Server.Resources;
+// using WorkBook.Server.Resources; (namespace held by no part)
 
 namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
 {

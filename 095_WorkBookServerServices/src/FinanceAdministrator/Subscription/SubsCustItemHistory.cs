@@ -32,6 +32,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
 
 		private System.Nullable<int> _UpdateResourceId;
 
+		private EntityRef<Emp> _Emp;
+
 		public SubsCustItemHistory()
 		{
 		}
@@ -195,6 +197,22 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
 					this._UpdateResourceId = value;
 					this.SendPropertyChanged("UpdateResourceId");
 				}
+			}
+		}
+
+		/// <summary>
+		/// The employee who made the change (UpdateResourceId), loaded with the history log.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="SubsCustItemHistory_Emp", Storage="_Emp", ThisKey="UpdateResourceId", OtherKey="EmpId", IsForeignKey=true)]
+		public Emp Emp
+		{
+			get
+			{
+				return this._Emp.Entity;
+			}
+			set
+			{
+				this._Emp.Entity = value;
 			}
 		}
 
