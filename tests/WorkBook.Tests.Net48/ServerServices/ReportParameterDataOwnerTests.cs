@@ -6,7 +6,6 @@ using System.IO;
 using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
-using WorkBook.Server;
 using WorkBook.Server.Services.Report;
 using Xunit;
 
