@@ -6,7 +6,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Server.Data;
+// using WorkBook.Server.Data; (namespace held by no part)
 using System.ServiceModel.DomainServices.Hosting;
 
 namespace WorkBook.Server.Services.JobBook.JobList
@@ -499,7 +499,7 @@ namespace WorkBook.Server.Services.JobBook.JobList
 		{
 			bool? transferAllowed;
 			transferAllowed = null;
-			int resultcode = DataContext.JobManJobStatusChangeChk(CurrentUser.UserID, jobId, null, toStat, null, out transferAllowed, null, null);
+			int resultcode = DataContext.JobManJobStatusChangeChk(CurrentUser.UserID, jobId, null, toStat, null, ref transferAllowed, null, null);
 
 			if (resultcode == 0 && transferAllowed == true)
 				return 0; // Allowed transfer
@@ -573,7 +573,7 @@ namespace WorkBook.Server.Services.JobBook.JobList
 		public IQueryable<GetJobViewPriceApprovalResult> GetJobViewPriceApprovalEx(string statusIds, string customerGroupCode, int? currencyId, int? extendedParm, string dimensionCode)
 		{
       var copyCurrencyId = extendedParm ?? 0;
-			return DataContext.GetJobViewPriceApproval(CurrentUser.UserID, copyCurrencyId, statusIds, customerGroupCode, dimensionCode).AsQueryable();
+			return DataContext.GetJobViewPriceApproval(CurrentUser.UserID, statusIds, customerGroupCode, copyCurrencyId, null, dimensionCode).AsQueryable();
 		}
 
 		public IQueryable<GetJobViewDebtorEditResult> GetJobViewDebtorEdit(string statusIds, string customerGroupCode, Int32? currencID, int? extendedParm, string dimensionCode)
@@ -600,7 +600,7 @@ namespace WorkBook.Server.Services.JobBook.JobList
 			string customerGroupCode = null;
 			string custName = null;
 
-			int resultCode = DataContext.GetJobGotoInfo(CurrentUser.UserID, jobId, out jobStatusID, out customerGroupCode, out custName);
+			int resultCode = DataContext.GetJobGotoInfo(CurrentUser.UserID, jobId, ref jobStatusID, ref customerGroupCode, ref custName);
 			if (resultCode != 0)
 			{
 				this.ThrowExceptionFromErrorID(resultCode);
