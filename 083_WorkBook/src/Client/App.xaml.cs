@@ -23,7 +23,7 @@ using ImageTools.IO;
 using System.ServiceModel;
 using System.Windows.Media;
 using System.Windows.Shapes;
-// using WorkBook.Client.JsHelper; (namespace held by no part)
+using WorkBook.Client.JsHelper;
 using System.Windows.Controls;
 // using WorkBook.Client.Common.SessionMnager; (namespace held by no part)
 // using WorkBook.Client.Common.Log; (namespace held by no part)
@@ -469,7 +469,7 @@ namespace WorkBook.Client
 					// because their password lives elsewhere.
 					if (currentAcount.PasswordExpires < DateTime.Now || currentAcount.PasswordLastChanged.AddDays(passwordchangeExpiration) < DateTime.Now)
 					{
-						ChangePasswordChildWindow changePaswordWindow = new ChangePasswordChildWindow(false, EnumMessageBasicSettingHelper.GetMessage(63915));
+						ChangePasswordChildWindow changePaswordWindow = new ChangePasswordChildWindow(false, message: EnumMessageBasicSettingHelper.GetMessage(63915));
 						changePaswordWindow.Show();
 					}
 				}

@@ -27,6 +27,8 @@ namespace WorkBook.Client.Controls
     using WBDataGridColumns;
     // The grid of the browser runtime's shape (CellEditEnded, OnTextInputStart) that the project's global alias names.
     using DataGrid = System.Windows.Controls.BrowserRuntime.DataGrid;
+    // The project-level alias is hidden here by the namespace import of System.Windows.Controls above (WPF's column).
+    using DataGridBoundColumn = System.Windows.Controls.BrowserRuntime.DataGridBoundColumn;
 
     public class WBDataGrid : DataGrid
     {
