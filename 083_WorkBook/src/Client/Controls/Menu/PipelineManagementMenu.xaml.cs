@@ -3,17 +3,17 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Services;
-using ClientCommon.Helper;
-using WorkBook.Client.Services.Versioning;
+// using WorkBook.Client.Services; (namespace held by no part)
+// using ClientCommon.Helper; (namespace held by no part)
+// using WorkBook.Client.Services.Versioning; (namespace held by no part)
 using Infrastructure.View.MenuFactory;
-using Presentation.Contract;
-using Presentation;
+// using Presentation.Contract; (namespace held by no part)
+// using Presentation; (namespace held by no part)
 using Infrastructure.View.Navigation;
-using Presentation.Contract.Characteristic;
-using Presentation.Common.Helper;
-using Presentation.Model.Client.Characteristic;
-using Presentation.Common;
+// using Presentation.Contract.Characteristic; (namespace held by no part)
+// using Presentation.Common.Helper; (namespace held by no part)
+// using Presentation.Model.Client.Characteristic; (namespace held by no part)
+// using Presentation.Common; (namespace held by no part)
 
 namespace WorkBook.Client.Controls.Menu
 {

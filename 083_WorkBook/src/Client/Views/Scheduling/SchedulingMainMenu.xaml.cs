@@ -6,7 +6,7 @@ using System.Windows.Controls;
 using System.Collections.ObjectModel;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.SchedulingBook;
-using WorkBook.Client.Common.Log;
+// using WorkBook.Client.Common.Log; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.Todo;
 using WorkBook.Client.Controls.Menu;
@@ -14,15 +14,15 @@ using System.Windows.Input;
 using WorkBook.Client.Common.Utilities;
 using DevExpress.Xpf.Scheduler;
 using DevExpress.Spreadsheet;
-using WorkBook.Server.Services.SchedulingBook.Detail;
+// using WorkBook.Server.Services.SchedulingBook.Detail; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Client.Common.Navigation;
+// using WorkBook.Client.Common.Navigation; (namespace held by no part)
 using System.Windows.Markup;
 using DevExpress.Xpf.Scheduler.UI;
 using WorkBook.Client.Controls;
 using System.Collections.ObjectModel;
 using WorkBook.Server.Services.SchedulingBook.TaskList;
-using WorkBook.Client.Views.Scheduling.SchedulingBookCommon;
+// using WorkBook.Client.Views.Scheduling.SchedulingBookCommon; (namespace held by no part)
 
 
 namespace WorkBook.Client.Views.Scheduling
@@ -36,7 +36,7 @@ namespace WorkBook.Client.Views.Scheduling
             // context.
             batchLoader = new WorkBook.Client.Helper.BatchLoader(schedulingBookService);
             this.MenuId = 9;
-            this.listWeek = new List<Controls.Todo.Week>();
+            this.listWeek = new List<WorkBook.Client.Controls.Todo.Week>();
             this.listResourcesTreeItems = new ObservableCollection<MenuTreeItem>();
             this.listWeek = GetListWeekOfYear();
             // This collection is filled by the resources query in OnLoadData, so the combo starts
@@ -614,7 +614,7 @@ namespace WorkBook.Client.Views.Scheduling
                 }
             }
         }
-        private List<Controls.Todo.Week> listWeek;
+        private List<WorkBook.Client.Controls.Todo.Week> listWeek;
         private ObservableCollection<MenuTreeItem> listResourcesTreeItems;
         private int? savedMenuId;
         private int? taskListScopeId;
