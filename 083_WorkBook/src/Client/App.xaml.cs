@@ -347,7 +347,7 @@ namespace WorkBook.Client
 					var result = (sender as InvokeOperation<int>);
 					if (!result.HasError)
 						SessionId = result.Value;
-				}));
+				}, null));
 
 			batchLoader.Add(UserSettings.Load());
 

@@ -148,6 +148,15 @@ namespace Infrastructure.View
             return true;
         }
 
+        /// <summary>
+        /// Asked before App rebuilds the current page (App.ForceReloadCurrentPage); a page that must not be rebuilt
+        /// answers false (written from its caller: no page of the first commit overrides it).
+        /// </summary>
+        public virtual bool OnForceReload()
+        {
+            return true;
+        }
+
         public void NotifyPropertyChanged(string propertyName)
         {
             if (this.PropertyChanged != null)

@@ -10,7 +10,7 @@ namespace WorkBook.UI.Controls.CustomControls
     /// Grid column base that builds a T control for display and a T1 control for editing. It reuses
     /// the cell's existing content when that content already has the type the current mode needs.
     /// </summary>
-    public class OldDataGridBoundColumn<T, T1> : DataGridBoundColumn
+    public class OldDataGridBoundColumn<T, T1> : System.Windows.Controls.BrowserRuntime.DataGridBoundColumn
         where T : FrameworkElement
         where T1 : FrameworkElement
     {
