@@ -68,6 +68,8 @@ namespace WorkBook.Client
     // using Server.Services.ProfileSettings; (namespace held by no part)
     // using Client.Controls.ProfileSettings; (namespace held by no part)
     using Client.Common;
+    // The project-level alias is hidden here by the namespace import of System.Windows.Controls above (WPF's column).
+    using DataGridBoundColumn = System.Windows.Controls.BrowserRuntime.DataGridBoundColumn;
     // using Client.Controls.DataGrid; (namespace held by no part)
     // using UI.Residencies; (namespace held by no part)
     // using ForceAllEmployeesOnJobOnce; (namespace held by no part)
@@ -497,7 +499,7 @@ namespace WorkBook.Client
         {
             get
             {
-                User user = this.CurrentAccount;
+                Server.User user = this.CurrentAccount;
 
                 // No user counts as not read-only. Account types 1 and 2 are not read-only, and
                 // every other type is.

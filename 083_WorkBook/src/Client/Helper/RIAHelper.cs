@@ -47,7 +47,7 @@ namespace WorkBook.Client.Helper
         /// error is marked handled so the domain context does not raise it as unhandled; the return
         /// value still reports the error.
         /// </summary>
-        public static bool CheckError(OperationBase operation, bool suppressErrorMessage = false)
+        public static bool CheckError(this OperationBase operation, bool suppressErrorMessage = false)
         {
             if (operation == null)
                 throw new ArgumentNullException("operation", "RIAHelper.CheckError does not accept a null value");

@@ -10,7 +10,7 @@ namespace WorkBook.UI.Controls.Sidebars
     /// </summary>
     public class SidebarContainer
     {
-        public static void PlaceSidebar(BaseSidebar sidebar, int gridRow, int rowSpan, bool hideOtherSidebar)
+        public static void PlaceSidebar(BaseSidebar sidebar, int gridRow = 0, int rowSpan = 1, bool hideOtherSidebar = true)
         {
             if (hideOtherSidebar)
             {
