@@ -2,9 +2,9 @@
 // loader that makes the content the frame shows for an address. While a loader is set, the frame's navigations to an
 // address that the loader can load are handed to it, and the frame shows what it loaded (or goes on to the address
 // it redirects to).
-using System.Windows.Controls;
+using System.Windows.Navigation;
 
-namespace System.Windows.Navigation
+namespace System.Windows.Controls
 {
     public static class FrameContentLoader
     {
