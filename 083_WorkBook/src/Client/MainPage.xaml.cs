@@ -1301,7 +1301,7 @@ namespace WorkBook.Client
             loader.Execute();
 
             // 4 load your other queries (that dont require batchloading)
-            this.portalDomainContext.Refresh<Ress>(this.portalDomainContext.GetRessQuery()).Completed += (s2, e2) =>
+            this.portalDomainContext.Refresh<Server.Services.Portal.Topbar.Ress>(this.portalDomainContext.GetRessQuery()).Completed += (s2, e2) =>
             {
                 var loadOperation = s2 as LoadOperation;
                 if (!loadOperation.HasError)
@@ -1978,7 +1978,7 @@ namespace WorkBook.Client
                                     });
 
                     var menu = this.Menu.MenuAccordion.SelectedItem as TabItem;
-                    var baseSubMenu = menu.FindVisualChildrenByType<BaseSubMenu>();
+                    var baseSubMenu = Helper.UIExtension.FindVisualChildrenByType<BaseSubMenu>(menu);
                     if (baseSubMenu != null)
                     {
                         baseSubMenu.LoadData();

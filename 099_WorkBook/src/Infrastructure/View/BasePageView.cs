@@ -59,6 +59,21 @@ namespace Infrastructure.View
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>
+        /// Raised when the page (or one of its user controls, ChangeBrowserUrl) moves the browser's address to another
+        /// page address; MainPage navigates there. Written from MainPage, which listens to it.
+        /// </summary>
+        public event ChangeBrowserUrlHandler ChangeBrowerUrl;
+
+        /// <summary>Asks the shell whether a report view is available for an address (MainPage answers).</summary>
+        public event CheckViewReportsHandler CheckViewReports;
+
+        /// <summary>Raised when one of the page's user controls has submitted its changes (SubmitChanged).</summary>
+        public event SubmitChangeHandler SubmitChanged;
+
+        /// <summary>Whether the amounts show their currency (MainPage sets it from the company's currency setting).</summary>
+        public bool VisibleCurrency { get; set; }
+
         public string UriMapping { get; set; }
 
         public bool IsDirty { get; set; }
@@ -201,6 +216,8 @@ namespace Infrastructure.View
             {
                 view.Page = this;
                 view.IsBusyPropertyChanged += (sender, isBusy) => { this.IsBusy = isBusy; };
+                view.ChangeBrowserUrl += uri => { if (this.ChangeBrowerUrl != null) this.ChangeBrowerUrl(uri); };
+                view.SubmitChanged += (sender, uriMapping) => { if (this.SubmitChanged != null) this.SubmitChanged(sender, uriMapping); };
             }
         }
 
