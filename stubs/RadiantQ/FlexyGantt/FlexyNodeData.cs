@@ -1,6 +1,6 @@
 // Stand-in for RadiantQ's FlexyNodeData (RadiantQ.Windows.Controls.FlexyGantt): the node that the FlexyGantt's rows
-// are bound to, wrapping one item of its hierarchical source (Data) with the node above it and its depth. Only what the
-// client reads (Data, in its row converters) is used so far; the FlexyGantt control itself is not in this stand-in.
+// are bound to, wrapping one item of its hierarchical source (Data) with the node above it and its depth.
+// The FlexyGantt makes one for each item of its source.
 namespace RadiantQ.Windows.Controls.FlexyGantt
 {
     public class FlexyNodeData

@@ -23,26 +23,26 @@ namespace WorkBook.Client.Views.JobList
     using Helper;
     using WorkBook.SharedResources.Language;
     using UI.Controls.CustomControls;
-    using UI.Common;
+    // using UI.Common; (namespace held by no part)
     using UI.Infrastructure.View;
     using WorkBook.Client.Controls;
-    using WorkBook.Client.Controls.Location;
+    // using WorkBook.Client.Controls.Location; (namespace held by no part)
     using WorkBook.Client.Controls.Menu;
     using WorkBook.SharedResources.Language;
     using WorkBook.Client.Views.Selvovo;
     using WorkBook.Client.Views.Selvovo.BasicData;
-    using WorkBook.Server.Services.JobBook.Job;
+    // using WorkBook.Server.Services.JobBook.Job; (namespace held by no part)
     using WorkBook.Server.Services.JobBook.JobList;
     using WorkBook.Server.Services.JobBook.Status;
-    using WorkBook.Server.Services.Movement;
-    using WorkBook.Server.Services.Ressource;
+    // using WorkBook.Server.Services.Movement; (namespace held by no part)
+    // using WorkBook.Server.Services.Ressource; (namespace held by no part)
     using WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup;
     using WorkBook.Client.Views.Status;
-    using WorkBook.Server.Services.JobBook.UploadedFiles;
+    // using WorkBook.Server.Services.JobBook.UploadedFiles; (namespace held by no part)
     using Server.Services.Setup.CustomerSettings;
     using Server.Services.Setup.PriceList;
     using WorkBook.Client.Views.Setup.PriceLists;
-    using Server.Services.Setup.Language;
+    // using Server.Services.Setup.Language; (namespace held by no part)
 
     public partial class JobListNew : global::Infrastructure.View.BaseUserControlView
     {
