@@ -59,6 +59,21 @@ namespace Infrastructure.View
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>
+        /// Raised when the page (or one of its user controls, ChangeBrowserUrl) moves the browser's address to another
+        /// page address; MainPage navigates there. Written from MainPage, which listens to it.
+        /// </summary>
+        public event ChangeBrowserUrlHandler ChangeBrowerUrl;
+
+        /// <summary>Asks the shell whether a report view is available for an address (MainPage answers).</summary>
+        public event CheckViewReportsHandler CheckViewReports;
+
+        /// <summary>Raised when one of the page's user controls has submitted its changes (SubmitChanged).</summary>
+        public event SubmitChangeHandler SubmitChanged;
+
+        /// <summary>Whether the amounts show their currency (MainPage sets it from the company's currency setting).</summary>
+        public bool VisibleCurrency { get; set; }
+
         public string UriMapping { get; set; }
 
         public bool IsDirty { get; set; }
@@ -148,6 +163,15 @@ namespace Infrastructure.View
             return true;
         }
 
+        /// <summary>
+        /// Asked before App rebuilds the current page (App.ForceReloadCurrentPage); a page that must not be rebuilt
+        /// answers false (written from its caller: no page of the first commit overrides it).
+        /// </summary>
+        public virtual bool OnForceReload()
+        {
+            return true;
+        }
+
         public void NotifyPropertyChanged(string propertyName)
         {
             if (this.PropertyChanged != null)
@@ -192,6 +216,8 @@ namespace Infrastructure.View
             {
                 view.Page = this;
                 view.IsBusyPropertyChanged += (sender, isBusy) => { this.IsBusy = isBusy; };
+                view.ChangeBrowserUrl += uri => { if (this.ChangeBrowerUrl != null) this.ChangeBrowerUrl(uri); };
+                view.SubmitChanged += (sender, uriMapping) => { if (this.SubmitChanged != null) this.SubmitChanged(sender, uriMapping); };
             }
         }
 
