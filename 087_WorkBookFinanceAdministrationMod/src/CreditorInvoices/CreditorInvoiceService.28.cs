@@ -1,8 +1,8 @@
 using System.Data;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.Integration.Pagero.DataAccess.Infrastructure;
-using WorkBook.Integration.Skat.DataAccess;
+// using WorkBook.Integration.Pagero.DataAccess.Infrastructure; (namespace held by no part)
+// using WorkBook.Integration.Skat.DataAccess; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
@@ -12,8 +12,8 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.De
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using Enums = WorkBook.FinanceAdministration.BusinessModel.Enums;
-using ServiceStackHacks = WorkBook.Shared.DataAccess.ServiceStackHacks;
+// using Enums = WorkBook.FinanceAdministration.BusinessModel.Enums; (namespace held by no part)
+using ServiceStackHacks = ServiceStack.OrmLite.ServiceStackHacks; // 013 declares it in ServiceStack.OrmLite
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
 
@@ -24,7 +24,8 @@ public partial class CreditorInvoiceService : WorkBookService
     /// VendInvCopy procedure, after refusing a used voucher number, cross-company or type 11/12
     /// vouchers, accrued details and an empty invoice number.
     /// </summary>
-    public async Task<CreditorInvoice> Post(VendorInvoiceCopyRequest request)
+    // 008 routes the request as PUT only: the handler answered POST, its verb is mended.
+    public async Task<CreditorInvoice> Put(VendorInvoiceCopyRequest request)
     {
         CreditorInvoice? invoice;
         
@@ -48,7 +49,7 @@ public partial class CreditorInvoiceService : WorkBookService
 
         // Matches details on the source voucher number and company, so any detail of the invoice
         // that an accrual references by its detail id blocks the copy.
-        if (await ServiceStackHacks.ExistsAsync(Db, Db.From<CreditorInvoiceDetail>().Join<AccrualDetail>((x, y) => y.ReferenceType == ReferenceTypeEnum.DetailVendorInvoiceId && y.ReferenceId == x.Id).Where(x => x.VoucherNumber == invoice.VoucherNumber && x.CompanyId == invoice.CompanyId)))
+        if (await ServiceStackHacks.ExistsAsync(Db, Db.From<CreditorInvoiceDetail>().Join<AccrualDetail>((x, y) => y.ReferenceType == (int)ReferenceTypeEnum.DetailVendorInvoiceId && y.ReferenceId == x.Id).Where(x => x.VoucherNumber == invoice.VoucherNumber && x.CompanyId == invoice.CompanyId)))
         {
             throw new WorkBookMessageException(GetMessage(MessageEnum.MsgInvoiceAccrualCreditNote), MessageEnum.MsgInvoiceAccrualCreditNote);
         }
