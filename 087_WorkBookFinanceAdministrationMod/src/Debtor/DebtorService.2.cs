@@ -7,6 +7,7 @@ using System.Linq.Expressions;
 // using WorkBook.FinanceAdministration.Logic.Extensions.Account; (namespace held by no part)
 using WorkBook.FinanceAdministration.Logic.Validation;
 using WorkBook.FinanceAdministration.Logic.Validation.Debtors;
+using WorkBook.FinanceAdministration.Module.ExternalViesVatService;
 using WorkBook.RestEngine;
 // using WorkBook.RestEngine.Extensions.Finance; (namespace held by no part)
 // using WorkBook.RestEngine.Extensions.Settings; (namespace held by no part)
@@ -16,6 +17,7 @@ using WorkBook.RestEngine.Patching;
 // using WorkBook.Settings.Logic.Extensions.Jobs; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Validation;
+using WorkBook.Shared.ServiceModel.DTO.Core;
 // using WorkBook.Shared.ServiceModel.Common; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
@@ -459,6 +461,36 @@ namespace WorkBook.FinanceAdministration.Module.Services.Debtor
             query.Where(x => x.Id == request.Id);
 
             return await Db.SingleAsync(query);
+        }
+
+        /// <summary>
+        /// Validates a public registration number through EU VIES (check type 1): 1 Not checked, 2 Valid, 3 Invalid.
+        /// A blank country or number, another check type, company variable 14 switched off, a country outside the EU
+        /// or a VIES call that could not be completed all answer 1.
+        /// </summary>
+        public async Task<int> Get(CheckVatRequest request)
+        {
+            const int notChecked = 1, valid = 2, invalid = 3;
+
+            if (request.CountryId == null || string.IsNullOrWhiteSpace(request.PublicRegistrationNumber) || request.PublicRegistrationNumberCheckType != 1)
+                return notChecked;
+
+            if (GetCompanyVariable<bool?>(request.CompanyId ?? UserSession.CompanyId, CompanyVariableEnum.UseEuViesValidation) != true)
+                return notChecked;
+
+            var country = await Db.SingleByIdAsync<CountryDTO>(request.CountryId.Value);
+            if (country == null || !country.EuCountry || string.IsNullOrEmpty(country.Iso2Cd))
+                return notChecked;
+
+            // Dashes, periods and spaces are ignored, and a prefix of the country's iso code is accepted.
+            var vatNumber = new string(request.PublicRegistrationNumber.Where(c => c != '-' && c != '.' && !char.IsWhiteSpace(c)).ToArray());
+            if (vatNumber.StartsWith(country.Iso2Cd, StringComparison.OrdinalIgnoreCase))
+                vatNumber = vatNumber.Substring(country.Iso2Cd.Length);
+            if (vatNumber.Length == 0)
+                return notChecked;
+
+            var isValid = await TryResolve<IVatServiceClient>().CheckVatNumberAsync(country.Iso2Cd.ToUpperInvariant(), vatNumber);
+            return isValid == null ? notChecked : isValid.Value ? valid : invalid;
         }
     }
 }

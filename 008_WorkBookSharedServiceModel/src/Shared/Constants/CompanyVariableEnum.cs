@@ -20,6 +20,8 @@ namespace WorkBook.Shared.Constants
 		BookingProfileForScrollingBooking = 12,
 		CLOSED_FOR_INPUT_ON = 13,
 		CalculateVatOnRecieverDebtor = 14,
+		// Company variable 14 by the CheckVatRequest's own description: whether public registration numbers are checked through EU VIES.
+		UseEuViesValidation = 14,
 		CashTransactionOnJob = 15,
 		CompUsesCostCodes = 16,
 		CompanyUsesSkat = 17,

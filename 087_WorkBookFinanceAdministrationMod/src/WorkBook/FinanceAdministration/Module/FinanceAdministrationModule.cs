@@ -27,6 +27,9 @@ public class FinanceAdministrationModule : IPlugin
 {
     public void Register(IAppHost appHost)
     {
+        // The EU VIES client CheckVatRequest's handler (DebtorService.2) asks for public registration numbers.
+        appHost.GetContainer().Register<ExternalViesVatService.IVatServiceClient>(c =>
+            new ExternalViesVatService.VatServiceClient(c.Resolve<Microsoft.Extensions.Logging.ILoggerFactory>().CreateLogger(nameof(ExternalViesVatService.VatServiceClient))));
         appHost.RegisterService(typeof(GeneralService));
         appHost.RegisterService(typeof(FinanceJournalListService));
         appHost.RegisterService(typeof(CreditorService));
