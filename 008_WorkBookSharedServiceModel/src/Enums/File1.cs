@@ -81,7 +81,7 @@ public enum NotificationChannel
     ExpenseJustificationTemplateNotification = 49,
     ExpenseJustificationTemplateInstructionsUpdated = 50,
     ExpenseJustificationTemplateDetailNotification = 51,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     AccountingDimension = 52,
     Activities = 53,
     ActivityList = 54,
@@ -180,7 +180,7 @@ public enum NotificationType
     Insert = 0,
     Update = 1,
     Delete = 2,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     Add = 3,
     AddOrUpdate = 4,
     Added = 5,
@@ -253,7 +253,7 @@ public enum PageroNotificationType
 {
     Sent = 0,
     Error = 1,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     PageroError = 2
 }
 
@@ -267,7 +267,7 @@ public enum PaymentOnHoldReason
     PaidManually = 5,
     Other = 6,
     PayWhenPaidHold = 7,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     PayWhenPaid = 8
 }
 
@@ -276,7 +276,7 @@ public enum PipelineAccessLoadingType
 {
     SpecificEmployee = 0,
     AllEmployees = 1,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     Default = 2,
     Full = 3
 }
@@ -338,7 +338,7 @@ public enum PriceQuoteStatus
     ApprovedInternally = 40,
     ApprovedExternally = 50,
     Cancelled = 90,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     Approved = 91,
     Draft = 92,
     MemoToCustomer = 93,
@@ -369,7 +369,7 @@ public enum ProfitForecastMethodPipeline
 {
     EvenDistributionOverTime = 1,
     UsePaymentPlan = 2,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     ExpectedSaleResult = 3,
     Financial = 4,
     OnBillingPlan = 5,
@@ -390,7 +390,7 @@ public enum ProfitForecastMethodPriceQuote
     ProportionallyFutureScheduledAmounts = 3,
     EacDistribution = 4,
     FutureScheduledAmounts = 5,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     BillingPlan = 6,
     Estimated = 7,
     PriceAsQuote = 8
@@ -405,7 +405,7 @@ public enum ProfitForecastNetOrGross
     /// </summary>
     Net = 0,
     Gross = 1,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     GROSS = 2,
     NET = 3
 }
@@ -465,15 +465,15 @@ public enum ProfitForecastType
     Job = 1,
     Pipeline = 2,
     InterCompany = 4,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     Budget = 5,
     Customer = 6,
     InterCompanyJob = 7,
     JOB = 8,
-    NotJustified = 9,
+    NotJustified = 4,
     OFFER = 10,
     OrderRealization = 11,
-    Project = 12
+    Project = 1
 }
 
 
@@ -482,7 +482,7 @@ public enum ProfitForecastViewMode
     Finance = 1,
     Review = 2,
     PublishView = 3,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     All = 4,
     ChoosenReviewerView = 5,
     EmployeeReview = 6,
@@ -500,7 +500,7 @@ public enum ProfitShareMethod
     HoursICSettlementPrice = 4,
     ShareGrossProfit = 5,
     ShareInvoiceAmount = 6,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     HasValue = 7,
     Value = 8
 }
@@ -543,7 +543,7 @@ public enum PurchaseOrderStatus
     // The last status in which an order may be edited (074's purchase order patch refuses edits above it; the
     // Status member documents status 10 as the only editable one).
     Authorized = UnderPreparation,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     Closed = 91,
     Finished = 92,
     Implemented = 93,
@@ -569,7 +569,7 @@ public enum Report577RunTheReportBy
 {
     ClientReceiptSettlementDate = 0,
     SalesInvoicePostingDate = 1,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     DebtorOnFinancialPartner = 2,
     DeliveryAddress = 3
 }
@@ -676,7 +676,7 @@ public enum SalesTaxMethod
     USASalesTax = 1,
     CanadianSalesTax = 2,
     EuropeanVAT = 3,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     Canada = 4,
     Europe = 5,
     NewRetailTaxModel = 6,
@@ -714,7 +714,7 @@ public enum SkatVatReturnAction
     GetCompanyVatCalendar = 0,
     SubmitVatReturn = 1,
     GetVatReceipt = 2,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     GetCalendar = 3,
     SubmitVatReturns = 4
 }
@@ -736,7 +736,7 @@ public enum SkatVatReturnFrequencyCode
     Yearly = 10,
     Varies = 16,
     Occasionally = 17,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     HalfYearlyLowerVatAssessment = 18,
     HalfYearlyReporting = 19,
     YearlyReporting = 20
@@ -752,7 +752,7 @@ public enum SkatVatReturnStatus
     Pending = 10,
     Submitted = 40,
     Approved = 50,
-    // Members the callers use that had no line here; each with a value of its own.
+    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     ReadyForSubmission = 51,
     SubmissionConfirmed = 52,
     SubmissionDelivered = 53

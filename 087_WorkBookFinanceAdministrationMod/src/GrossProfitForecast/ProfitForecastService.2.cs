@@ -2,100 +2,101 @@ using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using ServiceStack;
 using WorkBook.RestEngine;
-using WorkBook.Shared.ConfigurationProvider;
-using WorkBook.Shared.ConfigurationProvider.Interface;
-using WorkBook.Shared.ConfigurationProvider.Preferences;
-using WorkBook.Shared.ConfigurationProvider.SystemSettings;
+// using WorkBook.Shared.ConfigurationProvider; (namespace held by no part)
+// using WorkBook.Shared.ConfigurationProvider.Interface; (namespace held by no part)
+// using WorkBook.Shared.ConfigurationProvider.Preferences; (namespace held by no part)
+// using WorkBook.Shared.ConfigurationProvider.SystemSettings; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Job;
+// using WorkBook.Shared.Constants.Job; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Integration.Skat.Logic;
-using WorkBook.Integration.Pagero.Logic.Interfaces;
-using WorkBook.Integration.Skat.Logic.Exceptions;
-using WorkBook.Integration.Skat.Logic.Models;
-using WorkBook.Integration.Skat.Logic.Models.CompanyTaxRegistration;
+// using WorkBook.Integration.Pagero.Logic.Interfaces; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.Exceptions; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.Models; (namespace held by no part)
+// using WorkBook.Integration.Skat.Logic.Models.CompanyTaxRegistration; (namespace held by no part)
 using WorkBook.RestEngine.Extensions;
-using WorkBook.Shared.Constants.FinanceAdministration;
+// using WorkBook.Shared.Constants.FinanceAdministration; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.Media.Extensions;
+// using WorkBook.Shared.Media.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.DTO.Common;
-using WorkBook.Shared.ServiceModel.DTO.Company;
-using WorkBook.Shared.ServiceModel.DTO.Document;
-using WorkBook.Shared.ServiceModel.DTO.Event;
-using WorkBook.Shared.ServiceModel.DTO.Experience;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfit;
+// using WorkBook.Shared.ServiceModel.DTO.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Document; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Event; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Experience; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfit; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Integration;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Order;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Setting;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Integration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Order; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Setting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Interaction;
+// using WorkBook.Shared.ServiceModel.DTO.Interaction; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Pipeline;
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Interfaces;
-using WorkBook.Shared.ServiceModel.Requests.Calendar;
-using WorkBook.Shared.ServiceModel.Requests.Common;
-using WorkBook.Shared.ServiceModel.Requests.Company;
-using WorkBook.Shared.ServiceModel.Requests.Company.Database;
-using WorkBook.Shared.ServiceModel.Requests.Document;
+// using WorkBook.Shared.ServiceModel.Requests.Calendar; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Company.Database; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Document; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Balance;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfit;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Balance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfit; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Invoice;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Item;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Order;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Provision;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Setting;
-using WorkBook.Shared.ServiceModel.Requests.Interactions;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Invoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Item; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Order; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Provision; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Setting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Interactions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Pipeline;
 using WorkBook.Shared.ServiceModel.Requests.Report;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Responses;
-using WorkBook.Shared.ServiceModel.Responses.Calendar;
-using WorkBook.Shared.ServiceModel.Responses.Common;
-using WorkBook.Shared.ServiceModel.Responses.Company;
+// using WorkBook.Shared.ServiceModel.Responses.Calendar; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Common; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Company; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Balance;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Dimension;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfit;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Integration;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Invoice;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Order;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Setting;
-using WorkBook.Shared.ServiceModel.Responses.Interactions;
-using WorkBook.Shared.ServiceModel.Responses.Job;
-using WorkBook.Shared.ServiceModel.Responses.Pipeline;
-using WorkBook.Shared.ServiceModel.Responses.Resources;
-using WorkBook.Service.Abstractions.Job;
-using WorkBook.Shared.DataAccess.Extensions.DbConnection;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Balance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Dimension; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfit; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Integration; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Invoice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Order; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Setting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Interactions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Pipeline; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
+// using WorkBook.Service.Abstractions.Job; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Extensions.DbConnection; (namespace held by no part)
 using ServiceStack.OrmLite;
-using IAuditor = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfit.IAuditor;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.IntegrationServices;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Payment;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Provision;
+using WorkBook.Shared.ServiceModel.Static.Date;
+// using IAuditor = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfit.IAuditor; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.IntegrationServices; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Payment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Provision; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Integration;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Integration.Skat.Logic.Models.VatDeclaration;
-using WorkBook.Service.Abstractions.Logging;
-using WorkBook.Shared.Constants.FileExtentions;
-using WorkBook.FinanceAdministration.DataAccess.Interfaces.Internal.Company;
-using WorkBook.FinanceAdministration.Logic.Command.Job.Interfaces;
-using WorkBook.Report.Logic.Command.Report.Interfaces;
-using WorkBook.Report.Logic.Command.Report.DataFetch.Interfaces;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Vat;
-using WorkBook.Service.Abstractions.Payroll;
-using WorkBook.Integration.Pagero.Logic.Models.DTO;
-using WorkBook.Integration.Pagero.Logic.Models.Requests.Invoice;
+// using WorkBook.Integration.Skat.Logic.Models.VatDeclaration; (namespace held by no part)
+// using WorkBook.Service.Abstractions.Logging; (namespace held by no part)
+// using WorkBook.Shared.Constants.FileExtentions; (namespace held by no part)
+// using WorkBook.FinanceAdministration.DataAccess.Interfaces.Internal.Company; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Command.Job.Interfaces; (namespace held by no part)
+// using WorkBook.Report.Logic.Command.Report.Interfaces; (namespace held by no part)
+// using WorkBook.Report.Logic.Command.Report.DataFetch.Interfaces; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Vat; (namespace held by no part)
+// using WorkBook.Service.Abstractions.Payroll; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.Models.DTO; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.Models.Requests.Invoice; (namespace held by no part)
 using WorkBook.RestEngine.Shared;
-using WorkBook.Shared.Media.Exceptions;
-using WorkBook.Report.DataAccess.Logging.Interfaces;
+// using WorkBook.Shared.Media.Exceptions; (namespace held by no part)
+// using WorkBook.Report.DataAccess.Logging.Interfaces; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 {
@@ -205,12 +206,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 
 
 
-        [RequiredRole("2")]
-        public async Task<ProfitForecastDataDetail> Patch(ProfitForecastDataDetailPatchInternalRequest request)
-        {
-            return await profitForecastDataDetailPatchInternalAsync(request);
-        }
-
         /// <summary>
         /// Updates the profitforecast from the given request.
         /// </summary>
@@ -220,6 +215,195 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             await ForceUpdateDirtyJobs();
 
             return await ProfitForecastUpdateInternal(request);
+        }
+
+        // post for profitforecastdatadetail
+        public async Task Post(ProfitForecastDataDetailPostRequest request)
+        {
+            await Post(new ProfitForecastDataDetailPostRequest[] { request });
+        }
+        public async Task Post(ProfitForecastDataDetailPostRequest[] requests)
+        {
+            if (!requests.Any())
+            {
+                return;
+            }
+
+            if (requests.Any(x => !x.ProfitForecastDataId.HasValue))
+            {
+                throw new WorkBookServerException($"One or more requests did not have {nameof(ProfitForecastDataDetailPostRequest.ProfitForecastDataId)} set.");
+            }
+
+            if (requests.GroupBy(x => x.ProfitForecastDataId).Count() > 1)
+            {
+                throw new WorkBookServerException($"It is only possible to update one {nameof(ProfitForecastDataDetailPostRequest.ProfitForecastDataId)} at a time.");
+            }
+            if (requests.Any(x => x.RemainingFollowingYearsAmount.HasValue))
+            {
+                if (requests.GroupBy(x => x.RemainingFollowingYearsAmount).Count() > 1)
+                {
+                    throw new WorkBookServerException($"It is only possible to update one {nameof(ProfitForecastDataDetailPostRequest.RemainingFollowingYearsAmount)} at a time.");
+                }
+            }
+
+            await this.CreateTransactionAsync(async () =>
+            {
+                foreach (ProfitForecastDataDetailPostRequest request in requests)
+                {
+                    var pfdd = Db.Single<ProfitForecastDataDetail>(x => x.Id == request.Id);
+
+                    pfdd.Amount = request.Amount;
+                    pfdd.MonthDate = request.MonthDate.Value;
+                    
+                    await Db.UpdateAsync(pfdd);
+
+                    if (request.RemainingFollowingYearsAmount.HasValue)
+                    {
+                        await UpdateRemainingFollowingYearsAmount(pfdd.Id, request.RemainingFollowingYearsAmount.Value, false);
+                    }
+                }
+            });
+
+        }
+
+        /// <summary>
+        /// Updates the whole forecast: unless manual edits are kept, the manual flags of its rows and their months are
+        /// reset so that the rows take calculated values again; the budget rows are updated when the forecast includes
+        /// the budget, then the intercompany rows are recalculated. Returns the forecast as stored.
+        /// </summary>
+        private async Task<ProfitForecast> ProfitForecastUpdateInternal(ProfitForecastUpdateRequest request)
+        {
+            checkUserAccountType(2);
+
+            var profitForecast = await Db.SingleByIdAsync<ProfitForecast>(request.Id);
+            if (profitForecast is null)
+            {
+                throw MessageException(MessageEnum.CouldNotUpdateProfitForecast);
+            }
+
+            if (profitForecast.ApprovalStatus == (int)ProfitForecastApprovalStatus.Approved && !profitForecast.OnlyActual)
+            {
+                throw MessageException(MessageEnum.ProfitForecast_Error_NoUpdateApproved);
+            }
+
+            await CheckAccessToFinance(GetCompanies(profitForecast.Companies), true);
+
+            if (request.KeepManualEditations != true)
+            {
+                var dataIds = Db.From<ProfitForecastData>().Where(x => x.ProfitForecastId == profitForecast.Id).Select(x => x.Id);
+
+                await Db.UpdateOnlyAsync<ProfitForecastDataDetail>(() => new ProfitForecastDataDetail { ManualEdited = false },
+                    where: x => Sql.In(x.ProfitForecastDataId, dataIds) && x.ManualEdited == true);
+
+                await Db.UpdateOnlyAsync<ProfitForecastData>(() => new ProfitForecastData { ManuelEdited = false },
+                    where: x => x.ProfitForecastId == profitForecast.Id && x.ManuelEdited == true);
+            }
+
+            if (profitForecast.IncludeBudget)
+            {
+                await profitForecastBudgetUpdateInternalAsync(profitForecast, profitForecast.OnlyActual);
+            }
+
+            await profitForecastInterCompanyUpdateInternal(profitForecast, profitForecast.OnlyActual);
+
+            SendToChannel("ProfitForecastUpdated", new { ForecastId = profitForecast.Id, action = "Update" });
+
+            return await Db.SingleByIdAsync<ProfitForecast>(profitForecast.Id);
+        }
+
+        /// <summary>
+        /// Recalculates the intercompany rows (reference type 4) of a forecast: each row's months within the forecast
+        /// period take the sum of the postings on the row's job that were booked in another company than the job's,
+        /// per posting month. Months edited by hand keep their amount. onlyActual lets an approved forecast be
+        /// recalculated.
+        /// </summary>
+        private async Task profitForecastInterCompanyUpdateInternal(ProfitForecast profitForecast, bool onlyActual = false)
+        {
+            if (profitForecast.ApprovalStatus == (int)ProfitForecastApprovalStatus.Approved && !onlyActual)
+            {
+                throw MessageException(MessageEnum.ProfitForecast_Error_NoUpdateApproved);
+            }
+
+            var rows = await Db.SelectAsync<ProfitForecastData>(x => x.ProfitForecastId == profitForecast.Id
+                && x.ReferenceTypeId == (int)ProfitForecastType.InterCompany && x.JobId != null);
+            if (!rows.Any())
+            {
+                return;
+            }
+
+            var startDate = new DateTime(profitForecast.StartDate.Year, profitForecast.StartDate.Month, 1);
+            var endDate = startDate.AddMonths(profitForecast.Months);
+            var jobIds = rows.Select(x => x.JobId.Value).Distinct().ToList();
+
+            var postings = await Db.SelectAsync(Db.From<WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger.FinancePosting>()
+                .Join<WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger.FinancePosting, WorkBook.Shared.ServiceModel.DTO.Job.Job>((p, j) => p.JobId == j.Id && p.CompanyId != j.CompanyId)
+                .Where(p => Sql.In(p.JobId, jobIds) && p.PostDate >= startDate && p.PostDate < endDate));
+
+            var amounts = postings
+                .GroupBy(p => (JobId: p.JobId.Value, Month: new DateTime(p.PostDate.Year, p.PostDate.Month, 1)))
+                .ToDictionary(g => g.Key, g => g.Sum(p => p.Amount));
+
+            await CreateTransactionAsync(async () =>
+            {
+                foreach (var row in rows)
+                {
+                    var details = (await Db.SelectAsync<ProfitForecastDataDetail>(x => x.ProfitForecastDataId == row.Id))
+                        .ToDictionary(x => x.MonthDate);
+
+                    for (var month = startDate; month < endDate; month = month.AddMonths(1))
+                    {
+                        amounts.TryGetValue((row.JobId.Value, month), out var amount);
+
+                        if (details.TryGetValue(month, out var detail))
+                        {
+                            if (detail.ManualEdited || detail.Amount == amount)
+                            {
+                                continue;
+                            }
+
+                            detail.Amount = amount;
+                            await Db.UpdateAsync(detail);
+                        }
+                        else if (amount != 0)
+                        {
+                            await Db.InsertAsync(new ProfitForecastDataDetail { ProfitForecastDataId = row.Id, MonthDate = month, Amount = amount });
+                        }
+                    }
+                }
+            });
+
+            SendToChannel("ProfitForecastUpdated",
+                new { ForecastId = profitForecast.Id, ReferenceTypeId = (int)ProfitForecastType.InterCompany, action = "Update" });
+        }
+
+        /// <summary>
+        /// Sets the amount of the following years on the forecast row of a month detail. With checkForecastMethod the
+        /// row is first checked against its forecast's price quote limitation, the following years taken at the new
+        /// amount.
+        /// </summary>
+        private async Task UpdateRemainingFollowingYearsAmount(int profitForecastDataDetailId, decimal remainingFollowingYearsAmount, bool checkForecastMethod)
+        {
+            var detail = await Db.SingleByIdAsync<ProfitForecastDataDetail>(profitForecastDataDetailId);
+            if (detail is null)
+            {
+                throw MessageException(MessageEnum.CouldNotFindProfitForecastDataItem);
+            }
+
+            if (checkForecastMethod)
+            {
+                var data = await Db.SingleByIdAsync<ProfitForecastData>(detail.ProfitForecastDataId);
+                if (data.ReferenceTypeId == 1)
+                {
+                    var otherMonths = await Db.ScalarAsync<decimal?>(Db.From<ProfitForecastDataDetail>()
+                        .Where(x => x.ProfitForecastDataId == detail.ProfitForecastDataId && x.Id != detail.Id)
+                        .Select(x => Sql.Sum(x.Amount)));
+                    CheckPriceQuoteLimitations(await GetPriceQuoteLimitations(data.ProfitForecastId, data.TimeAndMaterial), detail,
+                        otherMonths, remainingFollowingYearsAmount, data.RemainingAmount);
+                }
+            }
+
+            await Db.UpdateOnlyAsync<ProfitForecastData>(() => new ProfitForecastData { RemainingFollowingYears = remainingFollowingYearsAmount },
+                where: x => x.Id == detail.ProfitForecastDataId);
         }
     }
 }

@@ -80,53 +80,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             return patchObject.Current;
         }
 
-        // post for profitforecastdatadetail
-        public async Task Post(ProfitForecastDataDetailPostRequest request)
+        [RequiredRole("2")]
+        public async Task<ProfitForecastDataDetail> Patch(ProfitForecastDataDetailPatchInternalRequest request)
         {
-            await Post(new ProfitForecastDataDetailPostRequest[] { request });
+            return await profitForecastDataDetailPatchInternalAsync(request);
         }
-        public async Task Post(ProfitForecastDataDetailPostRequest[] requests)
-        {
-            if (!requests.Any())
-            {
-                return;
-            }
 
-            if (requests.Any(x => !x.ProfitForecastDataId.HasValue))
-            {
-                throw new WorkBookServerException($"One or more requests did not have {nameof(ProfitForecastDataDetailPostRequest.ProfitForecastDataId)} set.");
-            }
-
-            if (requests.GroupBy(x => x.ProfitForecastDataId).Count() > 1)
-            {
-                throw new WorkBookServerException($"It is only possible to update one {nameof(ProfitForecastDataDetailPostRequest.ProfitForecastDataId)} at a time.");
-            }
-            if (requests.Any(x => x.RemainingFollowingYearsAmount.HasValue))
-            {
-                if (requests.GroupBy(x => x.RemainingFollowingYearsAmount).Count() > 1)
-                {
-                    throw new WorkBookServerException($"It is only possible to update one {nameof(ProfitForecastDataDetailPostRequest.RemainingFollowingYearsAmount)} at a time.");
-                }
-            }
-
-            await this.CreateTransactionAsync(async () =>
-            {
-                foreach (ProfitForecastDataDetailPostRequest request in requests)
-                {
-                    var pfdd = Db.Single<ProfitForecastDataDetail>(x => x.Id == request.ProfitForecastDetailDataId);
-
-                    pfdd.Amount = request.Amount;
-                    pfdd.Period = request.Period;
-                    
-                    await Db.UpdateAsync(pfdd);
-
-                    if (request.RemainingFollowingYearsAmount.HasValue)
-                    {
-                        await UpdateRemainingFollowingYearsAmount(pfdd.Id, request.RemainingFollowingYearsAmount.Value, false);
-                    }
-                }
-            });
-
-        }
     }
 }
