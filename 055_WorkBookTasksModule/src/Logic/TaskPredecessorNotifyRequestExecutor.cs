@@ -42,7 +42,7 @@ namespace WorkBook.Tasks.Module.Logic
         {
             ConversationDTO? convo = await _service.ResolveAsync<ConversationDTO>(new ConversationRequest()
             {
-                ReferenceType = (int)WBEnums.ConversationRefType.Task,
+                ReferenceType = (int)WorkBook.Shared.Constants.ConversationReferenceTypeEnum.Task,
                 ReferenceId = item.TaskTargetId
             }, "GET", null);
 
@@ -71,7 +71,7 @@ namespace WorkBook.Tasks.Module.Logic
                         {
                             Comment = message,
                             AutomatedComment = true,
-                            ReferenceType = (int)WBEnums.ConversationRefType.Task,
+                            ReferenceType = (int)WorkBook.Shared.Constants.ConversationReferenceTypeEnum.Task,
                             ReferenceId = item.TaskTargetId
                         }, "PUT", null);
             }

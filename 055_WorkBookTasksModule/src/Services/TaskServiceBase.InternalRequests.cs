@@ -33,6 +33,16 @@ namespace WorkBook.Tasks.Module.Services
 				skipRunAutomaticCapacityCalculation: request.SkipRunAutomaticCapacityCalculation ?? false);
 		}
 
+		/// <summary>
+		/// The task predecessor notification agent's run: the executor the class's constructor makes posts a comment on
+		/// each successor of a done task (see TaskPredecessorNotifyRequestExecutor).
+		/// </summary>
+		public async Task<bool> Post(TaskPredecessorNotifyRequest request)
+		{
+			await new WorkBook.Tasks.Module.Logic.TaskPredecessorNotifyRequestExecutor(this).TaskPredecessorNotify(request);
+			return true;
+		}
+
 		/// <summary>Whether the signed-in user is a consultant (UserAccountTypeEnum.Consultant).</summary>
 		protected bool GetIsConsultant() => UserSession.UserAccountType == (int)UserAccountTypeEnum.Consultant;
 

@@ -13,5 +13,10 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task
         /// Only sessions holding the Agent role may send this request.
         /// </summary>
         public int AgentId { get; set; }
+
+        /// <summary>
+        /// The comment posted on each successor task's conversation (055's TaskPredecessorNotifyRequestExecutor reads it).
+        /// </summary>
+        public string Message { get; set; }
     }
 }
