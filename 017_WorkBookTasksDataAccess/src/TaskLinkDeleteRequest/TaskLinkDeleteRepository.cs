@@ -3,6 +3,7 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Task;
+using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Tasks.DataAccess.TaskLinkDeleteRequest;
 
@@ -15,7 +16,7 @@ public class TaskLinkDeleteRepository(IDbConnector dbConnector) : ITaskLinkDelet
     {
         // OrmLite fills tuples by column position, so the projection must stay in the order Id,
         // Target, Source, Origin.
-        var targetLinks = await dbConnector.Db
+        var targetLinks = await dbConnector.Db.SelectAsync<(string Id, int Target, int Source, int? Origin), TaskLink>(dbConnector.Db
                                            .From<TaskLink>()
                                            .WBIn(tl => tl.Id, taskLinkIdList)
                                            .Select(tl => new
@@ -24,8 +25,7 @@ public class TaskLinkDeleteRepository(IDbConnector dbConnector) : ITaskLinkDelet
                                                 tl.Target,
                                                 tl.Source,
                                                 tl.Origin
-                                            })
-                                           .SelectAsync<(string Id, int Target, int Source, int? Origin)>();
+                                            }));
 
         return targetLinks.Select(t => new TaskLinkDeleteInfo
                          {

@@ -2,6 +2,7 @@ using ServiceStack.OrmLite;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Task;
+using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Tasks.DataAccess.TaskLinkDeleteRequest;
 
@@ -27,21 +28,21 @@ public class TaskLinkOriginRefresherRepository(IDbConnector dbConnector) : ITask
                     (
                         -- Base
                         SELECT 
-                            {orm.Column<TaskLink>(x => x.Id, selectAll: true)} As Id, 
-                            {orm.Column<TaskLink>(x => x.Source, selectAll: true)} As SourceTaskId,
-                            {orm.Column<TaskLink>(x => x.Target, selectAll: true)} As TargetTaskId
+                            {orm.Column<TaskLink>(x => x.Id, prefixTable: true)} As Id, 
+                            {orm.Column<TaskLink>(x => x.Source, prefixTable: true)} As SourceTaskId,
+                            {orm.Column<TaskLink>(x => x.Target, prefixTable: true)} As TargetTaskId
                         FROM {orm.Table<TaskLink>()} 
-                        JOIN #{tempSourceTaskId} AS ssv ON {orm.Column<TaskLink>(x => x.Source, selectAll: true)} = ssv.Id1
+                        JOIN #{tempSourceTaskId} AS ssv ON {orm.Column<TaskLink>(x => x.Source, prefixTable: true)} = ssv.Id1
 
                         UNION ALL
 
                         -- Recursive
                         Select                        
-                            {orm.Column<TaskLink>(x => x.Id, selectAll: true)} As Id, 
-                            {orm.Column<TaskLink>(x => x.Source, selectAll: true)} As SourceTaskId,
-                            {orm.Column<TaskLink>(x => x.Target, selectAll: true)} As TargetTaskId
+                            {orm.Column<TaskLink>(x => x.Id, prefixTable: true)} As Id, 
+                            {orm.Column<TaskLink>(x => x.Source, prefixTable: true)} As SourceTaskId,
+                            {orm.Column<TaskLink>(x => x.Target, prefixTable: true)} As TargetTaskId
                         FROM {orm.Table<TaskLink>()}
-                        JOIN TaskLinkCTE AS cte ON {orm.Column<TaskLink>(x => x.Source, selectAll: true)} = cte.TargetTaskId
+                        JOIN TaskLinkCTE AS cte ON {orm.Column<TaskLink>(x => x.Source, prefixTable: true)} = cte.TargetTaskId
                     )
 
                     SELECT DISTINCT Id, TargetTaskId, SourceTaskId FROM TaskLinkCTE;
@@ -70,9 +71,9 @@ public class TaskLinkOriginRefresherRepository(IDbConnector dbConnector) : ITask
 
                     ;
                         UPDATE {orm.Table<TaskLink>()}
-                            SET {orm.Column<TaskLink>(x => x.Origin, selectAll: true)} = temp.Id1
+                            SET {orm.Column<TaskLink>(x => x.Origin, prefixTable: true)} = temp.Id1
                         FROM {orm.Table<TaskLink>()}
-                        JOIN #{tempNewOriginById} AS temp ON {orm.Column<TaskLink>(x => x.Id, selectAll: true)} = temp.Text2
+                        JOIN #{tempNewOriginById} AS temp ON {orm.Column<TaskLink>(x => x.Id, prefixTable: true)} = temp.Text2
                 """;
 
         var wbSourceTaskIdList = @params.Select(param => new WBMultiValues
