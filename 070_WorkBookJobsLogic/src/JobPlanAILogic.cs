@@ -3,9 +3,9 @@ using Microsoft.Extensions.Options;
 using ServiceStack;
 using WorkBook.AI.Selvomex;
 using WorkBook.AI.Interfaces;
-using WorkBook.AI.Interfaces.Agents;
+// using WorkBook.AI.Interfaces.Agents; (namespace held by no part)
 using WorkBook.AI.Interfaces.Chat;
-using WorkBook.AI.Interfaces.Chat.ChatEnums;
+using static WorkBook.AI.Interfaces.Chat.ChatEnums;
 using WorkBook.Jobs.DataAccess;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.ServiceTools;

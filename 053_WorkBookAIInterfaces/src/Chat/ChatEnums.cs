@@ -9,7 +9,10 @@ public static class ChatEnums
         Balanced = 75,
         Creative = 100,
         Imaginative = 150,
-        HighlyUnconstrained = 200
+        HighlyUnconstrained = 200,
+        // 070's JobPlanAILogic generates and adjusts job plans as Detailed; no file shows its value: a value of its own,
+        // between Focused and Balanced.
+        Detailed = 50
     }
 
     /// <summary>

@@ -8,7 +8,7 @@ using WorkBook.RestEngine;
 using WorkBook.Settings.DataAccess.Companies;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Shared;
-using WorkBook.Shared.ServiceModel.Constants.Shared;
+// using WorkBook.Shared.ServiceModel.Constants.Shared; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Providers;
 
@@ -229,20 +229,20 @@ public class JobPlanAIService : WorkBookService
 
         var userSession = await GetUserSessionAsync();
 
-        // WithoutOffset is true, so the creation logic receives the phases and tasks with their
-        // dates as given by the proposal.
+        // AIGenerated is true: the plan is stored as the assistant's, and the creation logic
+        // receives the phases and tasks with their dates as given by the proposal.
         var jobPlan = await _jobPlanLogic.CreateJobPlan(
             new JobPlanCreationProperties(
                 JobId: request.JobId,
                 Title: request.JobPlanAIProposal.Title,
                 Description: null,
-                WithoutOffset: true),
-                phases: request
+                AIGenerated: true),
+                scheduledPhaseData: request
                     .JobPlanAIProposal
                     .Phases
                     .Select(x => x.ToScheduleStructurePhase())
                     .ToList(),
-                links: request
+                scheduledLinkData: request
                     .JobPlanAIProposal
                     .Links
                     .Where(x => x.SourceTaskId != -1)

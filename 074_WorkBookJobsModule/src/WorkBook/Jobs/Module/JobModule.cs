@@ -59,8 +59,14 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(JobPlanService));
             appHost.RegisterService(typeof(JobPricePhaseService));
             appHost.RegisterService(typeof(TasksCostService));
-            // Answers the AI job plan requests with FeatureIsNotAvailable; JobPlanAIService is left out of the build.
-            appHost.RegisterService(typeof(JobPlanAIStubService));
+            // The AI job plan requests go to JobPlanAIService where the composition root registers the Selvomex chat client
+            // it needs (WorkBookRestServiceBase: only when both Selvomex keys are set); otherwise JobPlanAIStubService answers
+            // them with FeatureIsNotAvailable.
+            var appSettings = appHost.AppSettings;
+            if (!string.IsNullOrWhiteSpace(appSettings?.Get<string>("Selvomex:OcrApiKey", null)) && !string.IsNullOrWhiteSpace(appSettings?.Get<string>("Selvomex:ApiKey", null)))
+                appHost.RegisterService(typeof(JobPlanAIService));
+            else
+                appHost.RegisterService(typeof(JobPlanAIStubService));
         }
     }
 }
