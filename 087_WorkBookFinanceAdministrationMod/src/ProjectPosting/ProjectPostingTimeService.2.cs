@@ -12,12 +12,13 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Finance;
 using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
-using WorkBook.Shared.ServiceModel.Requests.Database;
+// using WorkBook.Shared.ServiceModel.Requests.Database; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ProjectPosting;
@@ -272,8 +273,8 @@ public partial class ProjectPostingTimeService : WorkBookService
         return entries;
     }
 
-    private async Task<Dictionary<int, (string AccountNumber, string AccountDescription, int CompanyId,
-        int AccountType, int? LineNumber)>> GetFinanceAccounts(IEnumerable<int> accountIds)
+    private async Task<Dictionary<int, (string accountNumber, string description, int CompanyId,
+        int accountType, int? lineNr)>> GetFinanceAccounts(IEnumerable<int> accountIds)
     {
         // Duplicate ids are removed so each account is requested once.
         var requests = accountIds.Distinct().Select(x => new FinanaceAccountRequest()
@@ -298,6 +299,35 @@ public partial class ProjectPostingTimeService : WorkBookService
             x.Key,
             ToDictionary = x.ToDictionary(y => (PostingConfigurationAccount)y.JobAccountNumber, y => y.AccountId)
         }).ToDictionary(x => x.Key, x => x.ToDictionary);
+    }
+
+    // Declared in no piece of the class; written from its callers (PostTime above, the left-out .6): the posting lines of
+    // the claimed time registrations, each a signed amount on one account of the job's post specification (GetAccount of
+    // ProjectPostingTimeExtensions; ConvertToJournalEntries posts every line as entry type 0). A registration posts its cost
+    // to the time cost account against the time debt account, and its sale to the time TALRATOR account against the time
+    // TALRATOR revenue account; the system account's number is the line's reference sub type.
+    private async Task<List<TimePostingData>> GetPostingData(IEnumerable<int> timeRegIds)
+    {
+        var timeRegs = await Db.WBSelectByIdsAsync<TimeRegDTO>(x => x.Id, timeRegIds);
+        var jobs = (await Db.WBSelectByIdsAsync<Job>(x => x.Id, timeRegs.Select(x => x.JobId).Distinct())).ToDictionary(x => x.Id);
+        var postSpecs = await GetPostingConfigurations(jobs.Values.Select(x => x.PostSpecId).Distinct());
+
+        var data = new List<TimePostingData>();
+        foreach (var timeReg in timeRegs)
+        {
+            var job = jobs[timeReg.JobId];
+            void Add(PostingConfigurationAccount account, decimal? amount, decimal? amountCurrency, int? currencyId) =>
+                data.Add(new TimePostingData(job.CompanyId, job.Id, timeReg.ResourceId, job.CompanyDepartmentId.GetValueOrDefault(),
+                    timeReg.ActivityId, postSpecs.GetAccount(job.PostSpecId, account), amount, timeReg.PostDate, timeReg.Description,
+                    timeReg.Id, (int)account, job.PostSpecId, job.PostMethodTime, amountCurrency, currencyId, timeReg.EmployeeDepartmentId));
+
+            Add(PostingConfigurationAccount.TimeCostAccount, timeReg.Cost, timeReg.CostCurrencyAmount, timeReg.CostCurrencyId);
+            Add(PostingConfigurationAccount.TimeDebtAccount, -timeReg.Cost, -timeReg.CostCurrencyAmount, timeReg.CostCurrencyId);
+            Add(PostingConfigurationAccount.TimeTALRATORAccount, timeReg.Sale, timeReg.SaleCurrencyAmount, timeReg.SaleCurrencyId);
+            Add(PostingConfigurationAccount.TimeTALRATORRevenueAccount, -timeReg.Sale, -timeReg.SaleCurrencyAmount, timeReg.SaleCurrencyId);
+        }
+
+        return data;
     }
 
     private partial struct TimePostingData

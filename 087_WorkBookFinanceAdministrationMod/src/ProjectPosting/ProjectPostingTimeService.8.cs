@@ -28,7 +28,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
 {
     public partial class ProjectPostingTimeService : WorkBookService
     {
-        public async Task<HashSet<int>> Get(int companyId, DateTime endDate, int? jobId, bool raiseError)
+        public async Task<HashSet<int>> GetTimeRegIds(int companyId, DateTime endDate, int? jobId, bool raiseError = false)
         {
             // An active approval role for the company with no customer or job limit means every
             // entry must be approved, so only approved entries are selected and the per-customer
