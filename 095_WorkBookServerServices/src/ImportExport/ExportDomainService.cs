@@ -19,16 +19,8 @@ namespace WorkBook.Server.Services.ImportExport
     using WorkBook.StorageProvider.Base;
 
 	// Implements application logic using the ImportExportDataClassesDataContext context.
-	[RequiresAuthentication]
-	[EnableClientAccess()]
-    [RequiresRole("Employee")]
-    public class ExportDomainService : WorkBookDomainService<ImportExportDataClassesDataContext>
+    public partial class ExportDomainService
     {
-        public IQueryable<ExportSpecification> GetExports()
-        {
-            return this.DataContext.ExportSpecifications;
-        }
-
         public string DoExport(int exportId, int storageProviderId)
         {
             DBStorageProvider dbStorageProvider = DataContext.DBStorageProviders.SingleOrDefault(x => x.StorageProviderId == storageProviderId);
@@ -146,6 +138,5 @@ namespace WorkBook.Server.Services.ImportExport
             return tempFilePath;
         }
 
-	}
+    }
 }
-#pragma warning restore 1591

@@ -13,16 +13,8 @@ using System.Data;
 
 namespace WorkBook.Server.Services.ImportExport
 {
-	[RequiresAuthentication]
-	[RequiresRoleAttribute("Employee")]
-	[EnableClientAccess()]
-	public class ImportDomainService : WorkBookDomainService<ImportExportDataClassesDataContext>
+	public partial class ImportDomainService
 	{
-		public IQueryable<ImportSpecification> GetImports()
-		{
-			return DataContext.ImportSpecifications.OrderBy(x => x.SortIndex);
-		}
-
 		/// <summary>
 		/// Steps run in order: clear staging rows, load file, bulk copy, delete file, run
 		/// ImportDataSyncExec. A throw stops every later step, so after a failed copy the file

@@ -13,19 +13,8 @@ using WorkBook.StorageProvider.Base;
 using WorkBook.Server.Shared;
 
     // Implements application logic using the ChangeLogExportDataClassesDataContext context.
-    [EnableClientAccess()]
-    [RequiresRole("Employee")]
-    [RequiresAuthentication()]
-    public class ChangeLogExportDomainService : WorkBookDomainService<ChangeLogExportDataClassesDataContext> {
-
-        public IQueryable<ChangeLogFileExport> GetAllExports() {
-            return  this.DataContext.ChangeLogFileExports;
-        }
-
-        public void InsertChangeLogFileExport(ChangeLogFileExport entity) {
-            this.DataContext.ChangeLogFileExports.InsertOnSubmit(entity);
-        }
-
+    public partial class ChangeLogExportDomainService
+    {
         [Invoke]
         public void ExportToStorageProvider(bool compressFile, bool savePassword, string password, int storageProviderId, string directory) {
             if (this.DataContext.Connection.State == System.Data.ConnectionState.Closed)
@@ -72,5 +61,6 @@ using WorkBook.Server.Shared;
             // Commit the transaction
             transaction.Commit();
         }
+
     }
 }
