@@ -4,48 +4,48 @@ using ServiceStack.Text;
 
 using WorkBook.Conversation.Module.Services;
 using WorkBook.Jobs.DataAccess;
-using WorkBook.Jobs.Module.Interfaces;
-using WorkBook.Jobs.Module.Utils;
+// using WorkBook.Jobs.Module.Interfaces; (namespace held by no part)
+// using WorkBook.Jobs.Module.Utils; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Background;
-using WorkBook.RestEngine.Files;
-using WorkBook.RestEngine.HttpClients;
-using WorkBook.RestEngine.Shared.RequestRouting;
+// using WorkBook.RestEngine.Files; (namespace held by no part)
+// using WorkBook.RestEngine.HttpClients; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.RequestRouting; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.OrmLite;
+// using WorkBook.Shared.DataAccess.OrmLite; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.Shared.ServiceModel.DTO.AIAPI;
+// using WorkBook.Shared.ServiceModel.DTO.AIAPI; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Material;
-using WorkBook.Shared.ServiceModel.DTO.Core.Resource;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.Dimension.Option;
-using WorkBook.Shared.ServiceModel.DTO.Document;
+// using WorkBook.Shared.ServiceModel.DTO.Dimension.Option; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Document; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Messages.WorkBook;
+// using WorkBook.Shared.ServiceModel.DTO.Messages.WorkBook; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
-using WorkBook.Shared.ServiceModel.DTO.Settings.ServiceSetup;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.ServiceSetup; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Task;
-using WorkBook.Shared.ServiceModel.DTO.Timesheet;
+// using WorkBook.Shared.ServiceModel.DTO.Timesheet; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Background;
-using WorkBook.Shared.ServiceModel.Requests.Code;
+// using WorkBook.Shared.ServiceModel.Requests.Code; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Material;
-using WorkBook.Shared.ServiceModel.Requests.Core.Resource;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.Dimension.Option;
+// using WorkBook.Shared.ServiceModel.Requests.Dimension.Option; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
-using WorkBook.Shared.ServiceModel.Requests.Settings.ServiceSetup;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.ServiceSetup; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Task;
-using WorkBook.Shared.ServiceModel.Requests.Timesheet.Time;
+// using WorkBook.Shared.ServiceModel.Requests.Timesheet.Time; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services;
 
@@ -57,7 +57,7 @@ public partial class JtalteVo : RestEngine.WorkBookService
     /// document and task documents are produced, and folder generation is queued. The method
     /// returns jobInfo, which holds any non-fatal document warning in ErrorMessage and ErrorNumber.
     /// </summary>
-    public async Task<JobCreateEmployeeResult> Post(JobCreateRequest request)
+    public async Task<JobCreateEmployeeResult> Put(JobCreateRequest request)
     {
         // Copied may only be set by in-process callers. An external request that sets it is
         // rejected before any other check runs.
@@ -265,7 +265,7 @@ public partial class JtalteVo : RestEngine.WorkBookService
 
             // The job type must be an active option of dimension 17 in this company. The rejected
             // id fills the message placeholder.
-            if (!jobTypes.Any(x=> x.OptionId == request.JobTypeId.Value))
+            if (!jobTypes.Any(x=> x.Id == request.JobTypeId.Value))
             {
                 throw new WorkBookMessageException(this.GetMessage(MessageEnum.JOB_NEW_JOBTYPE_DO_NOT_EXIST).Replace("¤T1¤", request.JobTypeId.Value.ToString()), MessageEnum.JOB_NEW_JOBTYPE_DO_NOT_EXIST);
             }
@@ -489,11 +489,11 @@ public partial class JtalteVo : RestEngine.WorkBookService
             // comes from validation, and time registration from the request.
             await Db.UpdateAsync(new Job()
             {
-                AllowMileage = true,
-                AllowExpense = true,
+                MileageEntryAllowed = true,
+                ExpenseEntryAllowed = true,
                 AllowTimesheet = validateJobCreateInternalResponse.AllowTimesheetEntries,
                 AllJobsActivityTransactions = false,
-                AllowTimeRegistration = jobCreateInternalRequest.AllowTimeRegistration,
+                TimeEntryAllowed = jobCreateInternalRequest.AllowTimeRegistration,
                 JobFolderIndependentFromJobCountry = false,
                 HasLocalFolder = false,
                 HasHubSignalRintegration = false,

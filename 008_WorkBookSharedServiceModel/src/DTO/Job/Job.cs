@@ -589,6 +589,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
         [ApiMember(Name = "PurchaseOrderAllowed", DataType = "boolean", IsRequired = true, Description = "Flags whether or not the purchase orders are allowed on the job.")]
         public bool PurchaseOrderAllowed { get; set; }
         /// <summary>
+        /// Job flags 074's job create (JtalteVo.25) sets on the new job row, stored under their own names.
+        /// </summary>
+        public bool AllowTimesheet { get; set; }
+        public bool AllJobsActivityTransactions { get; set; }
+        public bool JobFolderIndependentFromJobCountry { get; set; }
+        public bool HasLocalFolder { get; set; }
+        public bool HasHubSignalRintegration { get; set; }
+        public bool SkipJobValidation { get; set; }
+        /// <summary>
         /// ProjectRetainerMasterJob and ProjectRetainerDeliveryJob are separate booleans. Nothing
         /// in this class stops both, or neither, being true. RetainerJob is the older setup
         /// described above.

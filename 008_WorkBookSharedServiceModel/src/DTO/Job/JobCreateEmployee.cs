@@ -46,6 +46,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
         public int? CustomerSegmentId { get; set; }
         public bool AllowMileageEntries { get; set; }
         public bool AllowExpenseEntries { get; set; }
+        /// <summary>
+        /// Whether the new job allows timesheet entries; 074's job create sets Job.AllowTimesheet from it.
+        /// </summary>
+        public bool AllowTimesheetEntries { get; set; }
         public bool EnableSupportTickets { get; set; }
         public Resource CurrentUser { get; set; }
         public Company Company { get; set; }

@@ -2,12 +2,14 @@ namespace WorkBook.Shared.Constants
 {
 	/// <summary>
 	/// The kind of object a conversation is attached to.
-	/// The members are the names the callers use; each has a value of its own.
+	/// The members are the names the callers use; each has a value of its own, except Job: 2, the reference type the first
+	/// commit's SQL gives a job's own conversation (074's JtalteVo.2 reads "conversation WHERE referenceid = @id and
+	/// referencetype = 2 and jobid = @id"; JtalteVo.11 asks ConversationRequest for ReferenceType 2 and the job).
 	/// </summary>
 	public enum ConversationReferenceType
 	{
 		Approval = 1,
-		CreditHoldNotificationApprovalFollowup = 2,
+		Job = 2,
 		CreditorInvoice = 3,
 		Crm = 4,
 		DocumentApproval = 5,
@@ -15,7 +17,7 @@ namespace WorkBook.Shared.Constants
 		Finance = 7,
 		FinancialAccount = 8,
 		IndividualPayment = 9,
-		Job = 10,
+		CreditHoldNotificationApprovalFollowup = 10,
 		JobTALRATORAdjustmentApproveReject = 11,
 		JobTalrator = 12,
 		MaterialEntry = 13,
@@ -94,9 +96,7 @@ namespace WorkBook.Shared.Constants
 		// 029's time entry approval (TimeEntryService.24) removes the approval conversation of time entries; 026's
 		// TimeEntryApprovalLogic removes the same conversation with ReferenceType 138.
 		ApprovalsTimeEntital = 138,
-		// 074's JtalteVo.9 opens a job's own conversation as JobHead: reference type 2, the one the first commit's SQL gives
-		// a job's conversation (JtalteVo.2 reads "conversation WHERE referenceid = @id and referencetype = 2 and jobid = @id";
-		// JtalteVo.11 asks ConversationRequest for ReferenceType 2 and the job).
-		JobHead = 2
+		// 074's JtalteVo.9 opens a job's own conversation as JobHead.
+		JobHead = Job
 	}
 }
