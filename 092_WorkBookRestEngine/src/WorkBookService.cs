@@ -712,6 +712,8 @@ namespace WorkBook.RestEngine
             RestClientError,
             // The name 087's time entry posting passes for its queued follow-up booking runs; a value of its own.
             Complete,
+            // The name 074's job create (JtalteVo.25) passes for its queued job folder generation; a value of its own.
+            OnlyMessageToCurrentUserAndUseErrorTemplate,
             // The name 091's resource patch passes for the contact notification it queues; a value of its own.
             None,
             // The name 087's project posting passes for the background jobs it queues after a booking (their errors
