@@ -68,6 +68,8 @@ namespace WorkBook.Client
     // using Server.Services.ProfileSettings; (namespace held by no part)
     // using Client.Controls.ProfileSettings; (namespace held by no part)
     using Client.Common;
+    // The project-level alias is hidden here by the namespace import of System.Windows.Controls above (WPF's column).
+    using DataGridBoundColumn = System.Windows.Controls.BrowserRuntime.DataGridBoundColumn;
     // using Client.Controls.DataGrid; (namespace held by no part)
     // using UI.Residencies; (namespace held by no part)
     // using ForceAllEmployeesOnJobOnce; (namespace held by no part)
@@ -497,7 +499,7 @@ namespace WorkBook.Client
         {
             get
             {
-                User user = this.CurrentAccount;
+                Server.User user = this.CurrentAccount;
 
                 // No user counts as not read-only. Account types 1 and 2 are not read-only, and
                 // every other type is.
@@ -1299,7 +1301,7 @@ namespace WorkBook.Client
             loader.Execute();
 
             // 4 load your other queries (that dont require batchloading)
-            this.portalDomainContext.Refresh<Ress>(this.portalDomainContext.GetRessQuery()).Completed += (s2, e2) =>
+            this.portalDomainContext.Refresh<Server.Services.Portal.Topbar.Ress>(this.portalDomainContext.GetRessQuery()).Completed += (s2, e2) =>
             {
                 var loadOperation = s2 as LoadOperation;
                 if (!loadOperation.HasError)
@@ -1976,7 +1978,7 @@ namespace WorkBook.Client
                                     });
 
                     var menu = this.Menu.MenuAccordion.SelectedItem as TabItem;
-                    var baseSubMenu = menu.FindVisualChildrenByType<BaseSubMenu>();
+                    var baseSubMenu = Helper.UIExtension.FindVisualChildrenByType<BaseSubMenu>(menu);
                     if (baseSubMenu != null)
                     {
                         baseSubMenu.LoadData();

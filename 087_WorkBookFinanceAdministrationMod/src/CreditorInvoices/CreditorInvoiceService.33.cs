@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.Logic;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PurchaseOrder;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PageroInboundInvoice;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
 using WorkBook.FinanceAdministration.Logic.Cqrs.CreditorInvoiceCqrs;
 using WorkBook.FinanceAdministration.Logic.External;
 using FennoRel.FinanceAdministration.Logic.Shared;
@@ -13,6 +16,7 @@ using WorkBook.FinanceAdministration.Module.Extensions;
 using WorkBook.Settings.DataAccess.CostingCodes;
 using WorkBook.Settings.Logic.CostingCodes;
 using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
@@ -20,6 +24,8 @@ using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Core.Navigation;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Approval;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.CreditorInvoiceSetCostingCode;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Responses;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Visualization;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
@@ -33,6 +39,7 @@ using Microsoft.Extensions.Logging;
 using WorkBook.Shared.ServiceModel.Notifications;
 using static WorkBook.Shared.Constants.NotificationType;
 using static WorkBook.Shared.Constants.MessageEnum;
+using BackendUserType = WorkBook.Shared.Constants.Roles;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 {
@@ -53,6 +60,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         private readonly ICreditorInvoicePurchaseOrderRemainingAmount _creditorInvoicePurchaseOrderRemainingAmount;
         private readonly ICreditorInvoiceApproveCheckLogic _creditorInvoiceApproveCheckLogic;
         private readonly ICostingCodeLogic _costingCodeLogic;
+        // Moved here from CreditorInvoiceService.cs (the querier and the file handler, their constructor lines) and the
+        // left-out .5 (the costing code handler and the inbound invoice data logic, their constructor lines from
+        // CreditorInvoiceService.cs): the handlers below use them.
+        private readonly CreditorInvoiceQuerier _creditorInvoiceQuerier;
+        private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
+        private readonly IPageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
+        private readonly CreditorInvoiceFileHandler _creditorInvoiceFileHandler;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
         // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
@@ -81,6 +95,15 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
             var costingCodeDbContext = new CostingCodeDbContext(_dbConnector);
             _costingCodeLogic = new CostingCodeLogic(costingCodeDbContext, _configurationFromDb);
+
+            _creditorInvoiceQuerier = new CreditorInvoiceQuerier(_dbConnector);
+            _creditorInvoiceDetailSetCostingCodeHandler = new CreditorInvoiceDetailSetCostingCodeHandler(_workbookResolver, _creditorInvoiceQuerier);
+            _creditorInvoiceFileHandler = new CreditorInvoiceFileHandler(this, _dbConnector, _messageProvider);
+
+            _pageroInboundInvoiceDataLogic = new PageroInboundInvoiceDataLogic(
+                new PageroInboundInvoiceDataRepository(_dbConnector),
+                _settingsAccessChecker
+            );
         }
 
         // Declared in no piece of the class; its callers (.2, .3, .16, .17) read it as the base query of the invoices
@@ -315,6 +338,88 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             });
 
             return id;
+        }
+
+        // Moved here from CreditorInvoiceService.9.cs beside the message handler above. 008 routes both requests as GET only:
+        // the handlers answered POST, their verb is mended; the channel name and change kind read, declared nowhere
+        // (DatabaseUpdateConstants, DbChanges), are the ones the message handler above sends; the parameter is added
+        // through 013's AddSqlParameter (the IDbCommand.CreateParameter(name, value, type) it called is declared nowhere).
+        public object Get(VendorInvoiceApproverMessageAccessCheck request)
+        {
+            return new { Success = true };
+        }        
+
+        public List<CreditorInvoiceApproverMessage> Get(CreditorInvoiceApproverConversationMessagesRequest request)
+        {
+            var res = Db.Select<CreditorInvoiceApproverMessage>(x => x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId && x.ToResourceId == request.ToResourceId || (x.VoucherNumber == request.VoucherNumber && x.CompanyId == request.CompanyId && x.FromResourceId == request.ToResourceId && x.ToResourceId == UserSession.UserId));
+
+            var lastMessage = res.OrderByDescending(x => x.MessageDate).FirstOrDefault();
+
+            if (lastMessage != null && lastMessage.ToResourceId == UserSession.UserId)
+            {
+                var cmd = Db.CreateCommand();
+                cmd.CommandText = "DECLARE @RecordId BIGINT = @CreditorInvoiceApproverMessageId UPDATE Accounting_CreditorInvoices_Approval_Messages SET Seen = 1 WHERE Id <= @RecordId";
+                cmd.AddSqlParameter("@CreditorInvoiceApproverMessageId", SqlDbType.BigInt, lastMessage.Id);
+                cmd.ExecuteNonQuery();
+                SendToChannel("VendorInvoiceApproverMessageNotification", new
+                {
+                    request.ToResourceId,
+                    ActionDone = "Update"
+                });
+            }
+
+            return res;
+        }
+
+        // Moved here from the left-out CreditorInvoiceService.18.cs. Called in another form there: the built
+        // GetCreditorInvoiceSqlExpression has no join parameter (it never joins the lines itself), and the line is read
+        // as CreditorInvoiceDetail from the joined invoice query, as .17's Get(CreditorVouchersDetailsRequest) reads them.
+        #region DETAIL
+        public async Task<CreditorInvoiceDetail?> Any(CreditorVoucherDetailRequest request)
+        {
+            var vouchers = this.GetCreditorInvoiceSqlExpression();
+
+            vouchers.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber);
+            vouchers.Where<CreditorInvoiceDetail>(x => x.Id == request.Id);
+
+            var detail = await this.Db.SingleAsync<CreditorInvoiceDetail>(vouchers);
+
+            if (detail is null) return null;
+
+            // A line can carry no VAT in either currency; callers receive 0.00 instead of null, so
+            // the VAT fields of a returned detail are never null.
+            if (!detail.VATCurrencyAmount.HasValue)
+                detail.VATCurrencyAmount = 0.00m;
+
+            if (!detail.VATAmount.HasValue)
+                detail.VATAmount = 0.00m;
+
+            return detail;
+        }
+        #endregion
+
+        // Moved here from the left-out CreditorInvoiceService.4.cs: they run the built .14's Delete(CreditorVoucherDetailDeleteRequest[]).
+        // BackendUserType, declared nowhere, is 008's Roles (Employee, Agent; alias above).
+        /// <summary>
+        /// The public endpoint always runs the access check. Only internal callers can pass
+        /// skipAccessCheck.
+        /// </summary>
+        [RequiredRole(BackendUserType.Employee)]
+        public async Task<int> Delete(CreditorVoucherDetailDeleteRequest request)
+        {
+            return await DeleteCreditorInvoiceDetailInternal(request, false);
+        }
+
+        /// <summary>
+        /// The access check runs before the delete and is expected to throw when access is denied.
+        /// Single assumes the batch delete returns exactly one count for the one request.
+        /// </summary>
+        public async Task<int> DeleteCreditorInvoiceDetailInternal(CreditorVoucherDetailDeleteRequest request,
+            bool skipAccessCheck = false)
+        {
+            await this._creditorInvoiceSharedLogic.CreditorInvoiceDetailAccessCheckById(new VendorInvoiceDetailAccessCheckByIdRequest{Id = request.Id, SkipAccessCheck = skipAccessCheck});
+
+            return (await this.Delete(new[] {request})).Single();
         }
 
         // Moved here: CreditorInvoiceImportPrefixes from CreditorInvoiceService.cs, StoredProcedure from the left-out .5 and
@@ -559,6 +664,114 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             var (skip, take) = GetPagingFromRequest(defaultPageSize);
             var results = await Db.SelectAsync(take > 0 ? sqlExpression.Limit(skip, take) : sqlExpression);
             return (results, total);
+        }
+
+        // Moved here from the left-out CreditorInvoiceService.5.cs with the two Get(VendorInvoiceDetailsRequest) handlers below.
+        /// <summary>
+        /// Fills in a costing code only for details that have none and whose voucher status is below
+        /// 50. Details that already carry a code, or whose voucher has reached status 50 or higher, are
+        /// left unchanged. A null detail is ignored.
+        /// </summary>
+        private async Task SetCostingCodeForUnbookedInvoiceDetail(CreditorInvoiceDetail detail)
+        {
+            if (detail == null)
+            {
+                return;
+            }
+
+            // The status is looked up before the costing code check, so this lookup runs even when the
+            // detail already has a costing code.
+            var voucherStatusId = await _creditorInvoiceDetailSetCostingCodeHandler.GetVoucherStatusId(detail);
+            if (!detail.CostingCodeId.HasValue && voucherStatusId < 50)
+            {
+                await _creditorInvoiceDetailSetCostingCodeHandler.SetCostingCodeId(detail);
+            }
+        }
+
+        // Moved here (through the left-out .5) from CreditorInvoiceService.17.cs: it calls SetCostingCodeForUnbookedInvoiceDetail above.
+        /// <summary>
+        /// Used in navigation pages
+        /// </summary>
+        public async Task<List<CreditorInvoiceDetail>> Get(params VendorInvoiceDetailsRequest[] request)
+        {
+            // A null or empty request array returns an empty list without building or running a query.
+            if (request == null || request.Length == 0)
+            {
+                return [];
+            }
+
+            var sqlExpression = GetCreditorInvoiceSqlExpression();
+            sqlExpression.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber)
+                         .WBIn(x => x.Id, request.Select(x => x.Id));
+
+            var invPositions = await Db.WBSelectAsync<CreditorInvoice, CreditorInvoiceDetail>(sqlExpression);
+
+            foreach (var inv in invPositions)
+            {
+                // Each line is awaited in turn before its VAT defaults are applied, so the costing
+                // code is set on every returned line before the list goes back.
+                await SetCostingCodeForUnbookedInvoiceDetail(inv);
+
+                // A missing VAT amount becomes 0.00 so callers can add up lines without checking for
+                // null.
+                if (!inv.VATCurrencyAmount.HasValue)
+                {
+                    inv.VATCurrencyAmount = 0.00m;
+                }
+
+                if (!inv.VATAmount.HasValue)
+                {
+                    inv.VATAmount = 0.00m;
+                }
+            }
+
+            return invPositions;
+        }
+
+        // Moved here (through the left-out .5) from CreditorInvoiceService.3.cs: it calls the array handler above.
+        [RequiredRole("Employee")]
+        public async Task<List<CreditorInvoiceDetail>> Get(VendorInvoiceDetailsRequest request)
+        {
+            return  await Get(new[]
+            {
+                new VendorInvoiceDetailsRequest
+                {
+                    // Only the Id is copied into the new request. Any other fields on the incoming
+                    // request are not passed on.
+                    Id = request.Id
+                }
+            });
+        }
+
+        // Moved here from the left-out CreditorInvoiceService.5.cs (with its field; the constructor line from CreditorInvoiceService.cs).
+        /// <summary>
+        /// True when any of the given invoices came in through a production-mode integration; the
+        /// caller can use this to warn before acting on live network invoices.
+        /// </summary>
+        public async Task<bool> Post(CreditorInvoicesCheckPageroProductionModeRequest request)
+        {
+            return await _pageroInboundInvoiceDataLogic.AnyInvoiceHasProductionIntegrationMode(request.InvoiceIds);
+        }
+
+        // Moved here with its field and constructor line from CreditorInvoiceService.cs. CreditorInvoiceFileHandler holds
+        // the upload / delete of an invoice's voucher file; no piece of the service passed 008's two requests on to it.
+        public async Task Put(CreditorInvoiceUploadFileRequest request) => await _creditorInvoiceFileHandler.Put(request);
+
+        public async Task Delete(CreditorInvoiceDeleteFileRequest request) => await _creditorInvoiceFileHandler.Delete(request);
+
+        // Declared in no piece of the class: CreditorInvoiceFileHandler calls it to set and clear the invoice's
+        // VoucherFileName. The vendor invoice patch it is named after stands in no file (the left-out .20's
+        // Patch(CreditorVoucherPatchRequest) is another version); written after .20's first steps: the invoice read
+        // through PatchObject, the access check on the stored invoice (skipped for in-process calls and agents, as
+        // there), the changed fields written and the invoice read back.
+        internal async Task<CreditorInvoice> PatchCreditorInvoiceInternalRequest(VendorInvoicePatchRequest request)
+        {
+            var po = await this.PatchObject<CreditorInvoice>(_userSessionProvider, request.Patch);
+
+            var isInProcessRequest = Request.IsInProcessRequest() || UserSession.IsAgent();
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(new VendorInvoiceAccessCheckByIdRequest { Id = po.Original.Id }, isInProcessRequest);
+
+            return await po.Execute(true);
         }
     }
 }

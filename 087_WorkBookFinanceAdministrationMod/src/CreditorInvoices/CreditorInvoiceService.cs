@@ -55,21 +55,17 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
 
 public partial class CreditorInvoiceService : WorkBookService
 {
-    private readonly CreditorInvoiceFileHandler _creditorInvoiceFileHandler;
-    private readonly CreditorInvoiceQuerier _creditorInvoiceQuerier;
     private readonly CreditorInvoiceCalculateAmountsExecutor _creditorInvoiceCalculateAmountsExecutor;
     private readonly CostingCodeCostEntryValidator _costingCodeCostEntryValidator;
     private readonly CostingCodeQuerier _costingCodeQuerier;
     private readonly CreditorInvoiceReportingCurrencyLogic _creditorInvoiceReportingCurrencyLogic;
     private readonly CreditorInvoiceLogging _invoiceLogging;
     private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
-    private readonly PageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
     private readonly ICompanyQuerier _companyQuerier;
     private readonly ILogger<CreditorInvoiceService> _logger;
     private readonly PageroOutboundLogic _pageroOutboundLogic;
     private readonly FinanceAccountTypeLogic _financeAccountTypeLogic;
     private readonly PageroApplicationResponseLogic _applicationResponseLogic;
-    private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
     private readonly IDateTimeProvider _dateTimeProvider;
 
     /// <summary>
@@ -81,7 +77,6 @@ public partial class CreditorInvoiceService : WorkBookService
     public CreditorInvoiceService(IDateTimeProvider dateTimeProvider) : base()
     {
         _dateTimeProvider = dateTimeProvider;
-        _creditorInvoiceQuerier = new CreditorInvoiceQuerier(_dbConnector);
         _costingCodeQuerier = new CostingCodeQuerier(_dbConnector);
         _companyQuerier = new CompanyQuerier(_dbConnector);
 
@@ -102,8 +97,6 @@ public partial class CreditorInvoiceService : WorkBookService
             jobQuerier
             );
 
-        _creditorInvoiceFileHandler = new CreditorInvoiceFileHandler(this, _dbConnector, _messageProvider);
-
         _creditorInvoiceCalculateAmountsExecutor = new CreditorInvoiceCalculateAmountsExecutor(
             _workbookResolver,
             _creditorInvoiceQuerier,
@@ -115,11 +108,6 @@ public partial class CreditorInvoiceService : WorkBookService
 
         _creditorInvoiceReportingCurrencyLogic = new CreditorInvoiceReportingCurrencyLogic(_dbConnector,
             GetLogger<CreditorInvoiceReportingCurrencyLogic>());
-
-        _pageroInboundInvoiceDataLogic = new PageroInboundInvoiceDataLogic(
-            new PageroInboundInvoiceDataRepository(_dbConnector),
-            _settingsAccessChecker
-        );
 
         _creditorInvoiceDeleteLogic = new CreditorInvoiceDeleteLogic(
             _dbConnector,
@@ -168,7 +156,6 @@ public partial class CreditorInvoiceService : WorkBookService
             creditorInvoiceRepository,
             new DateTimeProvider()
         );
-        _creditorInvoiceDetailSetCostingCodeHandler = new CreditorInvoiceDetailSetCostingCodeHandler(_workbookResolver, _creditorInvoiceQuerier);
         _logger = GetLogger<CreditorInvoiceService>();
     }
 

@@ -80,91 +80,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             return patchObject.Current;
         }
 
-        public async Task<ProfitForecastDataDetail> Put(ProfitForecastDataDetail request)
+        [RequiredRole("2")]
+        public async Task<ProfitForecastDataDetail> Patch(ProfitForecastDataDetailPatchInternalRequest request)
         {
-            var companies =
-            Db.From<ProfitForecast>()
-            .Prefix()
-            .Join<ProfitForecast, ProfitForecastData>((x, y) => y.ProfitForecastId == x.Id)
-            .Where<ProfitForecastData>(x => x.Id == request.ProfitForecastDataId)
-            .Select(x => x.Companies);
-
-            var accessQuery =
-                Db.From<ProfitForecastDataResponsibleEmployee>()
-                .Where<ProfitForecastDataResponsibleEmployee>(x => x.ProfitForecastDataId == request.ProfitForecastDataId)
-                .Where(x => x.EmployeeId == UserSession.UserId)
-                .Where(x => x.ReviewAccess)
-                .Select(x => x.Id);
-
-            if (!await Db.ExistsAsync(accessQuery))
-            {
-                var comps = await Db.ScalarAsync<string>(companies);
-
-                if (!comps.IsNullOrEmpty())
-                {
-                    // check if you have access to the company
-                    await CheckAccessToFinance(GetCompanies(comps), true);
-                }
-            }
-
-            var response = request;
-
-            var insertResult = await Db.InsertAsync(request, true);
-
-            response.Id = insertResult.ConvertTo<int>();
-
-            SendToChannel("ProfitForecastDataDetailCreated", new { objId = request.Id, objState = "Insert" });
-
-            return request;
-
+            return await profitForecastDataDetailPatchInternalAsync(request);
         }
-        // post for profitforecastdatadetail
-        public async Task Post(ProfitForecastDataDetailPostRequest request)
-        {
-            await Post(new ProfitForecastDataDetailPostRequest[] { request });
-        }
-        public async Task Post(ProfitForecastDataDetailPostRequest[] requests)
-        {
-            if (!requests.Any())
-            {
-                return;
-            }
 
-            if (requests.Any(x => !x.ProfitForecastDataId.HasValue))
-            {
-                throw new WorkBookServerException($"One or more requests did not have {nameof(ProfitForecastDataDetailPostRequest.ProfitForecastDataId)} set.");
-            }
-
-            if (requests.GroupBy(x => x.ProfitForecastDataId).Count() > 1)
-            {
-                throw new WorkBookServerException($"It is only possible to update one {nameof(ProfitForecastDataDetailPostRequest.ProfitForecastDataId)} at a time.");
-            }
-            if (requests.Any(x => x.RemainingFollowingYearsAmount.HasValue))
-            {
-                if (requests.GroupBy(x => x.RemainingFollowingYearsAmount).Count() > 1)
-                {
-                    throw new WorkBookServerException($"It is only possible to update one {nameof(ProfitForecastDataDetailPostRequest.RemainingFollowingYearsAmount)} at a time.");
-                }
-            }
-
-            await this.CreateTransactionAsync(async () =>
-            {
-                foreach (ProfitForecastDataDetailPostRequest request in requests)
-                {
-                    var pfdd = Db.Single<ProfitForecastDataDetail>(x => x.Id == request.ProfitForecastDetailDataId);
-
-                    pfdd.Amount = request.Amount;
-                    pfdd.Period = request.Period;
-                    
-                    await Db.UpdateAsync(pfdd);
-
-                    if (request.RemainingFollowingYearsAmount.HasValue)
-                    {
-                        await UpdateRemainingFollowingYearsAmount(pfdd.Id, request.RemainingFollowingYearsAmount.Value, false);
-                    }
-                }
-            });
-
-        }
     }
 }

@@ -9,8 +9,14 @@ using WorkBook.FinanceAdministration.Logic.ProjectPosting;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Conversation;
+using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ProjectPosting;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.ProjectPosting;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
@@ -255,5 +261,128 @@ namespace WorkBook.FinanceAdministration.Module.Services.ProjectPosting
         {
             return await _logic.GetIntercompanyTransactionsIsBookingFirst(request.CompanyId, request.EndDate);
         }
-	}
+	
+		// Moved here from ProjectPostingsSuggestionsService.3.cs (left out).
+		public async Task<bool> Post(IntercompanyTransactionsBookingCreateConversationRequest request)
+		{
+			var ownerCompany = await Db.SingleByIdAsync<Company>(request.OwnerCompanyId);
+			if (ownerCompany == null)
+			{
+				return false;
+			}
+
+			var currentEmployee = await Db.SingleByIdAsync<Employee>(UserSession.UserId);
+
+			var query = Db.From<JobInterCompanySettlement>();
+			query.Where(jic => jic.OwnerCompanyId == request.OwnerCompanyId && jic.OwnerJournalNumber == request.OwnerJournalNumber);
+			query.Select(x => new { x.VendorCompanyId, x.VendorJournalNumber });
+			query.GroupBy(x => new { x.VendorCompanyId, x.VendorJournalNumber });
+
+			var receivers = await Db.SelectAsync(query);
+
+			foreach (var d in receivers)
+			{
+				var VendorcompanyName = await Db.ScalarAsync<string>(Db.From<Company>().Where(x => x.Id == d.VendorCompanyId)
+			   .Select(x => x.Name));
+				if (VendorcompanyName != null)
+				{
+					var employees = Db.From<Employee>().Join<Employee, EmployeeCompany>((e, ec) => e.Id == ec.EmployeeId)
+						.Join<Employee, Shared.ServiceModel.DTO.Resources.Resource>((e, r) => e.Id == r.Id)
+						.Where<Employee, EmployeeCompany, Shared.ServiceModel.DTO.Resources.Resource>((e, ec, r) => ec.AllowFinance == true && e.Active == true &&
+						r.UserAccountType < (int)UserAccountTypeEnum.Internal &&
+						(
+						ec.CompanyId == d.VendorCompanyId
+						|| ec.CompanyId == ownerCompany.Id))
+						.SelectDistinct(x => x.Id);
+
+
+					var employeesdata = await Db.ColumnAsync<int>(employees);
+					var fullConversaiton = await ResolveAsync<FullConversationDTOVisualization>(new InsertConversationRequest
+					{
+						Comment = GetMessage(MessageEnum.IntercompanyTransactionsBookingDoneToOtherCompany).Replace("¤T1¤", currentEmployee.EmployeeName).Replace("¤T2¤", VendorcompanyName)
+								.Replace("¤T3¤", d.VendorJournalNumber.ToString()).Replace("¤T4¤", ownerCompany.Name).Replace("¤T5¤", request.OwnerJournalNumber.ToString()),
+						PrivateComment = true,
+						ReferenceType = (int)ConversationReferenceType.Finance,
+						AutomatedComment = true
+					}, "PUT");
+
+					await ResolveAsync(employeesdata.Select(employeeId => new ConversationAddResourceRequest
+					{
+						ConversationId = fullConversaiton.Id,
+						ResourceId = employeeId
+					}).ToArray(), "PUT");
+
+				}
+			}
+			return true;
+
+		}
+
+		// Moved here from ProjectPostingsSuggestionsService.6.cs (left out).
+		public async Task<List<SalesInvoicesEditDateVisualization>> Get(SalesEditDateVisualizationRequest request)
+		{
+			await CheckAccessToFinance(request.CompanyId, true);
+
+			// Unnumbered invoices are excluded, so only invoices that already carry a number can
+			// conflict with the journal's posting date.
+			SqlExpression<Invoice> q = Db.From<Invoice>()
+				.Join<WorkBook.Shared.ServiceModel.DTO.Job.Job>((i, j) => i.JobId == j.Id)
+				.Where(x=>x.Number != null)
+				.Where(x => x.JournalNumber == request.JournalNumber)
+				.Where(x => x.PostDate <= request.Date)
+				.Where<WorkBook.Shared.ServiceModel.DTO.Job.Job>(x => x.CompanyId == request.CompanyId);
+
+			List<SalesInvoicesEditDateVisualization> results = await Db.SelectAsync<SalesInvoicesEditDateVisualization>(q);
+
+			// The message is looked up once and shared by every matching row instead of once per row.
+			string message = GetMessage(MessageEnum.SalesInvoicesEditDate);
+			foreach (SalesInvoicesEditDateVisualization item in results)
+			{
+				// Only type 2 invoices flagged to eliminate part invoices get the message; all other
+				// rows keep whatever Message the query mapped.
+				if (item.InvoiceTypeId == 2 && item.EliminatePartInvoice)
+				{
+					item.Message = message;
+				}
+			}
+
+			// Names are stripped after the message loop and just before returning, so every row that
+			// leaves this method has them hidden.
+			await stripJobAndCustomerNames(results);
+
+			return results;
+		}
+
+		// Moved here from ProjectPostingsSuggestionsService.5.cs (left out).
+		public async Task<List<TimeEntriesEditDateVisualization>> Get(TimeEntriesEditDateVisualizationRequest request)
+		{
+
+			await CheckAccessToFinance(request.CompanyId, true);
+			var query = Db.From<TimeRegDTO>()
+				.Join<TimeRegDTO, Job>((tr, j) => tr.JobId == j.Id)
+				.Join<TimeRegDTO, WorkBook.Shared.ServiceModel.DTO.Core.Employee>((x, y) => x.ResourceId == y.Id)
+				.Where(x => x.ApprovalStatus == 40 && x.JournalNumber == 0 && x.Hours != null)
+				.Where<Job>(x => x.CompanyId == request.CompanyId)
+		.Where(x => x.PostDate <= request.Date);
+
+			// A null JobId leaves the query across every job in the company. A value narrows it to
+			// that one job.
+			if (request.JobId != null)
+			{
+				query = query.Where(x => x.JobId == request.JobId);
+			}
+		   
+
+			var test = await Db.SelectAsync<TimeEntriesEditDateVisualization>(query);
+			// Names are stripped after the select, so the filtering above always sees every row,
+			// and only the returned list is changed.
+			await stripJobAndCustomerNames(test, "JobId", "JobName");
+
+
+
+			return test;
+
+
+		}
+}
 }

@@ -46,10 +46,17 @@ namespace WorkBook.Shared.Constants
 		// account type, as UserAccountType.Employee); "only users" the user (as UserAccountType.User).
 		Employee = UserAccountType.Employee,
 		Mentor = UserAccountType.User,
+		// 087's intercompany booking conversation takes as recipients the finance employees of an account type below it:
+		// the internal account types 0-4 (administrator to PO user), so the first type above them (as 080's approvers
+		// below UserAccountType.TradeReadOnly).
+		Internal = UserAccountType.TradeReadOnly,
 		// The names 029's absence insert compares with: the master account may enter absence for others (taken as the
 		// administrator, CHOSEN: no file shows its id); the reader account may not enter absence at all (a value of its
 		// own, free in UserAccountType too: 111 and 112 are taken there).
 		Master = UserAccountType.Administrator,
-		Reader = 113
+		Reader = 113,
+		// 091's multi-day booking (CapacityUsedService.11) gives the group scheduling resources the off-day override under
+		// this name ("a scheduling resource"): the scheduling resource account type.
+		Consultant = UserAccountType.SchedulingResource
 	}
 }

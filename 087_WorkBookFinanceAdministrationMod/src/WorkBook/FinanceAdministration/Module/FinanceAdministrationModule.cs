@@ -27,6 +27,9 @@ public class FinanceAdministrationModule : IPlugin
 {
     public void Register(IAppHost appHost)
     {
+        // The EU VIES client CheckVatRequest's handler (DebtorService.2) asks for public registration numbers.
+        appHost.GetContainer().Register<ExternalViesVatService.IVatServiceClient>(c =>
+            new ExternalViesVatService.VatServiceClient(c.Resolve<Microsoft.Extensions.Logging.ILoggerFactory>().CreateLogger(nameof(ExternalViesVatService.VatServiceClient))));
         appHost.RegisterService(typeof(GeneralService));
         appHost.RegisterService(typeof(FinanceJournalListService));
         appHost.RegisterService(typeof(CreditorService));
@@ -73,6 +76,6 @@ public class FinanceAdministrationModule : IPlugin
         // appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService)); // FinancePostingVisualization / JournalBookingVisualizationRequests: 008 holds neither
         appHost.RegisterService(typeof(Services.GeneralLedger.GeneralLedgerEntryImportService));
         appHost.RegisterService(typeof(Services.Visualization.BankVisualizationService));
-        // appHost.RegisterService(typeof(Services.Visualization.VoucherVisualizationService)); // another version of 008's creditor-invoice visualization DTOs
+        appHost.RegisterService(typeof(Services.Visualization.VoucherVisualizationService));
     }
 }
