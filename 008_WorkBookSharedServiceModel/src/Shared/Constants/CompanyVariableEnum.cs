@@ -19,7 +19,6 @@ namespace WorkBook.Shared.Constants
 		BlockLeakedPasswords = 11,
 		BookingProfileForScrollingBooking = 12,
 		CLOSED_FOR_INPUT_ON = 13,
-		CalculateVatOnRecieverDebtor = 14,
 		// Company variable 14 by the CheckVatRequest's own description: whether public registration numbers are checked through EU VIES.
 		UseEuViesValidation = 14,
 		CashTransactionOnJob = 15,
@@ -86,6 +85,8 @@ namespace WorkBook.Shared.Constants
 		// Configuration/Job/ValorationLevel: which amounts a job adjustment line carries over (074 JobAdjustmentService.6: "0".."4").
 		JobValorationLevel = 76,
 		// The company's calendar conflicts setting (056 EmployeeDbContext.GetCompVar20Value: "4" locks a holiday period's HolidayEarned).
-		CalendarsConflicts = 77
+		CalendarsConflicts = 77,
+		// 074's price quote VAT on the receiving debtor; moved off 14, which CheckVatRequest's description gives the EU VIES check.
+		CalculateVatOnRecieverDebtor = 78
 	}
 }
