@@ -17,7 +17,8 @@ namespace WorkBook.Shared.Constants
 		BatchSourceForJobsWithoutCostingCode = 9,
 		BlockBelowNominalHours = 10,
 		BlockLeakedPasswords = 11,
-		BookingProfileForScrollingBooking = 12,
+		// Company variable 78 (009's GetCompanyVariables78ForEmployees reads the scrolling booking profile under this name).
+		BookingProfileForScrollingBooking = 78,
 		CLOSED_FOR_INPUT_ON = 13,
 		// Company variable 14 by the CheckVatRequest's own description: whether public registration numbers are checked through EU VIES.
 		UseEuViesValidation = 14,
@@ -86,7 +87,8 @@ namespace WorkBook.Shared.Constants
 		JobValorationLevel = 76,
 		// The company's calendar conflicts setting (056 EmployeeDbContext.GetCompVar20Value: "4" locks a holiday period's HolidayEarned).
 		CalendarsConflicts = 77,
-		// 074's price quote VAT on the receiving debtor; moved off 14, which CheckVatRequest's description gives the EU VIES check.
-		CalculateVatOnRecieverDebtor = 78
+		// 074's price quote VAT on the receiving debtor; moved off 14, which CheckVatRequest's description gives the EU VIES check
+		// (78 is the scrolling booking profile's).
+		CalculateVatOnRecieverDebtor = 79
 	}
 }
