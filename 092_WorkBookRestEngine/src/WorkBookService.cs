@@ -710,17 +710,17 @@ namespace WorkBook.RestEngine
             SendToNotificationChannel,
             // The name 070's job plan logic passes for its queued task briefings and resource copies; a value of its own.
             RestClientError,
-            // The name 087's time entry posting passes for its queued follow-up booking runs; a value of its own.
-            Complete,
-            // The name 074's job create (JtalteVo.25) passes for its queued job folder generation; a value of its own.
-            OnlyMessageToCurrentUserAndUseErrorTemplate,
             // The name 091's resource patch passes for the contact notification it queues; a value of its own.
             None,
             // The name 087's project posting passes for the background jobs it queues after a booking (their errors
             // are reported by e-mail); a value of its own.
             Email,
             // The name 055's task patch passes for the conversation members it adds in the background; a value of its own.
-            DoNotCreate
+            DoNotCreate,
+            // The name 087's time entry posting passes for its queued follow-up booking runs; a value of its own.
+            Complete,
+            // The name 074's job create (JtalteVo.25) passes for its queued job folder generation; a value of its own.
+            OnlyMessageToCurrentUserAndUseErrorTemplate
         }
 
         /// <summary>
