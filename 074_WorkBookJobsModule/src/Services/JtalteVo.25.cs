@@ -609,4 +609,48 @@ public partial class JtalteVo : RestEngine.WorkBookService
 
         return jobInfo;
     }
+    /// <summary>
+    /// Inserts the job row from the create request's fields and answers the new job, read back
+    /// by the id the insert returns.
+    /// </summary>
+    public async Task<Job> Put(JobCreateInternalRequest request)
+    {
+        // selectIdentity makes InsertAsync return the new JobID.
+        var jobId = (int)await Db.InsertAsync(new Job
+        {
+            JobName = request.JobName,
+            ProjectId = request.ProjectId,
+            CompanyId = request.CompanyId,
+            StatusId = request.JobStatusId,
+            JobTypeId = request.JobTypeId ?? 0,
+            CompanyDepartmentId = request.DepartmentId,
+            LeveringsDato = request.DeliveryDate,
+            StartDate = request.StartDate ?? DateTime.Today,
+            EndDate = request.EndDate ?? DateTime.Today,
+            CreateDate = DateTime.Now,
+            CreateEmployeeId = request.UserId,
+            TeamId = request.TeamId ?? 0,
+            TimeEntryAllowed = request.AllowTimeRegistration,
+            ResponsibleId = request.ResponsibleResourceId ?? 0,
+            JobResponsibleId = request.AccountManagerResourceId ?? 0,
+            FinanceManagerEmployeeId = request.FinanceManagerEmployeeId,
+            SalesManagerEmpId = request.SalesManagerEmployeeId,
+            ProductionManagerEmpId = request.ProductionManagerEmployeeId,
+            Description = request.Description,
+            Billable = request.Chargeable ?? false,
+            DebtorId = request.DebtorId,
+            PricelistID = request.PricelistId ?? 0,
+            ContactId = request.ClientContactId,
+            CustomerOrderNumber = request.CustomerOrderNumber,
+            TicketCouponType = request.TicketCouponType,
+            CostingCodeId = request.CostingCodeId,
+            ExpAccMtd = request.ExpenseAccountMethod ?? 0,
+            CustGrpId = request.CustomerGroupId,
+            CustSegmentId = request.CustomerSegmentId,
+            MileageEntryAllowed = request.AllowMileageEntries,
+            ExpenseEntryAllowed = request.AllowExpenseEntries,
+            SupportTicketEnable = request.EnableSupportTickets
+        }, selectIdentity: true);
+        return await Db.SingleByIdAsync<Job>(jobId);
+    }
 }

@@ -35,4 +35,19 @@ public class JtalteVoJobCreateTests
 
         Assert.Equal("Copied is not allowed to be set", refused.Message);
     }
+    [Fact]
+    public async Task A_created_job_is_inserted_and_read_back_by_its_new_id()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+        host.Connection.Answer = c =>
+            c.CommandText.StartsWith("INSERT") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 42 })
+            : c.CommandText.Contains("FROM \"Job\"") ? RecordingConnection.Table(new[] { "JobID", "JobName", "ProjectId" }, new object[] { 42, "Launch", 8 })
+            : null;
+
+        var job = await host.SendAsync<Job>(new JobCreateInternalRequest { JobName = "Launch", ProjectId = 8, CompanyId = 1 }, "PUT");
+
+        Assert.Equal(42, job.Id);
+        Assert.Contains(host.Connection.Sql, s => s.StartsWith("INSERT INTO \"Job\""));
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("FROM \"Job\"") && c.Values.Values.Contains(42));
+    }
 }
