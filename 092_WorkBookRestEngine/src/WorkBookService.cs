@@ -720,7 +720,9 @@ namespace WorkBook.RestEngine
             // The name 087's time entry posting passes for its queued follow-up booking runs; a value of its own.
             Complete,
             // The name 074's job create (JtalteVo.25) passes for its queued job folder generation; a value of its own.
-            OnlyMessageToCurrentUserAndUseErrorTemplate
+            OnlyMessageToCurrentUserAndUseErrorTemplate,
+            // The name 087's journal entry patch passes when it sets a clashing voucher number back; a value of its own.
+            Danger
         }
 
         /// <summary>

@@ -679,9 +679,11 @@ public enum SalesTaxMethod
     // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
     Canada = 4,
     Europe = 5,
-    NewRetailTaxModel = 6,
-    NoTaxNoVATLedger = 7,
-    NonExciseDuty = 8,
+    // 087's journal entry patch: 1 and 2 take sales tax codes, 3 (VAT) activity and receivable / payable VAT, as
+    // GeneralService.m13, the same patch with numbers, compares the company's method.
+    NewRetailTaxModel = 1,
+    NoTaxNoVATLedger = 2,
+    NonExciseDuty = 3,
     USA = 9,
     // 031's InterCompanyService (as SalesTaxMethodEnum); each with a value of its own.
     InputVatMethod = 10,

@@ -2,7 +2,7 @@ using ServiceStack.OrmLite;
 using ServiceStack;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
-using WorkBook.Shared.ServiceModel.Resources.FinanceAdministration.GeneralLedger;
+// using WorkBook.Shared.ServiceModel.Resources.FinanceAdministration.GeneralLedger; (namespace held by no part)
 using System.Data;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
@@ -21,6 +21,15 @@ namespace WorkBook.FinanceAdministration.Module.Services.General;
 
 public partial class GeneralService : WorkBookService
 {
+	/// <summary>
+	/// Patches a finance journal entry through the journal entry patch (dates, accounts, VAT, currency, voucher number
+	/// and dimensions).
+	/// </summary>
+	public async Task< FinanceJournalEntry > Patch( FinanceJournalEntryPatchRequest request )
+	{
+		return await PatchJournalEntryInternal( request );
+	}
+
 	private async Task< FinanceJournalEntry > PatchJournalEntryInternal( FinanceJournalEntryPatchRequest request, bool autoEqualization = false, bool skipManualAndSourceTypeCheck = false )
 	{
 		IEnumerable< string > allowedChanges = Enumerable.Empty< string >();
@@ -79,7 +88,7 @@ public partial class GeneralService : WorkBookService
 		// Automatic or non-manual journals start from a whitelist: auto-equalization fields and,
 		// for automatic headers, dimensions. Any other change is rejected, unless the caller skips
 		// the check.
-		if ( journalHeader.Automatic || finJournal.SourceType != (int) FinanceJournalSourceType.Manual )
+		if ( journalHeader.Automatic || finJournal.SourceType != (int) FinanceJournalSource.Manual )
 		{
 			if ( journalHeader.Automatic )
 			{
@@ -107,7 +116,7 @@ public partial class GeneralService : WorkBookService
 				var singular_plural = new List< string >();
 				if ( journalHeader.Automatic ) singular_plural.Add( "it is automatic" );
 
-				if ( finJournal.SourceType != (int) FinanceJournalSourceType.Manual )
+				if ( finJournal.SourceType != (int) FinanceJournalSource.Manual )
 					singular_plural.Add( "it is not manual" );
 
 				throw new WorkBookServerException( $"The following fields can not be changed for this journal because {singular_plural.Join( " and " )}:{Environment.NewLine}{not_allowed.Join( ", " )}" );
@@ -210,7 +219,7 @@ public partial class GeneralService : WorkBookService
 				if ( entryTypeChanged && !changes.Contains( nameof( FinanceJournalEntry.TaxCodeId ) ) )
 					patchObject.Current.TaxCodeId = null;
 
-				if ( entryTypeChanged && new List< int > { ( int ) FinanceAccountType.Income, ( int ) FinanceAccountType.Cost }.Contains( patchObject.Current.EntryType ) )
+				if ( entryTypeChanged && new List< int > { ( int ) FinanceJournalEntryTypeEnum.Debtor, ( int ) FinanceJournalEntryTypeEnum.Creditor }.Contains( patchObject.Current.EntryType ) )
 				{
 					patchObject.Current.VATAmount = null;
 					patchObject.Current.CurrencyVATAmount = null;
@@ -264,13 +273,13 @@ public partial class GeneralService : WorkBookService
 
 				if ( offsetEntryTypeChanged )
 				{
-					if ( new List< int? > { ( int ) FinanceAccountType.Income, ( int ) FinanceAccountType.Cost }.Contains( patchObject.Current.OffsetEntryType ) && !changes.Contains( nameof( FinanceJournalEntry.TaxCodeId ) ) )
+					if ( new List< int? > { ( int ) FinanceJournalEntryTypeEnum.Debtor, ( int ) FinanceJournalEntryTypeEnum.Creditor }.Contains( patchObject.Current.OffsetEntryType ) && !changes.Contains( nameof( FinanceJournalEntry.TaxCodeId ) ) )
 						patchObject.Current.TaxCodeId = null;
 
 					if ( patchObject.Current.OffsetEntryType == 0 && !changes.Contains( nameof( FinanceJournalEntry.ActivityVATId ) ) )
 						patchObject.Current.ActivityVATId = null;
 
-					if ( new List< int? > { ( int ) FinanceAccountType.Income, ( int ) FinanceAccountType.Cost, ( int ) FinanceAccountType.Balance }.Contains( patchObject.Current.OffsetEntryType ) && !changes.Contains( nameof( FinanceJournalEntry.AccountReceiveableOrPayableVATId ) ) )
+					if ( new List< int? > { ( int ) FinanceJournalEntryTypeEnum.Debtor, ( int ) FinanceJournalEntryTypeEnum.Creditor, ( int ) FinanceJournalEntryTypeEnum.Bank }.Contains( patchObject.Current.OffsetEntryType ) && !changes.Contains( nameof( FinanceJournalEntry.AccountReceiveableOrPayableVATId ) ) )
 						patchObject.Current.AccountReceiveableOrPayableVATId = null;
 				}
 
@@ -289,8 +298,8 @@ public partial class GeneralService : WorkBookService
 
 			// The original types are checked here, not the new ones. Moving away from income or
 			// cost also clears equalizations.
-			if ( ( entryTypeChanged || accountIdChanged || accountNumberChanged ) && new List< int > { ( int ) FinanceAccountType.Income, ( int ) FinanceAccountType.Cost }.Contains( patchObject.Original.EntryType )
-				|| ( offsetEntryTypeChanged || offsetAccountIdChanged || offsetAccountNumberChanged ) && new List< int > { ( int ) FinanceAccountType.Income, ( int ) FinanceAccountType.Cost }.Contains( patchObject.Original.OffsetEntryType ?? 0 ) )
+			if ( ( entryTypeChanged || accountIdChanged || accountNumberChanged ) && new List< int > { ( int ) FinanceJournalEntryTypeEnum.Debtor, ( int ) FinanceJournalEntryTypeEnum.Creditor }.Contains( patchObject.Original.EntryType )
+				|| ( offsetEntryTypeChanged || offsetAccountIdChanged || offsetAccountNumberChanged ) && new List< int > { ( int ) FinanceJournalEntryTypeEnum.Debtor, ( int ) FinanceJournalEntryTypeEnum.Creditor }.Contains( patchObject.Original.OffsetEntryType ?? 0 ) )
 			{
 				// Clear equalizations if income/cost type is added to equalize, because total cost and vat may differ
 				clearEqualizations = true;
@@ -603,8 +612,8 @@ public partial class GeneralService : WorkBookService
 					             {
 						             @UserId = UserSession.UserId, @FinJournalEntryId = patchObject.Current.Id,
 						             @Amount = ( patchObject.Current.Amount ?? 0 ) *
-						                       ( patchObject.Current.OffsetEntryType is ( int ) FinanceAccountType.Income
-							                       or ( int ) FinanceAccountType.Cost
+						                       ( patchObject.Current.OffsetEntryType is ( int ) FinanceJournalEntryTypeEnum.Debtor
+							                       or ( int ) FinanceJournalEntryTypeEnum.Creditor
 							                       ? -1
 							                       : 1 )
 					             }, false ) )

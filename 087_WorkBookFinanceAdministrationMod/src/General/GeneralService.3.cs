@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using System.Linq;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.Core;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Collections.Generic;
@@ -39,13 +40,13 @@ public partial class GeneralService : WorkBookService
         if (!foundVoucher)
         {
             //check creditor invoices voucher
-            foundVoucher = await Db.ExistsAsync(Db.From<CreditorInvoices.CreditorInvoice>().Where(x => x.VoucherNumber == voucherNumber && x.CompanyId == companyId));
+            foundVoucher = await Db.ExistsAsync(Db.From<Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.CreditorInvoice>().Where(x => x.VoucherNumber == voucherNumber && x.CompanyId == companyId));
         }
 
         if (!foundVoucher)
         {
             //check financepostings voucher
-            foundVoucher = await Db.ExistsAsync(Db.From<GeneralLedger.FinancePosting>().Where(x => x.VoucherNumber == voucherNumber && x.CompanyId == companyId));
+            foundVoucher = await Db.ExistsAsync(Db.From<Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger.FinancePosting>().Where(x => x.VoucherNumber == voucherNumber && x.CompanyId == companyId));
         }
 
         if (foundVoucher)
@@ -84,13 +85,13 @@ public partial class GeneralService : WorkBookService
     {
         var defaultDimensions = new Dictionary<int, int>();
 
-        var row = Db.SingleById<GeneralLedger.FinanceAccount>(financeAccountId);
+        var row = Db.SingleById<FinanceAccount>(financeAccountId);
 
         if (row != null)
         {
             // Matches defaults linked by account number and type, and also by the account id
             // itself.
-            foreach (var defaultdim in await base.Db.SelectAsync(Db.From<GeneralLedger.FinanceAccountDefaultDimension>().Where(x =>
+            foreach (var defaultdim in await base.Db.SelectAsync(Db.From<Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger.FinanceAccountDefaultDimension>().Where(x =>
                 (x.AccountNumber == row.AccountNumber && x.AccountType == row.AccountType) || (x.FinanceAccountId == row.Id))))
             {
                 // Dictionary.Add throws ArgumentException when two matching rows share a dimension
@@ -113,7 +114,7 @@ public partial class GeneralService : WorkBookService
         Dictionary<int, int> defaultDimensions = new Dictionary<int, int>();
 
         //get employee 
-        Employees.Employee employee = Db.SingleById<Employees.Employee>(employeeId);
+        Employee employee = Db.SingleById<Employee>(employeeId);
 
         if (employee != null)
         {

@@ -6,34 +6,36 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using WorkBook.FinanceAdministration.BusinessModel.General;
+// using WorkBook.FinanceAdministration.BusinessModel.General; (namespace held by no part)
 using WorkBook.FinanceAdministration.Logic.General;
-using WorkBook.FinanceAdministration.Logic.ModuleManager;
-using WorkBook.FinanceAdministration.Module.Services.General.ImportWeb;
-using WorkBook.Module.Services.Transactions;
+// using WorkBook.FinanceAdministration.Logic.ModuleManager; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Module.Services.General.ImportWeb; (namespace held by no part)
+// using WorkBook.Module.Services.Transactions; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Media;
-using WorkBook.RestEngine.Shared.ServiceInterfaces.Com;
-using WorkBook.Settings.Logic.Statuses;
+// using WorkBook.RestEngine.Media; (namespace held by no part)
+// using WorkBook.RestEngine.Shared.ServiceInterfaces.Com; (namespace held by no part)
+// using WorkBook.Settings.Logic.Statuses; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Common;
+// using WorkBook.Shared.DataAccess.Common; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Models.DTO_DB.Suppliers;
+using WorkBook.Shared.DataAccess.Validation;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
+// using WorkBook.Shared.DataAccess.Models.DTO_DB.Suppliers; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.Visualization;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Layout;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Layout; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
-using WorkBook.Shared.ServiceModel.Requests.Jobs;
-using WorkBook.Shared.ServiceModel.Requests.ViewModel;
+// using WorkBook.Shared.ServiceModel.Requests.Jobs; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.ViewModel; (namespace held by no part)
 using WorkBook.Utility;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Dimensions;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Bank;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Dimensions; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Bank; (namespace held by no part)
 using System.Collections.Immutable;
 using System.Web;
 
@@ -77,14 +79,14 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                         break;
                     case (int)FinanceJournalEntryTypeEnum.Debtor:
                         FinancialPartner? debitor = await Db.SingleAsync(Db.From<FinancialPartner>()
-                            .Where(x => x.AccountType == FinancialPartnerTypeEnum.Debtor && x.AccountNumber == accountNumber && x.CompanyId == company.Id)
+                            .Where(x => x.AccountType == (int)AccountType.Debtor && x.AccountNumber == accountNumber && x.CompanyId == company.Id)
                             .Select(x => x.Id));
                         if (debitor == null) { exceptionMessage = MessageEnum.Debtor_account_should_exist; break; }
                         accountId = debitor.Id;
                         break;
                     case (int)FinanceJournalEntryTypeEnum.Creditor:
                         FinancialPartner? creditor = await Db.SingleAsync(Db.From<FinancialPartner>()
-                            .Where(x => x.AccountType == FinancialPartnerTypeEnum.Creditor && x.AccountNumber == accountNumber && x.CompanyId == company.Id)
+                            .Where(x => x.AccountType == (int)AccountType.Creditor && x.AccountNumber == accountNumber && x.CompanyId == company.Id)
                             .Select(x => x.Id));
                         if (creditor == null) { exceptionMessage = MessageEnum.CreditorAccountShouldExist; break; }
                         accountId = creditor.Id;
@@ -155,7 +157,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                     break;
                 case (int)FinanceJournalEntryTypeEnum.Debtor:
                     FinancialPartner? debitor = await Db.SingleAsync(Db.From<FinancialPartner>()
-                            .Where(x => x.AccountType == FinancialPartnerTypeEnum.Debtor && x.Id == accountId));
+                            .Where(x => x.AccountType == (int)AccountType.Debtor && x.Id == accountId));
 
                     if (debitor == null)
                     {
@@ -188,7 +190,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                     break;
                 case (int)FinanceJournalEntryTypeEnum.Creditor:
                     FinancialPartner? creditor = await Db.SingleAsync(Db.From<FinancialPartner>()
-                        .Where(x => x.AccountType == FinancialPartnerTypeEnum.Creditor && x.Id == accountId));
+                        .Where(x => x.AccountType == (int)AccountType.Creditor && x.Id == accountId));
 
                     if (creditor == null)
                     {
@@ -342,19 +344,108 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             });
         }
 
-        #endregion Private methods
-
-        #region Financial period check list
-
-        public async Task<FinancePeriodCheckList> Get(FinancePeriodCheckListRequest request)
+        private async Task<List<FinanceJournalEntryAccountVisualization>> getJournalEntryAccounts(List<(int entryType, int typeId)> requests)
         {
-            if (request.FinancePeriodId.HasValue && request.CompanyId.HasValue)
-                return await Db.SingleAsync<FinancePeriodCheckList>(x =>
-                    x.Id == request.Id && x.FinancePeriodId == request.FinancePeriodId && x.CompanyId == request.CompanyId);
+            var data = new List<FinanceJournalEntryAccountVisualization>();
+            var groupedRequests = requests.GroupBy(x => x.entryType);
+            foreach (var entryRequests in groupedRequests)
+            {
+                switch (entryRequests.Key)
+                {
+                    case (int)FinanceJournalEntryTypeEnum.Debtor: // Customer
+                        data.AddRange(await entryType0(entryRequests.Select(x => x.typeId)));
+                        break;
+                    case (int)FinanceJournalEntryTypeEnum.Creditor: // Vendor
+                        data.AddRange(await entryType1(entryRequests.Select(x => x.typeId)));
+                        break;
+                    case (int)FinanceJournalEntryTypeEnum.Bank: // BankAccount
+                        data.AddRange(await entryType2(entryRequests.Select(x => x.typeId)));
+                        break;
+                    case (int)FinanceJournalEntryTypeEnum.Account: // FinanceAccount
+                        data.AddRange(await entryType3(entryRequests.Select(x => x.typeId)));
+                        break;
+                    default:
+                        throw new NotImplementedException();
+                }
+            }
 
-            return await Db.SingleByIdAsync<FinancePeriodCheckList>(request.Id);
+            return data;
         }
 
-        #endregion Financial period check list
+        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType0(IEnumerable<int> ids) //->Customer
+        {
+            return await CustomersLogic.LoadVisualizationByIds(Db, ids);
+        }
+        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType1(IEnumerable<int> ids) //->Vendor
+        {
+            return await VendorsBusinessLogic.LoadVisualizationByIds(Db, ids);
+        }
+        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType2(IEnumerable<int> ids) //->BankAccount
+        {
+            return await BankAccountsLogic.LoadVisualizationByIds(Db, ids);
+        }
+        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType3(IEnumerable<int> ids) //->FinanceAccount
+        {
+            return await FinanceAccountsLogic.LoadVisualizationByIds(Db, ids);
+        }
+
+        private async Task<JournalGetVoucherSequenceNextNumberResponse> GetNewVoucherNumber(int CompanyId, int JournalNumber, string VoucherNo, DateTime? PostDate, string postText)
+        {
+            PostDate ??= DateTime.Today;
+
+            await this.CheckAccessToFinance(CompanyId, true);
+
+            var journal = await Get(new FinanceJournalByJournalNumberRequest { CompanyId = CompanyId, JournalNumber = JournalNumber });
+            checkEditJournal(journal);
+
+            var header = await Db.SingleByIdAsync<FinanceJournalHeader>(journal.HeaderId);
+            if (header == null)
+                throw new WorkBookServerException($"Journal header {journal.HeaderId} not found");
+
+            using (var q = Db.SqlProc("FinJournalGetVouchSeq", new { UserId = UserSession.UserId, JournalNumber = JournalNumber, CompanyId = CompanyId, SeqId = header.FinanceSequenceId }))
+            {
+                var vNumber = q.AddSqlParameter("VouchNo", SqlDbType.NVarChar, VoucherNo, ParameterDirection.InputOutput, 0, 0, 50);
+                var postDate = q.AddSqlParameter("PostDate", SqlDbType.DateTime, PostDate, ParameterDirection.InputOutput, 0, 0, 0);
+                var comment = q.AddSqlParameter("Comment", SqlDbType.NVarChar, postText, ParameterDirection.InputOutput, 0, 0, 50);
+                q.ExecNonQuery();
+                VoucherNo = vNumber.ParseDbParameter<string>();
+                PostDate = postDate.ParseDbParameter<DateTime?>() ?? DateTime.Today;
+                postText = comment.ParseDbParameter<string>();
+            }
+
+            return new JournalGetVoucherSequenceNextNumberResponse { VoucherNumber = VoucherNo, PostDate = PostDate, PostText = postText };
+        }
+        private async Task<string> GetNewVoucherNumberInSequence(int CompanyId, int JournalNumber, string VoucherNumber)
+        {
+            var newNumber = (await GetNewVoucherNumber(CompanyId, JournalNumber, VoucherNumber, null, null))?.VoucherNumber;
+            if (!string.IsNullOrWhiteSpace(newNumber) && VoucherNumber != newNumber)
+                CreateException(new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherNumberIsNotInUnitSequence).Replace("¤T1¤", VoucherNumber).Replace("¤T2¤", newNumber), MessageEnum.FinanceVoucherNumberIsNotInUnitSequence));
+            return newNumber;
+        }
+        #endregion Private methods
+
+        /// <summary>
+        /// Get journal entry account visualization
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<FinanceJournalEntryAccountVisualization> Get(FinanceJournalEntryAccountVisualizationRequest request) {
+            // SingleOrDefault throws if the lookup yields more than one account for the pair.
+            return (await this.Get(new[] { request })).SingleOrDefault();
+        }
+
+        /// <summary>
+        /// Get journal entry accounts
+        /// </summary>
+        /// <param name="requests"></param>
+        /// <returns></returns>
+        public async Task<List<FinanceJournalEntryAccountVisualization>> Get(FinanceJournalEntryAccountVisualizationRequest[] requests) {
+
+            // The lookup keys are pairs of entry type and account id, in the order the requests
+            // were given.
+            var lookupIds = requests.Select(x => (x.EntryType, x.AccountId)).ToList();
+            return await this.getJournalEntryAccounts(lookupIds);
+        }
+
     }
 }

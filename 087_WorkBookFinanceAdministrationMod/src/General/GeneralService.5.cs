@@ -224,28 +224,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General {
             };
         }
 
-        /// <summary>
-        /// Get journal entry account visualization
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<FinanceJournalEntryAccountVisualization> Get(FinanceJournalEntryAccountVisualizationRequest request) {
-            // SingleOrDefault throws if the lookup yields more than one account for the pair.
-            return (await this.Get(new[] { request })).SingleOrDefault();
-        }
-
-        /// <summary>
-        /// Get journal entry accounts
-        /// </summary>
-        /// <param name="requests"></param>
-        /// <returns></returns>
-        public async Task<List<FinanceJournalEntryAccountVisualization>> Get(FinanceJournalEntryAccountVisualizationRequest[] requests) {
-
-            // The lookup keys are pairs of entry type and account id, in the order the requests
-            // were given.
-            var lookupIds = requests.Select(x => (x.EntryType, x.AccountId)).ToList();
-            return await this.getJournalEntryAccounts(lookupIds);
-        }
 
     }
 }

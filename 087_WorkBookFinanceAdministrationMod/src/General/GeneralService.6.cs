@@ -33,51 +33,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
 {
     public partial class GeneralService : WorkBookService
     {
-        private async Task<List<FinanceJournalEntryAccountVisualization>> getJournalEntryAccounts(List<(int entryType, int typeId)> requests)
-        {
-            var data = new List<FinanceJournalEntryAccountVisualization>();
-            var groupedRequests = requests.GroupBy(x => x.entryType);
-            foreach (var entryRequests in groupedRequests)
-            {
-                switch (entryRequests.Key)
-                {
-                    case 0: // Customer
-                        data.AddRange(await entryType0(entryRequests.Select(x => x.typeId)));
-                        break;
-                    case 1: // Vendor
-                        data.AddRange(await entryType1(entryRequests.Select(x => x.typeId)));
-                        break;
-                    case 2: // BankAccount
-                        data.AddRange(await entryType2(entryRequests.Select(x => x.typeId)));
-                        break;
-                    case 3: // FinanceAccount
-                        data.AddRange(await entryType3(entryRequests.Select(x => x.typeId)));
-                        break;
-                    default:
-                        throw new NotImplementedException();
-                }
-            }
-
-            return data;
-        }
-
-        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType0(IEnumerable<int> ids) //->Customer
-        {
-            return await CustomersLogic.LoadVisualizationByIds(Db, ids);
-        }
-        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType1(IEnumerable<int> ids) //->Vendor
-        {
-            return await VendorsBusinessLogic.LoadVisualizationByIds(Db, ids);
-        }
-        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType2(IEnumerable<int> ids) //->BankAccount
-        {
-            return await BankAccountsLogic.LoadVisualizationByIds(Db, ids);
-        }
-        private async Task<IEnumerable<FinanceJournalEntryAccountVisualization>> entryType3(IEnumerable<int> ids) //->FinanceAccount
-        {
-            return await FinanceAccountsLogic.LoadVisualizationByIds(Db, ids);
-        }
-
         #region Finance Details Filtered Ids
 
         public async Task<List<int>> Get(GetFinanceAccountFilteredIds request)
@@ -122,6 +77,19 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             return ss;
         }
         #endregion
+
+        #region Financial period check list
+
+        public async Task<FinancePeriodCheckList> Get(FinancePeriodCheckListRequest request)
+        {
+            if (request.FinancePeriodId.HasValue && request.CompanyId.HasValue)
+                return await Db.SingleAsync<FinancePeriodCheckList>(x =>
+                    x.Id == request.Id && x.FinancePeriodId == request.FinancePeriodId && x.CompanyId == request.CompanyId);
+
+            return await Db.SingleByIdAsync<FinancePeriodCheckList>(request.Id);
+        }
+
+        #endregion Financial period check list
 
         #region Import Journal
         public async Task<List<FinanceJournalFileImportData>> Post(JournalImportDataImportedRequest request)
@@ -204,39 +172,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             return request.JournalImportedVouchersData;
         }
 
-        private async Task<JournalGetVoucherSequenceNextNumberResponse> GetNewVoucherNumber(int CompanyId, int JournalNumber, string VoucherNo, DateTime? PostDate, string postText)
-        {
-            PostDate ??= DateTime.Today;
-
-            await this.CheckAccessToFinance(CompanyId, true);
-
-            var journal = await Get(new FinanceJournalByJournalNumberRequest { CompanyId = CompanyId, JournalNumber = JournalNumber });
-            checkEditJournal(journal);
-
-            var header = await Db.SingleByIdAsync<FinanceJournalHeader>(journal.HeaderId);
-            if (header == null)
-                throw new WorkBookServerException($"Journal header {journal.HeaderId} not found");
-
-            using (var q = Db.SqlProc("FinJournalGetVouchSeq", new { UserId = UserSession.UserId, JournalNumber = JournalNumber, CompanyId = CompanyId, SeqId = header.FinanceSequenceId }))
-            {
-                var vNumber = q.AddSqlParameter("VouchNo", SqlDbType.NVarChar, VoucherNo, ParameterDirection.InputOutput, 0, 0, 50);
-                var postDate = q.AddSqlParameter("PostDate", SqlDbType.DateTime, PostDate, ParameterDirection.InputOutput, 0, 0, 0);
-                var comment = q.AddSqlParameter("Comment", SqlDbType.NVarChar, postText, ParameterDirection.InputOutput, 0, 0, 50);
-                q.ExecNonQuery();
-                VoucherNo = vNumber.ParseDbParameter<string>();
-                PostDate = postDate.ParseDbParameter<DateTime?>() ?? DateTime.Today;
-                postText = comment.ParseDbParameter<string>();
-            }
-
-            return new JournalGetVoucherSequenceNextNumberResponse { VoucherNumber = VoucherNo, PostDate = PostDate, PostText = postText };
-        }
-        private async Task<string> GetNewVoucherNumberInSequence(int CompanyId, int JournalNumber, string VoucherNumber)
-        {
-            var newNumber = (await GetNewVoucherNumber(CompanyId, JournalNumber, VoucherNumber, null, null))?.VoucherNumber;
-            if (!string.IsNullOrWhiteSpace(newNumber) && VoucherNumber != newNumber)
-                CreateException(new WorkBookMessageException(GetMessage(MessageEnum.FinanceVoucherNumberIsNotInUnitSequence).Replace("¤T1¤", VoucherNumber).Replace("¤T2¤", newNumber), MessageEnum.FinanceVoucherNumberIsNotInUnitSequence), showCreateException: true);
-            return newNumber;
-        }
         private async Task<string> FindMostUsedVoucherNumberOnJournal(int journalNumber, int companyId)
         {
             var sq = Db.From<FinanceJournalEntry>()

@@ -12,54 +12,77 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.DTO.Setup.PaymentCalendar;
+// using WorkBook.Shared.ServiceModel.DTO.Setup.PaymentCalendar; (namespace held by no part)
 using FinanceJournal = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.FinanceJournal;
+using Company = WorkBook.Shared.ServiceModel.DTO.Core.Company;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
 using WorkBook.Shared.DataAccess;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.FinanceAdministration.DataAccess;
-using WorkBook.Shared.ServiceModel.Responses.Finance.Journals;
+// using WorkBook.Shared.ServiceModel.Responses.Finance.Journals; (namespace held by no part)
 using WorkBook.Report.Logic;
-using WorkBook.FinanceAdministration.BusinessModel.Logic;
-using WorkBook.Integration.Pagero.Logic.Pagero.Services.Documents.Requests;
+// using WorkBook.FinanceAdministration.BusinessModel.Logic; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.Pagero.Services.Documents.Requests; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
-using SendDocumentRequest = WorkBook.Integration.Pagero.Logic.Pagero.Services.Documents.Requests.SendDocumentRequest;
+// using SendDocumentRequest = WorkBook.Integration.Pagero.Logic.Pagero.Services.Documents.Requests.SendDocumentRequest; (namespace held by no part)
 using WorkBook.AI.Interfaces;
 using WorkBook.Settings.Logic;
 using WorkBook.FinanceAdministration.BusinessModel;
-using WorkBook.Shared.DataAccess.Interface;
+// using WorkBook.Shared.DataAccess.Interface; (namespace held by no part)
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ServiceModel.DTO.Finance.Payables;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Accounting;
+// using WorkBook.Shared.ServiceModel.DTO.Finance.Payables; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Accounting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Warehouse.Management;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting;
+// using WorkBook.Shared.ServiceModel.DTO.Warehouse.Management; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.General;
-using WorkBook.Shared.ServiceModel.Responses.vNext;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.General; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.vNext; (namespace held by no part)
 using WorkBook.FinanceAdministration.Module.Services.GeneralLedger;
-using WorkBook.Shared.ServiceModel.DTO.Logistics.Orders;
-using WorkBook.Shared.ServiceModel.Responses.Requests;
-using WorkBook.Shared.ServiceModel.DTO.Management.Projects;
+// using WorkBook.Shared.ServiceModel.DTO.Logistics.Orders; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Requests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Management.Projects; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Enums;
-using WorkBook.Shared.ServiceModel.Responses.Docuflex;
-using WorkBook.Shared.ServiceModel.Responses.Finance;
-using WorkBook.Shared.ServiceModel.DTO.Utility.Logs;
+// using WorkBook.Shared.ServiceModel.Responses.Docuflex; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Finance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Utility.Logs; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting.Management;
-using WorkBook.Shared.ServiceModel.Requests.Setup.Common;
-using WorkBook.StorageProvider.Core;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting.Management; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Setup.Common; (namespace held by no part)
+// using WorkBook.StorageProvider.Core; (namespace held by no part)
 using Path = System.IO.Path;
 using File = System.IO.File;
-using WorkBook.Shared.ServiceModel.Requests.Varemap;
+// using WorkBook.Shared.ServiceModel.Requests.Varemap; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
 
 namespace WorkBook.FinanceAdministration.Module.Services.General
 {
     public partial class GeneralService : WorkBookService
     {
+        /// <summary>
+        /// Inserts a finance journal entry into the journal with the request's id (in process only, as 087's bank
+        /// reconciliation journalizes an imported line). The journal takes its name and holding account from its
+        /// journal type, which the insert names and offsets the entry with.
+        /// </summary>
+        public async Task<FinanceJournalEntry> Put(FinanceJournalEntryPutInternalRequest request)
+        {
+            var journal = await Db.SingleByIdAsync<FinanceJournal>(request.Id);
+            checkEditJournal(journal);
+
+            var header = await Db.SingleByIdAsync<FinanceJournalHeader>(journal.HeaderId);
+            journal.JournalName = header?.JournalName;
+            journal.BankId = header?.BankId;
+
+            return await PutFinanceJournalEntryInternal(request, journal);
+        }
+
+        private async Task<Company> GetCompanyCachedOrFromDB(int companyId)
+        {
+            return await Db.SingleByIdAsync<Company>(companyId);
+        }
+
         public async Task<FinanceJournalEntry> PutFinanceJournalEntryInternal(FinanceJournalEntryPutInternalRequest request, FinanceJournal journal)
         {
             // Lock journal first
@@ -169,7 +192,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                 var dict = new Dictionary<string, string>
                 {
                     [nameof(FinanceJournalEntry.Id)] = newEntry.Id.ToString(),
-                    [nameof(FinanceJournalEntry.OffsetEntryType)] = ((int)FinanceAccountOrBankType.Bank).ToString(),
+                    [nameof(FinanceJournalEntry.OffsetEntryType)] = ((int)FinanceJournalEntryTypeEnum.Bank).ToString(),
                     [nameof(FinanceJournalEntry.OffsetAccountId)] = journal.BankId.ToString(),
                 };
                 // The offset bank goes through the normal patch path rather than the insert, and
@@ -196,7 +219,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                 {
                     UserID = UserSession.UserId,
                     FinJournalEntryId = po.Current.Id,
-                    Delta = (po.Current.Amount ?? 0) * (po.Current.OffsetEntryType == (int)FinanceAccountOrBankType.Account
+                    Delta = (po.Current.Amount ?? 0) * (po.Current.OffsetEntryType == (int)FinanceJournalEntryTypeEnum.Account
                         ? -1 : 1),
                 });
 

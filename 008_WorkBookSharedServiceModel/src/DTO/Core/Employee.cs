@@ -571,5 +571,17 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         /// </summary>
         [ApiMember(Name = "PermanentlyDisabled", DataType = "boolean", IsRequired = true, Description = "The flag that indicates whether or not employee is permanently disabled.")]
         public bool PermanentlyDisabled { get; set; }
+
+        /// <summary>
+        /// The practice area of the employee (dimension 33), which 087's journal entry patch takes as the default of an
+        /// entry that names the employee.
+        /// </summary>
+        public int? PracticeAreaId { get; set; }
+
+        /// <summary>
+        /// The consulting center of the employee (dimension 34), which 087's journal entry patch takes as the default of
+        /// an entry that names the employee.
+        /// </summary>
+        public int? ConsultingCenterId { get; set; }
     }
 }

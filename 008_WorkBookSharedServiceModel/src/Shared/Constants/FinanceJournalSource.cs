@@ -7,6 +7,9 @@ namespace WorkBook.Shared.Constants
 	/// </summary>
 	public enum FinanceJournalSource
 	{
+		// A journal made by hand: 087's journal entry patch lets every field of its entries change (GeneralService.m13
+		// tests source type 1 for it).
+		Manual = 1,
 		Bank = 4
 	}
 }

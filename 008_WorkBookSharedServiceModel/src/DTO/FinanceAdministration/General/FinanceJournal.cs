@@ -100,5 +100,27 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General
         /// </summary>
         [Alias("CurrencyRevaluationID")]
         public int? CurrencyRevaluationId { get; set; }
+
+        /// <summary>
+        /// The name of the journal's type (FinanceJournalHeader.JournalName); not a column of FinJournal: 087's journal
+        /// entry insert fills it from the header and names the journal with it when the journal cannot be locked.
+        /// </summary>
+        [Ignore]
+        public string JournalName { get; set; }
+
+        /// <summary>
+        /// The holding account (bank) of the journal's type (FinanceJournalHeader.BankId); not a column of FinJournal:
+        /// 087's journal entry insert fills it from the header and makes it the offset account of a new entry when
+        /// the request asks for the default offset bank.
+        /// </summary>
+        [Ignore]
+        public int? BankId { get; set; }
+
+        /// <summary>
+        /// The invoice number the journal is at, as 087's journal entry insert reports it when the journal cannot be
+        /// locked; not a column of FinJournal, and no file fills it.
+        /// </summary>
+        [Ignore]
+        public string CurrentInvoiceNumber { get; set; }
     }
 }

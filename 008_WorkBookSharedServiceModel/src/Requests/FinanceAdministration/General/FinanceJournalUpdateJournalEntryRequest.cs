@@ -113,6 +113,22 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General
         /// </summary>
         [ApiMember(ParameterType = "query", IsRequired = false, DataType = "integer", Format = "int32", Description = "Id of an existing journal entry to ensure voucher number balance with. If supplied, and the journal does not balance for the voucher number of the other journal entry, the voucher number, post date and post text will be reused. Overrules the other defaults. Must be supplied for system variable 923 to work correctly.", Name = nameof(FinanceJournalEntryId))]
         public int? FinanceJournalEntryId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the post text of the new journal entry (087's journal entry insert writes it, or the text the
+        /// voucher sequence gives with its number).
+        /// </summary>
+        public string PostText { get; set; }
+
+        /// <summary>
+        /// Gets or sets the entry type of the new journal entry (FinanceJournalEntryTypeEnum).
+        /// </summary>
+        public int EntryType { get; set; }
+
+        /// <summary>
+        /// Gets or sets the offset entry type of the new journal entry (FinanceJournalEntryTypeEnum).
+        /// </summary>
+        public int? OffsetEntryType { get; set; }
     }
 
     /// <summary>
