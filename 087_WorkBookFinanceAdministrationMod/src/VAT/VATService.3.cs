@@ -1,6 +1,7 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.SqlServer;
+using Microsoft.Extensions.Logging;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -214,6 +215,48 @@ namespace WorkBook.FinanceAdministration.Module.Services.VAT
             }
         }
     
+
+        [RequiredRole("2")]
+        public async Task<GenericBoolResponse> Delete(VATReturnCodeDeleteRequest request)
+        {
+            await CheckAccess(CompanyEmployeeAccess.FinanceAdmin);
+
+            return await CreateTransactionAsync(async () =>
+            {
+                // Reads the row inside the transaction so its code and description are still
+                // available for the delete log after the row is gone.
+                var obj = await Get(new[] { new VATReturnCodeRequest { Id = request.Id } });
+                if (obj.Count == 0)
+                {
+                    throw new WorkBookServerException("Object does not exist. You may already have deleted it");
+                }
+
+                await Db.DeleteByIdAsync<VATReturnCode>(request.Id);
+                // Cached return code lists are dropped after the delete so later reads do not
+                // return the removed code.
+                Cache.RemoveAll(CacheKeys.VATReturnCode());
+
+                var deleteLogRequest = new CreateDeleteObjectDescriptionRequest();
+                deleteLogRequest.Title = "Slet afregningskode";
+                deleteLogRequest.DeleteObject = obj.Select(x => new CreateDeleteObjectDescriptionObject() { Id = x.Id, Title = x.Code + " - " + x.Description }).ToArray();
+                await Post(deleteLogRequest);
+
+                return new GenericBoolResponse();
+            });
+        }
+
+        /// <summary>
+        /// Writes the description of deleted objects (the delete's title and each object's id and title) to the
+        /// service's log.
+        /// </summary>
+        private Task Post(CreateDeleteObjectDescriptionRequest request)
+        {
+            var logger = GetLogger<VATService>();
+            foreach (var deleted in request.DeleteObject)
+                logger.LogInformation("{Title}: {Id} {ObjectTitle} (user {UserId})", request.Title, deleted.Id, deleted.Title, UserSession.UserId);
+
+            return Task.CompletedTask;
+        }
 
         #endregion
     

@@ -114,35 +114,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.VAT
             return await Db.WBSelectAsync<VATReturnCode>(expression);
         }
 
-        [RequiredRole("2")]
-        public async Task<GenericBoolResponse> Delete(VATReturnCodeDeleteRequest request)
-        {
-            await CheckAccess(CompanyEmployeeAccess.FinanceAdmin);
-
-            return await CreateTransactionAsync(async () =>
-            {
-                // Reads the row inside the transaction so its code and description are still
-                // available for the delete log after the row is gone.
-                var obj = await Get(new[] { new VATReturnCodeRequest { Id = request.Id } });
-                if (obj.Count == 0)
-                {
-                    throw new WorkBookException("Object does not exist. You may already have deleted it");
-                }
-
-                await Db.DeleteByIdAsync<VATReturnCode>(request.Id);
-                // Cached return code lists are dropped after the delete so later reads do not
-                // return the removed code.
-                await Cache.RemoveAllAsync(CacheKeys.VATReturnCode());
-
-                var deleteLogRequest = new CreateDeleteObjectDescriptionRequest();
-                deleteLogRequest.Title = "Slet afregningskode";
-                deleteLogRequest.DeleteObject = obj.Select(x => new CreateDeleteObjectDescriptionObject() { Id = x.Id, Title = x.Code + " - " + x.Description }).ToArray();
-                await Post(deleteLogRequest);
-
-                return new GenericBoolResponse();
-            });
-        }
-
         public async Task<List<VATReturnCodeDataVisualization>> Get(VATReturnCodeDataVisualizationRequest request)
         {
             bool manualCorrectionVATLine = GetSystemVariable<bool>(SystemVariableEnum.ManualCorrectionVatLine);
