@@ -28,7 +28,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
 // using WorkBook.Shared.ServiceModel.DimensionCheck.Interface; (namespace held by no part)
-// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.Visualization; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.Visualization;
 // using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.General; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension.Visualization;
 using System.Linq.Expressions;

@@ -68,14 +68,31 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
         /// </summary>
         public async Task<FinanceJournalEntry> Put(FinanceJournalEntryPutInternalRequest request)
         {
-            var journal = await Db.SingleByIdAsync<FinanceJournal>(request.Id);
+            var journal = await GetJournalForEntryPut(await Db.SingleByIdAsync<FinanceJournal>(request.Id));
+
+            return await PutFinanceJournalEntryInternal(request, journal);
+        }
+
+        /// <summary>
+        /// Inserts a finance journal entry with the request's defaults into the journal with the company and journal
+        /// number (as 087's journal create adds a first entry); the voucher number comes from the journal's sequence.
+        /// </summary>
+        public async Task<FinanceJournalEntry> Put(FinanceJournalEntryPutByJournalNumberRequest request)
+        {
+            var journal = await GetJournalForEntryPut(await Get(new FinanceJournalByJournalNumberRequest { CompanyId = request.CompanyId, JournalNumber = request.JournalNumber }));
+
+            return await PutFinanceJournalEntryInternal(request, journal, null, false, false);
+        }
+
+        private async Task<FinanceJournal> GetJournalForEntryPut(FinanceJournal journal)
+        {
             checkEditJournal(journal);
 
             var header = await Db.SingleByIdAsync<FinanceJournalHeader>(journal.HeaderId);
             journal.JournalName = header?.JournalName;
             journal.BankId = header?.BankId;
 
-            return await PutFinanceJournalEntryInternal(request, journal);
+            return journal;
         }
 
         private async Task<Company> GetCompanyCachedOrFromDB(int companyId)

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace WorkBook.FinanceAdministration.Module.Tests;
 
-/// <summary>087's in-process journal entry insert (GeneralService.9, as BankService.3 sends it), run as FinanceAdministrationModule registers the service.</summary>
+/// <summary>087's journal entry inserts (GeneralService.9: the in-process one BankService.3 sends, the one by journal number the journal create sends), run as FinanceAdministrationModule registers the service.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class FinanceJournalEntryPutInternalTests
 {
@@ -46,5 +46,28 @@ public class FinanceJournalEntryPutInternalTests
         Assert.Contains("MAIN", update.Values.Values);
         Assert.Contains("Fee", update.Values.Values);
         Assert.Contains("V1", update.Values.Values);
+    }
+
+    [Fact]
+    public async Task An_entry_put_by_journal_number_takes_its_voucher_number_from_the_journals_sequence()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Connection.Answer = c =>
+            c.CommandText.StartsWith("INSERT INTO \"FinJournalEntry\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 21 })
+            : c.CommandText.Contains("FROM \"FinJournalEntry\"") ? RecordingConnection.Table(new[] { "JournEntryId", "CompId", "JournNo" }, new object[] { 21, 1, 12 })
+            : c.CommandText.Contains("FROM \"FinJournalHdr\"") ? RecordingConnection.Table(new[] { "JournHdrId", "CompId", "JournName", "FinSeqId" }, new object[] { 3, 1, "Daily", 6 })
+            : c.CommandText.Contains("FROM \"FinJournal\"") ? RecordingConnection.Table(new[] { "JournalId", "JournHdrId", "CompId", "JournNo", "SourceType" }, new object[] { 5, 3, 1, 12, 1 })
+            : c.CommandText.Contains("FROM \"Comp\"") ? RecordingConnection.Table(new[] { "CompID", "CurrencyID" }, new object[] { 1, 1 })
+            : c.CommandText.Contains("GetCurrencyRate") ? RecordingConnection.Table(new[] { "Rate" }, new object[] { 100m })
+            : c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+            : null;
+
+        await host.SendAsync<FinanceJournalEntry>(new FinanceJournalEntryPutByJournalNumberRequest { CompanyId = 1, JournalNumber = 12, PostDate = new DateTime(2024, 3, 1) }, "PUT");
+
+        var sequence = Assert.Single(host.Connection.Commands, c => c.CommandText == "FinJournalGetVouchSeq");
+        Assert.Equal(6, sequence.Values["SeqId"]);
+        var insert = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"FinJournalEntry\""));
+        Assert.Contains(12, insert.Values.Values);
+        Assert.Contains(new DateTime(2024, 3, 1), insert.Values.Values);
     }
 }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ServiceStack;
-// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.Visualization; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.Visualization;
 
 // ReSharper disable once CheckNamespace
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General
