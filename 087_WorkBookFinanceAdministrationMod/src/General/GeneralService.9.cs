@@ -84,6 +84,17 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             return await PutFinanceJournalEntryInternal(request, journal, null, false, false);
         }
 
+        /// <summary>
+        /// Inserts a finance journal entry with the request's defaults into the journal with the request's id; the
+        /// voucher number comes from the journal's sequence.
+        /// </summary>
+        public async Task<FinanceJournalEntry> Put(FinanceJournalEntryPutRequest request)
+        {
+            var journal = await GetJournalForEntryPut(await Db.SingleByIdAsync<FinanceJournal>(request.Id));
+
+            return await PutFinanceJournalEntryInternal(request, journal, null, false, false);
+        }
+
         private async Task<FinanceJournal> GetJournalForEntryPut(FinanceJournal journal)
         {
             checkEditJournal(journal);
