@@ -413,45 +413,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             };
         }
 
-        public async Task<FinanceJournalEntryEqualizationVisualization> Post(FinanceJournalEntryChangeEqualizationRequest request)
-        {
-            FinanceJournalEntryEqualizationVisualization result = null;
-            var row = await Get(new FinanceJournalEntryRequest { Id = request.FinanceJournalEntryId });
-
-            if (row is null)
-                return result;
-
-            if (row.Booked)
-                throw new WorkBookMessageException(GetMessage(MessageEnum.JournalEditBookedDenied), MessageEnum.JournalEditBookedDenied);
-
-            var journal = await Get(new FinanceJournalByJournalNumberRequest { CompanyId = row.CompanyId, JournalNumber = row.JournalNumber });
-            checkEditJournal(journal, false);
-
-            //Check if this is a transaction entry, then editing an equalization is not allowed
-            if (journal.SourceType == 3)
-                throw new WorkBookMessageException(GetMessage(MessageEnum.FinancialTransactionJournalEditingNotAllowed), MessageEnum.FinancialTransactionJournalEditingNotAllowed);
-
-            // Check that the passed in transaction id is actually valid for this finance journal entry
-            AccountReceivableTransactions transaction = await Db.SingleAsync(OrmLiteReadExpressionsApi.From<AccountReceivableTransactions>(Db).Where(x => x.Id == request.Id));
-            if (transaction is null)
-                throw new WorkBookServerException("Invalid financial partner transaction id");
-            var equalizations = await Get(new FinanceJournalEntryEqualizationsRequest { FinanceJournalEntryId = row.Id });
-            if (!equalizations.Any(x => x.TransactionId == request.Id))
-                throw new WorkBookServerException("The financial partner transaction id is not valid for this finance journal entry, probably due to it not being related to the financial partner, or the transaction having the opposite sign of the journal entry");
-
-            var reverseSign = Math.Sign(transaction.OriginalAmount);
-            if (row.EntryType != 0 && row.EntryType != 3)
-            {
-                reverseSign *= -1;
-            }
-
-            row = await CreateTransactionAsync(() => FinanceAdministrationService.UpdateFinanceJournalEntryEqualizationAsync(Db, this, row, request.Id));
-            equalizations = await Get(new FinanceJournalEntryEqualizationsRequest { FinanceJournalEntryId = row.Id });
-
-            result = equalizations.FirstOrDefault(x => x.TransactionId == request.Id);
-
-            return result;
-        }
 
         /// <summary>
         ///     Sets the next journal entry for posting on a specific bank account

@@ -24,37 +24,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General {
 
     public partial class GeneralService : WorkBookService {
 
-        /// <summary>
-        /// Get journal entry equalization
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<FinanceJournalEntryEqualizationVisualization>> Get(FinanceJournalEntryEqualizationsRequest request) {
-
-            FinanceJournalEntry financeJournalEntry = await Get(new FinanceJournalEntryRequest { Id = request.FinanceJournalEntryId });
-
-            if (financeJournalEntry == null) {
-                return new List<FinanceJournalEntryEqualizationVisualization>();
-            }
-
-            // Values in the request override the stored entry. Only a missing value falls back to
-            // the entry, and a missing entry amount becomes 0.
-            request.Amount = request.Amount ?? financeJournalEntry.Amount.GetValueOrDefault();
-            request.EntryType = request.EntryType ?? financeJournalEntry.EntryType;
-
-            // Entry types 1 and 2 flip the sign, every other type keeps it. For example, amount
-            // -250 with entry type 2 gives Math.Sign(-250) * -1 = 1.
-            int EntryType = request.EntryType == 1 || request.EntryType == 2 ? -1 : 1;
-            // Amount cannot be null here because it was filled from the entry above. A zero amount
-            // gives sign 0, and that 0 is passed to the procedure as Multi.
-            int sign = Math.Sign(request.Amount.Value) * EntryType;
-
-            using (IDbCommand cmd = Db.SqlProc("ArpTransEqList", new { UserId = UserSession.UserId, Freelance = (int?)null, Id = financeJournalEntry.Id, Multi = sign, HentElim = true })) {
-
-                return await cmd.ConvertToListAsync<FinanceJournalEntryEqualizationVisualization>();
-
-            }
-        }
 
         /// <summary>
         /// Insert artificial journal entry for posting sales invoice data

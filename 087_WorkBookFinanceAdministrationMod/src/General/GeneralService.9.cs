@@ -19,6 +19,8 @@ using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
 using WorkBook.Shared.DataAccess;
 using WorkBook.RestEngine;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
 using WorkBook.RestEngine.Patching;
 using WorkBook.FinanceAdministration.DataAccess;
 // using WorkBook.Shared.ServiceModel.Responses.Finance.Journals; (namespace held by no part)
@@ -109,6 +111,78 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
         private async Task<Company> GetCompanyCachedOrFromDB(int companyId)
         {
             return await Db.SingleByIdAsync<Company>(companyId);
+        }
+
+        /// <summary>
+        /// Get journal entry equalization
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<FinanceJournalEntryEqualizationVisualization>> Get(FinanceJournalEntryEqualizationsRequest request) {
+
+            FinanceJournalEntry financeJournalEntry = await Get(new FinanceJournalEntryRequest { Id = request.FinanceJournalEntryId });
+
+            if (financeJournalEntry == null) {
+                return new List<FinanceJournalEntryEqualizationVisualization>();
+            }
+
+            // Values in the request override the stored entry. Only a missing value falls back to
+            // the entry, and a missing entry amount becomes 0.
+            request.Amount = request.Amount ?? financeJournalEntry.Amount.GetValueOrDefault();
+            request.EntryType = request.EntryType ?? financeJournalEntry.EntryType;
+
+            // Entry types 1 and 2 flip the sign, every other type keeps it. For example, amount
+            // -250 with entry type 2 gives Math.Sign(-250) * -1 = 1.
+            int EntryType = request.EntryType == 1 || request.EntryType == 2 ? -1 : 1;
+            // Amount cannot be null here because it was filled from the entry above. A zero amount
+            // gives sign 0, and that 0 is passed to the procedure as Multi.
+            int sign = Math.Sign(request.Amount.Value) * EntryType;
+
+            using (IDbCommand cmd = Db.SqlProc("ArpTransEqList", new { UserId = UserSession.UserId, Freelance = (int?)null, Id = financeJournalEntry.Id, Multi = sign, HentElim = true })) {
+
+                return await cmd.ConvertToListAsync<FinanceJournalEntryEqualizationVisualization>();
+
+            }
+        }
+
+        public async Task<FinanceJournalEntryEqualizationVisualization> Post(FinanceJournalEntryChangeEqualizationRequest request)
+        {
+            FinanceJournalEntryEqualizationVisualization result = null;
+            var row = await Get(new FinanceJournalEntryRequest { Id = request.FinanceJournalEntryId });
+
+            if (row is null)
+                return result;
+
+            if (row.Booked)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.JournalEditBookedDenied), MessageEnum.JournalEditBookedDenied);
+
+            var journal = await Get(new FinanceJournalByJournalNumberRequest { CompanyId = row.CompanyId, JournalNumber = row.JournalNumber });
+            checkEditJournal(journal, false);
+
+            //Check if this is a transaction entry, then editing an equalization is not allowed
+            if (journal.SourceType == 3)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinancialTransactionJournalEditingNotAllowed), MessageEnum.FinancialTransactionJournalEditingNotAllowed);
+
+            // Check that the passed in transaction id is actually valid for this finance journal entry
+            AccountReceivableTransactions transaction = await Db.SingleAsync(OrmLiteReadExpressionsApi.From<AccountReceivableTransactions>(Db).Where(x => x.Id == request.Id));
+            if (transaction is null)
+                throw new WorkBookServerException("Invalid financial partner transaction id");
+            var equalizations = await Get(new FinanceJournalEntryEqualizationsRequest { FinanceJournalEntryId = row.Id });
+            if (!equalizations.Any(x => x.TransactionId == request.Id))
+                throw new WorkBookServerException("The financial partner transaction id is not valid for this finance journal entry, probably due to it not being related to the financial partner, or the transaction having the opposite sign of the journal entry");
+
+            var reverseSign = Math.Sign(transaction.OriginalAmount);
+            if (row.EntryType != 0 && row.EntryType != 3)
+            {
+                reverseSign *= -1;
+            }
+
+            row = await CreateTransactionAsync(() => FinanceAdministrationService.UpdateFinanceJournalEntryEqualizationAsync(Db, this, row, request.Id));
+            equalizations = await Get(new FinanceJournalEntryEqualizationsRequest { FinanceJournalEntryId = row.Id });
+
+            result = equalizations.FirstOrDefault(x => x.TransactionId == request.Id);
+
+            return result;
         }
 
         public async Task<FinanceJournalEntry> PutFinanceJournalEntryInternal(FinanceJournalEntryPutInternalRequest request, FinanceJournal journal)
