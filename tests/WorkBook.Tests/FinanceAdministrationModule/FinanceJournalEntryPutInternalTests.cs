@@ -70,4 +70,30 @@ public class FinanceJournalEntryPutInternalTests
         Assert.Contains(12, insert.Values.Values);
         Assert.Contains(new DateTime(2024, 3, 1), insert.Values.Values);
     }
+
+    [Fact]
+    public async Task The_default_offset_bank_is_the_holding_account_of_the_journals_type()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Connection.Answer = c =>
+            c.CommandText.StartsWith("SELECT CASE WHEN EXISTS") ? RecordingConnection.Table(new[] { "Exists" }, new object[] { 1 })
+            : c.CommandText.StartsWith("INSERT INTO \"FinJournalEntry\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 21 })
+            : c.CommandText.Contains("FROM \"FinJournalEntry\"") ? RecordingConnection.Table(new[] { "JournEntryId", "CompId", "JournNo", "EntryType", "CurrencyRate" }, new object[] { 21, 1, 12, 0, 100m })
+            : c.CommandText.Contains("FROM \"FinJournalHdr\"") ? RecordingConnection.Table(new[] { "JournHdrId", "CompId", "JournName", "BankId" }, new object[] { 3, 1, "Bank", 9 })
+            : c.CommandText.Contains("FROM \"FinJournal\"") ? RecordingConnection.Table(new[] { "JournalId", "JournHdrId", "CompId", "JournNo", "SourceType" }, new object[] { 5, 3, 1, 12, 1 })
+            : c.CommandText.Contains("FROM \"Bank\"") ? RecordingConnection.Table(new[] { "BankId", "CompId", "BankCd", "BankTitle", "IsActive" }, new object[] { 9, 1, "MAIN", "Main bank", true })
+            : c.CommandText.Contains("FROM \"Comp\"") ? RecordingConnection.Table(new[] { "CompID", "CurrencyID", "SalesTaxMethodID" }, new object[] { 1, 1, 3 })
+            : c.CommandText.Contains("GetCurrencyRate") ? RecordingConnection.Table(new[] { "Rate" }, new object[] { 100m })
+            : c.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 })
+            : c.CommandText.Contains("FROM \"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "any", "0" })
+            : c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+            : null;
+
+        await host.SendAsync<FinanceJournalEntry>(new FinanceJournalEntryPutInternalRequest { Id = 5, SetDefaultOffsetBank = true, SkipAutomaticVoucherNumber = true }, "PUT");
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("UPDATE \"FinJournalEntry\""));
+        Assert.Equal(3, update.Values["OffEntryType"]);
+        Assert.Equal(9, update.Values["OffAccId"]);
+        Assert.Equal("MAIN", update.Values["OffAccNo"]);
+    }
 }
