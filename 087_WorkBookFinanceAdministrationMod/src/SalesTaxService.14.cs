@@ -10,7 +10,12 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.SalesTax;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers;
+using WorkBook.Shared.DataAccess.Companies;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Details;
 using ExpenseEntry = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry.ExpenseEntry;
 
 namespace WorkBook.FinanceAdministration.Module.Services;
@@ -19,10 +24,20 @@ namespace WorkBook.FinanceAdministration.Module.Services;
 public partial class SalesTaxService : WorkBookService
 {
           private readonly ISalesTaxLineCalculator _salesTaxLineCalculator;
+          private readonly CreditorInvoiceDetailSetVatExecutor _creditorInvoiceDetailSetVatExecutor;
 
           public SalesTaxService()
           {
               _salesTaxLineCalculator = new SalesTaxLineCalculator(this);
+              _creditorInvoiceDetailSetVatExecutor = new CreditorInvoiceDetailSetVatExecutor(_dbConnector,
+                  _messageProvider,
+                  _userSessionProvider,
+                  _configurationFromDb,
+                  _workbookResolver,
+                  _salesTaxLineCalculator,
+                  new CreditorInvoiceVatQuerier(_dbConnector),
+                  new CompanyQuerier(_dbConnector),
+                  new CreditorInvoiceQuerier(_dbConnector));
           }
 
           [RequiredRole("2")]
@@ -126,5 +141,63 @@ public partial class SalesTaxService : WorkBookService
 
         jurisdiction.Id = (int)await Db.InsertAsync(jurisdiction, selectIdentity: true);
         return jurisdiction;
+    }
+
+    public async Task<List<CreditorInvoiceSalesTax>> Post(VendorInvoiceSaleTaxResetRequest request)
+    {
+        if (request == null)
+        {
+            throw new ArgumentNullException(nameof(request), $"Request is null");
+        }
+
+        CreditorInvoiceDetail line = await OrmLiteReadApiAsync.SingleByIdAsync<CreditorInvoiceDetail>(Db, request.Id);
+
+        if (line == null)
+        {
+            throw new WorkBookServerException("Line does not exist");
+        }
+
+        // The invoice is matched by voucher number and company, not by its own Id.
+        var invoice = await OrmLiteReadExpressionsApiAsync.SingleAsync<CreditorInvoice>(Db, x => x.VoucherNumber == line.VoucherNumber && x.CompanyId == line.CompanyId);
+
+        // Check if CreditorInvoice exist 
+        if (invoice == null)
+        {
+            throw new WorkBookServerException("Creditor Invoice does not exist");
+        }
+
+        await ResetSalesTax(invoice, line);
+
+        return await Get(new VendorInvoiceSalesTaxesRequest()
+        {
+            Id = invoice.Id,
+            LineId = line.Id
+        });
+    }
+
+    async Task ResetSalesTax(CreditorInvoice invoice, CreditorInvoiceDetail line)
+    {
+        // Taxes are reset only while the invoice status is below 50 and the line has no
+        // journal number.
+        if (invoice.VoucherStatusId < 50 && line.JournalNumber == 0)
+        {
+            // Notifications are held back during the recalculation so that one update message
+            // is sent at the end instead of one per change.
+            SuppressNotificationChannels(new List<string>() { "VendorInvoiceDetailNotification" });
+            await CreateTransactionAsync(() => Task.CompletedTask);
+            // Passing a null UseSp header selects the true value for the last argument.
+            await _creditorInvoiceDetailSetVatExecutor.Execute(
+                                              line.Id,
+                                              invoice.CompanyId,
+                                              invoice.VoucherNumber,
+                                              CreditorInvoicesBasedOnField.Rate,
+                                              TaxCodeUse.Creditors,
+                                              true,
+                                              true,
+                                              Request.Headers["UseSp"] == null);
+            UnSuppressNotificationChannels(new List<string>() { "VendorInvoiceDetailNotification" });
+
+            SendToChannel("VendorInvoiceDetailNotification", new { line.Id, line.VoucherNumber, line.CompanyId, Action = "Update" });
+        }
     }
 }

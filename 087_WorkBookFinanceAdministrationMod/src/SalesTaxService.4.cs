@@ -40,38 +40,6 @@ namespace WorkBook.FinanceAdministration.Module.Services
             }
         }
 
-        public async Task<List<CreditorInvoiceSalesTax>> Post(VendorInvoiceSaleTaxResetRequest request)
-        {
-            if (request == null)
-            {
-                throw new ArgumentNullException(nameof(request), $"Request is null");
-            }
-
-            CreditorInvoiceDetail line = await OrmLiteReadApiAsync.SingleByIdAsync<CreditorInvoiceDetail>(Db, request.Id);
-
-            if (line == null)
-            {
-                throw new WorkBookServerException("Line does not exist");
-            }
-
-            // The invoice is matched by voucher number and company, not by its own Id.
-            var invoice = await OrmLiteReadExpressionsApiAsync.SingleAsync<CreditorInvoice>(Db, x => x.VoucherNumber == line.VoucherNumber && x.CompanyId == line.CompanyId);
-
-            // Check if CreditorInvoice exist 
-            if (invoice == null)
-            {
-                throw new WorkBookServerException("Creditor Invoice does not exist");
-            }
-
-            await ResetSalesTax(invoice, line);
-
-            return await Get(new VendorInvoiceSalesTaxesRequest()
-            {
-                Id = invoice.Id,
-                LineId = line.Id
-            });
-        }
-
         // Check Country Id with county id 
         async Task CheckCountyId(int SalesTaxMethodId, int CountyId)
         {
@@ -86,31 +54,6 @@ namespace WorkBook.FinanceAdministration.Module.Services
             }
         }
 
-        async Task ResetSalesTax(CreditorInvoice invoice, CreditorInvoiceDetail line)
-        {
-            // Taxes are reset only while the invoice status is below 50 and the line has no
-            // journal number.
-            if (invoice.VoucherStatusId < 50 && line.JournalNumber == 0)
-            {
-                // Notifications are held back during the recalculation so that one update message
-                // is sent at the end instead of one per change.
-                SuppressNotificationChannels(new List<string>() { "VendorInvoiceDetailNotification" });
-                await CreateTransactionAsync(() => Task.CompletedTask);
-                // Passing a null UseSp header selects the true value for the last argument.
-                await _creditorInvoiceDetailSetVatExecutor.Execute(
-                                                  line.Id,
-                                                  invoice.CompanyId,
-                                                  invoice.VoucherNumber,
-                                                  CreditorInvoicesBasedOnField.Rate,
-                                                  TaxCodeUse.Creditors,
-                                                  true,
-                                                  true,
-                                                  Request.Headers["UseSp"] == null);
-                UnSuppressNotificationChannels(new List<string>() { "VendorInvoiceDetailNotification" });
-
-                SendToChannel("VendorInvoiceDetailNotification", new { line.Id, line.VoucherNumber, line.CompanyId, Action = "Update" });
-            }
-        }
         async Task<SqlExpression<SalesTaxCodeDTO>> getFilteredExpression(SalesTaxCodesFilterParams request)
         {
             var condition = OrmLiteReadExpressionsApi.From<SalesTaxCodeDTO>(Db);

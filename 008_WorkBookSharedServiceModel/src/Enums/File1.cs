@@ -676,13 +676,14 @@ public enum SalesTaxMethod
     USASalesTax = 1,
     CanadianSalesTax = 2,
     EuropeanVAT = 3,
-    // Members the callers use that had no line here; Project and NotJustified take the reference types the files compare them with (1, 4), the others a value of their own.
-    Canada = 4,
-    Europe = 5,
+    // Members the callers use that had no line here: USA, Canada and Europe are the methods above under the names
+    // 087's VAT executor switches on (1, 2, 3; 087's amount executor takes 3 as European VAT), the others a value of their own.
+    Canada = 2,
+    Europe = 3,
     NewRetailTaxModel = 6,
     NoTaxNoVATLedger = 7,
     NonExciseDuty = 8,
-    USA = 9,
+    USA = 1,
     // 031's InterCompanyService (as SalesTaxMethodEnum); each with a value of its own.
     InputVatMethod = 10,
     RelativeMethod = 11,

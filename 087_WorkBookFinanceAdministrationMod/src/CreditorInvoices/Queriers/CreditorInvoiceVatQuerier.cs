@@ -1,7 +1,10 @@
 using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Contracts;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Lookups;
-using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers.Queries;
+using CreditorInvoiceActivityVATLookup = WorkBook.FinanceAdministration.DataAccess.DTO.CreditorInvoiceActivityVATLookup;
+using CreditorInvoiceActivityVATLookupSimple = WorkBook.FinanceAdministration.DataAccess.DTO.CreditorInvoiceActivityVATLookupSimple;
+using CreditorInvoiceCreditorVATLookup = WorkBook.FinanceAdministration.DataAccess.DTO.CreditorInvoiceCreditorVATLookup;
+using InvoiceStruct = WorkBook.FinanceAdministration.DataAccess.DTO.InvoiceStruct;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
@@ -118,7 +121,7 @@ public class CreditorInvoiceVatQuerier(IDbConnector dbConnector) : ICreditorInvo
     public async Task<Dictionary<int, VatHeaderWithRateAndDeductable>> GetVATRatePerDetail(CreditorInvoice invoice, IEnumerable<CreditorInvoiceDetail> details)
     {
         // Passing null for today means an invoice without a date gets no rate date.
-        return await GetVATRatePerDetail(new() { { new(invoice), details } }, null);
+        return await GetVATRatePerDetail(new Dictionary<InvoiceStruct, IEnumerable<CreditorInvoiceDetail>> { { new(invoice), details } }, null);
     }
 
     public async Task<Dictionary<int, VatHeaderWithRateAndDeductable>> GetVATRatePerDetail(Dictionary<InvoiceStruct, IEnumerable<CreditorInvoiceDetail>> invoices, DateTime? today)
