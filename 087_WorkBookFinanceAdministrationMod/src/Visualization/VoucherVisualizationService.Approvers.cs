@@ -1,5 +1,5 @@
-// Moved here from VoucherVisualizationService.cs (left out: its accrued vouchers and vendor invoice approver handlers are of
-// another version): the class attributes and the four approver visualization handlers that fit 008's requests.
+// Moved here from VoucherVisualizationService.cs (left out: its vendor invoice approver handler is of another version): the
+// class attributes, the four approver visualization handlers that fit 008's requests and the accrued vouchers read.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
@@ -99,5 +99,12 @@ namespace WorkBook.FinanceAdministration.Module.Services.Visualization
 
             return await Db.SingleAsync(result);
         }
-    }
+    
+        // Moved here from VoucherVisualizationService.cs (left out), over the grid filter written beside this file.
+        public async Task<List<CreditorInvoiceAccruedVouchersVisualization>> Get(AccruedVouchersVisualizationRequest request)
+        {
+            var result = await Db.ReadQueryV2<CreditorInvoiceAccruedVouchersVisualization, CreditorInvoiceAccruedVouchersVisualizationGridFilter>(request);
+            return result;
+        }
+}
 }

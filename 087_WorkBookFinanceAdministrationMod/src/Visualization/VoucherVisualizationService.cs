@@ -14,16 +14,11 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Visualization;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Visualization
 {
-    // Its class attributes and the four approver visualization handlers were moved into the built
-    // VoucherVisualizationService.Approvers.cs; what stays here are the two handlers of another version.
+    // Its class attributes, the four approver visualization handlers and the accrued vouchers read were moved into the
+    // built VoucherVisualizationService.Approvers.cs; what stays here is the vendor invoice approver handler of another
+    // version.
     internal partial class VoucherVisualizationService : WorkBookService
     {
-        public async Task<List<CreditorInvoiceAccruedVouchersVisualization>> Get(AccruedVouchersVisualizationRequest request)
-        {
-            var result = await Db.ReadQueryV2<CreditorInvoiceAccruedVouchersVisualization, CreditorInvoiceAccruedVouchersVisualizationGridFilter>(request);
-            return result;
-        }
-
         /// <summary>
         /// Gets the virtual approver for a vendor invoice based
         /// purely on the "monetary rules"
