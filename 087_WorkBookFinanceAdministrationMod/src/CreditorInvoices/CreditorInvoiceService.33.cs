@@ -8,6 +8,7 @@ using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.Logic;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PurchaseOrder;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PageroInboundInvoice;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.ReportingCurrency;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
 using WorkBook.FinanceAdministration.Logic.Cqrs.CreditorInvoiceCqrs;
 using WorkBook.FinanceAdministration.Logic.External;
@@ -67,6 +68,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         private readonly CreditorInvoiceDetailSetCostingCodeHandler _creditorInvoiceDetailSetCostingCodeHandler;
         private readonly IPageroInboundInvoiceDataLogic _pageroInboundInvoiceDataLogic;
         private readonly CreditorInvoiceFileHandler _creditorInvoiceFileHandler;
+        // Moved here with its constructor line from CreditorInvoiceService.cs: the dirty jobs handler below uses it.
+        private readonly CreditorInvoiceReportingCurrencyLogic _creditorInvoiceReportingCurrencyLogic;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
         // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
@@ -104,6 +107,17 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 new PageroInboundInvoiceDataRepository(_dbConnector),
                 _settingsAccessChecker
             );
+
+            _creditorInvoiceReportingCurrencyLogic = new CreditorInvoiceReportingCurrencyLogic(_dbConnector,
+                GetLogger<CreditorInvoiceReportingCurrencyLogic>());
+        }
+
+        // Written: no file handles this request (the left-out .19 queues it when a line's job changes); 086's
+        // CreditorInvoiceReportingCurrencyLogic.InsertDirtyJobs takes its three members.
+        public async Task<GenericVoidResponse> Post(CreditorInvoiceReportingCurrencyInsertDirtyJobsRequest request)
+        {
+            await _creditorInvoiceReportingCurrencyLogic.InsertDirtyJobs(request.InvoiceDetailsWithJob, request.Action, request.RefType);
+            return new GenericVoidResponse();
         }
 
         // Declared in no piece of the class; its callers (.2, .3, .16, .17) read it as the base query of the invoices

@@ -58,7 +58,6 @@ public partial class CreditorInvoiceService : WorkBookService
     private readonly CreditorInvoiceCalculateAmountsExecutor _creditorInvoiceCalculateAmountsExecutor;
     private readonly CostingCodeCostEntryValidator _costingCodeCostEntryValidator;
     private readonly CostingCodeQuerier _costingCodeQuerier;
-    private readonly CreditorInvoiceReportingCurrencyLogic _creditorInvoiceReportingCurrencyLogic;
     private readonly CreditorInvoiceLogging _invoiceLogging;
     private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
     private readonly ICompanyQuerier _companyQuerier;
@@ -105,9 +104,6 @@ public partial class CreditorInvoiceService : WorkBookService
             creditorInvoiceValidator,
             _companyQuerier, 
             creditorInvoiceVatQuerier);
-
-        _creditorInvoiceReportingCurrencyLogic = new CreditorInvoiceReportingCurrencyLogic(_dbConnector,
-            GetLogger<CreditorInvoiceReportingCurrencyLogic>());
 
         _creditorInvoiceDeleteLogic = new CreditorInvoiceDeleteLogic(
             _dbConnector,

@@ -16,7 +16,7 @@ using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.Utility.Extensions;
+// using WorkBook.Shared.DataAccess.Utility.Extensions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Providers;
@@ -85,7 +85,7 @@ public partial class CreditorInvoiceDeleteLogic : ICreditorInvoiceDeleteLogic
         if (invoices.Count != invoiceIds.Count)
         {
             var message = _messageProvider.GetMessage(MessageEnum.CommonCreditorInvoicesInvoicesDeletionFailedForUser);
-            return Result.Error<List<CreditorInvoiceDeleteResult>>(MessageEnum.CommonCreditorInvoicesInvoicesDeletionFailedForUser, message);
+            return Result.Error<List<CreditorInvoiceDeleteResult>>((int)MessageEnum.CommonCreditorInvoicesInvoicesDeletionFailedForUser, message);
         }
 
         var companies = await _companyCqrsBus.GetCompaniesWithVoucherFileSettings(invoiceIds);
@@ -96,7 +96,7 @@ public partial class CreditorInvoiceDeleteLogic : ICreditorInvoiceDeleteLogic
 
         if (anyInvoiceProducionPagero && string.IsNullOrWhiteSpace(reasonMessage))
         {
-            return Result.Error<List<CreditorInvoiceDeleteResult>>(MessageEnum.ReasonMessageCanNotBeEmpty);
+            return Result.Error<List<CreditorInvoiceDeleteResult>>((int)MessageEnum.ReasonMessageCanNotBeEmpty);
         }
         // Any exception that escapes here ends the loop. Invoices already committed stay deleted,
         // but their results are dropped and no notifications are sent for them.
@@ -178,12 +178,14 @@ public partial class CreditorInvoiceDeleteLogic : ICreditorInvoiceDeleteLogic
             // if the deletion later fails.
             if (await _pageroInboundInvoiceDataLogic.InvoiceIsImportedFromPagero(invoice.Id))
             {
+                // Called in another form: the built logic names the user, time, reason and flag deletedByResourceId,
+                // date, reason and softDelete.
                 await _pageroInboundInvoiceDataLogic.UpdateRecordOnDeletion(
                       id: invoice.Id
-                    , userId: _userSessionProvider.UserSession.UserId
-                    , processTimestamp: _dateTimeProvider.UtcNow
-                    , errorMessage: reasonMessage
-                    , isSetCancelProcessed: false
+                    , deletedByResourceId: _userSessionProvider.UserSession.UserId
+                    , date: _dateTimeProvider.UtcNow
+                    , reason: reasonMessage
+                    , softDelete: false
                 );
             }
             
