@@ -10,6 +10,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.De
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.VAT;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
 
@@ -161,5 +162,201 @@ public partial class CreditorInvoiceService : WorkBookService
         }
 
         return line;
+    }
+
+    // Moved here from the left-out CreditorInvoiceService.4.cs (its detail patch runs an internal patch no piece holds): the
+    // line type patch and its checks, which the line type handler below runs.
+    private async Task<IPatchDataObject<CreditorInvoiceDetail>> PatchInvoiceLineType(Dictionary<int, Company> companies, IEnumerator<VendorInvoiceDetailLineTypeRequest> enumerator)
+    {
+        var keyFields = new Dictionary<string, string>
+        {
+            { "Id", enumerator.Current.Id.ToString() },
+            { "LineType", enumerator.Current.LineType.ToString() }
+        };
+        var po = await this.PatchObject<CreditorInvoiceDetail>(this._userSessionProvider, keyFields);
+
+        // Nothing else here runs when the type is unchanged. No rule checks, no field clearing
+        // and no procedure call happen, and the patch object is returned as loaded.
+        if (!po.Changed(q => q.LineType))
+        {
+            return po;
+        }
+
+        this.CheckIfLineTypeIsValidEnumValue(po.Current.LineType);
+
+        Company comp;
+        // The dictionary is shared across the caller's enumeration, so each company is read
+        // from the database at most once per batch. A company id that is not found is stored
+        // as null and reused.
+        if (!companies.TryGetValue(po.Original.CompanyId, out Company c))
+        {
+            comp = await this.Db.SingleByIdAsync<Company>(po.Original.CompanyId);
+            companies.Add(po.Original.CompanyId, comp);
+        }
+        else
+        {
+            comp = c;
+        }
+
+        this.CheckIfLineTypeIsAllowed(po, comp);
+
+        // A type change drops every project link (activity, job, requisition, task). The
+        // line-type-specific setters below may then clear more fields, such as the account.
+        po.Current.ActivityId = default;
+        po.Current.JobId = default;
+        po.Current.RequisitionId = default;
+        po.Current.TaskId = default;
+        await this.SetValueForVatLine(po);
+        SetValuesForFixedAssetLine(po);
+        SetActivityVatIdBasedOnLineType(po, comp);
+
+        // The stored procedure rewrites the line type in the database, so the in-memory values
+        // set above are only kept if the refresh and execute below do not overwrite them with
+        // the stored row.
+        using (var sqlProc = this.Db.SqlProc("VendInvDtlLinetypeUpdate",
+            new
+            {
+                SysUserId = this.UserSession.UserId,
+                Id = po.Current.Id,
+                LineType = po.Current.LineType
+            }))
+        {
+            await sqlProc.ExecuteNonQueryAsync();
+        }
+
+        // Refresh reloads the row after the procedure has run, so the amount calculation works
+        // on what the database now holds rather than on the patch object's earlier state.
+        await po.Refresh();
+        await this._creditorInvoiceCalculateAmountsExecutor.CreditorInvoiceDetailCalculateAmounts(po.Current);
+        // Execute writes the cleared fields and recalculated amounts. It must come after the
+        // refresh, or the procedure's result would be lost.
+        await po.Execute();
+
+        return po;
+    }
+
+    /// <summary>
+    /// When the company is null, ActivityVATId keeps its current value. Types 2, 3 and 4 take
+    /// the company's finance activity VAT id, and every other type takes ActVatId.
+    /// </summary>
+    private static void SetActivityVatIdBasedOnLineType(IPatchDataObject<CreditorInvoiceDetail> po, Company comp)
+    {
+        if (comp != null)
+        {
+            if (po.Current.LineType == 2 ||
+                po.Current.LineType == 3 ||
+                po.Current.LineType == 4)
+            {
+                po.Current.ActivityVATId = comp.ActivityVATIDFinance;
+            }
+            else
+            {
+                po.Current.ActivityVATId = comp.ActVatId;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A fixed asset line keeps no price factor and no account.
+    /// </summary>
+    private static void SetValuesForFixedAssetLine(IPatchDataObject<CreditorInvoiceDetail> po)
+    {
+        if (po.Current.LineType == 4)
+        {
+            po.Current.PriceFactor = default;
+            po.Current.AccountId = default;
+        }
+    }
+
+    private async Task SetValueForVatLine(IPatchDataObject<CreditorInvoiceDetail> po)
+    {
+        if (po.Current.LineType == 3)
+        {
+            // A line cannot become a VAT line while an invoice with the same voucher number
+            // and company has ExportVAT set. The check runs before any field is cleared, so a
+            // refused change leaves the line untouched.
+            if (await this.Db.ExistsAsync<CreditorInvoice>(
+                q => q.VoucherNumber == po.Current.VoucherNumber &&
+                     q.CompanyId == po.Current.CompanyId &&
+                     q.ExportVAT == true))
+            {
+                throw new WorkBookMessageException(
+                    this.GetMessage(MessageEnum.CreditorInvoiceLineTypeModificationNotAllowedDueToInvoiceContainingVATLine),
+                    MessageEnum.CreditorInvoiceLineTypeModificationNotAllowedDueToInvoiceContainingVATLine);
+            }
+
+            // A VAT line carries no account, VAT code, rate, deductible share or amounts of
+            // its own, so all of these are reset to their defaults.
+            po.Current.CreditorVATId = default;
+            po.Current.AccountId = default;
+            po.Current.VATRate = default;
+            po.Current.DeductableShare = default;
+            po.Current.OriginalCurrencyNetAmount = default;
+            po.Current.NetCurrencyAmount = default;
+            po.Current.VATCurrencyAmount = default;
+            po.Current.TotalCurrencyAmount = default;
+            po.Current.SaleCurrencyAmount = default;
+            po.Current.OriginalNetAmount = default;
+            po.Current.NetAmount = default;
+            po.Current.VATAmount = default;
+            po.Current.SaleAmount = default;
+        }
+        else if (po.Original.LineType == 3)
+        {
+            po.Current.CreditorVATId = default;
+        }
+    }
+
+    /// <summary>
+    /// Type 3 needs a SalesTaxMethodID of at least 3 and the
+    /// AllowAdjustmentOfManuallyCreatedVATRow company variable. Type 4 needs
+    /// AllowAdjustmentOfLineTypeFixedAsset. Every other type passes without a check. A null
+    /// company makes this method throw.
+    /// </summary>
+    private void CheckIfLineTypeIsAllowed(IPatchDataObject<CreditorInvoiceDetail> po, Company comp)
+    {
+        if (po.Current.LineType == 3)
+        {
+            if (comp.SalesTaxMethodID < 3 ||
+                !this.GetCompanyVariable<bool>(comp.Id, CompanyVariableEnum.AllowAdjustmentOfManuallyCreatedVATRow))
+            {
+                throw new WorkBookMessageException(
+                    this.GetMessage(MessageEnum.CreditorInvoiceLineTypeModificationNotAllowedDueToVariableSetting),
+                    MessageEnum.CreditorInvoiceLineTypeModificationNotAllowedDueToVariableSetting);
+            }
+        }
+
+        if (po.Current.LineType == 4 &&
+            !this.GetCompanyVariable<bool>(comp.Id, CompanyVariableEnum.AllowAdjustmentOfLineTypeFixedAsset))
+        {
+            throw new WorkBookMessageException(
+                this.GetMessage(MessageEnum.CreditorInvoiceLineTypeFixedAssetNotAllowedDueToVariableSetting),
+                MessageEnum.CreditorInvoiceLineTypeFixedAssetNotAllowedDueToVariableSetting);
+        }
+    }
+
+    /// <summary>
+    /// lineType.Value throws on null, so callers must pass a value.
+    /// </summary>
+    private void CheckIfLineTypeIsValidEnumValue(int? lineType)
+    {
+        if (!this.EnumValueCheck(WBEnumsEnum.CreditorInvoiceDetailLineType, lineType.Value))
+        {
+            throw new WorkBookServerException("Invalid line type, see enum 371");
+        }
+    }
+
+    // Written: no file handles 008's line type route (the left-out .19 sends line type changes there; the other product
+    // line's SetLineType, FennoRel CreditorInvoiceService.2, left out, shows the job: the line's access check, then the
+    // line type patch for each request). It runs the line type patch moved here from .4.
+    public async Task<CreditorInvoiceDetail> Post(VendorInvoiceDetailLineTypeRequest request)
+    {
+        await _creditorInvoiceSharedLogic.CreditorInvoiceDetailAccessCheckById(new VendorInvoiceDetailAccessCheckByIdRequest { Id = request.Id });
+
+        using var requests = ((IEnumerable<VendorInvoiceDetailLineTypeRequest>)new[] { request }).GetEnumerator();
+        requests.MoveNext();
+
+        var patch = await PatchInvoiceLineType(new Dictionary<int, Company>(), requests);
+        return patch.Current;
     }
 }

@@ -9,6 +9,9 @@ using WorkBook.FinanceAdministration.Logic;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PurchaseOrder;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PageroInboundInvoice;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.ReportingCurrency;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers;
+using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
 using WorkBook.FinanceAdministration.Logic.Cqrs.CreditorInvoiceCqrs;
 using WorkBook.FinanceAdministration.Logic.External;
@@ -70,6 +73,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         private readonly CreditorInvoiceFileHandler _creditorInvoiceFileHandler;
         // Moved here with its constructor line from CreditorInvoiceService.cs: the dirty jobs handler below uses it.
         private readonly CreditorInvoiceReportingCurrencyLogic _creditorInvoiceReportingCurrencyLogic;
+        // Moved here with their constructor lines from CreditorInvoiceService.cs: the line type change (.30, moved from .4)
+        // recalculates the line's amounts with the executor.
+        private readonly ICompanyQuerier _companyQuerier;
+        private readonly CreditorInvoiceCalculateAmountsExecutor _creditorInvoiceCalculateAmountsExecutor;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
         // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
@@ -110,6 +117,19 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
             _creditorInvoiceReportingCurrencyLogic = new CreditorInvoiceReportingCurrencyLogic(_dbConnector,
                 GetLogger<CreditorInvoiceReportingCurrencyLogic>());
+
+            _companyQuerier = new CompanyQuerier(_dbConnector);
+            var creditorInvoiceVatQuerier = new CreditorInvoiceVatQuerier(_dbConnector);
+            var creditorInvoiceValidator = new CreditorInvoiceValidator(_dbConnector, _creditorInvoiceQuerier, _messageProvider);
+
+            _creditorInvoiceCalculateAmountsExecutor = new CreditorInvoiceCalculateAmountsExecutor(
+                _workbookResolver,
+                _creditorInvoiceQuerier,
+                _messageProvider,
+                _configurationFromDb,
+                creditorInvoiceValidator,
+                _companyQuerier, 
+                creditorInvoiceVatQuerier);
         }
 
         // Written: no file handles this request (the left-out .19 queues it when a line's job changes); 086's

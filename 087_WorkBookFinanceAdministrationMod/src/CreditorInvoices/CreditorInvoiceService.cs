@@ -55,12 +55,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
 
 public partial class CreditorInvoiceService : WorkBookService
 {
-    private readonly CreditorInvoiceCalculateAmountsExecutor _creditorInvoiceCalculateAmountsExecutor;
     private readonly CostingCodeCostEntryValidator _costingCodeCostEntryValidator;
     private readonly CostingCodeQuerier _costingCodeQuerier;
     private readonly CreditorInvoiceLogging _invoiceLogging;
     private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
-    private readonly ICompanyQuerier _companyQuerier;
     private readonly ILogger<CreditorInvoiceService> _logger;
     private readonly PageroOutboundLogic _pageroOutboundLogic;
     private readonly FinanceAccountTypeLogic _financeAccountTypeLogic;
@@ -77,16 +75,12 @@ public partial class CreditorInvoiceService : WorkBookService
     {
         _dateTimeProvider = dateTimeProvider;
         _costingCodeQuerier = new CostingCodeQuerier(_dbConnector);
-        _companyQuerier = new CompanyQuerier(_dbConnector);
 
         var countryRepository = new CountryRepository(_dbConnector);
         var financialPartnerRepository = new FinancialPartnerRepository(_dbConnector);
         var creditorInvoiceRepository = new CreditorInvoiceRepository(_dbConnector);
         var companyRepository = new CompanyRepository(_dbConnector);
-        var creditorInvoiceVatQuerier = new CreditorInvoiceVatQuerier(_dbConnector);
         var jobQuerier = new JobQuerier(_dbConnector);
-
-        var creditorInvoiceValidator = new CreditorInvoiceValidator(_dbConnector, _creditorInvoiceQuerier, _messageProvider);
 
         _costingCodeCostEntryValidator = new CostingCodeCostEntryValidator(
             _messageProvider,
@@ -95,15 +89,6 @@ public partial class CreditorInvoiceService : WorkBookService
             _companyQuerier, 
             jobQuerier
             );
-
-        _creditorInvoiceCalculateAmountsExecutor = new CreditorInvoiceCalculateAmountsExecutor(
-            _workbookResolver,
-            _creditorInvoiceQuerier,
-            _messageProvider,
-            _configurationFromDb,
-            creditorInvoiceValidator,
-            _companyQuerier, 
-            creditorInvoiceVatQuerier);
 
         _creditorInvoiceDeleteLogic = new CreditorInvoiceDeleteLogic(
             _dbConnector,
