@@ -7,26 +7,26 @@ using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.SqlServer.Data;
-using WorkBook.Constants;
-using WorkBook.FinanceAdministration.BusinessModel.GrossProfitForecast;
-using WorkBook.FinanceAdministration.DataAccess.DataAccess.GrossProfitForecast;
-using WorkBook.FinanceAdministration.Logic.Logic.GrossProfitForecast;
+// using WorkBook.Constants; (namespace held by no part)
+// using WorkBook.FinanceAdministration.BusinessModel.GrossProfitForecast; (namespace held by no part)
+// using WorkBook.FinanceAdministration.DataAccess.DataAccess.GrossProfitForecast; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Logic.GrossProfitForecast; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.Settings.DataAccess.Models;
-using WorkBook.Settings.Logic.Logic;
-using WorkBook.Settings.Logic.Logic.DataGridConfigLogic;
-using WorkBook.Settings.Logic.Logic.SystemLogic;
-using WorkBook.Shared.Constants.Environment;
+// using WorkBook.Settings.DataAccess.Models; (namespace held by no part)
+// using WorkBook.Settings.Logic.Logic; (namespace held by no part)
+// using WorkBook.Settings.Logic.Logic.DataGridConfigLogic; (namespace held by no part)
+// using WorkBook.Settings.Logic.Logic.SystemLogic; (namespace held by no part)
+// using WorkBook.Shared.Constants.Environment; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast;
-using ProfitForecastRole = WorkBook.Constants.FinanceAdministration.GrossProfitForecast.ProfitForecastRole;
-using ProfitForecastField = WorkBook.Constants.FinanceAdministration.GrossProfitForecast.ProfitForecastField;
-using GridColumnDefinitionAccessType = WorkBook.Constants.Settings.DataGridConfig.GridColumnDefinitionAccessType;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast; (namespace held by no part)
+// using ProfitForecastRole = WorkBook.Constants.FinanceAdministration.GrossProfitForecast.ProfitForecastRole; (namespace held by no part)
+// using ProfitForecastField = WorkBook.Constants.FinanceAdministration.GrossProfitForecast.ProfitForecastField; (namespace held by no part)
+// using GridColumnDefinitionAccessType = WorkBook.Constants.Settings.DataGridConfig.GridColumnDefinitionAccessType; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 {

@@ -269,9 +269,11 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
         /// <summary>
         /// Updates the whole forecast: unless manual edits are kept, the manual flags of its rows and their months are
         /// reset so that the rows take calculated values again; the budget rows are updated when the forecast includes
-        /// the budget, then the intercompany rows are recalculated. Returns the forecast as stored.
+        /// the budget, then the intercompany rows are recalculated. Returns the forecast as stored. A new forecast that
+        /// copies another (sourceForecastProfitId) first takes that forecast's rows; onlyActualCreationType marks the
+        /// update of a forecast created with actual data only.
         /// </summary>
-        private async Task<ProfitForecast> ProfitForecastUpdateInternal(ProfitForecastUpdateRequest request)
+        private async Task<ProfitForecast> ProfitForecastUpdateInternal(ProfitForecastUpdateRequest request, int? sourceForecastProfitId = null, bool onlyActualCreationType = false)
         {
             checkUserAccountType(2);
 
@@ -281,12 +283,19 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
                 throw MessageException(MessageEnum.CouldNotUpdateProfitForecast);
             }
 
-            if (profitForecast.ApprovalStatus == (int)ProfitForecastApprovalStatus.Approved && !profitForecast.OnlyActual)
+            var onlyActual = profitForecast.OnlyActual || onlyActualCreationType;
+
+            if (profitForecast.ApprovalStatus == (int)ProfitForecastApprovalStatus.Approved && !onlyActual)
             {
                 throw MessageException(MessageEnum.ProfitForecast_Error_NoUpdateApproved);
             }
 
             await CheckAccessToFinance(GetCompanies(profitForecast.Companies), true);
+
+            if (sourceForecastProfitId != null)
+            {
+                await copyProfitForecastDataAsync(sourceForecastProfitId.Value, profitForecast.Id);
+            }
 
             if (request.KeepManualEditations != true)
             {
@@ -301,14 +310,40 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 
             if (profitForecast.IncludeBudget)
             {
-                await profitForecastBudgetUpdateInternalAsync(profitForecast, profitForecast.OnlyActual);
+                await profitForecastBudgetUpdateInternalAsync(profitForecast, onlyActual);
             }
 
-            await profitForecastInterCompanyUpdateInternal(profitForecast, profitForecast.OnlyActual);
+            await profitForecastInterCompanyUpdateInternal(profitForecast, onlyActual);
 
             SendToChannel("ProfitForecastUpdated", new { ForecastId = profitForecast.Id, action = "Update" });
 
             return await Db.SingleByIdAsync<ProfitForecast>(profitForecast.Id);
+        }
+
+        /// <summary>
+        /// Copies the rows of a source forecast, each with its month details and their manual flags, into another
+        /// forecast. The copied rows start unreviewed (review status 0, approval status 10, the row's start values).
+        /// </summary>
+        private async Task copyProfitForecastDataAsync(int sourceProfitForecastId, int profitForecastId)
+        {
+            var rows = await Db.SelectAsync<ProfitForecastData>(x => x.ProfitForecastId == sourceProfitForecastId);
+
+            foreach (var row in rows)
+            {
+                var details = await Db.SelectAsync<ProfitForecastDataDetail>(x => x.ProfitForecastDataId == row.Id);
+
+                row.ProfitForecastId = profitForecastId;
+                row.ReviewStatus = 0;
+                row.ApprovalStatus = 10;
+                row.Id = (int)await Db.InsertAsync(row, selectIdentity: true);
+
+                foreach (var detail in details)
+                {
+                    detail.ProfitForecastDataId = row.Id;
+                }
+
+                await Db.InsertAllAsync(details);
+            }
         }
 
         /// <summary>

@@ -5,19 +5,19 @@ using System.Linq.Expressions;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using WorkBook.FinanceAdministration.BusinessModel.Interfaces;
-using WorkBook.RestEngine.Requests;
+// using WorkBook.FinanceAdministration.BusinessModel.Interfaces; (namespace held by no part)
+// using WorkBook.RestEngine.Requests; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Extensions.WBIds;
+using static WorkBook.Shared.DataAccess.Extensions.WBIds;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.AdministrationSettings;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceAccounts;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.AdministrationSettings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceAccounts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FinanceAccounts;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FinanceAccounts; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.GrossProfitForecast; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast;
 
@@ -25,6 +25,14 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast;
 [RequiredRole("2")]
 public partial class ProfitForecastService : WorkBookService
 {
+    /// <summary>
+    /// Creates a new profit forecast (the route's PUT) and answers its id.
+    /// </summary>
+    public async Task<int> Put(ProfitForecastCreateRequest request)
+    {
+        return await CreateProfitForecast(request);
+    }
+
     /// <summary>
     /// Validates the request, derives the period and finance year start, checks the method's
     /// responsible roles, and then creates the forecast in one transaction. Returns the new
@@ -222,9 +230,9 @@ public partial class ProfitForecastService : WorkBookService
         ReuseConnection();
         await CreateTransactionAsync(async () =>
         {
-            // The pipeline's returned entity replaces the local one, and its Id is returned after
-            // the transaction finishes.
-            newProfitForecast = await NewProfitForecastPipeline.CreateNewProfitForecast(Db, UserSession.UserId, newProfitForecast, profitForecastMethodResponsibleRoles, profitForecastFinanceAccounts, AdministrationSettings.Get(Db), UserSession.ResourceType, request.CopyProfitForecastId);
+            // ProcessCopyFromExistedProfitForecast sets the Id of the local entity, which is
+            // returned after the transaction finishes.
+            await ProcessCopyFromExistedProfitForecast(newProfitForecast, request, profitForecastMethodResponsibleRoles, profitForecastFinanceAccounts);
         });
 
         // Return the id of the created profit forecast
