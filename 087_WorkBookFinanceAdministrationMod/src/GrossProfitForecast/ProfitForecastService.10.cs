@@ -100,38 +100,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             return true;
         }
 
-        public async Task<List<int>> Get(ProfitForecastInvalidResponsibleRequest request)
-        {
-            if (!request.Combination.Any())
-            {
-                return new List<int>();
-            }
-
-            if (request.Combination.GroupBy(x => x.Type).Count() > 1)
-            {
-                throw new WorkBookServerException($"No support for multiple different values in parameter: {nameof(NRFReferenceResponsibleCombination.Type)}");
-            }
-
-            var type = request.Combination.First().Type;
-
-            type = type == ProfitForecastType.NotJustified ? ProfitForecastType.Project : type;
-
-            var referenceGroupId = request.Combination.Select(x => new WBMultiValues { Id1 = x.ReferenceId, Id2 = x.NRFResponsibleResourceId });
-
-            var referencesWithAccess = await getItemsAndEmployeesWithAccess(type, referenceGroupId);
-
-            var invalidReferenceIds = new List<int>();
-
-            foreach (var requestedReferenceId in request.Combination.Select(x => x.ReferenceId))
-            {
-                if (!referencesWithAccess.ContainsKey(requestedReferenceId))
-                {
-                    invalidReferenceIds.Add(requestedReferenceId);
-                }
-            }
-
-            return invalidReferenceIds;
-        }
-
     }
 }

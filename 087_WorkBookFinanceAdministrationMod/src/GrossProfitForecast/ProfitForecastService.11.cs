@@ -6,14 +6,14 @@ using WorkBook.FinanceAdministration.DataAccess.Repositories;
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Events;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.Constants.Enums.FinanceAdministration;
+// using WorkBook.Shared.Constants.Enums.FinanceAdministration; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.Responses;
-using WorkBook.Shared.ServiceModel.Responses.FinanceProfitReporting;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceProfitReporting; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 {
@@ -216,7 +216,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             var companyDimension = await Db.ScalarAsync<int>(
                         Db.From<ProfitForecastDataDimension>()
                         .Join<Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast.ProfitForecastData>((pfdd, pfd) => pfdd.ProfitForecastDataId == pfd.Id && pfd.ProfitForecastId == pfData.ProfitForecastId)
-                        .Where(pfdd => pfdd.DimensionNumber == (int)DimensionNumberEnum.DEBTOR_COMPANY)
+                        .Where(pfdd => pfdd.DimensionNumber == (int)ProfitForecastDatasDimension.Client)
                         .Where<Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast.ProfitForecastData>(pfd => pfd.Id == pfData.Id)
                         .Select(pfdd => pfdd.DimensionDetailId));
 
@@ -234,6 +234,39 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             // Reloaded so the response reflects the committed rows, including rows not changed by
             // this request.
             return await Get(new ProfitForecastDataResourcesRequest { Id = request.Id });
+        }
+
+        public async Task<List<int>> Get(ProfitForecastInvalidResponsibleRequest request)
+        {
+            if (!request.Combination.Any())
+            {
+                return new List<int>();
+            }
+
+            if (request.Combination.GroupBy(x => x.Type).Count() > 1)
+            {
+                throw new WorkBookServerException($"No support for multiple different values in parameter: {nameof(NRFReferenceResponsibleCombination.Type)}");
+            }
+
+            var type = request.Combination.First().Type;
+
+            type = type == ProfitForecastType.NotJustified ? ProfitForecastType.Project : type;
+
+            var referenceGroupId = request.Combination.Select(x => new WBMultiValues { Id1 = x.ReferenceId, Id2 = x.NRFResponsibleResourceId });
+
+            var referencesWithAccess = await getItemsAndEmployeesWithAccess(type, referenceGroupId);
+
+            var invalidReferenceIds = new List<int>();
+
+            foreach (var requestedReferenceId in request.Combination.Select(x => x.ReferenceId))
+            {
+                if (!referencesWithAccess.ContainsKey(requestedReferenceId))
+                {
+                    invalidReferenceIds.Add(requestedReferenceId);
+                }
+            }
+
+            return invalidReferenceIds;
         }
 
         private struct NRFResourceIds

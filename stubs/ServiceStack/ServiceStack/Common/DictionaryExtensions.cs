@@ -1,4 +1,4 @@
-// Stand-in for ServiceStack's DictionaryExtensions.GetOrAdd / TryRemove / IsNullOrEmpty (no registry serves ServiceStack).
+// Stand-in for ServiceStack's DictionaryExtensions.GetOrAdd / GetValue / TryRemove / IsNullOrEmpty (no registry serves ServiceStack).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,6 +20,11 @@ namespace ServiceStack
             map[key] = value;
             return value;
         }
+
+        /// <summary>The value stored under <paramref name="key"/>; when there is none, the value
+        /// <paramref name="defaultValue"/> makes (not stored).</summary>
+        public static TValue GetValue<TValue, TKey>(this Dictionary<TKey, TValue> dictionary, TKey key, Func<TValue> defaultValue) =>
+            dictionary.TryGetValue(key, out var value) ? value : defaultValue();
 
         /// <summary>Removes the entry stored under <paramref name="key"/>, handing back its value; false when there is none.</summary>
         public static bool TryRemove<TKey, TValue>(this Dictionary<TKey, TValue> map, TKey key, out TValue value)
