@@ -1,3 +1,19 @@
+using System.Data;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.RestEngine;
+using WorkBook.FinanceAdministration.DataAccess.Models.DebtorInvoice;
+using WorkBook.FinanceAdministration.DataAccess.DTO;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
+using WorkBook.RestEngine.ServiceTools;
+using WorkBook.RestEngine.Shared.Authentication;
+using WorkBook.RestEngine.Shared.ServiceTools;
 namespace WorkBook.FinanceAdministration.DataAccess.Repositories;
 
 public class DebtorInvoiceManagementRepository : Repository<DebtorInvoiceManagementModel>, IDebtorInvoiceManagementRepository
@@ -221,7 +237,7 @@ public class DebtorInvoiceManagementRepository : Repository<DebtorInvoiceManagem
       var sqlExpression = dbConnector.Db.From<Invoice>()
           .WBIn(x => x.Id, invoiceIds)
           .Join<FinancialPartner>((i, fpt) => i.DebtorId == fpt.Id)
-          .Where<FinancialPartner>(fpt => fpt.InvoiceDeliveryType == (int)InvoiceDeliveryTypes.Pagero_BilagBill)
+          .Where<FinancialPartner>(fpt => fpt.InvoiceDeliveryType == (int)InvoiceDeliveryTypeEnum.Pagero_BilagBill)
           .Select(i => i.Id);
       query = await Db.SelectAsync<int>(sqlExpression);
     }

@@ -16,6 +16,8 @@ namespace WorkBook.Shared.Constants
 		PDF = 6,
 		XML = 7,
 		Email = 8,
-		OIOUBLV3 = 9
+		OIOUBLV3 = 9,
+		// The Pagero delivery type that 018's DebtorInvoiceManagementRepository names (as InvoiceDeliveryTypes); no file shows its value.
+		Pagero_BilagBill = 10
 	}
 }
