@@ -86,7 +86,7 @@ public partial class ProfitForecastService : WorkBookService
 
             finataYearStartDate = year.StartDate;
             // An actual-only forecast never copies, so the copy id is cleared before it reaches
-            // the pipeline.
+            // the create step.
             request.CopyProfitForecastId = null; // In case it was set; it's not relevant in this case
         }
         else if (request.CopyProfitForecastId != null) // Only validate that newly created forecast can support copy function
@@ -225,8 +225,8 @@ public partial class ProfitForecastService : WorkBookService
         // Make sure that no job is dirty. We don't want any dirty jobs while we're copying to the profit forecast
         await ForceUpdateDirtyJobs();
 
-        // The transaction and the pipeline share the same connection, so the insert and everything
-        // the pipeline writes commit or roll back together.
+        // The transaction and the create step (.17's ProcessCopyFromExistedProfitForecast) share the same
+        // connection, so the insert and everything the step writes commit or roll back together.
         ReuseConnection();
         await CreateTransactionAsync(async () =>
         {
