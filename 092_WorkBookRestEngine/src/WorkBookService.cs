@@ -355,6 +355,17 @@ namespace WorkBook.RestEngine
             _backgroundWorkerCreator.CreateException(e, ErrorType, OnlyMessageToCurrentUser, Background);
         }
 
+        /// <summary>
+        /// The exception recorded as above, or, with includeOnlyInDev, only where IsDevelopment holds (074's posting
+        /// configuration change records its notice so).
+        /// </summary>
+        public void CreateException(Exception e, bool includeOnlyInDev)
+        {
+            if (includeOnlyInDev && !IsDevelopment)
+                return;
+            CreateException(e);
+        }
+
         public async Task<TResult> CreateTransactionAsync<TResult>(Func<Task<TResult>> action) => await _dbConnector.CreateTransactionAsync(action);
 
         public async Task CreateTransactionAsync(Func<Task> action) => await _dbConnector.CreateTransactionAsync(action);
@@ -720,7 +731,10 @@ namespace WorkBook.RestEngine
             // The name 087's time entry posting passes for its queued follow-up booking runs; a value of its own.
             Complete,
             // The name 074's job create (JtalteVo.25) passes for its queued job folder generation; a value of its own.
-            OnlyMessageToCurrentUserAndUseErrorTemplate
+            OnlyMessageToCurrentUserAndUseErrorTemplate,
+            // The name 074's posting configuration change (JtalteVo.11) passes for the notice it queues to the job's
+            // contacts; a value of its own.
+            Contacts
         }
 
         /// <summary>

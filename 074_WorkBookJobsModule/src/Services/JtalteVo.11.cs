@@ -5,74 +5,84 @@ using WorkBook.RestEngine;
 
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Jobs.Logic.Services;
+// using WorkBook.Jobs.Logic.Services; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.Requests.ResourceFees;
+// using WorkBook.Shared.ServiceModel.Requests.ResourceFees; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.QuickReport;
+// using WorkBook.Shared.ServiceModel.DTO.QuickReport; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Detail;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.File;
+using WorkBook.Shared.ServiceModel.DimensionCheck;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
+using ServiceStack.OrmLite.SqlServer;
+// using WorkBook.Shared.ServiceModel.Requests.File; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.Account;
+// using WorkBook.Shared.ServiceModel.DTO.Account; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Detail;
-using WorkBook.Jobs.DataAccess.Queries.Job.Registration;
+// using WorkBook.Jobs.DataAccess.Queries.Job.Registration; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Jobs.BusinessModel;
-using WorkBook.Shared.ServiceModel.Requests.Job.OrderQueue;
-using WorkBook.Shared.ServiceModel.DTO.Job.OrderQueue;
+// using WorkBook.Shared.ServiceModel.Requests.Job.OrderQueue; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.OrderQueue; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Jobs.Logic.Job;
+// using WorkBook.Jobs.Logic.Job; (namespace held by no part)
 using Microsoft.Data.SqlClient;
 using System;
 using ServiceStack.OrmLite;
-using WorkBook.Settings.Logic.Userinfo;
+// using WorkBook.Settings.Logic.Userinfo; (namespace held by no part)
 using System.Linq;
 using WorkBook.Conversation.Module.Services;
-using WorkBook.Jobs.Logic.Settings;
-using WorkBook.Shared.ServiceModel.Requests.Job.Batch;
+// using WorkBook.Jobs.Logic.Settings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Batch; (namespace held by no part)
 using Microsoft.Extensions.Options;
 using ServiceStack.Text;
-using WorkBook.Shared.ServiceModel.DTO.Job.Price.DTS;
-using WorkBook.Shared.ServiceModel.Requests.Handbook;
-using WorkBook.Shared.ServiceModel.Requests.Customer;
-using WorkBook.Job.Module.Services.Timetracking;
-using WorkBook.Shared.ServiceModel.DTO.Core.Setting.Company;
-using WorkBook.Jobs.DataAccess.Queries.Job.StaffMaterialConsumption;
-using WorkBook.PersonalExpense.Logic.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.DeviationPricingDefinition;
-using WorkBook.Shared.ServiceModel.Requests.Job.DeviationPricingDefinition;
-using WorkBook.Shared.ServiceModel.DTO.Job.Price.DeviationPricingDefinition;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Price.DTS; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Handbook; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Customer; (namespace held by no part)
+// using WorkBook.Job.Module.Services.Timetracking; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Setting.Company; (namespace held by no part)
+// using WorkBook.Jobs.DataAccess.Queries.Job.StaffMaterialConsumption; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.DeviationPricingDefinition; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.DeviationPricingDefinition; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Price.DeviationPricingDefinition; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.Job.Batteries;
-using WorkBook.Shared.ServiceModel.DTO.Job.Batteries;
-using WorkBook.Jobs.Logic.Job.Batteries;
-using WorkBook.Shared.ServiceModel.DTO.Job.Detail.Visualization;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Batteries; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Batteries; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Job.Batteries; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Detail.Visualization; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.DTO.Customer;
-using WorkBook.Jobs.DataAccess.Queries.Job.MilestoneOutdated;
-using WorkBook.Shared.ServiceModel.Requests.Job.Module;
-using WorkBook.PersonalExpense.Logic.PersonalExpense;
-using WorkBook.Shared.ServiceModel.DTO.Timetracking;
-using WorkBook.AI.Selvomex.Services.Job;
-using WorkBook.AI.Interfaces.DataAccess.Result;
-using WorkBook.AI.Selvomex.Services.Core;
+// using WorkBook.Shared.ServiceModel.DTO.Customer; (namespace held by no part)
+// using WorkBook.Jobs.DataAccess.Queries.Job.MilestoneOutdated; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.Module; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.PersonalExpense; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Timetracking; (namespace held by no part)
+// using WorkBook.AI.Selvomex.Services.Job; (namespace held by no part)
+// using WorkBook.AI.Interfaces.DataAccess.Result; (namespace held by no part)
+// using WorkBook.AI.Selvomex.Services.Core; (namespace held by no part)
 using WorkBook.Utility.Abstractions;
-using WorkBook.Dashboard.Job.Logic;
-using WorkBook.Shared.Constants.Module;
-using WorkBook.Shared.DataAccess.Cache;
-using WorkBook.Shared.DataAccess.DataAccess;
-using WorkBook.Shared.DataAccess.Utility.Delegates;
+// using WorkBook.Dashboard.Job.Logic; (namespace held by no part)
+// using WorkBook.Shared.Constants.Module; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Cache; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.DataAccess; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.Delegates; (namespace held by no part)
 using WorkBook.Shared.Media;
-using WorkBook.Shared.Media.ServiceModels.DocumentProperty;
+// using WorkBook.Shared.Media.ServiceModels.DocumentProperty; (namespace held by no part)
 
+namespace WorkBook.Jobs.Module.Services
+{
+    /// <summary>
+    /// Provides services related to job management, including CRUD operations, job duplications, and job-related data handling.
+    /// </summary>
+    public partial class JtalteVo : WorkBookService
+    {
         public async Task<GenericBoolResponse> Post(DimensionEditChangedEventJobRequest[] requests)
         {
             var postconfigs = await ResolveAsync<Dictionary<int, FinancePostingConfigurationDimensionResponse>>(requests.Select(x => new GetPostSpecificationForJobByJobIdRequest() { JobId = x.Id }).ToArray(), HttpMethods.Get);
@@ -84,13 +94,6 @@ using WorkBook.Shared.Media.ServiceModels.DocumentProperty;
             return new GenericBoolResponse() { Success = true };
         }
 
-namespace WorkBook.Jobs.Module.Services
-{
-    /// <summary>
-    /// Provides services related to job management, including CRUD operations, job duplications, and job-related data handling.
-    /// </summary>
-    public partial class JtalteVo : WorkBookService
-    {
         /// <summary>
         /// Re-applies the finance posting settings in response to a job, and patches them onto the
         /// job unless check returns false. Changes maps a dimension number to its old and new
@@ -220,6 +223,23 @@ namespace WorkBook.Jobs.Module.Services
                 }
                 
             }
+        }
+
+        /// <summary>
+        /// The internal job patch that changePostingConfiguration sends its posting fields through (written: no file of
+        /// this version holds it; the steps are those of the job patch of JtalteVo.19). The posting configuration fields
+        /// stay as stored when allowPostSpecChange is false or when the job already has finance postings; the second
+        /// value tells whether they were written.
+        /// </summary>
+        private async Task<(Job job, bool postingConfigurationChanged)> JobPatchInternal(JobPatchInternalRequest request, bool allowPostSpecChange)
+        {
+            var po = await this.PatchObject<Job>(request.Patch);
+            var postingsExist = await ServiceStackHacks.ExistsAsync(Db, Db.WBFrom<FinancePosting>(SqlServerTableHint.Serializable).Where(x => x.JobId == po.Current.Id));
+            if (postingsExist || !allowPostSpecChange)
+            {
+                po.ResetFields(JobFields.PostingConfigurationFields);
+            }
+            return (await po.Execute(true), allowPostSpecChange && !postingsExist);
         }
 
         private async Task<IJobPostingConfiguration> ApplyPostingConfigurationToJob(IJobPostingConfiguration job, FinancePostingConfigurationDimensionResponse response)

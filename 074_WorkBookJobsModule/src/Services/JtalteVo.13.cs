@@ -11,14 +11,14 @@ using System.Threading.Tasks;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.Constants;
 using ServiceStack.Text;
-using WorkBook.Shared.DataAccess.DependencyInjection.Subscription;
+// using WorkBook.Shared.DataAccess.DependencyInjection.Subscription; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.RestEngine;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Base;
+// using WorkBook.Shared.ServiceModel.Base; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Jobs.BusinessModel.Model;
+// using WorkBook.Jobs.BusinessModel.Model; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MaterialEntry;
@@ -30,15 +30,15 @@ using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.DTO.Job.StockTransactions;
+// using WorkBook.Shared.ServiceModel.DTO.Job.StockTransactions; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.Absence;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Absence;
-using WorkBook.Jobs.Logic.Services.Resource;
-using WorkBook.Jobs.Logic.Services.Job;
-using WorkBook.Jobs.Logic.Services.Job.JobPrice;
+// using WorkBook.Jobs.Logic.Services.Resource; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Services.Job; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Services.Job.JobPrice; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.Customer;
+// using WorkBook.Shared.ServiceModel.DTO.Customer; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.Resources;

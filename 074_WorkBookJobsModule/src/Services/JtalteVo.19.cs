@@ -7,9 +7,9 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.OrmLite.SqlServer;
-using WorkBook.Conversation.ServiceModel;
-using WorkBook.Conversation.ServiceModel.Requests;
-using WorkBook.Jobs.Logic.Logic;
+// using WorkBook.Conversation.ServiceModel; (namespace held by no part)
+// using WorkBook.Conversation.ServiceModel.Requests; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Logic; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
@@ -19,67 +19,67 @@ using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Shared.ServiceModel.StringDataFilters;
+// using WorkBook.Shared.ServiceModel.StringDataFilters; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.InvoiceReceipt;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.InvoiceReceipt; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Jobs.BusinessModel;
-using WorkBook.Jobs.BusinessModel.Dto;
-using WorkBook.Jobs.BusinessModel.Requests;
-using WorkBook.Jobs.DataAccess.DataAccess;
-using WorkBook.Jobs.DataAccess.DataAccess.JobDataAccess;
-using WorkBook.Jobs.DataAccess.DataAccess.JobLogDataAccess;
-using WorkBook.Jobs.Logic.Logic.JobConnectorLogic.Requests;
-using WorkBook.PersonalExpense.Logic.Logic;
+// using WorkBook.Jobs.BusinessModel.Dto; (namespace held by no part)
+// using WorkBook.Jobs.BusinessModel.Requests; (namespace held by no part)
+// using WorkBook.Jobs.DataAccess.DataAccess; (namespace held by no part)
+// using WorkBook.Jobs.DataAccess.DataAccess.JobDataAccess; (namespace held by no part)
+// using WorkBook.Jobs.DataAccess.DataAccess.JobLogDataAccess; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Logic.JobConnectorLogic.Requests; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Logic; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.DTO.Resource;
-using WorkBook.PersonalExpense.Logic.Logic.Requests;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.InvoiceRecord;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetDataToInvoiceRequests;
-using WorkBook.Shared.ServiceModel.Requests.Planning;
-using WorkBook.Shared.ServiceModel.Requests.Resource;
+// using WorkBook.Shared.ServiceModel.DTO.Resource; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Logic.Requests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.InvoiceRecord; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetDataToInvoiceRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Planning; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Resource; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
-using GetResourceUserRequest = WorkBook.Shared.ServiceModel.Requests.Job.GetResourceUserRequest;
+// using GetResourceUserRequest = WorkBook.Shared.ServiceModel.Requests.Job.GetResourceUserRequest; (type held by no part)
 using Job = WorkBook.Shared.ServiceModel.DTO.Job.Job;
 using JobPatchRequest = WorkBook.Shared.ServiceModel.Requests.Job.JobPatchRequest;
-using JobCommentPatchRequest = WorkBook.Shared.ServiceModel.Requests.Job.JobCommentPatchRequest;
-using User = WorkBook.Shared.ServiceModel.DTO.Resource.User;
-using UserPatchRequest = WorkBook.Shared.ServiceModel.Requests.Resource.UserPatchRequest;
-using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Bucket;
+// using JobCommentPatchRequest = WorkBook.Shared.ServiceModel.Requests.Job.JobCommentPatchRequest; (type held by no part)
+// using User = WorkBook.Shared.ServiceModel.DTO.Resource.User; (type held by no part)
+// using UserPatchRequest = WorkBook.Shared.ServiceModel.Requests.Resource.UserPatchRequest; (type held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Bucket; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetApplicationToRPLAUserWithExistingCustomerProjectRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetHourTypesToJobRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetLogData;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetPersonBillItemRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetProductExpenseBillItemRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetProductTimeBillItemRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetPurchaseInvoiceBillItemRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetUnedittedToBConnectedFlexProjectsRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetUsersWorkRateToJobRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.UnedittedToBConnectedFlexProject;
-using WorkBook.Jobs.BusinessModel.TimeLogStructure;
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetApplicationToRPLAUserWithExistingCustomerProjectRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetHourTypesToJobRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetLogData; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetPersonBillItemRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetProductExpenseBillItemRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetProductTimeBillItemRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetPurchaseInvoiceBillItemRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetUnedittedToBConnectedFlexProjectsRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetUsersWorkRateToJobRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.UnedittedToBConnectedFlexProject; (namespace held by no part)
+// using WorkBook.Jobs.BusinessModel.TimeLogStructure; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
-using WorkBook.Shared.ServiceModel.DTO.Sales.Debtor;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FlexGroup;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetAvailableTransportModesRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetInternalExternalRatioChartRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetJobFolderRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetJobsInformation;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetJobTimeSheetValueSettingsRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetJobValuesRequest;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetProductionPersonsInformationRequests;
-using WorkBook.Shared.ServiceModel.Requests.Job.GetWebsiteResolvedAccountingProductList;
-using WorkBook.Shared.ServiceModel.Requests.Job.ProjectPatchRequest;
-using WorkBook.Shared.ServiceModel.Requests.Job.UpdateWorkAssignmentTimeLogRequest;
-using WorkBook.Shared.ServiceModel.Requests.Sales.GetCustomerProjectDebtorReferenceInformation;
-using WorkBook.Shared.ServiceModel.Requests.Sales.DebtorPatchRequest;
-using WorkBook.Shared.ServiceModel.Requests.Settings.GetRetainerProductSelection;
-using WorkBook.Shared.ServiceModel.Requests.Settings.ResourceExpanse;
-using BillItemPurchaseInvoicePatchRequest = WorkBook.Shared.ServiceModel.Requests.Job.BillItemPurchaseInvoicePatchRequest;
-using CustomerProjectPatchRequest = WorkBook.Shared.ServiceModel.Requests.Job.CustomerProjectPatchRequest;
-using JobPlanningEntryPatchRequest = WorkBook.Shared.ServiceModel.Requests.Planning.JobPlanningEntryPatchRequest;
-using JobPlanningPatchRequest = WorkBook.Shared.ServiceModel.Requests.Planning.JobPlanningPatchRequest;
+// using WorkBook.Shared.ServiceModel.DTO.Sales.Debtor; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FlexGroup; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetAvailableTransportModesRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetInternalExternalRatioChartRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetJobFolderRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetJobsInformation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetJobTimeSheetValueSettingsRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetJobValuesRequest; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetProductionPersonsInformationRequests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.GetWebsiteResolvedAccountingProductList; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.ProjectPatchRequest; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Job.UpdateWorkAssignmentTimeLogRequest; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Sales.GetCustomerProjectDebtorReferenceInformation; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Sales.DebtorPatchRequest; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.GetRetainerProductSelection; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.ResourceExpanse; (namespace held by no part)
+// using BillItemPurchaseInvoicePatchRequest = WorkBook.Shared.ServiceModel.Requests.Job.BillItemPurchaseInvoicePatchRequest; (type held by no part)
+using CustomerProjectPatchRequest = WorkBook.Shared.ServiceModel.Requests.Resources.CustomerProjectPatchRequest;
+// using JobPlanningEntryPatchRequest = WorkBook.Shared.ServiceModel.Requests.Planning.JobPlanningEntryPatchRequest; (type held by no part)
+// using JobPlanningPatchRequest = WorkBook.Shared.ServiceModel.Requests.Planning.JobPlanningPatchRequest; (type held by no part)
 
 namespace WorkBook.Jobs.Module.Services
 {

@@ -1,98 +1,100 @@
 using System.Data;
 using System.Data.Common;
 using WorkBook.AI.Selvomex;
-using WorkBook.AI.Interfaces.Interfaces.Services.Embedding.Embedding;
-using WorkBook.Jobs.BusinessModel.Enums;
-using WorkBook.Jobs.Logic.Validator;
-using WorkBook.PersonalExpense.Logic.Services;
-using WorkBook.Settings.DataAccess.Repositories;
-using WorkBook.Settings.Logic.Services;
+// using WorkBook.AI.Interfaces.Interfaces.Services.Embedding.Embedding; (namespace held by no part)
+// using WorkBook.Jobs.BusinessModel.Enums; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Validator; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Services; (namespace held by no part)
+// using WorkBook.Settings.DataAccess.Repositories; (namespace held by no part)
+// using WorkBook.Settings.Logic.Services; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.BusinessLogic;
-using WorkBook.Shared.DataAccess.Utility.Cache;
-using WorkBook.Shared.DataAccess.Utility.Services;
-using WorkBook.Shared.DataAccess.Utility.Utility;
+// using WorkBook.Shared.DataAccess.BusinessLogic; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.Cache; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.Services; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.Utility; (namespace held by no part)
 using WorkBook.Shared.Media;
-using WorkBook.Shared.Media.Ocr;
-using WorkBook.Shared.Media.Tiff;
+// using WorkBook.Shared.Media.Ocr; (namespace held by no part)
+// using WorkBook.Shared.Media.Tiff; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
-using WorkBook.Shared.ServiceModel.DTO.Core.Address;
-using WorkBook.Shared.ServiceModel.DTO.Core.Assignment;
-using WorkBook.Shared.ServiceModel.DTO.Core.Company;
-using WorkBook.Shared.ServiceModel.DTO.Core.Employee;
-using WorkBook.Shared.ServiceModel.DTO.Core.File;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Address; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Assignment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Employee; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.File; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Material;
-using WorkBook.Shared.ServiceModel.DTO.Core.Unit;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Unit; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.Documents;
+// using WorkBook.Shared.ServiceModel.DTO.Documents; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
-using WorkBook.Shared.ServiceModel.DTO.Finance;
-using WorkBook.Shared.ServiceModel.DTO.Finance.Dimension;
-using WorkBook.Shared.ServiceModel.DTO.Finance.OrmLite;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAccounting;
+// using WorkBook.Shared.ServiceModel.DTO.Finance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Finance.Dimension; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Finance.OrmLite; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAccounting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.License;
-using WorkBook.Shared.ServiceModel.DTO.Logging;
+using WorkBook.Shared.ServiceModel.DTO.FolderManagement;
+using WorkBook.RestEngine.Patching;
+// using WorkBook.Shared.ServiceModel.DTO.License; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Logging; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Scen;
+// using WorkBook.Shared.ServiceModel.DTO.Scen; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Customer;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Customer; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Steering;
-using WorkBook.Shared.ServiceModel.DTO.Shared;
-using WorkBook.Shared.ServiceModel.DTO.SystemManagement;
-using WorkBook.Shared.ServiceModel.DTO.Time;
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Steering; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Shared; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.SystemManagement; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Time; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Enums;
-using WorkBook.Shared.ServiceModel.Patch;
-using WorkBook.Shared.ServiceModel.Patch.Interface;
+// using WorkBook.Shared.ServiceModel.Patch; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Patch.Interface; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests;
-using WorkBook.Shared.ServiceModel.Requests.Core.Assignment;
-using WorkBook.Shared.ServiceModel.Requests.Core.Assignment.Reducers;
-using WorkBook.Shared.ServiceModel.Requests.Core.Company;
-using WorkBook.Shared.ServiceModel.Requests.Core.Employee;
-using WorkBook.Shared.ServiceModel.Requests.Core.File;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Assignment; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Assignment.Reducers; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Company; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.Employee; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Core.File; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Material;
-using WorkBook.Shared.ServiceModel.Requests.Core.Unit;
+// using WorkBook.Shared.ServiceModel.Requests.Core.Unit; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.Documents;
+// using WorkBook.Shared.ServiceModel.Requests.Documents; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
-using WorkBook.Shared.ServiceModel.Requests.Finance;
-using WorkBook.Shared.ServiceModel.Requests.Finance.Dimension;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAccounting;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAccounting.Marking;
+// using WorkBook.Shared.ServiceModel.Requests.Finance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Finance.Dimension; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAccounting; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAccounting.Marking; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Logging;
+// using WorkBook.Shared.ServiceModel.Requests.Logging; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Scen;
+// using WorkBook.Shared.ServiceModel.Requests.Scen; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Academy;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Customer;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Export;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Import;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Academy; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Customer; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Export; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Import; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
-using WorkBook.Shared.ServiceModel.Requests.SystemManagement;
-using WorkBook.Shared.ServiceModel.Requests.Time;
-using WorkBook.Shared.ServiceModel.Requests.Time.Validator;
-using WorkBook.Shared.ServiceModel.Shared.Patch.DTO;
-using WorkBook.Shared.ServiceModel.Shared.Patch.Patch;
-using WorkBook.Utility.Abstractions.DI;
+// using WorkBook.Shared.ServiceModel.Requests.SystemManagement; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Time; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Time.Validator; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Shared.Patch.DTO; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Shared.Patch.Patch; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.DI; (namespace held by no part)
 using System.Collections.Concurrent;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.Text;
-using WorkBook.AI.Selvomex.Dmsd;
-using WorkBook.Backend.Module.Job;
-using WorkBook.Backend.Module.Job.AddendaCode;
-using WorkBook.Backend.Module.Job.JobHelpers;
-using WorkBook.Backend.Module.Job.Services;
-using WorkBook.Backend.Module.Job.Validators;
-using WorkBook.Conversation.Module.Conversation;
+// using WorkBook.AI.Selvomex.Dmsd; (namespace held by no part)
+// using WorkBook.Backend.Module.Job; (namespace held by no part)
+// using WorkBook.Backend.Module.Job.AddendaCode; (namespace held by no part)
+// using WorkBook.Backend.Module.Job.JobHelpers; (namespace held by no part)
+// using WorkBook.Backend.Module.Job.Services; (namespace held by no part)
+// using WorkBook.Backend.Module.Job.Validators; (namespace held by no part)
+// using WorkBook.Conversation.Module.Conversation; (namespace held by no part)
 using WorkBook.Jobs.BusinessModel;
-using WorkBook.Jobs.DataAccess.Repositories;
-using WorkBook.Jobs.Logic.Services;
-using WorkBook.Jobs.Logic.Validator.Jobs.Job;
-using WorkBook.PersonalExpense.Logic.Services.Validator;
+// using WorkBook.Jobs.DataAccess.Repositories; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Services; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Validator.Jobs.Job; (namespace held by no part)
+// using WorkBook.PersonalExpense.Logic.Services.Validator; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services
 {
@@ -103,7 +105,7 @@ namespace WorkBook.Jobs.Module.Services
 		/// <summary>
 		/// Returns the folder paths for the job that the patch currently points to.
 		/// </summary>
-		private async Task<List<GetJobFolderUncListResultDTO>> GetJobFolderUncList(PatchObject<Job> po)
+		private async Task<List<GetJobFolderUncListResultDTO>> GetJobFolderUncList(IPatchDataObject<Job> po)
 		{
 			return await ResolveAsync<List<GetJobFolderUncListResultDTO>>(
 			new GetJobFolderUncListInternalRequest()
@@ -116,7 +118,7 @@ namespace WorkBook.Jobs.Module.Services
 		/// Rebuilds the posting configuration of an existing job from its current values and the
 		/// dimension changes in the patch, including a customer change caused by a project change.
 		/// </summary>
-		private async Task UpdateJobPostingConfiguration(PatchObject<Job> po, int newCustId)
+		private async Task UpdateJobPostingConfiguration(IPatchDataObject<Job> po, int newCustId)
 		{
 			// The specification uses the customer passed in, not one read from the job, so it
 			// follows the new customer even before the project change is saved.

@@ -480,6 +480,7 @@ public partial class JtalteVo : RestEngine.WorkBookService
         };
         //INFO(jobInfo is the response)
         var jobInfo = new JobCreateEmployeeResult();
+        await CreateJobWithPostingConfiguration(request, project, jobInfo, jobCreateInternalRequest);
         
         // The connection is reused so the transaction and the reads after it share one connection.
         this.ReuseConnection();
@@ -487,7 +488,7 @@ public partial class JtalteVo : RestEngine.WorkBookService
         {
             // Sets the fixed flags on the job row matching jobInfo.JobId. Timesheet permission
             // comes from validation, and time registration from the request.
-            await Db.UpdateAsync(new Job()
+            await Db.UpdateOnlyAsync(() => new Job()
             {
                 MileageEntryAllowed = true,
                 ExpenseEntryAllowed = true,

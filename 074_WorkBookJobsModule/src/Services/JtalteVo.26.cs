@@ -109,12 +109,11 @@ namespace WorkBook.Jobs.Module.Services
             if (client == null)
                 throw new WorkBookMessageException(GetMessage(MessageEnum.NoClientConnectedToProject), MessageEnum.NoClientConnectedToProject);
 
-            // This runs before result.Company is assigned, so result.Company is still null inside
-            // the lambda when it reads result.Company.Id. The blocked-permission check further
-            // down does not repeat this one.
+            // This runs before result.Company is assigned, so it reads the requested company id. The
+            // blocked-permission check further down does not repeat this one.
             await RunInProcessAsync(async () =>
             {
-                if (await Db.SingleAsync<CustomerCompanyPermission>(ccp => ccp.CustomerId == client.Id && ccp.CompanyId == result.Company.Id) is
+                if (await Db.SingleAsync<CustomerCompanyPermission>(ccp => ccp.CustomerId == client.Id && ccp.CompanyId == request.CompanyId) is
                 {
                     Blocked: true
                 })
