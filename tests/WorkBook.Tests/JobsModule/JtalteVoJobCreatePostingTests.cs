@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
+using ServiceStack.Host;
 using WorkBook.Jobs.Module;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -17,6 +18,7 @@ using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
+using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Tests.Support;
 using Xunit;
 
@@ -24,7 +26,8 @@ namespace WorkBook.Tests.JobsModule;
 
 /// <summary>
 /// 074's job create (JtalteVo.25, PUT JobCreateRequest) through JobModule: the job row is inserted by the create step of
-/// JtalteVo.20 and its posting configuration patched (JtalteVo.11); the other modules' requests are answered by a recording service.
+/// JtalteVo.20 and its posting configuration patched (JtalteVo.11, also reached by a job's dimension change); the other
+/// modules' requests are answered by a recording service.
 /// </summary>
 [Collection(ModuleHostCollection.Name)]
 public class JtalteVoJobCreatePostingTests
@@ -42,6 +45,8 @@ public class JtalteVoJobCreatePostingTests
         public List<WorkBook.Shared.ServiceModel.DTO.Dimension.Dimension> Get(DimensionAllVisualizationRequest r) => new();
         public bool Post(DimensionValuesCheckRequest r) => true;
         public FinancePostingConfigurationDimensionResponse Get(GetPostSpecificationForJobRequest r) => new FinancePostingConfigurationDimensionResponse { FinancePostingConfigurationId = 7 };
+        public Dictionary<int, FinancePostingConfigurationDimensionResponse> Get(GetPostSpecificationForJobByJobIdRequest[] r) =>
+            r.Where(x => x.JobId == 12).ToDictionary(x => x.JobId, _ => new FinancePostingConfigurationDimensionResponse { FinancePostingConfigurationId = 7 });
         public PostSpecification Get(PostSpecificationRequest r) => new PostSpecification { Id = r.Id, TimeMethod = 2 };
         public List<DimensionOption> Get(DimensionOptionsRequest r) => new() { new DimensionOption { Id = 6 } };
         public DimensionValue Get(JobDimensionValuesRequest r) => new DimensionValue { Id = r.Id, Data = new() };
@@ -109,5 +114,24 @@ public class JtalteVoJobCreatePostingTests
 
         Assert.Equal(42, result.JobId);
         Assert.DoesNotContain(host.Connection.Sql, s => s.StartsWith("UPDATE \"Job\" SET") && s.Contains("\"PostSpecId\""));
+    }
+
+    [Fact]
+    public async Task A_dimension_change_sets_the_posting_configuration_only_of_the_jobs_that_have_a_specification()
+    {
+        using var host = Host(postingsExist: false);
+
+        var changes = new[]
+        {
+            new DimensionEditChangedEventJobRequest { Id = 12, Changes = new() },
+            new DimensionEditChangedEventJobRequest { Id = 13, Changes = new() },
+        };
+        var request = new BasicRequest(changes, RequestAttributes.InProcess) { Verb = "POST" };
+        request.Items[Keywords.Session] = host.Session;
+        var answer = (GenericBoolResponse)await host.ServiceController.ExecuteAsync(changes, request);
+
+        Assert.True(answer.Success);
+        var posting = host.Connection.Commands.Single(c => c.CommandText.StartsWith("UPDATE \"Job\" SET") && c.CommandText.Contains("\"PostSpecId\""));
+        Assert.Contains(7, posting.Values.Values);
     }
 }
