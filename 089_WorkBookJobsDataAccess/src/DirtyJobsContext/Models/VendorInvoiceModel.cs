@@ -19,7 +19,7 @@ namespace WorkBook.Jobs.DataAccess.DirtyJobsContext.Models
         public int Id { get; set; }
 
         [Alias("VouchType")]
-        [ForeignKeyInformation(typeof(wbEnum), "HeaderId", "", EnumType.VoucherType)]
+        [ForeignKeyInformation(typeof(wbEnum), "HeaderId", "", wbEnum.VoucherType)]
         public int VoucherType { get; set; }
 
         [Alias("VouchNo")]
