@@ -189,26 +189,6 @@ public partial class JtalteVo : WorkBookService
     }
 
     /// <summary>
-    /// Validate job create costing code request.
-    /// </summary>
-    /// <param name="request"></param>
-    /// <param name="result"></param>
-    /// <returns></returns>
-    private async Task ValidateJobCreateCostingCode(ValidateJobCreateInternalRequest request, ValidateJobCreateInternalResponse result)
-    {
-        // CostingCodeId must have a value and result.Project must already be loaded, since the
-        // client id comes from the project's resource.
-        var costingCodeAllowedJobCheckRequest = new CostingCodeAllowedJobCheckRequest
-        {
-            Id = request.CostingCodeId.Value,
-            CompanyId = request.CompanyId,
-            ClientId = result.Project.ResourceId
-        };
-
-        await ResolveAsync<bool>(costingCodeAllowedJobCheckRequest);
-    }
-
-    /// <summary>
     /// Keeps only the first custom code per code id.
     /// </summary>
     private static bool IsFirstCustomCode(HashSet<int> distinctCodes, CustomCode customCode)

@@ -42,6 +42,7 @@ using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 // using WorkBook.Shared.ServiceModel.Requests.Purchase; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
+using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
@@ -264,7 +265,7 @@ namespace WorkBook.Jobs.Module.Services
             if (request.CostingCodeId != null)
             {
                 await RunInProcessAsync(async () => {
-                    
+                    await ValidateJobCreateCostingCode(request, result);
                 });
             }
             else
@@ -683,6 +684,26 @@ namespace WorkBook.Jobs.Module.Services
                     outValidationMessage.ParseDbParameter<string>());
 
             return true;
+        }
+
+        /// <summary>
+        /// Validate job create costing code request.
+        /// </summary>
+        /// <param name="request"></param>
+        /// <param name="result"></param>
+        /// <returns></returns>
+        private async Task ValidateJobCreateCostingCode(ValidateJobCreateInternalRequest request, ValidateJobCreateInternalResponse result)
+        {
+            // CostingCodeId must have a value and result.Project must already be loaded, since the
+            // client id comes from the project's resource.
+            var costingCodeAllowedJobCheckRequest = new CostingCodeAllowedJobCheckRequest
+            {
+                Id = request.CostingCodeId.Value,
+                CompanyId = request.CompanyId,
+                ClientId = result.Project.ResourceId
+            };
+
+            await ResolveAsync<bool>(costingCodeAllowedJobCheckRequest);
         }
     }
 }

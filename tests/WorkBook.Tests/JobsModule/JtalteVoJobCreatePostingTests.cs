@@ -17,6 +17,7 @@ using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
+using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Tests.Support;
@@ -34,6 +35,8 @@ public class JtalteVoJobCreatePostingTests
 {
     public class OtherModules : Service
     {
+        public static CostingCodeAllowedJobCheckRequest CostingCodeCheck;
+        public bool Get(CostingCodeAllowedJobCheckRequest r) { CostingCodeCheck = r; return true; }
         public Company Get(CompanyRequest r) => new Company { Id = 1, Name = "Co" };
         public List<int> Post(AccessFilterResourceIdsRequest r) => r.ResourceIds;
         public Resource Get(ResourceRequest r) => new Resource { Id = r.Id, Active = true, ResponsibleResourceId = 1 };
@@ -87,8 +90,8 @@ public class JtalteVoJobCreatePostingTests
         return host;
     }
 
-    private static Task<JobCreateEmployeeResult> Create(ModuleTestHost host) =>
-        host.SendAsync<JobCreateEmployeeResult>(new JobCreateRequest { Name = "Roof", CompanyId = 1, ProjectId = 8, DebtorId = 4, DoNotCreateJobFolders = true }, "PUT");
+    private static Task<JobCreateEmployeeResult> Create(ModuleTestHost host, int? costingCodeId = null) =>
+        host.SendAsync<JobCreateEmployeeResult>(new JobCreateRequest { Name = "Roof", CompanyId = 1, ProjectId = 8, DebtorId = 4, DoNotCreateJobFolders = true, CostingCodeId = costingCodeId }, "PUT");
 
     [Fact]
     public async Task A_created_job_is_inserted_and_gets_the_posting_configuration_of_its_specification()
@@ -133,5 +136,16 @@ public class JtalteVoJobCreatePostingTests
         Assert.True(answer.Success);
         var posting = host.Connection.Commands.Single(c => c.CommandText.StartsWith("UPDATE \"Job\" SET") && c.CommandText.Contains("\"PostSpecId\""));
         Assert.Contains(7, posting.Values.Values);
+    }
+
+    [Fact]
+    public async Task A_costing_code_is_checked_against_the_company_and_the_projects_client()
+    {
+        using var host = Host(postingsExist: false);
+        OtherModules.CostingCodeCheck = null;
+
+        await Create(host, costingCodeId: 9);
+
+        Assert.Equal((9, 1, 3), (OtherModules.CostingCodeCheck.Id, OtherModules.CostingCodeCheck.CompanyId, OtherModules.CostingCodeCheck.ClientId));
     }
 }
