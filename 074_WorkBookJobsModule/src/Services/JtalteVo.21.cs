@@ -179,14 +179,6 @@ public partial class JtalteVo : WorkBookService
         return statusId == request.JobStatusId;
     }
 
-    /// <summary>
-    /// Checks whether the price list is the requested price list.
-    /// </summary>
-    private static bool IsRequestedPriceList(ValidateJobCreateInternalRequest request, CompanyPriceListVisualization priceList)
-    {
-        // PricelistId must have a value before this is called, because .Value throws on a null id.
-        return priceList.Id == request.PricelistId.Value;
-    }
 
     /// <summary>
     /// Keeps only the first custom code per code id.

@@ -374,14 +374,14 @@ namespace WorkBook.Jobs.Module.Services
             }
 
 
-            // The price list must exist, and the client must have unblocked access to this
+            // The price list must exist, and the client must have unblocked access to it in this
             // company. Without a price list the request always fails.
             request.PricelistId = request.PricelistId ?? clientCompany.PricelistId ?? client.PricelistId;
 
             var accessToCustomer = false;
             if (request.PricelistId != null)
             {
-                var customerCompanyPriceList = (await Get(new CustomerCompaniesVisualizationPriceListRequest{CustomerId = result.Project.ResourceId,CompanyId = request.CompanyId,CompanyAccess = true})).SingleOrDefault(x => x.CompanyId == request.CompanyId);
+                var customerCompanyPriceList = (await Get(new CustomerCompaniesVisualizationPriceListRequest{CustomerId = result.Project.ResourceId,CompanyId = request.CompanyId,CompanyAccess = true})).SingleOrDefault(x => IsRequestedPriceList(request, x));
 
                 if (customerCompanyPriceList != null && !customerCompanyPriceList.Blocked && customerCompanyPriceList.Access.GetValueOrDefault(false))
                 {
@@ -684,6 +684,15 @@ namespace WorkBook.Jobs.Module.Services
                     outValidationMessage.ParseDbParameter<string>());
 
             return true;
+        }
+
+        /// <summary>
+        /// Checks whether the price list is the requested price list.
+        /// </summary>
+        private static bool IsRequestedPriceList(ValidateJobCreateInternalRequest request, CompanyPriceListVisualization priceList)
+        {
+            // PricelistId must have a value before this is called, because .Value throws on a null id.
+            return priceList.Id == request.PricelistId.Value;
         }
 
         /// <summary>

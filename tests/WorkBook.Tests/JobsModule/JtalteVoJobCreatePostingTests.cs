@@ -80,7 +80,8 @@ public class JtalteVoJobCreatePostingTests
             c.CommandText.StartsWith("INSERT") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 42 })
             : c.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 })
             : c.CommandText.Contains("FROM \"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "any", "0" })
-            : c.CommandText.Contains("FROM \"Pricelist\"") ? RecordingConnection.Table(new[] { "PriceListId", "CompanyId", "Access", "IsBlocked" }, new object[] { 5, 1, true, false })
+            // The company's price lists; the client's (5) is the one the job is created on.
+            : c.CommandText.Contains("FROM \"Pricelist\"") ? RecordingConnection.Table(new[] { "PriceListId", "CompanyId", "Access", "IsBlocked" }, new object[] { 4, 1, true, false }, new object[] { 5, 1, true, false })
             : c.CommandText.Contains("FROM \"PricelistCustomerAccess\"") ? RecordingConnection.Table(new[] { "PricelistId" }, new object[] { 5 })
             : c.CommandText.Contains("FROM \"FinPosting\"") ? RecordingConnection.Table(new[] { "Found" }, new object[] { postingsExist ? 1 : 0 })
             : c.CommandText.Contains("EXISTS") ? RecordingConnection.Table(new[] { "Found" }, new object[] { 1 })
