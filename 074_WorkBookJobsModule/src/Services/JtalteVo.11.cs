@@ -226,8 +226,19 @@ namespace WorkBook.Jobs.Module.Services
         }
 
         /// <summary>
-        /// The internal job patch that changePostingConfiguration sends its posting fields through (written: no file of
-        /// this version holds it; the steps are those of the job patch of JtalteVo.19). The posting configuration fields
+        /// Internal patch entry point without post-spec handling. The flag telling whether the hour
+        /// timer was stopped automatically is dropped here.
+        /// </summary>
+        public async Task<Job> Patch(JobPatchInternalRequest request)
+        {
+            var (job, hourPlugTimerAutoStopped) = await JobPatchInternal(request, false);
+            return job;
+        }
+
+        /// <summary>
+        /// The internal job patch that changePostingConfiguration and Patch(JobPatchInternalRequest) send their patch
+        /// through (written: no file of this version holds it; the steps are those of the job patch of JtalteVo.19,
+        /// the patch being saved as given). The posting configuration fields
         /// stay as stored when allowPostSpecChange is false or when the job already has finance postings; the second
         /// value tells whether they were written.
         /// </summary>

@@ -308,16 +308,6 @@ public partial class JtalteVo : WorkBookService
     }
 
     /// <summary>
-    /// Internal patch entry point without post-spec handling. The flag telling whether the hour
-    /// timer was stopped automatically is dropped here.
-    /// </summary>
-    public async Task<Job> Patch(JobPatchInternalRequest request)
-    {
-        var (job, hourPlugTimerAutoStopped) = await JobPatchInternal(request, false);
-        return job;
-    }
-
-    /// <summary>
     /// Applies a partial job update and its side effects in this order: checks, the column update,
     /// the conversation resource sync, billing recalculation, planning, notifications, and then
     /// background work. allowPostSpecChange lets the proposal approval columns through and runs the
