@@ -7,12 +7,12 @@ using WorkBook.PersonalExpense.DataAccess.Repositories;
 using WorkBook.PersonalExpense.DataAccess.Repositories.Requests;
 using WorkBook.RestEngine.Shared.Authentication;
 using WorkBook.RestEngine.Shared.Configuration;
-using WorkBook.Shared.Conditions;
+// using WorkBook.Shared.Conditions; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.FollowUp;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.FollowUp;
-using WorkBook.Utility.Extensions;
+// using WorkBook.Utility.Extensions; (namespace held by no part)
 
 namespace WorkBook.PersonalExpense.Logic
 {
@@ -35,30 +35,30 @@ namespace WorkBook.PersonalExpense.Logic
         public async Task<IReadOnlyCollection<TimeEntryApproverDTO>> GetTimeEntryList(
             TimeEntryApproverRequest request)
         {
-            var mobileEnabled = _configurationFromDb
-                                .GetSystemVariable<int>(SystemVariableEnum.MobileCoreEnabled);
+            var includeOwnDrafts = _configurationFromDb
+                                .GetSystemVariable<int>(SystemVariableEnum.TimeEntryApprovalIncludeOwnDrafts);
 
-            var days = _configurationFromDb
-                                .GetSystemVariable<int>(SystemVariableEnum.DefaultTimeEntryRegistrationWindow);
+            var includeFutureEntries = _configurationFromDb
+                                .GetSystemVariable<int>(SystemVariableEnum.TimeEntryApprovalIncludeFutureEntries);
 
             return await _repository.GetTimeEntryList(new GetTimeEntryListRequest(
-                loggedInUser: _userSessionProvider.UserSession.UserId,
-                approver: request.ApproverId,
+                userId: _userSessionProvider.UserSession.UserId,
+                approverId: request.ApproverId,
                 resourceId: request.ResourceId,
                 start: request.Start,
                 end: request.End,
                 skipAccessCheck: request.SkipAccessCheck,
-                mobileCoreEnabled: mobileEnabled == 1,
-                defaultTimeEntryRegistrationWindow: days));
+                timeEntryApprovalIncludeOwnDrafts: includeOwnDrafts == 1,
+                timeEntryApprovalIncludeFutureEntries: includeFutureEntries));
         }
 
         public async Task<bool> AnyTimeEntryExist(TimeEntryApproverRequest request)
         {
-            var mobileEnabled = _configurationFromDb
-                                .GetSystemVariable<int>(SystemVariableEnum.MobileCoreEnabled);
+            var includeOwnDrafts = _configurationFromDb
+                                .GetSystemVariable<int>(SystemVariableEnum.TimeEntryApprovalIncludeOwnDrafts);
 
-            var days = _configurationFromDb
-                                .GetSystemVariable<int>(SystemVariableEnum.DefaultTimeEntryRegistrationWindow);
+            var includeFutureEntries = _configurationFromDb
+                                .GetSystemVariable<int>(SystemVariableEnum.TimeEntryApprovalIncludeFutureEntries);
 
             return await _repository.AnyTimeEntryExist(new GetTimeEntryListRequest(
                                 _userSessionProvider.UserSession.UserId,
@@ -67,8 +67,8 @@ namespace WorkBook.PersonalExpense.Logic
                                 request.Start,
                                 request.End,
                                 request.SkipAccessCheck,
-                                mobileEnabled == 1,
-                                days));
+                                includeOwnDrafts == 1,
+                                includeFutureEntries));
         }
     }
 }

@@ -23,7 +23,7 @@ namespace WorkBook.PersonalExpense.Module
             appHost.RegisterService(typeof(MileageEntryService));
             appHost.RegisterService(typeof(MaterialEntryService));
             appHost.RegisterService(typeof(SubsistenceAllowanceEntryService));
-            // appHost.RegisterService(typeof(Services.FollowUp.TimeEntryFollowUpService)); (service left out of the build)
+            appHost.RegisterService(typeof(Services.FollowUp.TimeEntryFollowUpService));
             appHost.RegisterService(typeof(Services.FollowUp.BillableJobsService));
             // appHost.RegisterService(typeof(Services.FollowUp.FinanceService)); (no file of the first commit holds this service)
             appHost.RegisterService(typeof(Services.Visualization.TimeEntryDetailsService));

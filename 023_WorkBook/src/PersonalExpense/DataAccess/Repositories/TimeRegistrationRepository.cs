@@ -108,7 +108,7 @@ public partial class TimeRegistrationRepository : Repository<TimeRegistrationMod
 
         // Left outer join keeps entries whose TaskId is null.
         return joinsToTimeReg
-            ? ev.Join<TimeRegistrationModel, TaskModel>((tm, task) => tm.TaskId == task.Id, Sql.JOIN.LeftOuter)
+            ? ev.LeftJoin<TimeRegistrationModel, TaskModel>((tm, task) => tm.TaskId == task.Id)
             : ev;
     }
 }
