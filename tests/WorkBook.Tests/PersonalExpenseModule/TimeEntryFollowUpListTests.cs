@@ -13,7 +13,8 @@ namespace WorkBook.Tests.PersonalExpenseModule;
 /// <summary>029's TimeEntryFollowUpService as PersonalExpenseModule registers it: the approver list (026's
 /// GetTimeEntryListLogic over 023's TimeRegistrationRepository) reads the entries under approval with an open approver
 /// row of the approver, among the resources the user may approve, and appends the own drafts when system variable 1162
-/// asks for them; the week list falls back to the user; an approved entry cannot be approved again.</summary>
+/// asks for them; the week list falls back to the user; an approved entry cannot be approved again; a rejection runs
+/// the reject procedure for the entries found, and a week rejection needs its text.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class TimeEntryFollowUpListTests
 {
@@ -84,6 +85,39 @@ public class TimeEntryFollowUpListTests
 
         Assert.Equal(MessageEnum.TimeRegAlreadyApprovedForReview, error.MessageEnum);
 
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("TimeRegApprover"));
+    }
+
+    [Fact]
+    public async Task A_rejection_runs_the_reject_procedure_for_the_entries_the_user_approves()
+    {
+        using var host = Host("0");
+        host.Connection.Answer = c =>
+            c.CommandText.StartsWith("SELECT CASE WHEN EXISTS") ? RecordingConnection.Table(new[] { "x" }, new object[] { 1 })
+            : c.CommandText.Contains("TimeRegApproveRejectEntry") ? RecordingConnection.Table(new[] { "r" }, new object[] { 1 })
+            : c.CommandText.Contains("FROM \"TimeRegApprover\"") ? RecordingConnection.Table(new[] { "TimeRecId" }, new object[] { 40 })
+            : c.CommandText.Contains("FROM \"TimeReg\"") ? RecordingConnection.Table(new[] { "RecId", "EmpId" }, new object[] { 40, 7 })
+            : c.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 })
+            : c.CommandText.Contains("FROM \"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "any", "0" })
+            : null;
+
+        await host.SendAsync<object>(new[] { new TimeEntryApproverRejectRequest { RecordId = 40, RejectionText = "Wrong job" }, new TimeEntryApproverRejectRequest { RecordId = 99 } }, "PUT");
+
+        var reject = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("TimeRegApproveRejectEntry"));
+        Assert.Equal((40, "Wrong job"), ((int)reject.Values["TimeRecId"], (string)reject.Values["RejectComment"]));
+        // The user approves the entry, so no employee access check runs: the one company query is the follow-up list's.
+        Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("FROM \"EmpComp\""));
+    }
+
+    [Fact]
+    public async Task A_week_rejection_needs_a_text()
+    {
+        using var host = Host("0");
+        host.Connection.Answer = c => c.CommandText.Contains("GetMsgTxt") ? RecordingConnection.Table(new[] { "Text" }, new object[] { "Text missing" }) : null;
+
+        var error = await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<object>(new TimeEntryApproverWeekRejectRequest { EmployeeId = 7 }, "POST"));
+
+        Assert.Equal(MessageEnum.RejectTextMissingForTimeEntries, error.MessageEnum);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("TimeRegApprover"));
     }
 }
