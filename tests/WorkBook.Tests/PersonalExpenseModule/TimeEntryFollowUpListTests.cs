@@ -24,8 +24,8 @@ public class TimeEntryFollowUpListTests
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 })
             : c.CommandText.Contains("FROM \"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "any", includeOwnDrafts })
-            : c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "EmpId" }, new object[] { 7 })
             : c.CommandText.Contains("FROM \"TimeReg\"") ? RecordingConnection.Table(new[] { "TimeRecId", "ResourceId", "ApprovalStatus" }, new object[] { c.CommandText.Contains("LEFT JOIN") ? 41 : 40, 7, 20 })
+            : c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "EmpId" }, new object[] { 7 })
             : null;
         return host;
     }
@@ -41,6 +41,7 @@ public class TimeEntryFollowUpListTests
         var query = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("FROM \"TimeReg\""));
         Assert.Contains("INNER JOIN \"TimeRegApprover\"", query.CommandText);
         Assert.Contains("\"TimeReg\".\"EmpId\" IN (@", query.CommandText);
+        Assert.Contains("\"TimeReg\".\"EmpId\" IN (SELECT DISTINCT \"Emp\".\"EmpId\"", query.CommandText);
         Assert.Contains("\"TimeRegApprover\".\"ResourceID\" = @", query.CommandText);
         Assert.Contains("\"TimeReg\".\"EmpId\" <> @", query.CommandText);
         Assert.Contains(20, query.Values.Values);
@@ -106,7 +107,7 @@ public class TimeEntryFollowUpListTests
         var reject = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("TimeRegApproveRejectEntry"));
         Assert.Equal((40, "Wrong job"), ((int)reject.Values["TimeRecId"], (string)reject.Values["RejectComment"]));
         // The user approves the entry, so no employee access check runs: the one company query is the follow-up list's.
-        Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("FROM \"EmpComp\""));
+        Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("SELECT DISTINCT \"Emp\".\"EmpId\""));
     }
 
     [Fact]

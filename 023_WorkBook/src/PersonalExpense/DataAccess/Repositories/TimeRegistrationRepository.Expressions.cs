@@ -91,9 +91,13 @@ public static class TimeRegistrationSqlExpressionExtensions
         return skipAccessCheck ? ev : ev.And(x => Sql.In(x.ResourceId, resourceIdsWithAccess));
     }
 
+    /// <summary>
+    /// The entry's resource is among the resources the given resource may approve (the set beside AndProjectApproverIdIs's
+    /// single value; the agent's list gives the resource the user would be).
+    /// </summary>
     public static SqlExpression<TimeRegistrationModel> AndResourceIdIn(this SqlExpression<TimeRegistrationModel> ev, int? resourceId)
     {
-        return resourceId.HasValue ? ev.And(x => x.ResourceId == resourceId.Value) : ev;
+        return resourceId.HasValue ? ev.And(x => Sql.In(x.ResourceId, SqlCommands.GetResourcesAccessSqlExpression(resourceId.Value))) : ev;
     }
 
     public static SqlExpression<TimeRegistrationModel> AndProjectApproverIdIs(this SqlExpression<TimeRegistrationModel> ev, int? approverId)
