@@ -5,6 +5,7 @@ using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.FollowUp;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.FollowUp;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Tests.Support;
 using Xunit;
 
@@ -14,7 +15,8 @@ namespace WorkBook.Tests.PersonalExpenseModule;
 /// GetTimeEntryListLogic over 023's TimeRegistrationRepository) reads the entries under approval with an open approver
 /// row of the approver, among the resources the user may approve, and appends the own drafts when system variable 1162
 /// asks for them; the week list falls back to the user; an approved entry cannot be approved again; a rejection runs
-/// the reject procedure for the entries found, and a week rejection needs its text.</summary>
+/// the reject procedure for the entries found, and a week rejection needs its text; adding approvers (the handler written for the approval's in-process
+/// request) runs 026's approver update.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class TimeEntryFollowUpListTests
 {
@@ -120,5 +122,18 @@ public class TimeEntryFollowUpListTests
 
         Assert.Equal(MessageEnum.RejectTextMissingForTimeEntries, error.MessageEnum);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("TimeRegApprover"));
+    }
+
+    [Fact]
+    public async Task Adding_approvers_rebuilds_the_entries_approvers_and_status_in_one_transaction()
+    {
+        using var host = Host("0");
+
+        Assert.True(await host.SendAsync<bool>(new TimeEntryApproverUpdateRequest { Id = 40 }, "POST"));
+
+        Assert.All(host.Connection.Commands, c => Assert.NotNull(c.Transaction));
+        Assert.Equal(40, host.Connection.Commands[0].Values["2"]);
+        Assert.Equal(2, host.Connection.Commands.Count(c => c.CommandText.StartsWith("UPDATE \"TimeReg\" SET \"ApprovalStatus\"")));
+        Assert.Equal(1, host.Connection.Commands.Last(c => c.CommandText == "ApprovalSubstituteUpdate").Values["userId"]);
     }
 }

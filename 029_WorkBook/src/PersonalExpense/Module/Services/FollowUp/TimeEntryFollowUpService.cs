@@ -36,7 +36,7 @@ using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 namespace WorkBook.PersonalExpense.Module.Services.FollowUp
 {
     [Authenticate]
-    public class TimeEntryFollowUpService : WorkBookService
+    public partial class TimeEntryFollowUpService : WorkBookService
     {
         private readonly IGetTimeEntryListLogic _getTimeEntryListLogic;
         private readonly ITimeEntryApprovalLogic _timeEntryApprovalLogic; 
