@@ -13,8 +13,9 @@ namespace ServiceStack.Host
 {
     public partial class ServiceController
     {
-        /// <summary>The verbs a service method can be named after; "Any" answers every verb.</summary>
-        public static readonly string[] ActionVerbs = { "ANY", "GET", "POST", "PUT", "DELETE", "PATCH", "OPTIONS", "HEAD" };
+        /// <summary>The verbs a service method can be named after; "Any" answers every verb. COPY and MOVE: the tree's
+        /// document service answers its file copy and move under them, and its callers invoke them so.</summary>
+        public static readonly string[] ActionVerbs = { "ANY", "GET", "POST", "PUT", "DELETE", "PATCH", "OPTIONS", "HEAD", "COPY", "MOVE" };
 
         private readonly ServiceStackHost appHost;
         private readonly List<RestPath> restPaths = new List<RestPath>();
