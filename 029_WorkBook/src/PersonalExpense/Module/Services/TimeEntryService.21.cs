@@ -17,50 +17,6 @@ namespace WorkBook.PersonalExpense.Module.Services
 {
     public partial class TimeEntryService : WorkBookService
     {
-        public async Task UpdateHoursInternal(TimeEntryUpdateHoursInternalRequest request)
-        {
-            if (!Request.IsInProcessRequest())
-                throw new WorkBookServerException("This request can only be used internally");
-
-            request.UserId = request.UserId ?? UserSession.UserId;
-
-            using (IDbCommand cmd = Db.SqlProc("TimeRegUpdateHrs",
-            new
-            {
-                request.UserId,
-                request.RecordId,
-                request.Hours,
-                request.Updated,
-                OverrideHoursRemain = request.OverrideHoursRemain,
-                request.Traffic,
-                request.RoundHours
-            }))
-            {
-                await cmd.ExecuteNonQueryAsync();
-            }
-        }
-
-        public async Task UpdateDescriptionInternal(TimeEntryUpdateDescriptionInternalRequest request)
-        {
-            if (!Request.IsInProcessRequest())
-                throw new WorkBookServerException("This request can only be used internally");
-
-            request.UserId = request.UserId ?? UserSession.UserId;
-
-            using (IDbCommand cmd = Db.SqlProc("TimeRegUpdateDescr",
-                new
-                {
-                    request.UserId,
-                    request.RecordId,
-                    request.Description,
-                    ExcludeFromApprovalText = (bool?)null,
-                    request.InternalDescription
-                }))
-            {
-                await cmd.ExecuteNonQueryAsync();
-            }
-        }
-
 		public async Task<TimeRegDTO> ChangeTask(TimeEntryChangeTaskRequest request)
 		{
 			var entry = await Db.SingleByIdAsync<TimeRegDTO>(request.Id);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Data;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
@@ -221,6 +222,52 @@ namespace WorkBook.PersonalExpense.Module.Services {
 			await timeRegDeleteEmptyCmd.ExecuteNonQueryAsync();
 
 			return true;
+		}
+
+		// The time entry's in-process hour and description updates (moved here from the left-out .21, where they were named
+		// UpdateHoursInternal / UpdateDescriptionInternal: the executor and the other version's patch call them as Post).
+		public async System.Threading.Tasks.Task Post(TimeEntryUpdateHoursInternalRequest request)
+		{
+			if (!Request.IsInProcessRequest())
+				throw new WorkBookServerException("This request can only be used internally");
+
+			request.UserId = request.UserId ?? UserSession.UserId;
+
+			using (IDbCommand cmd = Db.SqlProc("TimeRegUpdateHrs",
+			new
+			{
+				request.UserId,
+				request.RecordId,
+				request.Hours,
+				request.Updated,
+				OverrideHoursRemain = request.OverrideHoursRemain,
+				request.Traffic,
+				request.RoundHours
+			}))
+			{
+				await cmd.ExecuteNonQueryAsync();
+			}
+		}
+
+		public async System.Threading.Tasks.Task Post(TimeEntryUpdateDescriptionInternalRequest request)
+		{
+			if (!Request.IsInProcessRequest())
+				throw new WorkBookServerException("This request can only be used internally");
+
+			request.UserId = request.UserId ?? UserSession.UserId;
+
+			using (IDbCommand cmd = Db.SqlProc("TimeRegUpdateDescr",
+				new
+				{
+					request.UserId,
+					request.RecordId,
+					request.Description,
+					ExcludeFromApprovalText = (bool?)null,
+					request.InternalDescription
+				}))
+			{
+				await cmd.ExecuteNonQueryAsync();
+			}
 		}
 	}
 }
