@@ -95,11 +95,6 @@ namespace WorkBook.PersonalExpense.Module.Services
     public partial class TimeEntryService : WorkBookService
     {
 
-        public async Task<TaskTimerDTO> Get(TaskTimerGetByResourceRequest request)
-        {
-            return await Db.SingleAsync<TaskTimerDTO>(x => x.ResourceId == UserSession.UserId&&x.TaskId != default);
-        }
-        
         public async Task<List<TimeRegDaySummaryListDTO>> Get(TimeRegDaySummaryRequest[] requests)
         {
             return await Db.WBSelectByIdsAsync<TimeRegDaySummaryListDTO>(requests.Select(x => x.Id));

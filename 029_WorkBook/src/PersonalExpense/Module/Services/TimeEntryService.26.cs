@@ -269,5 +269,12 @@ namespace WorkBook.PersonalExpense.Module.Services {
 				await cmd.ExecuteNonQueryAsync();
 			}
 		}
+
+		// The user's running timer (moved here from the left-out .19, where it answered TaskTimerGetByResourceRequest, which no
+		// part declares: 008's TimerInfoRequest, "Get active timers for current user", is that request).
+		public async Task<TaskTimerDTO> Get(TimerInfoRequest request)
+		{
+			return await Db.SingleAsync<TaskTimerDTO>(x => x.ResourceId == UserSession.UserId&&x.TaskId != default);
+		}
 	}
 }
