@@ -57,6 +57,7 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(Services.Account.ChartOfAccountService));
         appHost.RegisterService(typeof(Services.Account.ChartOfAccountVisualizationService));
         appHost.RegisterService(typeof(Services.FinanceYears.FinanceYearService));
+        appHost.RegisterService(typeof(Services.Budgets.FinanceBudgetService));
         appHost.RegisterService(typeof(Services.Import.GoogleAdWordsService));
         appHost.RegisterService(typeof(Services.BankService));
         appHost.RegisterService(typeof(FennoRel.FinanceAdministration.Module.Services.CreditorInvoices.CreditorInvoiceApproverService));
