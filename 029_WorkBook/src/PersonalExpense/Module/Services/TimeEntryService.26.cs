@@ -10,6 +10,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
@@ -23,6 +24,8 @@ using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using TaskEntity = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using TimeReg = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.TimeRegDTO;
 
 namespace WorkBook.PersonalExpense.Module.Services {
 	public partial class TimeEntryService : WorkBook.RestEngine.WorkBookService {
@@ -268,6 +271,99 @@ namespace WorkBook.PersonalExpense.Module.Services {
 			{
 				await cmd.ExecuteNonQueryAsync();
 			}
+		}
+
+		// The sequence's activity and task change (moved here from the left-out .21, where it was named ChangeActivityAndTask;
+		// 008's request routes it as POST).
+		public async Task<bool> Post(TimeEntryChangeActivityAndTaskRequest request)
+		{
+			if (request.ActivityId == null && request.TaskId == null || !request.Ids.Any())
+				return false;
+
+			var lockedSql = Db.From<TimeRegistrationLockText>()
+				.WBIn(x => x.Id, request.Ids);
+
+			if (GetSystemVariable<bool>(SystemVariableEnum.TimeEntryLockedOrApprovedAndCanNotEdit))
+			{
+				lockedSql.Join<TimeRegDTO>((text, dto) => text.Id == dto.Id)
+						.Where<TimeRegistrationLockText, TimeRegDTO>((text, dto) => text.CanEdit == false || dto.ApprovalStatus >= (int)TimeRegApprovalStatusEnum.Approved);
+			}
+			else
+			{
+				lockedSql.Where(x => x.CanEdit == false);
+			}
+			//Join required for SQL Server database due to text mapping
+			if (await Db.WBExistsAsync(lockedSql))
+				throw MessageException(MessageEnum.TimeRegistrationLocked);
+
+			if (request.ActivityId != null)
+			{
+				if (!await Db.ExistsAsync<Activity>(x => x.Id == request.ActivityId.Value))
+					throw MessageException(MessageEnum.ActivityNotFound);
+
+				if (GetSystemVariable<bool>(SystemVariableEnum.AllowActivityDeletion) == false)
+					throw MessageException(MessageEnum.ActivityDeletionNotAllowed);
+
+				if (GetSystemVariable<bool>(SystemVariableEnum.UseAdvancedAccounting) && UserSession.UserAccountType != (int)UserAccountTypeEnum.Basic)
+					throw MessageException(MessageEnum.ActivityDeletionRequiresAdvancedAccounting);
+			}
+
+			var sql = Db.From<TimeRegDTO>()
+				.WBIn(x => x.Id, request.Ids);
+
+			var entries = await Db.WBSelectAsync(sql);
+
+			if (!entries.Any())
+				throw MessageException(MessageEnum.TimeEntriesNotFound);
+
+			if (entries.Select(x => x.SequenceNumber).Distinct().Count() > 1)
+				throw MessageException(MessageEnum.CrossReferencedTimeRegEntryFound);
+
+			var entry = entries.First();
+			TaskEntity task = null;
+			if (request.TaskId != null)
+			{
+				task = await Db.SingleByIdAsync<TaskEntity>(request.TaskId);
+			}
+
+			if (request.TaskId != null && task == null)
+				throw MessageException(MessageEnum.TaskNotFound);
+
+			int? activtyId = request.ActivityId ?? entry.ActivityId;
+
+			if (GetSystemVariable<bool>(SystemVariableEnum.AllowActivityDeletion) == false || (GetSystemVariable<bool>(SystemVariableEnum.UseAdvancedAccounting) && UserSession.UserAccountType != (int)UserAccountTypeEnum.Basic))
+			{
+				activtyId = null;
+			}
+
+			var xToggleT512503 = true;
+			if (Request.GetHeader("X-Toggle-T512503") != null)
+				xToggleT512503 = bool.Parse(Request.GetHeader("X-Toggle-T512503"));
+
+			await ResolveAsync<TimeEntryAllowedDetailsVisualization>(
+				new TimeEntryAllowedCheckVisualizationRequest
+				{
+					EmployeeId = entry.ResourceId,
+					Date = entry.RegistrationDate,
+					JobId = entry.JobId,
+					TaskId = request.TaskId ?? entry.TaskId,
+					ActivityId = activtyId,
+					SkipAccountingPeriodCheck = false
+				}, "GET");
+
+
+			await CreateTransactionAsync(async () =>
+			{
+				foreach (var timeEntry in entries)
+				{
+					if (xToggleT512503)
+						await Db.DeleteByIdAsync<TimeReg>(timeEntry.Id);
+					else
+						await Db.DeleteByIdAsync<TimeRegDTO>(timeEntry.Id);
+				}
+			});
+
+			return true;
 		}
 
 		// The user's running timer (moved here from the left-out .19, where it answered TaskTimerGetByResourceRequest, which no
