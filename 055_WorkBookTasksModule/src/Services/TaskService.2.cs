@@ -15,6 +15,15 @@ using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.ServiceModel.DTO.Task.Visualization;
+using WorkBook.Shared.ServiceModel.Requests.Task;
+using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
+using WorkBook.Tasks.DataAccess;
+using WorkBook.Tasks.DataAccess.TaskLinkDeleteRequest;
+using WorkBook.Tasks.Logic.TaskLinkDeleteRequest;
+using WorkBook.Tasks.Module.Services.TaskLinkDeleteRequest;
+using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Tasks.Module.Services
 {
@@ -199,6 +208,417 @@ namespace WorkBook.Tasks.Module.Services
 			}
 			return taskId;
 		}
+
+		private readonly TaskLinkOriginRefresher _taskLinkOriginRefresher;
+		private readonly ITaskLinkDeleteRepository _taskLinkDeleteRepository;
+
+		/// <summary>
+		/// The tasks that calculateEnd moved (or found in place), answered by the move handlers.
+		/// </summary>
+		private readonly List<WorkBook.Shared.ServiceModel.DTO.Task.Task> tasksToUpdate = new List<WorkBook.Shared.ServiceModel.DTO.Task.Task>();
+
+		// The two link repositories of TaskServiceBase.cs's constructor (left out there), which the task link delete
+		// and so the date move of linked tasks work on.
+		public TaskServiceBase()
+		{
+			_taskLinkOriginRefresher = new TaskLinkOriginRefresher(this);
+			_taskLinkDeleteRepository = new TaskLinkDeleteRepository(this);
+		}
+
+		/// <summary>
+		/// Written (no file holds the handler): the tasks linked underneath each given task get their start and end
+		/// dates from their links (calculateEnd); answers the tasks so handled.
+		/// </summary>
+		public async Task<List<WorkBook.Shared.ServiceModel.DTO.Task.Task>> Post(TaskMoveInternalRequest request)
+		{
+			foreach (var id in request.Ids ?? new List<int>())
+			{
+				await calculateEnd(id);
+			}
+
+			return tasksToUpdate;
+		}
+
+		/// <summary>
+		/// Written (no file holds the handler): the tasks linked underneath the task get their start and end dates
+		/// from their links (calculateEnd); answers the tasks so handled.
+		/// </summary>
+		public async Task<List<WorkBook.Shared.ServiceModel.DTO.Task.Task>> Post(MoveTaskRequest request)
+		{
+			await calculateEnd(request.Id);
+
+			return tasksToUpdate;
+		}
+
+    // Moved from TaskServiceBase.10.cs
+    public async Task calculateEnd(int start)
+    {
+        var taskLinks = await Db.SelectAsync<TaskLink>(x => x.Origin == start);
+
+        var existingSources = new Dictionary<int, TaskLink>();
+        foreach (var tl in taskLinks)
+        {
+            // Only the first link per source is kept, so later links from the same source are left
+            // out of the loop check.
+            if (!existingSources.ContainsKey(tl.Source))
+                existingSources.Add(tl.Source, tl);
+        }
+
+        var firstTaskLink = taskLinks.FirstOrDefault(x => x.Source == start);
+        // The loop check starts only from the start task's own outgoing link.
+        if (firstTaskLink != null && isLinkLooped(firstTaskLink, existingSources, new List<TaskLink>()))
+            throw new WorkBookMessageException(GetMessage(MessageEnum.EXCEPTION_65708), MessageEnum.EXCEPTION_65708);
+
+        var q = Db.From<Shared.ServiceModel.DTO.Task.Task>()
+            .Select(x => new { x.Id, x.StartDate, x.EndDate, x.WorkDays, x.AllowUseOffDay });
+
+        var taskIds = taskLinks.Select(x => x.Target).ToList();
+        // The start task is added so its own dates load even when it has no links.
+        taskIds.Add(start);
+        
+        q.WBIn(x => x.Id, taskIds);
+
+        var tasks = (await Db.WBSelectAsync(q)).ToDictionary(x => x.Id, y => y);
+        // If the start task is not found, nothing is moved.
+        if (!tasks.ContainsKey(start))
+            return;
+        
+        var t = tasks[start];
+        
+        // Holiday and weekend data is loaded for every task in the chain before any dates are
+        // recalculated.
+        GetReused<TaskHolidayWeekendInfoProvider>()?.AddTasks(taskIds);
+
+        Func<Shared.ServiceModel.DTO.Task.Task, Task>? tmp = null;
+        // The lambda is declared as null first so it can call itself; it walks depth first,
+        // updating each target before the targets linked from it.
+        tmp = async cj =>
+        {
+            foreach (var taskLink in taskLinks.Where(x => x.Source == cj.Id))
+            {
+                if (tasks.ContainsKey(taskLink.Target))
+                {
+                    var planTask = tasks[taskLink.Target];
+                    tasksToUpdate.Add(await updateTask(planTask));
+                    await tmp(planTask);
+                }
+            }
+        };
+
+        await tmp(t);
+    }
+
+        // Moved from TaskServiceBase.6.cs
+        #region Private method
+        private async Task<Shared.ServiceModel.DTO.Task.Task> updateTask(Shared.ServiceModel.DTO.Task.Task targetTask)
+        {
+            var bindings = await Db.SelectAsync<TaskLink>(x => x.Target == targetTask.Id);
+
+            var startDates = new List<DateTime>();
+            var endDates = new List<DateTime>();
+            var newStartDate = targetTask.StartDate;
+            var newEndDate = targetTask.EndDate;
+            var workdaysLogic = GetTaskWorkdaysLogic();
+            foreach (var binding in bindings)
+            {
+                var sourceTask = await Db.SingleAsync(Db.From<Shared.ServiceModel.DTO.Task.Task>().Where(x => x.Id == binding.Source).Select(x=> new {x.Id, x.StartDate, x.EndDate}));                                
+                if (sourceTask == null)
+                {
+                    // The source task no longer exists, so the broken link is removed. The target
+                    // is not moved and child origins are not refreshed, because this method is
+                    // already recalculating the target.
+                    await TaskLinkInternalDeleteAsync(new TaskLinkInternalDeleteParam(binding.Id, binding.Source, binding.Target), skipRefreshingChildrenOrigin: true, moveTask: false);
+                    continue;
+                }
+
+                var lag = 0;
+                switch ((BindingType)binding.Type)
+                {
+                    case BindingType.FinishToStart:
+                        if (binding.Lag != null)
+                        {
+                            // Lag is stored in hours, and integer division cuts toward zero. Then
+                            // it moves one day further away from zero. For example, 48h becomes 2
+                            // then 3, -30h becomes -1 then -2, and 10h becomes 0 then 1. A null
+                            // lag stays 0, so counting starts the day after the source ends.
+                            lag = binding.Lag.Value / 24;
+                            if (lag < 0) lag--;
+                            else lag++;
+                        }
+                        if (lag < 0)
+                        {
+                            // A negative lag counts back from the source end. -1 turns the
+                            // adjusted -2 back into 1 day. Positive lags instead count forward
+                            // from the day after the end.
+                            newStartDate = await  workdaysLogic.GetFirstWorkDateTask(targetTask.Id, sourceTask.EndDate, lag * -1 - 1, targetTask.AllowUseOffDay, isBackwards: true);
+                        }
+                        else
+                        {
+                            newStartDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, sourceTask.EndDate.AddDays(1), lag, targetTask.AllowUseOffDay, isBackwards: false);
+                        }
+                        newEndDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, newStartDate, targetTask.WorkDays, targetTask.AllowUseOffDay, isBackwards: false);
+                        break;
+                    case BindingType.StartToStart:
+                        if (binding.Lag != null)
+                        {
+                            lag = binding.Lag.Value / 24;
+                            if (lag < 0) lag--;
+                            else lag++;
+                        }
+                        if (lag < 0)
+                        {
+                            newStartDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, sourceTask.StartDate, lag * -1, targetTask.AllowUseOffDay, isBackwards: true);
+                        }
+                        else
+                        {
+                            newStartDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, sourceTask.StartDate, lag, targetTask.AllowUseOffDay, isBackwards: false);
+                        }
+                        newEndDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, newStartDate, targetTask.WorkDays, targetTask.AllowUseOffDay, isBackwards: false);
+                        break;
+                    case BindingType.FinishToFinish:
+                        // With no lag, a finish-to-finish link uses -1 and takes the backward
+                        // branch. A stored lag of 0 or less moves one more day negative, so 0h
+                        // gives -1 and -24h gives -2. A positive lag is kept as is.
+                        var defaultLag = -1;
+                        if (binding.Lag != null)
+                        {
+                            defaultLag = binding.Lag.Value / 24;
+                            if (defaultLag <= 0) defaultLag--;
+                            
+                        }
+                        if (defaultLag < 0)
+                        {
+                            // This branch counts back the task's length from the source start
+                            // shifted by the lag, then counts forward the same length for the end.
+                            newStartDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, sourceTask.StartDate.AddDays(defaultLag), targetTask.WorkDays, targetTask.AllowUseOffDay, isBackwards: true);
+                            newEndDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, newStartDate, targetTask.WorkDays, targetTask.AllowUseOffDay, isBackwards: false);
+                        }
+                        else
+                        {
+                            // The end is placed first and the start is counted back from it by the
+                            // task's length.
+                            newEndDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, sourceTask.StartDate, defaultLag, targetTask.AllowUseOffDay, isBackwards: false);
+                            newStartDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, newEndDate, targetTask.WorkDays, targetTask.AllowUseOffDay, isBackwards: true);
+                        }
+                        break;
+                    case BindingType.StartToFinish:
+                        // Unlike the other link types, only a positive lag gets the extra day
+                        // here. A negative lag is used as the plain day count, so -48h means 2
+                        // days back from the source end.
+                        lag = 0;
+                        if (binding.Lag != null)
+                        {
+                            lag = binding.Lag.Value / 24;
+                            if (lag >0) lag++;
+                        }
+                        if (lag < 0)
+                        {
+                            newEndDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, sourceTask.EndDate, lag * -1, targetTask.AllowUseOffDay, isBackwards: true);
+                        }
+                        else
+                        {
+                            newEndDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, sourceTask.EndDate, lag, targetTask.AllowUseOffDay, isBackwards: false);
+                        }
+                        newStartDate = await workdaysLogic.GetFirstWorkDateTask(targetTask.Id, newEndDate, targetTask.WorkDays, targetTask.AllowUseOffDay, isBackwards: true);
+                        break;
+                }
+                startDates.Add(newStartDate);
+                endDates.Add(newEndDate);
+            }
+            // Max throws on an empty list, so this method needs at least one incoming link whose
+            // source task still exists. Links dropped at 57 add no entry.
+            newStartDate = startDates.Max();
+            // The end date comes from the same link that gave the latest start, so start and end
+            // always come from one link. If several links give that start, IndexOf takes the first
+            // one.
+            newEndDate = endDates[startDates.IndexOf(newStartDate)];
+
+            // The patch runs only when a date actually changes, which avoids a write and a change
+            // broadcast for no-op recalculations.
+            if (targetTask.StartDate != newStartDate || targetTask.EndDate != newEndDate)
+            {
+                targetTask.StartDate = newStartDate;
+                targetTask.EndDate = newEndDate;
+
+                Dictionary<string, string> All = new Dictionary<string, string>
+                {
+                    { "Id", targetTask.Id.ToString() },
+                    { "StartDate", GetServiceStackTime(newStartDate) },
+                    { "EndDate",  GetServiceStackTime(newEndDate) },
+                };
+                return (await PatchInternal(All, true, null, false, null, false, false)) as Shared.ServiceModel.DTO.Task.Task;
+            }
+
+            return targetTask;
+        }
+
+        #endregion
+
+        internal async Task<bool> TaskLinkInternalDeleteAsync(TaskLinkInternalDeleteParam @params, bool skipRefreshingChildrenOrigin=false, bool moveTask=true)
+        {
+            return await TaskLinkInternalDeleteAsync(new List<TaskLinkInternalDeleteParam>() { @params }, skipRefreshingChildrenOrigin, moveTask);
+        }
+        /// <summary>
+        /// Returns false when none of the ids match a stored link. In that case nothing is deleted
+        /// and no message is sent.
+        /// </summary>
+        internal async Task<bool> TaskLinkInternalDeleteAsync(List<TaskLinkInternalDeleteParam> paramsList, bool skipRefreshingChildrenOrigin = false, bool moveTask=true)
+        {
+            ReuseConnection();
+
+            var taskLinkIdList = paramsList.Select(x => x.Id).ToList();
+            var taskLinkDeleteInfoList = await _taskLinkDeleteRepository.GetTaskLinkDeleteInfoAsync(taskLinkIdList);
+            if (!taskLinkDeleteInfoList.Any())
+            {
+                return false;
+            }
+
+            await _taskLinkDeleteRepository.DeleteTaskLinkListAsync(taskLinkIdList);
+
+            if (!skipRefreshingChildrenOrigin)
+            {
+                // Origins are refreshed from each former target onward, with the same id passed as
+                // current and old. The dependency flag is cleared only for targets that have no
+                // incoming link left.
+                var paramForRefreshTaskLinkOrigin = taskLinkDeleteInfoList
+                .Select(t => new RefreshTaskLinkOriginParams(sourceTaskId: t.TargetTaskId, newOriginTaskId: t.TargetTaskId))
+                .ToList();
+                await _taskLinkOriginRefresher.RefreshTaskLinkOriginAsync(paramForRefreshTaskLinkOrigin);
+
+                var taskIdListToCheckIfItHasIncomingLink = taskLinkDeleteInfoList.Select(t => t.TargetTaskId).ToList();
+                await _taskLinkDeleteRepository.SetTaskAsNotDependedAsync(taskIdListToCheckIfItHasIncomingLink);
+            }
+            foreach (var taskLinkDeleteInfo in taskLinkDeleteInfoList)
+            {
+                // Only links whose origin differs from their own source trigger a move of the
+                // origin task, and only when moveTask is set.
+                if(moveTask && taskLinkDeleteInfo.OriginTaskId != null && taskLinkDeleteInfo.SourceTaskId!=taskLinkDeleteInfo.OriginTaskId)
+                   await MoveTask(taskLinkDeleteInfo.OriginTaskId.Value);
+                // Every deleted link is announced, whether or not a task was moved.
+                SendToChannel("TaskLinkUpdated", new { Id = taskLinkDeleteInfo.Id, Status = "Delete" });
+            }
+
+            return true;
+        }
+
+        // Moved from TaskServiceBase.7.cs
+        /// <summary>
+        /// Reuses a request-scoped CachingHolidayInfoProvider when one is registered. Otherwise a
+        /// new one reads holidays through the current Db connection.
+        /// </summary>
+        protected IWorkdaysLogic GetWorkdaysLogic()
+        {
+            var holidayInfoProvider = GetReused<CachingHolidayInfoProvider>()
+                                      ?? new CachingHolidayInfoProvider(new HolidayReader(Db));
+
+            return new WorkdaysLogic(holidayInfoProvider);
+        }
+
+        protected TaskWorkdaysLogic GetTaskWorkdaysLogic()
+        {
+            var workdaysLogic = GetWorkdaysLogic();
+            // The same reuse-or-create rule applies to the task weekend/holiday provider.
+            var taskWkndHolidayInfoProvider = GetReused<TaskHolidayWeekendInfoProvider>() ??
+                                              new TaskHolidayWeekendInfoProvider(
+                                                  new TaskHolidayWeekendInfoReader(Db));
+
+            return new TaskWorkdaysLogic(workdaysLogic, taskWkndHolidayInfoProvider, _messageProvider);
+        }
+
+    // Moved from TaskServiceBase.5.cs
+    /// <summary>
+    /// Moves each link's source task ahead of its target, then rejects the whole change if the
+    /// links from start loop back.
+    /// </summary>
+    internal async Task<List<WorkBook.Shared.ServiceModel.DTO.Task.Task>> MoveTask(int start)
+    {
+        var tasksToUpdate = new List<WorkBook.Shared.ServiceModel.DTO.Task.Task>();
+        //change our tasks dependencies
+
+        await CreateTransactionAsync(async () =>
+        {
+            // Every link is loaded, not only those from start, so unrelated link pairs can be
+            // reordered too.
+            Dictionary<int, TaskLink> items =
+                await Db.ResolveAsync<Dictionary<int, TaskLink>>(Db.From<TaskLink>(), this);
+            List<TaskLink>? used = new List<TaskLink>();
+            Dictionary<int, int> dates_original = new Dictionary<int, int>();
+
+            foreach (var item in items.Values)
+            {
+                WorkBook.Shared.ServiceModel.DTO.Task.Task task1 = await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Task.Task>(item.Source);
+                WorkBook.Shared.ServiceModel.DTO.Task.Task task2 = await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Task.Task>(item.Target);
+
+                // Links already in order are skipped; a source listed in two out-of-order links
+                // makes Add throw on the duplicate key.
+                if (task1.SortIndex <= task2.SortIndex)
+                    continue;
+
+                dates_original.Add(task1.Id, (int)task1.SortIndex);
+
+
+                // Source sort index 5 and target 3 move the source to 2.
+                task1.SortIndex = task2.SortIndex - 1;
+                tasksToUpdate.Add(task1);
+            }
+
+            // items is keyed by id, so items[start] expects start to be a link id and throws when
+            // no such key exists.
+            while (isLinkLooped(items[start], items, used))
+            {
+                // The loop always throws on its first pass, and the transaction then rolls back
+                // before any update is written.
+                tasksToUpdate.Clear();
+                //the tasks are in looped
+                // move the items back and try again.
+                foreach (var item in items.Values)
+                {
+                    WorkBook.Shared.ServiceModel.DTO.Task.Task task1 = await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Task.Task>(item.Source);
+                    if (dates_original.ContainsKey(task1.Id))
+                    {
+                        task1.SortIndex = dates_original[task1.Id];
+                        tasksToUpdate.Add(task1);
+                    }
+                }
+
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CircularDependency),
+                    MessageEnum.CircularDependency);
+            }
+
+            // Updates run inside the transaction, with a capacity recalculation after each.
+            foreach (var item in tasksToUpdate)
+            {
+                await Db.UpdateAsync(item,
+                    Db.From<WorkBook.Shared.ServiceModel.DTO.Task.Task>().UpdateOnly(() => new { item.SortIndex }).Where(x => x.Id == item.Id));
+
+                var recalcRequest = new RecalcCapacityPlanningByTaskRequest { All = false, TaskId = item.Id };
+                await ResolveAsync(recalcRequest, "GET");
+            }
+        });
+
+        return tasksToUpdate;
+    }
+
+    /// <summary>
+    /// Follows links through items keyed by each link's Target value and reports true once a link
+    /// is reached a second time; used gathers visited links across calls.
+    /// </summary>
+    internal bool isLinkLooped(TaskLink current, Dictionary<int, TaskLink> items, List<TaskLink> used)
+    {
+        if (used.Contains(current))
+        {
+            return true;
+        }
+
+        used.Add(current);
+
+        if (items.ContainsKey(current.Target) && isLinkLooped(items[current.Target], items, used))
+        {
+            return true;
+        }
+
+        return false;
+    }
 	}
 
 	public class TaskWorkdaysLogic
@@ -214,10 +634,10 @@ namespace WorkBook.Tasks.Module.Services
 			_provider = provider;
 		}
 
-        public async Task<DateTime> GetFirstWorkDateTask(int taskId, DateTime date, int workDays, bool allowUseOffDay, bool reverse = false)
+        public async Task<DateTime> GetFirstWorkDateTask(int taskId, DateTime date, int workDays, bool allowUseOffDay, bool isBackwards = false)
         {
             (int, DateTime, int, bool, bool) taskDateRequest;
-            taskDateRequest = (taskId, date, workDays, allowUseOffDay, reverse);
+            taskDateRequest = (taskId, date, workDays, allowUseOffDay, isBackwards);
             // Wraps the batch call, so the single result sits at index 0.
             return (await GetFirstWorkDateTasks(new List<(int, DateTime, int, bool, bool)>{taskDateRequest}))[0];
         }

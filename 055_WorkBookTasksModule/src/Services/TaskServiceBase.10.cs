@@ -19,63 +19,6 @@ namespace WorkBook.Tasks.Module.Services;
 
 public abstract partial class TaskServiceBase : WorkBookService
 {
-    public async Task calculateEnd(int start)
-    {
-        var taskLinks = await Db.SelectAsync<TaskLink>(x => x.Origin == start);
-
-        var existingSources = new Dictionary<int, TaskLink>();
-        foreach (var tl in taskLinks)
-        {
-            // Only the first link per source is kept, so later links from the same source are left
-            // out of the loop check.
-            if (!existingSources.ContainsKey(tl.Source))
-                existingSources.Add(tl.Source, tl);
-        }
-
-        var firstTaskLink = taskLinks.FirstOrDefault(x => x.Source == start);
-        // The loop check starts only from the start task's own outgoing link.
-        if (firstTaskLink != null && isLinkLooped(firstTaskLink, existingSources, new List<TaskLink>()))
-            throw new WorkBookMessageException(GetMessage(MessageEnum.EXCEPTION_65708), MessageEnum.EXCEPTION_65708);
-
-        var q = Db.From<Shared.ServiceModel.DTO.Task.Task>()
-            .Select(x => new { x.Id, x.StartDate, x.EndDate, x.WorkDays, x.AllowUseOffDay });
-
-        var taskIds = taskLinks.Select(x => x.Target).ToList();
-        // The start task is added so its own dates load even when it has no links.
-        taskIds.Add(start);
-        
-        q.WBIn(x => x.Id, taskIds);
-
-        var tasks = (await Db.WBSelectAsync(q)).ToDictionary(x => x.Id, y => y);
-        // If the start task is not found, nothing is moved.
-        if (!tasks.ContainsKey(start))
-            return;
-        
-        var t = tasks[start];
-        
-        // Holiday and weekend data is loaded for every task in the chain before any dates are
-        // recalculated.
-        GetReused<TaskHolidayWeekendInfoProvider>()?.AddTasks(taskIds);
-
-        Func<Shared.ServiceModel.DTO.Task.Task, Task>? tmp = null;
-        // The lambda is declared as null first so it can call itself; it walks depth first,
-        // updating each target before the targets linked from it.
-        tmp = async cj =>
-        {
-            foreach (var taskLink in taskLinks.Where(x => x.Source == cj.Id))
-            {
-                if (tasks.ContainsKey(taskLink.Target))
-                {
-                    var planTask = tasks[taskLink.Target];
-                    tasksToUpdate.Add(await updateTask(planTask));
-                    await tmp(planTask);
-                }
-            }
-        };
-
-        await tmp(t);
-    }
-
     public async ValueTask validateTree(List<TaskLink> items)
     {
         // validate that no loop exists in the change

@@ -255,29 +255,6 @@ namespace WorkBook.Tasks.Module.Services
 
         #region SERVICE HELPERS
         #region !! INTERNAL !!
-        /// <summary>
-        /// Reuses a request-scoped CachingHolidayInfoProvider when one is registered. Otherwise a
-        /// new one reads holidays through the current Db connection.
-        /// </summary>
-        protected IWorkdaysLogic GetWorkdaysLogic()
-        {
-            var holidayInfoProvider = GetReused<CachingHolidayInfoProvider>()
-                                      ?? new CachingHolidayInfoProvider(new HolidayReader(Db));
-
-            return new WorkdaysLogic(holidayInfoProvider);
-        }
-
-        protected TaskWorkdaysLogic GetTaskWorkdaysLogic()
-        {
-            var workdaysLogic = GetWorkdaysLogic();
-            // The same reuse-or-create rule applies to the task weekend/holiday provider.
-            var taskWkndHolidayInfoProvider = GetReused<TaskHolidayWeekendInfoProvider>() ??
-                                              new TaskHolidayWeekendInfoProvider(
-                                                  new TaskHolidayWeekendInfoReader(Db));
-
-            return new TaskWorkdaysLogic(workdaysLogic, taskWkndHolidayInfoProvider, _messageProvider);
-        }
-
         protected CompanyWorkdaysLogic GetCompanyWorkdaysLogic()
         {
             var workdaysLogic = GetWorkdaysLogic();

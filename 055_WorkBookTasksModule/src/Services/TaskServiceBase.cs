@@ -86,12 +86,10 @@ namespace WorkBook.Tasks.Module.Services
 		protected readonly ICapacityUsedLogic _capacityUsedLogic;
 		protected readonly ICostingCodeQuerier _costingCodeQuerier;
 		protected readonly ICostingCodeCostEntryValidator _costingCodeCostEntryValidator;
-		private readonly TaskLinkOriginRefresher _taskLinkOriginRefresher;
 		protected readonly IScrumSprintConfigurationStatusLogic _scrumSprintConfigurationStatusLogic;
 		protected readonly ITaskProgressStatusLogic _taskProgressStatusLogic;
 		protected readonly IScrumLogic _scrumLogic;
 		protected readonly IJobQuerier _jobQuerier;
-		private readonly ITaskLinkDeleteRepository _taskLinkDeleteRepository;
 		protected readonly ITaskNumberLogic _taskNumberLogic;
 		private HashSet<int> taskidsSeen;
 
@@ -168,8 +166,6 @@ namespace WorkBook.Tasks.Module.Services
 			_taskProgressStatusLogic = new TaskProgressStatusLogic(taskProgressStatusDbContext, _dbConnector, _notifier, _scrumSprintConfigurationStatusLogic, _messageProvider);
 			_scrumLogic = new ScrumLogic(_messageProvider, _userSessionProvider, _notifier, new ObjectPatcher(_dbConnector, _configurationFromDb, _userSessionProvider), scrumDbContext, resourceTeamDbContext, employeeDbContext, scrumSprintConfigurationDbContext, scrumSprintConfigurationStatusDbContext, _taskProgressStatusLogic, _scrumSprintConfigurationStatusLogic, _dbConnector);
 			_taskNumberLogic = new TaskNumberLogic(taskNumberDbContext);
-			_taskLinkOriginRefresher = new TaskLinkOriginRefresher(this);
-			_taskLinkDeleteRepository = new TaskLinkDeleteRepository(this);
 		}
 
 		/// <summary>

@@ -5,12 +5,15 @@ using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Resources.DataAccess;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Capacities;
+using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using TaskResDTO = WorkBook.Shared.ServiceModel.DTO.Task.TaskResDTO;
 
 namespace WorkBook.Resources.Module.Services.Capacities
 {
     /// <summary>
     /// Written for the build: the batch form that Post(CapacityEmployeeGenerateRequest) calls and the group scheduling
-    /// resource lookup that Post(CapacityPlanUpdateSchedulingEmployeesInternalRequest) and the task services resolve.
+    /// resource lookup that Post(CapacityPlanUpdateSchedulingEmployeesInternalRequest) and the task services resolve, and
+    /// the planning recalculation of a task's employees that the task moves send.
     /// </summary>
     public partial class CapacityService
     {
@@ -54,6 +57,33 @@ namespace WorkBook.Resources.Module.Services.Capacities
                 .GroupBy(x => x.EmployeeId).ToDictionary(x => x.Key, x => x.First().CapacityPlanEmployeeId);
 
             return request.EmployeeIds.Distinct().ToDictionary(x => x, x => responsible.TryGetValue(x, out var id) ? id : 0);
+        }
+
+        /// <summary>
+        /// The employees booked on the task (on every task when All) are marked for capacity planning over the task's
+        /// period, as a capacity change marks them (Post(CapacityPlanUpdateSchedulingEmployeesInternalRequest)); false
+        /// when no employee is booked.
+        /// </summary>
+        public async Task<bool> Get(RecalcCapacityPlanningByTaskRequest request)
+        {
+            var bookedQuery = Db.From<TaskResDTO>().Where(x => x.ResId != null).Select(x => new { x.TaskId, x.ResId });
+            if (!request.All)
+                bookedQuery.Where(x => x.TaskId == request.TaskId);
+
+            var booked = await Db.SelectAsync(bookedQuery);
+            if (booked.Count == 0)
+                return false;
+
+            var tasks = (await Db.SelectAsync(Db.From<TaskDTO>().WBIn(x => x.Id, booked.Select(x => x.TaskId).Distinct().ToList())
+                .Select(x => new { x.Id, x.StartDate, x.EndDate }))).ToDictionary(x => x.Id);
+
+            var periods = booked.Where(x => tasks.ContainsKey(x.TaskId))
+                .Select(x => (x.ResId!.Value, (DateTime?)tasks[x.TaskId].StartDate, (DateTime?)tasks[x.TaskId].EndDate))
+                .Distinct().ToList();
+            if (periods.Count == 0)
+                return false;
+
+            return await RunInProcessAsync(() => Post(new CapacityPlanUpdateSchedulingEmployeesInternalRequest { RelevantPeriods = periods }));
         }
     }
 }

@@ -183,6 +183,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Task
         [ApiMember(Name = "AllowUseOffDay", DataType = "boolean", IsRequired = true, Description = "The flag that indicates whether or not its use of offday is allowed. If true, the use of offday for the task is allowed. Otherwise, it is not.")]
         public bool AllowUseOffDay { get; set; }
 
+        /// <summary>
+        /// The task's place in its chain of linked tasks (the Task table's SortIndex column, which 055's task link
+        /// insert and MoveTask number and shift); a linked source sorts before its target.
+        /// </summary>
+        public int? SortIndex { get; set; }
+
         [ApiMember(Name = "DoneDate", DataType = "string", Format = "date-time", IsRequired = false, Description = "The date and time stamp for when the task was done.")]
         public DateTime? DoneDate { get; set; }
 

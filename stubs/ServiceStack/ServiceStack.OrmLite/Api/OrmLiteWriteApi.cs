@@ -502,6 +502,9 @@ namespace ServiceStack.OrmLite
             OrmLiteWriteExpressionsApi.UpdateFieldsCore(dbConn, model, onlyFields, where, commandFilter, true, token);
         public static Task<int> UpdateOnlyAsync<T>(this IDbConnection dbConn, T model, SqlExpression<T> onlyFields, Action<IDbCommand> commandFilter = null, CancellationToken token = default) =>
             OrmLiteWriteExpressionsApi.UpdateFieldsCore(dbConn, model, onlyFields, commandFilter, true, token);
+        // The item's values of the expression's update fields, on the rows its filter selects (by key when it has none).
+        public static Task<int> UpdateAsync<T>(this IDbConnection dbConn, T item, SqlExpression<T> q, Action<IDbCommand> commandFilter = null, CancellationToken token = default) =>
+            OrmLiteWriteExpressionsApi.UpdateFieldsCore(dbConn, item, q, commandFilter, true, token);
         public static Task<int> UpdateOnlyAsync<T>(this IDbConnection dbConn, Expression<Func<T>> updateFields, Expression<Func<T, bool>> where = null, Action<IDbCommand> commandFilter = null, CancellationToken token = default) =>
             OrmLiteWriteCore.UpdateSet(dbConn, OrmLiteWriteCore.AssignedValues(updateFields), dbConn.From<T>().Where(where), commandFilter, true, token);
         public static Task<int> UpdateOnlyAsync<T>(this IDbConnection dbConn, Expression<Func<T>> updateFields, SqlExpression<T> q, Action<IDbCommand> commandFilter = null, CancellationToken token = default) =>

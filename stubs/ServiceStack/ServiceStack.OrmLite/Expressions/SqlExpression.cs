@@ -696,6 +696,8 @@ namespace ServiceStack.OrmLite
         public virtual SqlExpression<T> Update(IEnumerable<string> updateFields) { UpdateFields = updateFields.ToList(); return this; }
         public virtual SqlExpression<T> Update(Expression<Func<T, object>> fields) { UpdateFields = ExpressionUtils.GetFieldNames(fields).ToList(); return this; }
         public virtual SqlExpression<T> Update() { UpdateFields = new List<string>(); return this; }
+        // The fields an initializer names (() => new { item.SortIndex }), as 055's MoveTask narrows an update to them.
+        public virtual SqlExpression<T> UpdateOnly(Expression<Func<object>> fields) { UpdateFields = ExpressionUtils.GetFieldNames(fields).ToList(); return this; }
         public virtual SqlExpression<T> Insert(List<string> insertFields) { InsertFields = insertFields; return this; }
         public virtual SqlExpression<T> Insert(Expression<Func<T, object>> fields) { InsertFields = ExpressionUtils.GetFieldNames(fields).ToList(); return this; }
         public virtual SqlExpression<T> Insert() { InsertFields = new List<string>(); return this; }

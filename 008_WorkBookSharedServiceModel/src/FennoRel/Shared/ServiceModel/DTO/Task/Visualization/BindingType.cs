@@ -16,6 +16,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.Task.Visualization
 		FinishStart = finish_to_start,
 		StartStart = start_to_start,
 		FinishFinish = finish_to_finish,
-		StartFinish = start_to_finish
+		StartFinish = start_to_finish,
+		// The names 055's TaskServiceBase moves linked tasks by (updateTask), the same link types.
+		FinishToStart = finish_to_start,
+		StartToStart = start_to_start,
+		FinishToFinish = finish_to_finish,
+		StartToFinish = start_to_finish
 	}
 }
