@@ -250,6 +250,16 @@ namespace WorkBook.Tasks.Module.Services
 			return tasksToUpdate;
 		}
 
+		/// <summary>
+		/// Written (no file holds the handler; 017's TaskLinkDeleteRepository, 038's TaskLinkOriginRefresher and this
+		/// part's TaskLinkInternalDeleteParam are named after it): the link given by its id, or by its source and target
+		/// when it has none, is deleted through TaskLinkInternalDeleteAsync; false when no such link is stored.
+		/// </summary>
+		public async Task<bool> Delete(WorkBook.Shared.ServiceModel.Requests.Task.TaskLinkDeleteRequest request)
+		{
+			return await TaskLinkInternalDeleteAsync(new TaskLinkInternalDeleteParam(request.Id, request.Source, request.Target));
+		}
+
     // Moved from TaskServiceBase.10.cs
     public async Task calculateEnd(int start)
     {

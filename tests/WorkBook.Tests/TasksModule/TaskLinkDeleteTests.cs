@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using WorkBook.RestEngine.Communication;
+using WorkBook.RestEngine.ServiceTools;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Core.Module;
+using WorkBook.Shared.ServiceModel.Requests.Task;
+using WorkBook.Tasks.Module;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.Tests.TasksModule;
+
+/// <summary>The task link delete (TaskLinkDeleteRequest) through TaskModule's TaskService.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class TaskLinkDeleteTests
+{
+    [Fact]
+    public async Task A_link_given_by_its_tasks_is_deleted_and_its_target_no_longer_depends()
+    {
+        using var host = new ModuleTestHost(new TaskModule(), new RestEngineModule());
+        var channels = new Channels();
+        host.Container.Register<INotificationSinkFactory>(channels);
+        // The link 4_5 starts its own chain (its origin is its source), so no task is moved.
+        host.Connection.Answer = c => c.CommandText.StartsWith("SELECT") && c.CommandText.Contains("FROM \"TaskLink2\"")
+            ? RecordingConnection.Table(new[] { "Id", "Target", "Source", "Origin" }, new object[] { "4_5", 5, 4, 4 })
+            : null;
+
+        Assert.True(await host.SendAsync<bool>(new TaskLinkDeleteRequest { Source = 4, Target = 5 }, "DELETE"));
+
+        var delete = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE") && c.CommandText.Contains("TaskLink2"));
+        Assert.Contains("4_5", delete.Values.Values);
+        var depended = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE") && c.CommandText.Contains("\"Task\""));
+        Assert.Contains("Depended", depended.CommandText);
+        Assert.Contains(5, depended.Values.Values);
+        Assert.Equal("TaskLinkUpdated", Assert.Single(channels.Sent));
+    }
+
+    [Fact]
+    public async Task A_link_that_is_not_stored_is_answered_false_and_nothing_is_written()
+    {
+        using var host = new ModuleTestHost(new TaskModule(), new RestEngineModule());
+
+        Assert.False(await host.SendAsync<bool>(new TaskLinkDeleteRequest { Id = "L9" }, "DELETE"));
+        Assert.DoesNotContain(host.Connection.Commands, c => !c.CommandText.StartsWith("SELECT"));
+    }
+
+    private sealed class Channels : INotificationSinkFactory, INotificationSink
+    {
+        public List<string> Sent { get; } = new();
+        public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
+        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) => Sent.Add(channel);
+    }
+}
