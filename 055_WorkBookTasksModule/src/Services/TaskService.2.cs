@@ -260,6 +260,19 @@ namespace WorkBook.Tasks.Module.Services
 			return await TaskLinkInternalDeleteAsync(new TaskLinkInternalDeleteParam(request.Id, request.Source, request.Target));
 		}
 
+		/// <summary>
+		/// Written (.6's cleanTaskLinkUp calls it; no part declares it): each chain's root task (a source that no link
+		/// targets) becomes the origin of every link reachable from it, through 038's TaskLinkOriginRefresher.
+		/// </summary>
+		internal async Task setCorrectOrigin(List<TaskLink> links)
+		{
+			var targets = links.Select(x => x.Target).ToHashSet();
+			var roots = links.Select(x => x.Source).Where(x => !targets.Contains(x)).Distinct()
+				.Select(root => new RefreshTaskLinkOriginParams(root, root)).ToList();
+
+			await _taskLinkOriginRefresher.RefreshTaskLinkOriginAsync(roots);
+		}
+
     // Moved from TaskServiceBase.10.cs
     public async Task calculateEnd(int start)
     {
