@@ -261,6 +261,15 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the handler): the link is stored through .13's InsertLink (its id "source_target"; a
+		/// link that would close a loop is answered null) and the linked tasks are moved.
+		/// </summary>
+		public async Task<TaskLink> Put(TaskLinkInsertRequest request)
+		{
+			return await InsertLink(request);
+		}
+
+		/// <summary>
 		/// Written (.6's cleanTaskLinkUp calls it; no part declares it): each chain's root task (a source that no link
 		/// targets) becomes the origin of every link reachable from it, through 038's TaskLinkOriginRefresher.
 		/// </summary>
@@ -549,6 +558,75 @@ namespace WorkBook.Tasks.Module.Services
         }
 
     // Moved from TaskServiceBase.5.cs
+    /// <summary>
+    /// Loads the links with the same origin, adds the new one, and throws if that forms a cycle; it
+    /// returns false only when no exception is raised.
+    /// </summary>
+    private async Task<bool> checkForIsCyclical(TaskLinkInsertRequest request)
+    {
+        var query = await Db.SelectAsync<TaskLink>(x => x.Origin == request.Origin);
+        var bind = new Binding
+        {
+            Child = request.Target,
+            Parent = request.Source,
+            BindingType = (BindingType)request.Type,
+            Lag = request.Lag
+        };
+        var binds = query.Select(x =>
+        {
+            return new Binding
+            {
+                Child = x.Target,
+                Parent = x.Source,
+                BindingType = (BindingType)x.Type,
+                Lag = x.Lag
+            };
+        }).ToList();
+        binds.Add(bind);
+        if (IsCyclical(bind, new List<Binding>(), binds))
+        {
+            //do not allow cyclical dependency
+            throw new WorkBookMessageException(GetMessage(MessageEnum.CircularDependency),
+                MessageEnum.CircularDependency);
+        }
+
+        return false;
+    }
+
+        // Moved from TaskServiceBase.cs
+		/// <summary>
+		/// Returns true if this binding should result in a cyclical flow
+		/// </summary>
+		/// <param name="binding"></param>
+		private bool IsCyclical(Binding binding, List<Binding> usedBindings, List<Binding> bindings)
+		{
+			//If this binding is already in use, we have a cyclic flow
+			if (usedBindings.Contains(binding))
+				return true;
+
+			//Append this binding to the list
+			usedBindings.Add(binding);
+
+			//Find subsequent binding and check if they are cyclical
+			var subsequentBindings = bindings.Where(x => x.Parent == binding.Child);
+			// usedBindings is shared across the whole walk and never trimmed. Any binding reached
+			// a second time returns true, including one reached through two separate branches. For
+			// example, with bindings A→B and B→A, starting at A→B visits B→A, then meets A→B again
+			// and returns true.
+			var isCyclic = false;
+			foreach (var subsequentBinding in subsequentBindings)
+			{
+				// Once a cycle is found, the remaining sibling bindings are skipped. A binding
+				// with no subsequent bindings returns false.
+				if (!isCyclic)
+				{
+					isCyclic = IsCyclical(subsequentBinding, usedBindings, bindings);
+				}
+			}
+
+			return isCyclic;
+		}
+
     /// <summary>
     /// Moves each link's source task ahead of its target, then rejects the whole change if the
     /// links from start loop back.

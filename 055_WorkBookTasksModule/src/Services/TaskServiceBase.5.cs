@@ -663,39 +663,6 @@ public abstract partial class TaskServiceBase : WorkBookService
         }
     }
 
-    /// <summary>
-    /// Loads the links with the same origin, adds the new one, and throws if that forms a cycle; it
-    /// returns false only when no exception is raised.
-    /// </summary>
-    private async Task<bool> checkForIsCyclical(TaskLinkInsertRequest request)
-    {
-        var query = await Db.SelectAsync<TaskLink>(x => x.Origin == request.Origin);
-        var bind = new Binding
-        {
-            Child = request.Target,
-            Parent = request.Source,
-            BindingType = (BindingType)request.Type,
-            Lag = request.Lag
-        };
-        var binds = query.Select(x =>
-        {
-            return new Binding
-            {
-                Child = x.Target,
-                Parent = x.Source,
-                BindingType = (BindingType)x.Type,
-                Lag = x.Lag
-            };
-        }).ToList();
-        binds.Add(bind);
-        if (IsCyclical(bind, new List<Binding>(), binds))
-        {
-            //do not allow cyclical dependency
-            throw new WorkBookMessageException(GetMessage(MessageEnum.CircularDependency),
-                MessageEnum.CircularDependency);
-        }
 
-        return false;
-    }
 
 }

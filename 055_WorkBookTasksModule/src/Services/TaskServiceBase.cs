@@ -168,39 +168,6 @@ namespace WorkBook.Tasks.Module.Services
 			_taskNumberLogic = new TaskNumberLogic(taskNumberDbContext);
 		}
 
-		/// <summary>
-		/// Returns true if this binding should result in a cyclical flow
-		/// </summary>
-		/// <param name="binding"></param>
-		private bool IsCyclical(Binding binding, List<Binding> usedBindings, List<Binding> bindings)
-		{
-			//If this binding is already in use, we have a cyclic flow
-			if (usedBindings.Contains(binding))
-				return true;
-
-			//Append this binding to the list
-			usedBindings.Add(binding);
-
-			//Find subsequent binding and check if they are cyclical
-			var subsequentBindings = bindings.Where(x => x.Parent == binding.Child);
-			// usedBindings is shared across the whole walk and never trimmed. Any binding reached
-			// a second time returns true, including one reached through two separate branches. For
-			// example, with bindings A→B and B→A, starting at A→B visits B→A, then meets A→B again
-			// and returns true.
-			var isCyclic = false;
-			foreach (var subsequentBinding in subsequentBindings)
-			{
-				// Once a cycle is found, the remaining sibling bindings are skipped. A binding
-				// with no subsequent bindings returns false.
-				if (!isCyclic)
-				{
-					isCyclic = IsCyclical(subsequentBinding, usedBindings, bindings);
-				}
-			}
-
-			return isCyclic;
-		}
-
 		/// <summary>Filters the task view results by resourceId based on user rights and returns the view as list of TaskviewDtos.</summary>
 		/// <param name="expression">The SqlExpression&lt;TaskViewUserDTO&gt; to run resource filtering on.</param>
 		/// <param name="resourceId">The resourceId to filter tasks on.</param>

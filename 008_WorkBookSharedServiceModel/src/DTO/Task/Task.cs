@@ -185,9 +185,9 @@ namespace WorkBook.Shared.ServiceModel.DTO.Task
 
         /// <summary>
         /// The task's place in its chain of linked tasks (the Task table's SortIndex column, which 055's task link
-        /// insert and MoveTask number and shift); a linked source sorts before its target.
+        /// insert and MoveTask number and shift); a linked source sorts before its target, a task in no chain has 0.
         /// </summary>
-        public int? SortIndex { get; set; }
+        public int SortIndex { get; set; }
 
         [ApiMember(Name = "DoneDate", DataType = "string", Format = "date-time", IsRequired = false, Description = "The date and time stamp for when the task was done.")]
         public DateTime? DoneDate { get; set; }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using WorkBook.RestEngine.Communication;
@@ -11,9 +12,9 @@ using Xunit;
 
 namespace WorkBook.Tests.TasksModule;
 
-/// <summary>The task link delete (TaskLinkDeleteRequest) through TaskModule's TaskService.</summary>
+/// <summary>The task link insert and delete (TaskLinkInsertRequest, TaskLinkDeleteRequest) through TaskModule's TaskService.</summary>
 [Collection(ModuleHostCollection.Name)]
-public class TaskLinkDeleteTests
+public class TaskLinkTests
 {
     [Fact]
     public async Task A_link_given_by_its_tasks_is_deleted_and_its_target_no_longer_depends()
@@ -42,6 +43,46 @@ public class TaskLinkDeleteTests
         using var host = new ModuleTestHost(new TaskModule(), new RestEngineModule());
 
         Assert.False(await host.SendAsync<bool>(new TaskLinkDeleteRequest { Id = "L9" }, "DELETE"));
+        Assert.DoesNotContain(host.Connection.Commands, c => !c.CommandText.StartsWith("SELECT"));
+    }
+
+    // Tasks 4 and 5 (sort indexes 1 and 2); the stored links (read without a filter) hold 4_5 once it is inserted.
+    private static ModuleTestHost InsertHost(Channels channels)
+    {
+        var host = new ModuleTestHost(new TaskModule(), new RestEngineModule());
+        host.Container.Register<INotificationSinkFactory>(channels);
+        host.Connection.Answer = c =>
+            !c.CommandText.StartsWith("SELECT") ? null
+            : c.CommandText.Contains("FROM \"TaskLink2\"") ? (c.CommandText.Contains("WHERE") ? null
+                : RecordingConnection.Table(new[] { "Id", "Source", "Target", "Type", "Origin" }, new object[] { "4_5", 4, 5, 0, 4 }))
+            : c.CommandText.Contains("FROM \"Task\"") ? (c.Values.Values.Contains(5)
+                ? RecordingConnection.Table(new[] { "TaskId", "SortIndex" }, new object[] { 5, 2 })
+                : RecordingConnection.Table(new[] { "TaskId", "SortIndex" }, new object[] { 4, 1 }))
+            : null;
+        return host;
+    }
+
+    [Fact]
+    public async Task A_new_link_is_stored_under_its_tasks_ids_and_its_target_then_depends()
+    {
+        var channels = new Channels();
+        using var host = InsertHost(channels);
+
+        await host.SendAsync<object>(new TaskLinkInsertRequest { Source = 4, Target = 5 }, "PUT");
+
+        var insert = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT") && c.CommandText.Contains("TaskLink2"));
+        Assert.Contains("4_5", insert.Values.Values);
+        Assert.Contains(4, insert.Values.Values);
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE") && c.CommandText.Contains("Depended"));
+        Assert.Equal("TaskLinkUpdated", Assert.Single(channels.Sent));
+    }
+
+    [Fact]
+    public async Task A_link_from_a_task_to_itself_is_refused_before_anything_is_written()
+    {
+        using var host = InsertHost(new Channels());
+
+        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<object>(new TaskLinkInsertRequest { Source = 4, Target = 4 }, "PUT"));
         Assert.DoesNotContain(host.Connection.Commands, c => !c.CommandText.StartsWith("SELECT"));
     }
 
