@@ -270,6 +270,17 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the handler; .13's InsertLink sends it for a link that is already stored): the patch is
+		/// written through the engine's patcher, as PatchInternal writes a task's, and the patched link answered.
+		/// </summary>
+		public async Task<TaskLink> Patch(TaskLinkPatchRequest request)
+		{
+			var patcher = await ResolveAsync<ObjectPatcher>(new PatchRequest(), HttpMethods.Patch);
+
+			return await patcher.PatchToReturnDTOAsync<TaskLink>(request.Patch, new ObjectPatchInternalOptions { ReturnData = true });
+		}
+
+		/// <summary>
 		/// Written (.6's cleanTaskLinkUp calls it; no part declares it): each chain's root task (a source that no link
 		/// targets) becomes the origin of every link reachable from it, through 038's TaskLinkOriginRefresher.
 		/// </summary>

@@ -86,6 +86,21 @@ public class TaskLinkTests
         Assert.DoesNotContain(host.Connection.Commands, c => !c.CommandText.StartsWith("SELECT"));
     }
 
+    [Fact]
+    public async Task A_link_patch_writes_the_patched_field_of_the_link_its_keys_name()
+    {
+        using var host = InsertHost(new Channels());
+        host.Connection.Answer = c => c.CommandText.StartsWith("SELECT") && c.CommandText.Contains("FROM \"TaskLink2\"")
+            ? RecordingConnection.Table(new[] { "Id", "Source", "Target", "Type" }, new object[] { "4_5", 4, 5, 0 }) : null;
+
+        await host.SendAsync<object>(new TaskLinkPatchRequest { Patch = new Dictionary<string, string> { { "Id", "4_5" }, { "Source", "4" }, { "Target", "5" }, { "Lag", "48" } } }, "PATCH");
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE") && c.CommandText.Contains("TaskLink2"));
+        Assert.Contains("\"Lag\"", update.CommandText);
+        Assert.Contains("4_5", update.Values.Values);
+        Assert.Contains(48, update.Values.Values);
+    }
+
     private sealed class Channels : INotificationSinkFactory, INotificationSink
     {
         public List<string> Sent { get; } = new();
