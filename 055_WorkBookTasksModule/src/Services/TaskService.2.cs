@@ -270,6 +270,21 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the handler; 070's JobPlanLogic sends it when a job plan is created or copied): each link
+		/// is stored as Put(TaskLinkInsertRequest) stores it, in the given order; answers what each insert answered.
+		/// </summary>
+		public async Task<List<TaskLink>> Put(TaskLinkInsertBatchInternalRequest request)
+		{
+			var links = new List<TaskLink>();
+			foreach (var link in request.Requests ?? Array.Empty<TaskLinkInsertRequest>())
+			{
+				links.Add(await InsertLink(link));
+			}
+
+			return links;
+		}
+
+		/// <summary>
 		/// Written (no file holds the handler; .13's InsertLink sends it for a link that is already stored): the patch is
 		/// written through the engine's patcher, as PatchInternal writes a task's, and the patched link answered.
 		/// </summary>

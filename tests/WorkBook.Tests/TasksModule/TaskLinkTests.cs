@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.DataAccess;
+using TaskLink = WorkBook.Shared.ServiceModel.DTO.Task.TaskLink;
 using WorkBook.Core.Module;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Tasks.Module;
@@ -75,6 +76,18 @@ public class TaskLinkTests
         Assert.Contains(4, insert.Values.Values);
         Assert.Contains(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE") && c.CommandText.Contains("Depended"));
         Assert.Equal("TaskLinkUpdated", Assert.Single(channels.Sent));
+    }
+
+    [Fact]
+    public async Task A_batch_of_a_copied_plan_stores_each_link()
+    {
+        using var host = InsertHost(new Channels());
+
+        var links = await host.SendAsync<List<TaskLink>>(new TaskLinkInsertBatchInternalRequest { Requests = new[] { new TaskLinkInsertRequest { Source = 4, Target = 5 } } }, "PUT");
+
+        Assert.Single(links);
+        var insert = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT") && c.CommandText.Contains("TaskLink2"));
+        Assert.Contains("4_5", insert.Values.Values);
     }
 
     [Fact]
