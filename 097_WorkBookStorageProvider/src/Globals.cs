@@ -144,6 +144,19 @@ namespace WorkBook.StorageProvider
             return provider;
         }
 
+        /// <summary>
+        /// The provider of that class and settings for the synchronous API (namespace Base) that the application server
+        /// calls: the provider made as above on a container of its own (logging and the storage providers' HTTP clients),
+        /// answering each operation's result.
+        /// </summary>
+        public static Base.BaseStorageProvider CreateStorageProvider(string className, Dictionary<string, string> settings, bool initialize = true)
+        {
+            var services = new ServiceCollection();
+            services.AddLogging();
+            services.AddStorageProvidersHttpClient();
+            return new Base.SynchronousStorageProvider(CreateStorageProvider(services.BuildServiceProvider(), className, settings, initialize));
+        }
+
         private static IEnumerable<ProviderSetting> GetProviderSettings(Type storageProvider)
         {
             var properties = storageProvider.GetProperties();

@@ -48,6 +48,16 @@ namespace ceTe.DynamicPDF
 
         public string Author { get; set; }
 
+        /// <summary>The document as PDF bytes.</summary>
+        public byte[] Draw()
+        {
+            using (var stream = new MemoryStream())
+            {
+                Draw(stream);
+                return stream.ToArray();
+            }
+        }
+
         /// <summary>Writes the document as PDF to the stream.</summary>
         public void Draw(Stream stream)
         {

@@ -91,9 +91,22 @@ namespace ceTe.DynamicPDF.Merger
     /// <summary>A document that starts with the pages of a PDF; more PDFs and pages can be appended.</summary>
     public class MergeDocument : Document
     {
+        /// <summary>An empty document; PDFs are appended with Append.</summary>
+        public MergeDocument()
+        {
+        }
+
         public MergeDocument(PdfDocument document)
         {
             Append(document);
+        }
+
+        /// <summary>A document of the pages of the first PDF followed by those of the second.</summary>
+        public static MergeDocument Merge(PdfDocument document1, PdfDocument document2)
+        {
+            var merged = new MergeDocument(document1);
+            merged.Append(document2);
+            return merged;
         }
 
         /// <summary>Appends all pages of the PDF.</summary>

@@ -9,9 +9,9 @@ using System.ServiceModel.DomainServices.Server;
 using System.IO;
 using System.Text;
 using ServiceStack.Common;
-using ServiceStack.Common.Extensions;
-using ServiceStack.ServiceClient;
-using ServiceStack.ServiceClient.Web;
+// using ServiceStack.Common.Extensions; (namespace held by no part)
+// using ServiceStack.ServiceClient; (namespace held by no part)
+// using ServiceStack.ServiceClient.Web; (namespace held by no part)
 using ServiceStack.ServiceInterface;
 using ServiceStack.ServiceInterface.Auth;
 using ServiceStack.ServiceInterface.ServiceModel;

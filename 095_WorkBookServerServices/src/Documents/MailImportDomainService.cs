@@ -7,10 +7,10 @@ using System.Linq.Expressions;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Services.StorageProvider;
-using WorkBook.Server.Services.StorageProvider.Implementations;
-using WorkBook.Server.Services.WorkBookDomainServices;
+// using WorkBook.Server.Services.StorageProvider.Implementations; (namespace held by no part)
+// using WorkBook.Server.Services.WorkBookDomainServices; (namespace held by no part)
 using WorkBook.StorageProvider.Base;
-using WorkBook.Utility.Constants;
+// using WorkBook.Utility.Constants; (namespace held by no part)
 
 namespace WorkBook.Server.Services.Documents
 {

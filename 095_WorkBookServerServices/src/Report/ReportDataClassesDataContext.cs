@@ -123,6 +123,23 @@ namespace WorkBook.Server.Services.Report
             get { return this.GetTable<ValueList>(); }
         }
 
+        // The mail draft, its attachments and the author's signature that PrintReportToEmailAttachment writes and
+        // reads: the same tables' entities of the mail sidebar (Topbar) and my settings contexts.
+        public Table<WorkBook.Server.Services.Topbar.MailDraft> MailDrafts
+        {
+            get { return this.GetTable<WorkBook.Server.Services.Topbar.MailDraft>(); }
+        }
+
+        public Table<WorkBook.Server.Services.Topbar.MailAttachment> MailAttachments
+        {
+            get { return this.GetTable<WorkBook.Server.Services.Topbar.MailAttachment>(); }
+        }
+
+        public Table<WorkBook.Server.Services.Topbar.MySettings.Emp> Emps
+        {
+            get { return this.GetTable<WorkBook.Server.Services.Topbar.MySettings.Emp>(); }
+        }
+
         [Function(Name = "dbo.RepGetReportListSL")]
         public ISingleResult<RepGetReportListSLResult> RepGetReportListSL([Parameter(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [Parameter(Name = "LCID", DbType = "Int")] System.Nullable<int> lCID, [Parameter(Name = "URI", DbType = "NVarChar(255)")] string uRI)
         {

@@ -20,11 +20,11 @@ using System.ServiceModel.DomainServices;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 
-using WorkBook.Server.IO;
+// using WorkBook.Server.IO; (namespace held by no part)
 using WorkBook.Server.Report;
 using WorkBook.Utility;
-using WorkBook.Server.Routing;
-using WorkBook.Utility.Routing;
+// using WorkBook.Server.Routing; (namespace held by no part)
+// using WorkBook.Utility.Routing; (namespace held by no part)
 using System.ServiceModel;
 using WorkBook.Server.Services.Report.FileNameEntities;
 using System.CodeDom;
@@ -35,10 +35,12 @@ using DevExpress.DalratraReports.UI;
 using ceTe.DynamicPDF.Merger;
 using System.Configuration;
 using WorkBook.Utility.Authentication;
-using WorkBook.Utility.Components;
+// using WorkBook.Utility.Components; (namespace held by no part)
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.Server;
-using WorkBook.Server.Helpers.DataEngine;
+// using WorkBook.Server.Helpers.DataEngine; (namespace held by no part)
+using MailAttachment = WorkBook.Server.Services.Topbar.MailAttachment;
+using MailDraft = WorkBook.Server.Services.Topbar.MailDraft;
 
 #endregion
 
@@ -196,7 +198,7 @@ namespace WorkBook.Server.Services.Report
                 {
                     UserId = this.CurrentUser.UserID,
                     EmailFrom = this.CurrentUser.Email,
-                    Subject = this.GetMessageByID(64317, this.DataContext.LanguageLayerLookups.Single(x => x.LCID == base.CurrentUser.InterfaceLCID && x.ObjectType == 2 && x.ObjectId == rep.RepId).LangText),
+                    Subject = this.GetMessageByID(64317, this.DataContext.LanguageLayerLookups.Single(x => x.LCID == this.CurrentUser.InterfaceLCID && x.ObjectType == 2 && x.ObjectId == rep.RepId).LangText),
                     Body = this.GetMessageByID(64316) + Environment.NewLine + Environment.NewLine + this.DataContext.Emps.Single(x => x.EmpId == this.CurrentUser.UserID).AutoSign
                 };
 

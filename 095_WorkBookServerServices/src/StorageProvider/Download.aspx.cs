@@ -4,7 +4,7 @@ using System;
 using System.IO;
 using System.Linq;
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.BusinessLogic.Services;
+// using WorkBook.Server.BusinessLogic.Services; (namespace held by no part)
 using WorkBook.StorageProvider;
 
 #endregion
@@ -23,7 +23,7 @@ namespace WorkBook.Server.Services.StorageProvider
 
             if (!string.IsNullOrEmpty(tokenId))
             {
-                using (var context = new StorageProviderDataClassesDataContext(Utilities.GetConnectionString(true, false)))
+                using (var context = new StorageProviderDataClassesDataContext(BusinessLogic.Utilities.GetConnectionString(true, false)))
                 {
                     // This is to prevent security reasons where people could hak and iterate through all files.
                     var token = context.OneTimeTokens.SingleOrDefault(x => x.TokenId == Guid.Parse(System.Web.HttpUtility.HtmlDecode(tokenId)) && x.TokenType == 1);
@@ -54,7 +54,7 @@ namespace WorkBook.Server.Services.StorageProvider
                             fileName = Request["FileName"];
                         }
 
-                        var sp = Utilities.GetStorageProvider(storageProviderId);
+                        var sp = BusinessLogic.Utilities.GetStorageProvider(storageProviderId);
 
                         if (sp.FileExist(filePathFromToken).Value)
                         {

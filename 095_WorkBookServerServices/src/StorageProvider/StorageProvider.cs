@@ -14,6 +14,15 @@ namespace WorkBook.Server.Services.StorageProvider {
     [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.OneTimeToken")]
     public class OneTimeToken : INotifyPropertyChanging, INotifyPropertyChanged
     {
+        /// <summary>
+        /// Kinds of one-time token (TokenType). A download token, which the download page redeems without a signed-in
+        /// user, is type 1: the only type that page accepts.
+        /// </summary>
+        public enum TokenTypes
+        {
+            DownloadNoAuth = 1
+        }
+
         
         /// <summary>
         /// A single shared instance with an empty property name is raised for every property.

@@ -9,10 +9,10 @@ using System.ServiceModel.DomainServices.Hosting;
 using WorkBook.Server.Helpers;
 using WorkBook.StorageProvider.Base;
 using WorkBook.StorageProvider;
-using WorkBook.Globalization;
+// using WorkBook.Globalization; (namespace held by no part)
 using System.Data.Linq.SqlClient;
 using System.Linq.Expressions;
-using Microsoft.WindowsAzure.ServiceRuntime;
+// using Microsoft.WindowsAzure.ServiceRuntime; (namespace held by no part)
 using WorkBook.Utility;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
@@ -76,7 +76,7 @@ namespace WorkBook.Server.Services.StorageProvider
         }
 
         [RequiresRole(new string[] { "Employee", "Portal" })]
-        public IQueryable<WorkBook.StorageProvider.Base.FileType> GetFileTypes()
+        public IQueryable<FileType> GetFileTypes()
         {
             return DataContext.FileTypes;
         }
@@ -704,11 +704,11 @@ namespace WorkBook.Server.Services.StorageProvider
                         document.EndUpdateCharacters(chp);
                         if (pageSize == 1 || pageSize == 3)
                         {
-                            richTextServer.Document.Sections[0].Page.PaperKind = PaperKind.Letter;
+                            richTextServer.Document.Sections[0].Page.PaperKind = (DevExpress.Drawing.Printing.DXPaperKind)PaperKind.Letter;
                         }
                         else
                         {
-                            richTextServer.Document.Sections[0].Page.PaperKind = PaperKind.A4;
+                            richTextServer.Document.Sections[0].Page.PaperKind = (DevExpress.Drawing.Printing.DXPaperKind)PaperKind.A4;
                         }
 
                         richTextServer.Document.Sections[0].Margins.Left = 100;

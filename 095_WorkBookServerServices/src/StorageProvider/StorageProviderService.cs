@@ -8,9 +8,9 @@ namespace WorkBook.Server.Services.StorageProvider
 {
     using System.IO;
     using System.Web;
-    using WorkBook.Business.Logic;
+    // using WorkBook.Business.Logic; (namespace held by no part)
     using WorkBook.Server.Shared;
-    using WorkBook.Settings;
+    // using WorkBook.Settings; (namespace held by no part)
     using WorkBook.StorageProvider;
     using WorkBook.Utility;
     using Directory = WorkBook.StorageProvider.Base.Directory;

@@ -192,10 +192,11 @@ namespace WorkBook.Server.Services.Topbar
             var errorMessage = WorkBook.Utility.Utilities.SendMail
                 (draft.EmailTo.Split(','),
                 draft.Subject, draftBody,
+                BusinessLogic.Utilities.GetConnectionString(true, false), key => System.Configuration.ConfigurationManager.AppSettings[key],
                 true, draft.EmailFrom, null,
                 draft.EmailCC == null ? null : draft.EmailCC.Split(','),
                 draft.EmailBCC == null ? null : draft.EmailBCC.Split(','),
-                attachmentsFull.ToArray(), attachmentsOriginalNames.ToArray(), true, null);
+                attachmentsFull.ToArray(), attachmentsOriginalNames.ToArray(), true, false, null).GetAwaiter().GetResult();
 
             if(!String.IsNullOrEmpty(errorMessage))
                 throw new WorkBookMessageException(GetMessageByID(64364) + Environment.NewLine + "(" + errorMessage + ")", 64364);

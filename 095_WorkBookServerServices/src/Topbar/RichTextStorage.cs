@@ -6,7 +6,7 @@ namespace WorkBook.Server.Services.Topbar
 	using System;
 
 	/// <summary>
-	/// Rich text of a reference (dbo.RichTextStorage) of the Topbar mail draft data context; columns as the Documents data context's RichTextStorage maps the same table, plus the MailDraft reference (MailDraft_RichTextStorage, RefId -> DraftId) that MailDraft attaches.
+	/// Rich text of a reference (dbo.RichTextStorage) of the Topbar mail draft data context; columns as the Documents data context's RichTextStorage maps the same table (and Created, LastModified, LastModifiedByRessId as the storage-provider context's, which the draft conversion sets), plus the MailDraft reference (MailDraft_RichTextStorage, RefId -> DraftId) that MailDraft attaches.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.RichTextStorage")]
 	public partial class RichTextStorage : INotifyPropertyChanging, INotifyPropertyChanged
@@ -21,6 +21,12 @@ namespace WorkBook.Server.Services.Topbar
 		private int _RefId;
 
 		private string _PlainText;
+
+		private System.Nullable<System.DateTime> _Created;
+
+		private System.Nullable<System.DateTime> _LastModified;
+
+		private System.Nullable<int> _LastModifiedByRessId;
 
 		private EntityRef<MailDraft> _MailDraft;
 
@@ -101,6 +107,60 @@ namespace WorkBook.Server.Services.Topbar
 					this.SendPropertyChanging();
 					this._PlainText = value;
 					this.SendPropertyChanged("PlainText");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Created", DbType="DateTime")]
+		public System.Nullable<System.DateTime> Created
+		{
+			get
+			{
+				return this._Created;
+			}
+			set
+			{
+				if ((this._Created != value))
+				{
+					this.SendPropertyChanging();
+					this._Created = value;
+					this.SendPropertyChanged("Created");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LastModified", DbType="DateTime")]
+		public System.Nullable<System.DateTime> LastModified
+		{
+			get
+			{
+				return this._LastModified;
+			}
+			set
+			{
+				if ((this._LastModified != value))
+				{
+					this.SendPropertyChanging();
+					this._LastModified = value;
+					this.SendPropertyChanged("LastModified");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LastModifiedByRessId", DbType="Int")]
+		public System.Nullable<int> LastModifiedByRessId
+		{
+			get
+			{
+				return this._LastModifiedByRessId;
+			}
+			set
+			{
+				if ((this._LastModifiedByRessId != value))
+				{
+					this.SendPropertyChanging();
+					this._LastModifiedByRessId = value;
+					this.SendPropertyChanged("LastModifiedByRessId");
 				}
 			}
 		}

@@ -15,23 +15,23 @@ namespace WorkBook.StorageProvider.Base
     public abstract class BaseStorageProvider : INotifyPropertyChanged
     {
         #region abtract method
-        public abstract Directory GetRootDirectory(bool includeSubDirectories = true, bool includeFiles = false, bool recursive = false);
-        public abstract Directory GetDirectory(String relativePath, bool includeSubDirectories = true, bool includeFiles = false, bool recursive = false);
-        public abstract void CreateDirectory(string directoryName);
-        public abstract void DeleteDirectory(string relativePath);
-        public abstract bool DirectoryExist(string relativePath);
-        public abstract void MoveDirectory(string fullPath, string newFullPath);
-        public abstract void CopyDirectory(string fullPath, string newFullPath);
+        public abstract Operation<Directory> GetRootDirectory(bool includeSubDirectories = true, bool includeFiles = false, bool recursive = false);
+        public abstract Operation<Directory> GetDirectory(String relativePath, bool includeSubDirectories = true, bool includeFiles = false, bool recursive = false);
+        public abstract Operation<bool> CreateDirectory(string directoryName);
+        public abstract Operation<bool> DeleteDirectory(string relativePath);
+        public abstract Operation<bool> DirectoryExist(string relativePath);
+        public abstract Operation<bool> MoveDirectory(string fullPath, string newFullPath);
+        public abstract Operation<bool> CopyDirectory(string fullPath, string newFullPath);
 
-        public abstract bool FileExist(string relativePath);
-        public abstract FileInfo GetFile(string relativePath);
-        public abstract void MoveFile(string relativePath, string newRelativePath);
-        public abstract void CopyFile(string relativePath, string newRelativePath);
-        public abstract void DeleteFile(string relativePath);
-        public abstract Stream LoadFile(string relativePath);
-        public abstract void SaveFile(Stream fileStream, string fileName, string contentType);
+        public abstract Operation<bool> FileExist(string relativePath);
+        public abstract Operation<FileInfo> GetFile(string relativePath);
+        public abstract Operation<bool> MoveFile(string relativePath, string newRelativePath);
+        public abstract Operation<bool> CopyFile(string relativePath, string newRelativePath);
+        public abstract Operation<bool> DeleteFile(string relativePath);
+        public abstract Operation<Stream> LoadFile(string relativePath);
+        public abstract Operation<bool> SaveFile(Stream fileStream, string fileName, string contentType);
 
-        public abstract void SaveFile(byte[] buffer, long index, long fileSize, string fileName, string contentType);
+        public abstract Operation<bool> SaveFile(byte[] buffer, long index, long fileSize, string fileName, string contentType);
 
         #endregion
 
@@ -78,11 +78,11 @@ namespace WorkBook.StorageProvider.Base
         /// level. "a/b/c" checks "a", then "a\b", then "a\b\c", joined with DirectorySeparatorChar.
         /// skipLast stops before the final segment, so "a/b/file.txt" creates only "a" and "a\b".
         /// </summary>
-        public virtual void CreateDirectory(string directoryName, bool includeParents, bool skipLast = false)
+        public virtual Operation<bool> CreateDirectory(string directoryName, bool includeParents, bool skipLast = false)
         {
             if (!includeParents)
             {
-                CreateDirectory(directoryName, true, false);
+                return CreateDirectory(directoryName, true, false);
             }
             else
             {
@@ -101,14 +101,20 @@ namespace WorkBook.StorageProvider.Base
                         dirPart = arr[i];
                     else
                         dirPart = string.Format("{0}{1}{2}", relativePart, Path.DirectorySeparatorChar, arr[i]);
-                    if (!DirectoryExist(dirPart))
+                    var exist = DirectoryExist(dirPart);
+                    if (exist.HasError)
+                        return exist;
+                    if (!exist.Value)
                     {
-                        CreateDirectory(dirPart);
+                        var created = CreateDirectory(dirPart);
+                        if (created.HasError)
+                            return created;
                     }
 
                     // The accumulated path becomes the parent for the next segment.
                     relativePart = dirPart;
                 }
+                return new Operation<bool> { Value = true };
             }
         }
 
@@ -119,12 +125,12 @@ namespace WorkBook.StorageProvider.Base
         /// </summary>
         public virtual void MergeDirectory(string fromFullPath, string tofullPath)
         {
-            if (!DirectoryExist(tofullPath))
+            if (!DirectoryExist(tofullPath).Value)
             {
                 CreateDirectory(tofullPath, true, false);
             }
 
-            MergeDirectory(GetDirectory(fromFullPath, true, true, true), GetDirectory(tofullPath, true, true, true));
+            MergeDirectory(GetDirectory(fromFullPath, true, true, true).Value, GetDirectory(tofullPath, true, true, true).Value);
         }
 
         private void MergeDirectory(Directory fromDir, Directory targetDir)
@@ -151,7 +157,7 @@ namespace WorkBook.StorageProvider.Base
 
                 // A folder created just now is not in the loaded target tree, so it is read back
                 // from the store to get a node to recurse into.
-                MergeDirectory(folder.f, folder.t ?? GetDirectory(Path.Combine(targetDir.FullRelativePath, folder.f.Name), true, true, true));
+                MergeDirectory(folder.f, folder.t ?? GetDirectory(Path.Combine(targetDir.FullRelativePath, folder.f.Name), true, true, true).Value);
             }
 
             var files =

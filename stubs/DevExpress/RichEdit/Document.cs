@@ -168,6 +168,10 @@ namespace DevExpress.DalratraRichEdit.API.Native
 
         public DocumentRange AppendText(string text) => InsertText(Range.End, text);
 
+        /// <summary>Inserts an empty table of that size at the position (the older form of Tables.Create).</summary>
+        public Table InsertTable(DocumentPosition position, int rowCount, int columnCount) =>
+            Tables.Create(position, rowCount, columnCount);
+
         /// <summary>Adds the content of the stream (in that format) at the end of the document.</summary>
         public DocumentRange AppendDocumentContent(Stream stream, DocumentFormat format) =>
             InsertDocumentContent(Range.End, stream, format);

@@ -10,7 +10,7 @@ using Microsoft.ServiceModel.DomainServices.LinqToSql;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Report;
 using WorkBook.Utility;
-using WorkBook.Utility.Exceptions;
+// using WorkBook.Utility.Exceptions; (namespace held by no part)
 using DevExpress.DalratraReports.UI;
 using System.Data.Linq;
 
@@ -24,7 +24,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Weekly
 
         private void PrintReport(int reportId, int layoutId, string saveas)
         {
-            using (var report = new Report.WorkBookReport(dataAccess, CurrentUser.UserID))
+            using (var report = new WorkBookReport(dataAccess, CurrentUser.UserID))
             {
                 if (report.Parameters["ConnectionString"] != null)
                     report.Parameters.Remove(report.Parameters["ConnectionString"]);
@@ -194,7 +194,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Weekly
 
                     bodypart = bodypart.Replace(Environment.NewLine, "<br />").Replace("\n", "<br />").Replace("\r", "<br />");
 
-                    string result = WorkBook.Utility.Utilities.SendMail(emailTos, debtorReminderOperation.SubjectText, bodypart, true, null, null, emailCcs, emailBccs, fileAttachments.ToArray(), fileAttachmentNames.ToArray(), true, null);
+                    string result = WorkBook.Utility.Utilities.SendMail(emailTos, debtorReminderOperation.SubjectText, bodypart, BusinessLogic.Utilities.GetConnectionString(true, false), key => System.Configuration.ConfigurationManager.AppSettings[key], true, null, null, emailCcs, emailBccs, fileAttachments.ToArray(), fileAttachmentNames.ToArray(), true, false, null).GetAwaiter().GetResult();
 
                     results.Add(new SendDebtorReminderMailResult { DebtorId = debtorReminderOperation.DebtorId, DebtorName = debtorReminderOperation.DebtorName, MailSendTo = string.Join(", ", mailSendTo), Result = string.IsNullOrEmpty(result) ? GetMessageByID(64252) : result, HasError = !string.IsNullOrEmpty(result) });
 

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Data.Linq;
 
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.Services.Management.BusinessLogic;
+// using WorkBook.Server.Services.Management.BusinessLogic; (namespace held by no part)
 
 namespace WorkBook.Server.Services.JobBook.Status
 {
@@ -43,7 +43,7 @@ namespace WorkBook.Server.Services.JobBook.Status
                     else
                         try
                         {
-                            WorkBook.StorageProvider.Base.BaseStorageProvider provider = Utilities.GetStorageProvider(y.newJobFolder.StorageProviderId.Value);
+                            WorkBook.StorageProvider.Base.BaseStorageProvider provider = BusinessLogic.Utilities.GetStorageProvider(y.newJobFolder.StorageProviderId.Value);
                             provider.MoveDirectory(y.oldJobFolder.UNC, y.newJobFolder.UNC);
                         }
                         catch { tError = -11; }

@@ -5,10 +5,10 @@ using System.Linq.Expressions;
 namespace WorkBook.Server
 {
     /// <summary>
-    /// Empty placeholder class. It has no members and derives from nothing, so it offers no
-    /// database access.
+    /// The report data context of ServerReportDataAccess (WorkBook.Server.Report): its tables and functions stand in
+    /// ReportDataClassesDataContext.Tables.cs.
     /// </summary>
-    internal class ReportDataClassesDataContext
+    internal partial class ReportDataClassesDataContext
     {
     }
 }

@@ -7,7 +7,7 @@ using System.Web.Caching;
 using System.ServiceModel.DomainServices;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
-using WorkBook.Data;
+// using WorkBook.Data; (namespace held by no part)
 using WorkBook.Utility;
 using System.Linq.Expressions;
 
@@ -15,7 +15,7 @@ using WorkBook.Server.Services;
 using System.IO;
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.Utility.Authentication;
-using WorkBook.Server.Utilities;
+// using WorkBook.Server.Utilities; (namespace held by no part)
 using System.Data.Linq;
 using System.Data.Linq.SqlClient;
 
@@ -121,7 +121,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 
             try
             {
-                WorkBook.Utility.Utilities.SendMail(to, subject, content, false, CurrentUser.Email, null, cc, bcc, null, null);
+                WorkBook.Utility.Utilities.SendMail(to, subject, content, BusinessLogic.Utilities.GetConnectionString(true, false), key => System.Configuration.ConfigurationManager.AppSettings[key], false, CurrentUser.Email, null, cc, bcc, null, null).GetAwaiter().GetResult();
             }
             catch (Exception e)
             {

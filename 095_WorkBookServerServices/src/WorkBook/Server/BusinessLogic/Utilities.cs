@@ -99,6 +99,24 @@ namespace WorkBook.Server.BusinessLogic
         }
 
         /// <summary>
+        /// The storage provider of that id (dbo.StorageProvider) on the request's database, made by 097's StorageManager
+        /// from its class name and settings; null when no provider has that id (as the development service's own lookup).
+        /// Written from its callers, which read each operation's result.
+        /// </summary>
+        public static WorkBook.StorageProvider.Base.BaseStorageProvider GetStorageProvider(int providerId)
+        {
+            using (var context = new WorkBook.Server.Services.StorageProvider.StorageProviderDataClassesDataContext(GetConnectionString(true, false)))
+            {
+                var dbSp = context.DBStorageProviders.SingleOrDefault(x => x.StorageProviderId == providerId);
+                if (dbSp == null)
+                    return null;
+
+                var settings = context.DBStorageProviderSettings.Where(x => x.StorageProviderId == providerId).ToDictionary(x => x.SettingName, x => x.SettingValue);
+                return WorkBook.StorageProvider.StorageManager.CreateStorageProvider(dbSp.ClassName, settings, true);
+            }
+        }
+
+        /// <summary>
         /// Sends a plain-text mail from <paramref name="from"/> through 006's Mailer on the request's database (its SMTP
         /// or OAuth2 settings and log). Written from its callers, which count the mail as sent unless this throws: a
         /// mail that the Mailer could not send throws with the Mailer's error text.

@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
+using GetDevXpressReportLabelTextResult = WorkBook.Server.Services.Report.GetDevXpressReportLabelTextResult;
+using RepParmDatasetResult = WorkBook.Server.Services.Report.RepParmDatasetResult;
 
 namespace WorkBook.Server.Report
 {

@@ -12,6 +12,8 @@ using System.Globalization;
 using System.Threading;
 using DevExpress.DalratraReports.Parameters;
 
+using GetDevXpressReportLabelTextResult = WorkBook.Server.Services.Report.GetDevXpressReportLabelTextResult;
+using RepParmDatasetResult = WorkBook.Server.Services.Report.RepParmDatasetResult;
 
 namespace WorkBook.Server.Report
 {

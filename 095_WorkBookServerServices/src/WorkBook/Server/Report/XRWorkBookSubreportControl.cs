@@ -3,8 +3,8 @@ using System.Drawing.Printing;
 using System.ComponentModel;
 using DevExpress.DalratraReports;
 using DevExpress.DalratraReports.UI;
-using WorkBook.DataAccess;
-using WorkBooks.DataAccess;
+// using WorkBook.DataAccess; (namespace held by no part)
+// using WorkBooks.DataAccess; (namespace held by no part)
 
 namespace WorkBook.Server.Report
 {
