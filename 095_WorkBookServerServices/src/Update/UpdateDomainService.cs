@@ -7,29 +7,29 @@ using System.Reflection;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.License;
-using WorkBook.Server.Services.Resource;
+// using WorkBook.Server.Services.Resource; (namespace held by no part)
 using WorkBook.Utility;
 using System.Data;
-using WorkBook.Server.Services.PrintHandler;
+// using WorkBook.Server.Services.PrintHandler; (namespace held by no part)
 using DevExpress.DalratraReports.Parameters;
 using DevExpress.DalratraReports.UI;
 using System.IO;
-using WorkBook.Server.Util;
-using WorkBook.Server.Services.Appointment;
-using WorkBook.Server.Services.Job;
-using WorkBook.Server.Services.Resource.TCPIP;
-using WorkBook.Server.Services.Resource.HTTP;
+// using WorkBook.Server.Util; (namespace held by no part)
+// using WorkBook.Server.Services.Appointment; (namespace held by no part)
+// using WorkBook.Server.Services.Job; (namespace held by no part)
+// using WorkBook.Server.Services.Resource.TCPIP; (namespace held by no part)
+// using WorkBook.Server.Services.Resource.HTTP; (namespace held by no part)
 using WorkBook.StorageProvider.Base;
-using WorkBook.Server.Services.Resource.WindowsAzureStorage;
+// using WorkBook.Server.Services.Resource.WindowsAzureStorage; (namespace held by no part)
 using WorkBook.Server.Services.Update;
 using WorkBook.Server.Services.StorageProvider;
-using WorkBook.Server.Services.Resource.FileDatabase;
+// using WorkBook.Server.Services.Resource.FileDatabase; (namespace held by no part)
 using System.Transactions;
-using WorkBook.Server.Services.Resource.SQLite;
-using WorkBook.Server.Services.IdentityProvider;
+// using WorkBook.Server.Services.Resource.SQLite; (namespace held by no part)
+// using WorkBook.Server.Services.IdentityProvider; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.StorageProvider;
-using WorkBook.StorageProvider.Email;
+// using WorkBook.StorageProvider.Email; (namespace held by no part)
 namespace WorkBook.Server.Services.Update
 {
 	[EnableClientAccess]

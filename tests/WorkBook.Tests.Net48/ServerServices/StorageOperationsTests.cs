@@ -65,6 +65,9 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.NotNull(DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.Development.DevelopmentDomainService)).GetInvokeOperation("GetMailBody"));
             Assert.NotNull(DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.FinanceAdministrator.GeneralLedgerProjectPostingDomainService)).GetInvokeOperation("DoPostingProjectFinane"));
             Assert.Equal(typeof(WorkBook.Server.Services.FinanceAdministrator.Subscription.SP_SubsListInvoice), DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDomainService)).GetQueryMethod("ListInvoice").AssociatedType);
+            var update = DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.Update.UpdateDomainService));
+            Assert.NotNull(update.GetInvokeOperation("UpdateRequired"));
+            Assert.NotNull(update.GetInvokeOperation("DoUpdate"));
             var vouchers = DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment.CreditorInvoiceEntryDomainService));
             Assert.NotNull(vouchers.GetInvokeOperation("CustomDeleteVendInvList"));
             Assert.NotNull(vouchers.GetInvokeOperation("CopyVoucher"));
