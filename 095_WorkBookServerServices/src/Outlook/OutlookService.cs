@@ -10,6 +10,7 @@ using WorkBook.Utility.Authentication;
 using WorkBook.Utility.Logging;
 using System.Web.Security;
 using System.ServiceModel.Activation;
+using FennoRel.Server.Services.Outlook;
 
 namespace WorkBook.Server.Services.Outlook
 {
@@ -21,7 +22,7 @@ namespace WorkBook.Server.Services.Outlook
 
         public OutlookService()
         {
-            dataContext = new OutlookDataClassesDataContext(Utilities.GetConnectionString());
+            dataContext = new OutlookDataClassesDataContext(BusinessLogic.Utilities.GetConnectionString());
         }
 
         public Outlook2010TreeViewDataResult[] GetList(bool showClosedJobs, WorkBookUser user)
