@@ -104,12 +104,15 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
 		private EntityRef<TimeRegDayType> _TimeRegDayType;
 
+		private EntityRef<Employee> _Employee;
+
 		public TimeReg()
 		{
 			this._TimeRegHeader = default(EntityRef<TimeRegHeader>);
 			this._TimeRegLockText = default(EntityRef<TimeRegLockText>);
 			this._TimeRegRejectedOpenEntry = default(EntityRef<TimeRegRejectedOpenEntry>);
 			this._TimeRegDayType = default(EntityRef<TimeRegDayType>);
+			this._Employee = default(EntityRef<Employee>);
 		}
 
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_AId", DbType="Int NOT NULL")]
@@ -967,6 +970,29 @@ namespace WorkBook.Server.Services.TimeAndExpense
 						value.TimeReg = this;
 					}
 					this.SendPropertyChanged("TimeRegDayType");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="TimeReg_Employee", Storage="_Employee", ThisKey="EmpId", OtherKey="EmpId", IsForeignKey=true)]
+		public Employee Employee
+		{
+			get
+			{
+				return this._Employee.Entity;
+			}
+			set
+			{
+				Employee previousValue = this._Employee.Entity;
+				if (((previousValue != value) || (this._Employee.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					this._Employee.Entity = value;
+					if ((value != null))
+					{
+						this._EmpId = value.EmpId;
+					}
+					this.SendPropertyChanged("Employee");
 				}
 			}
 		}

@@ -6,14 +6,14 @@ using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.Diagnostics;
 using System.ComponentModel.DataAnnotations;
-using FennoRel.Utility.Authentication;
+using WorkBook.Utility.Authentication;
 
-namespace FennoRel.Server.Services.TimeAndExpense
+namespace WorkBook.Server.Services.TimeAndExpense
 {
     // Implements application logic using the TimeAndExpenseDataClassesDataContext context.
     [RequiresAuthentication]
     [EnableClientAccess()]
-    public class TimeAndExpenseDomainService : FennoRelDomainService<TimeAndExpenseDataClassesDataContext>
+    public class TimeAndExpenseDomainService : WorkBookDomainService<TimeAndExpenseDataClassesDataContext>
     {
         #region TIME ADD JOB LIST FUNCTIONS
         #region  TimeRegAddJobList
@@ -681,12 +681,12 @@ namespace FennoRel.Server.Services.TimeAndExpense
                     int retvalue = DataContext.TimeRegAddTask(CurrentUser.UserID, empId, jobid, null, null, insertDate, null, ref seq, null, null);
 
                     if (retvalue > 0)
-                        throw new FennoRelMessageException(GetMessageByID(retvalue), retvalue);
+                        throw new WorkBookMessageException(GetMessageByID(retvalue), retvalue);
 
                     break;
 
                 default:
-                    throw new FennoRelMessageException(GetMessageByID(i.Value), i.Value);
+                    throw new WorkBookMessageException(GetMessageByID(i.Value), i.Value);
             }
             return i.Value;
         }
