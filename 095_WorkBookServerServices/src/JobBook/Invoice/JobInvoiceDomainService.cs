@@ -10,8 +10,8 @@ namespace WorkBook.Server.Services.JobBook.Invoice
     using Microsoft.ServiceModel.DomainServices.LinqToSql;
     using BusinessLogic.Jobs;
     using WorkBook;
-    using WorkBook.Server.BusinessLogic.EnvironmentLogic;
-    using ErrorHandling;
+    // using WorkBook.Server.BusinessLogic.EnvironmentLogic; (namespace held by no part)
+    // using ErrorHandling; (namespace held by no part)
 
     /// <summary>
     ///     The JobInvoice service.
@@ -991,7 +991,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice
         public IQueryable<ConsolidateJobList> GetJobInvJoinAddJobList(int userId, int invoiceId)
         {
             // The userId argument is not used; the current user is passed to the procedure.
-            var queryAddJobList = this.DataContext.JobInvJoinAddJobList(CurrentUser.UserID, invoiceId).Select(t => new ConsolidateJobList { ConsAmt = t.ConsAmt, JobEndDate = t.JobEndDate, JobId = t.JobID, JobName = t.JobName, JobStatusId = t.JobStatusID, ApprovedPriceAmount = t.ApprovedPriceAmount, ProjectName = t.ProjectName, DataSourceType = t.DataSourceType, InvoiceType = t.InvoiceType, Checked = (int)t.Checked });
+            var queryAddJobList = this.DataContext.JobInvJoinAddJobList(CurrentUser.UserID, invoiceId).Select(t => new ConsolidateJobList { ConsAmt = t.ConsAmt, JobEndDate = t.JobEndDate, JobId = t.JobID, JobName = t.JobName, JobStatusId = t.JobStatusID, ApprovedPriceAmount = t.ApprovedPriceAmount, ProjectName = t.ProjectName, DataSourceType = t.DataSourceType, InvoiceType = t.InvoiceType, Checked = (bool)t.Checked });
 
             return queryAddJobList.AsQueryable();
         }

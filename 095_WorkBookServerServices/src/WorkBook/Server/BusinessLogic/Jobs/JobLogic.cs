@@ -6,7 +6,7 @@ using WorkBook.Server.Services.JobBook.FetchData;
 namespace WorkBook.Server.BusinessLogic.Jobs
 {
     /// <summary>
-    /// Reads jobs (dbo.Job) for the blog logic: a job's name by its id, on the signed-in user's connection as the data
+    /// Reads jobs (dbo.Job) for the blog logic and the job invoice service: a job's name and customer by its id, on the signed-in user's connection as the data
     /// handlers beside it open theirs.
     /// </summary>
     internal class JobLogic : IDisposable
@@ -17,6 +17,12 @@ namespace WorkBook.Server.BusinessLogic.Jobs
         public string GetJobNameByID(int jobID)
         {
             return dataContext.Jobs.Where(j => j.JobID == jobID).Select(j => j.JobNavn).SingleOrDefault();
+        }
+
+        /// <summary>The customer (CustId) of the job, or 0 when there is no such job. Written for the job invoice service.</summary>
+        public int GetCustomerIDByJob(int jobID)
+        {
+            return dataContext.ExecuteQuery<int>("SELECT CustId FROM dbo.Job WHERE JobID = {0}", jobID).SingleOrDefault();
         }
 
         public void Dispose()
