@@ -6,9 +6,9 @@ using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using System.Web.Security;
 using WorkBook.Server.BusinessLogic;
-using WorkBook.Server.ResDataSetTableAdapters;
-using WorkBook.Server.ScriptingInterface;
-using WorkBook.Server.Services.SecurityModel;
+// using WorkBook.Server.ResDataSetTableAdapters; (namespace held by no part)
+// using WorkBook.Server.ScriptingInterface; (namespace held by no part)
+// using WorkBook.Server.Services.SecurityModel; (namespace held by no part)
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.Utility.Authentication;
 
@@ -611,8 +611,8 @@ namespace WorkBook.Server.Services.JobBook
             
 
             // convert JS string dates into c# DateTime types
-            startDate = Utilities.ConvertStringToDate(startDateString);
-            endDate = Utilities.ConvertStringToDate(endDateString);
+            startDate = BusinessLogic.Utilities.ConvertStringToDate(startDateString);
+            endDate = BusinessLogic.Utilities.ConvertStringToDate(endDateString);
             
             var jobLIst = DataContext.AppJobList(CurrentUser.UserID, jobStatusBitMask, filterType, filterId, jobResponsibleId,
                 jobNameContain, startDate, endDate, companyId);

@@ -1,0 +1,25 @@
+// The job book service (095's JobBookDomainService, which came in with issue #29 on the written JobBook context) as the
+// RIA server stand-in describes it to the client's JobBookDomainContext: the debtor lists, the job create and copy,
+// the retainers and the dashboard's job list.
+using System.ServiceModel.DomainServices.Server;
+using WorkBook.Server.Services.JobBook;
+using Xunit;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class JobBookOperationsTests
+    {
+        [Fact]
+        public void The_job_book_service_offers_the_operations_the_client_calls()
+        {
+            var jobBook = DomainServiceDescription.GetDescription(typeof(JobBookDomainService));
+
+            Assert.Equal(typeof(DebtorListCust), jobBook.GetQueryMethod("GetDebtorListByInvoiceId").AssociatedType);
+            Assert.Equal(typeof(JobRetainer), jobBook.GetQueryMethod("GetJobRetainer").AssociatedType);
+            Assert.NotNull(jobBook.GetInvokeOperation("JobDuplicate"));
+            Assert.NotNull(jobBook.GetInvokeOperation("AppJobList"));
+            Assert.NotNull(jobBook.GetInvokeOperation("JobRetainerApprove"));
+            Assert.Equal("UpdateJobRetainer", jobBook.GetSubmitMethod(typeof(JobRetainer), DomainOperation.Update).Name);
+        }
+    }
+}
