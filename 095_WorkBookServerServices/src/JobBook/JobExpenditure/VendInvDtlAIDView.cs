@@ -8,27 +8,27 @@ using System.ServiceModel.DomainServices.Server;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 
-using WorkBook.Contracts;
-using WorkBook.Contracts.Services;
-using WorkBook.Contracts.Services.JobBook;
+// using WorkBook.Contracts; (namespace held by no part)
+// using WorkBook.Contracts.Services; (namespace held by no part)
+// using WorkBook.Contracts.Services.JobBook; (namespace held by no part)
 
-using WorkBook.ServiceModel;
+// using WorkBook.ServiceModel; (namespace held by no part)
 using WorkBook.Server.Services;
-using WorkBook.Server.Services.SendToPrinter;
+// using WorkBook.Server.Services.SendToPrinter; (namespace held by no part)
 using WorkBook.Utility;
 
-using Microsoft.WindowsAzure;
-using Microsoft.WindowsAzure.Diagnostics;
-using Microsoft.WindowsAzure.Diagnostics.Management;
-using Microsoft.WindowsAzure.ServiceRuntime;
-using Microsoft.WindowsAzure.StorageClient;
+// using Microsoft.WindowsAzure; (namespace held by no part)
+// using Microsoft.WindowsAzure.Diagnostics; (namespace held by no part)
+// using Microsoft.WindowsAzure.Diagnostics.Management; (namespace held by no part)
+// using Microsoft.WindowsAzure.ServiceRuntime; (namespace held by no part)
+// using Microsoft.WindowsAzure.StorageClient; (namespace held by no part)
 
 using DevExpress.DalratraReports.UI;
 using DevExpress.DalratraReports.Parameters;
 using System.Data.SqlClient;
 using ceTe.DynamicPDF;
-using ceTe.DynamicPDF.Printing;
-using WorkBook.Server.Services.VendorInvoice;
+// using ceTe.DynamicPDF.Printing; (namespace held by no part)
+// using WorkBook.Server.Services.VendorInvoice; (namespace held by no part)
 
 namespace WorkBook.Server.Services.JobBook.JobExpenditure
 {
