@@ -7,20 +7,20 @@ using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Helper.Tooltip;
+// using WorkBook.Client.Helper.Tooltip; (namespace held by no part)
 using Infrastructure.View;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Services; (namespace held by no part)
 using WorkBook.Client.Views.Status;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 using WorkBook.Server.Services.JobBook.JobExpenditureHour;
-using WorkBook.Server.Services.JobBook.Noter;
+// using WorkBook.Server.Services.JobBook.Noter; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.Status;
 using WorkBook.UI.Controls.CustomControls;
 using Microsoft.AspNet.SignalR.Client;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.SharedResources.Language;
-using WorkBook.Client.Helper.DataGrid.Export;
+// using WorkBook.Client.Helper.DataGrid.Export; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 using WorkBook.Client.Controls;
 
