@@ -3,12 +3,12 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using WorkBook.SharedResources.Models;
+// using WorkBook.SharedResources.Models; (namespace held by no part)
 
-using WorkBook.UI.Common.Dialog;
+// using WorkBook.UI.Common.Dialog; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.UI.Controls;
-using WorkBook.Client.Services;
+// using WorkBook.Client.Services; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using DevExpress.Xpf.RichEdit;
 using DevExpress.Office;
