@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.JobBook.DetailedDescription;
+// using WorkBook.Client.Views.JobBook.DetailedDescription; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 // using System.Windows.Controls.Data; (namespace held by no part)
 using WorkBook.Client.Controls;

@@ -12,7 +12,7 @@ using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Dialogs;
+// using WorkBook.Client.Views.Dialogs; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook;

@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.Extensions;
+// using WorkBook.Client.Infrastructure.Extensions; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 
 namespace WorkBook.Client.Views.Expenditures

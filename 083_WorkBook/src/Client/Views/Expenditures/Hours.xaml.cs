@@ -14,6 +14,7 @@ using WorkBook.Client.Views.Status;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 using WorkBook.Server.Services.JobBook.JobExpenditureHour;
+using JobExpenditureHourDomainContext = WorkBook.Server.Services.JobBook.JobExpenditureHour.JobExpenditureHourDomainContext;
 // using WorkBook.Server.Services.JobBook.Noter; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.Status;
 using WorkBook.UI.Controls.CustomControls;

@@ -4,15 +4,15 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
-using WorkBook.Server.Services.JobBook.Job;
+// using WorkBook.Server.Services.JobBook.Job; (a class, not a namespace)
 using WorkBook.Client.Helper;
 // using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
 using WorkBook.SharedResources.Language;
 using System.Windows.Media.Imaging;
 using System.IO;
 using WorkBook.Client.Controls;
-using RadiantQ.Gantt.Core.CalcEngine;
-using RadiantQ.Gantt;
+// using RadiantQ.Gantt.Core.CalcEngine; (namespace held by no part)
+// using RadiantQ.Gantt; (namespace held by no part)
 using System.Linq;
 // using DevExpress.Xpf.Grid; (namespace held by no part)
 // using DevExpress.Xpf.Charts; (namespace held by no part)

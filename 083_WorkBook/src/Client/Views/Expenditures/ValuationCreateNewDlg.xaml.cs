@@ -6,7 +6,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Client.Infrastructure.Interface;
+// using WorkBook.Client.Infrastructure.Interface; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Expenditures
 {

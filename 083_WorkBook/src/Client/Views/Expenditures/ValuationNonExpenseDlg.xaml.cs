@@ -5,7 +5,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
-using WorkBook.Server.Services.JobBook.Job;
+// using WorkBook.Server.Services.JobBook.Job; (a class, not a namespace)
 using System.ServiceModel.DomainServices.Client;
 // using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
 using System.Windows.Controls.Primitives;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Appearance;
+// using WorkBook.Client.Appearance; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.JobBook.JobExpenditure;

@@ -19,7 +19,7 @@ namespace WorkBook.Client.Views.Invoice
             this.KeyDown += JobPricePopup_KeyDown;
         }
 
-        public event RefreshFormHandler<JobInvoice> SelectJobInvoice;
+        public event RefreshFormHandler<WorkBook.Server.Services.JobBook.JobInvoice> SelectJobInvoice;
 
         public IEnumerable DataSource { get; set; }
 
@@ -50,7 +50,7 @@ namespace WorkBook.Client.Views.Invoice
            SelectItem();
         }
 
-        void OnSelectJobPrice(JobInvoice jobInvoice)
+        void OnSelectJobPrice(WorkBook.Server.Services.JobBook.JobInvoice jobInvoice)
         {
             if (SelectJobInvoice != null)
             {
@@ -73,7 +73,7 @@ namespace WorkBook.Client.Views.Invoice
         void OnInvoiceNumberTextBlockLoaded(object sender, RoutedEventArgs e)
         {
             TextBlock tb = sender as TextBlock;
-            JobInvoice jobInvoice = tb.DataContext as JobInvoice;
+            WorkBook.Server.Services.JobBook.JobInvoice jobInvoice = tb.DataContext as WorkBook.Server.Services.JobBook.JobInvoice;
 
             // Only invoices that already have a number show the number text block.
             if (jobInvoice != null && jobInvoice.InvoiceNumber != null)
@@ -89,7 +89,7 @@ namespace WorkBook.Client.Views.Invoice
         void OnStatusTextBlockLoaded(object sender, RoutedEventArgs e)
         {
             TextBlock tb = sender as TextBlock;
-            JobInvoice jobInvoice = tb.DataContext as JobInvoice;
+            WorkBook.Server.Services.JobBook.JobInvoice jobInvoice = tb.DataContext as WorkBook.Server.Services.JobBook.JobInvoice;
 
             // Invoices without a number show a status text produced by the converter instead of a
             // number.
@@ -117,7 +117,7 @@ namespace WorkBook.Client.Views.Invoice
             Object item = this.lstJobInvoice.SelectedItem;
             if (item != null)
             {
-                JobInvoice jobInvoice = item as JobInvoice;
+                WorkBook.Server.Services.JobBook.JobInvoice jobInvoice = item as WorkBook.Server.Services.JobBook.JobInvoice;
                 // The result is set to false before the event fires, so subscribers must act on
                 // the event, not the dialog result.
                 this.DialogResult = false;

@@ -7,7 +7,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.JobBook.JobPurchaseOrder;
 using System.Windows.Data;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.UI.Controls.DataGridColumns;
+// using WorkBook.UI.Controls.DataGridColumns; (namespace held by no part)
 using System.IO;
 
 namespace WorkBook.Client.Views.PurchaseOrder

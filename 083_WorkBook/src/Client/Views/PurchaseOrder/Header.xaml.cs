@@ -11,7 +11,7 @@ using WorkBook.Server.Services.JobBook.JobPrice;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 // using WorkBook.Server.Business.Common; (namespace held by no part)
-using WorkBook.Client.Views.JobBook.PurchaseOrder;
+// using WorkBook.Client.Views.JobBook.PurchaseOrder; (namespace held by no part)
 using DevExpress.Spreadsheet;
 // using C1.Silverlight.Data; (namespace held by no part)
 using WorkBook.Server.Services;
@@ -33,7 +33,7 @@ using WorkBook.Client.Views;
 // using WorkBook.Server.Services.Admin.Documents1; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using System.Windows.Controls.Primitives;
-using WorkBook.Client.Views.JobBook.Purchase;
+// using WorkBook.Client.Views.JobBook.Purchase; (namespace held by no part)
 using System.Windows.Input;
 
 namespace WorkBook.Client.Views.PurchaseOrder

@@ -4,19 +4,19 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Browser;
 using System.Windows.Controls;
-using WorkBook.Client.Client_Resources;
-using WorkBook.Client.Dialog;
+// using WorkBook.Client.Client_Resources; (namespace held by no part)
+// using WorkBook.Client.Dialog; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Layout;
+// using WorkBook.Client.Layout; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using System.Windows.Controls.Dialog;
 using System.Windows.Input;
-using WorkBook.Client.ServiceAndRepository;
+// using WorkBook.Client.ServiceAndRepository; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.Topbar.JobProperty;
-using WorkBook.Client.Controls.Settings;
-using WorkBook.UI.Plugins.Enum121;
-using WorkBook.Client.Helper.Extensions;
+// using WorkBook.Client.Controls.Settings; (namespace held by no part)
+// using WorkBook.UI.Plugins.Enum121; (namespace held by no part)
+// using WorkBook.Client.Helper.Extensions; (a class, not a namespace)
 using WorkBook.Client.Views;
 using WBEnumTextboxControl = WorkBook.Client.Helper.ConstantValues.WBEnumTextboxControlIDs;
 
