@@ -26,7 +26,7 @@ using WorkBook.UI.Controls;
 
 namespace WorkBook.Client.Views.DetailedDescription
 {
-  public partial class SubDetailedDescription : WorkBook.UI.Infrastructure.View.BaseUserControlView
+  public partial class SubDetailedDescription : global::Infrastructure.View.BaseUserControlView
   {
     bool isLockPage = false;
     public delegate void JobDetailsSelectedDelegate(JobDetail jobDetail);

@@ -15,6 +15,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
 	using WorkBook.UI;
 	using WorkBook.UI.Controls.CustomControls;
 	using WorkBook.UI.Infrastructure.View;
+	using Job = WorkBook.Server.Services.JobBook.JobList.Job;
 
 	public partial class BasicJobSettingsControl : Infrastructure.View.BaseUserControlView
 	{

@@ -9,6 +9,7 @@ using WorkBook.Client.Views;
 // using WorkBook.Server.Services.CrossCompany; (namespace held by no part)
 using WorkBook.Server.Services.Documents;
 using WorkBook.Server.Services.JobBook.JobList;
+using Job = WorkBook.Server.Services.JobBook.JobList.Job;
 // using WorkBook.Server.Services.WorkFlow; (namespace held by no part)
 // using WorkBook.UI.Framework; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
