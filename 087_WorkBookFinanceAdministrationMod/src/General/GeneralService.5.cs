@@ -26,29 +26,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General {
 
 
         /// <summary>
-        /// Insert artificial journal entry for posting sales invoice data
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<FinanceJournalEntry> Post(FinanceJournalEntryInsertSalesInvoiceDataRequest request) {
-
-            FinanceJournal entity = await Get(new FinanceJournalRequest { Id = request.Id });
-            if (entity == null) {
-                // An unknown journal id is reported as a missing booking voucher.
-                throw new WorkBookMessageException(GetMessage(MessageEnum.BookingVoucherNotFound), MessageEnum.BookingVoucherNotFound);
-            }
-
-            // The request is copied field by field into the journal-number variant. CompanyId and
-            // JournalNumber are then taken from the stored journal, not from the caller.
-            FinanceJournalEntryInsertSalesInvoiceDataByJournalNumberRequest requestByJournelNumber =
-                (FinanceJournalEntryInsertSalesInvoiceDataByJournalNumberRequest)request.ConvertTo(typeof(FinanceJournalEntryInsertSalesInvoiceDataByJournalNumberRequest));
-            requestByJournelNumber.CompanyId = entity.CompanyId;
-            requestByJournelNumber.JournalNumber = entity.JournalNumber;
-
-            return await Post(requestByJournelNumber);
-        }
-
-        /// <summary>
         /// Replaces "&lt;key&gt;" in text with the dictionary value. A missing key or a null value
         /// gives an empty string, so the placeholder is always removed.
         /// </summary>

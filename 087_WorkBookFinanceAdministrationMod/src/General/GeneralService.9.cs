@@ -185,6 +185,141 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
             return result;
         }
 
+        /// <summary>
+        /// Insert artificial journal entry for posting sales invoice data
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<FinanceJournalEntry> Post(FinanceJournalEntryInsertSalesInvoiceDataRequest request) {
+
+            FinanceJournal entity = await Get(new FinanceJournalRequest { Id = request.Id });
+            if (entity == null) {
+                // An unknown journal id is reported as a missing booking voucher.
+                throw new WorkBookMessageException(GetMessage(MessageEnum.BookingVoucherNotFound), MessageEnum.BookingVoucherNotFound);
+            }
+
+            // The request is copied field by field into the journal-number variant. CompanyId and
+            // JournalNumber are then taken from the stored journal, not from the caller.
+            FinanceJournalEntryInsertSalesInvoiceDataByJournalNumberRequest requestByJournelNumber =
+                (FinanceJournalEntryInsertSalesInvoiceDataByJournalNumberRequest)request.ConvertTo(typeof(FinanceJournalEntryInsertSalesInvoiceDataByJournalNumberRequest));
+            requestByJournelNumber.CompanyId = entity.CompanyId;
+            requestByJournelNumber.JournalNumber = entity.JournalNumber;
+
+            return await Post(requestByJournelNumber);
+        }
+
+        /// <summary>
+        /// Create Journal entry on invoice data
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<FinanceJournalEntry> Post(FinanceJournalEntryInsertSalesInvoiceDataByJournalNumberRequest request)
+        {
+            var row = request.JournalEntry;
+            var data = request.Data;
+            var postText = request.PostText;
+            // ArTransId is read with .Value when equalizing, so a request without it throws after
+            // the entry has already been created and patched.
+            var arptransid = request.ArTransId;
+            int numericTest;
+
+            // The entry is either freshly created from the request row's dates and voucher number
+            // or taken as the given row, then patched with invoice data, equalized against the AR
+            // transaction, and reloaded so the caller sees the state after equalization.
+            async Task<FinanceJournalEntry> UpdateAndFetchJournalEntry()
+            {
+                FinanceJournalEntry entry;
+
+                // in case the new journal entry should get created
+                if (request.CreateNewEntry)
+                {
+                    entry = new FinanceJournalEntry();
+                    entry.CompanyId = request.CompanyId;
+                    entry.JournalNumber = request.JournalNumber;
+                    // With CreateNewEntry set and no row supplied, the new entry is stored without
+                    // post date, voucher date or voucher number.
+                    if (row != null) {
+                        entry.PostDate = row.PostDate;
+                        entry.VoucherDate = row.VoucherDate;
+                        entry.VoucherNumber = row.VoucherNumber;
+                    }
+                    entry = await Put(entry);
+                }
+                else
+                {
+                    // When not creating, the request row is used as is, so it must be present and
+                    // carry a valid Id for the patch below.
+                    entry = row;
+                }
+
+                int? debtorId = null;
+                int? currencyId = null;
+                string invoiceNumber = null;
+                // Values are read through their string form, so numbers stored as long, decimal
+                // text or boxed ints all parse; missing, null or non-numeric values leave the
+                // field null, which the patch writes as null.
+                if (data.ContainsKey("DebtorId") && data["DebtorId"] != null && int.TryParse($"{data["DebtorId"]}", out numericTest))
+                    debtorId = numericTest;
+                if (data.ContainsKey("CurrencyId") && data["CurrencyId"] != null && int.TryParse($"{data["CurrencyId"]}", out numericTest))
+                    currencyId = numericTest;
+                if (data.ContainsKey("InvoiceNo") && data["InvoiceNo"] != null)
+                    invoiceNumber = $"{data["InvoiceNo"]}";
+
+                // The patch always sets EntryType to 1 and clears AmountCurrency. Keys missing
+                // from the invoice data clear AccountId, CurrencyId or InvoiceNumber on the entry
+                // rather than keeping the old values.
+                Dictionary<string, string> patch = new()
+                {
+                    {nameof(FinanceJournalEntry.Id), $"{entry.Id}"},
+                    {nameof(FinanceJournalEntry.EntryType), 1.ToString()},
+                    {nameof(FinanceJournalEntry.AccountId), debtorId.HasValue ? $"{debtorId}" : null},
+                    {nameof(FinanceJournalEntry.CurrencyId), currencyId.HasValue ? $"{currencyId}" : null},
+                    {nameof(FinanceJournalEntry.AmountCurrency), null},
+                    {nameof(FinanceJournalEntry.InvoiceNumber), invoiceNumber},
+                    {nameof(FinanceJournalEntry.PostText), postText}
+                };
+
+                entry = await Patch(new FinanceJournalEntryPatchRequest { Patch = patch });
+
+                // equalize the journal entry with the ar trans
+                await Post(new FinanceJournalEntryChangeEqualizationRequest
+                {
+                    FinanceJournalEntryId = entry.Id,
+                    Id = arptransid.Value,
+                    Equalize = true
+                });
+
+                // get updated journal entry from service 
+                entry = await Get(new FinanceJournalEntryRequest() { Id = entry.Id });
+
+                return entry;
+            }
+
+            return await UpdateAndFetchJournalEntry();
+        }
+
+        /// <summary>
+        /// Inserts the given journal entry into the journal of its company and journal number (the sales invoice insert
+        /// creates its entry so): the entry's voucher number is kept, else the journal's sequence gives one.
+        /// </summary>
+        private async Task<FinanceJournalEntry> Put(FinanceJournalEntry entry)
+        {
+            var journal = await GetJournalForEntryPut(await Get(new FinanceJournalByJournalNumberRequest { CompanyId = entry.CompanyId, JournalNumber = entry.JournalNumber }));
+
+            var request = new FinanceJournalEntryPutInternalRequest
+            {
+                Id = journal.Id,
+                CurrencyId = entry.CurrencyId,
+                PostDate = entry.PostDate,
+                VoucherDate = entry.VoucherDate,
+                PostText = entry.PostText,
+                EntryType = entry.EntryType,
+                OffsetEntryType = entry.OffsetEntryType,
+            };
+
+            return await PutFinanceJournalEntryInternal(request, journal, entry.VoucherNumber, entry.VoucherNumber != null, false);
+        }
+
         public async Task<FinanceJournalEntry> PutFinanceJournalEntryInternal(FinanceJournalEntryPutInternalRequest request, FinanceJournal journal)
         {
             // Lock journal first

@@ -1,5 +1,6 @@
 namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General
 {
+    using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;
 
     using ServiceStack;
@@ -78,5 +79,26 @@ namespace WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General
         /// </summary>
         [ApiMember(DataType = "boolean", IsRequired = false, ParameterType = "query", Description = "Force the creation of a new journal entry. If an existing journal entry has been provided, voucher number and dates are copied from that entry to the new one. Defaults to true if no existing journal entry is provided.", Name = nameof(CreateNewEntry))]
         public bool CreateNewEntry { get; set; }
+
+        /// <summary>
+        /// Gets or sets the journal entry to add the data to, or to take voucher number and dates from when a new
+        /// entry is created (087's sales invoice insert reads it).
+        /// </summary>
+        public FinanceJournalEntry JournalEntry { get; set; }
+
+        /// <summary>
+        /// Gets or sets the sales invoice data (DebtorId, CurrencyId and InvoiceNo are put on the entry).
+        /// </summary>
+        public Dictionary<string, object> Data { get; set; }
+
+        /// <summary>
+        /// Gets or sets the post text of the entry.
+        /// </summary>
+        public string PostText { get; set; }
+
+        /// <summary>
+        /// Gets or sets the id of the debtor transaction the entry is equalized with.
+        /// </summary>
+        public int? ArTransId { get; set; }
     }
 }
