@@ -1,4 +1,5 @@
 using System;
+using FennoRel.FinanceAdministration.Logic.Saft;
 
 namespace WorkBook.FinanceAdministration.Logic.Saft
 {
