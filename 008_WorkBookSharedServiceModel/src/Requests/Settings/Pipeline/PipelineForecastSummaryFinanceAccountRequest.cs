@@ -1,6 +1,6 @@
 using ServiceStack;
 using System.Collections.Generic;
-// using WorkBook.Shared.ServiceModel.DTO.Settings.Pipeline; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.Settings.Pipeline;
 
 
 namespace WorkBook.Shared.ServiceModel.Requests.Settings.Pipeline

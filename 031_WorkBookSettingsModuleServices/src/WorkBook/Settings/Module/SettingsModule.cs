@@ -52,7 +52,7 @@ namespace WorkBook.Settings.Module
             // a using instead would work only if no other imported namespace declares a
             // PostSpecificationService.
             appHost.RegisterService<FinanceAdministration.Module.Services.PostConfiguration.PostSpecificationService>();
-            // appHost.RegisterService<PipelineSettingService>(); (service left out of the build)
+            appHost.RegisterService<PipelineSettingService>();
             appHost.RegisterService<ProductsService>();
             appHost.RegisterService<StandardDescriptionService>();
             // The type name is spelled with "Dimention". Use that exact spelling here, or the
