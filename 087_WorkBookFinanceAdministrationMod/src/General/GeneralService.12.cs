@@ -68,66 +68,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
     public partial class GeneralService : WorkBookService
     {
         /// <summary>
-        /// Returns the next voucher number from the number sequence of a journal header. The header
-        /// is given directly or taken from a journal.
-        /// </summary>
-        public async Task<string> Get(WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General.FinanceJournalVoucherNumberRequest request)
-        {
-            // At least one id is needed to reach a header. Otherwise there is no sequence to read
-            // from.
-            if (request.FinanceJournalId == null && request.FinanceJournalHeaderId == null)
-            {
-                throw new ArgumentException("Either FinanceJournalId or FinanceJournalHeaderId must be provided");
-            }
-
-            // Finance access for the company is checked before any journal or header is read.
-            await CheckAccessToFinance(request.CompanyId, true);
-
-            // Only when the header id is absent is the journal loaded. If both ids are given, the
-            // header id is used as is and the journal id is not looked at.
-            if (request.FinanceJournalId != null && request.FinanceJournalHeaderId == null)
-            {
-                var journal = await Get(new FinanceJournalRequest { Id = request.FinanceJournalId.Value });
-                if (journal is null)
-                {
-                    throw new WorkBookMessageException(GetMessage(MessageEnum.Finance_Journal_DoesNotExist), MessageEnum.Finance_Journal_DoesNotExist);
-                }
-                // The journal must belong to the requested company before its header id is taken
-                // over into the request.
-                if (journal.CompanyId != request.CompanyId)
-                {
-                    throw new WorkBookServerException($"The journal does not belong to company {request.CompanyId}");
-                }
-                request.FinanceJournalHeaderId = journal.HeaderId;
-            }
-
-            // The header is filtered by company as well as id. A header from another company is
-            // therefore reported as not found.
-            var header = await Db.SingleAsync(Db.From<LedgerDto.FinanceJournalHeader>()
-                .Where(x => x.CompanyId == request.CompanyId && x.Id == request.FinanceJournalHeaderId));
-
-            if (header is null)
-            {
-                throw new WorkBookServerException($"Journal header {request.FinanceJournalHeaderId} not found, or it does not belong to company {request.CompanyId}");
-            }
-
-            // A header with no sequence selected cannot give a voucher number. The user gets a
-            // message rather than a server error.
-            if (header.FinanceSequenceId == null)
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.Finance_VoucherSequence_NotSelected), MessageEnum.Finance_VoucherSequence_NotSelected);
-            }
-
-            // The number itself is produced by the voucher sequence request for this company and
-            // sequence.
-            return await ResolveAsync<string>(new WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VoucherSequenceRequest
-            {
-                CompanyId = request.CompanyId,
-                SequenceId = header.FinanceSequenceId.Value,
-            });
-        }
-
-        /// <summary>
         /// Lists the postings of the journal with the given number within a company.
         /// </summary>
         public async Task<List<LedgerDto.FinancePosting>> Get(WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General.FinancePostingsByJournalNumberRequest request)

@@ -40,12 +40,96 @@ using WorkBook.Shared.ServiceModel.DTO;
 using WorkBook.Shared.ServiceModel.Requests;
 // using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.PaymentTypeBalancings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration;
+using WorkBook.Shared.DataAccess.Validation;
+using LedgerDto = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
 // using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.PaymentTypeBalancings; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.Reports.Report; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.General;
 
 public partial class GeneralService : WorkBookService {
+    /// <summary>
+    /// Returns the next voucher number from the number sequence of a journal header. The header
+    /// is given directly or taken from a journal.
+    /// </summary>
+    public async Task<string> Get(WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General.FinanceJournalVoucherNumberRequest request)
+    {
+        // At least one id is needed to reach a header. Otherwise there is no sequence to read
+        // from.
+        if (request.FinanceJournalId == null && request.FinanceJournalHeaderId == null)
+        {
+            throw new ArgumentException("Either FinanceJournalId or FinanceJournalHeaderId must be provided");
+        }
+
+        // Finance access for the company is checked before any journal or header is read.
+        await CheckAccessToFinance(request.CompanyId, true);
+
+        // Only when the header id is absent is the journal loaded. If both ids are given, the
+        // header id is used as is and the journal id is not looked at.
+        if (request.FinanceJournalId != null && request.FinanceJournalHeaderId == null)
+        {
+            var journal = await Get(new FinanceJournalRequest { Id = request.FinanceJournalId.Value });
+            if (journal is null)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.Finance_Journal_DoesNotExist), MessageEnum.Finance_Journal_DoesNotExist);
+            }
+            // The journal must belong to the requested company before its header id is taken
+            // over into the request.
+            if (journal.CompanyId != request.CompanyId)
+            {
+                throw new WorkBookServerException($"The journal does not belong to company {request.CompanyId}");
+            }
+            request.FinanceJournalHeaderId = journal.HeaderId;
+        }
+
+        // The header is filtered by company as well as id. A header from another company is
+        // therefore reported as not found.
+        var header = await Db.SingleAsync(Db.From<LedgerDto.FinanceJournalHeader>()
+            .Where(x => x.CompanyId == request.CompanyId && x.Id == request.FinanceJournalHeaderId));
+
+        if (header is null)
+        {
+            throw new WorkBookServerException($"Journal header {request.FinanceJournalHeaderId} not found, or it does not belong to company {request.CompanyId}");
+        }
+
+        // A header with no sequence selected cannot give a voucher number. The user gets a
+        // message rather than a server error.
+        if (header.FinanceSequenceId == null)
+        {
+            throw new WorkBookMessageException(GetMessage(MessageEnum.Finance_VoucherSequence_NotSelected), MessageEnum.Finance_VoucherSequence_NotSelected);
+        }
+
+        // The number itself is produced by the voucher sequence request for this company and
+        // sequence.
+        return await ResolveAsync<string>(new WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.VoucherSequenceRequest
+        {
+            CompanyId = request.CompanyId,
+            SequenceId = header.FinanceSequenceId.Value,
+        });
+    }
+
+    /// <summary>
+    /// Hands out the next voucher number of the company's number sequence through dbo.FinGetVouchSeq (CompId, FinSeqId,
+    /// VouchNo out), the procedure the application server's journal entry service runs for a sequence; the journal
+    /// voucher number above, the finance year ending and the fixed asset journal send it. A return code other than 0
+    /// is the procedure's error, as there.
+    /// </summary>
+    public async Task<string> Get(VoucherSequenceRequest request)
+    {
+        await CheckAccessToFinance(request.CompanyId, true);
+
+        using var cmd = Db.SqlProc("FinGetVouchSeq", new { CompId = request.CompanyId, FinSeqId = request.SequenceId });
+        var voucherNumber = cmd.AddSqlParameter("VouchNo", SqlDbType.NVarChar, null, ParameterDirection.InputOutput, 0, 0, 50);
+        var errorNo = cmd.AddSqlParameter("ReturnValue", SqlDbType.Int, null, ParameterDirection.ReturnValue);
+        await cmd.ExecuteNonQueryAsync();
+
+        var error = errorNo.ParseDbParameter<int>();
+        if (error != 0)
+            throw new WorkBookServerException($"Voucher sequence {request.SequenceId} of company {request.CompanyId} gave error {error}");
+
+        return voucherNumber.ParseDbParameter<string>();
+    }
+
     /// <summary>
     /// Whether the journal with the number is booked (the route's verb, POST; moved from the left-out .18's Get).
     /// </summary>
