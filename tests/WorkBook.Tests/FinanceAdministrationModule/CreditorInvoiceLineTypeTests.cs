@@ -16,12 +16,15 @@ public class CreditorInvoiceLineTypeTests
 {
     private static ModuleTestHost Host(int lineType)
     {
-        var host = new ModuleTestHost(new FinanceAdministrationModule());
+        var host = new ModuleTestHost(new FinanceAdministrationModule(), new WorkBook.Core.Module.CoreModule());
         host.Connection.Answer = c =>
-            c.CommandText.Contains("FROM \"VendInvDtl\"") ? RecordingConnection.Table(new[] { "RecId", "CompId", "VouchNo", "LineType", "AId", "JobId" }, new object[] { 5, 1, "V1", lineType, 8, 30 })
+            c.CommandText.Contains("ArpVat avc") ? RecordingConnection.Table(new[] { "VendorInvoiceDetailId", "ArpVatId" }, new object[] { 5, 21 })
+            : c.CommandText.Contains("CompAct ca") ? RecordingConnection.Table(new[] { "VendorInvoiceDetailId", "FAV" }, new object[] { 5, 31 })
+            : c.CommandText.Contains("VatHdr h") ? RecordingConnection.Table(new[] { "Id", "Rate", "DeductableShare" }, new object[] { 5, 0.25m, 1m })
+            : c.CommandText.Contains("FROM \"VendInvDtl\"") ? RecordingConnection.Table(new[] { "RecId", "CompId", "VouchNo", "LineType", "AId", "JobId" }, new object[] { 5, 1, "V1", lineType, 8, 30 })
             : c.CommandText.StartsWith("SELECT CASE WHEN EXISTS") ? RecordingConnection.Table(new[] { "x" }, new object[] { 1 })
             : c.CommandText.Contains("FROM \"VendInv\"") ? RecordingConnection.Table(new[] { "RecId", "CompId", "VouchNo", "VendId", "CurrencyId", "VouchStat" }, new object[] { 1, 1, "V1", 4, 1, 10 })
-            : c.CommandText.Contains("FROM \"Comp\"") ? RecordingConnection.Table(new[] { "Id", "SalesTaxMethodID", "IsActive", "CurrencyID" }, new object[] { 1, 3, true, 1 })
+            : c.CommandText.Contains("FROM \"Comp\"") ? RecordingConnection.Table(new[] { "Id", "SalesTaxMethodID", "IsActive", "CurrencyID", "CurrencyTableID" }, new object[] { 1, 3, true, 1, 2 })
             : c.CommandText.Contains("FROM \"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "any", "0" })
             : c.CommandText.Contains("GetCompanySetting") ? RecordingConnection.Table(new[] { "x" }, new object[] { "0" })
             : c.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 })
@@ -50,5 +53,18 @@ public class CreditorInvoiceLineTypeTests
 
         Assert.Equal((int)MessageEnum.CreditorInvoiceLineTypeFixedAssetNotAllowedDueToVariableSetting, refused.MessageId);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText == "VendInvDtlLinetypeUpdate" || c.CommandText.StartsWith("UPDATE"));
+    }
+
+    [Fact]
+    public async Task A_new_type_is_written_by_the_procedure_clears_the_project_link_and_the_line_is_recalculated_with_its_VAT_lookups()
+    {
+        using var host = Host(lineType: 1);
+
+        var line = await host.SendAsync<CreditorInvoiceDetail>(new VendorInvoiceDetailLineTypeRequest { Id = 5, LineType = 2 });
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText == "VendInvDtlLinetypeUpdate");
+        Assert.Equal(2, update.Values["LineType"]);
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("WBMultiValues"));
+        Assert.Null(line.ActivityId);
     }
 }
