@@ -677,13 +677,15 @@ public enum SalesTaxMethod
     CanadianSalesTax = 2,
     EuropeanVAT = 3,
     // Members the callers use that had no line here: USA, Canada and Europe are the methods above under the names
-    // 087's VAT executor switches on (1, 2, 3; 087's amount executor takes 3 as European VAT), the others a value of their own.
+    // 087's VAT executor switches on (1, 2, 3; 087's amount executor takes 3 as European VAT).
     Canada = 2,
     Europe = 3,
-    NewRetailTaxModel = 6,
-    NoTaxNoVATLedger = 7,
-    NonExciseDuty = 8,
     USA = 1,
+    // 087's journal entry patch: 1 and 2 take sales tax codes, 3 (VAT) activity and receivable / payable VAT, as
+    // GeneralService.m13, the same patch with numbers, compares the company's method.
+    NewRetailTaxModel = 1,
+    NoTaxNoVATLedger = 2,
+    NonExciseDuty = 3,
     // 031's InterCompanyService (as SalesTaxMethodEnum); each with a value of its own.
     InputVatMethod = 10,
     RelativeMethod = 11,

@@ -12,54 +12,179 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.DTO.Setup.PaymentCalendar;
+// using WorkBook.Shared.ServiceModel.DTO.Setup.PaymentCalendar; (namespace held by no part)
 using FinanceJournal = WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General.FinanceJournal;
+using Company = WorkBook.Shared.ServiceModel.DTO.Core.Company;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
 using WorkBook.Shared.DataAccess;
 using WorkBook.RestEngine;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
 using WorkBook.RestEngine.Patching;
 using WorkBook.FinanceAdministration.DataAccess;
-using WorkBook.Shared.ServiceModel.Responses.Finance.Journals;
+// using WorkBook.Shared.ServiceModel.Responses.Finance.Journals; (namespace held by no part)
 using WorkBook.Report.Logic;
-using WorkBook.FinanceAdministration.BusinessModel.Logic;
-using WorkBook.Integration.Pagero.Logic.Pagero.Services.Documents.Requests;
+// using WorkBook.FinanceAdministration.BusinessModel.Logic; (namespace held by no part)
+// using WorkBook.Integration.Pagero.Logic.Pagero.Services.Documents.Requests; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
-using SendDocumentRequest = WorkBook.Integration.Pagero.Logic.Pagero.Services.Documents.Requests.SendDocumentRequest;
+// using SendDocumentRequest = WorkBook.Integration.Pagero.Logic.Pagero.Services.Documents.Requests.SendDocumentRequest; (namespace held by no part)
 using WorkBook.AI.Interfaces;
 using WorkBook.Settings.Logic;
 using WorkBook.FinanceAdministration.BusinessModel;
-using WorkBook.Shared.DataAccess.Interface;
+// using WorkBook.Shared.DataAccess.Interface; (namespace held by no part)
 using WorkBook.Shared.Media;
-using WorkBook.Shared.ServiceModel.DTO.Finance.Payables;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Accounting;
+// using WorkBook.Shared.ServiceModel.DTO.Finance.Payables; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Accounting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Warehouse.Management;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting;
+// using WorkBook.Shared.ServiceModel.DTO.Warehouse.Management; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.GeneralLedger;
-using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.General;
-using WorkBook.Shared.ServiceModel.Responses.vNext;
+// using WorkBook.Shared.ServiceModel.Responses.FinanceAdministration.General; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.vNext; (namespace held by no part)
 using WorkBook.FinanceAdministration.Module.Services.GeneralLedger;
-using WorkBook.Shared.ServiceModel.DTO.Logistics.Orders;
-using WorkBook.Shared.ServiceModel.Responses.Requests;
-using WorkBook.Shared.ServiceModel.DTO.Management.Projects;
+// using WorkBook.Shared.ServiceModel.DTO.Logistics.Orders; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Requests; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Management.Projects; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Enums;
-using WorkBook.Shared.ServiceModel.Responses.Docuflex;
-using WorkBook.Shared.ServiceModel.Responses.Finance;
-using WorkBook.Shared.ServiceModel.DTO.Utility.Logs;
+// using WorkBook.Shared.ServiceModel.Responses.Docuflex; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Finance; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Utility.Logs; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting.Management;
-using WorkBook.Shared.ServiceModel.Requests.Setup.Common;
-using WorkBook.StorageProvider.Core;
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Accounting.Management; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Setup.Common; (namespace held by no part)
+// using WorkBook.StorageProvider.Core; (namespace held by no part)
 using Path = System.IO.Path;
 using File = System.IO.File;
-using WorkBook.Shared.ServiceModel.Requests.Varemap;
+// using WorkBook.Shared.ServiceModel.Requests.Varemap; (namespace held by no part)
 using WorkBook.Settings.DataAccess;
 
 namespace WorkBook.FinanceAdministration.Module.Services.General
 {
     public partial class GeneralService : WorkBookService
     {
+        /// <summary>
+        /// Inserts a finance journal entry into the journal with the request's id (in process only, as 087's bank
+        /// reconciliation journalizes an imported line). The journal takes its name and holding account from its
+        /// journal type, which the insert names and offsets the entry with.
+        /// </summary>
+        public async Task<FinanceJournalEntry> Put(FinanceJournalEntryPutInternalRequest request)
+        {
+            var journal = await GetJournalForEntryPut(await Db.SingleByIdAsync<FinanceJournal>(request.Id));
+
+            return await PutFinanceJournalEntryInternal(request, journal);
+        }
+
+        /// <summary>
+        /// Inserts a finance journal entry with the request's defaults into the journal with the company and journal
+        /// number (as 087's journal create adds a first entry); the voucher number comes from the journal's sequence.
+        /// </summary>
+        public async Task<FinanceJournalEntry> Put(FinanceJournalEntryPutByJournalNumberRequest request)
+        {
+            var journal = await GetJournalForEntryPut(await Get(new FinanceJournalByJournalNumberRequest { CompanyId = request.CompanyId, JournalNumber = request.JournalNumber }));
+
+            return await PutFinanceJournalEntryInternal(request, journal, null, false, false);
+        }
+
+        /// <summary>
+        /// Inserts a finance journal entry with the request's defaults into the journal with the request's id; the
+        /// voucher number comes from the journal's sequence.
+        /// </summary>
+        public async Task<FinanceJournalEntry> Put(FinanceJournalEntryPutRequest request)
+        {
+            var journal = await GetJournalForEntryPut(await Db.SingleByIdAsync<FinanceJournal>(request.Id));
+
+            return await PutFinanceJournalEntryInternal(request, journal, null, false, false);
+        }
+
+        private async Task<FinanceJournal> GetJournalForEntryPut(FinanceJournal journal)
+        {
+            checkEditJournal(journal);
+
+            var header = await Db.SingleByIdAsync<FinanceJournalHeader>(journal.HeaderId);
+            journal.JournalName = header?.JournalName;
+            journal.BankId = header?.BankId;
+
+            return journal;
+        }
+
+        private async Task<Company> GetCompanyCachedOrFromDB(int companyId)
+        {
+            return await Db.SingleByIdAsync<Company>(companyId);
+        }
+
+        /// <summary>
+        /// Get journal entry equalization
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<FinanceJournalEntryEqualizationVisualization>> Get(FinanceJournalEntryEqualizationsRequest request) {
+
+            FinanceJournalEntry financeJournalEntry = await Get(new FinanceJournalEntryRequest { Id = request.FinanceJournalEntryId });
+
+            if (financeJournalEntry == null) {
+                return new List<FinanceJournalEntryEqualizationVisualization>();
+            }
+
+            // Values in the request override the stored entry. Only a missing value falls back to
+            // the entry, and a missing entry amount becomes 0.
+            request.Amount = request.Amount ?? financeJournalEntry.Amount.GetValueOrDefault();
+            request.EntryType = request.EntryType ?? financeJournalEntry.EntryType;
+
+            // Entry types 1 and 2 flip the sign, every other type keeps it. For example, amount
+            // -250 with entry type 2 gives Math.Sign(-250) * -1 = 1.
+            int EntryType = request.EntryType == 1 || request.EntryType == 2 ? -1 : 1;
+            // Amount cannot be null here because it was filled from the entry above. A zero amount
+            // gives sign 0, and that 0 is passed to the procedure as Multi.
+            int sign = Math.Sign(request.Amount.Value) * EntryType;
+
+            using (IDbCommand cmd = Db.SqlProc("ArpTransEqList", new { UserId = UserSession.UserId, Freelance = (int?)null, Id = financeJournalEntry.Id, Multi = sign, HentElim = true })) {
+
+                return await cmd.ConvertToListAsync<FinanceJournalEntryEqualizationVisualization>();
+
+            }
+        }
+
+        public async Task<FinanceJournalEntryEqualizationVisualization> Post(FinanceJournalEntryChangeEqualizationRequest request)
+        {
+            FinanceJournalEntryEqualizationVisualization result = null;
+            var row = await Get(new FinanceJournalEntryRequest { Id = request.FinanceJournalEntryId });
+
+            if (row is null)
+                return result;
+
+            if (row.Booked)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.JournalEditBookedDenied), MessageEnum.JournalEditBookedDenied);
+
+            var journal = await Get(new FinanceJournalByJournalNumberRequest { CompanyId = row.CompanyId, JournalNumber = row.JournalNumber });
+            checkEditJournal(journal, false);
+
+            //Check if this is a transaction entry, then editing an equalization is not allowed
+            if (journal.SourceType == 3)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.FinancialTransactionJournalEditingNotAllowed), MessageEnum.FinancialTransactionJournalEditingNotAllowed);
+
+            // Check that the passed in transaction id is actually valid for this finance journal entry
+            AccountReceivableTransactions transaction = await Db.SingleAsync(OrmLiteReadExpressionsApi.From<AccountReceivableTransactions>(Db).Where(x => x.Id == request.Id));
+            if (transaction is null)
+                throw new WorkBookServerException("Invalid financial partner transaction id");
+            var equalizations = await Get(new FinanceJournalEntryEqualizationsRequest { FinanceJournalEntryId = row.Id });
+            if (!equalizations.Any(x => x.TransactionId == request.Id))
+                throw new WorkBookServerException("The financial partner transaction id is not valid for this finance journal entry, probably due to it not being related to the financial partner, or the transaction having the opposite sign of the journal entry");
+
+            var reverseSign = Math.Sign(transaction.OriginalAmount);
+            if (row.EntryType != 0 && row.EntryType != 3)
+            {
+                reverseSign *= -1;
+            }
+
+            row = await CreateTransactionAsync(() => FinanceAdministrationService.UpdateFinanceJournalEntryEqualizationAsync(Db, this, row, request.Id));
+            equalizations = await Get(new FinanceJournalEntryEqualizationsRequest { FinanceJournalEntryId = row.Id });
+
+            result = equalizations.FirstOrDefault(x => x.TransactionId == request.Id);
+
+            return result;
+        }
+
         public async Task<FinanceJournalEntry> PutFinanceJournalEntryInternal(FinanceJournalEntryPutInternalRequest request, FinanceJournal journal)
         {
             // Lock journal first
@@ -169,7 +294,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                 var dict = new Dictionary<string, string>
                 {
                     [nameof(FinanceJournalEntry.Id)] = newEntry.Id.ToString(),
-                    [nameof(FinanceJournalEntry.OffsetEntryType)] = ((int)FinanceAccountOrBankType.Bank).ToString(),
+                    [nameof(FinanceJournalEntry.OffsetEntryType)] = ((int)FinanceJournalEntryTypeEnum.Bank).ToString(),
                     [nameof(FinanceJournalEntry.OffsetAccountId)] = journal.BankId.ToString(),
                 };
                 // The offset bank goes through the normal patch path rather than the insert, and
@@ -196,7 +321,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                 {
                     UserID = UserSession.UserId,
                     FinJournalEntryId = po.Current.Id,
-                    Delta = (po.Current.Amount ?? 0) * (po.Current.OffsetEntryType == (int)FinanceAccountOrBankType.Account
+                    Delta = (po.Current.Amount ?? 0) * (po.Current.OffsetEntryType == (int)FinanceJournalEntryTypeEnum.Account
                         ? -1 : 1),
                 });
 
