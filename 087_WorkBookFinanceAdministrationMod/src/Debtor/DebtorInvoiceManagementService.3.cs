@@ -3,9 +3,9 @@ using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.AI.Interfaces;
 using WorkBook.FinanceAdministration.Logic.Debtor.DebtorInvoice;
-using WorkBook.FinanceAdministration.Logic.Debtor.DebtorInvoice.Extensions;
+// using WorkBook.FinanceAdministration.Logic.Debtor.DebtorInvoice.Extensions; (namespace held by no part)
 using WorkBook.FinanceAdministration.Logic.Validation.Models;
-using WorkBook.FinanceAdministration.Module.ServiceInterface;
+// using WorkBook.FinanceAdministration.Module.ServiceInterface; (namespace held by no part)
 using WorkBook.Integration.Pagero.Logic;
 using WorkBook.Integration.Skat.Logic;
 using WorkBook.RestEngine;
@@ -17,7 +17,7 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
-using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.EDI.Reply;
+// using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.EDI.Reply; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Company;

@@ -1,6 +1,6 @@
 using ServiceStack;
 using WorkBook.FinanceAdministration.BusinessModel.Constants;
-using WorkBook.FinanceAdministration.DataAccess.Query.Modules.Debtors;
+// using WorkBook.FinanceAdministration.DataAccess.Query.Modules.Debtors; (namespace held by no part)
 using WorkBook.FinanceAdministration.DataAccess.Repositories;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.Debtors;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.FinanceAccount;

@@ -13,13 +13,13 @@ using WorkBook.FinanceAdministration.Logic.Validation.Models;
 using WorkBook.Integration.Pagero.Logic.Client;
 using WorkBook.Integration.Pagero.Logic.Client.DTO;
 using WorkBook.Integration.Pagero.Logic.Client.PageroClient;
-using WorkBook.Integration.Skat.Logic.Validation;
+// using WorkBook.Integration.Skat.Logic.Validation; (namespace held by no part)
 using WorkBook.RestEngine;
-using WorkBook.RestEngine.Infrastructure.Enums;
+// using WorkBook.RestEngine.Infrastructure.Enums; (namespace held by no part)
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.RestEngine.Shared.Configuration;
 using WorkBook.RestEngine.Shared.ServiceTools;
-using WorkBook.RestInterfaces.Dtos;
+// using WorkBook.RestInterfaces.Dtos; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Debtor;
@@ -354,14 +354,14 @@ public class PageroInvoiceManagementLogic : IPageroInvoiceManagementLogic
             var responsibles = companyResponsiblesLookup[companyId];
             // The finance responsible receives the message if one is set; otherwise the account
             // owner does.
-            var sendTo = responsibles.FinanceResponsibleId ?? responsibles.AccountOwnerId;
+            var sendTo = responsibles.responsibleId ?? responsibles.companyResponsibleId;
 
             if (invoices.Any())
             {
                 var langId = await _userRepository.GetUserLangId(sendTo);
                 // Falls back to 1033 when the recipient has no language id. The invoice numbers
                 // are joined with ", " into the message, for example "1001, 1002".
-                string htmlContect = _messageProvider.GetMessage(MessageEnum.Pagero_OutgoingInvoice_ErrorMail, langId ?? DefaultLCID, string.Join(", ", invoices.Select(x => x.number)));
+                string htmlContect = _messageProvider.GetMessage(MessageEnum.Pagero_OutgoingInvoice_ErrorMail, langId ?? DefaultLCID, string.Join(", ", invoices.Select(x => x.invoiceNumber)));
                 await _financeConversationService.AddConversationFromAgent(new NewConversationDTO
                 {
                     GroupId = (int)PermissionGroups.Debtor,

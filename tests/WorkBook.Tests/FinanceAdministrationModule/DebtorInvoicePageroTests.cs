@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
+using WorkBook.Shared.ServiceModel.Interfaces;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.FinanceAdministration.Module.Tests;
+
+/// <summary>087's Pagero handlers of DebtorInvoiceManagementService (.cs / .3) over 086's PageroInvoiceManagementLogic and
+/// 018's repositories, as FinanceAdministrationModule registers the service.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class DebtorInvoicePageroTests
+{
+    private static ModuleTestHost Host(string publicRegNo)
+    {
+        var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"Comp\"") && c.CommandText.Contains("\"PublicRegNo\"") ? RecordingConnection.Table(new[] { "Id", "PublicRegNo" }, new object[] { 1, publicRegNo })
+            : c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+            : null;
+        return host;
+    }
+
+    [Fact]
+    public async Task A_company_without_a_public_registration_number_sends_nothing()
+    {
+        using var host = Host("");
+
+        var refused = await Assert.ThrowsAsync<WorkBookMessageException>(() =>
+            host.SendAsync<BackgroundWorkResponse>(new DebtorInvoicePageroSendRequest { CompanyId = 1, Ids = new() { 5 } }, "PUT"));
+
+        Assert.Equal((int)MessageEnum.Pagero_CompanyPublicRegistrationNumber_Error, refused.MessageId);
+        Assert.Contains(host.Connection.Sql, s => s.Contains("FROM \"PageroOutboundInvoiceStatus\""));
+        Assert.DoesNotContain(host.Connection.Sql, s => s.Contains("FinancialPartner") || s.StartsWith("INSERT"));
+    }
+
+    [Fact]
+    public async Task Invoices_whose_debtor_has_no_registration_number_come_back_as_not_sent()
+    {
+        using var host = Host("DK1");
+
+        var response = await host.SendAsync<BackgroundWorkResponse>(new DebtorInvoicePageroSendRequest { CompanyId = 1, Ids = new() { 5, 6 } }, "PUT");
+
+        var lines = response.Message.Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
+        Assert.Equal(2, lines.Length);
+        Assert.Contains(" 5: ", lines[0]);
+        Assert.Equal(lines[0].Replace(" 5: ", " 6: "), lines[1]);
+        Assert.DoesNotContain(host.Connection.Sql, s => s.StartsWith("INSERT") || s.StartsWith("UPDATE"));
+    }
+}
