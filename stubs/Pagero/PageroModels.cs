@@ -42,3 +42,17 @@ namespace WorkBook.Integration.Pagero.Logic.Client.DTO
         public List<string> PossibleActions { get; set; } = new List<string>();
     }
 }
+
+namespace WorkBook.Integration.Pagero.Logic.Client.DTO
+{
+    /// <summary>An inbound document as the network describes it (stored as JSON with the imported invoice).</summary>
+    public class PageroDocument
+    {
+        public PageroDocumentInfo DocumentInfo { get; set; }
+    }
+
+    public class PageroDocumentInfo
+    {
+        public string IssueDate { get; set; }
+    }
+}

@@ -8,6 +8,14 @@ using ServiceStack.OrmLite;
 using WorkBook.FinanceAdministration.Logic;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PurchaseOrder;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PageroInboundInvoice;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Pagero;
+using WorkBook.FinanceAdministration.DataAccess.Repositories;
+using WorkBook.FinanceAdministration.DataAccess.Repositories.Country;
+using WorkBook.Integration.Pagero.Logic.Client;
+using WorkBook.Utility.Oauth2Connection.Impl;
+using WorkBook.Shared.ServiceModel.Interfaces;
+using WorkBook.Shared.ServiceModel.Providers;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Creditor;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.ReportingCurrency;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers;
@@ -77,6 +85,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         // recalculates the line's amounts with the executor.
         private readonly ICompanyQuerier _companyQuerier;
         private readonly CreditorInvoiceCalculateAmountsExecutor _creditorInvoiceCalculateAmountsExecutor;
+        // Moved here with their constructor lines from CreditorInvoiceService.cs (once 086 built them): the application
+        // response handlers below (moved from .5) use them.
+        private readonly PageroOutboundLogic _pageroOutboundLogic;
+        private readonly PageroApplicationResponseLogic _applicationResponseLogic;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
         // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
@@ -130,6 +142,78 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 creditorInvoiceValidator,
                 _companyQuerier, 
                 creditorInvoiceVatQuerier);
+
+            var countryRepository = new CountryRepository(_dbConnector);
+            var financialPartnerRepository = new FinancialPartnerRepository(_dbConnector);
+            var creditorInvoiceRepository = new CreditorInvoiceRepository(_dbConnector);
+            var companyRepository = new CompanyRepository(_dbConnector);
+
+            var authenticationLogic = new PageroAuthenticationLogic(
+                _workbookResolver,
+                _runInProcessExecutor,
+                _dbConnector,
+                new PageroOauth2ClientAdapter());
+
+            var factory = new PageroClientFactory();
+
+            _pageroOutboundLogic = new PageroOutboundLogic(
+                factory,
+                authenticationLogic,
+                _pageroInboundInvoiceDataLogic,
+                _messageProvider,
+                creditorInvoiceRepository,
+                countryRepository,
+                companyRepository,
+                financialPartnerRepository,
+                _applicationSettings,
+                _configurationFromDb
+            );
+
+            var pageroApplicationResponseRepository = new PageroApplicationResponseRepository(_dbConnector);
+
+            _applicationResponseLogic = new PageroApplicationResponseLogic(
+                _userSessionProvider,
+                _pageroOutboundLogic,
+                pageroApplicationResponseRepository,
+                creditorInvoiceRepository,
+                new DateTimeProvider()
+            );
+        }
+
+        // Moved here from the left-out CreditorInvoiceService.5.cs.
+        /// <summary>
+        /// Role "2" is required, and the access check must pass before anything is sent to Pagero. The
+        /// access check runs first so that no response goes out for a voucher the caller cannot see.
+        /// </summary>
+        [RequiredRole("2")]
+        public async Task<BackgroundWorkResponse> Put(CreditorInvoicePageroResponseRequest request)
+        {
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(
+                new VendorInvoiceAccessCheckRequest { CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber }, Request);
+
+            var result = await _applicationResponseLogic.SendApplicationResponseToPagero(
+                request.CompanyId,
+                request.VoucherNumber,
+                request.ResponseCode,
+                request.StatusReasonCode,
+                request.StatusReason);
+
+            // The send result is reported only as message text; the response shape is the same whether
+            // the send succeeded or failed.
+            return new BackgroundWorkResponse { Message = result ? "Application response sent" : "Application response failed" };
+        }
+
+        /// <summary>
+        /// Uses the same role and per-voucher access check as sending, so the logs stay readable only
+        /// by callers who may act on that voucher.
+        /// </summary>
+        [RequiredRole("2")]
+        public async Task<List<ApplicationResponseLogDto>> Get(CreditorInvoiceApplicationResponseLogsRequest request)
+        {
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(
+                new VendorInvoiceAccessCheckRequest { CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber }, Request);
+
+            return await _applicationResponseLogic.GetApplicationResponseLogs(request.CompanyId, request.VoucherNumber);
         }
 
         // Written: no file handles this request (the left-out .19 queues it when a line's job changes); 086's

@@ -71,7 +71,6 @@ public partial class CreditorInvoiceService : WorkBookService
     };
 
     private readonly CreditorInvoiceSharedLogic _creditorInvoiceSharedLogic;
-    private readonly PageroApplicationResponseLogic _applicationResponseLogic;
 
     /// <summary>
     /// Truncates the old number so the result never exceeds 40 plus the "_cancelled" marker length;
@@ -84,38 +83,4 @@ public partial class CreditorInvoiceService : WorkBookService
         return oldInvoiceNumber[..Math.Min(oldInvoiceNumber.Length, 40 - suffix.Length)] + "_cancelled" + suffix;
     }
 
-    /// <summary>
-    /// Role "2" is required, and the access check must pass before anything is sent to Pagero. The
-    /// access check runs first so that no response goes out for a voucher the caller cannot see.
-    /// </summary>
-    [RequiredRole("2")]
-    public async Task<BackgroundWorkResponse> Put(CreditorInvoicePageroResponseRequest request)
-    {
-        await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(
-            new VendorInvoiceAccessCheckRequest { CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber }, Request);
-
-        var result = await _applicationResponseLogic.SendApplicationResponseToPagero(
-            request.CompanyId,
-            request.VoucherNumber,
-            request.ResponseCode,
-            request.StatusReasonCode,
-            request.StatusReason);
-
-        // The send result is reported only as message text; the response shape is the same whether
-        // the send succeeded or failed.
-        return new BackgroundWorkResponse { Message = result ? "Application response sent" : "Application response failed" };
-    }
-
-    /// <summary>
-    /// Uses the same role and per-voucher access check as sending, so the logs stay readable only
-    /// by callers who may act on that voucher.
-    /// </summary>
-    [RequiredRole("2")]
-    public async Task<List<ApplicationResponseLogDto>> Get(CreditorInvoiceApplicationResponseLogsRequest request)
-    {
-        await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(
-            new VendorInvoiceAccessCheckRequest { CompanyId = request.CompanyId, VoucherNumber = request.VoucherNumber }, Request);
-
-        return await _applicationResponseLogic.GetApplicationResponseLogs(request.CompanyId, request.VoucherNumber);
-    }
 }

@@ -60,9 +60,7 @@ public partial class CreditorInvoiceService : WorkBookService
     private readonly CreditorInvoiceLogging _invoiceLogging;
     private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
     private readonly ILogger<CreditorInvoiceService> _logger;
-    private readonly PageroOutboundLogic _pageroOutboundLogic;
     private readonly FinanceAccountTypeLogic _financeAccountTypeLogic;
-    private readonly PageroApplicationResponseLogic _applicationResponseLogic;
     private readonly IDateTimeProvider _dateTimeProvider;
 
     /// <summary>
@@ -76,10 +74,6 @@ public partial class CreditorInvoiceService : WorkBookService
         _dateTimeProvider = dateTimeProvider;
         _costingCodeQuerier = new CostingCodeQuerier(_dbConnector);
 
-        var countryRepository = new CountryRepository(_dbConnector);
-        var financialPartnerRepository = new FinancialPartnerRepository(_dbConnector);
-        var creditorInvoiceRepository = new CreditorInvoiceRepository(_dbConnector);
-        var companyRepository = new CompanyRepository(_dbConnector);
         var jobQuerier = new JobQuerier(_dbConnector);
 
         _costingCodeCostEntryValidator = new CostingCodeCostEntryValidator(
@@ -105,38 +99,8 @@ public partial class CreditorInvoiceService : WorkBookService
 
         _invoiceLogging = new CreditorInvoiceLogging(_dbConnector, _userSessionProvider, GetLogger<CreditorInvoiceLogging>());
 
-        var authenticationLogic = new PageroAuthenticationLogic(
-            _workbookResolver,
-            _runInProcessExecutor,
-            _dbConnector,
-            new PageroOauth2ClientAdapter());
-
-        var factory = new PageroClientFactory();
-
-        _pageroOutboundLogic = new PageroOutboundLogic(
-            factory,
-            authenticationLogic,
-            _pageroInboundInvoiceDataLogic,
-            _messageProvider,
-            creditorInvoiceRepository,
-            countryRepository,
-            companyRepository,
-            financialPartnerRepository,
-            _applicationSettings,
-            _configurationFromDb
-        );
-
         _financeAccountTypeLogic = new FinanceAccountTypeLogic(_dbConnector, _configurationFromDb);
 
-        var pageroApplicationResponseRepository = new PageroApplicationResponseRepository(_dbConnector);
-
-        _applicationResponseLogic = new PageroApplicationResponseLogic(
-            _userSessionProvider,
-            _pageroOutboundLogic,
-            pageroApplicationResponseRepository,
-            creditorInvoiceRepository,
-            new DateTimeProvider()
-        );
         _logger = GetLogger<CreditorInvoiceService>();
     }
 

@@ -69,15 +69,15 @@ namespace WorkBook.FinanceAdministration.Logic.CreditorInvoice.Pagero
             var invoice = await _creditorInvoiceRepository.GetByVoucherNumberAndCompanyId(voucherNumber, companyId);
             if (invoice == null)
             {
-                throw new Shared.ServiceModel.Exceptions.WorkBookMessageException(_messageProvider.GetMessage(Shared.Constants.MessageEnum.InvoiceCouldNotBeFoundMessage), Shared.Constants.MessageEnum.InvoiceCouldNotBeFoundMessage);
+                throw new WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException(_messageProvider.GetMessage(WorkBook.Shared.Constants.MessageEnum.InvoiceCouldNotBeFoundMessage), WorkBook.Shared.Constants.MessageEnum.InvoiceCouldNotBeFoundMessage);
             }          
 
             var pageroInvoice = await _pageroInboundInvoiceDataLogic.GetData(invoice.Id);
 
             if (pageroInvoice == null)
             {
-                throw new Shared.ServiceModel.Exceptions.WorkBookMessageException(_messageProvider.GetMessage(Shared.Constants.MessageEnum.InvoiceCouldNotBeFoundMessage),
-                    Shared.Constants.MessageEnum.InvoiceCouldNotBeFoundMessage);
+                throw new WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException(_messageProvider.GetMessage(WorkBook.Shared.Constants.MessageEnum.InvoiceCouldNotBeFoundMessage),
+                    WorkBook.Shared.Constants.MessageEnum.InvoiceCouldNotBeFoundMessage);
             }
 
             // The stored raw document is parsed only to read its issue date. A record whose data
@@ -95,15 +95,15 @@ namespace WorkBook.FinanceAdministration.Logic.CreditorInvoice.Pagero
             // vendor id with no matching record both end here with the same message.
             if (creditor == null)
             {
-                throw new Shared.ServiceModel.Exceptions.WorkBookMessageException(_messageProvider.GetMessage(Shared.Constants.MessageEnum.UnknownCreditorForInvoice, voucherNumber),
-                                                                         Shared.Constants.MessageEnum.UnknownCreditorForInvoice);
+                throw new WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException(_messageProvider.GetMessage(WorkBook.Shared.Constants.MessageEnum.UnknownCreditorForInvoice, voucherNumber),
+                                                                         WorkBook.Shared.Constants.MessageEnum.UnknownCreditorForInvoice);
             }
             // The response cannot be built without the creditor's registration number, so an empty
             // one stops here, before the creditor's country is looked up.
             if (string.IsNullOrEmpty(creditor.PublicRegistrationNumber))
             {
-                throw new Shared.ServiceModel.Exceptions.WorkBookMessageException(_messageProvider.GetMessage(Shared.Constants.MessageEnum.CreditorPublicRegistrationNumberIsEmpty),
-                                                                         Shared.Constants.MessageEnum.CreditorPublicRegistrationNumberIsEmpty);
+                throw new WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException(_messageProvider.GetMessage(WorkBook.Shared.Constants.MessageEnum.CreditorPublicRegistrationNumberIsEmpty),
+                                                                         WorkBook.Shared.Constants.MessageEnum.CreditorPublicRegistrationNumberIsEmpty);
             }
 
             var creditorCountry = creditor.CountryId == null ? null : await _countryRepository.GetById(creditor.CountryId.Value);
