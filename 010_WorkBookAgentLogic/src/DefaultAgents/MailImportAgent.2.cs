@@ -575,34 +575,34 @@ namespace WorkBook.Agent.Logic.DefaultAgents
             // The deadline defaults to 5 days from now, time of day kept, while the start is
             // today's date at midnight.
             dataContext.MailImportConvert2Ticket(
-                                                 agentId: null,
-                                                 mailImportId: mailImport.MailImportId,
-                                                 taskId: ref TID,
-                                                 taskName: mailImport.MailSubject,
-                                                 projectId: mailImport.SuggestedJobId,
-                                                 parentTaskId: null,
-                                                 taskResponsibleID: mailImport.SuggestedTaskResponsibleId,
-                                                 assignedToResourceID: mailImport.SuggestedAssignedResourceId,
-                                                 taskPriority: mailImport.SuggestedTaskPriorityId,
-                                                 bookingHours: mailImport.SuggestedBookingHours,
-                                                 startDate: DateTime.Now.Date,
-                                                 preferedEndDate: null,
-                                                 deadLine: DateTime.Now.AddDays(mailImport.SuggestedSlaDays ?? 5),
-                                                 finishedDate: null,
-                                                 wbIsInternal: false,
-                                                 wbIsUrgent: true,
-                                                 categoryId: mailImport.SuggestedTicketCategoryId,
-                                                 typeId: mailImport.SuggestedTicketTypeId,
-                                                 wbTaskComment: richText.PlainText,
-                                                 conversationID: out conversationId,
-                                                 statusId: mailImport.SuggestedTicketStatusId,
-                                                 teamId: mailImport.SuggestedTeamId,
-                                                 authorResourceId: mailImport.SuggestedTicketAuthorResourceId,
-                                                 supressNotification: null,
-                                                 resourceId: mailImport.SuggestedAssignedResourceId,
-                                                 serviceLineId: mailImport.SuggestedServiceLineId,
-                                                 wbReadOnlyPermissions: null,
-                                                 priceModelID: null);
+                                                 null,
+                                                 mailImport.MailImportId,
+                                                 ref TID,
+                                                 mailImport.MailSubject,
+                                                 mailImport.SuggestedJobId,
+                                                 null,
+                                                 mailImport.SuggestedTaskResponsibleId,
+                                                 mailImport.SuggestedAssignedResourceId,
+                                                 mailImport.SuggestedTaskPriorityId,
+                                                 mailImport.SuggestedBookingHours,
+                                                 DateTime.Now.Date,
+                                                 null,
+                                                 DateTime.Now.AddDays(mailImport.SuggestedSlaDays ?? 5),
+                                                 null,
+                                                 false,
+                                                 true,
+                                                 mailImport.SuggestedTicketCategoryId,
+                                                 mailImport.SuggestedTicketTypeId,
+                                                 richText.PlainText,
+                                                 ref conversationId,
+                                                 mailImport.SuggestedTicketStatusId,
+                                                 mailImport.SuggestedTeamId,
+                                                 mailImport.SuggestedTicketAuthorResourceId,
+                                                 null,
+                                                 mailImport.SuggestedAssignedResourceId,
+                                                 mailImport.SuggestedServiceLineId,
+                                                 null,
+                                                 null);
             // A null task id means the procedure created no ticket, so no attachments or body are
             // written.
             if (TID.HasValue)
@@ -656,7 +656,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
 
                 var file = client.DownloadData(storageProviderId, storageProviderFolder, Path.ChangeExtension(richText.RichTextStorageId.ToString(), ".docx"));
                 var ticketDataContext = new TicketDataClassesDataContext(dataContext.Connection);
-                TicketImportAgent.CreateRichTextDocument(ticketDataContext, client, 2, TID.Value, file, actuallMail.BodyPlainText, true);
+                TicketImportAgentOauth2.CreateRichTextDocument(ticketDataContext, client, 2, TID.Value, file, actuallMail.BodyPlainText, true);
                 using (RichEditDocumentServer server = new RichEditDocumentServer())
                 using (MemoryStream ms = new MemoryStream(file))
                 {
@@ -768,7 +768,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents
                     dataContext.SubmitChanges();
 
                     //Getting suggestions for job/tasks
-                    dataContext.MailImportSuggestion(agentId: null, mailImportId: newImport.MailImportId);
+                    dataContext.MailImportSuggestion(null, newImport.MailImportId);
 
                     var processor = new Processor();
                     processor.Dom.OuterHtml = msg.BodyHtmlText;

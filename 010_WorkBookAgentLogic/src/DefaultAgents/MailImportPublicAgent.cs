@@ -129,15 +129,15 @@ namespace WorkBook.Agent.Logic.DefaultAgents
             // ParameterNo values are the keys Run reads from the parameters dictionary; a missing
             // key throws there.
             return new WorkBook.Agent.Interface.Parameter[] {
-                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 1, ParameterDescription = "WorkBook Web Address. (\"http://myserver.example\")", ParameterDataType = Agent.Interface.DataType.String },
-                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 2, ParameterDescription = "User login for the storage service.", ParameterDataType = Agent.Interface.DataType.String, DefaultParameterValue = "admin" },
-                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 3, ParameterDescription = "Password for the storage service.", ParameterDataType = Agent.Interface.DataType.String, DefaultParameterValue = "0000" },
-                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 4, ParameterDescription = "IMAP Server", ParameterDataType = Agent.Interface.DataType.String },
-                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 5, ParameterDescription = "IMAP Username", ParameterDataType = Agent.Interface.DataType.String },
-                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 6, ParameterDescription = "IMAP Password", ParameterDataType = Agent.Interface.DataType.String },
-                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 7, ParameterDescription = "Source Folder", ParameterDataType = Agent.Interface.DataType.String},
-                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 8, ParameterDescription = "Destination Folder", ParameterDataType = Agent.Interface.DataType.String},
-                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 9, ParameterDescription = "Allow duplicates", ParameterDataType = Agent.Interface.DataType.Bool}
+                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 1, ParameterDescription = "WorkBook Web Address. (\"http://myserver.example\")", ParameterDataType = DataType.String },
+                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 2, ParameterDescription = "User login for the storage service.", ParameterDataType = DataType.String, DefaultParameterValue = "admin" },
+                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 3, ParameterDescription = "Password for the storage service.", ParameterDataType = DataType.String, DefaultParameterValue = "0000" },
+                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 4, ParameterDescription = "IMAP Server", ParameterDataType = DataType.String },
+                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 5, ParameterDescription = "IMAP Username", ParameterDataType = DataType.String },
+                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 6, ParameterDescription = "IMAP Password", ParameterDataType = DataType.String },
+                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 7, ParameterDescription = "Source Folder", ParameterDataType = DataType.String},
+                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 8, ParameterDescription = "Destination Folder", ParameterDataType = DataType.String},
+                new WorkBook.Agent.Interface.Parameter() { ParameterNo = 9, ParameterDescription = "Allow duplicates", ParameterDataType = DataType.Bool}
 
 
 
