@@ -11,14 +11,11 @@ using System.Configuration;
 using System.Data.Linq;
 using System.Linq;
 using WorkBook.Agent.Interface;
-using WorkBook.Agent.Interface.AgentHelpers;
-using WorkBook.Agent.Interface.AgentHelpers.ConnectionProvider;
 using WorkBook.Agent.Logic.DefaultAgents.Helpers;
 using WorkBook.Agent.Logic.DTO;
 using WorkBook.Agent.Logic.Request;
 using WorkBook.Utility;
 using WorkBook.Utility.Abstractions;
-using WorkBook.Utility.Extensions;
 
 namespace WorkBook.Agent.Logic.DefaultAgents
 {

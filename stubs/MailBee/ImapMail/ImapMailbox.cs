@@ -64,15 +64,29 @@ namespace MailBee.ImapMail
             if (indexIsUid)
             {
                 foreach (var uid in ParseUids(messageIndexSet))
-                    messages.Add(MailMessage.FromMimeMessage(Selected.GetMessage(uid)));
+                {
+                    var message = MailMessage.FromMimeMessage(Selected.GetMessage(uid));
+                    message.UidOnServer = uid.Id;
+                    messages.Add(message);
+                }
             }
             else
             {
-                foreach (var index in ParseIndexes(messageIndexSet))
-                    messages.Add(MailMessage.FromMimeMessage(Selected.GetMessage(index)));
+                var indexes = ParseIndexes(messageIndexSet);
+                var uids = Selected.Fetch(indexes, MessageSummaryItems.UniqueId).ToDictionary(s => s.Index, s => s.UniqueId.Id);
+                foreach (var index in indexes)
+                {
+                    var message = MailMessage.FromMimeMessage(Selected.GetMessage(index));
+                    if (uids.TryGetValue(index, out var uid))
+                        message.UidOnServer = uid;
+                    messages.Add(message);
+                }
             }
             return messages;
         });
+
+        /// <summary>The messages of the set given by index (sequence numbers), each with its UID on the server.</summary>
+        public MailMessageCollection DownloadEntireMessages(string messageIndexSet) => DownloadEntireMessages(messageIndexSet, false);
 
         /// <summary>The folder's message counts; null (or an exception) when the folder does not exist.</summary>
         public FolderStatus GetFolderStatus(string folderName) => RunResult(() =>

@@ -68,6 +68,9 @@ namespace MailBee.Mime
 
         public int Count => items.Count;
 
+        /// <summary>How many of the attachments are inline parts.</summary>
+        public int InlineCount => items.Count(a => a.IsInline);
+
         public Attachment this[int index] => items[index];
 
         /// <summary>Attaches a file from disk under its own name.</summary>

@@ -31,6 +31,12 @@ namespace MailBee.Mime
 
         /// <summary>The attachment has a file name (is a file rather than an unnamed part).</summary>
         public bool IsFile => !string.IsNullOrEmpty(Filename);
+
+        /// <summary>The attachment's name as the message gives it (the stand-in reads one name per part).</summary>
+        public string Name => Filename;
+
+        /// <summary>The file name as the message gives it, unchanged.</summary>
+        public string FilenameOriginal => Filename;
     }
 
     public partial class EmailAddress
@@ -49,6 +55,9 @@ namespace MailBee.Mime
     {
         /// <summary>The Message-ID header with its angle brackets.</summary>
         public string MessageID { get; set; }
+
+        /// <summary>The message's UID in the folder it was downloaded from; 0 for a message not downloaded over IMAP.</summary>
+        public long UidOnServer { get; set; }
 
         /// <summary>The Date header in local time; DateTime.MinValue when it is missing.</summary>
         public DateTime Date { get; set; } = DateTime.MinValue;
