@@ -68,3 +68,12 @@ namespace MailBee
         public MailBeeException(string message, Exception innerException) : base(message, innerException) { }
     }
 }
+
+namespace MailBee.SmtpMail
+{
+    /// <summary>Thrown by <see cref="Smtp"/> when the server refuses a recipient (and <c>ThrowExceptions</c> is on).</summary>
+    public class MailBeeSmtpRefusedRecipientException : MailBeeException
+    {
+        public MailBeeSmtpRefusedRecipientException(string message, Exception innerException) : base(message, innerException) { }
+    }
+}

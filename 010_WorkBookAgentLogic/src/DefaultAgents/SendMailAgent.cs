@@ -11,16 +11,11 @@ using System.Linq;
 using System.Linq.Expressions;
 using WorkBook.Agent.Interface;
 using ServiceStack.OrmLite;
-using WorkBook.Agent.Logic.Constants;
-using WorkBook.Agent.Logic.DefaultAgents.Constants;
-using WorkBook.Agent.Logic.DefaultAgents.Entities_Table;
-using WorkBook.Agent.Logic.DefaultAgents.Parameters;
 using WorkBook.Utility;
 using Microsoft.Data.SqlClient;
 using System.Net.Http;
 using MailBee.SmtpMail;
 using MailBee.Mime;
-using MailBee.Global;
 
 namespace WorkBook.Agent.Logic.DefaultAgents
 {

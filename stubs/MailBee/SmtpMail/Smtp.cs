@@ -174,7 +174,9 @@ namespace MailBee.SmtpMail
             LastResult = ex is SmtpCommandException command ? ((int)command.StatusCode) + " " + command.Message : ex.Message;
             Log.Write(this, "Error: " + ex.Message);
             if (ThrowExceptions)
-                throw ex as MailBeeException ?? new MailBeeException(ex.Message, ex);
+                throw ex as MailBeeException ?? (ex is SmtpCommandException refused && refused.ErrorCode == SmtpErrorCode.RecipientNotAccepted
+                    ? new MailBeeSmtpRefusedRecipientException(ex.Message, ex)
+                    : new MailBeeException(ex.Message, ex));
             return false;
         }
 
