@@ -1,3 +1,4 @@
+using System.Data;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.Text;
@@ -611,14 +612,16 @@ public partial class JtalteVo : RestEngine.WorkBookService
         return jobInfo;
     }
     /// <summary>
-    /// Inserts the job row from the create request's fields and answers the new job, read back
-    /// by the id the insert returns.
+    /// Inserts the job row from the create request's fields under the job number the request
+    /// carries (validated by ValidateJobCreateInternalRequest), or else the number
+    /// JobManCreateNewGetNum gives, and answers the new job read back by that number.
     /// </summary>
     public async Task<Job> Put(JobCreateInternalRequest request)
     {
-        // selectIdentity makes InsertAsync return the new JobID.
-        var jobId = (int)await Db.InsertAsync(new Job
+        var jobId = request.JobId ?? await GetNewJobNumber(request.UserId, request.CompanyId, request.CustomerId);
+        await Db.InsertAsync(new Job
         {
+            Id = jobId.Value,
             JobName = request.JobName,
             ProjectId = request.ProjectId,
             CompanyId = request.CompanyId,
@@ -651,7 +654,24 @@ public partial class JtalteVo : RestEngine.WorkBookService
             MileageEntryAllowed = request.AllowMileageEntries,
             ExpenseEntryAllowed = request.AllowExpenseEntries,
             SupportTicketEnable = request.EnableSupportTickets
-        }, selectIdentity: true);
-        return await Db.SingleByIdAsync<Job>(jobId);
+        });
+        return await Db.SingleByIdAsync<Job>(jobId.Value);
+    }
+
+    private async Task<int?> GetNewJobNumber(int userId, int companyId, int clientId, int? jobId = null)
+    {
+        using (var sp = Db.SqlProc("JobManCreateNewGetNum", new { userId, companyId, clientId }))
+        {
+            // JobId goes in as the caller's requested number, or DBNull when null, and comes
+            // back as the number the procedure assigns, so one parameter serves both roles.
+            var jobNumberParm = CreateSqlParameter("JobId", SqlDbType.Int, (object)jobId ?? DBNull.Value,
+                direction: ParameterDirection.InputOutput);
+
+            sp.Parameters.Add(jobNumberParm);
+
+            await sp.ExecuteNonQueryAsync();
+
+            return jobNumberParm.ParseDbParameter<int?>();
+        }
     }
 }

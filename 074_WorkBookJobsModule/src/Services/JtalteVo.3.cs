@@ -222,23 +222,6 @@ namespace WorkBook.Jobs.Module.Services
             }
         }
 
-        private async Task<int?> GetNewJobNumber(int userId, int companyId, int clientId, int? jobId = null)
-        {
-            using (var sp = Db.SqlProc("JobManCreateNewGetNum", new { userId, companyId, clientId }))
-            {
-                // JobId goes in as the caller's requested number, or DBNull when null, and comes
-                // back as the number the procedure assigns, so one parameter serves both roles.
-                var jobNumberParm = CreateSqlParameter("JobId", SqlDbType.Int, (object)jobId ?? DBNull.Value,
-                    direction: ParameterDirection.InputOutput);
-
-                sp.Parameters.Add(jobNumberParm);
-
-                await sp.ExecuteNonQueryAsync();
-
-                return jobNumberParm.ParseDbParameter<int?>();
-            }
-        }
-
         /// <summary>
         /// Reads the allowed job number range through output parameters. companyId and clientId
         /// fall back to 0 when null. userId is accepted but not sent to the procedure.

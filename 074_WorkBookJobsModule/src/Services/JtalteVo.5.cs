@@ -592,6 +592,15 @@ namespace WorkBook.Jobs.Module.Services
             return await Post(request);
         }
 
+        /// <summary>
+        /// One job's plans (029's time entry and 047's calendar import send it in-process), read
+        /// through the batch form below, so the same job access and active filter apply.
+        /// </summary>
+        public async Task<List<JobPlan>> Get(JobPlansRequest request)
+        {
+            return await Get(new[] { request });
+        }
+
         public async Task<List<JobPlan>> Get(JobPlansRequest[] requests)
         {
             if (requests.Count() == 0)

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Threading.Tasks;
@@ -78,6 +80,8 @@ public class JtalteVoJobCreatePostingTests
         host.Register<WorkBook.Shared.DataAccess.IDbEnvironment>(new Environment());
         host.Connection.Answer = c =>
             c.CommandText.StartsWith("INSERT") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 42 })
+            // The numbering procedure gives the job sent without a number 42.
+            : c.CommandText == "JobManCreateNewGetNum" ? JobNumber(c, 42)
             : c.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 })
             : c.CommandText.Contains("FROM \"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "any", "0" })
             // The company's price lists; the client's (5) is the one the job is created on.
@@ -89,6 +93,12 @@ public class JtalteVoJobCreatePostingTests
             // Any other read (user, project, customer, company, job, ...) finds one active row of company 1.
             : RecordingConnection.Table(new[] { "Id", "JobID", "Active", "CompanyId", "CompanyType", "ResourceId", "RessIDAnsvar", "UserAcountType", "PricelistId" }, new object[] { 42, 42, true, 1, 1, 3, 1, 1, 5 });
         return host;
+    }
+
+    private static DataTable JobNumber(RecordingCommand c, int number)
+    {
+        c.Parameters.Cast<DbParameter>().Single(p => p.ParameterName.TrimStart('@') == "JobId").Value = number;
+        return null;
     }
 
     private static Task<JobCreateEmployeeResult> Create(ModuleTestHost host, int? costingCodeId = null) =>

@@ -1,3 +1,5 @@
+using System.Data.Common;
+using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Jobs.Module;
 using WorkBook.Shared.Constants;
@@ -36,18 +38,32 @@ public class JtalteVoJobCreateTests
         Assert.Equal("Copied is not allowed to be set", refused.Message);
     }
     [Fact]
-    public async Task A_created_job_is_inserted_and_read_back_by_its_new_id()
+    public async Task A_created_job_is_inserted_under_the_requested_number_and_read_back_by_it()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"Job\"")
+            ? RecordingConnection.Table(new[] { "JobID", "JobName", "ProjectId" }, new object[] { 42, "Launch", 8 }) : null;
+
+        var job = await host.SendAsync<Job>(new JobCreateInternalRequest { JobId = 42, JobName = "Launch", ProjectId = 8, CompanyId = 1 }, "PUT");
+
+        Assert.Equal(42, job.Id);
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"Job\"") && c.Values["JobID"].Equals(42));
+        Assert.DoesNotContain(host.Connection.Sql, s => s.Contains("JobManCreateNewGetNum"));
+    }
+
+    [Fact]
+    public async Task A_job_sent_without_a_number_takes_the_one_the_numbering_procedure_gives()
     {
         using var host = new ModuleTestHost(new JobModule());
         host.Connection.Answer = c =>
-            c.CommandText.StartsWith("INSERT") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 42 })
-            : c.CommandText.Contains("FROM \"Job\"") ? RecordingConnection.Table(new[] { "JobID", "JobName", "ProjectId" }, new object[] { 42, "Launch", 8 })
-            : null;
+        {
+            if (c.CommandText == "JobManCreateNewGetNum")
+                c.Parameters.Cast<DbParameter>().Single(p => p.ParameterName.TrimStart('@') == "JobId").Value = 57;
+            return null;
+        };
 
-        var job = await host.SendAsync<Job>(new JobCreateInternalRequest { JobName = "Launch", ProjectId = 8, CompanyId = 1 }, "PUT");
+        await host.SendAsync<Job>(new JobCreateInternalRequest { JobName = "Launch", ProjectId = 8, CompanyId = 1, CustomerId = 3 }, "PUT");
 
-        Assert.Equal(42, job.Id);
-        Assert.Contains(host.Connection.Sql, s => s.StartsWith("INSERT INTO \"Job\""));
-        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("FROM \"Job\"") && c.Values.Values.Contains(42));
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"Job\"") && c.Values["JobID"].Equals(57));
     }
 }

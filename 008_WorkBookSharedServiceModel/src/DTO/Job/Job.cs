@@ -31,7 +31,6 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
         /// Filters written against Id in OrmLite expressions resolve to that column.
         /// </summary>
         [PrimaryKey]
-        [AutoIncrement]
         [Alias("JobID")]
         [ApiMember(Name = "Id", DataType = "integer", Format = "int32", IsRequired = true, Description = "The id of the job.")]
         public int Id { get; set; }

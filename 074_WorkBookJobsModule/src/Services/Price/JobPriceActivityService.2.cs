@@ -561,6 +561,46 @@ internal partial class JobPriceActivityService : WorkBookService
         return await Patch(new PriceActivityPatchRequest { Patch = patch });
     }
 
+    /// <summary>
+    /// Internal put for adding an activity line (the material and quote services send it in
+    /// process). As the internal put of the left-out JobPriceActivityService.9: a bare line is
+    /// inserted, then patched with the request's values, the request's control flags left out.
+    /// </summary>
+    [RequiredRole("2")]
+    public async Task<JobPriceActivity> Put(JobPriceActivityPutInternalRequest request)
+    {
+        // This overload can bypass permission checks, so it is accepted only from in-process
+        // calls. A request arriving over HTTP is rejected.
+        if (!Request!.IsInProcessRequest())
+        {
+            throw new WorkBookServerException("Access denied!");
+        }
+
+        request.Id = (int)await Db.InsertAsync(new JobPriceActivity
+        {
+            PriceId = request.PriceId,
+            LineNumber = request.LineNumber,
+            ResourceId = request.ResourceId,
+            ActivityId = request.ActivityId,
+            AmountNetCurrency = request.AmountNetCurrency,
+            ActivityText = request.ActivityText,
+            Rate = request.Rate
+        }, selectIdentity: true);
+
+        var patch = CreatePatchDictionary((JobPriceActivity)request);
+        foreach (var flag in new[] { nameof(request.AddDefaultValues), nameof(request.UpdatePriceHours), nameof(request.UpdatePriceMaterials),
+                     nameof(request.UpdatePriceProfitMargin), nameof(request.UpdatePricePurchases), nameof(request.UpdatePriceOnlyNullOrZero),
+                     nameof(request.SkipAllowEditProfitMarginSetting), nameof(request.SkipAllowEditHourlyRateSetting),
+                     nameof(request.SkipCopyDimensions), nameof(request.SkipScopedActivityCheck), nameof(request.SkipCopyLineCurrency) })
+        {
+            patch.Remove(flag);
+        }
+
+        return await patchInternalPriceActivity(new PriceActivityPatchRequest { Patch = patch }, true,
+            request.SkipAllowEditProfitMarginSetting.GetValueOrDefault(false), false,
+            request.SkipAllowEditHourlyRateSetting.GetValueOrDefault(false));
+    }
+
 
     //ONLY USED WHEN COPYING FROM AN ANOTHER PRICE
     [RequiredRole("2")]
