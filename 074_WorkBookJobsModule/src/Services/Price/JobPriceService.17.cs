@@ -472,6 +472,47 @@ public partial class JobPriceService : WorkBookService
             return true;
         }
 
+    /// <summary>
+    /// Internal duplicate of a price quote (JobPriceQuoteService's revision sends it in process): the
+    /// JobPriceCopy call of the left-out JobPriceService.2. Without a target job the copy goes onto the
+    /// source quote's own job, as a revision must stay on its job (.2's other version creates a job from
+    /// a template there, through a job create form this program does not hold).
+    /// </summary>
+    public async Task<JobPrice> Put(JobPriceDuplicateInternalRequest request)
+    {
+        var jpQ = Db.From<JobPrice>();
+        jpQ.Where(jp => jp.Id == request.Id).Select(jp => jp.JobId);
+        request.NewJobId ??= await Db.ScalarAsync<int>(jpQ);
+
+        using (var sp = Db.SqlProc("JobPriceCopy",
+                new
+                {
+                    request.Id,
+                    NewJobId = request.NewJobId.GetValueOrDefault(),
+                    UpdatePrice = request.UpdatePrice,
+                    UpdatePriceHours = request.UpdatePriceHours,
+                    UpdatePriceMaterials = request.UpdatePriceMaterials,
+                    UpdatePriceProfitMargin = request.UpdatePriceProfitMargin,
+                    UpdatePricePurchases = request.UpdatePricePurchases,
+                    UpdatePriceOnlyNullOrZero = request.UpdatePriceOnlyNullOrZero,
+                    PriceDate = request.PriceDate,
+                    CopyMark = request.CopyMark,
+                    Title = request.Title,
+                    CancelOriginal = request.CancelOriginal,
+                    Headline = request.Headline,
+                    LoggedInUserId = UserSession.UserId,
+                    ExcludeOutOfScopeActivities = request.ExcludeOutOfScopeActivities
+                }))
+        {
+            // The new quote id comes back through this output parameter once the procedure has run.
+            var newPriceIdOut = sp.AddParam("ToPriceId", dbType: DbType.Int32, direction: ParameterDirection.Output);
+
+            await sp.ExecuteNonQueryAsync();
+            return await Db.SingleByIdAsync<JobPrice>(Convert.ToInt32(newPriceIdOut.Value));
+        }
+    }
+
+
     [RequiredRole("Employee")] //Employees only
     public async Task<JobPrice> Put(JobPriceAddRequest request)
     {
