@@ -732,6 +732,8 @@ namespace WorkBook.RestEngine
             Complete,
             // The name 074's job create (JtalteVo.25) passes for its queued job folder generation; a value of its own.
             OnlyMessageToCurrentUserAndUseErrorTemplate,
+            // The name 087's journal entry patch passes when it sets a clashing voucher number back; a value of its own.
+            Danger,
             // The name 074's posting configuration change (JtalteVo.11) passes for the notice it queues to the job's
             // contacts; a value of its own.
             Contacts

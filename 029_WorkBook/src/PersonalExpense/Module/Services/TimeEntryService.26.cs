@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Data;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
@@ -9,6 +10,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
@@ -22,6 +24,8 @@ using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using TaskEntity = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using TimeReg = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.TimeRegDTO;
 
 namespace WorkBook.PersonalExpense.Module.Services {
 	public partial class TimeEntryService : WorkBook.RestEngine.WorkBookService {
@@ -221,6 +225,152 @@ namespace WorkBook.PersonalExpense.Module.Services {
 			await timeRegDeleteEmptyCmd.ExecuteNonQueryAsync();
 
 			return true;
+		}
+
+		// The time entry's in-process hour and description updates (moved here from the left-out .21, where they were named
+		// UpdateHoursInternal / UpdateDescriptionInternal: the executor and the other version's patch call them as Post).
+		public async System.Threading.Tasks.Task Post(TimeEntryUpdateHoursInternalRequest request)
+		{
+			if (!Request.IsInProcessRequest())
+				throw new WorkBookServerException("This request can only be used internally");
+
+			request.UserId = request.UserId ?? UserSession.UserId;
+
+			using (IDbCommand cmd = Db.SqlProc("TimeRegUpdateHrs",
+			new
+			{
+				request.UserId,
+				request.RecordId,
+				request.Hours,
+				request.Updated,
+				OverrideHoursRemain = request.OverrideHoursRemain,
+				request.Traffic,
+				request.RoundHours
+			}))
+			{
+				await cmd.ExecuteNonQueryAsync();
+			}
+		}
+
+		public async System.Threading.Tasks.Task Post(TimeEntryUpdateDescriptionInternalRequest request)
+		{
+			if (!Request.IsInProcessRequest())
+				throw new WorkBookServerException("This request can only be used internally");
+
+			request.UserId = request.UserId ?? UserSession.UserId;
+
+			using (IDbCommand cmd = Db.SqlProc("TimeRegUpdateDescr",
+				new
+				{
+					request.UserId,
+					request.RecordId,
+					request.Description,
+					ExcludeFromApprovalText = (bool?)null,
+					request.InternalDescription
+				}))
+			{
+				await cmd.ExecuteNonQueryAsync();
+			}
+		}
+
+		// The sequence's activity and task change (moved here from the left-out .21, where it was named ChangeActivityAndTask;
+		// 008's request routes it as POST).
+		public async Task<bool> Post(TimeEntryChangeActivityAndTaskRequest request)
+		{
+			if (request.ActivityId == null && request.TaskId == null || !request.Ids.Any())
+				return false;
+
+			var lockedSql = Db.From<TimeRegistrationLockText>()
+				.WBIn(x => x.Id, request.Ids);
+
+			if (GetSystemVariable<bool>(SystemVariableEnum.TimeEntryLockedOrApprovedAndCanNotEdit))
+			{
+				lockedSql.Join<TimeRegDTO>((text, dto) => text.Id == dto.Id)
+						.Where<TimeRegistrationLockText, TimeRegDTO>((text, dto) => text.CanEdit == false || dto.ApprovalStatus >= (int)TimeRegApprovalStatusEnum.Approved);
+			}
+			else
+			{
+				lockedSql.Where(x => x.CanEdit == false);
+			}
+			//Join required for SQL Server database due to text mapping
+			if (await Db.WBExistsAsync(lockedSql))
+				throw MessageException(MessageEnum.TimeRegistrationLocked);
+
+			if (request.ActivityId != null)
+			{
+				if (!await Db.ExistsAsync<Activity>(x => x.Id == request.ActivityId.Value))
+					throw MessageException(MessageEnum.ActivityNotFound);
+
+				if (GetSystemVariable<bool>(SystemVariableEnum.AllowActivityDeletion) == false)
+					throw MessageException(MessageEnum.ActivityDeletionNotAllowed);
+
+				if (GetSystemVariable<bool>(SystemVariableEnum.UseAdvancedAccounting) && UserSession.UserAccountType != (int)UserAccountTypeEnum.Basic)
+					throw MessageException(MessageEnum.ActivityDeletionRequiresAdvancedAccounting);
+			}
+
+			var sql = Db.From<TimeRegDTO>()
+				.WBIn(x => x.Id, request.Ids);
+
+			var entries = await Db.WBSelectAsync(sql);
+
+			if (!entries.Any())
+				throw MessageException(MessageEnum.TimeEntriesNotFound);
+
+			if (entries.Select(x => x.SequenceNumber).Distinct().Count() > 1)
+				throw MessageException(MessageEnum.CrossReferencedTimeRegEntryFound);
+
+			var entry = entries.First();
+			TaskEntity task = null;
+			if (request.TaskId != null)
+			{
+				task = await Db.SingleByIdAsync<TaskEntity>(request.TaskId);
+			}
+
+			if (request.TaskId != null && task == null)
+				throw MessageException(MessageEnum.TaskNotFound);
+
+			int? activtyId = request.ActivityId ?? entry.ActivityId;
+
+			if (GetSystemVariable<bool>(SystemVariableEnum.AllowActivityDeletion) == false || (GetSystemVariable<bool>(SystemVariableEnum.UseAdvancedAccounting) && UserSession.UserAccountType != (int)UserAccountTypeEnum.Basic))
+			{
+				activtyId = null;
+			}
+
+			var xToggleT512503 = true;
+			if (Request.GetHeader("X-Toggle-T512503") != null)
+				xToggleT512503 = bool.Parse(Request.GetHeader("X-Toggle-T512503"));
+
+			await ResolveAsync<TimeEntryAllowedDetailsVisualization>(
+				new TimeEntryAllowedCheckVisualizationRequest
+				{
+					EmployeeId = entry.ResourceId,
+					Date = entry.RegistrationDate,
+					JobId = entry.JobId,
+					TaskId = request.TaskId ?? entry.TaskId,
+					ActivityId = activtyId,
+					SkipAccountingPeriodCheck = false
+				}, "GET");
+
+
+			await CreateTransactionAsync(async () =>
+			{
+				foreach (var timeEntry in entries)
+				{
+					if (xToggleT512503)
+						await Db.DeleteByIdAsync<TimeReg>(timeEntry.Id);
+					else
+						await Db.DeleteByIdAsync<TimeRegDTO>(timeEntry.Id);
+				}
+			});
+
+			return true;
+		}
+
+		// The user's running timer (moved here from the left-out .19, where it answered TaskTimerGetByResourceRequest, which no
+		// part declares: 008's TimerInfoRequest, "Get active timers for current user", is that request).
+		public async Task<TaskTimerDTO> Get(TimerInfoRequest request)
+		{
+			return await Db.SingleAsync<TaskTimerDTO>(x => x.ResourceId == UserSession.UserId&&x.TaskId != default);
 		}
 	}
 }
