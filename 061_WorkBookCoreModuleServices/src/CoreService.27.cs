@@ -5,6 +5,8 @@ using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Notifications;
+using System.Linq.Expressions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 // using WorkBook.Shared.ServiceModel.Structures.Core; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Material;
@@ -59,6 +61,38 @@ public partial class CoreService : WorkBookService
     }
 
     // Department Methods
+
+    // Moved from the left-out CoreService.33.cs (another version, whose handlers are named Post where the route and the
+    // built pieces take PUT): 008's Department route is PUT /core/department.
+    public async Task<Department> Put(Department request)
+    {
+        await this.CheckAccessToSettings(new int?(request.CompanyId), true);
+        if (string.IsNullOrEmpty(request.Name))
+          throw new WorkBookMessageException(this.GetMessage(MessageEnum.INVALID_NAME_FOR_DEPARTMENT, Array.Empty<string>()), MessageEnum.INVALID_NAME_FOR_DEPARTMENT);
+        SqlExpression<EmployeeCompany> query = this.Db.From<EmployeeCompany>();
+        query.Where((Expression<Func<EmployeeCompany, bool>>) (x => x.CompanyId == request.CompanyId && x.EmployeeId == this.UserSession.UserId && x.AllowJobAccess == true));
+        if (!await ServiceStackHacks.ExistsAsync<EmployeeCompany>(this.Db, query))
+          throw new WorkBookMessageException(this.GetMessage(MessageEnum.USER_IS_NOT_CONNECTED_TO_COMPANY, Array.Empty<string>()), MessageEnum.USER_IS_NOT_CONNECTED_TO_COMPANY);
+        if (request.ResponsibleId.HasValue)
+          await this.DepartmentResponsibleAccessCheck(request.ResponsibleId.Value, request.CompanyId);
+        int newId = (int) await this.Db.InsertAsync<Department>(request, true, false, new CancellationToken());
+        Department response = await this.Db.SingleByIdAsync<Department>((object) newId, new CancellationToken());
+        this.SendToChannel((BaseNotification<int>) new DepartmentUpdatedNotification()
+        {
+          Id = response.Id,
+          CompanyId = response.CompanyId,
+          Type = NotificationType.Updated
+        });
+        return response;
+    }
+
+    // The department's responsible must be a resource connected to the department's company (the insert above and the
+    // left-out CoreService.28.cs's department patch call it with the responsible and the company).
+    private async Task DepartmentResponsibleAccessCheck(int responsibleId, int companyId)
+    {
+        if (!await Db.ExistsAsync(Db.From<EmployeeCompany>().Where(x => x.EmployeeId == responsibleId && x.CompanyId == companyId)))
+            throw new WorkBookMessageException(GetMessage(MessageEnum.ResponsibleNotAvailable), MessageEnum.ResponsibleNotAvailable);
+    }
 
     public async Task<Department> Patch(DepartmentPatchRequest request)
     {

@@ -35,31 +35,6 @@ namespace WorkBook.Core.Module.Services
 {
 	public partial class CoreService : WorkBookService
 	{
-		#region Department
-
-		public async Task<Department> Post(Department request)
-		{
-			await this.CheckAccessToSettings(new int?(request.CompanyId), true);
-			if (string.IsNullOrEmpty(request.Name))
-			  throw new WorkBookMessageException(this.GetMessage(MessageEnum.INVALID_NAME_FOR_DEPARTMENT, Array.Empty<string>()), MessageEnum.INVALID_NAME_FOR_DEPARTMENT);
-			SqlExpression<EmployeeCompany> query = this.Db.From<EmployeeCompany>();
-			query.Where((Expression<Func<EmployeeCompany, bool>>) (x => x.CompanyId == request.CompanyId && x.EmployeeId == this.UserSession.UserId && x.AllowJobAccess == true));
-			if (!await ServiceStackHacks.ExistsAsync<EmployeeCompany>(this.Db, query))
-			  throw new WorkBookMessageException(this.GetMessage(MessageEnum.USER_IS_NOT_CONNECTED_TO_COMPANY, Array.Empty<string>()), MessageEnum.USER_IS_NOT_CONNECTED_TO_COMPANY);
-			if (request.ResponsibleId.HasValue)
-			  await this.DepartmentResponsibleAccessCheck(request.ResponsibleId.Value, request.CompanyId);
-			int newId = (int) await this.Db.InsertAsync<Department>(request, true, false, new CancellationToken());
-			Department response = await this.Db.SingleByIdAsync<Department>((object) newId, new CancellationToken());
-			this.SendToChannel((BaseNotification<int>) new DepartmentUpdatedNotification()
-			{
-			  Id = response.Id,
-			  CompanyId = response.CompanyId,
-			  Type = NotificationType.Updated
-			});
-			return response;
-		}
-
-		#endregion
         
 		
 		#region CustomCodeType
