@@ -17,21 +17,6 @@ namespace WorkBook.PersonalExpense.Module.Services
 {
     public partial class TimeEntryService : WorkBookService
     {
-		public async Task<TimeRegDTO> ChangeTask(TimeEntryChangeTaskRequest request)
-		{
-			var entry = await Db.SingleByIdAsync<TimeRegDTO>(request.Id);
-			entry.TaskId = request.TaskId;
-
-			return await ResolveAsync<TimeRegDTO>(new TimeEntryUpdateRequest
-			{
-				Id = entry.Id,
-				TaskId = entry.TaskId,
-				Hours = entry.Hours,
-				Description = entry.Description,
-				ActivityId = entry.ActivityId,
-				Billable = entry.Billable
-			}, "POST");
-		}
         
 
 		public async Task<int> Favourite(TimeRegFavouriteRequest request)
