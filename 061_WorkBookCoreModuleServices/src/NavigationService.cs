@@ -792,6 +792,28 @@ namespace WorkBook.Core.Module.Services
             return await this.Db.SelectAsync<ApplicationElements>();
         }
 
+        /// <summary>
+        /// The texts of one kind of navigation item (Type: the language layer's object type) in the user's interface
+        /// language, one per item (id = the item, value = its text), as 084's widget groups read them into a dictionary.
+        /// No file holds this handler: written from that caller and the language layer lookup (object type, object id,
+        /// language, text). Items whose text is empty come only with LoadEmptyTranslations.
+        /// </summary>
+        [Authenticate]
+        public async Task<List<NavigationTranslationCustomObject>> Any(NavigationTranslationRequest request)
+        {
+            var q = Db.From<WorkBook.Shared.ServiceModel.DTO.Core.Translation.LanguageLayerLookup>()
+                .Where(x => x.ObjectType == (int)request.Type && x.InterfaceId == UserSession.InterfaceLCID);
 
+            if (!request.LoadEmptyTranslations)
+            {
+                q.Where(x => x.LanguageText != null && x.LanguageText != "");
+            }
+
+            var texts = await Db.SelectAsync(q.OrderBy(x => x.TextType));
+
+            return texts.GroupBy(x => x.ObjectId)
+                .Select(x => new NavigationTranslationCustomObject { id = x.Key, value = x.First().LanguageText })
+                .ToList();
+        }
     }
 }
