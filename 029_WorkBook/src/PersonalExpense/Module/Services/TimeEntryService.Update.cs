@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.Constants;
+using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
@@ -28,68 +28,31 @@ namespace WorkBook.PersonalExpense.Module.Services
 		}
 
 		/// <summary>
-		/// The (obsolete) update of one time entry, which the task change above resolves. No file holds this handler:
-		/// written from 008's request, whose values are each optional, and the in-process updates this service holds (run in process, as the executor and .8's patch run them),
-		/// in the order the other versions' patches (.7 / .8) run them: task, activity, description, the tariff, then
-		/// the hours (recalculated also when only the tariff changed, as .8's patch recalculates them). A value that is not given, or equals
-		/// the entry's, is left; the entry is answered as it stands afterwards.
+		/// The (obsolete) update of one time entry, which the task change above resolves. No file holds this handler: 008's
+		/// request is "superseded by the TimeEntryPatchRequest", whose built handler allows exactly its values (task, hours,
+		/// description, internal description, activity, tariff, billable), so the values given go to that patch for the
+		/// entry, which checks, writes, notifies and answers the entry.
 		/// </summary>
 		public async Task<TimeRegDTO> Post(TimeEntryUpdateRequest request)
 		{
-			var entry = await Db.SingleByIdAsync<TimeRegDTO>(request.Id);
-			if (entry == null)
-				throw MessageException(MessageEnum.TimeEntryNotFound);
+			var patch = new ObjectPatchBuilder<TimeRegDTO>().With(x => x.Id, request.Id);
 
-			await employeeAccessCheck(entry.ResourceId);
+			if (request.TaskId != null)
+				patch.With(x => x.TaskId, request.TaskId);
+			if (request.Hours != null)
+				patch.With(x => x.Hours, request.Hours);
+			if (request.Description != null)
+				patch.With(x => x.Description, request.Description);
+			if (request.InternalDescription != null)
+				patch.With(x => x.InternalDescription, request.InternalDescription);
+			if (request.ActivityId != null)
+				patch.With(x => x.ActivityId, request.ActivityId.Value);
+			if (request.TariffId != null)
+				patch.With(x => x.TariffId, request.TariffId);
+			if (request.Billable != null)
+				patch.With(x => x.Billable, request.Billable.Value);
 
-			if (request.TaskId != null && request.TaskId != entry.TaskId)
-				await RunInProcessAsync(async () => await ResolveAsync(new TimeEntryChangeTaskInternalRequest
-					{
-						UserId = UserSession.UserId,
-						SequenceNumber = entry.SequenceNumber,
-						RecordId = entry.Id,
-						TaskId = request.TaskId
-					}));
-
-			if (request.ActivityId != null && request.ActivityId != entry.ActivityId)
-				await RunInProcessAsync(async () => await ResolveAsync(new TimeEntryChangeActivityInternalRequest
-					{
-						UserId = UserSession.UserId,
-						SequenceNumber = entry.SequenceNumber,
-						ActivityId = request.ActivityId,
-						Admin = false,
-						RecordId = entry.Id
-					}));
-
-			if ((request.Description != null && request.Description != entry.Description)
-				|| (request.InternalDescription != null && request.InternalDescription != entry.InternalDescription))
-				await RunInProcessAsync(async () => await ResolveAsync(new TimeEntryUpdateDescriptionInternalRequest
-					{
-						UserId = UserSession.UserId,
-						RecordId = entry.Id,
-						Description = request.Description ?? entry.Description,
-						InternalDescription = request.InternalDescription ?? entry.InternalDescription
-					}));
-
-			if (request.Billable != null && request.Billable != entry.Billable)
-				await Db.UpdateOnlyAsync(() => new TimeRegDTO { Billable = request.Billable.Value }, x => x.Id == entry.Id);
-
-			if (request.TariffId != null && request.TariffId != entry.TariffId)
-				await Db.UpdateOnlyAsync(() => new TimeRegDTO { TariffId = request.TariffId }, x => x.Id == entry.Id);
-
-			if ((request.Hours != null && request.Hours != entry.Hours) || (request.TariffId != null && request.TariffId != entry.TariffId))
-				await RunInProcessAsync(async () => await ResolveAsync(new TimeEntryUpdateHoursInternalRequest
-					{
-						UserId = UserSession.UserId,
-						RecordId = entry.Id,
-						Hours = request.Hours ?? entry.Hours,
-						Updated = false,
-						OverrideHoursRemain = null,
-						Traffic = false,
-						RoundHours = true
-					}));
-
-			return await Db.SingleByIdAsync<TimeRegDTO>(entry.Id);
+			return await Patch(new TimeEntryPatchRequest { Patch = patch.Build() });
 		}
     }
 }
