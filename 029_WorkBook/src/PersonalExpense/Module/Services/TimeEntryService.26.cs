@@ -25,6 +25,7 @@ using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 using TaskEntity = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+// TimeReg, the name the activity and task change (from .21) deletes by, is TimeRegDTO (its table name).
 using TimeReg = WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry.TimeRegDTO;
 
 namespace WorkBook.PersonalExpense.Module.Services {
