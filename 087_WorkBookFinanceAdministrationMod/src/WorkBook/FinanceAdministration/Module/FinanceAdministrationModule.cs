@@ -56,6 +56,7 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(CustomerImportService));
         appHost.RegisterService(typeof(Services.Account.ChartOfAccountService));
         appHost.RegisterService(typeof(Services.Account.ChartOfAccountVisualizationService));
+        appHost.RegisterService(typeof(Services.Account.FinanceAccountService));
         appHost.RegisterService(typeof(Services.FinanceYears.FinanceYearService));
         appHost.RegisterService(typeof(Services.Budgets.FinanceBudgetService));
         appHost.RegisterService(typeof(Services.Import.GoogleAdWordsService));

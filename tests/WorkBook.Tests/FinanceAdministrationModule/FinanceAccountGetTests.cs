@@ -1,0 +1,29 @@
+using System.Threading.Tasks;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.FinanceAdministration.Module.Tests;
+
+/// <summary>087's FinanceAccountService (FinanaceAccountRequest), as ChartOfAccountService resolves it in process.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class FinanceAccountGetTests
+{
+    [Fact]
+    public async Task Chart_of_account_dimension_loads_its_account_by_id_before_the_dimension()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"FinAccount\"") ? RecordingConnection.Table(new[] { "AccId", "CompId", "AccNo", "AccType" }, new object[] { 42, 1, "1000", 1 })
+            : c.CommandText.Contains("FROM \"FinAccountDim\"") ? RecordingConnection.Table(new[] { "AccId", "DimNum" }, new object[] { 42, 3 })
+            : c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 })
+            : null;
+
+        var dimension = await host.SendAsync<FinanceAccountDimension>(new ChartOfAccountDimensionRequest { FinanceAccountId = 42, DimensionId = 3 }, "GET");
+
+        Assert.Equal(3, dimension.DimensionNumber);
+        var load = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("FROM \"FinAccount\""));
+        Assert.Contains("\"AccId\" = @", load.CommandText);
+    }
+}
