@@ -19,12 +19,11 @@ public class CompanyHolidayWeekendInfoReader: IHolidayWeekendInfoReader<Company>
     /// Ids with no matching company are absent from the result instead of raising. The stored
     /// weekend type is cast to the enum without any range check.
     /// </summary>
-    public async Task<Dictionary<int,(WeekendType weekendType, int calendarId)>> ReadInfo(IEnumerable<int> ids)
+    public async Task<Dictionary<int,(WeekendType, int)>> ReadInfo(IEnumerable<int> ids)
     {
-        var companies = await _db.From<Company>()
+        var companies = await _db.WBSelectAsync(_db.From<Company>()
             .WBIn(x => x.Id, ids)
-            .Select(x => new{x.Id,x.WeekendType,x.HolidayCalendarId})
-            .WBSelectAsync();
+            .Select(x => new{x.Id,x.WeekendType,x.HolidayCalendarId}));
         return companies
             .ToDictionary(x => x.Id, x => ((WeekendType)x.WeekendType, x.HolidayCalendarId));
     }

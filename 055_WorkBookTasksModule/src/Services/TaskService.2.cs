@@ -296,6 +296,39 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the handlers; 070's job plan logic sends them): the first work date from a date over a
+		/// number of work days, by the task's or the company's weekend and holiday calendar (Reverse counts backwards).
+		/// </summary>
+		public async Task<DateTime> Get(TaskFirstWorkDateInternalRequest request)
+		{
+			return await GetTaskWorkdaysLogic().GetFirstWorkDateTask(request.TaskId, request.Date, request.WorkDays, request.AllowUseOffDays, request.Reverse ?? false);
+		}
+
+		public async Task<DateTime> Get(CompanyFirstWorkDateInternalRequest request)
+		{
+			return (await Get(new[] { request }))[0];
+		}
+
+		public async Task<List<DateTime>> Get(CompanyFirstWorkDateInternalRequest[] requests)
+		{
+			return await GetCompanyWorkdaysLogic().GetFirstWorkDateCompanies(requests.Select(x => (x.CompanyId, x.Date, x.WorkDays, x.AllowUseOffDays, x.Reverse ?? false)).ToList());
+		}
+
+		/// <summary>
+		/// Written (no file holds the handlers; 070's job plan logic sends them): the work days from start to end by the
+		/// company's weekend and holiday calendar.
+		/// </summary>
+		public async Task<int> Get(CompanyCountWorkDaysInternalRequest request)
+		{
+			return (await Get(new[] { request }))[0];
+		}
+
+		public async Task<List<int>> Get(CompanyCountWorkDaysInternalRequest[] requests)
+		{
+			return await GetCompanyWorkdaysLogic().CountWorkDaysCompanies(requests.Select(x => (x.CompanyId, x.StartDate, x.EndDate, x.AllowUseOffDays)).ToList());
+		}
+
+		/// <summary>
 		/// Written (.6's cleanTaskLinkUp calls it; no part declares it): each chain's root task (a source that no link
 		/// targets) becomes the origin of every link reachable from it, through 038's TaskLinkOriginRefresher.
 		/// </summary>
@@ -581,6 +614,15 @@ namespace WorkBook.Tasks.Module.Services
                                                   new TaskHolidayWeekendInfoReader(Db));
 
             return new TaskWorkdaysLogic(workdaysLogic, taskWkndHolidayInfoProvider, _messageProvider);
+        }
+
+        protected CompanyWorkdaysLogic GetCompanyWorkdaysLogic()
+        {
+            var workdaysLogic = GetWorkdaysLogic();
+            // Unlike the task variant, a new company reader is created on every call and nothing
+            // is reused.
+            var companyHolidayRepo = new CompanyHolidayWeekendInfoReader(Db);
+            return new CompanyWorkdaysLogic(workdaysLogic, companyHolidayRepo, _messageProvider);
         }
 
     // Moved from TaskServiceBase.5.cs

@@ -255,15 +255,6 @@ namespace WorkBook.Tasks.Module.Services
 
         #region SERVICE HELPERS
         #region !! INTERNAL !!
-        protected CompanyWorkdaysLogic GetCompanyWorkdaysLogic()
-        {
-            var workdaysLogic = GetWorkdaysLogic();
-            // Unlike the task variant, a new company reader is created on every call and nothing
-            // is reused.
-            var companyHolidayRepo = new CompanyHolidayWeekendInfoReader(Db);
-            return new CompanyWorkdaysLogic(workdaysLogic, companyHolidayRepo, _messageProvider);
-        }
-
         protected EmployeeWorkdaysLogic GetEmployeeWorkdaysLogic()
         {
             var workdaysLogic = GetWorkdaysLogic();
