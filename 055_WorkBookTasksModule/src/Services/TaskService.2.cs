@@ -329,6 +329,20 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the handler; the conversation, follow-up and document template services send it): the
+		/// task's job, through .6's GetTaskSqlExpression (the user's job access unless IgnoreAccessRights); null when the
+		/// task is not found or not reachable.
+		/// </summary>
+		public async Task<TaskJobIdVisualization> Get(GetTaskJobIdInternalRequest request)
+		{
+			var query = await GetTaskSqlExpression(request.IgnoreAccessRights ?? false);
+			query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.Id == request.Id);
+			query.Select<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>((j, t) => new { t.Id, JobId = j.Id });
+
+			return await Db.SingleAsync<TaskJobIdVisualization>(query);
+		}
+
+		/// <summary>
 		/// Written (.6's cleanTaskLinkUp calls it; no part declares it): each chain's root task (a source that no link
 		/// targets) becomes the origin of every link reachable from it, through 038's TaskLinkOriginRefresher.
 		/// </summary>
