@@ -561,5 +561,20 @@ namespace WorkBook.Conversation.Module.Services
 
             return isSuccess;
         }
+
+        /// <summary>
+        /// Written (no file holds the handler; the reminder service sends it): whether the conversation with the id, or
+        /// one on the reference (type and id) when no id is given, exists.
+        /// </summary>
+        public async Task<bool> Get(ConversationExistsRequest request)
+        {
+            var query = Db.From<ConversationDTO>();
+            if (request.ConversationId != null)
+                query.Where(x => x.Id == request.ConversationId);
+            else
+                query.Where(x => x.ReferenceType == request.ReferenceType && x.ReferenceId == request.ReferenceId);
+
+            return await Db.ExistsAsync(query);
+        }
     }
 }
