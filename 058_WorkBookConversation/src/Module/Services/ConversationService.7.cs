@@ -576,5 +576,20 @@ namespace WorkBook.Conversation.Module.Services
 
             return await Db.ExistsAsync(query);
         }
+
+        /// <summary>
+        /// Written (no file holds the handler; the comment update reads it to drop removed mentions): the conversation's
+        /// resources as the full conversation shows them to the user (ConversationFullRequest, with its access rules);
+        /// unsubscribed ones only with IncludeUnsubscribed, and only those whose Active matches when Active is given.
+        /// </summary>
+        public async Task<List<ConversationsResourceWithNameAndActive>> Get(ConversationResourcesListRequest request)
+        {
+            var conversation = await Get(new ConversationFullRequest { ConversationId = request.ConversationId });
+
+            return (conversation?.Resources ?? Enumerable.Empty<ConversationsResourceWithNameAndActive>())
+                .Where(x => request.IncludeUnsubscribed == true || x.UnsubscribeDate == null)
+                .Where(x => request.Active == null || x.Active == request.Active)
+                .ToList();
+        }
     }
 }
