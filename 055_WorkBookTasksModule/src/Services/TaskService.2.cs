@@ -343,6 +343,18 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the handler; the task visualization and recurrence services send it): true when the user
+		/// reaches the task through job access (.6's TaskListFilterAccess), else refused as 038's CheckTaskAccess refuses.
+		/// </summary>
+		public async Task<bool> Get(TaskAccessRequest request)
+		{
+			if (!(await TaskListFilterAccess(new List<int> { request.Id })).Contains(request.Id))
+				throw MessageException(MessageEnum.NoAccessTasksFound);
+
+			return true;
+		}
+
+		/// <summary>
 		/// Written (.6's cleanTaskLinkUp calls it; no part declares it): each chain's root task (a source that no link
 		/// targets) becomes the origin of every link reachable from it, through 038's TaskLinkOriginRefresher.
 		/// </summary>
