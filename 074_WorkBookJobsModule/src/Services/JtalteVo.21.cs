@@ -179,34 +179,6 @@ public partial class JtalteVo : WorkBookService
         return statusId == request.JobStatusId;
     }
 
-    /// <summary>
-    /// Checks whether the price list is the requested price list.
-    /// </summary>
-    private static bool IsRequestedPriceList(ValidateJobCreateInternalRequest request, CompanyPriceListVisualization priceList)
-    {
-        // PricelistId must have a value before this is called, because .Value throws on a null id.
-        return priceList.Id == request.PricelistId.Value;
-    }
-
-    /// <summary>
-    /// Validate job create costing code request.
-    /// </summary>
-    /// <param name="request"></param>
-    /// <param name="result"></param>
-    /// <returns></returns>
-    private async Task ValidateJobCreateCostingCode(ValidateJobCreateInternalRequest request, ValidateJobCreateInternalResponse result)
-    {
-        // CostingCodeId must have a value and result.Project must already be loaded, since the
-        // client id comes from the project's resource.
-        var costingCodeAllowedJobCheckRequest = new CostingCodeAllowedJobCheckRequest
-        {
-            Id = request.CostingCodeId.Value,
-            CompanyId = request.CompanyId,
-            ClientId = result.Project.ResourceId
-        };
-
-        await ResolveAsync<bool>(costingCodeAllowedJobCheckRequest);
-    }
 
     /// <summary>
     /// Keeps only the first custom code per code id.

@@ -12,7 +12,7 @@ using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Views.Dialogs;
+// using WorkBook.Client.Views.Dialogs; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook;
@@ -26,7 +26,7 @@ using WorkBook.UI.Controls;
 
 namespace WorkBook.Client.Views.DetailedDescription
 {
-  public partial class SubDetailedDescription : WorkBook.UI.Infrastructure.View.BaseUserControlView
+  public partial class SubDetailedDescription : global::Infrastructure.View.BaseUserControlView
   {
     bool isLockPage = false;
     public delegate void JobDetailsSelectedDelegate(JobDetail jobDetail);
