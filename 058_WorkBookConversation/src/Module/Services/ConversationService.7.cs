@@ -561,5 +561,35 @@ namespace WorkBook.Conversation.Module.Services
 
             return isSuccess;
         }
+
+        /// <summary>
+        /// Written (no file holds the handler; the reminder service sends it): whether the conversation with the id, or
+        /// one on the reference (type and id) when no id is given, exists.
+        /// </summary>
+        public async Task<bool> Get(ConversationExistsRequest request)
+        {
+            var query = Db.From<ConversationDTO>();
+            if (request.ConversationId != null)
+                query.Where(x => x.Id == request.ConversationId);
+            else
+                query.Where(x => x.ReferenceType == request.ReferenceType && x.ReferenceId == request.ReferenceId);
+
+            return await Db.ExistsAsync(query);
+        }
+
+        /// <summary>
+        /// Written (no file holds the handler; the comment update reads it to drop removed mentions): the conversation's
+        /// resources as the full conversation shows them to the user (ConversationFullRequest, with its access rules);
+        /// unsubscribed ones only with IncludeUnsubscribed, and only those whose Active matches when Active is given.
+        /// </summary>
+        public async Task<List<ConversationsResourceWithNameAndActive>> Get(ConversationResourcesListRequest request)
+        {
+            var conversation = await Get(new ConversationFullRequest { ConversationId = request.ConversationId });
+
+            return (conversation?.Resources ?? Enumerable.Empty<ConversationsResourceWithNameAndActive>())
+                .Where(x => request.IncludeUnsubscribed == true || x.UnsubscribeDate == null)
+                .Where(x => request.Active == null || x.Active == request.Active)
+                .ToList();
+        }
     }
 }
