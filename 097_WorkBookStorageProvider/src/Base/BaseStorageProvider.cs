@@ -77,6 +77,7 @@ namespace WorkBook.StorageProvider.Base
         /// With includeParents, walks the path one segment at a time and creates each missing
         /// level. "a/b/c" checks "a", then "a\b", then "a\b\c", joined with DirectorySeparatorChar.
         /// skipLast stops before the final segment, so "a/b/file.txt" creates only "a" and "a\b".
+        /// Answers the first failed check or create of a level (the rest is not tried), else true.
         /// </summary>
         public virtual Operation<bool> CreateDirectory(string directoryName, bool includeParents, bool skipLast = false)
         {
