@@ -96,6 +96,8 @@ namespace WorkBook.Server.Services.JobBook
         private EntitySet<RessSelAfd> _RessSelAfds;
         
         private EntitySet<DebtorListCust> _DebtorListCusts;
+
+        private EntitySet<AcJobStatusBudgetTimeInfo> _AcJobStatusBudgetTimeInfos;
         
         private EntityRef<Emp> _Emp;
         
@@ -106,6 +108,7 @@ namespace WorkBook.Server.Services.JobBook
             this._RessSels = default(EntityRef<Company>);
             this._RessSelAfds = new EntitySet<RessSelAfd>(new Action<RessSelAfd>(this.attach_RessSelAfds), new Action<RessSelAfd>(this.detach_RessSelAfds));
             this._DebtorListCusts = new EntitySet<DebtorListCust>(new Action<DebtorListCust>(this.attach_DebtorListCusts), new Action<DebtorListCust>(this.detach_DebtorListCusts));
+            this._AcJobStatusBudgetTimeInfos = new EntitySet<AcJobStatusBudgetTimeInfo>(new Action<AcJobStatusBudgetTimeInfo>(this.attach_AcJobStatusBudgetTimeInfos), new Action<AcJobStatusBudgetTimeInfo>(this.detach_AcJobStatusBudgetTimeInfos));
             this._Emp = default(EntityRef<Emp>);
             this._RessProjekter = default(EntityRef<RessProjekter>);
         }
@@ -821,6 +824,19 @@ namespace WorkBook.Server.Services.JobBook
             }
         }
         
+        [global::System.Data.Linq.Mapping.AssociationAttribute(Name="Job_AcJobStatusBudgetTimeInfo", Storage="_AcJobStatusBudgetTimeInfos", ThisKey="JobID", OtherKey="JobId")]
+        public EntitySet<AcJobStatusBudgetTimeInfo> AcJobStatusBudgetTimeInfos
+        {
+            get
+            {
+                return this._AcJobStatusBudgetTimeInfos;
+            }
+            set
+            {
+                this._AcJobStatusBudgetTimeInfos.Assign(value);
+            }
+        }
+
         [global::System.Data.Linq.Mapping.AssociationAttribute(Name="Emp_Job", Storage="_Emp", ThisKey="CreateEmpId", OtherKey="EmpId", IsForeignKey=true)]
         public Emp Emp
         {
@@ -928,6 +944,18 @@ namespace WorkBook.Server.Services.JobBook
         }
         
         private void detach_DebtorListCusts(DebtorListCust entity)
+        {
+            this.SendPropertyChanging();
+            entity.Job = null;
+        }
+
+        private void attach_AcJobStatusBudgetTimeInfos(AcJobStatusBudgetTimeInfo entity)
+        {
+            this.SendPropertyChanging();
+            entity.Job = this;
+        }
+
+        private void detach_AcJobStatusBudgetTimeInfos(AcJobStatusBudgetTimeInfo entity)
         {
             this.SendPropertyChanging();
             entity.Job = null;

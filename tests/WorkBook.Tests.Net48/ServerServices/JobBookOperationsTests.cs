@@ -1,6 +1,9 @@
 // The job book service (095's JobBookDomainService, which came in with issue #29 on the written JobBook context) as the
 // RIA server stand-in describes it to the client's JobBookDomainContext: the debtor lists, the job create and copy,
-// the retainers and the dashboard's job list.
+// the retainers and the dashboard's job list; LINQ to SQL maps the written context (its tables, functions and the job's
+// budget time rows).
+using System.Data.Linq.Mapping;
+using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Services.JobBook;
 using Xunit;
@@ -20,6 +23,19 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.NotNull(jobBook.GetInvokeOperation("AppJobList"));
             Assert.NotNull(jobBook.GetInvokeOperation("JobRetainerApprove"));
             Assert.Equal("UpdateJobRetainer", jobBook.GetSubmitMethod(typeof(JobRetainer), DomainOperation.Update).Name);
+        }
+    
+        [Fact]
+        public void The_job_book_context_maps_its_tables_functions_and_the_jobs_budget_time_rows()
+        {
+            var model = new AttributeMappingSource().GetModel(typeof(JobBookDataClassesDataContext));
+
+            var budgetTimes = model.GetMetaType(typeof(Job)).Associations.Single(a => a.ThisMember.Name == "AcJobStatusBudgetTimeInfos");
+            Assert.Equal(typeof(AcJobStatusBudgetTimeInfo), budgetTimes.OtherType.Type);
+            Assert.Equal("Job", budgetTimes.OtherMember.Name);
+            Assert.Equal("dbo.JobInvoice", model.GetTable(typeof(JobInvoice)).TableName);
+            Assert.Equal("dbo.JobInvoiceFinalize", model.GetFunction(typeof(JobBookDataClassesDataContext).GetMethod("JobInvoiceFinalize")).MappedName);
+            Assert.Equal(3, model.GetFunction(typeof(JobBookDataClassesDataContext).GetMethod("JobInvoiceFinalize")).Parameters.Count(p => p.Parameter.ParameterType.IsByRef));
         }
     }
 }
