@@ -270,6 +270,8 @@ namespace WorkBook.Server.Services.JobBook.JobList
 		
 		private EntityRef<RessContact> _RessContact;
 
+		private EntityRef<Pricelist> _Pricelist;
+
 		private System.ComponentModel.PropertyChangingEventHandler propertyChangingHandler;
 
 		private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
@@ -280,6 +282,7 @@ namespace WorkBook.Server.Services.JobBook.JobList
 			this._Comp = default(EntityRef<Comp>);
 			this._FinPostSpec = default(EntityRef<FinPostSpec>);
 			this._RessContact = default(EntityRef<RessContact>);
+			this._Pricelist = default(EntityRef<Pricelist>);
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_JobID", DbType="Int NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
@@ -2477,6 +2480,35 @@ namespace WorkBook.Server.Services.JobBook.JobList
 			}
 		}
 		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Job_Pricelist", Storage="_Pricelist", ThisKey="PricelistID", OtherKey="PriceListId", IsUnique=true, IsForeignKey=false)]
+		public Pricelist Pricelist
+		{
+			get
+			{
+				return this._Pricelist.Entity;
+			}
+			set
+			{
+				Pricelist previousValue = this._Pricelist.Entity;
+				if (((previousValue != value)
+							|| (this._Pricelist.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Pricelist.Entity = null;
+						previousValue.Job = null;
+					}
+					this._Pricelist.Entity = value;
+					if ((value != null))
+					{
+						value.Job = this;
+					}
+					this.SendPropertyChanged("Pricelist");
+				}
+			}
+		}
+
 		public event System.ComponentModel.PropertyChangingEventHandler PropertyChanging
 		{
 			add
