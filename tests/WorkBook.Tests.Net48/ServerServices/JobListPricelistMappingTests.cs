@@ -1,5 +1,6 @@
-// The job list's price list (095's JobList Pricelist, which came in with issue #29 once the job list Job gained its
-// Pricelist link, the client's Job_Pricelist association): LINQ to SQL maps the two ends as one pair.
+// Price list entities of other designer states that came in with issue #29 once the other end gained its link (the
+// client's associations): the job list's Pricelist (Job_Pricelist) and the price list setup's presentation layers
+// (Pricelist_PricelistPresentationLayer). LINQ to SQL maps the two ends of each as one pair.
 using System.Data.Linq.Mapping;
 using System.Linq;
 using WorkBook.Server.Services.JobBook.JobList;
@@ -19,6 +20,18 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(typeof(Pricelist), pricelist.OtherType.Type);
             Assert.Equal("Job", pricelist.OtherMember.Name);
             Assert.True(pricelist.OtherMember.Association.IsForeignKey);
+        }
+    
+        [Fact]
+        public void A_price_list_holds_its_presentation_layers()
+        {
+            var model = new AttributeMappingSource().GetModel(typeof(WorkBook.Server.Services.Setup.PriceList.PriceListDataClassesDataContext));
+
+            var layers = model.GetMetaType(typeof(WorkBook.Server.Services.Setup.PriceList.Pricelist)).Associations.Single(a => a.ThisMember.Name == "PricelistPresentationLayers");
+
+            Assert.Equal(typeof(WorkBook.Server.Services.Setup.PriceList.PricelistPresentationLayer), layers.OtherType.Type);
+            Assert.Equal("Pricelist", layers.OtherMember.Name);
+            Assert.True(layers.IsMany);
         }
     }
 }

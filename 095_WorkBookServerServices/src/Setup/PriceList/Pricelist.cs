@@ -57,6 +57,8 @@ public override string ToString()
 		
 		private EntitySet<PricelistCustomerAccess> _PricelistCustomerAccesses;
 
+		private EntitySet<PricelistPresentationLayer> _PricelistPresentationLayers;
+
 	private EntityRef<Job> _Job;
 		
 
@@ -83,6 +85,7 @@ public override string ToString()
 			// The callbacks keep each access row's Pricelist in step when rows are added to or
 			// removed from the set.
 			this._PricelistCustomerAccesses = new EntitySet<PricelistCustomerAccess>(new Action<PricelistCustomerAccess>(this.attach_PricelistCustomerAccesses), new Action<PricelistCustomerAccess>(this.detach_PricelistCustomerAccesses));
+			this._PricelistPresentationLayers = new EntitySet<PricelistPresentationLayer>(new Action<PricelistPresentationLayer>(this.attach_PricelistPresentationLayers), new Action<PricelistPresentationLayer>(this.detach_PricelistPresentationLayers));
 			this._Job = default(EntityRef<Job>);
 		}
 
@@ -331,6 +334,31 @@ public override string ToString()
 		}
 		
 		private void detach_PricelistCustomerAccesses(PricelistCustomerAccess entity)
+		{
+			this.SendPropertyChanging();
+			entity.Pricelist = null;
+		}
+
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Pricelist_PricelistPresentationLayer", Storage="_PricelistPresentationLayers", ThisKey="PriceListId", OtherKey="PriceListId")]
+		public EntitySet<PricelistPresentationLayer> PricelistPresentationLayers
+		{
+			get
+			{
+				return this._PricelistPresentationLayers;
+			}
+			set
+			{
+				this._PricelistPresentationLayers.Assign(value);
+			}
+		}
+
+		private void attach_PricelistPresentationLayers(PricelistPresentationLayer entity)
+		{
+			this.SendPropertyChanging();
+			entity.Pricelist = this;
+		}
+
+		private void detach_PricelistPresentationLayers(PricelistPresentationLayer entity)
 		{
 			this.SendPropertyChanging();
 			entity.Pricelist = null;
