@@ -1,6 +1,7 @@
 // Price list entities of other designer states that came in with issue #29 once the other end gained its link (the
 // client's associations): the job list's Pricelist (Job_Pricelist) and the price list setup's presentation layers
-// (Pricelist_PricelistPresentationLayer). LINQ to SQL maps the two ends of each as one pair.
+// (Pricelist_PricelistPresentationLayer), and the subscription customer's Cust (SubsCust_Cust). LINQ to SQL maps the
+// two ends of each as one pair.
 using System.Data.Linq.Mapping;
 using System.Linq;
 using WorkBook.Server.Services.JobBook.JobList;
@@ -32,6 +33,18 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(typeof(WorkBook.Server.Services.Setup.PriceList.PricelistPresentationLayer), layers.OtherType.Type);
             Assert.Equal("Pricelist", layers.OtherMember.Name);
             Assert.True(layers.IsMany);
+        }
+    
+        [Fact]
+        public void A_subscription_customer_and_its_customer_are_one_pair()
+        {
+            var model = new AttributeMappingSource().GetModel(typeof(WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDataClassesDataContext));
+
+            var cust = model.GetMetaType(typeof(WorkBook.Server.Services.FinanceAdministrator.Subscription.SubsCust)).Associations.Single(a => a.ThisMember.Name == "Custs");
+
+            Assert.Equal(typeof(WorkBook.Server.Services.FinanceAdministrator.Subscription.Cust), cust.OtherType.Type);
+            Assert.Equal("SubsCust", cust.OtherMember.Name);
+            Assert.False(cust.IsMany);
         }
     }
 }

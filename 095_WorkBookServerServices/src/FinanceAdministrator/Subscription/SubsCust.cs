@@ -245,6 +245,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
 
         private EntityRef<CustPx> _CustPx;
 
+        private EntityRef<Cust> _Custs;
+
         /// <summary>
         /// Each reference starts as default(EntityRef&lt;T&gt;), which has no entity and is not
         /// loaded or assigned. The first read of an association can then trigger a deferred load,
@@ -257,6 +259,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
             _Subs = default(EntityRef<SubPx>);
             _NameLists = default(EntityRef<NameList>);
             _CustPx = default(EntityRef<CustPx>);
+            _Custs = default(EntityRef<Cust>);
         }
         
         /// <summary>
@@ -1280,6 +1283,35 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
                         value.SubsCust = this;
                     }
                     this.SendPropertyChanged("CustPx");
+                }
+            }
+        }
+
+        [global::System.Data.Linq.Mapping.AssociationAttribute(Name="SubsCust_Cust", Storage="_Custs", ThisKey="CustId", OtherKey="CustId", IsUnique=true, IsForeignKey=false)]
+        public Cust Custs
+        {
+            get
+            {
+                return this._Custs.Entity;
+            }
+            set
+            {
+                Cust previousValue = this._Custs.Entity;
+                if (((previousValue != value)
+                            || (this._Custs.HasLoadedOrAssignedValue == false)))
+                {
+                    this.SendPropertyChanging();
+                    if ((previousValue != null))
+                    {
+                        this._Custs.Entity = null;
+                        previousValue.SubsCust = null;
+                    }
+                    this._Custs.Entity = value;
+                    if ((value != null))
+                    {
+                        value.SubsCust = this;
+                    }
+                    this.SendPropertyChanged("Custs");
                 }
             }
         }
