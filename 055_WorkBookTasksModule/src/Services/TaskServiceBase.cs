@@ -86,12 +86,10 @@ namespace WorkBook.Tasks.Module.Services
 		protected readonly ICapacityUsedLogic _capacityUsedLogic;
 		protected readonly ICostingCodeQuerier _costingCodeQuerier;
 		protected readonly ICostingCodeCostEntryValidator _costingCodeCostEntryValidator;
-		private readonly TaskLinkOriginRefresher _taskLinkOriginRefresher;
 		protected readonly IScrumSprintConfigurationStatusLogic _scrumSprintConfigurationStatusLogic;
 		protected readonly ITaskProgressStatusLogic _taskProgressStatusLogic;
 		protected readonly IScrumLogic _scrumLogic;
 		protected readonly IJobQuerier _jobQuerier;
-		private readonly ITaskLinkDeleteRepository _taskLinkDeleteRepository;
 		protected readonly ITaskNumberLogic _taskNumberLogic;
 		private HashSet<int> taskidsSeen;
 
@@ -168,41 +166,6 @@ namespace WorkBook.Tasks.Module.Services
 			_taskProgressStatusLogic = new TaskProgressStatusLogic(taskProgressStatusDbContext, _dbConnector, _notifier, _scrumSprintConfigurationStatusLogic, _messageProvider);
 			_scrumLogic = new ScrumLogic(_messageProvider, _userSessionProvider, _notifier, new ObjectPatcher(_dbConnector, _configurationFromDb, _userSessionProvider), scrumDbContext, resourceTeamDbContext, employeeDbContext, scrumSprintConfigurationDbContext, scrumSprintConfigurationStatusDbContext, _taskProgressStatusLogic, _scrumSprintConfigurationStatusLogic, _dbConnector);
 			_taskNumberLogic = new TaskNumberLogic(taskNumberDbContext);
-			_taskLinkOriginRefresher = new TaskLinkOriginRefresher(this);
-			_taskLinkDeleteRepository = new TaskLinkDeleteRepository(this);
-		}
-
-		/// <summary>
-		/// Returns true if this binding should result in a cyclical flow
-		/// </summary>
-		/// <param name="binding"></param>
-		private bool IsCyclical(Binding binding, List<Binding> usedBindings, List<Binding> bindings)
-		{
-			//If this binding is already in use, we have a cyclic flow
-			if (usedBindings.Contains(binding))
-				return true;
-
-			//Append this binding to the list
-			usedBindings.Add(binding);
-
-			//Find subsequent binding and check if they are cyclical
-			var subsequentBindings = bindings.Where(x => x.Parent == binding.Child);
-			// usedBindings is shared across the whole walk and never trimmed. Any binding reached
-			// a second time returns true, including one reached through two separate branches. For
-			// example, with bindings A→B and B→A, starting at A→B visits B→A, then meets A→B again
-			// and returns true.
-			var isCyclic = false;
-			foreach (var subsequentBinding in subsequentBindings)
-			{
-				// Once a cycle is found, the remaining sibling bindings are skipped. A binding
-				// with no subsequent bindings returns false.
-				if (!isCyclic)
-				{
-					isCyclic = IsCyclical(subsequentBinding, usedBindings, bindings);
-				}
-			}
-
-			return isCyclic;
 		}
 
 		/// <summary>Filters the task view results by resourceId based on user rights and returns the view as list of TaskviewDtos.</summary>
