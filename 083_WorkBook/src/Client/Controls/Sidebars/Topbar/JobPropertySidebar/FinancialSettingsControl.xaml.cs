@@ -9,16 +9,17 @@ using System.Windows.Controls;
 using WorkBook.Client.Helper;
 // using WorkBook.Client.Layout; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
-using System.Windows.Controls.Dialog;
+// using System.Windows.Controls.Dialog; (namespace held by no part)
 using System.Windows.Input;
 // using WorkBook.Client.ServiceAndRepository; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.Topbar.JobProperty;
 // using WorkBook.Client.Controls.Settings; (namespace held by no part)
-// using WorkBook.UI.Plugins.Enum121; (namespace held by no part)
+using WorkBook.UI.Plugins.Enum121;
 // using WorkBook.Client.Helper.Extensions; (a class, not a namespace)
 using WorkBook.Client.Views;
-using WBEnumTextboxControl = WorkBook.Client.Helper.ConstantValues.WBEnumTextboxControlIDs;
+// using WBEnumTextboxControl = WorkBook.Client.Helper.ConstantValues.WBEnumTextboxControlIDs; (class held by no part; the alias is not used)
+using Job = WorkBook.Server.Services.JobBook.JobList.Job;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
 {
