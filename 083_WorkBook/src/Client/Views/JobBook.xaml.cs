@@ -40,6 +40,8 @@ using WorkBook.Client.Controls.Sidebars.Topbar;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Infrastructure.View;
 using Job = WorkBook.Server.Services.JobBook.JobList.Job;
+using SidebarType = WorkBook.UI.Controls.Sidebars.SidebarType;
+using Task = WorkBook.Server.Services.JobBook.JobScheduling.Task;
 using JobExpenditureDomainContext = WorkBook.Server.Services.JobBook.JobExpenditure.JobExpenditureDomainContext;
 
 namespace WorkBook.Client.Views
@@ -1090,7 +1092,7 @@ namespace WorkBook.Client.Views
                 JobManagementTabCtrl.SelectedIndex = 0;
 
                 RefreshTopBar();
-                TabItemNewJobList.UpdateGrid();
+                TabItemNewJobList.UpdateGrid(true);
             }
         }
 
@@ -1348,7 +1350,7 @@ namespace WorkBook.Client.Views
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void JobBook_Navigated(object sender, NavigateEventArgs e)
+        private void JobBook_Navigated(object sender, Infrastructure.View.Navigation.NavigateEventArgs e)
         {           
             int intRefID = -1;
             int intJobId = -1;
