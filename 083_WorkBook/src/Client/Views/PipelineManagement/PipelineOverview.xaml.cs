@@ -98,7 +98,7 @@ namespace WorkBook.Client.Views.PipelineManagement
         }
 
         //Filter Navigation
-        void Pipeline_Navigated(object sender, NavigateEventArgs e)
+        void Pipeline_Navigated(object sender, Infrastructure.View.Navigation.NavigateEventArgs e)
         {
             // -1 means no pipeline was requested. Without a "pipelineId" parameter the current
             // list stays as it is.
