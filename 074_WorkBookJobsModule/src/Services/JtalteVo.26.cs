@@ -42,6 +42,7 @@ using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 // using WorkBook.Shared.ServiceModel.Requests.Purchase; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
+using WorkBook.Shared.ServiceModel.Requests.Settings.CostingCodes;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
@@ -109,12 +110,11 @@ namespace WorkBook.Jobs.Module.Services
             if (client == null)
                 throw new WorkBookMessageException(GetMessage(MessageEnum.NoClientConnectedToProject), MessageEnum.NoClientConnectedToProject);
 
-            // This runs before result.Company is assigned, so result.Company is still null inside
-            // the lambda when it reads result.Company.Id. The blocked-permission check further
-            // down does not repeat this one.
+            // This runs before result.Company is assigned, so it reads the requested company id. The
+            // blocked-permission check further down does not repeat this one.
             await RunInProcessAsync(async () =>
             {
-                if (await Db.SingleAsync<CustomerCompanyPermission>(ccp => ccp.CustomerId == client.Id && ccp.CompanyId == result.Company.Id) is
+                if (await Db.SingleAsync<CustomerCompanyPermission>(ccp => ccp.CustomerId == client.Id && ccp.CompanyId == request.CompanyId) is
                 {
                     Blocked: true
                 })
@@ -265,7 +265,7 @@ namespace WorkBook.Jobs.Module.Services
             if (request.CostingCodeId != null)
             {
                 await RunInProcessAsync(async () => {
-                    
+                    await ValidateJobCreateCostingCode(request, result);
                 });
             }
             else
@@ -374,14 +374,14 @@ namespace WorkBook.Jobs.Module.Services
             }
 
 
-            // The price list must exist, and the client must have unblocked access to this
+            // The price list must exist, and the client must have unblocked access to it in this
             // company. Without a price list the request always fails.
             request.PricelistId = request.PricelistId ?? clientCompany.PricelistId ?? client.PricelistId;
 
             var accessToCustomer = false;
             if (request.PricelistId != null)
             {
-                var customerCompanyPriceList = (await Get(new CustomerCompaniesVisualizationPriceListRequest{CustomerId = result.Project.ResourceId,CompanyId = request.CompanyId,CompanyAccess = true})).SingleOrDefault(x => x.CompanyId == request.CompanyId);
+                var customerCompanyPriceList = (await Get(new CustomerCompaniesVisualizationPriceListRequest{CustomerId = result.Project.ResourceId,CompanyId = request.CompanyId,CompanyAccess = true})).SingleOrDefault(x => IsRequestedPriceList(request, x));
 
                 if (customerCompanyPriceList != null && !customerCompanyPriceList.Blocked && customerCompanyPriceList.Access.GetValueOrDefault(false))
                 {
@@ -684,6 +684,35 @@ namespace WorkBook.Jobs.Module.Services
                     outValidationMessage.ParseDbParameter<string>());
 
             return true;
+        }
+
+        /// <summary>
+        /// Checks whether the price list is the requested price list.
+        /// </summary>
+        private static bool IsRequestedPriceList(ValidateJobCreateInternalRequest request, CompanyPriceListVisualization priceList)
+        {
+            // PricelistId must have a value before this is called, because .Value throws on a null id.
+            return priceList.Id == request.PricelistId.Value;
+        }
+
+        /// <summary>
+        /// Validate job create costing code request.
+        /// </summary>
+        /// <param name="request"></param>
+        /// <param name="result"></param>
+        /// <returns></returns>
+        private async Task ValidateJobCreateCostingCode(ValidateJobCreateInternalRequest request, ValidateJobCreateInternalResponse result)
+        {
+            // CostingCodeId must have a value and result.Project must already be loaded, since the
+            // client id comes from the project's resource.
+            var costingCodeAllowedJobCheckRequest = new CostingCodeAllowedJobCheckRequest
+            {
+                Id = request.CostingCodeId.Value,
+                CompanyId = request.CompanyId,
+                ClientId = result.Project.ResourceId
+            };
+
+            await ResolveAsync<bool>(costingCodeAllowedJobCheckRequest);
         }
     }
 }
