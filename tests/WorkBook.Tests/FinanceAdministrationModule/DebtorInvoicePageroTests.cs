@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using ServiceStack;
 using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Agent;
+using WorkBook.Shared.ServiceModel.Requests.Agent;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Debtor;
 using WorkBook.Shared.ServiceModel.Interfaces;
@@ -15,6 +18,18 @@ namespace WorkBook.FinanceAdministration.Module.Tests;
 [Collection(ModuleHostCollection.Name)]
 public class DebtorInvoicePageroTests
 {
+    /// <summary>The agent's parameters as the settings module answers them: a user name (1) and no password (2).</summary>
+    public class AgentParameters : Service
+    {
+        public List<AgentParameterVisualization> Get(AgentParametersRequest request) =>
+            new() { new AgentParameterVisualization { ParameterNo = 1, ParameterValue = "pagero-user" } };
+    }
+
+    private sealed class AgentParametersPlugin : IPlugin
+    {
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(AgentParameters));
+    }
+
     private static ModuleTestHost Host(string publicRegNo)
     {
         var host = new ModuleTestHost(new FinanceAdministrationModule());
@@ -50,5 +65,17 @@ public class DebtorInvoicePageroTests
         Assert.Contains(" 5: ", lines[0]);
         Assert.Equal(lines[0].Replace(" 5: ", " 6: "), lines[1]);
         Assert.DoesNotContain(host.Connection.Sql, s => s.StartsWith("INSERT") || s.StartsWith("UPDATE"));
+    }
+
+    [Fact]
+    public async Task The_status_fetch_stops_at_an_agent_without_a_pagero_password()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule(), new AgentParametersPlugin());
+
+        var refused = await Assert.ThrowsAsync<WorkBookServerException>(() =>
+            host.SendAsync<object>(new DebtorInvoicePageroUpdateStatusRequest { AgentId = 4 }, "PUT"));
+
+        Assert.Contains("password missing for Agent with Id:4", refused.Message);
+        Assert.DoesNotContain(host.Connection.Sql, s => s.Contains("PageroOutboundInvoiceStatus"));
     }
 }
