@@ -7,7 +7,7 @@ namespace WorkBook.FollowUp.Module.Services
     using System.Transactions;
     using System.Collections.Generic;
     using System.Threading.Tasks;
-    using IMessagePackChildren = WorkBook.Shared.ServiceModel.DTO.IMessagePackChildren;
+    // using IMessagePackChildren = WorkBook.Shared.ServiceModel.DTO.IMessagePackChildren; (namespace held by no part)
     using Job = WorkBook.Shared.ServiceModel.DTO.Job.Job;
     using Company = WorkBook.Shared.ServiceModel.DTO.Core.Company;
     using Resource = WorkBook.Shared.ServiceModel.DTO.Resources.Resource;
@@ -69,7 +69,7 @@ namespace WorkBook.FollowUp.Module.Services
             };
         }
 
-        public async Task<bool> Post(ApproveInvoiceRequest request)
+        public async Task<bool> Post(FollowupInvoiceEntryApproveRequest request)
         {
             var invoice = await ResolveAsync(new InvoiceRequest { Id = request.Id }, "GET", null);
             if (invoice == null)
