@@ -1,5 +1,5 @@
 using ServiceStack;
-// using WorkBook.DataVisualization.Module.Services; (namespace held by no built file: DataVisualizationService.cs is left out)
+using WorkBook.DataVisualization.Module.Services;
 
 namespace WorkBook.DataVisualization.Module
 {
@@ -11,7 +11,9 @@ namespace WorkBook.DataVisualization.Module
         public void Register(IAppHost appHost)
         {
             // Exposes this service's routes through the host's REST application.
-            // appHost.RegisterService<DataVisualizationService>(); (DataVisualizationService.cs is left out: written against another version of the shared model)
+            appHost.RegisterService<DataVisualizationService>();
+            // The time entry statistics take the resource's approved absence off its standard hours.
+            appHost.GetContainer().Register<ICheckResourceOnClosedAbsence>(new CheckResourceOnClosedAbsence());
         }
     }
 }

@@ -69,8 +69,8 @@ public partial class DataVisualizationService : WorkBookService
     private async Task<Dictionary<short, decimal?>> GetCustomerTypeToHoursDictionary(int resourceId, DateTime fromDate, DateTime toDate)
     {
         return await Db.DictionaryAsync<short, decimal?>(GetBasicTimeEntryEmployeeStatisticsExpression(resourceId, fromDate, toDate)
-            .GroupBy(x => x.Type)
-            .Select(x => new { x.Type, Hours = Sql.Sum(x.Hours) }));
+            .GroupBy<Customer>(cust => cust.TypeId)
+            .Select<TimeRegDTO, Customer>((x, cust) => new { cust.TypeId, Hours = Sql.Sum(x.Hours) }));
     }
 
     private SqlExpression<TimeRegDTO> GetBasicTimeEntryEmployeeStatisticsExpression(int resourceId, DateTime fromDate, DateTime toDate)
@@ -104,7 +104,7 @@ public partial class DataVisualizationService : WorkBookService
         decimal standardHours = 0;
         while (currentDate <= toDate)
         {
-            foreach (var newStandardHours in from workWeek in GetWorkWeekStartFor(currentDate, toDate)
+            foreach (var newStandardHours in from workWeek in GetWorkWeekStartFor(resourceId, currentDate, toDate)
                      let workWeekStartWeekDay = workWeek.WeekDayStart ?? 0
                      from day in Enumerable.Range(workWeekStartWeekDay, workWeek.WeekDayEnd ?? (int)DayOfWeek.Saturday)
                      let date = workWeek.StartDate.Value.AddDays(day)
@@ -191,7 +191,7 @@ public partial class DataVisualizationService : WorkBookService
     private async Task<decimal> GetActualProfitHours(int resourceId, DateTime fromDate, DateTime toDate)
     {
         decimal? result = await Db.ScalarAsync<decimal?>(GetBasicTimeEntryEmployeeStatisticsExpression(resourceId, fromDate, toDate)
-            .Where<TimeRegDTO>(x => x.IsInternal == false && x.IsCharged == true)
+            .Where<TimeRegDTO, Customer>((x, cust) => cust.TypeId != (short)CustomerType.Internal && x.Billable == true)
             .Select(x => Sql.Sum(x.Hours)));
 
         return result ?? 0;
@@ -205,248 +205,5 @@ public partial class DataVisualizationService : WorkBookService
         });
         customerTypes.RemoveAt(0);
         return customerTypes;
-    }
-
-    public async Task<List<JobCostAgeGraphVisualization>> Get(JobCostAgeGraphRequest request)
-    {
-        var result = new List<JobCostAgeGraphVisualization>();
-
-        var pricesResult = await ResolveAsync<List<JobCostAgePriceVisualization>>(new JobCostAgePriceRequest
-        {
-            Id = request.JobId,
-            FromDate = request.FromDate,
-            ToDate = request.ToDate,
-            BookingResult = request.BookingResult
-        });
-
-        var scheduleResult = await ResolveAsync<List<JobCostAgeScheduleVisualization>>(new JobCostAgeScheduleRequest
-        {
-            Id = request.JobId,
-            FromDate = request.FromDate,
-            ToDate = request.ToDate,
-            BookingResult = request.BookingResult
-        });
-
-        var timeResult = await ResolveAsync<List<JobCostAgeTimeVisualization>>(new JobCostAgeTimeRequest
-        {
-            Id = request.JobId,
-            FromDate = request.FromDate,
-            ToDate = request.ToDate,
-            BookingResult = request.BookingResult
-        });
-
-        var materialsResult = await ResolveAsync<List<JobCostAgeMaterialsVisualization>>(new JobCostAgeMaterialsRequest
-        {
-            Id = request.JobId,
-            FromDate = request.FromDate,
-            ToDate = request.ToDate,
-            BookingResult = request.BookingResult
-        });
-
-        var purchasesResult = await ResolveAsync<List<JobCostAgePurchasesVisualization>>(new JobCostAgePurchasesRequest
-        {
-            Id = request.JobId,
-            FromDate = request.FromDate,
-            ToDate = request.ToDate,
-            BookingResult = request.BookingResult
-        });
-
-        var nonCompleteTasksResult = await ResolveAsync<List<JobCostAgeNonCompletedTasksVisualization>>(new JobCostAgeNonCompletedTasksRequest
-        {
-            Id = request.JobId,
-            FromDate = request.FromDate,
-            ToDate = request.ToDate,
-            BookingResult = request.BookingResult
-        });
-
-        var invoicesResult = await ResolveAsync<List<JobCostAgeInvoiceVisualization>>(new JobCostAgeInvoiceRequest
-        {
-            Id = request.JobId,
-            FromDate = request.FromDate,
-            ToDate = request.ToDate,
-            BookingResult = request.BookingResult
-        });
-
-        var futureBookingsResult = await ResolveAsync<List<JobCostAgeFutureBookingsVisualization>>(new JobCostAgeFutureBookingsRequest
-        {
-            Id = request.JobId,
-            BookingResult = request.BookingResult
-        });
-
-        // Priser
-        var totalPrice = pricesResult.Sum(x => x.Amount);
-
-        result.Add(new JobCostAgeGraphVisualization()
-        {
-            GraphType = (int)JobGraphTypes.JobBookingsValue,
-            Description = pricesResult.FirstOrDefault(x => x.PriceType == (int)ItemTypeEnums.PriceCharged)?.Description,
-            Value = totalPrice
-        });
-
-        result.Add(new JobCostAgeGraphVisualization()
-        {
-            GraphType = (int)JobGraphTypes.JobBookingsValue,
-            Description = pricesResult.FirstOrDefault(x => x.PriceType == (int)ItemTypeEnums.PriceExpensed)?.Description,
-            Value = totalPrice - totalPrice * (((pricesResult.FirstOrDefault(x => x.PriceType == (int)ItemTypeEnums.PriceExpensed)?.VatPercentage ?? 0) / 100) + 1)
-        });
-
-        // Skema
-        result.Add(new JobCostAgeGraphVisualization()
-        {
-            GraphType = (int)JobGraphTypes.JobBookedValue,
-            Description = scheduleResult.FirstOrDefault(x => x.ItemType == (int)ItemTypeEnums.Schedule)?.UnitName,
-            Value = scheduleResult.FirstOrDefault(x => x.ItemType == (int)ItemTypeEnums.Schedule)?.Qty ?? 0
-        });
-
-        // Tid
-        var unitNameTime = timeResult.FirstOrDefault()?.UnitName;
-        var totalTime = timeResult.Sum(x => x.Qty);
-        foreach (var timeResu in timeResult)
-        {
-            result.Add(new JobCostAgeGraphVisualization()
-            {
-                GraphType = (int)JobGraphTypes.JobBookedValue,
-                Description = timeResu.Description + " (" + timeResu.UnitName + ")",
-                Value = timeResu.Qty
-            });
-
-            // Tid i Brugt på jobbet
-            totalTime -= timeResu.Qty;
-        }
-
-        result.Add(new JobCostAgeGraphVisualization()
-        {
-            GraphType = (int)JobGraphTypes.JobBookedOnValue,
-            Description = timeResult.FirstOrDefault(x => x.ItemType == (int)ItemTypeEnums.TimeRegistrationInternal)?.Description + " (" + unitNameTime + ")",
-            Value = totalTime
-        });
-
-        // Materiale
-        foreach (var materialResult in materialsResult)
-        {
-            result.Add(new JobCostAgeGraphVisualization()
-            {
-                GraphType = (int)JobGraphTypes.JobBookedValue,
-                Description = materialResult.Description + " (" + materialResult.UnitName + ")",
-                Value = materialResult.Qty
-            });
-        }
-
-        // Indkøb
-        foreach (var purchasesResu in purchasesResult)
-        {
-            result.Add(new JobCostAgeGraphVisualization()
-            {
-                GraphType = (int)JobGraphTypes.JobBookedValue,
-                Description = purchasesResu.Description + " (" + purchasesResu.UnitName + ")",
-                Value = purchasesResu.Qty
-            });
-        }
-
-        // Ikke Afsluttede opgaver
-        foreach (var nonCompleteTasksResu in nonCompleteTasksResult)
-        {
-            result.Add(new JobCostAgeGraphVisualization()
-            {
-                GraphType = (int)JobGraphTypes.JobBookedValue,
-                Description = nonCompleteTasksResu.Description + " (" + nonCompleteTasksResu.UnitName + ")",
-                Value = nonCompleteTasksResu.Qty
-            });
-        }
-
-        // Fakturerings Forslag
-        foreach (var invoicesResu in invoicesResult)
-        {
-            result.Add(new JobCostAgeGraphVisualization()
-            {
-                GraphType = (int)JobGraphTypes.JobBilledValue,
-                Description = invoicesResu.Description,
-                Value = invoicesResu.Qty
-            });
-        }
-
-        // Forfremtidige bookinger på jobbet
-        result.Add(new JobCostAgeGraphVisualization()
-        {
-            GraphType = (int)JobGraphTypes.JobFutureBookingsOnValue,
-            Description = "Future bookings on the job (" + futureBookingsResult.FirstOrDefault()?.UnitName + ")",
-            Value = futureBookingsResult.Sum(x => x.Qty)
-        });
-
-        return result;
-    }
-
-    public async Task<List<JobCostAgeGraphVisualization>> Get(JobHoursGraphRequest request)
-    {
-        var result = new List<JobCostAgeGraphVisualization>();
-
-        var pricesResult = await ResolveAsync<List<JobHoursPriceVisualization>>(new JobHoursPriceRequest
-        {
-            JobId = request.JobId,
-            FromDate = request.FromDate,
-            ToDate = request.ToDate,
-            BookingResult = request.BookingResult
-        });
-
-        var nonCompleteTasksResult = await ResolveAsync<List<JobHoursNonCompletedVisualization>>(new JobHoursNonCompletedRequest
-        {
-            JobId = request.JobId,
-            FromDate = request.FromDate,
-            ToDate = request.ToDate,
-            BookingResult = request.BookingResult
-        });
-
-        var costResult = await ResolveAsync<List<JobHoursCostVisualization>>(new JobHoursCostRequest
-        {
-            JobId = request.JobId,
-            FromDate = request.FromDate,
-            ToDate = request.ToDate,
-            BookingResult = request.BookingResult
-        });
-
-        var futureBookingsResult = await ResolveAsync<List<JobHoursFutureBookingsVisualization>>(new JobHoursFutureBookingsRequest
-        {
-            JobId = request.JobId,
-            BookingResult = request.BookingResult
-        });
-
-        // Timer fra Projektet
-        result.Add(new JobCostAgeGraphVisualization()
-        {
-            GraphType = (int)JobGraphTypes.JobBookedValue,
-            Description = pricesResult.FirstOrDefault()?.Description,
-            Value = pricesResult.Sum(x => x.Qty)
-        });
-
-        // Ikke Afsluttede opgaver
-        foreach (var nonCompleteTasksResu in nonCompleteTasksResult)
-        {
-            result.Add(new JobCostAgeGraphVisualization()
-            {
-                GraphType = (int)JobGraphTypes.JobBookedValue,
-                Description = nonCompleteTasksResu.Description + " (" + nonCompleteTasksResu.Name + ")",
-                Value = nonCompleteTasksResu.Value
-            });
-        }
-
-        foreach (var costResu in costResult)
-        {
-            result.Add(new JobCostAgeGraphVisualization()
-            {
-                GraphType = (int)JobGraphTypes.JobBilledValue,
-                Description = costResu.Description + " (" + costResu.UnitName + ")",
-                Value = costResu.Qty
-            });
-        }
-
-        // fremtidige bookinger på jobbet
-        result.Add(new JobCostAgeGraphVisualization()
-        {
-            GraphType = (int)JobGraphTypes.JobFutureBookingsOnValue,
-            Description = "Future bookings on the job (Hour)",
-            Value = futureBookingsResult.Sum(x => x.Qty)
-        });
-
-        return result;
     }
 }
