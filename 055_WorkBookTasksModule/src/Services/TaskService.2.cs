@@ -343,6 +343,21 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (026's time entry visualization sends it; 017's GetJobIdForTasksHandler, which does this work as a query
+		/// handler, stays out): each given task's job over the user's job access (.6's GetTaskSqlExpression), as that
+		/// handler reads it; tasks on jobs out of reach are absent.
+		/// </summary>
+		public async Task<GetJobIdsForTasksResponse> Get(GetJobIdsForTasksRequest request)
+		{
+			var query = await GetTaskSqlExpression();
+			query.WBIn<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.Id, request.TaskIds);
+			query.Select<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>((j, t) => new { t.Id, JobId = j.Id });
+
+			var jobIds = await Db.WBSelectAsync<Job, TaskJobIdVisualization>(query);
+			return new GetJobIdsForTasksResponse(jobIds.ToDictionary(x => x.Id, x => x.JobId));
+		}
+
+		/// <summary>
 		/// Written (no file holds the handler; the task visualization and recurrence services send it): true when the user
 		/// reaches the task through job access (.6's TaskListFilterAccess), else refused as 038's CheckTaskAccess refuses.
 		/// </summary>
