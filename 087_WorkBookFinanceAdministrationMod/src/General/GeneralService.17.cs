@@ -109,6 +109,25 @@ public partial class GeneralService : WorkBookService {
     }
 
     /// <summary>
+    /// Releases voucher numbers of an uninterrupted sequence that were handed out but not kept (the journal's voucher
+    /// number release below sends it; no file handled it): the sequence's used-number rows (FinSeqNoUsed) with the
+    /// numbers are no longer in use, which the voucher number check of .3 reads. Answers whether a number was released.
+    /// </summary>
+    public async Task<bool> Post(VoucherNumberUninterruptedSequenceUpdateRequest request)
+    {
+        var sequence = await Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account.FinanceSequence>(request.SequenceId);
+        if (sequence == null || request.VoucherNumbers == null || request.VoucherNumbers.Count == 0)
+            return false;
+
+        await CheckAccessToFinance(sequence.CompanyId, true);
+
+        var released = await Db.UpdateOnlyAsync(() => new WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account.FinanceSequenceNumberUsed { InUse = false },
+            x => x.SequenceId == sequence.Id && x.CompanyId == sequence.CompanyId && x.InUse == true && Sql.In(x.VoucherNumber, request.VoucherNumbers));
+
+        return released > 0;
+    }
+
+    /// <summary>
     /// Hands out the next voucher number of the company's number sequence through dbo.FinGetVouchSeq (CompId, FinSeqId,
     /// VouchNo out), the procedure the application server's journal entry service runs for a sequence; the journal
     /// voucher number above, the finance year ending and the fixed asset journal send it. A return code other than 0
