@@ -395,7 +395,7 @@ WHERE a.CompanyId = @CompanyId AND a.PostDate < @FromDate AND  b.AccId = @AccId"
 
         /// <summary>
         /// Reads a finance account by id (no file handled 008's request, which the chart of account dimension reads and
-        /// the bank, debtor and project posting services resolve); null when there is none, as those callers expect.
+        /// visualizations and the bank and project posting services resolve); null when there is none, as those callers expect.
         /// </summary>
         public async Task<FinanceAccount> Get(FinanaceAccountRequest request)
         {
