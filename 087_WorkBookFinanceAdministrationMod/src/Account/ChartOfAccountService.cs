@@ -393,20 +393,6 @@ WHERE a.CompanyId = @CompanyId AND a.PostDate < @FromDate AND  b.AccId = @AccId"
         #endregion
 
 
-        /// <summary>
-        /// Reads a finance account by id (no file handled 008's request, which the chart of account dimension reads and
-        /// visualizations and the bank and project posting services resolve); null when there is none, as those callers expect.
-        /// </summary>
-        public async Task<FinanceAccount> Get(FinanaceAccountRequest request)
-        {
-            var account = await Db.SingleByIdAsync<FinanceAccount>(request.Id);
-
-            if (account != null)
-                await CheckAccessToFinance(account.CompanyId, true);
-
-            return account;
-        }
-
         #region AccountDelete
 
         /// <summary>
