@@ -15,13 +15,13 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
     public static class FinanceAdministrationService
     {
         /// <summary>
-        /// Equalizes the journal entry with the debtor / creditor transaction (the caller passes no other state, so IsEQ
-        /// is set) and gives the entry as stored afterwards.
+        /// Equalizes the journal entry with the debtor / creditor transaction, or removes that equalization when
+        /// equalize is false (the request's Equalize), and gives the entry as stored afterwards.
         /// </summary>
-        public static async Task<FinanceJournalEntry> UpdateFinanceJournalEntryEqualizationAsync(IDbConnection db, WorkBookService service, FinanceJournalEntry row, int transactionId)
+        public static async Task<FinanceJournalEntry> UpdateFinanceJournalEntryEqualizationAsync(IDbConnection db, WorkBookService service, FinanceJournalEntry row, int transactionId, bool equalize = true)
         {
             var session = await service.GetUserSessionAsync();
-            using (var cmd = db.SqlProc("FinJournalEntryEq", new { UID = session.UserId, IsEQ = true, JournEntryId = row.Id, ArpTransID = transactionId }))
+            using (var cmd = db.SqlProc("FinJournalEntryEq", new { UID = session.UserId, IsEQ = equalize, JournEntryId = row.Id, ArpTransID = transactionId }))
             {
                 await cmd.ExecuteNonQueryAsync();
             }

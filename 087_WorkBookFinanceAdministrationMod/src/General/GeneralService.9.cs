@@ -177,7 +177,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
                 reverseSign *= -1;
             }
 
-            row = await CreateTransactionAsync(() => FinanceAdministrationService.UpdateFinanceJournalEntryEqualizationAsync(Db, this, row, request.Id));
+            row = await CreateTransactionAsync(() => FinanceAdministrationService.UpdateFinanceJournalEntryEqualizationAsync(Db, this, row, request.Id, request.Equalize));
             equalizations = await Get(new FinanceJournalEntryEqualizationsRequest { FinanceJournalEntryId = row.Id });
 
             result = equalizations.FirstOrDefault(x => x.TransactionId == request.Id);
