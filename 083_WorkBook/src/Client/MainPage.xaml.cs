@@ -50,7 +50,7 @@ namespace WorkBook.Client
     using Infrastructure.View.PageFactory;
     using PageFactory = Infrastructure.View.PageFactory.PageFactory;
     using Infrastructure.View.UriMapper;
-    // using Microsoft.Lync.Model; (namespace held by no part)
+    using Microsoft.Lync.Model;
     using Server.Services;
     using Server.Services.Authentication;
     using Server.Services.ConversationCenter;
@@ -1051,7 +1051,7 @@ namespace WorkBook.Client
 
             if (page != null)
             {
-                NavigationContentLoaderBase.CurrentPage.PressHotKeys(e);
+                EventHelper.PressHotKeys(NavigationContentLoaderBase.CurrentPage, e);
             }
         }
 

@@ -15,7 +15,7 @@ using WorkBook.Server.Services.Topbar.MySettings;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar
 {
-    public partial class MySettingsSidebarPortal : BaseSidebar
+    public partial class MySettingsSidebarPortal
     {
         bool isEditting = false;
         

@@ -14,7 +14,7 @@ using WorkBook.Server.Services;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar
 {
-    public partial class TranslationSidebar : BaseSidebar
+    public partial class TranslationSidebar
     {
         /// <summary>
         /// One grid row per translation key; Binding is kept only for tooltip and content keys, and
