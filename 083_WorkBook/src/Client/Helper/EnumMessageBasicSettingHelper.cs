@@ -259,6 +259,16 @@ namespace WorkBook.Client.Helper
             return workBookEnums.Where(e => e.EnumHdrId == enumId).OrderBy(e => e.SortIndex).ThenBy(e => e.EnumDescr1).ToList();
         }
 
+        /// <summary>
+        /// The members of a client enum as enum entries: the value and the member's name, in the order of the values.
+        /// </summary>
+        public static List<EnumDescr> GetEnumDescr(Type enumType)
+        {
+            return System.Enum.GetValues(enumType).Cast<object>()
+                .Select(v => new EnumDescr { EnumVal = Convert.ToInt32(v), EnumDescr1 = System.Enum.GetName(enumType, v) })
+                .OrderBy(e => e.EnumVal).ToList();
+        }
+
         public static EnumDescr GetEnumDescByVal(int enumId, int enumVal)
         {
             return workBookEnums.Where(e => e.EnumHdrId == enumId && e.EnumVal == enumVal).SingleOrDefault();
