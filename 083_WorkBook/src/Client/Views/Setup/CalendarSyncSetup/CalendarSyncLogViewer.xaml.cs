@@ -6,7 +6,7 @@ using System.Diagnostics.Contracts;
 using WorkBook.Server.Services.Setup.CalendarSync;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
-using WorkBook.Utilities;
+// using WorkBook.Utilities; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.CalendarSyncSetup
 {

@@ -35,6 +35,7 @@ using WorkBook.Server.Services.Report;
 using WorkBook.Server.Services.ResourceImage;
 using WorkBook.Server.Services.Setup.Finance;
 using WorkBook.Server.Services.Topbar.MySettings;
+using Lang = WorkBook.Server.Services.Topbar.MySettings.Lang;
 // using WorkBook.UI.Helper.RichTextEditor; (namespace held by no part)
 // using WorkBook.UI.ValidationRules; (namespace held by no part)
 // using WorkBook.UI.Views.Modules; (namespace held by no part)
