@@ -36,11 +36,11 @@ namespace WorkBook.Client
     // using Client.Controls.WithDevExpress; (namespace held by no part)
     using Client.Helper;
     using Client.Views;
-    // using Client.Views.Reporting; (namespace held by no part)
+    using Client.Views.Reporting;
     using Client.Views.Scheduling.Controls;
     // using Client.Views.Scheduling.Visual; (namespace held by no part)
     using Client.Views.Setup.MySettings;
-    // using Client.Views.TimeAndExpense.PersonalEntry.Controls; (namespace held by no part)
+    using Client.Views.TimeAndExpense.PersonalEntry.Controls;
     using Common;
     using DevExpress.DalratraRichEdit.Commands;
     using Infrastructure.Helper;
