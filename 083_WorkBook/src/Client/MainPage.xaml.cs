@@ -36,11 +36,11 @@ namespace WorkBook.Client
     // using Client.Controls.WithDevExpress; (namespace held by no part)
     using Client.Helper;
     using Client.Views;
-    // using Client.Views.Reporting; (namespace held by no part)
+    using Client.Views.Reporting;
     using Client.Views.Scheduling.Controls;
     // using Client.Views.Scheduling.Visual; (namespace held by no part)
     using Client.Views.Setup.MySettings;
-    // using Client.Views.TimeAndExpense.PersonalEntry.Controls; (namespace held by no part)
+    using Client.Views.TimeAndExpense.PersonalEntry.Controls;
     using Common;
     using DevExpress.DalratraRichEdit.Commands;
     using Infrastructure.Helper;
@@ -50,7 +50,7 @@ namespace WorkBook.Client
     using Infrastructure.View.PageFactory;
     using PageFactory = Infrastructure.View.PageFactory.PageFactory;
     using Infrastructure.View.UriMapper;
-    // using Microsoft.Lync.Model; (namespace held by no part)
+    using Microsoft.Lync.Model;
     using Server.Services;
     using Server.Services.Authentication;
     using Server.Services.ConversationCenter;
@@ -1051,7 +1051,7 @@ namespace WorkBook.Client
 
             if (page != null)
             {
-                NavigationContentLoaderBase.CurrentPage.PressHotKeys(e);
+                EventHelper.PressHotKeys(NavigationContentLoaderBase.CurrentPage, e);
             }
         }
 
