@@ -174,12 +174,6 @@ public partial class CreditorService : WorkBookService
     }
 
     [RequiredRole("Agent")]
-    public async Task Post(BlockCreditorsWithoutRecentTransactionsRequest request)
-    {
-        await BlockCreditorsWithoutRecentTransactions();
-    }
-
-    [RequiredRole("Agent")]
     public async Task<IList<string>> Put(CreditorInvoicesPageroRequest request)
     {
         return await _pageroInboundInvoiceLogic.FetchInvoicesFromPagero(request);

@@ -216,10 +216,6 @@ public partial class CreditorService : WorkBookService
 
     #region Payable Cheque Visualization
 
-    public async Task<List<CreditorPayableChequeVisualization>> Get(CreditorPayableChequeVisualizationRequest request)
-    {
-        return await Db.SelectNonDefaultsAsync(new CreditorPayableChequeVisualizationQuery(request).CreateQuery()).ToListAsync();
-    }
 
     #endregion Payable Cheque Visualization
 

@@ -21,6 +21,10 @@ using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 // using WorkBook.Shared.ServiceModel.Requests.FinanceAdmininstration.Account; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Account;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.ReceivablePayable;
+using WorkBook.Utility.Enums;
 
 namespace WorkBook.FinanceAdministration.Module.Services.Creditor
 {
@@ -91,6 +95,83 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
                 }
 
                 return files;
+            }
+        }
+
+        // Moved from the left-out CreditorService.18.cs; its query, declared nowhere, is written below on 008's request.
+        public async Task<List<CreditorPayableChequeVisualization>> Get(CreditorPayableChequeVisualizationRequest request)
+        {
+            return await Db.SelectAsync<CreditorPayableChequeVisualization>(CreditorPayableChequeVisualizationQuery(request));
+        }
+
+        /// <summary>
+        /// The cheque archive of a company (ArpPayCheque; the visualization's members are that table's columns, AccountName
+        /// its ArpAccName), narrowed to one creditor (the account of the payment each cheque pays, ArpPayPayment.ArpAccId)
+        /// and to one company payment mode record (the PayModeCrComp row of the cheque's payment mode in its company), as
+        /// 008's request describes its Id and PaymentModeRecordId. Written from the caller and the request (no file declares it).
+        /// </summary>
+        private SqlExpression<AccountReceivablePayableCheque> CreditorPayableChequeVisualizationQuery(CreditorPayableChequeVisualizationRequest request)
+        {
+            var query = Db.From<AccountReceivablePayableCheque>()
+                .Where(x => x.CompanyId == request.CompanyId);
+
+            if (request.Id.HasValue)
+                query.Join<AccountReceivablePayableCheque, FinancialPartnerPaymentProposal>((c, p) => c.AccountReceivablePayablePaymentId == p.Id)
+                    .Where<FinancialPartnerPaymentProposal>(p => p.AccountReceivablePayableAccountId == request.Id.Value);
+
+            if (request.PaymentModeRecordId.HasValue)
+                query.Join<AccountReceivablePayableCheque, PaymentModeCreditorCompany>((c, m) => c.PayModeId == m.PaymentModeId && c.CompanyId == m.CompanyId)
+                    .Where<PaymentModeCreditorCompany>(m => m.Id == request.PaymentModeRecordId.Value);
+
+            return query.Select(c => new
+            {
+                c.Id,
+                c.ChequeNumber,
+                AccountName = c.AccountReceivablePayableName,
+                c.Canceled,
+                c.ChequeDate,
+                c.Comment,
+                c.CompanyId,
+                c.VoucherNumber,
+                c.Amount,
+                c.CashedDate,
+                c.PrintedDate,
+                c.PrintedResourceId,
+                c.VoidDate,
+                c.VoidResourceId,
+            });
+        }
+
+        // Moved from the left-out CreditorService.11.cs (010's agent "Automatically block inactive creditors (Company
+        // variable 48)" posts it).
+        [RequiredRole("Agent")]
+        public async Task Post(BlockCreditorsWithoutRecentTransactionsRequest request)
+        {
+            await BlockCreditorsWithoutRecentTransactions();
+        }
+
+        /// <summary>
+        /// Declared in no piece; written from its caller, its name and the agent that posts the request: in each active
+        /// company whose company variable 48 holds a number of months above 0, the creditors not yet blocked that have no
+        /// transaction (ArpTrans) dated within that many months before today are blocked.
+        /// </summary>
+        private async Task BlockCreditorsWithoutRecentTransactions()
+        {
+            var companyIds = await Db.ColumnAsync<int>(Db.From<Company>().Where(x => x.Active).Select(x => x.Id));
+
+            foreach (var companyId in companyIds)
+            {
+                var months = GetCompanyVariable<int?>(companyId, CompanyVariableEnum.BlockCreditorsWithoutRecentTransactionsMonths);
+                if (!(months > 0))
+                    continue;
+
+                var since = _dateTimeProvider.Now.Date.AddMonths(-months.Value);
+                var recent = Db.From<AccountReceivableTransactions>()
+                    .Where(t => t.CompanyId == companyId && t.TransactionDate >= since)
+                    .Select(t => t.AccountId);
+
+                await Db.UpdateOnlyAsync(() => new FinancialPartner { Blocked = true },
+                    x => x.CompanyId == companyId && x.AccountType == (int)FinancialPartnerAccountTypeEnum.Creditor && x.Blocked == false && !Sql.In(x.Id, recent));
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using WorkBook.FinanceAdministration.DataAccess;
 using WorkBook.FinanceAdministration.DataAccess.DTO;
 using System.Collections.Generic;
@@ -15,6 +16,10 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.Responses;
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.DataAccess.Validation;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 {
@@ -93,6 +98,33 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             }
 
             return creditorInvDtl;
+        }
+
+        /// <summary>
+        /// Checks a payment identifying number (and payment creditor number) against the payment method and answers them as
+        /// the check gives them back. Declared in no piece; written from its callers (the built DebtorService.3, the
+        /// left-out CreditorService.4 / .31, CreditorInvoiceService.20, which save what it answers) over dbo.VendInvCheckPayIdentifyingNum
+        /// (UID, PayMethodId, PayIdentifyingNum / PayCreditorNum varchar(20) in/out), the procedure the application server's
+        /// vendor invoice entry runs for the same check; a return code other than 0 is the procedure's refusal, raised naming it
+        /// (as the built GeneralService.17's voucher sequence does: the message ids of the procedures are no MessageEnum members).
+        /// </summary>
+        public async Task<CreditorInvoicePaymentIdentifyingNumberCheckResponse> Post(VendorInvoicePaymentIdentifyingNumberCheckRequest request)
+        {
+            using var cmd = Db.SqlProc("VendInvCheckPayIdentifyingNum", new { UID = UserSession.UserId, PayMethodId = request.PaymentMethodId });
+            var identifyingNumber = cmd.AddSqlParameter("PayIdentifyingNum", SqlDbType.VarChar, request.PaymentIdentifyingNumber, ParameterDirection.InputOutput, 0, 0, 20);
+            var creditorNumber = cmd.AddSqlParameter("PayCreditorNum", SqlDbType.VarChar, request.PaymentCreditorNumber, ParameterDirection.InputOutput, 0, 0, 20);
+            var errorNo = cmd.AddSqlParameter("ReturnValue", SqlDbType.Int, null, ParameterDirection.ReturnValue);
+            await cmd.ExecuteNonQueryAsync();
+
+            var error = errorNo.ParseDbParameter<int>();
+            if (error != 0)
+                throw new WorkBookServerException($"Payment identifying number check of payment method {request.PaymentMethodId} gave error {error}");
+
+            return new CreditorInvoicePaymentIdentifyingNumberCheckResponse
+            {
+                PaymentIdentifyingNumber = identifyingNumber.ParseDbParameter<string>(),
+                PaymentCreditorNumber = creditorNumber.ParseDbParameter<string>(),
+            };
         }
 
         // Declared in no piece; written from its callers (this piece, .2, .4, .19, .31): the expense account of a voucher

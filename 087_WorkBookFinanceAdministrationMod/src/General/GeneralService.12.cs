@@ -67,31 +67,5 @@ namespace WorkBook.FinanceAdministration.Module.Services.General
 {
     public partial class GeneralService : WorkBookService
     {
-        /// <summary>
-        /// Lists the postings of the journal with the given number within a company.
-        /// </summary>
-        public async Task<List<LedgerDto.FinancePosting>> Get(WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General.FinancePostingsByJournalNumberRequest request)
-        {
-            await CheckAccessToFinance(request.CompanyId, true);
-
-            // Select rather than Single is used so that a duplicate journal number can be detected
-            // instead of silently picking one.
-            var journal = await Db.SelectAsync(Db.From<GLD.FinanceJournal>().Where(x => x.CompanyId == request.CompanyId && x.JournalNumber == request.JournalNumber));
-
-            // Two or more journals with the same number in one company is treated as an error,
-            // since the postings would be ambiguous.
-            if (journal.Count > 1)
-            {
-                throw new WorkBookServerException($"Multiple journals found for given journal number {request.JournalNumber}");
-            }
-
-            // No journal with that number gives an empty list, not an error.
-            if (journal.Count != 1)
-            {
-                return [];
-            }
-
-            return await Db.SelectAsync(Db.From<LedgerDto.FinancePosting>().Where(x => x.FinanceJournalId == journal[0].Id));
-        }
     }
 }

@@ -150,6 +150,34 @@ public partial class GeneralService : WorkBookService {
     }
 
     /// <summary>
+    /// Lists the postings of the journal with the given number within a company (moved from the left-out .12; its postings are
+    /// those of the journal's company with its journal number, the columns 008's FinancePosting carries).
+    /// </summary>
+    public async Task<List<LedgerDto.FinancePosting>> Get(FinancePostingsByJournalNumberRequest request)
+    {
+        await CheckAccessToFinance(request.CompanyId, true);
+
+        // Select rather than Single is used so that a duplicate journal number can be detected
+        // instead of silently picking one.
+        var journal = await Db.SelectAsync(Db.From<FinanceJournal>().Where(x => x.CompanyId == request.CompanyId && x.JournalNumber == request.JournalNumber));
+
+        // Two or more journals with the same number in one company is treated as an error,
+        // since the postings would be ambiguous.
+        if (journal.Count > 1)
+        {
+            throw new WorkBookServerException($"Multiple journals found for given journal number {request.JournalNumber}");
+        }
+
+        // No journal with that number gives an empty list, not an error.
+        if (journal.Count != 1)
+        {
+            return [];
+        }
+
+        return await Db.SelectAsync(Db.From<LedgerDto.FinancePosting>().Where(x => x.CompanyId == journal[0].CompanyId && x.JournalNumber == journal[0].JournalNumber));
+    }
+
+    /// <summary>
     /// Whether the journal with the number is booked (the route's verb, POST; moved from the left-out .18's Get).
     /// </summary>
     public async Task<bool> Post(FinanceJournalBookRequest request)

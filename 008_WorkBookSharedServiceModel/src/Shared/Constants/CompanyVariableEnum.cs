@@ -55,7 +55,9 @@ namespace WorkBook.Shared.Constants
 		JobEnforcePurchaseOrderManagement = 45,
 		MessageQueueConsumerLastIdCheckedDate = 46,
 		MinDistributeVendorInvoiceVoucherStatusForJob = 47,
-		NumberOfDaysToShowInMyWork = 48,
+		// Company variable 48 by 010's agent "Automatically block inactive creditors (Company variable 48)": the months
+		// without a transaction after which 087's creditor service blocks a creditor (0 or empty: none).
+		BlockCreditorsWithoutRecentTransactionsMonths = 48,
 		PlanBookingLevel = 49,
 		PlanBookingMethod = 50,
 		PriceQuoteDefaultStatus = 51,
@@ -89,6 +91,8 @@ namespace WorkBook.Shared.Constants
 		CalendarsConflicts = 77,
 		// 074's price quote VAT on the receiving debtor; moved off 14, which CheckVatRequest's description gives the EU VIES check
 		// (78 is the scrolling booking profile's).
-		CalculateVatOnRecieverDebtor = 79
+		CalculateVatOnRecieverDebtor = 79,
+		// An own value, moved off 48, which 010's creditor blocking agent names.
+		NumberOfDaysToShowInMyWork = 80
 	}
 }
