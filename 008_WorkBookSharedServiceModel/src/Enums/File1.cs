@@ -648,7 +648,9 @@ public enum ResourceType
     // The name 058 compares a portal session's resource type with: the client type.
     ClientType = Client,
     // 062's agent notifications (an AI agent resource comments and is always kept as a follower): a value of its own.
-    AIAgent = 42
+    AIAgent = 42,
+    // 087's profit forecast view (as ResourceEnum) takes employee and department task resources for its account rows: a value of its own.
+    DepartmentTask = 43
 }
 
 

@@ -285,6 +285,31 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitFore
         public int ReferenceTypeId { get; set; }
 
         public int ReviewStatus { get; set; }
+
+        // The view columns 087's profit forecast view reads (written from its reads; read from the joined forecast data
+        // row and job by name where they carry them).
+        /// <summary>
+        /// The forecast data row (PFD) id: the row the dimension belongs to, so the same as ProfitForecastDataId.
+        /// </summary>
+        [Ignore]
+        public int PFDId => ProfitForecastDataId;
+        public string Notes { get; set; }
+        public int ReferenceId { get; set; }
+        public int? JobId { get; set; }
+        public string JobName { get; set; }
+        public string JobNoTitle { get; set; }
+        public int? JobStatusId { get; set; }
+
+        /// <summary>
+        /// The dimension row itself (the table model), as the view's price quote / forecast / resource details carry it.
+        /// </summary>
+        public ProfitForecastDataDimension ToDimensionModel() => new ProfitForecastDataDimension
+        {
+            Id = Id,
+            ProfitForecastDataId = ProfitForecastDataId,
+            DimensionNumber = DimensionNumber,
+            DimensionDetailId = DimensionDetailId,
+        };
     }
 
     /// <summary>
@@ -339,6 +364,25 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitFore
         public decimal? RemainingFollowingYearsPipeline { get; set; }
 
         #endregion
+
+        // The data row members 087's profit forecast view (its price quote / forecast / resource row read) sets.
+        public string Notes { get; set; }
+        public int ReferenceId { get; set; }
+        public int ReferenceTypeId { get; set; }
+        public int PFDId { get; set; }
+        public ProfitForecastDataDimension PQDetail { get; set; }
+        public ProfitForecastDataDimension NRFDetail { get; set; }
+        public ProfitForecastDataDimension Resource { get; set; }
+    }
+
+    /// <summary>
+    /// A job row of 087's profit forecast price quote / forecast / resource read: the dimension row with its job.
+    /// </summary>
+    public class ProfitForecastDataJobVirtualization : ProfitForecastDataDimensionVirtualization
+    {
+        public int? JobId { get; set; }
+        public string JobName { get; set; }
+        public string JobNoTitle { get; set; }
     }
 
     public class ForecastBudgetDataVisualization
@@ -350,6 +394,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitFore
         public DateTime MonthDate { get; set; }
         [ForeignKeyInformation(typeof(FinanceBudget), nameof(FinanceBudget.Id))]
         public int FinanceBudgetId { get; set; }
+        /// <summary>
+        /// Marks a budget entry taken out of the view (087's view adds a budget month only while no removed entry of the
+        /// same budget stands); nothing sets it yet.
+        /// </summary>
+        public bool IsRemoved { get; set; }
     }
     /// <summary>
     /// Keeps track of the status of the jobs and pipelines. Adding more isn't so resource expensive
