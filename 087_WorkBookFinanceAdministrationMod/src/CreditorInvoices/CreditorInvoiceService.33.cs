@@ -52,6 +52,9 @@ using WorkBook.Shared.ServiceModel.Notifications;
 using static WorkBook.Shared.Constants.NotificationType;
 using static WorkBook.Shared.Constants.MessageEnum;
 using BackendUserType = WorkBook.Shared.Constants.Roles;
+using UserAcountType = WorkBook.Shared.Constants.UserAccountType;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
+using WorkBook.Shared.DataAccess.Validation;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 {
@@ -890,6 +893,154 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(new VendorInvoiceAccessCheckByIdRequest { Id = po.Original.Id }, isInProcessRequest);
 
             return await po.Execute(true);
+        }
+
+        // Moved from the left-out CreditorInvoiceService.27.cs under the route's verb (PUT).
+        public async Task<bool> Put(CreditorVoucherAddApproverRequest request)
+        {
+            // The connection is reused so the access check, the lookups and the transaction share one
+            // database connection.
+            ReuseConnection();
+
+            bool cwAccess = await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheck(new VendorInvoiceAccessCheckRequest
+            {
+                CompanyId = request.CompanyId,
+                VoucherNumber = request.VoucherNumber
+            }, Request);
+            if (!cwAccess)
+            {
+                //CI_ACCESS_FORBIDEN
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CI_ACCESS_FORBIDEN), MessageEnum.CI_ACCESS_FORBIDEN);
+            }
+            var vendInv = await Db.SingleAsync<CreditorInvoice>(x =>
+                    x.VoucherNumber == request.VoucherNumber &&
+                    x.CompanyId == request.CompanyId);
+
+            if (vendInv == null)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.REC_NO_NO_DB_MESSAGE), MessageEnum.REC_NO_NO_DB_MESSAGE);
+            }
+
+            // Only invoice and journal vouchers can take approvers. Any other voucher type is rejected
+            // before the vendor, duplicate and resource checks run.
+            switch (vendInv.VoucherType)
+            {
+                case (int)CRVoucherTypes.CRJournal:
+                case (int)CRVoucherTypes.CRInvoice:
+                    if (vendInv.VoucherStatusId == (int)CRVoucherStatuses.CRCancelled)
+                    {
+                        //CW_VOUCHER_IS_CANCELLED
+                        throw new WorkBookMessageException(GetMessage(MessageEnum.CW_VOUCHER_IS_CANCELLED), MessageEnum.CW_VOUCHER_IS_CANCELLED);
+                    }
+                    // This relies on the status enum order: every status at or above CRApproved counts
+                    // as approved or later. Reordering CRVoucherStatuses would change which vouchers
+                    // are blocked.
+                    if (vendInv.VoucherStatusId >= (int)CRVoucherStatuses.CRApproved)
+                    {
+                        //CW_VOUCHER_IS_APPROVE
+                        throw new WorkBookMessageException(GetMessage(MessageEnum.CW_VOUCHER_IS_APPROVE), MessageEnum.CW_VOUCHER_IS_APPROVE);
+                    }
+                    // A voucher that already carries a journal number is refused before the
+                    // open-period check runs. The period check is reached only when JournalNumber is
+                    // 0.
+                    if (vendInv.JournalNumber != 0)
+                    {
+                        //CW_VOUCHER_IS_CANCELLED
+                        throw new WorkBookMessageException(GetMessage(MessageEnum.CW_VOUCHER_IS_CANCELLED), MessageEnum.CW_VOUCHER_IS_CANCELLED);
+                    }
+                    else if (!await VoucherRegistrationAllowed(vendInv.PostDate, request.CompanyId))
+                    {
+                        //CW_PERIOD_IS_CLOSED
+                        throw new WorkBookMessageException(GetMessage(MessageEnum.CW_PERIOD_IS_CLOSED), MessageEnum.CW_PERIOD_IS_CLOSED);
+
+                    }
+                    break;
+                default:
+                    //CC_ONLY_ALLOW_FOR_CW
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.CC_ONLY_ALLOW_FOR_CW), MessageEnum.CC_ONLY_ALLOW_FOR_CW);
+            }
+
+            //"POSSIBLE TO USE ONLY COMPANY VOUCHERS!"
+            if (vendInv.VendorId == null)
+            {
+                //CW_VOUCHER_NUMBER_NOT_EXISTS
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CW_VOUCHER_NUMBER_NOT_EXISTS), MessageEnum.CW_VOUCHER_NUMBER_NOT_EXISTS);
+            }
+            //CHECK ALREADY EXISTING
+            var approver = await Db.SingleAsync<CreditorInvoiceApprover>(x =>
+                    x.CompanyId == request.CompanyId &&
+                    x.VoucherNumber == vendInv.VoucherNumber &&
+                    x.Deleted == false &&
+                    x.ResourceId == request.ResourceId);
+            if (approver != null)
+            {
+                //CW_APPROVIO_ALREADY_EXISTING
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CW_APPROVIO_ALREADY_EXISTING), MessageEnum.CW_APPROVIO_ALREADY_EXISTING);
+            }
+            //CHECK ALREADY EXISTING in Manual approvers table.
+            var manualApprover = await Db.SingleAsync<CreditorInvoiceManualApprovers>(x =>
+                    x.CompanyId == request.CompanyId &&
+                    x.VoucherNumber == request.VoucherNumber &&
+                    x.ResourceId == request.ResourceId);
+            if (manualApprover != null)
+            {
+                //CW_APPROVIO_ALREADY_EXISTING
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CW_APPROVIO_ALREADY_EXISTING), MessageEnum.CW_APPROVIO_ALREADY_EXISTING);
+            }
+
+            // The caller's user name is appended to the comment, so a request with no comment still
+            // gets "(@name)" after trimming.
+            request.Comment = $"{request.Comment} (@{UserSession.UserName})".Trim();
+
+            var resource = await Db.SingleAsync<ResourceCommonDTO>(x => x.Id == request.ResourceId);
+            if (resource == null) //NOT_AN_EXISTING_RESOURCE
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CC_NOT_AN_EXISTING_RESOURCE), MessageEnum.CC_NOT_AN_EXISTING_RESOURCE);
+            }
+            if (!resource.Active) //NOT_AN_AN_ACTIVE_RESOURCE
+            {
+                // The "¤T1¤" placeholder in the message text is replaced with the resource name.
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CC_NOT_AN_ACTIVE_RESOURCE).Replace("¤T1¤", resource.Name), MessageEnum.CC_NOT_AN_ACTIVE_RESOURCE);
+            }
+            if (resource.TypeId != (int)ResourceType.User) //ONLY_USER_RECOURCE
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CC_ONLY_USER_RECOURCE).Replace("¤T1¤", resource.Name), MessageEnum.CC_ONLY_USER_RECOURCE);
+            }
+            // This relies on the account-type enum order: SERVICE_ACCOUNT and every value after it are
+            // refused as approvers.
+            if (resource.UserAcountType >= (int)UserAcountType.SERVICE_ACCOUNT) //SERVICE_ACCOUNT_CANT_BE_AUTHORIZED
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CC_SERVICE_ACCOUNT_CANT_BE_AUTHORIZED), MessageEnum.CC_SERVICE_ACCOUNT_CANT_BE_AUTHORIZED);
+            }
+
+
+            await CreateTransactionAsync(async () =>
+            {
+                #region Authorizer additional
+                // The region was empty in the file: the approver is added as the application server's voucher entry adds a manual
+                // approver, through dbo.VendInvApproverAddManual (UID, CompId, VouchNo, ResourceId, Comment, RecordId out); a
+                // return code other than 0 is the procedure's refusal.
+                using var cmd = Db.SqlProc("VendInvApproverAddManual", new { UID = UserSession.UserId, CompId = request.CompanyId, VouchNo = request.VoucherNumber, ResourceId = request.ResourceId, Comment = request.Comment });
+                cmd.AddSqlParameter("RecordId", SqlDbType.Int, null, ParameterDirection.Output);
+                var errorNo = cmd.AddSqlParameter("ReturnValue", SqlDbType.Int, null, ParameterDirection.ReturnValue);
+                await cmd.ExecuteNonQueryAsync();
+
+                var error = errorNo.ParseDbParameter<int>();
+                if (error != 0)
+                    throw new WorkBookServerException($"Adding approver {request.ResourceId} to voucher {request.VoucherNumber} of company {request.CompanyId} gave error {error}");
+                #endregion
+            });
+
+            return true;
+        }
+        /// <summary>
+        /// Declared in no piece; written from its caller (the approver add above refuses a voucher whose period is closed):
+        /// whether the company's finance period holding the date allows voucher registration (FinPeriod.AllowVouchReg).
+        /// </summary>
+        private async Task<bool> VoucherRegistrationAllowed(DateTime postDate, int companyId)
+        {
+            return await Db.ExistsAsync(Db.From<FinancePeriod>()
+                .Where(x => x.CompanyId == companyId && x.StartDate <= postDate && (x.EndDate == null || x.EndDate >= postDate) && x.AllowVoucherRegistration));
         }
     }
 }

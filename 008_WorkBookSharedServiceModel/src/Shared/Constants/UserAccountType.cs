@@ -55,6 +55,9 @@ namespace WorkBook.Shared.Constants
 		// 080's RichTextApprovalService takes as approvers only resources of an account type below it (the
 		// internal account types 0-4); no file shows its id: a value of its own, the first above the PO user.
 		TradeReadOnly = 5,
+		// 087's manual approver add (as UserAcountType.SERVICE_ACCOUNT) refuses this account type and all above it, as 080 takes
+		// approvers only below TradeReadOnly: the same value.
+		SERVICE_ACCOUNT = TradeReadOnly,
 		// 070's job plan copy (IsCompanyUserAllowedToCopyPlan): the company's ordinary user, the basic user.
 		CompanyUser = BasicUser,
 		// 074's price line dimension edit check (JobPriceActivityService.4, as WBUserAccountTypes.FullUser): types above it
