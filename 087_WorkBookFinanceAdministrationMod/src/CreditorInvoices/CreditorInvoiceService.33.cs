@@ -432,6 +432,38 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             }
         }
 
+        /// <summary>
+        /// Adds the invoice's approvers to its linked conversation (008's request carries the invoice id only). Written on
+        /// that field: the left-out CreditorInvoiceService.9's version reads ActionType / NewApprovers, which 008's request
+        /// lacks. Its linked conversation is the conversation of the invoice reference type (17) referring to the invoice, as the
+        /// invoice access query above finds it; each approver (approver rows of its company and voucher number, not deleted) is
+        /// subscribed through the conversation module's SubscribeConversationRequest, as .9 subscribes them. Answers false when
+        /// the invoice has no linked conversation.
+        /// </summary>
+        public async Task<bool> Post(CreditorInvoiceConversationSubscribeApproversRequest request)
+        {
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(new VendorInvoiceAccessCheckByIdRequest { Id = request.Id }, false);
+
+            var invoice = await Db.SingleByIdAsync<CreditorInvoice>(request.Id);
+
+            var conversationId = await Db.ScalarAsync<int?>(Db.From<ConversationDTO>()
+                .Where(c => c.ReferenceType == ObjectReferenceConversationType && c.ReferenceId == invoice.Id)
+                .Select(c => c.Id));
+            if (conversationId == null)
+                return false;
+
+            var approverResourceIds = await Db.ColumnDistinctAsync<int>(Db.From<CreditorInvoiceApprover>()
+                .Where(a => a.CompanyId == invoice.CompanyId && a.VoucherNumber == invoice.VoucherNumber && a.Deleted == false)
+                .Select(a => a.ResourceId));
+
+            foreach (var resourceId in approverResourceIds)
+            {
+                await ResolveAsync(new SubscribeConversationRequest { ConversationId = conversationId.Value, ResourceId = resourceId }, "POST");
+            }
+
+            return true;
+        }
+
         // Moved here from CreditorInvoiceService.9.cs; the ResourceDTO it read, declared nowhere, is 008's Resource (Ress).
         public async Task<long> Post(CreditorInvoiceApproverConversationMessageRequest request)
         {
