@@ -66,47 +66,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
     public partial class CreditorInvoiceService:
         WorkBookService
     {
-        private async Task companyVouchAccessCheck(int companyId, int? empId = null)
-        {
-            if (UserSession.IsAgent())
-                return;
-
-            if (!empId.HasValue)
-                empId = UserSession.UserId;
-
-            var qryEmployeeCompany = Db.From<EmployeeCompany>();
-            qryEmployeeCompany.Where(x => x.CompanyId == companyId && x.EmployeeId == empId);
-            qryEmployeeCompany.Select(x => x.AllowVoucherRegistration);
-            var employeeCompany = await Db.SingleAsync(qryEmployeeCompany);
-
-            if (employeeCompany == null)
-                throw new WorkBookServerException("Invalid employee or company");
-
-            if (employeeCompany.AllowVoucherRegistration)
-                return;
-
-            var messageId = MessageEnum.AuthorizationRequiredToAccessVouchers;
-            var message = GetMessage(messageId);
-
-            var qryCompany = Db.From<Company>();
-            qryCompany.Where(x => x.Id == companyId);
-            qryCompany.Select(x => x.Name);
-            var companyName = await Db.ScalarAsync<string>(qryCompany);
-
-            var type = "Vouchers";
-            var wbenum = await ResolveAsync<wbEnum>(new WBEnumSingleRequest
-            {
-                Id = WBEnumsEnum.ProcessLogEntityType,
-                Value = (int)WbEnumProcessLogEntityType.Voucher
-            });
-
-            if (wbenum != null && !string.IsNullOrEmpty(wbenum.Description)) type = wbenum.Description;
-
-            message = message.Replace("¤T1¤", type).Replace("¤T2¤", companyName);
-
-            throw new WorkBookMessageException(message, messageId);
-        }
-
         private async Task<CreditorInvoiceDetail> CreditorInvoiceDetailCheckActivityId(CreditorInvoiceDetail creditorInvDtl,
             CreditorInvoice creditorInv, bool skipPriceFactor)
         {

@@ -53,6 +53,13 @@ using static WorkBook.Shared.Constants.NotificationType;
 using static WorkBook.Shared.Constants.MessageEnum;
 using BackendUserType = WorkBook.Shared.Constants.Roles;
 using UserAcountType = WorkBook.Shared.Constants.UserAccountType;
+using FinancialPartnerTypeEnum = WorkBook.Utility.Enums.FinancialPartnerAccountTypeEnum;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.PaymentMode;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.PaymentMode;
+using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
+using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
+using WorkBook.Shared.DataAccess.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears;
 using WorkBook.Shared.DataAccess.Validation;
 
@@ -1073,6 +1080,202 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         {
             return await Db.ExistsAsync(Db.From<FinancePeriod>()
                 .Where(x => x.CompanyId == companyId && x.StartDate <= postDate && (x.EndDate == null || x.EndDate >= postDate) && x.AllowVoucherRegistration));
+        }
+
+        // Moved from the left-out CreditorInvoiceService.Post.cs under the route's verb (PUT); its [Authorize(Operation = OperationEnum.Create)]
+        // is set aside (no part declares Authorize or OperationEnum; the class keeps its authentication and the handler its voucher access check).
+        public async Task<CreditorInvoice> Put(VendorInvoiceCreateRequest request)
+        {
+            await companyVouchAccessCheck(request.CompanyId);
+
+            var query = Db
+                .From<FinancialPartner>()
+                .Where(x => x.Id == request.CreditorId && x.AccountType == (int)FinancialPartnerTypeEnum.Creditor);
+
+            // The query is built without a company filter first, so an unknown or non-creditor id
+            // gives a different error from a creditor that exists under another company.
+            var exists = await Db.ExistsAsync(query);
+            if (!exists)
+                throw new WorkBookServerException("Invalid creditor id");
+
+            // Where on an existing OrmLite expression adds an AND to the earlier conditions. The check
+            // below therefore means a creditor of this type that also belongs to the requested
+            // company.
+            query.Where(x => x.CompanyId == request.CompanyId);
+
+            exists = await Db.ExistsAsync(query);
+            if (!exists)
+                throw new WorkBookServerException("Creditor belongs to a different company");
+        
+            // Existence and blocked state are checked in two steps, following the creditor pattern, so
+            // the caller learns which of the two failed.
+            var currencyQuery = Db.From<CurrencyDTO>().Where(x => x.Id == request.CurrencyId);
+            exists = await Db.ExistsAsync(currencyQuery);
+            if (!exists)
+                throw new WorkBookServerException("Invalid currency");
+
+            currencyQuery.Where(x => !x.Blocked);
+            exists = await Db.ExistsAsync(currencyQuery);
+            if (!exists)
+                throw new WorkBookServerException("Currency is blocked");
+
+            // A null, empty or whitespace-only invoice number is rejected before the duplicate lookup,
+            // so the lookup never runs on a blank number.
+            if (string.IsNullOrWhiteSpace(request.InvoiceNumber))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.InvoiceNumberCannotBeEmpty), MessageEnum.InvoiceNumberCannotBeEmpty);
+        
+            // Uniqueness is judged per company and creditor, with the invoice date passed as the
+            // comparison date. The same number can therefore exist for another creditor.
+            var duplicate = await Get(new VendorInvoiceDuplicateInvoiceNumberRequest { InvoiceNumber = request.InvoiceNumber, CompanyId = request.CompanyId, CreditorId = request.CreditorId, ComparisonDate = request.InvoiceDate});
+            if (duplicate)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.InvoiceNumberExists), MessageEnum.InvoiceNumberExists);
+
+            await CheckPaymentDefinitionAndMethod(request.CompanyId, request.PaymentModeId, request.PaymentMethodId);
+
+            int? id = null;
+            // The transaction was empty in the file (the id it read afterwards was never set): the invoice is added as the
+            // application server's creditor invoice entry adds a simple one, through dbo.VendInvAddCreditorInvoiceSimple (UID,
+            // CompId, CreditorId, CreditorInvoiceNumber, CreditorInvoiceDate, CurrencyId, AmtTotCurr, RecordId out, VouchNo
+            // in/out); the request's payment, bank, comment and post date fields, which that procedure does not take, are then
+            // written onto the new row (fields the request leaves empty keep what the procedure gave them).
+            await CreateTransactionAsync(async () =>
+            {
+                using (var cmd = Db.SqlProc("VendInvAddCreditorInvoiceSimple", new
+                {
+                    UID = UserSession.UserId,
+                    CompId = request.CompanyId,
+                    CreditorId = request.CreditorId,
+                    CreditorInvoiceNumber = request.InvoiceNumber,
+                    CreditorInvoiceDate = request.InvoiceDate,
+                    CurrencyId = request.CurrencyId,
+                    AmtTotCurr = request.TotalCurrencyAmount,
+                }))
+                {
+                    var recordId = cmd.AddSqlParameter("RecordId", SqlDbType.Int, null, ParameterDirection.Output);
+                    cmd.AddSqlParameter("VouchNo", SqlDbType.NVarChar, request.VoucherNumber, ParameterDirection.InputOutput, 0, 0, 50);
+                    var errorNo = cmd.AddSqlParameter("ReturnValue", SqlDbType.Int, null, ParameterDirection.ReturnValue);
+                    await cmd.ExecuteNonQueryAsync();
+
+                    var error = errorNo.ParseDbParameter<int>();
+                    if (error != 0)
+                        throw new WorkBookServerException($"Creating invoice {request.InvoiceNumber} of creditor {request.CreditorId} gave error {error}");
+                    id = recordId.ParseDbParameter<int?>();
+                }
+
+                var invoiceId = id!.Value;
+                var fields = new Dictionary<string, object>();
+                if (request.PaymentModeId.HasValue) fields[nameof(CreditorInvoice.PaymentModeId)] = request.PaymentModeId;
+                if (request.PaymentMethodId.HasValue) fields[nameof(CreditorInvoice.PaymentMethodId)] = request.PaymentMethodId;
+                if (request.PaymentIdentificationNumber != null) fields[nameof(CreditorInvoice.PaymentIdentificationNumber)] = request.PaymentIdentificationNumber;
+                if (request.PaymentCreditorNumber != null) fields[nameof(CreditorInvoice.CreditorPaymentNumber)] = request.PaymentCreditorNumber;
+                if (request.BankRegistrationNumber != null) fields[nameof(CreditorInvoice.BankRegistrationNumber)] = request.BankRegistrationNumber;
+                if (request.BankAccountNumber != null) fields[nameof(CreditorInvoice.BankAccountNumber)] = request.BankAccountNumber;
+                if (request.SwiftNumber != null) fields[nameof(CreditorInvoice.SwiftNumber)] = request.SwiftNumber;
+                if (request.IBANNumber != null) fields[nameof(CreditorInvoice.IBANNumber)] = request.IBANNumber;
+                if (request.Comment != null) fields[nameof(CreditorInvoice.Comment)] = request.Comment;
+                if (request.PostDate.HasValue) fields[nameof(CreditorInvoice.PostDate)] = request.PostDate.Value;
+                if (fields.Count > 0)
+                    await Db.UpdateOnlyAsync<CreditorInvoice>(fields, x => x.Id == invoiceId);
+            });
+
+            // The company's voucher sequence is reset only when the system variable is enabled.
+            // Otherwise numbering continues as before.
+            if (GetSystemVariable<bool>(SystemVariableEnum.ResetInvoiceVouchSequencePerCompany))
+            {
+                using var cmd = Db.SqlProc("VendInvVouchSeqReset", new { CompanyId = request.CompanyId });
+                await cmd.ExecuteNonQueryAsync();
+            }
+
+            var creditor = await Get(new CreditorVoucherByIdRequest { Id = id!.Value });
+            // Connected clients are told about the posted invoice only after every check and write
+            // above has completed.
+            SendToChannel(new CreditorInvoiceNotification(creditor, NotificationType.Posted));
+            return creditor;
+        }
+
+        /// <summary>
+        /// Whether the creditor already has an invoice with the number in the company (no file handled 008's route; the
+        /// invoice create above asks it). As the built CreditorInvoiceService.7's cancellation numbering checks the same: the
+        /// creditor's invoices of the company dated within the system variable VouchVendorInvoiceNumDuplicateCheckDaySpread
+        /// (days, negative taken as 0) before or after the comparison date (the server's today when none is given), the invoice
+        /// with the request's voucher number left out.
+        /// </summary>
+        public async Task<bool> Get(VendorInvoiceDuplicateInvoiceNumberRequest request)
+        {
+            var comparisonDate = (request.ComparisonDate ?? DateTime.Now).Date;
+            var daySpread = Math.Max(GetSystemVariable<int>(SystemVariableEnum.VouchVendorInvoiceNumDuplicateCheckDaySpread), 0);
+            var from = comparisonDate.AddDays(-daySpread);
+            var to = comparisonDate.AddDays(daySpread);
+
+            var query = Db.From<CreditorInvoice>()
+                .Where(x => x.CompanyId == request.CompanyId && x.VendorId == request.CreditorId && x.InvoiceNumber == request.InvoiceNumber
+                            && x.InvoiceDate >= from && x.InvoiceDate <= to);
+            if (!string.IsNullOrEmpty(request.VoucherNumber))
+                query.Where(x => x.VoucherNumber != request.VoucherNumber);
+
+            return await ServiceStackHacks.ExistsAsync(Db, query);
+        }
+
+        /// <summary>
+        /// Declared in no piece; written from its caller (the invoice create above) as the built DebtorService.3 checks the
+        /// same fields of a transaction: a payment method needs a payment mode, and the pair must be one of the company's
+        /// payment modes (PaymentModeRequest); a payment mode alone must be one of the company's (PayModeCrComp, as
+        /// CreditorService.36's validatePaymentDefinitionId reads it).
+        /// </summary>
+        private async Task CheckPaymentDefinitionAndMethod(int companyId, int? paymentModeId, int? paymentMethodId)
+        {
+            if (paymentMethodId.HasValue)
+            {
+                if (paymentModeId is null) throw new WorkBookServerException("You cant have a payment method without a payment mode");
+                var payment = await ResolveAsync<PaymentModeVisualization>(new PaymentModeRequest { CompanyId = companyId, ReferenceType = paymentModeId.Value, ReferenceId = paymentMethodId.Value });
+                if (payment == null) throw new WorkBookServerException("Invalid payment method id");
+            }
+            else if (paymentModeId.HasValue && !await Db.ExistsAsync<PaymentModeCreditorCompany>(x => x.PaymentModeId == paymentModeId.Value && x.CompanyId == companyId))
+            {
+                throw MessageException(MessageEnum.PaymentModeNotFound);
+            }
+        }
+
+        // Moved from the left-out CreditorInvoiceService.2.cs (the invoice create above checks it).
+        private async Task companyVouchAccessCheck(int companyId, int? empId = null)
+        {
+            if (UserSession.IsAgent())
+                return;
+
+            if (!empId.HasValue)
+                empId = UserSession.UserId;
+
+            var qryEmployeeCompany = Db.From<EmployeeCompany>();
+            qryEmployeeCompany.Where(x => x.CompanyId == companyId && x.EmployeeId == empId);
+            qryEmployeeCompany.Select(x => x.AllowVoucherRegistration);
+            var employeeCompany = await Db.SingleAsync(qryEmployeeCompany);
+
+            if (employeeCompany == null)
+                throw new WorkBookServerException("Invalid employee or company");
+
+            if (employeeCompany.AllowVoucherRegistration)
+                return;
+
+            var messageId = MessageEnum.AuthorizationRequiredToAccessVouchers;
+            var message = GetMessage(messageId);
+
+            var qryCompany = Db.From<Company>();
+            qryCompany.Where(x => x.Id == companyId);
+            qryCompany.Select(x => x.Name);
+            var companyName = await Db.ScalarAsync<string>(qryCompany);
+
+            var type = "Vouchers";
+            var wbenum = await ResolveAsync<wbEnum>(new WBEnumSingleRequest
+            {
+                Id = WBEnumsEnum.ProcessLogEntityType,
+                Value = (int)WbEnumProcessLogEntityType.Voucher
+            });
+
+            if (wbenum != null && !string.IsNullOrEmpty(wbenum.Description)) type = wbenum.Description;
+
+            message = message.Replace("¤T1¤", type).Replace("¤T2¤", companyName);
+
+            throw new WorkBookMessageException(message, messageId);
         }
     }
 }
