@@ -6,6 +6,7 @@ using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
+using WorkBook.Shared.ServiceModel.DTO.FolderManagement;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
@@ -23,9 +24,6 @@ namespace WorkBook.Jobs.Module.Services;
 [Authenticate]
 public partial class JtalteVo : WorkBookService
 {
-    private readonly IJobFolderConverter _jobFolderConverter;
-    private readonly IJtaltevoLogic _jtalteVoLogic;
-
     [RequiredRole("3")]
     public async Task Post(JobFolderRenameRequest request)
     {
@@ -134,14 +132,15 @@ public partial class JtalteVo : WorkBookService
             {
                 await RunInProcessAsync(async () =>
                 {
-                    await ResolveAsync<IActionResult>(
-                        new DocumentsStorageMoveJobFoldersInternalRequest
+                    await ResolveAsync<bool>(
+                        new DocumentsModifyInternalRequest
                         {
-                            SourceUNC = moveOperation.SourceUNC,
-                            SourceStorageProviderId = moveOperation.SourceStorageProviderId,
-                            DestinationUNC = moveOperation.DestinationUNC,
-                            DestinationStorageProviderId = moveOperation.DestinationStorageProviderId
-                        }
+                            DirectoryPath = moveOperation.SourceUNC,
+                            Id = moveOperation.SourceStorageProviderId,
+                            Destination = moveOperation.DestinationUNC,
+                            DestinationProviderId = moveOperation.DestinationStorageProviderId,
+                            SkipAccessCheck = true
+                        }, "MOVE"
                     );
                     moveOperationsSuccess.Add(moveOperation);
                 });
@@ -175,13 +174,14 @@ public partial class JtalteVo : WorkBookService
                 {
                     await RunInProcessAsync(async () =>
                     {
-                        await ResolveAsync<IActionResult>(new DocumentsStorageMoveJobFoldersInternalRequest
+                        await ResolveAsync<bool>(new DocumentsModifyInternalRequest
                         {
-                            SourceUNC = (item as dynamic)!.DestinationUNC,
-                            SourceStorageProviderId = (item as dynamic)!.DestinationStorageProviderId,
-                            DestinationUNC = (item as dynamic)!.SourceUNC,
-                            DestinationStorageProviderId = (item as dynamic)!.SourceStorageProviderId
-                        });
+                            DirectoryPath = (item as dynamic)!.DestinationUNC,
+                            Id = (item as dynamic)!.DestinationStorageProviderId,
+                            Destination = (item as dynamic)!.SourceUNC,
+                            DestinationProviderId = (item as dynamic)!.SourceStorageProviderId,
+                            SkipAccessCheck = true
+                        }, "MOVE");
                     });
                 }
                 catch (Exception e)
@@ -193,6 +193,96 @@ public partial class JtalteVo : WorkBookService
 
             throw new WorkBookMessageException(message!, messageId);
         }
+    }
+
+    /// <summary>
+    /// Method returns a job folder name based on the masking configured in system variables.
+    /// </summary>
+    /// <param name="jobId">The id of the job we need to get the job folder name for</param>
+    /// <param name="name">An optional new name of the job. If the job is not created yet we don't have an entry in the database</param>
+    private async Task<string> GetCleanedJobFolderName(int jobId, string name)
+    {
+        var mask = GetSystemVariable<string>(SystemVariableEnum.JobFolderMask);
+
+        if (!string.IsNullOrWhiteSpace(mask))
+        {
+            // Inner joins mean a job without a project, client resource or department gives no
+            // row, and the mask then fills from default values.
+            var masterRow = OrmLiteReadExpressionsApi.From<WorkBook.Shared.ServiceModel.DTO.Job.Job>(Db)
+                .Join<CustomerProject>((j, cp) => j.ProjectId == cp.Id)
+                .Join<CustomerProject, Resource>((cp, res) => cp.ResourceId == res.Id)
+                .Join<Department>((j, dep) => j.CompanyDepartmentId == dep.Id)
+                .Where(j => j.Id == jobId)
+                .Select<WorkBook.Shared.ServiceModel.DTO.Job.Job, CustomerProject, Resource, Department>((j, cp, r, dep) => new
+                {
+                    JobId = j.Id,
+                    JobName = name ?? j.JobName,
+                    ProjectName = cp.ProjectName,
+                    ClientName = r.Name,
+                    DepartmentName = dep.Name,
+                    EndDate = j.EndDate
+                });
+
+            // SingleAsync gives a default tuple when the job is not in the database (for
+            // example a job not yet created). JobId is then 0, the strings are null and
+            // EndDate is DateTime.MinValue, so the year becomes "0001".
+            var jobDetails = await Db.SingleAsync<(int JobId, string JobName, string ProjectName, string ClientName, string DepartmentName, DateTime EndDate)>(masterRow);
+
+            var year = jobDetails.EndDate.Year.ToString();
+
+            // Tokens are replaced in this order. "<YYYY>" must come before "<YY>", or a mask
+            // holding "<YYYY>" would have its "<YY>" part replaced first and leave "YY>"
+            // behind.
+            name = mask.Replace("<JobId>", jobDetails.JobId.ToString())
+                .Replace("<JobName>", string.IsNullOrWhiteSpace(name) ? jobDetails.JobName : name)
+                .Replace("<ProjectName>", jobDetails.ProjectName)
+                .Replace("<CustomerName>", jobDetails.ClientName)
+                .Replace("<DepartmentName>", jobDetails.DepartmentName)
+                .Replace("<YYYY>", year)
+                .Replace("<YY>", year.Substring(year.Length - 2))
+                .Replace("<MM>", jobDetails.EndDate.Month.ToString().PadLeft(2, '0'))
+                .Replace("<DD>", jobDetails.EndDate.Day.ToString().PadLeft(2, '0'))
+                ;
+        }
+
+        // remove all control characters
+        name = new string(name.Where(c => !char.IsControl(c)).ToArray()).Trim(' ');
+
+        var separator = GetSystemVariable<string>(SystemVariableEnum.FilenameReplaceChar) ?? "_";
+
+        int filenameLength = GetSystemVariable<int?>(SystemVariableEnum.FilenameLength) ??
+                             128;
+        // Shortens the budget by the digit count of jobId. Example: a limit of 128 and jobId
+        // 12345 give Ceiling(Log10(12345)) = 5, so 123. When jobId is 1, Log10 is 0 and
+        // nothing is taken off. When jobId is 0 or negative, Log10 is negative infinity or
+        // NaN, so the cast does not give a sensible subtraction.
+        filenameLength -= (int)Math.Ceiling(Math.Log10(jobId));
+
+        // The database function cleans the characters, so the result depends on
+        // dbo.FilenameCharCleanup. It runs before the separator is prepended, so the separator
+        // is never cleaned.
+        name = await Db.ScalarAsync<string>("SELECT dbo.FilenameCharCleanup(@Name)", new { Name = name });
+        // The spacer defaults to on, so unless the setting is 0 every folder name starts with
+        // the separator, including an empty one.
+        var addSpacer = GetSystemVariable<int?>(SystemVariableEnum.AddSpacerToEmptyJobFolderNames) ?? 1;
+        if (addSpacer != 0)
+        {
+            name = separator + name;
+        }
+
+        // trim name and use a default if empty
+        name = name.Substring(0, Math.Min(filenameLength, name.Length));
+        if (string.IsNullOrWhiteSpace(name))
+        {
+            name = "_Jobfolder";
+        }
+
+        // This only triggers when filenameLength (setting minus digits) is above 200, because
+        // the cut above keeps the name within filenameLength.
+        if (name?.Length > 200)
+            throw MessageException(MessageEnum.MaximumFilenameLengthExceededTryShorteningFilenamePrefixOrSuffix);
+
+        return name;
     }
 
     private void ValidateFolderName(string folderName)

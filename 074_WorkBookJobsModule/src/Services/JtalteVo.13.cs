@@ -43,6 +43,11 @@ using WorkBook.Shared.ServiceModel.DTO.Settings.PriceLists;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
+using JobPriceStatusEnum = WorkBook.Shared.Constants.PriceStatusEnum;
+using DimensionEnums = WorkBook.Shared.Constants.DimensionEnum;
+using JobObjectEnum = WorkBook.Shared.Constants.JobLogJobObjectEnum;
+using JobUpdateType = WorkBook.Shared.Constants.JobLogUpdateTypeEnum;
+using JobStatus = WorkBook.Shared.Constants.JobStatusEnum;
 
 namespace WorkBook.Jobs.Module.Services;
 

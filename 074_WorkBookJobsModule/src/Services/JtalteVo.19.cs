@@ -60,6 +60,8 @@ using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
 // using WorkBook.Shared.ServiceModel.Requests.Job.UnedittedToBConnectedFlexProject; (namespace held by no part)
 // using WorkBook.Jobs.BusinessModel.TimeLogStructure; (namespace held by no part)
 using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.FolderManagement;
 // using WorkBook.Shared.ServiceModel.DTO.Sales.Debtor; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.FlexGroup; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Job.GetAvailableTransportModesRequests; (namespace held by no part)
@@ -129,7 +131,7 @@ namespace WorkBook.Jobs.Module.Services
         /// </summary>
         public async Task<Job> Patch(JobPatchRequest request)
         {
-            using (var po = new PatchDataObject<Job>((int)request.Id, request.Patch, null, Db, this))
+            var po = await this.PatchObject<Job>(request.Patch);
             {
                 var jobLogs = new List<JobLog>();
 
@@ -197,7 +199,7 @@ namespace WorkBook.Jobs.Module.Services
 
                         await RunInProcessAsync(async () =>
                         {
-                            await Post(new CustomerResourceRequest { CustomerId = (newCustId >> 24), ResourceId = newCustId });
+                            await UpdateJobPostingConfiguration(po, newCustId);
                         });
 
                         // Refresh reloads the patch state, so changes made by the
@@ -231,7 +233,7 @@ namespace WorkBook.Jobs.Module.Services
                     // folders.
                     if (po.Changed(x => x.ProjectId))
                     {
-                        previousFolders = await RunInProcessAsync(GetJobFolders);
+                        previousFolders = await RunInProcessAsync(() => GetJobFolderUncList(po));
                     }
                     // From here on the job row holds the new values, including ProjectId and
                     // DebtorId.
@@ -254,7 +256,7 @@ namespace WorkBook.Jobs.Module.Services
                     // after Execute, so it reflects the new project.
                     if (previousFolders != null)
                     {
-                        var newFolders = await RunInProcessAsync(GetJobFolders);
+                        var newFolders = await RunInProcessAsync(() => GetJobFolderUncList(po));
                         await MoveJobFolders(previousFolders, newFolders);
                         // typeId 1 is the value clients on the DocumentsUpdated channel receive
                         // for this job.
@@ -263,7 +265,7 @@ namespace WorkBook.Jobs.Module.Services
 
                     // Schedule history is recorded on every patch, whether or not any tracked
                     // field changed.
-                    await RunInProcessAsync(() => this.UpdateJobScheduleLog());
+                    await RunInProcessAsync(() => this.UpdateJobScheduleLog(po.Current));
 
                     // The result is true unless postings were found and the posting fields were
                     // reset.
@@ -280,6 +282,65 @@ namespace WorkBook.Jobs.Module.Services
                     }
                 }
             }
+        }
+
+        /// <returns>
+        ///     The job created
+        /// </returns>
+        /// <param name="request"></param>
+        public async Task<Job> Post(Job request)
+        {
+            // Checks access to the job before the post is turned into a patch.
+            await Get(new JobAccessCheckRequest { Id = request.Id });
+            return await Patch(new JobPatchRequest
+            {
+                Patch = CreatePatchDictionary(request)
+            });
+        }
+
+
+        /// <returns>
+        ///     The patched jobs.
+        /// </returns>
+        /// <param name="requests">The patch requests.</param>
+        public async Task<List<Job>> Patch(JobPatchRequest[] requests)
+        {
+            var jobs = new List<Job>();
+
+            if (requests == null || requests.Length == 0)
+                return jobs;
+
+            // Patches run one at a time in request order; a failure stops the loop and earlier
+            // patches stay applied.
+            foreach (var request in requests)
+                jobs.Add(await Patch(request));
+
+            return jobs;
+        }
+
+        /// <summary>
+        /// Whether a debtor change of a retainer delivery job is copied to the project's other delivery jobs: an
+        /// application setting of that name (written: no file holds it; read as the job key figure snapshot setting
+        /// of JtalteVo.7 is); unset or not "true" leaves the delivery jobs as they are.
+        /// </summary>
+        private bool RplaRetainerDeliveryJobChanged =>
+            _applicationSettings.TryGet(nameof(RplaRetainerDeliveryJobChanged), out string? setting)
+            && bool.TryParse(setting, out var enabled) && enabled;
+
+        /// <summary>
+        /// Records the patched job's schedule (its start and end date) in the job log (written: no file holds it; the
+        /// patch calls it after every save, whether or not a date changed).
+        /// </summary>
+        private async Task UpdateJobScheduleLog(Job job)
+        {
+            await Put(new JobLog
+            {
+                JobId = job.Id,
+                ObjectId = job.Id,
+                JobObject = (int)JobLogJobObjectEnum.Job,
+                UpdateType = (int)JobLogUpdateTypeEnum.Update,
+                Comment = $"{job.StartDate:yyyy-MM-dd} - {job.EndDate:yyyy-MM-dd}"
+            });
         }
     }
 }

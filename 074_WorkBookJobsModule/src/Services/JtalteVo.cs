@@ -62,40 +62,6 @@ namespace WorkBook.Jobs.Module.Services
 			return (await _jtalteVoLogic.GetJobsByCustomerId(request));
         }
 
-		/// <returns>
-		/// 	The job created
-		/// </returns>
-		/// <param name="request"></param>
-		public async Task<Job> Post(Job request)
-        {
-			// Checks access to the job before the post is turned into a patch.
-			await Get(new JobAccessCheckRequest { Id = request.Id });
-			return await Patch(new JobPatchRequest
-			{
-				Patch = CreatePatchDictionary(request)
-			});
-		}
-
-
-        /// <returns>
-        /// 	The patched jobs.
-        /// </returns>
-        /// <param name="requests">The patch requests.</param>
-        public async Task<List<Job>> Patch(JobPatchRequest[] requests)
-        {
-            var jobs = new List<Job>();
-
-            if (requests == null || requests.Length == 0)
-                return jobs;
-
-			// Patches run one at a time in request order; a failure stops the loop and earlier
-			// patches stay applied.
-			foreach (var request in requests)
-				jobs.Add(await Patch(request));
-
-			return jobs;
-        }
-
         private async Task ChangeJobStatus(int jobId, int newJobStatus, bool acceptWriteOff = false, DateTime? newEndDate = default)
         {
             using (var sp = Db.SqlProc("JobStatusChange", new { JobManID = UserSession.UserId, JobID = jobId, JobStatus = newJobStatus, AcceptWriteOff = acceptWriteOff, NewEndDate = newEndDate }))

@@ -618,6 +618,25 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
         [ApiMember(Name = "CostingCodeId", DataType = "integer", Format = "int32", IsRequired = false, Description = "Costing code Id")]
         [ForeignKeyInformation(typeof(Settings.CostingCodes.CostingCode))]
         public int? CostingCodeId { get; set; }
+        /// <summary>
+        /// Ids 074's job patch (JtalteVo.19) watches, stored under their own names: a change of PriceGroupId,
+        /// CustomerId or ResourceGroupId runs the company change, of CustomerProjectId, GroupId, MarketId, SectorId or
+        /// ServiceLineId the customer / dimension refresh, of the others (with ProductId) the posting configuration check.
+        /// </summary>
+        public int? PriceGroupId { get; set; }
+        public int? CustomerId { get; set; }
+        public int? ResourceGroupId { get; set; }
+        public int? CustomerProjectId { get; set; }
+        public int? GroupId { get; set; }
+        public int? MarketId { get; set; }
+        public int? SectorId { get; set; }
+        public int? ServiceLineId { get; set; }
+        public int? AccountingId { get; set; }
+        public int? AccountingProductId { get; set; }
+        public int? TransportModeId { get; set; }
+        public int? OwnerResourceLogisticsCenterId { get; set; }
+        public int? ServiceLogisticsCenterId { get; set; }
+        public int? DimensionAccountingNetVisibleId { get; set; }
 
 
     }

@@ -7,6 +7,8 @@ namespace WorkBook.Shared.Constants
 	public enum DimensionEnum
 	{
 		Department = 1,
-		JobType = 2
+		JobType = 2,
+		// 074's job company change (JtalteVo.13, as DimensionEnums.Orgunit) sets this dimension to the target department.
+		Orgunit = Department
 	}
 }

@@ -9,6 +9,8 @@ namespace WorkBook.Shared.Constants
 		JobDetail = 1,
 		TaskPlan = 2,
 		// 074's job plan patch logs a plan change as ObjectEnum.JobPlan: the job (task) plan.
-		JobPlan = TaskPlan
+		JobPlan = TaskPlan,
+		// The job itself: 074's job create log (JtalteVo.21) writes JobObject = 1 "JOB".
+		Job = 1
 	}
 }

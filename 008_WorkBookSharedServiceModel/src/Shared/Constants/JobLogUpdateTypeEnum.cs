@@ -8,6 +8,8 @@ namespace WorkBook.Shared.Constants
 	{
 		Insert = 1,
 		Update = 2,
-		Delete = 3
+		Delete = 3,
+		// 074's job company change (JtalteVo.13, as JobUpdateType.Other); no file shows its id (own value).
+		Other = 4
 	}
 }

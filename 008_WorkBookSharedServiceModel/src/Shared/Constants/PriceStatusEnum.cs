@@ -12,6 +12,9 @@ namespace WorkBook.Shared.Constants
 		// 074's price line dimension edit check (JobPriceActivityService.4, as JobPriceStatus.Lost): statuses above it are
 		// read-only, as above the rejected status in JtalteVoLogic; a quote the customer rejected is a lost one.
 		Lost = RejectedByCustomer,
-		Deleted = 90
+		Deleted = 90,
+		// 074's job company change (JtalteVo.13, as JobPriceStatusEnum): quotes past draft (10) block the change; the
+		// first status after draft is 20 (for approval).
+		JobPriceStatus_ReadyForGeneration = 20
 	}
 }
