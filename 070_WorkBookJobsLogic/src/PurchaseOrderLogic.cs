@@ -145,4 +145,24 @@ public class PurchaseOrderLogic : IPurchaseOrderLogic
             throw new WorkBookMessageException(_messageProvider.GetMessage(MessageEnum.SingleDepartmentMixingNotSupport), MessageEnum.SingleDepartmentMixingNotSupport);
         }
     }
+
+    public async Task RevertToRequisition(PurchaseOrder purchaseOrder, int lcid)
+    {
+        // The live approver rows are set aside (as the status flow does when an approved order goes back), and the
+        // status log gets the system text in the given language under the order's responsible employee.
+        await _dbContext.DeletePurchaseOrderApprovers(purchaseOrder.Id);
+        await _dbContext.InsertPurchaseOrderStatusLog(new PurchaseOrderStatusLog
+        {
+            PurchaseOrderId = purchaseOrder.Id,
+            LogDate = DateTime.UtcNow,
+            EmployeeId = purchaseOrder.ResponsibleEmployeeId,
+            StatusId = WBPurchaseOrdersStatusEnum._90_Requisition,
+            Comment = _messageProvider.GetMessage(MessageEnum.Project_PO_StatusLog_System, lcid)
+        });
+    }
+
+    public async Task DaoUpdate(PurchaseOrder purchaseOrder)
+    {
+        await _dbContext.UpdatePurchaseOrder(purchaseOrder);
+    }
 }

@@ -20,5 +20,10 @@ namespace WorkBook.Jobs.DataAccess
         /// </summary>
         Task<List<(int purchaseOrderlineId, decimal invoiceAmountCost, decimal invoiceAmountPrice)>> GetPurchaseOrderSpends(int purchaseOrderId, int jobId);
         Task<bool> IsDepartmentDimensionActive(int companyId, int jobId, int purchaseOrderId);
+        /// <summary>Writes the purchase order row as it stands.</summary>
+        Task UpdatePurchaseOrder(PurchaseOrder purchaseOrder);
+        /// <summary>Sets the order's live approver rows aside (Deleted).</summary>
+        Task DeletePurchaseOrderApprovers(int purchaseOrderId);
+        Task InsertPurchaseOrderStatusLog(PurchaseOrderStatusLog statusLog);
     }
 }

@@ -92,4 +92,20 @@ public class PurchaseOrderDbContext : IPurchaseOrderDbContext
                 => d.CompanyId == companyId && d.Active && po.JobId == jobId && po.Id == purchaseOrderId);
         return await _dbConnector.Db.ExistsAsync(x);
     }
+
+    public async Task UpdatePurchaseOrder(PurchaseOrder purchaseOrder)
+    {
+        await _dbConnector.Db.UpdateAsync(purchaseOrder);
+    }
+
+    public async Task DeletePurchaseOrderApprovers(int purchaseOrderId)
+    {
+        await _dbConnector.Db.UpdateOnlyAsync(new PurchaseOrderApprover { Deleted = true }, x => new { x.Deleted },
+            x => x.PurchaseId == purchaseOrderId && x.Deleted == false);
+    }
+
+    public async Task InsertPurchaseOrderStatusLog(PurchaseOrderStatusLog statusLog)
+    {
+        await _dbConnector.Db.InsertAsync(statusLog);
+    }
 }

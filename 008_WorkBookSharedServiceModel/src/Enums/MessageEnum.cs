@@ -8873,6 +8873,19 @@ namespace WorkBook.Shared.Constants
         SubTypeNotEmpty = 50009215,
         SubTypeNotEmptyParentCanNotBeChanged = 50009216,
         // 087's CreditorInvoiceService park / unpark refuse an unknown invoice id with it; a value of its own (the tree shows none).
-        creditor_invoice_not_found = 50009217
+        creditor_invoice_not_found = 50009217,
+        // The purchase order status change (074's PurchaseOrderService.10) refuses with these message ids; the name is the id.
+        _6007 = 6007,
+        _11000402 = 11000402,
+        _11000732 = 11000732,
+        _11000810 = 11000810,
+        _11000896 = 11000896,
+        _11000920 = 11000920,
+        _11001094 = 11001094,
+        _11001160 = 11001160,
+        _11001269 = 11001269,
+        _11001407 = 11001407,
+        _11001483 = 11001483,
+        _11001857 = 11001857
     }
 }

@@ -9,7 +9,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-using static WorkBook.Shared.DataAccess.Sdk.FullJoinHelper;
+// using static WorkBook.Shared.DataAccess.Sdk.FullJoinHelper; (namespace held by no part)
 using static WorkBook.Shared.DataAccess.Extensions.WBIds;
 
 namespace WorkBook.Jobs.Module.Services.Price

@@ -34,7 +34,9 @@ using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.FollowUp.Visualization;
 // using WorkBook.Shared.ServiceModel.Requests.Job.JobPrice; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.Requests.Job.JobReports; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
+using DTO = WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 // using WorkBook.Shared.ServiceModel.Requests.Settlements; (namespace held by no part)
 // using WorkBook.Utility.Extensions; (namespace held by no part)
 
@@ -50,7 +52,7 @@ public partial class PurchaseOrderService : WorkBookService
     /// departments, job prices, activity and vendor rules, then notifies listeners and clears the
     /// user's approval inbox entries.
     /// </summary>
-    public async Task<PurchaseOrder> PutAsync(PurchaseOrderInternalStatusRequest request)
+    public async Task<PurchaseOrder> Post(PurchaseOrderInternalStatusRequest request)
     {
         #region Validations
 
@@ -145,7 +147,7 @@ public partial class PurchaseOrderService : WorkBookService
             // or below. A 10 to 20 move is checked here; a 30 to 40 move is not.
             var departmentList = await ResolveAsync<List<DimensionOption>>(new DimensionOptionsRequest
             {
-                DimensionId = DimensionEnum._LevelTypeId,
+                DimensionId = (int)DimensionEnum.JobType,
                 CompanyId = job.CompanyId,
                 Active = true
             });
@@ -366,10 +368,11 @@ public partial class PurchaseOrderService : WorkBookService
                 if (conversationResources.Any())
                 {
                     await RunInProcessAsync(async () =>
-                        await _conversationLogic.ResolveConversationByResourceOrEmail(conversationResources[0].ResourceId,
-                            GetUserResourceConfig.IncludeNumeric, false, conversationResources[0].ConversationId,
-                            false, true,
-                            "", "", false)
+                        await ResolveAsync(new RemoveConversationRequest
+                        {
+                            ConversationId = conversationResources[0].ConversationId,
+                            ResourceId = conversationResources[0].ResourceId
+                        })
                     );
                 }
             }
@@ -511,13 +514,13 @@ public partial class PurchaseOrderService : WorkBookService
     {
         var purchaseOrders = new List<DTO.PurchaseOrder>();
 
-        var companyJobIdsSqlExpression = await ResolveAsync<SqlExpression<Job.Job>>(new JobSqlExpressionRequest());
-        _ = companyJobIdsSqlExpression.Join<Job.Job, DTO.PurchaseOrder>((j, po) => j.Id == po.JobId);
+        var companyJobIdsSqlExpression = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+        _ = companyJobIdsSqlExpression.Join<Job, DTO.PurchaseOrder>((j, po) => j.Id == po.JobId);
         // Only purchase order ids that come from the requests and sit on visible jobs are
         // selected. Despite the variable name, the list holds purchase order ids.
-        companyJobIdsSqlExpression.WBIn<Job.Job, DTO.PurchaseOrder>(po => po.Id, requests.Select(x => x.Id));
+        companyJobIdsSqlExpression.WBIn<Job, DTO.PurchaseOrder>(po => po.Id, requests.Select(x => x.Id));
         companyJobIdsSqlExpression.Select<DTO.PurchaseOrder>(x => x.Id);
-        List<int> companyJobIds = await Db.WBSelectAsync<Job.Job, int>(companyJobIdsSqlExpression);
+        List<int> companyJobIds = await Db.WBSelectAsync<Job, int>(companyJobIdsSqlExpression);
 
         foreach (var request in requests)
         {

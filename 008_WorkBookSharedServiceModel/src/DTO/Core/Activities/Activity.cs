@@ -248,6 +248,16 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Activities
 
         [ForeignKeyInformation(typeof(ExpenseEntryJustificationTemplate), "Id")]
         public int? ExpenseJustificationTemplateId { get; set; }
+
+        /// <summary>
+        /// Not a column: the job section the activity serves, read from its registration flags (expense registration is the
+        /// purchase side, as 074's purchase order status change reads it; with time registration as well, both). Null when
+        /// the activity takes no purchases.
+        /// </summary>
+        [Ignore]
+        public int? JobSectionId => AllowExpenseRegistration
+            ? (AllowTimeRegistration ? WorkBook.Shared.Constants.JobActivitySectionEnum._Both : WorkBook.Shared.Constants.JobActivitySectionEnum._Purchase)
+            : null;
     }
 
     /// <summary>
