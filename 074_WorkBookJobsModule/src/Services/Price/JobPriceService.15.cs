@@ -28,45 +28,7 @@ using WorkBook.Shared.ServiceModel.Requests.Job.Pricing;
 
 [Authenticate]
 public partial class JobPriceService : WorkBookService {
-
-  /// <summary>
-  /// Every job behind the requested quotes passes an access check before any amounts are read. The
-  /// cloned query selects only JobId, so the original query can still be given its own projection
-  /// afterwards.
-  /// </summary>
-  public async Task<List<PriceQuoteDetailActivityCostVisualization>> Get(PriceQuoteDetailActivityCostVisualizationRequest request) {
-    var q = Db.From<JobPriceActivity>();
-    q.PrefixFieldWithTableName = true;
-    q.Join<JobPrice>((jpa, jp) => jpa.PriceId == jp.Id);
-    q.WBIn(jpa => jpa.PriceId, request.PriceQuoteIds);
-    // Clone keeps this JobId projection from replacing the projection set later on q.
-    var jobIds = await Db.WBSelectAsync<JobPriceActivity, int>(q.Clone().Select<JobPrice>(x => x.JobId));
-    await ResolveAsync(jobIds.Select(x => new JobAccessCheckRequest { Id = x }).ToArray());
-    q.Select<JobPriceActivity, JobPrice>((jpa, jp) => new {
-      jpa.ActivityId,
-      Amount = jpa.AmountNetCurrency,
-      AmountPurchases = (jpa.ExternalUnitNumber ?? 1.0m) * (jpa.ExternalCostCurrency ?? 0.0m),
-      jp.CurrencyId,
-      jp.CurrencyDate,
-    });
-    var data = await Db.WBSelectAsync<JobPriceActivity, (int ActivityId, decimal Amount, decimal AmountPurchases, int CurrencyId, DateTime CurrencyDate)>(q);
-    // Rates are looked up once per distinct currency and date pair rather than once per row.
-    var currencyRequests = data.Select(x => (x.CurrencyId, x.CurrencyDate)).Distinct().Select(x => new CurrencyRateLookupRequest { FromCurrency = x.CurrencyId, Date = x.CurrencyDate }).ToArray();
-    var currencyRates = await ResolveAsync<List<CurrencyRateLookupResult>>(currencyRequests);
-
-    // ToDictionary throws if two results share a currency and date, and the lookup below throws if
-    // a pair has no result. Every pair requested in the previous step therefore has to come back
-    // exactly once.
-    var currencyMap = currencyRates.ToDictionary(x => (x.FromCurrency, x.Date), x => x.Factor);
-    // AmountNetCurrency is summed without conversion, while Amount converts the purchase cost. For
-    // example, rows of 37.5 at factor 2 and 10 at factor 1 give an Amount of 85.
-    var result = data.GroupBy(x => x.ActivityId, (activityId, rows) => new PriceQuoteDetailActivityCostVisualization {
-      ActivityId = activityId,
-      AmountNetCurrency = rows.Sum(x => x.Amount),
-      Amount = rows.Sum(x => x.AmountPurchases * currencyMap[(x.CurrencyId, x.CurrencyDate)]),
-    }).ToList();
-    return result;
-  }
+  // Its Get(PriceQuoteDetailActivityCostVisualizationRequest) was moved to the built JobPriceService.16.
 
   /// <summary>
   /// The patch is applied and the updated row is read back first. Only a patch that sets JobId

@@ -14,6 +14,8 @@ using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 using WorkBook.Shared.ServiceModel.Requests.Job.PriceQuote;
+using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.Requests.Core;
 using PriceQuoteStatusEnum = WorkBook.Shared.Constants.PriceQuoteStatus;
 
 namespace WorkBook.Jobs.Module.Services.Price
@@ -476,6 +478,101 @@ namespace WorkBook.Jobs.Module.Services.Price
                 // The recalculation runs last, after every line has its resource row.
                 await Post(new JobPriceRecalculateRequest { Id = validatedId });
             });
+        }
+
+        // Moved from JobPriceService.15 (the copy that fits 008's PriceQuoteDetailActivityCostVisualization; the rates are
+        // looked up into the request's currency and currency table).
+  /// <summary>
+  /// Every job behind the requested quotes passes an access check before any amounts are read. The
+  /// cloned query selects only JobId, so the original query can still be given its own projection
+  /// afterwards.
+  /// </summary>
+  public async Task<List<PriceQuoteDetailActivityCostVisualization>> Get(PriceQuoteDetailActivityCostVisualizationRequest request) {
+    var q = Db.From<JobPriceActivity>();
+    q.PrefixFieldWithTableName = true;
+    q.Join<JobPrice>((jpa, jp) => jpa.PriceId == jp.Id);
+    q.WBIn(jpa => jpa.PriceId, request.PriceQuoteIds);
+    // Clone keeps this JobId projection from replacing the projection set later on q.
+    var jobIds = await Db.WBSelectAsync<JobPriceActivity, int>(q.Clone().Select<JobPrice>(x => x.JobId));
+    await ResolveAsync(jobIds.Select(x => new JobAccessCheckRequest { Id = x }).ToArray());
+    q.Select<JobPriceActivity, JobPrice>((jpa, jp) => new {
+      jpa.ActivityId,
+      Amount = jpa.AmountNetCurrency,
+      AmountPurchases = (jpa.ExternalUnitNumber ?? 1.0m) * (jpa.ExternalCostCurrency ?? 0.0m),
+      jp.CurrencyId,
+      jp.CurrencyDate,
+    });
+    var data = await Db.WBSelectAsync<JobPriceActivity, (int ActivityId, decimal Amount, decimal AmountPurchases, int CurrencyId, DateTime CurrencyDate)>(q);
+    // Rates are looked up once per distinct currency and date pair rather than once per row.
+    var currencyRequests = data.Select(x => (x.CurrencyId, x.CurrencyDate)).Distinct().Select(x => new CurrencyRateLookupRequest { FromCurrency = x.CurrencyId, Date = x.CurrencyDate, ToCurrency = request.CurrencyId, CurrencyTableId = request.CurrencyTableId }).ToArray();
+    var currencyRates = await ResolveAsync<List<CurrencyRateLookupResult>>(currencyRequests);
+
+    // ToDictionary throws if two results share a currency and date, and the lookup below throws if
+    // a pair has no result. Every pair requested in the previous step therefore has to come back
+    // exactly once.
+    var currencyMap = currencyRates.ToDictionary(x => (x.FromCurrency, x.Date), x => x.Factor);
+    // Amount (the lines' net amount) is summed without conversion, while AmountPurchases converts the purchase cost. For
+    // example, rows of 37.5 at factor 2 and 10 at factor 1 give AmountPurchases 85.
+    var result = data.GroupBy(x => x.ActivityId, (activityId, rows) => new PriceQuoteDetailActivityCostVisualization {
+      ActivityId = activityId,
+      Amount = rows.Sum(x => x.Amount),
+      AmountPurchases = rows.Sum(x => x.AmountPurchases * currencyMap[(x.CurrencyId, x.CurrencyDate)]),
+    }).ToList();
+    return result;
+  }
+
+
+        // Moved from JobPriceService.5 (the company select given its type arguments, which the two-table lambda cannot infer).
+        [RequiredRole("Employee")]
+        public async Task<IEnumerable<PriceQuoteJobCostVisualization>> Get(PriceQuoteJobCostVisualizationRequest request)
+        {
+            var q = Db.From<JobPrice>()
+                .WBIn(x => x.Id, request.PriceQuoteIds);
+            var priceQuotes = await Db.WBSelectAsync(q);
+
+            // Quotes are grouped by job, so the activity costs are computed once per job using
+            // that job's company currency.
+            var jobPQLookup = priceQuotes.ToLookup(x => x.JobId);
+
+            var jobCompanyQ = Db.From<Company>().Join<Job>((comp, j) => j.CompanyId == comp.Id)
+                .WBIn((Job x) => x.Id, jobPQLookup.Select(x => x.Key))
+                .Select<Company, Job>((comp, j) => new
+                {
+                    JobId = j.Id,
+                    CurrencyTableId = comp.CurrencyTableID,
+                    CurrencyId = comp.CurrencyID
+                });
+
+            // This assumes every job that has a quote also has a company. Otherwise, the lookup by
+            // job id inside the loop throws.
+            var jobCompanies = (await Db.WBSelectAsync<Company, (int JobId, int CurrencyTableId, int CurrencyId)>(jobCompanyQ)).ToDictionary(x => x.JobId);
+
+            Func<IGrouping<int, JobPrice>, Task<PriceQuoteJobCostVisualization>> getVisualization = async x =>
+            {
+                // The call goes through the activity cost handler with all of the job's quote ids
+                // at once.
+                var activityCosts = await Get(new PriceQuoteDetailActivityCostVisualizationRequest
+                {
+                    PriceQuoteIds = x.Select(y => y.Id).ToArray(),
+                    CurrencyTableId = jobCompanies[x.Key].CurrencyTableId,
+                    CurrencyId = jobCompanies[x.Key].CurrencyId
+                });
+                return new PriceQuoteJobCostVisualization
+                {
+                    JobId = x.Key,
+                    ActivityAmountPurchases = activityCosts
+                    .ToDictionary(y => y.ActivityId, y => y.AmountPurchases)
+                };
+            };
+
+            var pqVisualizations = new List<PriceQuoteJobCostVisualization>();
+            // The jobs are processed one after another, so the queries for different jobs never
+            // run at the same time on the shared connection.
+            foreach (var x in jobPQLookup)
+            {
+                pqVisualizations.Add(await getVisualization(x));
+            }
+            return pqVisualizations;
         }
     }
 }

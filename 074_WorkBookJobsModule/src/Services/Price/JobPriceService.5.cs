@@ -54,58 +54,6 @@ namespace WorkBook.Jobs.Module.Services.Price
             return activitiesWithResources;
         }
 
-        [RequiredRole("Employee")]
-        public async Task<IEnumerable<PriceQuoteJobCostVisualization>> Get(PriceQuoteJobCostVisualizationRequest request)
-        {
-            var q = Db.From<JobPrice>()
-                .WBIn(x => x.Id, request.PriceQuoteIds);
-            var priceQuotes = await Db.WBSelectAsync(q);
-
-            // Quotes are grouped by job, so the activity costs are computed once per job using
-            // that job's company currency.
-            var jobPQLookup = priceQuotes.ToLookup(x => x.JobId);
-
-            var jobCompanyQ = Db.From<Company>().Join<Job>((comp, j) => j.CompanyId == comp.Id)
-                .WBIn((Job x) => x.Id, jobPQLookup.Select(x => x.Key))
-                .Select((comp, j) => new
-                {
-                    JobId = j.Id,
-                    CurrencyTableId = comp.CurrencyTableID,
-                    CurrencyId = comp.CurrencyID
-                });
-
-            // This assumes every job that has a quote also has a company. Otherwise, the lookup by
-            // job id inside the loop throws.
-            var jobCompanies = (await Db.WBSelectAsync<Company, (int JobId, int CurrencyTableId, int CurrencyId)>(jobCompanyQ)).ToDictionary(x => x.JobId);
-
-            Func<IGrouping<int, JobPrice>, Task<PriceQuoteJobCostVisualization>> getVisualization = async x =>
-            {
-                // The call goes through the activity cost handler with all of the job's quote ids
-                // at once.
-                var activityCosts = await Get(new PriceQuoteDetailActivityCostVisualizationRequest
-                {
-                    PriceQuoteIds = x.Select(y => y.Id).ToArray(),
-                    CurrencyTableId = jobCompanies[x.Key].CurrencyTableId,
-                    CurrencyId = jobCompanies[x.Key].CurrencyId
-                });
-                return new PriceQuoteJobCostVisualization
-                {
-                    JobId = x.Key,
-                    ActivityAmountPurchases = activityCosts
-                    .ToDictionary(y => y.ActivityId, y => y.AmountPurchases)
-                };
-            };
-
-            var pqVisualizations = new List<PriceQuoteJobCostVisualization>();
-            // The jobs are processed one after another, so the queries for different jobs never
-            // run at the same time on the shared connection.
-            foreach (var x in jobPQLookup)
-            {
-                pqVisualizations.Add(await getVisualization(x));
-            }
-            return pqVisualizations;
-        }
-
         #region Multiple Resources Per Activity
         public async Task Post(JobConvertMPQToPQInternalRequest request)
         {
