@@ -513,6 +513,38 @@ public partial class JobPriceService : WorkBookService
     }
 
 
+    // Moved unchanged from JobPriceService.2: the public copy goes through the internal duplicate above (without a
+    // NewJobId the copy stays on the source quote's job).
+    [RequiredRole("2")] //Employees only
+    public async Task<JobPrice> Put(JobPriceDuplicateRequest request)
+    {
+        // Maps the public request onto the internal one, always as a plain copy rather than a
+        // revision.
+        return await RunInProcessAsync(async () =>
+        {
+            JobPriceDuplicateInternalRequest input = new JobPriceDuplicateInternalRequest
+            {
+                Id = request.Id,
+                NewJobId = request.NewJobId,
+                UpdatePrice = request.UpdatePrice,
+                UpdatePriceHours = request.UpdatePriceHours,
+                UpdatePriceMaterials = request.UpdatePriceMaterials,
+                UpdatePriceProfitMargin = request.UpdatePriceProfitMargin,
+                UpdatePricePurchases = request.UpdatePricePurchases,
+                UpdatePriceOnlyNullOrZero = request.UpdatePriceOnlyNullOrZero,
+                PriceDate = request.PriceDate,
+                CopyMark = request.CopyMark,
+                Title = request.Title,
+                CancelOriginal = request.CancelOriginal,
+                Headline = request.Headline,
+                ExcludeOutOfScopeActivities = request.ExcludeOutOfScopeActivities,
+                IsPriceQuoteRevision = false
+            };
+
+            return await Put(input);
+        });
+    }
+
     [RequiredRole("Employee")] //Employees only
     public async Task<JobPrice> Put(JobPriceAddRequest request)
     {

@@ -81,35 +81,7 @@ namespace WorkBook.Jobs.Module.Services.Price
             }
         }
 
-        [RequiredRole("2")] //Employees only
-        public async Task<JobPrice> Put(JobPriceDuplicateRequest request)
-        {
-            // Maps the public request onto the internal one, always as a plain copy rather than a
-            // revision.
-            return await RunInProcessAsync(async () =>
-            {
-                JobPriceDuplicateInternalRequest input = new JobPriceDuplicateInternalRequest
-                {
-                    Id = request.Id,
-                    NewJobId = request.NewJobId,
-                    UpdatePrice = request.UpdatePrice,
-                    UpdatePriceHours = request.UpdatePriceHours,
-                    UpdatePriceMaterials = request.UpdatePriceMaterials,
-                    UpdatePriceProfitMargin = request.UpdatePriceProfitMargin,
-                    UpdatePricePurchases = request.UpdatePricePurchases,
-                    UpdatePriceOnlyNullOrZero = request.UpdatePriceOnlyNullOrZero,
-                    PriceDate = request.PriceDate,
-                    CopyMark = request.CopyMark,
-                    Title = request.Title,
-                    CancelOriginal = request.CancelOriginal,
-                    Headline = request.Headline,
-                    ExcludeOutOfScopeActivities = request.ExcludeOutOfScopeActivities,
-                    IsPriceQuoteRevision = false
-                };
-
-                return await Put(input);
-            });
-        }
+        // Its Put(JobPriceDuplicateRequest) was moved to the built JobPriceService.17.
 
         public async Task Put(JobPriceCopyLinesInternalRequest request)
         {
