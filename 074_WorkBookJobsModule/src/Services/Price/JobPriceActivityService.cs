@@ -261,42 +261,7 @@ namespace WorkBook.Jobs.Module.Services.Price
             return JobPriceActivities;
         }
 
-        public async Task<List<PriceActivityWithAmounts>> Get(JobPriceActivityAmountsRequest request)
-        {
-            var query = await ResolveAsync(new JobSqlExpressionRequest());
-            query.Join<Job.Job, PriceActivityWithAmounts>((j, pawa) => j.Id == pawa.JobId);
-            query.Where<Job.Job>(x => x.Id == request.Id);
-            query.Where<PriceActivityWithAmounts>(x => x.CurrencyId == request.CurrencyId);
-           // The in-process state is remembered so it is released only when this call set it. A
-           // caller that was already in process keeps its state.
-           var Wasinprocess = Request.IsInProcessRequest();
-            Request.SetInProcessRequest();
-            // Dirty amounts for the job are recalculated before the select, so the amounts read
-            // below are current.
-            await this.ResolveAsync(new UpdateDirtyJobs { JobId = request.Id }, "POST");
-            if(!Wasinprocess)Request.ReleaseIfInProcessRequest();
-            return await Db.SelectAsync(query);
-        }
-
-        public async Task<List<PriceActivityWithAmounts>> Get(JobPriceActivityAmountsRequest[] requests)
-        {
-            var query = await ResolveAsync(new JobSqlExpressionRequest());
-            query.Join<Job.Job, PriceActivityWithAmounts>((j, pawa) => j.Id == pawa.JobId);
-            var ids = new List<WBMultiIds>();
-            foreach(var r in requests)
-            {
-                // Each request becomes one job and currency pair. Rows must match both values of
-                // the same pair, not any job with any currency.
-                ids.Add(new WBMultiIds() { Id1 = r.Id, Id2 = r.CurrencyId });
-            }
-            query.WBMultiIn((x) => x.JobId, (x) => x.CurrencyId, ids);    
-            var Wasinprocess = Request.IsInProcessRequest();
-            Request.SetInProcessRequest();
-            // Unlike the single request, no JobId is given here.
-            await this.ResolveAsync(new UpdateDirtyJobs(), "POST");
-            if (!Wasinprocess) Request.ReleaseIfInProcessRequest();
-            return await Db.WBSelectAsync(query);
-        }
+        // Its Get(JobPriceActivityAmountsRequest) and batch were moved to the built JobPriceActivityService.2.
 
         /// <summary>
         /// Inserts a new commission line into the specified price quote, calculates the commission amount based on the provided criteria,
