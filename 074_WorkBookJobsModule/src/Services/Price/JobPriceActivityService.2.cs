@@ -21,6 +21,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using DTOCmp = WorkBook.Shared.ServiceModel.DTO.Core.Company;
 using WorkBook.Shared.ServiceModel.DTO.Core.LineCostTracking;
 using WorkBook.RestEngine.Patching;
+using WorkBook.Jobs.Logic;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
@@ -563,8 +564,7 @@ internal partial class JobPriceActivityService : WorkBookService
 
     /// <summary>
     /// Internal put for adding an activity line (the material and quote services send it in
-    /// process). As the internal put of the left-out JobPriceActivityService.9: a bare line is
-    /// inserted, then patched with the request's values, the request's control flags left out.
+    /// process): through internalJobPriceActivityPut below, with the request's skip flags.
     /// </summary>
     [RequiredRole("2")]
     public async Task<JobPriceActivity> Put(JobPriceActivityPutInternalRequest request)
@@ -576,6 +576,21 @@ internal partial class JobPriceActivityService : WorkBookService
             throw new WorkBookServerException("Access denied!");
         }
 
+        return await internalJobPriceActivityPut(request,
+            request.SkipAllowEditProfitMarginSetting.GetValueOrDefault(false),
+            request.SkipAllowEditHourlyRateSetting.GetValueOrDefault(false));
+    }
+
+    /// <summary>
+    /// Internal put with options, also called from other services (the public put sends its lines here; its
+    /// fuller form stands in the left-out JobPriceActivityService.cs, over checks no part holds). As the internal
+    /// put of the left-out JobPriceActivityService.9: a bare line is inserted, then patched with the request's
+    /// values, the request's control flags left out.
+    /// </summary>
+    public async Task<JobPriceActivity> internalJobPriceActivityPut(JobPriceActivityPutRequestParameters request
+        , bool skipAllowEditProfitMarginSetting = false
+        , bool SkipAllowEditHourlyRateSetting = false)
+    {
         request.Id = (int)await Db.InsertAsync(new JobPriceActivity
         {
             PriceId = request.PriceId,
@@ -590,17 +605,16 @@ internal partial class JobPriceActivityService : WorkBookService
         var patch = CreatePatchDictionary((JobPriceActivity)request);
         foreach (var flag in new[] { nameof(request.AddDefaultValues), nameof(request.UpdatePriceHours), nameof(request.UpdatePriceMaterials),
                      nameof(request.UpdatePriceProfitMargin), nameof(request.UpdatePricePurchases), nameof(request.UpdatePriceOnlyNullOrZero),
-                     nameof(request.SkipAllowEditProfitMarginSetting), nameof(request.SkipAllowEditHourlyRateSetting),
-                     nameof(request.SkipCopyDimensions), nameof(request.SkipScopedActivityCheck), nameof(request.SkipCopyLineCurrency) })
+                     nameof(JobPriceActivityPutInternalRequest.SkipAllowEditProfitMarginSetting), nameof(JobPriceActivityPutInternalRequest.SkipAllowEditHourlyRateSetting),
+                     nameof(JobPriceActivityPutInternalRequest.SkipCopyDimensions), nameof(JobPriceActivityPutInternalRequest.SkipScopedActivityCheck),
+                     nameof(JobPriceActivityPutInternalRequest.SkipCopyLineCurrency) })
         {
             patch.Remove(flag);
         }
 
         return await patchInternalPriceActivity(new PriceActivityPatchRequest { Patch = patch }, true,
-            request.SkipAllowEditProfitMarginSetting.GetValueOrDefault(false), false,
-            request.SkipAllowEditHourlyRateSetting.GetValueOrDefault(false));
+            skipAllowEditProfitMarginSetting, false, SkipAllowEditHourlyRateSetting);
     }
-
 
     //ONLY USED WHEN COPYING FROM AN ANOTHER PRICE
     [RequiredRole("2")]
@@ -958,5 +972,58 @@ internal partial class JobPriceActivityService : WorkBookService
         await this.ResolveAsync(new UpdateDirtyJobs(), "POST");
         if (!Wasinprocess) Request.ReleaseIfInProcessRequest();
         return await Db.WBSelectAsync<DTOJ, PriceActivityWithAmounts>(query);
+    }
+
+    // Moved unchanged from JobPriceActivityService.cs: the public put runs through internalJobPriceActivityPut (above).
+    [RequiredRole("2")]
+    public async Task<List<JobPriceActivity>> Put(JobPriceActivityPutRequest[] requests)
+    {
+        // Each line is put on its own, in order, with no shared transaction. A failure partway
+        // through keeps the lines already stored.
+        var storedResults = new List<JobPriceActivity>();
+        foreach (var request in requests)
+        {
+            storedResults.Add(await Put(request));
+        }
+        return storedResults;
+
+    }
+
+    [RequiredRole("2")]
+    public async Task<JobPriceActivity> Put(JobPriceActivityPutRequest request)
+    {
+        return await internalJobPriceActivityPut(request);
+    }
+
+    // Moved unchanged from JobPriceActivityService.cs (from its .6).
+    /// <summary>
+    /// Inserts a new commission line into the specified price quote, calculates the commission amount based on the provided criteria,
+    /// and returns the inserted activity line.
+    /// </summary>
+    public async Task<JobPriceActivity> Put(JobPriceInsertCommissionLineRequest request)
+    {
+        var linesBefore = await Get(new JobPriceActivitiesRequest { PriceId = request.PriceQuoteId });
+        // The total is taken from the lines that exist before the commission line is added. A
+        // missing unit number counts as 1 and a missing cost as 0.
+        decimal linesBeforeTotalSale = linesBefore.Sum(line => (line.ExternalCostCurrency ?? 0) * (line.ExternalUnitNumber ?? 1));
+        if (request.CommissionAmount is null && request.CommissionFactor is null) throw MessageException(MessageEnum.COMMISSION_REQUIRED_AMOUNT_OR_FACTOR);
+        if (request.CommissionAmount is not null && request.CommissionFactor is not null) throw MessageException(MessageEnum.COMMISSION_REQUIRED_AMOUNT_OR_FACTOR_ONLY_ONE_OF_TWO);
+        // A comparison with null is false, so only the value that was supplied gets checked.
+        if (request.CommissionAmount <= 0 || (request.CommissionFactor <= 0)) throw MessageException(MessageEnum.COMMISSION_MUST_BE_POSITIVE);
+        // The factor must stay below 1. For example, 0.25 is accepted and 1.0 is rejected.
+        if (request.CommissionFactor >= 1.0m) throw MessageException(MessageEnum.COMMISSION_MUST_BE_UNDER_90_PERCENT);
+
+        // To insert a new line with commission, an Activity must be provided.
+        if (request.ActivityId == 0) throw MessageException(MessageEnum.COMMISSION_ACTIVITY_WAS_NOT_SELECTED);
+        (decimal commissionSaleAmount, decimal commissionPercent) = Commission.GetCommissionValues(linesBeforeTotalSale, request.CommissionAmount, request.CommissionFactor);
+        // The percentage in the text is rounded to two decimals, away from zero. For example, a
+        // factor of 0.12345 shows as 12.35.
+        return await Put(new JobPriceActivityPutRequest
+        {
+            PriceId = request.PriceQuoteId,
+            ActivityId = request.ActivityId,
+            ExtraSaleCurrency = commissionSaleAmount,
+            ActivityText = GetMessage(MessageEnum.SALES_NOTIFICATION_COMMISSION, [Math.Round(commissionPercent * 100, 2, MidpointRounding.AwayFromZero).ToString()])
+        });
     }
 }

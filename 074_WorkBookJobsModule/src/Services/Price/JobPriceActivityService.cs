@@ -66,25 +66,8 @@ namespace WorkBook.Jobs.Module.Services.Price
             return await q.WBSelectAsync(Db);
         }
 
-        [RequiredRole("2")]
-        public async Task<List<JobPriceActivity>> Put(JobPriceActivityPutRequest[] requests)
-        {
-            // Each line is put on its own, in order, with no shared transaction. A failure partway
-            // through keeps the lines already stored.
-            var storedResults = new List<JobPriceActivity>();
-            foreach (var request in requests)
-            {
-                storedResults.Add(await Put(request));
-            }
-            return storedResults;
+        // Its Put(JobPriceActivityPutRequest) and batch were moved to the built JobPriceActivityService.2.
 
-        }
-
-        [RequiredRole("2")]
-        public async Task<JobPriceActivity> Put(JobPriceActivityPutRequest request)
-        {
-            return await internalJobPriceActivityPut(request);
-        }
         /// <summary>
         /// INTERNAL PUT REQUEST FOR ADDING ACTIVITIES FOR THE QUOTE PROVIDER SERVICE
         /// </summary>
@@ -263,35 +246,6 @@ namespace WorkBook.Jobs.Module.Services.Price
 
         // Its Get(JobPriceActivityAmountsRequest) and batch were moved to the built JobPriceActivityService.2.
 
-        /// <summary>
-        /// Inserts a new commission line into the specified price quote, calculates the commission amount based on the provided criteria,
-        /// and returns the inserted activity line.
-        /// </summary>
-        public async Task<JobPriceActivity> Put(JobPriceInsertCommissionLineRequest request)
-        {
-            var linesBefore = await Get(new JobPriceActivitiesRequest { PriceId = request.PriceQuoteId });
-            // The total is taken from the lines that exist before the commission line is added. A
-            // missing unit number counts as 1 and a missing cost as 0.
-            decimal linesBeforeTotalSale = linesBefore.Sum(line => (line.ExternalCostCurrency ?? 0) * (line.ExternalUnitNumber ?? 1));
-            if (request.CommissionAmount is null && request.CommissionFactor is null) throw MessageException(MessageEnum.COMMISSION_REQUIRED_AMOUNT_OR_FACTOR);
-            if (request.CommissionAmount is not null && request.CommissionFactor is not null) throw MessageException(MessageEnum.COMMISSION_REQUIRED_AMOUNT_OR_FACTOR_ONLY_ONE_OF_TWO);
-            // A comparison with null is false, so only the value that was supplied gets checked.
-            if (request.CommissionAmount <= 0 || (request.CommissionFactor <= 0)) throw MessageException(MessageEnum.COMMISSION_MUST_BE_POSITIVE);
-            // The factor must stay below 1. For example, 0.25 is accepted and 1.0 is rejected.
-            if (request.CommissionFactor >= 1.0m) throw MessageException(MessageEnum.COMMISSION_MUST_BE_UNDER_90_PERCENT);
-
-            // To insert a new line with commission, an Activity must be provided.
-            if (request.ActivityId == 0) throw MessageException(MessageEnum.COMMISSION_ACTIVITY_WAS_NOT_SELECTED);
-            (decimal commissionSaleAmount, decimal commissionPercent) = Commission.GetCommissionValues(linesBeforeTotalSale, request.CommissionAmount, request.CommissionFactor);
-            // The percentage in the text is rounded to two decimals, away from zero. For example, a
-            // factor of 0.12345 shows as 12.35.
-            return await Put(new JobPriceActivityPutRequest
-            {
-                PriceId = request.PriceQuoteId,
-                ActivityId = request.ActivityId,
-                ExtraSaleCurrency = commissionSaleAmount,
-                ActivityText = GetMessage(MessageEnum.SALES_NOTIFICATION_COMMISSION, [Math.Round(commissionPercent * 100, 2, MidpointRounding.AwayFromZero).ToString()])
-            });
-        }
+        // Its Put(JobPriceInsertCommissionLineRequest) was moved to the built JobPriceActivityService.2.
     }
 }
