@@ -584,23 +584,27 @@ internal partial class JobPriceActivityService : WorkBookService
     /// <summary>
     /// Internal put with options, also called from other services (the public put sends its lines here; its
     /// fuller form stands in the left-out JobPriceActivityService.cs, over checks no part holds). As the internal
-    /// put of the left-out JobPriceActivityService.9: a bare line is inserted, then patched with the request's
-    /// values, the request's control flags left out.
+    /// put of the left-out JobPriceActivityService.9: a bare line is inserted (unless the request names one), then
+    /// patched with the request's values, the request's control flags left out.
     /// </summary>
     public async Task<JobPriceActivity> internalJobPriceActivityPut(JobPriceActivityPutRequestParameters request
         , bool skipAllowEditProfitMarginSetting = false
         , bool SkipAllowEditHourlyRateSetting = false)
     {
-        request.Id = (int)await Db.InsertAsync(new JobPriceActivity
+        // A put that names its line is a patch of that line (as the fuller form converts every put into a patch).
+        if (request.Id == 0)
         {
-            PriceId = request.PriceId,
-            LineNumber = request.LineNumber,
-            ResourceId = request.ResourceId,
-            ActivityId = request.ActivityId,
-            AmountNetCurrency = request.AmountNetCurrency,
-            ActivityText = request.ActivityText,
-            Rate = request.Rate
-        }, selectIdentity: true);
+            request.Id = (int)await Db.InsertAsync(new JobPriceActivity
+            {
+                PriceId = request.PriceId,
+                LineNumber = request.LineNumber,
+                ResourceId = request.ResourceId,
+                ActivityId = request.ActivityId,
+                AmountNetCurrency = request.AmountNetCurrency,
+                ActivityText = request.ActivityText,
+                Rate = request.Rate
+            }, selectIdentity: true);
+        }
 
         var patch = CreatePatchDictionary((JobPriceActivity)request);
         foreach (var flag in new[] { nameof(request.AddDefaultValues), nameof(request.UpdatePriceHours), nameof(request.UpdatePriceMaterials),

@@ -28,7 +28,46 @@ using WorkBook.Shared.ServiceModel.Requests.Job.Pricing;
 
 [Authenticate]
 public partial class JobPriceService : WorkBookService {
-  // Its Get(PriceQuoteDetailActivityCostVisualizationRequest) was moved to the built JobPriceService.16.
+  // Its Get(PriceQuoteDetailActivityCostVisualizationRequest) was moved to the built JobPriceService.16. Below, moved here from
+  // JobPriceService.5: that piece's other version of the same handler (over a view with resource columns the tree lacks).
+        [RequiredRole("Employee")]
+        public async Task<List<PriceQuoteDetailActivityCostVisualization>> Get(PriceQuoteDetailActivityCostVisualizationRequest request)
+        {
+            // Each row pairs an activity with one resource. The hours figures are worked out in
+            // SQL only for resources whose type is ReportableHome, and are null for every other
+            // type.
+            var q = Db.From<PriceQuoteDetailActivityCostVisualization>()
+                .LeftJoin<Resource>((PriceQuoteDetailActivityCostVisualization pqCostVisualization, Resource resource) => resource.Id == pqCostVisualization.ResourceId).LeftJoin<Resource, TimepostResourceType>()
+                .WBIn((PriceQuoteDetailActivityCostVisualization pqCostVisualization) => pqCostVisualization.PriceQuoteId, request.PriceQuoteIds)
+                .Select((PriceQuoteDetailActivityCostVisualization pqCostVisualization, Resource resource, TimepostResourceType resourceType) => new
+                {
+                    pqCostVisualization.ActivityId,
+                    pqCostVisualization.ResourceId,
+                    pqCostVisualization.ResourceCostCurrency,
+                    pqCostVisualization.ResourceSaleCurrency,
+                    pqCostVisualization.ResourceCost,
+                    pqCostVisualization.ResourceSale,
+                    pqCostVisualization.PriceQuoteId,
+                    pqCostVisualization.JobId,
+                    HoursCost = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", dbo.Timepost_HoursConverter(NULL, {request.CurrencyTableId}, {request.CurrencyId}, IIF(t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceCost)}"", t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}""))), 0) END"))),
+                    HoursSale = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", dbo.Timepost_HoursConverter(NULL, {request.CurrencyTableId}, {request.CurrencyId}, IIF(t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceSale)}"", t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}""))), 0) END"))),
+                    HoursCostCurrency = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", IIF(t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceCost)}"", t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}"")), 0) END"))),
+                    HoursSaleCurrency = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", IIF(t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceSale)}"", t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}"")), 0) END"))),
+                });
+
+            var activitiesWithResources = (await Db.SelectAsync<PriceQuoteDetailActivityCostVisualization>(q)).ToList();
+
+            // Rows without a resource are fetched separately. They carry no hours figures, and
+            // they are appended after the rows that have a resource.
+            var activitiesWithoutResources = await Db.SelectAsync<PriceQuoteDetailActivityCostVisualization>(Db.From<PriceQuoteDetailActivityCostVisualization>()
+                .WBIn((PriceQuoteDetailActivityCostVisualization pqCostVisualization) => pqCostVisualization.PriceQuoteId, request.PriceQuoteIds)
+                .Where<PriceQuoteDetailActivityCostVisualization>(x => x.ResourceId == null));
+
+            activitiesWithResources.AddRange(activitiesWithoutResources);
+
+            return activitiesWithResources;
+        }
+
 
   /// <summary>
   /// The patch is applied and the updated row is read back first. Only a patch that sets JobId
