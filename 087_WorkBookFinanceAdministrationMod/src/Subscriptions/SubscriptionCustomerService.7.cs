@@ -157,5 +157,23 @@ public partial class SubscriptionCustomerService : WorkBookService
                 y => y.Id,
                 (x, y) => x)];
     }
+
+    /// <summary>
+    /// Get a list of subscription customers related to a specific customer.
+    /// </summary>
+    // Moved here from SubscriptionCustomerService.cs (left out). 008's widget request keeps an empty body, so none of the
+    // filters that copy read (company, subscriptions, date range, price / item quantity or upcoming changes) is ever set:
+    // what stays is its path with no filter, every subscription customer the user may see.
+    public async Task<List<SubscriptionCustomerVisualization>> Get(SubscriptionCustomersWidgetRequest request)
+    {
+        IEnumerable<SubscriptionCustomer> subscriptionCustomers;
+        var allSubscriptions = await InternalSubscriptionCustomerGet(new SubscriptionCustomersRequest());
+
+        // A null or empty subscription filter means all subscriptions of the company are
+        // shown.
+        subscriptionCustomers = allSubscriptions;
+
+        return subscriptionCustomers.Select(x => new SubscriptionCustomerVisualization(x)).ToList();
+    }
 }
 }

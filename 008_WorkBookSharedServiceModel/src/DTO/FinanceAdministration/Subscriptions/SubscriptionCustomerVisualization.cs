@@ -9,6 +9,22 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions
     /// </summary>
     public class SubscriptionCustomerVisualization
     {
+        public SubscriptionCustomerVisualization()
+        {
+        }
+
+        /// <summary>
+        /// The projection of one subscription customer row (087's widget list); the customer's name is not on that row.
+        /// </summary>
+        public SubscriptionCustomerVisualization(SubscriptionCustomer customer)
+        {
+            Id = customer.Id;
+            CustomerId = customer.CustomerId;
+            SubscriptionNumber = customer.Number;
+            SubscriptionDeliveryComment = customer.DeliveryComment;
+            SubscriptionKey = customer.SubscriptionKey;
+        }
+
         [AutoIncrement]
         [PrimaryKey]
 
