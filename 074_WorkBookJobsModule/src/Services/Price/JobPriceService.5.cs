@@ -9,102 +9,15 @@ using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-using static WorkBook.Shared.DataAccess.Sdk.FullJoinHelper;
+// using static WorkBook.Shared.DataAccess.Sdk.FullJoinHelper; (namespace held by no part)
 using static WorkBook.Shared.DataAccess.Extensions.WBIds;
 
 namespace WorkBook.Jobs.Module.Services.Price
 {
     public partial class JobPriceService : WorkBookService
     {
-        [RequiredRole("Employee")]
-        public async Task<List<PriceQuoteDetailActivityCostVisualization>> Get(PriceQuoteDetailActivityCostVisualizationRequest request)
-        {
-            // Each row pairs an activity with one resource. The hours figures are worked out in
-            // SQL only for resources whose type is ReportableHome, and are null for every other
-            // type.
-            var q = Db.From<PriceQuoteDetailActivityCostVisualization>()
-                .LeftJoin<Resource>((PriceQuoteDetailActivityCostVisualization pqCostVisualization, Resource resource) => resource.Id == pqCostVisualization.ResourceId).LeftJoin<Resource, TimepostResourceType>()
-                .WBIn((PriceQuoteDetailActivityCostVisualization pqCostVisualization) => pqCostVisualization.PriceQuoteId, request.PriceQuoteIds)
-                .Select((PriceQuoteDetailActivityCostVisualization pqCostVisualization, Resource resource, TimepostResourceType resourceType) => new
-                {
-                    pqCostVisualization.ActivityId,
-                    pqCostVisualization.ResourceId,
-                    pqCostVisualization.ResourceCostCurrency,
-                    pqCostVisualization.ResourceSaleCurrency,
-                    pqCostVisualization.ResourceCost,
-                    pqCostVisualization.ResourceSale,
-                    pqCostVisualization.PriceQuoteId,
-                    pqCostVisualization.JobId,
-                    HoursCost = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", dbo.Timepost_HoursConverter(NULL, {request.CurrencyTableId}, {request.CurrencyId}, IIF(t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceCost)}"", t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}""))), 0) END"))),
-                    HoursSale = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", dbo.Timepost_HoursConverter(NULL, {request.CurrencyTableId}, {request.CurrencyId}, IIF(t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceSale)}"", t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}""))), 0) END"))),
-                    HoursCostCurrency = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", IIF(t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceCost)}"", t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}"")), 0) END"))),
-                    HoursSaleCurrency = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", IIF(t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceSale)}"", t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}"")), 0) END"))),
-                });
-
-            var activitiesWithResources = (await Db.SelectAsync<PriceQuoteDetailActivityCostVisualization>(q)).ToList();
-
-            // Rows without a resource are fetched separately. They carry no hours figures, and
-            // they are appended after the rows that have a resource.
-            var activitiesWithoutResources = await Db.SelectAsync<PriceQuoteDetailActivityCostVisualization>(Db.From<PriceQuoteDetailActivityCostVisualization>()
-                .WBIn((PriceQuoteDetailActivityCostVisualization pqCostVisualization) => pqCostVisualization.PriceQuoteId, request.PriceQuoteIds)
-                .Where<PriceQuoteDetailActivityCostVisualization>(x => x.ResourceId == null));
-
-            activitiesWithResources.AddRange(activitiesWithoutResources);
-
-            return activitiesWithResources;
-        }
-
-        [RequiredRole("Employee")]
-        public async Task<IEnumerable<PriceQuoteJobCostVisualization>> Get(PriceQuoteJobCostVisualizationRequest request)
-        {
-            var q = Db.From<JobPrice>()
-                .WBIn(x => x.Id, request.PriceQuoteIds);
-            var priceQuotes = await Db.WBSelectAsync(q);
-
-            // Quotes are grouped by job, so the activity costs are computed once per job using
-            // that job's company currency.
-            var jobPQLookup = priceQuotes.ToLookup(x => x.JobId);
-
-            var jobCompanyQ = Db.From<Company>().Join<Job>((comp, j) => j.CompanyId == comp.Id)
-                .WBIn((Job x) => x.Id, jobPQLookup.Select(x => x.Key))
-                .Select((comp, j) => new
-                {
-                    JobId = j.Id,
-                    CurrencyTableId = comp.CurrencyTableID,
-                    CurrencyId = comp.CurrencyID
-                });
-
-            // This assumes every job that has a quote also has a company. Otherwise, the lookup by
-            // job id inside the loop throws.
-            var jobCompanies = (await Db.WBSelectAsync<Company, (int JobId, int CurrencyTableId, int CurrencyId)>(jobCompanyQ)).ToDictionary(x => x.JobId);
-
-            Func<IGrouping<int, JobPrice>, Task<PriceQuoteJobCostVisualization>> getVisualization = async x =>
-            {
-                // The call goes through the activity cost handler with all of the job's quote ids
-                // at once.
-                var activityCosts = await Get(new PriceQuoteDetailActivityCostVisualizationRequest
-                {
-                    PriceQuoteIds = x.Select(y => y.Id).ToArray(),
-                    CurrencyTableId = jobCompanies[x.Key].CurrencyTableId,
-                    CurrencyId = jobCompanies[x.Key].CurrencyId
-                });
-                return new PriceQuoteJobCostVisualization
-                {
-                    JobId = x.Key,
-                    ActivityAmountPurchases = activityCosts
-                    .ToDictionary(y => y.ActivityId, y => y.AmountPurchases)
-                };
-            };
-
-            var pqVisualizations = new List<PriceQuoteJobCostVisualization>();
-            // The jobs are processed one after another, so the queries for different jobs never
-            // run at the same time on the shared connection.
-            foreach (var x in jobPQLookup)
-            {
-                pqVisualizations.Add(await getVisualization(x));
-            }
-            return pqVisualizations;
-        }
+        // Its Get(PriceQuoteDetailActivityCostVisualizationRequest) (another version) was moved to the left-out JobPriceService.15,
+        // and its Get(PriceQuoteJobCostVisualizationRequest) to the built JobPriceService.16.
 
         #region Multiple Resources Per Activity
         public async Task Post(JobConvertMPQToPQInternalRequest request)
@@ -130,9 +43,9 @@ namespace WorkBook.Jobs.Module.Services.Price
 
             foreach (var line in mpqLines)
             {
-                await Post(new JobPriceActivityPutRequest
+                await ResolveAsync(new JobPriceActivityPutRequest
                 {
-                    ProdId = line.ColorId,
+                    ColorId = line.ColorId,
                     ContingencyAmount = line.ContingencyAmount,
                     HoursSale = line.HoursSale,
                     HoursCost = line.HoursCost,
@@ -165,7 +78,7 @@ namespace WorkBook.Jobs.Module.Services.Price
                     ResourceId = line.ResourceId,
                     PriceId = line.PriceId
 
-                });
+                }, "PUT");
             }
         }
 
