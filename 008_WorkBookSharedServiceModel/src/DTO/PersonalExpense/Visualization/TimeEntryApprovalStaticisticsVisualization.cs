@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using WorkBook.Shared.ServiceModel.Attributes;
+using WorkBook.Shared.Constants;
 
 namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
 {
@@ -45,6 +46,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
         [Ignore]
         public bool HasRejectedRecords { get { return RejectedRecords != 0; } }
         public bool ApprovalRequired { get; set; }
+
+        /// <summary>
+        /// The period of the entry and its count of time entries (029's approval statistics: the rows of
+        /// ResourceTimeRegApprovalStatistics, and the empty periods it adds).
+        /// </summary>
+        public DateTime From { get; set; }
+        public DateTime To { get; set; }
+        public int Count { get; set; }
+        public int ApprovedCountColored { get; set; }
     }
 
     /// <summary>
@@ -77,6 +87,19 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
     {
         public List<TimeEntryApprovalStatisticsBlockSpecification> Blocks { get; set; }
         public List<TimeEntryApprovalStaticisticsVisualization> ResourceData { get; set; }
+
+        /// <summary>
+        /// The periods asked for (count, stride and its unit), the colouring counts (-1: none) and the resources of the rows,
+        /// as 029's approval statistics fill them.
+        /// </summary>
+        public int Count { get; set; }
+        public int ToBeApprovedCountColored { get; set; }
+        public int ApprovedCountColored { get; set; }
+        public int DeniedCountColored { get; set; }
+        public int DeviationCountColored { get; set; }
+        public int Stride { get; set; }
+        public StrideTimeTypeEnum StrideTimeType { get; set; }
+        public List<DTO.Core.MinimalEmployee> Resources { get; set; }
     }
 
     /// <summary>

@@ -42,10 +42,12 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
     // using WorkBook.Shared.DataAccess.Companies.QueryExecutors; (namespace held by no part)
 
     using WorkBook.Utility;
+    using WorkBook.Shared.Constants;
 
     /// <summary>
     /// The piece of the time entry visualization service that builds: its constructor, the time entry distribution and the
-    /// description-required checks, moved from the main piece (left out: see the csproj).
+    /// description-required checks, the approver lists and the approval statistics, moved from the main piece (left out:
+    /// see the csproj).
     /// </summary>
     [Authenticate]
     public partial class TimeEntryVisualizationService : WorkBookService
@@ -255,6 +257,130 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
             return await Db.SqlListAsync<MaterialExpenseApproverVisualization>(
                 @"select * from fnMaterialExpenseDailyOverview(@to, @resourceId)",
                 new { to = DateTime.UtcNow, resourceId = requests.Select(x => x.Id).ToArray().ToTvp() });
+        }
+
+        /// <summary>
+        /// Get time registration approval short term statistics.
+        /// </summary>
+        /// <param name="request">The visualization request.</param>
+        /// <returns>The <see cref="TimeEntryApprovalStaticisticsVisualization"/>.</returns>
+        public async Task<TimeEntryApprovalStaticisticsVisualization> Get(TimeEntryApprovalStatisticsVisualizationRequest request)
+        {
+            return (await Get(new ResourcesTimeEntryApprovalStatisticsVisualizationRequest()
+            {
+                ResourceIds = new List<int> { request.ResourceId },
+                StrideTimeType = request.StrideTimeType,
+                Stride = request.Stride,
+                BeginDate = request.BeginDate,
+                Count = request.Count,
+            })).ResourceData.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Get time registration approval short term statistics grouped by timeperiods.
+        /// </summary>
+        /// <param name="request">The visualization request.</param>
+        /// <returns>The <see cref="TimeEntryApprovalStaticisticsOverviewVisualization"/>.</returns>
+        public async Task<TimeEntryApprovalStaticisticsOverviewVisualization> Get(ResourcesTimeEntryApprovalStatisticsVisualizationRequest request)
+        {
+            int stride = request.Stride, count = request.Count;
+            StrideTimeTypeEnum strideTimeType = (StrideTimeTypeEnum)request.StrideTimeType;
+            DateTime fromDate = GetDate(strideTimeType, stride, count + 1);
+            DateTime toDate = GetDate(strideTimeType, stride, 1);
+            string hack = count.ToString() + ":" + Enum.GetName(strideTimeType) + ":0";
+            List<int> resourceIds = request.ResourceIds;
+            var res = new Dictionary<int, TimeEntryApprovalStaticisticsVisualization>(resourceIds.Select(x => new KeyValuePair<int, TimeEntryApprovalStaticisticsVisualization>(x, (TimeEntryApprovalStaticisticsVisualization)(new TimeEntryApprovalStaticisticsVisualization { ResourceId = x, Entries = new List<TimeEntryStatisticsEntry>() }))));
+            var li = await Db.SqlListAsync<TimeEntryStatisticsEntry>(
+                "exec dbo.[ResourceTimeRegApprovalStatistics] @stride, @fromDate, @toDate, @hack, @resourceIds",
+                new
+                {
+                    stride = stride,
+                    fromDate = fromDate.SynchronisedWithServerDateTimeKind(),
+                    toDate = toDate.SynchronisedWithServerDateTimeKind(),
+                    hack = hack,
+                    resourceIds = resourceIds.ToTvp(),
+                });
+
+            var liGroupedByResource = new Dictionary<int, int>(
+                (await Db.SqlListAsync<dynamic>("exec dbo.[ResourceTimeRegAllApprovalStatistics] @fromDate, @toDate, @resourceIds",
+                new { fromDate = fromDate.SynchronisedWithServerDateTimeKind(), toDate = toDate.SynchronisedWithServerDateTimeKind(), resourceIds = resourceIds.ToTvp() }).ConfigureAwait(false)).Select(x => 
+                new KeyValuePair<int, int>((int)x.ResourceId, (int)x.Count)));
+
+            foreach (var t in li)
+            {
+                if (res.ContainsKey(t.ResourceId) == true)
+                {
+                    res[t.ResourceId].Entries.Add(t);
+                }
+
+                liGroupedByResource[t.ResourceId] -= t.Count;
+            }
+
+            // add empty for future weeks not on the list
+            foreach (var pair in liGroupedByResource)
+            {
+                var res2 = res.ContainsKey(pair.Key) ? res[pair.Key] : new TimeEntryApprovalStaticisticsVisualization { ResourceId = pair.Key, Entries = new List<TimeEntryStatisticsEntry>() };
+                for (int i = 0; i <= count; i++)
+                {
+                    // only add empty if there basically no record with those times, due to yearly issues and everything
+                    if (!res2.Entries.Exists(x => x.From >= GetDate(strideTimeType, stride, i + 1) && x.From < GetDate(strideTimeType, stride, i)))
+                    {
+                        var row = new TimeEntryStatisticsEntry() { ResourceId = pair.Key };
+                        dynamic dyn = row;
+                        dyn.From = GetDate(strideTimeType, stride, i + 1);
+                        dyn.To = GetDate(strideTimeType, stride, i);
+                        if (pair.Value > 0)
+                        {
+                            dyn.ApprovedCountColored = pair.Value;
+                        }
+
+                        res2.Entries.Add(row);
+                        res[pair.Key] = res2;
+                    }
+                }
+            }
+
+            List<Employee> emps = await Db.SqlListAsync<Employee>(
+                @"select e.*
+                    from employee e
+                    join EmployeeCompany c on e.Id = c.EmployeeId and c.CompanyId = @companyId
+                    where e.id in (select id from ufnIdsToTableId(@resourceIds))",
+                new { companyId = CompanyId.GetValueOrDefault(), resourceIds = request.ResourceIds.ToTvp() }).ConfigureAwait(false);
+
+            return new TimeEntryApprovalStaticisticsOverviewVisualization
+            {
+                Count = count,
+                ToBeApprovedCountColored = -1,
+                ApprovedCountColored = -1,
+                DeniedCountColored = -1,
+                DeviationCountColored = -1,
+                Stride = stride,
+                StrideTimeType = strideTimeType,
+
+                ResourceData = res.Values.ToList(),
+
+                // sorting by name
+                Resources = emps.Select(x => x.ConvertTo<MinimalEmployee>()).OrderBy(x => x.NonStaticFullName).ToList(),
+            };
+        }
+
+        /// <summary>
+        /// Get time registration approval short term statistics grouped by timeperiods for a company.
+        /// </summary>
+        /// <param name="request">The visualization request.</param>
+        /// <returns>The <see cref="TimeEntryApprovalStaticisticsOverviewVisualization"/>.</returns>
+        public async Task<TimeEntryApprovalStaticisticsOverviewVisualization> Get(CompanyTimeEntryApprovalStatisticsVisualizationRequest request)
+        {
+            var q = Db.From<Employee>().Join<Resource>((x, y) => x.Id == y.Id).LeftJoin<EmployeeCompany>((x, y) => x.CompanyId == y.CompanyId && y.EmployeeId == UserSession.UserId).Where<Employee>(x => x.TimeRegistration == true && x.CompanyId == request.CompanyId).Where<Resource>(x => x.UserAccountType < 4).Where<EmployeeCompany>(x => x.AllowFinance == true).Select(x => x.Id);
+
+            return await Get(new ResourcesTimeEntryApprovalStatisticsVisualizationRequest
+            {
+                ResourceIds = await Db.ColumnAsync<int>(q),
+                BeginDate = request.BeginDate,
+                Count = request.Count,
+                Stride = request.Stride,
+                StrideTimeType = request.StrideTimeType,
+            });
         }
     }
 }
