@@ -152,6 +152,23 @@ namespace WorkBook.PersonalModule.Services.CostEntries
             return await Db.SingleAsync<ExpenseEntryVisualization>(sqlExp);
         }
 
+        /// <summary>
+        /// Method to return the expense entries
+        /// </summary>
+        /// <param name="request">The expense query</param>
+        /// <returns>Response</returns>
+        public async Task<List<ExpenseEntryVisualization>> Get(ExpenseEntriesVisualizationRequest request)
+        {
+            // Which entries have comments is worked out first, because that result is fed into
+            // building the list query.
+            var hasComments = await GetWhichEntriesHaveComments(request);
+
+            var expression = await GetExpenseEntriesVisualizationExpressionFromRequest(request, hasComments);
+
+            // The hydrated select also loads the related data for each entry in the list.
+            return await Db.SelectHydratedAsync(expression);
+        }
+
         private async Task<ExpenseEntryApprover> getExpenseEntryApprover(int id)
         {
             // Zero is treated as "no id given".

@@ -113,6 +113,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEn
         public int? VatEu { get; set; }
         public int? VatInternational { get; set; }
         public int? NoVatDomestic { get; set; }
+
+        /// <summary>
+        /// Whether the entry's comment thread has a comment (029's expense entries visualization fills it after the select).
+        /// </summary>
+        [Ignore]
+        public bool HasComments { get; set; }
     }
 
     /// <summary>
