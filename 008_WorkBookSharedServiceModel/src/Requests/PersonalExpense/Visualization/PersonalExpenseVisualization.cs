@@ -216,6 +216,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization
         public DateTime? SuggestionIntervalStart { get; set; }
         [ApiMember(Name = "SuggestionIntervalEnd", Description = "The date for which to get suggestions from. Defaults to today.", ParameterType = "body", DataType = "string", Format = "date-time", IsRequired = false)]
         public DateTime? SuggestionIntervalEnd { get; set; }
+        /// <summary>
+        /// Without it, suggestions of the internal order source are left out (029's suggestion handler).
+        /// </summary>
+        [ApiMember(Name = "IncludeCustomerWork", Description = "Include the suggestions of internal orders.", ParameterType = "body", DataType = "boolean", IsRequired = false)]
+        public bool IncludeCustomerWork { get; set; }
     }
 
     [Route("/personalexpense/timeentry/visualization/sheet", Verbs = "GET", Summary = "Get a list of time entry suggestions")]

@@ -46,8 +46,8 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
 
     /// <summary>
     /// The piece of the time entry visualization service that builds: its constructor, the time entry distribution and the
-    /// description-required checks, the approver lists and the approval statistics, moved from the main piece (left out:
-    /// see the csproj).
+    /// description-required checks, the approver lists, the approval statistics and the suggestions, moved from the main
+    /// piece (left out: see the csproj).
     /// </summary>
     [Authenticate]
     public partial class TimeEntryVisualizationService : WorkBookService
@@ -381,6 +381,35 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
                 Stride = request.Stride,
                 StrideTimeType = request.StrideTimeType,
             });
+        }
+
+        /// <summary>
+        /// Returns Timeentry suggestions for resource based on date interval.
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<TimeEntrySuggestionVisualization>> Get(TimeEntrySuggestionRequest request)
+        {
+            // Validate request parameters
+            TimeEntrySuggestionValidator.ValidateRequest(request);
+
+            // timeregistrationsettings.LocalInCurrentTimeZone() to transform date time to "utc" with the same time as in selected timezone.
+            // DatetimeKind is unspecified otherwise timezone is changed when converting the DateTime
+            // The resource timezone for DateTimeExtensions.ConvertDateTimeFromUTCToSelectedTimeZone is the default timezone (doesn't matter when DateTime is unspecified)
+            DateTime suggestionIntervalStartUTC = SuggestionTimeRegUtility.Get_suggestionIntervalStartUTC(request);
+            DateTime suggestionIntervalEndUTC = SuggestionTimeRegUtility.Get_suggestionIntervalEndUTC(request);
+            var timeEntries = await SuggestionTimeRegUtility.GetResourceTimeRegAsync(request, suggestionIntervalStartUTC, suggestionIntervalEndUTC, this);
+            var allowedBookingsDBQueriesFunc = SuggestionTimeRegUtility.GetAllowedBookingsDBQueries(request.IncludeCustomerWork, this);
+            // Find all suggestions from allowedBookingsDBQueriesFunc and remove the suggestions that the employee already has a time entry for on
+            // the same day or the next day and remove suggestion if flag is set
+            var t = await allowedBookingsDBQueriesFunc(suggestionIntervalStartUTC, suggestionIntervalEndUTC);
+
+            var res = new List<TimeEntrySuggestionVisualization>(t);
+
+            if (!request.IncludeCustomerWork)
+                res.RemoveAll(x => x.SuggestionType == SuggestionSource.InternalOrder);
+
+            return SuggestionTimeRegUtility.FilterAndSuggestions(request, suggestionIntervalStartUTC, timeEntries, res, this);
         }
     }
 }

@@ -48,35 +48,6 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
     public partial class TimeEntryVisualizationService : WorkBookService
     {
         /// <summary>
-        /// Returns Timeentry suggestions for resource based on date interval.
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<TimeEntrySuggestionVisualization>> Get(TimeEntrySuggestionRequest request)
-        {
-            // Validate request parameters
-            TimeEntrySuggestionValidator.ValidateRequest(request);
-
-            // timeregistrationsettings.LocalInCurrentTimeZone() to transform date time to "utc" with the same time as in selected timezone.
-            // DatetimeKind is unspecified otherwise timezone is changed when converting the DateTime
-            // The resource timezone for DateTimeExtensions.ConvertDateTimeFromUTCToSelectedTimeZone is the default timezone (doesn't matter when DateTime is unspecified)
-            DateTime suggestionIntervalStartUTC = SuggestionTimeRegUtility.Get_suggestionIntervalStartUTC(request);
-            DateTime suggestionIntervalEndUTC = SuggestionTimeRegUtility.Get_suggestionIntervalEndUTC(request);
-            var timeEntries = await SuggestionTimeRegUtility.GetResourceTimeRegAsync(request, suggestionIntervalStartUTC, suggestionIntervalEndUTC, this);
-            var allowedBookingsDBQueriesFunc = SuggestionTimeRegUtility.GetAllowedBookingsDBQueries(request.IncludeCustomerWork);
-            // Find all suggestions from allowedBookingsDBQueriesFunc and remove the suggestions that the employee already has a time entry for on
-            // the same day or the next day and remove suggestion if flag is set
-            var t = await allowedBookingsDBQueriesFunc(suggestionIntervalStartUTC, suggestionIntervalEndUTC);
-
-            var res = new List<TimeEntrySuggestionVisualization>(t);
-
-            if (!request.IncludeCustomerWork)
-                res.RemoveAll(x => x.SuggestionType == SuggestionSource.InternalOrder);
-
-            return SuggestionTimeRegUtility.FilterAndSuggestions(request, suggestionIntervalStartUTC, timeEntries, res, this);
-        }
-
-        /// <summary>
         /// Get time entry sheet visualization per task day.
         /// </summary>
         /// <param name="request">The request model.</param>
