@@ -139,7 +139,7 @@ namespace WorkBook.PersonalExpense.Module.Services
                 if (jobsWithoutAvailability == 1)
                     jobQuery.Where<JobPlan>(x => x.Active == true);
 
-                jobQuery.Where<Task>(x => x.TaskStatus == (int)TaskStatusEnum.Active)
+                jobQuery.Where<Task>(x => x.TaskStatus == (int)WorkBookEnum.TaskStatusEnum.Active)
                         .Select<Job>(x => x.Id);
 
                 // Despite the name, this set holds the jobs to block: a job found here gets

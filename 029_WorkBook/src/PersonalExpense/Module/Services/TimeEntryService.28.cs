@@ -48,7 +48,7 @@ using WorkBook.Shared.ServiceModel.Requests.Settings;
 // using WorkBook.Shared.ServiceModel.DTO.Core.Authentication; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Core.BaseClasses; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Core.Bases; (namespace held by no part)
-using WorkBook.Shared.ServiceModel.DTO.Core.Employee;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Employee; (a type, not a namespace: DTO.Core.Employee is the Employee class)
 // using WorkBook.Shared.ServiceModel.DTO.Finance.Insurance; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Finance.Invoice; (namespace held by no part)
 // using WorkBook.Shared.ServiceModel.DTO.Job.EVA; (namespace held by no part)
