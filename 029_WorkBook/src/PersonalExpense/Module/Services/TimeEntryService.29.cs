@@ -57,7 +57,7 @@ namespace WorkBook.PersonalExpense.Module.Services
                                 // An activity counts only when it exists in the Activity table and
                                 // also appears in the price list for the entry's job and sequence
                                 // number.
-                                activityIds.AddRange(activities.Where(x => checks.Any(y => y.ActivityId == x.Id)).Select(x => x.Id));
+                                activityIds.AddRange(activities.Where(x => checks.Any(y => y.Id == x.Id)).Select(x => x.Id));
                             }
                         }
                         if (activityIds.Any())
