@@ -16,7 +16,7 @@ namespace WorkBook.PersonalModule.Services.CostEntries
 {
     public partial class ExpenseEntryService : WorkBookService
     {
-        public async Task<ExpenseEntry> FillExpenseEntryAsync(ExpenseEntryFillEntryPurchaseOrder request)
+        public async Task<ExpenseEntry> Post(ExpenseEntryFillEntryPurchaseOrder request)
         {
             if (request == null)
                 throw new ArgumentNullException("Invalid request");
