@@ -15,7 +15,8 @@ namespace WorkBook.Tests.PersonalExpenseModule;
 
 /// <summary>029's allowed job list (TimeEntryService.15 with .28) as PersonalExpenseModule registers it: the employee's
 /// job access narrowed by the rules the empty-list message explains (edit days before the date, the job team for flag 2);
-/// with the simplified cache and no customer asked for, each job carries its own customer.</summary>
+/// with the simplified cache and no customer asked for, each job carries its own customer; the allowed jobs check asks the
+/// same query.</summary>
 [Collection(ModuleHostCollection.Name)]
 public class TimeEntryAllowedJobsListTests
 {
@@ -56,5 +57,15 @@ public class TimeEntryAllowedJobsListTests
         Assert.Contains("\"JobTeam\"", select.CommandText);
         Assert.Contains(new DateTime(2026, 3, 4), select.Values.Values);
         Assert.True(select.Values.Values.Count(v => Equals(v, 5)) >= 3);
+    }
+
+    [Fact]
+    public async Task The_allowed_jobs_check_is_true_where_the_employee_has_a_job_open_for_time_entry()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule(), new JobAccessQueryPlugin());
+        host.Connection.Answer = cmd => cmd.CommandText.Contains("DATEADD") ? RecordingConnection.Table(new[] { "X" }, new object[] { 1 }) : null;
+
+        Assert.True(await host.SendAsync<bool>(new TimeEntryVisualizationAllowedJobs { EmployeeId = 5 }, "GET"));
+        Assert.Contains(5, Assert.Single(host.Connection.Commands).Values.Values);
     }
 }

@@ -35,7 +35,7 @@ namespace WorkBook.PersonalExpense.Module.Services
         #region Method
 
         #region TimeEntryAllowedJobsListVisualization
-        private async Task<bool> TimeEntryVisualizationAllowedJobsInternalValidation(ServiceModel.Requests.PersonalExpense.TimeEntry.TimeEntryVisualizationAllowedJobs request)
+        public async Task<bool> Get(ServiceModel.Requests.PersonalExpense.TimeEntry.TimeEntryVisualizationAllowedJobs request)
         {
             // A missing employee defaults to the session user, and the request object is changed
             // in place, so the caller sees the filled-in id afterwards.
