@@ -44,7 +44,7 @@ namespace WorkBook.PersonalExpense.Module.Services
 {
     public partial class TimeEntryService : WorkBookService
     {
-        public async Task<List<QuickTimeEntryInformationDTO>> FindQuickTimeEntryInformationAsync(TimeEntryDetailsRequest request)
+        public async Task<List<QuickTimeEntryInformationDTO>> Get(TimeEntryDetailsRequest request)
         {
             var q = Db.From<QuickTimeEntryInformationDTO>();
 
