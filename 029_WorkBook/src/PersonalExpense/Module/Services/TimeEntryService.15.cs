@@ -35,7 +35,7 @@ namespace WorkBook.PersonalExpense.Module.Services
         #region Method
 
         #region TimeEntryAllowedJobsListVisualization
-        private async Task<bool> TimeEntryVisualizationAllowedJobsInternalValidation(ServiceModel.Requests.PersonalExpense.TimeEntry.TimeEntryVisualizationAllowedJobs request)
+        public async Task<bool> Get(ServiceModel.Requests.PersonalExpense.TimeEntry.TimeEntryVisualizationAllowedJobs request)
         {
             // A missing employee defaults to the session user, and the request object is changed
             // in place, so the caller sees the filled-in id afterwards.
@@ -139,7 +139,7 @@ namespace WorkBook.PersonalExpense.Module.Services
                 if (jobsWithoutAvailability == 1)
                     jobQuery.Where<JobPlan>(x => x.Active == true);
 
-                jobQuery.Where<Task>(x => x.TaskStatus == (int)TaskStatusEnum.Active)
+                jobQuery.Where<Task>(x => x.TaskStatus == (int)WorkBookEnum.TaskStatusEnum.Active)
                         .Select<Job>(x => x.Id);
 
                 // Despite the name, this set holds the jobs to block: a job found here gets
