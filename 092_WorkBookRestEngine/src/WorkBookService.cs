@@ -736,7 +736,10 @@ namespace WorkBook.RestEngine
             Danger,
             // The name 074's posting configuration change (JtalteVo.11) passes for the notice it queues to the job's
             // contacts; a value of its own.
-            Contacts
+            Contacts,
+            // The name 055's task resource patch passes for the job close it queues after a task's last booking is done; a
+            // value of its own.
+            BackgroundTask
         }
 
         /// <summary>

@@ -370,6 +370,56 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the handler; TicketService, 029 and 047 send it): the booking's patch through .4's
+		/// PatchInternalResource (its checks, prices, done rules); answers the patched booking.
+		/// </summary>
+		public async Task<TaskResDTO> Patch(TaskResourcePatchRequest request)
+		{
+			return await PatchInternalResource(request);
+		}
+
+		/// <summary>
+		/// Written (no file holds the handler; .3's insert, 031's approval clear-all and 047's calendar import send it): as
+		/// the public patch, with the request's switches handed on to .4's PatchInternalResource.
+		/// </summary>
+		public async Task<TaskResDTO> Patch(TaskResourcePatchInternalRequest request)
+		{
+			return await PatchInternalResource(new TaskResourcePatchRequest { Patch = request.Patch }, true, request.AllowEditExternal, request.ForceUpdatePrice,
+				request.SkipTaskCompletionApproval, request.IgnoreAccess, request.AllowManualBookingChanges, request.SkipRunAutomaticCapacityCalculation ?? false,
+				request.ForceResetBookingStatus);
+		}
+
+		/// <summary>
+		/// Written (no file holds the handler; .4's CheckClosed sends it before a booking is added): a task takes bookings
+		/// while its plan is active (the check TaskResourceInternalInsertRequest.SkipActiveCheck leaves out); an unknown
+		/// task does not.
+		/// </summary>
+		public async Task<bool> Get(TaskOpenForTaskResourcesRequest request)
+		{
+			var query = Db.From<WorkBook.Shared.ServiceModel.DTO.Task.Task>()
+				.Join<JobPlan>((t, jp) => t.PlanId == jp.Id)
+				.Where(t => t.Id == request.TaskId)
+				.And<JobPlan>(jp => jp.Active == true);
+
+			return await ServiceStackHacks.ExistsAsync(Db, query);
+		}
+
+		/// <summary>
+		/// Written (no file holds the handler; 058's conversations, 047's mail import, 048 and TicketService send it): the
+		/// booking is added through .3's InsertTaskResInternal with all its checks; a new booking without a resource is the
+		/// current user's, as the request documents.
+		/// </summary>
+		public async Task<TaskResDTO> Put(TaskResourceInsertRequest request)
+		{
+			if (request.ResourceId == null && request.ResId == null && request.TaskResId == null)
+			{
+				request.ResourceId = UserSession.UserId;
+			}
+
+			return await InsertTaskResInternal(new TaskResourceInternalInsertRequest { Request = request });
+		}
+
+		/// <summary>
 		/// Written (.6's cleanTaskLinkUp calls it; no part declares it): each chain's root task (a source that no link
 		/// targets) becomes the origin of every link reachable from it, through 038's TaskLinkOriginRefresher.
 		/// </summary>

@@ -191,32 +191,6 @@ public abstract partial class TaskServiceBase : WorkBookService
         await this.Resolve<ITaskResUpdateServiceMethods>().UpdateTaskRes(updateList);
     }
 
-    //Appoint resource as default status if user is not a portal user or if it is a new booking
-    private async Task<int?> DefaultTaskResourceProgressId()
-    {
-        // Try to look for the default value for the resources
-        var qs = Db.From<WorkBook.Shared.ServiceModel.DTO.Task.TaskResourceProgressStatus>();
-        // When several statuses are marked default, the one with the lowest SortIndex wins,
-        // because the scalar takes the first row.
-        qs.Where(x => x.DefaultStatus == true);
-        qs.OrderBy(x => x.SortIndex);
-        qs.Select(x => new { x.Id });
-        var id = await Db.ScalarAsync<int?>(qs);
-
-        // With no default status, the lowest SortIndex of all statuses is used. An empty table
-        // gives null.
-        if (!id.HasValue)
-        {
-            //if id is not found, we look for lowest sort order
-            qs = Db.From<WorkBook.Shared.ServiceModel.DTO.Task.TaskResourceProgressStatus>();
-            qs.OrderBy(x => x.SortIndex);
-            qs.Select(x => new { x.Id });
-
-            id = await Db.ScalarAsync<int?>(qs);
-        }
-        return id;
-    }
-
     internal string convertColorFromSilverLight(string silverlightColor, string defaultColor)
     {
         // convert #AARRGGBB to #RRGGBB
@@ -493,9 +467,4 @@ public abstract partial class TaskServiceBase : WorkBookService
         return result;
     }
 
-    internal async Task<WorkBook.Shared.ServiceModel.DTO.Task.TaskResDTO?> InsertTaskResInternal(WorkBook.Shared.ServiceModel.Requests.Task.TaskResourceInternalInsertRequest internalInsertRequest)
-    {
-        // Wraps the batch overload and returns null when the batch yields no row.
-        return (await InsertTaskResInternal(new[] { internalInsertRequest })).FirstOrDefault();
-    }
 }

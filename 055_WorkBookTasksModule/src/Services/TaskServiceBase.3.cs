@@ -118,7 +118,7 @@ namespace WorkBook.Tasks.Module.Services
                     {
                         throw new WorkBookMessageException(GetMessage(MessageEnum.ResourceCouldNotBeFound), MessageEnum.ResourceCouldNotBeFound);
                     }
-                    if (resource.TypeId != (int)EnumResourceType.Employee && resource.TypeId != (int)EnumResourceType.Supplier)
+                    if (resource.TypeId != (int)WorkBook.Shared.Constants.ResourceType.Employee && resource.TypeId != (int)WorkBook.Shared.Constants.ResourceType.Supplier)
                     {
                         throw new WorkBookMessageException(GetMessage(MessageEnum.ResourceIsNotAnEmployeeOrSupplier).Replace("{Name}", resource.Name), MessageEnum.ResourceIsNotAnEmployeeOrSupplier);
                     }
@@ -145,9 +145,9 @@ namespace WorkBook.Tasks.Module.Services
                         // also lets the job's responsible person (Item3) do it. Any other value
                         // adds no limit.
                         var jobTeamSetting = GetSystemVariable<int>(SystemVariableEnum.JobTeamSetting);
-                        if ((jobTeamSetting == 1 && UserSession.UserAccountType != (int)EnumUserAccountType.Administrator)
+                        if ((jobTeamSetting == 1 && UserSession.UserAccountType != (int)UserAccountType.Administrator)
                             || (jobTeamSetting == 2
-                                && UserSession.UserAccountType != (int)EnumUserAccountType.Administrator
+                                && UserSession.UserAccountType != (int)UserAccountType.Administrator
                                 && jobData.Item3 != UserSession.UserId))
                         {
                             throw new WorkBookMessageException(GetMessage(MessageEnum.UserMayNotBeAdded).Replace("¤T1¤", resource.Name), MessageEnum.UserMayNotBeAdded);
@@ -196,7 +196,7 @@ namespace WorkBook.Tasks.Module.Services
                                 var jobTeamResult = await ResolveAsync<List<WorkBook.Shared.ServiceModel.DTO.Job.JobTeam>>(new WorkBook.Shared.ServiceModel.Requests.Job.JobTeamAddInternalRequest
                                 {
                                     Requests = new WorkBook.Shared.ServiceModel.Requests.Job.JobTeamAddRequest[]
-                                        { new WorkBook.Shared.ServiceModel.Requests.Job.JobTeamAddRequest() { JobId = taskResJobs[i].jobId, ResourceId = resource.Id, JobAccess = true, PortalAccessType = (int)EnumPortalAccessType.WebAndApp } },
+                                        { new WorkBook.Shared.ServiceModel.Requests.Job.JobTeamAddRequest() { JobId = taskResJobs[i].jobId, ResourceId = resource.Id, JobAccess = true, PortalAccessType = (int)PortalAccessType.WebAndApp } },
                                     IgnoreUserAccess = internalInsertRequests[i].IgnoreAccess,
                                     FilterInvalid = internalInsertRequests[i].IgnoreAccess
                                 });
@@ -307,16 +307,16 @@ namespace WorkBook.Tasks.Module.Services
                     });
                     
                     //Reset task status to ready if done
-                    if (!(internalInsertRequests[i].Request.Done ?? false) && task.TaskStatus == (int)EnumTaskStatus.Done)
+                    if (!(internalInsertRequests[i].Request.Done ?? false) && task.TaskStatus == (int)WorkBookEnum.TaskStatusEnum.Completed)
                     {
                         // A task marked Done goes back to Ready when an open booking is added to
                         // it. Done requests leave the task status unchanged.
                         var patch = new Dictionary<string, string>
                         {
                             ["Id"] = internalInsertRequests[i].Request.Id.ToString(), 
-                            ["TaskStatus"] = ((int)EnumTaskStatus.Ready).ToString()
+                            ["TaskStatus"] = ((int)WorkBookEnum.TaskStatusEnum.Active).ToString()
                         };
-                        await PatchInternal(patch: patch, ignoreAccess: internalInsertRequests[i].IgnoreAccess);
+                        await PatchInternal(patch: patch, skipAccessCheck: internalInsertRequests[i].IgnoreAccess);
                     }
 
                     //Add new ConversionResource
@@ -325,7 +325,7 @@ namespace WorkBook.Tasks.Module.Services
                         // The conversation is looked up by task reference. If the task has none,
                         // no membership is added.
                         var conversation = await ResolveAsync<ConversationDTO>(new WorkBook.Shared.ServiceModel.Requests.Conversation.ConversationRequest
-                            { ReferenceId = taskRes.TaskId, ReferenceType = (int)EnumReferenceType.Task });
+                            { ReferenceId = taskRes.TaskId, ReferenceType = (int)ConversationReferenceTypeEnum.Task });
                         if (conversation != null)
                         {
                             // The existence check keeps the resource from being added to the same
@@ -354,7 +354,7 @@ namespace WorkBook.Tasks.Module.Services
                         BlockAllNotifications();
                         var patch = new Dictionary<string,string>();
                         patch["Id"] = taskRes.Id.ToString();
-                        patch["BookingApprovalStatus"] = ((int)EnumBookingApprovalStatus.Pending).ToString();
+                        patch["BookingApprovalStatus"] = (BookingApprovalStatus.Pending).ToString();
 
                         // taskRes is replaced with the patched booking, so the returned list shows
                         // the Pending approval status.

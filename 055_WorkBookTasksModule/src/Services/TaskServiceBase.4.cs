@@ -19,6 +19,7 @@ using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.RestEngine;
+using WorkBook.RestEngine.Patching;
 using static WorkBook.RestEngine.WorkBookService;
 using Task = System.Threading.Tasks.Task;
 
@@ -46,6 +47,169 @@ namespace WorkBook.Tasks.Module.Services
             // Single-request form of the batch overload. It returns null when the batch yields no
             // result.
             return (await PatchInternalResource(new[] { request }, returndata, allowEditExternal, forceUpdatePrice, skipTaskCompletionApproval, ignoreAccess, allowManualBookingChanges, skipRunAutomaticCapacityCalculation, forceResetBookingStatus)).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Written (no file holds it; the single form above hands on to it, .3's InsertTaskResInternal attaches and submits
+        /// bookings through it): each booking's patch is written through the engine's patcher, as PatchInternal writes a
+        /// task's, with the rules of the helpers beside it. The booking is the patch's Id, else the task's booking of the
+        /// resource (TaskResourcePatchRequest's templated route). A task from outside may be edited only with
+        /// allowEditExternal; hours may not be negative; a new resource must reach the task's job (unless ignoreAccess) and
+        /// gets its hour prices, as forceUpdatePrice gives the booked resource's; a booking set done gets its done date and
+        /// the done progress status (reopened: the default one), hands the task's assignment on when its resource held it,
+        /// and, when it was the task's last open booking, closes the job as CloseJobOnLastDoneTaskRes allows. Answers the
+        /// patched bookings in request order (null where returndata is false).
+        /// </summary>
+        internal async Task<List<TaskResDTO>> PatchInternalResource(TaskResourcePatchRequest[] requests, bool returndata = true, bool allowEditExternal = false, bool forceUpdatePrice = false
+            , bool skipTaskCompletionApproval = false, bool ignoreAccess = false, bool allowManualBookingChanges = false, bool skipRunAutomaticCapacityCalculation = false, bool forceResetBookingStatus = false)
+        {
+            var result = new List<TaskResDTO>();
+            var channelDataTaskRes = new List<object>();
+            var taskIds = new HashSet<int>();
+            var patcher = await ResolveAsync<ObjectPatcher>(new PatchRequest(), HttpMethods.Patch);
+            var sys_taskSetJobStatusOnLastDoneTaskRes = GetSystemVariable<bool>(SystemVariableEnum.SYS_TASKSETJOBSTATUSONLASTDONETASKRES);
+
+            foreach (var request in requests)
+            {
+                var patch = request.Patch ?? new Dictionary<string, string>();
+
+                if (!patch.ContainsKey("Id") && request.Id.HasValue && request.ResourceId.HasValue)
+                {
+                    var bookingId = await Db.ScalarAsync<int?>(Db.From<TaskResDTO>().Where(x => x.TaskId == request.Id.Value && x.ResId == request.ResourceId.Value).Select(x => x.Id));
+                    if (bookingId == null)
+                    {
+                        throw new WorkBookMessageException(GetMessage(MessageEnum.RecordCouldNotBeFound), MessageEnum.RecordCouldNotBeFound);
+                    }
+
+                    patch["Id"] = bookingId.Value.ToString();
+                }
+
+                if (!patch.ContainsKey("Id") || !int.TryParse(patch["Id"], out var taskResourceId))
+                {
+                    throw new ArgumentException("Patch dictionary must contain an integer Id entry");
+                }
+
+                var taskRes = await Db.SingleByIdAsync<TaskResDTO>(taskResourceId)
+                    ?? throw new WorkBookMessageException(GetMessage(MessageEnum.RecordCouldNotBeFound), MessageEnum.RecordCouldNotBeFound);
+
+                var taskJobQuery = Db.From<Shared.ServiceModel.DTO.Task.Task>();
+                taskJobQuery.Join<JobPlan>((t, jp) => t.PlanId == jp.Id);
+                taskJobQuery.Join<JobPlan, Shared.ServiceModel.DTO.Job.Job>((jp, j) => jp.JobId == j.Id);
+                taskJobQuery.Where(t => t.Id == taskRes.TaskId);
+                taskJobQuery.Select<Shared.ServiceModel.DTO.Task.Task, JobPlan, Shared.ServiceModel.DTO.Job.Job>((t, jp, j) => new
+                {
+                    t.Id, TaskId = t.Id, t.PlanId, JobId = j.Id, j.CompanyId, t.FromExternal, t.TaskStatus, t.TicketTypeId, t.ActivityId, t.StartDate, t.EndDate,
+                    t.AssignedResourceId, t.AdditionalApproverResourceId, t.TaskResponsibleResouceId, t.TicketAuthorResourceId, j.ProductionManagerEmpId
+                });
+                var taskJob = await Db.SingleAsync<TaskResourceTaskJobStateObject>(taskJobQuery)
+                    ?? throw new WorkBookMessageException(GetMessage(MessageEnum.RecordCouldNotBeFound), MessageEnum.RecordCouldNotBeFound);
+
+                if (!allowEditExternal && taskJob.FromExternal)
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.ExternalRecordMayNotBeEdited), MessageEnum.ExternalRecordMayNotBeEdited);
+                }
+
+                var changes = GetChangeEnumFromChanges(patch.Keys.Where(x => x != "Id").ToList());
+
+                if (changes.Contains(TaskResourcePatchChangeEnum.Hours)
+                    && decimal.TryParse(patch[nameof(TaskResDTO.Hours)], System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var hours)
+                    && hours < 0)
+                {
+                    throw new WorkBookMessageException(GetMessage(MessageEnum.TaskHoursCanNotBeLessThanZero), MessageEnum.TaskHoursCanNotBeLessThanZero);
+                }
+
+                var resourceId = taskRes.ResId;
+                if (changes.Contains(TaskResourcePatchChangeEnum.ResId))
+                {
+                    resourceId = int.TryParse(patch[nameof(TaskResDTO.ResId)], out var newResourceId) ? newResourceId : null;
+                }
+
+                if (resourceId.HasValue && resourceId != taskRes.ResId && !ignoreAccess)
+                {
+                    await CheckNewResourceJobAccess(taskRes.TaskId, resourceId.Value);
+                }
+
+                // Prices a patch gives itself are kept.
+                if (resourceId.HasValue && (resourceId != taskRes.ResId || forceUpdatePrice)
+                    && !changes.Contains(TaskResourcePatchChangeEnum.Cost) && !changes.Contains(TaskResourcePatchChangeEnum.Sale))
+                {
+                    var (cost, sale, saleInterCompany) = await GetPriceHour(taskJob.JobId, taskJob.ActivityId, resourceId, taskJob.StartDate);
+                    patch[nameof(TaskResDTO.Cost)] = cost?.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    patch[nameof(TaskResDTO.Sale)] = sale?.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    patch[nameof(TaskResDTO.InterCompanySale)] = saleInterCompany?.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                }
+
+                var done = taskRes.Done;
+                if (changes.Contains(TaskResourcePatchChangeEnum.Done) && bool.TryParse(patch[nameof(TaskResDTO.Done)], out var patchedDone))
+                {
+                    done = patchedDone;
+                }
+
+                if (done != taskRes.Done)
+                {
+                    patch[nameof(TaskResDTO.DoneDate)] = done ? DateTime.UtcNow.ToString("o") : null;
+                    if (!changes.Contains(TaskResourcePatchChangeEnum.ProgressStatusId))
+                    {
+                        patch[nameof(TaskResDTO.ProgressStatusId)] = (await GetNewTaskResourceProgressStatus(done))?.ToString();
+                    }
+                }
+
+                patch[nameof(TaskResDTO.UpdateDate)] = DateTime.UtcNow.ToString("o");
+                patch[nameof(TaskResDTO.UpdateResourceId)] = UserSession.UserId.ToString();
+
+                var patched = await patcher.PatchToReturnDTOAsync<TaskResDTO>(patch, new ObjectPatchInternalOptions
+                {
+                    ReturnData = true,
+                    AllowEditExternal = allowEditExternal,
+                    SkipAccessCheck = ignoreAccess,
+                    SkipRunAutomaticCapacityCalculation = skipRunAutomaticCapacityCalculation
+                });
+
+                if (done && !taskRes.Done)
+                {
+                    // The task's assignment moves on from the resource that is done with it.
+                    if (taskJob.AssignedResourceId.HasValue && taskJob.AssignedResourceId == taskRes.ResId)
+                    {
+                        var newAssigned = await GetNewAssignedId(taskJob, taskRes.Id, taskRes.ResId, taskJob.AssignedResourceId);
+                        if (newAssigned.HasValue)
+                        {
+                            await PatchInternal(new Dictionary<string, string>
+                            {
+                                ["Id"] = taskJob.TaskId.ToString(),
+                                ["AssignedResourceId"] = newAssigned.Value.ToString()
+                            }, returndata: false, allowEditExternal: allowEditExternal, skipAccessCheck: ignoreAccess);
+                        }
+                    }
+
+                    var openBookingQuery = Db.From<TaskResDTO>().Where(x => x.TaskId == taskRes.TaskId && x.Done == false && x.Id != taskRes.Id);
+                    if (!await ServiceStackHacks.ExistsAsync<TaskResDTO>(Db, openBookingQuery)
+                        && await CloseJobOnLastDoneTaskRes(taskJob.JobId, taskJob.TaskId, sys_taskSetJobStatusOnLastDoneTaskRes))
+                    {
+                        await SetJobStatus3IfLastTask(taskJob.TaskId);
+                    }
+                }
+
+                channelDataTaskRes.Add(new
+                {
+                    Id = taskRes.Id,
+                    ResId = patched?.ResId ?? resourceId,
+                    ResourceId = patched?.ResId ?? resourceId,
+                    TaskId = taskRes.TaskId,
+                    PlanId = taskJob.PlanId,
+                    Type = "Update"
+                });
+
+                taskIds.Add(taskRes.TaskId);
+                result.Add(returndata ? patched : null);
+            }
+
+            if (channelDataTaskRes.Count > 0)
+            {
+                SendToChannel("TaskResourceUpdated", channelDataTaskRes);
+                await ResolveAsync(new Shared.ServiceModel.Requests.Job.Virtualization.JobKeyFiguresNotificationRequest { TaskIds = taskIds });
+            }
+
+            return result;
         }
 
         /// <summary>
@@ -81,37 +245,37 @@ namespace WorkBook.Tasks.Module.Services
             {
                 switch (change)
                 {
-                    case nameof(TaskRes.ResId):
+                    case nameof(TaskResDTO.ResId):
                         retVal.Add(TaskResourcePatchChangeEnum.ResId);
                         break;
-                    case nameof(TaskRes.Hours):
+                    case nameof(TaskResDTO.Hours):
                         retVal.Add(TaskResourcePatchChangeEnum.Hours);
                         break;
-                    case nameof(TaskRes.HoursNotBooked):
+                    case nameof(TaskResDTO.HoursNotBooked):
                         retVal.Add(TaskResourcePatchChangeEnum.HoursNotBooked);
                         break;
-                    case nameof(TaskRes.DropCapacityCalc):
+                    case nameof(TaskResDTO.DropCapacityCalc):
                         retVal.Add(TaskResourcePatchChangeEnum.DropCapacityCalc);
                         break;
-                    case nameof(TaskRes.Done):
+                    case nameof(TaskResDTO.Done):
                         retVal.Add(TaskResourcePatchChangeEnum.Done);
                         break;
-                    case nameof(TaskRes.ProgressStatusId):
+                    case nameof(TaskResDTO.ProgressStatusId):
                         retVal.Add(TaskResourcePatchChangeEnum.ProgressStatusId);
                         break;
-                    case nameof(TaskRes.ApprovalStatus):
+                    case nameof(TaskResDTO.ApprovalStatus):
                         retVal.Add(TaskResourcePatchChangeEnum.ApprovalStatus);
                         break;
-                    case nameof(TaskRes.BookingApprovalStatus):
+                    case nameof(TaskResDTO.BookingApprovalStatus):
                         retVal.Add(TaskResourcePatchChangeEnum.BookingApprovalStatus);
                         break;
-                    case nameof(TaskRes.HideUntilNewComment):
+                    case nameof(TaskResDTO.HideUntilNewComment):
                         retVal.Add(TaskResourcePatchChangeEnum.HideUntilNewComment);
                         break;
-                    case nameof(TaskRes.Sale):
+                    case nameof(TaskResDTO.Sale):
                         retVal.Add(TaskResourcePatchChangeEnum.Sale);
                         break;
-                    case nameof(TaskRes.Cost):
+                    case nameof(TaskResDTO.Cost):
                         retVal.Add(TaskResourcePatchChangeEnum.Cost);
                         break;
                     // Any field name not listed maps to Other, so new fields still register as a
@@ -429,5 +593,175 @@ namespace WorkBook.Tasks.Module.Services
             return newAssigned;
         }
         #endregion
+
+        // Moved from TaskServiceBase.7.cs
+        /// <summary>
+        /// A templated version of a joined <see cref="Task"/> and <see cref="Job"/> object.
+        /// </summary>
+        public class TaskResourceTaskJobStateObject
+        {
+            public int Id { get; set; }
+            public int TaskId { get; set; }
+            public int PlanId { get; set; }
+            public int JobId { get; set; }
+            public int CompanyId { get; set; }
+            public bool FromExternal { get; set; }
+            public short TaskStatus { get; set; }
+
+            /// <summary>
+            /// Null if the <see cref="Task"/> doesn't have an associated activity.
+            /// </summary>
+            public int? TicketTypeId { get; set; }
+            /// <summary>
+            /// Null if the <see cref="Task"/> doesn't have an associated activity.
+            /// </summary>
+            public int? ActivityId { get; set; }
+            public DateTime StartDate { get; set; }
+            public DateTime EndDate { get; set; }
+            public int? AssignedResourceId { get; set; }
+            public int? AdditionalApproverResourceId { get; set; }
+            public int? TaskResponsibleResouceId { get; set; }
+            public int? TicketAuthorResourceId { get; set; }
+            public int? ProductionManagerEmpId { get; set; }
+        }
+    
+        // Moved from TaskServiceBase.5.cs
+    /// <summary>
+    /// Returns resourceId only when it is an active resource of type 2, is not marked done on the
+    /// task, and has access level true on the job that owns the task; otherwise null.
+    /// </summary>
+    private async Task<int?> GetNewAssignedId(int taskId, int resourceId)
+    {
+        int? newAssignedId = null;
+
+        // The left join keeps resources with no task row, so Done is null for them and the filter
+        // still passes; a resource already done on this task is excluded.
+        var q = OrmLiteReadExpressionsApi
+            .From<Resource>(Db)
+            .LeftJoin<Resource, TaskResDTO>((r, tr) =>
+                r.Id == tr.ResId &&
+                tr.TaskId == taskId
+            )
+            .Where<Resource>(x => x.TypeId == 2 && x.Active == true)
+            .Where<Resource>(x => x.Id == resourceId)
+            .Where<TaskResDTO>(tr => tr.Done == false || tr.Done == null)
+            .Select<Resource>(x => x.Id);
+
+        // SingleAsync returns null when nothing matches, leaving the result null.
+        var result = await Db.SingleAsync(q);
+        if (result != null)
+        {
+            newAssignedId = result.Id;
+        }
+
+        // The access check runs only when the resource query found a match, so an unknown or
+        // inactive resource never costs the job query.
+        if (newAssignedId != null)
+        {
+            // ResourceAccess is always joined so the AccessLevel filter below has a table to refer
+            // to.
+            var request = new JobSqlExpressionRequest
+            {
+                ResourceId = newAssignedId,
+                AlwaysLoadedTabels = new List<JobAccessAlwaysJoinTabel> { JobAccessAlwaysJoinTabel.ResourceAccess }
+            };
+            var cmd = await ResolveAsync<SqlExpression<Job>>(request, "GET", null);
+
+            // Job to JobPlan to Task narrows the job expression to the single job holding taskId.
+            cmd.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
+            cmd.Join<JobPlan, Shared.ServiceModel.DTO.Task.Task>((jp, t) => jp.Id == t.PlanId);
+
+            cmd.Where<Shared.ServiceModel.DTO.Task.Task>(t => t.Id == taskId);
+            cmd.Where<ResourceAccessDTO>(x => x.AccessLevel == true);
+            var exists = await ServiceStackHacks.ExistsAsync(Db, cmd);
+            if (!exists)
+            {
+                // No access row with AccessLevel true on that job means the candidate is dropped
+                // and null is returned.
+                newAssignedId = default;
+            }
+        }
+
+        return newAssignedId;
+    }
+
+        // Moved from TaskServiceBase.5.cs
+    /// <summary>
+    /// Picks the status flagged DoneStatus when done is true, else the one flagged DefaultStatus;
+    /// null if none is flagged.
+    /// </summary>
+    private async Task<int?> GetNewTaskResourceProgressStatus(bool done)
+    {
+        int? newstatus = null;
+
+        var q = OrmLiteReadExpressionsApi
+            .From<TaskResourceProgressStatus>(Db);
+
+        if (!done)
+        {
+            q.Where<TaskResourceProgressStatus>(x => x.DefaultStatus == true);
+        }
+        else
+        {
+            q.Where<TaskResourceProgressStatus>(x => x.DoneStatus == true);
+        }
+
+        // If several rows carry the flag, SingleAsync takes whichever the database returns first,
+        // so only one row per flag is expected.
+        var result = await Db.SingleAsync(q);
+        if (result != null)
+        {
+            newstatus = result.Id;
+        }
+
+        return newstatus;
+    }
+
+        // Moved from TaskServiceBase.5.cs
+    /// <summary>
+    /// Throws when the task no longer accepts task resource changes.
+    /// </summary>
+    private async System.Threading.Tasks.Task CheckClosed(int taskId)
+    {
+        if (!await ResolveAsync<bool>(new TaskOpenForTaskResourcesRequest { TaskId = taskId }, "GET"))
+        {
+            throw new WorkBookMessageException(GetMessage(MessageEnum.CannotSaveTaskResourceForClosedTask),
+                MessageEnum.CannotSaveTaskResourceForClosedTask);
+        }
+    }
+
+        // Moved from TaskServiceBase.2.cs
+    //Appoint resource as default status if user is not a portal user or if it is a new booking
+    private async Task<int?> DefaultTaskResourceProgressId()
+    {
+        // Try to look for the default value for the resources
+        var qs = Db.From<WorkBook.Shared.ServiceModel.DTO.Task.TaskResourceProgressStatus>();
+        // When several statuses are marked default, the one with the lowest SortIndex wins,
+        // because the scalar takes the first row.
+        qs.Where(x => x.DefaultStatus == true);
+        qs.OrderBy(x => x.SortIndex);
+        qs.Select(x => new { x.Id });
+        var id = await Db.ScalarAsync<int?>(qs);
+
+        // With no default status, the lowest SortIndex of all statuses is used. An empty table
+        // gives null.
+        if (!id.HasValue)
+        {
+            //if id is not found, we look for lowest sort order
+            qs = Db.From<WorkBook.Shared.ServiceModel.DTO.Task.TaskResourceProgressStatus>();
+            qs.OrderBy(x => x.SortIndex);
+            qs.Select(x => new { x.Id });
+
+            id = await Db.ScalarAsync<int?>(qs);
+        }
+        return id;
+    }
+
+        // Moved from TaskServiceBase.2.cs
+    internal async Task<WorkBook.Shared.ServiceModel.DTO.Task.TaskResDTO?> InsertTaskResInternal(WorkBook.Shared.ServiceModel.Requests.Task.TaskResourceInternalInsertRequest internalInsertRequest)
+    {
+        // Wraps the batch overload and returns null when the batch yields no row.
+        return (await InsertTaskResInternal(new[] { internalInsertRequest })).FirstOrDefault();
+    }
     }
 }

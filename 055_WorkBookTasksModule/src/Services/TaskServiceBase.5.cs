@@ -47,95 +47,6 @@ namespace WorkBook.Tasks.Module.Services;
 
 public abstract partial class TaskServiceBase : WorkBookService
 {
-    /// <summary>
-    /// Returns resourceId only when it is an active resource of type 2, is not marked done on the
-    /// task, and has access level true on the job that owns the task; otherwise null.
-    /// </summary>
-    private async Task<int?> GetNewAssignedId(int taskId, int resourceId)
-    {
-        int? newAssignedId = null;
-
-        // The left join keeps resources with no task row, so Done is null for them and the filter
-        // still passes; a resource already done on this task is excluded.
-        var q = OrmLiteReadExpressionsApi
-            .From<Resource>(Db)
-            .LeftJoin<Resource, TaskResDTO>((r, tr) =>
-                r.Id == tr.ResId &&
-                tr.TaskId == taskId
-            )
-            .Where<Resource>(x => x.TypeId == 2 && x.Active == true)
-            .Where<Resource>(x => x.Id == resourceId)
-            .Where<TaskResDTO>(tr => tr.Done == false || tr.Done == null)
-            .Select<Resource>(x => x.Id);
-
-        // SingleAsync returns null when nothing matches, leaving the result null.
-        var result = await Db.SingleAsync(q);
-        if (result != null)
-        {
-            newAssignedId = result.Id;
-        }
-
-        // The access check runs only when the resource query found a match, so an unknown or
-        // inactive resource never costs the job query.
-        if (newAssignedId != null)
-        {
-            // ResourceAccess is always joined so the AccessLevel filter below has a table to refer
-            // to.
-            var request = new JobSqlExpressionRequest
-            {
-                ResourceId = newAssignedId,
-                AlwaysLoadedTabels = new List<JobAccessAlwaysJoinTabel> { JobAccessAlwaysJoinTabel.ResourceAccess }
-            };
-            var cmd = await ResolveAsync<SqlExpression<Job>>(request, "GET", null);
-
-            // Job to JobPlan to Task narrows the job expression to the single job holding taskId.
-            cmd.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
-            cmd.Join<JobPlan, Task>((jp, t) => jp.Id == t.PlanId);
-
-            cmd.Where<Task>(t => t.Id == taskId);
-            cmd.Where<ResourceAccessDTO>(x => x.AccessLevel == true);
-            var exists = await ServiceStackHacks.ExistsAsync(Db, cmd);
-            if (!exists)
-            {
-                // No access row with AccessLevel true on that job means the candidate is dropped
-                // and null is returned.
-                newAssignedId = default;
-            }
-        }
-
-        return newAssignedId;
-    }
-
-    /// <summary>
-    /// Picks the status flagged DoneStatus when done is true, else the one flagged DefaultStatus;
-    /// null if none is flagged.
-    /// </summary>
-    private async Task<int?> GetNewTaskResourceProgressStatus(bool done)
-    {
-        int? newstatus = null;
-
-        var q = OrmLiteReadExpressionsApi
-            .From<TaskResourceProgressStatus>(Db);
-
-        if (!done)
-        {
-            q.Where<TaskResourceProgressStatus>(x => x.DefaultStatus == true);
-        }
-        else
-        {
-            q.Where<TaskResourceProgressStatus>(x => x.DoneStatus == true);
-        }
-
-        // If several rows carry the flag, SingleAsync takes whichever the database returns first,
-        // so only one row per flag is expected.
-        var result = await Db.SingleAsync(q);
-        if (result != null)
-        {
-            newstatus = result.Id;
-        }
-
-        return newstatus;
-    }
 
     /// <summary>
     /// Falls back to a status even when none is flagged: flagged rows sort first, then lowest
@@ -489,18 +400,6 @@ public abstract partial class TaskServiceBase : WorkBookService
             .Where(x => x.TaskId == taskId && x.Done == doneStatus)
             .Select(x => x.Id);
         return await Db.ColumnDistinctAsync<int>(q);
-    }
-
-    /// <summary>
-    /// Throws when the task no longer accepts task resource changes.
-    /// </summary>
-    private async System.Threading.Tasks.Task CheckClosed(int taskId)
-    {
-        if (!await ResolveAsync<bool>(new TaskOpenForTaskResourcesRequest { TaskId = taskId }, "GET"))
-        {
-            throw new WorkBookMessageException(GetMessage(MessageEnum.CannotSaveTaskResourceForClosedTask),
-                MessageEnum.CannotSaveTaskResourceForClosedTask);
-        }
     }
 
     /// <summary>

@@ -221,35 +221,7 @@ namespace WorkBook.Tasks.Module.Services
             internal bool UpdateCapacityUsedHistoryResourceId { get; set; }
         }
 
-        /// <summary>
-        /// A templated version of a joined <see cref="Task"/> and <see cref="Job"/> object.
-        /// </summary>
-        public class TaskResourceTaskJobStateObject
-        {
-            public int Id { get; set; }
-            public int TaskId { get; set; }
-            public int PlanId { get; set; }
-            public int JobId { get; set; }
-            public int CompanyId { get; set; }
-            public bool FromExternal { get; set; }
-            public short TaskStatus { get; set; }
-
-            /// <summary>
-            /// Null if the <see cref="Task"/> doesn't have an associated activity.
-            /// </summary>
-            public int? TicketTypeId { get; set; }
-            /// <summary>
-            /// Null if the <see cref="Task"/> doesn't have an associated activity.
-            /// </summary>
-            public int? ActivityId { get; set; }
-            public DateTime StartDate { get; set; }
-            public DateTime EndDate { get; set; }
-            public int? AssignedResourceId { get; set; }
-            public int? AdditionalApproverResourceId { get; set; }
-            public int? TaskResponsibleResouceId { get; set; }
-            public int? TicketAuthorResourceId { get; set; }
-            public int? ProductionManagerEmpId { get; set; }
-        }
+        // TaskResourceTaskJobStateObject moved to TaskServiceBase.4.cs (its GetNewAssignedId takes it).
 
         #endregion
 

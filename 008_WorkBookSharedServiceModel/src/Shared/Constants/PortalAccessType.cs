@@ -6,6 +6,8 @@ namespace WorkBook.Shared.Constants
 	/// </summary>
 	public enum PortalAccessType
 	{
-		NoAuth = 1
+		NoAuth = 1,
+		// The access 055's task resource insert gives a resource it adds to the job team; a value of its own.
+		WebAndApp = 2
 	}
 }
