@@ -739,7 +739,9 @@ namespace WorkBook.RestEngine
             Contacts,
             // The name 055's task resource patch passes for the job close it queues after a task's last booking is done; a
             // value of its own.
-            BackgroundTask
+            BackgroundTask,
+            // The name 091's resource anonymisation passes for the document deletion it queues; a value of its own.
+            NoError
         }
 
         /// <summary>

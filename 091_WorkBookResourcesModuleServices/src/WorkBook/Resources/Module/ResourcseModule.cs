@@ -43,7 +43,7 @@ namespace WorkBook.Resources.Module
             // The generic overload does the same as registering by type. Both forms are used in
             // this list.
             appHost.RegisterService<Notification172RetainerService>();
-            // appHost.RegisterService<ResourceAnonymiseService>(); (service left out of the build)
+            appHost.RegisterService<ResourceAnonymiseService>();
         }
     }
 }

@@ -4,52 +4,52 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
-using FennoRel.RestEngine;
-using FennoRel.Resources.BusinessModel.Services.Resources;
-using FennoRel.Shared.ServiceModel.DTO.FinanceAdministration;
-using FennoRel.Shared.ServiceModel.DTO.Job;
-using FennoRel.Shared.ServiceModel.DTO.Resources;
-using FennoRel.Shared.ServiceModel.DTO.Resources.Employee;
-using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
-using FennoRel.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
-using FennoRel.Shared.ServiceModel.DTO.Settings.Resource;
-using FennoRel.Shared.ServiceModel.DTO.Dimension;
-using FennoRel.Shared.ServiceModel.Exceptions;
-using FennoRel.Shared.ServiceModel.Notifications;
-using FennoRel.Shared.ServiceModel.Requests.Background;
-using FennoRel.Shared.ServiceModel.Requests.Conversation;
-using FennoRel.Shared.ServiceModel.Requests.Core;
-using FennoRel.Shared.ServiceModel.Requests.Core.Helpers;
-using FennoRel.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
-using FennoRel.Shared.ServiceModel.Requests.FinanceAdministration;
-using FennoRel.Shared.ServiceModel.Requests.FinanceAdministration.Account;
-using FennoRel.Shared.ServiceModel.Requests.FlubitIntegrations;
-using FennoRel.Shared.ServiceModel.Requests.MailCalendar;
-using FennoRel.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
-using FennoRel.Shared.ServiceModel.Requests.Resources;
-using FennoRel.Shared.ServiceModel.Requests.Resources.Employee;
-using FennoRel.Shared.ServiceModel.Requests.Settings.Mail;
-using FennoRel.Shared.ServiceModel.Requests.Settings.Resource;
-using FennoRel.Shared.ServiceModel.Requests.Settings.WhereAbouts;
-using FennoRel.Resources.DataAccess.Unsorted;
-using FennoRel.RestEngine.Background;
-using FennoRel.Shared.Constants;
-using FennoRel.Resources.DataAccess.Domain;
-using FennoRel.Resources.Logic;
-using FennoRel.Resources.Logic.Repositories.Resources.Resource;
-using FennoRel.Shared.DataAccess.Extensions;
-using FennoRel.Shared.ServiceModel.DTO.Core.Helpers;
-using FennoRel.Shared.ServiceModel.DTO.Core.Infrastructure.InfrastructureDTO;
-using FennoRel.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
-using FennoRel.Shared.ServiceModel.DTO.MailCalendar;
-using FennoRel.Shared.ServiceModel.DTO.Report;
-using FennoRel.Resources.BusinessModel.Services.Resources.Employee;
+using WorkBook.RestEngine;
+// using WorkBook.Resources.BusinessModel.Services.Resources; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.DTO.Resources.Employee;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEntry;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.MileageEntry;
+using WorkBook.Shared.ServiceModel.DTO.Settings.Resource;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Background;
+using WorkBook.Shared.ServiceModel.Requests.Conversation;
+using WorkBook.Shared.ServiceModel.Requests.Core;
+using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
+using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
+using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Account;
+// using WorkBook.Shared.ServiceModel.Requests.FlubitIntegrations; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Requests.MailCalendar;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.MileageEntry;
+using WorkBook.Shared.ServiceModel.Requests.Resources;
+using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
+using WorkBook.Shared.ServiceModel.Requests.Settings.Mail;
+using WorkBook.Shared.ServiceModel.Requests.Settings.Resource;
+using WorkBook.Shared.ServiceModel.Requests.Settings.WhereAbouts;
+// using WorkBook.Resources.DataAccess.Unsorted; (namespace held by no part)
+using WorkBook.RestEngine.Background;
+using WorkBook.Shared.Constants;
+// using WorkBook.Resources.DataAccess.Domain; (namespace held by no part)
+using WorkBook.Resources.Logic;
+// using WorkBook.Resources.Logic.Repositories.Resources.Resource; (namespace held by no part)
+using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
+using static WorkBook.Shared.ServiceModel.DTO.Core.Infrastructure.InfrastructureDTO;
+using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Documents;
+using WorkBook.Shared.ServiceModel.DTO.MailCalendar;
+using WorkBook.Shared.ServiceModel.DTO.Report;
+// using WorkBook.Resources.BusinessModel.Services.Resources.Employee; (namespace held by no part)
 
-namespace FennoRel.Resources.Module.Services
+namespace WorkBook.Resources.Module.Services
 {
     [RequiredRole("1")]
     [Authenticate]
-	public class ResourceAnonymiseService : FennoRelService
+	public class ResourceAnonymiseService : WorkBookService
 	{
 		/// <summary>
 		/// Every anonymised employee is moved to the one shared position with this title. It is
@@ -81,7 +81,7 @@ namespace FennoRel.Resources.Module.Services
 			// type is refused while at least one active contact still points to it as its parent.
 			if (resource.TypeId != resourceContact && await Db.ExistsAsync(Db.From<Resource>().Where(x => x.TypeId == resourceContact && x.ParentResourceId == request.Id && x.Active)))
 			{
-				throw new FennoRelMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseResourceHasActiveContacts), MessageEnum.Resources_CannotAnonymiseResourceHasActiveContacts);
+				throw new WorkBookMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseResourceHasActiveContacts), MessageEnum.Resources_CannotAnonymiseResourceHasActiveContacts);
 			}
 
 			switch ((Shared.Constants.ResourceType)resource.TypeId)
@@ -89,20 +89,20 @@ namespace FennoRel.Resources.Module.Services
 				case ResourceType.Employee:
 					if (resource.Active)
 					{
-						throw new FennoRelMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseEmployeesActive), MessageEnum.Resources_CannotAnonymiseEmployeesActive);
+						throw new WorkBookMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseEmployeesActive), MessageEnum.Resources_CannotAnonymiseEmployeesActive);
 					}
 					await AnonymiseEmployee(request.Id);
 					break;
 				case ResourceType.Supplier:
 					if (resource.Active)
 					{
-						throw new FennoRelMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseSuppliersActive), MessageEnum.Resources_CannotAnonymiseSuppliersActive);
+						throw new WorkBookMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseSuppliersActive), MessageEnum.Resources_CannotAnonymiseSuppliersActive);
 					}
 
 					var supplierQuery = Db.From<FinancialPartner>().Where(x => x.SupplierResourceID == request.Id);
 					if (await Db.ExistsAsync(supplierQuery))
 					{
-						throw new FennoRelMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseSupplierUsedInFinancialPartner), MessageEnum.Resources_CannotAnonymiseSupplierUsedInFinancialPartner);
+						throw new WorkBookMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseSupplierUsedInFinancialPartner), MessageEnum.Resources_CannotAnonymiseSupplierUsedInFinancialPartner);
 					}
 
 					await AnonymiseSupplier(request.Id);
@@ -110,14 +110,14 @@ namespace FennoRel.Resources.Module.Services
 				case ResourceType.Contact:
 					if (resource.Active)
 					{
-						throw new FennoRelMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseContactsActive), MessageEnum.Resources_CannotAnonymiseContactsActive);
+						throw new WorkBookMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseContactsActive), MessageEnum.Resources_CannotAnonymiseContactsActive);
 					}
 					await AnonymiseContact(request.Id);
 					break;
 				case ResourceType.Customer:
 					if (resource.Active)
 					{
-						throw new FennoRelMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseCustomersActive), MessageEnum.Resources_CannotAnonymiseCustomersActive);
+						throw new WorkBookMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseCustomersActive), MessageEnum.Resources_CannotAnonymiseCustomersActive);
 					}
 
 					// A customer is blocked while any job under one of its projects has a status
@@ -128,25 +128,25 @@ namespace FennoRel.Resources.Module.Services
 
 					if (await Db.ExistsAsync(projectQuery))
 					{
-						throw new FennoRelMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseProjectsHasActiveJobs), MessageEnum.Resources_CannotAnonymiseProjectsHasActiveJobs);
+						throw new WorkBookMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseProjectsHasActiveJobs), MessageEnum.Resources_CannotAnonymiseProjectsHasActiveJobs);
 					}
 
-					var customerSubscriptionQuery = Db.From<FennoRel.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions.SubscriptionCustomer>().Where(x => x.CustomerId == request.Id && x.Expired == false);
+					var customerSubscriptionQuery = Db.From<WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.Subscriptions.SubscriptionCustomer>().Where(x => x.CustomerId == request.Id && x.Expired == false);
 					if (await Db.ExistsAsync(customerSubscriptionQuery))
 					{
-						throw new FennoRelMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseCustomerHasActiveSubscription), MessageEnum.Resources_CannotAnonymiseCustomerHasActiveSubscription);
+						throw new WorkBookMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseCustomerHasActiveSubscription), MessageEnum.Resources_CannotAnonymiseCustomerHasActiveSubscription);
 					}
 
 					var customerDebtorQuery = Db.From<CustomerDebtor>().Where(x => x.CustomerId == request.Id);
 					if (await Db.ExistsAsync(customerDebtorQuery))
 					{
-						throw new FennoRelMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseCustomerUsedInFinancialPartner), MessageEnum.Resources_CannotAnonymiseCustomerUsedInFinancialPartner);
+						throw new WorkBookMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseCustomerUsedInFinancialPartner), MessageEnum.Resources_CannotAnonymiseCustomerUsedInFinancialPartner);
 					}
 
 					await AnonymiseClient(request.Id);
 					break;
 				default:
-					throw new FennoRelServerException("The resource type is not supported for anonymisation");
+					throw new WorkBookServerException("The resource type is not supported for anonymisation");
 			}
 
 			return true;
@@ -175,13 +175,13 @@ namespace FennoRel.Resources.Module.Services
 				// operation is aborted.
 				var position = await Db.SingleAsync<EmployeePositionDTO>(x => x.Title == anonymisedposition)
 									   ?? await ResolveAsync(new PositionPutRequest { Title = anonymisedposition, Description = anonymisedname })
-									   ?? throw new FennoRelServerException("Could not create a new position for anonymisation");
+									   ?? throw new WorkBookServerException("Could not create a new position for anonymisation");
 
 				// This check sits inside the transaction, so throwing here abandons the whole unit
 				// of work rather than leaving it half done.
 				if (await Db.ExistsAsync(Db.From<EmployeeCreditCard>().Where(x => x.EmployeeId == id)))
 				{
-					throw new FennoRelMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseResourceHasCreditCards), MessageEnum.Resources_CannotAnonymiseResourceHasCreditCards);
+					throw new WorkBookMessageException(GetMessage(MessageEnum.Resources_CannotAnonymiseResourceHasCreditCards), MessageEnum.Resources_CannotAnonymiseResourceHasCreditCards);
 				}
 
 				// Child resources are anonymised before the parent, and their notifications are
@@ -341,30 +341,20 @@ namespace FennoRel.Resources.Module.Services
 				_ => throw new NotSupportedException($"Log type: {type} is not supported in the anonymisation"),
 			};
 			
-			// Picks the data-dictionary column flagged as the user reference for this log type.
-			var columnIdQuery = Db.From<DataDictionaryColumn>().Join<DataDictionaryTable>((x, y) => x.DataDictionaryTableId == y.Id).Where<DataDictionaryColumn, DataDictionaryTable>((x, y) => y.LogType == logType && x.UserReference == 1).Select(x => x.Id);
-			
 			await CreateTransactionAsync(async () =>
 			{
-				var columnId = await Db.ScalarAsync(columnIdQuery, x => x.Id);
-
-				// Matches the exact JSON fragment, so id 12 looks for "Key":"12" and, because of
-				// the closing quote, does not also match 123. Entries written by the person
-				// themselves are excluded by the UserId filter.
-				var tableChangesQuery = Db.From<TableChangeLog>().Where(x => x.TableReferenceId == columnId && x.Changes.Contains($"\"Key\":\"{id}\"") && x.UserId != id);
-				// When there is nothing to rewrite, no anonymisation tracking resource is
-				// requested or generated.
+				// This version's change log (008's TableChangeLog) keeps one row per changed column, the record a
+				// reference column pointed at in OldRefId / NewRefId and its text in OldValue / NewValue: where a row of
+				// this log type refers to the resource, its name is replaced by the anonymised name. Entries written by
+				// the person themselves are left, as before.
+				var tableChangesQuery = Db.From<TableChangeLog>().Where(x => x.LogType == logType && (x.OldReferenceId == id || x.NewReferenceId == id) && x.RessourceId != id);
 				if (await Db.ExistsAsync(tableChangesQuery) == false)
 				{
 					return;
 				}
-				var anonymizationResourceId = await ResolveAsync(new TrackingAnonymizationResourceGetOrGenerateRequest());
-				// Replaces the whole Changes payload with a single reference that maps the id to
-				// the anonymised name, attributed to the anonymisation tracking resource.
-				var anonymizedContent = $"{{\"table\":{columnId},\"date\":\"{GetServiceStackTime()}\",\"references\":[{{\"Key\":\"{id}\",\"Value\":\"{anonymisedname}\"}}],\"user\":\"{anonymizationResourceId}\",\"project\":null,\"type\":\"{TrackingGroup.Anonymization}\"}}";
-				
-				await Db.CreateTableWriteExpression<TableChangeLog>().UpdateAsync(x => new TableChangeLog { Changes = anonymizedContent }, tableChangesQuery, linkedScope: true);
 
+				await Db.UpdateOnlyAsync(() => new TableChangeLog { OldValue = anonymisedname }, x => x.LogType == logType && x.OldReferenceId == id && x.RessourceId != id);
+				await Db.UpdateOnlyAsync(() => new TableChangeLog { NewValue = anonymisedname }, x => x.LogType == logType && x.NewReferenceId == id && x.RessourceId != id);
 			});
 		}
 
@@ -441,7 +431,7 @@ namespace FennoRel.Resources.Module.Services
 				// themselves are kept.
 				await Db.ParameterizeUpdateAsync(new { ReferenceKey = (string)null }, Db.From<CustomerProduct>().Where(x => x.CustomerId == id), true);
 
-				int custumerReference = (int)ReferenceDataBaseType.Customer;
+				int custumerReference = (int)ReportAttachmentDefaultReferenceType.Customer;
 				await Db.ParameterizeDeleteAsync(Db.From<ReportAttachmentDefault>().Where(x => x.ReferenceId == id && x.ReferenceType == custumerReference), true);
 
 				await AnonymiseLog(id, ResourceType.Customer);
@@ -533,7 +523,7 @@ namespace FennoRel.Resources.Module.Services
 			await Db.ParameterizeUpdateAsync(new { JobTemplateId = (int?)null, WorkOrderDayTemplateId = (int?)null }, Db.From<Customer>().Where(x => x.Id == id), true);
 			await Db.ParameterizeUpdateAsync(new { ShipmentVehicleTypeId = (int?)null, ShipmentCostTypeId = (int?)null, ShipmentProductTypeId = (int?)null, TravelCostTypeId = (int?)null, TravelRouteFromId = (int?)null, TravelTransportTypeId = (int?)null, TravelRouteToId = (int?)null, ShipmentUseRegisteredPostalAddress = false }, Db.From<CustomerCompanyPermission>().Where(x => x.CustomerId == id), true);
 
-			var DimensionJobDefault_query = Db.From<DimensionJobDefault>().Where(x => x.ReferenceType == (int)DimensionJobDefaultReferenceType.Customer && x.ReferenceId == id);
+			var DimensionJobDefault_query = Db.From<DimensionJobDefault>().Where(x => x.ReferenceType == (int)DefaultValueReferenceType.Client && x.ReferenceId == id);
 			
 			await Db.ParameterizeUpdateAsync(new { DimensionValueId = (int?)null }, DimensionJobDefault_query, true);
 
