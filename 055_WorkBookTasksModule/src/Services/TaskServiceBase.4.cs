@@ -148,15 +148,14 @@ namespace WorkBook.Tasks.Module.Services
                 if (done != taskRes.Done)
                 {
                     patch[nameof(TaskResDTO.DoneDate)] = done ? DateTime.UtcNow.ToString("o") : null;
-                    if (!changes.Contains(TaskResourcePatchChangeEnum.ProgressStatusId))
+                    var progressStatusId = changes.Contains(TaskResourcePatchChangeEnum.ProgressStatusId) ? null : await GetNewTaskResourceProgressStatus(done);
+                    if (progressStatusId.HasValue)
                     {
-                        patch[nameof(TaskResDTO.ProgressStatusId)] = (await GetNewTaskResourceProgressStatus(done))?.ToString();
+                        patch[nameof(TaskResDTO.ProgressStatusId)] = progressStatusId.Value.ToString();
                     }
                 }
 
-                patch[nameof(TaskResDTO.UpdateDate)] = DateTime.UtcNow.ToString("o");
-                patch[nameof(TaskResDTO.UpdateResourceId)] = UserSession.UserId.ToString();
-
+                // The patcher stamps UpdateResourceId / UpdateDate (TaskResDTO's UpdateResourceAndDate) when a field changes.
                 var patched = await patcher.PatchToReturnDTOAsync<TaskResDTO>(patch, new ObjectPatchInternalOptions
                 {
                     ReturnData = true,
@@ -170,7 +169,7 @@ namespace WorkBook.Tasks.Module.Services
                     // The task's assignment moves on from the resource that is done with it.
                     if (taskJob.AssignedResourceId.HasValue && taskJob.AssignedResourceId == taskRes.ResId)
                     {
-                        var newAssigned = await GetNewAssignedId(taskJob, taskRes.Id, taskRes.ResId, taskJob.AssignedResourceId);
+                        var newAssigned = await GetNewAssignedId(taskJob, taskRes.Id, taskRes.ResId, null);
                         if (newAssigned.HasValue)
                         {
                             await PatchInternal(new Dictionary<string, string>

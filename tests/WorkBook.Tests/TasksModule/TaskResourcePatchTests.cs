@@ -78,6 +78,21 @@ public class TaskResourcePatchTests
     }
 
     [Fact]
+    public async Task A_booking_set_done_gets_its_done_date()
+    {
+        using var host = Host(new Channels());
+
+        await host.SendAsync<TaskResDTO>(new TaskResourcePatchRequest
+        {
+            Patch = new Dictionary<string, string> { { "Id", "5" }, { "Done", "True" } }
+        }, "PATCH");
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE") && c.CommandText.Contains("\"TaskRes\""));
+        Assert.Contains("\"Done\"", update.CommandText);
+        Assert.Contains("\"DoneDate\"", update.CommandText);
+    }
+
+    [Fact]
     public async Task Negative_hours_are_refused_before_any_write()
     {
         var channels = new Channels();
@@ -104,6 +119,21 @@ public class TaskResourcePatchTests
 
         Assert.Equal(MessageEnum.ExternalRecordMayNotBeEdited, refused.MessageEnum);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+    }
+
+    [Fact]
+    public async Task The_internal_patch_may_edit_a_booking_on_a_task_from_outside()
+    {
+        using var host = Host(new Channels(), fromExternal: true);
+
+        await host.SendAsync<TaskResDTO>(new TaskResourcePatchInternalRequest
+        {
+            Patch = new Dictionary<string, string> { { "Id", "5" }, { "Hours", "4" } },
+            AllowEditExternal = true
+        }, "PATCH");
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE") && c.CommandText.Contains("\"TaskRes\""));
+        Assert.Contains(4m, update.Values.Values);
     }
 
     [Fact]
