@@ -2,12 +2,16 @@ using System.Threading.Tasks;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
+using WorkBook.Shared.ServiceModel.Requests.Resources.Employee;
 using WorkBook.Tests.Support;
 using Xunit;
 
 namespace WorkBook.Tests.ResourcesModule;
 
-/// <summary>The resource anonymisation (ResourceAnonymiseRequest) through ResourceAnonymiseService as ResourcseModule registers it.</summary>
+/// <summary>
+/// The resource anonymisation (ResourceAnonymiseRequest) through ResourceAnonymiseService, and the position insert it uses
+/// (PositionPutRequest) through EmployeeService, as ResourcseModule registers them.
+/// </summary>
 [Collection(ModuleHostCollection.Name)]
 public class ResourceAnonymiseTests
 {
@@ -42,5 +46,21 @@ public class ResourceAnonymiseTests
 
         Assert.Equal(MessageEnum.Resources_CannotAnonymiseSupplierUsedInFinancialPartner, refused.MessageEnum);
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE") || c.CommandText.StartsWith("DELETE"));
+    }
+
+    [Fact]
+    public async Task A_new_position_is_stored_with_its_group_scheduling_resource()
+    {
+        using var host = ResourcesServiceTests.NewHost(out _);
+        host.Connection.Answer = cmd => cmd.CommandText.StartsWith("INSERT") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 14 }) : null;
+
+        var position = await host.SendAsync<WorkBook.Shared.ServiceModel.DTO.Resources.Employee.EmployeePositionDTO>(
+            new PositionPutRequest { Title = "Legacy", Description = "Anonymised", GroupSchedulingResourceId = 30 }, "PUT");
+
+        Assert.Equal(14, position.Id);
+        var insert = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT") && c.CommandText.Contains("\"EmpPost\""));
+        Assert.Contains("\"CapPlanEmpId\"", insert.CommandText);
+        Assert.Contains("Legacy", insert.Values.Values);
+        Assert.Contains(30, insert.Values.Values);
     }
 }
