@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using System.Windows.Ria;
+using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Server.Services.JobBook
 {    

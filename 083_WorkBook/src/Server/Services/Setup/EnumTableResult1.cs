@@ -1,7 +1,7 @@
 namespace WorkBook.Server.Services.Setup {
     using System.ComponentModel.DataAnnotations;
     using System.Runtime.Serialization;
-    using System.Windows.Ria;
+    using System.ServiceModel.DomainServices.Client;
     
     
     /// <summary>

@@ -3,10 +3,7 @@ namespace WorkBook.Server.Services.Utilities {
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
     using System.ServiceModel;
-    using System.Windows.Ria;
-    using System.Windows.Ria.Data;
-    using System.Windows.Ria.Services;
-    using System.Windows.Ria.Services.Client;
+    using System.ServiceModel.DomainServices.Client;
     
     
     /// <summary>

@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
-using System.Windows.Ria;
+using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Server.Services.JobBook.JobPrice
 {    

@@ -2,7 +2,7 @@ namespace WorkBook.Server.Services.JobBook.Scheduling {
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.Runtime.Serialization;
-    using System.Windows.Ria;
+    using System.ServiceModel.DomainServices.Client;
     
     
     /// <summary>
