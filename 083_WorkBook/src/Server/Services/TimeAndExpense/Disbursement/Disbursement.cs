@@ -3,7 +3,7 @@ namespace WorkBook.Server.Services.TimeAndExpense.Disbursement {
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
     using System.Runtime.Serialization;
-    using System.Windows.Ria;
+    using System.ServiceModel.DomainServices.Client;
     
     
     /// <summary>

@@ -5,10 +5,7 @@ namespace WorkBook.Server.Services.TimeAndExpense.Disbursement {
     using System.Linq;
     using System.Runtime.Serialization;
     using System.ServiceModel;
-    using System.Windows.Ria;
-    using System.Windows.Ria.Data;
-    using System.Windows.Ria.Services;
-    using System.Windows.Ria.Services.Client;
+    using System.ServiceModel.DomainServices.Client;
     
     
     /// <summary>
