@@ -8,6 +8,8 @@ using System.Windows.Media;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry;
 using WorkBook.Client.Converter.TemplateConverter;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
+using CurrencyCodeList = WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment.CurrencyCodeList;
+using VendInv = WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment.VendInv;
 using WorkBook.Server.Services.Authentication;
 
 #endregion

@@ -12,6 +12,7 @@ using WorkBook.Server.Services.JobBook.JobList;
 // using WorkBook.UI.Infrastructure.DataContracts; (namespace held by no part)
 // using WorkBook.Client.Common.BusinessLogic; (namespace held by no part)
 using WorkBook.Server.Services.Topbar.JobProperty;
+using Job = WorkBook.Server.Services.JobBook.JobList.Job;
 
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
