@@ -88,6 +88,12 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task
         public List<int> JobIds { get; set; }
 
         /// <summary>
+        /// Plan ids whose tasks are asked for (JobPlanVirtualizationService reads its plans' tasks
+        /// through it); null applies no plan filter.
+        /// </summary>
+        public List<int> Ids { get; set; }
+
+        /// <summary>
         /// Task status ids to match; null applies no status filter.
         /// </summary>
         public int[] StatusIds { get; set; }

@@ -9,7 +9,7 @@ using WorkBook.Shared.ServiceModel.Requests.Task;
 namespace WorkBook.Jobs.Module.Services.Plan;
 
 [Authenticate]
-public class JobPlanVirtualizationService : WorkBookService
+public partial class JobPlanVirtualizationService : WorkBookService
 {
     public async Task<List<JobPlanVirtualization>> Get(JobPlansVirtualizationRequest request)
     {

@@ -1,4 +1,5 @@
 using System;
+using WorkBook.Shared.Constants;
 
 
 namespace WorkBook.Shared.ServiceModel.DTO.Job.Virtualization;
@@ -15,4 +16,10 @@ public class JobPlanVirtualization
     public bool Active { get; set; }
     public DateTime? StartDate { get; set; }
     public DateTime? EndDate { get; set; }
+
+    /// <summary>
+    /// The time unit that shows the span of the plan's tasks (JobPlanVirtualizationService); null
+    /// for a plan without tasks.
+    /// </summary>
+    public StrideTimeTypeEnum? ZoomLevel { get; set; }
 }

@@ -59,6 +59,7 @@ namespace WorkBook.Jobs.Module
             appHost.RegisterService(typeof(JobPlanService));
             appHost.RegisterService(typeof(JobPricePhaseService));
             appHost.RegisterService(typeof(TasksCostService));
+            appHost.RegisterService(typeof(JobPlanVirtualizationService));
             // The AI job plan requests go to JobPlanAIService where the composition root registers the Selvomex chat client
             // it needs (WorkBookRestServiceBase: only when both Selvomex keys are set); otherwise JobPlanAIStubService answers
             // them with FeatureIsNotAvailable.
