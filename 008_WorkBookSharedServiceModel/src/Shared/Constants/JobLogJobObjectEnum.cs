@@ -9,6 +9,8 @@ namespace WorkBook.Shared.Constants
 		JobDetail = 1,
 		TaskPlan = 2,
 		// 074's job plan patch logs a plan change as ObjectEnum.JobPlan: the job (task) plan.
-		JobPlan = TaskPlan
+		JobPlan = TaskPlan,
+		// 052's price quote create logs the quote as JobObject.Price: no file shows its id, a value of its own.
+		Price = 3
 	}
 }

@@ -8,5 +8,8 @@ namespace WorkBook.Shared.Constants
 	public enum JobLogTypes
 	{
 		StatusUpdate = 4,
+		// 052's price quote create forces this log type on the system's approval of the quote (ForcedJobLogType, enum
+		// 291); CallaNoService.10's system approval of a quote forces 24.
+		SystemApproved = 24,
 	}
 }

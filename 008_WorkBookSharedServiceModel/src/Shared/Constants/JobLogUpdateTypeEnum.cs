@@ -8,6 +8,8 @@ namespace WorkBook.Shared.Constants
 	{
 		Insert = 1,
 		Update = 2,
-		Delete = 3
+		Delete = 3,
+		// 052's price quote create logs the new quote as UpdateType.Created: the insert.
+		Created = Insert
 	}
 }

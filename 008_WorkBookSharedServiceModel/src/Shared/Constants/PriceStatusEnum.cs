@@ -12,6 +12,12 @@ namespace WorkBook.Shared.Constants
 		// 074's price line dimension edit check (JobPriceActivityService.4, as JobPriceStatus.Lost): statuses above it are
 		// read-only, as above the rejected status in JtalteVoLogic; a quote the customer rejected is a lost one.
 		Lost = RejectedByCustomer,
-		Deleted = 90
+		Deleted = 90,
+		// 052's price quote create: a quote linked to the media import is approved to Active and must then be Approved or
+		// Active (074's approval refuses such a quote below 40): the approved statuses, 40 internally, 50 externally. The
+		// quote lookup skips Archived ones, the status 90 that the buy order line link (CallaNoService.4) skips.
+		Approved = 40,
+		Active = 50,
+		Archived = Deleted
 	}
 }
