@@ -8,7 +8,7 @@ using WorkBook.StorageProvider.Base;
 using WorkBook.StorageProvider;
 using System.IO;
 using System.IO.Compression;
-// using ProtoBuf.Data; (namespace held by no part)
+using ProtoBuf.Data;
 using System.Data;
 
 namespace WorkBook.Server.Services.ImportExport
