@@ -67,17 +67,55 @@ public class PriceQuoteCreateTests
         Assert.Contains(commission.Id, link.Values.Values);
     }
 
+    [Fact]
+    public async Task A_spot_already_linked_on_the_quote_has_its_two_lines_patched()
+    {
+        using var host = new ModuleTestHost(new WorkBook.Integration.CallaNo.Module.CallaNoModule(), new JobsPlugin());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"JobPrice\"") && c.CommandText.Contains("CallaNoJobPriceLinks") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 5 })
+            : c.CommandText.Contains("FROM \"CallaNoPriceQuoteLineLinks\"") && !c.CommandText.Contains("<>") && !c.CommandText.Contains(" IN ")
+                ? RecordingConnection.Table(new[] { "Id", "SpotLinkId", "CallaNoBuyOrderNumber", "PriceQuoteId", "JobPriceActivityId", "CommissionReferenceId" }, new object[] { 1, "s1", "B7", 5, 21, 22 })
+            : c.CommandText.Contains("FROM \"Act\"") && c.Values.Values.Contains("TV") ? RecordingConnection.Table(new[] { "AID", "ActTxt" }, new object[] { 4, "TV spots" })
+            : c.CommandText.Contains("FROM \"Act\"") && c.Values.Values.Contains("CallaNoCommissionActivity") ? RecordingConnection.Table(new[] { "AID", "ActTxt" }, new object[] { 9, "Commission" })
+            : c.CommandText.Contains("FROM \"Ress\"") ? RecordingConnection.Table(new[] { "RessId" }, new object[] { 20 })
+            : null;
+
+        var create = new CallaNoBuyOrderPriceQuoteLinesCreateInternalRequest
+        {
+            PriceQuoteId = 5,
+            CallaNoPriceQuoteLines = new List<CallaNoPriceQuoteLine>
+            {
+                new() { SpotLinkId = "s1", CallaNoBuyOrderNumber = "B7", SupplierId = 20, ItemId = "TV", NetCost = 300m, GrossAmount = 345m, Spots = 3m }
+            }
+        };
+        var request = new BasicRequest(create, RequestAttributes.InProcess) { Verb = "PUT" };
+        request.Items[Keywords.Session] = host.Session;
+        var lines = (List<JobPriceActivity>)await host.ServiceController.ExecuteAsync(create, request);
+
+        Assert.Equal(new[] { 21, 22 }, lines.Select(l => l.Id));
+        Assert.Equal((3m, 100m, 45m), (lines[0].ExternalUnitNumber, lines[0].ExternalCostCurrency, lines[1].ExtraSaleCurrency));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT"));
+    }
+
     private sealed class JobsPlugin : IPlugin
     {
         public void Register(IAppHost appHost) => appHost.RegisterService(typeof(PriceLinesService));
     }
 
-    /// <summary>The quote edit check and the internal line put of the jobs module, answering the line as put.</summary>
+    /// <summary>The quote edit check, the internal line put and the line patch of the jobs module, answering the line as put or patched.</summary>
     public sealed class PriceLinesService : Service
     {
         private static int lastId = 10;
 
         public void Get(CanEditJobPriceRequest request) { }
+
+        public JobPriceActivity Patch(PriceActivityPatchRequest request) => new()
+        {
+            Id = int.Parse(request.Patch["Id"]),
+            ExternalUnitNumber = request.Patch.TryGetValue("ExternalUnitNumber", out var units) ? decimal.Parse(units) : null,
+            ExternalCostCurrency = request.Patch.TryGetValue("ExternalCostCurrency", out var cost) ? decimal.Parse(cost) : null,
+            ExtraSaleCurrency = request.Patch.TryGetValue("ExtraSaleCurrency", out var extra) ? decimal.Parse(extra) : null
+        };
 
         public JobPriceActivity Put(JobPriceActivityPutInternalRequest request) => new()
         {
