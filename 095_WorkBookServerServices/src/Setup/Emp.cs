@@ -1296,11 +1296,12 @@ namespace WorkBook.Server.Services.Setup
 			}
 		}
 		
-		private EntityRef<Ress> _Ress;
+		private EntityRef<CompanySettings.Ress> _Ress;
 
-		/// <summary>The employee's resource row (dbo.Ress, RessID = EmpId), as the company settings service loads it with the employee.</summary>
+		/// <summary>The employee's resource row (dbo.Ress, RessID = EmpId), as the company settings service loads it with the employee: the
+		/// company settings' Ress (DomainService.cs), whose Emp association sets it.</summary>
 		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Ress_Emp", Storage="_Ress", ThisKey="EmpId", OtherKey="RessID", IsForeignKey=true)]
-		public Ress Ress
+		public CompanySettings.Ress Ress
 		{
 			get
 			{

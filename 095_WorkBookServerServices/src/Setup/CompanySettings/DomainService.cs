@@ -12,13 +12,13 @@ using WorkBook.Utility;
 using WorkBook.Server.Services;
 using Menus = WorkBook.Server.Services.Setup.CompanySettings;
 using System.Data.SqlClient;
-using Microsoft.WindowsAzure;
-using Microsoft.WindowsAzure.StorageClient;
+// using Microsoft.WindowsAzure; (namespace held by no part)
+// using Microsoft.WindowsAzure.StorageClient; (namespace held by no part)
 using WorkBook.License;
-using WorkBook.Server.Services.Setup.DomainServices;
-using WorkBook.Server.Services.Setup.Narrative;
-using WorkBook.Server.Services.VatSetup;
-using Microsoft.WindowsAzure.Diagnostics;
+// using WorkBook.Server.Services.Setup.DomainServices; (namespace held by no part)
+// using WorkBook.Server.Services.Setup.Narrative; (namespace held by no part)
+// using WorkBook.Server.Services.VatSetup; (namespace held by no part)
+// using Microsoft.WindowsAzure.Diagnostics; (namespace held by no part)
 using System.Web.Security;
 using ServiceStack.ServiceInterface;
 
