@@ -1,4 +1,4 @@
-using DevExpress.DalratraReports.Printing;
+// using DevExpress.DalratraReports.Printing; (namespace held by no part)
 using DevExpress.DalratraReports.UI;
 using Microsoft.Data.SqlClient;
 using ServiceStack.Redis;
@@ -12,7 +12,7 @@ using System.Web;
 using System.Web.UI;
 using WorkBook.Report.Server;
 using WorkBook.Report.Server.Handlers;
-using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Utility;
 
 namespace WorkBook.Report.WebSite
 {
