@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using System.Web;
 using WorkBook.Report.Server;
 using WorkBook.Report.Server.Handlers;
-using WorkBook.Report.Web;
+// using WorkBook.Report.Web; (namespace held by no part)
 
 namespace WorkBook.Report.WebSite
 {

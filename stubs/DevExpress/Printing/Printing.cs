@@ -22,6 +22,9 @@ namespace DevExpress.DalratraPrinting
     public class PdfExportOptions
     {
         public PdfDocumentOptions DocumentOptions { get; } = new();
+
+        /// <summary>The PDF opens the print dialog when it is opened (an open action).</summary>
+        public bool ShowPrintDialogOnOpen { get; set; }
     }
 
     public enum ImageExportMode

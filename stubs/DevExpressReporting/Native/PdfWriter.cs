@@ -56,6 +56,13 @@ namespace DevExpress.DalratraReports.Native
                 }
                 if (pdf.PageCount == 0)
                     pdf.AddPage();
+                if (options != null && options.ShowPrintDialogOnOpen)
+                {
+                    var print = new PdfDictionary(pdf);
+                    print.Elements.SetName("/S", "/JavaScript");
+                    print.Elements.SetString("/JS", "this.print({bUI: true});");
+                    pdf.Internals.Catalog.Elements["/OpenAction"] = print;
+                }
                 pdf.Save(stream, false);
             }
         }
@@ -116,7 +123,7 @@ namespace DevExpress.DalratraReports.Native
         }
 
         /// <summary>Whether the page (1-based) is in the range, e.g. "1,3-5"; an empty range takes every page.</summary>
-        private static bool InRange(string range, int pageNumber)
+        internal static bool InRange(string range, int pageNumber)
         {
             if (string.IsNullOrWhiteSpace(range))
                 return true;

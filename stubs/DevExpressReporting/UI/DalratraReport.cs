@@ -1,5 +1,5 @@
 // Stand-in for DevExpress's report class (DevExpress.DalratraReports.UI.DalratraReport): bands, parameters, data source,
-// watermark, layout save/load and PDF export (no registry serves DevExpress).
+// watermark, layout save/load and PDF, RTF and XLSX export (no registry serves DevExpress).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -98,6 +98,26 @@ namespace DevExpress.DalratraReports.UI
             if (document == null)
                 CreateDocument();
             PdfWriter.Write(document, this, options ?? ExportOptions.Pdf, stream);
+        }
+
+        /// <summary>Writes the laid-out pages as RTF (the watermark text as the export options say).</summary>
+        public void ExportToRtf(Stream stream)
+        {
+            if (stream == null)
+                throw new ArgumentNullException(nameof(stream));
+            if (document == null)
+                CreateDocument();
+            RtfWriter.Write(document, this, ExportOptions.Rtf, stream);
+        }
+
+        /// <summary>Writes the laid-out pages as an XLSX workbook, a row for each line of text.</summary>
+        public void ExportToXlsx(Stream stream)
+        {
+            if (stream == null)
+                throw new ArgumentNullException(nameof(stream));
+            if (document == null)
+                CreateDocument();
+            XlsxWriter.Write(document, stream);
         }
 
         public void ExportToPdf(string path)
