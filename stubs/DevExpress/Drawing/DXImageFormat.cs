@@ -30,6 +30,21 @@ namespace DevExpress.Drawing
             MagickFormat ?? throw new NotSupportedException($"Saving images as {Name} is not supported.");
 
         public override string ToString() => Name;
+
+#if NETFRAMEWORK
+        /// <summary>The format of the same name as a System.Drawing image format (EMF for one this stand-in cannot write).</summary>
+        public static implicit operator DXImageFormat(System.Drawing.Imaging.ImageFormat format)
+        {
+            if (format == null) return null;
+            var guid = format.Guid;
+            if (guid == System.Drawing.Imaging.ImageFormat.Png.Guid) return Png;
+            if (guid == System.Drawing.Imaging.ImageFormat.Jpeg.Guid) return Jpeg;
+            if (guid == System.Drawing.Imaging.ImageFormat.Gif.Guid) return Gif;
+            if (guid == System.Drawing.Imaging.ImageFormat.Tiff.Guid) return Tiff;
+            if (guid == System.Drawing.Imaging.ImageFormat.Bmp.Guid) return Bmp;
+            return Emf;
+        }
+#endif
     }
 
     /// <summary>A bitmap held as an ImageMagick image.</summary>

@@ -17,6 +17,7 @@ namespace DevExpress.DalratraPrinting
         public string Author { get; set; }
         public string Title { get; set; }
         public string Producer { get; set; }
+        public string Subject { get; set; }
     }
 
     public class PdfExportOptions

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress's PDF export of a report (no registry serves DevExpress): writes the laid-out pages with
 // PDFsharp (served), fonts found through the document-processing stand-in's font lookup.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -18,7 +19,23 @@ namespace DevExpress.DalratraReports.Native
         /// <summary>Points per hundredth of an inch.</summary>
         private const double Scale = 0.72;
 
-        public static void Write(ReportDocument document, DalratraReport report, PdfExportOptions options, Stream stream)
+        /// <summary>The pages with their page numbers: running on, or starting again with each report's pages.</summary>
+        public static List<(ReportPage Page, int Number)> Number(IEnumerable<ReportPage> pages, bool continuous)
+        {
+            var numbered = new List<(ReportPage, int)>();
+            DalratraReport previous = null;
+            var number = 0;
+            foreach (var page in pages)
+            {
+                if (!continuous && numbered.Count > 0 && page.Report != previous)
+                    number = 0;
+                previous = page.Report;
+                numbered.Add((page, ++number));
+            }
+            return numbered;
+        }
+
+        public static void Write(List<(ReportPage Page, int Number)> pages, PdfExportOptions options, Stream stream)
         {
             DevExpress.Pdf.Native.SystemFontResolver.EnsureInstalled();
             using (var pdf = new PdfDocument())
@@ -29,17 +46,16 @@ namespace DevExpress.DalratraReports.Native
                     if (info.Title != null) pdf.Info.Title = info.Title;
                     if (info.Author != null) pdf.Info.Author = info.Author;
                     if (info.Application != null) pdf.Info.Creator = info.Application;
+                    if (info.Subject != null) pdf.Info.Subject = info.Subject;
                 }
-                var pageNumber = 0;
-                foreach (var page in document.Pages)
+                foreach (var (page, pageNumber) in pages)
                 {
-                    pageNumber++;
                     var pdfPage = pdf.AddPage();
                     pdfPage.Width = XUnit.FromPoint(page.Width * Scale);
                     pdfPage.Height = XUnit.FromPoint(page.Height * Scale);
                     using (var graphics = XGraphics.FromPdfPage(pdfPage))
                     {
-                        var watermark = report.Watermark;
+                        var watermark = page.Report?.Watermark;
                         var marked = HasWatermark(watermark) && InRange(watermark.PageRange, pageNumber);
                         if (marked && watermark.ShowBehind)
                             DrawWatermark(graphics, watermark, pdfPage);

@@ -27,6 +27,9 @@ namespace DevExpress.DalratraReports.UI
         public float Height { get; }
 
         public List<ReportTextItem> Items { get; } = new List<ReportTextItem>();
+
+        /// <summary>The report that laid the page out (its watermark marks the page).</summary>
+        internal DalratraReport Report { get; set; }
     }
 
     public class ReportTextItem

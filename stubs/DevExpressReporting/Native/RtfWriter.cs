@@ -7,6 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
+using DevExpress.DalratraPrinting;
 using DevExpress.DalratraPrinting.Drawing;
 using DevExpress.DalratraReports.UI;
 

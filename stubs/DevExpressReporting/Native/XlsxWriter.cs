@@ -1,7 +1,8 @@
 // Stand-in for DevExpress's XLSX export of a report (no registry serves DevExpress): writes the laid-out pages as one
-// worksheet of an Office Open XML workbook, a row for each line of text items (as the RTF export groups them, page
+// worksheet (named as the export options say) of an Office Open XML workbook, a row for each line of text items (as the RTF export groups them, page
 // after page) and a cell for each item of the line, left to right.
 using System.IO;
+using System.Linq;
 using System.IO.Compression;
 using System.Security;
 using System.Text;
@@ -11,7 +12,7 @@ namespace DevExpress.DalratraReports.Native
 {
     internal static class XlsxWriter
     {
-        public static void Write(ReportDocument document, Stream stream)
+        public static void Write(ReportDocument document, string sheetName, Stream stream)
         {
             var sheet = new StringBuilder();
             sheet.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>")
@@ -47,7 +48,7 @@ namespace DevExpress.DalratraReports.Native
                     "<Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
                 Add(zip, "xl/workbook.xml",
                     "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" " +
-                    "xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+                    "xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"><sheets><sheet name=\"" + SecurityElement.Escape(SheetName(sheetName)) + "\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
                 Add(zip, "xl/_rels/workbook.xml.rels",
                     "<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">" +
                     "<Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>");
@@ -59,6 +60,14 @@ namespace DevExpress.DalratraReports.Native
         {
             using (var writer = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false)))
                 writer.Write(content);
+        }
+
+        /// <summary>The sheet's name: the given one without the characters a sheet name may not hold, at most 31 characters; Sheet1 without one.</summary>
+        private static string SheetName(string name)
+        {
+            var cleaned = new string((name ?? string.Empty).Where(c => "[]:*?/\\".IndexOf(c) < 0).ToArray()).Trim();
+            if (cleaned.Length > 31) cleaned = cleaned.Substring(0, 31);
+            return cleaned.Length == 0 ? "Sheet1" : cleaned;
         }
 
         /// <summary>A, B, ..., Z, AA, AB, ... for the 0-based column.</summary>

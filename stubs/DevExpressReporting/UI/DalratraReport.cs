@@ -1,5 +1,5 @@
 // Stand-in for DevExpress's report class (DevExpress.DalratraReports.UI.DalratraReport): bands, parameters, data source,
-// watermark, layout save/load and PDF, RTF and XLSX export (no registry serves DevExpress).
+// watermark, layout save/load and PDF, RTF, XLSX, CSV, text, HTML, MHT and image export (no registry serves DevExpress).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -87,6 +87,8 @@ namespace DevExpress.DalratraReports.UI
         public void CreateDocument()
         {
             document = new ReportLayouter(this).Layout();
+            foreach (var page in document.Pages)
+                page.Report = this;
         }
 
         public void ExportToPdf(Stream stream) => ExportToPdf(stream, null);
@@ -97,27 +99,55 @@ namespace DevExpress.DalratraReports.UI
                 throw new ArgumentNullException(nameof(stream));
             if (document == null)
                 CreateDocument();
-            PdfWriter.Write(document, this, options ?? ExportOptions.Pdf, stream);
+            PdfWriter.Write(PdfWriter.Number(document.Pages, true), options ?? ExportOptions.Pdf, stream);
         }
 
         /// <summary>Writes the laid-out pages as RTF (the watermark text as the export options say).</summary>
-        public void ExportToRtf(Stream stream)
-        {
-            if (stream == null)
-                throw new ArgumentNullException(nameof(stream));
-            if (document == null)
-                CreateDocument();
-            RtfWriter.Write(document, this, ExportOptions.Rtf, stream);
-        }
+        public void ExportToRtf(Stream stream) => ExportToRtf(stream, null);
+
+        public void ExportToRtf(Stream stream, RtfExportOptions options) =>
+            RtfWriter.Write(Document(stream), this, options ?? ExportOptions.Rtf, stream);
 
         /// <summary>Writes the laid-out pages as an XLSX workbook, a row for each line of text.</summary>
-        public void ExportToXlsx(Stream stream)
+        public void ExportToXlsx(Stream stream) => ExportToXlsx(stream, null);
+
+        public void ExportToXlsx(Stream stream, XlsxExportOptions options) =>
+            XlsxWriter.Write(Document(stream), options?.SheetName, stream);
+
+        /// <summary>Writes the lines of text as comma-separated values (quoted where a value holds the separator).</summary>
+        public void ExportToCsv(Stream stream, CsvExportOptions options) =>
+            TextWriters.WriteSeparated(Document(stream), options?.Separator ?? ",", options?.Encoding, true, stream);
+
+        /// <summary>Writes the lines of text, their items joined by the separator.</summary>
+        public void ExportToText(Stream stream, TextExportOptions options) =>
+            TextWriters.WriteSeparated(Document(stream), options?.Separator ?? "\t", options?.Encoding, false, stream);
+
+        /// <summary>Writes the pages as an HTML document, each text item placed where it is on its page.</summary>
+        public void ExportToHtml(Stream stream, HtmlExportOptions options) =>
+            TextWriters.WriteHtml(Document(stream), options?.Title ?? Name, stream);
+
+        /// <summary>Writes the HTML of the pages as a single-file web archive (MIME).</summary>
+        public void ExportToMht(Stream stream, MhtExportOptions options) =>
+            TextWriters.WriteMht(Document(stream), options?.Title ?? Name, stream);
+
+        /// <summary>Renders the pages (as the PDF export draws them) to an image, one page under the other in a single file.</summary>
+        public void ExportToImage(Stream stream, ImageExportOptions options)
+        {
+            var document = Document(stream);
+            using (var pdf = new MemoryStream())
+            {
+                PdfWriter.Write(PdfWriter.Number(document.Pages, true), ExportOptions.Pdf, pdf);
+                ImageWriter.Write(pdf.ToArray(), options ?? new ImageExportOptions(), stream);
+            }
+        }
+
+        private ReportDocument Document(Stream stream)
         {
             if (stream == null)
                 throw new ArgumentNullException(nameof(stream));
             if (document == null)
                 CreateDocument();
-            XlsxWriter.Write(document, stream);
+            return document;
         }
 
         public void ExportToPdf(string path)
@@ -180,10 +210,5 @@ namespace DevExpress.DalratraReports.UI
         public PdfExportOptions Pdf { get; } = new PdfExportOptions();
 
         public RtfExportOptions Rtf { get; } = new RtfExportOptions();
-    }
-
-    public class RtfExportOptions
-    {
-        public bool ExportWatermarks { get; set; } = true;
     }
 }

@@ -11,6 +11,7 @@ namespace FennoRel.Server.Reporting
 	using System.Web.UI;
 	using System.Web.UI.WebControls;
 	using DevExpress.DalratraReports.UI;
+	using WorkBook.Server.Reporting;
 
 	public class _Default : System.Web.UI.Page
 	{

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="FennoRel.Server.Reporting._Default" %>
