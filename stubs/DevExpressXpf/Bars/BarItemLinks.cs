@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Xpf.Bars bar item links (BarItemLinkBase, BarItemLink, separators and typed links) (no registry serves DevExpress).
+// Stand-in for DevExpress.Xpf.Bars bar item links (BarItemLinkBase, BarItemLink, separators and typed links, the ItemLinkIndex of bar actions) (no registry serves DevExpress).
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.Windows;
@@ -34,6 +34,9 @@ namespace DevExpress.Xpf.Bars
             }
             set { item = value; }
         }
+
+        /// <summary>Whether the link is shown (a collapsed link is left out of its bar or menu).</summary>
+        public Visibility Visibility { get; set; }
 
         /// <summary>Content given to this link alone; it overrides the item's content.</summary>
         public object UserContent { get; set; }
@@ -84,6 +87,23 @@ namespace DevExpress.Xpf.Bars
             var item = value as BarItem;
             Add(item != null ? new BarItemLink { Item = item } : (BarItemLinkBase)value);
             return Count - 1;
+        }
+    }
+
+    /// <summary>The bar actions' attached position: ItemLinkIndex is where an item added to a bar or menu is placed (-1: at the end).</summary>
+    public class BarItemLinkActionBase
+    {
+        public static readonly DependencyProperty ItemLinkIndexProperty =
+            DependencyProperty.RegisterAttached("ItemLinkIndex", typeof(int), typeof(BarItemLinkActionBase), new PropertyMetadata(-1));
+
+        public static int GetItemLinkIndex(DependencyObject obj)
+        {
+            return (int)obj.GetValue(ItemLinkIndexProperty);
+        }
+
+        public static void SetItemLinkIndex(DependencyObject obj, int value)
+        {
+            obj.SetValue(ItemLinkIndexProperty, value);
         }
     }
 }

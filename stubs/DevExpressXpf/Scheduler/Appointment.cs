@@ -19,11 +19,14 @@ namespace DevExpress.DalratraScheduler
 
         public DateTime End { get; set; }
 
+        /// <summary>The index of the appointment's label in the storage's labels.</summary>
+        public int LabelId { get; set; }
+
         public CustomFieldCollection CustomFields { get; private set; }
 
         public Appointment Copy()
         {
-            var copy = new Appointment { Subject = Subject, Start = Start, End = End };
+            var copy = new Appointment { Subject = Subject, Start = Start, End = End, LabelId = LabelId };
             copy.CustomFields.Assign(CustomFields);
             return copy;
         }
@@ -33,6 +36,7 @@ namespace DevExpress.DalratraScheduler
             Subject = source.Subject;
             Start = source.Start;
             End = source.End;
+            LabelId = source.LabelId;
             CustomFields.Assign(source.CustomFields);
         }
     }

@@ -1,17 +1,207 @@
-// Stand-in for DevExpress's WPF scheduler control and its appointment form controller (DevExpress.Xpf.Scheduler,
+// Stand-in for DevExpress's WPF scheduler control (its storage, views, labels, custom field mappings, pop-up menu and
+// events as the client's calendar calls them) and its appointment form controller (DevExpress.Xpf.Scheduler,
 // DevExpress.Xpf.Scheduler.UI) and the view info of a drawn appointment (DevExpress.Xpf.Scheduler.Drawing), holding what
 // the client's appointment forms and converters use: the form controller edits a copy of the appointment
 // (EditedAppointmentCopy) and ApplyChanges writes the copy back into the source appointment; the view info carries the
 // appointment it draws (CustomViewInfo) and its shown start and end. The scheduler's own drawing is not in the stand-in.
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
 using DevExpress.DalratraScheduler;
+using DevExpress.Xpf.Bars;
 
 namespace DevExpress.Xpf.Scheduler
 {
+    /// <summary>
+    /// The scheduler control: its storage of appointments, the selected appointments, the active view (a change raises
+    /// ActiveViewChanged) and the views' tool tip templates. The stand-in draws no calendar; ShowEditAppointmentForm
+    /// raises EditAppointmentFormShowing, which the client answers with its own task dialogs.
+    /// </summary>
     public class SchedulerControl : Control
     {
-        public SchedulerViewType ActiveViewType { get; set; }
+        private SchedulerViewType activeViewType;
+
+        public SchedulerControl()
+        {
+            Storage = new SchedulerStorage();
+            OptionsCustomization = new SchedulerOptionsCustomization();
+            SelectedAppointments = new List<Appointment>();
+            DayView = new DayView();
+            WeekView = new WeekView();
+            WorkWeekView = new WorkWeekView();
+            MonthView = new MonthView();
+            TimelineView = new TimelineView();
+        }
+
+        public event SchedulerMenuEventHandler PopupMenuShowing;
+
+        public event AppointmentFormEventHandler EditAppointmentFormShowing;
+
+        public event EventHandler ActiveViewChanged;
+
+        public event AppointmentOperationEventHandler AllowInplaceEditor;
+
+        public event EventHandler SelectionChanged;
+
+        public event AppointmentViewInfoCustomizingEventHandler AppointmentViewInfoCustomizing;
+
+        public SchedulerViewType ActiveViewType
+        {
+            get { return activeViewType; }
+            set
+            {
+                if (activeViewType == value)
+                {
+                    return;
+                }
+                activeViewType = value;
+                var handler = ActiveViewChanged;
+                if (handler != null)
+                {
+                    handler(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        public SchedulerStorage Storage { get; private set; }
+
+        public SchedulerOptionsCustomization OptionsCustomization { get; private set; }
+
+        /// <summary>The selected appointments, first selected first.</summary>
+        public List<Appointment> SelectedAppointments { get; private set; }
+
+        public DayView DayView { get; private set; }
+
+        public WeekView WeekView { get; private set; }
+
+        public WorkWeekView WorkWeekView { get; private set; }
+
+        public MonthView MonthView { get; private set; }
+
+        public TimelineView TimelineView { get; private set; }
+
+        /// <summary>Asks for the edit form of the appointment: the handlers of EditAppointmentFormShowing show their own.</summary>
+        public void ShowEditAppointmentForm(Appointment apt)
+        {
+            var handler = EditAppointmentFormShowing;
+            if (handler != null)
+            {
+                handler(this, new EditAppointmentFormEventArgs(apt));
+            }
+        }
+    }
+
+    /// <summary>What the user may do in the scheduler (AllowInplaceEditor: which appointments are edited in place).</summary>
+    public class SchedulerOptionsCustomization
+    {
+        public UsedAppointmentType AllowInplaceEditor { get; set; }
+    }
+
+    /// <summary>A view of the scheduler; the template of the tool tip its appointments show.</summary>
+    public class SchedulerViewBase
+    {
+        public DataTemplate AppointmentToolTipContentTemplate { get; set; }
+    }
+
+    public class DayView : SchedulerViewBase
+    {
+    }
+
+    public class WeekView : SchedulerViewBase
+    {
+    }
+
+    public class WorkWeekView : SchedulerViewBase
+    {
+    }
+
+    public class MonthView : SchedulerViewBase
+    {
+    }
+
+    public class TimelineView : SchedulerViewBase
+    {
+    }
+
+    /// <summary>A label (colour) an appointment can carry; the Label mapping reads the appointment's label as an index into the storage's labels.</summary>
+    public class AppointmentLabel
+    {
+        public AppointmentLabel(Color color, string displayName, string menuCaption)
+        {
+            Color = color;
+            DisplayName = displayName;
+            MenuCaption = menuCaption;
+        }
+
+        public Color Color { get; private set; }
+
+        public string DisplayName { get; private set; }
+
+        public string MenuCaption { get; private set; }
+    }
+
+    /// <summary>Maps a custom field of the appointments to a member of the data source's items.</summary>
+    public class SchedulerCustomFieldMapping
+    {
+        public SchedulerCustomFieldMapping(string name, string member)
+        {
+            Name = name;
+            Member = member;
+        }
+
+        public string Name { get; private set; }
+
+        public string Member { get; private set; }
+    }
+
+    /// <summary>The scheduler's pop-up menu: a menu of links with the name of the menu kind (SchedulerMenuItemName).</summary>
+    public class SchedulerPopupMenu : PopupMenu
+    {
+    }
+
+    public delegate void SchedulerMenuEventHandler(object sender, SchedulerMenuEventArgs e);
+
+    /// <summary>A pop-up menu is about to show: Customizations are the items the handler adds to it.</summary>
+    public class SchedulerMenuEventArgs : EventArgs
+    {
+        public SchedulerMenuEventArgs(PopupMenu menu)
+        {
+            Menu = menu;
+            Customizations = new List<BarItem>();
+        }
+
+        public PopupMenu Menu { get; private set; }
+
+        public List<BarItem> Customizations { get; private set; }
+    }
+
+    public delegate void AppointmentFormEventHandler(object sender, EditAppointmentFormEventArgs e);
+
+    /// <summary>The edit form of an appointment is about to show; Cancel keeps the built-in form closed.</summary>
+    public class EditAppointmentFormEventArgs : CancelEventArgs
+    {
+        public EditAppointmentFormEventArgs(Appointment appointment)
+        {
+            Appointment = appointment;
+        }
+
+        public Appointment Appointment { get; private set; }
+    }
+
+    public delegate void AppointmentViewInfoCustomizingEventHandler(object sender, AppointmentViewInfoCustomizingEventArgs e);
+
+    /// <summary>An appointment is about to be drawn; the handler may fill its view info.</summary>
+    public class AppointmentViewInfoCustomizingEventArgs : EventArgs
+    {
+        public AppointmentViewInfoCustomizingEventArgs(DevExpress.Xpf.Scheduler.Drawing.VisualAppointmentViewInfo viewInfo)
+        {
+            ViewInfo = viewInfo;
+        }
+
+        public DevExpress.Xpf.Scheduler.Drawing.VisualAppointmentViewInfo ViewInfo { get; private set; }
     }
 }
 
@@ -43,6 +233,8 @@ namespace DevExpress.Xpf.Scheduler.Drawing
 {
     public class VisualAppointmentViewInfo
     {
+        public DevExpress.DalratraScheduler.Appointment Appointment { get; set; }
+
         public object CustomViewInfo { get; set; }
 
         public DateTime AppointmentStart { get; set; }

@@ -6,7 +6,7 @@ namespace WorkBook.Client.Controls {
     using System.Windows.Media.Animation;
     using WorkBook.Client.Views.FinanceAdministration.Maintenance;
     using Helper;
-    // using DevExpress.Spreadsheet; (namespace held by no part)
+    using DevExpress.Spreadsheet;
     using WorkBook.Client.Controls.CustomChildWindow;
 
     /// <summary>
@@ -39,7 +39,7 @@ namespace WorkBook.Client.Controls {
                     case 1: return DocumentFormat.OpenXml;
                     case 2: return DocumentFormat.Xls;
                     case 3: return DocumentFormat.Text;
-                    case 999999: return new DocumentFormat(999999);
+                    case 999999: return (DocumentFormat)999999;
                     default: throw new InvalidOperationException("Invalid Format Value");
                 }
             }

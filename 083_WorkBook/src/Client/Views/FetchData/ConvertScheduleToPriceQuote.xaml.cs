@@ -176,7 +176,7 @@ namespace WorkBook.Client.Views.FetchData
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void clInsert_ChangeCurrentCellValue(object sender, WBDataGridColumns.WBCheckBoxColumnEventArgs e)
+        private void clInsert_ChangeCurrentCellValue(object sender, WorkBook.Client.Controls.WBDataGridColumns.WBCheckBoxColumnEventArgs e)
         {
             if (!this.IsBusy)
             {

@@ -10,7 +10,7 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
-// using DevExpress.DalratraScheduler; (namespace held by no part)
+using DevExpress.DalratraScheduler;
 using WorkBook.Server.Services.JobBook.JobScheduling;
 using WorkBook.Client.Controls;
 using WorkBook.SharedResources.Language;
@@ -18,12 +18,12 @@ using WorkBook.Server.Services.SchedulingBook.TaskSchedule;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Views.Scheduling;
-// using DevExpress.Xpf.Scheduler; (namespace held by no part)
+using DevExpress.Xpf.Scheduler;
 // using DevExpress.Xpf.Scheduler.Menu; (namespace held by no part)
 // using DevExpress.Xpf.Scheduler.UI; (namespace held by no part)
 using DevExpress.Xpf.Bars;
 using WorkBook.UI.Infrastructure.View;
-using POCO = WorkBook.Client.Common.Models;
+// using POCO = WorkBook.Client.Common.Models; (namespace held by no part)
 // using WorkBook.Server.Services.JobBook.JobOverview; (namespace held by no part)
 
 

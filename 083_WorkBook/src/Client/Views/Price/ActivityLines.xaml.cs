@@ -24,6 +24,7 @@ namespace WorkBook.Client.Views.Price
     // using WorkBook.Client.Views.Common.AutomaticMaterialPriceCalculation; (namespace held by no part)
     using WorkBook.Server.Services.JobBook.JobPrice;
     using WorkBook.Server.Services.Setup.PriceList;
+    using Act = WorkBook.Server.Services.JobBook.JobPrice.Act;
     using WorkBook.UI.Controls.CustomControls;
     using WorkBook.UI.Infrastructure.View;
     using WorkBook.UI.Infrastructure.View.HotKeys;

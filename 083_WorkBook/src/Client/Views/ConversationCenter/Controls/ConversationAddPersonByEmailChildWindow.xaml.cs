@@ -8,7 +8,7 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
-// using WorkBook.Client.Controls.CustomControls.CustomChildWindow; (namespace held by no part)
+using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.FileWrapper;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.ConversationCenter;

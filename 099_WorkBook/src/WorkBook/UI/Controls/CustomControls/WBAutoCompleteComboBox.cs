@@ -66,6 +66,21 @@ namespace WorkBook.UI.Controls.CustomControls
         }
 
         /// <summary>
+        /// Written from its callers: raised when the box has been filled with new items (its ItemsSource changed), with
+        /// those items, as the browser runtime's auto-complete box raised it after filling its list.
+        /// </summary>
+        public event PopulatedEventHandler Populated;
+
+        protected override void OnItemsSourceChanged(System.Collections.IEnumerable oldValue, System.Collections.IEnumerable newValue)
+        {
+            base.OnItemsSourceChanged(oldValue, newValue);
+            if (Populated != null)
+            {
+                Populated(this, new PopulatedEventArgs(newValue));
+            }
+        }
+
+        /// <summary>
         /// Written from its caller: puts text typed into a grid cell into the box as the start of the search, with the
         /// caret after it (WBDataGrid, when a cell edit starts with typing).
         /// </summary>

@@ -9,6 +9,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
     using WorkBook.Client.Helper;
     using WorkBook.Client.Views;
     using Server.Services.JobBook.JobList;
+    using Job = WorkBook.Server.Services.JobBook.JobList.Job;
 
     using Infrastructure.View;
 
