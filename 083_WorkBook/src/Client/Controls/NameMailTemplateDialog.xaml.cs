@@ -4,9 +4,9 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.GenericTableStorage;
+// using WorkBook.Server.Services.GenericTableStorage; (namespace held by no part)
 using WorkBook.UI;
-using WorkBook.UI.Framework;
+// using WorkBook.UI.Framework; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Controls

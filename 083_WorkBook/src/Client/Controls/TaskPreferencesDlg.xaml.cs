@@ -1,4 +1,4 @@
-using Infrastructure.SL.Controls.Extensions;
+// using Infrastructure.SL.Controls.Extensions; (namespace held by no part)
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;

@@ -7,8 +7,8 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Controls.Other;
-using WorkBook.Server.Services.Controls;
+// using WorkBook.Client.Controls.Other; (namespace held by no part)
+// using WorkBook.Server.Services.Controls; (namespace held by no part)
 using WorkBook.Server.Services.FavoriteView;
 using WorkBook.UI.Controls.CustomControls;
 

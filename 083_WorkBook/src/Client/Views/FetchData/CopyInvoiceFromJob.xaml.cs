@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Resources;
+// using WorkBook.Resources; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.FetchData;
 
 #endregion

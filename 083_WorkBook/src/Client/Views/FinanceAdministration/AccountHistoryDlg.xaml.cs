@@ -2,13 +2,13 @@ using System;
 using System.Windows.Controls;
 using System.Windows;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Resources.Language.ClientMessageBasicSetting;
+// using WorkBook.Resources.Language.ClientMessageBasicSetting; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.UI;
 using WorkBook.Client.Common;
-using WorkBook.Client.Common.Log;
+// using WorkBook.Client.Common.Log; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.FinanceAdministrator.AccountChart;
 

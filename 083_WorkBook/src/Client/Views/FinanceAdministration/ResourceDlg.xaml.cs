@@ -2,7 +2,7 @@ using System.Windows;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.FinanceAdministrator;
-using WorkBook.UI.WBGridView;
+// using WorkBook.UI.WBGridView; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration
 {

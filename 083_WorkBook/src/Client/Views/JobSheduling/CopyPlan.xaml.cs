@@ -161,8 +161,5 @@ namespace WorkBook.Client.Views.JobSheduling
         }
     }
 
-    /// <summary>
-    /// Receives the id of the plan created by the copy.
-    /// </summary>
-    public delegate void AddNewHandler(int planId);
+    // AddNewHandler (the id of the plan created by the copy) is declared once, in JobPlanTabView.cs.
 }

@@ -1,4 +1,4 @@
-using Infrastructure.BusinessLogic;
+// using Infrastructure.BusinessLogic; (namespace held by no part)
 using System;
 using System.Windows;
 using System.Windows.Controls;

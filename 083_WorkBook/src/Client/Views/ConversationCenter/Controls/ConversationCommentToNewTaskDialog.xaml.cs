@@ -1,10 +1,10 @@
 using System.Windows;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.ConversationCenter;
-using WorkBook.Server.Services.Hierarchy;
+// using WorkBook.Server.Services.Hierarchy; (namespace held by no part)
 using System.Linq;
 using System.ServiceModel.DomainServices.Client;
-using WorkBook.Server.Domain;
+// using WorkBook.Server.Domain; (namespace held by no part)
 using WorkBook.Client.Helper;
 
 namespace WorkBook.Client.Views.ConversationCenter.Controls

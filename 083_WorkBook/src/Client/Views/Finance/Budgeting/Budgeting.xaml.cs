@@ -4,13 +4,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Controls;
-using Infrastructure.Navigation.Navigator;
+// using Infrastructure.Navigation.Navigator; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.DomainServices.Budgeting;
+// using WorkBook.Client.DomainServices.Budgeting; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Finance.Budgeting;
-using Workbook.SharedResources;
+// using Workbook.SharedResources; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Finance.Budgeting
 {

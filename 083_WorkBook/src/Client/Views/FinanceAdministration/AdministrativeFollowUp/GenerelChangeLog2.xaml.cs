@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Resources.Language.ClientMessageBasicSetting;
+// using WorkBook.Resources.Language.ClientMessageBasicSetting; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Common;
 using WorkBook.Server.Services;

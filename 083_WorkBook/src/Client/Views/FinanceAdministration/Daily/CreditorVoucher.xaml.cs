@@ -6,12 +6,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.UIHelper;
-using WorkBook.Client.Controls.WBDataForm;
+// using WorkBook.Client.Controls.UIHelper; (namespace held by no part)
+// using WorkBook.Client.Controls.WBDataForm; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 using Infrastructure.View;
-using WorkBook.Client.Services.FinanceAdministrator.Creditor;
+// using WorkBook.Client.Services.FinanceAdministrator.Creditor; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

@@ -4,9 +4,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly
     using System.Windows;
     using System.Windows.Controls;
     using Infrastructure.View;
-    using WorkBook.Client.Common.FilterExpresssions;
+    // using WorkBook.Client.Common.FilterExpresssions; (namespace held by no part)
     using WorkBook.Client.Controls;
-    using WorkBook.Constants;
+    // using WorkBook.Constants; (namespace held by no part)
     using WorkBook.Server;
     using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 

@@ -7,7 +7,7 @@ using System.Windows.Input;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.ServiceAgent.Selvovo.BasicData;
+// using WorkBook.Client.ServiceAgent.Selvovo.BasicData; (namespace held by no part)
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
 
 #endregion

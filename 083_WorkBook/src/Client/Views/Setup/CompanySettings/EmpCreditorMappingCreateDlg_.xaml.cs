@@ -7,7 +7,7 @@ using System.ComponentModel;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using System.Windows.Controls;
-using WorkBook.Client.Controls.Resource.Windows;
+// using WorkBook.Client.Controls.Resource.Windows; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.CompanySettings
 {

@@ -7,7 +7,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.SharedResources.Language;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
-using WorkBook.UI.Infrastructure.Services.DataServiceClient;
+// using WorkBook.UI.Infrastructure.Services.DataServiceClient; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.EmployeeSettings
 {

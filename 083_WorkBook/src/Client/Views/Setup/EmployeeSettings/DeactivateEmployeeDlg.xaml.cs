@@ -9,7 +9,7 @@ using WorkBook.SharedResources.Language;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using WorkBook.Client.Controls;
-using WorkBook.UI.Infrastructure.Services.DataServiceClient;
+// using WorkBook.UI.Infrastructure.Services.DataServiceClient; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.EmployeeSettings
 {

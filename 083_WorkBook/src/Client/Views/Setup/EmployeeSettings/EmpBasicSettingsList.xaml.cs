@@ -23,7 +23,7 @@ using WorkBook.Server.Services.Authentication;
 // using WorkBook.Client.Helper.DataGridHelper; (namespace held by no part)
 // using WorkBook.Client.Helper.DataGridHelper.DataGridSelection; (namespace held by no part)
 // using WorkBook.UI.Common.Helper.EnumHelper; (namespace held by no part)
-using WorkBook.Resources;
+// using WorkBook.Resources; (namespace held by no part)
 using MimeFen.Core;
 // using WorkBook.Client.Authentication; (namespace held by no part)
 // using WorkBook.Client.Helper.ExtentionMethods; (namespace held by no part)

@@ -9,15 +9,15 @@ using WorkBook.Client.Controls;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Server;
 using WorkBook.SharedResources.Language;
-using WorkBook.Server.Authentication;
-using Infrastructure.ApplicationServices;
-using Infrastructure.Constants;
-using WorkBook.Client.Managers;
+// using WorkBook.Server.Authentication; (namespace held by no part)
+// using Infrastructure.ApplicationServices; (namespace held by no part)
+// using Infrastructure.Constants; (namespace held by no part)
+// using WorkBook.Client.Managers; (namespace held by no part)
 using WorkBook.Client.Helper;
-using Infrastructure.Operations;
+// using Infrastructure.Operations; (namespace held by no part)
 using System.Windows.Controls.Primitives;
 using System.Windows.Resources;
-using WorkBook.Client.Extensions;
+// using WorkBook.Client.Extensions; (namespace held by no part)
 using System.Windows.Threading;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Setup.EmployeeSettings;

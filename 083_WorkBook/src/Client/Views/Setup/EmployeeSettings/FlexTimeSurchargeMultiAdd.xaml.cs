@@ -3,8 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Infrastructure.Core;
-using WorkBook.Client.Model.Employees;
+// using WorkBook.Client.Infrastructure.Core; (namespace held by no part)
+// using WorkBook.Client.Model.Employees; (namespace held by no part)
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
 
 namespace WorkBook.Client.Views.Setup.EmployeeSettings

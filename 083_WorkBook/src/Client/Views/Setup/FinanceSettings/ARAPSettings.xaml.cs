@@ -10,7 +10,7 @@ using System.Windows.Controls.DataVisualization.Charting;
 
 using System.Windows.Navigation;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.DataGridExtensions;
+// using WorkBook.Client.Controls.DataGridExtensions; (a class, not a namespace)
 // using WorkBook.Client.Controls.GridColumnsEditors; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.SharedResources.Language;

@@ -9,7 +9,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.Setup.Finance.CurrencyDefinitions;
-using Workbook.SharedResources;
+// using Workbook.SharedResources; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.Setup.FinanceSettings

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Helper.ControlHighlighting;
+// using WorkBook.Client.Helper.ControlHighlighting; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Tax;
 using WorkBook.SharedResources.Language;
 

@@ -5,11 +5,11 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Architecture.Utility;
+// using WorkBook.Server.Architecture.Utility; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.Setup.MileageSettings;
-using WorkBook.Server.Services.TimeAndExpense.Grid;
+// using WorkBook.Server.Services.TimeAndExpense.Grid; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense.Mileage;
 using WorkBook.UI.Controls.CustomControls;
 

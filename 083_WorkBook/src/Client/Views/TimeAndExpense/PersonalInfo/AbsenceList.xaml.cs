@@ -13,9 +13,9 @@ using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Helper;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry;
-using WorkBook.Client.Views.TimeAndExpense.TimeRegistration;
+// using WorkBook.Client.Views.TimeAndExpense.TimeRegistration; (namespace held by no part)
 using WorkBook.SharedResources.Language;
-using WorkBook.Server.Services.CenterOverview;
+// using WorkBook.Server.Services.CenterOverview; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.UI.Infrastructure.View;
 

@@ -5,9 +5,9 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Client.Controls.BookHelper;
-using WorkBook.Client.Controls.EPMHelper;
-using WorkBook.Server.Web;
+// using WorkBook.Client.Controls.BookHelper; (namespace held by no part)
+// using WorkBook.Client.Controls.EPMHelper; (namespace held by no part)
+// using WorkBook.Server.Web; (namespace held by no part)
 using WorkBook.UI.Infrastructure;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Helper;

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using WorkBook.Server.Web;
+// using WorkBook.Server.Web; (namespace held by no part)
 using WorkBook.UI.Infrastructure;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Helper;

@@ -5,12 +5,12 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.ConversationCenter;
-using WorkBook.Client.Helper.ProjectionHelpers;
-using Infrastructure.Utilities.Helpers;
+// using WorkBook.Client.Helper.ProjectionHelpers; (namespace held by no part)
+// using Infrastructure.Utilities.Helpers; (namespace held by no part)
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services.Report;
-using WorkBook.Infrastructure;
+// using WorkBook.Infrastructure; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using Infrastructure.View;
-using Infrastructure.View.ApplicationPolicy;
+// using Infrastructure.View.ApplicationPolicy; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 using System.Windows.Controls;
 using System.Windows.Navigation;
@@ -15,8 +15,8 @@ using WorkBook.Client.Controls;
 using WorkBook.Server.Services.Todo.Approval;
 using WorkBook.Server.Services.Report;
 using System.Windows.Data;
-using WorkBook.Client.Controls.Menu.MenuItems;
-using WorkBook.Client.Helper.Todo;
+// using WorkBook.Client.Controls.Menu.MenuItems; (namespace held by no part)
+// using WorkBook.Client.Helper.Todo; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {

@@ -12,7 +12,7 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Properties;
+// using WorkBook.Client.Properties; (namespace held by no part)
 using WorkBook.Server.Services.Report;
 using WorkBook.Server.Services.Todo.Approval;
 

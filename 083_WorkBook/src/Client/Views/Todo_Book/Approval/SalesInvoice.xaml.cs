@@ -11,10 +11,10 @@ using System.ServiceModel.DomainServices.Client;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
-using WorkBook.Client.Controls.Menu.SubMenu;
+// using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.Common;
+// using WorkBook.Server.Services.Common; (namespace held by no part)
 using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.Server.Services.Report;
 using WorkBook.Server.Services.Todo.Approval;

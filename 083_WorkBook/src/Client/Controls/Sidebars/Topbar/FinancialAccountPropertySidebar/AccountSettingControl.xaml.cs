@@ -6,19 +6,19 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Controls.MessageBox;
-using WorkBook.Client.Controls.Sidebars.Topbar.FinancialAccountSidebar;
+// using WorkBook.Client.Controls.MessageBox; (namespace held by no part)
+// using WorkBook.Client.Controls.Sidebars.Topbar.FinancialAccountSidebar; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Helper.Generics;
+// using WorkBook.Client.Helper.Generics; (namespace held by no part)
 using Infrastructure.View;
-using WorkBook.Client.Views.FinanceAdministration.Accounting.AccountChart;
+// using WorkBook.Client.Views.FinanceAdministration.Accounting.AccountChart; (namespace held by no part)
 using WorkBook.Client.Views.FinanceAdministration.Daily;
-using WorkBook.Client.Views.FinanceAdministration.Setup;
+// using WorkBook.Client.Views.FinanceAdministration.Setup; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.Basic.CommonTableSetup;
+// using WorkBook.Server.Services.Basic.CommonTableSetup; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.AccountChart;
 using WorkBook.Server.Services.FinanceAdministrator.Daily;
-using WorkBook.Server.Services.Resource.TabIndex;
+// using WorkBook.Server.Services.Resource.TabIndex; (namespace held by no part)
 using WorkBook.UI.Controls.CommonControls;
 using WorkBook.UI.Controls.CustomControls;
 

@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
-using WorkBook.Server.Services.Infrastructure;
+// using WorkBook.Server.Services.Infrastructure; (namespace held by no part)
 using WorkBook.UI.Controls;
 using WorkBook.UI.Controls.CustomControls;
 

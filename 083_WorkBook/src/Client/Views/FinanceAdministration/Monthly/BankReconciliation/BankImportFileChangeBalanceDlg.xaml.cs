@@ -3,11 +3,11 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
-using WorkBook.UI.Infrastructure.Service.View;
+// using WorkBook.UI.Infrastructure.Service.View; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Controls.CustomControls.Helper;
+// using WorkBook.UI.Controls.CustomControls.Helper; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
 

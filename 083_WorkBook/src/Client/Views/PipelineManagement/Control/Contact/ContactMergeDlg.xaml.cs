@@ -5,7 +5,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.Client.Helper;
-using WorkBook.Words;
+// using WorkBook.Words; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.PipelineManagement.Control.Contact

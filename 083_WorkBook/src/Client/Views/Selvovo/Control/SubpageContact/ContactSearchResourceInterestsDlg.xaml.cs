@@ -11,7 +11,7 @@ using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Helper;
+// using WorkBook.Server.Helper; (namespace held by no part)
 using WorkBook.Server.Services;
 using WorkBook.SharedResources.Language;
 using WorkBook.UI.Infrastructure;
