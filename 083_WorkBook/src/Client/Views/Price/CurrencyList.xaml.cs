@@ -9,10 +9,8 @@ namespace WorkBook.Client.Views.Price
     using WorkBook.Server.Services.JobBook.JobPrice;
     using WorkBook.Client.Helper;
 
-    /// <summary>
-    /// Carries one value back to whoever opened the window.
-    /// </summary>
-    public delegate void PassParameters<T>(T para);
+    // PassParameters<T> (one value carried back to whoever opened the window) is moved to PassParameters.cs
+    // beside this file, which is built: the other windows of the client that raise it use it from there.
 
     public partial class CurrencyList : ChildWindow
     {
