@@ -7,7 +7,7 @@ namespace WorkBook.Server.Services {
     
     
     [DataContractAttribute(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services")]
-    public sealed class Ressource : Entity {
+    public sealed partial class Ressource : Entity {
         
         private bool _active;
         
