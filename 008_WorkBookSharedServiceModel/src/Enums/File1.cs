@@ -612,18 +612,19 @@ public enum ResourceType
     Other = 9,
     Contacts = 10,
     // Members the callers use that had no line here: other names of the members above take
-    // their values; the rest have values of their own.
+    // their values (as the client's ResourceTypes and 008's WB_EnumsEnum.ResourceType show them); the rest have
+    // values of their own.
     CLIENT = Client,
     CUSTOMERS = Client,
     Comp = Company,
     Contact = Contacts,
     ContactPerson = 14,
-    Customer = 15,
+    Customer = Client,
     CustomerUser = 16,
     EMPLOYEE = Employees,
     Employee = Employees,
     Expense = 19,
-    GeneralContact = 20,
+    GeneralContact = Connections,
     Group = 21,
     INHOUSE = 22,
     Individual = 23,
@@ -642,7 +643,7 @@ public enum ResourceType
     StaticResource = 36,
     Supplier = Suppliers,
     Technical = TechnicalResources,
-    TechnicalResource = 39,
+    TechnicalResource = TechnicalResources,
     User = 40,
     WorkBook = 41,
     // The name 058 compares a portal session's resource type with: the client type.
