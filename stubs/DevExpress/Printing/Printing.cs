@@ -17,11 +17,15 @@ namespace DevExpress.DalratraPrinting
         public string Author { get; set; }
         public string Title { get; set; }
         public string Producer { get; set; }
+        public string Subject { get; set; }
     }
 
     public class PdfExportOptions
     {
         public PdfDocumentOptions DocumentOptions { get; } = new();
+
+        /// <summary>The PDF opens the print dialog when it is opened (an open action).</summary>
+        public bool ShowPrintDialogOnOpen { get; set; }
     }
 
     public enum ImageExportMode

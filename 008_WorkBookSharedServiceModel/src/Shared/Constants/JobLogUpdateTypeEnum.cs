@@ -10,6 +10,8 @@ namespace WorkBook.Shared.Constants
 		Update = 2,
 		Delete = 3,
 		// 074's job company change (JtalteVo.13, as JobUpdateType.Other); no file shows its id (own value).
-		Other = 4
+		Other = 4,
+		// 052's price quote create logs the new quote as UpdateType.Created: the insert.
+		Created = Insert
 	}
 }

@@ -15,6 +15,12 @@ namespace WorkBook.Shared.Constants
 		Deleted = 90,
 		// 074's job company change (JtalteVo.13, as JobPriceStatusEnum): quotes past draft (10) block the change; the
 		// first status after draft is 20 (for approval).
-		JobPriceStatus_ReadyForGeneration = 20
+		JobPriceStatus_ReadyForGeneration = 20,
+		// 052's price quote create: a quote linked to the media import is approved to Active and must then be Approved or
+		// Active (074's approval refuses such a quote below 40): the approved statuses, 40 internally, 50 externally. The
+		// quote lookup skips Archived ones, the status 90 that the buy order line link (CallaNoService.4) skips.
+		Approved = 40,
+		Active = 50,
+		Archived = Deleted
 	}
 }
