@@ -7,6 +7,14 @@ using Xunit;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
+    /// <summary>Runs after the parallel tests, so that its served site does not start beside the API2 tests' one.</summary>
+    [CollectionDefinition(Name, DisableParallelization = true)]
+    public sealed class ReportExportPageServedCollection
+    {
+        public const string Name = "Report export page served";
+    }
+
+    [Collection(ReportExportPageServedCollection.Name)]
     public class ReportExportPageServedTests : IClassFixture<ServedSite>
     {
         private readonly ServedSite site;
