@@ -37,7 +37,7 @@ namespace System.ServiceModel.DomainServices.Client
         public bool UsesHttps { get; private set; }
 
         /// <summary>The WCF channel factory for the service's contract, made on first use.</summary>
-        public ChannelFactory<TContract> ChannelFactory
+        public new ChannelFactory<TContract> ChannelFactory
         {
             get
             {
@@ -45,6 +45,11 @@ namespace System.ServiceModel.DomainServices.Client
                     channelFactory = CreateChannelFactory();
                 return channelFactory;
             }
+        }
+
+        protected override ChannelFactory GetChannelFactory()
+        {
+            return ChannelFactory;
         }
 
         private ChannelFactory<TContract> CreateChannelFactory()

@@ -17,6 +17,13 @@ namespace WorkBook.Client.Controls
         private TreeNodeStatus? status;
 
         /// <summary>
+        /// Object-initializer form (the report tree): every member is as the caller sets it.
+        /// </summary>
+        public MenuTreeItem()
+        {
+        }
+
+        /// <summary>
         /// Tree-node form: no icons, URLs or children are set, so those stay null.
         /// </summary>
         public MenuTreeItem(int id, int? parentMenuId, int? groupId, int? level, string header, bool visible, TreeNodeStatus? status, object tag)

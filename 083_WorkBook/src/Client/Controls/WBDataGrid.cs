@@ -3321,7 +3321,7 @@ namespace WorkBook.Client.Controls
             return column;
         }
 
-        private WBTextColumn CreateWBTextColumn(DataGridBoundColumn oldColumn)
+        private WBTextColumn CreateWBTextColumn(System.Windows.Controls.DataGridBoundColumn oldColumn)
         {
             var column = new WBTextColumn
             {
@@ -3337,7 +3337,7 @@ namespace WorkBook.Client.Controls
                 CanUserSort = oldColumn.CanUserSort,
                 IsReadOnly = oldColumn.IsReadOnly,
                 SortMemberPath = oldColumn.SortMemberPath,
-                Binding = oldColumn.Binding
+                Binding = oldColumn.Binding as System.Windows.Data.Binding
             };
 
             if (this.displayIndexDict.ContainsKey(oldColumn))

@@ -17,6 +17,8 @@ namespace WorkBook.Client.Views.Reporting
 	using System.Windows.Media.Animation;
 
 	using WorkBook.Client.Controls.Menu;
+	using MenuTreeItem = WorkBook.Client.Controls.MenuTreeItem;
+	using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus;
 	using WorkBook.Client.Helper;
 	using WorkBook.Server.Services.Report;
 	using WorkBook.UI.Controls.Sidebars;
