@@ -175,6 +175,37 @@ namespace WorkBook.FinanceAdministration.Module.Services
 
     #endregion
 
+    /// <summary>
+    /// Inserts the tax code's account row into each company that lacks one (008's request carries the TaxCodeId only: "Insert
+    /// missing Salestax account to companies"). Written on that field: the other versions (the left-out .2 and
+    /// SalesTaxService_CalculateInternalExpenseEntry) read the companies and accounts from members 008's request lacks. The
+    /// companies are those the account reads above narrow to (the user's finance companies); the rows are inserted as the
+    /// CalculateInternalExpenseEntry version inserts them (company and tax code, accounts left empty) and answered.
+    /// </summary>
+    [RequiredRole(AdminUserRole.DeveloperAndDataAdministrator)]
+    public async Task<List<SalesTaxCodeAccount>> Put(SalesTaxCodeAccountPutRequest request)
+    {
+      var companyIds = await CheckAccessToFinance(false, true);
+      var companiesWithAccount = await Db.ColumnAsync<int>(Db.From<SalesTaxCodeAccount>()
+                                                            .Where(x => x.TaxCodeId == request.TaxCodeId)
+                                                            .Select(x => x.CompanyId));
+
+      var newAccounts = new List<SalesTaxCodeAccount>();
+      foreach (var companyId in companyIds.Except(companiesWithAccount).Distinct())
+      {
+        var account = new SalesTaxCodeAccount
+        {
+          CompanyId = companyId,
+          TaxCodeId = request.TaxCodeId
+        };
+
+        account.Id = (int)await Db.InsertAsync(account, selectIdentity: true);
+        newAccounts.Add(account);
+      }
+
+      return newAccounts;
+    }
+
     [RequiredRole(AdminUserRole.DeveloperAndDataAdministrator)]
     public async Task<SalesTaxCodeActivity> Get(SalesTaxCodeActivityRequest requst)
     {
