@@ -112,8 +112,10 @@ namespace WorkBook.FinanceAdministration.Module.Services.Creditor
         /// </summary>
         private SqlExpression<AccountReceivablePayableCheque> CreditorPayableChequeVisualizationQuery(CreditorPayableChequeVisualizationRequest request)
         {
-            var query = Db.From<AccountReceivablePayableCheque>()
-                .Where(x => x.CompanyId == request.CompanyId);
+            var query = Db.From<AccountReceivablePayableCheque>();
+            // The joined payment and payment mode tables carry columns of the same names (CompId).
+            query.PrefixFieldWithTableName = true;
+            query.Where(x => x.CompanyId == request.CompanyId);
 
             if (request.Id.HasValue)
                 query.Join<AccountReceivablePayableCheque, FinancialPartnerPaymentProposal>((c, p) => c.AccountReceivablePayablePaymentId == p.Id)
