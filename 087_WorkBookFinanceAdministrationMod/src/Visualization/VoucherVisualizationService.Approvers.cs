@@ -100,6 +100,33 @@ namespace WorkBook.FinanceAdministration.Module.Services.Visualization
             return await Db.SingleAsync(result);
         }
     
+        /// <summary>
+        /// The vendor invoice approvers of a company (008's request: "Gets all vendor invoice approvers of the given company",
+        /// its CompanyId only; the session company when none is given). Written on that field: the left-out
+        /// VoucherVisualizationService.cs's version reads VendorInvoiceId and answers Approvers / ApprovedUsers, which 008 lacks.
+        /// The approvers are the resources of the company's voucher approver list (the view the simple approver reads above
+        /// query), each once, with their name and initials.
+        /// </summary>
+        public async Task<CreditorInvoiceApproverVisualization> Get(VendorInvoiceApproverVisualizationRequest request)
+        {
+            var companyId = request.CompanyId ?? UserSession.CompanyId;
+
+            var approverIds = Db.From<CreditorInvoiceApproversSimpleVisualization>()
+                .Where(x => x.CompanyId == companyId)
+                .Select(x => x.ResourceId);
+
+            var approvers = await Db.SelectAsync<CreditorInvoiceApproverVisualization.CreditorInvoiceApproverVisualizationItem>(
+                Db.From<Shared.ServiceModel.DTO.Resources.Resource>()
+                    .Where(x => Sql.In(x.Id, approverIds))
+                    .Select(x => new { x.Id, x.Name, x.Initials }));
+
+            return new CreditorInvoiceApproverVisualization
+            {
+                CompanyId = companyId,
+                Items = approvers,
+            };
+        }
+
         // Moved here from VoucherVisualizationService.cs (left out), over the grid filter written beside this file.
         public async Task<List<CreditorInvoiceAccruedVouchersVisualization>> Get(AccruedVouchersVisualizationRequest request)
         {
