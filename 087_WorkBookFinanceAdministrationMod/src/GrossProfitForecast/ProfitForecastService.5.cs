@@ -17,6 +17,7 @@ using static WorkBook.Shared.DataAccess.Extensions.WBIds;
 using WorkBook.FinanceAdministration.Logic;
 // using WorkBook.Utility.Abstractions.Exceptions; (namespace held by no part)
 using System.Linq;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 
 namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
 {
@@ -250,6 +251,47 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// The forecast's budgets (its ProfitForecastBudget links) in the requested companies, with their finance budget's title
+        /// and company and the start and end of that budget's finance year (the members of 008's ProfitForecastBudgetVisualization).
+        /// Written on 008's request: the left-out ProfitForecastService.16's version reads Year / Month, which it lacks, and
+        /// answers another response. A read for approval (Approval) takes the forecast's own access check (its reviewers, else
+        /// finance access to its companies); any other read needs finance access to the requested companies.
+        /// </summary>
+        public async Task<List<ProfitForecastBudgetVisualization>> Get(ProfitForecastBudgetsCurrentVisualizationRequest request)
+        {
+            if (request.Approval)
+            {
+                await checkForecastFinanceAccessAsync(await Db.SingleByIdAsync<ProfitForecast>(request.ProfitForecastId));
+            }
+            else
+            {
+                await CheckAccessToFinance(request.CompanyIds ?? new List<int>(), true);
+            }
+
+            var q = Db.From<ProfitForecastBudget>()
+                .Join<ProfitForecastBudget, FinanceBudget>((b, f) => b.FinanceBudgetId == f.Id)
+                .Join<FinanceBudget, Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears.FinanceYear>((f, y) => f.YearId == y.Id)
+                .Where(b => b.ProfitForecastId == request.ProfitForecastId);
+            if (request.CompanyIds is { Count: > 0 })
+            {
+                q.Where<FinanceBudget>(f => request.CompanyIds.Contains(f.CompanyId));
+            }
+
+            q.Select<ProfitForecastBudget, FinanceBudget, Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears.FinanceYear>((b, f, y) => new
+            {
+                b.Id,
+                b.ProfitForecastId,
+                b.FinanceBudgetId,
+                f.Title,
+                y.StartDate,
+                y.EndDate,
+                f.CompanyId,
+            });
+
+            return await Db.SelectAsync<ProfitForecastBudgetVisualization>(q);
         }
     }
 }
