@@ -185,18 +185,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             return new ProfitForecastResponsibleRolesForForecastResponse { ProfitForecastResponsibleRoles = await Db.SelectAsync(query) };
         }
 
-        public async Task<object> Get(ProfitForecastBudgetsCurrentVisualizationRequest request)
-        {
-            DateTime endDate = new(request.Year, request.Month, 1);
-            endDate = endDate.AddMonths(1).AddDays(-1);
-            return new ProfitForecastBudgetsCurrentVisualizationResponse
-            {
-                ProfitForecastDataObjects = await Db.SelectAsync<ProfitForecastData>(
-                    x => x.ProfitForecastId == request.ProfitForecastId &&
-                        (x.EndDate == null || x.EndDate >= endDate) &&
-                        x.BudgetId != null)
-            };
-        }
+        // Get(ProfitForecastBudgetsCurrentVisualizationRequest) moved into the built ProfitForecastService.5.cs.
 
         public async Task<object> Get(ProfitForecastBudgetsVirtualizationRequest request)
         {

@@ -226,6 +226,23 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             return true;
         }
 
+        // Moved here from ProfitForecastService.16.cs (left out). That copy took the month from the request's Year / Month
+        // and read the budget rows of the forecast's data; 008's request carries neither (its route serves the current
+        // budgets) and answers 008's budget view, so the month is the current one and the rows are the view's, of the
+        // companies asked for.
+        public async Task<List<ProfitForecastBudgetVisualization>> Get(ProfitForecastBudgetsCurrentVisualizationRequest request)
+        {
+            DateTime endDate = new(DateTime.Today.Year, DateTime.Today.Month, 1);
+            endDate = endDate.AddMonths(1).AddDays(-1);
+            var query = Db.From<ProfitForecastBudgetVisualization>()
+                .Where(x => x.ProfitForecastId == request.ProfitForecastId &&
+                    x.EndDate >= endDate &&
+                    x.FinanceBudgetId != null);
+            if (request.CompanyIds != null)
+                query.Where(x => Sql.In(x.CompanyId, request.CompanyIds));
+            return await Db.SelectAsync(query);
+        }
+
         public List<int> GetCompanies(string companies)
         {
             // An empty or whitespace list throws, so every caller that reaches the access check

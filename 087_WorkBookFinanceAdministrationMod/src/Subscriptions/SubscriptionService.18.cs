@@ -59,35 +59,7 @@ public partial class SubscriptionService : WorkBookService
         return await Db.SingleByIdAsync<SubscriptionSequence>((int)id);
     }
 
-    public async Task<SubscriptionItem> Post(SubscriptionItem request)
-    {
-        await CheckAccess(CompanyEmployeeAccess.FinanceAdministration);
-        ValidateDecimal(nameof(SubscriptionItem.DefaultPriceOneOff), request.DefaultPriceOneOff);
-        ValidateDecimal(nameof(SubscriptionItem.DefaultSubscriptionFeePrice), request.DefaultSubscriptionFeePrice);
-        ValidateDecimal(nameof(SubscriptionItem.CostPrice), request.CostPrice);
-
-        if (String.IsNullOrWhiteSpace(request.Name))
-            throw new WorkBookMessageException(GetMessage(MessageEnum.NameMustBeInserted), MessageEnum.NameMustBeInserted);
-        // The optional references are checked only when supplied. A missing Activity, group or
-        // currency is rejected before anything is written.
-        if (request.ActivityId.HasValue && !await Db.ExistsAsync<Activity>(x => x.Id == request.ActivityId.Value))
-            throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityNotFound), MessageEnum.ActivityNotFound);
-        if (request.GroupId.HasValue && !await Db.ExistsAsync<SubscriptionItemGroup>(x => x.Id == request.GroupId.Value))
-            throw new WorkBookMessageException(GetMessage(MessageEnum.SubscriptionItemGroupNotFound), MessageEnum.SubscriptionItemGroupNotFound);
-        if (request.CurrencyId.HasValue && !await Db.ExistsAsync<CurrencyDTO>(x => x.Id == request.CurrencyId.Value))
-            throw new WorkBookMessageException(GetMessage(MessageEnum.CurrencyNotFound), MessageEnum.CurrencyNotFound);
-
-        // The item and its budget type are inserted in one transaction, so a failed budget-type
-        // insert also rolls back the item.
-        return await CreateTransactionAsync(async () =>
-        {
-            var result = await Db.AddReturnAsync(request);
-            // Each new subscription item gets its own budget type, linked through
-            // SubscriptionItemId.
-            await Db.AddReturnAsync(new BudgetType { Name = "Aftale", Sequence = 27, SubscriptionItemId = result.Id });
-            return result;
-        });
-    }
+    // Post(SubscriptionItem) moved into the built SubscriptionService.2.cs.
 
     public async Task<List<SubscriptionListInvoiceVisualization>> GetSubscriptionListInvoices(DateTime? invoiceDate, DateTime calculateDate, int subscriptionId, int dataLevel, bool outputOnly, int subscriptionCustomerId)
     {

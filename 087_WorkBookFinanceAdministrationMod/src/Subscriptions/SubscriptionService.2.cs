@@ -311,6 +311,37 @@ namespace WorkBook.FinanceAdministration.Module.Services.Subscriptions
 
         #endregion
 
+        // Moved here from SubscriptionService.18.cs (left out).
+        public async Task<SubscriptionItem> Post(SubscriptionItem request)
+        {
+            await CheckAccess(CompanyEmployeeAccess.FinanceAdministration);
+            ValidateDecimal(nameof(SubscriptionItem.DefaultPriceOneOff), request.DefaultPriceOneOff);
+            ValidateDecimal(nameof(SubscriptionItem.DefaultSubscriptionFeePrice), request.DefaultSubscriptionFeePrice);
+            ValidateDecimal(nameof(SubscriptionItem.CostPrice), request.CostPrice);
+
+            if (String.IsNullOrWhiteSpace(request.Name))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.NameMustBeInserted), MessageEnum.NameMustBeInserted);
+            // The optional references are checked only when supplied. A missing Activity, group or
+            // currency is rejected before anything is written.
+            if (request.ActivityId.HasValue && !await Db.ExistsAsync<Activity>(x => x.Id == request.ActivityId.Value))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityNotFound), MessageEnum.ActivityNotFound);
+            if (request.GroupId.HasValue && !await Db.ExistsAsync<SubscriptionItemGroup>(x => x.Id == request.GroupId.Value))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.SubscriptionItemGroupNotFound), MessageEnum.SubscriptionItemGroupNotFound);
+            if (request.CurrencyId.HasValue && !await Db.ExistsAsync<CurrencyDTO>(x => x.Id == request.CurrencyId.Value))
+                throw new WorkBookMessageException(GetMessage(MessageEnum.CurrencyNotFound), MessageEnum.CurrencyNotFound);
+
+            // The item and its budget type are inserted in one transaction, so a failed budget-type
+            // insert also rolls back the item.
+            return await CreateTransactionAsync(async () =>
+            {
+                var result = await Db.AddReturnAsync(request);
+                // Each new subscription item gets its own budget type, linked through
+                // SubscriptionItemId.
+                await Db.AddReturnAsync(new BudgetType { Name = "Aftale", Sequence = 27, SubscriptionItemId = result.Id });
+                return result;
+            });
+        }
+
         public void ValidateDecimal(string name, decimal? value)
         {
             // Precision 18, scale 2 allows at most 16 integer digits and 2 decimals, e.g.
