@@ -138,6 +138,43 @@ namespace WorkBook.FinanceAdministration.Module.Services
 
     #region SalesTaxCodeAccount
 
+    // Moved here from SalesTaxService_CalculateInternalExpenseEntry.cs (left out). That copy took the tax code and its
+    // companies from the request (Id, CompanyIds) and first deleted the code's accounts through a delete request no part
+    // declares; 008's request names the tax code only ("Insert missing Salestax account to companies"), so the companies
+    // are the user's finance companies that have no account for the code yet, and nothing is deleted. Its permission
+    // (LedgerAccessCodes.CreateAccount, declared nowhere) is the role the other copy (SalesTaxService.2.cs) and the
+    // account handlers here demand.
+    [RequiredRole(AdminUserRole.DeveloperAndDataAdministrator)]
+    public async Task<List<SalesTaxCodeAccount>> Put(SalesTaxCodeAccountPutRequest request)
+    {
+      if (request.TaxCodeId == 0)
+      {
+        throw new WorkBook.RestEngine.Exceptions.RequiredException("taxCodeId");
+      }
+
+      var companyIds = await CheckAccessToFinance(false, true);
+      var companiesWithAccount = await Db.ColumnAsync<int>(Db.From<SalesTaxCodeAccount>()
+        .Where(x => x.TaxCodeId == request.TaxCodeId)
+        .Select(x => x.CompanyId));
+
+      var companies = new HashSet<int>(companyIds.Except(companiesWithAccount));
+
+      var newaccounts = new List<SalesTaxCodeAccount>();
+      foreach (var c in companies)
+      {
+        var account = new SalesTaxCodeAccount
+        {
+          CompanyId = c,
+          TaxCodeId = request.TaxCodeId
+        };
+
+        account.Id = (int)await Db.InsertAsync(account, selectIdentity: true);
+        newaccounts.Add(account);
+      }
+
+      return newaccounts;
+    }
+
     [RequiredRole(AdminUserRole.DeveloperAndDataAdministrator)]
     public async Task<List<int>> Get(SalesTaxCodeAccountFilterRequest request)
     {

@@ -72,34 +72,7 @@ public partial class SalesTaxService : WorkBookService
         return salesTaxCodeAccount;
     }
 
-    [RequiredPermission(LedgerAccessCodes.CreateAccount)]
-    public async Task<List<SalesTaxCodeAccount>> Put(SalesTaxCodeAccountPutRequest request)
-    {
-        if (request.Id is null || request.CompanyIds is null)
-        {
-            throw new RequiredException("id, companyIds");
-        }
-
-        // executing the delete without the companies linked.
-        await this.Delete(request.ConvertTo<SalesTaxCodeAccountDeleteRequest>());
-
-        var companies = new HashSet<int>(request.CompanyIds);
-
-        var newaccounts = new List<SalesTaxCodeAccount>();
-        foreach (var c in companies)
-        {
-            var account = new SalesTaxCodeAccount
-            {
-                CompanyId = c,
-                TaxCodeId = request.TaxCodeId
-            };
-
-            account.Id = (int)await Db.InsertAsync(account, selectIdentity: true);
-            newaccounts.Add(account);
-        }
-
-        return newaccounts;
-    }
+    // Put(SalesTaxCodeAccountPutRequest) moved into the built SalesTaxService.cs.
     #endregion SalesTaxAccount
 
     #region SalesTaxActivity
