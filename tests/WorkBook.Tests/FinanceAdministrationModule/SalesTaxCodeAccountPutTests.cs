@@ -29,4 +29,14 @@ public class SalesTaxCodeAccountPutTests
         Assert.Equal((30, 2, 7), (account.Id, account.CompanyId, account.TaxCodeId));
         Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT"));
     }
+
+    [Fact]
+    public async Task A_put_without_a_tax_code_is_refused()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+
+        await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<List<SalesTaxCodeAccount>>(new SalesTaxCodeAccountPutRequest(), "PUT"));
+
+        Assert.Empty(host.Connection.Commands);
+    }
 }

@@ -27,4 +27,15 @@ public class SubscriptionItemAddTests
         var budgetType = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"BudgetType\""));
         Assert.Contains(12, budgetType.Values.Values);
     }
+
+    [Fact]
+    public async Task An_item_without_a_name_is_refused_before_anything_is_stored()
+    {
+        using var host = new ModuleTestHost(new FinanceAdministrationModule());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"Comp\"") || c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "Id" }, new object[] { 1 }) : null;
+
+        await Assert.ThrowsAnyAsync<System.Exception>(() => host.SendAsync<SubscriptionItem>(new SubscriptionItem { Name = " " }, "POST"));
+
+        Assert.DoesNotContain(host.Connection.Sql, s => s.StartsWith("INSERT"));
+    }
 }
