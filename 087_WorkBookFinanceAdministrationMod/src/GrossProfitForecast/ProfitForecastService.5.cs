@@ -227,6 +227,23 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             return true;
         }
 
+        // Moved here from ProfitForecastService.16.cs (left out). That copy took the month from the request's Year / Month
+        // and read the budget rows of the forecast's data; 008's request carries neither (its route serves the current
+        // budgets) and answers 008's budget view, so the month is the current one and the rows are the view's, of the
+        // companies asked for.
+        public async Task<List<ProfitForecastBudgetVisualization>> Get(ProfitForecastBudgetsCurrentVisualizationRequest request)
+        {
+            DateTime endDate = new(DateTime.Today.Year, DateTime.Today.Month, 1);
+            endDate = endDate.AddMonths(1).AddDays(-1);
+            var query = Db.From<ProfitForecastBudgetVisualization>()
+                .Where(x => x.ProfitForecastId == request.ProfitForecastId &&
+                    x.EndDate >= endDate &&
+                    x.FinanceBudgetId != null);
+            if (request.CompanyIds != null)
+                query.Where(x => Sql.In(x.CompanyId, request.CompanyIds));
+            return await Db.SelectAsync(query);
+        }
+
         public List<int> GetCompanies(string companies)
         {
             // An empty or whitespace list throws, so every caller that reaches the access check
@@ -251,47 +268,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.GrossProfitForecast
             }
 
             return true;
-        }
-
-        /// <summary>
-        /// The forecast's budgets (its ProfitForecastBudget links) in the requested companies, with their finance budget's title
-        /// and company and the start and end of that budget's finance year (the members of 008's ProfitForecastBudgetVisualization).
-        /// Written on 008's request: the left-out ProfitForecastService.16's version reads Year / Month, which it lacks, and
-        /// answers another response. A read for approval (Approval) takes the forecast's own access check (its reviewers, else
-        /// finance access to its companies); any other read needs finance access to the requested companies.
-        /// </summary>
-        public async Task<List<ProfitForecastBudgetVisualization>> Get(ProfitForecastBudgetsCurrentVisualizationRequest request)
-        {
-            if (request.Approval)
-            {
-                await checkForecastFinanceAccessAsync(await Db.SingleByIdAsync<ProfitForecast>(request.ProfitForecastId));
-            }
-            else
-            {
-                await CheckAccessToFinance(request.CompanyIds ?? new List<int>(), true);
-            }
-
-            var q = Db.From<ProfitForecastBudget>()
-                .Join<ProfitForecastBudget, FinanceBudget>((b, f) => b.FinanceBudgetId == f.Id)
-                .Join<FinanceBudget, Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears.FinanceYear>((f, y) => f.YearId == y.Id)
-                .Where(b => b.ProfitForecastId == request.ProfitForecastId);
-            if (request.CompanyIds is { Count: > 0 })
-            {
-                q.Where<FinanceBudget>(f => request.CompanyIds.Contains(f.CompanyId));
-            }
-
-            q.Select<ProfitForecastBudget, FinanceBudget, Shared.ServiceModel.DTO.FinanceAdministration.FinanceYears.FinanceYear>((b, f, y) => new
-            {
-                b.Id,
-                b.ProfitForecastId,
-                b.FinanceBudgetId,
-                f.Title,
-                y.StartDate,
-                y.EndDate,
-                f.CompanyId,
-            });
-
-            return await Db.SelectAsync<ProfitForecastBudgetVisualization>(q);
         }
     }
 }
