@@ -358,6 +358,37 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the handler; 074's job plan service, job creation (JtalteVo.25) and plan virtualization send
+		/// it): the tasks on the jobs the user reaches (.6's GetTaskSqlExpression), narrowed by the filters those callers set:
+		/// the job (JobId, or JobIds), the plan (PlanId, and within it PhaseNumber) and the plans of Ids.
+		/// </summary>
+		public async Task<List<WorkBook.Shared.ServiceModel.DTO.Task.Task>> Get(TasksRequest request)
+		{
+			var query = await GetTaskSqlExpression();
+			if (request.JobId != null || request.JobIds != null)
+				query.WBIn(x => x.Id, (request.JobIds ?? new List<int>()).Concat(request.JobId != null ? new[] { request.JobId.Value } : new int[0]));
+			if (request.PlanId != null)
+			{
+				query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.PlanId == request.PlanId.Value);
+				if (request.PhaseNumber != null)
+					query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.PhaseNumber == request.PhaseNumber.Value);
+			}
+			if (request.Ids != null)
+				query.WBIn<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.PlanId, request.Ids);
+
+			return await Db.WBSelectAsync<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>(query);
+		}
+
+		/// <summary>
+		/// Written (no file holds the handler; 074's job plan service, TicketService and 048 send it): the public task patch,
+		/// PatchInternal with the user's access check, answering the patched task.
+		/// </summary>
+		public async Task<WorkBook.Shared.ServiceModel.DTO.Task.Task> Patch(TaskPatchRequest request)
+		{
+			return await PatchInternal(request.Patch);
+		}
+
+		/// <summary>
 		/// Written (no file holds the handler; the task visualization and recurrence services send it): true when the user
 		/// reaches the task through job access (.6's TaskListFilterAccess), else refused as 038's CheckTaskAccess refuses.
 		/// </summary>
