@@ -380,6 +380,32 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the handler; 074's job plan service, 029's allowed phases and 047's calendar import send it):
+		/// the phases on the jobs the user reaches (.6's GetTaskPhaseSqlExpression) of the plan (PlanId) or job (JobId), the
+		/// one phase of PhaseNumber, only phases holding a task with HasTasks, and of active plans unless IncludeInactivePlans
+		/// (as 029's caller reads the plans beside them).
+		/// </summary>
+		public async Task<List<TaskPhaseDTO>> Get(TaskPhasesPlanRequest request)
+		{
+			var query = await GetTaskPhaseSqlExpression();
+			if (request.PlanId != null)
+				query.Where<TaskPhaseDTO>(p => p.PlanId == request.PlanId.Value);
+			if (request.JobId != null)
+				query.Where(j => j.Id == request.JobId.Value);
+			if (request.PhaseNumber != null)
+				query.Where<TaskPhaseDTO>(p => p.PhsNo == request.PhaseNumber.Value);
+			if (request.IncludeInactivePlans != true)
+				query.Where<JobPlan>(jp => jp.Active == true);
+			if (request.HasTasks == true)
+			{
+				query.Join<TaskPhaseDTO, WorkBook.Shared.ServiceModel.DTO.Task.Task>((p, t) => p.PlanId == t.PlanId && p.PhsNo == t.PhaseNumber);
+				query.SelectDistinct();
+			}
+
+			return await Db.WBSelectAsync<Job, TaskPhaseDTO>(query);
+		}
+
+		/// <summary>
 		/// Written (no file holds the handler; 074's job plan service, TicketService and 048 send it): the public task patch,
 		/// PatchInternal with the user's access check, answering the patched task.
 		/// </summary>

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using TaskPhaseDTO = WorkBook.Shared.ServiceModel.DTO.Task.TaskPhaseDTO;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Tasks.Module;
@@ -45,5 +46,22 @@ public class TasksReadTests
         Assert.Contains("\"PhsNo\"", read.CommandText);
         Assert.Contains(5, read.Values.Values);
         Assert.Contains(2, read.Values.Values);
+    }
+
+    [Fact]
+    public async Task A_plans_phase_is_read_only_from_active_plans_unless_inactive_ones_are_asked_for()
+    {
+        using var host = new ModuleTestHost(new TaskModule(), new JobAccessQueryPlugin());
+        host.Connection.Answer = c => c.CommandText.Contains("\"TaskPhs\"")
+            ? RecordingConnection.Table(new[] { "RecId", "PhsNo", "PlanId", "PhsName" }, new object[] { 9, 2, 5, "Build" })
+            : null;
+
+        var phase = Assert.Single(await host.SendAsync<List<TaskPhaseDTO>>(new TaskPhasesPlanRequest { PlanId = 5, PhaseNumber = 2 }, "GET"));
+        await host.SendAsync<List<TaskPhaseDTO>>(new TaskPhasesPlanRequest { PlanId = 5, IncludeInactivePlans = true }, "GET");
+
+        Assert.Equal("Build", phase.Name);
+        Assert.Contains("\"IsActive\"", host.Connection.Commands[0].CommandText);
+        Assert.Contains(2, host.Connection.Commands[0].Values.Values);
+        Assert.DoesNotContain("\"IsActive\"", host.Connection.Commands[1].CommandText);
     }
 }
