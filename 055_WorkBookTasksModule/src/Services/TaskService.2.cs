@@ -358,6 +358,19 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the GET; the task visualization, ticket and recurrence services, 028, 030, 045, 047, 054, 058, 074, 080
+		/// and 087 send it): the task when the user reaches it through job access (.6's GetTaskSqlExpression); null otherwise,
+		/// which those callers read as not found or no access.
+		/// </summary>
+		public async Task<WorkBook.Shared.ServiceModel.DTO.Task.Task> Get(TaskRequest request)
+		{
+			var query = await GetTaskSqlExpression();
+			query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.Id == request.Id);
+
+			return (await Db.WBSelectAsync<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>(query)).FirstOrDefault();
+		}
+
+		/// <summary>
 		/// Written (no file holds the handler; 074's job plan service, job creation (JtalteVo.25) and plan virtualization send
 		/// it): the tasks on the jobs the user reaches (.6's GetTaskSqlExpression), narrowed by the filters those callers set:
 		/// the job (JobId, or JobIds), the plan (PlanId, and within it PhaseNumber) and the plans of Ids.

@@ -64,4 +64,20 @@ public class TasksReadTests
         Assert.Contains(2, host.Connection.Commands[0].Values.Values);
         Assert.DoesNotContain("\"IsActive\"", host.Connection.Commands[1].CommandText);
     }
+
+    [Fact]
+    public async Task A_task_is_read_over_the_users_job_access()
+    {
+        using var host = new ModuleTestHost(new TaskModule(), new JobAccessQueryPlugin());
+        host.Connection.Answer = c => c.CommandText.Contains("\"Task\"")
+            ? RecordingConnection.Table(new[] { "TaskId", "PlanId", "CostingCodeId" }, new object[] { 31, 5, 4 })
+            : null;
+
+        var task = await host.SendAsync<JobTask>(new TaskRequest { Id = 31 }, "GET");
+
+        Assert.Equal(4, task.CostingCodeId);
+        var read = Assert.Single(host.Connection.Commands);
+        Assert.Contains("\"JobPlan\"", read.CommandText);
+        Assert.Contains(31, read.Values.Values);
+    }
 }
