@@ -419,6 +419,27 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the handler; 074's phase merge sends it once the phase's tasks are moved off): the phase,
+		/// found over the user's job access (.6's GetTaskPhaseSqlExpression), is deleted by the TaskPhsDelete procedure (the
+		/// one 095's scheduling domain service calls with the user, phase number and plan).
+		/// </summary>
+		public async Task<bool> Delete(TaskPhaseDeleteRequest request)
+		{
+			var query = await GetTaskPhaseSqlExpression();
+			query.Where<TaskPhaseDTO>(p => p.Id == request.Id);
+			var phase = (await Db.WBSelectAsync<Job, TaskPhaseDTO>(query)).FirstOrDefault();
+			if (phase == null)
+				throw MessageException(MessageEnum._65908_TaskPhaseNotFound);
+
+			using (var cmd = Db.SqlProc("TaskPhsDelete", new { UID = UserSession.UserId, PhsNo = phase.PhsNo, PlanId = phase.PlanId }))
+			{
+				await cmd.ExecuteNonQueryAsync();
+			}
+
+			return true;
+		}
+
+		/// <summary>
 		/// Written (no file holds the handler; 074's job plan service, TicketService and 048 send it): the public task patch,
 		/// PatchInternal with the user's access check, answering the patched task.
 		/// </summary>

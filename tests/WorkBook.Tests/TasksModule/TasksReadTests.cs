@@ -80,4 +80,20 @@ public class TasksReadTests
         Assert.Contains("\"JobPlan\"", read.CommandText);
         Assert.Contains(31, read.Values.Values);
     }
+
+    [Fact]
+    public async Task A_reachable_phase_is_deleted_by_its_procedure()
+    {
+        using var host = new ModuleTestHost(new TaskModule(), new JobAccessQueryPlugin());
+        host.Connection.Answer = c => c.CommandText.Contains("\"TaskPhs\"")
+            ? RecordingConnection.Table(new[] { "RecId", "PhsNo", "PlanId" }, new object[] { 9, 3, 5 })
+            : null;
+
+        Assert.True(await host.SendAsync<bool>(new TaskPhaseDeleteRequest { Id = 9 }, "DELETE"));
+
+        var delete = host.Connection.Commands.Last();
+        Assert.Equal("TaskPhsDelete", delete.CommandText);
+        Assert.Equal(3, delete.Values["PhsNo"]);
+        Assert.Equal(5, delete.Values["PlanId"]);
+    }
 }
