@@ -358,6 +358,97 @@ namespace WorkBook.Tasks.Module.Services
 		}
 
 		/// <summary>
+		/// Written (no file holds the GET; the task visualization, ticket and recurrence services, 028, 030, 045, 047, 054, 058, 074, 080
+		/// and 087 send it): the task when the user reaches it through job access (.6's GetTaskSqlExpression); null otherwise,
+		/// which those callers read as not found or no access.
+		/// </summary>
+		public async Task<WorkBook.Shared.ServiceModel.DTO.Task.Task> Get(TaskRequest request)
+		{
+			var query = await GetTaskSqlExpression();
+			query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.Id == request.Id);
+
+			return (await Db.WBSelectAsync<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>(query)).FirstOrDefault();
+		}
+
+		/// <summary>
+		/// Written (no file holds the handler; 074's job plan service, job creation (JtalteVo.25) and plan virtualization send
+		/// it): the tasks on the jobs the user reaches (.6's GetTaskSqlExpression), narrowed by the filters those callers set:
+		/// the job (JobId, or JobIds), the plan (PlanId, and within it PhaseNumber) and the plans of Ids.
+		/// </summary>
+		public async Task<List<WorkBook.Shared.ServiceModel.DTO.Task.Task>> Get(TasksRequest request)
+		{
+			var query = await GetTaskSqlExpression();
+			if (request.JobId != null || request.JobIds != null)
+				query.WBIn(x => x.Id, (request.JobIds ?? new List<int>()).Concat(request.JobId != null ? new[] { request.JobId.Value } : new int[0]));
+			if (request.PlanId != null)
+			{
+				query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.PlanId == request.PlanId.Value);
+				if (request.PhaseNumber != null)
+					query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.PhaseNumber == request.PhaseNumber.Value);
+			}
+			if (request.Ids != null)
+				query.WBIn<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.PlanId, request.Ids);
+
+			return await Db.WBSelectAsync<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>(query);
+		}
+
+		/// <summary>
+		/// Written (no file holds the handler; 074's job plan service, 029's allowed phases and 047's calendar import send it):
+		/// the phases on the jobs the user reaches (.6's GetTaskPhaseSqlExpression) of the plan (PlanId) or job (JobId), the
+		/// one phase of PhaseNumber, only phases holding a task with HasTasks, and of active plans unless IncludeInactivePlans
+		/// (as 029's caller reads the plans beside them).
+		/// </summary>
+		public async Task<List<TaskPhaseDTO>> Get(TaskPhasesPlanRequest request)
+		{
+			var query = await GetTaskPhaseSqlExpression();
+			if (request.PlanId != null)
+				query.Where<TaskPhaseDTO>(p => p.PlanId == request.PlanId.Value);
+			if (request.JobId != null)
+				query.Where(j => j.Id == request.JobId.Value);
+			if (request.PhaseNumber != null)
+				query.Where<TaskPhaseDTO>(p => p.PhsNo == request.PhaseNumber.Value);
+			if (request.IncludeInactivePlans != true)
+				query.Where<JobPlan>(jp => jp.Active == true);
+			if (request.HasTasks == true)
+			{
+				query.Join<TaskPhaseDTO, WorkBook.Shared.ServiceModel.DTO.Task.Task>((p, t) => p.PlanId == t.PlanId && p.PhsNo == t.PhaseNumber);
+				query.SelectDistinct();
+			}
+
+			return await Db.WBSelectAsync<Job, TaskPhaseDTO>(query);
+		}
+
+		/// <summary>
+		/// Written (no file holds the handler; 074's phase merge sends it once the phase's tasks are moved off): the phase,
+		/// found over the user's job access (.6's GetTaskPhaseSqlExpression), is deleted by the TaskPhsDelete procedure (the
+		/// one 095's scheduling domain service calls with the user, phase number and plan).
+		/// </summary>
+		public async Task<bool> Delete(TaskPhaseDeleteRequest request)
+		{
+			var query = await GetTaskPhaseSqlExpression();
+			query.Where<TaskPhaseDTO>(p => p.Id == request.Id);
+			var phase = (await Db.WBSelectAsync<Job, TaskPhaseDTO>(query)).FirstOrDefault();
+			if (phase == null)
+				throw MessageException(MessageEnum._65908_TaskPhaseNotFound);
+
+			using (var cmd = Db.SqlProc("TaskPhsDelete", new { UID = UserSession.UserId, PhsNo = phase.PhsNo, PlanId = phase.PlanId }))
+			{
+				await cmd.ExecuteNonQueryAsync();
+			}
+
+			return true;
+		}
+
+		/// <summary>
+		/// Written (no file holds the handler; 074's job plan service, TicketService and 048 send it): the public task patch,
+		/// PatchInternal with the user's access check, answering the patched task.
+		/// </summary>
+		public async Task<WorkBook.Shared.ServiceModel.DTO.Task.Task> Patch(TaskPatchRequest request)
+		{
+			return await PatchInternal(request.Patch);
+		}
+
+		/// <summary>
 		/// Written (no file holds the handler; the task visualization and recurrence services send it): true when the user
 		/// reaches the task through job access (.6's TaskListFilterAccess), else refused as 038's CheckTaskAccess refuses.
 		/// </summary>
