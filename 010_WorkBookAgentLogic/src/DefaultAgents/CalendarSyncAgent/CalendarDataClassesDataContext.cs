@@ -7,6 +7,8 @@ using WorkBook.Agent.Logic.Properties;
 
 namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent
 {
+    using Ress = WorkBook.Agent.Logic.Ress;
+
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
 	public class CalendarDataClassesDataContext : System.Data.Linq.DataContext
 	{
@@ -22,7 +24,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent
         /// string instead.
         /// </summary>
         public CalendarDataClassesDataContext() : 
-				base(global::WorkBook.Agent.Logic.Properties.Settings.Default.wbMasterConnectionString1, mappingSource)
+				base(global::WorkBook.Agent.Logic.Properties.Settings.Default.wbMasterConnectionString, mappingSource)
 		{
 		}
 		

@@ -5,6 +5,8 @@ using System.Linq;
 
 namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent
 {
+    using Ress = WorkBook.Agent.Logic.Ress;
+
     /// <summary>
     /// Syncs every user whose calendar settings are set, one at a time, and keeps one data context
     /// for the whole run.

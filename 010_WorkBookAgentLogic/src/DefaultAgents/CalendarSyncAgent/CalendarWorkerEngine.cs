@@ -5,6 +5,8 @@ using WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent.Base;
 
 namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent
 {
+    using Ress = WorkBook.Agent.Logic.Ress;
+
     /// <summary>
     /// Wraps one shared data context, so every SubmitChanges here also saves whatever else is
     /// pending on that context, including changes made by the caller.
