@@ -244,5 +244,21 @@ namespace WorkBook.Settings.Module.Services.PriceLists
                 return (int)newPriceListIdOut.Value;
             }
         }
+
+        public async Task<decimal?> Get(PriceExternalProfitFactorRequest request)
+        {
+            // The price list's external profit factor for the job (or the price list given), the
+            // activity and the resource on the lookup date, as dbo.GetPriceExternalProfitFactor
+            // finds it; null when no price list row applies. Without a date the lookup is made
+            // for now, as the purchase order lookups do.
+            return await Db.ScalarAsync<decimal?>("SELECT dbo.GetPriceExternalProfitFactor (@jobid, @activityid, @resourceid, @pricelistid, @date)", new
+            {
+                jobid = request.JobId,
+                activityid = request.ActivityId,
+                resourceid = request.ResourceId,
+                pricelistid = request.PriceListId,
+                date = request.PriceLookupDate ?? DateTime.UtcNow
+            });
+        }
     }
 }
