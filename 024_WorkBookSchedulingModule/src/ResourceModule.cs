@@ -13,7 +13,7 @@ namespace WorkBook.Scheduling.Module
         public void Register(IAppHost appHost)
         {
             // Each service must be registered here or its request routes are never exposed.
-            // appHost.RegisterService(typeof(SchedulingService)); (no file of the first commit holds this service)
+            appHost.RegisterService(typeof(SchedulingService));
             // appHost.RegisterService(typeof(SchedulingVisualizationService)); (no file of the first commit holds this service)
             appHost.RegisterService(typeof(ScheduleWeeklyService));
             appHost.RegisterService(typeof(ScheduleCalendarSelectTaskService));
