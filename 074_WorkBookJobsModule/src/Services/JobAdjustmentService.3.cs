@@ -7,12 +7,12 @@ using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.JobTalratorAdjustment;
+// using WorkBook.Shared.ServiceModel.JobTalratorAdjustment; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job.Adjustment;
 using ServiceStack.OrmLite;
-using WorkBook.Shared.ServiceModel.DataTransferObject;
+// using WorkBook.Shared.ServiceModel.DataTransferObject; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.Utility;
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Data;
 using System.Threading.Tasks;
 using ServiceStack;
@@ -7,9 +9,11 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Adjustment;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
 
@@ -18,6 +22,29 @@ namespace WorkBook.Jobs.Module.Services;
 [Authenticate]
 public partial class JobAdjustmentService : WorkBookService
 {
+    /// <summary>
+    /// Creates or updates the job's open adjustment for the date and gives its number (written: no file holds it; the
+    /// route's "Get an adjustment number", and Get(JobAdjustmentsDetailsRequest) calls it when the job has no
+    /// details yet). The phase rule reads company variable 75 of the job's company.
+    /// </summary>
+    public async Task<int?> Post(JobAdjustmentsDetailsRequest request)
+    {
+        await ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId });
+        var job = await ResolveAsync<JobViewVisualization>(new JobRequest { Id = request.JobId });
+        return await SetAdjustmentDetailsAsync(request, GetCompanyVariable<int>(job.CompanyId, CompanyVariableEnum.JobAdjustmentMethod));
+    }
+
+    /// <summary>
+    /// Approves the job's monthly adjustment (written: no file holds the route's handler; the approval itself is
+    /// JobAdjustmentService.3's ApproveMonthlyTalratorAdjustment, which answers the new adjustment id).
+    /// </summary>
+    public async Task<int> Post(JobTALRATORAdjustmentApproveRequest request)
+    {
+        await ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId });
+        var job = await ResolveAsync<JobViewVisualization>(new JobRequest { Id = request.JobId });
+        return await ApproveMonthlyTalratorAdjustment(request, job);
+    }
+
     /// <summary>
     /// Sets the adjustment details for a job.
     /// </summary>
@@ -108,5 +135,124 @@ public partial class JobAdjustmentService : WorkBookService
         }
 
         return details.AdjustmentNumber;
+    }
+
+    public async Task Delete(JobAdjustmentLinesRequest request)
+    {
+        // The access check runs before any query is built, so a caller without access to the
+        // job changes nothing.
+        await this.ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId });
+
+        var query = this.Db
+            .From<JobAdjustmentLine>()
+            .Where(jal => jal.JobAdjustmentId == request.AdjustmentId)
+            .Where(jal => jal.JobId == request.JobId);
+
+        // A given Id narrows to one price line, and PhaseNumber and PriceId are then ignored.
+        // Without Id, either or both may narrow the set; with neither, every line of the
+        // adjustment on this job is matched.
+        if (request.Id.HasValue)
+        {
+            query.Where(jal => jal.PriceLineId == request.Id);
+        }
+        else
+        {
+            if (request.PhaseNumber.HasValue)
+            {
+                query.Where(jal => jal.PhaseNumber == request.PhaseNumber);
+            }
+
+            if (request.PriceId.HasValue)
+            {
+                query.Where(jal => jal.PriceId == request.PriceId);
+            }
+        }
+
+        // The rows are soft-deleted by setting IsDeleted inside a transaction, so all matched
+        // lines change together or none do.
+        await this.CreateTransactionAsync(() =>
+        {
+            this.Db.UpdateOnlyFields(new JobAdjustmentLine() { IsDeleted = true }, query.Update(jal => jal.IsDeleted));
+            return Task.CompletedTask;
+        });
+    }
+
+    /// <summary>
+    /// Fetch adjustment details with lines, part of post create service after creating adjustment visualization
+    /// </summary>
+    /// <param name="request"></param>
+    /// <returns></returns>
+    public async Task<List<JobAdjustmentDetails>> Get(JobAdjustmentsDetailsRequest request)
+    {
+        // ReuseConnection keeps this request on one connection, so the Post call and the
+        // selects below share it.
+        this.ReuseConnection();
+
+        await this.ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId });
+
+        if (request.AdjustmentId.HasValue)
+        {
+            // With an adjustment id the rows are read directly, with no create step, and an
+            // empty list comes back when none match.
+            return await this.Db.SelectAsync<JobAdjustmentDetails>(x => x.ReservationId == request.AdjustmentId && x.JobId == request.JobId);
+        }
+
+        // The base Job expression comes from JobSqlExpressionRequest, so any restrictions it
+        // applies also limit which details are returned.
+        var query = await this.ResolveAsync<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest());
+        query.Join<WorkBook.Shared.ServiceModel.DTO.Job.Job, JobAdjustmentDetails>((j, ja) => j.Id == ja.JobId);
+        // This branch runs only when AdjustmentId is null, so the comparison is to a null
+        // AdjustmentId.
+        query.Where<JobAdjustmentDetails>(x => x.JobId == request.JobId && x.ReservationId == request.AdjustmentId);
+
+        // The existence check runs on a clone so the SELECT below still uses the original
+        // expression. When nothing matches, Post(request) runs first and the query is then
+        // executed again.
+        if (!await this.Db.ExistsAsync(query.Clone()))
+        {
+            await this.Post(request);
+        }
+
+        return await this.Db.SelectAsync<JobAdjustmentDetails>(query);
+    }
+
+    /// <summary>
+    /// Fetch all lines for given adjustment optionally phase number filter
+    /// </summary>
+    /// <param name="request"></param>
+    /// <returns></returns>
+    public async Task<List<JobAdjustmentLine>> Post(JobAdjustmentLinesRequest request)
+    {
+        this.ReuseConnection();
+
+        await this.ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId });
+
+        // The filters match Delete, so the lines listed here are the ones a Delete with the
+        // same request would flag.
+        var query = this.Db.From<JobAdjustmentLine>();
+
+        query.Where(jal => jal.JobAdjustmentId == request.AdjustmentId);
+        query.Where(jal => jal.JobId == request.JobId);
+
+        if (request.Id.HasValue)
+        {
+            query.Where(jal => jal.PriceLineId == request.Id);
+        }
+        else
+        {
+            if (request.PhaseNumber.HasValue)
+            {
+                query.Where(jal => jal.PhaseNumber == request.PhaseNumber);
+            }
+
+            if (request.PriceId.HasValue)
+            {
+                query.Where(jal => jal.PriceId == request.PriceId);
+            }
+        }
+
+        // The shown code adds no IsDeleted filter, so lines flagged by Delete are filtered out
+        // only if SelectAsync does so.
+        return await this.Db.SelectAsync(query);
     }
 }

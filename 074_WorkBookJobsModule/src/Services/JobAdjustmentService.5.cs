@@ -32,86 +32,6 @@ namespace WorkBook.Jobs.Module.Services
     public partial class JobAdjustmentService :
         WorkBookService
     {
-        public async Task Delete(JobAdjustmentLinesRequest request)
-        {
-            // The access check runs before any query is built, so a caller without access to the
-            // job changes nothing.
-            await this.ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId });
-
-            var query = this.Db
-                .From<JobAdjustmentLine>()
-                .Where(jal => jal.JobAdjustmentId == request.AdjustmentId)
-                .Where(jal => jal.JobId == request.JobId);
-
-            // A given Id narrows to one price line, and PhaseNumber and PriceId are then ignored.
-            // Without Id, either or both may narrow the set; with neither, every line of the
-            // adjustment on this job is matched.
-            if (request.Id.HasValue)
-            {
-                query.Where(jal => jal.PriceLineId == request.Id);
-            }
-            else
-            {
-                if (request.PhaseNumber.HasValue)
-                {
-                    query.Where(jal => jal.PhaseNumber == request.PhaseNumber);
-                }
-
-                if (request.PriceId.HasValue)
-                {
-                    query.Where(jal => jal.PriceId == request.PriceId);
-                }
-            }
-
-            // The rows are soft-deleted by setting IsDeleted inside a transaction, so all matched
-            // lines change together or none do.
-            await this.CreateTransactionAsync(() =>
-            {
-                this.Update(new JobAdjustmentLine() { IsDeleted = true }, query);
-                return Task.CompletedTask;
-            });
-        }
-
-        /// <summary>
-        /// Fetch adjustment details with lines, part of post create service after creating adjustment visualization
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<JobAdjustmentDetails>> Get(JobAdjustmentsDetailsRequest request)
-        {
-            // ReuseConnection keeps this request on one connection, so the Post call and the
-            // selects below share it.
-            this.ReuseConnection();
-
-            await this.ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId });
-
-            if (request.AdjustmentId.HasValue)
-            {
-                // With an adjustment id the rows are read directly, with no create step, and an
-                // empty list comes back when none match.
-                return await this.Db.SelectAsync<JobAdjustmentDetails>(x => x.ReservationId == request.AdjustmentId && x.JobId == request.JobId);
-            }
-
-            // The base Job expression comes from JobSqlExpressionRequest, so any restrictions it
-            // applies also limit which details are returned.
-            var query = await this.ResolveAsync<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest());
-            query.Join<WorkBook.Shared.ServiceModel.DTO.Job.Job, JobAdjustmentDetails>((j, ja) => j.Id == ja.JobId);
-            // This branch runs only when AdjustmentId is null, so the comparison is to a null
-            // AdjustmentId.
-            query.Where<JobAdjustmentDetails>(x => x.JobId == request.JobId && x.ReservationId == request.AdjustmentId);
-
-            // The existence check runs on a clone so the SELECT below still uses the original
-            // expression. When nothing matches, Post(request) runs first and the query is then
-            // executed again.
-            if (!await this.Db.ExistsAsync(query.Clone()))
-            {
-                await this.Post(request);
-            }
-
-            return await this.Db.SelectAsync<JobAdjustmentDetails>(query);
-        }
-
-
         /// <summary>
         /// Fetch visualization status for adjustments
         /// </summary>
@@ -255,46 +175,6 @@ namespace WorkBook.Jobs.Module.Services
             }
             // Results follow the dictionary's enumeration order and are not sorted here.
             return [.. visualizations.Values];
-        }
-
-        /// <summary>
-        /// Fetch all lines for given adjustment optionally phase number filter
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        public async Task<List<JobAdjustmentLine>> Post(JobAdjustmentLinesRequest request)
-        {
-            this.ReuseConnection();
-
-            await this.ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId });
-
-            // The filters match Delete, so the lines listed here are the ones a Delete with the
-            // same request would flag.
-            var query = this.Db.From<JobAdjustmentLine>();
-
-            query.Where(jal => jal.JobAdjustmentId == request.AdjustmentId);
-            query.Where(jal => jal.JobId == request.JobId);
-
-            if (request.Id.HasValue)
-            {
-                query.Where(jal => jal.PriceLineId == request.Id);
-            }
-            else
-            {
-                if (request.PhaseNumber.HasValue)
-                {
-                    query.Where(jal => jal.PhaseNumber == request.PhaseNumber);
-                }
-
-                if (request.PriceId.HasValue)
-                {
-                    query.Where(jal => jal.PriceId == request.PriceId);
-                }
-            }
-
-            // The shown code adds no IsDeleted filter, so lines flagged by Delete are filtered out
-            // only if SelectAsync does so.
-            return await this.SelectAsync(query);
         }
     }
 }

@@ -82,13 +82,17 @@ namespace WorkBook.Shared.Constants
 		UseVendorInvoiceVatLineCode = 72,
 		VendorInvoiceAccountVATIncluded = 73,
 		WhereaboutWithTimeAllowOnlyRegularIntervals = 74,
-		WhereaboutWithTimeOption = 75,
+		// 80: own value (was 75, which 074's job adjustment gives company variable JobAdjustmentMethod below).
+		WhereaboutWithTimeOption = 80,
 		// Configuration/Job/ValorationLevel: which amounts a job adjustment line carries over (074 JobAdjustmentService.6: "0".."4").
 		JobValorationLevel = 76,
 		// The company's calendar conflicts setting (056 EmployeeDbContext.GetCompVar20Value: "4" locks a holiday period's HolidayEarned).
 		CalendarsConflicts = 77,
 		// 074's price quote VAT on the receiving debtor; moved off 14, which CheckVatRequest's description gives the EU VIES check
 		// (78 is the scrolling booking profile's).
-		CalculateVatOnRecieverDebtor = 79
+		CalculateVatOnRecieverDebtor = 79,
+		// Company variable 75: 074's job adjustment (JobAdjustmentService.4: "Phase id is only allowed if company variable 75 is
+		// set to option 3", the phase-wise fixed price adjustment lines).
+		JobAdjustmentMethod = 75
 	}
 }

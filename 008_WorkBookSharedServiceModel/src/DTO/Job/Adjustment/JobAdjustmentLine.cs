@@ -47,6 +47,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Adjustment
 		/// </summary>
 		[Alias("ActivityText")]
 		public string Description { get; set; }
+
+		/// <summary>
+		/// Set by 074's adjustment line delete (JobAdjustmentService.4), which flags the lines instead of removing them.
+		/// </summary>
+		public bool? IsDeleted { get; set; }
 	}
 
 	/// <summary>

@@ -37,6 +37,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		CompanyFront = 13,
 		JobDefault = 14,
 		JobPriceActivity = JobPriceLine,
+		// The names 074's monthly adjustment approval (JobAdjustmentService.3) gives a price line's and an adjustment
+		// line's dimensions (it reads price line dimensions and posts them again under the adjustment line).
+		JobActivity = JobPriceLine,
+		JobActivityAdjustmentLine = JobAdjustmentLine,
 		// The key 087's subscription service names in its dimension notifications for a subscription's dimension
 		// rows (SubscriptionDimension); no stored value in the tree: own value.
 		SubscriptionSetupDimensionRowId = 15,

@@ -1,0 +1,56 @@
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using WorkBook.Jobs.Module;
+using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.Adjustment;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.Tests.JobsModule;
+
+/// <summary>074's adjustment number (Post(JobAdjustmentsDetailsRequest), JobAdjustmentService.4), through JobModule.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class JobAdjustmentDetailsTests
+{
+    public class JobAccessCheck : Service
+    {
+        public bool Get(JobAccessCheckRequest request) => true;
+    }
+
+    private sealed class JobAccessCheckPlugin : IPlugin
+    {
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(JobAccessCheck));
+    }
+
+    private static ModuleTestHost Host(string companyVariable75)
+    {
+        var host = new ModuleTestHost(new JobAccessCheckPlugin(), new JobModule());
+        host.Session.ResourceTypeId = 2; // an employee
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("GetCompanySetting") && c.Values.Values.Contains("75") ? RecordingConnection.Table(new[] { "Value" }, new object[] { companyVariable75 })
+            : c.CommandText.Contains("FROM \"Job\"") ? RecordingConnection.Table(new[] { "JobID", "CompId" }, new object[] { 12, 4 })
+            : null;
+        return host;
+    }
+
+    [Fact]
+    public async Task A_phase_is_refused_unless_company_variable_75_is_3()
+    {
+        using (var host = Host("1"))
+        {
+            await Assert.ThrowsAsync<WorkBookServerException>(() =>
+                host.SendAsync<int?>(new JobAdjustmentsDetailsRequest { JobId = 12, PhaseId = 5 }, "POST"));
+            Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("JobAdjustmentDetails"));
+        }
+
+        using (var host = Host("3"))
+        {
+            // Option 3 lets the phase through to the adjustment read (none is stored here, so the request then fails).
+            await Assert.ThrowsAnyAsync<System.Exception>(() =>
+                host.SendAsync<int?>(new JobAdjustmentsDetailsRequest { JobId = 12, PhaseId = 5 }, "POST"));
+            Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("FROM \"JobAdjustmentDetails\""));
+        }
+    }
+}
