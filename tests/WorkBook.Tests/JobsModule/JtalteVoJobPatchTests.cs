@@ -5,7 +5,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.Jobs.Module;
 using WorkBook.RestEngine.Shared.Configuration;
+using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Tests.Support;
 using Xunit;
@@ -34,5 +36,26 @@ public class JtalteVoJobPatchTests
         Assert.Contains("Renamed", update.Values.Values);
         var log = host.Connection.Commands.Single(c => c.CommandText.StartsWith("INSERT INTO \"JobLog\""));
         Assert.Contains("2026-01-05 - 2026-03-31", log.Values.Values);
+    }
+
+    [Fact]
+    public async Task A_billable_change_is_refused_while_the_system_variable_does_not_allow_it()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+        host.Container.Register<IApplicationSettings>(new ApplicationSettings(new NameValueCollection(), null));
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"Job\"") ? RecordingConnection.Table(new[] { "JobID", "Billable" }, new object[] { 12, false })
+            : c.CommandText.Contains("FROM \"wbversion\"") ? RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 })
+            : c.CommandText.Contains("\"SysVariabler\"") ? RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "AllowChangeOfBillableOnJob", "0" })
+            : c.CommandText.Contains("GetMsgTxt") ? RecordingConnection.Table(new[] { "Text" }, new object[] { "Billable may not change" })
+            : null;
+
+        var e = await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<Job>(new JobPatchRequest
+        {
+            Patch = new Dictionary<string, string> { ["Id"] = "12", ["Billable"] = "true" }
+        }, "PATCH"));
+
+        Assert.Equal((int)MessageEnum.NotAllowedToModifyBillableOnJob, e.MessageId);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
     }
 }
