@@ -9,6 +9,7 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
@@ -32,6 +33,33 @@ public partial class JobAdjustmentService : WorkBookService
         await ResolveAsync<bool>(new JobAccessCheckRequest { Id = request.JobId });
         var job = await ResolveAsync<JobViewVisualization>(new JobRequest { Id = request.JobId });
         return await SetAdjustmentDetailsAsync(request, GetCompanyVariable<int>(job.CompanyId, CompanyVariableEnum.JobAdjustmentMethod));
+    }
+
+    /// <summary>
+    /// The approvers of an adjustment (written: no file of this version holds the route's handler; the route's
+    /// description: deleted approvers only when Deleted is true).
+    /// </summary>
+    public async Task<List<JobAdjustmentApprover>> Get(JobAdjustmentApproversRequest request)
+    {
+        var adjustment = await Db.SingleByIdAsync<JobAdjustment>(request.Id) ?? throw MessageException(MessageEnum.EntityNotFound);
+        await ResolveAsync<bool>(new JobAccessCheckRequest { Id = adjustment.JobId });
+        var query = Db.From<JobAdjustmentApprover>().Where(x => x.AdjustmentId == request.Id);
+        if (request.Deleted != true)
+        {
+            query.Where(x => !x.Deleted);
+        }
+        return await Db.SelectAsync(query);
+    }
+
+    /// <summary>
+    /// Deletes the dimension values saved on an adjustment line (written: no file of this version holds the route's
+    /// handler; the values are the JobAdjustmentDimensionValue rows JobAdjustmentService.3 deletes with their lines).
+    /// </summary>
+    public async Task Delete(JobAdjustmentLineDimensionRequest request)
+    {
+        var line = await Db.SingleByIdAsync<JobAdjustmentLine>(request.Id) ?? throw MessageException(MessageEnum.EntityNotFound);
+        await ResolveAsync<bool>(new JobAccessCheckRequest { Id = line.JobId });
+        await Db.DeleteAsync<JobAdjustmentDimensionValue>(x => x.JobAdjustmentLineId == request.Id);
     }
 
     /// <summary>

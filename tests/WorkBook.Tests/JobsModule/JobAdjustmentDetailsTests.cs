@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Jobs.Module;
+using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Adjustment;
@@ -52,5 +54,24 @@ public class JobAdjustmentDetailsTests
                 host.SendAsync<int?>(new JobAdjustmentsDetailsRequest { JobId = 12, PhaseId = 5 }, "POST"));
             Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("FROM \"JobAdjustmentDetails\""));
         }
+    }
+
+    [Fact]
+    public async Task Deleted_approvers_are_listed_only_when_asked_for()
+    {
+        using var host = new ModuleTestHost(new JobAccessCheckPlugin(), new JobModule());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"JobAdjustment\"") ? RecordingConnection.Table(new[] { "JobAdjustmentId", "JobID" }, new object[] { 7, 12 })
+            : c.CommandText.Contains("FROM \"JobAdjustmentApprover\"") ? RecordingConnection.Table(new[] { "RecordId", "JobAdjustmentId", "ResourceId" }, new object[] { 1, 7, 30 })
+            : null;
+
+        var approvers = await host.SendAsync<List<JobAdjustmentApprover>>(new JobAdjustmentApproversRequest { Id = 7 }, "GET");
+        await host.SendAsync<List<JobAdjustmentApprover>>(new JobAdjustmentApproversRequest { Id = 7, Deleted = true }, "GET");
+
+        Assert.Equal(30, approvers.Single().ResourceId);
+        var selects = host.Connection.Commands.Where(c => c.CommandText.Contains("FROM \"JobAdjustmentApprover\"")).ToList();
+        Assert.Contains("\"IsDeleted\"", selects[0].CommandText.Substring(selects[0].CommandText.IndexOf("WHERE")));
+        Assert.DoesNotContain("\"IsDeleted\"", selects[1].CommandText.Substring(selects[1].CommandText.IndexOf("WHERE")));
+        Assert.All(selects, c => Assert.Contains(7, c.Values.Values));
     }
 }
