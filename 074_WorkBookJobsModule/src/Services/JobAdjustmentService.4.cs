@@ -9,6 +9,7 @@ using WorkBook.RestEngine;
 using WorkBook.RestEngine.Shared;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
@@ -60,6 +61,25 @@ public partial class JobAdjustmentService : WorkBookService
         var line = await Db.SingleByIdAsync<JobAdjustmentLine>(request.Id) ?? throw MessageException(MessageEnum.EntityNotFound);
         await ResolveAsync<bool>(new JobAccessCheckRequest { Id = line.JobId });
         await Db.DeleteAsync<JobAdjustmentDimensionValue>(x => x.JobAdjustmentLineId == request.Id);
+    }
+
+    /// <summary>
+    /// The dimension access check of job adjustments (written: no file of this version holds it): as the invoice and
+    /// price checks do, the adjustments are mapped to their jobs and the job check decides; portal users are denied.
+    /// </summary>
+    public async Task<bool> Get(DimensionAccessCheckJobAdjustmentRequest[] requests)
+    {
+        if (UserSession.PortalUser)
+        {
+            return false;
+        }
+
+        var query = Db.From<JobAdjustment>();
+        query.WBIn(x => x.Id, requests.Select(x => x.Id));
+        query.Select(x => x.JobId).GroupBy(x => x.JobId);
+        var jobIds = await Db.WBSelectAsync<JobAdjustment, int>(query);
+
+        return await ResolveAsync<bool>(jobIds.Select(x => new DimensionAccessCheckJobRequest { Id = x }).ToArray());
     }
 
     /// <summary>

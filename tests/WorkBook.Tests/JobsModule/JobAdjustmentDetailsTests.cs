@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
 using WorkBook.Jobs.Module;
+using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Shared.ServiceModel.DTO.Job.Adjustment;
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
@@ -19,6 +20,9 @@ public class JobAdjustmentDetailsTests
     public class JobAccessCheck : Service
     {
         public bool Get(JobAccessCheckRequest request) => true;
+
+        // The job dimension check: only job 12 is refused.
+        public bool Get(DimensionAccessCheckJobRequest[] requests) => requests.All(x => x.Id != 12);
     }
 
     private sealed class JobAccessCheckPlugin : IPlugin
@@ -73,5 +77,17 @@ public class JobAdjustmentDetailsTests
         Assert.Contains("\"IsDeleted\"", selects[0].CommandText.Substring(selects[0].CommandText.IndexOf("WHERE")));
         Assert.DoesNotContain("\"IsDeleted\"", selects[1].CommandText.Substring(selects[1].CommandText.IndexOf("WHERE")));
         Assert.All(selects, c => Assert.Contains(7, c.Values.Values));
+    }
+
+    [Fact]
+    public async Task The_dimension_access_of_adjustments_is_their_jobs()
+    {
+        using var host = new ModuleTestHost(new JobAccessCheckPlugin(), new JobModule());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"JobAdjustment\"") ? RecordingConnection.Table(new[] { "JobID" }, new object[] { 12 }) : null;
+
+        var access = await host.SendAsync<bool>(new[] { new DimensionAccessCheckJobAdjustmentRequest { Id = 7 } }, "GET");
+
+        Assert.False(access);
+        Assert.Contains(7, host.Connection.Commands.Single(c => c.CommandText.Contains("FROM \"JobAdjustment\"")).Values.Values);
     }
 }
