@@ -1,15 +1,15 @@
 namespace WorkBook.Shared.Constants
 {
 	/// <summary>
-	/// A job adjustment's approval status (JobAdjustment.ApprovalStatus, enum 703) as 074's monthly adjustment approval
-	/// (JobAdjustmentService.3) writes it while it assigns manual approvers. AwaitingApproval is 20: the job adjustment
-	/// approval screen of the first commit (083 JobAdjustmentApproval) lists status 20 by default, and its expense
-	/// approval screen lets an entry be approved only at 20. Pending (the status before the approvers are set) is the
-	/// step below it, 10 (own value).
+	/// A job adjustment's approval status (JobAdjustment.ApprovalStatus) as 074's monthly adjustment approval
+	/// (JobAdjustmentService.3) writes it while it assigns manual approvers. AwaitingApproval is 10: 074's multi approval
+	/// of adjustments (JobExpenditureService.4) treats status 10 as the one under approval (a rejected adjustment there
+	/// keeps 10 with its reject resource), as GeneralApprovalStatusEnum's name _10_AwaitingApproval reads. Pending (the
+	/// status while the approvers are being set) has no id in the tree: 1 (own value; 0 is an unset column's).
 	/// </summary>
 	public enum ApprovalStatusOptions
 	{
-		Pending = 10,
-		AwaitingApproval = 20
+		Pending = 1,
+		AwaitingApproval = 10
 	}
 }
