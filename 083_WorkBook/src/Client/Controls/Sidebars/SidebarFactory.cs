@@ -189,7 +189,7 @@ namespace WorkBook.Client.Controls.Sidebars
         {
             if (m_createNewObject != null)
             {
-                m_createNewObject(newObject, isNew);
+                m_createNewObject(newObject);
             }
         }
 
