@@ -6,6 +6,7 @@ namespace WorkBook.Client.Controls
     using System.Windows.Data;
     using System.Windows.Media;
     using WorkBook.Client.Helper;
+    using WorkBook.Client.Views.Home.SimpleTaskView.Controls;
     using WorkBook.Server.Services.JobBook.JobScheduling;
     // using WorkBookWSC.Business.Tables; (namespace held by no part)
 
