@@ -6,10 +6,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Threading;
-using WorkBook.Client.CommonClasses;
+// using WorkBook.Client.CommonClasses; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
-using WorkBook.Client.UI.Helper;
+// using WorkBook.Client.UI.Helper; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Authentication;
 
