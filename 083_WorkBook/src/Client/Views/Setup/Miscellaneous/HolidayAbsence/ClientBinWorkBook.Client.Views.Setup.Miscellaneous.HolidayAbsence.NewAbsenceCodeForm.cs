@@ -8,6 +8,7 @@ using WorkBook.Server.BusinessLogic;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.Setup.Miscellaneous;
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr;
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.Setup.Miscellaneous.HolidayAbsence
