@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Translation;
+using Language = WorkBook.Server.Services.Translation.Language;
 using WorkBook.UI.TranslationLayer.Interfaces;
 using WorkBook.UI.TranslationLayer.Model;
 
