@@ -28,45 +28,46 @@ using WorkBook.Shared.ServiceModel.Requests.Job.Pricing;
 
 [Authenticate]
 public partial class JobPriceService : WorkBookService {
+  // Its Get(PriceQuoteDetailActivityCostVisualizationRequest) was moved to the built JobPriceService.16. Below, moved here from
+  // JobPriceService.5: that piece's other version of the same handler (over a view with resource columns the tree lacks).
+        [RequiredRole("Employee")]
+        public async Task<List<PriceQuoteDetailActivityCostVisualization>> Get(PriceQuoteDetailActivityCostVisualizationRequest request)
+        {
+            // Each row pairs an activity with one resource. The hours figures are worked out in
+            // SQL only for resources whose type is ReportableHome, and are null for every other
+            // type.
+            var q = Db.From<PriceQuoteDetailActivityCostVisualization>()
+                .LeftJoin<Resource>((PriceQuoteDetailActivityCostVisualization pqCostVisualization, Resource resource) => resource.Id == pqCostVisualization.ResourceId).LeftJoin<Resource, TimepostResourceType>()
+                .WBIn((PriceQuoteDetailActivityCostVisualization pqCostVisualization) => pqCostVisualization.PriceQuoteId, request.PriceQuoteIds)
+                .Select((PriceQuoteDetailActivityCostVisualization pqCostVisualization, Resource resource, TimepostResourceType resourceType) => new
+                {
+                    pqCostVisualization.ActivityId,
+                    pqCostVisualization.ResourceId,
+                    pqCostVisualization.ResourceCostCurrency,
+                    pqCostVisualization.ResourceSaleCurrency,
+                    pqCostVisualization.ResourceCost,
+                    pqCostVisualization.ResourceSale,
+                    pqCostVisualization.PriceQuoteId,
+                    pqCostVisualization.JobId,
+                    HoursCost = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", dbo.Timepost_HoursConverter(NULL, {request.CurrencyTableId}, {request.CurrencyId}, IIF(t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceCost)}"", t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}""))), 0) END"))),
+                    HoursSale = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", dbo.Timepost_HoursConverter(NULL, {request.CurrencyTableId}, {request.CurrencyId}, IIF(t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceSale)}"", t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}""))), 0) END"))),
+                    HoursCostCurrency = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", IIF(t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceCost)}"", t0.""{nameof(pqCostVisualization.ResourceCostCurrency)}"")), 0) END"))),
+                    HoursSaleCurrency = Sql.Convert<decimal>(Sql.Custom(FormattableStringFactory.Create($@"CASE WHEN {resourceType.Id}={(int)ResourceTypeCalendarEnum.ReportableHome} THEN ISNULL(dbo.Timepost_CommitedReportableHours(t0.""{nameof(pqCostVisualization.PriceQuoteId)}"", NULL, t0.""{nameof(pqCostVisualization.ActivityId)}"", IIF(t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}"" IS NULL, t0.""{nameof(pqCostVisualization.ResourceSale)}"", t0.""{nameof(pqCostVisualization.ResourceSaleCurrency)}"")), 0) END"))),
+                });
 
-  /// <summary>
-  /// Every job behind the requested quotes passes an access check before any amounts are read. The
-  /// cloned query selects only JobId, so the original query can still be given its own projection
-  /// afterwards.
-  /// </summary>
-  public async Task<List<PriceQuoteDetailActivityCostVisualization>> Get(PriceQuoteDetailActivityCostVisualizationRequest request) {
-    var q = Db.From<JobPriceActivity>();
-    q.PrefixFieldWithTableName = true;
-    q.Join<JobPrice>((jpa, jp) => jpa.PriceId == jp.Id);
-    q.WBIn(jpa => jpa.PriceId, request.PriceQuoteIds);
-    // Clone keeps this JobId projection from replacing the projection set later on q.
-    var jobIds = await Db.WBSelectAsync<JobPriceActivity, int>(q.Clone().Select<JobPrice>(x => x.JobId));
-    await ResolveAsync(jobIds.Select(x => new JobAccessCheckRequest { Id = x }).ToArray());
-    q.Select<JobPriceActivity, JobPrice>((jpa, jp) => new {
-      jpa.ActivityId,
-      Amount = jpa.AmountNetCurrency,
-      AmountPurchases = (jpa.ExternalUnitNumber ?? 1.0m) * (jpa.ExternalCostCurrency ?? 0.0m),
-      jp.CurrencyId,
-      jp.CurrencyDate,
-    });
-    var data = await Db.WBSelectAsync<JobPriceActivity, (int ActivityId, decimal Amount, decimal AmountPurchases, int CurrencyId, DateTime CurrencyDate)>(q);
-    // Rates are looked up once per distinct currency and date pair rather than once per row.
-    var currencyRequests = data.Select(x => (x.CurrencyId, x.CurrencyDate)).Distinct().Select(x => new CurrencyRateLookupRequest { FromCurrency = x.CurrencyId, Date = x.CurrencyDate }).ToArray();
-    var currencyRates = await ResolveAsync<List<CurrencyRateLookupResult>>(currencyRequests);
+            var activitiesWithResources = (await Db.SelectAsync<PriceQuoteDetailActivityCostVisualization>(q)).ToList();
 
-    // ToDictionary throws if two results share a currency and date, and the lookup below throws if
-    // a pair has no result. Every pair requested in the previous step therefore has to come back
-    // exactly once.
-    var currencyMap = currencyRates.ToDictionary(x => (x.FromCurrency, x.Date), x => x.Factor);
-    // AmountNetCurrency is summed without conversion, while Amount converts the purchase cost. For
-    // example, rows of 37.5 at factor 2 and 10 at factor 1 give an Amount of 85.
-    var result = data.GroupBy(x => x.ActivityId, (activityId, rows) => new PriceQuoteDetailActivityCostVisualization {
-      ActivityId = activityId,
-      AmountNetCurrency = rows.Sum(x => x.Amount),
-      Amount = rows.Sum(x => x.AmountPurchases * currencyMap[(x.CurrencyId, x.CurrencyDate)]),
-    }).ToList();
-    return result;
-  }
+            // Rows without a resource are fetched separately. They carry no hours figures, and
+            // they are appended after the rows that have a resource.
+            var activitiesWithoutResources = await Db.SelectAsync<PriceQuoteDetailActivityCostVisualization>(Db.From<PriceQuoteDetailActivityCostVisualization>()
+                .WBIn((PriceQuoteDetailActivityCostVisualization pqCostVisualization) => pqCostVisualization.PriceQuoteId, request.PriceQuoteIds)
+                .Where<PriceQuoteDetailActivityCostVisualization>(x => x.ResourceId == null));
+
+            activitiesWithResources.AddRange(activitiesWithoutResources);
+
+            return activitiesWithResources;
+        }
+
 
   /// <summary>
   /// The patch is applied and the updated row is read back first. Only a patch that sets JobId
