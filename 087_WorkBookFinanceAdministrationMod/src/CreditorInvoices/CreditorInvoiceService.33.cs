@@ -934,6 +934,16 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return await po.Execute(true);
         }
 
+        // Declared in no piece of the class: 008's VendorInvoicePatchRequest (PATCH /finance/vendorinvoice), which 030's
+        // voucher file rotation and 052's invoice total update send. It hands the patch to the internal one above, which
+        // runs the access check on the stored invoice itself (in-process calls and agents skip it); its roles are those of
+        // the public line patch of the left-out .4, whose internal patch lets agents through as this one does.
+        [RequiresAnyRole(BackendUserType.Employee, BackendUserType.Agent)]
+        public async Task<CreditorInvoice> Patch(VendorInvoicePatchRequest request)
+        {
+            return await PatchCreditorInvoiceInternalRequest(request);
+        }
+
         // Moved from the left-out CreditorInvoiceService.27.cs under the route's verb (PUT).
         public async Task<bool> Put(CreditorVoucherAddApproverRequest request)
         {
