@@ -22,5 +22,18 @@ namespace WorkBook.FollowUp.Module.Services
                     resid = request.ResourceId
                 });
         }
+
+        /// <summary>
+        /// Get the approvers of one sales invoice (GetJobInvoiceApproverList, the function the DTO maps, with the invoice id
+        /// as 095's invoice approval reads it). Written from its caller (074's invoice approve and approve cancel, which notify
+        /// the listed approvers) as Get(FollowUpPurchaseApprovers) reads GetJobRequisitionApproverList.
+        /// </summary>
+        public async Task<List<InvoiceApproverVisualization>> Get(FollowUpInvoiceApproversVisualizationRequest request)
+        {
+            return await Db.SelectAsync<InvoiceApproverVisualization>("select * from dbo.GetJobInvoiceApproverList(@id)", new
+            {
+                id = request.Id
+            });
+        }
     }
 }
