@@ -1071,9 +1071,9 @@ namespace WorkBook.Client
         }
 
         /// <summary>
-        /// pageName is not used. The call is the same as NavigateTo(newUrlPage).
+        /// pageName is not used. The call is the same as NavigateTo(newUrlPage). (object: a call with null takes the overload above.)
         /// </summary>
-        public void NavigateTo(string newUrlPage, string pageName)
+        public void NavigateTo(string newUrlPage, object pageName)
         {
             this.NavigateTo(newUrlPage);
         }

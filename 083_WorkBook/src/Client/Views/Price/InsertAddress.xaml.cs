@@ -11,7 +11,7 @@ using WorkBook.Server.Services.JobBook.JobPrice;
 
 namespace WorkBook.Client.Views.Price
 {
-    public delegate void PassParameters<in T>(T value);
+    // PassParameters<T>: declared once, in PassParameters.cs (the same delegate).
 
     public partial class InsertAddress
     {

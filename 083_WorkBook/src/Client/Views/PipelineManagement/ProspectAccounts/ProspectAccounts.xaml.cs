@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
+using Separator = System.Windows.Controls.Separator;
 using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;

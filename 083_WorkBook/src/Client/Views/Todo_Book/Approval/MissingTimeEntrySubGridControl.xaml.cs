@@ -12,6 +12,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry;
 using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.Server.Services.TimeAndExpense;
+using TimeRegLockText = WorkBook.Server.Services.TimeAndExpense.TimeRegLockText;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Controls;
 
