@@ -17,6 +17,8 @@ using Infrastructure.View;
 using WorkBook.Client.Reporting;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Report;
+using Lang = WorkBook.Server.Services.Report.Lang;
+using Currency = WorkBook.Server.Services.Report.Currency;
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.Reporting
