@@ -397,7 +397,7 @@ namespace WorkBook.Resources.Module.Services
 			{
 				await AnonymiseResource(id);
 
-				await AnonymiseLog(id, ResourceType.Employee);
+				await AnonymiseLog(id, ResourceType.Contact);
 			});
 		}
 
