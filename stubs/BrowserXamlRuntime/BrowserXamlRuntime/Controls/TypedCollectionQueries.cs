@@ -40,6 +40,11 @@ namespace System.Linq
             return source.Cast<UIElement>().ToList();
         }
 
+        public static UIElement Last(this UIElementCollection source)
+        {
+            return source.Cast<UIElement>().Last();
+        }
+
         public static IEnumerable<object> Where(this ItemCollection source, Func<object, bool> predicate)
         {
             return source.Cast<object>().Where(predicate);

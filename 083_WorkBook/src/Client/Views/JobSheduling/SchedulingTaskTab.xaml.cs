@@ -12,6 +12,7 @@ using System.Windows.Threading;
 using System.Windows.Media;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
+using Separator = System.Windows.Controls.Separator; // the context menus' separator (WorkBook.Client.Controls has a Separator control of its own)
 using WorkBook.Client.Helper;
 // using WorkBook.Client.Services; (namespace held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;

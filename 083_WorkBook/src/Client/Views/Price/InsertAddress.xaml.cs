@@ -11,7 +11,7 @@ using WorkBook.Server.Services.JobBook.JobPrice;
 
 namespace WorkBook.Client.Views.Price
 {
-    public delegate void PassParameters<in T>(T value);
+    // PassParameters<T> stands in PassParameters.cs (one copy in this namespace)
 
     public partial class InsertAddress
     {

@@ -20,6 +20,7 @@ using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.JobBook.JobPrice;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Client.Controls;
+using Separator = System.Windows.Controls.Separator; // the context menus' separator (WorkBook.Client.Controls has a Separator control of its own)
 using WorkBook.UI.Controls.Sidebars;
 // using WorkBook.UI.Infrastructure.Helper; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;

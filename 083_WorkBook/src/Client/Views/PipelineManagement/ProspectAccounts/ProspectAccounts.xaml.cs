@@ -17,6 +17,7 @@ using WorkBook.Server.Services;
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Controls;
+using Separator = System.Windows.Controls.Separator; // the context menus' separator (WorkBook.Client.Controls has a Separator control of its own)
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Common;
 using WorkBook.Client.Common.Utilities;
