@@ -340,7 +340,42 @@ namespace WorkBook.Client.Helper
             }
         }
 
-        public static void MarkSubControlsDirty(TabControl tab)
+        /// <summary>
+        /// Written from its caller (JobPrice, after data was copied in from a price quote, before it reloads): every tab's
+        /// view is marked dirty, so each loads again when it is shown.
+        /// </summary>
+        public static void AllTabsAreDirty(this TabControl tab)
+        {
+            if (tab != null)
+            {
+                foreach (TabItem item in tab.Items)
+                {
+                    var view = item?.Content as BaseUserControlView;
+                    if (view != null)
+                        view.IsDirty = true;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Written from its callers (the next/previous buttons beside a list box): the box selects the next item, if any.
+        /// </summary>
+        public static void NextItem(this ComboBox comboBox)
+        {
+            if (comboBox.SelectedIndex < comboBox.Items.Count - 1)
+                comboBox.SelectedIndex++;
+        }
+
+        /// <summary>
+        /// Written from its callers (the next/previous buttons beside a list box): the box selects the previous item, if any.
+        /// </summary>
+        public static void PreviousItem(this ComboBox comboBox)
+        {
+            if (comboBox.SelectedIndex > 0)
+                comboBox.SelectedIndex--;
+        }
+
+        public static void MarkSubControlsDirty(this TabControl tab)
         {
             if (tab != null)
             {

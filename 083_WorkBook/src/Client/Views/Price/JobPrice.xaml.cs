@@ -10,6 +10,7 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
+using Infrastructure.Helper;
 // using WorkBook.Client.Web.Controls; (namespace held by no part)
 using WorkBook.Client.Views.FetchData;
 // using WorkBook.Server.Services.BusinessPartners; (namespace held by no part)

@@ -9,6 +9,8 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook.JobPrice;
+// the job price entity: inside this namespace the name JobPrice is the view (JobPrice.xaml)
+using JobPriceEntity = WorkBook.Server.Services.JobBook.JobPrice.JobPrice;
 using System.ComponentModel;
 using WorkBook.Client.Helper;
 
@@ -38,11 +40,11 @@ namespace WorkBook.Client.Views.Price
             set { SetValue(IsEditableProperty, value); }
         }
 
-        public event PassParameters<JobPrice> UpdatePrice;
+        public event PassParameters<JobPriceEntity> UpdatePrice;
 
         public event EventHandler CurrencyOfPriceChanged;
 
-        public JobPrice Price
+        public JobPriceEntity Price
         {
             get
             {
@@ -77,7 +79,7 @@ namespace WorkBook.Client.Views.Price
 
         public JobPriceDomainContext PriceDomainContext { get; set;}
 
-        private JobPrice price;
+        private JobPriceEntity price;
 
         private int priceId;
 
@@ -153,16 +155,16 @@ namespace WorkBook.Client.Views.Price
 
         private void LoadCurrentPriceCompleted(object sender, EventArgs e)
         {
-            var priceLoadOp = sender as LoadOperation<JobPrice>;
+            var priceLoadOp = sender as LoadOperation<JobPriceEntity>;
             var hasError = RIAHelper.CheckError(priceLoadOp);
             // Only the first entity returned is used; an empty result or an error leaves Price
             // unchanged.
             if (!hasError && priceLoadOp.Entities.Count() > 0)
             {
                 object obj = priceLoadOp.Entities.ToList()[0];
-                if (obj is JobPrice)
+                if (obj is JobPriceEntity)
                 {
-                    Price = obj as JobPrice;
+                    Price = obj as JobPriceEntity;
                     this.PriceDomainContext.Currencies.Where(c => c.IsBlocked == false).ToList();
                     var selectedFirstCurrency = this.PriceDomainContext.Currencies.Where(c => c.CurrencyID == Price.CurrencyID).SingleOrDefault();
                 }
@@ -295,10 +297,10 @@ namespace WorkBook.Client.Views.Price
                 var changeSet = this.PriceDomainContext.EntityContainer.GetChanges();
                 // Only the first modified entity is checked, and only when it is a JobPrice; the
                 // currency and status guards below apply to that entity alone.
-                if (changeSet.ModifiedEntities.Count > 0 && changeSet.ModifiedEntities[0] is JobPrice)
+                if (changeSet.ModifiedEntities.Count > 0 && changeSet.ModifiedEntities[0] is JobPriceEntity)
                 {
-                    var JobPriceChange = changeSet.ModifiedEntities[0] as JobPrice;
-                    var OriginalJobPrice = (changeSet.ModifiedEntities[0] as JobPrice).GetOriginal() as JobPrice;
+                    var JobPriceChange = changeSet.ModifiedEntities[0] as JobPriceEntity;
+                    var OriginalJobPrice = (changeSet.ModifiedEntities[0] as JobPriceEntity).GetOriginal() as JobPriceEntity;
                     var priceCurrency = this.PriceDomainContext.Currencies.Where(c => c.CurrencyID == JobPriceChange.CurrencyID).SingleOrDefault();
 
                     // A price whose currency is blocked cannot be edited at all: every pending
