@@ -15,7 +15,7 @@ using WorkBook.SharedResources.Language;
 
 namespace WorkBook.Client.Views.JobSheduling
 {
-    public partial class ConvertTaskToJobDlg : CustomChildWindow.WBChildWindow
+    public partial class ConvertTaskToJobDlg : Controls.CustomChildWindow.WBChildWindow
     {
         TaskControlDomainContext taskDomainContext = new TaskControlDomainContext();
 

@@ -6,6 +6,8 @@ using System.Windows;
 using System.Windows.Controls;
 using Infrastructure.View;
 using WorkBook.Server.Services.JobBook.JobPrice;
+// the job price entity: inside this namespace the name JobPrice is the view (JobPrice.xaml)
+using JobPriceEntity = WorkBook.Server.Services.JobBook.JobPrice.JobPrice;
 using WorkBook.Client.Helper;
 
 namespace WorkBook.Client.Views.Price
@@ -19,7 +21,7 @@ namespace WorkBook.Client.Views.Price
             set { SetValue(IsEditableProperty, value); }
         }
         JobPriceDomainContext priceDomainContext = new JobPriceDomainContext();
-        JobPrice price;
+        JobPriceEntity price;
         int? jobPriceId;
 
         public InternalNote()
@@ -35,7 +37,7 @@ namespace WorkBook.Client.Views.Price
             set { jobPriceId = value; }
         }
 
-        public JobPrice Price
+        public JobPriceEntity Price
         {
             get
             {
@@ -43,7 +45,7 @@ namespace WorkBook.Client.Views.Price
                 // null.
                 if (price == null)
                 {
-                    price = new JobPrice();
+                    price = new JobPriceEntity();
                 }
                 return price;
             }
@@ -71,7 +73,7 @@ namespace WorkBook.Client.Views.Price
 
         private void InternalNote_Completed(object sender, EventArgs e)
         {
-            LoadOperation<JobPrice> op = sender as LoadOperation<JobPrice>;
+            LoadOperation<JobPriceEntity> op = sender as LoadOperation<JobPriceEntity>;
             bool hasError = RIAHelper.CheckError(op, false);
             if (!hasError && op.Entities.Count() > 0)
             {

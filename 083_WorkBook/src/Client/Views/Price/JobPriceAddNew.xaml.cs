@@ -9,6 +9,8 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.CustomChildWindow;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.JobBook.JobPrice;
+// the job price entity: inside this namespace the name JobPrice is the view (JobPrice.xaml)
+using JobPriceEntity = WorkBook.Server.Services.JobBook.JobPrice.JobPrice;
 
 namespace WorkBook.Client.Views.Price
 {
@@ -23,7 +25,7 @@ namespace WorkBook.Client.Views.Price
         private BatchLoader loader;
         private JobPriceDomainContext priceDomainContext = new JobPriceDomainContext();
         private LanguageDomainContext langDomainContext = new LanguageDomainContext();
-        private JobPrice jobPrice;
+        private JobPriceEntity jobPrice;
         private int jobId;
         private int selectedCopyMethod;
 
@@ -103,7 +105,7 @@ namespace WorkBook.Client.Views.Price
                                             {
                                                 var invokeTitleHeadline = e.Operations[0] as InvokeOperation<string[]>;
                                                 string[] resultTitleHeadline = invokeTitleHeadline.Value;
-                                                jobPrice = new JobPrice();
+                                                jobPrice = new JobPriceEntity();
                                                 jobPrice.JobId = jobId;
                                                 // The Kind is Unspecified so that the date-only
                                                 // value is not moved by time-zone conversion when it
