@@ -23,6 +23,10 @@ namespace WorkBook.Client.Controls.Sidebars
         public Guid SidebarGuid { get; set; }
         public UIElement ParentElement { get; set; }
         public SidebarHeader Header { get; set; }
+        /// <summary>
+        /// The header without a title that a panel sets in place of Header (SearchSidebar); its close button closes the panel.
+        /// </summary>
+        public WorkBook.UI.Controls.Sidebars.SidebarHeaderNoTitle HeaderNoTitle { get; set; }
         public object Body { get; set; }
         public SidebarType SidebarType { get; set; }
         private bool isPinned;
@@ -115,6 +119,10 @@ namespace WorkBook.Client.Controls.Sidebars
                 // This sets the field, not IsPinned, so no IsPinned change notification fires.
                 // Header and panel both start pinned whenever ConfigureControl is raised.
                 isPinned = Header.IsPinned = true;
+            }
+            else if (HeaderNoTitle != null)
+            {
+                HeaderNoTitle.OnClose += Header_OnClose;
             }
         }
         #endregion

@@ -29,6 +29,7 @@ using WorkBook.Client.Views.FinanceAdministration.Daily;
 using WorkBook.UI.Controls;
 using WorkBook.UI.Controls.Sidebars;
 
+// MailControlDialogBox is the client's dialog (WorkBook.Client.Controls); the file named it under WorkBook.Server.Services.Topbar, which holds no such type
 namespace WorkBook.Client.Controls.Sidebars.Topbar
 {
     public partial class MailSidebar : WorkBook.UI.Controls.Sidebars.BaseSidebar
@@ -150,7 +151,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
             {
                 if (!openDrafts.Contains(draft))
                 {
-                    var editDialog = new Server.Services.Topbar.MailControlDialogBox(draft, 0);
+                    var editDialog = new MailControlDialogBox(draft, 0);
                     // This handler is attached before editDialog_Closed, so the draft leaves
                     // openDrafts before any submit or send starts.
                     editDialog.Closed += (ss, ee) => { openDrafts.Remove(draft); };
@@ -170,7 +171,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
             {
                 // The dialog result is passed as the submit's user state. The draft is sent only
                 // after a successful submit, so the server sends the saved version.
-                var tmpSubmitAction = domainContext.SubmitChanges(null, (sender as Server.Services.Topbar.MailControlDialogBox).DialogResult);
+                var tmpSubmitAction = domainContext.SubmitChanges(null, (sender as MailControlDialogBox).DialogResult);
                 tmpSubmitAction.Completed += (ss, ee) =>
                 {
                     var tmpSubmitAction2 = (SubmitOperation)ss;
@@ -178,17 +179,17 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
                     {
                         // Only an explicit OK sends; Cancel or a closed dialog with no result only
                         // saves the edits.
-                        if ((sender as Server.Services.Topbar.MailControlDialogBox).DialogResult.GetValueOrDefault() &&
-                          (sender as Server.Services.Topbar.MailControlDialogBox).DialogResult.HasValue)
-                            SendMailDraft((sender as Server.Services.Topbar.MailControlDialogBox).CurrentDraft);
+                        if ((sender as MailControlDialogBox).DialogResult.GetValueOrDefault() &&
+                          (sender as MailControlDialogBox).DialogResult.HasValue)
+                            SendMailDraft((sender as MailControlDialogBox).CurrentDraft);
                     }
                 };
             }
             else
             {
                 // With nothing to save, an OK result sends at once.
-                if ((sender as Server.Services.Topbar.MailControlDialogBox).DialogResult.GetValueOrDefault() && (sender as Server.Services.Topbar.MailControlDialogBox).DialogResult.HasValue)
-                    SendMailDraft((sender as Server.Services.Topbar.MailControlDialogBox).CurrentDraft);
+                if ((sender as MailControlDialogBox).DialogResult.GetValueOrDefault() && (sender as MailControlDialogBox).DialogResult.HasValue)
+                    SendMailDraft((sender as MailControlDialogBox).CurrentDraft);
             }
         }
 

@@ -17,6 +17,7 @@ using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Credito
 
 #endregion
 
+// NavigateTo(url, null) was ambiguous between MainPage's NavigateTo(string, Action) and NavigateTo(string, string), which both navigate to url alone: the calls pass url alone
 namespace WorkBook.Client.Controls.Sidebars.Topbar {
     public partial class SearchSidebar : BaseSidebar {
         private int areaVal;
@@ -85,64 +86,64 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar {
                 case 1:
                     // Only ParentId is used here, so string.Format just returns the concatenated
                     // text.
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
                     break;
                 case 2:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
                     break;
                 case 3:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
-                    MainPage.Instance.NavigateTo("JobBook/PurchaseOrder/Header", null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
+                    MainPage.Instance.NavigateTo("JobBook/PurchaseOrder/Header");
                     break;
                 case 4:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
-                    MainPage.Instance.NavigateTo("JobBook/Invoice/InvoiceHeader", null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
+                    MainPage.Instance.NavigateTo("JobBook/Invoice/InvoiceHeader");
                     break;
                 case 5:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
                     break;
 
                 case 6:
                     // Only this area passes ChildId, as refID, to open one invoice directly.
                     string candidateUrlId = string.Format("JobBook/Invoice?jobId={0}&refID={1}", selectedItem.ParentId, selectedItem.ChildId);
-                    MainPage.Instance.NavigateTo(candidateUrlId, null);
+                    MainPage.Instance.NavigateTo(candidateUrlId);
                     break;
                 case 7:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
-                    MainPage.Instance.NavigateTo("JobBook/Price/PriceHeader", null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
+                    MainPage.Instance.NavigateTo("JobBook/Price/PriceHeader");
                     break;
                 case 8:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
-                    MainPage.Instance.NavigateTo("JobBook/Scheduling", null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
+                    MainPage.Instance.NavigateTo("JobBook/Scheduling");
                     break;
                 case 9:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
                     break;
                 case 10:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
                     break;
                 case 11:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
                     break;
                 case 12:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
-                    MainPage.Instance.NavigateTo("JobBook/Invoice/InvoiceHeader", null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
+                    MainPage.Instance.NavigateTo("JobBook/Invoice/InvoiceHeader");
                     break;
                 case 13:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
-                    MainPage.Instance.NavigateTo("JobBook/Price/PriceHeader", null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
+                    MainPage.Instance.NavigateTo("JobBook/Price/PriceHeader");
                     break;
                 case 14:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
-                    MainPage.Instance.NavigateTo("JobBook/DetailedDescription", null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
+                    MainPage.Instance.NavigateTo("JobBook/DetailedDescription");
                     break;
                 case 15:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
-                    MainPage.Instance.NavigateTo("JobBook/Documents", null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
+                    MainPage.Instance.NavigateTo("JobBook/Documents");
                     break;
                 case 18:
-                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId), null);
-                    MainPage.Instance.NavigateTo("JobBook/PurchaseOrder/Header", null);
+                    MainPage.Instance.NavigateTo(string.Format("JobBook/Status?jobId=" + selectedItem.ParentId));
+                    MainPage.Instance.NavigateTo("JobBook/PurchaseOrder/Header");
                     break;
                 // Areas with no case do nothing on click.
                 default:
