@@ -11,7 +11,7 @@ using WorkBook.Server.Services.JobBook.JobPrice;
 
 namespace WorkBook.Client.Views.Price
 {
-    // PassParameters<T>: declared once, in PassParameters.cs (the same delegate).
+    // PassParameters<T> stands in PassParameters.cs (one copy in this namespace)
 
     public partial class InsertAddress
     {

@@ -10,6 +10,7 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Helper;
+using Infrastructure.Helper;
 // using WorkBook.Client.Web.Controls; (namespace held by no part)
 using WorkBook.Client.Views.FetchData;
 // using WorkBook.Server.Services.BusinessPartners; (namespace held by no part)
@@ -20,6 +21,7 @@ using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.JobBook.JobPrice;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Client.Controls;
+using Separator = System.Windows.Controls.Separator; // the context menus' separator (WorkBook.Client.Controls has a Separator control of its own)
 using WorkBook.UI.Controls.Sidebars;
 // using WorkBook.UI.Infrastructure.Helper; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;

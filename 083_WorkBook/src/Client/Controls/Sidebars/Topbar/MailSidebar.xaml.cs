@@ -29,6 +29,7 @@ using WorkBook.Client.Views.FinanceAdministration.Daily;
 using WorkBook.UI.Controls;
 using WorkBook.UI.Controls.Sidebars;
 
+// MailControlDialogBox is the client's dialog (WorkBook.Client.Controls); the file named it under WorkBook.Server.Services.Topbar, which holds no such type
 namespace WorkBook.Client.Controls.Sidebars.Topbar
 {
     public partial class MailSidebar : WorkBook.UI.Controls.Sidebars.BaseSidebar
