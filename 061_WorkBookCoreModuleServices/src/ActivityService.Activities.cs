@@ -9,8 +9,8 @@ namespace WorkBook.Core.Module.Services;
 /// <summary>
 /// The activity rows of 008's ActivitiesRequest, which 074's purchase orders and job plans (is the activity allowed on the
 /// job) and 055's Gantt (the activity texts) resolve. The activities are chosen by the activity list of
-/// ActivityService.Visualizations.cs (the job's company settings and price list); only the filters those callers set are
-/// passed on: ActivityId, JobId, CompanyId, Active and the expense flags.
+/// ActivityService.Visualizations.cs (the job's company settings and price list); every filter the two requests share is
+/// passed on.
 /// </summary>
 public partial class ActivityService : WorkBookService
 {
@@ -24,6 +24,16 @@ public partial class ActivityService : WorkBookService
             Active = request.Active,
             AllowExpenseEntry = request.AllowExpenseEntry,
             AllowAllExpense = request.AllowAllExpense,
+            AllowMileageEntry = request.AllowMileageEntry,
+            TravelTime = request.TravelTime,
+            AllowTimeEntry = request.AllowTimeEntry,
+            AllowPersonalExpenseEntry = request.AllowPersonalExpenseEntry,
+            AllowMaterialEntry = request.AllowMaterialEntry,
+            AllowInvoiceOnAccount = request.AllowInvoiceOnAccount,
+            RestrictPurchaseOrderActivity = request.RestrictPurchaseOrderActivity,
+            TaskId = request.TaskId,
+            InvoiceId = request.InvoiceId,
+            LanguageId = request.LanguageId,
             DontTranslate = true
         });
         if (allowed.Count == 0)

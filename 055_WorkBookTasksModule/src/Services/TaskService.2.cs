@@ -373,7 +373,10 @@ namespace WorkBook.Tasks.Module.Services
 		/// <summary>
 		/// Written (no file holds the handler; 074's job plan service, job creation (JtalteVo.25) and plan virtualization send
 		/// it): the tasks on the jobs the user reaches (.6's GetTaskSqlExpression), narrowed by the filters those callers set:
-		/// the job (JobId, or JobIds), the plan (PlanId, and within it PhaseNumber) and the plans of Ids.
+		/// the job (JobId, or JobIds), the plan (PlanId, and within it PhaseNumber) and the plans of Ids; and those 029's time
+		/// entry task list sets: the task statuses (StatusIds), the plan's Active (a task has no flag of its own; an open task is
+		/// one on an active plan, as .4 reads it), AllowTimeRegistration, and with IncludeExpiredTasks / IncludeFutureTasks false
+		/// only tasks that have not ended / have started by today.
 		/// </summary>
 		public async Task<List<WorkBook.Shared.ServiceModel.DTO.Task.Task>> Get(TasksRequest request)
 		{
@@ -388,6 +391,17 @@ namespace WorkBook.Tasks.Module.Services
 			}
 			if (request.Ids != null)
 				query.WBIn<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.PlanId, request.Ids);
+			if (request.StatusIds != null)
+				query.WBIn<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => (int)t.TaskStatus, request.StatusIds);
+			if (request.Active != null)
+				query.Where<JobPlan>(jp => jp.Active == request.Active.Value);
+			if (request.AllowTimeRegistration != null)
+				query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.AllowTimeRegistration == request.AllowTimeRegistration.Value);
+			var today = DateTime.Today;
+			if (request.IncludeExpiredTasks == false)
+				query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.EndDate >= today);
+			if (request.IncludeFutureTasks == false)
+				query.Where<WorkBook.Shared.ServiceModel.DTO.Task.Task>(t => t.StartDate <= today);
 
 			return await Db.WBSelectAsync<Job, WorkBook.Shared.ServiceModel.DTO.Task.Task>(query);
 		}

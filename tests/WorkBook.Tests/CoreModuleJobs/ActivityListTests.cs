@@ -14,23 +14,25 @@ namespace WorkBook.Tests.CoreModuleJobs;
 public class ActivityListTests
 {
     [Fact]
-    public async Task Only_activities_on_the_jobs_price_list_that_allow_expenses_come_back_as_rows()
+    public async Task Only_activities_on_the_jobs_price_list_that_allow_expenses_and_mileage_come_back_as_rows()
     {
         using var host = new ModuleTestHost(new CoreModule());
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"Job\"") ? RecordingConnection.Table(new[] { "JobID", "SelID", "PricelistID" }, new object[] { 7, 5, 3 })
-            : c.CommandText.Contains("FROM \"PricelistActivityAccess\"") ? RecordingConnection.Table(new[] { "PricelistId", "ActivityId" }, new object[] { 3, 1 }, new object[] { 3, 2 })
-            : c.CommandText.Contains("FROM \"Act\"") ? RecordingConnection.Table(new[] { "AID", "ActTxt", "IsActive", "AllowExpReg" },
-                new object[] { 1, "Travel", true, true }, new object[] { 2, "Meeting", true, false }, new object[] { 4, "Hotel", true, true })
+            : c.CommandText.Contains("FROM \"PricelistActivityAccess\"") ? RecordingConnection.Table(new[] { "PricelistId", "ActivityId" }, new object[] { 3, 1 }, new object[] { 3, 2 }, new object[] { 3, 3 })
+            : c.CommandText.Contains("FROM \"Act\"") ? RecordingConnection.Table(new[] { "AID", "ActTxt", "IsActive", "AllowExpReg", "AllowMileage" },
+                new object[] { 1, "Travel", true, true, true }, new object[] { 2, "Meeting", true, false, true },
+                new object[] { 3, "Parking", true, true, false }, new object[] { 4, "Hotel", true, true, true })
             : null;
 
-        var activities = await host.SendAsync<List<Activity>>(new ActivitiesRequest { JobId = 7, Active = true, AllowExpenseEntry = true }, "GET");
+        var activities = await host.SendAsync<List<Activity>>(new ActivitiesRequest { JobId = 7, Active = true, AllowExpenseEntry = true, AllowMileageEntry = true }, "GET");
 
-        // The rows are read for the one activity that is on the price list and allows expenses.
+        // The rows are read for the one activity that is on the price list and allows expenses and mileage.
         var rows = host.Connection.Commands.Last();
         Assert.Contains("FROM \"Act\"", rows.CommandText);
         Assert.Contains(1, rows.Values.Values);
         Assert.DoesNotContain(2, rows.Values.Values);
+        Assert.DoesNotContain(3, rows.Values.Values);
         Assert.DoesNotContain(4, rows.Values.Values);
         Assert.NotEmpty(activities);
     }

@@ -37,7 +37,7 @@ public class TasksReadTests
             ? RecordingConnection.Table(new[] { "TaskId", "PlanId", "PhsNo", "TmpId" }, new object[] { 31, 5, 2, 17 }, new object[] { 32, 5, 2, 18 })
             : null;
 
-        var tasks = await host.SendAsync<List<JobTask>>(new TasksRequest { PlanId = 5, PhaseNumber = 2 }, "GET");
+        var tasks = await host.SendAsync<List<JobTask>>(new TasksRequest { PlanId = 5, PhaseNumber = 2, IncludeExpiredTasks = false }, "GET");
 
         Assert.Equal(new[] { 31, 32 }, tasks.Select(t => t.Id));
         Assert.Equal(17, tasks[0].TemporaryId);
@@ -46,6 +46,7 @@ public class TasksReadTests
         Assert.Contains("\"PhsNo\"", read.CommandText);
         Assert.Contains(5, read.Values.Values);
         Assert.Contains(2, read.Values.Values);
+        Assert.Contains("\"EndDate\" >=", read.CommandText);
     }
 
     [Fact]
