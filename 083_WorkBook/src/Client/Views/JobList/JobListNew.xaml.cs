@@ -14,7 +14,6 @@ namespace WorkBook.Client.Views.JobList
     using System.ServiceModel.DomainServices.Client;
     using System.Windows;
     using System.Windows.Controls;
-    using Separator = System.Windows.Controls.Separator;
     using System.Windows.Data;
     using System.Windows.Input;
     using System.Windows.Media;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
-using Separator = System.Windows.Controls.Separator;
 using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
@@ -492,7 +491,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
 
             // New Prospect
             MenuItem menuItem = new MenuItem();
-            menuItem.Header = Language.Strings.IDS_VIEWS_SELVOVO_BASICDATA_RESOURCENEWBIZZCREATIONDLG_WBCHILDWINDOW_CREATENEWBIZZSUBJECT;
+            menuItem.Header = WorkBook.SharedResources.Language.Strings.IDS_VIEWS_SELVOVO_BASICDATA_RESOURCENEWBIZZCREATIONDLG_WBCHILDWINDOW_CREATENEWBIZZSUBJECT;
             menuItem.Icon = GUI.GetImage("New.png");
             menuItem.Click += OnClickAddNewResource;
             if (isDetailUserMngAllowed)
@@ -502,7 +501,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
 
             // Create New Activity
             menuItem = new MenuItem();
-            menuItem.Header =  Language.Strings.IDS_VIEWS_PIPELINEMANAGEMENT_ACTIVITYFOLLOWUP_ACTITVITYFOLLOWUPLIST_BUTTON_CREATENEWACTIVITY;
+            menuItem.Header =  WorkBook.SharedResources.Language.Strings.IDS_VIEWS_PIPELINEMANAGEMENT_ACTIVITYFOLLOWUP_ACTITVITYFOLLOWUPLIST_BUTTON_CREATENEWACTIVITY;
             menuItem.Icon = GUI.GetImage("CreateNewActivity.png");
             menuItem.Click += OnCreateNewActivityClick;
             grdContextMenu.Items.Add(menuItem);
@@ -510,7 +509,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
 
             // Create Next Activity
             menuItem = new MenuItem();
-            menuItem.Header = Language.Strings.IDS_VIEWS_PIPELINEMANAGEMENT_PROSPECTACCOUNTS_PROSPECTACCOUNTS_BUTTON_CREATENEXTACTIVITY;
+            menuItem.Header = WorkBook.SharedResources.Language.Strings.IDS_VIEWS_PIPELINEMANAGEMENT_PROSPECTACCOUNTS_PROSPECTACCOUNTS_BUTTON_CREATENEXTACTIVITY;
             menuItem.Icon = GUI.GetImage("recordactivity.png");
             menuItem.Click += OnCreateNextActivityClick;
             if(EnableRecord)
@@ -523,7 +522,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
 
             // Des-/Activate
             menuItem = new MenuItem();
-            menuItem.Header = Language.Strings.IDS_VIEWS_PIPELINEMANAGEMENT_PROSPECTACCOUNTS_PROSPECTACCOUNTS_BUTTON_DEACTIVATEACTIVATESELECTE;
+            menuItem.Header = WorkBook.SharedResources.Language.Strings.IDS_VIEWS_PIPELINEMANAGEMENT_PROSPECTACCOUNTS_PROSPECTACCOUNTS_BUTTON_DEACTIVATEACTIVATESELECTE;
             menuItem.Icon = GUI.GetImage("ActiveDeActivate.png");
             menuItem.Click += OnActivateDeactivateResource;
             grdContextMenu.Items.Add(menuItem);
@@ -534,7 +533,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
 
             // Set As Favorite
             menuItem = new MenuItem();
-            menuItem.Header = Language.Strings.IDS_VIEWS_PIPELINEMANAGEMENT_PROSPECTACCOUNTS_PROSPECTACCOUNTS_BUTTON_ADDTOFAVOURITES;
+            menuItem.Header = WorkBook.SharedResources.Language.Strings.IDS_VIEWS_PIPELINEMANAGEMENT_PROSPECTACCOUNTS_PROSPECTACCOUNTS_BUTTON_ADDTOFAVOURITES;
             menuItem.Icon = GUI.GetImage("FavoriteOn16.png");
             menuItem.Click += SetAsFavorite_Click;
             grdContextMenu.Items.Add(menuItem);
@@ -551,7 +550,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
                 }
 
                 menuItem = new MenuItem();
-                menuItem.Header = Language.Strings.IDS_VIEWS_SELVOVO_CONTROL_RESOURCELISTNEW_BUTTON_CONVERTTOANOTHERRESOURCET;
+                menuItem.Header = WorkBook.SharedResources.Language.Strings.IDS_VIEWS_SELVOVO_CONTROL_RESOURCELISTNEW_BUTTON_CONVERTTOANOTHERRESOURCET;
                 menuItem.Icon = GUI.GetImage("PipelineCustomer_16.png");
                 menuItem.Click += ConvertResource_Click;
                 if(isDetailUserMngAllowed)
