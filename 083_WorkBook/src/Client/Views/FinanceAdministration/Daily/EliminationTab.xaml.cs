@@ -123,9 +123,9 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                 // The old source, template and selection are cleared before rebinding. Otherwise
                 // an account item could stay selected while journals are shown, and
                 // GetEliminationParentEntityQuery would filter by it.
-                this.ACBAutoCompleteBox.ClearValue(AutoCompleteBox.ItemsSourceProperty);
-                this.ACBAutoCompleteBox.ClearValue(AutoCompleteBox.ItemTemplateProperty);
-                this.ACBAutoCompleteBox.ClearValue(AutoCompleteBox.SelectedItemProperty);
+                this.ACBAutoCompleteBox.ClearValue(WBAutoCompleteComboBox.ItemsSourceProperty);
+                this.ACBAutoCompleteBox.ClearValue(WBAutoCompleteComboBox.ItemTemplateProperty);
+                this.ACBAutoCompleteBox.ClearValue(WBAutoCompleteComboBox.SelectedItemProperty);
                 this.ACBAutoCompleteBox.ClearValue(WBAutoCompleteComboBox.SelectedValueProperty);
                 this.ACBAutoCompleteBox.ClearValue(WBAutoCompleteComboBox.SelectedItemBindingProperty);
 
@@ -135,7 +135,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                     if (typeCollection.EnumVal == 0)
                     {
                         this.ACBAutoCompleteBox.SelectedItem = null;
-                        this.ACBAutoCompleteBox.ClearValue(AutoCompleteBox.TextProperty);
+                        this.ACBAutoCompleteBox.ClearValue(WBAutoCompleteComboBox.TextProperty);
                         this.ACBAutoCompleteBox.IsEnabled = false;
                     }
                     if (typeCollection.EnumVal == 1)
@@ -363,7 +363,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
         private void UpdateChildGridReadOnly()
         {
             var selectedItem = EliminationChildDatagrid.SelectedItem as ArpTransEqList;
-            var col = EliminationChildDatagrid["colSettleAmt"] as WBDataGridColumns.WBDecimalColumn;
+            var col = EliminationChildDatagrid["colSettleAmt"] as WorkBook.Client.Controls.WBDataGridColumns.WBDecimalColumn;
             if (selectedItem != null && col != null)
             {
                 // A line whose IsEq is null counts as editable. Only an explicit false makes the
