@@ -13,6 +13,7 @@ using WorkBook.Server.Services.JobBook.JobScheduling;
 using WorkBook.Server.Services.Portal.PortalJob;
 using WorkBook.Server.Services.Setup.Miscellaneous;
 using WorkBook.Server.Services.Authentication;
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr; // the enum descriptions EnumMessageBasicSettingHelper gives (Setup.Miscellaneous has one of its own)
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Client.Helper;
@@ -302,7 +303,7 @@ namespace WorkBook.Client
                     {
                         string text = string.Join(", ", (from x in list
                                                          select x.DayOffName));
-                        DataTemplate dataTemplate = (DataTemplate)System.Windows.Markup.XamlReader.Load(string.Format(DataCellTemplate, EscapeXamlAttributeValue(text)));
+                        DataTemplate dataTemplate = (DataTemplate)System.Windows.Markup.XamlReader.Parse(string.Format(DataCellTemplate, EscapeXamlAttributeValue(text)));
                         args.CustomRanges.Add(new CustomRangeInfo(start.Date, start + new TimeSpan(23, 59, 59), dataTemplate));
                     }
                     start += TimeSpan.FromDays(1.0);
