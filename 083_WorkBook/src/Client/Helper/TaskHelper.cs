@@ -262,7 +262,7 @@ namespace WorkBook.Client.Helper
             taskHelperDomainService.TaskTimerStopResults.Clear();
             taskHelperDomainService.Load(taskHelperDomainService.TaskTimerStopQuery(resourceId, taskId, jobId, DateTime.Now.ToUniversalTime())).Completed += (ss, ee) =>
             {
-                TaskTimerStopResult item = taskHelperDomainService.TaskTimerStopResults.FirstOrDefault();
+                WorkBook.Server.Services.TaskHelper.TaskTimerStopResult item = taskHelperDomainService.TaskTimerStopResults.FirstOrDefault();
                 if (item != null)
                 {
                     Controls.TrafficLightDlg dlg = new TrafficLightDlg();

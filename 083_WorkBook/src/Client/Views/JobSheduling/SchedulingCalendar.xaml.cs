@@ -243,7 +243,7 @@ namespace WorkBook.Client.Views.JobSheduling
                     // ColourHolder.Index equal to its label's position in the collection.
                     this.scheduler.Storage.AppointmentStorage.Labels.Clear();
                     int count = 0;
-                    foreach (SysTaskColor stc in taskDomainService.SysTaskColors.OrderBy(x => x.ColorId))
+                    foreach (WorkBook.Server.Services.SchedulingBook.TaskSchedule.SysTaskColor stc in taskDomainService.SysTaskColors.OrderBy(x => x.ColorId))
                     {
                         // A missing colour component counts as 0.
                         SolidColorBrush colorBrush = new SolidColorBrush(Color.FromArgb(255, (byte)(stc.BarColourRed ?? 0), (byte)(stc.BarColourGreen ?? 0), (byte)(stc.BarColourBlue ?? 0)));

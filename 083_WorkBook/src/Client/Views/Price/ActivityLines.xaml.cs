@@ -72,7 +72,7 @@ namespace WorkBook.Client.Views.Price
             this.IsLoaded = false;
             this.LoadPhaseCompleted = false;
 
-            grdActivitiesLines["ResourceColumn"].Visibility = Extensions.ToBool(EnumMessageBasicSettingHelper.GetBasicSetting(659)) ? Visibility.Visible : Visibility.Collapsed;
+            grdActivitiesLines["ResourceColumn"].Visibility = WorkBook.Client.Helper.Extensions.ToBool(EnumMessageBasicSettingHelper.GetBasicSetting(659)) ? Visibility.Visible : Visibility.Collapsed;
 
             if (PhaseDomainContext == null)
                 PhaseDomainContext = new PhaseDomainContext();
