@@ -153,7 +153,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
             ConvertResource(true);
         }
 
-        private void ProspectAccounts_Navigated(object sender, NavigateEventArgs e)
+        private void ProspectAccounts_Navigated(object sender, Infrastructure.View.Navigation.NavigateEventArgs e)
         {
             // -1 means no ID was passed. A non-numeric parameter leaves TryParse at 0, which still
             // counts as a target and triggers a reload.
