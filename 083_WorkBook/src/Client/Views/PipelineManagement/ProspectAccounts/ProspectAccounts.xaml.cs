@@ -787,7 +787,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
             if (pipelineDetailControl.ContactsTabItem.IsSelected)
             {
                 var selected2 = RessourcesGrid.SelectedItem as Ressource;
-                var selected3 = pipelineDetailControl.ContactTab.ContactGrid.SelectedItem as Ress;
+                var selected3 = pipelineDetailControl.ContactTab.ContactGrid.SelectedItem as WorkBook.Server.Services.PipelineManagement.Ress;
                 if (selected2 != null && selected3 != null)
                 {
                     dlg.ResourceId = selected2.RessourceID;
