@@ -8,6 +8,7 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
+using System.Windows.Media.Imaging; // the stand-in's BitmapImage.SetSource(Stream)
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 using DevExpress.DalratraScheduler;
