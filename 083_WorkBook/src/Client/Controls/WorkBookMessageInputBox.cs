@@ -240,6 +240,18 @@ namespace WorkBook.Client.Controls
             this.Show();
         }
 
+        /// <summary>
+        /// Opens the box and lets the caller wait until it has closed: true when OK or Yes was pressed
+        /// (DialogResult true), otherwise false.
+        /// </summary>
+        public System.Threading.Tasks.Task<bool> ShowAsync()
+        {
+            var tcs = new System.Threading.Tasks.TaskCompletionSource<bool>();
+            this.Closed += (ss, ee) => tcs.SetResult(this.DialogResult != null && this.DialogResult.GetValueOrDefault());
+            this.Show();
+            return tcs.Task;
+        }
+
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);
