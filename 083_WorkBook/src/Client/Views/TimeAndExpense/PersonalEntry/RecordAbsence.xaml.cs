@@ -245,7 +245,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             bool Valid = ValidateControlValue(out ErrMsg);
             if (!Valid)
             {
-                Controls.WorkBookMessageInputBox.Show(ErrMsg);
+                Client.Controls.WorkBookMessageInputBox.Show(ErrMsg);
                 return;
             }
 
@@ -258,7 +258,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
 
                 // The confirmation shows how many employees are selected, filled into the
                 // message's format placeholder.
-                Controls.WorkBookMessageInputBox msg = new Controls.WorkBookMessageInputBox("WorkBoook", string.Format(EnumMessageBasicSettingHelper.GetMessage(EnumMessageBasicSetting.WrkBook_TE_CreatingAbsenceForEmps_Message), emps.Count(x => x.Selected)), Controls.MessageBoxButtons.YesNo, Controls.MessageBoxType.Question);
+                Client.Controls.WorkBookMessageInputBox msg = new Client.Controls.WorkBookMessageInputBox("WorkBoook", string.Format(EnumMessageBasicSettingHelper.GetMessage(EnumMessageBasicSetting.WrkBook_TE_CreatingAbsenceForEmps_Message), emps.Count(x => x.Selected)), Client.Controls.MessageBoxButtons.YesNo, Client.Controls.MessageBoxType.Question);
                 msg.Show();
                 msg.Closed += (s, e) =>
                 {
@@ -394,7 +394,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             {
                 if (!string.IsNullOrWhiteSpace(op.Value))
                 {
-                    Controls.WorkBookMessageInputBox.Show(op.Value);
+                    Client.Controls.WorkBookMessageInputBox.Show(op.Value);
                 }
 
                 DialogResult = true;
