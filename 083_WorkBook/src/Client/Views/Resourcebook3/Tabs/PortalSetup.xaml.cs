@@ -128,7 +128,7 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
             // Skipped while a submit is running, so one submit finishes before the next starts.
             if (this.domainContext.ContactRessources.HasChanges && (!this.domainContext.IsSubmitting))
             {
-                System.ComponentModel.IEditableObject canSave = (System.ComponentModel.IEditableObject)((sender) as Controls.WBDataGrid).SelectedItem;
+                System.ComponentModel.IEditableObject canSave = (System.ComponentModel.IEditableObject)((sender) as Client.Controls.WBDataGrid).SelectedItem;
 
 
                 if (e.EditAction == DataGridEditAction.Cancel)
@@ -138,7 +138,7 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
                 }
                 canSave.EndEdit();
 
-                Entity source = (Entity)((sender) as Controls.WBDataGrid).SelectedItem;
+                Entity source = (Entity)((sender) as Client.Controls.WBDataGrid).SelectedItem;
                 if (!source.HasValidationErrors)
                 {
 
