@@ -16,6 +16,9 @@ using WorkBook.Server.Services.StorageProvider;
 using WorkBook.Server.Services.Ticket;
 using DevExpress.DalratraRichEdit;
 using DevExpress.DalratraRichEdit.API.Native;
+using Job = WorkBook.Server.Services.Documents.Job; // the mail-import context's entities (Ticket has its own of these names)
+using TicketType = WorkBook.Server.Services.Documents.TicketType;
+using TicketCategory = WorkBook.Server.Services.Documents.TicketCategory;
 
 namespace WorkBook.Client.Views.Scheduling
 {
