@@ -26,6 +26,7 @@ namespace WorkBook.Client.Views.JobList
     // using UI.Common; (namespace held by no part)
     using UI.Infrastructure.View;
     using WorkBook.Client.Controls;
+    using Separator = System.Windows.Controls.Separator; // the context menus' separator (WorkBook.Client.Controls has a Separator control of its own)
     // using WorkBook.Client.Controls.Location; (namespace held by no part)
     using WorkBook.Client.Controls.Menu;
     using WorkBook.SharedResources.Language;
