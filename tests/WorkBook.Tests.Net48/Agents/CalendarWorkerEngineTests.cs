@@ -10,6 +10,7 @@ using agents::WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent;
 using Xunit;
 using CalendarEvent = agents::WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent.Base.CalendarEvent;
 using Ress = agents::WorkBook.Agent.Logic.Ress;
+using CalendarImport = agents::WorkBook.Agent.Logic.DefaultAgents.CalendarSync.CalendarImport;
 
 namespace WorkBook.Tests.Net48.Agents
 {

@@ -8,6 +8,9 @@ using WorkBook.Agent.Logic.Properties;
 namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent
 {
     using Ress = WorkBook.Agent.Logic.Ress;
+    // dbo.CalendarImport / dbo.CalendarImportLog rows: the ones the newer sync (CalendarSync) maps.
+    using CalendarImport = WorkBook.Agent.Logic.DefaultAgents.CalendarSync.CalendarImport;
+    using CalendarImportLog = WorkBook.Agent.Logic.DefaultAgents.CalendarSync.CalendarImportLog;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
 	public class CalendarDataClassesDataContext : System.Data.Linq.DataContext

@@ -6,6 +6,9 @@ using WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent.Base;
 namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent
 {
     using Ress = WorkBook.Agent.Logic.Ress;
+    // dbo.CalendarImport / dbo.CalendarImportLog rows: the ones the newer sync (CalendarSync) maps.
+    using CalendarImport = WorkBook.Agent.Logic.DefaultAgents.CalendarSync.CalendarImport;
+    using CalendarImportLog = WorkBook.Agent.Logic.DefaultAgents.CalendarSync.CalendarImportLog;
 
     /// <summary>
     /// Wraps one shared data context, so every SubmitChanges here also saves whatever else is

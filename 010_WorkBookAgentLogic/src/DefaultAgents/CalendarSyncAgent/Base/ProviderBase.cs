@@ -2,6 +2,8 @@ using System.Collections.Generic;
 
 namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSyncAgent.Base
 {
+    using CalendarImport = WorkBook.Agent.Logic.DefaultAgents.CalendarSync.CalendarImport;
+
     public abstract class ProviderBase
     {
         public abstract string AddEvent(CalendarImport calendarEvent);
