@@ -337,4 +337,66 @@ public partial class JobExpenditureService : WorkBookService
         }
     }
     #endregion
+
+    #region Task sums (written: the left-out JobExpenditureService.7 holds another version of these three, a tree of
+    // activity headers over a JobActivity table and members 008's visualizations lack)
+
+    /// <summary>
+    /// The job's materials summed per task and currency: each material line (JobMatExp) of the job registered in the
+    /// period (MatDate, both ends optional) with its amounts per currency (JobMatExpCurrency), cost and sale summed.
+    /// </summary>
+    public async Task<List<ExpendituresMaterialsTaskVisualization>> Get(ExpendituresMaterialsTaskSumVisualizationRequest request)
+    {
+        // Validate access to job
+        await ResolveAsync(new JobAccessCheckRequest { Id = request.JobId });
+
+        return await Db.SqlListAsync<ExpendituresMaterialsTaskVisualization>(
+            "SELECT m.JobID AS JobId, m.TaskId, c.CurrencyId, SUM(c.Cost) AS CostTotal, SUM(c.Sale) AS SaleTotal " +
+            "FROM JobMatExp m JOIN JobMatExpCurrency c ON c.Id = m.ID " +
+            "WHERE m.JobID = @JobId AND (@From IS NULL OR m.MatDate >= @From) AND (@To IS NULL OR m.MatDate <= @To) " +
+            "GROUP BY m.JobID, m.TaskId, c.CurrencyId",
+            new { request.JobId, request.From, request.To });
+    }
+
+    /// <summary>
+    /// The job's purchases summed per task and currency: each vendor invoice line (VendInvDtl) of the job whose invoice
+    /// (VendInv, by company and voucher number) is dated in the period (InvoiceDate, both ends optional), with its
+    /// amounts per currency (VendInvDtlCurrency): net and sale summed, gross profit = sale - net.
+    /// </summary>
+    public async Task<List<ExpendituresPurchasesTaskSumVisualization>> Get(ExpendituresPurchasesTaskSumVisualizationRequest request)
+    {
+        // Validate access to job
+        await ResolveAsync(new JobAccessCheckRequest { Id = request.JobId });
+
+        return await Db.SqlListAsync<ExpendituresPurchasesTaskSumVisualization>(
+            "SELECT d.JobId, d.TaskId, c.CurrencyId, SUM(c.AmtNet) AS AmountNet, SUM(c.AmtSale) AS AmountSale, " +
+            "SUM(ISNULL(c.AmtSale, 0) - ISNULL(c.AmtNet, 0)) AS AmountGrossProfit " +
+            "FROM VendInvDtl d JOIN VendInvDtlCurrency c ON c.RecId = d.RecId " +
+            "JOIN VendInv i ON i.CompId = d.CompId AND i.VouchNo = d.VouchNo " +
+            "WHERE d.JobId = @JobId AND (@From IS NULL OR i.InvoiceDate >= @From) AND (@To IS NULL OR i.InvoiceDate <= @To) " +
+            "GROUP BY d.JobId, d.TaskId, c.CurrencyId",
+            new { request.JobId, request.From, request.To });
+    }
+
+    /// <summary>
+    /// The job's expenditure summary per task and currency: the rows of JobExpendituresTaskSummaryCurrency (the view the
+    /// visualization is mapped on) for the job; with ShowInCompanyCurrency only the company currency's rows, as the simple
+    /// summary above asks its procedure for that currency.
+    /// </summary>
+    public async Task<List<JobExpendituresTaskSummaryCurrencyVisualization>> Get(ExpenditureSummarySimpleTaskVisualizationRequest request)
+    {
+        // Validate access to job
+        await ResolveAsync(new JobAccessCheckRequest { Id = request.JobId });
+
+        var q = Db.From<JobExpendituresTaskSummaryCurrencyVisualization>().Where(x => x.JobId == request.JobId);
+        if (request.ShowInCompanyCurrency)
+        {
+            var currency = (await Db.ColumnAsync<int>(Db.From<Job>().Join<Job, Shared.ServiceModel.DTO.Core.Company>((job, company) => job.CompanyId == company.Id).Where(x => x.Id == request.JobId).Select<Shared.ServiceModel.DTO.Core.Company>(x => x.CurrencyID))).SingleOrDefault();
+            q.Where(x => x.CurrencyId == currency);
+        }
+
+        return await Db.SelectAsync(q);
+    }
+
+    #endregion
 }

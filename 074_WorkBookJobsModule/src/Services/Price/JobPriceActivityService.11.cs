@@ -87,66 +87,6 @@ namespace WorkBook.Jobs.Module.Services.Price
 			
 		}
 
-		/// <summary>
-		/// Copies dimension values to a price quote activity
-		/// </summary>
-		/// <param name="request"></param>
-		/// <returns></returns>
-		/// <exception cref="WorkBookServerException"></exception>
-		[RequiredRole("2")]
-		public async Task<DimensionValue> Post(CopyInvoiceLineDimensionsToPriceActivityRequest request)
-		{
-			var resultDimension = await CopyDimensions(DimensionReferenceKey.BillingMaterialLine, request.BillingMaterialId, DimensionReferenceKey.PriceActivityLine, request.ActivityLineId, request.CompanyId);
-			return resultDimension;
-		}
-
-		/// <summary>
-		/// Copies dimension values to a price quote activity
-		/// </summary>
-		/// <param name="request"></param>
-		/// <returns></returns>
-		/// <exception cref="WorkBookServerException"></exception>
-		[RequiredRole("2")]
-		public async Task<DimensionValue> Post(CopyPriceActivityDimensionsToPriceActivityRequest request)
-		{
-			// Resource-level dimensions are excluded from this copy in both directions.
-			if (request.FromReferenceKey == DimensionReferenceKey.JobPriceActivityResource
-				|| request.ToReferenceKey == DimensionReferenceKey.JobPriceActivityResource)
-			{
-				throw new WorkBookServerException("FromReferenceKey or ToReferenceKey cannot be Job Price Activity Resource");
-			}
-
-			var resultDimension = await CopyDimensions(request.FromReferenceKey, request.FromId, request.ToReferenceKey, request.ToId, request.CompanyId);
-
-			return resultDimension;
-		}
-
-		/// <summary>
-		/// The source dimensions are read, moved onto the target key and id, and sanitized against the
-		/// target company as active values before being posted. This keeps values that are invalid for
-		/// the target company from being copied.
-		/// </summary>
-		private async Task<DimensionValue> CopyDimensions(DimensionReferenceKey fromReferenceKey, int fromId, DimensionReferenceKey toReferenceKey, int toId, int toCompanyId)
-		{
-			var copydim = await ResolveAsync<DimensionValue>(new DimensionValuesRequest
-			{
-				Key = fromReferenceKey,
-				Id = fromId
-			});
-
-			copydim.Key = toReferenceKey;
-			copydim.Id = toId;
-
-			copydim.Data = await ResolveAsync<List<DimensionValueData>>(new DimensionValueSanitizeRequest
-			{
-				Values = copydim.Data,
-				Active = true,
-				CompanyId = toCompanyId
-			});
-
-			var resultDimension = await ResolveAsync<DimensionValue>(copydim, "POST");
-
-			return resultDimension;
-		}
+		// Its two Post(Copy...DimensionsToPriceActivityRequest) handlers and CopyDimensions were moved to the built JobPriceActivityService.2.
 	}
 }

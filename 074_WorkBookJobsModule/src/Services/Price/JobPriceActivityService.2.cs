@@ -26,6 +26,8 @@ using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Exceptions;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using DTO = WorkBook.Shared.ServiceModel.DTO;
 using DTOJ = WorkBook.Shared.ServiceModel.DTO.Job.Job;
 
@@ -703,6 +705,92 @@ internal partial class JobPriceActivityService : WorkBookService
         }
         
         return await Db.SelectAsync<JobPriceActivity>(sqlExpression);
+    }
+
+    /// <summary>
+    /// Moved from JobPriceActivityService.cs. Its price query (JobPriceSqlExpressionRequest, WBQuickJoin: no part declares
+    /// them) is read as the job query of Get(JobPriceActivitiesRequest) above, joined to the prices and their lines, for
+    /// the route's job and the DTO's filters (price statuses, phase number, price id, prices dated up to Date).
+    /// </summary>
+    [RequiredRole(Roles.Employee)]
+    public async Task<List<JobPriceActivity>> Get(JobPriceAllActivitiesRequest request)
+    {
+        var q = await ResolveAsync<SqlExpression<Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest(), "GET");
+        q.Join<Shared.ServiceModel.DTO.Job.Job, JobPrice>((j, jp) => j.Id == jp.JobId);
+        q.Join<JobPrice, JobPriceActivity>((jp, jpa) => jp.Id == jpa.PriceId);
+        q.Where<JobPrice>(jp => jp.JobId == request.Id);
+        if (request.Status?.Count > 0)
+            q.Where<JobPrice>(jp => Sql.In(jp.Status, request.Status));
+        if (request.PriceId != null)
+            q.Where<JobPrice>(jp => jp.Id == request.PriceId);
+        if (request.Date != null)
+            q.Where<JobPrice>(jp => jp.PriceDate <= request.Date);
+        if (request.PhaseNumber != null)
+            q.Where<JobPriceActivity>(jpa => jpa.PhaseNumber == request.PhaseNumber);
+        return await Db.SelectAsync<JobPriceActivity>(q);
+    }
+
+    /// <summary>
+    /// Copies dimension values to a price quote activity. Moved from JobPriceActivityService.11 (.4 before it): the
+    /// request names the invoice line (InvoiceLineId, its BillingMaterialId) and the price line (JobPriceActivityId, its
+    /// ActivityLineId); the company (its CompanyId) is the price line's job's company.
+    /// </summary>
+    [RequiredRole("2")]
+    public async Task<DimensionValue> Post(CopyInvoiceLineDimensionsToPriceActivityRequest request)
+    {
+        var resultDimension = await CopyDimensions(DimensionReferenceKey.JobInvoiceLine, request.InvoiceLineId, DimensionReferenceKey.JobPriceLine, request.JobPriceActivityId, await getPriceLineCompanyId(request.JobPriceActivityId));
+        return resultDimension;
+    }
+
+    /// <summary>
+    /// Copies dimension values from one price quote activity to another. Moved as the one above: both ends are price
+    /// lines (its FromReferenceKey / ToReferenceKey, FromId / ToId are the DTO's From- / ToJobPriceActivityId), so its
+    /// refusal of activity resource keys cannot arise and went.
+    /// </summary>
+    [RequiredRole("2")]
+    public async Task<DimensionValue> Post(CopyPriceActivityDimensionsToPriceActivityRequest request)
+    {
+        var resultDimension = await CopyDimensions(DimensionReferenceKey.JobPriceLine, request.FromJobPriceActivityId, DimensionReferenceKey.JobPriceLine, request.ToJobPriceActivityId, await getPriceLineCompanyId(request.ToJobPriceActivityId));
+
+        return resultDimension;
+    }
+
+    /// <summary>The company of the job whose price quote holds the line.</summary>
+    private async Task<int> getPriceLineCompanyId(int jobPriceActivityId)
+    {
+        return await Db.ScalarAsync<int>(Db.From<JobPriceActivity>()
+            .Join<JobPriceActivity, JobPrice>((jpa, jp) => jpa.PriceId == jp.Id)
+            .Join<JobPrice, DTOJ>((jp, j) => jp.JobId == j.Id)
+            .Where(jpa => jpa.Id == jobPriceActivityId)
+            .Select<DTOJ>(j => j.CompanyId));
+    }
+
+    /// <summary>
+    /// The source dimensions are read, moved onto the target key and id, and sanitized against the
+    /// target company as active values before being posted. This keeps values that are invalid for
+    /// the target company from being copied.
+    /// </summary>
+    private async Task<DimensionValue> CopyDimensions(DimensionReferenceKey fromReferenceKey, int fromId, DimensionReferenceKey toReferenceKey, int toId, int toCompanyId)
+    {
+        var copydim = await ResolveAsync<DimensionValue>(new DimensionValuesRequest
+        {
+            Key = fromReferenceKey,
+            Id = fromId
+        });
+
+        copydim.Key = toReferenceKey;
+        copydim.Id = toId;
+
+        copydim.Data = await ResolveAsync<List<DimensionValueData>>(new DimensionValueSanitizeRequest
+        {
+            Values = copydim.Data,
+            Active = true,
+            CompanyId = toCompanyId
+        });
+
+        var resultDimension = await ResolveAsync<DimensionValue>(copydim, "POST");
+
+        return resultDimension;
     }
 
     public async Task<JobPriceActivityVisualization> Put(JobPriceActivityPurchaseCurrencyPutRequest request)

@@ -58,13 +58,7 @@ namespace WorkBook.Jobs.Module.Services.Price
             }
             return jobPriceActivities;
         }
-        [RequiredRole(DefaultRoles.Employee)]
-        public async Task<List<JobPriceActivity>> Get(JobPriceAllActivitiesRequest request)
-        {
-            var q = await ResolveAsync<SqlExpression<JobPrice>>(new JobPriceSqlExpressionRequest(), "GET");
-            q.WBQuickJoin<JobPriceActivity>((x => x.Id), x => x.PriceId);
-            return await q.WBSelectAsync(Db);
-        }
+        // Its Get(JobPriceAllActivitiesRequest) was moved to the built JobPriceActivityService.2.
 
         // Its Put(JobPriceActivityPutRequest) and batch were moved to the built JobPriceActivityService.2.
 

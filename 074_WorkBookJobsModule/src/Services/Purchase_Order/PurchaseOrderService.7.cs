@@ -248,6 +248,34 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
             // The order is returned as it was read before the links were added.
             return purchaseorder;
         }
+
+        /// <summary>
+        /// The duplicate as PurchaseOrderService.4's Put sends it: the target job must allow purchase orders and stand at
+        /// status 3 or lower, and an order linked to CallaNo is copied only as a CallaNo revision (the rules of the
+        /// left-out PurchaseOrderService.11's other version); the copy itself is the duplicate above.
+        /// </summary>
+        public async Task<PurchaseOrder> Post(PurchaseOrderDuplicateInternalRequest request)
+        {
+            var jobVisualization = await this.ResolveAsync<JobViewVisualization>(new JobRequest { Id = request.JobId });
+            if (jobVisualization.PurchaseOrderAllowed == false)
+            {
+                string message = GetMessage(MessageEnum.JOB_VIEW_PURCHASE_ORDER_NOT_ALLOWED).Replace("¤T1¤", request.JobId.ToString());
+                throw new WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException(message, MessageEnum.JOB_VIEW_PURCHASE_ORDER_NOT_ALLOWED);
+            }
+
+            if (jobVisualization.StatusId > 3)
+            {
+                throw MessageException(MessageEnum.JOB_VIEW_PO_NOT_EDITABLE_STATUS_INVALID);
+            }
+
+            if (!(request.IsCallaNoPurchaseOrderRevision ?? false)
+                && await Db.ExistsAsync<WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo.CallaNoPurchaseOrderLink>(mfpol => mfpol.PurchaseOrderId == request.Id))
+            {
+                throw MessageException(MessageEnum.MEDA_FORCE_PURCHASE_ORDER_CANNOT_BE_DUPLICATED);
+            }
+
+            return await Post((PurchaseOrderDublicateParmaters)request);
+        }
         #endregion
     }
 }
