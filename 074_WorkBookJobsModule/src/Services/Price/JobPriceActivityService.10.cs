@@ -262,60 +262,7 @@ namespace WorkBook.Jobs.Module.Services.Price
 
         
 
-        public async Task<List<JobPriceActivity>> Update(
-            JobPriceActivityUpdatePriceRequest request)
-        {
-            var price = await Database.WBSelectFirstAsync(Db.From<JobPrice>().Where(x => x.Id == request.PriceId));
-
-            // The log entry is written only after the procedure and the resource adjustment have
-            // run.
-            async Task update()
-            {
-                await ResolveAsync(new JobLog()
-                {
-                    JobId = price.JobId,
-                    JobObject = (int)JobLogObject.JobPrice,
-                    UpdateType = (int)JobLogUpdateType.Calc,
-                    ObjectId = price.Id,
-                    Status = (int)TaskStatusEnum.CalculationUpdated,
-                    Comment = this.GetMessage(MessageEnum.PriceUpdatedComment, price.Id.ToString())
-                }, "PUT", null);
-            }
-
-            // A null update flag counts as true. A null UpdateOnlyNullOrZero counts as false, so
-            // an empty request refreshes everything.
-            using (var command = Db.SqlProc("JobPriceUpdatePrices", new
-                   {
-                       PriceId = request.PriceId,
-                       UpdateHours = request.UpdateHours ?? true,
-                       UpdateMaterials = request.UpdateMaterials ?? true,
-                       UpdateProfitMargin = request.UpdateProfitMargin ?? true,
-                       UpdatePurchases = request.UpdatePurchases ?? true,
-                       UpdateOnlyNullOrZero = request.UpdateOnlyNullOrZero ?? false
-                   }))
-            {
-                await command.ExecuteNonQueryAsync();
-            
-                // Resources are matched to the price list only for multi-resource prices, and only
-                // when hours are updated. This runs after the procedure has set the line values.
-                if (price.AllowMultiResource && (request.UpdateHours == null || request.UpdateHours == true))
-                {
-                    await adjustActivityLineResourcesToPricelist(request.PriceId);
-                }
-
-                await RunInProcessAsync(update);
-
-                // The lines are re-read after the procedure, so the caller sees values written by
-                // the database.
-                var lines = await this.Get(new JobPriceActivitiesRequest()
-                {
-                    PriceId = request.PriceId,
-                    JobId = price.JobId,
-                });
-
-                return lines;
-            }
-        }
+        // Its Update(JobPriceActivityUpdatePriceRequest) was moved to the built JobPriceActivityService.2 as Post (the route is POST only).
 
         public async Task<List<JobPriceActivity>> RoundPrice(
             JobPriceActivityRoundPriceRequest request)

@@ -793,6 +793,69 @@ internal partial class JobPriceActivityService : WorkBookService
         return resultDimension;
     }
 
+    /// <summary>
+    /// Moved from JobPriceActivityService.10 (its Update, read as the route's POST). Mends: the quote read through the
+    /// service's connection (Database.WBSelectFirstAsync stands nowhere); the log entry's JobLogObject.JobPrice /
+    /// JobLogUpdateType.Calc / TaskStatusEnum.CalculationUpdated (no part declares them) read as the job log's
+    /// JobLogJobObjectEnum.Price, JobLogUpdateTypeEnum.Update and StatusEnum.Completed (the status the tree gives a
+    /// finished job log entry).
+    /// </summary>
+    [RequiredRole("2")]
+    public async Task<List<JobPriceActivity>> Post(
+        JobPriceActivityUpdatePriceRequest request)
+    {
+        var price = await Db.SingleAsync(Db.From<JobPrice>().Where(x => x.Id == request.PriceId));
+
+        // The log entry is written only after the procedure and the resource adjustment have
+        // run.
+        async Task update()
+        {
+            await ResolveAsync(new JobLog()
+            {
+                JobId = price.JobId,
+                JobObject = (int)JobLogJobObjectEnum.Price,
+                UpdateType = (int)JobLogUpdateTypeEnum.Update,
+                ObjectId = price.Id,
+                Status = (int)StatusEnum.Completed,
+                Comment = this.GetMessage(MessageEnum.PriceUpdatedComment, price.Id.ToString())
+            }, "PUT", null);
+        }
+
+        // A null update flag counts as true. A null UpdateOnlyNullOrZero counts as false, so
+        // an empty request refreshes everything.
+        using (var command = Db.SqlProc("JobPriceUpdatePrices", new
+               {
+                   PriceId = request.PriceId,
+                   UpdateHours = request.UpdateHours ?? true,
+                   UpdateMaterials = request.UpdateMaterials ?? true,
+                   UpdateProfitMargin = request.UpdateProfitMargin ?? true,
+                   UpdatePurchases = request.UpdatePurchases ?? true,
+                   UpdateOnlyNullOrZero = request.UpdateOnlyNullOrZero ?? false
+               }))
+        {
+            await command.ExecuteNonQueryAsync();
+        
+            // Resources are matched to the price list only for multi-resource prices, and only
+            // when hours are updated. This runs after the procedure has set the line values.
+            if (price.AllowMultiResource && (request.UpdateHours == null || request.UpdateHours == true))
+            {
+                await adjustActivityLineResourcesToPricelist(request.PriceId);
+            }
+
+            await RunInProcessAsync(update);
+
+            // The lines are re-read after the procedure, so the caller sees values written by
+            // the database.
+            var lines = await this.Get(new JobPriceActivitiesRequest()
+            {
+                PriceId = request.PriceId,
+                JobId = price.JobId,
+            });
+
+            return lines;
+        }
+    }
+
     public async Task<JobPriceActivityVisualization> Put(JobPriceActivityPurchaseCurrencyPutRequest request)
     {
         var line = await ResolveAsync<JobPriceActivityVisualization>(new JobPriceActivityVisualizationRequest { Id = request.JobPriceActivityId });

@@ -27,41 +27,7 @@ namespace WorkBook.Jobs.Module.Services.Price;
 
 public partial class JobPriceService : WorkBookService
 {
-    [RequiredRole("Employee")]
-    public async Task Put(JobPriceCopyLinesRequest request)
-    {
-        await RunInProcessAsync(async () =>
-        {
-            await Put(new JobPriceCopyLinesInternalRequest
-            {
-                Id = request.Id,
-                CopyPriceId = request.CopyPriceId,
-                CopyHeader = request.CopyHeader,
-                CopyActivity = request.CopyActivity,
-                CopyActivityPurchaseCurrency = request.CopyActivityPurchaseCurrency,
-                OverrideExistingActivityPurchaseCurrency = request.OverrideExistingActivityPurchaseCurrency,
-                ExcludeOutOfScopeActivities = request.ExcludeOutOfScopeActivities,
-                CopyNote = request.CopyNote,
-                CopyMaterialCalculation = request.CopyMaterialCalculation,
-                CopyPrintSetting = request.CopyPrintSetting,
-                CopyPrintSettingLayout = request.CopyPrintSettingLayout,
-                CopyPrintSettingWatermark = request.CopyPrintSettingWatermark,
-                UpdatePrice = request.UpdatePrice,
-                UpdatePriceHours = request.UpdatePriceHours,
-                UpdatePriceMaterials = request.UpdatePriceMaterials,
-                UpdatePriceProfitMargin = request.UpdatePriceProfitMargin,
-                UpdatePricePurchases = request.UpdatePricePurchases,
-                UpdatePriceOnlyNullOrZero = request.UpdatePriceOnlyNullOrZero,
-                DeleteExistingActitivyPhases = request.DeleteExistingActitivyPhases,
-                CopyPaymentScheme = request.CopyPaymentScheme,
-                RemoveUnusedPhases = request.RemoveUnusedPhases,
-                Multiply = request.Multiply,
-                MultiplyValue = request.MultiplyValue,
-                ForcedTitle = request.ForcedTitle,
-                TransferLineLinks = false
-            });
-        });
-    }
+    // Its Put(JobPriceCopyLinesRequest) was moved, unchanged, to the built JobPriceService.9.
 
     [RequiredRole("2")]
     public async Task Put(JobPriceCopyPlanRequest request)
@@ -263,12 +229,7 @@ public partial class JobPriceService : WorkBookService
         return propList;
     }
 
-    private decimal? convertByRate(decimal? amount, decimal? rate)
-    {
-        if (amount == null) return amount;
-        if (rate.GetValueOrDefault() == 0) return 0;
-        return Math.Round((amount.Value * 100) / rate.Value, 2);
-    }
+    // Its convertByRate was moved, unchanged, to the built JobPriceService.Copy (the line copy converts through it).
 
     [RequiredRole("2")]
     public async Task Put(JobPriceConvertInvoicePutRequest request)

@@ -10,13 +10,139 @@ using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job.Material;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price.CurrencyReference;
+using WorkBook.Shared.ServiceModel.Requests.Job;
 
 namespace WorkBook.Jobs.Module.Services.Price
 {
     public partial class JobPriceService : WorkBookService
     {
+        // Moved, unchanged, from JobPriceService.4.
+        [RequiredRole("Employee")]
+        public async Task Put(JobPriceCopyLinesRequest request)
+        {
+            await RunInProcessAsync(async () =>
+            {
+                await Put(new JobPriceCopyLinesInternalRequest
+                {
+                    Id = request.Id,
+                    CopyPriceId = request.CopyPriceId,
+                    CopyHeader = request.CopyHeader,
+                    CopyActivity = request.CopyActivity,
+                    CopyActivityPurchaseCurrency = request.CopyActivityPurchaseCurrency,
+                    OverrideExistingActivityPurchaseCurrency = request.OverrideExistingActivityPurchaseCurrency,
+                    ExcludeOutOfScopeActivities = request.ExcludeOutOfScopeActivities,
+                    CopyNote = request.CopyNote,
+                    CopyMaterialCalculation = request.CopyMaterialCalculation,
+                    CopyPrintSetting = request.CopyPrintSetting,
+                    CopyPrintSettingLayout = request.CopyPrintSettingLayout,
+                    CopyPrintSettingWatermark = request.CopyPrintSettingWatermark,
+                    UpdatePrice = request.UpdatePrice,
+                    UpdatePriceHours = request.UpdatePriceHours,
+                    UpdatePriceMaterials = request.UpdatePriceMaterials,
+                    UpdatePriceProfitMargin = request.UpdatePriceProfitMargin,
+                    UpdatePricePurchases = request.UpdatePricePurchases,
+                    UpdatePriceOnlyNullOrZero = request.UpdatePriceOnlyNullOrZero,
+                    DeleteExistingActitivyPhases = request.DeleteExistingActitivyPhases,
+                    CopyPaymentScheme = request.CopyPaymentScheme,
+                    RemoveUnusedPhases = request.RemoveUnusedPhases,
+                    Multiply = request.Multiply,
+                    MultiplyValue = request.MultiplyValue,
+                    ForcedTitle = request.ForcedTitle,
+                    TransferLineLinks = false
+                });
+            });
+        }
+
+        /// <summary>
+        /// The copy of a quote's lines (and, by the request's flags, its header, print settings, notes, billing plan,
+        /// purchase currencies and material calculation) into another quote, through JobPriceCopyLines below. Written
+        /// (no file holds this form; the left-out .2 and .15 hold other versions): the target must be editable
+        /// (CanEditJobPriceRequest) and the source's job accessible; the customers of both jobs (their projects' customer)
+        /// decide whether the VAT display is copied; the currencies the target already references are the ones the
+        /// purchase currency copy does not add again, and, when their rates are overridden, the target's lines priced in
+        /// them are refreshed.
+        /// </summary>
+        public async Task Put(JobPriceCopyLinesInternalRequest request)
+        {
+            var targetprice = await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.Id });
+            var sourceprice = request.CopyPriceId == null ? null : await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.CopyPriceId.Value });
+            if (targetprice == null || sourceprice == null)
+            {
+                throw MessageException(MessageEnum.PriceQuoteNotFound);
+            }
+
+            await ResolveAsync(new CanEditJobPriceRequest { Id = targetprice.Id });
+            if (sourceprice.JobId != targetprice.JobId)
+            {
+                await ResolveAsync<bool>(new JobAccessCheckRequest { Id = sourceprice.JobId });
+            }
+
+            int targetcustid = await getJobCustomerId(targetprice.JobId);
+            dynamic sourcecustinfo = new { CustomerId = await getJobCustomerId(sourceprice.JobId) };
+
+            var targetReferences = await Db.SelectAsync<JobPriceCurrencyReference>(jpcr => jpcr.JobPriceId == targetprice.Id);
+            var targetLineCurrencyIds = targetReferences.Select(x => x.CurrencyId).ToHashSet();
+
+            var refreshPurchaseCurrencyReferenceLineIds = new HashSet<int>();
+            if (request.OverrideExistingActivityPurchaseCurrency == true)
+            {
+                var sourceCurrencyIds = (await Db.SelectAsync<JobPriceCurrencyReference>(jpcr => jpcr.JobPriceId == sourceprice.Id)).Select(x => x.CurrencyId).ToList();
+                var overriddenReferenceIds = targetReferences.Where(x => sourceCurrencyIds.Contains(x.CurrencyId)).Select(x => x.Id).ToList();
+                if (overriddenReferenceIds.Count > 0)
+                {
+                    var q = Db.From<JobPriceActivityPurchaseCurrency>()
+                        .Where(jpapc => Sql.In(jpapc.JobPriceCurrencyReferenceId, overriddenReferenceIds))
+                        .Select(jpapc => jpapc.JobPriceActivityId);
+                    refreshPurchaseCurrencyReferenceLineIds = (await Db.ColumnAsync<int>(q)).ToHashSet();
+                }
+            }
+
+            await JobPriceCopyLines(request, sourceprice, targetprice, targetcustid, sourcecustinfo, targetLineCurrencyIds, refreshPurchaseCurrencyReferenceLineIds);
+        }
+
+        /// <summary>The customer of a job: its project's customer (CustomerProject.ResourceId), 0 when none.</summary>
+        private async Task<int> getJobCustomerId(int jobId)
+        {
+            return await Db.ScalarAsync<int>(Db.From<Job>()
+                .Join<Job, CustomerProject>((j, cp) => j.ProjectId == cp.Id)
+                .Where(j => j.Id == jobId)
+                .Select<CustomerProject>(cp => cp.ResourceId));
+        }
+
+        /// <summary>
+        /// The header copy. Written (the left-out .3 holds another version over column settings, cost print settings and
+        /// header fields the built JobPrice lacks): with CopyHeader the target takes the source's title (ForcedTitle in its
+        /// place when given), recipient label, headline, introduction, remark, unit text and units, and its currency (the
+        /// copy requests document that the header includes the currency), in one patch; without it the target stays as it is.
+        /// </summary>
+        private async Task<JobPrice> JobPriceCopyHeader(JobPriceCopyLinesInternalRequest request, JobPrice sourceprice, JobPrice targetprice
+            , int targetcustid, dynamic sourcecustinfo)
+        {
+            if (request.CopyHeader != true)
+            {
+                return targetprice;
+            }
+
+            var cloneValues = new Dictionary<string, string>()
+            {
+                {"Id", targetprice.Id.ToString()},
+                {nameof(JobPrice.PriceTitle), request.ForcedTitle ?? sourceprice.PriceTitle},
+                {nameof(JobPrice.RecipientLabel), sourceprice.RecipientLabel},
+                {nameof(JobPrice.Headline), sourceprice.Headline},
+                {nameof(JobPrice.Introduction), sourceprice.Introduction},
+                {nameof(JobPrice.Remark), sourceprice.Remark},
+                {nameof(JobPrice.UnitText), sourceprice.UnitText},
+                {nameof(JobPrice.Units), sourceprice.Units?.ToString(System.Globalization.CultureInfo.InvariantCulture)},
+                {nameof(JobPrice.CurrencyId), sourceprice.CurrencyId.ToString()},
+            };
+
+            return await Patch(new JobPricePatchRequest { Patch = cloneValues, Id = targetprice.Id, JobId = targetprice.JobId });
+        }
+
         //Copy a price from within the same job or to another job - Copy price in the frontend
-        private async Task<JobPrice> JobPriceCopyLines(JobPriceCopyLinesInternalRequest request, JobPrice sourceprice, JobPrice targetprice, int targetcustid, dynamic sourcecustinfo, List<int> targetLineCurrencyIds, List<int> refreshPurchaseCurrencyReferenceLineIds)
+        private async Task<JobPrice> JobPriceCopyLines(JobPriceCopyLinesInternalRequest request, JobPrice sourceprice, JobPrice targetprice, int targetcustid, dynamic sourcecustinfo, HashSet<int> targetLineCurrencyIds, HashSet<int> refreshPurchaseCurrencyReferenceLineIds)
         {
             // doRecalc and currencyRate are fields reset on every call; doRecalc starts false, and
             // only the steps in between can set it to request a recalculation at the end.
@@ -104,6 +230,232 @@ namespace WorkBook.Jobs.Module.Services.Price
             });
 
             return targetprice;
+        }
+
+        // Moved, unchanged, from JobPriceService.3 (left out: its header copy is another version).
+        private async Task JobPriceCopyPaymentScheme(JobPriceCopyLinesInternalRequest request, JobPrice sourceprice, JobPrice targetprice)
+        {
+            var existingschedule = await this.ResolveAsync<List<JobPricePaymentSchedule>>(new JobPricePaymentSchedulesRequest { PriceId = targetprice.Id });
+
+            // Final-invoice rows are excluded from both the delete and the copy. They are handled
+            // separately below by updating the target's row.
+            foreach (var p in existingschedule.Where(x => !x.FinalInvoice))
+            {
+                await this.ResolveAsync<bool>(new JobPricePaymentScheduleRequest { Id = p.Id }, "DELETE");
+            }
+
+            var copyschedule = await this.ResolveAsync<List<JobPricePaymentSchedule>>(new JobPricePaymentSchedulesRequest { PriceId = sourceprice.Id });
+
+            foreach (var pr in copyschedule.Where(x => !x.FinalInvoice))
+            {
+                var newschedule = new JobPricePaymentSchedule
+                {
+                    PriceId = targetprice.Id,
+                    Date = pr.Date,
+                    InvoiceType = pr.InvoiceType,
+                    Description = pr.Description,
+                    FinalInvoice = pr.FinalInvoice,
+                    Amount = pr.Amount,
+                    AmountCurrency = pr.AmountCurrency,
+                    InvoiceId = request.TransferLineLinks == true ? pr.InvoiceId : null,
+                    Invoiced = request.TransferLineLinks == true && pr.Invoiced
+                };
+
+                await this.ResolveAsync(newschedule, "PUT");
+            }
+
+            // Now also transfer the final invoice value
+
+            var exi = existingschedule.SingleOrDefault(x => x.FinalInvoice);
+            // SingleOrDefault throws when an estimate holds more than one final-invoice row. This
+            // assumes at most one per estimate.
+            var copy = copyschedule.SingleOrDefault(x => x.FinalInvoice);
+
+            if (copy != null && exi != null)
+            {
+                exi.Date = copy.Date;
+                exi.InvoiceType = copy.InvoiceType;
+                exi.Description = copy.Description;
+                exi.Amount = copy.Amount;
+                exi.AmountCurrency = copy.AmountCurrency;
+                exi.InvoiceId = request.TransferLineLinks == true ? copy.InvoiceId : null;
+                exi.Invoiced = request.TransferLineLinks == true && copy.Invoiced;
+
+                // The source's final-invoice row is not recreated. The target's existing one is patched in
+                // place, so it keeps its own Id. If either estimate has no final-invoice row, no final
+                // value is copied.
+                await this.ResolveAsync(new JobPricePaymentSchedulePatchRequest { Patch = CreatePatchDictionary(exi) }, "PATCH");
+            }
+        }
+
+
+        private async Task JobPriceCopyNotes(JobPriceCopyLinesInternalRequest request, JobPrice sourceprice, JobPrice targetprice)
+        {
+            var copynotes = await this.ResolveAsync<List<JobPriceNote>>(new JobPriceNotesRequest { PriceId = sourceprice.Id, JobId = sourceprice.JobId });
+
+            foreach (var n in copynotes)
+            {
+                var newnote = new JobPriceNote
+                {          
+                    PriceId = targetprice.Id,
+                    Number = n.Number,
+                    Subject = n.Subject,
+                    Content = n.Content,
+                    NotePageBreak = n.NotePageBreak,
+                    Display = n.Display
+                };
+
+                await this.ResolveAsync(newnote, "PUT");
+            }
+        }
+
+
+        private async Task JobPriceDeleteLinesAndPhases(JobPriceCopyLinesInternalRequest request, JobPrice sourceprice, JobPrice targetprice)
+        {
+            // Resource rows hang off activities, so they are deleted before the activities. This is done
+            // only when the target allows multiple resources.
+            if (targetprice.AllowMultiResource)
+            {
+                var qres = this.Db.From<JobPriceActivityResources>();
+
+                qres.LeftJoin<JobPriceActivityResources, JobPriceActivity>((jpar, jpa) => jpar.ActivityId == jpa.Id);
+
+                qres.Where<JobPriceActivity>(jpa => jpa.PriceId == targetprice.Id);
+
+                await this.Db.DeleteAsync(qres);
+            }
+
+            // Purchase-currency rows also reference activities and must go before the activity delete
+            // below.
+            var qpc = this.Db.From<JobPriceActivityPurchaseCurrency>();
+
+            qpc.Join<JobPriceActivityPurchaseCurrency, JobPriceActivity>((jpapc, jpa) => jpapc.JobPriceActivityId == jpa.Id);
+
+            qpc.Where<JobPriceActivity>(jpa => jpa.PriceId == targetprice.Id);
+
+            await this.Db.DeleteAsync(qpc);
+
+            await this.Db.DeleteAsync<JobPriceActivity>(jpa => jpa.PriceId == targetprice.Id);
+
+            // Runs after the lines are gone, so phases that no longer hold any activity count as unused
+            // and are removed.
+            await this.ResolveAsync<List<JobPricePhaseVisualization>>(new PricePhasesDeleteUnused { PriceId = targetprice.Id }, "POST");
+
+            // Marks that totals must be recalculated because the target's lines were removed.
+            doRecalc = true;
+        }
+
+
+        private async Task JobPriceCopyPurchaseCurrencySetup(JobPriceCopyLinesInternalRequest request
+            , JobPrice sourceprice
+            , JobPrice targetprice
+            , HashSet<int> targetLineCurrencyIds
+            , HashSet<int> refreshPurchaseCurrencyReferenceLineIds)
+        {
+
+            // Both checks run before any reference is written, so a rejected copy leaves the target's
+            // currency setup untouched.
+            if (!targetprice.AllowLineCurrencies)
+            {
+                throw this.MessageException(MessageEnum.SourceAndTargetPriceAllowLineCurrenciesMustBeTheSameOrTargetMustAllowLineCurrencies);
+            }
+
+            if (sourceprice.CurrencyId != targetprice.CurrencyId)
+            {
+                throw this.MessageException(MessageEnum.SourceAndTargetPriceCurrenciesMustBeTheSame);
+            }
+
+            var priceCurrencyReferences = await this.Db.SelectAsync<JobPriceCurrencyReference>(jpcr => jpcr.JobPriceId == sourceprice.Id);
+
+            // Copy references for those currencies which are not already referenced
+
+            foreach (var priceCurrencyReference in priceCurrencyReferences)
+            {
+                // The loaded source row is retargeted in memory. The insert below therefore creates a new
+                // row for the target. selectIdentity assigns it a fresh Id instead of reusing the
+                // source's.
+                priceCurrencyReference.JobPriceId = targetprice.Id;
+
+                // Currencies the target already references are not duplicated. Their rate is overwritten
+                // only when OverrideExistingActivityPurchaseCurrency is true, and null counts as false.
+                // Otherwise the target's own rate stays.
+                if (!targetLineCurrencyIds.Contains(priceCurrencyReference.CurrencyId))
+                {
+                    await this.Db.InsertAsync(priceCurrencyReference, selectIdentity: true);
+                }
+                else if (request.OverrideExistingActivityPurchaseCurrency.GetValueOrDefault(false))
+                {
+                    await this.Db.UpdateOnlyFieldsAsync(new JobPriceCurrencyReference
+                    {
+                        OverrideCurrencyRate = priceCurrencyReference.OverrideCurrencyRate
+                    }, jpcr => new
+                    {
+                        jpcr.OverrideCurrencyRate
+                    }, jpcr => jpcr.JobPriceId == priceCurrencyReference.JobPriceId && jpcr.CurrencyId == priceCurrencyReference.CurrencyId);
+                }
+            }
+
+            // The refresh requests are sent as one batch and only when there are line Ids. With an empty
+            // set no refresh call is made.
+            if (refreshPurchaseCurrencyReferenceLineIds.Any())
+            {
+                await this.RunInProcessAsync
+                (
+                    async () =>
+                    {
+                        await this.ResolveAsync(refreshPurchaseCurrencyReferenceLineIds
+                            .Select(id => new JobPriceActivityRefreshPurchaseCurrencyInternalRequest { Id = id })
+                            .ToArray(), "POST");
+                    }
+                );
+            }
+        }
+
+
+        private async Task JobPriceCopyPrintSettings(JobPriceCopyLinesInternalRequest request, JobPrice sourceprice, JobPrice targetprice
+            , int targetcustid, dynamic sourcecustinfo)
+        {
+            // The Id key carries the target's Id, so the patch lands on the target. All display flags
+            // come from the source.
+            var sourceValues = new Dictionary<string, string>()
+            {
+                {"Id", targetprice.Id.ToString()},
+                {"LCID", sourceprice.LCID?.ToString()},
+                {"DisplayGrandTotal", sourceprice.DisplayGrandTotal.ToString()},
+                {"DisplayPhase", sourceprice.DisplayPhase.ToString()},
+                {"DisplayPhasePrice", sourceprice.DisplayPhasePrice.ToString()},
+                {"DisplayActivityData", sourceprice.DisplayActivityData.ToString()},
+                {"DisplayActivityPrice", sourceprice.DisplayActivityPrice.ToString()},
+                {"DisplayActivityHours", sourceprice.DisplayActivityHours.ToString()},
+                {"DisplayActivityHoursPrice", sourceprice.DisplayActivityHoursPrice.ToString()},
+                {"DisplayDecimal", sourceprice.DisplayDecimal.ToString()},
+                {"DisplayPaymentSchedule", sourceprice.DisplayPaymentSchedule.ToString()},
+                {"DisplayBuffer", sourceprice.DisplayBuffer.ToString()},
+                {"DisplayPhasePriceNumber", sourceprice.DisplayPhasePriceNumber.ToString()},
+                {"DisplayActivitySeparationLine", sourceprice.DisplayActivitySeparationLine.ToString()},
+                {"DisplayActivityLineInsertion", sourceprice.DisplayActivityLineInsertion.ToString()},
+            };
+
+            // sourcecustinfo is dynamic, so this comparison is bound at runtime. The VAT display setting
+            // is copied only when both estimates belong to the same customer.
+            if (targetcustid == sourcecustinfo.CustomerId)
+            {
+                sourceValues.Add("DisplayVAT", sourceprice.DisplayVAT.ToString());
+            }
+
+            // Null counts as true, so the report layout is copied unless the caller explicitly passes
+            // false. The same applies to the watermark below.
+            if (request.CopyPrintSettingLayout ?? true)
+            {
+                sourceValues.Add("ReportLayoutId", sourceprice.ReportLayoutId?.ToString());
+            }
+
+            if (request.CopyPrintSettingWatermark ?? true)
+            {
+                sourceValues.Add("ReportWatermarkId", sourceprice.ReportWatermarkId?.ToString());
+            }
+
+            targetprice = await Patch(new JobPricePatchRequest { Patch = sourceValues, Id = targetprice.Id, JobId = targetprice.JobId });
         }
     }
 }

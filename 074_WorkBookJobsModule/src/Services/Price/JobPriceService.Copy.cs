@@ -5,7 +5,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
 using WorkBook.Shared.ServiceModel.DTO.Integration.CallaNo;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.DTO.SelfFinancing;
+// using WorkBook.Shared.ServiceModel.DTO.SelfFinancing; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
@@ -13,8 +13,8 @@ using WorkBook.Shared.ServiceModel.Requests.Integration.CallaNo.CallaNoPriceQuot
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking;
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-using WorkBook.Shared.ServiceModel.Visualizations.Core.Activities;
-using WorkBook.Shared.ServiceModel.Visualizations.Job.Price;
+// using WorkBook.Shared.ServiceModel.Visualizations.Core.Activities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Visualizations.Job.Price; (namespace held by no part)
 using Task = System.Threading.Tasks.Task;
 
 namespace WorkBook.Jobs.Module.Services.Price
@@ -228,14 +228,14 @@ namespace WorkBook.Jobs.Module.Services.Price
                 {
                     // The job's department overrides the relationship-profile dimension on the
                     // copied values, instead of keeping the source value.
-                    dimensionoverride.Add(DimensionReferenceKey.relationshipprofile, job.CompanyDepartmentId.Value);
+                    dimensionoverride.Add(WorkBook.Shared.Constants.DimensionType.Department, job.CompanyDepartmentId.Value);
                 }
 
                 await ResolveAsync(new DimensionValuesDuplicateInternalRequest()
                 {
                     CompanyId = job.CompanyId,
                     LineIdDictionary = linelookup,
-                    FromLineType = WorkBook.Shared.ServiceModel.DTO.Dimension.DimensionReferenceKey.jobpriceactivity,
+                    FromLineType = WorkBook.Shared.ServiceModel.DTO.Dimension.DimensionReferenceKey.JobPriceActivity,
                     DimensionValueOverride = dimensionoverride
                 });
 
@@ -271,6 +271,13 @@ namespace WorkBook.Jobs.Module.Services.Price
             });
             // Signals that the target totals need recomputing once the copy is done.
             doRecalc = true;
+        }
+
+        private decimal? convertByRate(decimal? amount, decimal? rate)
+        {
+            if (amount == null) return amount;
+            if (rate.GetValueOrDefault() == 0) return 0;
+            return Math.Round((amount.Value * 100) / rate.Value, 2);
         }
 
         /// <summary>

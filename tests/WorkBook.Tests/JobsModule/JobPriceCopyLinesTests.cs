@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using WorkBook.Jobs.Module;
+using WorkBook.RestEngine.Communication;
+using WorkBook.RestEngine.ServiceTools;
+using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.DTO.Job.Price;
+using WorkBook.Shared.ServiceModel.Notifications;
+using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.Price;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.Tests.JobsModule;
+
+/// <summary>074's copy of one price quote into another and the price update from the price list, through JobModule.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class JobPriceCopyLinesTests
+{
+    /// <summary>Answers the quote reads, the edit and access checks and the notes (registered ahead of JobModule).</summary>
+    public class CopyAnswers : Service
+    {
+        public static List<JobPriceNote> NotesPut { get; } = new();
+        public static List<int> Edited { get; } = new();
+
+        public JobPrice Get(JobPriceRequest request) => new() { Id = request.Id, JobId = request.Id == 5 ? 30 : 31, Status = 10 };
+        public void Get(CanEditJobPriceRequest request) => Edited.Add(request.Id);
+        public bool Get(JobAccessCheckRequest request) => true;
+        public List<JobPriceNote> Get(JobPriceNotesRequest request) =>
+            request.PriceId == 5 ? new() { new JobPriceNote { Id = 1, PriceId = 5, Number = 1, Subject = "Terms", Content = "30 days" } } : new();
+        public JobPriceNote Put(JobPriceNote request)
+        {
+            NotesPut.Add(request);
+            return request;
+        }
+    }
+
+    /// <summary>Takes the job log entries (registered ahead of JobModule, in place of JtalteVo's).</summary>
+    public class JobLogAnswer : Service
+    {
+        public static List<JobLog> Logged { get; } = new();
+
+        public JobLog Put(JobLog request)
+        {
+            Logged.Add(request);
+            return request;
+        }
+    }
+
+    private sealed class JobLogPlugin : IPlugin
+    {
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(JobLogAnswer));
+    }
+
+    private sealed class CopyAnswersPlugin : IPlugin
+    {
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(CopyAnswers));
+    }
+
+    [Fact]
+    public async Task Copying_lines_with_notes_puts_the_source_notes_on_the_editable_target_and_tells_the_clients()
+    {
+        CopyAnswers.NotesPut.Clear();
+        CopyAnswers.Edited.Clear();
+        using var host = new ModuleTestHost(new CopyAnswersPlugin(), new JobModule());
+        var channels = new Channels();
+        host.Container.Register<INotificationSinkFactory>(channels);
+
+        await host.SendAsync<object>(new JobPriceCopyLinesRequest { Id = 9, CopyPriceId = 5, CopyNote = true }, "PUT");
+
+        Assert.Contains(9, CopyAnswers.Edited);
+        var note = Assert.Single(CopyAnswers.NotesPut);
+        Assert.Equal((9, "Terms", "30 days"), (note.PriceId, note.Subject, note.Content));
+        var sent = Assert.IsType<PriceQuoteUpdateNotification>(Assert.Single(channels.Sent));
+        Assert.Equal((9, 31), (sent.Id, sent.JobId));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("JobPriceUpdatePrices"));
+    }
+
+    [Fact]
+    public async Task A_price_update_runs_the_update_procedure_with_unset_flags_on_and_only_null_or_zero_off()
+    {
+        JobLogAnswer.Logged.Clear();
+        using var host = new ModuleTestHost(new JobLogPlugin(), new JobModule());
+        host.Session.ResourceTypeId = 2; // an employee
+        host.Session.UserAccountType = 1;
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"JobPrice\"") ? RecordingConnection.Table(new[] { "PriceId", "JobId", "Stat" }, new object[] { 9, 31, 10 })
+            : c.CommandText.Contains("GetMsgTxt") ? RecordingConnection.Table(new[] { "Text" }, new object[] { "Prices updated on ¤T1¤" })
+            : null;
+
+        await host.SendAsync<List<JobPriceActivity>>(new JobPriceActivityUpdatePriceRequest { PriceId = 9, UpdateMaterials = false }, "POST");
+
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("JobPriceUpdatePrices"));
+        Assert.Equal(9, update.Values["PriceId"]);
+        Assert.Equal(true, update.Values["UpdateHours"]);
+        Assert.Equal(false, update.Values["UpdateMaterials"]);
+        Assert.Equal(false, update.Values["UpdateOnlyNullOrZero"]);
+        var log = Assert.Single(JobLogAnswer.Logged);
+        Assert.Equal((31, 9, "Prices updated on 9"), (log.JobId, log.ObjectId, log.Comment));
+    }
+
+    private sealed class Channels : INotificationSinkFactory, INotificationSink
+    {
+        public List<object> Sent { get; } = new();
+        public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
+        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) => Sent.Add(data);
+    }
+}
