@@ -6,7 +6,10 @@ using WorkBook.Jobs.Module;
 using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.ServiceTools;
 using WorkBook.Shared.DataAccess;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
+using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
 using WorkBook.Shared.ServiceModel.Notifications;
 using WorkBook.Shared.ServiceModel.Requests.Job;
@@ -31,6 +34,18 @@ public class JobPriceCopyLinesTests
         public bool Get(JobAccessCheckRequest request) => true;
         public List<JobPriceNote> Get(JobPriceNotesRequest request) =>
             request.PriceId == 5 ? new() { new JobPriceNote { Id = 1, PriceId = 5, Number = 1, Subject = "Terms", Content = "30 days" } } : new();
+        public static List<DimensionValue> DimensionsPosted { get; } = new();
+        public DimensionValue Get(DimensionValuesRequest request) => new()
+        {
+            Key = request.Key, Id = request.Id,
+            Data = request.Id == 70 ? new() { new DimensionValueData { Number = DimensionType.Department, Value = 3 } } : new()
+        };
+        public DimensionValue Post(DimensionValue request)
+        {
+            DimensionsPosted.Add(request);
+            return request;
+        }
+
         public JobPriceNote Put(JobPriceNote request)
         {
             NotesPut.Add(request);
@@ -100,6 +115,28 @@ public class JobPriceCopyLinesTests
         Assert.Equal(false, update.Values["UpdateOnlyNullOrZero"]);
         var log = Assert.Single(JobLogAnswer.Logged);
         Assert.Equal((31, 9, "Prices updated on 9"), (log.JobId, log.ObjectId, log.Comment));
+    }
+
+    [Fact]
+    public async Task A_plan_copied_into_a_quote_runs_the_conversion_and_gives_employee_lines_without_a_department_the_employees()
+    {
+        CopyAnswers.Edited.Clear();
+        CopyAnswers.DimensionsPosted.Clear();
+        using var host = new ModuleTestHost(new CopyAnswersPlugin(), new JobModule());
+        host.Container.Register<INotificationSinkFactory>(new Channels());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("JOIN \"Emp\"") ? RecordingConnection.Table(new[] { "LineId", "DepartmentId" }, new object[] { 70, 8 }, new object[] { 71, 8 })
+            : c.CommandText.Contains("FROM \"JobPrice\"") ? RecordingConnection.Table(new[] { "PriceId", "JobId", "Stat" }, new object[] { 9, 31, 10 })
+            : null;
+
+        await host.SendAsync<object>(new JobPriceCopyPlanRequest { PriceId = 9, PlanId = 4, UsePlanPhaseText = true, ApplyEmployeeDepartment = true }, "PUT");
+
+        Assert.Contains(9, CopyAnswers.Edited);
+        var convert = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("JobPriceConvertPlan"));
+        Assert.Equal((9, 4, true), (convert.Values["PriceId"], convert.Values["PlanId"], convert.Values["UsePlanPhaseText"]));
+        var posted = Assert.Single(CopyAnswers.DimensionsPosted);   // line 70 keeps its department 3
+        Assert.Equal((71, 8), (posted.Id, posted.Data.Single(d => d.Number == DimensionType.Department).Value));
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("JobPriceRecalc"));
     }
 
     private sealed class Channels : INotificationSinkFactory, INotificationSink

@@ -102,6 +102,66 @@ namespace WorkBook.Jobs.Module.Services.Price
             await JobPriceCopyLines(request, sourceprice, targetprice, targetcustid, sourcecustinfo, targetLineCurrencyIds, refreshPurchaseCurrencyReferenceLineIds);
         }
 
+        /// <summary>
+        /// Copies a job plan into an existing price quote. Written (the left-out .4 and .10 hold other versions over request
+        /// members 008's DTO lacks): the quote must be editable; the first commit's procedure JobPriceConvertPlan (the one
+        /// 095's fetch data service runs with the user, quote, plan and phase text flag) makes the lines; with
+        /// ApplyEmployeeDepartment each line of the quote with an employee and no department dimension value takes the
+        /// employee's department; then the quote is recalculated (which tells the clients).
+        /// </summary>
+        [RequiredRole("2")]
+        public async Task Put(JobPriceCopyPlanRequest request)
+        {
+            var price = await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.PriceId });
+            if (price == null)
+            {
+                throw MessageException(MessageEnum.PriceQuoteNotFound);
+            }
+
+            await ResolveAsync(new CanEditJobPriceRequest { Id = price.Id });
+
+            using (var sp = Db.SqlProc("JobPriceConvertPlan", new { UID = UserSession.UserId, request.PriceId, request.PlanId, request.UsePlanPhaseText }))
+            {
+                await sp.ExecuteNonQueryAsync();
+            }
+
+            if (request.ApplyEmployeeDepartment)
+            {
+                var lines = await Db.SelectAsync<PriceLineEmployeeDepartment>(Db.From<JobPriceActivity>()
+                    .Join<JobPriceActivity, WorkBook.Shared.ServiceModel.DTO.Core.Employee>((jpa, e) => jpa.ResourceId == e.Id)
+                    .Where(jpa => jpa.PriceId == request.PriceId)
+                    .Select<JobPriceActivity, WorkBook.Shared.ServiceModel.DTO.Core.Employee>((jpa, e) => new { LineId = jpa.Id, e.DepartmentId }));
+
+                foreach (var line in lines)
+                {
+                    var dimensions = await ResolveAsync<WorkBook.Shared.ServiceModel.DTO.Dimension.DimensionValue>(new WorkBook.Shared.ServiceModel.Requests.Dimension.DimensionValuesRequest
+                    {
+                        Key = WorkBook.Shared.ServiceModel.DTO.Dimension.DimensionReferenceKey.JobPriceLine,
+                        Id = line.LineId
+                    });
+                    dimensions.Data ??= new List<WorkBook.Shared.ServiceModel.DTO.Dimension.DimensionValueData>();
+                    if (dimensions.Data.Any(d => d.Number == DimensionType.Department && d.Value != null))
+                    {
+                        continue;
+                    }
+
+                    dimensions.Data.RemoveAll(d => d.Number == DimensionType.Department);
+                    dimensions.Data.Add(new WorkBook.Shared.ServiceModel.DTO.Dimension.DimensionValueData { Number = DimensionType.Department, Value = line.DepartmentId });
+                    dimensions.Key = WorkBook.Shared.ServiceModel.DTO.Dimension.DimensionReferenceKey.JobPriceLine;
+                    dimensions.Id = line.LineId;
+                    await ResolveAsync<WorkBook.Shared.ServiceModel.DTO.Dimension.DimensionValue>(dimensions, HttpMethods.Post);
+                }
+            }
+
+            await Post(new JobPriceRecalculateRequest { Id = price.Id });
+        }
+
+        private class PriceLineEmployeeDepartment
+        {
+            public int LineId { get; set; }
+            public int DepartmentId { get; set; }
+        }
+
         /// <summary>The customer of a job: its project's customer (CustomerProject.ResourceId), 0 when none.</summary>
         private async Task<int> getJobCustomerId(int jobId)
         {
