@@ -139,6 +139,46 @@ public class JobPriceCopyLinesTests
         Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("JobPriceRecalc"));
     }
 
+    [Fact]
+    public async Task The_invoices_of_a_customer_are_listed_for_conversion_through_the_job_query()
+    {
+        using var host = new ModuleTestHost(new JobModule());
+        host.Session.ResourceTypeId = 2; // an employee
+        host.Session.UserAccountType = 1;
+        host.Connection.Answer = c => c.CommandText.Contains("JOIN \"JobInvoice\"")
+            ? RecordingConnection.Table(new[] { "JobId", "JobName", "InvoiceId", "ApprovalStatus", "InvoiceNumber", "Title", "CurrencyId", "AmountNetCurrency" },
+                new object[] { 31, "Launch", 600, 10, "1001", "March", 2, 1500m })
+            : null;
+
+        var invoices = await host.SendAsync<List<InvoiceConvertVisualization>>(new JobPriceConvertInvoiceRequest { CustomerId = 77 }, "GET");
+
+        var invoice = Assert.Single(invoices);
+        Assert.Equal((31, 600, "1001", 1500m), (invoice.JobId, invoice.InvoiceId, invoice.InvoiceNumber, invoice.AmountNetCurrency));
+        var query = host.Connection.Commands.Single(c => c.CommandText.Contains("JOIN \"JobInvoice\""));
+        Assert.Contains(77, query.Values.Values);
+    }
+
+    [Fact]
+    public async Task An_invoice_is_converted_into_an_editable_quote_by_the_procedure_with_activities_on_by_default()
+    {
+        CopyAnswers.Edited.Clear();
+        using var host = new ModuleTestHost(new CopyAnswersPlugin(), new JobModule());
+        host.Container.Register<INotificationSinkFactory>(new Channels());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"JobInvoice\"") ? RecordingConnection.Table(new[] { "JobID" }, new object[] { 31 })
+            : c.CommandText.Contains("FROM \"JobPrice\"") ? RecordingConnection.Table(new[] { "PriceId", "JobId", "Stat" }, new object[] { 9, 31, 10 })
+            : null;
+
+        await host.SendAsync<object>(new JobPriceConvertInvoicePutRequest { PriceId = 9, InvoiceId = 600, CopyNote = true }, "PUT");
+
+        Assert.Contains(9, CopyAnswers.Edited);
+        var convert = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("JobPriceConvertInvoice"));
+        Assert.Equal((9, 600), (convert.Values["PriceId"], convert.Values["InvoiceId"]));
+        Assert.Equal((false, true, true), (convert.Values["copyHead"], convert.Values["copyAct"], convert.Values["CopyNote"]));
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("JobPriceUpdatePrices"));
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("JobPriceRecalc"));
+    }
+
     private sealed class Channels : INotificationSinkFactory, INotificationSink
     {
         public List<object> Sent { get; } = new();

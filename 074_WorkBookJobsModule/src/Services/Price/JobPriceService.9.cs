@@ -162,6 +162,99 @@ namespace WorkBook.Jobs.Module.Services.Price
             public int DepartmentId { get; set; }
         }
 
+        /// <summary>
+        /// The invoices that can be converted into a price quote. Written (the left-out .4 and _GET hold other versions over
+        /// a procedure result and view members 008's visualization lacks): the invoices of the jobs the job query lets the
+        /// user see, of the customer (the jobs' project customer) when one is given, with their job, number, date, title,
+        /// currency and net amount in that currency; ApprovalStatus is the invoice's status.
+        /// </summary>
+        [RequiredRole("Employee")]
+        public async Task<List<InvoiceConvertVisualization>> Get(JobPriceConvertInvoiceRequest request)
+        {
+            var q = await ResolveAsync<ServiceStack.OrmLite.SqlExpression<Job>>(new JobSqlExpressionRequest(), HttpMethods.Get);
+            q.Join<Job, WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice>((j, i) => j.Id == i.JobId);
+            if (request.CustomerId != null)
+            {
+                q.Join<Job, CustomerProject>((j, cp) => j.ProjectId == cp.Id);
+                q.Where<CustomerProject>(cp => cp.ResourceId == request.CustomerId);
+            }
+
+            q.OrderBy<WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice>(i => i.Id);
+            q.Select<Job, WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice>((j, i) => new
+            {
+                JobId = j.Id,
+                j.JobName,
+                InvoiceId = i.Id,
+                ApprovalStatus = i.Status,
+                InvoiceNumber = i.Number,
+                InvoiceDate = i.Date,
+                i.Title,
+                i.CurrencyId,
+                i.AmountNetCurrency
+            });
+
+            return await Db.SelectAsync<InvoiceConvertVisualization>(q);
+        }
+
+        /// <summary>
+        /// Copies an invoice into an existing quote. Written (the left-out .4 holds another version, the other way round,
+        /// over invoice activity requests no part declares): the quote must be editable and the invoice's job accessible;
+        /// the first commit's procedure JobPriceConvertInvoice (the one 095's fetch data service runs with the user, quote,
+        /// invoice and the header / activities / notes flags; activities default to true) copies it; with UpdatePrice the
+        /// quote's lines then take the price list's values as the quote copy does (JobPriceActivityUpdatePriceRequest, each
+        /// flag unset = true, only-null-or-zero unset = false), and the quote is recalculated (which tells the clients).
+        /// </summary>
+        [RequiredRole("2")]
+        public async Task Put(JobPriceConvertInvoicePutRequest request)
+        {
+            var price = await ResolveAsync<JobPrice>(new JobPriceRequest { Id = request.PriceId });
+            if (price == null)
+            {
+                throw MessageException(MessageEnum.PriceQuoteNotFound);
+            }
+
+            await ResolveAsync(new CanEditJobPriceRequest { Id = price.Id });
+
+            var invoiceJobId = await Db.ScalarAsync<int?>(Db.From<WorkBook.Shared.ServiceModel.DTO.Job.Invoices.Invoice>()
+                .Where(i => i.Id == request.InvoiceId)
+                .Select(i => i.JobId));
+            if (invoiceJobId == null)
+            {
+                throw MessageException(MessageEnum.InvoiceNotFound);
+            }
+
+            await ResolveAsync<bool>(new JobAccessCheckRequest { Id = invoiceJobId.Value });
+
+            using (var sp = Db.SqlProc("JobPriceConvertInvoice", new
+                   {
+                       UID = UserSession.UserId,
+                       request.PriceId,
+                       request.InvoiceId,
+                       copyHead = request.CopyHeader ?? false,
+                       copyAct = request.CopyActivities ?? true,
+                       CopyNote = request.CopyNote ?? false
+                   }))
+            {
+                await sp.ExecuteNonQueryAsync();
+            }
+
+            if (request.UpdatePrice == true)
+            {
+                await ResolveAsync<List<JobPriceActivity>>(
+                    new JobPriceActivityUpdatePriceRequest
+                    {
+                        PriceId = price.Id,
+                        UpdateHours = request.UpdatePriceHours ?? true,
+                        UpdateMaterials = request.UpdatePriceMaterials ?? true,
+                        UpdateProfitMargin = request.UpdatePriceProfitMargin ?? true,
+                        UpdatePurchases = request.UpdatePricePurchases ?? true,
+                        UpdateOnlyNullOrZero = request.UpdatePriceOnlyNullOrZero ?? false
+                    }, HttpMethods.Post);
+            }
+
+            await Post(new JobPriceRecalculateRequest { Id = price.Id });
+        }
+
         /// <summary>The customer of a job: its project's customer (CustomerProject.ResourceId), 0 when none.</summary>
         private async Task<int> getJobCustomerId(int jobId)
         {
