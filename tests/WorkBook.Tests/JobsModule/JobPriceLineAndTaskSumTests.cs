@@ -143,4 +143,20 @@ public class JobPriceLineAndTaskSumTests
         Assert.Contains(3, query.Values.Values);
         Assert.Contains(7, query.Values.Values);
     }
+
+    [Fact]
+    public async Task The_settled_vouchers_of_a_purchase_order_are_the_creditor_invoices_with_lines_on_it()
+    {
+        using var host = new ModuleTestHost(new AnswersPlugin(), new JobModule());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM VendInvDtl") ? RecordingConnection.Table(new[] { "Id", "VoucherNumber", "CurrencyId", "NetCurrencyAmount", "CompanyId" }, new object[] { 5, "V-100", "EUR", 250m, 4 })
+            : c.CommandText.Contains("FROM \"JobReq\"") ? RecordingConnection.Table(new[] { "ReqId", "JobId" }, new object[] { 8, 3 })
+            : null;
+
+        var vouchers = await host.SendAsync<List<PurchaseOrderVoucherListVisualization>>(new PurchaseOrderSettledVouchersRequest { Id = 8 }, "GET");
+
+        var voucher = Assert.Single(vouchers);
+        Assert.Equal(("V-100", "EUR", 250m), (voucher.VoucherNumber, voucher.CurrencyId, voucher.NetCurrencyAmount));
+        Assert.Equal(8, host.Connection.Commands.Single(c => c.CommandText.Contains("FROM VendInvDtl")).Values["Id"]);
+    }
 }

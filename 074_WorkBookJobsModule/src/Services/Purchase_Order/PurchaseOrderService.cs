@@ -45,6 +45,32 @@ namespace WorkBook.Jobs.Module.Services.Purchase_Order
 			return po;
 		}
 
+		/// <summary>
+		/// The vouchers that settle a purchase order. Written (the left-out PurchaseOrderService.9 holds another version over
+		/// request members and voucher logic classes no part declares): the order is read as Get(PurchaseOrderRequest) above
+		/// does (with its job's access check; no order, no vouchers); then every creditor invoice (VendInv) with lines on the
+		/// order (VendInvDtl.ReqId), one row per voucher with the order's lines' net amount in the voucher currency summed;
+		/// CurrencyId is the voucher currency's ISO code.
+		/// </summary>
+		public async Task<List<PurchaseOrderVoucherListVisualization>> Get(PurchaseOrderSettledVouchersRequest request)
+		{
+			var po = await Get(new PurchaseOrderRequest { Id = request.Id });
+			if (po is null)
+			{
+				return new List<PurchaseOrderVoucherListVisualization>();
+			}
+
+			return await Db.SqlListAsync<PurchaseOrderVoucherListVisualization>(
+				"SELECT i.RecId AS Id, i.VouchNo AS VoucherNumber, i.JournNo AS JournalNumber, i.VouchStat AS VoucherStatusId, " +
+				"i.VouchType AS VoucherType, i.Postdate, c.IsoCode AS CurrencyId, SUM(d.AmtNetCurr) AS NetCurrencyAmount, i.CompId AS CompanyId " +
+				"FROM VendInvDtl d JOIN VendInv i ON i.CompId = d.CompId AND i.VouchNo = d.VouchNo " +
+				"LEFT JOIN Currency c ON c.CurrencyID = i.CurrencyId " +
+				"WHERE d.ReqId = @Id " +
+				"GROUP BY i.RecId, i.VouchNo, i.JournNo, i.VouchStat, i.VouchType, i.Postdate, c.IsoCode, i.CompId " +
+				"ORDER BY i.Postdate, i.RecId",
+				new { request.Id });
+		}
+
 		public async Task<List<PurchaseOrder>> Get(PurchaseOrdersRequest request)
 		{
 			// A single-job request is passed on to the activity query with only JobId set, so it
