@@ -53,6 +53,41 @@ public class JobPriceCopyLinesTests
         }
     }
 
+    /// <summary>Answers what the line copy reads and records the lines it puts and the dimension copy (registered ahead of JobModule).</summary>
+    public class LineCopyAnswers : Service
+    {
+        public static List<JobPriceActivityPutInternalRequest> LinesPut { get; } = new();
+        public static List<DimensionValuesDuplicateInternalRequest> DimensionCopies { get; } = new();
+
+        public JobPrice Get(JobPriceRequest request) => new() { Id = request.Id, JobId = request.Id == 5 ? 30 : 31, Status = 10 };
+        public void Get(CanEditJobPriceRequest request) { }
+        public bool Get(JobAccessCheckRequest request) => true;
+        public List<JobPricePhaseVisualization> Get(JobPricePhasesRequest request) =>
+            request.PriceId == 5 ? new() { new JobPricePhaseVisualization { Id = 1, PriceId = 5, PhaseNumber = 1, Description = "Design" } } : new();
+        public JobPricePhase Post(JobPricePhase request) => request;
+        public bool Post(PriceOrderPhasesRequest request) => true;
+        public List<WorkBook.Shared.ServiceModel.DTO.Core.Activities.Activity> Get(WorkBook.Shared.ServiceModel.Requests.Core.Activities.ActivitiesRequest request) =>
+            new() { new WorkBook.Shared.ServiceModel.DTO.Core.Activities.Activity { Id = 400 } };
+        public List<JobPriceActivity> Get(JobPriceActivitiesRequest request) =>
+            new() { new JobPriceActivity { Id = 50, PriceId = 5, PhaseNumber = 1, ActivityId = 400, Hours = 5 }, new JobPriceActivity { Id = 51, PriceId = 5, ActivityId = 401, Hours = 1 } };
+        public JobPriceActivity Put(JobPriceActivityPutInternalRequest request)
+        {
+            LinesPut.Add(request);
+            return new JobPriceActivity { Id = 900 + LinesPut.Count, PriceId = request.PriceId };
+        }
+        public WorkBook.Shared.ServiceModel.DTO.Job.JobViewVisualization Get(JobRequest request) => new() { Id = request.Id, CompanyId = 4, CompanyDepartmentId = 12 };
+        public bool Post(DimensionValuesDuplicateInternalRequest request)
+        {
+            DimensionCopies.Add(request);
+            return true;
+        }
+    }
+
+    private sealed class LineCopyPlugin : IPlugin
+    {
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(LineCopyAnswers));
+    }
+
     /// <summary>Takes the job log entries (registered ahead of JobModule, in place of JtalteVo's).</summary>
     public class JobLogAnswer : Service
     {
@@ -92,6 +127,29 @@ public class JobPriceCopyLinesTests
         var sent = Assert.IsType<PriceQuoteUpdateNotification>(Assert.Single(channels.Sent));
         Assert.Equal((9, 31), (sent.Id, sent.JobId));
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("JobPriceUpdatePrices"));
+    }
+
+    [Fact]
+    public async Task Copied_lines_take_the_new_phase_numbers_and_multiplied_hours_and_lose_activities_not_active_on_the_target_job()
+    {
+        LineCopyAnswers.LinesPut.Clear();
+        LineCopyAnswers.DimensionCopies.Clear();
+        using var host = new ModuleTestHost(new LineCopyPlugin(), new JobModule());
+        host.Container.Register<INotificationSinkFactory>(new Channels());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"JobPrice\"")
+            ? RecordingConnection.Table(new[] { "PriceId", "JobId", "Stat" }, new object[] { 9, 31, 10 })
+            : null;
+
+        await host.SendAsync<object>(new JobPriceCopyLinesRequest { Id = 9, CopyPriceId = 5, CopyActivity = true, MultiplyValue = 2 }, "PUT");
+
+        Assert.Equal(2, LineCopyAnswers.LinesPut.Count);
+        var first = LineCopyAnswers.LinesPut[0];
+        Assert.Equal((9, 2, 400, 10m, true), (first.PriceId, first.PhaseNumber, first.ActivityId, first.Hours, first.SkipCopyDimensions));
+        Assert.Null(LineCopyAnswers.LinesPut[1].ActivityId);     // activity 401 is not active on the target job
+        var dimensions = Assert.Single(LineCopyAnswers.DimensionCopies);
+        Assert.Equal(new[] { 901 }, dimensions.LineIdDictionary[50]);
+        Assert.Equal(12, dimensions.DimensionValueOverride[DimensionType.Department]);
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("JobPriceRecalc"));
     }
 
     [Fact]
