@@ -99,6 +99,8 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         // response handlers below (moved from .5) use them.
         private readonly PageroOutboundLogic _pageroOutboundLogic;
         private readonly PageroApplicationResponseLogic _applicationResponseLogic;
+        // Moved here with its constructor line from CreditorInvoiceService.cs: the intercompany voucher copy (.23) logs with it.
+        private readonly ILogger<CreditorInvoiceService> _logger;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
         // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
@@ -107,6 +109,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             // The logger factory must be resolved from the container before CreditorInvoiceSharedLogic
             // is constructed, because that class takes the factory itself rather than a typed logger.
             var loggerFactory = this.Resolve<ILoggerFactory>();
+            _logger = GetLogger<CreditorInvoiceService>();
 
             _creditorInvoiceSharedLogic = new CreditorInvoiceSharedLogic(_dbConnector,
                 _userSessionProvider,

@@ -59,7 +59,6 @@ public partial class CreditorInvoiceService : WorkBookService
     private readonly CostingCodeQuerier _costingCodeQuerier;
     private readonly CreditorInvoiceLogging _invoiceLogging;
     private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
-    private readonly ILogger<CreditorInvoiceService> _logger;
     private readonly FinanceAccountTypeLogic _financeAccountTypeLogic;
     private readonly IDateTimeProvider _dateTimeProvider;
 
@@ -101,7 +100,6 @@ public partial class CreditorInvoiceService : WorkBookService
 
         _financeAccountTypeLogic = new FinanceAccountTypeLogic(_dbConnector, _configurationFromDb);
 
-        _logger = GetLogger<CreditorInvoiceService>();
     }
 
     /// <summary>
