@@ -28,17 +28,25 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using TaskDto = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
+using WorkBook.Shared.ServiceModel.Requests.Core;
+using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
+using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
+using Company = WorkBook.Shared.ServiceModel.DTO.Core.Company;
+using PurchaseOrder = WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders.PurchaseOrder;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 {
     [Authenticate]
     public partial class CreditorInvoiceService : WorkBookService
     {
-        public async Task<CreditorInvoiceDetail> Patch(VendorInvoiceDetailPatchRequest request)
+        public async Task<CreditorInvoiceDetail> Patch(CreditorInvoiceDetailPatchInternalRequest request)
         {
             if (request == null) throw new ArgumentNullException(nameof(request));
 
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await this.PatchObject<CreditorInvoiceDetail>(_userSessionProvider, request.Patch);
 
             // Database triggers stay off for this patch because the amounts, header totals and
             // dimensions are recalculated explicitly further down.
@@ -725,7 +733,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             {
                 if (po.Current.ActivityVATId != null)
                 {
-                    po.Current = await ValidateActivityVat(vendinv, po.Current);
+                    po.Current = await ValidateActivityVAT(po.Current, vendinv, false);
                 }
 
                 calcAmounts = true;
@@ -736,7 +744,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             {
                 if (po.Current.CreditorVATId != null)
                 {
-                    po.Current = await ValidateCreditorVat(vendinv, po.Current);
+                    po.Current = await SanitizeLine(vendinv, po.Current);
                 }
                 else if (request.SkipCreditorVAT == false)
                 {
@@ -907,7 +915,180 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
             // The line is read again so the response includes values set by the procedures and the
             // recalculation.
-            return await Get(new CreditorVoucherDetailRequest { Id = po.Current.Id });
+            return await Any(new CreditorVoucherDetailRequest { Id = po.Current.Id });
+        }
+
+        // Moved here from the left-out CreditorInvoiceService.2.cs (its only copy): the activity check the patch runs.
+        private async Task<CreditorInvoiceDetail> CreditorInvoiceDetailCheckActivityId(CreditorInvoiceDetail creditorInvDtl,
+            CreditorInvoice creditorInv, bool skipPriceFactor)
+        {
+            creditorInvDtl.GoodsOrServices = null;
+
+                if (creditorInvDtl.CompanyId == 0 || string.IsNullOrEmpty(creditorInvDtl.VoucherNumber))
+                    throw new WorkBookServerException("Vendor invoice detail line is not set");
+
+                if (!await Db.ExistsAsync(Db.From<Company>().Where(x => x.Id == creditorInvDtl.CompanyId)))
+                    throw new WorkBookServerException("Vendor invoice detail does not belong to a company in WorkBook");
+
+                int? jobId = creditorInvDtl.JobId;
+                if (jobId.HasValue && !await Db.ExistsAsync(Db.From<Job>().Where(
+                        x => x.JobID == jobId && x.CompanyId == creditorInvDtl.CompanyId)))
+                    jobId = null;
+
+                if (creditorInvDtl.ActivityId.HasValue)
+                {
+                    var activityVisualization = await ResolveAsync<List<ActivityVisualization>>(
+                        new ActivityVisualizationsRequest
+                        {
+                            CompanyId = creditorInvDtl.CompanyId,
+                            ActivityId = creditorInvDtl.ActivityId,
+                            ReturnCompanySpecificProperties = true
+                        }
+                    );
+
+                    if (activityVisualization.Count != 1)
+                        throw MessageException(MessageEnum.ActivityNotFoundOrUnavailable);
+
+                    var activity = activityVisualization[0];
+
+                    if (!activity.Active || !activity.AllowExpenseRegistration && (creditorInv.VoucherType !=
+                        creditorVoucherTypeEnum.mileage || !activity.AllowMileageRegistration))
+                        throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityNotAvailableForVoucherType).Replace("¤T1¤", $"{activity.Id} - {activity.TranslatedActivityText}"), MessageEnum.ActivityNotAvailableForVoucherType);
+
+                    creditorInvDtl.GoodsOrServices = await Db.ScalarAsync<int?>(Db.From<CompanyActivity>().Where(x =>
+                        x.CompanyId == creditorInvDtl.CompanyId && x.ActivityId == creditorInvDtl.ActivityId)
+                        .Select(x => x.GoodsOrServicesDefault));
+                }
+
+                if (jobId.HasValue && creditorInvDtl.ActivityId.HasValue && !skipPriceFactor)
+                {
+                    creditorInvDtl.PriceFactor = await ResolveAsync<decimal?>(new PriceExternalProfitFactorRequest
+                    {
+                        JobId = jobId,
+                        ActivityId = creditorInvDtl.ActivityId
+                    });
+                }
+
+                if (creditorInv.VendorId.HasValue)
+                {
+                    var accId = await GetVoucherExpenditudeAccountId(creditorInvDtl.CompanyId, creditorInv.VendorId, jobId, creditorInvDtl.ActivityId, creditorInvDtl.AccountId, true);
+                    if (accId.HasValue)
+                    {
+                        creditorInvDtl.AccountId = accId;
+                    }
+                }
+
+            return creditorInvDtl;
+        }
+
+        // Written (no file declares it): the line's country, state and county are checked by the core country check (an id
+        // that does not belong to the one above it is refused), and, as the caller's comment says, the tax code is brought
+        // over from the tax table of the county, else of the state (the active code of the deepest level).
+        private async Task ValidateStateCounty(CreditorInvoiceDetail detail)
+        {
+            var validated = await ResolveAsync<Tuple<int?, int?, int?>>(new CountryValidationCheckRequest
+            {
+                Id = detail.CountryId,
+                StateId = detail.StateId,
+                CountyId = detail.CountyId
+            }, "Get");
+
+            if (validated.Item2 != detail.StateId || validated.Item3 != detail.CountyId)
+            {
+                throw new WorkBookServerException("Invalid state or county for the country of the line");
+            }
+
+            if (detail.CountyId.HasValue || detail.StateId.HasValue)
+            {
+                var query = Db.From<SalesTaxCodeDTO>().Where(x => x.Active);
+                if (detail.CountyId.HasValue)
+                {
+                    query.Where(x => x.CountyId == detail.CountyId);
+                }
+                else
+                {
+                    query.Where(x => x.StateId == detail.StateId && x.CountyId == null);
+                }
+
+                query.OrderByDescending(x => x.LevelNumber).Select(x => x.Id).Take(1);
+
+                var taxCodeId = await Db.ScalarAsync<int?>(query);
+                if (taxCodeId.HasValue)
+                {
+                    detail.TaxCodeId = taxCodeId;
+                }
+            }
+        }
+
+        // Written (no file declares it): a tax code on the line must exist; one newly set must be active.
+        private async Task ValidateTaxCodeId(CreditorInvoiceDetail detail, bool changed)
+        {
+            if (!detail.TaxCodeId.HasValue)
+            {
+                return;
+            }
+
+            var taxCode = await Db.SingleByIdAsync<SalesTaxCodeDTO>(detail.TaxCodeId.Value);
+            if (taxCode == null || changed && !taxCode.Active)
+            {
+                throw new WorkBookServerException("Invalid tax code id {0}".Fmt(detail.TaxCodeId));
+            }
+        }
+
+        // Written (no file declares it; the caller's region names the procedure step 'INV_DTL :: SET VALUES'): the line's
+        // amounts are calculated again when asked, by the executor the line type change uses (net or total as BasedOnAmount
+        // says, VAT / sales tax, price factor, currency). A tax code change (setVat) takes the VAT lookups anew, whatever the
+        // request's skip flags say.
+        private async Task SetInvoiceDetailValues(IPatchDataObject<CreditorInvoiceDetail> po, CreditorInvoice vendinv,
+            CreditorInvoiceDetailPatchInternalRequest request, bool calcAmounts, bool setVat, int? basedOnField)
+        {
+            if (!calcAmounts && !setVat)
+            {
+                return;
+            }
+
+            po.Current = await _creditorInvoiceCalculateAmountsExecutor.CreditorInvoiceDetailCalculateAmounts(vendinv, po.Current,
+                basedOnField ?? 0, request.SkipActivityVat && !setVat, request.SkipCreditorVAT && !setVat);
+        }
+
+        // Written (no file declares it): the job's reporting currency figures are refreshed when the line's job or its
+        // company-currency or currency amounts changed.
+        private static bool InsertDirtyJob(IPatchDataObject<CreditorInvoiceDetail> po)
+        {
+            return po.Changed(x => x.JobId) ||
+                   po.Changed(x => x.NetAmount) ||
+                   po.Changed(x => x.SaleAmount) ||
+                   po.Changed(x => x.NetCurrencyAmount) ||
+                   po.Changed(x => x.SaleCurrencyAmount);
+        }
+
+        // Written (no file declares it): the header's amounts are summed again from its lines (procedure VendInvAmtUpdate,
+        // through the executor the VAT reset uses).
+        private async Task UpdateHeader(CreditorInvoice vendinv)
+        {
+            await new VendInvAmtUpdateExecutor(_dbConnector, _userSessionProvider)
+                .Execute(vendinv.CompanyId, vendinv.VoucherNumber, true, vendinv.Id);
+        }
+
+        // Written (no file declares it): before the dimension procedure fills them again from the job, the line's dimension
+        // columns in use for its line type are cleared; the job itself stays, the employee only when asked.
+        private async Task<CreditorInvoiceDetail> ClearDimensions(CreditorInvoiceDetail detail, bool clearEmployee)
+        {
+            var columns = await GetCreditorInvoiceDetailDimensionColumns(detail.LineType);
+            var properties = typeof(CreditorInvoiceDetail).GetProperties().ToDictionary(x => x.Name);
+
+            foreach (var column in columns)
+            {
+                if (column == nameof(CreditorInvoiceDetail.JobId) ||
+                    column == nameof(CreditorInvoiceDetail.EmployeeId) && !clearEmployee)
+                {
+                    continue;
+                }
+
+                properties[column].SetValue(detail, null);
+            }
+
+            return detail;
         }
     }
 }

@@ -66,68 +66,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
     public partial class CreditorInvoiceService:
         WorkBookService
     {
-        private async Task<CreditorInvoiceDetail> CreditorInvoiceDetailCheckActivityId(CreditorInvoiceDetail creditorInvDtl,
-            CreditorInvoice creditorInv, bool skipPriceFactor)
-        {
-            creditorInvDtl.GoodsOrServices = null;
-
-                if (creditorInvDtl.CompanyId == 0 || string.IsNullOrEmpty(creditorInvDtl.VoucherNumber))
-                    throw new WorkBookServerException("Vendor invoice detail line is not set");
-
-                if (!await Db.ExistsAsync(Db.From<Company>().Where(x => x.Id == creditorInvDtl.CompanyId)))
-                    throw new WorkBookServerException("Vendor invoice detail does not belong to a company in WorkBook");
-
-                int? jobId = creditorInvDtl.JobId;
-                if (jobId.HasValue && !await Db.ExistsAsync(Db.From<Job>().Where(
-                        x => x.JobID == jobId && x.CompanyId == creditorInvDtl.CompanyId)))
-                    jobId = null;
-
-                if (creditorInvDtl.ActivityId.HasValue)
-                {
-                    var activityVisualization = await ResolveAsync<List<ActivityVisualization>>(
-                        new ActivityVisualizationsRequest
-                        {
-                            CompanyId = creditorInvDtl.CompanyId,
-                            ActivityId = creditorInvDtl.ActivityId,
-                            ReturnCompanySpecificProperties = true
-                        }
-                    );
-
-                    if (activityVisualization.Count != 1)
-                        throw MessageException(MessageEnum.ActivityNotFoundOrUnavailable);
-
-                    var activity = activityVisualization[0];
-
-                    if (!activity.Active || !activity.AllowExpenseRegistration && (creditorInv.VoucherType !=
-                        creditorVoucherTypeEnum.mileage || !activity.AllowMileageRegistration))
-                        throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityNotAvailableForVoucherType).Replace("¤T1¤", $"{activity.Id} - {activity.TranslatedActivityText}"), MessageEnum.ActivityNotAvailableForVoucherType);
-
-                    creditorInvDtl.GoodsOrServices = await Db.ScalarAsync<int?>(Db.From<CompanyActivity>().Where(x =>
-                        x.CompanyId == creditorInvDtl.CompanyId && x.ActivityId == creditorInvDtl.ActivityId)
-                        .Select(x => x.GoodsOrServicesDefault));
-                }
-
-                if (jobId.HasValue && creditorInvDtl.ActivityId.HasValue && !skipPriceFactor)
-                {
-                    creditorInvDtl.PriceFactor = await ResolveAsync<decimal?>(new PriceExternalProfitFactorRequest
-                    {
-                        JobId = jobId,
-                        ActivityId = creditorInvDtl.ActivityId
-                    });
-                }
-
-                if (creditorInv.VendorId.HasValue)
-                {
-                    var accId = await GetVoucherExpenditudeAccountId(creditorInvDtl.CompanyId, creditorInv.VendorId, jobId, creditorInvDtl.ActivityId, creditorInvDtl.AccountId, true);
-                    if (accId.HasValue)
-                    {
-                        creditorInvDtl.AccountId = accId;
-                    }
-                }
-
-            return creditorInvDtl;
-        }
-
         [RequiredRole("Employee")]
         public async Task<DimensionEditCheckResponse> Get(DimensionEditCheckCreditorInvoiceRequest request)
         {

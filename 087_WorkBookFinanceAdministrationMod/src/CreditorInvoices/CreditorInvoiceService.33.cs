@@ -19,6 +19,10 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.Creditor;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.ReportingCurrency;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Queriers;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Validators;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Approver;
+using WorkBook.FinanceAdministration.Logic.FinanceAccount.Type;
+using WorkBook.Shared.DataAccess.Jobs;
 using WorkBook.Shared.DataAccess.Companies;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
 using WorkBook.FinanceAdministration.Logic.Cqrs.CreditorInvoiceCqrs;
@@ -101,6 +105,12 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         private readonly PageroApplicationResponseLogic _applicationResponseLogic;
         // Moved here with its constructor line from CreditorInvoiceService.cs: the intercompany voucher copy (.23) logs with it.
         private readonly ILogger<CreditorInvoiceService> _logger;
+        // Moved here with their constructor lines from CreditorInvoiceService.cs: the detail patch (.19, .4) validates costing
+        // codes, logs line changes and checks the finance account with them.
+        private readonly CostingCodeCostEntryValidator _costingCodeCostEntryValidator;
+        private readonly CostingCodeQuerier _costingCodeQuerier;
+        private readonly CreditorInvoiceLogging _invoiceLogging;
+        private readonly FinanceAccountTypeLogic _financeAccountTypeLogic;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
         // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
@@ -144,6 +154,22 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 GetLogger<CreditorInvoiceReportingCurrencyLogic>());
 
             _companyQuerier = new CompanyQuerier(_dbConnector);
+
+            _costingCodeQuerier = new CostingCodeQuerier(_dbConnector);
+
+            var jobQuerier = new JobQuerier(_dbConnector);
+
+            _costingCodeCostEntryValidator = new CostingCodeCostEntryValidator(
+                _messageProvider,
+                _configurationFromDb,
+                _costingCodeQuerier,
+                _companyQuerier, 
+                jobQuerier
+                );
+
+            _invoiceLogging = new CreditorInvoiceLogging(_dbConnector, _userSessionProvider, GetLogger<CreditorInvoiceLogging>());
+
+            _financeAccountTypeLogic = new FinanceAccountTypeLogic(_dbConnector, _configurationFromDb);
             var creditorInvoiceVatQuerier = new CreditorInvoiceVatQuerier(_dbConnector);
             var creditorInvoiceValidator = new CreditorInvoiceValidator(_dbConnector, _creditorInvoiceQuerier, _messageProvider);
 

@@ -11,15 +11,15 @@ using WorkBook.FinanceAdministration.BusinessModel;
 using WorkBook.FinanceAdministration.Module.Extensions;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Contracts;
 using WorkBook.FinanceAdministration.Logic.FinanceAccount.Type;
-using WorkBook.FinanceAdministration.Logic.Vouchers;
+// using WorkBook.FinanceAdministration.Logic.Vouchers; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Settings.Logic.WorkTime;
+// using WorkBook.Settings.Logic.WorkTime; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.QueryModels.WorkingTimeAccounts;
+// using WorkBook.Shared.DataAccess.QueryModels.WorkingTimeAccounts; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -31,16 +31,17 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.De
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using CreditorInvoiceDetailLineType = WorkBook.Shared.Constants.CreditorInvoiceDetailLineType;
+using BackendUserType = WorkBook.Shared.Constants.Roles;
 using ResultFinanceExtensions = WorkBook.FinanceAdministration.Module.Extensions.ResultFinanceExtensions;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
-using WorkBook.FinanceAdministration.DataAccess.QueryModels.Requests;
-using WorkBook.FinanceAdministration.DataAccess.QueryModels.DataAccessModels.CreditorInvoice;
-using WorkBook.FinanceAdministration.DataAccess.Repositories.Account;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoiceDetails;
-using WorkBook.FinanceAdministration.Logic.Voucher;
+// using WorkBook.FinanceAdministration.DataAccess.QueryModels.Requests; (namespace held by no part)
+// using WorkBook.FinanceAdministration.DataAccess.QueryModels.DataAccessModels.CreditorInvoice; (namespace held by no part)
+// using WorkBook.FinanceAdministration.DataAccess.Repositories.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoiceDetails; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Voucher; (namespace held by no part)
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
 using WorkBook.FinanceAdministration.Logic;
-using WorkBook.RestEngine.Patching.Extensions;
+// using WorkBook.RestEngine.Patching.Extensions; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 {
@@ -365,7 +366,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 var activityId = sqlProc.AddParam("Aid", po.Current.ActivityId, ParameterDirection.InputOutput, DbType.Int32);
                 var goodsOrServices = sqlProc.AddParam("GoodsOrServices", po.Current.GoodsOrServices, ParameterDirection.InputOutput, DbType.Int32);
                 var accountId = sqlProc.AddParam("AccId", po.Current.AccountId, ParameterDirection.InputOutput, DbType.Int32);
-                var externalProfitFactor = sqlProc.AddDecimalSqlParameter("ExternalProfitFactor", direction: ParameterDirection.Output);
+                var externalProfitFactor = sqlProc.AddDecimalSqlParameter("ExternalProfitFactor", null, ParameterDirection.Output, 19, 9);
                 var jobId = sqlProc.AddParam(nameof(po.Current.JobId), po.Current.JobId, ParameterDirection.InputOutput, DbType.Int32);
 
                 await sqlProc.ExecuteNonQueryAsync();

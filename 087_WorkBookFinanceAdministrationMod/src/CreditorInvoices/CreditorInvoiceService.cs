@@ -55,11 +55,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
 
 public partial class CreditorInvoiceService : WorkBookService
 {
-    private readonly CostingCodeCostEntryValidator _costingCodeCostEntryValidator;
-    private readonly CostingCodeQuerier _costingCodeQuerier;
-    private readonly CreditorInvoiceLogging _invoiceLogging;
     private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
-    private readonly FinanceAccountTypeLogic _financeAccountTypeLogic;
     private readonly IDateTimeProvider _dateTimeProvider;
 
     /// <summary>
@@ -71,17 +67,6 @@ public partial class CreditorInvoiceService : WorkBookService
     public CreditorInvoiceService(IDateTimeProvider dateTimeProvider) : base()
     {
         _dateTimeProvider = dateTimeProvider;
-        _costingCodeQuerier = new CostingCodeQuerier(_dbConnector);
-
-        var jobQuerier = new JobQuerier(_dbConnector);
-
-        _costingCodeCostEntryValidator = new CostingCodeCostEntryValidator(
-            _messageProvider,
-            _configurationFromDb,
-            _costingCodeQuerier,
-            _companyQuerier, 
-            jobQuerier
-            );
 
         _creditorInvoiceDeleteLogic = new CreditorInvoiceDeleteLogic(
             _dbConnector,
@@ -96,9 +81,7 @@ public partial class CreditorInvoiceService : WorkBookService
             _dateTimeProvider
         );
 
-        _invoiceLogging = new CreditorInvoiceLogging(_dbConnector, _userSessionProvider, GetLogger<CreditorInvoiceLogging>());
 
-        _financeAccountTypeLogic = new FinanceAccountTypeLogic(_dbConnector, _configurationFromDb);
 
     }
 

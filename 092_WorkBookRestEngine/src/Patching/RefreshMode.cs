@@ -22,6 +22,8 @@ namespace WorkBook.RestEngine.Patching
 		Changed = KeepChanges,
 		All = OverwriteCurrentValues,
 		// The name 087's debtor patch uses after a change request is saved: Current is reloaded from storage.
-		CurrentFromStorage = OverwriteCurrentValues
+		CurrentFromStorage = OverwriteCurrentValues,
+		// The name 087's creditor invoice detail patch uses after a save: the original is reloaded, the current values kept.
+		Original = KeepCurrentValues
 	}
 }

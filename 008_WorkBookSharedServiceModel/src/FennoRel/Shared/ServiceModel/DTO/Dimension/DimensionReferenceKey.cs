@@ -56,6 +56,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Dimension
 		DimensionsLedgerUsage = Ledger,
 		// The name 074's purchase order service (PurchaseOrderService.5) gives the dimensions an activity carries: the
 		// activity's default dimensions.
-		Activity = ActivityDefault
+		Activity = ActivityDefault,
+		// The name 087's creditor invoice detail patch (CreditorInvoiceService.19) gives an invoice line's dimensions.
+		CreditorInvoiceDetail = CreditorInvoiceEntry
 	}
 }
