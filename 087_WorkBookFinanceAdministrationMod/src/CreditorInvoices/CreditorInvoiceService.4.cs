@@ -32,6 +32,9 @@ using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using CreditorInvoiceDetailLineType = WorkBook.Shared.Constants.CreditorInvoiceDetailLineType;
 using BackendUserType = WorkBook.Shared.Constants.Roles;
+using invoiceStatusEnum = WorkBook.Shared.Constants.CreditorInvoiceStatus;
+using WorkBook.Shared.ServiceModel.DimensionCheck;
+using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using ResultFinanceExtensions = WorkBook.FinanceAdministration.Module.Extensions.ResultFinanceExtensions;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
 // using WorkBook.FinanceAdministration.DataAccess.QueryModels.Requests; (namespace held by no part)
@@ -248,6 +251,71 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return outputColumns;
         }
 
+        // Moved here from the left-out CreditorInvoiceService.2.cs (its only copy), beside the dimension columns and the line patch it runs.
+        [RequiredRole("Employee")]
+        public async Task<DimensionEditCheckResponse> Get(DimensionEditCheckCreditorInvoiceRequest request)
+        {
+            if (UserSession.UserAccountType > (int) UserAccountTypes.Employee)
+                throw HttpError.MethodNotAllowed("Insufficient access");
+
+            await _creditorInvoiceSharedLogic.CreditorInvoiceDetailAccessCheckById(new VendorInvoiceDetailAccessCheckByIdRequest
+            {
+                Id = request.Id
+            });
+
+            var qryInvDtl = GetCreditorInvoiceSqlExpression();
+            qryInvDtl.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber);
+            qryInvDtl.Where<CreditorInvoiceDetail>(x => x.Id == request.Id);
+            
+            var invoice = await Db.SingleAsync(qryInvDtl);
+
+            if (invoice == null)
+                throw new WorkBookServerException("Invalid creditor invoice id");
+
+            if (invoice.JournalNumber != 0 || invoice.VoucherStatusId >= (int)invoiceStatusEnum.Cancelled)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.SubledgerCannotBeChangedVendorInvoiceExported), MessageEnum.SubledgerCannotBeChangedVendorInvoiceExported);
+
+            if (request.Changes is { Count: > 0 })
+            {
+                var patch = new Dictionary<string, string>
+                {
+                    { "Id", request.Id.ToString() }
+                };
+
+                if (request.Changes.ContainsKey(11))
+                {
+                    patch.Add("JobId",
+                        request.Changes[11].NewValue.HasValue ? request.Changes[11].NewValue.ToString() : null);
+                    request.Changes.Remove(11);
+                }
+
+                    await ResolveAsync<bool>(
+                        new DimensionValuesCheckRequest {Changes = request.Changes, CompanyId = invoice.CompanyId});
+
+                    foreach (var x in GetCreditorInvoiceDetailDimensionColumnsDictionary().Join(
+                                 request.Changes,
+                                 x => x.Key,
+                                 y => y.Key,
+                                 (x, y) => new { DimCol = x, Change = y }))
+                    {
+                        var v = x.Change.Value.NewValue;
+                        var val = v.HasValue ? v.ToString() : null;
+                        patch.Add(x.DimCol.Value, val);
+                    }
+                
+                await Patch(new VendorInvoiceDetailPatchRequest
+                {
+                    Patch = patch
+                });
+            }
+
+            var response = new DimensionEditCheckResponse
+            {
+                CompanyId = invoice.CompanyId,
+            };
+            return response;
+        }
+        
         [RequiresAnyRole(BackendUserType.Employee, BackendUserType.Agent)]
         public async Task<CreditorInvoiceDetail> Patch(VendorInvoiceDetailPatchRequest request)
         {

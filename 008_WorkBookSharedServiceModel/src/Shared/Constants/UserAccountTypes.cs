@@ -10,5 +10,7 @@ namespace WorkBook.Shared.Constants
 		public const int TeamMemberApplicationSettings = 4;
 		// The administrator, as 047's calendar synchronization compares the session's account type with it.
 		public const int Administrator = (int)UserAccountType.Administrator;
+		// The employee (basic user), as 087's creditor invoice dimension edit check refuses the account types above it.
+		public const int Employee = (int)UserAccountType.Employee;
 	}
 }
