@@ -18,6 +18,11 @@ using WorkBook.RestEngine.Extensions.JournalEntryImport;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.General;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using System;
+using System.Data;
+using System.IO;
+using System.Text;
+using ExcelDataReader;
+using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Documents;
 
 namespace WorkBook.FinanceAdministration.Module.Services.GeneralLedger;
 
@@ -40,6 +45,99 @@ public class GeneralLedgerEntryImportService : RestEngine.WorkBookService
         // are never listed.
         return await Db.SnapshotAsync(async () => await Db.SelectAsync(Db.From<FinanceJournalFileImportData>()
                             .Where(x => x.ImportId == request.Id && x.UserId == UserSession.UserId && x.SequenceNumber == lastSeqNumber)));
+    }
+
+    /// <summary>
+    /// Written (no file holds this form of the upload: GeneralService.6 / .10 handle other versions of the request, reading
+    /// members 008's request lacks): the file that the request names in a storage provider is staged for the session user
+    /// under the import specification, as the application server prepared an upload (the user's earlier rows of the
+    /// import are cleared, the upload gets the next sequence number) and the client staged it (one row a line, its text in
+    /// BulkData). A worksheet (.xls / .xlsx: the sheet SheetName names, else the first) gives one line a row, its cells
+    /// joined by the specification's field separator. The staged rows are answered; the execute request imports them.
+    /// </summary>
+    [RequiredRole("2")]
+    public async Task<List<FinanceJournalFileImportData>> Post(JournalImportDataImportedRequest request)
+    {
+        FinanceJournalFileImportSpecification specification = await Db.SingleByIdAsync<FinanceJournalFileImportSpecification>(request.SetupId);
+        if (specification == null)
+        {
+            throw new WorkBookServerException("Specification does not exist");
+        }
+
+        await this.Delete(new JournalFileImportDataDeleteRequest { Id = request.SetupId });
+
+        var lastSequenceNumber = await Db.ScalarAsync<int?>(Db.From<FinanceJournalFileImportData>()
+            .OrderByDescending(x => x.SequenceNumber)
+            .Select(x => x.SequenceNumber)
+            .Take(1));
+        var sequenceNumber = lastSequenceNumber.HasValue ? lastSequenceNumber.Value + 1 : 0;
+
+        List<string> lines;
+        using (var fileStream = new MemoryStream())
+        {
+            using (var fileDownloadResult = await ResolveAsync<HttpResult>(new DocumentsFileRequest
+            {
+                FileName = Path.GetFileName(request.FileName),
+                DirectoryPath = Path.GetDirectoryName(request.FileName),
+                Id = request.StorageProviderId
+            }))
+            {
+                await fileDownloadResult.ResponseStream.CopyToAsync(fileStream);
+            }
+
+            fileStream.Seek(0, SeekOrigin.Begin);
+            lines = ReadImportLines(fileStream, request.FileName, request.SheetName, specification.FieldSeperator);
+        }
+
+        var rows = lines.Select((line, index) => new FinanceJournalFileImportData
+        {
+            ImportId = request.SetupId,
+            UserId = UserSession.UserId,
+            SequenceNumber = sequenceNumber,
+            LineNumber = index + 1,
+            BulkData = line
+        }).ToList();
+
+        await Db.InsertAllAsync(rows);
+
+        return rows;
+    }
+
+    // The lines of a text file, or the rows of a worksheet with their cells joined by the separator.
+    private static List<string> ReadImportLines(Stream file, string fileName, string sheetName, string separator)
+    {
+        var extension = Path.GetExtension(fileName ?? string.Empty).ToLowerInvariant();
+        if (extension != ".xls" && extension != ".xlsx")
+        {
+            using var reader = new StreamReader(file, Encoding.UTF8, detectEncodingFromByteOrderMarks: true);
+            var lines = new List<string>();
+            string line;
+            while ((line = reader.ReadLine()) != null)
+            {
+                lines.Add(line);
+            }
+
+            return lines;
+        }
+
+        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        using var excel = ExcelReaderFactory.CreateReader(file);
+        do
+        {
+            if (string.IsNullOrEmpty(sheetName) || excel.Name == sheetName)
+            {
+                var rows = new List<string>();
+                while (excel.Read())
+                {
+                    rows.Add(string.Join(separator ?? string.Empty, Enumerable.Range(0, excel.FieldCount)
+                        .Select(i => Convert.ToString(excel.GetValue(i), System.Globalization.CultureInfo.InvariantCulture) ?? string.Empty)));
+                }
+
+                return rows;
+            }
+        } while (excel.NextResult());
+
+        throw new WorkBookServerException($"Sheet {sheetName} not found");
     }
 
     [RequiredRole("2")]

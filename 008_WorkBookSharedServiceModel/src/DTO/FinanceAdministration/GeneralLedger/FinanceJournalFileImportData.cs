@@ -22,5 +22,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger
 		/// The upload the rows came with (087's import data read lists only the rows of the latest one).
 		/// </summary>
 		public int SequenceNumber { get; set; }
+
+		/// <summary>
+		/// The line of the file the row holds (1 for the first), and the line itself: the journal file import upload
+		/// (GeneralLedgerEntryImportService) stages each line of a file under these, named as the application server maps
+		/// the staging rows of the same import (LineNum, BulkData); the import procedure splits the line by the specification.
+		/// </summary>
+		[Alias("LineNum")]
+		public int LineNumber { get; set; }
+
+		public string BulkData { get; set; }
 	}
 }

@@ -38,6 +38,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger
 		[Alias("TirmText")]
 		public bool TrimText { get; set; }
 
+		/// <summary>
+		/// The field separator of a delimited file (column as the application server maps it); the journal file upload joins
+		/// the cells of a worksheet row with it.
+		/// </summary>
+		public string FieldSeperator { get; set; }
+
 		[Alias("DropFirstLinesQty")]
 		public int? DropFirstLinesQuantity { get; set; }
 
