@@ -23,23 +23,6 @@ namespace WorkBook.FinanceAdministration.Module.Services
 {
     public partial class SalesTaxService : WorkBookService
     {
-        public async Task<CreditorInvoiceSalesTax> Patch(VendorInvoiceSaleTaxPatchRequest request)
-        {
-            var salesTaxId = 0;
-
-            // The patch targets one sales tax row; its Id must parse as an integer so the matching
-            // row can be picked from the batch result.
-            if(int.TryParse(request.Patch["Id"], out salesTaxId))
-            {
-                return (await Patch(new[] { request }))
-                    .FirstOrDefault(x => x.Id == salesTaxId);
-            }
-            else
-            {
-                throw new WorkBookServerException("Provided patch id is not an integer!");
-            }
-        }
-
         // Check Country Id with county id 
         async Task CheckCountyId(int SalesTaxMethodId, int CountyId)
         {
