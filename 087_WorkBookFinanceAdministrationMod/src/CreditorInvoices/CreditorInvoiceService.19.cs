@@ -1062,12 +1062,18 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                    po.Changed(x => x.SaleCurrencyAmount);
         }
 
-        // Written (no file declares it): the header's amounts are summed again from its lines (procedure VendInvAmtUpdate,
-        // through the executor the VAT reset uses).
+        // Written (no file declares it): the header is updated from its lines by the procedure VendInvDtlUpdateHdr, with the
+        // parameters the application server passes it after a line change (UID, CompId, VouchNo; CreditorInvoiceEntryDomainService).
         private async Task UpdateHeader(CreditorInvoice vendinv)
         {
-            await new VendInvAmtUpdateExecutor(_dbConnector, _userSessionProvider)
-                .Execute(vendinv.CompanyId, vendinv.VoucherNumber, true, vendinv.Id);
+            using var command = Db.SqlProc("VendInvDtlUpdateHdr", new
+            {
+                UID = UserSession.UserId,
+                CompId = vendinv.CompanyId,
+                VouchNo = vendinv.VoucherNumber
+            });
+
+            await command.ExecuteNonQueryAsync();
         }
 
         // Written (no file declares it): before the dimension procedure fills them again from the job, the line's dimension

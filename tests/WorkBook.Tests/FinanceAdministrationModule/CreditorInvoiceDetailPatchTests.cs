@@ -46,7 +46,7 @@ public class CreditorInvoiceDetailPatchTests
 
         var update = Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("UPDATE \"VendInvDtl\""));
         Assert.Contains("new text", update.Values.Values);
-        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText == "VendInvAmtUpdate");
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText == "VendInvDtlUpdateHdr");
     }
 
     [Fact]
