@@ -918,6 +918,134 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return await Any(new CreditorVoucherDetailRequest { Id = po.Current.Id });
         }
 
+        // Written: no file handles 008's line create route (PUT /finance/creditorinvoice/{Id}/line) nor its in-process batch
+        // form (052's CallaNo import resolves CreditorInvoiceAddDetailInternalRequest[] with PUT); the left-out .6 and .9 call
+        // the same work as AddCreditorInvoiceDetail, which no file declares. One line is added as the application server adds
+        // it (procedure VendInvDtlAddLine: UID, CompId, VouchNo, ArpAccId = the invoice's vendor, output RecId), its line type set
+        // through the line type change, and then the request's values, over the previous line's when asked, through the line
+        // patch above (amounts calculated). The single request runs the batch with one item.
+        public async Task<CreditorInvoiceDetail> Put(CreditorInvoiceAddLineRequest request)
+        {
+            return (await Put(new[] { new CreditorInvoiceAddDetailInternalRequest { AddLineRequest = request } })).Single();
+        }
+
+        public async Task<List<CreditorInvoiceDetail>> Put(CreditorInvoiceAddDetailInternalRequest[] requests)
+        {
+            var lines = new List<CreditorInvoiceDetail>();
+            foreach (var request in requests)
+            {
+                lines.Add(await AddCreditorInvoiceLine(request));
+            }
+
+            return lines;
+        }
+
+        private async Task<CreditorInvoiceDetail> AddCreditorInvoiceLine(CreditorInvoiceAddDetailInternalRequest request)
+        {
+            var addLine = request.AddLineRequest ?? throw new ArgumentNullException(nameof(request.AddLineRequest));
+
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(new VendorInvoiceAccessCheckByIdRequest { Id = addLine.Id }, request.SkipAccessCheck);
+
+            var invoice = await Db.SingleByIdAsync<CreditorInvoice>(addLine.Id);
+            if (invoice == null)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.NoVoucherFound), MessageEnum.NoVoucherFound);
+            }
+
+            // The previous line is the newest line of the invoice, read before the new one is added (chosen: nothing shows which).
+            var previousLine = addLine.CopyValuesFromPreviousLine != false
+                ? await Db.SingleAsync(Db.From<CreditorInvoiceDetail>()
+                    .Where(x => x.CompanyId == invoice.CompanyId && x.VoucherNumber == invoice.VoucherNumber)
+                    .OrderByDescending(x => x.Id)
+                    .Take(1))
+                : null;
+
+            int? lineId;
+            using (var command = Db.SqlProc("VendInvDtlAddLine", new
+            {
+                UID = UserSession.UserId,
+                CompId = invoice.CompanyId,
+                VouchNo = invoice.VoucherNumber,
+                ArpAccId = invoice.VendorId
+            }))
+            {
+                var recordId = command.AddParam("RecId", direction: ParameterDirection.Output, dbType: DbType.Int32);
+                await command.ExecuteNonQueryAsync();
+                lineId = recordId.ParseDbParameter<int?>();
+            }
+
+            if (!lineId.HasValue)
+            {
+                throw new WorkBookServerException("The creditor invoice line was not added");
+            }
+
+            var channels = new List<string> { "VendorInvoiceDetailNotification" };
+            if (!request.SendNotification)
+            {
+                SuppressNotificationChannels(channels);
+            }
+
+            var lineType = addLine.LineType != 0 ? addLine.LineType : previousLine?.LineType;
+            if (lineType.HasValue && lineType != (await Db.SingleByIdAsync<CreditorInvoiceDetail>(lineId.Value))?.LineType)
+            {
+                await Post(new VendorInvoiceDetailLineTypeRequest { Id = lineId.Value, LineType = lineType.Value });
+            }
+
+            // The values copied from the previous line (chosen: its project, account and dimension columns, not its amounts
+            // or texts), then every value the request gives under a line column of the same name.
+            var patch = new Dictionary<string, string> { { nameof(CreditorInvoiceDetail.Id), lineId.Value.ToString() } };
+            var lineProperties = typeof(CreditorInvoiceDetail).GetProperties().ToDictionary(x => x.Name);
+            if (previousLine != null)
+            {
+                var copied = new[]
+                {
+                    nameof(CreditorInvoiceDetail.RequisitionId), nameof(CreditorInvoiceDetail.TaskId), nameof(CreditorInvoiceDetail.ActivityId),
+                    nameof(CreditorInvoiceDetail.AccountId)
+                }.Concat(GetCreditorInvoiceDetailDimensionColumnsDictionary().Values);
+                foreach (var name in copied)
+                {
+                    var value = lineProperties[name].GetValue(previousLine);
+                    if (value != null)
+                    {
+                        patch[name] = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                }
+            }
+
+            foreach (var property in typeof(CreditorInvoiceAddLineRequest).GetProperties())
+            {
+                if (property.Name is nameof(CreditorInvoiceAddLineRequest.Id) or nameof(CreditorInvoiceAddLineRequest.LineType) ||
+                    !lineProperties.ContainsKey(property.Name))
+                {
+                    continue;
+                }
+
+                var value = property.GetValue(addLine);
+                if (value != null)
+                {
+                    patch[property.Name] = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                }
+            }
+
+            var line = await RunInProcessAsync(async () => await Patch(new CreditorInvoiceDetailPatchInternalRequest
+            {
+                Patch = patch,
+                ForceCalcAmounts = true,
+                SkipPriceFactorCheck = request.SkipPriceFactorCheck,
+                AllowNetCurrency = request.AllowNetCurrency,
+                SkipActivityVat = request.SkipActivityVat,
+                SkipCreditorVAT = request.SkipCreditorVat,
+                SkipAccessCheck = true
+            }));
+
+            if (!request.SendNotification)
+            {
+                UnSuppressNotificationChannels(channels);
+            }
+
+            return line;
+        }
+
         // Moved here from the left-out CreditorInvoiceService.2.cs (its only copy): the activity check the patch runs.
         private async Task<CreditorInvoiceDetail> CreditorInvoiceDetailCheckActivityId(CreditorInvoiceDetail creditorInvDtl,
             CreditorInvoice creditorInv, bool skipPriceFactor)
