@@ -53,6 +53,78 @@ public partial class JobAdjustmentService : WorkBookService
     }
 
     /// <summary>
+    /// Adds a resource as approver of an adjustment (written: no file holds the route's PUT; the monthly adjustment
+    /// approval, JobAdjustmentService.3, sends it for each manual approver with the approver's priority). As the purchase
+    /// order approver add does, the caller must reach the adjustment's job and a resource that already approves it (a row
+    /// not deleted) is refused.
+    /// </summary>
+    public async Task<bool> Put(JobAdjustmentApproverRequest request)
+    {
+        var adjustment = await Db.SingleByIdAsync<JobAdjustment>(request.Id) ?? throw MessageException(MessageEnum.EntityNotFound);
+        await ResolveAsync<bool>(new JobAccessCheckRequest { Id = adjustment.JobId });
+        if (await Db.ExistsAsync<JobAdjustmentApprover>(x => !x.Deleted && x.AdjustmentId == request.Id && x.ResourceId == request.ResourceId))
+        {
+            throw MessageException(MessageEnum.ResourceIdAlreadyExists);
+        }
+
+        await Db.InsertAsync(new JobAdjustmentApprover
+        {
+            AdjustmentId = request.Id,
+            ResourceId = request.ResourceId,
+            Priority = request.ApproverPriority,
+            AddedByResourceId = UserSession.UserId,
+            UpdateResourceId = UserSession.UserId,
+            UpdateDate = DateTime.Now
+        });
+        return true;
+    }
+
+    /// <summary>
+    /// Approves an adjustment as administrator, without being one of its approvers (written: the left-out
+    /// JobAdjustmentService.2 reads this DTO as a GET of approvers through WBTaskPriceQueries, which no file shows). The
+    /// approval is the JobAdjustmentApprove procedure that the multi approval of adjustments (JobExpenditureService.4)
+    /// runs, with its refusal of a rejected adjustment and its two notifications.
+    /// </summary>
+    public async Task<bool> Post(JobTALRATORApproveAdjustmentAdminRequest request)
+    {
+        if (UserSession.UserAccountType != (int)UserAccountTypeEnum.Administrator)
+        {
+            throw MessageException(MessageEnum.AccessDenied);
+        }
+
+        var adjustment = await Db.SingleByIdAsync<JobAdjustment>(request.Id) ?? throw MessageException(MessageEnum.EntityNotFound);
+        await ResolveAsync<bool>(new JobAccessCheckRequest { Id = adjustment.JobId });
+        if (adjustment.ApprovalStatus == (int)ApprovalStatusOptions.AwaitingApproval && adjustment.ApprovalRejectResourceId.HasValue)
+        {
+            throw MessageException(MessageEnum.JobRejectedAdjustmentCannotBeApproved_InJobExpenditure);
+        }
+
+        using (var sp = Db.SqlProc("JobAdjustmentApprove", new { userId = UserSession.UserId, adjustmentId = request.Id }))
+        {
+            await sp.ExecuteNonQueryAsync();
+        }
+
+        var statusId = await Db.ScalarAsync<int>(Db.From<WorkBook.Shared.ServiceModel.DTO.Job.Job>()
+                                                   .Where(x => x.Id == adjustment.JobId)
+                                                   .Select(x => x.StatusId));
+        SendToChannel(new WorkBook.Shared.ServiceModel.Notifications.JobUpdatedNotification(adjustment.JobId, statusId, NotificationType.Update));
+        SendToChannel("JobTALRATORAdjustmentApprovalUpdated", new { Id = request.Id, JobId = adjustment.JobId, ApprovalStatus = true, Action = "Update" });
+        return true;
+    }
+
+    /// <summary>
+    /// One adjustment's details by id (written after the left-out JobAdjustmentService.2, whose Get reads them through
+    /// WBTaskPriceQueries.Details, a query class no file shows): the JobAdjustmentDetails row, its job reachable as for
+    /// the other detail reads; answered on POST, the one verb of the DTO's route.
+    /// </summary>
+    public async Task<JobAdjustmentDetails> Post(JobAdjustmentDetails request)
+    {
+        var details = await Db.SingleByIdAsync<JobAdjustmentDetails>(request.Id) ?? throw MessageException(MessageEnum.EntityNotFound);
+        await ResolveAsync<bool>(new JobAccessCheckRequest { Id = details.JobId });
+        return details;
+    }
+
+    /// <summary>
     /// Deletes the dimension values saved on an adjustment line (written: no file of this version holds the route's
     /// handler; the values are the JobAdjustmentDimensionValue rows JobAdjustmentService.3 deletes with their lines).
     /// </summary>
