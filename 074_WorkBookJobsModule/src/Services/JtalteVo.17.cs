@@ -12,12 +12,15 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders;
-using WorkBook.Shared.ServiceModel.DTO.Jobs.Enums;
+// using WorkBook.Shared.ServiceModel.DTO.Jobs.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Enums;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.PurchaseOrders;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
+using WorkBook.Shared.Constants;
+using PurchaseOrderStatusType = WorkBook.Shared.Constants.PurchaseOrderStatusEnum;
 #endregion
 
 // ReSharper disable StringLiteralTypo
@@ -26,6 +29,39 @@ namespace WorkBook.Jobs.Module.Services;
 
 public partial class JtalteVo : WorkBookService
 {
+        /// <summary>
+        /// Moves a job to another client (written: no file holds the handler of this form of the route, whose work is
+        /// UpdateMovedJobReferencesAsync below; the left-out JtalteVo.New and .9 answer other versions of the DTO). The
+        /// checks are those of JtalteVo.New that read this DTO: the job must be reachable, the client another one, the
+        /// project one of the new client (the job's client follows its project) and the price list one that exists.
+        /// </summary>
+        public async Task<Shared.ServiceModel.DTO.Job.Job> Post(JobMoveJobToClientRequest request)
+        {
+            var job = await Get(new JobRequest { Id = request.JobId }) ?? throw MessageException(MessageEnum.EntityNotFound);
+
+            var oldCust = await ResolveAsync<Customer>(new CustomerRequest { Id = job.CustomerId });
+            var newCust = await ResolveAsync<Customer>(new CustomerRequest { Id = request.ClientId });
+            if (oldCust.Id == newCust.Id)
+            {
+                throw MessageException(MessageEnum.CANT_MOVE_JOB_TO_SAME_CLIENT);
+            }
+
+            if (!await Db.ExistsAsync<CustomerProject>(x => x.Id == request.ProjectId && x.ResourceId == request.ClientId))
+            {
+                throw new WorkBookServerException("Invalid target project id");
+            }
+
+            if (!await Db.ExistsAsync<Shared.ServiceModel.DTO.Settings.PriceLists.PriceList>(x => x.Id == request.PriceListId))
+            {
+                throw MessageException(MessageEnum.INVALID_PRICE_LIST_ID);
+            }
+
+            await UpdateMovedJobReferencesAsync(request, job, oldCust, newCust);
+
+            SendToChannel(new Shared.ServiceModel.Notifications.JobUpdatedNotification(request.JobId, job.StatusId));
+            return await Db.SingleByIdAsync<Shared.ServiceModel.DTO.Job.Job>(request.JobId);
+        }
+
         private async Task UpdateMovedJobReferencesAsync(JobMoveJobToClientRequest request, JobViewVisualization job,
                                                          Customer oldCust, Customer newCust)
         {
@@ -131,5 +167,28 @@ public partial class JtalteVo : WorkBookService
                 },
                 Verb = "POST",
             });
+        }
+
+        // Moved, unchanged, from the left-out JtalteVo.9: the move log text this piece writes.
+        private async Task<string> getJobMoveCustLogMessage(int fromCustomerId, int toCustomerId)
+        {
+            // The message holds the placeholders ¤T1¤ (old customer) and ¤T2¤ (new customer). A
+            // customer that is not found leaves its placeholder in the text.
+            var movedmsg = GetMessage(MessageEnum.InvoiceJobCustomerMovedLogText);
+            var custs = await ResolveAsync<List<Customer>>(new CustomerRequest[] { new CustomerRequest { Id = fromCustomerId },
+                                                                                   new CustomerRequest { Id = toCustomerId } });
+
+            foreach (var cust in custs)
+            {
+                // These are separate checks, so when both ids are the same customer, both
+                // placeholders get that name.
+                if (cust.Id == fromCustomerId)
+                    movedmsg = movedmsg.Replace("¤T1¤", cust.Name);
+
+                if (cust.Id == toCustomerId)
+                    movedmsg = movedmsg.Replace("¤T2¤", cust.Name);
+            }
+
+            return movedmsg;
         }
 }

@@ -428,28 +428,6 @@ namespace WorkBook.Jobs.Module.Services
             return dbJob;
         }
 
-        private async Task<string> getJobMoveCustLogMessage(int fromCustomerId, int toCustomerId)
-        {
-            // The message holds the placeholders ¤T1¤ (old customer) and ¤T2¤ (new customer). A
-            // customer that is not found leaves its placeholder in the text.
-            var movedmsg = GetMessage(MessageEnum.InvoiceJobCustomerMovedLogText);
-            var custs = await ResolveAsync<List<Customer>>(new CustomerRequest[] { new CustomerRequest { Id = fromCustomerId },
-                                                                                   new CustomerRequest { Id = toCustomerId } });
-
-            foreach (var cust in custs)
-            {
-                // These are separate checks, so when both ids are the same customer, both
-                // placeholders get that name.
-                if (cust.Id == fromCustomerId)
-                    movedmsg = movedmsg.Replace("¤T1¤", cust.Name);
-
-                if (cust.Id == toCustomerId)
-                    movedmsg = movedmsg.Replace("¤T2¤", cust.Name);
-            }
-
-            return movedmsg;
-        }
-
         private async Task<IEnumerable<MessageEnum>> checkJobMoveToClientEntries(int jobId)
         {
             var errorMsgs = new List<MessageEnum>();
