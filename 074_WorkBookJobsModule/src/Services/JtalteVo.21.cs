@@ -83,30 +83,6 @@ public partial class JtalteVo : WorkBookService
         });
     }
 
-    /// <summary>
-    /// Add custom code to newly created job
-    /// </summary>
-    /// <param name="request"></param>
-    /// <param name="jobId"></param>
-    /// <returns></returns>
-    private async Task AddCustomCodesToNewJob(JobCreateContactRequest request, int jobId)
-    {
-        // One insert is issued per entry, one after another; if an insert throws, the codes
-        // already inserted stay on the job.
-        foreach (var item in request.CustomCodes)
-        {
-            // Reference type 2 ties the custom code to a job reference, with jobId as the
-            // reference id.
-            await ResolveAsync(new CustomCodeInsertInternalRequest
-            {
-                ReferenceType = 2,
-                ReferenceId = jobId,
-                CodeId = item.Key,
-                Value = item.Value   
-            }, HttpMethods.Put);
-        }        
-    }
-
     public async Task CreateJobFolders(JobCreateInternalRequest request, Shared.ServiceModel.DTO.Job.Job newJob)
     {
         SqlExpression<JobFolder> folderExistQ = OrmLiteConfig.DialectProvider
@@ -196,46 +172,4 @@ public partial class JtalteVo : WorkBookService
         return false;
     }
 
-    /// <summary>
-    /// Checks whether the access setting belongs to the customer and grants job briefing access.
-    /// </summary>
-    private static bool HasCustomerJobBriefingAccess(JobCreateContactRequest request, ContactCustomerAccessSetting setting)
-    {
-        // Job briefing access counts only when the stored flag is exactly 1.
-        return setting.CustomerId == request.CustomerId && setting.JobBriefingAccess == 1;
-    }
-
-    /// <summary>
-    /// Checks whether the dimension option is the requested job type.
-    /// </summary>
-    private static bool IsRequestedJobType(JobCreateContactRequest request, DimensionOption option)
-    {
-        // JobTypeId must have a value before this is called.
-        return option.Id == request.JobTypeId.Value;
-    }
-
-    /// <summary>
-    /// Applies the posting configuration of the customer to the job.
-    /// </summary>
-    /// <param name="customer"></param>
-    /// <param name="jobId"></param>
-    private async Task CreatePostingConfiguration(Customer customer, int jobId)
-    {
-        // The job is read again from the database so that Billable, CompanyId and the delivery
-        // flag reflect what was stored, not what was requested.
-        var job = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.Job.Job>(jobId);
-
-        var postSpecification = await ResolveAsync<FinancePostingConfigurationDimensionResponse>(new GetPostSpecificationForJobRequest
-        {
-            Billable = job.Billable,
-            CompanyId = job.CompanyId,
-            CustomerId = customer.Id,
-            ProjectRetainerDeliveryJob = job.ProjectRetainerDeliveryJob,
-            DimensionValues = ConvertJobToDimensionValue(job)
-        });
-
-        // An empty change dictionary is passed, so the configuration comes only from the resolved
-        // post specification.
-        await changePostingConfiguration(job.Id, postSpecification, new Dictionary<int, DimensionValueChange>(), null);
-    }
 }

@@ -14,10 +14,15 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Job.Detail;
+using WorkBook.Shared.ServiceModel.DTO.Resources;
+using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
+using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
+using WorkBook.Shared.ServiceModel.DTO.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.Requests.DocumentsStorage.Document;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Job.Detail;
+using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
 
 namespace WorkBook.Jobs.Module.Services
@@ -33,7 +38,7 @@ namespace WorkBook.Jobs.Module.Services
         /// description details, tags and briefing document. Returns the new job id. The remaining
         /// steps are skipped when the detail delete reports false.
         /// </summary>
-        private async Task<int> CreateJobAsync(JobCreateRequest request, int? projectManager, int? accountManager, int? administrationFee, int? priceListId)
+        private async Task<int> CreateJobAsync(JobCreateContactRequest request, int? projectManager, int? accountManager, int? administrationFee, int? priceListId)
         {
             int jobId;
 
@@ -84,7 +89,7 @@ namespace WorkBook.Jobs.Module.Services
 
             if (request.CustomCodes != null)
             {
-                await RunInProcessAsync(() => SaveNewJobCustomCodesAsync(jobId, request));
+                await RunInProcessAsync(() => AddCustomCodesToNewJob(request, jobId));
             }
 
             // The description details are cleared before the job-type data is written. A false
@@ -196,6 +201,84 @@ namespace WorkBook.Jobs.Module.Services
             }
 
             return jobId;
+        }
+
+        /// <summary>
+        /// The new job's settings from its customer (written: no file holds it): the posting configuration, the step the
+        /// employee job create (JtalteVo.20) takes after the dimension values, through CreatePostingConfiguration.
+        /// </summary>
+        private async Task SaveNewJobPropertiesAsync(int jobId, JobCreateContactRequest request)
+        {
+            var customer = await ResolveAsync<Customer>(new CustomerRequest { Id = request.CustomerId });
+            await CreatePostingConfiguration(customer, jobId);
+        }
+
+        // Moved, unchanged, from the left-out JtalteVo.21: the contact job create's helpers.
+        /// <summary>
+        /// Add custom code to newly created job
+        /// </summary>
+        /// <param name="request"></param>
+        /// <param name="jobId"></param>
+        /// <returns></returns>
+        private async Task AddCustomCodesToNewJob(JobCreateContactRequest request, int jobId)
+        {
+            // One insert is issued per entry, one after another; if an insert throws, the codes
+            // already inserted stay on the job.
+            foreach (var item in request.CustomCodes)
+            {
+                // Reference type 2 ties the custom code to a job reference, with jobId as the
+                // reference id.
+                await ResolveAsync(new CustomCodeInsertInternalRequest
+                {
+                    ReferenceType = 2,
+                    ReferenceId = jobId,
+                    CodeId = item.Key,
+                    Value = item.Value   
+                }, HttpMethods.Put);
+            }        
+        }
+
+        /// <summary>
+        /// Checks whether the access setting belongs to the customer and grants job briefing access.
+        /// </summary>
+        private static bool HasCustomerJobBriefingAccess(JobCreateContactRequest request, ContactCustomerAccessSetting setting)
+        {
+            // Job briefing access counts only when the stored flag is exactly 1.
+            return setting.CustomerId == request.CustomerId && setting.JobBriefingAccess == 1;
+        }
+
+        /// <summary>
+        /// Checks whether the dimension option is the requested job type.
+        /// </summary>
+        private static bool IsRequestedJobType(JobCreateContactRequest request, DimensionOption option)
+        {
+            // JobTypeId must have a value before this is called.
+            return option.Id == request.JobTypeId.Value;
+        }
+
+        /// <summary>
+        /// Applies the posting configuration of the customer to the job.
+        /// </summary>
+        /// <param name="customer"></param>
+        /// <param name="jobId"></param>
+        private async Task CreatePostingConfiguration(Customer customer, int jobId)
+        {
+            // The job is read again from the database so that Billable, CompanyId and the delivery
+            // flag reflect what was stored, not what was requested.
+            var job = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.Job.Job>(jobId);
+
+            var postSpecification = await ResolveAsync<FinancePostingConfigurationDimensionResponse>(new GetPostSpecificationForJobRequest
+            {
+                Billable = job.Billable,
+                CompanyId = job.CompanyId,
+                CustomerId = customer.Id,
+                ProjectRetainerDeliveryJob = job.ProjectRetainerDeliveryJob,
+                DimensionValues = ConvertJobToDimensionValue(job)
+            });
+
+            // An empty change dictionary is passed, so the configuration comes only from the resolved
+            // post specification.
+            await changePostingConfiguration(job.Id, postSpecification, new Dictionary<int, DimensionValueChange>(), null);
         }
 
         #endregion

@@ -1,46 +1,47 @@
 using WorkBook.Conversation.Module;
-using WorkBook.Jobs.BusinessModel.Models;
+// using WorkBook.Jobs.BusinessModel.Models; (namespace held by no part)
 using ServiceStack;
 using ServiceStack.OrmLite;
 using System.Collections.Concurrent;
 using System.Data;
 using System.Linq.Expressions;
 using WorkBook.Jobs.Logic;
-using WorkBook.RestEngine.Shared.Media.Helpers;
+// using WorkBook.RestEngine.Shared.Media.Helpers; (namespace held by no part)
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Extensions.Dynamic;
-using WorkBook.Shared.DataAccess.Services;
+// using WorkBook.Shared.DataAccess.Extensions.Dynamic; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Services; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.DataAccess.Validation;
-using WorkBook.Shared.Media.Logic;
-using WorkBook.Shared.ServiceModel.DTO.AI;
+// using WorkBook.Shared.Media.Logic; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.AI; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Conversation;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Request.Job;
-using WorkBook.Shared.ServiceModel.Requests.AI;
+// using WorkBook.Shared.ServiceModel.Request.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.AI; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Conversation;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.Job;
-using DayOfWeek = WorkBook.Shared.Constants.DayOfWeek;
-using WorkBook.RestEngine.Shared.SqlExpressions.Extensions;
+// using DayOfWeek = WorkBook.Shared.Constants.DayOfWeek; (type held by no part; the file names no DayOfWeek)
+using DayTypes = WorkBook.Shared.Constants.DayTypeEnum;
+// using WorkBook.RestEngine.Shared.SqlExpressions.Extensions; (namespace held by no part)
 using WorkBook.Jobs.DataAccess;
-using WorkBook.Jobs.Logic.Extensions;
+// using WorkBook.Jobs.Logic.Extensions; (namespace held by no part)
 using WorkBook.RestEngine.Shared.WorkDays;
-using WorkBook.Shared.DataAccess.Extensions.SqlExpressions;
+// using WorkBook.Shared.DataAccess.Extensions.SqlExpressions; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services;
 
 [Authenticate]
 public partial class JtalteVo : WorkBook.RestEngine.WorkBookService
 {
-    public async Task<dynamic> Post(JobCreateContactRequest request)
+    public async Task<dynamic> Put(JobCreateContactRequest request)
     {
         // Permission checks
         if (!request.BriefingData.IsNullOrEmpty())
@@ -49,7 +50,7 @@ public partial class JtalteVo : WorkBook.RestEngine.WorkBookService
                 new ContactCustomersAccessSettingRequest { ResourceId = UserSession.UserId });
             // Briefing data may be sent only when one of the caller's access settings has
             // reference 301. Requests without briefing data skip this check.
-            if (!accessSettings.Exists(x => x.CastedReference == 301))
+            if (!accessSettings.Exists(x => HasCustomerJobBriefingAccess(request, x)))
             {
                 throw new WorkBookMessageException(GetMessage(MessageEnum.HaveNoSufficientPermissionToCreateNewBriefings), MessageEnum.HaveNoSufficientPermissionToCreateNewBriefings);
             }
@@ -220,7 +221,7 @@ public partial class JtalteVo : WorkBook.RestEngine.WorkBookService
                 new DimensionOptionsRequest { CompanyId = request.CompanyId, DimensionId = (int)Dimensions.JobType, Active = true });
             // The job type must be among the active job-type options for the company. It must also
             // be in the template list, unless that list is empty.
-            if (!items.Any(x => x.DimensionId == request.JobTypeId.Value) ||
+            if (!items.Any(x => IsRequestedJobType(request, x)) ||
                 (jobTypeIds.Count > 0 && !jobTypeIds.Contains((int)request.JobTypeId.Value)))
             {
                 throw new WorkBookMessageException(GetMessage(MessageEnum.JobTypeDoesNotExistForPassedCompanyOrNotValid).Replace("¤T1¤", request.JobTypeId.Value.ToString()), MessageEnum.JobTypeDoesNotExistForPassedCompanyOrNotValid);
@@ -434,57 +435,7 @@ public partial class JtalteVo : WorkBook.RestEngine.WorkBookService
                 { NewValue = y.Value })
         });
 
-        // Execute the SQL statement in a transaction
-        await CreateTransactionAsync(async () =>
-        {
-            // The first statement lets the insert below write an explicit Id into the identity
-            // column. The SET @Id part is added only when request.Id differs from jobId, which
-            // starts at 0, so a request Id of 0 sends the statement without it.
-            await Db.WBScalarAsync<bool>(string.Format("SET IDENTITY_INSERT [dbo].[Job] ON {0}", request.Id != jobId ? $"SET @Id = {request.Id}" : string.Empty));
-
-            // Fields resolved above, such as administrationFee, ProjectId, priceListId and TypeId,
-            // are cast to int here. After the earlier checks, ProjectId always has a value at this
-            // point.
-            await Db.WBInsertAsync(new Jobs.DataAccess.CreateJobModel()
-            {
-                Active = request.Active,
-                AdministrationFeeMaterialId = (int)administrationFee,
-                AdministrationFeeTax = 0,
-                BriefingData = request.BriefingData,
-                BriefingTypeId = request.BriefingTypeId,
-                BiddingUntilDate = request.BiddingUntilDate,
-                CompanyDepartmentId = request.CompanyDepartmentId,
-                CompanyId = request.CompanyId,
-                ConcludedDate = request.ConcludedDate,
-                CreationDate = DateTime.Now,
-                CurrencyId = 753,
-                CurrencyRate = 1,
-                CustomerId = request.CustomerId,
-                DeliveryDate = request.DeliveryDate,
-                DeliveryTime = request.DeliveryDate.Value,
-                Description = request.Description,
-                DimensionValueIds = string.Join(",", request.Dimensions.Values), // for fast reporting
-                FromDate = DateTime.Today,
-                Id = request.Id,
-                InternalNote = request.InternalNote,
-                JobNoteData = request.JobNoteData,
-                ProjectId = (int)request.ProjectId,
-                Name = request.Name,
-                PriceListId = (int)priceListId,
-                StartDate = request.StartDate,
-                TreeItemOrder = -1,
-                DisplayOrder = -1,
-                IsGenNoteToProd = request.IsGenNoteToProd,
-                Notes = request.Notes,
-                ProductId = request.ProductId,
-                TypeId = (int)request.TypeId,
-                JobAccountManagerDefaultTime = (int)MagicalNumbers.ResourceHoursTimeId,
-                JobProjectManagerDefaultTime = (int)MagicalNumbers.ResourceHoursTimeId,
-                JobTeamDefaultTime = (int)(request.TypeId == ProductType.ResourceHours && request.CompanyId == 3 ? MagicalNumbers.ResourceHoursTimeId : MagicalNumbers.GraphicDesignerTimeId),
-                OrderDate = request.OrderDate,
-                ProductionEnsembleRuleId = request.ProductionEnsembleRuleId
-            }.ConfigureDefaults());
-        });
+        jobId = await CreateJobAsync(request, projectManager, accountManager, administrationFee, priceListId);
 
         // The comment step runs only with comment text and a nonzero jobId. Otherwise the returned
         // conversation and comment ids stay null.

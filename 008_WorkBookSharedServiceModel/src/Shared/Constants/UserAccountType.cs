@@ -86,6 +86,9 @@ namespace WorkBook.Shared.Constants
 		ViewAccess = 112,
 		// The highest account type 087's creditor patch (CreditorService.2) lets patch; the debtor patch of the same
 		// partner table (DebtorService.2) refuses "UserAccountType > 3": the basic user.
-		Approver = BasicUser
+		Approver = BasicUser,
+		// 074's contact job create (JtalteVo.24) takes as project / account manager only employees of an account type up to
+		// it: the internal account types 0-4 (administrator to PO user), as UserAccountTypeEnum.Internal lies just above them.
+		InternalUser = POUser
 	}
 }
