@@ -125,6 +125,56 @@ public partial class JobAdjustmentService : WorkBookService
     }
 
     /// <summary>
+    /// The open adjustments with their approvers (written: the left-out JobAdjustmentService.5 answers another version of
+    /// this DTO, reading its rows by resolving this same request). An adjustment is open while it awaits approval
+    /// (ApprovalStatus AwaitingApproval and not rejected, as the multi approval of JobExpenditureService.4 reads it), on a job
+    /// the job query gives the user; its total is in the job's company currency. The approvers (rows not deleted) are split
+    /// into those that have approved and those still missing; with a resource, only the adjustments that resource has still
+    /// to approve.
+    /// </summary>
+    public async Task<List<OpenJobAdjustmentVisualization>> Get(OpenJobAdjustmentVisualizationRequest request)
+    {
+        var query = await ResolveAsync<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest());
+        query.Join<WorkBook.Shared.ServiceModel.DTO.Job.Job, JobAdjustment>((j, ja) => j.Id == ja.JobId);
+        query.Where<JobAdjustment>(ja => ja.ApprovalStatus == (int)ApprovalStatusOptions.AwaitingApproval && ja.ApprovalRejectResourceId == null);
+        query.Select<WorkBook.Shared.ServiceModel.DTO.Job.Job, JobAdjustment, WorkBook.Shared.ServiceModel.DTO.Core.Company, WorkBook.Shared.ServiceModel.DTO.Resources.Customer>((j, ja, c, cu) => new
+        {
+            ja.Id,
+            ja.JobId,
+            ja.Date,
+            ja.Total,
+            ja.Comment,
+            ja.CreateResourceId,
+            ja.ApprovalStatus,
+            ja.ApprovalRejectResourceId,
+            ja.ApprovalRejectComment,
+            ja.ApprovalRejectDate,
+            ja.JournalNumber,
+            CurrencyId = c.CurrencyID,
+            CustomerId = cu.Id,
+            j.CompanyId
+        });
+        var adjustments = await Db.WBSelectAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job, OpenJobAdjustmentVisualization>(query);
+        if (adjustments.Count == 0)
+        {
+            return adjustments;
+        }
+
+        var approvers = Db.From<JobAdjustmentApprover>().Where(x => !x.Deleted);
+        approvers.WBIn(x => x.AdjustmentId, adjustments.Select(x => x.Id));
+        var approversByAdjustment = (await Db.SelectAsync(approvers)).ToLookup(x => x.AdjustmentId);
+        foreach (var adjustment in adjustments)
+        {
+            adjustment.HaveApprovedResourceIds = approversByAdjustment[adjustment.Id].Where(x => x.Approved).Select(x => x.ResourceId).ToList();
+            adjustment.MissingApprovalResourceIds = approversByAdjustment[adjustment.Id].Where(x => !x.Approved).Select(x => x.ResourceId).ToList();
+        }
+
+        return request.ResourceId == null
+            ? adjustments
+            : adjustments.Where(x => x.MissingApprovalResourceIds.Contains(request.ResourceId.Value)).ToList();
+    }
+
+    /// <summary>
     /// Deletes the dimension values saved on an adjustment line (written: no file of this version holds the route's
     /// handler; the values are the JobAdjustmentDimensionValue rows JobAdjustmentService.3 deletes with their lines).
     /// </summary>

@@ -103,4 +103,26 @@ public class JobAdjustmentApprovalTests
         Assert.Equal(3, details.AdjustmentNumber);
         Assert.Contains(5, host.Connection.Commands.Single(c => c.CommandText.Contains("FROM \"JobAdjustmentDetails\"")).Values.Values);
     }
+
+    [Fact]
+    public async Task Open_adjustments_come_with_their_approvers_and_a_resource_sees_those_it_has_still_to_approve()
+    {
+        using var host = new ModuleTestHost(new JobAccessCheckPlugin(), new JobModule());
+        host.Session.ResourceTypeId = 2; // an employee
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("FROM \"JobAdjustmentApprover\"") ? RecordingConnection.Table(new[] { "JobAdjustmentId", "ResourceId", "IsApproved" },
+                new object[] { 7, 30, true }, new object[] { 7, 31, false }, new object[] { 8, 30, false })
+            : c.CommandText.Contains("FROM \"Job\"") ? RecordingConnection.Table(new[] { "Id", "JobId", "CurrencyId" }, new object[] { 7, 12, 3 }, new object[] { 8, 12, 3 })
+            : null;
+
+        var all = await host.SendAsync<List<OpenJobAdjustmentVisualization>>(new OpenJobAdjustmentVisualizationRequest(), "GET");
+        var mine = await host.SendAsync<List<OpenJobAdjustmentVisualization>>(new OpenJobAdjustmentVisualizationRequest { ResourceId = 31 }, "GET");
+
+        Assert.Equal(new[] { 7, 8 }, all.Select(x => x.Id));
+        var open = Assert.Single(mine);
+        Assert.Equal(7, open.Id);
+        Assert.Equal(new[] { 30 }, open.HaveApprovedResourceIds);
+        Assert.Equal(new[] { 31 }, open.MissingApprovalResourceIds);
+        Assert.Contains(host.Connection.Commands, c => c.CommandText.Contains("JOIN \"JobAdjustment\"") && c.Values.Values.Contains((int)ApprovalStatusOptions.AwaitingApproval));
+    }
 }
