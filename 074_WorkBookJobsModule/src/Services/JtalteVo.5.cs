@@ -624,6 +624,30 @@ namespace WorkBook.Jobs.Module.Services
             return await Db.WBSelectAsync<Job, JobPlan>(q);
         }
 
+        /// <summary>
+        /// The plans of every job the user reaches (written: the left-out JtalteVo.6 and .15 answer other versions of this DTO,
+        /// through PlansRequest.Idpr / a JobPlansVisualization list that stand nowhere). As the job plan read above: the job
+        /// query, its plans, only the active ones when Active is true (the DTO: "Get only active plans"), and the plan statuses
+        /// (enum 168) when given.
+        /// </summary>
+        public async Task<List<JobPlan>> Get(PlansRequest request)
+        {
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
+
+            if (request.Active == true)
+            {
+                q.Where<JobPlan>(x => x.Active);
+            }
+
+            if (request.Status != null && request.Status.Count > 0)
+            {
+                q.WBIn<Job, JobPlan>(x => x.Status, request.Status);
+            }
+
+            return await Db.WBSelectAsync<Job, JobPlan>(q);
+        }
+
         public async Task<JobPlan> Patch(JobPlanPatchRequest request)
         {
             return await InternalJobPlanPatchRequest(request.Patch);
