@@ -648,6 +648,23 @@ namespace WorkBook.Jobs.Module.Services
             return await Db.WBSelectAsync<Job, JobPlan>(q);
         }
 
+        /// <summary>
+        /// The hours scheduled on resources on the job (written: the left-out JtalteVo.15's two handlers of this route read
+        /// members the DTO lacks and tables that stand nowhere): the capacity bookings (CapUsed, whose RefId is a task
+        /// resource row) of the job's tasks, summed; 0 without any. The job access is checked first.
+        /// </summary>
+        public async Task<decimal> Get(JobHoursBookedOnResourcesRequest request)
+        {
+            await Get(new JobAccessCheckRequest { Id = request.JobId });
+            var q = Db.From<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.CapacityUsed>();
+            q.Join<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.CapacityUsed, TaskResDTO>((cu, tr) => cu.ReferenceId == tr.Id);
+            q.Join<TaskResDTO, JobTask>((tr, t) => tr.TaskId == t.Id);
+            q.Join<JobTask, JobPlan>((t, jp) => t.PlanId == jp.Id);
+            q.Where<JobPlan>(jp => jp.JobId == request.JobId);
+            q.Select(cu => Sql.Sum(cu.HoursUsed));
+            return await Db.ScalarAsync<decimal?>(q) ?? 0m;
+        }
+
         public async Task<JobPlan> Patch(JobPlanPatchRequest request)
         {
             return await InternalJobPlanPatchRequest(request.Patch);
