@@ -665,6 +665,37 @@ namespace WorkBook.Jobs.Module.Services
             return await Db.ScalarAsync<decimal?>(q) ?? 0m;
         }
 
+        /// <summary>
+        /// The jobs of the given customers, the targets of an hours move (written: the left-out JtalteVo.cs answers another
+        /// version of this DTO, with CustomerId / LoadResource and MoveHoursJobs members that stand nowhere). The jobs of the
+        /// job query whose project belongs to one of the customers (none without customers), without the given job (JobId, or
+        /// the older ExcludeJobId); with a job given and system variable 173 (TimeMoveAllowBetweenFirms) off, only the jobs of
+        /// that job's company, as the DTO describes.
+        /// </summary>
+        public async Task<List<MoveHoursJobs>> Get(JobsCustomerRequest request)
+        {
+            if (request.CustomerIds == null || request.CustomerIds.Count == 0)
+            {
+                return new();
+            }
+
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.WBIn<Job, CustomerProject>(x => x.ResourceId, request.CustomerIds);
+            foreach (var excluded in new[] { request.JobId, request.ExcludeJobId }.Where(x => x != null))
+            {
+                q.Where(x => x.Id != excluded.Value);
+            }
+
+            if (request.JobId != null && !GetSystemVariable<bool>(SystemVariableEnum.TimeMoveAllowBetweenFirms))
+            {
+                var companyId = await Db.ScalarAsync<int>(Db.From<Job>().Where(x => x.Id == request.JobId.Value).Select(x => x.CompanyId));
+                q.Where(x => x.CompanyId == companyId);
+            }
+
+            q.Select(x => new { JobId = x.Id, x.JobName, x.CompanyId });
+            return await Db.WBSelectAsync<Job, MoveHoursJobs>(q);
+        }
+
         public async Task<JobPlan> Patch(JobPlanPatchRequest request)
         {
             return await InternalJobPlanPatchRequest(request.Patch);
