@@ -624,6 +624,78 @@ namespace WorkBook.Jobs.Module.Services
             return await Db.WBSelectAsync<Job, JobPlan>(q);
         }
 
+        /// <summary>
+        /// The plans of every job the user reaches (written: the left-out JtalteVo.6 and .15 answer other versions of this DTO,
+        /// through PlansRequest.Idpr / a JobPlansVisualization list that stand nowhere). As the job plan read above: the job
+        /// query, its plans, only the active ones when Active is true (the DTO: "Get only active plans"), and the plan statuses
+        /// (enum 168) when given.
+        /// </summary>
+        public async Task<List<JobPlan>> Get(PlansRequest request)
+        {
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
+
+            if (request.Active == true)
+            {
+                q.Where<JobPlan>(x => x.Active);
+            }
+
+            if (request.Status != null && request.Status.Count > 0)
+            {
+                q.WBIn<Job, JobPlan>(x => x.Status, request.Status);
+            }
+
+            return await Db.WBSelectAsync<Job, JobPlan>(q);
+        }
+
+        /// <summary>
+        /// The hours scheduled on resources on the job (written: the left-out JtalteVo.15's two handlers of this route read
+        /// members the DTO lacks and tables that stand nowhere): the capacity bookings (CapUsed, whose RefId is a task
+        /// resource row) of the job's tasks, summed; 0 without any. The job access is checked first.
+        /// </summary>
+        public async Task<decimal> Get(JobHoursBookedOnResourcesRequest request)
+        {
+            await Get(new JobAccessCheckRequest { Id = request.JobId });
+            var q = Db.From<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.CapacityUsed>();
+            q.Join<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.CapacityUsed, TaskResDTO>((cu, tr) => cu.ReferenceId == tr.Id);
+            q.Join<TaskResDTO, JobTask>((tr, t) => tr.TaskId == t.Id);
+            q.Join<JobTask, JobPlan>((t, jp) => t.PlanId == jp.Id);
+            q.Where<JobPlan>(jp => jp.JobId == request.JobId);
+            q.Select(cu => Sql.Sum(cu.HoursUsed));
+            return await Db.ScalarAsync<decimal?>(q) ?? 0m;
+        }
+
+        /// <summary>
+        /// The jobs of the given customers, the targets of an hours move (written: the left-out JtalteVo.cs answers another
+        /// version of this DTO, with CustomerId / LoadResource and MoveHoursJobs members that stand nowhere). The jobs of the
+        /// job query whose project belongs to one of the customers (none without customers), without the given job (JobId, or
+        /// the older ExcludeJobId); with a job given and system variable 173 (TimeMoveAllowBetweenFirms) off, only the jobs of
+        /// that job's company, as the DTO describes.
+        /// </summary>
+        public async Task<List<MoveHoursJobs>> Get(JobsCustomerRequest request)
+        {
+            if (request.CustomerIds == null || request.CustomerIds.Count == 0)
+            {
+                return new();
+            }
+
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.WBIn<Job, CustomerProject>(x => x.ResourceId, request.CustomerIds);
+            foreach (var excluded in new[] { request.JobId, request.ExcludeJobId }.Where(x => x != null))
+            {
+                q.Where(x => x.Id != excluded.Value);
+            }
+
+            if (request.JobId != null && !GetSystemVariable<bool>(SystemVariableEnum.TimeMoveAllowBetweenFirms))
+            {
+                var companyId = await Db.ScalarAsync<int>(Db.From<Job>().Where(x => x.Id == request.JobId.Value).Select(x => x.CompanyId));
+                q.Where(x => x.CompanyId == companyId);
+            }
+
+            q.Select(x => new { JobId = x.Id, x.JobName, x.CompanyId });
+            return await Db.WBSelectAsync<Job, MoveHoursJobs>(q);
+        }
+
         public async Task<JobPlan> Patch(JobPlanPatchRequest request)
         {
             return await InternalJobPlanPatchRequest(request.Patch);
