@@ -25,6 +25,39 @@ namespace WorkBook.Jobs.Module.Services.Price;
 public partial class JobPriceService : WorkBookService
 {
 	/// <summary>
+	/// Stores the suppliers of the request's price data on the quote lines: a line given a supplier takes it, a line given
+	/// none keeps its own.
+	/// </summary>
+	/// <param name="request">Request object</param>
+	private async Task UpdatePriceForPurchase(JobPricePurchaseOrderCopyRequest request)
+	{
+		var supplierByLine = request.PriceData.Where(x => x.Value != null).ToDictionary(x => x.Key, x => x.Value);
+		if (supplierByLine.Count == 0)
+			return;
+
+		var query = Db.From<JobPriceActivity>();
+		query.WBIn(x => x.Id, supplierByLine.Keys);
+		var lines = await Db.WBSelectAsync(query);
+		foreach (var line in lines)
+		{
+			line.SupplierId = supplierByLine[line.Id];
+		}
+		await Db.UpdateAllAsync(lines);
+	}
+
+	/// <summary>
+	/// Writes the quote lines onto purchase orders by the request's method (CopyToPurchaseOrdersAsync), with the quotes of
+	/// the lines.
+	/// </summary>
+	/// <param name="request">Request object</param>
+	/// <param name="items">Price lines to copy</param>
+	private async Task UpdateActivityForPurchase(JobPricePurchaseOrderCopyRequest request, List<JobPriceActivity> items)
+	{
+		var priceQuoteMap = (await Db.WBSelectByIdsAsync<JobPrice>(items.Select(x => x.PriceId).Distinct())).ToDictionary(x => x.Id);
+		await CopyToPurchaseOrdersAsync(request, items, priceQuoteMap);
+	}
+
+	/// <summary>
 	/// Copy job price lines to purchase orders
 	/// </summary>
 	/// <param name="request">Request object</param>

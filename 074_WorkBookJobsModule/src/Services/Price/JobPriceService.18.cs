@@ -5,65 +5,65 @@ using System.Threading.Tasks;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using ServiceStack.Data;
-using WorkBook.Job.Module.Interfaces;
+// using WorkBook.Job.Module.Interfaces; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
-using WorkBook.Shared.DataAccess.Extensions.WBIds;
+// using WorkBook.Shared.DataAccess.Extensions.WBIds; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Utility;
-using WorkBook.Shared.DataAccess.Utility.Joins;
-using WorkBook.Shared.DataAccess.Utility.IQExpression;
-using WorkBook.Shared.DataAccess.Utility.ModelRelationships;
-using WorkBook.Shared.DataAccess.Utility.OrmLiteGlue;
-using WorkBook.Shared.DataAccess.Utility.OrmGlue;
+// using WorkBook.Shared.DataAccess.Utility.Joins; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.IQExpression; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.ModelRelationships; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.OrmLiteGlue; (namespace held by no part)
+// using WorkBook.Shared.DataAccess.Utility.OrmGlue; (namespace held by no part)
 using WorkBook.Shared.Media;
-using WorkBook.Shared.Media.Interfaces;
-using WorkBook.Jobs.BusinessModel.PriceModule;
-using WorkBook.Jobs.Logic.Price;
+// using WorkBook.Shared.Media.Interfaces; (namespace held by no part)
+// using WorkBook.Jobs.BusinessModel.PriceModule; (namespace held by no part)
+// using WorkBook.Jobs.Logic.Price; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.Job.Bookings;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Bookings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Job.Price;
-using WorkBook.Shared.ServiceModel.DTO.Job.Quote;
-using WorkBook.Shared.ServiceModel.DTO.Job.Timesheets;
-using WorkBook.Shared.ServiceModel.DTO.Jobs.Job;
-using WorkBook.Shared.ServiceModel.DTO.Jobs.Job.Job_AITasks;
+// using WorkBook.Shared.ServiceModel.DTO.Job.Quote; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Job.Timesheets; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Jobs.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Jobs.Job.Job_AITasks; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Resources;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Enums;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Enums; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Settings;
-using WorkBook.Shared.ServiceModel.DTO.Check;
-using WorkBook.Shared.ServiceModel.DTO.Check.Cart;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Activities;
-using WorkBook.Shared.ServiceModel.DTO.Settings.CostCenter;
-using WorkBook.Shared.ServiceModel.DTO.Settings.Organizations;
+// using WorkBook.Shared.ServiceModel.DTO.Check; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Check.Cart; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Activities; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.CostCenter; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Settings.Organizations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Requests.Check.Budget;
+// using WorkBook.Shared.ServiceModel.Requests.Check.Budget; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
-using WorkBook.Shared.ServiceModel.Requests.Job.Bookings;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Bookings; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job.Price;
-using WorkBook.Shared.ServiceModel.Requests.Job.Price.Planning;
-using WorkBook.Shared.ServiceModel.Requests.Jobs.Job;
-using WorkBook.Shared.ServiceModel.Requests.Jobs.Job.Job_AITasks;
-using WorkBook.Shared.ServiceModel.Requests.Reports.RemittanceAdvice;
-using WorkBook.Shared.ServiceModel.Requests.Reports.Timesheets;
+// using WorkBook.Shared.ServiceModel.Requests.Job.Price.Planning; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Jobs.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Jobs.Job.Job_AITasks; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Reports.RemittanceAdvice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Reports.Timesheets; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Resources;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Costcenters;
-using WorkBook.Shared.ServiceModel.Requests.Settings.Organizations;
-using WorkBook.Shared.ServiceModel.Responses.Job.Bookings;
-using WorkBook.Shared.ServiceModel.Responses.Job.Price;
-using WorkBook.Shared.ServiceModel.Responses.Job.Timesheet;
-using WorkBook.Shared.ServiceModel.Responses.Job.Timesheets;
-using WorkBook.Shared.ServiceModel.Responses.Jobs.Job;
-using WorkBook.Shared.ServiceModel.Responses.Reports.RemittanceAdvice;
-using WorkBook.Shared.ServiceModel.Responses.Reports.Timesheets;
-using WorkBook.Shared.ServiceModel.Responses.Resources;
-using WorkBook.Shared.ServiceModel.Responses.Check;
-using WorkBook.Shared.ServiceModel.Responses.Check.Cart;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Costcenters;
-using WorkBook.Shared.ServiceModel.Responses.Settings.Organizations;
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Costcenters; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.Settings.Organizations; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Job.Bookings; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Job.Price; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Job.Timesheet; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Job.Timesheets; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Jobs.Job; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Reports.RemittanceAdvice; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Reports.Timesheets; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Resources; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Check; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Check.Cart; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Costcenters; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Responses.Settings.Organizations; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Types;
 using WorkBook.Shared.ServiceModel.Requests;
 using WorkBook.PersonalExpense.Logic;
-using WorkBook.Shared.ServiceModel.DTO.Resources.Enums.PriceQuote;
+// using WorkBook.Shared.ServiceModel.DTO.Resources.Enums.PriceQuote; (namespace held by no part)
 
 namespace WorkBook.Jobs.Module.Services.Price
 {
@@ -74,7 +74,7 @@ namespace WorkBook.Jobs.Module.Services.Price
         /// Copies the given priced activities onto a purchase: checks job access, job and purchase
         /// existence, method, supplier and price entries, then writes inside one transaction.
         /// </summary>
-        public async Task<int> Post(JobPricePurchaseOrderCopyRequest request)
+        public async Task<int> Put(JobPricePurchaseOrderCopyRequest request)
         {
             // Reuses the request's open connection, so the reads and the transaction share one Db.
             ReuseConnection();
@@ -164,7 +164,7 @@ namespace WorkBook.Jobs.Module.Services.Price
                         // get PurchaseId set once per requested id found in items.
                         var jpa = (await Db.WBSelectByIdsAsync<JobPriceActivity>(request.PriceData.Keys)).ToList();
                         jpa.ForEach(x => x.PurchaseId = request.PurchaseId);
-                        await Db.UpdateAsync(jpa);
+                        await Db.UpdateAllAsync(jpa);
                     }
                 }
             });

@@ -213,5 +213,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job.Price
       /// </summary>
       [ApiMember(Name = nameof(Rate), DataType = "number", Format = "double", IsRequired = false, Description = "The VAT/Tax rate used on the line. Affected by company variable 72 - Price quote VAT/Tax on header or line level.")]
       public decimal? Rate { get; set; }
+
+      /// <summary>
+      /// The purchase order the line was last copied onto (set by the quote-to-purchase-order copy); the table has no
+      /// column for it, so it is not stored.
+      /// </summary>
+      [Ignore]
+      public int? PurchaseId { get; set; }
    }
 }
