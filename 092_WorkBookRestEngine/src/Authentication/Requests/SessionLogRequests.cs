@@ -20,7 +20,7 @@ public class LoginSessionVisualizationHistoriesRequest : IReturn<List<LoginSessi
 	/// The documented name is singular, but it binds to a list of ids.
 	/// </summary>
 	[ApiMember(Name = "ResourceId", Description = "ResourceId to retrieve login session history", ParameterType = "query", DataType = "integer", Format = "int32", IsRequired = false)]
-	public List<int> ResourceIds { get; set; }
+	public List<int> ResourceIds { get; set; } = new List<int>();
 
 	[ApiMember(Name = "FromDate", Description = "Start date of the login", IsRequired = false, DataType = "string", Format = "date")]
 	public DateTime? FromDate { get; set; }
@@ -30,6 +30,12 @@ public class LoginSessionVisualizationHistoriesRequest : IReturn<List<LoginSessi
 	/// </summary>
 	[ApiMember(Name = "EndDate", Description = "End date of the login", IsRequired = false, DataType = "string", Format = "date")]
 	public DateTime? EndDate { get; set; }
+
+	[ApiMember(Name = "ClientNames", Description = "Clients (frontend application or browser) of the login", IsRequired = false, DataType = "array")]
+	public List<string> ClientNames { get; set; } = new List<string>();
+
+	[ApiMember(Name = "Countries", Description = "Countries the login came from", IsRequired = false, DataType = "array")]
+	public List<string> Countries { get; set; } = new List<string>();
 }
 
 [Route("/authentication/session/visualization/resource/{Id}/histories", "GET", Summary = "Get a list of login session histories")]
@@ -55,6 +61,12 @@ public class FailedLoginsVisualizationRequest : IReturn<List<LoginFailedSuccessV
 
 	[ApiMember(Name = "EndDate", Description = "End date of the login", IsRequired = false, DataType = "string", Format = "date")]
 	public DateTime? EndDate { get; set; }
+
+	[ApiMember(Name = "LoginNames", Description = "Login names of the failed logins", IsRequired = false, DataType = "array")]
+	public List<string> LoginNames { get; set; } = new List<string>();
+
+	[ApiMember(Name = "Countries", Description = "Countries the failed login came from", IsRequired = false, DataType = "array")]
+	public List<string> Countries { get; set; } = new List<string>();
 }
 
 [Route("/authentication/session/visualization/loginfailsuccess", "GET", Summary = "Get a list of failed and successful logins")]

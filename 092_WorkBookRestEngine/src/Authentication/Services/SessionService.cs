@@ -49,21 +49,34 @@ namespace WorkBook.RestEngine.Authentication.Services
 		/// <returns>The matching login session histories.</returns>
 		public async Task<List<LoginSessionVisualizationHistory>> Get(LoginSessionVisualizationHistoriesRequest request)
 		{
-			List<LoginSessionVisualizationHistory> loginSessions = await Db.SelectAsync<LoginSessionVisualizationHistory, LoginSession>
-					(Db.From<LoginSessionDTO>(Db.TableAlias("s")).LeftJoin<LoginSessionDTO, LoginSessionHistory>((s, i) => s.Id == i.LoginSessionId)
-					.Where<LoginSessionHistory>(i => i.DateTimeStamp >= request.FromDate && i.DateTimeStamp <= request.EndDate)
-					.Where(PerformedForRequired(row => row.Resource.Resource))
-					.Where<LoginSession>(session => request.ClientNames.Count == 0 || request.ClientNames.Contains(session.DeviceType) || (session.DeviceType == "fat client" && request.ClientNames.Contains("Windows"))
-							|| (session.DeviceType == "browser" && request.ClientNames.Any(c => c.Equals(session.Browser))))
-					.Where<LoginSessionDTO>(session => request.Status.Count == 0 || (session.DidTimeOut.HasValue && ((!session.DidTimeOut.Value && request.Status.Contains("Ended"))
-							|| (session.DidTimeOut.Value && request.Status.Contains("Timed out"))) || (request.Status.Contains("Active") && !session.DidTimeOut.HasValue)))
-					.Where(request.ResourceIds.Count > 1, (session, resource) => Sql.In(resource.Id, request.ResourceIds))
-					.Where(request.ResourceIds.Count == 1, rh => rh.Id == request.ResourceIds[0]), include: x => new LoginSessionVisualizationHistory { ResolveEnums = true });
+			// This version's sessions: one LoginSession row a sign-in (079's UserSessionManager writes them), the client in
+			// FrontendApplication / BrowserName, the signed-in resource in ResourceId.
+			SqlExpression<LoginSessionDTO> query = Db.From<LoginSessionDTO>()
+					.Where(session => request.FromDate == null || session.LoginDate >= request.FromDate)
+					.Where(session => request.EndDate == null || session.LoginDate <= request.EndDate)
+					.Where(session => request.ClientNames.Count == 0 || request.ClientNames.Contains(session.FrontendApplication) || request.ClientNames.Contains(session.BrowserName));
 			if (request.ResourceIds.Count > 0)
 			{
-				loginSessions = loginSessions.Where(loginSession => request.ResourceIds.Contains(loginSession.LoggedIntoThisResource)
-						|| (loginSession.LoggedIntoThisResource == 0 && request.ResourceIds.Contains(loginSession.PerformedForResource))).ToList();
+				query = query.Where(session => Sql.In(session.ResourceId, request.ResourceIds));
 			}
+
+			List<LoginSessionVisualizationHistory> loginSessions = await Db.SelectAsync<LoginSessionVisualizationHistory>(query.Select(session => new
+			{
+				session.Id,
+				session.LoginDate,
+				session.LogoutDate,
+				session.LastSeen,
+				session.ResourceId,
+				session.OSName,
+				session.OSVersion,
+				session.OSMachineName,
+				session.OSUserName,
+				session.FrontendApplication,
+				session.BrowserName,
+				session.BrowserVersion,
+				BuildNumber = session.BuildNo,
+				session.IPAddress
+			}));
 
 			// Accounts for the failed login that might be already a part of the response
 			loginSessions = loginSessions.Distinct(new LoginSessionComparer()).ToList();
@@ -106,8 +119,9 @@ namespace WorkBook.RestEngine.Authentication.Services
 				{
 					// Download database
 					string maxMindToken = _applicationSettings.TryGet("MaxmindAPIToken", out string maxMindTokenValue) ? maxMindTokenValue : "YOUR_MAXMIND_LICENSE_KEY";
+					string maxMindAddress = _applicationSettings.TryGet("MaxmindDownloadAddress", out string maxMindAddressValue) ? maxMindAddressValue : "https://download.maxmind.com/app/geoip_download";
 
-					byte[] bytes = $"https://download.maxmind.com/app/geoip_download?edition_id=GeoLite2-Country&suffix=tar.gz&license_key={maxMindToken}".GetBytesFromUrl();
+					byte[] bytes = $"{maxMindAddress}?edition_id=GeoLite2-Country&suffix=tar.gz&license_key={maxMindToken}".GetBytesFromUrl();
 					using MemoryStream compressedStream = new MemoryStream(bytes);
 					using GZipInputStream gzipStream = new GZipInputStream(compressedStream);
 					using TarInputStream tarStream = new TarInputStream(gzipStream);
@@ -267,24 +281,20 @@ namespace WorkBook.RestEngine.Authentication.Services
 		public async Task<List<LoginFailedVisualization>> Get(FailedLoginsVisualizationRequest request)
 		{
 			List<LoginFailedVisualization> loginsFailed = await Db.SelectAsync<LoginFailedVisualization>(Db.From<LoginFailed>()
-					.Where(failed => request.StartDate == null || failed.LoginDate >= request.StartDate)
-					.Where(failed => request.EndDate == null || failed.LoginDate <= request.EndDate)
-					.Where(failed => request.LoginNames.Count < 1 || request.LoginNames.Contains(failed.LoginName))
-					.Where(failed => request.ClientNames.Count == 0 || request.ClientNames.Contains(failed.DeviceType) || (failed.DeviceType == "fat client" && request.ClientNames.Contains("Windows")))
+					.Where(failed => request.StartDate == null || failed.Date >= request.StartDate)
+					.Where(failed => request.EndDate == null || failed.Date <= request.EndDate)
+					.Where(failed => request.LoginNames.Count < 1 || request.LoginNames.Contains(failed.Username))
 					.Select((LoginFailed failed) => new
 					{
 						failed.Id,
-						failed.LoginName,
-						failed.LoginDate,
+						failed.Username,
+						failed.ResourceId,
+						failed.Date,
 						failed.IPAddress,
-						failed.DeviceType,
-						failed.ClientVersion,
-						failed.DeviceId,
-						failed.Language,
-						failed.DeviceModel,
-						failed.OperatingSystemVersion,
-						failed.Browser
-					}), x => x.Into<LoginFailedVisualization>());
+						failed.OSMachineName,
+						failed.OSUserName,
+						failed.BrowserVersion
+					}));
 
 			Dictionary<string, string> countryFromIPLookup = await getCountryFromIPAsync(loginsFailed.Select(x => x.IPAddress).ToHashSet());
 			foreach (LoginFailedVisualization loginFailed in loginsFailed)

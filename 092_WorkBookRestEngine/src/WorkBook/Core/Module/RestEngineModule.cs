@@ -23,7 +23,7 @@ public class RestEngineModule : IPlugin
         appHost.RegisterService(typeof(CommunicationService));
         appHost.RegisterService(typeof(ErrorService));
         appHost.RegisterService(typeof(PersonalApiKeyService));
-        // appHost.RegisterService(typeof(SessionService)); (service left out of the build: written against another version of 008's login-session DTOs, see WorkBook.RestEngine.csproj)
+        appHost.RegisterService(typeof(SessionService));
         appHost.RegisterService(typeof(LicenseService));
         appHost.RegisterService(typeof(WorkBook.RestEngine.Patching.PatchService));
     }
