@@ -35,7 +35,7 @@ using Task = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 namespace WorkBook.Tasks.Module.Services.Visualization
 {
 	[Authenticate]
-	public class TaskVisualizationService : WorkBookService
+	public partial class TaskVisualizationService : WorkBookService
 	{
 		/// <summary>
 		/// Returns the links on both sides of one task: SourceTaskIds holds the tasks that point to

@@ -37,7 +37,7 @@ using LogUpdateType = WorkBook.Shared.Constants.JobLogUpdateTypeEnum;
 namespace WorkBook.Jobs.Module.Services.Plan;
 
 [Authenticate]
-public class JobPlanService : WorkBookService
+public partial class JobPlanService : WorkBookService
 {
     private readonly IJobPlanLogic _jobPlanLogic;
 
