@@ -20,59 +20,6 @@ namespace WorkBook.Resources.Module.Services;
 public partial class ResourcesService : WorkBookService
 {
     /// <summary>
-    /// Handles the deletion of a resource team and its related data
-    /// </summary>
-    public async Task HandleTeamDeleteAsync(ResourceTeam team)
-    {
-        // Check for related Jobs
-        if (await Db.ExistsAsync<Job>(x => x.TeamId == team.Id))
-        {
-            // Both usage checks run before anything is removed, so a refused delete leaves the
-            // team and its links untouched.
-            throw new WorkBookMessageException(GetMessage(MessageEnum.ItemInUseByJob), MessageEnum.ItemInUseByJob);
-        }
-
-        // Check for related Financial Data
-        if (await Db.ExistsAsync<FinancePosting>(x => x.TeamId == team.Id))
-        {
-            throw new WorkBookMessageException(GetMessage(MessageEnum.ItemHasFinancialData), MessageEnum.ItemHasFinancialData);
-        }
-
-        // Remove the given team from a scrum sprint if it has been assigned to one
-        var scrumSprintsUpdated = await _resourceTeamLogic.RemoveTeamFromScrumSprints(team.Id);
-
-        // Remove Conversations
-        var conversationsGroupDTODeleteExpression = Db.From<ConversationsGroupDTO>();
-        conversationsGroupDTODeleteExpression.Where(x => x.GroupType == (int)ConversationsGroupType.ResourceTeam && x.GroupReferenceId == team.Id);
-        await Db.ParameterizeDeleteAsync(conversationsGroupDTODeleteExpression);
-
-        // Remove Team From Any Dimensions
-        await DeleteTeamFromDimensions(team.Id);
-
-        var memberDeleteExpression = Db.From<ResourceTeamMember>();
-        memberDeleteExpression.Where(x => x.TeamId == team.Id);
-        memberDeleteExpression.Select(x => x.ResourceId);
-        // Only resource ids are read, so each membership is removed through the member delete
-        // request rather than a bulk delete.
-        var allMembers = await Db.SelectAsync<int>(memberDeleteExpression);
-
-        if (allMembers.Any())
-        {
-            // Notifications stay blocked for the member removals only; the checks and the team
-            // delete run without this block.
-            BlockAllNotifications();
-            await Delete(allMembers.Select(x => new ResourceTeamMemberDeleteRequest { ResourceId = x, TeamId = team.Id }).ToArray());
-            UnblockAllNotifications();
-        }
-
-        // The team row is removed last, after its sprint links, conversations, dimension entries
-        // and members.
-        var teamDeleteExpression = Db.From<ResourceTeam>();
-        teamDeleteExpression.Where(x => x.Id == team.Id);
-        await Db.ParameterizeDeleteAsync(teamDeleteExpression);
-    }
-
-    /// <summary>
     /// Merges resource teams into a single resource team.
     /// </summary>
     public async Task HandleTeamMergeAsync(MergeResourceTeamRequest request)

@@ -16,7 +16,6 @@ using static WorkBook.RestEngine.WorkBookExtensions;
 using static WorkBook.Shared.DataAccess.Extensions.DeleteExtensions;
 using static WorkBook.Shared.DataAccess.Extensions.UpdateExtensions;
 using static WorkBook.Shared.DataAccess.Extensions.WBIds;
-using static WorkBook.Shared.DataAccess.WBDataAccess;
 using Task = System.Threading.Tasks.Task;
 using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 using JobPlanDTO = WorkBook.Shared.ServiceModel.DTO.Job.JobPlan;
@@ -26,7 +25,7 @@ using CompanyDTO = WorkBook.Shared.ServiceModel.DTO.Core.Company;
 namespace WorkBook.Settings.Module.Services.ApprovalFlow;
 
 [Authenticate]
-public class TaskResourceDoneApproverUpdateService : WorkBookService
+public partial class TaskResourceDoneApproverUpdateService : WorkBookService
 {
     public async Task<bool> Get(Shared.ServiceModel.Requests.Settings.ApprovalFlow.TaskResourceDoneRequiresApprovalRequest request)
     {
@@ -303,77 +302,6 @@ public class TaskResourceDoneApproverUpdateService : WorkBookService
         return approvers;
     }
 
-    private async Task<IEnumerable<GenericApprovalItem>> getTaskResourceDoneApprovalItems(HashSet<int> ids)
-    {
-        var query = Db.From<TaskResDTO>();
-
-        query.WBIn(x => x.Id, ids);
-        query.LeftJoin<UserCompanyApprovalView>((tr, uc) => tr.Id == uc.Id && uc.ApprovalTypeId == (int)ApprovalType.TaskResourceDone);
-        query.Select(tr => new GenericApprovalItem()
-        {
-            Id = tr.Id,
-            CompanyId = tr.CompanyId,
-            Priority = tr.Priority,
-            TicketType = tr.TicketType,
-            TaskId = tr.TaskId,
-            ResourceId = tr.ResId,
-            TaskResponsibleId = tr.ResId,
-            RoleId = tr.ResourceRoleId,
-            UserCompanyApproversId = Literal(UnionSql(filterApprovalRoleDisabled: false)),
-        });
-
-        IEnumerable<GenericApprovalItem> items = await Db.WBSelectAsync<TaskResDTO, GenericApprovalItem>(query);
-        var approvalTypes = await filterTaskResourceDoneApprovalRoles(Db.From<ApprovalRole>(), items);
-
-        // The join keeps only items whose company has at least one matching approval role; an item
-        // repeats once for each matching role of its company.
-        items = items.Join(approvalTypes, x => x.CompanyId, x => x.CompanyId, (x, g) => x);//filter by having existing UserCompanyApproversId
-
-        return items;
-    }
-
-    private async Task<List<GenericApprover>> getTaskResourceApprovers(IEnumerable<GenericApprovalItem> items, Dictionary<int, IGrouping<int, GenericApprovalRole>> rolesdict)
-    {
-        var tmpl = items.Select(x => new GenericApprover
-        {
-            ApprovalTypeId = (int)ApprovalType.TaskResourceDone,
-            ApprovalType = (int)ApprovalType.TaskResourceDone.ToApprovalType(),
-            Id = x.Id,
-            CompanyId = x.CompanyId,
-            Priority = x.Priority,
-            TicketType = x.TicketType,
-            ResourceId = x.ResourceId,
-            TaskResponsibleId = x.TaskResponsibleId,
-            RoleId = rolesdict[x.Id].First().RoleId,
-            ApproverResourceId = x.ResourceId,//Same as ApproverResourceId as default
-
-        }).SelectMany(x => rolesdict[x.Id].Select(y => new { x, y }))
-         .Select(x =>
-         {
-             // Substitutes always get priority 1; other roles shift the booking priority by the
-             // role's delta, e.g. priority 3 with delta -5 gives -2, which is raised to 1 below.
-             int priority = x.y.RoleId == (int)ApprovalRoleEnum.DoneSubstitute ? 1 : x.x.Priority + x.y.PriorityDelta;
-             return new GenericApprover
-             {
-                 ApprovalTypeId = x.x.ApprovalTypeId,
-                 ApprovalType = x.x.ApprovalType,
-                 Id = x.x.Id,
-                 CompanyId = x.x.CompanyId,
-                 Priority = priority > 0 ? priority : 1,//No priorities <= 0
-                 TicketType = x.x.TicketType,
-                 ResourceId = x.x.ResourceId,
-                 TaskResponsibleId = x.x.TaskResponsibleId,
-                 RoleId = x.y.RoleId,
-                 ApproverResourceId = x.x.ApproverResourceId,//Same as ApproverResourceId as default
-             };
-         }
-         );
-
-
-        var approvalResults = await ProcessCustomMethod(items, tmpl.ToList(), ApprovalType.TaskResourceDone);
-
-        return approvalResults;
-    }
     private async Task<List<GenericApprovalRole>> filterTaskResourceDoneApprovalRoles(SqlExpression<ApprovalRole> arquery, IEnumerable<GenericApprovalItem> items)
     {
         // #Filter holds company, priority and ticket type tuples; a null LimitToTaskPriority or

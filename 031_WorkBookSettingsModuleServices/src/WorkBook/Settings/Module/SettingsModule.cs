@@ -91,7 +91,7 @@ namespace WorkBook.Settings.Module
             appHost.RegisterService<ApproverUpdateService>();
             appHost.RegisterService<AgentService>();
             appHost.RegisterService<SystemVariableChangeLogService>();
-            // appHost.RegisterService<TaskResourceDoneApproverUpdateService>(); (service left out of the build)
+            appHost.RegisterService<TaskResourceDoneApproverUpdateService>();
             appHost.RegisterService<FinanceAccountCreationApproverUpdateService>();
             appHost.RegisterService<HMRCApproverUpdateService>();
             appHost.RegisterService<RequiredResourceFieldApproverUpdateService>();
