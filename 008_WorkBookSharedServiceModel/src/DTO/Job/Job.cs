@@ -638,6 +638,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
         public int? ServiceLogisticsCenterId { get; set; }
         public int? DimensionAccountingNetVisibleId { get; set; }
 
+        /// <summary>
+        /// The time entry workflow of the job, which 029's task resource sum reports per sum (WorkFlowId). Written for it: no
+        /// column of the tree's Job table holds a workflow, so it is not mapped and stays 0.
+        /// </summary>
+        [Ignore]
+        public int TimeEntryWorkflowId { get; set; }
 
     }
 }

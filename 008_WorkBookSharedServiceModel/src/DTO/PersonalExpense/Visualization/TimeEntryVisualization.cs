@@ -93,6 +93,18 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
         /// Nullable, so "unknown" can be told apart from an explicit false.
         /// </summary>
         public bool? HasTimeRegistration { get; set; }
+
+        // Written for 029's task resource sum (TimeEntryVisualizationService): the columns its queries select and the
+        // values it fills in afterwards.
+        public int JobId { get; set; }
+        public int WorkFlowId { get; set; }
+        public int TaskTypeId { get; set; }
+        public string TaskTypeName { get; set; }
+        public bool IsApproved { get; set; }
+        public bool Iscorrection { get; set; }
+        public bool Isdeleted { get; set; }
+        public string ApprovedByResource { get; set; }
+        public bool? HasTimeEntry { get; set; }
     }
 
     public class TimeEntryDescriptionRequiredVisualization

@@ -237,5 +237,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization
         /// </summary>
         [ApiMember(Description = "Date in the week to look at", IsRequired = false, DataType = "string", Format = "date", ParameterType = "query")]
         public DateTime? Date { get; set; }
+
+        /// <summary>
+        /// The task to look at (all tasks of the resource when not given). Written for 029's sheet handler, which reads it.
+        /// </summary>
+        [ApiMember(Description = "Task id to look at", IsRequired = false, DataType = "integer", Format = "int32", ParameterType = "query")]
+        public int? TaskId { get; set; }
     }
 }

@@ -18,5 +18,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization
         /// </summary>
         [ApiMember(Name = "HasTimeEntry", Description = "If enabled, visualization will include if there are any time entries on the task resource", IsRequired = false, DataType = "boolean", ParameterType = "query")]
         public bool? HasTimeEntry { get; set; }
+
+        /// <summary>
+        /// The task of the task resource (029's sums group the time entries by resource and task). Written: no file shows it.
+        /// </summary>
+        [ApiMember(Name = "TaskId", Description = "Task of the task resource", IsRequired = false, DataType = "integer", Format = "int32", ParameterType = "query")]
+        public int TaskId { get; set; }
     }
 }

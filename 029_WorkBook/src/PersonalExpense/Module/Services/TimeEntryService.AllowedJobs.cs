@@ -10,6 +10,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.TimeEntry;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 
 namespace WorkBook.PersonalExpense.Module.Services
 {
@@ -95,6 +96,24 @@ namespace WorkBook.PersonalExpense.Module.Services
 		{
 			return await GetTimeEntryAllowedJobsFromSql(customerId, projectId, employeeId, date, myClients, onlyActiveProjects, showError)
 				?? new List<TimeEntryAllowedJobVisualization>();
+		}
+
+		/// <summary>
+		/// The jobs the user may enter time on today (<see cref="TimeEntryAllowedJobsSqlExpression"/>), only those already
+		/// started (start date not after today) unless IncludeNotStarted is set. Written for the time entry job list of
+		/// TimeEntryVisualizationService, which narrows it by code and description.
+		/// </summary>
+		public async Task<SqlExpression<Job>> Get(TimeRegJobExpressionRequest request)
+		{
+			var query = await TimeEntryAllowedJobsSqlExpression(null, null, null, null);
+
+			if (request.IncludeNotStarted != true)
+			{
+				var today = DateTime.Today;
+				query.And<Job>(x => x.StartDate <= today);
+			}
+
+			return query;
 		}
 	}
 }

@@ -411,5 +411,235 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
 
             return SuggestionTimeRegUtility.FilterAndSuggestions(request, suggestionIntervalStartUTC, timeEntries, res, this);
         }
+
+        /// <summary>
+        /// Gets jobs visualization by resource or all jobs (if no resource supplied).
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<List<TimeEntryJobVisualization>> Get(TimeEntryJobVisualizationRequest request)
+        {
+            var expr = await ResolveAsync<SqlExpression<Job>>(new TimeRegJobExpressionRequest() { IncludeNotStarted = request.IncludeNotStarted });
+
+            if (request.Code?.Length > 0)
+            {
+                // like based on code (the job's name: the Job table maps no JobCode column)
+                expr.And(x => x.JobName.StartsWith(request.Code));
+            }
+
+            if (request.Description?.Length > 0)
+            {
+                // like based on description (Job.Description: the table maps no JobDescription column)
+                expr.And(x => x.Description.StartsWith(request.Description));
+            }
+
+            return await Db.SelectAsync<TimeEntryJobVisualization>(expr);
+        }
+
+        /// <summary>
+        /// Get time entry task sum visualization for specified employees and tasks.
+        /// </summary>
+        /// <param name="request">The visualization request.</param>
+        /// <returns>The <see cref="TimeEntryTaskResourceSumVisualization"/>.</returns>
+        public async Task<TimeEntryTaskResourceSumVisualization> Get(TimeEntryTaskResourceSumVisualizationRequest request)
+        {
+            return (await Get(new[] { request })).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Get bulk request time entry task sum visualization for specified employees and tasks.
+        /// </summary>
+        /// <param name="request">The bulk visualization request.</param>
+        /// <returns>The list of <see cref="TimeEntryTaskResourceSumVisualization"/>.</returns>
+        public async Task<List<TimeEntryTaskResourceSumVisualization>> Get(TimeEntryTaskResourceSumVisualizationRequest[] request)
+        {
+            // 1: [TaskId] [ResourceId] -> Sum[Hours]
+            var hoursTimeReg = (await Db.SqlListAsync<TimeEntryTaskResourceSumVisualization>(
+                        @"
+                        select
+                            th.[ResourceId],
+                            -1 as WorkFlowId,
+                            th.TaskId,
+                            sum(isnull(th.[Hours], 0)) HoursTimeRegistration,
+                            jt.TaskTypeId,
+                            '' as TaskTypeName,
+                            0 as IsApproved,
+                            th.Iscorrection,
+                            '' as ApprovedByResource,
+                            1 as HasTimeEntry
+                        from TimeReg th
+                        left join jobtask as jt on th.taskid = jt.id
+                        where resourceid in (select id from ufnIdsToTableId(@ids)) and taskid in (select id from ufnIdsToTableId(@tids))
+                        group by th.[ResourceId], th.TaskId, jt.TaskTypeId, th.Iscorrection
+                        ",
+                            new { ids = request.Select(x => x.Id).Distinct().ToList().ToTvp(), tids = request.Select(x => x.TaskId).Distinct().ToList().ToTvp() }))
+                        .Where(x => request.Any(y => x.ResourceId == y.Id && y.TaskId == x.TaskId && y.HasTimeEntry == true)).ToList();
+
+            var jobIds = hoursTimeReg.Select(x => x.JobId).Distinct().ToList();
+            var jobTaskResource = (await Db.SqlListAsync<dynamic>(
+                @"
+                select * from JobTaskResource jtr 
+                where jtr.JobId in (select id from ufnIdsToTableId(@jobIds))",
+                    new { jobIds = jobIds.ToTvp() })).GroupBy(x => x.JobId).ToDictionary(x => x.Key, x => x.GroupBy(y => new { TaskId = (int)y.TaskId, ResourceId = (int)y.ResourceId }).ToDictionary(y => y.Key, y => (int)y.First().TaskTypeId));
+
+            var workflowTypes = new Dictionary<int, Job>(
+                (await Db.SqlListAsync<Job>(
+                "select t.* from jobs as t where id in (select id from ufnIdsToTableId(@jobIds))",
+                    new { jobIds = jobIds.ToTvp() }))
+                    .Select(x => new KeyValuePair<int, Job>(x.Id, x)));
+
+            List<TimeEntryTaskResourceSumVisualization> res = new List<TimeEntryTaskResourceSumVisualization>(hoursTimeReg.Where(x => !x.Isdeleted));
+
+            foreach (var hour in res)
+            {
+                hour.WorkFlowId = (int)workflowTypes[hour.JobId].TimeEntryWorkflowId;
+                if ((jobTaskResource.ContainsKey(hour.JobId) &&
+                    jobTaskResource[hour.JobId].ContainsKey(new { TaskId = hour.TaskId, ResourceId = hour.ResourceId })))
+                {
+                    hour.TaskTypeId = jobTaskResource[hour.JobId][new { TaskId = hour.TaskId, ResourceId = hour.ResourceId }];
+                }
+                else
+                {
+                    hour.TaskTypeId = -10;
+                }
+
+                hour.TaskTypeName = JobTaskTypeConnect.GetName(settings, (TaskTypesEnum)hour.TaskTypeId);
+            }
+
+            var hoursTimeRegApproved = from t in (await Db.SqlListAsync<TimeEntryTaskResourceSumVisualization>(
+                    @"
+                        select
+                            th.[ResourceId],
+                            sum(isnull(th.[Hours], 0)) HoursTimeRegistration,
+                            th.TaskId,
+                            1 as IsApproved,
+                            StatusName = 'GodkĂ€nd',
+                            [ApprovedByResource] = es.Name
+                        from timereg as th
+                        LEFT JOIN Resource approvedByRes on th.ApprovedById = approvedByRes.Id
+                        LEFT JOIN Employee es on approvedByRes.Id = es.Id
+                        WHERE Hours > 0
+                        and th.TimeEntryStatusId = 3
+                        and resourceid in (select id from ufnIdsToTableId(@ids)) and taskid in (select id from ufnIdsToTableId(@tids))
+                        group by th.[ResourceId], th.TaskId, es.Name
+                        ",
+                    new { ids = request.Select(x => x.Id).Distinct().ToList().ToTvp(), tids = request.Select(x => x.TaskId).Distinct().ToList().ToTvp() }))
+                           join re in request
+                           on new { t.ResourceId, t.TaskId } equals new { ResourceId = re.Id, re.TaskId }
+                           where re.HasTimeEntry.GetValueOrDefault()
+                           select t;
+
+            foreach (var join in res.Join(hoursTimeRegApproved, x => new { x.TaskId, x.ResourceId }, y => new { y.TaskId, y.ResourceId }, (x, y) => new { x, y }))
+            {
+                if (join.y.HoursTimeRegistration < 0)
+                {
+                    join.x.IsApproved = false;
+                }
+                else
+                {
+                    join.x.IsApproved = true;
+                    join.x.ApprovedByResource = join.y.ApprovedByResource;
+                }
+            }
+
+            if (res.Count != request.Count() && request.Length > 0)
+            {
+                // sums the missing tasks timeregs
+                var hoursTimeRegMulti = (await Db.SqlListAsync<TimeEntryTaskResourceSumVisualization>(
+                @"
+                        select
+                                res.Id ResourceId,
+                                sum(isnull(th.[Hours], 0)) HoursTimeRegistration,
+                                0 as IsApproved,
+                                1 as HasTimeEntry
+                            from timereg as th
+                            inner join employee as res on res.id = th.[ResourceId]
+                            inner join job as jo on jo.id = th.[jobid]
+                            Where Resourceid in (select id from ufnIdsToTableId(@ids)) and TaskId in (select id from ufnIdsToTableId(@tids))
+                            Group by res.Id
+                        ",
+                new { ids = request.Select(x => x.Id).Distinct().ToList().ToTvp(), tids = request.Select(x => x.TaskId).Distinct().ToList().ToTvp() }));
+
+                foreach (var request2 in request.Where(x => res.All(y => x.Id != y.ResourceId)))
+                {
+                    var tt = new TimeEntryTaskResourceSumVisualization
+                    {
+                        WorkFlowId = -1,
+                        TaskId = request2.TaskId,
+                        ResourceId = request2.Id,
+                        TaskTypeId = -1,
+                        TaskTypeName = "",
+                        IsApproved = hoursTimeRegMulti
+                        .Any(y => y.ResourceId == request2.Id && y.HasTimeEntry == true && y.IsApproved == true),
+                    };
+
+                    if (request2.HasTimeEntry == true)
+                    {
+                        tt.HoursTimeRegistration = hoursTimeRegMulti
+                            .Where(x => x.ResourceId == request2.Id)
+                            .Select(x => x.HoursTimeRegistration).FirstOrDefault();
+                    }
+
+                    res.Add(tt);
+                }
+            }
+
+            return res;
+        }
+
+        /// <summary>
+        /// Get time entry sheet visualization per task day.
+        /// </summary>
+        /// <param name="request">The request model.</param>
+        /// <returns>The <see cref="List{TimeEntrySheetVisualization}"/>.</returns>
+        public async Task<List<TimeEntrySheetVisualization>> Get(TimeEntrySheetVisualizationRequest request)
+        {
+            WBMultiIds taskResourceMultiIds = new WBMultiIds()
+            {
+                Id1 = request.ResourceId,
+                Id2 = request.TaskId,
+            };
+
+            var res = await Db.SqlListAsync<TimeEntrySheetVisualization>(
+              "select * from fnTimeEntryResourceSheetView(@minimalAccess, @resourceId, @taskId)",
+                new
+                {
+                    minimalAccess = (int)UserState.AccessLevel,
+                    resourceId = (int?)taskResourceMultiIds.Id1,
+                    taskId = (int?)taskResourceMultiIds.Id2,
+                });
+
+            // Because of the left join in the sql, we can get the same result with TaskHoursTimeRegistration repeated. The correct value is max
+            var getMaxTaskHoursTimeRegistrationPerDayPerResource = res.GroupBy(x => new { x.ResourceId, x.TaskId })
+             .Select(x => new
+             {
+                 TaskResourceId = x.Key,
+                 TaskHoursTimeRegistration = x.Max(x => x.TaskHoursTimeRegistration),
+             }).ToList();
+
+            // Group by resource and task as task per day could have the a dublicate of the information
+            foreach (var taskResource in res.GroupBy(x => new { x.ResourceId, x.TaskId }))
+            {
+                var taskRes = getMaxTaskHoursTimeRegistrationPerDayPerResource.Where(x => x.TaskResourceId.ResourceId == taskResource.Key.ResourceId && x.TaskResourceId.TaskId == taskResource.Key.TaskId).FirstOrDefault();
+
+                taskResource.First().TaskHoursTimeRegistration = taskRes.TaskHoursTimeRegistration;
+            }
+
+            foreach (var t in res.GroupBy(x => x.JobId))
+            {
+                var isCustomer = (CustomerType)JobLogic.GetAccessLevel(await Db.SingleByIdAsync<Job>(t.Key), CompanyId, UserState);
+
+                if (isCustomer == CustomerType.External)
+                {
+                    foreach (var x in t)
+                    {
+                        x.TaskHoursTimeRegistration = null;
+                        x.ActualHours = null;
+                    }
+                }
+            }
+
+            return res;
+        }
     }
 }

@@ -2,6 +2,8 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
 {
     using System;
 
+    using WorkBook.RestEngine.Shared.Configuration;
+
     using WorkBook.Shared.Constants;
 
     /// <summary>
@@ -14,6 +16,18 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
         /// The user's current company (the statistics narrow the company's employees by the user's own access to it).
         /// </summary>
         private int? CompanyId => UserSession?.CompanyId;
+
+        /// <summary>
+        /// The settings read from the database (system, company and user variables), as the task resource sum names its
+        /// task types with them.
+        /// </summary>
+        private IConfigurationFromDbGetter settings => _configurationFromDb;
+
+        /// <summary>
+        /// The user's state as the time entry sheets read it (the access level they pass to the sheet functions, and how
+        /// JobLogic sees a job).
+        /// </summary>
+        private TimeEntryUserState UserState => new TimeEntryUserState(UserSession);
 
         /// <summary>
         /// The date <paramref name="count"/> strides of <paramref name="stride"/> units before today: 0 is today, 1 the start

@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ServiceStack;
+using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
+using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.Tests.PersonalExpenseModule;
+
+/// <summary>029's TimeEntryVisualizationService: the time entry sheet and the task resource sums, as PersonalExpenseModule registers it.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class TimeEntrySheetAndTaskSumTests
+{
+    private sealed class JobAccessQueryPlugin : IPlugin
+    {
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(TimeEntryAllowedJobsListTests.JobAccessQuery));
+    }
+
+    [Fact]
+    public async Task The_sheet_keeps_the_largest_task_hours_and_hides_the_hours_of_another_companys_job()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+        host.Connection.Answer = cmd =>
+        {
+            if (cmd.CommandText.Contains("fnTimeEntryResourceSheetView"))
+                return RecordingConnection.Table(new[] { "ResourceId", "TaskId", "JobId", "TaskHoursTimeRegistration", "ActualHours" },
+                    new object[] { 5, 10, 100, 2m, 1m }, new object[] { 5, 10, 100, 7m, 3m }, new object[] { 5, 11, 200, 4m, 4m });
+            if (cmd.CommandText.Contains("\"Job\""))
+                return RecordingConnection.Table(new[] { "JobID", "CompanyId" }, new object[] { cmd.Values.Values.Contains(100) ? 100 : 200, cmd.Values.Values.Contains(100) ? 1 : 2 });
+            return null;
+        };
+
+        var rows = await host.SendAsync<List<TimeEntrySheetVisualization>>(new TimeEntrySheetVisualizationRequest { ResourceId = 5, TaskId = 10 }, "GET");
+
+        Assert.Equal(7m, rows[0].TaskHoursTimeRegistration);
+        Assert.Equal(3m, rows[1].ActualHours);
+        Assert.Null(rows[2].TaskHoursTimeRegistration);   // job 200 belongs to company 2, the user works in company 1
+        Assert.Null(rows[2].ActualHours);
+        var sheet = host.Connection.Commands.First(c => c.CommandText.Contains("fnTimeEntryResourceSheetView"));
+        Assert.Contains(10, sheet.Values.Values);
+    }
+
+    [Fact]
+    public async Task A_task_resource_without_time_entries_is_added_with_the_sum_of_its_entries()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+        host.Connection.Answer = cmd =>
+        {
+            if (cmd.CommandText.Contains("Group by res.Id"))
+                return RecordingConnection.Table(new[] { "ResourceId", "HoursTimeRegistration", "IsApproved", "HasTimeEntry" }, new object[] { 5, 6.5m, 0, 1 });
+            return null;
+        };
+
+        var sum = await host.SendAsync<TimeEntryTaskResourceSumVisualization>(
+            new TimeEntryTaskResourceSumVisualizationRequest { Id = 5, TaskId = 10, HasTimeEntry = true }, "GET");
+
+        Assert.Equal(5, sum.ResourceId);
+        Assert.Equal(10, sum.TaskId);
+        Assert.Equal(-1, sum.WorkFlowId);
+        Assert.Equal(6.5m, sum.HoursTimeRegistration);
+        Assert.False(sum.IsApproved);
+    }
+
+    [Fact]
+    public async Task The_job_list_narrows_the_allowed_started_jobs_by_name()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule(), new JobAccessQueryPlugin());
+
+        await host.SendAsync<List<TimeEntryJobVisualization>>(new TimeEntryJobVisualizationRequest { Id = 1, Code = "AB" }, "GET");
+
+        var query = host.Connection.Commands.Last();
+        Assert.Contains("DISTINCT", query.CommandText);                   // the allowed job list's select
+        Assert.Contains(System.DateTime.Today, query.Values.Values);         // the day the jobs are taken for
+        Assert.Contains("AB%", query.Values.Values.Select(v => v?.ToString()));
+    }
+}
