@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
+using ServiceStack.Host;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization;
 using WorkBook.Tests.Support;
@@ -74,5 +75,37 @@ public class TimeEntrySheetAndTaskSumTests
         Assert.Contains("DISTINCT", query.CommandText);                   // the allowed job list's select
         Assert.Contains(System.DateTime.Today, query.Values.Values);         // the day the jobs are taken for
         Assert.Contains("AB%", query.Values.Values.Select(v => v?.ToString()));
+    }
+
+    [Fact]
+    public async Task The_tasks_of_today_are_the_days_entries_with_their_job()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+        host.Connection.Answer = cmd =>
+        {
+            if (cmd.CommandText.Contains("AS date) > CAST("))
+                return RecordingConnection.Table(new[] { "RecId" }, new object[] { 7 });
+            if (cmd.CommandText.Contains("FROM \"TimeReg\""))
+                return RecordingConnection.Table(new[] { "RecId", "EmpId", "JobId", "JobName" }, new object[] { 7, 1, 30, "Build" });
+            if (cmd.CommandText.Contains("FROM \"Job\""))
+                return RecordingConnection.Table(new[] { "JobID" }, new object[] { 30 });
+            if (cmd.CommandText.Contains("FROM \"wbversion\""))
+                return RecordingConnection.Table(new[] { "BuildNo", "BuildPatch" }, new object[] { 1230456, 0 });
+            if (cmd.CommandText.Contains("FROM \"SysVariabler\""))
+                return RecordingConnection.Table(new[] { "VariableNavn", "Vaerdi" }, new object[] { "any", "0" });
+            return null;
+        };
+
+        // The day list it builds on is answered in process only (RequestCloner hands on the caller's attributes).
+        var today = new TimeEntryTasksTodayVisualizationRequest { ResourceId = 1 };
+        var request = new BasicRequest(today, RequestAttributes.InProcess) { Verb = "POST" };
+        request.Items[Keywords.Session] = host.Session;
+        var tasks = (List<TimeEntryTasksTodayVisualization>)await host.ServiceController.ExecuteAsync(today, request);
+
+        var task = Assert.Single(tasks);
+        Assert.Equal((7, 30, "Build"), (task.TaskId, task.JobId, task.JobName));
+        Assert.Equal(WorkBook.Shared.Constants.TaskTypesEnum.Internal, task.TaskType);
+        Assert.True(task.Enable);
+        Assert.Contains(System.DateTime.Today, host.Connection.Commands.SelectMany(c => c.Values.Values));
     }
 }

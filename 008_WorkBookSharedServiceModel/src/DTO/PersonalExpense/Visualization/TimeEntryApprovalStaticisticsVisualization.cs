@@ -121,6 +121,20 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
     {
         public int TaskId { get; set; }
         public Decimal Hours { get; set; }
+
+        // Written for 029's tasks of today (TimeEntryVisualizationService): the values it fills from the day's entries.
+        public int JobId { get; set; }
+        public string TaskDescription { get; set; }
+        public string JobName { get; set; }
+        public string JobDescription { get; set; }
+        public bool JobDescriptionRequired { get; set; }
+        public WorkBook.Shared.Constants.TaskTypesEnum TaskType { get; set; }
+        public int? TaskTypeId { get; set; }
+        public string TaskDescriptionFieldText { get; set; }
+        public WorkBook.Shared.Constants.CustomerType? CustomerType { get; set; }
+        public bool Access { get; set; }
+        public int? Accuracy { get; set; }
+        public bool Enable { get; set; }
     }
 
     public class TimeEntryJobVisualization

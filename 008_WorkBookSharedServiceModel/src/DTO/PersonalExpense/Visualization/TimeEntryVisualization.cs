@@ -80,6 +80,23 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
         /// </summary>
         public decimal? TaskResourceHoursUsed { get; set; }
 
+        // Written for 029's tasks of today (TimeEntryVisualizationService), which reads them from the day's entries; the
+        // day list of TimeEntryService.3 selects no such columns, so they keep their defaults there.
+        public string TaskDescription { get; set; }
+        public string JobDescription { get; set; }
+        public bool? HasMilestone { get; set; }
+        public int? CustomerType { get; set; }
+        public bool? TimeConstrained { get; set; }
+        public DateTime? MilestoneDate { get; set; }
+        public DateTime? StopDate { get; set; }
+        public bool? HasTimeCodes { get; set; }
+        public decimal? PlanHoursTaskResource { get; set; }
+        public int? TaskTypeId { get; set; }
+        public string TaskDescriptionFieldText { get; set; }
+        public bool? Access { get; set; }
+        public int? Accuracy { get; set; }
+        public int? LockedLate { get; set; }
+
     }
 
     public class TimeEntryTaskResourceSumVisualization

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using ServiceStack;
 using WorkBook.Shared.Constants;
@@ -19,5 +20,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization
         /// </summary>
         [ApiMember(Name = "TaskIds", Description = "List of tasks to find time entries for", IsRequired = true, DataType = "array", ParameterType = "query")]
         public List<int> TaskIds { get; set; }
+
+        /// <summary>
+        /// The user's local date (029's handler sets today when no request is given). Written: no file shows it.
+        /// </summary>
+        [ApiMember(Name = "LocalDateNow", Description = "The user's local date", IsRequired = false, DataType = "string", Format = "date", ParameterType = "query")]
+        public DateTime? LocalDateNow { get; set; }
     }
 }

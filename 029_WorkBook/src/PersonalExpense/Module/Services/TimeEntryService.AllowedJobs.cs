@@ -115,5 +115,20 @@ namespace WorkBook.PersonalExpense.Module.Services
 
 			return query;
 		}
+
+		/// <summary>
+		/// The ids of the resource's (default the user's) time entries that were registered late: posted on a later day than
+		/// the day they are for. Written for the tasks of today of TimeEntryVisualizationService, which keeps them enabled.
+		/// </summary>
+		public async Task<List<int>> Get(TimeRegTimeEntryIsLateSqlExpressionRequest request)
+		{
+			var resourceId = request.ResourceId ?? UserSession.UserId;
+			var query = Db.From<TimeRegDTO>().Where(x => x.ResourceId == resourceId);
+			var postDate = query.Column<TimeRegDTO>(x => x.PostDate, true);
+			var registrationDate = query.Column<TimeRegDTO>(x => x.RegistrationDate, true);
+			query.UnsafeWhere($"CAST({postDate} AS date) > CAST({registrationDate} AS date)");
+
+			return await Db.ColumnAsync<int>(query.Select(x => x.Id));
+		}
 	}
 }

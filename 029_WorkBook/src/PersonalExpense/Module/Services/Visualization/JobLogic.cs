@@ -28,5 +28,35 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
 
             return (int)CustomerType.Internal;
         }
+
+        /// <summary>
+        /// The kind of a task as the tasks of today show it: a milestone task (with its date), a time-constrained task (with
+        /// its stop date), a task with time codes, a planned task (plan hours for the resource), else a customer or an
+        /// internal task by the job's customer.
+        /// </summary>
+        public static TaskTypesEnum GetTaskType(bool hasMilestone, bool isCustomer, bool timeConstrained, System.DateTime? milestoneDate, System.DateTime? stopDate, bool hasTimeCodes, decimal planHours)
+        {
+            if (hasMilestone && milestoneDate.HasValue)
+            {
+                return TaskTypesEnum.Milestone;
+            }
+
+            if (timeConstrained && stopDate.HasValue)
+            {
+                return TaskTypesEnum.TimeConstrained;
+            }
+
+            if (hasTimeCodes)
+            {
+                return TaskTypesEnum.TimeCodes;
+            }
+
+            if (planHours > 0)
+            {
+                return TaskTypesEnum.Planned;
+            }
+
+            return isCustomer ? TaskTypesEnum.Customer : TaskTypesEnum.Internal;
+        }
     }
 }

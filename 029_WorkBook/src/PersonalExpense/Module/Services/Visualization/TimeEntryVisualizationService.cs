@@ -441,65 +441,6 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
             };
         }
 
-        /// <summary>
-        /// Gets approver visualization for day.
-        /// </summary>
-        /// <param name="request"></param>
-        /// <returns></returns>
-        [RequiredRole("Employee")]
-        public async Task<List<TimeEntryTasksTodayVisualization>> Post(TimeEntryTasksTodayVisualizationRequest request)
-        {
-            DateTime todayDate = DateTime.Now.Date;
-
-            if (request == null)
-            {
-                request = new TimeEntryTasksTodayVisualizationRequest
-                {
-                    LocalDateNow = todayDate
-                };
-            }
-
-            TimeEntriesVisualizationRequest second = new TimeEntriesVisualizationRequest()
-            {
-                Date = todayDate,
-            };
-
-            List<int> timeregistrationsyetlate = await ResolveAsync<List<int>>(new TimeRegTimeEntryIsLateSqlExpressionRequest());
-            var regitems = await ResolveAsync<List<TimeEntryVisualization>>(second);
-            var j = regitems.Select<TimeEntryVisualization, TimeEntryTasksTodayVisualization>((TimeEntryVisualization x) => new TimeEntryTasksTodayVisualization()
-            {
-                JobId = x.JobId,
-                TaskId = x.Id,
-                TaskDescription = x.TaskDescription,
-                JobName = x.JobName,
-                JobDescription = x.JobDescription,
-                JobDescriptionRequired = x.DescriptionRequired.HasValue && (bool)x.DescriptionRequired,
-                TaskType = JobLogic.GetTaskType(
-            x.HasMilestone.GetValueOrDefault(),
-            x.CustomerType == 1,
-            x.TimeConstrained.GetValueOrDefault(),
-            x.MilestoneDate,
-            x.StopDate,
-            x.HasTimeCodes.GetValueOrDefault(),
-            x.PlanHoursTaskResource.GetValueOrDefault()),
-                TaskTypeId = x.TaskTypeId,
-                TaskDescriptionFieldText = x.TaskDescriptionFieldText,
-                CustomerType = x.CustomerType.HasValue ? (CustomerType?)x.CustomerType.Value : null,
-                Access = x.Access.GetValueOrDefault(false),
-                Accuracy = x.Accuracy,
-                Enable = !(x.LockedLate.GetValueOrDefault() == 1) || timeregistrationsyetlate.Contains(x.Id)
-            }).ToList();
-
-            foreach (TimeEntryTasksTodayVisualization scaffoldingPendingUpdate in j)
-            {
-                scaffoldingPendingUpdate.JobDescriptionRequired = await ResolveAsync<bool>(new TimeEntryJobDescriptionRequiredCheckRequest()
-                {
-                    Id = (int)scaffoldingPendingUpdate.JobId
-                });
-            }
-
-            return j.OrderByDescending(x => x.Enable).ThenByDescending(x => x.TaskDescription).ToList();
-        }
 
 
     }
