@@ -108,4 +108,37 @@ public class TimeEntrySheetAndTaskSumTests
         Assert.True(task.Enable);
         Assert.Contains(System.DateTime.Today, host.Connection.Commands.SelectMany(c => c.Values.Values));
     }
+
+    [Fact]
+    public async Task The_statistics_details_chart_the_periods_approved_work_hours_with_the_default_work_week()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+        host.Connection.Answer = cmd =>
+        {
+            if (cmd.CommandText.Contains("FOR XML PATH"))
+                return RecordingConnection.Table(new[] { "id", "customertype", "timeentrystatusid", "resourceid", "hours", "RegistrationDate", "approverid", "approvername", "Billable" },
+                    new object[] { 1, 1, 40, 5, 3.4m, System.DateTime.Today, 9, "Anna", "1" });
+            if (cmd.CommandText.Contains("FROM \"ResCapProfileStandard\""))
+                return RecordingConnection.Table(new[] { "RecId", "ResTypeId", "CompId", "NormMon" }, new object[] { 1, 2, 1, 7.5m });
+            if (cmd.CommandText.Contains("FROM \"Emp\""))
+                return RecordingConnection.Table(new[] { "EmpId", "EmployeeName" }, new object[] { 5, "Eve" });
+            return null;
+        };
+
+        var details = await host.SendAsync<TimeEntryStatisticsDetailsVisualization>(new TimeEntryStatisticsDetailsVisualizationRequest
+        {
+            ResourceId = 5,
+            StrideTimeType = WorkBook.Shared.Constants.StrideTimeTypeEnum.Week,
+            Strides = new List<int> { 1 },
+        }, "GET");
+
+        var status = Assert.Single(details.StatusCategories[WorkBook.Shared.Constants.TimeRegStatusChartTypeEnum.Status]);
+        Assert.Equal(-3.4, (double)status["Hours"], 3);
+        Assert.Contains("Anna", (string)status["Label"]);
+        var category = Assert.Single(details.StatusCategories[WorkBook.Shared.Constants.TimeRegStatusChartTypeEnum.Categories]);
+        Assert.Equal("Arbetstid", category["Label"]);
+        Assert.Equal(7.5m, details.WorkWeek.Monday);
+        var read = host.Connection.Commands.First(c => c.CommandText.Contains("FOR XML PATH"));
+        Assert.Contains(System.DateTime.Today.AddDays(-7), read.Values.Values);
+    }
 }

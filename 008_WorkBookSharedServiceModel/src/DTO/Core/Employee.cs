@@ -32,6 +32,13 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
     public class Employee
     {
         /// <summary>
+        /// The employee's own work week, which 029's time entry statistics details answer (the settings' default work week
+        /// where it is null). Written for it: no column of Emp holds one, so it is not mapped and stays null.
+        /// </summary>
+        [Ignore]
+        public WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization.WorkWeek WorkWeek { get; set; }
+
+        /// <summary>
         /// The identifier of the employee.
         /// </summary>
         [PrimaryKey]

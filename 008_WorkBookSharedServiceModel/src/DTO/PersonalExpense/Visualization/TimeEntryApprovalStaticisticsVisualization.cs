@@ -114,6 +114,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
         public Decimal VacationHours { get; set; }
         public Decimal IllnessHours { get; set; }
         public List<TimeEntryApproverVisualization> Approvers { get; set; }
+
+        // Written for 029's statistics details (TimeEntryVisualizationService): the period it answers for, the resource's
+        // work week and the chart values per chart.
+        public int StrideTimeType { get; set; }
+        public int Stride { get; set; }
+        public int Index { get; set; }
+        public WorkWeek WorkWeek { get; set; }
+        public List<WorkBook.Shared.ServiceModel.DTO.Core.MinimalEmployee> Resources { get; set; }
+        public Dictionary<TimeRegStatusChartTypeEnum, List<Dictionary<string, object>>> StatusCategories { get; set; }
     }
 
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization;
@@ -22,5 +23,16 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.Visualization
 
         [ApiMember(Name = "ToDate", IsRequired = true, DataType = "string", Format = "date-time")]
         public DateTime ToDate { get; set; }
+
+        // Written for 029's handler, which reads the period as the approval statistics requests give it (a stride of the
+        // stride unit per element, and the element shown) rather than FromDate / ToDate.
+        [ApiMember(Name = "StrideTimeType", IsRequired = false, DataType = "integer", Format = "int32")]
+        public StrideTimeTypeEnum StrideTimeType { get; set; }
+
+        [ApiMember(Name = "Strides", IsRequired = false, DataType = "array")]
+        public List<int> Strides { get; set; }
+
+        [ApiMember(Name = "ElementIndex", IsRequired = false, DataType = "integer", Format = "int32")]
+        public int ElementIndex { get; set; }
     }
 }

@@ -1,6 +1,5 @@
 namespace WorkBook.PersonalExpense.Module.Services.Visualization
 {
-    using WorkBook.RestEngine.Shared.Configuration;
     using WorkBook.Shared.Constants;
 
     /// <summary>
@@ -13,7 +12,7 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
         /// The name of the task type: its member name, or its number where the type has none (the settings hold no task
         /// type names).
         /// </summary>
-        public static string GetName(IConfigurationFromDbGetter settings, TaskTypesEnum taskType)
+        public static string GetName(TimeEntryVisualizationSettings settings, TaskTypesEnum taskType)
         {
             return taskType.ToString();
         }

@@ -701,5 +701,173 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
 
             return j.OrderByDescending(x => x.Enable).ThenByDescending(x => x.TaskDescription).ToList();
         }
+
+        /// <summary>
+        /// Returns statistics details from element specified int StrideDTO.
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public async Task<TimeEntryStatisticsDetailsVisualization> Get(TimeEntryStatisticsDetailsVisualizationRequest request)
+        {
+            DateTime fromDate = GetDate(request.StrideTimeType, request.Strides[request.ElementIndex], 1);
+            DateTime toDate = GetDate(request.StrideTimeType, request.Strides[request.ElementIndex] - 1, 1);
+
+            var workHourCust = new List<int>() { 1, 2 };
+            var internalHourCust = new List<int>() { 4, 8 };
+
+            var beStatus = (await Db.SqlListAsync<dynamic>(
+                @" 
+                select tr.id, customertype, timeentrystatusid, tr.resourceid, tr.hours, tr.RegistrationDate, isnull(ap.id, 0) as approverid, isnull(aprov.name, '-') as approvername, Stuff((
+									SELECT ',' + cast(tt.BillableExtra as varchar(max))
+									FROM TimeReg tt 
+									Left outer Join Job j on tt.jobId = j.id
+										WHERE tr.TaskId = tt.TaskId
+										AND tt.resourceid = tr.resourceid
+										AND tt.RegistrationDate between @fromDate and @toDate
+										AND j.CustomerType = 1
+									FOR XML PATH('')
+									), 1, 1, '') as Billable
+                from TimeReg tr 
+                left outer join Job j on tr.jobId = j.id
+                left outer join employee ap on ap.id = tr.ApprovedById
+                left outer join employee aprov on aprov.id = ap.ApproverId
+                where 
+                tr.resourceid = @resourceId 
+                and tr.RegistrationDate between @fromDate and @toDate
+                Group BY tr.id, customertype, timeentrystatusid, tr.resourceid, tr.hours, tr.RegistrationDate, ap.id, aprov.name, tr.BillableExtra, tr.TaskId",
+                new
+                {
+                    resourceId = request.ResourceId,
+                    fromDate = fromDate,
+                    toDate = toDate,
+                })).GroupBy(x => x.Billable);
+
+            var beStatusCat = new Dictionary<string, List<dynamic>>();
+
+            foreach (var a in beStatus)
+            {
+                var s = a.ToList();
+                var billable = a.Select(x => x.Billable).FirstOrDefault();
+                string label;
+
+                if (!s.Any())
+                {
+                    continue;
+                }
+
+                if (workHourCust.Contains(s.First().customertype))
+                {
+                    if (s.First().timeentrystatusid == (int)TimeEntryStatusEnum.Deleted)
+                    {
+                        label = "Fler aktiviteter (Borttaget)";
+                    }
+                    else
+                    {
+                        if (billable.Contains("0"))
+                        {
+                            label = "Fler aktiviteter (Icke specificerad)";
+
+                            if (billable.Contains("1"))
+                            {
+                                label = "Fler aktiviteter (Blandat)";
+                            }
+                        }
+                        else
+                        {
+                            label = "Arbetstid";
+                        }
+                    }
+                }
+                else if (internalHourCust.Contains(s.First().customertype))
+                {
+                    if (s.First().timeentrystatusid == (int)TimeEntryStatusEnum.Deleted)
+                    {
+                        label = "Fler aktiviteter (Internt, Borttaget)";
+                    }
+                    else
+                    {
+                        if (billable.Contains("0"))
+                        {
+                            label = "Fler aktiviteter (Internt, Icke specificerad)";
+
+                            if (billable.Contains("1"))
+                            {
+                                label = "Fler aktiviteter (Internt, Blandat)";
+                            }
+                        }
+                        else
+                        {
+                            label = "Internt";
+                        }
+                    }
+                }
+                else
+                {
+                    continue;
+                }
+
+                beStatusCat.OrInsert(label, new List<dynamic>()).AddRange(s);
+            }
+
+            var statusCategories = new Dictionary<TimeRegStatusChartTypeEnum, List<Dictionary<string, object>>>() { { TimeRegStatusChartTypeEnum.Billable, new List<Dictionary<string, object>>() }, { TimeRegStatusChartTypeEnum.Status, new List<Dictionary<string, object>>() }, { TimeRegStatusChartTypeEnum.Categories, new List<Dictionary<string, object>>() }, { TimeRegStatusChartTypeEnum.TimeStructure, new List<Dictionary<string, object>>() } };
+            var groupedByApprovedBy = beStatus.SelectMany(x => x).Where(x => x.timeentrystatusid == (int)TimeEntryStatusEnum.Accepted).GroupBy(x => new { x.approverid, x.approvername }).ToDictionary(x => x.Key, x => x.ToList());
+            foreach (var pair in groupedByApprovedBy)
+            {
+                string label = pair.Key.approvername;
+                statusCategories[TimeRegStatusChartTypeEnum.Status].Add(new Dictionary<string, object>() { { "Hours", -pair.Value.Sum(x => (double)x.hours) }, { "Label", string.IsNullOrEmpty(label) ? "GodkĂ€nd - Av okĂ€nd chef" : string.Format("GodkĂ€nd av chef {0}", label) }, { "Color", StatisticColor.Random(2 * (pair.Key.approverid + 2)) } });
+            }
+
+            // sorting time entry with status denied before chart object are created, so we can find deviations
+            var groupedByStatus = beStatus.SelectMany(x => x).GroupBy(x => x.timeentrystatusid).ToDictionary(x => x.Key, x => x.ToList());
+            foreach (var pair in groupedByStatus)
+            {
+                string label = "";
+                switch ((TimeEntryStatusEnum)pair.Key)
+                {
+                    case TimeEntryStatusEnum.Temporarily:
+                        label = "Ej godkĂ€nd";
+                        break;
+                    case TimeEntryStatusEnum.NotApproved:
+                        label = "Nekad";
+                        break;
+
+                    // Special case. show only total amount we are not interested in let
+                    case TimeEntryStatusEnum.Sent:
+                        {
+                            int hours = pair.Value.Sum(x => (int)settings.RoundedTimeValue(x.hours));
+                            int negativeHours = pair.Value.Where(x => x.hours < 0).Sum(x => (int)settings.RoundedTimeValue(x.hours));
+                            statusCategories[TimeRegStatusChartTypeEnum.Status].Add(new Dictionary<string, object>() { { "Hours", hours }, { "Label", "Att godkĂ€nna" }, { "Color", StatisticColor.Yellow }, { "NegativeHours", negativeHours } });
+                            continue;
+                        }
+
+                    default:
+                        continue;
+                }
+
+                int hoursInt = settings.RoundedTimeValue(pair.Value.Sum(x => (decimal)x.hours));
+                int negativeHoursInt = 0;
+                statusCategories[TimeRegStatusChartTypeEnum.Status].Add(new Dictionary<string, object>() { { "Hours", hoursInt }, { "Label", label }, { "Color", StatisticColor.Random((int)pair.Key) }, { "NegativeHours", negativeHoursInt } });
+            }
+
+            foreach (var pair in beStatusCat)
+            {
+                decimal hours = pair.Value.Where(x => x.hours > 0).Sum(x => (decimal)x.hours);
+                decimal negativeHours = pair.Value.Where(x => x.hours < 0).Sum(x => (decimal)x.hours);
+                statusCategories[TimeRegStatusChartTypeEnum.Categories].Add(new Dictionary<string, object>() { { "Hours", hours }, { "Label", pair.Key }, { "Color", StatisticColor.Random(pair.Value.First().customertype + 2) }, { "NegativeHours", -negativeHours } });
+            }
+
+            return new TimeEntryStatisticsDetailsVisualization()
+            {
+                StrideTimeType = (int)request.StrideTimeType,
+                Stride = request.Strides[request.ElementIndex],
+                Index = request.ElementIndex,
+
+                // we take common resource, because all time entry is to simillar resources, no point in taking all resources circularly, we take single resource
+                WorkWeek = (await Db.SingleByIdAsync<Employee>(request.ResourceId)).WorkWeek ?? await this.settings.GetDefaultWorkWeek(),
+                Resources = (await Db.SelectByIdsAsync<Employee>(new[] { request.ResourceId })).Select(x => x.ConvertTo<MinimalEmployee>()).ToList(),
+
+                StatusCategories = statusCategories,
+            };
+        }
     }
 }

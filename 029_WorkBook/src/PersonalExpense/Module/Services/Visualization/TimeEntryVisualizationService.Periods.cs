@@ -18,10 +18,10 @@ namespace WorkBook.PersonalExpense.Module.Services.Visualization
         private int? CompanyId => UserSession?.CompanyId;
 
         /// <summary>
-        /// The settings read from the database (system, company and user variables), as the task resource sum names its
-        /// task types with them.
+        /// The settings the statistics and the task resource sum read (the configuration from the database, the rounding of
+        /// hours, the default work week).
         /// </summary>
-        private IConfigurationFromDbGetter settings => _configurationFromDb;
+        private TimeEntryVisualizationSettings settings => new TimeEntryVisualizationSettings(_configurationFromDb, () => Db, CompanyId);
 
         /// <summary>
         /// The user's state as the time entry sheets read it (the access level they pass to the sheet functions, and how
