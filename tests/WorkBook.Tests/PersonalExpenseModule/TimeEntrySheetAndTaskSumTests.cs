@@ -141,4 +141,38 @@ public class TimeEntrySheetAndTaskSumTests
         var read = host.Connection.Commands.First(c => c.CommandText.Contains("FOR XML PATH"));
         Assert.Contains(System.DateTime.Today.AddDays(-7), read.Values.Values);
     }
+
+    [Fact]
+    public async Task The_daily_list_caps_plan_hours_by_the_work_week_and_takes_off_the_days_booked_hours()
+    {
+        using var host = new ModuleTestHost(new WorkBook.PersonalExpense.Module.PersonalExpenseModule());
+        var monday = new System.DateTime(2026, 3, 16);
+        host.Connection.Answer = cmd =>
+        {
+            if (cmd.CommandText.Contains("fnResourceDailyTaskVisualizationView"))
+                return RecordingConnection.Table(
+                    new[] { "ResourceId", "TaskId", "JobId", "Date", "CustomerType", "ActualHours", "PlanHours", "BookedHours", "HasSignificantResource", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday", "Sunday" },
+                    new object[] { 1, 10, 30, monday, 4, 9m, 30m, 5m, true, true, true, true, true, true, true, true });
+            if (cmd.CommandText.Contains("from timeentry"))
+                return RecordingConnection.Table(new[] { "hours" }, new object[] { 2m });
+            if (cmd.CommandText.Contains("FROM \"TaskRes\""))
+                return RecordingConnection.Table(new[] { "TaskResId", "TaskId", "ResId" }, new object[] { 77, 10, 1 });
+            if (cmd.CommandText.Contains("FROM \"ResCapProfile\""))
+                return RecordingConnection.Table(new[] { "RecId", "ResId", "NormMon" }, new object[] { 1, 1, 7.5m });
+            if (cmd.CommandText.Contains("FROM \"Job\""))
+                return RecordingConnection.Table(new[] { "JobID", "CompanyId" }, new object[] { 30, 1 });
+            return null;
+        };
+
+        var daily = new TimeEntryDailyRequest { ResourceId = 1, Date = monday };
+        var request = new BasicRequest(daily, RequestAttributes.InProcess) { Verb = "GET" };
+        request.Items[Keywords.Session] = host.Session;
+        var rows = (List<TimeEntryDailyVisualization>)await host.ServiceController.ExecuteAsync(daily, request);
+
+        var row = Assert.Single(rows);
+        Assert.Equal(7.5m, row.PlanHours);        // Monday's normal hours
+        Assert.Equal(1.5m, row.RemainingTime);    // 9 actual hours over the plan
+        Assert.Equal(3m, row.BookedHours);        // 5 less the 2 booked on the day
+        Assert.Equal(WorkBook.Shared.Constants.SignificantResourceEnum.WithHoursBooked, row.SignificantResource);
+    }
 }

@@ -476,5 +476,36 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
         /// </summary>
         [ApiMember(Name = nameof(IsCostingCodeValid), DataType = "boolean", Format = "bool", IsRequired = false, Description = "Flags whether or not the costing code is valid.")]
         public bool IsCostingCodeValid { get; set; }
+
+        // Written for 029's daily time entry list (TimeEntryVisualizationService Get(TimeEntryDailyRequest)): the columns it
+        // reads from fnResourceDailyTaskVisualizationView and the values it works out afterwards.
+        public DateTime Date { get; set; }
+        public int CustomerType { get; set; }
+        public decimal? PlanHours { get; set; }
+        public decimal? ActualHours { get; set; }
+        public decimal? BookedHours { get; set; }
+        public decimal? RemainingWork { get; set; }
+        public decimal? RemainingPlanHoursTaskTotal { get; set; }
+        public decimal? RemainingPlanHoursTaskResource { get; set; }
+        public decimal? AllowedHoursTotal { get; set; }
+        public decimal? AllowedHoursResource { get; set; }
+        public decimal? RemainingTime { get; set; }
+        public decimal? TotalBookedHours { get; set; }
+        public decimal? TotalRemainingWork { get; set; }
+        public decimal? TotalPlanHours { get; set; }
+        public decimal? TaskPercentageCompleted { get; set; }
+        public bool? HasSignificantResource { get; set; }
+        public SignificantResourceEnum? SignificantResource { get; set; }
+        public bool? Monday { get; set; }
+        public bool? Tuesday { get; set; }
+        public bool? Wednesday { get; set; }
+        public bool? Thursday { get; set; }
+        public bool? Friday { get; set; }
+        public bool? Saturday { get; set; }
+        public bool? Sunday { get; set; }
+        public int? Week { get; set; }
+        public int? WeekKey { get; set; }
+        public DayOfWeek? DayKey { get; set; }
+        public bool IsLateTimeEntry { get; set; }
     }
 }
