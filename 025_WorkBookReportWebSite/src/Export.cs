@@ -9,7 +9,7 @@ using System.Web;
 using DevExpress.Spreadsheet;
 using WorkBook.Report.Server;
 using WorkBook.Report.Server.Handlers;
-using WorkBook.Shared.DataAccess.Extensions;
+using WorkBook.Utility; // 013 (.NET 10 only) holds the same ParseServerMessage that 006 builds for .NET Framework
 
 namespace WorkBook.Report.WebSite
 {

@@ -22,7 +22,7 @@ namespace DevExpress.Spreadsheet
         Text = 4,
     }
 
-    public class DocumentOptions
+    public partial class DocumentOptions
     {
         public WorkbookImportOptions Import { get; } = new WorkbookImportOptions();
     }
@@ -49,7 +49,7 @@ namespace DevExpress.Spreadsheet
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class Workbook : IDisposable
+    public partial class Workbook : IDisposable
     {
         static Workbook()
         {
@@ -91,13 +91,25 @@ namespace DevExpress.Spreadsheet
             }
         }
 
-        /// <summary>Writes the workbook to the stream: its sheets, values, fonts, fills, column widths and number formats (XLSX).</summary>
+        /// <summary>Writes the workbook to the stream: its sheets, values, fonts, fills, alignments, column widths, number formats and
+        /// pictures (XLSX), or the first sheet's values as delimited text (CSV, text). XLS is not written.</summary>
         public void SaveDocument(Stream stream, DocumentFormat format)
         {
             if (stream == null) throw new ArgumentNullException(nameof(stream));
-            if (format != DocumentFormat.OpenXml)
-                throw new ArgumentOutOfRangeException(nameof(format), format, "Unsupported document format.");
-            XlsxWriter.Write(this, stream);
+            switch (format)
+            {
+                case DocumentFormat.OpenXml:
+                    XlsxWriter.Write(this, stream);
+                    break;
+                case DocumentFormat.Csv:
+                    DelimitedTextWriter.Write(this, stream, Options.Export.Csv);
+                    break;
+                case DocumentFormat.Text:
+                    DelimitedTextWriter.Write(this, stream, Options.Export.Txt);
+                    break;
+                default:
+                    throw new ArgumentOutOfRangeException(nameof(format), format, "Unsupported document format.");
+            }
         }
 
         private void LoadExcel(Stream stream, DocumentFormat format)

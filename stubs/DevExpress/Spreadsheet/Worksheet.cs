@@ -11,7 +11,7 @@ using System.Linq;
 namespace DevExpress.Spreadsheet
 {
     /// <summary>A rectangle of cells of one worksheet, by zero-based column and row indexes (inclusive).</summary>
-    public class CellRange
+    public partial class CellRange
     {
         internal CellRange(Worksheet worksheet, int leftColumnIndex, int topRowIndex, int rightColumnIndex, int bottomRowIndex)
         {
@@ -46,7 +46,7 @@ namespace DevExpress.Spreadsheet
         private static string CellName(int columnIndex, int rowIndex) => ColumnLetters(columnIndex) + (rowIndex + 1);
     }
 
-    public class Cell : CellRange
+    public partial class Cell : CellRange
     {
         internal Cell(Worksheet worksheet, int rowIndex, int columnIndex) : base(worksheet, columnIndex, rowIndex, columnIndex, rowIndex) { }
 
@@ -60,7 +60,7 @@ namespace DevExpress.Spreadsheet
         }
 
         /// <summary>The cell's font; what is set on it is kept by the worksheet.</summary>
-        public SpreadsheetFont Font => new SpreadsheetFont(Worksheet.FormatOf(RowIndex, ColumnIndex));
+        public new SpreadsheetFont Font => new SpreadsheetFont(Worksheet.FormatOf(RowIndex, ColumnIndex));
 
         /// <summary>The cell's fill (its background).</summary>
         public Fill Fill => new Fill(Worksheet.FormatOf(RowIndex, ColumnIndex));
@@ -73,18 +73,24 @@ namespace DevExpress.Spreadsheet
         public bool Italic;
         public Color? FontColor;
         public Color? FillColor;
+        public string NumberFormat;
+        public SpreadsheetHorizontalAlignment? HorizontalAlignment;
     }
 
     public class SpreadsheetFont
     {
         private readonly CellFormat _format;
-        internal SpreadsheetFont(CellFormat format) { _format = format; }
+        private readonly IReadOnlyList<CellFormat> _formats;
+        internal SpreadsheetFont(CellFormat format) { _format = format; _formats = new[] { format }; }
 
-        public bool Bold { get => _format.Bold; set => _format.Bold = value; }
-        public bool Italic { get => _format.Italic; set => _format.Italic = value; }
+        /// <summary>The font of a range: it reads as its first cell's, and what is set goes to every cell.</summary>
+        internal SpreadsheetFont(IReadOnlyList<CellFormat> formats) { _format = formats[0]; _formats = formats; }
+
+        public bool Bold { get => _format.Bold; set { foreach (var f in _formats) f.Bold = value; } }
+        public bool Italic { get => _format.Italic; set { foreach (var f in _formats) f.Italic = value; } }
 
         /// <summary>The text colour (empty: the automatic colour).</summary>
-        public Color Color { get => _format.FontColor ?? Color.Empty; set => _format.FontColor = value.IsEmpty ? (Color?)null : value; }
+        public Color Color { get => _format.FontColor ?? Color.Empty; set { foreach (var f in _formats) f.FontColor = value.IsEmpty ? (Color?)null : value; } }
     }
 
     public class Fill
@@ -111,7 +117,7 @@ namespace DevExpress.Spreadsheet
     }
 
     /// <summary>One column, over the rows the worksheet uses; its name is the column heading ("A", "AB").</summary>
-    public class Column : CellRange
+    public partial class Column : CellRange
     {
         internal Column(Worksheet worksheet, int columnIndex) : base(worksheet, columnIndex, 0, columnIndex, Math.Max(worksheet.UsedRowCount, 1) - 1) { }
 
@@ -141,7 +147,7 @@ namespace DevExpress.Spreadsheet
         public Row this[int index] => new Row(_worksheet, index);
     }
 
-    public class ColumnCollection
+    public partial class ColumnCollection
     {
         private readonly Worksheet _worksheet;
         internal ColumnCollection(Worksheet worksheet) { _worksheet = worksheet; }
@@ -168,7 +174,7 @@ namespace DevExpress.Spreadsheet
             new CellRange(_worksheet, leftColumnIndex, topRowIndex, rightColumnIndex, bottomRowIndex);
     }
 
-    public class Worksheet
+    public partial class Worksheet
     {
         private readonly Dictionary<long, CellValue> _cells = new Dictionary<long, CellValue>();
         private readonly Dictionary<long, CellFormat> _formats = new Dictionary<long, CellFormat>();
