@@ -114,6 +114,15 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
         public Decimal VacationHours { get; set; }
         public Decimal IllnessHours { get; set; }
         public List<TimeEntryApproverVisualization> Approvers { get; set; }
+
+        // Written for 029's statistics details (TimeEntryVisualizationService): the period it answers for, the resource's
+        // work week and the chart values per chart.
+        public int StrideTimeType { get; set; }
+        public int Stride { get; set; }
+        public int Index { get; set; }
+        public WorkWeek WorkWeek { get; set; }
+        public List<WorkBook.Shared.ServiceModel.DTO.Core.MinimalEmployee> Resources { get; set; }
+        public Dictionary<TimeRegStatusChartTypeEnum, List<Dictionary<string, object>>> StatusCategories { get; set; }
     }
 
 
@@ -121,6 +130,20 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
     {
         public int TaskId { get; set; }
         public Decimal Hours { get; set; }
+
+        // Written for 029's tasks of today (TimeEntryVisualizationService): the values it fills from the day's entries.
+        public int JobId { get; set; }
+        public string TaskDescription { get; set; }
+        public string JobName { get; set; }
+        public string JobDescription { get; set; }
+        public bool JobDescriptionRequired { get; set; }
+        public WorkBook.Shared.Constants.TaskTypesEnum TaskType { get; set; }
+        public int? TaskTypeId { get; set; }
+        public string TaskDescriptionFieldText { get; set; }
+        public WorkBook.Shared.Constants.CustomerType? CustomerType { get; set; }
+        public bool Access { get; set; }
+        public int? Accuracy { get; set; }
+        public bool Enable { get; set; }
     }
 
     public class TimeEntryJobVisualization
