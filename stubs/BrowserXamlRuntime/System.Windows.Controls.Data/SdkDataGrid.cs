@@ -1,7 +1,8 @@
 // Stand-in for the browser-hosted XAML runtime's SDK DataGrid members that WPF's DataGrid lacks: the CellEditEnded
 // event (raised after a cell edit has been committed or cancelled, with its column, row and edit action), likewise
 // RowEditEnded for a row edit, the group header styles (RowGroupHeaderStyles, as WPF group styles), and the
-// OnTextInputStart hook (text input before it reaches the grid). The class derives from WPF's DataGrid; a
+// OnTextInputStart hook (text input before it reaches the grid), and IsValid (no row of the grid holds a validation
+// error). The class derives from WPF's DataGrid; a
 // project that uses these members names it `DataGrid` through a project-level using alias.
 using System.Collections.ObjectModel;
 using System.Windows.Input;
@@ -82,6 +83,31 @@ namespace System.Windows.Controls.BrowserRuntime
                 }
 
                 GroupStyle.Add(new GroupStyle { HeaderTemplate = new DataTemplate { VisualTree = header } });
+            }
+        }
+
+        /// <summary>
+        /// False while the grid or one of its rows (the row's bindings, cell edits included) holds a validation error.
+        /// </summary>
+        public bool IsValid
+        {
+            get
+            {
+                if (Validation.GetHasError(this))
+                {
+                    return false;
+                }
+
+                foreach (var item in Items)
+                {
+                    var row = ItemContainerGenerator.ContainerFromItem(item) as DataGridRow;
+                    if (row != null && Validation.GetHasError(row))
+                    {
+                        return false;
+                    }
+                }
+
+                return true;
             }
         }
 

@@ -25,6 +25,29 @@ namespace WorkBook.Client.Controls
             }
         }
 
+        private int enumId;
+
+        /// <summary>
+        /// The enum group whose entries fill the menu (an entry's text as header, its value as the item's value), in the
+        /// group's order; setting it replaces the entries.
+        /// </summary>
+        public int EnumId
+        {
+            get
+            {
+                return this.enumId;
+            }
+            set
+            {
+                this.enumId = value;
+                this.entries.Clear();
+                foreach (var descr in WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(value))
+                {
+                    this.AddItemToItemsource(new WBContextMenuItem(descr.EnumDescr1, descr.EnumVal));
+                }
+            }
+        }
+
         /// <summary>Raised with the clicked entry as sender; the menu closes.</summary>
         public event RoutedEventHandler ItemClicked;
 
@@ -32,6 +55,12 @@ namespace WorkBook.Client.Controls
         {
             item.Click += this.OnItemClick;
             this.entries.Add(item);
+        }
+
+        /// <summary>Opens the menu when it is closed, closes it when it is open.</summary>
+        public void Toggle()
+        {
+            this.IsOpen = !this.IsOpen;
         }
 
         /// <summary>Checks the given entry and unchecks the others; null unchecks all.</summary>

@@ -1583,7 +1583,10 @@ namespace WorkBook.Client.Controls
             return columns.Cast<DataGridColumn>().FirstOrDefault(column => Convert.ToString(column.Header) == header);
         }
 
-        public void FocusOnNewRow(int column, object selectedItem, bool beginEdit)
+        /// <summary>
+        /// Selects the row and scrolls to its cell in the given column; the cell is put in edit unless beginEdit is false.
+        /// </summary>
+        public void FocusOnNewRow(int column, object selectedItem, bool beginEdit = true)
         {
             this.SelectedItem = selectedItem;
 

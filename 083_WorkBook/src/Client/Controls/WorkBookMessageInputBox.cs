@@ -66,6 +66,17 @@ namespace WorkBook.Client.Controls
             this.AddInputRow(this.InputTextBox);
         }
 
+        /// <summary>
+        /// The number form: the message above <see cref="numericBox"/>, which takes a number from minValue to maxValue and
+        /// starts at defaultValue, with OK and Cancel.
+        /// </summary>
+        public WorkBookMessageInputBox(string message, int minValue, int maxValue, int defaultValue)
+            : this(string.Empty, message, MessageBoxButtons.OKCancel, MessageBoxType.None)
+        {
+            this.numericBox = new WorkBook.UI.Controls.CustomControls.WBNumericBox { MinValue = minValue, MaxValue = maxValue, Value = defaultValue, MinWidth = 280, Margin = new Thickness(0, 0, 0, 12) };
+            this.AddInputRow(this.numericBox);
+        }
+
         public WorkBookMessageInputBox(string message, IEnumerable<KeyValuePair<int, string>> validValues)
             : this(message, validValues, default(DisplayMode))
         {
@@ -150,12 +161,21 @@ namespace WorkBook.Client.Controls
         public event MessageBoxClosedDelegate OnMessageBoxClosed;
 
         /// <summary>The button the user pressed; None while the box is open or when it was closed otherwise.</summary>
-        public MessageBoxResult MessageBoxResult { get; private set; }
+        /// <summary>
+        /// Raised when OK is pressed, in place of closing: a box whose caller handles OK stays open until the caller
+        /// sets DialogResult (the caller's work done).
+        /// </summary>
+        public event EventHandler OkButtonClicked;
+
+        public MessageBoxResult MessageBoxResult { get; set; }
 
         public Grid LayoutRoot { get; private set; }
 
         /// <summary>The text box of the input form; null in a message box.</summary>
         public TextBox InputTextBox { get; private set; }
+
+        /// <summary>The number form's input.</summary>
+        public WorkBook.UI.Controls.CustomControls.WBNumericBox numericBox { get; private set; }
 
         /// <summary>The text entered in the input form once OK closed it; null while open, after Cancel and in a message box.</summary>
         public string Result { get; private set; }
@@ -272,6 +292,12 @@ namespace WorkBook.Client.Controls
                     return;
                 }
                 this.MessageBoxResult = result;
+                var okHandler = this.OkButtonClicked;
+                if (result == MessageBoxResult.OK && okHandler != null)
+                {
+                    okHandler(this, EventArgs.Empty);
+                    return;
+                }
                 this.DialogResult = result == MessageBoxResult.OK || result == MessageBoxResult.Yes;
             };
             return button;

@@ -8,9 +8,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 {
     /// <summary>
     /// Grid column whose bound value is the SelectedValuePath value of one item of ItemsSource:
-    /// the cell shows that item's DisplayMemberPath text, the editor is an editable ComboBox.
+    /// the cell shows that item's DisplayMemberPath text, the editor is a WBAutoCompleteComboBox (an editable ComboBox).
     /// </summary>
-    public class WBAutoCompleteColumn : DataGridBoundColumn<TextBlock, ComboBox>
+    public class WBAutoCompleteColumn : DataGridBoundColumn<TextBlock, WBAutoCompleteComboBox>
     {
         public WBAutoCompleteColumn()
         {
@@ -24,6 +24,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
         public string SelectedValuePath { get; set; }
 
         public event SelectionChangedEventHandler SelectionChanged;
+
+        /// <summary>Raised, with the editor as sender, when the editor's drop-down list has closed.</summary>
+        public event System.Windows.RoutedPropertyChangedEventHandler<bool> DropDownClosed;
 
         /// <summary>
         /// The DisplayMemberPath text of the item whose SelectedValuePath value equals value;
@@ -82,6 +85,11 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
                     {
                         if (this.SelectionChanged != null)
                             this.SelectionChanged(s, args);
+                    };
+                    comboBox.DropDownClosed += (s, args) =>
+                    {
+                        if (this.DropDownClosed != null)
+                            this.DropDownClosed(s, new System.Windows.RoutedPropertyChangedEventArgs<bool>(true, false));
                     };
                 }
             }

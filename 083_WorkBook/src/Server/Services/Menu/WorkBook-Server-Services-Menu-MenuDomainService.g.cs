@@ -231,6 +231,12 @@ namespace WorkBook.Server.Services.Menu {
                 base(domainClient) {
         }
         
+        public EntitySet<Emp> Emps {
+            get {
+                return base.EntityContainer.GetEntitySet<Emp>();
+            }
+        }
+        
         public EntitySet<MenuItem> MenuItems {
             get {
                 return base.EntityContainer.GetEntitySet<MenuItem>();
@@ -247,6 +253,11 @@ namespace WorkBook.Server.Services.Menu {
             get {
                 return base.EntityContainer.GetEntitySet<Resource>();
             }
+        }
+        
+        public EntityQuery<Emp> GetEmployeesQuery() {
+            this.ValidateMethod("GetEmployeesQuery", null);
+            return base.CreateQuery<Emp>("GetEmployees", null, false, true);
         }
         
         public EntityQuery<MenuItem> GetMenuItemsQuery(int empID, int menuId, int companyId) {
@@ -420,6 +431,13 @@ namespace WorkBook.Server.Services.Menu {
             System.IAsyncResult BeginGetCompanySetting(int compId, string nameOrNumber, bool throwException, System.AsyncCallback callback, object asyncState);
             
             string EndGetCompanySetting(System.IAsyncResult result);
+            
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/MenuDomainService/GetEmployees", ReplyAction="http://tempuri.org/MenuDomainService/GetEmployeesResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/MenuDomainService/GetEmployeesDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.Web.WebGetAttribute()]
+            System.IAsyncResult BeginGetEmployees(System.AsyncCallback callback, object asyncState);
+            
+            QueryResult<Emp> EndGetEmployees(System.IAsyncResult result);
             
             [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/MenuDomainService/GetMenuItems", ReplyAction="http://tempuri.org/MenuDomainService/GetMenuItemsResponse")]
             [System.ServiceModel.FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/MenuDomainService/GetMenuItemsDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]

@@ -17,6 +17,23 @@ namespace WorkBook.UI.Controls.CustomControls
             DependencyProperty.Register("ValueMemberPath", typeof(string), typeof(WBAutoCompleteComboBox),
                 new PropertyMetadata(null, OnValueMemberPathChanged));
 
+        /// <summary>
+        /// Written from its callers: the binding of the selected item; setting it binds SelectedItem with it, clearing it
+        /// removes that binding.
+        /// </summary>
+        public static readonly DependencyProperty SelectedItemBindingProperty =
+            DependencyProperty.Register("SelectedItemBinding", typeof(System.Windows.Data.BindingBase), typeof(WBAutoCompleteComboBox),
+                new PropertyMetadata(null, OnSelectedItemBindingChanged));
+
+        /// <summary>
+        /// Written from its callers: whether the user may leave the box empty. With false, a text the user has emptied
+        /// does not clear the choice: the last chosen item comes back when the box loses the focus. True by default.
+        /// </summary>
+        public static readonly DependencyProperty ClearableProperty =
+            DependencyProperty.Register("Clearable", typeof(bool), typeof(WBAutoCompleteComboBox), new PropertyMetadata(true));
+
+        private object lastSelectedItem;
+
         public WBAutoCompleteComboBox()
         {
             this.IsEditable = true;
@@ -27,6 +44,27 @@ namespace WorkBook.UI.Controls.CustomControls
         {
             get { return (string)GetValue(ValueMemberPathProperty); }
             set { SetValue(ValueMemberPathProperty, value); }
+        }
+
+        public System.Windows.Data.BindingBase SelectedItemBinding
+        {
+            get { return (System.Windows.Data.BindingBase)GetValue(SelectedItemBindingProperty); }
+            set { SetValue(SelectedItemBindingProperty, value); }
+        }
+
+        public bool Clearable
+        {
+            get { return (bool)GetValue(ClearableProperty); }
+            set { SetValue(ClearableProperty, value); }
+        }
+
+        /// <summary>
+        /// Written from its callers: the element that lists the items (the scroll viewer of the drop-down), which scrolls
+        /// them; the box itself when its template has none.
+        /// </summary>
+        public UIElement Selector
+        {
+            get { return (GetTemplateChild("DropDownScrollViewer") as UIElement) ?? this; }
         }
 
         /// <summary>
@@ -74,6 +112,7 @@ namespace WorkBook.UI.Controls.CustomControls
         protected override void OnItemsSourceChanged(System.Collections.IEnumerable oldValue, System.Collections.IEnumerable newValue)
         {
             base.OnItemsSourceChanged(oldValue, newValue);
+            lastSelectedItem = null;
             if (Populated != null)
             {
                 Populated(this, new PopulatedEventArgs(newValue));
@@ -92,6 +131,39 @@ namespace WorkBook.UI.Controls.CustomControls
             {
                 editor.SelectionStart = text == null ? 0 : text.Length;
                 editor.SelectionLength = 0;
+            }
+        }
+
+        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            if (SelectedItem != null)
+            {
+                lastSelectedItem = SelectedItem;
+            }
+        }
+
+        protected override void OnIsKeyboardFocusWithinChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnIsKeyboardFocusWithinChanged(e);
+            if (!(bool)e.NewValue && !Clearable && SelectedItem == null && string.IsNullOrEmpty(Text)
+                && lastSelectedItem != null && Items.Contains(lastSelectedItem))
+            {
+                SelectedItem = lastSelectedItem;
+            }
+        }
+
+        private static void OnSelectedItemBindingChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var comboBox = (WBAutoCompleteComboBox)d;
+            var binding = e.NewValue as System.Windows.Data.BindingBase;
+            if (binding != null)
+            {
+                comboBox.SetBinding(SelectedItemProperty, binding);
+            }
+            else if (e.OldValue != null)
+            {
+                System.Windows.Data.BindingOperations.ClearBinding(comboBox, SelectedItemProperty);
             }
         }
 
