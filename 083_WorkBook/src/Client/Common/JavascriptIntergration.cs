@@ -44,7 +44,7 @@ namespace WorkBook.Client.Common
         {
             var app = (App)Application.Current;
             return (WebContext.Current.User.IsAuthenticated
-                && app.CurrentState == BusyIndicatorState.Free
+                && app.CurrentState == ApplicationState.Online
                 && !JavascriptHelper.IsDownloadingFile
                 && app.MainPageInstanceCreated
                 && MainPage.Instance.BuildAndDatabaseType == BuildAndDatabaseType.Production

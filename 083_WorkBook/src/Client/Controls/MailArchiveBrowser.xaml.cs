@@ -365,11 +365,11 @@ namespace WorkBook.Client.Controls
                         // opens only when that call completes, so the loaded attachments include
                         // the copied ones.
                         this.domainContext.CreateEmailDraftAttachmentsBasedOnEmailImportId(this.CurrentMailImport.MailImportId, draftId.Value).Completed += (s2, e2) => 
-                            this.mailSidebar.EditMailDraft(draftId.Value, loadAttachments: true);
+                            this.mailSidebar.EditMailDraft(draftId.Value, true);
                     }
                     else
                     {
-                        this.mailSidebar.EditMailDraft(draftId.Value, loadAttachments: true);
+                        this.mailSidebar.EditMailDraft(draftId.Value, true);
                     }
                 }));
         }
@@ -688,7 +688,7 @@ namespace WorkBook.Client.Controls
 
                         table.Style.FontName = "Arial";
                         table.Style.FontSize = (float?)10;
-                        table.Style.ForeColor = (Color?)System.Windows.Media.Color.FromArgb(255, 0, 0, 0);
+                        table.Style.ForeColor = (System.Drawing.Color?)System.Drawing.Color.FromArgb(255, 0, 0, 0);
 
                         // Fill the cells
                         doc.InsertText(table.Rows[0].Cells[0].Range.Start, EnumMessageBasicSettingHelper.GetMessage(64430));
@@ -714,14 +714,14 @@ namespace WorkBook.Client.Controls
 
                         cp.FontName = "Arial";
                         cp.FontSize = (float?)10;
-                        cp.ForeColor = (Color?)System.Windows.Media.Color.FromArgb(255, 0, 0, 0);
+                        cp.ForeColor = (System.Drawing.Color?)System.Drawing.Color.FromArgb(255, 0, 0, 0);
 
                         doc.EndUpdateCharacters(cp);
 
                         // Page settings change only the first section; any other sections keep
                         // their own.
-                        if (Format == 1 || Format == 3) { doc.Sections[0].Page.PaperKind = DevExpress.Xpf.Core.Native.PaperKind.Letter; }
-                        else { doc.Sections[0].Page.PaperKind = DevExpress.Xpf.Core.Native.PaperKind.A4; }
+                        if (Format == 1 || Format == 3) { doc.Sections[0].Page.PaperKind = DevExpress.Drawing.Printing.DXPaperKind.Letter; }
+                        else { doc.Sections[0].Page.PaperKind = DevExpress.Drawing.Printing.DXPaperKind.A4; }
                         doc.Sections[0].Margins.Left = 100;
                         doc.Sections[0].Margins.Top = 100;
                         doc.Sections[0].Margins.Right = 100;

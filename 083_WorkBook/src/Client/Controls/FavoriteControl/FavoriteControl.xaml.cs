@@ -14,6 +14,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Favorite;
 using System.Windows.Data;
 using WorkBook.SharedResources.Language;
+using System.Windows.Threading;
 // using WorkBook.Extensions; (namespace held by no part)
 using WorkBook.Client.Views;
 using WorkBook.Client.Views.Scheduling;

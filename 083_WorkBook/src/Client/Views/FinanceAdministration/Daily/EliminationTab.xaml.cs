@@ -76,17 +76,17 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
 
         protected override void OnLoadData(bool isReload)
         {
-            this.FilterCompleteBox.ItemsSource = WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(Workbook.SharedResources.FindEnum.eFindEnum.ArAndApSaleType);
+            this.FilterCompleteBox.ItemsSource = WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(WorkBook.SharedResources.FindEnum.eFindEnum.ArAndApSaleType);
             switch (ElimType)
             {
                 case EliminationType.Creditor:
                     this.ElimiType = (int)EliminationType.Creditor;
-                    this.FilterCompleteBox.SelectedItem = WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(Workbook.SharedResources.FindEnum.eFindEnum.ArAndApSaleType).Single(x => x.EnumVal == 1);
+                    this.FilterCompleteBox.SelectedItem = WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(WorkBook.SharedResources.FindEnum.eFindEnum.ArAndApSaleType).Single(x => x.EnumVal == 1);
                     this.BindingACBAutoCompleteBoxForAccounts();
                     break;
                 case EliminationType.Debtor:
                     this.ElimiType = (int)EliminationType.Debtor;
-                    this.FilterCompleteBox.SelectedItem = WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(Workbook.SharedResources.FindEnum.eFindEnum.ArAndApSaleType).Single(x => x.EnumVal == 1);
+                    this.FilterCompleteBox.SelectedItem = WorkBook.Client.Helper.EnumMessageBasicSettingHelper.GetEnumDescr(WorkBook.SharedResources.FindEnum.eFindEnum.ArAndApSaleType).Single(x => x.EnumVal == 1);
                     this.BindingACBAutoCompleteBoxForAccounts();
                     break;
                 case EliminationType.General:
@@ -424,7 +424,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
 
         private void OnClearPendingEliminationButtonClick(object sender, RoutedEventArgs e)
         {
-            WorkBookMessageInputBox confirmMessageBox = new WorkBookMessageInputBox("WorkBook", EnumMessageBasicSettingHelper.GetMessage(Workbook.SharedResources.FindMessage.eMessageID.msgpopupConfirmWarningMessageClearPendingALLEliminations), MessageBoxButtons.OKCancel, MessageBoxType.Question);
+            WorkBookMessageInputBox confirmMessageBox = new WorkBookMessageInputBox("WorkBook", EnumMessageBasicSettingHelper.GetMessage(WorkBook.SharedResources.FindMessage.eMessageID.msgpopupConfirmWarningMessageClearPendingALLEliminations), MessageBoxButtons.OKCancel, MessageBoxType.Question);
             confirmMessageBox.Show();
             confirmMessageBox.Closed += new EventHandler(OnConfirmMessageBoxClosed);
         }
@@ -446,7 +446,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
         private void OnFinalizePendingEliminationsButtonClick(object sender, RoutedEventArgs e)
         {
             WorkBookMessageInputBox confirmMessageBox = new WorkBookMessageInputBox("WorkBook", 
-                EnumMessageBasicSettingHelper.GetMessage(Workbook.SharedResources.FindMessage.eMessageID.msgConfirmWarningMessageFinalizePendingEliminations), 
+                EnumMessageBasicSettingHelper.GetMessage(WorkBook.SharedResources.FindMessage.eMessageID.msgConfirmWarningMessageFinalizePendingEliminations), 
                 MessageBoxButtons.OKCancel, MessageBoxType.Question);
             confirmMessageBox.Show();
             confirmMessageBox.Closed += new EventHandler(OnConfirmFinalizeMessageBoxClosed);
@@ -468,7 +468,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                 InvokeOperation invoke = eliminationContext.ArpEqTmpFinalizeAll(this.companyId, currentArpAccId);
                 // The progress window is tied to the invoke operation and stays open while it
                 // runs.
-                OperationInProgressChildWindow progress = new OperationInProgressChildWindow(invoke, EnumMessageBasicSettingHelper.GetMessage(Workbook.SharedResources.FindMessage.eMessageID.msgProcessEliminatingMessage), null);
+                OperationInProgressChildWindow progress = new OperationInProgressChildWindow(invoke, EnumMessageBasicSettingHelper.GetMessage(WorkBook.SharedResources.FindMessage.eMessageID.msgProcessEliminatingMessage), null);
                 progress.Show();
                 invoke.Completed += new EventHandler(ArpEqTmpFinalizeAllCompleted);
             }
@@ -492,7 +492,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                     var itemSelected = this.FilterCompleteBox.SelectedItem as EnumDescr;
                     if (itemSelected.EnumVal == 2)
                     {
-                        WorkBookMessageInputBox errorMessageBox = new WorkBookMessageInputBox("WorkBook", EnumMessageBasicSettingHelper.GetMessage(Workbook.SharedResources.FindMessage.eMessageID.msgPopuMessageDoesNotAutoSuggestEliminations), MessageBoxButtons.OK, MessageBoxType.Information);
+                        WorkBookMessageInputBox errorMessageBox = new WorkBookMessageInputBox("WorkBook", EnumMessageBasicSettingHelper.GetMessage(WorkBook.SharedResources.FindMessage.eMessageID.msgPopuMessageDoesNotAutoSuggestEliminations), MessageBoxButtons.OK, MessageBoxType.Information);
                         errorMessageBox.Show();
                         return;
                     }
@@ -506,7 +506,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
             // before auto-suggest runs. Without any, auto-suggest starts at once.
             if (this.eliminationContext.ArpEqTmps.Count() >= 1)
             {
-                WorkBookMessageInputBox confirmMessageBox = new WorkBookMessageInputBox("WorkBook", EnumMessageBasicSettingHelper.GetMessage(Workbook.SharedResources.FindMessage.eMessageID.msgpopupConfirmWarningMessageClearPendingEliminations), MessageBoxButtons.YesNo, MessageBoxType.Warning);
+                WorkBookMessageInputBox confirmMessageBox = new WorkBookMessageInputBox("WorkBook", EnumMessageBasicSettingHelper.GetMessage(WorkBook.SharedResources.FindMessage.eMessageID.msgpopupConfirmWarningMessageClearPendingEliminations), MessageBoxButtons.YesNo, MessageBoxType.Warning);
                 confirmMessageBox.Show();
                 confirmMessageBox.Closed += new EventHandler(this.OnAutoSuggestEliminationsClosed);
             }
@@ -598,7 +598,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                     var itemSelected = this.ACBAutoCompleteBox.SelectedItem as ArpAccount;
                     currentArpAccId = itemSelected.ArpAccId;
 
-                    WorkBookMessageInputBox confirmMessageBox = new WorkBookMessageInputBox("WorkBook", EnumMessageBasicSettingHelper.GetMessage(Workbook.SharedResources.FindMessage.eMessageID.msgpopupConfirmWarningRevokePendingEliminations), MessageBoxButtons.OKCancel, MessageBoxType.Question);
+                    WorkBookMessageInputBox confirmMessageBox = new WorkBookMessageInputBox("WorkBook", EnumMessageBasicSettingHelper.GetMessage(WorkBook.SharedResources.FindMessage.eMessageID.msgpopupConfirmWarningRevokePendingEliminations), MessageBoxButtons.OKCancel, MessageBoxType.Question);
                     confirmMessageBox.Show();
                     confirmMessageBox.Closed += new EventHandler(this.OnConfirmRevokeMessageBoxClosed);
                 }

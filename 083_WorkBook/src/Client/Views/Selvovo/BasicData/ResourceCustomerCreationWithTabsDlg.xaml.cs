@@ -364,14 +364,14 @@ namespace WorkBook.Client.Views.Selvovo.BasicData
                 allowedCustomerTypes =
                     enumtypeList.Where(
                         e =>
-                            e.EnumVal != Convert.ToInt32(Workbook.SharedResources.Constants.CustomerType.Select) &&
+                            e.EnumVal != Convert.ToInt32(WorkBook.SharedResources.Constants.CustomerType.Select) &&
                             e.EnumVal <= valueToLimit).ToList();
             }
             else
             {
                 allowedCustomerTypes =
                     EnumMessageBasicSettingHelper.GetEnumDescr(41).Where(
-                        e => e.EnumVal != Convert.ToInt32(Workbook.SharedResources.Constants.CustomerType.Select)).ToList();
+                        e => e.EnumVal != Convert.ToInt32(WorkBook.SharedResources.Constants.CustomerType.Select)).ToList();
             }
 
             typeList.AddRange(allowedCustomerTypes);
@@ -383,7 +383,7 @@ namespace WorkBook.Client.Views.Selvovo.BasicData
             CustomerTypeId =
                 typeList.FirstOrDefault((
                                             e => e.EnumVal ==
-                                                 Convert.ToInt32(Workbook.SharedResources.Constants.CustomerType
+                                                 Convert.ToInt32(WorkBook.SharedResources.Constants.CustomerType
                                                                                  .Customer))).EnumVal;
 
             txtPostCode.LostFocus += txtPostCode_LostFocus;
@@ -500,9 +500,9 @@ namespace WorkBook.Client.Views.Selvovo.BasicData
             isFormValid = true;
             // Only name and customer type are checked here; other fields are sent as they stand,
             // possibly null.
-            txtCustomerName.Validate(txtCustomerName.Text.Trim() == string.Empty, "Please enter a customer name",
+            ValidationHelper.Validate(txtCustomerName, txtCustomerName.Text.Trim() == string.Empty, "Please enter a customer name",
                                      ref isFormValid);
-            CustomerTypeCmb.Validate(!CustomerTypeId.HasValue, "Please select a customer type",
+            ValidationHelper.Validate(CustomerTypeCmb, !CustomerTypeId.HasValue, "Please select a customer type",
                                      ref isFormValid);
         }
 
@@ -531,7 +531,7 @@ namespace WorkBook.Client.Views.Selvovo.BasicData
 
                     // Opens the receivables page for the new account only when the user's role has
                     // more than no access to it.
-                    if ((Application.Current as App).RoleAccessRights["FinanceAdministration/Daily/AccountsReceivable"] > (int)Workbook.SharedResources.Constants.RoleAccessRight.NoAccess)
+                    if ((Application.Current as App).RoleAccessRights["FinanceAdministration/Daily/AccountsReceivable"] > (int)WorkBook.SharedResources.Constants.RoleAccessRight.NoAccess)
                         MainPage.Instance.NavigateTo("FinanceAdministration/Daily/AccountsReceivable" + "?arpAccId=" + arpAccId);
                 };
 
@@ -777,7 +777,7 @@ namespace WorkBook.Client.Views.Selvovo.BasicData
 
                         int arpAccId = (int)op1.Value;
 
-                        if ((Application.Current as App).RoleAccessRights["FinanceAdministration/Daily/AccountsReceivable"] > (int)Workbook.SharedResources.Constants.RoleAccessRight.NoAccess)
+                        if ((Application.Current as App).RoleAccessRights["FinanceAdministration/Daily/AccountsReceivable"] > (int)WorkBook.SharedResources.Constants.RoleAccessRight.NoAccess)
                             MainPage.Instance.NavigateTo("FinanceAdministration/Daily/AccountsReceivable" + "?arpAccId=" + arpAccId);
                     };
                 };
