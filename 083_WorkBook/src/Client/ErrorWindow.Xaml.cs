@@ -238,7 +238,7 @@ namespace WorkBook.Client
                         {
                             // Rendered on the UI thread; the PNG encoding below then runs on the
                             // worker.
-                            bitmap = new WriteableBitmap(Application.Current.RootVisual, null);
+                            bitmap = WriteableBitmapRender.Render(Application.Current.RootVisual, null);
                             image = bitmap.ToImage();
                         });
 
@@ -271,7 +271,7 @@ namespace WorkBook.Client
                             // sent.
                             try
                             {
-                                var temp = new WriteableBitmap(item, null);
+                                var temp = WriteableBitmapRender.Render(item, null);
                                 popupImage = temp.ToImage();
                             }
                             catch { }

@@ -121,7 +121,7 @@ namespace WorkBook.Client {
                     WriteableBitmap bitmap = null;
                     ExtendedImage image = null;
                     Dispatcher.Invoke(() => {
-                        bitmap = new WriteableBitmap(Application.Current.RootVisual, null);
+                        bitmap = WriteableBitmapRender.Render(Application.Current.RootVisual, null);
                         image = bitmap.ToImage();
                     });
                     using(System.IO.MemoryStream stream = new System.IO.MemoryStream()) {
@@ -143,7 +143,7 @@ namespace WorkBook.Client {
                         // swallowed here and leaves popupImage null.
                         item.Dispatcher.Invoke(() => {
                             try {
-                                WriteableBitmap writeableBitmap = new WriteableBitmap(item, null);
+                                WriteableBitmap writeableBitmap = WriteableBitmapRender.Render(item, null);
                                 popupImage = writeableBitmap.ToImage();
                             } catch {
                             }

@@ -344,13 +344,13 @@ namespace WorkBook.Client.Controls
             }
 
             // The subject is prefixed "RE: " for every mode, forwards included.
+            // The sidebar's form: the subject as given, the reply's document as the body, the addressee before the
+            // defaults; the editor is opened below, once the draft exists.
             this.mailSidebar.AddNewMailDraftWithDefaults(subject: "RE: " + this.CurrentMailImport.MailSubject,
-                edit: true,
-                body: re.OpenXmlBytes,
-                forceSendTo: true,
-                forceSendCc: false,
-                to: to,
-                action: (Action<int?>)((draftId) =>
+                prefereDefaultSubject: false,
+                bodyByte: re.OpenXmlBytes,
+                emailTo: to,
+                completed: (Action<int?>)((draftId) =>
                 {
                     // With no draft id nothing more happens and no editor opens.
                     if(!draftId.HasValue)

@@ -27,7 +27,7 @@ namespace WorkBook.Client.Controls
 
             // The colour is read as three-character parts, red, green and blue, e.g. "255128000"
             // gives 255, 128, 0; each part must parse as a byte or the conversion throws.
-            var rgb = rec.ColorRGB.SplitInParts(3).ToList();
+            var rgb = WorkBook.Client.Views.Home.SimpleTaskView.Controls.StringExtensions.SplitInParts(rec.ColorRGB, 3).ToList();
 
             return new SolidColorBrush(Color.FromArgb(255, byte.Parse(rgb[0]), byte.Parse(rgb[1]), byte.Parse(rgb[2])));
         }

@@ -7,6 +7,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.TaskHelper;
 using System.Windows.Browser;
 using WorkBook.Client.Controls.CustomChildWindow;
+using TaskTimerStopResult = WorkBook.Server.Services.Home.SimpleTaskView.TaskTimerStopResult;
 // using WorkBook.UI.Helper; (namespace held by no part)
 // using WorkBook.Constant; (namespace held by no part)
 

@@ -46,7 +46,8 @@ namespace WorkBook.Client.Controls.Notification
 
             if (!disableSound)
             {
-                this.NotificationSound.AutoPlay = true;
+                // WPF's media element plays on Play() only under manual control (the browser runtime's AutoPlay).
+                this.NotificationSound.LoadedBehavior = System.Windows.Controls.MediaState.Manual;
                 // Rewinding to zero lets a sound that is already playing restart for each new
                 // notification.
                 this.NotificationSound.Position = new TimeSpan(0, 0, 0, 0);
@@ -109,7 +110,7 @@ namespace WorkBook.Client.Controls.Notification
 
             // Items are stacked upward from the bottom, newest first. For heights 50 and 60
             // (newest), tops are -60 and -110, and 110 is returned.
-            foreach (var thing in this.NotificationCanvas.Children.Reverse())
+            foreach (var thing in this.NotificationCanvas.Children.Cast<UIElement>().Reverse())
             {
 				// Every child is cast to NotificationItem, so adding any other element type throws
 				// here.

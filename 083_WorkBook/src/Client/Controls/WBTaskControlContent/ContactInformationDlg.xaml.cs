@@ -198,7 +198,7 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
                 {
                     if (busId != null)
                     {
-                        Business b = domainContext.Businesses.FirstOrDefault(x => x.BusinessId == busId);
+                        var b = domainContext.Businesses.FirstOrDefault(x => x.BusinessId == busId);
                         BusinessACB.SelectedItem = b;
                     }
                     else
@@ -211,7 +211,7 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
             {
                 if (busId != null)
                 {
-                    Business b = domainContext.Businesses.FirstOrDefault(x => x.BusinessId == busId);
+                    var b = domainContext.Businesses.FirstOrDefault(x => x.BusinessId == busId);
                     BusinessACB.SelectedItem = b;
                 }
                 else

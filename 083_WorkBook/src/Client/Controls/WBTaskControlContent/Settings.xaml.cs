@@ -333,7 +333,7 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
 
         private void Favorite_Click(object sender, RoutedEventArgs e)
         {
-           TaskHelper.TaskFavoriteUpdate(MainPage.Instance.CurrentAccount.UserID, Task.TaskId);
+           TaskHelper.TaskFavoriteUpdate(MainPage.Instance.CurrentAccount.UserID, Task.TaskId, null);
         }
 
         private void RedelegateTask_Click(object sender, RoutedEventArgs e)
@@ -423,7 +423,7 @@ namespace WorkBook.Client.Controls.WBTaskControlContent
 
         private void ViewContactInformation_Click(object sender, RoutedEventArgs e)
         {
-            var viewContact = new ContactInformationDlg(Task.TaskId) {ResizeMode = ResizeMode.NoResize};
+            var viewContact = new ContactInformationDlg(Task.TaskId) {ResizeMode = System.Windows.Controls.ResizeMode.NoResize};
             viewContact.Show(true);
         }
 

@@ -36,6 +36,12 @@ namespace System.Windows.Controls
             set { SetValue(TitleBarContentProperty, value); }
         }
 
+        /// <summary>
+        /// Written from its callers: whether the user may resize the window (its host window takes it when it opens);
+        /// NoResize by default, as child windows open.
+        /// </summary>
+        public ResizeMode ResizeMode { get; set; }
+
         public bool IsOpened
         {
             get { return this.isOpened; }
@@ -71,6 +77,11 @@ namespace System.Windows.Controls
         protected override void OnOpened()
         {
             base.OnOpened();
+            var host = Window.GetWindow(this);
+            if (host != null)
+            {
+                host.SetValue(Window.ResizeModeProperty, Enum.ToObject(Window.ResizeModeProperty.PropertyType, (int)this.ResizeMode));
+            }
             this.isOpened = true;
             Instance = this;
             if (this.isModal)
