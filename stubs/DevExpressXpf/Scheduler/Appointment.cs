@@ -1,6 +1,7 @@
 // Stand-in for DevExpress's scheduler appointment (DevExpress.DalratraScheduler): an appointment's subject, start and
-// end, and its custom fields (values by name; a name never set reads as null), as the client's scheduler converters
-// and appointment form read them. Copy makes the independent copy that an appointment form edits.
+// end, description, and its custom fields (values by name; a name never set reads as null), as the client's scheduler
+// converters and appointment form read them. Copy makes the independent copy that an appointment form edits; an
+// appointment knows the storage that holds it, and Delete removes it from there.
 using System;
 using System.Collections.Generic;
 
@@ -19,14 +20,28 @@ namespace DevExpress.DalratraScheduler
 
         public DateTime End { get; set; }
 
+        public string Description { get; set; }
+
         /// <summary>The index of the appointment's label in the storage's labels.</summary>
         public int LabelId { get; set; }
 
         public CustomFieldCollection CustomFields { get; private set; }
 
+        /// <summary>The storage that holds the appointment (null while it is in none).</summary>
+        internal DevExpress.Xpf.Scheduler.AppointmentStorage Storage { get; set; }
+
+        /// <summary>Removes the appointment from its storage (AppointmentDeleting may cancel it).</summary>
+        public void Delete()
+        {
+            if (Storage != null)
+            {
+                Storage.Remove(this);
+            }
+        }
+
         public Appointment Copy()
         {
-            var copy = new Appointment { Subject = Subject, Start = Start, End = End, LabelId = LabelId };
+            var copy = new Appointment { Subject = Subject, Start = Start, End = End, Description = Description, LabelId = LabelId };
             copy.CustomFields.Assign(CustomFields);
             return copy;
         }
@@ -36,6 +51,7 @@ namespace DevExpress.DalratraScheduler
             Subject = source.Subject;
             Start = source.Start;
             End = source.End;
+            Description = source.Description;
             LabelId = source.LabelId;
             CustomFields.Assign(source.CustomFields);
         }

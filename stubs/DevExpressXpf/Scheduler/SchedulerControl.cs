@@ -2,7 +2,8 @@
 // events as the client's calendar calls them) and its appointment form controller (DevExpress.Xpf.Scheduler,
 // DevExpress.Xpf.Scheduler.UI) and the view info of a drawn appointment (DevExpress.Xpf.Scheduler.Drawing), holding what
 // the client's appointment forms and converters use: the form controller edits a copy of the appointment
-// (EditedAppointmentCopy) and ApplyChanges writes the copy back into the source appointment; the view info carries the
+// (EditedAppointmentCopy; Subject, Start, End and LabelId read and write the copy; IsNewAppointment: the source
+// appointment is in no storage yet) and ApplyChanges writes the copy back into the source appointment; the view info carries the
 // appointment it draws (CustomViewInfo) and its shown start and end. The scheduler's own drawing is not in the stand-in.
 using System;
 using System.Collections.Generic;
@@ -221,6 +222,36 @@ namespace DevExpress.Xpf.Scheduler.UI
         public Appointment SourceAppointment { get; private set; }
 
         public Appointment EditedAppointmentCopy { get; private set; }
+
+        /// <summary>Whether the edited appointment is new: held by no storage yet (a selection the form was opened on).</summary>
+        public bool IsNewAppointment
+        {
+            get { return SourceAppointment.Storage == null; }
+        }
+
+        public string Subject
+        {
+            get { return EditedAppointmentCopy.Subject; }
+            set { EditedAppointmentCopy.Subject = value; }
+        }
+
+        public DateTime Start
+        {
+            get { return EditedAppointmentCopy.Start; }
+            set { EditedAppointmentCopy.Start = value; }
+        }
+
+        public DateTime End
+        {
+            get { return EditedAppointmentCopy.End; }
+            set { EditedAppointmentCopy.End = value; }
+        }
+
+        public int LabelId
+        {
+            get { return EditedAppointmentCopy.LabelId; }
+            set { EditedAppointmentCopy.LabelId = value; }
+        }
 
         public void ApplyChanges()
         {

@@ -133,6 +133,7 @@ namespace DevExpress.Xpf.Scheduler
             if (storage.RaiseInserting(apt))
             {
                 appointments.Add(apt);
+                apt.Storage = this;
                 storage.RaiseChanged(apt);
             }
         }
@@ -143,11 +144,16 @@ namespace DevExpress.Xpf.Scheduler
             if (appointments.Contains(apt) && storage.RaiseDeleting(apt))
             {
                 appointments.Remove(apt);
+                apt.Storage = null;
             }
         }
 
         internal void Reload()
         {
+            foreach (var old in appointments)
+            {
+                old.Storage = null;
+            }
             appointments.Clear();
             var items = dataSource as IEnumerable;
             if (items == null)
@@ -182,6 +188,7 @@ namespace DevExpress.Xpf.Scheduler
                 {
                     apt.CustomFields[mapping.Name] = Read(item, mapping.Member);
                 }
+                apt.Storage = this;
                 appointments.Add(apt);
             }
         }

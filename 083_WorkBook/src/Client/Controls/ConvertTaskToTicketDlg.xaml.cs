@@ -7,6 +7,7 @@ using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.Server.Services.Documents;
 using WorkBook.Server.Services.Ticket;
 using WorkBook.Server.Services.TaskControl;
+using Task = WorkBook.Server.Services.TaskControl.Task;
 
 namespace WorkBook.Client.Controls
 {

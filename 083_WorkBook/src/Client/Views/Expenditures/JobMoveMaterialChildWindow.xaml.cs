@@ -10,6 +10,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 using WorkBook.Server.Services.JobBook.JobExpenditureHour;
+using JobExpenditureHourDomainContext = WorkBook.Server.Services.JobBook.JobExpenditureHour.JobExpenditureHourDomainContext;
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.Expenditures

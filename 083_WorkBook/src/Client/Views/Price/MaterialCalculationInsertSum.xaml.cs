@@ -67,7 +67,7 @@ namespace WorkBook.Client.Views.Price
                 //Set ItemsSource of combo box
                 PriceACB.ItemsSource = domainContext.JobPrices;
                 //Load data
-                domainContext.Load<JobPrice>(domainContext.GetJobPriceForACBQuery(JobBook.Instance.CurrentJob.JobID)).Completed += (s, e) =>
+                domainContext.Load<global::WorkBook.Server.Services.JobBook.JobPrice.JobPrice>(domainContext.GetJobPriceForACBQuery(JobBook.Instance.CurrentJob.JobID)).Completed += (s, e) =>
                     {
                         // Preselects the caller's quote only if it is among the loaded quotes for
                         // the current job; otherwise the grid stays empty until the user picks

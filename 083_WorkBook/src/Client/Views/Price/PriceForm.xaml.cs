@@ -12,10 +12,7 @@ using WorkBook.Client.StorageProviderWCF;
 
 namespace WorkBook.Client.Views.Price
 {
-    /// <summary>
-    /// Generic parameter carrier; the handler defines what the parameters are.
-    /// </summary>
-    public delegate void PassParameters<T>(T parameters);
+    // PassParameters<T> (the generic parameter carrier) is declared once, in PassParameters.cs.
     /// <summary>
     /// The non-generic and generic RefreshFormHandler overload by arity and can live in one
     /// namespace.

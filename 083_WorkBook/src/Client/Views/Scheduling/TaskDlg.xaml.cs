@@ -23,7 +23,11 @@ namespace WorkBook.Client.Views.Scheduling
             domainContext = (EmployeeTaskListDomainContext)Resources["EmployeeTaskListDomainContextDataSource"];
             DataContext = new JobPlanTask();
             UseResProfile = true;
-            Loaded += (s, e) => LoadPlans();
+            Loaded += (s, e) =>
+            {
+                LoadPlans();
+                domainContext.Load(domainContext.GetEmployeeListQuery());
+            };
         }
 
         /// <summary>The copy form: templateTaskId is the task being duplicated (its fields come as the DataContext).</summary>
@@ -80,6 +84,32 @@ namespace WorkBook.Client.Views.Scheduling
         {
             get { return Task.EndDate; }
             set { Task.EndDate = value; }
+        }
+
+        public string TaskName
+        {
+            get { return Task.TaskName; }
+            set { Task.TaskName = value; }
+        }
+
+        public int PlanId
+        {
+            get { return Task.PlanId; }
+            set { Task.PlanId = value; }
+        }
+
+        /// <summary>The time of day the task starts (null: no time, the start date only).</summary>
+        public DateTime? StartTime
+        {
+            get { return Task.StartTime; }
+            set { Task.StartTime = value; }
+        }
+
+        /// <summary>The time of day the task ends (null: no time, the end date only).</summary>
+        public DateTime? EndTime
+        {
+            get { return Task.EndTime; }
+            set { Task.EndTime = value; }
         }
 
         private void LoadPlans()

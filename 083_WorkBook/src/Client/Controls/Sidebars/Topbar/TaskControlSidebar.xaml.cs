@@ -3,7 +3,7 @@ using WorkBook.Server.Services.Authentication;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar
 {
-    public partial class TaskControlSidebar : BaseSidebar
+    public partial class TaskControlSidebar : WorkBook.UI.Controls.Sidebars.BaseSidebar
     {
         public TaskControlSidebar()
         {

@@ -8,7 +8,7 @@ using WorkBook.Client.Controls;
 using System.Windows.Input;
 using System.Windows.Controls.Primitives;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WBCCW=WorkBook.Client.Common.Controls.CustomChildWindow;
+// using WBCCW=WorkBook.Client.Common.Controls.CustomChildWindow; (namespace held by no part)
 using System.Windows.Media.Animation;
 // using DevExpress.Xpf.Ribbon.ViewEditors; (namespace held by no part)
 // using WorkBook.UI.Models.Todo.Approval.PersonalCalendar; (namespace held by no part)
