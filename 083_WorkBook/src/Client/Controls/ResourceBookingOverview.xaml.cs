@@ -22,6 +22,7 @@ using WorkBook.Client.Views.Scheduling;
 using System.Linq;
 using WorkBook.Server.Services.SchedulingBook.ResourceBooking;
 using System.Windows.Data;
+using System.Windows.Markup; // XamlReader.Load(string): the browser runtime stand-in's form
 using System.ServiceModel.DomainServices.Client;
 using System.Collections.ObjectModel;
 

@@ -40,6 +40,23 @@ namespace WorkBook.Client.Helper
         }
 
         /// <summary>
+        /// As DoWhenReady, but the action also waits until condition (if any) holds; like DoWhenReady without a time-out
+        /// (the job plan's data source waits so for CanLoad).
+        /// </summary>
+        public static void DoWhenReady(this DomainContext domainContext, Action action, Func<bool> condition)
+        {
+            actions.Add(new ActionsAwating { Action = action, DomainContext = domainContext, Condition = condition });
+            lock (threadLock)
+            {
+                if (!threadRunning)
+                {
+                    threadRunning = true;
+                    ThreadPool.QueueUserWorkItem(o => DoNext());
+                }
+            }
+        }
+
+        /// <summary>
         /// As DoWhenReady, but the action also waits until condition (if any) holds, and at most timeoutSeconds:
         /// when the context is still busy or the condition still false by then, the action is dropped.
         /// </summary>

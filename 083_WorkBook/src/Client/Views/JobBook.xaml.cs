@@ -41,6 +41,8 @@ using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Infrastructure.View;
 using Job = WorkBook.Server.Services.JobBook.JobList.Job;
 using SidebarType = WorkBook.UI.Controls.Sidebars.SidebarType;
+using SidebarFactory = WorkBook.UI.Controls.Sidebars.SidebarFactory;
+using SidebarContainer = WorkBook.UI.Controls.Sidebars.SidebarContainer;
 using Task = WorkBook.Server.Services.JobBook.JobScheduling.Task;
 using JobExpenditureDomainContext = WorkBook.Server.Services.JobBook.JobExpenditure.JobExpenditureDomainContext;
 

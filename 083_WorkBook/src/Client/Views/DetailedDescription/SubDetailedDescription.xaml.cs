@@ -16,6 +16,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook;
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr; // the enum entries of EnumMessageBasicSettingHelper.GetEnumDescr
 using WorkBook.Server.Services.JobBook.JobDetailedDescription;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
@@ -548,7 +549,7 @@ namespace WorkBook.Client.Views.DetailedDescription
       // in every case.
       if (isLockPage == false)
       {
-        if (e.HotKeys == HotKeyEventArgs.HotKeyTypes.Enter)
+        if (e.HotKeys == HotKeyEventArgs.HotKeyTypes.AddNewRecord)
         {
           if (this.IsBusy == false)
           {

@@ -24,7 +24,7 @@ namespace WorkBook.Client.Views.Expenditures
                 jobId = value;
                 // Every assignment reloads the invoice list, even when the value is unchanged.
                 OnLoadData(true);
-                this.NotifyPropertyChanged(() => this.JobId);
+                this.NotifyPropertyChanged("JobId");
             }
         }
      

@@ -11,6 +11,8 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook.JobExpenditure;
 using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 using JobExpenditureHourDomainContext = WorkBook.Server.Services.JobBook.JobExpenditureHour.JobExpenditureHourDomainContext;
+using Job = WorkBook.Server.Services.JobBook.JobExpenditureHour.Job;
+using Ress = WorkBook.Server.Services.JobBook.JobExpenditureHour.Ress;
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.Expenditures

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Globalization;
+using System.Windows.Media.Imaging; // BitmapImage.SetSource: the browser runtime stand-in's extension
 using WorkBook.UI.Infrastructure.View;
 // using WorkBook.Client.Services; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
@@ -61,7 +62,7 @@ namespace WorkBook.Client.Views.Expenditures
 
             // The early return above means a zero JobId never loads; once set, it is overwritten
             // from the current job so the grid always follows the job chosen elsewhere.
-            JobId = (int)WorkBook.Client.JobBook.Instance.CurrentJob.JobID;
+            JobId = (int)WorkBook.Client.Views.JobBook.Instance.CurrentJob.JobID;
 
             // oldJobId only changes here, so the tab resets to the overview only when the job
             // differs from the last load, not on every refresh.
@@ -73,7 +74,7 @@ namespace WorkBook.Client.Views.Expenditures
             
             // The new-row focus runs after Refresh completes because the created valuation is only
             // in JobValuationOverviews once the query returns.
-            domainContext.Refresh(domainContext.GetValuationOverviewQuery(WorkBook.Client.JobBook.Instance.CurrentJob.JobID))
+            domainContext.Refresh(domainContext.GetValuationOverviewQuery(WorkBook.Client.Views.JobBook.Instance.CurrentJob.JobID))
                 .Completed += (ss, ee) =>
                 {
                     if (NewValuationId != null)

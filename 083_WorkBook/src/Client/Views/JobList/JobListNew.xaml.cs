@@ -42,6 +42,9 @@ namespace WorkBook.Client.Views.JobList
     // using WorkBook.Server.Services.JobBook.UploadedFiles; (namespace held by no part)
     using Server.Services.Setup.CustomerSettings;
     using Server.Services.Setup.PriceList;
+    using Job = WorkBook.Server.Services.JobBook.JobList.Job;
+    using Cust = WorkBook.Server.Services.JobBook.JobList.Cust;
+    using SysJobtype = WorkBook.Server.Services.JobBook.JobList.SysJobtype;
     using WorkBook.Client.Views.Setup.PriceLists;
     // using Server.Services.Setup.Language; (namespace held by no part)
 

@@ -8,6 +8,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Client.Controls.CustomChildWindow;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.JobBook.JobScheduling;
+using Ress = WorkBook.Server.Services.JobBook.JobScheduling.Ress;
 using WorkBook.Server.Services;
 using WorkBook.Server.BusinessLogic;
 using WorkBook.Client.Controls;

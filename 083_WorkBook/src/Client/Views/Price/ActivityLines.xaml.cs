@@ -378,7 +378,7 @@ namespace WorkBook.Client.Views.Price
         /// </summary>
         void OnActivityLinesPressHotKeys(HotKeyEventArgs e)
         {
-            if (e.HotKeys == HotKeyEventArgs.HotKeyTypes.NewEntity && !IsBusy)
+            if (e.HotKeys == HotKeyEventArgs.HotKeyTypes.AddNewRecord && !IsBusy)
             {
                 this.grdActivitiesLines.AddNewRow();
             }

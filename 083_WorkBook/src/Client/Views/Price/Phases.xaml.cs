@@ -549,7 +549,7 @@ namespace WorkBook.Client.Views.Price
         {
             switch (e.HotKeys)
             {
-                case HotKeyEventArgs.HotKeyTypes.Insert:
+                case HotKeyEventArgs.HotKeyTypes.AddNewRecord:
                     this.PricePhaseDataGrid.AddNewRow();
                     break;
             }

@@ -9,6 +9,7 @@ using System.Windows.Data;
 using System.ServiceModel.DomainServices.Client;
 // using WorkBook.UI.Controls.DataGridColumns; (namespace held by no part)
 using System.IO;
+using System.Windows.Media.Imaging; // BitmapImage.SetSource: the browser runtime stand-in's extension
 
 namespace WorkBook.Client.Views.PurchaseOrder
 {

@@ -8,6 +8,9 @@ using System.ServiceModel.DomainServices.Client;
 using System.Collections.Generic;
 using System.Globalization;
 using WorkBook.Server.Services.JobBook.JobPrice;
+using RepLayout = WorkBook.Server.Services.JobBook.JobPurchaseOrder.RepLayout;
+using RepWatermark = WorkBook.Server.Services.JobBook.JobPurchaseOrder.RepWatermark;
+using Act = WorkBook.Server.Services.JobBook.JobPurchaseOrder.Act;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 // using WorkBook.Server.Business.Common; (namespace held by no part)

@@ -9,6 +9,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.JobBook.InvoiceApporval;
 using WorkBook.Server.Services.JobBook.JobPrice.Approval;
+using Ress = WorkBook.Server.Services.PurchaseOrderApporval.Ress;
 using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 using WorkBook.Client.Controls;
 using WorkBook.UI.Controls.CustomControls;

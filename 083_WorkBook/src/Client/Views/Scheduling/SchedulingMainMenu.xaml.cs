@@ -20,6 +20,7 @@ using WorkBook.Server.Services.Authentication;
 using System.Windows.Markup;
 using DevExpress.Xpf.Scheduler.UI;
 using WorkBook.Client.Controls;
+using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus; // the type of MenuTreeItem.Status
 using System.Collections.ObjectModel;
 using WorkBook.Server.Services.SchedulingBook.TaskList;
 // using WorkBook.Client.Views.Scheduling.SchedulingBookCommon; (namespace held by no part)
@@ -445,7 +446,7 @@ namespace WorkBook.Client.Views.Scheduling
                 {
                     // Only top-level items whose Status is set and that have children expand or
                     // collapse. ChildNumberVisible stays null if it was null.
-                    if (mt.ParentMenuId == null && mt.Status != null && mt.Status != Controls.Menu.TreeNodeStatus.NoChildren)
+                    if (mt.ParentMenuId == null && mt.Status != null && mt.Status != TreeNodeStatus.NoChildren)
                     {
                         mt.ChildNumberVisible = mt.ChildNumberVisible == null ? (bool?)null : !mt.ChildNumberVisible;
                         mt.Status = mt.Status == TreeNodeStatus.Collapsed ? TreeNodeStatus.Expanded : TreeNodeStatus.Collapsed;
@@ -796,7 +797,7 @@ namespace WorkBook.Client.Views.Scheduling
                     }
 
                     // Stores the selected node's id in app settings through CalendarViewId.
-                    CalendarViewId = (int)(wbTvCalendarView.SelectedItem as CustomTreeViewItem).Id;
+                    CalendarViewId = Convert.ToInt32((wbTvCalendarView.SelectedItem as CustomTreeViewItem).Id);
                 }
             }
         }

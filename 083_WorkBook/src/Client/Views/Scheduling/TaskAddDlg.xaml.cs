@@ -6,6 +6,7 @@ using System.Windows.Media.Animation;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Server.Services.JobBook.JobScheduling;
+using JobPlan = WorkBook.Server.Services.SchedulingBook.JobPlan;
 using WorkBook.Server.Services.Todo.TaskAndActivities;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Controls;

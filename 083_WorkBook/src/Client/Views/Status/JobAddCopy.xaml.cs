@@ -303,7 +303,7 @@ namespace WorkBook.Client.Views.Status
                 if ((chkJobBriefing.IsChecked == true) && (op.Value.JobIds != null) && (op.Value.JobIds.Any()) ||
                     (chkCopyTaskBrefing.IsChecked == true) && (op.Value.TaskIds != null) && (op.Value.TaskIds.Any()))
                 {
-                    var progressWindow = new OperationInProgressChildWindow();
+                    var progressWindow = new OperationInProgressChildWindow(null); // no single operation: closed when the briefing copies are done
                     progressWindow.Show();
 
                     BatchLoaderV2 loader = new BatchLoaderV2();

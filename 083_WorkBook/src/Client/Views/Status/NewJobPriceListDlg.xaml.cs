@@ -6,6 +6,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.Setup.PriceList;
+using Job = WorkBook.Server.Services.JobBook.JobList.Job;
 
 namespace WorkBook.Client.Views.Status
 {
