@@ -345,7 +345,7 @@ namespace WorkBook.Client
             
             isBetaEnabled = (EnumMessageBasicSettingHelper.GetBasicSetting("BetaEnabled") == "1");
             ganttControl.CanUserReorderRows = isBetaEnabled;
-            ganttControl.IsReadOnly = MainPage.Instance.CurrentAccount.UserAcountType != UserAccountType.Administrator && MainPage.Instance.CurrentAccount.UserAcountType != UserAccountType.Planner;
+            ganttControl.IsReadOnly = MainPage.Instance.CurrentAccount.UserAcountType != (int)UserAccountType.Admin && MainPage.Instance.CurrentAccount.UserAcountType != (int)UserAccountType.Consultant; // the administrator and the planner (the advanced user, UserAccountType.Consultant)
             holidayCalendarDomainContext = new HolidayCalendarDomainContext();
             domainContext = (base.Resources["JobSchedulingDomainContextDataSource"] as JobSchedulingDomainContext);
             domainContext.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(domainContext_PropertyChanged);

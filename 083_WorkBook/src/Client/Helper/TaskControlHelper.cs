@@ -321,7 +321,7 @@ namespace WorkBook.Client.Helper
             else
             {
                 TaskControl.CloseButton.Visibility = Visibility.Collapsed;
-                if (Childwindow.IsOpen)
+                if (Childwindow.IsOpened)
                     Childwindow.Close();
                 // The content is cleared so TaskControl can be parented by the grid or sidebar.
                 Childwindow.Content = false;

@@ -3,8 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.ServiceModel.DomainServices.Client;
-using MimeFen.Silverlight.WorkbookErrors;
-using WorkBook.Client.Controls.CustomMessagebox;
+// using MimeFen.Silverlight.WorkbookErrors; (namespace held by no part)
+// using WorkBook.Client.Controls.CustomMessagebox; (namespace held by no part)
 using System.Collections.ObjectModel;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
