@@ -73,6 +73,12 @@ namespace System.Windows.Controls
             }
         }
 
+        /// <summary>
+        /// The window that owns the hosting window when it is shown (WPF's owner: the window the dialog was opened from);
+        /// null, or a window not shown: the application's main window owns it.
+        /// </summary>
+        public Window OwnerWindow { get; set; }
+
         /// <summary>Opens the window over the application and returns at once.</summary>
         public void Show()
         {
@@ -92,7 +98,12 @@ namespace System.Windows.Controls
                 ResizeMode = ResizeMode.NoResize,
                 WindowStyle = HasCloseButton ? WindowStyle.ToolWindow : WindowStyle.None,
             };
-            if (app != null && app.MainWindow != null && app.MainWindow != host && app.MainWindow.IsVisible)
+            if (OwnerWindow != null && OwnerWindow.IsVisible)
+            {
+                host.Owner = OwnerWindow;
+                host.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+            }
+            else if (app != null && app.MainWindow != null && app.MainWindow != host && app.MainWindow.IsVisible)
             {
                 host.Owner = app.MainWindow;
                 host.WindowStartupLocation = WindowStartupLocation.CenterOwner;

@@ -122,7 +122,7 @@ namespace WorkBook.Client.Helper
         /// Since the linq to entity is not the only object in use this function can be used to check whether or not a called
         /// property is pf linq to entity or not.
         /// </example>
-        public static bool IsEntityProperty(string propertyName)
+        public static bool IsEntityProperty(this string propertyName)
         {
             // Checks the name against the base Entity type only, not against a generated subclass.
             return ReflectionHelper.ContainProperty(typeof(Entity), propertyName);

@@ -25,6 +25,8 @@ namespace WorkBook.Client.Views.Price
     using WorkBook.Server.Services.JobBook.JobPrice;
     using WorkBook.Server.Services.Setup.PriceList;
     using Act = WorkBook.Server.Services.JobBook.JobPrice.Act;
+    using Form = System.Windows.Window; // the window the price view stands in (the dialog's owner)
+    using DockingWindow = System.Windows.Controls.FloatableWindow; // a floating window the view may stand in
     using WorkBook.UI.Controls.CustomControls;
     using WorkBook.UI.Infrastructure.View;
     using WorkBook.UI.Infrastructure.View.HotKeys;
@@ -871,10 +873,10 @@ namespace WorkBook.Client.Views.Price
         private void OnInsertMaterialsPriceButtonClick(object sender, RoutedEventArgs e)
         {
             var _amp = new AutomaticMaterialPriceCalculation(PriceList.PriceId);
-            if (UIExtension.GetParentOfType<Form>(this) != null)
-                _amp.SetOwner(UIExtension.GetParentOfType<Form>(this));
+            if (UIExtension.FindParent<Form>(this) != null)
+                _amp.SetOwner(UIExtension.FindParent<Form>(this));
             else
-                _amp.SetOwner(UIExtension.GetParentOfType<DockingWindow>(this));
+                _amp.SetOwner(UIExtension.FindParent<DockingWindow>(this));
             _amp.InsertMaterialPrice += base.LoadData;
             _amp.Show();
         }
@@ -1097,7 +1099,7 @@ namespace WorkBook.Client.Views.Price
                 this.IsBusy = true;
                 // The ignoreExistingRecords flag is passed straight to the service. The
                 // insert-missing button sends false.
-                this.pricelistDomainService.InsertMissingInvoiceOrPriceQuoteLines(false, this.PriceID, ignoreExistingRecords).Completed += this.OnInsertMissingInvoiceOrPriceQuoteLinesCompleted;
+                this.pricelistDomainService.InsertMissingInvoiceOrPriceQuoteLines(false, this.PriceID, ignoreExistingRecords, null).Completed += this.OnInsertMissingInvoiceOrPriceQuoteLinesCompleted;
             }
         }
 

@@ -16,6 +16,7 @@ using WorkBook.Server.Services.JobBook.JobPrice;
 // using WorkBook.UI.Infrastructure.Commands; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View.HotKeys;
 using System.ComponentModel;
+using EnumConverter = WorkBook.Client.Converter.EnumConverter; // the enum description converter (System.ComponentModel has one of the same name)
 
 namespace WorkBook.Client.Views.Price
 {
