@@ -12,6 +12,7 @@ namespace WorkBook.Client.Views.Portal.PortalJob.JobContent
     using Server.Services.Portal.PortalJob;
     // using Framework.Framework; (namespace held by no part)
     using Server.Services.Dimensions;
+    using DimensionGetValueListResult = WorkBook.Server.Services.Portal.PortalJob.DimensionGetValueListResult; // what the portal job context's GetDimension gives
 
 
     public partial class NewJobDlg : WBChildWindow
