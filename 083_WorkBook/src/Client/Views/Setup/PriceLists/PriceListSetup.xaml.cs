@@ -87,7 +87,7 @@ namespace WorkBook.Client.Views.Setup.PriceLists
             // priority check while busy.
             this.IsBusy = this.domainContext.IsLoading || this.domainContext.IsSubmitting;
         }
-        protected override void OnLoadData(global::Infrastructure.View.LoadDataOperationArgs e)
+        protected override void OnLoadData(global::WorkBook.UI.Infrastructure.View.LoadDataOperationArgs e)
         {
         }
         private void DomainDataSource_LoadingData(object sender, LoadingDataEventArgs e)
