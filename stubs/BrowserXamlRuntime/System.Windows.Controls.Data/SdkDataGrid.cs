@@ -1,7 +1,7 @@
 // Stand-in for the browser-hosted XAML runtime's SDK DataGrid members that WPF's DataGrid lacks: the CellEditEnded
 // event (raised after a cell edit has been committed or cancelled, with its column, row and edit action), likewise
 // RowEditEnded for a row edit, the group header styles (RowGroupHeaderStyles, as WPF group styles), and the
-// OnTextInputStart hook (text input before it reaches the grid). The class derives from WPF's DataGrid; a
+// OnTextInputStart hook (text input before it reaches the grid), CollapseRowGroup. The class derives from WPF's DataGrid; a
 // project that uses these members names it `DataGrid` through a project-level using alias.
 using System.Collections.ObjectModel;
 using System.Windows.Input;
@@ -83,6 +83,64 @@ namespace System.Windows.Controls.BrowserRuntime
 
                 GroupStyle.Add(new GroupStyle { HeaderTemplate = new DataTemplate { VisualTree = header } });
             }
+        }
+
+        /// <summary>
+        /// Collapses a group of rows: its header stays, its rows (the group container's items presenter, or its
+        /// expander where the group style has one) are hidden; with collapseAllSubgroups its subgroups are collapsed too.
+        /// </summary>
+        public void CollapseRowGroup(System.Windows.Data.CollectionViewGroup collectionViewGroup, bool collapseAllSubgroups)
+        {
+            if (collectionViewGroup == null)
+            {
+                return;
+            }
+
+            var container = ItemContainerGenerator.ContainerFromItem(collectionViewGroup) as GroupItem;
+            if (container != null)
+            {
+                container.ApplyTemplate();
+                var expander = FindDescendant<Expander>(container);
+                if (expander != null)
+                {
+                    expander.IsExpanded = false;
+                }
+                else
+                {
+                    var rows = FindDescendant<ItemsPresenter>(container);
+                    if (rows != null)
+                    {
+                        rows.Visibility = Visibility.Collapsed;
+                    }
+                }
+            }
+
+            if (collapseAllSubgroups)
+            {
+                foreach (var item in collectionViewGroup.Items)
+                {
+                    var subgroup = item as System.Windows.Data.CollectionViewGroup;
+                    if (subgroup != null)
+                    {
+                        CollapseRowGroup(subgroup, true);
+                    }
+                }
+            }
+        }
+
+        private static T FindDescendant<T>(DependencyObject parent) where T : DependencyObject
+        {
+            int count = System.Windows.Media.VisualTreeHelper.GetChildrenCount(parent);
+            for (int index = 0; index < count; index++)
+            {
+                var child = System.Windows.Media.VisualTreeHelper.GetChild(parent, index);
+                var found = child as T ?? FindDescendant<T>(child);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
         public event EventHandler<DataGridRowEditEndedEventArgs> RowEditEnded;

@@ -26,13 +26,19 @@ namespace WorkBook.Client.Views.Invoice
         public readonly TabControl subTabInvoice = new TabControl();
 
         /// <summary>
+        /// The first sub tab: the invoice's header (an InvoiceHeader showing JobInv).
+        /// </summary>
+        public readonly TabItem HeaderTab = new TabItem { Header = "Invoice" };
+
+        /// <summary>
         /// Raised when a change of the invoice asks the job book to reload its sidebar.
         /// </summary>
         public event ReloadSidebar ReloadSideBar;
 
         public JobInvoice()
         {
-            this.subTabInvoice.Items.Add(new TabItem { Header = "Invoice", Content = this.invoiceGrid });
+            this.HeaderTab.Content = new InvoiceHeader { Content = this.invoiceGrid };
+            this.subTabInvoice.Items.Add(this.HeaderTab);
             this.Content = this.subTabInvoice;
         }
 
@@ -64,6 +70,7 @@ namespace WorkBook.Client.Views.Invoice
                 if (!RIAHelper.CheckError(op))
                 {
                     this.JobInv = op.Entities.FirstOrDefault();
+                    ((InvoiceHeader)this.HeaderTab.Content).Invoice = this.JobInv;
                     this.invoiceGrid.ItemsSource = op.Entities;
                     if (this.ReloadSideBar != null)
                     {

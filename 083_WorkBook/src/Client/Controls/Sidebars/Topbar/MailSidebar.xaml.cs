@@ -270,7 +270,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
                 var jobBook = (JobBook)MainPage.Instance.Frame.Content;
                 // Job defaults apply only when a job is loaded and a tab past the first one is
                 // shown.
-                if (jobBook.CurrentJob != null && jobBook.TabIndex > 0)
+                if (jobBook.CurrentJob != null && System.Windows.Input.KeyboardNavigation.GetTabIndex(jobBook) > 0)
                 {
                     defaults.Subject = string.Format("{0} - {1}", jobBook.CurrentJob.JobID, jobBook.CurrentJob.JobNavn);
                     defaults.RefId = jobBook.CurrentJob.JobID;

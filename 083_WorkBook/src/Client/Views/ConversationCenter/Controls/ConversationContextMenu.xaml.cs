@@ -85,7 +85,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls
         {
             // Removes only items bound to a ConversationsUserGroup, keeping static items; i is
             // decremented after RemoveAt so the next item, shifted into slot i, is not skipped.
-            for (int i = 0; i < ConversationsUserGroupsMenuItem.Items.Count(); i++)
+            for (int i = 0; i < ConversationsUserGroupsMenuItem.Items.Count; i++)
             {
                 if ((ConversationsUserGroupsMenuItem.Items[i] as MenuItem).DataContext is ConversationsUserGroup)
                 {

@@ -304,7 +304,7 @@ namespace WorkBook.Client.Views.Setup.MySettings
                     // The system set (no company, no resource) is editable only on the
                     // company-wide page (no CurrentUser) and only by an admin. Its name stays
                     // locked and it cannot be deleted as a group.
-                    if (relation.CompanyId == null && relation.ResourceId == null && CurrentUser == null && MainPage.Instance.CurrentAccount.UserAcountType == (int)UserType.Admin)
+                    if (relation.CompanyId == null && relation.ResourceId == null && CurrentUser == null && MainPage.Instance.CurrentAccount.UserAcountType == (int)WorkBook.Client.Common.UserAccountType.Admin)
                     {
                         MainGrid.IsReadOnly = false;
                         DeleteMappingButton.IsEnabled = true;

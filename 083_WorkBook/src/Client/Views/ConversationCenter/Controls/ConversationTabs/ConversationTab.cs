@@ -9,6 +9,7 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
+using System.Windows.Media.Imaging;
 using WorkBook.Client.Common;
 using WorkBook.Client.Helper;
 // using WorkBook.Client.Common.ChildWindows; (namespace held by no part)
@@ -160,7 +161,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
         #endregion
 
         #region Helpers
-        public ConversationItemClass CreateItem(Conversation conv, ConversationItemClass convItem)
+        public ConversationItemClass CreateItem(Conversation conv, ConversationItemClass convItem = null)
         {
 
             if (convItem == null)
