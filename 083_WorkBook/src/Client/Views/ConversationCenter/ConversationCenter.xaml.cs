@@ -180,7 +180,7 @@ namespace WorkBook.Client.Views.ConversationCenter
       // applied.
       ConversationCenter_Loaded(this, null);
 
-      MainPage.Instance.Menu.Collapse += new WorkBook.Client.Controls.Menu.MainMenu.ExpandedEventHandler(Menu_Collapse);
+      MainPage.Instance.Menu.Collapse += new WorkBook.Client.Controls.MainMenu.ExpandedEventHandler(Menu_Collapse);
 
     }
 

@@ -76,7 +76,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar
             }
             else
             {
-                var load = domainContext.Load(domainContext.GetTranslationsQuery());
+                var load = domainContext.Load(domainContext.GetTranslationsQuery(null));
                 load.Completed += (ss, ee) =>
                     {
                         // For a non-English interface the English source rows are loaded too,

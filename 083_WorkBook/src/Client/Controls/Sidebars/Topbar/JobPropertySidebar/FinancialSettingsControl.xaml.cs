@@ -20,6 +20,8 @@ using WorkBook.UI.Plugins.Enum121;
 using WorkBook.Client.Views;
 // using WBEnumTextboxControl = WorkBook.Client.Helper.ConstantValues.WBEnumTextboxControlIDs; (class held by no part; the alias is not used)
 using Job = WorkBook.Server.Services.JobBook.JobList.Job;
+using DebtorListJob = WorkBook.Server.Services.Topbar.JobProperty.DebtorListJob;
+using Comp = WorkBook.Server.Services.Topbar.JobProperty.Comp;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar.JobPropertySidebar
 {

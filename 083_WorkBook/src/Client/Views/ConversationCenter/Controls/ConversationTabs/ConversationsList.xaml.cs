@@ -291,7 +291,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
         void InboxDataGrid_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Delete)
-                this.Dispatcher.BeginInvoke(delegate
+                this.Dispatcher.BeginInvoke(delegate ()
                 {
                     if (InboxDataGrid.SelectedItems.Count > 0)
                     {
@@ -786,7 +786,7 @@ namespace WorkBook.Client.Views.ConversationCenter.Controls.ConversationTabs
         {
             if (!isLoading)
             {
-                this.InboxDataGrid.Dispatcher.BeginInvoke(delegate
+                this.InboxDataGrid.Dispatcher.BeginInvoke(delegate ()
                 {
                     var item = ConversationList.FirstOrDefault(x => x.ConversationId == id);
                     if (item != null && IsActive)
