@@ -18,6 +18,7 @@ using WorkBook.Client.Views.Selvovo.Control;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.UI.Infrastructure.View;
+using Ress = WorkBook.Server.Services.PipelineManagement.Ress;
 
 #endregion
 
