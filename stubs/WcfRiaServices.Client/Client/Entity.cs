@@ -10,6 +10,13 @@ using System.Runtime.Serialization;
 
 namespace System.ServiceModel.DomainServices.Client
 {
+    /// <summary>Which values of an entity ExtractState reads and as what ApplyState takes them.</summary>
+    public enum ExtractType
+    {
+        ModifiedState,
+        OriginalState
+    }
+
     /// <summary>The change-tracking state of an entity.</summary>
     public enum EntityState
     {
@@ -281,6 +288,82 @@ namespace System.ServiceModel.DomainServices.Client
                     EntityState = EntityState.Unmodified;
             }
             Loaded(false);
+        }
+
+        /// <summary>
+        /// The entity's data member values: ModifiedState the current ones, OriginalState those from before the first
+        /// change (the current ones when nothing changed).
+        /// </summary>
+        public IDictionary<string, object> ExtractState(ExtractType extractType)
+        {
+            if (extractType == ExtractType.OriginalState && originalValues != null)
+                return new Dictionary<string, object>(originalValues);
+            return ReadDataMembers(this);
+        }
+
+        /// <summary>
+        /// Applies data member values to the entity. As ModifiedState they are edits (the entity records them as
+        /// changes); as OriginalState they are taken as the entity's unchanged values (no change is recorded, the
+        /// members' changes are raised).
+        /// </summary>
+        public void ApplyState(IDictionary<string, object> state, ExtractType applyAs)
+        {
+            if (state == null)
+                throw new ArgumentNullException("state");
+            if (applyAs == ExtractType.ModifiedState)
+            {
+                foreach (var property in DataMembers(GetType()))
+                {
+                    object value;
+                    if (state.TryGetValue(property.Name, out value) && !Equals(value, property.GetValue(this, null)))
+                        property.SetValue(this, value, null);
+                }
+                return;
+            }
+            IsDeserializing = true;
+            try
+            {
+                foreach (var pair in state)
+                {
+                    SetMember(this, pair.Key, pair.Value);
+                    if (originalValues != null && originalValues.ContainsKey(pair.Key))
+                        originalValues[pair.Key] = pair.Value;
+                }
+            }
+            finally
+            {
+                IsDeserializing = false;
+            }
+            foreach (var name in state.Keys)
+                RaisePropertyChanged(name);
+        }
+
+        /// <summary>
+        /// Takes over another entity's state: its data member values and its original values, so that this entity has
+        /// the changes the other has (and none where it has none); the members' changes are raised.
+        /// </summary>
+        public void ApplyState(Entity other)
+        {
+            if (other == null)
+                throw new ArgumentNullException("other");
+            var values = ReadDataMembers(other);
+            IsDeserializing = true;
+            try
+            {
+                foreach (var pair in values)
+                    SetMember(this, pair.Key, pair.Value);
+            }
+            finally
+            {
+                IsDeserializing = false;
+            }
+            originalValues = other.originalValues == null ? null : new Dictionary<string, object>(other.originalValues);
+            if (entityState == EntityState.Unmodified && originalValues != null)
+                EntityState = EntityState.Modified;
+            else if (entityState == EntityState.Modified && originalValues == null)
+                EntityState = EntityState.Unmodified;
+            foreach (var name in values.Keys)
+                RaisePropertyChanged(name);
         }
 
         public void AcceptChanges()

@@ -12,6 +12,7 @@ using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.Server.Services.Setup.CustomerSettings;
 using WorkBook.Server.Services.Topbar.JobProperty;
 using WorkBook.Server.Services.Dimensions;
+using DimensionGetValueListResult = WorkBook.Server.Services.Dimensions.DimensionGetValueListResult;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Controls.CustomControls.Validation;
 using WorkBook.UI.Infrastructure.View;

@@ -24,6 +24,8 @@ namespace WorkBook.Client.Views.PipelineManagement.Control.ActivePipeline
     using WorkBook.UI.Controls.CustomControls;
     using WorkBook.Server.Services;
     using WorkBook.Server.Services.Authentication;
+    using Dimension = WorkBook.Server.Services.Dimensions.Dimension;
+    using DimensionGetValueListResult = WorkBook.Server.Services.Dimensions.DimensionGetValueListResult;
 
     public partial class NonActivePipeline : BaseUserControlView
     {

@@ -16,6 +16,9 @@ using WorkBook.Client.Controls;
 using WorkBook.UI.Controls.CustomControls;
 // using WorkBook.Client.Properties; (namespace held by no part)
 using WorkBook.Client.Views.PipelineManagement.Control.Address;
+using Country = WorkBook.Server.Services.PipelineManagement.Country;
+using Business = WorkBook.Server.Services.PipelineManagement.Business;
+using CountryState = WorkBook.Server.Services.PipelineManagement.CountryState;
 
 namespace WorkBook.Client.Views.PipelineManagement.Control.Address
 {

@@ -8,6 +8,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.PipelineManagement;
 // using WorkBook.Infrastructure.MVVM; (namespace held by no part)
 using WorkBook.Server.Services;
+using Ress = WorkBook.Server.Services.PipelineManagement.Ress;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
 
