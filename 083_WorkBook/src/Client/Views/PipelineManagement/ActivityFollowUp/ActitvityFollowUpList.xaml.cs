@@ -505,8 +505,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ActivityFollowUp
         /// <param name="e"></param>
         private void ShowFilter_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            SidebarContainer.PlaceSidebar(filterSidebar, (int)SidebarPosition.Right,
-                         (int)ActitvityFollowUpListFilterSidebar.ModuleName, true);
+            SidebarContainer.PlaceSidebar(filterSidebar);
         }
 
         /// <summary>
@@ -571,8 +570,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ActivityFollowUp
             var load = sender as LoadOperation;
             if (ActivityFollowUpListGrid.GetRows().Count() <= 0)
             {
-                SidebarContainer.PlaceSidebar(filterSidebar, (int)SidebarPosition.Right,
-                         (int)ActitvityFollowUpListFilterSidebar.ModuleName, true);
+                SidebarContainer.PlaceSidebar(filterSidebar);
             }
 
             if (load == null || load.HasError)

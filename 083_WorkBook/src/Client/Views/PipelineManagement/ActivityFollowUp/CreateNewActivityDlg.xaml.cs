@@ -274,8 +274,8 @@ namespace WorkBook.Client.Views.PipelineManagement.ActivityFollowUp
         {
             bool isValid = true;
 
-            ValidationHelper.Validate(resrcBox, resrcBox.SelectedItem == null, Workbook.SharedResources.Language.Strings.IDS_VALUE_REQUIRED, ref isValid);
-            ValidationHelper.Validate(activtytypeBox, activtytypeBox.SelectedItem == null, Workbook.SharedResources.Language.Strings.IDS_VALUE_REQUIRED, ref isValid);
+            ValidationHelper.Validate(resrcBox, resrcBox.SelectedItem == null, WorkBook.SharedResources.Language.Strings.IDS_VALUE_REQUIRED, ref isValid);
+            ValidationHelper.Validate(activtytypeBox, activtytypeBox.SelectedItem == null, WorkBook.SharedResources.Language.Strings.IDS_VALUE_REQUIRED, ref isValid);
 
             if (isValid)
                 DialogResult = true;
