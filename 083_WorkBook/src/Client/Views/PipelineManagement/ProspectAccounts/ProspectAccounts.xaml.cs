@@ -17,6 +17,7 @@ using WorkBook.Server.Services;
 using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Controls;
+using MoveRootFolderEventArgs = WorkBook.Client.Controls.DocumentBrowser.MoveRootFolderEventArgs;
 using Separator = System.Windows.Controls.Separator; // the context menus' separator (WorkBook.Client.Controls has a Separator control of its own)
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Common;
@@ -569,7 +570,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
 
         private void OnResCusDlgClosed(object sender, EventArgs e)
         {
-            ResourceCustomerCreationDlg createDlg = sender as ResourceCustomerCreationDlg;
+            ResourceCustomerCreationWithTabsDlg createDlg = sender as ResourceCustomerCreationWithTabsDlg;
             if (createDlg.DialogResult == true)
             {
                 NewRessID = createDlg.NewRessourceId;
@@ -1133,11 +1134,11 @@ namespace WorkBook.Client.Views.PipelineManagement.ProspectAccounts
                     if (result.Value)
                     {
                         // we have bookings, do the conversion
-                        InvokeOperation<int> conversion = pipelineDomainContext.ResourceCreateConvert(ress.RessourceID, newResourceTypeId);
+                        InvokeOperation conversion = pipelineDomainContext.ResourceCreateConvert(ress.RessourceID, newResourceTypeId);
 
                         conversion.Completed += delegate(object s3, EventArgs e3)
                         {
-                            InvokeOperation<int> v = s3 as InvokeOperation<int>;
+                            InvokeOperation v = s3 as InvokeOperation;
 
                             if (!v.HasError)
                             {
