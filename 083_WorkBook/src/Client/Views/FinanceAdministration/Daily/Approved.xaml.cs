@@ -14,6 +14,7 @@ using System.Windows.Media.Imaging;
 
 using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.Report;
+using RepWatermark = WorkBook.Server.Services.FinanceAdministrator.RepWatermark;
 // using WorkBook.UI.Controls.PromptBox; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Infrastructure.View;

@@ -12,7 +12,7 @@ using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.CustomChildWindow;
-using WorkBook.Client.Views.JobBook.Schedular.Dialogs;
+// using WorkBook.Client.Views.JobBook.Schedular.Dialogs; (namespace held by no part)
 // using WorkBook.UI.Controls.CustomControls.Helper; (namespace held by no part)
 using System.Windows.Controls.Primitives;
 
