@@ -22,6 +22,8 @@ using System.Windows.Threading;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
+using CountryState = WorkBook.Server.Services.CountryState;
+using PrimaryActivity = WorkBook.Server.Services.Selvovo.RessourceCreateion.PrimaryActivity;
 
 namespace WorkBook.Client.Views.Resourcebook3.Tabs
 {

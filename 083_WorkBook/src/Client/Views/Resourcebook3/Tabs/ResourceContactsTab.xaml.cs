@@ -20,6 +20,7 @@ using WorkBook.Client.Views.Selvovo.Control.SubpageContact;
 using WorkBook.Client.Views.Setup.Portals;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
+using RessourceCreationDomainContext = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessourceCreationDomainContext;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
 
