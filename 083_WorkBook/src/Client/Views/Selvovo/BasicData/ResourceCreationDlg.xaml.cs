@@ -15,6 +15,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
+using RessourceCreationDomainContext = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessourceCreationDomainContext;
 
 #endregion
 

@@ -19,6 +19,7 @@ using System.Windows.Controls.Primitives;
 using System.Text.RegularExpressions;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using WorkBook.SharedResources.Language;
+using RessourceCreationDomainContext = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessourceCreationDomainContext;
 
 namespace WorkBook.Client.Views.Selvovo.BasicData
 {
