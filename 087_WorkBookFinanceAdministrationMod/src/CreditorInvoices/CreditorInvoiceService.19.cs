@@ -34,6 +34,7 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
+using WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking;
 using Company = WorkBook.Shared.ServiceModel.DTO.Core.Company;
 using PurchaseOrder = WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders.PurchaseOrder;
 
@@ -934,15 +935,28 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             var lines = new List<CreditorInvoiceDetail>();
             foreach (var request in requests)
             {
-                lines.Add(await AddCreditorInvoiceLine(request));
+                lines.Add(await AddCreditorInvoiceDetail(null, request.AddLineRequest, request.SkipPriceFactorCheck, request.SendNotification,
+                    request.AllowNetCurrency, request.SkipAccessCheck, request.SkipActivityVat, request.SkipCreditorVat));
             }
 
             return lines;
         }
 
-        private async Task<CreditorInvoiceDetail> AddCreditorInvoiceLine(CreditorInvoiceAddDetailInternalRequest request)
+        // The left-out .6 / .9 call it with the line's values in a detail and their flags in the internal request's order.
+        private async Task<CreditorInvoiceDetail> AddCreditorInvoiceDetail(CreditorInvoiceDetail detail, CreditorInvoiceAddLineRequest addLine,
+            bool skipPriceFactorCheck = false, bool sendNotification = true, bool allowNetCurrency = false, bool skipAccessCheck = false,
+            bool skipActivityVat = false, bool skipCreditorVat = false)
         {
-            var addLine = request.AddLineRequest ?? throw new ArgumentNullException(nameof(request.AddLineRequest));
+            var request = new CreditorInvoiceAddDetailInternalRequest
+            {
+                AddLineRequest = addLine ?? throw new ArgumentNullException(nameof(addLine)),
+                SkipPriceFactorCheck = skipPriceFactorCheck,
+                SendNotification = sendNotification,
+                AllowNetCurrency = allowNetCurrency,
+                SkipAccessCheck = skipAccessCheck,
+                SkipActivityVat = skipActivityVat,
+                SkipCreditorVat = skipCreditorVat
+            };
 
             await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(new VendorInvoiceAccessCheckByIdRequest { Id = addLine.Id }, request.SkipAccessCheck);
 
@@ -985,7 +999,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 SuppressNotificationChannels(channels);
             }
 
-            var lineType = addLine.LineType != 0 ? addLine.LineType : previousLine?.LineType;
+            var lineType = detail?.LineType ?? (addLine.LineType != 0 ? addLine.LineType : previousLine?.LineType);
             if (lineType.HasValue && lineType != (await Db.SingleByIdAsync<CreditorInvoiceDetail>(lineId.Value))?.LineType)
             {
                 await Post(new VendorInvoiceDetailLineTypeRequest { Id = lineId.Value, LineType = lineType.Value });
@@ -1008,6 +1022,24 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                     if (value != null)
                     {
                         patch[name] = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                }
+            }
+
+            if (detail != null)
+            {
+                foreach (var property in lineProperties.Values)
+                {
+                    if (property.Name is nameof(CreditorInvoiceDetail.Id) or nameof(CreditorInvoiceDetail.LineType) or nameof(CreditorInvoiceDetail.CompanyId) or nameof(CreditorInvoiceDetail.VoucherNumber) ||
+                        !property.CanWrite || property.GetIndexParameters().Length > 0)
+                    {
+                        continue;
+                    }
+
+                    var value = property.GetValue(detail);
+                    if (value != null && !(value is bool b && !b) && !(value.GetType().IsValueType && value.Equals(Activator.CreateInstance(value.GetType()))))
+                    {
+                        patch[property.Name] = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
                     }
                 }
             }
@@ -1044,6 +1076,165 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             }
 
             return line;
+        }
+
+        // 008's PUT /finance/creditorinvoice/{Id}/lines/purchaseorder/{PurchaseOrderId}: its body was the left-out .9's
+        // Post(CreditorInvoiceCancelAndCreateInternalRequest) (a request no part declares), which reads ClearLines of 008's
+        // request and an invoice, a purchase order and its lines that it never sets (the left-out .6 calls it as this Put).
+        // Written before it from the other version's steps (.29's Post, which builds lines of another model): the invoice
+        // access check, the invoice, the purchase order (approved at least), its lines with cost left to invoice (074's
+        // remaining cost per line; an order without amount specification and without lines gives one line of the order's
+        // cost and activity), converted into the invoice's (or the request's) currency, the activity and empty checks.
+        public async Task<List<CreditorInvoiceDetail>> Put(CreditorInvoiceAddPurchaseOrderLine request)
+        {
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(new VendorInvoiceAccessCheckByIdRequest { Id = request.Id },
+                Request.IsInProcessRequest());
+
+            var invoice = await Db.SingleByIdAsync<CreditorInvoice>(request.Id);
+            if (invoice == null)
+            {
+                throw new WorkBookMessageException(GetMessage((MessageEnum)20000082), (MessageEnum)20000082);
+            }
+
+            var purchaseOrder = await Db.SingleByIdAsync<PurchaseOrder>(request.PurchaseOrderId);
+            if (purchaseOrder == null)
+            {
+                throw new WorkBookMessageException(GetMessage((MessageEnum)11000093), (MessageEnum)11000093);
+            }
+
+            if (purchaseOrder.Status < (int)PurchaseOrderStatus.Approved)
+            {
+                throw new WorkBookMessageException(GetMessage((MessageEnum)65587), (MessageEnum)65587);
+            }
+
+            ReuseConnection();
+            var remainingCosts = (await ResolveAsync<List<PurchaseOrderDetailCreditorInvoiceRemainingVisualization>>(
+                    new PurchaseOrderDetailVendorInvoiceRemainingRequest { Id = purchaseOrder.Id }))
+                .Where(x => x.RemainingCost > 0)
+                .ToDictionary(x => x.Id);
+
+            var purchaseOrderLines = remainingCosts.Count == 0
+                ? new List<PurchaseOrderDetail>()
+                : await Db.SelectAsync<PurchaseOrderDetail>(x => Sql.In(x.Id, remainingCosts.Keys));
+            purchaseOrderLines.ForEach(x => x.UnitCostTotal = remainingCosts[x.Id].RemainingCost);
+
+            if (purchaseOrderLines.Count == 0 && !purchaseOrder.AmountSpecification)
+            {
+                purchaseOrderLines.Add(new PurchaseOrderDetail { PurchaseId = purchaseOrder.Id, UnitCostTotal = purchaseOrder.CostCurrency, ActivityId = purchaseOrder.ActivityId });
+            }
+
+            var currencyId = request.CurrencyId ?? invoice.CurrencyId;
+            if (currencyId.HasValue && currencyId != purchaseOrder.CurrencyId)
+            {
+                var company = await Db.SingleByIdAsync<Company>(request.CompanyId ?? invoice.CompanyId);
+                var rate = await ResolveAsync<CurrencyRateLookupResult>(new CurrencyRateLookupRequest
+                {
+                    CurrencyTableId = company.CurrencyTableID.Value,
+                    FromCurrency = purchaseOrder.CurrencyId,
+                    ToCurrency = currencyId.Value,
+                    Date = purchaseOrder.Date
+                });
+
+                if (rate == null)
+                {
+                    throw new WorkBookServerException("No currency rate from the purchase order's currency to the invoice's");
+                }
+
+                purchaseOrderLines.ForEach(x => x.UnitCostTotal = Math.Round(x.UnitCostTotal.GetValueOrDefault() * rate.Factor, 2));
+            }
+
+            if (purchaseOrder.AmountSpecification && purchaseOrderLines.Any(x => x.ActivityId == null))
+            {
+                throw MessageException((MessageEnum)67073);
+            }
+
+            if (!request.AllowEmptyLinesFromPurchaseOrder && purchaseOrder.AmountSpecification && !purchaseOrderLines.Any())
+            {
+                throw MessageException((MessageEnum)67548);
+            }
+
+            var createdLines = new List<CreditorInvoiceDetail>();
+
+            if (request.ClearLines == true)
+            {
+                var lineIds = await Db.ColumnAsync<int>(Db.From<CreditorInvoiceDetail>()
+                    .Where(x => x.VoucherNumber == invoice.VoucherNumber &&
+                                x.CompanyId == invoice.CompanyId)
+                    .Select(x => x.Id));
+
+                foreach (var lineId in lineIds)
+                {
+                    await Delete(new CreditorVoucherDetailDeleteRequest { Id = lineId });
+                }
+            }
+
+            foreach (var x in purchaseOrderLines)
+            {
+                var line = default(CreditorInvoiceDetail);
+
+                var notificationChannels = new List<string>
+                {
+                    "VendorInvoiceNotification",
+                    "VendorInvoiceDetailNotification",
+                };
+
+                SuppressNotificationChannels(notificationChannels);
+
+                line = await AddCreditorInvoiceDetail(new CreditorInvoiceDetail
+                {
+                    LineType = CreditorInvoiceLineType.GeneralLedger,
+                    VoucherNumber = invoice.VoucherNumber,
+                    CompanyId = invoice.CompanyId,
+                    ActivityId = x.ActivityId ?? purchaseOrder.ActivityId,
+                    OriginalCurrencyNetAmount = x.UnitCostTotal,
+                    JobId = purchaseOrder.JobId,
+                    RequisitionId = purchaseOrder.Id,
+                    TaskId = purchaseOrder.TaskId,
+                    PriceFactor = purchaseOrder.PriceFactor,
+                    Comment = purchaseOrder.AmountSpecification ? x.Contents : null,
+                }, new CreditorInvoiceAddLineRequest
+                {
+                    CopyValuesFromPreviousLine = false,
+                    Id = invoice.Id,
+                    TaskId = purchaseOrder.TaskId,
+                }, true, true, false, false, false);
+
+                await RunInProcessAsync(async () =>
+                {
+                    createdLines.Add(line = await Patch(new CreditorInvoiceDetailPatchInternalRequest
+                    {
+                        Patch = new Dictionary<string, string>
+                        {
+                            { "Id", line.Id.ToString() }
+                        },
+                        ForceCalcAmounts = true,
+                        ForceCalcVat = false,
+                        BasedOnAmountValue = 0,
+                        SkipAccessCheck = true
+                    }));
+                });
+
+                if (purchaseOrder.AmountSpecification)
+                {
+                    ReuseConnection();
+
+                    await RunInProcessAsync(async () =>
+                    {
+                        await ResolveAsync<PurchaseOrderDetailCreditorInvoiceDetail>(new PurchaseOrderDetailVendorInvoiceDetailInsertInternalRequest
+                        {
+                            PurchaseOrderDetailId = x.Id,
+                            VendorInvoiceDetailId = line.Id,
+                            ActivityId = line.ActivityId.Value,
+                        }, "PUT", null);
+                    });
+                }
+
+                UnSuppressNotificationChannels(notificationChannels);
+
+                SendToChannel(new CreditorInvoiceDetailNotification(line));
+            }
+
+            return createdLines;
         }
 
         // Moved here from the left-out CreditorInvoiceService.2.cs (its only copy): the activity check the patch runs.

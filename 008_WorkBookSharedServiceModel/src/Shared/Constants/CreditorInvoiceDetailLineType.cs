@@ -21,3 +21,16 @@ namespace WorkBook.Shared.Constants
 		Disbursement = FixedAsset
 	}
 }
+
+namespace WorkBook.Shared.Constants
+{
+	/// <summary>
+	/// The line type 087's purchase order lines get (CreditorInvoiceService.19, from the left-out .9) under that name: a line
+	/// carrying the order's job, activity and purchase order, so the line with project entry (1; the detail patch lets only
+	/// that type take those values).
+	/// </summary>
+	public static class CreditorInvoiceLineType
+	{
+		public const int GeneralLedger = (int)CreditorInvoiceDetailLineType.WithProjectEntry;
+	}
+}
