@@ -27,6 +27,7 @@ using Task = System.Threading.Tasks.Task;
 using ObjectEnum = WorkBook.Shared.Constants.JobLogJobObjectEnum;
 using UpdateTypeEnum = WorkBook.Shared.Constants.JobLogUpdateTypeEnum;
 using ServiceStack.OrmLite.Dapper;
+using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
 
 namespace WorkBook.Jobs.Module.Services
 {
@@ -694,6 +695,84 @@ namespace WorkBook.Jobs.Module.Services
 
             q.Select(x => new { JobId = x.Id, x.JobName, x.CompanyId });
             return await Db.WBSelectAsync<Job, MoveHoursJobs>(q);
+        }
+
+        /// <summary>
+        /// Refreshes the job teams from the team setup (written after the left-out JtalteVo.6's version, which runs every
+        /// accessible resource through AddEmployeeToAllJobTeamsRequest with a SkipAccess member and a ResourceSecurity table
+        /// that stand nowhere): every member of the team (SysTeamData rows of TeamId; of all teams when TeamId is null) is
+        /// added, one after another and in process, to the teams of the jobs that member has access to.
+        /// </summary>
+        [RequiredRole("2")]
+        public async Task<bool> Post(JobTeamRefreshRequest request)
+        {
+            var members = Db.From<ResourceTeamMember>();
+            if (request.TeamId != null)
+            {
+                members.Where(x => x.TeamId == request.TeamId.Value);
+            }
+
+            members.SelectDistinct(x => x.ResourceId);
+            foreach (var resourceId in await Db.ColumnAsync<int>(members))
+            {
+                await RunInProcessAsync(() => Post(new AddEmployeeToAllJobTeamsRequest { EmployeeId = resourceId }));
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Adds an employee to the team of every job the employee has access to (written: the left-out JtalteVo.6 answers
+        /// another version of this DTO, with Id / SkipAccess / Booked / Receiver members and a JobTeamRequest POST that stand
+        /// nowhere). The jobs are those the job query gives the employee (view access; only customers on the employee's
+        /// client list when Display), of the given client types (the customer's type; none given = all), only billable ones
+        /// when Billable alone is set and only non-billable ones when NonBillable alone is set. The adds go through the team
+        /// add above, which leaves out the jobs whose team already has the employee and those it refuses.
+        /// </summary>
+        public async Task<bool> Post(AddEmployeeToAllJobTeamsRequest request)
+        {
+            var q = await _jtalteVoLogic.GetJobs(request.EmployeeId, CompanyEmployeeAccess.View, request.Display == true ? true : null);
+            if (request.ClientTypes != null && request.ClientTypes.Count > 0)
+            {
+                q.WBIn<Job, Customer>(x => x.TypeId, request.ClientTypes);
+            }
+
+            if ((request.Billable == true) != (request.NonBillable == true))
+            {
+                var billable = request.Billable == true;
+                q.Where(x => x.Billable == billable);
+            }
+
+            q.Select(x => x.Id);
+            var jobIds = await Db.WBSelectAsync<Job, int>(q);
+            if (jobIds.Count > 0)
+            {
+                await batchAddUserToJobTeamInternal(jobIds.Select(x => new JobTeamAddRequest { JobId = x, ResourceId = request.EmployeeId, JobAccess = true }).ToArray(),
+                                                    filterInvalid: true,
+                                                    returndata: false);
+            }
+
+            return true;
+        }
+
+        // Moved, unchanged, from the left-out JtalteVo.6: the batch and background forms of the team refresh.
+        [RequiredRole("2")]
+        public async Task<bool> Post(JobTeamRefreshRequest[] requests)
+        {
+            foreach (var request in requests)
+            {
+                await Post(request);
+            }
+
+            return true;
+        }
+
+        [RequiredRole("2")]
+        public async Task<BackgroundWorkResponse> Post(JobTeamBackgroundRequest request)
+        {
+            await Post(request.Data);
+
+            return new BackgroundWorkResponse { Message = _messageProvider.GetMessage(MessageEnum.CalculationInProgress) };
         }
 
         public async Task<JobPlan> Patch(JobPlanPatchRequest request)

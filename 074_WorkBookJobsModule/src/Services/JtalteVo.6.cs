@@ -90,25 +90,6 @@ public partial class JtalteVo : WorkBookService
     #region Job team functions
 
     [RequiredRole("2")]
-    public async Task<bool> Post(JobTeamRefreshRequest[] requests)
-    {
-        foreach (var request in requests)
-        {
-            await Post(request);
-        }
-
-        return true;
-    }
-
-    [RequiredRole("2")]
-    public async Task<BackgroundWorkResponse> Post(JobTeamBackgroundRequest request)
-    {
-        await Post(request.Data);
-
-        return new BackgroundWorkResponse { Message = _messageProvider.GetMessage(MessageEnum.CalculationInProgress) };
-    }
-
-    [RequiredRole("2")]
     public async Task<bool> Post(JobTeamRefreshRequest request)
     {
         try
