@@ -1,6 +1,11 @@
 // The pipeline log (095's PipelineLogDomainService with its PipelineLogDataClassesDataContext, which came in with issue #29
 // once their entities were written) as the RIA server stand-in describes it to the client's PipelineLogDomainContext.
+using System;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.IO;
 using System.ServiceModel.DomainServices.Server;
+using System.Web;
 using WorkBook.Server.Services.PipelineManagement;
 using Xunit;
 
@@ -8,6 +13,43 @@ namespace WorkBook.Tests.Net48.ServerServices
 {
     public class PipelineLogOperationsTests
     {
+        // The data context on a named database (never opened: its SQL dialect is named, so LINQ to SQL asks the server nothing
+        // to translate a query) in place of the site's Web.config connection string.
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class PipelineLogOnNamedDatabaseContext : PipelineLogDataClassesDataContext
+        {
+            public PipelineLogOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+        }
+
+        private sealed class PipelineLogOnNamedDatabase : PipelineLogDomainService
+        {
+            public readonly PipelineLogDataClassesDataContext Context = new PipelineLogOnNamedDatabaseContext();
+            protected override PipelineLogDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Fact]
+        public void The_responsible_list_reads_active_employees_below_account_type_4_by_name()
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                using (var service = new PipelineLogOnNamedDatabase())
+                {
+                    var sql = service.Context.GetCommand(service.GetResponsibleList()).CommandText;
+
+                    Assert.Contains("[dbo].[EmpListBasic]", sql);
+                    Assert.Contains("[UserAcountType] < @p0", sql);
+                    Assert.Contains("ORDER BY [t0].[EmpName]", sql);
+                }
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
         [Fact]
         public void The_pipeline_log_service_offers_the_log_lists_the_client_queries()
         {
