@@ -93,6 +93,40 @@ namespace WorkBook.Server.Services.PipelineManagement
             return pipelineLog;
         }
 
+        /// <summary>
+        /// The log of one pipeline, newest change first (as GetPipelineLogOverviewSimple), filtered as GetPipelineLogOverview
+        /// filters: whole days from / to, the user who made the change and the changed column (the enum value the client
+        /// picks from the column texts). Written: the client's PipelineLogDomainContext queries it and no file held it.
+        /// </summary>
+        public IQueryable<PipelineLogOverview> GetSpecificPipelineLogWithFilterOverview(int pipelineId, DateTime? selectedFromDate, DateTime? selectedToDate,
+                                                                                        int? selectedResponsibleResourceId, int? selectedEnumVal)
+        {
+            IQueryable<PipelineLogOverview> pipelineLog = DataContext.PipelineLogOverviews.Where(x => x.PipelineId == pipelineId)
+                                                                                          .OrderByDescending(p => p.LogDate);
+
+            if (selectedFromDate.HasValue)
+            {
+                pipelineLog = pipelineLog.Where(x => x.LogDate.Date >= selectedFromDate.Value.Date);
+            }
+
+            if (selectedToDate.HasValue)
+            {
+                pipelineLog = pipelineLog.Where(x => x.LogDate.Date <= selectedToDate.Value.Date);
+            }
+
+            if (selectedResponsibleResourceId.HasValue)
+            {
+                pipelineLog = pipelineLog.Where(x => x.UserId == selectedResponsibleResourceId.Value);
+            }
+
+            if (selectedEnumVal.HasValue)
+            {
+                pipelineLog = pipelineLog.Where(x => x.ColumnNo == selectedEnumVal.Value);
+            }
+
+            return pipelineLog;
+        }
+
         public IQueryable<PipelineLogLastChangeDateData> GetPipelineLogLastChangeDate(int? resourceId, DateTime? fromDate,
                                                                                     DateTime? toDate, int? updatedById)
         {

@@ -28,7 +28,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void The_responsible_list_reads_active_employees_below_account_type_4_by_name()
+        public void The_responsible_list_and_a_pipelines_filtered_log_are_read_with_their_filters_and_order()
         {
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
@@ -38,10 +38,14 @@ namespace WorkBook.Tests.Net48.ServerServices
                 using (var service = new PipelineLogOnNamedDatabase())
                 {
                     var sql = service.Context.GetCommand(service.GetResponsibleList()).CommandText;
+                    var log = service.Context.GetCommand(service.GetSpecificPipelineLogWithFilterOverview(7, null, null, 12, 3)).CommandText;
 
                     Assert.Contains("[dbo].[EmpListBasic]", sql);
                     Assert.Contains("[UserAcountType] < @p0", sql);
                     Assert.Contains("ORDER BY [t0].[EmpName]", sql);
+                    Assert.Contains("[dbo].[PipelineLogOverview]", log);
+                    Assert.Contains("WHERE ([t0].[ColumnNo] = @p0) AND ([t0].[UserId] = @p1) AND ([t0].[PipelineId] = @p2)", log);
+                    Assert.Contains("ORDER BY [t0].[LogDate] DESC", log);
                 }
             }
             finally
@@ -61,6 +65,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(typeof(PipelineMissing), pipelineLog.GetQueryMethod("GetPipelineMissing").AssociatedType);
             Assert.Equal(typeof(Responsible), pipelineLog.GetQueryMethod("GetResponsibleList").AssociatedType);
             Assert.Equal(typeof(PipelineLogDetail), pipelineLog.GetQueryMethod("GetPipeLineLog").AssociatedType);
+            Assert.Equal(typeof(PipelineLogOverview), pipelineLog.GetQueryMethod("GetSpecificPipelineLogWithFilterOverview").AssociatedType);
         }
     }
 }
