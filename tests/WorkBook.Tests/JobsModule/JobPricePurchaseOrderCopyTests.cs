@@ -81,4 +81,21 @@ public class JobPricePurchaseOrderCopyTests
         Assert.Contains(7, supplierUpdate.Values.Values);
         Assert.Equal(2, host.Connection.Commands.Count(c => c.CommandText.StartsWith("INSERT INTO \"JobReqDtl\"")));
     }
+
+    [Fact]
+    public async Task A_line_that_is_not_stored_stops_the_copy_before_any_order_is_made()
+    {
+        OrderAnswers.Clear();
+        using var host = new ModuleTestHost(new OrderAnswersPlugin(), new JobModule());
+        host.Connection.Answer = c =>
+            c.CommandText.StartsWith("SELECT CASE WHEN EXISTS") ? RecordingConnection.Table(new[] { "E" }, new object[] { 1 })
+            : c.CommandText.Contains("FROM \"JobPriceActivity\"") ? RecordingConnection.Table(new[] { "RecId", "PriceId" }, new object[] { 50, 9 })
+            : null;
+
+        await Assert.ThrowsAsync<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(() => host.SendAsync<int>(
+            new JobPricePurchaseOrderCopyRequest { Id = 9, JobId = 31, Method = 1, PriceData = new() { [50] = null, [52] = null } }, "PUT"));
+
+        Assert.Empty(OrderAnswers.Patched);
+        Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE") || c.CommandText.StartsWith("INSERT"));
+    }
 }
