@@ -9,6 +9,7 @@ using System.Windows.Controls.DataVisualization.Charting;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.DashBoard;
+using DashBoard = WorkBook.Server.Services.DashBoard;
 // using WorkBook.Server.Services.MainService; (namespace held by no part)
 
 namespace WorkBook.Client.Controls.Widgets

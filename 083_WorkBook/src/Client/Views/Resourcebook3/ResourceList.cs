@@ -26,7 +26,7 @@ namespace WorkBook.Client.Views.Resourcebook3
     using System.ServiceModel.DomainServices.Client;
     using System.ComponentModel;
     using System.Windows.Threading;
-    using WorkBook.Server.Helpers;
+    // using WorkBook.Server.Helpers; (namespace held by no part)
     using System.Collections.Generic;
     using WorkBook.Client.Views.Selvovo.BasicData;
     using System.Windows.Data;

@@ -7,7 +7,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Common.Utilities;
-using MimeFen.Silverlight.Core;
+// using MimeFen.Silverlight.Core; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.DashBoard;
 namespace WorkBook.Client.Views.Home.Widgets

@@ -278,4 +278,9 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
             return isAllow;
         }
     }
+
+    /// <summary>
+    /// Raised before an approver is added, removed or sent; the handler sets isAllowed.
+    /// </summary>
+    public delegate void ApproverHandler(object sender, out bool isAllowed);
 }

@@ -403,7 +403,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
         /// <summary>
         /// Binds to the DataContext captured at call time, not to a later DataContext change.
         /// </summary>
-        private void ReBindingAutoCompleteBox(AutoCompleteBox autoCompleteBox, string bindingProperty)
+        private void ReBindingAutoCompleteBox(WBAutoCompleteComboBox autoCompleteBox, string bindingProperty)
         {
             var binding = new Binding(bindingProperty);
             binding.Mode = BindingMode.TwoWay;
@@ -625,4 +625,9 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
 
         }
     }
+
+    /// <summary>
+    /// Raised when the search's activity has been created.
+    /// </summary>
+    public delegate void ActivityHandler(object sender);
 }

@@ -19,6 +19,7 @@ using WorkBook.Client.Views.Setup.Portals;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
+using RessourceCreationDomainContext = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessourceCreationDomainContext;
 // using WorkBook.Server.Utils; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
@@ -40,11 +41,11 @@ namespace WorkBook.Client.Views.Selvovo.Control
         private ContactRessourceDomainContext conResdc = new ContactRessourceDomainContext();
         private RessourceListDomainContext dc = new RessourceListDomainContext();
         private RessourceCreationDomainContext resCreationDC = new RessourceCreationDomainContext();
-        private WorkBook.Client.Controls.Menu.ResourceFilterChangedEventArgs filterArg;
+        private WorkBook.Client.Views.ResourceFilterChangedEventArgs filterArg;
         private IList<Business> businessList;
         private bool isButtonVisibility;
         private MainPage mainPage = MainPage.Instance;
-        private WorkBook.Client.Controls.Menu.RessourceFilter filter = MainPage.Instance.Menu.ResourceFilter;
+        private WorkBook.Client.Views.RessourceFilter filter = MainPage.Instance.Menu.ResourceFilter;
 
 
         private int userId = WebContext.Current.User.UserID;
@@ -388,7 +389,7 @@ namespace WorkBook.Client.Views.Selvovo.Control
             filter.SetIsBusy(false);
         }
 
-        private void Filter_FilterChanged(object sender, WorkBook.Client.Controls.Menu.ResourceFilterChangedEventArgs e)
+        private void Filter_FilterChanged(object sender, WorkBook.Client.Views.ResourceFilterChangedEventArgs e)
         {
             filterArg = e;
             var rt = mainPage.Menu.ResourceFilter.RessourceType as System.Windows.Controls.Primitives.Selector;
