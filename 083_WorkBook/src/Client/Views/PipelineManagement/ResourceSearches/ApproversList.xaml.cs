@@ -280,7 +280,8 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
     }
 
     /// <summary>
-    /// Raised before an approver is added, removed or sent; the handler sets isAllowed.
+    /// The handler reports back through isAllowed; as an out parameter it must be assigned before
+    /// the handler returns.
     /// </summary>
     public delegate void ApproverHandler(object sender, out bool isAllowed);
 }

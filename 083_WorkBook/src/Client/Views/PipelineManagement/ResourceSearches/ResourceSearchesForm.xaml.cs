@@ -8,13 +8,7 @@ using WorkBook.Server.Services.PipelineManagement.ResourceSearches;
 
 namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
 {
-    public delegate void ActivityHandler(object sender);
     public delegate void AddNewSearchHandler(object sender, ResourceSearchEventArgs e);
-    /// <summary>
-    /// The handler reports back through isAllowed; as an out parameter it must be assigned before
-    /// the handler returns.
-    /// </summary>
-    public delegate void ApproverHandler(object sender, out bool isAllowed);
     public delegate void ChangeCurrentSearchHandler(object sender, ResourceSearchEventArgs e);
     public delegate void RefreshSearchHandler(object sender);
     public delegate void SearchExpressionCriteriaHandler(object sender, SearchExpressionCriteria searchExpressionCriteria);

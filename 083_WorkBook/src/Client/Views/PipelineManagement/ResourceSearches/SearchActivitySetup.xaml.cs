@@ -626,8 +626,5 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
         }
     }
 
-    /// <summary>
-    /// Raised when the search's activity has been created.
-    /// </summary>
     public delegate void ActivityHandler(object sender);
 }
