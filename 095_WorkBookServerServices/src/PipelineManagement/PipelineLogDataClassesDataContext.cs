@@ -8,6 +8,8 @@ namespace WorkBook.Server.Services.PipelineManagement
     using System.Reflection;
     using System.Linq;
     using System.Linq.Expressions;
+    // dbo.Emp: this part holds it under ListManager (no file of this namespace does).
+    using Emp = WorkBook.Server.Services.ListManager.Emp;
     
     /// <summary>
     /// Query roots over the pipeline tables and views, plus the EnumTable function. Each instance
