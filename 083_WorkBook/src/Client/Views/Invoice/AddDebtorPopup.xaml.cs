@@ -41,7 +41,7 @@ namespace WorkBook.Client.Views.Invoice
             // The create button shows only when the basic setting is exactly "1"; any other value
             // hides it.
             CreateDebtorButton.Visibility = EnumMessageBasicSettingHelper.GetBasicSetting(EnumMessageBasicSetting.BasicSettingTypes.Financial_finace_account_creation_on_the_fly) == "1" ? Visibility.Visible : Visibility.Collapsed;
-            this.Title        = Language.Strings. IDS_VIEWS_INVOICE_ADDDEBTORPOPUP_WBCHILDWINDOW_ADDNEWDEBTOR;
+            this.Title        = SharedResources.Language.Strings. IDS_VIEWS_INVOICE_ADDDEBTORPOPUP_WBCHILDWINDOW_ADDNEWDEBTOR;
             // The checkbox starts unchecked, so the first load lists only this invoice's debtors.
             this.ReloadData();
 		}

@@ -144,7 +144,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
             }
         }
 
-        private void OnDropDownClosedFinanceAccountListComboBox(object sender, RoutedPropertyChangedEventArgs<bool> e)
+        private void OnDropDownClosedFinanceAccountListComboBox(object sender, System.EventArgs e)
         {
             if (FinanceAccountListComboBox.SelectedItem != null)
             {

@@ -11,6 +11,7 @@ using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Views.FinanceAdministration.Weekly;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly.CurrencyRealizedGainLoss;
+using Currency = WorkBook.Server.Services.FinanceAdministrator.Monthly.CurrencyRealizedGainLoss.Currency;
 using WorkBook.SharedResources.Language;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly

@@ -8,6 +8,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Views.FinanceAdministration.Weekly;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly.CurrencyRealizedGainLoss;
+using Currency = WorkBook.Server.Services.FinanceAdministrator.Monthly.CurrencyRealizedGainLoss.Currency;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly
 {

@@ -136,8 +136,8 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
                     // The group sources are cleared first; if the selection is not an
                     // ArpAccountData (for example, it was cleared), both group boxes stay without
                     // items.
-                    GeneralLedgerGroupCustomAutoCompleteBox.ClearValue(AutoCompleteBox.ItemsSourceProperty);
-                    ReportingGroupCustomAutoCompleteBox.ClearValue(AutoCompleteBox.ItemsSourceProperty);
+                    GeneralLedgerGroupCustomAutoCompleteBox.ClearValue(ItemsControl.ItemsSourceProperty);
+                    ReportingGroupCustomAutoCompleteBox.ClearValue(ItemsControl.ItemsSourceProperty);
 
                     if (accountData != null)
                     {

@@ -138,7 +138,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
             }
             // Raised by hand so the host page is told about the selection even when the selected
             // item has not changed.
-            OnSelectionChangedCreditorPaymentProposalListDatagrid(null, new SelectionChangedEventArgs(new List<object>(), new List<object>()));
+            OnSelectionChangedCreditorPaymentProposalListDatagrid(null, new SelectionChangedEventArgs(System.Windows.Controls.Primitives.Selector.SelectionChangedEvent, new List<object>(), new List<object>()));
         }
 
 
