@@ -5,11 +5,11 @@ using System.Windows.Controls;
 using System.ServiceModel.DomainServices.Client;
 
 using WorkBook.Client.Controls;
-using WorkBook.Client.Framework;
+// using WorkBook.Client.Framework; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.CRM;
+// using WorkBook.Server.Services.CRM; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator;
-using WorkBook.Server.Services.ProjectManager;
+// using WorkBook.Server.Services.ProjectManager; (namespace held by no part)
 using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.FinanceAdministration

@@ -7,9 +7,9 @@ using System.Windows.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.JobBook;
-using WorkBook.Server.Services.PrintWeb;
+// using WorkBook.Server.Services.PrintWeb; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.Invoice;
-using WorkBook.Server.Services.ChargeTypes;
+// using WorkBook.Server.Services.ChargeTypes; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.Invoice
@@ -30,12 +30,12 @@ namespace WorkBook.Client.Views.Invoice
         /// Will trigger the query to fill the lines on the screen
         /// </summary>
         // Business Object
-        public JobInvoice _invoice;
+        public WorkBook.Server.Services.JobBook.JobInvoice _invoice;
         /// <summary>
         /// Assigning the same instance or null is ignored, so no reload is triggered; any other
         /// value replaces the invoice and refreshes the grid from the server.
         /// </summary>
-        public JobInvoice Invoice
+        public WorkBook.Server.Services.JobBook.JobInvoice Invoice
         {
             get { return _invoice; }
             set

@@ -27,9 +27,9 @@ namespace WorkBook.Client.Views.Invoice
             // a sub invoice. Otherwise a bool is inverted, and any other value gives true.
             if (parameter != null && (string)parameter == "SubInv")
             {
-                if (value is JobInvoice)
+                if (value is WorkBook.Server.Services.JobBook.JobInvoice)
                 {
-                    return (!((JobInvoice)value).IsSubInv); //Disable button if it is an Sub Inv!
+                    return (!((WorkBook.Server.Services.JobBook.JobInvoice)value).IsSubInv); //Disable button if it is an Sub Inv!
                 }
             }
             else if (value is bool)

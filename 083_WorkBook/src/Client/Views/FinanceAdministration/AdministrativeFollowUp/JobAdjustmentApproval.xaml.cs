@@ -7,8 +7,8 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
-using WorkBook.UI.Extensions.Print.Interface;
-using WorkBook.UI.Extensions.Print.Model;
+// using WorkBook.UI.Extensions.Print.Interface; (namespace held by no part)
+// using WorkBook.UI.Extensions.Print.Model; (namespace held by no part)
 using WorkBook.Server.Services.Todo.Approval;
 
 namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp

@@ -5,13 +5,13 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
     using System.ServiceModel.DomainServices.Client;
     using System.Windows;
     using System.Windows.Controls;
-    using WorkBook.Server.Common.Helpers;
+// using WorkBook.Server.Common.Helpers; (namespace held by no part)
     using WorkBook.SharedResources.Language;
     using WorkBook.Client.Helper;
     using WorkBook.Client.Controls;
     using WorkBook.Client.Controls.WBDataGridColumns;
     using System.Linq;
-    using WorkBook.UI.Helper;
+// using WorkBook.UI.Helper; (namespace held by no part)
     using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
 
     public partial class AccrualDlg

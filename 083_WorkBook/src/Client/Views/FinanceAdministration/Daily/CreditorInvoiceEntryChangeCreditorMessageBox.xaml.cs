@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.DomainServices;
+// using System.Windows.Controls.DomainServices; (namespace held by no part)
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
 

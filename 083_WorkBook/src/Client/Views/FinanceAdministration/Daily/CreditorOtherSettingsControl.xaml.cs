@@ -3,12 +3,12 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
-using WorkBook.Client.Views.Controls;
-using WorkBook.Client.Converters;
+// using WorkBook.Client.Views.Controls; (namespace held by no part)
+// using WorkBook.Client.Converters; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.SharedResources.Language;
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.Client.Helpers;
+// using WorkBook.Client.Helpers; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily

@@ -1,4 +1,4 @@
-using Infrastructure.CrossCutting.Logging;
+// using Infrastructure.CrossCutting.Logging; (namespace held by no part)
 using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls;

@@ -6,7 +6,7 @@ using System.Windows.Media.Animation;
 
 using WorkBook.Client.Controls.CustomChildWindow;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.DomainServices;
+// using System.Windows.Controls.DomainServices; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
 

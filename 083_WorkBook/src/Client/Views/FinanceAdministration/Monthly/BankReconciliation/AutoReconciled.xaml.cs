@@ -13,9 +13,9 @@ using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.UI.Infrastructure.View;
-using System.ServiceModel.DomainServices.Client.Web;
+// using System.ServiceModel.DomainServices.Client.Web; (namespace held by no part)
 using WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliationManual;
-using WorkBook.Client.Helper.ObservableCollections;
+// using WorkBook.Client.Helper.ObservableCollections; (namespace held by no part)
 using System.Threading;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliation

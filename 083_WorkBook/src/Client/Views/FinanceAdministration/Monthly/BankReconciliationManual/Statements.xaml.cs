@@ -7,12 +7,12 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.UI.Controls.CustomControls;
 using System.ComponentModel;
-using WorkBook.Server.Services.Generic.FilterObjects;
+// using WorkBook.Server.Services.Generic.FilterObjects; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.UI.Infrastructure;
 using WorkBook.Client.Helper;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Server.Services.Infrastructure;
+// using WorkBook.Server.Services.Infrastructure; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly.BankReconciliationManual
 {
