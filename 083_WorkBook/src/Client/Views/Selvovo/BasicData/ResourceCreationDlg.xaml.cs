@@ -16,6 +16,7 @@ using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
 using RessourceCreationDomainContext = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessourceCreationDomainContext;
+using PrimaryActivity = WorkBook.Server.Services.Selvovo.RessourceCreateion.PrimaryActivity;
 
 #endregion
 

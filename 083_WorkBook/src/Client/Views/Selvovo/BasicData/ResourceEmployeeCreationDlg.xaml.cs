@@ -20,6 +20,7 @@ using System.Text.RegularExpressions;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using WorkBook.SharedResources.Language;
 using RessourceCreationDomainContext = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessourceCreationDomainContext;
+using CountryCounty = WorkBook.Server.Services.Selvovo.RessourceCreateion.CountryCounty;
 
 namespace WorkBook.Client.Views.Selvovo.BasicData
 {
