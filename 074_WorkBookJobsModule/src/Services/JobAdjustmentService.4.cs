@@ -53,6 +53,128 @@ public partial class JobAdjustmentService : WorkBookService
     }
 
     /// <summary>
+    /// Adds a resource as approver of an adjustment (written: no file holds the route's PUT; the monthly adjustment
+    /// approval, JobAdjustmentService.3, sends it for each manual approver with the approver's priority). As the purchase
+    /// order approver add does, the caller must reach the adjustment's job and a resource that already approves it (a row
+    /// not deleted) is refused.
+    /// </summary>
+    public async Task<bool> Put(JobAdjustmentApproverRequest request)
+    {
+        var adjustment = await Db.SingleByIdAsync<JobAdjustment>(request.Id) ?? throw MessageException(MessageEnum.EntityNotFound);
+        await ResolveAsync<bool>(new JobAccessCheckRequest { Id = adjustment.JobId });
+        if (await Db.ExistsAsync<JobAdjustmentApprover>(x => !x.Deleted && x.AdjustmentId == request.Id && x.ResourceId == request.ResourceId))
+        {
+            throw MessageException(MessageEnum.ResourceIdAlreadyExists);
+        }
+
+        await Db.InsertAsync(new JobAdjustmentApprover
+        {
+            AdjustmentId = request.Id,
+            ResourceId = request.ResourceId,
+            Priority = request.ApproverPriority,
+            AddedByResourceId = UserSession.UserId,
+            UpdateResourceId = UserSession.UserId,
+            UpdateDate = DateTime.Now
+        });
+        return true;
+    }
+
+    /// <summary>
+    /// Approves an adjustment as administrator, without being one of its approvers (written: the left-out
+    /// JobAdjustmentService.2 reads this DTO as a GET of approvers through WBTaskPriceQueries, which no file shows). The
+    /// approval is the JobAdjustmentApprove procedure that the multi approval of adjustments (JobExpenditureService.4)
+    /// runs, with its refusal of a rejected adjustment and its two notifications.
+    /// </summary>
+    public async Task<bool> Post(JobTALRATORApproveAdjustmentAdminRequest request)
+    {
+        if (UserSession.UserAccountType != (int)UserAccountTypeEnum.Administrator)
+        {
+            throw MessageException(MessageEnum.AccessDenied);
+        }
+
+        var adjustment = await Db.SingleByIdAsync<JobAdjustment>(request.Id) ?? throw MessageException(MessageEnum.EntityNotFound);
+        await ResolveAsync<bool>(new JobAccessCheckRequest { Id = adjustment.JobId });
+        if (adjustment.ApprovalStatus == (int)ApprovalStatusOptions.AwaitingApproval && adjustment.ApprovalRejectResourceId.HasValue)
+        {
+            throw MessageException(MessageEnum.JobRejectedAdjustmentCannotBeApproved_InJobExpenditure);
+        }
+
+        using (var sp = Db.SqlProc("JobAdjustmentApprove", new { userId = UserSession.UserId, adjustmentId = request.Id }))
+        {
+            await sp.ExecuteNonQueryAsync();
+        }
+
+        var statusId = await Db.ScalarAsync<int>(Db.From<WorkBook.Shared.ServiceModel.DTO.Job.Job>()
+                                                   .Where(x => x.Id == adjustment.JobId)
+                                                   .Select(x => x.StatusId));
+        SendToChannel(new WorkBook.Shared.ServiceModel.Notifications.JobUpdatedNotification(adjustment.JobId, statusId, NotificationType.Update));
+        SendToChannel("JobTALRATORAdjustmentApprovalUpdated", new { Id = request.Id, JobId = adjustment.JobId, ApprovalStatus = true, Action = "Update" });
+        return true;
+    }
+
+    /// <summary>
+    /// One adjustment's details by id (written after the left-out JobAdjustmentService.2, whose Get reads them through
+    /// WBTaskPriceQueries.Details, a query class no file shows): the JobAdjustmentDetails row, its job reachable as for
+    /// the other detail reads; answered on POST, the one verb of the DTO's route.
+    /// </summary>
+    public async Task<JobAdjustmentDetails> Post(JobAdjustmentDetails request)
+    {
+        var details = await Db.SingleByIdAsync<JobAdjustmentDetails>(request.Id) ?? throw MessageException(MessageEnum.EntityNotFound);
+        await ResolveAsync<bool>(new JobAccessCheckRequest { Id = details.JobId });
+        return details;
+    }
+
+    /// <summary>
+    /// The open adjustments with their approvers (written: the left-out JobAdjustmentService.5 answers another version of
+    /// this DTO, reading its rows by resolving this same request). An adjustment is open while it awaits approval
+    /// (ApprovalStatus AwaitingApproval and not rejected, as the multi approval of JobExpenditureService.4 reads it), on a job
+    /// the job query gives the user; its total is in the job's company currency. The approvers (rows not deleted) are split
+    /// into those that have approved and those still missing; with a resource, only the adjustments that resource has still
+    /// to approve.
+    /// </summary>
+    public async Task<List<OpenJobAdjustmentVisualization>> Get(OpenJobAdjustmentVisualizationRequest request)
+    {
+        var query = await ResolveAsync<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Job.Job>>(new JobSqlExpressionRequest());
+        query.Join<WorkBook.Shared.ServiceModel.DTO.Job.Job, JobAdjustment>((j, ja) => j.Id == ja.JobId);
+        query.Where<JobAdjustment>(ja => ja.ApprovalStatus == (int)ApprovalStatusOptions.AwaitingApproval && ja.ApprovalRejectResourceId == null);
+        query.Select<WorkBook.Shared.ServiceModel.DTO.Job.Job, JobAdjustment, WorkBook.Shared.ServiceModel.DTO.Core.Company, WorkBook.Shared.ServiceModel.DTO.Resources.Customer>((j, ja, c, cu) => new
+        {
+            ja.Id,
+            ja.JobId,
+            ja.Date,
+            ja.Total,
+            ja.Comment,
+            ja.CreateResourceId,
+            ja.ApprovalStatus,
+            ja.ApprovalRejectResourceId,
+            ja.ApprovalRejectComment,
+            ja.ApprovalRejectDate,
+            ja.JournalNumber,
+            CurrencyId = c.CurrencyID,
+            CustomerId = cu.Id,
+            j.CompanyId
+        });
+        var adjustments = await Db.WBSelectAsync<WorkBook.Shared.ServiceModel.DTO.Job.Job, OpenJobAdjustmentVisualization>(query);
+        if (adjustments.Count == 0)
+        {
+            return adjustments;
+        }
+
+        var approvers = Db.From<JobAdjustmentApprover>().Where(x => !x.Deleted);
+        approvers.WBIn(x => x.AdjustmentId, adjustments.Select(x => x.Id));
+        var approversByAdjustment = (await Db.SelectAsync(approvers)).ToLookup(x => x.AdjustmentId);
+        foreach (var adjustment in adjustments)
+        {
+            adjustment.HaveApprovedResourceIds = approversByAdjustment[adjustment.Id].Where(x => x.Approved).Select(x => x.ResourceId).ToList();
+            adjustment.MissingApprovalResourceIds = approversByAdjustment[adjustment.Id].Where(x => !x.Approved).Select(x => x.ResourceId).ToList();
+        }
+
+        return request.ResourceId == null
+            ? adjustments
+            : adjustments.Where(x => x.MissingApprovalResourceIds.Contains(request.ResourceId.Value)).ToList();
+    }
+
+    /// <summary>
     /// Deletes the dimension values saved on an adjustment line (written: no file of this version holds the route's
     /// handler; the values are the JobAdjustmentDimensionValue rows JobAdjustmentService.3 deletes with their lines).
     /// </summary>

@@ -27,6 +27,7 @@ using Task = System.Threading.Tasks.Task;
 using ObjectEnum = WorkBook.Shared.Constants.JobLogJobObjectEnum;
 using UpdateTypeEnum = WorkBook.Shared.Constants.JobLogUpdateTypeEnum;
 using ServiceStack.OrmLite.Dapper;
+using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
 
 namespace WorkBook.Jobs.Module.Services
 {
@@ -622,6 +623,156 @@ namespace WorkBook.Jobs.Module.Services
             q.WBIn<Job, JobPlan>(x => x.JobId,
                                  requests.Select(y => y.Id));
             return await Db.WBSelectAsync<Job, JobPlan>(q);
+        }
+
+        /// <summary>
+        /// The plans of every job the user reaches (written: the left-out JtalteVo.6 and .15 answer other versions of this DTO,
+        /// through PlansRequest.Idpr / a JobPlansVisualization list that stand nowhere). As the job plan read above: the job
+        /// query, its plans, only the active ones when Active is true (the DTO: "Get only active plans"), and the plan statuses
+        /// (enum 168) when given.
+        /// </summary>
+        public async Task<List<JobPlan>> Get(PlansRequest request)
+        {
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.Join<Job, JobPlan>((j, jp) => j.Id == jp.JobId);
+
+            if (request.Active == true)
+            {
+                q.Where<JobPlan>(x => x.Active);
+            }
+
+            if (request.Status != null && request.Status.Count > 0)
+            {
+                q.WBIn<Job, JobPlan>(x => x.Status, request.Status);
+            }
+
+            return await Db.WBSelectAsync<Job, JobPlan>(q);
+        }
+
+        /// <summary>
+        /// The hours scheduled on resources on the job (written: the left-out JtalteVo.15's two handlers of this route read
+        /// members the DTO lacks and tables that stand nowhere): the capacity bookings (CapUsed, whose RefId is a task
+        /// resource row) of the job's tasks, summed; 0 without any. The job access is checked first.
+        /// </summary>
+        public async Task<decimal> Get(JobHoursBookedOnResourcesRequest request)
+        {
+            await Get(new JobAccessCheckRequest { Id = request.JobId });
+            var q = Db.From<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.CapacityUsed>();
+            q.Join<WorkBook.Shared.ServiceModel.DTO.Resources.Capacities.CapacityUsed, TaskResDTO>((cu, tr) => cu.ReferenceId == tr.Id);
+            q.Join<TaskResDTO, JobTask>((tr, t) => tr.TaskId == t.Id);
+            q.Join<JobTask, JobPlan>((t, jp) => t.PlanId == jp.Id);
+            q.Where<JobPlan>(jp => jp.JobId == request.JobId);
+            q.Select(cu => Sql.Sum(cu.HoursUsed));
+            return await Db.ScalarAsync<decimal?>(q) ?? 0m;
+        }
+
+        /// <summary>
+        /// The jobs of the given customers, the targets of an hours move (written: the left-out JtalteVo.cs answers another
+        /// version of this DTO, with CustomerId / LoadResource and MoveHoursJobs members that stand nowhere). The jobs of the
+        /// job query whose project belongs to one of the customers (none without customers), without the given job (JobId, or
+        /// the older ExcludeJobId); with a job given and system variable 173 (TimeMoveAllowBetweenFirms) off, only the jobs of
+        /// that job's company, as the DTO describes.
+        /// </summary>
+        public async Task<List<MoveHoursJobs>> Get(JobsCustomerRequest request)
+        {
+            if (request.CustomerIds == null || request.CustomerIds.Count == 0)
+            {
+                return new();
+            }
+
+            var q = await ResolveAsync<SqlExpression<Job>>(new JobSqlExpressionRequest());
+            q.WBIn<Job, CustomerProject>(x => x.ResourceId, request.CustomerIds);
+            foreach (var excluded in new[] { request.JobId, request.ExcludeJobId }.Where(x => x != null))
+            {
+                q.Where(x => x.Id != excluded.Value);
+            }
+
+            if (request.JobId != null && !GetSystemVariable<bool>(SystemVariableEnum.TimeMoveAllowBetweenFirms))
+            {
+                var companyId = await Db.ScalarAsync<int>(Db.From<Job>().Where(x => x.Id == request.JobId.Value).Select(x => x.CompanyId));
+                q.Where(x => x.CompanyId == companyId);
+            }
+
+            q.Select(x => new { JobId = x.Id, x.JobName, x.CompanyId });
+            return await Db.WBSelectAsync<Job, MoveHoursJobs>(q);
+        }
+
+        /// <summary>
+        /// Refreshes the job teams from the team setup (written after the left-out JtalteVo.6's version, which runs every
+        /// accessible resource through AddEmployeeToAllJobTeamsRequest with a SkipAccess member and a ResourceSecurity table
+        /// that stand nowhere): every member of the team (SysTeamData rows of TeamId; of all teams when TeamId is null) is
+        /// added, one after another and in process, to the teams of the jobs that member has access to.
+        /// </summary>
+        [RequiredRole("2")]
+        public async Task<bool> Post(JobTeamRefreshRequest request)
+        {
+            var members = Db.From<ResourceTeamMember>();
+            if (request.TeamId != null)
+            {
+                members.Where(x => x.TeamId == request.TeamId.Value);
+            }
+
+            members.SelectDistinct(x => x.ResourceId);
+            foreach (var resourceId in await Db.ColumnAsync<int>(members))
+            {
+                await RunInProcessAsync(() => Post(new AddEmployeeToAllJobTeamsRequest { EmployeeId = resourceId }));
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Adds an employee to the team of every job the employee has access to (written: the left-out JtalteVo.6 answers
+        /// another version of this DTO, with Id / SkipAccess / Booked / Receiver members and a JobTeamRequest POST that stand
+        /// nowhere). The jobs are those the job query gives the employee (view access; only customers on the employee's
+        /// client list when Display), of the given client types (the customer's type; none given = all), only billable ones
+        /// when Billable alone is set and only non-billable ones when NonBillable alone is set. The adds go through the team
+        /// add above, which leaves out the jobs whose team already has the employee and those it refuses.
+        /// </summary>
+        public async Task<bool> Post(AddEmployeeToAllJobTeamsRequest request)
+        {
+            var q = await _jtalteVoLogic.GetJobs(request.EmployeeId, CompanyEmployeeAccess.View, request.Display == true ? true : null);
+            if (request.ClientTypes != null && request.ClientTypes.Count > 0)
+            {
+                q.WBIn<Job, Customer>(x => x.TypeId, request.ClientTypes);
+            }
+
+            if ((request.Billable == true) != (request.NonBillable == true))
+            {
+                var billable = request.Billable == true;
+                q.Where(x => x.Billable == billable);
+            }
+
+            q.Select(x => x.Id);
+            var jobIds = await Db.WBSelectAsync<Job, int>(q);
+            if (jobIds.Count > 0)
+            {
+                await batchAddUserToJobTeamInternal(jobIds.Select(x => new JobTeamAddRequest { JobId = x, ResourceId = request.EmployeeId, JobAccess = true }).ToArray(),
+                                                    filterInvalid: true,
+                                                    returndata: false);
+            }
+
+            return true;
+        }
+
+        // Moved, unchanged, from the left-out JtalteVo.6: the batch and background forms of the team refresh.
+        [RequiredRole("2")]
+        public async Task<bool> Post(JobTeamRefreshRequest[] requests)
+        {
+            foreach (var request in requests)
+            {
+                await Post(request);
+            }
+
+            return true;
+        }
+
+        [RequiredRole("2")]
+        public async Task<BackgroundWorkResponse> Post(JobTeamBackgroundRequest request)
+        {
+            await Post(request.Data);
+
+            return new BackgroundWorkResponse { Message = _messageProvider.GetMessage(MessageEnum.CalculationInProgress) };
         }
 
         public async Task<JobPlan> Patch(JobPlanPatchRequest request)

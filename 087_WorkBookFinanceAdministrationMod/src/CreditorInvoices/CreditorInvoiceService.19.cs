@@ -28,17 +28,26 @@ using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using TaskDto = WorkBook.Shared.ServiceModel.DTO.Task.Task;
+using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
+using WorkBook.Shared.ServiceModel.DTO.Core.Activities;
+using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.SalesTax;
+using WorkBook.Shared.ServiceModel.Requests.Core;
+using WorkBook.Shared.ServiceModel.Requests.Core.Activities;
+using WorkBook.Shared.ServiceModel.Requests.Settings.PriceLists;
+using WorkBook.Shared.ServiceModel.Requests.Job.LineCostTracking;
+using Company = WorkBook.Shared.ServiceModel.DTO.Core.Company;
+using PurchaseOrder = WorkBook.Shared.ServiceModel.DTO.Job.PurchaseOrders.PurchaseOrder;
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 {
     [Authenticate]
     public partial class CreditorInvoiceService : WorkBookService
     {
-        public async Task<CreditorInvoiceDetail> Patch(VendorInvoiceDetailPatchRequest request)
+        public async Task<CreditorInvoiceDetail> Patch(CreditorInvoiceDetailPatchInternalRequest request)
         {
             if (request == null) throw new ArgumentNullException(nameof(request));
 
-            var po = await this.PatchObject(_userSessionProvider, request.Patch);
+            var po = await this.PatchObject<CreditorInvoiceDetail>(_userSessionProvider, request.Patch);
 
             // Database triggers stay off for this patch because the amounts, header totals and
             // dimensions are recalculated explicitly further down.
@@ -725,7 +734,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             {
                 if (po.Current.ActivityVATId != null)
                 {
-                    po.Current = await ValidateActivityVat(vendinv, po.Current);
+                    po.Current = await ValidateActivityVAT(po.Current, vendinv, false);
                 }
 
                 calcAmounts = true;
@@ -736,7 +745,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             {
                 if (po.Current.CreditorVATId != null)
                 {
-                    po.Current = await ValidateCreditorVat(vendinv, po.Current);
+                    po.Current = await SanitizeLine(vendinv, po.Current);
                 }
                 else if (request.SkipCreditorVAT == false)
                 {
@@ -907,7 +916,504 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 
             // The line is read again so the response includes values set by the procedures and the
             // recalculation.
-            return await Get(new CreditorVoucherDetailRequest { Id = po.Current.Id });
+            return await Any(new CreditorVoucherDetailRequest { Id = po.Current.Id });
+        }
+
+        // Written: no file handles 008's line create route (PUT /finance/creditorinvoice/{Id}/line) nor its in-process batch
+        // form (052's CallaNo import resolves CreditorInvoiceAddDetailInternalRequest[] with PUT); the left-out .6 and .9 call
+        // the same work as AddCreditorInvoiceDetail, which no file declares. One line is added as the application server adds
+        // it (procedure VendInvDtlAddLine: UID, CompId, VouchNo, ArpAccId = the invoice's vendor, output RecId), its line type set
+        // through the line type change, and then the request's values, over the previous line's when asked, through the line
+        // patch above (amounts calculated). The single request runs the batch with one item.
+        public async Task<CreditorInvoiceDetail> Put(CreditorInvoiceAddLineRequest request)
+        {
+            return (await Put(new[] { new CreditorInvoiceAddDetailInternalRequest { AddLineRequest = request } })).Single();
+        }
+
+        public async Task<List<CreditorInvoiceDetail>> Put(CreditorInvoiceAddDetailInternalRequest[] requests)
+        {
+            var lines = new List<CreditorInvoiceDetail>();
+            foreach (var request in requests)
+            {
+                lines.Add(await AddCreditorInvoiceDetail(null, request.AddLineRequest, request.SkipPriceFactorCheck, request.SendNotification,
+                    request.AllowNetCurrency, request.SkipAccessCheck, request.SkipActivityVat, request.SkipCreditorVat));
+            }
+
+            return lines;
+        }
+
+        // The left-out .6 / .9 call it with the line's values in a detail and their flags in the internal request's order.
+        private async Task<CreditorInvoiceDetail> AddCreditorInvoiceDetail(CreditorInvoiceDetail detail, CreditorInvoiceAddLineRequest addLine,
+            bool skipPriceFactorCheck = false, bool sendNotification = true, bool allowNetCurrency = false, bool skipAccessCheck = false,
+            bool skipActivityVat = false, bool skipCreditorVat = false)
+        {
+            var request = new CreditorInvoiceAddDetailInternalRequest
+            {
+                AddLineRequest = addLine ?? throw new ArgumentNullException(nameof(addLine)),
+                SkipPriceFactorCheck = skipPriceFactorCheck,
+                SendNotification = sendNotification,
+                AllowNetCurrency = allowNetCurrency,
+                SkipAccessCheck = skipAccessCheck,
+                SkipActivityVat = skipActivityVat,
+                SkipCreditorVat = skipCreditorVat
+            };
+
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(new VendorInvoiceAccessCheckByIdRequest { Id = addLine.Id }, request.SkipAccessCheck);
+
+            var invoice = await Db.SingleByIdAsync<CreditorInvoice>(addLine.Id);
+            if (invoice == null)
+            {
+                throw new WorkBookMessageException(GetMessage(MessageEnum.NoVoucherFound), MessageEnum.NoVoucherFound);
+            }
+
+            // The previous line is the newest line of the invoice, read before the new one is added (chosen: nothing shows which).
+            var previousLine = addLine.CopyValuesFromPreviousLine != false
+                ? await Db.SingleAsync(Db.From<CreditorInvoiceDetail>()
+                    .Where(x => x.CompanyId == invoice.CompanyId && x.VoucherNumber == invoice.VoucherNumber)
+                    .OrderByDescending(x => x.Id)
+                    .Take(1))
+                : null;
+
+            int? lineId;
+            using (var command = Db.SqlProc("VendInvDtlAddLine", new
+            {
+                UID = UserSession.UserId,
+                CompId = invoice.CompanyId,
+                VouchNo = invoice.VoucherNumber,
+                ArpAccId = invoice.VendorId
+            }))
+            {
+                var recordId = command.AddParam("RecId", direction: ParameterDirection.Output, dbType: DbType.Int32);
+                await command.ExecuteNonQueryAsync();
+                lineId = recordId.ParseDbParameter<int?>();
+            }
+
+            if (!lineId.HasValue)
+            {
+                throw new WorkBookServerException("The creditor invoice line was not added");
+            }
+
+            var channels = new List<string> { "VendorInvoiceDetailNotification" };
+            if (!request.SendNotification)
+            {
+                SuppressNotificationChannels(channels);
+            }
+
+            var lineType = detail?.LineType ?? (addLine.LineType != 0 ? addLine.LineType : previousLine?.LineType);
+            if (lineType.HasValue && lineType != (await Db.SingleByIdAsync<CreditorInvoiceDetail>(lineId.Value))?.LineType)
+            {
+                await Post(new VendorInvoiceDetailLineTypeRequest { Id = lineId.Value, LineType = lineType.Value });
+            }
+
+            // The values copied from the previous line (chosen: its project, account and dimension columns, not its amounts
+            // or texts), then every value the request gives under a line column of the same name.
+            var patch = new Dictionary<string, string> { { nameof(CreditorInvoiceDetail.Id), lineId.Value.ToString() } };
+            var lineProperties = typeof(CreditorInvoiceDetail).GetProperties().ToDictionary(x => x.Name);
+            if (previousLine != null)
+            {
+                var copied = new[]
+                {
+                    nameof(CreditorInvoiceDetail.RequisitionId), nameof(CreditorInvoiceDetail.TaskId), nameof(CreditorInvoiceDetail.ActivityId),
+                    nameof(CreditorInvoiceDetail.AccountId)
+                }.Concat(GetCreditorInvoiceDetailDimensionColumnsDictionary().Values);
+                foreach (var name in copied)
+                {
+                    var value = lineProperties[name].GetValue(previousLine);
+                    if (value != null)
+                    {
+                        patch[name] = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                }
+            }
+
+            if (detail != null)
+            {
+                foreach (var property in lineProperties.Values)
+                {
+                    if (property.Name is nameof(CreditorInvoiceDetail.Id) or nameof(CreditorInvoiceDetail.LineType) or nameof(CreditorInvoiceDetail.CompanyId) or nameof(CreditorInvoiceDetail.VoucherNumber) ||
+                        !property.CanWrite || property.GetIndexParameters().Length > 0)
+                    {
+                        continue;
+                    }
+
+                    var value = property.GetValue(detail);
+                    if (value != null && !(value is bool b && !b) && !(value.GetType().IsValueType && value.Equals(Activator.CreateInstance(value.GetType()))))
+                    {
+                        patch[property.Name] = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    }
+                }
+            }
+
+            foreach (var property in typeof(CreditorInvoiceAddLineRequest).GetProperties())
+            {
+                if (property.Name is nameof(CreditorInvoiceAddLineRequest.Id) or nameof(CreditorInvoiceAddLineRequest.LineType) ||
+                    !lineProperties.ContainsKey(property.Name))
+                {
+                    continue;
+                }
+
+                var value = property.GetValue(addLine);
+                if (value != null)
+                {
+                    patch[property.Name] = Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                }
+            }
+
+            var line = await RunInProcessAsync(async () => await Patch(new CreditorInvoiceDetailPatchInternalRequest
+            {
+                Patch = patch,
+                ForceCalcAmounts = true,
+                SkipPriceFactorCheck = request.SkipPriceFactorCheck,
+                AllowNetCurrency = request.AllowNetCurrency,
+                SkipActivityVat = request.SkipActivityVat,
+                SkipCreditorVAT = request.SkipCreditorVat,
+                SkipAccessCheck = true
+            }));
+
+            if (!request.SendNotification)
+            {
+                UnSuppressNotificationChannels(channels);
+            }
+
+            return line;
+        }
+
+        // 008's PUT /finance/creditorinvoice/{Id}/lines/purchaseorder/{PurchaseOrderId}: its body was the left-out .9's
+        // Post(CreditorInvoiceCancelAndCreateInternalRequest) (a request no part declares), which reads ClearLines of 008's
+        // request and an invoice, a purchase order and its lines that it never sets (the left-out .6 calls it as this Put).
+        // Written before it from the other version's steps (.29's Post, which builds lines of another model): the invoice
+        // access check, the invoice, the purchase order (approved at least), its lines with cost left to invoice (074's
+        // remaining cost per line; an order without amount specification and without lines gives one line of the order's
+        // cost and activity), converted into the invoice's (or the request's) currency, the activity and empty checks.
+        public async Task<List<CreditorInvoiceDetail>> Put(CreditorInvoiceAddPurchaseOrderLine request)
+        {
+            await _creditorInvoiceSharedLogic.CreditorInvoiceAccessCheckById(new VendorInvoiceAccessCheckByIdRequest { Id = request.Id },
+                Request.IsInProcessRequest());
+
+            var invoice = await Db.SingleByIdAsync<CreditorInvoice>(request.Id);
+            if (invoice == null)
+            {
+                throw new WorkBookMessageException(GetMessage((MessageEnum)20000082), (MessageEnum)20000082);
+            }
+
+            var purchaseOrder = await Db.SingleByIdAsync<PurchaseOrder>(request.PurchaseOrderId);
+            if (purchaseOrder == null)
+            {
+                throw new WorkBookMessageException(GetMessage((MessageEnum)11000093), (MessageEnum)11000093);
+            }
+
+            if (purchaseOrder.Status < (int)PurchaseOrderStatus.Approved)
+            {
+                throw new WorkBookMessageException(GetMessage((MessageEnum)65587), (MessageEnum)65587);
+            }
+
+            ReuseConnection();
+            var remainingCosts = (await ResolveAsync<List<PurchaseOrderDetailCreditorInvoiceRemainingVisualization>>(
+                    new PurchaseOrderDetailVendorInvoiceRemainingRequest { Id = purchaseOrder.Id }))
+                .Where(x => x.RemainingCost > 0)
+                .ToDictionary(x => x.Id);
+
+            var purchaseOrderLines = remainingCosts.Count == 0
+                ? new List<PurchaseOrderDetail>()
+                : await Db.SelectAsync<PurchaseOrderDetail>(x => Sql.In(x.Id, remainingCosts.Keys));
+            purchaseOrderLines.ForEach(x => x.UnitCostTotal = remainingCosts[x.Id].RemainingCost);
+
+            if (purchaseOrderLines.Count == 0 && !purchaseOrder.AmountSpecification)
+            {
+                purchaseOrderLines.Add(new PurchaseOrderDetail { PurchaseId = purchaseOrder.Id, UnitCostTotal = purchaseOrder.CostCurrency, ActivityId = purchaseOrder.ActivityId });
+            }
+
+            var currencyId = request.CurrencyId ?? invoice.CurrencyId;
+            if (currencyId.HasValue && currencyId != purchaseOrder.CurrencyId)
+            {
+                var company = await Db.SingleByIdAsync<Company>(request.CompanyId ?? invoice.CompanyId);
+                var rate = await ResolveAsync<CurrencyRateLookupResult>(new CurrencyRateLookupRequest
+                {
+                    CurrencyTableId = company.CurrencyTableID.Value,
+                    FromCurrency = purchaseOrder.CurrencyId,
+                    ToCurrency = currencyId.Value,
+                    Date = purchaseOrder.Date
+                });
+
+                if (rate == null)
+                {
+                    throw new WorkBookServerException("No currency rate from the purchase order's currency to the invoice's");
+                }
+
+                purchaseOrderLines.ForEach(x => x.UnitCostTotal = Math.Round(x.UnitCostTotal.GetValueOrDefault() * rate.Factor, 2));
+            }
+
+            if (purchaseOrder.AmountSpecification && purchaseOrderLines.Any(x => x.ActivityId == null))
+            {
+                throw MessageException((MessageEnum)67073);
+            }
+
+            if (!request.AllowEmptyLinesFromPurchaseOrder && purchaseOrder.AmountSpecification && !purchaseOrderLines.Any())
+            {
+                throw MessageException((MessageEnum)67548);
+            }
+
+            var createdLines = new List<CreditorInvoiceDetail>();
+
+            if (request.ClearLines == true)
+            {
+                var lineIds = await Db.ColumnAsync<int>(Db.From<CreditorInvoiceDetail>()
+                    .Where(x => x.VoucherNumber == invoice.VoucherNumber &&
+                                x.CompanyId == invoice.CompanyId)
+                    .Select(x => x.Id));
+
+                foreach (var lineId in lineIds)
+                {
+                    await Delete(new CreditorVoucherDetailDeleteRequest { Id = lineId });
+                }
+            }
+
+            foreach (var x in purchaseOrderLines)
+            {
+                var line = default(CreditorInvoiceDetail);
+
+                var notificationChannels = new List<string>
+                {
+                    "VendorInvoiceNotification",
+                    "VendorInvoiceDetailNotification",
+                };
+
+                SuppressNotificationChannels(notificationChannels);
+
+                line = await AddCreditorInvoiceDetail(new CreditorInvoiceDetail
+                {
+                    LineType = CreditorInvoiceLineType.GeneralLedger,
+                    VoucherNumber = invoice.VoucherNumber,
+                    CompanyId = invoice.CompanyId,
+                    ActivityId = x.ActivityId ?? purchaseOrder.ActivityId,
+                    OriginalCurrencyNetAmount = x.UnitCostTotal,
+                    JobId = purchaseOrder.JobId,
+                    RequisitionId = purchaseOrder.Id,
+                    TaskId = purchaseOrder.TaskId,
+                    PriceFactor = purchaseOrder.PriceFactor,
+                    Comment = purchaseOrder.AmountSpecification ? x.Contents : null,
+                }, new CreditorInvoiceAddLineRequest
+                {
+                    CopyValuesFromPreviousLine = false,
+                    Id = invoice.Id,
+                    TaskId = purchaseOrder.TaskId,
+                }, true, true, false, false, false);
+
+                await RunInProcessAsync(async () =>
+                {
+                    createdLines.Add(line = await Patch(new CreditorInvoiceDetailPatchInternalRequest
+                    {
+                        Patch = new Dictionary<string, string>
+                        {
+                            { "Id", line.Id.ToString() }
+                        },
+                        ForceCalcAmounts = true,
+                        ForceCalcVat = false,
+                        BasedOnAmountValue = 0,
+                        SkipAccessCheck = true
+                    }));
+                });
+
+                if (purchaseOrder.AmountSpecification)
+                {
+                    ReuseConnection();
+
+                    await RunInProcessAsync(async () =>
+                    {
+                        await ResolveAsync<PurchaseOrderDetailCreditorInvoiceDetail>(new PurchaseOrderDetailVendorInvoiceDetailInsertInternalRequest
+                        {
+                            PurchaseOrderDetailId = x.Id,
+                            VendorInvoiceDetailId = line.Id,
+                            ActivityId = line.ActivityId.Value,
+                        }, "PUT", null);
+                    });
+                }
+
+                UnSuppressNotificationChannels(notificationChannels);
+
+                SendToChannel(new CreditorInvoiceDetailNotification(line));
+            }
+
+            return createdLines;
+        }
+
+        // Moved here from the left-out CreditorInvoiceService.2.cs (its only copy): the activity check the patch runs.
+        private async Task<CreditorInvoiceDetail> CreditorInvoiceDetailCheckActivityId(CreditorInvoiceDetail creditorInvDtl,
+            CreditorInvoice creditorInv, bool skipPriceFactor)
+        {
+            creditorInvDtl.GoodsOrServices = null;
+
+                if (creditorInvDtl.CompanyId == 0 || string.IsNullOrEmpty(creditorInvDtl.VoucherNumber))
+                    throw new WorkBookServerException("Vendor invoice detail line is not set");
+
+                if (!await Db.ExistsAsync(Db.From<Company>().Where(x => x.Id == creditorInvDtl.CompanyId)))
+                    throw new WorkBookServerException("Vendor invoice detail does not belong to a company in WorkBook");
+
+                int? jobId = creditorInvDtl.JobId;
+                if (jobId.HasValue && !await Db.ExistsAsync(Db.From<Job>().Where(
+                        x => x.JobID == jobId && x.CompanyId == creditorInvDtl.CompanyId)))
+                    jobId = null;
+
+                if (creditorInvDtl.ActivityId.HasValue)
+                {
+                    var activityVisualization = await ResolveAsync<List<ActivityVisualization>>(
+                        new ActivityVisualizationsRequest
+                        {
+                            CompanyId = creditorInvDtl.CompanyId,
+                            ActivityId = creditorInvDtl.ActivityId,
+                            ReturnCompanySpecificProperties = true
+                        }
+                    );
+
+                    if (activityVisualization.Count != 1)
+                        throw MessageException(MessageEnum.ActivityNotFoundOrUnavailable);
+
+                    var activity = activityVisualization[0];
+
+                    if (!activity.Active || !activity.AllowExpenseRegistration && (creditorInv.VoucherType !=
+                        creditorVoucherTypeEnum.mileage || !activity.AllowMileageRegistration))
+                        throw new WorkBookMessageException(GetMessage(MessageEnum.ActivityNotAvailableForVoucherType).Replace("¤T1¤", $"{activity.Id} - {activity.TranslatedActivityText}"), MessageEnum.ActivityNotAvailableForVoucherType);
+
+                    creditorInvDtl.GoodsOrServices = await Db.ScalarAsync<int?>(Db.From<CompanyActivity>().Where(x =>
+                        x.CompanyId == creditorInvDtl.CompanyId && x.ActivityId == creditorInvDtl.ActivityId)
+                        .Select(x => x.GoodsOrServicesDefault));
+                }
+
+                if (jobId.HasValue && creditorInvDtl.ActivityId.HasValue && !skipPriceFactor)
+                {
+                    creditorInvDtl.PriceFactor = await ResolveAsync<decimal?>(new PriceExternalProfitFactorRequest
+                    {
+                        JobId = jobId,
+                        ActivityId = creditorInvDtl.ActivityId
+                    });
+                }
+
+                if (creditorInv.VendorId.HasValue)
+                {
+                    var accId = await GetVoucherExpenditudeAccountId(creditorInvDtl.CompanyId, creditorInv.VendorId, jobId, creditorInvDtl.ActivityId, creditorInvDtl.AccountId, true);
+                    if (accId.HasValue)
+                    {
+                        creditorInvDtl.AccountId = accId;
+                    }
+                }
+
+            return creditorInvDtl;
+        }
+
+        // Written (no file declares it): the line's country, state and county are checked by the core country check (an id
+        // that does not belong to the one above it is refused), and, as the caller's comment says, the tax code is brought
+        // over from the tax table of the county, else of the state (the active code of the deepest level).
+        private async Task ValidateStateCounty(CreditorInvoiceDetail detail)
+        {
+            var validated = await ResolveAsync<Tuple<int?, int?, int?>>(new CountryValidationCheckRequest
+            {
+                Id = detail.CountryId,
+                StateId = detail.StateId,
+                CountyId = detail.CountyId
+            }, "Get");
+
+            if (validated.Item2 != detail.StateId || validated.Item3 != detail.CountyId)
+            {
+                throw new WorkBookServerException("Invalid state or county for the country of the line");
+            }
+
+            if (detail.CountyId.HasValue || detail.StateId.HasValue)
+            {
+                var query = Db.From<SalesTaxCodeDTO>().Where(x => x.Active);
+                if (detail.CountyId.HasValue)
+                {
+                    query.Where(x => x.CountyId == detail.CountyId);
+                }
+                else
+                {
+                    query.Where(x => x.StateId == detail.StateId && x.CountyId == null);
+                }
+
+                query.OrderByDescending(x => x.LevelNumber).Select(x => x.Id).Take(1);
+
+                var taxCodeId = await Db.ScalarAsync<int?>(query);
+                if (taxCodeId.HasValue)
+                {
+                    detail.TaxCodeId = taxCodeId;
+                }
+            }
+        }
+
+        // Written (no file declares it): a tax code on the line must exist; one newly set must be active.
+        private async Task ValidateTaxCodeId(CreditorInvoiceDetail detail, bool changed)
+        {
+            if (!detail.TaxCodeId.HasValue)
+            {
+                return;
+            }
+
+            var taxCode = await Db.SingleByIdAsync<SalesTaxCodeDTO>(detail.TaxCodeId.Value);
+            if (taxCode == null || changed && !taxCode.Active)
+            {
+                throw new WorkBookServerException("Invalid tax code id {0}".Fmt(detail.TaxCodeId));
+            }
+        }
+
+        // Written (no file declares it; the caller's region names the procedure step 'INV_DTL :: SET VALUES'): the line's
+        // amounts are calculated again when asked, by the executor the line type change uses (net or total as BasedOnAmount
+        // says, VAT / sales tax, price factor, currency). A tax code change (setVat) takes the VAT lookups anew, whatever the
+        // request's skip flags say.
+        private async Task SetInvoiceDetailValues(IPatchDataObject<CreditorInvoiceDetail> po, CreditorInvoice vendinv,
+            CreditorInvoiceDetailPatchInternalRequest request, bool calcAmounts, bool setVat, int? basedOnField)
+        {
+            if (!calcAmounts && !setVat)
+            {
+                return;
+            }
+
+            po.Current = await _creditorInvoiceCalculateAmountsExecutor.CreditorInvoiceDetailCalculateAmounts(vendinv, po.Current,
+                basedOnField ?? 0, request.SkipActivityVat && !setVat, request.SkipCreditorVAT && !setVat);
+        }
+
+        // Written (no file declares it): the job's reporting currency figures are refreshed when the line's job or its
+        // company-currency or currency amounts changed.
+        private static bool InsertDirtyJob(IPatchDataObject<CreditorInvoiceDetail> po)
+        {
+            return po.Changed(x => x.JobId) ||
+                   po.Changed(x => x.NetAmount) ||
+                   po.Changed(x => x.SaleAmount) ||
+                   po.Changed(x => x.NetCurrencyAmount) ||
+                   po.Changed(x => x.SaleCurrencyAmount);
+        }
+
+        // Written (no file declares it): the header is updated from its lines by the procedure VendInvDtlUpdateHdr, with the
+        // parameters the application server passes it after a line change (UID, CompId, VouchNo; CreditorInvoiceEntryDomainService).
+        private async Task UpdateHeader(CreditorInvoice vendinv)
+        {
+            using var command = Db.SqlProc("VendInvDtlUpdateHdr", new
+            {
+                UID = UserSession.UserId,
+                CompId = vendinv.CompanyId,
+                VouchNo = vendinv.VoucherNumber
+            });
+
+            await command.ExecuteNonQueryAsync();
+        }
+
+        // Written (no file declares it): before the dimension procedure fills them again from the job, the line's dimension
+        // columns in use for its line type are cleared; the job itself stays, the employee only when asked.
+        private async Task<CreditorInvoiceDetail> ClearDimensions(CreditorInvoiceDetail detail, bool clearEmployee)
+        {
+            var columns = await GetCreditorInvoiceDetailDimensionColumns(detail.LineType);
+            var properties = typeof(CreditorInvoiceDetail).GetProperties().ToDictionary(x => x.Name);
+
+            foreach (var column in columns)
+            {
+                if (column == nameof(CreditorInvoiceDetail.JobId) ||
+                    column == nameof(CreditorInvoiceDetail.EmployeeId) && !clearEmployee)
+                {
+                    continue;
+                }
+
+                properties[column].SetValue(detail, null);
+            }
+
+            return detail;
         }
     }
 }

@@ -11,15 +11,15 @@ using WorkBook.FinanceAdministration.BusinessModel;
 using WorkBook.FinanceAdministration.Module.Extensions;
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Contracts;
 using WorkBook.FinanceAdministration.Logic.FinanceAccount.Type;
-using WorkBook.FinanceAdministration.Logic.Vouchers;
+// using WorkBook.FinanceAdministration.Logic.Vouchers; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.Authentication;
-using WorkBook.Settings.Logic.WorkTime;
+// using WorkBook.Settings.Logic.WorkTime; (namespace held by no part)
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.DataAccess.QueryModels.WorkingTimeAccounts;
+// using WorkBook.Shared.DataAccess.QueryModels.WorkingTimeAccounts; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.Shared.Media;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -31,16 +31,20 @@ using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices.De
 using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using CreditorInvoiceDetailLineType = WorkBook.Shared.Constants.CreditorInvoiceDetailLineType;
+using BackendUserType = WorkBook.Shared.Constants.Roles;
+using invoiceStatusEnum = WorkBook.Shared.Constants.CreditorInvoiceStatus;
+using WorkBook.Shared.ServiceModel.DimensionCheck;
+using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using ResultFinanceExtensions = WorkBook.FinanceAdministration.Module.Extensions.ResultFinanceExtensions;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.CreditorInvoice;
-using WorkBook.FinanceAdministration.DataAccess.QueryModels.Requests;
-using WorkBook.FinanceAdministration.DataAccess.QueryModels.DataAccessModels.CreditorInvoice;
-using WorkBook.FinanceAdministration.DataAccess.Repositories.Account;
-using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoiceDetails;
-using WorkBook.FinanceAdministration.Logic.Voucher;
+// using WorkBook.FinanceAdministration.DataAccess.QueryModels.Requests; (namespace held by no part)
+// using WorkBook.FinanceAdministration.DataAccess.QueryModels.DataAccessModels.CreditorInvoice; (namespace held by no part)
+// using WorkBook.FinanceAdministration.DataAccess.Repositories.Account; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration.CreditorInvoiceDetails; (namespace held by no part)
+// using WorkBook.FinanceAdministration.Logic.Voucher; (namespace held by no part)
 using WorkBook.FinanceAdministration.Module.Services.CreditorInvoices.Executors;
 using WorkBook.FinanceAdministration.Logic;
-using WorkBook.RestEngine.Patching.Extensions;
+// using WorkBook.RestEngine.Patching.Extensions; (namespace held by no part)
 
 namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
 {
@@ -247,6 +251,71 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
             return outputColumns;
         }
 
+        // Moved here from the left-out CreditorInvoiceService.2.cs (its only copy), beside the dimension columns and the line patch it runs.
+        [RequiredRole("Employee")]
+        public async Task<DimensionEditCheckResponse> Get(DimensionEditCheckCreditorInvoiceRequest request)
+        {
+            if (UserSession.UserAccountType > (int) UserAccountTypes.Employee)
+                throw HttpError.MethodNotAllowed("Insufficient access");
+
+            await _creditorInvoiceSharedLogic.CreditorInvoiceDetailAccessCheckById(new VendorInvoiceDetailAccessCheckByIdRequest
+            {
+                Id = request.Id
+            });
+
+            var qryInvDtl = GetCreditorInvoiceSqlExpression();
+            qryInvDtl.Join<CreditorInvoice, CreditorInvoiceDetail>((ci, cid) => ci.CompanyId == cid.CompanyId && ci.VoucherNumber == cid.VoucherNumber);
+            qryInvDtl.Where<CreditorInvoiceDetail>(x => x.Id == request.Id);
+            
+            var invoice = await Db.SingleAsync(qryInvDtl);
+
+            if (invoice == null)
+                throw new WorkBookServerException("Invalid creditor invoice id");
+
+            if (invoice.JournalNumber != 0 || invoice.VoucherStatusId >= (int)invoiceStatusEnum.Cancelled)
+                throw new WorkBookMessageException(GetMessage(MessageEnum.SubledgerCannotBeChangedVendorInvoiceExported), MessageEnum.SubledgerCannotBeChangedVendorInvoiceExported);
+
+            if (request.Changes is { Count: > 0 })
+            {
+                var patch = new Dictionary<string, string>
+                {
+                    { "Id", request.Id.ToString() }
+                };
+
+                if (request.Changes.ContainsKey(11))
+                {
+                    patch.Add("JobId",
+                        request.Changes[11].NewValue.HasValue ? request.Changes[11].NewValue.ToString() : null);
+                    request.Changes.Remove(11);
+                }
+
+                    await ResolveAsync<bool>(
+                        new DimensionValuesCheckRequest {Changes = request.Changes, CompanyId = invoice.CompanyId});
+
+                    foreach (var x in GetCreditorInvoiceDetailDimensionColumnsDictionary().Join(
+                                 request.Changes,
+                                 x => x.Key,
+                                 y => y.Key,
+                                 (x, y) => new { DimCol = x, Change = y }))
+                    {
+                        var v = x.Change.Value.NewValue;
+                        var val = v.HasValue ? v.ToString() : null;
+                        patch.Add(x.DimCol.Value, val);
+                    }
+                
+                await Patch(new VendorInvoiceDetailPatchRequest
+                {
+                    Patch = patch
+                });
+            }
+
+            var response = new DimensionEditCheckResponse
+            {
+                CompanyId = invoice.CompanyId,
+            };
+            return response;
+        }
+        
         [RequiresAnyRole(BackendUserType.Employee, BackendUserType.Agent)]
         public async Task<CreditorInvoiceDetail> Patch(VendorInvoiceDetailPatchRequest request)
         {
@@ -365,7 +434,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 var activityId = sqlProc.AddParam("Aid", po.Current.ActivityId, ParameterDirection.InputOutput, DbType.Int32);
                 var goodsOrServices = sqlProc.AddParam("GoodsOrServices", po.Current.GoodsOrServices, ParameterDirection.InputOutput, DbType.Int32);
                 var accountId = sqlProc.AddParam("AccId", po.Current.AccountId, ParameterDirection.InputOutput, DbType.Int32);
-                var externalProfitFactor = sqlProc.AddDecimalSqlParameter("ExternalProfitFactor", direction: ParameterDirection.Output);
+                var externalProfitFactor = sqlProc.AddDecimalSqlParameter("ExternalProfitFactor", null, ParameterDirection.Output, 19, 9);
                 var jobId = sqlProc.AddParam(nameof(po.Current.JobId), po.Current.JobId, ParameterDirection.InputOutput, DbType.Int32);
 
                 await sqlProc.ExecuteNonQueryAsync();

@@ -1,7 +1,8 @@
 // Stand-in for the browser-hosted XAML runtime's SDK DataGrid members that WPF's DataGrid lacks: the CellEditEnded
 // event (raised after a cell edit has been committed or cancelled, with its column, row and edit action), likewise
 // RowEditEnded for a row edit, the group header styles (RowGroupHeaderStyles, as WPF group styles), and the
-// OnTextInputStart hook (text input before it reaches the grid), CollapseRowGroup. The class derives from WPF's DataGrid; a
+// OnTextInputStart hook (text input before it reaches the grid), IsValid (no row of the grid holds a validation
+// error) and CollapseRowGroup. The class derives from WPF's DataGrid; a
 // project that uses these members names it `DataGrid` through a project-level using alias.
 using System.Collections.ObjectModel;
 using System.Windows.Input;
@@ -86,6 +87,30 @@ namespace System.Windows.Controls.BrowserRuntime
         }
 
         /// <summary>
+        /// False while the grid or one of its rows (the row's bindings, cell edits included) holds a validation error.
+        /// </summary>
+        public bool IsValid
+        {
+            get
+            {
+                if (Validation.GetHasError(this))
+                {
+                    return false;
+                }
+
+                foreach (var item in Items)
+                {
+                    var row = ItemContainerGenerator.ContainerFromItem(item) as DataGridRow;
+                    if (row != null && Validation.GetHasError(row))
+                    {
+                        return false;
+                    }
+                }
+
+                return true;
+            }
+        }
+
         /// Collapses a group of rows: its header stays, its rows (the group container's items presenter, or its
         /// expander where the group style has one) are hidden; with collapseAllSubgroups its subgroups are collapsed too.
         /// </summary>

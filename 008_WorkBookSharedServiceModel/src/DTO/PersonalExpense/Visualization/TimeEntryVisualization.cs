@@ -80,6 +80,23 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
         /// </summary>
         public decimal? TaskResourceHoursUsed { get; set; }
 
+        // Written for 029's tasks of today (TimeEntryVisualizationService), which reads them from the day's entries; the
+        // day list of TimeEntryService.3 selects no such columns, so they keep their defaults there.
+        public string TaskDescription { get; set; }
+        public string JobDescription { get; set; }
+        public bool? HasMilestone { get; set; }
+        public int? CustomerType { get; set; }
+        public bool? TimeConstrained { get; set; }
+        public DateTime? MilestoneDate { get; set; }
+        public DateTime? StopDate { get; set; }
+        public bool? HasTimeCodes { get; set; }
+        public decimal? PlanHoursTaskResource { get; set; }
+        public int? TaskTypeId { get; set; }
+        public string TaskDescriptionFieldText { get; set; }
+        public bool? Access { get; set; }
+        public int? Accuracy { get; set; }
+        public int? LockedLate { get; set; }
+
     }
 
     public class TimeEntryTaskResourceSumVisualization
@@ -93,6 +110,18 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.Visualization
         /// Nullable, so "unknown" can be told apart from an explicit false.
         /// </summary>
         public bool? HasTimeRegistration { get; set; }
+
+        // Written for 029's task resource sum (TimeEntryVisualizationService): the columns its queries select and the
+        // values it fills in afterwards.
+        public int JobId { get; set; }
+        public int WorkFlowId { get; set; }
+        public int TaskTypeId { get; set; }
+        public string TaskTypeName { get; set; }
+        public bool IsApproved { get; set; }
+        public bool Iscorrection { get; set; }
+        public bool Isdeleted { get; set; }
+        public string ApprovedByResource { get; set; }
+        public bool? HasTimeEntry { get; set; }
     }
 
     public class TimeEntryDescriptionRequiredVisualization

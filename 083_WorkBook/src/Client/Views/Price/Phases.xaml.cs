@@ -16,6 +16,7 @@ using WorkBook.Server.Services.JobBook.JobPrice;
 // using WorkBook.UI.Infrastructure.Commands; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View.HotKeys;
 using System.ComponentModel;
+using EnumConverter = WorkBook.Client.Converter.EnumConverter; // the enum description converter (System.ComponentModel has one of the same name)
 
 namespace WorkBook.Client.Views.Price
 {
@@ -549,7 +550,7 @@ namespace WorkBook.Client.Views.Price
         {
             switch (e.HotKeys)
             {
-                case HotKeyEventArgs.HotKeyTypes.Insert:
+                case HotKeyEventArgs.HotKeyTypes.AddNewRecord:
                     this.PricePhaseDataGrid.AddNewRow();
                     break;
             }
