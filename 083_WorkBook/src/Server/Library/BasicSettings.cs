@@ -12,7 +12,7 @@ namespace WorkBook.Server.Library
         /// </summary>
         public enum Physical
         {
-            V3LostDescriptiveRequired = 9006
+            V3LostDescriptiveRequired = 9206
         }
     }
 }
