@@ -20,7 +20,13 @@ using System.Text.RegularExpressions;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using WorkBook.SharedResources.Language;
 using RessourceCreationDomainContext = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessourceCreationDomainContext;
-using CountryCounty = WorkBook.Server.Services.Selvovo.RessourceCreateion.CountryCounty;
+using CountryCounty = WorkBook.Server.Services.CountryCounty;
+using AccessRole = WorkBook.Server.Services.Selvovo.RessourceCreateion.AccessRole;
+using EmpPost = WorkBook.Server.Services.Selvovo.RessourceCreateion.EmpPost;
+using PrimaryActivity = WorkBook.Server.Services.Selvovo.RessourceCreateion.PrimaryActivity;
+using Ress = WorkBook.Server.Services.Selvovo.RessourceCreateion.Ress;
+using RessSel = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessSel;
+using RessSelAfd = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessSelAfd;
 
 namespace WorkBook.Client.Views.Selvovo.BasicData
 {
@@ -1253,10 +1259,10 @@ namespace WorkBook.Client.Views.Selvovo.BasicData
             {
                 txtPassword.IsEnabled = false;
                 txtPassword.Password = string.Empty;
-                txtPassword.ClearValidation();
+                ValidationHelper.ClearValidation(txtPassword);
                 txtRetypePassword.IsEnabled = false;
                 txtRetypePassword.Password = string.Empty;
-                txtRetypePassword.ClearValidation();
+                ValidationHelper.ClearValidation(txtRetypePassword);
             }
             else
             {

@@ -11,6 +11,7 @@ using WorkBook.Server.Services;
 using Ress = WorkBook.Server.Services.PipelineManagement.Ress;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
+using WorkBook.Client.Controls;
 
 namespace WorkBook.Client.Views.PipelineManagement.Control.Contact
 {

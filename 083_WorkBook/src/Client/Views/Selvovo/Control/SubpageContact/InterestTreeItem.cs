@@ -31,6 +31,11 @@ namespace WorkBook.Client.Views.Selvovo.Control.SubpageContact
         /// </summary>
         public int? Parent { get; set; }
         /// <summary>
+        /// true for a group (a root of the tree), false for an interest under it (set by the interest tree view that builds
+        /// the items).
+        /// </summary>
+        public bool IsParent { get; set; }
+        /// <summary>
         /// Id Entität
         /// </summary>
         public int Id { get; set; }

@@ -6,7 +6,14 @@ namespace WorkBook.UI.Infrastructure.View.HotKeys{
         public enum HotKeyTypes {
             None,
             AddNewRecord,
-            RemoveRecord
+            RemoveRecord,
+            // Names screens of another version of the hot keys test for: the add-row keys are the keys that add a
+            // record (EventHelper maps Ctrl+Shift+plus / Ctrl+Down to it); Shift+F2 and Shift+F3 no key is mapped to
+            // (EventHelper raises only the two above), so they are values of their own.
+            AddNewRow = AddNewRecord,
+            Ctrl_PlusKey = AddNewRecord,
+            ShiftF2 = 3,
+            ShiftF3 = 4
         }
         public HotKeyEventArgs() {
             HotKeys = HotKeyTypes.None;
