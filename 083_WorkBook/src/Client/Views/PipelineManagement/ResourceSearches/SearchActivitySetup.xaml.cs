@@ -403,7 +403,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
         /// <summary>
         /// Binds to the DataContext captured at call time, not to a later DataContext change.
         /// </summary>
-        private void ReBindingAutoCompleteBox(AutoCompleteBox autoCompleteBox, string bindingProperty)
+        private void ReBindingAutoCompleteBox(WBAutoCompleteComboBox autoCompleteBox, string bindingProperty)
         {
             var binding = new Binding(bindingProperty);
             binding.Mode = BindingMode.TwoWay;
@@ -625,4 +625,6 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
 
         }
     }
+
+    public delegate void ActivityHandler(object sender);
 }
