@@ -156,6 +156,25 @@ namespace System.ServiceModel.DomainServices.Client
             return SubmitChanges(null, null);
         }
 
+        /// <summary>The submit as a task: it ends with the operation, or faults with the operation's error (marked handled).</summary>
+        public System.Threading.Tasks.Task<SubmitOperation> SubmitChangesAsync()
+        {
+            var completion = new System.Threading.Tasks.TaskCompletionSource<SubmitOperation>();
+            SubmitChanges(op =>
+            {
+                if (op.HasError)
+                {
+                    op.MarkErrorAsHandled();
+                    completion.SetException(op.Error);
+                }
+                else
+                {
+                    completion.SetResult(op);
+                }
+            }, null);
+            return completion.Task;
+        }
+
         public virtual SubmitOperation SubmitChanges(Action<SubmitOperation> callback, object userState)
         {
             if (IsSubmitting)

@@ -230,7 +230,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
         {
             switch (e.HotKeys)
             {
-                case HotKeyEventArgs.HotKeyTypes.Add:
+                case HotKeyEventArgs.HotKeyTypes.AddNewRecord:
                     this.AddNewRow();
                     e.Handled = true;
                     break;

@@ -124,7 +124,7 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
 
         private void PriceListCusException_PressHotKeys(HotKeyEventArgs e)
         {
-            if (e.HotKeys == HotKeyEventArgs.HotKeyTypes.Insert)
+            if (e.HotKeys == HotKeyEventArgs.HotKeyTypes.AddNewRecord)
             {
                 this.AddActPriceCust();
             }

@@ -93,7 +93,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
         {
             switch (e.HotKeys)
             {
-                case HotKeyEventArgs.HotKeyTypes.New:
+                case HotKeyEventArgs.HotKeyTypes.AddNewRecord:
                     AddNewRow();
                     e.Handled = true;
                     break;

@@ -163,7 +163,7 @@ namespace WorkBook.Client.Views.Setup.StandardText
 
         private void OnPressHotKeysStandardDescription(HotKeyEventArgs e)
         {
-            if (e.HotKeys == HotKeyEventArgs.HotKeyTypes.INS)
+            if (e.HotKeys == HotKeyEventArgs.HotKeyTypes.AddNewRecord)
             {
                 MainCustomDataGrid.AddNewRow();
             }

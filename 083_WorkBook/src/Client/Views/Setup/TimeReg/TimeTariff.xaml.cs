@@ -42,7 +42,7 @@ namespace WorkBook.Client.Views.Setup.TimeReg
 
         protected override void OnLoadData(LoadDataOperationArgs e)
         {
-            dc.Refresh<WorkBook.Server.Services.TimeAndExpense.TimeTariff>(dc.GetTimeTariffQuery());
+            dc.Refresh<WorkBook.Server.Services.JobBook.Status.TimeTariff>(dc.GetTimeTariffQuery());
         }
 
         #endregion
@@ -83,7 +83,7 @@ namespace WorkBook.Client.Views.Setup.TimeReg
             DataGridTariff.CancelEdit();
             // The sequence is copied to an array before removing, because removing from
             // TimeTariffs can change the source being enumerated.
-            foreach (WorkBook.Server.Services.TimeAndExpense.TimeTariff t in entities.Cast<object>().ToArray())
+            foreach (WorkBook.Server.Services.JobBook.Status.TimeTariff t in entities.Cast<object>().ToArray())
             {
                 dc.TimeTariffs.Remove(t);
             }
@@ -102,7 +102,7 @@ namespace WorkBook.Client.Views.Setup.TimeReg
                 return;
             // Saved at once with a placeholder name so the row exists on the server before the
             // user edits it.
-            var newTariff = new WorkBook.Server.Services.TimeAndExpense.TimeTariff() { TariffName = "<New>", IsActive = true };
+            var newTariff = new WorkBook.Server.Services.JobBook.Status.TimeTariff() { TariffName = "<New>", IsActive = true };
             dc.TimeTariffs.Add(newTariff);
             dc.SubmitChanges().Completed += (s2, e2) =>
             {

@@ -8,7 +8,7 @@ namespace WorkBook.UI.Controls.CustomControls
     /// <summary>
     /// A check box column whose cells are CustomCheckBoxes bound to the column's Binding: a click first asks
     /// CheckBeforeChangeValue (a handler that answers false keeps the value), and a click that changes the bound value
-    /// raises ChangeCurrentCellValue with the cell's check box, row item and column (TimeDataGrid then makes that cell
+    /// raises ChangeCurrentCellValue and ChangeValue (the views' handler) with the cell's check box, row item and column (TimeDataGrid then makes that cell
     /// current and commits). Written from its callers (no file of the first commit holds it).
     /// </summary>
     public class CustomDataGridCheckBoxColumn : DataGridCheckBoxColumn
@@ -16,6 +16,8 @@ namespace WorkBook.UI.Controls.CustomControls
         public event CheckBeforeFocusHandler CheckBeforeChangeValue;
 
         public event ChangeValueHandler ChangeCurrentCellValue;
+
+        public event ChangeValueHandler ChangeValue;
 
         protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem)
         {
@@ -37,6 +39,11 @@ namespace WorkBook.UI.Controls.CustomControls
                 if (this.ChangeCurrentCellValue != null)
                 {
                     this.ChangeCurrentCellValue(this, new DataGridCheckBoxColumnEventArgs(box, dataItem) { Column = this });
+                }
+
+                if (this.ChangeValue != null)
+                {
+                    this.ChangeValue(this, new DataGridCheckBoxColumnEventArgs(box, dataItem) { Column = this });
                 }
             };
             return box;

@@ -212,7 +212,7 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous.HolidayAbsence
         {
             switch (e.HotKeys)
             {
-                case WorkBook.UI.Infrastructure.View.HotKeys.HotKeyEventArgs.HotKeyTypes.Insert:
+                case WorkBook.UI.Infrastructure.View.HotKeys.HotKeyEventArgs.HotKeyTypes.AddNewRecord:
                     this.AddNewRow();
                     e.Handled = true;
                     break;
