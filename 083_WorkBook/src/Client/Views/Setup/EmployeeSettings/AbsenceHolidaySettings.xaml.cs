@@ -95,7 +95,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
         void GetRessFerie()
         {
             if (this.EmpId != null)
-                this.absenceContext.Refresh<WorkBook.Server.Services.TimeAndExpense.GetAbsenceListRegistrationsResult>(this.absenceContext.GetAbsenceListRegistrationsQuery(EmpId));
+                this.absenceContext.Refresh<WorkBook.Server.Services.TimeAndExpense.GetAbsenceListRegistrationsResult>(this.absenceContext.GetAbsenceListRegistrationsQuery(EmpId, null));
         }
 
         void GetEmpHoliPeriod()

@@ -4,6 +4,7 @@ using Infrastructure.View;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using WorkBook.SharedResources.Language;
 using System;
+using System.Linq;
 using WorkBook.Client.Views;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;

@@ -13,6 +13,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
     using WorkBook.Server.Services.FinanceAdministrator.Monthly;
     using WorkBook.Server.Services.Setup.Finance;
     using WorkBook.UI.Infrastructure.View;
+    using Bank = WorkBook.Server.Services.Setup.Finance.Bank;
 
     public partial class HoldingAccountReconciliationRules : BaseUserControlView
     {

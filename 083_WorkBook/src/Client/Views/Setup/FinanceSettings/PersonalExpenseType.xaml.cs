@@ -24,7 +24,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
     /// <summary>
     /// Page for Personal Expense Type
     /// </summary>
-    [UriMapper.UriMapping("Setup/PersonalExpenseType")]
+    [Infrastructure.View.UriMapper.UriMapping("Setup/PersonalExpenseType")]
     public partial class PersonalExpenseType : BasePageView
     {
         // Store this because theses are filterable

@@ -16,7 +16,7 @@ namespace WorkBook.Client.Views.Setup.FolderReportDocument
     /// <summary>
     /// Report File Name Setup screen
     /// </summary>
-    [UriMapper.UriMapping("Setup/FolderReportDocument/ReportFileNameSetup")]
+    [Infrastructure.View.UriMapper.UriMapping("Setup/FolderReportDocument/ReportFileNameSetup")]
     public partial class ReportFilenameSetup : BasePageView
     {
         private ReportFileNameSetupDomainContext domainContext;

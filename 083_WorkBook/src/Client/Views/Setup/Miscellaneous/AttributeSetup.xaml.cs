@@ -15,6 +15,7 @@ using WorkBook.Server.Services.Setup.Miscellaneous;
 using WorkBook.UI;
 using CustomControls = WorkBook.UI.Controls.CustomControls;
 using WorkBook.Client.Controls;
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr;
 #region 8857: View Attribute setup
 namespace WorkBook.Client.Views.Setup.Miscellaneous
 {

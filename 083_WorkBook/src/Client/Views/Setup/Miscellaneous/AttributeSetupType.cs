@@ -2,6 +2,7 @@ using System;
 using System.Windows.Controls;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
+using ValidationResult = System.ComponentModel.DataAnnotations.ValidationResult;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.Miscellaneous;

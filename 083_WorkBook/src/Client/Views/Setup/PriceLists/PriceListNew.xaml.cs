@@ -17,7 +17,7 @@ using System.ComponentModel;
 namespace WorkBook.Client.Views.Setup.PriceLists
 {
     [Infrastructure.View.UriMapper.UriMappingAttribute(@"Setup/PriceList/Price")]
-    public partial class PriceListNew : UI.Infrastructure.View.BasePageView
+    public partial class PriceListNew : Infrastructure.View.BasePageView
     {
         /// <summary>
         /// Taken from the page resources declared in XAML. This context backs the price list grid
