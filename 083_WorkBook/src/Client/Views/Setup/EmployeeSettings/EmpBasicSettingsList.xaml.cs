@@ -25,6 +25,8 @@ using WorkBook.Server.Services.Authentication;
 // using WorkBook.UI.Common.Helper.EnumHelper; (namespace held by no part)
 // using WorkBook.Resources; (namespace held by no part)
 using MimeFen.Core;
+using Emp = WorkBook.Server.Services.Setup.EmployeeSettings.Emp;
+using RoleDomainContext = WorkBook.Server.Services.Roles.RoleDomainContext;
 // using WorkBook.Client.Authentication; (namespace held by no part)
 // using WorkBook.Client.Helper.ExtentionMethods; (namespace held by no part)
 using Infrastructure.View;
