@@ -8,6 +8,7 @@ using WorkBook.Server.Services;
 using WorkBook.Server.Services.Setup.CompanySettings.Department;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
+using RessSelAfd = WorkBook.Server.Services.Setup.CompanySettings.Department.RessSelAfd;
 
 namespace WorkBook.Client.Views.Setup.CompanySettings
 {
