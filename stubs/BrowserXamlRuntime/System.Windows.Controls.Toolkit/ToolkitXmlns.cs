@@ -10,3 +10,4 @@ using System.Windows.Markup;
 [assembly: TypeForwardedTo(typeof(System.Windows.Controls.ContextMenuService))]
 [assembly: TypeForwardedTo(typeof(System.Windows.Controls.MenuItem))]
 [assembly: TypeForwardedTo(typeof(System.Windows.Controls.Separator))]
+[assembly: TypeForwardedTo(typeof(System.Windows.Controls.DatePicker))]
