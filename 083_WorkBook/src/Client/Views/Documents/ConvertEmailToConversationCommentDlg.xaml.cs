@@ -7,7 +7,7 @@ using System.Windows.Threading;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Documents;
-// using WorkBook.Server.Services.Common; (namespace held by no part)
+using WorkBook.Server.Services.Common;
 
 namespace WorkBook.Client.Views.Documents
 {
@@ -368,7 +368,7 @@ namespace WorkBook.Client.Views.Documents
             DialogResult = false;
         }
 
-        private void PickList1_DropDownClosed(object sender, RoutedPropertyChangedEventArgs<bool> e)
+        private void PickList1_DropDownClosed(object sender, EventArgs e)
         {
             // Choosing a job only reloads the task list when the drop-down closes, not on every
             // selection change.

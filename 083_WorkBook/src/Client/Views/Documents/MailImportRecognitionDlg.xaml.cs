@@ -15,6 +15,10 @@ using WorkBook.UI.Controls.Converters;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Ticket;
+using Ress = WorkBook.Server.Services.Documents.Ress;
+using Job = WorkBook.Server.Services.Documents.Job;
+using TicketType = WorkBook.Server.Services.Documents.TicketType;
+using TicketCategory = WorkBook.Server.Services.Documents.TicketCategory;
 
 namespace WorkBook.Client.Views.Documents
 {

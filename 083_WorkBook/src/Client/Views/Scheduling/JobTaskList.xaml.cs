@@ -11,6 +11,7 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Data;
+using System.Windows.Markup;
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Client.Controls;
 // using WorkBook.Resources.Images; (namespace held by no part)
@@ -225,7 +226,7 @@ namespace WorkBook.Client.Views.Scheduling
             detailsCheckBox_Check(null, null);
             PropertyChanged += JobTaskList_PropertyChanged;
             domainContext = Resources["domainContext"] as SchedulingBookDomainContext;
-            JobTaskListDataSource.RefreshCurrent = true;
+            (Resources["JobTaskListDataSource"] as WBDomainDataSource).RefreshCurrent = true;
             wbViewStandard.Headline = EnumMessageBasicSettingHelper.GetMessage((int)EnumMessageBasicSetting.Key.JobTaskList);
             domainContext.PropertyChanged += domainContext_PropertyChanged;
             // The detail and employee grids are bound directly to the entity collections. Clearing

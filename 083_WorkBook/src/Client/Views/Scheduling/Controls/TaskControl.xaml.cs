@@ -14,6 +14,7 @@ using WorkBook.Client.Views.TimeAndExpense.PersonalEntry;
 // using WorkBook.Server.CustomCode; (namespace held by no part)
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.Server.Services.SchedulingBook.WeeklySchedule;
+using ScheduleWeekListResourceTaskListResult = WorkBook.Server.Services.SchedulingBook.WeeklySchedule.ScheduleWeekListResourceTaskListResult;
 using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.Scheduling.Controls

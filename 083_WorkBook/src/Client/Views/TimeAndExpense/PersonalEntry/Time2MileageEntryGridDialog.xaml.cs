@@ -12,6 +12,7 @@ using WorkBook.Server.Services.Setup.MileageSettings;
 // using WorkBook.Server.Services.TimeAndExpense.Grid; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense.Mileage;
 using WorkBook.UI.Controls.CustomControls;
+using DriveLocation = WorkBook.Server.Services.TimeAndExpense.Mileage.DriveLocation;
 
 namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry 
 {

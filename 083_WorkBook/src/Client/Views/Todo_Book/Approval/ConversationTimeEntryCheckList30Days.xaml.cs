@@ -5,6 +5,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
+using System.Windows.Markup;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.Client;

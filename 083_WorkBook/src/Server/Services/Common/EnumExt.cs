@@ -1,0 +1,19 @@
+namespace WorkBook.Server.Services.Common
+{
+    /// <summary>
+    /// Client-side enum kinds the views compare ids against (the first commit names the holder, not its file).
+    /// </summary>
+    public static class EnumExt
+    {
+        /// <summary>
+        /// What the conversation picker lists; the values are the filter radio buttons' Tags of ConvertEmailToConversationCommentDlg.
+        /// </summary>
+        public enum ConversationSearchType
+        {
+            MyConversations = 1,
+            OpenConversations = 2,
+            Jobs = 3,
+            Tasks = 4
+        }
+    }
+}
