@@ -37,5 +37,14 @@ namespace System.Windows.Media
             group.Children.Add(new TranslateTransform(TranslateX, TranslateY));
             return group;
         }
+
+        /// <summary>
+        /// Code that sets the values and then assigns the transform (element.RenderTransform = tf) gets the
+        /// equivalent WPF transform of the values set so far.
+        /// </summary>
+        public static implicit operator Transform(CompositeTransform transform)
+        {
+            return transform == null ? null : (Transform)transform.ProvideValue(null);
+        }
     }
 }

@@ -18,6 +18,7 @@ using WorkBook.Server.Services.Authentication;
 // using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using WorkBook.Server.Services;
 using System.Reflection;
+using Separator = System.Windows.Controls.Separator;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {

@@ -42,7 +42,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Sidebar
 
             domainContext = Resources["domainContext"] as TimeAndExpenseDomainContext;
 
-            Header = sidebarHeader;
+            Header = Resources["sidebarHeader"] as SidebarHeader;
         }
 
         public override void ReLoadData()
