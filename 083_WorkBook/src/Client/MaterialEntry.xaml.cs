@@ -67,7 +67,7 @@ namespace WorkBook.Client
             this.NewLoadDataMethod = true;
             InitializeComponent();
             MainPage.Instance.Menu.TimeMaterialSubMenu.OnResourceSelectorSelectionChanged +=
-                new Client.Controls.Menu.SubMenu.ResourceSelectorSelectionChangedHandler(TimeMaterialSubMenu_OnResourceSelectorSelectionChanged);
+                new Client.Controls.SubMenu.ResourceSelectorSelectionChangedHandler(TimeMaterialSubMenu_OnResourceSelectorSelectionChanged);
 
             domainContext.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(domainContext_PropertyChanged);
             WbAccbShowApprovalStatus.ItemsSource = EnumMessageBasicSettingHelper.GetEnumDescr(703);

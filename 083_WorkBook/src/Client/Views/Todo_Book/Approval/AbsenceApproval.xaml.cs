@@ -46,7 +46,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
             // The handler is attached for every page instance, so the check in the handler limits
             // reloads to the page currently shown.
-            MainPage.Instance.Menu.TodoSubMenu.OnResourceSelectorSelectionChanged += new Client.Controls.Menu.SubMenu.ResourceSelectorSelectionChangedHandler(TodoSubMenu_OnResourceSelectorSelectionChanged);
+            MainPage.Instance.Menu.TodoSubMenu.OnResourceSelectorSelectionChanged += new Client.Controls.SubMenu.ResourceSelectorSelectionChangedHandler(TodoSubMenu_OnResourceSelectorSelectionChanged);
 
             // The grid binds the context's entity list directly, so clearing or detaching entities
             // updates the grid.

@@ -8,7 +8,7 @@ using System.ComponentModel;
 using WorkBook.Server.Services.Todo.Approval;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Controls.Menu.SubMenu;
+// using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
@@ -48,7 +48,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             domainContext.PropertyChanged += new PropertyChangedEventHandler(domainContext_PropertyChanged); 
           
             //register event ResourceSelectorSelectionChanged
-            MainPage.Instance.Menu.TodoSubMenu.OnResourceSelectorSelectionChanged += new ResourceSelectorSelectionChangedHandler(TodoSubMenu_OnResourceSelectorSelectionChanged);
+            MainPage.Instance.Menu.TodoSubMenu.OnResourceSelectorSelectionChanged += new SubMenu.ResourceSelectorSelectionChangedHandler(TodoSubMenu_OnResourceSelectorSelectionChanged);
 			InitializeComponent();
 		}
 

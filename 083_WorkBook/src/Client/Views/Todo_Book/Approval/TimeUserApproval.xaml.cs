@@ -81,7 +81,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
             this.domainContext.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(domainContext_PropertyChanged);
 
-            MainPage.Instance.Menu.TodoSubMenu.OnResourceSelectorSelectionChanged += new Controls.Menu.SubMenu.ResourceSelectorSelectionChangedHandler(TodoSubMenu_OnResourceSelectorSelectionChanged);
+            MainPage.Instance.Menu.TodoSubMenu.OnResourceSelectorSelectionChanged += new Controls.SubMenu.ResourceSelectorSelectionChangedHandler(TodoSubMenu_OnResourceSelectorSelectionChanged);
 
             TimeApprovalWeekGrid.ItemsSource = domainContext.TimeEntryWeekApprovalLists;
             TimeApprovalGrid.ItemsSource = domainContext.TimeRegApproverLists;
