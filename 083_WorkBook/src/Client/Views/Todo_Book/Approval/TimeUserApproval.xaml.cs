@@ -22,6 +22,8 @@ using WorkBook.UI.Controls.Sidebars;
 using WorkBook.SharedResources.Language;
 // using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
 using Newtonsoft.Json.Linq;
+using System.Windows.Media.Imaging;
+using Separator = System.Windows.Controls.Separator;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {
@@ -97,7 +99,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
         private void LoadContextMenu()
         {
             MenuItem menuItem = new MenuItem();
-            menuItem.Header = Language.Strings.IDS_CONTROLS_SEARCHCONTROL_TASKSEARCHLISTBOX_BUTTON_GOTOJOB;
+            menuItem.Header = WorkBook.SharedResources.Language.Strings.IDS_CONTROLS_SEARCHCONTROL_TASKSEARCHLISTBOX_BUTTON_GOTOJOB;
             System.Windows.Media.Imaging.BitmapImage img = new System.Windows.Media.Imaging.BitmapImage();
             string name = "GotoJob.png";
             string uriString = String.Format("WorkBook.SharedResources;component/Resources/{0}", name);
