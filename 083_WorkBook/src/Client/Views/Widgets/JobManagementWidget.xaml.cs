@@ -11,6 +11,7 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Client.Helper;
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr;
 
 namespace WorkBook.Client.Views.Widgets
 {

@@ -155,7 +155,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
 
             PrepareCellForEdit(tb, new RoutedEventArgs());
 
-            Binding textBinding = Binding;
+            Binding textBinding = (Binding)Binding;
 
             // Reuses the column's display Binding, so edits write back through the same path and
             // mode the read-only cell shows.
@@ -191,7 +191,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             // GetProperty takes the binding path as one property name on the item's runtime type,
             // so only top-level names match; a dotted or indexed path finds nothing and the item
             // searches as an empty string.
-            PropertyInfo propInfo = o.GetType().GetProperty(this.Binding.Path.Path);
+            PropertyInfo propInfo = o.GetType().GetProperty(((Binding)this.Binding).Path.Path);
 
 
             if (propInfo != null)
