@@ -24,7 +24,7 @@ namespace WorkBook.Client.Common.GlobalSessionNotificationHandlers
             // pop-up.
             if (int.TryParse(data, out notificationId))
             {
-                var query = domainContext.GetConversationNotificationQuery(notificationId);
+                var query = domainContext.GetConversationNotificationByCommentQuery(notificationId);
                 // RefreshCurrent overwrites any cached copy of the notification with server
                 // values.
                 var loadOp = domainContext.Load(query, LoadBehavior.RefreshCurrent, true);
