@@ -214,7 +214,7 @@ namespace WorkBook.Client
             int warningCount = domainContext.TaskResourceMultiMoveBookings.Count(x => x.ToResourceId != null); 
             if (warningCount > 1)
             {
-                WorkBookMessageInputBox msg = new WorkBookMessageInputBox("Example Software", EnumMessageBasicSettingHelper.GetMessage(Resources.MessageNum.ConfirmMassMoveOfTaskresourceBookings, warningCount.ToString()), MessageBoxButtons.CancelOK, MessageBoxType.Warning);
+                WorkBookMessageInputBox msg = new WorkBookMessageInputBox("Example Software", EnumMessageBasicSettingHelper.GetMessage(Client.Resources.MessageNum.ConfirmMassMoveOfTaskresourceBookings, warningCount.ToString()), MessageBoxButtons.CancelOK, MessageBoxType.Warning);
                 msg.Closed += (s3, e3) =>
                 {
                     // A closed or cancelled box (null or false) re-enables OK and moves nothing.

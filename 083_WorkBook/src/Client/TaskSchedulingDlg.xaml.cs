@@ -233,7 +233,7 @@ namespace WorkBook.Client
             if (domainContext == null)
                 return;
 
-            var op = domainContext.GetResourceCapacity(planId, resId, from, to);
+            var op = domainContext.GetResourceCapacity(planId, resId, from, to, null);
 
             op.Completed += (s2, e2) =>
             {
