@@ -13,4 +13,13 @@ namespace WorkBook.Client
         public const int RejectSelectedItem = 70305;
         public const int SelectedItemsConfirmation = 70306;
     }
+
+    /// <summary>
+    /// Message ids that the on-hold dialog names as EnumMessageIds.X. Written from its caller (no file of the first commit
+    /// holds it); a value of its own.
+    /// </summary>
+    public static class EnumMessageIds
+    {
+        public const int ReactivateDateBeforeToday = 70311;
+    }
 }

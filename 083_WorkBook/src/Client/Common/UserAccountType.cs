@@ -13,3 +13,16 @@ namespace WorkBook.Client.Common
         Consultant = 2
     }
 }
+
+namespace WorkBook.Client.Common
+{
+    /// <summary>
+    /// The account types the task card compares the user's account type id with (its two administrator names), as 008's
+    /// UserAccountTypeEnum gives them: both are the administrator, 1. Written from its caller.
+    /// </summary>
+    public enum UserAccountTypeEnum
+    {
+        Admin = 1,
+        Administrator = Admin
+    }
+}

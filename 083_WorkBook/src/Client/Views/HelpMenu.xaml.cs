@@ -13,6 +13,7 @@ using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Help;
 using System;
+using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus;
 
 namespace WorkBook.Client.Views
 {

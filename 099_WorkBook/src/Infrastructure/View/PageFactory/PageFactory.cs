@@ -40,6 +40,15 @@ namespace Infrastructure.View.PageFactory
         }
 
         /// <summary>
+        /// Written from its caller (the help menu, which hands them to the help pages' service): the addresses of all the
+        /// pages the factory maps.
+        /// </summary>
+        public List<string> GetUri()
+        {
+            return mapper.Keys.ToList();
+        }
+
+        /// <summary>
         /// Drops the page made for an address, so that the next navigation to it makes the page anew.
         /// </summary>
         public void SetReloadPage(string mappingKey)

@@ -66,10 +66,10 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                 // Administrators can always pick another employee. Other users can only when the
                 // lock was set to false; a null lock counts as locked here, although the getter
                 // reports null as false.
-                wbAcbResource.IsEnabled = MainPage.Instance.CurrentAccount.UserAcountType == WorkBook.ViewModel.Helpers.EnumAccountType.Administrator || !(lockWbAcbResource ?? true);
+                wbAcbResource.IsEnabled = MainPage.Instance.CurrentAccount.UserAcountType == (int)WorkBook.Client.Common.UserAccountType.Admin || !(lockWbAcbResource ?? true);
                 // The multiple-employees checkbox follows the same rule as the employee picker, so
                 // only users who may change the employee can switch to multi mode.
-                cbSingleMulti.Visibility = MainPage.Instance.CurrentAccount.UserAcountType == WorkBook.ViewModel.Helpers.EnumAccountType.Administrator || !(lockWbAcbResource ?? true) ? Visibility.Visible : Visibility.Collapsed;
+                cbSingleMulti.Visibility = MainPage.Instance.CurrentAccount.UserAcountType == (int)WorkBook.Client.Common.UserAccountType.Admin || !(lockWbAcbResource ?? true) ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 

@@ -68,6 +68,21 @@ namespace WorkBook.UI.Controls.CustomControls
         }
 
         /// <summary>
+        /// Written from its callers: the box's text field (the editable text box of its template); null until the
+        /// template is applied.
+        /// </summary>
+        public TextBox textBox
+        {
+            get { return GetTemplateChild("PART_EditableTextBox") as TextBox; }
+        }
+
+        /// <summary>Written from its callers: opens (true) or closes (false) the drop-down list.</summary>
+        public void DropDownToggle(bool open)
+        {
+            IsDropDownOpen = open;
+        }
+
+        /// <summary>
         /// Written from its callers: re-applies the bindings of the selection. With updateTarget the selection is read
         /// again from the bound source (after the items changed); without, the current selection (also an empty one) is
         /// written to the bound source.
