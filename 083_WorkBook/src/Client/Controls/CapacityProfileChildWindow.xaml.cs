@@ -95,7 +95,7 @@ namespace WorkBook.Client.Controls
             // empty-text message is shown.
             if(this.ContentPanel.Children.Count > 0)
             {
-                this.ContentPanel.Children.RemoveAt(this.ContentPanel.Children.Count()-1);
+                this.ContentPanel.Children.RemoveAt(this.ContentPanel.Children.Count-1);
                 setVisibility(true);
             }
             else
