@@ -403,10 +403,10 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                             true,
                             false,
                             emailTo ?? "",
-                            default(int?),
+                            null,
                             4,
                             itemsForDebtor.Key.ArpAccId,
-                            default(int?),
+                            null,
                             mailDraftId =>
                             {
                                 // The callback runs once the draft exists. Without a draft id no
