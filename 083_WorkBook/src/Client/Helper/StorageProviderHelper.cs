@@ -3,14 +3,15 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Documents;
 
-namespace WorkBook.Client
+namespace WorkBook.Client.Helper
 {
     /// <summary>
     /// The client's document storage helpers (not in the first commit; written from its callers, with the members the
     /// built callers use): the file types the server knows (loaded once at sign-in with the user's settings) and the
-    /// icon each file extension is shown with.
+    /// icon each file extension is shown with. In WorkBook.Client.Helper, where its callers name it
+    /// (WorkBook.Client.Helper.StorageProviderHelper); the downloads are in StorageProviderHelper.2.cs.
     /// </summary>
-    public static class StorageProviderHelper
+    public static partial class StorageProviderHelper
     {
         private static readonly DocumentsDomainContext documentsContext = new DocumentsDomainContext();
 

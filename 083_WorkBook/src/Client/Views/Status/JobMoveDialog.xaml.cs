@@ -9,6 +9,7 @@ using System.Linq;
 
 using WorkBook.Server.Services.JobBook.Status;
 using WorkBook.Client.Helper;
+using WorkBook.Client.Controls; // WorkBookMessageInputBox
 using System.ServiceModel.DomainServices.Client;
 
 namespace WorkBook.Client.Views.Status

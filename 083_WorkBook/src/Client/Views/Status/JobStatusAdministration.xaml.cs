@@ -10,6 +10,7 @@ using System.Linq;
 
 using WorkBook.Server.Services.JobBook.Status;
 using WorkBook.Client.Helper;
+using WorkBook.Client.Controls; // WorkBookMessageInputBox
 // using WorkBook.Server.Globalisation; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Status
