@@ -13,6 +13,15 @@ namespace WorkBook.Client.Helper
 {
     public static class EnumMessageBasicSettingHelper
     {
+        /// <summary>
+        /// Basic setting ids that the material move window names as MessageBasicSettingId.X (written from its caller; no file
+        /// holds them): AlwaysRecordStatusAndPriceUpdates, whose "1" makes the move date editable: 9302 (own value).
+        /// </summary>
+        public enum MessageBasicSettingId
+        {
+            AlwaysRecordStatusAndPriceUpdates = 9302
+        }
+
         #region BasicSettingEnum and Message Isolated Storage access
         /// <summary>
         ///  string format for isolated storage key
