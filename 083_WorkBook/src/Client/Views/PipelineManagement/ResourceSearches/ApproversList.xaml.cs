@@ -278,4 +278,10 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
             return isAllow;
         }
     }
+
+    /// <summary>
+    /// The handler reports back through isAllowed; as an out parameter it must be assigned before
+    /// the handler returns.
+    /// </summary>
+    public delegate void ApproverHandler(object sender, out bool isAllowed);
 }
