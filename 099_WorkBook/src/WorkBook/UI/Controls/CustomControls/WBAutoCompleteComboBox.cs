@@ -108,6 +108,12 @@ namespace WorkBook.UI.Controls.CustomControls
         /// </summary>
         public event RoutedPropertyChangingEventHandler<bool> DropDownClosing;
 
+        /// <summary>
+        /// Written from its callers: raised when the drop-down list has closed, with the change of IsDropDownOpen (true
+        /// to false), in the form the browser runtime's auto-complete box raised it.
+        /// </summary>
+        public new event RoutedPropertyChangedEventHandler<bool> DropDownClosed;
+
         protected override void OnDropDownClosed(EventArgs e)
         {
             if (DropDownClosing != null)
@@ -116,6 +122,10 @@ namespace WorkBook.UI.Controls.CustomControls
             }
 
             base.OnDropDownClosed(e);
+            if (DropDownClosed != null)
+            {
+                DropDownClosed(this, new RoutedPropertyChangedEventArgs<bool>(true, false));
+            }
         }
 
         /// <summary>
