@@ -16,9 +16,6 @@ using CountryCounty = WorkBook.Server.Services.FinanceAdministrator.Creditor.Cou
 using WorkBook.Server.Shared;
 using WorkBook.UI.Controls.CustomControls;
 using System.Windows.Data;
-using Country = WorkBook.Server.Services.FinanceAdministrator.Creditor.Country;
-using CountryState = WorkBook.Server.Services.FinanceAdministrator.Creditor.CountryState;
-using CountryCounty = WorkBook.Server.Services.FinanceAdministrator.Creditor.CountryCounty;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily
 {
