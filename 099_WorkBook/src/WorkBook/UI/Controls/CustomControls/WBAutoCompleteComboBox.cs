@@ -114,6 +114,18 @@ namespace WorkBook.UI.Controls.CustomControls
         /// </summary>
         public new event RoutedPropertyChangedEventHandler<bool> DropDownClosed;
 
+        /// <summary>Written from its callers: raised when the drop-down list has opened (IsDropDownOpen from false to true), in the same form.</summary>
+        public new event RoutedPropertyChangedEventHandler<bool> DropDownOpened;
+
+        protected override void OnDropDownOpened(EventArgs e)
+        {
+            base.OnDropDownOpened(e);
+            if (DropDownOpened != null)
+            {
+                DropDownOpened(this, new RoutedPropertyChangedEventArgs<bool>(false, true));
+            }
+        }
+
         protected override void OnDropDownClosed(EventArgs e)
         {
             if (DropDownClosing != null)
