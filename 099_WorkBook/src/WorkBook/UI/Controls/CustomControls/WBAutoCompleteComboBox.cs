@@ -108,6 +108,24 @@ namespace WorkBook.UI.Controls.CustomControls
         /// </summary>
         public event RoutedPropertyChangingEventHandler<bool> DropDownClosing;
 
+        /// <summary>
+        /// Written from its callers: raised when the drop-down list has closed, with the change of IsDropDownOpen (true
+        /// to false), in the form the browser runtime's auto-complete box raised it.
+        /// </summary>
+        public new event RoutedPropertyChangedEventHandler<bool> DropDownClosed;
+
+        /// <summary>Written from its callers: raised when the drop-down list has opened (IsDropDownOpen from false to true), in the same form.</summary>
+        public new event RoutedPropertyChangedEventHandler<bool> DropDownOpened;
+
+        protected override void OnDropDownOpened(EventArgs e)
+        {
+            base.OnDropDownOpened(e);
+            if (DropDownOpened != null)
+            {
+                DropDownOpened(this, new RoutedPropertyChangedEventArgs<bool>(false, true));
+            }
+        }
+
         protected override void OnDropDownClosed(EventArgs e)
         {
             if (DropDownClosing != null)
@@ -116,6 +134,10 @@ namespace WorkBook.UI.Controls.CustomControls
             }
 
             base.OnDropDownClosed(e);
+            if (DropDownClosed != null)
+            {
+                DropDownClosed(this, new RoutedPropertyChangedEventArgs<bool>(true, false));
+            }
         }
 
         /// <summary>
