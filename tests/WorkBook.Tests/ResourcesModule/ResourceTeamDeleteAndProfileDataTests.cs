@@ -9,6 +9,8 @@ using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Tests.Support;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using Xunit;
 
 namespace WorkBook.Tests.ResourcesModule;
@@ -40,7 +42,9 @@ public class ResourceTeamDeleteAndProfileDataTests
             ? RecordingConnection.Table(new[] { "TeamId", "TeamNavn", "TeamStandardFlg" }, new object[] { 4, "Standard", true })
             : null;
 
-        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<ResourceTeam>(new ResourceTeamDeleteRequest { Id = 4 }, "DELETE"));
+        var error = await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<ResourceTeam>(new ResourceTeamDeleteRequest { Id = 4 }, "DELETE"));
+
+        Assert.Equal(MessageEnum.ValidationCannotDeleteObject, error.MessageEnum);
 
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
     }

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using WorkBook.Tasks.Module;
 using WorkBook.Tests.Support;
@@ -13,6 +15,12 @@ namespace WorkBook.Tests.TasksModule;
 [Collection(ModuleHostCollection.Name)]
 public class TaskInsertDeleteTests
 {
+    // The job query that task reads join (074's, whose access rules TaskAccessTests stand in for): every job.
+    private sealed class JobAccessQueryPlugin : ServiceStack.IPlugin
+    {
+        public void Register(ServiceStack.IAppHost appHost) => appHost.RegisterService(typeof(TaskAccessTests.JobAccessQuery));
+    }
+
     [Fact]
     public async Task A_task_is_added_by_the_plan_procedure_and_its_other_members_written_to_the_new_row()
     {
@@ -41,7 +49,9 @@ public class TaskInsertDeleteTests
     {
         using var host = new ModuleTestHost(new TaskModule());
 
-        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<TaskDTO>(new TaskInsertRequest { TaskName = "Design" }, "PUT"));
+        var error = await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<TaskDTO>(new TaskInsertRequest { TaskName = "Design" }, "PUT"));
+
+        Assert.Equal(MessageEnum._64406_JobPlanNotFound, error.MessageEnum);
 
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("PlanTaskAdd"));
     }
@@ -49,9 +59,11 @@ public class TaskInsertDeleteTests
     [Fact]
     public async Task A_task_the_user_does_not_reach_is_not_deleted()
     {
-        using var host = new ModuleTestHost(new TaskModule());
+        using var host = new ModuleTestHost(new TaskModule(), new JobAccessQueryPlugin());
 
-        await Assert.ThrowsAnyAsync<Exception>(() => host.SendAsync<bool>(new TaskDeleteRequest { Id = 12 }, "DELETE"));
+        var error = await Assert.ThrowsAsync<WorkBookMessageException>(() => host.SendAsync<bool>(new TaskDeleteRequest { Id = 12 }, "DELETE"));
+
+        Assert.Equal(MessageEnum.TaskNotFound, error.MessageEnum);
 
         Assert.DoesNotContain(host.Connection.Commands, c => c.CommandText.Contains("PlanTaskDelete"));
     }
