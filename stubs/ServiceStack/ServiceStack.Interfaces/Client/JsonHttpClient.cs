@@ -172,6 +172,12 @@ namespace ServiceStack
             return SendRequestAsync<TResponse>(message, token);
         }
 
+        /// <summary>
+        /// The request DTO as the JSON body this client sends (for callers that send it with an HttpClient of their own).
+        /// </summary>
+        public HttpContent ToHttpContent(object requestDto) =>
+            new StringContent(JsonSerializer.SerializeToString(requestDto, requestDto.GetType()), Encoding.UTF8, ContentType);
+
         private string ToAbsoluteUrl(string relativeOrAbsoluteUrl)
         {
             if (relativeOrAbsoluteUrl.StartsWith("http:", StringComparison.OrdinalIgnoreCase)
