@@ -194,7 +194,7 @@ namespace WorkBook.Jobs.Module.Services
 
             await this.CreateTransactionAsync(async () =>
             {
-                await InnerCreateDuplicate();
+                await InnerCreateDuplicate(job, request);
             });
 
             // If the transaction completes but creates no job, the caller gets an error rather
