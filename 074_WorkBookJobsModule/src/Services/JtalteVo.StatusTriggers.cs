@@ -71,7 +71,7 @@ namespace WorkBook.Jobs.Module.Services
             var chatClient = this.Resolve<IChatClient>();
             var options = this.Resolve<Microsoft.Extensions.Options.IOptions<SelvomexAIOptions>>().Value;
 
-            var authentication = new Authentication(UserIdentifier.Create(UserSession.UserId.ToString(), Db.Database,
+            var authentication = new Authentication(UserIdentifier.Create(UserSession.UserId.ToString(), _databaseEnvironment.DatabaseName,
                 UserSession.CompanyId.ToString()));
             var chatOptions = new ChatOptions(ChatEnums.ResponseStyle.Detailed, options.DefaultAIModel);
 
