@@ -36,8 +36,8 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(Report569DataService)); (Report569DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report500DataService));
             // appHost.RegisterService(typeof(Report542DataService)); (Report542DataService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(Report549DataService)); (Report549DataService is left out of the build: see the csproj)
-            // appHost.RegisterService(typeof(Report552DataService)); (Report552DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report549DataService));
+            appHost.RegisterService(typeof(Report552DataService));
             // appHost.RegisterService(typeof(Report570DataService)); (Report570DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report571DataService));
             // appHost.RegisterService(typeof(Report572DataService)); (Report572DataService is left out of the build: see the csproj)
@@ -47,7 +47,7 @@ namespace WorkBook.Report.Module
             appHost.RegisterService(typeof(Report576DataService));
             // appHost.RegisterService(typeof(Report577DataService)); (Report577DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report578DataService));
-            // appHost.RegisterService(typeof(Report563DataService)); (Report563DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report563DataService));
             // appHost.RegisterService(typeof(Report109DataService)); (Report109DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report100DataService));
             appHost.RegisterService(typeof(Report504DataService));

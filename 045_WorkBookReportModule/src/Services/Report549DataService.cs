@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-// using WorkBook.Report.Logic.Services; (namespace held by no part)
+using WorkBook.Report.Logic.Services;
 using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 // using WorkBook.Shared.ServiceModel.DTO.Employees; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;

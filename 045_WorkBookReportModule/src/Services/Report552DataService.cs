@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-// using WorkBook.Report.Logic.Services; (namespace held by no part)
+using WorkBook.Report.Logic.Services;
 // using WorkBook.Report.Module.Templates.Report552.Mapping; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Report;
 using WorkBook.Shared.ServiceModel.Requests.Core;

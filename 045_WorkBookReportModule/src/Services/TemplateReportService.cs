@@ -119,6 +119,43 @@ namespace WorkBook.Report.Module.Services
             return rpv;
         }
 
+        /// <summary>
+        /// The saved parameters of the running report's request (Request.Dto), or of the sub report whose parameter
+        /// data SubReportId names. (Declared by no file of the first commit; written from the report data services 549,
+        /// 563 and 569.)
+        /// </summary>
+        internal Task<ReportParameterValues> GetInputParameters(WorkBook.Report.Logic.Services.ReportParametersRequest request)
+        {
+            request.ReportParameterDataId = request.SubReportId ?? ((IReportRequest)Request.Dto).ReportParameterDataId;
+            return GetParameterValues(request);
+        }
+
+        /// <summary>
+        /// The query of a report's row shape (its table or view); <paramref name="rows"/> limits the rows read, 0 reads
+        /// them all. (Declared by no file of the first commit; written from the report data services 549, 552, 563 and
+        /// 569.)
+        /// </summary>
+        protected WorkBook.Report.Logic.Services.ReportDtoQuery<T> GetDTO<T>(int rows = 0) => new(Db, rows);
+
+        /// <summary>
+        /// The look-up of enumeration values (wbEnum). (Declared by no file of the first commit; written from the
+        /// report data services 549 and 563.)
+        /// </summary>
+        protected WorkBook.Report.Logic.Services.ReportEnumLoader EnumLoader() => new(Db);
+
+        /// <summary>
+        /// Tells the report which columns the rows carry: the names of the row shape's members that hold a value in at
+        /// least one row, in the response header ReportColumns. (Declared by no file of the first commit; written from
+        /// the report data service 549.)
+        /// </summary>
+        protected void AddDynamicHeaders<T>(List<T> rows)
+        {
+            var columns = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && rows.Any(row => p.GetValue(row) != null))
+                .Select(p => p.Name);
+            Response?.AddHeader("ReportColumns", string.Join(",", columns));
+        }
+
         public delegate Task SaveReportParameterDelegateAsync(int reportParameterDataId, string controlSource, object value);
 
         private async Task SaveReportParameter(int reportParameterDataId, string controlSource, object value)

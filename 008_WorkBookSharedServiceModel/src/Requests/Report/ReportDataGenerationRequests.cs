@@ -84,6 +84,17 @@ namespace WorkBook.Shared.ServiceModel.Requests.Report
     public class Report549DataRequest : IReportRequest, IReturn<List<Report549DTO>>
     {
         public int ReportParameterDataId { get; set; }
+
+        /// <summary>
+        /// The parameter data of a sub report to read instead of the report's own (written from 045's report data
+        /// service, which passes it on when it reads its parameters).
+        /// </summary>
+        public int? SubReportId { get; set; }
+
+        /// <summary>
+        /// The company (residence) whose rows the report selects; none selects every company's.
+        /// </summary>
+        public int? ResidenceId { get; set; }
     }
 
     [DisableTokenCheck]
@@ -150,6 +161,17 @@ namespace WorkBook.Shared.ServiceModel.Requests.Report
     public class Report563DataRequest : IReportRequest, IReturn<List<Report563DTO>>
     {
         public int ReportParameterDataId { get; set; }
+
+        /// <summary>
+        /// The parameter data of a sub report to read instead of the report's own (written from 045's report data
+        /// service, which passes it on when it reads its parameters).
+        /// </summary>
+        public int? SubReportId { get; set; }
+
+        /// <summary>
+        /// The company (residence) whose rows the report selects; none selects every company's.
+        /// </summary>
+        public int? ResidenceId { get; set; }
     }
 
     [DisableTokenCheck]

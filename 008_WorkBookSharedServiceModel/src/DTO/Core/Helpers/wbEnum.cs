@@ -44,6 +44,12 @@ public class wbEnum
     [GeneratedTypeOverride("wb.EnumType")]
     [ApiMember(Name = "HeaderId", DataType = "integer", Format = "int32", IsRequired = true, Description = "Enum ID")]
     public WBEnumsEnum HeaderId { get; set; }
+    /// <summary>
+    /// The header id as a number: 045's report data services name the enumeration they load by it (new wbEnum { Type = 17 }).
+    /// Not a column of its own.
+    /// </summary>
+    [Ignore]
+    public int Type { get => (int)HeaderId; set => HeaderId = (WBEnumsEnum)value; }
 
     [PrimaryKey]
     [AutoIncrement]

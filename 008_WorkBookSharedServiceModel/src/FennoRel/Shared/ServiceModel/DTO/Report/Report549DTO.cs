@@ -118,5 +118,19 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         public int? ApplicationAccessRoleId { get; set; }
 
         public string ApplicationAccessRoleTitle { get; set; }
+
+        // The columns 045's Report549DataService sorts, groups and describes the rows by (written from that caller).
+        public string LastName { get; set; }
+
+        public string FirstName { get; set; }
+
+        /// <summary>
+        /// The company (residence) the employee belongs to; the rows of one residence are selected by it.
+        /// </summary>
+        public int? ResidenceId { get; set; }
+
+        public string UserAccountTypeDescription { get; set; }
+
+        public string ResidenceDescription { get; set; }
     }
 }

@@ -86,5 +86,14 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         /// monetary amount.
         /// </summary>
         public int Amount { get; set; }
+
+        // The columns 045's Report552DataService orders the rows by (written from that caller).
+        public string ResourceName { get; set; }
+
+        public string EmploymentStartDayName { get; set; }
+
+        public string EmploymentEndDayName { get; set; }
+
+        public string LeaveTypeDescription { get; set; }
     }
 }

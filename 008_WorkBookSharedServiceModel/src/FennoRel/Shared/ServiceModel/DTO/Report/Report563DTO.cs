@@ -41,5 +41,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         [Description("The weekday, this will translated from the enum")]
         [WorkBook.Shared.ServiceModel.Attributes.ForeignKeyInformation(typeof(wbEnum), nameof(wbEnum.HeaderId), "", WorkBook.Shared.ServiceModel.Attributes.EnumForeignKey.WeekDayNumber)]
         public string WeekDay { get; set; }
+
+        // The columns 045's Report563DataService orders the rows of a day by (written from that caller).
+        public int? CarId { get; set; }
+
+        public int? ClientId { get; set; }
+
+        public int? JobId { get; set; }
     }
 }
