@@ -48,7 +48,7 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(Report577DataService)); (Report577DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report578DataService));
             appHost.RegisterService(typeof(Report563DataService));
-            // appHost.RegisterService(typeof(Report109DataService)); (Report109DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report109DataService));
             appHost.RegisterService(typeof(Report100DataService));
             appHost.RegisterService(typeof(Report504DataService));
             appHost.RegisterService(typeof(Report192DataService));

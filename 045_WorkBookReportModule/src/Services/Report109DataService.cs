@@ -29,11 +29,11 @@ public class Report109DataService : TemplateReportService
 {
     public async Task<List<Report109DTO>> Get(Report109DataRequest request)
     {
-        var inputParameters = await SetReport109Parameters(request.Parameters);
+        var inputParameters = await SetReport109Parameters(await GetParameterValues(request));
 
         var resources = Db.From<Resource>();
         resources.Where(r =>
-            r.IsDeleted == false
+            r.Active
         );
 
         SqlExpression<Resource>? filteredResources = await AddResourceAccessFilter(resources);
@@ -120,9 +120,9 @@ public class Report109DataService : TemplateReportService
                 // a task, rows keep no job or customer names.
                 if (jobDict.TryGetValue(d.JobId, out var job))
                 {
-                    d.JobName = job.JobName;
-                    d.CustomerId = job.CustomerId;
-                    d.CustomerName = job.CustomerName;
+                    d.Jobname = job.JobName;
+                    d.CustID = job.CustomerId;
+                    d.CustName = job.CustomerName;
                 }
             }
         }
@@ -177,7 +177,7 @@ public class Report109DataService : TemplateReportService
 
         // The week number comes from the provided date, not the week start; both lie in the same
         // week, so the two normally agree.
-        int weekNumer = startDate.GetWeekNumber();
+        int weekNumer = WorkBookExtensions.GetWeekNumber(startDate);
 
         await inputParameters.Save("DatEnd", endDate);
         await inputParameters.Save("WeekNum", weekNumer);

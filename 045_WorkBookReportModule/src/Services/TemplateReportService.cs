@@ -156,6 +156,36 @@ namespace WorkBook.Report.Module.Services
             Response?.AddHeader("ReportColumns", string.Join(",", columns));
         }
 
+        /// <summary>
+        /// Narrows a resource query to the resources the signed-in user may see, as the resources module's own resource
+        /// query has it: agents see all, others those that their job access (JobSqlExpressionRequest) reaches.
+        /// (Declared by no file of the first commit; written from report 109.)
+        /// </summary>
+        protected async Task<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Resources.Resource>> AddResourceAccessFilter(SqlExpression<WorkBook.Shared.ServiceModel.DTO.Resources.Resource> resources)
+        {
+            if (UserSession.IsAgent())
+                return resources;
+            var jobs = await ResolveAsync(new WorkBook.Shared.ServiceModel.Requests.Job.JobSqlExpressionRequest { ResourceId = UserSession.UserId });
+            var accessible = await WorkBook.Shared.DataAccess.Shared.DbAccess.GetResourceSqlExpression(_dbConnector, false, jobs, UserSession.UserId);
+            return resources.Where(x => Sql.In(x.Id, accessible.Select(r => r.Id)));
+        }
+
+        /// <summary>
+        /// The rows of a view procedure: runs the stored procedure with its one parameter and, unless
+        /// <paramref name="withLanguage"/> is false, the user's language (@LCID, the session's interface language).
+        /// (Declared by no file of the first commit; written from report 109.)
+        /// </summary>
+        protected Task<List<T>> getListFromView<T>(string procedureName, string parameterName, string value, bool withLanguage = true)
+        {
+            return Db.SqlListAsync<T>(procedureName, cmd =>
+            {
+                cmd.CommandType = System.Data.CommandType.StoredProcedure;
+                cmd.AddParam(parameterName, value);
+                if (withLanguage)
+                    cmd.AddParam("@LCID", UserSession.InterfaceLCID);
+            });
+        }
+
         public delegate Task SaveReportParameterDelegateAsync(int reportParameterDataId, string controlSource, object value);
 
         private async Task SaveReportParameter(int reportParameterDataId, string controlSource, object value)

@@ -14,6 +14,12 @@ namespace WorkBook.Shared.ServiceModel.Requests.Task
         [ApiMember(Name="Id", DataType="integer", Format="int32", IsRequired=true, ParameterType="path")]
 		public int Id { get; set; }
 
+        // What 045's report 109 asks the task list view for (written from that caller): the tasks by id, which list and
+        // in which language.
+        public TaskRequest[] Ids { get; set; }
+        public TaskResultType ResultType { get; set; }
+        public int LCID { get; set; }
+
         // The task to add (PUT): the fields the handler passes to the PlanTaskAdd procedure.
         public int PlanId { get; set; }
         public int PhaseNumber { get; set; }

@@ -111,5 +111,19 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         Description = "Customer name for the customer on the line")]
         [ForeignKeyInformation(typeof(Customer), nameof(Customer.Name))]
         public string CustName { get; set; }
+
+        /// <summary>
+        /// The day of the line's registration; 045's Report109DataService keeps the lines of the report's week by it.
+        /// </summary>
+        public System.DateTime RegistrationDate { get; set; }
+
+        /// <summary>
+        /// The description and hours of the time entry 045's Report109DataService matches to the line (not columns).
+        /// </summary>
+        [ServiceStack.DataAnnotations.Ignore]
+        public string Description { get; set; }
+
+        [ServiceStack.DataAnnotations.Ignore]
+        public decimal? Hours { get; set; }
     }
 }
