@@ -21,7 +21,7 @@ namespace Microsoft.Graph
         public UserRequestBuilder this[string id] => new UserRequestBuilder(AppendSegmentToRequestUrl(System.Uri.EscapeDataString(id)), Client);
     }
 
-    public class UserRequestBuilder : BaseRequestBuilder
+    public partial class UserRequestBuilder : BaseRequestBuilder
     {
         public UserRequestBuilder(string requestUrl, IBaseClient client) : base(requestUrl, client) { }
 

@@ -1,7 +1,7 @@
 // Written for the calendar sync: the dbo.Ress columns the sync reads and writes (import type, user, password,
 // server, sync action, last sync, failed logins, time zone offset; the same columns as Table.Ress.cs and 095's
 // Setup/CalendarSync Ress) and the two associations its own entities join on (Oauth2UserSettings,
-// CalendarSyncSettings). No file of this part declared a Ress in this namespace.
+// CalendarSyncSettings) and its employee row (Emp). No file of this part declared a Ress in this namespace.
 using System;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
@@ -14,6 +14,8 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync
 		private EntitySet<Oauth2UserSetting> _Oauth2UserSettings;
 
 		private EntitySet<CalendarSyncSetting> _CalendarSyncSettings;
+
+		private EntityRef<Emp> _Emp;
 
 		public Ress()
 		{
@@ -68,6 +70,14 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync
 		{
 			get { return this._Oauth2UserSettings; }
 			set { this._Oauth2UserSettings.Assign(value); }
+		}
+
+		/// <summary>The employee row of the resource (EmpId = RessID).</summary>
+		[Association(Name="Ress_Emp", Storage="_Emp", ThisKey="RessID", OtherKey="EmpId", IsUnique=true, IsForeignKey=false)]
+		public Emp Emp
+		{
+			get { return this._Emp.Entity; }
+			set { this._Emp.Entity = value; }
 		}
 
 		[Association(Name="Ress_CalendarSyncSetting", Storage="_CalendarSyncSettings", ThisKey="RessID", OtherKey="ResourceId")]

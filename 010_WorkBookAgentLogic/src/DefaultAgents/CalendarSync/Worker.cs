@@ -14,7 +14,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync
     /// Syncs the calendar of the single staff member held in Ress. Each step opens its own data
     /// context, so the staging rows are committed between steps.
     /// </summary>
-    class Worker : Setup
+    partial class Worker : Setup
     {
         public string SessionId;
         private readonly CalendarLogger calendarLogger;

@@ -32,5 +32,18 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Base
         public bool IsPipeline { get; set; }
         public int? PipelineActivityId { get; set; }
         public int BusyStatus { get; set; }
+
+        /// <summary>
+        /// The values BusyStatus holds (written for the providers, which switch the int on these names): the
+        /// free/busy order the Exchange provider casts it to and the Microsoft provider maps (0 free, 1 tentative,
+        /// 2 busy, 3 out of office).
+        /// </summary>
+        public static class BusyStatusEnum
+        {
+            public const int Free = 0;
+            public const int Tentative = 1;
+            public const int Busy = 2;
+            public const int OutOfOffice = 3;
+        }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Authentication;
 using System.Security.Cryptography;
-using WorkBook.Agent.Logic.Container;
 using WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Help;
 
 namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Base

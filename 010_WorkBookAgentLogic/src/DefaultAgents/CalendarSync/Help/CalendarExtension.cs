@@ -6,9 +6,6 @@ using System.Text;
 using Google.Apis.Calendar.v3.Data;
 using Independentsoft.Exchange;
 using Microsoft.Extensions.Logging;
-using WorkBook.Agent.Logic.Container;
-using WorkBook.Agent.Logic.Container.CalendarSync;
-using WorkBook.Agent.Logic.Container.ContactSync;
 using WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Base;
 
 namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Help
@@ -275,7 +272,7 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Help
 			this.logger = logger;
 		}
 
-		public void Log(string msg, Exception ex)
+		public void Log(string msg, Exception ex = null)
 		{
 			using (var dc = new CalendarSyncDataClassesDataContext(new Microsoft.Data.SqlClient.SqlConnection(ConnectionString)))
 			{

@@ -20,6 +20,9 @@ namespace WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Provider
         public string MicrosoftCalendarClientId { get; set; }
         public string MicrosoftCalendarClientSecret { get; set; }
         public string Sys911 { get; set; }
+        /// <summary>The resource's stored Microsoft sign-in (set by Facade; written for the build, read as the
+        /// provider reads it).</summary>
+        public CalendarSyncSetting Setting { get; set; }
         public AzureOld(CalendarLogger calendarLogger) : base(calendarLogger)
         {
             graphClient = new GraphServiceClient("https://graph.microsoft.com/v1.0", (IAuthenticationProvider)null);
