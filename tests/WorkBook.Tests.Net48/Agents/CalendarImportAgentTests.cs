@@ -4,7 +4,10 @@
 // Guards the calendar import agent as the agent manager finds it (its UniqueId, its two week parameters), and the
 // Exchange provider's sync steps: the calendar read turns this system's items (category "WorkBook") and tentative
 // items into sync events, and an event to create goes to the calendar with the category, the reminder and the
-// free/busy status, the server's id coming back.
+// free/busy status, the server's id coming back. And the Gmail provider's calendar read (Google Calendar v3 stand-in,
+// stubs/GoogleCalendar, against a local listener): only this system's calendars and the primary one are read,
+// cancelled events are skipped, a recurring event is read as its occurrences, and an event carrying a task id in its
+// private properties counts as this system's.
 extern alias agents;
 
 using System;
@@ -22,6 +25,8 @@ using agents::WorkBook.Agent.Interface;
 using agents::WorkBook.Agent.Logic.DefaultAgents.CalendarSync;
 using agents::WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Base;
 using agents::WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Help;
+using Google.Apis.Calendar.v3;
+using Google.Apis.Services;
 using Microsoft.Extensions.Logging.Abstractions;
 using Xunit;
 
@@ -87,6 +92,58 @@ namespace WorkBook.Tests.Net48.Agents
             Assert.Equal(new[] { "WorkBook" }, created.Element(T + "Categories").Elements(T + "String").Select(x => x.Value));
             Assert.Equal("30", (string)created.Element(T + "ReminderMinutesBeforeStart"));
             Assert.Equal("Busy", (string)created.Element(T + "LegacyFreeBusyStatus"));
+        }
+
+        [Fact]
+        public void The_gmail_provider_reads_the_primary_and_this_systems_calendars_with_recurring_events_as_occurrences()
+        {
+            var paths = new List<string>();
+            var answers = new Dictionary<string, string>
+            {
+                ["/calendar/v3/users/me/calendarList"] = "{\"items\":[{\"id\":\"wb1\",\"summary\":\"WorkBook\"},{\"id\":\"prim\",\"summary\":\"anna\",\"primary\":true},{\"id\":\"hol\",\"summary\":\"Holidays\"}]}",
+                ["/calendar/v3/calendars/wb1/events"] = "{\"items\":[{\"id\":\"e1\",\"summary\":\"Design review\",\"start\":{\"dateTime\":\"2026-12-16T10:00:00Z\"},\"end\":{\"dateTime\":\"2026-12-16T11:00:00Z\"},\"extendedProperties\":{\"private\":{\"TaskId\":\"55\"}}},{\"id\":\"e2\",\"status\":\"cancelled\",\"start\":{\"date\":\"2026-12-17\"},\"end\":{\"date\":\"2026-12-18\"}}]}",
+                ["/calendar/v3/calendars/prim/events"] = "{\"items\":[{\"id\":\"r1\",\"summary\":\"Standup\",\"recurrence\":[\"RRULE:FREQ=DAILY\"],\"start\":{\"dateTime\":\"2026-12-15T08:00:00Z\"},\"end\":{\"dateTime\":\"2026-12-15T08:15:00Z\"}}]}",
+                ["/calendar/v3/calendars/prim/events/r1/instances"] = "{\"items\":[{\"id\":\"r1_1\",\"summary\":\"Standup\",\"start\":{\"dateTime\":\"2026-12-15T08:00:00Z\"},\"end\":{\"dateTime\":\"2026-12-15T08:15:00Z\"}},{\"id\":\"r1_2\",\"summary\":\"Standup\",\"start\":{\"dateTime\":\"2026-12-16T08:00:00Z\"},\"end\":{\"dateTime\":\"2026-12-16T08:15:00Z\"}}]}"
+            };
+            var port = FreePort();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add($"http://localhost:{port}/");
+                listener.Start();
+                var serving = Task.Run(() =>
+                {
+                    while (true)
+                    {
+                        HttpListenerContext context;
+                        try { context = listener.GetContext(); } catch (Exception) { return; }
+                        lock (paths) paths.Add(context.Request.Url.AbsolutePath);
+                        var body = Encoding.UTF8.GetBytes(answers.TryGetValue(context.Request.Url.AbsolutePath, out var json) ? json : "{}");
+                        context.Response.ContentType = "application/json";
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                });
+
+                var ress = new Ress { RessID = 7, CalendarImportSyncAction = 1 };
+                var providerType = typeof(Facade).Assembly.GetType("WorkBook.Agent.Logic.DefaultAgents.CalendarSync.Provider.Gmail");
+                var gmail = Activator.CreateInstance(providerType, null, new CalendarLogger(NullLogger.Instance) { Ress = ress });
+                providerType.GetProperty("Ress").SetValue(gmail, ress);
+                providerType.GetProperty("StartDate").SetValue(gmail, (DateTime?)new DateTime(2026, 12, 14));
+                providerType.GetProperty("EndDate").SetValue(gmail, (DateTime?)new DateTime(2026, 12, 20));
+                providerType.GetField("service", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(gmail, new CalendarService(new BaseClientService.Initializer { BaseUri = $"http://localhost:{port}/calendar/v3/" }));
+
+                Invoke(providerType, gmail, "GetExternalEvents", out var read);
+                listener.Stop();
+                serving.Wait(5000);
+
+                var events = ((List<CalendarEvent>)read).ToDictionary(x => x.EventId);
+                Assert.Equal(new[] { "e1", "r1_1", "r1_2" }, events.Keys.OrderBy(x => x));
+                Assert.True(events["e1"].IsWorkBook);
+                Assert.Equal(55, events["e1"].TaskId);
+                Assert.False(events["r1_2"].IsWorkBook);
+                Assert.DoesNotContain("/calendar/v3/calendars/hol/events", paths);
+            }
         }
 
         private static void Invoke(Type type, object target, string name, out object result, params object[] args)
