@@ -72,7 +72,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
         /// <summary>
         /// pre loaded from seleceted Entry Id
         /// </summary>
-        private Comp company = null;
+        private WorkBook.Server.Services.FinanceAdministrator.Comp company = null;
 
         /// <summary>
         /// Private fin entry seq id

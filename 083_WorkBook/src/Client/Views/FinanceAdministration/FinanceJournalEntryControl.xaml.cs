@@ -13,7 +13,7 @@ using Infrastructure.View.UriMapper;
 using System.Windows.Controls.Primitives;
 using WorkBook.UI.Infrastructure;
 // using WorkBook.UI.Helpers; (namespace held by no part)
-using NavigationHelper = WorkBook.Client.Helper.NavigationHelper;
+// using NavigationHelper = WorkBook.Client.Helper.NavigationHelper; (a type held by no part; the alias is not used)
 
 namespace WorkBook.Client.Views.FinanceAdministration
 {

@@ -131,7 +131,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
             }
         }
 
-        private void GeneralLedger_Navigated(object sender, NavigateEventArgs e)
+        private void GeneralLedger_Navigated(object sender, Infrastructure.View.Navigation.NavigateEventArgs e)
         {
             if (JournNo != null)
             {

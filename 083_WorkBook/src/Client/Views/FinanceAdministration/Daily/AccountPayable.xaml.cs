@@ -21,6 +21,9 @@ using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 // using WorkBook.UI.Controls.GridEditors; (namespace held by no part)
 // using WorkBook.UI.Controls.Navigation; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;
+using SidebarContainer = WorkBook.UI.Controls.Sidebars.SidebarContainer;
+using SidebarFactory = WorkBook.UI.Controls.Sidebars.SidebarFactory;
+using SidebarType = WorkBook.UI.Controls.Sidebars.SidebarType;
 // using WorkBook.UI.Core.Helper; (namespace held by no part)
 // using WorkBook.UI.Core.Navigation; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
@@ -465,7 +468,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="Infrastructure.View.Navigation.NavigateEventArgs"/> instance containing the event data.</param>
-        private void OnAccountPayableNavigated(object sender, NavigateEventArgs e)
+        private void OnAccountPayableNavigated(object sender, Infrastructure.View.Navigation.NavigateEventArgs e)
         {
             if (e.Parameters.Count > 0)
             {

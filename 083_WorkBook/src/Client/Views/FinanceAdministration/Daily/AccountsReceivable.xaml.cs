@@ -166,7 +166,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
         /// Either parameter may be given. When both are present, the account-number search runs
         /// first and the id search second. A non-numeric arpAccId is ignored.
         /// </summary>
-        private void AccountsReceivable_Navigated(object sender, NavigateEventArgs e)
+        private void AccountsReceivable_Navigated(object sender, Infrastructure.View.Navigation.NavigateEventArgs e)
         {
             if (e.Parameters.Count > 0 && e.Parameters.ContainsKey("debtor"))
             {
