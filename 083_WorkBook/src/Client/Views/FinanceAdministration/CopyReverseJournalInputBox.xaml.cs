@@ -79,7 +79,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
                     {
                         this.newVoucherNo = this.VoucherNumberTextBox.Text;
                     }
-                    this.domainContext.CopyReverseJournal(this.userId, this.compId, this.selectedJournalNo, newVoucherNo, this.date, this.radioChoise, 15253).Completed += this.OnOKButtonClick_completed;
+                    this.domainContext.CopyReverseJournal(this.compId, this.selectedJournalNo, newVoucherNo, this.radioChoise, this.date, 15253).Completed += this.OnOKButtonClick_completed;
                 }
                 catch { }
             }

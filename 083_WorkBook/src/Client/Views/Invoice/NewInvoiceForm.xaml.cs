@@ -5,6 +5,7 @@ using System.Windows.Controls;
 
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook;
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr;
 using WorkBook.Client.Helper;
 using System.Linq;
 using WorkBook.Client.Controls;

@@ -50,6 +50,14 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
         {
             BusyIndicatorNotice(domainContext.IsLoading || domainContext.IsSubmitting);
         }
+
+        /// <summary>
+        /// Shows the page busy while its context loads or submits (no file of the first commit declares it).
+        /// </summary>
+        private void BusyIndicatorNotice(bool isBusy)
+        {
+            IsBusy = isBusy;
+        }
      
         /// <summary>
         /// 页面初始化加载数据操作

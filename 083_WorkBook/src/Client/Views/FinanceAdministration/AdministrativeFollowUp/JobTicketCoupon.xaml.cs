@@ -9,6 +9,7 @@ using Infrastructure.View;
 using System.Windows.Media.Imaging;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook;
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr;
 using WorkBook.Server.Services.ConversationCenter;
 // using WorkBook.Server.Services.JobRequest; (namespace held by no part)
 // using WorkBook.Server.Services.CompanySetup; (namespace held by no part)

@@ -120,7 +120,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 			{
 				if (CompId == 0)
 				{
-					WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage((int)Server.Services.Message.EnumMessage.ENUM_005), "WorkBook",
+					WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage((int)EnumMessage.ENUM_005), "WorkBook",
 						MessageBoxButtons.OK, MessageBoxType.Information, null);
 					return;
 				}
@@ -158,7 +158,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 			{
 				if (CompId == 0)
 				{
-					WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage((int)Server.Services.Message.EnumMessage.ENUM_005), "WorkBook",
+					WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage((int)EnumMessage.ENUM_005), "WorkBook",
 						MessageBoxButtons.OK, MessageBoxType.Information, null);
 					return;
 				}
@@ -193,7 +193,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 				}
 				else
 				{
-					WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage((int)Server.Services.Message.EnumMessage.ENUM_132), "WorkBook",
+					WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage((int)EnumMessage.ENUM_132), "WorkBook",
 						MessageBoxButtons.OK, MessageBoxType.Information, null);
 				}
 			}

@@ -18,6 +18,9 @@ using System.Windows.Browser;
 // using WorkBook.Server.Services.BankConnect; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 using WorkBook.Server.Services;
+using Country = WorkBook.Server.Services.FinanceAdministrator.Creditor.Country;
+using CountryCounty = WorkBook.Server.Services.FinanceAdministrator.Creditor.CountryCounty;
+using CountryState = WorkBook.Server.Services.FinanceAdministrator.Creditor.CountryState;
 using WorkBook.Server.Shared;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.UI.Controls.CustomControls;
@@ -338,7 +341,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
 
             loader.Add(
                     domainContext.GetCompanyInfoByID(compID),
-                    new EventHandler(GetCurrentCompany_Completed)
+                    new EventHandler(GetCurrentCompany_Completed), true
                 ); // get the current company
 
             loader.Add(domainContext.GetAccountingGroupByCompAndAccTypeQuery(compID, isPayableAccount));
@@ -393,7 +396,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                 // batch.
                 loader.Add(domainContext.GetDefaultActivityTypeQuery());
                 loader.Add(domainContext.GetPayModeCrByCompanyQuery(compID));
-                loader.Add(domainContext.GetDefaultPayModeCrCompByCompID(compID), new EventHandler(GetDefaultPaymentDef_Completed));
+                loader.Add(domainContext.GetDefaultPayModeCrCompByCompID(compID), new EventHandler(GetDefaultPaymentDef_Completed), true);
                 loader.Add(domainContext.GetFinAccountByCompanyQuery(compID));
             }
             else

@@ -231,7 +231,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
                 }
                 if (needMessage)
                 {
-                    WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage(EnumMessageHelper.EnumMessage.NaveAccountNoAccessRightToTab));
+                    WorkBookMessageInputBox.Show(EnumMessageBasicSettingHelper.GetMessage(EnumMessage.NaveAccountNoAccessRightToTab));
                 }
 
             }

@@ -9,7 +9,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services.FinanceAdministrator.Creditor;
 using WorkBook.Client.Views.FinanceAdministration.Daily;
-using WorkBook.Client.Views.FinanceAdministration.Daily.AccountPayable;
+// using WorkBook.Client.Views.FinanceAdministration.Daily.AccountPayable; (AccountPayable is a page, not a namespace; nothing here uses it)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Weekly
 {
@@ -58,7 +58,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
         private void LoadDataToCustomRecordsNotIncludedDataGrid()
         {
             domainContext.RecordsNotIncludeds.Clear();
-            batchLoader.Add(domainContext.GetRecordsNotIncludedQuery(this.ArpPayId), GetRecordsNotIncludedCompleted);
+            batchLoader.Add(domainContext.GetRecordsNotIncludedQuery(this.ArpPayId), GetRecordsNotIncludedCompleted, true);
             batchLoader.Execute();
         }
 

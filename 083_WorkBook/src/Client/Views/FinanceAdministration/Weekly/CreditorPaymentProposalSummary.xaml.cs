@@ -42,7 +42,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Weekly
         {
             domainContext.RecordsNotIncludeds.Clear();
             // Loads the per-creditor payment sums of this run into the summary grid.
-            batchLoader.Add(domainContext.GetCreditorPayCreditorSumQuery(this.ArpPayId), GetCreditorPayCreditorSumCompleted);
+            batchLoader.Add(domainContext.GetCreditorPayCreditorSumQuery(this.ArpPayId), GetCreditorPayCreditorSumCompleted, true);
             batchLoader.Execute();
         }
 
