@@ -11,6 +11,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook.Invoice;
 using WorkBook.Server.Services.JobBook;
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr;
 using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 

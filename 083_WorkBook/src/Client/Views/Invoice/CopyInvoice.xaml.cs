@@ -7,6 +7,7 @@ using WorkBook.Client.Controls.CustomChildWindow;
 // using WorkBook.Client.DTO; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.JobBook;
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr;
 using WorkBook.Server.Services.JobBook.Invoice;
 using WorkBook.Client.Helper;
 

@@ -9,7 +9,7 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
-using WorkBook.Client.Helper.Extensions;
+using static WorkBook.Client.Helper.Extensions;
 // using WorkBook.Client.Model.Common; (namespace held by no part)
 // using WorkBook.Client.Views.Common; (namespace held by no part)
 // using WorkBook.Server.Services.Common; (namespace held by no part)

@@ -24,9 +24,9 @@ using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.Helper.Extensions;
+using static WorkBook.Client.Helper.Extensions;
 
-using Site = WorkBook.Server.Services.Authentication.Site;
+// using Site = WorkBook.Server.Services.Authentication.Site; (a type held by no part; the alias is not used)
 
 #endregion
 

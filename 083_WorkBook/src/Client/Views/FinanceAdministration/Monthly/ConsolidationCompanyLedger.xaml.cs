@@ -6,6 +6,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly
     using Infrastructure.View;
     // using WorkBook.Client.Common.FilterExpresssions; (namespace held by no part)
     using WorkBook.Client.Controls;
+    using WorkBook.Client.Helper;
     // using WorkBook.Constants; (namespace held by no part)
     using WorkBook.Server;
     using WorkBook.Server.Services.FinanceAdministrator.Monthly;
@@ -52,7 +53,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly
             var tabControl = sender as TabControl;            
             // The selected tab is always reloaded so the details control queries with the latest
             // journal id.
-            tabControl.LoadDataSelectedTab(reload: true);
+            tabControl.LoadDataSelectedTab(false, reload: true);
         }
 
     }

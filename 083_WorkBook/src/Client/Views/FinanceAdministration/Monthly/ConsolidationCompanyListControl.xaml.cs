@@ -77,7 +77,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Monthly
         {
             // Clearing first keeps rows from an earlier load from sitting next to the new results.
             _ccldc.ConsolidationLedgerProposalsLists.Clear();
-            _batchLoader.Add<ConsolidationLedgerProposalsList>(_ccldc.GetConsolidationLedgerProposalsListQuery(companyId), OnGetConsolidationLedgerProposalsListCompleted);
+            _batchLoader.Add<ConsolidationLedgerProposalsList>(_ccldc.GetConsolidationLedgerProposalsListQuery(companyId), OnGetConsolidationLedgerProposalsListCompleted, true);
             _batchLoader.Execute();
         }
 
