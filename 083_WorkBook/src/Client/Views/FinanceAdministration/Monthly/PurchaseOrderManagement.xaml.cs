@@ -23,6 +23,7 @@ using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 // using WorkBook.Server.Services.Job; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
+using PurchaseOrderManagementDomainContext = WorkBook.Server.Services.FinanceAdministrator.Monthly.PurchaseOrderManagementDomainContext;
 // using WorkBook.Server.Services.Quality; (namespace held by no part)
 
 namespace WorkBook.Client.Views.FinanceAdministration.Monthly

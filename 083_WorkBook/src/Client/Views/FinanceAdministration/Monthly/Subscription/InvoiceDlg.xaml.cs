@@ -11,6 +11,7 @@ using WorkBook.Server.Services.FinanceAdministrator.Subscription;
 using WorkBook.UI.Infrastructure.View;
 using System.Windows.Controls.Primitives;
 using WorkBook.Server.Services.Topbar;
+using JobInvoice = WorkBook.Server.Services.FinanceAdministrator.Subscription.JobInvoice;
 using WorkBook.Client.Controls.Sidebars.Topbar;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.Server.Services.Report;
