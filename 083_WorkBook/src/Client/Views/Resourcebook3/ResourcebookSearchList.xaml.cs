@@ -50,6 +50,16 @@ namespace WorkBook.Client.Views.Resourcebook3
         /// as text.
         /// </summary>
         private int viewState;
+
+        /// <summary>
+        /// The page's two layouts that viewState holds (the list beside the details, or the lists above them); the
+        /// Controls.DisplayMode of the combo boxes has other members. Values in order from 0: no file shows them.
+        /// </summary>
+        private enum DisplayMode
+        {
+            SIMPLE_SEARCH,
+            MULITPLE_LIST_SEARCH
+        }
         /// <summary>
         /// Index to reselect after a deactivated entry drops out of the filtered list; -1 means
         /// nothing is pending.
@@ -820,7 +830,7 @@ namespace WorkBook.Client.Views.Resourcebook3
                 if (resDlg.PrimaryActivityCb.SelectedItem != null)
                 {
                     // Primary activity is optional; null is sent when none was picked.
-                    primActivity = ((PrimaryActivity)((AutoCompleteBox)resDlg.PrimaryActivityCb).SelectedItem).AID;
+                    primActivity = ((PrimaryActivity)resDlg.PrimaryActivityCb.SelectedItem).AID;
                 }
                 else
                 {
@@ -1230,7 +1240,7 @@ namespace WorkBook.Client.Views.Resourcebook3
 
         private void showPopupDialogFilter_Click(object sender, RoutedEventArgs e)
         {
-            Selvovo3.Controls.ResourceProfileSearchFilterDlg dlg = new Selvovo3.Controls.ResourceProfileSearchFilterDlg();
+            Controls.ResourceProfileSearchFilterDlg dlg = new Controls.ResourceProfileSearchFilterDlg();
             dlg.ApplyFilterEvent += new EventHandler(dlg_ApplyFilterEvent);
             dlg.Show(true);
         }
@@ -1241,7 +1251,7 @@ namespace WorkBook.Client.Views.Resourcebook3
         /// </summary>
         private void dlg_ApplyFilterEvent(object sender, EventArgs e)
         {
-            Selvovo3.Controls.ResourceProfileSearchFilterDlg dlg = (Selvovo3.Controls.ResourceProfileSearchFilterDlg)sender;
+            Controls.ResourceProfileSearchFilterDlg dlg = (Controls.ResourceProfileSearchFilterDlg)sender;
             // Cleared before the check, so a filter with no ids leaves the list empty.
             domainContext.QuickSearhResourceDatas.Clear();
 

@@ -15,6 +15,7 @@ using WorkBook.Server.Services;
 using WorkBook.Server.Services.Selvovo;
 using WorkBook.Client.Controls;
 using WorkBook.UI.Controls.CustomControls;
+using WBDataGridColumns = WorkBook.Client.Controls.WBDataGridColumns;
 
 namespace WorkBook.Client.Views.Resourcebook3.Controls
 {

@@ -9,6 +9,9 @@ using WorkBook.Server.Services.Setup.CustomerSettings;
 
 namespace WorkBook.Client.Views.Setup.CustomerSettings
 {
+    // The settings' invoice template entity (the namespace WorkBook.Client.Views.Invoice would hide it).
+    using Invoice = WorkBook.Server.Services.Setup.CustomerSettings.Invoice;
+
     public partial class CustomerInvoiceSettings
     {
         private InvoiceSettingDomainContext domainContext;

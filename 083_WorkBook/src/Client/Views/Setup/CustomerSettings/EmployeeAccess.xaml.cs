@@ -9,7 +9,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.CustomerSettings;
 using SR = WorkBook.SharedResources;
 using Infrastructure.View;
-// using WorkBook.SharedResources.Enum; (namespace held by no part)
+using WorkBook.SharedResources.Enum;
 using WorkBook.UI.Infrastructure.View.HotKeys;
 
 namespace WorkBook.Client.Views.Setup.CustomerSettings
