@@ -181,7 +181,7 @@ namespace WorkBook.Client.Views.Selvovo
         /// Handles navigation that carries resourceId. A missing or non-numeric resourceId parses
         /// to 0 and nothing happens. A missing selectedRessourceType stays 0.
         /// </summary>
-        void OnSelvovoNavigated(object sender, NavigateEventArgs e)
+        void OnSelvovoNavigated(object sender, Infrastructure.View.Navigation.NavigateEventArgs e)
         {
             if (e.Parameters.ContainsKey("resourceId"))
             {

@@ -15,6 +15,8 @@ using WorkBook.Client.Views.Selvovo.BasicData;
 using WorkBook.Client.Helper;
 // using WorkBook.Client.Resources.Selvovo; (namespace held by no part)
 using WorkBook.Client.Views.Invoice;
+// The grid's entity (the resource book's Debtor control of Selvovo.BasicData has the same name).
+using Debtor = WorkBook.Server.Services.Selvovo.Debtor;
 
 namespace WorkBook.Client.Views.Resourcebook3.Tabs
 {

@@ -247,7 +247,7 @@ namespace WorkBook.Client.Views.Resourcebook3.Tabs
                     // loader_Completed runs once the batch finishes.
                     this.loader.Add<SetupResProfileSub>(RessProfileContext.GetSetupProfileSubQuery());
                     this.loader.Add<WorkBook.Server.Services.Selvovo.ResourceProfile>(RessProfileContext.GetResourceProfilesByRessIDQuery(this.CurrentResource.ResourceId));
-                    this.loader.Add<ResourceList>(RessProfileContext.GetResourceListQuery());
+                    this.loader.Add<WorkBook.Server.Services.Selvovo.ResourceList>(RessProfileContext.GetResourceListQuery());
                     
                     this.ResourceProfileDataSource.Load();
                     this.loader.Execute(null);

@@ -115,7 +115,7 @@ namespace WorkBook.Client.Views.Selvovo.PortalSetup
             var entity = (buttonSender).DataContext as ContactRessource;
             if (buttonSender != null)
             {
-                Controls.ChangePasswordChildWindow pswdResetWindow = new Controls.ChangePasswordChildWindow(true, entity.UserLogin, null, null, true, false);
+                ChangePasswordChildWindow pswdResetWindow = new ChangePasswordChildWindow(true, entity.UserLogin, null, null, true, false);
                 pswdResetWindow.Show();
             }
         }

@@ -380,7 +380,7 @@ namespace WorkBook.Client.Views.Selvovo.Profile
         {
             // The parent Selvovo's resource takes precedence over the one stored here.
             // Either path also refreshes ResourceTypeId, which the type query in OnLoadData uses.
-            var mainNode = this.FindParent(typeof(Selvovo.Selvovo)) as Selvovo.Selvovo;
+            var mainNode = this.FindParent(typeof(Selvovo)) as Selvovo;
             if (mainNode != null)
             {
                 if (mainNode.CurrentResource != null)

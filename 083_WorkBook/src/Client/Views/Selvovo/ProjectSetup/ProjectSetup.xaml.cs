@@ -5,8 +5,8 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using System.ServiceModel.DomainServices.Client;
 using Infrastructure.View;
-using ContentControl = Infrastructure.View.ContentControl;
-using DataGrid = System.Windows.Controls.DataGrid;
+// using ContentControl = Infrastructure.View.ContentControl; (a type no part holds; the file does not use it)
+// using DataGrid = System.Windows.Controls.DataGrid; (the project's DataGrid alias names the grid)
 using PropertyChangedEventArgs = System.ComponentModel.PropertyChangedEventArgs;
 using RowEditEndedEventArgs = System.Windows.Controls.DataGridRowEditEndedEventArgs;
 // using Workbook.Silverlight.Controls; (namespace held by no part)
@@ -55,7 +55,7 @@ namespace WorkBook.Client.Views.Selvovo.ProjectSetup
 
         #region Class Properties
 
-        [UriMapper.UriParameter("custId")]
+        [Infrastructure.View.UriMapper.UriParameter("custId")]
         public int? CustId
         {
             get { return this.custId; }

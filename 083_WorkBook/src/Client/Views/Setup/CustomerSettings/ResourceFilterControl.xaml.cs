@@ -152,6 +152,19 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
             return true;
         }
 
+        /// <summary>
+        /// The account type of the resources that only take part in scheduling, which HideSchedulingRess hides (the
+        /// filter named it Employee.EmployeeType.UserSchedule; no part declares it): no file shows its id, a value of its
+        /// own, free in 008's UserAccountType.
+        /// </summary>
+        private static class Employee
+        {
+            public enum EmployeeType
+            {
+                UserSchedule = 108
+            }
+        }
+
         #region events
 
         public event SelectionChangedEventHandler SelectionChanged;

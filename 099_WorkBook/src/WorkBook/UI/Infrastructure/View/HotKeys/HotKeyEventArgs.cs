@@ -13,7 +13,16 @@ namespace WorkBook.UI.Infrastructure.View.HotKeys{
             AddNewRow = AddNewRecord,
             Ctrl_PlusKey = AddNewRecord,
             ShiftF2 = 3,
-            ShiftF3 = 4
+            ShiftF3 = 4,
+            // Names the resource and settings screens test for: adding a row / removing the selected rows are the
+            // record keys above; F4 no key is mapped to, so it is a value of its own.
+            CreateNew = AddNewRecord,
+            CreateNewInList = AddNewRecord,
+            InsertRow = AddNewRecord,
+            Delete = RemoveRecord,
+            DELETE = RemoveRecord,
+            DeleteInList = RemoveRecord,
+            F4 = 5
         }
         public HotKeyEventArgs() {
             HotKeys = HotKeyTypes.None;
