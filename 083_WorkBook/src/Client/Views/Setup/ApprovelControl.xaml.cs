@@ -11,6 +11,7 @@ using Infrastructure.View;
 using WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
+using WBDataGridColumns = WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.SharedResources.Language;
 using WorkBook.Server.Services.JobBook.Invoice;
 using WorkBook.Server.Services.JobBook;

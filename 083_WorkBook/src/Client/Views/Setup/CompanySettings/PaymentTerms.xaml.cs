@@ -2,6 +2,8 @@
 
 namespace WorkBook.Client.Views.Setup.CompanySettings
 {
+    // The tree grid rows' status (ParentGridEntity, WorkBook.Client.Controls); the menu has one of the same name.
+    using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;

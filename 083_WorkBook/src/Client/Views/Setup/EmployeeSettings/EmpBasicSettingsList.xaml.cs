@@ -12,6 +12,7 @@ using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using System.Windows.Controls.Primitives;
 using WorkBook.Client.Controls;
+using WBDataGridColumns = WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 using System.ComponentModel;
 // using WorkBook.Client.Views.BasicSettings; (namespace held by no part)

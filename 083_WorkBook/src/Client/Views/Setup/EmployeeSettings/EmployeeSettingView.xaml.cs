@@ -40,7 +40,8 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
             // previous employee's data.
             if (resourceFilterControl.Ress != null)
             {
-                EmployeeSettingsCtrl.UpdateEmployee(resourceFilterControl.Ress);
+                // The settings control takes the employee by id (an employee's resource id is its employee id).
+                EmployeeSettingsCtrl.EmpId = resourceFilterControl.Ress.RessourceID;
                 EmployeeSettingsCtrl.IsEnabled = true;
             }
             else

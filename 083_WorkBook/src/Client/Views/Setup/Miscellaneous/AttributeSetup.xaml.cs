@@ -17,6 +17,8 @@ using CustomControls = WorkBook.UI.Controls.CustomControls;
 using WorkBook.Client.Controls;
 using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr;
 #region 8857: View Attribute setup
+// The tree grid rows' status (ParentGridEntity, WorkBook.Client.Controls); the menu has one of the same name.
+using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus;
 namespace WorkBook.Client.Views.Setup.Miscellaneous
 {
     [UriMapping("Setup/Miscellaneous/AttributeSetup")]

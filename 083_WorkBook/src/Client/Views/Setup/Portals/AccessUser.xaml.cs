@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using WorkBook.Client.Controls;
+using WBDataGridColumns = WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 // using WorkBook.Client.Views.Setup.Portal; (namespace held by no part)
 using WorkBook.Server.Services.Setup.Portal;
