@@ -78,7 +78,7 @@ namespace Infrastructure.View
 
         public bool IsDirty { get; set; }
 
-        public bool IsActive { get; internal set; }
+        public bool IsActive { get; protected internal set; }
 
         public bool IsLoadFirstTime { get; set; }
 

@@ -155,4 +155,15 @@ namespace WorkBook.Client.Views.Setup
         Task = 9314,
         Approval_Other = 9315
     }
+
+    /// <summary>Messages and labels of the licence management.</summary>
+    public static class EnumLabelMessageBasic
+    {
+        public const int AppSig_MarkAsProduction = 70246;
+        public const int AppSig_EnterYourSubscriptionKey = 70247;
+        /// <summary>"The subscription key is invalid: {0}" (the server's message).</summary>
+        public const int AppSig_SubscriptionKeyInvalid = 70248;
+        public const int AppSig_LicenseKeyUpdatedSusccessfully = 70249;
+        public const int AppSig_LicenseKeyUpdatedUnsusccessfully = 70250;
+    }
 }

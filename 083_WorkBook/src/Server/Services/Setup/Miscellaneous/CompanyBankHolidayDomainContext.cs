@@ -7,7 +7,7 @@ namespace WorkBook.Server.Services.Setup.Miscellaneous {
     /// <summary>
     /// The DomainContext corresponding to the 'CompanyBankHolidayDomainService' DomainService.
     /// </summary>
-    public sealed class CompanyBankHolidayDomainContext : DomainContext {
+    public sealed partial class CompanyBankHolidayDomainContext : DomainContext {
         
         /// <summary>
         /// Initializes a new instance of the <see cref="CompanyBankHolidayDomainContext"/> class.
@@ -845,6 +845,8 @@ namespace WorkBook.Server.Services.Setup.Miscellaneous {
                 this.CreateEntitySet<CompHoliPeriod>(EntitySetOperations.Add | EntitySetOperations.Edit);
                 this.CreateEntitySet<EnumDescr>(EntitySetOperations.None);
                 this.CreateEntitySet<Job>(EntitySetOperations.None);
+                // The company's holidays (GetCompanyHoliday; the service inserts and updates them).
+                this.CreateEntitySet<CompHoli>(EntitySetOperations.Add | EntitySetOperations.Edit);
             }
         }
     }

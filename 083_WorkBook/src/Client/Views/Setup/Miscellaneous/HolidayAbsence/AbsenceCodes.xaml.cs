@@ -15,10 +15,27 @@ using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Setup.Miscellaneous;
 using WorkBook.UI.Controls.CustomControls;
 
+// The enum entries of the helper (GetEnumDescr); the settings context has an entity of the same name.
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr;
 namespace WorkBook.Client.Views.Setup.Miscellaneous.HolidayAbsence
 {
     public partial class AbsenceCodes
     {
+        /// <summary>
+        /// The day types of absence codes (enum list 339) that the grid and the new-code form leave out (the code named
+        /// them Session.XpfAbsenceCodeDayType; no part declares it). No file shows their ids: values of their own.
+        /// </summary>
+        private static class Session
+        {
+            public enum XpfAbsenceCodeDayType
+            {
+                AbsPart = 9321,
+                AbsAll = 9322,
+                FixedDay = 9323,
+                NonWork = 9324
+            }
+        }
+
         private int compId;
         private readonly CompanyBankHolidayDomainContext domainContext;
         private PagedCollectionView pcvAbsenceCodes;
