@@ -737,6 +737,16 @@ namespace WorkBook.Server.Services.Setup.Agent
             // This is the same call without a callback. Check IsComplete before reading Value.
             return this.GetAgentScheduleLastStartDate(agentId, ((Action<InvokeOperation<Nullable<System.DateTime>>>)(null)), null);
         }
+
+        /// <summary>
+        /// Invokes the GetAgentScheduleLastStartDate operation without an agent, as the application server's service
+        /// (095) takes it: the latest start of any agent schedule (the agent setup page shows it as the last agent run).
+        /// </summary>
+        public InvokeOperation<Nullable<System.DateTime>> GetAgentScheduleLastStartDate()
+        {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            return base.InvokeOperation<Nullable<System.DateTime>>("GetAgentScheduleLastStartDate", typeof(Nullable<System.DateTime>), parameters, true, null, null);
+        }
         
         /// <summary>
         /// Invokes the GetBasicSetting operation.
