@@ -708,7 +708,7 @@ namespace WorkBook.Client.Views.Resourcebook3
                                 // and submit below.
                                 domainContext.RejectChanges();
                                 OnLoadData(LoadDataOperationArgs.Add);
-                                throw new WorkBookMessageException(EnumMessageBasicSettingHelper.GetMessage(61705));
+                                throw new global::WorkBook.Server.Services.WorkBookMessageException(EnumMessageBasicSettingHelper.GetMessage(61705));
                             }
                             else
                             {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls.Menu;
 using MenuTreeItem = WorkBook.Client.Controls.MenuTreeItem;
+using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus;
 using WorkBook.Client.Helper;
 // using WorkBook.Resources; (namespace held by no part)
 // using WorkBook.Server.Services.Account; (namespace held by no part)
