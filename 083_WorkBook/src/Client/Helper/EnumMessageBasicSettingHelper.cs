@@ -22,6 +22,52 @@ namespace WorkBook.Client.Helper
             AlwaysRecordStatusAndPriceUpdates = 9302
         }
 
+        // Ids that the resource book and settings screens name as EnumMessageBasicSettingHelper.X (written from their
+        // callers; no file holds them). Ids the tree shows are taken from it (the resource types are enum list 54, as the
+        // profile search dialog reads them; the account types list 4153, 008's WBEnumsEnum.UserAccountTypes); the others
+        // are values of their own (lists from 9341, messages from 70261).
+
+        /// <summary>Enum lists of the resource book: the create menu's resource tabs and the resource types.</summary>
+        public enum CategorySource
+        {
+            ResourceTypeSource = 54,
+            ResourceTabMastersSource = 9341
+        }
+
+        /// <summary>Enum lists of the resource filter: the statuses it offers (TimeAbsence).</summary>
+        public enum EnumDescrMessageBasicSettingTypes
+        {
+            TimeAbsence = 9342
+        }
+
+        /// <summary>Enum lists of the access role choice: the account types.</summary>
+        public enum EnumGroupIds
+        {
+            AccountTypes = 4153
+        }
+
+        /// <summary>The account types of the access role choice that need no access role.</summary>
+        public enum EnumMessageBasicSettingIds
+        {
+            EmployeeWithOutAccount = 9343,
+            Custom = 9344
+        }
+
+        /// <summary>Messages of the approval setup and the location dialog.</summary>
+        public static class EnumErrorCode
+        {
+            public const int InfoAction_UpdateApproval = 70261;
+            public const int AskAction_ApprovalOverWrite = 70262;
+            public const int AddLocationDlg_NumbericKMDsitance2 = 70263;
+        }
+
+        /// <summary>Messages of the employee move dialog.</summary>
+        public static class EnumMessageBasicSettingKey
+        {
+            public const int PleaseSelectAValueForCompany = 70264;
+            public const int PleaseSelectAValueForDepartment = 70265;
+        }
+
         #region BasicSettingEnum and Message Isolated Storage access
         /// <summary>
         ///  string format for isolated storage key

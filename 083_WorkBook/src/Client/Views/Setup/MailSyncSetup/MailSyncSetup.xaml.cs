@@ -100,7 +100,7 @@ namespace WorkBook.Client.Views.Setup.MailSyncSetup
             {
                 // One call is made per row with no wait between them, so results can come back in
                 // any order; the folder is not sent to the test.
-                InvokeOperation<MailTestResult> tmpOperationImap = mySettingDomainContext.TestMailImap(item.EmailImportUser, item.EmailImportPassword, item.EmailImportServer);
+                InvokeOperation<MailTestResult> tmpOperationImap = mySettingDomainContext.TestMailImap(item.EmailImportUser, item.EmailImportPassword, item.EmailImportServer, item.EmailImportFolder);
                 tmpOperationImap.Completed += (ss, ee) =>
                 {
                     var operation = ss as InvokeOperation<MailTestResult>;

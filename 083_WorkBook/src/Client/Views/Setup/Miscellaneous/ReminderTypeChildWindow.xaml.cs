@@ -10,7 +10,7 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
     public partial class ReminderTypeChildWindow : Controls.CustomChildWindow.WBChildWindow
     {
         ReminderSetupDomainContext reminderDomainContext;
-        Reminder currentReminder;
+        WorkBook.Server.Services.Setup.Miscellaneous.Reminder currentReminder;
         private bool isFormValid;
 
         public ReminderTypeChildWindow()
@@ -32,7 +32,7 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
 
             // Starts from a fresh Reminder that the combo's two-way binding fills in; callers read
             // the choice back through CurrentReminder.
-            currentReminder = new Reminder();
+            currentReminder = new WorkBook.Server.Services.Setup.Miscellaneous.Reminder();
         }
 
         public WorkBook.Server.Services.Setup.Miscellaneous.ReminderSetupDomainContext ReminderDomainContext

@@ -336,6 +336,29 @@ namespace WorkBook.Server.Services.Setup.MaterialSettings {
         /// matTypeItems is sent as one string, and its format is whatever the server expects for a
         /// list of items.
         /// </summary>
+        /// <summary>
+        /// Invokes the 'MaterialListAdd' operation of the application server's MaterialSettingDomainService: a new material
+        /// list with the title (its id comes back).
+        /// </summary>
+        public InvokeOperation<int> MaterialListAdd(string title, Nullable<int> matGrpID) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("title", title);
+            parameters.Add("matGrpID", matGrpID);
+            this.ValidateMethod("MaterialListAdd", parameters);
+            return this.InvokeOperation<int>("MaterialListAdd", typeof(int), parameters, true, null, null);
+        }
+        
+        /// <summary>
+        /// Invokes the 'MaterialListRename' operation of the application server's MaterialSettingDomainService.
+        /// </summary>
+        public InvokeOperation MaterialListRename(Nullable<int> matGrpID, string newMaterialListTitle) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("matGrpID", matGrpID);
+            parameters.Add("newMaterialListTitle", newMaterialListTitle);
+            this.ValidateMethod("MaterialListRename", parameters);
+            return this.InvokeOperation("MaterialListRename", typeof(void), parameters, true, null, null);
+        }
+        
         public InvokeOperation MaterialListAddMaterialItems(Nullable<int> matGrpID, string matTypeItems, Action<InvokeOperation> callback, object userState) {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("matGrpID", matGrpID);
