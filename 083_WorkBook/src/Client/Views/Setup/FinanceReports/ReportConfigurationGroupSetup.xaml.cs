@@ -21,6 +21,17 @@ namespace WorkBook.Client.Views.Setup.FinanceReports
     public partial class ReportConfigurationGroupSetup : Infrastructure.View.BasePageView
     {
         /// <summary>
+        /// The messages the report group setup asks with (named Message.X; no part declares them): own message ids, from
+        /// 70271.
+        /// </summary>
+        private enum Message
+        {
+            SetupAccountsReportGroupName = 70271,
+            SetupAccountsReportGroupRename = 70272,
+            SetupConfigGroupDeletion = 70273
+        }
+
+        /// <summary>
         /// One context serves the group list, the account-group list and the detail lines, so any
         /// change on it is saved together by the auto-submit below.
         /// </summary>
