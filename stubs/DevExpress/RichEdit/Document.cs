@@ -82,7 +82,19 @@ namespace DevExpress.DalratraRichEdit.API.Native
             if (sections != null)
                 Sections = sections;
             _caret = null;
+            PageBackColor = null;
         }
+
+        /// <summary>The colour of the pages the document is shown on (null: the viewer's own); a loaded document has none.</summary>
+        public System.Drawing.Color? PageBackColor { get; set; }
+
+#if NETFRAMEWORK
+        /// <summary>Shows the pages in the given colour (the browser runtime's colour type, as the client passes it).</summary>
+        public void SetPageBackground(System.Windows.Media.Color color)
+        {
+            PageBackColor = System.Drawing.Color.FromArgb(color.A, color.R, color.G, color.B);
+        }
+#endif
 
         private void Adopt(List<Elem> elems)
         {
@@ -274,6 +286,17 @@ namespace DevExpress.DalratraRichEdit.API.Native
         public int ReplaceAll(string searchString, string replaceWith, SearchOptions options)
         {
             var ranges = FindAll(searchString, options);
+            foreach (var r in ranges)
+                Replace(r, replaceWith ?? string.Empty);
+            return ranges.Length;
+        }
+
+        /// <summary>Replaces the matches that lie within range; answers their number.</summary>
+        public int ReplaceAll(string searchString, string replaceWith, SearchOptions options, DocumentRange range)
+        {
+            var ranges = FindAll(searchString, options)
+                .Where(r => r.Start.ToInt() >= range.Start.ToInt() && r.End.ToInt() <= range.End.ToInt())
+                .ToArray();
             foreach (var r in ranges)
                 Replace(r, replaceWith ?? string.Empty);
             return ranges.Length;

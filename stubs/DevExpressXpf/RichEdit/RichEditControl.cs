@@ -18,6 +18,7 @@ using DevExpress.DalratraRichEdit.Export;
 using DevExpress.DalratraSpellChecker;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Ribbon;
+using DevExpress.Xpf.RichEdit.Controls.Internal;
 
 namespace DevExpress.Xpf.RichEdit
 {
@@ -29,7 +30,7 @@ namespace DevExpress.Xpf.RichEdit
         public static readonly DependencyProperty RibbonProperty =
             DependencyProperty.Register("Ribbon", typeof(RibbonControl), typeof(RichEditControl), new PropertyMetadata(null, OnRibbonChanged));
 
-        private readonly RichTextBox box;
+        private readonly KeyCodeConverter box;
         private readonly ScaleTransform zoom = new ScaleTransform(1, 1);
         private readonly RichEditDocumentServer server = new RichEditDocumentServer();
         private bool modified;
@@ -41,7 +42,7 @@ namespace DevExpress.Xpf.RichEdit
 
         public RichEditControl()
         {
-            box = new RichTextBox
+            box = new KeyCodeConverter
             {
                 AcceptsTab = true,
                 IsDocumentEnabled = true,
@@ -246,6 +247,7 @@ namespace DevExpress.Xpf.RichEdit
                 showPending = false;
                 if (!boxChanged && RtfOf(server.Document) != shownRtf)
                     Show();
+                ShowPageBackground();
             }), System.Windows.Threading.DispatcherPriority.Background);
         }
 
@@ -267,6 +269,16 @@ namespace DevExpress.Xpf.RichEdit
             }
             boxChanged = false;
             shownRtf = rtf;
+        }
+
+        /// <summary>The box in the document's page colour, or its own when the document has none.</summary>
+        private void ShowPageBackground()
+        {
+            var color = server.Document.PageBackColor;
+            if (color.HasValue)
+                box.Background = new SolidColorBrush(Color.FromArgb(color.Value.A, color.Value.R, color.Value.G, color.Value.B));
+            else
+                box.ClearValue(Control.BackgroundProperty);
         }
 
         private static string RtfOf(Document document)

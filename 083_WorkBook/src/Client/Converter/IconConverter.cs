@@ -11,7 +11,7 @@ using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Sidebar;
 using WorkBook.Client.Helper;
 using System.Windows;
-// using WorkBook.Client.StorageProvider2WCF; (namespace held by no built part)
+using WorkBook.Client.StorageProvider2WCF;
 using System.Windows.Controls;
 using WorkBook.Server.Services;
 // using WorkBook.Client.ServiceReference; (namespace held by no part)

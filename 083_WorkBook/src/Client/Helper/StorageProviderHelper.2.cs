@@ -1,9 +1,16 @@
 using System;
 using System.Configuration;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.ServiceModel;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows;
+using WorkBook.Client.Controls;
+using WorkBook.Client.Controls.CustomChildWindow;
+using WorkBook.Client.FileWrapper;
+using WorkBook.Client.StorageProvider2WCF;
 
 namespace WorkBook.Client.Helper
 {
@@ -81,6 +88,68 @@ namespace WorkBook.Client.Helper
                 return;
 
             DownloadFile(company.VoucherFileArchivePathStorageProviderId.Value, PathCombine(company.VoucherFileArchivePath, voucherFileName), voucherFileName);
+        }
+
+        /// <summary>
+        /// The client of the application server's storage provider service (Services/StorageProvider/StorageProviderService.svc
+        /// under the DomainServiceBaseAddress, over the binding of the downloads); each caller gets its own.
+        /// </summary>
+        public static StorageProviderServiceClient GetStorageProviderServiceClient()
+        {
+            return new StorageProviderServiceClient(CreateBinding(), new EndpointAddress(ServiceAddress("StorageProvider/StorageProviderService.svc")));
+        }
+
+        /// <summary>
+        /// The address of the server's download page, which a one-time token (?token=..) opens. The flag (false from the
+        /// document creation, its one caller) is shown by no file and not used.
+        /// </summary>
+        public static string GetDownloadURL(bool flag)
+        {
+            return ServiceAddress("StorageProvider/Download.aspx");
+        }
+
+        /// <summary>
+        /// True when a storage call failed (error not null); the error is then shown to the user. No error: false.
+        /// </summary>
+        public static bool CheckForStorageError(Exception error)
+        {
+            if (error == null)
+                return false;
+
+            WorkBookMessageInputBox.Show(error.Message, "WorkBook", MessageBoxButtons.OK, MessageBoxType.Error);
+            return true;
+        }
+
+        /// <summary>
+        /// Uploads a voucher's file into the voucher archive (targetDirectory on the storage provider providerId) under
+        /// fileName (with the file's own extension when the name has another or none), replacing a file of that name: the
+        /// upload window is shown, the upload started and the window handed to action (DialogResult true once the upload
+        /// succeeded), as UploadChildWindow.PromptUserForFileUpload does for a chosen file. allowedFileTypes (null: any
+        /// but the blocked ones) limits the extensions; isDecodeRequired (true from all callers) is shown by no file and
+        /// not used.
+        /// </summary>
+        public static void UploadVoucher(IBaseFile file, int providerId, string targetDirectory, string[] allowedFileTypes, string fileName, bool isDecodeRequired, Action<UploadChildWindow> action)
+        {
+            var window = new UploadChildWindow(file, providerId, targetDirectory, fileName, false);
+            window.AllowedFileTypes = allowedFileTypes;
+            window.Overwrite = true;
+            window.ShowCustom();
+            if (action != null)
+                action(window);
+        }
+
+        /// <summary>
+        /// Reads a stored file: a one-time token for fullPath on the storage provider providerId, then the server's
+        /// download page with that token.
+        /// </summary>
+        public static async Task<Stream> DownloadStreamAsync(int providerId, string fullPath)
+        {
+            IStorageProviderService client = GetStorageProviderServiceClient();
+            var response = await Task<GetDownloadTokenResponse>.Factory.FromAsync(client.BeginGetDownloadToken, client.EndGetDownloadToken, new GetDownloadTokenRequest(providerId, fullPath, null), null);
+            using (var webClient = new WebClient())
+            {
+                return await webClient.OpenReadTaskAsync(new Uri(GetDownloadURL(false) + "?token=" + Uri.EscapeDataString(response.GetDownloadTokenResult)));
+            }
         }
 
         private static string ServiceAddress(string relative)

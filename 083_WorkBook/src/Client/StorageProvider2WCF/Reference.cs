@@ -162,7 +162,7 @@ namespace WorkBook.Client.StorageProvider2WCF {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="GetMultiFileDownloadTokenRequest", Namespace="http://www.lanteno.com/types/spf2/wcf/request/2012/10/")]
-    public partial class GetMultiFileDownloadTokenRequest : Workbook.SharedResources.WCF.BaseRequest {
+    public partial class GetMultiFileDownloadTokenRequest : WorkBook.SharedResources.WCF.BaseRequest {
         
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
@@ -194,7 +194,7 @@ namespace WorkBook.Client.StorageProvider2WCF {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="GetMultiFileDownloadTokenResponse", Namespace="http://www.lanteno.com/types/spf2/wcf/response/2012/10/")]
-    public partial class GetMultiFileDownloadTokenResponse : Workbook.SharedResources.WCF.BaseResponse {
+    public partial class GetMultiFileDownloadTokenResponse : WorkBook.SharedResources.WCF.BaseResponse {
         
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         

@@ -72,10 +72,8 @@ namespace WorkBook.Client.StorageProvider2WCF {
     }
     
     // CODEGEN: Контракт генерации сообщений с именем GetDownloadToken с помощью строки-обертки (wrapper) RPC не отмечен как "IsWrapped=false"
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDownloadToken", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
-    public class GetDownloadTokenRequest {
+    public partial class GetDownloadTokenRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public int providerId;
@@ -97,10 +95,8 @@ namespace WorkBook.Client.StorageProvider2WCF {
     }
     
     // CODEGEN: Контракт генерации сообщений с именем GetDownloadTokenResponse с помощью строки-обертки (wrapper) RPC не отмечен как "IsWrapped=false"
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDownloadTokenResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
-    public class GetDownloadTokenResponse {
+    public partial class GetDownloadTokenResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string GetDownloadTokenResult;
@@ -114,10 +110,8 @@ namespace WorkBook.Client.StorageProvider2WCF {
     }
     
     // CODEGEN: Контракт генерации сообщений с именем GetMultiFileDownloadTokenResponse с помощью строки-обертки (wrapper) RPC не отмечен как "IsWrapped=false"
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetMultiFileDownloadTokenResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
-    public class GetMultiFileDownloadTokenResponse {
+    public partial class GetMultiFileDownloadTokenResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
         public string GetMultiFileDownloadTokenResult;

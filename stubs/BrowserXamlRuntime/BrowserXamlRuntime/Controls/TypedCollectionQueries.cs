@@ -35,6 +35,11 @@ namespace System.Linq
             return source.Cast<UIElement>().Any(predicate);
         }
 
+        public static int Count(this UIElementCollection source)
+        {
+            return source.Count;
+        }
+
         public static List<UIElement> ToList(this UIElementCollection source)
         {
             return source.Cast<UIElement>().ToList();

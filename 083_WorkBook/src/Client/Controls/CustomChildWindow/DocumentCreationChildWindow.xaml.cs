@@ -305,10 +305,11 @@ namespace WorkBook.Client.Controls.CustomChildWindow
         {
             var treeViewItem = documentTreeView.SelectedItem as CustomTreeViewItem;
             // Group nodes use the group name as their Id, so only template nodes with an int Id
-            // are accepted.
-            if (treeViewItem != null && treeViewItem.Id is int)
+            // are accepted (the Id of the row the node was made from: the node holds it as text).
+            var id = treeViewItem != null ? treeViewItem.DataItem.GetType().GetProperty("Id").GetValue(treeViewItem.DataItem, null) : null;
+            if (id is int)
             {
-                var documentCreationSetup = domainContext.DocumentCreationSetups.Single(x => x.Id == (int)treeViewItem.Id);
+                var documentCreationSetup = domainContext.DocumentCreationSetups.Single(x => x.Id == (int)id);
                 this.templateName.Text = (documentCreationSetup.Group != null ? documentCreationSetup.Group + " - " : string.Empty) + documentCreationSetup.Name;
 
                 this.selctedDocumentId = documentCreationSetup.Id;

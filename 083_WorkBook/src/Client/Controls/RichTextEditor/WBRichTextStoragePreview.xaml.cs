@@ -10,9 +10,9 @@ using System.Windows.Input;
 using System.Windows.Media.Imaging;
 using WorkBook.SharedResources;
 using DevExpress.Xpf.Bars;
-// using DevExpress.Xpf.Editors.Controls; (namespace held by no part)
+using DevExpress.Xpf.Editors.Controls;
 using DevExpress.Xpf.RichEdit;
-// using DevExpress.Xpf.RichEdit.Controls.Internal; (namespace held by no part)
+using DevExpress.Xpf.RichEdit.Controls.Internal;
 using DevExpress.DalratraRichEdit;
 using DevExpress.DalratraRichEdit.Commands;
 using DevExpress.DalratraSpellChecker;
@@ -1318,7 +1318,8 @@ namespace WorkBook.Client.Controls.RichTextEditor
         /// </summary>
         private void btnNewDocument_Click(object sender, RoutedEventArgs e)
         {
-            DocumentCreationChildWindow createDocumentWindow = new DocumentCreationChildWindow(RefId);
+            // The button shows for a job briefing (RefType 5) only: RefId is the job.
+            DocumentCreationChildWindow createDocumentWindow = new DocumentCreationChildWindow(RefId, null, null);
             createDocumentWindow.SaveWithoutEdit = true;
             createDocumentWindow.Closed += (ss, ee) =>
                 {

@@ -40,15 +40,15 @@ namespace WorkBook.Client.Controls.WBWidgets
 
 		private void OnGetFinanceTalratorAndInvoiceCompleted(object sender, EventArgs e)
 		{
-			if (!RIAHelper.CheckError(sender as OperationBase, showOkDialog: false))
+			if (!RIAHelper.CheckError(sender as OperationBase, suppressErrorMessage: true))
 			{
-				EntitySet<FinanceTalratorAndInvoiceOnAccountStatus> financeTalratorAndInvoiceOnAccountStatus = domainContext.FinanceTalratorAndInvoiceOnAccountStatus;
+				EntitySet<WorkBook.Server.Services.Development.GanttChart.FinanceTalratorAndInvoiceOnAccountStatus> financeTalratorAndInvoiceOnAccountStatus = domainContext.FinanceTalratorAndInvoiceOnAccountStatus;
 				// With no rows or a load error the previous data context is kept.
 				if (financeTalratorAndInvoiceOnAccountStatus.Count > 0)
 				{
 					ObjectCollection objectCollection = new ObjectCollection();
 					ObjectCollection objectCollection2 = new ObjectCollection();
-					foreach (FinanceTalratorAndInvoiceOnAccountStatus item in financeTalratorAndInvoiceOnAccountStatus)
+					foreach (WorkBook.Server.Services.Development.GanttChart.FinanceTalratorAndInvoiceOnAccountStatus item in financeTalratorAndInvoiceOnAccountStatus)
 					{
 						decimal? talrator = item.Talrator;
 						if (talrator.HasValue)

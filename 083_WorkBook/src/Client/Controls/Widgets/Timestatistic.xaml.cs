@@ -43,7 +43,7 @@ namespace WorkBook.Client.Controls.Widgets
             // Cleared before reloading so the charts do not show stale and new rows together.
             dashboardDomainContext.DashBoardTimeRegDistributions.Clear();
 
-            dashboardDomainContext.Load(dashboardDomainContext.GetDashBoardTimeRegDistributionsQuery(MainPage.Instance.CurrentAccount.UserID,null)).Completed += new System.EventHandler(OnGetDashBoardTimeRegDistributionsCompleted);
+            dashboardDomainContext.Load(dashboardDomainContext.GetDashBoardTimeRegDistributionsQuery(MainPage.Instance.CurrentAccount.UserID, null, false)).Completed += new System.EventHandler(OnGetDashBoardTimeRegDistributionsCompleted);
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace WorkBook.Client.Views.Home.Widgets
             dashboardService.DashBoardTimeRegDistributions.Clear(); //best practice to clear the EntitySets first, because LoadOperation will reuse entities in the EntitySets if they are already in there, and only make additional calls for those entities not yet in the EntitySets
             dashboardService.Employees.Clear();
             //loader.Add adds the preparedLoadOperation to the queue in the BatchLoader
-            loader.Add(dashboardService.GetDashBoardTimeRegDistributionsQuery(MainPage.Instance.CurrentAccount.UserID, null));
+            loader.Add(dashboardService.GetDashBoardTimeRegDistributionsQuery(MainPage.Instance.CurrentAccount.UserID, null, false)); // not only the week (the query's onlyWeek, as the time statistic passes it)
             loader.Add(dashboardService.GetTimeRegEmployeeQuery(WebContext.Current.User.UserID));
             loader.Execute(OnBatchLoaderDone); //Executes the batch
         }
