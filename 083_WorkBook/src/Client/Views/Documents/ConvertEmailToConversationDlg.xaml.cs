@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Utils.Serializing;
+// using DevExpress.Utils.Serializing; (namespace held by no part)
 using DevExpress.Xpf.RichEdit;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.Documents;

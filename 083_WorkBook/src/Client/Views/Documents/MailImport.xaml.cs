@@ -31,6 +31,8 @@ using WorkBook.Server.Services.Search;
 using WorkBook.Client.Views.ConversationCenter.Controls;
 using WorkBook.Server.Services.Selvovo.RessourceCreateion;
 using RessourceCreationDomainContext = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessourceCreationDomainContext;
+using PrimaryActivity = WorkBook.Server.Services.Selvovo.RessourceCreateion.PrimaryActivity;
+using Job = WorkBook.Server.Services.Documents.Job;
 using WorkBook.Client.Views.Selvovo.BasicData;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.UI.Controls.CustomControls;
@@ -951,9 +953,9 @@ namespace WorkBook.Client.Views.Documents
                     rtb.Document.AppendDocumentContent(stream, DocumentFormat.OpenXml);
                 // this must be set AFTER the addition of the mail body
                 // do not change its position!
-                mailSidebar.AddNewMailDraftWithDefaults("RE: " + CurrentMailImport.MailSubject, isEmail: true, mailImportCollectionViews: null,
-                    isMakeMandatory: true, isMakePublic: false, fromAddress: CurrentMailImport.MailFromEmail, mailBodyOpenXml: rtb.OpenXmlBytes,
-                    suggestedResourceId: null, suggestedConversationGroupId: null, mailCcDisplay: null, callback: (draftId) =>
+                mailSidebar.AddNewMailDraftWithDefaults(subject: "RE: " + CurrentMailImport.MailSubject, prefereDefaultSubject: false,
+                    // the sidebar's form: the subject as given, the mail's document as the body, the sender (reply) as addressee
+                    bodyByte: rtb.OpenXmlBytes, emailTo: CurrentMailImport.MailFromEmail, ccMail: null, completed: (draftId) =>
                     {
                         if (!draftId.HasValue)
                             return;
@@ -1048,9 +1050,9 @@ namespace WorkBook.Client.Views.Documents
                 rtb.Document.AppendDocumentContent(stream, DocumentFormat.OpenXml);
             // this must be set AFTER the addition of the mail body
             // do not change its position!
-            mailSidebar.AddNewMailDraftWithDefaults("RE: " + mailImportFormat.MailSubject, isEmail: true, mailImportCollectionViews: null,
-                isMakeMandatory: true, isMakePublic: false, fromAddress: mailImportFormat.MailFromEmail, mailBodyOpenXml: rtb.OpenXmlBytes,
-                suggestedResourceId: null, suggestedConversationGroupId: null, mailCcDisplay: ccAddress, callback: (draftId) =>
+            mailSidebar.AddNewMailDraftWithDefaults(subject: "RE: " + mailImportFormat.MailSubject, prefereDefaultSubject: false,
+                // the sidebar's form: the subject as given, the mail's document as the body, the sender (reply) as addressee
+                bodyByte: rtb.OpenXmlBytes, emailTo: mailImportFormat.MailFromEmail, ccMail: ccAddress, completed: (draftId) =>
                 {
                     if (!draftId.HasValue)
                         return;
@@ -1142,9 +1144,9 @@ namespace WorkBook.Client.Views.Documents
                 rtb.Document.AppendDocumentContent(rtfStream, DocumentFormat.OpenXml);
             // this must be set AFTER the addition of the mail body
             // do not change its position!
-            mailSidebar.AddNewMailDraftWithDefaults("FW: " + mailImportFormat.MailSubject, isEmail: true, mailImportCollectionViews: null,
-                isMakeMandatory: true, isMakePublic: false, fromAddress: null, mailBodyOpenXml: rtb.OpenXmlBytes,
-                suggestedResourceId: null, suggestedConversationGroupId: null, mailCcDisplay: null, callback: (draftId) =>
+            mailSidebar.AddNewMailDraftWithDefaults(subject: "FW: " + mailImportFormat.MailSubject, prefereDefaultSubject: false,
+                // the sidebar's form: the subject as given, the mail's document as the body, no addressee for a forward
+                bodyByte: rtb.OpenXmlBytes, emailTo: null, ccMail: null, completed: (draftId) =>
                 {
                     if (!draftId.HasValue)
                         return;

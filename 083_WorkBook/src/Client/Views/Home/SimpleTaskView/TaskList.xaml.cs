@@ -29,6 +29,7 @@ using WorkBook.Server.Services.Home.SimpleTaskView;
 using WorkBook.Server.Services.SchedulingBook;
 // using WorkBook.Client.Helper.Text; (namespace held by no part)
 using WorkBook.Client.Views.Scheduling;
+using Separator = System.Windows.Controls.Separator; // the context menu's separator, not the client's Separator control
 
 namespace WorkBook.Client.Views.Home.SimpleTaskView
 {

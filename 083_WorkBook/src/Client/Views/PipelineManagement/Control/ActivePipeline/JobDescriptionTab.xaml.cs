@@ -12,7 +12,7 @@ using WorkBook.SharedResources.Language;
 using WorkBook.Client.Helper;
 // using WorkBook.Client.PipelineManagementWCF; (namespace held by no part)
 // using WorkBook.Client.SecurityWCF; (namespace held by no part)
-// using WorkBook.Client.StorageProvider2WCF; (namespace held by no built part)
+using WorkBook.Client.StorageProvider2WCF;
 using WorkBook.Server.Services;
 
 
