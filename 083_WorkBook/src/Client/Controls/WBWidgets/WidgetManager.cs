@@ -7,6 +7,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Widget;
 using System.Windows.Data;
 using WorkBook.UI.Controls.Widget;
+using WidgetSetting = WorkBook.UI.Controls.Widget.WidgetSetting; // the widgets' setting attribute, not the server's entity of that name
 using System.Windows.Controls;
 // using WorkBook.UI.Shell; (namespace held by no part)
 // using Infrastructure.Controls.LoadingIndicator; (namespace held by no part)

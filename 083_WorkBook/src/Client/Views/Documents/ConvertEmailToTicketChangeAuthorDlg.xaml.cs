@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-// using WorkBook.Server.Services.Common; (namespace held by no part)
+using WorkBook.Server.Services.Common;
 using WorkBook.Server.Services.Documents;
 
 namespace WorkBook.Client.Views.Documents

@@ -15,5 +15,14 @@ namespace WorkBook.Server.Services.Common
             Jobs = 3,
             Tasks = 4
         }
+
+        /// <summary>
+        /// A resource's type as the ticket author dialog compares ConvertEmailToTicketChangeAuthorDlg's ResourceTypeId with it;
+        /// Company = 1 as 008's ResourceType.Company.
+        /// </summary>
+        public enum RessResourceType
+        {
+            Company = 1
+        }
     }
 }
