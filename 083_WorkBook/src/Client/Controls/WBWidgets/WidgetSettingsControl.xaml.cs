@@ -10,6 +10,7 @@ using WorkBook.Server.Services.Widget;
 using WorkBook.UI.Controls;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Controls.Widget;
+using WidgetSetting = WorkBook.UI.Controls.Widget.WidgetSetting; // the widgets' setting attribute, not the server's entity of that name
 using WorkBook.Server;
 using WorkBook.Client.Common;
 

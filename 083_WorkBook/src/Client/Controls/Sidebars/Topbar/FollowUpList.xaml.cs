@@ -12,7 +12,7 @@ using WorkBook.UI.Controls.Sidebars;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar
 {
-    public partial class FollowUpList : BaseSidebar
+    public partial class FollowUpList : WorkBook.UI.Controls.Sidebars.BaseSidebar // the base its view and its import name
     {
         private FollowupSidebarDomainContext domainContext;
 
