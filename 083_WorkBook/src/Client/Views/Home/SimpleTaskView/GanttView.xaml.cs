@@ -2,7 +2,7 @@ using WorkBook.UI.Infrastructure.View;
 // using WorkBook.Client.Infrastructure.Helpers; (namespace held by no part)
 // using WorkBook.Redesign.Services.Diarys.UserdiaryS; (namespace held by no part)
 // using WorkBook.Client.Common.Controls; (namespace held by no part)
-using Diary = WorkBook.UI.Models.Diarys.Diary;
+// using Diary = WorkBook.UI.Models.Diarys.Diary; (namespace held by no part)
 // using WorkBook.Client.Common.Resources; (namespace held by no part)
 // using WorkBook.UI.Services; (namespace held by no part)
 // using WorkBook.UI.Services.Diarys; (namespace held by no part)
@@ -35,7 +35,7 @@ using WorkBook.UI.Controls.CustomControls;
 using WorkBook.Server.Services.Home.SimpleTaskView;
 using RadiantQ.Windows.Controls;
 using RadiantQ.Windows.Controls.Gantt;
-using RadiantQ.Windows.Controls.Grid.Columns;
+// using RadiantQ.Windows.Controls.Grid.Columns; (namespace held by no part)
 using System.Windows.Markup;
 using System.Windows.Controls.Primitives;
 using System.ServiceModel.DomainServices.Client;
