@@ -5,7 +5,7 @@ using WorkBook.UI.Controls.Sidebars;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar
 {
-    public partial class DocSearchSidebar : BaseSidebar
+    public partial class DocSearchSidebar : WorkBook.UI.Controls.Sidebars.BaseSidebar // the base its import names
     {
         #region Constructor
 
