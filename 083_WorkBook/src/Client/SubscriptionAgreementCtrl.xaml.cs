@@ -38,7 +38,7 @@ namespace WorkBook.Client
             // Load is asynchronous: the grids are bound to entity collections that start empty and
             // fill when the queries return. A new context is made per reload, so earlier entities
             // are not merged in.
-            subsCustInvoiceDataGrid.ItemsSource = ctx.Load<SubsInvoiceEx>(ctx.GetSubsCustInvoicesByIdQuery(this.Current.SubsCustId)).Entities;
+            subsCustInvoiceDataGrid.ItemsSource = ctx.Load<SubsCustInvoiceView>(ctx.GetSubsCustInvoicesByIdQuery(this.Current.SubsCustId)).Entities;
             subsDataGrid.ItemsSource = ctx.Load<SubsCustItemList>(ctx.GetSubsCustItemListsByIdQuery(this.Current.SubsCustId)).Entities;
         }
 
@@ -101,7 +101,7 @@ namespace WorkBook.Client
             Button but = sender as Button;
             if (but == null) return;
 
-            SelectorDlg dlg = new SelectorDlg();
+            SelectorDlg dlg = new SelectorDlg(1);
             dlg.Show();
             dlg.Closed += (dlgSender, dlgEvent) =>
             {

@@ -272,6 +272,24 @@ namespace WorkBook.Client.Controls
             return tcs.Task;
         }
 
+        /// <summary>
+        /// Puts the box's buttons in the opposite order (OK/Cancel becomes Cancel/OK), as the warning
+        /// boxes that ask before a delete show them.
+        /// </summary>
+        public void ChangeButtonPosition()
+        {
+            var shown = new List<UIElement>();
+            foreach (UIElement button in this.buttonPanel.Children)
+            {
+                shown.Insert(0, button);
+            }
+            this.buttonPanel.Children.Clear();
+            foreach (var button in shown)
+            {
+                this.buttonPanel.Children.Add(button);
+            }
+        }
+
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);

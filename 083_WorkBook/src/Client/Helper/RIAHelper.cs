@@ -45,18 +45,35 @@ namespace WorkBook.Client.Helper
         /// <summary>
         /// Throws on a null operation. With suppressErrorMessage set, an operation that has an
         /// error is marked handled so the domain context does not raise it as unhandled; the return
-        /// value still reports the error.
+        /// value still reports the error. isThrowError, useDefaultMessage or showWarning given as
+        /// false (as the views name them) do the same: the error is not raised.
         /// </summary>
-        public static bool CheckError(this OperationBase operation, bool suppressErrorMessage = false)
+        public static bool CheckError(this OperationBase operation, bool suppressErrorMessage = false, bool isThrowError = true, bool useDefaultMessage = true, bool showWarning = true)
         {
             if (operation == null)
                 throw new ArgumentNullException("operation", "RIAHelper.CheckError does not accept a null value");
 
-            if (suppressErrorMessage)
+            if (suppressErrorMessage || !isThrowError || !useDefaultMessage || !showWarning)
                 if (operation.HasError)
                     operation.MarkErrorAsHandled();
 
             return operation.HasError;
+        }
+
+        /// <summary>
+        /// The form the views call with a caption and a message of their own: an operation that has
+        /// an error and a message given shows that message under the caption in place of the raised
+        /// error (marked handled); with an empty message it is the check above.
+        /// </summary>
+        public static bool CheckError(this OperationBase operation, string caption, string message, bool suppressErrorMessage = false)
+        {
+            if (operation != null && operation.HasError && !string.IsNullOrEmpty(message))
+            {
+                WorkBookMessageInputBox.Show(message, caption);
+                suppressErrorMessage = true;
+            }
+
+            return CheckError(operation, suppressErrorMessage);
         }
 
         /// <summary>
@@ -92,7 +109,7 @@ namespace WorkBook.Client.Helper
         /// Same guard as the overload above, but pending edits are not ended, so the caller's
         /// callback runs before the error check attached here.
         /// </summary>
-        public static void SubmitChangesAndHandleErrors(this DomainContext domainContext, Action<SubmitOperation> operation, object stateObject)
+        public static void SubmitChangesAndHandleErrors(this DomainContext domainContext, Action<SubmitOperation> operation, object stateObject = null)
         {
             if (!domainContext.IsLoading && !domainContext.IsSubmitting && domainContext.HasChanges)
             {

@@ -1,4 +1,4 @@
-// Stand-in for the indexed InlineCollection.RemoveAt / Insert of the browser-hosted XAML runtime, whose inline
+// Stand-in for the indexed InlineCollection.IndexOf / RemoveAt / Insert of the browser-hosted XAML runtime, whose inline
 // collections were lists; WPF's InlineCollection is a linked collection (Remove, InsertBefore, Add).
 using System.Linq;
 
@@ -6,6 +6,20 @@ namespace System.Windows.Documents
 {
     public static class InlineCollectionIndex
     {
+        public static int IndexOf(this InlineCollection inlines, Inline inline)
+        {
+            int index = 0;
+            foreach (var item in inlines)
+            {
+                if (item == inline)
+                {
+                    return index;
+                }
+                index++;
+            }
+            return -1;
+        }
+
         public static void RemoveAt(this InlineCollection inlines, int index)
         {
             inlines.Remove(inlines.ElementAt(index));

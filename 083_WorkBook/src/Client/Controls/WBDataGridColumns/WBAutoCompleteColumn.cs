@@ -23,6 +23,18 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
         public string SelectedValuePath { get; set; }
 
+        /// <summary>The object the column was made for (DimensionsHelper keeps the column's Dimension here).</summary>
+        public object Tag { get; set; }
+
+        /// <summary>Handed to the editor's WBAutoCompleteComboBox.Clearable; true, as the combo box's own default.</summary>
+        public bool Clearable { get; set; } = true;
+
+        /// <summary>
+        /// Binding of the cells' background, set on the shown and the editing element of each cell against its row
+        /// (DimensionsHelper binds a mandatory dimension's cells to a light yellow brush); none when null.
+        /// </summary>
+        public System.Windows.Data.Binding Background { get; set; }
+
         public event SelectionChangedEventHandler SelectionChanged;
 
         /// <summary>Raised, with the editor as sender, when the editor's drop-down list has closed.</summary>
@@ -76,6 +88,11 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
                 if (comboBox != null)
                 {
                     comboBox.IsEditable = true;
+                    var autoComplete = comboBox as WBAutoCompleteComboBox;
+                    if (autoComplete != null)
+                        autoComplete.Clearable = this.Clearable;
+                    if (this.Background != null)
+                        comboBox.SetBinding(Control.BackgroundProperty, this.Background);
                     comboBox.ItemsSource = this.ItemsSource;
                     comboBox.DisplayMemberPath = this.DisplayMemberPath;
                     comboBox.SelectedValuePath = this.SelectedValuePath;
@@ -99,6 +116,8 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
                 if (textBlock != null)
                 {
                     textBlock.DataContext = e.DataItem;
+                    if (this.Background != null)
+                        textBlock.SetBinding(TextBlock.BackgroundProperty, this.Background);
                     if (this.Binding != null)
                     {
                         var value = GetPropertyValue(e.DataItem, ((System.Windows.Data.Binding)this.Binding).Path.Path);

@@ -46,7 +46,7 @@ namespace WorkBook.Client.Views.PipelineManagement
 
             //Overskriv template-headeren samt hide closeknap
             this.HasCloseButton = false;
-            this.Header = sidebarHeader;
+            this.Header = (SidebarHeader)this.Resources["sidebarHeader"];
 
             filterDomainContext = new PipelineManagementFilterDomainContext();
 
@@ -220,7 +220,7 @@ namespace WorkBook.Client.Views.PipelineManagement
 
             BatchLoader batch = new BatchLoader(filterDomainContext);
             batch.Add(filterDomainContext.GetDimensionsQuery());
-            batch.Add(filterDomainContext.GetResourcesQuery());
+            batch.Add(filterDomainContext.GetResourcesQuery(null));
             batch.Add(filterDomainContext.GetEmpListBasicQuery());
             batch.Add(filterDomainContext.GetPipelineRatingQuery());
             batch.Add(filterDomainContext.GetPipelineStatusQuery());
@@ -341,8 +341,7 @@ namespace WorkBook.Client.Views.PipelineManagement
                 }
             }
 
-            // A null active flag shows the box as checked.
-            ActivePipelineCheckBox.IsChecked = currentPipelineFilter.ActivePipeline.HasValue ? currentPipelineFilter.ActivePipeline.Value : true;
+            ActivePipelineCheckBox.IsChecked = currentPipelineFilter.ActivePipeline;
             if (currentPipelineFilter.From != null)
             {
                 FromCustomDatePicker.SelectedDate = currentPipelineFilter.From.Value;
@@ -476,8 +475,7 @@ namespace WorkBook.Client.Views.PipelineManagement
                 // which fails parsing and restores as null.
                 SettingHelper.UpdateAppSetting<string>("currentPipelineFilterFromDate", currentPipelineFilter.From.HasValue ? currentPipelineFilter.From.Value.ToString("dd-MM-yyyy", new CultureInfo("da-DK")) : string.Empty);
                 SettingHelper.UpdateAppSetting<string>("currentPipelineFilterToDate", currentPipelineFilter.To.HasValue ? currentPipelineFilter.To.Value.ToString("dd-MM-yyyy", new CultureInfo("da-DK")) : string.Empty);
-                // A null ActivePipeline is saved as false.
-                SettingHelper.UpdateAppSetting<bool>("currentPipelineFilterPipelineIsActive", currentPipelineFilter.ActivePipeline.GetValueOrDefault());
+                SettingHelper.UpdateAppSetting<bool>("currentPipelineFilterPipelineIsActive", currentPipelineFilter.ActivePipeline);
                 SettingHelper.UpdateAppSetting<string>("currentPipelineFilterCompanyIds", string.Join(";", currentPipelineFilter.CompanyIds.ToArray()));
 
                 this.PipelinesChanged(this, currentPipelineFilter);

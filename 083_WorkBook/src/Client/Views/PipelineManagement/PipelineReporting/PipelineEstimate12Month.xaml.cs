@@ -210,11 +210,11 @@ namespace WorkBook.Client.Views.PipelineManagement.PipelineReporting
                             temp2 = (byte)domainContext.PipelineStageColors.Where(x => x.Stage == item.DataType).Select(x => x.BarColourGreen).FirstOrDefault();
                             temp3 = (byte)domainContext.PipelineStageColors.Where(x => x.Stage == item.DataType).Select(x => x.BarColourBlue).FirstOrDefault();
                             var brush = new SolidColorBrush(Color.FromArgb(255, temp1, temp2, temp3));
-                            Style style = new Style(typeof(Control));
+                            Style style = new Style(typeof(System.Windows.Controls.Control));
                             // Data point values show without decimals and with grouping, so
                             // 12345.6 appears as "12,346".
                             style.Setters.Add(new Setter(DataPoint.DependentValueStringFormatProperty, "{0:n0}"));
-                            style.Setters.Add(new Setter(Control.BackgroundProperty, brush));
+                            style.Setters.Add(new Setter(System.Windows.Controls.Control.BackgroundProperty, brush));
                             series.DataPointStyle = style;
                             PriceEstimateChart.Series.Add(series);
                         }

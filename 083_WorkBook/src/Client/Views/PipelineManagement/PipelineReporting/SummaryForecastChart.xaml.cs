@@ -143,14 +143,14 @@ namespace WorkBook.Client.Views.PipelineManagement.PipelineReporting
 
 
                         //Setting color properties
-                        Style dataPointStyle = new Style(typeof(Control));
+                        Style dataPointStyle = new Style(typeof(System.Windows.Controls.Control));
                         // FromArgb takes (alpha, red, green, blue), so the second and third random
                         // bytes land in the green and blue channels respectively.
-                        dataPointStyle.Setters.Add(new Setter(Control.BackgroundProperty, new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, red, blue, green))));
+                        dataPointStyle.Setters.Add(new Setter(System.Windows.Controls.Control.BackgroundProperty, new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, red, blue, green))));
                         // Setting a Style as the palette entry replaces the default data point
                         // style, so the template has to be supplied here too or the slice loses
                         // its path and tooltip.
-                        dataPointStyle.Setters.Add(new Setter(Control.TemplateProperty, Resources["PieDataPointTemplate"]));
+                        dataPointStyle.Setters.Add(new Setter(System.Windows.Controls.Control.TemplateProperty, Resources["PieDataPointTemplate"]));
 
                         ResourceDictionary dictionary = new ResourceDictionary();
                         dictionary.Add("DataPointStyle", dataPointStyle);

@@ -19,6 +19,7 @@ using WorkBook.Server.Services.PipelineManagement.ResourceSearches;
 using WorkBook.UI.Controls;
 using WorkBook.UI.Controls.CustomControls;
 using Attribute = WorkBook.Server.Services.PipelineManagement.ResourceSearches.Attribute;
+using CustomControls = WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
 {
