@@ -9,10 +9,10 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Helper;
-using WorkBook.Projectmanagement.Server.Services.Projectmanagement;
+// using WorkBook.Projectmanagement.Server.Services.Projectmanagement; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.Messengerservice.Server.Services.Messengerservice;
+// using WorkBook.Messengerservice.Server.Services.Messengerservice; (namespace held by no part)
 
 namespace WorkBook.Client
 {

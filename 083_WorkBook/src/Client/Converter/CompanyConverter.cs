@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using WorkBook.Server.Services.Setup;
 using WorkBook.Server.Services.TimeAndExpense.Disbursement;
 using WorkBook.Server.Services.Setup.Finance.CurrencyDefinitions;
+using Comp = WorkBook.Server.Services.Setup.Comp;
 
 namespace WorkBook.Client.Converter
 {

@@ -15,6 +15,8 @@ using WorkBook.Server.Services.JobBook;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.JobBook.JobPrice;
 using WorkBook.Client.Controls;
+using JobFakturaPhase = WorkBook.Server.Services.JobBook.FetchData.JobFakturaPhase;
+using JobFakturaAct = WorkBook.Server.Services.JobBook.FetchData.JobFakturaAct;
 using WorkBook.Client.Controls.CustomChildWindow;
 
 namespace WorkBook.Client.Views.FetchData

@@ -40,7 +40,7 @@ namespace WorkBook.Client.Views.Status
         #endregion
 
         #region overridden methods
-        protected override void OnLoadData(global::Infrastructure.View.LoadDataOperationArgs e)
+        protected override void OnLoadData(global::WorkBook.UI.Infrastructure.View.LoadDataOperationArgs e)
         {
             if (JobBook.Instance.CurrentJob != null)
             {

@@ -2,7 +2,7 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using System.Windows;
 using System.Windows.Controls;
-// using WorkBook.Client.Views.Development.Pipline2.Sidebar; (namespace held by no part)
+using WorkBook.Client.Views.Development.Pipline2.Sidebar;
 using WorkBook.UI.Controls.Sidebars;
 using WorkBook.UI.Infrastructure.View;
 // using WorkBook.UI.Infrastructure.View.Host; (namespace held by no part)

@@ -68,7 +68,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ActivityFollowUp
 
              loader = new BatchLoader(pipeLineDomainContext);
 
-             loader.Add(pipeLineDomainContext.GetResourcesQuery());
+             loader.Add(pipeLineDomainContext.GetResourcesQuery(null));
              // Uses ResouceId as it stands when this runs; the constructor calls this method
              // before any caller can set the property.
              loader.Add(pipeLineDomainContext.GetContactPersonByResourceIdQuery(ResouceId));

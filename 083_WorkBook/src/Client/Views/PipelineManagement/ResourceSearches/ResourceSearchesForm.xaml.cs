@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 // using DevExpress.Xpf.Grid; (namespace held by no part)
 // using WorkBook.Client.ExtendToWorkbook.WindowManager; (namespace held by no part)
-using WorkBook.Server.Services.PipelineManagement;
 using WorkBook.Server.Services.PipelineManagement.ResourceSearches;
 // using WorkBook.UI.Controls.Grid.Views.GridView; (namespace held by no part)
 
