@@ -70,6 +70,9 @@ namespace DevExpress.Spreadsheet
 
         public char ValueSeparator { get; set; }
 
+        /// <summary>The character a field is enclosed in when it holds the separator, a line break or the qualifier itself.</summary>
+        public char TextQualifier { get; set; } = '"';
+
         public Encoding Encoding { get; set; } = new UTF8Encoding(true);
     }
 
@@ -347,7 +350,7 @@ namespace DevExpress.Spreadsheet
             {
                 var fields = new List<string>();
                 for (var c = 0; c < worksheet.UsedColumnCount; c++)
-                    fields.Add(Quote(Text(worksheet, r, c, culture), options.ValueSeparator));
+                    fields.Add(Quote(Text(worksheet, r, c, culture), options.ValueSeparator, options.TextQualifier));
                 writer.Write(string.Join(options.ValueSeparator.ToString(), fields));
                 writer.Write("\r\n");
             }
@@ -377,11 +380,12 @@ namespace DevExpress.Spreadsheet
             }
         }
 
-        private static string Quote(string field, char separator)
+        private static string Quote(string field, char separator, char qualifier)
         {
-            if (field.IndexOf(separator) < 0 && field.IndexOf('"') < 0 && field.IndexOf('\r') < 0 && field.IndexOf('\n') < 0)
+            if (field.IndexOf(separator) < 0 && field.IndexOf(qualifier) < 0 && field.IndexOf('\r') < 0 && field.IndexOf('\n') < 0)
                 return field;
-            return "\"" + field.Replace("\"", "\"\"") + "\"";
+            var q = qualifier.ToString();
+            return q + field.Replace(q, q + q) + q;
         }
     }
 }

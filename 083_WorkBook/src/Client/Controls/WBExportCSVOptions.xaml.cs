@@ -6,7 +6,7 @@ using System.ServiceModel.DomainServices.Client;
 using System.Windows;
 using System.Windows.Controls;
 using DevExpress.Utils;
-// using DevExpress.DalratraSpreadsheet.Export; (namespace held by no part)
+using DevExpress.Spreadsheet;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Topbar.MySettings;
 

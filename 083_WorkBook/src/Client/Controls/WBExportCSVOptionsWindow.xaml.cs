@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-// using DevExpress.DalratraSpreadsheet.Export; (namespace held by no part)
+using DevExpress.Spreadsheet;
 using WorkBook.Client.Controls.CustomChildWindow;
 
 namespace WorkBook.Client.Controls
