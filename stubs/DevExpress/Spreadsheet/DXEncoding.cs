@@ -29,6 +29,26 @@ namespace DevExpress.Utils
             }
         }
 
+        /// <summary>The encoding of that code page; null when the code page is unknown.</summary>
+        public static Encoding GetEncoding(int codePage)
+        {
+            try
+            {
+                return Encoding.GetEncoding(codePage);
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
+            catch (NotSupportedException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>The code page of the encoding.</summary>
+        public static int GetEncodingCodePage(Encoding encoding) => encoding.CodePage;
+
         public static EncodingInfo[] GetEncodings() => Encoding.GetEncodings();
     }
 }
