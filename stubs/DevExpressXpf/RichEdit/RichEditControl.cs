@@ -114,6 +114,21 @@ namespace DevExpress.Xpf.RichEdit
             }
         }
 
+        /// <summary>The document as RTF text; setting it loads that document.</summary>
+        public string RtfText
+        {
+            get
+            {
+                TakeFromBox();
+                return RtfOf(server.Document);
+            }
+            set
+            {
+                using (var stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(value ?? string.Empty)))
+                    LoadDocument(stream, DocumentFormat.Rtf);
+            }
+        }
+
         public bool ReadOnly
         {
             get { return box.IsReadOnly; }

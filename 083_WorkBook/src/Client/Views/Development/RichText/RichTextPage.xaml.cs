@@ -25,7 +25,7 @@ namespace WorkBook.Client.Views.Development.RichText
         {
             // The mail body is not part of the list row, so it is fetched on each selection; a
             // cleared selection does nothing.
-            var item = (sender as WBDataGrid).SelectedItem as MailImport;
+            var item = (sender as WorkBook.Client.Controls.WBDataGrid).SelectedItem as MailImport;
             if (item == null) return;
 
             var context = base.Resources["domainContext"] as DevelopmentDomainContext;
