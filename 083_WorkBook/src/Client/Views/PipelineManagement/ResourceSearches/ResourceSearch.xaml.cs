@@ -92,20 +92,4 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
 
         #endregion
     }
-
-    /// <summary>
-    /// Carries the search a list event refers to. It holds no other state, so the handlers read
-    /// only Search from it.
-    /// </summary>
-    public class ResourceSearchEventArgs
-    {
-        public Search Search { get; set; }
-
-        public ResourceSearchEventArgs()
-        {
-            // The handlers assign this straight to the setup control, so a sender that never sets
-            // it hands the setup a null search.
-            Search = null;
-        }
-    }
 }
