@@ -97,6 +97,22 @@ namespace RadiantQ.Windows.Controls.Gantt
 
         public GanttChart GanttChart { get; private set; }
 
+        /// <summary>The time-scale header rows the chart draws: those of its header settings, else months over days.</summary>
+        public TimeScaleHeaderDefinitions TimeScaleHeaders
+        {
+            get
+            {
+                var settings = GanttChart == null ? null : GanttChart.HeaderSettings;
+                if (settings != null && settings.TimeScaleHeaders != null)
+                    return settings.TimeScaleHeaders;
+                return new TimeScaleHeaderDefinitions
+                {
+                    new TimeScaleHeaderDefinition { Type = TimeScaleType.Months },
+                    new TimeScaleHeaderDefinition { Type = TimeScaleType.Days }
+                };
+            }
+        }
+
         public GridSplitter GanttSplitter { get; private set; }
 
         /// <summary>The grid holding the table (column 0) and the chart (column 1).</summary>
