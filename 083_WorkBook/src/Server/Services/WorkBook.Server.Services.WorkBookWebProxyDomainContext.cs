@@ -483,7 +483,7 @@ namespace WorkBook.Server.Services.Authentication {
     /// </summary>
     [DataContract(Namespace="http://schemas.datacontract.org/2004/07/WorkBook.Server.Services.Authentication" +
         "")]
-    public sealed class BasicSetting : Entity {
+    public sealed partial class BasicSetting : Entity {
         
         /// <summary>
         /// This field defaults to 0 until it is set, and GetIdentity returns it as the entity's

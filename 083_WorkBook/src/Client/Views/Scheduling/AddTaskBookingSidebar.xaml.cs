@@ -11,6 +11,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.Menu;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services.Authentication;
+using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus;
 
 namespace WorkBook.Client.Views.Scheduling
 {
@@ -295,8 +296,8 @@ namespace WorkBook.Client.Views.Scheduling
                     newTask.AId = (this.ActivityComboBox.SelectedItem as Activity).AID;
                 }
 
-                newTask.StartDate = this.StartDateCustomDatePicker.SelectedDate;
-                newTask.EndDate = this.EndDateCustomDatePicker.SelectedDate;
+                newTask.StartDate = (DateTime)this.StartDateCustomDatePicker.SelectedDate;
+                newTask.EndDate = (DateTime)this.EndDateCustomDatePicker.SelectedDate;
                 newTask.StartTime = this.StartTimeTimePicker.Value;
                 newTask.EndTime = this.EndTimeTimePicker.Value;
 

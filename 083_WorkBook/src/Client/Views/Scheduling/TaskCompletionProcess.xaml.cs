@@ -109,7 +109,7 @@ namespace WorkBook.Client.Views.Scheduling
             // InitializeComponent has created them.
             this.domainContext = this.Resources["domainContext"] as TaskDoneApprovalDomainContext;
             this.domainContext.PropertyChanged += domainContext_PropertyChanged;
-            this.PCV = new System.Windows.Data.PagedCollectionView(GetTaskDoneApprovalListDataSource.Data);
+            this.PCV = new System.Windows.Data.PagedCollectionView((this.Resources["GetTaskDoneApprovalListDataSource"] as WBDomainDataSource).Data);
             Loaded += TaskCompletionProcess_Loaded;
             taskControlHelper = new TaskControlHelper(this.gridContent);
         }

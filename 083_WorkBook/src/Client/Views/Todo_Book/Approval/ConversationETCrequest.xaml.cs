@@ -77,7 +77,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             // SelectedItem is null when no row is selected.
             TaskListEtcRequest item = this.MainGrid.SelectedItem as TaskListEtcRequest;
             taskWindow.TaskId = item.TaskId;
-            taskWindow.Show(isReadOnlyMode: false);
+            taskWindow.Show(false);
         }
 
         private void domainContext_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)

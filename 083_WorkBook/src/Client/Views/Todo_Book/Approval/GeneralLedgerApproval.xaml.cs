@@ -16,6 +16,7 @@ using WorkBook.Server;
 // using WorkBook.Server.BO; (namespace held by no part)
 using WorkBook.Server.Services.Todo.Approval;
 using WorkBook.UI.Infrastructure.View;
+using Item = WorkBook.Server.Services.Todo.Approval.Item;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {

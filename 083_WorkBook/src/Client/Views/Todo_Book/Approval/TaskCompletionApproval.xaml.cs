@@ -10,7 +10,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using WorkBook.Client.Controls;
-// using WorkBook.Client.Controls.Menu.SubMenu; (namespace held by no part)
+using static WorkBook.Client.Controls.SubMenu; // the sub menu's handler types (the Menu.SubMenu namespace is held by no part)
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.JobBook.JobScheduling;
@@ -54,7 +54,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             domainContext = Resources["domainContext"] as TaskDoneApprovalDomainContext;
             domainContext.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(domainContext_PropertyChanged);
 
-            pcv = new PagedCollectionView(GetTaskDoneApprovalListDataSource.Data);
+            pcv = new PagedCollectionView((Resources["GetTaskDoneApprovalListDataSource"] as WBDomainDataSource).Data);
             MainPage.Instance.Menu.TodoSubMenu.OnResourceSelectorSelectionChanged += new ResourceSelectorSelectionChangedHandler(TodoSubMenu_OnResourceSelectorSelectionChanged);
         }
 

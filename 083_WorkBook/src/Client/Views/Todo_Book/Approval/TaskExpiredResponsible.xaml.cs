@@ -18,6 +18,7 @@ using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.ConversationCenter;
 using WorkBook.SharedResources.Language;
 using WorkBook.UI.Infrastructure.View;
+using Separator = System.Windows.Controls.Separator;
 
 #endregion
 

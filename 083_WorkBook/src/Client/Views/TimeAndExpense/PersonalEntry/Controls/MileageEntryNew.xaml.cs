@@ -22,7 +22,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Controls
         {
             InitializeComponent();
             loader = new BatchLoader(domainContext);
-            loader.Add(domainContext.GetJobListForMileageEntryQuery(MainPage.Instance.Menu.TimeMaterialSubMenu.EmpID), null, true);
+            loader.Add(domainContext.GetJobListForMileageEntryFuncQuery(MainPage.Instance.Menu.TimeMaterialSubMenu.EmpID), null, true);
             loader.Execute(OnBatchLoaderDone);
         }
         /// <summary>

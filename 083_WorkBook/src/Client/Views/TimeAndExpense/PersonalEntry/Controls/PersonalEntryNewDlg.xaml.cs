@@ -18,6 +18,7 @@ using WorkBook.Server.Services.FinanceAdministrator;
 using WorkBook.Server.Services.FinanceAdministrator.VoucherNumber;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services.TimeAndExpense.Disbursement;
+using EmpArpAccountView = WorkBook.Server.Services.TimeAndExpense.Disbursement.EmpArpAccountView;
 
 namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Controls
 {
