@@ -24,6 +24,7 @@ using WorkBook.UI.Controls;
 // using System.Windows.Ext; (namespace held by no part)
 using System.Text;
 using Microsoft.Win32;
+using FinJournalFileImportSpec = WorkBook.Server.Services.DataImport.FinJournalFileImportSpec;
 
 namespace WorkBook.Client.Controls.Import
 {

@@ -10,7 +10,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
-using WorkBook.Client.Resources.Language;
+using WorkBook.SharedResources.Language;
 using WorkBook.UI.Controls.CommonControls;
 
 namespace WorkBook.Client.Controls.Tags

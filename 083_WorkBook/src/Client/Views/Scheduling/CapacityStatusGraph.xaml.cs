@@ -16,8 +16,8 @@ using WorkBook.Server.Services;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.SchedulingBook;
 using WorkBook.UI.Infrastructure.View;
-using Workbook.SharedResources.Constants;
-using WorkBook.Client.Views.Adapter.ResourcePlanning;
+using WorkBook.SharedResources.Constants;
+// using WorkBook.Client.Views.Adapter.ResourcePlanning; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Scheduling
 {

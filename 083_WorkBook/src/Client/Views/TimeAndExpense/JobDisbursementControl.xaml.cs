@@ -11,9 +11,9 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Extensions.Contact;
-using System.Windows.Ria;
-using WorkBook.Server.Services.TimeAndExpense.PersonalEntry;
+// using WorkBook.Server.Extensions.Contact; (namespace held by no part)
+// using System.Windows.Ria; (namespace held by no part)
+// using WorkBook.Server.Services.TimeAndExpense.PersonalEntry; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.TimeAndExpense.Disbursement;
 using WorkBook.Client.Views.TimeAndExpense.PersonalEntry;

@@ -9,8 +9,8 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using WorkBook.Client.Controls;
 using WorkBook.Server.Services.TimeAndExpense.Mileage;
-// using WorkBook.Client.Views.TimeAndExpense.Entities; (namespace held by no part)
-using WorkBook.Server.Helpers;
+using WorkBook.Client.Views.TimeAndExpense.Entities;
+// using WorkBook.Server.Helpers; (namespace held by no part)
 
 namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
 {

@@ -13,7 +13,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
     using WorkBook.Client.Controls.Menu;
     using WorkBook.Client.Controls.Time;
     using WorkBook.Client.Helper;
-    // using WorkBook.Client.Views.TimeAndExpense.Entities; (namespace held by no part)
+    using WorkBook.Client.Views.TimeAndExpense.Entities;
     // using WorkBook.Server.Entities.Security; (namespace held by no part)
     // using WorkBook.Server.Resources; (namespace held by no part)
     using WorkBook.Server.Services.Authentication;

@@ -20,7 +20,7 @@ using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Converter;
 using WorkBook.Client.Helper;
 // using WorkBook.Client.Reports.ES; (namespace held by no part)
-using WorkBook.Client.StorageProvider2WCF;
+// using WorkBook.Client.StorageProvider2WCF; (namespace held by no part)
 // using WorkBook.Client.Views.Common.ConversationCenter; (namespace held by no part)
 // using WorkBook.Client.Views.Common.Sidebar; (namespace held by no part)
 // using WorkBook.Client.Views.SearchResult; (namespace held by no part)
@@ -56,7 +56,7 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using System.Windows.Controls.Primitives;
 using WorkBook.Client.Controls.WBDataGridColumns;
-using WorkBook.Client.Controls.Finance;
+// using WorkBook.Client.Controls.Finance; (namespace held by no part)
 // using WorkBook.Client.Controls.UploadFileChildWindow; (namespace held by no part)
 using WorkBook.Client.FileWrapper;
 // using WorkBook.Client.Views.FinancialAdministrator.CoreEntry; (namespace held by no part)

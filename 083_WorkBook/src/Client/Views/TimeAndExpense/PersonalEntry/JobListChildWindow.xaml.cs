@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using System.Windows.Ria;
+// using System.Windows.Ria; (namespace held by no part)
 using System.Windows.Input;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.TimeAndExpense;

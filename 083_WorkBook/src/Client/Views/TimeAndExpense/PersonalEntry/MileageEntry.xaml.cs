@@ -24,6 +24,7 @@ using WorkBook.Client.Views.TimeAndExpense.PersonalEntry.Controls;
 using WorkBook.Server.Services.Authentication;
 using System.ComponentModel.DataAnnotations;
 using WorkBook.Client.Views.Setup.BasicSetting;
+using DriveLocation = WorkBook.Server.Services.TimeAndExpense.Mileage.DriveLocation;
 
 namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
 {

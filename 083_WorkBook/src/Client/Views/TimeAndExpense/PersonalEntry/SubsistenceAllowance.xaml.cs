@@ -50,7 +50,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                 if (currentEnumVal != value)
                 {
                     currentEnumVal = value;
-                    OnLoadData(Infrastructure.View.LoadDataOperationArgs.Changed);
+                    OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs.Changed);
                     base.NotifyPropertyChanged("CurrentEnumVal");
                     ColVoucherNumber();
                 }
@@ -100,7 +100,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
         {
         }
 
-        protected override void OnLoadData(Infrastructure.View.LoadDataOperationArgs arg)
+        protected override void OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs arg)
         {
             // An inactive page only marks itself dirty, and the reload happens when it becomes
             // active again.
@@ -227,7 +227,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                 // result. That case lands in the catch block below.
                 if (createNew.DialogResult.Value)
                 {
-                    OnLoadData(Infrastructure.View.LoadDataOperationArgs.Changed);
+                    OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs.Changed);
                 }
             }
             catch (Exception)
@@ -239,7 +239,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
         void OnBatchLoaderDone(object sender, BatchLoaderCompletedEventArgs e)
         {
             if (!RIAHelper.CheckError(sender as OperationBase))
-                OnLoadData(Infrastructure.View.LoadDataOperationArgs.Changed);
+                OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs.Changed);
         }
 
         private void OnDeleteCurrentRecordClick(object sender, RoutedEventArgs e)
@@ -255,7 +255,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                     var operation2 = s2 as InvokeOperation<int>;
                     if (!operation2.HasError)
                     {
-                        OnLoadData(Infrastructure.View.LoadDataOperationArgs.Changed);
+                        OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs.Changed);
                     }
                 };
             }
@@ -362,7 +362,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             IsEnabled = true;
             // Consumed by the load-completed handler, which then updates the inbox once.
             updateConversation = true;
-            OnLoadData(Infrastructure.View.LoadDataOperationArgs.Changed);
+            OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs.Changed);
         }
 
         private void subSistenceAllowanceDataGrid_CellEditEnded(object sender, DataGridCellEditEndedEventArgs e)
@@ -438,7 +438,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                     if (!operation2.HasError)
                     {
                         updateConversation = true;
-                        OnLoadData(Infrastructure.View.LoadDataOperationArgs.Changed);
+                        OnLoadData(UI.Infrastructure.View.LoadDataOperationArgs.Changed);
                     }
                     else
                     {

@@ -15,7 +15,7 @@ using WorkBook.Server.Services.TimeAndExpense;
 // using WorkBook.Client.UserControls; (namespace held by no part)
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls.Time;
-using WorkBook.Client.Controls.Time.JobSelector;
+using static WorkBook.Client.Controls.Time.JobSelector;
 using WorkBook.Server.Services.Setup.Miscellaneous;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;

@@ -8,19 +8,19 @@ using System.Windows.Media;
 using System.ComponentModel;
 using System.Linq;
 using WorkBook.UI.Controls.Sidebars;
-using WorkBook.UI.Helpers.Internal;
+// using WorkBook.UI.Helpers.Internal; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense;
-using WorkBook.Server.Services.Entities.TimeMaterial;
-using WorkBook.Client.Views.TimeAndExpense.Entities;
+// using WorkBook.Server.Services.Entities.TimeMaterial; (namespace held by no part)
+// using WorkBook.Client.Views.TimeAndExpense.Entities; (namespace held by no part)
 using WorkBook.Client.Controls.Time;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls.Menu;
-using WorkBook.Client.Interfaces;
+// using WorkBook.Client.Interfaces; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using System.Windows.Controls.Primitives;
-using WorkBook.UI.Common;
+// using WorkBook.UI.Common; (namespace held by no part)
 
 namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
 {

@@ -11,7 +11,7 @@ using WorkBook.Server.Services.JobBook.JobExpenditureHour;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {
-    public partial class ConversationJobAdjustmentApproval : UI.Infrastructure.View.BaseUserControlView
+    public partial class ConversationJobAdjustmentApproval : global::Infrastructure.View.BaseUserControlView
     {
         /// <summary>
         /// One domain context serves the header grid, the detail grid and the employee lookup, so
@@ -81,7 +81,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             IsBusy = domainContext.IsLoading || domainContext.IsSubmitting;
         }
 
-        protected override void OnLoadData(global::Infrastructure.View.LoadDataOperationArgs e)
+        protected override void OnLoadData(WorkBook.UI.Infrastructure.View.LoadDataOperationArgs e)
         {
             LoadOperation dataOperation = domainContext.Refresh(domainContext.GetJobAdjustmentForApprovalQuery(MainPage.Instance.CurrentAccount.UserID));
         }

@@ -23,7 +23,7 @@ using ImageTools;
 using ImageTools.IO.Png;
 using System.Windows.Media.Imaging;
 // using WorkBook.Client.Common.Utilities.Layout; (namespace held by no part)
-using RadiantQ.Controls.ProgressControls;
+// using RadiantQ.Controls.ProgressControls; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using DevExpress.Spreadsheet;
 // using WorkBook.ErrorReport.Client.Dlg; (namespace held by no part)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using Infrastructure.View;
-using Infrastructure.View.ApplicationPolicy;
+// using Infrastructure.View.ApplicationPolicy; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 using System.Windows.Controls;
 using System.Windows.Navigation;

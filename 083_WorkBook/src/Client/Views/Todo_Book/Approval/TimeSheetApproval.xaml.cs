@@ -5,13 +5,13 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Infrastructure.View.UriMapper;
-using WorkBook.Client.Views.Convas;
+// using WorkBook.Client.Views.Convas; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
-using RadiantQ.ThirdParty.Json;
+// using RadiantQ.ThirdParty.Json; (namespace held by no part)
 using WorkBook.Server.Services.Todo.Approval;
 using WorkBook.UI.Controls.CustomControls;
-using System.Windows.Controls.Data;
+// using System.Windows.Controls.Data; (namespace held by no part)
 using WorkBook.Client.Controls;
 using System.ComponentModel;
 

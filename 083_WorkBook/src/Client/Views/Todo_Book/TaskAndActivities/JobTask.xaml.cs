@@ -5,7 +5,7 @@ using System.Windows.Data;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Reporting;
 using WorkBook.Server.Services.Menu;
-using System.Windows.Ria;
+// using System.Windows.Ria; (namespace held by no part)
 using WorkBook.Server.Services.TodoTask;
 using WorkBook.Client.Views.Todo_Book;
 

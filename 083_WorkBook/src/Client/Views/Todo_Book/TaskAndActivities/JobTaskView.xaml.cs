@@ -5,15 +5,15 @@ using System.Windows.Media.Animation;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Common;
-using WorkBook.Client.CustomValidation;
+// using WorkBook.Client.CustomValidation; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Models.AppInfo;
-using WorkBook.Client.Server;
+// using WorkBook.Client.Models.AppInfo; (namespace held by no part)
+// using WorkBook.Client.Server; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Todo.TaskAndActivities;
-using WorkBook.Client.Model;
+// using WorkBook.Client.Model; (namespace held by no part)
 using WorkBook.Client.Controls.Todo;
-using WorkBook.Client.Controls.ToDoCenter;
+// using WorkBook.Client.Controls.ToDoCenter; (namespace held by no part)
 namespace WorkBook.Client.Views.Todo_Book.TaskAndActivities
 {
     [UriMapping("Todo/TaskAndActivities/JobTask")]

@@ -5,14 +5,14 @@ using System.Windows.Media.Animation;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Client.Common;
-using WorkBook.Client.CustomValidation;
+// using WorkBook.Client.CustomValidation; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Models.AppInfo;
-using WorkBook.Client.Server;
+// using WorkBook.Client.Models.AppInfo; (namespace held by no part)
+// using WorkBook.Client.Server; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Server.Services.Todo.TaskAndActivities;
-using WorkBook.Client.Model;
-using WorkBook.Client.Controls.ToDoCenter;
+// using WorkBook.Client.Model; (namespace held by no part)
+// using WorkBook.Client.Controls.ToDoCenter; (namespace held by no part)
 using WorkBook.Client.Controls.Todo;
 
 namespace WorkBook.Client.Views.Todo_Book.TaskAndActivities
