@@ -4,6 +4,8 @@ using System.Windows.Input;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Server.Services.JobBook.JobScheduling;
 using WorkBook.Server.Services.Setup.StandardTexts;
+// The phase the dialog raises goes into the scheduling context of PlanAndPhases, its only subscriber.
+using TaskPh = WorkBook.Server.Services.JobBook.Scheduling.TaskPh;
 
 namespace WorkBook.Client.Views.JobSheduling
 {

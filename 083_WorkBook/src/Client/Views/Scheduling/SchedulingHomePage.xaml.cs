@@ -7,7 +7,7 @@ using System.Windows.Navigation;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View;
 using WorkBook.Client.Controls;
-using currentLocalizedResources = WorkBook.Client.Localization.LocalizedStrings;
+// using currentLocalizedResources = WorkBook.Client.Localization.LocalizedStrings; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Menu;
 

@@ -43,6 +43,20 @@ namespace WorkBook.Client.Views.Scheduling.Controls
                 ShowHideControls(value);
             }
         }
+        private global::Infrastructure.View.BasePageView activeControl;
+        /// <summary>
+        /// The page the scheduling book's frame shows (SchedulingBook sets it on each navigation, after giving the page its
+        /// UriMapping): its mapping becomes the active url, so the entry of that page is the checked one.
+        /// </summary>
+        public global::Infrastructure.View.BasePageView ActiveControl
+        {
+            get { return activeControl; }
+            set
+            {
+                activeControl = value;
+                ActiveUrl = value != null ? value.UriMapping : null;
+            }
+        }
         private List<ParentMenuHomePageList> ParentMenuHomePageListItems = new List<ParentMenuHomePageList>();
 
         public WBViewStandardRadioControl()

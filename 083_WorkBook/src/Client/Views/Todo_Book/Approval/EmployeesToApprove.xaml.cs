@@ -12,6 +12,9 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
     public enum LoadType
     {
         Job,
-        Company
+        Company,
+        // The name the monthly WIP adjustments page gives its default, all-companies load (written from it): the
+        // default load type, Job.
+        Organization = Job
     }
 }

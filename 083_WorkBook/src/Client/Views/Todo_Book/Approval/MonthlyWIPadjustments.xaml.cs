@@ -29,6 +29,8 @@ using DevExpress.Spreadsheet;
 // using WorkBook.ErrorReport.Client.Dlg; (namespace held by no part)
 // using WorkBook.Server.Services.TimeEntry.TimeEntryActivity; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
+using WBDataGridColumns = WorkBook.Client.Controls.WBDataGridColumns;
+using Separator = System.Windows.Controls.Separator;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {
