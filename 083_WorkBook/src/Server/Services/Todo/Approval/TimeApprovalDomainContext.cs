@@ -105,6 +105,16 @@ namespace WorkBook.Server.Services.Todo.Approval {
         }
         
         /// <summary>
+        /// Gets the set of <see cref="TimeRegForApproval"/> entity instances that have been loaded into this <see cref="TimeApprovalDomainContext"/> instance
+        /// (the time registrations the time sheet approval lists; the server's TimeApprovalDomainService serves them).
+        /// </summary>
+        public EntitySet<TimeRegForApproval> TimeRegForApprovals {
+            get {
+                return base.EntityContainer.GetEntitySet<TimeRegForApproval>();
+            }
+        }
+        
+        /// <summary>
         /// Creates a new <see cref="EntityQuery{T}"/> to query <see cref="GetAdminFollowUpTimeRegResult"/> entities.
         /// </summary>
         /// <param name="compId">The 'compId' parameter.</param>
@@ -189,6 +199,41 @@ namespace WorkBook.Server.Services.Todo.Approval {
         public EntityQuery<TimeEntryWeekApprovalList> GetTimeEntryWeekApprovalListQuery() {
             this.ValidateMethod("GetTimeEntryWeekApprovalListQuery", null);
             return base.CreateQuery<TimeEntryWeekApprovalList>("GetTimeEntryWeekApprovalList", null, false, true);
+        }
+        
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{T}"/> to query the <see cref="TimeRegForApproval"/> entities that wait on the
+        /// project manager's approval (one record, or all when <paramref name="recID"/> is null).
+        /// </summary>
+        public EntityQuery<TimeRegForApproval> GetTimeSheetApprovalByCurrentUserQuery(Nullable<int> recID, int currentUserId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("recID", recID);
+            parameters.Add("currentUserId", currentUserId);
+            this.ValidateMethod("GetTimeSheetApprovalByCurrentUserQuery", parameters);
+            return base.CreateQuery<TimeRegForApproval>("GetTimeSheetApprovalByCurrentUser", parameters, false, true);
+        }
+        
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{T}"/> to query the <see cref="TimeRegForApproval"/> entities that wait on the
+        /// given administrator's approval.
+        /// </summary>
+        public EntityQuery<TimeRegForApproval> GetTimeSheetApprovalAdminQuery(Nullable<int> recID, int currentUserId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("recID", recID);
+            parameters.Add("currentUserId", currentUserId);
+            this.ValidateMethod("GetTimeSheetApprovalAdminQuery", parameters);
+            return base.CreateQuery<TimeRegForApproval>("GetTimeSheetApprovalAdmin", parameters, false, true);
+        }
+        
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{T}"/> to query all <see cref="TimeRegForApproval"/> entities that wait on an
+        /// administrator's approval (the finance administrator's list).
+        /// </summary>
+        public EntityQuery<TimeRegForApproval> GetTimeSheetApprovalFinaceAdminQuery(Nullable<int> recID) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("recID", recID);
+            this.ValidateMethod("GetTimeSheetApprovalFinaceAdminQuery", parameters);
+            return base.CreateQuery<TimeRegForApproval>("GetTimeSheetApprovalFinaceAdmin", parameters, false, true);
         }
         
         /// <summary>
@@ -587,6 +632,28 @@ namespace WorkBook.Server.Services.Todo.Approval {
         }
         
         /// <summary>
+        /// Invokes the 'TimeRegApproveAdmin' operation: the administrator's approval, billable and reject flags and comment of the registration.
+        /// </summary>
+        public InvokeOperation TimeRegApproveAdmin(TimeRegForApproval timeRegApproval, int currentUserId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("timeRegApproval", timeRegApproval);
+            parameters.Add("currentUserId", currentUserId);
+            this.ValidateMethod("TimeRegApproveAdmin", parameters);
+            return this.InvokeOperation("TimeRegApproveAdmin", typeof(void), parameters, /* hasSideEffects */ true, null, null);
+        }
+        
+        /// <summary>
+        /// Invokes the 'TimeRegApproveProjectManager' operation: the project manager's approval, billable and reject flags and comment of the registration.
+        /// </summary>
+        public InvokeOperation TimeRegApproveProjectManager(TimeRegForApproval timeRegApproval, int currentUserId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("timeRegApproval", timeRegApproval);
+            parameters.Add("currentUserId", currentUserId);
+            this.ValidateMethod("TimeRegApproveProjectManager", parameters);
+            return this.InvokeOperation("TimeRegApproveProjectManager", typeof(void), parameters, /* hasSideEffects */ true, null, null);
+        }
+        
+        /// <summary>
         /// Invokes the 'TimeRegApprovalRevoke' operation.
         /// </summary>
         /// <param name="uid">The 'uid' parameter.</param>
@@ -858,6 +925,39 @@ namespace WorkBook.Server.Services.Todo.Approval {
             
             int EndRejectWeekSelected(System.IAsyncResult result);
             
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/TimeApprovalDomainService/GetTimeSheetApprovalByCurrentUser", ReplyAction="http://tempuri.org/TimeApprovalDomainService/GetTimeSheetApprovalByCurrentUserResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/TimeApprovalDomainService/GetTimeSheetApprovalByCurrentUserDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetTimeSheetApprovalByCurrentUser(Nullable<int> recID, int currentUserId, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<TimeRegForApproval> EndGetTimeSheetApprovalByCurrentUser(System.IAsyncResult result);
+            
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/TimeApprovalDomainService/GetTimeSheetApprovalAdmin", ReplyAction="http://tempuri.org/TimeApprovalDomainService/GetTimeSheetApprovalAdminResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/TimeApprovalDomainService/GetTimeSheetApprovalAdminDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetTimeSheetApprovalAdmin(Nullable<int> recID, int currentUserId, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<TimeRegForApproval> EndGetTimeSheetApprovalAdmin(System.IAsyncResult result);
+            
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/TimeApprovalDomainService/GetTimeSheetApprovalFinaceAdmin", ReplyAction="http://tempuri.org/TimeApprovalDomainService/GetTimeSheetApprovalFinaceAdminResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/TimeApprovalDomainService/GetTimeSheetApprovalFinaceAdminDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetTimeSheetApprovalFinaceAdmin(Nullable<int> recID, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<TimeRegForApproval> EndGetTimeSheetApprovalFinaceAdmin(System.IAsyncResult result);
+            
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/TimeApprovalDomainService/TimeRegApproveAdmin", ReplyAction="http://tempuri.org/TimeApprovalDomainService/TimeRegApproveAdminResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/TimeApprovalDomainService/TimeRegApproveAdminDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginTimeRegApproveAdmin(TimeRegForApproval timeRegApproval, int currentUserId, System.AsyncCallback callback, object asyncState);
+            
+            void EndTimeRegApproveAdmin(System.IAsyncResult result);
+            
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/TimeApprovalDomainService/TimeRegApproveProjectManager", ReplyAction="http://tempuri.org/TimeApprovalDomainService/TimeRegApproveProjectManagerResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/TimeApprovalDomainService/TimeRegApproveProjectManagerDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginTimeRegApproveProjectManager(TimeRegForApproval timeRegApproval, int currentUserId, System.AsyncCallback callback, object asyncState);
+            
+            void EndTimeRegApproveProjectManager(System.IAsyncResult result);
+            
             [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/TimeApprovalDomainService/TimeRegApprovalRevoke", ReplyAction="http://tempuri.org/TimeApprovalDomainService/TimeRegApprovalRevokeResponse")]
             [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/TimeApprovalDomainService/TimeRegApprovalRevokeDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
             System.IAsyncResult BeginTimeRegApprovalRevoke(Nullable<int> uid, Nullable<int> empid, Nullable<int> scope, Nullable<int> timeRegRecId, Nullable<System.DateTime> fromDate, System.AsyncCallback callback, object asyncState);
@@ -917,6 +1017,9 @@ namespace WorkBook.Server.Services.Todo.Approval {
                 // This set is also limited to Edit, so approver list rows can be changed and
                 // submitted but not added or removed on the client.
                 this.CreateEntitySet<TimeRegApproverList>(EntitySetOperations.Edit);
+                // The time sheet approval's registrations: the server updates and deletes them (UpdateTimeRegForApproval,
+                // DeleteTimeRegForApproval), it adds none.
+                this.CreateEntitySet<TimeRegForApproval>(EntitySetOperations.Edit | EntitySetOperations.Remove);
             }
         }
     }
