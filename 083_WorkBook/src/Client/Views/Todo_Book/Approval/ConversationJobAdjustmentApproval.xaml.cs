@@ -197,7 +197,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             var jobAdjustmentApprover = but.DataContext as JobAdjustmentApprover;
             // Goes to the adjustment's job by its JobID.
             if (jobAdjustmentApprover != null)
-                WorkBook.Client.Views.MainPage.Instance.NavigateTo("JobBook?jobId=" + jobAdjustmentApprover.JobAdjustment.JobID);
+                WorkBook.Client.MainPage.Instance.NavigateTo("JobBook?jobId=" + jobAdjustmentApprover.JobAdjustment.JobID);
         }
 
         private void OkClickSelected_Click(object sender, RoutedEventArgs e)
