@@ -80,7 +80,8 @@ namespace WorkBook.Client.Views.Scheduling
             InitializeComponent();
             // The task control bar's refresh and manual-planning events are routed to this view,
             // which passes refreshes on to the week list through its own events.
-            TaskControlBar.OnRefreshData += new Controls.TaskControl.RefreshDataHandler(TaskControlBar_OnRefreshData);
+            // The bar raises its refresh without naming a grid: both grids are refreshed as for the main grid.
+            TaskControlBar.OnRefreshData += new Controls.TaskControl.RefreshDataHandler(() => TaskControlBar_OnRefreshData("grdMain"));
             TaskControlBar.ManualPlanning += new Controls.TaskControl.ManualPlanningClicked(TaskControlBar_ManualPlanning);
         }
         #endregion
