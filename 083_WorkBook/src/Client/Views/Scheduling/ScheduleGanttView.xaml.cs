@@ -9,7 +9,7 @@ using System.Windows.Media.Animation;
 using System.Threading.Tasks;
 using WorkBook.Client.Helper;
 using RadiantQ.Windows.Controls.Gantt;
-using RadiantQ.Windows.Controls.Gantt.Utils;
+// using RadiantQ.Windows.Controls.Gantt.Utils; (namespace held by no part)
 using WorkBook.Client.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
