@@ -114,6 +114,15 @@ namespace RadiantQ.Windows.Controls.Gantt
             popup.IsOpen = tracker != null;
         }
 
+        /// <summary>The fill of the bars of parent (summary) activities; black when not set.</summary>
+        public Brush SummaryItemBarFill
+        {
+            get { return summaryItemBarFill; }
+            set { summaryItemBarFill = value; Render(); }
+        }
+
+        private Brush summaryItemBarFill;
+
         /// <summary>The rows, one a view, rebuilt from the Gantt's views.</summary>
         internal void LoadRows(IList<GanttActivityView> views)
         {
@@ -150,7 +159,7 @@ namespace RadiantQ.Windows.Controls.Gantt
                 var row = rows[i];
                 Canvas.SetTop(row, i * RowHeight);
                 row.Width = width;
-                Brush fill = row.IsParent ? Brushes.Black : Brushes.SteelBlue;
+                Brush fill = row.IsParent ? (SummaryItemBarFill ?? Brushes.Black) : Brushes.SteelBlue;
                 Brush stroke = Brushes.Black;
                 Brush progress = Brushes.DarkBlue;
                 var look = Evaluate(lookBinding, row.ActivityView.Activity) as TaskSpecificLook;

@@ -26,6 +26,8 @@ namespace RadiantQ.Windows.Controls.Gantt
             new PropertyMetadata(null, (d, e) => ((GanttControl)d).OnItemsSourceChanged((IEnumerable)e.OldValue, (IEnumerable)e.NewValue)));
 
         private readonly List<GanttActivityView> views = new List<GanttActivityView>();
+        // The parent activities whose children are hidden (CollapseAll; ExpandAll clears it).
+        private readonly HashSet<IActivity> collapsed = new HashSet<IActivity>();
         private WorkTimeSchedule workTimeSchedule = WorkTimeSchedule.Schedule8X5;
         private ControlTemplate taskBarBackgroundTemplate;
         private Brush nonWorkingTimeBackground;
@@ -173,6 +175,60 @@ namespace RadiantQ.Windows.Controls.Gantt
         {
             GanttChart.DayWidth = Math.Max(0.5, Math.Min(2000.0, GanttChart.DayWidth * Math.Pow(1.5, steps)));
             GanttChart.Render();
+        }
+
+        /// <summary>Shows the children of every parent activity.</summary>
+        public void ExpandAll()
+        {
+            collapsed.Clear();
+            ShowViews();
+        }
+
+        /// <summary>Hides the children of every parent activity: the table and chart show the top-level activities.</summary>
+        public void CollapseAll()
+        {
+            collapsed.Clear();
+            foreach (var view in views.Where(v => v.IsParent))
+            {
+                collapsed.Add(view.Activity);
+            }
+            ShowViews();
+        }
+
+        /// <summary>Removes the activity with that ID (and its children and dependencies) from the model and the views.</summary>
+        public void RemoveActivity(int id)
+        {
+            var activity = Model.Activities.FirstOrDefault(a => a.ID == id);
+            if (activity == null)
+            {
+                return;
+            }
+            var removed = new List<IActivity>();
+            CollectTree(activity, removed);
+            if (activity.Parent != null)
+            {
+                activity.Parent.ChildActivities.Remove(activity);
+            }
+            foreach (var dependency in Model.Dependencies.Where(d => removed.Contains(d.StartActivity) || removed.Contains(d.EndActivity)).ToList())
+            {
+                Model.Dependencies.Remove(dependency);
+            }
+            foreach (var item in removed)
+            {
+                item.PropertyChanged -= Activity_PropertyChanged;
+                Model.Activities.Remove(item);
+                collapsed.Remove(item);
+            }
+            BuildViews();
+        }
+
+        private static void CollectTree(IActivity activity, List<IActivity> into)
+        {
+            into.Add(activity);
+            foreach (var child in activity.ChildActivities)
+            {
+                CollectTree(child, into);
+            }
         }
 
         /// <summary>The views of the activities in table order.</summary>
@@ -344,9 +400,28 @@ namespace RadiantQ.Windows.Controls.Gantt
                 views[i].DisplayIndex = i;
                 views[i].Activity.PropertyChanged += Activity_PropertyChanged;
             }
-            GanttTable.ItemsSource = views.ToList();
             SyncDependencyViews();
-            GanttChart.LoadRows(views);
+            ShowViews();
+        }
+
+        /// <summary>The table and the chart show the views none of whose ancestors is collapsed.</summary>
+        private void ShowViews()
+        {
+            var shown = views.Where(v => !HasCollapsedAncestor(v)).ToList();
+            GanttTable.ItemsSource = shown;
+            GanttChart.LoadRows(shown);
+        }
+
+        private bool HasCollapsedAncestor(GanttActivityView view)
+        {
+            for (var parent = view.Parent; parent != null; parent = parent.Parent)
+            {
+                if (collapsed.Contains(parent.Activity))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private void AddViews(IActivity parent, GanttActivityView parentView)

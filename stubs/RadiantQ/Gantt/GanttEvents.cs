@@ -12,7 +12,9 @@ namespace RadiantQ.Windows.Controls.Gantt
     public enum ChartZoomOptions
     {
         None = 0,
-        ZoomOnScrollWheel = 1
+        ZoomOnScrollWheel = 1,
+        // Zooming stretches the time axis: the only way the stand-in zooms, so the flag changes nothing.
+        Horizontal = 2
     }
 
     /// <summary>What a time edited in the chart is rounded to.</summary>

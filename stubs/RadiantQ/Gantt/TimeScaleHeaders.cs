@@ -14,7 +14,12 @@ namespace RadiantQ.Windows.Controls.Gantt
         Months,
         Weeks,
         Days,
-        Hours
+        Hours,
+        // The singular names that other releases give the same rows (the client's schedule Gantt uses them).
+        Year = Years,
+        Month = Months,
+        Week = Weeks,
+        Day = Days
     }
 
     public class ProvideCustomHeaderTextEventArgs : EventArgs

@@ -336,7 +336,7 @@ namespace WorkBook.Client.Views.Scheduling
                 holidayCalendarDomainContext.Load(holidayCalendarDomainContext.GetHolidayCalendarQuery(MainPage.Instance.CurrentCompany.HolidayCalendarId)).Completed += delegate (object s1, EventArgs e1)
                            {
                                ganttControl.WorkTimeSchedule = CreateCustomScheduleWithNonWorkingHours();
-                               (Resources["EndTimeToEffortConverter"] as EndTimeToEffortConverter).Control = ganttControl;
+                               (Resources["EndTimeToEffortConverter"] as Converter.Sheduling.EndTimeToEffortConverter).Control = ganttControl;
                                (Resources["endTimeConverter"] as AdjustedEndTimeConverter).Control = ganttControl;
                            };
 
