@@ -2,7 +2,7 @@
 // event (raised after a cell edit has been committed or cancelled, with its column, row and edit action), likewise
 // RowEditEnded for a row edit, the group header styles (RowGroupHeaderStyles, as WPF group styles), and the
 // OnTextInputStart hook (text input before it reaches the grid), IsValid (no row of the grid holds a validation
-// error) and CollapseRowGroup. The class derives from WPF's DataGrid; a
+// error), CollapseRowGroup and ExpandRowGroup. The class derives from WPF's DataGrid; a
 // project that uses these members names it `DataGrid` through a project-level using alias.
 using System.Collections.ObjectModel;
 using System.Windows.Input;
@@ -148,6 +148,49 @@ namespace System.Windows.Controls.BrowserRuntime
                     if (subgroup != null)
                     {
                         CollapseRowGroup(subgroup, true);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Expands a group of rows that CollapseRowGroup (or the user) collapsed: its expander is opened, or its rows are
+        /// shown again; with expandAllSubgroups its subgroups are expanded too.
+        /// </summary>
+        public void ExpandRowGroup(System.Windows.Data.CollectionViewGroup collectionViewGroup, bool expandAllSubgroups)
+        {
+            if (collectionViewGroup == null)
+            {
+                return;
+            }
+
+            var container = ItemContainerGenerator.ContainerFromItem(collectionViewGroup) as GroupItem;
+            if (container != null)
+            {
+                container.ApplyTemplate();
+                var expander = FindDescendant<Expander>(container);
+                if (expander != null)
+                {
+                    expander.IsExpanded = true;
+                }
+                else
+                {
+                    var rows = FindDescendant<ItemsPresenter>(container);
+                    if (rows != null)
+                    {
+                        rows.Visibility = Visibility.Visible;
+                    }
+                }
+            }
+
+            if (expandAllSubgroups)
+            {
+                foreach (var item in collectionViewGroup.Items)
+                {
+                    var subgroup = item as System.Windows.Data.CollectionViewGroup;
+                    if (subgroup != null)
+                    {
+                        ExpandRowGroup(subgroup, true);
                     }
                 }
             }

@@ -13,7 +13,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Views.Todo_Book.TaskAndActivities;
 using WorkBook.Server.Services.Menu;
 using WorkBook.Server.Services.Todo.WeekView;
-// using WorkBook.Client.Views.TimeAndExpense.Entities; (namespace held by no part)
+using WorkBook.Client.Views.TimeAndExpense.Entities;
 
 
 namespace WorkBook.Client.Controls.Todo
@@ -560,7 +560,7 @@ namespace WorkBook.Client.Controls.Todo
             {
                 if (grid.Children.Count > 0)
                 {
-                    foreach (var ctl in grid.Children)
+                    foreach (UIElement ctl in grid.Children)
                     {
                         // Removal is deferred through the Dispatcher because changing
                         // grid.Children inside this foreach would invalidate the enumeration. Each
