@@ -56,8 +56,20 @@ namespace WorkBook.Client.Views.Scheduling
         /// </summary>
         private void DrawIcons()
         {
-            List<ParentMenuHomePageList> list = menuDomainService.ParentMenuHomePageLists.ToList();
+            DrawIcons(menuDomainService.ParentMenuHomePageLists.ToList());
+        }
 
+        /// <summary>
+        /// Draws the icons of a home page list that the scheduling book has loaded already (SchedulingBook hands it its
+        /// menu's list as it shows this page).
+        /// </summary>
+        public void AddMenuItems(List<ParentMenuHomePageList> list)
+        {
+            DrawIcons(list);
+        }
+
+        private void DrawIcons(List<ParentMenuHomePageList> list)
+        {
             frontPageSP.Children.Clear();
 
             string lastPlace = null;
