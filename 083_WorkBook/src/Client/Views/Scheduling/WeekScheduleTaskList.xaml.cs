@@ -13,6 +13,7 @@ using WorkBook.Client.Views.Scheduling.Dialogs;
 using WorkBook.Server.Services.SchedulingBook;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
+using ScheduleWeekListResourceTaskListResult = WorkBook.Server.Services.SchedulingBook.WeeklySchedule.ScheduleWeekListResourceTaskListResult;
 
 namespace WorkBook.Client.Views.Scheduling
 {
@@ -182,7 +183,8 @@ namespace WorkBook.Client.Views.Scheduling
             {
                 rowAllocation.Height = new GridLength(1, GridUnitType.Star);
                 mainGridCol.Height = new GridLength(1, GridUnitType.Star);
-                allocationTab.Refresh("manual");
+                // The built allocation tab is loaded as the weekly task list loads it (it has no Refresh of a mode).
+                allocationTab.LoadData(LoadDataOperationArgs.Load);
                 // Always becomes Visible here, because this branch only runs when the panel is
                 // collapsed.
                 allocationTab.Visibility = allocationTab.Visibility == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible;
