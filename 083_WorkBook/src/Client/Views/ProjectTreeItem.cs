@@ -36,6 +36,14 @@ namespace WorkBook.Client.Views
 		}
 
         /// <summary>
+        /// Root-level constructor without a pinned state (ProjectFilter's group roots): Pinned stays null.
+        /// </summary>
+        public ProjectTreeItem(int? id, int? parentItemId, int groupId, int? typeId, int? level, BitmapImage icon, string header, object tag, bool visible, TreeNodeStatus? isExpanded)
+            : this(id, parentItemId, groupId, typeId, level, icon, header, tag, visible, isExpanded, null)
+        {
+        }
+
+        /// <summary>
         /// Same as the other constructor but also links the parent node; ParentItemId and
         /// ParentItem are set independently and are not checked against each other.
         /// </summary>

@@ -15,6 +15,25 @@ namespace System.Windows.Interop
 
         /// <summary>The area the application's UI is shown in.</summary>
         public Content Content { get; private set; }
+
+        /// <summary>
+        /// Where the application was loaded from: the browser runtime loaded the plug-in from the site's
+        /// "ClientBin" folder (as the client's WebRequestCreate shows), so this is that folder under the
+        /// "DomainServiceBaseAddress" application setting (the address the client is served from), and
+        /// "../" of it is the site; null when the setting is missing.
+        /// </summary>
+        public Uri Source
+        {
+            get
+            {
+                var baseAddress = System.Configuration.ConfigurationManager.AppSettings["DomainServiceBaseAddress"];
+                if (string.IsNullOrEmpty(baseAddress))
+                {
+                    return null;
+                }
+                return new Uri(new Uri(baseAddress.EndsWith("/") ? baseAddress : baseAddress + "/"), "ClientBin/");
+            }
+        }
     }
 
     /// <summary>The size of the host's display area, and notice of its changes.</summary>
