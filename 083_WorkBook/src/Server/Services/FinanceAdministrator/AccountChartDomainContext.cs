@@ -3,6 +3,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator
     using System;
     using System.Collections;
     using System.Collections.Generic;
+    // The posting dimension text rows are the account chart's entity (AccountChart namespace), which this context loads too.
+    using FinPostingDimensionText = WorkBook.Server.Services.FinanceAdministrator.AccountChart.FinPostingDimensionText;
 
 
 
