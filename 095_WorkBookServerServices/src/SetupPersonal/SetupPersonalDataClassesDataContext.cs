@@ -6,6 +6,7 @@ namespace WorkBook.Server.Services.SetupPersonal
 	using System.Data.Linq.Mapping;
 	using System.Data;
 	using System.Linq.Expressions;
+	using JobProjectFilter;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
 	public class SetupPersonalDataClassesDataContext : System.Data.Linq.DataContext
