@@ -13,7 +13,13 @@ namespace WorkBook.Shared.ServiceModel.DTO.Integration.SageMAS500
 	[Description("NoTest")]
     public class MASBudget
     {
-        public string Id => PriceId + "_" + CostClass;
+        private string id;
+
+        /// <summary>
+        /// PriceId and CostClass unless set: the budget list of the integration (073) sets it to the job's or the
+        /// milestone's id.
+        /// </summary>
+        public string Id { get => id ?? PriceId + "_" + CostClass; set => id = value; }
 
         [PrimaryKey]
         [ForeignKeyInformation(typeof(Job.Job), "Id")]
@@ -35,5 +41,21 @@ namespace WorkBook.Shared.ServiceModel.DTO.Integration.SageMAS500
         public decimal? Revenue { get; set; }
         public decimal? Cost { get; set; }
 	    public DateTime ApprovalDate { get; set; }
+
+        // The budget columns of the job and milestone rows that the budget list (073, Get(MASBudgetsRequest)) sends;
+        // BudgetRow is the row's MASBudgetRowType as its number.
+        public string JobLabel { get; set; }
+        public string MASProjectId { get; set; }
+        public string BudgetRow { get; set; }
+        public decimal? BudgetInvoiced { get; set; }
+        public decimal? BudgetExpenses { get; set; }
+        public decimal? BudgetCost { get; set; }
+        public decimal? BudgetIncome { get; set; }
+        public decimal? OrderValue { get; set; }
+        public string MilestoneNaam { get; set; }
+        public decimal? MilestoneBudgetInvoiced { get; set; }
+        public decimal? MilestoneBudgetExpenses { get; set; }
+        public decimal? MilestoneBudgetCost { get; set; }
+        public decimal? MilestoneBudgetIncome { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using ServiceStack.DataAnnotations;
@@ -71,5 +72,20 @@ namespace WorkBook.Shared.ServiceModel.DTO.Integration.SageMAS500
 	    public string ErrorMessages { get; set; }
 		public bool Master { get; set; }
 		public bool Delivery { get; set; }
+
+		// What the job list of the integration (073, Get(MASJobsRequest)) sends besides: the job's label and name, its MAS
+		// customer and salesperson, its date as ISO 8601 text, the MAS user, the milestones, the status as its code string,
+		// the project grouping and whether the company is a project company.
+		public string JobLabel { get; set; }
+		public string JobName { get; set; }
+		public string MASCustomerId { get; set; }
+		public string CustomerName { get; set; }
+		public string MASSalespersonId { get; set; }
+		public string JobDateTime { get; set; }
+		public int? MASUserId { get; set; }
+		public List<MASMilestone> Milestones { get; set; }
+		public string Status { get; set; }
+		public string ProjectGrouping { get; set; }
+		public bool IsProjectCompany { get; set; }
     }
 }

@@ -74,6 +74,20 @@ namespace WorkBook.Shared.ServiceModel.DTO.Integration.SageMAS500
         public decimal Total { get; set; }
         
         public bool Approved { get; set; }
+
+        // The columns that the purchase order list (073, Get(MASPORequest)) selects and fills per order.
+        public string PONumber { get; set; }
+        public string MasProjectId { get; set; }
+        public string MASJobLabel { get; set; }
+        public string MASSupplierID { get; set; }
+        public string MASSalespersonId { get; set; }
+        public string SupplierName { get; set; }
+        public int Status { get; set; }
+        public int? MASUserId { get; set; }
+        public int? ProvisionalOrderValue { get; set; }
+        public string ProvisionalOrderValueCurrency { get; set; }
+        public DateTime? LastUpdateTimestamp { get; set; }
+        public int? LoggedInUserId { get; set; }
         
     
         //Error info
