@@ -68,39 +68,6 @@ namespace WorkBook.PersonalModule.Services.CostEntries
         }
 
         /// <summary>
-        /// Returns the credit card names of the expense entries
-        /// </summary>
-        /// <param name="request">The expense request</param>
-        /// <returns>Response</returns>
-        public async Task<List<ExpenseEntryCreditCardVisualization>> Get(ExpenseEntryCreditCardNameRequest request)
-        {
-            var expression = await GetExpenseEntryExpression();
-            // The filter compares the lower-cased stored name with the request value as given, so
-            // a request value holding capitals matches nothing.
-            if (!String.IsNullOrEmpty(request.CreditCardName))
-            {
-                expression
-                     .Where(x => x.FromAccount.ToLower() == request.CreditCardName);
-            }
-
-            // Entries without a card name are dropped so no null name is returned; the same name
-            // on many entries comes back once per entry until the Distinct below.
-            expression.Where(x => x.FromAccount != null)
-                       .Select(x => new { CreditCardName = x.FromAccount });
-
-            var ret = await Db.SelectAsync<ExpenseEntryCreditCardVisualization>(expression);
-
-            // Duplicates are removed in memory after the query, so every matching row is read
-            // before the list shrinks to one item per card name, sorted by name.
-            ret = ret
-                .Distinct(erc => erc.CreditCardName)
-                .OrderBy(erc => erc.CreditCardName)
-                .ToList();
-
-            return ret;
-        }
-
-        /// <summary>
         /// REST method to return the expense entry approver
         /// </summary>
         /// <param name="requests">The request</param>

@@ -305,6 +305,13 @@ namespace WorkBook.Shared.ServiceModel.DTO.PersonalExpense.CostEntries.ExpenseEn
         [ApiMember(Name = "EmployeeDepartmentId", Description = "The id of the department that the resource is associated with.", ParameterType = "body", DataType = "integer", Format = "int32", IsRequired = false)]
         [Alias("EmpDepID"), ForeignKeyInformation(typeof(Department))]
         public int? EmployeeDepartmentId { get; set; }
+
+        /// <summary>
+        /// The name of the credit card (account) the expense was paid from; 029's credit card list
+        /// (ExpenseEntryCreditCardNameRequest) gives the distinct names.
+        /// </summary>
+        [ApiMember(Name = "FromAccount", Description = "The name of the credit card the expense was paid from.", ParameterType = "body", DataType = "string", IsRequired = false)]
+        public string FromAccount { get; set; }
     }
 
     /// <summary>

@@ -15,5 +15,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.PersonalExpense.CostEntries.Expe
 		/// </summary>
 		[ApiMember(Name = "ExpenseEntryIds", Description = "Expense entries to load credit card information from", ParameterType = "query", DataType = "array", IsRequired = true)]
 		public List<int> ExpenseEntryIds { get; set; }
+
+		/// <summary>
+		/// Only this card name (compared with the stored name in lower case); all names when empty
+		/// </summary>
+		[ApiMember(Name = "CreditCardName", Description = "Only this credit card name", ParameterType = "query", DataType = "string", IsRequired = false)]
+		public string CreditCardName { get; set; }
 	}
 }
