@@ -8,35 +8,36 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Web;
-using WorkBook.Core.Logic.ApiHelpers;
-using WorkBook.Resources.Logic.Managers;
+// using WorkBook.Core.Logic.ApiHelpers; (namespace held by no part)
+// using WorkBook.Resources.Logic.Managers; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Authentication;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.ServiceTools;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.Media.Audio;
-using WorkBook.Shared.Media.Video;
+// using WorkBook.Shared.Media.Audio; (namespace held by no part)
+// using WorkBook.Shared.Media.Video; (namespace held by no part)
 using WorkBook.Shared.ServiceModel;
-using WorkBook.Shared.ServiceModel.Const;
+// using WorkBook.Shared.ServiceModel.Const; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.DTO.Core.Customization;
-using WorkBook.Shared.ServiceModel.DTO.Core.Hierarchy;
-using WorkBook.Shared.ServiceModel.DTO.Core.Patching;
+// using WorkBook.Shared.ServiceModel.DTO.Core.Customization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Hierarchy; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Core.Patching; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
-using WorkBook.Shared.ServiceModel.DTO.IoT.Event;
-using WorkBook.Shared.ServiceModel.DTO.IoT.Updates;
-using WorkBook.Shared.ServiceModel.DTO.License;
-using WorkBook.Shared.ServiceModel.DTO.Notification.PushNotification;
+// using WorkBook.Shared.ServiceModel.DTO.IoT.Event; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.IoT.Updates; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.License; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.DTO.Notification.PushNotification; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Exceptions;
-using WorkBook.Shared.ServiceModel.Request.Authentication;
-using WorkBook.Shared.ServiceModel.Request.Base;
-using WorkBook.Shared.ServiceModel.Request.Core.Customization;
-using WorkBook.Shared.ServiceModel.Request.Core.User;
+// using WorkBook.Shared.ServiceModel.Request.Authentication; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Request.Base; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Request.Core.Customization; (namespace held by no part)
+// using WorkBook.Shared.ServiceModel.Request.Core.User; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Core.Translation;
-using WorkBook.Shared.ServiceModel.Translation;
-using WorkBook.Utility.Abstractions.Extensions;
+// using WorkBook.Shared.ServiceModel.Translation; (namespace held by no part)
+// using WorkBook.Utility.Abstractions.Extensions; (namespace held by no part)
+using LanguageLayerCustom = WorkBook.Shared.ServiceModel.DTO.Integration.ImportExport.LanguageLayerCustom;
 
 namespace WorkBook.Core.Module.Services.Translation
 {
@@ -207,9 +208,9 @@ namespace WorkBook.Core.Module.Services.Translation
         public async Task<CustomTranslation?> Patch(CustomTranslationPatchRequest request)
         {
             // Id must be among the patch keys, since it identifies the row to update.
-            if (request.Patch.ContainsKey(nameof(request.Id)) == false)
+            if (request.Patch.ContainsKey(nameof(LanguageLayerCustom.Id)) == false)
             {
-                throw new Exception($"{nameof(request.Id)} is required");
+                throw new Exception($"{nameof(LanguageLayerCustom.Id)} is required");
             }
 
             // Cached messages are dropped so that later lookups reread the texts.
@@ -235,7 +236,7 @@ namespace WorkBook.Core.Module.Services.Translation
             if (!string.IsNullOrEmpty(patchObject.Current.LanguageText))
             {
                 // Check if translation contains same reserved words as the original.
-                var originalTranslationBeforeChanges = await base.ResolveAsync<CustomTranslation>(new CustomTranslationRequest { Id = patchObject.Original.Id }, "GET", null);
+                var originalTranslationBeforeChanges = await base.ResolveAsync<CustomTranslation>(new CustomTranslationRequest { Id = patchObject.Original.Id.GetValueOrDefault() }, "GET", null);
                 // Source is the resolved SourceText of the row as stored. Both placeholder checks
                 // must pass before anything is saved.
                 createDelimiterListStarT(patchObject.Current.LanguageText, originalTranslationBeforeChanges.Source);
@@ -281,7 +282,7 @@ namespace WorkBook.Core.Module.Services.Translation
 
             // Re-reads through the joined query so the caller gets SourceText along with the saved
             // values.
-            var result = await Get(new CustomTranslationRequest { Id = patchObject.Current.Id });
+            var result = await Get(new CustomTranslationRequest { Id = patchObject.Current.Id.GetValueOrDefault() });
             return result;
         }
 

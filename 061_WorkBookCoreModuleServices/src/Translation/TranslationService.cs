@@ -1,9 +1,9 @@
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Patching;
 using WorkBook.RestEngine.Shared.ServiceTools;
-using WorkBook.Shared.DataAccess.Expressions;
+// using WorkBook.Shared.DataAccess.Expressions; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
-using WorkBook.Shared.ServiceModel.DTO.Core.System;
+// using WorkBook.Shared.ServiceModel.DTO.Core.System; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.DTO.Authentication;
 using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
 using WorkBook.Shared.ServiceModel.Interfaces;

@@ -492,6 +492,9 @@ namespace ServiceStack.OrmLite
 
         // ---------------------------------------------------------------- JOIN
 
+        /// <summary>Replaces the FROM clause with the given tables (the raw form, as UnsafeFrom).</summary>
+        public virtual SqlExpression<T> From(string tables) => UnsafeFrom(tables);
+
         /// <summary>Replaces the FROM clause with raw SQL ("FROM" is added when missing).</summary>
         public virtual SqlExpression<T> UnsafeFrom(string rawFrom)
         {

@@ -1,5 +1,5 @@
 using ServiceStack;
-// using WorkBook.Core.Module.Services.Translation; (namespace only in files left out of the build)
+using WorkBook.Core.Module.Services.Translation;
 
 namespace WorkBook.Core.Module;
 
@@ -29,7 +29,7 @@ public class CoreModule : IPlugin
         appHost.RegisterService(typeof(Services.PostCodeService));
         // TranslationService is imported by namespace, so it is named without the Services prefix.
         // FrontendTranslationService is resolved the same way, through the plain namespace.
-        // appHost.RegisterService(typeof(TranslationService)); (service left out of the build)
+        appHost.RegisterService(typeof(TranslationService));
         appHost.RegisterService(typeof(Services.CurrencyService));
         appHost.RegisterService(typeof(Services.Visualization.HolidayVisualizationService));
         appHost.RegisterService(typeof(Services.DataGridStatePresetService));

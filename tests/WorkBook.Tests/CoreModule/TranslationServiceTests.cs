@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using WorkBook.Core.Module;
+using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
+using WorkBook.Shared.ServiceModel.Requests.Core.Translation;
+using WorkBook.Tests.Support;
+using Xunit;
+
+namespace WorkBook.Core.Module.Services.Tests;
+
+/// <summary>061's TranslationService (Translation/TranslationService.cs, .4), run as CoreModule registers it.</summary>
+[Collection(ModuleHostCollection.Name)]
+public class TranslationServiceTests
+{
+    [Fact]
+    public async Task Translations_of_a_language_are_read_from_the_layers_with_the_source_language_defaulting_to_US_English()
+    {
+        using var host = new ModuleTestHost(new CoreModule());
+        host.Connection.Answer = c => c.CommandText.Contains("LanguageLayerBasic AS llb")
+            ? RecordingConnection.Table(new[] { "LangLayerId", "RecId", "LangText", "LCID", "SourceLCID" }, new object[] { 5, 50, "Tak", 1030, 1033 })
+            : null;
+
+        var list = await host.SendAsync<List<TranslationDTO>>(new TranslationsRequest { LCID = 1030, ObjectType = 23, ChangeStatus = -1 }, "GET");
+
+        Assert.Single(list);
+        var select = host.Connection.Commands.Single(c => c.CommandText.Contains("LanguageLayerBasic AS llb"));
+        Assert.Contains("ll.ObjectType = @ObjectType", select.CommandText);
+        Assert.DoesNotContain("ChangeStatus = @ChangeStatus", select.CommandText);
+        Assert.Equal(new object[] { 1033, 23, 1030 }, select.Values.Values.ToArray());
+    }
+
+    [Fact]
+    public async Task An_object_type_outside_the_translated_ones_is_refused_before_any_query()
+    {
+        using var host = new ModuleTestHost(new CoreModule());
+
+        var ex = await Assert.ThrowsAnyAsync<System.Exception>(() =>
+            host.SendAsync<List<TranslationDTO>>(new TranslationsRequest { LCID = 1030, ObjectType = 3 }, "GET"));
+
+        Assert.Contains("Invalid object type", ex.Message);
+        Assert.DoesNotContain(host.Connection.Sql, s => s.Contains("LanguageLayer"));
+    }
+}
