@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
-using WorkBook.Resources.DataAccess.Aspects;
+// using WorkBook.Resources.DataAccess.Aspects; (namespace held by no part)
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
 using WorkBook.Shared.ServiceModel.Requests.Core.Translation;
-using WorkBook.Shared.DataAccess.Services;
-using WorkBook.Core.Module.DataAccess.Interfaces;
+// using WorkBook.Shared.DataAccess.Services; (namespace held by no part)
+// using WorkBook.Core.Module.DataAccess.Interfaces; (namespace held by no part)
 using static ServiceStack.OrmLite.OrmLiteReadApi;
 using System.Linq.Expressions;
 using ServiceStack;
@@ -42,7 +42,7 @@ public partial class TranslationService : WorkBookService
             (transVisExp).Where<TranslationHtml>(x => x.Id == request.TranslationId);
         }
 
-        List<TranslationHtmlVisualization> transVis = await Db.SelectAsync(transVisExp);
+        List<TranslationHtmlVisualization> transVis = await Db.SelectAsync<TranslationHtmlVisualization>(transVisExp);
 
         // The IN filter is added only when snippets were found, so an empty list never becomes an
         // empty IN clause.

@@ -8,6 +8,7 @@ using WorkBook.Shared.ServiceModel.DTO.Core.Translation;
 using WorkBook.Shared.ServiceModel.Requests.Core.Translation;
 using ServiceStack.OrmLite;
 using System.Threading.Tasks;
+using LanguageLayerCustom = WorkBook.Shared.ServiceModel.DTO.Integration.ImportExport.LanguageLayerCustom;
 
 namespace WorkBook.Core.Module.Services.Translation
 {
