@@ -41,4 +41,23 @@ public class TranslationServiceTests
         Assert.Contains("Invalid object type", ex.Message);
         Assert.DoesNotContain(host.Connection.Sql, s => s.Contains("LanguageLayer"));
     }
+
+    [Fact]
+    public async Task An_element_text_takes_the_language_layer_translation_or_else_keeps_its_source_text()
+    {
+        using var host = new ModuleTestHost(new CoreModule());
+        host.Connection.Answer = c => c.CommandText.Contains("FROM \"LanguageLayer\"")
+            ? RecordingConnection.Table(new[] { "LanguageLayerId", "LanguageLayerLookupLanguageText", "LanguageLayerLanguageText", "ObjectId", "ObjectType", "LanguageLayerBasicId", "LanguageLayerBasicTranslation", "TranslationHtmlId", "CustomTranslationId" },
+                new object[] { 5, "Gem (lookup)", "Save", 70, 23, 50, null, 1, null })
+            : c.CommandText.Contains("FROM \"TranslationHtml\"")
+            ? RecordingConnection.Table(new[] { "Id", "ApplicationElementId", "TranslationHtmlReferenceId", "SourceText" }, new object[] { 1, 9, 70, "Save" }, new object[] { 2, 9, 71, "Cancel" })
+            : null;
+
+        var texts = await host.SendAsync<List<TranslationHtmlVisualization>>(new ElementTranslationsRequest { Id = 9, LCID = 1030 }, "GET");
+
+        // no basic translation: the lookup's text is the translated text, the layer's source text the translation
+        Assert.Equal(("Gem (lookup)", "Save", 5), (texts[0].TranslatedText, texts[0].Translation, texts[0].LanguageLayerId));
+        // no layer row for the second snippet: its source text stands
+        Assert.Equal(("Cancel", null), (texts[1].TranslatedText, texts[1].Translation));
+    }
 }
