@@ -4,7 +4,7 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core.Translation;
 
 /// <summary>
 /// A text (HTML snippet) of an application element, whose translations hang on the language layer of its reference
-/// (<see cref="TranslationHtmlReference"/>, object type 21); several snippets may share one reference. Written from 061's
+/// (<see cref="TranslationHtmlReference"/>, object type 23, ObjectTypeEnums.TranslationHtmlRef); several snippets may share one reference. Written from 061's
 /// translation service (the unique-translation split, the element translations and the source text update).
 /// </summary>
 [Alias("TranslationHtml")]
