@@ -60,4 +60,22 @@ public class TranslationServiceTests
         // no layer row for the second snippet: its source text stands
         Assert.Equal(("Cancel", null), (texts[1].TranslatedText, texts[1].Translation));
     }
+
+    [Fact]
+    public async Task A_custom_text_that_drops_a_placeholder_of_its_source_is_refused_unsaved()
+    {
+        using var host = new ModuleTestHost(new CoreModule());
+        host.Connection.Answer = c => c.CommandText.Contains("GetMsgTxt") ? RecordingConnection.Table(new[] { "Text" }, new object[] { "The text must keep {0}" })
+            : c.CommandText.Contains("llc.RecId = @Id")
+            ? RecordingConnection.Table(new[] { "RecId", "LCID", "LangLayerId", "SourceText", "LangText" }, new object[] { 8, 1030, 5, "Job ¤T1¤ saved", "Job ¤T1¤ gemt" })
+            : c.CommandText.Contains("FROM \"LanguageLayerCustom\"")
+            ? RecordingConnection.Table(new[] { "RecId", "LCID", "LangLayerId", "LangText" }, new object[] { 8, 1030, 5, "Job ¤T1¤ gemt" })
+            : null;
+
+        var ex = await Assert.ThrowsAsync<WorkBook.Shared.ServiceModel.Exceptions.WorkBookMessageException>(() => host.SendAsync<CustomTranslation>(
+            new CustomTranslationPatchRequest { Patch = new Dictionary<string, string> { ["Id"] = "8", ["LanguageText"] = "Job gemt" } }, "PATCH"));
+
+        Assert.Contains("¤T#¤", ex.Message);
+        Assert.DoesNotContain(host.Connection.Sql, s => s.StartsWith("UPDATE"));
+    }
 }
