@@ -73,4 +73,19 @@ public class MASJobBudgetPOTests
         Assert.Contains("Budget missing", ex.Message);
         Assert.DoesNotContain("Provisional Order value missing", ex.Message);
     }
+
+    [Fact]
+    public async Task Orders_without_an_id_are_read_for_the_MAS_companies_in_the_status_date_window()
+    {
+        using var host = Host(c => null);
+
+        var pos = await host.SendAsync<List<MASPO>>(new MASPORequest { FromDate = new System.DateTime(2026, 1, 1), ToDate = new System.DateTime(2026, 2, 1) }, "GET");
+
+        Assert.Empty(pos);
+        var select = host.Connection.Commands.Last(c => c.CommandText.Contains("FROM \"PurchaseOrders\"") && c.CommandText.Contains("JOIN \"Jobs\""));
+        Assert.Contains("\"StatusDate\" > @", select.CommandText);
+        Assert.Contains("\"StatusDate\" <= @", select.CommandText);
+        // company 1, the one with a MAS key, is the only company the orders are read for
+        Assert.Contains(1, select.Values.Values);
+    }
 }
