@@ -157,16 +157,14 @@ namespace WorkBook.Report.Module.Services
         }
 
         /// <summary>
-        /// Narrows a resource query to the resources the signed-in user may see, as the resources module's own resource
-        /// query has it: agents see all, others those that their job access (JobSqlExpressionRequest) reaches.
+        /// Narrows a resource query to the resources the signed-in user may see, as the jobs module's resource query has it:
+        /// DbAccess.GetResourceSqlExpression over the user's job access (JobSqlExpressionRequest), agents by their relations.
         /// (Declared by no file of the first commit; written from report 109.)
         /// </summary>
         protected async Task<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Resources.Resource>> AddResourceAccessFilter(SqlExpression<WorkBook.Shared.ServiceModel.DTO.Resources.Resource> resources)
         {
-            if (UserSession.IsAgent())
-                return resources;
             var jobs = await ResolveAsync(new WorkBook.Shared.ServiceModel.Requests.Job.JobSqlExpressionRequest { ResourceId = UserSession.UserId });
-            var accessible = await WorkBook.Shared.DataAccess.Shared.DbAccess.GetResourceSqlExpression(_dbConnector, false, jobs, UserSession.UserId);
+            var accessible = await WorkBook.Shared.DataAccess.Shared.DbAccess.GetResourceSqlExpression(_dbConnector, UserSession.IsAgent(), jobs, UserSession.UserId);
             return resources.Where(x => Sql.In(x.Id, accessible.Select(r => r.Id)));
         }
 

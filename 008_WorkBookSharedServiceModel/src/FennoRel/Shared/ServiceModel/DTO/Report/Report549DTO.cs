@@ -129,8 +129,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         /// </summary>
         public int? ResidenceId { get; set; }
 
+        [ServiceStack.DataAnnotations.Ignore]
         public string UserAccountTypeDescription { get; set; }
 
+        [ServiceStack.DataAnnotations.Ignore]
         public string ResidenceDescription { get; set; }
     }
 }
