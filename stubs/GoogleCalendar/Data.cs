@@ -37,9 +37,6 @@ namespace Google.Apis.Calendar.v3.Data
         [JsonProperty("colorId")]
         public virtual string ColorId { get; set; }
 
-        [JsonProperty("accessRole")]
-        public virtual string AccessRole { get; set; }
-
         [JsonProperty("etag")]
         public virtual string ETag { get; set; }
     }
@@ -74,11 +71,6 @@ namespace Google.Apis.Calendar.v3.Data
 
     public class ColorDefinition
     {
-        [JsonProperty("background")]
-        public virtual string Background { get; set; }
-
-        [JsonProperty("foreground")]
-        public virtual string Foreground { get; set; }
     }
 
     public class Events : IDirectResponseSchema
@@ -171,9 +163,6 @@ namespace Google.Apis.Calendar.v3.Data
 
         [JsonProperty("dateTime")]
         public virtual string DateTimeRaw { get; set; }
-
-        [JsonProperty("timeZone")]
-        public virtual string TimeZone { get; set; }
 
         /// <summary>DateTimeRaw read as local time; set, it is written with the offset of its kind.</summary>
         [JsonIgnore]
