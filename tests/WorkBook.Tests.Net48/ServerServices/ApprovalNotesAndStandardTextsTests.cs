@@ -1,7 +1,6 @@
-// The price notes, the rejected approvals and the standard texts of one type (095's PriceCommentDomainService,
-// RejectedApprovalDomainService and StandardPhasesDomainService, written with issue #29 for the client's built
-// PriceCommentDomainContext, RejectedApprovalDomainContext and StandardPhasesDomainContext) as the RIA server
-// stand-in describes and runs them.
+// The price notes, the rejected approvals, the price estimates to approve and the standard texts of one type (095's
+// PriceCommentDomainService, RejectedApprovalDomainService, Todo PriceEstimateDomainService and StandardPhasesDomainService,
+// written with issue #29 for the client's built contexts of the same names) as the RIA server stand-in describes and runs them.
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
@@ -55,8 +54,20 @@ namespace WorkBook.Tests.Net48.ServerServices
             protected override StandardPhasesDataClassesDataContext CreateDataContext() => Context;
         }
 
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class PriceEstimateOnNamedDatabaseContext : PriceEstimateDataClassesDataContext
+        {
+            public PriceEstimateOnNamedDatabaseContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class PriceEstimateOnNamedDatabase : PriceEstimateDomainService
+        {
+            public readonly PriceEstimateDataClassesDataContext Context = new PriceEstimateOnNamedDatabaseContext();
+            protected override PriceEstimateDataClassesDataContext CreateDataContext() => Context;
+        }
+
         [Fact]
-        public void A_prices_notes_a_resources_rejections_and_a_text_types_texts_are_read_with_their_filters()
+        public void A_prices_notes_a_resources_rejections_and_estimates_and_a_text_types_texts_are_read_with_their_filters()
         {
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
@@ -66,7 +77,9 @@ namespace WorkBook.Tests.Net48.ServerServices
                 using (var notes = new PriceCommentOnNamedDatabase())
                 using (var rejections = new RejectedApprovalOnNamedDatabase())
                 using (var texts = new StandardPhasesOnNamedDatabase())
+                using (var estimates = new PriceEstimateOnNamedDatabase())
                 {
+                    Assert.Contains("FROM [dbo].[GetJobPriceForApproval](@p0)", estimates.Context.GetCommand(estimates.GetJobPriceForApproval(7)).CommandText);
                     var noteSql = notes.Context.GetCommand(notes.GetJobPriceNotes(12)).CommandText;
                     var rejectionSql = rejections.Context.GetCommand(rejections.GetRejectionSummary(7)).CommandText;
                     var companySql = rejections.Context.GetCommand(rejections.GetRejectionSummaryCompany(3)).CommandText;
@@ -88,13 +101,14 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void Accepting_rejections_and_adding_or_deleting_a_standard_text_are_invoke_operations()
+        public void Accepting_rejections_approving_estimates_and_adding_or_deleting_a_standard_text_are_invoke_operations()
         {
             var rejections = DomainServiceDescription.GetDescription(typeof(RejectedApprovalDomainService));
             var texts = DomainServiceDescription.GetDescription(typeof(StandardPhasesDomainService));
             var notes = DomainServiceDescription.GetDescription(typeof(PriceCommentDomainService));
 
             Assert.Equal(typeof(int), rejections.GetInvokeOperation("RejectAccept").ReturnType);
+            Assert.NotNull(DomainServiceDescription.GetDescription(typeof(PriceEstimateDomainService)).GetInvokeOperation("JobPriceApproveUserApproval"));
             Assert.NotNull(texts.GetInvokeOperation("StandardTextAdd"));
             Assert.NotNull(texts.GetInvokeOperation("StandardTextDelete"));
             Assert.NotNull(texts.GetSubmitMethod(typeof(WorkBook.Server.Services.Setup.StandardTexts.wbStdDescription), DomainOperation.Update));
