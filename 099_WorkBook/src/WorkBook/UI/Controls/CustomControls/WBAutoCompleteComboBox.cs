@@ -102,6 +102,16 @@ namespace WorkBook.UI.Controls.CustomControls
         }
 
         /// <summary>
+        /// Written from its callers (the sales tax set-up's jurisdiction boxes, after they set ItemsSource): tells the box
+        /// that its items are in, so that it shows the bound value at once: the selection is read again from the bound
+        /// source (the list itself is the items; Populated was raised as they were set).
+        /// </summary>
+        public void PopulateComplete()
+        {
+            UpdateBindings();
+        }
+
+        /// <summary>
         /// Written from its callers: raised as the drop-down list closes (IsDropDownOpen from true to false), as the
         /// browser runtime's auto-complete box raised it; WPF's combo box closes the list without asking, so the change
         /// cannot be cancelled.
