@@ -8,7 +8,11 @@ namespace WorkBook.UI.Controls.CustomControls
     /// A combo box the user can type into; typing selects the first item whose text starts with
     /// what was typed.
     /// </summary>
-    public class WBAutoCompleteComboBox : ComboBox
+    /// <remarks>
+    /// An auto-complete box of the browser runtime's SDK, as its users take it (they cast it to AutoCompleteBox and read
+    /// its SelectedItem): it derives from the SDK's AutoCompleteBox (stand-in: an editable combo box).
+    /// </remarks>
+    public class WBAutoCompleteComboBox : AutoCompleteBox
     {
         /// <summary>
         /// The path of the item property whose text is shown and matched while typing.
