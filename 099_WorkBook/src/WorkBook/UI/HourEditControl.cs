@@ -553,7 +553,7 @@ namespace WorkBook.UI
             DateJobTextBlock = mainGrid.DateJobTextBlock;
 
             HourTextBox.KeyDown += new KeyEventHandler(HourTextBox_KeyDown);
-            HourTextBox.BindingValidationError += new EventHandler<ValidationErrorEventArgs>(HourTextBox_BindingValidationError);
+            Validation.AddErrorHandler(HourTextBox, new EventHandler<ValidationErrorEventArgs>(HourTextBox_BindingValidationError));
             ExternalDesTextBox.KeyDown += new KeyEventHandler(DesTextBox_KeyDown);
             InternalDesTextBox.KeyDown += new KeyEventHandler(DesTextBox_KeyDown);
             //отслеживаем изменение размера всплывающего окна
