@@ -8,11 +8,7 @@ namespace WorkBook.UI.Controls.CustomControls
     /// A combo box the user can type into; typing selects the first item whose text starts with
     /// what was typed.
     /// </summary>
-    /// <remarks>
-    /// An auto-complete box of the browser runtime's SDK, as its users take it (they cast it to AutoCompleteBox and read
-    /// its SelectedItem): it derives from the SDK's AutoCompleteBox (stand-in: an editable combo box).
-    /// </remarks>
-    public class WBAutoCompleteComboBox : AutoCompleteBox
+    public class WBAutoCompleteComboBox : ComboBox
     {
         /// <summary>
         /// The path of the item property whose text is shown and matched while typing.
@@ -43,6 +39,28 @@ namespace WorkBook.UI.Controls.CustomControls
             this.IsEditable = true;
             this.IsTextSearchEnabled = true;
         }
+
+        /// <summary>
+        /// Written from its users: whether the typed text is completed with the first matching item, which is WPF's text
+        /// search of the editable combo box (IsTextSearchEnabled, on by default).
+        /// </summary>
+        public bool IsTextCompletionEnabled
+        {
+            get { return IsTextSearchEnabled; }
+            set { IsTextSearchEnabled = value; }
+        }
+
+        /// <summary>
+        /// Written from its users: where the typed text is matched; Start (the only value any file shows) is the match at
+        /// the start of an item's text that the box's text search makes.
+        /// </summary>
+        public AutoCompleteFrom AutoCompleteFrom { get; set; }
+
+        /// <summary>
+        /// Written from its users: which items are offered; StartsWith (the only value any file shows) offers the items
+        /// whose text starts with what was typed, as the box's text search does.
+        /// </summary>
+        public ItemFilterBehavior ItemFilterBehavior { get; set; }
 
         public string ValueMemberPath
         {
