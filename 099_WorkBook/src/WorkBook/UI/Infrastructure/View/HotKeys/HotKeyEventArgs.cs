@@ -12,6 +12,9 @@ namespace WorkBook.UI.Infrastructure.View.HotKeys{
             // (EventHelper raises only the two above), so they are values of their own.
             AddNewRow = AddNewRecord,
             Ctrl_PlusKey = AddNewRecord,
+            // The invoice comment grid and the journal entry screen test for these names of the add-record key.
+            Add = AddNewRecord,
+            MasterDataNewRecord = AddNewRecord,
             ShiftF2 = 3,
             ShiftF3 = 4,
             // Names the resource and settings screens test for: adding a row / removing the selected rows are the
