@@ -40,6 +40,28 @@ namespace WorkBook.UI.Controls.CustomControls
             this.IsTextSearchEnabled = true;
         }
 
+        /// <summary>
+        /// Written from its users: whether the typed text is completed with the first matching item, which is WPF's text
+        /// search of the editable combo box (IsTextSearchEnabled, on by default).
+        /// </summary>
+        public bool IsTextCompletionEnabled
+        {
+            get { return IsTextSearchEnabled; }
+            set { IsTextSearchEnabled = value; }
+        }
+
+        /// <summary>
+        /// Written from its users: where the typed text is matched; Start (the only value any file shows) is the match at
+        /// the start of an item's text that the box's text search makes.
+        /// </summary>
+        public AutoCompleteFrom AutoCompleteFrom { get; set; }
+
+        /// <summary>
+        /// Written from its users: which items are offered; StartsWith (the only value any file shows) offers the items
+        /// whose text starts with what was typed, as the box's text search does.
+        /// </summary>
+        public ItemFilterBehavior ItemFilterBehavior { get; set; }
+
         public string ValueMemberPath
         {
             get { return (string)GetValue(ValueMemberPathProperty); }
@@ -99,6 +121,16 @@ namespace WorkBook.UI.Controls.CustomControls
                 else
                     expression.UpdateSource();
             }
+        }
+
+        /// <summary>
+        /// Written from its callers (the sales tax set-up's jurisdiction boxes, after they set ItemsSource): tells the box
+        /// that its items are in, so that it shows the bound value at once: the selection is read again from the bound
+        /// source (the list itself is the items; Populated was raised as they were set).
+        /// </summary>
+        public void PopulateComplete()
+        {
+            UpdateBindings();
         }
 
         /// <summary>
