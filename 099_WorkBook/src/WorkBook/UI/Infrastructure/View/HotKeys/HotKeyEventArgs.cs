@@ -25,8 +25,6 @@ namespace WorkBook.UI.Infrastructure.View.HotKeys{
             Delete = RemoveRecord,
             DELETE = RemoveRecord,
             DeleteInList = RemoveRecord,
-            // The invoice comment screen tests for Add (with Delete): the key that adds a record.
-            Add = AddNewRecord,
             F4 = 5
         }
         public HotKeyEventArgs() {
