@@ -119,6 +119,73 @@ namespace WorkBook.Report.Module.Services
             return rpv;
         }
 
+        /// <summary>
+        /// The saved parameters of the running report's request (Request.Dto), or of the sub report whose parameter
+        /// data SubReportId names. (Declared by no file of the first commit; written from the report data services 549,
+        /// 563 and 569.)
+        /// </summary>
+        internal Task<ReportParameterValues> GetInputParameters(WorkBook.Report.Logic.Services.ReportParametersRequest request)
+        {
+            request.ReportParameterDataId = request.SubReportId ?? ((IReportRequest)Request.Dto).ReportParameterDataId;
+            return GetParameterValues(request);
+        }
+
+        /// <summary>
+        /// The query of a report's row shape (its table or view); <paramref name="rows"/> limits the rows read, 0 reads
+        /// them all. (Declared by no file of the first commit; written from the report data services 549, 552, 563 and
+        /// 569.)
+        /// </summary>
+        protected WorkBook.Report.Logic.Services.ReportDtoQuery<T> GetDTO<T>(int rows = 0) => new(Db, rows);
+
+        /// <summary>
+        /// The look-up of enumeration values (wbEnum). (Declared by no file of the first commit; written from the
+        /// report data services 549 and 563.)
+        /// </summary>
+        protected WorkBook.Report.Logic.Services.ReportEnumLoader EnumLoader() => new(Db);
+
+        /// <summary>
+        /// Tells the report which columns the rows carry: the names of the row shape's members that hold a value in at
+        /// least one row, in the response header ReportColumns. (Declared by no file of the first commit; written from
+        /// the report data service 549.)
+        /// </summary>
+        protected void AddDynamicHeaders<T>(List<T> rows)
+        {
+            var columns = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && rows.Any(row => p.GetValue(row) != null))
+                .Select(p => p.Name);
+            Response?.AddHeader("ReportColumns", string.Join(",", columns));
+        }
+
+        /// <summary>
+        /// Narrows a resource query to the resources the signed-in user may see, as the resources module's own resource
+        /// query has it: agents see all, others those that their job access (JobSqlExpressionRequest) reaches.
+        /// (Declared by no file of the first commit; written from report 109.)
+        /// </summary>
+        protected async Task<SqlExpression<WorkBook.Shared.ServiceModel.DTO.Resources.Resource>> AddResourceAccessFilter(SqlExpression<WorkBook.Shared.ServiceModel.DTO.Resources.Resource> resources)
+        {
+            if (UserSession.IsAgent())
+                return resources;
+            var jobs = await ResolveAsync(new WorkBook.Shared.ServiceModel.Requests.Job.JobSqlExpressionRequest { ResourceId = UserSession.UserId });
+            var accessible = await WorkBook.Shared.DataAccess.Shared.DbAccess.GetResourceSqlExpression(_dbConnector, false, jobs, UserSession.UserId);
+            return resources.Where(x => Sql.In(x.Id, accessible.Select(r => r.Id)));
+        }
+
+        /// <summary>
+        /// The rows of a view procedure: runs the stored procedure with its one parameter and, unless
+        /// <paramref name="withLanguage"/> is false, the user's language (@LCID, the session's interface language).
+        /// (Declared by no file of the first commit; written from report 109.)
+        /// </summary>
+        protected Task<List<T>> getListFromView<T>(string procedureName, string parameterName, string value, bool withLanguage = true)
+        {
+            return Db.SqlListAsync<T>(procedureName, cmd =>
+            {
+                cmd.CommandType = System.Data.CommandType.StoredProcedure;
+                cmd.AddParam(parameterName, value);
+                if (withLanguage)
+                    cmd.AddParam("@LCID", UserSession.InterfaceLCID);
+            });
+        }
+
         public delegate Task SaveReportParameterDelegateAsync(int reportParameterDataId, string controlSource, object value);
 
         private async Task SaveReportParameter(int reportParameterDataId, string controlSource, object value)

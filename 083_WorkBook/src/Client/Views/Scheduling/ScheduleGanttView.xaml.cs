@@ -9,7 +9,7 @@ using System.Windows.Media.Animation;
 using System.Threading.Tasks;
 using WorkBook.Client.Helper;
 using RadiantQ.Windows.Controls.Gantt;
-using RadiantQ.Windows.Controls.Gantt.Utils;
+// using RadiantQ.Windows.Controls.Gantt.Utils; (namespace held by no part)
 using WorkBook.Client.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
@@ -336,7 +336,7 @@ namespace WorkBook.Client.Views.Scheduling
                 holidayCalendarDomainContext.Load(holidayCalendarDomainContext.GetHolidayCalendarQuery(MainPage.Instance.CurrentCompany.HolidayCalendarId)).Completed += delegate (object s1, EventArgs e1)
                            {
                                ganttControl.WorkTimeSchedule = CreateCustomScheduleWithNonWorkingHours();
-                               (Resources["EndTimeToEffortConverter"] as EndTimeToEffortConverter).Control = ganttControl;
+                               (Resources["EndTimeToEffortConverter"] as Converter.Sheduling.EndTimeToEffortConverter).Control = ganttControl;
                                (Resources["endTimeConverter"] as AdjustedEndTimeConverter).Control = ganttControl;
                            };
 

@@ -23,12 +23,14 @@ using ImageTools;
 using ImageTools.IO.Png;
 using System.Windows.Media.Imaging;
 // using WorkBook.Client.Common.Utilities.Layout; (namespace held by no part)
-using RadiantQ.Controls.ProgressControls;
+// using RadiantQ.Controls.ProgressControls; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using DevExpress.Spreadsheet;
 // using WorkBook.ErrorReport.Client.Dlg; (namespace held by no part)
 // using WorkBook.Server.Services.TimeEntry.TimeEntryActivity; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
+using WBDataGridColumns = WorkBook.Client.Controls.WBDataGridColumns;
+using Separator = System.Windows.Controls.Separator;
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {
