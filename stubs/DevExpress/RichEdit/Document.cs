@@ -85,6 +85,13 @@ namespace DevExpress.DalratraRichEdit.API.Native
             PageBackColor = null;
         }
 
+        /// <summary>Replaces the document's content with the document read from the stream in the given format.</summary>
+        public void LoadDocument(Stream stream, DocumentFormat format)
+        {
+            var items = DocumentFormats.Import(this, stream, format, out var sections);
+            Reset(items, sections);
+        }
+
         /// <summary>The colour of the pages the document is shown on (null: the viewer's own); a loaded document has none.</summary>
         public System.Drawing.Color? PageBackColor { get; set; }
 

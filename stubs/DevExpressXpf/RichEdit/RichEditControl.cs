@@ -130,6 +130,12 @@ namespace DevExpress.Xpf.RichEdit
             }
         }
 
+        /// <summary>
+        /// How the document is laid out. The WPF editor shows it as one running text whatever the value (it has no
+        /// page layout), which is the Simple view.
+        /// </summary>
+        public RichEditViewType ActiveViewType { get; set; }
+
         public bool ReadOnly
         {
             get { return box.IsReadOnly; }
