@@ -283,7 +283,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
 
         private void SetupDataGridContextMenu()
         {
-            FinJournalEntryDataGrid.contextMenu.Items.Insert(0, new Separator());
+            FinJournalEntryDataGrid.contextMenu.Items.Insert(0, new System.Windows.Controls.Separator());
 
             WBMenuItem contextformula = new WBMenuItem();
             contextformula.Header = "Transfer historical transactions";
@@ -1639,7 +1639,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
         {
             DataImportChildWindow d;
 
-            d = new DataImportChildWindow(1, CurrentFinJournal.JournNo);
+            d = new DataImportChildWindow(1, CurrentFinJournal.JournNo, null);
             d.Closed += new EventHandler((object s2, EventArgs e2) =>
               {
                   LoadData(LoadDataOperationArgs.DataRefresh);
@@ -2028,7 +2028,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
                         batchLoader.Load(BatchLoaderV2.BatchLoaderMode.Parallel);
                     });
                 }
-            }, null);
+            });
             #endregion Upload
         }
 
