@@ -44,7 +44,7 @@ namespace WorkBook.Client.Helper
         {
             // This instance is replaced by ReadObject below, but CreateObject still runs and must
             // be able to build T.
-            T deserializedObject = (T)ReflectionHelper.CreateObject(typeof(T));
+            T deserializedObject = (T)ReflectionHelper.CreateObject(typeof(T), null);
             // The string is encoded as UTF-16 (Encoding.Unicode), and the serializer reads that
             // encoding from the byte order.
             using (var ms = new MemoryStream(Encoding.Unicode.GetBytes(json)))
