@@ -1211,6 +1211,12 @@ namespace WorkBook.Client.Controls
             }
         }
 
+        /// <summary>The cell of the row in the column at that display index, as GUI.GetDataGridCell finds it.</summary>
+        public DataGridCell GetDataGridCell(DataGridRow row, int columnIndex)
+        {
+            return Common.Utilities.GUI.GetDataGridCell(this, row, columnIndex);
+        }
+
         public bool IsSelectedItemReadOnly
         {
             get { return (bool)this.GetValue(IsSelectedItemReadOnlyProperty); }
