@@ -262,7 +262,7 @@ namespace WorkBook.Client.Controls
             }
 
             // Validation errors from the editor block the next check box change; see OnIsValid.
-            e.EditingElement.BindingValidationError += EditingElement_BindingValidationError;
+            Validation.AddErrorHandler(e.EditingElement, EditingElement_BindingValidationError);
 
             base.OnPreparingCellForEdit(e);
         }
