@@ -15,7 +15,11 @@ namespace WorkBook.Client.Controls
         public void ShowPreview(RichTextBox rtb)
         {
             // A snapshot of the box as currently rendered; later edits do not update the image.
-            WriteableBitmap bitmap = new WriteableBitmap(rtb, null);
+            // (The browser runtime rendered the element through WriteableBitmap(element, transform); WPF renders it through
+            // a RenderTargetBitmap.)
+            var snapshot = new RenderTargetBitmap(System.Math.Max(1, (int)System.Math.Ceiling(rtb.ActualWidth)), System.Math.Max(1, (int)System.Math.Ceiling(rtb.ActualHeight)), 96, 96, System.Windows.Media.PixelFormats.Pbgra32);
+            snapshot.Render(rtb);
+            WriteableBitmap bitmap = new WriteableBitmap(snapshot);
             this.previewImage.Source = bitmap;
         }
 
