@@ -6,7 +6,9 @@ namespace WorkBook.Client.Helper
     {
 		public static byte[] ToByteArray(this WriteableBitmap bmp)
 		{
-			int[] pixels = bmp.Pixels;
+			// (The browser runtime's bitmap held its 32-bit pixels in Pixels; WPF's copies them out.)
+			int[] pixels = new int[bmp.PixelWidth * bmp.PixelHeight];
+			bmp.CopyPixels(pixels, bmp.PixelWidth * 4, 0);
 			// Each int pixel becomes four bytes, e.g. 100 pixels give 400 bytes.
 			int length = pixels.Length * 4;
 			byte[] bytes = new byte[length];
