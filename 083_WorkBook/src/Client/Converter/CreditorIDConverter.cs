@@ -2,6 +2,7 @@ using System;
 using System.Windows.Data;
 using System.Windows.Controls;
 using WorkBook.Server.Services.Setup;
+using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services.TimeAndExpense.Disbursement;
 using System.ServiceModel.DomainServices.Client;
 
