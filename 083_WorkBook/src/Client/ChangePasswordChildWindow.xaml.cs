@@ -20,6 +20,8 @@ namespace WorkBook.Client
         private readonly ProfileSettingDomainContext profileContext = new ProfileSettingDomainContext();
         private readonly bool originalPasswordRequired;
         private readonly string loginUserName;
+        private readonly string currentPassword;
+        private readonly DateTime? expirationDate;
 
         public ChangePasswordChildWindow(bool originalPasswordRequired, string loginUserName = null, string message = null)
         {
@@ -36,6 +38,18 @@ namespace WorkBook.Client
             }
         }
 
+        /// <summary>
+        /// Form the settings and portal screens use when an administrator sets a login's password (isAutomatic: opened
+        /// by the program for that login, not by its user). A given current password is sent as it is; firstLogin makes
+        /// the new password expire at once, so that the user changes it at the first login; else expriredDate is sent.
+        /// </summary>
+        public ChangePasswordChildWindow(bool isAutomatic, string userName, string currentPassword, DateTime? expriredDate, bool firstLogin, bool originalPasswordRequired = false)
+            : this(originalPasswordRequired, userName)
+        {
+            this.currentPassword = currentPassword;
+            this.expirationDate = firstLogin ? DateTime.Now : expriredDate;
+        }
+
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
             if (newPasswordBox.Password != repeatNewPasswordBox.Password)
@@ -45,8 +59,8 @@ namespace WorkBook.Client
             }
 
             IsEnabled = false;
-            profileContext.ChangePassword(loginUserName, originalPasswordRequired ? currentPasswordBox.Password : null,
-                newPasswordBox.Password, null, !originalPasswordRequired).Completed += (s, ee) =>
+            profileContext.ChangePassword(loginUserName, originalPasswordRequired ? currentPasswordBox.Password : currentPassword,
+                newPasswordBox.Password, expirationDate, !originalPasswordRequired).Completed += (s, ee) =>
             {
                 IsEnabled = true;
                 var operation = (InvokeOperation)s;

@@ -16,6 +16,9 @@ namespace WorkBook.Client
 
         /// <summary>The status a new ticket gets: the system variable SupportTicketStatusWhenCreated (817, 008 SystemVariableEnum).</summary>
         public const int DefaultTicketStatus = 817;
+
+        /// <summary>"2": the employee list shows its currency column (own value).</summary>
+        public const int BasicCurrency = 9210;
     }
 
     /// <summary>Enum lists named after their content.</summary>
@@ -23,6 +26,15 @@ namespace WorkBook.Client
     {
         /// <summary>The resource types: list 4117, RESOURCE_TYPES of 008's WBEnumsEnum (as EnumMessageBasicSetting.Resource_Type).</summary>
         public const int EnumRessourceType = 4117;
+
+        /// <summary>The employee list's lists: 008's WBEnumsEnum EmployeeEmploymentType, EmployeeWeekStart, EmployeeWeekend, EmployeeEmailBodyFormatType.</summary>
+        public const int TimeRegEmployType = 4042;
+        public const int EmpWeekStart = 4045;
+        public const int Resource_WeekendType = 4046;
+        public const int Resource_EmailBodyFormatType = 4041;
+
+        /// <summary>The resource's gender (own value; WBEnumsEnum has no such list).</summary>
+        public const int Resource_ResGender = 9345;
     }
 
     /// <summary>Enum lists of the pipeline.</summary>

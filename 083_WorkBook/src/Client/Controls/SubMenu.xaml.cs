@@ -39,6 +39,33 @@ namespace WorkBook.Client.Controls
         }
 
         /// <summary>
+        /// Job-selector form (customer / job / template nodes): isLeaf is kept as the node's
+        /// Visible flag (callers hide nodes afterwards); Status stays null until set.
+        /// </summary>
+        public MenuTreeItem(int id, int? parentId = null, int? custId = null, int? level = null, string header = null, bool isLeaf = false, object tag = null)
+        {
+            this.Id = id;
+            this.ParentMenuId = parentId;
+            this.GroupMenuId = custId;
+            this.Level = level;
+            this.Header = header;
+            this.Visible = isLeaf;
+            this.Tag = tag;
+        }
+
+        /// <summary>
+        /// Job/task tree form: navigateUrl holds the job id as text, as JobSelector reads it.
+        /// </summary>
+        public MenuTreeItem(int? level, string header, string navigateUrl, string dummyImageUrl, List<MenuTreeItem> children)
+        {
+            this.Level = level;
+            this.Header = header;
+            this.NavigateUrl = navigateUrl;
+            this.DummyImageUrl = dummyImageUrl;
+            this.Children = children;
+        }
+
+        /// <summary>
         /// Icon paths are taken as relative URIs; a null path throws when the Uri is built.
         /// </summary>
         public MenuTreeItem(int? id, int? parentMenuId, string iconUrl, string selectedIconUrl, string header, string navigateUrl, string dummyImageUrl, List<MenuTreeItem> children, bool visible)

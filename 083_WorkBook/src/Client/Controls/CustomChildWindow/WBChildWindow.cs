@@ -336,6 +336,14 @@ namespace WorkBook.Client.Controls.CustomChildWindow
 		}
 		
 		/// <summary>
+		/// The floating windows' form of Show; the argument is their modality, which a child window has anyway.
+		/// </summary>
+		public void Show(bool isModal)
+		{
+			this.Show();
+		}
+
+		/// <summary>
 		/// Displays the child window modally, 
 		/// but allows the caller to wait until it has closed. 
 		/// </summary>

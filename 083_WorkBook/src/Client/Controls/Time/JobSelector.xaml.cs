@@ -20,8 +20,17 @@ namespace WorkBook.Client.Controls.Time
             MyTodoCurrent = 3,
             MyTodoAll = 4,
             JobsLastWeek = 5,
-            JobsLastMonth = 6
+            JobsLastMonth = 6,
+            ALL = AllCustomers,
+            FavJobs = 7
 
+        }
+
+        public enum TreeLevel
+        {
+            Level_0 = 0,
+            Level_1 = 1,
+            Level_2 = 2
         }
 
         public enum AddJobSidebarMode

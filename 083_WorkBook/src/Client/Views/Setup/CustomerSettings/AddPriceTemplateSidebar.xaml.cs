@@ -332,11 +332,11 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
         private void LoadDataForJobSelector()
         {
             // The combo box is narrowed to the all-jobs and favourite-jobs entries.
-            jobSelector.EnumComboBox.ItemsSource = ((IEnumerable<object>)jobSelector.EnumComboBox.Items).Cast<EnumDescr>().Where(item => item.EnumVal == (int)JobSelector.JobListType.ALL
-                                                                                           || item.EnumVal == (int)JobSelector.JobListType.FavJobs);
+            jobSelector.EnumComboBox.ItemsSource = jobSelector.EnumComboBox.Items.Cast<EnumDescr>().Where(item => item.EnumVal == (int)JobSelector.JobListTypes.ALL
+                                                                                           || item.EnumVal == (int)JobSelector.JobListTypes.FavJobs);
             // The selection follows the selector's current list type. It becomes null if that type
             // is not one of the two kept entries, and then searches will not load.
-            jobSelector.EnumComboBox.SelectedItem = ((IEnumerable<object>)jobSelector.EnumComboBox.Items).Cast<EnumDescr>().FirstOrDefault(c => c.EnumVal == (int)jobSelector.JobListType);
+            jobSelector.EnumComboBox.SelectedItem = jobSelector.EnumComboBox.Items.Cast<EnumDescr>().FirstOrDefault(c => c.EnumVal == (int)jobSelector.JobListType);
         }
 
         private void ReFilterJobCus()
