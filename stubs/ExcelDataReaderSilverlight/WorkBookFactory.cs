@@ -1,9 +1,10 @@
 // Stand-in for the browser-runtime port of ExcelDataReader: its default workbook factory and the plain in-memory
 // workbook, sheets and rows it builds.
-namespace ExcelDataReader.Silverlight.Data
+namespace ExcelDataReader.Silverlight
 {
     using System.Collections;
     using System.Collections.Generic;
+    using ExcelDataReader.Silverlight.Data;
 
     public class WorkBookFactory : PelreTiaFactory
     {
