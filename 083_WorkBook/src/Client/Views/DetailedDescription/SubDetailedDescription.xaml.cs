@@ -32,6 +32,10 @@ namespace WorkBook.Client.Views.DetailedDescription
     bool isLockPage = false;
     public delegate void JobDetailsSelectedDelegate(JobDetail jobDetail);
     public event JobDetailsSelectedDelegate JobDetailsSelected;
+    /// <summary>
+    /// Raised when the job detail header (its Stat) was changed here; the page that holds the header submits it.
+    /// </summary>
+    public event EventHandler UpdateJobDetail;
 
     private JobBookDomainContext jobBookService = new JobBookDomainContext();
     private JobDetailedDescriptionDomainContext domainContext = new JobDetailedDescriptionDomainContext();
@@ -727,6 +731,8 @@ namespace WorkBook.Client.Views.DetailedDescription
         if (this.CurrentJobDetail.Stat != ((EnumDescr)((WBAutoCompleteComboBox)sender).SelectedItem).EnumVal || this.CurrentJobDetail.Stat == null)
         {
           this.CurrentJobDetail.Stat = ((EnumDescr)((WBAutoCompleteComboBox)sender).SelectedItem).EnumVal;
+          if (this.UpdateJobDetail != null)
+            this.UpdateJobDetail(this, EventArgs.Empty);
         }
       }
 
