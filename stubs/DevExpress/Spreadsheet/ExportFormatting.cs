@@ -185,6 +185,12 @@ namespace DevExpress.Spreadsheet
         public int LastUsedIndex => _worksheet.UsedColumnCount - 1;
     }
 
+    public partial class RowCollection
+    {
+        /// <summary>The index of the last row holding a value (-1 for an empty sheet).</summary>
+        public int LastUsedIndex => _worksheet.UsedRowCount - 1;
+    }
+
     public partial class Worksheet
     {
         private readonly Dictionary<int, SpreadsheetHorizontalAlignment> _columnAlignments = new Dictionary<int, SpreadsheetHorizontalAlignment>();

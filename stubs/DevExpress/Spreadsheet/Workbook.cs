@@ -35,6 +35,8 @@ namespace DevExpress.Spreadsheet
 
         public Worksheet this[int index] => _worksheets[index];
 
+        internal int IndexOf(Worksheet worksheet) => _worksheets.IndexOf(worksheet);
+
         /// <summary>The worksheet of that name (case-insensitive); an unknown name throws.</summary>
         public Worksheet this[string name] =>
             _worksheets.FirstOrDefault(w => string.Equals(w.Name, name, StringComparison.OrdinalIgnoreCase))

@@ -140,7 +140,7 @@ namespace DevExpress.Spreadsheet
         }
     }
 
-    public class RowCollection
+    public partial class RowCollection
     {
         private readonly Worksheet _worksheet;
         internal RowCollection(Worksheet worksheet) { _worksheet = worksheet; }
@@ -192,6 +192,9 @@ namespace DevExpress.Spreadsheet
 
         public Workbook Workbook { get; }
         public string Name { get; set; }
+
+        /// <summary>The position of the worksheet in its workbook.</summary>
+        public int Index => Workbook.Worksheets.IndexOf(this);
         public RowCollection Rows { get; }
         public ColumnCollection Columns { get; }
         public RangeProvider Range { get; }

@@ -20,7 +20,13 @@ namespace WorkBook.Client.Helper
         /// </summary>
         public static void OpenFile(string filter, Action<IBaseFile> onFileSelected)
         {
-            var dialog = new Microsoft.Win32.OpenFileDialog { Multiselect = false };
+            OpenFile(filter, onFileSelected, 1);
+        }
+
+        /// <summary>As above, with the filter (1-based) that the dialog shows first.</summary>
+        public static void OpenFile(string filter, Action<IBaseFile> onFileSelected, int filterIndex)
+        {
+            var dialog = new Microsoft.Win32.OpenFileDialog { Multiselect = false, FilterIndex = filterIndex };
             if (!string.IsNullOrEmpty(filter))
             {
                 dialog.Filter = filter;

@@ -21,6 +21,7 @@ using System.Linq;
 using System.Reflection;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 using WorkBook.UI.Controls;
+using WorkBook.Client.Views.FinanceAdministration.Daily.Import;
 // using System.Windows.Ext; (namespace held by no part)
 using System.Text;
 using Microsoft.Win32;
@@ -322,12 +323,12 @@ namespace WorkBook.Client.Controls.Import
                 // Progress callback.
                 Action<int> progress = delegate(int progr)
                 {
-                    this.Dispatcher.BeginInvoke(() => { BusyIndicator1.BusyContent = Language.Strings.IDS_CONTROLS_IMPORT_DATAIMPORTCHILDWINDOW_TEXTBLOCK_PLEASEWAIT + " " + progr + "%"; });
+                    this.Dispatcher.BeginInvoke(() => { BusyIndicator1.BusyContent = WorkBook.SharedResources.Language.Strings.IDS_CONTROLS_IMPORT_DATAIMPORTCHILDWINDOW_TEXTBLOCK_PLEASEWAIT + " " + progr + "%"; });
                 };
                 // Completion callback.
                 Action complete = delegate()
                 {
-                    this.Dispatcher.BeginInvoke(() => { BusyIndicator1.BusyContent = Language.Strings.IDS_CONTROLS_IMPORT_DATAIMPORTCHILDWINDOW_TEXTBLOCK_PLEASEWAIT; });
+                    this.Dispatcher.BeginInvoke(() => { BusyIndicator1.BusyContent = WorkBook.SharedResources.Language.Strings.IDS_CONTROLS_IMPORT_DATAIMPORTCHILDWINDOW_TEXTBLOCK_PLEASEWAIT; });
                     // Import the text/excel file.
                     domainContext.FinJournalFileImportTextFile(CurrentItem.ImportId, seqId, MainPage.Instance.CurrentCompany.CompID).Completed += (x2, y2) =>
                                                                                                                                                         {

@@ -12,6 +12,15 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily.Import
             InitializeComponent();
         }
 
+        /// <summary>The script dialog of one import specification (the data import window opens it so).</summary>
+        public Script(int importId) : this()
+        {
+            ImportId = importId;
+        }
+
+        /// <summary>The import specification the script is entered for.</summary>
+        public int ImportId { get; private set; }
+
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
             // Setting DialogResult closes the ChildWindow, and the caller reads true or false when
