@@ -37,6 +37,12 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
         public event SelectionChangedEventHandler SelectionChanged;
 
+        /// <summary>Raised, with the column as sender, before a cell's element is made (callers fill ItemsSource here).</summary>
+        public event System.Windows.RoutedEventHandler Loading;
+
+        /// <summary>When set, a cell that is not being edited shows this template's content (against its row) in place of the TextBlock.</summary>
+        public System.Windows.DataTemplate CellTemplate { get; set; }
+
         /// <summary>Raised, with the editor as sender, when the editor's drop-down list has closed.</summary>
         public event System.Windows.RoutedPropertyChangedEventHandler<bool> DropDownClosed;
 
@@ -55,6 +61,29 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
             var text = GetPropertyValue(item, this.DisplayMemberPath);
             return text == null ? string.Empty : text.ToString();
+        }
+
+        protected override System.Windows.FrameworkElement GenerateElement(DataGridCell cell, object dataItem)
+        {
+            this.RaiseLoading();
+            if (this.CellTemplate == null)
+                return base.GenerateElement(cell, dataItem);
+
+            var element = (System.Windows.FrameworkElement)this.CellTemplate.LoadContent();
+            element.DataContext = dataItem;
+            return element;
+        }
+
+        protected override System.Windows.FrameworkElement GenerateEditingElement(DataGridCell cell, object dataItem)
+        {
+            this.RaiseLoading();
+            return base.GenerateEditingElement(cell, dataItem);
+        }
+
+        private void RaiseLoading()
+        {
+            if (this.Loading != null)
+                this.Loading(this, new System.Windows.RoutedEventArgs());
         }
 
         private object FindItem(object value)
