@@ -279,4 +279,42 @@ namespace WorkBook.Client.Views.Scheduling
 
         public event PropertyChangedEventHandler PropertyChanged;
     }
+
+
+    /// <summary>
+    /// Not in the first commit (ResourceTaskList.xaml names it as a resource): the name shown for a row of the chart,
+    /// the task's name for a job row, the employee's name for an employee row; any other value as it is.
+    /// </summary>
+    public class TaskNameConverter : System.Windows.Data.IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            var job = value as GanttJob;
+            if (job != null)
+                return job.TName;
+
+            var employee = value as GanttEmployee;
+            if (employee != null)
+                return employee.Name;
+
+            return value;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotImplementedException();
+        }
+    }
+
+    /// <summary>
+    /// Not in the first commit (ResourceTaskList.xaml names it as a resource): TaskNameConverter for a two-way binding;
+    /// the edited text goes back unchanged.
+    /// </summary>
+    public class TwoWayTaskNameConverter : TaskNameConverter, System.Windows.Data.IValueConverter
+    {
+        object System.Windows.Data.IValueConverter.ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return value;
+        }
+    }
 }
