@@ -1102,6 +1102,10 @@ namespace WorkBook.Client.Controls
         public bool AllowRemove { get; set; }
         public bool CellEditScrollIntoView { get; set; }
         public bool EnableContextMenu { get; set; }
+        // Context-menu flags that the hour lists' markup sets (no code of the first commit reads them).
+        public bool ApplyContextMenu { get; set; }
+        public bool LeftClickContextMenu { get; set; }
+        public bool RightClickMenu { get; set; }
         public bool NoAutoExpand { get; set; }
         public bool ClickOnCloseButton { get; set; }
         public bool AllowSearch { get; set; }
