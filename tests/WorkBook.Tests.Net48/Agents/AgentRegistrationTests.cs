@@ -14,8 +14,13 @@ using Xunit;
 
 namespace WorkBook.Tests.Net48.Agents
 {
+    [Collection(AgentRegistrationTests.Composition)]
     public class AgentRegistrationTests
     {
+        /// <summary>Mono's MEF builds the metadata views with Reflection.Emit, which is not safe on two threads at once:
+        /// the tests that compose agents run one after another.</summary>
+        public const string Composition = "Agents composed";
+
         [Fact]
         public void Every_agent_is_exported_under_an_id_of_its_own_with_distinct_parameter_numbers()
         {

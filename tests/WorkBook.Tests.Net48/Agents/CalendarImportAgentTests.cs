@@ -32,6 +32,7 @@ using Xunit;
 
 namespace WorkBook.Tests.Net48.Agents
 {
+    [Collection(AgentRegistrationTests.Composition)]
     public class CalendarImportAgentTests
     {
         private static readonly XNamespace T = "http://schemas.microsoft.com/exchange/services/2006/types";

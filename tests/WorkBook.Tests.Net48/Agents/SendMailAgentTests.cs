@@ -16,6 +16,7 @@ using Xunit;
 
 namespace WorkBook.Tests.Net48.Agents
 {
+    [Collection(AgentRegistrationTests.Composition)]
     public class SendMailAgentTests
     {
         [Fact]

@@ -13,6 +13,7 @@ using Xunit;
 
 namespace WorkBook.Tests.Net48.Agents
 {
+    [Collection(AgentRegistrationTests.Composition)]
     public class VoucherHotFolderAgentsTests
     {
         [Fact]
