@@ -35,6 +35,16 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
         /// </summary>
         public System.Windows.Data.Binding Background { get; set; }
 
+        /// <summary>Whether the user may move the column to another place: the column's CanUserReorder under the name the hour list's markup gives it.</summary>
+        public bool CanUserPlaceColumns
+        {
+            get { return this.CanUserReorder; }
+            set { this.CanUserReorder = value; }
+        }
+
+        /// <summary>Handed to the UseLayoutRounding of each cell's shown and editing element (a column is no FrameworkElement).</summary>
+        public bool UseLayoutRounding { get; set; }
+
         public event SelectionChangedEventHandler SelectionChanged;
 
         /// <summary>Raised, with the column as sender, before a cell's element is made (callers fill ItemsSource here).</summary>
@@ -111,6 +121,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
         private void OnCreateElementCompleted(object sender, DataGridCellEventArgs e)
         {
+            if (this.UseLayoutRounding && e.Control != null)
+                e.Control.UseLayoutRounding = true;
+
             if (e.EditElement)
             {
                 var comboBox = e.Control as ComboBox;

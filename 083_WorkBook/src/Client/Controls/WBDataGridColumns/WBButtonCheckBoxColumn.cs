@@ -21,6 +21,21 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
         public TextWrapping TextWrapping { get; set; }
         public Binding ValueBinding { get; set; }
         public Binding ButtonVisibility { get; set; }
+
+        /// <summary>
+        /// Where set, the button picture shows only on rows whose bound value is true (through BoolToVisibilityConverter).
+        /// </summary>
+        public Binding ShowButton { get; set; }
+
+        /// <summary>
+        /// Tooltip of the column's cells: a non-empty string is shown as it is, a Binding is resolved against the row.
+        /// </summary>
+        public object TooltipDescr { get; set; }
+
+        /// <summary>
+        /// Raised, with the cell's element as sender, when the user right-clicks a cell of the column.
+        /// </summary>
+        public event RoutedEventHandler ContextMenuClick;
         private Binding _isEnabledBinding;
         public enum ButtonAlignmentEnum { Left = 0, Right = 1, Center = 2 }
 
@@ -204,6 +219,7 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
                 Grid.SetColumn(textBlock, (cell1 + 1) % 2);
                 grid.Children.Add(textBlock);
             }
+            ApplyCellSettings(grid, dataItem);
             return grid;
         }
 
@@ -269,7 +285,30 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
                 grid.Children.Add(textBlock);
             }
             PrepareCellForEdit(button, new RoutedEventArgs());
+            ApplyCellSettings(grid, dataItem);
             return grid;
+        }
+
+        /// <summary>
+        /// Gives a cell's element the TooltipDescr tooltip and raises ContextMenuClick on its right click.
+        /// </summary>
+        private void ApplyCellSettings(FrameworkElement element, object dataItem)
+        {
+            if (TooltipDescr is string && !String.IsNullOrEmpty(TooltipDescr as string))
+            {
+                ToolTipService.SetToolTip(element, TooltipDescr);
+            }
+            else if (TooltipDescr is Binding)
+            {
+                TextBlock tooltip = new TextBlock() { DataContext = dataItem };
+                tooltip.SetBinding(TextBlock.TextProperty, TooltipDescr as Binding);
+                ToolTipService.SetToolTip(element, tooltip);
+            }
+            element.MouseRightButtonUp += (s, e) =>
+            {
+                if (this.ContextMenuClick != null)
+                    this.ContextMenuClick(s, e);
+            };
         }
 
         /// <summary>
@@ -371,6 +410,13 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
             if (ButtonVisibility != null)
             {
                 button.SetBinding(Image.VisibilityProperty, this.ButtonVisibility);
+            }
+            else if (ShowButton != null)
+            {
+                // The converter is set once, before the binding is first used.
+                if (ShowButton.Converter == null)
+                    ShowButton.Converter = new BoolToVisibilityConverter();
+                button.SetBinding(Image.VisibilityProperty, this.ShowButton);
             }
             return button;
         }

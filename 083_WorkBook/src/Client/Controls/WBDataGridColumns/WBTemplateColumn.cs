@@ -19,6 +19,26 @@ namespace WorkBook.Client.Controls.WBDataGridColumns {
         public object Tag { get; set; }
 
         /// <summary>
+        /// Tooltip of the column's cells: a non-empty string is shown as it is, a Binding is resolved against the row.
+        /// </summary>
+        public object TooltipDescr { get; set; }
+
+        protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem) {
+            FrameworkElement element = base.GenerateElement(cell, dataItem);
+            if (element != null) {
+                if (TooltipDescr is string && !string.IsNullOrEmpty((string)TooltipDescr)) {
+                    ToolTipService.SetToolTip(element, TooltipDescr);
+                }
+                else if (TooltipDescr is Binding) {
+                    TextBlock tooltip = new TextBlock() { DataContext = dataItem };
+                    tooltip.SetBinding(TextBlock.TextProperty, (Binding)TooltipDescr);
+                    ToolTipService.SetToolTip(element, tooltip);
+                }
+            }
+            return element;
+        }
+
+        /// <summary>
         /// The binding path is tried first, then SortMemberPath. When neither names a property, the
         /// binding is evaluated against the row using the page's language.
         /// </summary>
