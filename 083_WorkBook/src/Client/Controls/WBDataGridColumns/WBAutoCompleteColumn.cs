@@ -17,7 +17,15 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
             this.CreateElementCompleted += new CreateElementHandler(OnCreateElementCompleted);
         }
 
-        public IEnumerable ItemsSource { get; set; }
+        /// <summary>A dependency property, as the views bind it ({Binding ...} sets only a dependency property).</summary>
+        public static readonly System.Windows.DependencyProperty ItemsSourceProperty =
+            System.Windows.DependencyProperty.Register("ItemsSource", typeof(IEnumerable), typeof(WBAutoCompleteColumn), null);
+
+        public IEnumerable ItemsSource
+        {
+            get { return (IEnumerable)GetValue(ItemsSourceProperty); }
+            set { SetValue(ItemsSourceProperty, value); }
+        }
 
         public string DisplayMemberPath { get; set; }
 

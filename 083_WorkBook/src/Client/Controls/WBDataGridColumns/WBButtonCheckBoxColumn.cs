@@ -29,8 +29,17 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
         /// <summary>
         /// Tooltip of the column's cells: a non-empty string is shown as it is, a Binding is resolved against the row.
+        /// A dependency property, as the views bind it ({Binding ...} sets only a dependency property); the getter hands
+        /// back the Binding so set, for the rows.
         /// </summary>
-        public object TooltipDescr { get; set; }
+        public static readonly DependencyProperty TooltipDescrProperty =
+            DependencyProperty.Register("TooltipDescr", typeof(object), typeof(WBButtonCheckBoxColumn), null);
+
+        public object TooltipDescr
+        {
+            get { return (object)BindingOperations.GetBinding(this, TooltipDescrProperty) ?? GetValue(TooltipDescrProperty); }
+            set { SetValue(TooltipDescrProperty, value); }
+        }
 
         /// <summary>
         /// Raised, with the cell's element as sender, when the user right-clicks a cell of the column.
