@@ -93,6 +93,14 @@ namespace DevExpress.Spreadsheet
             }
         }
 
+        /// <summary>Replaces the workbook's sheets with those of the document held in the bytes.</summary>
+        public void LoadDocument(byte[] buffer, DocumentFormat format)
+        {
+            if (buffer == null) throw new ArgumentNullException(nameof(buffer));
+            using (var stream = new MemoryStream(buffer))
+                LoadDocument(stream, format);
+        }
+
         /// <summary>Writes the workbook to the stream: its sheets, values, fonts, fills, alignments, column widths, number formats and
         /// pictures (XLSX), or the first sheet's values as delimited text (CSV, text). XLS is not written.</summary>
         public void SaveDocument(Stream stream, DocumentFormat format)

@@ -22,6 +22,14 @@ namespace WorkBook.Client.Controls
         public static readonly DependencyProperty ToolbarItemsAlignmentProperty =
             DependencyProperty.Register("ToolbarItemsAlignment", typeof(HorizontalAlignment), typeof(CustomDataGrid), new PropertyMetadata(HorizontalAlignment.Left));
 
+        /// <summary>
+        /// The rows, as the screens bind them to their domain context's sets: handed on to ItemsSource (whose view of a
+        /// list the grid sorts by its column headers).
+        /// </summary>
+        public static readonly DependencyProperty SortableItemsSourceProperty =
+            DependencyProperty.Register("SortableItemsSource", typeof(IEnumerable), typeof(CustomDataGrid),
+                new PropertyMetadata(null, (d, e) => ((CustomDataGrid)d).ItemsSource = (IEnumerable)e.NewValue));
+
         public delegate void ItemSourceChangedHandler(object entity);
 
         private ItemSourceChangedHandler removedRow;
@@ -57,6 +65,12 @@ namespace WorkBook.Client.Controls
         {
             get { return (HorizontalAlignment)this.GetValue(ToolbarItemsAlignmentProperty); }
             set { this.SetValue(ToolbarItemsAlignmentProperty, value); }
+        }
+
+        public IEnumerable SortableItemsSource
+        {
+            get { return (IEnumerable)this.GetValue(SortableItemsSourceProperty); }
+            set { this.SetValue(SortableItemsSourceProperty, value); }
         }
 
         /// <summary>Set by the log grid's markup; kept as given.</summary>

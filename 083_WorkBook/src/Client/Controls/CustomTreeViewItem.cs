@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Controls;
 
 namespace WorkBook.Client.Controls
@@ -26,6 +28,12 @@ namespace WorkBook.Client.Controls
         public string Text
         {
             get { return this.Header as string; }
+        }
+
+        /// <summary>The node's child nodes (its items that are nodes).</summary>
+        public IEnumerable<CustomTreeViewItem> Children
+        {
+            get { return this.Items.OfType<CustomTreeViewItem>(); }
         }
     }
 }

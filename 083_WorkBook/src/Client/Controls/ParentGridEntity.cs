@@ -8,7 +8,23 @@ namespace WorkBook.Client.Controls
     /// </summary>
     public class ParentGridEntity : INotifyPropertyChanged
     {
+        private TreeNodeStatus status;
+
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>The row's node state in a tree grid (collapsed, expanded or without children), as the set-up views set it.</summary>
+        public TreeNodeStatus Status
+        {
+            get { return this.status; }
+            set
+            {
+                if (this.status != value)
+                {
+                    this.status = value;
+                    this.NotifyPropertyChanged("Status");
+                }
+            }
+        }
 
         protected void NotifyPropertyChanged(string propertyName)
         {

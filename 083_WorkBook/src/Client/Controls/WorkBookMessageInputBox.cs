@@ -102,7 +102,7 @@ namespace WorkBook.Client.Controls
         {
             this.DisplayMode = displayMode;
             this.ResultKey = -1;
-            this.cboInput = new ComboBox { ItemsSource = validValues, DisplayMemberPath = "Value", MinWidth = 280, Margin = new Thickness(0, 0, 0, 12) };
+            this.cboInput = new WorkBook.UI.Controls.CustomControls.WBAutoCompleteComboBox { IsEditable = false, ItemsSource = validValues, DisplayMemberPath = "Value", MinWidth = 280, Margin = new Thickness(0, 0, 0, 12) };
             if (validValues.Count > 0)
             {
                 this.cboInput.SelectedIndex = 0;
@@ -180,8 +180,8 @@ namespace WorkBook.Client.Controls
         /// <summary>The text entered in the input form once OK closed it; null while open, after Cancel and in a message box.</summary>
         public string Result { get; private set; }
 
-        /// <summary>The choices of the choice form; null in the other forms.</summary>
-        public ComboBox cboInput { get; private set; }
+        /// <summary>The choices of the choice form (a WBAutoCompleteComboBox, whose Clearable its callers set); null in the other forms.</summary>
+        public WorkBook.UI.Controls.CustomControls.WBAutoCompleteComboBox cboInput { get; private set; }
 
         /// <summary>How the choice form was asked to show its choices (they are shown in <see cref="cboInput"/>).</summary>
         public DisplayMode DisplayMode { get; private set; }

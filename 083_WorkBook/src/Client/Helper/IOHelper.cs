@@ -23,10 +23,10 @@ namespace WorkBook.Client.Helper
             OpenFile(filter, onFileSelected, 1);
         }
 
-        /// <summary>As above, with the filter (1-based) that the dialog shows first.</summary>
-        public static void OpenFile(string filter, Action<IBaseFile> onFileSelected, int filterIndex)
+        /// <summary>As above, with the filter (1-based) that the dialog shows first; the first when null.</summary>
+        public static void OpenFile(string filter, Action<IBaseFile> onFileSelected, int? filterIndex)
         {
-            var dialog = new Microsoft.Win32.OpenFileDialog { Multiselect = false, FilterIndex = filterIndex };
+            var dialog = new Microsoft.Win32.OpenFileDialog { Multiselect = false, FilterIndex = filterIndex ?? 1 };
             if (!string.IsNullOrEmpty(filter))
             {
                 dialog.Filter = filter;

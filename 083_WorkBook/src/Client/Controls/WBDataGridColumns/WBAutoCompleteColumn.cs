@@ -31,6 +31,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
         public string SelectedValuePath { get; set; }
 
+        /// <summary>The name the grid's handlers know the column by (as WBDecimalColumn's ColumnName).</summary>
+        public string ColumnName { get; set; }
+
         /// <summary>The object the column was made for (DimensionsHelper keeps the column's Dimension here).</summary>
         public object Tag { get; set; }
 

@@ -19,7 +19,8 @@ namespace WorkBook.Client.Views.Scheduling
     {
         AllDetail,
         Customer,
-        Job
+        Job,
+        Cell
     }
 
     /// <summary>

@@ -23,6 +23,7 @@ using WorkBook.UI.Infrastructure.View;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using System.Windows.Input;
 using WorkBook.Client.Views.Scheduling.Controls;
+using Separator = System.Windows.Controls.Separator; // the context menu's separator (WorkBook.Client.Controls has a Separator control of its own)
 
 namespace WorkBook.Client.Views.Scheduling
 {

@@ -5,7 +5,6 @@ using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.IO;
-using Microsoft.Win32;
 using System.Windows.Media.Imaging;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.Client.Controls;
@@ -103,8 +102,7 @@ namespace WorkBook.Client.Views.Selvovo.Control
             // on to the size check.
             if (userClickedOK == true && userClickedOK.HasValue)
             {
-                // WPF's dialog gives the chosen file by name.
-                System.IO.FileInfo inf = new System.IO.FileInfo(openFileDialog.FileName);
+                System.IO.FileInfo inf = openFileDialog.File;
 
                 if (inf != null)
                 {

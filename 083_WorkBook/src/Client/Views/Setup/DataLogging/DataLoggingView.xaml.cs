@@ -152,7 +152,7 @@ namespace WorkBook.Client.Views.Setup.DataLogging
         /// </summary>
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            dataGridInfo.ExportData();
+            dataGridInfo.WBExport(); // the grid's export (ExportData in the version this view was written for)
         }
     }
 }
