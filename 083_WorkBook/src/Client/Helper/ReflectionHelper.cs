@@ -18,7 +18,7 @@ namespace WorkBook.Client.Helper
         /// <summary>
         /// 获取某个对象的属性值
         /// </summary>
-        public static object GetPropertyValue(object target, string propertyName)
+        public static object GetPropertyValue(this object target, string propertyName)
         {
             Type type = target.GetType();
             object obj2 = type.InvokeMember(propertyName, BindingFlags.GetProperty, null, target, new object[0]);
@@ -49,7 +49,7 @@ namespace WorkBook.Client.Helper
         /// <summary>
         /// 设置某个对象的属性值.
         /// </summary>
-        public static object SetPropertyValue(object target, string propertyName, object value)
+        public static object SetPropertyValue(this object target, string propertyName, object value)
         {
             Type type = target.GetType();
             object obj2 = type.InvokeMember(propertyName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.SetProperty, null, target, new object[] { value });
