@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
+using VendInv = WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment.VendInv; // the creditor invoice of the pages beside it
 using WorkBook.Client.Helper;
 using WorkBook.UI.Infrastructure.View;
 
