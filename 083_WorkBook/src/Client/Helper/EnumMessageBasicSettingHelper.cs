@@ -53,6 +53,15 @@ namespace WorkBook.Client.Helper
             Custom = 9344
         }
 
+        /// <summary>
+        /// Enum tables the job menus ask for their choices: Settings_JobStatus_1 is the job statuses' table (33, as
+        /// BasicCode.EnumMasterDataType.JobStatus and ApprovalNames.EnumTableEnum.JobStatus).
+        /// </summary>
+        public enum QuestionSubject
+        {
+            Settings_JobStatus_1 = 33
+        }
+
         /// <summary>Messages of the approval setup and the location dialog.</summary>
         public static class EnumErrorCode
         {
