@@ -17,11 +17,22 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
             this.CreateElementCompleted += new CreateElementHandler(OnCreateElementCompleted);
         }
 
-        public IEnumerable ItemsSource { get; set; }
+        /// <summary>A dependency property, as the views bind it ({Binding ...} sets only a dependency property).</summary>
+        public static readonly System.Windows.DependencyProperty ItemsSourceProperty =
+            System.Windows.DependencyProperty.Register("ItemsSource", typeof(IEnumerable), typeof(WBAutoCompleteColumn), null);
+
+        public IEnumerable ItemsSource
+        {
+            get { return (IEnumerable)GetValue(ItemsSourceProperty); }
+            set { SetValue(ItemsSourceProperty, value); }
+        }
 
         public string DisplayMemberPath { get; set; }
 
         public string SelectedValuePath { get; set; }
+
+        /// <summary>The name the grid's handlers know the column by (as WBDecimalColumn's ColumnName).</summary>
+        public string ColumnName { get; set; }
 
         /// <summary>The object the column was made for (DimensionsHelper keeps the column's Dimension here).</summary>
         public object Tag { get; set; }
