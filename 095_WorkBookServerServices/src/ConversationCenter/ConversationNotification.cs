@@ -18,5 +18,6 @@ namespace WorkBook.Server.Services.ConversationCenter
         public string Sender { get; set; }
         public int ReferenceType { get; set; }
         public string ReferenceIcon { get; set; }
+        public bool Private { get; set; }
     }
 }
