@@ -647,12 +647,14 @@ namespace WorkBook.Server.Services.ConversationCenter
             return DataContext.QuickSearhResourceDatas.Where(x => x.EmpId == userId && x.IsActive && x.ResourceTypeId == resourceTypeId);
         }
 
+        [Invoke]
         public Ress GetResourceByEmail(string email)
         {
             return DataContext.Resses.FirstOrDefault(x => x.IsActive && x.Email == email);
         }
 
         /// <summary>The participants of the conversation with the name of the resource each belongs to.</summary>
+        [Invoke]
         public List<ResourceInformation> GetResourceInformationForConversation(int conversationId)
         {
             var query = from r in DataContext.ConversationsResources
@@ -668,6 +670,7 @@ namespace WorkBook.Server.Services.ConversationCenter
         /// The persons mentioned (by initials) as the writer shows them: whether each is an employee, and whether the
         /// comment would add them (those not taking part in the conversation yet).
         /// </summary>
+        [Invoke]
         public IEnumerable<TMPMENRES> GetPeopleOnConversation(IEnumerable<string> people, int conversationId, int? jobId)
         {
             var initials = people.Where(x => !string.IsNullOrEmpty(x)).Select(x => x.Trim().TrimStart('@')).ToList();
@@ -723,7 +726,7 @@ namespace WorkBook.Server.Services.ConversationCenter
             return query;
         }
 
-        /// <summary>The tickets: filter 0 the current user supports, 1 is responsible for, 2 wrote; 3 open and 4 closed of any of them.</summary>
+        /// <summary>The tickets: filter 0 the current user supports, 1 is responsible for, 2 wrote (open ones); 3 open and 4 closed of any of them.</summary>
         public IQueryable<ConversationsTicketView> GetConversationsTicketView(int filter)
         {
             var userId = CurrentUser.UserID;
@@ -732,10 +735,10 @@ namespace WorkBook.Server.Services.ConversationCenter
             {
                 case 0: return query.Where(x => x.TicketSupporterResourceId == userId && !x.IsClosed);
                 case 1: return query.Where(x => x.TicketResponsibleResourceId == userId && !x.IsClosed);
-                case 2: return query.Where(x => x.ResId == userId && !x.IsClosed);
+                case 2: return query.Where(x => x.TicketAuthorResourceId == userId && !x.IsClosed);
                 default:
                     var closed = filter == 4;
-                    return query.Where(x => x.IsClosed == closed && (x.TicketSupporterResourceId == userId || x.TicketResponsibleResourceId == userId || x.ResId == userId));
+                    return query.Where(x => x.IsClosed == closed && (x.TicketSupporterResourceId == userId || x.TicketResponsibleResourceId == userId || x.TicketAuthorResourceId == userId));
             }
         }
 
@@ -743,8 +746,8 @@ namespace WorkBook.Server.Services.ConversationCenter
         public IQueryable<ConversationsTicketViewPortal> GetConversationsTicketViewPortal(int filter)
         {
             var userId = CurrentUser.UserID;
-            var closed = filter == 4;
-            return DataContext.ConversationsTicketViewPortals.Where(x => x.ResId == userId && x.IsClosed == closed);
+            var query = DataContext.ConversationsTicketViewPortals.Where(x => x.ResId == userId);
+            return filter == 4 ? query.Where(x => x.IsClosed == true) : query.Where(x => x.IsClosed != true);
         }
 
         /// <summary>The subject of the task whose conversation it is.</summary>

@@ -6,10 +6,8 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.ConversationCenter
 {
     // The entities of the client's ConversationCenterDomainContext and ConversationCenterForTasksDomainContext that no
-    // file of this namespace held, written from the client's proxies (their members and keys). The lists are views
-    // of the names the entities have; where a list is the current user's, the column that ties a row to a user is
-    // named after the one the proxy of the same kind shows (ConversationsTicketViewPortal's ResId,
-    // TicketSupporterResourceId).
+    // file of this namespace held, written from the client's proxies (their members and keys); the lists are views of
+    // the names the entities have.
 
     /// <summary>A resource that can be added to a conversation (employees, the job team, the job's contacts).</summary>
     public class AvailableResources
@@ -56,14 +54,26 @@ namespace WorkBook.Server.Services.ConversationCenter
         [Column(DbType = "Int NOT NULL", IsPrimaryKey = true)]
         public int GroupId { get; set; }
 
+        [Column(DbType = "DateTime")]
+        public Nullable<DateTime> CreateDate { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> CreateResourceId { get; set; }
+
         [Column(DbType = "NVarChar(255)")]
         public string GroupName { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> GroupRefId { get; set; }
 
         [Column(DbType = "Int NOT NULL")]
         public int GroupType { get; set; }
 
         [Column(DbType = "Bit NOT NULL")]
         public bool IsActive { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> OwnerResourceId { get; set; }
     }
 
     /// <summary>The customers that the conversation search filters on.</summary>
@@ -84,7 +94,7 @@ namespace WorkBook.Server.Services.ConversationCenter
         public bool IsActive { get; set; }
     }
 
-    /// <summary>A task of a resource's task list in the conversation center, one row for each task and resource.</summary>
+    /// <summary>A task of the task lists in the conversation center (ResId the task's resource).</summary>
     [Table(Name = "dbo.ConversationsTaskView")]
     public class ConversationsTaskView
     {
@@ -93,11 +103,20 @@ namespace WorkBook.Server.Services.ConversationCenter
         [Column(DbType = "Int NOT NULL", IsPrimaryKey = true)]
         public int TaskId { get; set; }
 
-        [Column(DbType = "Int NOT NULL", IsPrimaryKey = true)]
-        public int ResId { get; set; }
-
         [Column(DbType = "NVarChar(255)")]
         public string CustName { get; set; }
+
+        [Column(DbType = "DateTime")]
+        public Nullable<DateTime> Deadline { get; set; }
+
+        [Column(DbType = "Decimal(18,2)")]
+        public Nullable<decimal> Hrs { get; set; }
+
+        [Column(DbType = "Decimal(18,2)")]
+        public Nullable<decimal> HrsTimeReg { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> IconFile { get; set; }
 
         [Column(DbType = "NVarChar(255)")]
         public string IconFileSmall { get; set; }
@@ -123,14 +142,26 @@ namespace WorkBook.Server.Services.ConversationCenter
         [Column(DbType = "NVarChar(255)")]
         public string JobText { get; set; }
 
+        [Column(DbType = "Int")]
+        public Nullable<int> LastConvComResourceId { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> LastPublicConvComResourceId { get; set; }
+
         [Column(DbType = "NVarChar(255)")]
         public string PriorityText { get; set; }
 
+        [Column(DbType = "Int")]
+        public Nullable<int> ResId { get; set; }
+
         [Column(DbType = "NVarChar(255)")]
         public string SubjectText { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> TicketTypeId { get; set; }
     }
 
-    /// <summary>A ticket of the conversation center's ticket list.</summary>
+    /// <summary>A ticket of the conversation center's ticket lists (IsClosed: the ticket's status is a closed one).</summary>
     [Table(Name = "dbo.ConversationsTicketView")]
     public class ConversationsTicketView
     {
@@ -145,6 +176,15 @@ namespace WorkBook.Server.Services.ConversationCenter
         [Column(DbType = "NVarChar(255)")]
         public string CustName { get; set; }
 
+        [Column(DbType = "DateTime")]
+        public Nullable<DateTime> Deadline { get; set; }
+
+        [Column(DbType = "Decimal(18,2)")]
+        public Nullable<decimal> Hrs { get; set; }
+
+        [Column(DbType = "Decimal(18,2)")]
+        public Nullable<decimal> HrsTimeReg { get; set; }
+
         [Column(DbType = "NVarChar(255)")]
         public string IconFile { get; set; }
 
@@ -157,32 +197,44 @@ namespace WorkBook.Server.Services.ConversationCenter
         [Column(DbType = "NVarChar(255)")]
         public string JobText { get; set; }
 
+        [Column(DbType = "Int")]
+        public Nullable<int> LastConvComResourceId { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> LastPublicConvComResourceId { get; set; }
+
         [Column(DbType = "NVarChar(255)")]
         public string PriorityText { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> ResId { get; set; }
 
         [Column(DbType = "NVarChar(255)")]
         public string SubjectText { get; set; }
 
+        [Column(DbType = "Int")]
+        public Nullable<int> TicketAuthorResourceId { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> TicketResponsibleResourceId { get; set; }
+
         [Column(DbType = "NVarChar(255)")]
         public string TicketStatusName { get; set; }
 
+        [Column(DbType = "Int")]
+        public Nullable<int> TicketSupporterResourceId { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> TicketTypeId { get; set; }
+
         [Column(DbType = "NVarChar(255)")]
         public string TicketTypeName { get; set; }
-
-        [Column(DbType = "Int NOT NULL")]
-        public int ResId { get; set; }
-
-        [Column(DbType = "Int")]
-        public int? TicketSupporterResourceId { get; set; }
-
-        [Column(DbType = "Int")]
-        public int? TicketResponsibleResourceId { get; set; }
 
         [Column(DbType = "Bit NOT NULL")]
         public bool IsClosed { get; set; }
     }
 
-    /// <summary>A ticket of a portal user's ticket list.</summary>
+    /// <summary>A ticket of a portal user's ticket list (ResId the portal user).</summary>
     [Table(Name = "dbo.ConversationsTicketViewPortal")]
     public class ConversationsTicketViewPortal
     {
@@ -197,11 +249,26 @@ namespace WorkBook.Server.Services.ConversationCenter
         [Column(DbType = "NVarChar(255)")]
         public string CustName { get; set; }
 
+        [Column(DbType = "DateTime")]
+        public Nullable<DateTime> Deadline { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> Hrs { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> HrsTimeReg { get; set; }
+
         [Column(DbType = "NVarChar(255)")]
         public string IconFile { get; set; }
 
         [Column(DbType = "NVarChar(255)")]
         public string IconFileSmall { get; set; }
+
+        [Column(DbType = "Bit")]
+        public Nullable<bool> IsClosed { get; set; }
+
+        [Column(DbType = "Bit")]
+        public Nullable<bool> IsFavorite { get; set; }
 
         [Column(DbType = "NVarChar(255)")]
         public string JobText { get; set; }
@@ -215,17 +282,23 @@ namespace WorkBook.Server.Services.ConversationCenter
         [Column(DbType = "NVarChar(255)")]
         public string SubjectText { get; set; }
 
+        [Column(DbType = "Int")]
+        public Nullable<int> TicketAuthorResourceId { get; set; }
+
+        [Column(DbType = "Int")]
+        public Nullable<int> TicketResponsibleResourceId { get; set; }
+
         [Column(DbType = "NVarChar(255)")]
         public string TicketStatusName { get; set; }
 
         [Column(DbType = "Int NOT NULL")]
         public int TicketSupporterResourceId { get; set; }
 
+        [Column(DbType = "Int")]
+        public Nullable<int> TicketTypeId { get; set; }
+
         [Column(DbType = "NVarChar(255)")]
         public string TicketTypeName { get; set; }
-
-        [Column(DbType = "Bit NOT NULL")]
-        public bool IsClosed { get; set; }
     }
 
     /// <summary>A user's own group of conversations (its name and colour).</summary>

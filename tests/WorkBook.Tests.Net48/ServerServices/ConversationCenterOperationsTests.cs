@@ -55,6 +55,8 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(typeof(AvailableResources), description.GetQueryMethod("GetContactsRelated").AssociatedType);
             Assert.Equal(typeof(int), description.GetInvokeOperation("ConvertCommentToTask").ReturnType);
             Assert.NotNull(description.GetInvokeOperation("FinishConversationCommentWork"));
+            Assert.Equal(typeof(Ress), description.GetInvokeOperation("GetResourceByEmail").ReturnType);
+            Assert.NotNull(description.GetInvokeOperation("GetPeopleOnConversation"));
             Assert.NotNull(description.GetInvokeOperation("RemoveResourceFromConversations"));
             Assert.NotNull(description.GetSubmitMethod(typeof(ConversationsComment), DomainOperation.Insert));
             Assert.NotNull(description.GetSubmitMethod(typeof(ConversationsResource), DomainOperation.Update));
