@@ -10,7 +10,7 @@ namespace WorkBook.Server.Services.ConversationCenter
 	[EnableClientAccess()]
 	[RequiresAuthentication]
 	[RequiresRole("Employee", "Portal")]
-	public class ConversationFollowupDomainService : WorkBookDomainService<ConversationFollowupDataClassesDataContext>
+	public partial class ConversationFollowupDomainService : WorkBookDomainService<ConversationFollowupDataClassesDataContext>
 	{
 
         public IQueryable<CollectedDataView> GetCollectedDataView()
@@ -55,11 +55,13 @@ namespace WorkBook.Server.Services.ConversationCenter
 		}
 
 
-        public IQueryable<JobListTicketCoupon> GetJobListTicketCoupon()
+        /// <summary>The current user's ticket coupon jobs (OnlyShowExceeded 1: those whose used hours exceed the coupon's, as the client's filter sends it; 2: all).</summary>
+        public IQueryable<JobListTicketCoupon> GetJobListTicketCoupon(int OnlyShowExceeded)
         {
             var query = from c in DataContext.JobListTicketCoupons
                 where c.ProjectManagerResourceId == CurrentUser.UserID &&
-                c.JobStatusID < 4
+                c.JobStatusID < 4 &&
+                (OnlyShowExceeded != 1 || c.UsedHours > c.CouponHours)
                 orderby c.CustName, c.JobID
                 select c;
             return query.AsQueryable();

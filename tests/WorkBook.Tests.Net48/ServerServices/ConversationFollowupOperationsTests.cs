@@ -1,0 +1,63 @@
+// The follow-up lists and actions that 095's ConversationFollowupDomainService gained with issue #29 for the client's
+// built ConversationFollowupDomainContext, as the RIA server stand-in describes them, with the SQL that LINQ to SQL
+// makes of their queries.
+using System;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.IO;
+using System.ServiceModel.DomainServices.Server;
+using System.Web;
+using WorkBook.Server.Services.ConversationCenter;
+using Xunit;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class ConversationFollowupOperationsTests
+    {
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class FollowupOnNamedDatabaseContext : ConversationFollowupDataClassesDataContext
+        {
+            public FollowupOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+        }
+
+        private sealed class FollowupOnNamedDatabase : ConversationFollowupDomainService
+        {
+            public readonly ConversationFollowupDataClassesDataContext Context = new FollowupOnNamedDatabaseContext();
+            protected override ConversationFollowupDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Fact]
+        public void The_users_follow_up_lists_are_read_from_their_views_and_time_entries_are_copied_by_invoke_operations()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(ConversationFollowupDomainService));
+            Assert.Equal(typeof(int), description.GetInvokeOperation("CopyTimeReg").ReturnType);
+            Assert.NotNull(description.GetInvokeOperation("TicketMove"));
+            Assert.Equal(typeof(TimeEntryStatusPerDayRSResult), description.GetQueryMethod("GetTimeEntryStatusPerDayRS").AssociatedType);
+
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                using (var service = new FollowupOnNamedDatabase())
+                {
+                    var tickets = service.Context.GetCommand(service.GetTicketsWithExpiredEndDate()).CommandText;
+                    var locks = service.Context.GetCommand(service.GetTimeRegLockText()).CommandText;
+                    var coupons = service.Context.GetCommand(service.GetJobListTicketCoupon(1)).CommandText;
+                    var day = service.Context.GetCommand(service.GetTimeEntryDayList(5, new DateTime(2024, 3, 4, 13, 0, 0))).CommandText;
+
+                    Assert.Contains("FROM [dbo].[TicketsWithExpiredEndDate] AS [t0]", tickets);
+                    Assert.Contains("([t0].[JobProjectManagerId] = @p0) OR ([t0].[TaskResponsibleResouceId] = @p1) OR ([t0].[ProductionManagerId] = @p2)", tickets);
+                    Assert.Contains("FROM [dbo].[TimeRegLockText] AS [t0]", locks);
+                    Assert.Contains("FROM [dbo].[TimeEntryDayList] AS [t1]", locks);
+                    Assert.Contains("[UsedHours] > [t0].[CouponHours]", coupons);
+                    Assert.Contains("WHERE ([t0].[EmpId] = @p0) AND ([t0].[RegDate] = @p1)", day);
+                }
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+    }
+}
