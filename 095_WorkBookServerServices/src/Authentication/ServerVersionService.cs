@@ -134,6 +134,19 @@ namespace WorkBook.Server.Services.Authentication
             return retVal;
         }
 
+        /// <summary>
+        /// Whether the database's version (its latest wbVersion build and patch) differs from this server's (the build
+        /// number as SetupSession writes it for a session, and the revision): true while the system waits for its update.
+        /// </summary>
+        [Invoke, RequiresAuthentication]
+        public bool CheckSystemUpdateVersionStatus()
+        {
+            wbVersion latestVersion = DataContext.wbVersions.OrderByDescending(x => x.BuildNo).First();
+            AssemblyName asmName = new AssemblyName(Assembly.GetExecutingAssembly().FullName);
+            var serverBuildNo = Int32.Parse(String.Format("{0}{1:00}{2:000}", asmName.Version.Major, asmName.Version.Minor, asmName.Version.Build));
+            return latestVersion.BuildNo != serverBuildNo || latestVersion.BuildPatch.GetValueOrDefault() != asmName.Version.Revision;
+        }
+
         private bool CheckConnection(string connectionString)
         {
             SqlConnectionStringBuilder sqlBuilder = new SqlConnectionStringBuilder(connectionString);

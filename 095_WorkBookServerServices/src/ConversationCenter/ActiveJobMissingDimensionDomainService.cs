@@ -40,6 +40,11 @@ namespace WorkBook.Server.Services.ConversationCenter {
             return list.AsQueryable();
         }
 
+        /// <summary>The active values of every dimension, to pick a missing dimension's value from.</summary>
+        public IQueryable<DimensionDetailNameListWithKey> GetDimensionValues() {
+            return DataContext.DimensionDetailNameListWithKeys.Where(x => x.IsActive == true).OrderBy(x => x.DimNum).ThenBy(x => x.DimDtlName);
+        }
+
         [Ignore]
         public void DimensionSet(int userId, int jobId, int dimnum, int? dimdtlId) {
             int sReturn = 0;

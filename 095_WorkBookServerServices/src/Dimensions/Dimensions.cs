@@ -204,6 +204,14 @@ namespace WorkBook.Server.Services.Dimensions
             return this.CreateMethodCallQuery<DimensionSettingsResult>(this, ((System.Reflection.MethodInfo)(System.Reflection.MethodBase.GetCurrentMethod())), type);
         }
 
+        public System.Data.Linq.Table<DimensionDetailNameListWithKey> DimensionDetailNameListWithKeys
+        {
+            get
+            {
+                return this.GetTable<DimensionDetailNameListWithKey>();
+            }
+        }
+
         /// <summary>
         /// This is a stored procedure and not composable, so it runs as soon as the method is
         /// called.
@@ -305,6 +313,40 @@ namespace WorkBook.Server.Services.Dimensions
     }
 
     /// <summary>
+    /// A value of a dimension (dbo.DimensionDetailNameListWithKey, as the conversation center's context maps it), with the
+    /// members of the client's entity of this namespace.
+    /// </summary>
+    [global::System.Data.Linq.Mapping.TableAttribute(Name = "dbo.DimensionDetailNameListWithKey")]
+    public class DimensionDetailNameListWithKey
+    {
+        [System.ComponentModel.DataAnnotations.Key]
+        [System.ComponentModel.DataAnnotations.Editable(false)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "BigInt NOT NULL", IsPrimaryKey = true)]
+        public long KeyColumn { get; set; }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Int NOT NULL")]
+        public int DimNum { get; set; }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Int NOT NULL")]
+        public int DimDtlId { get; set; }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "NVarChar(255)")]
+        public string DimDtlName { get; set; }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "NVarChar(255)")]
+        public string CustomKey { get; set; }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Int")]
+        public Nullable<int> CompId { get; set; }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Bit")]
+        public Nullable<bool> IsActive { get; set; }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Int")]
+        public Nullable<int> ResponsibleResourceId { get; set; }
+    }
+
+    /// <summary>
     /// This is the flattened shape sent to the client. IsMandatory is non-nullable here, unlike in
     /// the result row.
     /// </summary>
@@ -335,6 +377,18 @@ namespace WorkBook.Server.Services.Dimensions
     [RequiresAuthentication]
     public class DimensionsDomainService : WorkBookDomainService<DimensionsDataClassesDataContext>
     {
+        /// <summary>The settings of the dimensions of the type (the DimensionSettings function that GetDimensions reads).</summary>
+        public IQueryable<DimensionSettingsResult> GetDimensionSettings(string type)
+        {
+            return DataContext.DimensionSettings(type);
+        }
+
+        /// <summary>The active values of every dimension.</summary>
+        public IQueryable<DimensionDetailNameListWithKey> GetDimensionValues()
+        {
+            return DataContext.DimensionDetailNameListWithKeys.Where(x => x.IsActive == true).OrderBy(x => x.DimNum).ThenBy(x => x.DimDtlName);
+        }
+
         /// <summary>
         /// Load all Dimensions
         /// </summary>
