@@ -1,4 +1,5 @@
 using System;
+using System.Data.Linq;
 using System.Linq;
 
 namespace WorkBook.Server.Services.ConversationCenter
@@ -46,9 +47,17 @@ namespace WorkBook.Server.Services.ConversationCenter
 
         public IQueryable<TicketsWithExpiredEndDate> GetTicketsWithExpiredEndDate()
         {
+            DataLoadOptions loadOptions = new DataLoadOptions();
+            loadOptions.LoadWith<TicketsWithExpiredEndDate>(x => x.Task);
+            this.DataContext.LoadOptions = loadOptions;
             var userId = CurrentUser.UserID;
             return DataContext.TicketsWithExpiredEndDates.Where(x => x.JobProjectManagerId == userId || x.TaskResponsibleResouceId == userId || x.ProductionManagerId == userId)
                 .OrderBy(x => x.CustName).ThenBy(x => x.JobID).ThenBy(x => x.EndDate);
+        }
+
+        /// <summary>The row itself is not written; its task is, by UpdateTask (as for TaskWithExpiredEndDate).</summary>
+        public void UpdateTicketsWithExpiredEndDate(TicketsWithExpiredEndDate entity)
+        {
         }
 
         /// <summary>The employee's time entries of the day.</summary>
@@ -56,6 +65,12 @@ namespace WorkBook.Server.Services.ConversationCenter
         {
             var day = regdate.Date;
             return DataContext.TimeEntryDayLists.Where(x => x.EmpId == employeeId && x.RegDate == day).OrderBy(x => x.SeqNo);
+        }
+
+        /// <summary>A time entry edited in the day's list, written through its view.</summary>
+        public void UpdateTimeEntryDayList(TimeEntryDayList entity)
+        {
+            this.DataContext.TimeEntryDayLists.Attach(entity, this.ChangeSet.GetOriginal(entity));
         }
 
         /// <summary>The time entries on the jobs and tasks the current user manages or is responsible for.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Data.Linq;
 using System.Data.Linq.Mapping;
 
 namespace WorkBook.Server.Services.ConversationCenter
@@ -333,6 +334,17 @@ namespace WorkBook.Server.Services.ConversationCenter
     [Table(Name = "dbo.TicketsWithExpiredEndDate")]
     public class TicketsWithExpiredEndDate
     {
+        private EntityRef<Task> _Task;
+
+        /// <summary>The ticket's task, sent with the row (the list sets its status through it).</summary>
+        [System.ServiceModel.DomainServices.Server.Include]
+        [System.Data.Linq.Mapping.Association(Name = "TicketsWithExpiredEndDate_Task", Storage = "_Task", ThisKey = "TaskId", OtherKey = "TaskId", IsUnique = true, IsForeignKey = false)]
+        public Task Task
+        {
+            get { return this._Task.Entity; }
+            set { this._Task.Entity = value; }
+        }
+
         [Column(DbType = "NVarChar(255)")]
         public string CustName { get; set; }
 

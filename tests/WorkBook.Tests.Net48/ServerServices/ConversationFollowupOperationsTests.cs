@@ -48,6 +48,7 @@ namespace WorkBook.Tests.Net48.ServerServices
 
                     Assert.Contains("FROM [dbo].[TicketsWithExpiredEndDate] AS [t0]", tickets);
                     Assert.Contains("([t0].[JobProjectManagerId] = @p0) OR ([t0].[TaskResponsibleResouceId] = @p1) OR ([t0].[ProductionManagerId] = @p2)", tickets);
+                    Assert.Contains("FROM [dbo].[Task] AS [t1]\n    ) AS [t2] ON [t2].[TaskId] = [t0].[TaskId]", tickets.Replace("\r\n", "\n"));
                     Assert.Contains("FROM [dbo].[TimeRegLockText] AS [t0]", locks);
                     Assert.Contains("FROM [dbo].[TimeEntryDayList] AS [t1]", locks);
                     Assert.Contains("[UsedHours] > [t0].[CouponHours]", coupons);
