@@ -13,7 +13,7 @@ namespace WorkBook.Server.Services.ConversationCenter
 	/// </summary>
 	[Table(Name="dbo.Conversations")]
 	[MetadataTypeAttribute(typeof(Conversation.ConversationMetadata))]
-	public class Conversation : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class Conversation : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		/// <summary>

@@ -143,3 +143,38 @@ namespace WorkBook.Server.Services.ConversationCenter
         }
     }
 }
+
+namespace WorkBook.Server.Services.ConversationCenter
+{
+    using System;
+    using System.Data.Linq.Mapping;
+
+    // Columns of dbo.Conversations and dbo.ConversationsComments that the client's entities of this namespace have (and
+    // the REST conversation DTOs map) and the designer parts lacked: a new comment keeps its privacy and HTML text.
+    public partial class Conversation
+    {
+        [Column(DbType="Bit NOT NULL")]
+        public bool Locked { get; set; }
+
+        [Column(DbType="Bit NOT NULL")]
+        public bool Pinned { get; set; }
+
+        [Column(DbType="Int")]
+        public Nullable<int> LastConvComId { get; set; }
+
+        [Column(DbType="Int")]
+        public Nullable<int> LastPublicConvComId { get; set; }
+    }
+
+    public partial class ConversationsComment
+    {
+        [Column(DbType="NVarChar(MAX)")]
+        public string CommentHTML { get; set; }
+
+        [Column(DbType="Bit NOT NULL")]
+        public bool IsAutoInserted { get; set; }
+
+        [Column(DbType="Bit NOT NULL")]
+        public bool IsPrivate { get; set; }
+    }
+}

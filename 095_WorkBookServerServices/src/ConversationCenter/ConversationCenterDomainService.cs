@@ -379,7 +379,7 @@ namespace WorkBook.Server.Services.ConversationCenter
                        Topic = m.Conversation.ConversationsSubject.SubjectText,
                        ReferenceType = m.Conversation.RefType,
                        ReferenceIcon = m.Conversation.ObjectReference.ReferenceIcon,
-                       Private = m.Conversation.IsPrivate
+                       Private = m.IsPrivate
                    };
         }
 

@@ -14,7 +14,7 @@ namespace WorkBook.Server.Services.ConversationCenter
 	/// </summary>
 	[Table(Name="dbo.ConversationsComments")]
 	[MetadataTypeAttribute(typeof(ConversationsComment.ConversationsCommentMetadata))]
-	public class ConversationsComment : INotifyPropertyChanging, INotifyPropertyChanged
+	public partial class ConversationsComment : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);

@@ -69,6 +69,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                     var list = service.Context.GetCommand(service.GetConversationsLite(true, 2, 10, null, null, null, null, "offer", null, null, 1, null, "urgent", null)).CommandText;
                     var contacts = service.Context.GetCommand(service.GetContactsRelated(7)).CommandText;
                     var tickets = service.Context.GetCommand(service.GetConversationsTicketView(0)).CommandText;
+                    var comments = service.Context.GetCommand(service.GetConversationsComment(3)).CommandText;
 
                     Assert.Contains("FROM [dbo].[Conversations] AS [t0]", list);
                     Assert.Contains("[UnsubscribeDate] IS NULL", list);
@@ -78,6 +79,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("FROM [dbo].[Job] AS", contacts);
                     Assert.Contains("INNER JOIN [dbo].[RessProjekter] AS", contacts);
                     Assert.Contains("[ParentResId]", contacts);
+                    Assert.Contains("[t0].[CommentHTML], [t0].[IsAutoInserted], [t0].[IsPrivate]", comments);
                     Assert.Contains("FROM [dbo].[ConversationsTicketView] AS [t0]", tickets);
                     Assert.Contains("WHERE ([t0].[TicketSupporterResourceId] = @p0) AND (NOT ([t0].[IsClosed] = 1))", tickets);
                 }
