@@ -59,6 +59,12 @@ namespace WorkBook.Server.Services.ConversationCenter
             get { return this.GetTable<TimeRegLockText>(); }
         }
 
+        [Function(Name="dbo.GetMissingTimeRegCount", IsComposable=true)]
+        public Nullable<int> GetMissingTimeRegCount([Parameter(Name="UID", DbType="Int")] Nullable<int> uID, [Parameter(Name="Scope", DbType="Int")] Nullable<int> scope)
+        {
+            return (Nullable<int>)this.ExecuteMethodCall(this, (MethodInfo)MethodInfo.GetCurrentMethod(), uID, scope).ReturnValue;
+        }
+
         /// <summary>As the REST time entry service calls it: the copy's sequence number comes back in SeqNo.</summary>
         [Function(Name="dbo.TimeRegCopySeq")]
         public int TimeRegCopySeq([Parameter(Name="UID", DbType="Int")] Nullable<int> uID, [Parameter(Name="SequenceNumber", DbType="Int")] Nullable<int> sequenceNumber, [Parameter(Name="SeqNo", DbType="Int")] ref Nullable<int> seqNo)

@@ -94,16 +94,10 @@ namespace WorkBook.Server.Services.ConversationCenter
             return DataContext.TimeRegLockTexts.Where(x => DataContext.TimeEntryDayLists.Any(d => d.RecId == x.RecId && d.EmpId == userId));
         }
 
-        /// <summary>The number of days without time entries of the current user (scope 0), or of all employees.</summary>
+        /// <summary>The number of the current user's missing time entries in the time sheet scope (the TimesheetScope setting the client passes), by the function.</summary>
         public int GetMissingTimeRegCount(int scope)
         {
-            var query = DataContext.MissingTimeRegFollowupViews.AsQueryable();
-            if (scope == 0)
-            {
-                var userId = CurrentUser.UserID;
-                query = query.Where(x => x.EmpId == userId);
-            }
-            return query.Count();
+            return DataContext.GetMissingTimeRegCount(CurrentUser.UserID, scope).GetValueOrDefault();
         }
 
         /// <summary>Copies the time entry by its procedure; the copy's sequence number.</summary>
