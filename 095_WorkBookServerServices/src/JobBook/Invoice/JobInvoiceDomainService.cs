@@ -1484,6 +1484,18 @@ namespace WorkBook.Server.Services.JobBook.Invoice
             return this.DataContext.JobInvoiceChangeManuelPaymentstatus(jobInvoiceId);
         }
 
+        // The invoice types and the company's currencies (with the invoice date's rates) the duplicate and add
+        // currency dialogs list, from the procedures of the operations' names (issue #29, README).
+        public IQueryable<JobInvoiceType> GetInvoiceType()
+        {
+            return this.DataContext.GetInvoiceType().AsQueryable();
+        }
+
+        public IQueryable<InvoiceCurr> GetInvoiceCurr(int? compId, DateTime? invoiceDate)
+        {
+            return this.DataContext.GetInvoiceCurr(compId, invoiceDate).AsQueryable();
+        }
+
         private enum ActionType
         {
             None = 0,

@@ -284,6 +284,8 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
                                 | EntitySetOperations.Remove);
                 this.CreateEntitySet<InvoiceAccount>(EntitySetOperations.None);
                 this.CreateEntitySet<InvoicePayTerm>(EntitySetOperations.None);
+                this.CreateEntitySet<InvoiceCurr>(EntitySetOperations.None);
+                this.CreateEntitySet<JobInvoiceType>(EntitySetOperations.None);
                 this.CreateEntitySet<InvoicePerson>(EntitySetOperations.None);
                 // Phases, invoices, invoice acts and invoice notes are the only sets open to all
                 // three operations; the phase renumber calls above act on phases on the server, so

@@ -197,6 +197,22 @@ namespace WorkBook.Server.Services.JobBook.Invoice {
             /// GET query with no parameters. It returns CurrencyForCreateInvoice, which is a
             /// separate type from the Currency entities returned by GetAllCurrencies.
             /// </summary>
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/JobInvoiceDomainService/GetInvoiceType", ReplyAction="http://tempuri.org/JobInvoiceDomainService/GetInvoiceTypeResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/JobInvoiceDomainService/GetInvoiceTypeDomainServiceFault" +
+                "", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.Web.WebGetAttribute()]
+            System.IAsyncResult BeginGetInvoiceType(System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.JobInvoiceType> EndGetInvoiceType(System.IAsyncResult result);
+            
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/JobInvoiceDomainService/GetInvoiceCurr", ReplyAction="http://tempuri.org/JobInvoiceDomainService/GetInvoiceCurrResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/JobInvoiceDomainService/GetInvoiceCurrDomainServiceFault" +
+                "", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.Web.WebGetAttribute()]
+            System.IAsyncResult BeginGetInvoiceCurr(System.Nullable<int> compId, System.Nullable<System.DateTime> invoiceDate, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<WorkBook.Server.Services.JobBook.InvoiceCurr> EndGetInvoiceCurr(System.IAsyncResult result);
+            
             [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/JobInvoiceDomainService/GetAllCurrencyForNewInvoice", ReplyAction="http://tempuri.org/JobInvoiceDomainService/GetAllCurrencyForNewInvoiceResponse")]
             [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/JobInvoiceDomainService/GetAllCurrencyForNewInvoiceDomainServic" +
                 "eFault", Name="DomainServiceFault", Namespace="DomainServices")]

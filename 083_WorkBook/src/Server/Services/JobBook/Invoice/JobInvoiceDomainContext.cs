@@ -237,6 +237,28 @@ namespace WorkBook.Server.Services.JobBook.Invoice
         }
         
         /// <summary>
+        /// Gets the set of <see cref="JobInvoiceType"/> entities that can be created, updated or deleted.
+        /// </summary>
+        public EntitySet<JobInvoiceType> JobInvoiceTypes
+        {
+            get
+            {
+                return base.EntityContainer.GetEntitySet<JobInvoiceType>();
+            }
+        }
+        
+        /// <summary>
+        /// Gets the set of <see cref="InvoiceCurr"/> entities that can be created, updated or deleted.
+        /// </summary>
+        public EntitySet<InvoiceCurr> InvoiceCurrs
+        {
+            get
+            {
+                return base.EntityContainer.GetEntitySet<InvoiceCurr>();
+            }
+        }
+        
+        /// <summary>
         /// Gets the set of <see cref="JobInvoiceNote"/> entities that can be created, updated or deleted.
         /// </summary>
         public EntitySet<JobInvoiceNote> JobInvoiceNotes
@@ -401,6 +423,37 @@ namespace WorkBook.Server.Services.JobBook.Invoice
             // This is composable like the other list queries, so callers can filter or page the
             // currency list before it is loaded.
             return base.CreateQuery<CurrencyForCreateInvoice>("GetAllCurrencyForNewInvoice", null, false, true);
+        }
+        
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{JobInvoiceType}"/> to query the <see cref="JobInvoiceDomainContext.GetInvoiceType"/> operation.
+        /// <para>
+        /// Original method name: GetInvoiceType
+        /// </para>
+        /// </summary>
+        public EntityQuery<JobInvoiceType> GetInvoiceTypeQuery()
+        {
+            this.ValidateMethod("GetInvoiceTypeQuery", null);
+            return base.CreateQuery<JobInvoiceType>("GetInvoiceType", null, false, true);
+        }
+        
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{InvoiceCurr}"/> to query the <see cref="JobInvoiceDomainContext.GetInvoiceCurr"/> operation.
+        /// <para>
+        /// Original method name: GetInvoiceCurr
+        /// </para>
+        /// </summary>
+        /// <param name="compId">
+        /// </param>
+        /// <param name="invoiceDate">
+        /// </param>
+        public EntityQuery<InvoiceCurr> GetInvoiceCurrQuery(System.Nullable<int> compId, System.Nullable<System.DateTime> invoiceDate)
+        {
+            System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+            parameters.Add("compId", compId);
+            parameters.Add("invoiceDate", invoiceDate);
+            this.ValidateMethod("GetInvoiceCurrQuery", parameters);
+            return base.CreateQuery<InvoiceCurr>("GetInvoiceCurr", parameters, false, true);
         }
         
         /// <summary>

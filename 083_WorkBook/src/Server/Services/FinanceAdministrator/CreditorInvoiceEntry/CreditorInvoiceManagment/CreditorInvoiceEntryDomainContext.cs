@@ -65,6 +65,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             }
         }
 
+        public EntitySet<GetCreditorListResult> GetCreditorListResults {
+            get {
+                return base.EntityContainer.GetEntitySet<GetCreditorListResult>();
+            }
+        }
+
         public EntitySet<JobGetActivityExternalPurchaseList> JobGetActivityExternalPurchaseLists {
             get {
                 return base.EntityContainer.GetEntitySet<JobGetActivityExternalPurchaseList>();
@@ -188,6 +194,13 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             parameters.Add("compId", compId);
             this.ValidateMethod("CurrencyIsoCodeListQuery", parameters);
             return base.CreateQuery<CurrencyCodeList>("CurrencyIsoCodeList", parameters, false, true);
+        }
+
+        public EntityQuery<GetCreditorListResult> GetCreditorListQuery(int CompId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("CompId", CompId);
+            this.ValidateMethod("GetCreditorListQuery", parameters);
+            return base.CreateQuery<GetCreditorListResult>("GetCreditorList", parameters, false, true);
         }
 
         public EntityQuery<JobGetActivityExternalPurchaseList> GetJobGetActivityExternalPurchaseListQuery() {
@@ -401,6 +414,15 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             return this.InvokeOperation("SetApprovalOnHold", typeof(void), parameters, true, null, null);
         }
 
+        public InvokeOperation SetNewCreditor(int compId, string vouchNo, int newCreditor) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("compId", compId);
+            parameters.Add("vouchNo", vouchNo);
+            parameters.Add("newCreditor", newCreditor);
+            this.ValidateMethod("SetNewCreditor", parameters);
+            return this.InvokeOperation("SetNewCreditor", typeof(void), parameters, true, null, null);
+        }
+
         public InvokeOperation SetPaymentOnHold(IEnumerable<int> intList, int userId, int compId, string comment) {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("intList", intList);
@@ -446,6 +468,26 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             return (InvokeOperation<int>)this.InvokeOperation("VendInvDtlDuplicateLineSP", typeof(int), parameters, true, null, null);
         }
 
+        public InvokeOperation VendInvChangeVat(string vouchNo, int arpVatId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("vouchNo", vouchNo);
+            parameters.Add("arpVatId", arpVatId);
+            this.ValidateMethod("VendInvChangeVat", parameters);
+            return this.InvokeOperation("VendInvChangeVat", typeof(void), parameters, true, null, null);
+        }
+
+        public InvokeOperation VendInvNotificationSendMailSP(int compId, string empIds, string subject, string content, string from, bool includeAsCC) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("compId", compId);
+            parameters.Add("empIds", empIds);
+            parameters.Add("subject", subject);
+            parameters.Add("content", content);
+            parameters.Add("from", from);
+            parameters.Add("includeAsCC", includeAsCC);
+            this.ValidateMethod("VendInvNotificationSendMailSP", parameters);
+            return this.InvokeOperation("VendInvNotificationSendMailSP", typeof(void), parameters, true, null, null);
+        }
+
         public InvokeOperation VendInvReject(int CompId, string VouchNo, string Comment) {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("CompId", CompId);
@@ -453,6 +495,15 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             parameters.Add("Comment", Comment);
             this.ValidateMethod("VendInvReject", parameters);
             return this.InvokeOperation("VendInvReject", typeof(void), parameters, true, null, null);
+        }
+
+        public InvokeOperation VendInvRejectVoucher(int compId, string vouchNo, string comment) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("compId", compId);
+            parameters.Add("vouchNo", vouchNo);
+            parameters.Add("comment", comment);
+            this.ValidateMethod("VendInvRejectVoucher", parameters);
+            return this.InvokeOperation("VendInvRejectVoucher", typeof(void), parameters, true, null, null);
         }
 
         /// <summary>
@@ -503,6 +554,13 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             IAsyncResult BeginCurrencyIsoCodeList(System.Nullable<int> compId, AsyncCallback callback, object asyncState);
 
             QueryResult<CurrencyCodeList> EndCurrencyIsoCodeList(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetCreditorList", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetCreditorListResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetCreditorListDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [WebGetAttribute()]
+            IAsyncResult BeginGetCreditorList(int CompId, AsyncCallback callback, object asyncState);
+
+            QueryResult<GetCreditorListResult> EndGetCreditorList(IAsyncResult result);
 
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetJobGetActivityExternalPurchaseList", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetJobGetActivityExternalPurchaseListResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetJobGetActivityExternalPurchaseListDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
@@ -675,6 +733,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 
             void EndSetApprovalOnHold(IAsyncResult result);
 
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/SetNewCreditor", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/SetNewCreditorResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/SetNewCreditorDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginSetNewCreditor(int compId, string vouchNo, int newCreditor, AsyncCallback callback, object asyncState);
+
+            void EndSetNewCreditor(IAsyncResult result);
+
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/SetPaymentOnHold", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/SetPaymentOnHoldResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/SetPaymentOnHoldDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
             IAsyncResult BeginSetPaymentOnHold(IEnumerable<int> intList, int userId, int compId, string comment, AsyncCallback callback, object asyncState);
@@ -705,11 +769,29 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 
             int EndVendInvDtlDuplicateLineSP(IAsyncResult result);
 
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvChangeVat", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvChangeVatResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvChangeVatDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginVendInvChangeVat(string vouchNo, int arpVatId, AsyncCallback callback, object asyncState);
+
+            void EndVendInvChangeVat(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvNotificationSendMailSP", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvNotificationSendMailSPResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvNotificationSendMailSPDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginVendInvNotificationSendMailSP(int compId, string empIds, string subject, string content, string from, bool includeAsCC, AsyncCallback callback, object asyncState);
+
+            void EndVendInvNotificationSendMailSP(IAsyncResult result);
+
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvReject", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvRejectResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvRejectDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
             IAsyncResult BeginVendInvReject(int CompId, string VouchNo, string Comment, AsyncCallback callback, object asyncState);
 
             void EndVendInvReject(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvRejectVoucher", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvRejectVoucherResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvRejectVoucherDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginVendInvRejectVoucher(int compId, string vouchNo, string comment, AsyncCallback callback, object asyncState);
+
+            void EndVendInvRejectVoucher(IAsyncResult result);
 
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/SubmitChanges", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/SubmitChangesResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/SubmitChangesDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
@@ -728,6 +810,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
                 this.CreateEntitySet<CountryState>(EntitySetOperations.None);
                 this.CreateEntitySet<CurrencyCodeList>(EntitySetOperations.None);
                 this.CreateEntitySet<EmployeeEmailNotification>(EntitySetOperations.None);
+                this.CreateEntitySet<GetCreditorListResult>(EntitySetOperations.None);
                 this.CreateEntitySet<JobGetActivityExternalPurchaseList>(EntitySetOperations.None);
                 this.CreateEntitySet<JobNameList>(EntitySetOperations.None);
                 this.CreateEntitySet<JobReqList>(EntitySetOperations.None);

@@ -1,0 +1,28 @@
+namespace WorkBook.Server.Services.JobBook
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Reflection;
+
+	/// <summary>
+	/// The procedures of the invoice service's invoice type and currency lists (JobInvoiceDomainService's GetInvoiceType
+	/// and GetInvoiceCurr, issue #29), named after their operations; their results are the designer's JobInvoiceType and
+	/// InvoiceCurr (README).
+	/// </summary>
+	public partial class JobBookDataClassesDataContext
+	{
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetInvoiceType")]
+		public ISingleResult<JobInvoiceType> GetInvoiceType()
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
+			return ((ISingleResult<JobInvoiceType>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetInvoiceCurr")]
+		public ISingleResult<InvoiceCurr> GetInvoiceCurr([global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="InvoiceDate", DbType="DateTime")] System.Nullable<System.DateTime> invoiceDate)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), compId, invoiceDate);
+			return ((ISingleResult<InvoiceCurr>)(result.ReturnValue));
+		}
+	}
+}
