@@ -83,10 +83,10 @@ namespace WorkBook.Server.Services.Documents
         public int MailImportConvert2Task(int mailImportId, string taskName, int? jobId, int? planId, 
             int? phaseId, int? activityId, int? taskResponsibleId, int? taskResourceId ,int? priority, 
             decimal? hours, DateTime? start, DateTime? startTime, DateTime? end, DateTime? endTime, 
-            bool? allowUseOffDay, int? archiveMail)
+            bool? allowUseOffDay, int? archiveMail, int? bookingLevel, bool? forceFullBooking)
         {
             int? taskId = null;
-            DataContext.MailImportConvert2Task(CurrentUser.UserID,mailImportId, ref taskId, taskName, jobId, planId, phaseId, activityId, taskResponsibleId, taskResourceId ,priority, hours, start, startTime, end, endTime, allowUseOffDay, archiveMail);
+            DataContext.MailImportConvert2Task(CurrentUser.UserID,mailImportId, ref taskId, taskName, jobId, planId, phaseId, activityId, taskResponsibleId, taskResourceId ,priority, hours, start, startTime, end, endTime, allowUseOffDay, archiveMail, bookingLevel, forceFullBooking);
             return taskId ?? 0;
         }
 
