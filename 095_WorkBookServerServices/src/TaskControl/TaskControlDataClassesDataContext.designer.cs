@@ -7,7 +7,7 @@ namespace WorkBook.Server.Services.TaskControl {
 	using System;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-	public class TaskControlDataClassesDataContext : System.Data.Linq.DataContext {
+	public partial class TaskControlDataClassesDataContext : System.Data.Linq.DataContext {
 		
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 		

@@ -13,7 +13,7 @@ namespace WorkBook.Server.Services.TaskControl
     [EnableClientAccess()]
     [RequiresRole("Employee", "Portal")]
     [RequiresAuthentication]
-    public class TaskControlDomainService : WorkBookDomainService<TaskControlDataClassesDataContext>
+    public partial class TaskControlDomainService : WorkBookDomainService<TaskControlDataClassesDataContext>
     {
         public Task GetTask(int? taskId)
         {
