@@ -73,7 +73,7 @@ namespace WorkBook.Server.Services.Topbar
         }
 
         [Invoke]
-        public void InsertAttachmentFromStorage(int draftId, int storageProviderId, string fullRelativePath)
+        public void InsertAttachmentFromStorage(int draftId, int storageProviderId, string fullRelativePath, bool convertToPDF)
         {
             if (!this.DataContext.MailDrafts.Any(x => x.DraftId == draftId && x.UserId == CurrentUser.UserID))
                 throw new Exception("You do not have access to this method");
@@ -84,14 +84,31 @@ namespace WorkBook.Server.Services.Topbar
             if (op.HasError)
                 throw new WorkBookMessageException(string.Format("Failed to load the file from storage: {0}", op.ErrorMessage));
 
-            using (op.Value)
+            var fileStream = op.Value;
+            long convertedSize = 0;
+            if (convertToPDF)
             {
-                var op2 = tempStorageProvider.SaveFile(op.Value, string.Format(@"{0}/{1}_{2}", GetBasicSetting("StorageProviderTempFolder", true).Trim('/', '\\'), draftId, System.IO.Path.GetFileName(fullRelativePath)), WorkBook.StorageProvider.MimeTypes.Resolve(System.IO.Path.GetExtension(fullRelativePath)));
+                // The rich text document goes to the mail as a PDF of the same name.
+                fileStream = new MemoryStream();
+                using (op.Value)
+                using (var richTextServer = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+                {
+                    richTextServer.LoadDocument(op.Value, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                    richTextServer.ExportToPdf(fileStream);
+                }
+                fileStream.Seek(0, SeekOrigin.Begin);
+                convertedSize = fileStream.Length;
+                fullRelativePath = Path.ChangeExtension(fullRelativePath, ".pdf");
+            }
+
+            using (fileStream)
+            {
+                var op2 = tempStorageProvider.SaveFile(fileStream, string.Format(@"{0}/{1}_{2}", GetBasicSetting("StorageProviderTempFolder", true).Trim('/', '\\'), draftId, System.IO.Path.GetFileName(fullRelativePath)), WorkBook.StorageProvider.MimeTypes.Resolve(System.IO.Path.GetExtension(fullRelativePath)));
                 if (op2.HasError)
                     throw new WorkBookMessageException(string.Format("Failed to save file to storage: {0}", op2.ErrorMessage));
             }
 
-            DataContext.MailAttachments.InsertOnSubmit(new MailAttachment() { DraftId = draftId, Name = Path.GetFileName(fullRelativePath), Type = WorkBook.StorageProvider.MimeTypes.Resolve(Path.GetExtension(fullRelativePath)), UploadDone = true, Size = (int)sourceStorageProvider.GetFile(fullRelativePath).Value.Size });
+            DataContext.MailAttachments.InsertOnSubmit(new MailAttachment() { DraftId = draftId, Name = Path.GetFileName(fullRelativePath), Type = WorkBook.StorageProvider.MimeTypes.Resolve(Path.GetExtension(fullRelativePath)), UploadDone = true, Size = (int)(convertToPDF ? convertedSize : sourceStorageProvider.GetFile(fullRelativePath).Value.Size) });
             this.DataContext.SubmitChanges();
         }
 
