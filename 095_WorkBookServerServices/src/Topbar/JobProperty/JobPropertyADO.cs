@@ -591,7 +591,7 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
     /// Entity whose property names differ from their column names; each mapping is given by Name on
     /// the column.
     /// </summary>
-    [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.CustomerProduct ")]
+    [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.CustomerProduct")]
     public class RessProdukt : INotifyPropertyChanging, INotifyPropertyChanged
     {
         private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);

@@ -18,7 +18,7 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
     /// namespace's).
     /// </summary>
     [Database(Name = "wbmaster")]
-    public class JobPropertyDataClassesDataContext : DataContext
+    public partial class JobPropertyDataClassesDataContext : DataContext
     {
         private static MappingSource mappingSource = new AttributeMappingSource();
 

@@ -17,7 +17,7 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
     [EnableClientAccess()]
     [RequiresAuthentication]
     [RequiresRole("Employee")]
-    public class JobPropertyDomainService : WorkBookDomainService<JobPropertyDataClassesDataContext>
+    public partial class JobPropertyDomainService : WorkBookDomainService<JobPropertyDataClassesDataContext>
     {
         /// <summary>
         /// Comp, CreateEmp and FinPostSpec are loaded eagerly so they are filled on the returned
