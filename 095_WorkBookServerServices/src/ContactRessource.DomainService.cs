@@ -13,7 +13,7 @@ namespace WorkBook.Server.Services
     [RequiresRole("Employee")]
     [EnableClientAccess()]
     [RequiresAuthentication]
-    public class ContactRessourceDomainService : WorkBookDomainService<ContactRessourceDataClassesDataContext>
+    public partial class ContactRessourceDomainService : WorkBookDomainService<ContactRessourceDataClassesDataContext>
     {
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace WorkBook.Server.Services
     /// Data context for contact resources.
     /// </summary>
     [Database(Name = "wbmasterV802080")]
-    public class ContactRessourceDataClassesDataContext : System.Data.Linq.DataContext
+    public partial class ContactRessourceDataClassesDataContext : System.Data.Linq.DataContext
     {
         /// <summary>
         /// The mapping source is static, so the attribute mapping is built once per type.
