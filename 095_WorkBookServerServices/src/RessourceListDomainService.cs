@@ -15,7 +15,7 @@ namespace WorkBook.Server.Services
 // Implements application logic using the RessourceListDataClassesDataContext context.
 [RequiresAuthentication, RequiresRole("Employee")]
 [EnableClientAccess()]
-public class RessourceListDomainService : WorkBookDomainService<RessourceListDataClassesDataContext>
+public partial class RessourceListDomainService : WorkBookDomainService<RessourceListDataClassesDataContext>
 {
     public IQueryable<ResourceCrossSearchResult> GetResourceCrossSearch(String searchText, int? ressType, int? stage, int area)
     {
