@@ -20,7 +20,7 @@ using WorkBook.License;
 
 namespace WorkBook.Server.Services {
     [EnableClientAccess()]
-    public class ProfileSettingDomainService : WorkBookDomainService<AuthenticationDataClassesDataContext>
+    public partial class ProfileSettingDomainService : WorkBookDomainService<AuthenticationDataClassesDataContext>
     {
        
         [RequiresAuthentication]
