@@ -146,7 +146,7 @@ namespace WorkBook.Server.Services
             var uri = new OtpUri(OtpType.Totp, secretKey, CurrentUser.UserName, Uri.EscapeDataString(host ?? "WorkBook"), OtpHashMode.Sha1, 6, 30);
             return new GenerateTwoFactorAuthentcationResult
             {
-                QRCodeUrl = uri.ToString(),
+                QRCodeUrl = uri.ToUri().ToString(),
                 SecretKey = secretKey,
                 SecretKeyPlainText = Base32Encoding.ToString(secretKey)
             };
