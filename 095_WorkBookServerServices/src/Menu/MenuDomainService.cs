@@ -7,7 +7,7 @@ namespace WorkBook.Server.Services.Menu
     [EnableClientAccess()]
     [RequiresAuthentication]
     [RequiresRole("Employee")]
-    public class MenuDomainService : WorkBookDomainService<MenuDataClassesDataContext>
+    public partial class MenuDomainService : WorkBookDomainService<MenuDataClassesDataContext>
     {
         public IQueryable<MenuItem> GetMenuItems(int empID, int menuId, int companyId)
         {

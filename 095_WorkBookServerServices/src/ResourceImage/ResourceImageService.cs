@@ -14,7 +14,7 @@ namespace WorkBook.Server.Services.ResourceImage
 {
     [EnableClientAccess]
     [RequiresRole("Portal", "Employee")]
-    public class ResourceImageService : WorkBookDomainService<ResourceImageDataClassesDataContext>
+    public partial class ResourceImageService : WorkBookDomainService<ResourceImageDataClassesDataContext>
     {
         static object imageConversionLock = new object();
 

@@ -479,7 +479,7 @@ namespace WorkBook.Server.Services.Development.Error
     [RequiresAuthentication]
     [EnableClientAccess()]
     [RequiresRole("Employee")]
-    public class ErrorDomainService : WorkBookDomainService<ErrorDataClassesDataContext>
+    public partial class ErrorDomainService : WorkBookDomainService<ErrorDataClassesDataContext>
     {
 
         /// <summary>
