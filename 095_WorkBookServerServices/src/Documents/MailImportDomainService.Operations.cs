@@ -4,8 +4,10 @@
 // procedures with the user first, as MailImportConvert2Task does.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.ServiceModel.DomainServices.Server;
+using WorkBook.Server.Services.StorageProvider;
 
 namespace WorkBook.Server.Services.Documents
 {
@@ -205,6 +207,46 @@ namespace WorkBook.Server.Services.Documents
                 ThrowExceptionFromErrorID(errorId);
             }
             return convComId ?? 0;
+        }
+
+        /// <summary>
+        /// Copies the mail's attachments (stored as DeleteMailImport finds them) to the user's draft, as the mail
+        /// sidebar attaches a stored file: into the temporary storage as "draftId_name", with a MailAttachment row.
+        /// </summary>
+        [Invoke]
+        public void CreateEmailDraftAttachmentsBasedOnEmailImportId(int mailImportId, int draftId)
+        {
+            if (!DataContext.GetTable<Topbar.MailDraft>().Any(x => x.DraftId == draftId && x.UserId == CurrentUser.UserID))
+                throw new Exception("You do not have access to this method");
+
+            var mailProvider = StorageProviderDomainService.GetStorageProvider(int.Parse(GetBasicSetting("RichTextStorageProviderId", true)));
+            var subfolder = GetBasicSetting("RichTextStorageProviderSubFolder", true);
+            var tempProvider = StorageProviderDomainService.GetStorageProvider(int.Parse(GetBasicSetting("StorageProviderTemp", true)));
+            var tempFolder = GetBasicSetting("StorageProviderTempFolder", true).Trim('/', '\\');
+
+            foreach (var attachment in getEmailAttachmentsBasedOnEmailImportId(mailImportId).ToList())
+            {
+                var op = mailProvider.LoadFile(Path.Combine(subfolder, string.Format("{0}_{1}{2}", attachment.MailImportId, attachment.AttachmentId, Path.GetExtension(attachment.Filename))));
+                if (op.HasError)
+                    throw new WorkBookMessageException(string.Format("Failed to load the file from storage: {0}", op.ErrorMessage));
+
+                using (op.Value)
+                {
+                    var op2 = tempProvider.SaveFile(op.Value, string.Format(@"{0}/{1}_{2}", tempFolder, draftId, attachment.Filename), attachment.ContentType ?? WorkBook.StorageProvider.MimeTypes.Resolve(Path.GetExtension(attachment.Filename)));
+                    if (op2.HasError)
+                        throw new WorkBookMessageException(string.Format("Failed to save file to storage: {0}", op2.ErrorMessage));
+                }
+
+                DataContext.GetTable<Topbar.MailAttachment>().InsertOnSubmit(new Topbar.MailAttachment
+                {
+                    DraftId = draftId,
+                    Name = attachment.Filename,
+                    Type = attachment.ContentType ?? WorkBook.StorageProvider.MimeTypes.Resolve(Path.GetExtension(attachment.Filename)),
+                    UploadDone = true,
+                    Size = attachment.Filesize ?? 0
+                });
+            }
+            DataContext.SubmitChanges();
         }
 
         /// <summary>Files a mail under another reference from the archive browser (refId is the reference type: 1 a job, 2 a resource).</summary>
