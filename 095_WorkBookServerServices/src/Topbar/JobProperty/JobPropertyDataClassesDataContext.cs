@@ -232,12 +232,13 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
         }
 
         /// <summary>
-        /// Parameters as dbo.GetDimensionDefaultJobValueList takes them (company, customer, subscription).
+        /// Parameters as dbo.GetDimensionDefaultJobValueList takes them (company, customer, subscription), and the
+        /// customer contact that the client's job property page passes.
         /// </summary>
         [Function(Name = "dbo.JobDefaultDimensionValues")]
-        public ISingleResult<JobDefaultDimensionValuesResult> JobDefaultDimensionValues([Parameter(Name = "CompId", DbType = "Int")] System.Nullable<int> compId, [Parameter(Name = "CustId", DbType = "Int")] System.Nullable<int> custId, [Parameter(Name = "SubsId", DbType = "Int")] System.Nullable<int> subsId)
+        public ISingleResult<JobDefaultDimensionValuesResult> JobDefaultDimensionValues([Parameter(Name = "CompId", DbType = "Int")] System.Nullable<int> compId, [Parameter(Name = "CustId", DbType = "Int")] System.Nullable<int> custId, [Parameter(Name = "SubsId", DbType = "Int")] System.Nullable<int> subsId, [Parameter(Name = "CustomerContactId", DbType = "Int")] System.Nullable<int> customerContactId)
         {
-            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), compId, custId, subsId);
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), compId, custId, subsId, customerContactId);
             return ((ISingleResult<JobDefaultDimensionValuesResult>)(result.ReturnValue));
         }
 
@@ -254,9 +255,9 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
         }
 
         [Function(Name = "dbo.GetDimensionDefaultJobValueList", IsComposable = true)]
-        public IQueryable<GetDimensionDefaultJobValueListResult> GetDimensionDefaultJobValueList([Parameter(Name = "CompId", DbType = "Int")] System.Nullable<int> compId, [Parameter(Name = "CustId", DbType = "Int")] System.Nullable<int> custId, [Parameter(Name = "SubsId", DbType = "Int")] System.Nullable<int> subsId)
+        public IQueryable<GetDimensionDefaultJobValueListResult> GetDimensionDefaultJobValueList([Parameter(Name = "CompId", DbType = "Int")] System.Nullable<int> compId, [Parameter(Name = "CustId", DbType = "Int")] System.Nullable<int> custId, [Parameter(Name = "SubsId", DbType = "Int")] System.Nullable<int> subsId, [Parameter(Name = "SubscriptionCustomerId", DbType = "Int")] System.Nullable<int> subscriptionCustomerId, [Parameter(Name = "CustomerContactId", DbType = "Int")] System.Nullable<int> customerContactId)
         {
-            return this.CreateMethodCallQuery<GetDimensionDefaultJobValueListResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), compId, custId, subsId);
+            return this.CreateMethodCallQuery<GetDimensionDefaultJobValueListResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), compId, custId, subsId, subscriptionCustomerId, customerContactId);
         }
 
         /// <summary>

@@ -158,12 +158,12 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
                    select fin;
         }
 
-        public IQueryable<JobDefaultDimensionValuesResult> GetJobDefaultDimensionValues(int? compId, int? custId) //SP
+        public IQueryable<JobDefaultDimensionValuesResult> GetJobDefaultDimensionValues(int? compId, int? custId, int? custContactId) //SP
         {
             IQueryable<JobDefaultDimensionValuesResult> result;
             // The procedure result is read as a sequence and wrapped so it can be returned as
             // IQueryable.
-            result = this.DataContext.JobDefaultDimensionValues(compId, custId, null).AsQueryable();
+            result = this.DataContext.JobDefaultDimensionValues(compId, custId, null, custContactId).AsQueryable();
             return result;
         }
 
@@ -463,9 +463,9 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
             return xyz.ExecuteQuery<T>(query, parameters ?? new object[0]).ToList();
         }
 
-        public IQueryable<GetDimensionDefaultJobValueListResult> GetDimensionDefaultJobValueList(int companyId, int customerId, int? subsId) // SP
+        public IQueryable<GetDimensionDefaultJobValueListResult> GetDimensionDefaultJobValueList(int companyId, int customerId, int? subsId, int? customerContactId) // SP
         {
-            return this.DataContext.GetDimensionDefaultJobValueList(companyId, customerId, subsId);
+            return this.DataContext.GetDimensionDefaultJobValueList(companyId, customerId, subsId, null, customerContactId);
         }
 
         public void JobDimensionUpdate(int userId, int jobId, int? dim1, int? dim2, int? dim3, int? dim4, int? dim5, int? dim6, int? dim7, int? dim8, int? dim9, int? dim10, int? divisionId, int? productId, int? platformId, int? teamId, int? countryId, int? regionId, int? qualityLeveId, int? custSegmentId, int? custGrpId, int? salesManagerEmpId, int? productionManagerEmpId, int? profitCenterId, int? practiceAreaId, int? consultingCenterId, int? technologyId)
