@@ -263,9 +263,9 @@ namespace WorkBook.Server.Services {
         }
 
         [InvokeAttribute()]
-        public void ChangePassword(string username, string newPassword, DateTime? expirationData)
+        public void ChangePassword(string username, string currentPassword, string newPassword, DateTime? expirationData, bool disableCurrentPassword)
         {
-            if (!((WorkBookMembershipProvider)Membership.Provider).ChangePassword(username, null, newPassword, true, expirationData, true))
+            if (!((WorkBookMembershipProvider)Membership.Provider).ChangePassword(username, disableCurrentPassword ? null : currentPassword, newPassword, true, expirationData, true))
             {
                 //Unable to change password.
                 throw new WorkBookMessageException(GetMessageByID(63907));

@@ -31,7 +31,7 @@ public partial class RessourceListDomainService : WorkBookDomainService<Ressourc
     }
 
 
-    public IQueryable<Ressource> GetRessourcesProspectAccount()
+    public IQueryable<Ressource> GetRessourcesProspectAccount(int responsibleResourceId, int businessId, bool showDeactivated, int resourceTypeScope, int countryId, string textSearchResource, string textSearchContact, bool showFavorite)
     {
      
         var loadOptions = new DataLoadOptions();
@@ -46,6 +46,28 @@ public partial class RessourceListDomainService : WorkBookDomainService<Ressourc
                          .Select(h => h.r);
       
         var countries = DataContext.Countries.ToList(); 
+
+        // The prospect account sidebar's filters (0 or empty: no filter).
+        var uid = CurrentUser.UserID;
+        if (responsibleResourceId > 0)
+            ressources = ressources.Where(r => r.RessAnsvar == responsibleResourceId);
+        if (businessId > 0)
+            ressources = ressources.Where(r => r.IndustryCode == businessId);
+        if (!showDeactivated)
+            ressources = ressources.Where(r => r.Active);
+        if (resourceTypeScope > 0)
+            ressources = ressources.Where(r => r.RessourceType == resourceTypeScope);
+        if (countryId > 0)
+        {
+            var countryCode = countries.Where(x => x.CountryId == countryId).Select(x => x.CountryCd).FirstOrDefault();
+            ressources = ressources.Where(r => r.CountryCode == countryCode);
+        }
+        if (!string.IsNullOrEmpty(textSearchResource))
+            ressources = ressources.Where(r => r.Name.Contains(textSearchResource));
+        if (!string.IsNullOrEmpty(textSearchContact))
+            ressources = ressources.Where(r => DataContext.Ressources.Any(c => c.ParentRessourceId == r.RessourceID && c.RessourceType == (int)RessourceType.Contact && c.Name.Contains(textSearchContact)));
+        if (showFavorite)
+            ressources = ressources.Where(r => r.ResourceFavorites.Any(f => f.ResourceId == uid));
         foreach (var r in ressources)
         {
             //added for country code
@@ -105,7 +127,7 @@ public partial class RessourceListDomainService : WorkBookDomainService<Ressourc
         return DataContext.Ressources.Where(r=>r.RessourceType == 10);
     }
 
-    public IQueryable<Ressource> GetRessources(int? ressourceType, int? ressourceStatus, int? parentRessourceId, bool SameCompany)
+    public IQueryable<Ressource> GetRessources(int? ressourceType, int? ressourceStatus, int? parentRessourceId, bool isEmpSetupList)
     {
         var loadOptions = new DataLoadOptions();
         loadOptions.LoadWith<Ressource>(t => t.CountryCounty);
@@ -126,7 +148,7 @@ public partial class RessourceListDomainService : WorkBookDomainService<Ressourc
                                 (r.RessourceType == ressourceType || ressourceType.GetValueOrDefault(0) <= 0)
                                 && (r.Active == (ressourceStatus == 1) || ressourceStatus.GetValueOrDefault(3) > 2));
         }
-        if (SameCompany && CurrentUser.UserAcountType != 1)
+        if (isEmpSetupList && CurrentUser.UserAcountType != 1)
         {
             var resToEmpMember = DataContext.RessToEmpJoinTables.Where(x => x.CompId == CurrentUser.CompId);
             ressources = resToEmpMember.Join(ressources, x => x.EmpId, y => y.RessourceID, (x, y) => y);

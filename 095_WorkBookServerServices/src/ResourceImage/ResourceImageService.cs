@@ -19,7 +19,7 @@ namespace WorkBook.Server.Services.ResourceImage
         static object imageConversionLock = new object();
 
         [Invoke]
-        public void SaveImage(int resourceId, byte[] image)
+        public void SaveImage(int resourceId, byte[] image, bool cropImageToCenter)
         {
             if (resourceId == default(int))
             {
@@ -36,14 +36,14 @@ namespace WorkBook.Server.Services.ResourceImage
 
             try
             {
-                currentResourceImage.Image16 = ResizeAndGetBytes(image, 16);
-                currentResourceImage.Image24 = ResizeAndGetBytes(image, 24);
-                currentResourceImage.Image36 = ResizeAndGetBytes(image, 36);
-                currentResourceImage.Image48 = ResizeAndGetBytes(image, 48);
-                currentResourceImage.Image64 = ResizeAndGetBytes(image, 64);
-                currentResourceImage.Image128 = ResizeAndGetBytes(image, 128);
-                currentResourceImage.Image256 = ResizeAndGetBytes(image, 256);
-                currentResourceImage.ImageOriginal = ResizeAndGetBytes(image, 512);
+                currentResourceImage.Image16 = ResizeAndGetBytes(image, 16, cropImageToCenter);
+                currentResourceImage.Image24 = ResizeAndGetBytes(image, 24, cropImageToCenter);
+                currentResourceImage.Image36 = ResizeAndGetBytes(image, 36, cropImageToCenter);
+                currentResourceImage.Image48 = ResizeAndGetBytes(image, 48, cropImageToCenter);
+                currentResourceImage.Image64 = ResizeAndGetBytes(image, 64, cropImageToCenter);
+                currentResourceImage.Image128 = ResizeAndGetBytes(image, 128, cropImageToCenter);
+                currentResourceImage.Image256 = ResizeAndGetBytes(image, 256, cropImageToCenter);
+                currentResourceImage.ImageOriginal = ResizeAndGetBytes(image, 512, cropImageToCenter);
                 currentResourceImage.LastUpdated = DateTime.Now;
             }
             catch
@@ -107,7 +107,7 @@ namespace WorkBook.Server.Services.ResourceImage
                     {
                         try
                         {
-                            SaveImage(resourceId, singleRess.Picture.ToArray());
+                            SaveImage(resourceId, singleRess.Picture.ToArray(), true);
                         }
                         catch
                         {
@@ -134,14 +134,15 @@ namespace WorkBook.Server.Services.ResourceImage
         }
 
         /// <summary>
-        /// Takes center x size area out of x size image and resizes to size
+        /// Takes center x size area out of x size image and resizes to size (or, without cropping, fits the whole image
+        /// into size x size)
         /// </summary>
-        private static byte[] ResizeAndGetBytes(byte[] imageSource, int size)
+        private static byte[] ResizeAndGetBytes(byte[] imageSource, int size, bool cropImageToCenter)
         {
             using (var stream = new MemoryStream(imageSource))
             {
                 using (var sourceImage = Image.FromStream(stream))
-                using (var resizedImage = TakeCenterAndResizeImage(sourceImage, size))
+                using (var resizedImage = cropImageToCenter ? TakeCenterAndResizeImage(sourceImage, size) : ResizeImage(sourceImage, new Size(size, size)))
                 using (var memoryStream = new MemoryStream())
                 {
                     SavePng(memoryStream, resizedImage, 100L); // always use 100% quality, changes existing!
