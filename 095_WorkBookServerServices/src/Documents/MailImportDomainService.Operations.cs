@@ -153,6 +153,47 @@ namespace WorkBook.Server.Services.Documents
             return DataContext.TicketTypes.OrderBy(x => x.SortIndex).ThenBy(x => x.TicketTypeName);
         }
 
+        public void InsertMailImport(MailImport entity)
+        {
+            DataContext.MailImports.InsertOnSubmit(entity);
+        }
+
+        public void InsertMailImportAttachment(MailImportAttachment entity)
+        {
+            DataContext.MailImportAttachments.InsertOnSubmit(entity);
+        }
+
+        public void UpdateMailImportAttachment(MailImportAttachment entity)
+        {
+            if (!DataContext.MailImports.Any(x => x.MailImportId == entity.MailImportId &&
+                                                  (x.OwnerResourceId == null || x.OwnerResourceId == CurrentUser.UserID)))
+            {
+                throw new UnauthorizedAccessException();
+            }
+            DataContext.MailImportAttachments.Attach(entity, ChangeSet.GetOriginal(entity));
+        }
+
+        /// <summary>The folder view's row is the mail's: a changed suggestion is written to the mail.</summary>
+        public void UpdateMailImportView(MailImportView entity)
+        {
+            var mail = DataContext.MailImports.Single(x => x.MailImportId == entity.MailImportId &&
+                                                           (x.OwnerResourceId == null || x.OwnerResourceId == CurrentUser.UserID));
+            mail.SuggestedJobId = entity.SuggestedJobId;
+            mail.SuggestedResourceId = entity.SuggestedResourceId;
+        }
+
+        /// <summary>A row taken off the folder view goes as the mail's delete does.</summary>
+        public void DeleteMailImportView(MailImportView entity)
+        {
+            DeleteMailImport(DataContext.MailImports.Single(x => x.MailImportId == entity.MailImportId &&
+                                                                 (x.OwnerResourceId == null || x.OwnerResourceId == CurrentUser.UserID)));
+        }
+
+        /// <summary>The address list is read only; an edited row (the dialog's choice) is not stored.</summary>
+        public void UpdateGetMailImportMailAddressListResult(GetMailImportMailAddressListResult entity)
+        {
+        }
+
         [Invoke]
         public void AddMentions(int? convComId, IEnumerable<string> tempMentions)
         {
