@@ -1,6 +1,7 @@
 // The task helper (095's TaskHelperDomainService, written with issue #29 for the client's TaskHelperDomainContext)
 // as the RIA server stand-in describes and runs it: it is served to clients, stopping the timer is a query of the
-// procedure's rows, and a job's active tasks are those of an active plan with task status 1.
+// procedure's rows, a job's active tasks are those of an active plan with task status 1, and a task's information
+// is read with its plan, job and customer.
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
@@ -47,6 +48,10 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("FROM [dbo].[Task] AS [t0]", sql);
                     Assert.Contains("INNER JOIN [dbo].[JobPlan] AS [t1] ON [t0].[PlanId] = [t1].[PlanId]", sql);
                     Assert.Contains("WHERE ([t1].[JobId] = @p0) AND ([t1].[IsActive] = 1) AND ([t0].[TStatus] = @p1)", sql);
+
+                    var info = service.Context.GetCommand(service.GetTaskInfoById(9)).CommandText;
+                    Assert.Contains("FROM [dbo].[Task] AS [t0]", info);
+                    Assert.Contains("[dbo].[Cust]", info);
                 }
             }
             finally
