@@ -251,6 +251,46 @@ namespace WorkBook.Server.Services.Documents
         }
 
         /// <summary>
+        /// Copies the mail's attachments (stored as DeleteMailImport finds them) to the conversation's first comment, as
+        /// the mail module copies them to a ticket's conversation: a comment file row for each, and the file into the
+        /// conversation comments' storage (basic settings ConversationCommentsAttachmentStorageProviderId and
+        /// ConversationCommentsAttachmentFolderPath), named "attachmentId_name" with setFileNameToIndex, else by its name.
+        /// </summary>
+        [Invoke]
+        public void CopyMailImportAttachmentsToConversation(int mailImportId, int conversationId, bool setFileNameToIndex)
+        {
+            var commentId = DataContext.GetTable<ConversationCommentRef>().Where(x => x.ConversationId == conversationId)
+                .OrderBy(x => x.ConvComId).Select(x => (int?)x.ConvComId).FirstOrDefault();
+            if (commentId == null)
+                throw new WorkBookMessageException("Conversation comment was not found.");
+
+            var mailProvider = StorageProviderDomainService.GetStorageProvider(int.Parse(GetBasicSetting("RichTextStorageProviderId", true)));
+            var subfolder = GetBasicSetting("RichTextStorageProviderSubFolder", true);
+            var conversationProvider = StorageProviderDomainService.GetStorageProvider(int.Parse(GetBasicSetting("ConversationCommentsAttachmentStorageProviderId", true)));
+            var conversationFolder = GetBasicSetting("ConversationCommentsAttachmentFolderPath", true);
+            var files = DataContext.GetTable<ConversationCommentFile>();
+
+            foreach (var attachment in getEmailAttachmentsBasedOnEmailImportId(mailImportId).ToList())
+            {
+                var file = new ConversationCommentFile { ConversationId = conversationId, ConvComId = commentId, FileName = attachment.Filename, UploadDate = DateTime.Now };
+                files.InsertOnSubmit(file);
+                DataContext.SubmitChanges();
+
+                var op = mailProvider.LoadFile(Path.Combine(subfolder, string.Format("{0}_{1}{2}", attachment.MailImportId, attachment.AttachmentId, Path.GetExtension(attachment.Filename))));
+                if (op.HasError)
+                    throw new WorkBookMessageException(string.Format("Failed to load the file from storage: {0}", op.ErrorMessage));
+
+                using (op.Value)
+                {
+                    var name = setFileNameToIndex ? string.Format("{0}_{1}", file.AttachmentId, attachment.Filename) : attachment.Filename;
+                    var op2 = conversationProvider.SaveFile(op.Value, Path.Combine(conversationFolder, name), attachment.ContentType ?? WorkBook.StorageProvider.MimeTypes.Resolve(Path.GetExtension(attachment.Filename)));
+                    if (op2.HasError)
+                        throw new WorkBookMessageException(string.Format("Failed to save file to storage: {0}", op2.ErrorMessage));
+                }
+            }
+        }
+
+        /// <summary>
         /// Copies the mail's attachments (stored as DeleteMailImport finds them) to the user's draft, as the mail
         /// sidebar attaches a stored file: into the temporary storage as "draftId_name", with a MailAttachment row.
         /// </summary>

@@ -442,4 +442,40 @@ namespace WorkBook.Server.Services.Documents
         [Column]
         public bool Done { get; set; }
     }
+
+    /// <summary>
+    /// A conversation's comment (dbo.ConversationsComments), read to find the comment that a mail's attachments go to.
+    /// </summary>
+    [Table(Name = "dbo.ConversationsComments")]
+    public class ConversationCommentRef
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ConvComId { get; set; }
+
+        [Column]
+        public int ConversationId { get; set; }
+    }
+
+    /// <summary>
+    /// A file of a conversation's comment (dbo.ConversationsCommentsAttachment), written when a mail's attachments are
+    /// copied to the conversation.
+    /// </summary>
+    [Table(Name = "dbo.ConversationsCommentsAttachment")]
+    public class ConversationCommentFile
+    {
+        [Column(IsPrimaryKey = true, IsDbGenerated = true, AutoSync = AutoSync.OnInsert)]
+        public int AttachmentId { get; set; }
+
+        [Column]
+        public int? ConvComId { get; set; }
+
+        [Column]
+        public int ConversationId { get; set; }
+
+        [Column]
+        public string FileName { get; set; }
+
+        [Column]
+        public DateTime? UploadDate { get; set; }
+    }
 }
