@@ -291,6 +291,54 @@ namespace WorkBook.Server.Services.Documents
         }
 
         /// <summary>
+        /// Copies the pictures of the mail's document (its rich text, stored as DeleteMailImport finds it) to the
+        /// conversation's first comment, as the mail module copies a mail's html pictures: each as a PNG comment file
+        /// "attachement_i.png", stored as "attachmentId_attachement_i.png" in the conversation comments' storage.
+        /// </summary>
+        [Invoke]
+        public void CopyNewDocumentToConversation(int refId, int conversationId)
+        {
+            var richText = (from storage in DataContext.RichTextStorages
+                            join mail in DataContext.MailImports on storage.RefId equals mail.MailImportId
+                            where storage.RefType == 1 && mail.MailImportId == refId && (mail.OwnerResourceId == null || mail.OwnerResourceId == CurrentUser.UserID)
+                            select storage).FirstOrDefault();
+            if (richText == null)
+                return;
+            var commentId = DataContext.GetTable<ConversationCommentRef>().Where(x => x.ConversationId == conversationId)
+                .OrderBy(x => x.ConvComId).Select(x => (int?)x.ConvComId).FirstOrDefault();
+            if (commentId == null)
+                throw new WorkBookMessageException("Conversation comment was not found.");
+
+            var mailProvider = StorageProviderDomainService.GetStorageProvider(int.Parse(GetBasicSetting("RichTextStorageProviderId", true)));
+            var subfolder = GetBasicSetting("RichTextStorageProviderSubFolder", true);
+            var conversationProvider = StorageProviderDomainService.GetStorageProvider(int.Parse(GetBasicSetting("ConversationCommentsAttachmentStorageProviderId", true)));
+            var conversationFolder = GetBasicSetting("ConversationCommentsAttachmentFolderPath", true);
+            var op = mailProvider.LoadFile(Path.Combine(subfolder, Path.ChangeExtension(richText.RichTextStorageId.ToString(), ".docx")));
+            if (op.HasError)
+                throw new WorkBookMessageException(string.Format("Failed to load the file from storage: {0}", op.ErrorMessage));
+
+            using (op.Value)
+            using (var server = new DevExpress.DalratraRichEdit.RichEditDocumentServer())
+            {
+                server.LoadDocument(op.Value, DevExpress.DalratraRichEdit.DocumentFormat.OpenXml);
+                for (var i = 0; i < server.Document.Images.Count; i++)
+                {
+                    var fileName = "attachement_" + i + ".png";
+                    var file = new ConversationCommentFile { ConversationId = conversationId, ConvComId = commentId, FileName = fileName, UploadDate = DateTime.Now };
+                    DataContext.GetTable<ConversationCommentFile>().InsertOnSubmit(file);
+                    DataContext.SubmitChanges();
+
+                    using (var image = server.Document.Images[i].Image.GetImageBytesStreamSafe(DevExpress.Office.Utils.OfficeImageFormat.Png))
+                    {
+                        var op2 = conversationProvider.SaveFile(image, Path.Combine(conversationFolder, file.AttachmentId + "_" + fileName), "image/png");
+                        if (op2.HasError)
+                            throw new WorkBookMessageException(string.Format("Failed to save file to storage: {0}", op2.ErrorMessage));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// Copies the mail's attachments (stored as DeleteMailImport finds them) to the user's draft, as the mail
         /// sidebar attaches a stored file: into the temporary storage as "draftId_name", with a MailAttachment row.
         /// </summary>
