@@ -14,7 +14,7 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
 	
 	
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
-	public class JobExpenditureHourDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class JobExpenditureHourDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 
