@@ -1,4 +1,6 @@
-namespace WorkBook.Server.Services.JobBook.JobExpenditureHour
+// The client's JobExpenditureMaterialDomainContext addresses this service in the JobExpenditure namespace, whose data
+// context has the tables it reads; no client context calls it under JobExpenditureHour.
+namespace WorkBook.Server.Services.JobBook.JobExpenditure
 {
 	using System.Collections.Generic;
 	using System.ComponentModel;
@@ -161,6 +163,100 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour
 				jobMatExp.CostSum = item.CostSum;
 				jobMatExp.SaleSum = item.SaleSum;
 				list.Add(jobMatExp);
+				i = i + 1;
+			}
+
+			return list.AsQueryable<JobMaterialExpenseSum>();
+		}
+
+		[RequiresAuthentication]
+		public IQueryable<JobMaterialExpenseSum> GetAllMaterialRecords(int? currentJobId)
+		{
+			var lcid = DataContext.UserLCID(DataContext.GetUID());
+
+			var jobMats = from jobMat in DataContext.JobMaterialExpenses
+						  join act in DataContext.ActLangs.Where(a => a.LCID == lcid) on jobMat.AID equals act.Aid into acts
+						  from act in acts.DefaultIfEmpty()
+						  join emp in DataContext.Emps on jobMat.RessID equals emp.EmpId into emps
+						  from emp in emps.DefaultIfEmpty()
+						  where jobMat.JobID == currentJobId
+						  orderby jobMat.MatDate
+						  select new
+						  {
+							  jobMat.MatID,
+							  jobMat.MatDescription,
+							  jobMat.MatDate,
+							  jobMat.Qty,
+							  jobMat.Cost,
+							  jobMat.Sale,
+							  jobMat.RegDate,
+							  jobMat.JournNo,
+							  jobMat.PostDate,
+							  jobMat.UpdateDate,
+							  jobMat.UpdateType,
+							  ActTxt = act.ActTxt,
+							  EmpName = emp.EmpName
+						  };
+			List<JobMaterialExpenseSum> list = new List<JobMaterialExpenseSum>();
+
+			int i = 0;
+
+			foreach (var item in jobMats)
+			{
+				list.Add(new JobMaterialExpenseSum
+				{
+					ID = i,
+					MatID = item.MatID,
+					MatDescription = item.MatDescription,
+					MatDate = item.MatDate,
+					Qty = item.Qty,
+					Cost = item.Cost,
+					Sale = item.Sale,
+					CostSum = item.Qty * item.Cost,
+					SaleSum = item.Qty * item.Sale,
+					RegDate = item.RegDate,
+					JournNo = item.JournNo,
+					PostDate = item.PostDate,
+					UpdateDate = item.UpdateDate,
+					UpdateType = item.UpdateType,
+					ActTxt = item.ActTxt,
+					EmpName = item.EmpName
+				});
+				i = i + 1;
+			}
+
+			return list.AsQueryable<JobMaterialExpenseSum>();
+		}
+
+		[RequiresAuthentication]
+		public IQueryable<JobMaterialExpenseSum> GetMaterialSumByResource(int? currentJobId)
+		{
+			var jobMatGroup = from jobMat in DataContext.JobMaterialExpenses
+							  join emp in DataContext.Emps on jobMat.RessID equals emp.EmpId
+							  where jobMat.JobID == currentJobId
+							  group jobMat by new { JobId = jobMat.JobID, RessID = jobMat.RessID, EmpName = emp.EmpName } into grp
+							  select new
+							  {
+								  EmpName = grp.Key.EmpName,
+								  QtySum = grp.Sum(o => o.Qty),
+								  CostSum = grp.Sum(o => (o.Qty * o.Cost)),
+								  SaleSum = grp.Sum(o => (o.Qty * o.Sale))
+							  };
+
+			List<JobMaterialExpenseSum> list = new List<JobMaterialExpenseSum>();
+
+			int i = 0;
+
+			foreach (var item in jobMatGroup)
+			{
+				list.Add(new JobMaterialExpenseSum
+				{
+					ID = i,
+					EmpName = item.EmpName,
+					Qty = item.QtySum,
+					CostSum = item.CostSum,
+					SaleSum = item.SaleSum
+				});
 				i = i + 1;
 			}
 
