@@ -22,7 +22,7 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
     /// (074 JtalteVo, 024 SchedulingWeekService); the other names' parameters are chosen here (the tree shows none).
     /// </summary>
     [Database(Name = "wbmaster")]
-    public class JobSchedulingDataClassesDataContext : DataContext
+    public partial class JobSchedulingDataClassesDataContext : DataContext
     {
         private static readonly MappingSource mappingSource = new AttributeMappingSource();
 

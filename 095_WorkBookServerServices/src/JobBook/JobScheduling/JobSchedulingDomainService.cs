@@ -18,7 +18,7 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
 {
     [EnableClientAccess()]
     [RequiresAuthentication]
-    public class JobSchedulingDomainService : WorkBookDomainService<JobSchedulingDataClassesDataContext>
+    public partial class JobSchedulingDomainService : WorkBookDomainService<JobSchedulingDataClassesDataContext>
     {
         #region Plan
         #region JobPlans

@@ -821,6 +821,17 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
             }
         }
 
+        // The active flag, the resource type (2 employee, 10 contact person, as the other services read it) and the
+        // initials, which the client's Ress of this namespace carries.
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "Bit NOT NULL", UpdateCheck = UpdateCheck.Never)]
+        public bool RessAktiv { get; set; }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "SmallInt NOT NULL", UpdateCheck = UpdateCheck.Never)]
+        public int RessTypeID { get; set; }
+
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType = "NVarChar(50)", UpdateCheck = UpdateCheck.Never)]
+        public string ResInitials { get; set; }
+
         public event PropertyChangingEventHandler PropertyChanging;
 
         public event PropertyChangedEventHandler PropertyChanged;
