@@ -15,7 +15,7 @@ namespace WorkBook.Server.Services.JobBook.JobList
 	/// CreateDatabase.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-	public class JobListDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class JobListDataClassesDataContext : System.Data.Linq.DataContext
 	{
     	/// <summary>
     	/// This reads the entry named "ConnectionString" from the application configuration. If

@@ -411,7 +411,7 @@ namespace WorkBook.Server.Services.JobBook.JobList
 	[RequiresRoleAttribute("Employee")]
 	[EnableClientAccess()]
 	[RequiresAuthentication]
-	public class JobListDomainService : WorkBookDomainService<JobListDataClassesDataContext>
+	public partial class JobListDomainService : WorkBookDomainService<JobListDataClassesDataContext>
 	{
 		public IQueryable<EmpListBasic> GetEmpListBasics()
 		{
