@@ -17,7 +17,7 @@ namespace WorkBook.Server.Services.JobBook
 	[RequiresAuthentication]
 	[EnableClientAccess]
 	[RequiresRole("Employee")]
-	public class JobBookDomainService : WorkBookDomainService<JobBookDataClassesDataContext>
+	public partial class JobBookDomainService : WorkBookDomainService<JobBookDataClassesDataContext>
 	{
         #region "DeptorList"
 
