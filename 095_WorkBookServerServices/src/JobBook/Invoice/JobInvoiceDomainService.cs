@@ -19,7 +19,7 @@ namespace WorkBook.Server.Services.JobBook.Invoice
     [RequiresRole("Employee")]
     [RequiresAuthentication]
     [EnableClientAccess()]
-    public class JobInvoiceDomainService : WorkBookDomainService<JobBookDataClassesDataContext>
+    public partial class JobInvoiceDomainService : WorkBookDomainService<JobBookDataClassesDataContext>
     {
         public IQueryable<PickListEx> GetJobInvoiceContactList(int jobId)
         {
