@@ -12,7 +12,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
     [RequiresAuthentication]
     [RequiresRole("Employee")]
     [EnableClientAccess()]
-    public class JobPurchaseOrderDomainService : WorkBookDomainService<JobPurchaseOrderDataClassesDataContext>
+    public partial class JobPurchaseOrderDomainService : WorkBookDomainService<JobPurchaseOrderDataClassesDataContext>
     {
         #region Ny dynamisk spørring
 
