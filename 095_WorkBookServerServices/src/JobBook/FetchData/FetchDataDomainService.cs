@@ -11,7 +11,7 @@ namespace WorkBook.Server.Services.JobBook.FetchData
     [RequiresAuthentication]
     [RequiresRole("Employee")]
     [EnableClientAccess()]
-    public class FetchDataDomainService : WorkBookDomainService<FetchDataDataClassesDataContext>
+    public partial class FetchDataDomainService : WorkBookDomainService<FetchDataDataClassesDataContext>
     {
         private const int JobPriceStatApproved = 40;
         private const int JobPriceStatInvoiced = 50;
