@@ -8,7 +8,7 @@ namespace WorkBook.Server.Services.JobBook.JobDetailedDescription
 	using System;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-	public class JobDetailedDescriptionDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class JobDetailedDescriptionDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();

@@ -9,7 +9,7 @@ namespace WorkBook.Server.Services.JobBook.JobDetailedDescription
 
     [RequiresAuthentication]
     [EnableClientAccess()]
-    public class JobDetailedDescriptionDomainService : WorkBookDomainService<JobDetailedDescriptionDataClassesDataContext>
+    public partial class JobDetailedDescriptionDomainService : WorkBookDomainService<JobDetailedDescriptionDataClassesDataContext>
     {
         [RequiresRole("Employee", "Portal")]
         public IQueryable<JobDetail> GetJobDetails(int JobId)
