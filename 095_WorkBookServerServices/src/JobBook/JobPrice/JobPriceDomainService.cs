@@ -17,7 +17,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 
 	[RequiresAuthentication, RequiresRole("Employee")]
     [EnableClientAccess]
-    public class JobPriceDomainService : WorkBookDomainService<JobPriceDataClassesDataContext>
+    public partial class JobPriceDomainService : WorkBookDomainService<JobPriceDataClassesDataContext>
 	{
 		#region Invoke methods
         [Invoke]

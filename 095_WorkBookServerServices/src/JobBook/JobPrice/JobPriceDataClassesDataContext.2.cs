@@ -1,0 +1,66 @@
+#pragma warning disable 1591
+
+namespace WorkBook.Server.Services.JobBook.JobPrice
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Reflection;
+	using System;
+
+	// The resource list and the pipeline and invoice procedures that the JobPriceDomainService's second piece uses.
+	public partial class JobPriceDataClassesDataContext
+	{
+		public System.Data.Linq.Table<ResourceListSimple> ResourceListSimples
+		{
+			get
+			{
+				return this.GetTable<ResourceListSimple>();
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.IsJobLinkedToSinglePipeline", IsComposable=true)]
+		public System.Nullable<bool> IsJobLinkedToSinglePipeline([global::System.Data.Linq.Mapping.ParameterAttribute(Name="PriceId", DbType="Int")] System.Nullable<int> priceId)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), priceId);
+			return ((System.Nullable<bool>)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.MarkPipelineLost")]
+		public int MarkPipelineLost([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="PriceId", DbType="Int")] System.Nullable<int> priceId)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, priceId);
+			return ((int)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.JobInvoiceCreateNewAndCopyPrice")]
+		public int JobInvoiceCreateNewAndCopyPrice([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="PriceId", DbType="Int")] System.Nullable<int> priceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="NewInvoiceId", DbType="Int")] ref System.Nullable<int> newInvoiceId)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, priceId, newInvoiceId);
+			newInvoiceId = ((System.Nullable<int>)(result.GetParameterValue(2)));
+			return ((int)(result.ReturnValue));
+		}
+	}
+
+	[Table(Name = "dbo.ResourceListSimple")]
+	public class ResourceListSimple
+	{
+		[Column(IsPrimaryKey = true, IsDbGenerated = true, DbType = "Int NOT NULL IDENTITY")]
+		public int? ResourceId { get; set; }
+
+		[Column(DbType = "NVarChar(257) NOT NULL", CanBeNull = false)]
+		public string ResourceName { get; set; }
+
+		[Column(DbType = "Bit NOT NULL")]
+		public bool IsActive { get; set; }
+
+		[Column(DbType = "SmallInt NOT NULL")]
+		public short ResourceType { get; set; }
+
+		[Column(DbType = "Int NOT NULL")]
+		public int UseAsVendor { get; set; }
+
+		[Column(DbType = "Int NOT NULL")]
+		public int SortIndex { get; set; }
+	}
+}
+#pragma warning restore 1591
