@@ -12,7 +12,7 @@ namespace WorkBook.Server.Services.JobBook.Scheduling.DataCopy {
     [EnableClientAccess()]
     [RequiresAuthentication()]
     [RequiresRole("Employee")]
-    public class JobSchedulingTaskDataCopyDomainService : WorkBookDomainService<JobSchedulingTaskDataCopyDataClassesDataContext>
+    public partial class JobSchedulingTaskDataCopyDomainService : WorkBookDomainService<JobSchedulingTaskDataCopyDataClassesDataContext>
     {
 
         public IQueryable<JobPrice> GetJobPrice(int jobId)
