@@ -38,6 +38,8 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(typeof(int[]), description.GetInvokeOperation("JobVouchMovePrepare").ReturnType);
             Assert.Equal(typeof(int), description.GetInvokeOperation("JobValuationCreate").ReturnType);
             Assert.Equal(typeof(Job), description.GetInvokeOperation("GetJob").ReturnType);
+            Assert.Equal(typeof(GetJobExpenseTimeEntry01AllResult), description.GetQueryMethod("GetJobExpenseTimeEntry01All").AssociatedType);
+            Assert.Equal("DeleteJobValuationOverview", description.GetSubmitMethod(typeof(JobValuationOverview), DomainOperation.Delete).Name);
 
             var model = new AttributeMappingSource().GetModel(typeof(JobExpenditureHourDataClassesDataContext));
             var create = model.GetFunction(typeof(JobExpenditureHourDataClassesDataContext).GetMethod("JobValuationCreate"));
@@ -55,6 +57,11 @@ namespace WorkBook.Tests.Net48.ServerServices
                     var currencies = service.Context.GetCommand(service.GetCurrencies()).CommandText;
                     Assert.Contains("[t0].[CurrencyID], [t0].[CurrencyName], [t0].[IsoCode]", currencies);
                     Assert.Contains("FROM [dbo].[Currency] AS [t0]", currencies);
+
+                    var moveRows = service.Context.GetCommand(service.GetVendInvDtlMoveDtls(12));
+                    Assert.Contains("FROM [dbo].[VendInvDtlMoveDtl] AS [t0]", moveRows.CommandText);
+                    Assert.Contains("WHERE [t0].[SessionNum] = @p0", moveRows.CommandText);
+                    Assert.Contains("WHERE [t0].[TimeRegRecId] = @p0", service.Context.GetCommand(service.GetTimeRegLog(3)).CommandText);
                 }
             }
             finally

@@ -457,5 +457,298 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
         {
             this.DataContext.UpdateDirtyJobs(jobId);
         }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpExternalPurchase00SumResult> GetJobExpExternalPurchase00Sum(int currentJob, DateTime? fromDate, DateTime? toDate)
+        {
+            return this.DataContext.GetJobExpExternalPurchase00Sum(CurrentUser.UserID, currentJob, fromDate, toDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpExternalPurchase01AllResult> GetJobExpExternalPurchase01All(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpExternalPurchase01All(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpExternalPurchase02CreditorSumResult> GetJobExpExternalPurchase02CreditorSum(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpExternalPurchase02CreditorSum(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpExternalPurchase03ActivitySumResult> GetJobExpExternalPurchase03ActivitySum(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpExternalPurchase03ActivitySum(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpExternalPurchase04MonthSumResult> GetJobExpExternalPurchase04MonthSum(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpExternalPurchase04MonthSum(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry00SumResult> GetJobExpenseTimeEntry00Sum(int currentJob, DateTime? fromDate, DateTime? toDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry00Sum(CurrentUser.UserID, currentJob, fromDate, toDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry01AllResult> GetJobExpenseTimeEntry01All(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry01All(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry02ActivitySumResult> GetJobExpenseTimeEntry02ActivitySum(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry02ActivitySum(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry03EmployeeSumResult> GetJobExpenseTimeEntry03EmployeeSum(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry03EmployeeSum(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry05EmployeeShareResult> GetJobExpenseTimeEntry05EmployeeShare(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry05EmployeeShare(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry06MonthSumResult> GetJobExpenseTimeEntry06MonthSum(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry06MonthSum(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry07EmployeeMonthSumResult> GetJobExpenseTimeEntry07EmployeeMonthSum(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry07EmployeeMonthSum(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry08TaskSumResult> GetJobExpenseTimeEntry08TaskSum(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry08TaskSum(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry09CompanySumResult> GetJobExpenseTimeEntry09CompanySum(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry09CompanySum(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry11PriceAndExpenseOnActivitySumResult> GetJobExpenseTimeEntry11PriceAndExpenseOnActivitySum(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry11PriceAndExpenseOnActivitySum(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry12EditViewSettingsResult> GetJobExpenseTimeEntry12EditViewSettings(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry12EditViewSettings(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry13TaskListResult> GetJobExpenseTimeEntry13TaskList(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry13TaskList(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetJobExpenseTimeEntry14DepartmentSumResult> GetJobExpenseTimeEntry14DepartmentSum(int? jobId, int? currencyID, DateTime? fromDate, DateTime? endDate)
+        {
+            return this.DataContext.GetJobExpenseTimeEntry14DepartmentSum(CurrentUser.UserID, jobId, currencyID, fromDate, endDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobICView> GetJobICView(int currentJobId)
+        {
+            return this.DataContext.JobICViews.Where(v => v.JobId == currentJobId);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobInvoiceHeaderList> GetJobInvoiceHeaderList(int jobId)
+        {
+            return this.DataContext.JobInvoiceHeaderLists.Where(i => i.JobID == jobId).OrderBy(i => i.InvoiceId);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobMatExpMoveMatTmp> GetJobMatExpMoveMatTmp(int currentJobId)
+        {
+            int userId = CurrentUser.UserID;
+            return this.DataContext.JobMatExpMoveMatTmps.Where(m => m.JobID == currentJobId && m.UserId == userId);
+        }
+
+        // Marks all of the job's material move rows selected (check) or not, and reads them back.
+        [RequiresAuthentication]
+        public IQueryable<JobMatExpMoveMatTmp> JobMatExpMoveMatSelect(int jobId, bool check)
+        {
+            int userId = CurrentUser.UserID;
+            var rows = this.DataContext.JobMatExpMoveMatTmps.Where(m => m.JobID == jobId && m.UserId == userId).ToList();
+            rows.ForEach(m => m.MoveAll = check);
+            this.DataContext.SubmitChanges();
+            return rows.AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobReqList> GetJobReqListByJobId(int jobId)
+        {
+            return this.DataContext.JobReqLists.Where(r => r.JobId == jobId);
+        }
+
+        // The cost and sale totals of the job's purchase orders.
+        [RequiresAuthentication]
+        public IQueryable<JobReqListSum> GetJobReqListSumByJobId(int jobId)
+        {
+            var reqs = this.DataContext.JobReqLists.Where(r => r.JobId == jobId).ToList();
+            return new List<JobReqListSum> { new JobReqListSum { CostSum = reqs.Sum(r => r.ReqCost), SaleSum = reqs.Sum(r => r.ReqSale) } }.AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobValuation> GetJobValuation(int? currentJob, int valuationId)
+        {
+            return this.DataContext.JobValuations.Where(v => v.JobId == currentJob && v.ValuationId == valuationId);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobValuationHistory> GetJobValuationHistory(int? currentJob, int valuationId, int? refRefId, int? costType)
+        {
+            return this.DataContext.JobValuationHistories.Where(v => v.JobId == currentJob && v.ValuationId < valuationId && v.RefRecId == refRefId && v.CostType == costType).OrderBy(v => v.ValuationId);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobValuationOverview> GetValuationOverview(int? currentJob)
+        {
+            return this.DataContext.JobValuationOverviews.Where(v => v.JobId == currentJob).OrderByDescending(v => v.ValuationId);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobValuationSummaryDataSetResult> GetValuationSummaryDataSet(int valuationId, int calcLevel)
+        {
+            return this.DataContext.GetValuationSummaryDataSet(CurrentUser.UserID, valuationId, calcLevel).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetVoucherMoveJobListResult> GetJobs(int? custId, int? jobID, bool allowOtherPostMethod)
+        {
+            return this.DataContext.GetVoucherMoveJobList(CurrentUser.UserID, custId, jobID, allowOtherPostMethod).AsQueryable();
+        }
+
+        // The company's other jobs, of the resource's (customer's) projects where one is given.
+        [RequiresAuthentication]
+        public IQueryable<Job> GetJobs1(int? companyId, int? jobID, int? ressId)
+        {
+            return from j in this.DataContext.Jobs
+                   where j.SelID == companyId && j.JobID != jobID
+                      && (ressId == null || this.DataContext.RessProjekters.Any(p => p.ProjektID == j.ProjektID && p.RessID == ressId))
+                   orderby j.JobID
+                   select j;
+        }
+
+        // As GetJobs1, limited to the jobs of the posting method.
+        [RequiresAuthentication]
+        public IQueryable<Job> GetJobs2(int? companyId, int? jobID, int? ressId, int? postMethodExt)
+        {
+            return GetJobs1(companyId, jobID, ressId).Where(j => j.PostMethodExt == postMethodExt);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<wbMat> GetMaterials(int whatType)
+        {
+            return this.DataContext.wbMats.Where(w => w.MatType == whatType && w.Active).OrderBy(w => w.MatDescription);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetNonPostedJobExpendituresResult> GetNonPostedJobExpenditures(DateTime inputDate)
+        {
+            return this.DataContext.GetNonPostedJobExpenditures(CurrentUser.UserID, inputDate).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<Pricelist> GetPricelist()
+        {
+            return this.DataContext.Pricelists.Where(p => !p.IsBlocked).OrderBy(p => p.PriceListName);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<Ress> GetRess()
+        {
+            return this.DataContext.Resses.Where(r => r.RessTypeID == 2 && r.RessAktiv).OrderBy(r => r.RessNavn);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<GetTimeRegApproverListResult> GetTimeRegApproverList(int recordId)
+        {
+            return this.DataContext.GetTimeRegApproverList(CurrentUser.UserID, recordId).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<TimeRegLog> GetTimeRegLog(int recordId)
+        {
+            return this.DataContext.TimeRegLogs.Where(l => l.TimeRegRecId == recordId).OrderBy(l => l.UpdateDate);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<TimeRegMoveLogView> GetTimeRegMoveLogView(int recordId)
+        {
+            return this.DataContext.TimeRegMoveLogViews.Where(l => l.RecId == recordId).OrderBy(l => l.UpdateDate);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<VendInvDtlMoveDtl> GetVendInvDtlMoveDtls(int sessionNum)
+        {
+            return this.DataContext.VendInvDtlMoveDtls.Where(d => d.SessionNum == sessionNum);
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobGetOpenEntriesResult> JobGetOpenEntriesSP(int currentJobId)
+        {
+            return this.DataContext.JobGetOpenEntries(CurrentUser.UserID, currentJobId).AsQueryable();
+        }
+
+        [RequiresAuthentication]
+        public void UpdateJobMatExpMoveMatTmp(JobMatExpMoveMatTmp currentJobMatExpMoveMatTmp)
+        {
+            this.DataContext.JobMatExpMoveMatTmps.Attach(currentJobMatExpMoveMatTmp, this.ChangeSet.GetOriginal(currentJobMatExpMoveMatTmp));
+        }
+
+        [RequiresAuthentication]
+        public void UpdateJobValuation(JobValuation currentJobValuation)
+        {
+            this.DataContext.JobValuations.Attach(currentJobValuation, this.ChangeSet.GetOriginal(currentJobValuation));
+        }
+
+        [RequiresAuthentication]
+        public void DeleteJobValuation(JobValuation jobValuation)
+        {
+            this.DataContext.JobValuations.Attach(jobValuation);
+            this.DataContext.JobValuations.DeleteOnSubmit(jobValuation);
+        }
+
+        // A valuation removed from the overview is deleted by the valuation delete procedure.
+        [RequiresAuthentication]
+        public void DeleteJobValuationOverview(JobValuationOverview jobValuationOverview)
+        {
+            JobValuationDelete(jobValuationOverview.ValuationId);
+        }
+
+        [RequiresAuthentication]
+        public void UpdateVendInvDtlMoveDtl(VendInvDtlMoveDtl currentVendInvDtlMoveDtl)
+        {
+            this.DataContext.VendInvDtlMoveDtls.Attach(currentVendInvDtlMoveDtl, this.ChangeSet.GetOriginal(currentVendInvDtlMoveDtl));
+        }
+
+        [RequiresAuthentication]
+        public void DeleteVendInvDtlMoveDtl(VendInvDtlMoveDtl vendInvDtlMoveDtl)
+        {
+            this.DataContext.VendInvDtlMoveDtls.Attach(vendInvDtlMoveDtl);
+            this.DataContext.VendInvDtlMoveDtls.DeleteOnSubmit(vendInvDtlMoveDtl);
+        }
     }
 }
