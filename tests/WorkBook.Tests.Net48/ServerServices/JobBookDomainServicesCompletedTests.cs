@@ -72,6 +72,8 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(typeof(List<JobScheduling.TaskUsers>), description.GetInvokeOperation("RejectTask").Method.GetParameters().Last().ParameterType);
             Assert.Equal(typeof(int), description.GetInvokeOperation("TaskResBookingApproveMultiple").ReturnType);
             Assert.Equal(typeof(int?), description.GetInvokeOperation("PlanDuplicateSP").ReturnType);
+            Assert.Equal(typeof(JobScheduling.Task), description.GetInvokeOperation("GetTask").ReturnType);
+            Assert.Equal(typeof(JobScheduling.TaskResBookingApprovalView), description.GetQueryMethod("TaskResBookingApprovalView").AssociatedType);
 
             InRequest(() =>
             {
@@ -84,6 +86,10 @@ namespace WorkBook.Tests.Net48.ServerServices
                     var users = service.Context.GetCommand(service.GetTaskUsers(4));
                     Assert.Contains("INNER JOIN [dbo].[Ress] AS [t1] ON [t0].[ResId] = ([t1].[RessID])", users.CommandText);
                     Assert.Equal(4, users.Parameters.Cast<DbParameter>().Single().Value);
+
+                    var log = service.Context.GetCommand(service.TableChangeLogTaskResView(6)).CommandText;
+                    Assert.Contains("FROM [dbo].[TableChangeLogTaskResView] AS [t0]", log);
+                    Assert.Contains("WHERE [t0].[TaskResId] = @p0", log);
                 }
             });
         }

@@ -7,10 +7,35 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
 	using System.Reflection;
 	using System;
 
-	// The procedures of the plan's price and booking forecast, the job's resources, the task's day bookings, the task
+	// The task resource's change log and the booking approval list (views), and the procedures of the plan's price and booking forecast, the job's resources, the task's day bookings, the task
 	// delete check, the team booking and the booking approval that the JobSchedulingDomainService's second piece runs.
 	public partial class JobSchedulingDataClassesDataContext
 	{
+		public System.Data.Linq.Table<TableChangeLogTaskResView> TableChangeLogTaskResViews
+		{
+			get
+			{
+				return this.GetTable<TableChangeLogTaskResView>();
+			}
+		}
+
+		public System.Data.Linq.Table<TaskResBookingApprovalView> TaskResBookingApprovalViews
+		{
+			get
+			{
+				return this.GetTable<TaskResBookingApprovalView>();
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetNewTaskUserStartAndEndDate")]
+		public int GetNewTaskUserStartAndEndDate([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ResId", DbType="Int")] System.Nullable<int> resId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="BookingLevel", DbType="Int")] System.Nullable<int> bookingLevel, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Hours", DbType="Decimal(18,2)")] System.Nullable<decimal> hours, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="StartDate", DbType="DateTime")] ref System.Nullable<System.DateTime> startDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="EndDate", DbType="DateTime")] ref System.Nullable<System.DateTime> endDate)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, resId, bookingLevel, hours, startDate, endDate);
+			startDate = ((System.Nullable<System.DateTime>)(result.GetParameterValue(4)));
+			endDate = ((System.Nullable<System.DateTime>)(result.GetParameterValue(5)));
+			return ((int)(result.ReturnValue));
+		}
+
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetJobPlanTotalPriceInfo")]
 		public ISingleResult<PlanSaleSum> GetJobPlanTotalPriceInfo([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="PlanId", DbType="Int")] System.Nullable<int> planId)
 		{
@@ -217,6 +242,154 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
 		public int TaskResId { get; set; }
 
 		public bool Done { get; set; }
+	}
+
+	[Table(Name = "dbo.TableChangeLogTaskResView")]
+	public class TableChangeLogTaskResView
+	{
+		[Column(DbType = "Int")]
+		public int? Action { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string ActionDescr { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string ActionIcon { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string ColumnDescr { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string ColumnName { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? CompId { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? ItemSource { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? LogCategoryId { get; set; }
+
+		[Column(DbType = "DateTime")]
+		public DateTime? LogDate { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? LogType { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string LogTypeDescr { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string NewValue { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string OldValue { get; set; }
+
+		[Column(IsPrimaryKey = true, DbType = "Int NOT NULL")]
+		public int RecId { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string ResourceName { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? RessourceId { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string RessourceInitials { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string SourceDescr { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string TableDescr { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string TabTitle { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? TaskId { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? TaskResId { get; set; }
+	}
+	[Table(Name = "dbo.TaskResBookingApprovalView")]
+	public class TaskResBookingApprovalView
+	{
+		[Column(DbType = "Int NOT NULL")]
+		public int ApproverResourceId { get; set; }
+
+		[Column(DbType = "Decimal(18,2)")]
+		public decimal? Available { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? BookedByResourceId { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? BookingIcon { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string BookingLevel { get; set; }
+
+		[Column(DbType = "Decimal(18,2)")]
+		public decimal? Capacity { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string CustName { get; set; }
+
+		[Column(DbType = "DateTime NOT NULL")]
+		public DateTime EndDate { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string HasApproved { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string HasNotApproved { get; set; }
+
+		[Column(DbType = "Decimal(18,2) NOT NULL")]
+		public decimal Hours { get; set; }
+
+		[Column(DbType = "Bit NOT NULL")]
+		public bool IsPlanActive { get; set; }
+
+		[Column(DbType = "Int NOT NULL")]
+		public int JobId { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string JobNavn { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? Priority { get; set; }
+
+		[Column(IsPrimaryKey = true, DbType = "Int NOT NULL")]
+		public int RecordID { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? ResourceId { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string RessNavn { get; set; }
+
+		[Column(DbType = "DateTime NOT NULL")]
+		public DateTime StartDate { get; set; }
+
+		[Column(DbType = "Int NOT NULL")]
+		public int TaskId { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string TaskName { get; set; }
+
+		[Column(DbType = "Int NOT NULL")]
+		public int TaskResId { get; set; }
+
+		[Column(DbType = "DateTime")]
+		public DateTime? UpdateDate { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string UpdatedByName { get; set; }
+
+		[Column(DbType = "Int")]
+		public int? UpdateId { get; set; }
 	}
 }
 #pragma warning restore 1591

@@ -279,5 +279,42 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
         }
 
         #endregion
+
+        #region Task, change log and booking approval list
+
+        [RequiresRole("Employee", "Portal")]
+        [Invoke]
+        public Task GetTask(int taskId)
+        {
+            return DataContext.Tasks.SingleOrDefault(t => t.TaskId == taskId);
+        }
+
+        // The start and end the booking of the hours on the resource gets (the procedure moves them to where the
+        // resource has room); returns [start, end].
+        [RequiresRole("Employee")]
+        [Invoke]
+        public IEnumerable<DateTime?> GetNewTaskUserStartAndEndDate(int? resId, int? bookingLevel, decimal? hours, DateTime? startDate, DateTime? endDate)
+        {
+            int ret = DataContext.GetNewTaskUserStartAndEndDate(CurrentUser.UserID, resId, bookingLevel, hours, ref startDate, ref endDate);
+            if (ret != 0)
+                ThrowExceptionFromErrorID(ret);
+            return new List<DateTime?> { startDate, endDate };
+        }
+
+        [RequiresRole("Employee", "Portal")]
+        public IQueryable<TableChangeLogTaskResView> TableChangeLogTaskResView(int taskResId)
+        {
+            return DataContext.TableChangeLogTaskResViews.Where(l => l.TaskResId == taskResId).OrderByDescending(l => l.LogDate);
+        }
+
+        // The bookings that wait for the user's approval, or all employees' when showAllEmployees.
+        [RequiresRole("Employee")]
+        public IQueryable<TaskResBookingApprovalView> TaskResBookingApprovalView(bool showAllEmployees)
+        {
+            int userId = CurrentUser.UserID;
+            return DataContext.TaskResBookingApprovalViews.Where(b => showAllEmployees || b.ApproverResourceId == userId).OrderBy(b => b.StartDate);
+        }
+
+        #endregion
     }
 }
