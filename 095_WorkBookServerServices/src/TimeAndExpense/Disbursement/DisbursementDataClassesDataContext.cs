@@ -252,6 +252,22 @@ namespace WorkBook.Server.Services.TimeAndExpense.Disbursement
             }
         }
 
+        public System.Data.Linq.Table<ExpenseEntryType> ExpenseEntryTypes
+        {
+            get
+            {
+                return this.GetTable<ExpenseEntryType>();
+            }
+        }
+
+        public System.Data.Linq.Table<SimpleComp> SimpleComps
+        {
+            get
+            {
+                return this.GetTable<SimpleComp>();
+            }
+        }
+
         [global::System.Data.Linq.Mapping.FunctionAttribute(Name = "dbo.ExpenseEntryApprove")]
         public int ExpenseEntryApprove([global::System.Data.Linq.Mapping.ParameterAttribute(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "ExpenseEntryRecId", DbType = "Int")] System.Nullable<int> expenseEntryRecId)
         {
@@ -347,6 +363,29 @@ namespace WorkBook.Server.Services.TimeAndExpense.Disbursement
             return ((int)(result.ReturnValue));
         }
 
-       
+        [global::System.Data.Linq.Mapping.FunctionAttribute(Name = "dbo.ExpenseEntryReject")]
+        public int ExpenseEntryReject([global::System.Data.Linq.Mapping.ParameterAttribute(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "ExpenseEntryRecId", DbType = "Int")] System.Nullable<int> expenseEntryRecId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "RecectComment", DbType = "NVarChar(400)")] string recectComment)
+        {
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, expenseEntryRecId, recectComment);
+            return ((int)(result.ReturnValue));
+        }
+
+        /// <summary>
+        /// The same procedure as ExpenseEntryAdd with the creditor, the expense type, the tax, the location and the
+        /// company's amount that the entry dialog gives.
+        /// </summary>
+        [global::System.Data.Linq.Mapping.FunctionAttribute(Name = "dbo.ExpenseEntryAdd")]
+        public int ExpenseEntryAddExtended([global::System.Data.Linq.Mapping.ParameterAttribute(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "ResourceId", DbType = "Int")] System.Nullable<int> resourceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "JobId", DbType = "Int")] System.Nullable<int> jobId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "NewRecID", DbType = "Int")] ref System.Nullable<int> newRecID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "VoucherDate", DbType = "DateTime")] System.Nullable<System.DateTime> voucherDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "Description", DbType = "NVarChar(250)")] string description, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "ActivityId", DbType = "Int")] System.Nullable<int> activityId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "CurrencyID", DbType = "Int")] System.Nullable<int> currencyID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "CurrencyAmount", DbType = "Decimal(18,2)")] System.Nullable<decimal> currencyAmount, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "CreditorId", DbType = "Int")] System.Nullable<int> creditorId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "ExpenseEntryTypeId", DbType = "Int")] System.Nullable<int> expenseEntryTypeId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "TaxCodeId", DbType = "Int")] System.Nullable<int> taxCodeId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "LocationId", DbType = "Int")] System.Nullable<int> locationId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "CompanyId", DbType = "Int")] System.Nullable<int> companyId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "CompanyCurrencyId", DbType = "Int")] System.Nullable<int> companyCurrencyId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "CompanyAmount", DbType = "Decimal(18,2)")] System.Nullable<decimal> companyAmount)
+        {
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, resourceId, jobId, newRecID, voucherDate, description, activityId, currencyID, currencyAmount, creditorId, expenseEntryTypeId, taxCodeId, locationId, companyId, companyCurrencyId, companyAmount);
+            newRecID = ((System.Nullable<int>)(result.GetParameterValue(3)));
+            return ((int)(result.ReturnValue));
+        }
+
+        [global::System.Data.Linq.Mapping.FunctionAttribute(Name = "dbo.CurrencyConvert", IsComposable = true)]
+        public System.Nullable<decimal> CurrencyConvert([global::System.Data.Linq.Mapping.ParameterAttribute(Name = "Amount", DbType = "Decimal(38,19)")] System.Nullable<decimal> amount, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "FromCurrencyId", DbType = "Int")] System.Nullable<int> fromCurrencyId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "ToCurrencyID", DbType = "Int")] System.Nullable<int> toCurrencyID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "PerDate", DbType = "DateTime")] System.Nullable<System.DateTime> perDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name = "CurrencyTableID", DbType = "Int")] System.Nullable<int> currencyTableID)
+        {
+            return ((System.Nullable<decimal>)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), amount, fromCurrencyId, toCurrencyID, perDate, currencyTableID).ReturnValue));
+        }
     }
 }
