@@ -13,7 +13,7 @@ namespace WorkBook.Server.Services.TimeAndExpense {
 	/// under the connection given to the constructor.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-	public class TimeAndExpenseDataClassesDataContext : System.Data.Linq.DataContext {
+	public partial class TimeAndExpenseDataClassesDataContext : System.Data.Linq.DataContext {
 		
 		/// <summary>
 		/// One mapping source is shared by all instances so attribute metadata is read once rather

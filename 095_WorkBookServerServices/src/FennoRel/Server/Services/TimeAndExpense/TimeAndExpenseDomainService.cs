@@ -13,7 +13,7 @@ namespace WorkBook.Server.Services.TimeAndExpense
     // Implements application logic using the TimeAndExpenseDataClassesDataContext context.
     [RequiresAuthentication]
     [EnableClientAccess()]
-    public class TimeAndExpenseDomainService : WorkBookDomainService<TimeAndExpenseDataClassesDataContext>
+    public partial class TimeAndExpenseDomainService : WorkBookDomainService<TimeAndExpenseDataClassesDataContext>
     {
         #region TIME ADD JOB LIST FUNCTIONS
         #region  TimeRegAddJobList

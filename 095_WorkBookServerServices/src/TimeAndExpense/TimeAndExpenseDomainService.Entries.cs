@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel.DomainServices.Server;
+
+namespace WorkBook.Server.Services.TimeAndExpense
+{
+	// The time entry screens' queries and invokes of the client's TimeAndExpenseDomainContext that the FennoRel part
+	// of this service does not hold.
+	public partial class TimeAndExpenseDomainService
+	{
+		public IQueryable<TimeRegCust> GetCust(int resid)
+		{
+			return base.DataContext.GetCust(resid);
+		}
+
+		public IQueryable<GetCustJobListForTimeEntryResult> GetCustJobListForTimeEntry(int custId)
+		{
+			return base.DataContext.GetCustJobListForTimeEntry(custId);
+		}
+
+		public IQueryable<BookingHrsEst> GetEstimateTimeToCompletion(int recid)
+		{
+			return base.DataContext.GetEstimateTimeToCompletion(recid);
+		}
+
+		public IQueryable<JobPlanSimple> GetJobPlanSimpleList(int jobId)
+		{
+			return base.DataContext.JobPlanSimples.Where(x => x.JobId == jobId);
+		}
+
+		public IQueryable<TaskPh> GetPhsListFromPlanForTimeEntry(int planId)
+		{
+			return base.DataContext.TaskPhs.Where(x => x.PlanId == planId);
+		}
+
+		public IQueryable<GetPlanTaskListForTimeEntryResult> GetPlanTaskListForTimeEntry(int planId)
+		{
+			return base.DataContext.GetPlanTaskListForTimeEntry(planId);
+		}
+
+		public IQueryable<QuickTimeEntryInfo> GetQuickTimeEntryInfo(int employeeId, DateTime regDate, int jobId, int? taskId)
+		{
+			return base.DataContext.GetQuickTimeEntryInfo(employeeId, regDate, jobId, taskId);
+		}
+
+		public IQueryable<ResCapProfile> GetResCapProfile(int? resId, DateTime? validFrom)
+		{
+			// The profile rows of the resource from the given date on (all of them without a date).
+			return base.DataContext.ResCapProfiles.Where(x => x.ResId == resId && (validFrom == null || x.ValidFrom >= validFrom));
+		}
+
+		public IQueryable<GetPlanTaskListForTimeEntryResult> GetTaskListFromPhsAndPlanForTimeEntry(int planId, int phsId)
+		{
+			return base.DataContext.GetTaskListFromPhsAndPlanForTimeEntry(planId, phsId);
+		}
+
+		public IQueryable<TaskListUser> GetTaskListUser()
+		{
+			return base.DataContext.TaskListUsers;
+		}
+
+		public IQueryable<TaskRe> GetTaskResForTimeReg(int recId)
+		{
+			return base.DataContext.GetTaskResForTimeReg(recId);
+		}
+
+		public IQueryable<TimeRegUltraSimple> GetTaskSummaryTotal(int taskId)
+		{
+			return base.DataContext.TimeRegUltraSimples.Where(x => x.TaskId == taskId);
+		}
+
+		public IQueryable<TimeEntryCustomerListWithActiveJob> GetTimeEntryCustomerListWithActiveJobView()
+		{
+			return base.DataContext.TimeEntryCustomerListWithActiveJobs;
+		}
+
+		public IQueryable<TimeEntrySummaryEmployeeAndTotal> GetTimeEntrySummaryEmployeeAndTotal(int jobId)
+		{
+			return base.DataContext.TimeEntrySummaryEmployeeAndTotals.Where(x => x.JobId == jobId);
+		}
+
+		public IQueryable<TimeRegDaySummaryList> GetTimeRegDaySummaryList(int empId)
+		{
+			return base.DataContext.TimeRegDaySummaryLists.Where(x => x.EmpId == empId);
+		}
+
+		public IQueryable<TimeRegFavourite> GetTimeRegFavourite()
+		{
+			return base.DataContext.TimeRegFavourites;
+		}
+
+		public IQueryable<TimeReg> GetTimeRegForMissingTimeEntry(int recid)
+		{
+			return base.DataContext.TimeRegs.Where(x => x.RecId == recid);
+		}
+
+		public IQueryable<TimeReg> GetTimeRegForQuickEntry(int employeeId, DateTime date, int jobId, int? taskId)
+		{
+			return base.DataContext.GetTimeRegForQuickEntry(employeeId, date, jobId, taskId);
+		}
+
+		[Invoke]
+		public TimeRegLockText GetTimeRegForTaskListLockText(int recId)
+		{
+			return base.DataContext.TimeRegLockTexts.SingleOrDefault(x => x.RecId == recId);
+		}
+
+		[Invoke]
+		public IEnumerable<decimal> GetTimeRegHoursToday()
+		{
+			// The hours the current user has registered today, one value per registration.
+			int userId = CurrentUser.UserID;
+			return base.DataContext.TimeRegs.Where(x => x.EmpId == userId && x.RegDate == DateTime.Today).Select(x => x.RegHrs ?? 0).ToList();
+		}
+
+		[Invoke]
+		public decimal GetUserNormTimeForDay(int ressId, DateTime selectedDay)
+		{
+			return base.DataContext.GetUserNormTimeForDay(ressId, selectedDay);
+		}
+
+		[Invoke]
+		public decimal GetUserNormTimeForWeek(int ressId, DateTime weekStart, DateTime weekEnd)
+		{
+			return base.DataContext.GetUserNormTimeForWeek(ressId, weekStart, weekEnd);
+		}
+
+		[Invoke]
+		public bool isExpenseAllowedOnJob(int? jobId)
+		{
+			return base.DataContext.isExpenseAllowedOnJob(jobId);
+		}
+
+		[Invoke]
+		public bool isMileageAllowedOnJob(int? jobId)
+		{
+			return base.DataContext.isMileageAllowedOnJob(jobId);
+		}
+
+		[Invoke]
+		public void IsRegHrsLessThenIdealHrs(int empId, DateTime fromDate, DateTime toDate)
+		{
+			int retVal = base.DataContext.IsRegHrsLessThenIdealHrs(CurrentUser.UserID, empId, fromDate, toDate);
+			if (retVal != 0)
+				ThrowExceptionFromErrorID(retVal);
+		}
+
+		[Invoke]
+		public bool ShowTimeEntryCommentDialogFunction(int ressId, DateTime? fromDate, DateTime? toDate)
+		{
+			return base.DataContext.ShowTimeEntryCommentDialogFunction(ressId, fromDate, toDate);
+		}
+
+		[Invoke]
+		public int? TimeEntryAutoAddTask(int? EmpId, int? Scope, DateTime regdate)
+		{
+			return base.DataContext.TimeEntryAutoAddTask(EmpId, Scope, regdate);
+		}
+
+		[Invoke]
+		public int TimeEntryCheckAddJobInputWithoutCreatingEntry(int empId, string jobInput, DateTime insertDate)
+		{
+			// The job that the input names for the employee (the same check as the entry's, without adding the job).
+			return base.DataContext.TimeEntryCheckAddJobInput(empId, jobInput, insertDate) ?? 0;
+		}
+
+		[Update(UsingCustomMethod = true)]
+		public void CustomUpdateTimeReg(TimeReg timeReg)
+		{
+			// The registration as the client changed it, without the cell checks of UpdateTimeReg.
+			base.DataContext.TimeRegs.Attach(timeReg, base.ChangeSet.GetOriginal(timeReg));
+		}
+
+		[Invoke]
+		public bool? DeviationCheckForSelectedDay(int empId, DateTime selectedDayDate, decimal? maxDeviationInHours)
+		{
+			return base.DataContext.DeviationCheckForSelectedDay(empId, selectedDayDate, maxDeviationInHours);
+		}
+
+		[Invoke]
+		public bool TimeRegDayApprovalRequired(int empId, DateTime fromDate, DateTime toDate)
+		{
+			return base.DataContext.TimeRegDayApprovalRequired(empId, fromDate, toDate);
+		}
+
+		[Invoke]
+		public void TimeRegFavouriteFillTimeSheet(int? resourceId, DateTime? regDate)
+		{
+			int retVal = base.DataContext.TimeRegFavouriteFillTimeSheet(CurrentUser.UserID, resourceId, regDate);
+			if (retVal != 0)
+				ThrowExceptionFromErrorID(retVal);
+		}
+	}
+}
