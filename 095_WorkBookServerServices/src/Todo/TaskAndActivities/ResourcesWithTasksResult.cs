@@ -1,0 +1,30 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Data.Linq.Mapping;
+
+namespace WorkBook.Server.Services.Todo.TaskAndActivities
+{
+	/// <summary>
+	/// A row of dbo.ResourcesWithTasksResult as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.TaskAndActivities.ResourcesWithTasksResult).
+	/// </summary>
+	public class ResourcesWithTasksResult
+	{
+		private string _ResourceName;
+
+		private int _RowId;
+
+		[Column(Storage="_ResourceName", DbType="NVarChar(MAX)")]
+		public string ResourceName
+		{
+			get { return this._ResourceName; }
+			set { this._ResourceName = value; }
+		}
+
+		[Column(Storage="_RowId", DbType="Int NOT NULL")]
+		public int RowId
+		{
+			get { return this._RowId; }
+			set { this._RowId = value; }
+		}
+	}
+}

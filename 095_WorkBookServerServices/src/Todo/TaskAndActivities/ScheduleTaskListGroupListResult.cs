@@ -1,0 +1,30 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Data.Linq.Mapping;
+
+namespace WorkBook.Server.Services.Todo.TaskAndActivities
+{
+	/// <summary>
+	/// A row of dbo.ScheduleTaskListGroupListResult as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.TaskAndActivities.ScheduleTaskListGroupListResult).
+	/// </summary>
+	public class ScheduleTaskListGroupListResult
+	{
+		private string _ColumnName;
+
+		private string _GroupTitle;
+
+		[Column(Storage="_ColumnName", DbType="NVarChar(MAX)")]
+		public string ColumnName
+		{
+			get { return this._ColumnName; }
+			set { this._ColumnName = value; }
+		}
+
+		[Column(Storage="_GroupTitle", DbType="NVarChar(MAX)")]
+		public string GroupTitle
+		{
+			get { return this._GroupTitle; }
+			set { this._GroupTitle = value; }
+		}
+	}
+}
