@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel.DomainServices.Hosting;
+using System.ServiceModel.DomainServices.Server;
+
+// Implements application logic using the GanttViewDataClassesDataContext context, for the client's WorkBook.Server.Services.Home.SimpleTaskView.GanttViewDomainContext.
+
+namespace WorkBook.Server.Services.Home.SimpleTaskView
+{
+    [RequiresRole("Employee")]
+    [RequiresAuthentication]
+    [EnableClientAccess()]
+    public class GanttViewDomainService : WorkBookDomainService<GanttViewDataClassesDataContext>
+    {
+		public IQueryable<ScheduleGanttJobTask> GetScheduleGanttJobTask(int? viewType, int? taskPeriod, int? scope, int? scopeId)
+		{
+			return base.DataContext.GetScheduleGanttJobTask(viewType, taskPeriod, scope, scopeId);
+		}
+
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel.DomainServices.Hosting;
+using System.ServiceModel.DomainServices.Server;
+
+// Implements application logic using the WeeklyScheduleDataClassesDataContext context, for the client's WorkBook.Server.Services.SchedulingBook.WeeklySchedule.WeeklyScheduleDomainContext.
+
+namespace WorkBook.Server.Services.SchedulingBook.WeeklySchedule
+{
+    [RequiresRole("Employee")]
+    [RequiresAuthentication]
+    [EnableClientAccess()]
+    public class WeeklyScheduleDomainService : WorkBookDomainService<WeeklyScheduleDataClassesDataContext>
+    {
+		public IQueryable<AbsenceCode> GetAbsenceCode()
+		{
+			return base.DataContext.AbsenceCodes;
+		}
+
+		public IQueryable<DayTypeColor> GetDayTypeColor()
+		{
+			return base.DataContext.DayTypeColors;
+		}
+
+		public IQueryable<ScheduleWeeklyDetailList> GetDetails()
+		{
+			return base.DataContext.ScheduleWeeklyDetailLists;
+		}
+
+		public IQueryable<Ress> GetRess()
+		{
+			return base.DataContext.Resses;
+		}
+
+		public IQueryable<ScheduleWeekListFilterTreeView> GetScheduleWeekListFilterTree()
+		{
+			return base.DataContext.ScheduleWeekListFilterTreeViews;
+		}
+
+		public IQueryable<ScheduleWeekListResourceTaskListResult> GetScheduleWeekListResourceTaskList(int? resourceId, DateTime? fromDate, DateTime? toDate, int? scope)
+		{
+			return base.DataContext.GetScheduleWeekListResourceTaskList(resourceId, fromDate, toDate, scope);
+		}
+
+		public IQueryable<ScheduleWeeklyUserList> GetScheduleWeeklyUserList(int? showType, DateTime? fromDate, int? scope, int? scopeRefId, bool? showContacts)
+		{
+			return base.DataContext.GetScheduleWeeklyUserList(showType, fromDate, scope, scopeRefId, showContacts);
+		}
+
+		public IQueryable<ScheduleWeeklyTaskList> GetTaskLists()
+		{
+			return base.DataContext.ScheduleWeeklyTaskLists;
+		}
+
+    }
+}
