@@ -1,0 +1,160 @@
+// The domain services of 095 written with issue #29 for the client's built time and expense, task list, approval and
+// scheduling book contexts, as the RIA server stand-in describes them to the clients, and their data contexts' reads
+// on a named database (the SQL as LINQ to SQL makes it; nothing is sent).
+using System;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.IO;
+using System.Linq;
+using System.ServiceModel.DomainServices.Server;
+using System.Web;
+using Xunit;
+using Disbursement = WorkBook.Server.Services.TimeAndExpense.Disbursement;
+using Mileage = WorkBook.Server.Services.TimeAndExpense.Mileage;
+using TimeAndExpense = WorkBook.Server.Services.TimeAndExpense;
+using TodoTaskList = WorkBook.Server.Services.Todo.TaskAndActivities;
+using Approval = WorkBook.Server.Services.Todo.Approval;
+using SchedulingTaskList = WorkBook.Server.Services.SchedulingBook.TaskList;
+using WeeklySchedule = WorkBook.Server.Services.SchedulingBook.WeeklySchedule;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class TimeTaskAndApprovalServicesTests
+    {
+        private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class DisbursementContext : Disbursement.DisbursementDataClassesDataContext
+        {
+            public DisbursementContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class DisbursementService : TimeAndExpense.DisbursementDomainService
+        {
+            public readonly Disbursement.DisbursementDataClassesDataContext Context = new DisbursementContext();
+            protected override Disbursement.DisbursementDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class TodoTaskListContext : TodoTaskList.TaskListDataClassesDataContext
+        {
+            public TodoTaskListContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class TodoTaskListService : TodoTaskList.TaskListDomainService
+        {
+            public readonly TodoTaskList.TaskListDataClassesDataContext Context = new TodoTaskListContext();
+            protected override TodoTaskList.TaskListDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class WeeklyScheduleContext : WeeklySchedule.WeeklyScheduleDataClassesDataContext
+        {
+            public WeeklyScheduleContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class WeeklyScheduleService : WeeklySchedule.WeeklyScheduleDomainService
+        {
+            public readonly WeeklySchedule.WeeklyScheduleDataClassesDataContext Context = new WeeklyScheduleContext();
+            protected override WeeklySchedule.WeeklyScheduleDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        private static void InRequest(Action action)
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                action();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        [Fact]
+        public void The_personal_expense_service_reads_a_companys_creditors_and_approves_and_edits_entries()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(TimeAndExpense.DisbursementDomainService));
+            Assert.Equal(typeof(Disbursement.DisbursementEntry), description.GetQueryMethod("GetDisbursementEntryByEmpID").AssociatedType);
+            Assert.NotNull(description.GetInvokeOperation("ApproveExpenseList"));
+            Assert.NotNull(description.GetInvokeOperation("DeleteMultipleDisbursementEntries"));
+            Assert.NotNull(description.GetSubmitMethod(typeof(Disbursement.DisbursementEntry), DomainOperation.Update));
+            Assert.NotNull(description.GetSubmitMethod(typeof(Disbursement.ExpenseEntrySalesTax), DomainOperation.Update));
+
+            InRequest(() =>
+            {
+                using (var service = new DisbursementService())
+                {
+                    var creditors = service.Context.GetCommand(service.GetCreditorsByCompanyId(3)).CommandText;
+                    Assert.Contains("FROM [dbo].[ArpAccount] AS [t0]", creditors);
+                    Assert.Contains("([t0].[CompId] = @p0) AND ([t0].[ArpAccType] = @p1) AND (NOT ([t0].[IsBlocked] = 1))", creditors);
+                }
+            });
+        }
+
+        [Fact]
+        public void The_time_entry_and_mileage_services_offer_the_operations_their_contexts_call()
+        {
+            var timeEntry = DomainServiceDescription.GetDescription(typeof(TimeAndExpense.TimeAndExpenseDomainService));
+            Assert.Equal(typeof(TimeAndExpense.TimeRegDaySummaryList), timeEntry.GetQueryMethod("GetTimeRegDaySummaryList").AssociatedType);
+            Assert.Equal(typeof(TimeAndExpense.TimeRegLockText), timeEntry.GetInvokeOperation("GetTimeRegForTaskListLockText").ReturnType);
+            Assert.NotNull(timeEntry.GetCustomMethod(typeof(TimeAndExpense.TimeReg), "CustomUpdateTimeReg"));
+
+            var mileage = DomainServiceDescription.GetDescription(typeof(Mileage.MileageDomainService));
+            Assert.Equal(typeof(int?), mileage.GetInvokeOperation("JobMileageAddFromTaskListSP").ReturnType);
+            Assert.NotNull(mileage.GetInvokeOperation("getCustomerFromJobId"));
+        }
+
+        [Fact]
+        public void The_todo_task_list_reads_its_schedule_from_the_function_and_sets_bookings_done_one_by_one()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(TodoTaskList.TaskListDomainService));
+            Assert.NotNull(description.GetInvokeOperation("TaskResSetToDoneMulti"));
+            Assert.Equal(typeof(int), description.GetInvokeOperation("PlanTaskAdd").ReturnType);
+
+            InRequest(() =>
+            {
+                using (var service = new TodoTaskListService())
+                {
+                    var list = service.Context.GetCommand(service.GetScheduleTaskList(1, "k", 2, null, null, null)).CommandText;
+                    Assert.Contains("FROM [dbo].[GetScheduleTaskList](@p0, @p1, @p2, NULL, NULL, NULL) AS [t0]", list);
+                }
+            });
+        }
+
+        [Fact]
+        public void The_approval_services_answer_their_contexts_lists_and_approve_each_selected_row()
+        {
+            var taskDone = DomainServiceDescription.GetDescription(typeof(Approval.TaskDoneApprovalDomainService));
+            Assert.Equal(typeof(int), taskDone.GetInvokeOperation("TaskResDoneApprove").ReturnType);
+            Assert.Equal(typeof(Approval.TaskDoneApprovalListResult), taskDone.GetQueryMethod("GetTaskDoneApprovalList").AssociatedType);
+
+            var generalLedger = DomainServiceDescription.GetDescription(typeof(Approval.GeneralLedgerApprovalDomainService));
+            Assert.NotNull(generalLedger.GetInvokeOperation("FinJournalReject"));
+            Assert.NotNull(DomainServiceDescription.GetDescription(typeof(Approval.AbsenceDomainService)).GetInvokeOperation("AbsenceRequestApprove"));
+            Assert.NotNull(DomainServiceDescription.GetDescription(typeof(Approval.SalesInvoiceDomainService)).GetInvokeOperation("JobInvoiceApprove"));
+            Assert.NotNull(DomainServiceDescription.GetDescription(typeof(Approval.PersonalCalendar.PersonalCalendarDomainService)).GetInvokeOperation("SaveTags"));
+        }
+
+        [Fact]
+        public void The_scheduling_book_services_answer_the_task_list_and_the_weekly_schedule()
+        {
+            var taskList = DomainServiceDescription.GetDescription(typeof(SchedulingTaskList.TaskListDomainService));
+            Assert.Equal(typeof(SchedulingTaskList.TaskView), taskList.GetQueryMethod("GetTaskView").AssociatedType);
+            Assert.NotNull(taskList.GetInvokeOperation("GetTaskFromTags"));
+
+            InRequest(() =>
+            {
+                using (var service = new WeeklyScheduleService())
+                {
+                    var tasks = service.Context.GetCommand(service.GetScheduleWeekListResourceTaskList(5, null, null, 1)).CommandText;
+                    Assert.Contains("FROM [dbo].[GetScheduleWeekListResourceTaskList](@p0, NULL, NULL, @p1) AS [t0]", tasks);
+                }
+            });
+        }
+    }
+}
