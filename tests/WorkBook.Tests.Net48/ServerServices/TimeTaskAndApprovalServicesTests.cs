@@ -146,13 +146,14 @@ namespace WorkBook.Tests.Net48.ServerServices
             var taskList = DomainServiceDescription.GetDescription(typeof(SchedulingTaskList.TaskListDomainService));
             Assert.Equal(typeof(SchedulingTaskList.TaskView), taskList.GetQueryMethod("GetTaskView").AssociatedType);
             Assert.NotNull(taskList.GetInvokeOperation("GetTaskFromTags"));
+            Assert.Equal(typeof(WeeklySchedule.ScheduleWeekListResourceTaskListResult), DomainServiceDescription.GetDescription(typeof(WeeklySchedule.WeeklyScheduleDomainService)).GetQueryMethod("GetScheduleWeekListResourceTaskList").AssociatedType);
 
             InRequest(() =>
             {
                 using (var service = new WeeklyScheduleService())
                 {
-                    var tasks = service.Context.GetCommand(service.GetScheduleWeekListResourceTaskList(5, null, null, 1)).CommandText;
-                    Assert.Contains("FROM [dbo].[GetScheduleWeekListResourceTaskList](@p0, NULL, NULL, @p1) AS [t0]", tasks);
+                    var resources = service.Context.GetCommand(service.GetRess()).CommandText;
+                    Assert.Contains("FROM [dbo].[Ress] AS [t0]", resources);
                 }
             });
         }

@@ -5,9 +5,8 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.WeeklySchedule
 {
 	/// <summary>
-	/// A row of dbo.ScheduleWeekListFilterTreeView as the client's WorkBook.Server.Services.SchedulingBook.WeeklySchedule.WeeklyScheduleDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.WeeklySchedule.ScheduleWeekListFilterTreeView).
+	/// A row of dbo.ScheduleWeekListFilterTree as the client's WorkBook.Server.Services.SchedulingBook.WeeklySchedule.WeeklyScheduleDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.WeeklySchedule.ScheduleWeekListFilterTreeView).
 	/// </summary>
-	[Table(Name="dbo.ScheduleWeekListFilterTreeView")]
 	public class ScheduleWeekListFilterTreeView
 	{
 		private int? _IconType;

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.WeeklySchedule
 {
 	/// <summary>
-	/// A row of dbo.ScheduleWeekListResourceTaskListResult as the client's WorkBook.Server.Services.SchedulingBook.WeeklySchedule.WeeklyScheduleDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.WeeklySchedule.ScheduleWeekListResourceTaskListResult).
+	/// A row of dbo.ScheduleWeekListResourceTaskList as the client's WorkBook.Server.Services.SchedulingBook.WeeklySchedule.WeeklyScheduleDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.WeeklySchedule.ScheduleWeekListResourceTaskListResult).
 	/// </summary>
 	public class ScheduleWeekListResourceTaskListResult
 	{

@@ -53,14 +53,6 @@ namespace WorkBook.Server.Services.SchedulingBook.WeeklySchedule
 			}
 		}
 
-		public System.Data.Linq.Table<ScheduleWeekListFilterTreeView> ScheduleWeekListFilterTreeViews
-		{
-			get
-			{
-				return this.GetTable<ScheduleWeekListFilterTreeView>();
-			}
-		}
-
 		public System.Data.Linq.Table<ScheduleWeeklyDetailList> ScheduleWeeklyDetailLists
 		{
 			get
@@ -77,10 +69,17 @@ namespace WorkBook.Server.Services.SchedulingBook.WeeklySchedule
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetScheduleWeekListResourceTaskList", IsComposable=true)]
-		public IQueryable<ScheduleWeekListResourceTaskListResult> GetScheduleWeekListResourceTaskList([global::System.Data.Linq.Mapping.ParameterAttribute(Name="ResourceId", DbType="Int")] System.Nullable<int> resourceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="FromDate", DbType="DateTime")] System.Nullable<DateTime> fromDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ToDate", DbType="DateTime")] System.Nullable<DateTime> toDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Scope", DbType="Int")] System.Nullable<int> scope)
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name = "dbo.ScheduleWeekListFilterTree", IsComposable = true)]
+		public IQueryable<ScheduleWeekListFilterTreeView> ScheduleWeekListFilterTree([global::System.Data.Linq.Mapping.ParameterAttribute(Name = "UID", DbType = "Int")] System.Nullable<int> uID)
 		{
-			return this.CreateMethodCallQuery<ScheduleWeekListResourceTaskListResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), resourceId, fromDate, toDate, scope);
+			return this.CreateMethodCallQuery<ScheduleWeekListFilterTreeView>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID);
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ScheduleWeekListResourceTaskList")]
+		public ISingleResult<ScheduleWeekListResourceTaskListResult> ScheduleWeekListResourceTaskList([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ResourceId", DbType="Int")] System.Nullable<int> resourceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="FromDate", DbType="DateTime")] System.Nullable<System.DateTime> fromDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ToDate", DbType="DateTime")] System.Nullable<System.DateTime> toDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Scope", DbType="Int")] System.Nullable<int> scope)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, resourceId, fromDate, toDate, scope);
+			return ((ISingleResult<ScheduleWeekListResourceTaskListResult>)(result.ReturnValue));
 		}
 
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetScheduleWeeklyUserList", IsComposable=true)]

@@ -35,12 +35,12 @@ namespace WorkBook.Server.Services.SchedulingBook.WeeklySchedule
 
 		public IQueryable<ScheduleWeekListFilterTreeView> GetScheduleWeekListFilterTree()
 		{
-			return base.DataContext.ScheduleWeekListFilterTreeViews;
+			return base.DataContext.ScheduleWeekListFilterTree(CurrentUser.UserID);
 		}
 
 		public IQueryable<ScheduleWeekListResourceTaskListResult> GetScheduleWeekListResourceTaskList(int? resourceId, DateTime? fromDate, DateTime? toDate, int? scope)
 		{
-			return base.DataContext.GetScheduleWeekListResourceTaskList(resourceId, fromDate, toDate, scope);
+			return base.DataContext.ScheduleWeekListResourceTaskList(CurrentUser.UserID, resourceId, fromDate, toDate, scope).ToList().AsQueryable();
 		}
 
 		public IQueryable<ScheduleWeeklyUserList> GetScheduleWeeklyUserList(int? showType, DateTime? fromDate, int? scope, int? scopeRefId, bool? showContacts)

@@ -81,7 +81,9 @@ namespace WorkBook.Server.Services.Todo.Approval.PersonalCalendar
 		[Invoke]
 		public int TimeRegAddTaskWeek(int? userId, int? taskId, DateTime? date, decimal? regHrs, string regDescr)
 		{
-			int retVal = base.DataContext.TimeRegAddTaskWeek(userId, taskId, date, regHrs, regDescr);
+			// The hours on the task for the day, as the time entry adds a task's week (dbo.TimeRegAddTaskWeek).
+			int? seqNo = null;
+			int retVal = base.DataContext.TimeRegAddTaskWeek(CurrentUser.UserID, userId, null, taskId, null, date, regHrs, regDescr, ref seqNo, false, false);
 			if (retVal != 0)
 				ThrowExceptionFromErrorID(retVal);
 
