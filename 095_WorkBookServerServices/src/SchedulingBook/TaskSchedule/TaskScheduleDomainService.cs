@@ -23,7 +23,7 @@ using System.Collections.Generic;
     [RequiresAuthentication]
     [RequiresRole("Employee", "Portal")]
     [EnableClientAccess()]
-    public class TaskScheduleDomainService : WorkBookDomainService<TaskScheduleDataClassesDataContext> 
+    public partial class TaskScheduleDomainService : WorkBookDomainService<TaskScheduleDataClassesDataContext> 
     {
 
         #region Queries methods ScheduleWeekListFilterTreeGetResourceListResults

@@ -338,7 +338,7 @@ namespace WorkBook.Server.Services.SchedulingBook.TaskSchedule
 	/// rebuilding it per instance.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-	public class TaskScheduleDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class TaskScheduleDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();

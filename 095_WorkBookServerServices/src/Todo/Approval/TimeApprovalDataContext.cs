@@ -10,7 +10,7 @@ using System.Configuration;
 namespace WorkBook.Server.Services.Todo.Approval
 {
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-	public class TimeApprovalDataContext : System.Data.Linq.DataContext
+	public partial class TimeApprovalDataContext : System.Data.Linq.DataContext
 	{
 		
 		/// <summary>

@@ -21,7 +21,7 @@ namespace WorkBook.Server.Services.Todo.Approval
     [RequiresRole("Employee")]
     [EnableClientAccess()]
     [RequiresAuthentication]
-    public class TimeApprovalDomainService : WorkBookDomainService<TimeApprovalDataContext>
+    public partial class TimeApprovalDomainService : WorkBookDomainService<TimeApprovalDataContext>
     {
         #region Time Approval
         public IQueryable<TimeRegForApproval> GetTimeSheetApprovalByCurrentUser(int? recID, int currentUserId)
