@@ -46,8 +46,8 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
 		public IQueryable<ResCapProfile> GetResCapProfile(int? resId, DateTime? validFrom)
 		{
-			// The profile rows of the resource from the given date on (all of them without a date).
-			return base.DataContext.ResCapProfiles.Where(x => x.ResId == resId && (validFrom == null || x.ValidFrom >= validFrom));
+			// The profile rows of the resource that are in force on the given date (all of them without a date), the latest first.
+			return base.DataContext.ResCapProfiles.Where(x => x.ResId == resId && (validFrom == null || x.ValidFrom <= validFrom)).OrderByDescending(x => x.ValidFrom);
 		}
 
 		public IQueryable<GetPlanTaskListForTimeEntryResult> GetTaskListFromPhsAndPlanForTimeEntry(int planId, int phsId)

@@ -50,7 +50,8 @@ namespace WorkBook.Server.Services.SchedulingBook.ResourceBooking
 
 		public IQueryable<Ress> GetRess()
 		{
-			return base.DataContext.Resses;
+			// The active employees (resource type 2), as the scheduling book lists them.
+			return base.DataContext.Resses.Where(x => x.RessTypeID == 2 && x.RessAktiv).OrderBy(x => x.RessNavn);
 		}
 
     }

@@ -30,7 +30,8 @@ namespace WorkBook.Server.Services.SchedulingBook.WeeklySchedule
 
 		public IQueryable<Ress> GetRess()
 		{
-			return base.DataContext.Resses;
+			// The employees (resource type 2), as the scheduling book lists them.
+			return base.DataContext.Resses.Where(x => x.RessTypeID == 2).OrderBy(x => x.RessNavn);
 		}
 
 		public IQueryable<ScheduleWeekListFilterTreeView> GetScheduleWeekListFilterTree()
@@ -40,7 +41,13 @@ namespace WorkBook.Server.Services.SchedulingBook.WeeklySchedule
 
 		public IQueryable<ScheduleWeekListResourceTaskListResult> GetScheduleWeekListResourceTaskList(int? resourceId, DateTime? fromDate, DateTime? toDate, int? scope)
 		{
-			return base.DataContext.ScheduleWeekListResourceTaskList(CurrentUser.UserID, resourceId, fromDate, toDate, scope).ToList().AsQueryable();
+			// As the scheduling book reads a resource's week (SchedulingBookDomainService.GetScheduleWeekListResourceTaskList).
+			if (!resourceId.HasValue || !fromDate.HasValue || !toDate.HasValue || !scope.HasValue)
+			{
+				return null;
+			}
+
+			return base.DataContext.ScheduleWeekListResourceTaskList(CurrentUser.UserID, resourceId, fromDate.Value.Date, toDate.Value.Date, scope).ToList().AsQueryable();
 		}
 
 		public IQueryable<ScheduleWeeklyUserList> GetScheduleWeeklyUserList(int? showType, DateTime? fromDate, int? scope, int? scopeRefId, bool? showContacts)

@@ -50,10 +50,10 @@ namespace WorkBook.Server.Services.Todo.Approval
 			return ((int)(result.ReturnValue));
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.MultiApprove")]
-		public int MultiApprove([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UserId", DbType="Int")] System.Nullable<int> userId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Approvertype", DbType="Int")] System.Nullable<int> approvertype, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ApproveListItemId", DbType="Int")] System.Nullable<int> approveListItemId)
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.AdministrativeApproval")]
+		public int AdministrativeApproval([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ApproverType", DbType="Int")] System.Nullable<int> approverType, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RefId", DbType="Int")] System.Nullable<int> refId)
 		{
-			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), userId, approvertype, approveListItemId);
+			IExecuteResult result = this.ExecuteMethodCall(this, ((System.Reflection.MethodInfo)(System.Reflection.MethodBase.GetCurrentMethod())), uID, approverType, refId);
 			return ((int)(result.ReturnValue));
 		}
 	}

@@ -42,7 +42,8 @@ namespace WorkBook.Server.Services.Todo.Approval
 			int retVal = 0;
 			foreach (int approveListItemId in approveList)
 			{
-				retVal = base.DataContext.MultiApprove(UserId, Approvertype, approveListItemId);
+				// The administrative approval of one entry of the approver type (as the finance follow-up's MultiApprove).
+				retVal = base.DataContext.AdministrativeApproval(CurrentUser.UserID, Approvertype, approveListItemId);
 				if (retVal != 0)
 					ThrowExceptionFromErrorID(retVal);
 			}

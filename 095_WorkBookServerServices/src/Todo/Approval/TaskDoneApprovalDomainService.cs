@@ -15,12 +15,12 @@ namespace WorkBook.Server.Services.Todo.Approval
     {
 		public IQueryable<EmpListBasic> getEmpListBasic()
 		{
-			return base.DataContext.EmpListBasics;
+			return base.DataContext.EmpListBasics.OrderBy(x => x.SortOrder).ThenBy(x => x.EmpName);
 		}
 
 		public IQueryable<EmpListBasic> getEmpListBasicOnlyActive()
 		{
-			return base.DataContext.EmpListBasics;
+			return base.DataContext.EmpListBasics.Where(x => x.IsActive).OrderBy(x => x.SortOrder).ThenBy(x => x.EmpName);
 		}
 
 		public IQueryable<TaskDoneApprovalListResult> GetTaskDoneApprovalList(int? resourceId)

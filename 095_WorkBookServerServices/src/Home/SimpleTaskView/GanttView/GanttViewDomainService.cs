@@ -15,7 +15,8 @@ namespace WorkBook.Server.Services.Home.SimpleTaskView
     {
 		public IQueryable<ScheduleGanttJobTask> GetScheduleGanttJobTask(int? viewType, int? taskPeriod, int? scope, int? scopeId)
 		{
-			return base.DataContext.GetScheduleGanttJobTask(viewType, taskPeriod, scope, scopeId);
+			// The same function as the scheduling book's Gantt view, for the default period and filters.
+			return base.DataContext.GetScheduleGanttJobTask(viewType, taskPeriod, scope, scopeId, null, null, null, null, null, null);
 		}
 
     }
