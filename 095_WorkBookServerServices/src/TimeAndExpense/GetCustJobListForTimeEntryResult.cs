@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.TimeAndExpense
 {
 	/// <summary>
-	/// A row of dbo.GetCustJobListForTimeEntryResult as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.GetCustJobListForTimeEntryResult).
+	/// A row of dbo.GetCustJobListForTimeEntry as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.GetCustJobListForTimeEntryResult).
 	/// </summary>
 	public class GetCustJobListForTimeEntryResult
 	{

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.TimeAndExpense
 {
 	/// <summary>
-	/// A row of dbo.GetPlanTaskListForTimeEntryResult as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.GetPlanTaskListForTimeEntryResult).
+	/// A row of dbo.GetTaskListFromPhsAndPlanForTimeEntry as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.GetPlanTaskListForTimeEntryResult).
 	/// </summary>
 	public class GetPlanTaskListForTimeEntryResult
 	{

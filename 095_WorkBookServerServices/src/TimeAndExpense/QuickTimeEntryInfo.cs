@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.TimeAndExpense
 {
 	/// <summary>
-	/// A row of dbo.QuickTimeEntryInfo as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.QuickTimeEntryInfo).
+	/// A row of dbo.GetQuickTimeEntryInfo as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.QuickTimeEntryInfo).
 	/// </summary>
 	public class QuickTimeEntryInfo
 	{

@@ -356,5 +356,15 @@ namespace WorkBook.Server.Services.Todo
 			}
 			return returnValue;
 		}
+
+		/// <summary>
+		/// A new GUID for the client's tasks-awaiting-closure page, which opens the external address with it as the
+		/// fragment (a fresh value for each window).
+		/// </summary>
+		[global::System.ServiceModel.DomainServices.Server.InvokeAttribute()]
+		public string GetGUID()
+		{
+			return Guid.NewGuid().ToString();
+		}
 	}
 }

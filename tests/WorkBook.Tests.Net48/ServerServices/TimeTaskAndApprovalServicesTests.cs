@@ -121,7 +121,7 @@ namespace WorkBook.Tests.Net48.ServerServices
                 using (var service = new TodoTaskListService())
                 {
                     var list = service.Context.GetCommand(service.GetScheduleTaskList(1, "k", 2, null, null, null)).CommandText;
-                    Assert.Contains("FROM [dbo].[GetScheduleTaskList](@p0, @p1, @p2, NULL, NULL, NULL) AS [t0]", list);
+                    Assert.Contains("FROM [dbo].[ScheduleTaskList](@p0, @p1, @p2, NULL, NULL, NULL) AS [t0]", list);
                 }
             });
         }

@@ -36,7 +36,7 @@ namespace WorkBook.Server.Services.SchedulingBook.GanttView
 			return this.CreateMethodCallQuery<ScheduleGanttJobTask>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), viewType, taskPeriod, scope, scopeId, fromDate, toDate, showResources, showCompletedTask, showTaskOnhold, addTaskId2List);
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetScheduleGanttViewCustomerJobTask", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ScheduleGanttViewCustomerJobTask", IsComposable=true)]
 		public IQueryable<ScheduleGanttViewCustomerJobTaskResult> GetScheduleGanttViewCustomerJobTask()
 		{
 			return this.CreateMethodCallQuery<ScheduleGanttViewCustomerJobTaskResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.GanttView
 {
 	/// <summary>
-	/// A row of dbo.ScheduleGanttJobTask as the client's WorkBook.Server.Services.SchedulingBook.GanttView.GanttViewDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.GanttView.ScheduleGanttJobTask).
+	/// A row of dbo.GetScheduleGanttJobTask as the client's WorkBook.Server.Services.SchedulingBook.GanttView.GanttViewDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.GanttView.ScheduleGanttJobTask).
 	/// </summary>
 	public class ScheduleGanttJobTask
 	{

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.GanttView
 {
 	/// <summary>
-	/// A row of dbo.ScheduleGanttViewCustomerJobTaskResult as the client's WorkBook.Server.Services.SchedulingBook.GanttView.GanttViewDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.GanttView.ScheduleGanttViewCustomerJobTaskResult).
+	/// A row of dbo.ScheduleGanttViewCustomerJobTask as the client's WorkBook.Server.Services.SchedulingBook.GanttView.GanttViewDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.GanttView.ScheduleGanttViewCustomerJobTaskResult).
 	/// </summary>
 	public class ScheduleGanttViewCustomerJobTaskResult
 	{

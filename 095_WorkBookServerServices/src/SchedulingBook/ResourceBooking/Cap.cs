@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.ResourceBooking
 {
 	/// <summary>
-	/// A row of dbo.Cap as the client's WorkBook.Server.Services.SchedulingBook.ResourceBooking.ResourceBookingDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.ResourceBooking.Cap).
+	/// A row of dbo.GetCap as the client's WorkBook.Server.Services.SchedulingBook.ResourceBooking.ResourceBookingDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.ResourceBooking.Cap).
 	/// </summary>
 	public class Cap
 	{

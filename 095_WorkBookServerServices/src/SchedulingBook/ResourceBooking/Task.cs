@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.ResourceBooking
 {
 	/// <summary>
-	/// A row of dbo.Task as the client's WorkBook.Server.Services.SchedulingBook.ResourceBooking.ResourceBookingDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.ResourceBooking.Task).
+	/// A row of dbo.GetActiveTaskForRes as the client's WorkBook.Server.Services.SchedulingBook.ResourceBooking.ResourceBookingDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.ResourceBooking.Task).
 	/// </summary>
 	public class Task
 	{

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.TaskList
 {
 	/// <summary>
-	/// A row of dbo.ResourcesWithTasksResult as the client's WorkBook.Server.Services.SchedulingBook.TaskList.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskList.ResourcesWithTasksResult).
+	/// A row of dbo.ResourcesWithTasks as the client's WorkBook.Server.Services.SchedulingBook.TaskList.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskList.ResourcesWithTasksResult).
 	/// </summary>
 	public class ResourcesWithTasksResult
 	{

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.TaskList
 {
 	/// <summary>
-	/// A row of dbo.ScheduleTaskListFilterKeyListResult as the client's WorkBook.Server.Services.SchedulingBook.TaskList.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskList.ScheduleTaskListFilterKeyListResult).
+	/// A row of dbo.ScheduleTaskListFilterKeyList as the client's WorkBook.Server.Services.SchedulingBook.TaskList.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskList.ScheduleTaskListFilterKeyListResult).
 	/// </summary>
 	public class ScheduleTaskListFilterKeyListResult
 	{

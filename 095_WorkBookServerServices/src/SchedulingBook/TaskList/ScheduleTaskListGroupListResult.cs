@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.TaskList
 {
 	/// <summary>
-	/// A row of dbo.ScheduleTaskListGroupListResult as the client's WorkBook.Server.Services.SchedulingBook.TaskList.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskList.ScheduleTaskListGroupListResult).
+	/// A row of dbo.ScheduleTaskListGroupList as the client's WorkBook.Server.Services.SchedulingBook.TaskList.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskList.ScheduleTaskListGroupListResult).
 	/// </summary>
 	public class ScheduleTaskListGroupListResult
 	{

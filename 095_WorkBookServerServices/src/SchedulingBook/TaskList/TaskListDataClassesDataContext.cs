@@ -53,19 +53,19 @@ namespace WorkBook.Server.Services.SchedulingBook.TaskList
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetResourcesWithTasks", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ResourcesWithTasks", IsComposable=true)]
 		public IQueryable<ResourcesWithTasksResult> GetResourcesWithTasks()
 		{
 			return this.CreateMethodCallQuery<ResourcesWithTasksResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetScheduleTaskListFilterKeyList", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ScheduleTaskListFilterKeyList", IsComposable=true)]
 		public IQueryable<ScheduleTaskListFilterKeyListResult> GetScheduleTaskListFilterKeyList([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UserId", DbType="Int")] System.Nullable<int> userId)
 		{
 			return this.CreateMethodCallQuery<ScheduleTaskListFilterKeyListResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), userId);
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetScheduleTaskListGroupList", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ScheduleTaskListGroupList", IsComposable=true)]
 		public IQueryable<ScheduleTaskListGroupListResult> GetScheduleTaskListGroupList()
 		{
 			return this.CreateMethodCallQuery<ScheduleTaskListGroupListResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
@@ -77,7 +77,7 @@ namespace WorkBook.Server.Services.SchedulingBook.TaskList
 			return this.CreateMethodCallQuery<TaskView>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), periodSpan, taskId, pB, pE, taskType, jobStatus, scope, scopeId);
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetTaskViewFilterTreeSource", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.TaskViewFilterTreeSource", IsComposable=true)]
 		public IQueryable<TaskViewFilterTreeSourceResult> GetTaskViewFilterTreeSource()
 		{
 			return this.CreateMethodCallQuery<TaskViewFilterTreeSourceResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));

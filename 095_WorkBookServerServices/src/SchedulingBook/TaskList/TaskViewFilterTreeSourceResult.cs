@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.TaskList
 {
 	/// <summary>
-	/// A row of dbo.TaskViewFilterTreeSourceResult as the client's WorkBook.Server.Services.SchedulingBook.TaskList.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskList.TaskViewFilterTreeSourceResult).
+	/// A row of dbo.TaskViewFilterTreeSource as the client's WorkBook.Server.Services.SchedulingBook.TaskList.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskList.TaskViewFilterTreeSourceResult).
 	/// </summary>
 	public class TaskViewFilterTreeSourceResult
 	{

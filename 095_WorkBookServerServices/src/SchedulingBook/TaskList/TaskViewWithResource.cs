@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.TaskList
 {
 	/// <summary>
-	/// A row of dbo.TaskViewWithResource as the client's WorkBook.Server.Services.SchedulingBook.TaskList.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskList.TaskViewWithResource).
+	/// A row of dbo.GetTaskViewWithResources as the client's WorkBook.Server.Services.SchedulingBook.TaskList.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskList.TaskViewWithResource).
 	/// </summary>
 	public class TaskViewWithResource
 	{

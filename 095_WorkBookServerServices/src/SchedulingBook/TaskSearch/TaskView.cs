@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.TaskSearch
 {
 	/// <summary>
-	/// A row of dbo.TaskView as the client's WorkBook.Server.Services.SchedulingBook.TaskSchedule.TaskSearchDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskSearch.TaskView).
+	/// A row of dbo.GetTaskView as the client's WorkBook.Server.Services.SchedulingBook.TaskSchedule.TaskSearchDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.TaskSearch.TaskView).
 	/// </summary>
 	public class TaskView
 	{

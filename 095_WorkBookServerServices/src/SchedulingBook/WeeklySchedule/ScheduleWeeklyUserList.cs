@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.SchedulingBook.WeeklySchedule
 {
 	/// <summary>
-	/// A row of dbo.ScheduleWeeklyUserList as the client's WorkBook.Server.Services.SchedulingBook.WeeklySchedule.WeeklyScheduleDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.WeeklySchedule.ScheduleWeeklyUserList).
+	/// A row of dbo.GetScheduleWeeklyUserList as the client's WorkBook.Server.Services.SchedulingBook.WeeklySchedule.WeeklyScheduleDomainContext reads it (written from its proxy entity WorkBook.Server.Services.SchedulingBook.WeeklySchedule.ScheduleWeeklyUserList).
 	/// </summary>
 	public class ScheduleWeeklyUserList
 	{

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.Approval
 {
 	/// <summary>
-	/// A row of dbo.AbsenceRequestForApproval as the client's WorkBook.Server.Services.Todo.Approval.AbsenceDomainContext reads it (written from its proxy entity has.AbsenceRequestForApproval).
+	/// A row of dbo.GetAbsenceRequestForApproval as the client's WorkBook.Server.Services.Todo.Approval.AbsenceDomainContext reads it (written from its proxy entity has.AbsenceRequestForApproval).
 	/// </summary>
 	public class AbsenceRequestForApproval
 	{

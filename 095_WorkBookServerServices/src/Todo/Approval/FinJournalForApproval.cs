@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.Approval
 {
 	/// <summary>
-	/// A row of dbo.FinJournalForApproval as the client's WorkBook.Server.Services.Todo.Approval.GeneralLedgerApprovalDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.FinJournalForApproval).
+	/// A row of dbo.GetFinJournalForApporval as the client's WorkBook.Server.Services.Todo.Approval.GeneralLedgerApprovalDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.FinJournalForApproval).
 	/// </summary>
 	public class FinJournalForApproval
 	{

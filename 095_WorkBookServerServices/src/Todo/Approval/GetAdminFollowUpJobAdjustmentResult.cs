@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.Approval
 {
 	/// <summary>
-	/// A row of dbo.GetAdminFollowUpJobAdjustmentResult as the client's WorkBook.Server.Services.Todo.Approval.JobAdjustApprovalDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.GetAdminFollowUpJobAdjustmentResult).
+	/// A row of dbo.GetAdminFollowUpJobAdjustment as the client's WorkBook.Server.Services.Todo.Approval.JobAdjustApprovalDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.GetAdminFollowUpJobAdjustmentResult).
 	/// </summary>
 	public class GetAdminFollowUpJobAdjustmentResult
 	{

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.Approval
 {
 	/// <summary>
-	/// A row of dbo.GetJobInvoiceForApprovalResult as the client's WorkBook.Server.Services.Todo.Approval.SalesInvoiceDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.GetJobInvoiceForApprovalResult).
+	/// A row of dbo.GetJobInvoiceForApproval as the client's WorkBook.Server.Services.Todo.Approval.SalesInvoiceDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.GetJobInvoiceForApprovalResult).
 	/// </summary>
 	public class GetJobInvoiceForApprovalResult
 	{

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.Approval
 {
 	/// <summary>
-	/// A row of dbo.GetJobSubsistenceForApproval as the client's WorkBook.Server.Services.Todo.Approval.SubsistenceAllowanceDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.GetJobSubsistenceForApproval).
+	/// A row of dbo.GetJobSubsistenceaAllowanceApprover as the client's WorkBook.Server.Services.Todo.Approval.SubsistenceAllowanceDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.GetJobSubsistenceForApproval).
 	/// </summary>
 	public class GetJobSubsistenceForApproval
 	{

@@ -11,7 +11,7 @@ namespace WorkBook.Server.Services.Todo.Approval
     /// are mapped to methods through attributes.
     /// </summary>
     [global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmasterV802080")]
-	public class MonthlyTALRATORAdjustmentDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class MonthlyTALRATORAdjustmentDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		
 		/// <summary>

@@ -23,7 +23,7 @@ namespace WorkBook.Server.Services.Todo.Approval
     [EnableClientAccess()]
     [RequiresAuthentication()]
     [RequiresRole("Employee", "Portal")]
-    public class MonthlyTALRATORAdjustmentDomainService : WorkBookDomainService<MonthlyTALRATORAdjustmentDataClassesDataContext>
+    public partial class MonthlyTALRATORAdjustmentDomainService : WorkBookDomainService<MonthlyTALRATORAdjustmentDataClassesDataContext>
     {
         public IQueryable<JobTalratorMonthlyAdjustmentList> GetJobTalratorMonthlyAdjustmentList(int? type)
         {

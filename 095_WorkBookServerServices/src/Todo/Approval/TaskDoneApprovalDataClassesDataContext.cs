@@ -37,7 +37,7 @@ namespace WorkBook.Server.Services.Todo.Approval
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetTaskDoneApprovalList", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.TaskDoneApprovalList", IsComposable=true)]
 		public IQueryable<TaskDoneApprovalListResult> GetTaskDoneApprovalList([global::System.Data.Linq.Mapping.ParameterAttribute(Name="ResourceId", DbType="Int")] System.Nullable<int> resourceId)
 		{
 			return this.CreateMethodCallQuery<TaskDoneApprovalListResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), resourceId);

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.Approval
 {
 	/// <summary>
-	/// A row of dbo.TaskDoneApprovalListResult as the client's WorkBook.Server.Services.Todo.Approval.TaskDoneApprovalDomainContext reads it (written from its proxy entity must.TaskDoneApprovalListResult).
+	/// A row of dbo.TaskDoneApprovalList as the client's WorkBook.Server.Services.Todo.Approval.TaskDoneApprovalDomainContext reads it (written from its proxy entity must.TaskDoneApprovalListResult).
 	/// </summary>
 	public class TaskDoneApprovalListResult
 	{

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.TaskAndActivities
 {
 	/// <summary>
-	/// A row of dbo.GetFreeResourceCapacityPerTaskResult as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.TaskAndActivities.GetFreeResourceCapacityPerTaskResult).
+	/// A row of dbo.GetFreeResourceCapacityPerTask as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.TaskAndActivities.GetFreeResourceCapacityPerTaskResult).
 	/// </summary>
 	public class GetFreeResourceCapacityPerTaskResult
 	{

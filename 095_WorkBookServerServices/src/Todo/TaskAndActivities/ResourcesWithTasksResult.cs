@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.TaskAndActivities
 {
 	/// <summary>
-	/// A row of dbo.ResourcesWithTasksResult as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.TaskAndActivities.ResourcesWithTasksResult).
+	/// A row of dbo.ResourcesWithTasks as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.TaskAndActivities.ResourcesWithTasksResult).
 	/// </summary>
 	public class ResourcesWithTasksResult
 	{

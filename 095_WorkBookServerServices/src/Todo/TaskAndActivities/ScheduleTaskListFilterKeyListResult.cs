@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.TaskAndActivities
 {
 	/// <summary>
-	/// A row of dbo.ScheduleTaskListFilterKeyListResult as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.TaskAndActivities.ScheduleTaskListFilterKeyListResult).
+	/// A row of dbo.ScheduleTaskListFilterKeyList as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.TaskAndActivities.ScheduleTaskListFilterKeyListResult).
 	/// </summary>
 	public class ScheduleTaskListFilterKeyListResult
 	{

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.TaskAndActivities
 {
 	/// <summary>
-	/// A row of dbo.ScheduleTaskListHourDetailsResult as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.TaskAndActivities.ScheduleTaskListHourDetailsResult).
+	/// A row of dbo.ScheduleTaskListHourDetails as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.TaskAndActivities.ScheduleTaskListHourDetailsResult).
 	/// </summary>
 	public class ScheduleTaskListHourDetailsResult
 	{

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.TaskAndActivities
 {
 	/// <summary>
-	/// A row of dbo.ScheduleTaskListResult as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity string.ScheduleTaskListResult).
+	/// A row of dbo.ScheduleTaskList as the client's WorkBook.Server.Services.Todo.TaskAndActivities.TaskListDomainContext reads it (written from its proxy entity string.ScheduleTaskListResult).
 	/// </summary>
 	public class ScheduleTaskListResult
 	{

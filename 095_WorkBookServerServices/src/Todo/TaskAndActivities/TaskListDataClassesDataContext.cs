@@ -30,37 +30,37 @@ namespace WorkBook.Server.Services.Todo.TaskAndActivities
 		{
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetFreeResourceCapacity", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetFreeResourceCapacityPerTask", IsComposable=true)]
 		public IQueryable<GetFreeResourceCapacityPerTaskResult> GetFreeResourceCapacity([global::System.Data.Linq.Mapping.ParameterAttribute(Name="TaskId", DbType="Int")] System.Nullable<int> taskId)
 		{
 			return this.CreateMethodCallQuery<GetFreeResourceCapacityPerTaskResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), taskId);
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetResourcesWithTasks", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ResourcesWithTasks", IsComposable=true)]
 		public IQueryable<ResourcesWithTasksResult> GetResourcesWithTasks()
 		{
 			return this.CreateMethodCallQuery<ResourcesWithTasksResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetScheduleTaskList", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ScheduleTaskList", IsComposable=true)]
 		public IQueryable<ScheduleTaskListResult> GetScheduleTaskList([global::System.Data.Linq.Mapping.ParameterAttribute(Name="PeriodSpan", DbType="Int")] System.Nullable<int> periodSpan, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="FilterKey", DbType="NVarChar(MAX)")] string filterKey, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ResourceId", DbType="Int")] System.Nullable<int> resourceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="TaskId", DbType="Int")] System.Nullable<int> taskId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="StartDate", DbType="DateTime")] System.Nullable<DateTime> startDate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="EndDate", DbType="DateTime")] System.Nullable<DateTime> endDate)
 		{
 			return this.CreateMethodCallQuery<ScheduleTaskListResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), periodSpan, filterKey, resourceId, taskId, startDate, endDate);
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetScheduleTaskListFilterKeyList", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ScheduleTaskListFilterKeyList", IsComposable=true)]
 		public IQueryable<ScheduleTaskListFilterKeyListResult> GetScheduleTaskListFilterKeyList([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UserId", DbType="Int")] System.Nullable<int> userId)
 		{
 			return this.CreateMethodCallQuery<ScheduleTaskListFilterKeyListResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), userId);
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetScheduleTaskListGroupList", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ScheduleTaskListGroupList", IsComposable=true)]
 		public IQueryable<ScheduleTaskListGroupListResult> GetScheduleTaskListGroupList()
 		{
 			return this.CreateMethodCallQuery<ScheduleTaskListGroupListResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())));
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetScheduleTaskListHourDetails", IsComposable=true)]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ScheduleTaskListHourDetails", IsComposable=true)]
 		public IQueryable<ScheduleTaskListHourDetailsResult> GetScheduleTaskListHourDetails([global::System.Data.Linq.Mapping.ParameterAttribute(Name="TaskResId", DbType="Int")] System.Nullable<int> taskResId)
 		{
 			return this.CreateMethodCallQuery<ScheduleTaskListHourDetailsResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), taskResId);

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Home.SimpleTaskView
 {
 	/// <summary>
-	/// A row of dbo.ScheduleGanttJobTask as the client's WorkBook.Server.Services.Home.SimpleTaskView.GanttViewDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Home.SimpleTaskView.ScheduleGanttJobTask).
+	/// A row of dbo.GetScheduleGanttJobTask as the client's WorkBook.Server.Services.Home.SimpleTaskView.GanttViewDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Home.SimpleTaskView.ScheduleGanttJobTask).
 	/// </summary>
 	public class ScheduleGanttJobTask
 	{

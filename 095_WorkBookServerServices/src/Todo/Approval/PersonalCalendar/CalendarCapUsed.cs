@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.Approval.PersonalCalendar
 {
 	/// <summary>
-	/// A row of dbo.CalendarCapUsed as the client's WorkBook.Server.Services.Todo.Approval.PersonalCalendar.PersonalCalendarDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.PersonalCalendar.CalendarCapUsed).
+	/// A row of dbo.GetCalendarCapUsed as the client's WorkBook.Server.Services.Todo.Approval.PersonalCalendar.PersonalCalendarDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.PersonalCalendar.CalendarCapUsed).
 	/// </summary>
 	public class CalendarCapUsed
 	{

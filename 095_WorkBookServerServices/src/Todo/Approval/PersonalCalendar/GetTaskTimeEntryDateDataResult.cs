@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.Todo.Approval.PersonalCalendar
 {
 	/// <summary>
-	/// A row of dbo.GetTaskTimeEntryDateDataResult as the client's WorkBook.Server.Services.Todo.Approval.PersonalCalendar.PersonalCalendarDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.PersonalCalendar.GetTaskTimeEntryDateDataResult).
+	/// A row of dbo.GetTaskTimeentryDateData as the client's WorkBook.Server.Services.Todo.Approval.PersonalCalendar.PersonalCalendarDomainContext reads it (written from its proxy entity WorkBook.Server.Services.Todo.Approval.PersonalCalendar.GetTaskTimeEntryDateDataResult).
 	/// </summary>
 	public class GetTaskTimeEntryDateDataResult
 	{
