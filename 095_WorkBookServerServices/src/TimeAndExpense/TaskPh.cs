@@ -5,9 +5,9 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.TimeAndExpense
 {
 	/// <summary>
-	/// A row of dbo.TaskPh as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.TaskPh).
+	/// A row of dbo.TaskPhs as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.TaskPh).
 	/// </summary>
-	[Table(Name="dbo.TaskPh")]
+	[Table(Name="dbo.TaskPhs")]
 	public class TaskPh
 	{
 		private int _PhsColorId;

@@ -57,7 +57,7 @@ namespace WorkBook.Server.Services.Todo.Approval
 			return ((int)(result.ReturnValue));
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.TaskRessApproverAddSP")]
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.TaskRessApproverAdd")]
 		public int TaskRessApproverAddSP([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="TaskRessId", DbType="Int")] System.Nullable<int> taskRessId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="NewApproverResourceId", DbType="Int")] System.Nullable<int> newApproverResourceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Comment", DbType="NVarChar(MAX)")] string comment)
 		{
 			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, taskRessId, newApproverResourceId, comment);
