@@ -57,7 +57,9 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
 		public IQueryable<TaskListUser> GetTaskListUser()
 		{
-			return base.DataContext.TaskListUsers;
+			// The current user's bookings.
+			int userId = CurrentUser.UserID;
+			return base.DataContext.TaskListUsers.Where(x => x.ResourceId == userId);
 		}
 
 		public IQueryable<TaskRe> GetTaskResForTimeReg(int recId)
@@ -72,7 +74,9 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
 		public IQueryable<TimeEntryCustomerListWithActiveJob> GetTimeEntryCustomerListWithActiveJobView()
 		{
-			return base.DataContext.TimeEntryCustomerListWithActiveJobs;
+			// The customers with active jobs that the current user may enter time on.
+			int userId = CurrentUser.UserID;
+			return base.DataContext.TimeEntryCustomerListWithActiveJobs.Where(x => x.EmpId == userId);
 		}
 
 		public IQueryable<TimeEntrySummaryEmployeeAndTotal> GetTimeEntrySummaryEmployeeAndTotal(int jobId)
@@ -87,7 +91,9 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
 		public IQueryable<TimeRegFavourite> GetTimeRegFavourite()
 		{
-			return base.DataContext.TimeRegFavourites;
+			// The current user's favourites.
+			int userId = CurrentUser.UserID;
+			return base.DataContext.TimeRegFavourites.Where(x => x.ResourceId == userId);
 		}
 
 		public IQueryable<TimeReg> GetTimeRegForMissingTimeEntry(int recid)

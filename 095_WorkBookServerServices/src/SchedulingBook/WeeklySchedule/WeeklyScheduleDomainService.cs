@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
+using System.Web;
 
 // Implements application logic using the WeeklyScheduleDataClassesDataContext context, for the client's WorkBook.Server.Services.SchedulingBook.WeeklySchedule.WeeklyScheduleDomainContext.
 
@@ -57,7 +58,9 @@ namespace WorkBook.Server.Services.SchedulingBook.WeeklySchedule
 
 		public IQueryable<ScheduleWeeklyTaskList> GetTaskLists()
 		{
-			return base.DataContext.ScheduleWeeklyTaskLists;
+			// The rows of this login session (as the task matrix reads its session's rows).
+			int sessionId = int.Parse(HttpContext.Current.Request.Cookies["SessionId"].Value);
+			return base.DataContext.ScheduleWeeklyTaskLists.Where(x => x.LoginSessionId == sessionId);
 		}
 
     }
