@@ -197,5 +197,15 @@ namespace WorkBook.Server.Services.TimeAndExpense
 			if (retVal != 0)
 				ThrowExceptionFromErrorID(retVal);
 		}
+
+		public void UpdateTimeRegDayType(TimeRegDayType entity)
+		{
+			base.DataContext.TimeRegDayTypes.Attach(entity, base.ChangeSet.GetOriginal(entity));
+		}
+
+		public void UpdateTimeRegLockText(TimeRegLockText entity)
+		{
+			base.DataContext.TimeRegLockTexts.Attach(entity, base.ChangeSet.GetOriginal(entity));
+		}
 	}
 }

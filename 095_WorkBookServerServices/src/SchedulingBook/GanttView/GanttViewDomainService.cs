@@ -23,5 +23,17 @@ namespace WorkBook.Server.Services.SchedulingBook.GanttView
 			return base.DataContext.GetScheduleGanttViewCustomerJobTask();
 		}
 
+		// The row is a read of dbo.GetScheduleGanttJobTask that the client edits in place; nothing is written back for it (as
+		// TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
+		public void UpdateScheduleGanttJobTask(ScheduleGanttJobTask entity)
+		{
+		}
+
+		// The row is a read of dbo.GetScheduleGanttJobTask that the client edits in place; nothing is written back for it (as
+		// TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
+		public void DeleteScheduleGanttJobTask(ScheduleGanttJobTask entity)
+		{
+		}
+
     }
 }

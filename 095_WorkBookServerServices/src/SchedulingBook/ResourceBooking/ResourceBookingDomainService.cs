@@ -54,5 +54,17 @@ namespace WorkBook.Server.Services.SchedulingBook.ResourceBooking
 			return base.DataContext.Resses.Where(x => x.RessTypeID == 2 && x.RessAktiv).OrderBy(x => x.RessNavn);
 		}
 
+		// The row is a read of dbo.GetCap that the client edits in place; nothing is written back for it (as
+		// TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
+		public void UpdateCap(Cap entity)
+		{
+		}
+
+		// The row is a read of dbo.GetActiveTaskForRes that the client edits in place; nothing is written back for it (as
+		// TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
+		public void UpdateTask(Task entity)
+		{
+		}
+
     }
 }

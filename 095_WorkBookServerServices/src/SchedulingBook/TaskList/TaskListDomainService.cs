@@ -72,5 +72,21 @@ namespace WorkBook.Server.Services.SchedulingBook.TaskList
 			return base.DataContext.GetTaskViewWithResources(periodSpan, taskId, pB, pE, taskType, jobStatus, scope, scopeId);
 		}
 
+		public void UpdateTaskView(TaskView entity)
+		{
+			// The list's rows are the tasks' reads; what the client changes on them is the task's status (set done).
+			var original = base.ChangeSet.GetOriginal(entity);
+			if (original == null || original.TaskStatus != entity.TaskStatus)
+				base.DataContext.ExecuteCommand("UPDATE dbo.Task SET TStatus = {0} WHERE TaskId = {1}", entity.TaskStatus, entity.TaskId);
+		}
+
+		public void UpdateTaskViewWithResource(TaskViewWithResource entity)
+		{
+			// The list's rows are the tasks' reads; what the client changes on them is the task's status (set done).
+			var original = base.ChangeSet.GetOriginal(entity);
+			if (original == null || original.TaskStatus != entity.TaskStatus)
+				base.DataContext.ExecuteCommand("UPDATE dbo.Task SET TStatus = {0} WHERE TaskId = {1}", entity.TaskStatus, entity.TaskId);
+		}
+
     }
 }

@@ -52,5 +52,16 @@ namespace WorkBook.Server.Services.SchedulingBook.TaskSchedule
         {
             return DataContext.ResourceOverBooking(resId, taskId, hrsUsed, dayDate);
         }
+
+        public void UpdateTaskTable(TaskTable entity)
+        {
+            DataContext.TaskTables.Attach(entity, ChangeSet.GetOriginal(entity));
+        }
+
+        public void UpdateTaskResource(TaskResource entity)
+        {
+            // Whether the booking is left out of the capacity calculation (the one column of the row the client changes).
+            DataContext.ExecuteCommand("UPDATE dbo.TaskRes SET DropCapacityCalc = {0} WHERE TaskResId = {1}", entity.DropCapacityCalc, entity.TaskResId);
+        }
     }
 }

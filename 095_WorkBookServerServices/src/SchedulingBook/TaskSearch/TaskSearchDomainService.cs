@@ -18,5 +18,11 @@ namespace WorkBook.Server.Services.SchedulingBook.TaskSearch
 			return base.DataContext.GetTaskView(taskView, searchText, statusTodo, statusOnHold, statusClosed, searchByName, searchByTag, searchByBriefing, searchByConversation, typeTask, typeTicket, pB, pE, customer, planIsActive, inclTaskId);
 		}
 
+		// The row is a read of dbo.GetTaskView that the client edits in place; nothing is written back for it (as
+		// TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
+		public void UpdateTaskView(TaskView entity)
+		{
+		}
+
     }
 }

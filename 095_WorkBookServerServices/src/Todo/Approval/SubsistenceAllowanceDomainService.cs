@@ -46,5 +46,11 @@ namespace WorkBook.Server.Services.Todo.Approval
 			return base.DataContext.GetJobSubsistenceaAllowanceApprover(userid);
 		}
 
+		// The row is a read of dbo.GetJobSubsistenceaAllowanceApprover that the client edits in place; nothing is written back for it (as
+		// TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
+		public void UpdateGetJobSubsistenceForApproval(GetJobSubsistenceForApproval entity)
+		{
+		}
+
     }
 }

@@ -64,5 +64,16 @@ namespace WorkBook.Server.Services.Todo.Approval
 
             return error;
         }
+
+        // The week rows are approved or rejected through ApproveWeekSelected / RejectWeekSelected; the client only
+        // marks them, and nothing is written back for the row itself.
+        public void UpdateTimeEntryWeekApprovalList(TimeEntryWeekApprovalList entity)
+        {
+        }
+
+        public void UpdateTimeRegApproverList(TimeRegApproverList entity)
+        {
+            this.DataContext.TimeRegApproverLists.Attach(entity, this.ChangeSet.GetOriginal(entity));
+        }
     }
 }

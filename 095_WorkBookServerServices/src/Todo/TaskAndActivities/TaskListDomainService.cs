@@ -116,5 +116,17 @@ namespace WorkBook.Server.Services.Todo.TaskAndActivities
 			}
 		}
 
+		// The row is a read of dbo.ScheduleTaskList that the client edits in place; nothing is written back for it (as
+		// TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
+		public void UpdateScheduleTaskListResult(ScheduleTaskListResult entity)
+		{
+		}
+
+		// The row is a read of dbo.ScheduleTaskList that the client edits in place; nothing is written back for it (as
+		// TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
+		public void DeleteScheduleTaskListResult(ScheduleTaskListResult entity)
+		{
+		}
+
     }
 }

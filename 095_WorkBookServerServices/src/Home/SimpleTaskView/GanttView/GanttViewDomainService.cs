@@ -19,5 +19,11 @@ namespace WorkBook.Server.Services.Home.SimpleTaskView
 			return base.DataContext.GetScheduleGanttJobTask(viewType, taskPeriod, scope, scopeId, null, null, null, null, null, null);
 		}
 
+		// The row is a read of dbo.GetScheduleGanttJobTask that the client edits in place; nothing is written back for it (as
+		// TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
+		public void UpdateScheduleGanttJobTask(ScheduleGanttJobTask entity)
+		{
+		}
+
     }
 }

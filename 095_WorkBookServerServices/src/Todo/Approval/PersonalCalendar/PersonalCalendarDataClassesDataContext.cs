@@ -82,5 +82,14 @@ namespace WorkBook.Server.Services.Todo.Approval.PersonalCalendar
 			seqNo = ((System.Nullable<int>)(result.GetParameterValue(8)));
 			return ((int)(result.ReturnValue));
 		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ScheduleCapacityAlter")]
+		public int ScheduleCapacityAlter([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CapUsedId", DbType="Int")] ref System.Nullable<int> capUsedId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="StartTime", DbType="DateTime")] System.Nullable<System.DateTime> startTime, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="HrsUsed", DbType="Money")] System.Nullable<decimal> hrsUsed, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="NewEmpId", DbType="Int")] System.Nullable<int> newEmpId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="TaskResId", DbType="Int")] ref System.Nullable<int> taskResId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="IsCopy", DbType="Bit")] System.Nullable<bool> isCopy, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="NewColorId", DbType="Int")] System.Nullable<int> newColorId)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, capUsedId, startTime, hrsUsed, newEmpId, taskResId, isCopy, newColorId);
+			capUsedId = ((System.Nullable<int>)(result.GetParameterValue(1)));
+			taskResId = ((System.Nullable<int>)(result.GetParameterValue(5)));
+			return ((int)(result.ReturnValue));
+		}
 	}
 }

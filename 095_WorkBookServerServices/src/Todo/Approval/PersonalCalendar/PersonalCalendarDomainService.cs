@@ -94,5 +94,51 @@ namespace WorkBook.Server.Services.Todo.Approval.PersonalCalendar
 		{
 			base.DataContext.TaskRes.Attach(entity, base.ChangeSet.GetOriginal(entity));
 		}
+
+		// The calendar's bookings are rows of dbo.CapUsed (CapUsedRecId its RecId). The all-day rows are the day totals
+		// that the client adds and sums itself; nothing is stored for them.
+		public void InsertCalendarCapUsed(CalendarCapUsed entity)
+		{
+			if (entity.AllDay == true)
+				return;
+
+			// A booking copied in the calendar: the client gives the copy the negated id of the booking it copies.
+			int? capUsedId = -entity.CapUsedRecId;
+			int? taskResId = entity.TaskResId;
+			int retVal = base.DataContext.ScheduleCapacityAlter(CurrentUser.UserID, ref capUsedId, entity.StartDate, Hours(entity), entity.ResourceID, ref taskResId, true, null);
+			if (retVal != 0)
+				ThrowExceptionFromErrorID(retVal);
+
+			entity.CapUsedRecId = capUsedId ?? entity.CapUsedRecId;
+		}
+
+		public void UpdateCalendarCapUsed(CalendarCapUsed entity)
+		{
+			if (entity.AllDay == true || entity.CapUsedRecId <= 0)
+				return;
+
+			// A booking moved or resized in the calendar.
+			int? capUsedId = entity.CapUsedRecId;
+			int? taskResId = entity.TaskResId;
+			int retVal = base.DataContext.ScheduleCapacityAlter(CurrentUser.UserID, ref capUsedId, entity.StartDate, Hours(entity), entity.ResourceID, ref taskResId, false, null);
+			if (retVal != 0)
+				ThrowExceptionFromErrorID(retVal);
+		}
+
+		public void DeleteCalendarCapUsed(CalendarCapUsed entity)
+		{
+			if (entity.AllDay == true || entity.CapUsedRecId <= 0)
+				return;
+
+			base.DataContext.ExecuteCommand("DELETE FROM dbo.CapUsed WHERE RecId = {0}", entity.CapUsedRecId);
+		}
+
+		private static decimal? Hours(CalendarCapUsed entity)
+		{
+			if (entity.StartDate == null || entity.EndDate == null)
+				return entity.HoursUsed;
+
+			return (decimal)(entity.EndDate.Value - entity.StartDate.Value).TotalHours;
+		}
     }
 }
