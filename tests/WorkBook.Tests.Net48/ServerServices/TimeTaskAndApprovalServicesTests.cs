@@ -37,6 +37,18 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Provider(typeof(Sql2008Provider))]
+        private sealed class TimeEntryContext : TimeAndExpense.TimeAndExpenseDataClassesDataContext
+        {
+            public TimeEntryContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class TimeEntryService : TimeAndExpense.TimeAndExpenseDomainService
+        {
+            public readonly TimeAndExpense.TimeAndExpenseDataClassesDataContext Context = new TimeEntryContext();
+            protected override TimeAndExpense.TimeAndExpenseDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
         private sealed class TodoTaskListContext : TodoTaskList.TaskListDataClassesDataContext
         {
             public TodoTaskListContext() : base(NamedDatabase) { }
@@ -103,6 +115,17 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(typeof(TimeAndExpense.TimeRegDaySummaryList), timeEntry.GetQueryMethod("GetTimeRegDaySummaryList").AssociatedType);
             Assert.Equal(typeof(TimeAndExpense.TimeRegLockText), timeEntry.GetInvokeOperation("GetTimeRegForTaskListLockText").ReturnType);
             Assert.NotNull(timeEntry.GetCustomMethod(typeof(TimeAndExpense.TimeReg), "CustomUpdateTimeReg"));
+
+            InRequest(() =>
+            {
+                using (var service = new TimeEntryService())
+                {
+                    // The capacity profiles in force on the date: those valid from it or earlier, the latest first.
+                    var profiles = service.Context.GetCommand(service.GetResCapProfile(7, new DateTime(2026, 12, 1))).CommandText;
+                    Assert.Contains("WHERE (([t0].[ResId]) = @p0) AND (([t0].[ValidFrom]) <= @p1)", profiles);
+                    Assert.Contains("ORDER BY [t0].[ValidFrom] DESC", profiles);
+                }
+            });
 
             var mileage = DomainServiceDescription.GetDescription(typeof(Mileage.MileageDomainService));
             Assert.Equal(typeof(int?), mileage.GetInvokeOperation("JobMileageAddFromTaskListSP").ReturnType);
