@@ -5,9 +5,9 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.TimeAndExpense
 {
 	/// <summary>
-	/// A row of dbo.JobPlanSimple as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.JobPlanSimple).
+	/// A plan (dbo.JobPlan: its id, job, title, description and active flag) as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.JobPlanSimple).
 	/// </summary>
-	[Table(Name="dbo.JobPlanSimple")]
+	[Table(Name="dbo.JobPlan")]
 	public class JobPlanSimple
 	{
 		private string _Description;

@@ -51,14 +51,6 @@ namespace WorkBook.Server.Services.TimeAndExpense {
 			}
 		}
 
-		public System.Data.Linq.Table<TimeEntrySummaryEmployeeAndTotal> TimeEntrySummaryEmployeeAndTotals
-		{
-			get
-			{
-				return this.GetTable<TimeEntrySummaryEmployeeAndTotal>();
-			}
-		}
-
 		public System.Data.Linq.Table<TimeRegDaySummaryList> TimeRegDaySummaryLists
 		{
 			get
@@ -72,14 +64,6 @@ namespace WorkBook.Server.Services.TimeAndExpense {
 			get
 			{
 				return this.GetTable<TimeRegFavourite>();
-			}
-		}
-
-		public System.Data.Linq.Table<TimeRegUltraSimple> TimeRegUltraSimples
-		{
-			get
-			{
-				return this.GetTable<TimeRegUltraSimple>();
 			}
 		}
 
@@ -111,12 +95,6 @@ namespace WorkBook.Server.Services.TimeAndExpense {
 		public IQueryable<GetPlanTaskListForTimeEntryResult> GetTaskListFromPhsAndPlanForTimeEntry([global::System.Data.Linq.Mapping.ParameterAttribute(Name="PlanId", DbType="Int")] System.Nullable<int> planId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="PhsId", DbType="Int")] System.Nullable<int> phsId)
 		{
 			return this.CreateMethodCallQuery<GetPlanTaskListForTimeEntryResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), planId, phsId);
-		}
-
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetTaskResForTimeReg", IsComposable=true)]
-		public IQueryable<TaskRe> GetTaskResForTimeReg([global::System.Data.Linq.Mapping.ParameterAttribute(Name="RecId", DbType="Int")] System.Nullable<int> recId)
-		{
-			return this.CreateMethodCallQuery<TaskRe>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), recId);
 		}
 
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetTimeRegForQuickEntry", IsComposable=true)]

@@ -64,12 +64,29 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
 		public IQueryable<TaskRe> GetTaskResForTimeReg(int recId)
 		{
-			return base.DataContext.GetTaskResForTimeReg(recId);
+			// The booking of the registration's task for the registration's employee.
+			var timeRegs = base.DataContext.TimeRegs;
+			return base.DataContext.TaskRes.Where(r => timeRegs.Any(t => t.RecId == recId && t.TaskId == r.TaskId && t.EmpId == r.ResId));
 		}
 
 		public IQueryable<TimeRegUltraSimple> GetTaskSummaryTotal(int taskId)
 		{
-			return base.DataContext.TimeRegUltraSimples.Where(x => x.TaskId == taskId);
+			// The hours registered on the task, one row per employee (the employee's id keys the row).
+			var hours = (from t in base.DataContext.TimeRegs
+						 where t.TaskId == taskId
+						 group t by t.EmpId into g
+						 select new { EmpId = g.Key, RegHrs = g.Sum(x => x.RegHrs) }).ToList();
+			var empIds = hours.Select(x => x.EmpId).ToList();
+			var names = base.DataContext.Employees.Where(e => empIds.Contains(e.EmpId)).ToDictionary(e => e.EmpId, e => e.EmpName);
+
+			return hours.Select(x => new TimeRegUltraSimple
+			{
+				RecId = x.EmpId,
+				EmpId = x.EmpId,
+				EmpName = names.ContainsKey(x.EmpId) ? names[x.EmpId] : null,
+				RegHrs = x.RegHrs,
+				TaskId = taskId
+			}).OrderBy(x => x.EmpName).AsQueryable();
 		}
 
 		public IQueryable<TimeEntryCustomerListWithActiveJob> GetTimeEntryCustomerListWithActiveJobView()
@@ -81,7 +98,26 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
 		public IQueryable<TimeEntrySummaryEmployeeAndTotal> GetTimeEntrySummaryEmployeeAndTotal(int jobId)
 		{
-			return base.DataContext.TimeEntrySummaryEmployeeAndTotals.Where(x => x.JobId == jobId);
+			// The hours registered on the job, one row per employee (sort order 0), and the job's total (sort order 1,
+			// employee 0).
+			var hours = (from t in base.DataContext.TimeRegs
+						 where t.JobId == jobId
+						 group t by t.EmpId into g
+						 select new { EmpId = g.Key, RegHrs = g.Sum(x => x.RegHrs) }).ToList();
+			var empIds = hours.Select(x => x.EmpId).ToList();
+			var names = base.DataContext.Employees.Where(e => empIds.Contains(e.EmpId)).ToDictionary(e => e.EmpId, e => e.EmpName);
+
+			var rows = hours.Select(x => new TimeEntrySummaryEmployeeAndTotal
+			{
+				EmpId = x.EmpId,
+				EmpName = names.ContainsKey(x.EmpId) ? names[x.EmpId] : null,
+				JobId = jobId,
+				RegHrs = x.RegHrs,
+				SortOrder = 0
+			}).OrderBy(x => x.EmpName).ToList();
+			rows.Add(new TimeEntrySummaryEmployeeAndTotal { EmpId = 0, JobId = jobId, RegHrs = hours.Sum(x => x.RegHrs), SortOrder = 1 });
+
+			return rows.AsQueryable();
 		}
 
 		public IQueryable<TimeRegDaySummaryList> GetTimeRegDaySummaryList(int empId)

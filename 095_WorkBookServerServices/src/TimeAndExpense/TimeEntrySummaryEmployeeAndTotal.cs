@@ -5,11 +5,12 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.TimeAndExpense
 {
 	/// <summary>
-	/// A row of dbo.TimeEntrySummaryEmployeeAndTotal as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.TimeEntrySummaryEmployeeAndTotal).
+	/// A summary row of the time registrations (dbo.TimeReg) as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.TimeEntrySummaryEmployeeAndTotal).
 	/// </summary>
-	[Table(Name="dbo.TimeEntrySummaryEmployeeAndTotal")]
 	public class TimeEntrySummaryEmployeeAndTotal
 	{
+		private decimal? _RegHrs;
+
 		private int _EmpId;
 
 		private string _EmpName;
@@ -46,6 +47,13 @@ namespace WorkBook.Server.Services.TimeAndExpense
 		{
 			get { return this._SortOrder; }
 			set { this._SortOrder = value; }
+		}
+
+		[Column(Storage="_RegHrs", DbType="Decimal(18,2)")]
+		public decimal? RegHrs
+		{
+			get { return this._RegHrs; }
+			set { this._RegHrs = value; }
 		}
 	}
 }

@@ -5,9 +5,8 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.TimeAndExpense
 {
 	/// <summary>
-	/// A row of dbo.TimeRegUltraSimple as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.TimeRegUltraSimple).
+	/// A summary row of the time registrations (dbo.TimeReg) as the client's TimeAndExpenseDomainContext reads it (written from its proxy entity WorkBook.Server.Services.TimeAndExpense.TimeRegUltraSimple).
 	/// </summary>
-	[Table(Name="dbo.TimeRegUltraSimple")]
 	public class TimeRegUltraSimple
 	{
 		private int _EmpId;

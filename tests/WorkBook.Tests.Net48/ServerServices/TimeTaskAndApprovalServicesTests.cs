@@ -124,6 +124,11 @@ namespace WorkBook.Tests.Net48.ServerServices
                     var profiles = service.Context.GetCommand(service.GetResCapProfile(7, new DateTime(2026, 12, 1))).CommandText;
                     Assert.Contains("WHERE (([t0].[ResId]) = @p0) AND (([t0].[ValidFrom]) <= @p1)", profiles);
                     Assert.Contains("ORDER BY [t0].[ValidFrom] DESC", profiles);
+
+                    // A registration's booking: the task's booking of the registration's employee.
+                    var booking = service.Context.GetCommand(service.GetTaskResForTimeReg(3)).CommandText;
+                    Assert.Contains("FROM [dbo].[TaskRes] AS [t0]", booking);
+                    Assert.Contains("FROM [dbo].[TimeReg] AS [t1]", booking);
                 }
             });
 

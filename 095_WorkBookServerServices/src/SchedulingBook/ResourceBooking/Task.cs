@@ -207,5 +207,6 @@ namespace WorkBook.Server.Services.SchedulingBook.ResourceBooking
 			get { return this._WorkDays; }
 			set { this._WorkDays = value; }
 		}
+
 	}
 }

@@ -9,6 +9,8 @@ namespace WorkBook.Server.Services.SchedulingBook.TaskSchedule
 	/// </summary>
 	public class TaskResource
 	{
+		private int? _ResId;
+
 		private bool _DropCapacityCalc;
 
 		private int _TaskId;
@@ -35,6 +37,13 @@ namespace WorkBook.Server.Services.SchedulingBook.TaskSchedule
 		{
 			get { return this._TaskResId; }
 			set { this._TaskResId = value; }
+		}
+
+		[Column(Storage="_ResId", DbType="Int")]
+		public int? ResId
+		{
+			get { return this._ResId; }
+			set { this._ResId = value; }
 		}
 	}
 }

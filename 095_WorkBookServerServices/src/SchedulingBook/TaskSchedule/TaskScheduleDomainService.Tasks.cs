@@ -28,7 +28,7 @@ namespace WorkBook.Server.Services.SchedulingBook.TaskSchedule
 
         public IQueryable<TaskResource> GetTaskResource(int taskId, int resId)
         {
-            return DataContext.ExecuteQuery<TaskResource>("SELECT TaskResId, TaskId, DropCapacityCalc FROM dbo.TaskRes WHERE TaskId = {0} AND ResId = {1}", taskId, resId).AsQueryable();
+            return DataContext.ExecuteQuery<TaskResource>("SELECT TaskResId, TaskId, ResId, DropCapacityCalc FROM dbo.TaskRes WHERE TaskId = {0} AND ResId = {1}", taskId, resId).AsQueryable();
         }
 
         public IQueryable<TaskTable> GetTaskTable(int taskId)

@@ -9,6 +9,10 @@ namespace WorkBook.Server.Services.Todo.TaskAndActivities
 	/// </summary>
 	public class GetFreeResourceCapacityPerTaskResult
 	{
+		private int? _BookingLevel;
+
+		private decimal? _FreeCapacityHours;
+
 		private int _ResourceId;
 
 		private string _ResourceName;
@@ -26,6 +30,20 @@ namespace WorkBook.Server.Services.Todo.TaskAndActivities
 		{
 			get { return this._ResourceName; }
 			set { this._ResourceName = value; }
+		}
+
+		[Column(Storage="_BookingLevel", DbType="Int")]
+		public int? BookingLevel
+		{
+			get { return this._BookingLevel; }
+			set { this._BookingLevel = value; }
+		}
+
+		[Column(Storage="_FreeCapacityHours", DbType="Decimal(18,2)")]
+		public decimal? FreeCapacityHours
+		{
+			get { return this._FreeCapacityHours; }
+			set { this._FreeCapacityHours = value; }
 		}
 	}
 }

@@ -9,6 +9,10 @@ namespace WorkBook.Server.Services.Todo.TaskAndActivities
 	/// </summary>
 	public class GetTaskDetails2Result
 	{
+		private int? _GroupId;
+
+		private int? _SubjectId;
+
 		private string _GroupIcon;
 
 		private string _GroupName;
@@ -62,6 +66,20 @@ namespace WorkBook.Server.Services.Todo.TaskAndActivities
 		{
 			get { return this._SubjectValue; }
 			set { this._SubjectValue = value; }
+		}
+
+		[Column(Storage="_GroupId", DbType="Int")]
+		public int? GroupId
+		{
+			get { return this._GroupId; }
+			set { this._GroupId = value; }
+		}
+
+		[Column(Storage="_SubjectId", DbType="Int")]
+		public int? SubjectId
+		{
+			get { return this._SubjectId; }
+			set { this._SubjectId = value; }
 		}
 	}
 }

@@ -9,6 +9,8 @@ namespace WorkBook.Server.Services.Todo.TaskAndActivities
 	/// </summary>
 	public class ResourcesWithTasksResult
 	{
+		private int? _ResourceId;
+
 		private string _ResourceName;
 
 		private int _RowId;
@@ -25,6 +27,14 @@ namespace WorkBook.Server.Services.Todo.TaskAndActivities
 		{
 			get { return this._RowId; }
 			set { this._RowId = value; }
+		}
+
+		[Key]
+		[Column(Storage="_ResourceId", DbType="Int", IsPrimaryKey=true)]
+		public int? ResourceId
+		{
+			get { return this._ResourceId; }
+			set { this._ResourceId = value; }
 		}
 	}
 }

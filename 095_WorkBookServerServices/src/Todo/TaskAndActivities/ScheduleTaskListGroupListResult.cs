@@ -9,6 +9,8 @@ namespace WorkBook.Server.Services.Todo.TaskAndActivities
 	/// </summary>
 	public class ScheduleTaskListGroupListResult
 	{
+		private int? _GroupId;
+
 		private string _ColumnName;
 
 		private string _GroupTitle;
@@ -25,6 +27,14 @@ namespace WorkBook.Server.Services.Todo.TaskAndActivities
 		{
 			get { return this._GroupTitle; }
 			set { this._GroupTitle = value; }
+		}
+
+		[Key]
+		[Column(Storage="_GroupId", DbType="Int", IsPrimaryKey=true)]
+		public int? GroupId
+		{
+			get { return this._GroupId; }
+			set { this._GroupId = value; }
 		}
 	}
 }

@@ -9,6 +9,10 @@ namespace WorkBook.Server.Services.Todo.Approval.PersonalCalendar
 	/// </summary>
 	public class TaskRe
 	{
+		private decimal? _HrsEstRem;
+
+		private int? _ResId;
+
 		private bool _Done;
 
 		private decimal _Hrs;
@@ -71,6 +75,20 @@ namespace WorkBook.Server.Services.Todo.Approval.PersonalCalendar
 		{
 			get { return this._TaskResId; }
 			set { this._TaskResId = value; }
+		}
+
+		[Column(Storage="_HrsEstRem", DbType="Decimal(18,2)")]
+		public decimal? HrsEstRem
+		{
+			get { return this._HrsEstRem; }
+			set { this._HrsEstRem = value; }
+		}
+
+		[Column(Storage="_ResId", DbType="Int")]
+		public int? ResId
+		{
+			get { return this._ResId; }
+			set { this._ResId = value; }
 		}
 	}
 }
