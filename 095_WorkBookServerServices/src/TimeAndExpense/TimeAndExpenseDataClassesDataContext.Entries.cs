@@ -140,10 +140,15 @@ namespace WorkBook.Server.Services.TimeAndExpense {
 			return ((bool)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), ressId, fromDate, toDate).ReturnValue));
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.TimeEntryAutoAddTask", IsComposable=true)]
-		public int? TimeEntryAutoAddTask([global::System.Data.Linq.Mapping.ParameterAttribute(Name="EmpId", DbType="Int")] System.Nullable<int> empId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Scope", DbType="Int")] System.Nullable<int> scope, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Regdate", DbType="DateTime")] System.Nullable<DateTime> regdate)
+		/// <summary>
+		/// Adds the employee's tasks of the scope to the day's time sheet; the number of tasks added comes back in Added.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.TimeEntryAutoAddTask")]
+		public int TimeEntryAutoAddTask([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="EmpId", DbType="Int")] System.Nullable<int> empId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Scope", DbType="Int")] System.Nullable<int> scope, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Regdate", DbType="DateTime")] System.Nullable<DateTime> regdate, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Added", DbType="Int")] ref System.Nullable<int> added)
 		{
-			return ((int?)(this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), empId, scope, regdate).ReturnValue));
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, empId, scope, regdate, added);
+			added = ((System.Nullable<int>)(result.GetParameterValue(4)));
+			return ((int)(result.ReturnValue));
 		}
 
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.DeviationCheckForSelectedDay", IsComposable=true)]

@@ -197,7 +197,12 @@ namespace WorkBook.Server.Services.TimeAndExpense
 		[Invoke]
 		public int? TimeEntryAutoAddTask(int? EmpId, int? Scope, DateTime regdate)
 		{
-			return base.DataContext.TimeEntryAutoAddTask(EmpId, Scope, regdate);
+			int? added = null;
+			int retVal = base.DataContext.TimeEntryAutoAddTask(CurrentUser.UserID, EmpId, Scope, regdate, ref added);
+			if (retVal != 0)
+				ThrowExceptionFromErrorID(retVal);
+
+			return added;
 		}
 
 		[Invoke]
