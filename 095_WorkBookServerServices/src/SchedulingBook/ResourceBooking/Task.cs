@@ -207,6 +207,5 @@ namespace WorkBook.Server.Services.SchedulingBook.ResourceBooking
 			get { return this._WorkDays; }
 			set { this._WorkDays = value; }
 		}
-
 	}
 }

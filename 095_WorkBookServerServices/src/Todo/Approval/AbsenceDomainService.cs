@@ -13,42 +13,41 @@ namespace WorkBook.Server.Services.Todo.Approval
     [EnableClientAccess()]
     public class AbsenceDomainService : WorkBookDomainService<AbsenceDataClassesDataContext>
     {
-		[Invoke]
-		public void AbsenceRequestApprove(List<int> ids)
-		{
-			int retVal = 0;
-			foreach (int id in ids)
-			{
-				retVal = base.DataContext.AbsenceRequestApprove(CurrentUser.UserID, id);
-				if (retVal != 0)
-					ThrowExceptionFromErrorID(retVal);
-			}
-		}
+        [Invoke]
+        public void AbsenceRequestApprove(List<int> ids)
+        {
+            int retVal = 0;
+            foreach (int id in ids)
+            {
+                retVal = base.DataContext.AbsenceRequestApprove(CurrentUser.UserID, id);
+                if (retVal != 0)
+                    ThrowExceptionFromErrorID(retVal);
+            }
+        }
 
-		[Invoke]
-		public void AbsenceRequestApproveAdd(int absenceRequestId, int resourceId)
-		{
-			int retVal = base.DataContext.AbsenceRequestApproveAdd(CurrentUser.UserID, absenceRequestId, resourceId);
-			if (retVal != 0)
-				ThrowExceptionFromErrorID(retVal);
-		}
+        [Invoke]
+        public void AbsenceRequestApproveAdd(int absenceRequestId, int resourceId)
+        {
+            int retVal = base.DataContext.AbsenceRequestApproveAdd(CurrentUser.UserID, absenceRequestId, resourceId);
+            if (retVal != 0)
+                ThrowExceptionFromErrorID(retVal);
+        }
 
-		[Invoke]
-		public void AbsenceRequestReject(List<int> ids, string rejectComment)
-		{
-			int retVal = 0;
-			foreach (int id in ids)
-			{
-				retVal = base.DataContext.AbsenceRequestReject(CurrentUser.UserID, id, rejectComment);
-				if (retVal != 0)
-					ThrowExceptionFromErrorID(retVal);
-			}
-		}
+        [Invoke]
+        public void AbsenceRequestReject(List<int> ids, string rejectComment)
+        {
+            int retVal = 0;
+            foreach (int id in ids)
+            {
+                retVal = base.DataContext.AbsenceRequestReject(CurrentUser.UserID, id, rejectComment);
+                if (retVal != 0)
+                    ThrowExceptionFromErrorID(retVal);
+            }
+        }
 
-		public IQueryable<AbsenceRequestForApproval> GetAbsenceRequestForApproval(int userId)
-		{
-			return base.DataContext.GetAbsenceRequestForApproval(userId);
-		}
-
+        public IQueryable<AbsenceRequestForApproval> GetAbsenceRequestForApproval(int userId)
+        {
+            return base.DataContext.GetAbsenceRequestForApproval(userId);
+        }
     }
 }

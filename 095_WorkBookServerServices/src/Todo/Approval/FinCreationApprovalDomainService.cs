@@ -13,24 +13,23 @@ namespace WorkBook.Server.Services.Todo.Approval
     [EnableClientAccess()]
     public class FinCreationApprovalDomainService : WorkBookDomainService<FinCreationApprovalDataClassesDataContext>
     {
-		[Invoke]
-		public int FinCreationApproval(List<int> recordIds)
-		{
-			int retVal = 0;
-			foreach (int recordId in recordIds)
-			{
-				retVal = base.DataContext.FinCreationApproval(CurrentUser.UserID, recordId);
-				if (retVal != 0)
-					ThrowExceptionFromErrorID(retVal);
-			}
+        [Invoke]
+        public int FinCreationApproval(List<int> recordIds)
+        {
+            int retVal = 0;
+            foreach (int recordId in recordIds)
+            {
+                retVal = base.DataContext.FinCreationApproval(CurrentUser.UserID, recordId);
+                if (retVal != 0)
+                    ThrowExceptionFromErrorID(retVal);
+            }
 
-			return retVal;
-		}
+            return retVal;
+        }
 
-		public IQueryable<GetFinCreationApproval> GetFinCreationApproval(int userId)
-		{
-			return base.DataContext.GetFinCreationApproval(userId);
-		}
-
+        public IQueryable<GetFinCreationApproval> GetFinCreationApproval(int userId)
+        {
+            return base.DataContext.GetFinCreationApproval(userId);
+        }
     }
 }

@@ -13,43 +13,42 @@ namespace WorkBook.Server.Services.Todo.Approval
     [EnableClientAccess()]
     public class GeneralLedgerApprovalDomainService : WorkBookDomainService<GeneralLedgerApprovalDataClassesDataContext>
     {
-		[Invoke]
-		public int FinJournalApprove(List<Item> items)
-		{
-			int retVal = 0;
-			foreach (var item in items)
-			{
-				retVal = base.DataContext.FinJournalApprove(CurrentUser.UserID, item.CompId, item.JournalNo);
-				if (retVal != 0)
-					ThrowExceptionFromErrorID(retVal);
-			}
+        [Invoke]
+        public int FinJournalApprove(List<Item> items)
+        {
+            int retVal = 0;
+            foreach (var item in items)
+            {
+                retVal = base.DataContext.FinJournalApprove(CurrentUser.UserID, item.CompId, item.JournalNo);
+                if (retVal != 0)
+                    ThrowExceptionFromErrorID(retVal);
+            }
 
-			return retVal;
-		}
+            return retVal;
+        }
 
-		[Invoke]
-		public int FinJournalReject(List<Item> items, string rejectComment)
-		{
-			int retVal = 0;
-			foreach (var item in items)
-			{
-				retVal = base.DataContext.FinJournalReject(CurrentUser.UserID, item.CompId, item.JournalNo, rejectComment);
-				if (retVal != 0)
-					ThrowExceptionFromErrorID(retVal);
-			}
+        [Invoke]
+        public int FinJournalReject(List<Item> items, string rejectComment)
+        {
+            int retVal = 0;
+            foreach (var item in items)
+            {
+                retVal = base.DataContext.FinJournalReject(CurrentUser.UserID, item.CompId, item.JournalNo, rejectComment);
+                if (retVal != 0)
+                    ThrowExceptionFromErrorID(retVal);
+            }
 
-			return retVal;
-		}
+            return retVal;
+        }
 
-		public IQueryable<FinJournalEntryView> GetFinJournalEntryView(int CompId, int JournNo)
-		{
-			return base.DataContext.FinJournalEntryViews.Where(x => x.CompId == CompId && x.JournNo == JournNo);
-		}
+        public IQueryable<FinJournalEntryView> GetFinJournalEntryView(int CompId, int JournNo)
+        {
+            return base.DataContext.FinJournalEntryViews.Where(x => x.CompId == CompId && x.JournNo == JournNo);
+        }
 
-		public IQueryable<FinJournalForApproval> GetFinJournalForApporval(int uId)
-		{
-			return base.DataContext.GetFinJournalForApporval(uId);
-		}
-
+        public IQueryable<FinJournalForApproval> GetFinJournalForApporval(int uId)
+        {
+            return base.DataContext.GetFinJournalForApporval(uId);
+        }
     }
 }

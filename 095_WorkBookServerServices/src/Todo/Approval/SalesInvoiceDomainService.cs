@@ -13,38 +13,37 @@ namespace WorkBook.Server.Services.Todo.Approval
     [EnableClientAccess()]
     public class SalesInvoiceDomainService : WorkBookDomainService<SalesInvoiceDataClassesDataContext>
     {
-		public IQueryable<GetJobInvoiceForApprovalResult> GetJobInvoiceForApproval(int userId)
-		{
-			return base.DataContext.GetJobInvoiceForApproval(userId);
-		}
+        public IQueryable<GetJobInvoiceForApprovalResult> GetJobInvoiceForApproval(int userId)
+        {
+            return base.DataContext.GetJobInvoiceForApproval(userId);
+        }
 
-		[Invoke]
-		public int JobInvoiceApprove(List<int> invoiceIds)
-		{
-			int retVal = 0;
-			foreach (int invoiceId in invoiceIds)
-			{
-				retVal = base.DataContext.JobInvoiceApprove(CurrentUser.UserID, invoiceId);
-				if (retVal != 0)
-					ThrowExceptionFromErrorID(retVal);
-			}
+        [Invoke]
+        public int JobInvoiceApprove(List<int> invoiceIds)
+        {
+            int retVal = 0;
+            foreach (int invoiceId in invoiceIds)
+            {
+                retVal = base.DataContext.JobInvoiceApprove(CurrentUser.UserID, invoiceId);
+                if (retVal != 0)
+                    ThrowExceptionFromErrorID(retVal);
+            }
 
-			return retVal;
-		}
+            return retVal;
+        }
 
-		[Invoke]
-		public int JobInvoiceReject(List<int> invoiceIds, string rejectComment)
-		{
-			int retVal = 0;
-			foreach (int invoiceId in invoiceIds)
-			{
-				retVal = base.DataContext.JobInvoiceReject(CurrentUser.UserID, invoiceId, rejectComment);
-				if (retVal != 0)
-					ThrowExceptionFromErrorID(retVal);
-			}
+        [Invoke]
+        public int JobInvoiceReject(List<int> invoiceIds, string rejectComment)
+        {
+            int retVal = 0;
+            foreach (int invoiceId in invoiceIds)
+            {
+                retVal = base.DataContext.JobInvoiceReject(CurrentUser.UserID, invoiceId, rejectComment);
+                if (retVal != 0)
+                    ThrowExceptionFromErrorID(retVal);
+            }
 
-			return retVal;
-		}
-
+            return retVal;
+        }
     }
 }

@@ -13,44 +13,43 @@ namespace WorkBook.Server.Services.Todo.Approval
     [EnableClientAccess()]
     public class SubsistenceAllowanceDomainService : WorkBookDomainService<SubsistenceAllowanceDataClassesDataContext>
     {
-		[Invoke]
-		public int AllowanceApprove(List<int> ids)
-		{
-			int retVal = 0;
-			foreach (int id in ids)
-			{
-				retVal = base.DataContext.AllowanceApprove(CurrentUser.UserID, id);
-				if (retVal != 0)
-					ThrowExceptionFromErrorID(retVal);
-			}
+        [Invoke]
+        public int AllowanceApprove(List<int> ids)
+        {
+            int retVal = 0;
+            foreach (int id in ids)
+            {
+                retVal = base.DataContext.AllowanceApprove(CurrentUser.UserID, id);
+                if (retVal != 0)
+                    ThrowExceptionFromErrorID(retVal);
+            }
 
-			return retVal;
-		}
+            return retVal;
+        }
 
-		[Invoke]
-		public int AllowanceReject(List<int> ids, string rejectComment)
-		{
-			int retVal = 0;
-			foreach (int id in ids)
-			{
-				retVal = base.DataContext.AllowanceReject(CurrentUser.UserID, id, rejectComment);
-				if (retVal != 0)
-					ThrowExceptionFromErrorID(retVal);
-			}
+        [Invoke]
+        public int AllowanceReject(List<int> ids, string rejectComment)
+        {
+            int retVal = 0;
+            foreach (int id in ids)
+            {
+                retVal = base.DataContext.AllowanceReject(CurrentUser.UserID, id, rejectComment);
+                if (retVal != 0)
+                    ThrowExceptionFromErrorID(retVal);
+            }
 
-			return retVal;
-		}
+            return retVal;
+        }
 
-		public IQueryable<GetJobSubsistenceForApproval> GetJobSubsistenceaAllowanceApprover(int userid)
-		{
-			return base.DataContext.GetJobSubsistenceaAllowanceApprover(userid);
-		}
+        public IQueryable<GetJobSubsistenceForApproval> GetJobSubsistenceaAllowanceApprover(int userid)
+        {
+            return base.DataContext.GetJobSubsistenceaAllowanceApprover(userid);
+        }
 
-		// The row is a read of dbo.GetJobSubsistenceaAllowanceApprover that the client edits in place; nothing is written back for it (as
-		// TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
-		public void UpdateGetJobSubsistenceForApproval(GetJobSubsistenceForApproval entity)
-		{
-		}
-
+        // The row is a read of dbo.GetJobSubsistenceaAllowanceApprover that the client edits in place; nothing is written back for it (as
+        // TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
+        public void UpdateGetJobSubsistenceForApproval(GetJobSubsistenceForApproval entity)
+        {
+        }
     }
 }

@@ -13,56 +13,55 @@ namespace WorkBook.Server.Services.Todo.Approval
     [EnableClientAccess()]
     public class TaskDoneApprovalDomainService : WorkBookDomainService<TaskDoneApprovalDataClassesDataContext>
     {
-		public IQueryable<EmpListBasic> getEmpListBasic()
-		{
-			return base.DataContext.EmpListBasics.OrderBy(x => x.SortOrder).ThenBy(x => x.EmpName);
-		}
+        public IQueryable<EmpListBasic> getEmpListBasic()
+        {
+            return base.DataContext.EmpListBasics.OrderBy(x => x.SortOrder).ThenBy(x => x.EmpName);
+        }
 
-		public IQueryable<EmpListBasic> getEmpListBasicOnlyActive()
-		{
-			return base.DataContext.EmpListBasics.Where(x => x.IsActive).OrderBy(x => x.SortOrder).ThenBy(x => x.EmpName);
-		}
+        public IQueryable<EmpListBasic> getEmpListBasicOnlyActive()
+        {
+            return base.DataContext.EmpListBasics.Where(x => x.IsActive).OrderBy(x => x.SortOrder).ThenBy(x => x.EmpName);
+        }
 
-		public IQueryable<TaskDoneApprovalListResult> GetTaskDoneApprovalList(int? resourceId)
-		{
-			return base.DataContext.GetTaskDoneApprovalList(resourceId);
-		}
+        public IQueryable<TaskDoneApprovalListResult> GetTaskDoneApprovalList(int? resourceId)
+        {
+            return base.DataContext.GetTaskDoneApprovalList(resourceId);
+        }
 
-		[Invoke]
-		public int TaskResDoneApprove(List<int> items)
-		{
-			int retVal = 0;
-			foreach (int itemId in items)
-			{
-				retVal = base.DataContext.TaskResDoneApprove(CurrentUser.UserID, itemId);
-				if (retVal != 0)
-					ThrowExceptionFromErrorID(retVal);
-			}
+        [Invoke]
+        public int TaskResDoneApprove(List<int> items)
+        {
+            int retVal = 0;
+            foreach (int itemId in items)
+            {
+                retVal = base.DataContext.TaskResDoneApprove(CurrentUser.UserID, itemId);
+                if (retVal != 0)
+                    ThrowExceptionFromErrorID(retVal);
+            }
 
-			return retVal;
-		}
+            return retVal;
+        }
 
-		[Invoke]
-		public int TaskResDoneReject(List<int> items, string rejectComment)
-		{
-			int retVal = 0;
-			foreach (int itemId in items)
-			{
-				retVal = base.DataContext.TaskResDoneReject(CurrentUser.UserID, itemId, rejectComment);
-				if (retVal != 0)
-					ThrowExceptionFromErrorID(retVal);
-			}
+        [Invoke]
+        public int TaskResDoneReject(List<int> items, string rejectComment)
+        {
+            int retVal = 0;
+            foreach (int itemId in items)
+            {
+                retVal = base.DataContext.TaskResDoneReject(CurrentUser.UserID, itemId, rejectComment);
+                if (retVal != 0)
+                    ThrowExceptionFromErrorID(retVal);
+            }
 
-			return retVal;
-		}
+            return retVal;
+        }
 
-		[Invoke]
-		public void TaskRessApproverAddSP(int? taskRessId, int? newApproverResourceId, string comment)
-		{
-			int retVal = base.DataContext.TaskRessApproverAddSP(CurrentUser.UserID, taskRessId, newApproverResourceId, comment);
-			if (retVal != 0)
-				ThrowExceptionFromErrorID(retVal);
-		}
-
+        [Invoke]
+        public void TaskRessApproverAddSP(int? taskRessId, int? newApproverResourceId, string comment)
+        {
+            int retVal = base.DataContext.TaskRessApproverAddSP(CurrentUser.UserID, taskRessId, newApproverResourceId, comment);
+            if (retVal != 0)
+                ThrowExceptionFromErrorID(retVal);
+        }
     }
 }
