@@ -75,6 +75,10 @@ HoldingAccountDataClassesDataContext > {
          bankId);
      if (returnCode != 0) { ThrowExceptionFromErrorID(returnCode); }
  }
+  public IQueryable<ArpGrpData> GetArpGrp(int companyId)
+        {
+        return this.DataContext.ArpGrpDatas.Where(g => g.CompId == companyId).OrderBy(g => g.ArpGrpDesc);
+       }
   public IQueryable<Currency> GetCurrencies()
         {
         return this.DataContext.Currencies.Where(x=> x.IsBlocked==false);       

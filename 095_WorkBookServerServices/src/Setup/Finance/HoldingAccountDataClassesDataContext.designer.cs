@@ -95,6 +95,14 @@ namespace WorkBook.Server.Services.Setup.Finance {
 				return this.GetTable<Bank>();
 			}
 		}
+
+		public System.Data.Linq.Table<ArpGrpData> ArpGrpDatas
+		{
+			get
+			{
+				return this.GetTable<ArpGrpData>();
+			}
+		}
 		
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.FinBasicAddSetting")]
 		public int FinBasicAddSetting([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Setting", DbType="nvarchar(200)")] string setting, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Num", DbType="Int")] System.Nullable<int> num, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Code", DbType="NVarChar(200)")] string code, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RefId", DbType="Int")] ref System.Nullable<int> refId)
