@@ -2,6 +2,7 @@ using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
+using System.Reflection;
 
 namespace WorkBook.Server.Services.Setup.JobTypes
 {
@@ -88,6 +89,29 @@ namespace WorkBook.Server.Services.Setup.JobTypes
 				return this.GetTable<SysJobtype>();
 			}
 		}
+
+		public System.Data.Linq.Table<SysJobTypeDetailValue> SysJobTypeDetailValues
+		{
+			get
+			{
+				return this.GetTable<SysJobTypeDetailValue>();
+			}
+		}
+
+		public System.Data.Linq.Table<PicListTemplate> PicListTemplates
+		{
+			get
+			{
+				return this.GetTable<PicListTemplate>();
+			}
+		}
 		#endregion
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.SysJobTypeMerge")]
+		public int SysJobTypeMerge([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="JobTypeId", DbType="Int")] System.Nullable<int> jobTypeId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ReplaceId", DbType="Int")] System.Nullable<int> replaceId)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, jobTypeId, replaceId);
+			return ((int)(result.ReturnValue));
+		}
 	}
 }

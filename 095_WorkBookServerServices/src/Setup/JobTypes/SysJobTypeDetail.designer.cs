@@ -13,7 +13,7 @@ namespace WorkBook.Server.Services.Setup.JobTypes
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
 		
-		private short _JobTypeID;
+		private int _JobTypeID;
 		
 		private System.Nullable<short> _DetailIndex;
 		
@@ -21,7 +21,11 @@ namespace WorkBook.Server.Services.Setup.JobTypes
 		
 		private bool _DetailVis;
 		
-		private int _ID;
+		private int _SysJobTypeDetailId;
+		
+		private bool _IsActive;
+		
+		private bool _SubjectIsActive;
 		
 		private string _DetailOpgave;
 		
@@ -29,8 +33,8 @@ namespace WorkBook.Server.Services.Setup.JobTypes
 		{
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_JobTypeID", DbType="SmallInt NOT NULL")]
-		public short JobTypeID
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_JobTypeID", DbType="Int NOT NULL")]
+		public int JobTypeID
 		{
 			get
 			{
@@ -101,20 +105,56 @@ namespace WorkBook.Server.Services.Setup.JobTypes
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
-		public int ID
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SysJobTypeDetailId", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int SysJobTypeDetailId
 		{
 			get
 			{
-				return this._ID;
+				return this._SysJobTypeDetailId;
 			}
 			set
 			{
-				if ((this._ID != value))
+				if ((this._SysJobTypeDetailId != value))
 				{
 					this.SendPropertyChanging();
-					this._ID = value;
-					this.SendPropertyChanged("ID");
+					this._SysJobTypeDetailId = value;
+					this.SendPropertyChanged("SysJobTypeDetailId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsActive", DbType="Bit NOT NULL")]
+		public bool IsActive
+		{
+			get
+			{
+				return this._IsActive;
+			}
+			set
+			{
+				if ((this._IsActive != value))
+				{
+					this.SendPropertyChanging();
+					this._IsActive = value;
+					this.SendPropertyChanged("IsActive");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_SubjectIsActive", DbType="Bit NOT NULL")]
+		public bool SubjectIsActive
+		{
+			get
+			{
+				return this._SubjectIsActive;
+			}
+			set
+			{
+				if ((this._SubjectIsActive != value))
+				{
+					this.SendPropertyChanging();
+					this._SubjectIsActive = value;
+					this.SendPropertyChanged("SubjectIsActive");
 				}
 			}
 		}
