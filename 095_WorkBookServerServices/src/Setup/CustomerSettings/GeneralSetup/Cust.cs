@@ -16,6 +16,16 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+		private string _CustCode1;
+
+		private string _CustCode2;
+
+		private string _CustCode3;
+
+		private string _CustCode4;
+
+		private string _CustCode5;
 		
 		private int _CustId;
 		
@@ -447,6 +457,96 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup
 			}
 		}
 		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CustCode1")]
+		public string CustCode1
+		{
+			get
+			{
+				return this._CustCode1;
+			}
+			set
+			{
+				if ((this._CustCode1 != value))
+				{
+					this.SendPropertyChanging();
+					this._CustCode1 = value;
+					this.SendPropertyChanged("CustCode1");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CustCode2")]
+		public string CustCode2
+		{
+			get
+			{
+				return this._CustCode2;
+			}
+			set
+			{
+				if ((this._CustCode2 != value))
+				{
+					this.SendPropertyChanging();
+					this._CustCode2 = value;
+					this.SendPropertyChanged("CustCode2");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CustCode3")]
+		public string CustCode3
+		{
+			get
+			{
+				return this._CustCode3;
+			}
+			set
+			{
+				if ((this._CustCode3 != value))
+				{
+					this.SendPropertyChanging();
+					this._CustCode3 = value;
+					this.SendPropertyChanged("CustCode3");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CustCode4")]
+		public string CustCode4
+		{
+			get
+			{
+				return this._CustCode4;
+			}
+			set
+			{
+				if ((this._CustCode4 != value))
+				{
+					this.SendPropertyChanging();
+					this._CustCode4 = value;
+					this.SendPropertyChanged("CustCode4");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CustCode5")]
+		public string CustCode5
+		{
+			get
+			{
+				return this._CustCode5;
+			}
+			set
+			{
+				if ((this._CustCode5 != value))
+				{
+					this.SendPropertyChanging();
+					this._CustCode5 = value;
+					this.SendPropertyChanged("CustCode5");
+				}
+			}
+		}
+
 		public event PropertyChangingEventHandler PropertyChanging;
 		
 		public event PropertyChangedEventHandler PropertyChanged;

@@ -16,6 +16,8 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+		private string _ResInitials;
 		
 		private int _RessID;
 		
@@ -242,6 +244,24 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup
 			}
 		}
 		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ResInitials")]
+		public string ResInitials
+		{
+			get
+			{
+				return this._ResInitials;
+			}
+			set
+			{
+				if ((this._ResInitials != value))
+				{
+					this.SendPropertyChanging();
+					this._ResInitials = value;
+					this.SendPropertyChanged("ResInitials");
+				}
+			}
+		}
+
 		public event PropertyChangingEventHandler PropertyChanging;
 		
 		public event PropertyChangedEventHandler PropertyChanged;

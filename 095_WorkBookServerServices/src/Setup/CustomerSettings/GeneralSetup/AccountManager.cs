@@ -1,0 +1,81 @@
+namespace WorkBook.Server.Services.Setup.CustomerSettings.GeneralSetup
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.ComponentModel;
+	using System;
+
+	/// <summary>
+	/// An account manager: an employee (dbo.Emp, EmpId and EmpName) (GeneralSetupDataClassesDataContext); the members and key the client proxy in 083 shows.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Emp")]
+	public partial class AccountManager : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+		private int _EmpId;
+
+		private string _EmpName;
+
+		public AccountManager()
+		{
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EmpId", IsPrimaryKey=true)]
+		public int EmpId
+		{
+			get
+			{
+				return this._EmpId;
+			}
+			set
+			{
+				if ((this._EmpId != value))
+				{
+					this.SendPropertyChanging();
+					this._EmpId = value;
+					this.SendPropertyChanged("EmpId");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EmpName", CanBeNull=false)]
+		public string EmpName
+		{
+			get
+			{
+				return this._EmpName;
+			}
+			set
+			{
+				if ((this._EmpName != value))
+				{
+					this.SendPropertyChanging();
+					this._EmpName = value;
+					this.SendPropertyChanged("EmpName");
+				}
+			}
+		}
+
+		public event PropertyChangingEventHandler PropertyChanging;
+
+		public event PropertyChangedEventHandler PropertyChanged;
+
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}
