@@ -136,7 +136,7 @@ namespace WorkBook.Server.Services.ResourceImage
         /// <summary>
         /// Takes center x size area out of x size image and resizes to size
         /// </summary>
-        private static byte[] ResizeAndGetBytes(byte[] imageSource, int size)
+        internal static byte[] ResizeAndGetBytes(byte[] imageSource, int size)
         {
             using (var stream = new MemoryStream(imageSource))
             {
