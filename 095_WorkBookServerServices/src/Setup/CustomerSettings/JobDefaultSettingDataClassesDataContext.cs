@@ -6,6 +6,13 @@ using System.Reflection;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Configuration;
+// Entities this context maps that stand in other namespaces of the part: the siblings' MileageRateGrp (JobProperty's,
+// as wbMatGrp's and SubsistenceAllowanceGrp's Currency), JobProperty's PricelistCustomerAccess, JobBook.Status's Ref and
+// the dimension setup's DimensionStructure.
+using MileageRateGrp = WorkBook.Server.Services.Topbar.JobProperty.MileageRateGrp;
+using PricelistCustomerAccess = WorkBook.Server.Services.Topbar.JobProperty.PricelistCustomerAccess;
+using Ref = WorkBook.Server.Services.JobBook.Status.Ref;
+using DimensionStructure = WorkBook.Server.Services.Setup.DimensionSettings.DimensionStructure;
 
 namespace WorkBook.Server.Services.Setup.CustomerSettings
 {
