@@ -1,6 +1,6 @@
 // More setup domain services of 095 that issue #29 wrote for the client's built setup contexts that no server file
 // answered (user setting defaults, notification mail texts, notification setup, conversation groups, customer groups,
-// dimension setup, ticket setup, data import, job default settings), as the RIA server stand-in describes them and
+// dimension setup, ticket setup, data import, job default settings, reminders), as the RIA server stand-in describes them and
 // LINQ to SQL translates their queries (each data context on a named database that is never opened).
 using System;
 using System.Data.Linq;
@@ -18,6 +18,7 @@ using DimensionSettings = WorkBook.Server.Services.Setup.DimensionSettings;
 using NotificationMailSetup = WorkBook.Server.Services.Setup.NotificationMailSetup;
 using NotificationSetup = WorkBook.Server.Services.Setup.NotificationSetup;
 using Ticket = WorkBook.Server.Services.Setup.Ticket;
+using Miscellaneous = WorkBook.Server.Services.Setup.Miscellaneous;
 using UserSettings = WorkBook.Server.Services.Setup.Miscellaneous.UserSettings;
 
 namespace WorkBook.Tests.Net48.ServerServices
@@ -96,6 +97,14 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly JobDefaultContext Context = new JobDefaultContext();
             protected override CustomerSettings.JobDefaultSettingDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ReminderContext : Miscellaneous.ReminderDataClassesDataContext { public ReminderContext() : base(NamedDatabase) { } }
+        private sealed class ReminderService : Miscellaneous.ReminderSetupDomainService
+        {
+            public readonly ReminderContext Context = new ReminderContext();
+            protected override Miscellaneous.ReminderDataClassesDataContext CreateDataContext() => Context;
         }
 
         // Runs a query method of a service (made in a web request, as the site makes it) and answers its SQL.
@@ -232,6 +241,22 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("FROM [dbo].[Pricelist] AS [t0]", sql);
             Assert.Contains("INNER JOIN [dbo].[PricelistCustomerAccess] AS [t1]", sql);
             Assert.Contains("[t1].[CustomerId] = @p0", sql);
+        }
+
+        [Fact]
+        public void The_reminders_are_listed_and_the_editors_name_read()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(Miscellaneous.ReminderSetupDomainService));
+            Assert.NotNull(description.GetSubmitMethod(typeof(Miscellaneous.Reminder), DomainOperation.Insert));
+            Assert.NotNull(description.GetSubmitMethod(typeof(Miscellaneous.Reminder), DomainOperation.Delete));
+
+            var reminders = Sql(() => new ReminderService(), s => s.Context, s => s.GetReminders());
+            var editor = Sql(() => new ReminderService(), s => s.Context, s => s.GetUpdateResourceName(14));
+
+            Assert.Contains("FROM [dbo].[Reminder] AS [t0]", reminders);
+            Assert.Contains("ORDER BY [t0].[Descr]", reminders);
+            Assert.Contains("FROM [dbo].[Ress] AS [t0]", editor);
+            Assert.Contains("WHERE [t0].[RessID] = @p0", editor);
         }
     }
 }
