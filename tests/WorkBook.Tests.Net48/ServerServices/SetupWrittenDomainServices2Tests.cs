@@ -1,6 +1,6 @@
 // More setup domain services of 095 that issue #29 wrote for the client's built setup contexts that no server file
 // answered (user setting defaults, notification mail texts, notification setup, conversation groups, customer groups,
-// dimension setup, ticket setup, data import, job default settings, reminders), as the RIA server stand-in describes them and
+// dimension setup, ticket setup, data import, job default settings, reminders, the import procedures' catalog), as the RIA server stand-in describes them and
 // LINQ to SQL translates their queries (each data context on a named database that is never opened).
 using System;
 using System.Data.Linq;
@@ -105,6 +105,14 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly ReminderContext Context = new ReminderContext();
             protected override Miscellaneous.ReminderDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ImportAndProcessContext : DataImport.ImportAndProcessDataClassesDataContext { public ImportAndProcessContext() : base(NamedDatabase) { } }
+        private sealed class ImportAndProcessService : DataImport.ImportAndProcessDomainService
+        {
+            public readonly ImportAndProcessContext Context = new ImportAndProcessContext();
+            protected override DataImport.ImportAndProcessDataClassesDataContext CreateDataContext() => Context;
         }
 
         // Runs a query method of a service (made in a web request, as the site makes it) and answers its SQL.
@@ -257,6 +265,18 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("ORDER BY [t0].[Descr]", reminders);
             Assert.Contains("FROM [dbo].[Ress] AS [t0]", editor);
             Assert.Contains("WHERE [t0].[RessID] = @p0", editor);
+        }
+
+        [Fact]
+        public void The_import_procedures_are_the_ad_hoc_imports_of_the_catalog()
+        {
+            var sql = Sql(() => new ImportAndProcessService(), s => s.Context, s => s.GetImportStoredProcedures());
+
+            Assert.Contains("FROM [sys].[objects] AS [t0]", sql);
+            Assert.Contains("[sys].[parameters]", sql);
+            Assert.Contains("[sys].[types]", sql);
+            Assert.Contains("[t0].[type] = @p0", sql);
+            Assert.Contains("[t0].[name] LIKE @p1", sql);
         }
     }
 }
