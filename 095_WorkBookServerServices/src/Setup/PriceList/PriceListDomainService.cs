@@ -381,5 +381,225 @@ namespace WorkBook.Server.Services.Setup.PriceList
         }
 
         #endregion
+
+        #region Customer access and defaults
+
+        [Invoke]
+        public void SelectAllUsingThisPriceListId(int priceListId)
+        {
+            int resultOp = this.DataContext.PricelistCustomerAccessUpdateAll(CurrentUser.UserID, priceListId, true);
+            if (resultOp < 0)
+            {
+                ThrowExceptionFromErrorID(resultOp);
+            }
+        }
+
+        [Invoke]
+        public void DeselectAllUsingThisPriceListId(int priceListId)
+        {
+            int resultOp = this.DataContext.PricelistCustomerAccessUpdateAll(CurrentUser.UserID, priceListId, false);
+            if (resultOp < 0)
+            {
+                ThrowExceptionFromErrorID(resultOp);
+            }
+        }
+
+        [Invoke]
+        public void DeselectAllWithoutActiveJobsUsingThisPriceListId(int priceListId)
+        {
+            int result = this.DataContext.DeselectAllWithoutActiveJobsUsingThisPriceListId(CurrentUser.UserID, priceListId);
+            if (result != 0)
+            {
+                ThrowExceptionFromErrorID(result);
+            }
+        }
+
+        /// <summary>
+        /// The customers that have access to the price list (the customer sidebar).
+        /// </summary>
+        public IQueryable<Customer> GetCustomerAccess(int pricelistId)
+        {
+            return from c in this.DataContext.Customers
+                   where this.DataContext.PricelistCustomerAccesses.Any(a => a.PricelistId == pricelistId && a.CustomerId == c.CustId)
+                   orderby c.CustName
+                   select c;
+        }
+
+        /// <summary>
+        /// The active customers with their default price list (the default price list tab).
+        /// </summary>
+        public IQueryable<Customer> GetCustomerDefaultPriceList()
+        {
+            return this.DataContext.Customers.Where(c => c.IsActive).OrderBy(c => c.CustName);
+        }
+
+        public void UpdateCustomer(Customer customer)
+        {
+            this.DataContext.Customers.Attach(customer, this.ChangeSet.GetOriginal(customer));
+        }
+
+        /// <summary>
+        /// The price lists a customer's default may be set to.
+        /// </summary>
+        public IQueryable<PricelistForCustomer> GetPriceListForCustomerDefault()
+        {
+            return this.DataContext.PricelistForCustomers.Where(p => !p.IsBlocked).OrderBy(p => p.PriceListName);
+        }
+
+        #endregion
+
+        #region Priorities
+
+        /// <summary>
+        /// The priorities already taken in the price list, per source type.
+        /// </summary>
+        public IQueryable<PriorityList> GetAvailablePriorityValues(int pricelistId)
+        {
+            return (from d in this.DataContext.PricelistDatas
+                    where d.PricelistId == pricelistId && d.SourcePriority != null && d.SourceType != null
+                    select new PriorityList { Priority = d.SourcePriority.Value, SourceType = d.SourceType.Value }).Distinct();
+        }
+
+        [Invoke]
+        public bool checkIfPriorityExistsOnAnotherExeption(int priceListId, int datalevel, int priority, int SourceType)
+        {
+            return this.DataContext.PricelistDatas.Any(d => d.PricelistId == priceListId && d.DataLevel == datalevel
+                                                          && d.SourcePriority == priority && d.SourceType == SourceType);
+        }
+
+        [Invoke]
+        public void PricelistMultiCreateNewRatesSP(int? PriceListId, DateTime? EffectFromDate, decimal? IncreacePricePrc, int? RoundAmountTo)
+        {
+            int result = this.DataContext.PricelistMultiCreateNewRates(CurrentUser.UserID, PriceListId, EffectFromDate, IncreacePricePrc, RoundAmountTo);
+            if (result != 0)
+            {
+                ThrowExceptionFromErrorID(result);
+            }
+        }
+
+        #endregion
+
+        #region Price test sidebar
+
+        public IQueryable<ActSidebar> GetActivity()
+        {
+            return this.DataContext.ActSidebars.Where(a => a.IsActive).OrderBy(a => a.ActTxt);
+        }
+
+        public IQueryable<EmpSidebar> GetEmp()
+        {
+            return this.DataContext.EmpSidebars.Where(e => e.IsActive).OrderBy(e => e.EmpName);
+        }
+
+        public IQueryable<CurrencySidebar> GetCurrency()
+        {
+            return this.DataContext.CurrencySidebars.Where(c => !c.IsBlocked).OrderBy(c => c.IsoCode);
+        }
+
+        [Invoke]
+        public bool doesJobIdExist(int jobId)
+        {
+            return this.DataContext.Jobs.Any(j => j.JobID == jobId);
+        }
+
+        [Invoke]
+        public decimal GetPriceHourCost(int? jobId, int? activityId, int? resourceId, DateTime? priceLookupDate, int? currencyId)
+        {
+            return this.DataContext.GetPriceHourCost(jobId, activityId, resourceId, priceLookupDate, currencyId).GetValueOrDefault();
+        }
+
+        [Invoke]
+        public decimal GetPriceHourSale(int? jobId, int? activityId, int? resourceId, int? priceListId, DateTime? priceLookupDate, int? currencyId)
+        {
+            return this.DataContext.GetPriceHourSale(jobId, activityId, resourceId, priceListId, priceLookupDate, currencyId).GetValueOrDefault();
+        }
+
+        [Invoke]
+        public decimal GetPriceHourSaleIC(int? jobId, int? activityId, int? resourceId, int? priceListId, DateTime? priceLookupDate, int? currencyId)
+        {
+            return this.DataContext.GetPriceHourSaleIC(jobId, activityId, resourceId, priceListId, priceLookupDate, currencyId).GetValueOrDefault();
+        }
+
+        [Invoke]
+        public decimal GetPriceMaterialsUnitSale(int? jobId, int? activityId, int? resourceId, int? priceListId, DateTime? priceLookupDate, int? currencyId)
+        {
+            return this.DataContext.GetPriceMaterialsUnitSale(jobId, activityId, resourceId, priceListId, priceLookupDate, currencyId).GetValueOrDefault();
+        }
+
+        [Invoke]
+        public decimal GetPriceExternalCost(int? jobId, int? activityId, int? resourceId, int? priceListId, DateTime? priceLookupDate, int? currencyId)
+        {
+            return this.DataContext.GetPriceExternalCost(jobId, activityId, resourceId, priceListId, priceLookupDate, currencyId).GetValueOrDefault();
+        }
+
+        [Invoke]
+        public decimal GetPriceExternalProfitFactor(int? jobId, int? activityId, int? resourceId, int? priceListId, DateTime? priceLookupDate)
+        {
+            return this.DataContext.GetPriceExternalProfitFactor(jobId, activityId, resourceId, priceListId, priceLookupDate).GetValueOrDefault();
+        }
+
+        #endregion
+
+        #region Invoice titles
+
+        public IQueryable<Lang> GetLang()
+        {
+            return this.DataContext.Langs.OrderBy(l => l.LangName);
+        }
+
+        public IQueryable<SetupInvoiceTitle> GetSetupInvoice(int? langFilter)
+        {
+            return this.DataContext.SetupInvoiceTitles.Where(t => langFilter == null || t.LCID == langFilter);
+        }
+
+        public void InsertSetupInvoiceTitle(SetupInvoiceTitle title)
+        {
+            this.DataContext.SetupInvoiceTitles.InsertOnSubmit(title);
+        }
+
+        public void UpdateSetupInvoiceTitle(SetupInvoiceTitle title)
+        {
+            this.DataContext.SetupInvoiceTitles.Attach(title, this.ChangeSet.GetOriginal(title));
+        }
+
+        public void DeleteSetupInvoiceTitle(SetupInvoiceTitle title)
+        {
+            this.DataContext.SetupInvoiceTitles.Attach(title);
+            this.DataContext.SetupInvoiceTitles.DeleteOnSubmit(title);
+        }
+
+        public IQueryable<SetupInvoiceTitleView> GetSetupInvoiceTitle(int? langFilter)
+        {
+            return this.DataContext.SetupInvoiceTitleViews.Where(t => langFilter == null || t.LCID == langFilter).OrderBy(t => t.LangName).ThenBy(t => t.EnumVal);
+        }
+
+        /// <summary>
+        /// An edited row of the view is written to its SetupInvoiceTitle row (title and default flag).
+        /// </summary>
+        public void UpdateSetupInvoiceTitleView(SetupInvoiceTitleView view)
+        {
+            SetupInvoiceTitle title = this.DataContext.SetupInvoiceTitles.Single(t => t.SetupInvoiceTitleId == view.SetupInvoiceTitleId);
+            title.TypeTitle = view.TypeTitle;
+            title.IsDefault = view.IsDefault;
+        }
+
+        /// <summary>
+        /// The default title of the language (the add dialog's suggestion); null when the language has none.
+        /// </summary>
+        [Invoke]
+        public string GetDefaultSetupInvoiceTitle(int lcid)
+        {
+            return this.DataContext.SetupInvoiceTitles.Where(t => t.LCID == lcid && t.IsDefault).Select(t => t.TypeTitle).FirstOrDefault();
+        }
+
+        [Invoke]
+        public void MultiDeleteSetupInvoiceTitle(IEnumerable<int> invoiceIds)
+        {
+            var ids = invoiceIds.ToList();
+            this.DataContext.SetupInvoiceTitles.DeleteAllOnSubmit(this.DataContext.SetupInvoiceTitles.Where(t => ids.Contains(t.SetupInvoiceTitleId)));
+            this.DataContext.SubmitChanges();
+        }
+
+        #endregion
     }
 }
