@@ -11,7 +11,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 	using System;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-	public class CreditorDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class CreditorDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();

@@ -1419,5 +1419,184 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 
             return code;
         }
-    }
+
+        #region Duplicate public numbers
+
+        // The accounts of the same type and company that carry the account's public number (as UpdateArpAccount checks
+        // them), one line each; empty when there are none.
+        private string DuplicateRegNoList(ArpAccount arpAcc)
+        {
+            if (arpAcc == null || string.IsNullOrWhiteSpace(arpAcc.PublicRegNo))
+                return string.Empty;
+
+            var duplicateRegList = from x in DataContext.ArpAccounts
+                                   where x.PublicRegNo == arpAcc.PublicRegNo && x.ArpAccId != arpAcc.ArpAccId && x.ArpAccType == arpAcc.ArpAccType &&
+                                   x.CompId == arpAcc.CompId && x.PublicRegNo != null
+                                   select x;
+
+            string message = string.Empty;
+            foreach (ArpAccount dup in duplicateRegList)
+            {
+                message += Environment.NewLine + dup.ArpAccNo + " - " + dup.ArpAccName;
+            }
+            return message;
+        }
+
+        [Invoke]
+        public string CheckForDuplicateRegNo(int arpaccId)
+        {
+            return DuplicateRegNoList(DataContext.ArpAccounts.SingleOrDefault(a => a.ArpAccId == arpaccId));
+        }
+
+        [Invoke]
+        public string CheckForDuplicateRegNoArpAccount(ArpAccount arpAcc)
+        {
+            return DuplicateRegNoList(arpAcc);
+        }
+
+        /// <summary>
+        /// Run after a list edit of public numbers: a duplicate is raised as the update raises it (message 64517 and the
+        /// accounts).
+        /// </summary>
+        [Invoke]
+        public void CheckForDuplicateRegNoCustom(int arpaccId)
+        {
+            string message = CheckForDuplicateRegNo(arpaccId);
+            if (message.Length > 0)
+                throw new WorkBookError(GetMessageByID(64517) + message);
+        }
+
+        [Invoke]
+        public bool doesAccountNoExist(string creditorNo, int compId, int arpAccountType)
+        {
+            return DataContext.ArpAccounts.Any(a => a.ArpAccNo == creditorNo && a.CompId == compId && a.ArpAccType == arpAccountType);
+        }
+
+        #endregion
+
+        #region Lists
+
+        public IQueryable<ArpAccGrp> GetAllArpAccGrp()
+        {
+            return DataContext.ArpAccGrps;
+        }
+
+        public IQueryable<Country> GetCountry()
+        {
+            return DataContext.Countries.OrderBy(c => c.CountryName);
+        }
+
+        public IQueryable<Country> GetCountryWithoutFilter()
+        {
+            return DataContext.Countries;
+        }
+
+        /// <summary>
+        /// The customers associated with the debtor account (dbo.CustDebtor).
+        /// </summary>
+        public IQueryable<Cust> GetCusts(int ArpAccountId)
+        {
+            return from c in DataContext.Custs
+                   where DataContext.CustDebtors.Any(d => d.ArpAccId == ArpAccountId && d.CustId == c.CustId)
+                   orderby c.CustName
+                   select c;
+        }
+
+        public IQueryable<ElectronicInvoice_List> GetElectronicInvoiceList()
+        {
+            return DataContext.ElectronicInvoice_Lists;
+        }
+
+        public IQueryable<PayModeCrCode> GetPayModeCrCode(int PayModeTypeId)
+        {
+            return DataContext.PayModeCrCodes.Where(c => c.PayModeTypeId == PayModeTypeId);
+        }
+
+        public IQueryable<PayModeCrPurpose> GetPayModeCrPurpose(int PayModeTypeId)
+        {
+            return DataContext.PayModeCrPurposes.Where(c => c.PayModeTypeId == PayModeTypeId);
+        }
+
+        [Invoke]
+        public string getCompanyCurrencyIsoString(int? currencyId)
+        {
+            return DataContext.Currencies.Where(c => c.CurrencyID == currencyId).Select(c => c.IsoCode).FirstOrDefault();
+        }
+
+        [Invoke]
+        public string GetCompanyNameFromJobId(int jobId)
+        {
+            return DataContext.ExecuteQuery<string>("SELECT c.CompName FROM dbo.Job j JOIN dbo.Comp c ON c.CompID = j.SelID WHERE j.JobID = {0}", jobId).FirstOrDefault();
+        }
+
+        #endregion
+
+        #region Jobs ready for invoicing
+
+        public IQueryable<JobsReadyForInvoicingWithNoFinalInvoice> GetJobsReadyForInvoicing()
+        {
+            return DataContext.JobsReadyForInvoicingWithNoFinalInvoices.OrderBy(j => j.JobName);
+        }
+
+        /// <summary>
+        /// The invoice management's list: a filter of 0 or null selects every customer or manager.
+        /// </summary>
+        public IQueryable<JobsReadyForInvoicingWithNoFinalInvoice> GetInvoiceManagementJobsReadyForInvoicing(int? readyforinvoicecustomerid, int? projectmanagerid, int? accountmanagerid, int? financemanagerid, bool showforprocessing)
+        {
+            var jobs = DataContext.JobsReadyForInvoicingWithNoFinalInvoices.AsQueryable();
+            if (readyforinvoicecustomerid.GetValueOrDefault() != 0)
+                jobs = jobs.Where(j => j.CustomerId == readyforinvoicecustomerid);
+            if (projectmanagerid.GetValueOrDefault() != 0)
+                jobs = jobs.Where(j => j.ProjectManagerId == projectmanagerid);
+            if (accountmanagerid.GetValueOrDefault() != 0)
+                jobs = jobs.Where(j => j.AccountManagerId == accountmanagerid);
+            if (financemanagerid.GetValueOrDefault() != 0)
+                jobs = jobs.Where(j => j.FinanceManagerId == financemanagerid);
+            return jobs.OrderBy(j => j.JobName);
+        }
+
+        #endregion
+
+        #region Creditor payments
+
+        public IQueryable<PaymentLine> GetPaymentLines(int ArpPayId, int companyId)
+        {
+            return DataContext.GetPaymentLines(ArpPayId, companyId);
+        }
+
+        public IQueryable<RecordsNotIncluded> GetRecordsNotIncluded(int? arpPayId)
+        {
+            return DataContext.GetRecordsNotIncluded(arpPayId);
+        }
+
+        /// <summary>
+        /// The cheque tab is shown when the current company has cheques.
+        /// </summary>
+        [Invoke]
+        public bool ShowCheque()
+        {
+            return DataContext.ArpPayCheques.Any(x => x.CompId == CurrentCompanyId);
+        }
+
+        /// <summary>
+        /// The payment settings of a creditor (pay mode, method, creditor number, card identification and bank).
+        /// </summary>
+        [Invoke]
+        public void UpdateCreditorPayment(int arpAccId, int crPayModeId, int crPayMethodId, string crPayCreditorNum, int paymentCardIdentificationNumberSetup,
+            string bankRegNo, string bankAccNo, string swiftNo, string ibanNo)
+        {
+            ArpAccount arpAcc = DataContext.ArpAccounts.Single(a => a.ArpAccId == arpAccId);
+            arpAcc.CrPayModeId = crPayModeId;
+            arpAcc.CrPayMethodId = crPayMethodId;
+            arpAcc.CrPayCreditorNum = crPayCreditorNum;
+            arpAcc.PaymentCardIdentificationNumberSetup = paymentCardIdentificationNumberSetup;
+            arpAcc.BankRegNo = bankRegNo;
+            arpAcc.BankAccNo = bankAccNo;
+            arpAcc.SwiftNo = swiftNo;
+            arpAcc.IbanNo = ibanNo;
+            DataContext.SubmitChanges();
+        }
+
+        #endregion
+	}
 }

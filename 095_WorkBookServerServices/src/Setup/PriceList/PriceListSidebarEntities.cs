@@ -87,10 +87,16 @@ namespace WorkBook.Server.Services.Setup.PriceList
     public class EmpSidebar
     {
         [Column]
+        public int? AID { get; set; }
+
+        [Column]
         public bool AllowCreditorEdit { get; set; }
 
         [Column]
         public bool AllowDebtorEdit { get; set; }
+
+        [Column]
+        public bool? AllowExpenseEntry { get; set; }
 
         [Column]
         public bool AllowFinAccEdit { get; set; }
@@ -102,7 +108,25 @@ namespace WorkBook.Server.Services.Setup.PriceList
         public bool AllowVendInvQuickReg { get; set; }
 
         [Column]
+        public decimal? AmtApprRegulation { get; set; }
+
+        [Column]
+        public decimal? AmtApprVouchJob { get; set; }
+
+        [Column]
+        public decimal? AmtApprVouchNonJob { get; set; }
+
+        [Column]
+        public decimal? AmtApprWriteOff { get; set; }
+
+        [Column]
         public string AutoSign { get; set; }
+
+        [Column]
+        public DateTime? Birthday { get; set; }
+
+        [Column]
+        public decimal? BonusStandardShare { get; set; }
 
         [Column]
         public bool CloseDownSystem { get; set; }
@@ -112,6 +136,9 @@ namespace WorkBook.Server.Services.Setup.PriceList
 
         [Column]
         public int DepartmentId { get; set; }
+
+        [Column]
+        public int? DisplayCurrencyID { get; set; }
 
         [Column]
         public short DocFormatStandard { get; set; }
@@ -125,9 +152,15 @@ namespace WorkBook.Server.Services.Setup.PriceList
         [Column]
         public int EmailBodyFormatType { get; set; }
 
+        [Column]
+        public int? EmpAccessProfileId { get; set; }
+
         [Key]
         [Column(IsPrimaryKey = true)]
         public int EmpId { get; set; }
+
+        [Column]
+        public int? EmployTypeId { get; set; }
 
         [Column]
         public string EmpName { get; set; }
@@ -136,13 +169,40 @@ namespace WorkBook.Server.Services.Setup.PriceList
         public string ExchActiveFolder { get; set; }
 
         [Column]
+        public int? ExchMailStatus { get; set; }
+
+        [Column]
+        public int? ExchSyncFreq { get; set; }
+
+        [Column]
+        public int? ExchSyncMethod { get; set; }
+
+        [Column]
+        public int? ExchSyncStatus { get; set; }
+
+        [Column]
+        public DateTime? Expirydate { get; set; }
+
+        [Column]
         public int ExternalCalenderSync { get; set; }
 
         [Column]
         public string ExternalCd { get; set; }
 
         [Column]
+        public int? ExternalNum { get; set; }
+
+        [Column]
         public bool FlexDisabled { get; set; }
+
+        [Column]
+        public int? FlexProfileId { get; set; }
+
+        [Column]
+        public int? FollowUpRefresh { get; set; }
+
+        [Column]
+        public int? FormattingLCID { get; set; }
 
         [Column]
         public DateTime Hiredate { get; set; }
@@ -154,22 +214,58 @@ namespace WorkBook.Server.Services.Setup.PriceList
         public string Localtion { get; set; }
 
         [Column]
+        public int? LocationStatus { get; set; }
+
+        [Column]
         public string MailAlias { get; set; }
+
+        [Column]
+        public int? ManagerResId { get; set; }
 
         [Column]
         public bool NewbizzResAccess { get; set; }
 
         [Column]
+        public int? PostId { get; set; }
+
+        [Column]
+        public int? PriceGroupId { get; set; }
+
+        [Column]
+        public int? RefKey { get; set; }
+
+        [Column]
+        public int? ReimbursementApproveManagerResId { get; set; }
+
+        [Column]
+        public int? RepProfileId { get; set; }
+
+        [Column]
         public string Settings { get; set; }
 
         [Column]
+        public int? Sex { get; set; }
+
+        [Column]
+        public int? SubstituteEmpId { get; set; }
+
+        [Column]
+        public DateTime? SysLogOffTime { get; set; }
+
+        [Column]
         public bool SysLogOn { get; set; }
+
+        [Column]
+        public DateTime? SysLogOnTime { get; set; }
 
         [Column]
         public string SysSetting { get; set; }
 
         [Column]
         public bool TimeReg { get; set; }
+
+        [Column]
+        public int? TimeRegApproveManagerResId { get; set; }
 
         [Column]
         public bool TimeRegReceiveMail { get; set; }
@@ -188,6 +284,21 @@ namespace WorkBook.Server.Services.Setup.PriceList
 
         [Column]
         public string UDC5 { get; set; }
+
+        [Column]
+        public DateTime? UpdateDate { get; set; }
+
+        [Column]
+        public int? UpdateResId { get; set; }
+
+        [Column]
+        public int? UpdateType { get; set; }
+
+        [Column]
+        public int? WeekendType { get; set; }
+
+        [Column]
+        public int? WeekStart { get; set; }
     }
 
     /// <summary>
@@ -297,7 +408,13 @@ namespace WorkBook.Server.Services.Setup.PriceList
     public class PricelistForCustomer
     {
         [Column]
+        public int? CurrencyId { get; set; }
+
+        [Column]
         public bool IsBlocked { get; set; }
+
+        [Column]
+        public int? JobId { get; set; }
 
         [Column]
         public string PriceListDescription { get; set; }
