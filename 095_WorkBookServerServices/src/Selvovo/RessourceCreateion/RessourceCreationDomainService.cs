@@ -484,7 +484,76 @@ namespace WorkBook.Server.Services.Selvovo.RessourceCreateion
              return string.Empty;
 
          }
-    }
 
-   
+         public IQueryable<RessFull> GetRessSingle(int ressId)
+         {
+             return this.DataContext.RessFulls.Where(r => r.RessID == ressId);
+         }
+
+         public IQueryable<Cust> GetCust(int custId)
+         {
+             return this.DataContext.Custs.Where(c => c.CustId == custId);
+         }
+
+         [Invoke]
+         public Cust GetCustomerBasedOnId(int customerId)
+         {
+             return this.DataContext.Custs.SingleOrDefault(c => c.CustId == customerId);
+         }
+
+         /// <summary>
+         /// The debtor account of the customer (dbo.CustDebtor); null when the customer has none.
+         /// </summary>
+         [Invoke]
+         public int? GetDebtorArpAccountBasedOnCustomerId(int ressId)
+         {
+             return this.DataContext.CustDebtors.Where(d => d.CustId == ressId).Select(d => (int?)d.ArpAccId).FirstOrDefault();
+         }
+
+         public IQueryable<EmpPriceGroup> GetEmpPriceGroup()
+         {
+             return this.DataContext.EmpPriceGroups.Where(g => g.IsActive).OrderBy(g => g.PriceGroupName);
+         }
+
+         /// <summary>
+         /// Whether another resource than ressId already has the e-mail address.
+         /// </summary>
+         [Invoke]
+         public bool DoesEmailExist(string email, int ressId)
+         {
+             return this.DataContext.RessFulls.Any(r => r.Email == email && r.RessID != ressId);
+         }
+
+         [Invoke]
+         public string GetInitialsFunction(string name)
+         {
+             return this.DataContext.GetInitials(name, 1);
+         }
+
+         public IQueryable<GetCreateNewEmployeeDefaultValuesResult> GetCreateNewEmployeeDefaultValue(int compId, int? empid)
+         {
+             return this.DataContext.GetCreateNewEmployeeDefaultValues(CurrentUser.UserID, compId, empid);
+         }
+
+         /// <summary>
+         /// The companies whose access a new employee may copy, after the entry -1 (no copy) that the dialog selects.
+         /// </summary>
+         public IQueryable<CopyAccessPickList> GetCopyAccessPickList()
+         {
+             var companies = this.DataContext.CompLists.Where(c => c.IsActive).OrderBy(c => c.CompName)
+                 .Select(c => new CopyAccessPickList { Id = c.CompID, Description = c.CompName }).ToList();
+             companies.Insert(0, new CopyAccessPickList { Id = -1, Description = string.Empty });
+             return companies.AsQueryable();
+         }
+
+         [Invoke]
+         public void ResCustReopen(int resourceid, bool EmpCust, bool AllPrice, int? JobMethod)
+         {
+             int result = this.DataContext.ResCustReopen(CurrentUser.UserID, resourceid, EmpCust, AllPrice, JobMethod);
+             if (result != 0)
+             {
+                 this.ThrowExceptionFromErrorID(result);
+             }
+         }
+    }
 }
