@@ -166,5 +166,53 @@ namespace WorkBook.Server.Services.FinanceAdministrator
             ResetPropertyChosenInvoices
         }
         #endregion
-    }
+
+        #region Sidebars and lists
+
+        public IQueryable<Cust> GetCustForSideBar()
+        {
+            return DataContext.Custs.Where(x => x.IsActive).OrderBy(x => x.CustName);
+        }
+
+        /// <summary>
+        /// The finance managers of the jobs ready for invoicing.
+        /// </summary>
+        public IQueryable<RessWithJob> GetFinanceForSideBar()
+        {
+            return DataContext.RessWithJobs.Where(r => DataContext.JobsReadyForInvoicingWithNoFinalInvoices.Any(j => j.FinanceManagerId == r.RessID)).OrderBy(r => r.RessNavn);
+        }
+
+        /// <summary>
+        /// The account managers of the jobs ready for invoicing.
+        /// </summary>
+        public IQueryable<RessWithJob> GetAccountForSideBar()
+        {
+            return DataContext.RessWithJobs.Where(r => DataContext.JobsReadyForInvoicingWithNoFinalInvoices.Any(j => j.AccountManagerId == r.RessID)).OrderBy(r => r.RessNavn);
+        }
+
+        /// <summary>
+        /// The project managers of the jobs ready for invoicing.
+        /// </summary>
+        public IQueryable<RessWithJob> GetProjectForSideBar()
+        {
+            return DataContext.RessWithJobs.Where(r => DataContext.JobsReadyForInvoicingWithNoFinalInvoices.Any(j => j.ProjectManagerId == r.RessID)).OrderBy(r => r.RessNavn);
+        }
+
+        /// <summary>
+        /// The invoice list of the scope: dbo.JobInvoiceManagementList fills the user's work data (as
+        /// LoadJobInvoiceManagementList does), whose invoices are then read.
+        /// </summary>
+        public IQueryable<InvoiceManagementItem> GetInvoiceManagements(int? companyId, int scope, int? departmentId, int? customerId, DateTime? invoiceDateBegin, DateTime? invoiceDateEnd, int? respEmpId)
+        {
+            LoadJobInvoiceManagementList(companyId, scope, departmentId, customerId, invoiceDateBegin, invoiceDateEnd, respEmpId);
+            return DataContext.GetInvoiceManagements(CurrentUser.UserID, scope);
+        }
+
+        public IQueryable<InvoiceItemsForEmail> GetInvoiceItemsForEmail(int scope)
+        {
+            return DataContext.GetInvoiceItemsForEmail(CurrentUser.UserID, scope);
+        }
+
+        #endregion
+  }
 }

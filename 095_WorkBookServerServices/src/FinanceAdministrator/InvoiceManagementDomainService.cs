@@ -60,5 +60,67 @@ namespace WorkBook.Server.Services.FinanceAdministrator
                 }
             }
         }
+
+        /// <summary>
+        /// The electronic invoices of the chosen invoices, made by dbo.xml_invoice as XmlInvoice makes them; their lines
+        /// stay in dbo.XmlValue under each XMLId.
+        /// </summary>
+        [Invoke]
+        public List<ElectronicInvoice> CreateElectronicInvoices(IEnumerable<int> invoiceIds)
+        {
+            var electronicInvoices = new List<ElectronicInvoice>();
+            foreach (var invoiceId in invoiceIds)
+            {
+                int? tmp_xml_file_no = null;
+                string varDocCreationInfo = string.Empty;
+                DataContext.xml_invoice(CurrentUser.UserID, CurrentUser.CompId, invoiceId, ref varDocCreationInfo, ref tmp_xml_file_no);
+
+                var fileName = DataContext.XmlValues.Where(x => x.XML_ID == tmp_xml_file_no && x.VarType == "Filename").Select(x => x.VarValue).FirstOrDefault();
+                electronicInvoices.Add(new ElectronicInvoice { InvoiceId = invoiceId, XMLId = tmp_xml_file_no.GetValueOrDefault(), FileName = fileName });
+            }
+            return electronicInvoices;
+        }
+
+        /// <summary>
+        /// The content of an electronic invoice: its output lines in order, one a line.
+        /// </summary>
+        [Invoke]
+        public string GetElectronicInvoiceContent(int xmlId)
+        {
+            var content = new StringBuilder();
+            foreach (var item in DataContext.XmlValues.Where(x => x.XML_ID == xmlId && x.VarType == "Output").OrderBy(x => x.LineNo))
+            {
+                content.AppendLine(item.VarValue);
+            }
+            return content.ToString();
+        }
+
+        /// <summary>
+        /// Saves the electronic invoices in the storage provider (basic setting 736) under the path of basic setting 518,
+        /// as XmlInvoice saves them.
+        /// </summary>
+        [Invoke]
+        public void SaveElectronicInvoicesToServer(IEnumerable<int> xmlIds)
+        {
+            var storeP = StorageProviderDomainService.GetStorageProvider(Convert.ToInt32(GetBasicSetting("736", true)));
+            var path = GetBasicSetting("518", true);
+            foreach (var xmlId in xmlIds)
+            {
+                var query = DataContext.XmlValues.Where(x => x.XML_ID == xmlId);
+                var filename = Path.Combine(path, query.Where(x => x.VarType == "Filename").FirstOrDefault().VarValue);
+
+                if (storeP.FileExist(filename).Value)
+                {
+                    storeP.DeleteFile(filename);
+                }
+
+                using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(GetElectronicInvoiceContent(xmlId))))
+                {
+                    Operation<bool> op = storeP.SaveFile(stream, filename, "application/xml");
+                    if (op.HasError)
+                        throw new WorkBookMessageException(op.ErrorMessage);
+                }
+            }
+        }
   }
 }

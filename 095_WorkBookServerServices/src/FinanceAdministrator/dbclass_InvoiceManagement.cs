@@ -61,7 +61,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
     /// is actually used.
     /// </summary>
     [global::System.Data.Linq.Mapping.DatabaseAttribute(Name = "wbmaster")]
-    public class InvoiceManagementDataClassesDataContext : System.Data.Linq.DataContext
+    public partial class InvoiceManagementDataClassesDataContext : System.Data.Linq.DataContext
     {
         /// <summary>
         /// One static AttributeMappingSource is shared by every context so the attribute mapping is
