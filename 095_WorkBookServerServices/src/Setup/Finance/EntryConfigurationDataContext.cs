@@ -11,7 +11,7 @@ namespace WorkBook.Server.Services.Setup.Finance
     /// specifications, the company's finance accounts, dbo.EnumNameTable and dbo.FinBasicAddSetting (mapped as the
     /// part's other finance setup contexts map it).
     /// </summary>
-    public class EntryConfigurationDataContext : DataContext
+    public partial class EntryConfigurationDataContext : DataContext
     {
         private static readonly MappingSource mappingSource = new AttributeMappingSource();
 

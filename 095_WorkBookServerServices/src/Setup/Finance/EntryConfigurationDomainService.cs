@@ -101,5 +101,88 @@ namespace WorkBook.Server.Services.Setup.Finance
             return this.DataContext.EntryFinanceAccounts.Where(e => e.CompId == CurrentCompanyId && (e.AccType ==0 ||e.AccType ==1)).OrderBy(e=> e.AccNo);
         }
         #endregion
+
+        #region Personal expense types
+        public IQueryable<GetActLangListResult> GetActLangList()
+        {
+            return this.DataContext.GetActLangList(CurrentUser.InterfaceLCID, false);
+        }
+
+        public IQueryable<EntryComp> GetEntryComp()
+        {
+            return this.DataContext.EntryComps.OrderBy(c => c.CompName);
+        }
+
+        /// <summary>
+        /// The accounts of every company that an expense type's company row may post to (as GetEntryFinanceAccountsByCompany
+        /// for one company).
+        /// </summary>
+        public IQueryable<EntryFinanceAccount> GetEntryFinanceAccounts()
+        {
+            return this.DataContext.EntryFinanceAccounts.Where(e => e.AccType == 0 || e.AccType == 1).OrderBy(e => e.CompId).ThenBy(e => e.AccNo);
+        }
+
+        public IQueryable<ExpenseEntryType> GetExpenseEntryTypes()
+        {
+            return this.DataContext.ExpenseEntryTypes.OrderBy(t => t.Title);
+        }
+
+        public void UpdateExpenseEntryType(ExpenseEntryType updatedEntity)
+        {
+            this.DataContext.ExpenseEntryTypes.Attach(updatedEntity, this.ChangeSet.GetOriginal(updatedEntity));
+        }
+
+        public IQueryable<ExpenseEntryTypeComp> GetExpenseEntryTypeComps(int typeId)
+        {
+            return this.DataContext.ExpenseEntryTypeComps.Where(c => c.ExpenseEntryTypeId == typeId);
+        }
+
+        public void UpdateExpenseEntryTypeComp(ExpenseEntryTypeComp updatedEntity)
+        {
+            this.DataContext.ExpenseEntryTypeComps.Attach(updatedEntity, this.ChangeSet.GetOriginal(updatedEntity));
+        }
+
+        public IQueryable<ExpenseEntryMcc> GetExpenseEntryMCC()
+        {
+            return this.DataContext.ExpenseEntryMccs.OrderBy(m => m.MCC);
+        }
+
+        public void UpdateExpenseEntryMcc(ExpenseEntryMcc updatedEntity)
+        {
+            this.DataContext.ExpenseEntryMccs.Attach(updatedEntity, this.ChangeSet.GetOriginal(updatedEntity));
+        }
+
+        public IQueryable<MerchantCategoryCode> GetMerchantCategoryCode()
+        {
+            return this.DataContext.MerchantCategoryCodes.OrderBy(m => m.MCC);
+        }
+
+        public IQueryable<ExpenseTypeArpVat> GetExpenseTypeArpVat()
+        {
+            return this.DataContext.ExpenseTypeArpVats.OrderBy(v => v.CompId).ThenBy(v => v.ArpVatCd);
+        }
+
+        [Invoke]
+        public int InsertExpenseEntryType()
+        {
+            int? expenseEntryTypeId = null;
+            int result = this.DataContext.InsertExpenseEntryType(CurrentUser.UserID, ref expenseEntryTypeId);
+            if (result != 0)
+            {
+                ThrowExceptionFromErrorID(result);
+            }
+            return expenseEntryTypeId.GetValueOrDefault();
+        }
+
+        [Invoke]
+        public void RemoveExpenseEntryType(ExpenseEntryType type)
+        {
+            int result = this.DataContext.RemoveExpenseEntryType(CurrentUser.UserID, type.ExpenseEntryTypeId);
+            if (result != 0)
+            {
+                ThrowExceptionFromErrorID(result);
+            }
+        }
+        #endregion
     }
 }
