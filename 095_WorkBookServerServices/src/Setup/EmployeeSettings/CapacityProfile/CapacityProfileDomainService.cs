@@ -388,5 +388,138 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings.CapacityProfile
         {
             DataContext.FlexAdjustUpdate(userID, empID, flexDate, newFlexAdjust);
         }
+
+        #region Capacity profile exceptions
+
+        public IQueryable<ResCapProfileExceptionHeader> GetResCapProfileExceptionHeaders()
+        {
+            return DataContext.ResCapProfileExceptionHeaders.OrderBy(h => h.Title);
+        }
+
+        public IQueryable<CapProfileException> GetCapProfileExceptions(int capProfileExceptionId)
+        {
+            return DataContext.CapProfileExceptions.Where(e => e.CapProfileExceptionId == capProfileExceptionId);
+        }
+
+        public void UpdateCapProfileException(CapProfileException capProfileException)
+        {
+            DataContext.CapProfileExceptions.Attach(capProfileException, ChangeSet.GetOriginal(capProfileException));
+        }
+
+        /// <summary>
+        /// The resources with a capacity profile (as GetOtherRess lists them), each marked when the exception holds it.
+        /// </summary>
+        public IQueryable<CapProfileExceptionResourceList> GetCapProfileExceptionResourceList(int capProfileExceptionId)
+        {
+            var added = DataContext.ResCapProfileExceptionResources.Where(r => r.CapProfileExceptionId == capProfileExceptionId).Select(r => r.ResourceId).ToList();
+            var resources = (from rescap in DataContext.ResCapProfiles
+                             join ress in DataContext.Resses on rescap.ResId equals ress.RessID
+                             select new { ress.RessID, ress.RessNavn }).Distinct().ToList();
+
+            return resources.OrderBy(r => r.RessNavn).Select(r => new CapProfileExceptionResourceList
+            {
+                CapProfileExceptionId = capProfileExceptionId,
+                ResourceId = r.RessID,
+                ResourceName = r.RessNavn,
+                IsAdded = added.Contains(r.RessID)
+            }).AsQueryable();
+        }
+
+        /// <summary>
+        /// A resource is added to the exception by dbo.ResCapProfileExceptionResourceAdd and taken out by deleting its row
+        /// (as 091 does).
+        /// </summary>
+        public void UpdateCapProfileExceptionResourceList(CapProfileExceptionResourceList resource)
+        {
+            if (resource.IsAdded)
+            {
+                int result = DataContext.ResCapProfileExceptionResourceAdd(CurrentUser.UserID, resource.CapProfileExceptionId, resource.ResourceId);
+                if (result != 0)
+                    ThrowExceptionFromErrorID(result);
+            }
+            else
+            {
+                DataContext.ResCapProfileExceptionResources.DeleteAllOnSubmit(DataContext.ResCapProfileExceptionResources
+                    .Where(r => r.CapProfileExceptionId == resource.CapProfileExceptionId && r.ResourceId == resource.ResourceId));
+            }
+        }
+
+        [Invoke]
+        public int ResCapProfileExceptionAdd(string title, DateTime validFrom, DateTime validTo)
+        {
+            int? capProfileExceptionId = null;
+            int result = DataContext.ResCapProfileExceptionAdd(CurrentUser.UserID, title, validFrom.Date, validTo.Date, ref capProfileExceptionId);
+            if (result != 0)
+                ThrowExceptionFromErrorID(result);
+            return capProfileExceptionId.GetValueOrDefault();
+        }
+
+        [Invoke]
+        public void ResCapProfileExceptionRemove(int capProfileExceptionId)
+        {
+            int result = DataContext.ResCapProfileExceptionRemove(CurrentUser.UserID, capProfileExceptionId);
+            if (result != 0)
+                ThrowExceptionFromErrorID(result);
+        }
+
+        [Invoke]
+        public void ResCapProfileExceptionRename(int capProfileExceptionId, string newTitle)
+        {
+            int result = DataContext.ResCapProfileExceptionRename(CurrentUser.UserID, capProfileExceptionId, newTitle);
+            if (result != 0)
+                ThrowExceptionFromErrorID(result);
+        }
+
+        /// <summary>
+        /// Rebuilds the capacity of every employee in the date range (dbo.EmpMakeCapLookupMulti, as the company holidays'
+        /// recalculation calls it, for all companies).
+        /// </summary>
+        [Invoke]
+        public void RecalculateCapacity(DateTime? startCal, DateTime? endCal)
+        {
+            int result = DataContext.EmpMakeCapLookupMulti(CurrentUser.UserID, null, startCal, endCal, true);
+            if (result != 0)
+                ThrowExceptionFromErrorID(result);
+        }
+
+        #endregion
+
+        #region Flex
+
+        public IQueryable<EmpCalcFlexList_TFResult> GetEmpCalcFlexList_TF(int ressID)
+        {
+            return DataContext.EmpCalcFlexList_TF(ressID);
+        }
+
+        public IQueryable<FlexTimeSurcharge> GetFlexTimeSurcharge(int? empid)
+        {
+            return DataContext.FlexTimeSurcharges.Where(f => f.EmpId == empid).OrderBy(f => f.FromDate);
+        }
+
+        public void InsertFlexTimeSurcharge(FlexTimeSurcharge flexTimeSurcharge)
+        {
+            DataContext.FlexTimeSurcharges.InsertOnSubmit(flexTimeSurcharge);
+        }
+
+        public void UpdateFlexTimeSurcharge(FlexTimeSurcharge flexTimeSurcharge)
+        {
+            DataContext.FlexTimeSurcharges.Attach(flexTimeSurcharge, ChangeSet.GetOriginal(flexTimeSurcharge));
+        }
+
+        public void DeleteFlexTimeSurcharge(FlexTimeSurcharge flexTimeSurcharge)
+        {
+            DataContext.FlexTimeSurcharges.Attach(flexTimeSurcharge);
+            DataContext.FlexTimeSurcharges.DeleteOnSubmit(flexTimeSurcharge);
+        }
+
+        [Invoke]
+        public void FlexTimeSurchargeDub(int compId, DateTime date, bool UpdateCurrent, int FlexTimeId)
+        {
+            int result = DataContext.FlexTimeSurchargeDub(CurrentUser.UserID, compId, date, UpdateCurrent, FlexTimeId);
+            if (result != 0)
+                ThrowExceptionFromErrorID(result);
+        }
+
+        #endregion
     }
 }
