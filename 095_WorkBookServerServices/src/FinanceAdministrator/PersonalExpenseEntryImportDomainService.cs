@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data.Linq;
 using System.Linq.Expressions;
 using System.Linq;
@@ -180,5 +181,70 @@ public void DeleteExpenseEntryImport(ExpenseEntryImport instant)
 	             	           DataContext.ExpenseEntryImports.DeleteOnSubmit(instant);
 }
 
+        public IQueryable<EmpCreditCard> GetCards()
+        {
+            return DataContext.EmpCreditCards;
+        }
+
+        public IQueryable<EmpArpAccountView> GetEmpArpAccountView()
+        {
+            return DataContext.EmpArpAccountViews;
+        }
+
+        public IQueryable<ExpenseEntryType> GetExpenseEntryType()
+        {
+            return DataContext.ExpenseEntryTypes.Where(t => t.IsActive).OrderBy(t => t.Title);
+        }
+
+        /// <summary>
+        /// The creditor accounts that employees are mapped to (dbo.EmpArpAccountView).
+        /// </summary>
+        public IQueryable<PersonalExpenseArpAccount> GetMappedCreditorAccounts()
+        {
+            return DataContext.PersonalExpenseArpAccounts.Where(a => DataContext.EmpArpAccountViews.Any(e => e.ArpAccId == a.ArpAccId)).OrderBy(a => a.ArpAccNo);
+        }
+
+        public IQueryable<MerchantCategoryCodeView> GetMerchantCategoryCodeView()
+        {
+            return DataContext.MerchantCategoryCodeViews.OrderBy(m => m.MCC);
+        }
+
+        [Invoke]
+        public void ExpenseEntryChangeParking(IEnumerable<int> expensedtl, bool parked, string message)
+        {
+            foreach (var importDetailId in expensedtl)
+            {
+                int result = DataContext.ExpenseEntryImportCreditCardParking(CurrentUser.UserID, importDetailId, parked, message);
+                if (result != 0)
+                    this.ThrowExceptionFromErrorID(result);
+            }
+        }
+
+        [Invoke]
+        public void ExpenseEntryImportDtlTransferData(int? importId, IEnumerable<int> importdtlid)
+        {
+            foreach (var importDetailId in importdtlid)
+            {
+                int result = DataContext.ExpenseEntryImportTransferDetail(CurrentUser.UserID, importId, importDetailId);
+                if (result != 0)
+                    this.ThrowExceptionFromErrorID(result);
+            }
+        }
+
+        [Invoke]
+        public void ExpenseEntryImportReject(int id, string text, bool cancel)
+        {
+            int result = DataContext.ExpenseEntryImportReject(CurrentUser.UserID, id, text, cancel);
+            if (result != 0)
+                this.ThrowExceptionFromErrorID(result);
+        }
+
+        [Invoke]
+        public void ExpenseEntryRescan(int expense, int expensedtl)
+        {
+            int result = DataContext.ExpenseEntryRescan(CurrentUser.UserID, expense, expensedtl);
+            if (result != 0)
+                this.ThrowExceptionFromErrorID(result);
+        }
     }
 }
