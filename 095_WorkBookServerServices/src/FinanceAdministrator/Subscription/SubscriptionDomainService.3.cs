@@ -890,6 +890,56 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
 
         }
 
+
+        #region Invoice dialog and contacts
+
+        public IQueryable<CompText> GetCompText(int companyId, int textId, int lcid)
+        {
+            return DataContext.CompTexts.Where(t => t.CompId == companyId && t.TextId == textId && t.LCID == lcid);
+        }
+
+        public IQueryable<Contact> GetContacts(int custId)
+        {
+            return DataContext.Contacts.Where(c => c.ParentResId == custId && c.RessAktiv);
+        }
+
+        public IQueryable<JobInvoice> GetCreatedJobInvoices(int? invId)
+        {
+            return DataContext.JobInvoices.Where(i => i.InvoiceId == invId);
+        }
+
+        public IQueryable<SubsCust2> GetEmail(int subscustid)
+        {
+            return DataContext.SubsCust2s.Where(s => s.SubsCustId == subscustid);
+        }
+
+        /// <summary>
+        /// The e-mail address of the subscription customer that the invoice was made for (dbo.SubsCustInvoice).
+        /// </summary>
+        [Invoke]
+        public string GetEmailInvoice(int? InvoiceId)
+        {
+            return (from si in DataContext.SubsCustInvoices
+                    join s in DataContext.SubsCust2s on si.SubsCustId equals s.SubsCustId
+                    where si.InvId == InvoiceId
+                    select s.Email).FirstOrDefault();
+        }
+
+        public IQueryable<Ress1> GetRess1s()
+        {
+            return DataContext.Ress1s.Where(r => r.RessAktiv && r.RessTypeID == 2).OrderBy(r => r.RessNavn);
+        }
+
+        [Invoke]
+        public void ResCreateNewContact(int? parentResId, string contactName)
+        {
+            int? newResourceId = null;
+            int result = DataContext.ResCreateNewContact(CurrentUser.UserID, parentResId, contactName, ref newResourceId);
+            if (result != 0)
+                ThrowExceptionFromErrorID(result);
+        }
+
+        #endregion
     } //public class SubscriptionDomainService
 
 
