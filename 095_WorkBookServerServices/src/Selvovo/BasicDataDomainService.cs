@@ -119,5 +119,59 @@ namespace WorkBook.Server.Services.Selvovo
                 ThrowExceptionFromErrorID(returnValue);
             }
         }
+
+        #region VAT and tax codes
+
+        public IQueryable<ArpVat> GetArpVATDebitor()
+        {
+            return this.DataContext.ArpVats.Where(v => v.UseOnDebtor).OrderBy(v => v.ArpVatCd);
+        }
+
+        public IQueryable<ArpVat> GetArpVATDebitorByCompId(int compId)
+        {
+            return this.DataContext.ArpVats.Where(v => v.UseOnDebtor && v.CompId == compId).OrderBy(v => v.ArpVatCd);
+        }
+
+        public IQueryable<SalesTaxCode> GetSalesTaxCodes()
+        {
+            return this.DataContext.SalesTaxCodes.Where(t => t.IsActive).OrderBy(t => t.TaxCode);
+        }
+
+        public IQueryable<GetCompanyTaxCodeListResult> GetTaxCodesForCompany(int compId)
+        {
+            return this.DataContext.GetCompanyTaxCodeList(compId);
+        }
+
+        [Invoke]
+        public int? GetDefaultArpVatForCompany(int compId)
+        {
+            return this.DataContext.GetDefaultArpVatForCompany(compId);
+        }
+
+        [Invoke]
+        public int? GetDefaultSalesTaxCodeForResource(int resourceId, int? salesTaxMethodId)
+        {
+            return this.DataContext.GetDefaultSalesTaxCodeForResource(resourceId, salesTaxMethodId);
+        }
+
+        #endregion
+
+        #region Debtors of a customer
+
+        public IQueryable<Debtor> GetDebtors(int custId)
+        {
+            return this.DataContext.GetDebtors(custId);
+        }
+
+        /// <summary>
+        /// The debtor account of the customer's link to the debtor (dbo.CustDebtor); null when they are not linked.
+        /// </summary>
+        [Invoke]
+        public int? GetDebtorArpAccountBasedOnCustomerId(int ressId, int debId)
+        {
+            return this.DataContext.CustDebtors.Where(x => x.CustId == ressId && x.ArpAccId == debId).Select(x => (int?)x.ArpAccId).FirstOrDefault();
+        }
+
+        #endregion
     }
 }

@@ -12,7 +12,7 @@ namespace WorkBook.Server.Services.Selvovo
     /// types below, resolved through the shared mapping source.
     /// </summary>
     [global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-    public class BasicDataDataClassesDataContext : System.Data.Linq.DataContext
+    public partial class BasicDataDataClassesDataContext : System.Data.Linq.DataContext
     {
 		
 		/// <summary>
