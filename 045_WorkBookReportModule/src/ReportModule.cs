@@ -28,7 +28,7 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(Report323DataService)); (Report323DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report115DataService));
             // appHost.RegisterService(typeof(Report188DataService)); (Report188DataService is held by no part of the first commit)
-            // appHost.RegisterService(typeof(Report123DataService)); (Report123DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report123DataService));
             appHost.RegisterService(typeof(Report216DataService));
             appHost.RegisterService(typeof(Report263DataService));
             // appHost.RegisterService(typeof(Report395DataService)); (Report395DataService is left out of the build: see the csproj)

@@ -58,6 +58,23 @@ namespace WorkBook.Report.Module.Services
                 return (TResult)Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(TResult)) ?? typeof(TResult), CultureInfo.InvariantCulture);
             }
 
+            /// <summary>
+            /// The input of a reporting period form: 0 months (FromYear/FromMonth to ToYear/ToMonth), otherwise dates
+            /// (FromDate to ToDate); the form's InputType, or the kind its caller passes where the form has none.
+            /// (Declared by no file of the first commit; written from report 123.)
+            /// </summary>
+            public int InputType => GetOptional<int?>("InputType") ?? defaultInputType;
+            public int FromYear => GetOptional<int?>("FromYear") ?? 0;
+            public int FromMonth => GetOptional<int?>("FromMonth") ?? 0;
+            public int ToYear => GetOptional<int?>("ToYear") ?? 0;
+            public int ToMonth => GetOptional<int?>("ToMonth") ?? 0;
+            public DateTime FromDate => GetOptional<DateTime?>("FromDate") ?? default;
+            public DateTime ToDate => GetOptional<DateTime?>("ToDate") ?? default;
+
+            internal int defaultInputType;
+
+            private TResult GetOptional<TResult>(string name) => values.ContainsKey(name) ? Get<TResult>(name) : default;
+
             public IEnumerable<(string Key, object Value)> GetAllValues()
             {
                 return values.Select(x => (x.Key, values[x.Key]));
@@ -128,6 +145,21 @@ namespace WorkBook.Report.Module.Services
         {
             request.ReportParameterDataId = request.SubReportId ?? ((IReportRequest)Request.Dto).ReportParameterDataId;
             return GetParameterValues(request);
+        }
+
+        /// <summary>
+        /// The saved values of a reporting period form: the report parameter data <paramref name="reportingPeriodFormId"/>
+        /// names, or the running request's where it is null; <paramref name="inputType"/> is the input the period has
+        /// where the form holds no InputType. (Declared by no file of the first commit; written from report 123.)
+        /// </summary>
+        internal async Task<ReportParameterValues> GetReportingParameterValues(int inputType, int? reportingPeriodFormId)
+        {
+            var values = await GetParameterValues(new WorkBook.Report.Logic.Services.ReportParametersRequest
+            {
+                ReportParameterDataId = reportingPeriodFormId ?? ((IReportRequest)Request.Dto).ReportParameterDataId
+            });
+            values.defaultInputType = inputType;
+            return values;
         }
 
         /// <summary>

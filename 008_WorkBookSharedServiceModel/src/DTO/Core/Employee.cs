@@ -590,5 +590,26 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         /// an entry that names the employee.
         /// </summary>
         public int? ConsultingCenterId { get; set; }
+
+        /// <summary>
+        /// The object id of the employee's application user (ApplicationUser.ObjectId), by which 045's report 123 leaves the
+        /// root user out.
+        /// </summary>
+        public Guid? ApplicationUserObjectId { get; set; }
+
+        /// <summary>
+        /// The scope flags of the employee: with ScopeRight.IsPersistent it belongs to the scope ScopeId only (report 123).
+        /// </summary>
+        public ScopeRight Scope { get; set; }
+
+        /// <summary>
+        /// The scope the employee belongs to where Scope holds ScopeRight.IsPersistent (report 123).
+        /// </summary>
+        public int? ScopeId { get; set; }
+
+        /// <summary>
+        /// The state of the employee (EmployeeStateWB); report 123 keeps the employed ones.
+        /// </summary>
+        public int EmployeeStatus { get; set; }
     }
 }

@@ -69,6 +69,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         public decimal? AdmHrsPctTotal { get; set; }
         public decimal? DepartmentIMarkeHrsPct { get; set; }
         public decimal? DepartmentAdmHrsPct { get; set; }
+        /// <summary>The capacity of all employees of the report (from GetReport123), which a summary row takes over.</summary>
+        public decimal? TotalCapacity { get; set; }
+        /// <summary>The capacity of the employee's department (from GetReport123), which a summary row takes over.</summary>
+        public decimal? DepCapacity { get; set; }
         /// <summary>
         /// DepartmentId, CompId and EmployeeActive are non-nullable, so unset values read as zero
         /// or false rather than null.

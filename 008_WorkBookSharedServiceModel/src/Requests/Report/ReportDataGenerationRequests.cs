@@ -54,6 +54,11 @@ namespace WorkBook.Shared.ServiceModel.Requests.Report
     public class Report123DataRequest : IReportRequest, IReturn<List<Report123DTO>>
     {
         public int ReportParameterDataId { get; set; }
+        /// <summary>The scope whose employees the report lists (0: the employees of no persistent scope).</summary>
+        public int? ScopeSearch { get; set; }
+        /// <summary>The saved reporting period form (report parameter data) to read the period from; the request's own
+        /// ReportParameterDataId where null.</summary>
+        public int? ReportingPeriodFormId { get; set; }
     }
     
     [DisableTokenCheck]
