@@ -35,7 +35,7 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(Report442DataService)); (Report442DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report569DataService)); (Report569DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report500DataService));
-            // appHost.RegisterService(typeof(Report542DataService)); (Report542DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report542DataService));
             appHost.RegisterService(typeof(Report549DataService));
             appHost.RegisterService(typeof(Report552DataService));
             // appHost.RegisterService(typeof(Report570DataService)); (Report570DataService is left out of the build: see the csproj)

@@ -11,7 +11,7 @@ using WorkBook.Shared.ServiceModel.DTO.Report;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.Enums;
-// using WorkBook.Shared.ServiceModel.Enums.CrossReferences; (namespace held by no part)
+using WorkBook.Shared.ServiceModel.Enums.CrossReferences;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitForecast;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.Products;
@@ -105,7 +105,7 @@ namespace WorkBook.Report.Module.Services
                 AccMngId = c.ManagerId,
                 AccMngName = c.ManagerName,
 
-                ClientId = c.CustomerId,
+                ClientId = c.CustomerId ?? 0,
                 ClientName = c.CustomerName,
 
                 DimensionId = Convert.ToInt32(c.DimensionReferenceKey1),

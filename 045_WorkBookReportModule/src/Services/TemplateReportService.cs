@@ -163,6 +163,13 @@ namespace WorkBook.Report.Module.Services
         }
 
         /// <summary>
+        /// The profile of the signed-in resource (its user and gross profit forecast). (Declared by no file of the first
+        /// commit; written from report 542.)
+        /// </summary>
+        protected WorkBook.Shared.ServiceModel.DTO.Security.UserProfile GetUserIdentity(System.Data.IDbConnection db)
+            => db.SingleById<WorkBook.Shared.ServiceModel.DTO.Security.UserProfile>(UserSession.UserId);
+
+        /// <summary>
         /// The query of a report's row shape (its table or view); <paramref name="rows"/> limits the rows read, 0 reads
         /// them all. (Declared by no file of the first commit; written from the report data services 549, 552, 563 and
         /// 569.)

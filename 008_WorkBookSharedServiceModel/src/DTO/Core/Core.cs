@@ -657,6 +657,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
     [Alias("Country")]
     public class CountryDTO
     {
+        /// <summary>
+        /// The dimension reference (DimensionDetailReference) this entry stands for; 045's report 542 names each dimension's
+        /// entries by it.
+        /// </summary>
+        public int? DimensionReferenceNumber { get; set; }
+
         [PrimaryKey]
         [Alias("CountryId")]
         [ApiMember(Name = "Id", DataType = "integer", Format = "int32", IsRequired = true, Description = "The identifier of the country.")]

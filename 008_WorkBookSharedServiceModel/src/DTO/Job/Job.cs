@@ -19,6 +19,26 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
     public class Job : ShouldSerializeFields, IJobPostingConfiguration, IExternalKey
     {
         /// <summary>
+        /// The dimension group the job belongs to; 045's report 542 lists the jobs of the user's group.
+        /// </summary>
+        public int? DimensionGroup { get; set; }
+
+        /// <summary>The job's account manager (045's report 542 groups its rows by manager).</summary>
+        public int ManagerId { get; set; }
+        public string ManagerName { get; set; }
+        /// <summary>The name of the job's customer (CustomerId), as report 542 shows it.</summary>
+        public string CustomerName { get; set; }
+        /// <summary>The job's detail of the first dimension (DimensionDetail number), by which report 542 names its rows.</summary>
+        public string DimensionReferenceKey1 { get; set; }
+        /// <summary>The profit center codes of the job's manager, client and dimension that report 542 groups by.</summary>
+        public string ManagerPc1 { get; set; }
+        public string ManagerPc2 { get; set; }
+        public string ClientPc1 { get; set; }
+        public string ClientPc2 { get; set; }
+        public string DimensionPc1 { get; set; }
+        public string DimensionPc2 { get; set; }
+
+        /// <summary>
         /// JobID is a computed mirror of Id. Ignore stops OrmLite from expecting a JobID property
         /// column. The real key column is already called JobID through the Alias on Id, so the two
         /// must not both be mapped.

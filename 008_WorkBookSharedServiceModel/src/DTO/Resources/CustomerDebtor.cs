@@ -517,6 +517,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Resources
     public class CustomerGroup
     {
         /// <summary>
+        /// The dimension reference (DimensionDetailReference) this entry stands for; 045's report 542 names each dimension's
+        /// entries by it.
+        /// </summary>
+        public int? DimensionReferenceNumber { get; set; }
+
+        /// <summary>
         /// Gets or sets the customer group identifier. 
         /// </summary>
         [PrimaryKey, AutoIncrement]

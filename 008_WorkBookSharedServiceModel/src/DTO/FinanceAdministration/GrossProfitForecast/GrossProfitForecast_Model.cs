@@ -36,6 +36,16 @@ namespace WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GrossProfitFore
         public int MethodId { get; set; }
         public DateTime StartDate { get; set; }
         public int Months { get; set; }
+        /// <summary>
+        /// The first day of the forecast's first month (045's report 542 reads the forecast's period by it).
+        /// </summary>
+        [Ignore]
+        public DateTime MonthBegin => new DateTime(StartDate.Year, StartDate.Month, 1);
+        /// <summary>
+        /// The last day of the forecast's last month: Months months on from MonthBegin (one month where Months is not set).
+        /// </summary>
+        [Ignore]
+        public DateTime MonthEnd => MonthBegin.AddMonths(Math.Max(Months, 1)).AddDays(-1);
         public DateTime CreateDate { get; set; }
         public int CreateResourceId { get; set; }
         /// <summary>

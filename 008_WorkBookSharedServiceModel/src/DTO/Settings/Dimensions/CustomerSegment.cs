@@ -12,6 +12,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions
     #region CustomerSegment
     public class CustomerSegment
     {
+        /// <summary>
+        /// The dimension reference (DimensionDetailReference) this entry stands for; 045's report 542 names each dimension's
+        /// entries by it.
+        /// </summary>
+        public int? DimensionReferenceNumber { get; set; }
+
         #region Properties
         /// <summary>
         /// Gets or sets the identifier of the customer segment.

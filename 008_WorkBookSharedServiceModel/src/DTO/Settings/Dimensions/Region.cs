@@ -15,6 +15,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions
 	public class Region
 	{
 		/// <summary>
+		/// The dimension reference (DimensionDetailReference) this entry stands for; 045's report 542 names each dimension's
+		/// entries by it.
+		/// </summary>
+		public int? DimensionReferenceNumber { get; set; }
+
+		/// <summary>
 		/// Gets or sets the identifier.
 		/// </summary>
 		/// <value>

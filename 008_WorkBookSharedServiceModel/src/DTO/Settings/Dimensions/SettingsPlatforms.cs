@@ -16,6 +16,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions
     [UpdateResourceAndDate("UpdateResourceId", "UpdateDate")]
     public class SettingsPlatforms
     {
+        /// <summary>
+        /// The dimension reference (DimensionDetailReference) this entry stands for; 045's report 542 names each dimension's
+        /// entries by it.
+        /// </summary>
+        public int? DimensionReferenceNumber { get; set; }
+
         #region Properties
 
         /// <summary>

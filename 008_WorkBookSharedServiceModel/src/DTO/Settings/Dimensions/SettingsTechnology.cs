@@ -9,6 +9,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Dimensions
     [Alias("technology")]
     public class SettingsTechnology
     {
+        /// <summary>
+        /// The dimension reference (DimensionDetailReference) this entry stands for; 045's report 542 names each dimension's
+        /// entries by it.
+        /// </summary>
+        public int? DimensionReferenceNumber { get; set; }
+
         #region Properties
         /// <summary>
         /// Gets or sets the identifier of the technology.

@@ -19,6 +19,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Job
     public class JobType
     {
         /// <summary>
+        /// The dimension reference (DimensionDetailReference) this entry stands for; 045's report 542 names each dimension's
+        /// entries by it.
+        /// </summary>
+        public int? DimensionReferenceNumber { get; set; }
+
+        /// <summary>
         /// Identifier for the Job Type.
         /// </summary>
         [PrimaryKey, AutoIncrement, Alias("JobTypeID")]

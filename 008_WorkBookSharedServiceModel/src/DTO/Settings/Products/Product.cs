@@ -13,6 +13,12 @@ namespace WorkBook.Shared.ServiceModel.DTO.Settings.Products
     public class Product
     {
         /// <summary>
+        /// The dimension reference (DimensionDetailReference) this entry stands for; 045's report 542 names each dimension's
+        /// entries by it.
+        /// </summary>
+        public int? DimensionReferenceNumber { get; set; }
+
+        /// <summary>
         /// The identifier for the <see cref="Product"/>. Corresponds to value in a SysJobProduct.ProductID record.
         /// </summary>
         [ApiMember(Name = nameof(Id), DataType = "integer", Format = "int32", IsRequired = true, Description = "The identifier of the product.")]

@@ -84,6 +84,10 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         public DateTime CloseDate { get; set; }
         public decimal? PQtotal { get; set; }
         public decimal? ForecastMonth { get; set; }
+        /// <summary>The net amount of the job's prices in the forecast's period (report 542).</summary>
+        public decimal? ProductPipeline { get; set; }
+        /// <summary>The job's amount in the current forecast (report 542).</summary>
+        public decimal? ForecastProductPipeline { get; set; }
         public decimal? ExpenditureMonth { get; set; }
         /// <summary>
         /// Despite its name this holds a decimal amount, not a date. It pairs with ExpenditureMonth
@@ -96,6 +100,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         /// </summary>
         public string DimensionPc1 { get; set; }
         public string DimensionPc2 { get; set; }
+        /// <summary>The job's first dimension (Job.DimensionReferenceKey1), whose detail names the row's DimensionName.</summary>
+        public int DimensionId { get; set; }
         public string ClientPc1 { get; set; }
         public string ClientPc2 { get; set; }
         public string ManagerPc1 { get; set; }
