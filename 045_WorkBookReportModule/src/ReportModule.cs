@@ -38,9 +38,9 @@ namespace WorkBook.Report.Module
             appHost.RegisterService(typeof(Report542DataService));
             appHost.RegisterService(typeof(Report549DataService));
             appHost.RegisterService(typeof(Report552DataService));
-            // appHost.RegisterService(typeof(Report570DataService)); (Report570DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report570DataService));
             appHost.RegisterService(typeof(Report571DataService));
-            // appHost.RegisterService(typeof(Report572DataService)); (Report572DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report572DataService));
             appHost.RegisterService(typeof(Report573DataService));
             appHost.RegisterService(typeof(Report574DataService));
             appHost.RegisterService(typeof(Report575DataService));

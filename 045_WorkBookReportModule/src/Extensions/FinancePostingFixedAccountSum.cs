@@ -34,6 +34,9 @@ namespace WorkBook.Report.Module.Extensions
             public DateTime? StartDate;
             public bool YearlyBalance;
             public bool MultiCurrencySupport;
+            /// <summary>The company's calendar language and the report's language (reports 570 and 572).</summary>
+            public int? CalendarLCID;
+            public int? LCID;
         }
 
         public async static Task<Dictionary<int, decimal>> GetFinancePostingSumAmount(this WorkBookService service, InputParameters inputParameters)

@@ -2,8 +2,8 @@ using Microsoft.Data.SqlClient;
 using ServiceStack;
 using ServiceStack.DataAnnotations;
 using ServiceStack.OrmLite;
-// using WorkBook.Report.Logic.DTO; (namespace held by no part)
-// using WorkBook.Report.Logic.Extensions; (namespace held by no part)
+using WorkBook.Report.Logic.DTO;
+using WorkBook.Report.Logic.Extensions;
 using WorkBook.Report.Module.Extensions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -27,17 +27,18 @@ public class Report570DataService : TemplateReportService
     {
         ReportParameterValues input = await GetParameterValues(request);
         parameters = SetReport570Parameters(input);
-        Company? company = await CheckAccessToFinance(parameters.CompanyId);
-        currency = await GetCurrency(company.CurrencyId);
+        await CheckAccessToFinance(parameters.CompanyId);
+        Company? company = await Db.SingleByIdAsync<Company>(parameters.CompanyId);
+        currency = await GetCurrency(company.CurrencyID);
         await CheckYearEnding(company.LastDayInFinancialYear, parameters.ToDate);
 
         // Carries the company calendar and currency into the sum query; the dates cover the
         // requested period.
         var fixedAccountsParameters = new Extensions.FinancePostingFixedAccountSum.InputParameters(){
             CalendarLCID =  company.LCIDcalendar,
-            CompanyId = company.CompId,
+            CompanyId = company.Id,
             LCID = parameters.LCID,
-            CurrencyId = company.CurrencyId,
+            CurrencyId = company.CurrencyID,
             FromDate = parameters.FromDate,
             ToDate = parameters.ToDate
         };
@@ -113,7 +114,7 @@ public class Report570DataService : TemplateReportService
         // sum is exactly zero.
         if (parameters.OnlyShowAccountsWithBalance) result.RemoveAll(x =>
         {
-            if (x.AccType!= FinanceAccountType.Operating)
+            if (x.AccType!= (int)FinanceAccountType.Operating)
             {
                 return false;
             }

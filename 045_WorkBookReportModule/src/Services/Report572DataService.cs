@@ -1,7 +1,7 @@
 using ServiceStack;
 using ServiceStack.OrmLite;
-// using WorkBook.Report.Logic.DTO; (namespace held by no part)
-// using WorkBook.Report.Logic.Extensions; (namespace held by no part)
+using WorkBook.Report.Logic.DTO;
+using WorkBook.Report.Logic.Extensions;
 using WorkBook.Report.Module.Extensions;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
@@ -28,17 +28,18 @@ public class Report572DataService : TemplateReportService
         ReportParameterValues input = await GetParameterValues(request);
         parameters = SetReport572Parameters(input);
 
-        Company? company = await CheckAccessToFinance(parameters.CompanyId);
-        currency = await GetCurrency(company.CurrencyId);
+        await CheckAccessToFinance(parameters.CompanyId);
+        Company? company = await Db.SingleByIdAsync<Company>(parameters.CompanyId);
+        currency = await GetCurrency(company.CurrencyID);
         await CheckYearEnding(company.LastDayInFinancialYear, parameters.ToDate);
 
         // FromDate equals ToDate here; the balance sheet asks for the position at one date, not
         // movement over a period.
         var fixedAccountsParameters = new Extensions.FinancePostingFixedAccountSum.InputParameters(){
             CalendarLCID =  company.LCIDcalendar,
-            CompanyId = company.CompId,
+            CompanyId = company.Id,
             LCID = parameters.LCID,
-            CurrencyId = company.CurrencyId,
+            CurrencyId = company.CurrencyID,
             FromDate = parameters.ToDate,
             ToDate = parameters.ToDate
         };
@@ -96,7 +97,7 @@ public class Report572DataService : TemplateReportService
                 (await WBDb.ScalarColumnAsync<int?>(x => x
                         .From<Fin_PostCalc>()
                         .Where(pc => pc.AccId == retainedEarningsAccountId.Value)
-                        .And(pc => pc.CompId == company.CompId)
+                        .And(pc => pc.CompId == company.Id)
                         .And(pc => pc.PostAmountFrom != (ByteValues)CalcFromType.Account
                             && pc.PostAmountFrom != (ByteValues)CalcFromType.NoCalc)
                         .Select(pc => pc.PostAmountFromId)))
@@ -165,7 +166,7 @@ public class Report572DataService : TemplateReportService
         {
             foreach (var account in groupCalcAccountList)
             {
-                if (account.AccType == FinanceAccountType.Drift)
+                if (account.AccType == (int)FinanceAccountType.Drift)
                 {
                     account.Level = retainedEarningsAccount.Level;
                 }
@@ -190,7 +191,7 @@ public class Report572DataService : TemplateReportService
         // without a balance are always removed.
         groupCalcAccountList.RemoveAll(x =>
         {
-            if (x.AccType == FinanceAccountType.Drift)
+            if (x.AccType == (int)FinanceAccountType.Drift)
             {
                 return false;
             }

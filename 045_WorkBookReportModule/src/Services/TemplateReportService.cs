@@ -170,6 +170,64 @@ namespace WorkBook.Report.Module.Services
             => db.SingleById<WorkBook.Shared.ServiceModel.DTO.Security.UserProfile>(UserSession.UserId);
 
         /// <summary>
+        /// The report's database reads (the finance account tables of reports 570 and 572). (Declared by no file of the
+        /// first commit; written from reports 570 and 572.)
+        /// </summary>
+        protected WorkBook.Report.Logic.Extensions.ReportDb WBDb => new(Db);
+
+        /// <summary>
+        /// The currency (CurrencyDTO) by its id. (Declared by no file of the first commit; written from reports 570 and 572.)
+        /// </summary>
+        protected Task<WorkBook.Shared.ServiceModel.DTO.Core.CurrencyDTO> GetCurrency(int currencyId)
+            => Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Core.CurrencyDTO>(currencyId);
+
+        /// <summary>
+        /// A report date after the last day of the company's financial year lies in no financial year: refused
+        /// (NoFinancialYearForDate). (Declared by no file of the first commit; written from reports 570 and 572.)
+        /// </summary>
+        protected Task CheckYearEnding(DateTime? lastDayInFinancialYear, DateTime toDate)
+        {
+            if (lastDayInFinancialYear.HasValue && toDate.Date > lastDayInFinancialYear.Value.Date)
+                throw MessageException(MessageEnum.NoFinancialYearForDate);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// The end of the financial year before the one that holds <paramref name="toDate"/>: the latest day before it with
+        /// the month and day of the company's last day in the financial year (31 December where none is set). A 31
+        /// December ending and 30 June 2024 give 31 December 2023. (Declared by no file of the first commit; written from
+        /// report 572.)
+        /// </summary>
+        protected Task<DateTime> GetLastYearFileEnding(DateTime? lastDayInFinancialYear, DateTime toDate)
+        {
+            var month = lastDayInFinancialYear?.Month ?? 12;
+            var day = lastDayInFinancialYear?.Day ?? 31;
+            DateTime EndIn(int year) => new DateTime(year, month, Math.Min(day, DateTime.DaysInMonth(year, month)));
+            var ending = EndIn(toDate.Year);
+            if (ending >= toDate.Date)
+                ending = EndIn(toDate.Year - 1);
+            return Task.FromResult(ending);
+        }
+
+        /// <summary>
+        /// The balances of the accounts, by account id: their postings up to ToDate, from FromDate where it lies before
+        /// ToDate (a period; a FromDate equal to ToDate asks for the position at that date), in the requested currency
+        /// (FinancePostingFixedAccountSum.GetAccountBalanceLookup), and for each summation account that sums some of them
+        /// (FinanceAccountSummationVisualization) the total of those. (Declared by no file of the first commit; written
+        /// from reports 570 and 572.)
+        /// </summary>
+        protected async Task<Dictionary<int, decimal>> GetAccountSums(FinancePostingFixedAccountSum.InputParameters parameters, IEnumerable<int> accountIds)
+        {
+            parameters.AccountIds = accountIds.ToList();
+            if (parameters.FromDate.HasValue && parameters.FromDate.Value.Date >= parameters.ToDate.Date)
+                parameters.FromDate = null;
+            var balances = await this.GetAccountBalanceLookup(parameters);
+            foreach (var summation in await this.SummationAccountsBalance(parameters.AccountIds))
+                balances[summation.Key] = decimal.Round(summation.Value.Sum(x => balances.TryGetValue(x, out var amount) ? amount : 0m), 2);
+            return balances;
+        }
+
+        /// <summary>
         /// The query of a report's row shape (its table or view); <paramref name="rows"/> limits the rows read, 0 reads
         /// them all. (Declared by no file of the first commit; written from the report data services 549, 552, 563 and
         /// 569.)

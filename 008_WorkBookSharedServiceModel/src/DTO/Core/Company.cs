@@ -66,6 +66,14 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         public int? DefaultJobActivityID { get; set; }
         [ForeignKeyInformation(typeof(CurrencyDTO), "Id")]
         public int CurrencyID { get; set; }
+        /// <summary>
+        /// The last day of the company's financial year (045's finance reports 570 and 572 check the year ending by it).
+        /// </summary>
+        public DateTime? LastDayInFinancialYear { get; set; }
+        /// <summary>
+        /// The language (LCID) of the company's calendar, which reports 570 and 572 pass on with the account sums.
+        /// </summary>
+        public int? LCIDcalendar { get; set; }
         public Decimal? ManualCLoseJobMaxExternalCost { get; set; }
         public Decimal? ManualCLoseJobMaxInternalCost { get; set; }
         /// <summary>

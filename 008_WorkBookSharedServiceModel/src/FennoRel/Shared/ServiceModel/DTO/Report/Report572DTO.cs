@@ -85,6 +85,8 @@ namespace WorkBook.Shared.ServiceModel.DTO.Report
         /// </summary>
         public bool IsLineFeed { get; set; }
         public int LineNum { get; set; }
+        /// <summary>The account's level (its depth in the report); report 572 sets the drift rows to the retained earnings row's.</summary>
+        public int? Level { get; set; }
         public bool? ReportPageBreak { get; set; }
         public string CurrencyCode { get; set; }
         /// <summary>
