@@ -133,7 +133,8 @@ namespace ServiceStack.OrmLite
         {
             var part = Visit(e);
             if (part is TablePart tp) return AllColumns(tp);
-            var sql = AsSql(part);
+            // A comparison selected as a value reads as 1 or 0 (SQL Server selects no predicate as such).
+            var sql = AsValueSql(part);
             if (memberName == null) return new[] { sql };
             if (part is Part p && p.Field != null && p.Field.CustomSelect == null
                 && (string.Equals(p.Field.FieldName, memberName, StringComparison.OrdinalIgnoreCase)))
