@@ -13,5 +13,7 @@ namespace ServiceStack
         public static string GetBasicAuth(IRequest req) => req.GetBasicAuth();
 
         public static KeyValuePair<string, string>? GetBasicAuthUserAndPassword(IRequest req) => req.GetBasicAuthUserAndPassword();
+
+        public static string GetCookieValue(IRequest req, string cookieName) => req.GetCookieValue(cookieName);
     }
 }

@@ -44,6 +44,6 @@ public class CoreModule : IPlugin
         appHost.RegisterService(typeof(Services.DiagnosticService));
         appHost.RegisterService(typeof(Services.ExternalReferenceService));
         appHost.RegisterService(typeof(Services.MobileService));
-        // appHost.RegisterService(typeof(FrontendTranslationService)); (service left out of the build)
+        appHost.RegisterService(typeof(FrontendTranslationService));
     }
 }
