@@ -28,19 +28,19 @@ namespace WorkBook.Report.Module
             // appHost.RegisterService(typeof(Report323DataService)); (Report323DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report115DataService));
             // appHost.RegisterService(typeof(Report188DataService)); (Report188DataService is held by no part of the first commit)
-            // appHost.RegisterService(typeof(Report123DataService)); (Report123DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report123DataService));
             appHost.RegisterService(typeof(Report216DataService));
             appHost.RegisterService(typeof(Report263DataService));
             // appHost.RegisterService(typeof(Report395DataService)); (Report395DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report442DataService)); (Report442DataService is left out of the build: see the csproj)
             // appHost.RegisterService(typeof(Report569DataService)); (Report569DataService is left out of the build: see the csproj)
             appHost.RegisterService(typeof(Report500DataService));
-            // appHost.RegisterService(typeof(Report542DataService)); (Report542DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report542DataService));
             appHost.RegisterService(typeof(Report549DataService));
             appHost.RegisterService(typeof(Report552DataService));
-            // appHost.RegisterService(typeof(Report570DataService)); (Report570DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report570DataService));
             appHost.RegisterService(typeof(Report571DataService));
-            // appHost.RegisterService(typeof(Report572DataService)); (Report572DataService is left out of the build: see the csproj)
+            appHost.RegisterService(typeof(Report572DataService));
             appHost.RegisterService(typeof(Report573DataService));
             appHost.RegisterService(typeof(Report574DataService));
             appHost.RegisterService(typeof(Report575DataService));

@@ -58,6 +58,23 @@ namespace WorkBook.Report.Module.Services
                 return (TResult)Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(TResult)) ?? typeof(TResult), CultureInfo.InvariantCulture);
             }
 
+            /// <summary>
+            /// The input of a reporting period form: 0 months (FromYear/FromMonth to ToYear/ToMonth), otherwise dates
+            /// (FromDate to ToDate); the form's InputType, or the kind its caller passes where the form has none.
+            /// (Declared by no file of the first commit; written from report 123.)
+            /// </summary>
+            public int InputType => GetOptional<int?>("InputType") ?? defaultInputType;
+            public int FromYear => GetOptional<int?>("FromYear") ?? 0;
+            public int FromMonth => GetOptional<int?>("FromMonth") ?? 0;
+            public int ToYear => GetOptional<int?>("ToYear") ?? 0;
+            public int ToMonth => GetOptional<int?>("ToMonth") ?? 0;
+            public DateTime FromDate => GetOptional<DateTime?>("FromDate") ?? default;
+            public DateTime ToDate => GetOptional<DateTime?>("ToDate") ?? default;
+
+            internal int defaultInputType;
+
+            private TResult GetOptional<TResult>(string name) => values.ContainsKey(name) ? Get<TResult>(name) : default;
+
             public IEnumerable<(string Key, object Value)> GetAllValues()
             {
                 return values.Select(x => (x.Key, values[x.Key]));
@@ -128,6 +145,86 @@ namespace WorkBook.Report.Module.Services
         {
             request.ReportParameterDataId = request.SubReportId ?? ((IReportRequest)Request.Dto).ReportParameterDataId;
             return GetParameterValues(request);
+        }
+
+        /// <summary>
+        /// The saved values of a reporting period form: the report parameter data <paramref name="reportingPeriodFormId"/>
+        /// names, or the running request's where it is null; <paramref name="inputType"/> is the input the period has
+        /// where the form holds no InputType. (Declared by no file of the first commit; written from report 123.)
+        /// </summary>
+        internal async Task<ReportParameterValues> GetReportingParameterValues(int inputType, int? reportingPeriodFormId)
+        {
+            var values = await GetParameterValues(new WorkBook.Report.Logic.Services.ReportParametersRequest
+            {
+                ReportParameterDataId = reportingPeriodFormId ?? ((IReportRequest)Request.Dto).ReportParameterDataId
+            });
+            values.defaultInputType = inputType;
+            return values;
+        }
+
+        /// <summary>
+        /// The profile of the signed-in resource (its user and gross profit forecast). (Declared by no file of the first
+        /// commit; written from report 542.)
+        /// </summary>
+        protected WorkBook.Shared.ServiceModel.DTO.Security.UserProfile GetUserIdentity(System.Data.IDbConnection db)
+            => db.SingleById<WorkBook.Shared.ServiceModel.DTO.Security.UserProfile>(UserSession.UserId);
+
+        /// <summary>
+        /// The report's database reads (the finance account tables of reports 570 and 572). (Declared by no file of the
+        /// first commit; written from reports 570 and 572.)
+        /// </summary>
+        protected WorkBook.Report.Logic.Extensions.ReportDb WBDb => new(Db);
+
+        /// <summary>
+        /// The currency (CurrencyDTO) by its id. (Declared by no file of the first commit; written from reports 570 and 572.)
+        /// </summary>
+        protected Task<WorkBook.Shared.ServiceModel.DTO.Core.CurrencyDTO> GetCurrency(int currencyId)
+            => Db.SingleByIdAsync<WorkBook.Shared.ServiceModel.DTO.Core.CurrencyDTO>(currencyId);
+
+        /// <summary>
+        /// A report date after the last day of the company's financial year lies in no financial year: refused
+        /// (NoFinancialYearForDate). (Declared by no file of the first commit; written from reports 570 and 572.)
+        /// </summary>
+        protected Task CheckYearEnding(DateTime? lastDayInFinancialYear, DateTime toDate)
+        {
+            if (lastDayInFinancialYear.HasValue && toDate.Date > lastDayInFinancialYear.Value.Date)
+                throw MessageException(MessageEnum.NoFinancialYearForDate);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// The end of the financial year before the one that holds <paramref name="toDate"/>: the latest day before it with
+        /// the month and day of the company's last day in the financial year (31 December where none is set). A 31
+        /// December ending and 30 June 2024 give 31 December 2023. (Declared by no file of the first commit; written from
+        /// report 572.)
+        /// </summary>
+        protected Task<DateTime> GetLastYearFileEnding(DateTime? lastDayInFinancialYear, DateTime toDate)
+        {
+            var month = lastDayInFinancialYear?.Month ?? 12;
+            var day = lastDayInFinancialYear?.Day ?? 31;
+            DateTime EndIn(int year) => new DateTime(year, month, Math.Min(day, DateTime.DaysInMonth(year, month)));
+            var ending = EndIn(toDate.Year);
+            if (ending >= toDate.Date)
+                ending = EndIn(toDate.Year - 1);
+            return Task.FromResult(ending);
+        }
+
+        /// <summary>
+        /// The balances of the accounts, by account id: their postings up to ToDate, from FromDate where it lies before
+        /// ToDate (a period; a FromDate equal to ToDate asks for the position at that date), in the requested currency
+        /// (FinancePostingFixedAccountSum.GetAccountBalanceLookup), and for each summation account that sums some of them
+        /// (FinanceAccountSummationVisualization) the total of those. (Declared by no file of the first commit; written
+        /// from reports 570 and 572.)
+        /// </summary>
+        protected async Task<Dictionary<int, decimal>> GetAccountSums(FinancePostingFixedAccountSum.InputParameters parameters, IEnumerable<int> accountIds)
+        {
+            parameters.AccountIds = accountIds.ToList();
+            if (parameters.FromDate.HasValue && parameters.FromDate.Value.Date >= parameters.ToDate.Date)
+                parameters.FromDate = null;
+            var balances = await this.GetAccountBalanceLookup(parameters);
+            foreach (var summation in await this.SummationAccountsBalance(parameters.AccountIds))
+                balances[summation.Key] = decimal.Round(summation.Value.Sum(x => balances.TryGetValue(x, out var amount) ? amount : 0m), 2);
+            return balances;
         }
 
         /// <summary>
