@@ -137,11 +137,7 @@ namespace WorkBook.Server.Services.ResourceImage
         /// Takes center x size area out of x size image and resizes to size (or, without cropping, fits the whole image
         /// into size x size)
         /// </summary>
-<<<<<<< HEAD
-        private static byte[] ResizeAndGetBytes(byte[] imageSource, int size, bool cropImageToCenter)
-=======
-        internal static byte[] ResizeAndGetBytes(byte[] imageSource, int size)
->>>>>>> h6
+        internal static byte[] ResizeAndGetBytes(byte[] imageSource, int size, bool cropImageToCenter)
         {
             using (var stream = new MemoryStream(imageSource))
             {

@@ -147,7 +147,7 @@ namespace WorkBook.Server.Services.Setup.Miscellaneous
         public void UploadTeamImage(byte[] image, int teamId)
         {
             var team = this.DataContext.TeamImages.Single(t => t.TeamId == teamId);
-            team.Image64 = WorkBook.Server.Services.ResourceImage.ResourceImageService.ResizeAndGetBytes(image, 64);
+            team.Image64 = WorkBook.Server.Services.ResourceImage.ResourceImageService.ResizeAndGetBytes(image, 64, true);
             this.DataContext.SubmitChanges();
         }
     }
