@@ -185,9 +185,9 @@ namespace WorkBook.Server.Services.DashBoard
 		/// after the call.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.DashBoardTimeregDistribution")]
-		public ISingleResult<DashBoardTimeregDistributionResult> DashBoardTimeregDistribution([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Days", DbType="Int")] ref System.Nullable<int> days)
+		public ISingleResult<DashBoardTimeregDistributionResult> DashBoardTimeregDistribution([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Days", DbType="Int")] ref System.Nullable<int> days, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="OnlyWeek", DbType="Bit")] System.Nullable<bool> onlyWeek)
 		{
-			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, days);
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, days, onlyWeek);
 			// Index 1 is the position of Days in the parameter list; reordering parameters breaks
 			// this read.
 			days = ((System.Nullable<int>)(result.GetParameterValue(1)));

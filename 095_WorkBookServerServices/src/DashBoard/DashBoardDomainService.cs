@@ -16,10 +16,10 @@ namespace WorkBook.Server.Services.DashBoard
     [RequiresAuthentication()]
     public class DashBoardDomainService : WorkBookDomainService<DashboardDataClassesDataContext>
     {
-        public IQueryable<DashBoardTimeRegDistribution> GetDashBoardTimeRegDistributions(int userId, int? days)
+        public IQueryable<DashBoardTimeRegDistribution> GetDashBoardTimeRegDistributions(int userId, int? days, bool onlyWeek)
         {
             List<DashBoardTimeRegDistribution> lstTimeReg = new List<DashBoardTimeRegDistribution>();
-            var lstTimeRegsult = DataContext.DashBoardTimeregDistribution(userId, ref days);
+            var lstTimeRegsult = DataContext.DashBoardTimeregDistribution(userId, ref days, onlyWeek);
             int ret = (int)lstTimeRegsult.ReturnValue;
             if (ret != 0)
             {

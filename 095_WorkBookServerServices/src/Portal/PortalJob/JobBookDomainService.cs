@@ -9,7 +9,7 @@ using System.Data;
 namespace WorkBook.Server.Services.Portal.PortalJob
 {
     [RequiresAuthentication, RequiresRole("Portal"), EnableClientAccess()]
-    public class JobBookDomainService : WorkBookDomainService<JobBookDataClassesDataContext>
+    public partial class JobBookDomainService : WorkBookDomainService<JobBookDataClassesDataContext>
     {
         public IQueryable<PortalJobList01Result> GetPortalJobList01(int? jobStatusFilter)
         {            
@@ -31,9 +31,9 @@ namespace WorkBook.Server.Services.Portal.PortalJob
 
         }
 
-        public int JobChangeStatus(int? jobid, int statusId)
+        public int JobChangeStatus(int? jobid, int statusId, DateTime? newJobCloseDate)
         {
-            int result = DataContext.JobStatusChange(CurrentUser.UserID, jobid, statusId, null);
+            int result = DataContext.JobStatusChange(CurrentUser.UserID, jobid, statusId, null, newJobCloseDate);
             return result;
         }
 
@@ -116,9 +116,9 @@ namespace WorkBook.Server.Services.Portal.PortalJob
         }
 
         [Invoke]
-        public int? GetDimensionDefaultValue(int companyId, int customerId, int dimensionNumber)
+        public int? GetDimensionDefaultValue(int companyId, int customerId, int? customerContactId, int dimensionNumber)
         {
-            int? result = DataContext.GetDimensionDefaultValue(companyId, customerId, null, dimensionNumber);
+            int? result = DataContext.GetDimensionDefaultValue(companyId, customerId, null, customerContactId, dimensionNumber);
             return result;
         }
    }
