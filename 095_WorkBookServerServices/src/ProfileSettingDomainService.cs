@@ -227,7 +227,7 @@ namespace WorkBook.Server.Services {
         }
 
         [InvokeAttribute()]
-        public void SetupSession(string OSName, string OSVersion, string MachineName, string FrontendApplication
+        public int SetupSession(string OSName, string OSVersion, string MachineName, string FrontendApplication
             , string BrowserName, string BrowserVersion)
         {
             //HACK to remove sessions of crashed clients
@@ -260,6 +260,7 @@ namespace WorkBook.Server.Services {
             DataContext.SubmitChanges();
 
             HttpContext.Current.Response.Cookies.Add(new HttpCookie("SessionId", loginSession.LoginSessionId.ToString()));
+            return loginSession.LoginSessionId;
         }
 
         [InvokeAttribute()]
