@@ -153,7 +153,7 @@ namespace WorkBook.Server.Services.TaskHelper
         [Column(IsPrimaryKey = true, IsDbGenerated = true)]
         public int TaskId { get; set; }
 
-        /// <summary>Whether the user's timer runs on the task (set by the query, no column).</summary>
+        /// <summary>Whether the user's timer runs on the task (the client's flag; no column, these queries leave it false).</summary>
         public bool TaskRunning { get; set; }
 
         [Column]
