@@ -1,0 +1,10 @@
+namespace WorkBook.Client.Controls.WBDataGridColumns
+{
+    /// <summary>
+    /// Grid column for a date, shown as WBDateOnlyColumn shows it (the short date of the user's culture). Written from the
+    /// time registration info sidebar's markup, which no other file of the first commit declares it for.
+    /// </summary>
+    public class WBDateColumn : WBDateOnlyColumn
+    {
+    }
+}
