@@ -11,7 +11,7 @@ namespace WorkBook.Server.Services.Todo
 	using System;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
-	public class FollowUpDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class FollowUpDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 

@@ -266,7 +266,7 @@ namespace WorkBook.Server.Services.Todo
 	[EnableClientAccess()]
 	[RequiresRole("Employee")]
 	[RequiresAuthentication()]
-	public class FollowUpDomainService : WorkBookDomainService<FollowUpDataClassesDataContext>
+	public partial class FollowUpDomainService : WorkBookDomainService<FollowUpDataClassesDataContext>
 	{
 		public List<PurchaseOrder> GetPurchaseOrdersForSettlement(int empId)
 		{

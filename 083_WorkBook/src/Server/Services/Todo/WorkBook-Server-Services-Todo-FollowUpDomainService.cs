@@ -83,6 +83,61 @@ namespace WorkBook.Server.Services.Todo
         }
 
         /// <summary>
+        /// Gets the set of <see cref="Job"/> entities that can be loaded or modified within this context.
+        /// </summary>
+        public EntitySet<Job> Jobs
+        {
+            get
+            {
+                return base.EntityContainer.GetEntitySet<Job>();
+            }
+        }
+
+        /// <summary>
+        /// Gets the set of <see cref="JobInvoiceList"/> entities that can be loaded or modified within this context.
+        /// </summary>
+        public EntitySet<JobInvoiceList> JobInvoiceLists
+        {
+            get
+            {
+                return base.EntityContainer.GetEntitySet<JobInvoiceList>();
+            }
+        }
+
+        /// <summary>
+        /// Gets the set of <see cref="JobTask"/> entities that can be loaded or modified within this context.
+        /// </summary>
+        public EntitySet<JobTask> JobTasks
+        {
+            get
+            {
+                return base.EntityContainer.GetEntitySet<JobTask>();
+            }
+        }
+
+        /// <summary>
+        /// Gets the set of <see cref="PriceEstimate"/> entities that can be loaded or modified within this context.
+        /// </summary>
+        public EntitySet<PriceEstimate> PriceEstimates
+        {
+            get
+            {
+                return base.EntityContainer.GetEntitySet<PriceEstimate>();
+            }
+        }
+
+        /// <summary>
+        /// Gets the set of <see cref="PurchaseOrder"/> entities that can be loaded or modified within this context.
+        /// </summary>
+        public EntitySet<PurchaseOrder> PurchaseOrders
+        {
+            get
+            {
+                return base.EntityContainer.GetEntitySet<PurchaseOrder>();
+            }
+        }
+
+        /// <summary>
         /// Service contract for the 'FollowUpDomainService' domain service.
         /// </summary>
         [System.ServiceModel.ServiceContractAttribute()]
@@ -180,6 +235,83 @@ namespace WorkBook.Server.Services.Todo
             System.ServiceModel.DomainServices.Client.QueryResult<JobRequisitionForSettlement1> EndGetJobRequisitionForSettlement1(System.IAsyncResult result);
             
             /// <summary>
+            /// Defines the operation for Begin/End asynchronous invocation of the 'GetJobsMissingInvoice' operation.
+            /// </summary>
+            /// <returns>The <see cref="System.IAsyncResult"/> instance the asynchronous request.</returns>
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/FollowUpDomainService/GetJobsMissingInvoiceDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/FollowUpDomainService/GetJobsMissingInvoice", ReplyAction="http://tempuri.org/FollowUpDomainService/GetJobsMissingInvoiceResponse")]
+            System.IAsyncResult BeginGetJobsMissingInvoice(int empId, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<Job> EndGetJobsMissingInvoice(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Defines the operation for Begin/End asynchronous invocation of the 'GetJobsMissingPriceEstimate' operation.
+            /// </summary>
+            /// <returns>The <see cref="System.IAsyncResult"/> instance the asynchronous request.</returns>
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/FollowUpDomainService/GetJobsMissingPriceEstimateDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/FollowUpDomainService/GetJobsMissingPriceEstimate", ReplyAction="http://tempuri.org/FollowUpDomainService/GetJobsMissingPriceEstimateResponse")]
+            System.IAsyncResult BeginGetJobsMissingPriceEstimate(int empId, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<Job> EndGetJobsMissingPriceEstimate(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Defines the operation for Begin/End asynchronous invocation of the 'GetTasksNotFullyBooked' operation.
+            /// </summary>
+            /// <returns>The <see cref="System.IAsyncResult"/> instance the asynchronous request.</returns>
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/FollowUpDomainService/GetTasksNotFullyBookedDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/FollowUpDomainService/GetTasksNotFullyBooked", ReplyAction="http://tempuri.org/FollowUpDomainService/GetTasksNotFullyBookedResponse")]
+            System.IAsyncResult BeginGetTasksNotFullyBooked(int empId, System.Nullable<int> jobId, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<JobTask> EndGetTasksNotFullyBooked(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Defines the operation for Begin/End asynchronous invocation of the 'GetTaskExtraTimeRequested' operation.
+            /// </summary>
+            /// <returns>The <see cref="System.IAsyncResult"/> instance the asynchronous request.</returns>
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/FollowUpDomainService/GetTaskExtraTimeRequestedDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/FollowUpDomainService/GetTaskExtraTimeRequested", ReplyAction="http://tempuri.org/FollowUpDomainService/GetTaskExtraTimeRequestedResponse")]
+            System.IAsyncResult BeginGetTaskExtraTimeRequested(int empId, System.Nullable<int> jobId, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<JobTask> EndGetTaskExtraTimeRequested(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Defines the operation for Begin/End asynchronous invocation of the 'GetInvoicesUnderPreparation' operation.
+            /// </summary>
+            /// <returns>The <see cref="System.IAsyncResult"/> instance the asynchronous request.</returns>
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/FollowUpDomainService/GetInvoicesUnderPreparationDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/FollowUpDomainService/GetInvoicesUnderPreparation", ReplyAction="http://tempuri.org/FollowUpDomainService/GetInvoicesUnderPreparationResponse")]
+            System.IAsyncResult BeginGetInvoicesUnderPreparation(int empId, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<JobInvoiceList> EndGetInvoicesUnderPreparation(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Defines the operation for Begin/End asynchronous invocation of the 'GetPriceEstimatesUnderPreparation' operation.
+            /// </summary>
+            /// <returns>The <see cref="System.IAsyncResult"/> instance the asynchronous request.</returns>
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/FollowUpDomainService/GetPriceEstimatesUnderPreparationDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/FollowUpDomainService/GetPriceEstimatesUnderPreparation", ReplyAction="http://tempuri.org/FollowUpDomainService/GetPriceEstimatesUnderPreparationResponse")]
+            System.IAsyncResult BeginGetPriceEstimatesUnderPreparation(int empId, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<PriceEstimate> EndGetPriceEstimatesUnderPreparation(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Defines the operation for Begin/End asynchronous invocation of the 'GetPurchaseOrdersUnderPreparation' operation.
+            /// </summary>
+            /// <returns>The <see cref="System.IAsyncResult"/> instance the asynchronous request.</returns>
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/FollowUpDomainService/GetPurchaseOrdersUnderPreparationDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/FollowUpDomainService/GetPurchaseOrdersUnderPreparation", ReplyAction="http://tempuri.org/FollowUpDomainService/GetPurchaseOrdersUnderPreparationResponse")]
+            System.IAsyncResult BeginGetPurchaseOrdersUnderPreparation(int empId, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<PurchaseOrder> EndGetPurchaseOrdersUnderPreparation(System.IAsyncResult result);
+            
+            /// <summary>
             /// Defines the operation for Begin/End asynchronous invocation of the 'GetMessageByID' operation.
             /// </summary>
             /// <returns>The <see cref="System.IAsyncResult"/> instance the asynchronous request.</returns>
@@ -231,7 +363,7 @@ namespace WorkBook.Server.Services.Todo
         {
             
             /// <summary>
-            /// All three sets are created with EntitySetOperations.None, so the client cannot add,
+            /// All the sets are created with EntitySetOperations.None, so the client cannot add,
             /// edit or remove these entities through the context; they are loaded for display, and
             /// changes go through invoke operations such as JobReqSetStat.
             /// </summary>
@@ -240,6 +372,11 @@ namespace WorkBook.Server.Services.Todo
                 this.CreateEntitySet<FollowUpItem>(EntitySetOperations.None);
                 this.CreateEntitySet<JobRequisitionForSettlement>(EntitySetOperations.None);
                 this.CreateEntitySet<JobRequisitionForSettlement1>(EntitySetOperations.None);
+                this.CreateEntitySet<Job>(EntitySetOperations.None);
+                this.CreateEntitySet<JobInvoiceList>(EntitySetOperations.None);
+                this.CreateEntitySet<JobTask>(EntitySetOperations.None);
+                this.CreateEntitySet<PriceEstimate>(EntitySetOperations.None);
+                this.CreateEntitySet<PurchaseOrder>(EntitySetOperations.None);
             }
         }
 
@@ -294,6 +431,85 @@ namespace WorkBook.Server.Services.Todo
             // Non-side-effecting and composable, matching the WebGet contract operation for this
             // query.
             return base.CreateQuery<JobRequisitionForSettlement1>("GetJobRequisitionForSettlement1", __parameters, false, true);
+        }
+
+        /// <summary>
+        /// Returns an EntityQuery that will invoke the 'GetJobsMissingInvoice' operation when executed.
+        /// </summary>
+        public EntityQuery<Job> GetJobsMissingInvoiceQuery(int empId)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("empId", empId);
+            this.ValidateMethod("GetJobsMissingInvoiceQuery", __parameters);
+            return base.CreateQuery<Job>("GetJobsMissingInvoice", __parameters, false, true);
+        }
+
+        /// <summary>
+        /// Returns an EntityQuery that will invoke the 'GetJobsMissingPriceEstimate' operation when executed.
+        /// </summary>
+        public EntityQuery<Job> GetJobsMissingPriceEstimateQuery(int empId)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("empId", empId);
+            this.ValidateMethod("GetJobsMissingPriceEstimateQuery", __parameters);
+            return base.CreateQuery<Job>("GetJobsMissingPriceEstimate", __parameters, false, true);
+        }
+
+        /// <summary>
+        /// Returns an EntityQuery that will invoke the 'GetTasksNotFullyBooked' operation when executed.
+        /// </summary>
+        public EntityQuery<JobTask> GetTasksNotFullyBookedQuery(int empId, System.Nullable<int> jobId)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("empId", empId);
+            __parameters.Add("jobId", jobId);
+            this.ValidateMethod("GetTasksNotFullyBookedQuery", __parameters);
+            return base.CreateQuery<JobTask>("GetTasksNotFullyBooked", __parameters, false, true);
+        }
+
+        /// <summary>
+        /// Returns an EntityQuery that will invoke the 'GetTaskExtraTimeRequested' operation when executed.
+        /// </summary>
+        public EntityQuery<JobTask> GetTaskExtraTimeRequestedQuery(int empId, System.Nullable<int> jobId)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("empId", empId);
+            __parameters.Add("jobId", jobId);
+            this.ValidateMethod("GetTaskExtraTimeRequestedQuery", __parameters);
+            return base.CreateQuery<JobTask>("GetTaskExtraTimeRequested", __parameters, false, true);
+        }
+
+        /// <summary>
+        /// Returns an EntityQuery that will invoke the 'GetInvoicesUnderPreparation' operation when executed.
+        /// </summary>
+        public EntityQuery<JobInvoiceList> GetInvoicesUnderPreparationQuery(int empId)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("empId", empId);
+            this.ValidateMethod("GetInvoicesUnderPreparationQuery", __parameters);
+            return base.CreateQuery<JobInvoiceList>("GetInvoicesUnderPreparation", __parameters, false, true);
+        }
+
+        /// <summary>
+        /// Returns an EntityQuery that will invoke the 'GetPriceEstimatesUnderPreparation' operation when executed.
+        /// </summary>
+        public EntityQuery<PriceEstimate> GetPriceEstimatesUnderPreparationQuery(int empId)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("empId", empId);
+            this.ValidateMethod("GetPriceEstimatesUnderPreparationQuery", __parameters);
+            return base.CreateQuery<PriceEstimate>("GetPriceEstimatesUnderPreparation", __parameters, false, true);
+        }
+
+        /// <summary>
+        /// Returns an EntityQuery that will invoke the 'GetPurchaseOrdersUnderPreparation' operation when executed.
+        /// </summary>
+        public EntityQuery<PurchaseOrder> GetPurchaseOrdersUnderPreparationQuery(int empId)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("empId", empId);
+            this.ValidateMethod("GetPurchaseOrdersUnderPreparationQuery", __parameters);
+            return base.CreateQuery<PurchaseOrder>("GetPurchaseOrdersUnderPreparation", __parameters, false, true);
         }
 
         /// <summary>
