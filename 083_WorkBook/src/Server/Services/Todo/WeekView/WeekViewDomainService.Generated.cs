@@ -254,6 +254,26 @@ namespace WorkBook.Server.Services.Todo.WeekView {
         }
         
         /// <summary>
+        /// Invokes the GetStartTime operation: when the user's timer started on the task resource, null when it does not run
+        /// on it.
+        /// </summary>
+        public InvokeOperation<System.Nullable<DateTime>> GetStartTime(int taskResId, Action<InvokeOperation<System.Nullable<DateTime>>> callback, object userState) {
+            System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+            parameters.Add("taskResId", taskResId);
+            base.ValidateMethod("GetStartTime", parameters);
+            return base.InvokeOperation<System.Nullable<DateTime>>("GetStartTime", typeof(System.Nullable<DateTime>), parameters, true, callback, userState);
+        }
+        
+        /// <summary>
+        /// Invokes the GetStartTime operation.
+        /// </summary>
+        /// <param name="taskResId">The 'taskResId' value.</param>
+        /// <returns>An <see cref="InvokeOperation"/> that can be used to track the state of the invocation.</returns>
+        public InvokeOperation<System.Nullable<DateTime>> GetStartTime(int taskResId) {
+            return this.GetStartTime(taskResId, null, null);
+        }
+        
+        /// <summary>
         /// The base class calls this to build the container. The sets and their allowed operations
         /// are fixed there, not in the properties above.
         /// </summary>
@@ -329,6 +349,12 @@ namespace WorkBook.Server.Services.Todo.WeekView {
             System.IAsyncResult BeginGetResourceSetting(int resourceId, int settingId, System.AsyncCallback callback, object asyncState);
             
             string EndGetResourceSetting(System.IAsyncResult result);
+            
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/WeekViewDomainService/GetStartTime", ReplyAction="http://tempuri.org/WeekViewDomainService/GetStartTimeResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/WeekViewDomainService/GetStartTimeDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetStartTime(int taskResId, System.AsyncCallback callback, object asyncState);
+            
+            System.Nullable<DateTime> EndGetStartTime(System.IAsyncResult result);
             
             [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/WeekViewDomainService/GetTaskRes", ReplyAction="http://tempuri.org/WeekViewDomainService/GetTaskResResponse")]
             [System.ServiceModel.FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/WeekViewDomainService/GetTaskResDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
