@@ -252,6 +252,14 @@ namespace WorkBook.Server.Services.JobBook
                    select j;
         }
 
+        /// <summary>
+        /// The job statuses a new job may take (enum 33, the job statuses, as the job filter lists them), in their order.
+        /// </summary>
+        public IQueryable<EnumDescr> GetEnumDescrForNewJob()
+        {
+            return DataContext.EnumDescrs.Where(e => e.EnumHdrId == 33).OrderBy(e => e.EnumVal);
+        }
+
         public IQueryable<JobNewCustList> GetCustomersForNewJob(int compId)
         {
             var list = from j in DataContext.JobNewCustLists

@@ -11,6 +11,15 @@ namespace WorkBook.Server.Services.JobBook
 	/// </summary>
 	public partial class JobBookDataClassesDataContext
 	{
+		/// <summary>The enum values of dbo.EnumDescr (JobBookDomainService.GetEnumDescrForNewJob, issue #29).</summary>
+		public System.Data.Linq.Table<EnumDescr> EnumDescrs
+		{
+			get
+			{
+				return this.GetTable<EnumDescr>();
+			}
+		}
+
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetInvoiceType")]
 		public ISingleResult<JobInvoiceType> GetInvoiceType()
 		{

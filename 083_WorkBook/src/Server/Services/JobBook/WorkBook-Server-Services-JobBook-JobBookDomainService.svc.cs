@@ -366,6 +366,24 @@ namespace WorkBook.Server.Services.JobBook {
         }
         
         /// <summary>
+        /// Gets the set of <see cref="EnumDescr"/> entities that exist on the server.
+        /// </summary>
+        public System.ServiceModel.DomainServices.Client.EntitySet<EnumDescr> EnumDescrs {
+            get {
+                return base.EntityContainer.GetEntitySet<EnumDescr>();
+            }
+        }
+        
+        /// <summary>
+        /// Gets the set of <see cref="JobNewCustList"/> entities that exist on the server.
+        /// </summary>
+        public System.ServiceModel.DomainServices.Client.EntitySet<JobNewCustList> JobNewCustLists {
+            get {
+                return base.EntityContainer.GetEntitySet<JobNewCustList>();
+            }
+        }
+        
+        /// <summary>
         /// Gets the set of <see cref="RessProjekter"/> entities that exist on the server.
         /// </summary>
         public System.ServiceModel.DomainServices.Client.EntitySet<RessProjekter> RessProjekters {
@@ -832,6 +850,24 @@ namespace WorkBook.Server.Services.JobBook {
             parameters.Add("jobId", jobId);
             this.ValidateMethod("GetPrimaryDepartmentOfJobQuery", parameters);
             return base.CreateQuery<PrimaryDepartment>("GetPrimaryDepartmentOfJob", parameters, false, true);
+        }
+
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{JobNewCustList}"/> to invoke 'GetCustomerListForNewJob'.
+        /// </summary>
+        public EntityQuery<JobNewCustList> GetCustomerListForNewJobQuery(int userId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("userId", userId);
+            this.ValidateMethod("GetCustomerListForNewJobQuery", parameters);
+            return base.CreateQuery<JobNewCustList>("GetCustomerListForNewJob", parameters, false, true);
+        }
+
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{EnumDescr}"/> to invoke 'GetEnumDescrForNewJob'.
+        /// </summary>
+        public EntityQuery<EnumDescr> GetEnumDescrForNewJobQuery() {
+            this.ValidateMethod("GetEnumDescrForNewJobQuery", null);
+            return base.CreateQuery<EnumDescr>("GetEnumDescrForNewJob", null, false, true);
         }
 
         /// <summary>
@@ -1725,6 +1761,8 @@ namespace WorkBook.Server.Services.JobBook {
                 this.CreateEntitySet<PrimaryDepartment>(EntitySetOperations.None);
                 this.CreateEntitySet<Ress>(EntitySetOperations.None);
                 this.CreateEntitySet<RessContact>(EntitySetOperations.None);
+                this.CreateEntitySet<EnumDescr>(EntitySetOperations.None);
+                this.CreateEntitySet<JobNewCustList>(EntitySetOperations.None);
                 this.CreateEntitySet<RessProjekter>(EntitySetOperations.Add);
                 this.CreateEntitySet<RessSelAfd>(EntitySetOperations.None);
                 this.CreateEntitySet<SysJobtype>(EntitySetOperations.None);
@@ -2160,6 +2198,22 @@ namespace WorkBook.Server.Services.JobBook {
             System.IAsyncResult BeginGetPrimaryDepartmentOfJob(int jobId, System.AsyncCallback callback, object asyncState);
             
             System.ServiceModel.DomainServices.Client.QueryResult<PrimaryDepartment> EndGetPrimaryDepartmentOfJob(System.IAsyncResult result);
+            
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/JobBookDomainService/GetCustomerListForNewJob", ReplyAction="http://tempuri.org/JobBookDomainService/GetCustomerListForNewJobResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/JobBookDomainService/GetCustomerListForNewJobDomainServiceF" +
+                "ault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetCustomerListForNewJob(int userId, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<JobNewCustList> EndGetCustomerListForNewJob(System.IAsyncResult result);
+            
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/JobBookDomainService/GetEnumDescrForNewJob", ReplyAction="http://tempuri.org/JobBookDomainService/GetEnumDescrForNewJobResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/JobBookDomainService/GetEnumDescrForNewJobDomainServiceF" +
+                "ault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetEnumDescrForNewJob(System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<EnumDescr> EndGetEnumDescrForNewJob(System.IAsyncResult result);
             
             [System.ServiceModel.Web.WebGetAttribute()]
             [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/JobBookDomainService/GetProjectForNewJob", ReplyAction="http://tempuri.org/JobBookDomainService/GetProjectForNewJobResponse")]
