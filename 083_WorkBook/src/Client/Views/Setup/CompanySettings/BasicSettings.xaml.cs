@@ -32,7 +32,6 @@ using WorkBook.Server.Services.Setup.Finance;
 // using WorkBook.Server.Services.Setup.TaxCalc; (namespace held by no part)
 using WorkBook.Server.Services.StorageProvider;
 using WorkBook.UI.Controls.CustomControls;
-using DataGrid = System.Windows.Controls.DataGrid;
 using ComboBox = System.Windows.Controls.ComboBox;
 using DataGridCell = System.Windows.Controls.DataGridCell;
 using HyperlinkButton = System.Windows.Controls.HyperlinkButton;

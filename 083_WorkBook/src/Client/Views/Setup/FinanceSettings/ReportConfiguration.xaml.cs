@@ -14,12 +14,12 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
     using WorkBook.Client.Converter.Setup.PostingConfiguration;
     using WorkBook.Client.Controls;
     using WorkBook.Client.Controls.Menu;
-    using WorkBook.Helper;
+    // using WorkBook.Helper; (namespace held by no part)
     using WorkBook.Server.Services.Authentication;
     using WorkBook.Server.Services.Setup.Finance;
     using Infrastructure.View;
     using Infrastructure.View.UriMapper;
-    using WorkBook.Client.RIAServices;
+    // using WorkBook.Client.RIAServices; (namespace held by no part)
 
     [UriMapping("Setup/FinanceSetting/ReportConfiguration")]
     public partial class ReportConfiguration : BasePageView

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.ServiceModel.DomainServices.Client;
-using System.ServiceModel.DomainServices.Client.Web;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;

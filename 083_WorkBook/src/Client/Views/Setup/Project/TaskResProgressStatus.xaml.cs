@@ -38,7 +38,7 @@ using WorkBook.Client.Helper;
 // using WorkBook.Server.Services.Supplier.Contact; (namespace held by no part)
 using Infrastructure.View.UriMapper;
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.Client.Helper.ReportHelper;
+using static WorkBook.Client.Helper.ReportHelper;
 using WorkBook.Server.Services.Home.SimpleTaskView;
 // using WorkBook.Client.Helper.RibbonManager; (namespace held by no part)
 using WorkBook.SharedResources.Language;
