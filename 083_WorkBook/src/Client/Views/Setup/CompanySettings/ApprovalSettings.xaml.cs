@@ -9,7 +9,7 @@ using Infrastructure.View.UriMapper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.Setup.CompanySettings.ApprovalSetting;
+using WorkBook.Server.Services.Setup.CompanySettings;
 
 namespace WorkBook.Client.Views.Setup.CompanySettings
 {

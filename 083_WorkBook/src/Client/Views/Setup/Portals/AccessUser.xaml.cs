@@ -300,7 +300,7 @@ namespace WorkBook.Client.Views.Setup.Portals
                 if (this.newlyCreatedRessTmp != null) {
                     // Focuses the newly added user once, then clears the field so later loads
                     // select the first row again.
-                    this.UserAccessDataGrid.FocusOnNewRow(0, this.newlyCreatedRessTmp, keepSelection: false);
+                    this.UserAccessDataGrid.FocusOnNewRow(0, this.newlyCreatedRessTmp);
                     this.newlyCreatedRessTmp = null;
                 } else {
                     this.UserAccessDataGrid.SelectedIndex = e.AllEntities.Count() > 0 ? 0 : -1;
