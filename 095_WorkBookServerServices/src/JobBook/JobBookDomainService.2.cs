@@ -95,5 +95,47 @@ namespace WorkBook.Server.Services.JobBook
 		{
 			return DataContext.JobExpendituresAfterInvoiceDate(CurrentUser.UserID, invoiceId);
 		}
+
+		public void InsertCustomCode(CustomCode customCode)
+		{
+		    this.DataContext.CustomCodes.InsertOnSubmit(customCode);
+		}
+
+		public void UpdateCustomCode(CustomCode currentCustomCode)
+		{
+		    this.DataContext.CustomCodes.Attach(currentCustomCode, this.ChangeSet.GetOriginal(currentCustomCode));
+		}
+
+		public void DeleteCustomCode(CustomCode customCode)
+		{
+		    this.DataContext.CustomCodes.Attach(customCode);
+		    this.DataContext.CustomCodes.DeleteOnSubmit(customCode);
+		}
+
+		public void InsertCustomCodeReference(CustomCodeReference customCodeReference)
+		{
+		    this.DataContext.CustomCodeReferences.InsertOnSubmit(customCodeReference);
+		}
+
+		public void UpdateCustomCodeReference(CustomCodeReference currentCustomCodeReference)
+		{
+		    this.DataContext.CustomCodeReferences.Attach(currentCustomCodeReference, this.ChangeSet.GetOriginal(currentCustomCodeReference));
+		}
+
+		public void DeleteCustomCodeReference(CustomCodeReference customCodeReference)
+		{
+		    this.DataContext.CustomCodeReferences.Attach(customCodeReference);
+		    this.DataContext.CustomCodeReferences.DeleteOnSubmit(customCodeReference);
+		}
+
+		public void InsertCustomCodeType(CustomCodeType customCodeType)
+		{
+		    this.DataContext.CustomCodeTypes.InsertOnSubmit(customCodeType);
+		}
+
+		public void UpdateCustomCodeType(CustomCodeType currentCustomCodeType)
+		{
+		    this.DataContext.CustomCodeTypes.Attach(currentCustomCodeType, this.ChangeSet.GetOriginal(currentCustomCodeType));
+		}
 	}
 }

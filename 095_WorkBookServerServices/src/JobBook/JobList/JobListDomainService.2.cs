@@ -129,5 +129,10 @@ namespace WorkBook.Server.Services.JobBook.JobList
 				}
 			}
 		}
+
+		public void UpdateCust(Cust currentCust)
+		{
+		    this.DataContext.Custs.Attach(currentCust, this.ChangeSet.GetOriginal(currentCust));
+		}
 	}
 }

@@ -85,5 +85,21 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
                 ThrowExceptionFromErrorID(result);
             }
         }
+
+        public void InsertJobPricePhaseTable(JobPricePhaseTable jobPricePhaseTable)
+        {
+            this.DataContext.JobPricePhaseTables.InsertOnSubmit(jobPricePhaseTable);
+        }
+
+        public void UpdateJobPricePhaseTable(JobPricePhaseTable currentJobPricePhaseTable)
+        {
+            this.DataContext.JobPricePhaseTables.Attach(currentJobPricePhaseTable, this.ChangeSet.GetOriginal(currentJobPricePhaseTable));
+        }
+
+        public void DeleteJobPricePhaseTable(JobPricePhaseTable jobPricePhaseTable)
+        {
+            this.DataContext.JobPricePhaseTables.Attach(jobPricePhaseTable);
+            this.DataContext.JobPricePhaseTables.DeleteOnSubmit(jobPricePhaseTable);
+        }
     }
 }

@@ -45,5 +45,24 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
             taskList.PredecessorIndices = Predecessor;
             DataContext.SubmitChanges();
         }
+
+        [RequiresRole("Employee")]
+        public void InsertTaskList(TaskList taskList)
+        {
+            this.DataContext.TaskLists.InsertOnSubmit(taskList);
+        }
+
+        [RequiresRole("Employee")]
+        public void UpdateTaskList(TaskList currentTaskList)
+        {
+            this.DataContext.TaskLists.Attach(currentTaskList, this.ChangeSet.GetOriginal(currentTaskList));
+        }
+
+        [RequiresRole("Employee")]
+        public void DeleteTaskList(TaskList taskList)
+        {
+            this.DataContext.TaskLists.Attach(taskList);
+            this.DataContext.TaskLists.DeleteOnSubmit(taskList);
+        }
     }
 }

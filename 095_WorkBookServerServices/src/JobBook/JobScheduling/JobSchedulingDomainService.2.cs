@@ -316,5 +316,11 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
         }
 
         #endregion
+
+        [RequiresRole("Employee")]
+        public void UpdateTaskRe(TaskRe currentTaskRe)
+        {
+            this.DataContext.TaskRes.Attach(currentTaskRe, this.ChangeSet.GetOriginal(currentTaskRe));
+        }
     }
 }
