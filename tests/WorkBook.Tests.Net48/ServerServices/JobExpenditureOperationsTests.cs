@@ -62,6 +62,11 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("FROM [dbo].[VendInvDtlMoveDtl] AS [t0]", moveRows.CommandText);
                     Assert.Contains("WHERE [t0].[SessionNum] = @p0", moveRows.CommandText);
                     Assert.Contains("WHERE [t0].[TimeRegRecId] = @p0", service.Context.GetCommand(service.GetTimeRegLog(3)).CommandText);
+
+                    var history = service.Context.GetCommand(service.GetJobValuationHistory(8, 20, 31, 1)).CommandText;
+                    Assert.Contains("FROM [dbo].[JobValuation] AS [t0]", history);
+                    Assert.Contains("[t0].[ValuationId] < @p1", history);
+                    Assert.Contains("FROM [dbo].[Ress] AS [t0]", service.Context.GetCommand(service.GetRess()).CommandText);
                 }
             }
             finally
