@@ -223,5 +223,45 @@ namespace WorkBook.Server.Services.JobBook
             }
             return ret.AsQueryable();
         }
+
+        // The external purchases summed per supplier (company, account, supplier name), profit margin as GetPriceSumValue
+        // computes it.
+        [RequiresAuthentication]
+        public IQueryable<SumBySupplierValue> GetExternalPurchasesSumBySupplier(int jobId)
+        {
+            var query = from je in this.DataContext.JobExpExtAlls
+                        where je.JobId == jobId
+                        group je by new { je.CompIni, je.ArpAccNo, je.VendName } into grp
+                        select new
+                        {
+                            grp.Key.CompIni,
+                            grp.Key.ArpAccNo,
+                            grp.Key.VendName,
+                            AmtSale = grp.Sum(x => x.AmtSale),
+                            AmtNet = grp.Sum(x => x.AmtNet),
+                            AmtGP = grp.Sum(x => x.AmtGP)
+                        };
+            var ret = new List<SumBySupplierValue>();
+            int i = 0;
+            foreach (var item in query.ToList())
+            {
+                i++;
+                decimal amtSale = item.AmtSale.GetValueOrDefault();
+                decimal amtNet = item.AmtNet.GetValueOrDefault();
+                ret.Add(new SumBySupplierValue
+                {
+                    ID = i,
+                    JobId = jobId,
+                    Initial = item.CompIni,
+                    ArpAccNo = item.ArpAccNo,
+                    VendName = item.VendName,
+                    AmtSale = amtSale,
+                    AmtNet = amtNet,
+                    AmtGP = item.AmtGP.GetValueOrDefault(),
+                    ProfitMargin = amtNet == 0 ? 0 : (amtSale - amtNet) / amtNet
+                });
+            }
+            return ret.AsQueryable();
+        }
     }
 }

@@ -461,5 +461,121 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditure
 
             return m;
         }
+
+        // The job's time registrations of the period (TimeRegApproveStatus rows), one line each (ShowType 1), summed
+        // per employee (2) and per activity (3), numbered as the other lists are.
+        private IQueryable<TimeRegApproveStatus> TimeRegsOfPeriod(int currentJob, DateTime? fromDate, DateTime? toDate)
+        {
+            var tras = this.DataContext.TimeRegApproveStatus.Where(x => x.JobId == currentJob);
+
+            if (fromDate.HasValue)
+            {
+                tras = tras.Where(x => x.RegDate >= fromDate.Value.Date);
+            }
+
+            if (toDate.HasValue)
+            {
+                tras = tras.Where(x => x.RegDate <= toDate.Value.Date);
+            }
+
+            return tras;
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobExpendiureHour> GetAllJobExpendiureHour(int currentJob, DateTime? fromDate, DateTime? toDate)
+        {
+            List<JobExpendiureHour> lst = new List<JobExpendiureHour>();
+
+            int i = 0;
+            foreach (var t in TimeRegsOfPeriod(currentJob, fromDate, toDate).OrderBy(x => x.RegDate))
+            {
+                JobExpendiureHour ti = new JobExpendiureHour();
+                ti.RecId = i;
+                ti.AID = t.AID;
+                ti.Acttxt = t.ActTxt;
+                ti.EmpName = t.EmpName;
+                ti.RegDate = t.RegDate;
+                ti.RegDescr = t.RegDescr;
+                ti.RegHrs = t.RegHrs;
+                ti.Cost = t.Cost;
+                ti.Sale = t.Sale;
+                ti.CostTot = t.CostTotal;
+                ti.SaleTot = t.SaleTotal;
+                ti.ApprStat = t.ApprStat;
+                ti.ShowType = 1;
+                lst.Add(ti);
+                i++;
+            }
+
+            return lst.AsQueryable<JobExpendiureHour>();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobExpendiureHour> GetJobExpenditureHourByEmployee(int currentJob, DateTime? fromDate, DateTime? toDate)
+        {
+            var sums = from t in TimeRegsOfPeriod(currentJob, fromDate, toDate)
+                       group t by t.EmpName into grp
+                       orderby grp.Key
+                       select new
+                       {
+                           EmpName = grp.Key,
+                           RegHrsSum = grp.Sum(x => x.RegHrs),
+                           CostSum = grp.Sum(x => x.CostTotal),
+                           SaleSum = grp.Sum(x => x.SaleTotal)
+                       };
+
+            List<JobExpendiureHour> lst = new List<JobExpendiureHour>();
+
+            int i = 0;
+            foreach (var t in sums)
+            {
+                JobExpendiureHour ti = new JobExpendiureHour();
+                ti.RecId = i;
+                ti.EmpName = t.EmpName;
+                ti.RegHrsSum = t.RegHrsSum;
+                ti.CostSum = t.CostSum;
+                ti.SaleSum = t.SaleSum;
+                ti.ShowType = 2;
+                lst.Add(ti);
+                i++;
+            }
+
+            return lst.AsQueryable<JobExpendiureHour>();
+        }
+
+        [RequiresAuthentication]
+        public IQueryable<JobExpendiureHour> GetJobExpenditureHourByWorktype(int currentJob, DateTime? fromDate, DateTime? toDate)
+        {
+            var sums = from t in TimeRegsOfPeriod(currentJob, fromDate, toDate)
+                       group t by new { t.AID, t.ActTxt } into grp
+                       orderby grp.Key.AID
+                       select new
+                       {
+                           grp.Key.AID,
+                           grp.Key.ActTxt,
+                           RegHrsSum = grp.Sum(x => x.RegHrs),
+                           CostSum = grp.Sum(x => x.CostTotal),
+                           SaleSum = grp.Sum(x => x.SaleTotal)
+                       };
+
+            List<JobExpendiureHour> lst = new List<JobExpendiureHour>();
+
+            int i = 0;
+            foreach (var t in sums)
+            {
+                JobExpendiureHour ti = new JobExpendiureHour();
+                ti.RecId = i;
+                ti.AID = t.AID;
+                ti.Acttxt = t.ActTxt;
+                ti.RegHrsSum = t.RegHrsSum;
+                ti.CostSum = t.CostSum;
+                ti.SaleSum = t.SaleSum;
+                ti.ShowType = 3;
+                lst.Add(ti);
+                i++;
+            }
+
+            return lst.AsQueryable<JobExpendiureHour>();
+        }
     }
 }
