@@ -372,5 +372,25 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
         private enum ActionType { None, UpdateAID, ResID, AmtNetCurr, Other };
 
         #endregion
+
+        [Invoke]
+        public void InsertPriceAdjustmentContingency(int? priceId, decimal? val)
+        {
+            int result = this.DataContext.InsertPriceAdjustmentContingency(CurrentUser.UserID, priceId, val);
+            if (result != 0)
+            {
+                ThrowExceptionFromErrorID(result);
+            }
+        }
+
+        [Invoke]
+        public void JobPriceActivityLineMoveUpDown(int recId, bool? moveUp)
+        {
+            int result = this.DataContext.JobPriceActivityLineMoveUpDown(CurrentUser.UserID, recId, moveUp);
+            if (result != 0)
+            {
+                ThrowExceptionFromErrorID(result);
+            }
+        }
     }
 }

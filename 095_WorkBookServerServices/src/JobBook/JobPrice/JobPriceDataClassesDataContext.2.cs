@@ -10,6 +10,20 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 	// The resource list and the pipeline and invoice procedures that the JobPriceDomainService's second piece uses.
 	public partial class JobPriceDataClassesDataContext
 	{
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.InsertPriceAdjustmentContingency")]
+		public int InsertPriceAdjustmentContingency([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="PriceId", DbType="Int")] System.Nullable<int> priceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Value", DbType="Decimal(18,2)")] System.Nullable<decimal> value)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, priceId, value);
+			return ((int)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.JobPriceActivityLineMoveUpDown")]
+		public int JobPriceActivityLineMoveUpDown([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="RecId", DbType="Int")] System.Nullable<int> recId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="MoveUp", DbType="Bit")] System.Nullable<bool> moveUp)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, recId, moveUp);
+			return ((int)(result.ReturnValue));
+		}
+
 		public System.Data.Linq.Table<ResourceListSimple> ResourceListSimples
 		{
 			get

@@ -65,5 +65,17 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
             DataContext.Langs.Attach(lang);
             DataContext.Langs.DeleteOnSubmit(lang);
         }
+
+        // The language of the job's customer, else the user's report language.
+        [Invoke]
+        public int GetDefaultLang(int jobId)
+        {
+            short? customerLcid = (from j in DataContext.Jobs
+                                   join p in DataContext.RessProjekters on j.ProjektID equals p.ProjektID
+                                   join c in DataContext.Custs on p.RessID equals c.CustId
+                                   where j.JobID == jobId
+                                   select c.LCID).FirstOrDefault();
+            return customerLcid ?? CurrentUser.ReportLCID;
+        }
     }
 }

@@ -83,5 +83,16 @@ namespace WorkBook.Server.Services.JobBook.JobTeam
 			this.DataContext.Resses.Attach(ress);
 			this.DataContext.Resses.DeleteOnSubmit(ress);
 		}
+
+		// The job team's resources with their initials and names.
+		public IQueryable<Job_Team> GetTeamByJobId(int jobId)
+		{
+			var team = from t in this.DataContext.JobTeams
+					   join r in this.DataContext.Resses on t.RessID equals r.RessID
+					   where t.JobID == jobId
+					   orderby r.RessNavn
+					   select new { r.RessID, r.ResInitials, r.RessNavn };
+			return team.ToList().Select(r => new Job_Team { RessId = r.RessID, ResInitials = r.ResInitials, ResName = r.RessNavn }).AsQueryable();
+		}
 	}
 }

@@ -112,5 +112,12 @@ namespace WorkBook.Server.Services.JobBook.JobWidgets
             DataContext.TaskRes.Attach(taskRe);
             DataContext.TaskRes.DeleteOnSubmit(taskRe);
         }
+
+        // The tasks of the job's active plan.
+        public IQueryable<JobTask> GetTaskByJobId(int jobId)
+        {
+            return DataContext.JobTasks.Where(jt => DataContext.Tasks.Any(t => t.TaskId == jt.TaskId
+                && DataContext.JobPlans.Any(p => p.PlanId == t.PlanId && p.JobId == jobId && p.IsActive)));
+        }
     }
 }

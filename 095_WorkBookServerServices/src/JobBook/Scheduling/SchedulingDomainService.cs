@@ -1063,5 +1063,10 @@ namespace WorkBook.Server.Services.JobBook.Scheduling
             return departmens.AsQueryable();
         }
         #endregion
+
+        public IQueryable<Act> GetActivity()
+        {
+            return this.DataContext.Acts.Where(a => a.IsActive).OrderBy(a => a.AID);
+        }
     }
 }

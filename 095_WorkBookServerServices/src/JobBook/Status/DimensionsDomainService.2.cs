@@ -197,5 +197,10 @@ namespace WorkBook.Server.Services.JobBook.Status
                 logText += " / Job close date: " + currentJobStatus.AfslutningsDato.ToShortDateString();
             }
         }
+
+        public IQueryable<JobCustomerListView> GetJobCustomerList()
+        {
+            return this.DataContext.JobCustomerListViews;
+        }
     }
 }

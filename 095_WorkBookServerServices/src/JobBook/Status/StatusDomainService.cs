@@ -120,5 +120,13 @@ namespace WorkBook.Server.Services.JobBook.Status
 					 select x);
 		}
 
+
+		public IQueryable<DistributeOverview> GetDistributeOverviewBonus(int? jobId)
+		{
+			return from d in DataContext.DistributeOverviews
+				   where d.JobID == jobId
+				   orderby d.ResName
+				   select d;
+		}
 	}
 }
