@@ -1,5 +1,5 @@
 // The operations written with issue #29 into the job book's smaller built services that the client's contexts call
-// (095's job team, task widgets, scheduling, status, dimensions, language, price activity, hour and job expenditure
+// (095's job team, task widgets, price debtor list, scheduling, status, dimensions, language, price activity, hour and job expenditure
 // services) as the RIA server stand-in describes and runs them.
 using System;
 using System.Data.Common;
@@ -36,6 +36,8 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(typeof(int), DomainServiceDescription.GetDescription(typeof(JobBook.JobPrice.LanguageDomainService)).GetInvokeOperation("GetDefaultLang").ReturnType);
             Assert.NotNull(DomainServiceDescription.GetDescription(typeof(JobBook.JobPrice.JobPriceActivityDomainService)).GetInvokeOperation("JobPriceActivityLineMoveUpDown"));
             Assert.Equal(typeof(JobBook.JobExpenditure.JobExpendiureHour), DomainServiceDescription.GetDescription(typeof(JobBook.JobExpenditure.JobExpenditureHourDomainService)).GetQueryMethod("GetJobExpenditureHourByWorktype").AssociatedType);
+            Assert.Equal(typeof(JobBook.JobPrice.PriceEstimateShowAllDebitor), DomainServiceDescription.GetDescription(typeof(JobBook.JobPrice.DebtorListCustDomainService)).GetQueryMethod("GetAllActiveDebitorForPriceEstimate").AssociatedType);
+            Assert.NotNull(DomainServiceDescription.GetDescription(typeof(JobBook.JobPrice.DebtorListCustDomainService)).GetInvokeOperation("SetDebtorIdOnJobPrice"));
             Assert.Equal(typeof(JobBook.SumBySupplierValue), DomainServiceDescription.GetDescription(typeof(JobBook.JobExpenditureDomainService)).GetQueryMethod("GetExternalPurchasesSumBySupplier").AssociatedType);
 
             var moveUpDown = new AttributeMappingSource().GetModel(typeof(JobBook.JobPrice.JobPriceDataClassesDataContext))

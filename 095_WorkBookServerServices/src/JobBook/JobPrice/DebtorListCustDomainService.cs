@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 
@@ -33,6 +34,36 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
         public string GetDebtorLabel(int? debId)
         {
             return this.DataContext.DebtorGetLabel(debId, true);
+        }
+        // The debtors of the job's customer, blocked ones left out.
+        public IQueryable<DebtorListCust> GetDebtorListCusts(int jobId)
+        {
+            return from d in this.DataContext.DebtorListCusts
+                   join p in this.DataContext.RessProjekters on d.CustId equals p.RessID
+                   join j in this.DataContext.Jobs on p.ProjektID equals j.ProjektID
+                   where j.JobID == jobId && !d.IsBlocked
+                   orderby d.DebName
+                   select d;
+        }
+
+        public IQueryable<PriceEstimateShowDebitorsOnActualJob> GetActiveDebitorOnCompanyForPriceEstimate(int jobId)
+        {
+            return this.DataContext.PriceEstimateShowDebitorsOnActualJobs.Where(d => d.JobId == jobId).OrderBy(d => d.AccountDescription);
+        }
+
+        public IQueryable<PriceEstimateShowAllDebitor> GetAllActiveDebitorForPriceEstimate(int jobId)
+        {
+            return this.DataContext.PriceEstimateShowAllDebitors.Where(d => d.JobId == jobId).OrderBy(d => d.AccountDescription);
+        }
+
+        [Invoke]
+        public void SetDebtorIdOnJobPrice(int jobPriceId, int debtorId)
+        {
+            int result = this.DataContext.SetDebtorIdOnJobPrice(CurrentUser.UserID, jobPriceId, debtorId);
+            if (result != 0)
+            {
+                ThrowExceptionFromErrorID(result);
+            }
         }
     }
 }

@@ -7,7 +7,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 	using System.Reflection;
 	using System;
 
-	// The resource list and the pipeline and invoice procedures that the JobPriceDomainService's second piece uses.
+	// The resource list, the price estimate's debtors and the pipeline, invoice, debtor and activity line procedures that the JobPriceDomainService's second piece uses.
 	public partial class JobPriceDataClassesDataContext
 	{
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.InsertPriceAdjustmentContingency")]
@@ -22,6 +22,29 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 		{
 			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, recId, moveUp);
 			return ((int)(result.ReturnValue));
+		}
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.SetDebtorIdOnJobPrice")]
+		public int SetDebtorIdOnJobPrice([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="PriceId", DbType="Int")] System.Nullable<int> priceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="DebtorId", DbType="Int")] System.Nullable<int> debtorId)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, priceId, debtorId);
+			return ((int)(result.ReturnValue));
+		}
+
+		public System.Data.Linq.Table<PriceEstimateShowDebitorsOnActualJob> PriceEstimateShowDebitorsOnActualJobs
+		{
+			get
+			{
+				return this.GetTable<PriceEstimateShowDebitorsOnActualJob>();
+			}
+		}
+
+		public System.Data.Linq.Table<PriceEstimateShowAllDebitor> PriceEstimateShowAllDebitors
+		{
+			get
+			{
+				return this.GetTable<PriceEstimateShowAllDebitor>();
+			}
 		}
 
 		public System.Data.Linq.Table<ResourceListSimple> ResourceListSimples
@@ -75,6 +98,37 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
 
 		[Column(DbType = "Int NOT NULL")]
 		public int SortIndex { get; set; }
+	}
+	/// <summary>
+	/// A debtor of the job's customer in the job's company that a price estimate can be addressed to.
+	/// </summary>
+	[Table(Name = "dbo.PriceEstimateShowDebitorsOnActualJob")]
+	public class PriceEstimateShowDebitorsOnActualJob
+	{
+		[Column(DbType = "Int NOT NULL")]
+		public int JobId { get; set; }
+
+		[Column(IsPrimaryKey = true, DbType = "Int NOT NULL")]
+		public int ArpAccId { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string AccountDescription { get; set; }
+	}
+
+	/// <summary>
+	/// Any active debtor that a price estimate of the job can be addressed to.
+	/// </summary>
+	[Table(Name = "dbo.PriceEstimateShowAllDebitor")]
+	public class PriceEstimateShowAllDebitor
+	{
+		[Column(DbType = "Int NOT NULL")]
+		public int JobId { get; set; }
+
+		[Column(IsPrimaryKey = true, DbType = "Int NOT NULL")]
+		public int ArpAccId { get; set; }
+
+		[Column(DbType = "NVarChar(255)")]
+		public string AccountDescription { get; set; }
 	}
 }
 #pragma warning restore 1591
