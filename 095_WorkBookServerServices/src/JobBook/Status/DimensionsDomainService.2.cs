@@ -202,5 +202,31 @@ namespace WorkBook.Server.Services.JobBook.Status
         {
             return this.DataContext.JobCustomerListViews;
         }
+        public IQueryable<JobAdjustmentCheckValuesResult> GetJobAdjustmentCheckValues(int? jobId, bool? adminApproval)
+        {
+            return this.DataContext.JobAdjustmentCheckValues(CurrentUser.UserID, jobId, adminApproval);
+        }
+
+        // Changes the jobs' status unless one of them raises the adjustment dialog; returns whether one did (then no
+        // job is changed, as the REST service's status change check sends such a job to its adjustment).
+        [Invoke]
+        public bool ChangeStatusMultiAndCheckAdjustment(IEnumerable<int> jobIds, int status)
+        {
+            foreach (int jobId in jobIds)
+            {
+                var checkValues = this.DataContext.JobAdjustmentCheckValues(CurrentUser.UserID, jobId, false).FirstOrDefault();
+                if (checkValues != null && checkValues.RaiseAdjustmentDlg)
+                {
+                    return true;
+                }
+            }
+
+            foreach (int jobId in jobIds)
+            {
+                JobStatusChangeSP(jobId, status, null, null);
+            }
+
+            return false;
+        }
     }
 }
