@@ -32,6 +32,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(typeof(JobBook.JobTeam.Job_Team), DomainServiceDescription.GetDescription(typeof(JobBook.JobTeam.JobTeamDomainService)).GetQueryMethod("GetTeamByJobId").AssociatedType);
             Assert.Equal(typeof(JobBook.JobWidgets.JobTask), DomainServiceDescription.GetDescription(typeof(JobBook.JobWidgets.JobTaskWidgetsDomainService)).GetQueryMethod("GetTaskByJobId").AssociatedType);
             Assert.Equal(typeof(JobBook.Scheduling.Act), DomainServiceDescription.GetDescription(typeof(JobBook.Scheduling.SchedulingDomainService)).GetQueryMethod("GetActivity").AssociatedType);
+            Assert.Equal(typeof(JobBook.Scheduling.JobTask), DomainServiceDescription.GetDescription(typeof(JobBook.Scheduling.SchedulingDomainService)).GetQueryMethod("GetJobTasks").AssociatedType);
             Assert.Equal(typeof(Status.JobCustomerListView), DomainServiceDescription.GetDescription(typeof(Status.DimensionsDomainService)).GetQueryMethod("GetJobCustomerList").AssociatedType);
             Assert.Equal(typeof(bool), DomainServiceDescription.GetDescription(typeof(Status.DimensionsDomainService)).GetInvokeOperation("ChangeStatusMultiAndCheckAdjustment").ReturnType);
             Assert.Equal("dbo.JobAdjustmentCheckValues", new AttributeMappingSource().GetModel(typeof(Status.StatusDataClassesDataContext))

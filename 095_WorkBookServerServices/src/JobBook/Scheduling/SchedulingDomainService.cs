@@ -530,6 +530,87 @@ namespace WorkBook.Server.Services.JobBook.Scheduling
         #endregion
 
         #region JobTask
+        // The plan's Gantt rows: each phase (IndentLevel 0, dates spanning its tasks; phases without tasks only when
+        // isIncludeEmptyPhases) followed by its tasks (IndentLevel 1) with their activity and the booked, remaining,
+        // unbooked and registered hours of their resources. IDs and sort order run in that order.
+        public IQueryable<JobTask> GetJobTasks(int planId, bool isIncludeEmptyPhases)
+        {
+            var phases = DataContext.TaskPhs.Where(p => p.PlanId == planId).OrderBy(p => p.PhsNo).ToList();
+            var tasks = (from t in DataContext.Tasks
+                         join a in DataContext.Acts on t.AId equals a.AID into acts
+                         from a in acts.DefaultIfEmpty()
+                         where t.PlanId == planId
+                         orderby t.PhsNo, t.TNo
+                         select new
+                         {
+                             Task = t,
+                             ActTxt = a.ActTxt,
+                             Booking = DataContext.TaskRes.Where(r => r.TaskId == t.TaskId).Sum(r => r.Hrs),
+                             Remaining = DataContext.TaskRes.Where(r => r.TaskId == t.TaskId).Sum(r => (decimal?)r.HrsRem),
+                             NotBooked = DataContext.TaskRes.Where(r => r.TaskId == t.TaskId).Sum(r => (decimal?)r.HrsNotBooked),
+                             TimeReg = DataContext.TaskRes.Where(r => r.TaskId == t.TaskId).Sum(r => (decimal?)r.HrsTimeReg)
+                         }).ToList();
+
+            List<JobTask> rows = new List<JobTask>();
+            int id = 0;
+            foreach (var phase in phases)
+            {
+                var phaseTasks = tasks.Where(t => t.Task.PhsNo == phase.PhsNo).ToList();
+                if (phaseTasks.Count == 0 && !isIncludeEmptyPhases)
+                {
+                    continue;
+                }
+
+                id++;
+                DateTime? phaseStart = phaseTasks.Min(t => t.Task.StartDate);
+                DateTime? phaseEnd = phaseTasks.Max(t => t.Task.EndDate);
+                rows.Add(new JobTask
+                {
+                    ID = id,
+                    IndentLevel = 0,
+                    SortOrder = (short)id,
+                    TaskName = phase.PhsName,
+                    TaskPhaseNo = phase.PhsNo,
+                    TaskPhaseName = phase.PhsName,
+                    StartDate = phaseStart,
+                    EndDate = phaseEnd,
+                    PreferredStartTime = phaseStart ?? DateTime.Today
+                });
+
+                foreach (var item in phaseTasks)
+                {
+                    id++;
+                    var t = item.Task;
+                    rows.Add(new JobTask
+                    {
+                        ID = id,
+                        IndentLevel = 1,
+                        SortOrder = (short)id,
+                        TaskId = t.TaskId,
+                        TaskName = t.TName,
+                        TaskNo = t.TNo,
+                        TaskPhaseNo = t.PhsNo,
+                        TaskPhaseName = phase.PhsName,
+                        AId = t.AId,
+                        ActTxt = item.ActTxt,
+                        StartDate = t.StartDate,
+                        EndDate = t.EndDate,
+                        Workdays = t.WorkDays,
+                        PreferredStartTime = t.StartDate ?? DateTime.Today,
+                        Description = t.TNote,
+                        Booking = item.Booking,
+                        Remaining = item.Remaining,
+                        NotBooked = item.NotBooked,
+                        TimeReg = item.TimeReg,
+                        StartDateString = t.StartDate.HasValue ? t.StartDate.Value.ToString("d", System.Globalization.CultureInfo.InvariantCulture) : null,
+                        EndDateString = t.EndDate.HasValue ? t.EndDate.Value.ToString("d", System.Globalization.CultureInfo.InvariantCulture) : null
+                    });
+                }
+            }
+
+            return rows.AsQueryable();
+        }
+
         public void InsertJobTask(JobTask jobTask)
         {
             this.DataContext.JobTasks.InsertOnSubmit(jobTask);
