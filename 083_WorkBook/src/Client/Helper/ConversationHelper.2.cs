@@ -60,6 +60,12 @@ namespace WorkBook.Client.Helper
                 ConversationNotification(conversationId, commentId, senderId, type);
         }
 
+        /// <summary>The instant notification handler's form: it knows the comment and its sender, not the conversation.</summary>
+        public static void NotifyAboutEvent(int? commentId, int? senderId, bool remove)
+        {
+            NotifyAboutEvent(null, commentId, senderId, remove ? ConversationNotificationType.Remove : ConversationNotificationType.Add);
+        }
+
         public static void UpdateConversationGroups(List<int> groupIds, int conversationId, bool remove)
         {
             if (ConversationGroupUpdate == null)

@@ -126,9 +126,9 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
         }
 
         [Function(Name = "dbo.EmployeeReactivate")]
-        public int EmployeeReactivate([Parameter(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [Parameter(Name = "EmpId", DbType = "Int")] System.Nullable<int> empId)
+        public int EmployeeReactivate([Parameter(Name = "UID", DbType = "Int")] System.Nullable<int> uID, [Parameter(Name = "EmpId", DbType = "Int")] System.Nullable<int> empId, [Parameter(Name = "DisableEmpId", DbType = "Int")] System.Nullable<int> disableEmpId, [Parameter(Name = "ExpiryDate", DbType = "DateTime")] System.Nullable<System.DateTime> expiryDate, [Parameter(Name = "RplConv", DbType = "Bit")] System.Nullable<bool> rplConv)
         {
-            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, empId);
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, empId, disableEmpId, expiryDate, rplConv);
             return ((int)(result.ReturnValue));
         }
 

@@ -87,9 +87,9 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
         }
 
         [Invoke]
-        public void EmployeeReactivate(int empId)
+        public void EmployeeReactivate(int empId, int? disableEmpId, DateTime? expiryDate, bool isRplConv)
         {
-            int ErrorId = DataContext.EmployeeReactivate(CurrentUser.UserID, empId);
+            int ErrorId = DataContext.EmployeeReactivate(CurrentUser.UserID, empId, disableEmpId, expiryDate, isRplConv);
             if (ErrorId > 0)
             {
                 ThrowExceptionFromErrorID(ErrorId);

@@ -127,9 +127,9 @@ namespace WorkBook.Server.Services.Setup.MaterialSettings
         #region Add New Type
 
         [Invoke]
-        public int? MatSetupAddType(int? matTypeId, string matName, int currency)
+        public int? MatSetupAddType(int? matTypeId, string matName, int? currency, int? matId)
         {
-            int? newId = null;
+            int? newId = matId;
             this.DataContext.MatSetupAddType(CurrentUser.UserID, matTypeId, ref newId, matName, currency);
             return newId;
         }

@@ -56,13 +56,13 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             }
         }
 
-        public int CopyVoucher(int compId, string oldVouch, string newVouch, string invoiceNo, bool reverse, bool copyVoucher)
+        public int CopyVoucher(int compId, string oldVouch, string newVouch, string invoiceNo, bool reverse, bool copyVoucher, bool setPostingDate)
         {
 
             // Copies VendInv and VendInvDtl in DB
             int? voucher = 0;
 
-            DataContext.VendInvCopy(CurrentUser.UserID, CurrentUser.UserID, compId, oldVouch, newVouch, invoiceNo, reverse, ref voucher);
+            DataContext.VendInvCopy(CurrentUser.UserID, CurrentUser.UserID, compId, oldVouch, newVouch, invoiceNo, reverse, setPostingDate, ref voucher);
 
             var oldVoucher = DataContext.VendInvs.Single(x => x.VouchNo == oldVouch);
             var newVendInv = DataContext.VendInvs.Single(x => x.VouchNo == newVouch);

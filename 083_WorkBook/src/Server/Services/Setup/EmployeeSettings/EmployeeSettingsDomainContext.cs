@@ -699,6 +699,70 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings {
         }
         
         /// <summary>
+        /// Invokes the EmployeeReactivate operation.
+        /// </summary>
+        public InvokeOperation EmployeeReactivate(int empId, Nullable<int> disableEmpId, Nullable<System.DateTime> expiryDate, bool isRplConv, Action<InvokeOperation> callback, object userState) {
+            this.ValidateMethod("EmployeeReactivate", new System.Collections.Generic.Dictionary<string, object>() {
+                    {
+                        "empId",
+                        empId},
+                    {
+                        "disableEmpId",
+                        disableEmpId},
+                    {
+                        "expiryDate",
+                        expiryDate},
+                    {
+                        "isRplConv",
+                        isRplConv}});
+            return this.InvokeOperation("EmployeeReactivate", typeof(void), new System.Collections.Generic.Dictionary<string, object>() {
+                    {
+                        "empId",
+                        empId},
+                    {
+                        "disableEmpId",
+                        disableEmpId},
+                    {
+                        "expiryDate",
+                        expiryDate},
+                    {
+                        "isRplConv",
+                        isRplConv}}, true, callback, userState);
+        }
+        
+        /// <summary>
+        /// Invokes the EmployeeReactivate operation.
+        /// </summary>
+        public InvokeOperation EmployeeReactivate(int empId, Nullable<int> disableEmpId, Nullable<System.DateTime> expiryDate, bool isRplConv) {
+            this.ValidateMethod("EmployeeReactivate", new System.Collections.Generic.Dictionary<string, object>() {
+                    {
+                        "empId",
+                        empId},
+                    {
+                        "disableEmpId",
+                        disableEmpId},
+                    {
+                        "expiryDate",
+                        expiryDate},
+                    {
+                        "isRplConv",
+                        isRplConv}});
+            return this.InvokeOperation("EmployeeReactivate", typeof(void), new System.Collections.Generic.Dictionary<string, object>() {
+                    {
+                        "empId",
+                        empId},
+                    {
+                        "disableEmpId",
+                        disableEmpId},
+                    {
+                        "expiryDate",
+                        expiryDate},
+                    {
+                        "isRplConv",
+                        isRplConv}}, true, null, null);
+        }
+        
+        /// <summary>
         /// Invokes the EmpMoveComp operation.
         /// </summary>
         public InvokeOperation<System.Nullable<int>> EmpMoveComp(Nullable<int> empId, Nullable<int> toCompId, Nullable<int> toCompDepId, Nullable<System.DateTime> employDate, Action<InvokeOperation<System.Nullable<int>>> callback, object userState) {
@@ -1140,7 +1204,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings {
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/EmployeeSettingsDomainService/EmployeeReactivate", ReplyAction="http://tempuri.org/EmployeeSettingsDomainService/EmployeeReactivateResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/EmployeeSettingsDomainService/EmployeeReactivateDomainServic" +
                     "eFault", Name="DomainServiceFault", Namespace="DomainServices")]
-            System.IAsyncResult BeginEmployeeReactivate(int empId, System.AsyncCallback callback, object asyncState);
+            System.IAsyncResult BeginEmployeeReactivate(int empId, System.Nullable<int> disableEmpId, System.Nullable<System.DateTime> expiryDate, bool isRplConv, System.AsyncCallback callback, object asyncState);
             
             void EndEmployeeReactivate(System.IAsyncResult result);
             

@@ -426,6 +426,30 @@ namespace WorkBook.Server.Services.Setup.MaterialSettings {
         }
         
         /// <summary>
+        /// The added material takes matId where the caller gives one (else the server numbers it);
+        /// no name or currency is sent.
+        /// </summary>
+        public InvokeOperation<int> MatSetupAddType(Nullable<int> matTypeId, Nullable<int> matId, Action<InvokeOperation<int>> callback, object userState) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("matTypeId", matTypeId);
+            parameters.Add("matId", matId);
+            this.ValidateMethod("MatSetupAddType", parameters);
+            return this.InvokeOperation<int>("MatSetupAddType", typeof(int), parameters, true, callback, userState);
+        }
+        
+        /// <summary>
+        /// The added material takes matId where the caller gives one (else the server numbers it);
+        /// no name or currency is sent.
+        /// </summary>
+        public InvokeOperation<int> MatSetupAddType(Nullable<int> matTypeId, Nullable<int> matId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("matTypeId", matTypeId);
+            parameters.Add("matId", matId);
+            this.ValidateMethod("MatSetupAddType", parameters);
+            return ((InvokeOperation<int>)(this.InvokeOperation("MatSetupAddType", typeof(int), parameters, true, null, null)));
+        }
+        
+        /// <summary>
         /// matTypeId is nullable and currency is a required int. The returned key may be null, like
         /// MatGrpAdd's.
         /// </summary>
@@ -715,7 +739,7 @@ namespace WorkBook.Server.Services.Setup.MaterialSettings {
             [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/MaterialSettingDomainService/MatSetupAddType", ReplyAction="http://tempuri.org/MaterialSettingDomainService/MatSetupAddTypeResponse")]
             [System.ServiceModel.FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/MaterialSettingDomainService/MatSetupAddTypeDomainServiceFau" +
                 "lt", Name="DomainServiceFault", Namespace="DomainServices")]
-            System.IAsyncResult BeginMatSetupAddType(Nullable<int> matTypeId, string matName, int currency, System.AsyncCallback callback, object asyncState);
+            System.IAsyncResult BeginMatSetupAddType(Nullable<int> matTypeId, string matName, Nullable<int> currency, Nullable<int> matId, System.AsyncCallback callback, object asyncState);
             
             Nullable<int> EndMatSetupAddType(System.IAsyncResult result);
             

@@ -340,6 +340,19 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             return (InvokeOperation<int>)this.InvokeOperation("CopyVoucher", typeof(int), parameters, true, null, null);
         }
 
+        public InvokeOperation<int> CopyVoucher(int compId, string oldVouch, string newVouch, string invoiceNo, bool reverse, bool copyVoucher, bool setPostingDate) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("compId", compId);
+            parameters.Add("oldVouch", oldVouch);
+            parameters.Add("newVouch", newVouch);
+            parameters.Add("invoiceNo", invoiceNo);
+            parameters.Add("reverse", reverse);
+            parameters.Add("copyVoucher", copyVoucher);
+            parameters.Add("setPostingDate", setPostingDate);
+            this.ValidateMethod("CopyVoucher", parameters);
+            return (InvokeOperation<int>)this.InvokeOperation("CopyVoucher", typeof(int), parameters, true, null, null);
+        }
+
         public InvokeOperation<int> CustomAddVendInv(int userId, int compId, int creditorId, string invoiceNo, string voucherNo, DateTime invoiceDate, int currencyId, System.Nullable<decimal> totalAmount, string description) {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("userId", userId);
@@ -681,7 +694,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/CopyVoucher", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/CopyVoucherResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/CopyVoucherDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
-            IAsyncResult BeginCopyVoucher(int compId, string oldVouch, string newVouch, string invoiceNo, bool reverse, bool copyVoucher, AsyncCallback callback, object asyncState);
+            IAsyncResult BeginCopyVoucher(int compId, string oldVouch, string newVouch, string invoiceNo, bool reverse, bool copyVoucher, bool setPostingDate, AsyncCallback callback, object asyncState);
 
             int EndCopyVoucher(IAsyncResult result);
 
