@@ -107,10 +107,10 @@ namespace WorkBook.Server.Services.Setup.JobTypes
 		}
 		#endregion
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.SysJobTypeMerge")]
-		public int SysJobTypeMerge([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="JobTypeId", DbType="Int")] System.Nullable<int> jobTypeId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ReplaceId", DbType="Int")] System.Nullable<int> replaceId)
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.JobTypeReplace")]
+		public int JobTypeReplace([global::System.Data.Linq.Mapping.ParameterAttribute(Name="ResourceId", DbType="Int")] System.Nullable<int> resourceId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Id", DbType="Int")] System.Nullable<int> id, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Id2", DbType="Int")] System.Nullable<int> id2, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CopyOverOriginal", DbType="Bit")] System.Nullable<bool> copyOverOriginal)
 		{
-			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, jobTypeId, replaceId);
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), resourceId, id, id2, copyOverOriginal);
 			return ((int)(result.ReturnValue));
 		}
 	}

@@ -7,7 +7,7 @@ namespace WorkBook.Server.Services.Setup.JobTypes
     /// <summary>
     /// The job type setup (the client's JobTypeDomainContext, JobTypes view and its merge dialog): the job types with
     /// their details and the details' values, the price / plan templates and check lists they point at, the grids'
-    /// edits, and the merge of one job type into another through dbo.SysJobTypeMerge.
+    /// edits, and the merge of one job type into another through dbo.JobTypeReplace (as the settings module runs it; the dialog does not copy over the original).
     /// </summary>
     [RequiresAuthentication]
     [RequiresRole("Employee")]
@@ -95,7 +95,7 @@ namespace WorkBook.Server.Services.Setup.JobTypes
         [Invoke]
         public void SysJobTypeMerge(int? jobTypeId, int? replaceId)
         {
-            int errorId = this.DataContext.SysJobTypeMerge(CurrentUser.UserID, jobTypeId, replaceId);
+            int errorId = this.DataContext.JobTypeReplace(CurrentUser.UserID, jobTypeId, replaceId, false);
             if (errorId != 0)
             {
                 ThrowExceptionFromErrorID(errorId);

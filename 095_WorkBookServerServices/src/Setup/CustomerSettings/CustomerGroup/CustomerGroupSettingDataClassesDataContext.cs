@@ -63,10 +63,10 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
 			}
 		}
 
-		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.CustomerGroupJobDimensionUpdate")]
-		public int CustomerGroupJobDimensionUpdate([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CustId", DbType="Int")] System.Nullable<int> custId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CustGrpId", DbType="Int")] System.Nullable<int> custGrpId)
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.CustGrpJobDimensionUpdate")]
+		public int CustGrpJobDimensionUpdate([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UserId", DbType="Int")] System.Nullable<int> userId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="InsertDimension15", DbType="Int")] System.Nullable<int> insertDimension15, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="InsertDimension28", DbType="Int")] System.Nullable<int> insertDimension28)
 		{
-			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, custId, custGrpId);
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), userId, insertDimension15, insertDimension28);
 			return ((int)(result.ReturnValue));
 		}
 	}

@@ -63,7 +63,7 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
         [Invoke]
         public void CustomerGroupJobDimensionUpdate(int? custId, int? custGrpId)
         {
-            int errorId = this.DataContext.CustomerGroupJobDimensionUpdate(CurrentUser.UserID, custId, custGrpId);
+            int errorId = this.DataContext.CustGrpJobDimensionUpdate(CurrentUser.UserID, custId, custGrpId);
             if (errorId != 0)
             {
                 ThrowExceptionFromErrorID(errorId);
