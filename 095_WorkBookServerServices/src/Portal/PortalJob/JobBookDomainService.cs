@@ -31,9 +31,9 @@ namespace WorkBook.Server.Services.Portal.PortalJob
 
         }
 
-        public int JobChangeStatus(int? jobid, int statusId)
+        public int JobChangeStatus(int? jobid, int statusId, DateTime? newJobCloseDate)
         {
-            int result = DataContext.JobStatusChange(CurrentUser.UserID, jobid, statusId, null);
+            int result = DataContext.JobStatusChange(CurrentUser.UserID, jobid, statusId, null, newJobCloseDate);
             return result;
         }
 
@@ -57,6 +57,22 @@ namespace WorkBook.Server.Services.Portal.PortalJob
         {
             var setting = DataContext.ResSettings.FirstOrDefault(x => x.ResId == CurrentUser.UserID && x.SettingId == settingId);
             return (setting != null && setting.SettingValue == "1");
+        }
+
+        /// <summary>
+        /// The portal user's access level of the setting: 1 full, 2 read-only, 3 hidden (the value the setting holds; 3 where it has none).
+        /// </summary>
+        [Invoke]
+        public int HasAccessExtended(int settingId)
+        {
+            var setting = DataContext.ResSettings.FirstOrDefault(x => x.ResId == CurrentUser.UserID && x.SettingId == settingId);
+            int level;
+            return (setting != null && int.TryParse(setting.SettingValue, out level)) ? level : 3;
+        }
+
+        public IQueryable<SysJobtype> GetSysJobTypes()
+        {
+            return DataContext.SysJobtypes;
         }
 
 
@@ -116,9 +132,9 @@ namespace WorkBook.Server.Services.Portal.PortalJob
         }
 
         [Invoke]
-        public int? GetDimensionDefaultValue(int companyId, int customerId, int dimensionNumber)
+        public int? GetDimensionDefaultValue(int companyId, int customerId, int? customerContactId, int dimensionNumber)
         {
-            int? result = DataContext.GetDimensionDefaultValue(companyId, customerId, null, dimensionNumber);
+            int? result = DataContext.GetDimensionDefaultValue(companyId, customerId, customerContactId, dimensionNumber);
             return result;
         }
    }
