@@ -136,6 +136,13 @@ namespace WorkBook.Server.Services.SchedulingBook
             return ((int)(result.ReturnValue));
         }
 
+        [Function(Name="dbo.ChangeCapUsed")]
+        public int ChangeCapUsed([Parameter(Name="UID", DbType="Int")] System.Nullable<int> uID, [Parameter(Name="StartTime", DbType="DateTime")] System.Nullable<System.DateTime> startTime, [Parameter(Name="EndTime", DbType="DateTime")] System.Nullable<System.DateTime> endTime, [Parameter(Name="HrsUsed", DbType="Money")] System.Nullable<decimal> hrsUsed, [Parameter(Name="Delete", DbType="Bit")] System.Nullable<bool> delete, [Parameter(Name="TaskId", DbType="Int")] System.Nullable<int> taskId, [Parameter(Name="ResId", DbType="Int")] System.Nullable<int> resId)
+        {
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, startTime, endTime, hrsUsed, delete, taskId, resId);
+            return ((int)(result.ReturnValue));
+        }
+
         [Function(Name="dbo.PlanRecalc")]
         public int PlanRecalc([Parameter(Name="UID", DbType="Int")] System.Nullable<int> uID, [Parameter(Name="PlanId", DbType="Int")] System.Nullable<int> planId, [Parameter(Name="TaskId", DbType="Int")] System.Nullable<int> taskId, [Parameter(Name="CapSchedError", DbType="Bit")] ref System.Nullable<bool> capSchedError)
         {

@@ -291,6 +291,16 @@ namespace WorkBook.Server.Services.SchedulingBook
             DataContext.PlanTaskResMove(CurrentUser.UserID, taskResId, move2ResId, allocateHours, ref NewTaskReaId);
         }
 
+        [Invoke]
+        public void ChangeCapUsed(DateTime? startTime, DateTime? endTime, decimal? hrsUsed, bool? delete, int? taskId, int? resId)
+        {
+            int errorId = DataContext.ChangeCapUsed(CurrentUser.UserID, startTime, endTime, hrsUsed, delete, taskId, resId);
+            if (errorId != 0)
+            {
+                ThrowExceptionFromErrorID(errorId);
+            }
+        }
+
     }
 
     /// ------------------------------------------------

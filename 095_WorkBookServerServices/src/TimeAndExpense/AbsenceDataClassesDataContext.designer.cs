@@ -84,5 +84,15 @@ namespace WorkBook.Server.Services.TimeAndExpense
             IExecuteResult result = this.ExecuteMethodCall(this, (MethodInfo)MethodBase.GetCurrentMethod(), uID, absenceRequestId);
             return (int)result.ReturnValue;
         }
+
+        [Function(Name = "dbo.EmpDeleteAbsence")]
+        public int EmpDeleteAbsence(
+            [Parameter(Name = "UID", DbType = "Int")] int? uID,
+            [Parameter(Name = "RecId", DbType = "Int")] int? recId,
+            [Parameter(Name = "NoWarn", DbType = "Bit")] bool? noWarn)
+        {
+            IExecuteResult result = this.ExecuteMethodCall(this, (MethodInfo)MethodBase.GetCurrentMethod(), uID, recId, noWarn);
+            return (int)result.ReturnValue;
+        }
     }
 }

@@ -25,17 +25,17 @@ namespace WorkBook.Server.Services.TimeAndExpense
             return DataContext.AbsenceRequests.Where(x => x.ResourceId == empId && x.IsDeleted == false && x.ApprovalStatus == ApprovalStatus.Posted);
         }
 
-        public IQueryable<GetAbsenceListStatusResult> GetAbsenceListStatus(int? empId, int? holiPeriodId)
+        public IQueryable<GetAbsenceListStatusResult> GetAbsenceListStatus(int? empId, int? compHoliPeriodId)
         {
-            return DataContext.GetAbsenceListStatus(empId, holiPeriodId);
+            return DataContext.GetAbsenceListStatus(empId, compHoliPeriodId);
         }
-        public IQueryable<GetAbsenceListRegistrationsResult> GetAbsenceListRegistrations(int? empId, int? holiPeriodId)
+        public IQueryable<GetAbsenceListRegistrationsResult> GetAbsenceListRegistrations(int? empId, int? compHoliPeriodId)
         {
-            return DataContext.GetAbsenceListRegistrations(empId, holiPeriodId);
+            return DataContext.GetAbsenceListRegistrations(empId, compHoliPeriodId);
         }
-        public IQueryable<GetAbsenceListFlexOverviewResult> GetAbsenceListFlexOverview(int? empId, int? holiPeriodId)
+        public IQueryable<GetAbsenceListFlexOverviewResult> GetAbsenceListFlexOverview(int? empId, int? compHoliPeriodId)
         {
-            return DataContext.GetAbsenceListFlexOverview(empId, holiPeriodId);
+            return DataContext.GetAbsenceListFlexOverview(empId, compHoliPeriodId);
         }
 
         [Invoke]
@@ -44,6 +44,23 @@ namespace WorkBook.Server.Services.TimeAndExpense
             foreach (var id in ids)
             {
                 DataContext.AbsenceRequestDelete(CurrentUser.UserID, id);
+            }
+        }
+
+        /// <summary>
+        /// Deletes the absence registrations (the registrations list's RecId) through dbo.EmpDeleteAbsence, as the personal
+        /// expense module deletes an absence entry.
+        /// </summary>
+        [Invoke]
+        public void AbsenceRegistrationsDelete(List<int> ids)
+        {
+            foreach (var id in ids)
+            {
+                int errorId = DataContext.EmpDeleteAbsence(CurrentUser.UserID, id, false);
+                if (errorId != 0)
+                {
+                    ThrowExceptionFromErrorID(errorId);
+                }
             }
         }
     }

@@ -56,6 +56,18 @@ namespace WorkBook.Server.Services.TimeAndExpense
                 this.DataContext.JobMatRegs.DeleteOnSubmit(jobMatReg);
             }
         }
+
+        /// <summary>
+        /// The employee's product registrations (the rows of dbo.JobMatReg registered by the employee)
+        /// </summary>
+        [RequiresAuthentication]
+        public IQueryable<MaterialRegistration> GetMaterialRegistrations(int empId)
+        {
+            return from registration in this.DataContext.MaterialRegistrations
+                   where this.DataContext.JobMatRegs.Any(m => m.MatRegID == registration.RegId && m.RessID == empId)
+                   orderby registration.Date
+                   select registration;
+        }
         #endregion
 
         #region Material

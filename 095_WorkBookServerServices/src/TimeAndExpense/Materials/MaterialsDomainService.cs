@@ -28,6 +28,15 @@ namespace WorkBook.Server.Services.TimeAndExpense.Materials
                 return base.DataContext.JobMaterialLists.Where(x => x.EmployeeId == currentUserId);
         }
 
+        /// <summary>
+        /// One of the current user's expense lines, read again after an edit
+        /// </summary>
+        public IQueryable<JobMaterialList> GetJobMatExpSingle(int jobMatExpId)
+        {
+            int currentUserId = CurrentUser.UserID;
+            return base.DataContext.JobMaterialLists.Where(x => x.ID == jobMatExpId && x.EmployeeId == currentUserId);
+        }
+
         #region JobMatExpForUser
 
         /// <summary>

@@ -132,9 +132,9 @@ namespace WorkBook.Server.Services.Todo.Approval
             DataContext.SubmitChanges();
         }
 
-        public IQueryable<TimeRegApproverList> GetTimeRegApproverList(int empId)
+        public IQueryable<TimeRegApproverList> GetTimeRegApproverList(int empId, bool HideToday)
         {
-            return this.DataContext.TimeRegApproverLists.Where(x => x.ApproverResourceId == empId);
+            return this.DataContext.TimeRegApproverLists.Where(x => x.ApproverResourceId == empId && (!HideToday || x.RegDate < DateTime.Today));
         }
         #endregion
 
