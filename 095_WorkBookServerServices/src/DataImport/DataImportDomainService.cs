@@ -166,9 +166,9 @@ namespace WorkBook.Server.Services.DataImport
         }
 
         [Invoke]
-        public void FinJournalFileImportExec(int importId, int journalId, int journalSeq, int compId,int? bankID)
+        public void FinJournalFileImportExec(int importId, int journNo, int journalSeq, int compId,int? bankID)
         {
-            var ret = DataContext.FinJournalFileImportExec(CurrentUser.UserID, importId, compId, journalId, journalSeq, bankID);
+            var ret = DataContext.FinJournalFileImportExec(CurrentUser.UserID, importId, compId, journNo, journalSeq, bankID);
             if (ret != 0)
             {
                 ThrowExceptionFromErrorID(ret);

@@ -20,10 +20,10 @@ namespace WorkBook.Server.Services.TimeAndExpense
         }
 
         /// <summary>
-        /// Returns absence codes for the employee's company, with a "&lt;Select&gt;" entry at index
-        /// 0 marked by Id -1.
+        /// Returns absence codes for the employee's company (or for the company itself where isCompId is set), with a
+        /// "&lt;Select&gt;" entry at index 0 marked by Id -1.
         /// </summary>
-        public IQueryable<AbsenceCode> GetAbsence(int empID)
+        public IQueryable<AbsenceCode> GetAbsence(int refId, bool isCompId)
         {
             IQueryable<AbsenceCode> absences;
 
@@ -39,7 +39,7 @@ namespace WorkBook.Server.Services.TimeAndExpense
                 from abs in DataContext.AbsenceCodes
                 join job in DataContext.JobAbsences on abs.JobId equals job.JobID
                 where dayTypeList.Contains(abs.DayTypeId) && abs.Blocked == false
-                    && abs.CompId == DataContext.Emps.Where(emp => emp.EmpId == empID).Select(emp => emp.CompId).SingleOrDefault()
+                    && abs.CompId == (isCompId ? refId : DataContext.Emps.Where(emp => emp.EmpId == refId).Select(emp => emp.CompId).SingleOrDefault())
                     && job.JobStatusID < 4
                 orderby abs.Descr
                 select abs;
@@ -72,6 +72,33 @@ namespace WorkBook.Server.Services.TimeAndExpense
             {
                 ThrowExceptionFromErrorID(errID);
             }
+        }
+
+        /// <summary>
+        /// The absence request of each of the employees (ids separated by ';'); the messages of the requests that
+        /// fail, one a line, are the answer the screen shows.
+        /// </summary>
+        [Invoke]
+        public string AbsenceRequestCreateMulti(string empIds, int? absenceID, string fromDate, string toDate, decimal? hour, string dscr)
+        {
+            DateTime openDate = DateTime.Parse(fromDate, System.Globalization.CultureInfo.InvariantCulture).Date;
+            DateTime? openEndDate = string.IsNullOrEmpty(toDate) ? (DateTime?)null : DateTime.Parse(toDate, System.Globalization.CultureInfo.InvariantCulture).Date;
+
+            var messages = new List<string>();
+            foreach (var empId in empIds.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse))
+            {
+                int errID = DataContext.AbsenceRequestCreate(CurrentUser.UserID, empId, absenceID, openDate, openEndDate, hour, dscr);
+                if (errID != 0)
+                {
+                    messages.Add(GetMessageByID(errID));
+                }
+            }
+            return string.Join(Environment.NewLine, messages);
+        }
+
+        public IQueryable<CompForAbsence> GetCompanies()
+        {
+            return DataContext.GetTable<CompForAbsence>().Where(x => x.IsActive).OrderBy(x => x.CompName);
         }
 
         public IQueryable<Emp> GetEmployee()

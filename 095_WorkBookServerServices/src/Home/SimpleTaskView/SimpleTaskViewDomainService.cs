@@ -118,9 +118,9 @@ namespace WorkBook.Server.Services.Home.SimpleTaskView
 			return DataContext.TaskTimerStart(CurrentUser.UserID, resourceId, taskId, startTime);
 		}
 		
-		public List<TaskTimerStopResult> TaskTimerStop(int? resourceId, int? taskId)
+		public List<TaskTimerStopResult> TaskTimerStop(int? resId, int? taskId)
 		{
-			return DataContext.TaskTimerStop(CurrentUser.UserID, resourceId, taskId).ToList();
+			return DataContext.TaskTimerStop(CurrentUser.UserID, resId, taskId).ToList();
 		}
 		
 		public void DeleteTaskListSimpleResult(TaskListSimpleResult entity)
