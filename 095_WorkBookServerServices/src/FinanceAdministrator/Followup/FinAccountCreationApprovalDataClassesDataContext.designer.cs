@@ -6,7 +6,7 @@ using System.Linq;
 namespace WorkBook.Server.Services.FinanceAdministrator.Followup
 {
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-	public class FinAccountCreationApprovalDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class FinAccountCreationApprovalDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new System.Data.Linq.Mapping.AttributeMappingSource();
 

@@ -115,5 +115,62 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Followup
                 }
             }
         }
+
+        public IQueryable<JobReqUnsettledResult> JobReqUnsettled()
+        {
+            return this.DataContext.JobReqUnsettled();
+        }
+
+        /// <summary>
+        /// userId is unused; the status is set for CurrentUser.UserID, as the purchase order management sets it.
+        /// </summary>
+        [System.ServiceModel.DomainServices.Server.Invoke]
+        public void SetJobReqStatus(int userId, int reqId, int newStatusId)
+        {
+            int status = this.DataContext.JobReqSetStat(CurrentUser.UserID, reqId, newStatusId, "", null, "");
+            if (status != 0)
+                ThrowExceptionFromErrorID(status);
+        }
+
+        [System.ServiceModel.DomainServices.Server.Invoke]
+        public void AdminFollowUpJobMileageRemoveMulti(IEnumerable<int> mecs)
+        {
+            foreach (int jobMileageId in mecs)
+            {
+                int status = this.DataContext.JobMileageDelete(CurrentUser.UserID, jobMileageId);
+                if (status != 0)
+                    ThrowExceptionFromErrorID(status);
+            }
+        }
+
+        [System.ServiceModel.DomainServices.Server.Invoke]
+        public void JobMileageRejectSelected(int mileageId, string rejectComment)
+        {
+            int status = this.DataContext.JobMileageReject(CurrentUser.UserID, mileageId, rejectComment);
+            if (status != 0)
+                ThrowExceptionFromErrorID(status);
+        }
+
+        [System.ServiceModel.DomainServices.Server.Invoke]
+        public void JobSubsistenceAllowanceDeleteSP(int? jobSubsistenceId)
+        {
+            int status = this.DataContext.JobSubsistenceAllowanceDelete(CurrentUser.UserID, jobSubsistenceId);
+            if (status != 0)
+                ThrowExceptionFromErrorID(status);
+        }
+
+        /// <summary>
+        /// The uid parameter is ignored, as in JobMatExpRejectSP; each allowance is rejected for the logged-in user.
+        /// </summary>
+        [System.ServiceModel.DomainServices.Server.Invoke]
+        public void JobSubsistenceAllowanceRejectSP(int? uid, IEnumerable<int> jobSubsistence, string rejectComment)
+        {
+            foreach (int jobSubsistenceAllowanceId in jobSubsistence)
+            {
+                int status = this.DataContext.JobSubsistenceAllowanceReject(CurrentUser.UserID, jobSubsistenceAllowanceId, rejectComment);
+                if (status != 0)
+                    ThrowExceptionFromErrorID(status);
+            }
+        }
     }
 }
