@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace WorkBook.Server.Services.Selvovo {
     using System.Linq;
     using System.ServiceModel.DomainServices.Hosting;
@@ -74,6 +75,61 @@ namespace WorkBook.Server.Services.Selvovo {
             return from srp in this.DataContext.SetupResProfileSubs
                    orderby srp.Title
                    select srp;
+        }
+
+        public IQueryable<ResourceProfile> GetResourceProfilesByRessID(int ressID) {
+            return this.DataContext.ResourceProfiles.Where(p => p.RessID == ressID);
+        }
+
+        /// <summary>
+        /// The profile type references of every resource type (as GetSetupResProfileTypeRefByResTypeID for one).
+        /// </summary>
+        public IQueryable<SetupProfileTypeRef> GetSetupResProfileTypeRef() {
+            var returnData = from srp in this.DataContext.SetupResProfiles
+                             join srpt in this.DataContext.SetupResProfileTypeRefs on srp.ProfileId equals srpt.ProfileId
+                             orderby srp.ProfileId, srp.Title
+                             select new { srp.ProfileId, srp.Title, srpt.ResTypeId };
+
+            return returnData.AsEnumerable().Select(i => new SetupProfileTypeRef {
+                ProfileId = i.ProfileId,
+                ResTypeId = i.ResTypeId,
+                Title = i.Title
+            }).ToList().AsQueryable();
+        }
+
+        public IQueryable<ResourceList> GetResourceList() {
+            return this.DataContext.ResourceLists.OrderBy(r => r.RessNavn);
+        }
+
+        /// <summary>
+        /// The current user's search criteria.
+        /// </summary>
+        public IQueryable<ResourceProfileSearch> GetResourceProfileSearch() {
+            return this.DataContext.ResourceProfileSearches.Where(s => s.UserId == CurrentUser.UserID);
+        }
+
+        public void InsertResourceProfileSearch(ResourceProfileSearch resourceProfileSearch) {
+            resourceProfileSearch.UserId = CurrentUser.UserID;
+            this.DataContext.ResourceProfileSearches.InsertOnSubmit(resourceProfileSearch);
+        }
+
+        public void UpdateResourceProfileSearch(ResourceProfileSearch resourceProfileSearch) {
+            this.DataContext.ResourceProfileSearches.Attach(resourceProfileSearch, this.ChangeSet.GetOriginal(resourceProfileSearch));
+        }
+
+        [Invoke]
+        public void RemoveResourceProfileSearchMultiple(IEnumerable<int> recIds) {
+            var ids = recIds.ToList();
+            this.DataContext.ResourceProfileSearches.DeleteAllOnSubmit(this.DataContext.ResourceProfileSearches.Where(s => ids.Contains(s.RecId)));
+            this.DataContext.SubmitChanges();
+        }
+
+        /// <summary>
+        /// The resources that match the user's search criteria (dbo.ResourceProfileSearchGetResult).
+        /// </summary>
+        [Invoke]
+        public IEnumerable<int> ResourceProfileSearchGetResultSP(bool includeNonActive, bool useIntersect) {
+            return this.DataContext.ResourceProfileSearchGetResult(CurrentUser.UserID, includeNonActive, useIntersect).Select(r => r.RessID).ToList();
         }
     }
 }

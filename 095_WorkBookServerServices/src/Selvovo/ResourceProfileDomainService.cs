@@ -9,7 +9,7 @@ using System.ServiceModel.DomainServices.Server;
 namespace WorkBook.Server.Services.Selvovo
 {
   [Database(Name = "wbMaster")]
-  public class ResourceProfileDataClassesDataContext : DataContext
+  public partial class ResourceProfileDataClassesDataContext : DataContext
   {
     private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 
