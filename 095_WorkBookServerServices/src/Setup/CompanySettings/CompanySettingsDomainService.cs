@@ -718,5 +718,80 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
             this.DataContext.CompVariables.Attach(var, this.ChangeSet.GetOriginal(var));
             this.DataContext.SubmitChanges();
         }
+
+        /// <summary>
+        /// The creditor accounts of every company that an employee may be mapped to (as GetArpAccounts for one company).
+        /// </summary>
+        public IQueryable<ArpAccount> GetArpAccountForCreditorMapping()
+        {
+            return from x in DataContext.ArpAccounts
+                   where x.ArpAccType == 1 && x.IsBlocked == false
+                   orderby x.CompId, x.ArpAccName
+                   select x;
+        }
+
+        public IQueryable<ConsolidationAccountCompany> GetConsolidationAccount(int compId)
+        {
+            return DataContext.ConsolidationAccountCompanies.Where(x => x.CompId == compId);
+        }
+
+        public IQueryable<ConsolidationFinAccount> GetConsolidationFinAccounts(int compId)
+        {
+            return DataContext.ConsolidationFinAccounts.Where(x => x.CompId == compId).OrderBy(x => x.LineNum);
+        }
+
+        /// <summary>
+        /// The expense default accounts of every company (as GetExpDefaultAccount for one company).
+        /// </summary>
+        public IQueryable<FinAccount> GetExpDefaultAccountOnAllComp()
+        {
+            return from f in this.DataContext.FinAccounts
+                   where f.AccType == 0 && f.IsBlocked == false && f.Automatic == false
+                   orderby f.CompId, f.LineNum
+                   select f;
+        }
+
+        public IQueryable<HolidayCalendarHeader> GetHolidayCalendars()
+        {
+            return DataContext.HolidayCalendarHeaders.OrderBy(h => h.CalendarName);
+        }
+
+        /// <summary>
+        /// The job number setup of one customer in each of its companies (as GetJobNumberSetup lists a company's customers).
+        /// </summary>
+        public IQueryable<JobNumberTable> GetJobNumberSetupOnSpecificCust(int custId)
+        {
+            var query = from c in this.DataContext.Custs
+                        join p in this.DataContext.CustComps on c.CustId equals p.CustId
+                        join co in this.DataContext.Comps on p.CompId equals co.CompID
+                        where c.CustId == custId
+                        orderby co.CompName
+                        select new
+                        {
+                            p.CompId,
+                            co.CompName,
+                            c.CustId,
+                            c.CustName,
+                            p.CompRespEmpId,
+                            p.NewJobPermission,
+                            p.NewJobMethod,
+                            p.NewJobStart,
+                            p.NewJobEnd,
+                            p.ExpDefaultAccId
+                        };
+
+            return query.AsEnumerable().Select(result => new JobNumberTable
+            {
+                CompId = result.CompId,
+                CustId = result.CustId,
+                CustName = result.CustName,
+                CompRespEmpId = result.CompRespEmpId,
+                NewJobPermission = result.NewJobPermission,
+                NewJobMethod = result.NewJobMethod,
+                NewJobStart = result.NewJobStart,
+                NewJobEnd = result.NewJobEnd,
+                ExpDefaultAccId = result.ExpDefaultAccId
+            }).ToList().AsQueryable();
+        }
     }
 }
