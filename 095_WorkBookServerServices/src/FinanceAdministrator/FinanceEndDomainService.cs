@@ -199,5 +199,23 @@ namespace WorkBook.Server.Services.FinanceAdministrator
         }
         #endregion FinancialEnd
         private GeneralLedgerEntryDataClassesDataContext gereralDataContext = CreateDataContext<GeneralLedgerEntryDataClassesDataContext>(true);
+
+        public IQueryable<FinancialEndEntity> GetFinancialEnd(int compId, int yearId)
+        {
+            return DataContext.FinancialEndEntities.Where(f => f.CompId == compId && f.FinYearId == yearId);
+        }
+
+        /// <summary>
+        /// The next voucher number of the company's default sequence (dbo.FinGetVouchSeq without a sequence).
+        /// </summary>
+        [Invoke]
+        public string FinGetVouchSeq(int compid)
+        {
+            string vouchNo = string.Empty;
+            int errorNo = DataContext.FinGetVouchSeq(compid, null, ref vouchNo, null, null);
+            if (errorNo != 0)
+                ThrowExceptionFromErrorID(errorNo);
+            return vouchNo;
+        }
     }
 }

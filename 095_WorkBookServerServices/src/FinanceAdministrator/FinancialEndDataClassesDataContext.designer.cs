@@ -7,7 +7,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
 	#region FinancialEndDataClassesDataContext
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
-	public class FinancialEndDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class FinancialEndDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();

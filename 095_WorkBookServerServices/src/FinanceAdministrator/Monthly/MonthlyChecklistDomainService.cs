@@ -102,6 +102,10 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Monthly
         {
             DataContext.FinPeriodCheckListInitialize(CurrentUser.UserID, activeCompanyId, financePeriodId, true);
         }
-    }
 
+        public IQueryable<Comp> GetComp()
+        {
+            return this.DataContext.Comps.Where(c => c.IsActive).OrderBy(c => c.CompName);
+        }
+    }
 }

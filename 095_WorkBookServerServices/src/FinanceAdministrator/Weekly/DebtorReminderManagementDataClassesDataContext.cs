@@ -13,7 +13,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Weekly
 	/// are actually opened.
 	/// </summary>
 	[Database(Name = "wbmaster")]
-	public class DebtorReminderManagementDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class DebtorReminderManagementDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		/// <summary>
 		/// One attribute mapping is shared by every instance, so the mapping metadata for these

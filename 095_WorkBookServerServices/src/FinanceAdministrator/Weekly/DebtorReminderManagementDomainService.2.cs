@@ -488,5 +488,44 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Weekly
 
         #endregion
 
+        #region Reminder operations, texts and accrual reversal
+
+        public IQueryable<DebtorReminderOperation> GetDebtorReminderOperations()
+        {
+            return DataContext.DebtorReminderOperations;
+        }
+
+        /// <summary>
+        /// The reminder text's subject, body and report text in each language (dbo.DebtorReminderTextLang with the
+        /// language's name); UpdateTranslation writes them back by RecId.
+        /// </summary>
+        public IQueryable<Translation> GetTranslation(int activeDebtorReminderId)
+        {
+            var query = from t in DataContext.DebtorReminderTextLangs
+                        join l in DataContext.Langs on t.LCID equals l.LCID
+                        where t.DebtorReminderTextId == activeDebtorReminderId
+                        orderby l.LangName
+                        select new { t.RecId, t.LCID, l.LangName, t.ReminderSubject, t.ReminderBody, t.ReportReminderDescriptionText };
+
+            return query.AsEnumerable().Select(t => new Translation
+            {
+                ID = t.RecId,
+                LCID = t.LCID,
+                LangName = t.LangName,
+                ReminderSubject = t.ReminderSubject,
+                ReminderBody = t.ReminderBody,
+                ReportReminderDescriptionText = t.ReportReminderDescriptionText
+            }).ToList().AsQueryable();
+        }
+
+        [Invoke]
+        public void JobInvoiceAccrualReverse(DateTime? date, int? id)
+        {
+            int result = DataContext.JobInvoiceAccrualReverse(CurrentUser.UserID, date, id);
+            if (result != 0)
+                ThrowExceptionFromErrorID(result);
+        }
+
+        #endregion
     }
 }
