@@ -308,6 +308,17 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily
                 ThrowExceptionFromErrorID(result);
         }
 
+        /// <summary>
+        /// Clears the eliminations that other users have open on the account (dbo.ArpEqRemoveOtherUsersEq).
+        /// </summary>
+        [Invoke]
+        public void ArpEqRemoveOtherUsersEq(int? arpAccId)
+        {
+            var result = DataContext.ArpEqRemoveOtherUsersEq(CurrentUser.UserID, arpAccId);
+            if (result > 0)
+                ThrowExceptionFromErrorID(result);
+        }
+
 
         public IQueryable<PickList> GetCostCode(int compId)
         {

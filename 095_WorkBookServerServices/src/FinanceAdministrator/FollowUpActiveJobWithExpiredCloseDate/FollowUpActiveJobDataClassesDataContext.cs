@@ -13,7 +13,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.FollowUpActiveJobWithExp
 	/// the connection string points at.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
-	public class FollowUpActiveJobDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class FollowUpActiveJobDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		
 		/// <summary>

@@ -86,6 +86,24 @@ namespace WorkBook.Server.Services.FinanceAdministrator.FollowUpActiveJobWithExp
     [RequiresAuthentication]
     public class FollowUpActiveJob : WorkBookDomainService<FollowUpActiveJobDataClassesDataContext>
     {
+        /// <summary>
+        /// The user's active jobs whose close date has passed (dbo.GetActiveJobList), oldest first; SaveEndDate moves a
+        /// date.
+        /// </summary>
+        public IQueryable<ActiveJobsListEx> GetActiveJobList()
+        {
+            return DataContext.GetActiveJobList(CurrentUser.UserID).OrderBy(j => j.ClosureDate)
+                .Select(j => new ActiveJobsListEx
+                {
+                    JobId = j.JobId,
+                    JobName = j.JobName,
+                    CustomerName = j.CustomerName,
+                    EmployeeName = j.EmployeeName,
+                    JobStatusDescr = j.JobStatusDescr,
+                    ClosureDate = j.ClosureDate
+                });
+        }
+
         [Update]
         public void UpdateActiveJobsList(ActiveJobsListEx modifiedItem)
         {

@@ -12,7 +12,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Maintenance
 	/// The database name in this attribute is used only when no connection string names a database.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-	public class AdminEditApprovedDataClassDataContext : System.Data.Linq.DataContext
+	public partial class AdminEditApprovedDataClassDataContext : System.Data.Linq.DataContext
 	{
 		/// <summary>
 		/// A single static mapping source is shared by all instances so the attribute mapping is

@@ -161,6 +161,11 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Maintenance
             DataContext.SubmitChanges();
         }
 
+        public IQueryable<TimeEntryUserActivityListResult> GetActListTimeRegFromFunction(int? empId, int? jobId, DateTime? regDate)
+        {
+            return this.DataContext.TimeEntryUserActivityList(empId, jobId, regDate);
+        }
+
         public IQueryable<ActListTimeReg> GetActListTimeReg()
         {
             return DataContext.ActListTimeRegs;
