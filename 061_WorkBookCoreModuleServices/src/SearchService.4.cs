@@ -3,13 +3,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
+using System.Xml;
 
 using ServiceStack.OrmLite;
 
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Helpers;
+using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.DataAccess.Extensions;
 using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Responses;
@@ -21,6 +24,7 @@ using WorkBook.Shared.ServiceModel.DTO.Job.Invoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.General;
+using WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document;
 
 #endregion
 
@@ -158,5 +162,130 @@ namespace WorkBook.Core.Module.Services
          // rather than an empty list.
          return elements;
       }
+
+		public async Task<List<WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document.Document>> Get(DocumentsSearchRequest request)
+		{
+			var currentDocguids = await DocumentsManager.GetDocumentGuidIdsFromNameSearch(request.SearchString);
+			var pars = await DocumentsManager.GetParsForDocuments(currentDocguids);
+
+			var result = new List<WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document.Document>();
+			foreach (var docPar in currentDocguids)
+			{
+				var thisDoc = new Document() { DocumentGuid = docPar.Key };
+
+				if (pars.TryGetValue(docPar.Key, out List<string>? filePars))
+				{
+					thisDoc.ExtendedData = new()
+					{
+						{ "Pars", filePars }
+					};
+				}
+
+				for (int i = 0; i < docPar.Value.Count; i++)
+				{
+					if (docPar.Value[i].ArchiveFileType == "Closed")
+						thisDoc.AiringDocumentId = docPar.Value[i].ArchiveFileId;
+					else
+					{
+						if (!thisDoc.ExtendedData.ContainsKey("WorkFiles"))
+							thisDoc.ExtendedData.Add("WorkFiles", new List<int>() { docPar.Value[i].ArchiveFileId });
+						else
+                        {
+							if(thisDoc.ExtendedData["WorkFiles"] is List<int> ids)
+								ids.Add(docPar.Value[i].ArchiveFileId);
+                        }
+					}
+
+					result.Add(thisDoc);
+				}
+			}
+
+			return result;
+        }
+
+        public async Task<List<BriefingContentSearch>> Get(BriefingContentSearchRequest request)
+        {
+			var folderID = UserSession.CompaniesAccess.Where(x => x.CompanyId == UserSession.CompanyId).Select(x => x.AudioFolderId).FirstOrDefault();
+
+			if (!string.IsNullOrEmpty(request.MarketXMLStr))
+			{
+				XmlDocument doc = new XmlDocument();
+				doc.LoadXml(request.MarketXMLStr);
+
+				var doclist = doc.SelectNodes("//ID");
+				int[] array = new int[doclist.Count];
+				for (int i = 0; i < doclist.Count; i++)
+				{
+					int jid = 0;
+					int.TryParse(doclist[i].InnerText, out jid);
+					array[i] = jid;
+				}
+				var jobsQ = Db.From<Job>()
+					.Where(o => array.Contains(o.MarketId.Value));
+
+				var filteredJobsByQ = await Db.SelectAsync<Job>(jobsQ);
+
+				int[] jobIdsMarket = new int[filteredJobsByQ.Count];
+
+				for (int i = 0; i < filteredJobsByQ.Count; i++)
+					jobIdsMarket[i] = filteredJobsByQ[i].Id;
+
+				request.JobIds = jobIdsMarket;
+			}
+
+			var from = (!string.IsNullOrEmpty(request.From)) ? Convert.ToDateTime(request.From) : new DateTime(2000, 1, 1);
+			var to = (!string.IsNullOrEmpty(request.To)) ? Convert.ToDateTime(request.To) : new DateTime(2120, 1, 1);
+
+			List<int> jobNumbers;
+			if (request.JobIds.Length == 0)
+			{
+				var jobsQ = Db.From<Job>()
+					.Where(x => x.CompanyId == UserSession.CompanyId)
+					.And(x => (x.ConfirmationDate.Value >= from && x.ConfirmationDate.Value <= to) || (x.LastEditTime >= from && x.LastEditTime <= to))
+					.And(exp => exp.JobStageId >= 4 || exp.JobStageId == null)
+					.Select(x => x.Id)
+					.Limit(5000);
+
+				jobNumbers = await Db.WBSelectAsync<Job, int>(jobsQ);
+			}
+			else
+			{
+				if (request.RoleIds.Length > 0)
+				{
+					var usersInRolesJobIds = Db.From<Job>()
+						.WBIn(x => x.Id, request.JobIds)
+						.WBIn(x => x.MarketId, request.RoleIds)
+						.Select(x => x.Id);
+
+					var userCompanyIds = Db.From<Job>()
+						.WBIn(x => x.Id, request.JobIds)
+						.WBIn(x => x.CompanyId, UserSession.CompaniesAccess.Select(y => y.CompanyId).ToArray())
+						.Select(x => x.Id);
+
+                    var navigations = Db.From<Job>()
+                        .WBIn(x => x.Id, request.JobIds)
+						.WBNotIn(x => x.Id, userCompanyIds)
+						.WBNotIn(x => x.Id, usersInRolesJobIds)
+						.Select(x => x.Id);
+
+					if (request.NumberOfUserRolesOnJob == UniqueRoleType.None)
+                        navigations.WBNotIn(x => x.Id, usersInRolesJobIds);
+					else if (request.NumberOfUserRolesOnJob == UniqueRoleType.Exactly && request.RoleBatch == FinanceDepartmentType.InvoicesOut)
+                        navigations.Where($"{JobRelationDataHelper.GenerateMultiRelatedJobRoleIdColumn(request.RoleIds.ToList())} = {request.RoleIds.Length}");
+
+                    jobNumbers = await Db.WBSelectAsync<Job, int>(navigations);
+					request.JobIds = jobNumbers.ToArray();
+				}
+
+				jobNumbers = request.JobIds.ToList();
+			}
+
+			if (jobNumbers.Count == 0)
+				return new List<BriefingContentSearch>();
+
+			List<BriefingContentSearch> searchResult = await Briefing.SearchBriefing(request, jobNumbers, folderID.GetValueOrDefault(-1));
+
+			return searchResult;
+		}
    }
 }

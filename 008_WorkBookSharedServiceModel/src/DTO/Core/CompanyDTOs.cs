@@ -87,6 +87,11 @@ namespace WorkBook.Shared.ServiceModel.DTO.Core
         [Alias("AllowEmpSetup")]
         public bool AllowEmployeeSetup { get; set; }
         public bool AllowFinance { get; set; }
+        /// <summary>
+        /// The employee's audio folder in the company (061's briefing content search hands it to the briefing search).
+        /// Column of its name.
+        /// </summary>
+        public int? AudioFolderId { get; set; }
         public bool AllowEmployee { get; set; }
         public bool AllowTaskBooking { get; set; }
         public bool AllowPipelineAccess { get; set; }

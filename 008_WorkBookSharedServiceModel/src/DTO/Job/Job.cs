@@ -649,6 +649,13 @@ namespace WorkBook.Shared.ServiceModel.DTO.Job
         public int? CustomerProjectId { get; set; }
         public int? GroupId { get; set; }
         public int? MarketId { get; set; }
+        /// <summary>
+        /// The job's confirmation date, last edit time and stage: 061's briefing content search reads jobs of the
+        /// company confirmed or edited in the period and at stage 4 or later (or without a stage). Columns of their names.
+        /// </summary>
+        public DateTime? ConfirmationDate { get; set; }
+        public DateTime? LastEditTime { get; set; }
+        public int? JobStageId { get; set; }
         public int? SectorId { get; set; }
         public int? ServiceLineId { get; set; }
         public int? AccountingId { get; set; }

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using ServiceStack;
 
 using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.Constants;
 
 namespace WorkBook.Shared.ServiceModel.Requests.Core
 {
@@ -84,6 +85,32 @@ namespace WorkBook.Shared.ServiceModel.Requests.Core
 
         [ApiMember(Description = "The start period for the search.", IsRequired = false, DataType = "string", Format = "date-time", ParameterType="body")]
         public DateTime? FromDate { get; set; }   
+
+        /// <summary>
+        /// The members 061's handler (SearchService) reads: markets as an XML list of ID elements (their jobs are
+        /// searched), the period as date texts, the jobs and the roles (markets) to search, and how the roles must
+        /// stand on a job.
+        /// </summary>
+        [ApiMember(Description = "Markets to search the jobs of, as XML (//ID elements).", IsRequired = false, DataType = "string", ParameterType="body")]
+        public string MarketXMLStr { get; set; }
+
+        [ApiMember(Description = "The start of the period (jobs confirmed or edited since).", IsRequired = false, DataType = "string", ParameterType="body")]
+        public string From { get; set; }
+
+        [ApiMember(Description = "The end of the period.", IsRequired = false, DataType = "string", ParameterType="body")]
+        public string To { get; set; }
+
+        [ApiMember(Description = "The jobs to search.", IsRequired = false, DataType = "array", ParameterType="body")]
+        public int[] JobIds { get; set; } = [];
+
+        [ApiMember(Description = "The roles to search the jobs on.", IsRequired = false, DataType = "array", ParameterType="body")]
+        public int[] RoleIds { get; set; } = [];
+
+        [ApiMember(Description = "How the roles must stand on a job.", IsRequired = false, DataType = "integer", Format = "int32", ParameterType="body")]
+        public UniqueRoleType NumberOfUserRolesOnJob { get; set; }
+
+        [ApiMember(Description = "The department batch of the roles.", IsRequired = false, DataType = "integer", Format = "int32", ParameterType="body")]
+        public FinanceDepartmentType RoleBatch { get; set; }
     }
 
     /// <summary>

@@ -3,6 +3,7 @@ using ServiceStack.DataAnnotations;
 namespace WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document
 {
     using System;
+    using System.Collections.Generic;
     using Shared.ServiceModel.DTO.DocumentsStorage;
     using Shared.ServiceModel.DTO.Resources;
     using Shared.ServiceModel.DTO.Settings.Job;
@@ -59,6 +60,20 @@ namespace WorkBook.Shared.ServiceModel.DTO.DocumentsStorage.Document
 
         [ForeignKeyInformation(typeof(JobFolder), nameof(JobFolder.Id))]
         public int? JobFolderId { get; set; }
+
+        /// <summary>
+        /// What 061's document search (SearchService, Get(DocumentsSearchRequest)) fills on the documents it finds in the
+        /// archive: the archived document's guid, its extended data ("Pars": its pars; "WorkFiles": the ids of its work
+        /// files) and the id of its closed (airing) file. Not columns.
+        /// </summary>
+        [Ignore]
+        public Guid DocumentGuid { get; set; }
+
+        [Ignore]
+        public Dictionary<string, object> ExtendedData { get; set; } = new();
+
+        [Ignore]
+        public int? AiringDocumentId { get; set; }
 
         public override string ToString()
         {
