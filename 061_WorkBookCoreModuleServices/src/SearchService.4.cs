@@ -271,7 +271,7 @@ namespace WorkBook.Core.Module.Services
 					if (request.NumberOfUserRolesOnJob == UniqueRoleType.None)
                         navigations.WBNotIn(x => x.Id, usersInRolesJobIds);
 					else if (request.NumberOfUserRolesOnJob == UniqueRoleType.Exactly && request.RoleBatch == FinanceDepartmentType.InvoicesOut)
-                        navigations.Where($"{JobRelationDataHelper.GenerateMultiRelatedJobRoleIdColumn(request.RoleIds.ToList())} = {request.RoleIds.Length}");
+                        navigations.Where($"{JobRelationDataHelper.GenerateMultiRelatedJobRoleIdColumn(navigations, request.RoleIds.ToList())} = {request.RoleIds.Length}");
 
                     jobNumbers = await Db.WBSelectAsync<Job, int>(navigations);
 					request.JobIds = jobNumbers.ToArray();

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
+using ServiceStack.OrmLite;
 
 namespace WorkBook.Shared.DataAccess
 {
@@ -12,14 +12,14 @@ namespace WorkBook.Shared.DataAccess
     {
         /// <summary>
         /// A column that counts how many of the roles stand on the job (row of Job): 1 where its MarketId is one of them,
-        /// else 0 (0 for no roles). The ids are whole numbers, written as such.
+        /// else 0 (0 for no roles). The ids go in as parameters of the query the column is used in.
         /// </summary>
-        public static string GenerateMultiRelatedJobRoleIdColumn(List<int> roleIds)
+        public static string GenerateMultiRelatedJobRoleIdColumn<T>(SqlExpression<T> query, List<int> roleIds)
         {
             if (roleIds == null || roleIds.Count == 0)
                 return "0";
 
-            var ids = string.Join(",", roleIds.Select(x => x.ToString(CultureInfo.InvariantCulture)));
+            var ids = string.Join(",", roleIds.Select(x => query.AddParam(x).ParameterName));
 
             return $"(CASE WHEN \"MarketId\" IN ({ids}) THEN 1 ELSE 0 END)";
         }
