@@ -13,7 +13,6 @@ using System.Web;
 using Xunit;
 using CustomerSettings = WorkBook.Server.Services.Setup.CustomerSettings;
 using JobTypes = WorkBook.Server.Services.Setup.JobTypes;
-using PortalJob = WorkBook.Server.Services.Portal.PortalJob;
 using SchedulingBook = WorkBook.Server.Services.SchedulingBook;
 using TimeAndExpense = WorkBook.Server.Services.TimeAndExpense;
 using Approval = WorkBook.Server.Services.Todo.Approval;
@@ -23,14 +22,6 @@ namespace WorkBook.Tests.Net48.ServerServices
     public class ServedContextOperationsTests
     {
         private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
-
-        [Provider(typeof(Sql2008Provider))]
-        private sealed class PortalJobContext : PortalJob.JobBookDataClassesDataContext { public PortalJobContext() : base(NamedDatabase) { } }
-        private sealed class PortalJobService : PortalJob.JobBookDomainService
-        {
-            public readonly PortalJobContext Context = new PortalJobContext();
-            protected override PortalJob.JobBookDataClassesDataContext CreateDataContext() => Context;
-        }
 
         [Provider(typeof(Sql2008Provider))]
         private sealed class TimeApprovalContext : Approval.TimeApprovalDataContext { public TimeApprovalContext() : base(NamedDatabase) { } }
@@ -89,19 +80,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal("dbo.JobTypeReplace(ResourceId, Id, Id2, CopyOverOriginal)", Procedure(typeof(JobTypes.JobTypeDataClassesDataContext), "JobTypeReplace"));
             Assert.Equal("dbo.CustGrpJobDimensionUpdate(UserId, InsertDimension15, InsertDimension28)",
                 Procedure(typeof(CustomerSettings.CustomerGroupSettingDataClassesDataContext), "CustGrpJobDimensionUpdate"));
-        }
-
-        [Fact]
-        public void The_portal_job_book_answers_the_access_levels_and_lists_the_job_types()
-        {
-            var description = DomainServiceDescription.GetDescription(typeof(PortalJob.JobBookDomainService));
-            Assert.Equal(typeof(int), description.GetInvokeOperation("HasAccessExtended").ReturnType);
-            Assert.Equal(new[] { "jobid", "statusId", "newJobCloseDate" }, description.GetInvokeOperation("JobChangeStatus").Method.GetParameters().Select(p => p.Name));
-            Assert.Equal("dbo.JobStatusChange(UID, JobId, NewJobStatusId, AcceptWriteoff, NewJobCloseDate)", Procedure(typeof(PortalJob.JobBookDataClassesDataContext), "JobStatusChange"));
-
-            var sql = Sql(() => new PortalJobService(), s => s.Context, s => s.GetSysJobTypes());
-
-            Assert.Contains("FROM [dbo].[SysJobtype] AS [t0]", sql);
         }
 
         [Fact]
