@@ -23,6 +23,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             : base(domainClient) {
         }
 
+        public EntitySet<AccrualDetail> AccrualDetails {
+            get {
+                return base.EntityContainer.GetEntitySet<AccrualDetail>();
+            }
+        }
+
         public EntitySet<ActVat> ActVats {
             get {
                 return base.EntityContainer.GetEntitySet<ActVat>();
@@ -53,6 +59,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             }
         }
 
+        public EntitySet<Currency> Currencies {
+            get {
+                return base.EntityContainer.GetEntitySet<Currency>();
+            }
+        }
+
         public EntitySet<CurrencyCodeList> CurrencyCodeLists {
             get {
                 return base.EntityContainer.GetEntitySet<CurrencyCodeList>();
@@ -62,6 +74,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
         public EntitySet<EmployeeEmailNotification> EmployeeEmailNotifications {
             get {
                 return base.EntityContainer.GetEntitySet<EmployeeEmailNotification>();
+            }
+        }
+
+        public EntitySet<FinAccount> FinAccounts {
+            get {
+                return base.EntityContainer.GetEntitySet<FinAccount>();
             }
         }
 
@@ -164,6 +182,37 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             parameters.Add("PaymentOnHold", PaymentOnHold);
             this.ValidateMethod("GetVendInvAllCompsQuery", parameters);
             return base.CreateQuery<VendInv>("GetVendInvAllComps", parameters, false, true);
+        }
+
+        public EntityQuery<AccrualDetail> GetAccrualDetailQuery(int refType, int refId, System.Nullable<int> accrualMonths) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("refType", refType);
+            parameters.Add("refId", refId);
+            parameters.Add("accrualMonths", accrualMonths);
+            this.ValidateMethod("GetAccrualDetailQuery", parameters);
+            return base.CreateQuery<AccrualDetail>("GetAccrualDetail", parameters, false, true);
+        }
+
+        public EntityQuery<AccrualDetail> GetAccrualSuggestionQuery(int refType, int refId, int accrualMonths, System.Nullable<DateTime> firstPeriodDate) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("refType", refType);
+            parameters.Add("refId", refId);
+            parameters.Add("accrualMonths", accrualMonths);
+            parameters.Add("firstPeriodDate", firstPeriodDate);
+            this.ValidateMethod("GetAccrualSuggestionQuery", parameters);
+            return base.CreateQuery<AccrualDetail>("GetAccrualSuggestion", parameters, false, true);
+        }
+
+        public EntityQuery<Currency> GetCurrenciesQuery() {
+            this.ValidateMethod("GetCurrenciesQuery", null);
+            return base.CreateQuery<Currency>("GetCurrencies", null, false, true);
+        }
+
+        public EntityQuery<FinAccount> GetFinAccountForACBQuery(int compId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("compId", compId);
+            this.ValidateMethod("GetFinAccountForACBQuery", parameters);
+            return base.CreateQuery<FinAccount>("GetFinAccountForACB", parameters, false, true);
         }
 
         public EntityQuery<ArpAccount> GetArpAccountQuery(System.Nullable<int> compId, bool isBlocked, int type) {
@@ -306,6 +355,61 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             parameters.Add("compId", compId);
             this.ValidateMethod("GetVouchNoQuery", parameters);
             return base.CreateQuery<NewVoucherInfo>("GetVouchNo", parameters, false, false);
+        }
+
+        public InvokeOperation AccrualCheck(int refType, int refId, int accId, int accrualMonths) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("refType", refType);
+            parameters.Add("refId", refId);
+            parameters.Add("accId", accId);
+            parameters.Add("accrualMonths", accrualMonths);
+            this.ValidateMethod("AccrualCheck", parameters);
+            return this.InvokeOperation("AccrualCheck", typeof(void), parameters, true, null, null);
+        }
+
+        public InvokeOperation AccrualReset(int refType, int refId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("refType", refType);
+            parameters.Add("refId", refId);
+            this.ValidateMethod("AccrualReset", parameters);
+            return this.InvokeOperation("AccrualReset", typeof(void), parameters, true, null, null);
+        }
+
+        public InvokeOperation<System.Nullable<int>> GetAccrualAccId(int vendInvDtlId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("vendInvDtlId", vendInvDtlId);
+            this.ValidateMethod("GetAccrualAccId", parameters);
+            return (InvokeOperation<System.Nullable<int>>)this.InvokeOperation("GetAccrualAccId", typeof(System.Nullable<int>), parameters, true, null, null);
+        }
+
+        public InvokeOperation<System.Nullable<DateTime>> GetAccrualFirstPeriodDate(int vendInvDtlId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("vendInvDtlId", vendInvDtlId);
+            this.ValidateMethod("GetAccrualFirstPeriodDate", parameters);
+            return (InvokeOperation<System.Nullable<DateTime>>)this.InvokeOperation("GetAccrualFirstPeriodDate", typeof(System.Nullable<DateTime>), parameters, true, null, null);
+        }
+
+        public InvokeOperation<System.Nullable<int>> GetDefaultAccrualAccountId(int compId, System.Nullable<int> vendId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("compId", compId);
+            parameters.Add("vendId", vendId);
+            this.ValidateMethod("GetDefaultAccrualAccountId", parameters);
+            return (InvokeOperation<System.Nullable<int>>)this.InvokeOperation("GetDefaultAccrualAccountId", typeof(System.Nullable<int>), parameters, true, null, null);
+        }
+
+        public InvokeOperation<int> GetDefaultAccrualMonths(System.Nullable<int> vendId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("vendId", vendId);
+            this.ValidateMethod("GetDefaultAccrualMonths", parameters);
+            return (InvokeOperation<int>)this.InvokeOperation("GetDefaultAccrualMonths", typeof(int), parameters, true, null, null);
+        }
+
+        public InvokeOperation SaveAccrualAccId(int accId, int vendInvDtlId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("accId", accId);
+            parameters.Add("vendInvDtlId", vendInvDtlId);
+            this.ValidateMethod("SaveAccrualAccId", parameters);
+            return this.InvokeOperation("SaveAccrualAccId", typeof(void), parameters, true, null, null);
         }
 
         public InvokeOperation AttachVoucherFileNameToVendInv(string filename, string vouchNo, int compId) {
@@ -526,6 +630,76 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             IAsyncResult BeginGetVendInvAllComps(IEnumerable<int> vouchType, IEnumerable<int> vouchStatus, System.Nullable<DateTime> from, System.Nullable<DateTime> to, System.Nullable<int> creditorId, System.Nullable<int> apporverId, string vouchNo, string invoiceNo, string comment, string specificVoucher, bool ApprovalOnHold, bool PaymentOnHold, AsyncCallback callback, object asyncState);
 
             QueryResult<VendInv> EndGetVendInvAllComps(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualDetail", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualDetailResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualDetailDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [WebGetAttribute()]
+            IAsyncResult BeginGetAccrualDetail(int refType, int refId, System.Nullable<int> accrualMonths, AsyncCallback callback, object asyncState);
+
+            QueryResult<AccrualDetail> EndGetAccrualDetail(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualSuggestion", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualSuggestionResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualSuggestionDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [WebGetAttribute()]
+            IAsyncResult BeginGetAccrualSuggestion(int refType, int refId, int accrualMonths, System.Nullable<DateTime> firstPeriodDate, AsyncCallback callback, object asyncState);
+
+            QueryResult<AccrualDetail> EndGetAccrualSuggestion(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetCurrencies", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetCurrenciesResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetCurrenciesDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [WebGetAttribute()]
+            IAsyncResult BeginGetCurrencies(AsyncCallback callback, object asyncState);
+
+            QueryResult<Currency> EndGetCurrencies(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetFinAccountForACB", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetFinAccountForACBResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetFinAccountForACBDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [WebGetAttribute()]
+            IAsyncResult BeginGetFinAccountForACB(int compId, AsyncCallback callback, object asyncState);
+
+            QueryResult<FinAccount> EndGetFinAccountForACB(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/AccrualCheck", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/AccrualCheckResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/AccrualCheckDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginAccrualCheck(int refType, int refId, int accId, int accrualMonths, AsyncCallback callback, object asyncState);
+
+            void EndAccrualCheck(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/AccrualReset", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/AccrualResetResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/AccrualResetDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginAccrualReset(int refType, int refId, AsyncCallback callback, object asyncState);
+
+            void EndAccrualReset(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualAccId", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualAccIdResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualAccIdDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginGetAccrualAccId(int vendInvDtlId, AsyncCallback callback, object asyncState);
+
+            System.Nullable<int> EndGetAccrualAccId(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualFirstPeriodDate", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualFirstPeriodDateResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualFirstPeriodDateDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginGetAccrualFirstPeriodDate(int vendInvDtlId, AsyncCallback callback, object asyncState);
+
+            System.Nullable<DateTime> EndGetAccrualFirstPeriodDate(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetDefaultAccrualAccountId", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetDefaultAccrualAccountIdResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetDefaultAccrualAccountIdDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginGetDefaultAccrualAccountId(int compId, System.Nullable<int> vendId, AsyncCallback callback, object asyncState);
+
+            System.Nullable<int> EndGetDefaultAccrualAccountId(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetDefaultAccrualMonths", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetDefaultAccrualMonthsResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetDefaultAccrualMonthsDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginGetDefaultAccrualMonths(System.Nullable<int> vendId, AsyncCallback callback, object asyncState);
+
+            int EndGetDefaultAccrualMonths(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/SaveAccrualAccId", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/SaveAccrualAccIdResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/SaveAccrualAccIdDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginSaveAccrualAccId(int accId, int vendInvDtlId, AsyncCallback callback, object asyncState);
+
+            void EndSaveAccrualAccId(IAsyncResult result);
 
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetArpAccount", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetArpAccountResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetArpAccountDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
@@ -803,13 +977,16 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
         internal sealed class CreditorInvoiceEntryDomainContextEntityContainer : EntityContainer {
 
             public CreditorInvoiceEntryDomainContextEntityContainer() {
+                this.CreateEntitySet<AccrualDetail>(EntitySetOperations.Edit);
                 this.CreateEntitySet<ActVat>(EntitySetOperations.None);
                 this.CreateEntitySet<ArpAccount>(EntitySetOperations.None);
                 this.CreateEntitySet<ArpVat>(EntitySetOperations.None);
                 this.CreateEntitySet<CountryCounty>(EntitySetOperations.None);
                 this.CreateEntitySet<CountryState>(EntitySetOperations.None);
+                this.CreateEntitySet<Currency>(EntitySetOperations.None);
                 this.CreateEntitySet<CurrencyCodeList>(EntitySetOperations.None);
                 this.CreateEntitySet<EmployeeEmailNotification>(EntitySetOperations.None);
+                this.CreateEntitySet<FinAccount>(EntitySetOperations.None);
                 this.CreateEntitySet<GetCreditorListResult>(EntitySetOperations.None);
                 this.CreateEntitySet<JobGetActivityExternalPurchaseList>(EntitySetOperations.None);
                 this.CreateEntitySet<JobNameList>(EntitySetOperations.None);
