@@ -17,6 +17,7 @@ using PortalJob = WorkBook.Server.Services.Portal.PortalJob;
 using SchedulingBook = WorkBook.Server.Services.SchedulingBook;
 using TimeAndExpense = WorkBook.Server.Services.TimeAndExpense;
 using Approval = WorkBook.Server.Services.Todo.Approval;
+using Finance = WorkBook.Server.Services.Setup.Finance;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
@@ -54,6 +55,22 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly MaterialContext Context = new MaterialContext();
             protected override TimeAndExpense.MaterialDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class RecordAbsenceContext : TimeAndExpense.RecordAbsenceDataClassesDataContext { public RecordAbsenceContext() : base(NamedDatabase) { } }
+        private sealed class RecordAbsenceService : TimeAndExpense.RecordAbsenceDomainService
+        {
+            public readonly RecordAbsenceContext Context = new RecordAbsenceContext();
+            protected override TimeAndExpense.RecordAbsenceDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class JournalTypeContext : Finance.JournalTypeDataClassesDataContext { public JournalTypeContext() : base(NamedDatabase) { } }
+        private sealed class JournalTypeService : Finance.JournalTypeDomainService
+        {
+            public readonly JournalTypeContext Context = new JournalTypeContext();
+            protected override Finance.JournalTypeDataClassesDataContext CreateDataContext() => Context;
         }
 
         // Runs a query method of a service (made in a web request, as the site makes it) and answers its SQL.
@@ -142,6 +159,36 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("FROM [dbo].[MaterialRegistration] AS [t0]", registrations);
             Assert.Contains("FROM [dbo].[JobMatReg] AS [t1]", registrations);
             Assert.Contains("([t1].[MatRegID] = [t0].[RegId]) AND ([t1].[RessID] = @p0)", registrations);
+        }
+
+        [Fact]
+        public void The_absence_entry_lists_the_active_companies_and_requests_absence_for_many_employees()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(TimeAndExpense.RecordAbsenceDomainService));
+            Assert.Equal(typeof(string), description.GetInvokeOperation("AbsenceRequestCreateMulti").ReturnType);
+            Assert.Equal(new[] { "refId", "isCompId" }, description.GetQueryMethod("GetAbsence").Method.GetParameters().Select(p => p.Name));
+
+            var sql = Sql(() => new RecordAbsenceService(), s => s.Context, s => s.GetCompanies());
+
+            Assert.Contains("FROM [dbo].[Comp] AS [t0]", sql);
+            Assert.Contains("WHERE [t0].[IsActive] = 1", sql);
+            Assert.Contains("ORDER BY [t0].[CompName]", sql);
+        }
+
+        [Fact]
+        public void The_journal_type_mapping_reads_the_companies_and_their_unblocked_journal_types()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(Finance.JournalTypeDomainService));
+            Assert.NotNull(description.GetSubmitMethod(typeof(Finance.Company), DomainOperation.Update));
+            Assert.Equal(typeof(void), description.GetInvokeOperation("FinBasicAddSetting").ReturnType);
+
+            var companies = Sql(() => new JournalTypeService(), s => s.Context, s => s.GetCompany());
+            var journalTypes = Sql(() => new JournalTypeService(), s => s.Context, s => s.GetFinJournalHdrByCompIdForJournalTypeMapping(2));
+
+            Assert.Contains("[t0].[JournalTypeIDJobClosures]", companies);
+            Assert.Contains("FROM [dbo].[Comp] AS [t0]", companies);
+            Assert.Contains("FROM [dbo].[FinJournalHdr] AS [t0]", journalTypes);
+            Assert.Contains("WHERE ([t0].[CompId] = @p0) AND (NOT ([t0].[IsBlocked] = 1))", journalTypes);
         }
     }
 }
