@@ -1,5 +1,6 @@
 // 095's operations in the form the client's screens call them (issue #29, second round): the employee reactivation that
-// disables another employee, the material added under a given id, the creditor voucher copy that sets the posting date;
+// disables another employee, the material added under a given id, the creditor voucher copy that sets the posting date,
+// the employees to notify of the vouchers selected or shown;
 // each as the RIA server stand-in describes it, and its procedure as the data context's mapping hands it the values.
 using System;
 using System.Data.Linq.Mapping;
@@ -47,6 +48,15 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             Assert.Equal(new[] { "compId", "oldVouch", "newVouch", "invoiceNo", "reverse", "copyVoucher", "setPostingDate" }, OperationParameters(typeof(CreditorInvoiceManagment.CreditorInvoiceEntryDomainService), "CopyVoucher"));
             Assert.Equal(new[] { "UID", "EmpId", "CompId", "OldVouchNo", "VouchNo", "InvNo", "ReverseAmt", "SetPostingDate", "RecId" }, ProcedureParameters(typeof(CreditorInvoiceManagment.CreditorInvoiceEntryDataClassesDataContext), "dbo.VendInvCopy"));
+        }
+
+        [Fact]
+        public void The_employees_to_notify_are_listed_for_the_scope_and_the_vouchers_it_names()
+        {
+            var query = DomainServiceDescription.GetDescription(typeof(CreditorInvoiceManagment.CreditorInvoiceEntryDomainService)).GetQueryMethod("GetVoucherNotificationList");
+            Assert.Equal(typeof(CreditorInvoiceManagment.EmployeeEmailNotification), query.AssociatedType);
+            Assert.Equal(new[] { typeof(int), typeof(int), typeof(string) }, query.Method.GetParameters().Select(p => p.ParameterType).ToArray());
+            Assert.Equal(new[] { "UID", "CompId", "ExclIsNotified", "Scope", "VendInvIds" }, ProcedureParameters(typeof(CreditorInvoiceManagment.CreditorInvoiceEntryDataClassesDataContext), "dbo.VendInvNotificationList"));
         }
     }
 }

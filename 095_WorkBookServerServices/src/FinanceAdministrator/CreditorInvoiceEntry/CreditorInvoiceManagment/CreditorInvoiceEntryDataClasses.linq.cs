@@ -654,9 +654,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 		}
 		
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.VendInvNotificationList")]
-		public ISingleResult<VendInvNotificationListResult> VendInvNotificationList([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ExclIsNotified", DbType="Bit")] System.Nullable<bool> exclIsNotified)
+		public ISingleResult<VendInvNotificationListResult> VendInvNotificationList([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ExclIsNotified", DbType="Bit")] System.Nullable<bool> exclIsNotified, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Scope", DbType="Int")] System.Nullable<int> scope, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="VendInvIds", DbType="NVarChar(MAX)")] string vendInvIds)
 		{
-			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, compId, exclIsNotified);
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, compId, exclIsNotified, scope, vendInvIds);
 			return ((ISingleResult<VendInvNotificationListResult>)(result.ReturnValue));
 		}
 		

@@ -1411,14 +1411,15 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             return result.Value;
         }
 
-        public IQueryable<EmployeeEmailNotification> GetVoucherNotificationList(int compId, bool scope)
+        public IQueryable<EmployeeEmailNotification> GetVoucherNotificationList(int compId, int scope, string vendInvIds)
         {
-            var test = from noti in DataContext.VendInvNotificationList(CurrentUser.UserID, compId, scope)
+            var test = from noti in DataContext.VendInvNotificationList(CurrentUser.UserID, compId, false, scope, vendInvIds)
                        select new EmployeeEmailNotification()
                                {
                                    EmpId = noti.ResourceID,
                                    Employee = noti.EmpName,
-                                   Email = noti.Email
+                                   Email = noti.Email,
+                                   DoSendMail = noti.DoSendMail != 0
                                };
 
             return test.AsQueryable();

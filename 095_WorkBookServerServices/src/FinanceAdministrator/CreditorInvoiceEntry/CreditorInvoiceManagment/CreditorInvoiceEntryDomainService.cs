@@ -109,7 +109,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 
         public void SendVoucherMail(int compId, List<int> emps, string subject, string content, int type)
         {
-            var x = from user in DataContext.VendInvNotificationList(CurrentUser.UserID, compId, false).Where(u => emps.Contains(u.ResourceID))
+            var x = from user in DataContext.VendInvNotificationList(CurrentUser.UserID, compId, false, null, null).Where(u => emps.Contains(u.ResourceID))
                     select user;
             var recivers = x.Select(c => c.Email).ToArray();
 

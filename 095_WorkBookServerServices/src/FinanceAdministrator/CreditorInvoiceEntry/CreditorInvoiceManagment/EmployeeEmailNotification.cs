@@ -19,5 +19,6 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
         public int EmpId { get; set; }
         public string Employee { get; set; }
         public string Email { get; set; }
+        public bool DoSendMail { get; set; }
     }
 }

@@ -250,10 +250,11 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             return base.CreateQuery<wbStdDescription>("GetVoucherMail", parameters, false, false);
         }
 
-        public EntityQuery<EmployeeEmailNotification> GetVoucherNotificationListQuery(int compId, bool scope) {
+        public EntityQuery<EmployeeEmailNotification> GetVoucherNotificationListQuery(int compId, int scope, string vendInvIds) {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("compId", compId);
             parameters.Add("scope", scope);
+            parameters.Add("vendInvIds", vendInvIds);
             this.ValidateMethod("GetVoucherNotificationListQuery", parameters);
             return base.CreateQuery<EmployeeEmailNotification>("GetVoucherNotificationList", parameters, false, true);
         }
@@ -627,7 +628,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetVoucherNotificationList", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetVoucherNotificationListResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetVoucherNotificationListDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
             [WebGetAttribute()]
-            IAsyncResult BeginGetVoucherNotificationList(int compId, bool scope, AsyncCallback callback, object asyncState);
+            IAsyncResult BeginGetVoucherNotificationList(int compId, int scope, string vendInvIds, AsyncCallback callback, object asyncState);
 
             QueryResult<EmployeeEmailNotification> EndGetVoucherNotificationList(IAsyncResult result);
 
