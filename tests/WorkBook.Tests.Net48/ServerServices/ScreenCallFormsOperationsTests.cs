@@ -1,6 +1,6 @@
 // 095's operations in the form the client's screens call them (issue #29, second round): the employee reactivation that
 // disables another employee, the material added under a given id, the creditor voucher copy that sets the posting date,
-// the employees to notify of the vouchers selected or shown;
+// the employees to notify of the vouchers selected or shown, a voucher line's update with the user the line's entity sends;
 // each as the RIA server stand-in describes it, and its procedure as the data context's mapping hands it the values.
 using System;
 using System.Data.Linq.Mapping;
@@ -48,6 +48,13 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             Assert.Equal(new[] { "compId", "oldVouch", "newVouch", "invoiceNo", "reverse", "copyVoucher", "setPostingDate" }, OperationParameters(typeof(CreditorInvoiceManagment.CreditorInvoiceEntryDomainService), "CopyVoucher"));
             Assert.Equal(new[] { "UID", "EmpId", "CompId", "OldVouchNo", "VouchNo", "InvNo", "ReverseAmt", "SetPostingDate", "RecId" }, ProcedureParameters(typeof(CreditorInvoiceManagment.CreditorInvoiceEntryDataClassesDataContext), "dbo.VendInvCopy"));
+        }
+
+        [Fact]
+        public void A_voucher_lines_custom_update_takes_the_user_the_clients_entity_sends()
+        {
+            var custom = DomainServiceDescription.GetDescription(typeof(CreditorInvoiceManagment.CreditorInvoiceEntryDomainService)).GetCustomMethod(typeof(CreditorInvoiceManagment.VendInvDtl), "CustomUpdateVendInvDtlList");
+            Assert.Equal(new[] { typeof(CreditorInvoiceManagment.VendInvDtl), typeof(int) }, custom.Method.GetParameters().Select(p => p.ParameterType).ToArray());
         }
 
         [Fact]

@@ -523,8 +523,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
         }
 
         [Update(UsingCustomMethod = true)]
-        public void CustomUpdateVendInvDtlList(VendInvDtl vendDtl, int userId, int compId)
+        public void CustomUpdateVendInvDtlList(VendInvDtl vendDtl, int userId)
         {
+            int compId = vendDtl.CompId;
             VendInv vendInv = DataContext.VendInvs.Where(x => x.VouchNo == vendDtl.VouchNo && x.CompId == vendDtl.CompId).FirstOrDefault();
             SalesTaxCode salesTax;
 
