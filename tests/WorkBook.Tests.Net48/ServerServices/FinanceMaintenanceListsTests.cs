@@ -9,6 +9,7 @@ using System.IO;
 using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
+using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry;
 using WorkBook.Server.Services.FinanceAdministrator.Daily;
 using WorkBook.Server.Services.FinanceAdministrator.FollowUpActiveJobWithExpiredCloseDate;
 using WorkBook.Server.Services.FinanceAdministrator.Maintenance;
@@ -70,6 +71,16 @@ namespace WorkBook.Tests.Net48.ServerServices
             {
                 HttpContext.Current = null;
             }
+        }
+
+        // The creditor invoice's log and approver messages are read with the names joined in memory, so only the
+        // operations the client's sub-grid context calls are checked.
+        [Fact]
+        public void The_creditor_invoice_sub_grid_offers_its_log_and_messages()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(CreditorInvoiceEntrySubGridDomainService));
+            Assert.Equal(typeof(LogEntitySet), description.GetQueryMethod("GetVendInvLog").AssociatedType);
+            Assert.Equal(typeof(MessageEntitySet), description.GetQueryMethod("GetPreviouslyMessages").AssociatedType);
         }
     }
 }

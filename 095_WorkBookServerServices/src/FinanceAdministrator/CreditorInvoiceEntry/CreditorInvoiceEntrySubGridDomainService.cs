@@ -77,7 +77,53 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
         {
             DataContext.VendInvApproverUpdate(CurrentUser.UserID, compid, vouchno);
         }
+
+        /// <summary>
+        /// The changes logged on the creditor invoice (dbo.VendInvLog) with the name of the resource that made them.
+        /// </summary>
+        public IQueryable<LogEntitySet> GetVendInvLog(int compId, string vouchNo)
+        {
+            var query = from l in DataContext.VendInvLogs
+                        join r in DataContext.Resses on l.ResourceId equals r.RessID into resources
+                        from r in resources.DefaultIfEmpty()
+                        where l.CompId == compId && l.VouchNo == vouchNo
+                        orderby l.LogDate descending
+                        select new { l.RecordId, l.VouchNo, l.LogDate, ResourceName = r.RessNavn, l.TableName, l.ColumnName, l.OldValue, l.NewValue, l.ResourceId };
+
+            return query.AsEnumerable().Select(l => new LogEntitySet
+            {
+                RecordId = l.RecordId,
+                VouchNo = l.VouchNo,
+                LogDate = l.LogDate,
+                ResourceName = l.ResourceName,
+                TableName = l.TableName,
+                ColumnName = l.ColumnName,
+                OldValue = l.OldValue,
+                NewValue = l.NewValue,
+                ResourceId = l.ResourceId
+            }).ToList().AsQueryable();
+        }
+
+        /// <summary>
+        /// The messages exchanged on the creditor invoice between the user and the approver (dbo.VendInvApproverMessage),
+        /// with the sender's name.
+        /// </summary>
+        public IQueryable<MessageEntitySet> GetPreviouslyMessages(int compId, int userId, int Ressid, string vouchNo)
+        {
+            var query = from m in DataContext.VendInvApproverMessages
+                        join r in DataContext.Resses on m.FromResourceId equals r.RessID
+                        where m.CompId == compId && m.VouchNo == vouchNo
+                              && ((m.FromResourceId == userId && m.ToResourceId == Ressid) || (m.FromResourceId == Ressid && m.ToResourceId == userId))
+                        orderby m.MessageDate
+                        select new { m.MessageDate, m.MessageText, m.ReadDate, r.RessNavn };
+
+            return query.AsEnumerable().Select(m => new MessageEntitySet
+            {
+                MessageDate = m.MessageDate,
+                MessageText = m.MessageText,
+                ReadDate = m.ReadDate,
+                RessName = m.RessNavn
+            }).ToList().AsQueryable();
+        }
     }
 }
-
-#pragma warning restore 1591
