@@ -227,6 +227,54 @@ namespace WorkBook.Server.Services.Setup.Portal
             DataContext.PortalContacts.DeleteOnSubmit(query);
             DataContext.SubmitChanges();
         }
+
+        /// <summary>
+        /// The portal's contacts with their names.
+        /// </summary>
+        public IQueryable<PortalContactList> GetPortalContactList(int? portalId)
+        {
+            var query = from c in DataContext.PortalContacts
+                        join r in DataContext.Resses on c.ResourceId equals r.RessID
+                        where c.PortalId == portalId
+                        orderby r.RessNavn
+                        select new { r.RessID, r.RessNavn };
+
+            return query.AsEnumerable().Select(c => new PortalContactList { RessId = c.RessID, RessNavn = c.RessNavn }).ToList().AsQueryable();
+        }
+
+        public IQueryable<Entities.Ress> GetSpecificRess(int? ressId)
+        {
+            return DataContext.Resses.Where(r => r.RessID == ressId);
+        }
+
+        /// <summary>
+        /// The portal user's settings 1 (task and briefing access), 2 (job description access) and 3 (job status
+        /// changes), in that order; a setting the user lacks is 0.
+        /// </summary>
+        [Invoke]
+        public IEnumerable<int> GetRessSettingBasedOnRessId(int ressId)
+        {
+            var settings = DataContext.ResSettings.Where(x => x.ResId == ressId && x.SettingId >= 1 && x.SettingId <= 3).ToList();
+            return new[] { 1, 2, 3 }.Select(id =>
+            {
+                int value;
+                var setting = settings.FirstOrDefault(x => x.SettingId == id);
+                return setting != null && int.TryParse(setting.SettingValue, out value) ? value : 0;
+            }).ToList();
+        }
+
+        [Invoke]
+        public void SaveRessSetting(int ressId, int settingId, int settingValue)
+        {
+            var setting = DataContext.ResSettings.FirstOrDefault(x => x.ResId == ressId && x.SettingId == settingId);
+            if (setting == null)
+            {
+                setting = new ResSetting { ResId = ressId, SettingId = settingId };
+                DataContext.ResSettings.InsertOnSubmit(setting);
+            }
+            setting.SettingValue = settingValue.ToString();
+            DataContext.SubmitChanges();
+        }
     }
 
     public class PortalContactList
