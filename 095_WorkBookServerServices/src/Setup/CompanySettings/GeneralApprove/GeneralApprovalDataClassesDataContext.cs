@@ -9,7 +9,7 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove
 	using System;
 
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-	public class GeneralApprovalDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class GeneralApprovalDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		
 		/// <summary>

@@ -11,6 +11,24 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove
     [RequiresAuthentication]
     public class GeneralApprovalDomainService : WorkBookDomainService<GeneralApprovalDataClassesDataContext>
     {
+        public IQueryable<Cust> GetCustomer()
+        {
+            return DataContext.Custs.Where(c => c.IsActive).OrderBy(c => c.CustName);
+        }
+
+        public IQueryable<DimensionRole> GetDimensionRole()
+        {
+            return DataContext.DimensionRoles.OrderBy(r => r.RoleName);
+        }
+
+        /// <summary>
+        /// The active employees with their initials (resource type 2).
+        /// </summary>
+        public IQueryable<RessWithInitials> GetRessWithInitials()
+        {
+            return DataContext.RessWithInitials.Where(r => r.RessAktiv && r.RessTypeID == 2).OrderBy(r => r.RessNavn);
+        }
+
         public IQueryable<Ress> GetRess()
         {
             return DataContext.Resses.Where(x => x.RessAktiv == true && x.RessTypeID == 2 && x.UserAcountType < 4).OrderBy(x => x.RessNavn);
