@@ -16,7 +16,7 @@ namespace WorkBook.Server.Services.Finance.Budgeting
 	
 	
 	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbMaster")]
-	public class FinanceBudgetDataClassesDataContext : System.Data.Linq.DataContext
+	public partial class FinanceBudgetDataClassesDataContext : System.Data.Linq.DataContext
 	{
 		
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();

@@ -241,6 +241,26 @@ namespace WorkBook.Server.Services.Finance.Budgeting
 		// FinBudAcc Account Budget
         
         // Get all accounts for budget
+        public IQueryable<AccountBudgeting> GetAccountBudgets(int compId, int FbId)
+        {
+            return DataContext.GetAccountBudgets(compId, FbId);
+        }
+
+        public IQueryable<DimensionBudgetAccount> GetAccountByDimensionBudget(int compId, int FbId)
+        {
+            return DataContext.GetAccountByDimensionBudget(compId, FbId);
+        }
+
+        public IQueryable<DimensionBudgeting> GetDimensionBudgets(int fbId, int? dimNum, int? respResId)
+        {
+            return DataContext.GetDimensionBudgets(fbId, dimNum, respResId);
+        }
+
+        public IQueryable<RealAcc> GetRealAccounts(int compId, int? finYearId)
+        {
+            return DataContext.GetRealAccounts(compId, finYearId);
+        }
+
         public IQueryable<FinAccount> GetAllAccountBudgets(Int32 compId,Int32 FbId)
         {
             var inBudgetAccountIds = from f in DataContext.FinBudAccs
