@@ -9,6 +9,8 @@ using System.IO;
 using System.Security.Principal;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
+using WorkBook.Server.Services.FinanceAdministrator;
+using WorkBook.Server.Services.FinanceAdministrator.AccountChart;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry;
 using WorkBook.Server.Services.FinanceAdministrator.Daily;
 using WorkBook.Server.Services.FinanceAdministrator.FollowUpActiveJobWithExpiredCloseDate;
@@ -81,6 +83,14 @@ namespace WorkBook.Tests.Net48.ServerServices
             var description = DomainServiceDescription.GetDescription(typeof(CreditorInvoiceEntrySubGridDomainService));
             Assert.Equal(typeof(LogEntitySet), description.GetQueryMethod("GetVendInvLog").AssociatedType);
             Assert.Equal(typeof(MessageEntitySet), description.GetQueryMethod("GetPreviouslyMessages").AssociatedType);
+        }
+
+        // The account's translations are joined with the language names in memory; the operation the account chart
+        // calls is checked.
+        [Fact]
+        public void The_account_chart_offers_an_accounts_translations()
+        {
+            Assert.Equal(typeof(TranslationList), DomainServiceDescription.GetDescription(typeof(AccountChartDomainService)).GetQueryMethod("GetAccountTranslation").AssociatedType);
         }
     }
 }

@@ -286,6 +286,27 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
             return lst;
         }
 
+        /// <summary>
+        /// The account's description in each language (dbo.FinAccountLang with the language's name); UpdateAccountTranslation
+        /// writes an edited one back by RecordId.
+        /// </summary>
+        public IQueryable<TranslationList> GetAccountTranslation(int accId)
+        {
+            var query = from f in this.DataContext.FinAccountLangs
+                        join l in this.DataContext.Langs on f.LCID equals l.LCID
+                        where f.AccId == accId
+                        orderby l.LangName
+                        select new { f.RecordId, f.AccId, f.AccDescTranslation, l.LangName };
+
+            return query.AsEnumerable().Select(t => new TranslationList
+            {
+                RecordId = t.RecordId,
+                AccId = t.AccId,
+                AccDescTranslation = t.AccDescTranslation,
+                LangName = t.LangName
+            }).ToList().AsQueryable();
+        }
+
         public void UpdateAccountTranslation(TranslationList currentAcc)
         {
             FinAccountLang finAccount = this.DataContext.FinAccountLangs.Where(f => f.RecordId == currentAcc.RecordId).SingleOrDefault();
