@@ -61,6 +61,13 @@ namespace DevExpress.DalratraRichEdit.API.Native
                 }
                 return sb.ToString();
             }
+            set
+            {
+                // Setting the text replaces the document's content with that plain text.
+                Reset(new List<Elem>());
+                if (!string.IsNullOrEmpty(value))
+                    AppendText(value);
+            }
         }
 
         public string HtmlText

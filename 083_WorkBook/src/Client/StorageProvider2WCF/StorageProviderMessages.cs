@@ -62,12 +62,12 @@ namespace WorkBook.Client.StorageProvider2WCF {
     public partial class GetDirectoriesForTaskIdResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public WorkBook.Client.StorageProvider2WCF.Directory[] GetDirectoriesForTaskIdResult;
+        public System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.Directory> GetDirectoriesForTaskIdResult;
         
         public GetDirectoriesForTaskIdResponse() {
         }
         
-        public GetDirectoriesForTaskIdResponse(WorkBook.Client.StorageProvider2WCF.Directory[] GetDirectoriesForTaskIdResult) {
+        public GetDirectoriesForTaskIdResponse(System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.Directory> GetDirectoriesForTaskIdResult) {
             this.GetDirectoriesForTaskIdResult = GetDirectoriesForTaskIdResult;
         }
     }
@@ -78,12 +78,12 @@ namespace WorkBook.Client.StorageProvider2WCF {
     public partial class GetDirectoriesForJobIdResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public WorkBook.Client.StorageProvider2WCF.Directory[] GetDirectoriesForJobIdResult;
+        public System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.Directory> GetDirectoriesForJobIdResult;
         
         public GetDirectoriesForJobIdResponse() {
         }
         
-        public GetDirectoriesForJobIdResponse(WorkBook.Client.StorageProvider2WCF.Directory[] GetDirectoriesForJobIdResult) {
+        public GetDirectoriesForJobIdResponse(System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.Directory> GetDirectoriesForJobIdResult) {
             this.GetDirectoriesForJobIdResult = GetDirectoriesForJobIdResult;
         }
     }
@@ -94,12 +94,12 @@ namespace WorkBook.Client.StorageProvider2WCF {
     public partial class GetDirectoriesForRessourceIdResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public WorkBook.Client.StorageProvider2WCF.Directory[] GetDirectoriesForRessourceIdResult;
+        public System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.Directory> GetDirectoriesForRessourceIdResult;
         
         public GetDirectoriesForRessourceIdResponse() {
         }
         
-        public GetDirectoriesForRessourceIdResponse(WorkBook.Client.StorageProvider2WCF.Directory[] GetDirectoriesForRessourceIdResult) {
+        public GetDirectoriesForRessourceIdResponse(System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.Directory> GetDirectoriesForRessourceIdResult) {
             this.GetDirectoriesForRessourceIdResult = GetDirectoriesForRessourceIdResult;
         }
     }
@@ -110,12 +110,12 @@ namespace WorkBook.Client.StorageProvider2WCF {
     public partial class GetDirectoriesForPipelineIdResponse {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
-        public WorkBook.Client.StorageProvider2WCF.Directory[] GetDirectoriesForPipelineIdResult;
+        public System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.Directory> GetDirectoriesForPipelineIdResult;
         
         public GetDirectoriesForPipelineIdResponse() {
         }
         
-        public GetDirectoriesForPipelineIdResponse(WorkBook.Client.StorageProvider2WCF.Directory[] GetDirectoriesForPipelineIdResult) {
+        public GetDirectoriesForPipelineIdResponse(System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.Directory> GetDirectoriesForPipelineIdResult) {
             this.GetDirectoriesForPipelineIdResult = GetDirectoriesForPipelineIdResult;
         }
     }
@@ -337,12 +337,12 @@ namespace WorkBook.Client.StorageProvider2WCF {
     [System.Runtime.Serialization.DataContractAttribute(Name="Directory", Namespace="http://schemas.datacontract.org/2004/07/WorkBook.StorageProvider.Base")]
     public partial class Directory : WorkBook.Client.StorageProvider2WCF.StorageItem {
         
-        private WorkBook.Client.StorageProvider2WCF.FileInfo[] FilesField;
+        private System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.FileInfo> FilesField;
         
-        private WorkBook.Client.StorageProvider2WCF.Directory[] SubDirectorisField;
+        private System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.Directory> SubDirectorisField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public WorkBook.Client.StorageProvider2WCF.FileInfo[] Files {
+        public System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.FileInfo> Files {
             get {
                 return this.FilesField;
             }
@@ -355,7 +355,7 @@ namespace WorkBook.Client.StorageProvider2WCF {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public WorkBook.Client.StorageProvider2WCF.Directory[] SubDirectoris {
+        public System.Collections.ObjectModel.ObservableCollection<WorkBook.Client.StorageProvider2WCF.Directory> SubDirectoris {
             get {
                 return this.SubDirectorisField;
             }
