@@ -202,5 +202,12 @@ namespace WorkBook.Server.Services.Setup.Tax
 			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), taxCodeId, date, totalAmount, aID, useType, compId);
 			return ((ISingleResult<EffectiveTax>)(result.ReturnValue));
 		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetExpenseTaxLinesCanada")]
+		public ISingleResult<EffectiveTaxExpense> GetExpenseTaxLinesCanada([global::System.Data.Linq.Mapping.ParameterAttribute(Name="TaxCodeId", DbType="Int")] System.Nullable<int> taxCodeId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Date", DbType="DateTime")] System.Nullable<System.DateTime> date, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="TotalAmount", DbType="Decimal(18,2)")] System.Nullable<decimal> totalAmount, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), taxCodeId, date, totalAmount, compId);
+			return ((ISingleResult<EffectiveTaxExpense>)(result.ReturnValue));
+		}
 	}
 }

@@ -77,6 +77,12 @@ namespace WorkBook.Server.Services.Setup.Tax
             ISingleResult<EffectiveTax> taxLines = DataContext.GetExpenseTaxLinesAdvanced(taxCodeId, date, totalAmount, aid, useType, this.CurrentCompany.CompID);
             return taxLines.AsQueryable();
         }
+
+        /// <summary>The expense tax lines of a tax code for a total amount on a date (the Canadian exception and special tax set-up calculates them).</summary>
+        public IQueryable<EffectiveTaxExpense> GetExpenseTaxLinesCanada(int taxCodeId, DateTime date, decimal totalAmount, int compId)
+        {
+            return this.DataContext.GetExpenseTaxLinesCanada(taxCodeId, date, totalAmount, compId).AsQueryable();
+        }
         public IQueryable<StateSalesTax> GetStateSalesTaxes(Int32 salesTaxCountryId, int? parentTaxCodeId, int LevelNumber, Int32 compId, bool hideInactiveTaxCodes)
         {
             IQueryable<StateSalesTax> results = DataContext.GetStateSalesTaxes(salesTaxCountryId, parentTaxCodeId, LevelNumber, compId).AsQueryable()

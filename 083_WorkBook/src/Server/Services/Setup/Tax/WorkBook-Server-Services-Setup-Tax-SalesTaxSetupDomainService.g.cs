@@ -67,6 +67,15 @@ namespace WorkBook.Server.Services.Setup.Tax {
         }
         
         /// <summary>
+        /// Gets the <see cref="EntitySet{TEntity}"/> of <see cref="EffectiveTaxExpense"/> entities on this <see cref="DomainContext"/>.
+        /// </summary>
+        public System.ServiceModel.DomainServices.Client.EntitySet<EffectiveTaxExpense> EffectiveTaxExpenses {
+            get {
+                return base.EntityContainer.GetEntitySet<EffectiveTaxExpense>();
+            }
+        }
+        
+        /// <summary>
         /// Gets the <see cref="EntitySet{TEntity}"/> of <see cref="FederalSalesTax"/> entities on this <see cref="DomainContext"/>.
         /// </summary>
         public System.ServiceModel.DomainServices.Client.EntitySet<FederalSalesTax> FederalSalesTaxes {
@@ -199,6 +208,22 @@ namespace WorkBook.Server.Services.Setup.Tax {
             parameters.Add("useType", useType);
             this.ValidateMethod("GetExpenseTaxLinesAdvancedQuery", parameters);
             return this.CreateQuery<EffectiveTax>("GetExpenseTaxLinesAdvanced", parameters, false, true);
+        }
+        
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{EffectiveTaxExpense}"/> to query the <see cref="EffectiveTaxExpense"/> entities of this
+        /// context.
+        /// </summary>
+        /// <returns>An <see cref="EntityQuery{EffectiveTaxExpense}"/> that may be used to query the <see
+        /// cref="EffectiveTaxExpense"/> entities of this context.</returns>
+        public System.ServiceModel.DomainServices.Client.EntityQuery<EffectiveTaxExpense> GetExpenseTaxLinesCanadaQuery(int taxCodeId, System.DateTime date, decimal totalAmount, int compId) {
+            System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+            parameters.Add("taxCodeId", taxCodeId);
+            parameters.Add("date", date);
+            parameters.Add("totalAmount", totalAmount);
+            parameters.Add("compId", compId);
+            this.ValidateMethod("GetExpenseTaxLinesCanadaQuery", parameters);
+            return this.CreateQuery<EffectiveTaxExpense>("GetExpenseTaxLinesCanada", parameters, false, true);
         }
         
         /// <summary>
@@ -648,6 +673,7 @@ namespace WorkBook.Server.Services.Setup.Tax {
                 this.CreateEntitySet<Act>(EntitySetOperations.None);
                 this.CreateEntitySet<CountySalesTax>(EntitySetOperations.Edit);
                 this.CreateEntitySet<EffectiveTax>(EntitySetOperations.None);
+                this.CreateEntitySet<EffectiveTaxExpense>(EntitySetOperations.None);
                 this.CreateEntitySet<FederalSalesTax>(EntitySetOperations.Edit);
                 this.CreateEntitySet<FinAccount>(EntitySetOperations.None);
                 this.CreateEntitySet<ProvinceSalesTax>(EntitySetOperations.Edit);
@@ -812,6 +838,29 @@ namespace WorkBook.Server.Services.Setup.Tax {
             /// <param name="result">The result of the corresponding asynchronous request.</param>
             /// <returns>The return value from the operation.</returns>
             System.ServiceModel.DomainServices.Client.QueryResult<EffectiveTax> EndGetExpenseTaxLinesAdvanced(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Asynchronously invokes the 'GetExpenseTaxLinesCanada' operation.
+            /// </summary>
+            /// <param name="taxCodeId">The value for the 'taxCodeId' parameter of the operation.</param>
+            /// <param name="date">The value for the 'date' parameter of the operation.</param>
+            /// <param name="totalAmount">The value for the 'totalAmount' parameter of the operation.</param>
+            /// <param name="compId">The value for the 'compId' parameter of the operation.</param>
+            /// <param name="callback">Callback to invoke on completion.</param>
+            /// <param name="asyncState">Optional user state.</param>
+            /// <returns>An <see cref="System.IAsyncResult"/> that can be used to track the asynchronous request.</returns>
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/SalesTaxSetupDomainService/GetExpenseTaxLinesCanada", ReplyAction="http://tempuri.org/SalesTaxSetupDomainService/GetExpenseTaxLinesCanadaResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/SalesTaxSetupDomainService/GetExpenseTaxLinesCanadaDomainServ" +
+                "iceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.Web.WebGetAttribute()]
+            System.IAsyncResult BeginGetExpenseTaxLinesCanada(int taxCodeId, System.DateTime date, decimal totalAmount, int compId, System.AsyncCallback callback, object asyncState);
+            
+            /// <summary>
+            /// Ends an asynchronous invocation of the 'GetExpenseTaxLinesCanada' operation.
+            /// </summary>
+            /// <param name="result">The result of the corresponding asynchronous request.</param>
+            /// <returns>The return value from the operation.</returns>
+            System.ServiceModel.DomainServices.Client.QueryResult<EffectiveTaxExpense> EndGetExpenseTaxLinesCanada(System.IAsyncResult result);
             
             /// <summary>
             /// Asynchronously invokes the 'GetFederalSalesTaxes' operation.
