@@ -83,6 +83,18 @@ namespace WorkBook.Server.Services.Setup.Tax
         {
             return this.DataContext.GetExpenseTaxLinesCanada(taxCodeId, date, totalAmount, compId).AsQueryable();
         }
+
+        /// <summary>The sales tax lines of a tax code for a net amount on a date (the US exception and special tax set-up calculates them).</summary>
+        public IQueryable<EffectiveTax> GetSalesTaxLines(int taxCodeId, DateTime date, decimal netAmount, int compId)
+        {
+            return this.DataContext.GetSalesTaxLines(taxCodeId, date, netAmount, compId).AsQueryable();
+        }
+
+        /// <summary>The expense tax lines of a tax code for a total amount on a date (the US exception and special tax set-up calculates them).</summary>
+        public IQueryable<EffectiveTaxExpense> GetExpenseTaxLinesUS(int taxCodeId, DateTime date, decimal totalAmount, int compId)
+        {
+            return this.DataContext.GetExpenseTaxLinesUS(taxCodeId, date, totalAmount, compId).AsQueryable();
+        }
         public IQueryable<StateSalesTax> GetStateSalesTaxes(Int32 salesTaxCountryId, int? parentTaxCodeId, int LevelNumber, Int32 compId, bool hideInactiveTaxCodes)
         {
             IQueryable<StateSalesTax> results = DataContext.GetStateSalesTaxes(salesTaxCountryId, parentTaxCodeId, LevelNumber, compId).AsQueryable()

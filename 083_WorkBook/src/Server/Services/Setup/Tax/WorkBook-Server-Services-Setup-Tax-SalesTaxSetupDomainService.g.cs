@@ -227,6 +227,38 @@ namespace WorkBook.Server.Services.Setup.Tax {
         }
         
         /// <summary>
+        /// Creates a new <see cref="EntityQuery{EffectiveTax}"/> to query the <see cref="EffectiveTax"/> entities of this
+        /// context.
+        /// </summary>
+        /// <returns>An <see cref="EntityQuery{EffectiveTax}"/> that may be used to query the <see
+        /// cref="EffectiveTax"/> entities of this context.</returns>
+        public System.ServiceModel.DomainServices.Client.EntityQuery<EffectiveTax> GetSalesTaxLinesQuery(int taxCodeId, System.DateTime date, decimal netAmount, int compId) {
+            System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+            parameters.Add("taxCodeId", taxCodeId);
+            parameters.Add("date", date);
+            parameters.Add("netAmount", netAmount);
+            parameters.Add("compId", compId);
+            this.ValidateMethod("GetSalesTaxLinesQuery", parameters);
+            return this.CreateQuery<EffectiveTax>("GetSalesTaxLines", parameters, false, true);
+        }
+        
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{EffectiveTaxExpense}"/> to query the <see cref="EffectiveTaxExpense"/> entities of this
+        /// context.
+        /// </summary>
+        /// <returns>An <see cref="EntityQuery{EffectiveTaxExpense}"/> that may be used to query the <see
+        /// cref="EffectiveTaxExpense"/> entities of this context.</returns>
+        public System.ServiceModel.DomainServices.Client.EntityQuery<EffectiveTaxExpense> GetExpenseTaxLinesUSQuery(int taxCodeId, System.DateTime date, decimal totalAmount, int compId) {
+            System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+            parameters.Add("taxCodeId", taxCodeId);
+            parameters.Add("date", date);
+            parameters.Add("totalAmount", totalAmount);
+            parameters.Add("compId", compId);
+            this.ValidateMethod("GetExpenseTaxLinesUSQuery", parameters);
+            return this.CreateQuery<EffectiveTaxExpense>("GetExpenseTaxLinesUS", parameters, false, true);
+        }
+        
+        /// <summary>
         /// Creates a new <see cref="EntityQuery{FederalSalesTax}"/> to query the <see cref="FederalSalesTax"/> entities of this
         /// context.
         /// </summary>
@@ -861,6 +893,50 @@ namespace WorkBook.Server.Services.Setup.Tax {
             /// <param name="result">The result of the corresponding asynchronous request.</param>
             /// <returns>The return value from the operation.</returns>
             System.ServiceModel.DomainServices.Client.QueryResult<EffectiveTaxExpense> EndGetExpenseTaxLinesCanada(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Asynchronously invokes the 'GetSalesTaxLines' operation.
+            /// </summary>
+            /// <param name="taxCodeId">The value for the 'taxCodeId' parameter of the operation.</param>
+            /// <param name="date">The value for the 'date' parameter of the operation.</param>
+            /// <param name="netAmount">The value for the 'netAmount' parameter of the operation.</param>
+            /// <param name="compId">The value for the 'compId' parameter of the operation.</param>
+            /// <param name="callback">Callback to invoke on completion.</param>
+            /// <param name="asyncState">Optional user state.</param>
+            /// <returns>An <see cref="System.IAsyncResult"/> that can be used to track the asynchronous request.</returns>
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/SalesTaxSetupDomainService/GetSalesTaxLines", ReplyAction="http://tempuri.org/SalesTaxSetupDomainService/GetSalesTaxLinesResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/SalesTaxSetupDomainService/GetSalesTaxLinesDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.Web.WebGetAttribute()]
+            System.IAsyncResult BeginGetSalesTaxLines(int taxCodeId, System.DateTime date, decimal netAmount, int compId, System.AsyncCallback callback, object asyncState);
+            
+            /// <summary>
+            /// Ends an asynchronous invocation of the 'GetSalesTaxLines' operation.
+            /// </summary>
+            /// <param name="result">The result of the corresponding asynchronous request.</param>
+            /// <returns>The return value from the operation.</returns>
+            System.ServiceModel.DomainServices.Client.QueryResult<EffectiveTax> EndGetSalesTaxLines(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Asynchronously invokes the 'GetExpenseTaxLinesUS' operation.
+            /// </summary>
+            /// <param name="taxCodeId">The value for the 'taxCodeId' parameter of the operation.</param>
+            /// <param name="date">The value for the 'date' parameter of the operation.</param>
+            /// <param name="totalAmount">The value for the 'totalAmount' parameter of the operation.</param>
+            /// <param name="compId">The value for the 'compId' parameter of the operation.</param>
+            /// <param name="callback">Callback to invoke on completion.</param>
+            /// <param name="asyncState">Optional user state.</param>
+            /// <returns>An <see cref="System.IAsyncResult"/> that can be used to track the asynchronous request.</returns>
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/SalesTaxSetupDomainService/GetExpenseTaxLinesUS", ReplyAction="http://tempuri.org/SalesTaxSetupDomainService/GetExpenseTaxLinesUSResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/SalesTaxSetupDomainService/GetExpenseTaxLinesUSDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.Web.WebGetAttribute()]
+            System.IAsyncResult BeginGetExpenseTaxLinesUS(int taxCodeId, System.DateTime date, decimal totalAmount, int compId, System.AsyncCallback callback, object asyncState);
+            
+            /// <summary>
+            /// Ends an asynchronous invocation of the 'GetExpenseTaxLinesUS' operation.
+            /// </summary>
+            /// <param name="result">The result of the corresponding asynchronous request.</param>
+            /// <returns>The return value from the operation.</returns>
+            System.ServiceModel.DomainServices.Client.QueryResult<EffectiveTaxExpense> EndGetExpenseTaxLinesUS(System.IAsyncResult result);
             
             /// <summary>
             /// Asynchronously invokes the 'GetFederalSalesTaxes' operation.
