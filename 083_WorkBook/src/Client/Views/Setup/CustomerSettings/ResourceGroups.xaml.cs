@@ -16,7 +16,7 @@ using WorkBook.Server.Services.Setup;
 
 namespace WorkBook.Client.Views.Setup.CustomerSettings
 {
-    [UriMapping(Uri = "Setup/CustomerSettings/ResourceGroups")]
+    [UriMapping("Setup/CustomerSettings/ResourceGroups")]
     public partial class ResourceGroups : BasePageView
     {
         SetupListValueDomainContext domainContext = new SetupListValueDomainContext();
