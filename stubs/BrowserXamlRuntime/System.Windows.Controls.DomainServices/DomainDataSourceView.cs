@@ -2,6 +2,7 @@
 // entities a DomainDataSource has loaded; adding or removing through it adds to or removes from the context.
 using System.Collections;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Data;
 
@@ -22,6 +23,24 @@ namespace System.Windows.Controls
         public int TotalItemCount
         {
             get { return this.items.Count; }
+        }
+
+        /// <summary>
+        /// Whether entities may be added through the view: the owner has a domain context and the entity set of the loaded
+        /// entities' type allows adding (with nothing loaded yet the type is not known, and the set decides on the first add).
+        /// </summary>
+        public bool CanAdd
+        {
+            get
+            {
+                var context = this.owner.DomainContext;
+                if (context == null)
+                {
+                    return false;
+                }
+                var entity = this.items.OfType<Entity>().FirstOrDefault();
+                return entity == null || context.EntityContainer.GetEntitySet(entity.GetType()).CanAdd;
+            }
         }
 
         /// <summary>Adds an entity to the view and to its entity set in the owner's domain context.</summary>

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using Infrastructure.View;
+using WorkBook.UI.Infrastructure.View;
 using WorkBook.Server.Services.Setup.EmployeeSettings;
 using WorkBook.Client.Views;
 using WorkBook.Client.Controls;
@@ -53,7 +54,7 @@ namespace WorkBook.Client.Views.Setup.EmployeeSettings
             InitializeComponent();
             gridQuery = Resources["domainContext"] as EmployeeSettingsDomainContext;
             gridQuery.PropertyChanged += (ss, ee) => { this.IsBusy = gridQuery.IsBusy(); };
-            HourPriceGrid.BindingValidationError += new EventHandler<ValidationErrorEventArgs>(HourPriceGrid_BindingValidationError);
+            Validation.AddErrorHandler(HourPriceGrid, new EventHandler<ValidationErrorEventArgs>(HourPriceGrid_BindingValidationError));
             HourPriceGrid.ItemsSource = gridQuery.EmpHrsPrices;
         }
         void HourPriceGrid_BindingValidationError(object sender, ValidationErrorEventArgs e)
