@@ -44,7 +44,7 @@ using WorkBook.SharedResources.Language;
 // using WorkBook.Client.Views.FolderElements.FilesSelect; (namespace held by no part)
 // using WorkBook.Client.Views.Todo_Book.ProjectStructurePlan; (namespace held by no part)
 // using WorkBook.Common.CommonConstant; (namespace held by no part)
-using UserRight = WorkBook.Client.Common.UserRight;
+// using UserRight = WorkBook.Client.Common.UserRight; (type held by no part, not used here)
 
 namespace WorkBook.Client.Views.Finance.GeneralLedger
 {

@@ -6,11 +6,11 @@ using System.Windows.Media.Animation;
 using Infrastructure.View;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.InvoiceBook;
+// using WorkBook.Server.Services.InvoiceBook; (namespace held by no part)
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.ConversationCenter;
-using WorkBook.Server.Services.JobRequest;
-using WorkBook.Server.Services.CompanySetup;
+// using WorkBook.Server.Services.JobRequest; (namespace held by no part)
+// using WorkBook.Server.Services.CompanySetup; (namespace held by no part)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 

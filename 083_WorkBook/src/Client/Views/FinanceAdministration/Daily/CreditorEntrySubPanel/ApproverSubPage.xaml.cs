@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry;
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
+using VendInv = WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment.VendInv; // the creditor invoice of the pages beside it
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.CustomChildWindow;
 using WorkBook.UI.Infrastructure.View;
