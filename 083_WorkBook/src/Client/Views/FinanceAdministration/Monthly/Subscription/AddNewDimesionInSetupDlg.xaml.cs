@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
+using WorkBook.Server.Services.FinanceAdministrator.Subscription; // DimensionSetupView, the entity of the setup context's DimensionSetupViews
 using WorkBook.Server.Services.FinanceAdministrator.Subscription.Setup;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.UI.Controls.CustomControls;
