@@ -212,6 +212,14 @@ namespace WorkBook.Client.Views.FinanceAdministration
 
 
         /// <summary>
+        /// The form the page's own code calls after a change (no part declared it): a reload of the selected tab.
+        /// </summary>
+        private void OnLoadData()
+        {
+            OnLoadData(true);
+        }
+
+        /// <summary>
         /// Always refreshes the subscription list, then loads only the queries needed by the
         /// selected tab. Each branch returns on its own, so only one tab's data is fetched per
         /// call.
