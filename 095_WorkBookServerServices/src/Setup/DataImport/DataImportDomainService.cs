@@ -420,7 +420,7 @@ namespace WorkBook.Server.Services.Setup.DataImport
             {
                 this.DataContext.ExecuteCommand("IF OBJECT_ID({0}, 'U') IS NOT NULL DROP TABLE " + table, "dbo." + tableName);
             }
-            var definitions = columns.Zip(columnDataTypes, (column, dataType) => Identifier(column) + " " + dataType);
+            var definitions = columns.Zip(columnDataTypes, (column, dataType) => Identifier(column) + " " + DataType(dataType));
             this.DataContext.ExecuteCommand("CREATE TABLE " + table + " (" + string.Join(", ", definitions) + ")");
             return true;
         }
@@ -439,6 +439,17 @@ namespace WorkBook.Server.Services.Setup.DataImport
                 recordId++;
                 this.DataContext.ExecuteCommand(insert, recordId, now, CurrentUser.UserID, line);
             }
+        }
+
+        // A column's SQL data type as the screen names it (a type name with an optional length or precision, e.g.
+        // nvarchar(max), decimal(18, 2)); a type cannot be a parameter, so anything else is refused.
+        private static string DataType(string dataType)
+        {
+            if (!System.Text.RegularExpressions.Regex.IsMatch(dataType ?? string.Empty, @"^[A-Za-z]+( ?\((max|\d+)( ?, ?\d+)?\))?$"))
+            {
+                throw new ArgumentException("Not a SQL data type: " + dataType);
+            }
+            return dataType;
         }
 
         private static string Identifier(string name)

@@ -195,7 +195,11 @@ namespace WorkBook.Server.Services.Setup.DataImport
         private static void ReadFileToDatabase(SqlConnection connection, string fileName, byte[] data, string tableName)
         {
             var table = "[dbo].[" + tableName + "]";
-            Execute(connection, "IF (OBJECT_ID('" + table + "', 'U') IS NOT NULL) DROP TABLE " + table);
+            using (var drop = new SqlCommand("IF (OBJECT_ID(@name, 'U') IS NOT NULL) DROP TABLE " + table, connection))
+            {
+                drop.Parameters.AddWithValue("@name", table);
+                drop.ExecuteNonQuery();
+            }
 
             var extension = (Path.GetExtension(fileName) ?? string.Empty).ToLowerInvariant();
             if (extension == ".xml")
