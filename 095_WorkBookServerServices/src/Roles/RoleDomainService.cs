@@ -139,6 +139,81 @@ namespace WorkBook.Server.Services.Roles
 
         }
 
+        [Invoke]
+        [RequiresRole(Roles.Employee)]
+        public AccessRole AccessRoleCreate(AccessRole role)
+        {
+            return CreateAccessRole(role);
+        }
+
+        /// <summary>
+        /// A new role under the given title with the rights of the role whose id it carries (the set-up sends the source
+        /// role's id with the title chosen in its dialog).
+        /// </summary>
+        [Invoke]
+        [RequiresRole(Roles.Employee)]
+        public AccessRole AccessRoleDuplicate(AccessRole role)
+        {
+            var newRole = new AccessRole() { Title = role.Title, UserType = role.UserType, Comment = role.Comment };
+            DataContext.AccessRoles.InsertOnSubmit(newRole);
+            DataContext.SubmitChanges();
+            foreach (var item in DataContext.AccessRoleToAppMenuItems.Where(ar => ar.AccessRoleId == role.AccessRoleId).ToList())
+            {
+                DataContext.AccessRoleToAppMenuItems.InsertOnSubmit(new AccessRoleToAppMenuItem()
+                {
+                    AccessRight = item.AccessRight,
+                    ItemId = item.ItemId,
+                    AccessRoleId = newRole.AccessRoleId
+                });
+            }
+            DataContext.SubmitChanges();
+            return newRole;
+        }
+
+        /// <summary>
+        /// The role with its menu rights; the users who had it are left without a role.
+        /// </summary>
+        [Invoke]
+        [RequiresRole(Roles.Employee)]
+        public void AccessRoleDelete(AccessRole role)
+        {
+            AccessRole delEntity = DataContext.AccessRoles.Where(e => e.AccessRoleId == role.AccessRoleId).FirstOrDefault();
+            if (delEntity == null)
+                return;
+            foreach (var user in DataContext.Resses.Where(u => u.AccessRoleId == role.AccessRoleId).ToList())
+            {
+                user.AccessRoleId = null;
+            }
+            DataContext.AccessRoleToAppMenuItems.DeleteAllOnSubmit(DataContext.AccessRoleToAppMenuItems.Where(ar => ar.AccessRoleId == role.AccessRoleId).ToList());
+            DataContext.AccessRoles.DeleteOnSubmit(delEntity);
+            DataContext.SubmitChanges();
+        }
+
+        /// <summary>
+        /// The signed-in user's right on each menu item, by the item's AppUrl (0 = none for a user without a role).
+        /// </summary>
+        [Invoke]
+        [RequiresRole(new String[] { Roles.Employee, Roles.Portal })]
+        public Dictionary<string, int> GetAppMenuAccessRights()
+        {
+            var rights = new Dictionary<string, int>();
+            Ress user = DataContext.Resses.Where(u => u.RessID == CurrentUser.UserID).FirstOrDefault();
+            var items = DataContext.AppMenuItems.Where(i => i.AppUrl != null).ToList();
+            var roleRights = user == null || user.AccessRoleId == null
+                ? new Dictionary<int, int>()
+                : DataContext.AccessRoleToAppMenuItems.Where(ar => ar.AccessRoleId == user.AccessRoleId).ToList()
+                    .GroupBy(ar => ar.ItemId).ToDictionary(g => g.Key, g => g.First().AccessRight);
+            foreach (var item in items)
+            {
+                if (!rights.ContainsKey(item.AppUrl))
+                {
+                    int right;
+                    rights.Add(item.AppUrl, roleRights.TryGetValue(item.ItemId, out right) ? right : 0);
+                }
+            }
+            return rights;
+        }
+
         [RequiresRole(new String[] { Roles.Employee, Roles.Portal })]
         public IQueryable<AppMenuItem> GetAppMenuItems()
         {
@@ -219,6 +294,13 @@ namespace WorkBook.Server.Services.Roles
             var result = DataContext.Resses.Where(res => res.RessTypeID == 2 && res.RessAktiv == true).OrderBy(res => res.RessNavn);
 
             return result;
+        }
+
+        /// <summary>All companies, active or not, by name.</summary>
+        [RequiresRole(Roles.Employee)]
+        public IQueryable<CompAll> GetCompAll()
+        {
+            return DataContext.GetTable<CompAll>().OrderBy(c => c.CompName);
         }
 
         [RequiresRole(Roles.Employee)]

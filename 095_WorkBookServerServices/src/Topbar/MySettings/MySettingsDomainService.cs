@@ -227,6 +227,12 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
             return DataContext.Langs.Where(c => c.IsTranslated == true && c.LCID != 1103).OrderBy(c => c.LangName).AsQueryable();
         }
 
+        /// <summary>The culture name (e.g. "nb-NO") of a language id, for the client's CultureInfo.</summary>
+        [Invoke]
+        public string LCIDToCultureName(int lcid) {
+            return System.Globalization.CultureInfo.GetCultureInfo(lcid).Name;
+        }
+
         #endregion
 
         #region Resource
@@ -271,7 +277,7 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
 
 
         [Invoke]
-        public MailTestResult TestMailImap(string username, string password, string server, string folder) {
+        public MailTestResult TestMailImap(string username, string password, string server, string selectedFolder) {
             bool success = false;
             string message = null;
 
@@ -302,7 +308,7 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
 
                 if (imapClient.Connect(serverName, port)) {
                     if (imapClient.Login(DecodeBase64(username), DecodeBase64(password))) {
-                        if (imapClient.SelectFolder(folder)) {
+                        if (imapClient.SelectFolder(selectedFolder)) {
                             message = GetMessageByID(64240, imapClient.MessageCount);
                             success = true;
                         } else {
