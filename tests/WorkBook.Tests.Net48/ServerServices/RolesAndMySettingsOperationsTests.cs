@@ -22,12 +22,17 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.NotNull(roles.GetInvokeOperation("GetAppMenuAccessRights"));
         }
 
-        // The client's IMAP test sends the folder as selectedFolder; the CSV export asks for a language's culture name.
+        // The client's IMAP test sends the folder as selectedFolder; the CSV export asks for a language's culture name; the
+        // settings add and remove the user's inbox auto-import rules.
         [Fact]
         public void My_settings_take_the_imap_folder_by_the_clients_name_and_offer_a_languages_culture()
         {
             Assert.Equal("selectedFolder", typeof(MySettingsDomainService).GetMethod("TestMailImap").GetParameters()[3].Name);
-            Assert.NotNull(DomainServiceDescription.GetDescription(typeof(MySettingsDomainService)).GetInvokeOperation("LCIDToCultureName"));
+            var mySettings = DomainServiceDescription.GetDescription(typeof(MySettingsDomainService));
+            Assert.NotNull(mySettings.GetInvokeOperation("LCIDToCultureName"));
+            Assert.Equal(typeof(InboxAutoImportRule), mySettings.GetQueryMethod("GetInboxAutoImportRules").AssociatedType);
+            Assert.Equal("InsertInboxAutoImportRule", mySettings.GetSubmitMethod(typeof(InboxAutoImportRule), DomainOperation.Insert).Name);
+            Assert.Equal("DeleteInboxAutoImportRule", mySettings.GetSubmitMethod(typeof(InboxAutoImportRule), DomainOperation.Delete).Name);
         }
     }
 }

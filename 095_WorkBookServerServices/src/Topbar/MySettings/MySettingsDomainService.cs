@@ -221,6 +221,31 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
 
         #endregion
 
+        #region InboxAutoImportRules
+
+        /// <summary>The signed-in user's rules for importing mail to the inbox automatically.</summary>
+        public IQueryable<InboxAutoImportRule> GetInboxAutoImportRules() {
+            return DataContext.GetTable<InboxAutoImportRule>().Where(x => x.ResourceId == CurrentUser.UserID);
+        }
+
+        public void InsertInboxAutoImportRule(InboxAutoImportRule rule) {
+            if (rule.ResourceId == null)
+                rule.ResourceId = CurrentUser.UserID;
+            DataContext.GetTable<InboxAutoImportRule>().InsertOnSubmit(rule);
+        }
+
+        public void UpdateInboxAutoImportRule(InboxAutoImportRule rule) {
+            DataContext.GetTable<InboxAutoImportRule>().Attach(rule, ChangeSet.GetOriginal(rule));
+        }
+
+        public void DeleteInboxAutoImportRule(InboxAutoImportRule rule) {
+            var table = DataContext.GetTable<InboxAutoImportRule>();
+            table.Attach(rule);
+            table.DeleteOnSubmit(rule);
+        }
+
+        #endregion
+
         #region Langs
 
         public IQueryable<Lang> GetLangs() {
