@@ -221,10 +221,41 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
 
         #endregion
 
+        #region InboxAutoImportRules
+
+        /// <summary>The signed-in user's rules for importing mail to the inbox automatically.</summary>
+        public IQueryable<InboxAutoImportRule> GetInboxAutoImportRules() {
+            return DataContext.GetTable<InboxAutoImportRule>().Where(x => x.ResourceId == CurrentUser.UserID);
+        }
+
+        public void InsertInboxAutoImportRule(InboxAutoImportRule rule) {
+            if (rule.ResourceId == null)
+                rule.ResourceId = CurrentUser.UserID;
+            DataContext.GetTable<InboxAutoImportRule>().InsertOnSubmit(rule);
+        }
+
+        public void UpdateInboxAutoImportRule(InboxAutoImportRule rule) {
+            DataContext.GetTable<InboxAutoImportRule>().Attach(rule, ChangeSet.GetOriginal(rule));
+        }
+
+        public void DeleteInboxAutoImportRule(InboxAutoImportRule rule) {
+            var table = DataContext.GetTable<InboxAutoImportRule>();
+            table.Attach(rule);
+            table.DeleteOnSubmit(rule);
+        }
+
+        #endregion
+
         #region Langs
 
         public IQueryable<Lang> GetLangs() {
             return DataContext.Langs.Where(c => c.IsTranslated == true && c.LCID != 1103).OrderBy(c => c.LangName).AsQueryable();
+        }
+
+        /// <summary>The culture name (e.g. "nb-NO") of a language id, for the client's CultureInfo.</summary>
+        [Invoke]
+        public string LCIDToCultureName(int lcid) {
+            return System.Globalization.CultureInfo.GetCultureInfo(lcid).Name;
         }
 
         #endregion
@@ -271,7 +302,7 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
 
 
         [Invoke]
-        public MailTestResult TestMailImap(string username, string password, string server, string folder) {
+        public MailTestResult TestMailImap(string username, string password, string server, string selectedFolder) {
             bool success = false;
             string message = null;
 
@@ -302,7 +333,7 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
 
                 if (imapClient.Connect(serverName, port)) {
                     if (imapClient.Login(DecodeBase64(username), DecodeBase64(password))) {
-                        if (imapClient.SelectFolder(folder)) {
+                        if (imapClient.SelectFolder(selectedFolder)) {
                             message = GetMessageByID(64240, imapClient.MessageCount);
                             success = true;
                         } else {
