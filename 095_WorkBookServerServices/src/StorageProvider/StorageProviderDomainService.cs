@@ -455,6 +455,48 @@ namespace WorkBook.Server.Services.StorageProvider
             }
         }
 
+        /// <summary>
+        /// Whether the rich text stored for the reference (dbo.RichTextStorage) has its .docx file in the rich text
+        /// storage provider; false when nothing is stored for it.
+        /// </summary>
+        [Invoke]
+        public bool DoTheFileExists(int refType, int refId)
+        {
+            int providerId;
+            string basePath;
+            GetSysValAndCheckConfig(out providerId, out basePath, true);
+
+            RichTextStorage rts = DataContext.RichTextStorages.SingleOrDefault(x => x.RefType == refType && x.RefId == refId);
+            if (rts == null)
+                return false;
+
+            var filename = Path.Combine(basePath, Path.ChangeExtension(rts.RichTextStorageId.ToString(), ".docx"));
+            return GetStorageProvider(providerId).FileExist(filename).Value;
+        }
+
+        /// <summary>
+        /// Copies the rich text of one reference (a job's or task's briefing) to another: the stored document and its
+        /// plain text become the target's new document. False when the source has none.
+        /// </summary>
+        [Invoke]
+        public bool DuplicateRichText(int refType, int refId, int toRefType, int toRefId)
+        {
+            var source = GetRichTextDocuments(refType, refId).FirstOrDefault();
+            if (source == null)
+                return false;
+
+            return CreateNewRichTextDocument(toRefType, toRefId, source.RichTextData, source.PlainTextData) != null;
+        }
+
+        /// <summary>
+        /// The folder set-ups of the job's folders (dbo.GetJobFolderUncList).
+        /// </summary>
+        public IQueryable<JobFolderSetup> GetJobFolderSetup(int jobId)
+        {
+            var jobFolderIds = DataContext.GetJobFolderUncList(jobId, false).Select(x => x.JobFolderId).ToArray();
+            return DataContext.JobFolderSetups.Where(x => jobFolderIds.Contains(x.JobFolderId));
+        }
+
         [RequiresRole(new string[] { "Employee", "Portal" })]
         [Invoke]
         public RichTextDocument CreateNewRichTextDocument(int refType, int refId, byte[] documentData = null, string plainText = null)

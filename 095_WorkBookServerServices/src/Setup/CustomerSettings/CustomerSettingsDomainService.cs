@@ -42,6 +42,17 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings
             this.DataContext.CustomerProducts.DeleteOnSubmit(custProduct);
         }
 
+        /// <summary>
+        /// The selected customer product lines are deleted at once, outside the change set.
+        /// </summary>
+        [Invoke]
+        public void CustomerLineDeleteMultiple(System.Collections.Generic.IEnumerable<int> customerProductIds)
+        {
+            var ids = customerProductIds.ToArray();
+            this.DataContext.CustomerProducts.DeleteAllOnSubmit(this.DataContext.CustomerProducts.Where(c => ids.Contains(c.CustomerProductId)));
+            this.DataContext.SubmitChanges();
+        }
+
         public IQueryable<CustomerProduct> GetCustomerProductByCustomerId(int custId)
         {
             return this.DataContext.CustomerProducts.Where(c=> c.CustomerId == custId);

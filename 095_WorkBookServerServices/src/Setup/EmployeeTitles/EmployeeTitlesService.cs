@@ -79,6 +79,25 @@ namespace WorkBook.Server.Services.Setup.EmployeeTitles {
             this.DataContext.SubmitChanges();
         }
 
+        /// <summary>
+        /// The page's add button: a blank title row is written at once and its new PostId returned, so the reload
+        /// puts that row into edit mode.
+        /// </summary>
+        [Invoke]
+        public int EmpPostInsert() {
+            EmpPost p = new EmpPost { Title = "" };
+            this.DataContext.EmpPosts.InsertOnSubmit(p);
+            this.DataContext.SubmitChanges();
+            return p.PostId;
+        }
+
+        /// <summary>
+        /// The active employees (resource type 2) by name, for the title's capacity planning employee.
+        /// </summary>
+        public IQueryable<Ress> GetResourceList() {
+            return this.DataContext.Resses.Where(r => r.RessTypeID == 2 && r.RessAktiv).OrderBy(r => r.RessNavn);
+        }
+
         #endregion
 
         public IQueryable<EmpPost> GetEmpPosts() {

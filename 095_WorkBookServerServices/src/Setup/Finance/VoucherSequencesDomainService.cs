@@ -23,6 +23,13 @@ namespace WorkBook.Server.Services.Setup.Finance
                 return this.GetTable<FinSeq>();
             }
         }
+
+        [Function(Name = "dbo.FinVouchSeqUpdateValues")]
+        public int FinVouchSeqUpdateValues([Parameter(Name = "FinSeqId", DbType = "Int")] System.Nullable<int> finSeqId, [Parameter(Name = "SeqStart", DbType = "Int")] System.Nullable<int> seqStart, [Parameter(Name = "SeqEnd", DbType = "Int")] System.Nullable<int> seqEnd, [Parameter(Name = "PreFix", DbType = "NVarChar(10)")] string preFix, [Parameter(Name = "Suffix", DbType = "NVarChar(10)")] string suffix, [Parameter(Name = "Uninterrupted", DbType = "Bit")] System.Nullable<bool> uninterrupted)
+        {
+            IExecuteResult result = this.ExecuteMethodCall(this, ((System.Reflection.MethodInfo)(System.Reflection.MethodInfo.GetCurrentMethod())), finSeqId, seqStart, seqEnd, preFix, suffix, uninterrupted);
+            return ((int)(result.ReturnValue));
+        }
         /// <summary>
         /// Uses the connection string named "ConnectionString" from configuration; a missing entry
         /// fails when this constructor runs.
@@ -101,6 +108,16 @@ namespace WorkBook.Server.Services.Setup.Finance
             DataContext.FinSeqs.Attach(finSeq);
             DataContext.FinSeqs.DeleteOnSubmit(finSeq);
 
+        }
+
+        /// <summary>
+        /// The locked values of a sequence already in use (start, end, prefix, suffix, uninterrupted) are changed by the
+        /// database procedure, not through the change set.
+        /// </summary>
+        [Invoke]
+        public void SPFinVouchSeqUpdateValues(int FinSeqId, int SeqStart, int SeqEnd, string PreFix, string Suffix, bool Uninterrupted)
+        {
+            DataContext.FinVouchSeqUpdateValues(FinSeqId, SeqStart, SeqEnd, PreFix, Suffix, Uninterrupted);
         }
 
         public void InsertFinSeq(FinSeq finSeq)

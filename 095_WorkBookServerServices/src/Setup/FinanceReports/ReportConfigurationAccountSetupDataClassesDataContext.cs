@@ -100,5 +100,13 @@ namespace WorkBook.Server.Services.Setup.FinanceReports
                 return this.GetTable<FinAccRep>();
             }
         }
+
+        [global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.FinAccRepNew")]
+        public int FinAccRepNew([global::System.Data.Linq.Mapping.ParameterAttribute(Name="AccRepTitle", DbType="NVarChar(200)")] string accRepTitle, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CopyAccRepId", DbType="Int")] System.Nullable<int> copyAccRepId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="AccRepId", DbType="Int")] ref System.Nullable<int> accRepId)
+        {
+            System.Data.Linq.IExecuteResult result = this.ExecuteMethodCall(this, ((System.Reflection.MethodInfo)(System.Reflection.MethodInfo.GetCurrentMethod())), accRepTitle, copyAccRepId, accRepId);
+            accRepId = ((System.Nullable<int>)(result.GetParameterValue(2)));
+            return ((int)(result.ReturnValue));
+        }
     }
 }

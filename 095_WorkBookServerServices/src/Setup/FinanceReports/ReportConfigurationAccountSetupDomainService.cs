@@ -102,6 +102,18 @@ namespace WorkBook.Server.Services.Setup.FinanceReports
             DataContext.FinAccGrpCalcs.DeleteOnSubmit(entity);
         }
 
+        /// <summary>
+        /// A new account report with the title, a copy of the chosen report's lines when one is given; the new
+        /// report's id, null when the procedure gives none (the copy dialog then stays open).
+        /// </summary>
+        [Invoke]
+        public int? FinAccRepNewSP(string accRepTitle, int? copyAccRepId)
+        {
+            int? accRepId = null;
+            DataContext.FinAccRepNew(accRepTitle, copyAccRepId, ref accRepId);
+            return accRepId;
+        }
+
         public IQueryable<FinAccRep> GetFinAccRep()
         {
             return this.DataContext.FinAccReps;

@@ -189,6 +189,13 @@ namespace WorkBook.Server.Services.Setup.Tax
 			return ((ISingleResult<GetFederalSalesTaxesResult>)(result.ReturnValue));
 		}
 		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.SalesTaxCreateSpecialTax")]
+		public int SalesTaxCreateSpecialTax([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="TaxCode", DbType="NVarChar(MAX)")] string taxCode, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="TaxName", DbType="NVarChar(MAX)")] string taxName, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="TaxCodeDescription", DbType="NVarChar(MAX)")] string taxCodeDescription, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ParentTaxCodeId", DbType="Int")] System.Nullable<int> parentTaxCodeId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId)
+		{
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, taxCode, taxName, taxCodeDescription, parentTaxCodeId, compId);
+			return ((int)(result.ReturnValue));
+		}
+		
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.SalesTaxCodeSetActive")]
 		public int SalesTaxCodeSetActive([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="TaxCodeId", DbType="Int")] System.Nullable<int> taxCodeId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="IsActive", DbType="Int")] System.Nullable<int> isActive)
 		{

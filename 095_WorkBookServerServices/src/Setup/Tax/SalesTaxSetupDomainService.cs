@@ -284,6 +284,15 @@ namespace WorkBook.Server.Services.Setup.Tax
             this.DataContext.SalesTaxCodeRates.DeleteOnSubmit(currentSalesTaxCodeRate);
         }
 
+        /// <summary>
+        /// A special tax code under a county's tax code, made by the database procedure for the user.
+        /// </summary>
+        [Invoke]
+        public void SalesTaxCreateSpecialTax(string taxcode, string taxname, string taxccodedescription, int parenttaxcodeid, int compid)
+        {
+            this.DataContext.SalesTaxCreateSpecialTax(CurrentUser.UserID, taxcode, taxname, taxccodedescription, parenttaxcodeid, compid);
+        }
+
         [Invoke]
         public void SalesTaxCodeSetActive(Int32 CompId, Int32 TaxCodeId, Int32 IsActive)
         {
