@@ -1,6 +1,6 @@
 // The operations that the client's built storage provider and set-up contexts call and their 095 services lacked: the
 // rich text copy and file check and the job's folder set-ups on StorageProviderDomainService; the employee titles'
-// new row and employee list, the voucher sequence's locked values, the account report copy and the special sales tax
+// new row and employee list, the voucher sequence's locked values, a company's VAT combinations, the account report copy and the special sales tax
 // and the customer's product lines on their set-up services.
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Services.Setup.EmployeeTitles;
@@ -33,6 +33,7 @@ namespace WorkBook.Tests.Net48.ServerServices
 
             Assert.Equal(6, DomainServiceDescription.GetDescription(typeof(VoucherSequencesDomainService)).GetInvokeOperation("SPFinVouchSeqUpdateValues").Method.GetParameters().Length);
             Assert.Equal(typeof(int?), DomainServiceDescription.GetDescription(typeof(ReportConfigurationAccountSetupDomainService)).GetInvokeOperation("FinAccRepNewSP").ReturnType);
+            Assert.Equal(typeof(VatCombination), DomainServiceDescription.GetDescription(typeof(VATSettingDomainService)).GetQueryMethod("GetVatCombinationByCompanyId").AssociatedType);
             Assert.NotNull(DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.Setup.CustomerSettings.CustomerSettingsDomainService)).GetInvokeOperation("CustomerLineDeleteMultiple"));
             Assert.Equal(5, DomainServiceDescription.GetDescription(typeof(SalesTaxSetupDomainService)).GetInvokeOperation("SalesTaxCreateSpecialTax").Method.GetParameters().Length);
         }

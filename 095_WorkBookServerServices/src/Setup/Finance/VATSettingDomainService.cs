@@ -114,6 +114,37 @@ namespace WorkBook.Server.Services.Setup.Finance
         /// Copies the client's combination onto the stored VatHdr and saves at once; if no VatHdr
         /// has that VatHdrId, nothing is written.
         /// </summary>
+        /// <summary>
+        /// The company's VAT combinations: its dbo.VatHdr rows with their sales and purchase VAT codes (VatCombination
+        /// maps no table of its own; UpdateVatCombination writes back to VatHdr).
+        /// </summary>
+        public IQueryable<VatCombination> GetVatCombinationByCompanyId(int compId)
+        {
+            var query = from h in DataContext.VatHdrs
+                        join act in DataContext.ActVats on h.ActVatId equals act.ActVatId
+                        join arp in DataContext.ArpVats on h.ArpVatId equals arp.ArpVatId
+                        where h.CompId == compId
+                        select new { h, act.ActVatCd, arp.ArpVatCd };
+
+            return query.AsEnumerable().Select(x => new VatCombination
+            {
+                VatHdrId = x.h.VatHdrId,
+                CompId = x.h.CompId,
+                ArpVatId = x.h.ArpVatId,
+                ActVatId = x.h.ActVatId,
+                VatAccId = x.h.VatAccId,
+                DebitAccId = x.h.DebitAccId,
+                CreditAccId = x.h.CreditAccId,
+                IsExport = x.h.IsExport,
+                IsAmountIncl = x.h.IsAmountIncl,
+                TmpId = x.h.TmpId,
+                ReverseCharge = x.h.ReverseCharge,
+                GoodsOrServicesRequired = x.h.GoodsOrServicesRequired,
+                ActVatCd = x.ActVatCd,
+                ArpVatCd = x.ArpVatCd
+            }).ToList().AsQueryable();
+        }
+
         public void UpdateVatCombination(VatCombination vatCombination)
         {
             VatHdr VatHdr = this.DataContext.VatHdrs.Where(v => v.VatHdrId == vatCombination.VatHdrId).FirstOrDefault();
