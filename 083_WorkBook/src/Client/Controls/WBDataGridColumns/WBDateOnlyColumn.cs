@@ -13,8 +13,11 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
         protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem)
         {
             if (Binding is Binding binding && binding.StringFormat == null)
-                binding.StringFormat = "d";
+                binding.StringFormat = Format;
             return base.GenerateElement(cell, dataItem);
         }
+
+        /// <summary>The format the column's value is shown in where its binding has none.</summary>
+        protected virtual string Format => "d";
     }
 }

@@ -1,7 +1,3 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Data;
-
 namespace WorkBook.Client.Controls.WBDataGridColumns
 {
     /// <summary>
@@ -9,13 +5,8 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
     /// shows its "Time Of Day Created/Changed" in it). Written from the hour list's markup, which no other file of the
     /// first commit declares it for.
     /// </summary>
-    public class WBDateTimeOnlyColumn : DataGridTextColumn
+    public class WBDateTimeOnlyColumn : WBDateOnlyColumn
     {
-        protected override FrameworkElement GenerateElement(DataGridCell cell, object dataItem)
-        {
-            if (Binding is Binding binding && binding.StringFormat == null)
-                binding.StringFormat = "t";
-            return base.GenerateElement(cell, dataItem);
-        }
+        protected override string Format => "t";
     }
 }
