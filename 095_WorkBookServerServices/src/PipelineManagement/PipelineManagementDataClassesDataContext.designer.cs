@@ -138,19 +138,19 @@ namespace WorkBook.Server.Services.PipelineManagement
 			}
 		}
 		
-		public System.Data.Linq.Table<ResActivityAttribute> ResActivityAttributes
+		public System.Data.Linq.Table<ResourceActivityAttribute> ResActivityAttributes
 		{
 			get
 			{
-				return this.GetTable<ResActivityAttribute>();
+				return this.GetTable<ResourceActivityAttribute>();
 			}
 		}
 		
-		public System.Data.Linq.Table<ResActivityCategory> ResActivityCategories
+		public System.Data.Linq.Table<ResourceActivityCategory> ResActivityCategories
 		{
 			get
 			{
-				return this.GetTable<ResActivityCategory>();
+				return this.GetTable<ResourceActivityCategory>();
 			}
 		}
 		
