@@ -23,6 +23,11 @@ namespace WorkBook.Server.Services.PipelineManagement
         {
             return DataContext.ActivityLists.Where(x => x.ResourceId == ResId).OrderBy(item => item.ActivityDate == null ? DateTime.Now.AddDays(100) : item.ActivityDate).ThenBy(item => item.ResourceName);
         }
+        /// <summary>The pipelines that an activity of the follow-up list can be linked to (the list shows those of the chosen resource).</summary>
+        public IQueryable<ActivityListPipeline> GetActivityListPipeline()
+        {
+            return DataContext.GetTable<ActivityListPipeline>().OrderBy(p => p.Title);
+        }
         public IQueryable<ResourceDisplay> GetResourceDisplay()
         {
             return DataContext.ResourceDisplays;
@@ -65,7 +70,7 @@ namespace WorkBook.Server.Services.PipelineManagement
         }
 
         public IOrderedQueryable<ResourceActivityList> GetRessourcesActivityByFilter(int? activityType,int? activityAttribute, bool? activityStatus,int? activityResponsible ,
-             int? activityCatagory,int? activityResouceSearch ,string activityText,DateTime? fromDate,DateTime? toDate)
+             int? activityCatagory,int? activityResouceSearch ,string activityText,DateTime? fromDate,DateTime? toDate,DateTime? fromUpdatedDate,DateTime? toUpdatedDate)
         {
             var query = GetResourceActivityList();
             // Keeps only activities that carry the given attribute. The join runs in memory
@@ -80,7 +85,8 @@ namespace WorkBook.Server.Services.PipelineManagement
                 && (activityResouceSearch == null || r.ResourceSearchId == activityResouceSearch)
                 &&( activityResponsible == null || r.ResponsibleEmpId == activityResponsible)
                 && (activityText == null || (r.ActivityText != null && r.ActivityText.ToLower().Contains(activityText.ToLower())))
-                && ((activityStatus == null || r.ActivityDone == activityStatus) && ((fromDate == null && toDate == null) || FilterDate(fromDate, toDate, r.ActivityDate))))
+                && ((activityStatus == null || r.ActivityDone == activityStatus) && ((fromDate == null && toDate == null) || FilterDate(fromDate, toDate, r.ActivityDate)))
+                && ((fromUpdatedDate == null && toUpdatedDate == null) || FilterDate(fromUpdatedDate, toUpdatedDate, r.ActivityUpdateDate)))
                 .OrderBy(item => item.ActivityDate == null ? DateTime.Now.AddDays(100) : item.ActivityDate).ThenBy(item => item.ResourceName);
         }
         // Compares calendar dates only, so the time of day is ignored. With from 3 Mar and to 5

@@ -21,8 +21,11 @@ namespace WorkBook.Server.Services.PipelineManagement
         const int resourceTypeAccountId = 3;
         const int resourceTypeLandingpageId = 6;
 
-        public IQueryable<Resource> GetResources()
+        /// <summary>The accounts and landing pages; the one resource where the new activity dialog locks it (ressId).</summary>
+        public IQueryable<Resource> GetResources(int? ressId)
         {
+            if (ressId != null)
+                return this.DataContext.Resources.Where(r => r.ResourceId == ressId);
             int[] typeID = { resourceTypeAccountId, resourceTypeLandingpageId };
             // Contains on the local array is sent to SQL as an IN list. Rows with a null type
             // never match.
@@ -148,6 +151,13 @@ namespace WorkBook.Server.Services.PipelineManagement
             this.DataContext.ResCreateNewContact(this.CurrentUser.UserID, custId, newContactName, ref newContactId, newContactEmail);
             // Returns 0 when the procedure leaves the id null.
             return newContactId ?? 0;
+        }
+
+        /// <summary>The time a new activity of the resource on the date starts at (dbo.GetResourceStartTime), the date itself where it gives none.</summary>
+        [Invoke]
+        public DateTime GetResourceStartTime(int resId, DateTime date)
+        {
+            return this.DataContext.GetResourceStartTime(resId, date) ?? date;
         }
 
         public IQueryable<BusinessProspectAccount> GetBusiness()

@@ -253,6 +253,16 @@ namespace WorkBook.Server.Services.PipelineManagement
         }
         
         /// <summary>
+        /// The time a new activity of the resource on the date starts at (the scalar function the filter service's
+        /// GetResourceStartTime reads; the name is the operation's own).
+        /// </summary>
+        [global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.GetResourceStartTime", IsComposable=true)]
+        public System.Nullable<System.DateTime> GetResourceStartTime([global::System.Data.Linq.Mapping.ParameterAttribute(Name="ResId", DbType="Int")] System.Nullable<int> resId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="Date", DbType="DateTime")] System.Nullable<System.DateTime> date)
+        {
+            return ((System.Nullable<System.DateTime>)(this.ExecuteMethodCall(this, ((global::System.Reflection.MethodInfo)(global::System.Reflection.MethodInfo.GetCurrentMethod())), resId, date).ReturnValue));
+        }
+        
+        /// <summary>
         /// IsComposable marks this as a table-valued function, so the result can be filtered,
         /// joined or sorted further and the whole query runs on the server. Nothing executes until
         /// the query is enumerated.
