@@ -18,7 +18,7 @@ namespace WorkBook.Server.Services.PipelineManagement
     public class PipelineManagementDomainService : WorkBookDomainService<PipelineManagementDataClassesDataContext>
     {
         // The resource type of a contact person (as the pipeline filter lists take it).
-        const int resourceTypeContactId = 10;
+        const int resourceTypeContactId = (int)RessourceType.Contact;
 
         /// <summary>The employee with the id (dbo.EmpListBasic), or null.</summary>
         public EmpList GetEmpListByEmpId(int empId)
@@ -264,6 +264,13 @@ namespace WorkBook.Server.Services.PipelineManagement
             }
         }
 
+        /// <summary>The resource's active pipelines as a pick list (the pipeline and its title), the sales an activity of the resource can lead to.</summary>
+        public IQueryable<PickList> SalesLead(int res)
+        {
+            return DataContext.Pipelines.Where(p => p.ResourceId == res && p.IsActive).OrderBy(p => p.Title)
+                .Select(p => new PickList { Value = p.PipelineId, Description = p.Title });
+        }
+
         public IQueryable<ResActivityPipeline> GetResActivityPipeline()
         {
             return DataContext.GetPipelineLeadingToSalesActivityList()
@@ -348,13 +355,23 @@ namespace WorkBook.Server.Services.PipelineManagement
                 .Select(c => c.NewJobMethod).FirstOrDefault() ?? 0;
         }
 
-        /// <summary>Converts the pipeline to a job (dbo.PipelineConvert2Job) on the customer (or, where none is given, the
-        /// resource) or into the given job; returns the job.</summary>
+        /// <summary>Converts the pipeline to a job (dbo.PipelineConvert2Job) on the customer, or into the given job; with a
+        /// prospect's resource the prospect is first converted to a customer (dbo.ResCreateConvert) and the job made on it.
+        /// Returns the job.</summary>
         [Invoke]
         public int PipelineConvertToJob(int pipelineId, int? custId, int? resourceId, int? jobId)
         {
+            int result;
+            if (resourceId != null)
+            {
+                result = DataContext.ResCreateConvert(CurrentUser.UserID, resourceId, (int)RessourceType.Customer);
+                if (result != 0)
+                {
+                    ThrowExceptionFromErrorID(result);
+                }
+            }
             int? newJobId = jobId;
-            int result = DataContext.PipelineConvert2Job(CurrentUser.UserID, pipelineId, custId ?? resourceId, ref newJobId);
+            result = DataContext.PipelineConvert2Job(CurrentUser.UserID, pipelineId, custId ?? resourceId, ref newJobId);
             if (result != 0)
             {
                 ThrowExceptionFromErrorID(result);
