@@ -53,6 +53,13 @@ namespace WorkBook.Server.Services.TaskControl
                    };
         }
 
+        // The ticket's comment dialog ticks an allocated resource done: the allocation's Done is written.
+        public void UpdateTaskResSimple(TaskResSimple entity)
+        {
+            var taskRes = DataContext.TaskRes.Single(x => x.TaskResId == entity.TaskResId);
+            taskRes.Done = entity.Done;
+        }
+
         public IQueryable<TableChangeLogTaskViewDaySummary> GetChangeLogTaskDaySummaryViews(int taskid)
         {
             return DataContext.TableChangeLogTaskViewDaySummaries.Where(x => x.TaskId == taskid).OrderByDescending(x => x.LogDate);

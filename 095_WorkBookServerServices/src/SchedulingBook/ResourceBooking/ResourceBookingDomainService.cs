@@ -54,6 +54,12 @@ namespace WorkBook.Server.Services.SchedulingBook.ResourceBooking
             return base.DataContext.Resses.Where(x => x.RessTypeID == 2 && x.RessAktiv).OrderBy(x => x.RessNavn);
         }
 
+        // A booked day's hours as the client changed them in the booking grid.
+        public void UpdateCapUsed(CapUsed currentCapUsed)
+        {
+            base.DataContext.CapUseds.Attach(currentCapUsed, this.ChangeSet.GetOriginal(currentCapUsed));
+        }
+
         // The row is a read of dbo.GetCap that the client edits in place; nothing is written back for it (as
         // TimeApprovalDomainService.UpdateTimeRegForApproval does for its rows).
         public void UpdateCap(Cap entity)

@@ -16,6 +16,16 @@ namespace WorkBook.Server.Services.Todo.Approval
             return DataContext.JobTalratorMonthlyAdjustmentFunction(CurrentUser.UserID, type, ShowWithNoExpenditure, CompanyId);
         }
 
+        // The list's rows as the function reads them: nothing is written back for them, as for the rows of
+        // JobTalratorMonthlyAdjustmentList (DeleteJobTalratorMonthlyAdjustmentList, UpdateJobTalratorMonthlyAdjustmentList).
+        public void DeleteJobTalratorMonthlyAdjustmentFunctionResult(JobTalratorMonthlyAdjustmentFunctionResult entity)
+        {
+        }
+
+        public void UpdateJobTalratorMonthlyAdjustmentFunctionResult(JobTalratorMonthlyAdjustmentFunctionResult entity)
+        {
+        }
+
         [Invoke]
         public string JobTalratorMonthlyAdjustmentMultiUpdate(DateTime? date, int? calcMethod, string Jobid, bool? approve)
         {
