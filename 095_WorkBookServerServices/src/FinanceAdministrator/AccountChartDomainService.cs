@@ -8,16 +8,18 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
     using System.ServiceModel.DomainServices.Hosting;
     using System.ServiceModel.DomainServices.Server;
     using System.Web;
+    using WorkBook.Server.Services.FinanceAdministrator.AccountChart;
+    using SimpleMembershipProvider = WorkBook.Utility.Authentication.WorkBookMembershipProvider;
 
     // Implements application logic using the AccountChartDataClassesDataContext context.
     [EnableClientAccess]
     public class AccountChartDomainService : WorkBookDomainService<AccountChartDataClassesDataContext> {
                 
-        public IQueryable<Server.FinanceAccount> GetFinanceAccounts() {
+        public IQueryable<FinanceAccount> GetFinanceAccounts() {
             return this.DataContext.FinanceAccounts.AsQueryable();
         }
 
-        public IQueryable<Server.FinanceAccount> GetFinanceAccountByCompany(int compId, string keyword)
+        public IQueryable<FinanceAccount> GetFinanceAccountByCompany(int compId, string keyword)
         {
             var financeAccountList = this.DataContext.FinanceAccounts
                                                      .Where(fa => fa.CompId == compId)
@@ -31,7 +33,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
             return financeAccountList.AsQueryable();
         }
 
-        public IQueryable<Server.FinanceAccountBalance> FinAccountBalanceRS(int? compid, DateTime? fromDate, DateTime? toDate, bool? hideNullAccounts, bool? displayBalance) {
+        public IQueryable<FinanceAccountBalance> FinAccountBalanceRS(int? compid, DateTime? fromDate, DateTime? toDate, bool? hideNullAccounts, bool? displayBalance) {
             return this.DataContext.FinAccountBalanceRS(uid, compid, fromDate, toDate, hideNullAccounts, displayBalance).AsQueryable();
         }
                 
@@ -67,7 +69,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
             FinanceAccountDelete(financeAccount.CompId, financeAccount.AccId);
         }
 
-        public IQueryable<Server.FinPostingDimensionText> GetFinPostingDimensionText(int compId, int accId, DateTime dateStart, DateTime dateEnd)
+        public IQueryable<FinPostingDimensionText> GetFinPostingDimensionText(int compId, int accId, DateTime dateStart, DateTime dateEnd)
         {
             return this.DataContext.FinPostingDimensionTexts.Where(t => t.CompId == compId
                                                                         && t.AccId == accId
@@ -77,7 +79,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
         }
 
 
-        public IQueryable<Server.DimensionHeadlineShow> GetDimenttionHeadlineShow() {
+        public IQueryable<DimensionHeadlineShow> GetDimenttionHeadlineShow() {
             var dimenttionHeadlineShowList = this.DataContext.DimensionStructures.GroupJoin(
                 from dem in this.DataContext.Dimensions
                 where dem.IsActive == true
@@ -95,12 +97,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
             return dimenttionHeadlineShowListTobeReturen.AsQueryable();
         }
 
-        public IQueryable<Server.DimensionID> DimensionNameListGet(int compId)
+        public IQueryable<DimensionID> DimensionNameListGet(int compId)
         {
             return this.DataContext.DimensionIDs;
         }
 
-        public IQueryable<Server.FinanceAccount> GetFinanceAccountByComIdAndAccountId(int compId, int accountId)
+        public IQueryable<FinanceAccount> GetFinanceAccountByComIdAndAccountId(int compId, int accountId)
         {
             return DataContext.FinanceAccounts
                               .Where(fa => fa.CompId == compId
@@ -108,7 +110,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
                               .AsQueryable(); ;
         }
 
-        public IQueryable<Server.FinanceAccount> GetDataSouceForSumFromCmb(int compId)
+        public IQueryable<FinanceAccount> GetDataSouceForSumFromCmb(int compId)
         {
             return DataContext.FinanceAccounts
                               .Where(fa => fa.CompId == compId)
@@ -117,14 +119,14 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
                               .AsQueryable();
         }
 
-        public IQueryable<Server.ActVat> GetActVatByCompany(int compId)
+        public IQueryable<ActVat> GetActVatByCompany(int compId)
         {
             return DataContext.ActVats.Where(a => a.CompId == compId)
                                       .OrderBy(a => a.ActVatCd)
                                       .AsQueryable();
         }
 
-        public IQueryable<Server.EmpListBasic> GetEmployeeListBasic()
+        public IQueryable<EmpListBasic> GetEmployeeListBasic()
         {
             return DataContext.EmpListBasics.Where(e => e.IsActive == true
                                                     && e.UserAcountType < 3)
@@ -133,7 +135,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
                                             .AsQueryable();
         }
 
-        public IQueryable<Server.FinDimSetup> GetSourceForDimensionCmb(int compId)
+        public IQueryable<FinDimSetup> GetSourceForDimensionCmb(int compId)
         {
             return DataContext.FinDimSetups.Where(item => item.CompID == compId
                                                           && item.IsActive == true)
@@ -141,9 +143,9 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
                                            .AsQueryable();
         }
 
-        public IQueryable<Server.Rec> GetSourceForUseCmb(int userId)
+        public IQueryable<Rec> GetSourceForUseCmb(int userId)
         {
-            List<Server.Rec> recList = new List<Rec>();
+            List<Rec> recList = new List<Rec>();
             var query = from e in DataContext.wbEnums
                         join l in DataContext.wbEnumLangs on e.EnumHdrId equals l.EnumHdrId
                         where (e.EnumVal == l.EnumVal) && (e.EnumHdrId == 165) && (l.LangId == userId)
@@ -155,14 +157,14 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
                         };
             foreach (var item in query)
             {
-                var recElement = new Server.Rec() { UseMethod = item.EnumVal, RecText = item.LangDesc == string.Empty ? item.EnumDesc : item.LangDesc  };
+                var recElement = new Rec() { UseMethod = item.EnumVal, RecText = item.LangDesc == string.Empty ? item.EnumDesc : item.LangDesc  };
                 recList.Add(recElement);
             }
             return recList.OrderBy(item => item.UseMethod).AsQueryable();
 
         }
 
-        public IQueryable<Server.FinAccountDim> GetFinAccountDimListByAccId(int accountId, int userId)
+        public IQueryable<FinAccountDim> GetFinAccountDimListByAccId(int accountId, int userId)
         {
             return DataContext.FinAccountDims.Where(item => item.AccId == accountId).AsQueryable();
         }
@@ -220,7 +222,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
             return accountTypeList.AsQueryable();
         }
 
-        public IQueryable<Server.AccountTranslation> GetAccountTranslation(int accId)
+        public IQueryable<AccountTranslation> GetAccountTranslation(int accId)
         {
             var accList = from f in DataContext.FinAccountLangs
                                    join l in DataContext.Langs on f.LCID equals l.LCID
@@ -250,7 +252,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator {
         }
 
         [Query]
-        public IQueryable<Server.GetDimensionNameListResultEx> GetDimensionNameList() {
+        public IQueryable<GetDimensionNameListResultEx> GetDimensionNameList() {
             int errNo = 0;
             try {
                 return this.DataContext.GetDimensionNameList();

@@ -4,13 +4,13 @@ using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 
 
-namespace WorkBook.Server.Services.FinanceAdministrator
+namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
 {
     /// <summary>
-    /// Finance account metadata.
+    /// Finance account metadata (of the account chart's LINQ to SQL FinanceAccount, dbo.FinAccount).
     /// </summary>
     [MetadataType(typeof(FinanceAccount.FinanceAccountMetadata))]
-    public class FinanceAccount
+    public partial class FinanceAccount
     {
         /// <summary>
         /// The metadata type associated with <see cref="FinanceAccount"/>.
