@@ -90,7 +90,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void The_account_chart_offers_an_accounts_translations()
         {
-            Assert.Equal(typeof(TranslationList), DomainServiceDescription.GetDescription(typeof(AccountChartDomainService)).GetQueryMethod("GetAccountTranslation").AssociatedType);
+            Assert.Equal(typeof(TranslationList), DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.FinanceAdministrator.AccountChart.AccountChartDomainService)).GetQueryMethod("GetAccountTranslation").AssociatedType);
         }
     }
 }
