@@ -182,6 +182,8 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void The_voucher_company_is_read_from_dbo_Comp_and_a_file_that_is_no_pdf_is_not_stapled()
         {
+            Assert.Equal(typeof(void), DomainServiceDescription.GetDescription(typeof(VoucherNumberDomainService)).GetInvokeOperation("Staple").ReturnType);
+
             InRequest(() =>
             {
                 using (var service = new VoucherNumberService())
