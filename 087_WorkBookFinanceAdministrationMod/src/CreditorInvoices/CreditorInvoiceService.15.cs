@@ -44,40 +44,7 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
     {
 		#region methods
 
-		public async Task<Shared.ServiceModel.DTO.FinanceAdministration.Visualization.CreditorInvoicePurchaseOrderTotalAmountVisualization> Get(Shared.ServiceModel.Requests.FinanceAdministration.VendorInvoicePurchaseOrderTotalAmountVisualizationRequest request)
-        {
-            var purchaseOrder = await Db.SingleByIdAsync<Shared.ServiceModel.DTO.Job.PurchaseOrders.PurchaseOrder>(request.PurchaseOrderId);
-            if (purchaseOrder == null)
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.PURCHASE_ORDER_DOES_NOT_EXIST), MessageEnum.PURCHASE_ORDER_DOES_NOT_EXIST);
-            }
-            // A currency passed in the request takes precedence over the purchase order's own
-            // currency. If neither is set, the call fails before the creditor lookup and the
-            // access check.
-            request.CurrencyId ??= purchaseOrder.CurrencyId;
-            if (request.CurrencyId == null)
-            {
-                throw new WorkBookServerException("Purchase order does not have a currency assigned.");
-            }
-
-            var creditor = await ResolveAsync<Shared.ServiceModel.DTO.FinanceAdministration.FinancialPartner>(new CreditorRequest { Id = request.CreditorId });
-            if (creditor == null)
-            {
-                throw new WorkBookMessageException(GetMessage(MessageEnum.FINANCIAL_PARTNER_DOES_NOT_EXIST), MessageEnum.FINANCIAL_PARTNER_DOES_NOT_EXIST);
-            }
-            // Read-only finance access is checked against the creditor's company. This check runs
-            // only after both the purchase order and the creditor are found, so a missing record
-            // is reported before a denial.
-            await CheckAccessToFinance(companyId: creditor.CompanyId, readOnly: true);
-
-            var result = new Shared.ServiceModel.DTO.FinanceAdministration.Visualization.CreditorInvoicePurchaseOrderTotalAmountVisualization();
-            // The database function takes the post date as an input. The total including VAT can
-            // therefore change with the posting date and the chosen currency for the same purchase
-            // order.
-            result.TotalAmountIncludingVAT = await Db.ScalarAsync<decimal>("SELECT dbo.GetPurchaseOrderPriceInclVat(@PurchaseOrderId, @CreditorId, @CurrencyId, @PostDate)",
-                                                                           new { request.PurchaseOrderId, request.CreditorId, request.CurrencyId, request.PostDate });
-            return result;
-        }
+		// Get(VendorInvoicePurchaseOrderTotalAmountVisualizationRequest) moved into the built CreditorInvoiceService.16.cs.
 
         #region jobs
 

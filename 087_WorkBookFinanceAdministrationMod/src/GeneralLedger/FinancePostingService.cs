@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
-using WorkBook.Constants;
+// using WorkBook.Constants; (namespace held by no part)
 using WorkBook.RestEngine;
 using WorkBook.RestEngine.Exceptions;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.GeneralLedger;

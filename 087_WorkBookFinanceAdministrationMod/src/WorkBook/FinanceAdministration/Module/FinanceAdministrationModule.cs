@@ -75,7 +75,7 @@ public class FinanceAdministrationModule : IPlugin
         // appHost.RegisterService(typeof(Services.CreditorInvoices.CreditorInvoiceOcrService)); // CreditorInvoiceOcrLogic: 086 holds only its interface
         appHost.RegisterService(typeof(Services.Debtor.DebtorInvoiceManagementService));
         appHost.RegisterService(typeof(Services.FixedAssets.FixedAssetsService));
-        // appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService)); // FinancePostingVisualization / JournalBookingVisualizationRequests: 008 holds neither
+        appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService));
         appHost.RegisterService(typeof(Services.GeneralLedger.GeneralLedgerEntryImportService));
         appHost.RegisterService(typeof(Services.Visualization.BankVisualizationService));
         appHost.RegisterService(typeof(Services.Visualization.VoucherVisualizationService));
