@@ -49,7 +49,7 @@ namespace WorkBook.Tasks.DataAccess.Handlers
             var jobIds = await _dbConnector.Db.WBSelectAsync<Job, (int TaskId, int JobId)>(jobQueryWithAccess);
 
             return new GetJobIdForTasksQueryResult(
-                jobIdsForTasks: jobIds.ToDictionary(x => x.TaskId, x => x.JobId)
+                taskWithJobIds: jobIds.ToDictionary(x => x.TaskId, x => x.JobId)
             );
         }
     }

@@ -29,6 +29,7 @@ using WorkBook.Shared.DataAccess.Utility;
 using WorkBook.Shared.ServiceModel;
 using WorkBook.Shared.ServiceModel.DimensionCheck;
 using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Core.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Dimension;
 using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
@@ -45,6 +46,7 @@ using WorkBook.Shared.ServiceModel.Requests.Core;
 using WorkBook.Shared.ServiceModel.Requests.Dimension;
 // using WorkBook.Shared.ServiceModel.Requests.Invoice; (namespace held by no part)
 using WorkBook.Shared.ServiceModel.Requests.Job;
+using WorkBook.Shared.ServiceModel.Requests.Job.Log;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Settings.PostConfiguration;
 using WorkBook.Shared.ServiceModel.Requests.Task;
@@ -1288,6 +1290,60 @@ namespace WorkBook.Jobs.Module.Services
             }
 
             return true;
+        }
+
+        // Moved from JtalteVo.9.cs (the header ids 290 / 291 read as wbEnum.HeaderId, a WBEnumsEnum over the EnumHdrId column).
+        public async System.Threading.Tasks.Task Put(JobLogInsertInternalRequest[] requests)
+        {
+            // Log entries can only be written by in-process calls; any request arriving from
+            // outside is rejected before the database is touched.
+            if (!Request.IsInProcessRequest())
+                throw new WorkBookServerException("Not allowed");
+
+            //Check job id
+            var jobCheckSql = Db.WBFrom<Job>().WBIn(x => x.Id, requests.Select(x => x.JobId));
+            jobCheckSql.Select(x => x.Id);
+            // This passes when at least one of the given job ids exists, so a batch mixing valid
+            // and unknown job ids still gets through.
+            if (!await Db.ExistsAsync(jobCheckSql))
+                throw new WorkBookServerException("Job id not found");
+
+            //Check job object and update type
+            var jobObjects = requests.Select(x => x.JobObject).Distinct();
+            // UpdateType is read with .Value, so a request without an update type throws here
+            // instead of getting a validation message.
+            var updateTypes = requests.Select(x => x.UpdateType.Value).Distinct();
+            var jobObjectsAndUpdateTypes = new List<int>();
+            if (jobObjects.Any())
+                jobObjectsAndUpdateTypes.AddRange(jobObjects);
+            if (updateTypes.Any())
+                jobObjectsAndUpdateTypes.AddRange(updateTypes);
+            // Enum headers 290 (job objects) and 291 (update types) are fetched in one query, so
+            // the value list mixes both kinds and the header id tells them apart again.
+            var enumSql = Db.WBFrom<wbEnum>().Where(x => x.HeaderId == (WBEnumsEnum)290 || x.HeaderId == (WBEnumsEnum)291).WBIn(x => x.Value, jobObjectsAndUpdateTypes);
+            enumSql.Select(x => new { x.HeaderId, x.Value });
+            var enums = await Db.WBSelectAsync(enumSql);
+
+            // Like the job id check, this passes if any one requested job object is listed under
+            // header 290. It does not require every one to be listed.
+            if (!enums.Where(x => (int)x.HeaderId == 290 && jobObjects.Contains(x.Value)).Any())
+                throw new WorkBookServerException("Job object is not valid, see enum 290");
+
+            if (!enums.Where(x => (int)x.HeaderId == 291 && updateTypes.Contains(x.Value)).Any())
+                throw new WorkBookServerException("Update type is not valid, see enum 291");
+
+            //Insert log entries
+            await Db.InsertAllAsync(requests.Select(x => new JobLog
+            {
+                JobId = x.JobId,
+                JobObject = x.JobObject,
+                UpdateType = x.UpdateType,
+                ObjectId = x.ObjectId,
+                Status = x.Status,
+                Comment = x.Comment?.Substring(0, Math.Min(255, x.Comment.Length)),
+                ResourceId = UserSession.UserId,
+                LogDate = DateTime.UtcNow,
+            }));
         }
     }
 }

@@ -4,7 +4,7 @@ using WorkBook.Shared.ServiceModel.Attributes;
 using WorkBook.Shared.ServiceModel.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
 using WorkBook.Shared.ServiceModel.DTO.Job;
-using WorkBook.Shared.ServiceModel.DTO.JobAdministration;
+// using WorkBook.Shared.ServiceModel.DTO.JobAdministration; (namespace held by no part; its JobDTO is 008's Job)
 using Employee = WorkBook.Shared.ServiceModel.DTO.Core.Employee;
 
 namespace WorkBook.FinanceAdministration.DataAccess.Models.CreditorInvoiceDetail;
@@ -53,7 +53,7 @@ public class CreditorInvoiceDetailMoveBasicInsertModel : CreditorInvoiceDetailMo
     /// Required original job, stored under the JobIdOrigin column.
     /// </summary>
     [Alias("JobIdOrigin")]
-    [ForeignKeyInformation(typeof(Job), nameof(JobDTO.Id))]
+    [ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
     [ApiMember(Name = nameof(JobIdOriginal), 
                DataType = ApiMemberDataType.Integer, 
                Format = DataFormat.Int32, 
@@ -65,7 +65,7 @@ public class CreditorInvoiceDetailMoveBasicInsertModel : CreditorInvoiceDetailMo
     /// Stays nullable because a move may be recorded without a target job; no alias, so the column
     /// name is JobIdNew.
     /// </summary>
-    [ForeignKeyInformation(typeof(Job), nameof(JobDTO.Id))]
+    [ForeignKeyInformation(typeof(Job), nameof(Job.Id))]
     [ApiMember(Name = nameof(JobIdNew), 
                DataType = ApiMemberDataType.Integer, 
                Format = DataFormat.Int32, 
