@@ -432,6 +432,11 @@ namespace System.ServiceModel.DomainServices.Client
             }
         }
 
+        public void EndEdit()
+        {
+            ((IEditableObject)this).EndEdit();
+        }
+
         void IEditableObject.EndEdit()
         {
             editSnapshot = null;

@@ -110,9 +110,10 @@ namespace WorkBook.Client.Helper
       Add((OperationBase)loadOperation, localCallback, performStandardErrorHandling);
     }
 
-    public void Add<T>(EntityQuery<T> query) where T : Entity
+    public BatchLoader Add<T>(EntityQuery<T> query) where T : Entity
     {
       Add(query, (EventHandler)null, true);
+      return this;
     }
 
     public void Add<T>(
@@ -138,9 +139,10 @@ namespace WorkBook.Client.Helper
       Add((OperationBase)operation, localCallback, performStandardErrorHandling);
     }
 
-    public void Add(InvokeOperation operation, EventHandler localCallback, bool performStandardErrorHandling)
+    public BatchLoader Add(InvokeOperation operation, EventHandler localCallback, bool performStandardErrorHandling)
     {
       Add((OperationBase)operation, localCallback, performStandardErrorHandling);
+      return this;
     }
 
     public void Add(InvokeOperation operation)

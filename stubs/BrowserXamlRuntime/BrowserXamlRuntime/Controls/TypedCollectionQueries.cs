@@ -79,5 +79,10 @@ namespace System.Linq
         {
             return source.Cast<object>().ToList();
         }
+
+        public static object Last(this ItemCollection source)
+        {
+            return source.Cast<object>().Last();
+        }
     }
 }

@@ -18,6 +18,7 @@ using System.Collections.ObjectModel;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using WorkBook.Server.Services.Authentication;
+using RoleDomainContext = WorkBook.Server.Services.Roles.RoleDomainContext;
 
 namespace WorkBook.Client.Views.Setup.AccessRightsForRoles
 {

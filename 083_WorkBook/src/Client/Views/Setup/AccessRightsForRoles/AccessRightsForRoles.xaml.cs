@@ -20,6 +20,7 @@ namespace WorkBook.Client.Views.Setup.AccessRightsForRoles
     using Infrastructure.View.UriMapper;
     using Server.Services.Roles;
     using Server.Services.Authentication;
+    using RoleDomainContext = WorkBook.Server.Services.Roles.RoleDomainContext;
 
     [UriMapping("Setup/AccessRightsForRoles/AccessRightsForRoles")]
     public partial class AccessRightsForRoles : BasePageView
