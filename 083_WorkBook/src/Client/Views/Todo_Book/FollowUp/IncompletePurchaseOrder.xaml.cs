@@ -110,7 +110,7 @@ namespace WorkBook.Client.Views.Todo_Book.FollowUp
             bool result = RIAHelper.CheckError(sender as OperationBase, false);
             if (!result)
             {
-                this.PurchaseOrderGrid.ItemsSource = ((LoadOperation<PurchaseOrder>)sender).Entities;
+                this.PurchaseOrderGrid.ItemsSource = ((LoadOperation<WorkBook.Server.Services.Todo.PurchaseOrder>)sender).Entities;
             }
         }
     }
