@@ -29,7 +29,7 @@ namespace WorkBook.Client.Views.Invoice
         public Int32 InvoiceId { get; set; }
 
         #region Contructor
-        public CopyInvoice(List<EnumDescr> invoiceTypeList, JobInvoice jobInv)
+        public CopyInvoice(List<EnumDescr> invoiceTypeList, WorkBook.Server.Services.JobBook.JobInvoice jobInv)
         {
             InitializeComponent();
             //Bind Data

@@ -8,7 +8,7 @@ using Infrastructure.View.UriMapper;
 // using WorkBook.Client.Views.Todo_Book.Approval.DlgApproval; (namespace held by no part)
 // using WorkBook.Client.Web; (namespace held by no part)
 // using WorkBook.Server.Services.Workflows; (namespace held by no part)
-using InformationForRequester = WorkBook.Client.Views.Todo_Book.Approval.Common.InformationForRequester;
+// using InformationForRequester = WorkBook.Client.Views.Todo_Book.Approval.Common.InformationForRequester; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Todo_Book.Approval
 {
