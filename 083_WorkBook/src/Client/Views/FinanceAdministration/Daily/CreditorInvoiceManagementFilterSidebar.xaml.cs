@@ -186,7 +186,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily
         public override void ReLoadData()
         {
             BatchLoader loader = new BatchLoader(domainContext);
-            loader.Add(domainContext.Load(domainContext.GetArpAccountQuery(MainPage.Instance.CurrentCompany.CompID, 1)));
+            loader.Add(domainContext.Load(domainContext.GetArpAccountQuery(MainPage.Instance.CurrentCompany.CompID, false, 1)));
             loader.Add(domainContext.Load(domainContext.GetVendInvApproveListQuery(MainPage.Instance.CurrentCompany.CompID)));
             loader.Execute(null);
         }
