@@ -83,6 +83,14 @@ namespace WorkBook.Server.Services.JobBook
             this.DataContext.JobExpTotalSums.DeleteOnSubmit(jobExpTotalSum);
         }
 
+        // The company (SelID) of the job, as JobExpenditureHourDomainService answers it; the job totals view asks it of this
+        // service together with its totals.
+        [RequiresAuthentication]
+        public int? GetCompanyIDByJobID(int jobID)
+        {
+            return this.DataContext.ExecuteQuery<int>("SELECT SelID FROM dbo.Job WHERE JobID = {0}", jobID).Cast<int?>().SingleOrDefault();
+        }
+
         [RequiresAuthentication]
         public List<ShortJobExpTotal> GetShortJobExpTotalsByJobId(int jobID)
         {

@@ -8,7 +8,7 @@ using System.Windows.Controls;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.JobBook.JobExpenditure;
+using WorkBook.Server.Services.JobBook;
 // using WorkBook.Server.Utils; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Expenditures

@@ -315,6 +315,48 @@ namespace WorkBook.Server.Services.JobBook {
         }
         
         /// <summary>
+        /// Invokes the GetCompanyIDByJobID operation.
+        /// </summary>
+        /// <param name="jobID">The jobID value for this invocation.</param>
+        /// <param name="callback">The optional user-defined callback to execute when the service operation completes.</param>
+        /// <param name="userState">An optional user-defined state object passed to the callback.</param>
+        /// <returns>An operation entity representing the remote invocation.</returns>
+        public InvokeOperation<Nullable<int>> GetCompanyIDByJobID(int jobID, Action<InvokeOperation<Nullable<int>>> callback, object userState) {
+            this.ValidateMethod("GetCompanyIDByJobID", new Dictionary<string, object>
+                {
+                    {
+                        "jobID",
+                        jobID
+                    }});
+            return this.InvokeOperation<Nullable<int>>("GetCompanyIDByJobID", typeof(Nullable<int>), new Dictionary<string, object>
+                {
+                    {
+                        "jobID",
+                        jobID
+                    }}, true, callback, userState);
+        }
+        
+        /// <summary>
+        /// Invokes the GetCompanyIDByJobID operation.
+        /// </summary>
+        /// <param name="jobID">The jobID value for this invocation.</param>
+        /// <returns>An operation entity representing the remote invocation.</returns>
+        public InvokeOperation<Nullable<int>> GetCompanyIDByJobID(int jobID) {
+            this.ValidateMethod("GetCompanyIDByJobID", new Dictionary<string, object>
+                {
+                    {
+                        "jobID",
+                        jobID
+                    }});
+            return ((InvokeOperation<Nullable<int>>)(this.InvokeOperation("GetCompanyIDByJobID", typeof(Nullable<int>), new Dictionary<string, object>
+                {
+                    {
+                        "jobID",
+                        jobID
+                    }}, true, null, null)));
+        }
+        
+        /// <summary>
         /// Invokes the GetMessageByID operation.
         /// </summary>
         /// <param name="messageID">The messageID value for this invocation.</param>
@@ -419,6 +461,15 @@ namespace WorkBook.Server.Services.JobBook {
             System.IAsyncResult BeginGetBasicSetting(string nameOrNumber, System.AsyncCallback callback, object asyncState);
 
             string EndGetBasicSetting(System.IAsyncResult result);
+
+            /// <summary>
+            /// Asynchronously invokes the 'GetCompanyIDByJobID' operation.
+            /// </summary>
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/JobExpenditureDomainService/GetCompanyIDByJobID", ReplyAction="http://tempuri.org/JobExpenditureDomainService/GetCompanyIDByJobIDResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/JobExpenditureDomainService/GetCompanyIDByJobIDDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetCompanyIDByJobID(int jobID, System.AsyncCallback callback, object asyncState);
+
+            System.Nullable<int> EndGetCompanyIDByJobID(System.IAsyncResult result);
 
             /// <summary>
             /// WebGet makes this query an HTTP GET with jobId in the query string, which matches
