@@ -10,6 +10,7 @@ using WorkBook.UI.Infrastructure.View;
 namespace WorkBook.Client.Views.ConversationCenter
 {
     using Infrastructure.View.UriMapper;
+    using NavigateEventArgs = Infrastructure.View.Navigation.NavigateEventArgs;
 
     [UriMapping("ConversationCenterMain")]
 	public partial class ConversationCenterMainPage : BasePageView

@@ -11,7 +11,7 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using System.Collections;
 using WorkBook.Server.Services.TimeAndExpense;
-// using WorkBook.Client.Views.TimeAndExpense.Entities; (namespace held by no part)
+using WorkBook.Client.Views.TimeAndExpense.Entities;
 // using WorkBook.Client.UserControls; (namespace held by no part)
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls.Time;

@@ -11,7 +11,7 @@ using WorkBook.UI.Controls.Sidebars;
 // using WorkBook.UI.Helpers.Internal; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense;
 // using WorkBook.Server.Services.Entities.TimeMaterial; (namespace held by no part)
-// using WorkBook.Client.Views.TimeAndExpense.Entities; (namespace held by no part)
+using WorkBook.Client.Views.TimeAndExpense.Entities;
 using WorkBook.Client.Controls.Time;
 using WorkBook.Server.Services.Authentication;
 using WorkBook.Client.Common.Utilities;
@@ -20,6 +20,7 @@ using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using System.Windows.Controls.Primitives;
+using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus; // the type of MenuTreeItem.Status
 // using WorkBook.UI.Common; (namespace held by no part)
 
 namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
