@@ -14,7 +14,7 @@ using System.Globalization;
 
 namespace WorkBook.Client.Common.Utilities
 {
-    public class GUI
+    public static class GUI
     {
         //A static helper function for the DataGrid.
 
@@ -59,7 +59,7 @@ namespace WorkBook.Client.Common.Utilities
             return CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(currentDate, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
         }
 
-        public static bool IsNumber(string value)
+        public static bool IsNumber(this string value)
         {
             int m;
             // Throws on null; accepts only whole numbers in Int32 range, so "12.5" is false.

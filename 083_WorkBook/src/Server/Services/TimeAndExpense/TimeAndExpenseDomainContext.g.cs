@@ -440,6 +440,16 @@ namespace WorkBook.Server.Services.TimeAndExpense {
         }
         
         /// <summary>
+        /// Gets the set of <see cref="TimeRegWeekEdit"/> entities that can be retrieved using this context.  See the
+        /// associated <see cref="EntitySet"/> class for more information.
+        /// </summary>
+        public EntitySet<TimeRegWeekEdit> TimeRegWeekEdits {
+            get {
+                return this.EntityContainer.GetEntitySet<TimeRegWeekEdit>();
+            }
+        }
+        
+        /// <summary>
         /// Gets an <see cref="EntityQuery{TimeTariff}"/> that can be used to query this collection.
         /// </summary>
         public EntityQuery<TimeTariff> GetActiveTimeTariffQuery() {
@@ -935,6 +945,45 @@ namespace WorkBook.Server.Services.TimeAndExpense {
             parameters.Add("d7", d7);
             this.ValidateMethod("RoundHoursQuery", parameters);
             return this.CreateQuery<TimeRoundHour>("RoundHours", parameters, false, false);
+        }
+        
+        /// <summary>
+        /// Gets an <see cref="EntityQuery{TimeRegWeekEdit}"/> that can be used to query this collection.
+        /// </summary>
+        /// <param name="empId">The value for the 'empId' parameter of the query.</param>
+        /// <param name="startDate">The value for the 'startDate' parameter of the query.</param>
+        public EntityQuery<TimeRegWeekEdit> GetTimeRegWeekEditsQuery(int empId, string startDate) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("empId", empId);
+            parameters.Add("startDate", startDate);
+            this.ValidateMethod("GetTimeRegWeekEditsQuery", parameters);
+            return this.CreateQuery<TimeRegWeekEdit>("GetTimeRegWeekEdits", parameters, false, true);
+        }
+        
+        /// <summary>
+        /// Gets an <see cref="EntityQuery{TimeRegWeekEdit}"/> that can be used to query this collection.
+        /// </summary>
+        /// <param name="seqNo">The value for the 'seqNo' parameter of the query.</param>
+        public EntityQuery<TimeRegWeekEdit> TimeRegCopySeqQuery(int seqNo) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("seqNo", seqNo);
+            this.ValidateMethod("TimeRegCopySeqQuery", parameters);
+            return this.CreateQuery<TimeRegWeekEdit>("TimeRegCopySeq", parameters, false, true);
+        }
+        
+        /// <summary>
+        /// Gets an <see cref="EntityQuery{TimeRegWeekEdit}"/> that can be used to query this collection.
+        /// </summary>
+        /// <param name="empId">The value for the 'empId' parameter of the query.</param>
+        /// <param name="copyDate">The value for the 'copyDate' parameter of the query.</param>
+        /// <param name="newDate">The value for the 'newDate' parameter of the query.</param>
+        public EntityQuery<TimeRegWeekEdit> CopyWeekQuery(int empId, string copyDate, string newDate) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("empId", empId);
+            parameters.Add("copyDate", copyDate);
+            parameters.Add("newDate", newDate);
+            this.ValidateMethod("CopyWeekQuery", parameters);
+            return this.CreateQuery<TimeRegWeekEdit>("CopyWeek", parameters, false, true);
         }
         
         /// <summary>
@@ -2492,6 +2541,27 @@ namespace WorkBook.Server.Services.TimeAndExpense {
             
             System.ServiceModel.DomainServices.Client.QueryResult<TimeRoundHour> EndRoundHours(System.IAsyncResult result);
             
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/TimeAndExpenseDomainService/GetTimeRegWeekEdits", ReplyAction="http://tempuri.org/TimeAndExpenseDomainService/GetTimeRegWeekEditsResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/TimeAndExpenseDomainService/GetTimeRegWeekEditsDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.Web.WebGetAttribute()]
+            System.IAsyncResult BeginGetTimeRegWeekEdits(int empId, string startDate, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<TimeRegWeekEdit> EndGetTimeRegWeekEdits(System.IAsyncResult result);
+            
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/TimeAndExpenseDomainService/TimeRegCopySeq", ReplyAction="http://tempuri.org/TimeAndExpenseDomainService/TimeRegCopySeqResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/TimeAndExpenseDomainService/TimeRegCopySeqDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.Web.WebGetAttribute()]
+            System.IAsyncResult BeginTimeRegCopySeq(int seqNo, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<TimeRegWeekEdit> EndTimeRegCopySeq(System.IAsyncResult result);
+            
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/TimeAndExpenseDomainService/CopyWeek", ReplyAction="http://tempuri.org/TimeAndExpenseDomainService/CopyWeekResponse")]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/TimeAndExpenseDomainService/CopyWeekDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.Web.WebGetAttribute()]
+            System.IAsyncResult BeginCopyWeek(int empId, string copyDate, string newDate, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<TimeRegWeekEdit> EndCopyWeek(System.IAsyncResult result);
+            
             [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/TimeAndExpenseDomainService/ShowTimeEntryCommentDialogFunction", ReplyAction="http://tempuri.org/TimeAndExpenseDomainService/ShowTimeEntryCommentDialogFunctio" +
                 "nResponse")]
             [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/TimeAndExpenseDomainService/ShowTimeEntryCommentDialogFunc" +
@@ -2721,6 +2791,7 @@ namespace WorkBook.Server.Services.TimeAndExpense {
                 this.CreateEntitySet<TimeRegLockText>(EntitySetOperations.Edit);
                 this.CreateEntitySet<TimeRegRejectedOpenEntry>(EntitySetOperations.None);
                 this.CreateEntitySet<TimeRegUltraSimple>(EntitySetOperations.None);
+                this.CreateEntitySet<TimeRegWeekEdit>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Remove);
                 this.CreateEntitySet<TimeReqSeqSummary>(EntitySetOperations.None);
                 this.CreateEntitySet<TimeRoundHour>(EntitySetOperations.None);
                 this.CreateEntitySet<TimeTariff>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Remove);

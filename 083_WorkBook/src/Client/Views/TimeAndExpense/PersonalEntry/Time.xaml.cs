@@ -506,7 +506,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                 if (weekComboID != null && int.TryParse(weekComboID.ToString(), out weekID) && weekList.Count > 0 && weekList.ContainsKey(weekID))
                 {
                     DateTime startDate = weekList[weekID];
-                    timeExpenseDatacontext.TimeRegApprEmp(timeRegWeekEdit.EmpId, startDate).Completed += OnTimeRegApprEmpCompelted;
+                    timeExpenseDatacontext.TimeRegApprEmp(timeRegWeekEdit.EmpId, startDate, null, null, null).Completed += OnTimeRegApprEmpCompelted;
                 }
             }
         }
