@@ -30,6 +30,12 @@ namespace WorkBook.Client.Controls
             get { return this.Header as string; }
         }
 
+        /// <summary>The node that holds this node among its items; null for a root node (held by the tree itself).</summary>
+        public CustomTreeViewItem ParentNode
+        {
+            get { return ItemsControl.ItemsControlFromItemContainer(this) as CustomTreeViewItem; }
+        }
+
         /// <summary>The node's child nodes (its items that are nodes).</summary>
         public IEnumerable<CustomTreeViewItem> Children
         {

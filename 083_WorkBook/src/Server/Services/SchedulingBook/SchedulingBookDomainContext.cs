@@ -85,6 +85,18 @@ namespace WorkBook.Server.Services.SchedulingBook {
             }
         }
 
+        public EntitySet<ScheduleWeekListResourcesResult> ScheduleWeekListResourcesResults {
+            get {
+                return base.EntityContainer.GetEntitySet<ScheduleWeekListResourcesResult>();
+            }
+        }
+
+        public EntitySet<ScheduleWeekListResourceTaskListResult> ScheduleWeekListResourceTaskListResults {
+            get {
+                return base.EntityContainer.GetEntitySet<ScheduleWeekListResourceTaskListResult>();
+            }
+        }
+
         public EntitySet<ScheduleWeekListResources_New4WeekResult> ScheduleWeekListResources_New4WeekResults {
             get {
                 return base.EntityContainer.GetEntitySet<ScheduleWeekListResources_New4WeekResult>();
@@ -208,6 +220,26 @@ namespace WorkBook.Server.Services.SchedulingBook {
         public EntityQuery<ScheduleWeekListFilterTreeView> GetScheduleWeekListFilterTreeQuery() {
             this.ValidateMethod("GetScheduleWeekListFilterTreeQuery", null);
             return base.CreateQuery<ScheduleWeekListFilterTreeView>("GetScheduleWeekListFilterTree", null, false, true);
+        }
+
+        public EntityQuery<ScheduleWeekListResourcesResult> GetScheduleWeekListResourcesQuery(System.Nullable<DateTime> fromDate, System.Nullable<int> scope, System.Nullable<int> scopeRefId, System.Nullable<bool> showContacts) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("fromDate", fromDate);
+            parameters.Add("scope", scope);
+            parameters.Add("scopeRefId", scopeRefId);
+            parameters.Add("showContacts", showContacts);
+            this.ValidateMethod("GetScheduleWeekListResourcesQuery", parameters);
+            return base.CreateQuery<ScheduleWeekListResourcesResult>("GetScheduleWeekListResources", parameters, false, true);
+        }
+
+        public EntityQuery<ScheduleWeekListResourceTaskListResult> GetScheduleWeekListResourceTaskListQuery(System.Nullable<int> resourceId, System.Nullable<DateTime> fromDate, System.Nullable<DateTime> toDate, System.Nullable<int> scope) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("resourceId", resourceId);
+            parameters.Add("fromDate", fromDate);
+            parameters.Add("toDate", toDate);
+            parameters.Add("scope", scope);
+            this.ValidateMethod("GetScheduleWeekListResourceTaskListQuery", parameters);
+            return base.CreateQuery<ScheduleWeekListResourceTaskListResult>("GetScheduleWeekListResourceTaskList", parameters, false, true);
         }
 
         public EntityQuery<ScheduleWeekListResources_New4WeekResult> GetScheduleWeekListResourceses_New4WeekQuery(System.Nullable<DateTime> fromDate, System.Nullable<int> scope, System.Nullable<int> scopeRefId, System.Nullable<bool> showContacts, System.Nullable<int> weeks) {
@@ -593,6 +625,20 @@ namespace WorkBook.Server.Services.SchedulingBook {
 
             QueryResult<ScheduleWeekListFilterTreeView> EndGetScheduleWeekListFilterTree(IAsyncResult result);
 
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/SchedulingBookDomainService/GetScheduleWeekListResources", ReplyAction="http://tempuri.org/SchedulingBookDomainService/GetScheduleWeekListResourcesResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/SchedulingBookDomainService/GetScheduleWeekListResourcesDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [WebGetAttribute()]
+            IAsyncResult BeginGetScheduleWeekListResources(System.Nullable<DateTime> fromDate, System.Nullable<int> scope, System.Nullable<int> scopeRefId, System.Nullable<bool> showContacts, AsyncCallback callback, object asyncState);
+
+            QueryResult<ScheduleWeekListResourcesResult> EndGetScheduleWeekListResources(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/SchedulingBookDomainService/GetScheduleWeekListResourceTaskList", ReplyAction="http://tempuri.org/SchedulingBookDomainService/GetScheduleWeekListResourceTaskListResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/SchedulingBookDomainService/GetScheduleWeekListResourceTaskListDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [WebGetAttribute()]
+            IAsyncResult BeginGetScheduleWeekListResourceTaskList(System.Nullable<int> resourceId, System.Nullable<DateTime> fromDate, System.Nullable<DateTime> toDate, System.Nullable<int> scope, AsyncCallback callback, object asyncState);
+
+            QueryResult<ScheduleWeekListResourceTaskListResult> EndGetScheduleWeekListResourceTaskList(IAsyncResult result);
+
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/SchedulingBookDomainService/GetScheduleWeekListResourceses_New4Week", ReplyAction="http://tempuri.org/SchedulingBookDomainService/GetScheduleWeekListResourceses_New4WeekResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/SchedulingBookDomainService/GetScheduleWeekListResourceses_New4WeekDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
             [WebGetAttribute()]
@@ -739,6 +785,8 @@ namespace WorkBook.Server.Services.SchedulingBook {
                 this.CreateEntitySet<ScheduleJobList4WeekTask>(EntitySetOperations.None);
                 this.CreateEntitySet<GetScheduleJobList4WeekTaskDetailResult>(EntitySetOperations.None);
                 this.CreateEntitySet<ScheduleWeekListFilterTreeView>(EntitySetOperations.None);
+                this.CreateEntitySet<ScheduleWeekListResourcesResult>(EntitySetOperations.None);
+                this.CreateEntitySet<ScheduleWeekListResourceTaskListResult>(EntitySetOperations.None);
                 this.CreateEntitySet<ScheduleWeekListResources_New4WeekResult>(EntitySetOperations.None);
                 this.CreateEntitySet<Task>(EntitySetOperations.None);
                 this.CreateEntitySet<TaskResView>(EntitySetOperations.None);

@@ -130,7 +130,7 @@ namespace WorkBook.Client.Views.PipelineManagement.PipelineReporting
                     // order is unchanged.
                     Random randomObject = new Random(100);
 
-                    foreach (SummaryForecast pieSeriesItem in result)
+                    foreach (WorkBook.Server.Services.PipelineManagement.PipelineReporting.SummaryForecast pieSeriesItem in result)
                     {
                         //Adding data into object collection
                         SummaryForecastChartData pieSeriesData1 = new SummaryForecastChartData() { Caption = pieSeriesItem.Caption, Value = pieSeriesItem.Value };

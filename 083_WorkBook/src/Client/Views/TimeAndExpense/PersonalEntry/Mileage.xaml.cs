@@ -11,14 +11,14 @@ using System.Windows.Controls.Primitives;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Menu;
-using WorkBook.Client.DomainServices;
+// using WorkBook.Client.DomainServices; (namespace held by no part)
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Authentication;
-using WorkBook.Server.Services.TimeAndExpense.Common.Mileage;
+// using WorkBook.Server.Services.TimeAndExpense.Common.Mileage; (namespace held by no part)
 using WorkBook.Server.Services.TimeAndExpense.Mileage;
 using System.Windows.Data;
 using Action = System.Action;
-using WorkBook.Client.Controls.Time.JobSelector;
+using static WorkBook.Client.Controls.Time.JobSelector;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Controls.Sidebars;
 

@@ -19,6 +19,7 @@ using WorkBook.UI.Infrastructure.View;
 // using WorkBook.UI.Infrastructure.ViewModel; (namespace held by no part)
 // using WorkBook.UI.Infrastructure.ViewModel.JobBook; (namespace held by no part)
 using System.Linq;
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr; // the type EnumMessageBasicSettingHelper.GetEnumDescr returns
 
 namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
 {
