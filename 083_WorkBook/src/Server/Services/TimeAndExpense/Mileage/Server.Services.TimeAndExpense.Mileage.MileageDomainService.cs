@@ -113,6 +113,78 @@ namespace WorkBook.Server.Services.TimeAndExpense.Mileage {
         }
         
         /// <summary>
+        /// Gets the set of <see cref="JobDriveReg"/> entities that can be queried using the 'MileageDomainContext' DomainContext.
+        /// </summary>
+        public EntitySet<JobDriveReg> JobDriveRegs {
+            get {
+                return this.EntityContainer.GetEntitySet<JobDriveReg>();
+            }
+        }
+        
+        /// <summary>
+        /// Gets the set of <see cref="JobDriveRegApproved"/> entities that can be queried using the 'MileageDomainContext' DomainContext.
+        /// </summary>
+        public EntitySet<JobDriveRegApproved> JobDriveRegApproveds {
+            get {
+                return this.EntityContainer.GetEntitySet<JobDriveRegApproved>();
+            }
+        }
+        
+        /// <summary>
+        /// Gets the set of <see cref="JobDriveRegistation"/> entities that can be queried using the 'MileageDomainContext' DomainContext.
+        /// </summary>
+        public EntitySet<JobDriveRegistation> JobDriveRegistations {
+            get {
+                return this.EntityContainer.GetEntitySet<JobDriveRegistation>();
+            }
+        }
+        
+        /// <summary>
+        /// Creates an <see cref="EntityQuery{TEntity}"/> that can be used to query <see cref="JobDriveRegApproved"/> entities.
+        /// </summary>
+        public EntityQuery<JobDriveRegApproved> GetJobDriveRegApprovedsQuery(int empId) {
+            System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+            parameters.Add("empId", empId);
+            this.ValidateMethod("GetJobDriveRegApprovedsQuery", parameters);
+            return this.CreateQuery<JobDriveRegApproved>("GetJobDriveRegApproveds", parameters, false, true);
+        }
+        
+        /// <summary>
+        /// Creates an <see cref="EntityQuery{TEntity}"/> that can be used to query <see cref="JobDriveRegistation"/> entities.
+        /// </summary>
+        public EntityQuery<JobDriveRegistation> GetJobDriveRegistationsQuery(int driveRegApprovedID, int empId) {
+            System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+            parameters.Add("driveRegApprovedID", driveRegApprovedID);
+            parameters.Add("empId", empId);
+            this.ValidateMethod("GetJobDriveRegistationsQuery", parameters);
+            return this.CreateQuery<JobDriveRegistation>("GetJobDriveRegistations", parameters, false, true);
+        }
+        
+        /// <summary>
+        /// Creates an <see cref="EntityQuery{TEntity}"/> that can be used to query <see cref="JobDriveRegistation"/> entities.
+        /// </summary>
+        public EntityQuery<JobDriveRegistation> JobDriveRegDuplicateQuery(System.Nullable<int> driveRegId, int driveRegApprovedID, int empId) {
+            System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+            parameters.Add("driveRegId", driveRegId);
+            parameters.Add("driveRegApprovedID", driveRegApprovedID);
+            parameters.Add("empId", empId);
+            this.ValidateMethod("JobDriveRegDuplicateQuery", parameters);
+            return this.CreateQuery<JobDriveRegistation>("JobDriveRegDuplicate", parameters, true, false);
+        }
+        
+        /// <summary>
+        /// Asynchronously invokes the 'DriveRegApproveUser' method of the DomainService.
+        /// </summary>
+        public InvokeOperation DriveRegApproveUser(System.Nullable<int> empId, System.Nullable<bool> isUpdated, System.Nullable<int> jobDriveRegId) {
+            System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+            parameters.Add("empId", empId);
+            parameters.Add("isUpdated", isUpdated);
+            parameters.Add("jobDriveRegId", jobDriveRegId);
+            this.ValidateMethod("DriveRegApproveUser", parameters);
+            return this.InvokeOperation("DriveRegApproveUser", typeof(void), parameters, true, null, null);
+        }
+        
+        /// <summary>
         /// Creates an <see cref="EntityQuery{TEntity}"/> that can be used to query <see cref="Company"/> entities that
         /// can later be loaded with the <see cref="DomainContext.Load{TEntity}(EntityQuery{TEntity})"/> method.
         /// </summary>
@@ -1220,6 +1292,9 @@ namespace WorkBook.Server.Services.TimeAndExpense.Mileage {
                 this.CreateEntitySet<JobMileageList>(EntitySetOperations.Edit);
                 this.CreateEntitySet<MileageRate>(EntitySetOperations.None);
                 this.CreateEntitySet<SalesTaxCode>(EntitySetOperations.None);
+                this.CreateEntitySet<JobDriveReg>(EntitySetOperations.Add);
+                this.CreateEntitySet<JobDriveRegApproved>(EntitySetOperations.None);
+                this.CreateEntitySet<JobDriveRegistation>(EntitySetOperations.Edit | EntitySetOperations.Remove);
             }
         }
         
@@ -1649,6 +1724,32 @@ namespace WorkBook.Server.Services.TimeAndExpense.Mileage {
             /// <param name="result">The result returned from an asynchronous invocation of the operation.</param>
             /// <returns>The return value of the GetMileageRates operation.</returns>
             QueryResult<MileageRate> EndGetMileageRates(System.IAsyncResult result);
+            
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/MileageDomainService/GetJobDriveRegApproveds", ReplyAction="http://tempuri.org/MileageDomainService/GetJobDriveRegApprovedsResponse")]
+            [WebGetAttribute]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/MileageDomainService/GetJobDriveRegApprovedsDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetJobDriveRegApproveds(int empId, System.AsyncCallback callback, object asyncState);
+            
+            QueryResult<JobDriveRegApproved> EndGetJobDriveRegApproveds(System.IAsyncResult result);
+            
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/MileageDomainService/GetJobDriveRegistations", ReplyAction="http://tempuri.org/MileageDomainService/GetJobDriveRegistationsResponse")]
+            [WebGetAttribute]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/MileageDomainService/GetJobDriveRegistationsDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetJobDriveRegistations(int driveRegApprovedID, int empId, System.AsyncCallback callback, object asyncState);
+            
+            QueryResult<JobDriveRegistation> EndGetJobDriveRegistations(System.IAsyncResult result);
+            
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/MileageDomainService/JobDriveRegDuplicate", ReplyAction="http://tempuri.org/MileageDomainService/JobDriveRegDuplicateResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/MileageDomainService/JobDriveRegDuplicateDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginJobDriveRegDuplicate(System.Nullable<int> driveRegId, int driveRegApprovedID, int empId, System.AsyncCallback callback, object asyncState);
+            
+            QueryResult<JobDriveRegistation> EndJobDriveRegDuplicate(System.IAsyncResult result);
+            
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/MileageDomainService/DriveRegApproveUser", ReplyAction="http://tempuri.org/MileageDomainService/DriveRegApproveUserResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/MileageDomainService/DriveRegApproveUserDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginDriveRegApproveUser(System.Nullable<int> empId, System.Nullable<bool> isUpdated, System.Nullable<int> jobDriveRegId, System.AsyncCallback callback, object asyncState);
+            
+            void EndDriveRegApproveUser(System.IAsyncResult result);
             
             /// <summary>
             /// Invokes the getRefIdFromId operation asynchronously.
