@@ -11,7 +11,7 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using System.Collections;
 using WorkBook.Server.Services.TimeAndExpense;
-// using WorkBook.Client.Views.TimeAndExpense.Entities; (namespace held by no part)
+using WorkBook.Client.Views.TimeAndExpense.Entities;
 // using WorkBook.Client.UserControls; (namespace held by no part)
 using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls.Time;
@@ -506,7 +506,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                 if (weekComboID != null && int.TryParse(weekComboID.ToString(), out weekID) && weekList.Count > 0 && weekList.ContainsKey(weekID))
                 {
                     DateTime startDate = weekList[weekID];
-                    timeExpenseDatacontext.TimeRegApprEmp(timeRegWeekEdit.EmpId, startDate).Completed += OnTimeRegApprEmpCompelted;
+                    timeExpenseDatacontext.TimeRegApprEmp(timeRegWeekEdit.EmpId, startDate, null, null, null).Completed += OnTimeRegApprEmpCompelted;
                 }
             }
         }
