@@ -338,6 +338,12 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
 		{
 			return this.CreateMethodCallQuery<FinPostingDimensionTextWithPrimoResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), compId, accId, fromDate, toDate);
 		}
+		
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.FinAccountPeriodBalanceList", IsComposable=true)]
+		public IQueryable<FinAccountPeriodBalanceListResult> FinAccountPeriodBalanceList([global::System.Data.Linq.Mapping.ParameterAttribute(Name="AccId", DbType="Int")] System.Nullable<int> accId)
+		{
+			return this.CreateMethodCallQuery<FinAccountPeriodBalanceListResult>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), accId);
+		}
 	}
 }
 #pragma warning restore 1591

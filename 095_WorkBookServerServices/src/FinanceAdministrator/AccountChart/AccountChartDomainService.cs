@@ -167,6 +167,76 @@ namespace WorkBook.Server.Services.FinanceAdministrator.AccountChart
             return Convert.ToInt64(this.DataContext.FinPostingDimensionTextWithPrimo(compId, accId, dateStart, dateEnd).Count());
         }
 
+        /// <summary>
+        /// The account's postings in the period, as GetFinPostingDimensionText lists them, found by the account's number in
+        /// the company (the history dialog knows the number, not the id).
+        /// </summary>
+        public IQueryable<FinPostingDimensionTextWithPrimoResult> GetFinPostingHistory(int compId, string accountNo, DateTime dateStart, DateTime dateEnd)
+        {
+            if (dateStart.Equals(DateTime.MinValue))
+            {
+                dateStart = System.Data.SqlTypes.SqlDateTime.MinValue.Value;
+            }
+
+            if (dateEnd.Equals(DateTime.MinValue))
+            {
+                dateEnd = System.Data.SqlTypes.SqlDateTime.MaxValue.Value;
+            }
+
+            int? accId = this.DataContext.FinanceAccounts.Where(fa => fa.CompId == compId && fa.AccNo == accountNo).Select(fa => (int?)fa.AccId).FirstOrDefault();
+            return this.DataContext.FinPostingDimensionTextWithPrimo(compId, accId, dateStart, dateEnd);
+        }
+
+        /// <summary>The account's balance period by period.</summary>
+        public IQueryable<FinAccountPeriodBalanceListResult> GetFinAccountPeriodBalanceResultFunction(int accId)
+        {
+            return this.DataContext.FinAccountPeriodBalanceList(accId);
+        }
+
+        /// <summary>
+        /// The company's accounts with their debit and credit balance over the period (dbo.GetFinAccountBalance, empty
+        /// accounts included), in line order.
+        /// </summary>
+        public IQueryable<FinanceAccountEx> GetFinanceAccountsEx(int compId, DateTime fromDate, DateTime toDate)
+        {
+            return from fa in this.DataContext.FinanceAccounts
+                   join b in this.DataContext.GetFinAccountBalance(CurrentUser.UserID, compId, fromDate, toDate, false) on fa.AccId equals b.AccId into balances
+                   from b in balances.DefaultIfEmpty()
+                   where fa.CompId == compId
+                   orderby fa.LineNum, fa.AccNo
+                   select new FinanceAccountEx
+                   {
+                       AccId = fa.AccId,
+                       CompId = fa.CompId,
+                       AccNo = fa.AccNo,
+                       AccDesc = fa.AccDesc,
+                       RespEmpId = fa.RespEmpId,
+                       AllowVendInv = fa.AllowVendInv,
+                       ExtAccNo = fa.ExtAccNo,
+                       AccType = fa.AccType,
+                       SumFrom = fa.SumFrom,
+                       IsBlocked = fa.IsBlocked,
+                       ActVatId = fa.ActVatId,
+                       Automatic = fa.Automatic,
+                       ReportPageBreak = fa.ReportPageBreak,
+                       ReportIndentation = fa.ReportIndentation,
+                       ReportLineFeed = fa.ReportLineFeed,
+                       LineType = fa.LineStyle,
+                       LineNum = fa.LineNum,
+                       DefaultPostingType = fa.DefaultPostingType,
+                       BudgetAcc = fa.BudgetAcc,
+                       IsReportingGroup = fa.IsReportingGroup,
+                       TaxCodeId = fa.TaxCodeId,
+                       Debit = b.BalanceDebit,
+                       Credit = b.BalanceCredit,
+                       Cd1 = fa.Cd1,
+                       Cd2 = fa.Cd2,
+                       Cd3 = fa.Cd3,
+                       Cd4 = fa.Cd4,
+                       Cd5 = fa.Cd5
+                   };
+        }
+
         public IQueryable<DimensionHeadlineShow> GetDimenttionHeadlineShow()
         {
             var lst = from dem in this.DataContext.Dimensions
