@@ -655,6 +655,10 @@ namespace WorkBook.Server.Services.FinanceAdministrator
                 }
             }
         }
+
+        /// <summary>The voucher is posted by the cross-company posting (dbo.VendInv.IsCrossCompany).</summary>
+        [global::System.Data.Linq.Mapping.ColumnAttribute(DbType="Bit NOT NULL")]
+        public bool IsCrossCompany { get; set; }
         #endregion
 
         #region "INotifyPropertyChanging, INotifyPropertyChanged Implementation"
