@@ -460,6 +460,40 @@ finJournalEntry.CustSegmentID != updatedItem.CustSegmentID || finJournalEntry.Cu
 
         #endregion
 
+        /// <summary>
+        /// The accounts a journal entry of the company may post to: its finance accounts that take postings, its debtors,
+        /// its creditors and its active banks, each by number.
+        /// </summary>
+        public IQueryable<FinJournalEntryAccount> GetFinJournalEntryAccount(int compid)
+        {
+            var accounts = new List<FinJournalEntryAccount>();
+            accounts.AddRange(this.DataContext.FinAccounts.Where(item => item.AccType < 2 && item.CompId == compid).ToList()
+                .Select(a => new FinJournalEntryAccount { EntryType = 0, ID = a.AccId, CompId = a.CompId, AccNo = a.AccNo, AccDesc = a.AccDesc, ActVatId = a.ActVatId, Automatic = a.Automatic, IsBlocked = a.IsBlocked }));
+            foreach (var a in this.DataContext.ArpAccountFins.Where(a => a.CompId == compid && (a.ArpAccType == 0 || a.ArpAccType == 1)).ToList())
+            {
+                accounts.Add(new FinJournalEntryAccount { EntryType = a.ArpAccType == 0 ? 1 : 2, ID = a.ArpAccId, CompId = a.CompId, AccNo = a.ArpAccNo, AccDesc = a.ArpAccName, ArpVatId = a.ArpAccType == 0 ? a.DbVatId : a.CrVatId, Automatic = false, IsBlocked = a.IsBlocked });
+            }
+            accounts.AddRange(this.DataContext.Banks.Where(b => b.CompId == compid && b.IsActive == true).ToList()
+                .Select(b => new FinJournalEntryAccount { EntryType = 3, ID = b.BankId, CompId = b.CompId, AccNo = b.BankCd, AccDesc = b.BankTitle, ArpVatId = b.ArpVatId, IsBlocked = false }));
+            foreach (var account in accounts)
+            {
+                account.UniqueId = account.EntryType + "-" + account.ID;
+                account.sort = account.AccNo;
+            }
+            return accounts.OrderBy(a => a.EntryType).ThenBy(a => a.AccNo).AsQueryable();
+        }
+
+        /// <summary>The debtor invoice's data on the journal entry (on a new line of the journal if asked).</summary>
+        [Invoke]
+        public void FinJournalEntrySetDebtorInvoiceInfo(int? journalId, int? journalEntryId, string invNo, bool createNewLine)
+        {
+            int errorId = this.DataContext.FinJournalEntrySetDebtorInvoiceInfo(this.CurrentUser.UserID, journalId, journalEntryId, invNo, createNewLine);
+            if (errorId > 0)
+            {
+                this.ThrowExceptionFromErrorID(errorId);
+            }
+        }
+
         #region Methods for ArpTransEq
 
         public IQueryable<ArpTransEqListResult> GetArpTransEqList(int compId, int finAccountId, decimal? amount, int entryType)
