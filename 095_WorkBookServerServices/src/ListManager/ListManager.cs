@@ -23,6 +23,12 @@ namespace WorkBook.Server.Services.ListManager {
 			return DataContext.SystemSettings;
 		}
 		
+		// The message texts in the user's language; the client's ListManager looks them up by id.
+		public IQueryable<Message> GetMessages() {
+			var lcid = CurrentUser.InterfaceLCID;
+			return DataContext.Msgs.Select(m => new Message { Id = m.MsgId, MessageText = DataContext.GetMsgTxt(m.MsgId, lcid) });
+		}
+		
 		#region User Settings
 		public IQueryable<UserSetting> GetUserSettings() {
 			// Settings belong to the signed-in employee; without a matching record they read as

@@ -45,5 +45,19 @@ namespace WorkBook.Server.Services.ListManager
         {
             get { return this.GetTable<Emp>(); }
         }
+
+        /// <summary>The message texts (dbo.wbMsg).</summary>
+        public Table<WorkBook.Server.Services.Authentication.WorkBookMsg> Msgs
+        {
+            get { return this.GetTable<WorkBook.Server.Services.Authentication.WorkBookMsg>(); }
+        }
+
+        /// <summary>A message's text in the language (dbo.GetMsgTxt).</summary>
+        [Function(Name = "dbo.GetMsgTxt", IsComposable = true)]
+        [return: Parameter(DbType = "NVarChar(2048)")]
+        public string GetMsgTxt([Parameter(Name = "MsgId", DbType = "Int")] System.Nullable<int> msgId, [Parameter(Name = "LCID", DbType = "Int")] System.Nullable<int> lCID)
+        {
+            return ((string)(this.ExecuteMethodCall(this, ((System.Reflection.MethodInfo)(System.Reflection.MethodInfo.GetCurrentMethod())), msgId, lCID).ReturnValue));
+        }
     }
 }

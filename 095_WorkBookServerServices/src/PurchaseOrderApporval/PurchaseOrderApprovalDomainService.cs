@@ -61,6 +61,33 @@ namespace WorkBook.Server.Services.PurchaseOrderApporval
             IQueryable<GetJobRequisitionApproverListResultEx> reqAppList = DataContext.GetJobRequisitionApproverList(reqId);
             return reqAppList;
         }
+        /// <summary>
+        /// The purchase order approver roles of the current company (dbo.JobReqRoles), with the role's name (its wbEnum, by
+        /// the designer's JobReqRole_wbEnum link), the approver's name and the company currency's ISO code, in priority order.
+        /// </summary>
+        public IQueryable<Approver> GetApprover()
+        {
+            var companyId = CurrentCompanyId;
+            return from r in DataContext.JobReqRoles
+                   where r.CompId == companyId
+                   from ress in DataContext.Resses.Where(x => x.RessID == r.ResourceId).DefaultIfEmpty()
+                   from comp in DataContext.Comps.Where(c => c.CompID == r.CompId).DefaultIfEmpty()
+                   from cur in DataContext.Currencies.Where(c => c.CurrencyID == comp.CurrencyID).DefaultIfEmpty()
+                   orderby r.Priority
+                   select new Approver
+                   {
+                       RecordID = r.RecordID,
+                       IsActive = r.IsActive,
+                       EnumName = r.wbEnums.Select(e => e.EnumName).FirstOrDefault(),
+                       RessNavn = ress.RessNavn,
+                       RoleId = r.RoleId,
+                       RessId = r.ResourceId,
+                       Priority = r.Priority,
+                       TriggerAmount = r.TriggerAmount,
+                       IsoCode = cur.IsoCode
+                   };
+        }
+
         public void UpdateApprover(Approver currentApporver)
         {
             var jobReqRoleToUpdate = DataContext.JobReqRoles.Where(p => p.RecordID == currentApporver.RecordID).FirstOrDefault();

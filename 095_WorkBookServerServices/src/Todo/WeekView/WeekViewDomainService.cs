@@ -15,6 +15,16 @@ namespace WorkBook.Server.Services.Todo.WeekView
 	[RequiresAuthentication()]
 	public class WeekViewDomainService : WorkBookDomainService<WeekViewDataClassesDataContext>
 	{
+		/// <summary>
+		/// The employee's (else the user's) tasks with their hours day by day in the week that begins on the Monday, which the
+		/// client sends as an invariant-culture date string (dbo.TodoListWeek). The list view and the week view show the same rows.
+		/// </summary>
+		public IQueryable<TodoListWeek> GetTodoListWeek(int? empId, string monday, bool isWeekView)
+		{
+			var weekDate = DateTime.Parse(monday, System.Globalization.CultureInfo.InvariantCulture);
+			return DataContext.TodoListWeek(CurrentUser.UserID, empId ?? CurrentUser.UserID, weekDate).ToList().AsQueryable();
+		}
+
 		public IQueryable<JobTaskSubView> GetJobTaskSubViews(int taskID)
 		{
 			return DataContext.JobTaskSubViews.Where(x => x.TaskId == taskID);
