@@ -115,6 +115,102 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour
             return outNewId;
         }
 
+        /// <summary>The adjustment's approvers that are not deleted, by priority.</summary>
+        public IQueryable<JobAdjustmentApprover> GetJobAdjustmentApprovers(int jobAdjustmentId)
+        {
+            return this.DataContext.JobAdjustmentApprovers.Where(a => a.JobAdjustmentId == jobAdjustmentId && !a.IsDeleted).OrderBy(a => a.Priority);
+        }
+
+        /// <summary>
+        /// The adjustments the resource has still to approve (its approver rows neither approved, rejected nor deleted), each
+        /// with its job's name.
+        /// </summary>
+        public IQueryable<JobAdjustmentApprover> GetJobAdjustmentForApproval(int? resourceId)
+        {
+            return (from a in this.DataContext.JobAdjustmentApprovers
+                    where a.ResourceId == resourceId && !a.IsDeleted && !a.IsApproved && a.RejectDate == null
+                    from v in this.DataContext.JobAdjustmentViews.Where(v => v.AdjustmentId == a.JobAdjustmentId).DefaultIfEmpty()
+                    select new { a, v.JobName }).AsEnumerable()
+                    .Select(x => { x.a.JobCustomer = x.JobName; return x.a; })
+                    .AsQueryable();
+        }
+
+        /// <summary>The resource as a further approver of the adjustment; one that already approves it is refused.</summary>
+        [Invoke]
+        public void JobAdjustmentApproverAdd(int jobAdjustmentId, int resourceId)
+        {
+            if (this.DataContext.JobAdjustmentApprovers.Any(a => a.JobAdjustmentId == jobAdjustmentId && a.ResourceId == resourceId && !a.IsDeleted))
+            {
+                throw new WorkBookMessageException(GetMessageByID(50002701) /* the shared MessageEnum.ResourceIdAlreadyExists */);
+            }
+            this.DataContext.JobAdjustmentApprovers.InsertOnSubmit(new JobAdjustmentApprover
+            {
+                JobAdjustmentId = jobAdjustmentId,
+                ResourceId = resourceId,
+                AddedByResourceId = CurrentUser.UserID,
+                UpdateResourceId = CurrentUser.UserID,
+                UpdateDate = DateTime.Now
+            });
+            this.DataContext.SubmitChanges();
+        }
+
+        /// <summary>The resource's approver rows of the adjustment are marked deleted.</summary>
+        [Invoke]
+        public void JobAdjustmentApproverRemove(int jobAdjustmentId, int resourceId)
+        {
+            foreach (var approver in this.DataContext.JobAdjustmentApprovers.Where(a => a.JobAdjustmentId == jobAdjustmentId && a.ResourceId == resourceId && !a.IsDeleted))
+            {
+                approver.IsDeleted = true;
+                approver.UpdateResourceId = CurrentUser.UserID;
+                approver.UpdateDate = DateTime.Now;
+            }
+            this.DataContext.SubmitChanges();
+        }
+
+        /// <summary>Each adjustment approved by the user (dbo.JobAdjustmentApprove); the number approved.</summary>
+        [Invoke]
+        public int JobAdjustmentApprove(IEnumerable<int> jobAdjustmentIds)
+        {
+            var count = 0;
+            foreach (var adjustmentId in jobAdjustmentIds)
+            {
+                this.DataContext.JobAdjustmentApprove(CurrentUser.UserID, adjustmentId);
+                count++;
+            }
+            return count;
+        }
+
+        /// <summary>Each adjustment rejected by the user with the comment (dbo.JobAdjustmentReject); the number rejected.</summary>
+        [Invoke]
+        public int JobAdjustmentReject(IEnumerable<int> jobAdjustmentIds, string rejectComment)
+        {
+            var count = 0;
+            foreach (var adjustmentId in jobAdjustmentIds)
+            {
+                this.DataContext.JobAdjustmentReject(CurrentUser.UserID, adjustmentId, rejectComment);
+                count++;
+            }
+            return count;
+        }
+
+        public IQueryable<Emp> GetEmployees()
+        {
+            return this.DataContext.Emps.OrderBy(e => e.EmpName);
+        }
+
+        /// <summary>The active employees by name, for the approver picker.</summary>
+        public IQueryable<Ress> GetRessForACB()
+        {
+            return this.DataContext.Resses.Where(r => r.RessTypeID == 2 && r.RessAktiv).OrderBy(r => r.RessNavn);
+        }
+
+        /// <summary>The tasks of the job's plans.</summary>
+        public IQueryable<Task> GetTaskByJobId(int jobId)
+        {
+            var planIds = this.DataContext.GetTable<WorkBook.Server.Services.TaskControl.JobPlan>().Where(p => p.JobId == jobId).Select(p => p.PlanId);
+            return this.DataContext.Tasks.Where(t => planIds.Contains(t.PlanId)).OrderBy(t => t.TNo);
+        }
+
         public IQueryable<JobAdjustmentDetail> GetJobAdjustmentDetail(int? id)
         {
             return this.DataContext.JobAdjustmentDetails.Where(x => x.JobReservationId == id);
