@@ -1,0 +1,210 @@
+// The operations that the client's account chart, project posting, list manager and purchase order approval contexts
+// call and 095 lacked (issue #29), as the RIA server stand-in describes them, with their LINQ to SQL contexts on a
+// named database (the SQL read as LINQ to SQL generates it; no database is opened).
+using System;
+using System.Data.Common;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.IO;
+using System.Linq;
+using System.ServiceModel.DomainServices.Server;
+using System.Web;
+using WorkBook.Server.Services.FinanceAdministrator;
+using WorkBook.Server.Services.JobBook.JobExpenditureHour;
+using AccountChartDataClassesDataContext = WorkBook.Server.Services.FinanceAdministrator.AccountChart.AccountChartDataClassesDataContext;
+using AccountChartDomainService = WorkBook.Server.Services.FinanceAdministrator.AccountChart.AccountChartDomainService;
+using FinanceAccountEx = WorkBook.Server.Services.FinanceAdministrator.AccountChart.FinanceAccountEx;
+using FinPostingDimensionTextWithPrimoResult = WorkBook.Server.Services.FinanceAdministrator.AccountChart.FinPostingDimensionTextWithPrimoResult;
+using WorkBook.Server.Services.ListManager;
+using WorkBook.Server.Services.PurchaseOrderApporval;
+using Xunit;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class FinanceListsAndWeekGapsTests
+    {
+        private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class AccountChartContext : AccountChartDataClassesDataContext
+        {
+            public AccountChartContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class AccountChartService : AccountChartDomainService
+        {
+            public readonly AccountChartDataClassesDataContext Context = new AccountChartContext();
+            protected override AccountChartDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ProjectPostingContext : GeneralLedgerProjectPostingDataClassesDataContext
+        {
+            public ProjectPostingContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class ProjectPostingService : GeneralLedgerProjectPostingDomainService
+        {
+            public readonly GeneralLedgerProjectPostingDataClassesDataContext Context = new ProjectPostingContext();
+            protected override GeneralLedgerProjectPostingDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ListManagerContext : ListManagerDataClassesDataContext
+        {
+            public ListManagerContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class ListManagerService : ListManagerDomainService
+        {
+            public readonly ListManagerDataClassesDataContext Context = new ListManagerContext();
+            protected override ListManagerDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class PurchaseOrderApprovalContext : PurchaseOrderApporvalDataClassesDataContext
+        {
+            public PurchaseOrderApprovalContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class PurchaseOrderApprovalService : PurchaseOrderApprovalDomainService
+        {
+            public readonly PurchaseOrderApporvalDataClassesDataContext Context = new PurchaseOrderApprovalContext();
+            protected override PurchaseOrderApporvalDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class JobExpenditureHourContext : JobExpenditureHourDataClassesDataContext
+        {
+            public JobExpenditureHourContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class JobExpenditureHourService : JobExpenditureHourDomainService
+        {
+            public readonly JobExpenditureHourDataClassesDataContext Context = new JobExpenditureHourContext();
+            protected override JobExpenditureHourDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        private static void InRequest(Action action, string selectedCompany = null)
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            var request = new HttpRequest("", "http://localhost/", "");
+            if (selectedCompany != null)
+            {
+                request.Cookies.Add(new HttpCookie("SelectedCompany", selectedCompany));
+            }
+            HttpContext.Current = new HttpContext(request, new HttpResponse(TextWriter.Null));
+            try
+            {
+                action();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        private static object Parameter(DbCommand command, string name) =>
+            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
+
+        [Fact]
+        public void The_account_chart_lists_accounts_with_their_period_balance_and_an_accounts_periods()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(AccountChartDomainService));
+            Assert.Equal(typeof(FinanceAccountEx), description.GetQueryMethod("GetFinanceAccountsEx").AssociatedType);
+            Assert.Equal(typeof(FinPostingDimensionTextWithPrimoResult), description.GetQueryMethod("GetFinPostingHistory").AssociatedType);
+
+            InRequest(() =>
+            {
+                using (var service = new AccountChartService())
+                {
+                    var accounts = service.Context.GetCommand(service.GetFinanceAccountsEx(3, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31)));
+                    Assert.Contains("LEFT OUTER JOIN [dbo].[GetFinAccountBalance](@p0, @p1, @p2, @p3, @p4) AS [t1] ON [t0].[AccId] = [t1].[AccId]", accounts.CommandText);
+                    Assert.Contains("[t1].[BalanceDebit]", accounts.CommandText);
+                    Assert.Contains("ORDER BY [t0].[LineNum], [t0].[AccNo]", accounts.CommandText);
+                    Assert.Equal(new DateTime(2026, 12, 31), Parameter(accounts, "@p3"));
+                    Assert.Equal(false, Parameter(accounts, "@p4"));
+
+                    var periods = service.Context.GetCommand(service.GetFinAccountPeriodBalanceResultFunction(17));
+                    Assert.Contains("FROM [dbo].[FinAccountPeriodBalanceList](@p0) AS [t0]", periods.CommandText);
+                    Assert.Equal(17, Parameter(periods, "@p0"));
+                }
+            });
+        }
+
+        [Fact]
+        public void The_project_posting_lists_the_open_entries_of_a_type_up_to_the_date_and_the_running_postings()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(GeneralLedgerProjectPostingDomainService));
+            Assert.Equal(typeof(void), description.GetInvokeOperation("FinProjectPostingResetRunning").ReturnType);
+            var reset = new AttributeMappingSource().GetModel(typeof(GeneralLedgerProjectPostingDataClassesDataContext))
+                .GetFunction(typeof(GeneralLedgerProjectPostingDataClassesDataContext).GetMethod("FinProjectPostingResetRunning"));
+            Assert.Equal("dbo.FinProjectPostingResetRunning", reset.MappedName);
+            Assert.Equal(new[] { "UID", "TempJournalNumber" }, reset.Parameters.Select(p => p.MappedName).ToArray());
+
+            InRequest(() =>
+            {
+                using (var service = new ProjectPostingService())
+                {
+                    var open = service.Context.GetCommand(service.GetFinProjectOpenEntry(new DateTime(2026, 11, 30), 2));
+                    Assert.Contains("FROM [dbo].[FinProjectOpenEntries] AS [t0]", open.CommandText);
+                    Assert.Contains("WHERE ([t0].[PostDate] <= @p0) AND ([t0].[ExpenseType] = @p1)", open.CommandText);
+                    Assert.Equal(2, Parameter(open, "@p1"));
+                    Assert.Contains("FROM [dbo].[FinProjectPostingRunningView] AS [t0]", service.Context.GetCommand(service.GetRunningProjectPostings()).CommandText);
+                }
+            });
+        }
+
+        [Fact]
+        public void The_messages_are_read_in_the_users_language_and_the_approvers_are_the_companys_roles_by_priority()
+        {
+            InRequest(() =>
+            {
+                using (var service = new ListManagerService())
+                {
+                    var messages = service.Context.GetCommand(service.GetMessages()).CommandText;
+                    Assert.Contains("[dbo].[GetMsgTxt]([t0].[MsgId], @p0)", messages);
+                    Assert.Contains("FROM [dbo].[wbMsg] AS [t0]", messages);
+                }
+
+                using (var service = new PurchaseOrderApprovalService())
+                {
+                    var approvers = service.Context.GetCommand(service.GetApprover());
+                    Assert.Contains("FROM [dbo].[JobReqRoles] AS [t0]", approvers.CommandText);
+                    Assert.Contains("WHERE ([t0].[CompId]) = @p0", approvers.CommandText);
+                    Assert.Contains("LEFT OUTER JOIN [dbo].[Currency] AS [t3] ON ([t3].[CurrencyID]) = [t2].[CurrencyID]", approvers.CommandText);
+                    Assert.Contains("ORDER BY [t0].[Priority]", approvers.CommandText);
+                    Assert.Equal(4, Parameter(approvers, "@p0"));
+                }
+            }, "4");
+        }
+
+        [Fact]
+        public void A_job_adjustments_approvers_are_its_rows_not_deleted_and_approve_runs_the_procedure_once_an_adjustment()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(JobExpenditureHourDomainService));
+            Assert.Equal(typeof(int), description.GetInvokeOperation("JobAdjustmentApprove").ReturnType);
+            var approve = new AttributeMappingSource().GetModel(typeof(JobExpenditureHourDataClassesDataContext))
+                .GetFunction(typeof(JobExpenditureHourDataClassesDataContext).GetMethod("JobAdjustmentApprove"));
+            Assert.Equal("dbo.JobAdjustmentApprove", approve.MappedName);
+            Assert.Equal(new[] { "userId", "adjustmentId" }, approve.Parameters.Select(p => p.MappedName).ToArray());
+
+            InRequest(() =>
+            {
+                using (var service = new JobExpenditureHourService())
+                {
+                    var approvers = service.Context.GetCommand(service.GetJobAdjustmentApprovers(12));
+                    Assert.Contains("FROM [dbo].[JobAdjustmentApprover] AS [t0]", approvers.CommandText);
+                    Assert.Contains("WHERE ([t0].[JobAdjustmentId] = @p0) AND (NOT ([t0].[IsDeleted] = 1))", approvers.CommandText);
+                    Assert.Contains("ORDER BY [t0].[Priority]", approvers.CommandText);
+                    Assert.Equal(12, Parameter(approvers, "@p0"));
+
+                    var tasks = service.Context.GetCommand(service.GetTaskByJobId(40)).CommandText;
+                    Assert.Contains("FROM [dbo].[JobPlan] AS [t1]", tasks);
+                    Assert.Contains("[t1].[JobId] = @p0", tasks);
+                }
+            });
+        }
+    }
+}
