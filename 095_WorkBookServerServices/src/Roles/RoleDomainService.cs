@@ -296,6 +296,51 @@ namespace WorkBook.Server.Services.Roles
             return result;
         }
 
+        /// <summary>The active employees with their own company, by name.</summary>
+        [RequiresRole(Roles.Employee)]
+        public IQueryable<EmpActive> GetEmpActive()
+        {
+            return DataContext.GetTable<EmpActive>().Where(e => e.IsActive).OrderBy(e => e.EmpName);
+        }
+
+        /// <summary>Every employee's rights in every company, with the company's and the employee's names.</summary>
+        [RequiresRole(Roles.Employee)]
+        public IQueryable<EmpComp> GetEmpComp()
+        {
+            return DataContext.GetTable<EmpComp>();
+        }
+
+        [RequiresRole(Roles.Employee)]
+        public void UpdateEmpComp(EmpComp entity)
+        {
+            DataContext.GetTable<EmpComp>().Attach(entity, ChangeSet.GetOriginal(entity));
+        }
+
+        /// <summary>
+        /// Job access in the companies set for all employees at once: 1 grants it in each employee's own company, 2 in
+        /// every company, 3 takes it away in the companies other than his own.
+        /// </summary>
+        [Invoke]
+        [RequiresRole(Roles.Employee)]
+        public void setCrossCompanyAccessMultiSP(int methodId)
+        {
+            var rows = from ec in DataContext.GetTable<EmpComp>()
+                       join e in DataContext.GetTable<EmpActive>() on ec.EmpId equals e.EmpId
+                       select new { ec, own = ec.CompId == e.CompId };
+            foreach (var row in rows.ToList())
+            {
+                if (methodId == 1 && row.own || methodId == 2)
+                {
+                    row.ec.AllowJobAccess = true;
+                }
+                else if (methodId == 3 && !row.own)
+                {
+                    row.ec.AllowJobAccess = false;
+                }
+            }
+            DataContext.SubmitChanges();
+        }
+
         /// <summary>All companies, active or not, by name.</summary>
         [RequiresRole(Roles.Employee)]
         public IQueryable<CompAll> GetCompAll()
