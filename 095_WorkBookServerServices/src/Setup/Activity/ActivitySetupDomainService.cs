@@ -488,5 +488,35 @@ namespace WorkBook.Server.Services.Setup.Activity
             DataContext.ActReplace(CurrentUser.UserID, AidOld, AidNew, ref found, action);
             return found ?? false;
         }
+
+        /// <summary>
+        /// An activity's texts in every language, with the language's name.
+        /// </summary>
+        public IQueryable<ActLangView> GetActLangList(int aid)
+        {
+            // ActLangView maps no table, so the rows are read first and shaped in memory.
+            return (from al in DataContext.ActLangs
+                    join l in DataContext.Langs on al.LCID equals l.LCID
+                    where al.Aid == aid
+                    orderby l.LangName
+                    select new { al.Aid, al.ActTxt, l.LangName, al.LCID }).ToList()
+                   .Select(x => new ActLangView { Aid = x.Aid, ActTxt = x.ActTxt, LangName = x.LangName, LCID = x.LCID }).AsQueryable();
+        }
+
+        /// <summary>
+        /// A phase's names and descriptions in every language.
+        /// </summary>
+        public IQueryable<ActPhaseLang> GetActPhaseLang(int pid)
+        {
+            return (from item in DataContext.GetTable<ActPhaseLang>() where item.PID == pid orderby item.LCID select item);
+        }
+
+        /// <summary>
+        /// The company's accounts offered as revenue accounts, with their Automatic flag.
+        /// </summary>
+        public IQueryable<FinAccountForRevenue> GetFinAccountListForRevenueACB(int compID)
+        {
+            return (from item in DataContext.GetTable<FinAccountForRevenue>() where item.CompId == compID && (item.AccType == 0 || item.AccType == 1) orderby item.AccNo select item);
+        }
     }
 }

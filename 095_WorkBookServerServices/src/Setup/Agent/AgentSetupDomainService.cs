@@ -375,5 +375,30 @@ namespace WorkBook.Server.Services.Setup.Agent
 
             }
         }
+
+        /// <summary>
+        /// The agents as the parent rows of the agent setup grid, grouped there by their setup's family.
+        /// </summary>
+        public IQueryable<Agent> GetAgentsParent()
+        {
+            return this.DataContext.Agents.OrderBy(x => x.AgentSetupId).ThenBy(x => x.AgentName);
+        }
+
+        /// <summary>
+        /// Schedules one run of the agent now; the agent host runs it with its due schedules.
+        /// </summary>
+        [Invoke]
+        public void AgentSetupAddScheduleRunOne(int agentId)
+        {
+            this.DataContext.AgentSchedules.InsertOnSubmit(new AgentSchedule
+            {
+                AgentId = agentId,
+                NextRunDate = DateTime.Now,
+                RepeatLevel = (int)WorkBook.Agent.Logic.RepetitionLevel.None,
+                RepeatInterval = 0,
+                IsActive = true
+            });
+            this.DataContext.SubmitChanges();
+        }
     }
 }

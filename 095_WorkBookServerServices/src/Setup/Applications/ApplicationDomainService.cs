@@ -124,5 +124,69 @@ namespace WorkBook.Server.Services.Setup.Applications {
             }
         }
 
+
+        /// <summary>
+        /// The customer layer's translations of the texts in the filter (layer 2); the texts that have none yet get
+        /// their custom rows first.
+        /// </summary>
+        public IQueryable<ApplicationLangTable> GetCustomTranslation(int? objectType, int? fromSource, int? toSource, string fromLangText, string toLangText, int? status, bool? isNull)
+        {
+            this.LaunguageLayerCustomLayerAppend(objectType);
+            return this.Translations(2, objectType, fromSource, toSource, fromLangText, toLangText, status, isNull);
+        }
+
+        /// <summary>
+        /// The standard layer's translations of the texts in the filter (layer 1).
+        /// </summary>
+        public IQueryable<ApplicationLangTable> GetLanguageTranslation(int? objectType, int? fromSource, int? toSource, string fromLangText, string toLangText, int? status, bool? isNull)
+        {
+            return this.Translations(1, objectType, fromSource, toSource, fromLangText, toLangText, status, isNull);
+        }
+
+        // One row per text: its source-language text (the basic row RecId1, whose LangTextOld it carries) and its
+        // translation in the target language (RecId: a basic row in layer 1, a custom row in layer 2), as
+        // UpdateApplicationLangTable writes them back. The filter's empty parts select everything.
+        private IQueryable<ApplicationLangTable> Translations(int layerId, int? objectType, int? fromSource, int? toSource, string fromLangText, string toLangText, int? status, bool? isNull)
+        {
+            var targets = layerId == 1
+                ? this.DataContext.LanguageLayerBasics.Select(t => new { t.RecId, t.LangLayerId, t.LCID, t.LangText, t.ChangeStatus, t.UserComment, t.UpdateResId, t.UpdateDate })
+                : this.DataContext.LanguageLayerCustoms.Select(t => new { t.RecId, t.LangLayerId, t.LCID, t.LangText, t.ChangeStatus, t.UserComment, t.UpdateResId, t.UpdateDate });
+            var rows = from l in this.DataContext.LanguageLayers
+                       join s in this.DataContext.LanguageLayerBasics on l.LangLayerId equals s.LangLayerId
+                       join t in targets on l.LangLayerId equals t.LangLayerId
+                       where s.LCID == fromSource && t.LCID == toSource
+                       select new { l, s, t };
+            if (objectType.HasValue)
+                rows = rows.Where(r => r.l.ObjectType == objectType);
+            if (!string.IsNullOrEmpty(fromLangText))
+                rows = rows.Where(r => r.s.LangText.Contains(fromLangText));
+            if (!string.IsNullOrEmpty(toLangText))
+                rows = rows.Where(r => r.t.LangText.Contains(toLangText));
+            if (status.HasValue)
+                rows = rows.Where(r => r.t.ChangeStatus == status);
+            if (isNull == true)
+                rows = rows.Where(r => r.t.LangText == null || r.t.LangText == "");
+            return rows.OrderBy(r => r.l.ObjectType).ThenBy(r => r.l.LangLayerId).ToList()
+                .Select(r => new ApplicationLangTable
+                {
+                    LangLayerId = r.l.LangLayerId,
+                    ObjectType = r.l.ObjectType,
+                    TextType = r.l.TextType,
+                    RefereceDescr = r.l.RefereceDescr,
+                    UpdateBuildNo = r.l.UpdateBuildNo,
+                    Source = r.s.LangText,
+                    Translation = r.t.LangText,
+                    ChangeStatus = r.t.ChangeStatus,
+                    UserComment = r.t.UserComment,
+                    UpdateResId = r.t.UpdateResId,
+                    UpdateDate = r.t.UpdateDate,
+                    LangTextOld = r.s.LangTextOld,
+                    LayerId = layerId,
+                    RecId = r.t.RecId,
+                    FromSource = r.s.LCID,
+                    ToTranslation = r.t.LCID,
+                    RecId1 = r.s.RecId
+                }).AsQueryable();
+        }
     }
 }
