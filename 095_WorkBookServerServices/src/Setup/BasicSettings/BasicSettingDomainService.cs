@@ -144,5 +144,28 @@ namespace WorkBook.Server.Services.Setup.BasicSettings
             DataContext.GenerelUpdate(CurrentUser.UserID);
         }
 
+
+        /// <summary>
+        /// The change log of one basic setting, latest change first, with the name of the resource that made it.
+        /// </summary>
+        public IQueryable<SysVariablerLog> GetSysVariablerLog(string variableNavn)
+        {
+            var rows = from l in DataContext.GetTable<SysVariablerLog>()
+                       join r in DataContext.GetTable<SysVariablerLogRess>() on l.ChangeResId equals (int?)r.RessID into rs
+                       from r in rs.DefaultIfEmpty()
+                       where l.VariableNavn == variableNavn
+                       orderby l.ChangeDate descending, l.RowId descending
+                       select new { l.RowId, l.VariableNavn, l.VaerdiOLD, l.VaerdiNew, l.ChangeResId, l.ChangeDate, r.RessNavn };
+            return rows.ToList().Select(x => new SysVariablerLog
+            {
+                RowId = x.RowId,
+                VariableNavn = x.VariableNavn,
+                VaerdiOLD = x.VaerdiOLD,
+                VaerdiNew = x.VaerdiNew,
+                ChangeResId = x.ChangeResId,
+                ChangeDate = x.ChangeDate,
+                ChangedByResource = x.RessNavn
+            }).AsQueryable();
+        }
     }
 }

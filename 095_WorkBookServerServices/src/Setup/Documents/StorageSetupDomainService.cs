@@ -140,6 +140,22 @@ namespace WorkBook.Server.Services.Setup.Documents
         #endregion
 
 
+
+        /// <summary>
+        /// The companies, by name.
+        /// </summary>
+        public IQueryable<Comp> GetComps()
+        {
+            return this.DataContext.GetTable<Comp>().OrderBy(x => x.CompName);
+        }
+
+        /// <summary>
+        /// The departments, by name.
+        /// </summary>
+        public IQueryable<RessSelAfd> GetRessSelAfds()
+        {
+            return this.DataContext.GetTable<RessSelAfd>().OrderBy(x => x.AfdNavn);
+        }
     }
 
 }

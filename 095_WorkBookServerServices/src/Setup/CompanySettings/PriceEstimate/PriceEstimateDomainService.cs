@@ -43,5 +43,13 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.PriceEstimate
                 this.DataContext.SubmitChanges();
             }
         }
+
+        /// <summary>
+        /// The companies, by name.
+        /// </summary>
+        public IQueryable<CompanyList> GetCompanies()
+        {
+            return this.DataContext.GetTable<CompanyList>().OrderBy(c => c.CompName);
+        }
     }
 }

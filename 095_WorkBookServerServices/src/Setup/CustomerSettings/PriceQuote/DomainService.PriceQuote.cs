@@ -59,5 +59,26 @@ namespace WorkBook.Server.Services.Setup.CustomerSettings.PriceQuote
                     where c.CurrencyID == currencyID
                     select c).SingleOrDefault();
         }
+
+        /// <summary>
+        /// Every job with its customer: the job's project (RessProjekter) belongs to the customer's resource row.
+        /// </summary>
+        public IQueryable<CustomerJobList> GetCustomerJob()
+        {
+            var rows = from j in this.DataContext.GetTable<Job>()
+                       join p in this.DataContext.GetTable<RessProjekter>() on j.ProjektID equals p.ProjektID
+                       join r in this.DataContext.GetTable<Ress>() on p.RessID equals r.RessID
+                       orderby r.RessNavn, j.JobID
+                       select new { j.JobID, j.JobNavn, r.RessID, r.RessNavn };
+            // CustomerJobList maps no table, so its rows are made in memory, one a job.
+            return rows.ToList().Select(x => new CustomerJobList
+            {
+                CustJobID = x.JobID,
+                CustId = x.RessID,
+                CustName = x.RessNavn,
+                JobID = x.JobID,
+                JobName = x.JobNavn
+            }).AsQueryable();
+        }
     }
 }
