@@ -13,7 +13,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
     /// service calls. EmpComp is Authentication's (with AllowLogin), SysTeam JobBook's (the client's SysTeam members).
     /// </summary>
     [Database(Name = "wbmaster")]
-    public class EmployeeSettingsDataClassesDataContext : DataContext
+    public partial class EmployeeSettingsDataClassesDataContext : DataContext
     {
         private static MappingSource mappingSource = new AttributeMappingSource();
 

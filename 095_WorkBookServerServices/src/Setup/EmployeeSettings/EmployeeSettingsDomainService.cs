@@ -14,7 +14,7 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
     [RequiresRole("Employee")]
     [RequiresAuthentication]
     [EnableClientAccess()]
-    public class EmployeeSettingsDomainService : WorkBookDomainService<EmployeeSettingsDataClassesDataContext>
+    public partial class EmployeeSettingsDomainService : WorkBookDomainService<EmployeeSettingsDataClassesDataContext>
     {
 
 
