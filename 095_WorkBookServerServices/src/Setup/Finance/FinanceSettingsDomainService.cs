@@ -16,7 +16,7 @@ namespace WorkBook.Server.Services.Setup.Finance
     [RequiresAuthentication]
     [RequiresRole("Employee")]
     [EnableClientAccess()]
-    public class FinanceSettingsDomainService : WorkBookDomainService<FinanceSettingsDataClassesDataContext>
+    public partial class FinanceSettingsDomainService : WorkBookDomainService<FinanceSettingsDataClassesDataContext>
     {
         public IQueryable<Error> FinProjectCheckSetup(int? compId, bool? returnErrorDetails)
         {

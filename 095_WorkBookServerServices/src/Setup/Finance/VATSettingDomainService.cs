@@ -263,5 +263,13 @@ namespace WorkBook.Server.Services.Setup.Finance
                 this.ThrowExceptionFromErrorID(recs);
             }
         }
+
+        /// <summary>
+        /// The VAT return codes, by code.
+        /// </summary>
+        public IQueryable<VATReturnCode> GetVATReturnCodes()
+        {
+            return DataContext.GetTable<VATReturnCode>().OrderBy(x => x.Code);
+        }
     }
 }
