@@ -660,6 +660,65 @@ namespace WorkBook.Server.Services.Setup
             this.DataContext.ResourceActivityTypeReplace(CurrentUser.UserID, resourceActivityTypeIdOld, resourceActivityTypeIdNew); ;
         }
 
+
+        #region Pipeline forecast finance accounts
+
+        public IQueryable<Comp> GetCompanies()
+        {
+            return this.DataContext.GetTable<Comp>().OrderBy(c => c.CompName);
+        }
+
+        /// <summary>
+        /// The budgets of every company; only the active ones when active is set.
+        /// </summary>
+        public IQueryable<FinBud> GetFinanceBudgets(bool active)
+        {
+            return this.DataContext.GetTable<FinBud>().Where(b => !active || b.IsActive).OrderBy(b => b.CompId).ThenBy(b => b.Title);
+        }
+
+        /// <summary>
+        /// The finance accounts of every company; without those already in the forecast summary when excludeUsed is set.
+        /// </summary>
+        public IQueryable<FinAccount> GetForecastFinAccounts(bool excludeUsed)
+        {
+            var summary = this.DataContext.GetTable<PipelineForecastSummaryFinanceAccount>();
+            return this.DataContext.GetTable<FinAccount>()
+                .Where(a => !excludeUsed || !summary.Any(s => s.AccId == a.AccId && s.CompId == a.CompId))
+                .OrderBy(a => a.CompId).ThenBy(a => a.AccNo);
+        }
+
+        public IQueryable<PipelineForecastSummaryFinanceAccount> GetForecastSummaryAccounts()
+        {
+            return this.DataContext.GetTable<PipelineForecastSummaryFinanceAccount>();
+        }
+
+        public void InsertPipelineForecastSummaryFinanceAccount(PipelineForecastSummaryFinanceAccount account)
+        {
+            this.DataContext.GetTable<PipelineForecastSummaryFinanceAccount>().InsertOnSubmit(account);
+        }
+
+        public void DeletePipelineForecastSummaryFinanceAccount(PipelineForecastSummaryFinanceAccount account)
+        {
+            this.DataContext.GetTable<PipelineForecastSummaryFinanceAccount>().Attach(account);
+            this.DataContext.GetTable<PipelineForecastSummaryFinanceAccount>().DeleteOnSubmit(account);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Deletes the business types, after pointing the resources that have one of them at the replacement.
+        /// </summary>
+        [Invoke]
+        public void BusinessDeleteAndReplace(IEnumerable<int> deleteId, int replaceId)
+        {
+            var ids = deleteId.Where(id => id != replaceId).ToList();
+            foreach (var ress in this.DataContext.Resses.Where(r => r.BranchekodeID.HasValue && ids.Contains(r.BranchekodeID.Value)))
+            {
+                ress.BranchekodeID = replaceId;
+            }
+            this.DataContext.Businesses.DeleteAllOnSubmit(this.DataContext.Businesses.Where(b => ids.Contains(b.BusinessId)));
+            this.DataContext.SubmitChanges();
+        }
     }
     /// <summary>
     /// Plain data shape for a pipeline status. Nothing in this service creates or returns it.

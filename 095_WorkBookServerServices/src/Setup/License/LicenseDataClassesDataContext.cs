@@ -47,5 +47,23 @@ namespace WorkBook.Server.Services.Setup.License
         {
             get { return this.GetTable<SysVariabler>(); }
         }
+
+        /// <summary>
+        /// Whether this database is the production database (the scalar function the agents read too).
+        /// </summary>
+        [Function(Name = "dbo.IsProductionDatabase", IsComposable = true)]
+        public bool? IsProductionDatabase()
+        {
+            return ((bool?)(this.ExecuteMethodCall(this, ((System.Reflection.MethodInfo)(System.Reflection.MethodInfo.GetCurrentMethod()))).ReturnValue));
+        }
+
+        /// <summary>
+        /// Marks this database as the production database; the return value is an error ID, 0 when it succeeded.
+        /// </summary>
+        [Function(Name = "dbo.MarkAsProduction")]
+        public int MarkAsProduction([Parameter(Name = "UID", DbType = "Int")] int? uID)
+        {
+            return ((int)(this.ExecuteMethodCall(this, ((System.Reflection.MethodInfo)(System.Reflection.MethodInfo.GetCurrentMethod())), uID).ReturnValue));
+        }
     }
 }

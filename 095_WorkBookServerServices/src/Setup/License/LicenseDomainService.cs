@@ -99,5 +99,17 @@ namespace WorkBook.Server.Services.Setup.License {
             }
             v.Vaerdi = subscriptionKey;
         }
+
+        [Invoke]
+        public bool IsProduction() {
+            return DataContext.IsProductionDatabase() == true;
+        }
+
+        [Invoke]
+        public void MarkAsProduction() {
+            int errorId = DataContext.MarkAsProduction(CurrentUser.UserID);
+            if (errorId != 0)
+                ThrowExceptionFromErrorID(errorId);
+        }
 	}
 }

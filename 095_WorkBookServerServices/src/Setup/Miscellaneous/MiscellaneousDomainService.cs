@@ -4,10 +4,10 @@ using System.Web;
 using System.ServiceModel.DomainServices.Hosting;
 using System.ServiceModel.DomainServices.Server;
 using WorkBook.Server.Shared;
-using FinAccount = WorkBook.Server.Services.Setup.Activity.FinAccount;
 
 namespace WorkBook.Server.Services.Setup.Miscellaneous
 {
+    using FinAccount = WorkBook.Server.Services.Setup.Activity.FinAccount;
     [EnableClientAccess()]
     public class MiscellaneousDomainService : WorkBook.Server.Services.WorkBookDomainService<WorkBook.Server.Services.Setup.Miscellaneous.MiscellaneousDataClassesDataContext>
     {
