@@ -119,5 +119,26 @@ namespace WorkBook.Server.Services.Setup.Translation
         {
             DataContext.LaunguageLayerCustomLayerAppend(CurrentUser.UserID, lcid, objectType);
         }
+
+        /// <summary>
+        /// The texts of GetTranslations in the translation grid's shape: the standard text beside the custom layer's
+        /// text, status and comment (RecId is the custom row's, which UpdateCustomLanguageLayer writes back).
+        /// </summary>
+        public IQueryable<CustomLanguageLayer> GetTranslation(bool findNullTexts, int changeStatus, int objType, int lcid)
+        {
+            return GetTranslations(findNullTexts, changeStatus, objType, lcid).ToList()
+                .Select(b => new CustomLanguageLayer
+                {
+                    LangLayerId = b.LangLayerId,
+                    RefereceDescr = b.LanguageLayer.RefereceDescr,
+                    LangText = b.LangText,
+                    RecId = b.LanguageLayerCustom.RecId,
+                    LlcLangText = b.LanguageLayerCustom.LangText,
+                    ChangeStatus = b.LanguageLayerCustom.ChangeStatus,
+                    UserComment = b.LanguageLayerCustom.UserComment,
+                    UpdateResId = b.LanguageLayerCustom.UpdateResId,
+                    UpdateDate = b.LanguageLayerCustom.UpdateDate
+                }).AsQueryable();
+        }
     }
 }

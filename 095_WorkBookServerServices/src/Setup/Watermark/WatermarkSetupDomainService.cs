@@ -164,5 +164,24 @@ namespace WorkBook.Server.Services.Setup.Watermark
 
             return null;
         }
+
+        /// <summary>
+        /// The watermark's image as PNG, named after the watermark; null when no watermark has the recId.
+        /// </summary>
+        [Invoke]
+        public DownloadWatermarkResult DownloadWatermark(int recId)
+        {
+            var record = DataContext.RepWatermarks.FirstOrDefault(x => x.RecId == recId);
+            if (record == null || record.ImageData == null)
+            {
+                return null;
+            }
+
+            return new DownloadWatermarkResult
+            {
+                Data = ResizeAndGetBytes(record.ImageData.ToArray()),
+                FileName = record.WatermarkName + ".png"
+            };
+        }
     }
 }
