@@ -21,7 +21,7 @@ namespace WorkBook.Server.Services.Topbar.MySettings {
     [RequiresAuthentication]
     [RequiresRole(new[] { "Employee", "Portal" })]
     [EnableClientAccess]
-    public class MySettingsDomainService : WorkBookDomainService<MySettingsDataClassesDataContext> {
+    public partial class MySettingsDomainService : WorkBookDomainService<MySettingsDataClassesDataContext> {
         static MySettingsDomainService() {
             Imap.LicenseKey = "MAILBEE_LICENSE_KEY_PLACEHOLDER";
         }
