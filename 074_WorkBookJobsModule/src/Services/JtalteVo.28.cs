@@ -45,23 +45,6 @@ namespace WorkBook.Jobs.Module.Services
 
     public partial class JtalteVo : WorkBookService
     {
-        /// <summary>
-        /// Returns only the requests whose (ResourceId, JobId) pair is not already a JobTeam row,
-        /// so the caller can add them without creating duplicates. Nothing is inserted here;
-        /// duplicate pairs within the request array are all kept.
-        /// </summary>
-        public async Task<IEnumerable<JobTeamAddRequest>> Post(JobPlanCopyJobTeamAddRequest[] requests)
-        {
-            var recIds = requests.Select(x => new WBMultiIds() { Id1 = x.ResourceId, Id2 = x.JobId});
-            // One query fetches every existing pair at once. The hash set makes each later lookup
-            // cheap instead of querying once per request.
-            var recExist = (await Db.WBSelectAsync(Db.From<JobTeam>().WBMultiIn(x => x.ResourceId, x => x.JobId, recIds))).Select(x => new WBMultiIds(x.ResourceId, x.JobId)).ToWBHashSet();
-            // The filter is lazy and runs when the caller enumerates the result. The set is
-            // already materialised, so no further database access happens then.
-            var retVal = requests.Where(x=> recExist.Contains(new WBMultiIds() { Id1 = x.ResourceId, Id2 = x.JobId }) == false);
-            return retVal;
-        }
-
         public async Task<JobResponse> Post(JobPlanCopyProcedure requests)
         {
             // A null JobId becomes 0 for both the copy and the reload. The plan must be copied
@@ -71,18 +54,6 @@ namespace WorkBook.Jobs.Module.Services
             var retVal = await JobHandler.GetExpandedJob(this.Db, requests.JobId ?? 0, this.ClientId, this.CompanyId, this.UserId, this.RestrictedGet);
             return retVal;
         }
-        /// <summary>
-        /// Same filter as the plan-copy overload: keeps only team additions whose resource and job
-        /// pair does not exist yet.
-        /// </summary>
-        public async Task<IEnumerable<JobTeamAddRequest>> Post(JobTeamAddRequest[] requests)
-        {
-            var recIds = requests.Select(x => new WBMultiIds() { Id1 = x.ResourceId, Id2 = x.JobId });
-            var recExist = (await Db.WBSelectAsync(Db.From<JobTeam>().WBMultiIn(x => x.ResourceId, x => x.JobId, recIds))).Select(x => new WBMultiIds(x.ResourceId, x.JobId)).ToWBHashSet();
-            var retVal = requests.Where(x => recExist.Contains(new WBMultiIds() { Id1 = x.ResourceId, Id2 = x.JobId }) == false);
-            return retVal;
-        }
-
         /// <summary>
         /// jobId is not used. All four values come from the client record and are all null when no
         /// client is found.

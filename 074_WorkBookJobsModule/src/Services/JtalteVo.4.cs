@@ -396,6 +396,59 @@ public partial class JtalteVo : WorkBookService
         return await batchAddUserToJobTeamInternal(requests);
     }
 
+    /// <summary>
+    /// Adds the resources of a copied plan to the target job's team (JobPlanLogic sends the pairs in process as a PUT).
+    /// Written after the left-out JtalteVo.3's Put of this request, read on 008's request (the pair's JobId and ResourceId):
+    /// the copied job's folder share links and portal access that version reads through CopyFromJobTeam / JobAccess /
+    /// PortalAccessType, which 008's request does not carry, stay there.
+    /// </summary>
+    public async Task<Task> Put(JobPlanCopyJobTeamAddRequest[] requests)
+    {
+        if (requests == null || requests.Length == 0)
+        {
+            throw new WorkBookServerException("Requests are null or empty.");
+        }
+
+        var newRequests = requests.Select(r =>
+            new JobTeamAddRequest
+            {
+                ResourceId = r.ResourceId,
+                JobId = r.JobId
+            }).ToArray();
+        await batchAddUserToJobTeamInternal(newRequests, ignoreUserAccess: true, filterInvalid: false, guardForDeadlocks: true);
+
+        return Task.CompletedTask;
+    }
+
+    /// <summary>
+    /// Returns only the requests whose (ResourceId, JobId) pair is not already a JobTeam row,
+    /// so the caller can add them without creating duplicates. Nothing is inserted here;
+    /// duplicate pairs within the request array are all kept.
+    /// </summary>
+    public async Task<IEnumerable<JobPlanCopyJobTeamAddRequest>> Post(JobPlanCopyJobTeamAddRequest[] requests)
+    {
+        var recIds = requests.Select(x => new WBMultiIds() { Id1 = x.ResourceId, Id2 = x.JobId});
+        // One query fetches every existing pair at once. The hash set makes each later lookup
+        // cheap instead of querying once per request.
+        var recExist = (await Db.WBSelectAsync(Db.From<JobTeam>().WBMultiIn(x => x.ResourceId, x => x.JobId, recIds))).Select(x => new WBMultiIds(x.ResourceId, x.JobId)).ToWBHashSet();
+        // The filter is lazy and runs when the caller enumerates the result. The set is
+        // already materialised, so no further database access happens then.
+        var retVal = requests.Where(x=> recExist.Contains(new WBMultiIds() { Id1 = x.ResourceId, Id2 = x.JobId }) == false);
+        return retVal;
+    }
+
+    /// <summary>
+    /// Same filter as the plan-copy overload: keeps only team additions whose resource and job
+    /// pair does not exist yet.
+    /// </summary>
+    public async Task<IEnumerable<JobTeamAddRequest>> Post(JobTeamAddRequest[] requests)
+    {
+        var recIds = requests.Select(x => new WBMultiIds() { Id1 = x.ResourceId, Id2 = x.JobId });
+        var recExist = (await Db.WBSelectAsync(Db.From<JobTeam>().WBMultiIn(x => x.ResourceId, x => x.JobId, recIds))).Select(x => new WBMultiIds(x.ResourceId, x.JobId)).ToWBHashSet();
+        var retVal = requests.Where(x => recExist.Contains(new WBMultiIds() { Id1 = x.ResourceId, Id2 = x.JobId }) == false);
+        return retVal;
+    }
+
     public async Task<List<JobTeam>> Put(JobTeamAddInternalRequest request)
     {
         if (!Request.IsInProcessRequest())
