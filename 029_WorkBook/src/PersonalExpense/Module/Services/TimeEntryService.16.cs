@@ -124,5 +124,21 @@ namespace WorkBook.PersonalExpense.Module.Services
             
             return await this.CountWorkDays(request.Start, request.End, false, null, employeeId: request.ResourceId, companyId: null);
         }
+
+        /// <summary>
+        /// The raw time entry list (written: no file of the tree holds the route's handler; 026's TimeEntryVisualizationLogic
+        /// reads it in process). 026's RawTimeEntriesLogic does the work over the resources the caller's resource expression
+        /// holds; a request without a resource reads the caller's own entries, as the request's ResourceId documents.
+        /// </summary>
+        public async Task<List<TimeRegDTO>> Get(RawTimeEntriesRequest request)
+        {
+            if (request.ResourceId == null)
+                request.ResourceId = UserSession.UserId;
+
+            var resourceExp = await ResolveAsync<SqlExpression<Resource>>(new ResourceSQLExpressionRequest());
+            var logic = new WorkBook.PersonalExpense.Logic.RawTimeEntriesLogic(
+                new WorkBook.PersonalExpense.DataAccess.RawTimeEntriesDbContext(_dbConnector), _configurationFromDb, _userSessionProvider);
+            return await logic.GetRawTimeEntries(request, resourceExp);
+        }
     }
 }
