@@ -12,7 +12,7 @@ using System.Collections.Generic;
 using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Helper;
 using WorkBook.Client.Controls.Sidebars.Topbar;
-using WorkBook.UI.Controls.Sidebars;
+// using WorkBook.UI.Controls.Sidebars; (its SidebarFactory and SidebarType would make the client's ambiguous)
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Sidebars;
 using WorkBook.Client.Views;

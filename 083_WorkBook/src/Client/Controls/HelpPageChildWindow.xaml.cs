@@ -141,7 +141,7 @@ namespace WorkBook.Client.Controls
             }
             else
             {
-                HelpPage selectedTool = this.helpContext.HelpPages.FirstOrDefault();
+                WorkBook.Server.Services.Help.HelpPage selectedTool = this.helpContext.HelpPages.FirstOrDefault();
 
                 this.TitleTextBox.Text = selectedTool.Title;
 
@@ -223,13 +223,13 @@ namespace WorkBook.Client.Controls
             // new one added.
             if (this.helpPageID != 0)
             {
-                HelpPage selectedTool = this.helpContext.HelpPages.FirstOrDefault();
+                WorkBook.Server.Services.Help.HelpPage selectedTool = this.helpContext.HelpPages.FirstOrDefault();
                 selectedTool.Content = this.ContentTextBox.rtb.Xaml;
                 selectedTool.Title = this.TitleTextBox.Text;
             }
             else
             {
-                HelpPage newHelpPage = new HelpPage();
+                WorkBook.Server.Services.Help.HelpPage newHelpPage = new WorkBook.Server.Services.Help.HelpPage();
                 newHelpPage.Title = this.TitleTextBox.Text;
                 newHelpPage.Content = this.ContentTextBox.rtb.Xaml;
                 this.helpContext.HelpPages.Add(newHelpPage);
@@ -299,7 +299,7 @@ namespace WorkBook.Client.Controls
             {
                 // An added entity is looked for first, then a modified one, so one handler serves
                 // both add and edit.
-                HelpPage addedUpdated = (sender as SubmitOperation).ChangeSet.AddedEntities.FirstOrDefault() as HelpPage ?? (sender as SubmitOperation).ChangeSet.ModifiedEntities.FirstOrDefault() as HelpPage;
+                WorkBook.Server.Services.Help.HelpPage addedUpdated = (sender as SubmitOperation).ChangeSet.AddedEntities.FirstOrDefault() as WorkBook.Server.Services.Help.HelpPage ?? (sender as SubmitOperation).ChangeSet.ModifiedEntities.FirstOrDefault() as WorkBook.Server.Services.Help.HelpPage;
                 this.arguments = new HelpPageChildWindowEventArgs(
                     addedUpdated.RecordID,
                     Convert.ToInt32(addedUpdated.PageID),

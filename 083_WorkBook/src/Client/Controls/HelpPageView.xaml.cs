@@ -58,7 +58,7 @@ namespace WorkBook.Client.Controls
         {
             // FirstOrDefault takes the first loaded page; the context is shared, so earlier loads
             // stay in HelpPages too.
-            HelpPage selectedTool = this.helpContext.HelpPages.FirstOrDefault();
+            WorkBook.Server.Services.Help.HelpPage selectedTool = this.helpContext.HelpPages.FirstOrDefault();
 
             this.TitleTBl.Text = selectedTool.Title;
 

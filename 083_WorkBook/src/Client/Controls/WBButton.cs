@@ -12,6 +12,9 @@ namespace WorkBook.Client.Controls
     /// </summary>
     public class WBButton : Button
     {
+        // The access right key that the markup gives a button (e.g. "Setup:Finance:Config").
+        public string CustomPermissionKey { get; set; }
+
         protected override void OnClick()
         {
             // Before the main page exists there is no shared timer, so the click runs at once.

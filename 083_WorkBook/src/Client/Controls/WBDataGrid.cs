@@ -1108,6 +1108,8 @@ namespace WorkBook.Client.Controls
         public bool RightClickMenu { get; set; }
         public bool NoAutoExpand { get; set; }
         public bool ClickOnCloseButton { get; set; }
+        // The access right key that the markup gives a grid (e.g. "Setup:Finance:Config").
+        public string CustomPermissionKey { get; set; }
         public bool AllowSearch { get; set; }
 
         public bool HasLoadedGridState

@@ -20,6 +20,11 @@ namespace System.Linq
             return source.Cast<UIElement>().Select(selector);
         }
 
+        public static UIElement First(this UIElementCollection source)
+        {
+            return source.Cast<UIElement>().First();
+        }
+
         public static UIElement FirstOrDefault(this UIElementCollection source)
         {
             return source.Cast<UIElement>().FirstOrDefault();

@@ -18,6 +18,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
         public bool AcceptReturn { get; set; }
 
+        // Set by the markup on columns whose cells the user may click.
+        public bool CanUserClick { get; set; }
+
         public TextWrapping TextWrapping { get; set; }
 
         private void OnCreateElementCompleted(object sender, DataGridCellEventArgs e)

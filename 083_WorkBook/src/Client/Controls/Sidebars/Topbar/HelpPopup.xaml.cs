@@ -14,6 +14,10 @@ using WorkBook.UI.Controls.Sidebars;
 
 namespace WorkBook.Client.Controls.Sidebars.Topbar
 {
+    // the server entity and the navigator's event data, not the client's help page control and NavigateEventArgs
+    using HelpPage = WorkBook.Server.Services.Help.HelpPage;
+    using NavigateEventArgs = Infrastructure.View.Navigation.NavigateEventArgs;
+
     public partial class HelpPopup : BaseSidebar
     {
         /// <summary>
