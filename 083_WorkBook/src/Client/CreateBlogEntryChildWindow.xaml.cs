@@ -13,6 +13,9 @@ using WorkBook.Client.Controls;
 
 namespace WorkBook.Client
 {
+    // the server entity, not the blog entry control of WorkBook.Client.Controls
+    using BlogEntry = WorkBook.Server.PresentationModel.Blog.BlogEntry;
+
     public partial class CreateBlogEntryChildWindow : ChildWindow
     {
         /// <summary>

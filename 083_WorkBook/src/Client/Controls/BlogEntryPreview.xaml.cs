@@ -124,9 +124,9 @@ namespace WorkBook.Client.Controls
         {
             if (!RIAHelper.CheckError(sender as OperationBase, false))
             {
-                BlogEntryPreviewGrid.ItemsSource = (sender as System.ServiceModel.DomainServices.Client.LoadOperation<BlogEntry>).Entities;
+                BlogEntryPreviewGrid.ItemsSource = (sender as System.ServiceModel.DomainServices.Client.LoadOperation<WorkBook.Server.PresentationModel.Blog.BlogEntry>).Entities;
                 // An empty result collapses the grid instead of showing an empty list.
-                if ((sender as System.ServiceModel.DomainServices.Client.LoadOperation<BlogEntry>).Entities.Count() == 0)
+                if ((sender as System.ServiceModel.DomainServices.Client.LoadOperation<WorkBook.Server.PresentationModel.Blog.BlogEntry>).Entities.Count() == 0)
                 {
                     BlogEntryPreviewGrid.Visibility = Visibility.Collapsed;
                 }
@@ -141,8 +141,8 @@ namespace WorkBook.Client.Controls
         {
             if (!RIAHelper.CheckError(sender as OperationBase, false))
             {
-                BlogEntryPreviewGrid.ItemsSource = (sender as System.ServiceModel.DomainServices.Client.LoadOperation<BlogEntry>).Entities;
-                if ((sender as System.ServiceModel.DomainServices.Client.LoadOperation<BlogEntry>).Entities.Count() == 0)
+                BlogEntryPreviewGrid.ItemsSource = (sender as System.ServiceModel.DomainServices.Client.LoadOperation<WorkBook.Server.PresentationModel.Blog.BlogEntry>).Entities;
+                if ((sender as System.ServiceModel.DomainServices.Client.LoadOperation<WorkBook.Server.PresentationModel.Blog.BlogEntry>).Entities.Count() == 0)
                 {
                     BlogEntryPreviewGrid.Visibility = Visibility.Collapsed;
                 }
@@ -157,8 +157,8 @@ namespace WorkBook.Client.Controls
         {
             if (!RIAHelper.CheckError(sender as OperationBase, false))
             {
-                BlogEntryPreviewGrid.ItemsSource = (sender as System.ServiceModel.DomainServices.Client.LoadOperation<BlogEntry>).Entities;
-                if ((sender as System.ServiceModel.DomainServices.Client.LoadOperation<BlogEntry>).Entities.Count() == 0)
+                BlogEntryPreviewGrid.ItemsSource = (sender as System.ServiceModel.DomainServices.Client.LoadOperation<WorkBook.Server.PresentationModel.Blog.BlogEntry>).Entities;
+                if ((sender as System.ServiceModel.DomainServices.Client.LoadOperation<WorkBook.Server.PresentationModel.Blog.BlogEntry>).Entities.Count() == 0)
                 {
                     BlogEntryPreviewGrid.Visibility = Visibility.Collapsed;
                 }
@@ -232,9 +232,9 @@ namespace WorkBook.Client.Controls
         private void TextBody_Loaded(object sender, RoutedEventArgs e)
         {
             RichTextBox _richTextBox = sender as RichTextBox;
-            if (_richTextBox.DataContext is BlogEntry)
+            if (_richTextBox.DataContext is WorkBook.Server.PresentationModel.Blog.BlogEntry)
             {
-                BlogEntry _blogEntry = _richTextBox.DataContext as BlogEntry;
+                WorkBook.Server.PresentationModel.Blog.BlogEntry _blogEntry = _richTextBox.DataContext as WorkBook.Server.PresentationModel.Blog.BlogEntry;
                 if (_blogEntry.Content.Contains("<Section") && _blogEntry.Content.Contains("</Section>"))
                 {
                     _richTextBox.Xaml = _blogEntry.Content;
@@ -281,7 +281,7 @@ namespace WorkBook.Client.Controls
             if (_borderColumn is Border)
             {
                 Grid _rootGrid = (_borderColumn as Border).Child as Grid;
-                BlogEntry _blogEntry = (e.Row as DataGridRow).DataContext as BlogEntry;
+                WorkBook.Server.PresentationModel.Blog.BlogEntry _blogEntry = (e.Row as DataGridRow).DataContext as WorkBook.Server.PresentationModel.Blog.BlogEntry;
 
                 RichTextBox _richTextBox = null;
 

@@ -13,6 +13,9 @@ using WorkBook.Server.BusinessLogic.Blog;
 
 namespace WorkBook.Client.Controls.Widgets
 {
+    // the server entity, not the blog control of WorkBook.Client.Controls
+    using Blog = WorkBook.Server.PresentationModel.Blog.Blog;
+
     public partial class CompanyBlog : BaseWidget
     {
         /// <summary>

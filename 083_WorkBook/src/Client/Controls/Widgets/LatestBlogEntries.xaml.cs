@@ -9,6 +9,9 @@ using WorkBook.Server.PresentationModel.Blog;
 
 namespace WorkBook.Client.Controls.Widgets
 {
+    // the server entity, not the blog entry control of WorkBook.Client.Controls
+    using BlogEntry = WorkBook.Server.PresentationModel.Blog.BlogEntry;
+
     public partial class LatestBlogEntries : BaseWidget
     {
         BlogDomainContext domainContext = new BlogDomainContext();

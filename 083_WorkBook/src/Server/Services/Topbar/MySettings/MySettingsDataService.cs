@@ -45,6 +45,7 @@ namespace WorkBook.Server.Services.Topbar.MySettings
         private bool _ldapLogin;
         private string _phone1;
         private string _phoneMobile;
+        private byte[] _picture;
         private int? _reportLCID;
         private string _resourceName;
         private int _ressID;
@@ -662,6 +663,23 @@ namespace WorkBook.Server.Services.Topbar.MySettings
                     ValidateProperty("Phone1", value);
                     _phone1 = value;
                     RaiseDataMemberChanged("Phone1");
+                }
+            }
+        }
+
+        // The resource's picture (Ress.Picture), which GetEmployeeByEmpId fills and UpdateEmployee writes back.
+        [DataMember]
+        public byte[] Picture
+        {
+            get { return _picture; }
+            set
+            {
+                if (_picture != value)
+                {
+                    RaiseDataMemberChanging("Picture");
+                    ValidateProperty("Picture", value);
+                    _picture = value;
+                    RaiseDataMemberChanged("Picture");
                 }
             }
         }
