@@ -89,6 +89,9 @@ namespace WorkBook.UI.Controls.Sidebars
             }
         }
 
+		// The name that a sidebar's markup gives it (FinAccPropertySidebar).
+		public string SidebarName { get; set; }
+
 		public static readonly DependencyProperty TitleProperty = DependencyProperty.Register("Title", typeof(string), typeof(BaseSidebar), new PropertyMetadata(string.Empty, BaseSidebar.NotifyTitleChanged));
 
 		public string Title

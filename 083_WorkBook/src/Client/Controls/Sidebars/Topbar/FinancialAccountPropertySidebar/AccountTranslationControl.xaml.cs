@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Infrastructure.View;
 using WorkBook.Client.Helper;
-using WorkBook.Server.Services.FinanceAdministrator.AccountChart;
+using WorkBook.Server.Services.FinanceAdministrator;
 
 #endregion
 
