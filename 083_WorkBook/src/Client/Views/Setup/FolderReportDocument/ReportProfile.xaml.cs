@@ -14,7 +14,7 @@ using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using System.Windows.Navigation;
 using WorkBook.Client.Views.Setup.FolderReportDocument;
-// using WorkBook.Client.Views.Setup.FolderReportDocument.Lib; (namespace held by no part)
+using WorkBook.Client.Views.Setup.FolderReportDocument.Lib;
 // using WorkBook.Client.Views.Setup.Maintenance.SecurityGroups.Lib; (namespace held by no part)
 
 namespace WorkBook.Client.Views.Setup.FolderReportDocument
