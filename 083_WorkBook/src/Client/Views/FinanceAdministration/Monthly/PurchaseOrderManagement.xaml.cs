@@ -13,7 +13,7 @@ using WorkBook.Server.Services.Authentication;
 // using WorkBook.Server.Services.EventLog; (namespace held by no part)
 // using WorkBook.Server.Services.Common; (namespace held by no part)
 // using WorkBook.Server.Services.Common.Infrastructure.BaseClasses; (namespace held by no part)
-using WorkBook.Server.Services.FinanceAdministrator;
+// using WorkBook.Server.Services.FinanceAdministrator; (the page's context and its JobReq lists are those of FinanceAdministrator.Monthly, imported below; both namespaces declare them)
 using WorkBook.SharedResources.Language;
 // using WorkBook.UI.Controls.DataGrids; (namespace held by no part)
 using WorkBook.UI.Controls.Sidebars;

@@ -25,7 +25,15 @@ namespace WorkBook.UI.Infrastructure.View.HotKeys{
             Delete = RemoveRecord,
             DELETE = RemoveRecord,
             DeleteInList = RemoveRecord,
-            F4 = 5
+            F4 = 5,
+            // Names the creditor invoice lines, the currency definitions and the contact list test for: new line / new
+            // record / new contact are the add-record key, delete line / record / contact the remove-record key.
+            AddLine = AddNewRecord,
+            Ctrl_N = AddNewRecord,
+            NewContact = AddNewRecord,
+            DeleteLine = RemoveRecord,
+            Ctrl_D = RemoveRecord,
+            DeleteContact = RemoveRecord
         }
         public HotKeyEventArgs() {
             HotKeys = HotKeyTypes.None;
