@@ -13,10 +13,11 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 // using WorkBook.Server.LayoutConfiguration.DataContract; (namespace held by no part)
 // using WorkBook.Client.Models; (namespace held by no part)
-using ACL = WorkBook.Server.Services.Authorization.AuthorizationConfigurationConstant;
-using FormPosition = WorkBook.Server.LayoutConfiguration.DataContract.EnumLayoutConfiguration.FormPosition;
-using GridRow = WorkBook.Client.Controls.Grid.GridRow;
+// using ACL = WorkBook.Server.Services.Authorization.AuthorizationConfigurationConstant; (namespace held by no part)
+// using FormPosition = WorkBook.Server.LayoutConfiguration.DataContract.EnumLayoutConfiguration.FormPosition; (namespace held by no part)
+// using GridRow = WorkBook.Client.Controls.Grid.GridRow; (namespace held by no part)
 using Infrastructure.View;
+using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp
 {
