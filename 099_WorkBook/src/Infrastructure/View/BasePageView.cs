@@ -21,7 +21,7 @@ namespace Infrastructure.View
     /// passes hot keys to its nested views and reports finished navigations.
     /// </summary>
     [BaseViewInfo(UserControlTypes.None, typeof(PageViewInfo))]
-    public class BasePageView : Page, IPageView, INotifyPropertyChanged
+    public partial class BasePageView : Page, IPageView, INotifyPropertyChanged
     {
         /// <summary>
         /// Defaults to false, so reading IsBusy before it is first set gives false.

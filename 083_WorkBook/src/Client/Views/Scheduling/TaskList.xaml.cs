@@ -25,6 +25,8 @@ using WorkBook.UI.Controls.Sidebars;
 
 namespace WorkBook.Client.Views.Scheduling
 {
+    using NavigateEventArgs = Infrastructure.View.Navigation.NavigateEventArgs;
+
     [UriMapping("Scheduling/SchedulingViews/TaskList")]
     public partial class TaskList : BasePageView
     {
