@@ -337,7 +337,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                     FocusOnNewRecord = true;
                     // Assumes the dialog only returns true with a job selected; a null selection
                     // throws here.
-                    InvokeOperation op = domainContext.JobMileageAdd(((JobListForMileage)((AutoCompleteBox)pe.wbAcbJobs).SelectedItem).JobId, MainPage.Instance.Menu.TimeMaterialSubMenu.EmpID);
+                    InvokeOperation op = domainContext.JobMileageAdd(((JobListForMileage)pe.wbAcbJobs.SelectedItem).JobId, MainPage.Instance.Menu.TimeMaterialSubMenu.EmpID);
                     op.Completed += new EventHandler(MileageEntry_Completed);
                 }
             }
@@ -942,7 +942,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
                         default:
                             // For any other unit type the kilometre suggestion is scaled to miles;
                             // for example 16.09 km becomes about 10.00 miles.
-                            selectedJobMileageList.DistanceOneWay = (decimal)(mileagesSugWindow.GoogleDistance * 0.621371);
+                            selectedJobMileageList.DistanceOneWay = (decimal)(mileagesSugWindow.GoogleDistance * 0.621371m);
                             break;
                     }
                     long durationInSeconds = 0;
