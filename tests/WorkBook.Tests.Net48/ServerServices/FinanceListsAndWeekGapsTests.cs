@@ -17,6 +17,7 @@ using FinanceAccountEx = WorkBook.Server.Services.FinanceAdministrator.AccountCh
 using FinPostingDimensionTextWithPrimoResult = WorkBook.Server.Services.FinanceAdministrator.AccountChart.FinPostingDimensionTextWithPrimoResult;
 using WorkBook.Server.Services.ListManager;
 using WorkBook.Server.Services.PurchaseOrderApporval;
+using WorkBook.Server.Services.Roles;
 using Xunit;
 
 namespace WorkBook.Tests.Net48.ServerServices
@@ -83,6 +84,18 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly JobExpenditureHourDataClassesDataContext Context = new JobExpenditureHourContext();
             protected override JobExpenditureHourDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class RoleContext : RoleDataClassesDataContext
+        {
+            public RoleContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class RoleService : RoleDomainService
+        {
+            public readonly RoleDataClassesDataContext Context = new RoleContext();
+            protected override RoleDataClassesDataContext CreateDataContext() => Context;
         }
 
         private static void InRequest(Action action, string selectedCompany = null)
@@ -203,6 +216,31 @@ namespace WorkBook.Tests.Net48.ServerServices
                     var tasks = service.Context.GetCommand(service.GetTaskByJobId(40)).CommandText;
                     Assert.Contains("FROM [dbo].[JobPlan] AS [t1]", tasks);
                     Assert.Contains("[t1].[JobId] = @p0", tasks);
+                }
+            });
+        }
+
+        [Fact]
+        public void The_cross_company_grid_reads_the_employees_company_rights_with_both_names_and_the_active_employees()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(RoleDomainService));
+            Assert.Equal(typeof(EmpComp), description.GetQueryMethod("GetEmpComp").AssociatedType);
+            Assert.NotNull(description.GetSubmitMethod(typeof(EmpComp), DomainOperation.Update));
+            Assert.Equal(typeof(void), description.GetInvokeOperation("setCrossCompanyAccessMultiSP").ReturnType);
+
+            InRequest(() =>
+            {
+                using (var service = new RoleService())
+                {
+                    var active = service.Context.GetCommand(service.GetEmpActive()).CommandText;
+                    Assert.Contains("FROM [dbo].[Emp] AS [t0]", active);
+                    Assert.Contains("WHERE [t0].[IsActive] = 1", active);
+                    Assert.Contains("ORDER BY [t0].[EmpName]", active);
+
+                    var rights = service.Context.GetCommand(service.GetEmpComp().Select(ec => new { ec.EmpNames.EmpName, ec.CompNames.CompName, ec.AllowJobAccess })).CommandText;
+                    Assert.Contains("FROM [dbo].[EmpComp] AS [t0]", rights);
+                    Assert.Contains("[dbo].[Emp] AS [t1] ON [t1].[EmpId] = [t0].[EmpId]", rights);
+                    Assert.Contains("[dbo].[Comp] AS [t2] ON [t2].[CompID] = [t0].[CompId]", rights);
                 }
             });
         }
