@@ -74,6 +74,26 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily
     [EnableClientAccess()]
     public class SidebarDomainService : WorkBookDomainService<SidebarDataClassesDataContext>
     {
+        /// <summary>
+        /// Whether the EU VIES check knows the VAT number as valid: its JSON check (the body and reply that 087's
+        /// VatServiceClient sends and reads) posted to the address of the ViesCheckVatNumberAddress setting. A failed call
+        /// reaches the client as an error, which it shows as "not checked".
+        /// </summary>
+        [Invoke]
+        public bool CheckVies(string inCountryCode, string inVatNumber)
+        {
+            var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
+            var request = new System.Collections.Generic.Dictionary<string, string> { { "countryCode", inCountryCode }, { "vatNumber", inVatNumber } };
+            using (var client = new System.Net.WebClient())
+            {
+                client.Encoding = System.Text.Encoding.UTF8;
+                client.Headers[System.Net.HttpRequestHeader.ContentType] = "application/json";
+                var reply = serializer.Deserialize<System.Collections.Generic.Dictionary<string, object>>(client.UploadString(System.Configuration.ConfigurationManager.AppSettings["ViesCheckVatNumberAddress"], serializer.Serialize(request)));
+                object valid;
+                return reply.TryGetValue("valid", out valid) && valid is bool && (bool)valid;
+            }
+        }
+
         public IQueryable<FinAccountApprover> GetFinAccountApproverList()
         {
             DataLoadOptions da = new DataLoadOptions();
