@@ -122,5 +122,37 @@ namespace WorkBook.Server.Services.FinanceAdministrator
                 }
             }
         }
+
+        /// <summary>
+        /// The electronic invoices in one zip archive (each under its file name) saved in the temporary storage provider
+        /// (basic settings StorageProviderTemp / StorageProviderTempFolder, as the mail sidebar saves its zipped
+        /// attachments); the archive's relative path there.
+        /// </summary>
+        [Invoke]
+        public string SaveElectronicInvoicesToZip(IEnumerable<int> xmlIds)
+        {
+            var tempStorageProvider = StorageProviderDomainService.GetStorageProvider(int.Parse(GetBasicSetting("StorageProviderTemp", true)));
+            var zipPath = string.Format(@"{0}/{1}_ElectronicInvoices.zip", GetBasicSetting("StorageProviderTempFolder", true).Trim('/', '\\'), CurrentUser.UserID);
+            using (var zipStream = new MemoryStream())
+            {
+                using (var zip = new System.IO.Compression.ZipArchive(zipStream, System.IO.Compression.ZipArchiveMode.Create, true))
+                {
+                    foreach (var xmlId in xmlIds)
+                    {
+                        var fileName = DataContext.XmlValues.Where(x => x.XML_ID == xmlId && x.VarType == "Filename").Select(x => x.VarValue).FirstOrDefault();
+                        using (var writer = new StreamWriter(zip.CreateEntry(fileName).Open(), Encoding.UTF8))
+                        {
+                            writer.Write(GetElectronicInvoiceContent(xmlId));
+                        }
+                    }
+                }
+
+                zipStream.Seek(0, SeekOrigin.Begin);
+                Operation<bool> op = tempStorageProvider.SaveFile(zipStream, zipPath, WorkBook.StorageProvider.MimeTypes.Resolve(".zip"));
+                if (op.HasError)
+                    throw new WorkBookMessageException(op.ErrorMessage);
+            }
+            return zipPath;
+        }
   }
 }
