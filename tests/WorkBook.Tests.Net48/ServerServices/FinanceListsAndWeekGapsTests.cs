@@ -17,6 +17,7 @@ using FinanceAccountEx = WorkBook.Server.Services.FinanceAdministrator.AccountCh
 using FinPostingDimensionTextWithPrimoResult = WorkBook.Server.Services.FinanceAdministrator.AccountChart.FinPostingDimensionTextWithPrimoResult;
 using WorkBook.Server.Services.ListManager;
 using WorkBook.Server.Services.PurchaseOrderApporval;
+using WorkBook.Server.Services.Roles;
 using Xunit;
 
 namespace WorkBook.Tests.Net48.ServerServices
@@ -83,6 +84,18 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly JobExpenditureHourDataClassesDataContext Context = new JobExpenditureHourContext();
             protected override JobExpenditureHourDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class RoleContext : RoleDataClassesDataContext
+        {
+            public RoleContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class RoleService : RoleDomainService
+        {
+            public readonly RoleDataClassesDataContext Context = new RoleContext();
+            protected override RoleDataClassesDataContext CreateDataContext() => Context;
         }
 
         private static void InRequest(Action action, string selectedCompany = null)
@@ -205,6 +218,76 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("[t1].[JobId] = @p0", tasks);
                 }
             });
+        }
+
+        [Fact]
+        public void The_cross_company_grid_reads_the_employees_company_rights_with_both_names_and_the_active_employees()
+        {
+            var description = DomainServiceDescription.GetDescription(typeof(RoleDomainService));
+            Assert.Equal(typeof(EmpComp), description.GetQueryMethod("GetEmpComp").AssociatedType);
+            Assert.NotNull(description.GetSubmitMethod(typeof(EmpComp), DomainOperation.Update));
+            Assert.Equal(typeof(void), description.GetInvokeOperation("setCrossCompanyAccessMultiSP").ReturnType);
+
+            InRequest(() =>
+            {
+                using (var service = new RoleService())
+                {
+                    var active = service.Context.GetCommand(service.GetEmpActive()).CommandText;
+                    Assert.Contains("FROM [dbo].[Emp] AS [t0]", active);
+                    Assert.Contains("WHERE [t0].[IsActive] = 1", active);
+                    Assert.Contains("ORDER BY [t0].[EmpName]", active);
+
+                    var rights = service.Context.GetCommand(service.GetEmpComp().Select(ec => new { ec.EmpNames.EmpName, ec.CompNames.CompName, ec.AllowJobAccess })).CommandText;
+                    Assert.Contains("FROM [dbo].[EmpComp] AS [t0]", rights);
+                    Assert.Contains("[dbo].[Emp] AS [t1] ON [t1].[EmpId] = [t0].[EmpId]", rights);
+                    Assert.Contains("[dbo].[Comp] AS [t2] ON [t2].[CompID] = [t0].[CompId]", rights);
+                }
+            });
+        }
+
+        [Fact]
+        public void The_vies_check_posts_the_country_and_number_to_the_set_address_and_reads_valid()
+        {
+            var listener = new System.Net.HttpListener();
+            var port = new Random().Next(20000, 40000);
+            listener.Prefixes.Add("http://localhost:" + port + "/vies/");
+            listener.Start();
+            string body = null;
+            var answer = System.Threading.Tasks.Task.Run(() =>
+            {
+                var call = listener.GetContext();
+                using (var reader = new StreamReader(call.Request.InputStream))
+                {
+                    body = reader.ReadToEnd();
+                }
+                var reply = System.Text.Encoding.UTF8.GetBytes("{\"countryCode\":\"DK\",\"vatNumber\":\"12345678\",\"valid\":true}");
+                call.Response.ContentType = "application/json";
+                call.Response.OutputStream.Write(reply, 0, reply.Length);
+                call.Response.Close();
+            });
+            var settings = System.Configuration.ConfigurationManager.AppSettings;
+            var readOnly = typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            readOnly.SetValue(settings, false);
+            settings["ViesCheckVatNumberAddress"] = "http://localhost:" + port + "/vies/check-vat-number";
+            try
+            {
+                InRequest(() =>
+                {
+                    using (var service = new WorkBook.Server.Services.FinanceAdministrator.Daily.SidebarDomainService())
+                    {
+                        Assert.True(service.CheckVies("DK", "12345678"));
+                    }
+                });
+                answer.Wait();
+                Assert.Contains("\"countryCode\":\"DK\"", body);
+                Assert.Contains("\"vatNumber\":\"12345678\"", body);
+            }
+            finally
+            {
+                settings.Remove("ViesCheckVatNumberAddress");
+                readOnly.SetValue(settings, true);
+                listener.Stop();
+            }
         }
     }
 }
