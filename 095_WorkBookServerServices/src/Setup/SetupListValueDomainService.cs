@@ -697,6 +697,11 @@ namespace WorkBook.Server.Services.Setup
             this.DataContext.GetTable<PipelineForecastSummaryFinanceAccount>().InsertOnSubmit(account);
         }
 
+        public void UpdatePipelineForecastSummaryFinanceAccount(PipelineForecastSummaryFinanceAccount account)
+        {
+            this.DataContext.GetTable<PipelineForecastSummaryFinanceAccount>().Attach(account, this.ChangeSet.GetOriginal(account));
+        }
+
         public void DeletePipelineForecastSummaryFinanceAccount(PipelineForecastSummaryFinanceAccount account)
         {
             this.DataContext.GetTable<PipelineForecastSummaryFinanceAccount>().Attach(account);

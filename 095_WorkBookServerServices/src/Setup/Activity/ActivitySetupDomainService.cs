@@ -518,5 +518,10 @@ namespace WorkBook.Server.Services.Setup.Activity
         {
             return (from item in DataContext.GetTable<FinAccountForRevenue>() where item.CompId == compID && (item.AccType == 0 || item.AccType == 1) orderby item.AccNo select item);
         }
+
+        public void UpdateActPhaseLang(ActPhaseLang currentActPhaseLang)
+        {
+            DataContext.GetTable<ActPhaseLang>().Attach(currentActPhaseLang, this.ChangeSet.GetOriginal(currentActPhaseLang));
+        }
     }
 }

@@ -1,6 +1,7 @@
 // The employee's monthly values (dbo.ResourceMonthValue, the table 008's EmployeeMonthlyTarget names) that the client's
 // EmployeeSettingsDomainContext lists, adds, edits and removes, and the move of an employee to another company
-// (dbo.EmpMoveComp), as its EmployeeMonthlyValues view and EmployeeMoveCompanyDialog call them.
+// (dbo.EmpMoveComp), as its EmployeeMonthlyValues view and EmployeeMoveCompanyDialog call them; and the submits of the
+// employee's reporting dimensions (EmpReportDimensions).
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Linq;
@@ -34,6 +35,22 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
         {
             DataContext.GetTable<ResourceMonthValue>().Attach(value);
             DataContext.GetTable<ResourceMonthValue>().DeleteOnSubmit(value);
+        }
+
+        public void InsertDimensionEmployeeReportingList(DimensionEmployeeReportingList entity)
+        {
+            DataContext.DimensionEmployeeReportingLists.InsertOnSubmit(entity);
+        }
+
+        public void UpdateDimensionEmployeeReportingList(DimensionEmployeeReportingList entity)
+        {
+            DataContext.DimensionEmployeeReportingLists.Attach(entity, this.ChangeSet.GetOriginal(entity));
+        }
+
+        public void DeleteDimensionEmployeeReportingList(DimensionEmployeeReportingList entity)
+        {
+            DataContext.DimensionEmployeeReportingLists.Attach(entity);
+            DataContext.DimensionEmployeeReportingLists.DeleteOnSubmit(entity);
         }
 
         /// <summary>

@@ -271,5 +271,21 @@ namespace WorkBook.Server.Services.Setup.Finance
         {
             return DataContext.GetTable<VATReturnCode>().OrderBy(x => x.Code);
         }
+
+        public void InsertVATReturnCode(VATReturnCode code)
+        {
+            DataContext.GetTable<VATReturnCode>().InsertOnSubmit(code);
+        }
+
+        public void UpdateVATReturnCode(VATReturnCode code)
+        {
+            DataContext.GetTable<VATReturnCode>().Attach(code, this.ChangeSet.GetOriginal(code));
+        }
+
+        public void DeleteVATReturnCode(VATReturnCode code)
+        {
+            DataContext.GetTable<VATReturnCode>().Attach(code);
+            DataContext.GetTable<VATReturnCode>().DeleteOnSubmit(code);
+        }
     }
 }
