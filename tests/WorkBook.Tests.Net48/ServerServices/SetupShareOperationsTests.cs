@@ -68,6 +68,16 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Provider(typeof(Sql2008Provider))]
+        private sealed class VatContext : Finance.VATSettingDataClassesDataContext { public VatContext() : base(NamedDatabase) { } }
+        private sealed class VatService : Finance.VATSettingDomainService
+        {
+            public readonly VatContext Context = new VatContext();
+            public System.Data.Linq.ChangeSet Pending;
+            protected override Finance.VATSettingDataClassesDataContext CreateDataContext() => Context;
+            protected override bool PersistChangeSet() { Pending = Context.GetChangeSet(); return true; }
+        }
+
+        [Provider(typeof(Sql2008Provider))]
         private sealed class ListValueContext : Setup.SetupListValueDataClassesDataContext { public ListValueContext() : base(NamedDatabase) { } }
         private sealed class ListValueService : Setup.SetupListValueDomainService
         {
@@ -187,6 +197,27 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Contains("FROM [dbo].[Ress] AS [t0]", sql);
             Assert.Contains("WHERE ([t0].[RessTypeID] = @p0) AND ([t0].[RessAktiv] = 1)", sql);
             Assert.Contains("ORDER BY [t0].[RessNavn]", sql);
+        }
+
+        [Fact]
+        public void The_vat_return_codes_are_read_by_code_and_a_removed_one_is_deleted()
+        {
+            var sql = Sql(() => new VatService(), s => s.Context, s => s.GetVATReturnCodes());
+            Assert.Contains("FROM [dbo].[VATReturnCode] AS [t0]", sql);
+            Assert.Contains("ORDER BY [t0].[Code]", sql);
+
+            InRequest(() =>
+            {
+                using (var service = new VatService())
+                {
+                    var code = new Finance.VATReturnCode { Id = 4, Code = "A1", Description = "Sales", ReverseSign = false };
+                    service.Initialize(new DomainServiceContext(new Caller(), DomainOperationType.Submit));
+
+                    Assert.True(service.Submit(new System.ServiceModel.DomainServices.Server.ChangeSet(new[] { new ChangeSetEntry(1, code, null, DomainOperation.Delete) })));
+
+                    Assert.Same(code, Assert.Single(service.Pending.Deletes));
+                }
+            });
         }
 
         [Fact]
