@@ -225,6 +225,88 @@ namespace WorkBook.Server.Services.StorageProvider
             }
         }
 
+        /// <summary>Whether one of the job's folders lies under the job's project folder.</summary>
+        [RequiresRole("Employee")]
+        [Invoke]
+        public bool JobUsingProjectFolder(int jobId)
+        {
+            var jobFolderIds = DataContext.GetJobFolderUncList(jobId, false).Select(x => x.JobFolderId).ToArray();
+            return DataContext.JobFolderSetups.Any(x => jobFolderIds.Contains(x.JobFolderId) && x.UseProjectFolder);
+        }
+
+        /// <summary>The job moves to another project: its folders under the project folder move along, as MoveJobFolders moves them.</summary>
+        [RequiresRole("Employee")]
+        [Invoke]
+        public void MovePorjectFolder(int jobId, int newProjectId)
+        {
+            var currentJob = DataContext.Jobs.Single(x => x.JobID == jobId);
+            var oldProjectId = currentJob.ProjektID;
+            MoveJobFoldersAlong(new[] { jobId }, () => currentJob.ProjektID = newProjectId, () => currentJob.ProjektID = oldProjectId);
+        }
+
+        /// <summary>The project's folder is renamed: the folders of its jobs under it move along.</summary>
+        [RequiresRole("Employee")]
+        [Invoke]
+        public void ChangeProjectFolder(int projectId, string newProjectFolderName)
+        {
+            ValidateFolderName(newProjectFolderName);
+            var project = DataContext.GetTable<RessProjekter>().Single(x => x.ProjectId == projectId);
+            var oldProjectFolder = project.ProjectFolder;
+            var jobIds = DataContext.Jobs.Where(x => x.ProjektID == projectId).Select(x => x.JobID).ToArray();
+            MoveJobFoldersAlong(jobIds, () => project.ProjectFolder = newProjectFolderName, () => project.ProjectFolder = oldProjectFolder);
+        }
+
+        /// <summary>
+        /// The jobs' folders before and after the change are moved where their paths differ; on a failure the moved ones
+        /// go back, the change is undone and the messages of MoveJobFolders are thrown.
+        /// </summary>
+        private void MoveJobFoldersAlong(int[] jobIds, Action change, Action undo)
+        {
+            var oldFolders = jobIds.SelectMany(id => DataContext.GetJobFolderUncList(id, false).ToArray().Select(f => new { id, f.JobFolderId, f.UNC })).ToArray();
+            change();
+            DataContext.SubmitChanges();
+            var newFolders = jobIds.SelectMany(id => DataContext.GetJobFolderUncList(id, false).ToArray().Select(f => new { id, f.JobFolderId, f.UNC, f.StorageProviderId })).ToArray();
+
+            var foldersToMove = oldFolders.Join(newFolders, o => new { o.id, o.JobFolderId }, n => new { n.id, n.JobFolderId },
+                (o, n) => new { oldUNC = o.UNC, newUNC = n.UNC, storageProviderId = n.StorageProviderId }).Where(x => x.oldUNC != x.newUNC);
+
+            string message = null;
+            var movedFolders = foldersToMove.Take(0).ToList();
+            foreach (var folder in foldersToMove)
+            {
+                var storageProvider = GetStorageProvider(folder.storageProviderId);
+                if (!storageProvider.DirectoryExist(folder.oldUNC).Value)
+                    continue;
+                if (storageProvider.DirectoryExist(folder.newUNC).Value)
+                {
+                    message = GetMessageByID(64243);
+                    break;
+                }
+                var moveResult = storageProvider.MoveDirectory(folder.oldUNC, folder.newUNC);
+                if (moveResult.HasError || !moveResult.Value)
+                {
+                    message = GetMessageByID(64244) + Environment.NewLine + moveResult.ErrorMessage;
+                    break;
+                }
+                movedFolders.Add(folder);
+            }
+
+            if (message != null)
+            {
+                foreach (var folder in movedFolders)
+                {
+                    var rollbackResult = GetStorageProvider(folder.storageProviderId).MoveDirectory(folder.newUNC, folder.oldUNC);
+                    if (rollbackResult.HasError || !rollbackResult.Value)
+                    {
+                        message += Environment.NewLine + Environment.NewLine + GetMessageByID(64245) + Environment.NewLine + rollbackResult.ErrorMessage;
+                    }
+                }
+                undo();
+                DataContext.SubmitChanges();
+                throw new WorkBookMessageException(message);
+            }
+        }
+
         private void ValidateFolderName(string folderName)
         {
             if (folderName.Contains('\\') || folderName.Contains('/'))
