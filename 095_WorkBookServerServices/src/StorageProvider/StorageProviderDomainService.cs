@@ -234,6 +234,35 @@ namespace WorkBook.Server.Services.StorageProvider
             return DataContext.JobFolderSetups.Any(x => jobFolderIds.Contains(x.JobFolderId) && x.UseProjectFolder);
         }
 
+        /// <summary>
+        /// The job's folders of those set-ups made where they do not exist yet: from the set-up's sub folder structure when
+        /// it exists, else empty, as StorageProviderService makes a job's folders.
+        /// </summary>
+        [RequiresRole("Employee")]
+        [Invoke]
+        public void NewJobFolders(IEnumerable<int> jobfolderIds, int jobId)
+        {
+            var ids = jobfolderIds.ToArray();
+            foreach (var folder in DataContext.GetJobFolderUncList(jobId, false).ToArray().Where(f => ids.Contains(f.JobFolderId) && !string.IsNullOrEmpty(f.UNC) && f.StorageProviderId != null && f.StorageProviderId != 0))
+            {
+                var provider = GetStorageProvider(folder.StorageProviderId);
+                var path = folder.UNC.Trim('\\', '/');
+                if (provider.DirectoryExist(path).Value)
+                    continue;
+                var template = string.IsNullOrEmpty(folder.JobSubFolderStructurePath) ? null : folder.JobSubFolderStructurePath.Trim('\\', '/');
+                if (template != null && provider.DirectoryExist(template).Value)
+                {
+                    provider.CopyDirectory(template, path);
+                }
+                if (!provider.DirectoryExist(path).Value)
+                {
+                    var createDirOp = provider.CreateDirectory(path, true, false);
+                    if (createDirOp.HasError)
+                        throw new WorkBookMessageException(createDirOp.ErrorMessage);
+                }
+            }
+        }
+
         /// <summary>The job moves to another project: its folders under the project folder move along, as MoveJobFolders moves them.</summary>
         [RequiresRole("Employee")]
         [Invoke]

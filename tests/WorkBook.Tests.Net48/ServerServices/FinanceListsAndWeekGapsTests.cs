@@ -304,6 +304,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal("Nullable`1 journalId, Nullable`1 journalEntryId, String invNo, Boolean createNewLine", Signature(typeof(GeneralLedgerEntryDomainService), "FinJournalEntrySetDebtorInvoiceInfo"));
             Assert.Equal("Int32 projectId, String newProjectFolderName", Signature(typeof(WorkBook.Server.Services.StorageProvider.StorageProviderDomainService), "ChangeProjectFolder"));
             Assert.Equal("Int32 jobId, Int32 newProjectId", Signature(typeof(WorkBook.Server.Services.StorageProvider.StorageProviderDomainService), "MovePorjectFolder"));
+            Assert.Equal("IEnumerable`1 jobfolderIds, Int32 jobId", Signature(typeof(WorkBook.Server.Services.StorageProvider.StorageProviderDomainService), "NewJobFolders"));
             Assert.Equal("Nullable`1 empId, String monday, Boolean isWeekView", Signature(typeof(WorkBook.Server.Services.Todo.WeekView.WeekViewDomainService), "GetTodoListWeek"));
             Assert.Equal("IEnumerable`1 xmlIds", Signature(typeof(InvoiceManagementDomainService), "SaveElectronicInvoicesToZip"));
             Assert.Equal("String inCountryCode, String inVatNumber", Signature(typeof(WorkBook.Server.Services.FinanceAdministrator.Daily.SidebarDomainService), "CheckVies"));
