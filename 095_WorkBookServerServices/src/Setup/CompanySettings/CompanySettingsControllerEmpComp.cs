@@ -277,6 +277,50 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
 			}
 		}
 		
+		private System.Nullable<int> _ReimbursementArpAccId;
+		
+		private System.Nullable<int> _DriveRegArpAccID;
+		
+		/// <summary>
+		/// The employee's creditor accounts for reimbursements and for mileage in this company (the columns of
+		/// dbo.EmpComp as the Authentication mapping holds them), read and set by the employee creditor account setup.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ReimbursementArpAccId", DbType="Int")]
+		public System.Nullable<int> ReimbursementArpAccId
+		{
+			get
+			{
+				return this._ReimbursementArpAccId;
+			}
+			set
+			{
+				if ((this._ReimbursementArpAccId != value))
+				{
+					this.SendPropertyChanging();
+					this._ReimbursementArpAccId = value;
+					this.SendPropertyChanged("ReimbursementArpAccId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DriveRegArpAccID", DbType="Int")]
+		public System.Nullable<int> DriveRegArpAccID
+		{
+			get
+			{
+				return this._DriveRegArpAccID;
+			}
+			set
+			{
+				if ((this._DriveRegArpAccID != value))
+				{
+					this.SendPropertyChanging();
+					this._DriveRegArpAccID = value;
+					this.SendPropertyChanged("DriveRegArpAccID");
+				}
+			}
+		}
+		
 		public event PropertyChangingEventHandler PropertyChanging;
 
 		public event PropertyChangedEventHandler PropertyChanged;

@@ -418,6 +418,39 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
             return DataContext.GetCreditorList(companyId, showBlocked);
         }
 
+        /// <summary>The employees of a company with their creditor accounts for reimbursements and mileage (dbo.EmpComp).</summary>
+        public IEnumerable<EmpCreditorAccountTemp> GetEmployeeCreditorAccounts(int compId)
+        {
+            var rows = from ec in DataContext.EmpComps
+                       join e in DataContext.Emps on ec.EmpId equals e.EmpId
+                       where ec.CompId == compId
+                       orderby e.EmpName
+                       select new { ec.EmpId, ec.CompId, e.EmpName, ec.ReimbursementArpAccId, ec.DriveRegArpAccID };
+
+            return rows.AsEnumerable().Select(x => new EmpCreditorAccountTemp
+            {
+                EmpId = x.EmpId,
+                CompId = x.CompId,
+                EmpName = x.EmpName,
+                ReimbursementArpAccId = x.ReimbursementArpAccId,
+                DriveRegArpAccId = x.DriveRegArpAccID
+            }).ToList();
+        }
+
+        public void UpdateEmpCreditorAccountTemp(EmpCreditorAccountTemp entity)
+        {
+            EmpComp empComp = DataContext.EmpComps.Where(x => x.EmpId == entity.EmpId && x.CompId == entity.CompId).FirstOrDefault();
+
+            if (empComp == null)
+            {
+                return;
+            }
+
+            empComp.ReimbursementArpAccId = entity.ReimbursementArpAccId;
+            empComp.DriveRegArpAccID = entity.DriveRegArpAccId;
+            DataContext.SubmitChanges();
+        }
+
         public IQueryable<Emp> GetEmployeeList(int selectedCompanyId)
         {
             var employeeList = from x in DataContext.Emps

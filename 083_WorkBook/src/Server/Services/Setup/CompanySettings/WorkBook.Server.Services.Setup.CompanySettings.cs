@@ -210,6 +210,17 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
         }
 
         /// <summary>
+        /// Gets the 'EmpCreditorAccountTemps' EntitySet.
+        /// </summary>
+        public EntitySet<EmpCreditorAccountTemp> EmpCreditorAccountTemps
+        {
+            get
+            {
+                return this.EntityContainer.GetEntitySet<EmpCreditorAccountTemp>();
+            }
+        }
+
+        /// <summary>
         /// Gets the 'FinAccounts' EntitySet.
         /// </summary>
         public EntitySet<FinAccount> FinAccounts
@@ -576,6 +587,19 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
         /// </summary>
         /// <param name="selectedCompanyId">Parameter 'selectedCompanyId' of type 'int'.</param>
         /// <returns>An EntityQuery that can be loaded to execute the query.</returns>
+        /// <summary>
+        /// Returns an EntityQuery that represents the the invocation of the 'GetEmployeeCreditorAccounts' query.
+        /// </summary>
+        /// <param name="compId">Parameter 'compId' of type 'int'.</param>
+        /// <returns>An EntityQuery that can be loaded to execute the query.</returns>
+        public EntityQuery<EmpCreditorAccountTemp> GetEmployeeCreditorAccountsQuery(int compId)
+        {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("compId", compId);
+            this.ValidateMethod("GetEmployeeCreditorAccountsQuery", parameters);
+            return base.CreateQuery<EmpCreditorAccountTemp>("GetEmployeeCreditorAccounts", parameters, false, true);
+        }
+
         public EntityQuery<Emp> GetEmployeeListQuery(int selectedCompanyId)
         {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
@@ -1797,6 +1821,13 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
             
             QueryResult<Emp> EndGetEmployeeList(System.IAsyncResult result);
             
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CompanySettingsDomainService/GetEmployeeCreditorAccounts", ReplyAction="http://tempuri.org/CompanySettingsDomainService/GetEmployeeCreditorAccountsResponse")]
+            [WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CompanySettingsDomainService/GetEmployeeCreditorAccountsDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetEmployeeCreditorAccounts(int compId, System.AsyncCallback callback, object asyncState);
+            
+            QueryResult<EmpCreditorAccountTemp> EndGetEmployeeCreditorAccounts(System.IAsyncResult result);
+            
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CompanySettingsDomainService/GetEmployeeListForCreditorMapping", ReplyAction="http://tempuri.org/CompanySettingsDomainService/GetEmployeeListForCreditorMappingRes" +
                 "ponse")]
             [WebGetAttribute()]
@@ -2037,6 +2068,7 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
                 this.CreateEntitySet<CountryState>(EntitySetOperations.None);
                 this.CreateEntitySet<Cust>(EntitySetOperations.None);
                 this.CreateEntitySet<Emp>(EntitySetOperations.None);
+                this.CreateEntitySet<EmpCreditorAccountTemp>(EntitySetOperations.Edit);
                 this.CreateEntitySet<EmpArpAccount>(EntitySetOperations.Edit);
                 this.CreateEntitySet<EmpArpAccountView>(EntitySetOperations.Edit);
                 this.CreateEntitySet<FinAcc>(EntitySetOperations.None);
