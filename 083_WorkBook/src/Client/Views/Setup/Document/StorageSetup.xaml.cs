@@ -23,6 +23,7 @@ using WorkBook.Server.Services.Setup;
 
 namespace WorkBook.Client.Views.Setup.Document
 {
+    using StorageProvider = WorkBook.Server.Services.Setup.Documents.StorageProvider;
     [Infrastructure.View.UriMapper.UriMapping("Settings/Documents/Storage")]
     public partial class StorageSetup : Infrastructure.View.BasePageView
     {
