@@ -9,6 +9,7 @@ using WorkBook.Server.BusinessLogic;
 // using WorkBook.Server.Services.Management.BusinessLogic; (namespace held by no part)
 using CustGrp = WorkBook.Server.Services.Topbar.JobProperty.CustGrp;
 using CustSegment = WorkBook.Server.Services.Topbar.JobProperty.CustSegment;
+using DimResult = WorkBook.Server.Services.Topbar.JobProperty.DimResult;
 
 namespace WorkBook.Server.Services.JobBook.Status
 {
@@ -95,6 +96,13 @@ namespace WorkBook.Server.Services.JobBook.Status
             return x.AsQueryable();
         }
         
+        public IQueryable<DimResult> GetDimResultList()
+        {
+            // Every detail value of every dimension with its dimension's number and name, numbered as the rows' ID (the key
+            // of the DimResults the status data context maps); the client groups the rows by DimNum into its dimension boxes.
+            return DataContext.ExecuteQuery<DimResult>(@"SELECT CAST(ROW_NUMBER() OVER (ORDER BY d.DimNum, dd.DimDtlId) AS int) AS ID, d.DimNum, d.DimName, dd.DimDtlId AS RefId, dd.DimDtlName AS RefName FROM dbo.Dimension d INNER JOIN dbo.DimensionDetail dd ON dd.DimNum = d.DimNum").AsQueryable();
+        }
+
         private IEnumerable<T> ExecuteDataQuery<T>(string query)
         {
             return WorkBookDomainService<StatusDataClassesDataContext>.CreateDataContext<StatusDataClassesDataContext>(true).ExecuteQuery<T>(query).ToList();

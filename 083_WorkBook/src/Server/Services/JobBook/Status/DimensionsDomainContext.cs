@@ -155,6 +155,15 @@ namespace WorkBook.Server.Services.JobBook.Status {
         }
         
         /// <summary>
+        /// Gets the DimResults entity set.
+        /// </summary>
+        public EntitySet<DimResult> DimResults {
+            get {
+                return base.EntityContainer.GetEntitySet<DimResult>();
+            }
+        }
+        
+        /// <summary>
         /// Gets the Refs entity set.
         /// </summary>
         public EntitySet<Ref> Refs {
@@ -307,6 +316,15 @@ namespace WorkBook.Server.Services.JobBook.Status {
         public EntityQuery<QualityLevel> GetQualityLevelListQuery() {
             this.ValidateMethod("GetQualityLevelListQuery", null);
             return base.CreateQuery<QualityLevel>("GetQualityLevelList", null, false, true);
+        }
+        
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{DimResult}"/> to query <see cref="DimResult"/> entities using the
+        /// 'GetDimResultList' operation.
+        /// </summary>
+        public EntityQuery<DimResult> GetDimResultListQuery() {
+            this.ValidateMethod("GetDimResultListQuery", null);
+            return base.CreateQuery<DimResult>("GetDimResultList", null, false, true);
         }
         
         /// <summary>
@@ -763,6 +781,7 @@ namespace WorkBook.Server.Services.JobBook.Status {
                 this.CreateEntitySet<JobStatus>(EntitySetOperations.Edit);
                 this.CreateEntitySet<Platform>(EntitySetOperations.None);
                 this.CreateEntitySet<QualityLevel>(EntitySetOperations.None);
+                this.CreateEntitySet<DimResult>(EntitySetOperations.None);
                 this.CreateEntitySet<Ref>(EntitySetOperations.None);
                 this.CreateEntitySet<Region>(EntitySetOperations.None);
                 this.CreateEntitySet<RessProjekter>(EntitySetOperations.None);
@@ -1097,6 +1116,22 @@ namespace WorkBook.Server.Services.JobBook.Status {
             /// </summary>
             /// <param name="result">The result returned from the corresponding 'Begin' method.</param>
             System.ServiceModel.DomainServices.Client.QueryResult<QualityLevel> EndGetQualityLevelList(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Asynchronously invokes service operation 'GetDimResultList'.
+            /// </summary>
+            /// <param name="callback">Asynchronous callback delegate.</param>
+            /// <param name="asyncState">Unique state of asynchronous request.</param>
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/DimensionsDomainService/GetDimResultListDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/DimensionsDomainService/GetDimResultList", ReplyAction="http://tempuri.org/DimensionsDomainService/GetDimResultListResponse")]
+            System.IAsyncResult BeginGetDimResultList(System.AsyncCallback callback, object asyncState);
+            
+            /// <summary>
+            /// End async operation 'GetDimResultList'.
+            /// </summary>
+            /// <param name="result">The result returned from the corresponding 'Begin' method.</param>
+            System.ServiceModel.DomainServices.Client.QueryResult<DimResult> EndGetDimResultList(System.IAsyncResult result);
             
             /// <summary>
             /// Asynchronously invokes service operation 'GetRefData'.

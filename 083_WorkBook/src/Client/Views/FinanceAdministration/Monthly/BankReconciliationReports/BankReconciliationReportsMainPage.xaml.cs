@@ -10,7 +10,7 @@ using WorkBook.Client.Helper;
 // using WorkBook.Client.ViewModels; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
 // using WorkBook.UI.Controls.CustomControls.Helpers; (namespace held by no part)
-using IconBlock = WorkBook.Client.Controls.IconBlock;
+// using IconBlock = WorkBook.Client.Controls.IconBlock; (a type no part declares; the page does not use it)
 using Infrastructure.View.UriMapper;
 using WorkBook.UI.Infrastructure.View;
 
