@@ -81,6 +81,12 @@ namespace WorkBook.Client.Controls
             }
         }
 
+        /// <summary>Selects the node of a setting's value (the widget settings' tree), by the value's text.</summary>
+        public void SelectItemById(object id)
+        {
+            SelectItemById(id == null ? null : id.ToString());
+        }
+
         /// <summary>Selects the node of the given id, opening its parents; an unknown id selects nothing.</summary>
         public void SelectItemById(string id)
         {

@@ -1,11 +1,12 @@
 // Stand-in for the browser-hosted XAML runtime's (Silverlight's) Application members that WPF's Application lacks:
 // ApplicationLifetimeObjects (services made from App.xaml that live as long as the application) and the
-// host page's initialisation parameters (StartupEventArgs.InitParams). A client whose App class names
+// host page's initialisation parameters (StartupEventArgs.InitParams), and its package's resources (GetResourceStream). A client whose App class names
 // Silverlight's Application is pointed at HostedApplication by a project-level using alias.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Configuration;
+using System.Linq;
 
 namespace System.Windows
 {
@@ -24,6 +25,22 @@ namespace System.Windows
         public IList ApplicationLifetimeObjects
         {
             get { return lifetimeObjects; }
+        }
+
+        /// <summary>
+        /// A resource of the application package: an assembly part (Deployment.Parts, by its relative Source) is read
+        /// from its file beside the application; any other resource as WPF's Application finds it.
+        /// </summary>
+        public static new Resources.StreamResourceInfo GetResourceStream(Uri uriResource)
+        {
+            if (uriResource != null && !uriResource.IsAbsoluteUri
+                && Deployment.Current.Parts.Any(p => p.Source == uriResource.OriginalString))
+            {
+                var path = IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, uriResource.OriginalString);
+                return new Resources.StreamResourceInfo(IO.File.OpenRead(path), "application/x-msdownload");
+            }
+
+            return Application.GetResourceStream(uriResource);
         }
     }
 

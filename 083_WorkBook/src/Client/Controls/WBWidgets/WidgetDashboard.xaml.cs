@@ -198,7 +198,7 @@ namespace WorkBook.Client.Controls.WBWidgets
 
         void SquareCanvas_WidgetUpdated(BaseWidget widget, WidgetUpdateEvent arg)
         {
-            if (arg == WidgetUpdateEvent.RemoveWidget)
+            if (arg == WidgetUpdateEvent.Remove)
                 widgetManager.RemoveWidget(widget, DataContext as Dashboard);
             else
                 widgetManager.UpdateWidget(widget, DataContext as Dashboard);

@@ -17,6 +17,22 @@ namespace WorkBook.UI.Controls.Widget
         Button,
         Decimal,
         Percent,
-        List
+        List,
+        // The setting types that the client's widget manager and widget settings control (083 Controls/WBWidgets) name; no file shows their values, so they follow List.
+        User,
+        Employee,
+        AccountingCode,
+        Client,
+        Double,
+        Money,
+        Tree,
+        ListBox,
+        TextBox,
+        Toggle,
+        DatePicker,
+        Number,
+        Percentage,
+        EnumCombobox,
+        ListCombobox
     }
 }
