@@ -939,6 +939,26 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
                 ThrowExceptionFromErrorID(result);
         }
 
+        // A contact of the subscription customer as the client edited it in the contact grid.
+        public void UpdateContact(Contact currentContact)
+        {
+            DataContext.Contacts.Attach(currentContact, this.ChangeSet.GetOriginal(currentContact));
+        }
+
+        // A contact the client removed from the subscription customer's contact grid.
+        public void DeleteContact(Contact contact)
+        {
+            DataContext.Contacts.Attach(contact);
+            DataContext.Contacts.DeleteOnSubmit(contact);
+        }
+
+        // A dimension the client removed from the subscription customer: its dbo.SubsCustDim row (one a customer and
+        // dimension, as GetDimensionSetupView leaves out the dimensions the customer already has).
+        public void DeleteGetSubsCustDimensionsResult(GetSubsCustDimensionsResult dimension)
+        {
+            DataContext.SubsCustDims.DeleteAllOnSubmit(DataContext.SubsCustDims.Where(d => d.SubsCustId == dimension.Subscustid && d.DimId == dimension.DimId));
+        }
+
         #endregion
     } //public class SubscriptionDomainService
 
