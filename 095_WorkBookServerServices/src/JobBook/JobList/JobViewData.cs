@@ -687,6 +687,16 @@ namespace WorkBook.Server.Services.JobBook.JobList
 		{
 
 		}
+		// The rows are reads of dbo.GetJobViewForInvoiceWithNoInvoice and dbo.GetJobViewTicketCouponJobs that the grid
+		// edits in place; nothing is written back for them (as for the invoice and reminder views above).
+		public void UpdateGetJobViewForInvoiceWithNoInvoiceResult(GetJobViewForInvoiceWithNoInvoiceResult entity)
+		{
+
+		}
+		public void UpdateGetJobViewTicketCouponJobsResult(GetJobViewTicketCouponJobsResult entity)
+		{
+
+		}
 
 
 		public void UpdateGetJobViewStandardResult(GetJobViewStandardResult entity)

@@ -213,19 +213,6 @@ namespace WorkBook.Server.Services.Setup.EmployeeSettings
             return query;
         }
 
-        // A reporting dimension row as the client edited it in the grid.
-        public void UpdateDimensionEmployeeReportingList(DimensionEmployeeReportingList currentDimensionEmployee)
-        {
-            DataContext.DimensionEmployeeReportingLists.Attach(currentDimensionEmployee, ChangeSet.GetOriginal(currentDimensionEmployee));
-        }
-
-        // A reporting dimension row the client removed from the employee.
-        public void DeleteDimensionEmployeeReportingList(DimensionEmployeeReportingList dimensionEmployee)
-        {
-            DataContext.DimensionEmployeeReportingLists.Attach(dimensionEmployee);
-            DataContext.DimensionEmployeeReportingLists.DeleteOnSubmit(dimensionEmployee);
-        }
-
         public IQueryable<Dimension> GetDimensions()
         {
             var query = from x in DataContext.Dimensions
