@@ -31,7 +31,7 @@ public partial class RessourceListDomainService : WorkBookDomainService<Ressourc
     }
 
 
-    public IQueryable<Ressource> GetRessourcesProspectAccount(int responsibleResourceId, int businessId, bool showDeactivated, int resourceTypeScope, int countryId, string textSearchResource, string textSearchContact, bool showFavorite)
+    public IQueryable<Ressource> GetRessourcesProspectAccount(int? responsibleResourceId, int? businessId, bool? showDeactivated, int? resourceTypeScope, int? countryId, string textSearchResource, string textSearchContact, bool showFavorite)
     {
      
         var loadOptions = new DataLoadOptions();
@@ -53,7 +53,7 @@ public partial class RessourceListDomainService : WorkBookDomainService<Ressourc
             ressources = ressources.Where(r => r.RessAnsvar == responsibleResourceId);
         if (businessId > 0)
             ressources = ressources.Where(r => r.IndustryCode == businessId);
-        if (!showDeactivated)
+        if (showDeactivated != true)
             ressources = ressources.Where(r => r.Active);
         if (resourceTypeScope > 0)
             ressources = ressources.Where(r => r.RessourceType == resourceTypeScope);

@@ -34,7 +34,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal(typeof(JobBook.Scheduling.Act), DomainServiceDescription.GetDescription(typeof(JobBook.Scheduling.SchedulingDomainService)).GetQueryMethod("GetActivity").AssociatedType);
             Assert.Equal(typeof(JobBook.Scheduling.JobTask), DomainServiceDescription.GetDescription(typeof(JobBook.Scheduling.SchedulingDomainService)).GetQueryMethod("GetJobTasks").AssociatedType);
             Assert.Equal(typeof(Status.JobCustomerListView), DomainServiceDescription.GetDescription(typeof(Status.DimensionsDomainService)).GetQueryMethod("GetJobCustomerList").AssociatedType);
-            Assert.Equal(typeof(bool), DomainServiceDescription.GetDescription(typeof(Status.DimensionsDomainService)).GetInvokeOperation("ChangeStatusMultiAndCheckAdjustment").ReturnType);
+            Assert.Equal(typeof(System.Collections.Generic.Dictionary<int, bool>), DomainServiceDescription.GetDescription(typeof(Status.DimensionsDomainService)).GetInvokeOperation("ChangeStatusMultiAndCheckAdjustment").ReturnType);
             Assert.Equal("dbo.JobAdjustmentCheckValues", new AttributeMappingSource().GetModel(typeof(Status.StatusDataClassesDataContext))
                 .GetFunction(typeof(Status.StatusDataClassesDataContext).GetMethod("JobAdjustmentCheckValues")).MappedName);
             Assert.Equal(typeof(int), DomainServiceDescription.GetDescription(typeof(JobBook.JobPrice.LanguageDomainService)).GetInvokeOperation("GetDefaultLang").ReturnType);

@@ -122,7 +122,7 @@ namespace WorkBook.Server.Services.JobBook.JobList
 		{
 			foreach (int jobId in jobids)
 			{
-				int result = JobChangeStatus(jobId, statusId);
+				int result = JobChangeStatus(jobId, statusId, null);
 				if (result != 0)
 				{
 					ThrowExceptionFromErrorID(result);

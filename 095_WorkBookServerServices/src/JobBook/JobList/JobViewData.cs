@@ -495,11 +495,11 @@ namespace WorkBook.Server.Services.JobBook.JobList
 		}
 
 		[Invoke]
-		public int CheckJobStatus(int jobId, int toStat)
+		public int CheckJobStatus(int jobId, int toStat, DateTime? newJobEndDate)
 		{
 			bool? transferAllowed;
 			transferAllowed = null;
-			int resultcode = DataContext.JobManJobStatusChangeChk(CurrentUser.UserID, jobId, null, toStat, null, ref transferAllowed, null, null);
+			int resultcode = DataContext.JobManJobStatusChangeChk(CurrentUser.UserID, jobId, null, toStat, null, ref transferAllowed, newJobEndDate, null);
 
 			if (resultcode == 0 && transferAllowed == true)
 				return 0; // Allowed transfer
@@ -513,9 +513,9 @@ namespace WorkBook.Server.Services.JobBook.JobList
 		}
 
 		[Invoke]
-		public int[] GetAllJobIds()
+		public int[] GetAllJobIds(bool includeInactive)
 		{
-			return DataContext.Jobs.Select(x => x.JobID).ToArray();
+			return DataContext.Jobs.Where(x => includeInactive || x.JobStatusID < 4).Select(x => x.JobID).ToArray();
 		}
 
 		[Invoke]
@@ -534,41 +534,41 @@ namespace WorkBook.Server.Services.JobBook.JobList
 			return DataContext.JobListTreeView(CurrentUser.UserID).AsQueryable();
 		}
 
-		public IQueryable<GetJobViewStandardResult> GetJobViewStandardEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode)
+		public IQueryable<GetJobViewStandardResult> GetJobViewStandardEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode, DateTime? fromEndDate, DateTime? toEndDate)
 		{
-			return DataContext.GetJobViewStandard(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode).AsQueryable();
+			return DataContext.GetJobViewStandard(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode, fromEndDate, toEndDate).AsQueryable();
 		}
-		public IQueryable<GetJobViewEconomyResult> GetJobViewEconomyEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode)
+		public IQueryable<GetJobViewEconomyResult> GetJobViewEconomyEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode, DateTime? fromEndDate, DateTime? toEndDate)
 		{
-			return DataContext.GetJobViewEconomy(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode).AsQueryable();
+			return DataContext.GetJobViewEconomy(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode, fromEndDate, toEndDate).AsQueryable();
 		}
-		public IQueryable<GetJobViewScheduleResult> GetJobViewScheduleEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode)
+		public IQueryable<GetJobViewScheduleResult> GetJobViewScheduleEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode, DateTime? fromEndDate, DateTime? toEndDate)
 		{
-			return DataContext.GetJobViewSchedule(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode).AsQueryable();
+			return DataContext.GetJobViewSchedule(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode, fromEndDate, toEndDate).AsQueryable();
 		}
-		public IQueryable<GetJobViewPriceResult> GetJobViewPriceEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode)
+		public IQueryable<GetJobViewPriceResult> GetJobViewPriceEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode, DateTime? fromEndDate, DateTime? toEndDate)
 		{
-			return DataContext.GetJobViewPrice(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode).AsQueryable();
+			return DataContext.GetJobViewPrice(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode, fromEndDate, toEndDate).AsQueryable();
 		}
-		public IQueryable<GetJobViewInvoiceResult> GetJobViewInvoiceEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode)
+		public IQueryable<GetJobViewInvoiceResult> GetJobViewInvoiceEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode, DateTime? fromEndDate, DateTime? toEndDate)
 		{
-			return DataContext.GetJobViewInvoice(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode).AsQueryable();
+			return DataContext.GetJobViewInvoice(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode, fromEndDate, toEndDate).AsQueryable();
 		}
-		public IQueryable<GetJobViewPurchaseOrderResult> GetJobViewPurchaseOrderEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode)
+		public IQueryable<GetJobViewPurchaseOrderResult> GetJobViewPurchaseOrderEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode, DateTime? fromEndDate, DateTime? toEndDate)
 		{
-			return DataContext.GetJobViewPurchaseOrder(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode).AsQueryable();
+			return DataContext.GetJobViewPurchaseOrder(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode, fromEndDate, toEndDate).AsQueryable();
 		}
-		public IQueryable<GetJobViewCompletionRateResult> GetJobViewCompletionRateEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode)
+		public IQueryable<GetJobViewCompletionRateResult> GetJobViewCompletionRateEx(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode, DateTime? fromEndDate, DateTime? toEndDate)
 		{
-			return DataContext.GetJobViewCompletionRate(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode).AsQueryable();
+			return DataContext.GetJobViewCompletionRate(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode, fromEndDate, toEndDate).AsQueryable();
 		}
 		public IQueryable<GetJobViewReminderResult> GetJobViewReminder(string statusIds, string customerGroupCode, int? currencyID, int? extendedParm, string dimensionCode)
 		{
 			return DataContext.GetJobViewReminder(CurrentUser.UserID, statusIds, customerGroupCode, currencyID, extendedParm, dimensionCode).AsQueryable();
 		}
-		public IQueryable<GetJobViewStatusEditResult> GetJobViewStatusEditEx(string statusIds, string customerGroupCode, int? currencID, int? extendedParm, string dimensionCode)
+		public IQueryable<GetJobViewStatusEditResult> GetJobViewStatusEditEx(string statusIds, string customerGroupCode, int? currencID, int? extendedParm, string dimensionCode, DateTime? fromEndDate, DateTime? toEndDate)
 		{
-			return DataContext.GetJobViewStatusEdit(CurrentUser.UserID, statusIds, customerGroupCode, currencID, extendedParm, dimensionCode).AsQueryable();
+			return DataContext.GetJobViewStatusEdit(CurrentUser.UserID, statusIds, customerGroupCode, currencID, extendedParm, dimensionCode, fromEndDate, toEndDate).AsQueryable();
 		}
 		public IQueryable<GetJobViewPriceApprovalResult> GetJobViewPriceApprovalEx(string statusIds, string customerGroupCode, int? currencyId, int? extendedParm, string dimensionCode)
 		{
@@ -576,9 +576,9 @@ namespace WorkBook.Server.Services.JobBook.JobList
 			return DataContext.GetJobViewPriceApproval(CurrentUser.UserID, statusIds, customerGroupCode, copyCurrencyId, null, dimensionCode).AsQueryable();
 		}
 
-		public IQueryable<GetJobViewDebtorEditResult> GetJobViewDebtorEdit(string statusIds, string customerGroupCode, Int32? currencID, int? extendedParm, string dimensionCode)
+		public IQueryable<GetJobViewDebtorEditResult> GetJobViewDebtorEdit(string statusIds, string customerGroupCode, Int32? currencID, int? extendedParm, string dimensionCode, DateTime? fromEndDate, DateTime? toEndDate)
 		{
-			return DataContext.GetJobViewDebtorEdit(CurrentUser.UserID, statusIds, customerGroupCode, currencID, extendedParm, dimensionCode).AsQueryable();
+			return DataContext.GetJobViewDebtorEdit(CurrentUser.UserID, statusIds, customerGroupCode, currencID, extendedParm, dimensionCode, fromEndDate, toEndDate).AsQueryable();
 		}
 
 		public IQueryable<DebtorListJob> GetDebtorListJob(string statusIds, string customerGroupCode)
@@ -613,9 +613,9 @@ namespace WorkBook.Server.Services.JobBook.JobList
 			return result;
 		}
 
-		public int JobChangeStatus(Int32? jobid, int statusId)
+		public int JobChangeStatus(Int32? jobid, int statusId, DateTime? newJobCloseDate)
 		{
-			var result = DataContext.JobStatusChange(CurrentUser.UserID, jobid, statusId, null);
+			var result = DataContext.JobStatusChange(CurrentUser.UserID, jobid, statusId, null, newJobCloseDate);
 
 			return result;
 		}

@@ -61,7 +61,7 @@ namespace WorkBook.Server.Services.JobBook.JobPurchaseOrder
 
 
         [Invoke()]
-        public decimal GetProfitMargin(int JobId, int ActivityId, int PriceListId, DateTime PriceLookupDate)
+        public decimal GetProfitMargin(int JobId, int? ActivityId, int PriceListId, DateTime PriceLookupDate)
         {
             decimal pm = DataContext.GetPriceExternalProfitFactor(JobId, ActivityId, null, PriceListId, PriceLookupDate).GetValueOrDefault(1);
 

@@ -207,26 +207,24 @@ namespace WorkBook.Server.Services.JobBook.Status
             return this.DataContext.JobAdjustmentCheckValues(CurrentUser.UserID, jobId, adminApproval);
         }
 
-        // Changes the jobs' status unless one of them raises the adjustment dialog; returns whether one did (then no
-        // job is changed, as the REST service's status change check sends such a job to its adjustment).
+        // Changes the status of each job that does not raise the adjustment dialog; returns, per job, whether it raises
+        // it (then that job is not changed, as the REST service's status change check sends such a job to its adjustment).
         [Invoke]
-        public bool ChangeStatusMultiAndCheckAdjustment(IEnumerable<int> jobIds, int status)
+        public Dictionary<int, bool> ChangeStatusMultiAndCheckAdjustment(IEnumerable<int> jobIds, int status)
         {
+            var raisesAdjustment = new Dictionary<int, bool>();
             foreach (int jobId in jobIds)
             {
                 var checkValues = this.DataContext.JobAdjustmentCheckValues(CurrentUser.UserID, jobId, false).FirstOrDefault();
-                if (checkValues != null && checkValues.RaiseAdjustmentDlg)
-                {
-                    return true;
-                }
+                raisesAdjustment[jobId] = checkValues != null && checkValues.RaiseAdjustmentDlg;
             }
 
-            foreach (int jobId in jobIds)
+            foreach (int jobId in raisesAdjustment.Where(x => !x.Value).Select(x => x.Key))
             {
                 JobStatusChangeSP(jobId, status, null, null);
             }
 
-            return false;
+            return raisesAdjustment;
         }
     }
 }

@@ -170,9 +170,9 @@ namespace WorkBook.Server.Services.Setup.Agent
             this.DataContext.Agents.DeleteOnSubmit(agent);
         }
 
-        public IQueryable<AgentParameter> GetAgentParameters()
+        public IQueryable<AgentParameter> GetAgentParameters(int agentId)
         {
-            return this.DataContext.AgentParameters;
+            return this.DataContext.AgentParameters.Where(p => p.AgentId == agentId);
         }
 
         public void InsertAgentParameter(AgentParameter agentParameter)
@@ -196,9 +196,9 @@ namespace WorkBook.Server.Services.Setup.Agent
             return this.DataContext.AgentSetupListAgents.OrderBy(x => x.AgentDescr);
         }
 
-        public IQueryable<AgentSchedule> GetAgentSchedules()
+        public IQueryable<AgentSchedule> GetAgentSchedules(int agentId)
         {
-            return this.DataContext.AgentSchedules;
+            return this.DataContext.AgentSchedules.Where(p => p.AgentId == agentId);
         }
 
         public IQueryable<AgentSchedule> GetAgentSchedulesEx(int agentId)
@@ -223,11 +223,11 @@ namespace WorkBook.Server.Services.Setup.Agent
         }
 
         [Invoke]
-        public DateTime? GetAgentScheduleLastStartDate()
+        public DateTime? GetAgentScheduleLastStartDate(int? agentId)
         {
             // Sorting descending puts the latest start date first; returns null when there are no
-            // schedules.
-            var d = this.DataContext.AgentSchedules.OrderByDescending(x => x.LastStartDate).FirstOrDefault<AgentSchedule>();
+            // schedules. Without an agent, the latest start of any agent's schedule.
+            var d = this.DataContext.AgentSchedules.Where(x => agentId == null || x.AgentId == agentId).OrderByDescending(x => x.LastStartDate).FirstOrDefault<AgentSchedule>();
             return d != null ? d.LastStartDate : (DateTime?)null;
         }
 

@@ -25,6 +25,8 @@ namespace WorkBook.Server.Services.Setup.Documents
 		
 		private bool _IsRequired;
 		
+		private bool _IsHidden;
+		
 		private int _RecId;
 
         private EntityRef<StorageProvider> _StorageProvider;
@@ -126,6 +128,24 @@ namespace WorkBook.Server.Services.Setup.Documents
 					this.SendPropertyChanging();
 					this._IsRequired = value;
 					this.SendPropertyChanged("IsRequired");
+				}
+			}
+		}
+
+		[Column(Storage="_IsHidden", DbType="Bit NOT NULL")]
+		public bool IsHidden
+		{
+			get
+			{
+				return this._IsHidden;
+			}
+			set
+			{
+				if ((this._IsHidden != value))
+				{
+					this.SendPropertyChanging();
+					this._IsHidden = value;
+					this.SendPropertyChanged("IsHidden");
 				}
 			}
 		}

@@ -94,12 +94,14 @@ namespace WorkBook.Server.Services.Setup.Documents
             return StorageManager.GetStorageProviderInfos().ToArray();
         }
 
-        public IQueryable<StorageProvider> GetStorageProviders()
+        public IQueryable<StorageProvider> GetStorageProviders(bool includeHiddenSettings)
         {
             // Settings load with each provider in the same query. LoadOptions must be set before
             // the context runs its first query, or LINQ to SQL throws.
             System.Data.Linq.DataLoadOptions opts = new System.Data.Linq.DataLoadOptions();
             opts.LoadWith<StorageProvider>(x => x.StorageProviderSettings);
+            if (!includeHiddenSettings)
+                opts.AssociateWith<StorageProvider>(x => x.StorageProviderSettings.Where(s => !s.IsHidden));
             this.DataContext.LoadOptions = opts;
 
             return this.DataContext.StorageProviders;
