@@ -55,14 +55,14 @@ namespace WorkBook.Server.Services.JobBook
             return DataContext.DebtorListCusts.Where(item => item.CompId == companyId && item.CustId == customerId && item.IsBlocked == false && item.DeliveryDebtorOnly == false).OrderBy(x => x.Sorting);
         }
 
-        public IQueryable<DebtorListCust> GetDebtorListByInvoiceId(int invoiceId)
+        public IQueryable<DebtorListCust> GetDebtorListByInvoiceId(int invoiceId, bool showBlocked)
         {
-            return DataContext.GetJobInvoiceDebtorList(invoiceId).Where(x => x.DeliveryDebtorOnly == false).OrderBy(x => x.Sorting);
+            return DataContext.GetJobInvoiceDebtorList(invoiceId).Where(x => x.DeliveryDebtorOnly == false && (showBlocked || x.IsBlocked == false)).OrderBy(x => x.Sorting);
         }
 
-        public IQueryable<DebtorListCust> GetDebtorListByInvoiceIdWithDeliveryDebtor(int invoiceId)
+        public IQueryable<DebtorListCust> GetDebtorListByInvoiceIdWithDeliveryDebtor(int invoiceId, bool showBlocked)
         {
-            return DataContext.GetJobInvoiceDebtorList(invoiceId).OrderBy(x => x.Sorting);
+            return DataContext.GetJobInvoiceDebtorList(invoiceId).Where(x => showBlocked || x.IsBlocked == false).OrderBy(x => x.Sorting);
         }
 
         public IQueryable<GetJobInvoiceAllDebtorListResult> GetAllDebtorListFunction(int invoiceId)

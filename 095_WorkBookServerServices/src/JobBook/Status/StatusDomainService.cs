@@ -82,15 +82,15 @@ namespace WorkBook.Server.Services.JobBook.Status
 
 
 		[Invoke()]
-		public void TimeRegAddTaskWeekSP(int? jobId, int? taskId, decimal? RegHours, string regDescription,
+		public void TimeRegAddTaskWeekSP(int? jobId, int? taskId, DateTime date, decimal? regHours, string regDescription,
 																		 string intDescription, int? tariffId)
 		{
 			int? result = null;
 
-			// Hours are always booked on today's date for the calling user, who is passed as both
+			// Hours are booked on the given date for the calling user, who is passed as both
 			// user arguments. The output result is discarded.
-			DataContext.TimeRegAddTaskWeek(CurrentUser.UserID, CurrentUser.UserID, jobId, taskId, null, DateTime.Now.Date,
-																		 RegHours, regDescription, ref result, false, false, intDescription, tariffId);
+			DataContext.TimeRegAddTaskWeek(CurrentUser.UserID, CurrentUser.UserID, jobId, taskId, null, date,
+																		 regHours, regDescription, ref result, false, false, intDescription, tariffId);
 		}
 
 		[Invoke()]
