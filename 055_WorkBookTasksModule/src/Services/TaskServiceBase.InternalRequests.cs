@@ -3,6 +3,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
+using WorkBook.RestEngine.Patching;
+using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
@@ -41,6 +43,58 @@ namespace WorkBook.Tasks.Module.Services
 		{
 			await new WorkBook.Tasks.Module.Logic.TaskPredecessorNotifyRequestExecutor(this).TaskPredecessorNotify(request);
 			return true;
+		}
+
+		/// <summary>
+		/// A booking added from inside the service (091's capacity bookings, 047's calendar sync): .3's InsertTaskResInternal
+		/// with the request's switches; a booking without a resource stays without one.
+		/// </summary>
+		public async Task<TaskResDTO> Put(TaskResourceInsertInternalRequest request)
+		{
+			return (await Put(new[] { request })).FirstOrDefault();
+		}
+
+		/// <summary>The bookings of a new price quote plan (070's CreateTasksFromPriceQuoteLines), as one batch in request order.</summary>
+		public async Task<List<TaskResDTO>> Put(TaskResourceInsertInternalRequest[] requests)
+		{
+			return await InsertTaskResInternal(requests.Select(r => new TaskResourceInternalInsertRequest
+			{
+				Request = new TaskResourceInsertRequest
+				{
+					Id = r.Id, TaskResId = r.TaskResId, ResourceId = r.ResourceId, ResId = r.ResId, Hours = r.Hours, Done = r.Done,
+					SubmitBookingForApproval = r.SubmitBookingForApproval, Comment = r.Comment,
+				},
+				SkipCapDoSched = r.SkipCapDoSched ?? false,
+				SkipActiveCheck = r.SkipActiveCheck ?? false,
+				IgnoreAccess = r.IgnoreAccess ?? false,
+				SkipRunAutomaticCapacityCalculation = r.SkipRunAutomaticCapacityCalculation,
+				AllowEditExternal = r.AllowEditExternal ?? false,
+			}).ToArray());
+		}
+
+		/// <summary>A phase added from inside the service (070's job plans, 047's calendar sync): .6's insertPhaseInteral.</summary>
+		public async Task<TaskPhaseDTO> Post(InsertTaskPhaseInternalRequest request)
+		{
+			return await insertPhaseInteral(new TaskPhaseDTO
+			{
+				PlanId = request.PlanId, PhsNo = request.PhsNo, ColorId = request.ColorId, Name = request.Name, Description = request.Description,
+			}, true);
+		}
+
+		/// <summary>The public phase insert: .6's insertPhaseInteral, numbered next in the plan; the calendar job stays closed.</summary>
+		public async Task<TaskPhaseDTO> Put(TaskPhaseInsertRequest request)
+		{
+			return await insertPhaseInteral(new TaskPhaseDTO
+			{
+				PlanId = request.PlanId, ColorId = request.ColorId ?? 0, Name = request.Name, Description = request.Description,
+			});
+		}
+
+		/// <summary>A phase patch (047 renames an employee's phase): written through the engine's patcher, the patched phase answered.</summary>
+		public async Task<TaskPhaseDTO> Patch(UpdateTaskPhaseRequest request)
+		{
+			var patcher = await ResolveAsync<ObjectPatcher>(new PatchRequest(), ServiceStack.HttpMethods.Patch);
+			return await patcher.PatchToReturnDTOAsync<TaskPhaseDTO>(request.Patch, new ObjectPatchInternalOptions { ReturnData = true });
 		}
 
 		/// <summary>Whether the signed-in user is a consultant (UserAccountTypeEnum.Consultant).</summary>
