@@ -14,6 +14,17 @@ namespace WorkBook.Client.Helper
     public static class EnumMessageBasicSettingHelper
     {
         /// <summary>
+        /// Basic setting ids that the screens name as enBasicSettingType.X and read through GetBasicSetting(int) (written from
+        /// their callers; no file holds them). A basic setting id is its system variable's number (BasicSetting.CountryStateCounties
+        /// 700 is 008's SystemVariableEnum.ShowStateAndCounty), so Enum_UsingPaymentPlan, the pipeline forecast's "payment plans
+        /// are used" switch, is SystemVariableEnum.UsePaymentPlans, 1644.
+        /// </summary>
+        public enum enBasicSettingType
+        {
+            Enum_UsingPaymentPlan = 1644
+        }
+
+        /// <summary>
         /// Basic setting ids that the material move window names as MessageBasicSettingId.X (written from its caller; no file
         /// holds them): AlwaysRecordStatusAndPriceUpdates, whose "1" makes the move date editable: 9302 (own value).
         /// </summary>
