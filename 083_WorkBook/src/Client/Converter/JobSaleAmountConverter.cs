@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry;
+using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment; // VendInvDtl stands there
 
 namespace WorkBook.Client.Converter
 {
