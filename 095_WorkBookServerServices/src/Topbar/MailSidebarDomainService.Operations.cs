@@ -1,6 +1,6 @@
 // The operations of the client's MailSidebarDomainContext that MailSidebarDomainService's pieces do not declare
 // (issue #29): the mail sidebar's defaults for a job, an invoice and a purchase order, the mail dialog's address
-// suggestions, and zipped attachments from storage.
+// suggestions, zipped attachments from storage, and the attachment uploader's pieces of a file.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -32,6 +32,22 @@ namespace WorkBook.Server.Services.Topbar
                 .Select(x => x.RefId)
                 .FirstOrDefault();
             return DataContext.GetJobResourceEmailList(jobId);
+        }
+
+        /// <summary>
+        /// Writes a piece of an attachment's file at its offset (the client's mail attachment uploader sends the file
+        /// in pieces, in order): the stored file is kept up to the offset and the piece follows it.
+        /// </summary>
+        [Invoke]
+        public void UploadFileBytes(int attachmentId, int offset, byte[] bytes)
+        {
+            var attachment = DataContext.MailAttachmentWithBlobs.Single(x => x.AttachmentId == attachmentId);
+            var stored = attachment.Blob == null ? new byte[0] : attachment.Blob.ToArray();
+            var file = new byte[offset + bytes.Length];
+            Array.Copy(stored, file, Math.Min(stored.Length, offset));
+            Array.Copy(bytes, 0, file, offset, bytes.Length);
+            attachment.Blob = new System.Data.Linq.Binary(file);
+            DataContext.SubmitChanges();
         }
 
         [Invoke]
