@@ -1,0 +1,97 @@
+// The submits of the client's subscription management (a contact removed from the contact grid) and job list (rows of the
+// invoice-without-invoice and ticket coupon views edited in the grid) that 095 had no method for, run as the RIA server
+// stand-in runs a submit; what LINQ to SQL would write is read from the data context's pending changes (no database).
+using System;
+using System.IO;
+using System.Linq;
+using System.Security.Principal;
+using System.ServiceModel.DomainServices.Server;
+using System.Web;
+using WorkBook.Server.Services.FinanceAdministrator.Subscription;
+using WorkBook.Server.Services.JobBook.JobList;
+using Xunit;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class SubscriptionAndJobListSubmitTests
+    {
+        private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
+
+        private sealed class Caller : IServiceProvider
+        {
+            private readonly IPrincipal principal;
+            public Caller(IPrincipal principal) => this.principal = principal;
+            public object GetService(Type serviceType) => serviceType == typeof(IPrincipal) ? principal : null;
+        }
+
+        private sealed class SubscriptionOnNamedDatabase : SubscriptionDomainService
+        {
+            public readonly SubscriptionDataClassesDataContext Context = new SubscriptionDataClassesDataContext(NamedDatabase);
+            public System.Data.Linq.ChangeSet Pending;
+            protected override SubscriptionDataClassesDataContext CreateDataContext() => Context;
+            protected override bool PersistChangeSet() { Pending = Context.GetChangeSet(); return true; }
+        }
+
+        private sealed class JobListOnNamedDatabase : JobListDomainService
+        {
+            public readonly JobListDataClassesDataContext Context = new JobListDataClassesDataContext(NamedDatabase);
+            public System.Data.Linq.ChangeSet Pending;
+            protected override JobListDataClassesDataContext CreateDataContext() => Context;
+            protected override bool PersistChangeSet() { Pending = Context.GetChangeSet(); return true; }
+        }
+
+        private static void InRequest(Action action)
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                action();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        private static void Submit(DomainService service, params ChangeSetEntry[] entries)
+        {
+            service.Initialize(new DomainServiceContext(new Caller(new GenericPrincipal(new GenericIdentity("jd"), new[] { "Employee" })), DomainOperationType.Submit));
+            Assert.True(service.Submit(new ChangeSet(entries)));
+        }
+
+        [Fact]
+        public void A_contact_removed_from_the_subscription_customer_is_deleted()
+        {
+            InRequest(() =>
+            {
+                using (var service = new SubscriptionOnNamedDatabase())
+                {
+                    var contact = new Contact { RessID = 77, ParentResId = 12, RessNavn = "Ann", RessAktiv = true };
+
+                    Submit(service, new ChangeSetEntry(1, contact, null, DomainOperation.Delete));
+
+                    Assert.Same(contact, Assert.Single(service.Pending.Deletes));
+                    Assert.Empty(service.Pending.Updates.Concat(service.Pending.Inserts));
+                }
+            });
+        }
+
+        [Fact]
+        public void The_invoice_and_coupon_views_rows_go_with_a_grid_submit_and_write_nothing()
+        {
+            InRequest(() =>
+            {
+                using (var service = new JobListOnNamedDatabase())
+                {
+                    Submit(service,
+                        new ChangeSetEntry(1, new GetJobViewForInvoiceWithNoInvoiceResult { JobID = 4, JobName = "New" }, new GetJobViewForInvoiceWithNoInvoiceResult { JobID = 4, JobName = "Old" }, DomainOperation.Update),
+                        new ChangeSetEntry(2, new GetJobViewTicketCouponJobsResult { JobID = 5, JobName = "New" }, new GetJobViewTicketCouponJobsResult { JobID = 5, JobName = "Old" }, DomainOperation.Update));
+
+                    Assert.Empty(service.Pending.Updates.Concat(service.Pending.Deletes).Concat(service.Pending.Inserts));
+                }
+            });
+        }
+    }
+}
