@@ -104,6 +104,16 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
             return DataContext.GetTaskResourceDayBooking(CurrentUser.UserID, taskId).AsQueryable();
         }
 
+        // A day booking the client removed from the task's day grid: the resource's booked hours of that day on the
+        // allocation (the dbo.CapUsed row keyed by reference type 1, as UpdateTaskManualHourAllocationList books them).
+        [RequiresRole("Employee")]
+        public void DeleteTaskResourceDayBooking(TaskResourceDayBooking booking)
+        {
+            var day = new JobBook.Scheduling.CapUsed { RefType = 1, RefId = booking.TaskResId, ResId = booking.ResourceId, DayDate = booking.DayDate };
+            DataContext.CapUseds.Attach(day);
+            DataContext.CapUseds.DeleteOnSubmit(day);
+        }
+
         [RequiresRole("Employee", "Portal")]
         public IQueryable<TaskUsers> GetTaskUsers(int taskId)
         {
