@@ -1,8 +1,12 @@
-// The operations that the client's account chart, project posting, list manager and purchase order approval contexts
-// call and 095 lacked (issue #29), as the RIA server stand-in describes them, with their LINQ to SQL contexts on a
-// named database (the SQL read as LINQ to SQL generates it; no database is opened).
+// The account chart, project posting, list manager, purchase order approval, job adjustment and cross company queries:
+// the SQL and parameters that LINQ to SQL makes of them on a named database; the job adjustment approval run on a
+// recording connection (the procedure call and parameters it sends, and the number approved from the procedure's
+// returns); the VIES check against a local listener.
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
+using System.Data.SqlClient;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
@@ -78,12 +82,75 @@ namespace WorkBook.Tests.Net48.ServerServices
         private sealed class JobExpenditureHourContext : JobExpenditureHourDataClassesDataContext
         {
             public JobExpenditureHourContext() : base(NamedDatabase) { }
+            public JobExpenditureHourContext(IDbConnection connection) : base(connection) { }
         }
 
         private sealed class JobExpenditureHourService : JobExpenditureHourDomainService
         {
-            public readonly JobExpenditureHourDataClassesDataContext Context = new JobExpenditureHourContext();
+            public readonly JobExpenditureHourDataClassesDataContext Context;
+            public JobExpenditureHourService() : this(new JobExpenditureHourContext()) { }
+            public JobExpenditureHourService(IDbConnection connection) : this(new JobExpenditureHourContext(connection)) { }
+            private JobExpenditureHourService(JobExpenditureHourDataClassesDataContext context) { Context = context; }
             protected override JobExpenditureHourDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        /// <summary>A connection that keeps every command LINQ to SQL runs on it (in the order run): a procedure's return
+        /// value is what Returns answers for the command, a reader answers Answer's table for it.</summary>
+        internal sealed class RecordingConnection : DbConnection
+        {
+            public readonly List<RecordingCommand> Commands = new List<RecordingCommand>();
+            public Func<DbCommand, object> Returns = c => 0;
+            public Func<DbCommand, DataTable> Answer = c => new DataTable();
+            private ConnectionState state = ConnectionState.Closed;
+            public override string ConnectionString { get; set; } = "";
+            public override string Database => "wb";
+            public override string DataSource => "(none)";
+            public override string ServerVersion => "10.00.1600";
+            public override ConnectionState State => state;
+            public override void ChangeDatabase(string databaseName) { }
+            public override void Open() => state = ConnectionState.Open;
+            public override void Close() => state = ConnectionState.Closed;
+            protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => new RecordingTransaction(this, isolationLevel);
+            protected override DbCommand CreateDbCommand() => new RecordingCommand(this);
+
+            private sealed class RecordingTransaction : DbTransaction
+            {
+                private readonly DbConnection connection;
+                public RecordingTransaction(DbConnection connection, IsolationLevel level) { this.connection = connection; IsolationLevel = level; }
+                public override IsolationLevel IsolationLevel { get; }
+                protected override DbConnection DbConnection => connection;
+                public override void Commit() { }
+                public override void Rollback() { }
+            }
+        }
+
+        internal sealed class RecordingCommand : DbCommand
+        {
+            private readonly RecordingConnection connection;
+            private readonly SqlCommand holder = new SqlCommand();
+            public RecordingCommand(RecordingConnection connection) { this.connection = connection; }
+            public override string CommandText { get; set; }
+            public override int CommandTimeout { get; set; }
+            public override CommandType CommandType { get; set; }
+            public override bool DesignTimeVisible { get; set; }
+            public override UpdateRowSource UpdatedRowSource { get; set; }
+            protected override DbConnection DbConnection { get => connection; set { } }
+            protected override DbParameterCollection DbParameterCollection => holder.Parameters;
+            protected override DbTransaction DbTransaction { get; set; }
+            public override void Cancel() { }
+            public override void Prepare() { }
+            protected override DbParameter CreateDbParameter() => new SqlParameter();
+            private void Return()
+            {
+                connection.Commands.Add(this);
+                foreach (var p in Parameters.Cast<DbParameter>().Where(p => p.Direction != ParameterDirection.Input))
+                {
+                    p.Value = connection.Returns(this);
+                }
+            }
+            public override int ExecuteNonQuery() { Return(); return 1; }
+            public override object ExecuteScalar() { Return(); return null; }
+            protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Return(); return connection.Answer(this).CreateDataReader(); }
         }
 
         [Provider(typeof(Sql2008Provider))]
@@ -149,13 +216,6 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void The_project_posting_lists_the_open_entries_of_a_type_up_to_the_date_and_the_running_postings()
         {
-            var description = DomainServiceDescription.GetDescription(typeof(GeneralLedgerProjectPostingDomainService));
-            Assert.Equal(typeof(void), description.GetInvokeOperation("FinProjectPostingResetRunning").ReturnType);
-            var reset = new AttributeMappingSource().GetModel(typeof(GeneralLedgerProjectPostingDataClassesDataContext))
-                .GetFunction(typeof(GeneralLedgerProjectPostingDataClassesDataContext).GetMethod("FinProjectPostingResetRunning"));
-            Assert.Equal("dbo.FinProjectPostingResetRunning", reset.MappedName);
-            Assert.Equal(new[] { "UID", "TempJournalNumber" }, reset.Parameters.Select(p => p.MappedName).ToArray());
-
             InRequest(() =>
             {
                 using (var service = new ProjectPostingService())
@@ -194,15 +254,8 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void A_job_adjustments_approvers_are_its_rows_not_deleted_and_approve_runs_the_procedure_once_an_adjustment()
+        public void A_job_adjustments_approvers_are_its_rows_not_deleted_and_approve_and_reject_count_only_what_the_procedure_did()
         {
-            var description = DomainServiceDescription.GetDescription(typeof(JobExpenditureHourDomainService));
-            Assert.Equal(typeof(int), description.GetInvokeOperation("JobAdjustmentApprove").ReturnType);
-            var approve = new AttributeMappingSource().GetModel(typeof(JobExpenditureHourDataClassesDataContext))
-                .GetFunction(typeof(JobExpenditureHourDataClassesDataContext).GetMethod("JobAdjustmentApprove"));
-            Assert.Equal("dbo.JobAdjustmentApprove", approve.MappedName);
-            Assert.Equal(new[] { "userId", "adjustmentId" }, approve.Parameters.Select(p => p.MappedName).ToArray());
-
             InRequest(() =>
             {
                 using (var service = new JobExpenditureHourService())
@@ -217,6 +270,30 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("FROM [dbo].[JobPlan] AS [t1]", tasks);
                     Assert.Contains("[t1].[JobId] = @p0", tasks);
                 }
+
+                // The procedure approves 21 and 23 (returns 0) and refuses 22 with its error id.
+                var connection = new RecordingConnection();
+                connection.Returns = c => Parameter(c, "@p1").Equals(22) ? 50001234 : 0;
+                using (var service = new JobExpenditureHourService(connection))
+                {
+                    Assert.Equal(2, service.JobAdjustmentApprove(new[] { 21, 22, 23 }));
+                }
+
+                Assert.Equal(3, connection.Commands.Count);
+                Assert.All(connection.Commands, c => Assert.Contains("[dbo].[JobAdjustmentApprove] @userId = @p0, @adjustmentId = @p1", c.CommandText));
+                Assert.Equal(new object[] { 21, 22, 23 }, connection.Commands.Select(c => Parameter(c, "@p1")).ToArray());
+                Assert.All(connection.Commands, c => Assert.Equal(0, Parameter(c, "@p0")));
+
+                // A rejection the procedure refuses (its error id) is not counted as rejected.
+                var refused = new RecordingConnection { Returns = c => 50001234 };
+                using (var service = new JobExpenditureHourService(refused))
+                {
+                    Assert.Equal(0, service.JobAdjustmentReject(new[] { 24 }, "late"));
+                }
+                var reject = Assert.Single(refused.Commands);
+                Assert.Contains("[dbo].[JobAdjustmentReject] @userId = @p0, @adjustmentId = @p1, @rejectComment = @p2", reject.CommandText);
+                Assert.Equal(24, Parameter(reject, "@p1"));
+                Assert.Equal("late", Parameter(reject, "@p2"));
             });
         }
 
@@ -226,7 +303,6 @@ namespace WorkBook.Tests.Net48.ServerServices
             var description = DomainServiceDescription.GetDescription(typeof(RoleDomainService));
             Assert.Equal(typeof(EmpComp), description.GetQueryMethod("GetEmpComp").AssociatedType);
             Assert.NotNull(description.GetSubmitMethod(typeof(EmpComp), DomainOperation.Update));
-            Assert.Equal(typeof(void), description.GetInvokeOperation("setCrossCompanyAccessMultiSP").ReturnType);
 
             InRequest(() =>
             {

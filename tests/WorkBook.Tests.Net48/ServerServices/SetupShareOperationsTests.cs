@@ -1,8 +1,9 @@
-// The setup domain services' operations that the client's built setup contexts call and 095 lacked (issue #29): the
-// activity, agent, absence holiday, employee, finance, VAT, list value and keyboard mapping setups, as the RIA server
-// stand-in describes and runs them, with their LINQ to SQL contexts on a named database (the SQL read as LINQ to SQL
-// generates it; a submit read from the pending changes in place of saving them).
+// The setup domain services' queries and submits: the activity, agent, absence holiday, employee, finance, VAT, list value
+// and keyboard mapping setups, with their LINQ to SQL contexts on a named database (the SQL read as LINQ to SQL generates
+// it; a submit read from the pending changes in place of saving them); the agent's single run and the employee's work day
+// average method run on a recording connection (the row inserted; the method read from the employee, else the company).
 using System;
+using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
@@ -34,18 +35,30 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Provider(typeof(Sql2008Provider))]
-        private sealed class AgentContext : Agent.AgentSetupDataClassesDataContext { public AgentContext() : base(NamedDatabase) { } }
+        private sealed class AgentContext : Agent.AgentSetupDataClassesDataContext
+        {
+            public AgentContext() : base(NamedDatabase) { }
+            public AgentContext(IDbConnection connection) : base(connection) { }
+        }
         private sealed class AgentService : Agent.AgentSetupDomainService
         {
-            public readonly AgentContext Context = new AgentContext();
+            public readonly AgentContext Context;
+            public AgentService() : this(new AgentContext()) { }
+            public AgentService(AgentContext context) { Context = context; }
             protected override Agent.AgentSetupDataClassesDataContext CreateDataContext() => Context;
         }
 
         [Provider(typeof(Sql2008Provider))]
-        private sealed class AbsenceContext : EmployeeSettings.AbsenceHolidayDataClassesDataContext { public AbsenceContext() : base(NamedDatabase) { } }
+        private sealed class AbsenceContext : EmployeeSettings.AbsenceHolidayDataClassesDataContext
+        {
+            public AbsenceContext() : base(NamedDatabase) { }
+            public AbsenceContext(IDbConnection connection) : base(connection) { }
+        }
         private sealed class AbsenceService : EmployeeSettings.AbsenceHolidayDomainService
         {
-            public readonly AbsenceContext Context = new AbsenceContext();
+            public readonly AbsenceContext Context;
+            public AbsenceService() : this(new AbsenceContext()) { }
+            public AbsenceService(AbsenceContext context) { Context = context; }
             protected override EmployeeSettings.AbsenceHolidayDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -86,10 +99,16 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Provider(typeof(Sql2008Provider))]
-        private sealed class MySettingsContext : MySettings.MySettingsDataClassesDataContext { public MySettingsContext() : base(NamedDatabase) { } }
+        private sealed class MySettingsContext : MySettings.MySettingsDataClassesDataContext
+        {
+            public MySettingsContext() : base(NamedDatabase) { }
+            public MySettingsContext(IDbConnection connection) : base(connection) { }
+        }
         private sealed class MySettingsService : MySettings.MySettingsDomainService
         {
-            public readonly MySettingsContext Context = new MySettingsContext();
+            public readonly MySettingsContext Context;
+            public MySettingsService() : this(new MySettingsContext()) { }
+            public MySettingsService(MySettingsContext context) { Context = context; }
             protected override MySettings.MySettingsDataClassesDataContext CreateDataContext() => Context;
         }
 
@@ -148,25 +167,78 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void The_agent_setup_lists_the_agents_by_setup_and_name_and_schedules_a_single_run()
         {
-            var description = DomainServiceDescription.GetDescription(typeof(Agent.AgentSetupDomainService));
-            Assert.Equal(typeof(void), description.GetInvokeOperation("AgentSetupAddScheduleRunOne").ReturnType);
-
             var sql = Sql(() => new AgentService(), s => s.Context, s => s.GetAgentsParent());
-
             Assert.Contains("ORDER BY [t0].[AgentSetupId], [t0].[AgentName]", sql);
+
+            var connection = new FinanceListsAndWeekGapsTests.RecordingConnection();
+            connection.Answer = c => Table("value", typeof(int), 501);
+            var before = DateTime.Now;
+            InRequest(() =>
+            {
+                using (var service = new AgentService(new AgentContext(connection)))
+                {
+                    service.AgentSetupAddScheduleRunOne(8);
+                }
+            });
+
+            var insert = Assert.Single(connection.Commands);
+            Assert.StartsWith("INSERT INTO [dbo].[AgentSchedule]([AgentId], [NextRunDate], [RepeatLevel], [RepeatInterval], [IsActive]", insert.CommandText);
+            Assert.Equal(8, Parameter(insert, "@p0"));
+            Assert.InRange((DateTime)Parameter(insert, "@p1"), before, DateTime.Now);
+            Assert.Equal(9, Parameter(insert, "@p2"));
+            Assert.Equal(0, Parameter(insert, "@p3"));
+            Assert.Equal(true, Parameter(insert, "@p4"));
         }
 
         [Fact]
-        public void The_absence_holiday_setup_reads_the_employees_company_holidays_of_a_period()
+        public void The_absence_holiday_setup_reads_the_employees_company_holidays_of_a_period_and_the_employees_work_day_method_else_the_companys()
         {
-            Assert.Equal(typeof(int), DomainServiceDescription.GetDescription(typeof(EmployeeSettings.AbsenceHolidayDomainService)).GetInvokeOperation("GetEmpWorkDayAverageSetting").ReturnType);
-
             var sql = Sql(() => new AbsenceService(), s => s.Context, s => s.GetHolidaysFromCompany(7, 11));
 
             Assert.Contains("FROM [dbo].[HolidayCalendarView] AS [t0]", sql);
             Assert.Contains("WHERE ([t0].[CompHoliPeriodId] = @p0) AND ([t0].[EmpId] = @p1)", sql);
             Assert.Contains("ORDER BY [t0].[DayOff]", sql);
+
+            // The employee's own method where it has one, else its company's.
+            Func<object, FinanceListsAndWeekGapsTests.RecordingConnection> answering = own =>
+            {
+                var answer = new DataTable();
+                answer.Columns.Add("WorkDayAverageMethod", typeof(int));
+                answer.Columns.Add("CompMethod", typeof(int));
+                answer.Rows.Add(own, 3);
+                return new FinanceListsAndWeekGapsTests.RecordingConnection { Answer = c => answer };
+            };
+            var withoutOwn = answering(DBNull.Value);
+            var withOwn = answering(2);
+            InRequest(() =>
+            {
+                using (var service = new AbsenceService(new AbsenceContext(withoutOwn)))
+                {
+                    Assert.Equal(3, service.GetEmpWorkDayAverageSetting(11));
+                }
+                using (var service = new AbsenceService(new AbsenceContext(withOwn)))
+                {
+                    Assert.Equal(2, service.GetEmpWorkDayAverageSetting(11));
+                }
+            });
+
+            var read = Assert.Single(withoutOwn.Commands);
+            Assert.Contains("FROM [dbo].[Emp] AS [t0]", read.CommandText);
+            Assert.Contains("INNER JOIN [dbo].[Comp] AS [t1] ON [t0].[CompId] = [t1].[CompID]", read.CommandText);
+            Assert.Contains("WHERE [t0].[EmpId] = @p0", read.CommandText);
+            Assert.Equal(11, Parameter(read, "@p0"));
         }
+
+        private static DataTable Table(string column, Type type, object value)
+        {
+            var table = new DataTable();
+            table.Columns.Add(column, type);
+            table.Rows.Add(value);
+            return table;
+        }
+
+        private static object Parameter(System.Data.Common.DbCommand command, string name) =>
+            command.Parameters.Cast<System.Data.Common.DbParameter>().Single(p => p.ParameterName == name).Value;
 
         [Fact]
         public void An_employees_monthly_values_are_read_by_type_and_a_new_year_is_inserted()
@@ -231,15 +303,59 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void The_keyboard_setups_of_a_resource_are_the_shared_ones_and_its_own()
+        public void The_keyboard_setups_of_a_resource_are_the_shared_ones_and_its_own_and_a_copy_takes_the_bindings_for_the_resource()
         {
-            Assert.Equal(typeof(MySettings.KeyMappingSetup), DomainServiceDescription.GetDescription(typeof(MySettings.MySettingsDomainService)).GetInvokeOperation("DuplicateSetup").ReturnType);
-
             var sql = Sql(() => new MySettingsService(), s => s.Context, s => s.GetKeyMappingSetup(5));
 
             Assert.Contains("FROM [dbo].[KeyMappingSetup] AS [t0]", sql);
             Assert.Contains("FROM [dbo].[KeyMappingRelation] AS [t1]", sql);
             Assert.Contains("([t1].[ResourceId] IS NULL) OR ([t1].[ResourceId] = @p0)", sql);
+
+            // Setup 4 "Standard" with one binding; the database gives the copy 70, its binding 71, its relation 72.
+            var identity = 69;
+            var connection = new FinanceListsAndWeekGapsTests.RecordingConnection();
+            connection.Answer = c =>
+            {
+                if (c.CommandText.StartsWith("INSERT"))
+                {
+                    return Table("value", typeof(int), ++identity);
+                }
+                var table = new DataTable();
+                if (c.CommandText.Contains("FROM [dbo].[KeyMappingSetup]"))
+                {
+                    table.Columns.Add("Id", typeof(int));
+                    table.Columns.Add("Name", typeof(string));
+                    table.Rows.Add(4, "Standard");
+                }
+                else
+                {
+                    foreach (var column in new[] { "Id", "KeyMappingSetupId", "CommandId", "KeyCode", "ModifierCode" })
+                    {
+                        table.Columns.Add(column, typeof(int));
+                    }
+                    table.Rows.Add(31, 4, 12, 65, 2);
+                }
+                return table;
+            };
+            MySettings.KeyMappingSetup copy = null;
+            InRequest(() =>
+            {
+                using (var service = new MySettingsService(new MySettingsContext(connection)))
+                {
+                    copy = service.DuplicateSetup(4, 5);
+                }
+            });
+
+            Assert.Equal(70, copy.Id);
+            Assert.Equal("Standard", copy.Name);
+            var inserts = connection.Commands.Where(c => c.CommandText.StartsWith("INSERT")).ToList();
+            Assert.Equal(3, inserts.Count);
+            Assert.StartsWith("INSERT INTO [dbo].[KeyMappingSetup]([Name])", inserts[0].CommandText);
+            Assert.Equal("Standard", Parameter(inserts[0], "@p0"));
+            Assert.StartsWith("INSERT INTO [dbo].[KeyMapping]([KeyMappingSetupId], [CommandId], [KeyCode], [ModifierCode])", inserts[1].CommandText);
+            Assert.Equal(new object[] { 70, 12, 65, 2 }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(n => Parameter(inserts[1], n)).ToArray());
+            Assert.StartsWith("INSERT INTO [dbo].[KeyMappingRelation]([KeyMappingSetupId], [ResourceId], [CompanyId], [IsDefault])", inserts[2].CommandText);
+            Assert.Equal(new object[] { 70, 5, DBNull.Value, false }, new[] { "@p0", "@p1", "@p2", "@p3" }.Select(n => Parameter(inserts[2], n)).ToArray());
         }
     }
 }

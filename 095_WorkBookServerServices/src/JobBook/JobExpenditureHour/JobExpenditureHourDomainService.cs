@@ -167,30 +167,20 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour
             this.DataContext.SubmitChanges();
         }
 
-        /// <summary>Each adjustment approved by the user (dbo.JobAdjustmentApprove); the number approved.</summary>
+        /// <summary>Each adjustment approved by the user (dbo.JobAdjustmentApprove); the number the procedure approved
+        /// (returned 0 for; any other return is its error id).</summary>
         [Invoke]
         public int JobAdjustmentApprove(IEnumerable<int> jobAdjustmentIds)
         {
-            var count = 0;
-            foreach (var adjustmentId in jobAdjustmentIds)
-            {
-                this.DataContext.JobAdjustmentApprove(CurrentUser.UserID, adjustmentId);
-                count++;
-            }
-            return count;
+            return jobAdjustmentIds.Count(adjustmentId => this.DataContext.JobAdjustmentApprove(CurrentUser.UserID, adjustmentId) == 0);
         }
 
-        /// <summary>Each adjustment rejected by the user with the comment (dbo.JobAdjustmentReject); the number rejected.</summary>
+        /// <summary>Each adjustment rejected by the user with the comment (dbo.JobAdjustmentReject); the number the
+        /// procedure rejected (returned 0 for; any other return is its error id).</summary>
         [Invoke]
         public int JobAdjustmentReject(IEnumerable<int> jobAdjustmentIds, string rejectComment)
         {
-            var count = 0;
-            foreach (var adjustmentId in jobAdjustmentIds)
-            {
-                this.DataContext.JobAdjustmentReject(CurrentUser.UserID, adjustmentId, rejectComment);
-                count++;
-            }
-            return count;
+            return jobAdjustmentIds.Count(adjustmentId => this.DataContext.JobAdjustmentReject(CurrentUser.UserID, adjustmentId, rejectComment) == 0);
         }
 
         public IQueryable<Emp> GetEmployees()
