@@ -88,15 +88,6 @@ namespace WorkBook.Client.Helper
             public const int PleaseSelectAValueForDepartment = 70265;
         }
 
-        /// <summary>
-        /// Basic setting ids (the system variable ids, as GetBasicSetting(752), (753), (818) and (830) read them) that the
-        /// pipeline summary forecast names: Enum_UsingPaymentPlan is 008's SystemVariableEnum.UsePaymentPlans (1644).
-        /// </summary>
-        public enum enBasicSettingType
-        {
-            Enum_UsingPaymentPlan = 1644
-        }
-
         #region BasicSettingEnum and Message Isolated Storage access
         /// <summary>
         ///  string format for isolated storage key
