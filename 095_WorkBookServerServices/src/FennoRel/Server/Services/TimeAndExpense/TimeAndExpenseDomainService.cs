@@ -353,9 +353,9 @@ namespace WorkBook.Server.Services.TimeAndExpense
         #region TimeRegApprovalEmployee
         [RequiresRole("Employee")]
         [Invoke]
-        public void TimeRegApprEmp(int empID, DateTime fromDate, DateTime? toDate, int? TaskId)
+        public void TimeRegApprEmp(int empID, DateTime? fromDate, DateTime? toDate, int? TaskId, string comment)
         {
-            int retValue = this.DataContext.TimeRegApprEmp(CurrentUser.UserID, empID,null, fromDate, toDate, TaskId);
+            int retValue = this.DataContext.TimeRegApprEmp(CurrentUser.UserID, empID,null, fromDate, toDate, TaskId, comment);
             if (retValue != 0)
                 ThrowExceptionFromErrorID(retValue);
         }
