@@ -12,6 +12,7 @@ using System.IO;
 using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using System.Web;
+using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.JobBook.JobList;
 using WorkBook.Server.Services.Setup.Agent;
 using WorkBook.Server.Services.Setup.Documents;
@@ -45,6 +46,18 @@ namespace WorkBook.Tests.Net48.ServerServices
         {
             public readonly StorageSetupDataClassesDataContext Context = new StorageContext();
             protected override StorageSetupDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class JobBookContext : JobBookDataClassesDataContext
+        {
+            public JobBookContext() : base(NamedDatabase) { }
+        }
+
+        private sealed class JobBookService : JobBookDomainService
+        {
+            public readonly JobBookDataClassesDataContext Context = new JobBookContext();
+            protected override JobBookDataClassesDataContext CreateDataContext() => Context;
         }
 
         private static void InRequest(Action action)
@@ -125,6 +138,38 @@ namespace WorkBook.Tests.Net48.ServerServices
                 Assert.Equal("dbo." + procedure, function.MappedName);
                 Assert.Equal(new[] { "FromEndDate", "ToEndDate" }, function.Parameters.Skip(6).Select(p => p.MappedName));
             }
+        }
+
+        [Fact]
+        public void An_invoices_debtor_list_leaves_the_blocked_debtors_out_unless_asked_for()
+        {
+            InRequest(() =>
+            {
+                using (var service = new JobBookService())
+                {
+                    var hidden = service.Context.GetCommand(Query(service, "GetDebtorListByInvoiceId", new Dictionary<string, object> { { "invoiceId", 12 }, { "showBlocked", false } }));
+                    var shown = service.Context.GetCommand(Query(service, "GetDebtorListByInvoiceIdWithDeliveryDebtor", new Dictionary<string, object> { { "invoiceId", 12 }, { "showBlocked", true } }));
+
+                    Assert.Contains("WHERE (NOT ([t0].[DeliveryDebtorOnly] = 1)) AND (NOT ([t0].[IsBlocked] = 1))", hidden.CommandText);
+                    Assert.DoesNotContain("IsBlocked] = 1", shown.CommandText);
+                    Assert.Contains("ORDER BY [t0].[Sorting]", shown.CommandText);
+                }
+            });
+        }
+
+        [Fact]
+        public void Time_entries_are_booked_and_approved_in_the_form_the_client_sends()
+        {
+            Assert.Equal(new[] { "jobId", "taskId", "date", "regHours", "regDescription", "intDescription", "tariffId" },
+                DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.JobBook.Status.StatusDomainService)).GetInvokeOperation("TimeRegAddTaskWeekSP").Method.GetParameters().Select(p => p.Name));
+            var approve = DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.TimeAndExpense.TimeAndExpenseDomainService)).GetInvokeOperation("TimeRegApprEmp").Method.GetParameters();
+            Assert.Equal(new[] { "empID", "fromDate", "toDate", "TaskId", "comment" }, approve.Select(p => p.Name));
+            Assert.Equal(typeof(DateTime?), approve[1].ParameterType);
+
+            var procedure = new AttributeMappingSource().GetModel(typeof(WorkBook.Server.Services.TimeAndExpense.TimeAndExpenseDataClassesDataContext))
+                .GetFunction(typeof(WorkBook.Server.Services.TimeAndExpense.TimeAndExpenseDataClassesDataContext).GetMethod("TimeRegApprEmp"));
+            Assert.Equal("dbo.TimeRegApprEmp", procedure.MappedName);
+            Assert.Equal("ApproveDesc", procedure.Parameters.Last().MappedName);
         }
     }
 }
