@@ -310,8 +310,8 @@ namespace WorkBook.Server.Services.JobBook.FetchData {
 		}
 		
 		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.JobInvCopyPlan")]
-		public int JobInvCopyPlan([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="InvId", DbType="Int")] System.Nullable<int> invId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="PlanId", DbType="Int")] System.Nullable<int> planId) {
-			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, invId, planId);
+		public int JobInvCopyPlan([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="InvId", DbType="Int")] System.Nullable<int> invId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="PlanId", DbType="Int")] System.Nullable<int> planId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="opt", DbType="Int")] System.Nullable<int> opt) {
+			IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, invId, planId, opt);
 			return ((int)(result.ReturnValue));
 		}
 		

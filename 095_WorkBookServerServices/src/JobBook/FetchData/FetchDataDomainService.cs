@@ -202,9 +202,9 @@ namespace WorkBook.Server.Services.JobBook.FetchData
         }
 
         // Copies invoice lines from a plan to a target invoice.
-        public void JobInvCopyPlan(int? invId, int? planId)
+        public void JobInvCopyPlan(int? invId, int? planId, int copyMode)
         {
-            int returnValue = DataContext.JobInvCopyPlan(CurrentUser.UserID, invId, planId);
+            int returnValue = DataContext.JobInvCopyPlan(CurrentUser.UserID, invId, planId, copyMode);
 
             if (returnValue != 0)
             {
