@@ -20,13 +20,13 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
         private StorageProviderService storageProviderService = new StorageProviderService(false);
 
         [Query()]
-        public IQueryable<SP_SubsListInvoice> ListInvoice(Int32 subsID,  DateTime calcDate, Int32 subsCustId, bool previewOnly) {
+        public IQueryable<SP_SubsListInvoice> ListInvoice(Int32 subsID,  DateTime calcDate, Int32 subsCustId, bool previewOnly, DateTime? invoiceDate) {
             if (calcDate.Year == 1) {
                 return null;
             }
 
             var invociec = (Int32)InvoiceCreditNoteType.Invoice; 
-            SP_SubsListInvoice[] results = this.DataContext.SubsListInvoices(CurrentUser.UserID, subsID, calcDate, invociec, previewOnly,subsCustId).ToArray();
+            SP_SubsListInvoice[] results = this.DataContext.SubsListInvoices(CurrentUser.UserID, subsID, calcDate, invociec, previewOnly,subsCustId, invoiceDate ?? calcDate).ToArray();
 
             if (!previewOnly) {
                 //create the dir for the created invoices

@@ -533,11 +533,11 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
 
         }
 
-        public IQueryable<wbEnum> GetEnums(int id) {
+        public IQueryable<wbEnum> GetEnums(int id, int valnum) {
             var items =
                 (from wbe in this.DataContext.wbEnums
                  join wbl in this.DataContext.wbEnumLangs on wbe.EnumHdrId equals wbl.EnumHdrId
-                 where wbe.EnumVal == wbl.EnumVal && wbe.EnumHdrId == id && wbl.LangId == CurrentUser.InterfaceLCID
+                 where wbe.EnumVal == wbl.EnumVal && wbe.EnumHdrId == id && wbe.ValNum == valnum && wbl.LangId == CurrentUser.InterfaceLCID
                          orderby wbe.SortIndex, wbe.EnumVal
                          select wbe);
 
