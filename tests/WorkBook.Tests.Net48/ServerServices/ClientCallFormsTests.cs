@@ -171,5 +171,22 @@ namespace WorkBook.Tests.Net48.ServerServices
             Assert.Equal("dbo.TimeRegApprEmp", procedure.MappedName);
             Assert.Equal("ApproveDesc", procedure.Parameters.Last().MappedName);
         }
+
+        [Fact]
+        public void Subscription_invoices_enum_values_and_plan_copies_take_the_clients_arguments()
+        {
+            var subscription = DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDomainService));
+            Assert.Equal(new[] { "subsID", "calcDate", "subsCustId", "previewOnly", "invoiceDate" }, subscription.GetQueryMethod("ListInvoice").Method.GetParameters().Select(p => p.Name));
+            Assert.Equal(new[] { "id", "valnum" }, subscription.GetQueryMethod("GetEnums").Method.GetParameters().Select(p => p.Name));
+            var list = new AttributeMappingSource().GetModel(typeof(WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDataClassesDataContext))
+                .GetFunction(typeof(WorkBook.Server.Services.FinanceAdministrator.Subscription.SubscriptionDataClassesDataContext).GetMethod("SubsListInvoices"));
+            Assert.Equal(new[] { "UID", "SubsID", "CalcDate", "DataLevel", "OutputOnly", "SubsCustId", "InvoiceDate" }, list.Parameters.Select(p => p.MappedName));
+
+            Assert.Equal(new[] { "invId", "planId", "copyMode" }, DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.JobBook.FetchData.FetchDataDomainService))
+                .GetInvokeOperation("JobInvCopyPlan").Method.GetParameters().Select(p => p.Name));
+            var copy = new AttributeMappingSource().GetModel(typeof(WorkBook.Server.Services.JobBook.FetchData.FetchDataDataClassesDataContext))
+                .GetFunction(typeof(WorkBook.Server.Services.JobBook.FetchData.FetchDataDataClassesDataContext).GetMethod("JobInvCopyPlan"));
+            Assert.Equal(new[] { "UID", "InvId", "PlanId", "opt" }, copy.Parameters.Select(p => p.MappedName));
+        }
     }
 }
