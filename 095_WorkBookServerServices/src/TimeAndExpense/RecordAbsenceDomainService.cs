@@ -57,7 +57,7 @@ namespace WorkBook.Server.Services.TimeAndExpense
 
         // Add create absence request.
         [Invoke]
-        public void AbsenceRequestCreate(int? empID, int? absenceID, string fromDate, string toDate, decimal? hour, string dscr)
+        public string AbsenceRequestCreate(int? empID, int? absenceID, string fromDate, string toDate, decimal? hour, string dscr)
         {
             int errID;
             // Dates are parsed with invariant culture and time is dropped, so the client must send
@@ -67,11 +67,13 @@ namespace WorkBook.Server.Services.TimeAndExpense
             DateTime? openEndDate = string.IsNullOrEmpty(toDate) ? (DateTime?)null : DateTime.Parse(toDate, System.Globalization.CultureInfo.InvariantCulture).Date;
 
             errID = DataContext.AbsenceRequestCreate(CurrentUser.UserID, empID, absenceID, openDate, openEndDate, hour, dscr);
-            // Any non-zero code from the procedure becomes an exception for the client.
+            // Any non-zero code from the procedure becomes an exception for the client; a created request has no
+            // message to show.
             if (errID != 0)
             {
                 ThrowExceptionFromErrorID(errID);
             }
+            return null;
         }
 
         /// <summary>
