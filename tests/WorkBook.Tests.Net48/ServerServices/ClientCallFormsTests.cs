@@ -165,6 +165,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             var approve = DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.TimeAndExpense.TimeAndExpenseDomainService)).GetInvokeOperation("TimeRegApprEmp").Method.GetParameters();
             Assert.Equal(new[] { "empID", "fromDate", "toDate", "TaskId", "comment" }, approve.Select(p => p.Name));
             Assert.Equal(typeof(DateTime?), approve[1].ParameterType);
+            Assert.Equal(typeof(string), DomainServiceDescription.GetDescription(typeof(WorkBook.Server.Services.TimeAndExpense.RecordAbsenceDomainService)).GetInvokeOperation("AbsenceRequestCreate").ReturnType);
 
             var procedure = new AttributeMappingSource().GetModel(typeof(WorkBook.Server.Services.TimeAndExpense.TimeAndExpenseDataClassesDataContext))
                 .GetFunction(typeof(WorkBook.Server.Services.TimeAndExpense.TimeAndExpenseDataClassesDataContext).GetMethod("TimeRegApprEmp"));
