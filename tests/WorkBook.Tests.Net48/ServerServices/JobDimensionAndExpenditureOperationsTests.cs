@@ -1,23 +1,132 @@
-// The operations the client's job dimensions view and job expenditure totals ask of the application server (written
-// with those screens), as the RIA server stand-in describes them: the dimension values are a query of the status data
-// context's DimResult rows, the job's company an invoke on the job expenditure service.
-using System.ServiceModel.DomainServices.Server;
+// The job dimensions view's dimension values and the job expenditure totals' company of a job, run on a recording
+// connection: the SQL and parameters each sends (the dimension values numbered as the DimResult rows' key, the job's
+// SelID read by the job's id) and what each makes of the rows the connection answers.
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Web;
 using WorkBook.Server.Services.JobBook;
 using WorkBook.Server.Services.JobBook.Status;
 using Xunit;
+using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
     public class JobDimensionAndExpenditureOperationsTests
     {
-        [Fact]
-        public void The_dimension_values_are_a_query_and_the_jobs_company_an_invoke()
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class StatusContext : StatusDataClassesDataContext
         {
-            var dimensions = DomainServiceDescription.GetDescription(typeof(DimensionsDomainService));
-            Assert.Equal(typeof(WorkBook.Server.Services.Topbar.JobProperty.DimResult), dimensions.GetQueryMethod("GetDimResultList").AssociatedType);
+            public StatusContext(IDbConnection connection) : base(connection) { }
+        }
 
-            var expenditure = DomainServiceDescription.GetDescription(typeof(JobExpenditureDomainService));
-            Assert.Equal(typeof(int?), expenditure.GetInvokeOperation("GetCompanyIDByJobID").ReturnType);
+        private sealed class DimensionsService : DimensionsDomainService
+        {
+            private readonly StatusDataClassesDataContext context;
+            public DimensionsService(IDbConnection connection) { context = new StatusContext(connection); }
+            protected override StatusDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class ExpenditureContext : JobExpenditureDataClassDataContext
+        {
+            public ExpenditureContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class ExpenditureService : JobExpenditureDomainService
+        {
+            private readonly JobExpenditureDataClassDataContext context;
+            public ExpenditureService(IDbConnection connection) { context = new ExpenditureContext(connection); }
+            protected override JobExpenditureDataClassDataContext CreateDataContext() => context;
+        }
+
+        private static void InRequest(Action action)
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                action();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        private static DataTable Table(string[] columns, Type[] types, params object[][] rows)
+        {
+            var table = new DataTable();
+            for (int i = 0; i < columns.Length; i++)
+            {
+                table.Columns.Add(columns[i], types[i]);
+            }
+            foreach (var row in rows)
+            {
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+
+        private static object Parameter(DbCommand command, string name) =>
+            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
+
+        [Fact]
+        public void The_dimension_values_are_every_dimensions_detail_values_numbered_by_dimension_and_detail()
+        {
+            var connection = new RecordingConnection
+            {
+                Answer = c => Table(new[] { "ID", "DimNum", "DimName", "RefId", "RefName" }, new[] { typeof(int), typeof(int), typeof(string), typeof(int), typeof(string) },
+                    new object[] { 1, 1, "Department", 10, "Sales" },
+                    new object[] { 2, 2, "Region", 20, "North" })
+            };
+            WorkBook.Server.Services.Topbar.JobProperty.DimResult[] values = null;
+            InRequest(() =>
+            {
+                using (var service = new DimensionsService(connection))
+                {
+                    values = service.GetDimResultList().ToArray();
+                }
+            });
+
+            var query = Assert.Single(connection.Commands);
+            Assert.Contains("CAST(ROW_NUMBER() OVER (ORDER BY d.DimNum, dd.DimDtlId) AS int) AS ID", query.CommandText);
+            Assert.Contains("d.DimNum, d.DimName, dd.DimDtlId AS RefId, dd.DimDtlName AS RefName", query.CommandText);
+            Assert.Contains("FROM dbo.Dimension d INNER JOIN dbo.DimensionDetail dd ON dd.DimNum = d.DimNum", query.CommandText);
+            Assert.Empty(query.Parameters);
+            Assert.Equal(new[] { "1 1 Department 10 Sales", "2 2 Region 20 North" },
+                values.Select(v => v.ID + " " + v.DimNum + " " + v.DimName + " " + v.RefId + " " + v.RefName).ToArray());
+        }
+
+        [Fact]
+        public void The_jobs_company_is_the_SelID_of_the_job_read_by_its_id_and_none_for_an_unknown_job()
+        {
+            var known = new RecordingConnection { Answer = c => Table(new[] { "SelID" }, new[] { typeof(int) }, new object[] { 3 }) };
+            var unknown = new RecordingConnection { Answer = c => Table(new[] { "SelID" }, new[] { typeof(int) }) };
+            int? company = 0, none = 0;
+            InRequest(() =>
+            {
+                using (var service = new ExpenditureService(known))
+                {
+                    company = service.GetCompanyIDByJobID(417);
+                }
+                using (var service = new ExpenditureService(unknown))
+                {
+                    none = service.GetCompanyIDByJobID(418);
+                }
+            });
+
+            var query = Assert.Single(known.Commands);
+            Assert.Equal("SELECT SelID FROM dbo.Job WHERE JobID = @p0", query.CommandText);
+            Assert.Equal(417, Parameter(query, "@p0"));
+            Assert.Equal(3, company);
+            Assert.Equal(418, Parameter(Assert.Single(unknown.Commands), "@p0"));
+            Assert.Null(none);
         }
     }
 }

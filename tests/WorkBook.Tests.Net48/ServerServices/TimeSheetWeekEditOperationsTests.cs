@@ -1,44 +1,140 @@
-// The time sheet's week rows (095's TimeAndExpenseDomainService piece for the client's PersonalEntry/Time page) and the
-// mileage periods (MileageDomainService.GetJobDriveRegApproveds for PersonalEntry/Mileage) as the RIA server stand-in
-// describes them to the client's contexts, with the procedures LINQ to SQL calls for the week rows.
+// The time sheet's week rows (GetTimeRegWeekEdits for the client's PersonalEntry/Time) and the mileage periods
+// (GetJobDriveRegApproveds for PersonalEntry/Mileage) run on a recording connection as a signed-in user: the procedure
+// call and parameters the week rows send (the user, the employee, the week's start read as an invariant date, the user's
+// interface language) and the rows they return; the periods' query (the employee's approved periods, newest first) and
+// the open period (ID 0) put before the rows it answers.
+using System;
+using System.Data;
+using System.Data.Common;
 using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.IO;
 using System.Linq;
-using System.ServiceModel.DomainServices.Server;
+using System.Security.Principal;
+using System.Web;
 using WorkBook.Server.Services.TimeAndExpense;
 using WorkBook.Server.Services.TimeAndExpense.Mileage;
+using WorkBook.Utility.Authentication;
 using Xunit;
+using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
     public class TimeSheetWeekEditOperationsTests
     {
-        private static string[] Procedure(System.Type context, string method, out string name)
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class TimeContext : TimeAndExpenseDataClassesDataContext
         {
-            var function = new AttributeMappingSource().GetModel(context).GetFunction(context.GetMethod(method));
-            name = function.MappedName;
-            return function.Parameters.Select(p => p.MappedName).ToArray();
+            public TimeContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class TimeService : TimeAndExpenseDomainService
+        {
+            private readonly TimeAndExpenseDataClassesDataContext context;
+            public TimeService(IDbConnection connection) { context = new TimeContext(connection); }
+            protected override TimeAndExpenseDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class MileageContext : MileageDataClassesDataContext
+        {
+            public MileageContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class MileageService : MileageDomainService
+        {
+            private readonly MileageDataClassesDataContext context;
+            public MileageService(IDbConnection connection) { context = new MileageContext(connection); }
+            protected override MileageDataClassesDataContext CreateDataContext() => context;
+        }
+
+        // A request of the signed-in user "ht2week" (user 57, interface language 1030), cached as the site caches it.
+        private static void AsUser(Action action)
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpRuntime.Cache.Insert("WorkBookUserht2week", new WorkBookUser("ht2week") { UserID = 57, InterfaceLCID = 1030 });
+            var context = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            context.User = new GenericPrincipal(new GenericIdentity("ht2week"), new[] { "Employee" });
+            HttpContext.Current = context;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+                HttpRuntime.Cache.Remove("WorkBookUserht2week");
+            }
+        }
+
+        private static object Parameter(DbCommand command, string name) =>
+            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
+
+        [Fact]
+        public void The_week_rows_are_what_the_fill_procedure_returns_for_the_user_the_employee_the_week_and_the_users_language()
+        {
+            var rows = new DataTable();
+            rows.Columns.Add("WeekEditRecId", typeof(int));
+            rows.Columns.Add("UserId", typeof(int));
+            rows.Columns.Add("EmpId", typeof(int));
+            rows.Columns.Add("SeqNo", typeof(int));
+            rows.Columns.Add("RegDate", typeof(DateTime));
+            rows.Columns.Add("JobId", typeof(int));
+            rows.Rows.Add(901, 57, 12, 1, new DateTime(2026, 3, 2), 4410);
+            rows.Rows.Add(902, 57, 12, 2, new DateTime(2026, 3, 2), 4411);
+            var connection = new RecordingConnection { Answer = c => rows };
+
+            TimeRegWeekEdit[] week = null;
+            AsUser(() =>
+            {
+                using (var service = new TimeService(connection))
+                {
+                    week = service.GetTimeRegWeekEdits(12, "03/02/2026").ToArray();
+                }
+            });
+
+            var fill = Assert.Single(connection.Commands);
+            Assert.Contains("[dbo].[TimeRegWeekEditFillTable] @UID = @p0, @EmpId = @p1, @StartDate = @p2, @LCID = @p3, @WithOutput = @p4", fill.CommandText);
+            Assert.Equal(57, Parameter(fill, "@p0"));
+            Assert.Equal(12, Parameter(fill, "@p1"));
+            Assert.Equal(new DateTime(2026, 3, 2), Parameter(fill, "@p2"));
+            Assert.Equal(1030, Parameter(fill, "@p3"));
+            Assert.Equal(true, Parameter(fill, "@p4"));
+            Assert.Equal(new[] { "901 1 4410", "902 2 4411" }, week.Select(w => w.WeekEditRecId + " " + w.SeqNo + " " + w.JobId).ToArray());
         }
 
         [Fact]
-        public void The_week_rows_are_filled_copied_and_edited_through_their_procedures_and_table()
+        public void The_mileage_periods_are_the_open_period_then_the_employees_approved_periods_newest_first()
         {
-            var timeEntry = DomainServiceDescription.GetDescription(typeof(TimeAndExpenseDomainService));
-            Assert.Equal(typeof(TimeRegWeekEdit), timeEntry.GetQueryMethod("GetTimeRegWeekEdits").AssociatedType);
-            Assert.Equal(typeof(TimeRegWeekEdit), timeEntry.GetQueryMethod("TimeRegCopySeq").AssociatedType);
-            Assert.Equal(typeof(TimeRegWeekEdit), timeEntry.GetQueryMethod("CopyWeek").AssociatedType);
-            Assert.Equal("InsertTimeRegWeekEdit", timeEntry.GetSubmitMethod(typeof(TimeRegWeekEdit), DomainOperation.Insert).Name);
-            Assert.Equal("UpdateTimeRegWeekEdit", timeEntry.GetSubmitMethod(typeof(TimeRegWeekEdit), DomainOperation.Update).Name);
-            Assert.Equal("DeleteTimeRegWeekEdit", timeEntry.GetSubmitMethod(typeof(TimeRegWeekEdit), DomainOperation.Delete).Name);
+            var approved = new DataTable();
+            approved.Columns.Add("DriveRegApprovedID", typeof(int));
+            approved.Columns.Add("RessID", typeof(int));
+            approved.Columns.Add("ApprovedManagerRess", typeof(int));
+            approved.Columns.Add("ApprovedManagerDate", typeof(DateTime));
+            approved.Columns.Add("Description", typeof(string));
+            approved.Columns.Add("PaymentDone", typeof(bool));
+            approved.Columns.Add("PaymentDoneDate", typeof(DateTime));
+            approved.Rows.Add(31, 12, 5, new DateTime(2026, 2, 28), "February", true, DBNull.Value);
+            approved.Rows.Add(24, 12, 5, new DateTime(2026, 1, 31), "January", true, DBNull.Value);
+            var connection = new RecordingConnection { Answer = c => approved };
 
-            string name;
-            var context = typeof(TimeAndExpenseDataClassesDataContext);
-            Assert.Equal(new[] { "UID", "EmpId", "StartDate", "LCID", "WithOutput" }, Procedure(context, "TimeRegWeekEditFillTable", out name));
-            Assert.Equal("dbo.TimeRegWeekEditFillTable", name);
-            Assert.Equal(new[] { "UID", "EmpId", "CopyDate", "NewDate" }, Procedure(context, "TimeRegCopyWeek", out name));
-            Assert.Equal("dbo.TimeRegCopyWeek", name);
+            JobDriveRegApproved[] periods = null;
+            AsUser(() =>
+            {
+                using (var service = new MileageService(connection))
+                {
+                    periods = service.GetJobDriveRegApproveds(12).ToArray();
+                }
+            });
 
-            var mileage = DomainServiceDescription.GetDescription(typeof(MileageDomainService));
-            Assert.Equal(typeof(JobDriveRegApproved), mileage.GetQueryMethod("GetJobDriveRegApproveds").AssociatedType);
+            var query = Assert.Single(connection.Commands);
+            Assert.Contains("FROM [dbo].[JobDriveRegApproved] AS [t0]", query.CommandText);
+            Assert.Contains("WHERE ([t0].[RessID] = @p0) AND ([t0].[DriveRegApprovedID] <> @p1)", query.CommandText);
+            Assert.Contains("ORDER BY [t0].[ApprovedManagerDate] DESC", query.CommandText);
+            Assert.Equal(12, Parameter(query, "@p0"));
+            Assert.Equal(0, Parameter(query, "@p1"));
+            Assert.Equal(new[] { "0 12 ", "31 12 February", "24 12 January" }, periods.Select(p => p.DriveRegApprovedID + " " + p.RessID + " " + p.Description).ToArray());
         }
     }
 }
