@@ -194,6 +194,15 @@ namespace WorkBook.Tasks.Module.Services
 			if (await Get(new TaskRequest { Id = request.Id }) == null)
 				throw MessageException(MessageEnum.TaskNotFound);
 
+			return await Delete(new TaskDeleteForceRequest { Id = request.Id });
+		}
+
+		/// <summary>
+		/// Deletes a task from inside the service (047's calendar sync, 048's task move test): the PlanTaskDelete procedure as
+		/// above, without the user's job access check.
+		/// </summary>
+		public async Task<bool> Delete(TaskDeleteForceRequest request)
+		{
 			using var command = Db.SqlProc("PlanTaskDelete", new { UID = UserSession.UserId, TaskId = request.Id });
 			var isDeleted = command.AddSqlParameter("IsDeleted", System.Data.SqlDbType.Bit, null, ParameterDirection.Output);
 			await command.ExecuteNonQueryAsync();

@@ -72,6 +72,33 @@ namespace WorkBook.Tasks.Module.Services
 			}).ToArray());
 		}
 
+		/// <summary>
+		/// A booking removed by its id from inside the service (047's calendar sync): a booking on a task from outside only
+		/// with AllowEditExternal (as .3's insert checks); the booker is told, as the booking delete by task and resource does.
+		/// </summary>
+		public async Task<bool> Delete(TaskResourceDeleteByIdInternalRequest request)
+		{
+			var taskRes = await Db.SingleByIdAsync<TaskResDTO>(request.Id);
+			if (taskRes == null)
+				throw MessageException(MessageEnum.RecordCouldNotBeFound);
+
+			var task = await Db.SingleByIdAsync<TaskDTO>(taskRes.TaskId);
+			if (!request.AllowEditExternal && task != null && task.FromExternal)
+				throw MessageException(MessageEnum.ExternalRecordMayNotBeEdited);
+
+			await Db.DeleteAsync<TaskResDTO>(x => x.Id == taskRes.Id);
+			SendToUser(UserSession.UserId, "TaskResourceUpdated", new
+			{
+				TaskResId = taskRes.Id,
+				ResourceId = taskRes.ResId,
+				TaskId = taskRes.TaskId,
+				SenderId = UserSession.UserId,
+				Action = "Delete"
+			});
+
+			return true;
+		}
+
 		/// <summary>A phase added from inside the service (070's job plans, 047's calendar sync): .6's insertPhaseInteral.</summary>
 		public async Task<TaskPhaseDTO> Post(InsertTaskPhaseInternalRequest request)
 		{

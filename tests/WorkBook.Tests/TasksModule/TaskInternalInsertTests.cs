@@ -18,7 +18,7 @@ namespace WorkBook.Tests.TasksModule;
 
 /// <summary>
 /// The in-process booking and phase inserts (TaskResourceInsertInternalRequest[], InsertTaskPhaseInternalRequest) that
-/// 070's job plans send, through TaskModule's TaskService (TaskServiceBase.InternalRequests.cs).
+/// 070's job plans send, and the booking and task deletes 047's calendar sync sends, through TaskModule's TaskService (TaskServiceBase.InternalRequests.cs).
 /// </summary>
 [Collection(ModuleHostCollection.Name)]
 public class TaskInternalInsertTests
@@ -87,6 +87,38 @@ public class TaskInternalInsertTests
         Assert.Equal(1, insert.Values["PhsColorIdValue"]);
         Assert.Equal("Design", insert.Values["PhsNameValue"]);
         Assert.Equal("PhaseUpdated", Assert.Single(channels.Sent));
+    }
+
+    [Fact]
+    public async Task A_calendar_booking_on_a_task_from_outside_is_removed_by_its_id()
+    {
+        var channels = new Channels();
+        using var host = new ModuleTestHost(new TaskModule());
+        host.Container.Register<INotificationSinkFactory>(channels);
+        host.Connection.Answer = c =>
+            !c.CommandText.StartsWith("SELECT") ? null
+            : c.CommandText.Contains("FROM \"TaskRes\"") ? RecordingConnection.Table(new[] { "TaskResId", "TaskId", "ResId" }, new object[] { 5, 7, 3 })
+            : c.CommandText.Contains("FROM \"Task\"") ? RecordingConnection.Table(new[] { "TaskId", "FromExternal" }, new object[] { 7, true })
+            : null;
+
+        Assert.True(await host.SendAsync<bool>(new TaskResourceDeleteByIdInternalRequest { Id = 5, AllowEditExternal = true }, "DELETE"));
+
+        var delete = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
+        Assert.Contains("\"TaskRes\"", delete.CommandText);
+        Assert.Contains(5, delete.Values.Values);
+        Assert.Equal("TaskResourceUpdated", Assert.Single(channels.Sent));
+    }
+
+    [Fact]
+    public async Task A_forced_task_delete_runs_the_plan_procedure_without_the_access_read()
+    {
+        using var host = new ModuleTestHost(new TaskModule());
+
+        await host.SendAsync<bool>(new TaskDeleteForceRequest { Id = 12 }, "DELETE");
+
+        var delete = Assert.Single(host.Connection.Commands);
+        Assert.Contains("PlanTaskDelete", delete.CommandText);
+        Assert.Contains(12, delete.Values.Values);
     }
 
     private sealed class Channels : INotificationSinkFactory, INotificationSink
