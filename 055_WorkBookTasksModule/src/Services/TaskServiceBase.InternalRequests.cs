@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Task;
@@ -95,6 +96,27 @@ namespace WorkBook.Tasks.Module.Services
 				SenderId = UserSession.UserId,
 				Action = "Delete"
 			});
+
+			return true;
+		}
+
+		/// <summary>
+		/// Moves a task into another job's plan (047's calendar sync): the TicketMove procedure (with the parameters 095's
+		/// ticket data context gives it) moves it, and a given phase number is written to the moved task.
+		/// </summary>
+		public async Task<bool> Post(MoveTaskToJobRequest request)
+		{
+			using (var command = Db.SqlProc("TicketMove", new { UID = UserSession.UserId, TaskId = request.Id, PlanId = request.PlanId, JobId = request.JobId }))
+			{
+				var errorNo = command.AddSqlParameter("ReturnValue", System.Data.SqlDbType.Int, null, System.Data.ParameterDirection.ReturnValue);
+				await command.ExecuteNonQueryAsync();
+				var error = errorNo.ParseDbParameter<int>();
+				if (error != 0)
+					throw new WorkBook.Shared.ServiceModel.Exceptions.WorkBookServerException($"Task {request.Id} could not be moved to job {request.JobId} (TicketMove gave error {error})");
+			}
+
+			if (request.PhaseNumber.HasValue)
+				await Db.UpdateOnlyAsync(() => new TaskDTO { PhaseNumber = request.PhaseNumber.Value }, x => x.Id == request.Id);
 
 			return true;
 		}

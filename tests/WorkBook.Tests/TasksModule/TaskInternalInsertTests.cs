@@ -18,7 +18,7 @@ namespace WorkBook.Tests.TasksModule;
 
 /// <summary>
 /// The in-process booking and phase inserts (TaskResourceInsertInternalRequest[], InsertTaskPhaseInternalRequest) that
-/// 070's job plans send, and the booking and task deletes 047's calendar sync sends, through TaskModule's TaskService (TaskServiceBase.InternalRequests.cs).
+/// 070's job plans send, and the booking and task deletes and the task move 047's calendar sync sends, through TaskModule's TaskService (TaskServiceBase.InternalRequests.cs).
 /// </summary>
 [Collection(ModuleHostCollection.Name)]
 public class TaskInternalInsertTests
@@ -119,6 +119,20 @@ public class TaskInternalInsertTests
         var delete = Assert.Single(host.Connection.Commands);
         Assert.Contains("PlanTaskDelete", delete.CommandText);
         Assert.Contains(12, delete.Values.Values);
+    }
+
+    [Fact]
+    public async Task A_calendar_task_is_moved_by_the_ticket_move_procedure_into_the_given_phase()
+    {
+        using var host = new ModuleTestHost(new TaskModule());
+
+        Assert.True(await host.SendAsync<bool>(new MoveTaskToJobRequest { Id = 7, JobId = 20, PlanId = 40, PhaseNumber = 3, MoveToCalendarSyncJob = true }, "POST"));
+
+        var move = host.Connection.Commands[0];
+        Assert.Contains("TicketMove", move.CommandText);
+        Assert.Equal(new object[] { 7, 40, 20 }, new[] { move.Values["TaskId"], move.Values["PlanId"], move.Values["JobId"] });
+        var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+        Assert.Contains(3, update.Values.Values);
     }
 
     private sealed class Channels : INotificationSinkFactory, INotificationSink
