@@ -121,6 +121,19 @@ namespace WorkBook.Tasks.Module.Services
 			return true;
 		}
 
+		/// <summary>
+		/// The main folder of a task (062's document approvals file under it): a task the user reaches (read as Get(TaskRequest)
+		/// reads it), its first folder of the GetTaskFolderUncList procedure, as 098's task file service lists them.
+		/// </summary>
+		public async Task<string> Get(TaskFolderPathRequest request)
+		{
+			if (await Get(new TaskRequest { Id = request.Id }) == null)
+				throw MessageException(MessageEnum.TaskNotFound);
+
+			var folders = await Db.SqlListAsync<TaskFolderUncList>("EXEC GetTaskFolderUncList @taskId", new { taskId = request.Id });
+			return folders.FirstOrDefault()?.UNC;
+		}
+
 		/// <summary>A phase added from inside the service (070's job plans, 047's calendar sync): .6's insertPhaseInteral.</summary>
 		public async Task<TaskPhaseDTO> Post(InsertTaskPhaseInternalRequest request)
 		{

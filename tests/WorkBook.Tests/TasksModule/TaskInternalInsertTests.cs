@@ -18,7 +18,7 @@ namespace WorkBook.Tests.TasksModule;
 
 /// <summary>
 /// The in-process booking and phase inserts (TaskResourceInsertInternalRequest[], InsertTaskPhaseInternalRequest) that
-/// 070's job plans send, and the booking and task deletes and the task move 047's calendar sync sends, through TaskModule's TaskService (TaskServiceBase.InternalRequests.cs).
+/// 070's job plans send, and the booking and task deletes and the task move 047's calendar sync sends, and the task folder path 062 reads, through TaskModule's TaskService (TaskServiceBase.InternalRequests.cs).
 /// </summary>
 [Collection(ModuleHostCollection.Name)]
 public class TaskInternalInsertTests
@@ -133,6 +133,26 @@ public class TaskInternalInsertTests
         Assert.Equal(new object[] { 7, 40, 20 }, new[] { move.Values["TaskId"], move.Values["PlanId"], move.Values["JobId"] });
         var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
         Assert.Contains(3, update.Values.Values);
+    }
+
+    private sealed class JobAccessQueryPlugin : IPlugin
+    {
+        public void Register(IAppHost appHost) => appHost.RegisterService(typeof(TaskAccessTests.JobAccessQuery));
+    }
+
+    [Fact]
+    public async Task A_tasks_main_folder_is_the_first_folder_the_procedure_lists()
+    {
+        using var host = new ModuleTestHost(new TaskModule(), new JobAccessQueryPlugin());
+        host.Connection.Answer = c =>
+            c.CommandText.Contains("GetTaskFolderUncList") ? RecordingConnection.Table(new[] { "JobFilderId", "UNC" }, new object[] { 1, @"\\fs\jobs\20\Tasks\7" }, new object[] { 2, @"\\fs2\7" })
+            : c.CommandText.Contains("\"Task\"") ? RecordingConnection.Table(new[] { "TaskId", "PlanId" }, new object[] { 7, 11 })
+            : null;
+
+        var path = await host.SendAsync<string>(new TaskFolderPathRequest { Id = 7 }, "GET");
+
+        Assert.Equal(@"\\fs\jobs\20\Tasks\7", path);
+        Assert.Contains(7, Assert.Single(host.Connection.Commands, c => c.CommandText.Contains("GetTaskFolderUncList")).Values.Values);
     }
 
     private sealed class Channels : INotificationSinkFactory, INotificationSink
