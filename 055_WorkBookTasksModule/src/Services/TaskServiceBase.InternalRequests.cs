@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
+using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.Task;
 using WorkBook.Shared.ServiceModel.Requests.Task;
@@ -70,6 +71,67 @@ namespace WorkBook.Tasks.Module.Services
 				SkipRunAutomaticCapacityCalculation = r.SkipRunAutomaticCapacityCalculation,
 				AllowEditExternal = r.AllowEditExternal ?? false,
 			}).ToArray());
+		}
+
+		/// <summary>
+		/// A booking removed by its id from inside the service (047's calendar sync): a booking on a task from outside only
+		/// with AllowEditExternal (as .3's insert checks); the booker is told, as the booking delete by task and resource does.
+		/// </summary>
+		public async Task<bool> Delete(TaskResourceDeleteByIdInternalRequest request)
+		{
+			var taskRes = await Db.SingleByIdAsync<TaskResDTO>(request.Id);
+			if (taskRes == null)
+				throw MessageException(MessageEnum.RecordCouldNotBeFound);
+
+			var task = await Db.SingleByIdAsync<TaskDTO>(taskRes.TaskId);
+			if (!request.AllowEditExternal && task != null && task.FromExternal)
+				throw MessageException(MessageEnum.ExternalRecordMayNotBeEdited);
+
+			await Db.DeleteAsync<TaskResDTO>(x => x.Id == taskRes.Id);
+			SendToUser(UserSession.UserId, "TaskResourceUpdated", new
+			{
+				TaskResId = taskRes.Id,
+				ResourceId = taskRes.ResId,
+				TaskId = taskRes.TaskId,
+				SenderId = UserSession.UserId,
+				Action = "Delete"
+			});
+
+			return true;
+		}
+
+		/// <summary>
+		/// Moves a task into another job's plan (047's calendar sync): the TicketMove procedure (with the parameters 095's
+		/// ticket data context gives it) moves it, and a given phase number is written to the moved task.
+		/// </summary>
+		public async Task<bool> Post(MoveTaskToJobRequest request)
+		{
+			using (var command = Db.SqlProc("TicketMove", new { UID = UserSession.UserId, TaskId = request.Id, PlanId = request.PlanId, JobId = request.JobId }))
+			{
+				var errorNo = command.AddSqlParameter("ReturnValue", System.Data.SqlDbType.Int, null, System.Data.ParameterDirection.ReturnValue);
+				await command.ExecuteNonQueryAsync();
+				var error = errorNo.ParseDbParameter<int>();
+				if (error != 0)
+					throw new WorkBook.Shared.ServiceModel.Exceptions.WorkBookServerException($"Task {request.Id} could not be moved to job {request.JobId} (TicketMove gave error {error})");
+			}
+
+			if (request.PhaseNumber.HasValue)
+				await Db.UpdateOnlyAsync(() => new TaskDTO { PhaseNumber = request.PhaseNumber.Value }, x => x.Id == request.Id);
+
+			return true;
+		}
+
+		/// <summary>
+		/// The main folder of a task (062's document approvals file under it): a task the user reaches (read as Get(TaskRequest)
+		/// reads it), its first folder of the GetTaskFolderUncList procedure, as 098's task file service lists them.
+		/// </summary>
+		public async Task<string> Get(TaskFolderPathRequest request)
+		{
+			if (await Get(new TaskRequest { Id = request.Id }) == null)
+				throw MessageException(MessageEnum.TaskNotFound);
+
+			var folders = await Db.SqlListAsync<TaskFolderUncList>("EXEC GetTaskFolderUncList @taskId", new { taskId = request.Id });
+			return folders.FirstOrDefault()?.UNC;
 		}
 
 		/// <summary>A phase added from inside the service (070's job plans, 047's calendar sync): .6's insertPhaseInteral.</summary>
