@@ -1,4 +1,7 @@
 using System.Threading.Tasks;
+using ServiceStack;
+using WorkBook.Shared.Constants;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Core.Helpers;
 using WorkBookService = WorkBook.RestEngine.WorkBookService;
 
@@ -13,6 +16,8 @@ public partial class CoreService : WorkBookService
 {
     public async Task Post(SystemVariableUpdateRequest request)
     {
+        if (!Request.IsInProcessRequest() && UserSession.UserAccountType != (int)UserAccountTypeEnum.Dev)
+            throw new WorkBookMessageException("Access not allowed");
         await SetSystemVariable(request.Id, request.Value);
     }
 }

@@ -203,6 +203,9 @@ namespace WorkBook.Tasks.Module.Services
 		/// </summary>
 		public async Task<bool> Delete(TaskDeleteForceRequest request)
 		{
+			if (!Request.IsInProcessRequest())
+				throw new WorkBookServerException("Access to request was denied.");
+
 			using var command = Db.SqlProc("PlanTaskDelete", new { UID = UserSession.UserId, TaskId = request.Id });
 			var isDeleted = command.AddSqlParameter("IsDeleted", System.Data.SqlDbType.Bit, null, ParameterDirection.Output);
 			await command.ExecuteNonQueryAsync();

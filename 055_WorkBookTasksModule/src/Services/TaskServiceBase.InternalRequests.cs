@@ -1,11 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
+using ServiceStack;
 using System.Threading.Tasks;
 using ServiceStack.OrmLite;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.DataAccess.Validation;
 using WorkBook.RestEngine.Patching;
 using WorkBook.Shared.ServiceModel.DTO.Task;
+using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.Task;
 using TaskDTO = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 
@@ -58,6 +60,9 @@ namespace WorkBook.Tasks.Module.Services
 		/// <summary>The bookings of a new price quote plan (070's CreateTasksFromPriceQuoteLines), as one batch in request order.</summary>
 		public async Task<List<TaskResDTO>> Put(TaskResourceInsertInternalRequest[] requests)
 		{
+			if (!Request.IsInProcessRequest())
+				throw new WorkBookServerException("Access to request was denied.");
+
 			return await InsertTaskResInternal(requests.Select(r => new TaskResourceInternalInsertRequest
 			{
 				Request = new TaskResourceInsertRequest
@@ -79,6 +84,9 @@ namespace WorkBook.Tasks.Module.Services
 		/// </summary>
 		public async Task<bool> Delete(TaskResourceDeleteByIdInternalRequest request)
 		{
+			if (!Request.IsInProcessRequest())
+				throw new WorkBookServerException("Access to request was denied.");
+
 			var taskRes = await Db.SingleByIdAsync<TaskResDTO>(request.Id);
 			if (taskRes == null)
 				throw MessageException(MessageEnum.RecordCouldNotBeFound);
