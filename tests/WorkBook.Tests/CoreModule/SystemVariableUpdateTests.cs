@@ -23,7 +23,7 @@ public class SystemVariableUpdateTests
             ? RecordingConnection.Table(new[] { "VarId", "VariableNavn", "DataType" }, new object[] { (int)SystemVariableEnum.PageroInvoiceEmail, "PageroInvoiceEmail", (int)SystemVariableDataType.Text })
             : null;
 
-        await host.SendAsync<object>(new SystemVariableUpdateRequest { Id = SystemVariableEnum.PageroInvoiceEmail, Value = "inv@wb.example" }, "POST");
+        await host.SendAsync<object>(new SystemVariableUpdateRequest { Id = SystemVariableEnum.PageroInvoiceEmail, Value = "inv@wb.example" }, "POST", inProcess: true);
 
         var update = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
         Assert.Contains("SysVariabler", update.CommandText);

@@ -52,10 +52,13 @@ public sealed class ModuleTestHost : ServiceStackHost
         Plugins.AddRange(plugins);
     }
 
-    /// <summary>Runs the request as the verb would (GET, POST, PUT, PATCH, DELETE) and gives the service's answer.</summary>
-    public async Task<T> SendAsync<T>(object requestDto, string verb = "POST")
+    /// <summary>
+    /// Runs the request as the verb would (GET, POST, PUT, PATCH, DELETE) and gives the service's answer; inProcess sends
+    /// it as a service inside the process does.
+    /// </summary>
+    public async Task<T> SendAsync<T>(object requestDto, string verb = "POST", bool inProcess = false)
     {
-        var request = new BasicRequest(requestDto) { Verb = verb };
+        var request = inProcess ? new BasicRequest(requestDto, RequestAttributes.InProcess) { Verb = verb } : new BasicRequest(requestDto) { Verb = verb };
         request.Items[Keywords.Session] = Session;
         return (T)await ServiceController.ExecuteAsync(requestDto, request);
     }

@@ -57,7 +57,7 @@ public class TaskInternalInsertTests
         {
             new TaskResourceInsertInternalRequest { Id = 7, Hours = 2m, SkipActiveCheck = true, IgnoreAccess = true },
             new TaskResourceInsertInternalRequest { Id = 8, Hours = 3.5m, SkipActiveCheck = true, IgnoreAccess = true },
-        }, "PUT");
+        }, "PUT", inProcess: true);
 
         Assert.Equal(new[] { 7, 8 }, bookings.Select(b => b.TaskId));
         var inserts = host.Connection.Commands.Where(c => c.CommandText.StartsWith("INSERT") && c.CommandText.Contains("\"TaskRes\"")).ToList();
@@ -101,7 +101,7 @@ public class TaskInternalInsertTests
             : c.CommandText.Contains("FROM \"Task\"") ? RecordingConnection.Table(new[] { "TaskId", "FromExternal" }, new object[] { 7, true })
             : null;
 
-        Assert.True(await host.SendAsync<bool>(new TaskResourceDeleteByIdInternalRequest { Id = 5, AllowEditExternal = true }, "DELETE"));
+        Assert.True(await host.SendAsync<bool>(new TaskResourceDeleteByIdInternalRequest { Id = 5, AllowEditExternal = true }, "DELETE", inProcess: true));
 
         var delete = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("DELETE"));
         Assert.Contains("\"TaskRes\"", delete.CommandText);
@@ -113,8 +113,10 @@ public class TaskInternalInsertTests
     public async Task A_forced_task_delete_runs_the_plan_procedure_without_the_access_read()
     {
         using var host = new ModuleTestHost(new TaskModule());
+        await Assert.ThrowsAsync<WorkBook.Shared.ServiceModel.Exceptions.WorkBookServerException>(
+            () => host.SendAsync<bool>(new TaskDeleteForceRequest { Id = 12 }, "DELETE"));
 
-        await host.SendAsync<bool>(new TaskDeleteForceRequest { Id = 12 }, "DELETE");
+        await host.SendAsync<bool>(new TaskDeleteForceRequest { Id = 12 }, "DELETE", inProcess: true);
 
         var delete = Assert.Single(host.Connection.Commands);
         Assert.Contains("PlanTaskDelete", delete.CommandText);
