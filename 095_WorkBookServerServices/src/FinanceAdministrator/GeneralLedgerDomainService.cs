@@ -189,10 +189,10 @@ namespace WorkBook.Server.Services.FinanceAdministrator
          }
 
         [Invoke]
-         public int CopyReverseJournal(int compId, int selectedJournalNo, string voucherNumber, int turnAmount, DateTime? postdate)
+         public int CopyReverseJournal(int compId, int selectedJournalNo, string voucherNumber, int turnAmount, DateTime? postdate, int? journalType)
          {
              int? newJournalNo = null;
-             int errId = this.DataContext.FinJournalCopyTurnNewJournal(CurrentUser.UserID, compId, selectedJournalNo, voucherNumber, postdate, turnAmount, ref newJournalNo);
+             int errId = this.DataContext.FinJournalCopyTurnNewJournal(CurrentUser.UserID, compId, selectedJournalNo, voucherNumber, postdate, turnAmount, ref newJournalNo, journalType);
              if (errId != (int)ErrorIds.NoErrors)
              {
                  ThrowExceptionFromErrorID(errId);

@@ -406,7 +406,7 @@ namespace WorkBook.Server.Services.JobBook
             int? jobId, int? comdepId, DateTime? jobClosedate, int? teamId, int? timeRegAllow, string jobfolder,
             int? jobManEmpId, int? accManEmpId, string jobDescr, int? addMatrFeeId, DateTime? startdate,
             bool? createNewJobDetail, bool? isChargeable, int? debID, bool? doNotcreateJobFolder, int? pricelistID,
-            int? contactResId, int? salesManagerEmpId, int? productionManagerEmpId, bool? retainerJob, List<int> JobFolderIds, int? deliveryId, int? TicketCouponTypeId)
+            int? contactResId, int? salesManagerEmpId, int? productionManagerEmpId, bool? retainerJob, List<int> JobFolderIds, int? deliveryId, int? TicketCouponTypeId, string CustOrderNo)
         {
             int retVal = DataContext.JobManCreateNew(companyId, uid, jobname, projectId, jobStatusId, jobTypeId,
                                                      ref jobId, comdepId, jobClosedate,
@@ -426,6 +426,12 @@ namespace WorkBook.Server.Services.JobBook
             if (jobId.HasValue && retainerJob.HasValue)
             {
                     DataContext.Jobs.Where(j => j.JobID == jobId.Value).SingleOrDefault().RetainerJob = retainerJob.Value;
+                    DataContext.SubmitChanges();
+            }
+
+            if (jobId.HasValue && CustOrderNo != null)
+            {
+                    DataContext.Jobs.Where(j => j.JobID == jobId.Value).SingleOrDefault().CustOrderNo = CustOrderNo;
                     DataContext.SubmitChanges();
             }
 

@@ -105,12 +105,12 @@ namespace WorkBook.Server.Services.Selvovo
         /// <param name="companyID">The company ID.</param>
         /// <param name="arpAccGrpID">The arp acc GRP ID.</param>
         [Invoke]
-        public void CreateDebtorFromCustomer(int customerID, int companyID, int arpAccGrpID)
+        public void CreateDebtorFromCustomer(int customerID, int companyID, int arpAccGrpID, int? arpVatId, int? taxCodeId)
         {
             // The value is initialised because a ref argument must be definitely assigned. The
             // procedure may overwrite it.
             int? newDebtorID = 0;
-            int returnValue = this.DataContext.ArpCreateFromCust(CurrentUser.UserID, customerID, companyID, arpAccGrpID, ref newDebtorID);
+            int returnValue = this.DataContext.ArpCreateFromCust(CurrentUser.UserID, customerID, companyID, arpAccGrpID, ref newDebtorID, arpVatId, taxCodeId);
 
             // A nonzero return signals an error, so the exception is thrown whatever newDebtorID
             // holds.

@@ -121,12 +121,12 @@ namespace WorkBook.Server.Services.Selvovo
         }
         
         [global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.ArpCreateFromCust")]
-        public int ArpCreateFromCust([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CustId", DbType="Int")] System.Nullable<int> custId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ArpAccGrpID", DbType="Int")] System.Nullable<int> arpAccGrpID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ArpAccId", DbType="Int")] ref System.Nullable<int> arpAccId)
+        public int ArpCreateFromCust([global::System.Data.Linq.Mapping.ParameterAttribute(Name="UID", DbType="Int")] System.Nullable<int> uID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CustId", DbType="Int")] System.Nullable<int> custId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="CompId", DbType="Int")] System.Nullable<int> compId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ArpAccGrpID", DbType="Int")] System.Nullable<int> arpAccGrpID, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ArpAccId", DbType="Int")] ref System.Nullable<int> arpAccId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ARPVatId", DbType="Int")] System.Nullable<int> arpVatId, [global::System.Data.Linq.Mapping.ParameterAttribute(Name="ARPArTaxId", DbType="Int")] System.Nullable<int> arpArTaxId)
         {
             // The ref argument is passed in so the procedure sees the caller's value; after the
             // call the output is read back from position 4, the zero-based index of ArpAccId in
             // the parameter list.
-            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, custId, compId, arpAccGrpID, arpAccId);
+            IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, custId, compId, arpAccGrpID, arpAccId, arpVatId, arpArTaxId);
             // Position 4 must match arpAccId's place in the signature; reordering or adding
             // parameters before it reads back the wrong value.
             arpAccId = ((System.Nullable<int>)(result.GetParameterValue(4)));
