@@ -12,7 +12,7 @@ namespace WorkBook.Server.Services.JobBook.Status
 {
     public partial class DimensionsDomainService
     {
-        public int JobManMoveCust(int? jobID, int? toCustID, int? toProjectID)
+        public JobManMoveCustResult JobManMoveCust(int? jobID, int? toCustID, int? toProjectID)
         {
             // Folder locations are captured before the move because the stored procedure changes
             // them; this snapshot is the only source for each folder's old UNC path.
@@ -49,9 +49,9 @@ namespace WorkBook.Server.Services.JobBook.Status
                         catch { tError = -11; }
             }
 
-            // Returns 0 when every matched folder moved, or -11 when at least one folder was
+            // ErrorNumber is 0 when every matched folder moved, or -11 when at least one folder was
             // skipped for a provider change or failed to move.
-            return tError;
+            return new JobManMoveCustResult { ErrorNumber = tError };
         }
     }
 }

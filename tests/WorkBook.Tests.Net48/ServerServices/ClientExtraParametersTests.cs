@@ -1,0 +1,157 @@
+// Operations of 095 whose proxies send a parameter the server did not take, or expect another result type: each is taken from the RIA server
+// stand-in's description, invoked with the arguments bound by the proxy's parameter names, and its procedure call
+// read on a recording connection.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.IO;
+using System.Linq;
+using System.ServiceModel.DomainServices.Server;
+using System.Web;
+using WorkBook.Server.Services.FinanceAdministrator;
+using WorkBook.Server.Services.JobBook.Status;
+using WorkBook.Server.Services.Selvovo;
+using Xunit;
+using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class ClientExtraParametersTests
+    {
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class GeneralLedgerContext : GeneralLedgerDataClassesDataContext
+        {
+            public GeneralLedgerContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class GeneralLedgerService : GeneralLedgerDomainService
+        {
+            private readonly GeneralLedgerDataClassesDataContext context;
+            public GeneralLedgerService(IDbConnection connection) { context = new GeneralLedgerContext(connection); }
+            protected override GeneralLedgerDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class BasicDataContext : BasicDataDataClassesDataContext
+        {
+            public BasicDataContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class BasicDataService : BasicDataDomainService
+        {
+            private readonly BasicDataDataClassesDataContext context;
+            public BasicDataService(IDbConnection connection) { context = new BasicDataContext(connection); }
+            protected override BasicDataDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class StatusContext : StatusDataClassesDataContext
+        {
+            public StatusContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class DimensionsService : DimensionsDomainService
+        {
+            private readonly StatusDataClassesDataContext context;
+            public DimensionsService(IDbConnection connection) { context = new StatusContext(connection); }
+            protected override StatusDataClassesDataContext CreateDataContext() => context;
+        }
+
+        private static void InRequest(Action action)
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                action();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        // The invoke operation as the stand-in finds it, run with the arguments that the proxy names.
+        private static object Invoke(DomainService service, string name, Dictionary<string, object> proxyParameters)
+        {
+            var entry = DomainServiceDescription.GetDescription(service.GetType()).GetInvokeOperation(name);
+            return entry.Invoke(service, entry.Method.GetParameters().Select(p => proxyParameters[p.Name]).ToArray());
+        }
+
+        private static object Parameter(DbCommand command, string name) =>
+            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
+
+        [Fact]
+        public void Copying_a_journal_reversed_passes_the_journal_type_to_the_procedure()
+        {
+            InRequest(() =>
+            {
+                var connection = new RecordingConnection();
+                using (var service = new GeneralLedgerService(connection))
+                {
+                    Invoke(service, "CopyReverseJournal", new Dictionary<string, object>
+                    {
+                        { "compId", 3 }, { "selectedJournalNo", 41 }, { "voucherNumber", "V-9" }, { "turnAmount", 1 },
+                        { "postdate", new DateTime(2026, 12, 1) }, { "journalType", 2 },
+                    });
+                }
+
+                var call = Assert.Single(connection.Commands);
+                Assert.Contains("[dbo].[FinJournalCopyTurnNewJournal] @UID = @p0, @CompId = @p1, @OldJournNo = @p2, @VouchNo = @p3, @PostDate = @p4, @TurnAmount = @p5, @NewJournNo = @p6 OUTPUT, @JournalType = @p7", call.CommandText);
+                Assert.Equal(41, Parameter(call, "@p2"));
+                Assert.Equal(2, Parameter(call, "@p7"));
+            });
+        }
+
+        [Fact]
+        public void A_debtor_made_from_a_customer_gets_the_vat_and_tax_code_chosen_in_the_dialog()
+        {
+            InRequest(() =>
+            {
+                var connection = new RecordingConnection();
+                using (var service = new BasicDataService(connection))
+                {
+                    Invoke(service, "CreateDebtorFromCustomer", new Dictionary<string, object>
+                    {
+                        { "customerID", 12 }, { "companyID", 3 }, { "arpAccGrpID", 5 }, { "arpVatId", 7 }, { "taxCodeId", 8 },
+                    });
+                }
+
+                var call = Assert.Single(connection.Commands);
+                Assert.Contains("[dbo].[ArpCreateFromCust] @UID = @p0, @CustId = @p1, @CompId = @p2, @ArpAccGrpID = @p3, @ArpAccId = @p4 OUTPUT, @ARPVatId = @p5, @ARPArTaxId = @p6", call.CommandText);
+                Assert.Equal(12, Parameter(call, "@p1"));
+                Assert.Equal(7, Parameter(call, "@p5"));
+                Assert.Equal(8, Parameter(call, "@p6"));
+            });
+        }
+
+        [Fact]
+        public void Moving_a_job_to_another_customer_answers_the_move_dialog_with_the_moves_result_code()
+        {
+            Assert.Equal(typeof(JobManMoveCustResult), DomainServiceDescription.GetDescription(typeof(DimensionsDomainService)).GetInvokeOperation("JobManMoveCust").ReturnType);
+            InRequest(() =>
+            {
+                var connection = new RecordingConnection();
+                JobManMoveCustResult result;
+                using (var service = new DimensionsService(connection))
+                {
+                    result = (JobManMoveCustResult)Invoke(service, "JobManMoveCust", new Dictionary<string, object>
+                    {
+                        { "jobID", 31 }, { "toCustID", 6 }, { "toProjectID", 9 },
+                    });
+                }
+
+                Assert.Equal(0, result.ErrorNumber);
+                var move = Assert.Single(connection.Commands, c => c.CommandText.Contains("[dbo].[JobManMoveCust]"));
+                Assert.Contains("@UID = @p0, @JobId = @p1, @ToCustId = @p2, @ToProjectId = @p3, @PreCheckOnly = @p4", move.CommandText);
+                Assert.Equal(31, Parameter(move, "@p1"));
+                Assert.Equal(6, Parameter(move, "@p2"));
+                Assert.Equal(9, Parameter(move, "@p3"));
+            });
+        }
+    }
+}
