@@ -169,6 +169,28 @@ namespace WorkBook.PersonalExpense.Module.Services {
 			}
 		}
 
+		public async Task<TimeEntryVisualization> Post(QuickInsertTimeInternalRequest request)
+		{
+			if (!Request.IsInProcessRequest()) throw new WorkBookServerException("This request can only be called internally");
+
+			return await QuickInsertTimeInternal(new QuickInsertTimeRequest()
+			{
+				ResourceId = request.ResourceId,
+				TaskId = request.TaskId,
+				JobId = request.JobId,
+				ActivityId = request.ActivityId,
+				Hours = request.Hours,
+				Description = request.Description,
+				InternalDescription = request.InternalDescription,
+				ProgressStatusId = request.ProgressStatusId,
+				Date = request.Date,
+				Billable = request.Billable,
+				TariffId = request.TariffId,
+				Timer = request.Timer,
+				CheckWeek = request.CheckWeek
+			}, request.SkipCostingCodeCheck.GetValueOrDefault());
+		}
+
 		public async Task<bool> Any(TimeEntryDeleteRequest request)
 		{
 			var timeReg =
