@@ -2,6 +2,7 @@ using System.Globalization;
 using ServiceStack;
 using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
+using WorkBook.Shared.DataAccess.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Databoards;
 using WorkBook.Shared.ServiceModel.DTO.Export;
 using WorkBook.Shared.ServiceModel.Requests.Databoards;
@@ -55,6 +56,18 @@ public class DataExportService : WorkBookService
     {
         var parameter = await Db.SingleByIdAsync<DataExportParameter>(request.Id);
         return parameter;
+    }
+
+    /// <summary>
+    /// Runs the parameter's list row source (its own SQL) read-only for the options of an AutoComplete
+    /// or CheckList parameter; a parameter without one has no options.
+    /// </summary>
+    public async Task<List<DataboardParameterOptionVisualization>> Get(DataExportParameterOptionsRequest request)
+    {
+        var parameter = await Db.SingleAsync<DataExportParameter>(x => x.ExportId == request.ExportId && x.ParameterId == request.ParameterId);
+        if (parameter == null) return new List<DataboardParameterOptionVisualization>();
+
+        return Db.getParameterOptions(parameter.ListRowsource, activeCompanyId: request.CompanyId, interfaceId: UserSession.InterfaceLCID);
     }
 
     /// <summary>
