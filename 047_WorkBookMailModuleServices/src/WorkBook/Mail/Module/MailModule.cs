@@ -15,6 +15,7 @@ namespace WorkBook.Mail.Module
             appHost.RegisterService(typeof(MailImportVisualizationService));
             appHost.RegisterService(typeof(MailService));
             appHost.RegisterService(typeof(MailNotificationService));
+            appHost.RegisterService(typeof(MailSendService));
             appHost.RegisterService(typeof(IMAPService));
             appHost.RegisterService(typeof(MailImportService));
             appHost.RegisterService(typeof(MailResourceVisualizationService));
