@@ -629,7 +629,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             this.CurrenciesCustomDataGrid.Focus();
             // Selection waits for the dispatcher so the grid has processed its new ItemsSource
             // first.
-            this.CurrenciesCustomDataGrid.Dispatcher.BeginInvoke(delegate
+            this.CurrenciesCustomDataGrid.Dispatcher.BeginInvoke((Action)delegate
             {
                 var focusedItem = domainContext.Currencies.Where(a => a.IsoCode == isoCodeFocusedItem).FirstOrDefault();
                 if (focusedItem != null)
