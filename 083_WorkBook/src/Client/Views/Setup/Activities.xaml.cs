@@ -17,6 +17,7 @@ using WorkBook.Client.Helper;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Menu;
 using WorkBook.Client.Controls.WBDataGridColumns;
+using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus; // the type of ParentGridEntity.Status
 namespace WorkBook.Client.Views.Setup
 {
     [Infrastructure.View.UriMapper.UriMapping("Setup/Activities")]
