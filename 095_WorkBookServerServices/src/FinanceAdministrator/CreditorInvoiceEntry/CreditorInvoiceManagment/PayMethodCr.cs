@@ -33,6 +33,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 		private EntityRef<PayMethod> _PayMethod;
 		
 		private EntityRef<VendInv> _VendInv;
+		
+		private EntityRef<PayModeList> _PayModeList;
 
 		/// <summary>
 		/// Each reference starts unassigned, so HasLoadedOrAssignedValue is false until it is
@@ -43,6 +45,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 			this._PayModeCrComp = default(EntityRef<PayModeCrComp>);
 			this._PayMethod = default(EntityRef<PayMethod>);
 			this._VendInv = default(EntityRef<VendInv>);
+			this._PayModeList = default(EntityRef<PayModeList>);
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PayModeTypeId", DbType="Int NOT NULL", IsPrimaryKey=true)]
@@ -209,6 +212,35 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 						this._PayMethodId = default(Nullable<int>);
 					}
 					this.SendPropertyChanged("VendInv");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="PayModeCrMethod_PayModeList", Storage="_PayModeList", ThisKey="PayMethodId", OtherKey="PayMethodId", IsForeignKey=false, IsUnique=true)]
+		public PayModeList PayModeList
+		{
+			get
+			{
+				return this._PayModeList.Entity;
+			}
+			set
+			{
+				PayModeList previousValue = this._PayModeList.Entity;
+				if (((previousValue != value) 
+							|| (this._PayModeList.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._PayModeList.Entity = null;
+						previousValue.PayModeCrMethod = null;
+					}
+					this._PayModeList.Entity = value;
+					if ((value != null))
+					{
+						value.PayModeCrMethod = this;
+					}
+					this.SendPropertyChanged("PayModeList");
 				}
 			}
 		}

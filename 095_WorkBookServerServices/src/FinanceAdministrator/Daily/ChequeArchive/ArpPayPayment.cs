@@ -33,11 +33,14 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive
 		
 		private EntityRef<ArpPayCheque> _ArpPayCheck;
 		
+		private EntityRef<ArpPayCheck> _ArpPayCheckLink;
+		
 		public ArpPayPayment()
 		{
 			this._PayModes = default(EntityRef<PayMode>);
 			this._ArpAccounts = default(EntityRef<ArpAccount>);
 			this._ArpPayCheck = default(EntityRef<ArpPayCheque>);
+			this._ArpPayCheckLink = default(EntityRef<ArpPayCheck>);
 		}
 		
 		/// <summary>
@@ -210,6 +213,35 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive
 						this._ArpPayPaymentId = default(int);
 					}
 					this.SendPropertyChanged("ArpPayCheque");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ArpPayCheck_ArpPayPayment", Storage="_ArpPayCheckLink", ThisKey="ArpPayPaymentId", OtherKey="ArpPayPaymentId")]
+		public ArpPayCheck ArpPayCheck
+		{
+			get
+			{
+				return this._ArpPayCheckLink.Entity;
+			}
+			set
+			{
+				ArpPayCheck previousValue = this._ArpPayCheckLink.Entity;
+				if (((previousValue != value) 
+							|| (this._ArpPayCheckLink.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._ArpPayCheckLink.Entity = null;
+						previousValue.ArpPayPayments = null;
+					}
+					this._ArpPayCheckLink.Entity = value;
+					if ((value != null))
+					{
+						value.ArpPayPayments = this;
+					}
+					this.SendPropertyChanged("ArpPayCheck");
 				}
 			}
 		}

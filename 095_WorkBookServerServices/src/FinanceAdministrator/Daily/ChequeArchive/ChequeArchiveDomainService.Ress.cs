@@ -30,11 +30,17 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive
 
         private EntityRef<ArpPayCheque> _ArpPayCheque1;
 
+        private EntityRef<ArpPayCheck> _ArpPayCheckPrinted;
+
+        private EntityRef<ArpPayCheck> _ArpPayCheckVoid;
+
      
 		public Ress()
 		{
 			this._ArpPayCheck = default(EntityRef<ArpPayCheque>);
 			this._ArpPayCheque1 = default(EntityRef<ArpPayCheque>);
+			this._ArpPayCheckPrinted = default(EntityRef<ArpPayCheck>);
+			this._ArpPayCheckVoid = default(EntityRef<ArpPayCheck>);
 		}
 
 		/// <summary>
@@ -182,6 +188,64 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Daily.ChequeArchive
 						this._RessID = default(Nullable<int>);
 					}
 					this.SendPropertyChanged("ArpPayCheque1");
+				}
+			}
+		}
+
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ArpPayCheck_Ress", Storage="_ArpPayCheckPrinted", ThisKey="RessID", OtherKey="PrintedRessId")]
+		public ArpPayCheck ArpPayCheck
+		{
+			get
+			{
+				return this._ArpPayCheckPrinted.Entity;
+			}
+			set
+			{
+				ArpPayCheck previousValue = this._ArpPayCheckPrinted.Entity;
+				if (((previousValue != value) 
+							|| (this._ArpPayCheckPrinted.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._ArpPayCheckPrinted.Entity = null;
+						previousValue.PrintedRess = null;
+					}
+					this._ArpPayCheckPrinted.Entity = value;
+					if ((value != null))
+					{
+						value.PrintedRess = this;
+					}
+					this.SendPropertyChanged("ArpPayCheck");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ArpPayCheck_Ress1", Storage="_ArpPayCheckVoid", ThisKey="RessID", OtherKey="VoidRessId")]
+		public ArpPayCheck ArpPayCheck1
+		{
+			get
+			{
+				return this._ArpPayCheckVoid.Entity;
+			}
+			set
+			{
+				ArpPayCheck previousValue = this._ArpPayCheckVoid.Entity;
+				if (((previousValue != value) 
+							|| (this._ArpPayCheckVoid.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._ArpPayCheckVoid.Entity = null;
+						previousValue.VoidRess = null;
+					}
+					this._ArpPayCheckVoid.Entity = value;
+					if ((value != null))
+					{
+						value.VoidRess = this;
+					}
+					this.SendPropertyChanged("ArpPayCheck1");
 				}
 			}
 		}

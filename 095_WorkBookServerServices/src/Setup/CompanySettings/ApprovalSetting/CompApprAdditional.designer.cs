@@ -25,10 +25,13 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.ApprovalSetting {
 		private int _RowId;
 		
 		private EntityRef<Ress> _Ress;
+		
+		private EntityRef<Resource> _Resource;
 
 		public CompApprAdditional()
 		{
 			this._Ress = default(EntityRef<Ress>);
+			this._Resource = default(EntityRef<Resource>);
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CompId", DbType="Int NOT NULL")]
@@ -146,6 +149,40 @@ namespace WorkBook.Server.Services.Setup.CompanySettings.ApprovalSetting {
 						value.CompApprAdditional = this;
 					}
 					this.SendPropertyChanged("Ress");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Resource_CompApprAdditional", Storage="_Resource", ThisKey="ResId", OtherKey="RessID", IsForeignKey=true)]
+		public Resource Resource
+		{
+			get
+			{
+				return this._Resource.Entity;
+			}
+			set
+			{
+				Resource previousValue = this._Resource.Entity;
+				if (((previousValue != value) 
+							|| (this._Resource.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._Resource.Entity = null;
+						previousValue.CompApprAdditionals.Remove(this);
+					}
+					this._Resource.Entity = value;
+					if ((value != null))
+					{
+						value.CompApprAdditionals.Add(this);
+						this._ResId = value.RessID;
+					}
+					else
+					{
+						this._ResId = default(Nullable<int>);
+					}
+					this.SendPropertyChanged("Resource");
 				}
 			}
 		}
