@@ -7,6 +7,8 @@ using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Ocr;
 using WorkBook.FinanceAdministration.Logic.External;
 using WorkBook.FinanceAdministration.Logic.External.ConversationService;
 using WorkBook.FinanceAdministration.Logic.Shared;
+// FinanceRepositoriesContainer stands under FennoRel.FinanceAdministration.Logic.Shared.
+using FennoRel.FinanceAdministration.Logic.Shared;
 using WorkBook.FinanceAdministration.Module.Requests;
 using WorkBook.FinanceAdministration.Module.Responses;
 using WorkBook.RestEngine;

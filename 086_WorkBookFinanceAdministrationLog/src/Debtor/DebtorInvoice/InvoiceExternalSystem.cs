@@ -11,9 +11,11 @@ public enum InvoiceExternalSystem
 
 /// <summary>
 /// The conversation group a finance notification is filed under; PageroInvoiceManagementLogic names Debtor (its error
-/// mails to the finance responsible), no file shows other groups or values.
+/// mails to the finance responsible), CreditorInvoiceOcrLogic Creditor (its notes on vouchers OCR could not read); no
+/// file shows their values.
 /// </summary>
 public enum PermissionGroups
 {
-    Debtor = 1
+    Debtor = 1,
+    Creditor = 2
 }

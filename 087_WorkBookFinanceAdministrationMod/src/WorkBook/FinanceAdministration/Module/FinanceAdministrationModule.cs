@@ -72,7 +72,7 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(Services.Account.ConsolidationAccountService));
         // appHost.RegisterService(typeof(Services.Account.CompanyBasicFinanceSettingsService)); // another version of the registered CompanyBasicFinanceSettings service (same DTOs)
         appHost.RegisterService(typeof(Services.CompanyBasicFinanceSettings.CompanyBasicFinanceSettingsService));
-        // appHost.RegisterService(typeof(Services.CreditorInvoices.CreditorInvoiceOcrService)); // CreditorInvoiceOcrLogic: 086 holds only its interface
+        appHost.RegisterService(typeof(Services.CreditorInvoices.CreditorInvoiceOcrService));
         appHost.RegisterService(typeof(Services.Debtor.DebtorInvoiceManagementService));
         appHost.RegisterService(typeof(Services.FixedAssets.FixedAssetsService));
         appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService));
