@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
+using ServiceStack;
 using WorkBook.AI.Interfaces;
 using WorkBook.AI.Interfaces.OCR;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Ocr;
@@ -25,7 +27,7 @@ public class CreditorInvoiceOcrNotifyTests
     [Fact]
     public async Task The_finance_responsible_gets_a_private_automated_note_with_the_file_voucher_and_error()
     {
-        using var host = new ModuleTestHost(new FinanceAdministrationModule(), new WorkBook.Conversation.Module.ConversationModule());
+        using var host = new ModuleTestHost(new SelvomexKeys(), new FinanceAdministrationModule(), new WorkBook.Conversation.Module.ConversationModule());
         host.Container.Register<IOcrClient>(new NoOcr());
         host.Container.Register<ILogger<CreditorInvoiceOcrLogic>>(NullLogger<CreditorInvoiceOcrLogic>.Instance);
         host.Container.Register<INotificationSinkFactory>(new Channels());
@@ -50,6 +52,13 @@ public class CreditorInvoiceOcrNotifyTests
         var comment = Assert.Single(host.Connection.Commands, c => c.CommandText.StartsWith("INSERT INTO \"ConversationsComments\""));
         Assert.Equal("OCR could not read scan.pdf<br>V-7<br>Bad file", comment.Values["CommentHTML"]);
         Assert.True((bool)comment.Values["IsAutoInserted"]);
+    }
+
+    /// <summary>The host's settings, with both Selvomex keys, as the composition root reads them.</summary>
+    private sealed class SelvomexKeys : IPlugin
+    {
+        public void Register(IAppHost appHost) => appHost.AppSettings = new NetCoreAppSettings(new ConfigurationBuilder()
+            .AddInMemoryCollection(new Dictionary<string, string> { ["Selvomex:OcrApiKey"] = "ocr", ["Selvomex:ApiKey"] = "api" }).Build());
     }
 
     /// <summary>The note reads no voucher: the OCR client the service is built with is not called.</summary>

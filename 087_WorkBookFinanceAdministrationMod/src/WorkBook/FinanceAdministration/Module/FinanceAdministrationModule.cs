@@ -72,7 +72,14 @@ public class FinanceAdministrationModule : IPlugin
         appHost.RegisterService(typeof(Services.Account.ConsolidationAccountService));
         // appHost.RegisterService(typeof(Services.Account.CompanyBasicFinanceSettingsService)); // another version of the registered CompanyBasicFinanceSettings service (same DTOs)
         appHost.RegisterService(typeof(Services.CompanyBasicFinanceSettings.CompanyBasicFinanceSettingsService));
-        appHost.RegisterService(typeof(Services.CreditorInvoices.CreditorInvoiceOcrService));
+        // The OCR requests go to CreditorInvoiceOcrService where the composition root registers the Selvomex OCR client it
+        // needs (WorkBookRestServiceBase: only when both Selvomex keys are set); otherwise CreditorInvoiceOcrStubService
+        // answers them with ServiceUnavailable.
+        var appSettings = appHost.AppSettings;
+        if (!string.IsNullOrWhiteSpace(appSettings?.Get<string>("Selvomex:OcrApiKey", null)) && !string.IsNullOrWhiteSpace(appSettings?.Get<string>("Selvomex:ApiKey", null)))
+            appHost.RegisterService(typeof(Services.CreditorInvoices.CreditorInvoiceOcrService));
+        else
+            appHost.RegisterService(typeof(Services.CreditorInvoices.CreditorInvoiceOcrStubService));
         appHost.RegisterService(typeof(Services.Debtor.DebtorInvoiceManagementService));
         appHost.RegisterService(typeof(Services.FixedAssets.FixedAssetsService));
         appHost.RegisterService(typeof(Services.GeneralLedger.FinancePostingService));
