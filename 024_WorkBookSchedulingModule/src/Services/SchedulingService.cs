@@ -5,9 +5,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using WorkBook.RestEngine;
+using WorkBook.RestEngine.Helpers;
 using WorkBook.Shared.ServiceModel.DTO.Core;
+using WorkBook.Shared.ServiceModel.DTO.Dimension;
+using WorkBook.Shared.ServiceModel.DTO.Job;
 using WorkBook.Shared.ServiceModel.DTO.Settings.TeamSetup;
+using WorkBook.Shared.ServiceModel.Requests.Dimension;
 using WorkBook.Shared.ServiceModel.Requests.Scheduling;
+using PlanTask = WorkBook.Shared.ServiceModel.DTO.Task.Task;
 using static WorkBook.Shared.DataAccess.Extensions.WBIds;
 
 namespace WorkBook.Scheduling.Module.Services
@@ -70,6 +75,93 @@ namespace WorkBook.Scheduling.Module.Services
                 });
             });
             return result;
+        }
+
+        /// <summary>
+        /// The schedule's task filter that 055's scrum board resolves in process (POST), written from 008's
+        /// ScheduleResourceFilterTasksRequest. TaskFilter and ProjectFilter are saved filters in the "key;value" pair form
+        /// of ExtendedDataHelper.GenerateExtendedData (the form the scheduling filters keep, keyed by the names
+        /// RemoveDisabledItemsFromFilterInternalRequest checks); JobDimension is in the dimension pair form
+        /// (GenerateExtendedDimensionsData, the job manager keys folded onto their dimensions). Answers the ids of the
+        /// tasks (of TaskIds and of PlanId when given) whose task and job match every key given; keys that are no column
+        /// of a task or its job (tags, skills, employees, ...) are the resource filters' and are not read here.
+        /// </summary>
+        public async Task<List<int>> Post(ScheduleResourceFilterTasksRequest request)
+        {
+            var filters = ExtendedDataHelper.GenerateExtendedData(request.TaskFilter);
+            foreach (var item in ExtendedDataHelper.GenerateExtendedData(request.ProjectFilter))
+            {
+                filters[item.Key] = filters.TryGetValue(item.Key, out var taskIds) ? taskIds.Concat(item.Value).ToList() : item.Value;
+            }
+
+            var query = Db.From<PlanTask>()
+                .Join<PlanTask, JobPlan>((t, p) => t.PlanId == p.Id)
+                .Join<JobPlan, Job>((p, j) => p.JobId == j.Id);
+            if (request.TaskIds != null)
+            {
+                if (request.TaskIds.Count == 0)
+                {
+                    return new List<int>();
+                }
+                query.WBIn(x => x.Id, request.TaskIds);
+            }
+            if (request.PlanId != null)
+            {
+                query.Where(x => x.PlanId == request.PlanId.Value);
+            }
+
+            foreach (var filter in filters)
+            {
+                var ids = filter.Value;
+                switch (filter.Key)
+                {
+                    case "Priority": query.WBIn(x => x.PriorityId, ids); break;
+                    case "TaskResponsible": query.WBIn(x => x.TaskResponsibleResouceId, ids); break;
+                    case "AssignedTo": query.WBIn(x => x.AssignedResourceId, ids); break;
+                    case "TicketTypes": query.WBIn(x => x.TicketTypeId, ids); break;
+                    case "TicketStatus": query.WBIn(x => x.TicketStatusId, ids); break;
+                    case "ServiceLine": query.WBIn(x => x.ServiceLineId, ids); break;
+                    case "TaskProgressStatus": query.WBIn(x => x.TaskProgressId, ids); break;
+                    case "ScrumSprints": query.WBIn(x => x.ScrumSprintId, ids); break;
+                    case "Milestone": query.WBIn(x => x.Milestone, ids.Select(x => x != 0)); break;
+                    case "JobIds": query.WBIn<PlanTask, Job>(j => j.Id, ids); break;
+                    case "Projects": query.WBIn<PlanTask, Job>(j => j.ProjectId, ids); break;
+                    case "JobStatus": query.WBIn<PlanTask, Job>(j => j.StatusId, ids); break;
+                    case "Companies": query.WBIn<PlanTask, Job>(j => j.CompanyId, ids); break;
+                    case "Customers":
+                        var projectIds = await Db.WBSelectAsync<CustomerProject, int>(Db.From<CustomerProject>().WBIn(x => x.ResourceId, ids).Select(x => x.Id));
+                        if (projectIds.Count == 0)
+                        {
+                            return new List<int>();
+                        }
+                        query.WBIn<PlanTask, Job>(j => j.ProjectId, projectIds);
+                        break;
+                }
+            }
+
+            var dimensions = ExtendedDataHelper.GenerateExtendedDimensionsData(request.JobDimension, true);
+            if (dimensions.Count > 0)
+            {
+                // The jobs of the tasks found so far keep only when each dimension given holds one of its values.
+                var jobIds = (await Db.WBSelectAsync<PlanTask, int>(query.Clone().Select<JobPlan>(p => p.JobId))).Distinct().ToList();
+                if (jobIds.Count == 0)
+                {
+                    return new List<int>();
+                }
+                var values = await ResolveAsync<List<DimensionValue>>(jobIds.Select(x => new JobDimensionValuesRequest { Id = x }).ToArray());
+                var keptJobIds = values
+                    .Where(v => dimensions.All(d => v.Data != null && v.Data.Any(x => x.Number == d.Key && x.Value.HasValue && d.Value.Contains(x.Value.Value))))
+                    .Select(v => v.Id)
+                    .ToList();
+                if (keptJobIds.Count == 0)
+                {
+                    return new List<int>();
+                }
+                query.WBIn<PlanTask, Job>(j => j.Id, keptJobIds);
+            }
+
+            query.Select(x => x.Id);
+            return (await Db.WBSelectAsync<PlanTask, int>(query)).Distinct().ToList();
         }
 
         private async Task<HashSet<int>> GetScopeEmployees(int parentId, int childId)
