@@ -14,6 +14,8 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
     using WorkBook.Client.Converter.Setup.PostingConfiguration;
     using WorkBook.Client.Controls;
     using WorkBook.Client.Controls.Menu;
+    // TreeNodeStatus stands in both Controls and Controls.Menu: the group rows (ParentGridEntity) hold the first.
+    using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus;
     // using WorkBook.Helper; (namespace held by no part)
     using WorkBook.Server.Services.Authentication;
     using WorkBook.Server.Services.Setup.Finance;

@@ -20,7 +20,7 @@ using WorkBook.Client.Controls.WBDataGridColumns;
 
 namespace WorkBook.Client.Views.Setup.FinanceSettings
 {
-    [UriMapping(UriSegment = "Setup/FinanceSetting/VAT")]
+    [UriMapping("Setup/FinanceSetting/VAT")]
     public partial class VatSettings : BasePageView
     {
         private const string DEFAULTTEXT = "<new>";
@@ -730,7 +730,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                 int selectedItemId = currentActVat == null ? currentArpVat.ArpVatId : currentActVat.ActVatId;
                 // The server first checks whether the code can go; only on success is the user
                 // asked to choose a replacement code.
-                SubmitOperation op = this.domainContext.VatCheckDelete(isArpVat, selectedItemId);
+                InvokeOperation op = this.domainContext.VatCheckDelete(isArpVat, selectedItemId);
                 op.Completed += new EventHandler(OnVatCheckDeleteCompleted);
             }
         }
@@ -773,7 +773,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
             {
                 bool isArpVat = currentActVat == null ? true : false;
                 int selectedItemId = currentActVat == null ? currentArpVat.ArpVatId : currentActVat.ActVatId;
-                SubmitOperation op = this.domainContext.VatReplace(isArpVat, selectedItemId, wm.ResultKey);
+                InvokeOperation op = this.domainContext.VatReplace(isArpVat, selectedItemId, wm.ResultKey);
                 op.Completed += new EventHandler(OnVatReplaceCompleted);
             }
         }
@@ -871,7 +871,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                 else
                 {
                     //submit standard vat codes
-                    SubmitOperation op = this.domainContext.VatImplementStandard(this.CompanyId,
+                    InvokeOperation op = this.domainContext.VatImplementStandard(this.CompanyId,
                         this.PurchaseVatAccId, this.SalesVatAccId,
                         this.EUVatDebitAccId, this.EUVatCreditAccId,
                         this.ForeignVatDebitAccId, this.ForeignVatCreditAccId);
@@ -943,7 +943,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                 // Tag holds the old code's id, set in ShowVatReplacePopup; it is parsed back from
                 // its string form.
                 int oldVatId = int.Parse(fap.Tag.ToString());
-                SubmitOperation op = this.domainContext.VatReplace(fap.IsArpVat, oldVatId, fap.SelectedId);
+                InvokeOperation op = this.domainContext.VatReplace(fap.IsArpVat, oldVatId, fap.SelectedId);
                 op.Completed += new EventHandler(OnStandardVatReplaceCompleted);
             }
         }
@@ -971,7 +971,7 @@ namespace WorkBook.Client.Views.Setup.FinanceSettings
                 }
                 else if (this.oldActVats.Count == 0 && this.oldArpVats.Count == 0)
                 {
-                    SubmitOperation op = this.domainContext.VatImplementStandardPart2(this.CompanyId);
+                    InvokeOperation op = this.domainContext.VatImplementStandardPart2(this.CompanyId);
                     op.Completed += new EventHandler(OnVatImplementStandardPart2Completed);
                 }
             }
