@@ -103,7 +103,7 @@ namespace WorkBook.Client.Helper
     public void Add<T>(
       EntityQuery<T> query,
       EventHandler localCallback,
-      bool performStandardErrorHandling)
+      bool performStandardErrorHandling = true)
       where T : Entity
     {
       LoadOperation loadOperation = DataContext.Load(query);

@@ -20,7 +20,7 @@ using WorkBook.Client.Helper;
 // using WorkBook.Client.Views.UserControls; (namespace held by no part)
 // using WorkBook.Common.Enums; (namespace held by no part)
 using WorkBook.Server.Services.Authentication;
-// using WorkBook.Server.Services.Organization.Employees; (namespace held by no part)
+using WorkBook.Server.Services.Organization.Employees;
 // using WorkBook.Server.Services.Root; (namespace held by no part)
 using WorkBook.Server.Services.Setup;
 using WorkBook.Server.Services.Setup.BasicSettings;
@@ -31,6 +31,7 @@ using WorkBook.Server.Services.Setup.Finance;
 // using WorkBook.Server.Services.Setup.ResourcesWebsite; (namespace held by no part)
 // using WorkBook.Server.Services.Setup.TaxCalc; (namespace held by no part)
 using WorkBook.Server.Services.StorageProvider;
+using WorkBook.SharedResources.Enum;
 using WorkBook.UI.Controls.CustomControls;
 using ComboBox = System.Windows.Controls.ComboBox;
 using DataGridCell = System.Windows.Controls.DataGridCell;
@@ -39,6 +40,11 @@ using MessageBox = System.Windows.MessageBox;
 using MessageBoxResult = System.Windows.MessageBoxResult;
 using OperationBase = System.ServiceModel.DomainServices.Client.OperationBase;
 using UserControl = System.Windows.Controls.UserControl;
+// These entity names stand in more than one imported namespace: the entities this page loads are Setup.CompanySettings'.
+using JobFolderSetup = WorkBook.Server.Services.Setup.CompanySettings.JobFolderSetup;
+using Comp = WorkBook.Server.Services.Setup.CompanySettings.Comp;
+using Emp = WorkBook.Server.Services.Setup.CompanySettings.Emp;
+using Ress = WorkBook.Server.Services.Setup.CompanySettings.Ress;
 
 #endregion
 
@@ -66,10 +72,10 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
             // Lấy Comp ID của công ti hiện tại khi bắt đầu load form
             compId = MainPage.Instance.CurrentCompany.CompID;
 
-            listEnumDescr = EnumMessageBasicSettingHelper.GetEnumDescr((Int32?)EnumLookupType.LookupType.CompType);
-            listEnumDescr2 = EnumMessageBasicSettingHelper.GetEnumDescr((Int32?)EnumLookupType.LookupType.VatSalesTaxSetup);
-            listEnumDescr3 = EnumMessageBasicSettingHelper.GetEnumDescr((Int32?)EnumLookupType.LookupType.WeekendType);
-            listEnumDescr4 = EnumMessageBasicSettingHelper.GetEnumDescr((Int32?)EnumLookupType.LookupType.WeekDays);
+            listEnumDescr = EnumMessageBasicSettingHelper.GetEnumDescr((Int32)EnumLookupType.LookupType.CompType);
+            listEnumDescr2 = EnumMessageBasicSettingHelper.GetEnumDescr((Int32)EnumLookupType.LookupType.VatSalesTaxSetup);
+            listEnumDescr3 = EnumMessageBasicSettingHelper.GetEnumDescr((Int32)EnumLookupType.LookupType.WeekendType);
+            listEnumDescr4 = EnumMessageBasicSettingHelper.GetEnumDescr((Int32)EnumLookupType.LookupType.WeekDays);
 
             // set lại datacontext cho Currency Stack Panel
             CurrencyInformationStackPanel.DataContext = this;
@@ -104,7 +110,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
             CountryACB.ItemsSource = domainService.Countries;
 
             domainService.Custs.Clear();
-            ResetInterval.ItemsSource = EnumMessageBasicSettingHelper.GetEnumDescr((Int32?)EnumLookupType.LookupType.InvoiceNumberResetInterval);
+            ResetInterval.ItemsSource = EnumMessageBasicSettingHelper.GetEnumDescr((Int32)EnumLookupType.LookupType.InvoiceNumberResetInterval);
             loader.Add<Cust>(domainService.GetCustomerListQuery(), OnGetCustomerListQueryCompleted);
 
             domainService.JobFolderSetups.Clear();
@@ -115,7 +121,7 @@ namespace WorkBook.Client.Views.Setup.CompanySettings
             loader.Add<HolidayCalendarHeader>(domainService.GetHolidayCalendarsQuery());
 
 
-            workdayavgAutoCompleteBox.ItemsSource = EnumMessageBasicSettingHelper.GetEnumDescr((Int32?)EnumLookupType.LookupType.WorkingHourDay);
+            workdayavgAutoCompleteBox.ItemsSource = EnumMessageBasicSettingHelper.GetEnumDescr((Int32)EnumLookupType.LookupType.WorkingHourDay);
 
             ResponsibleComboBox.SelectionChanged += ComboBox_SelectionChanged;
             debtorComboBox.SelectionChanged += ComboBox_SelectionChanged;
