@@ -7,6 +7,14 @@ namespace DevExpress.Xpf.Bars
 {
     public class BarItemLinkBase : FrameworkContentElement
     {
+        private bool isVisible = true;
+
+        /// <summary>Whether the link is shown in its bar or menu (a hidden link is skipped).</summary>
+        public bool IsVisible
+        {
+            get { return isVisible; }
+            set { isVisible = value; }
+        }
     }
 
     public class BarItemLinkSeparator : BarItemLinkBase

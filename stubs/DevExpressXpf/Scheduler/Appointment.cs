@@ -22,6 +22,9 @@ namespace DevExpress.DalratraScheduler
 
         public string Description { get; set; }
 
+        /// <summary>Whether the appointment takes whole days.</summary>
+        public bool AllDay { get; set; }
+
         /// <summary>The index of the appointment's label in the storage's labels.</summary>
         public int LabelId { get; set; }
 
@@ -41,7 +44,7 @@ namespace DevExpress.DalratraScheduler
 
         public Appointment Copy()
         {
-            var copy = new Appointment { Subject = Subject, Start = Start, End = End, Description = Description, LabelId = LabelId };
+            var copy = new Appointment { Subject = Subject, Start = Start, End = End, Description = Description, LabelId = LabelId, AllDay = AllDay };
             copy.CustomFields.Assign(CustomFields);
             return copy;
         }
@@ -53,6 +56,7 @@ namespace DevExpress.DalratraScheduler
             End = source.End;
             Description = source.Description;
             LabelId = source.LabelId;
+            AllDay = source.AllDay;
             CustomFields.Assign(source.CustomFields);
         }
     }

@@ -29,12 +29,15 @@ namespace DevExpress.Xpf.Scheduler
         {
             Storage = new SchedulerStorage();
             OptionsCustomization = new SchedulerOptionsCustomization();
+            OptionsView = new SchedulerOptionsView();
             SelectedAppointments = new List<Appointment>();
             DayView = new DayView();
             WeekView = new WeekView();
             WorkWeekView = new WorkWeekView();
             MonthView = new MonthView();
             TimelineView = new TimelineView();
+            WorkDays = new WorkDaysCollection();
+            SelectedInterval = new TimeInterval(DateTime.Today, TimeSpan.FromDays(1));
         }
 
         public event SchedulerMenuEventHandler PopupMenuShowing;
@@ -48,6 +51,24 @@ namespace DevExpress.Xpf.Scheduler
         public event EventHandler SelectionChanged;
 
         public event AppointmentViewInfoCustomizingEventHandler AppointmentViewInfoCustomizing;
+
+        public event AppointmentOperationEventHandler AllowAppointmentEdit;
+
+        public event AppointmentOperationEventHandler AllowAppointmentDelete;
+
+        public event AppointmentOperationEventHandler AllowAppointmentCreate;
+
+        /// <summary>Asks the work time of a shown day; the handlers add the day's work intervals.</summary>
+        public event QueryWorkTimeEventHandler QueryWorkTime;
+
+        /// <summary>The first day the scheduler shows.</summary>
+        public DateTime Start { get; set; }
+
+        /// <summary>The selected time cells' interval (a day from today until a selection is made).</summary>
+        public TimeInterval SelectedInterval { get; set; }
+
+        /// <summary>The days of the week that are work days.</summary>
+        public WorkDaysCollection WorkDays { get; private set; }
 
         public SchedulerViewType ActiveViewType
         {
@@ -70,6 +91,8 @@ namespace DevExpress.Xpf.Scheduler
         public SchedulerStorage Storage { get; private set; }
 
         public SchedulerOptionsCustomization OptionsCustomization { get; private set; }
+
+        public SchedulerOptionsView OptionsView { get; private set; }
 
         /// <summary>The selected appointments, first selected first.</summary>
         public List<Appointment> SelectedAppointments { get; private set; }
@@ -99,16 +122,35 @@ namespace DevExpress.Xpf.Scheduler
     public class SchedulerOptionsCustomization
     {
         public UsedAppointmentType AllowInplaceEditor { get; set; }
+
+        public UsedAppointmentType AllowAppointmentEdit { get; set; }
+
+        public UsedAppointmentType AllowAppointmentDelete { get; set; }
+
+        public UsedAppointmentType AllowAppointmentCreate { get; set; }
+
+        public bool AllowAppointmentMultiSelect { get; set; }
+    }
+
+    /// <summary>How the scheduler shows its days: the day a week starts on.</summary>
+    public class SchedulerOptionsView
+    {
+        public FirstDayOfWeek FirstDayOfWeek { get; set; }
     }
 
     /// <summary>A view of the scheduler; the template of the tool tip its appointments show.</summary>
     public class SchedulerViewBase
     {
         public DataTemplate AppointmentToolTipContentTemplate { get; set; }
+
+        /// <summary>Picks the style of the appointments drawn across the view.</summary>
+        public StyleSelector HorizontalAppointmentStyleSelector { get; set; }
     }
 
     public class DayView : SchedulerViewBase
     {
+        /// <summary>The content template of the appointments drawn down the day's time cells.</summary>
+        public DataTemplate VerticalAppointmentContentTemplate { get; set; }
     }
 
     public class WeekView : SchedulerViewBase
@@ -117,6 +159,8 @@ namespace DevExpress.Xpf.Scheduler
 
     public class WorkWeekView : SchedulerViewBase
     {
+        /// <summary>The content template of the appointments drawn down the days' time cells.</summary>
+        public DataTemplate VerticalAppointmentContentTemplate { get; set; }
     }
 
     public class MonthView : SchedulerViewBase
@@ -177,6 +221,9 @@ namespace DevExpress.Xpf.Scheduler
         public PopupMenu Menu { get; private set; }
 
         public List<BarItem> Customizations { get; private set; }
+
+        /// <summary>Set by a handler that has dealt with the menu itself: the menu is not shown.</summary>
+        public bool Handled { get; set; }
     }
 
     public delegate void AppointmentFormEventHandler(object sender, EditAppointmentFormEventArgs e);

@@ -2,9 +2,10 @@
 // storage and mappings) and the scheduler types of DevExpress.DalratraScheduler it raises and reads (persistent object
 // events, the appointment operation event, date saving and in-place editor options, the pop-up menu names), as the
 // client's calendar calls them. The appointments are made from the data source's items through the mappings (subject,
-// start, end, label and the custom fields, read by member name); Add asks AppointmentInserting first and raises
-// AppointmentsChanged for an added appointment. Between BeginUpdate and EndUpdate a new data source is read once, at
-// EndUpdate. The values of the enums are this stand-in's own.
+// start, end, description, all day, label and the custom fields, read by member name); Add asks AppointmentInserting
+// first and raises AppointmentsChanged and AppointmentsInserted for an added appointment, Remove raises
+// AppointmentsDeleted; the resource storage holds the resources CreateResource makes. Between BeginUpdate and EndUpdate a
+// new data source is read once, at EndUpdate. The values of the enums are this stand-in's own.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,6 +22,7 @@ namespace DevExpress.Xpf.Scheduler
         public SchedulerStorage()
         {
             AppointmentStorage = new AppointmentStorage(this);
+            ResourceStorage = new ResourceStorage();
         }
 
         public event PersistentObjectsEventHandler AppointmentsChanged;
@@ -28,6 +30,24 @@ namespace DevExpress.Xpf.Scheduler
         public event PersistentObjectCancelEventHandler AppointmentInserting;
 
         public event PersistentObjectCancelEventHandler AppointmentDeleting;
+
+        /// <summary>Asked before an appointment's change is taken (a handler may cancel it).</summary>
+        public event PersistentObjectCancelEventHandler AppointmentChanging;
+
+        /// <summary>Raised after Add has put an appointment into the storage.</summary>
+        public event PersistentObjectsEventHandler AppointmentsInserted;
+
+        /// <summary>Raised after Remove has taken an appointment out of the storage.</summary>
+        public event PersistentObjectsEventHandler AppointmentsDeleted;
+
+        /// <summary>The resources (the people) whose appointments the scheduler shows.</summary>
+        public ResourceStorage ResourceStorage { get; private set; }
+
+        /// <summary>A new resource with the id, in no storage until ResourceStorage.Add.</summary>
+        public Resource CreateResource(object resourceId)
+        {
+            return new Resource(resourceId);
+        }
 
         public AppointmentStorage AppointmentStorage { get; private set; }
 
@@ -69,6 +89,24 @@ namespace DevExpress.Xpf.Scheduler
                 handler(this, args);
             }
             return !args.Cancel;
+        }
+
+        internal void RaiseInserted(Appointment apt)
+        {
+            var handler = AppointmentsInserted;
+            if (handler != null)
+            {
+                handler(this, new PersistentObjectsEventArgs(new List<Appointment> { apt }));
+            }
+        }
+
+        internal void RaiseDeleted(Appointment apt)
+        {
+            var handler = AppointmentsDeleted;
+            if (handler != null)
+            {
+                handler(this, new PersistentObjectsEventArgs(new List<Appointment> { apt }));
+            }
         }
 
         internal void RaiseChanged(Appointment apt)
@@ -135,6 +173,7 @@ namespace DevExpress.Xpf.Scheduler
                 appointments.Add(apt);
                 apt.Storage = this;
                 storage.RaiseChanged(apt);
+                storage.RaiseInserted(apt);
             }
         }
 
@@ -145,6 +184,7 @@ namespace DevExpress.Xpf.Scheduler
             {
                 appointments.Remove(apt);
                 apt.Storage = null;
+                storage.RaiseDeleted(apt);
             }
         }
 
@@ -179,6 +219,10 @@ namespace DevExpress.Xpf.Scheduler
                 {
                     apt.End = (DateTime)end;
                 }
+                var description = Read(item, Mappings.Description);
+                apt.Description = description == null ? null : description.ToString();
+                var allDay = Read(item, Mappings.AllDay);
+                apt.AllDay = allDay is bool && (bool)allDay;
                 var label = Read(item, Mappings.Label);
                 if (label != null)
                 {
@@ -224,6 +268,16 @@ namespace DevExpress.Xpf.Scheduler
         public string End { get; set; }
 
         public string Label { get; set; }
+
+        public string Description { get; set; }
+
+        public string AllDay { get; set; }
+
+        /// <summary>The member of the resource's id (the stand-in shows every appointment under the one resource it holds).</summary>
+        public string ResourceId { get; set; }
+
+        /// <summary>The member of the appointment's location (the stand-in's appointments hold none).</summary>
+        public string Location { get; set; }
     }
 }
 
@@ -241,7 +295,9 @@ namespace DevExpress.DalratraScheduler
 
     public enum UsedAppointmentType
     {
-        All = 0
+        All = 0,
+        // The client decides per appointment (the Allow... events).
+        Custom = 1
     }
 
     /// <summary>The names of the scheduler's pop-up menus.</summary>

@@ -98,6 +98,13 @@ namespace WorkBook.Client.Views.Scheduling
             set { Task.PlanId = value; }
         }
 
+        /// <summary>The hours the new resource gets on the task (null: none given).</summary>
+        public decimal? ResHour
+        {
+            get { return Task.ResHour; }
+            set { Task.ResHour = value; }
+        }
+
         /// <summary>The time of day the task starts (null: no time, the start date only).</summary>
         public DateTime? StartTime
         {

@@ -8,7 +8,7 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
-// using DevExpress.Xpf.Scheduler; (namespace held by no part)
+using DevExpress.Xpf.Scheduler;
 using WorkBook.Client.Controls;
 // using WorkBook.Client.Controls.TimeEntry; (namespace held by no part)
 using WorkBook.Client.Helper;
@@ -23,11 +23,11 @@ using WorkBook.SharedResources.Language;
 using WorkBook.UI.Controls.CustomControls;
 using WorkBook.UI.Infrastructure.View;
 using System.Windows.Controls.Primitives;
-// using DevExpress.Xpf.Scheduler.UI; (namespace held by no part)
+using DevExpress.Xpf.Scheduler.UI;
 using DevExpress.Xpf.Bars;
 // using DevExpress.Xpf.Scheduler.Menu; (namespace held by no part)
-// using DevExpress.Xpf.Scheduler.Drawing; (namespace held by no part)
-// using DevExpress.DalratraScheduler; (namespace held by no part)
+using DevExpress.Xpf.Scheduler.Drawing;
+using DevExpress.DalratraScheduler;
 // using DevExpress.DalratraScheduler.UI; (namespace held by no part)
 using System.ServiceModel.DomainServices.Client;
 using System.Windows.Media.Imaging;
@@ -157,7 +157,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             scheduler.Start = System.DateTime.Now.Date;
 
             var VerticalAppointmentContentTemplate = (DataTemplate)this.Resources["VerticalAppointmentContentTemplate"];
-            var HorizontalAppointmentStyleSelector = (WPFCompatibility.StyleSelector)scheduler.Resources["HorizontalAppointmentStyleSelector"];
+            var HorizontalAppointmentStyleSelector = (DevExpress.Xpf.Core.WPFCompatibility.StyleSelector)scheduler.Resources["HorizontalAppointmentStyleSelector"];
             scheduler.WorkWeekView.VerticalAppointmentContentTemplate = VerticalAppointmentContentTemplate;
             scheduler.WorkWeekView.HorizontalAppointmentStyleSelector = HorizontalAppointmentStyleSelector;
             scheduler.DayView.VerticalAppointmentContentTemplate = VerticalAppointmentContentTemplate;
