@@ -17,7 +17,7 @@ namespace WorkBook.Client.Controls.WBWidgets
     [WidgetSetting("Date1TimeSetting", WidgetSettingType.DateTime, "dd+2", "Some DateTime", 5, 0, true)]
     [WidgetSetting("Date2TimeSetting", WidgetSettingType.DateTime, "nw+2", "Some DateTime again", 6, 0, true)]
     [WidgetSetting("ButtonSetting", WidgetSettingType.Button, 0, "Button that does nothing", 8, 0, true)]
-    [WidgetSetting("BoolSetting", WidgetSettingType.Boolean, true, "This be a bool", 9, 0, true)]
+    [WidgetSetting("BoolSetting", WidgetSettingType.Bool, true, "This be a bool", 9, 0, true)]
     [WidgetSetting("ListSetting", WidgetSettingType.List, 71, "List of stuff", 10, 1, true)]
     [WidgetSetting("TreeViewSetting", WidgetSettingType.TreeView, 71, "Tree of stuff", 11, 1, true)]
     public partial class TextWidget : BaseWidget
