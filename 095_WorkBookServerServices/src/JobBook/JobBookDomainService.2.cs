@@ -137,5 +137,12 @@ namespace WorkBook.Server.Services.JobBook
 		{
 		    this.DataContext.CustomCodeTypes.Attach(currentCustomCodeType, this.ChangeSet.GetOriginal(currentCustomCodeType));
 		}
+
+		// The statuses that the jobs stand in, each once.
+		[Invoke]
+		public IEnumerable<int> GetJobStatusId()
+		{
+			return DataContext.Jobs.Select(j => j.JobStatusID).Distinct().ToList();
+		}
 	}
 }

@@ -15,7 +15,7 @@ namespace WorkBook.Server.Services.StorageProvider {
     /// attributes on the entity classes below.
     /// </summary>
     [global::System.Data.Linq.Mapping.DatabaseAttribute(Name="wbmaster")]
-    public class StorageProviderDataClassesDataContext : System.Data.Linq.DataContext {
+    public partial class StorageProviderDataClassesDataContext : System.Data.Linq.DataContext {
         
         /// <summary>
         /// Static, so the mapping metadata is built once and shared by every context instance.

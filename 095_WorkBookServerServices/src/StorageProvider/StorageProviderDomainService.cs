@@ -20,7 +20,7 @@ using System.Data.SqlClient;
 namespace WorkBook.Server.Services.StorageProvider
 {
     [EnableClientAccess(), RequiresAuthentication]
-    public class StorageProviderDomainService : WorkBookDomainService<StorageProviderDataClassesDataContext>
+    public partial class StorageProviderDomainService : WorkBookDomainService<StorageProviderDataClassesDataContext>
     {
 
         [RequiresRole(new string[] { "Employee", "Portal" })]

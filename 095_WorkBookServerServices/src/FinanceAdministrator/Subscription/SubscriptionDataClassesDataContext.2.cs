@@ -25,6 +25,14 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
 			}
 		}
 
+		public System.Data.Linq.Table<wbEnumLang2> wbEnumLang2s
+		{
+			get
+			{
+				return this.GetTable<wbEnumLang2>();
+			}
+		}
+
 		public System.Data.Linq.Table<Ress1> Ress1s
 		{
 			get

@@ -573,6 +573,15 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
             this.DataContext.wbEnums.DeleteOnSubmit(wbEnum);
         }
 
+        /// <summary>The text of the subscription customer's delivery method (its enum value in the delivery enum group) in the
+        /// user's language, which the invoice dialog shows.</summary>
+        public IQueryable<wbEnumLang2> GetwbEnumLang(int subscustid) {
+            return from sc in this.DataContext.SubsCusts
+                   join wbl in this.DataContext.wbEnumLang2s on sc.DeliveryMethod equals (int?)wbl.EnumVal
+                   where sc.SubsCustId == subscustid && wbl.EnumHdrId == 415 && wbl.LangId == CurrentUser.InterfaceLCID
+                   select wbl;
+        }
+
         public IQueryable<wbEnumLang> GetWbEnumLangs() {
             return this.DataContext.wbEnumLangs;
 

@@ -115,6 +115,19 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour
             return outNewId;
         }
 
+        /// <summary>A job adjustment of the amounts on the date with the comment (dbo.JobAdjustmentAdd, as AddJobAdjustmentView
+        /// adds one); a refusal of the procedure reaches the client as its message.</summary>
+        [Invoke]
+        public void JobAdjustmentAdd(int jobId, decimal? hoursAmount, decimal? materialsAmount, decimal? expenseAmount, string comment, int jobAdjustmentType, DateTime? adjustmentDate, bool adminApproval)
+        {
+            int? newAdjustmentId = null;
+            int result = this.DataContext.JobAdjustmentAdd(CurrentUser.UserID, jobId, adjustmentDate, hoursAmount, materialsAmount, expenseAmount, comment, ref newAdjustmentId);
+            if (result != 0)
+            {
+                this.ThrowExceptionFromErrorID(result);
+            }
+        }
+
         /// <summary>The adjustment's approvers that are not deleted, by priority.</summary>
         public IQueryable<JobAdjustmentApprover> GetJobAdjustmentApprovers(int jobAdjustmentId)
         {
