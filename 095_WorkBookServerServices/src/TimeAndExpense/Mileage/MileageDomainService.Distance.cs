@@ -41,11 +41,6 @@ namespace WorkBook.Server.Services.TimeAndExpense.Mileage
             var address = System.Configuration.ConfigurationManager.AppSettings["MileageDistanceAddress"]
                 + "?origins=" + Uri.EscapeDataString(getCorrectFormatOfLocation(startLoc, null) ?? "")
                 + "&destinations=" + Uri.EscapeDataString(getCorrectFormatOfLocation(endLoc, null) ?? "");
-            var key = GetBasicSettingAcceptNullValue("1143");
-            if (!string.IsNullOrEmpty(key))
-            {
-                address += "&key=" + Uri.EscapeDataString(key);
-            }
 
             using (var client = new System.Net.WebClient())
             {

@@ -1,0 +1,186 @@
+// The operations that the client's built contexts call by name and 095 had none of, run as the RIA server stand-in
+// runs a query or an invoke: their SQL on a named database, or the procedure calls and rows they send on a recording
+// connection; the mileage route lookup against a local listener.
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Web;
+using WorkBook.Server.Services.FinanceAdministrator.Subscription;
+using WorkBook.Server.Services.JobBook.JobExpenditureHour;
+using WorkBook.Server.Services.StorageProvider;
+using WorkBook.Server.Services.TimeAndExpense.Mileage;
+using Xunit;
+using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class CalledByNameGapsTests
+    {
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class SubscriptionContext : SubscriptionDataClassesDataContext
+        {
+            public SubscriptionContext() : base("Data Source=(none);Initial Catalog=wb") { }
+        }
+
+        private sealed class SubscriptionService : SubscriptionDomainService
+        {
+            public readonly SubscriptionDataClassesDataContext Context = new SubscriptionContext();
+            protected override SubscriptionDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class JobExpenditureHourContext : JobExpenditureHourDataClassesDataContext
+        {
+            public JobExpenditureHourContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class JobExpenditureHourService : JobExpenditureHourDomainService
+        {
+            private readonly JobExpenditureHourDataClassesDataContext context;
+            public JobExpenditureHourService(IDbConnection connection) { context = new JobExpenditureHourContext(connection); }
+            protected override JobExpenditureHourDataClassesDataContext CreateDataContext() => context;
+        }
+
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class StorageContext : StorageProviderDataClassesDataContext
+        {
+            public StorageContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class StorageService : StorageProviderDomainService
+        {
+            private readonly StorageProviderDataClassesDataContext context;
+            public StorageService(IDbConnection connection) { context = new StorageContext(connection); }
+            protected override StorageProviderDataClassesDataContext CreateDataContext() => context;
+        }
+
+        private static void InRequest(Action action)
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            var request = new HttpRequest("", "http://localhost/", "");
+            request.Cookies.Add(new HttpCookie("SessionId", "41"));
+            HttpContext.Current = new HttpContext(request, new HttpResponse(TextWriter.Null));
+            try
+            {
+                action();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        private static object Parameter(DbCommand command, string name) =>
+            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
+
+        [Fact]
+        public void The_invoice_dialog_reads_the_customers_delivery_method_text_and_an_adjustment_runs_the_procedure()
+        {
+            InRequest(() =>
+            {
+                using (var service = new SubscriptionService())
+                {
+                    var text = service.Context.GetCommand(service.GetwbEnumLang(12));
+                    Assert.Contains("FROM [dbo].[SubsCust] AS [t0]", text.CommandText);
+                    Assert.Contains("INNER JOIN [dbo].[wbEnumLang] AS [t1] ON [t0].[DeliveryMethod] = ([t1].[EnumVal])", text.CommandText);
+                    Assert.Contains("WHERE ([t0].[SubsCustId] = @p0) AND ([t1].[EnumHdrId] = @p1) AND ([t1].[LangId] = @p2)", text.CommandText);
+                    Assert.Equal(12, Parameter(text, "@p0"));
+                    Assert.Equal(415, Parameter(text, "@p1"));
+                }
+
+                var connection = new RecordingConnection();
+                using (var service = new JobExpenditureHourService(connection))
+                {
+                    service.JobAdjustmentAdd(40, 1500m, null, 200m, "end of month", 1, new DateTime(2026, 12, 31), true);
+                }
+                var call = Assert.Single(connection.Commands);
+                Assert.Contains("[dbo].[JobAdjustmentAdd] @UID = @p0, @JobId = @p1, @AdjustmentDate = @p2, @HoursAmount = @p3, @MaterialAmount = @p4, @ExtExpenceAmount = @p5, @Comment = @p6, @NewAdjustmentId = @p7 OUTPUT", call.CommandText);
+                Assert.Equal(40, Parameter(call, "@p1"));
+                Assert.Equal(1500m, Parameter(call, "@p3"));
+                Assert.Equal(DBNull.Value, Parameter(call, "@p4"));
+                Assert.Equal("end of month", Parameter(call, "@p6"));
+            });
+        }
+
+        [Fact]
+        public void A_document_no_other_session_holds_is_locked_for_the_callers_session()
+        {
+            var connection = new RecordingConnection();
+            connection.Answer = c =>
+            {
+                var table = new DataTable();
+                if (c.CommandText.Contains("INSERT INTO [dbo].[RichTextLock]"))
+                {
+                    table.Columns.Add("value", typeof(int));
+                    table.Rows.Add(77);
+                }
+                return table;
+            };
+            InRequest(() =>
+            {
+                using (var service = new StorageService(connection))
+                {
+                    Assert.True(service.LockDocument(3, "Docs/offer.docx").Success);
+                }
+            });
+
+            var held = connection.Commands.First();
+            Assert.Contains("FROM [dbo].[RichTextLock] AS [t0]", held.CommandText);
+            Assert.Contains("INNER JOIN [dbo].[LoginSession] AS [t1] ON [t0].[SessionId] = [t1].[LoginSessionId]", held.CommandText);
+            Assert.Contains("INNER JOIN [dbo].[Ress] AS [t2] ON [t1].[ResourceId] = [t2].[RessID]", held.CommandText);
+            Assert.Equal(41, Parameter(held, "@p2"));
+            var insert = connection.Commands.Last();
+            Assert.Contains("INSERT INTO [dbo].[RichTextLock]([StorageProviderId], [FileName], [SessionId], [LockTime])", insert.CommandText);
+            Assert.Equal(3, Parameter(insert, "@p0"));
+            Assert.Equal("Docs/offer.docx", Parameter(insert, "@p1"));
+            Assert.Equal(41, Parameter(insert, "@p2"));
+        }
+
+        [Fact]
+        public void The_route_lookup_asks_the_set_address_for_the_two_addresses_and_gives_seconds_and_metres()
+        {
+            var listener = new System.Net.HttpListener();
+            var port = new Random().Next(20000, 40000);
+            listener.Prefixes.Add("http://localhost:" + port + "/distance/");
+            listener.Start();
+            string query = null;
+            var answer = System.Threading.Tasks.Task.Run(() =>
+            {
+                var call = listener.GetContext();
+                query = call.Request.Url.Query;
+                var reply = System.Text.Encoding.UTF8.GetBytes("{\"rows\":[{\"elements\":[{\"distance\":{\"text\":\"15.3 km\",\"value\":15300},\"duration\":{\"text\":\"21 mins\",\"value\":1260}}]}]}");
+                call.Response.ContentType = "application/json";
+                call.Response.OutputStream.Write(reply, 0, reply.Length);
+                call.Response.Close();
+            });
+            InRequest(() =>
+            {
+                // Within the request the site's settings are read, so the address is set there.
+                var settings = System.Configuration.ConfigurationManager.AppSettings;
+                var readOnly = typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                readOnly.SetValue(settings, false);
+                settings["MileageDistanceAddress"] = "http://localhost:" + port + "/distance/json";
+                try
+                {
+                    using (var service = new MileageDomainService())
+                    {
+                        Assert.Equal(new[] { "1260", "15300" }, service.getDurAndDis("Main Street 1\r\nCopenhagen", "Harbour Road 2", 5, 6));
+                    }
+                }
+                finally
+                {
+                    settings.Remove("MileageDistanceAddress");
+                    readOnly.SetValue(settings, true);
+                    listener.Stop();
+                }
+            });
+            answer.Wait();
+            Assert.Equal("?origins=Main%20Street%201%2C%20Copenhagen&destinations=Harbour%20Road%202", query);
+        }
+    }
+}
