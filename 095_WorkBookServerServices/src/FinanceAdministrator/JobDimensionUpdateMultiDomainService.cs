@@ -20,7 +20,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator
         /// filters and the six status flags. Null filter arguments go through unchanged.
         /// </summary>
         [Invoke]
-        public int SPJobDimensionUpdateMulti(int UID, int? compId, int? custId, int? jobId, DateTime? fromDate, DateTime? toDate, bool JobStat0, bool JobStat1, bool JobStat2, bool JobStat3, bool JobStat4, bool JobStat5, int? DimNum, int? DimDtlId, bool OverWriteExDimOnJob, bool? RemoveExDimValueIfNoDefault)
+        public int SPJobDimensionUpdateMulti(int UID, int? compId, int? custId, int? jobId, DateTime? fromDate, DateTime? toDate, bool JobStat0, bool JobStat1, bool JobStat2, bool JobStat3, bool JobStat4, bool JobStat5, int? DimNum, int? DimDtlId, int? DimRestrictDtlId, bool OverWriteExDimOnJob, bool? RemoveExDimValueIfNoDefault, int? filterDimNum, int? filterDimDtlId)
         {
             // DateTime.MinValue (year 1) is taken as "no date", so it becomes null and the stored
             // procedure receives no lower bound instead of an out-of-range date.

@@ -539,7 +539,7 @@ namespace WorkBook.Server.Services.JobBook
         }
 
         [Invoke]
-        public JobCreateResult JobDuplicate(int? originalJobId, string newJobName, bool? isBillable, bool? copyDetail, bool? copySchedule, bool? copyPrice, bool? copyInvoice, bool? copyPurchaseOrder, bool? createJobNumSequence, int? sequenceStart, int? sequenceEnd, bool? setCopyMark)
+        public JobDuplicateResult JobDuplicate(int? originalJobId, string newJobName, bool? isBillable, bool? copyDetail, bool? copySchedule, bool? copyPrice, bool? copyInvoice, bool? copyPurchaseOrder, bool? createJobNumSequence, int? sequenceStart, int? sequenceEnd, bool? setCopyMark, bool? jobUpdateHourCostAndSaleOnInvoiceAndPrice, bool? CopyTaskRes, bool? CopyResHrs, bool? ActivatePlan, DateTime? NewDate, bool? copyJobFolders)
         {
             int? createdJobId = 0;
             int result = DataContext.JobDuplicate(originalJobId, newJobName, isBillable, copyDetail, copySchedule, copyPrice, copyInvoice, copyPurchaseOrder, createJobNumSequence, sequenceStart, sequenceEnd, setCopyMark, ref createdJobId);
@@ -549,7 +549,7 @@ namespace WorkBook.Server.Services.JobBook
                 ThrowExceptionFromErrorID(result);
             }
 
-            var jobCreateResult = new JobCreateResult { JobId = createdJobId.Value };
+            var jobCreateResult = new JobDuplicateResult { JobId = createdJobId.Value, JobIds = new[] { createdJobId.Value }, OrginalJobId = originalJobId.Value };
 
             try
             {
@@ -798,6 +798,14 @@ namespace WorkBook.Server.Services.JobBook
             public int JobId { get; set; }
 
             public string Message { get; set; }
+        }
+
+        /// <summary>The duplicate of a job: the new job (the one the procedure hands back) and the job it was made from.</summary>
+        public class JobDuplicateResult : JobCreateResult
+        {
+            public int[] JobIds { get; set; }
+
+            public int OrginalJobId { get; set; }
         }
 
         StorageProviderService storageProviderService = new StorageProviderService(false);

@@ -227,7 +227,7 @@ namespace WorkBook.Server.Services.SchedulingBook
         /// <param name="taskResId">id of taskRes to change owner for</param>
         /// <param name="resId">id of new owner</param>
         [Invoke]
-        public void PlanTaskResMove(int taskResId, int resId)
+        public void PlanTaskResMove(int taskResId, int resId, bool? isRedelegate)
         {
             int errorId = this.DataContext.PlanTaskResMove(CurrentUser.UserID, taskResId, resId);
 
@@ -393,7 +393,7 @@ namespace WorkBook.Server.Services.SchedulingBook
         /// <param name="summaryType">summary type(resources/Elements)</param>
         /// <param name="fromdate">fromdate</param>
         /// <param name="Todate">todate</param>
-        public IQueryable<CapacityStatusGraphDataResult> CapacityStatusGraphData(int? scope, int? ScopeRefId, int? summaryType, DateTime? fromdate, DateTime? Todate)
+        public IQueryable<CapacityStatusGraphDataResult> CapacityStatusGraphData(int? scope, int? ScopeRefId, int? summaryType, DateTime? fromdate, DateTime? Todate, bool? IncludeExternal, int? BookingLevel)
         {
             var CapacityStatusGraphData = this.DataContext.CapacityStatusGraphData(CurrentUser.UserID, scope, ScopeRefId, summaryType, ref fromdate, ref Todate);
             return CapacityStatusGraphData.AsQueryable();

@@ -36,7 +36,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry
             return item;
         }
 
-        public int AddApprover(int compId, int userId, string vouchNo, int resourceId, string comment)
+        public int AddApprover(int compId, int userId, string vouchNo, int resourceId, string comment, bool increasePriority)
         {
             int? vId = null;
             int rc = DataContext.VendInvApproverAddManual(CurrentUser.UserID, compId, vouchNo, resourceId, comment, ref vId);

@@ -160,7 +160,7 @@ namespace WorkBook.Server.Services.JobBook.FetchData
 
         // Copies the lines of a price into another price. Material calculation is never copied.
         [Invoke]
-        public void JobPriceCopyLines(int? priceID, int? copyPriceID, bool? copyHead, bool? copyAct, bool? copyNote, bool? copyMatCalc, bool? updatePrices)
+        public void JobPriceCopyLines(int? priceID, int? copyPriceID, bool? copyHead, bool? copyAct, bool? copyNote, bool? copyMatCalc, bool? updatePrices, bool? deleteExistingActsPhases, bool? PaymentScheme)
         {
             DataContext.JobPriceCopyLines(CurrentUser.UserID, priceID, copyPriceID, copyHead, copyAct, copyNote, false, updatePrices);
         }
@@ -191,7 +191,7 @@ namespace WorkBook.Server.Services.JobBook.FetchData
         }
 
         // Copies invoice lines from a budget to a target invoice.
-        public void JobInvCopyBdg(int? invId, int? bgdId, bool? copyHead, bool? copyDtl, bool? copyNote)
+        public void JobInvCopyBdg(int? invId, int? bgdId, bool? copyHead, bool? copyDtl, bool? copyNote, decimal? share)
         {
             int returnValue = DataContext.JobInvCopyBdg(invId, CurrentUser.UserID, bgdId, copyHead, copyDtl, copyNote);
 

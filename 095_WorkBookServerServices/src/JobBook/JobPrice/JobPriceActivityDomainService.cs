@@ -160,7 +160,7 @@ namespace WorkBook.Server.Services.JobBook.JobPrice
         #region Invoke WCF Services
 
         [Invoke()]
-        public void RoundPriceUpwards(int? priceId, int? rnd, int? clearExtraSale)
+        public void RoundPriceUpwards(int? priceId, int? rnd, int? clearExtraSale, bool? roundUpOrDown)
         {	        
             DataContext.JobPriceActivityRoundPrice(
                 CurrentUser.UserID,

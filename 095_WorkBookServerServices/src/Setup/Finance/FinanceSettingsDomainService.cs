@@ -61,7 +61,7 @@ namespace WorkBook.Server.Services.Setup.Finance
             return lstError.AsQueryable();
         }
 
-        public IQueryable<FinPeriodCheckList> GetFinPeriodChecklist()
+        public IQueryable<FinPeriodCheckList> GetFinPeriodChecklist(int Compid)
         {
             // Only rows whose FinPeriodId is 0 are returned.
             return this.DataContext.FinPeriodCheckLists.Where(f => f.FinPeriodId == 0);
