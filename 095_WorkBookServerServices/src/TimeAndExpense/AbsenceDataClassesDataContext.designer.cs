@@ -8,7 +8,7 @@ using System.Reflection;
 namespace WorkBook.Server.Services.TimeAndExpense
 {
     [Database(Name = "wbMaster")]
-    public class AbsenceDataClassesDataContext : DataContext
+    public partial class AbsenceDataClassesDataContext : DataContext
     {
         private static MappingSource mappingSource = new AttributeMappingSource();
 

@@ -12,9 +12,9 @@ namespace WorkBook.Server.Services.TimeAndExpense
     [RequiresRole("Employee")]
     public class AbsenceDomainService : WorkBookDomainService<AbsenceDataClassesDataContext>
     {
-        public IQueryable<HoliPeriod> GetHoliperiods()
+        public IQueryable<CompHoliPeriod> GetHoliperiods()
         {
-            return DataContext.HoliPeriods.Where(p => p.HidePeriod == false);
+            return DataContext.CompHoliPeriods.Where(p => p.HidePeriod == false);
         }
 
         public IQueryable<AbsenceRequest> GetAbsenceRequests(int empId)

@@ -25,6 +25,14 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription
 			}
 		}
 
+		public System.Data.Linq.Table<Cust> Custs
+		{
+			get
+			{
+				return this.GetTable<Cust>();
+			}
+		}
+
 		public System.Data.Linq.Table<wbEnumLang2> wbEnumLang2s
 		{
 			get

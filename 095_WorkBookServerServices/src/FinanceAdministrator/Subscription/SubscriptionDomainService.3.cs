@@ -102,8 +102,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Subscription {
             this.DataContext.Currencies.DeleteOnSubmit(currency);
         }
 
-        public IQueryable<CustPx> GetCusts() {
-            return this.DataContext.CustPxes;
+        public IQueryable<Cust> GetCusts() {
+            return this.DataContext.Custs;
         }
 
 

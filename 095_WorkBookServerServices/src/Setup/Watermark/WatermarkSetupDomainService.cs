@@ -27,13 +27,13 @@ namespace WorkBook.Server.Services.Setup.Watermark
         /// Returns each row as id and name only, so clients listing watermarks never receive image
         /// bytes. The projection runs in memory after ToList.
         /// </summary>
-        public IQueryable<RepWatermarkCustom> GetWatermark()
+        public IQueryable<RepWatermarkSimple> GetWatermark()
         {
             //this code is because we now are having the image data column too
-            var entity = new List<RepWatermarkCustom>();
+            var entity = new List<RepWatermarkSimple>();
             foreach (var details in DataContext.RepWatermarks.ToList())
             {
-                entity.Add(new RepWatermarkCustom { RecId = details.RecId, WatermarkName = details.WatermarkName });
+                entity.Add(new RepWatermarkSimple { RecId = details.RecId, WatermarkName = details.WatermarkName });
             }
 
             return entity.AsQueryable();
@@ -43,7 +43,7 @@ namespace WorkBook.Server.Services.Setup.Watermark
         /// Only the name is copied back. If no row has this RecId, nothing changes and
         /// SubmitChanges has nothing to save.
         /// </summary>
-        public void UpdateRepWatermarkCustom(RepWatermarkCustom entity)
+        public void UpdateRepWatermarkSimple(RepWatermarkSimple entity)
         {
             var currentEntity = DataContext.RepWatermarks.FirstOrDefault(x => x.RecId == entity.RecId);
             if (currentEntity != null)

@@ -140,9 +140,9 @@ namespace WorkBook.Server.Services.Topbar.JobProperty
                    select d;
         }
 
-        public IQueryable<DebtorListJob> GetDebtorListJobsWithOutFilter(int jobId)
+        public IQueryable<DeliveryDebtorListJob> GetDebtorListJobsWithOutFilter(int jobId)
         {
-            return from d in this.DataContext.DebtorListJobs
+            return from d in this.DataContext.DeliveryDebtorListJobs
                    where d.JobID == jobId
                    orderby d.ArpAccName
                    select d;
