@@ -260,14 +260,14 @@ namespace WorkBook.Server.Services.JobBook
             return DataContext.EnumDescrs.Where(e => e.EnumHdrId == 33).OrderBy(e => e.EnumVal);
         }
 
-        public IQueryable<JobNewCustList> GetCustomersForNewJob(int compId)
+        public IQueryable<NewJobCustomerList> GetCustomersForNewJob(int compId)
         {
             var list = from j in DataContext.JobNewCustLists
                        join r in DataContext.Resses on j.EmpId equals r.RessID
                        where j.EmpId == CurrentUser.UserID && j.CompId == compId
                           && j.NewJobPermission >= r.UserAcountType
                        orderby j.CustName
-                       select j;
+                       select new NewJobCustomerList { CompId = j.CompId, CustId = j.CustId, CustName = j.CustName, Display = true, EmpId = j.EmpId, NewJobMethod = j.NewJobMethod ?? 0 };
             return list.AsQueryable();
         }
 

@@ -144,7 +144,7 @@ namespace WorkBook.Server.Services.SchedulingBook
         }
 
         [Invoke]
-        public int PlanTaskResAdd(JobPlanTask task)
+        public JobPlanTaskOutput PlanTaskResAdd(JobPlanTask task)
         {
             int retVal = 0;
             // This starts at 0 rather than null.
@@ -161,7 +161,8 @@ namespace WorkBook.Server.Services.SchedulingBook
             if (retVal != 0)
                 ThrowExceptionFromErrorID(retVal);
 
-            return taskResId.Value;
+            task.TaskResId = taskResId.Value;
+            return new JobPlanTaskOutput { Task = task };
         }
 
         [Invoke]

@@ -227,8 +227,8 @@ namespace WorkBook.Server.Services.JobBook.FetchData
         #region Job Expence
         // Generate Job Expence lines for the selected keys to prepare the data for real generation.
         // Use WorkTableJobExpCopy to identify the selected keys
-        public IQueryable<JobExpCopy2ActPrepSLResult> JobExpCopy2ActPrep_SL(int? jobId, int? refKey, int? lcid, bool? includeTime, bool? includeMaterials, bool? includeExternalPurchases, bool? includeNonSettledPurchaseOrders, 
-            bool? subtractInvoiced, bool? excludeAdditional, DateTime? fromDate, DateTime? toDate, bool excludeNonApprovedEntries)
+        public IQueryable<JobExpCopy2ActPrep_SLResult> JobExpCopy2ActPrep_SL(int? jobId, int? refKey, int? lcid, bool? includeTime, bool? includeMaterials, bool? includeExternalPurchases, bool? includeNonSettledPurchaseOrders, 
+            bool? subtractInvoiced, bool? excludeAdditional, DateTime? fromDate, DateTime? toDate, bool excludeNonApprovedEntries, bool subtractCreditNotesCheckbox)
         {
             ISingleResult<JobExpCopy2ActPrepSL> data = DataContext.JobExpCopy2ActPrep_SL(CurrentUser.UserID, jobId, ref refKey, (lcid == null ? CurrentUser.InterfaceLCID : lcid), includeTime, includeMaterials,
               includeExternalPurchases, includeNonSettledPurchaseOrders, subtractInvoiced, excludeAdditional, fromDate, toDate, excludeNonApprovedEntries);
@@ -239,11 +239,11 @@ namespace WorkBook.Server.Services.JobBook.FetchData
                 ThrowExceptionFromErrorID(returnValue);
             }
 
-            List<JobExpCopy2ActPrepSLResult> result = new List<JobExpCopy2ActPrepSLResult>();
-            JobExpCopy2ActPrepSLResult item;
+            List<JobExpCopy2ActPrep_SLResult> result = new List<JobExpCopy2ActPrep_SLResult>();
+            JobExpCopy2ActPrep_SLResult item;
             foreach (var row in data)
             {
-                item = new JobExpCopy2ActPrepSLResult();
+                item = new JobExpCopy2ActPrep_SLResult();
                 item.AID = row.AID;
                 item.ATxt = row.ATxt;
                 item.External = row.External;

@@ -589,11 +589,9 @@ namespace WorkBook.Server.Services.JobBook.JobScheduling
         }
 
         [RequiresRole("Employee")]
-        public IQueryable<PickList> GetPlanList(int jobId)
+        public IQueryable<JobPlan2> GetPlanList(int jobId)
         {
-            var EntityData = DataContext.JobPlans.Where(p => p.JobId == jobId && p.IsActive == true);           
-            var Items = EntityData.Select(item => new PickList { Value = item.PlanId, Description = item.PlanId + " - " + item.Title });
-            return Items;
+            return DataContext.JobPlan2s.Where(p => p.JobId == jobId && p.IsActive == true);
         }
 
         [RequiresRole("Employee", "Portal")]

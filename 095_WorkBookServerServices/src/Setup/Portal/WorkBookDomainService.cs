@@ -130,7 +130,7 @@ namespace WorkBook.Server.Services.Setup.Portal
         {   
         }
 
-        public IQueryable<Entities.Cust> GetJobAccess(int? resourceId)
+        public IQueryable<JobAccessList> GetJobAccess(int? resourceId)
         {         
             var options = new DataLoadOptions();
             options.LoadWith<Entities.Cust>(x => x.RessProjekter);
@@ -145,7 +145,7 @@ namespace WorkBook.Server.Services.Setup.Portal
             { 
                 item.JobText = string.Format("{0} - {1}, {2}", item.RessProjekter.Job.JobID, item.RessProjekter.Job.JobNavn, item.CustName);
             }
-            return result;
+            return result.ToList().Select(x => new JobAccessList { Id = x.RessProjekter.Job.JobID, CustName = x.CustName, JobText = x.JobText }).AsQueryable();
         }
 
         public List<ResSettingCustomResult> GetResSetting(int resId)
