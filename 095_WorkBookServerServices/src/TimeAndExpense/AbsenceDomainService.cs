@@ -63,5 +63,18 @@ namespace WorkBook.Server.Services.TimeAndExpense
                 }
             }
         }
+
+        /// <summary>
+        /// An absence registration edited in the overview: its text (the registration's dbo.RessFerie row, RecId, as the
+        /// employee settings' absence view writes Ferienavn).
+        /// </summary>
+        public void UpdateGetAbsenceListRegistrationsResult(GetAbsenceListRegistrationsResult registration)
+        {
+            var current = DataContext.RessFeries.SingleOrDefault(r => r.RecId == registration.RecId);
+            if (current != null)
+            {
+                current.Ferienavn = registration.AbsenceComment;
+            }
+        }
     }
 }

@@ -50,5 +50,10 @@ namespace WorkBook.Server.Services.TimeAndExpense
         {
             get { return GetTable<CompHoliPeriod>(); }
         }
+
+        public Table<WorkBook.Server.Services.Setup.EmployeeSettings.RessFerie> RessFeries
+        {
+            get { return GetTable<WorkBook.Server.Services.Setup.EmployeeSettings.RessFerie>(); }
+        }
     }
 }

@@ -870,6 +870,23 @@ namespace WorkBook.Server.Services.FinanceAdministrator.Creditor
 			return DataContext.ArpBalanceAccounts.Where(b => b.ArpAccId == ArpAccountID);
 		}
 
+		/// <summary>
+		/// A balance list row whose account the debtor sidebar changed: the account's name, number, contact, e-mail and
+		/// phone, as the row carries them, written to its dbo.ArpAccount row (the balance list is a view of it).
+		/// </summary>
+		public void UpdateArpBalanceAccount(ArpBalanceAccount balanceAccount)
+		{
+			var account = DataContext.ArpAccounts.SingleOrDefault(a => a.ArpAccId == balanceAccount.ArpAccId);
+			if (account != null)
+			{
+				account.ArpAccName = balanceAccount.ArpAccName;
+				account.ArpAccNo = balanceAccount.ArpAccNo;
+				account.AccContact = balanceAccount.AccContact;
+				account.Email = balanceAccount.Email;
+				account.AccContactTel = balanceAccount.AccContactTel;
+			}
+		}
+
 		// get list of payments
 		public IQueryable<ArpPayHdrList> GetArpPayHdrList(int companyId)
 		{

@@ -16,5 +16,15 @@ namespace WorkBook.Server.Services.FinanceAdministrator.SalesTax
         {
             return this.DataContext.SalesTaxLines.OrderBy(l => l.LevelNumber);
         }
+
+        public void InsertSalesTaxLine(SalesTaxLine salesTaxLine)
+        {
+            this.DataContext.SalesTaxLines.InsertOnSubmit(salesTaxLine);
+        }
+
+        public void UpdateSalesTaxLine(SalesTaxLine currentSalesTaxLine)
+        {
+            this.DataContext.SalesTaxLines.Attach(currentSalesTaxLine, this.ChangeSet.GetOriginal(currentSalesTaxLine));
+        }
     }
 }

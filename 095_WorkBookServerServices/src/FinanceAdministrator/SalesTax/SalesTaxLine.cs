@@ -5,7 +5,9 @@ using System.Data.Linq.Mapping;
 namespace WorkBook.Server.Services.FinanceAdministrator.SalesTax
 {
     /// <summary>
-    /// The client's SalesTaxLine entity of this namespace, on dbo.SalesTaxLine.
+    /// The client's SalesTaxLine entity of this namespace, on dbo.SalesTaxLine. As on the expense entry's and the
+    /// creditor invoice line's sales tax rows, taxamount, tmpamt and tmpdeductableamount are the dialog's working
+    /// amounts, not columns (taxamount differs from the column TaxAmount only by case).
     /// </summary>
     [Table(Name = "dbo.SalesTaxLine")]
     public class SalesTaxLine
@@ -29,7 +31,6 @@ namespace WorkBook.Server.Services.FinanceAdministrator.SalesTax
         [Column]
         public int? TaxAccId { get; set; }
 
-        [Column]
         public decimal? taxamount { get; set; }
 
         [Column]
@@ -53,10 +54,8 @@ namespace WorkBook.Server.Services.FinanceAdministrator.SalesTax
         [Column]
         public decimal? TaxRate { get; set; }
 
-        [Column]
         public decimal? tmpamt { get; set; }
 
-        [Column]
         public decimal tmpdeductableamount { get; set; }
     }
 }
