@@ -12,9 +12,9 @@ namespace WorkBook.Server.Services.TimeAndExpense
     [RequiresRole("Employee")]
     public class AbsenceDomainService : WorkBookDomainService<AbsenceDataClassesDataContext>
     {
-        public IQueryable<HoliPeriod> GetHoliperiods()
+        public IQueryable<CompHoliPeriod> GetHoliperiods()
         {
-            return DataContext.HoliPeriods.Where(p => p.HidePeriod == false);
+            return DataContext.CompHoliPeriods.Where(p => p.HidePeriod == false);
         }
 
         public IQueryable<AbsenceRequest> GetAbsenceRequests(int empId)
@@ -61,6 +61,19 @@ namespace WorkBook.Server.Services.TimeAndExpense
                 {
                     ThrowExceptionFromErrorID(errorId);
                 }
+            }
+        }
+
+        /// <summary>
+        /// An absence registration edited in the overview: its text (the registration's dbo.RessFerie row, RecId, as the
+        /// employee settings' absence view writes Ferienavn).
+        /// </summary>
+        public void UpdateGetAbsenceListRegistrationsResult(GetAbsenceListRegistrationsResult registration)
+        {
+            var current = DataContext.RessFeries.SingleOrDefault(r => r.RecId == registration.RecId);
+            if (current != null)
+            {
+                current.Ferienavn = registration.AbsenceComment;
             }
         }
     }
