@@ -18,6 +18,7 @@ using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndW
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
+    [Xunit.Collection("Process app settings")]
     public class CalledByNameGapsTests
     {
         [Provider(typeof(Sql2008Provider))]

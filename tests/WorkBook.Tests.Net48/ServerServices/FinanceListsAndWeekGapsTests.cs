@@ -26,6 +26,8 @@ using Xunit;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
+    // The VIES check test writes the process's app settings, as CalledByNameGapsTests' route look-up does: the two run one after the other.
+    [Xunit.Collection("Process app settings")]
     public class FinanceListsAndWeekGapsTests
     {
         private const string NamedDatabase = "Data Source=(none);Initial Catalog=wb";
