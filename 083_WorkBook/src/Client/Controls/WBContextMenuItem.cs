@@ -1,4 +1,6 @@
+using System;
 using System.Windows.Controls;
+using System.Windows.Media.Imaging;
 
 namespace WorkBook.Client.Controls
 {
@@ -21,5 +23,21 @@ namespace WorkBook.Client.Controls
         }
 
         public int Value { get; private set; }
+
+        private string displayImage;
+
+        /// <summary>The address of the entry's icon (a resource of the application); the icon shows that image.</summary>
+        public string DisplayImage
+        {
+            get
+            {
+                return this.displayImage;
+            }
+            set
+            {
+                this.displayImage = value;
+                this.Icon = string.IsNullOrEmpty(value) ? null : new Image { Source = new BitmapImage(new Uri(value, UriKind.RelativeOrAbsolute)), Width = 16, Height = 16 };
+            }
+        }
     }
 }

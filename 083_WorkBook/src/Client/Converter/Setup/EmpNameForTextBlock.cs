@@ -1,5 +1,5 @@
 using WorkBook.Client.Converter.TemplateConverter;
-using WorkBook.Server.Services.Setup.CompanySettings.GeneralApprove;
+using WorkBook.Server.Services.Setup.CompanySettings;
 
 namespace WorkBook.Client.Converter.Setup
 {
