@@ -19,6 +19,9 @@ namespace WorkBook.Client
 
         /// <summary>"2": the employee list shows its currency column (own value).</summary>
         public const int BasicCurrency = 9210;
+
+        /// <summary>"1": the journal entry's account columns keep the system (automatic) accounts: the system variable FinAllowManualUseOfSystemAccounts (484, 008 SystemVariableEnum).</summary>
+        public const int ShowSystemAccounts = 484;
     }
 
     /// <summary>Enum lists named after their content.</summary>

@@ -101,6 +101,28 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
             return base.GenerateEditingElement(cell, dataItem);
         }
 
+        /// <summary>
+        /// When set, the binding whose value a shown cell's TextBlock displays (in place of the item that the bound value names).
+        /// </summary>
+        public System.Windows.Data.Binding DisplayText { get; set; }
+
+        /// <summary>
+        /// Fills a shown cell's TextBlock for its row: the DisplayText binding when set, else the DisplayMemberPath
+        /// text of the item that the row's bound value names (a column with its own lookup overrides this).
+        /// </summary>
+        protected virtual void SetTextBlockBinding(TextBlock tb, object item)
+        {
+            if (this.DisplayText != null)
+            {
+                tb.SetBinding(TextBlock.TextProperty, CopyBinding(this.DisplayText));
+            }
+            else if (this.Binding != null)
+            {
+                var value = GetPropertyValue(item, ((System.Windows.Data.Binding)this.Binding).Path.Path);
+                tb.Text = this.GetTextForBindingValue(value);
+            }
+        }
+
         private void RaiseLoading()
         {
             if (this.Loading != null)
@@ -171,11 +193,7 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
                     textBlock.DataContext = e.DataItem;
                     if (this.Background != null)
                         textBlock.SetBinding(TextBlock.BackgroundProperty, this.Background);
-                    if (this.Binding != null)
-                    {
-                        var value = GetPropertyValue(e.DataItem, ((System.Windows.Data.Binding)this.Binding).Path.Path);
-                        textBlock.Text = this.GetTextForBindingValue(value);
-                    }
+                    this.SetTextBlockBinding(textBlock, e.DataItem);
                 }
             }
         }
