@@ -1,4 +1,4 @@
-using WorkBook.Server.Services.InvoiceService;
+// using WorkBook.Server.Services.InvoiceService; (namespace held by no part)
 using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily
