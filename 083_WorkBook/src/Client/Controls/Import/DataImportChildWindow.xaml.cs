@@ -105,6 +105,15 @@ namespace WorkBook.Client.Controls.Import
         // Holds the hyperlinked ComboBoxes of the 50 template columns.
         Dictionary<int, WBAutoCompleteComboBox> formatControls = new Dictionary<int, WBAutoCompleteComboBox>();
 
+        /// <summary>
+        /// Opens the import of the given kind of data (its value is the import type id) for the bank; a new import
+        /// belongs to no journal (journal number 0).
+        /// </summary>
+        public DataImportChildWindow(WorkBook.UI.Infrastructure.Constant.Entity entity, WorkBook.UI.Infrastructure.Constant.EditMode editMode, Bank bank)
+            : this((int)entity, 0, bank)
+        {
+        }
+
         public DataImportChildWindow(int importTypeId, int journNo, Bank bank)
         {
             this.DisableAutomaticUpdate = false;

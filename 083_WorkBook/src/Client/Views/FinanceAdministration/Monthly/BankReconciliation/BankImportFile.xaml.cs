@@ -6,7 +6,7 @@ using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Import;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.FinanceAdministrator.Monthly;
-// using WorkBook.UI.Infrastructure.Constant; (namespace held by no part)
+using WorkBook.UI.Infrastructure.Constant;
 using WorkBook.UI.Infrastructure.View;
 using Infrastructure.View;
 using Infrastructure.View;
