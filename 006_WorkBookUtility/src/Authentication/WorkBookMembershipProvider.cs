@@ -129,6 +129,7 @@ namespace WorkBook.Utility.Authentication
                 PortalUser = account.PortalId.HasValue,
                 Employee = emp != null,
                 InterfaceLCID = interfaceLcid,
+                LangFrmId = emp != null ? emp.LangFrmId : 0,
                 InterfaceCultureName = GetCultureName(interfaceLcid),
                 ReportLCID = account.ReportLCID ?? interfaceLcid,
                 LDAPLogin = account.LDAPLogin,

@@ -32,6 +32,8 @@ namespace WorkBook.Utility.Authentication {
         public bool PortalUser { get; set; }
         public bool Employee { get; set; }
         public int InterfaceLCID { get; set; }
+        /// <summary>The employee's language id (Emp.LangFrmId); 0 for a login without an employee.</summary>
+        public int LangFrmId { get; set; }
         public string InterfaceCultureName { get; set; }
         public int ReportLCID { get; set; }
 

@@ -36,6 +36,8 @@ namespace WorkBook.Server {
         
         private int _interfaceLCID;
         
+        private int _langFrmId;
+        
         private bool _ldapLogin;
         
         private string _licenseKey;
@@ -224,6 +226,22 @@ namespace WorkBook.Server {
                     this.ValidateProperty("InterfaceLCID", value);
                     this._interfaceLCID = value;
                     this.RaisePropertyChanged("InterfaceLCID");
+                }
+            }
+        }
+        
+        [DataMemberAttribute()]
+        [EditableAttribute(false)]
+        [ReadOnlyAttribute(true)]
+        public int LangFrmId {
+            get {
+                return this._langFrmId;
+            }
+            set {
+                if ((this._langFrmId != value)) {
+                    this.ValidateProperty("LangFrmId", value);
+                    this._langFrmId = value;
+                    this.RaisePropertyChanged("LangFrmId");
                 }
             }
         }

@@ -44,6 +44,8 @@ namespace WorkBook.Utility.Authentication.EntityModels
 
         private string _DomainLoginName;
 
+        private int _LangFrmId;
+
         public Emp()
         {
         }
@@ -303,6 +305,27 @@ namespace WorkBook.Utility.Authentication.EntityModels
                     this.SendPropertyChanging();
                     _DomainLoginName = value;
                     this.SendPropertyChanged("DomainLoginName");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The employee's language (the LangId of the language tables), as the finance setup's lists read their texts.
+        /// </summary>
+        [Column(Storage = "_LangFrmId", DbType = "Int NOT NULL")]
+        public int LangFrmId
+        {
+            get
+            {
+                return _LangFrmId;
+            }
+            set
+            {
+                if (_LangFrmId != value)
+                {
+                    this.SendPropertyChanging();
+                    _LangFrmId = value;
+                    this.SendPropertyChanged("LangFrmId");
                 }
             }
         }

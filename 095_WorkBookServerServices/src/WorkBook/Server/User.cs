@@ -137,6 +137,18 @@ namespace WorkBook.Server
             }
         }
 
+        /// <summary>
+        /// The user's language id (the employee's LangFrmId), which the finance setup's language lists take.
+        /// </summary>
+        public int LangFrmId
+        {
+            get
+            {
+                CheckMembershipUser();
+                return membershipUser == null ? 0 : this.membershipUser.LangFrmId;
+            }
+        }
+
         public string InterfaceCultureName
         {
             get

@@ -6,7 +6,7 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar {
     using System.Windows.Controls;
     using System.Windows.Documents;
     using System.Windows.Media.Animation;
-    using MimeFen.Silverlight.Controls;
+    // using MimeFen.Silverlight.Controls; (namespace held by no part)
     using WorkBook.Client.Converter;
     using WorkBook.Client.Helper;
     using WorkBook.Server.Services.FinanceAdministrator;
