@@ -127,6 +127,60 @@ namespace WorkBook.Client.Controls
             }
         }
 
+        private string imageLocationPath;
+
+        /// <summary>
+        /// The property of a row that holds the address of its node's icon (an image of the application's resources);
+        /// a node whose row holds none shows its text alone.
+        /// </summary>
+        public string ImageLocationPath
+        {
+            get
+            {
+                return this.imageLocationPath;
+            }
+            set
+            {
+                this.imageLocationPath = value;
+                this.ShowImages(this.Items);
+            }
+        }
+
+        protected override void OnItemsChanged(NotifyCollectionChangedEventArgs e)
+        {
+            base.OnItemsChanged(e);
+            this.ShowImages(this.Items);
+        }
+
+        /// <summary>Gives each node whose row names an icon a header of that image before its text.</summary>
+        private void ShowImages(IEnumerable items)
+        {
+            if (string.IsNullOrEmpty(this.ImageLocationPath))
+            {
+                return;
+            }
+
+            foreach (var node in items.OfType<CustomTreeViewItem>())
+            {
+                var location = node.DataItem == null ? null : ReadText(node.DataItem, this.ImageLocationPath);
+                if (!string.IsNullOrEmpty(location))
+                {
+                    var panel = new FrameworkElementFactory(typeof(StackPanel));
+                    panel.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
+                    var image = new FrameworkElementFactory(typeof(Image));
+                    image.SetBinding(Image.SourceProperty, new System.Windows.Data.Binding { Source = location });
+                    image.SetValue(FrameworkElement.MarginProperty, new Thickness(0, 0, 4, 0));
+                    var text = new FrameworkElementFactory(typeof(TextBlock));
+                    text.SetBinding(TextBlock.TextProperty, new System.Windows.Data.Binding());
+                    panel.AppendChild(image);
+                    panel.AppendChild(text);
+                    node.HeaderTemplate = new DataTemplate { VisualTree = panel };
+                }
+
+                this.ShowImages(node.Items);
+            }
+        }
+
         private void OnTreeViewItemsSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             this.BuildTree();
