@@ -8,11 +8,11 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using WorkBook.Client.ClientServices;
+// using WorkBook.Client.ClientServices; (namespace held by no part)
 using WorkBook.Server.Services.Home.SimpleTaskView;
 using WorkBook.UI.Infrastructure.View;
-using Microsoft.ServiceCompositionWithOutI.Web;
-using WorkBook.Server.Web;
+// using Microsoft.ServiceCompositionWithOutI.Web; (namespace held by no part)
+// using WorkBook.Server.Web; (namespace held by no part)
 using WorkBook.Client.Helper;
 namespace WorkBook.Client.Controls.WBKanban
 {
