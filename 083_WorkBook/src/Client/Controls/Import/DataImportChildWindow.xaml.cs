@@ -114,6 +114,15 @@ namespace WorkBook.Client.Controls.Import
         {
         }
 
+        /// <summary>
+        /// Opens the import of the given kind (its value is the import type id), for no journal and no bank; lines split
+        /// by nothing (SplittableFactoryObjectType.None) are imported as they stand.
+        /// </summary>
+        public DataImportChildWindow(DataImportType importType, SplittableFactoryObjectType splitBy)
+            : this((int)importType, 0, null)
+        {
+        }
+
         public DataImportChildWindow(int importTypeId, int journNo, Bank bank)
         {
             this.DisableAutomaticUpdate = false;

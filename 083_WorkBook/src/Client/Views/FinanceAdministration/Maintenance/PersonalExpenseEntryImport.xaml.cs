@@ -731,7 +731,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Maintenance
         private void UploadButton(ExpenseEntryImportDtl item)
         {
             if (item == null) return;
-            Comp comp = MainPage.Instance.GetComp(MainPage.Instance.CurrentCompany.CompID);
+            WorkBook.Server.Services.Authentication.Comp comp = MainPage.Instance.GetComp(MainPage.Instance.CurrentCompany.CompID);
             if (comp.VoucherFileArchivePathStorageProviderId != null && !string.IsNullOrEmpty(comp.VoucherFileArchivePath) && !string.IsNullOrEmpty(comp.VoucherFileArchivePath))
             {
                 // The upload name is basic setting 915 followed by the line id, e.g. a setting
