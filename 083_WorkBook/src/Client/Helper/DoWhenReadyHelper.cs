@@ -15,6 +15,36 @@ namespace WorkBook.Client.Helper
         /// Runs the action as soon as the condition holds: checked at once (on the UI dispatcher), then every half
         /// second; when it still does not hold after timeoutSeconds, the action is dropped.
         /// </summary>
+        /// <summary>
+        /// Runs the action as soon as the condition holds, checked as the form with a time-out checks it, with no
+        /// time-out (as DomainContext's DoWhenReady without one).
+        /// </summary>
+        public static void DoWhenReady(Action action, Func<bool> condition)
+        {
+            Action check = null;
+            check = () =>
+            {
+                if (condition())
+                {
+                    action();
+                }
+                else
+                {
+                    DelayHelper.Delay(PollMilliseconds, check);
+                }
+            };
+
+            var dispatcher = Deployment.Current.Dispatcher;
+            if (dispatcher.CheckAccess())
+            {
+                check();
+            }
+            else
+            {
+                dispatcher.BeginInvoke(check);
+            }
+        }
+
         public static void DoWhenReady(Action action, Func<bool> condition, int timeoutSeconds)
         {
             var deadline = DateTime.UtcNow.AddSeconds(timeoutSeconds);
