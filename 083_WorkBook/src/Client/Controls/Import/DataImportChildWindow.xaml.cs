@@ -105,6 +105,24 @@ namespace WorkBook.Client.Controls.Import
         // Holds the hyperlinked ComboBoxes of the 50 template columns.
         Dictionary<int, WBAutoCompleteComboBox> formatControls = new Dictionary<int, WBAutoCompleteComboBox>();
 
+        /// <summary>
+        /// Opens the import of the given kind of data (its value is the import type id) for the bank; a new import
+        /// belongs to no journal (journal number 0).
+        /// </summary>
+        public DataImportChildWindow(WorkBook.UI.Infrastructure.Constant.Entity entity, WorkBook.UI.Infrastructure.Constant.EditMode editMode, Bank bank)
+            : this((int)entity, 0, bank)
+        {
+        }
+
+        /// <summary>
+        /// Opens the import of the given kind (its value is the import type id), for no journal and no bank; lines split
+        /// by nothing (SplittableFactoryObjectType.None) are imported as they stand.
+        /// </summary>
+        public DataImportChildWindow(DataImportType importType, SplittableFactoryObjectType splitBy)
+            : this((int)importType, 0, null)
+        {
+        }
+
         public DataImportChildWindow(int importTypeId, int journNo, Bank bank)
         {
             this.DisableAutomaticUpdate = false;
