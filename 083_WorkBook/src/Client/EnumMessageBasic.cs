@@ -22,4 +22,14 @@ namespace WorkBook.Client
     {
         public const int ReactivateDateBeforeToday = 70311;
     }
+
+    /// <summary>
+    /// Message ids that the application translation page names as EnumMessageId.X. Written from its caller (no file of
+    /// the first commit holds it); values of their own.
+    /// </summary>
+    public static class EnumMessageId
+    {
+        public const int MsgErrNoRight = 71221;
+        public const int MsgRSCompleted = 71222;
+    }
 }

@@ -16,7 +16,7 @@ using WorkBook.Client.Common.Utilities;
 using WorkBook.Client.Controls;
 // using WorkBook.Client.Controls.Helper; (namespace held by no part)
 using WorkBook.Client.Helper;
-using WorkBook.Client.Language;
+// using WorkBook.Client.Language; (namespace held by no part)
 // using WorkBook.Client.Views.Contract; (namespace held by no part)
 // using WorkBook.Client.Views.Flowchart; (namespace held by no part)
 // using WorkBook.Client.Views.Setup.Applications.Resources.History; (namespace held by no part)
@@ -29,6 +29,8 @@ using DataGridRow = System.Windows.Controls.DataGridRow;
 
 namespace WorkBook.Client.Views.Setup.Applications
 {
+    using NavigateEventArgs = Infrastructure.View.Navigation.NavigateEventArgs;
+
     [UriMapping("Setup/Applications/ApplicationTranslation")]
     public partial class ApplicationTranslationSetting : BasePageView
     {
