@@ -53,6 +53,13 @@ namespace System.Windows.Controls
 
         public string PropertyPath { get; set; }
 
+        /// <summary>The property path under its older name, as views written for the earlier toolkit set it.</summary>
+        public string PropertyName
+        {
+            get { return this.PropertyPath; }
+            set { this.PropertyPath = value; }
+        }
+
         public ListSortDirection Direction { get; set; }
     }
 

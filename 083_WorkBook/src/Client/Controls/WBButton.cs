@@ -15,6 +15,22 @@ namespace WorkBook.Client.Controls
         // The access right key that the markup gives a button (e.g. "Setup:Finance:Config").
         public string CustomPermissionKey { get; set; }
 
+        private Visibility borderVisibility = Visibility.Visible;
+
+        /// <summary>Whether the button's border shows; any value but Visible draws it with no thickness.</summary>
+        public Visibility BorderVisibility
+        {
+            get { return this.borderVisibility; }
+            set
+            {
+                this.borderVisibility = value;
+                if (value != Visibility.Visible)
+                {
+                    this.BorderThickness = new Thickness(0);
+                }
+            }
+        }
+
         protected override void OnClick()
         {
             // Before the main page exists there is no shared timer, so the click runs at once.

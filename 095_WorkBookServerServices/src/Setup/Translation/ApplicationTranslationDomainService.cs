@@ -52,6 +52,30 @@ namespace WorkBook.Server.Services.Setup.Translation
             return dat;
         }
 
+        /// <summary>
+        /// The standard texts of the active layers with their custom layer rows, in the order of GetTranslations (the custom
+        /// translation page's grid).
+        /// </summary>
+        public IQueryable<LanguageLayerBasic> GetLanguageLayerBasic()
+        {
+            DataLoadOptions dlO = new DataLoadOptions();
+            dlO.LoadWith<LanguageLayerBasic>(l => l.LanguageLayer);
+            dlO.LoadWith<LanguageLayerBasic>(l => l.LanguageLayerCustom);
+            DataContext.LoadOptions = dlO;
+
+            return DataContext.LanguageLayerBasics
+                .Where(p => p.LanguageLayer.IsActive == true)
+                .OrderBy(p => p.LanguageLayer.ObjectType).ThenBy(p => p.LanguageLayer.RefereceDescr);
+        }
+
+        /// <summary>
+        /// The texts of one language whose custom layer row holds a translation.
+        /// </summary>
+        public IQueryable<LanguageLayerBasic> GetLanguageLayerTranslated(int lCID)
+        {
+            return GetLanguageLayerBasic().Where(p => p.LCID == lCID && p.LanguageLayerCustom.LCID == lCID && p.LanguageLayerCustom.LangText != null);
+        }
+
         public void UpdateCustomLanguageLayer(CustomLanguageLayer update)
         {
             LanguageLayerCustom src = DataContext.LanguageLayerCustoms.FirstOrDefault(x => x.RecId == update.RecId);

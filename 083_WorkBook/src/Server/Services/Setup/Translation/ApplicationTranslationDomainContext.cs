@@ -237,6 +237,39 @@ namespace WorkBook.Server.Services.Setup.Translation {
 			/// Definiert das WCF-Abschnittsvorgangsformat, des aufrufenden Vorgangs.
 			/// </summary>
 			/// <returns>Der ausstehende asynchrone Vorgang.</returns>
+			[System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/ApplicationTranslationDomainService/GetLanguageLayerBasicDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+			[System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/ApplicationTranslationDomainService/GetLanguageLayerBasic", ReplyAction="http://tempuri.org/ApplicationTranslationDomainService/GetLanguageLayerBasicResponse")]
+			[System.ServiceModel.Web.WebGetAttribute()]
+			System.IAsyncResult BeginGetLanguageLayerBasic(System.AsyncCallback callback, object asyncState);
+			
+			/// <summary>
+			/// Beendet einen ausstehenden asynchronen Vorgang.
+			/// </summary>
+			/// <param name="result">Eine aus dem <see cref="IApplicationTranslationDomainServiceContract.BeginGetLanguageLayerBasic"/>-Methodenaufruf zurückgegebene IAsyncResult.</param>
+			QueryResult<WorkBook.Server.Services.Setup.Translation.LanguageLayerBasic> EndGetLanguageLayerBasic(System.IAsyncResult result);
+			
+			/// <summary>
+			/// Definiert das WCF-Abschnittsvorgangsformat, des aufrufenden Vorgangs.
+			/// </summary>
+			/// <param name="lCID">
+			/// Typ: <see cref="System.Int32"/>
+			/// </param>
+			/// <returns>Der ausstehende asynchrone Vorgang.</returns>
+			[System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/ApplicationTranslationDomainService/GetLanguageLayerTranslatedDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+			[System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/ApplicationTranslationDomainService/GetLanguageLayerTranslated", ReplyAction="http://tempuri.org/ApplicationTranslationDomainService/GetLanguageLayerTranslatedResponse")]
+			[System.ServiceModel.Web.WebGetAttribute()]
+			System.IAsyncResult BeginGetLanguageLayerTranslated(int lCID, System.AsyncCallback callback, object asyncState);
+			
+			/// <summary>
+			/// Beendet einen ausstehenden asynchronen Vorgang.
+			/// </summary>
+			/// <param name="result">Eine aus dem <see cref="IApplicationTranslationDomainServiceContract.BeginGetLanguageLayerTranslated"/>-Methodenaufruf zurückgegebene IAsyncResult.</param>
+			QueryResult<WorkBook.Server.Services.Setup.Translation.LanguageLayerBasic> EndGetLanguageLayerTranslated(System.IAsyncResult result);
+			
+			/// <summary>
+			/// Definiert das WCF-Abschnittsvorgangsformat, des aufrufenden Vorgangs.
+			/// </summary>
+			/// <returns>Der ausstehende asynchrone Vorgang.</returns>
 			[System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/ApplicationTranslationDomainService/LanguageLayerLookupFill" +
 				"", ReplyAction="http://tempuri.org/ApplicationTranslationDomainService/LanguageLayerLookupFillResponse" +
 				"")]
@@ -344,6 +377,24 @@ namespace WorkBook.Server.Services.Setup.Translation {
 			get {
 				return base.EntityContainer.GetEntitySet<LanguageLayerBasic>();
 			}
+		}
+		
+		/// <summary>
+		/// Ruft <see cref="EntityQuery{TEntity}"/> ab, der eine verfügbare GetLanguageLayerBasic-Abfrage darstellt.
+		/// </summary>
+		public EntityQuery<WorkBook.Server.Services.Setup.Translation.LanguageLayerBasic> GetLanguageLayerBasicQuery() {
+			this.ValidateMethod("GetLanguageLayerBasicQuery", null);
+			return base.CreateQuery<WorkBook.Server.Services.Setup.Translation.LanguageLayerBasic>("GetLanguageLayerBasic", null, false, true);
+		}
+		
+		/// <summary>
+		/// Ruft <see cref="EntityQuery{TEntity}"/> ab, der eine verfügbare GetLanguageLayerTranslated-Abfrage darstellt.
+		/// </summary>
+		public EntityQuery<WorkBook.Server.Services.Setup.Translation.LanguageLayerBasic> GetLanguageLayerTranslatedQuery(int lCID) {
+			System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+			parameters.Add("lCID", lCID);
+			this.ValidateMethod("GetLanguageLayerTranslatedQuery", parameters);
+			return base.CreateQuery<WorkBook.Server.Services.Setup.Translation.LanguageLayerBasic>("GetLanguageLayerTranslated", parameters, false, true);
 		}
 		
 		/// <summary>
