@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using Infrastructure.View.PageFactory;
 
 namespace WorkBook.Client.Views.Home.Help
 {
