@@ -32,6 +32,8 @@ using WorkBook.Client.Controls;
 namespace WorkBook.Client.Views.Resourcebook2.Pages
 {
     using Infrastructure.View.UriMapper;
+    using RessourceCreationDomainContext = WorkBook.Server.Services.Selvovo.RessourceCreateion.RessourceCreationDomainContext;
+    using PrimaryActivity = WorkBook.Server.Services.Selvovo.RessourceCreateion.PrimaryActivity;
     // using WorkBook.Client.Controls.BasicData; (namespace held by no part)
     // using WorkBook.Client.Controls.Resourcebook; (namespace held by no part)
     // using WorkBook.Client.Services; (namespace held by no part)
@@ -204,7 +206,7 @@ namespace WorkBook.Client.Views.Resourcebook2.Pages
             }
             else if (refid == 3)
             {
-                ResourceCustomerCreationDlg dlg = new ResourceCustomerCreationDlg();
+                ResourceCustomerCreationWithTabsDlg dlg = new ResourceCustomerCreationWithTabsDlg();
                 dlg.Show();
                 dlg.Closed += OnResCusDlgClosed;
             }
@@ -263,7 +265,7 @@ namespace WorkBook.Client.Views.Resourcebook2.Pages
         }
         private void OnResCusDlgClosed(object sender, EventArgs e)
         {
-            ResourceCustomerCreationDlg dlg = sender as ResourceCustomerCreationDlg;
+            ResourceCustomerCreationWithTabsDlg dlg = sender as ResourceCustomerCreationWithTabsDlg;
             if (dlg.DialogResult == true)
             {
             }
