@@ -17,14 +17,14 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar {
     using SLControls = System.Windows.Controls;
     using WorkBook.Client.Helper;
     using WorkBook.UI.Controls.CustomControls;
-    using System.Windows.Controls.DomainServices;
+    // using System.Windows.Controls.DomainServices; (namespace held by no part)
     using WorkBook.UI.Controls.CustomControls;
     
     /// <summary>
     /// Sidebar that lists job tasks in a tree and lets them be dragged onto a schedule; scope
     /// buttons switch which set of tasks is shown.
     /// </summary>
-    public class ScheduleTaskMatrixSidebar : BaseSidebar {
+    public partial class ScheduleTaskMatrixSidebar : BaseSidebar {
         
         private int _ResourceId;
         
@@ -33,16 +33,6 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar {
         private int _JobTreeViewScope;
         
         private int _EntryType;
-        
-        internal ParameterProxy getJobTreeViewAddJobEntryDDSResourceIdProxy;
-        
-        internal System.Windows.Controls.Grid LayoutRoot;
-        
-        internal WBDomainDataSource GetJobTreeViewAddJobEntryDDS;
-        
-        internal System.Windows.Controls.TextBox SearchText;
-        
-        private bool _contentLoaded;
         
         public List<CustomTreeViewItem> DragItem { get; set; }
         
@@ -117,20 +107,6 @@ namespace WorkBook.Client.Controls.Sidebars.Topbar {
             int tmp = 0;
             int.TryParse(((Button)sender).Tag.ToString(), out tmp);
             JobTreeViewScope = tmp;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Windows.Application.LoadComponent(this, new System.Uri("/WorkBook.Client;component/Controls/Sidebars/Topbar/ScheduleTaskMatrixSideba" +
-                        "r.xaml", System.UriKind.Relative));
-            this.getJobTreeViewAddJobEntryDDSResourceIdProxy = ((ParameterProxy)(this.FindName("getJobTreeViewAddJobEntryDDSResourceIdProxy")));
-            this.LayoutRoot = ((System.Windows.Controls.Grid)(this.FindName("LayoutRoot")));
-            this.GetJobTreeViewAddJobEntryDDS = ((WBDomainDataSource)(this.FindName("GetJobTreeViewAddJobEntryDDS")));
-            this.SearchText = ((System.Windows.Controls.TextBox)(this.FindName("SearchText")));
         }
     }
 }
