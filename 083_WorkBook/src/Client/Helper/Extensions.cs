@@ -449,6 +449,15 @@ namespace WorkBook.Client.Helper
             }
         }
 
+        /// <summary>The ForEach of an untyped list (an ItemCollection, for example), item by item.</summary>
+        public static void ForEach(this IEnumerable source, Action<object> action)
+        {
+            foreach (var item in source)
+            {
+                action(item);
+            }
+        }
+
         /// <summary>
         /// Setting up two Datagrids to syncronize the columns
         /// Note that the source DataGrid contains DataGridTextColumn and DataGridComboBoxColumn columns before use

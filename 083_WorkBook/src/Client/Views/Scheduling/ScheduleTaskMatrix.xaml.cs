@@ -35,6 +35,8 @@ using ScheduleTaskMatrix = WorkBook.Server.Services.SchedulingBook.ScheduleTaskM
 
 namespace WorkBook.Client.Views.Scheduling
 {
+    using Separator = System.Windows.Controls.Separator;
+
     [Infrastructure.View.UriMapper.UriMapping("Scheduling/SchedulingViews/ScheduleTaskMatrix")]
     public partial class ScheduleTaskMatrixPage : BasePageView
     {
@@ -86,10 +88,10 @@ namespace WorkBook.Client.Views.Scheduling
             {
                 colorMethod = value;
                 NotifyPropertyChanged("ColorMethod");
-                WorkBook.Client.Helper.SettingHelper.UpdateAppSetting<int?>("SchedulingTaskMatrixColourScheme", value);
+                WorkBook.Client.Helper.SettingHelper.UpdateAppSetting<int>("SchedulingTaskMatrixColourScheme", value);
                 // Changing the scheme reloads, because the server query takes ColorMethod as a
                 // parameter.
-                OnLoadData(Infrastructure.View.LoadDataOperationArgs.Reload);
+                OnLoadData(LoadDataOperationArgs.Reload);
             }
         }
 
@@ -104,7 +106,7 @@ namespace WorkBook.Client.Views.Scheduling
                 weeks = value;
                 WorkBook.Client.Helper.SettingHelper.UpdateAppSetting(ScheduleTaskMatrixWeeks, value);
                 NotifyPropertyChanged("Weeks");
-                OnLoadData(Infrastructure.View.LoadDataOperationArgs.Reload);
+                OnLoadData(LoadDataOperationArgs.Reload);
             }
         }
 
@@ -120,7 +122,7 @@ namespace WorkBook.Client.Views.Scheduling
                 this.fromDate = value.ToUtcKind();
                 NotifyPropertyChanged("FromDate");
                 WorkBook.Client.Helper.SettingHelper.UpdateAppSetting(ScheduleTaskMatrixFromDate, value);
-                OnLoadData(Infrastructure.View.LoadDataOperationArgs.Reload);
+                OnLoadData(LoadDataOperationArgs.Reload);
             }
         }
 
@@ -380,7 +382,7 @@ namespace WorkBook.Client.Views.Scheduling
                 {
                     FocusItemOnNextLoad = new FocusItem() { ResourceId = ressId, TaskId = taskId };
 
-                    OnLoadData(Infrastructure.View.LoadDataOperationArgs.Reload);
+                    OnLoadData(LoadDataOperationArgs.Reload);
                 });
             }
 
@@ -397,7 +399,7 @@ namespace WorkBook.Client.Views.Scheduling
                 TaskHelper.AddExistingTask(resourceId, null, (taskId, resId) =>
                 {
                     FocusItemOnNextLoad = new FocusItem() { ResourceId = resId, TaskId = taskId };
-                    OnLoadData(Infrastructure.View.LoadDataOperationArgs.Reload);
+                    OnLoadData(LoadDataOperationArgs.Reload);
                 });
             }
 
@@ -996,7 +998,7 @@ namespace WorkBook.Client.Views.Scheduling
             // on the next visit.
             WorkBook.Client.Helper.SettingHelper.UpdateAppSetting(ScheduleTaskMatrixNodeId, ((e.NewValue as CustomTreeViewItem).DataItem as ScheduleWeekListFilterTreeView).NodeId);
 
-            OnLoadData(Infrastructure.View.LoadDataOperationArgs.Reload);
+            OnLoadData(LoadDataOperationArgs.Reload);
         }
 
         private void WBButtonColumnCollapsed_ButtonClicked2(object sender, RoutedEventArgs e)
