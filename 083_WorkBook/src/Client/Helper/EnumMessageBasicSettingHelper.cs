@@ -14,6 +14,19 @@ namespace WorkBook.Client.Helper
     public static class EnumMessageBasicSettingHelper
     {
         /// <summary>
+        /// Message ids that the resource search screens name as EnumMessageBasicSettingHelper.Messages.X and read through
+        /// GetMessage(int). Written from their callers (no file holds them); values of their own.
+        /// </summary>
+        public static class Messages
+        {
+            public const int PleseAddExpressionFirst = 71231;
+            public const int PleaseFirstSelectAnItem = 71232;
+            public const int AreYouSureToDeleteThisItem = 71233;
+            public const int AreYouSureToDeleteThisCriteria = 71234;
+            public const int SearchListLockedToOwner = 71235;
+        }
+
+        /// <summary>
         /// Basic setting ids that the screens name as enBasicSettingType.X and read through GetBasicSetting(int) (written from
         /// their callers; no file holds them). A basic setting id is its system variable's number (BasicSetting.CountryStateCounties
         /// 700 is 008's SystemVariableEnum.ShowStateAndCounty), so Enum_UsingPaymentPlan, the pipeline forecast's "payment plans

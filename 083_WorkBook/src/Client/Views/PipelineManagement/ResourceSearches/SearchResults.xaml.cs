@@ -537,7 +537,7 @@ namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
                     {
                         if (exportWindow.DialogResult ?? false)
                         {
-                            exportWindow.GetExportOptions(delegate(DevExpress.DalratraSpreadsheet.Export.CsvDocumentExporterOptions csvOptions)
+                            exportWindow.GetExportOptions(delegate(DevExpress.Spreadsheet.CsvDocumentExporterOptions csvOptions)
                             {
                                 using (var fileStream = IOHelper.OpenFileWithExtraErrorHandling(dlg))
                                 {

@@ -20,6 +20,9 @@ using WorkBook.UI.Controls.CustomControls;
 
 namespace WorkBook.Client.Views.PipelineManagement.ResourceSearches
 {
+    using Control = System.Windows.Controls.Control;
+    using EnumAccountType = WorkBook.Client.Common.UserAccountType;
+
     /// <summary>
     /// Interaction logic for SearchSetupDetail.xaml
     /// </summary>
