@@ -31,6 +31,27 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
         public string SelectedValuePath { get; set; }
 
+        /// <summary>
+        /// When set, the member of an item that the row's value is matched against; SelectedValuePath then names the row's
+        /// value (the column's binding path when it has no Binding).
+        /// </summary>
+        public string SelectedValueMemberPath { get; set; }
+
+        private string ItemValuePath
+        {
+            get { return this.SelectedValueMemberPath ?? this.SelectedValuePath; }
+        }
+
+        private System.Windows.Data.BindingBase RowBinding
+        {
+            get
+            {
+                if (this.Binding == null && this.SelectedValueMemberPath != null && this.SelectedValuePath != null)
+                    return new System.Windows.Data.Binding(this.SelectedValuePath);
+                return this.Binding;
+            }
+        }
+
         /// <summary>The name the grid's handlers know the column by (as WBDecimalColumn's ColumnName).</summary>
         public string ColumnName { get; set; }
 
@@ -116,9 +137,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
             {
                 tb.SetBinding(TextBlock.TextProperty, CopyBinding(this.DisplayText));
             }
-            else if (this.Binding != null)
+            else if (this.RowBinding != null)
             {
-                var value = GetPropertyValue(item, ((System.Windows.Data.Binding)this.Binding).Path.Path);
+                var value = GetPropertyValue(item, ((System.Windows.Data.Binding)this.RowBinding).Path.Path);
                 tb.Text = this.GetTextForBindingValue(value);
             }
         }
@@ -136,7 +157,7 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
             foreach (var item in this.ItemsSource)
             {
-                if (item != null && Equals(GetPropertyValue(item, this.SelectedValuePath), value))
+                if (item != null && Equals(GetPropertyValue(item, this.ItemValuePath), value))
                     return item;
             }
 
@@ -148,8 +169,14 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
             if (string.IsNullOrEmpty(path))
                 return item;
 
-            PropertyInfo pi = item.GetType().GetProperty(path);
-            return pi == null ? null : pi.GetValue(item, null);
+            foreach (var member in path.Split('.'))
+            {
+                if (item == null)
+                    return null;
+                PropertyInfo pi = item.GetType().GetProperty(member);
+                item = pi == null ? null : pi.GetValue(item, null);
+            }
+            return item;
         }
 
         private void OnCreateElementCompleted(object sender, DataGridCellEventArgs e)
@@ -170,9 +197,9 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
                         comboBox.SetBinding(Control.BackgroundProperty, this.Background);
                     comboBox.ItemsSource = this.ItemsSource;
                     comboBox.DisplayMemberPath = this.DisplayMemberPath;
-                    comboBox.SelectedValuePath = this.SelectedValuePath;
-                    if (this.Binding != null)
-                        comboBox.SetBinding(ComboBox.SelectedValueProperty, CopyBinding(this.Binding));
+                    comboBox.SelectedValuePath = this.ItemValuePath;
+                    if (this.RowBinding != null)
+                        comboBox.SetBinding(ComboBox.SelectedValueProperty, CopyBinding(this.RowBinding));
                     comboBox.SelectionChanged += (s, args) =>
                     {
                         if (this.SelectionChanged != null)
