@@ -10,18 +10,15 @@ namespace System.Windows.Controls
     using System.Windows.Input;
     using System.Windows.Media;
 
-    /// <summary>One dragged item of a list, with its place in the list.</summary>
+    /// <summary>One dragged item.</summary>
     public class Selection
     {
-        public Selection(object item, int index)
+        public Selection(object item)
         {
             Item = item;
-            Index = index;
         }
 
         public object Item { get; private set; }
-
-        public int Index { get; private set; }
     }
 
     /// <summary>The items a drag carries.</summary>
@@ -84,7 +81,7 @@ namespace System.Windows.Controls
             dragStart = null;
             var selection = new SelectionCollection();
             foreach (var item in ListBox.SelectedItems.Cast<object>().ToList())
-                selection.Add(new Selection(item, ListBox.Items.IndexOf(item)));
+                selection.Add(new Selection(item));
             if (selection.Count == 0)
                 return;
 

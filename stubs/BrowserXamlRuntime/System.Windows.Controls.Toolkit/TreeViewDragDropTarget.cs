@@ -43,7 +43,7 @@ namespace System.Windows.Controls
             {
                 item = container;
             }
-            var selection = new SelectionCollection { new Selection(item, tree != null ? tree.Items.IndexOf(item) : -1) };
+            var selection = new SelectionCollection { new Selection(item) };
             var args = new ItemDragEventArgs(this, selection);
             this.ItemDragStarting?.Invoke(this, args);
             if (!args.Cancel)

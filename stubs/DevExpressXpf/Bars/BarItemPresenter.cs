@@ -26,7 +26,7 @@ namespace DevExpress.Xpf.Bars
 
         public static System.Collections.Generic.IEnumerable<FrameworkElement> Elements(BarItemLinkCollection links, BarManager manager, object commandTarget)
         {
-            foreach (var link in links.OfType<BarItemLink>().Where(l => l.Visibility == Visibility.Visible))
+            foreach (var link in links.OfType<BarItemLink>().Where(l => l.Visibility == Visibility.Visible && l.IsVisible))
             {
                 if (link.Manager == null)
                     link.Manager = manager;

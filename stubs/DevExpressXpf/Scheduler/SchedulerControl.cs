@@ -302,7 +302,8 @@ namespace DevExpress.Xpf.Scheduler.UI
 
         public void ApplyChanges()
         {
-            SourceAppointment.Assign(EditedAppointmentCopy);
+            if (IsNewAppointment || Control.Storage.RaiseChanging(SourceAppointment))
+                SourceAppointment.Assign(EditedAppointmentCopy);
         }
     }
 }

@@ -80,6 +80,17 @@ namespace DevExpress.Xpf.Scheduler
             return !args.Cancel;
         }
 
+        internal bool RaiseChanging(Appointment apt)
+        {
+            var args = new PersistentObjectCancelEventArgs(apt);
+            var handler = AppointmentChanging;
+            if (handler != null)
+            {
+                handler(this, args);
+            }
+            return !args.Cancel;
+        }
+
         internal bool RaiseDeleting(Appointment apt)
         {
             var args = new PersistentObjectCancelEventArgs(apt);

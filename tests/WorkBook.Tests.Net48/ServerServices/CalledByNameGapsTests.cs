@@ -80,7 +80,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
 
         [Fact]
-        public void The_invoice_dialog_reads_the_customers_delivery_method_text_and_an_adjustment_runs_the_procedure()
+        public void The_invoice_dialog_reads_the_customers_delivery_method_text()
         {
             InRequest(() =>
             {
@@ -93,7 +93,14 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Equal(12, Parameter(text, "@p0"));
                     Assert.Equal(415, Parameter(text, "@p1"));
                 }
+            });
+        }
 
+        [Fact]
+        public void A_job_adjustment_runs_the_procedure()
+        {
+            InRequest(() =>
+            {
                 var connection = new RecordingConnection();
                 using (var service = new JobExpenditureHourService(connection))
                 {

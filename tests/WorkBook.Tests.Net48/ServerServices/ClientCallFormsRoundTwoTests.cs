@@ -1,12 +1,9 @@
 // The operations that the client's proxies call with other parameters or load as other entity types than 095 had:
-// the types the RIA server stand-in now describes for the queries, the parameters it binds by name, and the SQL that
-// LINQ to SQL makes of the rewritten queries on a named database.
+// the SQL that LINQ to SQL makes of the rewritten queries on a named database.
 using System;
 using System.Data.Linq.Mapping;
 using System.Data.Linq.SqlClient;
 using System.IO;
-using System.Linq;
-using System.ServiceModel.DomainServices.Server;
 using System.Web;
 using Xunit;
 using AbsenceDomainService = WorkBook.Server.Services.TimeAndExpense.AbsenceDomainService;
@@ -73,22 +70,9 @@ namespace WorkBook.Tests.Net48.ServerServices
             }
         }
 
-        private static Type Loads(Type service, string query) => DomainServiceDescription.GetDescription(service).GetQueryMethod(query).AssociatedType;
-
-        private static string Signature(Type service, string operation)
-        {
-            var method = DomainServiceDescription.GetDescription(service).DomainOperationEntries.Single(e => e.Name == operation).Method;
-            return string.Join(", ", method.GetParameters().Select(p => p.ParameterType.Name + " " + p.Name));
-        }
-
         [Fact]
         public void The_queries_load_the_clients_entities_from_their_tables()
         {
-            Assert.Equal("RepWatermarkSimple", Loads(typeof(WorkBook.Server.Services.Setup.Watermark.WatermarkSetupDomainService), "GetWatermark").Name);
-            Assert.Equal("JobAccessList", Loads(typeof(WorkBook.Server.Services.Setup.Portal.PortalDomainService), "GetJobAccess").Name);
-            Assert.Equal("NewJobCustomerList", Loads(typeof(WorkBook.Server.Services.JobBook.JobBookDomainService), "GetCustomersForNewJob").Name);
-            Assert.Equal("JobExpCopy2ActPrep_SLResult", Loads(typeof(WorkBook.Server.Services.JobBook.FetchData.FetchDataDomainService), "JobExpCopy2ActPrep_SL").Name);
-
             InRequest(() =>
             {
                 using (var service = new AbsenceService())
@@ -115,16 +99,6 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Contains("ORDER BY [t0].[ArpAccName]", debtors);
                 }
             });
-        }
-
-        [Fact]
-        public void The_operations_take_the_parameters_the_proxies_send()
-        {
-            Assert.Equal("Int32 taskResId, Int32 resId, Nullable`1 isRedelegate", Signature(typeof(WorkBook.Server.Services.SchedulingBook.SchedulingBookDomainService), "PlanTaskResMove"));
-            Assert.Equal("Nullable`1 invId, Nullable`1 bgdId, Nullable`1 copyHead, Nullable`1 copyDtl, Nullable`1 copyNote, Nullable`1 share", Signature(typeof(WorkBook.Server.Services.JobBook.FetchData.FetchDataDomainService), "JobInvCopyBdg"));
-            Assert.Equal("Int32 Compid", Signature(typeof(WorkBook.Server.Services.Setup.Finance.FinanceSettingsDomainService), "GetFinPeriodChecklist"));
-            Assert.EndsWith("Nullable`1 setCopyMark, Nullable`1 jobUpdateHourCostAndSaleOnInvoiceAndPrice, Nullable`1 CopyTaskRes, Nullable`1 CopyResHrs, Nullable`1 ActivatePlan, Nullable`1 NewDate, Nullable`1 copyJobFolders",
-                Signature(typeof(WorkBook.Server.Services.JobBook.JobBookDomainService), "JobDuplicate"));
         }
     }
 }

@@ -93,7 +93,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         }
 
         [Fact]
-        public void A_balance_row_renamed_by_the_sidebar_renames_its_account_and_an_edited_registration_its_text()
+        public void A_balance_row_renamed_by_the_sidebar_renames_its_account()
         {
             InRequest(() =>
             {
@@ -109,7 +109,14 @@ namespace WorkBook.Tests.Net48.ServerServices
                     Assert.Equal(new[] { "ArpAccName", "Email" }, service.Context.ArpAccounts.GetModifiedMembers(account).Select(m => m.Member.Name).OrderBy(n => n).ToArray());
                     Assert.Equal("New name", account.ArpAccName);
                 }
+            });
+        }
 
+        [Fact]
+        public void An_edited_absence_registration_takes_its_text()
+        {
+            InRequest(() =>
+            {
                 using (var service = new AbsenceOnNamedDatabase())
                 {
                     var registration = new RessFerie { RecId = 31, Ferienavn = "Holiday" };

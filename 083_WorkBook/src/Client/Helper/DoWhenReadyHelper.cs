@@ -12,10 +12,6 @@ namespace WorkBook.Client.Helper
         private const int PollMilliseconds = 500;
 
         /// <summary>
-        /// Runs the action as soon as the condition holds: checked at once (on the UI dispatcher), then every half
-        /// second; when it still does not hold after timeoutSeconds, the action is dropped.
-        /// </summary>
-        /// <summary>
         /// Runs the action as soon as the condition holds, checked as the form with a time-out checks it, with no
         /// time-out (as DomainContext's DoWhenReady without one).
         /// </summary>
@@ -45,6 +41,10 @@ namespace WorkBook.Client.Helper
             }
         }
 
+        /// <summary>
+        /// Runs the action as soon as the condition holds: checked at once (on the UI dispatcher), then every half
+        /// second; when it still does not hold after timeoutSeconds, the action is dropped.
+        /// </summary>
         public static void DoWhenReady(Action action, Func<bool> condition, int timeoutSeconds)
         {
             var deadline = DateTime.UtcNow.AddSeconds(timeoutSeconds);

@@ -29,7 +29,9 @@ namespace WorkBook.FinanceAdministration.Logic.CreditorInvoice.Ocr;
 /// into ValidatedOcrData (the creditor by its public registration number in the company, the currency by its ISO code,
 /// else the company's), and the invoice is made through the built handlers of VendorInvoiceCreateRequest,
 /// CreditorInvoiceAddLineRequest and CreditorInvoiceUploadFileRequest, marked as imported from OCR. A failure is told to
-/// the company's finance responsible as PageroInvoiceManagementLogic tells its errors.
+/// the company's finance responsible as PageroInvoiceManagementLogic tells its errors. (The file is named apart from the
+/// class: CreditorInvoiceOcrLogic.cs holds the interface; the connection reuser and connector the service passes are not
+/// needed by these steps.)
 /// </summary>
 public class CreditorInvoiceOcrLogic : ICreditorInvoiceOcrLogic
 {
@@ -38,8 +40,6 @@ public class CreditorInvoiceOcrLogic : ICreditorInvoiceOcrLogic
 
     private readonly IOcrClient _ocrClient;
     private readonly PelreTiaResolver _workBookResolver;
-    private readonly IConnectionReuser _connectionReuser;
-    private readonly IDbConnector _dbConnector;
     private readonly IFinanceRepositoriesContainer _repositories;
     private readonly IRunInProcessExecutor _runInProcessExecutor;
     private readonly IMessageProvider _messageProvider;
@@ -54,8 +54,6 @@ public class CreditorInvoiceOcrLogic : ICreditorInvoiceOcrLogic
     {
         _ocrClient = ocrClient;
         _workBookResolver = workBookResolver;
-        _connectionReuser = connectionReuser;
-        _dbConnector = dbConnector;
         _repositories = repositories;
         _runInProcessExecutor = runInProcessExecutor;
         _messageProvider = messageProvider;
