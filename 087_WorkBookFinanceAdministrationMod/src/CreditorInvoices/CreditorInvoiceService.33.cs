@@ -9,6 +9,7 @@ using WorkBook.FinanceAdministration.Logic;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PurchaseOrder;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.PageroInboundInvoice;
 using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Pagero;
+using WorkBook.FinanceAdministration.Logic.CreditorInvoice.Delete;
 using WorkBook.FinanceAdministration.DataAccess.Repositories;
 using WorkBook.FinanceAdministration.DataAccess.Repositories.Country;
 using WorkBook.Integration.Pagero.Logic.Client;
@@ -111,11 +112,17 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
         private readonly CostingCodeQuerier _costingCodeQuerier;
         private readonly CreditorInvoiceLogging _invoiceLogging;
         private readonly FinanceAccountTypeLogic _financeAccountTypeLogic;
+        // Moved here with its constructor lines (and the constructor's parameter) from CreditorInvoiceService.cs: the
+        // voucher replace (.Voucher) deletes the replaced invoice with it.
+        private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
+        private readonly IDateTimeProvider _dateTimeProvider;
 
         // The constructor's lines that set _creditorInvoiceSharedLogic, moved here from CreditorInvoiceService.cs
-        // (the rest of that constructor stays there, left out); the park / unpark handlers below (moved from .26) use it.
-        public CreditorInvoiceService() : base()
+        // (the rest of that constructor, with its IDateTimeProvider parameter, was moved here too); the park / unpark handlers below (moved from .26) use it.
+        public CreditorInvoiceService(IDateTimeProvider dateTimeProvider) : base()
         {
+            _dateTimeProvider = dateTimeProvider;
+
             // The logger factory must be resolved from the container before CreditorInvoiceSharedLogic
             // is constructed, because that class takes the factory itself rather than a typed logger.
             var loggerFactory = this.Resolve<ILoggerFactory>();
@@ -216,6 +223,19 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices
                 pageroApplicationResponseRepository,
                 creditorInvoiceRepository,
                 new DateTimeProvider()
+            );
+
+            _creditorInvoiceDeleteLogic = new CreditorInvoiceDeleteLogic(
+                _dbConnector,
+                _messageProvider,
+                _userSessionProvider,
+                _runInProcessExecutor,
+                _workbookResolver,
+                _notifier,
+                _pageroInboundInvoiceDataLogic,
+                _configurationFromDb,
+                GetLogger<CreditorInvoiceDeleteLogic>(),
+                _dateTimeProvider
             );
         }
 

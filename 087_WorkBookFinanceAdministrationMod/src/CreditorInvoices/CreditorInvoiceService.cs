@@ -55,36 +55,6 @@ namespace WorkBook.FinanceAdministration.Module.Services.CreditorInvoices;
 
 public partial class CreditorInvoiceService : WorkBookService
 {
-    private readonly CreditorInvoiceDeleteLogic _creditorInvoiceDeleteLogic;
-    private readonly IDateTimeProvider _dateTimeProvider;
-
-    /// <summary>
-    /// All collaborators are built by hand from the base service's connector and providers. Order
-    /// matters only where one object is passed to another: the querier before the validators and
-    /// executor, the inbound data logic before delete and outbound logic, and outbound logic before
-    /// application-response logic.
-    /// </summary>
-    public CreditorInvoiceService(IDateTimeProvider dateTimeProvider) : base()
-    {
-        _dateTimeProvider = dateTimeProvider;
-
-        _creditorInvoiceDeleteLogic = new CreditorInvoiceDeleteLogic(
-            _dbConnector,
-            _messageProvider,
-            _userSessionProvider,
-            _runInProcessExecutor,
-            _workbookResolver,
-            _notifier,
-            _pageroInboundInvoiceDataLogic,
-            _configurationFromDb,
-            GetLogger<CreditorInvoiceDeleteLogic>(),
-            _dateTimeProvider
-        );
-
-
-
-    }
-
     /// <summary>
     /// Goes on a separate channel. Here id is the invoice id, not an approver id, and both the
     /// previous and the new resource are sent so clients can move the entry between users.

@@ -17,4 +17,11 @@ public class CreditorInvoiceReplaceVoucherRequest : IReturn<CreditorInvoice>
     /// </summary>
     [ApiMember(Name = "VoucherNumber", IsRequired = true, Description = "The voucher number of the new voucher that will be based on the target voucher.", DataType = "String", ParameterType = "Body")]
     public string VoucherNumber { get; set; }
+
+    /// <summary>
+    /// Invoice number the copy carries until the replaced invoice is deleted; the copy then takes the replaced
+    /// invoice's number (the voucher replace of 087's CreditorInvoiceService.Voucher reads it).
+    /// </summary>
+    [ApiMember(Name = "NewInvoiceNumber", IsRequired = true, Description = "The invoice number the copy carries until the target voucher is deleted.", DataType = "String", ParameterType = "Body")]
+    public string NewInvoiceNumber { get; set; }
 }
