@@ -30,6 +30,12 @@ namespace WorkBook.Client.Controls
     // The project-level alias is hidden here by the namespace import of System.Windows.Controls above (WPF's column).
     using DataGridBoundColumn = System.Windows.Controls.BrowserRuntime.DataGridBoundColumn;
 
+    public enum WBClipboardCopyMode
+    {
+        None,
+        WBClipboardCopy
+    }
+
     public class WBDataGrid : DataGrid
     {
         public class DataGridState
@@ -1111,6 +1117,25 @@ namespace WorkBook.Client.Controls
         // The access right key that the markup gives a grid (e.g. "Setup:Finance:Config").
         public string CustomPermissionKey { get; set; }
         public bool AllowSearch { get; set; }
+        // Flags that the sidebar time list's markup sets (no code of the first commit reads them).
+        public bool AllowEventForDeletedItems { get; set; }
+        public bool HandleControlC { get; set; }
+        public bool KeepRowHight { get; set; }
+        public bool ShowReadOnlyRows { get; set; }
+        // Cell selection: single cells are selected (and copied) instead of whole rows.
+        public bool AllowCellSelection
+        {
+            get { return this.SelectionUnit != DataGridSelectionUnit.FullRow; }
+            set { this.SelectionUnit = value ? DataGridSelectionUnit.Cell : DataGridSelectionUnit.FullRow; }
+        }
+        // The copy form the markup names: WBClipboardCopy copies through the grid's own copy (rows without their header).
+        public new WBClipboardCopyMode ClipboardCopyMode
+        {
+            get { return base.ClipboardCopyMode == DataGridClipboardCopyMode.None ? WBClipboardCopyMode.None : WBClipboardCopyMode.WBClipboardCopy; }
+            set { base.ClipboardCopyMode = value == WBClipboardCopyMode.None ? DataGridClipboardCopyMode.None : DataGridClipboardCopyMode.ExcludeHeader; }
+        }
+        // Set by the basic settings page for a text area setting: Enter then makes a new line in the cell instead of committing it.
+        public bool textBlockAcceptReturn;
 
         public bool HasLoadedGridState
         {
@@ -2574,6 +2599,12 @@ namespace WorkBook.Client.Controls
                                 }
                             }
                         }
+                    }
+
+                    if (this.textBlockAcceptReturn && this.IsInEditMode)
+                    {
+                        e.Handled = false;
+                        break;
                     }
 
                     // With CommitWhenEnterHit turned off, Enter is swallowed entirely.

@@ -86,6 +86,15 @@ namespace WorkBook.Client.Helper
             Settings_JobStatus_1 = 33
         }
 
+        /// <summary>
+        /// Enum lists of the basic settings page: OtherConfigGroup, the setting tags its filter offers (a tag's value is the
+        /// tag id that GetSetUpBasicSetting filters by): 9345 (own value).
+        /// </summary>
+        public static class EnumClassConfigGroup
+        {
+            public const int OtherConfigGroup = 9345;
+        }
+
         /// <summary>Messages of the approval setup and the location dialog.</summary>
         public static class EnumErrorCode
         {

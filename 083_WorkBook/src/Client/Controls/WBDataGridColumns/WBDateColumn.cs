@@ -6,5 +6,7 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
     /// </summary>
     public class WBDateColumn : WBDateOnlyColumn
     {
+        // The name the sidebar time list's markup gives the column (as WBDecimalColumn.Tag).
+        public object Tag { get; set; }
     }
 }

@@ -21,6 +21,12 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
 
         public object Tag { get; set; }
 
+        // No minus sign can be typed into the cell (the sidebar time list's hours).
+        public bool DisableNegatives { get; set; }
+
+        // How the typed value is rounded; Loose, the only form the markup names, keeps it as typed.
+        public WBDecimalRndType RndType { get; set; }
+
         private void OnCreateElementCompleted(object sender, DataGridCellEventArgs e)
         {
             if (this.Binding == null)
@@ -37,6 +43,8 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
                 {
                     textBox.TextAlignment = TextAlignment.Right;
                     textBox.SetBinding(TextBox.TextProperty, binding);
+                    if (this.DisableNegatives)
+                        textBox.PreviewTextInput += (s, a) => a.Handled = a.Text.Contains("-");
                 }
             }
             else
@@ -49,5 +57,11 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
                 }
             }
         }
+    }
+
+    /// <summary>The rounding forms of WBDecimalColumn.RndType (written from the markup that names Loose).</summary>
+    public enum WBDecimalRndType
+    {
+        Loose
     }
 }
