@@ -1119,6 +1119,9 @@ namespace WorkBook.Client.Controls
         public bool AllowSearch { get; set; }
         // Flags that the sidebar time list's markup sets (no code of the first commit reads them).
         public bool AllowEventForDeletedItems { get; set; }
+        // Flags that the residual cost codes' markup sets (no code of the first commit reads them).
+        public bool IsPaged { get; set; }
+        public bool IsReadOnlyGroupingEnabled { get; set; }
         public bool HandleControlC { get; set; }
         public bool KeepRowHight { get; set; }
         public bool ShowReadOnlyRows { get; set; }

@@ -78,6 +78,38 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
         public bool UseLayoutRounding { get; set; }
 
         public event SelectionChangedEventHandler SelectionChanged;
+        // The form of the column the residual cost codes' markup uses: the item member matched against the row's value
+        // (SelectedValuePath), the item member shown (DisplayMemberPath) and the row's member (the column's two-way Binding).
+        public string ItemsSourcePath
+        {
+            get { return this.SelectedValuePath; }
+            set { this.SelectedValuePath = value; }
+        }
+
+        public string TextPath
+        {
+            get { return this.DisplayMemberPath; }
+            set { this.DisplayMemberPath = value; }
+        }
+
+        public string BindingPath
+        {
+            get { return this.Binding == null ? null : this.Binding.Path.Path; }
+            set { this.Binding = new System.Windows.Data.Binding(value) { Mode = System.Windows.Data.BindingMode.TwoWay }; }
+        }
+
+        /// <summary>The editor is drawn without its border.</summary>
+        public bool Borderless { get; set; }
+
+        /// <summary>Handed to the editor's MaxDropDownHeight when set.</summary>
+        public double MaxDropDownHeight { get; set; } = double.NaN;
+
+        /// <summary>When it has columns, the drop-down shows each item as a table row of these columns.</summary>
+        public System.Collections.ObjectModel.Collection<WBPopUpTableColumn> PopupTableColumns { get; } = new System.Collections.ObjectModel.Collection<WBPopUpTableColumn>();
+
+        /// <summary>Raised, with the column as sender, when a cell's element is made (as Loading).</summary>
+        public event System.Windows.RoutedEventHandler Loaded;
+
 
         /// <summary>Raised, with the column as sender, before a cell's element is made (callers fill ItemsSource here).</summary>
         public event System.Windows.RoutedEventHandler Loading;
@@ -144,10 +176,30 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
             }
         }
 
+        /// <summary>An item template of one table row: a TextBlock per PopupTableColumns entry, bound to its member, of its fixed width.</summary>
+        private System.Windows.DataTemplate CreatePopupTableTemplate()
+        {
+            var row = new System.Windows.FrameworkElementFactory(typeof(StackPanel));
+            row.SetValue(StackPanel.OrientationProperty, Orientation.Horizontal);
+            foreach (var column in this.PopupTableColumns)
+            {
+                var text = new System.Windows.FrameworkElementFactory(typeof(TextBlock));
+                if (column.Width.IsAbsolute)
+                    text.SetValue(System.Windows.FrameworkElement.WidthProperty, column.Width.Value);
+                text.SetValue(TextBlock.TextAlignmentProperty, column.TextAlignment);
+                text.SetValue(System.Windows.FrameworkElement.MarginProperty, new System.Windows.Thickness(2, 0, 2, 0));
+                text.SetBinding(TextBlock.TextProperty, new System.Windows.Data.Binding(column.BindingPath));
+                row.AppendChild(text);
+            }
+            return new System.Windows.DataTemplate { VisualTree = row };
+        }
+
         private void RaiseLoading()
         {
             if (this.Loading != null)
                 this.Loading(this, new System.Windows.RoutedEventArgs());
+            if (this.Loaded != null)
+                this.Loaded(this, new System.Windows.RoutedEventArgs());
         }
 
         private object FindItem(object value)
@@ -196,8 +248,18 @@ namespace WorkBook.Client.Controls.WBDataGridColumns
                     if (this.Background != null)
                         comboBox.SetBinding(Control.BackgroundProperty, this.Background);
                     comboBox.ItemsSource = this.ItemsSource;
-                    comboBox.DisplayMemberPath = this.DisplayMemberPath;
+                    if (this.PopupTableColumns.Count > 0)
+                    {
+                        comboBox.ItemTemplate = this.CreatePopupTableTemplate();
+                        TextSearch.SetTextPath(comboBox, this.DisplayMemberPath);
+                    }
+                    else
+                        comboBox.DisplayMemberPath = this.DisplayMemberPath;
                     comboBox.SelectedValuePath = this.ItemValuePath;
+                    if (this.Borderless)
+                        comboBox.BorderThickness = new System.Windows.Thickness(0);
+                    if (!double.IsNaN(this.MaxDropDownHeight))
+                        comboBox.MaxDropDownHeight = this.MaxDropDownHeight;
                     if (this.RowBinding != null)
                         comboBox.SetBinding(ComboBox.SelectedValueProperty, CopyBinding(this.RowBinding));
                     comboBox.SelectionChanged += (s, args) =>
