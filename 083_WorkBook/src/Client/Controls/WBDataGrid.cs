@@ -1119,18 +1119,13 @@ namespace WorkBook.Client.Controls
         public bool AllowSearch { get; set; }
         // Flags that the sidebar time list's markup sets (no code of the first commit reads them).
         public bool AllowEventForDeletedItems { get; set; }
-        // Flags that the residual cost codes' markup sets (no code of the first commit reads them).
-        public bool IsPaged { get; set; }
-        public bool IsReadOnlyGroupingEnabled { get; set; }
         public bool HandleControlC { get; set; }
         public bool KeepRowHight { get; set; }
         public bool ShowReadOnlyRows { get; set; }
-        // Cell selection: single cells are selected (and copied) instead of whole rows.
-        public bool AllowCellSelection
-        {
-            get { return this.SelectionUnit != DataGridSelectionUnit.FullRow; }
-            set { this.SelectionUnit = value ? DataGridSelectionUnit.Cell : DataGridSelectionUnit.FullRow; }
-        }
+        public bool AllowCellSelection { get; set; }
+        // Flags that the residual cost codes' markup sets (no code of the first commit reads them).
+        public bool IsPaged { get; set; }
+        public bool IsReadOnlyGroupingEnabled { get; set; }
         // The copy form the markup names: WBClipboardCopy copies through the grid's own copy (rows without their header).
         public new WBClipboardCopyMode ClipboardCopyMode
         {
