@@ -243,6 +243,12 @@ namespace WorkBook.Server.Services.Setup
             IExecuteResult result = this.ExecuteMethodCall(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), uID, resourceActivityTypeIdOld, resourceActivityTypeIdNew);
             return ((int)(result.ReturnValue));
         }
+
+		[global::System.Data.Linq.Mapping.FunctionAttribute(Name="dbo.EnumTable", IsComposable=true)]
+		public System.Linq.IQueryable<FennoRel.Server.Services.Setup.EnumTableResult1> EnumTable([global::System.Data.Linq.Mapping.ParameterAttribute(Name="EnumHdrId", DbType="Int")] System.Nullable<int> enumHdrId)
+		{
+			return this.CreateMethodCallQuery<FennoRel.Server.Services.Setup.EnumTableResult1>(this, ((MethodInfo)(MethodInfo.GetCurrentMethod())), enumHdrId);
+		}
 	}
 	#pragma warning restore 1591
 }

@@ -16,6 +16,19 @@ namespace WorkBook.Server.Services.Setup
     [RequiresAuthentication]
     public class SetupListValueDomainService : WorkBookDomainService<SetupListValueDataClassesDataContext>
     {
+        #region EnumTable
+        /// <summary>
+        /// Enum header ID of the setting categories (as BasicSettingDomainService lists them), which the setup filter lists.
+        /// </summary>
+        private const int setupType = 664;
+
+        public IQueryable<FennoRel.Server.Services.Setup.EnumTableResult1> GetEnumTable()
+        {
+            return this.DataContext.EnumTable(setupType);
+        }
+
+        #endregion
+
         #region Business
         /// <summary>
         /// The queries return IQueryable so that client filters, sorting and paging are composed

@@ -55,6 +55,18 @@ namespace WorkBook.Server.Services.Setup
 		}
 		
 		/// <summary>
+		/// Gets the set of <see cref="EnumTableResult1"/> entities that can be queried using
+		/// this <see cref="DomainContext"/>.
+		/// </summary>
+		public EntitySet<EnumTableResult1> EnumTableResult1s
+		{
+			get
+			{
+				return base.EntityContainer.GetEntitySet<EnumTableResult1>();
+			}
+		}
+		
+		/// <summary>
 		/// Gets the set of <see cref="Emp"/> entities that can be queried using
 		/// this <see cref="DomainContext"/>.
 		/// </summary>
@@ -334,6 +346,16 @@ namespace WorkBook.Server.Services.Setup
 			{
 				return base.EntityContainer.GetEntitySet<SysRessGrp>();
 			}
+		}
+		
+		/// <summary>
+		/// Creates a new <see cref="EntityQuery{T}"/> query for the
+		/// GetEnumTableQuery operation.
+		/// </summary>
+		public EntityQuery<EnumTableResult1> GetEnumTableQuery()
+		{
+			this.ValidateMethod("GetEnumTableQuery", null);
+			return base.CreateQuery<EnumTableResult1>("GetEnumTable", null, false, true);
 		}
 		
 		/// <summary>
@@ -1059,6 +1081,14 @@ namespace WorkBook.Server.Services.Setup
 			/// </summary>
 			QueryResult<Business> EndGetBusinesses(System.IAsyncResult result);
 			
+			[System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/SetupListValueDomainService/GetEnumTable", ReplyAction="http://tempuri.org/SetupListValueDomainService/GetEnumTableResponse")]
+			[System.ServiceModel.FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/SetupListValueDomainService/GetEnumTableDomainServiceFault" +
+				"", Name="DomainServiceFault", Namespace="DomainServices")]
+			[System.ServiceModel.Web.WebGetAttribute()]
+			System.IAsyncResult BeginGetEnumTable(System.AsyncCallback callback, object asyncState);
+			
+			QueryResult<EnumTableResult1> EndGetEnumTable(System.IAsyncResult result);
+			
 			[System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/SetupListValueDomainService/GetCapPlanEmp", ReplyAction="http://tempuri.org/SetupListValueDomainService/GetCapPlanEmpResponse")]
 			[System.ServiceModel.FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/SetupListValueDomainService/GetCapPlanEmpDomainServiceFau" +
 				"lt", Name="DomainServiceFault", Namespace="DomainServices")]
@@ -1412,6 +1442,7 @@ namespace WorkBook.Server.Services.Setup
 				this.CreateEntitySet<Division>(EntitySetOperations.All);
 				this.CreateEntitySet<Emp>(EntitySetOperations.All);
 				this.CreateEntitySet<EmpPost>(EntitySetOperations.All);
+				this.CreateEntitySet<EnumTableResult1>(EntitySetOperations.None);
 				this.CreateEntitySet<FinAccount>(EntitySetOperations.None);
 				this.CreateEntitySet<FinBud>(EntitySetOperations.None);
 				// FinYear has a set here but no property or query in this class. Entities of this
