@@ -21,6 +21,9 @@ using WorkBook.UI.Controls.Sidebars;
 
 namespace WorkBook.Client.Views.Setup.CustomerSettings
 {
+    using Invoice = WorkBook.Server.Services.Setup.CustomerSettings.Invoice;
+    using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus; // the type of MenuTreeItem.Status
+
     public partial class AddInvoiceTemplateSibar : BaseSidebar
     {
         private MainPage parent = MainPage.Instance;

@@ -142,6 +142,19 @@ namespace WorkBook.Client.Views.Setup.CustomerSettings
 
         private void OnGotoSidebar(object sender, RoutedEventArgs e)
         {
+            var sidebar = WorkBook.UI.Controls.Sidebars.SidebarFactory.CreateSidebar(
+                    new WorkBook.UI.Controls.Sidebars.SidebarType { Class = typeof(AddInvoiceTemplateSibar) }, LayoutRoot) as AddInvoiceTemplateSibar;
+
+            if (!sidebar.HasActived || sidebar.Visibility == Visibility.Collapsed)
+            {
+                sidebar.InitializeSidebar("Add invoice template", WorkBook.Client.Controls.Time.JobSelector.AddJobSidebarMode.AddJob, WebContext.Current.User.UserID, null);
+                if (!sidebar.HasActived)
+                {
+                    sidebar.AddInvoiceTemplate += OnAddInvoiceTemplate;
+                }
+            }
+
+            WorkBook.UI.Controls.Sidebars.SidebarContainer.PlaceSidebar(sidebar);
         }
 
         private void OnAddInvoiceTemplate(Invoice invoice)
