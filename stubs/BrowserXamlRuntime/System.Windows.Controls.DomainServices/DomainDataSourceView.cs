@@ -20,6 +20,12 @@ namespace System.Windows.Controls
             this.items = items;
         }
 
+        /// <summary>The item at an index of the view (in its sort and filter order).</summary>
+        public object this[int index]
+        {
+            get { return this.GetItemAt(index); }
+        }
+
         public int TotalItemCount
         {
             get { return this.items.Count; }

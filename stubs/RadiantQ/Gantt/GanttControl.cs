@@ -130,6 +130,12 @@ namespace RadiantQ.Windows.Controls.Gantt
             set { GanttTable.IsReadOnly = value; }
         }
 
+        /// <summary>Whether the activities' start times stay as they are: their bars cannot be moved.</summary>
+        public bool IsStartTimesReadOnly { get; set; }
+
+        /// <summary>Whether the activities' efforts stay as they are: their bars cannot be stretched.</summary>
+        public bool IsEffortReadOnly { get; set; }
+
         public RoundToOptions RoundTimeEditsTo { get; set; }
 
         public ChartZoomOptions ZoomOptions { get; set; }

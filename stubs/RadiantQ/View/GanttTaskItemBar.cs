@@ -80,6 +80,10 @@ namespace RadiantQ.Windows.Controls.Gantt.View
             }
             dragStart = e.GetPosition(this);
             resizing = e.GetPosition(bar).X >= bar.ActualWidth - ResizeGrip;
+            if (resizing ? chart.Owner.IsEffortReadOnly : chart.Owner.IsStartTimesReadOnly)
+            {
+                return;
+            }
             tracker = new TaskResizeTracker(ActivityView.Activity);
             bar.CaptureMouse();
             chart.ShowInfoPopup(resizing, tracker);

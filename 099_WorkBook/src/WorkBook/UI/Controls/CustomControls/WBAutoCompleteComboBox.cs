@@ -124,6 +124,28 @@ namespace WorkBook.UI.Controls.CustomControls
         }
 
         /// <summary>
+        /// Written from its callers (the portal job plan's next and previous buttons): selects the item after the
+        /// selected one; on the last item (or with none selected and no items) the selection stays.
+        /// </summary>
+        public void NextItem()
+        {
+            if (SelectedIndex < Items.Count - 1)
+                SelectedIndex++;
+        }
+
+        /// <summary>
+        /// Written from its callers (the portal job plan's previous button): selects the item before the selected one;
+        /// on the first item the selection stays, with none selected the last item is selected.
+        /// </summary>
+        public void PreviousItem()
+        {
+            if (SelectedIndex > 0)
+                SelectedIndex--;
+            else if (SelectedIndex < 0 && Items.Count > 0)
+                SelectedIndex = Items.Count - 1;
+        }
+
+        /// <summary>
         /// Written from its callers (the sales tax set-up's jurisdiction boxes, after they set ItemsSource): tells the box
         /// that its items are in, so that it shows the bound value at once: the selection is read again from the bound
         /// source (the list itself is the items; Populated was raised as they were set).

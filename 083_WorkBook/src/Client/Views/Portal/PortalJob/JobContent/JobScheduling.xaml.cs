@@ -5,10 +5,10 @@ using System.Windows.Media.Animation;
 using System.ServiceModel.DomainServices.Client;
 using System.ComponentModel.DataAnnotations;
 using System.ServiceModel.DomainServices.Client.ApplicationServices;
-using System.Windows.Controls.DomainServices;
+// using System.Windows.Controls.DomainServices; (namespace held by no part)
 
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.Tools;
+// using WorkBook.UI.Infrastructure.Tools; (namespace held by no part)
 using WorkBook.Server.Services.JobBook.JobScheduling;
 using WorkBook.Client.Helper;
 using Infrastructure.View;
