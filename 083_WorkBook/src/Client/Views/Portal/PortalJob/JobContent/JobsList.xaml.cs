@@ -12,13 +12,13 @@ using System.Reflection;
 using System.Windows.Controls.Primitives;
 using System.Windows.Browser;
 using System.ServiceModel.DomainServices.Client;
-using System.Windows.Controls.DomainServices;
+// using System.Windows.Controls.DomainServices; (namespace held by no part)
 
-using C1.Silverlight;
-using C1.Silverlight.Data;
+// using C1.Silverlight; (namespace held by no part that 083 references)
+// using C1.Silverlight.Data; (namespace held by no part)
 
 using WorkBook.UI.Infrastructure.View;
-using WorkBook.UI.Infrastructure.Tools;
+// using WorkBook.UI.Infrastructure.Tools; (namespace held by no part)
 using WorkBook.Server;
 using WorkBook.Server.Services.Portal;
 using WorkBook.Server.Services.Portal.PortalJob;
@@ -27,7 +27,7 @@ using WorkBook.Client.Helper;
 using Infrastructure.View.UriMapper;
 using Infrastructure.View;
 using WorkBook.UI.Controls.CustomControls;
-using WorkBook.Server.Services.JobBook.Schedule;
+// using WorkBook.Server.Services.JobBook.Schedule; (namespace held by no part)
 using WorkBook.UI;
 using WorkBook.Client.Controls.WBDataGridColumns;
 using WorkBook.Client.Controls;
