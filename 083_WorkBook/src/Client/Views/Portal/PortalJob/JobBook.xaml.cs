@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
+using System.Windows.Media.Imaging; // BitmapImage.SetSource(Stream) of the browser runtime stand-in
 using WorkBook.Client.Helper;
 using Infrastructure.View;
 using WorkBook.UI.Infrastructure.View;
