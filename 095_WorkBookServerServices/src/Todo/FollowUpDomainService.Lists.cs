@@ -19,6 +19,20 @@ namespace WorkBook.Server.Services.Todo
 			return DataContext.GetJobsMissingInvoice(empId).AsQueryable();
 		}
 
+		public IQueryable<Job> GetJobsExceededCloseDate(int empId)
+		{
+			return DataContext.GetJobsExceededCloseDate(empId).AsQueryable();
+		}
+
+		/// <summary>
+		/// A job of the close date list edited in the to-do follow-up (its status or close date): both go to the job
+		/// through the job status change procedure, as the job list changes a job's status and close date.
+		/// </summary>
+		public void UpdateJob(Job job)
+		{
+			DataContext.JobStatusChange(CurrentUser.UserID, job.JobId, job.JobStatusId, null, job.CloseDate);
+		}
+
 		public IQueryable<Job> GetJobsMissingPriceEstimate(int empId)
 		{
 			return DataContext.GetJobsMissingPriceEstimate(empId).AsQueryable();

@@ -30,6 +30,22 @@ namespace WorkBook.Client.Controls
             DependencyProperty.Register("SortableItemsSource", typeof(IEnumerable), typeof(CustomDataGrid),
                 new PropertyMetadata(null, (d, e) => ((CustomDataGrid)d).ItemsSource = (IEnumerable)e.NewValue));
 
+        /// <summary>
+        /// The binding of the rows (the to-do follow-up's close date grid binds its jobs with it): setting it binds
+        /// ItemsSource with it, clearing it removes that binding.
+        /// </summary>
+        public BindingBase DataMemberBinding
+        {
+            get { return BindingOperations.GetBindingBase(this, ItemsSourceProperty); }
+            set
+            {
+                if (value != null)
+                    this.SetBinding(ItemsSourceProperty, value);
+                else
+                    BindingOperations.ClearBinding(this, ItemsSourceProperty);
+            }
+        }
+
         public delegate void ItemSourceChangedHandler(object entity);
 
         private ItemSourceChangedHandler removedRow;

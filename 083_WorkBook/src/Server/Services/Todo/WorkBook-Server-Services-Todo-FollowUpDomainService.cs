@@ -246,6 +246,27 @@ namespace WorkBook.Server.Services.Todo
             System.ServiceModel.DomainServices.Client.QueryResult<Job> EndGetJobsMissingInvoice(System.IAsyncResult result);
             
             /// <summary>
+            /// Defines the operation for Begin/End asynchronous invocation of the 'GetJobsExceededCloseDate' operation.
+            /// </summary>
+            /// <returns>The <see cref="System.IAsyncResult"/> instance the asynchronous request.</returns>
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/FollowUpDomainService/GetJobsExceededCloseDateDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/FollowUpDomainService/GetJobsExceededCloseDate", ReplyAction="http://tempuri.org/FollowUpDomainService/GetJobsExceededCloseDateResponse")]
+            System.IAsyncResult BeginGetJobsExceededCloseDate(int empId, System.AsyncCallback callback, object asyncState);
+            
+            System.ServiceModel.DomainServices.Client.QueryResult<Job> EndGetJobsExceededCloseDate(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Defines the operation for Begin/End asynchronous invocation of the 'SubmitChanges' operation (the close date
+            /// list's edited jobs).
+            /// </summary>
+            [System.ServiceModel.FaultContractAttribute(typeof(System.ServiceModel.DomainServices.Client.DomainServiceFault), Action="http://tempuri.org/FollowUpDomainService/SubmitChangesDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/FollowUpDomainService/SubmitChanges", ReplyAction="http://tempuri.org/FollowUpDomainService/SubmitChangesResponse")]
+            System.IAsyncResult BeginSubmitChanges(System.Collections.Generic.IEnumerable<System.ServiceModel.DomainServices.Client.ChangeSetEntry> changeSet, System.AsyncCallback callback, object asyncState);
+            
+            System.Collections.Generic.IEnumerable<System.ServiceModel.DomainServices.Client.ChangeSetEntry> EndSubmitChanges(System.IAsyncResult result);
+            
+            /// <summary>
             /// Defines the operation for Begin/End asynchronous invocation of the 'GetJobsMissingPriceEstimate' operation.
             /// </summary>
             /// <returns>The <see cref="System.IAsyncResult"/> instance the asynchronous request.</returns>
@@ -363,16 +384,16 @@ namespace WorkBook.Server.Services.Todo
         {
             
             /// <summary>
-            /// All the sets are created with EntitySetOperations.None, so the client cannot add,
+            /// All the sets but Job's are created with EntitySetOperations.None, so the client cannot add,
             /// edit or remove these entities through the context; they are loaded for display, and
-            /// changes go through invoke operations such as JobReqSetStat.
+            /// changes go through invoke operations such as JobReqSetStat; Job allows edits, as the close date list changes a job's status and close date (UpdateJob).
             /// </summary>
             public FollowUpDomainContextEntityContainer()
             {
                 this.CreateEntitySet<FollowUpItem>(EntitySetOperations.None);
                 this.CreateEntitySet<JobRequisitionForSettlement>(EntitySetOperations.None);
                 this.CreateEntitySet<JobRequisitionForSettlement1>(EntitySetOperations.None);
-                this.CreateEntitySet<Job>(EntitySetOperations.None);
+                this.CreateEntitySet<Job>(EntitySetOperations.Edit);
                 this.CreateEntitySet<JobInvoiceList>(EntitySetOperations.None);
                 this.CreateEntitySet<JobTask>(EntitySetOperations.None);
                 this.CreateEntitySet<PriceEstimate>(EntitySetOperations.None);
@@ -442,6 +463,17 @@ namespace WorkBook.Server.Services.Todo
             __parameters.Add("empId", empId);
             this.ValidateMethod("GetJobsMissingInvoiceQuery", __parameters);
             return base.CreateQuery<Job>("GetJobsMissingInvoice", __parameters, false, true);
+        }
+
+        /// <summary>
+        /// Returns an EntityQuery that will invoke the 'GetJobsExceededCloseDate' operation when executed.
+        /// </summary>
+        public EntityQuery<Job> GetJobsExceededCloseDateQuery(int empId)
+        {
+            Dictionary<string, object> __parameters = new Dictionary<string, object>();
+            __parameters.Add("empId", empId);
+            this.ValidateMethod("GetJobsExceededCloseDateQuery", __parameters);
+            return base.CreateQuery<Job>("GetJobsExceededCloseDate", __parameters, false, true);
         }
 
         /// <summary>
