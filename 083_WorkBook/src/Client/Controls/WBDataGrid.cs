@@ -3093,7 +3093,8 @@ namespace WorkBook.Client.Controls
             }
 
 
-            return null;
+            // WPF's x:Name registers a column in the view's name scope without setting its Name.
+            return this.FindName(name) as DataGridColumn;
         }
 
         private void MoveBackToNextEditableCell()
