@@ -86,6 +86,12 @@ namespace Infrastructure.View
 
         public bool NewLoadDataMethod { get; set; }
 
+        /// <summary>
+        /// Set by a page while it fills its controls from data it has just loaded; while it is set the page
+        /// leaves its busy state as it is (JobClosingOption reads it). False unless a page sets it.
+        /// </summary>
+        public bool IsInitData { get; set; }
+
         public Collection<BaseUserControlView> UserControls { get; set; }
 
         public bool IsBusy
