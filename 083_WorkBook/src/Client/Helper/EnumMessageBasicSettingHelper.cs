@@ -94,6 +94,33 @@ namespace WorkBook.Client.Helper
             public const int AddLocationDlg_NumbericKMDsitance2 = 70263;
         }
 
+        /// <summary>
+        /// Message ids that the project posting page names as EnumMessageBasicSettingHelper.XFinanceAdministratorMessage.X,
+        /// XWorkBookGeneralMessage.X and XWorkBookMessage.X and reads through GetMessage (written from its caller; no file
+        /// holds them): values of their own from 71301.
+        /// </summary>
+        public static class XFinanceAdministratorMessage
+        {
+            public const int XF_ProjectPostingConfirmPosting = 71301;
+            public const int XF_ProjectPostingFinishedPosting = 71302;
+            public const int XF_LedgerProjectPostingResetRunningAllowed = 71303;
+            public const int XF_LedgerProjectPostingConfirmResetRunningPosting = 71304;
+            public const int XF_LedgerProjectPostingResetRunningWasSuccessful = 71305;
+        }
+
+        /// <summary>General message ids of the project posting page's remarks (see XFinanceAdministratorMessage).</summary>
+        public static class XWorkBookGeneralMessage
+        {
+            public const int XBTitleJobsNonapprovedInprocessOrOpen = 71306;
+            public const int XBTitleJobsNondateInregistrationperiod = 71307;
+        }
+
+        /// <summary>Message ids of the project posting page's progress window (see XFinanceAdministratorMessage).</summary>
+        public static class XWorkBookMessage
+        {
+            public const int XBProjectPostingInProgress = 71308;
+        }
+
         /// <summary>Messages of the employee move dialog.</summary>
         public static class EnumMessageBasicSettingKey
         {

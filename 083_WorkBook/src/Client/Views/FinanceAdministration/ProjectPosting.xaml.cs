@@ -15,6 +15,8 @@ using System.ServiceModel.DomainServices.Client;
 using WorkBook.Client.Controls;
 using WorkBook.Client.Controls.Menu;
 using WorkBook.SharedResources.Language;
+using WBDataGridColumns = WorkBook.Client.Controls.WBDataGridColumns;
+using TreeNodeStatus = WorkBook.Client.Controls.TreeNodeStatus;
 
 
 namespace WorkBook.Client.Views.FinanceAdministration
@@ -373,13 +375,13 @@ namespace WorkBook.Client.Views.FinanceAdministration
                     int postMat = currentSelectedItem.PostType == (int)TypePost.PostMat ? 1 : 0;
                     int postTime = currentSelectedItem.PostType == (int)TypePost.PostTime ? 1 : 0;
                     int postVouch = currentSelectedItem.PostType == (int)TypePost.PostVouch ? 1 : 0;
-                    int postCrossCompany = currentSelectedItem.PostType == (int)TypePost.PostCrossCompany ? 1 : 0;
+                    int postCrossCompany = currentSelectedItem.PostType == (int)TypePost.PostInterComp ? 1 : 0;
                     int? gJobId = null;
                     int gJobNum;
                     var procDate = GetSelectedDataUTC();
                     bool clearAllFinRecordsBeforeDate = false;
                     bool usePrevStep = false;
-                    int postJobTransfer = currentSelectedItem.PostType == (int)TypePost.PostJobTransfer ? 1 : 0;
+                    int postJobTransfer = currentSelectedItem.PostType == (int)TypePost.PostCrossCompany ? 1 : 0;
 
                     // A job filter is only passed for time and job closure postings; any other
                     // type posts for all jobs.
@@ -619,7 +621,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
                         this.MainDataGrid.ItemsSource = projectPostingContext.FinanceProjectPostingJobClosures;
                         break;
                     case (int)TypePost.PostVouch:
-                    case (int)TypePost.PostCrossCompany:
+                    case (int)TypePost.PostInterComp:
                     default: break;
                 }
                 MainDataGrid.Visibility = MessageText.Visibility == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible;
@@ -1247,7 +1249,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
             EditPostingTab.Visibility = Visibility.Visible;
             // The edit posting date tab is hidden for adjustments and intercompany postings.
             EditPostingTab.Visibility = currentType.PostType.Value == (int)TypePost.PostRegu || 
-                                                currentType.PostType.Value == (int)TypePost.PostCrossCompany ? Visibility.Collapsed : Visibility.Visible;
+                                                currentType.PostType.Value == (int)TypePost.PostInterComp ? Visibility.Collapsed : Visibility.Visible;
 
             AllRecordText.Text = string.Format("{0} - {1}", Strings.IDS_FINANCE_PROJECTPOSTING_ALLRECORDS , 
                                                             this.currentType.PostTypeDescription);
@@ -1313,10 +1315,10 @@ namespace WorkBook.Client.Views.FinanceAdministration
                     case (int)TypePost.PostJobClose:// 6
                         this.LoadDataForSixType();
                         break;
-                    case (int)TypePost.PostCrossCompany:// 7
+                    case (int)TypePost.PostInterComp:// 7
                         this.LoadDataForSevenType();
                         break;
-                    case (int)TypePost.PostJobTransfer:// 8
+                    case (int)TypePost.PostCrossCompany:// 8
                         this.LoadDataForEightType();
                         break;
                     default: break;
@@ -1478,7 +1480,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
                     this.CreateGridForTimeEntryItem2Type3();
                     projectPostingContext.MaterialEntries.Clear();
                     this.VoucherDetailGrid.ItemsSource = projectPostingContext.MaterialEntries;
-                    projectPostingContext.Load<MaterialEntry>(projectPostingContext.
+                    projectPostingContext.Load(projectPostingContext.
                         GetMaterialEntriessForItem2Type3Query(companyId, GetSelectedDataUTC().GetValueOrDefault()))
                         .Completed += this.OnBatchLoadDataForThirdTypeCompleted;
                     break;
@@ -1819,7 +1821,7 @@ namespace WorkBook.Client.Views.FinanceAdministration
                     break;
                 case 4:
                     // The job transfer summary is requested with the intercompany post type.
-                    this.CreateGridForItem4ExceptType7(TypePost.PostCrossCompany);
+                    this.CreateGridForItem4ExceptType7(TypePost.PostInterComp);
                     break;
                 default:
                     break;
