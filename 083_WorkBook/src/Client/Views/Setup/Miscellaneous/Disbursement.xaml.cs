@@ -20,16 +20,16 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
     {
         MiscellaneousDomainContext domainService;
         /// <summary>
-        /// This field initializer runs before the constructor and needs a company already selected
-        /// in MainPage's combo box; otherwise the cast gives null and .SelID throws.
+        /// This field initializer runs before the constructor and needs MainPage's current company
+        /// already set.
         /// </summary>
-        private int companyId = (MainPage.Instance.cbxCompanyName.SelectedItem as WorkBook.Server.Services.Authentication.RessSelCompany).SelID;
+        private int companyId = MainPage.Instance.CurrentCompany.CompID;
         public Disbursement()
         {
             InitializeComponent();
             this.DisbursementSetupTab.SelectionChanged += new SelectionChangedEventHandler(DisbursementSetupTab_SelectionChanged); 
             // Changing the company in the main page reloads the setup grid for that company.
-            MainPage.Instance.cbxCompanyName.SelectionChanged += new SelectionChangedEventHandler(cbxCompanyName_SelectionChanged);
+            MainPage.Instance.PropertyChanged += cbxCompanyName_SelectionChanged;
             domainService = new MiscellaneousDomainContext();
         }
 
@@ -42,9 +42,11 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
         protected override void OnLoadData(bool isReload)
         {
         }
-        private void cbxCompanyName_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void cbxCompanyName_SelectionChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            companyId = (MainPage.Instance.cbxCompanyName.SelectedItem as WorkBook.Server.Services.Authentication.RessSelCompany).SelID;
+            if (e.PropertyName != "CurrentCompany")
+                return;
+            companyId = MainPage.Instance.CurrentCompany.CompID;
             disbursementSetup.companyId = companyId;
             disbursementSetup.LoadFormData();
         }
