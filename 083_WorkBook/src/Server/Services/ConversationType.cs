@@ -8,6 +8,8 @@ namespace WorkBook.Server.Services
     /// </summary>
     public enum ConversationType
     {
-        MissingTimeEntry = 1003
+        MissingTimeEntry = 1003,
+        // The expense entry page approves its missing-entries to-do conversation once nothing is left; own value.
+        MissingDisburseEntries = 1004
     }
 }

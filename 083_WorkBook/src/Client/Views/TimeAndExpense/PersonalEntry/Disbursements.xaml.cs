@@ -52,6 +52,15 @@ using WorkBook.UI.Infrastructure.View;
 using CompComp = WorkBook.Server.Services.Setup.CompanySettings.Comp;
 using JobComponent = WorkBook.Server.Services.TimeAndExpense.Disbursement.Job;
 using ExpenseEntryType = WorkBook.Server.Services.TimeAndExpense.Disbursement.ExpenseEntryType;
+using Company = WorkBook.Server.Services.TimeAndExpense.Disbursement.Company;
+using ArpAccount = WorkBook.Server.Services.TimeAndExpense.ArpAccount;
+using EmpArpAccountView = WorkBook.Server.Services.TimeAndExpense.Disbursement.EmpArpAccountView;
+using CountryCounty = WorkBook.Server.Services.Setup.Miscellaneous.CountryCounty;
+using EnumDescr = WorkBook.Server.Services.Authentication.EnumDescr;
+using Separator = System.Windows.Controls.Separator;
+using DeleteFileRequest = WorkBook.Client.StorageProvider2WCF.DeleteFileRequest;
+using SalesTaxEditDlg = WorkBook.Client.Controls.Finance.SalesTaxEditDlg;
+using ExpenseTypeTextBlockConverter = WorkBook.Client.Views.FinanceAdministration.AdministrativeFollowUp.ExpenseTypeTextBlockConverter;
 using Infrastructure.View;
 using Infrastructure.View.UriMapper;
 using System.Windows.Controls.Primitives;
@@ -356,7 +365,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             // PagedCollectionView as ItemsSource, nothing happens.
             if (lstCollectionView.ItemCount == 0)
             {
-                ConversationHelper.ApproveConversation((int)Conversation.MissingDisburseEntries);
+                ConversationHelper.ApproveConversation((int)WorkBook.Server.Services.ConversationType.MissingDisburseEntries);
             }
         }
 
@@ -1031,11 +1040,11 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
 
         private void ShowAddJobSidebar()
         {
-            AddJobSidebar sidebar = SidebarFactory.CreateSidebar(
+            Sidebar.AddJobSidebar sidebar = SidebarFactory.CreateSidebar(
                             new SidebarType
                             {
-                                Class = typeof(AddJobSidebar)
-                            }, LayoutRoot) as AddJobSidebar;
+                                Class = typeof(Sidebar.AddJobSidebar)
+                            }, LayoutRoot) as Sidebar.AddJobSidebar;
 
             if (!sidebar.HasActived || sidebar.Visibility == Visibility.Collapsed)
             {
