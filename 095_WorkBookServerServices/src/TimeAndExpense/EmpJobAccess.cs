@@ -158,6 +158,26 @@ namespace WorkBook.Server.Services.TimeAndExpense
 			}
 		}
 
+		private int _CompId;
+
+		private bool _VouchRegAllowed;
+
+		/// <summary>The company of the access row (a key column of dbo.EmpJobAccess, as 008's EmpJobAccess model maps it; DisbursementDomainService.GetEmpJobAccess filters by it).</summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CompId", DbType="Int NOT NULL")]
+		public int CompId
+		{
+			get { return this._CompId; }
+			set { this._CompId = value; }
+		}
+
+		/// <summary>Whether vouchers may be registered on the job (a column of dbo.EmpJobAccess, as 008's EmpJobAccess model maps it).</summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_VouchRegAllowed", DbType="Bit NOT NULL")]
+		public bool VouchRegAllowed
+		{
+			get { return this._VouchRegAllowed; }
+			set { this._VouchRegAllowed = value; }
+		}
+
 		public event PropertyChangingEventHandler PropertyChanging;
 
 		public event PropertyChangedEventHandler PropertyChanged;

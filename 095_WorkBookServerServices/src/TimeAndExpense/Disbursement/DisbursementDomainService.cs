@@ -299,6 +299,24 @@ namespace WorkBook.Server.Services.TimeAndExpense
             return base.DataContext.EmpArpAccountViews;
         }
 
+        /// <summary>The jobs the employee may reach in the company (dbo.EmpJobAccess), for the expense entry page's job panel.</summary>
+        public IQueryable<Disbursement.EmpJobAccess> GetEmpJobAccess(int empId, int compId)
+        {
+            return base.DataContext.GetTable<EmpJobAccess>()
+                .Where(a => a.EmpId == empId && a.CompId == compId)
+                .Select(a => new Disbursement.EmpJobAccess
+                {
+                    ID = a.JobID,
+                    EmpId = a.EmpId,
+                    CompId = a.CompId,
+                    JobID = a.JobID,
+                    JobName = a.JobName,
+                    CustId = a.CustId,
+                    CustName = a.CustName,
+                    VouchRegAllowed = a.VouchRegAllowed
+                });
+        }
+
         public IQueryable<Company> GetCompanies()
         {
             return base.DataContext.Companies;

@@ -76,6 +76,17 @@ namespace WorkBook.Server.Services.TimeAndExpense
         }
         
         /// <summary>
+        /// Gets the set of <see cref="EmpJobAccess"/> entity instances loaded in this context.
+        /// </summary>
+        public EntitySet<EmpJobAccess> EmpJobAccesses
+        {
+            get
+            {
+                return this.EntityContainer.GetEntitySet<EmpJobAccess>();
+            }
+        }
+        
+        /// <summary>
         /// Gets the set of <see cref="Company"/> entity instances loaded in this context.
         /// </summary>
         public EntitySet<Company> Companies
@@ -369,6 +380,18 @@ namespace WorkBook.Server.Services.TimeAndExpense
         {
             this.ValidateMethod("GetEmpArpAccountViewsQuery", null);
             return base.CreateQuery<EmpArpAccountView>("GetEmpArpAccountViews", null, false, true);
+        }
+        
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{T}"/> instance to query for the <see cref="EmpJobAccess"/> entities of an employee in a company.
+        /// </summary>
+        public EntityQuery<EmpJobAccess> GetEmpJobAccessQuery(int empId, int compId)
+        {
+            System.Collections.Generic.Dictionary<string, object> parameters = new System.Collections.Generic.Dictionary<string, object>();
+            parameters.Add("empId", empId);
+            parameters.Add("compId", compId);
+            this.ValidateMethod("GetEmpJobAccessQuery", parameters);
+            return base.CreateQuery<EmpJobAccess>("GetEmpJobAccess", parameters, false, true);
         }
         
         /// <summary>
@@ -1415,6 +1438,7 @@ namespace WorkBook.Server.Services.TimeAndExpense
                 // SubmitChanges.
                 this.CreateEntitySet<DisbursementEntry>(EntitySetOperations.All);
                 this.CreateEntitySet<EmpArpAccountView>(EntitySetOperations.None);
+                this.CreateEntitySet<EmpJobAccess>(EntitySetOperations.None);
                 this.CreateEntitySet<ExpenseActivity>(EntitySetOperations.None);
                 // Edit allows changes to loaded sales tax rows but not adding or removing them;
                 // Add or Remove on this set throws. ResetExpenseEntrySalesTax is the server-side
@@ -2005,6 +2029,26 @@ namespace WorkBook.Server.Services.TimeAndExpense
             /// <param name="result">The <see cref="IAsyncResult"/> returned by the call to 'BeginGetEmpArpAccountViews'.</param>
             /// <returns>The return value of the 'GetEmpArpAccountViews' operation.</returns>
             QueryResult<EmpArpAccountView> EndGetEmpArpAccountViews(System.IAsyncResult result);
+            
+            /// <summary>
+            /// Asynchronously invokes the 'GetEmpJobAccess' operation.
+            /// </summary>
+            /// <param name="empId">The value for the 'empId' parameter of this action.</param>
+            /// <param name="compId">The value for the 'compId' parameter of this action.</param>
+            /// <param name="callback">The callback invoked when the operation completes to dispatch the next queued operation.</param>
+            /// <param name="asyncState">An optional user-defined object to pass to the callback.</param>
+            /// <returns>An <see cref="IAsyncResult"/> that can be used to monitor the status of the operation.</returns>
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/DisbursementDomainService/GetEmpJobAccess", ReplyAction="http://tempuri.org/DisbursementDomainService/GetEmpJobAccessResponse")]
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/DisbursementDomainService/GetEmpJobAccessDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetEmpJobAccess(int empId, int compId, System.AsyncCallback callback, object asyncState);
+            
+            /// <summary>
+            /// Ends an asynchronous operation to invoke the 'GetEmpJobAccess' operation.
+            /// </summary>
+            /// <param name="result">The <see cref="IAsyncResult"/> returned by the call to 'BeginGetEmpJobAccess'.</param>
+            /// <returns>The return value of the 'GetEmpJobAccess' operation.</returns>
+            QueryResult<EmpJobAccess> EndGetEmpJobAccess(System.IAsyncResult result);
             
             /// <summary>
             /// Asynchronously invokes the 'GetExpenseEntrySalesTax' operation.

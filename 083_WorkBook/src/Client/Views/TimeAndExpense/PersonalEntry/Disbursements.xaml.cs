@@ -207,7 +207,7 @@ namespace WorkBook.Client.Views.TimeAndExpense.PersonalEntry
             }
         }
         
-        private int? CompanyID
+        public int? CompanyID
         {
             get { return this.companyID; }
             set {

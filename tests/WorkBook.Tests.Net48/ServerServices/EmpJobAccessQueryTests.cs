@@ -1,0 +1,55 @@
+// The expense entry page's job panel query (095's DisbursementDomainService.GetEmpJobAccess, written for the client's
+// DisbursementDomainContext.GetEmpJobAccessQuery) as LINQ to SQL sends it.
+using System;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.IO;
+using System.Web;
+using WorkBook.Server.Services.TimeAndExpense;
+using WorkBook.Server.Services.TimeAndExpense.Disbursement;
+using Xunit;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class EmpJobAccessQueryTests
+    {
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class DisbursementOnNamedDatabaseContext : DisbursementDataClassesDataContext
+        {
+            public DisbursementOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+        }
+
+        private sealed class DisbursementOnNamedDatabase : DisbursementDomainService
+        {
+            public readonly DisbursementDataClassesDataContext Context = new DisbursementOnNamedDatabaseContext();
+            protected override DisbursementDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Fact]
+        public void An_employees_jobs_are_the_access_rows_of_the_employee_in_the_company()
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                using (var service = new DisbursementOnNamedDatabase())
+                {
+                    var command = service.Context.GetCommand(service.GetEmpJobAccess(17, 3));
+                    var sql = command.CommandText;
+
+                    Assert.Contains("FROM [dbo].[EmpJobAccess] AS [t0]", sql);
+                    Assert.Contains("[t0].[EmpId] = @p0", sql);
+                    Assert.Contains("[t0].[CompId] = @p1", sql);
+                    Assert.Contains("[t0].[JobName]", sql);
+                    Assert.Equal(17, ((System.Data.Common.DbParameter)command.Parameters[0]).Value);
+                    Assert.Equal(3, ((System.Data.Common.DbParameter)command.Parameters[1]).Value);
+                }
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+    }
+}
