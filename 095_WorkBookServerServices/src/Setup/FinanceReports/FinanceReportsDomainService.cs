@@ -138,6 +138,22 @@ namespace WorkBook.Server.Services.Setup.FinanceReports
             this.DataContext.RepSetups.DeleteOnSubmit(repSetup);
         }
 
+        /// <summary>The setup rows of a report setup's spec (dbo.RepSetupData), as the report 264 column editor reads and saves them.</summary>
+        public IQueryable<RepSetupData> GetRepSetupDatas(int repSetupId, int specNum)
+        {
+            return this.DataContext.GetTable<RepSetupData>().Where(d => d.RepSetupId == repSetupId && d.SpecNum == specNum);
+        }
+
+        public void InsertRepSetupData(RepSetupData repSetupData)
+        {
+            this.DataContext.GetTable<RepSetupData>().InsertOnSubmit(repSetupData);
+        }
+
+        public void UpdateRepSetupData(RepSetupData currentRepSetupData)
+        {
+            this.DataContext.GetTable<RepSetupData>().Attach(currentRepSetupData, this.ChangeSet.GetOriginal(currentRepSetupData));
+        }
+
         public IQueryable<PickList> ReportPicklist()
         {
             // The join keeps only reports that at least one setup uses, and the filter narrows the

@@ -74,6 +74,15 @@ namespace WorkBook.Server.Services.Setup.FinanceReports {
         }
 
         /// <summary>
+        /// Gets the 'RepSetupDatas' entity set.
+        /// </summary>
+        public EntitySet<RepSetupData> RepSetupDatas {
+            get {
+                return this.EntityContainer.GetEntitySet<RepSetupData>();
+            }
+        }
+
+        /// <summary>
         /// Gets the 'RepSetupGrpDtls' entity set.
         /// </summary>
         public EntitySet<RepSetupGrpDtl> RepSetupGrpDtls {
@@ -156,6 +165,17 @@ namespace WorkBook.Server.Services.Setup.FinanceReports {
             parameters.Add("repSetupId", repSetupId);
             this.ValidateMethod("GetRepSetupGrpQuery", parameters);
             return base.CreateQuery<RepSetupGrp>("GetRepSetupGrp", parameters, false, true);
+        }
+
+        /// <summary>
+        /// Creates a new <see cref="EntityQuery{T}"/> to query 'GetRepSetupDatas': the setup rows of a report setup's spec.
+        /// </summary>
+        public EntityQuery<RepSetupData> GetRepSetupDatasQuery(Int32 repSetupId, Int32 specNum) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("repSetupId", repSetupId);
+            parameters.Add("specNum", specNum);
+            this.ValidateMethod("GetRepSetupDatasQuery", parameters);
+            return base.CreateQuery<RepSetupData>("GetRepSetupDatas", parameters, false, true);
         }
 
         /// <summary>
@@ -531,6 +551,19 @@ namespace WorkBook.Server.Services.Setup.FinanceReports {
             QueryResult<RepSetupGrp> EndGetRepSetupGrp(System.IAsyncResult result);
 
             /// <summary>
+            /// Initiates the asynchronous invocation of 'GetRepSetupDatas'.
+            /// </summary>
+            [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/FinanceReportsDomainService/GetRepSetupDatas", ReplyAction="http://tempuri.org/FinanceReportsDomainService/GetRepSetupDatasResponse")]
+            [System.ServiceModel.Web.WebGetAttribute()]
+            [System.ServiceModel.FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/FinanceReportsDomainService/GetRepSetupDatasDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            System.IAsyncResult BeginGetRepSetupDatas(Int32 repSetupId, Int32 specNum, System.AsyncCallback callback, object asyncState);
+
+            /// <summary>
+            /// Completes the asynchronous invocation of 'GetRepSetupDatas'.
+            /// </summary>
+            QueryResult<RepSetupData> EndGetRepSetupDatas(System.IAsyncResult result);
+
+            /// <summary>
             /// Initiates the asynchronous invocation of 'GetRepSetupGrpDtl'.
             /// </summary>
             [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/FinanceReportsDomainService/GetRepSetupGrpDtl", ReplyAction="http://tempuri.org/FinanceReportsDomainService/GetRepSetupGrpDtlResponse")]
@@ -644,6 +677,7 @@ namespace WorkBook.Server.Services.Setup.FinanceReports {
                 this.CreateEntitySet<RepSetup1>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Remove);
                 this.CreateEntitySet<RepSetupGrp>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Remove);
                 this.CreateEntitySet<RepSetupGrpDtl>(EntitySetOperations.Add | EntitySetOperations.Edit | EntitySetOperations.Remove);
+                this.CreateEntitySet<RepSetupData>(EntitySetOperations.Add | EntitySetOperations.Edit);
             }
         }
     }

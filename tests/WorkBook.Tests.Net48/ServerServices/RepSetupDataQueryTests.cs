@@ -1,0 +1,53 @@
+// The report 264 column editor's setup rows (095's FinanceReportsDomainService.GetRepSetupDatas, written for the client's
+// FinanceReportsDomainContext.GetRepSetupDatasQuery) as LINQ to SQL sends the query.
+using System;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.IO;
+using System.Web;
+using WorkBook.Server.Services.Setup.FinanceReports;
+using Xunit;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class RepSetupDataQueryTests
+    {
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class FinanceReportsOnNamedDatabaseContext : FinanceReportsDataClassesDataContext
+        {
+            public FinanceReportsOnNamedDatabaseContext() : base("Data Source=(none);Initial Catalog=wb") { }
+        }
+
+        private sealed class FinanceReportsOnNamedDatabase : FinanceReportsDomainService
+        {
+            public readonly FinanceReportsDataClassesDataContext Context = new FinanceReportsOnNamedDatabaseContext();
+            protected override FinanceReportsDataClassesDataContext CreateDataContext() => Context;
+        }
+
+        [Fact]
+        public void A_specs_setup_rows_are_the_rows_of_the_report_setup_and_spec()
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                using (var service = new FinanceReportsOnNamedDatabase())
+                {
+                    var command = service.Context.GetCommand(service.GetRepSetupDatas(264, 12));
+                    var sql = command.CommandText;
+
+                    Assert.Contains("FROM [dbo].[RepSetupData] AS [t0]", sql);
+                    Assert.Contains("[t0].[RepSetupId] = @p0", sql);
+                    Assert.Contains("[t0].[SpecNum] = @p1", sql);
+                    Assert.Equal(264, ((System.Data.Common.DbParameter)command.Parameters[0]).Value);
+                    Assert.Equal(12, ((System.Data.Common.DbParameter)command.Parameters[1]).Value);
+                }
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+    }
+}
