@@ -1,4 +1,5 @@
 using System;
+using System.ServiceModel.DomainServices.Client;
 using System.Windows.Data;
 
 namespace WorkBook.Client.Helper
@@ -19,6 +20,15 @@ namespace WorkBook.Client.Helper
             DoWhenReadyHelper.DoWhenReady(action,
                 () => !view.IsEditingItem && !view.IsAddingNew && (condition == null || condition()),
                 int.MaxValue);
+        }
+
+        /// <summary>
+        /// Written from VendIndDetailsSubPage, which refreshes its lookup lists through it when a cell editor opens: runs the
+        /// action once the context is not busy (its loads have filled the list) and the view is read-only.
+        /// </summary>
+        public static void DoWhenReadyReadOnly(this DomainContext domainContext, PagedCollectionView view, Action action)
+        {
+            domainContext.DoWhenReady(action, () => !view.IsEditingItem && !view.IsAddingNew);
         }
     }
 }

@@ -910,7 +910,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             DataContext.SubmitChanges();
         }
 
-        public IQueryable<VendInvDtl> GetVendInvDtl(int compId, string voicherNumber)
+        public IQueryable<VendInvDtl> GetVendInvDtl(int compId, string voicherNumber, int? recId)
         {
             var loadOptions = new DataLoadOptions();
             loadOptions.LoadWith<VendInvDtl>(x => x.SalesTaxCode);
@@ -926,7 +926,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 
             IQueryable<VendInvDtl> query =
                 from x in DataContext.VendInvDtls
-                where x.VouchNo == voicherNumber && x.CompId == compId
+                where x.VouchNo == voicherNumber && x.CompId == compId && (recId == null || x.RecId == recId)
                 select x;
 
             if (comp.SalesTaxMethodID == 1 || comp.SalesTaxMethodID == 2)

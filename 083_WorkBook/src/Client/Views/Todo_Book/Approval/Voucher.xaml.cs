@@ -129,7 +129,7 @@ namespace WorkBook.Client.Views.Todo_Book.Approval
             // grid and execute an empty batch.
             if (arg == WorkBook.UI.Infrastructure.View.LoadDataOperationArgs.New || arg == WorkBook.UI.Infrastructure.View.LoadDataOperationArgs.ReExecute)
             {
-                batch.Add(this.domainContext.GetArpAccountQuery(MainPage.Instance.CurrentCompany.CompID,-1));
+                batch.Add(this.domainContext.GetArpAccountQuery(MainPage.Instance.CurrentCompany.CompID,false,-1));
                 batch.Add(this.domainContext.CurrencyIsoCodeListQuery(MainPage.Instance.CurrentCompany.CompID));
                 batch.Add(this.domainContext.GetPayModeListQuery());
                 this.domainContext.Load(this.domainContext.GetVendInvAllCompsQuery(new int[0],new[]{(int)EnumStat.VouchWaitForAppr},null,null,null,SelectedUserId, null, null, "", string.Empty, false, false), LoadBehavior.RefreshCurrent, loadOperation =>

@@ -28,6 +28,8 @@ using WorkBook.Client.Views.FinanceAdministration.Daily;
 using System.Windows.Media;
 using System.Collections;
 using WorkBook.UI.Infrastructure.View.HotKeys;
+using WBDataGridColumns = WorkBook.Client.Controls.WBDataGridColumns;
+using CountryCounty = WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment.CountryCounty;
 
 namespace WorkBook.Client.Views.FinanceAdministration.Daily.CreditorEntrySubPanel
 {
@@ -551,7 +553,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily.CreditorEntrySubPane
                     batchLoader.Add(domainContext.GetActVatQuery(SelectedParentRow.CompId));
                     batchLoader.Add(domainContext.GetArpVatQuery(SelectedParentRow.CompId));
                     batchLoader.Add(domainContext.GetVatHeadersQuery(SelectedParentRow.CompId));
-                    batchLoader.Add(domainContext.GetArpAccountQuery(SelectedParentRow.CompId, -1));
+                    batchLoader.Add(domainContext.GetArpAccountQuery(SelectedParentRow.CompId, false, -1));
                     batchLoader.Add(domainContext.CurrencyIsoCodeListQuery(SelectedParentRow.CompId));
 
                     // salesTaxMethodId starts at 3 and is replaced here, then the tax column
@@ -1404,7 +1406,7 @@ namespace WorkBook.Client.Views.FinanceAdministration.Daily.CreditorEntrySubPane
             // The accrual dialog opens read-only once the status is above 20 or the voucher has a
             // journal number.
             var Closed = SelectedParentRow.VouchStat > 20 || SelectedParentRow.JournNo != 0;
-            var Frm = new WorkBook.Client.Views.FinanceAdministration.Daily.CreditorEntrySubPanel.AccrualDlg(DtlVoucher.RecId, SelectedParentRow.VendId, SelectedParentRow.CompId, Closed);
+            var Frm = new WorkBook.Client.Views.FinanceAdministration.Daily.AccrualDlg(DtlVoucher.RecId, SelectedParentRow.VendId, SelectedParentRow.CompId, Closed);
             Frm.AccrualClosedEvent += () =>
                 {
                     domainContext.Load(domainContext.GetVendInvDtlQuery(DtlVoucher.CompId, DtlVoucher.VouchNo, DtlVoucher.RecId), LoadBehavior.RefreshCurrent, false).Completed += (s3, e3) =>

@@ -350,6 +350,15 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             return base.CreateQuery<VendInvDtl>("GetVendInvDtl", parameters, false, true);
         }
 
+        public EntityQuery<VendInvDtl> GetVendInvDtlQuery(int compId, string voicherNumber, System.Nullable<int> recId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("compId", compId);
+            parameters.Add("voicherNumber", voicherNumber);
+            parameters.Add("recId", recId);
+            this.ValidateMethod("GetVendInvDtlQuery", parameters);
+            return base.CreateQuery<VendInvDtl>("GetVendInvDtl", parameters, false, true);
+        }
+
         public EntityQuery<NewVoucherInfo> GetVouchNoQuery(int userId, int compId) {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("userId", userId);
@@ -381,6 +390,28 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             parameters.Add("vendInvDtlId", vendInvDtlId);
             this.ValidateMethod("GetAccrualAccId", parameters);
             return (InvokeOperation<System.Nullable<int>>)this.InvokeOperation("GetAccrualAccId", typeof(System.Nullable<int>), parameters, true, null, null);
+        }
+
+        public InvokeOperation<int> GetSalesTaxMethodId(int compId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("compId", compId);
+            this.ValidateMethod("GetSalesTaxMethodId", parameters);
+            return (InvokeOperation<int>)this.InvokeOperation("GetSalesTaxMethodId", typeof(int), parameters, true, null, null);
+        }
+
+        public InvokeOperation<int> GetCompanyCountry(int compId) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("compId", compId);
+            this.ValidateMethod("GetCompanyCountry", parameters);
+            return (InvokeOperation<int>)this.InvokeOperation("GetCompanyCountry", typeof(int), parameters, true, null, null);
+        }
+
+        public InvokeOperation VendInvDtlManuallyEditVat(int recId, decimal amount) {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            parameters.Add("recId", recId);
+            parameters.Add("amount", amount);
+            this.ValidateMethod("VendInvDtlManuallyEditVat", parameters);
+            return this.InvokeOperation("VendInvDtlManuallyEditVat", typeof(void), parameters, true, null, null);
         }
 
         public InvokeOperation<System.Nullable<DateTime>> GetAccrualFirstPeriodDate(int vendInvDtlId) {
@@ -691,6 +722,24 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
 
             System.Nullable<int> EndGetAccrualAccId(IAsyncResult result);
 
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetSalesTaxMethodId", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetSalesTaxMethodIdResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetSalesTaxMethodIdDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginGetSalesTaxMethodId(int compId, AsyncCallback callback, object asyncState);
+
+            int EndGetSalesTaxMethodId(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetCompanyCountry", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetCompanyCountryResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetCompanyCountryDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginGetCompanyCountry(int compId, AsyncCallback callback, object asyncState);
+
+            int EndGetCompanyCountry(IAsyncResult result);
+
+            [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvDtlManuallyEditVat", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvDtlManuallyEditVatResponse")]
+            [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/VendInvDtlManuallyEditVatDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
+            IAsyncResult BeginVendInvDtlManuallyEditVat(int recId, decimal amount, AsyncCallback callback, object asyncState);
+
+            void EndVendInvDtlManuallyEditVat(IAsyncResult result);
+
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualFirstPeriodDate", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualFirstPeriodDateResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetAccrualFirstPeriodDateDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
             IAsyncResult BeginGetAccrualFirstPeriodDate(int vendInvDtlId, AsyncCallback callback, object asyncState);
@@ -844,7 +893,7 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetVendInvDtl", ReplyAction="http://tempuri.org/CreditorInvoiceEntryDomainService/GetVendInvDtlResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/CreditorInvoiceEntryDomainService/GetVendInvDtlDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
             [WebGetAttribute()]
-            IAsyncResult BeginGetVendInvDtl(int compId, string voicherNumber, AsyncCallback callback, object asyncState);
+            IAsyncResult BeginGetVendInvDtl(int compId, string voicherNumber, System.Nullable<int> recId, AsyncCallback callback, object asyncState);
 
             QueryResult<VendInvDtl> EndGetVendInvDtl(IAsyncResult result);
 

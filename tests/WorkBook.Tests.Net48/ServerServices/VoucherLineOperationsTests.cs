@@ -1,0 +1,132 @@
+// The voucher line page's operations (CreditorInvoiceManagment's CreditorInvoiceEntryDomainService, called by the client's
+// VendIndDetailsSubPage through CreditorInvoiceEntryDomainContext): each is taken from the RIA server stand-in's description,
+// invoked with the arguments bound by the proxy's parameter names, and its SQL read on a recording connection.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.Linq.Mapping;
+using System.Data.Linq.SqlClient;
+using System.IO;
+using System.Linq;
+using System.ServiceModel.DomainServices.Server;
+using System.Web;
+using WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.CreditorInvoiceManagment;
+using Xunit;
+using RecordingConnection = WorkBook.Tests.Net48.ServerServices.FinanceListsAndWeekGapsTests.RecordingConnection;
+
+namespace WorkBook.Tests.Net48.ServerServices
+{
+    public class VoucherLineOperationsTests
+    {
+        [Provider(typeof(Sql2008Provider))]
+        private sealed class CreditorInvoiceContext : CreditorInvoiceEntryDataClassesDataContext
+        {
+            public CreditorInvoiceContext(IDbConnection connection) : base(connection) { }
+        }
+
+        private sealed class CreditorInvoiceService : CreditorInvoiceEntryDomainService
+        {
+            private readonly CreditorInvoiceEntryDataClassesDataContext context;
+            public CreditorInvoiceService(IDbConnection connection) { context = new CreditorInvoiceContext(connection); }
+            protected override CreditorInvoiceEntryDataClassesDataContext CreateDataContext() => context;
+        }
+
+        private static void InRequest(Action action)
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                action();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        private static object Invoke(DomainService service, string name, Dictionary<string, object> proxyParameters)
+        {
+            var entry = DomainServiceDescription.GetDescription(service.GetType()).GetInvokeOperation(name);
+            return entry.Invoke(service, entry.Method.GetParameters().Select(p => proxyParameters[p.Name]).ToArray());
+        }
+
+        private static object Parameter(DbCommand command, string name) =>
+            command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
+
+        private static DataTable OneValue(object value)
+        {
+            var table = new DataTable();
+            table.Columns.Add("value", value.GetType());
+            table.Rows.Add(value);
+            return table;
+        }
+
+        [Fact]
+        public void The_companys_sales_tax_method_is_read_from_its_company_row()
+        {
+            InRequest(() =>
+            {
+                var connection = new RecordingConnection { Answer = c => OneValue(2) };
+                object result;
+                using (var service = new CreditorInvoiceService(connection))
+                    result = Invoke(service, "GetSalesTaxMethodId", new Dictionary<string, object> { { "compId", 3 } });
+
+                Assert.Equal(2, result);
+                var query = Assert.Single(connection.Commands);
+                Assert.Contains("[t0].[SalesTaxMethodID]", query.CommandText);
+                Assert.Contains("WHERE [t0].[CompID] = @p0", query.CommandText);
+                Assert.Equal(3, Parameter(query, "@p0"));
+            });
+        }
+
+        [Fact]
+        public void The_companys_country_is_read_from_its_company_row()
+        {
+            InRequest(() =>
+            {
+                var connection = new RecordingConnection { Answer = c => OneValue(45) };
+                object result;
+                using (var service = new CreditorInvoiceService(connection))
+                    result = Invoke(service, "GetCompanyCountry", new Dictionary<string, object> { { "compId", 4 } });
+
+                Assert.Equal(45, result);
+                var query = Assert.Single(connection.Commands);
+                Assert.Contains("[t0].[CountryId]", query.CommandText);
+                Assert.Equal(4, Parameter(query, "@p0"));
+            });
+        }
+
+        [Fact]
+        public void A_lines_vat_adjusted_by_hand_is_stored_with_the_line_marked_as_taxed_by_hand()
+        {
+            var members = new AttributeMappingSource().GetModel(typeof(CreditorInvoiceEntryDataClassesDataContext))
+                .GetMetaType(typeof(VendInvDtl)).PersistentDataMembers;
+            var line = new DataTable();
+            foreach (var m in members.Where(m => !m.IsAssociation))
+                line.Columns.Add(m.MappedName, Nullable.GetUnderlyingType(m.Type) ?? m.Type);
+            var row = line.NewRow();
+            foreach (DataColumn c in line.Columns)
+                row[c] = c.DataType == typeof(string) ? (object)"" : c.DataType.IsValueType ? Activator.CreateInstance(c.DataType) : DBNull.Value;
+            row["RecId"] = 17;
+            line.Rows.Add(row);
+
+            InRequest(() =>
+            {
+                var connection = new RecordingConnection { Answer = c => line };
+                using (var service = new CreditorInvoiceService(connection))
+                    Invoke(service, "VendInvDtlManuallyEditVat", new Dictionary<string, object> { { "recId", 17 }, { "amount", 12.5m } });
+
+                Assert.Equal(17, Parameter(connection.Commands[0], "@p0"));
+                var update = Assert.Single(connection.Commands, c => c.CommandText.StartsWith("UPDATE"));
+                Assert.Contains("[AmtVatCurr] = @p", update.CommandText);
+                Assert.Contains("[TaxManualEdited] = @p", update.CommandText);
+                var values = update.Parameters.Cast<DbParameter>().Select(p => p.Value).ToList();
+                Assert.Contains((object)12.5m, values);
+                Assert.Contains((object)1, values);
+            });
+        }
+    }
+}
