@@ -27,7 +27,7 @@ namespace WorkBook.Tests.Net48.ServerServices
 
         private sealed class CreditorInvoiceService : CreditorInvoiceEntryDomainService
         {
-            private readonly CreditorInvoiceEntryDataClassesDataContext context;
+            public readonly CreditorInvoiceEntryDataClassesDataContext context;
             public CreditorInvoiceService(IDbConnection connection) { context = new CreditorInvoiceContext(connection); }
             protected override CreditorInvoiceEntryDataClassesDataContext CreateDataContext() => context;
         }
@@ -55,6 +55,40 @@ namespace WorkBook.Tests.Net48.ServerServices
 
         private static object Parameter(DbCommand command, string name) =>
             command.Parameters.Cast<DbParameter>().Single(p => p.ParameterName == name).Value;
+
+        private static DataTable OneRow<T>(Action<DataRow> fill)
+        {
+            var members = new AttributeMappingSource().GetModel(typeof(CreditorInvoiceEntryDataClassesDataContext))
+                .GetMetaType(typeof(T)).PersistentDataMembers;
+            var table = new DataTable();
+            foreach (var m in members.Where(m => !m.IsAssociation))
+                table.Columns.Add(m.MappedName, Nullable.GetUnderlyingType(m.Type) ?? m.Type);
+            var row = table.NewRow();
+            foreach (DataColumn c in table.Columns)
+                row[c] = c.DataType == typeof(string) ? (object)"" : c.DataType.IsValueType ? Activator.CreateInstance(c.DataType) : DBNull.Value;
+            fill(row);
+            table.Rows.Add(row);
+            return table;
+        }
+
+        [Fact]
+        public void The_line_page_reloads_one_line_of_a_voucher_by_its_record_id()
+        {
+            InRequest(() =>
+            {
+                var connection = new RecordingConnection { Answer = c => OneRow<Comp>(r => r["CompID"] = 3) };
+                using (var service = new CreditorInvoiceService(connection))
+                {
+                    var query = DomainServiceDescription.GetDescription(service.GetType()).GetQueryMethod("GetVendInvDtl").Method;
+                    var lines = (IQueryable<VendInvDtl>)query.Invoke(service, query.GetParameters()
+                        .Select(p => new Dictionary<string, object> { { "compId", 3 }, { "voicherNumber", "V-7" }, { "recId", 17 } }[p.Name]).ToArray());
+                    var command = service.context.GetCommand(lines);
+
+                    Assert.Contains("WHERE ([t0].[VouchNo] = @p0) AND ([t0].[CompId] = @p1) AND (([t0].[RecId]) = @p2)", command.CommandText);
+                    Assert.Contains((object)17, command.Parameters.Cast<DbParameter>().Select(p => p.Value).ToList());
+                }
+            });
+        }
 
         private static DataTable OneValue(object value)
         {
@@ -102,16 +136,7 @@ namespace WorkBook.Tests.Net48.ServerServices
         [Fact]
         public void A_lines_vat_adjusted_by_hand_is_stored_with_the_line_marked_as_taxed_by_hand()
         {
-            var members = new AttributeMappingSource().GetModel(typeof(CreditorInvoiceEntryDataClassesDataContext))
-                .GetMetaType(typeof(VendInvDtl)).PersistentDataMembers;
-            var line = new DataTable();
-            foreach (var m in members.Where(m => !m.IsAssociation))
-                line.Columns.Add(m.MappedName, Nullable.GetUnderlyingType(m.Type) ?? m.Type);
-            var row = line.NewRow();
-            foreach (DataColumn c in line.Columns)
-                row[c] = c.DataType == typeof(string) ? (object)"" : c.DataType.IsValueType ? Activator.CreateInstance(c.DataType) : DBNull.Value;
-            row["RecId"] = 17;
-            line.Rows.Add(row);
+            var line = OneRow<VendInvDtl>(r => r["RecId"] = 17);
 
             InRequest(() =>
             {
