@@ -17,28 +17,7 @@ namespace WorkBook.Client.Helper
         /// </summary>
         public static void DoWhenReady(Action action, Func<bool> condition)
         {
-            Action check = null;
-            check = () =>
-            {
-                if (condition())
-                {
-                    action();
-                }
-                else
-                {
-                    DelayHelper.Delay(PollMilliseconds, check);
-                }
-            };
-
-            var dispatcher = Deployment.Current.Dispatcher;
-            if (dispatcher.CheckAccess())
-            {
-                check();
-            }
-            else
-            {
-                dispatcher.BeginInvoke(check);
-            }
+            DoWhenReady(action, condition, int.MaxValue);
         }
 
         /// <summary>
