@@ -1,5 +1,6 @@
 // Stand-in for DevExpress's report layout storage (DevExpress.DalratraReports.Native) (no registry serves DevExpress):
-// the layout is XML of the control tree, each control with its type and its serializable properties.
+// the layout is XML of the control tree, each control with its type and its serializable properties; it is loaded only
+// where AccessSettings.ReportingSpecificResources allows the XML format.
 using System;
 using System.ComponentModel;
 using System.Globalization;
@@ -35,6 +36,7 @@ namespace DevExpress.DalratraReports.Native
         /// <summary>A report of the stored type (DalratraReport when it is not found), with the layout loaded.</summary>
         public static DalratraReport CreateReport(Stream stream)
         {
+            SerializationFormatRule.CheckLoad(SerializationFormat.Xml);
             var root = XDocument.Load(stream).Root ?? throw new InvalidDataException("The report layout is empty.");
             var type = FindType((string)root.Attribute("Type"));
             var report = type != null && typeof(DalratraReport).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null
@@ -46,6 +48,7 @@ namespace DevExpress.DalratraReports.Native
 
         public static void Load(DalratraReport report, Stream stream)
         {
+            SerializationFormatRule.CheckLoad(SerializationFormat.Xml);
             var root = XDocument.Load(stream).Root ?? throw new InvalidDataException("The report layout is empty.");
             if (root.Name.LocalName != "DalratraReport")
                 throw new InvalidDataException("The stream does not hold a report layout.");
