@@ -55,10 +55,10 @@ namespace ServiceStack
             return service;
         }
 
-        /// <summary>The request being served on this async flow, or null.</summary>
-        public static IRequest GetCurrentRequest() => currentRequest.Value;
+        /// <summary>The request being served on this async flow, else the host platform's current request, or null.</summary>
+        public static IRequest GetCurrentRequest() => currentRequest.Value ?? AppHost?.TryGetCurrentRequest();
 
-        public static IRequest TryGetCurrentRequest() => currentRequest.Value;
+        public static IRequest TryGetCurrentRequest() => GetCurrentRequest();
 
         internal static void SetCurrentRequest(IRequest request) => currentRequest.Value = request;
 

@@ -97,6 +97,9 @@ namespace ServiceStack
         /// <summary>Registers the host's dependencies, services and plugins.</summary>
         public abstract void Configure(Container container);
 
+        /// <summary>The request of the host's web platform being served, outside the host's own handling (none here).</summary>
+        public virtual IRequest TryGetCurrentRequest() => null;
+
         /// <summary>
         /// Starts the host: registers the services of the service assemblies, runs Configure, loads
         /// the plugins (also those that plugins add), then runs the after-init callbacks and

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Web;
 using ServiceStack.Host.AspNet;
+using ServiceStack.Web;
 
 namespace ServiceStack
 {
@@ -47,6 +48,19 @@ namespace ServiceStack
 
             var request = new AspNetRequest(context, null, pathInfo);
             return ProcessRequestAsync(request, request.HttpResponse);
+        }
+
+        /// <summary>
+        /// The ASP.NET request being served (HttpContext.Current) where the host does not handle it itself, e.g. in
+        /// Global.asax's Application_BeginRequest; its path is the application-relative one.
+        /// </summary>
+        public override IRequest TryGetCurrentRequest()
+        {
+            var context = HttpContext.Current;
+            if (context == null)
+                return null;
+            var pathInfo = context.Request.AppRelativeCurrentExecutionFilePath?.TrimStart('~') + context.Request.PathInfo;
+            return new AspNetRequest(new HttpContextWrapper(context), null, pathInfo);
         }
     }
 
