@@ -11,11 +11,16 @@ using Xunit;
 
 namespace WorkBook.Tests.Net48.ServerServices
 {
-    public sealed class ServedSite : IDisposable
+    public class ServedSite : IDisposable
     {
         private readonly Process host;
 
-        public ServedSite()
+        public ServedSite() : this(Path.Combine("095_WorkBookServerServices", "src", "WorkBook", "Server"))
+        {
+        }
+
+        /// <summary>Serves the site folder at the given path below the repository's root.</summary>
+        protected ServedSite(string siteFolder)
         {
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "WorkBook.slnx")))
@@ -28,7 +33,7 @@ namespace WorkBook.Tests.Net48.ServerServices
             host = Process.Start(new ProcessStartInfo("mono")
             {
                 Arguments = "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IisHost.exe") + "\" \""
-                    + Path.Combine(root, "095_WorkBookServerServices", "src", "WorkBook", "Server") + "\" " + Address,
+                    + Path.Combine(root, siteFolder) + "\" " + Address,
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
