@@ -2,7 +2,8 @@
 // no registry serves WCF RIA Services). Registered in web.config, it makes the domain services reachable
 // without .svc files: a request for "<any folder>/A-B-C.svc[/binary/...]" where A.B.C is a domain service
 // type marked [EnableClientAccess] is served from a virtual .svc file that activates A.B.C through
-// DomainServiceHostFactory.
+// DomainServiceHostFactory. The binary endpoint ("A-B-C.svc/binary") the module answers itself, through
+// DomainServiceHttpHandler (Mono's .svc handler reads only physical files).
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -16,7 +17,7 @@ using System.Web.Hosting;
 
 namespace System.ServiceModel.DomainServices.Hosting
 {
-    /// <summary>Registers the virtual path provider that serves the domain services' .svc files.</summary>
+    /// <summary>Registers the virtual path provider that serves the domain services' .svc files, and hands the binary endpoints' requests to their handler.</summary>
     public class DomainServiceHttpModule : IHttpModule
     {
         private static readonly object SyncRoot = new object();
@@ -31,6 +32,21 @@ namespace System.ServiceModel.DomainServices.Hosting
                     HostingEnvironment.RegisterVirtualPathProvider(new DomainServiceVirtualPathProvider());
                     registered = true;
                 }
+            }
+            context.PostResolveRequestCache += OnPostResolveRequestCache;
+        }
+
+        private static void OnPostResolveRequestCache(object sender, EventArgs e)
+        {
+            var context = ((HttpApplication)sender).Context;
+            if (!context.Request.PathInfo.StartsWith("/binary", StringComparison.OrdinalIgnoreCase))
+            {
+                return;
+            }
+            var type = GetDomainServiceType(context.Request.FilePath);
+            if (type != null)
+            {
+                context.RemapHandler(new DomainServiceHttpHandler(type));
             }
         }
 

@@ -116,7 +116,9 @@ namespace System.ServiceModel.DomainServices.Server
             DomainServiceType = domainServiceType;
             DomainOperationEntries = domainServiceType
                 .GetMethods(BindingFlags.Public | BindingFlags.Instance)
-                .Where(m => !m.IsSpecialName && m.DeclaringType != typeof(object) && m.DeclaringType.Assembly != typeof(DomainService).Assembly && !m.IsGenericMethodDefinition)
+                .Where(m => !m.IsSpecialName && m.DeclaringType != typeof(object) && !m.IsGenericMethodDefinition
+                    // Of this assembly's bases only the services the client reaches (AuthenticationBase) declare operations.
+                    && (m.DeclaringType.Assembly != typeof(DomainService).Assembly || m.DeclaringType.IsDefined(typeof(System.ServiceModel.DomainServices.Hosting.EnableClientAccessAttribute), false)))
                 .Select(m => new { Method = m, Operation = DomainOperationEntry.Classify(m) })
                 .Where(x => x.Operation != DomainOperation.None)
                 .Select(x => new DomainOperationEntry(domainServiceType, x.Method, x.Operation))
