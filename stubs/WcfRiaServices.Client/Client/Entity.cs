@@ -111,10 +111,24 @@ namespace System.ServiceModel.DomainServices.Client
             get { return customActions; }
         }
 
-        private readonly List<EntityAction> customActions = new List<EntityAction>();
+        private List<EntityAction> customActions = new List<EntityAction>();
 
         /// <summary>True while the entity is filled from a server answer (no change tracking then).</summary>
         protected internal bool IsDeserializing { get; internal set; }
+
+        // An entity read from a server answer is made without its constructor: its members are set as in a merge.
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            customActions = new List<EntityAction>();
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            IsDeserializing = false;
+        }
 
         bool INotifyDataErrorInfo.HasErrors
         {

@@ -18,6 +18,7 @@ namespace System.ServiceModel.DomainServices.Client
         public const string BaseAddressSetting = "DomainServiceBaseAddress";
 
         private ChannelFactory<TContract> channelFactory;
+        private Binding binding;
 
         public WebDomainClient(Uri serviceUri)
             : this(serviceUri, false)
@@ -58,8 +59,22 @@ namespace System.ServiceModel.DomainServices.Client
             var transport = address.Scheme == Uri.UriSchemeHttps
                 ? new HttpsTransportBindingElement { MaxReceivedMessageSize = int.MaxValue }
                 : new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue };
-            var binding = new CustomBinding(new BinaryMessageEncodingBindingElement(), transport);
-            return new ChannelFactory<TContract>(binding, new EndpointAddress(new Uri(address.AbsoluteUri.TrimEnd('/') + "/binary")));
+            // A factory made anew after a failed call keeps the binding (and the time-outs set on it).
+            binding = binding ?? new CustomBinding(new BinaryMessageEncodingBindingElement(), transport);
+            var factory = new ChannelFactory<TContract>(binding, new EndpointAddress(new Uri(address.AbsoluteUri.TrimEnd('/') + "/binary")));
+            // The change set entries carry their entities as objects: the contract's entity types must be known to its serializer.
+            var entityTypes = typeof(TContract).GetMethods()
+                .Select(m => m.ReturnType)
+                .Where(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(QueryResult<>))
+                .Select(t => t.GetGenericArguments()[0])
+                .Concat(EntityTypes ?? Enumerable.Empty<Type>())
+                .Distinct().ToList();
+            foreach (var operation in factory.Endpoint.Contract.Operations)
+            {
+                foreach (var type in entityTypes)
+                    operation.KnownTypes.Add(type);
+            }
+            return factory;
         }
 
         private Uri ResolveServiceUri()
@@ -86,7 +101,7 @@ namespace System.ServiceModel.DomainServices.Client
             if (result == null)
                 return new QueryCompletedResult(null, null, -1);
             var queryResult = (QueryResult)result;
-            return new QueryCompletedResult(queryResult.GetRootResults().Cast<Entity>(), queryResult.GetIncludedResults().Cast<Entity>(), queryResult.TotalCount);
+            return new QueryCompletedResult(queryResult.GetRootResults().Cast<Entity>(), queryResult.GetIncludedResults().Cast<Entity>(), query.IncludeTotalCount ? queryResult.TotalCount : -1);
         }
 
         protected internal override InvokeCompletedResult Invoke(InvokeArgs invokeArgs)
@@ -137,14 +152,20 @@ namespace System.ServiceModel.DomainServices.Client
             }
             catch (TargetInvocationException ex)
             {
-                communicationObject.Abort();
-                throw Translate(ex.InnerException ?? ex);
+                throw Translate(End(communicationObject, ex.InnerException ?? ex));
             }
             catch (Exception ex)
             {
-                communicationObject.Abort();
-                throw Translate(ex);
+                throw Translate(End(communicationObject, ex));
             }
+        }
+
+        /// <summary>Aborts the channel of a failed call; the factory, which Mono's abort takes down too, is made anew on the next call.</summary>
+        private Exception End(ICommunicationObject channel, Exception ex)
+        {
+            channel.Abort();
+            channelFactory = null;
+            return ex;
         }
 
         private static Exception Translate(Exception ex)
