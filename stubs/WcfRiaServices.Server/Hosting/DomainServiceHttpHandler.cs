@@ -251,6 +251,14 @@ namespace System.ServiceModel.DomainServices.Hosting
                     Array.Copy(array, typed, array.Length);
                     return Simple(name, typed.GetType(), typed);
                 }
+            }
+            if (IsFramework(type))
+            {
+                return Simple(name, type, value);
+            }
+            if (items != null)
+            {
+                var itemType = ItemType(type);
                 return new XElement(name, items.Cast<object>().Select(i => Write(ContractName(itemType), itemType, i)));
             }
             var contract = ContractName(type);
@@ -288,7 +296,7 @@ namespace System.ServiceModel.DomainServices.Hosting
             {
                 return new Binary((byte[])Read(element, typeof(byte[])));
             }
-            if (IsSimple(type) || type == typeof(object))
+            if (IsSimple(type) || type == typeof(object) || IsFramework(type))
             {
                 return new DataContractSerializer(type, element.Name.LocalName, element.Name.NamespaceName).ReadObject(element.CreateReader());
             }
@@ -380,6 +388,17 @@ namespace System.ServiceModel.DomainServices.Hosting
             type = Nullable.GetUnderlyingType(type) ?? type;
             return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)
                 || type == typeof(DateTimeOffset) || type == typeof(TimeSpan) || type == typeof(Guid) || type == typeof(Uri) || type == typeof(byte[]);
+        }
+
+        /// <summary>A framework type of simple values (a dictionary, a list, a key and value pair): DataContractSerializer's own.</summary>
+        private static bool IsFramework(Type type)
+        {
+            if (type.IsArray)
+            {
+                return IsSimple(type.GetElementType()) || IsFramework(type.GetElementType());
+            }
+            return type.Namespace != null && type.Namespace.StartsWith("System", StringComparison.Ordinal)
+                && type.GetGenericArguments().All(t => IsSimple(t) || IsFramework(t));
         }
 
         private static Type ItemType(Type type)
