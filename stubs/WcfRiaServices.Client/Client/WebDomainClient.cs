@@ -2,10 +2,12 @@
 // It talks to the domain service through a real WCF channel of the generated contract (binary message
 // encoding over HTTP at "<service>.svc/binary", as the domain service host exposes it). Relative service
 // addresses are resolved against the "DomainServiceBaseAddress" application setting (the address the client
-// was served from); without a server there the call fails as the WCF channel reports it.
+// was served from); without a server there the call fails as the WCF channel reports it. The cookies that the site sets
+// (the signed-in user's) go with every context's later calls, as the browser that hosted the client sent them.
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.ServiceModel.Channels;
 
@@ -57,8 +59,8 @@ namespace System.ServiceModel.DomainServices.Client
         {
             var address = ResolveServiceUri();
             var transport = address.Scheme == Uri.UriSchemeHttps
-                ? new HttpsTransportBindingElement { MaxReceivedMessageSize = int.MaxValue }
-                : new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue };
+                ? new HttpsTransportBindingElement { MaxReceivedMessageSize = int.MaxValue, AllowCookies = true }
+                : new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue, AllowCookies = true };
             // A factory made anew after a failed call keeps the binding (and the time-outs set on it).
             binding = binding ?? new CustomBinding(new BinaryMessageEncodingBindingElement(), transport);
             var factory = new ChannelFactory<TContract>(binding, new EndpointAddress(new Uri(address.AbsoluteUri.TrimEnd('/') + "/binary")));
@@ -69,6 +71,10 @@ namespace System.ServiceModel.DomainServices.Client
                 .Select(t => t.GetGenericArguments()[0])
                 .Concat(EntityTypes ?? Enumerable.Empty<Type>())
                 .Distinct().ToList();
+            // The site's cookies (the signed-in user's, the session's) go with every context's calls, as a browser sends them.
+            var cookies = factory.GetProperty<IHttpCookieContainerManager>();
+            if (cookies != null)
+                cookies.CookieContainer = SiteCookies.Container;
             foreach (var operation in factory.Endpoint.Contract.Operations)
             {
                 foreach (var type in entityTypes)
@@ -183,5 +189,11 @@ namespace System.ServiceModel.DomainServices.Client
                 return ex;
             return new DomainOperationException(ex.Message, ex);
         }
+    }
+
+    /// <summary>The cookies that the domain services' site set (the signed-in user's, the session's), shared by all contexts.</summary>
+    internal static class SiteCookies
+    {
+        public static readonly CookieContainer Container = new CookieContainer();
     }
 }
