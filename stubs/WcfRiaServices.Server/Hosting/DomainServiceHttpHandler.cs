@@ -5,6 +5,7 @@
 // domain service's own Query, Invoke or Submit, and the answer is what the generated client contract reads: a
 // QueryResult, the return value or the change set entries, or a DomainServiceFault.
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
@@ -201,8 +202,10 @@ namespace System.ServiceModel.DomainServices.Hosting
     internal sealed class WireFormat
     {
         private const string Instance = "http://www.w3.org/2001/XMLSchema-instance";
+        private static readonly ConcurrentDictionary<Tuple<Type, XName>, DataContractSerializer> Serializers = new ConcurrentDictionary<Tuple<Type, XName>, DataContractSerializer>();
         private readonly DomainServiceDescription description;
         private readonly Dictionary<XName, Type> entityTypes;
+        private readonly Dictionary<Type, List<PropertyInfo>> members = new Dictionary<Type, List<PropertyInfo>>();
 
         public WireFormat(DomainServiceDescription description)
         {
@@ -298,7 +301,7 @@ namespace System.ServiceModel.DomainServices.Hosting
             }
             if (IsSimple(type) || type == typeof(object) || IsFramework(type))
             {
-                return new DataContractSerializer(type, element.Name.LocalName, element.Name.NamespaceName).ReadObject(element.CreateReader());
+                return Serializer(type, element.Name).ReadObject(element.CreateReader());
             }
             if (typeof(IEnumerable).IsAssignableFrom(type))
             {
@@ -363,6 +366,16 @@ namespace System.ServiceModel.DomainServices.Hosting
         /// <summary>The data members of a type: its [DataMember] properties, or else its public properties that are no associations.</summary>
         private IEnumerable<PropertyInfo> Members(Type type)
         {
+            List<PropertyInfo> list;
+            if (!members.TryGetValue(type, out list))
+            {
+                members[type] = list = FindMembers(type).ToList();
+            }
+            return list;
+        }
+
+        private IEnumerable<PropertyInfo> FindMembers(Type type)
+        {
             var contract = type.IsDefined(typeof(DataContractAttribute), false);
             return type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanRead && p.GetIndexParameters().Length == 0
@@ -378,9 +391,14 @@ namespace System.ServiceModel.DomainServices.Hosting
             var document = new XDocument();
             using (var writer = document.CreateWriter())
             {
-                new DataContractSerializer(type, name.LocalName, name.NamespaceName).WriteObject(writer, value);
+                Serializer(type, name).WriteObject(writer, value);
             }
             return document.Root;
+        }
+
+        private static DataContractSerializer Serializer(Type type, XName name)
+        {
+            return Serializers.GetOrAdd(Tuple.Create(type, name), k => new DataContractSerializer(k.Item1, k.Item2.LocalName, k.Item2.NamespaceName));
         }
 
         private static bool IsSimple(Type type)
