@@ -2,10 +2,12 @@
 // It talks to the domain service through a real WCF channel of the generated contract (binary message
 // encoding over HTTP at "<service>.svc/binary", as the domain service host exposes it). Relative service
 // addresses are resolved against the "DomainServiceBaseAddress" application setting (the address the client
-// was served from); without a server there the call fails as the WCF channel reports it.
+// was served from); without a server there the call fails as the WCF channel reports it. The cookies that the site sets
+// (the signed-in user's) go with every context's later calls, as the browser that hosted the client sent them.
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.ServiceModel.Channels;
 
@@ -18,6 +20,7 @@ namespace System.ServiceModel.DomainServices.Client
         public const string BaseAddressSetting = "DomainServiceBaseAddress";
 
         private ChannelFactory<TContract> channelFactory;
+        private Binding binding;
 
         public WebDomainClient(Uri serviceUri)
             : this(serviceUri, false)
@@ -56,10 +59,28 @@ namespace System.ServiceModel.DomainServices.Client
         {
             var address = ResolveServiceUri();
             var transport = address.Scheme == Uri.UriSchemeHttps
-                ? new HttpsTransportBindingElement { MaxReceivedMessageSize = int.MaxValue }
-                : new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue };
-            var binding = new CustomBinding(new BinaryMessageEncodingBindingElement(), transport);
-            return new ChannelFactory<TContract>(binding, new EndpointAddress(new Uri(address.AbsoluteUri.TrimEnd('/') + "/binary")));
+                ? new HttpsTransportBindingElement { MaxReceivedMessageSize = int.MaxValue, AllowCookies = true }
+                : new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue, AllowCookies = true };
+            // A factory made anew after a failed call keeps the binding (and the time-outs set on it).
+            binding = binding ?? new CustomBinding(new BinaryMessageEncodingBindingElement(), transport);
+            var factory = new ChannelFactory<TContract>(binding, new EndpointAddress(new Uri(address.AbsoluteUri.TrimEnd('/') + "/binary")));
+            // The change set entries carry their entities as objects: the contract's entity types must be known to its serializer.
+            var entityTypes = typeof(TContract).GetMethods()
+                .Select(m => m.ReturnType)
+                .Where(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(QueryResult<>))
+                .Select(t => t.GetGenericArguments()[0])
+                .Concat(EntityTypes ?? Enumerable.Empty<Type>())
+                .Distinct().ToList();
+            // The site's cookies (the signed-in user's, the session's) go with every context's calls, as a browser sends them.
+            var cookies = factory.GetProperty<IHttpCookieContainerManager>();
+            if (cookies != null)
+                cookies.CookieContainer = SiteCookies.Container;
+            foreach (var operation in factory.Endpoint.Contract.Operations)
+            {
+                foreach (var type in entityTypes)
+                    operation.KnownTypes.Add(type);
+            }
+            return factory;
         }
 
         private Uri ResolveServiceUri()
@@ -86,7 +107,7 @@ namespace System.ServiceModel.DomainServices.Client
             if (result == null)
                 return new QueryCompletedResult(null, null, -1);
             var queryResult = (QueryResult)result;
-            return new QueryCompletedResult(queryResult.GetRootResults().Cast<Entity>(), queryResult.GetIncludedResults().Cast<Entity>(), queryResult.TotalCount);
+            return new QueryCompletedResult(queryResult.GetRootResults().Cast<Entity>(), queryResult.GetIncludedResults().Cast<Entity>(), query.IncludeTotalCount ? queryResult.TotalCount : -1);
         }
 
         protected internal override InvokeCompletedResult Invoke(InvokeArgs invokeArgs)
@@ -137,14 +158,20 @@ namespace System.ServiceModel.DomainServices.Client
             }
             catch (TargetInvocationException ex)
             {
-                communicationObject.Abort();
-                throw Translate(ex.InnerException ?? ex);
+                throw Translate(End(communicationObject, ex.InnerException ?? ex));
             }
             catch (Exception ex)
             {
-                communicationObject.Abort();
-                throw Translate(ex);
+                throw Translate(End(communicationObject, ex));
             }
+        }
+
+        /// <summary>Aborts the channel of a failed call; the factory, which Mono's abort takes down too, is made anew on the next call.</summary>
+        private Exception End(ICommunicationObject channel, Exception ex)
+        {
+            channel.Abort();
+            channelFactory = null;
+            return ex;
         }
 
         private static Exception Translate(Exception ex)
@@ -162,5 +189,11 @@ namespace System.ServiceModel.DomainServices.Client
                 return ex;
             return new DomainOperationException(ex.Message, ex);
         }
+    }
+
+    /// <summary>The cookies that the domain services' site set (the signed-in user's, the session's), shared by all contexts.</summary>
+    internal static class SiteCookies
+    {
+        public static readonly CookieContainer Container = new CookieContainer();
     }
 }
