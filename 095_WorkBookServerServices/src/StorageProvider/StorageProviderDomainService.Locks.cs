@@ -100,7 +100,7 @@ namespace WorkBook.Server.Services.StorageProvider
             int sessionId = CurrentSessionId();
             var since = DateTime.UtcNow.AddMinutes(-2);
             var activeLock = (from rtl in DataContext.RichTextLocks
-                              join ls in DataContext.RichTextLockSessions on rtl.SessionId equals ls.LoginSessionId
+                              join ls in DataContext.LoginSessions on rtl.SessionId equals ls.LoginSessionId
                               join r in DataContext.LogEmps on ls.ResourceId equals r.RessID
                               where rtl.StorageProviderId == storageProviderId && rtl.FileName == filename && rtl.SessionId != sessionId && rtl.LockTime > since
                               select new LockDocumentResult { CurrentlyEditingUserId = r.RessID, CurrentlyEditingUsername = r.RessNavn }).FirstOrDefault();
@@ -158,17 +158,6 @@ namespace WorkBook.Server.Services.StorageProvider
         public DateTime LockTime { get; set; }
     }
 
-    /// <summary>The login session that holds a lock, and its user.</summary>
-    [Table(Name = "dbo.LoginSession")]
-    public class RichTextLockSession
-    {
-        [Column(DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
-        public int LoginSessionId { get; set; }
-
-        [Column(DbType = "Int NOT NULL")]
-        public int ResourceId { get; set; }
-    }
-
     /// <summary>A folder of a task (dbo.GetTaskFolderUncList): its storage provider and path.</summary>
     public class GetTaskFolderUncListResult
     {
@@ -192,9 +181,10 @@ namespace WorkBook.Server.Services.StorageProvider
             get { return this.GetTable<RichTextLock>(); }
         }
 
-        public Table<RichTextLockSession> RichTextLockSessions
+        /// <summary>The login sessions that hold the locks (Authentication's dbo.LoginSession), with their users.</summary>
+        public Table<WorkBook.Server.Services.Authentication.LoginSession> LoginSessions
         {
-            get { return this.GetTable<RichTextLockSession>(); }
+            get { return this.GetTable<WorkBook.Server.Services.Authentication.LoginSession>(); }
         }
 
         [Function(Name = "dbo.GetTaskFolderUncList")]
