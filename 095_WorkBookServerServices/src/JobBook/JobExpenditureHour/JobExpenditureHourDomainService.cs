@@ -196,9 +196,10 @@ namespace WorkBook.Server.Services.JobBook.JobExpenditureHour
             return jobAdjustmentIds.Count(adjustmentId => this.DataContext.JobAdjustmentReject(CurrentUser.UserID, adjustmentId, rejectComment) == 0);
         }
 
+        /// <summary>GetEmps by name, for the employee picker.</summary>
         public IQueryable<Emp> GetEmployees()
         {
-            return this.DataContext.Emps.OrderBy(e => e.EmpName);
+            return this.GetEmps().OrderBy(e => e.EmpName);
         }
 
         /// <summary>The active employees by name, for the approver picker.</summary>
