@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using Infrastructure.View;
 using WorkBook.Client.Helper;
 using WorkBook.Server.Services.Setup.Miscellaneous;
-using WorkBook.UI.Infrastructure.View;
 
 namespace WorkBook.Client.Views.Setup.Miscellaneous
 {
@@ -34,11 +33,6 @@ namespace WorkBook.Client.Views.Setup.Miscellaneous
         {
             InitializeComponent();
             SetupGrid.ItemsSource = domainContext.wbMats;
-        }
-
-        protected override void OnLoadData(LoadDataOperationArgs e)
-        {
-            LoadFormData();
         }
 
         protected override void OnLoadData(bool isReload)
