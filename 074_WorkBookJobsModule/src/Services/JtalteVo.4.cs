@@ -402,7 +402,7 @@ public partial class JtalteVo : WorkBookService
     /// the copied job's folder share links and portal access that version reads through CopyFromJobTeam / JobAccess /
     /// PortalAccessType, which 008's request does not carry, stay there.
     /// </summary>
-    public async Task<Task> Put(JobPlanCopyJobTeamAddRequest[] requests)
+    public async Task Put(JobPlanCopyJobTeamAddRequest[] requests)
     {
         if (requests == null || requests.Length == 0)
         {
@@ -416,8 +416,6 @@ public partial class JtalteVo : WorkBookService
                 JobId = r.JobId
             }).ToArray();
         await batchAddUserToJobTeamInternal(newRequests, ignoreUserAccess: true, filterInvalid: false, guardForDeadlocks: true);
-
-        return Task.CompletedTask;
     }
 
     /// <summary>
@@ -501,7 +499,7 @@ public partial class JtalteVo : WorkBookService
     private async Task<(List<JobTeam>, List<JobTeam>)> GetJobTeamsToAdd(JobTeamAddChunkParallelRequest request)
     {
         var newRequests = RemoveDuplicates(request.Requests);
-        var remainingRequests = await RemoveExistingEntries(newRequests);
+        var remainingRequests = await Post(newRequests);
         var insertObjects = remainingRequests.Select(x => new JobTeam
         {
             ResourceId = x.ResourceId,
@@ -548,20 +546,6 @@ public partial class JtalteVo : WorkBookService
         {
             throw new WorkBookServerException("Requests are null or empty.");
         }
-    }
-
-    /// <summary>
-    /// Written (the left-out .3's copy asks this REST service over HTTP, through JobTeamGetRequest, RequestHelper and a
-    /// service client that no part declares): the requests whose (resource, job) pair already has a JobTeam row are
-    /// dropped; the rows are read with one query, as batchAddUserToJobTeamInternal reads them back.
-    /// </summary>
-    private async Task<IEnumerable<JobTeamAddRequest>> RemoveExistingEntries(JobTeamAddRequest[] requests)
-    {
-        var query = Db.From<JobTeam>()
-            .WBMultiIn(x => x.ResourceId, x => x.JobId, requests.Select(x => new WBMultiIds { Id1 = x.ResourceId, Id2 = x.JobId }));
-        var existingEntries = await Db.WBSelectAsync(query);
-
-        return requests.Where(r => !existingEntries.Any(er => er.ResourceId == r.ResourceId && er.JobId == r.JobId));
     }
 
     private async Task<List<JobTeam>> CheckAccessToJobs(bool ignoreUserAccess, bool guardForDeadlocks, bool filterInvalid, List<JobTeam> insertObjects)
