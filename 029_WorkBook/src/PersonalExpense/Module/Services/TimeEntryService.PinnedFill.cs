@@ -4,7 +4,6 @@ using ServiceStack.OrmLite;
 using WorkBook.RestEngine;
 using WorkBook.Shared.Constants;
 using WorkBook.Shared.ServiceModel.DTO.Core;
-using WorkBook.Shared.ServiceModel.Exceptions;
 using WorkBook.Shared.ServiceModel.Requests.PersonalExpense.TimeEntry;
 
 namespace WorkBook.PersonalExpense.Module.Services;
@@ -27,7 +26,7 @@ public partial class TimeEntryService
         var employee = await Db.SingleByIdAsync<Employee>(resourceId);
         if (employee == null)
         {
-            throw new WorkBookMessageException(GetMessage(MessageEnum.TimeRegItemNotExist), MessageEnum.TimeRegItemNotExist);
+            throw MessageException(MessageEnum.TimeRegItemNotExist);
         }
         if (!employee.TimeRegistration)
         {
