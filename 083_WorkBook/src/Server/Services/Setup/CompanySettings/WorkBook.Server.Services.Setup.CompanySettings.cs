@@ -583,11 +583,6 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
         }
 
         /// <summary>
-        /// Returns an EntityQuery that represents the the invocation of the 'GetEmployeeList' query.
-        /// </summary>
-        /// <param name="selectedCompanyId">Parameter 'selectedCompanyId' of type 'int'.</param>
-        /// <returns>An EntityQuery that can be loaded to execute the query.</returns>
-        /// <summary>
         /// Returns an EntityQuery that represents the the invocation of the 'GetEmployeeCreditorAccounts' query.
         /// </summary>
         /// <param name="compId">Parameter 'compId' of type 'int'.</param>
@@ -600,6 +595,11 @@ namespace WorkBook.Server.Services.Setup.CompanySettings
             return base.CreateQuery<EmpCreditorAccountTemp>("GetEmployeeCreditorAccounts", parameters, false, true);
         }
 
+        /// <summary>
+        /// Returns an EntityQuery that represents the the invocation of the 'GetEmployeeList' query.
+        /// </summary>
+        /// <param name="selectedCompanyId">Parameter 'selectedCompanyId' of type 'int'.</param>
+        /// <returns>An EntityQuery that can be loaded to execute the query.</returns>
         public EntityQuery<Emp> GetEmployeeListQuery(int selectedCompanyId)
         {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
