@@ -342,14 +342,6 @@ namespace WorkBook.Server.Services.FinanceAdministrator.CreditorInvoiceEntry.Cre
             return base.CreateQuery<VendInvApproveList>("GetVendInvApproveList", parameters, false, true);
         }
 
-        public EntityQuery<VendInvDtl> GetVendInvDtlQuery(int compId, string voicherNumber) {
-            Dictionary<string, object> parameters = new Dictionary<string, object>();
-            parameters.Add("compId", compId);
-            parameters.Add("voicherNumber", voicherNumber);
-            this.ValidateMethod("GetVendInvDtlQuery", parameters);
-            return base.CreateQuery<VendInvDtl>("GetVendInvDtl", parameters, false, true);
-        }
-
         public EntityQuery<VendInvDtl> GetVendInvDtlQuery(int compId, string voicherNumber, System.Nullable<int> recId) {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("compId", compId);
