@@ -21,7 +21,7 @@ namespace Infrastructure.View
     /// passes hot keys to its nested views and reports finished navigations.
     /// </summary>
     [BaseViewInfo(UserControlTypes.None, typeof(PageViewInfo))]
-    public partial class BasePageView : Page, IPageView, INotifyPropertyChanged
+    public class BasePageView : Page, IPageView, INotifyPropertyChanged
     {
         /// <summary>
         /// Defaults to false, so reading IsBusy before it is first set gives false.
@@ -91,6 +91,30 @@ namespace Infrastructure.View
         /// leaves its busy state as it is (JobClosingOption reads it). False unless a page sets it.
         /// </summary>
         public bool IsInitData { get; set; }
+
+        private object customUserObject;
+
+        /// <summary>Raised when CustomUserObject is set.</summary>
+        public event CustomUserObjectChanged CustomUserObjectEvent;
+
+        /// <summary>
+        /// The page's custom object: a value a navigation hands to the page (the scheduling task list sets it from its
+        /// address parameter "p"); setting it raises CustomUserObjectEvent, where the page applies it. Written from its
+        /// caller (no file of the first commit holds it).
+        /// </summary>
+        public object CustomUserObject
+        {
+            get { return this.customUserObject; }
+            set
+            {
+                this.customUserObject = value;
+                CustomUserObjectChanged handler = this.CustomUserObjectEvent;
+                if (handler != null)
+                {
+                    handler();
+                }
+            }
+        }
 
         public Collection<BaseUserControlView> UserControls { get; set; }
 
@@ -353,4 +377,7 @@ namespace Infrastructure.View
             }
         }
     }
+
+    /// <summary>Raised by a page when its CustomUserObject is set.</summary>
+    public delegate void CustomUserObjectChanged();
 }
