@@ -88,11 +88,11 @@ namespace WorkBook.Client.Helper
 
         /// <summary>
         /// Enum lists of the basic settings page: OtherConfigGroup, the setting tags its filter offers (a tag's value is the
-        /// tag id that GetSetUpBasicSetting filters by): 9345 (own value).
+        /// tag id that GetSetUpBasicSetting filters by): 9346 (own value; EnumEnumDescr.Resource_ResGender holds 9345).
         /// </summary>
         public static class EnumClassConfigGroup
         {
-            public const int OtherConfigGroup = 9345;
+            public const int OtherConfigGroup = 9346;
         }
 
         /// <summary>Messages of the approval setup and the location dialog.</summary>
