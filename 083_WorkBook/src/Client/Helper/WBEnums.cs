@@ -12,12 +12,12 @@ namespace WorkBook.Client.Helper
 
     /// <summary>
     /// To-do conversation types that the voucher approval page approves through ConversationHelper.ApproveConversation
-    /// (written from its caller; no file holds them): ApproveVendor, the vouchers waiting for the user's approval: 1005 (own
-    /// value, beside ConversationHelper's 1001 and 1002 and ConversationType's 1003 and 1004).
+    /// (written from its caller; no file holds them): ApproveVendor, the vouchers waiting for the user's approval: 1007 (own
+    /// value, beside the to-do types 1001-1006 that the other approval pages hand to ApproveConversation).
     /// </summary>
     public enum EnumConversation
     {
-        ApproveVendor = 1005
+        ApproveVendor = 1007
     }
 
     /// <summary>

@@ -9,7 +9,8 @@ namespace WorkBook.Server.Services
     public enum ConversationType
     {
         MissingTimeEntry = 1003,
-        // The expense entry page approves its missing-entries to-do conversation once nothing is left; own value.
-        MissingDisburseEntries = 1004
+        // The expense entry page approves its missing-entries to-do conversation once nothing is left; own value (1004 and
+        // 1005 are the absence and ETC request approvals' to-do types).
+        MissingDisburseEntries = 1006
     }
 }
