@@ -284,10 +284,10 @@ namespace DevExpress.Xpf.Scheduler
 
         public string AllDay { get; set; }
 
-        /// <summary>The member of the resource's id (the stand-in shows every appointment under the one resource it holds).</summary>
+        /// <summary>The member of the resource's id (not read: the stand-in shows every appointment of its data source, whatever its resource).</summary>
         public string ResourceId { get; set; }
 
-        /// <summary>The member of the appointment's location (the stand-in's appointments hold none).</summary>
+        /// <summary>The member of the appointment's location (not read: the stand-in's appointments hold no location).</summary>
         public string Location { get; set; }
     }
 }
