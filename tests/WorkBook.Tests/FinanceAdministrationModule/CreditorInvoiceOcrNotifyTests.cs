@@ -12,7 +12,6 @@ using WorkBook.FinanceAdministration.Module.Requests;
 using WorkBook.FinanceAdministration.Module.Responses;
 using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.ServiceTools;
-using WorkBook.Shared.DataAccess;
 using WorkBook.Tests.Support;
 using Xunit;
 
@@ -30,7 +29,7 @@ public class CreditorInvoiceOcrNotifyTests
         using var host = new ModuleTestHost(new SelvomexKeys(), new FinanceAdministrationModule(), new WorkBook.Conversation.Module.ConversationModule());
         host.Container.Register<IOcrClient>(new NoOcr());
         host.Container.Register<ILogger<CreditorInvoiceOcrLogic>>(NullLogger<CreditorInvoiceOcrLogic>.Instance);
-        host.Container.Register<INotificationSinkFactory>(new Channels());
+        host.Container.Register<INotificationSinkFactory>(new NoNotifications());
         host.Session.Roles = new() { "Agent" };
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"Comp\"") ? RecordingConnection.Table(new[] { "CompID", "AccountingOperationsResponsibleId", "ResponsibleEmployeeID", "Active" }, new object[] { 1, 6, 3, true })
@@ -66,11 +65,5 @@ public class CreditorInvoiceOcrNotifyTests
     {
         public Task<OcrResponse> UploadBase64FileAsync<T>(string base64FileData, Authentication options) => throw new System.NotSupportedException();
         public Task<OcrResponse<T>> GetDocument<T>(string documentId, Authentication options) => throw new System.NotSupportedException();
-    }
-
-    private sealed class Channels : INotificationSinkFactory, INotificationSink
-    {
-        public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
-        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) { }
     }
 }

@@ -1,8 +1,6 @@
-using System.Collections.Generic;
 using System.Threading.Tasks;
 using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.ServiceTools;
-using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.FinanceAdministration.CreditorInvoices;
 using WorkBook.Shared.ServiceModel.Requests.FinanceAdministration;
 using WorkBook.Tests.Support;
@@ -19,7 +17,7 @@ public class CreditorInvoiceReplaceVoucherTests
     public async Task The_invoice_is_copied_to_the_new_voucher_the_old_one_deleted_and_the_copy_takes_its_invoice_number()
     {
         using var host = new ModuleTestHost(new FinanceAdministrationModule());
-        host.Container.Register<INotificationSinkFactory>(new Channels());
+        host.Container.Register<INotificationSinkFactory>(new NoNotifications());
         host.Connection.Answer = c =>
             c.CommandText.Contains("VendInvCopy") ? SetNewInvoiceId(c)
             : c.CommandText.StartsWith("SELECT CASE WHEN EXISTS") ? RecordingConnection.Table(new[] { "x" }, new object[] { c.CommandText.Contains("\"EmpComp\"") ? 1 : 0 })
@@ -44,11 +42,5 @@ public class CreditorInvoiceReplaceVoucherTests
         foreach (System.Data.Common.DbParameter p in command.Parameters)
             if (p.ParameterName.TrimStart('@') == "RecId") p.Value = 12;
         return null;
-    }
-
-    private sealed class Channels : INotificationSinkFactory, INotificationSink
-    {
-        public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
-        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) { }
     }
 }

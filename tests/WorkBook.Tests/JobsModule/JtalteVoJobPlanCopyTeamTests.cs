@@ -2,12 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ServiceStack;
-using ServiceStack.Host;
 using ServiceStack.OrmLite;
 using WorkBook.Jobs.Module;
 using WorkBook.RestEngine.Communication;
 using WorkBook.RestEngine.ServiceTools;
-using WorkBook.Shared.DataAccess;
 using WorkBook.Shared.ServiceModel.DTO.Resources;
 using WorkBook.Shared.ServiceModel.Requests.Job;
 using WorkBook.Shared.ServiceModel.Requests.Resources;
@@ -33,18 +31,13 @@ public class JtalteVoJobPlanCopyTeamTests
         public void Register(IAppHost appHost) => appHost.RegisterService(typeof(Resources));
     }
 
-    private sealed class Channels : INotificationSinkFactory, INotificationSink
-    {
-        public INotificationSink CreateNotificationSink(IDbConnector dbConnector) => this;
-        public void IngestNotification(string channel, List<int> userIds, object data, int senderUserId, int workBookSessionId, string communicationId, string sender, string container) { }
-    }
 
     [Fact]
     public async Task The_copied_plans_resources_join_the_target_jobs_team_once()
     {
         using var host = new ModuleTestHost(new ResourcesPlugin(), new JobModule());
         host.Session.ResourceTypeId = 2; // an employee
-        host.Container.Register<INotificationSinkFactory>(new Channels());
+        host.Container.Register<INotificationSinkFactory>(new NoNotifications());
         host.Connection.Answer = c =>
             c.CommandText.Contains("FROM \"resaccess\"") ? RecordingConnection.Table(new[] { "ResId", "CustId" }, new object[] { 30, 3 })
             : c.CommandText.Contains("FROM \"EmpComp\"") ? RecordingConnection.Table(new[] { "CompId", "EmpId" }, new object[] { 3, 30 })
@@ -59,9 +52,7 @@ public class JtalteVoJobPlanCopyTeamTests
             new JobPlanCopyJobTeamAddRequest { JobId = 12, ResourceId = 30 },
             new JobPlanCopyJobTeamAddRequest { JobId = 12, ResourceId = 30 },
         };
-        var request = new BasicRequest(pairs, RequestAttributes.InProcess) { Verb = "PUT" };
-        request.Items[Keywords.Session] = host.Session;
-        await host.ServiceController.ExecuteAsync(pairs, request);
+        await host.SendAsync<object>(pairs, "PUT", inProcess: true);
 
         var insert = host.Connection.Commands.Single(c => c.CommandText.StartsWith("INSERT INTO \"JobTeam\""));
         Assert.Contains(12, insert.Values.Values);
